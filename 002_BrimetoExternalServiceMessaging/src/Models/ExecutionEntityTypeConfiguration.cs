@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+
+namespace Brimeto.ExternalService.Messaging.Models
+{
+    public partial class ExecutionEntityTypeConfiguration : IEntityTypeConfiguration<Execution>
+    {
+        
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Infragistics.Win.UltraWinToolbars;
+using Brimeto.Sdk.Interfaces.Analytics;
+using Brimeto.Oblerex.Data.Scanning;
+using Brimeto.Oblerex.Interfaces.Client;
+using Brimeto.Oblerex.License;
+using Brimeto.Oblerex.UI.BaseCommands;
+using Brimeto.Oblerex.UI.Interfaces;
+using Brimeto.Oblerex.UI.UIManager;
+
+namespace Brimeto.Oblerex.UI.ScanningCommands
+{
+    [CommandAttribute]
+    [Guid("74451787-86D3-476C-906C-F50B2DA110C6")]
+    public class ConvertToScanStationCmd : CommandBase, ILicense, Brimeto.Sdk.UI.ICommandIconExtension
+    {
+        private readonly IAnalyticsReporter _analyticsReporter;
+
+        private ConvertToScanStationCmdUI _convertToScanStationCmdUi;
+
+        public ConvertToScanStationCmd(IAnalyticsReporter analyticsReporter)
+        {
+            if (analyticsReporter == null)
+            {
+                throw new ArgumentNullException(nameof(analyticsReporter));
+            }
+
+            this._analyticsReporter = analyticsReporter;
+            this.IsExclusive = true;
+        }
+
+        public override void UpdateTool(ToolBase Tool, UIProject CurrentProject)
+        {
+            if (CurrentProject != null)
+            {
+                Tool.SharedProps.Enabled = ScanningWorkflows.Enabled(CurrentProject.OblerexCoreProject);
+            }
+            else
+            {
+                Tool.SharedProps.Enabled = false;
+            }
+        }
+
+        public override string Key => GetKey();
+
+        internal static string GetKey()
+        {
+            return "OBLEREX.ConvertToScanStation";
+        }
+
+        public override string Caption => StrongTypedStringTable.ConvertToScanStation_Caption;
+
+        public override string Category => Sdk.UI.ToolCategoryStrings.Survey;
+        public override string CommandName => StrongTypedStringTable.ConvertToScanStation_CommandName;
+
+        public override string HelpTopic => "Converting_Survey_Stations_to_Scan_Stations_T";
+
+        public override Sdk.UserInterfaces.IRasterBitmap ImageSmall => GetCommandImage("Scanning.Resources.ConvertToScanStation.ico", true);
+        public override Feature[] LicenseCodes => new[] { Feature.ScanningModule };
+
+        public override System.Windows.Forms.ContainerControl CommandUI => _convertToScanStationCmdUi;
+
+        public override void Execute(params object[] Parameters)
+        {
+            if (_convertToScanStationCmdUi == null)
+            {
+                _convertToScanStationCmdUi = new ConvertToScanStationCmdUI(this, _analyticsReporter);
+            }
+
+            ShowCommand();
+        }
+    }
+}

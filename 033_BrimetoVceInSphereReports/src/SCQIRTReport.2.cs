@@ -1,0 +1,418 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.UI.Wrapper;
+using Brimeto.Vce.ReportEngine;
+using Brimeto.Vce.Coordinates;
+using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Interfaces.Geodetic.Optical;
+using Brimeto.Vce.Interfaces.PointCloud;
+using Brimeto.Vce.Interfaces.ProgressBar;
+using Brimeto.Vce.Interfaces.RawData;
+using Brimeto.Vce.Interfaces.Report;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.UI.Wrapper.PropertyDescriptors;
+using Brimeto.Vce.InSphere;
+using Brimeto.Vce.InSphere.Reports;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
+using Brimeto.Vce.Data.JobXML;
+using Brimeto.Vce.Data.RawData;
+using Brimeto.Vce.UI.Reports;
+
+namespace Brimeto.Vce.InSphere.Reports
+{
+    public partial class SCQIRTReport : ReportBase, IReportContext
+    {
+        private void RenderReport(IProgressBarControl progressBar, IReportRenderingContext context)
+        {
+            double horizontalDistance;
+            double verticalDistance;
+            double horizontalPrecision = 0;
+            double verticalPrecision = 0;
+            if (progressBar != null)
+            {
+                progressBar.Title = this.Name;
+                progressBar.Description = this.Description;
+                progressBar.SetProgress(ResourceData.GetInt(4));
+            }
+            RawDataContainer rawDataContainer = RawDataContainer.ProvideRawDataContainer(context.Project);
+            List<CalibrationPointPair> originalPointPairList = new List<CalibrationPointPair>(CSDContainer.ProvideCSDContainer(context.Project).CalibrationPointPairs.OfType<CalibrationPointPair>());
+            if (progressBar != null)
+            {
+                if (progressBar.Cancelled)
+                {
+                    return;
+                }
+                progressBar.SetProgress(ResourceData.GetInt(5));
+            }
+            this.LabelsById.Clear();
+            this.Items.Clear();
+            this.ChildIdsById.Clear();
+            this.SortedEntries.Clear();
+            foreach (RawDataBlock item in rawDataContainer.RawDataBlocks)
+            {
+                ReportHelper reportHelper = ReportHelper.CreateReportHelper(item);
+                if (reportHelper == null)
+                {
+                    continue;
+                }
+                Dictionary<uint, string> rawDataDictionary = ReportHelper.GetRawDataDictionary(item);
+                if (rawDataDictionary.ContainsKey(0u))
+                {
+                    rawDataDictionary.Add(item.SerialNumber, rawDataDictionary[0u]);
+                    rawDataDictionary.Remove(0u);
+                }
+                this.LabelsById = this.LabelsById.Concat(rawDataDictionary).ToDictionary<KeyValuePair<uint, string>, uint, string>((KeyValuePair<uint, string> x) => {
+                    return x.Key;
+                }, (KeyValuePair<uint, string> x) => {
+                    return x.Value;
+                });
+                List<Point> points = new List<Point>(item.RelatedObjects.OfType<Point>());
+                points.Sort((Point firstPoint, Point nextPoint) => {
+                    double x = firstPoint.Position.X;
+                    return x.CompareTo(nextPoint.Position.X);
+                });
+                double proximityCheckTolerance = this.ScqirtSettings.ProximityCheckTolerance;
+                for (int i = 0; i < points.Count - 1; i++)
+                {
+                    Point item1 = points[i];
+                    Brimeto.Vce.Geometry.Point3D position = item1.Position;
+                    List<uint> nums = new List<uint>();
+                    for (int j = i + 1; j < points.Count; j++)
+                    {
+                        Point point = points[j];
+                        Brimeto.Vce.Geometry.Point3D position1 = point.Position;
+                        if (!(Math.Abs(position.X - position1.X) < proximityCheckTolerance))
+                        {
+                            break;
+                        }
+                        if (!double.IsNaN(position.Z) && !double.IsNaN(position1.Z))
+                        {
+                            if (!(Math.Abs(position.Y - position1.Y) < proximityCheckTolerance && Math.Abs(position.Z - position1.Z) < proximityCheckTolerance))
+                            {
+                                continue;
+                            }
+                            nums.Add(point.SerialNumber);
+                        }
+                        else if (Math.Abs(position.Y - position1.Y) < proximityCheckTolerance)
+                        {
+                            nums.Add(point.SerialNumber);
+                        }
+                    }
+                    if (nums.Count <= 0)
+                    {
+                        continue;
+                    }
+                    this.ChildIdsById.Add(item1.SerialNumber, nums);
+                }
+                if (progressBar != null)
+                {
+                    if (progressBar.Cancelled)
+                    {
+                        return;
+                    }
+                }
+                foreach (Point point1 in new List<Point>(((IEnumerable<Point>)points.ToArray<Point>()).Where<Point>((Point p) => {
+                    return p.FeatureCode.ToLower().Trim().StartsWith("D0");
+                })))
+                {
+                    Point point2 = points.FirstOrDefault<Point>((Point x) => {
+                        return (x.SerialNumber == point1.ValidationProStreamTiePointOriginalPointID);
+                    });
+                    if (point2 == null)
+                    {
+                        continue;
+                    }
+                    string item2 = string.Empty;
+                    RDGenericObs rDGenericOb = rawDataContainer.GetObservationsTo(point2.SerialNumber).OfType<RDGenericObs>().FirstOrDefault<RDGenericObs>();
+                    if (rDGenericOb != null && this.LabelsById.ContainsKey(rDGenericOb.SerialNumber))
+                    {
+                        item2 = this.ParseXmlValues(this.LabelsById[rDGenericOb.SerialNumber])[2];
+                    }
+                    string str = string.Empty;
+                    RDTSObservation rDTSObservation = rawDataContainer.GetObservationsTo(point1.SerialNumber).OfType<RDTSObservation>().FirstOrDefault<RDTSObservation>();
+                    if (rDTSObservation != null)
+                    {
+                        str = rDTSObservation.ObservationType.ToString();
+                    }
+                    this.Items.Add(new ClassifiedPoint()
+                    {
+                        OriginalPoint = point2,
+                        TiePoint = point1,
+                        Classification = item2,
+                        ObservationType = str
+                    });
+                }
+                if (progressBar != null && progressBar.Cancelled)
+                {
+                    return;
+                }
+                if (originalPointPairList.Count > 0)
+                {
+                    foreach (CalibrationPointPair calibrationPointPair in originalPointPairList.Where<CalibrationPointPair>((CalibrationPointPair cp) => {
+                        return (!item.RelatedObjects.OfType<Point>().Select<Point, uint>((Point s) => {
+                            return s.SerialNumber;
+                        }).ToArray<uint>().Contains<uint>(cp.GPSPointSerial) ? false : item.RelatedObjects.OfType<Point>().Select<Point, uint>((Point s) => {
+                            return s.SerialNumber;
+                        }).ToArray<uint>().Contains<uint>(cp.GRIDPointSerial));
+                    }))
+                    {
+                        ReportHelper Instance = reportHelper;
+                        string gpsPointName = (calibrationPointPair.GPSPoint.Name ?? string.Empty).Replace("'", "''");
+                        object[] validationProGPSPointName = new object[] { gpsPointName };
+                        string format = string.Format("STORE 2 FROM 113, 117 WHERE POINT_NAME = '{0}'", validationProGPSPointName);
+                        string[] strArrays = new string[] { "NORTHING", "EASTING", "ELLIPSOID_HEIGHT" };
+                        string[] strArrays1 = Instance.QueryReductionPointData(format, strArrays);
+                        if (!string.IsNullOrEmpty(strArrays1[0]))
+                        {
+                            double num = 0;
+                            if (double.TryParse(strArrays1[0], out num))
+                            {
+                                if (!string.IsNullOrEmpty(strArrays1[1]))
+                                {
+                                    double num1 = 0;
+                                    if (double.TryParse(strArrays1[1], out num1))
+                                    {
+                                        if (!string.IsNullOrEmpty(strArrays1[2]))
+                                        {
+                                            double num2 = 0;
+                                            if (double.TryParse(strArrays1[2], out num2))
+                                            {
+                                                ReportHelper Instance1 = reportHelper;
+                                                validationProGPSPointName = new object[] { (calibrationPointPair.GRIDPoint.Name ?? string.Empty).Replace("'", "''"), gpsPointName };
+                                                string str1 = string.Format("SELECT POINT_1E, POINT_1N, POINT_1Z FROM FIELDBOOK WHERE POINT_NAME = '{0}' AND TARGET_POINT = '{1}'", validationProGPSPointName);
+                                                string[] strArrays2 = new string[] { "POINT_1E", "POINT_1N", "POINT_1Z" };
+                                                string[] strArrays3 = Instance1.QueryFieldBookData(str1, strArrays2);
+                                                double num3 = 0;
+                                                double num4 = 0;
+                                                double num5 = 0;
+                                                if (!string.IsNullOrEmpty(strArrays3[0]))
+                                                {
+                                                    double.TryParse(strArrays3[0], out num3);
+                                                }
+                                                if (!string.IsNullOrEmpty(strArrays3[1]))
+                                                {
+                                                    double.TryParse(strArrays3[1], out num4);
+                                                }
+                                                if (!string.IsNullOrEmpty(strArrays3[2]))
+                                                {
+                                                    double.TryParse(strArrays3[2], out num5);
+                                                }
+                                                this.ValuesById.Add(calibrationPointPair.GPSPointSerial, new double[] { num, num1, num2, num3, num4, num5 });
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    originalPointPairList.RemoveAll(new Predicate<CalibrationPointPair>(this.HasGpsPointData));
+                }
+            }
+            string undefinedValue = context.Project.Units.UndefinedValue;
+            foreach (Point allPoint in (PointCollection)PointCollection.ProvidePointCollection(context.Project))
+            {
+                foreach (RDGraphicalObs rDGraphicalOb in context.Project.Concordance.GetObserversOf(allPoint.SerialNumber).OfType<RDGraphicalObs>())
+                {
+                    if (this.SortedEntries.ContainsKey(rDGraphicalOb.SerialNumber))
+                    {
+                        continue;
+                    }
+                    if (!(rDGraphicalOb is RDTSObservation))
+                    {
+                        if (!(rDGraphicalOb is RDLaser))
+                        {
+                            continue;
+                        }
+                        RDLaser rDLaser = (RDLaser)rDGraphicalOb;
+                        RDLaserBase station = rDLaser.Station as RDLaserBase;
+                        ObservationRecord fString = new ObservationRecord()
+                        {
+                            SerialNumber = rDLaser.SerialNumber,
+                            ObservationID = rDLaser.TypeID,
+                            InstrumentMethod = string.Empty,
+                            InstrumentModel = string.Empty
+                        };
+                        if (station == null)
+                        {
+                            fString.StationID = undefinedValue;
+                            fString.FromPointID = undefinedValue;
+                            fString.RawInstrumentHeight = 0;
+                            fString.TrueInstrumentHeight = 0;
+                        }
+                        else
+                        {
+                            fString.StationID = station.TypeID;
+                            if (station.PointID.Length > 0)
+                            {
+                                fString.FromPointID = station.PointID;
+                            }
+                            else
+                            {
+                                fString.FromPointID = undefinedValue;
+                            }
+                            fString.RawInstrumentHeight = station.InstrumentHeight;
+                            fString.TrueInstrumentHeight = station.InstrumentHeight;
+                        }
+                        fString.OrientationID = string.Empty;
+                        fString.FirstBacksightID = string.Empty;
+                        fString.Status = (int)rDLaser.Status;
+                        if (rDLaser.PointID.Length > 0)
+                        {
+                            fString.ToPointID = rDLaser.PointID;
+                        }
+                        else
+                        {
+                            fString.ToPointID = undefinedValue;
+                        }
+                        fString.HorizontalCircle = 0;
+                        fString.VerticalCircle = 0;
+                        fString.RawSlopeDistance = rDLaser.SlopeDistance;
+                        fString.Face = string.Empty;
+                        fString.HorizontalAngle = 0;
+                        fString.VerticalAngle = rDLaser.VerticalAngle;
+                        fString.Azimuth = (rDLaser.Azimuth + rDLaser.Declination).ToString();
+                        fString.HorizontalDistance = rDLaser.SlopeDistance * Math.Cos(1.5707963267948966 - rDLaser.VerticalAngle);
+                        fString.VerticalDistance = rDLaser.SlopeDistance * Math.Sin(1.5707963267948966 - rDLaser.VerticalAngle);
+                        fString.RawTargetHeight = rDLaser.TargetHeight;
+                        fString.TrueTargetHeight = rDLaser.TargetHeight;
+                        fString.TargetMethod = string.Empty;
+                        fString.PrismConstant = 0;
+                        fString.PrismType = -1;
+                        fString.Backsight = false;
+                        fString.MagneticDeclination = rDLaser.Declination;
+                        this.SortedEntries.Add(fString.SerialNumber, fString);
+                    }
+                    else
+                    {
+                        RDTSObservation rDTSObservation1 = (RDTSObservation)rDGraphicalOb;
+                        IRDTotalStation tSStation = rDTSObservation1.TSStation;
+                        IRDTSOrientation orientation = rDTSObservation1.Orientation;
+                        ObservationRecord bfString = new ObservationRecord()
+                        {
+                            SerialNumber = rDTSObservation1.SerialNumber,
+                            ObservationID = rDTSObservation1.TypeID
+                        };
+                        bfString.FeatureCode = allPoint.FeatureCode;
+                        if (tSStation == null)
+                        {
+                            bfString.StationID = undefinedValue;
+                            bfString.FromPointID = undefinedValue;
+                            bfString.RawInstrumentHeight = 0;
+                            bfString.TrueInstrumentHeight = 0;
+                            bfString.InstrumentMethod = HeightMeasurementMethod.ManualValue.ToString();
+                            bfString.InstrumentModel = undefinedValue;
+                        }
+                        else
+                        {
+                            bfString.StationID = tSStation.TypeID.ToString();
+                            if (tSStation.PointID.Length > 0)
+                            {
+                                bfString.FromPointID = tSStation.PointID;
+                            }
+                            else
+                            {
+                                bfString.FromPointID = undefinedValue;
+                            }
+                            bfString.RawInstrumentHeight = tSStation.RawInstrumentHeight;
+                            bfString.TrueInstrumentHeight = tSStation.InstrumentHeight;
+                            bfString.InstrumentMethod = tSStation.HeightMethod.ToString();
+                            bfString.HorizontalAngleAccuracy = tSStation.Instrument.HorizontalCircleReadingPrecision;
+                            bfString.VerticalAngleAccuracy = tSStation.Instrument.VerticalCircleReadingPrecision;
+                            bfString.TimeStamp = string.Format("UTC:{0}", rDTSObservation1.TimeStampUTC);
+                            if (string.IsNullOrEmpty(tSStation.Instrument.Model))
+                            {
+                                bfString.InstrumentModel = undefinedValue;
+                            }
+                            else
+                            {
+                                bfString.InstrumentModel = tSStation.TotalStationFromLibrary.Name;
+                            }
+                        }
+                        if (orientation == null)
+                        {
+                            bfString.OrientationID = undefinedValue;
+                            bfString.FirstBacksightID = undefinedValue;
+                        }
+                        else
+                        {
+                            bfString.OrientationID = orientation.TypeID;
+                            if (orientation.FirstBackSightPointID.Length > 0)
+                            {
+                                bfString.FirstBacksightID = orientation.FirstBackSightPointID;
+                            }
+                            else
+                            {
+                                bfString.FirstBacksightID = undefinedValue;
+                            }
+                        }
+                        bfString.Status = (int)rDTSObservation1.Status;
+                        if (rDTSObservation1.PointID.Length > 0)
+                        {
+                            bfString.ToPointID = rDTSObservation1.PointID;
+                        }
+                        else
+                        {
+                            bfString.ToPointID = undefinedValue;
+                        }
+                        bfString.HorizontalCircle = rDTSObservation1.HzCircleReading;
+                        bfString.VerticalCircle = rDTSObservation1.VtCircleReading;
+                        bfString.RawSlopeDistance = rDTSObservation1.EDMDistance;
+                        bfString.Face = rDTSObservation1.ObservationType.ToString();
+                        bfString.HorizontalAngle = rDTSObservation1.HorizontalAngle.HzAngle;
+                        bfString.VerticalAngle = rDTSObservation1.VtCircleReading;
+                        bfString.Azimuth = Brimeto.Vce.UI.Wrapper.WRDObservation.GetAzimuth(rDTSObservation1, context.Project).ToString();
+                        bfString.RawSlopeDistanceAccurcy = rDTSObservation1.DistStdDev;
+                        PDTSObservation.ComputeHorizontalDistanceAndDeltaElevation(context.Project, rDTSObservation1, out horizontalDistance, out verticalDistance);
+                        bfString.HorizontalDistance = horizontalDistance;
+                        bfString.VerticalDistance = verticalDistance;
+                        bfString.RawTargetHeight = rDTSObservation1.RawTargetHeight;
+                        bfString.TrueTargetHeight = rDTSObservation1.TargetHeight;
+                        bfString.TargetMethod = rDTSObservation1.HeightMethod.ToString();
+                        bfString.PrismConstant = rDTSObservation1.PrismConstant;
+                        bfString.PrismType = rDTSObservation1.PrismType;
+                        bfString.Backsight = rDTSObservation1.IsBackSight;
+                        bfString.MagneticDeclination = 0;
+                        PDTSObservation.ComputeHorizontalAndVerticalPrecision(context.Project, rDTSObservation1, ref horizontalPrecision, ref verticalPrecision);
+                        bfString.HorizontalPrecision = horizontalPrecision;
+                        bfString.VerticalPrecision = verticalPrecision;
+                        this.SortedEntries.Add(bfString.SerialNumber, bfString);
+                    }
+                }
+            }
+            if (progressBar != null)
+            {
+                if (progressBar.Cancelled)
+                {
+                    return;
+                }
+                progressBar.SetProgress(ResourceData.GetInt(9));
+            }
+            Project project = context.Project;
+            Project project1 = context.Project;
+            List<ISnapIn> snapIns = this.SnapIns;
+            ReportRenderingBeginArgs reportRenderingBeginArg = new ReportRenderingBeginArgs(new XSLTReportRenderingContext(project, TransientSelection.NewSelection(project1, (
+                from sn in snapIns
+                select sn.SerialNumber).Distinct<uint>().ToArray<uint>()), null));
+            int num8 = 0;
+            foreach (KeyValuePair<Guid, ReportBase> keyValuePair in this.SubReports)
+            {
+                if (keyValuePair.Key == typeof(Brimeto.Vce.UI.Reports.PointListingReport).GUID)
+                {
+                    ((Brimeto.Vce.UI.Reports.PointListingReport)keyValuePair.Value).GetPointSource = new Func<Project, uint, string>(this.CollectPointNames);
+                }
+                keyValuePair.Value.ReportRenderingBegin(reportRenderingBeginArg);
+                num8++;
+                if (progressBar != null)
+                {
+                    if (progressBar.Cancelled)
+                    {
+                        return;
+                    }
+                    progressBar.SetProgress(ResourceData.GetInt(9) + num8 * ResourceData.GetInt(10) / this.SubReports.Count);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+internal struct IntPair
+{
+    public int First;
+    public int Second;
+}

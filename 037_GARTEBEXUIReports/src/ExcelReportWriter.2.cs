@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+
+namespace GARTEBEX.UI.Reports
+{
+	internal partial class ExcelReportWriter : IDisposable
+	{
+		private void xlsAdjustColumnWidths()
+		{
+			this.ic = (int)((double)96f * 1.0 / 72.0);
+			WorkbookStylesPart workbookStylesPart = this.hy.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault<WorkbookStylesPart>();
+			bool flag = workbookStylesPart != null;
+			if (flag)
+			{
+				DocumentFormat.OpenXml.Spreadsheet.Font font = workbookStylesPart.Stylesheet.Fonts.Elements().OfType<DocumentFormat.OpenXml.Spreadsheet.Font>().First<DocumentFormat.OpenXml.Spreadsheet.Font>();
+				bool flag2 = font != null;
+				if (flag2)
+				{
+					string family = font.FontName.Val;
+					double emSize = font.FontSize.Val;
+					Graphics graphics = Graphics.FromHwnd(Process.GetCurrentProcess().MainWindowHandle);
+					try
+					{
+						System.Drawing.Font font2 = new System.Drawing.Font(family, (float)emSize);
+						this.ic = 0;
+						int num3 = 10;
+						for (int i = 0; i < num3; i++)
+						{
+							Size size = TextRenderer.MeasureText(graphics, i.ToString(), font2, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
+							int num4 = size.Width;
+							bool flag3 = graphics.DpiX != 96f;
+							if (flag3)
+							{
+								num4 = (int)((double)num4 * 96.0 / (double)graphics.DpiX);
+							}
+							bool flag4 = num4 > this.ic;
+							if (flag4)
+							{
+								this.ic = num4;
+							}
+						}
+					}
+					finally
+					{
+						bool flag5 = graphics != null;
+						if (flag5)
+						{
+							((IDisposable)graphics).Dispose();
+						}
+					}
+				}
+			}
+		}
+		private void xlsInit()
+		{
+			this.hy = SpreadsheetDocument.Open(this.hs, true);
+			this.hz = this.hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().First<Sheet>();
+			this.ia = (WorksheetPart)this.hy.WorkbookPart.GetPartById(this.hz.Id);
+			this.ib = null;
+			this.xlsAdjustColumnWidths();
+			this.id = 0;
+		}
+		private void xlsFlush()
+		{
+			this.Close();
+			GC.Collect();
+		}
+		private Cell xlsGetCell(string celname)
+		{
+			string text = default(string);
+			int num = default(int);
+			bool flag = !ExcelReportWriter.xlsParseCellName(celname, out text, out num);
+			Cell result;
+			if (flag)
+			{
+				result = null;
+			}
+			else
+			{
+				SheetData sheetData = this.ia.Worksheet.GetFirstChild<SheetData>();
+				Row row = sheetData.Elements<Row>().FirstOrDefault((Row r) => r.RowIndex.Value == num);
+				bool flag2 = row == null;
+				if (flag2)
+				{
+					Row row2 = null;
+					foreach (Row row3 in sheetData.Elements<Row>())
+					{
+						bool flag3 = row3.RowIndex.Value > num;
+						if (flag3)
+						{
+							row2 = row3;
+							break;
+						}
+					}
+					row = new Row
+					{
+						RowIndex = (uint)num
+					};
+					sheetData.InsertBefore(row, row2);
+				}
+				Cell cell = null;
+				foreach (Cell cell2 in row.Elements<Cell>())
+				{
+					bool flag4 = string.Compare(cell2.CellReference.Value, celname, true) > 0;
+					if (flag4)
+					{
+						cell = cell2;
+						break;
+					}
+				}
+				Cell cell3 = new Cell();
+				cell3.CellReference = celname;
+				Cell cell4 = cell3;
+				row.InsertBefore(cell4, cell);
+				result = cell4;
+			}
+			return result;
+		}
+		private Cell xlsGetCell(ref Row lastr, string coords)
+		{
+			string text = default(string);
+			int num = default(int);
+			bool flag = !ExcelReportWriter.xlsParseCellName(coords, out text, out num);
+			Cell result;
+			if (flag)
+			{
+				result = null;
+			}
+			else
+			{
+				SheetData firstChild = this.ia.Worksheet.GetFirstChild<SheetData>();
+				bool flag2 = text == "" || lastr == null;
+				if (flag2)
+				{
+					lastr = this.xlsGetOrAddRow(firstChild, lastr, num);
+				}
+				Cell cell = null;
+				foreach (Cell cell2 in lastr.Elements<Cell>())
+				{
+					bool flag3 = string.Compare(cell2.CellReference.Value, coords, true) > 0;
+					if (flag3)
+					{
+						cell = cell2;
+						break;
+					}
+				}
+				Cell cell3 = new Cell();
+				cell3.CellReference = coords;
+				Cell cell4 = cell3;
+				lastr.InsertBefore(cell4, cell);
+				result = cell4;
+			}
+			return result;
+		}
+		private Row xlsGetOrAddRow(SheetData sheetData, Row prevr, int nreq)
+		{
+			Row row = new Row
+			{
+				RowIndex = (uint)nreq
+			};
+			bool flag = prevr != null;
+			Row result;
+			if (flag)
+			{
+				sheetData.InsertAfter(row, prevr);
+				result = row;
+			}
+			else
+			{
+				foreach (Row row2 in sheetData.Elements<Row>())
+				{
+					bool flag2 = row2.RowIndex.Value > nreq;
+					if (flag2)
+					{
+						prevr = row2;
+						break;
+					}
+				}
+				sheetData.InsertBefore(row, prevr);
+				result = row;
+			}
+			return result;
+		}
+		private void xlsMa(int r1, int r2, out double resy, out double resh)
+		{
+			double num4 = 0.0;
+			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
+			if (flag)
+			{
+				num4 = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
+			}
+			IEnumerable<Row> source = this.ia.Worksheet.Descendants<Row>();
+			double num9 = 0.0;
+			double num = 0.0;
+			int ridx = 1;
+			while (ridx <= r2)
+			{
+				double num11 = num4;
+				Row row = source.Where((Row r) => r.RowIndex.Value == ridx).FirstOrDefault<Row>();
+				bool flag3 = row != null && row.Height != null;
+				if (flag3)
+				{
+					num11 = row.Height.Value;
+				}
+				bool flag4 = ridx < r1;
+				if (flag4)
+				{
+					num += num11;
+				}
+				num9 += num11;
+				ridx++;
+			}
+			resy = num;
+			resh = num9 - num;
+		}
+		private void xlsMx(int c1, int c2, out double resx, out double resw)
+		{
+			double num3 = 0.0;
+			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
+			if (flag)
+			{
+				num3 = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
+			}
+			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.ia.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
+			double num4 = 0.0;
+			double num = 0.0;
+			int cidx = 1;
+			while (cidx <= c2)
+			{
+				double num6 = num3;
+				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c) => c.Min.Value == cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
+				bool flag2 = column != null;
+				if (flag2)
+				{
+					num6 = column.Width.Value;
+				}
+				bool flag3 = cidx < c1;
+				if (flag3)
+				{
+					num += num6;
+				}
+				num4 += num6;
+				cidx++;
+			}
+			resx = ExcelReportWriter.xlsWidthToPixels(num, this.ic);
+			resw = ExcelReportWriter.xlsWidthToPixels(num4 - num, this.ic);
+		}
+		private void xlsCoordToPixel(double y, out int r, out double ry)
+		{
+			r = 1;
+			ry = 0.0;
+			double num2 = 0.0;
+			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
+			if (flag)
+			{
+				num2 = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
+			}
+			IEnumerable<Row> source = this.ia.Worksheet.Descendants<Row>();
+			double num = 0.0;
+			int ridx = 1;
+			for (;;)
+			{
+				double num3 = num2;
+				Row row = source.Where((Row r2) => r2.RowIndex.Value == ridx).FirstOrDefault<Row>();
+				bool flag2 = row != null && row.Height != null;
+				if (flag2)
+				{
+					num3 = row.Height.Value;
+				}
+				if (y < num + num3)
+				{
+					r = ridx;
+					ry = y - num;
+					return;
+				}
+				num += num3;
+				ridx++;
+			}
+		}
+		private void xlsCoordToCell(double x, out int c, out double rx)
+		{
+			c = 1;
+			rx = 0.0;
+			double num2 = 0.0;
+			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
+			if (flag)
+			{
+				num2 = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
+			}
+			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.ia.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
+			double num = 0.0;
+			int cidx = 1;
+			for (;;)
+			{
+				double num3 = num2;
+				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c2) => c2.Min.Value <= cidx && c2.Max.Value >= cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
+				bool flag2 = column != null;
+				if (flag2)
+				{
+					num3 = column.Width.Value;
+				}
+				if (x < ExcelReportWriter.xlsWidthToPixels(num + num3, this.ic))
+				{
+					c = cidx;
+					rx = x - ExcelReportWriter.xlsWidthToPixels(num, this.ic);
+					return;
+				}
+				num += num3;
+				cidx++;
+			}
+		}
+	}
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Drawing;
+using DocumentFormat.OpenXml.Drawing.Charts;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using Cell = DocumentFormat.OpenXml.Spreadsheet.Cell;
+using CellFormat = DocumentFormat.OpenXml.Spreadsheet.CellFormat;
+using Color = System.Drawing.Color;
+
+namespace GARTEBEX.UI.Reports
+{
+internal partial class ExcelReportWriter : IDisposable
+{
+    public int CreateCellFormatiWithNumFormat(uint iConFormat, string celRef)
+    {
+        if (this.hy.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault() is WorkbookStylesPart workbookStylesPart2 && workbookStylesPart2.Stylesheet != null && workbookStylesPart2.Stylesheet.CellFormats != null)
+        {
+            Cell indexedCellInWorkBook = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>((Func<Cell, bool>) (hx => hx.CellReference == celRef));
+            if (indexedCellInWorkBook == null)
+                return -1;
+            CellFormat original = (CellFormat) null;
+            uint num = 0;
+            foreach (OpenXmlElement cellFormat in (OpenXmlElement) workbookStylesPart2.Stylesheet.CellFormats)
+            {
+                if (num == (indexedCellInWorkBook.StyleIndex?.Value ?? 0U) && cellFormat is CellFormat cellFormat2)
+                {
+                    original = cellFormat2;
+                    break;
+                }
+                ++num;
+            }
+            if (original == null)
+                return -1;
+            CellFormat newElFormat = (CellFormat) original.CloneNode(true);
+            newElFormat.NumberFormatId = iConFormat;
+            newElFormat.ApplyNumberFormat = BooleanValue.FromBoolean(true);
+            workbookStylesPart2.Stylesheet.CellFormats.AppendChild<CellFormat>(newElFormat);
+            workbookStylesPart2.Stylesheet.CellFormats.Count = UInt32Value.FromUInt32((uint) workbookStylesPart2.Stylesheet.CellFormats.ChildElements.Count);
+            ((OpenXmlPartRootElement) workbookStylesPart2.Stylesheet).Save();
+            return (int) workbookStylesPart2.Stylesheet.CellFormats.Count - 1;
+        }
+        return -1;
+    }
+
+  public void AddSingleFieldLayout(int mapId, ExcelReportWriter.FieldData data)
+  {
+    this.ht.Add(mapId, data);
+  }
+
+  public void AddSingleImageFieldLayout(int mapId, ExcelReportWriter.ImageFieldData data)
+  {
+    this.hu.Add(mapId, data);
+  }
+
+  public void AddReportFieldLayout(int mapId, ExcelReportWriter.FieldData data)
+  {
+    this.hv.Add(mapId, data);
+  }
+
+  public void PrepareNewSheet(bool isReset, bool appendToNewSheet = true)
+  {
+    this.n(this.hy);
+    if (appendToNewSheet)
+      this.ab();
+    WorksheetPart partById = (WorksheetPart) this.hy.WorkbookPart.GetPartById(this.hz.Id);
+    this.ib = (MergeCells) null;
+    this.id = 0;
+    this.hz = this.hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().Last<Sheet>();
+    this.ia = (WorksheetPart) this.hy.WorkbookPart.GetPartById(this.hz.Id);
+    this.ie = false;
+    if (isReset)
+    {
+      foreach (int index in this.ih)
+      {
+        ExcelReportWriter.cb cbVar = new ExcelReportWriter.cb();
+        cbVar.fieldData = this.ht[index];
+        if (cbVar.fieldData.ShouldCopyToNewSheet)
+        {
+          Cell cell1 = partById.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cbVar.ju));
+          Cell val2 = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cbVar.jv));
+          if (cell1 != null && val2 != null)
+          {
+            val2.CellValue = new CellValue(cell1.InnerText);
+            val2.DataType = (EnumValue<CellValues>) CellValues.String;
+          }
+        }
+      }
+    }
+    else
+      this.ih.Clear();
+    EventHandler<WorksheetPart> work = this.ii;
+    if (work == null)
+      return;
+    work((object) this, this.ia);
+  }
+
+  public void SetSingleValue(int mapId, string value)
+  {
+    if (!this.ht.ContainsKey(mapId))
+            return;
+    ExcelReportWriter.cc cc = new ExcelReportWriter.cc();
+    cc.fieldData = this.ht[mapId];
+    Cell indexedCellInWorkBook = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cc.jw));
+    if (indexedCellInWorkBook == null)
+      indexedCellInWorkBook = this.r(cc.fieldData.Cell);
+    if (indexedCellInWorkBook != null)
+    {
+      indexedCellInWorkBook.CellValue = new CellValue(value);
+      indexedCellInWorkBook.DataType = (EnumValue<CellValues>) CellValues.String;
+      if (!this.ih.Contains(mapId))
+                this.ih.Add(mapId);
+    }
+  }
+
+  public void SetSingleValue(int mapId, double value, int styleIndex = -1)
+  {
+    if (!this.ht.ContainsKey(mapId))
+      return;
+    ExcelReportWriter.cd cd = new ExcelReportWriter.cd();
+    cd.fieldData = this.ht[mapId];
+    Cell indexedCellInWorkBook = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cd.jx));
+    if (indexedCellInWorkBook == null)
+      indexedCellInWorkBook = this.r(cd.fieldData.Cell);
+    if (indexedCellInWorkBook != null)
+    {
+      indexedCellInWorkBook.CellValue = new CellValue(value.ToString(CultureInfo.InvariantCulture));
+      indexedCellInWorkBook.DataType = (EnumValue<CellValues>) CellValues.Number;
+      if (styleIndex >= 0)
+        indexedCellInWorkBook.StyleIndex = (UInt32Value) (uint) styleIndex;
+      if (!this.ih.Contains(mapId))
+                this.ih.Add(mapId);
+    }
+  }
+
+  public void RemoveAllCellValuesHaveFormula()
+  {
+    foreach (Cell cell in Enumerable.ToList<Cell>(Enumerable.Where<Cell>(this.ia.Worksheet.Descendants<Cell>(), (Func<Cell, bool>) (x => x.CellFormula != null))))
+    {
+      if (cell != null)
+      {
+        CellValue cellValue = cell.CellValue;
+        if (cellValue != null)
+          cellValue.Remove();
+      }
+    }
+  }
+
+  public void SetChartColors(Color[] colors)
+  {
+        foreach (OpenXmlElement openXmlElement in Enumerable.SelectMany<ChartPart, OpenXmlElement>(this.ia.DrawingsPart.ChartParts, (Func<ChartPart, IEnumerable<OpenXmlElement>>) (x => x.ChartSpace)))
+        {
+            foreach (PlotArea plotArea in Enumerable.OfType<PlotArea>((System.Collections.IEnumerable) openXmlElement))
+            {
+                foreach (BarChart barChart in Enumerable.OfType<BarChart>((System.Collections.IEnumerable) plotArea))
+                {
+                    foreach (BarChartSeries barChartSeries in Enumerable.OfType<BarChartSeries>((System.Collections.IEnumerable) barChart))
+                    {
+                        List<DataPoint> list = Enumerable.ToList<DataPoint>(Enumerable.OfType<DataPoint>((System.Collections.IEnumerable) barChartSeries));
+                        if (Enumerable.Count<Color>((IEnumerable<Color>) colors) == Enumerable.Count<DataPoint>((IEnumerable<DataPoint>) list))
+                        {
+                            for (int index = 0; index < list.Count; ++index)
+                            {
+                                SolidFill solidFill = Enumerable.FirstOrDefault(Enumerable.OfType<SolidFill>((System.Collections.IEnumerable) list[list.Count - 1 - index].ChartShapeProperties));
+                                if (solidFill != null)
+                                {
+                                    Color color = colors[index];
+                                    solidFill.RemoveAllChildren();
+                                    string hexBinaryValue = $"{color.R:x2}{color.G:x2}{color.B:x2}";
+                                    solidFill.AppendChild<RgbColorModelHex>(new RgbColorModelHex()
+                                    {
+                                        Val = ((HexBinaryValue)hexBinaryValue)
+                                    });
+                                }
+                            }
+                            return;
+                        }
+                    }
+                }
+            }
+        }
+  }
+
+  private void VisitChartFormulas(OpenXmlElement element, Action<DocumentFormat.OpenXml.Drawing.Charts.Formula> action)
+  {
+    if (element is DocumentFormat.OpenXml.Drawing.Charts.Formula formula)
+      action(formula);
+    foreach (OpenXmlElement child in element)
+      this.VisitChartFormulas(child, action);
+  }
+
+  public void PostProcessReplaceSheetName(string fromName, string toName)
+  {
+    ExcelReportWriter.ce ce = new ExcelReportWriter.ce();
+    ce.toName = toName;
+    ce.checkText = fromName + "!";
+    Action<DocumentFormat.OpenXml.Drawing.Charts.Formula> action = new Action<DocumentFormat.OpenXml.Drawing.Charts.Formula>(ce.jy);
+    foreach (OpenXmlElement element in Enumerable.SelectMany<ChartPart, OpenXmlElement>(this.ia.DrawingsPart.ChartParts, (Func<ChartPart, IEnumerable<OpenXmlElement>>) (x => x.ChartSpace)))
+      this.VisitChartFormulas(element, action);
+  }
+
+  public double SetSingleImage(int mapId, string filePath)
+  {
+    if (!this.hu.ContainsKey(mapId))
+      return -1.0;
+    ExcelReportWriter.ImageFieldData imageFieldData = this.hu[mapId];
+    return this.y(imageFieldData.Cell1, imageFieldData.Cell2, filePath, imageFieldData.Expandable, imageFieldData.Margin);
+  }
+}
+}

@@ -1,0 +1,348 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.ProgressBar;
+using Brimeto.Vce.Interfaces.ProjectSettings;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.ReportEngine;
+using Brimeto.Vce.UI.Controls;
+
+namespace GARTEBEX.UI.Reports
+{
+	public partial class FinishedPavementReport : ReportBase
+	{
+		private bool SetFinishedPavementPlanReportLocationView(string filePath)
+		{
+			using (Bitmap bitmap = new Bitmap(global::a.akv(34), global::a.akv(34)))
+			{
+				using (Graphics graphics = Graphics.FromImage(bitmap))
+				{
+					IntPtr hdc = graphics.GetHdc();
+					using (Metafile metafile = new Metafile(filePath, hdc, (EmfType)global::a.akv(bb)))
+					{
+						graphics.ReleaseHdc(hdc);
+						FinishedPavementReport.LocationViewDrawing drawing = new FinishedPavementReport.LocationViewDrawing();
+						drawing.g = Graphics.FromImage(metafile);
+						try
+						{
+							Point3D center = new Point3D(global::a.d(28), global::a.d(28), global::a.d(4));
+							drawing.mtrx = Matrix4D.BuildTransformMatrix(center, center, global::a.d(25) - this.od.Angle, global::a.d(17), global::a.d(29), global::a.d(17));
+							drawing.DrawLine(global::a.d(30), global::a.d(30), global::a.d(31), global::a.d(30));
+							drawing.DrawLine(global::a.d(28), global::a.d(bb), global::a.d(28), global::a.d(32));
+							drawing.DrawLine(global::a.d(28), global::a.d(32), global::a.d(33), global::a.d(31));
+							drawing.DrawLine(global::a.d(33), global::a.d(31), global::a.d(34), global::a.d(35));
+							drawing.DrawLine(global::a.d(36), global::a.d(37), global::a.d(36), global::a.d(38));
+							drawing.DrawLine(global::a.d(36), global::a.d(38), global::a.d(39), global::a.d(37));
+							drawing.DrawLine(global::a.d(39), global::a.d(37), global::a.d(39), global::a.d(38));
+						}
+						finally
+						{
+							if (drawing.g != null)
+							{
+								drawing.g.Dispose();
+							}
+						}
+					}
+				}
+			}
+			return global::a.akv(1) != 0;
+		}
+
+		private void SaveContent(ExcelReportWriter reportWriter, string sheetTitle)
+		{
+			reportWriter.SetSingleImage(global::a.akv(43), sheetTitle);
+		}
+
+		public void SetToleranceSetting(FinishedPavementReport.PavementToleranceSetting toleranceSetting)
+		{
+			this.nf = toleranceSetting;
+		}
+
+		public void RemoveAllBoundaries()
+		{
+			this.np.Clear();
+		}
+
+		public void AddBoundary(IRepresentGraphically ig)
+		{
+			this.np.Add(ig);
+		}
+
+		public bool SetOutputAlignmentRange(double start, double end)
+		{
+			if (double.IsNaN(start) || double.IsNaN(end) || start >= end)
+			{
+				return global::a.akv(0) != 0;
+			}
+			this.nr = start;
+			this.ns = end;
+			return global::a.akv(1) != 0;
+		}
+
+		public void CreateReport(IProgressBarControl progressBar)
+		{
+			string text;
+			this.nj = string.Empty;
+			this.nu = progressBar;
+			if (!ExcelReportWriter.IsWritableExcel())
+			{
+				VceMessageBox.ShowError(StrongTypedStringTable.FinishedSurfaceReport_Error_CannotWriteExcel);
+				return;
+			}
+			if ((int)this.mu == global::a.akv(1))
+			{
+				if (!ExcelReportWriter.IsConvertableToPdf())
+				{
+					VceMessageBox.ShowError(StrongTypedStringTable.FinishedSurfaceReport_Error_CannotConvertToPdf);
+					return;
+				}
+			}
+			this.nu.Title = StrongTypedStringTable.FinishedPavementReport_Title;
+			this.nu.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
+			this.nu.SetProgress(global::a.akv(0));
+			Project project = (Project)base.Project;
+			if (!this.CheckCondition(out text))
+			{
+				return;
+			}
+			FinishedPavementCalculator finishedPavementCalculator = new FinishedPavementCalculator(project, this, this.nu);
+			string text2 = finishedPavementCalculator.CreateGridData();
+			if (this.nu.Cancelled)
+			{
+				return;
+			}
+			if (text2 != string.Empty)
+			{
+				this.nj = text2;
+				return;
+			}
+			this.nk = finishedPavementCalculator.CheckInsufficientData();
+			string text3 = finishedPavementCalculator.CheckReverseCondition();
+			if (string.IsNullOrEmpty(this.nk))
+			{
+				this.nk = text3;
+			}
+			else
+			{
+				this.nk = this.nk + Environment.NewLine + text3;
+			}
+			if (this.RemoveArea != null && this.RemoveArea.Any() && finishedPavementCalculator.ComputeRemovedAreaPercentage() > global::a.d(40))
+			{
+				if (string.IsNullOrEmpty(this.nk))
+				{
+					this.nk = StrongTypedStringTable.FinishedPavementReport_OverTenPercentRemoved;
+				}
+				else
+				{
+					this.nk = this.nk + Environment.NewLine + StrongTypedStringTable.FinishedPavementReport_OverTenPercentRemoved;
+				}
+			}
+			finishedPavementCalculator.ClearCreatingGridManager();
+			this.nu.SetProgress(global::a.akv(34));
+			this.nu.Title = string.Empty;
+			string activeLayoutFile = base.ReportDefinition.ActiveLayoutFile;
+			string tempFileName = Brimeto.DiskIO.TemporalDirectory.GetTempFileName(global::d.l("", 57640), "Layout_*.tmp");
+			try
+			{
+				File.Copy(activeLayoutFile, tempFileName, global::a.akv(1) != 0);
+				this.nv = this.WriteReportToExcel(finishedPavementCalculator, tempFileName, text);
+			}
+			catch (Exception ex)
+			{
+				VceMessageBox.ShowError(ex.Message);
+			}
+			finally
+			{
+				if (File.Exists(tempFileName))
+				{
+					File.Delete(tempFileName);
+				}
+			}
+		}
+
+		public void CreatePreview(IProgressBarControl progressBar)
+		{
+			FinishedPavementReport.PreviewComputation previewComputation = new FinishedPavementReport.PreviewComputation();
+			previewComputation.report = this;
+			this.nj = string.Empty;
+			this.nu = progressBar;
+			Project project = (Project)base.Project;
+			this.nu.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
+			this.nu.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
+			this.nu.SetProgress(global::a.akv(0));
+			FinishedPavementCalculator calculator = new FinishedPavementCalculator(project, this, this.nu);
+			string text = calculator.CreateGridData();
+			if (this.nu.Cancelled)
+			{
+				return;
+			}
+			if (text != string.Empty)
+			{
+				this.nj = text;
+				return;
+			}
+			this.nk = calculator.CheckReverseCondition();
+			calculator.ClearCreatingGridManager();
+			this.nu.Title = StrongTypedStringTable.FinishedSurfaceReport_CreatingPreview;
+			this.nu.ShowPercentage = global::a.akv(0) != 0;
+			bool resultFlag;
+			FinishedPavementReport.ReportResult reportResult = this.CreateResult(this.nf, this.nx, calculator.GridDataList, out resultFlag);
+			previewComputation.previewData = new FinishedPavementReport.PreviewData(this.nf, this.ng, this.ni, this.mv, reportResult);
+			if (calculator.GridDataList.Count > 0)
+			{
+				bool flag = global::a.akv(0) != 0;
+				Action<List<GridData>> computeSummary;
+				if (this.nb)
+				{
+					computeSummary = previewComputation.ComputePerSheetSummary;
+				}
+				else
+				{
+					previewComputation.previewData.NumberOfSheets = global::a.akv(0);
+					computeSummary = previewComputation.ComputeOverallSummary;
+				}
+				if (!double.IsNaN(this.nz) && this.nq == null)
+				{
+					flag = this.CreateFilePreview(previewComputation.previewData, calculator, computeSummary);
+				}
+				else if (!double.IsNaN(this.nz) && this.nq != null)
+				{
+					flag = this.CreateTablesPreview(previewComputation.previewData, calculator, computeSummary);
+					if (this.nu.Cancelled)
+					{
+						return;
+					}
+				}
+				if (!flag || !this.nb)
+				{
+					previewComputation.previewData.AddResult(reportResult);
+				}
+			}
+			this.nu.SetProgress(global::a.akv(34));
+			this.nu.Title = string.Empty;
+			this.nw = previewComputation.previewData;
+		}
+
+		static FinishedPavementReport()
+		{
+			FinishedPavementReport.ContentStyleKey = global::d.l("", 62303);
+			FinishedPavementReport.ShowDistributionTableKey = global::d.l("", 61363);
+			FinishedPavementReport.OutputInspectDataKey = global::d.l("", 57858);
+			FinishedPavementReport.OutOriginalDataKey = global::d.l("", 62029);
+			FinishedPavementReport.OutputFrequencyTableKey = global::d.l("", 63247);
+			FinishedPavementReport.EnlargeHeatmapAreaKey = global::d.l("", 57781);
+			FinishedPavementReport.OutputTextsInHeatmapKey = global::d.l("", 62603);
+			FinishedPavementReport.ComputePerSheetKey = global::d.l("", 61409);
+			FinishedPavementReport.CheckPointExistKey = global::d.l("", 61614);
+		}
+
+		private partial class FinishedPavementReportProperties : ReportProperties
+		{
+			private PGObjectData contentStyle;
+			private PGObjectData showDistributionTable;
+			private PGObjectData showDataTable;
+			private PGObjectData showOriginalData;
+			private PGObjectData showFrequencyTable;
+			private PGObjectData enlargeHeatmapArea;
+			private PGObjectData showTextsInHeatmap;
+			private PGObjectData computePerSheet;
+
+			public FinishedPavementReportProperties(ReportBase reportBase) : base(reportBase)
+			{
+				base.Remove(this.m_PGOAutomaticDisplayOptions);
+				base.Remove(this.m_PGOReportSelection);
+				base.Remove(this.m_PGOSaveReportDataToDisk);
+				base.Remove(this.m_PGOShowViewFloated);
+				base.Remove(this.m_PGOReportHeader);
+				base.Remove(this.m_PGOReportFooter);
+				List<PGObjectData> list = new List<PGObjectData>();
+				CommonReportResources commonReportResources = new CommonReportResources();
+				List<Attribute> contentStyleAttributes = new List<Attribute>();
+				contentStyleAttributes.Add(new TypeConverterAttribute(typeof(ReportContentStyleTypeConverter)));
+				FinishedPavementReport report = (FinishedPavementReport)this.m_Report;
+				this.contentStyle = new PGObjectData(report.mu, commonReportResources.ContentStyleName, commonReportResources.ContentStyleDescription, string.Empty, contentStyleAttributes, global::a.akv(0) != 0);
+				this.contentStyle.ValueChangeEvent += this.OnContentStyleChanged;
+				List<Attribute> attributes = new List<Attribute>();
+				attributes.Add(new TypeConverterAttribute(typeof(Brimeto.Properties.ShowHide_BooleanConverter)));
+				this.showDistributionTable = new PGObjectData(report.mv, StrongTypedStringTable.FinishedSurfaceReport_Options_ShowDistributionTable_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_ShowDistributionTable_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showDistributionTable.ValueChangeEvent += this.OnShowDistributionTableChanged;
+				attributes.Add(new TypeConverterAttribute(typeof(Brimeto.Properties.BooleanConverter)));
+				this.showDataTable = new PGObjectData(report.outputInspectData, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputInspectData_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputInspectData_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showDataTable.ValueChangeEvent += this.OnShowDataTableChanged;
+				this.showOriginalData = new PGObjectData(report.outputOriginalData, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showOriginalData.ValueChangeEvent += this.OnShowOriginalDataChanged;
+				this.showFrequencyTable = new PGObjectData(report.outputFrequencyTable, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputFrequencyTable_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputFrequencyTable_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showFrequencyTable.ValueChangeEvent += this.OnShowFrequencyTableChanged;
+				this.enlargeHeatmapArea = new PGObjectData(report.enlargeHeatmapArea, StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.enlargeHeatmapArea.ValueChangeEvent += this.OnEnlargeHeatmapAreaChanged;
+				this.showTextsInHeatmap = new PGObjectData(report.outputTextsInHeatmap, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputTextsInHeatmap_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputTextsInHeatmap_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showTextsInHeatmap.ValueChangeEvent += this.OnShowTextsInHeatmapChanged;
+				this.computePerSheet = new PGObjectData(report.nb, StrongTypedStringTable.FinishedPavementReport_Options_ComputePerSheet_Name, StrongTypedStringTable.FinishedPavementReport_Options_ComputePerSheet_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.computePerSheet.ValueChangeEvent += this.OnComputePerSheetChanged;
+				list.Add(this.contentStyle);
+				list.Add(this.showDistributionTable);
+				list.Add(this.showDataTable);
+				list.Add(this.showOriginalData);
+				list.Add(this.showFrequencyTable);
+				list.Add(this.enlargeHeatmapArea);
+				list.Add(this.showTextsInHeatmap);
+				list.Add(this.computePerSheet);
+				base.AddPropertyObjects(list);
+			}
+
+			private void OnContentStyleChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetContentStyle((ReportContentStyles)this.contentStyle.Value);
+				base.SetDirty();
+			}
+
+			private void OnShowDistributionTableChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetShowDistributionTable((bool)this.showDistributionTable.Value);
+				base.SetDirty();
+			}
+
+			private void OnShowDataTableChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetOutputInspectData((bool)this.showDataTable.Value);
+				base.SetDirty();
+			}
+
+			private void OnShowOriginalDataChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetOutputOriginalData((bool)this.showOriginalData.Value);
+				base.SetDirty();
+			}
+
+			private void OnShowFrequencyTableChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetOutputFrequencyTable((bool)this.showFrequencyTable.Value);
+				base.SetDirty();
+			}
+
+			private void OnEnlargeHeatmapAreaChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetEnlargeHeatmapArea((bool)this.enlargeHeatmapArea.Value);
+				base.SetDirty();
+			}
+
+			private void OnShowTextsInHeatmapChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetOutputTextsInHeatmap((bool)this.showTextsInHeatmap.Value);
+				base.SetDirty();
+			}
+
+			private void OnComputePerSheetChanged(object sender)
+			{
+				((FinishedPavementReport)this.m_Report).SetComputePerSheet((bool)this.computePerSheet.Value);
+				base.SetDirty();
+			}
+		}
+	}
+}

@@ -1,0 +1,235 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Brimeto.DiskIO;
+using Brimeto.Sdk.DiskIO;
+using Brimeto.Sdk.Geometry;
+using Brimeto.Sdk.UI;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.DataManager;
+using Brimeto.Vce.Interface.Data;
+using Brimeto.Vce.ReportEngine;
+using Brimeto.Vce.ReportEngine.ExcelHelper;
+using Brimeto.Vce.UI.Framework;
+using GARTEBEX.ViewModel.Bridge.Controls;
+using GARTEBEX.ViewModel.Helpers;
+
+namespace GARTEBEX.UI.Reports;
+
+public partial class FinishedSurfaceReport : ReportBase
+{
+	private void SetLogo(ExcelReportWriter writer, string imagePath)
+	{
+		writer.SetSingleImage(40, imagePath);
+	}
+
+	private void FillStandardLegend(ExcelReportWriter writer, StandardSetting[] legend)
+	{
+		string tempFileName = TemporalDirectory.GetTempFileName("FinishedSurface_GridReportLegend", ".emf");
+		if (TryStandardLegendEmfFile(tempFileName, legend))
+		{
+			try
+			{
+				SetStandardLegend(writer, tempFileName);
+			}
+			finally
+			{
+				if (File.Exists(tempFileName))
+				{
+					File.Delete(tempFileName);
+				}
+			}
+		}
+	}
+
+	private bool TryStandardLegendEmfFile(string reportFile, StandardSetting[] localizedLegend)
+	{
+		Bitmap bitmap = null;
+		Graphics graphics = null;
+		IntPtr intPtr = IntPtr.Zero;
+		Metafile metafile = null;
+		bitmap = new Bitmap(1, 1);
+		graphics = Graphics.FromImage(bitmap);
+		intPtr = graphics.GetHdc();
+		metafile = new Metafile(reportFile, intPtr, EmfType.EmfOnly);
+		graphics.ReleaseHdc(intPtr);
+		bool flag = TryStandardLegend(metafile, localizedLegend);
+		metafile.Dispose();
+		graphics.Dispose();
+		bitmap.Dispose();
+		return flag;
+	}
+
+	private bool TryStandardLegend(Metafile metafile, StandardSetting[] localizedLegend)
+	{
+		bool flag = false;
+		bool flag2 = false;
+		foreach (StandardSetting standardSetting in localizedLegend)
+		{
+			double minimumTolerance = standardSetting.MinimumTolerance;
+			double maximumTolerance = standardSetting.MaximumTolerance;
+			if (double.IsNaN(minimumTolerance))
+			{
+				flag = true;
+			}
+			if (double.IsNaN(maximumTolerance))
+			{
+				flag2 = true;
+			}
+			if (flag && flag2)
+			{
+				break;
+			}
+		}
+		using Graphics graphics = Graphics.FromImage(metafile);
+		string[] array = new string[16]
+		{
+			StrongTypedStringTable.FinishedSurfaceReport_LegendHeaderGlyphs,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendHeaderFill,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendHeaderRange,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendLowerThenRange,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendGreaterThenRange,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendValueRange,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendInsufficientRange,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendToleranceRange,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateDataNotFound,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateNotCalculated,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateManualExcluded,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateLiquidationZone,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateLiquidationCollection,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateFeathering,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateComputed,
+			StrongTypedStringTable.FinishedSurfaceReport_LegendStateComputedInvalid
+		};
+		Font font = new Font(StrongTypedStringTable.FinishedSurfaceReport_LegendFontName, 10f);
+		float num = 11f;
+		float num2 = 11f;
+		string[] array2 = array;
+		foreach (string text in array2)
+		{
+			if (text == array[0] && flag)
+			{
+				continue;
+			}
+			if (text == array[array.Length - 1] && flag2)
+			{
+				continue;
+			}
+			SizeF sizeF = graphics.MeasureString(text, font);
+			if (sizeF.Width > num)
+			{
+				num = sizeF.Width;
+			}
+			if (sizeF.Height > num2)
+			{
+				num2 = sizeF.Height;
+			}
+		}
+		Color[] array3 = bb.Colors.ToArray();
+		float num3 = num2 / 5f;
+		float num4 = num2 * 1.2f;
+		float x = num3;
+		float y = num3 + num4 - num2 / 3f;
+		StringFormat stringFormat = new StringFormat();
+		stringFormat.Alignment = StringAlignment.Near;
+		stringFormat.LineAlignment = StringAlignment.Center;
+		array2 = array;
+		foreach (string s in array2)
+		{
+			if (s == array[0] && flag)
+			{
+				continue;
+			}
+			if (s == array[array.Length - 1] && flag2)
+			{
+				continue;
+			}
+			RectangleF layoutRectangle = new RectangleF(x, y, num, num2);
+			graphics.DrawString(s, font, Brushes.Black, layoutRectangle, stringFormat);
+			y += num4;
+		}
+		x = num3 + num + num3;
+		y = num3;
+		for (int j = 0; j < array3.Length; j++)
+		{
+			Color color = array3[j];
+			if (j == 0 && flag)
+			{
+				continue;
+			}
+			if (j == array3.Length - 1 && flag2)
+			{
+				continue;
+			}
+			graphics.FillRectangle(new SolidBrush(color), x, y, num4, num4);
+			y += num4;
+		}
+		graphics.Dispose();
+		return true;
+	}
+
+	private void SetStandardLegend(ExcelReportWriter writer, string reportFile)
+	{
+		writer.SetSingleImage(41, reportFile);
+	}
+
+	private void FillIsopachLegend(ExcelReportWriter writer, FinishedSurfaceCalculator.IsopachInformation[] reportInformation, FinishedSurfaceCalculator.IsopachInformation[] legend)
+	{
+		string tempFileName = TemporalDirectory.GetTempFileName("FinishedSurface_IsopachReportLine", ".emf");
+		bool flag = false;
+		if (zr && reportInformation.All((FinishedSurfaceCalculator.IsopachInformation x) => x is FinishedSurfaceCalculator.GridInformation))
+		{
+			FinishedSurfaceCalculator.GridInformation[] reportInformation2 = (from x in reportInformation
+				select x).Cast<FinishedSurfaceCalculator.GridInformation>().ToArray();
+			flag = TryIsopachLine(reportInformation2, tempFileName);
+		}
+		else
+		{
+			flag = TryIsopachLine(reportInformation, legend, tempFileName);
+		}
+		if (flag)
+		{
+			try
+			{
+				SetIsopachLegend(writer, tempFileName);
+			}
+			finally
+			{
+				if (File.Exists(tempFileName))
+				{
+					File.Delete(tempFileName);
+				}
+			}
+		}
+	}
+
+	private void FillLiquidationPerimeterLegend(ExcelReportWriter writer)
+	{
+		string tempFileName = TemporalDirectory.GetTempFileName("FinishedSurface_LiquidationPerimeterLegend", ".emf");
+		if (TryLiquidationPerimeterLegend(tempFileName))
+		{
+			try
+			{
+				SetLiquidationPerimeterLegend(writer, tempFileName);
+			}
+			finally
+			{
+				if (File.Exists(tempFileName))
+				{
+					File.Delete(tempFileName);
+				}
+			}
+		}
+	}
+
+	private Layer getLayer(LayerCollection layers)
+	{
+		Layer layer = layers.Add(typeof(Layer).GUID) as Layer;
+		layer.DefaultColor = Color.White;
+		layer.LineStyle = 1u;
+		layer.Visible = true;
+		return layer;
+	}
+}

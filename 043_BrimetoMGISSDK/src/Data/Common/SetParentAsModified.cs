@@ -1,0 +1,7 @@
+namespace Brimeto.MGISSDK.Data.Common
+{
+    /// <summary>
+    /// Callback that marks the owning object as modified.
+    /// </summary>
+    public delegate void SetParentAsModified();
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using ZensaRix.src.helpers;
+
+namespace ZensaRix.src.net
+{
+    public static class HttpClientFactory
+    {
+        /// <summary>
+        /// Every relative resource is resolved against the analytics host, and every request
+        /// carries a fixed user-agent.
+        /// </summary>
+        public static HttpClient CreateClient()
+        {
+            return new HttpClient
+            {
+                BaseAddress = new Uri(GAEndpoints.Host),
+                DefaultRequestHeaders =
+                {
+                    { "user-agent", "sysaren-analytics/1.0.0"}
+                }
+            };
+        }
+    }
+}

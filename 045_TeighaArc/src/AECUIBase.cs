@@ -1,0 +1,47 @@
+namespace Teigha.Arc {
+
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using Teigha.TD;
+using Teigha.Core;
+
+/// <summary>
+/// Wraps the base UI module. initApp and uninitApp forward to the native module through this
+/// class's own pointer.
+/// </summary>
+public class AECUIBase : AECModule {
+  private HandleRef swigCPtr;
+  object locker = new object();
+
+  [EditorBrowsable(EditorBrowsableState.Never)]
+  public AECUIBase(IntPtr cPtr, bool cMemoryOwn) : base(CyneNix.AECUIBase_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  [EditorBrowsable(EditorBrowsableState.Never)]
+  public static HandleRef getCPtr(AECUIBase obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// Release is left to the base class, which was given the upcast pointer. This level defines no
+  /// finalizer.
+  /// </summary>
+  public override void Dispose() {
+    base.Dispose();
+  }
+
+  public override void initApp() {
+    CyneNix.AECUIBase_initApp(swigCPtr);
+    if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
+  }
+
+  public override void uninitApp() {
+    CyneNix.AECUIBase_uninitApp(swigCPtr);
+    if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
+  }
+
+}
+
+}

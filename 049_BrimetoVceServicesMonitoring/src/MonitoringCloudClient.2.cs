@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using Brimeto.MonSol.ClientLib;
+using Brimeto.MonSol.ClientLib.Contracts;
+using Brimeto.MonSol.ClientLib.DTO;
+using Brimeto.MonSol.HttpApiClient;
+using MonitoringInterface = Brimeto.Vce.Data.Monitoring;
+using Brimeto.Vce.Services.Monitoring.Interfaces;
+using Brimeto.Vce.Services.Monitoring.ProgressEventsImplementations;
+using Brimeto.Vce.Utilities.Logger;
+
+namespace Brimeto.Vce.Services.Monitoring
+{
+    public partial class MonitoringCloudClient : IMonitoringCloudClient
+    {
+        /// <summary>
+        /// Lists the monitoring objects of one project. The result comes straight from the library,
+        /// with no mapping or filtering.
+        /// </summary>
+        public async Task<IEnumerable<ReadMonitoringObjectDto>> GetMonitoringObjects(string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                // The cancellation token only takes effect through this fallback: when a caller
+                // passes its own progressEvents, cancellationToken is not used here, so
+                // cancellation must then come from that object.
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+
+                var monitoringObjectsToReturn = await monitoringClient.GetMonitoringObjectsAsync(brimetoConnectProjectId, progressEvents);
+                
+                return monitoringObjectsToReturn;
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                // Only ApiClientException is logged and translated; any other exception passes
+                // through unchanged and unlogged. The method name is passed so the translated
+                // exception names the operation that failed.
+                throw MonitoringMapper.TranslateException(ex, nameof(GetMonitoringObjects));
+            }
+        }
+
+        public async Task<IEnumerable<ReadTunnelObjectDto>> GetTunnelMonitoringObjects(string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+
+                // Same pattern as GetMonitoringObjects, but it asks only for tunnel objects.
+                var monitoringObjectsToReturn = await monitoringClient.GetTunnelMonitoringObjectsAsync(brimetoConnectProjectId, progressEvents);
+
+                return monitoringObjectsToReturn;
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(GetTunnelMonitoringObjects));
+            }
+        }
+
+        public async Task<IEnumerable<ReadTunnelStationObjectDto>> GetTunnelStationsMonitoringObjects(string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+
+                // Tunnel stations are fetched through their own endpoint rather than by filtering
+                // the general object list.
+                var monitoringObjectsToReturn = await monitoringClient.GetTunnelStationsMonitoringObjectsAsync(brimetoConnectProjectId, progressEvents);
+
+                return monitoringObjectsToReturn;
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(GetTunnelStationsMonitoringObjects));
+            }
+        }
+
+        public async Task<IEnumerable<ReadMonitoringObjectLinkDto>> GetMonitoringObjectChildren(long monitoringObjectCloudId, string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+
+                // The library takes the project id first and the object id second, the reverse of
+                // this method's parameter order. Keep them aligned when editing, because both ids
+                // are numeric or string values that will not be caught by the compiler if swapped
+                // within the same type.
+                var monitoringObjectChildrenToReturn = await monitoringClient.GetMonitoringObjectChildrenAsync(brimetoConnectProjectId, monitoringObjectCloudId, progressEvents);
+                
+                return monitoringObjectChildrenToReturn;
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(GetMonitoringObjectChildren));
+            }
+        }
+
+        public async Task<IEnumerable<ReadMonitoringObjectLinkedPointsDto>> LinkPointsToMonitoringObject(IEnumerable<int> cloudSensorIds,
+                                                                                                         long monitoringObjectId,
+                                                                                                         string brimetoConnectProjectId,
+                                                                                                         CancellationToken cancellationToken = default,
+                                                                                                         IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+
+                // Sensor ids are ints while the monitoring object id is a long. The library gets
+                // them in the order project, object, sensors, and returns the resulting links.
+                var linkedPointsDto = await monitoringClient.LinkPointsToMonitoringObject(brimetoConnectProjectId, monitoringObjectId, cloudSensorIds, progressEvents);
+
+                return linkedPointsDto;
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(LinkPointsToMonitoringObject));
+            }
+        }
+
+        public async Task UnlinkPointsFromMonitoringObject(IEnumerable<int> cloudSensorIds, long monitoringObjectId, string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+                
+                // Nothing is returned, so callers that need the remaining links must query the
+                // children again.
+                await monitoringClient.UnlinkPointsFromMonitoringObject(brimetoConnectProjectId, monitoringObjectId, cloudSensorIds, progressEvents);
+                
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(UnlinkPointsFromMonitoringObject));
+            }
+        }
+
+        #region DisplacementEvaluator
+
+        public async Task DeleteAllPointsWithoutObservationsAsync(string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+                // The library method is named for points without chrono data; this wrapper exposes
+                // it as points without observations. It applies to the whole project, not to a
+                // chosen set.
+                await monitoringClient.DeleteAllPointsWithoutChronoDataAsync(brimetoConnectProjectId, progressEvents);
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(DeleteAllPointsWithoutObservationsAsync));
+            }
+        }
+
+        /// <summary>
+        /// Deletes points by their string ids at a given UTC epoch. DeleteMonitoringPoints below
+        /// deletes by integer cloud ids instead, and the library tells the two apart only by
+        /// argument types.
+        /// </summary>
+        public async Task DeleteMonitoringPointsAsync(IEnumerable<string> pointIdsToDelete, DateTime epochTimeUtc, string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+                // The epoch is passed on as given, so callers should supply a DateTime already in
+                // UTC, as the parameter name says.
+                await monitoringClient.DeleteMonitoringPointsAsync(brimetoConnectProjectId, pointIdsToDelete, epochTimeUtc, progressEvents);
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(DeleteMonitoringPointsAsync));
+            }
+        }
+
+        public async Task DeleteMonitoringPoints(IEnumerable<int> pointCloudIdsToDelete, string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+                // This overload has no epoch; it resolves to the int-id overload of the library
+                // call.
+                await monitoringClient.DeleteMonitoringPointsAsync(brimetoConnectProjectId, pointCloudIdsToDelete, progressEvents);
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(DeleteMonitoringPoints));
+            }
+        }
+
+        /// <summary>
+        /// Runs synchronously with no network wait. It maps the app DTOs into library DTOs, lets
+        /// the library rate the displacement against the thresholds, and maps the result back. It
+        /// has no try/catch, so exceptions from the mappers or from Evaluate reach the caller
+        /// untranslated.
+        /// </summary>
+        public MonitoringInterface.DTO.MonitoringPointDisplacementSeveritiesDto EvaluateSeverity(
+            MonitoringInterface.DTO.MonitoringPointDisplacementDto displacement,
+            MonitoringInterface.DTO.MonitoringPointThresholdDto threshold)
+        {
+            ReadDisplacementDto monitoringDisplacement = MapReadDisplacement(displacement);
+            ReadPointThresholdsDto monitoringThreshold = MapReadPointThresholds(threshold);
+
+            ReadDisplacementSeverityDto monitoringSeverities = monitoringClient.Evaluate(monitoringDisplacement, monitoringThreshold);
+
+            return MapDisplacementSeverities(monitoringSeverities);
+        }
+
+        /// <summary>
+        /// This is the station counterpart of EvaluateSeverity. It uses the station-specific
+        /// mappers and the library's station evaluation.
+        /// </summary>
+        public MonitoringInterface.DTO.StationPointDisplacementSeveritiesDto EvaluateStationSeverity(MonitoringInterface.DTO.StationPointDisplacementDto displacement,
+                                                                                                     MonitoringInterface.DTO.StationPointThresholdsDto threshold)
+        {
+            ReadStationDisplacementDto monitoringDisplacement = MapReadStationDisplacement(displacement);
+            ReadStationPointThresholdsDto monitoringThreshold = MapStationPointThresholds(threshold);
+
+            ReadStationDisplacementSeverityDto monitoringSeverities = monitoringClient.EvaluateStationDisplacementServerity(monitoringDisplacement, monitoringThreshold);
+
+            return MapStationDisplacementSeverities(monitoringSeverities);
+        }
+
+        #region Meta data
+        public async Task DeleteStationPointThresholdsAsync(IEnumerable<DeleteStationPointThresholdsDto> thresholdsToDelete,
+                                                            string brimetoConnectProjectId,
+                                                            CancellationToken cancellationToken = default,
+                                                            IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+                // Station point thresholds use their own DTO and endpoint, separate from the point
+                // thresholds removed by DeleteThresholdsAsync.
+                await monitoringClient.DeleteStationPointThresholdsAsync(brimetoConnectProjectId, thresholdsToDelete, progressEvents);
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(DeleteStationPointThresholdsAsync));
+            }
+        }
+
+        public async Task DeleteThresholdsAsync(IEnumerable<DeletePointThresholdsDto> thresholdsToDelete,
+                                                string brimetoConnectProjectId,
+                                                CancellationToken cancellationToken = default,
+                                                IProgressEvents progressEvents = null)
+        {
+            try
+            {
+                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
+
+                // Removes point thresholds. The DTOs are passed straight to the library without
+                // mapping, so they must already be in the library's form.
+                await monitoringClient.DeleteThresholdsAsync(brimetoConnectProjectId, thresholdsToDelete, progressEvents);
+            }
+            catch (ApiClientException ex)
+            {
+                GlobalLogger.Current.LogException(null, ex);
+                throw MonitoringMapper.TranslateException(ex, nameof(DeleteThresholdsAsync));
+            }
+        }
+        #endregion
+
+        #endregion
+    }
+}

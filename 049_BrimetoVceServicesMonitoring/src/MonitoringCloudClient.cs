@@ -1,0 +1,319 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Threading.Tasks;
+using Brimeto.Vce.Interfaces.Monitoring.Mapping;
+using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
+using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
+using Brimeto.Vce.Services.Auth;
+using Brimeto.Vce.Services.Monitoring.Interfaces;
+using Brimeto.MonSol.ClientLib;
+using Brimeto.MonSol.ClientLib.Contracts;
+using Brimeto.MonSol.ClientLib.DTO;
+
+namespace Brimeto.Vce.Services.Monitoring
+{
+    /// <summary>
+    /// Gateway to interact with UX360 monitoring web services
+    /// </summary>
+    [Guid("1B743572-79F3-408E-8CA3-81A57211DD46")]
+    public class MonitoringCloudClient : IMonitoringCloudClient
+    {
+        private readonly IMonitoringClient monitoringClient;
+        private readonly IAuthenticator authenticator;
+        public MonitoringCloudClient(IMonitoringClient monitoringClient, IAuthenticator authenticator)
+        {
+            this.authenticator = authenticator;
+            this.monitoringClient = monitoringClient;
+        }
+
+        /// <summary>
+        /// Callers should check this result before other calls, since the remaining members assume
+        /// a compatible service version.
+        /// </summary>
+        public Task<ValidationVersionResultDto> ValidateCyrarexVersionCompatibility(
+            CancellationToken cancellationToken = default(CancellationToken))
+        {
+            return monitoringClient.ValidateVersion(cancellationToken);
+        }
+
+        /// <summary>
+        /// Get point chart web url
+        /// </summary>
+        public async Task<string> GetPointChartWebUrlAsync(
+            string pointId,
+            string timezoneName,
+            string linearUnit,
+            int decimalPrecission,
+            string culture,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // The path is a client-side fragment route; the web app reads the query values below
+            // to open the chart preview for this one point.
+            var path = "#dashboard/preview";
+            // The epoch filter runs from the Unix epoch to 30 days past the current UTC time, so
+            // future-dated epochs still show; for example, at 2000-01-01T00:00Z the end is
+            // 2000-01-31T00:00:00.0000000Z in round-trip "O" format.
+            var query = new Dictionary<string, string>
+            {
+                { "pointId", pointId },
+                { "epochsFilterStart", "1970-01-01T00:00:00Z" },
+                { "epochsFilterEnd", $"{SystemClock.UtcNow.AddDays(30).ToString("O")}" },
+                { "timeZoneOptions", timezoneName },
+                { "units", linearUnit },
+                { "precision", decimalPrecission.ToString() },
+                { "culture", culture },
+                { "projectId", brimetoConnectProjectId },
+                { UrlQueryConstants.Version, MonitoringMapper.CreateWebVersionTimestamp() }
+            };
+            // The access token is fetched on every call rather than cached here, so each link
+            // carries a token current at composition time; the cancellation token is not passed to
+            // this call.
+            var connectUserAccessToken = await authenticator.GetUserAccessTokenAsync();
+
+            // The culture is passed both in the query and to the composer, which may use it
+            // separately when building the link.
+            return UrlComposer.ComposeWeb(path, query, connectUserAccessToken, culture);
+        }
+
+        /// <summary>
+        /// Get epochs manager web URL
+        /// </summary>
+        public async Task<string> GetEpochsManagerWebUrlAsync(
+            string timezoneName,
+            string linearUnit,
+            int decimalPrecission,
+            string culture,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // Same filter window and display options as the point chart link, without a point id;
+            // hideExport keeps export controls off in this view.
+            var query = new Dictionary<string, string>
+            {
+                { "epochsFilterStart", "1970-01-01T00:00:00Z" },
+                { "epochsFilterEnd", $"{SystemClock.UtcNow.AddDays(30).ToString("O")}" },
+                { "timeZoneOptions", timezoneName },
+                { "units", linearUnit },
+                { "precision", decimalPrecission.ToString() },
+                { "culture", culture },
+                { "projectId", brimetoConnectProjectId },
+                { "hideExport", "true" },
+                { UrlQueryConstants.Version, MonitoringMapper.CreateWebVersionTimestamp() }
+            };
+            var connectUserAccessToken = await authenticator.GetUserAccessTokenAsync();
+            // A null path leaves route selection to the composer, unlike the point chart link,
+            // which names its fragment route.
+            return UrlComposer.ComposeWeb(null, query, connectUserAccessToken, culture);
+        }
+
+        /// <summary>
+        /// Gets all the most recent per-point observations in the project.
+        /// </summary>
+        /// <param name="fromUtc">Filter from utc date time</param>
+        /// <param name="toUtc">Filter to utc date time</param>
+        public async Task<IEnumerable<ReadCoordinateDto>> GetAllPointObservations(
+            DateTime? fromUtc,
+            DateTime? toUtc,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // Null fromUtc or toUtc is passed through unchanged; how an open bound is treated is
+            // decided by the monitoring client.
+            return await monitoringClient.ReadProjectPointObservations(
+                fromUtc,
+                toUtc,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Get all monitoring points in current project
+        /// </summary>
+        public async Task<IEnumerable<ReadPointDto>> GetPointsAsync(
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            return await monitoringClient.ReadProjectMonitoringPoints(cancellationToken, progressEvents, brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Get latest threshold warnings for point list
+        /// </summary>
+        public async Task<IEnumerable<ReadPointThresholdsDto>> GetLatestThresholdsAsync(
+            IEnumerable<string> requestedPointsIds,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // The requested ids go through as given; duplicates or an empty list are left to the
+            // monitoring client to handle.
+            return await monitoringClient.GetLatestThresholds(
+                requestedPointsIds,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Get latest thresholds for specific station points
+        /// </summary>
+        public async Task<IEnumerable<ReadStationPointThresholdsDto>> GetStationLatestThresholdsAsync(
+            long stationId,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            return await monitoringClient.GetStationLatestThresholds(
+                stationId,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Create(or update if exists) monitoring points in brimeto connect project
+        /// </summary>
+        public async Task<IEnumerable<ReadCoordinateDto>> CreateOrUpdateMonitoringPointsAsync(
+            IEnumerable<IMonitoringPoint> monitoringPoints,
+            DateTime epochTimestampUtc,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // The projection is lazy and is enumerated again below for the coordinate queue, so
+            // ToPointDto runs once per enumeration; materialize it if ToPointDto becomes costly or
+            // must run only once per point.
+            var points = monitoringPoints.Select(p => p.ToPointDto());
+
+            // Only points the cloud does not already hold come back here, so property updates are
+            // limited to the filtered set while coordinates are still written for every input
+            // point.
+            var filteredPointsToCreate = await monitoringClient.FilterMonitoringPointsDtoAgainstExistingCloudPoints(
+                points,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+
+            // Properties are written before coordinates so that new points exist in the cloud by
+            // the time coordinates referencing their PointId are created.
+            await monitoringClient.UpdatePointsProperties(filteredPointsToCreate, cancellationToken, progressEvents, brimetoConnectProjectId);
+
+            // Every input point gets one coordinate stamped with the same epochTimestampUtc, so
+            // one call records one epoch for the whole set; an empty input yields an empty queue.
+            var coordinatesSaveQueue = points.Select(
+                p => new CoordinateDto()
+                {
+                    PointId = p.PointId,
+                    ReadCoordinateX = p.PointCoordinateX,
+                    ReadCoordinateY = p.PointCoordinateY,
+                    ReadCoordinateZ = p.PointCoordinateZ,
+                    DataTimestampUtc = epochTimestampUtc
+                });
+
+            return
+                await monitoringClient.CreatePointCoordinates(
+                    coordinatesSaveQueue,
+                    cancellationToken,
+                    progressEvents,
+                    brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Get the Tunnel Monitoring object, by name and create it if it does not exists or is deleted
+        /// </summary>
+        public async Task<ReadTunnelObjectDto> GetOrCreateTunnelMonitoringObject(
+            string name,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // Repeated calls with the same name are expected to return the same object rather than
+            // create duplicates, including when the earlier one was deleted.
+            return await monitoringClient.GetOrCreateTunnelMonitoringObject(
+                name,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Delete UX360 monitoring object
+        /// </summary>
+        /// <param name="monitoringObjectCloudId">Monitoring object cloud id</param>
+        public async Task DeleteMonitoringObject(
+            long monitoringObjectCloudId,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // The id is sent to the tunnel-object delete call, so this removes tunnel objects; the
+            // cancellation token and progress events are forwarded.
+            await monitoringClient.DeleteTunnelObject(
+                monitoringObjectCloudId,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Get Tunnel station Monitoring object by its position and "create" it if it is not existing before
+        /// </summary>
+        public async Task<ReadTunnelStationObjectDto> GetOrCreateTunnelStationMonitoringObject(
+            double position,
+            long parentTunnelMonitoringObjectCloudId,
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // A station is identified by its position within the parent tunnel, so the parent id
+            // must come from a tunnel object already obtained from the cloud.
+            return await monitoringClient.GetOrCreateTunnelStationMonitoringObject(
+                position,
+                parentTunnelMonitoringObjectCloudId,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Get CYRAREX monitoring project settings
+        /// </summary>
+        public async Task<CYRAREXMonitoringProjectSettingsDto> GetMonitoringProjectSettings(
+            string brimetoConnectProjectId,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            return await monitoringClient.GetMonitoringProjectSettings(
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+
+        /// <summary>
+        /// Set UX360 monitoring project settings
+        /// </summary>
+        public async Task<CYRAREXMonitoringProjectSettingsDto> SetMonitoringProjectSettings(
+            string brimetoConnectProjectId,
+            CYRAREXMonitoringProjectSettingsDto monitoringProjectSettings,
+            CancellationToken cancellationToken = default(CancellationToken),
+            IProgressEvents progressEvents = null)
+        {
+            // The settings the service returns after saving are handed back, so callers should use
+            // that result instead of the object they passed in.
+            return await monitoringClient.SetMonitoringProjectSettings(
+                monitoringProjectSettings,
+                cancellationToken,
+                progressEvents,
+                brimetoConnectProjectId);
+        }
+    }
+}

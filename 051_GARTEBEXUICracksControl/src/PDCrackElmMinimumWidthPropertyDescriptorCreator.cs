@@ -1,0 +1,14 @@
+using System;
+
+using Brimeto.Properties;
+using Brimeto.Vce.Core.Components;
+
+namespace GARTEBEX.UI.CracksControl
+{
+    public class PDCrackElmMinimumWidthPropertyDescriptorCreator : PDCrackElmPropertyDescriptorCreator
+    {
+        public PDCrackElmMinimumWidthPropertyDescriptorCreator(Guid propertyKey, string category, Project prj, PropertyDescriptorBase.SetData setData) : base(propertyKey, category, prj, setData, PDCrackElm.Field.MinimumWidth)
+        {
+        }
+    }
+}

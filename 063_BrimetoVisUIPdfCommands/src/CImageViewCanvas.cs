@@ -1,0 +1,7 @@
+namespace Brimeto.Vis.UI.PdfCommands
+{
+    public class CImageViewCanvas : System.Windows.Controls.Canvas
+    {
+
+    }
+}

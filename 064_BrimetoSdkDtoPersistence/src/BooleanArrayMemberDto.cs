@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class BooleanArrayMemberDto : ArrayTypeMemberDto<bool[]>
+    {
+        public override DataType DataType => DataType.Bool;
+    }
+}

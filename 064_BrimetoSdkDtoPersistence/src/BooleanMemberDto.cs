@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class BooleanMemberDto : NonArrayTypeMemberDto<bool>
+    {
+        public override DataType DataType => DataType.Bool;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class ComponentReferenceArrayMemberDto : ArrayTypeMemberDto<ComponentReferenceDto[]>
+    {
+        public override DataType DataType => DataType.ComponentReference;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class DoubleMemberDto : NonArrayTypeMemberDto<double>
+    {
+        public override DataType DataType => DataType.Double;
+    }
+}

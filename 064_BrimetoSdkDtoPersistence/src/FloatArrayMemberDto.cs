@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class FloatArrayMemberDto : ArrayTypeMemberDto<float[]>
+    {
+        public override DataType DataType => DataType.Float;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class ShortArrayMemberDto : ArrayTypeMemberDto<short[]>
+    {
+        public override DataType DataType => DataType.Short;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class StringArrayMemberDto : ArrayTypeMemberDto<string[]>
+    {
+        public override DataType DataType => DataType.String;
+    }
+}

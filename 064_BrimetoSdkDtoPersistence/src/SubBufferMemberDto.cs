@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.Dto.Persistence
+{
+    public class SubBufferMemberDto : NonArrayTypeMemberDto<SubBufferDto>
+    {
+        public override DataType DataType => DataType.SubBuffer;
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.IO;
+namespace Brimeto.Rw.Core
+{
+  public static class StreamExtensions
+  {
+    [ExcludeFromCodeCoverage]
+    public static void ReadFully(this Stream stream, byte[] buffer, int offset, int count)
+    {
+      if (stream == null)
+        throw new ArgumentNullException();
+      int num1 = 0;
+      while (num1 < count)
+      {
+        int num2 = stream.Read(buffer, offset + num1, count - num1);
+        // A zero read means end of stream; throws rather than returning a partly filled buffer.
+        if (num2 <= 0)
+          throw new EndOfStreamException(string.Format("Stream ended before the requested number of bytes could be read. EOF was reached after only {0} bytes were read, the method was requested to read {1} bytes in total.", (object) num1, (object) count));
+        num1 += num2;
+      }
+    }
+  }
+}

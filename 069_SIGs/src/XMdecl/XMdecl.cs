@@ -1,0 +1,7 @@
+namespace XMdecl
+{
+	/// <summary>
+	/// This delegate takes no arguments and returns nothing.
+	/// </summary>
+	public delegate void VoidCallback();
+}

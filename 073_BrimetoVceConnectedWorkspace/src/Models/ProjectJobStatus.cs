@@ -1,0 +1,13 @@
+namespace Brimeto.Vce.ConnectedWorkspace.Models
+{
+    /// <summary>
+    /// Declared in workflow order, from New through to Done.
+    /// </summary>
+    public enum ProjectJobStatus
+    {
+        New,
+        InProgress,
+        FieldWorkComplete,
+        Done,
+    }
+}

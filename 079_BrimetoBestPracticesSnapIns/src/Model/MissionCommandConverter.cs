@@ -1,0 +1,29 @@
+using System;
+using Brimeto.BestPractices.SnapIns.Interfaces;
+using Brimeto.Vce.Interfaces.Core;
+
+namespace Brimeto.BestPractices.SnapIns.Model
+{
+	static class MissionCommandConverter
+	{
+		/// <summary>
+		/// This method returns an enum value to categorize the command.
+		/// This method operates by testing if the input type is a derived type of each of the known types (<see cref="IMissionCommand" />).
+		/// In the event that the command is not among a known type, an exception is thrown.
+		/// </summary>
+		/// <param name="command">the command to translate</param>
+		/// <returns>the translated enum value</returns>
+		internal static MissionCommands Convert(IMissionCommand command)
+		{
+			if (command is IDriveCommand)
+				return MissionCommands.Drive;
+			if (command is ILandCommand)
+				return MissionCommands.Land;
+			if (command is ITakeoffCommand)
+				return MissionCommands.Takeoff;
+			if (command is IWaypointCommand)
+				return MissionCommands.Waypoint;
+			throw new ArgumentException("Unknown mission command type", nameof(command));
+		}
+	}
+}

@@ -1,0 +1,407 @@
+using System;
+using System.Windows.Forms;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Units;
+using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.UI.UIManager;
+
+namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
+{
+    public partial class RegionOfInterestCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
+    {
+        private void z(object sender, EventArgs e)
+        {
+            // Toggling only happens when aq() passes. Otherwise navigation is forced off and the
+            // error is shown against wm using wm's own status message.
+            if (this.aq())
+            {
+                // xk is true while navigation runs. The button caption is set to the action the
+                // next click will do, so it reads the opposite of the new state.
+                if (this.xk)
+                {
+                    this.wj.Text = StrongTable.RegionOfInterest_StartNavigation_Text;
+                    this.c();
+                }
+                else
+                {
+                    this.wj.Text = StrongTable.RegionOfInterest_StopNavigation_Text;
+                    this.b();
+                }
+                // The flag flips only after c() or b() has run, so both calls see the state from
+                // before the click.
+                this.xk = !this.xk;
+            }
+            else
+            {
+                this.xk = false;
+                this.wf.SetError(this.wm, this.wm.StatusMessage);
+            }
+        }
+
+        private void aa(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        {
+            LimitBox limitBox = null;
+            LimitBox2d limitBox2d = null;
+            ITransactionControl transactionControl;
+            // xs is set while this panel writes to its own controls. Returning here stops those
+            // writes from being handled as user edits and adding undo steps.
+            if (this.xs)
+                return;
+            // A serial of 0 means no region box is attached yet, so there is nothing to edit.
+            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+                return;
+            if (!this.ap())
+                return;
+            Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            if (this.xt.Is3dView())
+            {
+                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                // A box without a proxy takes the colour directly, with no transaction and no undo
+                // step.
+                if (!limitBox.UsingProxy)
+                {
+                    limitBox.Color = this.wh.SelectedColor;
+                    return;
+                }
+            }
+            else if (this.xt.IsPlanView())
+            {
+                limitBox2d = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox2d;
+                if (!limitBox2d.UsingProxy)
+                {
+                    limitBox2d.Color = this.wh.SelectedColor;
+                    return;
+                }
+            }
+            // A proxied box is edited inside a begin/end mark pair, so the change is one undoable
+            // command under this command's caption. The graphics cache is paused for the edit and
+            // resumed after it.
+            WorldView worldView = (WorldView)UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.MODEL);
+            worldView.PauseGraphicsCache(true);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            transactionControl = project.TransactionManager;
+            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            {
+                if (this.xt.Is3dView())
+                {
+                    // The box found above is reused, so the lookup is not repeated inside the
+                    // transaction.
+                    if ( limitBox != null )
+                        limitBox.Color = this.wh.SelectedColor;
+                }
+                else if (this.xt.IsPlanView())
+                {
+                    if (limitBox2d != null)
+                        limitBox2d.Color = this.wh.SelectedColor;
+                }
+                // Commit is called inside the using block, before the transaction is disposed.
+                transaction.Commit();
+            }
+            worldView.PauseGraphicsCache(false);
+            // The end mark closes the mark opened before the transaction. Every early return in
+            // this method comes before that begin mark, so marks always stay paired.
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+        }
+
+        private void ab(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        {
+            double x, y, z;
+            ITransactionControl transactionControl;
+            if (this.xs)
+                return;
+            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+                return;
+            // With no result coordinate system, the chosen point is cleared and the box is left as
+            // it is.
+            if (this.ww.ResultCoordinateSystem == null)
+            {
+                this.xh = Point3D.Undefined;
+                return;
+            }
+            x = this.ww.GetCoordinateValue(this.ww.ResultCoordinateSystem.X);
+            y = this.ww.GetCoordinateValue(this.ww.ResultCoordinateSystem.Y);
+            z = this.ww.GetCoordinateValue(this.ww.ResultCoordinateSystem.Z);
+            this.xh = new Point3D(x, y, z);
+            // The point must lie on the trajectory. If it does not, it is cleared and the user is
+            // warned, and the box is not moved.
+            if (!this.an(this.xh))
+            {
+                this.xh = Point3D.Undefined;
+                this.wf.SetWarning(this.ww, StrongTable.RegionOfInterest_SelectPointOnTrajectory);
+                return;
+            }
+
+            // ao() runs before the fields are written back. The box below reads xh and the
+            // rotations xd, xe, xf and xg, not the raw field values.
+            ao();
+            // xs guards the write-back, so SetCoordinateValues does not call this handler again.
+            this.xs = true;
+            this.ww.SetCoordinateValues(new double[] { this.xh.X, this.xh.Y, this.xh.Z }, new Brimeto.Vce.Interfaces.Units.CoordinateType[] { this.ww.ResultCoordinateSystem.X, this.ww.ResultCoordinateSystem.Y, this.ww.ResultCoordinateSystem.Z });
+            ak();
+            this.xs = false;
+
+            // Unlike the size and colour handlers, moving the point does not stop when ap() fails.
+            // at() is called and the box is still moved.
+            if (!ap())
+                at();
+            Project project = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            LimitBox limitBox = null;
+            LimitBox2d limitBox2d = null;
+            if (this.xt.Is3dView())
+            {
+                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                if (!limitBox.UsingProxy)
+                {
+                    // A 3D box takes all three rotations. A plan-view box further down takes only
+                    // the Z rotation, xg.
+                    limitBox.Origin = xh;
+                    limitBox.RotateX = xd;
+                    limitBox.RotateY = xe;
+                    limitBox.RotateZ = xf;
+                    // ay is passed true on the direct path and false after a transactional edit.
+                    ay(true);
+                    return;
+                }
+            }
+            else if (this.xt.IsPlanView())
+            {
+                limitBox2d = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox2d;
+                if (!limitBox2d.UsingProxy)
+                {
+                    limitBox2d.Origin = xh;
+                    limitBox2d.RotationZ = xg;
+                    this.ay(true);
+                    return;
+                }
+            }
+            // Here the begin mark is added before the graphics cache is paused. The other handlers
+            // use a different order, so keep each begin mark paired with its end mark.
+            WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            transactionControl = project.TransactionManager;
+            worldView.PauseGraphicsCache(true);
+            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            {
+                if (this.xt.Is3dView())
+                {
+                    if ( limitBox != null )
+                    {
+                    limitBox.Origin = xh;
+                    limitBox.RotateX = xd;
+                    limitBox.RotateY = xe;
+                    limitBox.RotateZ = xf;
+                    }
+                }
+                else if (this.xt.IsPlanView())
+                {
+                    if (limitBox2d != null)
+                    {
+                    limitBox2d.Origin = xh;
+                    limitBox2d.RotationZ = xg;
+                    }
+                }
+                transaction.Commit();
+            }
+            // ay(false) runs before the graphics cache is resumed.
+            this.ay(false);
+            worldView.PauseGraphicsCache(false);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+        }
+
+        private void ac(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        {
+            ITransactionControl transactionControl;
+            if (this.xs)
+                return;
+            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+                return;
+            if (!this.ap())
+                return;
+            Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            LimitBox limitBox = null;
+            // Height applies only to 3D boxes. A plan-view box has no height, so the edit is
+            // ignored.
+            if (this.xt.Is3dView())
+            {
+                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                if (!limitBox.UsingProxy)
+                {
+                    // A box without a proxy takes the height directly and needs no undo step.
+                    limitBox.Height = this.wn.Distance;
+                    return;
+                }
+            }
+            else 
+                return;
+            WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
+            worldView.PauseGraphicsCache(true);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            transactionControl = project.TransactionManager;
+            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            {
+                if (this.xt.Is3dView())
+                {
+                    if ( limitBox != null )
+                        limitBox.Height = this.wn.Distance;
+                }
+                transaction.Commit();
+            }
+            worldView.PauseGraphicsCache(false);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+        }
+
+        private void ad(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        {
+            LimitBox limitBox = null;
+            LimitBox2d limitBox2d = null;
+            ITransactionControl transactionControl;
+            if (this.xs)
+                return;
+            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+                return;
+            if (!this.ap())
+                return;
+            Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            if (this.xt.Is3dView())
+            {
+                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                if (!limitBox.UsingProxy)
+                {
+                    // Width works for both view kinds, with the same direct or transactional split
+                    // as colour.
+                    limitBox.Width = this.wo.Distance;
+                    return;
+                }
+            }
+            else if (this.xt.IsPlanView())
+            {
+                limitBox2d = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox2d;
+                if (!limitBox2d.UsingProxy)
+                {
+                    limitBox2d.Width = this.wo.Distance;
+                    return;
+                }
+            }
+            WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            transactionControl = project.TransactionManager;
+            worldView.PauseGraphicsCache(true);
+            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            {
+                if (this.xt.Is3dView())
+                {
+                    if ( limitBox != null )
+                        limitBox.Width = this.wo.Distance;
+                }
+                else if (this.xt.IsPlanView())
+                {
+                    if (limitBox2d != null)
+                        limitBox2d.Width = this.wo.Distance;
+                }
+                transaction.Commit();
+            }
+            worldView.PauseGraphicsCache(false);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+        }
+
+        private void ae(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        {
+            LimitBox limitBox = null;
+            LimitBox2d limitBox2d = null;
+            ITransactionControl transactionControl;
+            if (this.xs)
+                return;
+            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+                return;
+            if (!this.ap())
+                return;
+            Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            if (this.xt.Is3dView())
+            {
+                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                if (!limitBox.UsingProxy)
+                {
+                    // Length follows the same direct or transactional split as width.
+                    limitBox.Length = this.wq.Distance;
+                    return;
+                }
+            }
+            else if (this.xt.IsPlanView())
+            {
+                limitBox2d = project.Concordance.Lookup(xt.LimitBoxSerial) as LimitBox2d;
+                if (!limitBox2d.UsingProxy)
+                {
+                    limitBox2d.Length = this.wq.Distance;
+                    return;
+                }
+            }
+            WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
+            worldView.PauseGraphicsCache(true);
+            transactionControl = project.TransactionManager;
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            {
+                if (this.xt.Is3dView())
+                {
+                    if (limitBox != null)
+                        limitBox.Length = this.wq.Distance;
+                }
+                else if (this.xt.IsPlanView())
+                {
+                    if (limitBox2d != null)
+                        limitBox2d.Length = this.wq.Distance;
+                }
+                transaction.Commit();
+            }
+            worldView.PauseGraphicsCache(false);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+        }
+
+        private void af(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        {
+            // While the panel writes its own values, the distance is only recorded in xj.
+            // Navigation is neither restarted nor stopped.
+            double distance = this.wm.Distance;
+            if (this.xs)
+            {
+                this.xj = distance;
+                return;
+            }
+            if (!double.IsNaN(distance))
+            {
+                // If the distance has not changed, the method returns before b() and ar(), so
+                // navigation is not restarted for nothing.
+                if (this.xj == distance)
+                    return;
+                this.xj = distance;
+                // A valid distance starts navigation and enables the navigation button.
+                this.b();
+                this.xk = true;
+                this.wj.Enabled = true;
+            }
+            else
+            {
+                // A NaN distance means there is no usable step. Navigation is stopped and the
+                // button is disabled until a number is entered again.
+                this.xj = double.NaN;
+                this.xk = false;
+                this.wj.Enabled = false;
+                this.c();
+            }
+            // ar() runs after both the valid and the NaN branches, but not after the early returns
+            // above.
+            this.ar();
+        }
+
+        private void ag(object sender, KeyEventArgs e)
+        {
+            // Enter acts like the matching button click. ah gets null for both sender and args, so
+            // it must not use them.
+            if (e.KeyData == Keys.Enter)
+                this.ah(null, null);
+        }
+    }
+}

@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Geometry.PolySeg;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.UI.BaseCommands;
+
+using ProgressBar = Brimeto.Vce.Interfaces.ProgressBar;
+
+namespace GARTEBEX.UI.Commands
+{
+    public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
+    {
+        private partial class k
+        {
+            private bool AnalyzeTriangles()
+            {
+                ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_AnalyzingTriangles;
+                int num = 0;
+                int num2 = 0;
+                int num3 = this.agb.Count;
+                int num4 = num3 / 30;
+                ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
+                foreach (f edge in this.agb.Keys)
+                {
+                    // Progress is updated about 30 times per pass. For example, 300 edges give
+                    // num4 = 10, so an update follows every 11 edges. With fewer than 30 edges,
+                    // num4 is 0 and an update follows every second edge.
+                    if (num2++ > num4)
+                    {
+                        num += num2;
+                        // num3 cannot be zero here, because the loop body only runs when there is
+                        // at least one key.
+                        ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num / num3);
+                        num2 = 0;
+                    }
+                    e list = this.agb[edge];
+                    i item = this.agk(list[0]);
+                    if (item == null)
+                    {
+                        item = this.agl(list[0]);
+                    }
+                    for (int index = 1; index < list.Count; index++)
+                    {
+                        // A triangle of the same slope kind joins the current group. A triangle of
+                        // the other kind is only given its own group if it has none yet.
+                        if (item.IsSlope == list[index].IsSlope)
+                        {
+                            i i2 = this.agk(list[index]);
+                            if (i2 == null)
+                            {
+                                this.agm(item, list[index]);
+                            }
+                            else if (item != i2)
+                            {
+                                this.agn(i2, item);
+                            }
+                        }
+                        else if (this.agk(list[index]) == null)
+                        {
+                            this.agl(list[index]);
+                        }
+                    }
+                }
+                // The bar ends at 30, matching the scale of the updates above.
+                ProgressBar.CYRAREX_ProgressBar.SetProgress(30);
+                return true;
+            }
+
+            public bool ExcludeSmallAreaDatas(Model3D model3D)
+            {
+                ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_ExcludeSmallAreaDatas;
+                int index = this.agc.Count - 1;
+                int num = 0;
+                int num2 = this.agc.Count;
+                ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
+                // The regions are walked from last to first.
+                for (; index >= 0; index--)
+                {
+                    // A false return from SetProgress is the user's cancel; it stops the pass at
+                    // once and returns false.
+                    if (!ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num++ / num2))
+                    {
+                        return false;
+                    }
+                    i region = this.agc[index];
+                    // Only regions with no holes and a total triangle area under 64.0 are
+                    // candidates. Regions with holes are never absorbed here, whatever their size.
+                    if (region.Holes.Count <= 0 && region.TriangleDatas.Sum((d x) => x.Area) < 64.0)
+                    {
+                        j neighbours = new j();
+                        foreach (d triangle in region.TriangleDatas)
+                        {
+                            foreach (f edge in new List<f>
+                            {
+                                new f(triangle.VertexIndex0, triangle.VertexIndex1),
+                                new f(triangle.VertexIndex1, triangle.VertexIndex2),
+                                new f(triangle.VertexIndex2, triangle.VertexIndex0)
+                            })
+                            {
+                                e adjacent = this.agb[edge];
+                                for (int n = 0; n < adjacent.Count; n++)
+                                {
+                                    if (!region.TriangleDatas.Any(x => x == adjacent[n]))
+                                    {
+                                        for (int j2 = 0; j2 < this.agc.Count; j2++)
+                                        {
+                                            // A neighbour is any other region that holds a
+                                            // triangle sharing an edge with this region but not
+                                            // inside it. Each neighbour is listed once.
+                                            if (j2 != index && this.agc[j2].TriangleDatas.Any(x => x == adjacent[n]) && !neighbours.Contains(this.agc[j2]))
+                                            {
+                                                neighbours.Add(this.agc[j2]);
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                        if (neighbours.Count > 0)
+                        {
+                            // The first neighbour found is the one the small region and the other
+                            // neighbours are passed to.
+                            i item = neighbours[0];
+                            this.agn(region, item);
+                            for (int k2 = 1; k2 < neighbours.Count; k2++)
+                            {
+                                // The index is stepped back one extra place each time this call
+                                // returns true, on top of the loop's own decrement.
+                                if (this.agn(neighbours[k2], item))
+                                {
+                                    index--;
+                                }
+                            }
+                        }
+                    }
+                }
+                ProgressBar.CYRAREX_ProgressBar.SetProgress(30);
+                return true;
+            }
+
+            public HashSet<f> CreateSlopeEdgesHashSet()
+            {
+                HashSet<f> slopeEdgesSet = new HashSet<f>();
+                // An edge is recorded only when the triangle marks that side as able to be a slope
+                // edge. The set keeps each edge once.
+                Action<bool, int, int> action = delegate(bool func, int int_0, int int_1)
+                {
+                    if (func)
+                    {
+                        f item = new f(int_0, int_1);
+                        if (!slopeEdgesSet.Contains(item))
+                        {
+                            slopeEdgesSet.Add(item);
+                        }
+                    }
+                };
+                foreach (d triangle in this.aga)
+                {
+                    action(triangle.Vertices01CanBeSlopeEdge, triangle.VertexIndex0, triangle.VertexIndex1);
+                    action(triangle.Vertices12CanBeSlopeEdge, triangle.VertexIndex1, triangle.VertexIndex2);
+                    action(triangle.Vertices20CanBeSlopeEdge, triangle.VertexIndex2, triangle.VertexIndex0);
+                }
+                return slopeEdgesSet;
+            }
+
+            private double ComputeBoundaryArea(Model3D model3D, h boundary)
+            {
+                IEnumerable<Point3D> enumerable = from x in boundary
+                                                  select model3D.Vertices[x].GetMathematic();
+                PolySeg polySeg = new PolySeg();
+                polySeg.Add(enumerable.ToArray());
+                double result;
+                Point3D centroid;
+                Side side;
+                polySeg.Area(out result, out centroid, out side);
+                return result;
+            }
+
+            private int FindLargestBoundaryIndex(Model3D model3D, List<h> boundaries)
+            {
+                int num = -1;
+                // NaN marks "nothing measured yet", so the first boundary is always taken. The
+                // result is -1 only for an empty list, which the callers never pass.
+                double num2 = double.NaN;
+                for (int index = 0; index < boundaries.Count; index++)
+                {
+                    double num3 = this.ComputeBoundaryArea(model3D, boundaries[index]);
+                    if (double.IsNaN(num2) || num2 < num3)
+                    {
+                        num = index;
+                        num2 = num3;
+                    }
+                }
+                return num;
+            }
+
+            public bool SetupBoundaryVertices(Model3D model3D, j regions)
+            {
+                foreach (i region in regions)
+                {
+                    ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_ComputingBoundaries;
+                    ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
+                    int num = 0;
+                    int num2 = 0;
+                    int num3 = region.TriangleDatas.Count;
+                    // Progress here is throttled the same way as in AnalyzeTriangles, once per
+                    // region.
+                    int num4 = num3 / 30;
+                    // Room is reserved for about one edge per triangle, and the excess is trimmed
+                    // once collection is done.
+                    List<f> list = new List<f> { Capacity = region.TriangleDatas.Count + 4 };
+                    foreach (d triangle in region.TriangleDatas)
+                    {
+                        if (num++ > num4)
+                        {
+                            num2 += num;
+                            ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num2 / num3);
+                            num = 0;
+                        }
+                        this.agr(triangle, region.TriangleDatas, list);
+                    }
+                    list.TrimExcess();
+                    int num5 = 0;
+                    // One more than the edge count keeps 30 * num5 / num6 below 30 while tracing.
+                    // For example, 9 edges give num6 = 10.
+                    int num6 = list.Count + 1;
+                    List<h> boundaries = new List<h>();
+                    ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
+                    while (list.Count > 0)
+                    {
+                        h boundary = new h();
+                        boundaries.Add(boundary);
+                        f edge = list[0];
+                        list.RemoveAt(0);
+                        boundary.Add(edge.VertexIndex0);
+                        int findVertexIndex = edge.VertexIndex1;
+                        boundary.Add(findVertexIndex);
+                        // This condition is always true, so the inner loop ends only when no
+                        // remaining edge touches the current end vertex.
+                        while (list.Count >= 0)
+                        {
+                            if (!ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num5++ / num6))
+                            {
+                                return false;
+                            }
+                            // An edge may match at either end, so edges are chained whatever their
+                            // stored direction, and GetOppositeSide gives the next vertex.
+                            int index = list.FindIndex(x => x.VertexIndex0 == findVertexIndex || x.VertexIndex1 == findVertexIndex);
+                            if (index < 0)
+                            {
+                                break;
+                            }
+                            edge = list[index];
+                            list.RemoveAt(index);
+                            int opposite = edge.GetOppositeSide(findVertexIndex);
+                            boundary.Add(opposite);
+                            findVertexIndex = opposite;
+                        }
+                    }
+                    // If the region has no boundary edges, its outline and holes are left as they
+                    // were.
+                    if (boundaries.Count == 1)
+                    {
+                        region.VertexIndices.Clear();
+                        region.Holes.Clear();
+                        region.VertexIndices.AddRange(boundaries[0]);
+                    }
+                    else if (boundaries.Count > 1)
+                    {
+                        // With several boundaries, the one with the largest area becomes the
+                        // outline. The rest become holes, added from largest to smallest.
+                        int largest = this.FindLargestBoundaryIndex(model3D, boundaries);
+                        region.VertexIndices.Clear();
+                        region.Holes.Clear();
+                        region.VertexIndices.AddRange(boundaries[largest]);
+                        boundaries.RemoveAt(largest);
+                        while (boundaries.Count > 0)
+                        {
+                            largest = this.FindLargestBoundaryIndex(model3D, boundaries);
+                            h hole = new h();
+                            hole.AddRange(boundaries[largest]);
+                            region.Holes.Add(hole);
+                            boundaries.RemoveAt(largest);
+                        }
+                    }
+                    ProgressBar.CYRAREX_ProgressBar.SetProgress(30);
+                }
+                return true;
+            }
+        }
+    }
+}

@@ -1,0 +1,333 @@
+using GARTEBEX.ViewModel.Helpers;
+using Brimeto.Vce.Alignment;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Geometry.PolySeg;
+using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Brimeto.Vce.UI.BaseCommands;
+using Brimeto.Vce.UI.Controls;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+
+namespace GARTEBEX.UI.Commands
+{
+  public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
+  {
+    private bool CheckOutputBoundary()
+    {
+      object obj1 = null;
+      this.dhx.SetError(abo, string.Empty);
+      if (abo.Rows.Count == 0)
+      {
+        this.dhx.SetError(abo, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoBoundaryEntered);
+        return true;
+      }
+      RowEnumerator enumerator = abo.Rows.GetEnumerator();
+      try
+      {
+        while (enumerator.MoveNext())
+        {
+          UltraGridRow current = enumerator.Current;
+          OutputToleranceMatch toleranceMatch = new OutputToleranceMatch();
+          if ((bool)current.Cells["TSAA.CSSE+R+``r+efr+e_``D``JS0+AM+BH_441"].Value)
+          {
+            obj1 = current.Cells["TSAA.CSSE+R+``r+efr+e_``D``JS0+AM+BH_461"].Value;
+            toleranceMatch.tolerance = obj1 as string;
+            if (toleranceMatch.tolerance != null)
+            {
+              if (this.vp.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
+                return false;
+            }
+          }
+        }
+      }
+      finally
+      {
+        IDisposable disposable = enumerator as IDisposable;
+        if (disposable != null)
+          disposable.Dispose();
+      }
+      this.dhx.SetError(abo, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SelectOutputBoundary);
+      return true;
+    }
+
+    private bool CheckAlignment()
+    {
+      this.dhx.SetError(abm, string.Empty);
+      this.dhx.SetError(abc, string.Empty);
+      this.dhx.SetError(abe, string.Empty);
+      if (this.abg.Checked)
+      {
+        ProfileView profileView = this.abm.SelectedEntity() as ProfileView;
+        if (profileView == null)
+        {
+          this.dhx.SetError(abm, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoAlignmentSelected);
+          return true;
+        }
+        if (double.IsNaN(abe.Distance))
+        {
+          this.dhx.SetError(abe, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
+          return true;
+        }
+        if (double.IsNaN(abc.Distance))
+        {
+          this.dhx.SetError(abc, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
+          return true;
+        }
+        if (abc.Distance < abe.Distance)
+        {
+          this.dhx.SetError(abc, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
+          return true;
+        }
+        double num = profileView.HorizontalAlignment.ReferenceStation;
+        double num2 = profileView.HorizontalAlignment.ComputePolySeg().Length();
+        double num4 = num + num2;
+        if (abe.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < abe.Distance)
+        {
+          this.dhx.SetError(abe, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
+          return true;
+        }
+        if (abc.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < abc.Distance)
+        {
+          this.dhx.SetError(abc, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
+          return true;
+        }
+      }
+      return false;
+    }
+
+    private bool CheckReportSettings()
+    {
+      if (this.aag == null)
+        return false;
+      if (!this.aag.ApplyStation && !this.abg.Checked)
+        return false;
+      if (this.aag.ApplyStation == this.abg.Checked)
+      {
+        if (this.aag.AlignmentSerial == this.abm.SelectedSerialNumber()
+            && this.aag.StartStation == this.abe.Distance
+            && this.aag.EndStation == this.abc.Distance)
+          return false;
+      }
+      return VceMessageBox.ShowWarningYesNo((IWin32Window) null, StrongTypedStringTable.FinishedSurfaceReportCmdUI_DetectSettingIsDiffers, this.Command.Caption, true) == System.Windows.Forms.DialogResult.Yes;
+    }
+
+    private bool CheckDetectionSettings()
+    {
+      object obj1 = null;
+      this.dhx.SetError(abl, string.Empty);
+      if (abl.Rows.Count == 0)
+      {
+        this.dhx.SetError(abl, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoBoundaryDetected);
+        return true;
+      }
+      RowEnumerator enumerator = abl.Rows.GetEnumerator();
+      try
+      {
+        while (enumerator.MoveNext())
+        {
+          UltraGridRow current = enumerator.Current;
+          DetectionToleranceMatch toleranceMatch = new DetectionToleranceMatch();
+          if ((bool)current.Cells["Color"].Value)
+          {
+            obj1 = current.Cells["Tolerance"].Value;
+            toleranceMatch.tolerance = obj1 as string;
+            if (toleranceMatch.tolerance != null)
+            {
+              if (this.vp.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
+                return false;
+            }
+          }
+        }
+      }
+      finally
+      {
+        IDisposable disposable = enumerator as IDisposable;
+        if (disposable != null)
+          disposable.Dispose();
+      }
+      this.dhx.SetError(abl, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SelectOutputBoundary);
+      return true;
+    }
+
+    private static void SortIntersections(List<FinishedSurfaceReportCmdUI.IntersectionStat> stats)
+    {
+      List<FinishedSurfaceReportCmdUI.IntersectionStat> intersectionStatList = stats;
+      Comparison<FinishedSurfaceReportCmdUI.IntersectionStat> match = (x, y) =>
+      {
+        if (x.Station < y.Station)
+          return -1;
+        if (x.Station > y.Station)
+          return 1;
+        if (x.IntersectionIndex < y.IntersectionIndex)
+          return -1;
+        return x.IntersectionIndex > y.IntersectionIndex ? 1 : 0;
+      };
+      intersectionStatList.Sort(match);
+    }
+
+    private static Point3D[] GetRegionPoints(PolySeg boundary, double fromStation, double toStation)
+    {
+      PolySeg polySeg = (PolySeg) boundary.Clone();
+      bool reversed = toStation < fromStation;
+      if (toStation < fromStation)
+      {
+        double num2 = toStation;
+        toStation = fromStation;
+        fromStation = num2;
+      }
+      double num3 = 0.0;
+      if (Math.Abs(polySeg.Length() - toStation) > 9.9999997473787516E-07)
+      {
+        Segment leadingSeg;
+        Point3D splitPt;
+        if (!polySeg.Break(toStation, out leadingSeg, out splitPt))
+          polySeg.LastNode.BreakNode = true;
+      }
+      else
+        polySeg.LastNode.BreakNode = true;
+      if (Math.Abs(num3 - fromStation) > 9.9999997473787516E-07)
+      {
+        Segment trailingSeg;
+        Point3D splitPt;
+        if (!polySeg.Break(fromStation, out trailingSeg, out splitPt))
+          polySeg.FirstNode.BreakNode = true;
+      }
+      else
+        polySeg.FirstNode.BreakNode = true;
+      polySeg.TrimAtBreaks();
+      return reversed ? polySeg.ToPoint3DArray().Reverse().ToArray() : polySeg.ToPoint3DArray();
+    }
+
+    private static void RemoveDuplicateAdjunctPoints(List<Point3D> points)
+    {
+      List<Point3D> point3DList = new List<Point3D>();
+      using (List<Point3D>.Enumerator enumerator = points.GetEnumerator())
+      {
+        while (enumerator.MoveNext())
+        {
+          Point3D current = enumerator.Current;
+          if (point3DList.Any<Point3D>())
+          {
+            Point3D point3D2 = point3DList[point3DList.Count - 1];
+            Point3D point3D1 = current;
+            if (Point3D.IsDuplicate2D(ref point3D1, ref point3D2))
+              continue;
+          }
+          point3DList.Add(current);
+        }
+      }
+      points.Clear();
+      points.AddRange((IEnumerable<Point3D>) point3DList);
+    }
+
+    private static PolySeg[] ExtractPolySegments(bool clockWise, PolySeg boundary)
+    {
+      Intersections intersections = new Intersections();
+      boundary.ComputeStationing();
+      if (!boundary.SelfIntersect(true, intersections, -1))
+        return new PolySeg[1]{ boundary };
+      List<FinishedSurfaceReportCmdUI.IntersectionStat> intersectionStatList = new List<FinishedSurfaceReportCmdUI.IntersectionStat>();
+      intersectionStatList.Add(new FinishedSurfaceReportCmdUI.IntersectionStat(0.0, -1));
+      intersectionStatList.Add(new FinishedSurfaceReportCmdUI.IntersectionStat(boundary.Length(), -1));
+      for (int intersectionIndex = 0; intersectionIndex < intersections.Count; ++intersectionIndex)
+      {
+        StationMatch stationMatch = new StationMatch();
+        stationMatch.sta1 = intersections[intersectionIndex].Segment1.Station(intersections[intersectionIndex].T1);
+        stationMatch.sta2 = intersections[intersectionIndex].Segment2.Station(intersections[intersectionIndex].T2);
+        if (!intersectionStatList.Any<FinishedSurfaceReportCmdUI.IntersectionStat>(new Func<FinishedSurfaceReportCmdUI.IntersectionStat, bool>(stationMatch.MatchesStation1)))
+          intersectionStatList.Add(new FinishedSurfaceReportCmdUI.IntersectionStat(stationMatch.sta1, intersectionIndex));
+        if (!intersectionStatList.Any<FinishedSurfaceReportCmdUI.IntersectionStat>(new Func<FinishedSurfaceReportCmdUI.IntersectionStat, bool>(stationMatch.MatchesStation2)))
+          intersectionStatList.Add(new FinishedSurfaceReportCmdUI.IntersectionStat(stationMatch.sta2, intersectionIndex));
+      }
+      FinishedSurfaceReportCmdUI.SortIntersections(intersectionStatList);
+      List<FinishedSurfaceReportCmdUI.IntersectionInfo> intersectionInfoList = new List<FinishedSurfaceReportCmdUI.IntersectionInfo>();
+      for (int num2 = 0; num2 + 1 < intersectionStatList.Count; ++num2)
+        intersectionInfoList.Add(new FinishedSurfaceReportCmdUI.IntersectionInfo(intersectionStatList[num2], intersectionStatList[num2 + 1]));
+      List<PolySeg> polySegList = new List<PolySeg>();
+      bool flag = true;
+      while (flag)
+      {
+        flag = false;
+        int num1 = 0;
+        while (num1 < intersectionInfoList.Count)
+        {
+          if (intersectionInfoList[num1].From.IntersectionIndex == intersectionInfoList[num1].To.IntersectionIndex)
+          {
+            FinishedSurfaceReportCmdUI.IntersectionInfo intersectionInfo = intersectionInfoList[num1];
+            intersectionInfoList.RemoveAt(num1);
+            PolySeg polySeg = new PolySeg();
+            List<Point3D> point3DList1 = new List<Point3D>();
+            point3DList1.AddRange((IEnumerable<Point3D>) FinishedSurfaceReportCmdUI.GetRegionPoints(boundary, intersectionInfo.From.Station, intersectionInfo.To.Station));
+            FinishedSurfaceReportCmdUI.RemoveDuplicateAdjunctPoints(point3DList1);
+            polySeg.Add(point3DList1.ToArray());
+            if (polySeg.IsClockWise() == clockWise)
+              polySegList.Add(polySeg);
+            if (num1 - 1 >= 0 && num1 + 1 < intersectionInfoList.Count)
+            {
+              FinishedSurfaceReportCmdUI.IntersectionInfo other = intersectionInfoList[num1 - 1];
+              if (other.To.Equals(intersectionInfo.From))
+              {
+                other = intersectionInfoList[num1 + 1];
+                if (other.From.Equals(intersectionInfo.To))
+                {
+                  other = intersectionInfoList[num1 - 1];
+                  other.To.CopyFrom(intersectionInfoList[num1].To);
+                  intersectionInfoList.RemoveAt(num1);
+                }
+              }
+            }
+            flag = true;
+          }
+          else
+            ++num1;
+        }
+      }
+      while (intersectionInfoList.Count > 0)
+      {
+        IntersectionIndexMatch indexMatch = new IntersectionIndexMatch();
+        FinishedSurfaceReportCmdUI.IntersectionInfo intersectionInfo = intersectionInfoList[0];
+        intersectionInfoList.RemoveAt(0);
+        int index1 = intersectionInfo.From.IntersectionIndex;
+        indexMatch.findIndex = intersectionInfo.To.IntersectionIndex;
+        List<Point3D> point3DList2 = new List<Point3D>();
+        point3DList2.AddRange((IEnumerable<Point3D>) FinishedSurfaceReportCmdUI.GetRegionPoints(boundary, intersectionInfo.From.Station, intersectionInfo.To.Station));
+        while (index1 != indexMatch.findIndex && intersectionInfoList.Count > 0)
+        {
+          int num = intersectionInfoList.FindIndex(new Predicate<FinishedSurfaceReportCmdUI.IntersectionInfo>(indexMatch.IsMatch));
+          if (num < 0)
+            break;
+          intersectionInfo = intersectionInfoList[num];
+          intersectionInfoList.RemoveAt(num);
+          point3DList2.AddRange((IEnumerable<Point3D>) FinishedSurfaceReportCmdUI.GetRegionPoints(boundary, intersectionInfo.From.Station, intersectionInfo.To.Station));
+          indexMatch.findIndex = intersectionInfo.To.IntersectionIndex;
+        }
+        PolySeg polySeg = new PolySeg();
+        FinishedSurfaceReportCmdUI.RemoveDuplicateAdjunctPoints(point3DList2);
+        polySeg.Add(point3DList2.ToArray());
+        if (polySeg.IsClockWise() == clockWise)
+          polySegList.Add(polySeg);
+      }
+      return polySegList.ToArray();
+    }
+
+    private static void Traverse(Side side, double dist, ref Point3D p1, ref Point3D p2)
+    {
+      if (p1.IsUndefined || p2.IsUndefined)
+        return;
+      Vector3D vector3D = p2 - p1;
+      if (!(vector3D.Length >= 9.9999997473787516E-07))
+        return;
+      vector3D.Normalize();
+      vector3D.Rotate90(side);
+      Point3D q1;
+      Point3D q2;
+      Line3D.Traverse(ref p1, ref vector3D, dist, out q1);
+      Line3D.Traverse(ref p2, ref vector3D, dist, out q2);
+      p1 = q1;
+      p2 = q2;
+    }
+  }
+}

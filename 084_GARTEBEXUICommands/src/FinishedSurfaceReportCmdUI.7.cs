@@ -1,0 +1,330 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Infragistics.Win.UltraWinGrid;
+using Brimeto.Sdk.Interfaces.UI;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.UI.BaseCommands;
+
+namespace GARTEBEX.UI.Commands
+{
+	public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
+	{
+		private void UpdateFinishedSurfaceReport(GARTEBEX.UI.Reports.FinishedSurfaceReport report)
+		{
+			GARTEBEX.ViewModel.Interfaces.IEarthworkItem earthworkItem = (GARTEBEX.ViewModel.Interfaces.IEarthworkItem)this.aan.SelectedItem;
+			report.EarthworkText = earthworkItem.Worktype;
+			report.TypeText = earthworkItem.Type;
+			report.IsThinningOut = this.abu.Checked;
+			report.HeatmapColorsetting = GARTEBEX.UI.Commands.SubDialogs.EditFinishedReportColors.GetHeatmapColorSetting();
+			Brimeto.Vce.UI.Hoops.Hoops2dView hoops2dView = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.Hoops2dView;
+			if (hoops2dView != null)
+			{
+				if (!hoops2dView.IsLimitSlicerView() && !(hoops2dView.View is IViewSupportsCursor))
+				{
+					report.ViewDirection = hoops2dView.GetCameraViewDirection();
+				}
+			}
+			if (this.abu.Checked)
+			{
+				report.ThinningOutSize = System.Math.Round(this.abv.Value, 1);
+				if (this.abq.Checked && this.xd.SelectedItem != null)
+				{
+					report.InspectionValueType = this.CleanUpCutString(this.xd.SelectedItem);
+				}
+				else if (this.abr.Checked && this.xd.SelectedItem != null)
+				{
+					report.InspectionValueType = this.CleanUpFillString(this.xd.SelectedItem);
+				}
+				
+				report.IsOutputAsGrid = this.abt.Checked;
+				report.DoNotShowGrid = this.xh.Checked;
+			}
+			
+			if (this.aax.SelectedTab.Index == 1)
+			{
+				if (this.abg.Checked)
+				{
+					string text = this.abh.Text;
+					string startStation = ((Brimeto.Vce.Units.Station)this.an.Units.Station).Format(this.abe.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.an.Units.Station).Properties, this.abe.StationProvider);
+					string endStation = ((Brimeto.Vce.Units.Station)this.an.Units.Station).Format(this.abc.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.an.Units.Station).Properties, this.abc.StationProvider);
+					report.RangeText = text + startStation + StrongTypedStringTable.FinishedSurfaceReportCmdUI_StationRangeConnector + text + endStation;
+				}
+				else
+				{
+					report.RangeText = string.Empty;
+				}
+				report.InitialSurfaceSerialNumber = this.aap.SelectedSerialNumber();
+				report.FinalEntitySerialNumber = this.aaq.SelectedSerialNumber();
+				report.RemoveAllStandardSettings();
+				report.RemoveAllBoundaries();
+				List<GARTEBEX.ViewModel.Helpers.StandardSetting> list = this.InitialStandardSetting(report);
+				List<SelectedArea> list2 = this.FillExcludeStandardSetting(list);
+				if (list2.Count == 0)
+				{
+					return;
+				}
+				Brimeto.Vce.Gem.Model3D bridge = this.GetbridgeModel();
+				bool createExcludeSlope = this.abb.Checked;
+				Dictionary<int, PolygonGroup> vertexIndiceGroups = this.GetVertexIndiceGroups(list2, list, bridge, createExcludeSlope);
+				HashSet<BridgeEdge> list3 = (!createExcludeSlope) ? null : this.GetBridge(vertexIndiceGroups, list);
+				using (Dictionary<int, PolygonGroup>.KeyCollection.Enumerator enumerator = vertexIndiceGroups.Keys.GetEnumerator())
+				{
+					while (enumerator.MoveNext())
+					{
+						int key = enumerator.Current;
+						GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting = list[key];
+						using (List<Polygon>.Enumerator enumerator2 = vertexIndiceGroups[key].GetEnumerator())
+						{
+							while (enumerator2.MoveNext())
+							{
+								Polygon polygon = enumerator2.Current;
+								if (createExcludeSlope)
+								{
+									List<Brimeto.Vce.Geometry.PolySeg.PolySeg> list4 = new List<Brimeto.Vce.Geometry.PolySeg.PolySeg>();
+									for (int i = 0; i < polygon.Holes.Count; i++)
+									{
+										Brimeto.Vce.Geometry.PolySeg.PolySeg[] array = polygon.Holes[i].CreateExcludeSlopeEdgeBoundaryPolysegs(bridge, false, list3);
+										if (array != null && array.Length != 0)
+										{
+											Brimeto.Vce.Geometry.PolySeg.PolySeg[] array2 = array;
+											for (int j = 0; j < array2.Length; j++)
+											{
+												Brimeto.Vce.Geometry.PolySeg.PolySeg item = array2[j];
+												list4.Add(item);
+											}
+										}
+									}
+									for (int i = 0; i < list4.Count; i++)
+									{
+										for (int num2 = list4.Count - 1; num2 > i; num2--)
+										{
+											Intersections intersections = new Intersections();
+											if (!list4[i].Intersect(list4[num2], true, intersections))
+											{
+												continue;
+											}
+											Brimeto.Vce.Geometry.PolySeg.PolySeg joinedPolySeg = null;
+											if (!this.PolySegIsConsecutive(list4[i], list4[num2], ref joinedPolySeg))
+											{
+												continue;
+											}
+											list4[i] = joinedPolySeg;
+											list4.RemoveAt(num2);
+										}
+									}
+
+									Brimeto.Vce.Geometry.PolySeg.PolySeg[] array3 = polygon.VertexIndices.CreateExcludeSlopeEdgeBoundaryPolysegs(bridge, true, list3);
+									List<Brimeto.Vce.Geometry.PolySeg.PolySeg> list5 = (!(array3 != null)) ? null : array3.ToList<Brimeto.Vce.Geometry.PolySeg.PolySeg>();
+									if (list5 == null || list5.Count == 0)
+									{
+										continue;
+									}
+									this.RemoveUnwantedEdges(list5, list4);
+									for (int num2 = 0; num2 < list5.Count; num2++)
+									{
+										uint num3 = this.AddPolygon(standardSetting.Title, list5[num2]);
+										if (num3 <= 0u)
+										{
+											continue;
+										}
+										List<uint> list6 = new List<uint>();
+										for (int j = 0; j < list4.Count; j++)
+										{
+											uint num4 = this.AddPolygon(standardSetting.Title, list4[j]);
+											if (num4 > 0u)
+											{
+												list6.Add(num4);
+											}
+										}
+										report.AddBoundary(num3, list6.ToArray(), standardSetting.Name);
+									}
+								}
+								else
+								{
+									Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg = polygon.VertexIndices.CreateBoundaryPolyseg(bridge);
+									if (polySeg == null)
+									{
+										continue;
+									}
+									List<uint> list7 = new List<uint>();
+									for (int i = 0; i < polygon.Holes.Count; i++)
+									{
+										Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg2 = polygon.Holes[i].CreateBoundaryPolyseg(bridge);
+										if (polySeg2 == null)
+										{
+											continue;
+										}
+										uint num3 = this.AddPolygon(standardSetting.Title, polySeg2);
+										if (num3 <= 0u)
+										{
+											continue;
+										}
+										list7.Add(num3);
+									}
+									uint num5 = this.AddPolygon(standardSetting.Title, polySeg);
+									if (num5 > 0u)
+									{
+										report.AddBoundary(num5, list7.ToArray(), standardSetting.Name);
+									}
+								}
+								double num6 = this.GetHorizontalAreaTimeDepth(bridge, polygon);
+								if (!double.IsNaN(num6))
+								{
+									report.AddNonExcludedArea(standardSetting.Name, num6);
+								}
+							}
+						}
+					}
+					return;
+				}
+			}
+			report.RangeText = this.aao.Text;
+			report.InitialSurfaceSerialNumber = this.aap.SelectedSerialNumber();
+			report.FinalEntitySerialNumber = this.aaq.SelectedSerialNumber();
+			report.RemoveAllStandardSettings();
+			report.RemoveAllBoundaries();
+			List<GARTEBEX.ViewModel.Helpers.StandardSetting> list8 = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
+			foreach (UltraGridRow ultraGridRow in this.abo.Rows)
+			{
+				if ((bool)ultraGridRow.Cells[Resources.Selection].Value)
+				{
+					string tolerance = ultraGridRow.Cells[Resources.ToleranceName].Value as string;
+					if (tolerance == null)
+					{
+						continue;
+					}
+					if (!list8.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance))
+					{
+						int num = this.vp.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance);
+						if (num < 0)
+						{
+							continue;
+						}
+						list8.Add(this.vp[num]);
+					}
+				}
+			}
+			list8.Sort(this.CompareBoundaryStandardSettings);
+
+			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting2 in list8)
+			{
+				report.AddStandardSetting(standardSetting2);
+				for (int i = 0; i < this.abo.Rows.Count; i = i + 1)
+				{
+					UltraGridRow ultraGridRow2 = this.abo.Rows[i];
+					if ((bool)ultraGridRow2.Cells[Resources.Selection].Value)
+					{
+						string text = ultraGridRow2.Cells[Resources.ToleranceName].Value as string;
+						if (text != null)
+						{
+							if (standardSetting2.Name.Equals(text))
+							{
+								uint num7 = (uint)ultraGridRow2.Cells[Resources.Value].Value;
+								report.AddBoundary(num7, new uint[0], standardSetting2.Name);
+							}
+						}
+					}
+				}
+			}
+			return;
+		}
+		
+		private List<GARTEBEX.ViewModel.Helpers.StandardSetting> InitialStandardSetting(GARTEBEX.UI.Reports.FinishedSurfaceReport report)
+		{
+			
+			List<GARTEBEX.ViewModel.Helpers.StandardSetting> list = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
+			foreach (UltraGridRow ultraGridRow in this.abl.Rows)
+			{
+				if ((bool)ultraGridRow.Cells[Resources.Selection].Value)
+				{
+					string text = ultraGridRow.Cells[Resources.ToleranceName].Value as string;
+					if (text == null)
+					{
+						continue;
+					}
+					if (!list.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == text))
+					{
+						int num = this.vp.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == text);
+						if (num < 0)
+						{
+							continue;
+						}
+						list.Add(this.vp[num]);
+					}
+				}
+			}
+			list.Sort(this.CompareSelectedStandardSettings);
+			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting in list)
+			{
+				report.AddStandardSetting(standardSetting);
+			}
+			return list;
+		}
+		
+		private List<SelectedArea> FillExcludeStandardSetting(List<GARTEBEX.ViewModel.Helpers.StandardSetting> standardSettings)
+		{
+			List<SelectedArea> list = new List<SelectedArea>();
+			for (int i = 0; i < this.abl.Rows.Count; i++)
+			{
+				UltraGridRow ultraGridRow = this.abl.Rows[i];
+				if ((bool)ultraGridRow.Cells["Include"].Value)
+				{
+					object obj = ultraGridRow.Cells[Resources.ToleranceName].Value;
+					string tolerance = (obj as string);
+					if (tolerance != null)
+					{
+						int num = standardSettings.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance);
+						if (num >= 0)
+						{
+							int mergedAreaIndex = (int)ultraGridRow.Cells[Resources.Value].Value;
+							list.Add(new SelectedArea(num, mergedAreaIndex));
+						}
+					}
+				}
+			}
+			return list;
+		}
+		
+		private Dictionary<int, PolygonGroup> GetVertexIndiceGroups(List<SelectedArea> allItems, List<GARTEBEX.ViewModel.Helpers.StandardSetting> standardSettings, Brimeto.Vce.Gem.Model3D bridgeModel, bool excludeSlope)
+		{
+			Dictionary<int, PolygonGroup> dictionary = new Dictionary<int, PolygonGroup>();
+			foreach (var grouping in from x in allItems
+				group x by x.SettingIndex into v
+				select v)
+			{
+				GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting = standardSettings[grouping.Key];
+				List<SelectedArea> values = new List<SelectedArea>(grouping);
+				PolygonGroup polygonGroup = new PolygonGroup();
+				while (values.Count > 0)
+				{
+					Polygon polygon2 = new Polygon(polygonGroup.AreaIndex, this.aad.MergedAreas[values[0].MergedAreaIndex]);
+					polygon2.VertexIndices.Clear();
+					values.RemoveAt(0);
+					if (!excludeSlope || !standardSetting.IsSlope)
+					{
+						bool merged = true;
+						while (merged)
+						{
+							merged = false;
+							for (int i = values.Count - 1; i >= 0; i--)
+							{
+								Polygon mergedArea = this.aad.MergedAreas[values[i].MergedAreaIndex];
+								if (polygon2.HasSharedLine(mergedArea))
+								{
+									polygon2.AddTriangleData(mergedArea.TriangleDatas);
+									values.RemoveAt(i);
+									merged = true;
+								}
+							}
+						}
+					}
+					polygonGroup.Add(polygon2);
+				}
+				this.aad.SetupBoundaryVertices(bridgeModel, polygonGroup);
+				dictionary[grouping.Key] = polygonGroup;
+			}
+			return dictionary;
+		}
+	}
+}

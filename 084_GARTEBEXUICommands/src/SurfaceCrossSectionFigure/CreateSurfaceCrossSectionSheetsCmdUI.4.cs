@@ -1,0 +1,350 @@
+namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
+{
+    public partial class CreateSurfaceCrossSectionSheetsCmdUI : Brimeto.Vce.UI.BaseCommands.HighlightingCommandUI
+    {
+        private void OnEntityChanged(object a, Brimeto.Vce.Core.EntityEventArgs b)
+        {
+            if (!this.bvb.Contains(b.EntitySerialNumber)) return;
+            // The name is re-read from the concordance after the change, so the grid shows the
+            // current name; an entity without a name leaves its row as it is.
+            string name = ((this.an.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this.an.Concordance.Lookup(b.EntitySerialNumber)).Name;
+            if (name == null) return;
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.bwg.Rows))
+            {
+                object tag = dataGridViewRow.Tag;
+                if ((tag is uint))
+                {
+                    uint num = (uint)tag;
+                    // The grid is refreshed once for every row with a serial-number tag before the
+                    // match is tested, so a change to the first row still costs one refresh.
+                    this.bwg.Refresh();
+                    if (num == b.EntitySerialNumber)
+                    {
+                        // NaturalSortText is written instead of a plain string, so the name column
+                        // sorts with the same comparison used when rows are added.
+                        dataGridViewRow.Cells[this.bwh.Index].Value = new NaturalSortText(name);
+                        break;
+                    }
+                }
+            }
+        }
+        private void OnEntityRemoved(object a, Brimeto.Vce.Core.EntityEventArgs b)
+        {
+            if (!this.bvb.Contains(b.EntitySerialNumber)) return;
+            string name = ((this.an.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this.an.Concordance.Lookup(b.EntitySerialNumber)).Name;
+            // A removal is only handled while the entity still resolves to a named object; if the
+            // lookup gives no name, its serial number and row both stay in place.
+            if (name == null) return;
+            System.Windows.Forms.DataGridViewRow dataGridViewRow = null;
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in ((System.Collections.IEnumerable)this.bwg.Rows))
+            {
+                object tag = dataGridViewRow2.Tag;
+                if ((tag is uint))
+                {
+                    uint num = (uint)tag;
+                    if (num == b.EntitySerialNumber)
+                    {
+                        dataGridViewRow = dataGridViewRow2;
+                        break;
+                    }
+                }
+            }
+            // The serial number is only dropped from bvb when a row for it was found, so bvb and
+            // the grid rows stay paired.
+            if (dataGridViewRow != null)
+            {
+                this.bvb.Remove(b.EntitySerialNumber);
+                this.bwg.Rows.Remove(dataGridViewRow);
+            }
+        }
+        private void OnVisibleSheetChanged(object a, Brimeto.Vce.UI.Hoops.VisibleSheetChangedEventArgs b)
+        {
+            this.cv();
+        }
+        private void OnViewChanged(object a, System.EventArgs b)
+        {
+            this.cv();
+        }
+        private void OnLayerOptionCheckedChanged(object a, System.EventArgs b)
+        {
+            if (this.ho) return;
+            this.bsr.SetEnable(this.bre.Checked);
+            this.bsz.SetEnable(this.bre.Checked);
+            this.btk();
+        }
+        private void OnGridCellClick(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
+        {
+            // The click is ignored while ho is set, on header clicks (negative row index), and on
+            // any column other than the remove column, so only a click in a data row removes an
+            // entry.
+            if (this.ho || b.ColumnIndex != this.bwi.DisplayIndex || b.RowIndex < 0 || b.ColumnIndex >= this.bwg.ColumnCount) return;
+            // ho stays set while the row is removed so that handlers raised by the grid change do
+            // not redraw or recalculate halfway through.
+            this.ho = true;
+            System.Windows.Forms.DataGridViewRow row = this.bwg.Rows[b.RowIndex];
+            this.bwg.Rows.Remove(row);
+            // Rows added by OnAddClick always carry a uint serial number as Tag; the unboxing cast
+            // depends on that.
+            this.bvb.Remove((uint)row.Tag);
+            // The preview is only redrawn when the active view is a world view.
+            if (((Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) != null))
+            {
+                this.cv();
+            }
+            this.ho = false;
+        }
+        private void OnGridCellPainting(object a, System.Windows.Forms.DataGridViewCellPaintingEventArgs b)
+        {
+            // Only row headers of data rows are painted here: a negative column index is the
+            // header column, and a row index of zero or more leaves out the column header row.
+            if (b.ColumnIndex < 0 && b.RowIndex >= 0)
+            {
+                b.Paint(b.ClipBounds, System.Windows.Forms.DataGridViewPaintParts.Background);
+                System.Drawing.Rectangle rectangle = b.CellBounds;
+                rectangle.Inflate(-5, -5);
+                // Row numbers start at 1, so the first row shows "1" right-aligned, with 5 pixels
+                // of margin on every side.
+                System.Windows.Forms.TextRenderer.DrawText(b.Graphics, (b.RowIndex + 1).ToString(), b.CellStyle.Font, rectangle, b.CellStyle.ForeColor, System.Windows.Forms.TextFormatFlags.Right);
+                b.Handled = true;
+            }
+        }
+        private void OnSectionOptionChanged(object a, System.EventArgs b)
+        {
+            if (this.ho || (Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) == null) return;
+            this.cv();
+        }
+        private void OnAddClick(object a, System.EventArgs b)
+        {
+            // bye decides whether the add is refused before any state is touched; when it returns
+            // true, ho is never set.
+            if (this.bye()) return;
+            this.ho = true;
+            System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> list = new System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
+            this.bwg.SuspendLayout();
+            foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn in this.bwb.SelectedMembers(this.an))
+            {
+                // Serial numbers already listed are skipped, so adding the same selection twice
+                // does not duplicate rows. Only IPolyseg members are accepted.
+                if (!System.Linq.Enumerable.Any<uint>(this.bvb, (uint vbl) => vbl == snapIn.SerialNumber))
+                {
+                    if (snapIn is Brimeto.Vce.Interfaces.SnapIn.IPolyseg)
+                    {
+                        list.Add(snapIn);
+                    }
+                }
+            }
+            // The members are collected first and rows added afterwards, so SelectedMembers is not
+            // enumerated while the grid is changing.
+            foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn2 in list)
+            {
+                // An entity without IName gets an empty name cell rather than null.
+                string text = string.Empty;
+                Brimeto.Vce.Interfaces.SnapIn.IName name = snapIn2 as Brimeto.Vce.Interfaces.SnapIn.IName;
+                if (name != null)
+                {
+                    text = name.Name;
+                }
+                this.bvb.Add(snapIn2.SerialNumber);
+                int index = this.bwg.Rows.Add();
+                System.Windows.Forms.DataGridViewRow dataGridViewRow = this.bwg.Rows[index];
+                dataGridViewRow.Cells[this.bwh.Index].Value = new NaturalSortText(text);
+                dataGridViewRow.Tag = snapIn2.SerialNumber;
+            }
+            // Setting an empty message clears any error shown earlier on the picker.
+            this.g.SetError(this.bwb, "");
+            this.bwb.ResetSelection();
+            this.bwb.Focus();
+            if (((Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) != null))
+            {
+                this.cv();
+            }
+            this.bwg.ResumeLayout();
+            this.ho = false;
+        }
+        private void OnRemoveClick(object a, System.EventArgs b)
+        {
+            this.ho = true;
+            System.Collections.Generic.List<uint> list = new System.Collections.Generic.List<uint>();
+            this.bwg.SuspendLayout();
+            // Only members that are actually in the list are removed; other selected members are
+            // ignored.
+            foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn in this.bwb.SelectedMembers(this.an))
+            {
+                if (this.bvb.Contains(snapIn.SerialNumber))
+                {
+                    this.bvb.Remove(snapIn.SerialNumber);
+                    list.Add(snapIn.SerialNumber);
+                }
+            }
+            System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow> list2 = new System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow>();
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.bwg.Rows))
+            {
+                object tag = dataGridViewRow.Tag;
+                if ((tag is uint))
+                {
+                    uint item = (uint)tag;
+                    if (list.Contains(item))
+                    {
+                        list2.Add(dataGridViewRow);
+                    }
+                }
+            }
+            // Rows are removed in a second pass because removing rows from the collection while
+            // enumerating it would break the enumeration.
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in list2)
+            {
+                this.bwg.Rows.Remove(dataGridViewRow2);
+            }
+            this.bwg.ResumeLayout();
+            if (((Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) != null))
+            {
+                this.cv();
+            }
+            this.ho = false;
+        }
+        private void OnToggleOnClick(object a, System.EventArgs b)
+        {
+            this.byp(true);
+        }
+        private void OnToggleOffClick(object a, System.EventArgs b)
+        {
+            this.byp(false);
+        }
+        private void OnSheetOptionChanged(object a, System.EventArgs b)
+        {
+            if (this.ho) return;
+            this.byf();
+        }
+        private void OnTemplateOptionChanged(object a, System.EventArgs b)
+        {
+            if (this.ho) return;
+            this.byl();
+        }
+        private void OnLayerSelectionChanged(object a, System.EventArgs b)
+        {
+            if (this.ho) return;
+            this.bti();
+        }
+        private void OnSettingValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        {
+            if (this.ho) return;
+            this.byi();
+        }
+        private void OnEndPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        {
+            if (this.ho) return;
+            // When byj reports true, the start point's anchor is cleared instead of being set from
+            // the end point.
+            if (!this.byj(this.bwo, false))
+            {
+                if (this.bym(this.bwo.ClickWindow))
+                {
+                    // The projection-plane output flag is switched on only while the coordinate is
+                    // read, then switched off again so other readers get untransformed values.
+                    this.bwo.ProjectionPlaneTransform_Output = true;
+                    // The end point becomes the start control's anchor point.
+                    this.bwn.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(this.bwo.ClickWindow, this.bwo.Coordinate);
+                    this.bwo.ProjectionPlaneTransform_Output = false;
+                }
+                this.bwn.Focus();
+                if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
+                {
+                    this.cv();
+                    return;
+                }
+            }
+            else
+            {
+                this.bwn.AnchorPoint = null;
+            }
+        }
+        private void OnStartPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        {
+            if (this.ho) return;
+            if (this.byj(this.bwn, true)) return;
+            // An anchor that already exists is kept, so a start-point change only creates an
+            // anchor when none is set.
+            if ((this.bwn.AnchorPoint == null) && this.bym(this.bwn.ClickWindow))
+            {
+                this.bwo.ProjectionPlaneTransform_Output = true;
+                // The anchor is built from the start point's click window but the end point's
+                // coordinate.
+                this.bwn.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(this.bwn.ClickWindow, this.bwo.Coordinate);
+                this.bwo.ProjectionPlaneTransform_Output = false;
+            }
+            if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
+            {
+                this.cv();
+            }
+        }
+        private void OnNumericValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        {
+            if (this.ho) return;
+            // qp returning true stops the redraw; otherwise the preview only redraws in a sheet
+            // view.
+            if (this.qp(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
+            if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
+            {
+                this.cv();
+            }
+        }
+        private void OnIntervalOptionCheckedChanged(object a, System.EventArgs b)
+        {
+            if (this.ho) return;
+            this.bxc.Enabled = this.bwk.Checked;
+            if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
+            {
+                this.cv();
+            }
+        }
+        private void OnOffsetValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        {
+            if (this.ho) return;
+            if (this.qp(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
+            if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
+            {
+                this.cv();
+            }
+        }
+        private void OnCheckedNumericValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        {
+            if (this.ho) return;
+            // Unlike the other numeric handlers, qp's result is ignored here and no redraw
+            // follows.
+            this.qp(a as Brimeto.Vce.UI.Controls.NumericEdit);
+        }
+        private void OnDistanceValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        {
+            if (this.ho) return;
+            this.bua(a as Brimeto.Vce.UI.Controls.NumericEdit);
+        }
+        private void OnGroupCollapsing(object a, Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs b)
+        {
+            // Collapse is cancelled for any group whose expansion indicator is not explicitly
+            // True, which includes the Default setting.
+            if (b.Group.Settings.ShowExpansionIndicator != Infragistics.Win.DefaultableBoolean.True)
+            {
+                b.Cancel = true;
+            }
+        }
+        private void OnEntityAndLayerCellValueChanged(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
+        {
+            if (this.ho) return;
+            // Both layer error marks are cleared around btk, so btk can set them again on the
+            // current values.
+            this.g.SetError(this.bsr, string.Empty);
+            this.btk();
+            this.g.SetError(this.bsz, string.Empty);
+        }
+        private void OnEntityListChanged(object a, System.EventArgs b)
+        {
+            if (this.ho) return;
+            this.btk();
+        }
+        private void OnLayerListChanged(object a, System.EventArgs b)
+        {
+            if (this.ho) return;
+            this.btk();
+        }
+    }
+}

@@ -1,0 +1,364 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Autofac;
+using GARTEBEX.UI.Commands.TargetExtraction;
+using Brimeto.Vce.Alignment;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Geometry.PolySeg;
+using Brimeto.Vce.Geometry.PolySeg.Node;
+using Brimeto.Vce.Geometry.PolySeg.Node.Arc;
+using Brimeto.Vce.Geometry.PolySeg.Node.Line;
+using Brimeto.Vce.Graphics;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Components;
+using Brimeto.Vce.Interfaces.Design;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.UI.BaseCommands;
+using Brimeto.Vce.UI.Commands;
+using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.UI.UIManager;
+using Brimeto.Vce.Utilities;
+
+namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
+{
+    public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandUI
+    {
+        private List<SurfaceCrossSectionFigureBuilder> CreateCrossSectionSheetBuilderList()
+        {
+            List<SurfaceCrossSectionFigureBuilder> resultList = new List<SurfaceCrossSectionFigureBuilder>();
+
+            SurfaceCrossSectionFigureBuilder baseBuilder = new SurfaceCrossSectionFigureBuilder(an, buz)
+            {
+                UseExistingName                 = brt.Checked,
+                RulerTextStyle                  = bsn.SelectedStyle(),
+                VerticalRulerPitch              = bsg.Value,
+                CreateHatchObject               = bsy.Checked,
+                CreateNameBoth                  = brr.Checked,
+                IsSheetView                     = true,
+                VerticalExaggeration            = bwj.Value,
+                CreateOnPlanView                = brz.Checked,
+                Need3DArrow                     = brf.Checked,
+                GetColorsFromPointsTrueColor    = bsx.Checked,
+                CrossSectionTitleTextStyle      = bsm.SelectedStyle(),
+                CrossSectionFigureTextStyle     = bxa.SelectedStyle(),
+                CrossSectionFigureLayer         = bxb.SelectedSerialNumber(),
+                CrossSectionTitleLayer          = bsk.SelectedSerialNumber(),
+                RulerLayer                      = bsi.SelectedSerialNumber(),
+                VerticalRulerInterval           = (int)bse.Value,
+                HorizontalRulerInterval         = (int)bsa.Value,
+                ShortenNoTextRuler              = bsq.Checked,
+                HorizontalRulerPitch            = bsc.Value,
+                NeedTraverse                    = false,
+                ViewUCS                         = null,
+                HatchSize                       = bsv.Distance
+            };
+
+            baseBuilder.HatchBoundaryLayer = bsu.Checked ? bst.SelectedSerialNumber() : 0U;
+
+            var nameStr = bxd.Text;
+            var compliment = string.Empty;
+            var useNumber = false;
+            int num = 0;
+
+            if (int.TryParse(bxe.Text, out num))
+            {
+                useNumber = true;
+            }
+
+            foreach (DataGridViewRow row in bwg.Rows)
+            {
+                if (row.Tag is uint serialNumber)
+                {
+                    if (TryGetSelectedPolyseg(serialNumber, out PolySeg resultPolyseg, out List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> resultFigure, out bool needSwapXY) is false)
+                    {
+                        continue;
+                    }
+
+                    var builder = new SurfaceCrossSectionFigureBuilder(baseBuilder);
+                    builder.BaseLine = resultPolyseg;
+                    builder.CrossSectionFigures = resultFigure;
+                    builder.IsVerticalPolySeg = needSwapXY;
+
+                    if (builder.ComputeSize() is false)
+                    {
+                        continue;
+                    }
+
+                    if (brt.Checked)
+                    {
+                        builder.NameText = GetName(serialNumber);
+                    }
+                    else
+                    {
+                        if (useNumber)
+                        {
+                            compliment = num++.ToString();
+                        }
+                        else
+                        {
+                            compliment = IncreaseNumber(compliment, false);
+                        }
+
+                        builder.NameText = nameStr + compliment;
+                    }
+
+                    resultList.Add(builder);
+                }
+            }
+
+            if (resultList.Count == 0)
+            {
+                return resultList;
+            }
+
+            var origins = GetViewVector(out var directionX, out var directionY);
+
+            var scale = bwl.Checked ? GetAutoScale(resultList, directionX, directionY) : bxc.Value;
+
+            if (scale <= 0.0)
+            {
+                return new List<SurfaceCrossSectionFigureBuilder>();
+            }
+
+            int index = 0;
+            int num2 = origins.Count();
+            foreach (var builder in resultList)
+            {
+                builder.Scale = scale;
+                builder.Origin = new Point3D(origins[index].X + directionX * 0.1, origins[index].Y + directionY * 0.1);
+
+                if (bxj.Checked)
+                {
+                    builder.SetRulerSize(directionX * 0.79, directionY * 0.79);
+                }
+
+                if (++index == num2)
+                {
+                    index = 0;
+                }
+            }
+
+            return resultList;
+        }
+
+        private double GetAutoScale(IReadOnlyList<SurfaceCrossSectionFigureBuilder> builders, double directionX, double directionY)
+        {
+            var maxXSize                = builders.Max(x => x.SizeX);
+            var maxYSize                = builders.Max(x => x.SizeY);
+            var minXSpace               = (directionX * 0.79) - builders.Max(x => x.OffsetX);
+            var requestedXScale         = maxXSize / minXSpace;
+
+            var maxYOffset              = builders.Max(x => x.OffsetY);
+            var requestedYScale         = Math.Max(requestedXScale, maxYSize / ((directionY * 0.79) - maxYOffset));
+
+            if (requestedYScale < 0.0)
+            {
+                if (bva)
+                {
+                    g.SetError(bsn, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_TextToBig);
+                    BlinkError("textBoxStartNumber", bsn);
+                }
+                return 0.0;
+            }
+
+            double result = 1.0;
+            double factor = 1.0;
+            int index = 0;
+            int count = bve.Count();
+
+            if (requestedYScale > 1.0)
+            {
+                while (requestedYScale > result)
+                {
+                    result = bve[index++] * factor;
+                    if (index == count)
+                    {
+                        index = 0;
+                        factor *= 10.0;
+                    }
+                }
+
+                return result;
+            }
+
+            index = 1;
+            double before = result;
+            while (requestedYScale < result)
+            {
+                before = result;
+                result = bve[count - index++] * factor;
+                if (index > count)
+                {
+                    index = 1;
+                    factor /= 10.0;
+                }
+            }
+
+            result = before;
+            return result;
+        }
+
+        private Point3D[] GetViewVector(out double directionX, out double directionY)
+        {
+            var count                  = (int)bwm.Value;
+            var rowCount               = (int)aun.Value;
+
+            var viewFromCoordinate     = bwo.Coordinate;
+            var viewToCoordinate       = bwn.Coordinate;
+
+            Point3D viewFromVector     = new Point3D(Math.Min(viewFromCoordinate.X, viewToCoordinate.X), Math.Min(viewFromCoordinate.Y, viewToCoordinate.Y));
+            Point3D viewToVector       = new Point3D(Math.Max(viewFromCoordinate.X, viewToCoordinate.X), Math.Max(viewFromCoordinate.Y, viewToCoordinate.Y));
+
+            directionX                 = (viewToVector.X - viewFromVector.X) / count;
+            directionY                 = (viewToVector.Y - viewFromVector.Y) / rowCount;
+            
+            var origins = new Point3D[rowCount * count];
+            var index   = 0;
+            for (int i = 0; i < count; i++)
+            {
+                for (int v = 0; v < rowCount; v++)
+                {
+                    var coordinate = new Point3D(viewFromVector.X + directionX * i, viewFromVector.Y + directionY * v, 0.0);
+                    origins[index]   = coordinate;
+                    index +=1;
+                }
+            }
+
+            return origins;
+        }
+
+        private string GetName(uint serialNumber)
+        {
+            var item = an.Concordance.Lookup(serialNumber) as IName;
+            var str  = item?.Name;
+
+            return !(str != null) ? string.Empty : str;
+        }
+
+        private bool TryGetSelectedPolyseg(uint serialNumber, out PolySeg resultPolyseg, out List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> resultFigure, out bool needSwapXY)
+        {
+            needSwapXY = false;
+            resultPolyseg = GetSelected3DPolyseg(serialNumber);
+            resultFigure  = null;
+
+            if (resultPolyseg is not null && brf.Checked)
+            {
+                var serialNumberObject = an.Concordance.Lookup(serialNumber);
+                if (serialNumberObject is null)
+                {
+                    resultFigure = null;
+                }
+
+                var serialNumberObjectViewMember = serialNumberObject as IViewMember;
+                
+                uint layer;
+                if (serialNumberObjectViewMember is null)
+                {
+                    layer = 8U;
+                }
+                else
+                {
+                    layer = serialNumberObjectViewMember.Layer;
+                }
+
+                if (serialNumberObject is null)
+                {
+                    return false;
+                }
+
+                var name       = serialNumberObject as IName;
+                var nameString = name is not null ?name.Name : string.Empty;
+                var gisLine    = Get3DPolyseg(serialNumberObject, out needSwapXY);
+
+                if(needSwapXY is false)
+                {
+                    PolySeg transformedLine = null;
+                    if (PolySegTransformHelper.Transform3DPolysegToVerticalPolyseg(gisLine, ref transformedLine))
+                    {
+                        needSwapXY = true;
+                        gisLine    = transformedLine;
+                        PolySegTransformHelper.TrimBaseLineIfNeeded(ref resultPolyseg);
+                    }
+                }
+                
+                resultFigure = new List<SurfaceCrossSectionFigureHelper.CrossSectionFigure>
+                {
+                    new SurfaceCrossSectionFigureHelper.CrossSectionFigure(gisLine, layer, nameString)
+                };
+            }
+            else if (resultPolyseg is not null && bre.Checked)
+            {
+                var width = nd.Distance;
+                resultFigure = SurfaceCrossSectionFigureHelper.GetCrossSectionWithLayer(an, resultPolyseg, width,
+                    bsr.GetSelectedEntitiesWithLayer().Concat(bsz.GetSelectedEntitiesWithLayer()).ToList());
+            }
+
+            if (resultPolyseg is not null && resultFigure is not null)
+            {
+                return resultFigure.Count > 0;
+            }
+            
+            return false;
+        }
+
+        private PolySeg Get3DPolyseg(ISnapIn snapIn, out bool isGisData)
+        {
+            isGisData = false;
+            if (snapIn is ProfileView row)
+            {
+                isGisData = true;
+                return GetSelected3DPolyseg(row.SerialNumber, true);
+            }
+
+            return GetSelected3DPolyseg(snapIn.SerialNumber);
+        }
+
+        private PolySeg GetSelected3DPolyseg(uint serialNumber, bool isVert = false)
+        {
+            PolySeg polySeg;
+            if (isVert is false)
+            {
+                var polyseg = an.Concordance.Lookup(serialNumber) as IPolyseg;
+                polySeg     = polyseg?.ComputePolySeg();
+            }
+            else
+            {
+                var polyseg = an.Concordance.Lookup(serialNumber) as IPolyseg;
+                polySeg     = polyseg?.ComputeVerticalPolySeg();
+            }
+
+            if (polySeg is null)
+            {
+                return null;
+            }
+
+            if (polySeg.Nodes().Any(x => x.Type != NodeType.LINE))
+            {
+                IModel3DCompSettings model3DCompSettings = Model3DCompSettings.ProvideSettingsObject(an);
+                polySeg = polySeg.Linearize(true, model3DCompSettings.HorzProximityTolerance, model3DCompSettings.VertProximityTolerance,
+                    model3DCompSettings.MaximumSegmentLength, 0, (PolySeg)null, false, 0);
+            }
+
+            var normal = polySeg.Normal;
+
+            if (normal.X == 0.0 && normal.Y == 0.0 && normal.Z == 1.0)
+            {
+                return polySeg;
+            }
+
+            var matrix  = Plane3D.GetTransformMatrix(polySeg.Normal);
+            var result  = new PolySeg();
+
+            foreach (var point in polySeg.Point3Ds())
+            {
+                result.Add(matrix.TransformPoint(point));
+            }
+
+            return result;
+        }
+    }
+}

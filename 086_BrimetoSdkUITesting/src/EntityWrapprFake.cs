@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Brimeto.Properties;
+using Brimeto.Sdk.Interfaces.UI;
+using Brimeto.Sdk.UserInterfaces;
+
+namespace Brimeto.Sdk.UI.Testing
+{
+    /// <summary>
+    /// Minimal wrapper with empty descriptions and empty property keys.
+    /// </summary>
+    public class EntityWrapprFake : IUIEntityWrapper
+    {
+        public object Entity { get; set; }
+        public string TypeDescription => string.Empty;
+        public string Description => string.Empty;
+        /// <summary>
+        /// Each read creates a new 19 by 19 bitmap, so references differ between calls.
+        /// </summary>
+        public IRasterBitmap Image => new RasterBitmapFake(19, 19);
+
+        public CommonPropertyGridCollection MyPropertyCollection(object MyObject, CommonPropertyGridCollection CommonPropertyGridCollection)
+        {
+            // Ignores both arguments and returns a fresh, empty collection.
+            return new PropertyGridObject();
+        }
+
+        public List<System.Guid> ValidPropertyKeys()
+        {
+            return new List<System.Guid>();
+        }
+    }
+}

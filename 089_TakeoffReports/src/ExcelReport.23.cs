@@ -1,0 +1,6 @@
+namespace Takeoff.Reports
+{
+    public partial class ExcelReport
+    {
+    }
+}

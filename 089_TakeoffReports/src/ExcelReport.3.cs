@@ -1,0 +1,170 @@
+using System;
+using System.Drawing;
+using Excel = Microsoft.Office.Interop.Excel;
+using Microsoft.Office.Interop.Excel;
+
+namespace Takeoff.Reports
+{
+    public partial class ExcelReport
+    {
+        private void CreateEarthworkStatisticsWorksheet(Excel.Worksheet excelWorksheet)
+        {
+            double netVolume = default;
+            excelWorksheet.Name = bx(AssemblyContext.GetResourceString("EARTHWORK_STATISTICS", true));
+            excelWorksheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(46, 46, 47));
+
+            int row = 1;
+            string strRow = row.ToString();
+
+            // Cells
+            Excel.Range excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, "G" + strRow);
+            excelCells.Merge(Type.Missing);
+            excelCells.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
+            excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, Type.Missing);
+            excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+            excelCells.Font.Bold = true;
+            excelCells.Font.Size = excelCells.Font.Size + 2;
+
+            d(excelCells, "EARTHWORK_STATISTICS");
+
+            row += 1;
+            strRow = row.ToString();
+
+            // Cells
+            excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, "G" + strRow);
+            excelCells.Merge(Type.Missing);
+            excelCells.Interior.Color = gc;
+            excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, Type.Missing);
+            excelCells.Font.Size = excelCells.Font.Size + 1;
+
+            excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+            excelCells.Font.Bold = true;
+            excelCells.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlThin;
+            excelCells.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThin;
+            excelCells.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
+            d(excelCells, "AREA_OF_INTEREST");
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, "G" + strRow);
+            excelCells.Font.Bold = true;
+            excelCells.Merge(Type.Missing);
+            excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "DEPTHS");
+            excelCells.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlThin;
+            excelCells.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
+            excelCells.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
+            excelCells.Font.Bold = true;
+            d(excelCells, "ELEVATIONS");
+
+            // Units
+            row += 1;
+            strRow = row.ToString();
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, "D" + strRow);
+            excelCells.Merge(Type.Missing);
+            w(excelCells);
+            excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+            h(excelCells, AssemblyContext.GetResourceString("SITE_VOLUMES", true) + " (" + gr.AreaAbbreviation() + ")", null);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
+            w(excelCells);
+            excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
+            h(excelCells, AssemblyContext.GetResourceString("AVERAGE_CUT_DEPTH", true) + " (" + gr.LinearAbbreviation() + ")", null);
+            excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+
+            // Column headers
+            row += 1;
+            strRow = row.ToString();
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "TOTAL_AREA");
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "NET_SITE_VOLUME");
+            w(excelCells);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("C" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "TOTAL_CUT_VOLUME");
+            w(excelCells);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("D" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "TOTAL_FILL_VOLUME");
+            w(excelCells);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "BANK_CUT_FILL_RATIO");
+            w(excelCells);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("H" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "AVERAGE_FILL_DEPTH");
+            w(excelCells);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("I" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "MAX_CUT_DEPTH");
+            w(excelCells);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("G" + strRow, Type.Missing);
+            excelCells.Font.Bold = true;
+            d(excelCells, "MAX_FILL_HEIGHT");
+            w(excelCells);
+
+            excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, "G" + strRow);
+            excelCells.AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
+
+            foreach (QuantitiesDataSet.EarthworkStatisticsRow earthworkStatisticsRow in gt.EarthworkStatistics)
+            {
+                row += 1;
+                strRow = row.ToString();
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, Type.Missing);
+                h(excelCells, earthworkStatisticsRow.AOI, null);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, Type.Missing);
+                netVolume = earthworkStatisticsRow.TotalCutArea + earthworkStatisticsRow.TotalFillArea;
+                g(excelCells, netVolume);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("C" + strRow, Type.Missing);
+                g(excelCells, earthworkStatisticsRow.TotalCutArea);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("D" + strRow, Type.Missing);
+                g(excelCells, earthworkStatisticsRow.TotalFillArea);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
+                h(excelCells, (object)earthworkStatisticsRow.BankCutFillRatio, gk);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
+                e(excelCells, earthworkStatisticsRow.AvgCutDepth);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("H" + strRow, Type.Missing);
+                e(excelCells, earthworkStatisticsRow.AvgFillDepth);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("I" + strRow, Type.Missing);
+                e(excelCells, earthworkStatisticsRow.MaxCutDepthZ);
+
+                excelCells = (Excel.Range)excelWorksheet.get_Range("G" + strRow, Type.Missing);
+                e(excelCells, earthworkStatisticsRow.MaxFillHeightZ);
+
+                row += 1;
+            }
+
+            gu.ActiveWindow.SplitRow = 5;
+            gu.ActiveWindow.View = XlWindowView.xlNormalView;
+            try
+            {
+                gu.ActiveWindow.FreezePanes = true;
+            }
+            catch { }
+            excelWorksheet.Columns.AutoFit();
+            excelWorksheet.Columns.WrapText = true;
+        }
+    }
+}

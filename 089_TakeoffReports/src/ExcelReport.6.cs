@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Microsoft.Office.Interop.Excel;
+using Brimeto.Construction.Quantities;
+using Brimeto.Vce.ReportEngine.ViewModels;
+using Brimeto.Construction.Quantities.Data;
+
+namespace Takeoff.Reports
+{
+	public partial class ExcelReport
+	{
+		private void ai(Worksheet sheet)
+		{
+			Range range;
+			string unitsText;
+			int headerRow;
+			string rowText;
+			sheet.Name = bx(AssemblyContext.GetResourceString("vcedata.excelReport.strNameAnalysis", true));
+			sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 112, 192));
+			int row = 1;
+			int startRow = 1;
+			if (gv)
+			{
+				rowText = row.ToString();
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "H" + rowText];
+				range.Merge();
+				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+				range.Font.Bold = true;
+				range.Font.Size += 2;
+				range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
+				range = (Range)((_Worksheet)sheet).Range[$"A{row + 1}"];
+				d(range, "vcedata.excelReport.strNameAnalysis");
+				row++;
+				startRow += 2;
+			}
+			if (gx)
+			{
+				rowText = row.ToString();
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "H" + rowText];
+				range.Merge();
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText];
+				d(range, "vcedata.metric.cut");
+				row++;
+				rowText = row.ToString();
+				startRow = row;
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "E" + rowText];
+				range.Merge();
+				w(range);
+				range.Interior.Color = gc;
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText];
+				d(range, "vcedata.excelReport.surfaces");
+				range.Font.Bold = true;
+				range.Font.Size += 2;
+				row++;
+				rowText = row.ToString();
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "C" + rowText];
+				range.Merge();
+				w(range);
+				if (gt.Surfaces.Rows.Count >= 1)
+				{
+					QuantitiesDataSet.SurfacesRow surfacesRow = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[0];
+					h(range, surfacesRow.Name);
+				}
+				range = (Range)((_Worksheet)sheet).Range["D" + rowText, "E" + rowText];
+				range.Merge();
+				w(range);
+				if (gt.Surfaces.Rows.Count >= 1)
+				{
+					QuantitiesDataSet.SurfacesRow surfacesRow2 = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[0];
+					h(range, surfacesRow2.Classification);
+				}
+				row++;
+				rowText = row.ToString();
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "C" + rowText];
+				range.Merge();
+				w(range);
+				if (gt.Surfaces.Rows.Count >= 2)
+				{
+					QuantitiesDataSet.SurfacesRow surfacesRow3 = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[1];
+					h(range, surfacesRow3.Name);
+				}
+				range = (Range)((_Worksheet)sheet).Range["D" + rowText, "E" + rowText];
+				range.Merge();
+				w(range);
+				if (gt.Surfaces.Rows.Count >= 2)
+				{
+					QuantitiesDataSet.SurfacesRow surfacesRow4 = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[1];
+					h(range, surfacesRow4.Classification);
+				}
+				row++;
+			}
+			ah(sheet, startRow);
+			row = startRow + 4;
+			rowText = row.ToString();
+			range = (Range)((_Worksheet)sheet).Range["C" + rowText, "H" + rowText];
+			range.Interior.Color = gc;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.Merge();
+			range = (Range)((_Worksheet)sheet).Range["C" + rowText];
+			unitsText = AssemblyContext.GetResourceString("strCubic", true);
+			unitsText = $"{unitsText} {gr.VolumeAbbreviation()}";
+			h(range, unitsText);
+			row++;
+			rowText = row.ToString();
+			headerRow = row;
+			range = (Range)((_Worksheet)sheet).Range["A" + rowText];
+			range.Interior.Color = gh;
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def107");
+			range = (Range)((_Worksheet)sheet).Range["B" + rowText];
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def108");
+			range = (Range)((_Worksheet)sheet).Range["C" + rowText];
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.Font.Color = gj;
+			range.Interior.Color = ge;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def109");
+			range = (Range)((_Worksheet)sheet).Range["D" + rowText];
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.Interior.Color = gf;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def110");
+			range = (Range)((_Worksheet)sheet).Range["E" + rowText];
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.Interior.Color = gg;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def111");
+			range = (Range)((_Worksheet)sheet).Range["F" + rowText];
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.Font.Color = gi;
+			range.Interior.Color = gg;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def112");
+			range = (Range)((_Worksheet)sheet).Range["G" + rowText];
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.Interior.Color = gg;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def113");
+			range = (Range)((_Worksheet)sheet).Range["H" + rowText];
+			range.Font.Bold = true;
+			range.Font.Size += 1;
+			range.Interior.Color = gf;
+			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
+			w(range);
+			d(range, "def114");
+			row++;
+			string lastAoi = string.Empty;
+			foreach (QuantitiesDataSet.VolumesRow volumesRow in (IEnumerable<QuantitiesDataSet.VolumesRow>)gt.Volumes)
+			{
+				rowText = row.ToString();
+				range = (Range)((_Worksheet)sheet).Range["A" + rowText];
+				string aoi = volumesRow.AOI;
+				if (aoi != lastAoi)
+				{
+					if (lastAoi != string.Empty)
+					{
+						u(sheet, lastAoi, row);
+						row = row + 1;
+						rowText = row.ToString();
+						range = (Range)((_Worksheet)sheet).Range["A" + rowText];
+					}
+				}
+				h(range, aoi);
+				range = (Range)((_Worksheet)sheet).Range["B" + rowText];
+				h(range, volumesRow.Material);
+				range = (Range)((_Worksheet)sheet).Range["C" + rowText];
+				f(range, volumesRow.BankCut);
+				range = (Range)((_Worksheet)sheet).Range["D" + rowText];
+				f(range, volumesRow.LooseHaulage);
+				range = (Range)((_Worksheet)sheet).Range["E" + rowText];
+				f(range, volumesRow.BankFillContribution);
+				lastAoi = aoi;
+				row++;
+			}
+			u(sheet, lastAoi, row);
+			row++;
+			row = aj(sheet, row);
+			rowText = headerRow.ToString();
+			range = (Range)((_Worksheet)sheet).Range["A" + rowText, "H" + rowText];
+			range.AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
+			gu.ActiveWindow.SplitRow = headerRow;
+			gu.ActiveWindow.View = XlWindowView.xlNormalView;
+			try
+			{
+				gu.ActiveWindow.FreezePanes = true;
+			}
+			catch
+			{
+			}
+			((_Worksheet)sheet).Columns.AutoFit();
+			((_Worksheet)sheet).Columns.WrapText = true;
+		}
+	}
+}

@@ -1,0 +1,206 @@
+using System;
+using Microsoft.Office.Interop.Excel;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Core.Components.Configuration.Cad.Utility;
+using Brimeto.Vce.Core.Components.Configuration.Utility;
+using Brimeto.Vce.Interfaces.Units;
+using Brimeto.Vce.Units;
+
+namespace Takeoff.Reports;
+
+public partial class ExcelReport
+{
+    private double ToDisplayArea(double value)
+    {
+        return ((Area)gq.Units.Area).Convert(value, ((IUnit<AreaType, double>)gq.Units.Area).DisplayType);
+    }
+
+    private double ToDisplayVolume(double value)
+    {
+        return ((Volume)gq.Units.Volume).Convert(value, ((IUnit<VolumeType, double>)gq.Units.Volume).DisplayType);
+    }
+
+    private double ToDisplayLinear(double value)
+    {
+        return ((Linear)gq.Units.Linear).Convert(value, ((IUnit<LinearType, double>)gq.Units.Linear).DisplayType);
+    }
+
+    private string FormatCoordinate(double value)
+    {
+        Coordinate coordinate = (Coordinate)gq.Units.Coordinate;
+        CoordinateFormatProperties coordinateFormatProperties = ((CoordinateFormatProperties)coordinate.Properties).Copy();
+        ((FormatProperties)coordinateFormatProperties).AddPrefix = false;
+        ((FormatProperties)coordinateFormatProperties).AddSuffix = false;
+        return coordinate.Format((CoordinateType)8, value, coordinateFormatProperties);
+    }
+
+    private Worksheet GetWorksheet(Workbook workbook, int sheetNumber)
+    {
+        if (sheetNumber == 1)
+            return (Worksheet)workbook.ActiveSheet;
+
+        return (Worksheet)workbook.Worksheets.Add();
+    }
+
+    private void WriteVolumeRow(Worksheet sheet, string aoiName, long row)
+    {
+        var text = $"AOIName = '{aoiName.Replace("'", "''")}'";
+        var volumesPerAOIRow = (QuantitiesDataSet.VolumesPerAOIRow)gt.VolumesPerAOI.Select(text)[0];
+        var id = row.ToString();
+        var range = sheet.Range["A" + id, Type.Missing];
+        this.h(range, aoiName, null);
+        range = sheet.Range["B" + id, Type.Missing];
+        range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+        this.f(range, volumesPerAOIRow.BankFillRequired);
+
+        range = sheet.Range["C" + id, Type.Missing];
+        this.f(range, volumesPerAOIRow.BankExcess);
+        range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+        range = sheet.Range["D" + id, Type.Missing];
+        if (!volumesPerAOIRow.IsDash)
+        {
+            this.f(range, volumesPerAOIRow.LooseWaste);
+            range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+        }
+        else
+        {
+            this.d(range, "-");
+            range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+        }
+
+        range = sheet.Range["A" + id, "D" + id];
+        range.Interior.Color = gb;
+        range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
+    }
+
+    private void WriteAoiRow(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string detail1, string detail2, string detail3, string detail4)
+    {
+        WriteVolumeRow(sheet, aoiName, row);
+        var text = row.ToString();
+        if (!gw && !ha && !gx)
+        {
+            return;
+        }
+
+        var text2 = GetLastColumn();
+        var range = sheet.Range["F" + text, text2 + text];
+        range.Interior.Color = gb;
+        range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
+        var text3 = "F";
+        if (gw)
+        {
+            if (dataSet.AOIs.Rows.Count > 0)
+            {
+                var text4 = string.Format("[AOIName] = '{0}'",
+                    aoiName.Replace("'", "''"));
+                var array = (QuantitiesDataSet.AOIsRow[])dataSet.AOIs.Select(text4);
+                if (array.Length != 0)
+                {
+                    var aOIsRow = array[0];
+                    range = sheet.Range["F" + text, Type.Missing];
+                    this.h(range, aOIsRow.BoundaryCount.ToString(), null);
+                    range = sheet.Range["G" + text, Type.Missing];
+                    range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                    this.g(range, aOIsRow.Area);
+                }
+            }
+
+            text3 = "I";
+        }
+
+        if (ha)
+        {
+            var text5 = string.Format("[AOIName] = '{0}'",
+                aoiName.Replace("'", "''"));
+            var array2 = (QuantitiesDataSet.EarthworkStatisticsRow[])dataSet.EarthworkStatistics.Select(text5);
+            var text6 = text3;
+            if (array2.Length != 0)
+            {
+                var earthworkStatisticsRow = array2[0];
+                range = sheet.Range[text6 + text, Type.Missing];
+                range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                this.g(range, earthworkStatisticsRow.TotalCutArea);
+                text6 = NextColumn(text6);
+                range = sheet.Range[text6 + text, Type.Missing];
+                range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                this.g(range, earthworkStatisticsRow.TotalFillArea);
+                text6 = NextColumn(text6);
+                range = sheet.Range[text6 + text, Type.Missing];
+                range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                this.h(range, earthworkStatisticsRow.BankCutFillRatio, gk);
+                text6 = NextColumn(text6);
+                range = sheet.Range[text6 + text, Type.Missing];
+                range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                this.e(range, earthworkStatisticsRow.AvgCutDepth);
+                text6 = NextColumn(text6);
+                range = sheet.Range[text6 + text, Type.Missing];
+                range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                this.e(range, earthworkStatisticsRow.AvgFillDepth);
+                text6 = NextColumn(text6);
+                range = sheet.Range[text6 + text, Type.Missing];
+                range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                this.e(range, earthworkStatisticsRow.MaxCutDepthZ);
+                text6 = NextColumn(text6);
+                range = sheet.Range[text6 + text, Type.Missing];
+                range.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                this.e(range, earthworkStatisticsRow.MaxFillHeightZ);
+            }
+
+            text3 = OffsetColumn(text3, 7);
+        }
+
+        if (gx)
+        {
+            range = sheet.Range[text3 + text, Type.Missing];
+            this.h(range, detail1, null);
+            text3 = NextColumn(text3);
+            range = sheet.Range[text3 + text, Type.Missing];
+            this.h(range, detail2, null);
+            text3 = NextColumn(text3);
+            range = sheet.Range[text3 + text, Type.Missing];
+            this.h(range, detail3, null);
+            text3 = NextColumn(text3);
+            range = sheet.Range[text3 + text, Type.Missing];
+            this.h(range, detail4, null);
+        }
+    }
+
+    private void SetOutline(Range range)
+    {
+        range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
+        range.Borders[XlBordersIndex.xlEdgeBottom].Weight = 2;
+        range.Borders[XlBordersIndex.xlEdgeLeft].Weight = 2;
+        range.Borders[XlBordersIndex.xlEdgeRight].Weight = 2;
+    }
+
+    private string GetLastColumn()
+    {
+        var text = "F";
+        if (gw)
+        {
+            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 4);
+        }
+
+        if (ha)
+        {
+            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 7);
+        }
+
+        if (gx)
+        {
+            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 6);
+        }
+
+        return text;
+    }
+
+    private string NextColumn(string column)
+    {
+        return OffsetColumn(column, 1);
+    }
+
+    private string OffsetColumn(string column, int offset)
+    {
+        return char.ConvertFromUtf32(char.ConvertToUtf32(column, 0) + offset);
+    }
+}

@@ -1,0 +1,43 @@
+namespace Takeoff.Reports
+{
+    /// <summary>
+    /// Enumerates the various report style types
+    /// </summary>
+    public enum TakeoffReportStyle
+    {
+        /// <summary>
+        /// Indicates that this is a concise report
+        /// </summary>
+        Concise, //0
+
+        /// <summary>
+        /// Indicates that this is an explanatory report
+        /// </summary>
+        Explanatory, //1
+
+        /// <summary>
+        /// Indicates that this is an excel report
+        /// </summary>
+        Excel, //2
+
+        /// <summary>
+        /// This is just like Excel, but with a different table alignment.
+        /// </summary>
+        ExcelConcise, //3
+
+        /// <summary>
+        /// This is just one page, one volume per region per surface.
+        /// </summary>
+        Condensed, //4
+
+        /// <summary>
+        /// This is a customly created excel report (to be used with the takeoff report wizard).
+        /// </summary>
+        CustomExcel, //5
+
+        /// <summary>
+        /// This is a customly created docx report (to be used with the takeoff report wizard).
+        /// </summary>
+        CustomDocx //6
+    }
+}

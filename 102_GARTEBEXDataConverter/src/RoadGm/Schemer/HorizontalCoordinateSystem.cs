@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Xml.Linq;
+
+namespace GARTEBEX.Data.Converter.RoadGm.Schemer
+{
+    public class HorizontalCoordinateSystem : Schemer
+    {
+        private string v = string.Empty;
+        public string Value
+        {
+            get
+            {
+                return this.v;
+            }
+            set
+            {
+                this.v = value;
+            }
+        }
+
+        public HorizontalCoordinateSystem()
+            : base()
+        {
+            this.Value = string.Empty;
+        }
+
+        public override bool SetXElement(XElement xElement, List<XNamespace> nSpaceList)
+        {
+            try
+            {
+                this.Value = xElement.Value;
+                return true;
+            }
+            catch (System.Exception ex)
+            {
+                return false;
+            }
+        }
+    }
+}

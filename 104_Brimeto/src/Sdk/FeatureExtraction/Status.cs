@@ -1,0 +1,9 @@
+namespace Brimeto.Sdk.FeatureExtraction
+{
+	public enum Status
+	{
+		Ignore = 0,
+		Normal = 1,
+		Mark = 2
+	}
+}

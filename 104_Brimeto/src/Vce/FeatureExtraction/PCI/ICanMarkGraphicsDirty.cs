@@ -1,0 +1,7 @@
+namespace Brimeto.Vce.FeatureExtraction.PCI
+{
+	public interface ICanMarkGraphicsDirty
+	{
+		void MarkGraphicsDirty();
+	}
+}

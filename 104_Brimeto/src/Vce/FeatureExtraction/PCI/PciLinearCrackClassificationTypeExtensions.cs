@@ -1,0 +1,8 @@
+namespace Brimeto.Vce.FeatureExtraction.PCI
+{
+	public static class PciLinearCrackClassificationTypeExtensions
+	{
+		public static PciAllClassificationType ToAllClassificationType(this PciLinearCrackClassificationType type)
+			=> (PciAllClassificationType)type;
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Brimeto.ExternalService.Core.Activity
+{
+    public interface IActivity
+    {
+        Guid Id { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.ExternalService.Core
+{
+    public interface IFactory<out T>
+    {
+        T Create();
+    }
+}

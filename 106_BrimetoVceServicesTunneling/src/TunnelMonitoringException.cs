@@ -1,0 +1,10 @@
+using System;
+
+namespace Brimeto.Vce.Services.Tunneling
+{
+  public class TunnelMonitoringException : Exception
+  {
+    public TunnelMonitoringException(string msg, Exception ex) : base(msg, ex)
+    { }
+  }
+}

@@ -1,0 +1,92 @@
+/// <summary>
+/// Managed wrapper over a native polytriangle drawer. When a subclass overrides
+/// draw_dc_colorized_polytriangle, the native side calls back into that override.
+/// </summary>
+public class Draw_DC_Colorized_Polytriangle : System.IDisposable {
+  private System.Runtime.InteropServices.HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  private SwigDelegateDraw_DC_Colorized_Polytriangle_0 swigDelegate0;
+
+  internal Draw_DC_Colorized_Polytriangle(System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  internal static System.Runtime.InteropServices.HandleRef getCPtr(Draw_DC_Colorized_Polytriangle obj) {
+    // A null wrapper maps to a zero handle.
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Draw_DC_Colorized_Polytriangle() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    // Clearing swigCMemOwn before the delete and then zeroing the handle make any later call a
+    // no-op, whether it comes from user code or the finalizer.
+    lock(this) {
+      if (swigCPtr.Handle != System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          HICSPINVOKE.delete_Draw_DC_Colorized_Polytriangle(swigCPtr);
+        }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
+      }
+      System.GC.SuppressFinalize(this);
+    }
+  }
+
+  /// <summary>
+  /// The wrapper owns the native object. The director is linked only after that object exists.
+  /// </summary>
+  public Draw_DC_Colorized_Polytriangle(int key, string name, byte[] data) : this(HICSPINVOKE.new_Draw_DC_Colorized_Polytriangle__SWIG_0(key, name, data), true) {
+    SwigDirectorConnect();
+  }
+
+  public Draw_DC_Colorized_Polytriangle(int key, string name) : this(HICSPINVOKE.new_Draw_DC_Colorized_Polytriangle__SWIG_1(key, name), true) {
+    SwigDirectorConnect();
+  }
+
+  public virtual void draw_dc_colorized_polytriangle(HIC_Rendition nr, int count, System.IntPtr points, System.IntPtr colors, bool single) {
+    // Only the exact base type makes the virtual native call. A subclass gets the explicit base
+    // version, so calling base from an override does not recurse.
+    if (GetType() == typeof(Draw_DC_Colorized_Polytriangle))
+      HICSPINVOKE.Draw_DC_Colorized_Polytriangle_draw_dc_colorized_polytriangle(swigCPtr, HIC_Rendition.getCPtr(nr), count, points, colors, single);
+    else
+      HICSPINVOKE.Draw_DC_Colorized_Polytriangle_draw_dc_colorized_polytriangleSwigExplicitDraw_DC_Colorized_Polytriangle(swigCPtr, HIC_Rendition.getCPtr(nr), count, points, colors, single);
+  }
+
+  public string GetName() {
+    return HICSPINVOKE.Draw_DC_Colorized_Polytriangle_GetName(swigCPtr);
+  }
+
+  private void SwigDirectorConnect() {
+    // With no override the delegate stays null and the native drawing is used.
+    if (SwigDerivedClassHasMethod("draw_dc_colorized_polytriangle", swigMethodTypes0))
+      swigDelegate0 = new SwigDelegateDraw_DC_Colorized_Polytriangle_0(SwigDirectordraw_dc_colorized_polytriangle);
+    // The field keeps the delegate alive while native code holds its function pointer.
+    HICSPINVOKE.Draw_DC_Colorized_Polytriangle_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
+    // swigMethodTypes0 must match the override's parameters exactly, including the two IntPtr
+    // parameters.
+    System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    // This is false when the method is declared by this class itself.
+    bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(Draw_DC_Colorized_Polytriangle));
+    return hasDerivedMethod;
+  }
+
+  /// <summary>
+  /// points and colors pass through as raw native pointers with no marshalling, so an override must
+  /// read the native memory itself.
+  /// </summary>
+  private void SwigDirectordraw_dc_colorized_polytriangle(System.IntPtr nr, int count, System.IntPtr points, System.IntPtr colors, bool single) {
+    // A zero rendition becomes null. Otherwise the rendition wrapper does not own the native
+    // object.
+    draw_dc_colorized_polytriangle((nr == System.IntPtr.Zero) ? null : new HIC_Rendition(nr, false), count, points, colors, single);
+  }
+
+  private static System.Type[] swigMethodTypes0 = new System.Type[] { typeof(HIC_Rendition), typeof(int), typeof(System.IntPtr), typeof(System.IntPtr), typeof(bool) };
+  public delegate void SwigDelegateDraw_DC_Colorized_Polytriangle_0(System.IntPtr nr, int count, System.IntPtr points, System.IntPtr colors, bool single);
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Wraps the native callback that draws a single straight line between two screen points.
+/// </summary>
+public class Draw_DC_Line : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  
+  internal Draw_DC_Line(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+  
+  internal static HandleRef getCPtr(Draw_DC_Line obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+  
+  ~Draw_DC_Line() {
+    Dispose();
+  }
+  
+  /// <summary>
+  /// Clearing the ownership flag before the delete, under the lock, means the native object is
+  /// deleted at most once.
+  /// </summary>
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          HICSPINVOKE.delete_Draw_DC_Line(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+  
+  public Draw_DC_Line(int key, string name, byte[] data) : this(HICSPINVOKE.new_Draw_DC_Line__SWIG_0(key, name, data), true) {
+    SwigDirectorConnect();
+  }
+
+  public Draw_DC_Line(int key, string name) : this(HICSPINVOKE.new_Draw_DC_Line__SWIG_1(key, name), true) {
+    SwigDirectorConnect();
+  }
+
+  public virtual void draw_dc_line(HIC_Rendition nr, HIC_DC_Point[] points) {
+    // A subclass uses the explicit entry, so calling base from an override draws with the native
+    // default instead of recursing.
+    if (GetType() == typeof(Draw_DC_Line))
+      HICSPINVOKE.Draw_DC_Line_draw_dc_line(swigCPtr, HIC_Rendition.getCPtr(nr), points);
+    else
+      HICSPINVOKE.Draw_DC_Line_draw_dc_lineSwigExplicitDraw_DC_Line(swigCPtr, HIC_Rendition.getCPtr(nr), points);
+  }
+  
+  public string GetName() {
+    return HICSPINVOKE.Draw_DC_Line_GetName(swigCPtr);
+  }
+
+  /// <summary>
+  /// SizeConst=2 makes the marshaller copy exactly two points, the start and end of the line.
+  /// </summary>
+  public delegate void SwigDelegateDraw_DC_Line_0(IntPtr nr, [MarshalAs(UnmanagedType.LPArray, SizeConst=2)] HIC_DC_Point[] points);
+
+  private SwigDelegateDraw_DC_Line_0 swigDelegate0;
+
+  private void SwigDirectorConnect() {
+    if (SwigDerivedClassHasMethod("draw_dc_line", swigMethodTypes0))
+      swigDelegate0 = new SwigDelegateDraw_DC_Line_0(SwigDirectordraw_dc_line);
+    HICSPINVOKE.Draw_DC_Line_director_connect(swigCPtr, swigDelegate0);
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
+    System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(Draw_DC_Line));
+    return hasDerivedMethod;
+  }
+
+  private void SwigDirectordraw_dc_line(IntPtr nr, [MarshalAs(UnmanagedType.LPArray, SizeConst=2)] HIC_DC_Point[] points) {
+    draw_dc_line((nr == IntPtr.Zero) ? null : new HIC_Rendition(nr, false), points);
+  }
+
+  private static Type[] swigMethodTypes0 = new Type[] { typeof(HIC_Rendition), typeof(HIC_DC_Point[]) };
+}

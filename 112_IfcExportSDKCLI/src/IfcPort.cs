@@ -1,0 +1,12 @@
+namespace IfcExportSDK.CLI
+{
+	/// <summary>
+	/// Abstract-like base type. The protected constructor stops direct instantiation.
+	/// </summary>
+	public class IfcPort : IfcProduct
+	{
+		protected IfcPort()
+		{
+		}
+	}
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using IfcExportSDK;
+
+namespace IfcExportSDK.CLI
+{
+public partial class IfcProjectedCRS : IDisposable
+{
+	/// <summary>
+	/// Null until the native entity is attached; Freeze checks it and GetInstance may return it as
+	/// null.
+	/// </summary>
+	private unsafe global::NativeLayouts.NativeRecord059* m_Instance;
+
+	public IfcProjectedCRS()
+	{
+	}
+
+	/// <summary>
+	/// Not virtual, unlike the handle classes; it returns 0 when no native instance is attached.
+	/// </summary>
+	public uint Freeze()
+	{
+		unsafe
+		{
+			uint result;
+			global::NativeLayouts.NativeRecord059* instance = this.m_Instance;
+			bool flag = instance != null;
+			if (flag)
+			{
+				result = Module1.GetEntityId(*(long*)instance);
+			}
+			else
+			{
+				result = 0U;
+			}
+			// Keeps this object reachable until the native call returns, so the finalizer cannot
+			// release the memory mid-call.
+			GC.KeepAlive(this);
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Returns the raw pointer, which may be null, and it becomes invalid once this object is
+	/// disposed.
+	/// </summary>
+	public unsafe global::NativeLayouts.NativeRecord059* GetInstance()
+	{
+		return this.m_Instance;
+	}
+
+	~IfcProjectedCRS()
+	{
+		this.Dispose(false);
+	}
+
+	/// <summary>
+	/// Explicit Dispose and the finalizer take different release paths.
+	/// </summary>
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		bool flag = disposing;
+		if (flag)
+		{
+			this.ahmc();
+		}
+		else
+		{
+			this.ahmd();
+		}
+	}
+
+	public void Dispose()
+	{
+		this.Dispose(true);
+		// The native memory is already released, so the finalizer must not run it a second time.
+		GC.SuppressFinalize(this);
+	}
+}
+}

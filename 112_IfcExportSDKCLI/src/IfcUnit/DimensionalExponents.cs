@@ -1,0 +1,89 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using IfcExportSDK;
+
+namespace IfcExportSDK.CLI.IfcUnit
+{
+public partial class DimensionalExponents : IDisposable
+{
+	private unsafe global::IfcExportSDK.IfcUnit.DimensionalExponents* m_pPtr;
+
+	/// <summary>
+	/// Takes seven exponents, one for each base quantity; for example, velocity is length 1, time
+	/// -1 and all the others 0.
+	/// </summary>
+	public unsafe DimensionalExponents(int LengthExponent, int MassExponent, int TimeExponent, int ElectricCurrentExponent, int ThermodynamicTemperatureExponent, int AmountOfSubstanceExponent, int LuminousIntensityExponent)
+	{
+		this.m_pPtr = null;
+		// Reserves a 40-byte native block for the exponent record.
+		global::IfcExportSDK.IfcUnit.DimensionalExponents* memory = (global::IfcExportSDK.IfcUnit.DimensionalExponents*)Module1.AllocateMemory(40UL);
+		bool flag = false;
+		global::IfcExportSDK.IfcUnit.DimensionalExponents* exponents;
+		try
+		{
+			bool flag2 = memory != null;
+			if (flag2)
+			{
+				exponents = Module1.SetDimensionalExponents(memory, LengthExponent, MassExponent, TimeExponent, ElectricCurrentExponent, ThermodynamicTemperatureExponent, AmountOfSubstanceExponent, LuminousIntensityExponent);
+				flag = true;
+			}
+			else
+			{
+				exponents = null;
+				// A failed allocation leaves the pointer null, and no exception is raised, so
+				// GetReference can return null.
+				flag = true;
+			}
+		}
+		finally
+		{
+			// The flag stays false only when the native setter threw, and the block is then freed
+			// so it does not leak.
+			bool flag3 = !flag;
+			if (flag3)
+			{
+				Module1.delete((void*)memory, 40UL);
+			}
+		}
+		this.m_pPtr = exponents;
+		// Keeps this object alive until the pointer has been stored.
+		GC.KeepAlive(this);
+	}
+
+	/// <summary>
+	/// Returns the raw pointer, which may be null, and it is owned by this object until it is
+	/// disposed.
+	/// </summary>
+	public unsafe global::IfcExportSDK.IfcUnit.DimensionalExponents* GetReference()
+	{
+		return this.m_pPtr;
+	}
+
+	~DimensionalExponents()
+	{
+		this.Dispose(false);
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		bool flag = disposing;
+		if (flag)
+		{
+			this.ahls();
+		}
+		else
+		{
+			this.ahlt();
+		}
+	}
+
+	public void Dispose()
+	{
+		this.Dispose(true);
+		// The native memory is already released, so the finalizer must not run it a second time.
+		GC.SuppressFinalize(this);
+	}
+}
+}

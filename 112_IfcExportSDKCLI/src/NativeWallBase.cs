@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+
+namespace IfcExportSDK.CLI
+{
+    public partial class NativeWallBase : IfcProduct, IDisposable
+    {
+        protected unsafe LongBlock68* m_Instance;
+
+        /// <summary>
+        /// Returns 0 when no native object is attached; otherwise the wall's identifier in the
+        /// exported file.
+        /// </summary>
+        public override unsafe uint Freeze()
+        {
+            LongBlock68* instance = m_Instance;
+            uint est;
+            if (instance != null)
+            {
+                est = Module1.GetEntityId(*(long*)instance);
+            }
+            else
+            {
+                est = 0u;
+            }
+            // Stops the finalizer from freeing the native object during the call.
+            GC.KeepAlive(this);
+            return est;
+        }
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // The flag selects managed or native release.
+            if (disposing)
+            {
+				this.ReleaseManaged();
+            }
+            else
+            {
+				this.ReleaseNative();
+            }
+        }
+        public void Dispose()
+        {
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+        }
+        ~NativeWallBase()
+        {
+            this.Dispose(false);
+        }
+    }
+}

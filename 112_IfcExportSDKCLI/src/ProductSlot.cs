@@ -1,0 +1,56 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace IfcExportSDK.CLI
+{
+    public partial class ProductSlot : IfcProduct, IDisposable
+    {
+        /// <summary>
+        /// Protected so that IfcActuator can reach the native object. Null makes Freeze return 0.
+        /// </summary>
+        protected unsafe NativeLayouts.NativeRecord092* m_Instance;
+
+        public override unsafe uint Freeze()
+        {
+            NativeLayouts.NativeRecord092* instance = this.m_Instance;
+            uint result;
+            if (instance != null)
+            {
+                // The first 8 bytes of the record are read as the native handle.
+                result = Module1.GetEntityId(*(long*)instance);
+            }
+            else
+            {
+                result = 0U;
+            }
+            // Keeps this wrapper alive until the native call returns.
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            // True means an explicit Dispose and false means the finalizer. Each uses a separate
+            // native release.
+            if (A_0)
+            {
+                EXP_ProductSlot_Delete_0();
+                return;
+            }
+            EXP_ProductSlot_Destructor_0();
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            // Stops a second native release from the finalizer.
+            GC.SuppressFinalize(this);
+        }
+
+        public ProductSlot()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Brimeto.Vce.Core.Components;
+
+namespace Brimeto.Vce.Data.KOF
+{
+  class KOFUtilities
+  {
+  }
+}

@@ -1,0 +1,17 @@
+namespace Brimeto.Sdk.UI
+{
+    /// <summary>
+    /// Ranges an angle may be restricted to.
+    /// </summary>
+    public enum AngleStyle
+    {
+        /// <summary>
+        /// The values are powers of two, but the enum has no Flags attribute.
+        /// </summary>
+        FullCircle = 1,
+        HalfCircle = 2,
+        Obtuse = 4,
+        Acute = 8,
+        Limits = 16
+    }
+}

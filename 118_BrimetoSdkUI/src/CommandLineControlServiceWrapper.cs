@@ -1,0 +1,9 @@
+namespace Brimeto.Sdk.UI
+{
+    public class CommandLineControlServiceWrapper
+    {
+        public CommandLineControlServiceWrapper()
+        {
+        }
+    }
+}

@@ -1,0 +1,392 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using Autofac;
+using Brimeto.Sdk.Coordinates;
+using Brimeto.Sdk.Features;
+using Brimeto.Sdk.Interfaces.UI;
+using Brimeto.Sdk.NETStandard;
+using Brimeto.Sdk.RawData;
+using Brimeto.Sdk.UI.Widgets;
+using Brimeto.Sdk.Utilities;
+using Brimeto.Vce.Coordinates;
+using Brimeto.Vce.Data.RawData;
+using Brimeto.Vce.Features;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.SnapIn;
+using Brimeto.Vce.Surface;
+using Brimeto.Vce.UI;
+using Brimeto.Vce.Units;
+using Brimeto.Vce.Utilities;
+using IViewBase = Brimeto.Vce.UI.IViewBase;
+
+namespace Brimeto.Sdk.UI
+{
+    public partial class CoordinateEditController : ICustomControl, ICoordinateEditControl, IAllowCoordinateMouseInput, IAllowTextBoxInput, IMouseInputProperties, IAllowAnchorPointInput, IUseVisualSnaps, IEmbeddableAutoTabControl, IAllowMouseInput, ISupportAnchorPointInput, ISupportCoordinateMouseInput, ISupportTextBoxInput, ISupportMouseInput, IEmbeddableControl, IValueChangedBySnapFeedbackEventHandler, ICoordinateEditControlInternal
+    {
+        public event MouseInViewEventHandler MouseInViewUp {
+            add {
+                MouseInViewEventHandler MouseInViewEventHandler = this.ao;
+                MouseInViewEventHandler MouseInViewEventHandler_;
+                // Lock-free subscribe: the delegate is combined with a snapshot and then swapped
+                // in with CompareExchange. The loop retries if another thread changed the field in
+                // between, so no concurrent add is lost.
+                do
+                {
+                    MouseInViewEventHandler_ = MouseInViewEventHandler;
+                    MouseInViewEventHandler MouseInViewEventHandler2 = (MouseInViewEventHandler) Delegate.Combine((Delegate) MouseInViewEventHandler_, (Delegate) value);
+                    MouseInViewEventHandler = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.ao, MouseInViewEventHandler2, MouseInViewEventHandler_);
+                }
+                while (MouseInViewEventHandler != MouseInViewEventHandler_);
+            }
+            remove {
+                MouseInViewEventHandler MouseInViewEventHandler = this.ao;
+                MouseInViewEventHandler MouseInViewEventHandler_;
+                // Lock-free unsubscribe, using the same retry-on-race pattern as add.
+                do
+                {
+                    MouseInViewEventHandler_ = MouseInViewEventHandler;
+                    MouseInViewEventHandler MouseInViewEventHandler2 = (MouseInViewEventHandler) Delegate.Remove((Delegate) MouseInViewEventHandler_, (Delegate) value);
+                    MouseInViewEventHandler = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.ao, MouseInViewEventHandler2, MouseInViewEventHandler_);
+                }
+                while (MouseInViewEventHandler != MouseInViewEventHandler_);
+            }
+        }
+
+        /// <summary>
+        /// The handler is copied into a local first, so a concurrent unsubscribe between the null
+        /// check and the call cannot cause a null invocation.
+        /// </summary>
+        private void RaiseMouseInView(IViewSupportsCursor view, IMouseEventArgsAdapter args)
+        {
+            // This reads the handler field an, whereas the MouseInViewUp accessors and
+            // MouseUpInView use ao.
+            MouseInViewEventHandler mouseInViewEventHandler = this.an;
+            if (mouseInViewEventHandler == null)
+            {
+                return;
+            }
+            mouseInViewEventHandler(view, args);
+        }
+
+        public void MouseUpInView(IViewSupportsCursor sendingView, IMouseEventArgsAdapter e)
+        {
+            MouseInViewEventHandler MouseInViewEventHandler = this.ao;
+            if (MouseInViewEventHandler != null)
+            {
+                MouseInViewEventHandler(sendingView, e);
+            }
+            // Observers receive every mouse-up first. Input continues only when no button flag is
+            // set and Control is not the sole modifier.
+            if (e.Button != eMouseButtons.None || sendingView.VceModifierKeys == ModifierKeys.Control)
+            {
+                return;
+            }
+            IRenderedModel iRenderedModel = sendingView as IRenderedModel;
+            if (iRenderedModel == null)
+            {
+                return;
+            }
+            IMemberManagement viewContainer = iRenderedModel.ViewContainer;
+            Point3D point3D = Point3D.Undefined;
+            // Run views are handled only while the pixel-picker mode is on; the resulting position
+            // comes from the computed point, not from the clicked pixel.
+            if (this.IsRunView(sendingView) && this.aoa.CoordinateEditorWithPixelPickerMode)
+            {
+                this.am = sendingView;
+                if (this.aoo == null)
+                {
+                    return;
+                }
+                Point3D pixel = this.aoo.GetPixel(sendingView, e, out Point3D pixelKey);
+                if (pixel.IsUndefined)
+                {
+                    return;
+                }
+                IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
+                if (sendingView is IHoopsViewBase)
+                {
+                    hoopsViewBase.PixelPicked(this.aoo.SerialNumber, pixel);
+                }
+                Brimeto.Vce.Coordinates.Point obj = this.aob.ComputedPoint as Brimeto.Vce.Coordinates.Point;
+                if (obj == null || obj.NumberOfCoordinates <= 0)
+                {
+                    return;
+                }
+                Point3D position = obj.Position;
+                v(viewContainer, position, InputMethod.Graphical);
+                return;
+            }
+            else if (this.IsStationView(sendingView))
+            {
+                this.am = sendingView;
+                if (this.aoo == null)
+                {
+                    return;
+                }
+                // Cleared before every pick so that a miss never lets ComputeScanPointFromPixel
+                // project onto the pixel key from an earlier click.
+                this.aop = Point3D.Undefined;
+                Point3D pixelKey2;
+                Point3D pixel2 = this.aoo.GetPixel(sendingView, e, out pixelKey2);
+                if (!pixel2.IsUndefined)
+                {
+                    this.aop = pixelKey2;
+                    this.ComputeScanPointFromPixel(pixel2, this.aoo.SerialNumber, out point3D);
+                    if (!point3D.IsUndefined)
+                    {
+                        this.v(viewContainer, point3D, InputMethod.Graphical);
+                        return;
+                    }
+                    this.al(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
+                    return;
+                }
+                else
+                {
+                    if (!this.aoo.IsAfterSecondClick)
+                    {
+                        return;
+                    }
+                    // On a miss after the second click, the fixed position (-10, -10) is still
+                    // passed on before the error is shown.
+                    this.v(viewContainer, new Point3D(-10.0, -10.0), InputMethod.Graphical);
+                    this.al(ControllerStrings.CoordinateEditor_NoImageInSearchWindowError);
+                    return;
+                }
+            }
+            else
+            {
+                System.Drawing.Point point = new System.Drawing.Point(e.X, e.Y);
+                IViewBase viewBase = sendingView as IViewBase;
+                if (viewBase != null)
+                {
+                    // SelectPolygonsByFace is forced on only for the pick and then restored, so
+                    // the user's setting is unchanged afterwards. If PickLocation throws, the old
+                    // value is not restored.
+                    bool selectPolygonsByFace = this.aoa.SelectPolygonsByFace;
+                    this.aoa.SelectPolygonsByFace = true;
+                    point3D = viewBase.PickLocation(point);
+                    this.aoa.SelectPolygonsByFace = selectPolygonsByFace;
+                }
+                // When nothing is hit in a 2D projection view, the raw page position is converted
+                // to project coordinates instead.
+                if (point3D.IsUndefined && sendingView is I2DProjection)
+                {
+                    point3D = ((I2DProjection) sendingView).ConvertPageToProject(new Point3D(e.X, e.Y));
+                }
+                if (!this.IsPositionAcceptable(viewContainer, point3D))
+                {
+                    return;
+                }
+                // The unsnapped position is kept so that w receives both the raw and the snapped
+                // point.
+                Point3D point3D3 = point3D;
+                Point3D point3D4;
+                SnapMode snapMode2;
+                uint num2;
+                if (!this.t(point3D, sendingView, point, out point3D4, out snapMode2, out num2) || point3D4.IsUndefined)
+                {
+                    return;
+                }
+                // Anchor adjustment runs after snapping and may change both the screen point and
+                // the snapped position.
+                if (this.AdjustByAnchorPoint && this.AnchorPoint != null)
+                {
+                    AdjustedPointMode adjustedPointMode2;
+                    this.any.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref point3D4, out adjustedPointMode2);
+                }
+                IRenderedModel iRenderedModel3 = sendingView as IRenderedModel;
+                if (iRenderedModel3 != null)
+                {
+                    this.aon = iRenderedModel3.UniqueId;
+                }
+                this.w(viewContainer, point3D3, sendingView, point3D4, snapMode2, num2, InputMethod.Graphical);
+            }
+        }
+
+        private void ComputeScanPointFromPixel(Point3D pixel, uint imageSerialNumber, out Point3D scanPoint)
+        {
+            Vector3D vector3D = default(Vector3D);
+            Vector3D vector3D2 = default(Vector3D);
+            Point3D point3D = default(Point3D);
+            Point3D point3D2 = default(Point3D);
+            double num = default(double);
+            scanPoint = Point3D.Undefined;
+            if (this.aop.IsUndefined)
+            {
+                return;
+            }
+            RDReferencedImage rDReferencedImage = ((IProjectInternals) this.InputProject).Concordance.Lookup(imageSerialNumber) as RDReferencedImage;
+            if (rDReferencedImage == null)
+            {
+                return;
+            }
+            // The pixel's Y goes into the vector's X and the pixel's X into its Y, so the angle
+            // lookup receives (row, column) order.
+            Vector3D vector3D3 = new Vector3D(pixel.Y, pixel.X);
+            vector3D = rDReferencedImage.PixelToAngle(vector3D3);
+            vector3D.Normalize();
+            vector3D2 = rDReferencedImage.LensPosition();
+            point3D = new Point3D(vector3D2.X, vector3D2.Y, vector3D2.Z);
+            // Second point on the viewing ray: the lens position plus one unit along the
+            // normalized pixel direction, so the two points fix the ray's direction.
+            point3D2 = new Point3D(point3D.X + vector3D.X, point3D.Y + vector3D.Y, point3D.Z + vector3D.Z);
+            Matrix4D instrumentToWorld = rDReferencedImage.Station.InstrumentToWorld;
+            // The result of Inverse_Full is not assigned, so both points below are transformed by
+            // InstrumentToWorld as read from the station.
+            Matrix4D.Inverse_Full(instrumentToWorld);
+            Matrix4D.TransformPoint(instrumentToWorld, ref point3D);
+            Matrix4D.TransformPoint(instrumentToWorld, ref point3D2);
+            vector3D = new Vector3D(point3D, point3D2);
+            vector3D.Normalize();
+            // The ray is extended to 100 times the lens-to-pixel-key distance, so the segment end
+            // lies well beyond the key. For example, a key 12 units from the lens gives a
+            // 1200-unit segment.
+            num = Point3D.Distance(ref point3D, ref this.aop) * 100.0;
+            point3D2 = new Point3D(point3D.X + vector3D.X * num, point3D.Y + vector3D.Y * num, point3D.Z + vector3D.Z * num);
+            // The scan point is the pixel key's perpendicular foot on the lens ray.
+            Line3D.ProjectPointOnLine(ref point3D, ref point3D2, ref this.aop, out scanPoint);
+        }
+
+        protected bool IsStationView(IViewSupportsCursor sendingView)
+        {
+            // A view counts as a station view only when its type is a station or aerial station
+            // view and pixel-picker mode is on.
+            if (sendingView is IHoopsViewBase)
+            {
+                IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
+                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsStationViewGUID || hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsAerialStationViewGUID) && this.aoa.CoordinateEditorWithPixelPickerMode)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Unlike IsStationView, this check ignores pixel-picker mode; MouseUpInView tests that
+        /// mode separately.
+        /// </summary>
+        protected bool IsRunView(IViewSupportsCursor sendingView)
+        {
+            if (sendingView is IHoopsViewBase)
+            {
+                IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
+                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsRunViewGUID || hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsRunViewMx7GUID))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public void DigitizerDown(IViewSupportsCursor relatedview, DigitizerLocationEventArgs e)
+        {
+        }
+
+        public void DigitizerUp(IViewSupportsCursor digitizerActiveView, DigitizerLocationEventArgs e)
+        {
+            SnapMode snapMode = SnapMode.Never;
+            uint num = 0;
+            // Only releases that include Button1 are treated as point input.
+            if ((e.Buttons & eDigitizerButtons.Button1) == 0)
+            {
+                return;
+            }
+            // Without an active view, input is accepted only when some running snap, either
+            // overridden or configured, is set to AlwaysExecute.
+            if (digitizerActiveView == null)
+            {
+                bool flag = false;
+                SnapMode[] runningSnapsOverride = this.RunningSnapsOverride;
+                for (int i = 0; i < runningSnapsOverride.Length; i++)
+                {
+                    if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)
+                    {
+                        flag = true;
+                        break;
+                    }
+                }
+                runningSnapsOverride = this.aoa.RunningSnaps;
+                for (int i = 0; i < runningSnapsOverride.Length; i++)
+                {
+                    if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)
+                    {
+                        flag = true;
+                        break;
+                    }
+                }
+                if (!flag)
+                {
+                    return;
+                }
+            }
+            Point3D locationInView = e.LocationInView;
+            IMemberManagement viewContainer = e.ViewContainer;
+            if (!this.IsPositionAcceptable(viewContainer, locationInView))
+            {
+                return;
+            }
+            // Digitizer input is passed on unsnapped: the raw and final positions are identical,
+            // snap mode is Never and the index is 0.
+            Point3D point3D = locationInView;
+            this.w(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, num, InputMethod.Graphical);
+        }
+
+        /// <summary>
+        /// Rejects input when the control is read-only or snapping is forced to Never. It also
+        /// rejects a container outside the locked coordinate system, a container that differs from
+        /// the anchor's system, a container without spatial members, and a position with fewer than
+        /// three dimensions.
+        /// </summary>
+        private bool IsPositionAcceptable(IMemberManagement container, Point3D position)
+        {
+            if (this.ReadOnly)
+            {
+                return false;
+            }
+            SnapMode[] runningSnapsOverride = this.RunningSnapsOverride;
+            // Only the first override entry is checked; Never there blocks all graphical input.
+            if (runningSnapsOverride.Length > 0 && runningSnapsOverride[0] == SnapMode.Never)
+            {
+                return false;
+            }
+            ISpacialContainer iSpacialContainer = container as ISpacialContainer;
+            ICoordinateSystemDefinition coordinateSystemDefinition = iSpacialContainer?.CoordinateSystemDefinition;
+            // When a system is locked, a container with no coordinate system definition is
+            // rejected as well.
+            if (this.LockedCoordinateSystem != null && (coordinateSystemDefinition == null || this.LockedCoordinateSystem.ContainerSerial != coordinateSystemDefinition.ContainerSerial))
+            {
+                return false;
+            }
+            if (this.AnchorPoint != null)
+            {
+                // An anchor point requires a spatial container, because the next check compares
+                // container serials with the anchor's system.
+                if (iSpacialContainer == null)
+                {
+                    return false;
+                }
+                if (this.AnchorPoint.CoordinateSystem.ContainerSerial != coordinateSystemDefinition.ContainerSerial)
+                {
+                    return false;
+                }
+            }
+            if (!(container is ISpacialMemberManagement))
+            {
+                return false;
+            }
+            if (position.Dimensions < 3)
+            {
+                return false;
+            }
+            return true;
+        }
+    }
+}

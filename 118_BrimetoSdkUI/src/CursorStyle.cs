@@ -1,0 +1,22 @@
+using System;
+
+namespace Brimeto.Sdk.UI
+{
+    /// <summary>
+    /// Parts of the cursor to draw.
+    /// </summary>
+    [Flags]
+    public enum CursorStyle
+    {
+        /// <summary>
+        /// Flags for the cursor parts to draw. They can be combined. For example, CrossHair |
+        /// PickAperture is 9.
+        /// </summary>
+        None = 0,
+        CrossHair = 1,
+        RubberLine = 2,
+        RubberBox = 4,
+        PickAperture = 8,
+        RubberCircle = 16
+    }
+}

@@ -1,0 +1,12 @@
+namespace Brimeto.Sdk.UI
+{
+    /// <summary>
+    /// Distance measured in plan (XY), as a 3D slope (XYZ), or vertically (Z).
+    /// </summary>
+    public enum DistanceType
+    {
+        XY,
+        XYZ,
+        Z
+    }
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Sdk.UI
+{
+    /// <summary>
+    /// Filter shapes.
+    /// </summary>
+    public enum Filters
+    {
+        Circle,
+        Tube
+    }
+}

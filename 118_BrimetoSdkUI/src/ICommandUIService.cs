@@ -1,0 +1,5 @@
+using Brimeto.Vce.Interfaces.SnapIn;
+
+namespace Brimeto.Sdk.UI
+{
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.UI
+{
+    public interface ILeftMouseModeService
+	{
+		Brimeto.Vce.Graphics.LeftMouseModeType CurrentLeftMouseModeType { get; set; }
+	}
+}

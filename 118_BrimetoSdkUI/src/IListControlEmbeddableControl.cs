@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.UI
+{
+	public interface IListControlEmbeddableControl
+	{
+		bool ListControlEmbedded { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.UI
+{
+	public interface IMidProcessCommand
+	{
+		void Initialize(object processData);
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Brimeto.Sdk.UI
+{
+	public interface ISmartPickButtonAdapter
+	{
+		Action OnClickAction { get; set; }
+	}
+}

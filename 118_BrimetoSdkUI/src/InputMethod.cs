@@ -1,0 +1,34 @@
+namespace Brimeto.Sdk.UI
+{
+	/// <summary>
+	/// Define behavior for input different method.
+	/// </summary>
+    public enum InputMethod
+    {
+        /// <summary>
+        /// None is set, throw exception, e.g, station.Origin = null.
+        /// </summary>
+        None = 0,
+
+        /// <summary>
+        /// Keyboard input.
+        /// </summary>
+        Keyboard,
+
+        /// <summary>
+        /// Mouse (digitizer) input.
+        /// </summary>
+        Mouse,
+
+        /// <summary>
+        /// Programmatically input.
+        /// </summary>
+        Programmatically,
+
+        /// <summary>
+        /// Snap to "snappable", highlight red and, e.g., station is in tox edit control, the station and offset value should be shown as during mouse mode.
+        /// </summary>
+        Snap
+    }
+
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Sdk.UI
+{
+    /// <summary>
+    /// A parameterless command delegate.
+    /// </summary>
+    public delegate void NewCmdDelegate();
+}

@@ -1,0 +1,31 @@
+namespace Brimeto.Sdk.UI
+{
+    /// <summary>
+    /// Defines text to be shown when no entity exists
+    /// </summary>
+    public enum NoEntityText
+    {
+        /// <summary>
+        /// None: Control will appear blank, if no entity exists
+        /// </summary>
+        None = 0,
+
+
+        /// <summary>
+        /// Undefined: Control will appear Undefined, if no entity exists
+        /// </summary>
+        Undefined = 1,
+
+
+        /// <summary>
+        /// All: Control will appear All, if no entity exists
+        /// </summary>
+        All = 2,
+
+        /// <summary>
+        /// Custom: Will create Undefined<Your Custom Entity Name>, if no entity exists
+        /// </summary>
+        Custom = 3
+    }
+
+}

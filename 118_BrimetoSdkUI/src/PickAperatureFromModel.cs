@@ -1,0 +1,17 @@
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.ServiceInterfaces;
+
+namespace Brimeto.Sdk.UI
+{
+  public class PickAperatureFromModel : PickAperature
+  {
+    public PickAperatureFromModel(IViewBase window, Limits3D modelAperature)
+    {
+      m_ModelAperature = modelAperature.Clone() as Limits3D;
+      m_PixelAperature = new Limits3D(window.ConvertProjectToPage(m_ModelAperature.ptMin),
+                                      window.ConvertProjectToPage(m_ModelAperature.ptMax));
+      m_ScreenWidth = window.Width;
+      m_ScreenHeigth = window.Height;
+    }
+  }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Threading.Tasks;
+using Brimeto.Sdk.Features;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.UserInterface;
+
+namespace Brimeto.Sdk.UI
+{
+    public static class PlatformExtensions
+    {
+        public static IPlatformResponse<T, TControl> IsItDefault<T, TControl>(
+            this IPlatformResponse<T, TControl>? result, IKeyword keyword, T defaultValue)
+            where TControl : ICustomControl
+        {
+            if (result?.Status == ResponseStatus.Keyword && result.Keyword.Equals(keyword))
+                return new PlatformResponse<T, TControl>
+                {
+                    Status = ResponseStatus.Accept,
+                    Value = defaultValue,
+                    Control = result.Control
+                };
+
+            return result;
+        }
+
+
+        public static void SetAnchorPointFromCoordinateControl(this IAllowAnchorPointInput control,
+            ICoordinateEditControl mouseInput)
+        {
+            if (control is null || mouseInput is null) throw new ArgumentNullException();
+
+            if (mouseInput.AnchorPoint != null)
+            {
+                mouseInput.ProjectionPlaneTransform_Output = true;
+                control.PreviousAnchorPoint = mouseInput.AnchorPoint?.Position ?? Point3D.Undefined;
+                mouseInput.ProjectionPlaneTransform_Output = false;
+            }
+
+            if (mouseInput.Coordinate.IsUndefined) return;
+
+            mouseInput.ProjectionPlaneTransform_Output = true;
+            control.AnchorPoint = new MousePosition(mouseInput.ClickWindow, mouseInput.Coordinate,
+                mouseInput.ResultCoordinateSystem);
+            mouseInput.ProjectionPlaneTransform_Output = false;
+        }
+
+
+        public static async Task<IPlatformResponse<FeatureCodeEditData, INameEditControl>> GetFeatureCodeData(
+            this ICommandLineCommandPlatform platform, string prompt, string? defaultFeatureCodes)
+        {
+            var result = new FeatureCodeEditData(
+                new Vce.Features.FeatureCoding.FeatureCodeObservation(
+                    platform.ClientSupport.InputSettings.AssumedProject));
+            var nameResult = await platform.GetNameOrDefaultName(prompt, defaultFeatureCodes);
+            if (nameResult.Status == ResponseStatus.Accept) result.FeatureCodes = nameResult.Value;
+
+            return new PlatformResponse<FeatureCodeEditData, INameEditControl>
+            {
+                Control = nameResult.Control,
+                Status = nameResult.Status == ResponseStatus.Accept ? ResponseStatus.Accept : ResponseStatus.Cancel,
+                Value = result
+            };
+        }
+    }
+}
