@@ -9,6 +9,7 @@ using Brimeto.ExternalService.Core;
 using Brimeto.ExternalService.Core.Activity;
 using Brimeto.ExternalService.Core.Messaging;
 using Brimeto.ExternalService.Messaging;
+using MessageContent = Brimeto.ExternalService.Core.Messaging.MessageContent;
 
 namespace Brimeto.ExternalService.Worker
 {
@@ -79,7 +80,7 @@ namespace Brimeto.ExternalService.Worker
             await UpdateStatusAndEvent(ActionStatus.Queued, "Extraction processing has begun.");
 
             ProgressReporter = new ProgressReporter<ProgressReport>(ReportProgress);
-            heartbeatTimer = new Timer(HeartbeatTimer_Elapsed, this, 500, progressChangeSignificance);
+            heartbeatTimer = new Timer(HeartbeatTimer_Elapsed, this, 500, progressUpdateFrequency);
 
             return true;
         }
@@ -169,7 +170,7 @@ namespace Brimeto.ExternalService.Worker
             ProgressMessage = report.Message ?? ProgressMessage;
 
             // occasionally report progress updates
-            if (Math.Abs(Progress - lastProgressUpdate) < progressUpdateFrequency && ProgressMessage == lastProgressMessage)
+            if (Math.Abs(Progress - lastProgressUpdate) < progressChangeSignificance && ProgressMessage == lastProgressMessage)
                 return;
             lastProgressUpdate = Progress;
             lastProgressMessage = ProgressMessage;
@@ -177,7 +178,7 @@ namespace Brimeto.ExternalService.Worker
             logger.LogDebug("Execution {executionId} is {progressPercent}% through the import. {progressMessage}",
                 ExecutionMessage?.ExecutionId, Progress, ProgressMessage);
 
-            await UpdateEvent(EventTypes.ProgressUpdate, new MessageContent.ProgressContent(Progress, ProgressMessage));
+            await UpdateEvent(EventTypes.Progress, new MessageContent.ProgressContent(Progress, ProgressMessage));
         }
 
         async Task UpdateStatusAndEvent(ActionStatus status, string reason, bool report = true)

@@ -100,7 +100,7 @@ namespace Brimeto.ExternalService.Worker
                         continue;
                     }
 
-                    await activity.Setup(logger:_loggerFactory.CreateLogger(activity.GetType()), configuration:_configuration, cancellationToken:messageProcessingScope.StoppingToken);
+                    await activity.Setup(logger:_loggerFactory.CreateLogger(activity.GetType()), configuration:_configuration, token:messageProcessingScope.StoppingToken);
 
                     logger.LogDebug("Start to executing the {0} {1}", activity.GetType().Name, activity.Id);
                     // check if there is any state in database so that we can just set the message become invisible again.
@@ -111,7 +111,7 @@ namespace Brimeto.ExternalService.Worker
                     if (!shouldClean)
                     {
                         logger.LogDebug("Executing the activity logic");
-                        await activity.ExecuteAsync(input:execution.Input, state:execution.InstanceState, reporter:messageProcessingScope.RunningContext.ProgressReporter, internalCancellationToken:messageProcessingScope.RunningContext.Token)
+                        await activity.ExecuteAsync(input:execution.Input, instanceState:execution.InstanceState, progress:messageProcessingScope.RunningContext.ProgressReporter, cancellationToken:messageProcessingScope.RunningContext.Token)
                             .ContinueWith(task => // Let's use task to process the task result.
                             {
                                 if (task.IsFaulted)

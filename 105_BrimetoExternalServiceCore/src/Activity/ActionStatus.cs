@@ -14,6 +14,22 @@ namespace Brimeto.ExternalService.Core.Activity
 
         Finished,
 
-        Cancelled
+        Cancelled,
+
+        Pending,
+
+        InProgress,
+
+        Cancelling,
+
+        PendingCompletion,
+
+        Error,
+
+        Paused,
+
+        Pausing,
+
+        Resuming
     }
 }
