@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+
 namespace Brimeto.ExternalService.API.Client
 {
 	using System = global::System;
