@@ -186,6 +186,14 @@ namespace BRAVIBEX.Database
 			}
 		}
 
+		/// <summary>
+		/// TriDB tables are keyed by Guid, so no table here takes objects keyed by long.
+		/// </summary>
+		public bool SaveAll<T>(IEnumerable<T> objects) where T : DBTableObject<long>
+		{
+			return false;
+		}
+
 		public bool Save(DBTableObjectNoId tobj)
 		{
 			try

@@ -27,7 +27,7 @@ namespace BRAVIBEX.Database.MxDB
         {
             // A null initializer stops Entity Framework from creating or checking the schema, so
             // the file must already hold the tables.
-            Database.SetInitializer<MxDBContext>(null);
+            System.Data.Entity.Database.SetInitializer<MxDBContext>(null);
             // Change detection is off because this context is used for reading; pending edits are
             // not found automatically on save.
             Configuration.AutoDetectChangesEnabled = false;
@@ -41,7 +41,7 @@ namespace BRAVIBEX.Database.MxDB
             : base(new System.Data.SQLite.SQLiteConnection(
                     string.Concat(@"Data Source=", FixDBFilePathName(dbFolder), @"\", dbName, @".mxdb;Version=3;BinaryGUID=False")), true)
         {
-            Database.SetInitializer<MxDBContext>(null);
+            System.Data.Entity.Database.SetInitializer<MxDBContext>(null);
         }
 
         public DbSet<Device> Devices { get; set; }

@@ -12,7 +12,7 @@ namespace BRAVIBEX.Database.MxDB
             : base(new System.Data.SQLite.SQLiteConnection(
                     string.Concat(@"Data Source=", dbFolder, @"\", dbName, @".mxdb;Version=3;BinaryGUID=False")), true)
         {
-            Database.SetInitializer<MxDBCreationContext>(null);
+            System.Data.Entity.Database.SetInitializer<MxDBCreationContext>(null);
         }
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {

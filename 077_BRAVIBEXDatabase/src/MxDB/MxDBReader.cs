@@ -36,10 +36,10 @@ namespace BRAVIBEX.Database.MxDB
             // Capture data are listed in a fixed order: panoramic captures, then the single
             // positioning entry, then laser, then oblique camera.
             mission.CaptureDatas = new System.Collections.Generic.List<ICaptureData>();
-            mission.CaptureDatas.AddRange(ladybugDatas);
-            mission.CaptureDatas.Add(posData);
-            mission.CaptureDatas.AddRange(laserDatas);
-            mission.CaptureDatas.AddRange(obliqueCameraDatas);
+            ((System.Collections.Generic.List<ICaptureData>)mission.CaptureDatas).AddRange(ladybugDatas);
+            ((System.Collections.Generic.List<ICaptureData>)mission.CaptureDatas).Add(posData);
+            ((System.Collections.Generic.List<ICaptureData>)mission.CaptureDatas).AddRange(laserDatas);
+            ((System.Collections.Generic.List<ICaptureData>)mission.CaptureDatas).AddRange(obliqueCameraDatas);
 
             // Runs last because it reads from and fills the mission assembled above.
             SetDeviceConfigurationData.LoadDeviceConfigurationData(dbContext, mission);

@@ -110,7 +110,7 @@ namespace BRAVIBEX.Database.MxDBModelImplementation
                      Json = jsonValue
                   };
 
-                  cameraDevice.CameraCalibrationInternals.Add(calib);
+                  ((List<CameraCalibrationInternal>)cameraDevice.CameraCalibrationInternals).Add(calib);
                }
             }
         }

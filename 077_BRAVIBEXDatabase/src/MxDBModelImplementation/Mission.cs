@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using MXDBInterface;
-using MXDbSharedCode.SharedCode.Exceptions;
 using MXDbSharedCode.SharedCode.Navigation;
 using Newtonsoft.Json;
 using BRAVIBEX.Database.MxDB;
@@ -105,9 +104,9 @@ namespace BRAVIBEX.Database.MxDBModelImplementation
             Mission retValue = GetMissionInformation(dbContext);
             retValue.Runs = Run.GetRuns(dbContext);
             POSData posData = new POSData(dbContext);
-            List<LadybugData> ladybugData = LadybugData.GetLadybugData(dbContext);
-            List<LaserData> laserData = LaserData.GetLaserDatas(dbContext);
-            List<ObliqueCameraData> obliqueCameraDatas = ObliqueCameraData.GetObliqueCameraData(dbContext);
+            var ladybugData = LadybugData.GetLadybugData(dbContext);
+            var laserData = LaserData.GetLaserDatas(dbContext);
+            var obliqueCameraDatas = ObliqueCameraData.GetObliqueCameraData(dbContext);
             retValue.AidingSensors = AidingSensorData.GetAidingSensorDatas(dbContext);
 
             // Order of the capture data: Ladybug, POS, laser, then oblique cameras.

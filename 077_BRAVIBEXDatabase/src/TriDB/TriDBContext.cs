@@ -19,7 +19,7 @@ namespace BRAVIBEX.Database.TriDB
 		{
 			// A null initializer means EF never creates or migrates the schema; the file must
 			// already hold the tables.
-			Database.SetInitializer<TriDBContext>(null);
+			System.Data.Entity.Database.SetInitializer<TriDBContext>(null);
 		}
 
 		/// <summary>
@@ -27,7 +27,7 @@ namespace BRAVIBEX.Database.TriDB
 		/// </summary>
 		public TriDBContext(string missionFolder, string missionId, string suffix) : base(new SQLiteConnection($"Data Source={FixDBFilePathName(missionFolder)}\\{missionId}.{suffix};Version=3;BinaryGUID=False"), true)
 		{
-			Database.SetInitializer<TriDBContext>(null);
+			System.Data.Entity.Database.SetInitializer<TriDBContext>(null);
 		}
 
 		/// <summary>

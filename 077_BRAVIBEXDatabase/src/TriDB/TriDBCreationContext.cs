@@ -17,7 +17,7 @@ namespace BRAVIBEX.Database.TriDB
 		{
 			// No initializer: the schema comes only from the script run by
 			// TriDBCreationContextHelper.
-			Database.SetInitializer<TriDBCreationContext>(null);
+			System.Data.Entity.Database.SetInitializer<TriDBCreationContext>(null);
 		}
 
 		/// <summary>

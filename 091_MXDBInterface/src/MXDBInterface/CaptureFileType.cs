@@ -29,6 +29,14 @@ namespace MXDBInterface
         /// </summary>
         [Description(".sync")] MvBlueCougarXSync,
         [Description(".rxp")] RieglRxp,
-        [Description(".tmx")] TornadoTMX
+        [Description(".tmx")] TornadoTMX,
+        Invalid,
+        [Description(".pgr")] LadybugData6,
+        [Description(".bin")] LadybugSync2,
+        [Description(".rxp")] LaserScanRiegl,
+        [Description(".tmx")] LaserScanTornado,
+        ObliqueCamera,
+        [Description(".rms")] ObliqueCameraSyncRms,
+        [Description(".csv")] ObliqueCameraSyncCsv
     }
 }

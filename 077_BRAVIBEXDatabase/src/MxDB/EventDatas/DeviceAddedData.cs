@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using BRAVIBEX.Database.MxDB.ManualMapping;
 
 #pragma warning disable 1591
 namespace BRAVIBEX.Database.MxDB.EventDatas

@@ -1,4 +1,3 @@
-using BRAVIBEX.Database.MxDB.ManualMapping;
 
 #pragma warning disable 1591
 namespace BRAVIBEX.Database.MxDB.EventDatas

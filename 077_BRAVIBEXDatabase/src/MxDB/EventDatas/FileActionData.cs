@@ -10,7 +10,8 @@ namespace BRAVIBEX.Database.MxDB.EventDatas
    /// </summary>
    public enum FileActions
    {
-      [Description( "Create" )] Create = 0
+      [Description( "Create" )] Create = 0,
+      [Description( "Closed" )] Closed = 1
    }
    public class FileActionData : BaseEventData
    {

@@ -37,7 +37,7 @@ namespace BRAVIBEX.Database.MxDB.EventDatas
                }
 
                // The query is rebuilt for every device, so events are read again each time.
-               var events = dbContext.Set<Tables.Event>().Where( e => ( e.Type.Id == (int)Constants.EventTypes.SetDeviceConfiguration ) );
+               var events = dbContext.Set<Tables.Event>().Where( e => ( e.Type.Id == (int)EventTypes.SetDeviceConfiguration ) );
 
                var missionOffset = mission.MissionStartPC - mission.MissionStartUTC; // Necessary to adapt start point / base time of configuration events
 

@@ -1,7 +1,6 @@
 using System.Linq;
 using MXDBInterface;
 using BRAVIBEX.Database.MxDB;
-using BRAVIBEX.Database.MxDB.ScanData;
 using BRAVIBEX.Database.Helpers;
 
 namespace BRAVIBEX.Database.MxDBModelImplementation.Laser

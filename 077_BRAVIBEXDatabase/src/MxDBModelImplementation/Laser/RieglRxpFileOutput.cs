@@ -24,9 +24,9 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.Laser
 
         /// <summary>
         /// <see cref="ICaptureFile.FileType"/> (see base)
-        /// <see cref="CaptureFileType.RIEGLRxp"/>
+        /// <see cref="CaptureFileType.RieglRxp"/>
         /// </summary>
-        public CaptureFileType FileType => CaptureFileType.RIEGLRxp;
+        public CaptureFileType FileType => CaptureFileType.RieglRxp;
 
         /// <summary>
         /// A reference to a device output file
