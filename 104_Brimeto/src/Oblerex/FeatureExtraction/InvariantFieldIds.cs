@@ -1,9 +1,11 @@
 using System;
 
-namespace Brimeto.Oblerex.FeatureExtraction
+namespace Brimeto.Vce.FeatureExtraction
 {
 	public sealed class InvariantFieldIds
 	{
 		public static readonly Guid PciScore;
+
+		public static readonly Guid FillTransparency;
 	}
 }

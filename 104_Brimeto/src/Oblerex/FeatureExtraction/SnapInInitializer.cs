@@ -1,6 +1,6 @@
 using System;
 
-namespace Brimeto.Oblerex.FeatureExtraction
+namespace Brimeto.Vce.FeatureExtraction
 {
 	internal class SnapInInitializer : IDisposable
 	{

@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Resources;
 
-namespace Brimeto.Oblerex.FeatureExtraction
+namespace Brimeto.Vce.FeatureExtraction
 {
 	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
 	[DebuggerNonUserCode]
@@ -218,6 +218,63 @@ namespace Brimeto.Oblerex.FeatureExtraction
 			get
 			{
 				return ResourceManager.GetString("Stockpile_TypeName", resourceCulture);
+			}
+		}
+	
+
+		internal static string ConditionTypeId
+		{
+			get
+			{
+				return ResourceManager.GetString("ConditionTypeId", resourceCulture);
+			}
+		}
+
+		internal static string ClassificationType
+		{
+			get
+			{
+				return ResourceManager.GetString("ClassificationType", resourceCulture);
+			}
+		}
+
+		internal static string SeverityLevel
+		{
+			get
+			{
+				return ResourceManager.GetString("SeverityLevel", resourceCulture);
+			}
+		}
+
+		internal static string Length
+		{
+			get
+			{
+				return ResourceManager.GetString("Length", resourceCulture);
+			}
+		}
+
+		internal static string Condition_Format_AllClassificationAndSeverityAndCondition
+		{
+			get
+			{
+				return ResourceManager.GetString("Condition_Format_AllClassificationAndSeverityAndCondition", resourceCulture);
+			}
+		}
+
+		internal static string Error_WrongSiteTypeFormat
+		{
+			get
+			{
+				return ResourceManager.GetString("Error_WrongSiteTypeFormat", resourceCulture);
+			}
+		}
+
+		internal static string Error_TypeIsNotValidSiteForTypeFormat
+		{
+			get
+			{
+				return ResourceManager.GetString("Error_TypeIsNotValidSiteForTypeFormat", resourceCulture);
 			}
 		}
 	}

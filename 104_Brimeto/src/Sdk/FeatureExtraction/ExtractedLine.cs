@@ -27,11 +27,11 @@ namespace Brimeto.Sdk.FeatureExtraction
         {
             get
             {
-                return (SmoothLineOption == SmoothLine.None) switch
+                return (SmoothLineOption == SmoothLine.Original) switch
                 {
                     true => ExtractedPoints,
-                    false when SmoothLineOption == SmoothLine.BestFit => (_bestFitCurve ??= ComputeBestFitLine()).ToList(),
-                    false when SmoothLineOption == SmoothLine.Fit => (_smoothCurve ??= ComputeSmoothCurve(_maximumSegmentLength)).ToList(),
+                    false when SmoothLineOption == SmoothLine.BestFitLine => (_bestFitCurve ??= ComputeBestFitLine()).ToList(),
+                    false when SmoothLineOption == SmoothLine.SmoothCurve => (_smoothCurve ??= ComputeSmoothCurve(_maximumSegmentLength)).ToList(),
                     false => ExtractedPoints,
                 };
             }
@@ -43,7 +43,7 @@ namespace Brimeto.Sdk.FeatureExtraction
             set { _finished = value; }
         }
 
-        private Status _status = Status.Default;
+        private Status _status = Status.Normal;
 
         public Status Status
         {

@@ -266,7 +266,7 @@ namespace Brimeto.Vce.FeatureExtraction
             {
                 newGeometryCollection = collection.Add<ExtractGeometryCollection>();
                 newGeometryCollection.CategoryName = categoryName;
-                newGeometryCollection.CollectionType = ExtractGeometryCollection.ExtractGeometryCollectionType.Extracted;
+                newGeometryCollection.CollectionType = ExtractGeometryCollection.ExtractGeometryCollectionType.ExtractionCategory;
                 return AddRepresentation(newGeometryCollection, result, layer);
             }
             return AddRepresentation(newGeometryCollection, result, layer);

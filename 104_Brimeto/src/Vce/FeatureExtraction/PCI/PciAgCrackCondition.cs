@@ -25,7 +25,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
         #region private data
 
         private int conditionTypeID;
-        private PciAgCrackClassificationType classificationType = PciAgCrackClassificationType.NotApplicable;
+        private PciAgCrackClassificationType classificationType = PciAgCrackClassificationType.Undefined;
         private PciSeverityLevel severityLevel = PciSeverityLevel.None;
         private double area;
 
@@ -93,7 +93,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
             return areaBase.Convert(Area, unit.ToAreaUnit());
         }
 
-        public bool IsValid => ClassificationType != PciAgCrackClassificationType.NotApplicable && SeverityLevel != PciSeverityLevel.None;
+        public bool IsValid => ClassificationType != PciAgCrackClassificationType.Undefined && SeverityLevel != PciSeverityLevel.None;
 
         /// <summary>
         /// Gets the classification type that is used for PCI calculations.
@@ -120,7 +120,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
         public void SetInitialProperties(PciSeverityLevel severityLevel, double area)
         {
             SeverityLevel = severityLevel;
-            ClassificationType = PciAgCrackClassificationType.ALLIGATOR; // Default to something.
+            ClassificationType = PciAgCrackClassificationType.Alligator; // Default to something.
             Area = area;
         }
 
@@ -145,7 +145,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
             conditionTypeID = source.GetInt32(BodyFormat.ConditionType_0_1);
 
             var ctype = source.GetInt32(BodyFormat.ClfType_0_1);
-            classificationType = Enum.IsDefined(typeof(PciAgCrackClassificationType), ctype) ? (PciAgCrackClassificationType)ctype : PciAgCrackClassificationType.NotApplicable;
+            classificationType = Enum.IsDefined(typeof(PciAgCrackClassificationType), ctype) ? (PciAgCrackClassificationType)ctype : PciAgCrackClassificationType.Undefined;
 
             var sev = source.GetInt32(BodyFormat.Severity_0_1);
             severityLevel = Enum.IsDefined(typeof(PciSeverityLevel), sev) ? (PciSeverityLevel)sev : PciSeverityLevel.None;

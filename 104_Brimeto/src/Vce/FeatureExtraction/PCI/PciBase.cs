@@ -409,8 +409,8 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
             return this.GetConditionsEnumerable<ICanBeUsedInPciScoreCalculation>()
                 .Where(cond => cond.IsValid)
                 .GroupBy(condition => (condition.AllClassificationType, condition.SeverityLevel),
-                condition => (condition.GetDistressQuantity(Unit.IMPERIAL_SQ_FEET),
-                              condition.GetDistressQuantity(Unit.IMPERIAL_METER),
+                condition => (condition.GetDistressQuantity(Unit.Foot),
+                              condition.GetDistressQuantity(Unit.Meter),
                               condition.DistressDisplayUnit),
                 (key, quantities) =>
                 {
@@ -517,10 +517,10 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
             return (maxCDV, cdvInfo);
         }
 
-        private double GetSqFtFromDisplayUnit(double val, Unit distanceUnit = Unit.IMPERIAL_SQ_FEET)
+        private double GetSqFtFromDisplayUnit(double val, Unit distanceUnit = Unit.Foot)
         {
             if (distanceUnit == default(Unit))
-                distanceUnit = Unit.IMPERIAL_SQ_FEET;
+                distanceUnit = Unit.Foot;
             return this.GetProject().Units.Area.Convert(val, distanceUnit.ToAreaUnit());
         }
 

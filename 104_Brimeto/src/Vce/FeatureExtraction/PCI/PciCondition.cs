@@ -145,12 +145,12 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 				case PciClassificationType.ConcreteCracking:
 				case PciClassificationType.RuttingOrDepressions:
 					return base.CurrentProject.Units.Area.DisplayType.ToPciUnit();
-				case PciClassificationType.Potholes:
-					return Unit.SquareFeet;
+				case PciClassificationType.Pothole:
+					return Unit.Foot;
 				case PciClassificationType.EdgeSmoothness:
 					return base.CurrentProject.Units.Linear.DisplayType.ToPciUnit();
 				default:
-					return Unit.SquareFeet;
+					return Unit.Foot;
 				}
 			}
 		}
@@ -163,7 +163,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 			case PciClassificationType.ConcreteCracking:
 			case PciClassificationType.RuttingOrDepressions:
 				return (double)ConvertArea(unit.ToAreaUnit());
-			case PciClassificationType.Potholes:
+			case PciClassificationType.Pothole:
 				if (length > PciSeverities.MaxPotholeDiameter)
 				{
 					return Math.Floor((double)ConvertArea(unit.ToAreaUnit()) * 144.0);
@@ -229,7 +229,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 		{
 			conditionTypeID = source.GetInt32("ConditionTypeID");
 			int int2 = source.GetInt32("ClassificationType");
-			classificationType = ((!Enum.IsDefined(typeof(PciClassificationType), int2)) ? PciClassificationType.None : ((PciClassificationType)int2));
+			classificationType = ((!Enum.IsDefined(typeof(PciClassificationType), int2)) ? PciClassificationType.Undefined : ((PciClassificationType)int2));
 			int int3 = source.GetInt32("SeverityLevel");
 			severityLevel = ((!Enum.IsDefined(typeof(PciSeverityLevel), int3)) ? PciSeverityLevel.None : ((PciSeverityLevel)int3));
 			area = source.GetDouble("Area");
@@ -305,7 +305,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 	}
 	public static class PciConditionHelper
 	{
-		public static Color PciConditionTypeToColor(PciAllClassificationType classificationType)
+		public static Color PciConditionTypeToColor(this PciAllClassificationType classificationType)
 		{
 			switch (classificationType)
 			{

@@ -77,7 +77,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 		public double GetDistressQuantity(Unit unit) =>
 			CurrentProject.Units.Linear.Convert(length, unit.ToLinearUnit());
 
-		public bool IsValid => classificationType != PciLinearCrackClassificationType.None && severityLevel != PciSeverityLevel.None;
+		public bool IsValid => classificationType != PciLinearCrackClassificationType.Undefined && severityLevel != PciSeverityLevel.None;
 		public PciAllClassificationType AllClassificationType => classificationType.ToAllClassificationType();
 
 		public override string Name =>
@@ -111,7 +111,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 			if (Enum.IsDefined(typeof(PciLinearCrackClassificationType), classificationTypeInt))
 				classificationType = (PciLinearCrackClassificationType)classificationTypeInt;
 			else
-				classificationType = PciLinearCrackClassificationType.None;
+				classificationType = PciLinearCrackClassificationType.Undefined;
 			int severityLevelInt = source.GetInt32(StringTable.SeverityLevel);
 			if (Enum.IsDefined(typeof(PciSeverityLevel), severityLevelInt))
 				severityLevel = (PciSeverityLevel)severityLevelInt;

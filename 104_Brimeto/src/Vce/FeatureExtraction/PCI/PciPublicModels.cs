@@ -23,7 +23,11 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 		Rutting,
 		Pothole,
 		Bump,
-		Corrugation
+		Corrugation,
+		AsphaltCracking = 9,
+		ConcreteCracking = 10,
+		RuttingOrDepressions = 11,
+		EdgeSmoothness = 12
 	}
 
 	public enum PciLinearCrackClassificationType
@@ -49,7 +53,17 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 		Corrugation,
 		AlligatorCracking,
 		TransvLongCracking,
-		OtherCracking
+		OtherCracking,
+		AsphaltCracking = 9,
+		ConcreteCracking = 10,
+		RuttingOrDepression = 11,
+		EdgeSmoothness = 12,
+		Patching = 13,
+		PatchingStmArm = 14,
+		AgCracking = 15,
+		AgSpalling = 16,
+		WeatheringOrRidging = 17,
+		SwellOrLoss = 18
 	}
 
 	public enum Unit

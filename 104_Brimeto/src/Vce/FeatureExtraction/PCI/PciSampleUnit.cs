@@ -130,10 +130,10 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
             {
                 if (this.OfType<PciBlock>().Any())
                 {
-                    return PciChildItemType.Block;
+                    return PciChildItemType.Segment;
                 }
 
-                return PciChildItemType.PciFeature;
+                return PciChildItemType.Condition;
             }
         }
 

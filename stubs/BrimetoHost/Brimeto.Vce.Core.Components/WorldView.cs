@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Core.Components.WorldView of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core;
+
+namespace Brimeto.Vce.Core.Components
+{
+    /// <summary>The container of what the views show.</summary>
+    public class WorldView : EntityContainerBase
+    {
+        public WorldView(uint serialNumber) : base(serialNumber) { }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for Brimeto.Vce.Core.Query.FieldDefinition of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Core.Query
+{
+    /// <summary>One field a type offers to the host's queries.</summary>
+    public class FieldDefinition
+    {
+        public string Name { get; set; }
+        public Guid Id { get; set; }
+        public TypeDescriptorBase Descriptor { get; set; }
+        public Func<object, object> Getter { get; set; }
+        public Action<object, object> Setter { get; set; }
+        public Type Owner { get; set; }
+        public bool ReadOnly => Setter == null;
+    }
+}

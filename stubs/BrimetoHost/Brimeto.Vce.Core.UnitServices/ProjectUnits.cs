@@ -1,0 +1,16 @@
+// Stand-in for Brimeto.Vce.Core.UnitServices.ProjectUnits of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Core.UnitServices
+{
+    /// <summary>The units a project shows its values in.</summary>
+    public class ProjectUnits
+    {
+        public LinearUnits Linear { get; } = new LinearUnits();
+        public LinearUnits Distance => Linear;
+        public AreaUnits Area { get; } = new AreaUnits();
+        public VolumeUnits Volume { get; } = new VolumeUnits();
+    }
+}

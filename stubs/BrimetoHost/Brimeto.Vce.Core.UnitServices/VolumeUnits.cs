@@ -1,0 +1,33 @@
+// Stand-in for Brimeto.Vce.Core.UnitServices.VolumeUnits of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Interfaces.Units;
+
+namespace Brimeto.Vce.Core.UnitServices
+{
+    /// <summary>Volumes: the project stores cubic meters and shows them in its display unit.</summary>
+    public class VolumeUnits
+    {
+        public VolumeType DisplayType { get; set; } = VolumeType.Meter;
+        public int Decimals { get; set; } = 3;
+
+        public static double CubicMetersPer(VolumeType unit)
+        {
+            switch (unit)
+            {
+                case VolumeType.Foot: return Math.Pow(0.3048, 3);
+                case VolumeType.USFoot: return Math.Pow(1200.0 / 3937.0, 3);
+                case VolumeType.Yard: return Math.Pow(0.9144, 3);
+                case VolumeType.Liter: return 0.001;
+                default: return 1;
+            }
+        }
+
+        private VolumeType Resolve(VolumeType t) => t == VolumeType.Display || t == VolumeType.None ? DisplayType : t;
+
+        public double Convert(double value, VolumeType to) => value * CubicMetersPer(DisplayType) / CubicMetersPer(Resolve(to));
+        public double FromCubicMeters(double v) => v / CubicMetersPer(DisplayType);
+        public string Format(double cubicMeters) => FromCubicMeters(cubicMeters).ToString("F" + Decimals) + (DisplayType == VolumeType.Foot || DisplayType == VolumeType.USFoot ? " ft³" : DisplayType == VolumeType.Yard ? " yd³" : " m³");
+    }
+}

@@ -1,0 +1,44 @@
+// Stand-in for Brimeto.Vce.Core.Concordance of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Interfaces.SnapIn;
+
+namespace Brimeto.Vce.Core
+{
+    /// <summary>The project's member table: serial numbers to members, and who observes whom.</summary>
+    public class Concordance : IConcordanceAccess
+    {
+        private readonly Dictionary<uint, ISnapIn> members = new Dictionary<uint, ISnapIn>();
+        private readonly HashSet<(uint, uint)> observers = new HashSet<(uint, uint)>();
+        private uint next = 100;
+
+        public ISnapIn this[uint serialNumber] => Lookup(serialNumber);
+
+        public ISnapIn Lookup(uint serialNumber) => members.TryGetValue(serialNumber, out var s) ? s : null;
+
+        public uint NextSerialNumber() => next++;
+
+        public void Register(ISnapIn snapIn) => members[snapIn.SerialNumber] = snapIn;
+
+        public void Unregister(uint serialNumber)
+        {
+            members.Remove(serialNumber);
+            observers.RemoveWhere(o => o.Item1 == serialNumber || o.Item2 == serialNumber);
+        }
+
+        public IEnumerable<ISnapIn> All => members.Values;
+
+        public bool IsObserver(uint observed, uint observer) => observers.Contains((observed, observer));
+        public void AddObserver(uint observed, uint observer) => observers.Add((observed, observer));
+        public void RemoveObserver(uint observed, uint observer) => observers.Remove((observed, observer));
+
+        /// <summary>Sends a message to every member observing the given one.</summary>
+        public void NotifyObservers(uint observed, NotificationMessage msg, object obj)
+        {
+            foreach (var o in observers.Where(x => x.Item1 == observed).ToList())
+                Lookup(o.Item2)?.Message(msg, obj);
+        }
+    }
+}

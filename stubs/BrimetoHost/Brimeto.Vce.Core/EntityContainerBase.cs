@@ -1,0 +1,91 @@
+// Stand-in for Brimeto.Vce.Core.EntityContainerBase of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Collections;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Persistence;
+
+namespace Brimeto.Vce.Core
+{
+    /// <summary>A project member that holds other members.</summary>
+    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>
+    {
+        private readonly List<ISnapIn> members = new List<ISnapIn>();
+
+        protected EntityContainerBase(uint serialNumber) : base(serialNumber) { }
+
+        internal List<ISnapIn> Members => members;
+
+        public int Count => GetMyMemberCollection(Concordance).Count;
+
+        /// <summary>Creates a member of the given type (its constructor takes the serial number), registers it and sites it here.</summary>
+        public ISnapIn Add(Type type)
+        {
+            var project = GetProject() as Project;
+            var concordance = (Concordance)((IProjectInternals)GetProject())?.Concordance;
+            if (concordance == null) throw new InvalidOperationException(GetType().Name + " is not part of a project.");
+            uint serial = concordance.NextSerialNumber();
+            var snapIn = (ISnapIn)Activator.CreateInstance(type, serial);
+            concordance.Register(snapIn);
+            members.Add(snapIn);
+            try
+            {
+                snapIn.SetSite(this);
+            }
+            catch
+            {
+                members.Remove(snapIn);
+                concordance.Unregister(serial);
+                throw;
+            }
+            concordance.NotifyObservers(SerialNumber, NotificationMessage.EntityAdded, serial);
+            return snapIn;
+        }
+
+        public T Add<T>() where T : ISnapIn => (T)Add(typeof(T));
+
+        public ISnapIn Lookup(uint serialNumber) => members.FirstOrDefault(m => m.SerialNumber == serialNumber);
+
+        public bool Remove(uint serialNumber)
+        {
+            var snapIn = Lookup(serialNumber);
+            if (snapIn == null) return false;
+            if (snapIn is EntityBase e) e.DeleteState(Concordance, GetTransactionCollector());
+            members.Remove(snapIn);
+            snapIn.ClearSite();
+            var concordance = Concordance as Concordance;
+            concordance?.NotifyObservers(serialNumber, NotificationMessage.EntityRemoved, serialNumber);
+            concordance?.Unregister(serialNumber);
+            return true;
+        }
+
+        public bool Remove(ISnapIn snapIn) => snapIn != null && Remove(snapIn.SerialNumber);
+
+        protected virtual ICollectionOfEntities GetMyMemberCollection(IConcordanceAccess concordance)
+            => new EntityContainerBaseInternals.MemberCollection(members);
+
+        public override void WriteBody(IConcordanceAccess concordance, IPersistentComponentSink sink)
+        {
+            base.WriteBody(concordance, sink);
+            sink.AddValue("Members", members.Select(m => m.SerialNumber).ToArray());
+        }
+
+        public override void ReadBody(IConcordanceAccess concordance, ITransactionCollector transactionManager, IPersistentComponentSource source)
+        {
+            base.ReadBody(concordance, transactionManager, source);
+            if (!((IPersistentComponentInfo)source).IsMemberDefined("Members")) return;
+            members.Clear();
+            foreach (uint serial in (uint[])source.GetArray("Members"))
+            {
+                var m = concordance.Lookup(serial);
+                if (m != null) members.Add(m);
+            }
+        }
+
+        public IEnumerator<ISnapIn> GetEnumerator() => GetMyMemberCollection(Concordance).ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}

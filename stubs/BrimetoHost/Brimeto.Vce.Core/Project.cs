@@ -1,0 +1,43 @@
+// Stand-in for Brimeto.Vce.Core.Project of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Core.UnitServices;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Core;
+
+namespace Brimeto.Vce.Core
+{
+    /// <summary>An in-memory project: a concordance, a transaction collector and the mandatory containers.</summary>
+    public class Project : IProject, IProjectInternals
+    {
+        private readonly Concordance concordance = new Concordance();
+        private readonly Dictionary<MandatoryContainers, EntityContainerBase> containers = new Dictionary<MandatoryContainers, EntityContainerBase>();
+
+        public Project(string name = "Project")
+        {
+            Name = name;
+            TransactionCollector = new TransactionCollector(concordance);
+            var root = new ProjectContainer((uint)ConcordanceID.ConcordanceRoot, this);
+            concordance.Register(root);
+            containers[MandatoryContainers.Root] = root;
+        }
+
+        public string Name { get; set; }
+        public ProjectUnits Units { get; } = new ProjectUnits();
+        public IConcordanceAccess Concordance => concordance;
+        public ITransactionCollector TransactionCollector { get; }
+
+        public EntityContainerBase GetMemberContainer(MandatoryContainers container)
+        {
+            if (!containers.TryGetValue(container, out var c))
+            {
+                var root = containers[MandatoryContainers.Root];
+                c = container == MandatoryContainers.WorldView ? (EntityContainerBase)root.Add<WorldView>() : root.Add<ProjectContainer>();
+                containers[container] = c;
+            }
+            return c;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.Core.ProjectEventHandler of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.Core
+{
+    public delegate void ProjectEventHandler(object sender, ProjectEventArgs e);
+}

@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.Core.SendGraphicsChangedOptions of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Core
+{
+    [Flags]
+    public enum SendGraphicsChangedOptions
+    {
+        None = 0,
+        MarkGraphicsDirty = 1,
+        SendChanged = 2,
+        All = 3,
+    RegenerateGraphics = 4,
+    SelfChangeOnly = 8
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for Brimeto.Vce.ForeignCad.AttachmentPoint of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.ForeignCad
+{
+    public enum AttachmentPoint
+    {
+        TopLeft = 1,
+        TopCenter,
+        TopRight,
+        MiddleLeft,
+        MiddleCenter,
+        MiddleRight,
+        BottomLeft,
+        BottomCenter,
+        BottomRight
+    }
+}

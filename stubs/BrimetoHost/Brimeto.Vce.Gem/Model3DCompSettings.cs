@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.Gem.Model3DCompSettings of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.Gem
+{
+    /// <summary>A project's surface computation settings.</summary>
+    public class Model3DCompSettings
+    {
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IProject, Model3DCompSettings> settings = new System.Runtime.CompilerServices.ConditionalWeakTable<IProject, Model3DCompSettings>();
+
+        public double MaximumSegmentLength { get; set; } = 1.0;
+
+        public static Model3DCompSettings ProvideSettingsObject(IProject project) => settings.GetValue(project, p => new Model3DCompSettings());
+    }
+}

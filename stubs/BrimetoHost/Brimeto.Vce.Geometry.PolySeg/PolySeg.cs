@@ -1,0 +1,156 @@
+// Stand-in for Brimeto.Vce.Geometry.PolySeg.PolySeg of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Geometry;
+
+namespace Brimeto.Vce.Geometry.PolySeg
+{
+    /// <summary>A polyline of straight segments, with stations along it.</summary>
+    [Serializable]
+    public class PolySeg
+    {
+        internal readonly List<Point3D> Points = new List<Point3D>();
+        private double[] stations;
+
+        public PolySeg() { }
+        public PolySeg(IEnumerable<Point3D> points) { Add(points); }
+
+        public int Count => Points.Count;
+        public int NumberOfNodes => Points.Count;
+        public bool IsClosed => Points.Count > 2 && Point3D.IsDuplicate(Points[0], Points[Points.Count - 1]);
+        public Node FirstNode => Points.Count > 0 ? new Node(this, 0) : null;
+        public Node LastNode => Points.Count > 0 ? new Node(this, Points.Count - 1) : null;
+        public Point3D BeginPoint => Points.Count > 0 ? Points[0] : Point3D.Undefined;
+        public Point3D EndPoint => Points.Count > 0 ? Points[Points.Count - 1] : Point3D.Undefined;
+        public IEnumerable<Node> Nodes => Enumerable.Range(0, Points.Count).Select(i => new Node(this, i));
+
+        public void Add(Point3D point) { Points.Add(point); stations = null; }
+        public void Add(IEnumerable<Point3D> points) { Points.AddRange(points); stations = null; }
+        public void Add(PolySeg other) { Add(other.Points); }
+        public void Clear() { Points.Clear(); stations = null; }
+
+        public Point3D[] ToPoint3DArray() => Points.ToArray();
+        public PolySeg Clone() => new PolySeg(Points);
+
+        /// <summary>Horizontal length.</summary>
+        public double Length
+        {
+            get
+            {
+                double l = 0;
+                for (int i = 1; i < Points.Count; i++) l += Point3D.Distance2D(Points[i - 1], Points[i]);
+                return l;
+            }
+        }
+
+        public double Length3D
+        {
+            get
+            {
+                double l = 0;
+                for (int i = 1; i < Points.Count; i++) l += Point3D.Distance(Points[i - 1], Points[i]);
+                return l;
+            }
+        }
+
+        public Limits3D BoundingBox
+        {
+            get
+            {
+                var box = Limits3D.Empty;
+                foreach (var p in Points) box.Add(p);
+                return box;
+            }
+        }
+
+        /// <summary>Works out the horizontal station of every node, from 0 at the first.</summary>
+        public void ComputeStationing()
+        {
+            stations = new double[Points.Count];
+            for (int i = 1; i < Points.Count; i++) stations[i] = stations[i - 1] + Point3D.Distance2D(Points[i - 1], Points[i]);
+        }
+
+        internal double StationAt(int index)
+        {
+            if (stations == null || stations.Length != Points.Count) ComputeStationing();
+            return stations[index];
+        }
+
+        /// <summary>Plan area (shoelace), its centroid and which way the polygon runs (Left: counter-clockwise).</summary>
+        public void Area(out double area, out Point3D centroid, out Side side)
+        {
+            double a = 0, cx = 0, cy = 0;
+            int n = Points.Count;
+            for (int i = 0; i < n; i++)
+            {
+                var p = Points[i]; var q = Points[(i + 1) % n];
+                double cross = p.X * q.Y - q.X * p.Y;
+                a += cross; cx += (p.X + q.X) * cross; cy += (p.Y + q.Y) * cross;
+            }
+            a /= 2;
+            side = a > 0 ? Side.Left : a < 0 ? Side.Right : Side.None;
+            if (a != 0)
+                centroid = new Point3D(cx / (6 * a), cy / (6 * a), n > 0 ? Points.Average(p => p.Z) : double.NaN);
+            else
+                centroid = Point3D.MeanValue(Points);
+            area = Math.Abs(a);
+        }
+
+        /// <summary>The nearest point on the line to a point, and its station.</summary>
+        public bool FindPointFromPoint(Point3D point, out Point3D onLine, out double station)
+        {
+            onLine = Point3D.Undefined; station = double.NaN;
+            if (Points.Count == 0) return false;
+            if (Points.Count == 1) { onLine = Points[0]; station = 0; return true; }
+            double best = double.MaxValue;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                var a = Points[i - 1]; var b = Points[i];
+                double dx = b.X - a.X, dy = b.Y - a.Y, len2 = dx * dx + dy * dy;
+                double t = len2 == 0 ? 0 : ((point.X - a.X) * dx + (point.Y - a.Y) * dy) / len2;
+                t = Math.Max(0, Math.Min(1, t));
+                var p = Point3D.Lerp(a, b, t);
+                double d = Point3D.Distance2D(p, point);
+                if (d < best) { best = d; onLine = p; station = StationAt(i - 1) + t * Math.Sqrt(len2); }
+            }
+            return true;
+        }
+
+        /// <summary>The point at a station along the line (straight segments).</summary>
+        public bool FindPointFromStation(double station, out Point3D point)
+        {
+            point = Point3D.Undefined;
+            if (Points.Count == 0 || station < -1e-9 || station > Length + 1e-9) return false;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                double s0 = StationAt(i - 1), s1 = StationAt(i);
+                if (station <= s1 + 1e-9)
+                {
+                    double t = s1 == s0 ? 0 : (station - s0) / (s1 - s0);
+                    point = Point3D.Lerp(Points[i - 1], Points[i], Math.Max(0, Math.Min(1, t)));
+                    return true;
+                }
+            }
+            point = Points[Points.Count - 1];
+            return true;
+        }
+
+        /// <summary>Splits every segment longer than maximumSegmentLength; the offsets matter only for arcs, which this line has none of.</summary>
+        public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical)
+        {
+            var result = new PolySeg();
+            for (int i = 0; i < Points.Count; i++)
+            {
+                if (i > 0 && maximumSegmentLength > 0)
+                {
+                    var a = Points[i - 1]; var b = Points[i];
+                    int parts = (int)Math.Ceiling(Point3D.Distance2D(a, b) / maximumSegmentLength);
+                    for (int k = 1; k < parts; k++) result.Add(Point3D.Lerp(a, b, (double)k / parts));
+                }
+                result.Add(Points[i]);
+            }
+            return result;
+        }
+    }
+}

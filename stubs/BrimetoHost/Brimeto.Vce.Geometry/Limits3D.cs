@@ -1,0 +1,36 @@
+// Stand-in for Brimeto.Vce.Geometry.Limits3D of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Geometry
+{
+    [Serializable]
+    public struct Limits3D
+    {
+        public Point3D ptMin;
+        public Point3D ptMax;
+
+        public Limits3D(Point3D min, Point3D max) { ptMin = min; ptMax = max; }
+
+        public bool IsValid => !double.IsNaN(ptMin.X) && !double.IsNaN(ptMax.X);
+        public double Width => ptMax.X - ptMin.X;
+        public double Height => ptMax.Y - ptMin.Y;
+        public Point3D Center => Point3D.MidPoint(ptMin, ptMax);
+
+        public static Limits3D Empty => new Limits3D(Point3D.Undefined, Point3D.Undefined);
+
+        /// <summary>Grows the box to hold the point.</summary>
+        public void Add(Point3D p)
+        {
+            if (!IsValid) { ptMin = p; ptMax = p; return; }
+            ptMin = new Point3D(Math.Min(ptMin.X, p.X), Math.Min(ptMin.Y, p.Y), MinNaN(ptMin.Z, p.Z));
+            ptMax = new Point3D(Math.Max(ptMax.X, p.X), Math.Max(ptMax.Y, p.Y), MaxNaN(ptMax.Z, p.Z));
+        }
+
+        public bool Contains(Point3D p) => IsValid && p.X >= ptMin.X && p.X <= ptMax.X && p.Y >= ptMin.Y && p.Y <= ptMax.Y;
+
+        private static double MinNaN(double a, double b) => double.IsNaN(a) ? b : double.IsNaN(b) ? a : Math.Min(a, b);
+        private static double MaxNaN(double a, double b) => double.IsNaN(a) ? b : double.IsNaN(b) ? a : Math.Max(a, b);
+    }
+}

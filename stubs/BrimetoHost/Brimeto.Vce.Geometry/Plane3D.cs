@@ -1,0 +1,34 @@
+// Stand-in for Brimeto.Vce.Geometry.Plane3D of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Geometry
+{
+    /// <summary>A plane through a point with a normal.</summary>
+    public struct Plane3D
+    {
+        public Vector3D Normal;
+        public Point3D Origin;
+
+        public Plane3D(ref Vector3D normal, ref Point3D origin) { Normal = normal; Origin = origin; }
+        public Plane3D(Vector3D normal, Point3D origin) { Normal = normal; Origin = origin; }
+
+        public double SignedDistance(Point3D p) => Vector3D.DotProduct(Normal.Direction, p - Origin);
+
+        /// <summary>Intersects the infinite line through p1 and p2 with the plane.</summary>
+        public bool IntersectLine(ref Point3D p1, ref Point3D p2, out double t, out bool withinSegment, out PrimitiveLocation location)
+        {
+            location = default;
+            Vector3D d = p2 - p1;
+            double den = Vector3D.DotProduct(Normal, d);
+            t = 0; withinSegment = false;
+            if (Math.Abs(den) < 1e-12) return false;
+            t = Vector3D.DotProduct(Normal, Origin - p1) / den;
+            withinSegment = t >= 0 && t <= 1;
+            location.point = p1 + d * t;
+            location.parameter = t;
+            return true;
+        }
+    }
+}

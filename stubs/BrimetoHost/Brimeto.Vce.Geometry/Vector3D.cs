@@ -1,0 +1,63 @@
+// Stand-in for Brimeto.Vce.Geometry.Vector3D of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Geometry
+{
+    [Serializable]
+    public struct Vector3D : IEquatable<Vector3D>
+    {
+        public double X;
+        public double Y;
+        public double Z;
+
+        public static readonly Vector3D Invalid = new Vector3D(double.NaN, double.NaN, double.NaN);
+        public static readonly Vector3D Zero = new Vector3D(0, 0, 0);
+        public static readonly Vector3D XAxis = new Vector3D(1, 0, 0);
+        public static readonly Vector3D YAxis = new Vector3D(0, 1, 0);
+        public static readonly Vector3D ZAxis = new Vector3D(0, 0, 1);
+
+        public Vector3D(double x, double y, double z) { X = x; Y = y; Z = z; }
+        public Vector3D(double x, double y) { X = x; Y = y; Z = 0; }
+        public Vector3D(Point3D from, Point3D to) { X = to.X - from.X; Y = to.Y - from.Y; Z = to.Z - from.Z; }
+
+        public double Length => Math.Sqrt(X * X + Y * Y + Z * Z);
+        public double Length2D => Math.Sqrt(X * X + Y * Y);
+        public bool IsValid => !double.IsNaN(X) && !double.IsNaN(Y) && !double.IsNaN(Z);
+        /// <summary>The unit vector in this direction.</summary>
+        public Vector3D Direction { get { double l = Length; return l == 0 ? Invalid : new Vector3D(X / l, Y / l, Z / l); } }
+        public Vector3D Normalized => Direction;
+        public void Normalize() { this = Direction; }
+        /// <summary>Plane angle of the vector from the X axis, counter-clockwise, radians.</summary>
+        public double Azimuth => Math.Atan2(Y, X);
+
+        public static Vector3D operator +(Vector3D a, Vector3D b) => new Vector3D(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+        public static Vector3D operator -(Vector3D a, Vector3D b) => new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        public static Vector3D operator -(Vector3D a) => new Vector3D(-a.X, -a.Y, -a.Z);
+        public static Vector3D operator *(Vector3D a, double f) => new Vector3D(a.X * f, a.Y * f, a.Z * f);
+        public static Vector3D operator *(double f, Vector3D a) => new Vector3D(a.X * f, a.Y * f, a.Z * f);
+        public static Vector3D operator /(Vector3D a, double f) => new Vector3D(a.X / f, a.Y / f, a.Z / f);
+        public static bool operator ==(Vector3D a, Vector3D b) => a.Equals(b);
+        public static bool operator !=(Vector3D a, Vector3D b) => !a.Equals(b);
+        public static explicit operator Point3D(Vector3D v) => new Point3D(v.X, v.Y, v.Z);
+
+        public static double DotProduct(Vector3D a, Vector3D b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
+        public static Vector3D CrossProduct(Vector3D a, Vector3D b) => new Vector3D(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
+        /// <summary>Angle between two vectors in space, radians in [0, pi].</summary>
+        public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b)
+        {
+            double d = a.Length * b.Length;
+            if (d == 0) return 0;
+            return Math.Acos(Math.Max(-1, Math.Min(1, DotProduct(a, b) / d)));
+        }
+        /// <summary>Signed plane angle turning from a to b, radians in (-pi, pi], left positive.</summary>
+        public static double DeflectionAngle(Vector3D a, Vector3D b) => Math.Atan2(a.X * b.Y - a.Y * b.X, a.X * b.X + a.Y * b.Y);
+
+        public bool Equals(Vector3D o) => X == o.X && Y == o.Y && Z == o.Z;
+        public static bool Equals(Vector3D a, Vector3D b) => a.Equals(b);
+        public override bool Equals(object obj) => obj is Vector3D v && Equals(v);
+        public override int GetHashCode() => X.GetHashCode() ^ (Y.GetHashCode() * 397) ^ (Z.GetHashCode() * 17);
+        public override string ToString() => $"<{X}, {Y}, {Z}>";
+    }
+}

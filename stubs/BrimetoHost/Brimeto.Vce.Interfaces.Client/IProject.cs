@@ -1,0 +1,17 @@
+// Stand-in for Brimeto.Vce.Interfaces.Client.IProject of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.UnitServices;
+
+namespace Brimeto.Vce.Interfaces.Client
+{
+    /// <summary>An open project of the host.</summary>
+    public interface IProject
+    {
+        string Name { get; }
+        ProjectUnits Units { get; }
+        EntityContainerBase GetMemberContainer(MandatoryContainers container);
+    }
+}

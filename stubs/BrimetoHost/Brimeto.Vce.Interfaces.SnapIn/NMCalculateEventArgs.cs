@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Interfaces.SnapIn.NMCalculateEventArgs of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.SnapIn
+{
+    public class NMCalculateEventArgs : EventArgs
+    {
+        public NMCalculateEventArgs(ReasonForCalculate reason) { Reason = reason; }
+        public ReasonForCalculate Reason { get; }
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for Brimeto.Vce.Interfaces.SnapIn.NotificationMessage of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.SnapIn
+{
+    /// <summary>Messages the host sends to project members.</summary>
+    public enum NotificationMessage
+    {
+        NM_None = 0,
+        NM_Calculate,
+        NM_ReasonForCalculate,
+        NM_ItemChanged,
+        EntityRemoved,
+        EntityAdded,
+        RequestLink,
+        SurfaceRemoved,
+        ProjectClosing,
+        ProjectOpened
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for Brimeto.Vce.Interfaces.SnapIn.TransformData of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Geometry;
+
+namespace Brimeto.Vce.Interfaces.SnapIn
+{
+    /// <summary>A move/rotate/scale applied to entities.</summary>
+    public class TransformData
+    {
+        public Vector3D Translation { get; set; } = Vector3D.Zero;
+        public double Rotation { get; set; }
+        public Point3D RotationCenter { get; set; } = Point3D.Zero;
+        public double Scale { get; set; } = 1;
+
+        public Point3D Apply(Point3D p)
+        {
+            double c = Math.Cos(Rotation), s = Math.Sin(Rotation);
+            double x = (p.X - RotationCenter.X) * Scale, y = (p.Y - RotationCenter.Y) * Scale;
+            return new Point3D(RotationCenter.X + x * c - y * s + Translation.X, RotationCenter.Y + x * s + y * c + Translation.Y, p.Z + Translation.Z);
+        }
+    }
+}

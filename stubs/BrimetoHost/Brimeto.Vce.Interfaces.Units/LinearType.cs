@@ -1,0 +1,23 @@
+// Stand-in for Brimeto.Vce.Interfaces.Units.LinearType of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.Units
+{
+    /// <summary>Length units.</summary>
+    public enum LinearType
+    {
+        None = 0,
+        Meter,
+        Foot,
+        USFoot,
+        Yard,
+        Inch,
+        Millimeter,
+        Centimeter,
+        Kilometer,
+        Mile,
+        Display
+    }
+}
