@@ -1,0 +1,15 @@
+// Stand-in for the CAD system's Itjp.Ijcad.ApplicationServices.Application: same session as Core.Application.
+namespace Itjp.Ijcad.ApplicationServices
+{
+    public static class Application
+    {
+        public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
+        public static object GetSystemVariable(string name) => Core.Application.GetSystemVariable(name);
+        public static void SetSystemVariable(string name, object value) => Core.Application.SetSystemVariable(name, value);
+        public static System.Windows.Window MainWindow => Core.Application.MainWindow;
+        public static bool? ShowModalWindow(System.Windows.Window window) => Core.Application.ShowModalWindow(window);
+        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => Core.Application.ShowModalDialog(form);
+        public static void ShowModelessWindow(System.Windows.Window window) => Core.Application.ShowModelessWindow(window);
+        public static void ShowAlertDialog(string message) => Core.Application.ShowAlertDialog(message);
+    }
+}

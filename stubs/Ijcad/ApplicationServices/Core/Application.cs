@@ -1,0 +1,67 @@
+// Stand-in for the CAD system's Itjp.Ijcad.ApplicationServices.Core.Application: the host session,
+// its open drawings and system variables. Dialogs are shown modally as on the real host.
+using System;
+using System.Collections.Generic;
+using Itjp.Ijcad.Geometry;
+using Exception = Itjp.Ijcad.Runtime.Exception;
+
+namespace Itjp.Ijcad.ApplicationServices.Core
+{
+    public static class Application
+    {
+        private static readonly Dictionary<string, object> Variables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["CMDECHO"] = (short)1,
+            ["OSMODE"] = (short)4133,
+            ["SNAPMODE"] = (short)0,
+            ["ORTHOMODE"] = (short)0,
+            ["CMDACTIVE"] = (short)0,
+            ["CMDNAMES"] = "",
+            ["LASTPROMPT"] = "",
+            ["LASTPOINT"] = Point3d.Origin,
+            ["LASTANGLE"] = 0.0,
+            ["DIMSCALE"] = 1.0,
+            ["LUPREC"] = (short)4,
+            ["AUPREC"] = (short)0,
+            ["LUNITS"] = (short)2,
+            ["AUNITS"] = (short)0,
+            ["CLAYER"] = "0",
+            ["TEXTSIZE"] = 2.5,
+            ["PICKFIRST"] = (short)1,
+            ["FILEDIA"] = (short)1,
+            ["DWGPREFIX"] = "",
+            ["DWGNAME"] = "Drawing1.dwg",
+            ["TILEMODE"] = (short)1,
+        };
+
+        public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
+
+        public static System.Windows.Window MainWindow => null;
+
+        public static object GetSystemVariable(string name)
+        {
+            if (!Variables.TryGetValue(name, out var v)) throw new Exception(Runtime.ErrorStatus.InvalidInput, name);
+            return v;
+        }
+
+        public static void SetSystemVariable(string name, object value)
+        {
+            if (!Variables.TryGetValue(name, out var old)) throw new Exception(Runtime.ErrorStatus.InvalidInput, name);
+            // Values keep the variable's type; an int given for a short variable is narrowed.
+            Variables[name] = old is short && value is IConvertible ? Convert.ToInt16(value) : old is double && value is IConvertible ? Convert.ToDouble(value) : value;
+        }
+
+        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();
+
+        public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.IWin32Window owner, System.Windows.Forms.Form form, bool persistSizeAndPosition)
+            => form.ShowDialog(owner);
+
+        public static bool? ShowModalWindow(System.Windows.Window window) => window.ShowDialog();
+
+        public static bool? ShowModalWindow(IntPtr owner, System.Windows.Window window, bool persistSizeAndPosition) => window.ShowDialog();
+
+        public static void ShowModelessWindow(System.Windows.Window window) => window.Show();
+
+        public static void ShowAlertDialog(string message) => DocumentManager.MdiActiveDocument?.Editor.WriteMessage("\n" + message);
+    }
+}

@@ -1,0 +1,56 @@
+// Stand-in for the CAD system's Itjp.Ijcad.ApplicationServices.Document: an open drawing with its editor.
+using System;
+using Itjp.Ijcad.DatabaseServices;
+using Itjp.Ijcad.EditorInput;
+
+namespace Itjp.Ijcad.ApplicationServices
+{
+    public class Document : Runtime.RXObject
+    {
+        internal Document(string name, Database database)
+        {
+            Name = name;
+            Database = database;
+            Editor = new Editor(this);
+        }
+
+        public string Name { get; }
+        public Database Database { get; }
+        public Editor Editor { get; }
+        public TransactionManager TransactionManager => Database.TransactionManager;
+        public bool IsReadOnly => false;
+        public string CommandInProgress { get; private set; } = "";
+
+        public event EventHandler<CommandEventArgs> CommandWillStart;
+        public event EventHandler<CommandEventArgs> CommandEnded;
+        public event EventHandler<CommandEventArgs> CommandCancelled;
+        public event EventHandler<CommandEventArgs> CommandFailed;
+        public event EventHandler BeginDocumentClose;
+
+        public DocumentLock LockDocument() => new DocumentLock();
+
+        /// <summary>Called by the host around a command it runs.</summary>
+        public void RaiseCommandWillStart(string globalName)
+        {
+            CommandInProgress = globalName;
+            CommandWillStart?.Invoke(this, new CommandEventArgs(globalName));
+        }
+
+        public void RaiseCommandEnded(string globalName) => Finish(CommandEnded, globalName);
+        public void RaiseCommandCancelled(string globalName) => Finish(CommandCancelled, globalName);
+        public void RaiseCommandFailed(string globalName) => Finish(CommandFailed, globalName);
+
+        private void Finish(EventHandler<CommandEventArgs> handler, string globalName)
+        {
+            handler?.Invoke(this, new CommandEventArgs(globalName));
+            CommandInProgress = "";
+        }
+
+        internal void RaiseBeginClose() => BeginDocumentClose?.Invoke(this, EventArgs.Empty);
+
+        public void CloseAndDiscard() => Core.Application.DocumentManager.Close(this);
+
+        public void SendStringToExecute(string command, bool activate, bool wrapUpInactiveDoc, bool echoCommand)
+            => Editor.Transcript.Append("\nCommand: " + command.TrimEnd());
+    }
+}

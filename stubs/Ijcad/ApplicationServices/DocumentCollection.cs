@@ -1,0 +1,54 @@
+// Stand-in for the CAD system's Itjp.Ijcad.ApplicationServices.DocumentCollection: the open drawings.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Itjp.Ijcad.DatabaseServices;
+
+namespace Itjp.Ijcad.ApplicationServices
+{
+    public class DocumentCollection : IEnumerable
+    {
+        private readonly List<Document> _docs = new List<Document>();
+        private int _counter;
+
+        internal DocumentCollection() { }
+
+        public int Count => _docs.Count;
+        public Document MdiActiveDocument { get; set; }
+        public Document CurrentDocument => MdiActiveDocument;
+
+        public event EventHandler<DocumentCollectionEventArgs> DocumentCreated;
+        public event EventHandler<DocumentCollectionEventArgs> DocumentToBeDestroyed;
+        public event EventHandler<DocumentCollectionEventArgs> DocumentActivated;
+
+        /// <summary>Opens a new empty drawing and makes it active. Templates cannot be read, so the name only names it.</summary>
+        public Document Add(string templateFileName)
+        {
+            var doc = new Document($"Drawing{++_counter}.dwg", new Database(true, false));
+            _docs.Add(doc);
+            MdiActiveDocument = doc;
+            Database.WorkingDatabase = doc.Database;
+            DocumentCreated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            DocumentActivated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            return doc;
+        }
+
+        public Document GetDocument(Database db) => _docs.FirstOrDefault(d => d.Database == db);
+
+        internal void Close(Document doc)
+        {
+            if (!_docs.Contains(doc)) return;
+            doc.RaiseBeginClose();
+            DocumentToBeDestroyed?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            _docs.Remove(doc);
+            if (MdiActiveDocument == doc)
+            {
+                MdiActiveDocument = _docs.LastOrDefault();
+                Database.WorkingDatabase = MdiActiveDocument?.Database;
+            }
+        }
+
+        public IEnumerator GetEnumerator() => _docs.ToList().GetEnumerator();
+    }
+}

@@ -1,0 +1,48 @@
+// Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.BlockTableRecord: a block definition or
+// space holding entities in the in-memory drawing.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Itjp.Ijcad.Geometry;
+using Itjp.Ijcad.Runtime;
+using Exception = Itjp.Ijcad.Runtime.Exception;
+
+namespace Itjp.Ijcad.DatabaseServices
+{
+    public class BlockTableRecord : SymbolTableRecord, IEnumerable, IOwnerOfObjects
+    {
+        public const string ModelSpace = "*Model_Space";
+        public const string PaperSpace = "*Paper_Space";
+
+        private readonly List<ObjectId> _entities = new List<ObjectId>();
+
+        public Point3d Origin { get; set; }
+        public string Comments { get; set; } = "";
+        public bool Explodable { get; set; } = true;
+        public UnitsValue Units { get; set; } = UnitsValue.Undefined;
+        public bool IsLayout => Name == ModelSpace || Name == PaperSpace;
+        public bool IsAnonymous => Name != null && Name.StartsWith("*") && !IsLayout;
+        public bool IsFromExternalReference => false;
+        public bool HasAttributeDefinitions => _entities.Any(i => !i.IsErased && i.Target is AttributeDefinition);
+
+        public ObjectId AppendEntity(Entity entity)
+        {
+            if (Database == null) throw new Exception(ErrorStatus.NotInDatabase);
+            var id = Database.AddObject(entity, ObjectId);
+            _entities.Add(id);
+            return id;
+        }
+
+        public ObjectIdCollection GetBlockReferenceIds(bool directOnly, bool includeErased)
+        {
+            var res = new ObjectIdCollection();
+            foreach (var o in Database.Objects.ToList())
+                if (o is BlockReference br && br.BlockTableRecord == ObjectId && (includeErased || !br.IsErased)) res.Add(br.ObjectId);
+            return res;
+        }
+
+        void IOwnerOfObjects.Forget(ObjectId id) => _entities.Remove(id);
+
+        public IEnumerator GetEnumerator() => _entities.Where(i => !i.IsErased).ToList().GetEnumerator();
+    }
+}

@@ -1,0 +1,155 @@
+// Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.Database: a drawing held in memory
+// (symbol tables, model and paper space, objects by handle). Reading or writing DWG files is not possible.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Itjp.Ijcad.Geometry;
+using Itjp.Ijcad.Runtime;
+using Exception = Itjp.Ijcad.Runtime.Exception;
+
+namespace Itjp.Ijcad.DatabaseServices
+{
+    public class Database : IDisposable
+    {
+        private readonly Dictionary<long, DBObject> _objects = new Dictionary<long, DBObject>();
+        private long _nextHandle = 1;
+
+        public Database() : this(true, true) { }
+
+        public Database(bool buildDefaultDrawing, bool noDocument)
+        {
+            TransactionManager = new TransactionManager(this);
+            BlockTableId = AddObject(new BlockTable(), ObjectId.Null);
+            LayerTableId = AddObject(new LayerTable(), ObjectId.Null);
+            TextStyleTableId = AddObject(new TextStyleTable(), ObjectId.Null);
+            LinetypeTableId = AddObject(new LinetypeTable(), ObjectId.Null);
+            RegAppTableId = AddObject(new RegAppTable(), ObjectId.Null);
+            DimStyleTableId = AddObject(new DimStyleTable(), ObjectId.Null);
+            NamedObjectsDictionaryId = AddObject(new DBDictionary(), ObjectId.Null);
+            var groups = new DBDictionary();
+            GroupDictionaryId = AddObject(groups, NamedObjectsDictionaryId);
+            ((DBDictionary)NamedObjectsDictionaryId.Target).SetAtInternal("ACAD_GROUP", GroupDictionaryId);
+            if (!buildDefaultDrawing) return;
+
+            var bt = (BlockTable)BlockTableId.Target;
+            var ms = new BlockTableRecord { Name = BlockTableRecord.ModelSpace };
+            var ps = new BlockTableRecord { Name = BlockTableRecord.PaperSpace };
+            bt.AddInternal(ms);
+            bt.AddInternal(ps);
+            CurrentSpaceId = ms.ObjectId;
+
+            var layer0 = new LayerTableRecord { Name = "0" };
+            ((LayerTable)LayerTableId.Target).AddInternal(layer0);
+            Clayer = layer0.ObjectId;
+            var standard = new TextStyleTableRecord { Name = "Standard" };
+            ((TextStyleTable)TextStyleTableId.Target).AddInternal(standard);
+            Textstyle = standard.ObjectId;
+            var lt = (LinetypeTable)LinetypeTableId.Target;
+            foreach (var n in new[] { "ByBlock", "ByLayer", "Continuous" }) lt.AddInternal(new LinetypeTableRecord { Name = n });
+            Celtype = lt["ByLayer"];
+            ((RegAppTable)RegAppTableId.Target).AddInternal(new RegAppTableRecord { Name = "ACAD" });
+            var dim = new DimStyleTableRecord { Name = "Standard" };
+            ((DimStyleTable)DimStyleTableId.Target).AddInternal(dim);
+            Dimstyle = dim.ObjectId;
+        }
+
+        public TransactionManager TransactionManager { get; }
+        public ObjectId BlockTableId { get; }
+        public ObjectId LayerTableId { get; }
+        public ObjectId TextStyleTableId { get; }
+        public ObjectId LinetypeTableId { get; }
+        public ObjectId RegAppTableId { get; }
+        public ObjectId DimStyleTableId { get; }
+        public ObjectId NamedObjectsDictionaryId { get; }
+        public ObjectId GroupDictionaryId { get; }
+        public ObjectId CurrentSpaceId { get; set; }
+        public ObjectId Clayer { get; set; }
+        public ObjectId Textstyle { get; set; }
+        public ObjectId Celtype { get; set; }
+        public ObjectId Dimstyle { get; set; }
+        public string Filename { get; private set; } = "";
+        public string OriginalFileName => Filename;
+
+        public int Dimlunit { get; set; } = 2;
+        public int Lunits { get; set; } = 2;
+        public int Aunits { get; set; } = 0;
+        public int Luprec { get; set; } = 4;
+        public int Auprec { get; set; } = 0;
+        public double Dimscale { get; set; } = 1.0;
+        public double Ltscale { get; set; } = 1.0;
+        public double Textsize { get; set; } = 2.5;
+        public UnitsValue Insunits { get; set; } = UnitsValue.Millimeters;
+        public Vector3d Ucsxdir { get; set; } = Vector3d.XAxis;
+        public Vector3d Ucsydir { get; set; } = Vector3d.YAxis;
+        public Point3d Ucsorg { get; set; } = Point3d.Origin;
+        public Point3d Extmin { get; set; }
+        public Point3d Extmax { get; set; }
+
+        public static Database WorkingDatabase { get; set; }
+
+        /// <summary>Gives obj a handle and puts it in the drawing.</summary>
+        internal ObjectId AddObject(DBObject obj, ObjectId owner)
+        {
+            if (obj.Database != null) throw new Exception(ErrorStatus.AlreadyInDb);
+            obj.Database = this;
+            obj.Handle = new Handle(_nextHandle++);
+            obj.OwnerId = owner;
+            _objects[obj.Handle.Value] = obj;
+            TransactionManager.NoteAdded(obj);
+            return obj.ObjectId;
+        }
+
+        internal void Remove(DBObject obj)
+        {
+            if (obj.Database != this) return;
+            if (!obj.OwnerId.IsNull && obj.OwnerId.Target is IOwnerOfObjects owner) owner.Forget(obj.ObjectId);
+            _objects.Remove(obj.Handle.Value);
+            obj.SetErased(true);
+        }
+
+        public ObjectId GetObjectId(bool createIfNotFound, Handle objHandle, int identifier)
+        {
+            if (_objects.TryGetValue(objHandle.Value, out var obj)) return obj.ObjectId;
+            if (createIfNotFound) throw new Exception(ErrorStatus.NotImplementedYet);
+            return ObjectId.Null;
+        }
+
+        public bool TryGetObjectId(Handle objHandle, out ObjectId id)
+        {
+            id = GetObjectId(false, objHandle, 0);
+            return id.IsValid;
+        }
+
+        /// <summary>Copies the model space of source into a new block named blockName.</summary>
+        public ObjectId Insert(string blockName, Database source, bool preserveSourceDatabase)
+        {
+            var bt = (BlockTable)BlockTableId.Target;
+            if (bt.Has(blockName)) return bt[blockName];
+            var srcMs = (BlockTableRecord)((BlockTable)source.BlockTableId.Target)[BlockTableRecord.ModelSpace].Target;
+            var btr = new BlockTableRecord { Name = blockName, Origin = Point3d.Origin };
+            bt.AddInternal(btr);
+            foreach (ObjectId id in srcMs)
+            {
+                if (id.IsErased) continue;
+                btr.AppendEntity((Entity)id.Target.Clone());
+            }
+            return btr.ObjectId;
+        }
+
+        public void ReadDwgFile(string fileName, FileShare share, bool allowCPConversion, string password)
+        {
+            if (!File.Exists(fileName)) throw new Exception(ErrorStatus.FileNotFound);
+            // DWG is a closed format; the stand-in holds drawings in memory only.
+            throw new Exception(ErrorStatus.NotImplementedYet, "The stand-in cannot read DWG files: " + fileName);
+        }
+
+        public void SaveAs(string fileName, DwgVersion version)
+        {
+            throw new Exception(ErrorStatus.NotImplementedYet, "The stand-in cannot write DWG files: " + fileName);
+        }
+
+        public IEnumerable<DBObject> Objects => _objects.Values;
+
+        public void Dispose() { }
+    }
+}

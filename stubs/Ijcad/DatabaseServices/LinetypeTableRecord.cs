@@ -1,0 +1,7 @@
+// Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.LinetypeTableRecord.
+namespace Itjp.Ijcad.DatabaseServices
+{
+    public class LinetypeTableRecord : SymbolTableRecord
+    {
+    }
+}

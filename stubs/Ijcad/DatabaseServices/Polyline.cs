@@ -1,0 +1,133 @@
+// Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.Polyline: lightweight 2D polyline with bulges.
+using System;
+using System.Collections.Generic;
+using Itjp.Ijcad.Geometry;
+
+namespace Itjp.Ijcad.DatabaseServices
+{
+    public class Polyline : Curve
+    {
+        private List<Vertex> _v = new List<Vertex>();
+
+        private struct Vertex
+        {
+            public Point2d P; public double Bulge; public double StartWidth; public double EndWidth;
+        }
+
+        public Polyline() { }
+        public Polyline(int vertices) { _v.Capacity = vertices; }
+
+        public int NumberOfVertices => _v.Count;
+        public double Elevation { get; set; }
+        public double ConstantWidth { get; set; }
+        public override bool Closed { get; set; }
+
+        public void AddVertexAt(int index, Point2d pt, double bulge, double startWidth, double endWidth)
+            => _v.Insert(index, new Vertex { P = pt, Bulge = bulge, StartWidth = startWidth, EndWidth = endWidth });
+
+        public void RemoveVertexAt(int index) => _v.RemoveAt(index);
+        public Point2d GetPoint2dAt(int index) => _v[index].P;
+        public Point3d GetPoint3dAt(int index) => new Point3d(_v[index].P.X, _v[index].P.Y, Elevation);
+        public void SetPointAt(int index, Point2d pt) { var v = _v[index]; v.P = pt; _v[index] = v; }
+        public double GetBulgeAt(int index) => _v[index].Bulge;
+        public void SetBulgeAt(int index, double bulge) { var v = _v[index]; v.Bulge = bulge; _v[index] = v; }
+        public double GetStartWidthAt(int index) => _v[index].StartWidth;
+        public double GetEndWidthAt(int index) => _v[index].EndWidth;
+
+        public override Point3d StartPoint { get => _v.Count == 0 ? Point3d.Origin : GetPoint3dAt(0); set { } }
+        public override Point3d EndPoint { get => _v.Count == 0 ? Point3d.Origin : GetPoint3dAt(Closed ? 0 : _v.Count - 1); set { } }
+
+        private int SegmentCount => _v.Count < 2 ? 0 : (Closed ? _v.Count : _v.Count - 1);
+
+        public double Length
+        {
+            get
+            {
+                double l = 0;
+                for (int i = 0; i < SegmentCount; i++)
+                {
+                    var a = _v[i].P; var b = _v[(i + 1) % _v.Count].P; var bu = _v[i].Bulge;
+                    var chord = a.DistanceTo(b);
+                    if (bu == 0) { l += chord; continue; }
+                    var theta = 4 * Math.Atan(Math.Abs(bu));
+                    l += chord / 2 / Math.Sin(theta / 2) * theta;
+                }
+                return l;
+            }
+        }
+
+        /// <summary>Enclosed area of a closed polyline (shoelace with arc segments).</summary>
+        public override double Area
+        {
+            get
+            {
+                if (_v.Count < 2) return 0;
+                double s = 0;
+                int n = _v.Count;
+                for (int i = 0; i < n; i++)
+                {
+                    var a = _v[i].P; var b = _v[(i + 1) % n].P;
+                    s += a.X * b.Y - b.X * a.Y;
+                    var bu = i == n - 1 && !Closed ? 0 : _v[i].Bulge;
+                    if (bu != 0)
+                    {
+                        var c = a.DistanceTo(b);
+                        var theta = 4 * Math.Atan(bu);
+                        var r = c / 2 / Math.Sin(theta / 2);
+                        s += r * r * (theta - Math.Sin(theta));
+                    }
+                }
+                return Math.Abs(s / 2);
+            }
+        }
+
+        public override Extents3d GeometricExtents
+        {
+            get
+            {
+                var e = new Extents3d();
+                for (int i = 0; i < _v.Count; i++) e.AddPoint(GetPoint3dAt(i));
+                return e;
+            }
+        }
+
+        protected override void TransformGeometry(Matrix3d m)
+        {
+            var flip = m.Determinant < 0;
+            for (int i = 0; i < _v.Count; i++)
+            {
+                var p = GetPoint3dAt(i).TransformBy(m);
+                var v = _v[i];
+                v.P = new Point2d(p.X, p.Y);
+                if (flip) v.Bulge = -v.Bulge;
+                _v[i] = v;
+            }
+        }
+
+        protected override void CloneFieldsFrom(DBObject source) => _v = new List<Vertex>(((Polyline)source)._v);
+
+        protected override void ExplodeInto(DBObjectCollection set)
+        {
+            for (int i = 0; i < SegmentCount; i++)
+            {
+                var a = GetPoint3dAt(i); var b = GetPoint3dAt((i + 1) % _v.Count); var bu = _v[i].Bulge;
+                Entity seg;
+                if (bu == 0) seg = new Line(a, b);
+                else
+                {
+                    var theta = 4 * Math.Atan(bu);
+                    var c = a.DistanceTo(b);
+                    var r = c / 2 / Math.Sin(Math.Abs(theta) / 2);
+                    var mid = a + (b - a) * 0.5;
+                    var toCenter = (b - a).GetNormal().RotateBy(Math.Sign(theta) * Math.PI / 2, Vector3d.ZAxis) * (r * Math.Cos(theta / 2));
+                    var center = mid + toCenter * Math.Sign(Math.Abs(theta) <= Math.PI ? 1 : -1);
+                    var sa = Math.Atan2(a.Y - center.Y, a.X - center.X);
+                    var ea = Math.Atan2(b.Y - center.Y, b.X - center.X);
+                    seg = theta > 0 ? new Arc(center, r, sa, ea) : new Arc(center, r, ea, sa);
+                }
+                CopyPropertiesTo(seg);
+                set.Add(seg);
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.TextStyleTableRecord: a text style.
+namespace Itjp.Ijcad.DatabaseServices
+{
+    public class TextStyleTableRecord : SymbolTableRecord
+    {
+        public string FileName { get; set; } = "txt.shx";
+        public string BigFontFileName { get; set; } = "";
+        public double TextSize { get; set; }
+        public double XScale { get; set; } = 1.0;
+        public double ObliquingAngle { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the CAD system's Itjp.Ijcad.Geometry.Curve3d: base of geometric curves.
+namespace Itjp.Ijcad.Geometry
+{
+    public abstract class Curve3d
+    {
+        public abstract Curve3d TransformBy(Matrix3d m);
+    }
+}

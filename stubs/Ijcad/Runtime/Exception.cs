@@ -1,0 +1,12 @@
+// Stand-in for the CAD system's Itjp.Ijcad.Runtime.Exception: an error carrying an ErrorStatus.
+namespace Itjp.Ijcad.Runtime
+{
+    public class Exception : System.Exception
+    {
+        public Exception() : this(ErrorStatus.OK) { }
+        public Exception(ErrorStatus status) : base(status.ToString()) { ErrorStatus = status; }
+        public Exception(ErrorStatus status, string message) : base(status + ": " + message) { ErrorStatus = status; }
+
+        public ErrorStatus ErrorStatus { get; }
+    }
+}
