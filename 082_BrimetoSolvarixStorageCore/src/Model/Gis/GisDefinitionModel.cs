@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Brimeto.Solvarix.Storage.Core.Model.Commons;
 
 namespace Brimeto.Solvarix.Storage.Core.Model.Gis
 {

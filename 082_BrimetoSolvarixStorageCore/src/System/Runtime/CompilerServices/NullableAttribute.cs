@@ -16,6 +16,8 @@ namespace System.Runtime.CompilerServices
         Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        public readonly byte[] NullableFlags;
+
         /// <summary>
         /// A single byte is stored as a one-element array, so readers always get an array.
         /// </summary>
