@@ -30,7 +30,7 @@ namespace Brimeto.Solvarix.Mathematics
         }
 
         /// <summary>
-        /// Builds one point list per run closed by a Termination element, plus a trailing run left
+        /// Builds one point list per run closed by a jump element, plus a trailing run left
         /// open at the end. Nodes missing from the dictionary are silently skipped.
         /// </summary>
         private static List<List<CoordinateModel>> ExplodeToCoordinateModelList(PolyMixGraphicModel polyMixGraphicModel, Dictionary<int, CoordinateModel> coordinateDictionary, double elementSize)
@@ -42,7 +42,7 @@ namespace Brimeto.Solvarix.Mathematics
             {
                 switch (elementRecord.PmePolyMixType)
                 {
-                    case PolymixType.Termination:
+                    case PolymixType.jump:
                         // Deduplicating before the emptiness check means a run of near-identical
                         // points still produces one list.
                         RemoveDoubledCoordinates(extendedCoordinateList);
@@ -64,7 +64,7 @@ namespace Brimeto.Solvarix.Mathematics
                         }
                         break;
 
-                    case PolymixType.Arc:
+                    case PolymixType.arc:
                         {
                             // An arc needs exactly three resolvable nodes; anything else is
                             // dropped without adding points.
@@ -118,7 +118,7 @@ namespace Brimeto.Solvarix.Mathematics
                         }
                         break;
 
-                    case PolymixType.Point:
+                    case PolymixType.polyline:
                         foreach (int nodeIndex in elementRecord.NodeIndexList)
                         {
                             if (coordinateDictionary.ContainsKey(nodeIndex))

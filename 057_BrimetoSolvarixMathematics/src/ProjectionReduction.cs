@@ -28,15 +28,15 @@ namespace Brimeto.Solvarix.Mathematics
 
             switch (Type)
             {
-                case ProjectionReductionType.ScaleHeight:
+                case ProjectionReductionType.UTM:
                     // Example: Ym 100 km and Hell 500 m give 1 - 0.0000783 + 0.0001227 =
                     // 1.0000444, times 0.9996 is 0.9996444, so 1000 becomes about 999.644.
                     Rd = HDist * 0.9996 * (1.0 - H / 6383.0 + Ym * Ym / 81485378.0);
                     break;
-                case ProjectionReductionType.Scale:
+                case ProjectionReductionType.GK:
                     Rd = HDist * (1.0 + Ym * Ym / 81485378.0);
                     break;
-                case ProjectionReductionType.FullParameter:
+                case ProjectionReductionType.Soldner:
                     // AZ goes to Math.Cos, so it must be in radians.
                     Rd = HDist * (1.0 + Ym * Ym * Math.Cos(AZ) / 81485378.0);
                     break;
@@ -59,7 +59,7 @@ namespace Brimeto.Solvarix.Mathematics
             // Find average easting 
             double ebar = (C1.X + C2.X) / 2;
             // The midpoint easting and the mean Z of the two ends feed the reduction; AZ affects
-            // only FullParameter.
+            // only Soldner.
             double hellBar = (C1.Z + C2.Z) / 2;
 
             // Find direction for full parameters
@@ -111,13 +111,13 @@ namespace Brimeto.Solvarix.Mathematics
 
             switch (Type)
             {
-                case ProjectionReductionType.ScaleHeight:
+                case ProjectionReductionType.UTM:
                     Rd = HDist / 0.9996 / (1.0 - H / 6383.0 + Ym * Ym / 81485378.0);
                     break;
-                case ProjectionReductionType.Scale:
+                case ProjectionReductionType.GK:
                     Rd = HDist / (1.0 + Ym * Ym / 81485378.0);
                     break;
-                case ProjectionReductionType.FullParameter:
+                case ProjectionReductionType.Soldner:
                     Rd = HDist / (1.0 + Ym * Ym * Math.Cos(AZ) / 81485378.0);
                     break;
                 default:

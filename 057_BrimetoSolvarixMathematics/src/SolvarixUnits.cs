@@ -298,9 +298,9 @@ namespace Brimeto.Solvarix.Mathematics
             // Any unit not listed passes through unchanged.
             switch (type)
             {
-                case DistUnitType.USFOOT:
+                case DistUnitType.USFEET:
                     return (insurveyunits * USFEET_TO_METRES);
-                case DistUnitType.FOOT:
+                case DistUnitType.FEET:
                     return (insurveyunits * FEET_TO_METRES);
                 case DistUnitType.MILE:
                     return (insurveyunits * MILE_TO_METRES);
@@ -317,11 +317,11 @@ namespace Brimeto.Solvarix.Mathematics
             // Inches are feet times 12; units not listed, such as MILE, pass through unchanged.
             switch (type)
             {
-                case DistUnitType.USFOOT:
+                case DistUnitType.USFEET:
                     return (inmetres * METRES_TO_USFEET);
                 case DistUnitType.USINCH:
                     return (inmetres * METRES_TO_USFEET * 12);
-                case DistUnitType.FOOT:
+                case DistUnitType.FEET:
                     return (inmetres * METRES_TO_FEET);
                 case DistUnitType.INCH:
                     return (inmetres * METRES_TO_FEET * 12);
@@ -337,20 +337,20 @@ namespace Brimeto.Solvarix.Mathematics
             EarthCoordinateModel earthWgs84)
         {
            
-            // X, Y and Z are changed in place. For DecimalDegree, X becomes latitude and Y
+            // X, Y and Z are changed in place. For DEGREE, X becomes latitude and Y
             // longitude in degrees, and Z takes the altitude. The vertical step then scales that
             // altitude, so the horizontal step must run first.
             switch (horType)
             {
-                case DistUnitType.USFOOT:
+                case DistUnitType.USFEET:
                     c.X *= METRES_TO_USFEET;
                     c.Y *= METRES_TO_USFEET;
                     break;
-                case DistUnitType.FOOT:
+                case DistUnitType.FEET:
                     c.X *= METRES_TO_FEET;
                     c.Y *= METRES_TO_FEET;
                     break;
-                case DistUnitType.DecimalDegree:
+                case DistUnitType.DEGREE:
                     c.X = RadiansToDegrees(earthWgs84.Latitude);
                     c.Y = RadiansToDegrees(earthWgs84.Longitude);
                     c.Z = earthWgs84.Altitude;
@@ -360,10 +360,10 @@ namespace Brimeto.Solvarix.Mathematics
             }
             switch (vertType)
             {
-                case DistUnitType.USFOOT:
+                case DistUnitType.USFEET:
                     c.Z *= METRES_TO_USFEET;
                     return;
-                case DistUnitType.FOOT:
+                case DistUnitType.FEET:
                     c.Z *= METRES_TO_FEET;
                     return;
                 default:
@@ -380,12 +380,12 @@ namespace Brimeto.Solvarix.Mathematics
             // same arguments restores the coordinate up to rounding.
             switch (type)
             {
-                case DistUnitType.USFOOT:
+                case DistUnitType.USFEET:
                     c.X *= METRES_TO_USFEET;
                     c.Y *= METRES_TO_USFEET;
                     c.Z *= METRES_TO_USFEET;
                     break;
-                case DistUnitType.FOOT:
+                case DistUnitType.FEET:
                     c.X *= METRES_TO_FEET;
                     c.Y *= METRES_TO_FEET;
                     c.Z *= METRES_TO_FEET;
@@ -410,12 +410,12 @@ namespace Brimeto.Solvarix.Mathematics
         {
             switch (type)
             {
-                case DistUnitType.USFOOT:
+                case DistUnitType.USFEET:
                     c.X /= METRES_TO_USFEET;
                     c.Y /= METRES_TO_USFEET;
                     c.Z /= METRES_TO_USFEET;
                     break;
-                case DistUnitType.FOOT:
+                case DistUnitType.FEET:
                     c.X /= METRES_TO_FEET;
                     c.Y /= METRES_TO_FEET;
                     c.Z /= METRES_TO_FEET;
