@@ -817,8 +817,8 @@ namespace  Brimeto.Solvarix.StringExtension
 
 
         /// <summary>
-        /// The input is always metres. FootInches and USFootInches show the total in inches, not
-        /// feet and inches. Link shows the value times 1000 to one decimal. Any other unit shows
+        /// The input is always metres. INCH and USINCH show the total in inches, not
+        /// feet and inches. MM shows the value times 1000 to one decimal. Any other unit shows
         /// plain metres to 3 decimals.
         /// </summary>
         public static bool DisplayDistance(double distInMetres, out string display, DistUnitType disttype )
@@ -827,23 +827,23 @@ namespace  Brimeto.Solvarix.StringExtension
 
             switch (disttype)
             {
-                case DistUnitType.Foot:
+                case DistUnitType.FEET:
                     display = (SolvarixUnits.METRES_TO_FEET * distInMetres).ToString("F3", NumberFormatInfo.InvariantInfo);
                     break;
 
-                case DistUnitType.FootInches:
+                case DistUnitType.INCH:
                     display = ((SolvarixUnits.METRES_TO_FEET * distInMetres * 12.0)).ToString("F3", NumberFormatInfo.InvariantInfo);
                     break;
 
-                case DistUnitType.USFoot:
+                case DistUnitType.USFEET:
                     display = ((SolvarixUnits.METRES_TO_USFEET * distInMetres)).ToString("F3", NumberFormatInfo.InvariantInfo);
                     break;
 
-                case DistUnitType.USFootInches:
+                case DistUnitType.USINCH:
                     display = ((SolvarixUnits.METRES_TO_USFEET * distInMetres * 12.0)).ToString("F3", NumberFormatInfo.InvariantInfo);
                     break;
 
-                case DistUnitType.Link:
+                case DistUnitType.MM:
                     display = ((distInMetres * 1000.0)).ToString("F1", NumberFormatInfo.InvariantInfo);
                     break;
 
