@@ -302,10 +302,10 @@ namespace GARTEBEX.Imaging.Model
                 currentLength += vector.Length;
                 if (currentLength > halfLength)
                 {
-                    // This ratio is measured back from the segment end, but it is added forward
-                    // from prevPoint. Example: a segment 0 to 10 with half length 3 gives ratio
-                    // 0.7, so the result is 7.
-                    double lengthRatio = (currentLength - halfLength) / vector.Length;
+                    // The overshoot is measured back from the segment end, so the ratio forward
+                    // from prevPoint is its complement. Example: a segment 0 to 10 with half
+                    // length 3 gives ratio 0.3, so the result is 3.
+                    double lengthRatio = 1.0 - (currentLength - halfLength) / vector.Length;
                     midPoint = prevPoint + vector * lengthRatio;
                     break;
                 }

@@ -19,18 +19,18 @@ namespace GARTEBEX.Imaging.Model
 		public ErrorCodes ErrorCode { get; set; }
 
 		/// <summary>
-		/// True if the overall code or any per-image code differs from NoError; the list must not
+		/// True if the overall code or any per-image code differs from None; the list must not
 		/// be null.
 		/// </summary>
 		public bool ResultedInError
 		{
 			get
 			{
-				if (ErrorCode != ErrorCodes.NoError)
+				if (ErrorCode != ErrorCodes.None)
 				{
 					return true;
 				}
-				return TotalStationImageResults.Any(t => t.ErrorCode != ErrorCodes.NoError);
+				return TotalStationImageResults.Any(t => t.ErrorCode != ErrorCodes.None);
 			}
 		}
 	}
