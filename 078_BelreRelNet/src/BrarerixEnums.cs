@@ -8,6 +8,7 @@ namespace BelreRel.Net
     public enum BrarerixResult : Int64
     {
         Ok                      = 0,
+        Success                 = Ok,
         Failure                 = -1,
         InvalidTFModel          = -2,
         InvalidModelFiles       = -3,
