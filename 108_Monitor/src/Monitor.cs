@@ -259,6 +259,17 @@ namespace Monitor
 				File.Delete(FilePath.SettingWindowShow);
 
 				// 設定画面を開く。
+				ShowMonitorWindow();
+			}
+		}
+
+		/// <summary>
+		/// Kept out of TmOnTick so that the WPF window types are loaded only when the window is
+		/// opened (a runtime without WPF, such as Mono, can still run the timer).
+		/// </summary>
+		private static void ShowMonitorWindow()
+		{
+			{
 				var window = new MonitorWindow();
 
 				// ウィンドウ位置が指定されていた場合

@@ -1,0 +1,4 @@
+using System.Reflection;
+
+// タスクトレイのアイコンの表示名（Monitor.InitTasktrayContextMenu）
+[assembly: AssemblyTitle("DARE Watcher")]
