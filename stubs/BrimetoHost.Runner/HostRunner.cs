@@ -1,0 +1,212 @@
+// Stand-in for the host application's start: it does the host's part and no more. It creates the project and the
+// main window, loads a part's assembly, creates its snap-in initializers, registers the classes it marks as commands
+// ([Command] or CommandBase), importers (IImporter) and exporters (IExporter), and runs one command by key, one
+// import of a file or one export to a file.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Data;
+using Brimeto.Vce.Data.Interfaces;
+using Brimeto.Vce.UI.BaseCommands;
+using Brimeto.Vce.UI.UIManager;
+
+namespace Brimeto.Host.Runner
+{
+    public class HostRunner
+    {
+        public const int Ok = 0;
+        public const int Failed = 1;
+        public const int NotLicensed = 2;
+        public const int Usage = 3;
+
+        private readonly TextWriter output;
+        private readonly List<IDisposable> initializers = new List<IDisposable>();
+
+        public HostRunner(TextWriter output)
+        {
+            this.output = output;
+        }
+
+        public UIProject Project { get; private set; }
+        public List<IImporter> Importers { get; } = new List<IImporter>();
+        public List<IExporter> Exporters { get; } = new List<IExporter>();
+        public List<object> Initializers { get; } = new List<object>();
+
+        public static string UsageText =>
+            "usage: BrimetoHost.Runner <part.dll> [--no-window] (--list | --command <key> [args...] | --import <file> | --export <file>)";
+
+        public int Run(string[] args)
+        {
+            var rest = args.Where(a => a != "--no-window").ToList();
+            bool window = rest.Count == args.Length;
+            if (rest.Count < 2)
+            {
+                output.WriteLine(UsageText);
+                return Usage;
+            }
+
+            Form mainForm = null;
+            try
+            {
+                Start(rest[0]);
+                if (window)
+                {
+                    mainForm = BrimetoOffice.TheOffice.MainWindow.Form;
+                    mainForm.Show();
+                    Application.DoEvents();
+                }
+
+                switch (rest[1])
+                {
+                    case "--list":
+                        foreach (var key in BrimetoOffice.TheOffice.CommandProcessor.CommandList.OrderBy(k => k))
+                            output.WriteLine("command  " + key);
+                        foreach (var importer in Importers)
+                            output.WriteLine("importer " + importer.GetType().FullName);
+                        foreach (var exporter in Exporters)
+                            output.WriteLine("exporter " + exporter.GetType().FullName);
+                        return Ok;
+                    case "--command" when rest.Count >= 3:
+                        return RunCommand(rest[2], rest.Skip(3).Cast<object>().ToArray());
+                    case "--import" when rest.Count >= 3:
+                        return Import(rest[2]);
+                    case "--export" when rest.Count >= 3:
+                        return Export(rest[2]);
+                    default:
+                        output.WriteLine(UsageText);
+                        return Usage;
+                }
+            }
+            catch (Exception e)
+            {
+                output.WriteLine("error: " + (e is TargetInvocationException && e.InnerException != null ? e.InnerException : e).Message);
+                return Failed;
+            }
+            finally
+            {
+                foreach (var initializer in initializers)
+                    initializer.Dispose();
+                mainForm?.Close();
+            }
+        }
+
+        /// <summary>Creates the project and main window, loads the part and registers what it offers.</summary>
+        public void Start(string assemblyPath)
+        {
+            var fullPath = Path.GetFullPath(assemblyPath);
+            var directory = Path.GetDirectoryName(fullPath);
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                var candidate = Path.Combine(directory, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(candidate) ? Assembly.LoadFrom(candidate) : null;
+            };
+
+            Project = new UIProject(Path.GetFileNameWithoutExtension(fullPath));
+            var office = new BrimetoOffice { CurrentProject = Project, MainWindow = new MainWindow() };
+            BrimetoOffice.TheOffice = office;
+
+            var assembly = Assembly.LoadFrom(fullPath);
+            Type[] types;
+            try
+            {
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types.Where(t => t != null).ToArray();
+            }
+
+            foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && t.Name.EndsWith("SnapInInitializer", StringComparison.Ordinal)))
+            {
+                var initializer = Create(type);
+                if (initializer == null)
+                    continue;
+                Initializers.Add(initializer);
+                if (initializer is IDisposable disposable)
+                    initializers.Add(disposable);
+            }
+
+            foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters))
+            {
+                bool isCommand = typeof(CommandBase).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(CommandAttribute), false).Length > 0;
+                if (isCommand && typeof(CommandBase).IsAssignableFrom(type))
+                {
+                    var command = (CommandBase)Create(type);
+                    if (command != null)
+                        office.CommandProcessor.Register(command.Key, () => (CommandBase)Create(type));
+                }
+                if (typeof(IImporter).IsAssignableFrom(type) && Create(type) is IImporter importer)
+                    Importers.Add(importer);
+                if (typeof(IExporter).IsAssignableFrom(type) && Create(type) is IExporter exporter)
+                    Exporters.Add(exporter);
+            }
+
+            // The project is new: snap-ins that watch for new projects set up their containers now.
+            MonitorModelLoading.OnProjectAdded(Project);
+        }
+
+        public int RunCommand(string key, object[] parameters)
+        {
+            var processor = BrimetoOffice.TheOffice.CommandProcessor;
+            if (!processor.CommandList.Contains(key, StringComparer.OrdinalIgnoreCase))
+            {
+                output.WriteLine("error: no command is registered under the key " + key);
+                return Failed;
+            }
+            if (!processor.ExecuteCommand(key, parameters))
+            {
+                output.WriteLine("not licensed: " + key);
+                return NotLicensed;
+            }
+            output.WriteLine("ran " + key);
+            return Ok;
+        }
+
+        public int Import(string file)
+        {
+            var importer = Importers.Where(i => i.CanImport(file, Project)).OrderByDescending(i => i.Rank).FirstOrDefault();
+            if (importer == null)
+            {
+                output.WriteLine("error: no importer reads " + file);
+                return Failed;
+            }
+            var information = new ImportInformation();
+            var imported = importer.Import(file, Project, information, null, out _);
+            foreach (var message in information.Messages)
+                output.WriteLine(message.Key + ": " + message.Value);
+            output.WriteLine("imported " + file + " with " + importer.GetType().Name + (imported == null ? " (nothing)" : ""));
+            return information.Messages.Any(m => m.Key == LogReportMessageType.Error) ? Failed : Ok;
+        }
+
+        public int Export(string file)
+        {
+            var extension = Path.GetExtension(file).TrimStart('.');
+            var exporter = Exporters.FirstOrDefault(e => string.Equals((e.DefaultFileExtension ?? string.Empty).TrimStart('*', '.'), extension, StringComparison.OrdinalIgnoreCase))
+                ?? (Exporters.Count == 1 ? Exporters[0] : null);
+            if (exporter == null)
+            {
+                output.WriteLine("error: no exporter writes " + file);
+                return Failed;
+            }
+            exporter.Export(Project, new ExportInputData(), file);
+            output.WriteLine("exported " + file + " with " + exporter.GetType().Name);
+            return Ok;
+        }
+
+        /// <summary>Creates a part's class through its parameterless constructor (public or not); classes that need services are skipped.</summary>
+        private object Create(Type type)
+        {
+            var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (ctor == null)
+            {
+                output.WriteLine("skipped " + type.FullName + ": it has no parameterless constructor");
+                return null;
+            }
+            return ctor.Invoke(null);
+        }
+    }
+}

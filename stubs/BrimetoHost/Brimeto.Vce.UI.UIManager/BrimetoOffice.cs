@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.UI.UIManager.BrimetoOffice of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.UI.UIManager
+{
+    /// <summary>The running host: its open project, main window and commands.</summary>
+    public class BrimetoOffice
+    {
+        public static BrimetoOffice TheOffice { get; set; } = new BrimetoOffice();
+
+        public UIProject CurrentProject { get; set; }
+        public MainWindow MainWindow { get; set; }
+        public CommandProcessor CommandProcessor { get; } = new CommandProcessor();
+        public string HelpFile { get; set; } = string.Empty;
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for Brimeto.Vce.UI.UIManager.MainWindow of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Brimeto.Vce.UI.UIManager
+{
+    /// <summary>The host's main window: a plain form.</summary>
+    public class MainWindow
+    {
+        public MainWindow() { Form = new Form { Text = "Brimeto host stand-in", Width = 1024, Height = 768 }; }
+        public Form Form { get; }
+    }
+}
