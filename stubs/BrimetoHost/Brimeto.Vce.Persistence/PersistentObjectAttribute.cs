@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Persistence.PersistentObjectAttribute of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Persistence
+{
+    /// <summary>Marks a class whose instances persist inside a project member.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class PersistentObjectAttribute : Attribute
+    {
+    }
+}
