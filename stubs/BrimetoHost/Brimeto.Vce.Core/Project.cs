@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Core.UnitServices;
+using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Vce.Core

@@ -2,8 +2,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
-using Brimeto.Vce.Interfaces.Duplicator;
+
 using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Persistence

@@ -1,9 +1,9 @@
-// Stand-in for Brimeto.Vce.Persistence.IQueryMerge of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Interfaces.Client.IQueryMerge of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Brimeto.Vce.Persistence
+namespace Brimeto.Vce.Interfaces.Client
 {
     /// <summary>Asked while merging a body into an existing member.</summary>
     public interface IQueryMerge

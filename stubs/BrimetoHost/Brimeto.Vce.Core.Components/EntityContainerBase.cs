@@ -1,14 +1,15 @@
-// Stand-in for Brimeto.Vce.Core.EntityContainerBase of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Core.Components.EntityContainerBase of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Persistence;
 
-namespace Brimeto.Vce.Core
+namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A project member that holds other members.</summary>
     public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>

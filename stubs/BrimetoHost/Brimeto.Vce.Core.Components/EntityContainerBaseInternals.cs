@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.Core.EntityContainerBaseInternals of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Core.Components.EntityContainerBaseInternals of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +6,7 @@ using System.Collections;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
 
-namespace Brimeto.Vce.Core
+namespace Brimeto.Vce.Core.Components
 {
     public static class EntityContainerBaseInternals
     {
