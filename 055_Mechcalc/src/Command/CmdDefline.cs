@@ -10,6 +10,7 @@ using Mechcalc.Utility;
 using Mechcalc.View;
 using System.Windows.Forms;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+using Message = Mechcalc.Utility.Message;
 
 namespace Mechcalc.Command
 {

@@ -10,6 +10,7 @@ using Mechcalc.Dwg;
 using Mechcalc.Utility;
 using Exception = Itjp.Ijcad.Runtime.Exception;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+using Message = Mechcalc.Utility.Message;
 
 namespace Mechcalc.Command
 {

@@ -1,3 +1,4 @@
+using System.Drawing;
 using Mechcalc.View.CustomControl;
 
 namespace Mechcalc.View;

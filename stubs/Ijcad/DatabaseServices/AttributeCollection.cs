@@ -7,7 +7,7 @@ using Exception = Itjp.Ijcad.Runtime.Exception;
 
 namespace Itjp.Ijcad.DatabaseServices
 {
-    public class AttributeCollection : IEnumerable
+    public class AttributeCollection : IEnumerable<ObjectId>
     {
         private readonly BlockReference _owner;
         private readonly List<ObjectId> _ids = new List<ObjectId>();
@@ -27,6 +27,8 @@ namespace Itjp.Ijcad.DatabaseServices
 
         internal void Clear() => _ids.Clear();
 
-        public IEnumerator GetEnumerator() => _ids.Where(i => !i.IsErased).ToList().GetEnumerator();
+        public IEnumerator<ObjectId> GetEnumerator() => _ids.Where(i => !i.IsErased).ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

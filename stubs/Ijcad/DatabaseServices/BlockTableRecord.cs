@@ -9,7 +9,7 @@ using Exception = Itjp.Ijcad.Runtime.Exception;
 
 namespace Itjp.Ijcad.DatabaseServices
 {
-    public class BlockTableRecord : SymbolTableRecord, IEnumerable, IOwnerOfObjects
+    public class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>, IOwnerOfObjects
     {
         public const string ModelSpace = "*Model_Space";
         public const string PaperSpace = "*Paper_Space";
@@ -43,6 +43,8 @@ namespace Itjp.Ijcad.DatabaseServices
 
         void IOwnerOfObjects.Forget(ObjectId id) => _entities.Remove(id);
 
-        public IEnumerator GetEnumerator() => _entities.Where(i => !i.IsErased).ToList().GetEnumerator();
+        public IEnumerator<ObjectId> GetEnumerator() => _entities.Where(i => !i.IsErased).ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -65,7 +65,15 @@ namespace Itjp.Ijcad.DatabaseServices
         /// <summary>Bounding box of the geometry.</summary>
         public virtual Extents3d GeometricExtents => throw new Exception(ErrorStatus.InvalidExtents);
 
-        public Extents3d Bounds => GeometricExtents;
+        /// <summary>Extents, or null when the entity has none.</summary>
+        public Extents3d? Bounds
+        {
+            get
+            {
+                try { return GeometricExtents; }
+                catch (Exception) { return null; }
+            }
+        }
 
         public void TransformBy(Matrix3d m) => TransformGeometry(m);
 

@@ -81,6 +81,60 @@ namespace Itjp.Ijcad.DatabaseServices
             }
         }
 
+        /// <summary>Area with sign: positive when the vertices run counter-clockwise.</summary>
+        internal double SignedArea
+        {
+            get
+            {
+                double s = 0;
+                int n = _v.Count;
+                for (int i = 0; i < n; i++)
+                {
+                    var a = _v[i].P; var b = _v[(i + 1) % n].P;
+                    s += a.X * b.Y - b.X * a.Y;
+                    var bu = _v[i].Bulge;
+                    if (bu != 0 && (Closed || i < n - 1))
+                    {
+                        var c = a.DistanceTo(b);
+                        var theta = 4 * Math.Atan(bu);
+                        var r = c / 2 / Math.Sin(theta / 2);
+                        s += r * r * (theta - Math.Sin(theta));
+                    }
+                }
+                return s / 2;
+            }
+        }
+
+        /// <summary>Whether p lies inside the closed outline (bulges are taken as chords).</summary>
+        internal bool Encloses(Point3d p)
+        {
+            bool inside = false;
+            int n = _v.Count;
+            for (int i = 0, j = n - 1; i < n; j = i++)
+            {
+                var a = _v[i].P; var b = _v[j].P;
+                if ((a.Y > p.Y) != (b.Y > p.Y) && p.X < (b.X - a.X) * (p.Y - a.Y) / (b.Y - a.Y) + a.X) inside = !inside;
+            }
+            return inside;
+        }
+
+        /// <summary>Runs the vertices the other way round.</summary>
+        internal void Reverse()
+        {
+            var n = _v.Count;
+            var r = new List<Vertex>();
+            for (int i = n - 1; i >= 0; i--)
+            {
+                // The bulge of the segment ending at vertex i (from i-1) now starts at i, negated.
+                var prev = Closed ? _v[(i - 1 + n) % n] : (i > 0 ? _v[i - 1] : default);
+                var v = _v[i];
+                v.Bulge = -prev.Bulge;
+                r.Add(v);
+            }
+            if (!Closed && r.Count > 0) { var last = r[r.Count - 1]; last.Bulge = 0; r[r.Count - 1] = last; }
+            _v = r;
+        }
+
         public override Extents3d GeometricExtents
         {
             get

@@ -8,7 +8,7 @@ using Exception = Itjp.Ijcad.Runtime.Exception;
 
 namespace Itjp.Ijcad.DatabaseServices
 {
-    public abstract class SymbolTable : DBObject, IEnumerable, IOwnerOfObjects
+    public abstract class SymbolTable : DBObject, IEnumerable<ObjectId>, IOwnerOfObjects
     {
         private readonly List<ObjectId> _records = new List<ObjectId>();
 
@@ -47,6 +47,8 @@ namespace Itjp.Ijcad.DatabaseServices
 
         void IOwnerOfObjects.Forget(ObjectId id) => _records.Remove(id);
 
-        public IEnumerator GetEnumerator() => Live.ToList().GetEnumerator();
+        public IEnumerator<ObjectId> GetEnumerator() => Live.ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -395,6 +395,38 @@ namespace Itjp.Ijcad.EditorInput
             return r;
         }
 
+        /// <summary>
+        /// Boundary around the seed point: the smallest closed curve (circle or closed polyline) of
+        /// the current space that encloses it, and with islands the closed curves directly inside it.
+        /// Gives copies, not in the drawing; empty when nothing encloses the point.
+        /// </summary>
+        public DBObjectCollection TraceBoundary(Point3d seedPoint, bool detectIslands)
+        {
+            var res = new DBObjectCollection();
+            var db = Document.Database;
+            var closed = new List<Curve>();
+            foreach (ObjectId id in (BlockTableRecord)db.CurrentSpaceId.Target)
+                if (id.Target is Circle c) closed.Add(c);
+                else if (id.Target is Polyline p && p.Closed) closed.Add(p);
+            var around = closed.Where(c => Encloses(c, seedPoint)).OrderBy(c => c.Area).FirstOrDefault();
+            if (around == null) return res;
+            res.Add((DBObject)around.Clone());
+            if (!detectIslands) return res;
+            var inner = closed.Where(c => c != around && !Encloses(c, seedPoint) && Encloses(around, Inside(c)) && c.Area < around.Area).ToList();
+            // Only islands not inside another island.
+            foreach (var c in inner.Where(c => !inner.Any(o => o != c && o.Area > c.Area && Encloses(o, Inside(c)))))
+                res.Add((DBObject)c.Clone());
+            return res;
+        }
+
+        private static Point3d Inside(Curve c) => c is Circle ci ? ci.Center : c.StartPoint;
+
+        private static bool Encloses(Curve c, Point3d p)
+        {
+            if (c is Circle ci) return ci.Center.DistanceTo(p) < ci.Radius;
+            return ((Polyline)c).Encloses(p);
+        }
+
         // ---- commands and screen ----
 
         /// <summary>Runs a built-in command by its arguments; the stand-in notes it in the transcript.</summary>

@@ -23,6 +23,11 @@ namespace Itjp.Ijcad.Geometry
             }
         }
         public Vector2d GetNormal() => Length == 0 ? this : new Vector2d(X / Length, Y / Length);
+        public Vector2d RotateBy(double angle)
+        {
+            double c = Math.Cos(angle), s = Math.Sin(angle);
+            return new Vector2d(X * c - Y * s, X * s + Y * c);
+        }
         public double DotProduct(Vector2d v) => X * v.X + Y * v.Y;
         public double GetAngleTo(Vector2d v)
         {

@@ -36,7 +36,7 @@ namespace Itjp.Ijcad.ApplicationServices.Core
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
 
-        public static System.Windows.Window MainWindow => null;
+        public static Windows.Window MainWindow { get; } = new Windows.Window();
 
         public static object GetSystemVariable(string name)
         {
@@ -59,6 +59,16 @@ namespace Itjp.Ijcad.ApplicationServices.Core
         public static bool? ShowModalWindow(System.Windows.Window window) => window.ShowDialog();
 
         public static bool? ShowModalWindow(IntPtr owner, System.Windows.Window window, bool persistSizeAndPosition) => window.ShowDialog();
+
+        public static bool? ShowModalWindow(IntPtr owner, System.Windows.Window window) => window.ShowDialog();
+
+        public static System.Windows.Forms.DialogResult ShowModalDialog(IntPtr owner, System.Windows.Forms.Form form) => form.ShowDialog();
+
+        public static System.Windows.Forms.DialogResult ShowModalDialog(IntPtr owner, System.Windows.Forms.Form form, bool persistSizeAndPosition) => form.ShowDialog();
+
+        public static void ShowModelessWindow(IntPtr owner, System.Windows.Window window) => window.Show();
+
+        public static void ShowModelessDialog(IntPtr owner, System.Windows.Forms.Form form) => form.Show();
 
         public static void ShowModelessWindow(System.Windows.Window window) => window.Show();
 
