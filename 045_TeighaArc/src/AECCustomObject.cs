@@ -24,14 +24,14 @@ public class AECCustomObject : AECDbWall {
   }
 
   /// <summary>
-  /// Ownership is tracked through swigCMemOwnBase here, not swigCMemOwn. The flag is cleared before
+  /// Ownership is tracked through swigCMemOwn here, not swigCMemOwn. The flag is cleared before
   /// the delete so the native object is freed only once.
   /// </summary>
   protected override void Dispose(bool disposing) {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        if(swigCMemOwnBase) {
-          swigCMemOwnBase = false;
+        if(swigCMemOwn) {
+          swigCMemOwn = false;
           CyneNix.delete_AECCustomObject(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);

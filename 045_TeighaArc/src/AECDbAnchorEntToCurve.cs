@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Managed wrapper for a native anchor that ties an entity to a curve; every member forwards to the
 /// native object held in swigCPtr.
 /// </summary>
-public class AECDbAnchorEntToCurve : AECDbAnchorToRef {
+public partial class AECDbAnchorEntToCurve : AECDbAnchorToRef {
   private HandleRef swigCPtr;
 
   private object locker = new object();

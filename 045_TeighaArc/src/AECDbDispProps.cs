@@ -3,7 +3,7 @@ namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;
 
-public class AECDbDispProps : AECDbDictRecord {
+public partial class AECDbDispProps : AECDbDictRecord {
   private HandleRef swigCPtr;
   private object locker = new object();
 

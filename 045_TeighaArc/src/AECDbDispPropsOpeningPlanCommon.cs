@@ -1,5 +1,6 @@
 namespace Teigha.Arc {
     using Teigha.Core;
+    using Teigha.TD;
 
     /// <summary>
     /// Wrapper for the native object that holds the shared plan-view display settings for wall

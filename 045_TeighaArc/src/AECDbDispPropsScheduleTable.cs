@@ -3,11 +3,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Teigha.Core;
 using Teigha.TD;
-using Teigha.Gi;
-using Teigha.DatabaseServices;
-using Teigha.DocumentObjects;
-using Teigha.Gs;
-using Teigha.Gp;
 namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;

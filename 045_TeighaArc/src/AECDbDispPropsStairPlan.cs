@@ -1,8 +1,6 @@
 namespace Teigha.Arc {
   using Teigha.Core;
   using Teigha.TD;
-  using Teigha.DbRoot;
-  using Teigha.Runtime;
   /// <summary>
   /// Plan-view display properties of a stair: cut plane, arrows, break marks, walking path, riser
   /// numbering text and the display components drawn up, down and above the cut. Every member

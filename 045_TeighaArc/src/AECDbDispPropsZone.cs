@@ -32,8 +32,8 @@ namespace Teigha.Arc {
           // The ownership flag is cleared before the native delete, so a second Dispose, or the
           // base class running afterwards, will not free the same object again. A wrapper that
           // does not own the pointer only drops its handle.
-          if (((global::Teigha.Core.OdRxObject)this).swigCMemOwn) {
-            ((global::Teigha.Core.OdRxObject)this).swigCMemOwn = false;
+          if (swigCMemOwn) {
+            swigCMemOwn = false;
             CyneNix.delete_AECDbDispPropsZone(swigCPtr);
           }
           // The handle is zeroed whether or not this wrapper owned the object, so later calls

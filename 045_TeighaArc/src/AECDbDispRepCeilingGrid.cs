@@ -6,10 +6,6 @@ namespace Teigha.Arc {
 
 using Teigha.Core;
 using Teigha.TD;
-using Teigha.Geometry;
-using Teigha.Runtime;
-using Teigha.DatabaseServices;
-using Teigha.Gi;
 
 /// <summary>
 /// Managed wrapper over a native ceiling grid display representation; each instance holds its own

@@ -6,10 +6,6 @@ namespace Teigha.Arc {
 
 using Teigha.Core;
 using Teigha.TD;
-using Teigha.Geometry;
-using Teigha.Runtime;
-using Teigha.DatabaseServices;
-using Teigha.Gi;
 
 /// <summary>
 /// Model view variant of the ceiling grid display representation; it keeps its own handle next to

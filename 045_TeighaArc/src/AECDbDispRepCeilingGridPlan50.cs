@@ -6,10 +6,6 @@ namespace Teigha.Arc {
 
 using Teigha.Core;
 using Teigha.TD;
-using Teigha.Geometry;
-using Teigha.Runtime;
-using Teigha.DatabaseServices;
-using Teigha.Gi;
 
 /// <summary>
 /// Variant of the ceiling grid display representation for 1:50 plan views; it keeps its own native

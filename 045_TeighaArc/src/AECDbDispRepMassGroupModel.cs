@@ -1,7 +1,6 @@
 using Teigha.Core;
 using Teigha.TD;
 using System;
-using Teigha.Core.NecessaryHelpers;
 
 namespace Teigha.Arc {
 using System;

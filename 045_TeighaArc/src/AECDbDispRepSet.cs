@@ -3,13 +3,6 @@ namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
-using Teigha.Core.Dm;
-using Teigha.Core.Gs;
-using Teigha.Core.Hi;
-using Teigha.Core.Pl;
-using Teigha.Core.Ts;
-using Teigha.Core.Wr;
-using Teigha.Core.Xp;
 using Teigha.TD;
 
 /// <summary>

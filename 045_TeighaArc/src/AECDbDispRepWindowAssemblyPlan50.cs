@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Core = Teigha.Core;
 using TD = Teigha.TD;
-using TF = Teigha.TFCore;
 
 namespace Teigha.Arc
 {
@@ -11,7 +10,6 @@ using System;
 using System.Runtime.InteropServices;
 using Core = Teigha.Core;
 using TD = Teigha.TD;
-using TF = Teigha.TFCore;
 
 /// <summary>
 /// Managed wrapper over a native plan display representation for window assemblies, derived from

@@ -3,7 +3,7 @@ namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;
 
-public class AECDbGeo : AECDbEntity {
+public partial class AECDbGeo : AECDbEntity {
   private global::System.Runtime.InteropServices.HandleRef swigCPtr;
   private global::System.Object locker = new global::System.Object();
 

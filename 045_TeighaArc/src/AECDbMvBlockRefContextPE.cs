@@ -2,6 +2,7 @@ namespace Teigha.Arc {
 
 using System;
 using System.Runtime.InteropServices;
+using Teigha.TD;
 
 /// <summary>
 /// Protocol-extension wrapper for block-reference context data. It uses the same ownership and
@@ -101,7 +102,7 @@ public class AECDbMvBlockRefContextPE : OdDbObjectContextPE {
   /// The result follows the transaction rule. If a transaction is active, it holds the owning copy;
   /// otherwise the returned wrapper owns the context data.
   /// </summary>
-  public override Teigha.TD.OdDbObjectContextData createContextData(Teigha.TD.OdDbObject pObject, SWIGTYPE_p_OdDbObjectContext rContext, SWIGTYPE_p_OdDbObjectContext def) {
+  public virtual Teigha.TD.OdDbObjectContextData createContextData(Teigha.TD.OdDbObject pObject, SWIGTYPE_p_OdDbObjectContext rContext, SWIGTYPE_p_OdDbObjectContext def) {
     Teigha.Core.MemoryTransaction mt = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ret = CyneNix.AECDbMvBlockRefContextPE_createContextData(swigCPtr, Teigha.TD.OdDbObject.getCPtr(pObject), SWIGTYPE_p_OdDbObjectContext.getCPtr(rContext), SWIGTYPE_p_OdDbObjectContext.getCPtr(def));
     Teigha.TD.OdDbObjectContextData obj = null;

@@ -6,7 +6,7 @@ using Teigha.Core;
 using Teigha.TD;
 
 
-public class AECDbVars : AECDbDictRecord {
+public partial class AECDbVars : AECDbDictRecord {
   private HandleRef swigCPtr;
   private readonly object locker = new object();
 

@@ -8,7 +8,7 @@ using Teigha.Core;
 /// Managed wrapper for a native opening filler. A new native one comes from createObject, and an
 /// existing object is wrapped with cast.
 /// </summary>
-public class AECDrawOpenFiller : AECDrawOpeningBase {
+public partial class AECDrawOpenFiller : AECDrawOpeningBase {
   private HandleRef swigCPtr;
   private object locker = new object();
 

@@ -1,3 +1,4 @@
+using Teigha.FacetModeler;
 namespace Teigha.Arc {
   using System;
   using System.Runtime.InteropServices;

@@ -103,25 +103,24 @@ public class AECGrip : Teigha.Core.OdRxObject {
   }
 
   /// <summary>
-  /// Native code appends grip points to aPts; the integer status is converted to AECGr_Result
-  /// unchanged.
+  /// Native code appends grip points to aPts and returns its status.
   /// </summary>
-  public virtual AECGr_Result getGripPoints(AECGripManager pContext, StdVectorAECGrPoint aPts) {
+  public virtual SWIGTYPE_p_AECGr__Result getGripPoints(AECGripManager pContext, SWIGTYPE_p_std__vectorT_AECGrPoint_t aPts) {
 
-	int ret = CyneNix.AECGrip_getGripPoints(swigCPtr, AECGripManager.getCPtr(pContext), StdVectorAECGrPoint.getCPtr(aPts));
+	SWIGTYPE_p_AECGr__Result ret = new SWIGTYPE_p_AECGr__Result(CyneNix.AECGrip_getGripPoints(swigCPtr, AECGripManager.getCPtr(pContext), SWIGTYPE_p_std__vectorT_AECGrPoint_t.getCPtr(aPts)), true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
-    return (AECGr_Result)ret;
+    return ret;
   }
 
   /// <summary>
   /// iAffected and iMode are passed to native code untouched; vOffset is applied relative to
   /// ptBase.
   /// </summary>
-  public virtual AECGr_Result moveGripPoints(AECGripManager pContext, Teigha.Core.OdGePoint3d ptBase, uint iAffected, Teigha.Core.OdGeVector3d vOffset, uint iMode) {
+  public virtual SWIGTYPE_p_AECGr__Result moveGripPoints(AECGripManager pContext, Teigha.Core.OdGePoint3d ptBase, uint iAffected, Teigha.Core.OdGeVector3d vOffset, uint iMode) {
 
-	int ret = CyneNix.AECGrip_moveGripPoints(swigCPtr, AECGripManager.getCPtr(pContext), Teigha.Core.OdGePoint3d.getCPtr(ptBase), iAffected, Teigha.Core.OdGeVector3d.getCPtr(vOffset), iMode);
+	SWIGTYPE_p_AECGr__Result ret = new SWIGTYPE_p_AECGr__Result(CyneNix.AECGrip_moveGripPoints(swigCPtr, AECGripManager.getCPtr(pContext), Teigha.Core.OdGePoint3d.getCPtr(ptBase), iAffected, Teigha.Core.OdGeVector3d.getCPtr(vOffset), iMode), true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
-    return (AECGr_Result)ret;
+    return ret;
   }
 
   protected static string getRealClassName(IntPtr ptr) {

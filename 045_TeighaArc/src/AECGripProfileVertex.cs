@@ -3,16 +3,6 @@ namespace Teigha.Arc {
 using Teigha.Core;
 using Teigha.TD;
 
-using Teigha.Core.Styles;
-using Teigha.Core.Publisher;
-using Teigha.Core.Characters;
-using Teigha.Runtime;
-using Teigha.Core.Utility;
-using Teigha.Layout;
-using Teigha.BoundaryRepresentation;
-using Teigha.DatabaseServices.Filters;
-using Teigha.GraphicsInterface;
-using Teigha.Geometry;
 
 /// <summary>
 /// Managed wrapper for a native profile-vertex grip and the base of AECGripProfilePolygonVertex.

@@ -10,7 +10,7 @@ using Teigha.TD;
 /// Managed wrapper around a native architectural object; swigCPtr holds the native pointer, and the
 /// base class receives the upcast pointer so both layers refer to the same native object.
 /// </summary>
-public class AECImpObj : AECOdRxObjectImpl {
+public partial class AECImpObj : AECOdRxObjectImpl {
   private HandleRef swigCPtr;
   private readonly object locker = new object();
 

@@ -4,13 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 using Teigha.Core;
-using Teigha.GraphicsInterface;
-using Teigha.Runtime;
-using Teigha.LayoutEngine;
-using Teigha.Layouts;
-using Teigha.DatabaseServices;
 using Teigha.TD;
-using Teigha.PlotSettingsValidatorImpl;
 
 /// <summary>
 /// Managed wrapper over a native schedule data format record. All state lives in the native object,

@@ -7,7 +7,7 @@ namespace Teigha.Arc {
 /// Display override wrapper; it follows the same dual-pointer and transaction ownership rules as
 /// the other AEC objects.
 /// </summary>
-public class AECOverride : AECImpObj {
+public partial class AECOverride : AECImpObj {
   private HandleRef swigCPtr;
   private object locker = new object();
  

@@ -1,4 +1,5 @@
-namespace Teigha.Arc {
+namespace Teigha.FacetModeler {
+using Teigha.Arc;
 
 /// <summary>
 /// Values travel to native code as plain ints, so never renumber them.

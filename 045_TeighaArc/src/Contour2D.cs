@@ -1,4 +1,5 @@
-namespace Teigha.Arc {
+namespace Teigha.FacetModeler {
+using Teigha.Arc;
     using System;
     using System.Runtime.InteropServices;
 

@@ -1,4 +1,5 @@
-namespace Teigha.Arc {
+namespace Teigha.FacetModeler {
+using Teigha.Arc;
 using global::System;
 using global::System.Runtime.InteropServices;
 

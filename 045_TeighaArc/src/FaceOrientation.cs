@@ -1,4 +1,5 @@
-namespace Teigha.Arc {
+namespace Teigha.FacetModeler {
+using Teigha.Arc;
 
 /// <summary>
 /// Non-zero values are single bits (1 to 128, 64 unused), so they combine.

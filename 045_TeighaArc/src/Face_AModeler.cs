@@ -1,6 +1,5 @@
 namespace Teigha.Arc
 {
-  using Teigha.Geometry;
   using Teigha.Core;
 
   using System;

@@ -27,7 +27,7 @@ public class IndexList : IDisposable {
     Dispose(false);
   }
 
-  public void Dispose() {
+  public virtual void Dispose() {
     Dispose(true);
     GC.SuppressFinalize(this);
   }

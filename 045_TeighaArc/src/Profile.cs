@@ -1,5 +1,6 @@
-namespace Teigha.Arc
+namespace Teigha.FacetModeler
 {
+using Teigha.Arc;
 
 using System;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using Teigha.FacetModeler;
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -1,4 +1,5 @@
-namespace Teigha.Arc {
+namespace Teigha.FacetModeler {
+using Teigha.Arc;
     /// <summary>
     /// Wraps a native traversal reactor. Each on* method forwards to the native object through
     /// swigCPtr. Any exception the native side left pending is rethrown here as a managed exception

@@ -3,7 +3,6 @@ namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
-using static Teigha.Core.Globals;
 
 /// <summary>
 /// Unspecified curve.This type is used where the curve can not describe

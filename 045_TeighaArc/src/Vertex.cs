@@ -3,7 +3,6 @@ namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
-using static Teigha.Core.Globals;
 
 /// <summary>
 /// Vertex class

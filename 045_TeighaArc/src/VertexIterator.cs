@@ -3,7 +3,6 @@ namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
-using static Teigha.Core.Globals;
 
 /// <summary>
 /// Walks the vertices of a body: check done() before each get(), and call next() to advance.

@@ -3,7 +3,6 @@ namespace Teigha.Arc {
 using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
-using static Teigha.Core.Globals;
 
 /// <summary>
 /// Modeler vertex holding a point and a byte field, with stream input and output.

@@ -1,9 +1,9 @@
+using Teigha.FacetModeler;
 namespace Teigha.Arc {
 
 using System;
 using System.Runtime.InteropServices;
 using Teigha.Core;
-using static Teigha.Core.Globals;
 
 /// <summary>
 /// Wall component implementation.

@@ -1,0 +1,10 @@
+namespace Teigha.Arc {
+
+using System;
+using System.Runtime.InteropServices;
+
+public enum AECGr_Glyph {
+
+}
+
+}

@@ -1,0 +1,32 @@
+// Stand-in for Teigha.Core.OdGiDrawable of the other vendor's .NET wrapper (not available here): plain managed code
+// written from what the Teigha parts call; it makes no native calls.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Teigha.Core {
+
+public class OdGiDrawable : OdRxObject {
+  private HandleRef swigCPtr;
+
+  public OdGiDrawable(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(OdGiDrawable obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock (this) {
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      base.Dispose(disposing);
+    }
+  }
+
+  public virtual Teigha.Core.OdGiDrawable.DrawableType drawableType() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  public enum DrawableType {
+
+  }
+}
+}

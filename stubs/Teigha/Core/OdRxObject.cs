@@ -1,0 +1,30 @@
+// Stand-in for Teigha.Core.OdRxObject of the other vendor's .NET wrapper (not available here): plain managed
+// code written from what the Teigha parts call; it makes no native calls.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Teigha.Core {
+
+  public class OdRxObject : DisposableWrapper {
+    private HandleRef swigCPtr;
+
+    public OdRxObject(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
+    public static HandleRef getCPtr(OdRxObject obj) {
+      return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+
+    protected override void Dispose(bool disposing) {
+      lock (this) {
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+        base.Dispose(disposing);
+      }
+    }
+
+    public virtual OdRxClass isA() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+    public virtual OdRxObject queryX(OdRxClass protocolClass) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  }
+}
