@@ -264,7 +264,7 @@ namespace  Brimeto.Solvarix.StringExtension
         /// Formats with the invariant culture, so output always uses '.' and reads back through
         /// getdouble on any machine.
         /// </summary>
-        public static string ConvertToString( double value, string format  )
+        public static string ConvertToString(this double value, string format  )
         {
             if ( string.IsNullOrEmpty(format))
                 return value.ToString(CultureInfo.InvariantCulture);
@@ -275,7 +275,7 @@ namespace  Brimeto.Solvarix.StringExtension
         /// <summary>
         /// Returns an empty list when the file is missing or unreadable, never null.
         /// </summary>
-        public static List<string> ReadTextListFromFile(string fname)
+        public static List<string> ReadTextListFromFile(this string fname)
 		{
             var result = new List<string>();
             var list = new List<string>();
@@ -436,7 +436,7 @@ namespace  Brimeto.Solvarix.StringExtension
         /// Same quoting and splitting rules as SplitLineTextAtSpacesOrCommas, but only sep
         /// separates parts.
         /// </summary>
-        public static void SplitLineTextAtChar(  string textline , ref List<string> PU, char sep )
+        public static void SplitLineTextAtChar(this string textline , ref List<string> PU, char sep )
 		{
 			string text;
 			
@@ -860,7 +860,7 @@ namespace  Brimeto.Solvarix.StringExtension
         /// Keeps only ASCII digits, so the sign, decimal point and exponent are lost; "-1.5"
         /// becomes "15".
         /// </summary>
-        public static string RemoveNonNumeric(string anystring)
+        public static string RemoveNonNumeric(this string anystring)
         {
             string result = "";
 
@@ -888,7 +888,7 @@ namespace  Brimeto.Solvarix.StringExtension
 		}
 
 
-        public static double ConvertToDouble(string value, double defaultValue)
+        public static double ConvertToDouble(this string value, double defaultValue)
         {
             double result;
 
@@ -901,7 +901,7 @@ namespace  Brimeto.Solvarix.StringExtension
         /// Commas become points, so both "1,5" and "1.5" read as 1.5. NumberStyles.Number also
         /// allows thousands separators, so "1,234.5" becomes "1.234.5" and fails.
         /// </summary>
-        public static bool ConvertToDouble(string value, out double result)
+        public static bool ConvertToDouble(this string value, out double result)
         {
             // metric files can contain commas as decimal seperators
             result = 0;
@@ -916,7 +916,7 @@ namespace  Brimeto.Solvarix.StringExtension
         /// int.Parse here uses the current culture. Null, blank, non-integer or overflowing text
         /// returns defaultval.
         /// </summary>
-        public static int getint(string test, int defaultval)
+        public static int getint(this string test, int defaultval)
         {
             int ival;
 

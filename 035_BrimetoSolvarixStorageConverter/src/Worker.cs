@@ -32,7 +32,7 @@ namespace Brimeto.Solvarix.Storage.Converter
             var loadingResult = await worker.ReadAll(cancellationToken);
             // Any loading result other than Ok becomes an InvalidDataException whose message is
             // the result's name.
-            if (loadingResult != LoadingError.Ok)
+            if (loadingResult != LoadingError.noError)
             {
                 throw new InvalidDataException(loadingResult.ToString());
             }

@@ -12,7 +12,6 @@ using Brimeto.Solvarix.Storage.Core.Model.Gis;
 using Brimeto.Solvarix.Storage.Core.Model.Info;
 using Brimeto.Solvarix.Storage.Core.Model.PointData;
 using Brimeto.Solvarix.Storage.Core.Model.Projection;
-using Brimeto.Solvarix.Storage.Core.Model.Swp;
 using Brimeto.Solvarix.Storage.Core.Model.Wms;
 using Brimeto.Solvarix.Storage.Core.Result;
 using Brimeto.Solvarix.Storage.Core.Types;
@@ -97,7 +96,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 			var pdtPath = System.IO.Path.Combine(Destination, PdtName + ".pdt");
 			if (System.IO.File.Exists(pdtPath) == false)
 			{
-				return LoadingError.FileOpenFailed;
+				return LoadingError.noFiles;
 			}
 
 			// Passing true also extracts _INFO.xml and .png; without it the thumbnail and info
@@ -105,7 +104,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 			var extractedFileList = oneFile.One2Many(pdtPath, SolvarixConversion.SurveyFileExtensionList(true), Destination, null);
 			if (extractedFileList == null || !extractedFileList.Any())
 			{
-				return LoadingError.FileOpenFailed;
+				return LoadingError.noFiles;
 			}
 
 
@@ -120,16 +119,16 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 			catch (Exception ex)
 			{
 				_diagnostics.CommonDiagnostics(ex, ex.Message, IDiagnostics.Types.DiagnosticsLevel.Error);
-				return LoadingError.NoFileContent;
+				return LoadingError.pdnIsMissing;
 			}
 
 			var pdnVersion = pdnFileWorker.PdnVersion;
-			if (pdnVersion > PdnVersion.Max) return LoadingError.TooNewSurvey;
-			if (pdnVersion < PdnVersion.MinimumRead) return LoadingError.TooOldSurvey;
+			if (pdnVersion > PdnVersion.CurrentVersion) return LoadingError.NewerFormat;
+			if (pdnVersion < PdnVersion.MinimumVersion) return LoadingError.OlderFormat;
 			// A project whose projection is a SolvarixProjectionPropertyModel is refused rather than
 			// loaded.
-			if (pdnFileWorker.ProjectDataContainer.ProjectionProperty is SolvarixProjectionPropertyModel) return LoadingError.SolvarixProjectionError;
-			if (pdnFileWorker.ReadWriteFileStatus == ReadWriteFileStatusType.FileError) return LoadingError.NoFileContent;
+			if (pdnFileWorker.ProjectDataContainer.ProjectionProperty is SolvarixProjectionPropertyModel) return LoadingError.IsOldSolvarixCRS;
+			if (pdnFileWorker.ReadWriteFileStatus == ReadWriteFileStatusType.FileError) return LoadingError.pdnIsMissing;
 			if (pdnFileWorker.ReadWriteFileStatus == ReadWriteFileStatusType.DeviceSpecificData) return LoadingError.PocketSurveyNotSupported;
 			// Cancellation is only checked between stages, so a read already under way finishes
 			// before Cancelled is returned.
@@ -171,14 +170,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 			catch (Exception exception)
 			{
 				_diagnostics.CommonDiagnostics(exception, exception.Message, IDiagnostics.Types.DiagnosticsLevel.Error);
-				return LoadingError.TemplateOpenFailed;
+				return LoadingError.Template;
 			}
 
 			// An unrecognised template version is treated the same as a template that threw while
 			// reading.
 			if (TemplateFileWorker.TemplateVersion == TemplateVersion.Unknown)
 			{
-				return LoadingError.TemplateOpenFailed;
+				return LoadingError.Template;
 			}
 
 			if (cancellationToken.IsCancellationRequested) return LoadingError.Cancelled;
@@ -208,7 +207,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 			}
 
 			ProjectDataContainer.AddTemplateData(TemplateFileWorker.TemplateDataContainer);
-			return LoadingError.Success;
+			return LoadingError.noError;
 		}
 
 		public bool WriteAll() => WriteAll(false);
@@ -313,7 +312,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 			files.AddRange(templateLookupFileWorker.WriteGlobalToLocal(PdtName, templateName, _folderProvider.MySolvarixDir, out var templateFileLookupModel));
 			// Old-format templates are upgraded in place before use, and their .lsg is added to
 			// the package since the upgrade step produces it.
-			if (templateFileLookupModel.TemplateVersion == TemplateVersion.VersionOld)
+			if (templateFileLookupModel.TemplateVersion == TemplateVersion.V1)
 			{
 				templateFileWorker.UpgradeLocalTemplate(PdtName, templateFileLookupModel);
 				templateLookupFileWorker.UpgradeLocalTemplateLookupModel(PdtName, templateName, templateFileLookupModel);
@@ -455,7 +454,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 				Version = 0,
 				PointDataFormat = new PointDataFormatModel
 				{
-					Format = PtnoFormat.Brimeto,
+					Format = PtnoFormat.FORMAT_AUTODET,
 					PointDataRecordModelList = new List<PointDataRecordModel>()
 				},
 				TextHeight = 1.0,
@@ -483,7 +482,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 				Angle = 0.0,
 				DataVersion = 1,
 				Height = 1.0,
-				Mode = TextMode.NonScaled
+				Mode = TextMode.singlepoint
 			};
 		}
 
@@ -497,8 +496,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 				return new TglProjectionPropertyModel
 				{
 					ProjectionReductionType = projectionReductionType,
-					BaseDistanceUnitType = DistUnitType.Meter,
-					TglDistanceUnitType = DistUnitType.Meter,
+					BaseDistanceUnitType = DistUnitType.METRES,
+					TglDistanceUnitType = DistUnitType.METRES,
 					SystemSelected = system,
 					ZoneSelected = zone,
 					DatumSelected = datum,

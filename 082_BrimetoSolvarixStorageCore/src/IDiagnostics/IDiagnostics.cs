@@ -11,7 +11,7 @@ namespace Brimeto.Solvarix.IDiagnostics
     public interface IDiagnostics
     {
         void CommonDiagnostics(string message, DiagnosticsLevel level = DiagnosticsLevel.normal);
-        void CommonDiagnostics(string tag, string message, DiagnosticsLevel level);
+        void CommonDiagnostics(string tag, string message, DiagnosticsLevel level = DiagnosticsLevel.normal);
         void CommonDiagnostics(Exception exception, string message = "", DiagnosticsLevel level = DiagnosticsLevel.Error);
 
         void SaveProjectDiagnostics(Dictionary<string, string> data);

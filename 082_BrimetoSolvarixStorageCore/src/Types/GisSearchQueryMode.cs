@@ -28,6 +28,13 @@ namespace Brimeto.Solvarix.Storage.Core.Types
         /// <summary>
         /// The text is interpreted as a number
         /// </summary>
-        TextAsNumber = 4
+        TextAsNumber = 4,
+
+        // Modes selected by the template search file's "s4=" digit.
+        Like = 5,
+        CheckBox = 6,
+        String = 7,
+        AutoNumeric = 8,
+        DateTime = 9
     }
 }

@@ -18,5 +18,6 @@ namespace Brimeto.Solvarix.Storage.Core.Types
         NewerFormat,
         OlderFormat,
         IsOldSolvarixCRS,
+        PocketSurveyNotSupported,
     };
 }

@@ -17,6 +17,9 @@ namespace Brimeto.Solvarix.Storage.Core.Types
         LayerStylesGroups,
         Nodes,
         Graphics,
-        Finished
+        Finished,
+        InvalidVersion,
+        FileError,
+        DeviceSpecificData
     }
 }

@@ -20,10 +20,10 @@ namespace Brimeto.Solvarix.Storage.Pdt11.DataXmlWorker
 
         #region Diagnostics
         private const string DiagnosticsTag = "DataXmlFileWorker";
-        private readonly IDiagnostics _diagnostics;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
         #endregion
 
-        public DataXmlFileWorker(IDiagnostics diagnostics, string dataXmlPath, List<GisDefinitionModel> gisDefinitionModelList)
+        public DataXmlFileWorker(IDiagnostics.IDiagnostics diagnostics, string dataXmlPath, List<GisDefinitionModel> gisDefinitionModelList)
         {
             _diagnostics = diagnostics;
             _dataXmlPath = dataXmlPath;
@@ -349,7 +349,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.DataXmlWorker
             catch
             {
             }
-            return GisStatusModes.Undetermined;
+            return GisStatusModes.GIS_UNKNOWN;
         }        
 
         private XElement GetGisStatusModeXElement(string elementName, GisStatusModes value)

@@ -118,7 +118,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.InfoXmlWorker
                 // file or root. ReadError therefore comes from an exception during load or parse.
                 if (projectInfoModel != null)
                 {
-                    return FileReadStatusType.FileRead;
+                    return FileReadStatusType.Success;
                 }
             }
             catch (Exception ex)
@@ -128,7 +128,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.InfoXmlWorker
 
             // Every failure path hands back a null model together with ReadError.
             projectInfoModel = null;
-            return FileReadStatusType.ReadError;
+            return FileReadStatusType.Error;
         }
 
         /// <summary>
@@ -327,13 +327,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.InfoXmlWorker
 			var latitude = 0.0;
 			// Each part falls back to 0 on its own when it fails to convert, so one bad field does
 			// not discard the others.
-			if (!SolvarixStringExtension.ConvertToAngle(ref latitude, parsedValue[0], displayangleunittype.DEG_MIN_SEC))
+			if (!SolvarixStringExtension.ConvertToAngle(ref latitude, parsedValue[0], displayangleunittype.LATITUDE))
 			{
 				latitude = 0.0;
 			}
 
 			var longitude = 0.0;
-			if (!SolvarixStringExtension.ConvertToAngle(ref longitude, parsedValue[1], displayangleunittype.DEG_MIN_SEC_LONGITUDE))
+			if (!SolvarixStringExtension.ConvertToAngle(ref longitude, parsedValue[1], displayangleunittype.LONGITUDE))
 			{
 				longitude = 0.0;
 			}
@@ -361,10 +361,10 @@ namespace Brimeto.Solvarix.Storage.Pdt11.InfoXmlWorker
 			// The model holds degrees, and they are converted to radians before being passed to
 			// DisplayAngle.
 			SolvarixStringExtension.DisplayAngle(SolvarixUnits.DegreesToRadians(value.Latitude), out string latitude,
-				displayangleunittype.DEG_MIN_SEC_PRE);
+				displayangleunittype.LATITUDExp);
 			SolvarixStringExtension.DisplayAngle(SolvarixUnits.DegreesToRadians(value.Longitude), out string longitude,
-				displayangleunittype.DEG_MIN_SEC_WITHOUT_PLUS_OR_MINUS);
-			SolvarixStringExtension.DisplayDistance(value.Altitude, out string altitude, DistUnitType.Meters);
+				displayangleunittype.LONGITUDExp);
+			SolvarixStringExtension.DisplayDistance(value.Altitude, out string altitude, DistUnitType.METRES);
 
 			// The three parts are joined with ';', matching the Split(';') in
 			// ParseEarthCoordinate. Latitude is written with the PRE angle type and longitude
@@ -435,14 +435,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.InfoXmlWorker
 
 			var model1 = new EarthCoordinateModel()
 			{
-				Latitude = ParseToAngleParseToAngle(parsedValue[0], displayangleunittype.DEG_MIN_SEC, 0),
-				Longitude = ParseToAngleParseToAngle(parsedValue[1], displayangleunittype.DEG_MIN_SEC_LONGITUDE, 0)
+				Latitude = ParseToAngleParseToAngle(parsedValue[0], displayangleunittype.LATITUDE, 0),
+				Longitude = ParseToAngleParseToAngle(parsedValue[1], displayangleunittype.LONGITUDE, 0)
 			};
 
 			var model2 = new EarthCoordinateModel()
 			{
-				Latitude = ParseToAngleParseToAngle(parsedValue[2], displayangleunittype.DEG_MIN_SEC, 0),
-				Longitude = ParseToAngleParseToAngle(parsedValue[3], displayangleunittype.DEG_MIN_SEC_LONGITUDE, 0)
+				Latitude = ParseToAngleParseToAngle(parsedValue[2], displayangleunittype.LATITUDE, 0),
+				Longitude = ParseToAngleParseToAngle(parsedValue[3], displayangleunittype.LONGITUDE, 0)
 			};
 
 			return new List<EarthCoordinateModel> { model1, model2 };
@@ -456,7 +456,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.InfoXmlWorker
 			}
 
 			return
-				$"{ParseToAngleParseToAngle(value[0].Latitude, displayangleunittype.DEG_MIN_SEC_PRE)};{ParseToAngleParseToAngle(value[0].Longitude, displayangleunittype.DEG_MIN_SEC_WITHOUT_PLUS_OR_MINUS)};{ParseToAngleParseToAngle(value[1].Latitude, displayangleunittype.DEG_MIN_SEC_PRE)};{ParseToAngleParseToAngle(value[1].Longitude, displayangleunittype.DEG_MIN_SEC_WITHOUT_PLUS_OR_MINUS)}";
+				$"{ParseToAngleParseToAngle(value[0].Latitude, displayangleunittype.LATITUDExp)};{ParseToAngleParseToAngle(value[0].Longitude, displayangleunittype.LONGITUDExp)};{ParseToAngleParseToAngle(value[1].Latitude, displayangleunittype.LATITUDExp)};{ParseToAngleParseToAngle(value[1].Longitude, displayangleunittype.LONGITUDExp)}";
 		}
 
 		/// <summary>

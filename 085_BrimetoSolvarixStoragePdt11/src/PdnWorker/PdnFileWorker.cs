@@ -25,8 +25,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
     public class PdnFileWorker : ProjectDataWorkerBase
     {
         private const string DiagnosticsTag = "[PdnFileWorker]";
-        private readonly IDiagnostics _diagnostics;
-        private readonly IFolderProvider _folderProvider;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
+        private readonly IFolderProvider.IFolderProvider _folderProvider;
 
         public PdnVersion PdnVersion { get; private set; }
 
@@ -37,7 +37,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         /// and write. Neither diagnostics nor folderProvider is checked for null, but both are used
         /// on every path that logs, and folderProvider is also used for backups and media files.
         /// </summary>
-        public PdnFileWorker(IDiagnostics diagnostics,IFolderProvider folderProvider,string pdnPath)
+        public PdnFileWorker(IDiagnostics.IDiagnostics diagnostics,IFolderProvider.IFolderProvider folderProvider,string pdnPath)
         {
             _diagnostics = diagnostics;
             _folderProvider = folderProvider;
@@ -82,7 +82,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             using (var readStream = new PdnBinaryReader(PdnPath))
             {
                 readStream.Position = 0;
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnVersion;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Pending;
 
                 // This string has no $ prefix, so the position placeholder is logged as literal
                 // text.
@@ -94,7 +94,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading SdnVersion finish, Version: {readStream.PdnVersion}", DiagnosticsLevel.Informational);
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading projection properties; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSdnProjectionProperty;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Properties;
                 var pdnFileWorkerProj = new PdnFileWorkerProjectionProperty();
                 ProjectDataContainer.ProjectionProperty = pdnFileWorkerProj.ReadSdnProjectionProperty(readStream);
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished reading projection properties; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -118,7 +118,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading symbol model list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSymbols;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Symbols;
                 var pdnFileWorkerSymbols = new PdnFileWorkerSymbols(_diagnostics);
                 ProjectDataContainer.SymbolModelList.AddRange(pdnFileWorkerSymbols.ReadSymbolModelList(readStream));
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished reading symbol model list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -138,7 +138,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 readStream.Position = 0;
                 // ReadWriteFileStatus names the section being processed. If a section reader
                 // throws, the status shows where the read stopped.
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnVersion;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Pending;
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, "Reading PdnVersion start", DiagnosticsLevel.Informational);
                 var pdnVersionValue = readStream.ReadPdnVersion();
@@ -160,10 +160,10 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading PdnVersion finish, Version: {readStream.PdnVersion}", DiagnosticsLevel.Informational);
 
                 //Check if The file version is valid
-                if (pdnVersionValue < (int)PdnVersion.Version_30_34)
+                if (pdnVersionValue < (int)PdnVersion.V3034)
                 {
                     ReadWriteFileStatus = ReadWriteFileStatusType.InvalidVersion;
-                    OnInvalidVersionEvent(InvalidVersionType.OlderThenCurrent);
+                    OnInvalidVersionEvent(InvalidVersionType.VersionOlderThanSupported);
                     return;
                 }
 
@@ -178,12 +178,12 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 // the caller opts into compatibility mode. Without it, the read stops and raises
                 // BackupRequired, so the caller can ask the user and call ReadAll again with
                 // compatibilityMode set.
-                if (readStream.PdnVersion < PdnVersion.Version_40_02)
+                if (readStream.PdnVersion < PdnVersion.V4002)
                 {
                     if (!compatibilityMode)
                     {
-                        ReadWriteFileStatus = ReadWriteFileStatusType.CompatibilityModeRequired;
-                        OnInvalidVersionEvent(InvalidVersionType.BackupRequired);
+                        ReadWriteFileStatus = ReadWriteFileStatusType.UpgradeRequired;
+                        OnInvalidVersionEvent(InvalidVersionType.VersionOldButSupported);
                         return;
                     }
                     //Backup the file
@@ -199,15 +199,15 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 // Versions newer than Version_40_02 are refused because their section layout may
                 // differ. This check comes after the backup step, but a newer file never enters
                 // the compatibility branch, so it is never backed up.
-                if (readStream.PdnVersion > PdnVersion.Version_40_02)
+                if (readStream.PdnVersion > PdnVersion.V4002)
                 {
                     ReadWriteFileStatus = ReadWriteFileStatusType.InvalidVersion;
-                    OnInvalidVersionEvent(InvalidVersionType.NewerThenCurrent);
+                    OnInvalidVersionEvent(InvalidVersionType.VersionNewerThanSupported);
                     return;
                 }
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading projection properties; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSdnProjectionProperty;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Properties;
                 var pdnFileWorkerProj = new PdnFileWorkerProjectionProperty();
                 // ReadAll uses ReadProjectionProperty and ReadAllSymbols uses
                 // ReadSdnProjectionProperty. Each must be paired with its matching writer,
@@ -236,7 +236,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading symbol model list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSymbols;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Symbols;
                 var pdnFileWorkerSymbols = new PdnFileWorkerSymbols(_diagnostics);
                 ProjectDataContainer.SymbolModelList.AddRange(pdnFileWorkerSymbols.ReadSymbolModelList(readStream));
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished reading symbol model list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -248,11 +248,11 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                     return;
                 }
 
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnLayersAndStyles;
+                ReadWriteFileStatus = ReadWriteFileStatusType.LayerStylesGroups;
                 // Layout fork: Version_40_02 files store groups, layers and styles as separate
                 // sections. Older files store only the 1.0 layer list, and groups, layers and
                 // styles are then built from it in memory.
-                if (readStream.PdnVersion >= PdnVersion.Version_40_02)
+                if (readStream.PdnVersion >= PdnVersion.V4002)
                 {
                     _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading group list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
                     var pdnFileWorkerGroups = new PdnFileWorkerGroup();
@@ -317,7 +317,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 // That order must match WriteAll exactly, because sections have no offsets and
                 // each reader starts where the previous one stopped.
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading node list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnNodes;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Nodes;
                 var pdnFileWorkerNodes = new PdnFileWorkerNodes(_diagnostics);
                 ProjectDataContainer.NodeList.AddRange(pdnFileWorkerNodes.ReadNodeModelList(readStream));
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished reading node list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -334,7 +334,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 }
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Reading graphics list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnGraphics;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Graphics;
                 var pdnFileWorkerGraphics = new PdnFileWorkerGraphics();
                 ProjectDataContainer.GraphicModelList.AddRange(pdnFileWorkerGraphics.ReadGraphicModelList(readStream));
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished reading graphics list; Position: {readStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -433,7 +433,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
                 // ReadFinished is set, and the event is raised, only when every section has been
                 // read.
-                ReadWriteFileStatus = ReadWriteFileStatusType.ReadFinished;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Finished;
                 OnReadAllFinishedEvent();
             }
         }
@@ -449,14 +449,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             using (var writeStream = new PdnBinaryWriter(PdnPath))
             {
                 writeStream.Position = 0;
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnVersion;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Pending;
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, "Writing SdnVersion start", DiagnosticsLevel.Informational);
                 writeStream.WritePdnVersion();
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing SdnVersion finish, Version: {writeStream.PdnVersion}", DiagnosticsLevel.Informational);
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Write projection properties; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSdnProjectionProperty;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Properties;
                 var pdnFileWorkerProj = new PdnFileWorkerProjectionProperty();
                 pdnFileWorkerProj.WriteSdnProjectionProperty(writeStream, ProjectDataContainer.ProjectionProperty);
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing projection properties; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -483,7 +483,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing symbol model list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSymbols;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Symbols;
                 var pdnFileWorkerSymbols = new PdnFileWorkerSymbols(_diagnostics);
                 pdnFileWorkerSymbols.WriteSymbolModelList(writeStream, ProjectDataContainer.SymbolModelList);
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing symbol model list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -500,7 +500,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             using (var writeStream = new PdnBinaryWriter(PdnPath))
             {
                 writeStream.Position = 0;
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnVersion;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Pending;
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, "Write PdnVersion start", DiagnosticsLevel.Informational);
                 // The version written is whatever PdnBinaryWriter reports, not the version the
@@ -509,7 +509,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing PdnVersion finish, Version: {writeStream.PdnVersion}", DiagnosticsLevel.Informational);
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing projection properties; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSdnProjectionProperty;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Properties;
                 var pdnFileWorkerProj = new PdnFileWorkerProjectionProperty();
                 pdnFileWorkerProj.WriteProjectionProperty(writeStream, ProjectDataContainer.ProjectionProperty);
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing projection properties; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -533,7 +533,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing symbol model list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnSymbols;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Symbols;
                 var pdnFileWorkerSymbols = new PdnFileWorkerSymbols(_diagnostics);
                 pdnFileWorkerSymbols.WriteSymbolModelList(writeStream, ProjectDataContainer.SymbolModelList);
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing symbol model list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -541,7 +541,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
                 // No version branch exists here: the generated groups, layers and styles from an
                 // old file are stored as native sections.
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnLayersAndStyles;
+                ReadWriteFileStatus = ReadWriteFileStatusType.LayerStylesGroups;
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing group list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
                 var pdnFileWorkerGroups = new PdnFileWorkerGroup();
@@ -560,7 +560,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing styles list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing node list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnNodes;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Nodes;
                 var pdnFileWorkerNodes = new PdnFileWorkerNodes(_diagnostics);
                 pdnFileWorkerNodes.WriteNodeModelList(writeStream, ProjectDataContainer.NodeList);
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing node list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -572,7 +572,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing verify object list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
 
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Writing graphics list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
-                ReadWriteFileStatus = ReadWriteFileStatusType.PdnGraphics;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Graphics;
                 var pdnFileWorkerGraphics = new PdnFileWorkerGraphics();
                 pdnFileWorkerGraphics.WriteGraphicModelList(writeStream, ProjectDataContainer.GraphicModelList);
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Finished writing graphics list; Position: {writeStream.Position}", DiagnosticsLevel.PerformanceMeasurement);
@@ -661,7 +661,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
                 // The write path reuses the ReadFinished status as its completion marker. It has
                 // no cancellation and no completion event.
-                ReadWriteFileStatus = ReadWriteFileStatusType.ReadFinished;
+                ReadWriteFileStatus = ReadWriteFileStatusType.Finished;
             }
         }
         #endregion

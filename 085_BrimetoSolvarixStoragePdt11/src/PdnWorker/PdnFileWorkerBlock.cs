@@ -68,16 +68,16 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             BaseBlockModel blockModel = null;
             switch (blockType)
             {
-                case BlockType.SectionView:
+                case BlockType.SectionViews:
                     blockModel = ReadSectionViewListBlockModel(readStream);
                     break;
-                case BlockType.NewDtm:
+                case BlockType.NewDtms:
                     blockModel = ReadNewDtmSetBlockModel(readStream);
                     break;
                 case BlockType.Transformation:
                     blockModel = ReadTransformationBlockModel(readStream);
                     break;
-                case BlockType.GisfieldMk1:
+                case BlockType.GisFieldSelectionMk1:
                     blockModel = ReadGisFieldSelectionMk1BlockModel(readStream);
                     break;
             }

@@ -12,7 +12,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
     /// </summary>
     public class PdnFileWorkerConstructions
     {
-        private readonly IDiagnostics _diagnostics;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
 
         private const string DiagnosticsTag = "PdnFileWorkerConstructions";
 
@@ -20,7 +20,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         /// PdnFileWorkerConstructions - Constructor
         /// </summary>
         /// <param name="diagnostics">IDiagnostics reference</param>
-        public PdnFileWorkerConstructions(IDiagnostics diagnostics)
+        public PdnFileWorkerConstructions(IDiagnostics.IDiagnostics diagnostics)
         {
             _diagnostics = diagnostics;
         }
@@ -48,9 +48,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                     // left out of the result.
                     switch (model.ConstructionType)
                     {
-                        case ConstructType.BaselineOverride:
-                        case ConstructType.BaselineOverrideRotate:
-                        case ConstructType.BaselineOverrideTriple:
+                        case ConstructType.so_parallel_construct:
+                        case ConstructType.so_oblique_construct:
+                        case ConstructType.so_parallel_constructthroughpoint:
                             continue;  // skip these types - they are not allowed in solvarix11
                     }
 
@@ -94,9 +94,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             // of only one of them would survive a read or a write but not both.
             switch (model.ConstructionType)
             {
-                case ConstructType.BaselineOverride:
-                case ConstructType.BaselineOverrideRotate:
-                case ConstructType.BaselineOverrideTriple:
+                case ConstructType.so_parallel_construct:
+                case ConstructType.so_oblique_construct:
+                case ConstructType.so_parallel_constructthroughpoint:
                     return false; // skip these types - they are not allowed in solvarix11
             }
 
@@ -126,8 +126,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
             switch (construcType)
             {
-                case ConstructType.Parallel:
-                case ConstructType.BaselineOverride:
+                case ConstructType.parallel_construct:
+                case ConstructType.so_parallel_construct:
                     {
                         var model = new ParallelConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -141,7 +141,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.Normal:
+                case ConstructType.normal_construct:
                     {
                         var model = new NormalConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -154,8 +154,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.Oblique:
-                case ConstructType.BaselineOverrideRotate:
+                case ConstructType.oblique_construct:
+                case ConstructType.so_oblique_construct:
                     {
                         var model = new ObliqueConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -169,7 +169,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.Bearing:
+                case ConstructType.bearing_construct:
                     {
                         var model = new BearingConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -183,8 +183,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
                 // The triple kinds take the same model classes as their plain kinds but keep the
                 // third node; the stored ConstructionType is what tells them apart.
-                case ConstructType.ParallelTriple:
-                case ConstructType.BaselineOverrideTriple:
+                case ConstructType.parallel_constructthroughpoint:
+                case ConstructType.so_parallel_constructthroughpoint:
                     {
                         var model = new ParallelConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -196,7 +196,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.NormalTriple:
+                case ConstructType.normal_constructthroughpoint:
                     {
                         var model = new NormalConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -209,7 +209,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.ObliqueTriple:
+                case ConstructType.oblique_constructthroughpoint:
                     {
                         var model = new ObliqueConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -223,7 +223,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.BearingTriple:
+                case ConstructType.bearing_constructthroughpoint:
                     {
                         var model = new BearingConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -235,7 +235,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
                 // CircularDiameter and CircularCenter2 both map to Circle1ConstructionModel; only
                 // CircularCenter2 keeps the second node.
-                case ConstructType.CircularDiameter:
+                case ConstructType.circle1_construct:
                     {
                         var model = new Circle1ConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -245,7 +245,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.CircularCenter:
+                case ConstructType.circle2_construct:
                     {
                         var model = new Circle2ConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -256,7 +256,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.CircularMiddle:
+                case ConstructType.circle3_construct:
                     {
                         var model = new Circle3ConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -266,7 +266,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.CircularCenter2:
+                case ConstructType.circle1_constructthroughpoint:
                     {
                         var model = new Circle1ConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -276,7 +276,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         return model;
                     }
 
-                case ConstructType.Point:
+                case ConstructType.point_construct:
                     {
                         var model = new PointConstructionModel();
                         model.NodeIndex1 = nodeIndex1;
@@ -303,7 +303,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             var nodeIndex1 = -1;
             var nodeIndex2 = -1;
             var nodeIndex3 = -1;
-            var construcType = ConstructType.Parallel;
+            var construcType = ConstructType.parallel_construct;
             var midPoint = false;
             var offset = 0.0;
             var radius = 0.0;

@@ -16,10 +16,10 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
     /// </summary>
     public class PdnFileWorkerDataFiles
     {
-        private readonly IFolderProvider _folderProvider;
-        private readonly IDiagnostics _diagnostics;
+        private readonly IFolderProvider.IFolderProvider _folderProvider;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
 
-        public PdnFileWorkerDataFiles(IDiagnostics diagnostics, IFolderProvider folderProvider)
+        public PdnFileWorkerDataFiles(IDiagnostics.IDiagnostics diagnostics, IFolderProvider.IFolderProvider folderProvider)
         {
             _folderProvider = folderProvider;
             _diagnostics = diagnostics;
@@ -56,7 +56,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
                 // Undefined or None entries have no length or data following them in the stream,
                 // so nothing more is read for them.
-                if (model.FileName.ToLower().Equals("[undefined]") || model.CapsuleType == CapsuleType.None)
+                if (model.FileName.ToLower().Equals("[undefined]") || model.CapsuleType == CapsuleType.none)
                 {
                     continue;
                 }
@@ -170,9 +170,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         {
             switch (capsuleType)
             {
-                case CapsuleType.CropTitleBlockSettings:
+                case CapsuleType.postproc:
                     return _folderProvider.PostProcessPath;
-                case CapsuleType.FieldBook:
+                case CapsuleType.xfile:
                     return _folderProvider.XFiles;
                 default:
                     return _folderProvider.GetProjectMediaFolder(projectName);

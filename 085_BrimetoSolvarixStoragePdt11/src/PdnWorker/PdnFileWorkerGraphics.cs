@@ -26,63 +26,63 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 // are then taken as the next record's id.
                 switch (id)
                 {
-                    case GraphicType.Rectangle2:
+                    case GraphicType.GraphRect2:
                         Rect2GraphicModel rect2GraphicModel = ReadRect2GraphicModel(readStream);
                         graphicModeList.Add(rect2GraphicModel);
                         break;
-                    case GraphicType.Rectangle3:
+                    case GraphicType.GraphRect3:
                         Rect3GraphicModel rect3GraphicModel = ReadRect3GraphicModel(readStream);
                         graphicModeList.Add(rect3GraphicModel);
                         break;
-                    case GraphicType.PolyMixed3d:
+                    case GraphicType.GraphPolyMix:
                         PolyMixGraphicModel polyMixGraphicModel = ReadPolyMixGraphicModel(readStream);
                         graphicModeList.Add(polyMixGraphicModel);
                         break;
-                    case GraphicType.Arc3:
+                    case GraphicType.GraphArc2:
                         Arc3GraphicModel arc3GraphicModel = ReadArc3GraphicModel(readStream);
                         graphicModeList.Add(arc3GraphicModel);
                         break;
-                    case GraphicType.Circle:
+                    case GraphicType.GraphCircle:
                         CircleGraphicModel circleGraphicModel = ReadCircleGraphicModel(readStream);
                         graphicModeList.Add(circleGraphicModel);
                         break;
-                    case GraphicType.Circle2:
+                    case GraphicType.GraphCircle2:
                         Circle2GraphicModel circle2GraphicModel = ReadCircle2GraphicModel(readStream);
                         graphicModeList.Add(circle2GraphicModel);
                         break;
-                    case GraphicType.Circle3:
+                    case GraphicType.GraphCircle3:
                         Circle3GraphicModel circle3GraphicModel = ReadCircle3GraphicModel(readStream);
                         graphicModeList.Add(circle3GraphicModel);
                         break;
-                    case GraphicType.FlowLine:
+                    case GraphicType.GraphFlowLine:
                         FlowLineGraphicModel flowLineGraphicModel = ReadFlowLineGraphicModel(readStream);
                         graphicModeList.Add(flowLineGraphicModel);
                         break;
-                    case GraphicType.Line:
+                    case GraphicType.GraphLine:
                         LineGraphicModel lineGraphicModel = ReadLineGraphicModel(readStream);
                         graphicModeList.Add(lineGraphicModel);
                         break;
-                    case GraphicType.PermanentTextString:
+                    case GraphicType.GraphPermStn:
                         PermStrGraphicModel permStrGraphicModel = ReadPermStrGraphicModel(readStream);
                         graphicModeList.Add(permStrGraphicModel);
                         break;
-                    case GraphicType.Point:
+                    case GraphicType.GraphPoint:
                         PointGraphicModel pointGraphicModel = ReadPointGraphicModel(readStream);
                         graphicModeList.Add(pointGraphicModel);
                         break;
-                    case GraphicType.PolyLine:
+                    case GraphicType.GraphPolyLine:
                         PolyLineGraphicModel polyLineGraphicModel = ReadPolyLineGraphicModel(readStream);
                         graphicModeList.Add(polyLineGraphicModel);
                         break;
-                    case GraphicType.Symbol:
+                    case GraphicType.GraphSymbol:
                         SymbolGraphicModel symbolGraphicModel = ReadSymbolGraphicModel(readStream);
                         graphicModeList.Add(symbolGraphicModel);
                         break;
-                    case GraphicType.TextString:
+                    case GraphicType.GraphText:
                         TextGraphicModel textGraphicModel = ReadTextGraphicModel(readStream);
                         graphicModeList.Add(textGraphicModel);
                         break;
-                    case GraphicType.SDimLength:
+                    case GraphicType.GraphDimLine:
                         DimLenGraphicModel dimLenGraphicModel = ReadDimLenGraphicModel(readStream);
                         graphicModeList.Add(dimLenGraphicModel);
                         break;
@@ -113,49 +113,49 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 writeStream.Write((int)graphicModel.Id);
                 switch (graphicModel.Id)
                 {
-                    case GraphicType.Rectangle2:
+                    case GraphicType.GraphRect2:
                         WriteRect2GraphicModel(writeStream, graphicModel as Rect2GraphicModel);
                         break;
-                    case GraphicType.Rectangle3:
+                    case GraphicType.GraphRect3:
                         WriteRect3GraphicModel(writeStream, graphicModel as Rect3GraphicModel);
                         break;
-                    case GraphicType.PolyMixed3d:
+                    case GraphicType.GraphPolyMix:
                         WritePolyMixGraphicModel(writeStream, graphicModel as PolyMixGraphicModel);
                         break;
-                    case GraphicType.Arc3:
+                    case GraphicType.GraphArc2:
                         WriteArc3GraphicModel(writeStream, graphicModel as Arc3GraphicModel);
                         break;
-                    case GraphicType.Circle:
+                    case GraphicType.GraphCircle:
                         WriteCircleGraphicModel(writeStream, graphicModel as CircleGraphicModel);
                         break;
-                    case GraphicType.Circle2:
+                    case GraphicType.GraphCircle2:
                         WriteCircle2GraphicModel(writeStream, graphicModel as Circle2GraphicModel);
                         break;
-                    case GraphicType.Circle3:
+                    case GraphicType.GraphCircle3:
                         WriteCircle3GraphicModel(writeStream, graphicModel as Circle3GraphicModel);
                         break;
-                    case GraphicType.FlowLine:
+                    case GraphicType.GraphFlowLine:
                         WriteFlowLineGraphicModel(writeStream, graphicModel as FlowLineGraphicModel);
                         break;
-                    case GraphicType.Line:
+                    case GraphicType.GraphLine:
                         WriteLineGraphicModel(writeStream, graphicModel as LineGraphicModel);
                         break;
-                    case GraphicType.PermanentTextString:
+                    case GraphicType.GraphPermStn:
                         WritePermStrGraphicModel(writeStream, graphicModel as PermStrGraphicModel);
                         break;
-                    case GraphicType.Point:
+                    case GraphicType.GraphPoint:
                         WritePointGraphicModel(writeStream, graphicModel as PointGraphicModel);
                         break;
-                    case GraphicType.PolyLine:
+                    case GraphicType.GraphPolyLine:
                         WritePolyLineGraphicModel(writeStream, graphicModel as PolyLineGraphicModel);
                         break;
-                    case GraphicType.Symbol:
+                    case GraphicType.GraphSymbol:
                         WriteSymbolGraphicModel(writeStream, graphicModel as SymbolGraphicModel);
                         break;
-                    case GraphicType.TextString:
+                    case GraphicType.GraphText:
                         WriteTextGraphicModel(writeStream, graphicModel as TextGraphicModel);
                         break;
-                    case GraphicType.SDimLength:
+                    case GraphicType.GraphDimLine:
                         WriteDimLenGraphicModel(writeStream, graphicModel as DimLenGraphicModel);
                         break;
                 }

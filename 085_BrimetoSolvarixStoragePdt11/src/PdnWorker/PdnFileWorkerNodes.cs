@@ -16,9 +16,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
     /// </summary>
     public class PdnFileWorkerNodes
     {
-        private readonly IDiagnostics _diagnostics;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
 
-        public PdnFileWorkerNodes(IDiagnostics diagnostics)
+        public PdnFileWorkerNodes(IDiagnostics.IDiagnostics diagnostics)
         {
             _diagnostics = diagnostics;
         }
@@ -38,55 +38,55 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 {
                     switch ((PointType)pointType)
                     {
-                        case PointType.Bearing:
+                        case PointType.BearingPoint:
                             nodeList.AddRange(ReadBearingNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Bilateration:
+                        case PointType.BilaterationPoint:
                             nodeList.AddRange(ReadBilaterationNodeModelList(readStream, count));
                             break;
 
-                        case PointType.ChainAndOffset:
+                        case PointType.ChainAndOffsetPoint:
                             nodeList.AddRange(ReadChainAndOffsetNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Normal:
+                        case PointType.NormalPoint:
                             nodeList.AddRange(ReadNormalNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Construct:
+                        case PointType.constructpoint:
                             nodeList.AddRange(ReadConstructNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Extend:
+                        case PointType.ExtendPoint:
                             nodeList.AddRange(ReadExtendNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Hidden:
+                        case PointType.HiddenPoint:
                             nodeList.AddRange(ReadHiddenNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Free:
+                        case PointType.FreePoint:
                             nodeList.AddRange(ReadFreeNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Global:
+                        case PointType.GPSPoint:
                             nodeList.AddRange(ReadGnssNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Intersection:
+                        case PointType.IntersectionPoint:
                             nodeList.AddRange(ReadResectionNodeModelList(readStream, count));
                             break;
 
-                        case PointType.Local:
+                        case PointType.TotStnPoint:
                             nodeList.AddRange(ReadTotalStationNodeModelList(readStream, count));
                             break;
 
-                        case PointType.VerifyGlobal:
+                        case PointType.VerifyGPSPoint:
                             nodeList.AddRange(ReadVerifyGnssNodeModelList(readStream, count));
                             break;
 
-                        case PointType.VerifyLocal:
+                        case PointType.VerifyPoint:
                             nodeList.AddRange(ReadVerifyTotalStationNodeModelList(readStream, count));
                             break;
                     }
@@ -104,10 +104,10 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             {
                 switch ((PointType)point)
                 {
-                    case PointType.Bearing:
+                    case PointType.BearingPoint:
                         WriteBearingNodeModelList(writeStream, nodeList.Where(n => n is BearingNodeModel).Cast<BearingNodeModel>().ToList());
                         break;
-                    case PointType.Bilateration:
+                    case PointType.BilaterationPoint:
                         // ChainAndOffsetNodeModel is a BilaterationNodeModel, so the type test
                         // alone would also match it. Excluding it keeps chain-and-offset points
                         // out of this slot; they are written only in their own slot.
@@ -116,43 +116,43 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                                 .Cast<BilaterationNodeModel>().ToList();
                         WriteBilaterationNodeModelList(writeStream, bilaterationNodeModels);
                         break;
-                    case PointType.ChainAndOffset:
+                    case PointType.ChainAndOffsetPoint:
                         WriteChainAndOffsetNodeModelList(writeStream, nodeList.Where(n => n is ChainAndOffsetNodeModel).Cast<ChainAndOffsetNodeModel>().ToList());
                         break;
-                    case PointType.Normal:
+                    case PointType.NormalPoint:
                         WriteNormalNodeModelList(writeStream, nodeList.Where(n => n is NormalNodeModel).Cast<NormalNodeModel>().ToList());
                         break;
-                    case PointType.Construct:
+                    case PointType.constructpoint:
                         WriteConstructNodeModelList(writeStream, nodeList.Where(n => n is ConstructNodeModel).Cast<ConstructNodeModel>().ToList());
                         break;
-                    case PointType.Extend:
+                    case PointType.ExtendPoint:
                         WriteExtendNodeModelList(writeStream, nodeList.Where(n => n is ExtendNodeModel).Cast<ExtendNodeModel>().ToList());
                         break;
-                    case PointType.Hidden:
+                    case PointType.HiddenPoint:
                         WriteHiddenNodeModelList(writeStream, nodeList.Where(n => n is HiddenNodeModel).Cast<HiddenNodeModel>().ToList());
                         break;
-                    case PointType.Free:
+                    case PointType.FreePoint:
                         WriteFreeNodeModelList(writeStream, nodeList.Where(n => n is FreeNodeModel).Cast<FreeNodeModel>().ToList());
                         break;
-                    case PointType.Global:
+                    case PointType.GPSPoint:
                         // VerifyGnssNodeModel is a GnssNodeModel. Excluding it stops verify points
                         // from being written twice, once here and once under VerifyGlobal.
                         List<GnssNodeModel> gnssNodeModels = nodeList.Where(n => n is GnssNodeModel).Where(n => !(n is VerifyGnssNodeModel)).Cast<GnssNodeModel>().ToList();
                         WriteGnssNodeModelList(writeStream, gnssNodeModels);
                         break;
-                    case PointType.Intersection:
+                    case PointType.IntersectionPoint:
                         WriteResectionNodeModelList(writeStream, nodeList.Where(n => n is ResectionNodeModel).Cast<ResectionNodeModel>().ToList());
                         break;
-                    case PointType.Local:
+                    case PointType.TotStnPoint:
                         // VerifyTotalStationNodeModel is a TotalStationNodeModel, so it is
                         // excluded here and written only under VerifyLocal.
                         List<TotalStationNodeModel> totalStationNodeModels = nodeList.Where(n => n is TotalStationNodeModel).Where(n => !(n is VerifyTotalStationNodeModel)).Cast<TotalStationNodeModel>().ToList();
                         WriteTotalStationNodeModelList(writeStream, totalStationNodeModels);
                         break;
-                    case PointType.VerifyGlobal:
+                    case PointType.VerifyGPSPoint:
                         WriteVerifyGnssNodeModelList(writeStream, nodeList.Where(n => n is VerifyGnssNodeModel).Cast<VerifyGnssNodeModel>().ToList());
                         break;
-                    case PointType.VerifyLocal:
+                    case PointType.VerifyPoint:
                         WriteVerifyTotalStationNodeModelList(writeStream, nodeList.Where(n => n is VerifyTotalStationNodeModel).Cast<VerifyTotalStationNodeModel>().ToList());
                         break;
                     // Slot numbers with no node group still get a zero count, which keeps the
@@ -723,7 +723,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
             // A tilt record is present only for Tilted collection mode. Its presence depends on
             // CollectionMode, which was read earlier in this record.
-            if (gnssNode.GnssRecord.CollectionMode == CollectionMode.Tilted)
+            if (gnssNode.GnssRecord.CollectionMode == CollectionMode.ByTiltCompensated)
             {
                 gnssNode.GnssRecord.Tilt = ReadTiltRecord(readStream);
             }
@@ -737,7 +737,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             }
             else
             {
-                gnssNode.GnssRecord.CorrectionMode = GpsCorrectionMode.None;
+                gnssNode.GnssRecord.CorrectionMode = GpsCorrectionMode.unset;
             }
 
             gnssNode.GnssRecord.AntLrOffset = readStream.ReadDouble();
@@ -807,7 +807,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
             // The tilt record is written only in Tilted mode, matching the reader's test on
             // CollectionMode.
-            if (node.GnssRecord.CollectionMode == CollectionMode.Tilted)
+            if (node.GnssRecord.CollectionMode == CollectionMode.ByTiltCompensated)
             {
                 WriteTiltRecord(writeStream, node.GnssRecord.Tilt);
             }

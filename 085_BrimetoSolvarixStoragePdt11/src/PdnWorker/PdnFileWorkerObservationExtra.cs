@@ -61,7 +61,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             observationExtraPropertyModel.WeatherModel = readStream.ReadInt32();
             // Older files end the record here. Reading further would consume bytes that belong to
             // the next section.
-            if(readStream.PdnVersion < PdnVersionType.Version_3034_31________)
+            if(readStream.PdnVersion < PdnVersion.V3034)
             {
                 return observationExtraPropertyModel;
             }

@@ -63,7 +63,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 				string idStringCleaned = idString;
 				// Non-numeric characters are stripped before parsing except for Version_220. If
 				// parsing fails, TryParse leaves id at 0.
-				if (pointData.PointDataFormat.Format != PtnoFormat.Version_220)
+				if (pointData.PointDataFormat.Format != PtnoFormat.FORMAT_P10X_ALPHANUMERIC)
 				{
 					idStringCleaned = idString.RemoveNonNumeric();
 				}
@@ -75,7 +75,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 			pointData.ObsoleteData = DropObsoleteData(readStream);
 
 			// Files with the Empty format have no record list after the obsolete block.
-			if (pointData.PointDataFormat.Format == PtnoFormat.Empty_____________)
+			if (pointData.PointDataFormat.Format == PtnoFormat.FORMAT_NONE)
 			{
 				return pointData;
 			}
@@ -149,7 +149,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
 			// This must mirror the reader's check, or the reader would treat the record list as
 			// the next section.
-			if (pointData.PointDataFormat.Format == PtnoFormat.Empty_____________)
+			if (pointData.PointDataFormat.Format == PtnoFormat.FORMAT_NONE)
 			{
 				return;
 			}
@@ -320,72 +320,72 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 			pointDataFormat.Format = (PtnoFormat)readStream.ReadInt32();
 			pointDataFormat.OriginalFormat = pointDataFormat.Format;
 
-			pointDataFormat.ReplacedFormat = PtnoFormat.Empty_____________;
+			pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_NONE;
 
 			switch (pointDataFormat.Format)
 			{
-                case PtnoFormat.Version_100____:
-                case PtnoFormat.Version_120____:
-                case PtnoFormat.Version_130____:
-				case PtnoFormat.Version_105____:
-				case PtnoFormat.Version_106____:
-				case PtnoFormat.Version_2003: 
-				case PtnoFormat.Version_2004: 
-				case PtnoFormat.Version_2005: 
+                case PtnoFormat.FORMAT_AUTO:
+                case PtnoFormat.FORMAT_COMMENTED:
+                case PtnoFormat.FORMAT_SYSTEM815:
+				case PtnoFormat.FORMAT_NEN1878:
+				case PtnoFormat.FORMAT_SYSTEM4415:
+				case PtnoFormat.FORMAT_USAA: 
+				case PtnoFormat.FORMAT_COMLEVEL: 
+				case PtnoFormat.FORMAT_WSV: 
 				{
-					pointDataFormat.ReplacedFormat = PtnoFormat.Version_201;
+					pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_P8X_9;
 					pointDataFormat.UpdateFromLegacy = true;
 					break;
 				}
 
-                case PtnoFormat.Version_110____:
+                case PtnoFormat.FORMAT_LFLBW2:
 				{
-					pointDataFormat.ReplacedFormat = PtnoFormat.Version_203;
+					pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_P8X_8_1_5;
 					pointDataFormat.UpdateFromLegacy = true;
 					break;
 				}
 
-                case PtnoFormat.Version_150____:
+                case PtnoFormat.FORMAT_COMMENTED_B:
 				{
-					pointDataFormat.ReplacedFormat = PtnoFormat.Version_205;
+					pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_P8X_5_5_5;
 					pointDataFormat.UpdateFromLegacy = true;
 					break;
 				}
 
-                case PtnoFormat.Version_140____:
+                case PtnoFormat.FORMAT_USAB:
 				{
-					pointDataFormat.ReplacedFormat = PtnoFormat.Version_204;
+					pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_P8X_4_4_1_5;
 					pointDataFormat.UpdateFromLegacy = true;
 					break;
 				}
 
-                case PtnoFormat.Version_190____:
+                case PtnoFormat.FORMAT_AUTODET2:
 				{
-					pointDataFormat.ReplacedFormat = PtnoFormat.Version_206;
+					pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_P8X_3_3_6_1_5;
 					pointDataFormat.UpdateFromLegacy = true;
 					break;
 				}
 
-                case PtnoFormat.Version_180____:
+                case PtnoFormat.FORMAT_UNV:
 				{
-					pointDataFormat.ReplacedFormat = PtnoFormat.Version_202;
+					pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_P8X_17;
 					pointDataFormat.UpdateFromLegacy = true;
 					break;
 				}
 
-                case PtnoFormat.Version_220____:
+                case PtnoFormat.FORMAT_P9X_17_NONUMBER:
 				{
-					pointDataFormat.ReplacedFormat = PtnoFormat.Version_202;
+					pointDataFormat.ReplacedFormat = PtnoFormat.FORMAT_P8X_17;
 					pointDataFormat.UpdateFromLegacy = true;
 					break;
 				}
 
-                case PtnoFormat.Version_101:
-                case PtnoFormat.Version_102:
-                case PtnoFormat.Version_103:
-                case PtnoFormat.Version_104:
-                case PtnoFormat.Version_105:
-                case PtnoFormat.Version_106:
+                case PtnoFormat.FORMAT_P7X_9:
+                case PtnoFormat.FORMAT_P7X_17:
+                case PtnoFormat.FORMAT_P7X_8_1_5:
+                case PtnoFormat.FORMAT_P7X_4_4_1_5:
+                case PtnoFormat.FORMAT_P7X_5_5_5:
+                case PtnoFormat.FORMAT_P7X_3_3_6_1_5:
 				{
 					pointDataFormat.UpdateP7ToP8 = true;
 					break;
@@ -398,39 +398,39 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 			{
 				switch (pointDataFormat.Format)
 				{
-					case PtnoFormat.Version_101:
+					case PtnoFormat.FORMAT_P7X_9:
 					{
-						pointDataFormat.Format = PtnoFormat.Version_201;
+						pointDataFormat.Format = PtnoFormat.FORMAT_P8X_9;
 						break;
 					}
 
-					case PtnoFormat.Version_102:
+					case PtnoFormat.FORMAT_P7X_17:
 					{
-						pointDataFormat.Format = PtnoFormat.Version_202;
+						pointDataFormat.Format = PtnoFormat.FORMAT_P8X_17;
 						break;
 					}
 
-					case PtnoFormat.Version_103:
+					case PtnoFormat.FORMAT_P7X_8_1_5:
 					{
-						pointDataFormat.Format = PtnoFormat.Version_203;
+						pointDataFormat.Format = PtnoFormat.FORMAT_P8X_8_1_5;
 						break;
 					}
 
-					case PtnoFormat.Version_104:
+					case PtnoFormat.FORMAT_P7X_4_4_1_5:
 					{
-						pointDataFormat.Format = PtnoFormat.Version_204;
+						pointDataFormat.Format = PtnoFormat.FORMAT_P8X_4_4_1_5;
 						break;
 					}
 
-					case PtnoFormat.Version_105:
+					case PtnoFormat.FORMAT_P7X_5_5_5:
 					{
-						pointDataFormat.Format = PtnoFormat.Version_205;
+						pointDataFormat.Format = PtnoFormat.FORMAT_P8X_5_5_5;
 						break;
 					}
 
-					case PtnoFormat.Version_106:
+					case PtnoFormat.FORMAT_P7X_3_3_6_1_5:
 					{
-						pointDataFormat.Format = PtnoFormat.Version_206;
+						pointDataFormat.Format = PtnoFormat.FORMAT_P8X_3_3_6_1_5;
 						break;
 					}
 				}

@@ -31,13 +31,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 				TglProjectionPropertyModel pdnReadProjectionProperty = new TglProjectionPropertyModel();
 				if (readStream.ReadBoolean())
 				{
-					pdnReadProjectionProperty.BaseDistanceUnitType = DistUnitType.Metric;
-					pdnReadProjectionProperty.TglDistanceUnitType = DistUnitType.Metric;
-					if (readStream.PdnVersion >= PdnVersionType.Version_4002_40________)
+					pdnReadProjectionProperty.BaseDistanceUnitType = DistUnitType.METRES;
+					pdnReadProjectionProperty.TglDistanceUnitType = DistUnitType.METRES;
+					if (readStream.PdnVersion >= PdnVersion.V4002)
 					{
 						DistUnitType distUnitType = (DistUnitType)readStream.ReadByte();
-						if (distUnitType == DistUnitType.PfUs
-							|| distUnitType == DistUnitType.PfIntl
+						if (distUnitType == DistUnitType.USFEET
+							|| distUnitType == DistUnitType.FEET
 							)
 						{
 							pdnReadProjectionProperty.TglDistanceUnitType = distUnitType;
@@ -104,7 +104,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 		/// </summary>
 		public ProjectionPropertyModel ReadSdnProjectionProperty(PdnBinaryReader readStream)
 		{
-			if (readStream.PdnVersion < PdnVersionType.Version_1018_09________)
+			if (readStream.PdnVersion < PdnVersion.V1018)
 			{
 				return null;
 			}
@@ -114,17 +114,17 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 			}
 			else
 			{
-				if (readStream.PdnVersion >= PdnVersionType.Version_3027_25________)
+				if (readStream.PdnVersion >= PdnVersion.V3027)
 				{
 					if (readStream.ReadBoolean())
 					{
-						if (readStream.PdnVersion >= PdnVersionType.Version_4002_40________)
+						if (readStream.PdnVersion >= PdnVersion.V4002)
 						{
 							byte distanceUnitType = readStream.ReadByte();
 						}
 					}
 				}
-				if (readStream.PdnVersion >= PdnVersionType.Version_3026_22________)
+				if (readStream.PdnVersion >= PdnVersion.V3026)
 				{
 					readStream.ReadString();
 					readStream.ReadString();
@@ -135,7 +135,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 				readStream.ReadDataWithStartingLength();
 			}
 			// Only 3030 or later files carry the trailing Int32.
-			if (readStream.PdnVersion < PdnVersionType.Version_3030_28________)
+			if (readStream.PdnVersion < PdnVersion.V3030)
 			{
 				return null;
 			}

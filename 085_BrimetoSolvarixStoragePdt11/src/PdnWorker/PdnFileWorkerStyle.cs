@@ -49,16 +49,16 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 StyleModel styleModel;
                 switch (styleType)
                 {
-                    case StyleType.StylePoint:
+                    case StyleType.Point:
                         styleModel = ReadStylePointModel(readStream);
                         break;
-                    case StyleType.StyleText:
+                    case StyleType.Text:
                         styleModel = ReadStyleTextModel(readStream);
                         break;
-                    case StyleType.StylePolyLine:
+                    case StyleType.PolyLine:
                         styleModel = ReadStylePolyLineModel(readStream);
                         break;
-                    case StyleType.StyleArea:
+                    case StyleType.Area:
                         styleModel = ReadStyleAreaModel(readStream);
                         break;
                     default:
@@ -145,7 +145,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         private void WriteStylePointModel(PdnBinaryWriter writeStream, StylePointModel stylePoint)
         {
             // This stamp is the value ReadStyleModelList switches on to pick the reader.
-            writeStream.Write((int)StyleType.StylePoint); // Stamp: StylePointModel
+            writeStream.Write((int)StyleType.Point); // Stamp: StylePointModel
             writeStream.Write(stylePoint.PointColor);
             writeStream.Write(stylePoint.PointStyle);
             writeStream.Write(stylePoint.SymbolColor);
@@ -173,7 +173,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         /// </summary>
         private void WriteStyleTextModel(PdnBinaryWriter writeStream, StyleTextModel styleText)
         {
-            writeStream.Write((int) StyleType.StyleText); // Stamp: StyleTextModel 
+            writeStream.Write((int) StyleType.Text); // Stamp: StyleTextModel 
             writeStream.Write(styleText.TextColor);
             writeStream.Write(styleText.TextSpecification);
         }
@@ -200,7 +200,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         /// </summary>
         private void WriteStylePolyLineModel(PdnBinaryWriter writeStream, StylePolyLineModel stylePolyLine)
         {
-            writeStream.Write((int) StyleType.StylePolyLine); // Stamp: StylePolyLineModel
+            writeStream.Write((int) StyleType.PolyLine); // Stamp: StylePolyLineModel
             writeStream.Write(stylePolyLine.LineColor);
             writeStream.Write(stylePolyLine.LineStyle);
             writeStream.Write(stylePolyLine.PenLength);
@@ -229,7 +229,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         /// </summary>
         private void WriteStyleAreaModel(PdnBinaryWriter writeStream, StyleAreaModel styleArea)
         {
-            writeStream.Write((int) StyleType.StyleArea); // Stamp: StyleAreaModel
+            writeStream.Write((int) StyleType.Area); // Stamp: StyleAreaModel
             writeStream.Write(styleArea.FillColor);
             writeStream.Write((int)styleArea.LayerFillStyle);
             writeStream.Write(styleArea.FillBitmapLeafName);

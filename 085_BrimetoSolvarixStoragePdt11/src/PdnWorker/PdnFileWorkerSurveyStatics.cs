@@ -213,13 +213,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         // "1" and "2" match the int values that WriteSurveyStatics writes. Any
                         // other value, including a missing one, gives Disabled.
                         case "1":
-                            surveyStaticProperty.AreaHeightReductionType = AreaHeightReductionType.ProjectionPlane;
+                            surveyStaticProperty.AreaHeightReductionType = AreaHeightReductionType.ProjectHeight;
                             break;
                         case "2":
-                            surveyStaticProperty.AreaHeightReductionType = AreaHeightReductionType.DatumWorkUnits;
+                            surveyStaticProperty.AreaHeightReductionType = AreaHeightReductionType.AreaHeight;
                             break;
                         default:
-                            surveyStaticProperty.AreaHeightReductionType = AreaHeightReductionType.Disabled;
+                            surveyStaticProperty.AreaHeightReductionType = AreaHeightReductionType.None;
                             break;
                     }
                 }
@@ -255,7 +255,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
             _diagnostics.CommonDiagnostics("Cannot parse from " + value + " to enum of DistUnitType", DiagnosticsLevel.Information);
 
-            return DistUnitType.Meter;
+            return DistUnitType.METRES;
         }
 
         /// <summary>

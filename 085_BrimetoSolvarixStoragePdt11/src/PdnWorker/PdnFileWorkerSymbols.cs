@@ -13,13 +13,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
     /// </summary>
     public class PdnFileWorkerSymbols
     {
-        private readonly IDiagnostics _diagnostics;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
 
         /// <summary>
         /// Constructor
         /// </summary>
         /// <param name="diagnostics">Diagnostics</param>
-        public PdnFileWorkerSymbols(IDiagnostics diagnostics)
+        public PdnFileWorkerSymbols(IDiagnostics.IDiagnostics diagnostics)
         {
             _diagnostics = diagnostics;
         }
@@ -145,25 +145,25 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 SymbolElementModel symbol = null;
                 switch (symbolType)
                 {
-                    case SymbolType.Arc:
+                    case SymbolType.SymbolArc:
                         symbol = ReadSymbolArcElement(readStream);
                         break;
-                    case SymbolType.BezierCurve:
+                    case SymbolType.SymbolBezierCurve:
                         symbol = ReadSymbolBezierCurveElement(readStream);
                         break;
-                    case SymbolType.Circle:
+                    case SymbolType.SymbolCircle:
                         symbol = ReadSymbolCircleElement(readStream);
                         break;
-                    case SymbolType.Line:
+                    case SymbolType.SymbolLine:
                         symbol = ReadSymbolLineElement(readStream);
                         break;
-                    case SymbolType.Point:
+                    case SymbolType.SymbolPoint:
                         symbol = ReadSymbolPointElement(readStream);
                         break;
-                    case SymbolType.PolyLine:
+                    case SymbolType.SymbolPolyline:
                         symbol = ReadSymbolPolyLineElement(readStream);
                         break;
-                    case SymbolType.Text:
+                    case SymbolType.SymbolText:
                         symbol = ReadSymbolTextElement(readStream);
                         break;
                     // An unknown type tag skips nothing: its body is not consumed, so the next

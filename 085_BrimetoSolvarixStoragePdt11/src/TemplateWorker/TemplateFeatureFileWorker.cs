@@ -20,13 +20,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
     public class TemplateFeatureFileWorker
     {
         private readonly TemplateDataContainer _templateDataContainer;
-        private readonly IDiagnostics _diagnostics;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
 
         /// <summary>
         /// templateDataContainer may be null. In that case FixEmptySymbolName leaves empty symbol
         /// names unchanged.
         /// </summary>
-        public TemplateFeatureFileWorker(IDiagnostics diagnostics, TemplateDataContainer templateDataContainer)
+        public TemplateFeatureFileWorker(IDiagnostics.IDiagnostics diagnostics, TemplateDataContainer templateDataContainer)
         {
             _templateDataContainer = templateDataContainer;
             _diagnostics = diagnostics;
@@ -183,13 +183,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             // including unknown ones, gets "l_".
             switch (featureModel.EscodeType)
             {
-                case EscodeType.Point:
-                case EscodeType.Symbol1:
-                case EscodeType.Symbol2:
+                case EscodeType.ESCODEID_POINT:
+                case EscodeType.ESCODEID_SYMBOL1:
+                case EscodeType.ESCODEID_SYMBOL2:
                     featureModel.StyleName = "@@p_" + featureModel.Name.ToLowerInvariant();
                     break;
 
-                case EscodeType.Text:
+                case EscodeType.ESCODEID_TEXT:
                     featureModel.StyleName = "@@t_" + featureModel.Name.ToLowerInvariant();
                     break;
 
@@ -209,14 +209,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 }
             }
 
-            if (featureModel.EscodeFeature == EscodeFeature.Area)
+            if (featureModel.EscodeFeature == EscodeFeature.ESCODEFEAT_AREA)
             {
                 featureModel.AreaStyleName = "@@a_" + featureModel.Name.ToLowerInvariant();
             }
 
             switch (featureModel.EscodeType)
             {
-                case EscodeType.Point:
+                case EscodeType.ESCODEID_POINT:
                     if (csvValueList.Count > 5)
                     {
                         featureModel.SymbolName = csvValueList[5];
@@ -229,7 +229,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case EscodeType.Symbol1:
+                case EscodeType.ESCODEID_SYMBOL1:
                     if (csvValueList.Count > 5)
                     {
                         featureModel.SymbolName = csvValueList[5];
@@ -257,7 +257,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case EscodeType.Symbol2:
+                case EscodeType.ESCODEID_SYMBOL2:
                     if (csvValueList.Count > 5)
                     {
                         featureModel.SymbolName = csvValueList[5];
@@ -275,7 +275,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case EscodeType.Text:
+                case EscodeType.ESCODEID_TEXT:
                     if (csvValueList.Count > 5)
                     {
                         featureModel.Width = ReadDoubleFromString(csvValueList[5], 1d);
@@ -289,12 +289,12 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case EscodeType.Polygon:
-                case EscodeType.Curve:
-                case EscodeType.Arc:
-                case EscodeType.Circle2:
-                case EscodeType.Circle3:
-                case EscodeType.Rect3:
+                case EscodeType.ESCODEID_POLYGON:
+                case EscodeType.ESCODEID_CURVE:
+                case EscodeType.ESCODEID_ARC:
+                case EscodeType.ESCODEID_CIRCLE2:
+                case EscodeType.ESCODEID_CIRCLE3:
+                case EscodeType.ESCODEID_RECT3:
                     if (csvValueList.Count > 5)
                     {
                         featureModel.DefaultPointCode = csvValueList[5];
@@ -302,7 +302,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case EscodeType.Circle1:
+                case EscodeType.ESCODEID_CIRCLE1:
                     if (csvValueList.Count > 5)
                     {
                         featureModel.RotationOrRadius =
@@ -316,7 +316,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case EscodeType.Rect2:
+                case EscodeType.ESCODEID_RECT2:
                     // Rect2 height falls back to 0 here, while the symbol types fall back to 1.
                     if (csvValueList.Count > 5)
                     {
@@ -369,8 +369,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             }
 
             featureModel.EscodeType = ReadEscodeType(csvValueList[6]);
-            featureModel.PostAdjust = featureModel.EscodeType == EscodeType.Text ||
-                                      featureModel.EscodeType == EscodeType.Symbol1;
+            featureModel.PostAdjust = featureModel.EscodeType == EscodeType.ESCODEID_TEXT ||
+                                      featureModel.EscodeType == EscodeType.ESCODEID_SYMBOL1;
 
             return featureModel;
         }
@@ -416,7 +416,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             featureModel.PostAdjust = ReadPostAdjust(csvValueList[7]);
             switch (featureModel.EscodeType)
             {
-                case EscodeType.Symbol1:
+                case EscodeType.ESCODEID_SYMBOL1:
                     // Column 8 holds the symbol name for Symbol1. It is followed by height, width
                     // and rotation in columns 9–11, and the point code in column 12.
                     featureModel.SymbolName = csvValueList[8];
@@ -440,7 +440,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case EscodeType.Symbol2:
+                case EscodeType.ESCODEID_SYMBOL2:
                     featureModel.SymbolName = string.Empty;
                     FixEmptySymbolName(featureModel);
                     featureModel.Height = 1d;
@@ -448,22 +448,22 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     featureModel.RotationOrRadius = 0d;
                     break;
 
-                case EscodeType.Point:
+                case EscodeType.ESCODEID_POINT:
                     featureModel.SymbolName = string.Empty;
                     FixEmptySymbolName(featureModel);
                     break;
 
-                case EscodeType.Rect2:
+                case EscodeType.ESCODEID_RECT2:
                     // For Rect2 and Circle1, column 8 holds the value and column 9 holds the point
                     // code. This matches ReadDefinitionV3PointCode.
                     featureModel.Height = ReadDoubleFromString(csvValueList[8], 0);
                     break;
 
-                case EscodeType.Circle1:
+                case EscodeType.ESCODEID_CIRCLE1:
                     featureModel.RotationOrRadius = ReadDoubleFromString(csvValueList[8], 0);
                     break;
 
-                case EscodeType.Arc:
+                case EscodeType.ESCODEID_ARC:
                     break;
             }
 
@@ -486,7 +486,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 StylePointModel stylePointModel = _templateDataContainer.GetStyleModel(styleName) as StylePointModel;
                 if (stylePointModel != null)
                 {
-                    string symbolName = featureModel.EscodeType == EscodeType.Point
+                    string symbolName = featureModel.EscodeType == EscodeType.ESCODEID_POINT
                         ? stylePointModel.PointStyle
                         : stylePointModel.SymbolName;
                     if (!string.IsNullOrEmpty(symbolName))
@@ -520,16 +520,16 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                             "";
             switch (featureModel.EscodeType)
             {
-                case EscodeType.Symbol1:
+                case EscodeType.ESCODEID_SYMBOL1:
                     result += $"{WriteDefinitionV3Symbol(featureModel)},";
                     break;
-                case EscodeType.Circle1:
+                case EscodeType.ESCODEID_CIRCLE1:
                     result += $"{featureModel.RotationOrRadius},";
                     break;
-                case EscodeType.Rect2:
+                case EscodeType.ESCODEID_RECT2:
                     result += $"{featureModel.Height},";
                     break;
-                case EscodeType.Text:
+                case EscodeType.ESCODEID_TEXT:
                     // Negative width or rotation values are omitted. Text then has 9 or 11 fields
                     // on read, and ReadDefinitionV3PointCode only locates the point code in those
                     // two cases. A 10-field line yields an empty point code.
@@ -544,8 +544,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     }
 
                     break;
-                case EscodeType.Symbol2:
-                case EscodeType.Arc:
+                case EscodeType.ESCODEID_SYMBOL2:
+                case EscodeType.ESCODEID_ARC:
                     break;
 
                 default: break;
@@ -576,22 +576,22 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                             "";
             switch (featureModel.EscodeType)
             {
-                case EscodeType.Symbol1:
+                case EscodeType.ESCODEID_SYMBOL1:
                     result += $"{WriteDefinitionV3Symbol(featureModel)},";
                     break;
 
-                case EscodeType.Point:
-                case EscodeType.Symbol2:
+                case EscodeType.ESCODEID_POINT:
+                case EscodeType.ESCODEID_SYMBOL2:
                     result += $"\"{featureModel.SymbolName}\",";
                     break;
 
-                case EscodeType.Circle1:
+                case EscodeType.ESCODEID_CIRCLE1:
                     result += $"{featureModel.RotationOrRadius},";
                     break;
-                case EscodeType.Rect2:
+                case EscodeType.ESCODEID_RECT2:
                     result += $"{featureModel.Height},";
                     break;
-                case EscodeType.Text:
+                case EscodeType.ESCODEID_TEXT:
                     if (featureModel.Width >= 0)
                     {
                         result += $"{featureModel.Width},";
@@ -603,7 +603,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     }
 
                     break;
-                case EscodeType.Arc:
+                case EscodeType.ESCODEID_ARC:
                     break;
 
                 default: break;
@@ -621,24 +621,24 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             switch (csvValue.ToUpper())
             {
-                case "POLYGON": return EscodeType.Polygon;
-                case "POINT": return EscodeType.Point;
-                case "CURVE": return EscodeType.Curve;
+                case "POLYGON": return EscodeType.ESCODEID_POLYGON;
+                case "POINT": return EscodeType.ESCODEID_POINT;
+                case "CURVE": return EscodeType.ESCODEID_CURVE;
                 case "TEXT":
                 case "TEXTFIXED":
-                    return EscodeType.Text;
+                    return EscodeType.ESCODEID_TEXT;
                 case "SYMBOL1":
                 case "SYMBOL1INITIAL":
-                    return EscodeType.Symbol1;
-                case "SYMBOL2": return EscodeType.Symbol2;
-                case "CIRCLE1": return EscodeType.Circle1;
-                case "CIRCLE2": return EscodeType.Circle2;
-                case "CIRCLE3": return EscodeType.Circle3;
-                case "ARC": return EscodeType.Arc;
-                case "LINE": return EscodeType.Line;
-                case "PERMSTN": return EscodeType.Permanent;
-                case "RECT2": return EscodeType.Rect2;
-                case "RECT3": return EscodeType.Rect3;
+                    return EscodeType.ESCODEID_SYMBOL1;
+                case "SYMBOL2": return EscodeType.ESCODEID_SYMBOL2;
+                case "CIRCLE1": return EscodeType.ESCODEID_CIRCLE1;
+                case "CIRCLE2": return EscodeType.ESCODEID_CIRCLE2;
+                case "CIRCLE3": return EscodeType.ESCODEID_CIRCLE3;
+                case "ARC": return EscodeType.ESCODEID_ARC;
+                case "LINE": return EscodeType.ESCODEID_LINE;
+                case "PERMSTN": return EscodeType.ESCODEID_PERMSTN;
+                case "RECT2": return EscodeType.ESCODEID_RECT2;
+                case "RECT3": return EscodeType.ESCODEID_RECT3;
                 default: return default(EscodeType);
             }
         }
@@ -660,20 +660,20 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             switch (featureModel.EscodeType)
             {
-                case EscodeType.Polygon: return "POLYGON";
-                case EscodeType.Point: return "POINT";
-                case EscodeType.Curve: return "CURVE";
-                case EscodeType.Text: return featureModel.PostAdjust ? "TEXTFIXED" : "TEXT";
-                case EscodeType.Symbol1: return featureModel.PostAdjust ? "SYMBOL1INITIAL" : "SYMBOL1";
-                case EscodeType.Symbol2: return "SYMBOL2";
-                case EscodeType.Circle1: return "CIRCLE1";
-                case EscodeType.Circle2: return "CIRCLE2";
-                case EscodeType.Circle3: return "CIRCLE3";
-                case EscodeType.Arc: return "ARC";
-                case EscodeType.Line: return "LINE";
-                case EscodeType.Permanent: return "PERMSTN";
-                case EscodeType.Rect2: return "RECT2";
-                case EscodeType.Rect3: return "RECT3";
+                case EscodeType.ESCODEID_POLYGON: return "POLYGON";
+                case EscodeType.ESCODEID_POINT: return "POINT";
+                case EscodeType.ESCODEID_CURVE: return "CURVE";
+                case EscodeType.ESCODEID_TEXT: return featureModel.PostAdjust ? "TEXTFIXED" : "TEXT";
+                case EscodeType.ESCODEID_SYMBOL1: return featureModel.PostAdjust ? "SYMBOL1INITIAL" : "SYMBOL1";
+                case EscodeType.ESCODEID_SYMBOL2: return "SYMBOL2";
+                case EscodeType.ESCODEID_CIRCLE1: return "CIRCLE1";
+                case EscodeType.ESCODEID_CIRCLE2: return "CIRCLE2";
+                case EscodeType.ESCODEID_CIRCLE3: return "CIRCLE3";
+                case EscodeType.ESCODEID_ARC: return "ARC";
+                case EscodeType.ESCODEID_LINE: return "LINE";
+                case EscodeType.ESCODEID_PERMSTN: return "PERMSTN";
+                case EscodeType.ESCODEID_RECT2: return "RECT2";
+                case EscodeType.ESCODEID_RECT3: return "RECT3";
                 default: return "";
             }
         }
@@ -693,22 +693,22 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             int x;
             switch (ReadEscodeType(csvValueList[7]))
             {
-                case EscodeType.Point:
-                case EscodeType.Line:
-                case EscodeType.Polygon:
-                case EscodeType.Curve:
-                case EscodeType.Symbol2:
-                case EscodeType.Arc:
-                case EscodeType.Circle2:
-                case EscodeType.Circle3:
-                case EscodeType.Rect3:
+                case EscodeType.ESCODEID_POINT:
+                case EscodeType.ESCODEID_LINE:
+                case EscodeType.ESCODEID_POLYGON:
+                case EscodeType.ESCODEID_CURVE:
+                case EscodeType.ESCODEID_SYMBOL2:
+                case EscodeType.ESCODEID_ARC:
+                case EscodeType.ESCODEID_CIRCLE2:
+                case EscodeType.ESCODEID_CIRCLE3:
+                case EscodeType.ESCODEID_RECT3:
                     x = 8;
                     break;
-                case EscodeType.Circle1:
-                case EscodeType.Rect2:
+                case EscodeType.ESCODEID_CIRCLE1:
+                case EscodeType.ESCODEID_RECT2:
                     x = 9;
                     break;
-                case EscodeType.Text:
+                case EscodeType.ESCODEID_TEXT:
                     switch (csvValueList.Count)
                     {
                         case 9:
@@ -723,12 +723,12 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     }
 
                     break;
-                case EscodeType.Symbol1:
+                case EscodeType.ESCODEID_SYMBOL1:
                     // Symbol1 fields: symbol name in column 8, height, width and rotation in
                     // columns 9–11, point code in column 12.
                     x = 12;
                     break;
-                case EscodeType.Permanent:
+                case EscodeType.ESCODEID_PERMSTN:
                     x = 8;
                     break;
                 default:

@@ -21,7 +21,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         public string Point { get; set; }
         public string Line { get; set; }
         public string Lsg { get; set; }
-        public TemplateVersion TemplateVersion { get; set; } = TemplateVersion.Version2;
+        public TemplateVersion TemplateVersion { get; set; } = TemplateVersion.V2;
         public string LanguageLocal { get; set; } = string.Empty;
     }
 }

@@ -20,15 +20,15 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
     {
         private const string DiagnosticsTag = "[TemplateFileWorker]";
 
-        private readonly IDiagnostics _diagnostics;
-        private readonly IFolderProvider _folderProvider;
+        private readonly IDiagnostics.IDiagnostics _diagnostics;
+        private readonly IFolderProvider.IFolderProvider _folderProvider;
 
         private TemplateFileLookupModel _templateFileLookupModel;
 
         private string TemplateName { get; }
         private string ProjectName { get; }
 
-        public TemplateFileWorker(IDiagnostics diagnostics, IFolderProvider folderProvider, string projectName, string templateName)
+        public TemplateFileWorker(IDiagnostics.IDiagnostics diagnostics, IFolderProvider.IFolderProvider folderProvider, string projectName, string templateName)
         {
             _diagnostics = diagnostics;
             _folderProvider = folderProvider;
@@ -61,7 +61,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                 // Only a Version1 global template is copied and upgraded. A global template of any
                 // other version is read in place from the config folder.
-                if (_templateFileLookupModel?.TemplateVersion == TemplateVersion.Version1)
+                if (_templateFileLookupModel?.TemplateVersion == TemplateVersion.V1)
                 {
                     // A Version1 global template is copied into the project folder first, so the
                     // upgrade below rewrites the project's own copy and the shared global files
@@ -86,7 +86,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             // only when the lookup exists but its Name path is missing on disk.
             if (_templateFileLookupModel == null)
             {
-                deserializeDataResult.TemplateDefinition = FileReadStatusType.Failed_ErrorDuringParse;
+                deserializeDataResult.TemplateDefinition = FileReadStatusType.Error;
             }
             else if (File.Exists(_templateFileLookupModel.Name))
             {
@@ -94,7 +94,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             }
             else
             {
-                deserializeDataResult.TemplateDefinition = FileReadStatusType.Failed_NotFound;
+                deserializeDataResult.TemplateDefinition = FileReadStatusType.NoFile;
             }
 
             if (_templateFileLookupModel == null)
@@ -165,7 +165,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             }
             else
             {
-                deserializeDataResult.Lsg = FileReadStatusType.Failed_ErrorDuringParse;
+                deserializeDataResult.Lsg = FileReadStatusType.Error;
             }
 
             if (templateLsgFileWorker.StylePointDrawModelList != null)
@@ -311,7 +311,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.Symbol) || !File.Exists(_templateFileLookupModel.Symbol))
             {
-                return FileReadStatusType.Failed_NotFound;
+                return FileReadStatusType.NoFile;
             }
 
             try
@@ -321,7 +321,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 var baseModelData = pdnWorker.ProjectDataContainer.SymbolModelList;
                 if (baseModelData == null)
                 {
-                    return FileReadStatusType.Failed_ErrorDuringParse;
+                    return FileReadStatusType.Error;
                 }
                 TemplateDataContainer.SymbolModelList.AddRange(baseModelData);
                 return FileReadStatusType.Success;
@@ -330,14 +330,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 _diagnostics.CommonDiagnostics(ex, "Error loading symbols");
             }
-            return FileReadStatusType.Failed_ErrorDuringParse;
+            return FileReadStatusType.Error;
         }
 
         private FileReadStatusType ReadGisDefinition()
         {
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.Gis) || !File.Exists(_templateFileLookupModel.Gis))
             {
-                return FileReadStatusType.Failed_NotFound;
+                return FileReadStatusType.NoFile;
             }
 
             try
@@ -346,7 +346,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 var gisModelList = gisWorker.ReadAllGisModelList();
                 if (gisModelList == null)
                 {
-                    return FileReadStatusType.Failed_ErrorDuringParse;
+                    return FileReadStatusType.Error;
                 }
 
                 TemplateDataContainer.GisDefinitionModelList.AddRange(gisModelList);
@@ -357,7 +357,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 _diagnostics.CommonDiagnostics(ex, "Error loading gisSchema");
             }
-            return FileReadStatusType.Failed_ErrorDuringParse;
+            return FileReadStatusType.Error;
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.Xtt) || !File.Exists(_templateFileLookupModel.Xtt))
             {
-                return FileReadStatusType.Failed_NotFound;
+                return FileReadStatusType.NoFile;
             }
 
             // The list is passed by reference, so the XTT reader fills in the definitions that
@@ -412,14 +412,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 _diagnostics.CommonDiagnostics(ex, "Error reading gisTreeStore");
             }
-            return FileReadStatusType.Failed_ErrorDuringParse;
+            return FileReadStatusType.Error;
         }
 
         private FileReadStatusType ReadGisDisplay()
         {
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.GisDisplay) || !File.Exists(_templateFileLookupModel.GisDisplay))
             {
-                return FileReadStatusType.Failed_NotFound;
+                return FileReadStatusType.NoFile;
             }
 
             try
@@ -428,7 +428,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 var modelList = gisDefinitionWorker.ReadAllGisDisplayModelList();
                 if (modelList == null)
                 {
-                    return FileReadStatusType.Failed_ErrorDuringParse;
+                    return FileReadStatusType.Error;
                 }
                 TemplateDataContainer.GisDisplayModelList.AddRange(modelList);
 
@@ -438,14 +438,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 _diagnostics.CommonDiagnostics(ex, "Error reading gisDefinition");
             }
-            return FileReadStatusType.Failed_ErrorDuringParse;
+            return FileReadStatusType.Error;
         }
 
         private FileReadStatusType ReadRules()
         {
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.Rules) || !File.Exists(_templateFileLookupModel.Rules))
             {
-                return FileReadStatusType.Failed_NotFound;
+                return FileReadStatusType.NoFile;
             }
 
             try
@@ -456,7 +456,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 // non-null.
                 if (rulesModel?.RuleDataModelList == null)
                 {
-                    return FileReadStatusType.Failed_ErrorDuringParse;
+                    return FileReadStatusType.Error;
                 }
                 TemplateDataContainer.RulesModel = rulesModel;
                 return FileReadStatusType.Success;
@@ -465,14 +465,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 _diagnostics.CommonDiagnostics(ex, "Error reading rules");
             }
-            return FileReadStatusType.Failed_ErrorDuringParse;
+            return FileReadStatusType.Error;
         }
 
         private FileReadStatusType ReadGisSearch()
         {
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.GisSearch) || !File.Exists(_templateFileLookupModel.GisSearch))
             {
-                return FileReadStatusType.Failed_NotFound;
+                return FileReadStatusType.NoFile;
             }
 
             try
@@ -482,7 +482,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                 if (gisSearch == null)
                 {
-                    return FileReadStatusType.Failed_ErrorDuringParse;
+                    return FileReadStatusType.Error;
                 }
 
                 TemplateDataContainer.GisSearchDefinitionModelList.AddRange(gisSearch);
@@ -493,14 +493,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 _diagnostics.CommonDiagnostics(ex, "Error reading gis search");
             }
 
-            return FileReadStatusType.Failed_ErrorDuringParse;
+            return FileReadStatusType.Error;
         }
 
         private FileReadStatusType ReadFeature()
         {
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.Feature) || !File.Exists(_templateFileLookupModel.Feature))
             {
-                return FileReadStatusType.Failed_NotFound;
+                return FileReadStatusType.NoFile;
             }
 
             try
@@ -509,7 +509,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 var featureList = featureWorker.ReadFeatureGroupModelList(_templateFileLookupModel.Feature);
                 if (featureList == null)
                 {
-                    return FileReadStatusType.Failed_ErrorDuringParse;
+                    return FileReadStatusType.Error;
                 }
                 TemplateDataContainer.FeatureGroupModelList.AddRange(featureList);
 
@@ -519,7 +519,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 _diagnostics.CommonDiagnostics(ex, "Error reading features");
             }
-            return FileReadStatusType.Failed_ErrorDuringParse;
+            return FileReadStatusType.Error;
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 if (string.IsNullOrEmpty(directoryPath) || !Directory.Exists(directoryPath))
                 {
                     _diagnostics.CommonDiagnostics(DiagnosticsTag, $"Trying to save Feature file, but directory does not exist: {directoryPath}");
-                    return ProcessFeatureSaveResult.Template_Unassigned;
+                    return ProcessFeatureSaveResult.SaveError;
                 }
 
                 // The feature file is moved to a per-project "<ProjectName>.cod" next to the old
@@ -568,13 +568,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 // except the deleted .cod file.
                 if (File.Exists(newLocalLookupFilePath) || File.Exists(newLocalFeatureFilePath))
                 {
-                    return ProcessFeatureSaveResult.Template_AlreadyExists;
+                    return ProcessFeatureSaveResult.Exists;
                 }
             }
 
             if (_templateFileLookupModel == null || string.IsNullOrEmpty(_templateFileLookupModel.Feature))
             {
-                return ProcessFeatureSaveResult.Template_Unassigned;
+                return ProcessFeatureSaveResult.SaveError;
             }
 
             //we got the path
@@ -585,7 +585,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 if (string.IsNullOrEmpty(newLocalLookupFilePath) || string.IsNullOrEmpty(newLocalFeatureFilePath))
                 {
-                    return ProcessFeatureSaveResult.Template_Unassigned;
+                    return ProcessFeatureSaveResult.SaveError;
                 }
 
                 featureWorker.WriteFeatureGroupModelList(newLocalFeatureFilePath, TemplateDataContainer.FeatureGroupModelList, false);
@@ -596,7 +596,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 templateLookupWorker.WriteNewGlobalTemplateFromLocalFile(_folderProvider.ConfigFilesDir, _templateFileLookupModel.Name, newLocalLookupFilePath, newLocalFeatureFilePath);
             }
 
-            return ProcessFeatureSaveResult.Success;
+            return ProcessFeatureSaveResult.OK;
         }
 
         /// <summary>
@@ -606,7 +606,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         /// </summary>
         public void UpgradeLocalTemplate(string projectName, TemplateFileLookupModel templateFileLookupModel)
         {
-            if (templateFileLookupModel.TemplateVersion == TemplateVersion.Version1)
+            if (templateFileLookupModel.TemplateVersion == TemplateVersion.V1)
             {
                 _diagnostics.CommonDiagnostics(DiagnosticsTag, "Upgrading template from Version 1");
                 var lsgName = projectName + ".lsg";
@@ -632,7 +632,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 // LanguageLocal is taken from the GIS worker after the upgrade, so the upgrade of
                 // the GIS file has to come before this assignment.
                 templateFileLookupModel.LanguageLocal = templateGisFileWorker.LanguageLocal;
-                templateFileLookupModel.TemplateVersion = TemplateVersion.Version2;
+                templateFileLookupModel.TemplateVersion = TemplateVersion.V2;
             }
         }
 
@@ -648,7 +648,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 TemplateFileLookupModel = new TemplateFileLookupModel
                 {
-                    TemplateVersion = TemplateVersion.Version2,
+                    TemplateVersion = TemplateVersion.V2,
                     Gis = Path.Combine(localPath, projectName + ".xsd"),
                     Feature = Path.Combine(localPath, projectName + ".cod"),
                     Symbol = Path.Combine(localPath, projectName + ".sdn"),
@@ -781,7 +781,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             var templateFileLookupModel = new TemplateFileLookupModel
             {
-                TemplateVersion = TemplateVersion.Version2,
+                TemplateVersion = TemplateVersion.V2,
                 Gis = surveyStaticProperty.FileNameSchema,
                 Feature = surveyStaticProperty.FileNameCodes,
                 Symbol = surveyStaticProperty.FileNameSymbol,

@@ -17,7 +17,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
     {
         private const string DiagnosticsTag = "[TemplateLookupFileWorker]";
 
-        private readonly IFolderProvider _folderProvider;
+        private readonly IFolderProvider.IFolderProvider _folderProvider;
         private readonly IDiagnostic _diagnostics;
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         /// </summary>
         /// <param name="diagnostics">Solvarix diagnostics</param>
         /// <param name="folderProvider">Solvarix folder provider</param>
-        public TemplateLookupFileWorker(IDiagnostic diagnostics, IFolderProvider folderProvider)
+        public TemplateLookupFileWorker(IDiagnostic diagnostics, IFolderProvider.IFolderProvider folderProvider)
         {
             _diagnostics = diagnostics;
             _folderProvider = folderProvider;
@@ -141,7 +141,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             }
             List<string> templateFileList = File.ReadAllLines(templateFile).ToList();
 
-            TemplateVersion templateVersion = TemplateVersion.v1;
+            TemplateVersion templateVersion = TemplateVersion.V1;
             string version = GetFileNameFromKeyValueList(templateFileList, "v");
 
             if (Enum.TryParse(version, out TemplateVersion templateVersionType))
@@ -154,7 +154,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             // Unknown.
             if (templateVersion == TemplateVersion.Unknown)
             {
-                templateVersion = TemplateVersion.v1;
+                templateVersion = TemplateVersion.V1;
             }
 
             var templateLookupModel = new TemplateFileLookupModel
@@ -260,7 +260,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             // The version is forced to v2 before writing, so the file always declares the current
             // format whatever the model held.
-            TemplateFileLookupModel.TemplateVersion = TemplateVersion.v2;
+            TemplateFileLookupModel.TemplateVersion = TemplateVersion.V2;
             WriteTemplateFileLookupModel(pdtTfiFilePath);
         }
 
@@ -278,7 +278,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             TemplateFileLookupModel = new TemplateFileLookupModel
             {
-                TemplateVersion = TemplateVersion.v2,
+                TemplateVersion = TemplateVersion.V2,
                 Gis = fileNameSchema,
                 Feature = fileNameCodes,
                 Symbol = fileNameSymbol,
@@ -290,7 +290,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 LanguageLocal = localLanguage
             };
 
-            TemplateFileLookupModel.TemplateVersion = TemplateVersion.v2;
+            TemplateFileLookupModel.TemplateVersion = TemplateVersion.V2;
             WriteTemplateFileLookupModel(templatePath);
         }
 
@@ -299,7 +299,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             this.TemplateFileLookupModel = new TemplateFileLookupModel
             {
-                TemplateVersion = TemplateVersion.v2,
+                TemplateVersion = TemplateVersion.V2,
                 Gis = surveyStaticProperty.FileNameSchema,
                 Feature = surveyStaticProperty.FileNameCodes,
                 Symbol = surveyStaticProperty.FileNameSymbol,
@@ -329,9 +329,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             switch (templateFileLookupModel.TemplateVersion)
             {
-                case TemplateVersion.v1:
+                case TemplateVersion.V1:
                     return ValidateV1Template(templateFileLookupModel);
-                case TemplateVersion.v2:
+                case TemplateVersion.V2:
                     return ValidateV2Template(templateFileLookupModel);
                 case TemplateVersion.Unknown:
                     // With an unknown version the V2 rules are tried first and V1 second, so a
@@ -556,7 +556,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             // other version copies neither.
             switch (globalTemFileLookupModel.TemplateVersion)
             {
-                case TemplateVersion.v1:
+                case TemplateVersion.V1:
                     string pdtLayerFilePath = Path.Combine(destination, pdtName + ".lay");
                     if (CopyFileIfNotExists(globalTemFileLookupModel.Layer, pdtLayerFilePath))
                     {
@@ -580,7 +580,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                     break;
 
-                case TemplateVersion.v2:
+                case TemplateVersion.V2:
                     string pdtLsgFilePath = Path.Combine(destination, pdtName + ".lsg");
                     if (CopyFileIfNotExists(globalTemFileLookupModel.Lsg, pdtLsgFilePath))
                     {
@@ -631,7 +631,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             List<string> template = new List<string>
             {
-                $"V={(int)TemplateVersion.v2}"
+                $"V={(int)TemplateVersion.V2}"
             };
 
             if (!string.IsNullOrEmpty(globalTemFileLookupModel.Feature))
@@ -744,11 +744,11 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             if (index < 0)
             {
-                templateLines.Insert(0, $"V={(int)TemplateVersion.v2}");
+                templateLines.Insert(0, $"V={(int)TemplateVersion.V2}");
             }
             else
             {
-                templateLines[index] = $"V={(int)TemplateVersion.v2}";
+                templateLines[index] = $"V={(int)TemplateVersion.V2}";
             }
 
             if (newEntries != null)
@@ -770,14 +770,14 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             // local model are carried over.
             TemplateFileLookupModel = new TemplateFileLookupModel
             {
-                TemplateVersion = TemplateVersion.v2,
+                TemplateVersion = TemplateVersion.V2,
                 Name = $"template.{templateName}.txt",
                 LanguageLocal = localLookupModel.LanguageLocal
             };
 
             List<string> template = new List<string>
             {
-                $"V={(int)TemplateVersion.v2}"
+                $"V={(int)TemplateVersion.V2}"
             };
 
             // Each entry is added only when the old model had that file, so the upgraded .tem file

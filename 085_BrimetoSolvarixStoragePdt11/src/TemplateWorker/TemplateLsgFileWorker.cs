@@ -269,7 +269,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                 // Unknown codes are dropped. The count written back later is therefore the number
                 // of actions kept, not the original count.
-                if (pattern == PatternElement.UNKNOWN)
+                if (pattern == PatternElement.nocode)
                 {
                     continue;
                 }
@@ -312,16 +312,16 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             switch (value.ToUpper())
             {
                 case "M":
-                    return PatternElement.MOVE;
+                    return PatternElement.movecode;
 
                 case "D":
-                    return PatternElement.DRAW;
+                    return PatternElement.drawcode;
 
                 case "R":
-                    return PatternElement.SOLIDRECT;
+                    return PatternElement.fillrectcode;
 
                 default:
-                    return PatternElement.UNKNOWN;
+                    return PatternElement.nocode;
             }
         }
 
@@ -329,13 +329,13 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             switch (value)
             {
-                case PatternElement.MOVE:
+                case PatternElement.movecode:
                     return "M";
 
-                case PatternElement.DRAW:
+                case PatternElement.drawcode:
                     return "D";
 
-                case PatternElement.SOLIDRECT:
+                case PatternElement.fillrectcode:
                     return "R";
 
                 default:
@@ -398,12 +398,12 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 // point count.
                 switch (stylePointDrawElementModel.PointStyleDrawType)
                 {
-                    case PointStyleDrawType.BITMAP:
+                    case PointStyleDrawType.bitmap:
 
                         stylePointDrawElementModel.BitmapSource = csvList[index++];
                         break;
 
-                    case PointStyleDrawType.TEXT:
+                    case PointStyleDrawType.text:
                         stylePointDrawElementModel.Text = csvList[index++];
                         if (!double.TryParse(csvList[index++], NumberStyles.Any, CultureInfo.InvariantCulture, out var height))
                         {
@@ -475,12 +475,12 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                 switch (stylePointDrawElementModel.PointStyleDrawType)
                 {
-                    case PointStyleDrawType.BITMAP:
+                    case PointStyleDrawType.bitmap:
 
                         toWrite.Add(ParaphraseString(stylePointDrawElementModel.BitmapSource));
                         break;
 
-                    case PointStyleDrawType.TEXT:
+                    case PointStyleDrawType.text:
                         toWrite.Add(ParaphraseString(stylePointDrawElementModel.Text));
                         toWrite.Add(stylePointDrawElementModel.Height.ToString(CultureInfo.InvariantCulture));
                         toWrite.Add(stylePointDrawElementModel.Alignment.ToString());
@@ -510,25 +510,25 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             switch (value)
             {
                 case "P":
-                    return PointStyleDrawType.POLY;
+                    return PointStyleDrawType.poly;
 
                 case "FP":
-                    return PointStyleDrawType.FILLEDPOLY;
+                    return PointStyleDrawType.filledpoly;
 
                 case "E":
-                    return PointStyleDrawType.ELLIPSE;
+                    return PointStyleDrawType.ellipse;
 
                 case "FE":
-                    return PointStyleDrawType.FILLEDELLIPSE;
+                    return PointStyleDrawType.filledellipse;
 
                 case "BM":
-                    return PointStyleDrawType.BITMAP;
+                    return PointStyleDrawType.bitmap;
 
                 case "TX":
-                    return PointStyleDrawType.TEXT;
+                    return PointStyleDrawType.text;
 
                 default:
-                    return PointStyleDrawType.NOT_SET;
+                    return PointStyleDrawType.none;
             }
         }
 
@@ -536,22 +536,22 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             switch (value)
             {
-                case PointStyleDrawType.POLY:
+                case PointStyleDrawType.poly:
                     return "P";
 
-                case PointStyleDrawType.FILLEDPOLY:
+                case PointStyleDrawType.filledpoly:
                     return "FP";
 
-                case PointStyleDrawType.ELLIPSE:
+                case PointStyleDrawType.ellipse:
                     return "E";
 
-                case PointStyleDrawType.FILLEDELLIPSE:
+                case PointStyleDrawType.filledellipse:
                     return "FE";
 
-                case PointStyleDrawType.BITMAP:
+                case PointStyleDrawType.bitmap:
                     return "BM";
 
-                case PointStyleDrawType.TEXT:
+                case PointStyleDrawType.text:
                     return "TX";
 
                 default:
@@ -1333,11 +1333,11 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 switch (feature.EscodeFeature)
                 {
                     //Point:
-                    case EscodeFeature.POINT:
+                    case EscodeFeature.ESCODEFEAT_POINT:
 
                         switch (feature.EscodeType)
                         {
-                            case EscodeType.ESCODE_WORDING:
+                            case EscodeType.ESCODEID_POINT:
 
                                 styleModelList.Add(
                                     new StylePointModel
@@ -1357,7 +1357,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                                 break;
 
-                            case EscodeType.ESCODE_WORDING_TITLE:
+                            case EscodeType.ESCODEID_TEXT:
 
                                 // The JSON round trip gives each text style its own
                                 // TextSpecification copy, so later edits do not change the shared
@@ -1377,8 +1377,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                                 break;
 
-                            case EscodeType.ESCODE_TRIM_SYMBOL:
-                            case EscodeType.ESCODE_TRIM_SYMBOL_DOC:
+                            case EscodeType.ESCODEID_SYMBOL1:
+                            case EscodeType.ESCODEID_SYMBOL2:
 
                                 styleModelList.Add(
                                     new StylePointModel
@@ -1400,7 +1400,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                         break;
 
-                    case EscodeFeature.LINE:
+                    case EscodeFeature.ESCODEFEAT_LINE:
 
                         styleModelList.Add(
                             new StylePolyLineModel
@@ -1415,7 +1415,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                         break;
 
-                    case EscodeFeature.AREA:
+                    case EscodeFeature.ESCODEFEAT_AREA:
 
                         styleModelList.Add(
                             new StylePolyLineModel
@@ -1546,7 +1546,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     PointStyleDrawElementModelList = new List<StylePointDrawElementModel>
                     {
                         new StylePointDrawElementModel{
-                            PointStyleDrawType = PointStyleDrawType.POLY,
+                            PointStyleDrawType = PointStyleDrawType.poly,
                             StylePointDrawPointModelList = new List<StylePointDrawPointModel>
                             {
                                 new StylePointDrawPointModel {
@@ -1560,7 +1560,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                                 }
                             } },
                         new StylePointDrawElementModel{
-                            PointStyleDrawType = PointStyleDrawType.POLY,
+                            PointStyleDrawType = PointStyleDrawType.poly,
                             StylePointDrawPointModelList = new List<StylePointDrawPointModel>
                             {
                                 new StylePointDrawPointModel {
@@ -1602,7 +1602,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 PointStyleDrawElementModelList = new List<StylePointDrawElementModel>
                     {
                         new StylePointDrawElementModel{
-                            PointStyleDrawType = PointStyleDrawType.POLY,
+                            PointStyleDrawType = PointStyleDrawType.poly,
                             StylePointDrawPointModelList = new List<StylePointDrawPointModel>
                             {
                                 new StylePointDrawPointModel {
@@ -1616,7 +1616,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                                 }
                             } },
                         new StylePointDrawElementModel{
-                            PointStyleDrawType = PointStyleDrawType.POLY,
+                            PointStyleDrawType = PointStyleDrawType.poly,
                             StylePointDrawPointModelList = new List<StylePointDrawPointModel>
                             {
                                 new StylePointDrawPointModel {
@@ -1675,7 +1675,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     PointStyleDrawElementModelList = new List<StylePointDrawElementModel>
                     {
                         new StylePointDrawElementModel{
-                            PointStyleDrawType = PointStyleDrawType.POLY,
+                            PointStyleDrawType = PointStyleDrawType.poly,
                             StylePointDrawPointModelList = new List<StylePointDrawPointModel>
                             {
                                 new StylePointDrawPointModel {
@@ -1719,7 +1719,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 return new StylePointDrawElementModel
                 {
-                    PointStyleDrawType = PointStyleDrawType.BITMAP,
+                    PointStyleDrawType = PointStyleDrawType.bitmap,
                     BitmapSource = value[1]
                 };
             }
@@ -1736,7 +1736,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
                 return new StylePointDrawElementModel
                 {
-                    PointStyleDrawType = PointStyleDrawType.TEXT,
+                    PointStyleDrawType = PointStyleDrawType.text,
                     Text = value[1],
                     Height = height,
                     Alignment = alignment
@@ -1744,30 +1744,30 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             }
 
             // no rules specified, define as NOT_SET
-            var pointStyle = PointStyleDrawType.NOT_SET;
+            var pointStyle = PointStyleDrawType.none;
 
             // POLY,,-1,7,-3,9
             if (string.Equals(value[0], "POLY", StringComparison.InvariantCultureIgnoreCase))
             {
-                pointStyle = PointStyleDrawType.POLY;
+                pointStyle = PointStyleDrawType.poly;
             }
 
             // FilledPOLY,,-1 7 -3 9
             if (string.Equals(value[0], "FILLEDPOLY", StringComparison.InvariantCultureIgnoreCase))
             {
-                pointStyle = PointStyleDrawType.FILLEDPOLY;
+                pointStyle = PointStyleDrawType.filledpoly;
             }
 
             // ELLIPSE,9999
             if (string.Equals(value[0], "ELLIPSE", StringComparison.InvariantCultureIgnoreCase))
             {
-                pointStyle = PointStyleDrawType.ELLIPSE;
+                pointStyle = PointStyleDrawType.ellipse;
             }
 
             // FilledELLIPSE,9999
             if (string.Equals(value[0], "FILLEDELLIPSE", StringComparison.InvariantCultureIgnoreCase))
             {
-                pointStyle = PointStyleDrawType.FILLEDELLIPSE;
+                pointStyle = PointStyleDrawType.filledellipse;
             }
 
             var stylePointDrawPointModelList = new List<StylePointDrawPointModel>();
@@ -1895,22 +1895,22 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             // Draw lines
             if (string.Equals(value, "MOVE", StringComparison.InvariantCultureIgnoreCase))
             {
-                return PatternElement.MOVE;
+                return PatternElement.movecode;
             }
 
             // Draw lines
             if (string.Equals(value, "DRAW", StringComparison.InvariantCultureIgnoreCase))
             {
-                return PatternElement.DRAW;
+                return PatternElement.drawcode;
             }
 
             // Draw bar and bars
             if (string.Equals(value, "SOLIDRECT", StringComparison.InvariantCultureIgnoreCase))
             {
-                return PatternElement.SOLIDRECT;
+                return PatternElement.fillrectcode;
             }
 
-            return PatternElement.UNKNOWN;
+            return PatternElement.nocode;
         }
 
         /// <summary>

@@ -344,7 +344,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             result.Value1 = DecodeVal(csvValueList[5]);
 
-            if (result.CompareMode == CompareMode.BetweenEqual)
+            if (result.CompareMode == CompareMode.Between)
             {
                 result.Value2 = DecodeVal(csvValueList[6]);
             }
@@ -373,7 +373,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             result.Value1 = DecodeVal(csvValueList[4]);
 
-            if (result.CompareMode == CompareMode.BetweenEqual)
+            if (result.CompareMode == CompareMode.Between)
             {
                 result.Value2 = DecodeVal(csvValueList[5]);
             }
@@ -412,15 +412,15 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 case "!=":
                     return CompareMode.NotEqual;
                 case "<":
-                    return CompareMode.Less;
+                    return CompareMode.LessThan;
                 case "<=":
-                    return CompareMode.LessEqual;
+                    return CompareMode.LessThanOrEqual;
                 case ">":
-                    return CompareMode.Greater;
+                    return CompareMode.GreaterThan;
                 case ">=":
-                    return CompareMode.GreaterEqual;
+                    return CompareMode.GreaterThanOrEqual;
                 case ">=<":
-                    return CompareMode.BetweenEqual;
+                    return CompareMode.Between;
                 default:
                     return CompareMode.None;
             }

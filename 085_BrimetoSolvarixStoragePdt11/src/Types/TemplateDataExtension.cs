@@ -58,7 +58,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.Types
         /// "Template.Roads.txt" becomes "Roads". A name ending in ".txt.tem" loses both suffixes,
         /// but one ending in ".tem.txt" keeps ".tem".
         /// </summary>
-        public static string GetShortTemplateName(string templateName)
+        public static string GetShortTemplateName(this string templateName)
         {
             if (templateName.StartsWith(TemplatePrefix, StringComparison.InvariantCultureIgnoreCase))
             {
@@ -75,7 +75,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.Types
         /// Adds the prefix only when it is missing, so the call is idempotent. "roads.tem" becomes
         /// "template.roads", while an existing prefix keeps its original casing.
         /// </summary>
-        public static string GetLongTemplateName(string templateName)
+        public static string GetLongTemplateName(this string templateName)
         {
             if (!templateName.StartsWith(TemplatePrefix, StringComparison.InvariantCultureIgnoreCase))
             {
