@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Brimeto.Solvarix.Storage.Converter;
+using Brimeto.Solvarix.Storage.Core.Model;
+using Brimeto.Solvarix.Storage.Core.Model.Group;
+using Brimeto.Solvarix.Storage.Core.Model.Layer;
+using Brimeto.Solvarix.Storage.Core.Model.Node;
+using Brimeto.Solvarix.Storage.Core.Model.Styles;
+using Xunit;
+
+namespace Storage.Tests
+{
+    public class ConverterRoundTripTests
+    {
+        [Fact]
+        public async Task SaveToPdtThenLoadFromPdtKeepsPointsAndTemplate()
+        {
+            var diagnostics = new TestDiagnostics();
+            using (var folders = new TestFolderProvider())
+            {
+                var worker = new Worker(diagnostics, folders);
+                ProjectModelContainer project = worker.CreateProjectDataForNew("1");
+
+                for (int i = 0; i < 3; i++)
+                {
+                    project.ProjectDataContainer.NodeList.Add(new FreeNodeModel
+                    {
+                        Index = i,
+                        Coordinate = new CoordinateModel { X = 1000.5 + i, Y = 2000.25 + 2 * i, Z = 10.0 + i },
+                        PinCoordinate = new CoordinateModel(),
+                    });
+                }
+
+                TemplateDataContainer template = project.TemplateDataContainer;
+                template.GroupModelList.Add(new GroupModel { ExternalId = "g1", Name = "Survey", Visible = true });
+                template.LayerModelList.Add(new LayerModel { ExternalId = "l1", Name = "Roads", GroupId = "g1", GroupName = "Survey", LayerColor = Color.Red });
+                template.StyleModelList.Add(new StylePointModel { ExternalId = "s1", Name = "P_Roads", PointColor = Color.Blue, PointStyle = "default", SymbolColor = Color.Blue, SymbolName = "default", SymbolWidth = 1, SymbolHeight = 1 });
+
+                worker.SaveToPdt("Job1", folders.Root, project);
+                Assert.True(File.Exists(Path.Combine(folders.Root, "Job1.pdt")), diagnostics.ToString());
+
+                ProjectModelContainer loaded = await worker.LoadFromPdt("Job1", folders.Root, CancellationToken.None);
+
+                List<FreeNodeModel> points = loaded.ProjectDataContainer.NodeList.OfType<FreeNodeModel>().OrderBy(n => n.Index).ToList();
+                Assert.Equal(3, points.Count);
+                Assert.Equal(1002.5, points[2].Coordinate.X);
+                Assert.Equal(2004.25, points[2].Coordinate.Y);
+                Assert.Equal(12.0, points[2].Coordinate.Z);
+                Assert.Contains(loaded.TemplateDataContainer.LayerModelList, l => l.Name == "Roads");
+                Assert.Contains(loaded.TemplateDataContainer.StyleModelList, s => s.Name == "P_Roads" && s is StylePointModel);
+            }
+        }
+    }
+}
