@@ -1,0 +1,159 @@
+// Stands in for PdfiumViewer (the PDFium wrapper): a PDF document. Plain stand-in: Load reads the page tree of
+// an uncompressed PDF (Root, Pages, Kids, inherited MediaBox and Rotate) for the page count and page sizes;
+// Render draws a blank page of the asked size, since no PDF renderer is here.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace PdfiumViewer
+{
+    public class PdfDocument
+    {
+        private static readonly Regex ObjectPattern = new Regex(@"(\d+)\s+(\d+)\s+obj\b(.*?)endobj", RegexOptions.Singleline | RegexOptions.Compiled);
+        private static readonly Regex RefPattern = new Regex(@"(\d+)\s+\d+\s+R\b", RegexOptions.Compiled);
+        private static readonly Regex MediaBoxPattern = new Regex(@"/MediaBox\s*\[\s*([-+\d.]+)\s+([-+\d.]+)\s+([-+\d.]+)\s+([-+\d.]+)\s*\]", RegexOptions.Compiled);
+        private static readonly Regex RotatePattern = new Regex(@"/Rotate\s+(-?\d+)", RegexOptions.Compiled);
+
+        // US Letter in points, used when no MediaBox is found.
+        private static readonly SizeF DefaultSize = new SizeF(612, 792);
+
+        private readonly List<SizeF> _pageSizes;
+
+        private PdfDocument(List<SizeF> pageSizes)
+        {
+            _pageSizes = pageSizes;
+        }
+
+        public int PageCount => _pageSizes.Count;
+
+        /// <summary>
+        /// Page sizes in points (1/72 inch), rotation applied.
+        /// </summary>
+        public IList<SizeF> PageSizes => _pageSizes.AsReadOnly();
+
+        public static PdfDocument Load(Stream stream)
+        {
+            if (stream == null)
+            {
+                throw new ArgumentNullException(nameof(stream));
+            }
+
+            var buffer = new MemoryStream();
+            stream.CopyTo(buffer);
+            // Latin-1 keeps every byte as one char, so offsets and binary streams stay intact.
+            var text = Encoding.GetEncoding(28591).GetString(buffer.ToArray());
+
+            if (!text.StartsWith("%PDF-", StringComparison.Ordinal))
+            {
+                throw new InvalidDataException("The stream is not a PDF document.");
+            }
+
+            var objects = new Dictionary<int, string>();
+            foreach (Match m in ObjectPattern.Matches(text))
+            {
+                // A later object with the same number (an incremental update) replaces the earlier one.
+                objects[int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)] = m.Groups[3].Value;
+            }
+
+            var pages = new List<SizeF>();
+            var root = LastRef(text, "/Root");
+            if (root.HasValue && objects.TryGetValue(root.Value, out var catalog))
+            {
+                var pagesRoot = FirstRef(catalog, "/Pages");
+                if (pagesRoot.HasValue)
+                {
+                    Walk(objects, pagesRoot.Value, null, 0, pages, new HashSet<int>());
+                }
+            }
+
+            if (pages.Count == 0)
+            {
+                throw new InvalidDataException("The PDF document has no pages that can be read.");
+            }
+
+            return new PdfDocument(pages);
+        }
+
+        private static void Walk(Dictionary<int, string> objects, int number, string inheritedBox, int inheritedRotate, List<SizeF> pages, HashSet<int> seen)
+        {
+            if (!seen.Add(number) || !objects.TryGetValue(number, out var node))
+            {
+                return;
+            }
+
+            var box = MediaBoxPattern.Match(node);
+            var boxText = box.Success ? box.Value : inheritedBox;
+            var rotate = RotatePattern.Match(node);
+            var rotation = rotate.Success ? int.Parse(rotate.Groups[1].Value, CultureInfo.InvariantCulture) : inheritedRotate;
+
+            if (Regex.IsMatch(node, @"/Type\s*/Pages\b"))
+            {
+                var kids = Regex.Match(node, @"/Kids\s*\[(.*?)\]", RegexOptions.Singleline);
+                if (kids.Success)
+                {
+                    foreach (Match kid in RefPattern.Matches(kids.Groups[1].Value))
+                    {
+                        Walk(objects, int.Parse(kid.Groups[1].Value, CultureInfo.InvariantCulture), boxText, rotation, pages, seen);
+                    }
+                }
+                return;
+            }
+
+            if (Regex.IsMatch(node, @"/Type\s*/Page\b"))
+            {
+                var size = DefaultSize;
+                if (boxText != null)
+                {
+                    var m = MediaBoxPattern.Match(boxText);
+                    var llx = float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
+                    var lly = float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture);
+                    var urx = float.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture);
+                    var ury = float.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture);
+                    size = new SizeF(Math.Abs(urx - llx), Math.Abs(ury - lly));
+                }
+
+                if (((rotation % 360) + 360) % 180 == 90)
+                {
+                    size = new SizeF(size.Height, size.Width);
+                }
+
+                pages.Add(size);
+            }
+        }
+
+        private static int? FirstRef(string text, string key)
+        {
+            var m = Regex.Match(text, Regex.Escape(key) + @"\s+(\d+)\s+\d+\s+R\b");
+            return m.Success ? int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) : (int?)null;
+        }
+
+        private static int? LastRef(string text, string key)
+        {
+            var matches = Regex.Matches(text, Regex.Escape(key) + @"\s+(\d+)\s+\d+\s+R\b");
+            return matches.Count > 0 ? int.Parse(matches[matches.Count - 1].Groups[1].Value, CultureInfo.InvariantCulture) : (int?)null;
+        }
+
+        /// <summary>
+        /// Draws the page as a blank sheet of width x height pixels: white, or clear with Transparent.
+        /// </summary>
+        public Image Render(int page, int width, int height, float dpiX, float dpiY, PdfRenderFlags flags)
+        {
+            if (page < 0 || page >= PageCount)
+            {
+                throw new ArgumentOutOfRangeException(nameof(page));
+            }
+
+            var bitmap = new Bitmap(width, height);
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                g.Clear((flags & PdfRenderFlags.Transparent) != 0 ? Color.Transparent : Color.White);
+            }
+
+            return bitmap;
+        }
+    }
+}
