@@ -7,6 +7,7 @@ using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using CreateContents = StandardContents.CreateContents;
 using StandardContents.Data;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace StandardContents
 {

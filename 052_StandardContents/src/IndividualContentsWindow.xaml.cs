@@ -3,7 +3,7 @@ using StandardContents.Data;
 using StandardContents.UserControls.ShapedSteel;
 using System.ComponentModel;
 using System.Windows;
-using static StandardContents.Data.ShapedSteel;
+using StandardContents.Data.ShapedSteel;
 
 namespace StandardContents {
     /// <summary>

@@ -21,9 +21,19 @@ namespace Ijcad.Runner
         {
             var res = new Dictionary<string, MethodInfo>(StringComparer.OrdinalIgnoreCase);
             foreach (var t in LoadableTypes(assembly))
-                foreach (var m in t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
-                    foreach (var a in m.GetCustomAttributes<CommandMethodAttribute>())
-                        res[a.GlobalName] = m;
+            {
+                MethodInfo[] methods;
+                // A type whose base cannot load here (e.g. a WPF control under Mono) holds no command.
+                try { methods = t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly); }
+                catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException) { continue; }
+                foreach (var m in methods)
+                {
+                    CommandMethodAttribute[] attributes;
+                    try { attributes = m.GetCustomAttributes<CommandMethodAttribute>().ToArray(); }
+                    catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException) { continue; }
+                    foreach (var a in attributes) res[a.GlobalName] = m;
+                }
+            }
             return res;
         }
 
@@ -41,8 +51,14 @@ namespace Ijcad.Runner
         public static void Initialize(Assembly assembly)
         {
             if (!Initialized.Add(assembly)) return;
-            foreach (var t in LoadableTypes(assembly).Where(t => typeof(IExtensionApplication).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface))
+            foreach (var t in LoadableTypes(assembly).Where(t => Implements(t, typeof(IExtensionApplication)) && !t.IsAbstract && !t.IsInterface))
                 ((IExtensionApplication)Activator.CreateInstance(t, true)).Initialize();
+        }
+
+        private static bool Implements(Type t, Type iface)
+        {
+            try { return iface.IsAssignableFrom(t); }
+            catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException) { return false; }
         }
 
         /// <summary>

@@ -25,12 +25,28 @@ namespace Itjp.Ijcad.DatabaseServices
         public bool IsFromExternalReference => false;
         public bool HasAttributeDefinitions => _entities.Any(i => !i.IsErased && i.Target is AttributeDefinition);
 
+        private readonly List<Entity> _pending = new List<Entity>();
+
+        /// <summary>
+        /// Adds the entity to this block. A block not yet in a drawing keeps it and adds it when
+        /// the block itself is added; its id is null until then.
+        /// </summary>
         public ObjectId AppendEntity(Entity entity)
         {
-            if (Database == null) throw new Exception(ErrorStatus.NotInDatabase);
+            if (Database == null)
+            {
+                _pending.Add(entity);
+                return ObjectId.Null;
+            }
             var id = Database.AddObject(entity, ObjectId);
             _entities.Add(id);
             return id;
+        }
+
+        internal void AddPending()
+        {
+            foreach (var e in _pending) AppendEntity(e);
+            _pending.Clear();
         }
 
         public ObjectIdCollection GetBlockReferenceIds(bool directOnly, bool includeErased)

@@ -42,6 +42,7 @@ namespace Itjp.Ijcad.DatabaseServices
         {
             var id = Database.AddObject(record, ObjectId);
             _records.Add(id);
+            (record as BlockTableRecord)?.AddPending();
             return id;
         }
 

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
-using CommonStandardContents.Common;
 
 namespace StandardContents.UserControls.ShapedSteel
 {

@@ -8,7 +8,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using CommonStandardContents.Common;
 
 namespace StandardContents.UserControls.ShapedSteel
 {

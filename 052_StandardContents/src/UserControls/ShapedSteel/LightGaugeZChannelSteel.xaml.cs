@@ -125,7 +125,7 @@ namespace StandardContents.UserControls.ShapedSteel
                 // give 規格外(100x50x20x2.3).
                 standardsName = $"規格外({ComboBox_H.Text}x{ComboBox_A.Text}x{ComboBox_C.Text}x{ComboBox_T.Text})";
             }
-            return new LightGaugeChannelParameter(SteelMaterialName, standardsName, double.Parse(ComboBox_H.Text), double.Parse(ComboBox_A.Text), double.Parse(ComboBox_C.Text), double.Parse(ComboBox_T.Text));
+            return new LightGaugeZChannelParameter(SteelMaterialName, standardsName, double.Parse(ComboBox_H.Text), double.Parse(ComboBox_A.Text), double.Parse(ComboBox_C.Text), double.Parse(ComboBox_T.Text));
         }
 
         private void ComboBox_Name_SelectionChanged(object sender, SelectionChangedEventArgs e)
