@@ -1,6 +1,5 @@
 using Itjp.Ijcad.ApplicationServices.Core;
 using Itjp.Ijcad.Runtime;
-using Itjp.Ijcad.Services;
 using System.Windows;
 
 namespace ScriptGeneratorWPF

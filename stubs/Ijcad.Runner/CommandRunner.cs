@@ -17,7 +17,9 @@ namespace Ijcad.Runner
         private static readonly Dictionary<(Document, Type), object> Instances = new Dictionary<(Document, Type), object>();
 
         /// <summary>Commands of the assembly by global name (case-insensitive).</summary>
-        public static Dictionary<string, MethodInfo> FindCommands(Assembly assembly)
+        public static Dictionary<string, MethodInfo> FindCommands(Assembly assembly) => FindCommands(assembly, new List<string>());
+
+        private static Dictionary<string, MethodInfo> FindCommands(Assembly assembly, List<string> unloadable)
         {
             var res = new Dictionary<string, MethodInfo>(StringComparer.OrdinalIgnoreCase);
             foreach (var t in LoadableTypes(assembly))
@@ -25,7 +27,11 @@ namespace Ijcad.Runner
                 MethodInfo[] methods;
                 // A type whose base cannot load here (e.g. a WPF control under Mono) holds no command.
                 try { methods = t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly); }
-                catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException) { continue; }
+                catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException)
+                {
+                    unloadable.Add($"{t.FullName}: {e.Message}");
+                    continue;
+                }
                 foreach (var m in methods)
                 {
                     CommandMethodAttribute[] attributes;
@@ -67,9 +73,11 @@ namespace Ijcad.Runner
         /// </summary>
         public static System.Exception Run(Assembly assembly, string commandName)
         {
-            var commands = FindCommands(assembly);
+            var unloadable = new List<string>();
+            var commands = FindCommands(assembly, unloadable);
             if (!commands.TryGetValue(commandName, out var method))
-                throw new ArgumentException($"Unknown command: {commandName}");
+                throw new ArgumentException($"Unknown command: {commandName}"
+                    + (unloadable.Count == 0 ? "" : "; classes that cannot load here: " + string.Join("; ", unloadable)));
             var doc = ActiveDocument();
             Initialize(assembly);
 
@@ -93,9 +101,10 @@ namespace Ijcad.Runner
                 doc.RaiseCommandEnded(globalName);
                 return null;
             }
-            catch (TargetInvocationException e)
+            catch (System.Exception e) when (e is TargetInvocationException || e is TypeLoadException || e is System.IO.FileNotFoundException)
             {
-                var inner = e.InnerException ?? e;
+                // The command threw, or its class cannot load here (e.g. a WPF window under Mono).
+                var inner = e is TargetInvocationException ? e.InnerException ?? e : e;
                 doc.Editor.WriteMessage("\n" + inner.GetType().Name + ": " + inner.Message);
                 doc.RaiseCommandFailed(globalName);
                 return inner;
