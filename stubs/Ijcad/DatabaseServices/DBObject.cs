@@ -24,9 +24,17 @@ namespace Itjp.Ijcad.DatabaseServices
         public bool IsReadEnabled => true;
         public ObjectId ExtensionDictionary { get; private set; }
 
-        internal void Open(OpenMode mode) { _mode = mode; }
+        internal void Open(OpenMode mode)
+        {
+            _mode = mode;
+            if (mode == OpenMode.ForWrite) Database?.TransactionManager.NoteOpenedForWrite(this);
+        }
 
-        public void UpgradeOpen() { _mode = OpenMode.ForWrite; }
+        public void UpgradeOpen()
+        {
+            _mode = OpenMode.ForWrite;
+            Database?.TransactionManager.NoteOpenedForWrite(this);
+        }
         public void DowngradeOpen() { _mode = OpenMode.ForRead; }
 
         public void Erase() => Erase(true);
@@ -37,6 +45,7 @@ namespace Itjp.Ijcad.DatabaseServices
             if (Database == null) throw new Exception(ErrorStatus.NotInDatabase);
             SetErased(erasing);
             if (erasing) Database.TransactionManager.NoteErased(this);
+            Database.RaiseErased(this, erasing);
         }
 
         internal void SetErased(bool value) { IsErased = value; }

@@ -87,6 +87,17 @@ namespace Itjp.Ijcad.DatabaseServices
 
         public static Database WorkingDatabase { get; set; }
 
+        public event EventHandler<ObjectEventArgs> ObjectAppended;
+        public event EventHandler<ObjectEventArgs> ObjectModified;
+        public event EventHandler<ObjectEventArgs> ObjectReappended;
+        public event EventHandler<ObjectErasedEventArgs> ObjectErased;
+        public event EventHandler<DatabaseIOEventArgs> BeginSave;
+        public event EventHandler<DatabaseIOEventArgs> SaveComplete;
+
+        internal void RaiseModified(DBObject o) => ObjectModified?.Invoke(this, new ObjectEventArgs(o));
+        internal void RaiseReappended(DBObject o) => ObjectReappended?.Invoke(this, new ObjectEventArgs(o));
+        internal void RaiseErased(DBObject o, bool erased) => ObjectErased?.Invoke(this, new ObjectErasedEventArgs(o, erased));
+
         /// <summary>Gives obj a handle and puts it in the drawing.</summary>
         internal ObjectId AddObject(DBObject obj, ObjectId owner)
         {
@@ -96,6 +107,7 @@ namespace Itjp.Ijcad.DatabaseServices
             obj.OwnerId = owner;
             _objects[obj.Handle.Value] = obj;
             TransactionManager.NoteAdded(obj);
+            ObjectAppended?.Invoke(this, new ObjectEventArgs(obj));
             return obj.ObjectId;
         }
 
@@ -145,6 +157,7 @@ namespace Itjp.Ijcad.DatabaseServices
 
         public void SaveAs(string fileName, DwgVersion version)
         {
+            BeginSave?.Invoke(this, new DatabaseIOEventArgs(fileName));
             throw new Exception(ErrorStatus.NotImplementedYet, "The stand-in cannot write DWG files: " + fileName);
         }
 

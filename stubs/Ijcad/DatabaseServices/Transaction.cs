@@ -13,6 +13,7 @@ namespace Itjp.Ijcad.DatabaseServices
         private bool _done;
         internal readonly List<DBObject> Added = new List<DBObject>();
         internal readonly List<DBObject> Erased = new List<DBObject>();
+        internal readonly List<DBObject> Written = new List<DBObject>();
 
         internal Transaction(TransactionManager manager) { _manager = manager; }
 
@@ -50,7 +51,12 @@ namespace Itjp.Ijcad.DatabaseServices
             if (_done) return;
             _done = true;
             foreach (var o in Added) o.Database?.Remove(o);
-            foreach (var o in Erased) o.SetErased(false);
+            foreach (var o in Erased)
+            {
+                if (Added.Contains(o)) continue;
+                o.SetErased(false);
+                o.Database?.RaiseReappended(o);
+            }
             _manager.End(this, false);
         }
 

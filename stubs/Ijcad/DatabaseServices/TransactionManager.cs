@@ -56,10 +56,17 @@ namespace Itjp.Ijcad.DatabaseServices
             {
                 TopTransaction.Added.AddRange(t.Added);
                 TopTransaction.Erased.AddRange(t.Erased);
+                TopTransaction.Written.AddRange(t.Written);
+            }
+            else if (commit)
+            {
+                // Objects changed in the outermost committed transaction are reported modified.
+                foreach (var o in t.Written) if (!o.IsErased) Database.RaiseModified(o);
             }
         }
 
         internal void NoteAdded(DBObject o) => TopTransaction?.Added.Add(o);
+        internal void NoteOpenedForWrite(DBObject o) { if (TopTransaction != null && !TopTransaction.Written.Contains(o)) TopTransaction.Written.Add(o); }
         internal void NoteErased(DBObject o) => TopTransaction?.Erased.Add(o);
     }
 }

@@ -14,6 +14,10 @@ namespace Itjp.Ijcad.Runtime
         NoMultiple = 16,
         NoTileMode = 32,
         NoPaperSpace = 64,
+        NoBlockEditor = 0x80,
+        NoUndoMarker = 0x800,
+        NoHistory = 0x40000,
+        DocExclusiveLock = 0x4000,
         Session = 0x200000
     }
 }

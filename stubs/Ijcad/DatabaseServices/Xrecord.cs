@@ -1,0 +1,14 @@
+// Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.Xrecord: typed data kept in a dictionary.
+namespace Itjp.Ijcad.DatabaseServices
+{
+    public class Xrecord : DBObject
+    {
+        private TypedValue[] _data = new TypedValue[0];
+
+        public ResultBuffer Data
+        {
+            get => new ResultBuffer(_data);
+            set => _data = value?.AsArray() ?? new TypedValue[0];
+        }
+    }
+}
