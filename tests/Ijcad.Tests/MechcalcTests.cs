@@ -72,6 +72,53 @@ namespace Ijcad.Tests
         }
 
         [Fact]
+        public void InertiaRecordIsFoundAgainThroughItsTableBlock()
+        {
+            // Inertia stores its results on the region and the region's handle on the table
+            // block; Defline follows that link from the picked block.
+            var doc = Drawing.New();
+            var region = new Circle(new Point3d(0, 0, 0), Vector3d.ZAxis, 5);
+            var table = new BlockReference(new Point3d(20, 0, 0), ObjectId.Null);
+            var regionId = Drawing.Add(doc, region);
+            Drawing.Add(doc, table);
+            var values = new XData.CalcValues
+            {
+                Version = "2019.11.20.1",
+                I1 = new ValueEx(2000, Mechcalc.Enum.ValueCategory.I),
+                I2 = new ValueEx(500, Mechcalc.Enum.ValueCategory.I),
+                Ieff = new ValueEx(800, Mechcalc.Enum.ValueCategory.I),
+                Sc = new ValueEx(10, Mechcalc.Enum.ValueCategory.ScSt),
+                St = new ValueEx(12, Mechcalc.Enum.ValueCategory.ScSt),
+                A = new ValueEx(78.5, Mechcalc.Enum.ValueCategory.Area),
+                MainAngle1 = new ValueEx(0, Mechcalc.Enum.ValueCategory.Angle),
+                FAngle = new ValueEx(Math.PI / 2, Mechcalc.Enum.ValueCategory.Angle),
+                TawamiAngle = new ValueEx(Math.PI / 2, Mechcalc.Enum.ValueCategory.Angle),
+            };
+            using (var rb = new ResultBuffer())
+            {
+                XData.AppendInertiaRegion(rb, regionId);
+                XData.AppendInertiaValue(rb, values);
+                region.XData = rb;
+            }
+            using (var rb = new ResultBuffer())
+            {
+                XData.AppendInertiaRegion(rb, regionId);
+                table.XData = rb;
+            }
+
+            var handle = XData.GetRegionHandle(table);
+            Assert.Equal(regionId.Handle, handle);
+            var found = doc.Database.GetObjectId(false, handle.Value, 0);
+            var read = new XData.CalcValues();
+            Assert.True(read.GetBuffer(found.GetObject(OpenMode.ForRead)));
+            Assert.Equal("2019.11.20.1", read.Version);
+            Assert.Equal(800, read.Ieff.Value);
+            Assert.Equal(Math.PI / 2, read.TawamiAngle.Value);
+            // A block without the record gives nothing.
+            Assert.False(new XData.CalcValues().GetBuffer(table));
+        }
+
+        [Fact]
         public void UnknownSupportBlockNameIsRejected()
         {
             var e = Assert.Throws<ArgumentException>(() => new Siji("XYZ"));
