@@ -17,13 +17,29 @@ namespace Ijcad.Runner
         private static readonly Dictionary<(Document, Type), object> Instances = new Dictionary<(Document, Type), object>();
 
         /// <summary>Commands of the assembly by global name (case-insensitive).</summary>
-        public static Dictionary<string, MethodInfo> FindCommands(Assembly assembly)
+        public static Dictionary<string, MethodInfo> FindCommands(Assembly assembly) => FindCommands(assembly, new List<string>());
+
+        private static Dictionary<string, MethodInfo> FindCommands(Assembly assembly, List<string> unloadable)
         {
             var res = new Dictionary<string, MethodInfo>(StringComparer.OrdinalIgnoreCase);
             foreach (var t in LoadableTypes(assembly))
-                foreach (var m in t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
-                    foreach (var a in m.GetCustomAttributes<CommandMethodAttribute>())
-                        res[a.GlobalName] = m;
+            {
+                MethodInfo[] methods;
+                // A type whose base cannot load here (e.g. a WPF control under Mono) holds no command.
+                try { methods = t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly); }
+                catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException)
+                {
+                    unloadable.Add($"{t.FullName}: {e.Message}");
+                    continue;
+                }
+                foreach (var m in methods)
+                {
+                    CommandMethodAttribute[] attributes;
+                    try { attributes = m.GetCustomAttributes<CommandMethodAttribute>().ToArray(); }
+                    catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException) { continue; }
+                    foreach (var a in attributes) res[a.GlobalName] = m;
+                }
+            }
             return res;
         }
 
@@ -41,8 +57,14 @@ namespace Ijcad.Runner
         public static void Initialize(Assembly assembly)
         {
             if (!Initialized.Add(assembly)) return;
-            foreach (var t in LoadableTypes(assembly).Where(t => typeof(IExtensionApplication).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface))
+            foreach (var t in LoadableTypes(assembly).Where(t => Implements(t, typeof(IExtensionApplication)) && !t.IsAbstract && !t.IsInterface))
                 ((IExtensionApplication)Activator.CreateInstance(t, true)).Initialize();
+        }
+
+        private static bool Implements(Type t, Type iface)
+        {
+            try { return iface.IsAssignableFrom(t); }
+            catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException) { return false; }
         }
 
         /// <summary>
@@ -51,9 +73,11 @@ namespace Ijcad.Runner
         /// </summary>
         public static System.Exception Run(Assembly assembly, string commandName)
         {
-            var commands = FindCommands(assembly);
+            var unloadable = new List<string>();
+            var commands = FindCommands(assembly, unloadable);
             if (!commands.TryGetValue(commandName, out var method))
-                throw new ArgumentException($"Unknown command: {commandName}");
+                throw new ArgumentException($"Unknown command: {commandName}"
+                    + (unloadable.Count == 0 ? "" : "; classes that cannot load here: " + string.Join("; ", unloadable)));
             var doc = ActiveDocument();
             Initialize(assembly);
 
@@ -77,9 +101,10 @@ namespace Ijcad.Runner
                 doc.RaiseCommandEnded(globalName);
                 return null;
             }
-            catch (TargetInvocationException e)
+            catch (System.Exception e) when (e is TargetInvocationException || e is TypeLoadException || e is System.IO.FileNotFoundException)
             {
-                var inner = e.InnerException ?? e;
+                // The command threw, or its class cannot load here (e.g. a WPF window under Mono).
+                var inner = e is TargetInvocationException ? e.InnerException ?? e : e;
                 doc.Editor.WriteMessage("\n" + inner.GetType().Name + ": " + inner.Message);
                 doc.RaiseCommandFailed(globalName);
                 return inner;
