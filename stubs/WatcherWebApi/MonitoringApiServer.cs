@@ -140,7 +140,9 @@ namespace WatcherWebApi
             using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
             {
                 var text = reader.ReadToEnd();
-                return string.IsNullOrWhiteSpace(text) ? new JObject() : JObject.Parse(text);
+                return string.IsNullOrWhiteSpace(text)
+                    ? new JObject()
+                    : JsonConvert.DeserializeObject<JObject>(text, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
             }
         }
 
