@@ -1,11 +1,13 @@
 // Stands in for PdfiumViewer (the PDFium wrapper): a PDF document. Plain stand-in: Load reads the page tree of
-// an uncompressed PDF (Root, Pages, Kids, inherited MediaBox and Rotate) for the page count and page sizes;
+// a PDF (Root, Pages, Kids, inherited MediaBox and Rotate; objects plain or in Flate object streams) for the page
+// count and page sizes;
 // Render draws a blank page of the asked size, since no PDF renderer is here.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -59,6 +61,14 @@ namespace PdfiumViewer
                 objects[int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)] = m.Groups[3].Value;
             }
 
+            foreach (var packed in new List<string>(objects.Values))
+            {
+                if (Regex.IsMatch(packed, @"/Type\s*/ObjStm\b"))
+                {
+                    Unpack(packed, objects);
+                }
+            }
+
             var pages = new List<SizeF>();
             var root = LastRef(text, "/Root");
             if (root.HasValue && objects.TryGetValue(root.Value, out var catalog))
@@ -76,6 +86,53 @@ namespace PdfiumViewer
             }
 
             return new PdfDocument(pages);
+        }
+
+        /// <summary>
+        /// Adds the objects kept in a Flate object stream (/N objects, their text from /First on).
+        /// </summary>
+        private static void Unpack(string objectStream, Dictionary<int, string> objects)
+        {
+            var n = Regex.Match(objectStream, @"/N\s+(\d+)");
+            var first = Regex.Match(objectStream, @"/First\s+(\d+)");
+            var start = Regex.Match(objectStream, @"stream\r?\n");
+            var end = objectStream.LastIndexOf("endstream", StringComparison.Ordinal);
+            if (!n.Success || !first.Success || !start.Success || end < 0 || !objectStream.Contains("/FlateDecode"))
+            {
+                return;
+            }
+
+            var latin1 = Encoding.GetEncoding(28591);
+            var data = latin1.GetBytes(objectStream.Substring(start.Index + start.Length, end - start.Index - start.Length));
+            string text;
+            try
+            {
+                // Skip the two-byte zlib header; DeflateStream reads the raw deflate data after it.
+                using (var inflate = new DeflateStream(new MemoryStream(data, 2, data.Length - 2), CompressionMode.Decompress))
+                using (var output = new MemoryStream())
+                {
+                    inflate.CopyTo(output);
+                    text = latin1.GetString(output.ToArray());
+                }
+            }
+            catch (InvalidDataException)
+            {
+                return;
+            }
+
+            var count = int.Parse(n.Groups[1].Value, CultureInfo.InvariantCulture);
+            var offset = int.Parse(first.Groups[1].Value, CultureInfo.InvariantCulture);
+            var header = Regex.Matches(text.Substring(0, Math.Min(offset, text.Length)), @"(\d+)\s+(\d+)");
+            for (var i = 0; i < count && i < header.Count; i++)
+            {
+                var number = int.Parse(header[i].Groups[1].Value, CultureInfo.InvariantCulture);
+                var from = offset + int.Parse(header[i].Groups[2].Value, CultureInfo.InvariantCulture);
+                var to = i + 1 < header.Count ? offset + int.Parse(header[i + 1].Groups[2].Value, CultureInfo.InvariantCulture) : text.Length;
+                if (!objects.ContainsKey(number) && from <= to && to <= text.Length)
+                {
+                    objects[number] = text.Substring(from, to - from);
+                }
+            }
         }
 
         private static void Walk(Dictionary<int, string> objects, int number, string inheritedBox, int inheritedRotate, List<SizeF> pages, HashSet<int> seen)
