@@ -1,3 +1,4 @@
+using Teigha.Arc;
 using Teigha.Core;
 
 namespace Teigha.Civil {

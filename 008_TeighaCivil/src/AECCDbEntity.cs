@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// <para>Corresponding C++ library: axaecDb20</para>
 /// </summary>
-public class AECCDbEntity : Teigha.Civil.AECDbEntity {
+public class AECCDbEntity : Teigha.Arc.AECDbEntity {
   /// <summary>
   /// Native address of the object as this class sees it; the base classes keep their own upcast
   /// copy. HandleRef ties this wrapper to the pointer, so the garbage collector cannot finalize the

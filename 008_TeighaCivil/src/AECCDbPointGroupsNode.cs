@@ -3,10 +3,7 @@ namespace Teigha.Civil {
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using Teigha.Runtime;
 using Teigha.Core;
-using Teigha.DatabaseServices;
-using Teigha.GraphicsInterface;
 using Teigha.TD;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using Teigha.Arc;
 namespace Teigha.Civil {
 
 using System;

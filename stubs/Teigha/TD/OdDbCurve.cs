@@ -42,7 +42,6 @@ public class OdDbCurve : OdDbEntity {
   public virtual Teigha.Core.OdResult getStartPoint(Teigha.Core.OdGePoint3d pt) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual bool isClosed() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual bool isPeriodic() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public virtual uint subSetAttributes(Teigha.Core.OdGiDrawableTraits pTraits) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual void subSetDatabaseDefaults(OdDbDatabase pDb, bool doSubent) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

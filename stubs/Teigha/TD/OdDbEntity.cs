@@ -28,6 +28,8 @@ public class OdDbEntity : OdDbObject {
   public virtual Teigha.Core.LineWeight lineWeight() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual string linetype() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual string material() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public virtual Teigha.Core.OdResult subErase(bool erasing) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public virtual uint subSetAttributes(Teigha.Core.OdGiDrawableTraits pTraits) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual void subViewportDraw(Teigha.Core.OdGiViewportDraw pViewportDraw) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual bool subWorldDraw(Teigha.Core.OdGiWorldDraw pWd) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual Visibility visibility() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }

@@ -23,6 +23,7 @@ public class OdDbObject : Teigha.Core.OdGiDrawable {
     }
   }
 
+  public virtual void audit(OdDbAuditInfo pAuditInfo) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual Teigha.Core.OdResult dwgInFields(OdDbDwgFiler pFiler) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual void dwgOutFields(OdDbDwgFiler pFiler) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual Teigha.Core.OdResult dxfInFields(OdDbDxfFiler pFiler) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }

@@ -1,0 +1,10 @@
+namespace Teigha.Civil {
+
+using System;
+using System.Runtime.InteropServices;
+
+public enum LeaderAttachmentOption {
+
+}
+
+}

@@ -1,0 +1,30 @@
+namespace Teigha.Civil {
+
+using System;
+
+partial class CyneNix {
+  // Holds the exception the native side reports during a call, one per thread, until the wrapper that
+  // made the call checks Pending and rethrows it with Retrieve.
+  public class SWIGPendingException {
+    [ThreadStatic]
+    private static Exception pendingException = null;
+
+    public static bool Pending {
+      get { return pendingException != null; }
+    }
+
+    public static void Set(Exception e) {
+      if (pendingException != null)
+        throw new ApplicationException("FATAL: An earlier pending exception from unmanaged code is missing and thus not thrown (" + pendingException.ToString() + ")", e);
+      pendingException = e;
+    }
+
+    public static Exception Retrieve() {
+      Exception e = pendingException;
+      pendingException = null;
+      return e;
+    }
+  }
+}
+
+}
