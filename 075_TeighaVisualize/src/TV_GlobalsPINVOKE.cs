@@ -5,7 +5,7 @@ namespace Teigha.Visualize {
 /// All native entry points for the material wrappers. Each EntryPoint string must match the name
 /// the TV library exports exactly, or the call fails with EntryPointNotFoundException on first use.
 /// </summary>
-class TV_GlobalsPINVOKE {
+partial class TV_GlobalsPINVOKE {
 
   /// <summary>
   /// Overloads of one native function are told apart by the __SWIG_n suffix. The suffix, not the

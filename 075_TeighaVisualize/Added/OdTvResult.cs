@@ -1,0 +1,10 @@
+namespace Teigha.Visualize {
+
+using System;
+using System.Runtime.InteropServices;
+
+public enum OdTvResult {
+
+}
+
+}

@@ -1,0 +1,26 @@
+// Stand-in for Teigha.Core.OdBrBrep of the other vendor's .NET wrapper (not available here): plain managed code
+// written from what the Teigha parts call; it makes no native calls.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Teigha.Core {
+
+public class OdBrBrep : DisposableWrapper {
+  private HandleRef swigCPtr;
+
+  public OdBrBrep(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(OdBrBrep obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock (this) {
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      base.Dispose(disposing);
+    }
+  }
+}
+}

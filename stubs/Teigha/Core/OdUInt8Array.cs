@@ -1,0 +1,26 @@
+// Stand-in for Teigha.Core.OdUInt8Array of the other vendor's .NET wrapper (not available here): plain managed code
+// written from what the Teigha parts call; it makes no native calls.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Teigha.Core {
+
+public class OdUInt8Array : DisposableWrapper {
+  private HandleRef swigCPtr;
+
+  public OdUInt8Array(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(OdUInt8Array obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock (this) {
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      base.Dispose(disposing);
+    }
+  }
+}
+}
