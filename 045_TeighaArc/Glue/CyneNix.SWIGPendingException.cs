@@ -5,7 +5,7 @@ using System;
 partial class CyneNix {
   // Holds the exception the native side reports during a call, one per thread, until the wrapper that
   // made the call checks Pending and rethrows it with Retrieve.
-  public class SWIGPendingException {
+  internal class SWIGPendingException {
     [ThreadStatic]
     private static Exception pendingException = null;
 
@@ -14,8 +14,6 @@ partial class CyneNix {
     }
 
     public static void Set(Exception e) {
-      if (pendingException != null)
-        throw new ApplicationException("FATAL: An earlier pending exception from unmanaged code is missing and thus not thrown (" + pendingException.ToString() + ")", e);
       pendingException = e;
     }
 
