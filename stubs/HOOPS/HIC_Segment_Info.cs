@@ -1,0 +1,12 @@
+// Stands in for the proxy class HIC_Segment_Info of the graphics engine's managed layer (its native library is not here).
+public class HIC_Segment_Info {
+  private System.Runtime.InteropServices.HandleRef swigCPtr;
+
+  public HIC_Segment_Info(System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  public static System.Runtime.InteropServices.HandleRef getCPtr(HIC_Segment_Info obj) {
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}

@@ -1,0 +1,12 @@
+// Stands in for the proxy class HIOPercentNoticeCallback of the graphics engine's managed layer (its native library is not here).
+public class HIOPercentNoticeCallback {
+  private System.Runtime.InteropServices.HandleRef swigCPtr;
+
+  public HIOPercentNoticeCallback(System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  public static System.Runtime.InteropServices.HandleRef getCPtr(HIOPercentNoticeCallback obj) {
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}

@@ -1,0 +1,8 @@
+// Stands in for the enum HInputHandlerStyle of the graphics engine's managed layer (its native library is not here).
+namespace HOOPS {
+/// <summary>
+/// Its values come from the native library as ints; no part names a member.
+/// </summary>
+public enum HInputHandlerStyle {
+}
+}

@@ -1,0 +1,12 @@
+// Stands in for the proxy class HOutputHandlerOptions of the graphics engine's managed layer (its native library is not here).
+public class HOutputHandlerOptions {
+  private System.Runtime.InteropServices.HandleRef swigCPtr;
+
+  public HOutputHandlerOptions(System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  public static System.Runtime.InteropServices.HandleRef getCPtr(HOutputHandlerOptions obj) {
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}

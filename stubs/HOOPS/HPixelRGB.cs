@@ -1,0 +1,12 @@
+// Stands in for the proxy class HPixelRGB of the graphics engine's managed layer (its native library is not here).
+public class HPixelRGB {
+  private System.Runtime.InteropServices.HandleRef swigCPtr;
+
+  public HPixelRGB(System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  public static System.Runtime.InteropServices.HandleRef getCPtr(HPixelRGB obj) {
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}
