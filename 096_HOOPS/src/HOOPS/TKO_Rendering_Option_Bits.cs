@@ -75,7 +75,7 @@ public enum TKO_Rendering_Option_Bits : uint {
     TKO_Rendo_NURBS_Options = 0x18000000U,
     TKO_Rendo_Stereo = 0x20000000U,
     TKO_Rendo_Stereo_Separation = 0x40000000U,
-    TKO_Rendo_Extended = 0x8000000U,
+    TKO_Rendo_Extended = 0x80000000U,
     /// <summary>
     /// Values from here on restart at 0x1 for a second flags word. They overlap the bits above, so
     /// never combine the two words in one value.
@@ -119,7 +119,7 @@ public enum TKO_Rendering_Option_Bits : uint {
     TKO_Rendo_Transparency_Depth_Writing = 0x10000000U,
     TKO_Rendo_Vertex_Decimation = 0x20000000U,
     TKO_Rendo_Vertex_Displacement = 0x40000000U,
-    TKO_Rendo_Extended2 = 0x8000000U,
+    TKO_Rendo_Extended2 = 0x80000000U,
     /// <summary>tk_rendering_extended2</summary>
     TKO_Rendo_Forced_Lock = 0x1U,
     TKO_Rendo_Frame_Buffer_Effects = 0x2U,
