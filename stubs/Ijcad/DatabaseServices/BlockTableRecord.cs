@@ -9,7 +9,7 @@ using Exception = Itjp.Ijcad.Runtime.Exception;
 
 namespace Itjp.Ijcad.DatabaseServices
 {
-    public class BlockTableRecord : SymbolTableRecord, IEnumerable, IOwnerOfObjects
+    public class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>, IOwnerOfObjects
     {
         public const string ModelSpace = "*Model_Space";
         public const string PaperSpace = "*Paper_Space";
@@ -25,12 +25,28 @@ namespace Itjp.Ijcad.DatabaseServices
         public bool IsFromExternalReference => false;
         public bool HasAttributeDefinitions => _entities.Any(i => !i.IsErased && i.Target is AttributeDefinition);
 
+        private readonly List<Entity> _pending = new List<Entity>();
+
+        /// <summary>
+        /// Adds the entity to this block. A block not yet in a drawing keeps it and adds it when
+        /// the block itself is added; its id is null until then.
+        /// </summary>
         public ObjectId AppendEntity(Entity entity)
         {
-            if (Database == null) throw new Exception(ErrorStatus.NotInDatabase);
+            if (Database == null)
+            {
+                _pending.Add(entity);
+                return ObjectId.Null;
+            }
             var id = Database.AddObject(entity, ObjectId);
             _entities.Add(id);
             return id;
+        }
+
+        internal void AddPending()
+        {
+            foreach (var e in _pending) AppendEntity(e);
+            _pending.Clear();
         }
 
         public ObjectIdCollection GetBlockReferenceIds(bool directOnly, bool includeErased)
@@ -43,6 +59,8 @@ namespace Itjp.Ijcad.DatabaseServices
 
         void IOwnerOfObjects.Forget(ObjectId id) => _entities.Remove(id);
 
-        public IEnumerator GetEnumerator() => _entities.Where(i => !i.IsErased).ToList().GetEnumerator();
+        public IEnumerator<ObjectId> GetEnumerator() => _entities.Where(i => !i.IsErased).ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
