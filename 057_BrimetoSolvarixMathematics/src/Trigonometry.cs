@@ -336,11 +336,8 @@ namespace Brimeto.Solvarix.Mathematics
                 a.EndAngle += 360.0;
             }
 
-            // The arc's Coordinate0 is the same object as the input c0, so writing the centre here
-            // also overwrites the caller's c0 point.
-            a.Coordinate0.X = xc;
-            a.Coordinate0.Y = yc;
-            a.Coordinate0.Z = c0.Z;
+            // The centre goes into a new point, so the caller's c0 keeps its position.
+            a.Coordinate0 = new CoordinateModel { X = xc, Y = yc, Z = c0.Z };
 
             return a;
 
