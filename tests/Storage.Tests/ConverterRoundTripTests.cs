@@ -54,5 +54,24 @@ namespace Storage.Tests
                 Assert.Contains(loaded.TemplateDataContainer.StyleModelList, s => s.Name == "P_Roads" && s is StylePointModel);
             }
         }
+            [Fact]
+        public async Task LoadFromPdtOfABrokenFileThrowsInvalidDataException()
+        {
+            var diagnostics = new TestDiagnostics();
+            using (var folders = new TestFolderProvider())
+            {
+                var worker = new Worker(diagnostics, folders);
+                worker.SaveToPdt("Job1", folders.Root, worker.CreateProjectDataForNew("1"));
+                string pdtPath = Path.Combine(folders.Root, "Job1.pdt");
+                byte[] bytes = File.ReadAllBytes(pdtPath);
+                File.WriteAllBytes(pdtPath, bytes.Take(bytes.Length / 2).ToArray());
+
+                InvalidDataException error = await Assert.ThrowsAsync<InvalidDataException>(
+                    () => worker.LoadFromPdt("Job1", folders.Root, CancellationToken.None));
+
+                // The cut falls after the .pdn entry, so the points read but the template files are gone.
+                Assert.Equal("Template", error.Message);
+            }
+        }
     }
 }
