@@ -38,7 +38,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         PolyMixGraphicModel polyMixGraphicModel = ReadPolyMixGraphicModel(readStream);
                         graphicModeList.Add(polyMixGraphicModel);
                         break;
-                    case GraphicType.GraphArc2:
+                    case GraphicType.GraphArc:
                         Arc3GraphicModel arc3GraphicModel = ReadArc3GraphicModel(readStream);
                         graphicModeList.Add(arc3GraphicModel);
                         break;
@@ -70,7 +70,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                         PointGraphicModel pointGraphicModel = ReadPointGraphicModel(readStream);
                         graphicModeList.Add(pointGraphicModel);
                         break;
-                    case GraphicType.GraphPolyLine:
+                    case GraphicType.GraphPolyPolyline:
                         PolyLineGraphicModel polyLineGraphicModel = ReadPolyLineGraphicModel(readStream);
                         graphicModeList.Add(polyLineGraphicModel);
                         break;
@@ -122,7 +122,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                     case GraphicType.GraphPolyMix:
                         WritePolyMixGraphicModel(writeStream, graphicModel as PolyMixGraphicModel);
                         break;
-                    case GraphicType.GraphArc2:
+                    case GraphicType.GraphArc:
                         WriteArc3GraphicModel(writeStream, graphicModel as Arc3GraphicModel);
                         break;
                     case GraphicType.GraphCircle:
@@ -146,7 +146,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                     case GraphicType.GraphPoint:
                         WritePointGraphicModel(writeStream, graphicModel as PointGraphicModel);
                         break;
-                    case GraphicType.GraphPolyLine:
+                    case GraphicType.GraphPolyPolyline:
                         WritePolyLineGraphicModel(writeStream, graphicModel as PolyLineGraphicModel);
                         break;
                     case GraphicType.GraphSymbol:
