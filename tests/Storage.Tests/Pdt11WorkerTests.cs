@@ -12,6 +12,7 @@ using Brimeto.Solvarix.Storage.Core.Model.Info;
 using Brimeto.Solvarix.Storage.Core.Model.Layer;
 using Brimeto.Solvarix.Storage.Core.Model.Node;
 using Brimeto.Solvarix.Storage.Core.Model.Styles;
+using Brimeto.Solvarix.Storage.Core.Model.Symbol;
 using Brimeto.Solvarix.Storage.Core.Result;
 using Brimeto.Solvarix.Storage.Core.Types;
 using Brimeto.Solvarix.Storage.Pdt11;
@@ -132,6 +133,7 @@ namespace Storage.Tests
                     project.NodeList.Add(new FreeNodeModel { Index = i, Coordinate = new CoordinateModel { X = i * 10.0, Y = i * 5.0, Z = 1.5 }, PinCoordinate = new CoordinateModel() });
                 }
                 project.GraphicModelList.Add(new LineGraphicModel { NodeIndices = new List<int> { 0, 1 } });
+                project.GraphicModelList.Add(new Arc3GraphicModel { NodeIndices = new List<int> { 0, 1, 2 } });
                 project.GraphicModelList.Add(new PolyMixGraphicModel
                 {
                     NodeIndices = new List<int> { 1, 2, 3 },
@@ -153,6 +155,7 @@ namespace Storage.Tests
                 Assert.Equal(15.0, points[3].Coordinate.Y);
                 Assert.Collection(reader.ProjectDataContainer.GraphicModelList,
                     g => Assert.Equal(new List<int> { 0, 1 }, Assert.IsType<LineGraphicModel>(g).NodeIndices),
+                    g => Assert.Equal(new List<int> { 0, 1, 2 }, Assert.IsType<Arc3GraphicModel>(g).NodeIndices),
                     g => Assert.Equal(PolymixType.arc, Assert.IsType<PolyMixGraphicModel>(g).PolyMixElementList[1].PmePolyMixType));
             }
         }
@@ -167,6 +170,7 @@ namespace Storage.Tests
                 template.GroupModelList.Add(new GroupModel { ExternalId = "g1", Name = "Survey", Visible = true });
                 template.LayerModelList.Add(new LayerModel { ExternalId = "l1", Name = "Roads", GroupId = "g1", GroupName = "Survey", LayerColor = Color.Red });
                 template.StyleModelList.Add(new StylePointModel { ExternalId = "s1", Name = "P_Roads", PointColor = Color.Blue, PointStyle = "default", SymbolColor = Color.Blue, SymbolName = "default", SymbolWidth = 1, SymbolHeight = 1 });
+                template.SymbolModelList.Add(new BaseSymbolModel { Name = "Manhole", BaseX = 0.5, BaseY = 0.5 });
 
                 new TemplateFileWorker(diagnostics, folders, "roads", "roads").WriteAll(folders.ConfigFilesDir, "roads", null, template, false);
                 var reader = new TemplateFileWorker(diagnostics, folders, "Job", "roads");
@@ -178,6 +182,8 @@ namespace Storage.Tests
                 Assert.Equal("Roads", layer.Name);
                 Assert.Equal(Color.Red.ToArgb(), layer.LayerColor.ToArgb());
                 Assert.Equal("P_Roads", Assert.Single(reader.TemplateDataContainer.StyleModelList).Name);
+                // The symbols come from the .sdn file, which follows its projection and survey sections.
+                Assert.Equal("Manhole", Assert.Single(reader.TemplateDataContainer.SymbolModelList).Name);
             }
         }
     }

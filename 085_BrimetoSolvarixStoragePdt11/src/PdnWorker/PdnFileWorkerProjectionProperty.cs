@@ -146,14 +146,15 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 		}
 
 		/// <summary>
-		/// Writes only the preselected flag and an empty name. Nothing from projectionProperty is
-		/// written.
+		/// Writes only the preselected flag, an empty name and the deprecated Int32. Nothing from
+		/// projectionProperty is written.
 		/// </summary>
 		public void WriteSdnProjectionProperty(PdnBinaryWriter writeStream,
 			ProjectionPropertyModel projectionProperty)
 		{
 			writeStream.Write(true); //pPreselectedProjectionSet
 			writeStream.Write(""); //pPreselectedProjectionFile
+			writeStream.Write(0); //deprecated, read back and dropped by ReadSdnProjectionProperty
 		}
 	}
 }
