@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -10,6 +11,7 @@ using Brimeto.Solvarix.Storage.Core.Model.Group;
 using Brimeto.Solvarix.Storage.Core.Model.Layer;
 using Brimeto.Solvarix.Storage.Core.Model.Node;
 using Brimeto.Solvarix.Storage.Core.Model.Styles;
+using Brimeto.Solvarix.Storage.Pdt11;
 using Xunit;
 
 namespace Storage.Tests
@@ -71,6 +73,37 @@ namespace Storage.Tests
 
                 // The cut falls after the .pdn entry, so the points read but the template files are gone.
                 Assert.Equal("Template", error.Message);
+            }
+        }
+            [Theory]
+        [InlineData(4003, "NewerFormat")]
+        [InlineData(3000, "OlderFormat")]
+        public async Task LoadFromPdtRefusesPdnVersionsOutsideTheSupportedRange(int pdnVersion, string loadingError)
+        {
+            var diagnostics = new TestDiagnostics();
+            using (var folders = new TestFolderProvider())
+            {
+                var worker = new Worker(diagnostics, folders);
+                ProjectModelContainer project = worker.CreateProjectDataForNew("1");
+                var pdtWorker = new PdtFileWorker(diagnostics, folders, "Job1", folders.Root)
+                {
+                    ProjectDataContainer = project.ProjectDataContainer,
+                    TemplateDataContainer = project.TemplateDataContainer,
+                };
+                Assert.True(pdtWorker.WriteAll(false), diagnostics.ToString());
+
+                // The .pdn opens with its Int32 format version; repack the parts with another one.
+                string pdnPath = Path.Combine(folders.Root, "Job1.pdn");
+                byte[] pdn = File.ReadAllBytes(pdnPath);
+                BitConverter.GetBytes(pdnVersion).CopyTo(pdn, 0);
+                File.WriteAllBytes(pdnPath, pdn);
+                List<string> parts = Directory.GetFiles(folders.Root, "Job1*").Where(f => !f.EndsWith(".pdt")).ToList();
+                new OneFile(diagnostics).Many2One(Path.Combine(folders.Root, "Job1.pdt"), parts, true);
+
+                InvalidDataException error = await Assert.ThrowsAsync<InvalidDataException>(
+                    () => worker.LoadFromPdt("Job1", folders.Root, CancellationToken.None));
+
+                Assert.Equal(loadingError, error.Message);
             }
         }
     }
