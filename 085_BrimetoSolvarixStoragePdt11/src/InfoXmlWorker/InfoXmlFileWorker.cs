@@ -367,8 +367,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.InfoXmlWorker
 			SolvarixStringExtension.DisplayDistance(value.Altitude, out string altitude, DistUnitType.METRES);
 
 			// The three parts are joined with ';', matching the Split(';') in
-			// ParseEarthCoordinate. Latitude is written with the PRE angle type and longitude
-			// without a sign, while reading uses the DEG_MIN_SEC and DEG_MIN_SEC_LONGITUDE types,
+			// ParseEarthCoordinate. Latitude is written with LATITUDExp and longitude with
+			// LONGITUDExp, while reading uses the LATITUDE and LONGITUDE types,
 			// so both sides must be changed together.
 			return $"{latitude};{longitude};{altitude}";
 		}
