@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Brimeto.Solvarix.Storage.Core.Model;
+using Brimeto.Solvarix.Storage.Core.Model.Feature;
 using Brimeto.Solvarix.Storage.Core.Model.Gis;
 using Brimeto.Solvarix.Storage.Core.Model.Graphic;
 using Brimeto.Solvarix.Storage.Core.Model.Group;
@@ -171,6 +172,14 @@ namespace Storage.Tests
                 template.LayerModelList.Add(new LayerModel { ExternalId = "l1", Name = "Roads", GroupId = "g1", GroupName = "Survey", LayerColor = Color.Red });
                 template.StyleModelList.Add(new StylePointModel { ExternalId = "s1", Name = "P_Roads", PointColor = Color.Blue, PointStyle = "default", SymbolColor = Color.Blue, SymbolName = "default", SymbolWidth = 1, SymbolHeight = 1 });
                 template.SymbolModelList.Add(new BaseSymbolModel { Name = "Manhole", BaseX = 0.5, BaseY = 0.5 });
+                template.FeatureGroupModelList.Add(new FeatureGroupModel
+                {
+                    Name = "Drainage",
+                    FeatureModelList = new List<FeatureModel>
+                    {
+                        new FeatureModel { Name = "MH", LayerName = "Roads", StyleName = "P_Roads", EscodeType = EscodeType.ESCODEID_SYMBOL1, EscodeFeature = EscodeFeature.ESCODEFEAT_POINT, SymbolName = "Manhole", Height = 2, Width = 1.5, RotationOrRadius = 45 },
+                    }
+                });
 
                 new TemplateFileWorker(diagnostics, folders, "roads", "roads").WriteAll(folders.ConfigFilesDir, "roads", null, template, false);
                 var reader = new TemplateFileWorker(diagnostics, folders, "Job", "roads");
@@ -184,6 +193,11 @@ namespace Storage.Tests
                 Assert.Equal("P_Roads", Assert.Single(reader.TemplateDataContainer.StyleModelList).Name);
                 // The symbols come from the .sdn file, which follows its projection and survey sections.
                 Assert.Equal("Manhole", Assert.Single(reader.TemplateDataContainer.SymbolModelList).Name);
+                FeatureModel feature = Assert.Single(Assert.Single(reader.TemplateDataContainer.FeatureGroupModelList).FeatureModelList);
+                Assert.Equal(EscodeType.ESCODEID_SYMBOL1, feature.EscodeType);
+                Assert.Equal("Manhole", feature.SymbolName);
+                Assert.Equal(1.5, feature.Width);
+                Assert.Equal(45.0, feature.RotationOrRadius);
             }
         }
     }
