@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Brimeto.Sdk.Cadastral.Exceptions;
 using Brimeto.Sdk.Cadastral.Interfaces;
-using Brimeto.Sdk.Cadastral.Properties;
 using Brimeto.Sdk.Interfaces.Attributes;
 using Brimeto.Properties;
 using Brimeto.Vce.Core;

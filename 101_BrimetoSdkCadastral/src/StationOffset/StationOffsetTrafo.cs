@@ -124,7 +124,7 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
             _angleBasedXIntercept = 1;
             _yAxisIntercept = 1;
             _xAxisIntercept = 1;
-            _errorAdjustment = StationOffsetErrorAdjustment.NoAdjustment;
+            _errorAdjustment = StationOffsetErrorAdjustment.NO_ADJUSTEMENTS;
         }
 
         /// <summary>
@@ -232,16 +232,16 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
             switch (_errorAdjustment)
             {
                 // nothing to do here
-                case StationOffsetErrorAdjustment.NoAdjustment:
+                case StationOffsetErrorAdjustment.NO_ADJUSTEMENTS:
                     _angleBasedScaleFactor = 1.0;
                     break;
-                case StationOffsetErrorAdjustment.AjustmentByDistance:
+                case StationOffsetErrorAdjustment.ALONG_THE_LINE:
                     // Scales station/offset length to world length, e.g. world 100 and
                     // station/offset 98 give about 1.0204. The factor is exposed through Scale,
                     // but CalculateTrafoMatrix and Trafo use it only for AjustmentByAngle.
                     _angleBasedScaleFactor = worldDist / stationOffsetDist;
                     break;
-                case StationOffsetErrorAdjustment.AjustmentByAngle:
+                case StationOffsetErrorAdjustment.ALONG_THE_LINE_AND_OFFSET:
                     // check if r2 values are valid
                     if (Math.Abs(dStationX) > worldDist)
                     {
@@ -277,7 +277,7 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
         private void CalculateTrafoMatrix(Point3D posStart, Point3D stationStart, double worldDist, double stationOffsetDist, double dx, double dy, double dStationX, double dStationOffsetY)
         {
             // Calculate trafo parameters
-            if (_errorAdjustment == StationOffsetErrorAdjustment.AjustmentByAngle)
+            if (_errorAdjustment == StationOffsetErrorAdjustment.ALONG_THE_LINE_AND_OFFSET)
             {
                 // Least-squares style rotation and scale from one point pair, with the station
                 // delta stretched by the angle factor. The denominator is the squared length of
@@ -301,7 +301,7 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
             // station/offset length is ignored and the mapping keeps scale 1. With distance
             // adjustment it is divided by the station/offset length squared, so the scale is
             // absorbed into _m1 and _yAxisIntercept.
-            double distanceStationOffset = (_errorAdjustment == StationOffsetErrorAdjustment.NoAdjustment) ? worldDist : stationOffsetDist;
+            double distanceStationOffset = (_errorAdjustment == StationOffsetErrorAdjustment.NO_ADJUSTEMENTS) ? worldDist : stationOffsetDist;
 
             // For example, start (0,0), end world delta (0,10), station delta 10, offset delta 0
             // give _m1 = 0 and _yAxisIntercept = 1.
@@ -332,7 +332,7 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
             if (IsValid())
             {
                 // use the scale factor for angle based error adjustment, else no scaling.
-                double scaleFactor = _errorAdjustment != StationOffsetErrorAdjustment.AjustmentByAngle ?
+                double scaleFactor = _errorAdjustment != StationOffsetErrorAdjustment.ALONG_THE_LINE_AND_OFFSET ?
                     1 : _angleBasedScaleFactor;
 
                 worldc_Xout = _angleBasedXIntercept + _yAxisIntercept * station * scaleFactor + _m1 * offset;

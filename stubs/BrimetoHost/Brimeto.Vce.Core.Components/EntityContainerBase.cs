@@ -23,7 +23,19 @@ namespace Brimeto.Vce.Core.Components
         public int Count => GetMyMemberCollection(Concordance).Count;
 
         /// <summary>Creates a member of the given type (its constructor takes the serial number), registers it and sites it here.</summary>
-        public ISnapIn Add(Type type)
+        public virtual ISnapIn Add(Type type) => AddCore(type);
+
+        /// <summary>Creates a member of the type with the given GUID.</summary>
+        public ISnapIn Add(Guid typeGuid)
+        {
+            var type = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
+                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .FirstOrDefault(t => t.IsClass && !t.IsAbstract && t.GetCustomAttributes(typeof(System.Runtime.InteropServices.GuidAttribute), false).Length > 0 && t.GUID == typeGuid);
+            if (type == null) throw new ArgumentException("No member type has the GUID " + typeGuid);
+            return AddCore(type);
+        }
+
+        private ISnapIn AddCore(Type type)
         {
             var project = GetProject() as Project;
             var concordance = (Concordance)((IProjectInternals)GetProject())?.Concordance;
@@ -50,20 +62,22 @@ namespace Brimeto.Vce.Core.Components
 
         public ISnapIn Lookup(uint serialNumber) => members.FirstOrDefault(m => m.SerialNumber == serialNumber);
 
-        public bool Remove(uint serialNumber)
+        public virtual void Remove(uint serialNumber)
         {
             var snapIn = Lookup(serialNumber);
-            if (snapIn == null) return false;
+            if (snapIn == null) return;
             if (snapIn is EntityBase e) e.DeleteState(Concordance, GetTransactionCollector());
             members.Remove(snapIn);
             snapIn.ClearSite();
             var concordance = Concordance as Concordance;
             concordance?.NotifyObservers(serialNumber, NotificationMessage.EntityRemoved, serialNumber);
             concordance?.Unregister(serialNumber);
-            return true;
         }
 
-        public bool Remove(ISnapIn snapIn) => snapIn != null && Remove(snapIn.SerialNumber);
+        public void Remove(ISnapIn snapIn) { if (snapIn != null) Remove(snapIn.SerialNumber); }
+
+    public virtual void MergeBody(IConcordanceAccess concordance, IPersistentComponentSource source, IQueryMerge queryClient)
+        => ReadBody(concordance, GetTransactionCollector(), source);
 
         protected virtual ICollectionOfEntities GetMyMemberCollection(IConcordanceAccess concordance)
             => new EntityContainerBaseInternals.MemberCollection(members);

@@ -9,6 +9,7 @@ namespace Brimeto.Vce.Core
     public enum SendGraphicsChangedOptions
     {
         None = 0,
+        Default = 3,
         MarkGraphicsDirty = 1,
         SendChanged = 2,
         All = 3,

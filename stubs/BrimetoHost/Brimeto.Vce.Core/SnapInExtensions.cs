@@ -15,5 +15,12 @@ namespace Brimeto.Vce.Core
             if (snapIn is EntityBase e) return e.GetTransactionCollector();
             throw new InvalidOperationException("The member is not part of a project.");
         }
+
+        /// <summary>The concordance of the project the member belongs to.</summary>
+        public static IConcordanceAccess GetConcordanceAccess(this ISnapIn snapIn)
+        {
+            if (snapIn is EntityBase e) return e.Concordance;
+            throw new InvalidOperationException("The member is not part of a project.");
+        }
     }
 }

@@ -55,6 +55,20 @@ namespace Brimeto.Vce.Geometry
             return new Point3D(list.Average(p => p.X), list.Average(p => p.Y), list.Average(p => p.Z));
         }
         public static bool IsDuplicate(Point3D a, Point3D b) => IsDuplicate(a, b, 1e-6);
+        public bool IsDuplicate(Point3D other) => IsDuplicate(this, other, 1e-6);
+        public bool IsDuplicate2D(Point3D other) => Distance2D(this, other) <= 1e-6;
+        /// <summary>The point without its height.</summary>
+        public Point3D To2D() => new Point3D(X, Y);
+
+        /// <summary>Reads a point a body holds under the name (as written by SubSinkSerialize).</summary>
+        public Point3D(Brimeto.Vce.Persistence.IPersistentComponentSource source, string name)
+        {
+            var xyz = (double[])source.GetArray(name);
+            X = xyz[0]; Y = xyz[1]; Z = xyz[2];
+        }
+
+        /// <summary>Writes the point into a body under the name.</summary>
+        public void SubSinkSerialize(Brimeto.Vce.Persistence.IPersistentComponentSink sink, string name) => sink.AddValue(name, new[] { X, Y, Z });
         public static bool IsDuplicate(Point3D a, Point3D b, double tolerance) => Distance(a, b) <= tolerance;
 
         public bool Equals(Point3D other) => Same(X, other.X) && Same(Y, other.Y) && Same(Z, other.Z);

@@ -14,6 +14,7 @@ namespace Brimeto.Vce.Interfaces.Client
         TextStyles = 3,
         LineStyles = 4,
         PointList = 5,
-        CoordinateSystems = 6
+        CoordinateSystems = 6,
+        OtherProjectEntityContainer = 7
     }
 }

@@ -9,5 +9,13 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     {
         public NMCalculateEventArgs(ReasonForCalculate reason) { Reason = reason; }
         public ReasonForCalculate Reason { get; }
+
+        /// <summary>Set by a member whose change the user interface must show.</summary>
+        public bool NotifyUIOfChange { get; set; }
+
+        public static class Reasons
+        {
+            public const ReasonForCalculate Verify = ReasonForCalculate.Verify;
+        }
     }
 }

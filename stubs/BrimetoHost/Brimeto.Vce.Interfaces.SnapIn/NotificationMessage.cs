@@ -17,6 +17,24 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         RequestLink,
         SurfaceRemoved,
         ProjectClosing,
-        ProjectOpened
+        ProjectOpened,
+    SerialNumberReal,
+    Calculate,
+    CalculateComplete,
+    PostCalculate,
+    AddedToHostProject,
+    RemovedFromHostProject,
+    Initialize,
+    Loaded,
+    Unloaded,
+    OwnershipTransferred,
+    PreRemove,
+    Remove,
+    RemoveFromSite,
+    StateRemove,
+    SaveComplete,
+    PostFileOpen,
+    PreFileClose,
+    EditRecoveryComplete
     }
 }

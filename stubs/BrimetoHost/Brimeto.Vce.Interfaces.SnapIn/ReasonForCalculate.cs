@@ -11,6 +11,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         None = 0,
         ChangedNonBlockData = 1,
     UserChanged = 8,
+        Verify = 16,
         ChangedBlockData = 2,
         LocalData_XML = 4,
         All = 0xFFFF
