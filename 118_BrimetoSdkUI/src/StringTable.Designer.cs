@@ -10,7 +10,7 @@ namespace Brimeto.Sdk.UI {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class StringTable {
+    internal partial class StringTable {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
