@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Brimeto.Sdk.Cadastral.Exceptions;
 using Brimeto.Sdk.Cadastral.Interfaces;
 using Brimeto.Sdk.Interfaces.Attributes;
 using Brimeto.Properties;

@@ -235,13 +235,13 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
                 case StationOffsetErrorAdjustment.NO_ADJUSTEMENTS:
                     _angleBasedScaleFactor = 1.0;
                     break;
-                case StationOffsetErrorAdjustment.ALONG_THE_LINE:
+                case StationOffsetErrorAdjustment.ALONG_THE_LINE_AND_OFFSET:
                     // Scales station/offset length to world length, e.g. world 100 and
                     // station/offset 98 give about 1.0204. The factor is exposed through Scale,
                     // but CalculateTrafoMatrix and Trafo use it only for AjustmentByAngle.
                     _angleBasedScaleFactor = worldDist / stationOffsetDist;
                     break;
-                case StationOffsetErrorAdjustment.ALONG_THE_LINE_AND_OFFSET:
+                case StationOffsetErrorAdjustment.ALONG_THE_LINE:
                     // check if r2 values are valid
                     if (Math.Abs(dStationX) > worldDist)
                     {
@@ -277,7 +277,7 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
         private void CalculateTrafoMatrix(Point3D posStart, Point3D stationStart, double worldDist, double stationOffsetDist, double dx, double dy, double dStationX, double dStationOffsetY)
         {
             // Calculate trafo parameters
-            if (_errorAdjustment == StationOffsetErrorAdjustment.ALONG_THE_LINE_AND_OFFSET)
+            if (_errorAdjustment == StationOffsetErrorAdjustment.ALONG_THE_LINE)
             {
                 // Least-squares style rotation and scale from one point pair, with the station
                 // delta stretched by the angle factor. The denominator is the squared length of
@@ -332,7 +332,7 @@ namespace Brimeto.Sdk.Cadastral.StationOffset
             if (IsValid())
             {
                 // use the scale factor for angle based error adjustment, else no scaling.
-                double scaleFactor = _errorAdjustment != StationOffsetErrorAdjustment.ALONG_THE_LINE_AND_OFFSET ?
+                double scaleFactor = _errorAdjustment != StationOffsetErrorAdjustment.ALONG_THE_LINE ?
                     1 : _angleBasedScaleFactor;
 
                 worldc_Xout = _angleBasedXIntercept + _yAxisIntercept * station * scaleFactor + _m1 * offset;

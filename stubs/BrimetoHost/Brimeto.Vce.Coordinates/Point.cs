@@ -4,15 +4,32 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Coordinates;
+using Brimeto.Vce.Interfaces.FeatureCoding;
+using Brimeto.Vce.Interfaces.Point;
 
 namespace Brimeto.Vce.Coordinates
 {
-    /// <summary>A survey point member of a project.</summary>
-    public class Point : EntityBase, ISurveyPoint
+    /// <summary>A survey point member of a project: a name, a position and a feature code.</summary>
+    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IUpdatablePointLocationForVD
     {
         public Point(uint serialNumber) : base(serialNumber) { }
+
         public Point3D Position { get; set; } = Point3D.Undefined;
+        public string PointID { get; set; } = string.Empty;
         public string FeatureCode { get; set; } = string.Empty;
+        public override string Name { get => PointID; set => PointID = value; }
+
+        /// <summary>Creates a point in the project's point collection.</summary>
+        public static Point CreatePoint(IProject project, string pointId)
+        {
+            var point = PointCollection.ProvidePointCollection(project).Add<Point>();
+            point.PointID = pointId;
+            return point;
+        }
+
+        public void AddPosition(Point3D position) => Position = position;
+        public void AddOrReplaceCoordinate(NEECoordinate coordinate) => Position = coordinate.Position;
     }
 }

@@ -60,6 +60,8 @@ namespace Brimeto.Vce.Core.Components
 
         public T Add<T>() where T : ISnapIn => (T)Add(typeof(T));
 
+        public ISnapIn this[uint serialNumber] => Lookup(serialNumber);
+
         public ISnapIn Lookup(uint serialNumber) => members.FirstOrDefault(m => m.SerialNumber == serialNumber);
 
         public virtual void Remove(uint serialNumber)

@@ -33,6 +33,7 @@ namespace Brimeto.Vce.Core
         public bool IsObserver(uint observed, uint observer) => observers.Contains((observed, observer));
         public void AddObserver(uint observed, uint observer) => observers.Add((observed, observer));
         public void RemoveObserver(uint observed, uint observer) => observers.Remove((observed, observer));
+        public IEnumerable<ISnapIn> GetIsObservedBy(uint observed) => observers.Where(o => o.Item1 == observed).Select(o => Lookup(o.Item2)).Where(s => s != null).ToList();
 
         /// <summary>Sends a message to every member observing the given one.</summary>
         public void NotifyObservers(uint observed, NotificationMessage msg, object obj)

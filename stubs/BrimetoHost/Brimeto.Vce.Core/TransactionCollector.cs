@@ -6,15 +6,17 @@ using Brimeto.Vce.Interfaces.Core;
 
 namespace Brimeto.Vce.Core
 {
-    /// <summary>Does each command at once and keeps it for undo.</summary>
-    public class TransactionCollector : ITransactionCollector
+    /// <summary>Does each command at once and keeps it for undo; marks group them.</summary>
+    public class TransactionCollector : ITransactionManager
     {
         private readonly IConcordanceAccess concordance;
         private readonly Stack<ITransactionCommand> done = new Stack<ITransactionCommand>();
+        private readonly Stack<string> marks = new Stack<string>();
 
         public TransactionCollector(IConcordanceAccess concordance) { this.concordance = concordance; }
 
         public int Count => done.Count;
+        public int OpenMarks => marks.Count;
 
         public void Do(ITransactionCommand command)
         {
@@ -27,6 +29,13 @@ namespace Brimeto.Vce.Core
             if (done.Count == 0) return false;
             done.Pop().Unexecute(concordance);
             return true;
+        }
+
+        public void AddBeginMark(CommandGranularity granularity, string description) => marks.Push(description);
+
+        public void AddEndMark(CommandGranularity granularity)
+        {
+            if (marks.Count > 0) marks.Pop();
         }
     }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.Interfaces.Client
         string Name { get; }
         ProjectUnits Units { get; }
         EntityContainerBase GetMemberContainer(MandatoryContainers container);
+        Brimeto.Vce.Interfaces.Core.ITransactionManager TransactionManager { get; }
+        /// <summary>Brings computed members up to date.</summary>
+        void Calculate(bool notifyUI);
     }
 }

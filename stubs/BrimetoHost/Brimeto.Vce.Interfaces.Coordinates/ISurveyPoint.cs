@@ -8,7 +8,7 @@ using Brimeto.Vce.Interfaces.Point;
 namespace Brimeto.Vce.Interfaces.Coordinates
 {
     /// <summary>A surveyed point of a project.</summary>
-    public interface ISurveyPoint : IPointLocation
+    public interface ISurveyPoint : IPointLocation, Brimeto.Vce.Interfaces.SnapIn.IUnique
     {
         string Name { get; }
     }

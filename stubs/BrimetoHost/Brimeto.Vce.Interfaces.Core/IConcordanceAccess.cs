@@ -14,5 +14,7 @@ namespace Brimeto.Vce.Interfaces.Core
         bool IsObserver(uint observed, uint observer);
         void AddObserver(uint observed, uint observer);
         void RemoveObserver(uint observed, uint observer);
+        /// <summary>The members observing the given one.</summary>
+        IEnumerable<ISnapIn> GetIsObservedBy(uint observed);
     }
 }

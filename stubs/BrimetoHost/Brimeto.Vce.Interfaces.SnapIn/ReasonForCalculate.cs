@@ -12,6 +12,8 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         ChangedNonBlockData = 1,
     UserChanged = 8,
         Verify = 16,
+        Reload = 32,
+        Recalculation = 64,
         ChangedBlockData = 2,
         LocalData_XML = 4,
         All = 0xFFFF

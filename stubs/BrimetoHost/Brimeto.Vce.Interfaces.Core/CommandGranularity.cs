@@ -1,0 +1,15 @@
+// Stand-in for Brimeto.Vce.Interfaces.Core.CommandGranularity of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.Core
+{
+    /// <summary>How much a group of transactions stands for when undone.</summary>
+    public enum CommandGranularity
+    {
+        UserInput = 0,
+        Command = 1,
+        Internal = 2
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Interfaces.Core.ITransactionManager of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.Core
+{
+    /// <summary>Groups a project's transactions between begin and end marks.</summary>
+    public interface ITransactionManager : ITransactionCollector
+    {
+        void AddBeginMark(CommandGranularity granularity, string description);
+        void AddEndMark(CommandGranularity granularity);
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Brimeto.Vce.Interfaces.FeatureCoding.IAttributeBase of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.FeatureCoding
+{
+    /// <summary>One attribute of a feature.</summary>
+    public interface IAttributeBase
+    {
+        string Name { get; }
+        string Type { get; }
+        object Value { get; }
+        void SetValue(object value);
+    }
+}

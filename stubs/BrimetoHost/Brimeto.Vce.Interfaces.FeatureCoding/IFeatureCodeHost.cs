@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Interfaces.FeatureCoding.IFeatureCodeHost of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.FeatureCoding
+{
+    /// <summary>A member that carries a feature code string.</summary>
+    public interface IFeatureCodeHost
+    {
+        string FeatureCode { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Interfaces.FeatureCoding.IFeatureHost of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.FeatureCoding
+{
+    /// <summary>A member features can be built on.</summary>
+    public interface IFeatureHost : IFeatureCodeHost
+    {
+    }
+}
