@@ -940,7 +940,7 @@ namespace Brimeto.MonSol.ClientLib
             progressEvents?.InvokeProgressChanged(40, "Updating thresholds");
 
             var options = _HttpApiClient.AcceptAnySuccess();
-            var webApiMonitoringObjectSensorThresholds = await _HttpApiClient.HttpPutAsync<IEnumerable<MonitoringObjectSensorThreshold>>(webApiUrl, arg, GetBearerWithPrefix(bearerToken), options, cancellationToken);
+            var webApiMonitoringObjectSensorThresholds = await _HttpApiClient.HttpPutAsync<IEnumerable<MonitoringObjectSensorThreshold>>(webApiUrl, (object)arg, GetBearerWithPrefix(bearerToken), options, cancellationToken);
             var result = webApiMonitoringObjectSensorThresholds
                 .GroupBy(t => t.SensorId)
                 .Select(g => _Mapper.Map<ReadStationPointThresholdsDto>(g.ToList()));
@@ -1015,7 +1015,7 @@ namespace Brimeto.MonSol.ClientLib
             progressEvents?.InvokeProgressChanged(40, "Updating thresholds");
 
             var options = _HttpApiClient.AcceptAnySuccess();
-            var webApiSensorDataTypeComponentThresholds = await _HttpApiClient.HttpPutAsync<IEnumerable<SensorDataTypeComponentThreshold>>(webApiUrl, arg, GetBearerWithPrefix(bearerToken), options, cancellationToken);
+            var webApiSensorDataTypeComponentThresholds = await _HttpApiClient.HttpPutAsync<IEnumerable<SensorDataTypeComponentThreshold>>(webApiUrl, (object)arg, GetBearerWithPrefix(bearerToken), options, cancellationToken);
             var result = webApiSensorDataTypeComponentThresholds
                 .GroupBy(t => t.SensorId)
                 .Select(g => _Mapper.Map<ReadPointThresholdsDto>(g.ToList()));
