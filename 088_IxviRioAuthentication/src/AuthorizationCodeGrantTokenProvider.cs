@@ -148,7 +148,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
 
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.GetOAuthRedirect), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.GetOAuthRedirect), _assemblyName, _assemblyVersion);
             #endregion
             
             try
@@ -203,7 +203,7 @@ namespace IxviRio.Authentication
         {
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.ValidateQuery), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.ValidateQuery), _assemblyName, _assemblyVersion);
             #endregion
             
             var queryValues = new Dictionary<string, string>();
@@ -243,7 +243,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.ValidateCode), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.ValidateCode), _assemblyName, _assemblyVersion);
             #endregion
             
             try
@@ -332,7 +332,7 @@ namespace IxviRio.Authentication
              await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.GetOAuthLogoutRedirect), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.GetOAuthLogoutRedirect), _assemblyName, _assemblyVersion);
             #endregion
             
             var endSessionEndpoint = (await _endpointProvider.RetrieveEndSessionEndpoint()).AbsoluteUri;

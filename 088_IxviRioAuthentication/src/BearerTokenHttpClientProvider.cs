@@ -63,7 +63,7 @@ namespace IxviRio.Authentication
             _productName = productName;
             _assemblyName = GetType().Assembly.GetName().Name;
             _assemblyVersion = GetType().Assembly.GetName().Version.ToString();
-            ZensaRix.TCPAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, _productName);
+            ZensaRix.SYSARENAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, _productName);
             #endregion
         }
         #endregion
@@ -92,7 +92,7 @@ namespace IxviRio.Authentication
                 };
                 #region Analytics
 
-                ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveClient), _assemblyName, _assemblyVersion);
+                ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveClient), _assemblyName, _assemblyVersion);
                 #endregion
                 
                 _client = new HttpClient(loggingHandler)

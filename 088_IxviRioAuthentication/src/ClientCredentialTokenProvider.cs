@@ -65,7 +65,7 @@ namespace IxviRio.Authentication
             _productName = productName;
             _assemblyName = GetType().Assembly.GetName().Name;
             _assemblyVersion = GetType().Assembly.GetName().Version.ToString();
-            ZensaRix.TCPAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, _productName);
+            ZensaRix.SYSARENAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, _productName);
             #endregion
             
         }
@@ -102,7 +102,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveToken), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveToken), _assemblyName, _assemblyVersion);
             #endregion
             
             // An expiry of MinValue from the constructor forces a request on the first call;

@@ -45,7 +45,7 @@ namespace IxviRio.Authentication
             _productName = productName;
             _assemblyName = GetType().Assembly.GetName().Name;
             _assemblyVersion = GetType().Assembly.GetName().Version.ToString();
-            ZensaRix.TCPAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, productName);
+            ZensaRix.SYSARENAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, productName);
             #endregion
         }
 
@@ -120,7 +120,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveAuthorizationEndpoint), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveAuthorizationEndpoint), _assemblyName, _assemblyVersion);
             #endregion
             
             // Returns null when the endpoint was never set; callers fail when they use it.
@@ -132,7 +132,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveTokenEndpoint), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveTokenEndpoint), _assemblyName, _assemblyVersion);
             #endregion
             
             return await Task.FromResult(_tokenEndpoint);
@@ -143,7 +143,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveUserInfoEndpoint), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveUserInfoEndpoint), _assemblyName, _assemblyVersion);
             #endregion
             
             return await Task.FromResult(_userInfoEndpoint);
@@ -154,7 +154,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveTokenRevocationEndpoint), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveTokenRevocationEndpoint), _assemblyName, _assemblyVersion);
             #endregion
             
             return await Task.FromResult(_tokenRevocationEndpoint);
@@ -165,7 +165,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveEndSessionEndpoint), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveEndSessionEndpoint), _assemblyName, _assemblyVersion);
             #endregion
             
             return await Task.FromResult(_endSessionEndpoint);
@@ -176,7 +176,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveJSONWebKeySetEndpoint), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveJSONWebKeySetEndpoint), _assemblyName, _assemblyVersion);
             #endregion
             
             return await Task.FromResult(_jwksEndpoint);

@@ -44,7 +44,7 @@ namespace IxviRio.Authentication
             _productName = productName;
             _assemblyName = GetType().Assembly.GetName().Name;
             _assemblyVersion = GetType().Assembly.GetName().Version.ToString();
-            ZensaRix.TCPAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, _productName);
+            ZensaRix.SYSARENAnalytics.SendInitEvent(GetType().Name, _assemblyName, _assemblyVersion, _productName);
             #endregion
         }
         #endregion
@@ -59,7 +59,7 @@ namespace IxviRio.Authentication
             await new SynchronizationContextRemover();
             #region Analytics
             
-            ZensaRix.TCPAnalytics.SendMethodEvent(nameof(this.RetrieveToken), _assemblyName, _assemblyVersion);
+            ZensaRix.SYSARENAnalytics.SendMethodEvent(nameof(this.RetrieveToken), _assemblyName, _assemblyVersion);
             #endregion
             
             // Returns the configured token every time, including null if none was given.

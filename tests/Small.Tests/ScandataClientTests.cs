@@ -1,0 +1,83 @@
+using System;
+using System.Threading.Tasks;
+using FenraLor.ScandataServices.Sdk;
+using IxviRio.Authentication;
+using Microsoft.Extensions.Options;
+using Xunit;
+
+namespace Small.Tests
+{
+    public class ScandataClientTests
+    {
+        public ScandataClientTests()
+        {
+            LoopbackServer.KeepAnalyticsLocal();
+        }
+
+        private static Tuple<int, string> Answer(int status, string body) => Tuple.Create(status, body);
+
+        [Fact]
+        public async Task ProjectIsFetchedFromItsRegionWithAClientCredentialToken()
+        {
+            LoopbackServer server = null;
+            server = new LoopbackServer((line, body) =>
+            {
+                switch (line)
+                {
+                    case "POST /token":
+                        return body.Contains("grant_type=client_credentials")
+                            ? Answer(200, "{\"access_token\":\"tok-1\",\"expires_in\":3600}")
+                            : Answer(400, "{}");
+                    case "GET /global/projects/p1":
+                        return Answer(200, "{\"sdsRegionCode\":\"eu\",\"sdsBaseUrl\":\"" + server.BaseUri + "eu/\"}");
+                    case "GET /eu/projects/p1":
+                        return Answer(200, "{\"id\":\"p1\",\"name\":\"Bridge\",\"hasTenancy\":true}");
+                    default:
+                        return Answer(404, "{}");
+                }
+            });
+            using (server)
+            {
+                var endpoints = new FixedEndpointProvider("tests").WithTokenEndpoint(new Uri(server.BaseUri, "token"));
+                var tokens = new ClientCredentialTokenProvider(endpoints, "key", "secret");
+                var client = new Client(Options.Create(new ClientOptions { BaseUri = server.BaseUri }), tokens);
+
+                var project = await client.Projects.GetAsync("p1");
+
+                Assert.Equal("Bridge", project.Name);
+                Assert.True(project.HasTenancy);
+                Assert.Contains("GET /eu/projects/p1", server.Requests);
+                Assert.Equal("Bearer tok-1", server.Authorizations[server.Requests.IndexOf("GET /eu/projects/p1")]);
+            }
+        }
+
+        [Fact]
+        public async Task UnknownProjectFallsBackToTheRegionListAndAFixedToken()
+        {
+            LoopbackServer server = null;
+            server = new LoopbackServer((line, body) =>
+            {
+                switch (line)
+                {
+                    case "GET /global/regions":
+                        return Answer(200, "[{\"sdsRegionCode\":\"us\",\"sdsBaseUrl\":\"" + server.BaseUri + "us/\",\"connectRegion\":\"us\"}]");
+                    case "GET /us/projects":
+                        return Answer(200, "[{\"id\":\"p2\",\"name\":\"Tunnel\"},{\"id\":\"p3\",\"name\":\"Dam\"}]");
+                    default:
+                        return Answer(404, "{\"error\":\"not found\"}");
+                }
+            });
+            using (server)
+            {
+                var client = new Client(Options.Create(new ClientOptions { BaseUri = server.BaseUri }), new FixedTokenProvider("fixed"));
+
+                var project = await client.Projects.GetAsync("p3");
+                var missing = await client.Projects.GetAsync("p9");
+
+                Assert.Equal("Dam", project.Name);
+                Assert.Null(missing);
+                Assert.All(server.Authorizations, a => Assert.Equal("Bearer fixed", a));
+            }
+        }
+    }
+}
