@@ -387,5 +387,13 @@ namespace FenraLor.Interoperability
         /// </summary>
         public override bool IsValid { get { return PartCount > 0 && this[0].Count>0; } }
 
+        /// <summary>
+        /// Whether the bounding box of the geometry intersects with rect.
+        /// </summary>
+        public override bool IntersectsWith(WorldRectangle rect)
+        {
+            return BoundingBox.IntersectsWith(rect);
+        }
+
     }
 }
