@@ -1,0 +1,27 @@
+using System;
+
+namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
+{
+    public partial class CqRoadModelLinesWrapper
+    {
+        /// <summary>
+        /// The number of horizontal alignment elements of the design model's road lines.
+        /// </summary>
+        public unsafe int SizeHorizontal()
+        {
+            var result = Module1.HorizontalElementCount(Module1.aez(Module1.aga(aDesignModel)));
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// The number of vertical alignment elements of the design model's road lines.
+        /// </summary>
+        public unsafe int SizeVertical()
+        {
+            var result = Module1.VerticalElementCount(Module1.aez(Module1.aga(aDesignModel)));
+            GC.KeepAlive(this);
+            return result;
+        }
+    }
+}
