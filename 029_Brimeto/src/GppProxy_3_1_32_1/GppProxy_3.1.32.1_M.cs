@@ -559,7 +559,7 @@ namespace GppProxy_3_1_32_1 {
         }
 
         public unsafe MDGPSPreProc() {
-            preProc = (DGPSPreProc*)Module1.GppCreateObject((int)MGPP_OBJECT_TYPE.MGPP_OBJECT_PREPROCESSOR);
+            preProc = (DGPSPreProc*)Module1.GppCreateObject((int)MGPP_OBJECT_TYPE.GPP_OBJECT_PRE_PROC);
             completCode = -0x1;
             GC.KeepAlive(this);
         }
@@ -570,7 +570,7 @@ namespace GppProxy_3_1_32_1 {
             _pThis = preProc;
 
             if (_pThis != null) {
-                tmpType = (Int32)MGPP_OBJECT_TYPE.MGPP_OBJECT_PREPROCESSOR;
+                tmpType = (Int32)MGPP_OBJECT_TYPE.GPP_OBJECT_PRE_PROC;
                 Module1.GppDeleteObject(tmpType, (void*)_pThis);
                 preProc = null;
             }
@@ -626,8 +626,8 @@ namespace GppProxy_3_1_32_1 {
         }
         
         public unsafe MDGPSProcess() {
-            objectType = (int)MGPP_OBJECT_TYPE.MGPP_OBJECT_PROCESS;
-            process = (DGPSProcess*)Module1.GppCreateObject((int)MGPP_OBJECT_TYPE.MGPP_OBJECT_PROCESS);
+            objectType = (int)MGPP_OBJECT_TYPE.GPP_OBJECT_DIF_PROC;
+            process = (DGPSProcess*)Module1.GppCreateObject((int)MGPP_OBJECT_TYPE.GPP_OBJECT_DIF_PROC);
             completCode = -0x1;
             GC.KeepAlive(this);
         }
@@ -638,10 +638,10 @@ namespace GppProxy_3_1_32_1 {
         /// </summary>
         public unsafe MDGPSProcess(Boolean bBLadeObject) {
             if (bBLadeObject) {
-                objectType = (int)MGPP_OBJECT_TYPE.MGPP_OBJECT_RT_DGPS_QUARK;
+                objectType = (int)MGPP_OBJECT_TYPE.GPP_OBJECT_BLADE_PROC;
             }
             else {
-                objectType = (int)MGPP_OBJECT_TYPE.MGPP_OBJECT_PROCESS;
+                objectType = (int)MGPP_OBJECT_TYPE.GPP_OBJECT_DIF_PROC;
             }
 
             // The native object type depends on the flag. The two kinds share this wrapper and its
@@ -679,7 +679,7 @@ namespace GppProxy_3_1_32_1 {
         }
     }
 
-    public class MGeneralFormatConverter : IDisposable {
+    public partial class MGeneralFormatConverter : IDisposable {
         private unsafe GeneralFormatConverter *converter;
 
         internal unsafe GeneralFormatConverter *GetWrappedObject() {
@@ -687,7 +687,7 @@ namespace GppProxy_3_1_32_1 {
         }
 
         public unsafe MGeneralFormatConverter() {
-            converter = (GeneralFormatConverter*)Module1.GppCreateObject((int)MGPP_OBJECT_TYPE.MGPP_OBJECT_CONV_TYPE);
+            converter = (GeneralFormatConverter*)Module1.GppCreateObject((int)MGPP_OBJECT_TYPE.GPP_OBJECT_FORMAT_CONVERTOR);
             GC.KeepAlive(this);
         }
 
@@ -697,7 +697,7 @@ namespace GppProxy_3_1_32_1 {
             _pThis = converter;
 
             if (_pThis != null) {
-                tmpType = (Int32)MGPP_OBJECT_TYPE.MGPP_OBJECT_CONV_TYPE;
+                tmpType = (Int32)MGPP_OBJECT_TYPE.GPP_OBJECT_FORMAT_CONVERTOR;
                 Module1.GppDeleteObject(tmpType, (void*)_pThis);
                 converter = null;
             }
@@ -725,7 +725,7 @@ namespace GppProxy_3_1_32_1 {
         }
     }
 
-    public static class Gpp {
+    public static partial class Gpp {
         public static unsafe Int32 MCheckBfile(String path) {
             Int32 type = 0;
             // The path is passed to native code as an ANSI string, so characters outside the

@@ -591,6 +591,11 @@ namespace GppProxy_3_1_32_1
         /// </summary>
         private unsafe GpsMeasData* gpsMeasData;
 
+        internal unsafe MGpsMeasData(GpsMeasData* gpsMeasData)
+        {
+            this.gpsMeasData = gpsMeasData;
+        }
+
         /// <summary>
         /// Destructor
         /// </summary>
@@ -882,6 +887,11 @@ namespace GppProxy_3_1_32_1
     public class MGpsSatData : IDisposable
     {
         private unsafe GpsSatData* satData;
+
+        internal unsafe MGpsSatData(GpsSatData* satData)
+        {
+            this.satData = satData;
+        }
 
         /// <summary>
         /// Constructor

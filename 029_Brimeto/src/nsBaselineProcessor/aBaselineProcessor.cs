@@ -1,0 +1,9 @@
+namespace nsBaselineProcessor
+{
+    /// <summary>
+    /// The native baseline processor engine, reached only through pointers.
+    /// </summary>
+    public struct aBaselineProcessor
+    {
+    }
+}
