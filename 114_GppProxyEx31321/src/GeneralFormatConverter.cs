@@ -507,34 +507,34 @@ namespace GppProxyEx_3_1_32_1
             switch (OutputFormat)
             {
                 case RawDataType.RINEX_210:
-                    converter.SetToFileType(MRawDataType.MRinex);
-                    converter.SetRinexFormat(MGppRinexFormat.MMGF_RINEX_210);
+                    converter.SetToFileType(MRawDataType.RINEX);
+                    converter.SetRinexFormat(MGppRinexFormat.GPP_RINEX_210);
                     break;
                 case RawDataType.RINEX:
                 case RawDataType.RINEX_211:
                 case RawDataType.RINEX_211_OPUS:
-                    converter.SetToFileType(MRawDataType.MRinex);
-                    converter.SetRinexFormat(MGppRinexFormat.MMGF_RINEX_211);
+                    converter.SetToFileType(MRawDataType.RINEX);
+                    converter.SetRinexFormat(MGppRinexFormat.GPP_RINEX_211);
                     break;
                 case RawDataType.RINEX_212:
-                    converter.SetToFileType(MRawDataType.MRinex);
-                    converter.SetRinexFormat(MGppRinexFormat.MMGF_RINEX_212);
+                    converter.SetToFileType(MRawDataType.RINEX);
+                    converter.SetRinexFormat(MGppRinexFormat.GPP_RINEX_212);
                     break;
                 case RawDataType.RINEX_300:
-                    converter.SetToFileType(MRawDataType.MRinex);
-                    converter.SetRinexFormat(MGppRinexFormat.MMGF_RINEX_300);
+                    converter.SetToFileType(MRawDataType.RINEX);
+                    converter.SetRinexFormat(MGppRinexFormat.GPP_RINEX_300);
                     break;
                 case RawDataType.RINEX_301:
-                    converter.SetToFileType(MRawDataType.MRinex);
-                    converter.SetRinexFormat(MGppRinexFormat.MMGF_RINEX_301);
+                    converter.SetToFileType(MRawDataType.RINEX);
+                    converter.SetRinexFormat(MGppRinexFormat.GPP_RINEX_301);
                     break;
                 case RawDataType.RINEX_302:
-                    converter.SetToFileType(MRawDataType.MRinex);
-                    converter.SetRinexFormat(MGppRinexFormat.MMGF_RINEX_302);
+                    converter.SetToFileType(MRawDataType.RINEX);
+                    converter.SetRinexFormat(MGppRinexFormat.GPP_RINEX_302);
                     break;
                 case RawDataType.RINEX_303:
-                    converter.SetToFileType(MRawDataType.MRinex);
-                    converter.SetRinexFormat(MGppRinexFormat.MMGF_RINEX_303);
+                    converter.SetToFileType(MRawDataType.RINEX);
+                    converter.SetRinexFormat(MGppRinexFormat.GPP_RINEX_303);
                     break;
                 default:
                     converter.SetToFileType(OutputFormat);
