@@ -11,6 +11,17 @@ namespace Imaging {
 
         bool m_bSetNative;
 
+        /// <summary>
+        /// Copies a native location into a 128-byte block this wrapper owns.
+        /// </summary>
+        public unsafe CDMOrthoCorrectedImageLocationWrapper(GARTEBEX.CDM.OrthoCorrectedImageLocation value)
+        {
+            GARTEBEX.CDM.OrthoCorrectedImageLocation* native = (GARTEBEX.CDM.OrthoCorrectedImageLocation*)Module1.AllocateMemory((ulong)128);
+            *native = value;
+            m_pImpl = native;
+            m_bSetNative = false;
+        }
+
         unsafe void ReleaseNative()
         {
             GARTEBEX.CDM.OrthoCorrectedImageLocation* native = m_pImpl;

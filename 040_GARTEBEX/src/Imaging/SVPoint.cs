@@ -41,6 +41,17 @@ namespace GARTEBEX.Imaging
             m_bSetNative = false;
         }
 
+        /// <summary>
+        /// Copies a native point into a block this wrapper owns.
+        /// </summary>
+        public unsafe SVPoint(Point2D value)
+        {
+            Point2D* ptr = (Point2D*)Module1.AllocateMemory(8uL);
+            *ptr = value;
+            m_pImpl = ptr;
+            m_bSetNative = false;
+        }
+
         public unsafe SVPoint()
         {
             m_pImpl = null;

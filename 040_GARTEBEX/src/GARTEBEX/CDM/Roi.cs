@@ -1,0 +1,11 @@
+namespace GARTEBEX.CDM
+{
+    /// <summary>
+    /// A native value of the crack detection and measurement library, copied whole by the
+    /// wrappers; only its size of 16 bytes is known here.
+    /// </summary>
+    public unsafe struct Roi
+    {
+        private fixed byte _data[16];
+    }
+}

@@ -1,0 +1,19 @@
+namespace GARTEBEX.Imaging
+{
+    public partial class OrthographicCorrectionParametersWrapper
+    {
+        /// <summary>
+        /// Releases the native object unless it was handed in from outside; a second call does
+        /// nothing.
+        /// </summary>
+        private unsafe void Free()
+        {
+            if (m_pImpl != null && !m_bSetNative)
+            {
+                Module1.ReleaseOrthographicCorrectionParameters(m_pImpl);
+            }
+            m_pImpl = null;
+            System.GC.KeepAlive(this);
+        }
+    }
+}
