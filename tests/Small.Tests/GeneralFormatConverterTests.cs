@@ -14,6 +14,10 @@ namespace Small.Tests
             var list = new GeneralFormatConverterList { OutputFormat = RawDataType.RINEX_211 };
             Assert.Throws<DllNotFoundException>(() => list.AddFile("abcd0450.13o"));
             Assert.Empty(list);
+
+            var other = new GppProxyEx.GeneralFormatConverterList { OutputFormat = GppProxyEx.RawDataType.RINEX_304 };
+            Assert.Throws<DllNotFoundException>(() => other.AddFile("abcd0450.13o"));
+            Assert.Empty(other);
         }
 
         [Fact]
