@@ -81,3 +81,45 @@ namespace Small.Tests
         }
     }
 }
+
+namespace Small.Tests
+{
+    public class AuthorizationCodeTests
+    {
+        public AuthorizationCodeTests()
+        {
+            LoopbackServer.KeepAnalyticsLocal();
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task CodeFromTheRedirectQueryIsExchangedForTokens()
+        {
+            string tokenRequest = null;
+            using (var server = new LoopbackServer((line, body) =>
+            {
+                if (line != "POST /token")
+                    return System.Tuple.Create(404, "{}");
+                tokenRequest = body;
+                return System.Tuple.Create(200, "{\"access_token\":\"acc\",\"id_token\":\"idt\",\"refresh_token\":\"ref\",\"expires_in\":600}");
+            }))
+            {
+                var endpoints = new IxviRio.Authentication.FixedEndpointProvider("tests")
+                    .WithAuthorizationEndpoint(new System.Uri(server.BaseUri, "authorize"))
+                    .WithTokenEndpoint(new System.Uri(server.BaseUri, "token"));
+                var provider = new IxviRio.Authentication.AuthorizationCodeGrantTokenProvider(endpoints, "client", "http://127.0.0.1/done")
+                    .WithScopes(new[] { "profile" });
+
+                var redirect = await provider.GetOAuthRedirect("s1");
+                var ok = await provider.ValidateQuery("?code=abc%20d&state=s1");
+
+                Assert.StartsWith(server.BaseUri + "authorize?", redirect);
+                Assert.Contains("scope=openid%20profile", redirect);
+                Assert.True(ok);
+                Assert.Equal("s1", provider.State);
+                Assert.Contains("grant_type=authorization_code", tokenRequest);
+                Assert.Contains("code=abc+d", tokenRequest);
+                Assert.Equal("acc", await provider.RetrieveToken());
+            }
+        }
+    }
+}
