@@ -10,7 +10,6 @@ namespace Infragistics.Win.AppStyling.RunTime
 {
 	using Infragistics;
 	using Infragistics.Shared;
-	using Infragistics.Shared.Resources;
 	using Infragistics.Win;
 	
 	using AppStylingSettingsCache = Infragistics.Win.AppStyling.RunTime.AppStylingSettingsCache;
