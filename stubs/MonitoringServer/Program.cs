@@ -1,0 +1,32 @@
+// Stand-in for the monitoring cloud service that 047's client talks to: a small HTTP server on
+// 127.0.0.1 that keeps projects, points (sensors) and coordinate observations in memory.
+// Usage: MonitoringServer [URL] [--project CONNECTID=TENANT:ID ...]   (default URL http://127.0.0.1:5090/)
+using System;
+
+namespace MonitoringServer
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            var url = "http://127.0.0.1:5090/";
+            var server = new MonitoringServer();
+            for (var i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--project" && i + 1 < args.Length)
+                {
+                    var parts = args[++i].Split('=', ':');
+                    server.AddProject(parts[0], parts[1], int.Parse(parts[2]));
+                }
+                else
+                {
+                    url = args[i];
+                }
+            }
+            server.Start(url);
+            Console.WriteLine($"Monitoring service stand-in on {server.BaseUrl}; Enter stops it.");
+            Console.ReadLine();
+            server.Dispose();
+        }
+    }
+}
