@@ -6,7 +6,7 @@ namespace Brimeto.Sdm
     /// Negative values are failure codes. This internal enum is separate from Sde.SdeResult, which
     /// the wrappers check.
     /// </summary>
-    enum SdeResult : long
+    enum SdmResult : long
     {
         /// <summary> Invalid scan time stamp.</summary>
         InvalidScanTimeStamp = -40000,

@@ -1,0 +1,39 @@
+using System.Runtime.InteropServices;
+using Brimeto.Sde;
+
+namespace Brimeto.Sdm
+{
+    /// <summary>
+    /// Managed handle to a native Calibration object of the scan matching library. The callers pass only its
+    /// handle to the native calls; it is created and deleted natively like the other handle objects.
+    /// </summary>
+    public class Calibration : HandleObject
+    {
+        private const string SDM_API_DLL = "SDM_API_x64.dll";
+
+        [DllImport(SDM_API_DLL, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+        private static extern Sde.SdeResult sdm_calibration_Create(out SdeOpaquePtr calibration);
+
+        [DllImport(SDM_API_DLL, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+        private static extern Sde.SdeResult sdm_calibration_Delete(ref SdeOpaquePtr calibration);
+
+        public Calibration()
+        {
+            Sde.SdeResult result = sdm_calibration_Create(out opaque);
+            if (result != Sde.SdeResult.SDE_OK)
+            {
+                throw SdeException.Get(result);
+            }
+            Register();
+        }
+
+        internal Calibration(SdeObject obj) : base(obj)
+        {
+        }
+
+        protected override void Delete()
+        {
+            sdm_calibration_Delete(ref opaque);
+        }
+    }
+}
