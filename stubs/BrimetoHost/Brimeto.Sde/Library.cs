@@ -1,4 +1,7 @@
-// Stand-in for the host SDK's scan data engine wrapper (Brimeto.Sde): engine-wide settings; GfxDispatcher is the graphics thread's dispatcher, null when no viewer runs.
+// Stand-in for the host SDK's scan data engine wrapper (Brimeto.Sde): engine-wide settings and commands; GfxDispatcher is the
+// graphics thread's dispatcher, null when no viewer runs. Execute runs an engine command: "pausing" pauses the engine's
+// background work and "continue" with "pausing" resumes it.
+using System;
 using System.Windows.Threading;
 
 namespace Brimeto.Sde
@@ -6,5 +9,17 @@ namespace Brimeto.Sde
     public static class Library
     {
         public static Dispatcher GfxDispatcher { get; set; }
+
+        public static bool Paused { get; private set; }
+
+        public static void Execute(string command, string argument)
+        {
+            if (command == "pausing")
+                Paused = true;
+            else if (command == "continue" && argument == "pausing")
+                Paused = false;
+            else
+                throw new SdeException(SdeResult.SE_INVALID_ARGUMENT);
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace Brimeto.Sde
         {
         }
 
-        public SdeObject(SdeOpaquePtr handle)
+        protected internal SdeObject(SdeOpaquePtr handle)
         {
             opaque = handle;
         }

@@ -10,5 +10,13 @@ namespace Brimeto.Vce.Core.Components
     public class WorldView : EntityContainerBase
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>How many callers have paused the graphics cache; it rebuilds when the last one resumes.</summary>
+        public int GraphicsCachePauseCount { get; private set; }
+
+        public void PauseGraphicsCache(bool pause)
+        {
+            GraphicsCachePauseCount = pause ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
+        }
     }
 }

@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Interfaces.Client
     {
         Root = 0,
         WorldView = 1,
+        World = WorldView,
         Layers = 2,
         TextStyles = 3,
         LineStyles = 4,

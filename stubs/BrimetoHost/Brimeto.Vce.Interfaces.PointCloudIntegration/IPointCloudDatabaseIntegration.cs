@@ -1,0 +1,15 @@
+// Stand-in for the host application's SDK (Brimeto.Vce.Interfaces.PointCloudIntegration.IPointCloudDatabaseIntegration): the scan data engine side of a point cloud database.
+using System;
+using System.Collections.Generic;
+
+namespace Brimeto.Vce.Interfaces.PointCloudIntegration
+{
+    public interface IPointCloudDatabaseIntegration
+    {
+        /// <summary>Creates an engine cloud of the points of one external object, filtered, from one source.</summary>
+        T AddCloud<T>(Guid externalObjectId, IEnumerable<IFilter> filters, PointSource pointSource) where T : class;
+
+        /// <summary>The engine object behind the database (for example its Brimeto.Sde.Database).</summary>
+        T Provide<T>() where T : class;
+    }
+}

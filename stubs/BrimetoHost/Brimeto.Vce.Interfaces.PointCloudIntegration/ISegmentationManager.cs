@@ -1,0 +1,9 @@
+// Stand-in for the host application's SDK (Brimeto.Vce.Interfaces.PointCloudIntegration.ISegmentationManager): the project's segmentation service; its geometry caches pause while an analysis runs.
+namespace Brimeto.Vce.Interfaces.PointCloudIntegration
+{
+    public interface ISegmentationManager
+    {
+        void PauseOn();
+        void PauseOff();
+    }
+}
