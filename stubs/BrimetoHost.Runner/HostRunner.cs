@@ -9,6 +9,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.UI.BaseCommands;
@@ -192,9 +195,21 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("error: no exporter writes " + file);
                 return Failed;
             }
-            exporter.Export(Project, new ExportInputData(), file);
+            exporter.Export(Project, new ExportInputData(Members(Project.GetMemberContainer(MandatoryContainers.Root))), file);
             output.WriteLine("exported " + file + " with " + exporter.GetType().Name);
             return Ok;
+        }
+
+        /// <summary>The members under a container, depth first: what the user selects with "select all".</summary>
+        private static IEnumerable<ISnapIn> Members(EntityContainerBase container)
+        {
+            foreach (var member in container)
+            {
+                yield return member;
+                if (member is EntityContainerBase inner)
+                    foreach (var m in Members(inner))
+                        yield return m;
+            }
         }
 
         /// <summary>Creates a part's class through its parameterless constructor (public or not); classes that need services are skipped.</summary>

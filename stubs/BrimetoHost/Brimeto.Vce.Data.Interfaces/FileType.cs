@@ -25,6 +25,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Trk,
         Sdf,
         Utility,
-        StandAlone
+        StandAlone,
+        GPSeismic
     }
 }

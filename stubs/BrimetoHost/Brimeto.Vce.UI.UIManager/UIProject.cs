@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
 
 namespace Brimeto.Vce.UI.UIManager
 {

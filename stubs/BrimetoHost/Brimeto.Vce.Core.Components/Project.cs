@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.Core.Project of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Core.Components.Project of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +8,7 @@ using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 
-namespace Brimeto.Vce.Core
+namespace Brimeto.Vce.Core.Components
 {
     /// <summary>An in-memory project: a concordance, a transaction collector and the mandatory containers.</summary>
     public class Project : IProject, IProjectInternals
