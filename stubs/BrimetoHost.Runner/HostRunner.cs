@@ -12,6 +12,7 @@ using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.License;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.UI.BaseCommands;
@@ -177,6 +178,11 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("error: no importer reads " + file);
                 return Failed;
             }
+            if (importer is ILicense licensed && !licensed.IsLicenseValid())
+            {
+                output.WriteLine("not licensed: " + importer.GetType().Name);
+                return NotLicensed;
+            }
             var information = new ImportInformation();
             var imported = importer.Import(file, Project, information, null, out _);
             foreach (var message in information.Messages)
@@ -194,6 +200,11 @@ namespace Brimeto.Host.Runner
             {
                 output.WriteLine("error: no exporter writes " + file);
                 return Failed;
+            }
+            if (exporter is ILicense licensed && !licensed.IsLicenseValid())
+            {
+                output.WriteLine("not licensed: " + exporter.GetType().Name);
+                return NotLicensed;
             }
             exporter.Export(Project, new ExportInputData(Members(Project.GetMemberContainer(MandatoryContainers.Root))), file);
             output.WriteLine("exported " + file + " with " + exporter.GetType().Name);

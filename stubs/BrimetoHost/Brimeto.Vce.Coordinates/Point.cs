@@ -5,11 +5,12 @@ using System.Linq;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Coordinates;
+using Brimeto.Vce.Interfaces.FeatureCoding;
 
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A surveyed point: an ID, a grid position and the coordinates it was given (grid, geodetic, ...).</summary>
-    public class Point : EntityBase, ISurveyPoint
+    public class Point : EntityBase, ISurveyPoint, IFeatureCodeHost
     {
         private Point3D position = Point3D.Undefined;
 
@@ -21,6 +22,8 @@ namespace Brimeto.Vce.Coordinates
 
         public string Description1 { get; set; }
         public string Description2 { get; set; }
+
+        public IFeatureCode[] FeatureCodes { get; set; } = new IFeatureCode[0];
 
         /// <summary>The coordinates given to the point, each with its components.</summary>
         public List<Coordinate> Coordinates { get; } = new List<Coordinate>();

@@ -26,6 +26,7 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public string Name { get; set; }
+        public string FileName { get; set; }
         public ProjectUnits Units { get; } = new ProjectUnits();
         public IConcordanceAccess Concordance => concordance;
         public ITransactionCollector TransactionCollector { get; }

@@ -11,6 +11,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Cad,
         Road,
         Survey,
-        PointCloud
+        PointCloud,
+        Field,
+        Vehicle
     }
 }

@@ -12,6 +12,5 @@ namespace Brimeto.Vce.UI.UIManager
     {
         public UIProject(string name = "Project") : base(name) { IsNew = true; }
         public bool IsNew { get; set; }
-        public string FileName { get; set; }
     }
 }

@@ -41,7 +41,8 @@ namespace Brimeto.Vce.Data.BlueBook
         {
             full = 0,
             date = 1,
-            dayYear = 2
+            dayYear = 2,
+            TimeOnly = 3
         };
 
         dateType dType;
@@ -66,6 +67,10 @@ namespace Brimeto.Vce.Data.BlueBook
                 }
                 case dateType.dayYear: {
                     ret = string.Format("{0},{1}", Value.DayOfYear, Value.Year - ((Value.Year / 10) * 10));
+                    break;
+                }
+                case dateType.TimeOnly: {
+                    ret = string.Format("{0:HHmm}", Value);
                     break;
                 }
             }

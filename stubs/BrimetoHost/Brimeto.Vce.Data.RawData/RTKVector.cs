@@ -1,0 +1,20 @@
+// Stand-in for Brimeto.Vce.Data.RawData.RTKVector of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using Brimeto.Geodetic.Math;
+
+namespace Brimeto.Vce.Data.RawData
+{
+    /// <summary>A GNSS baseline from a base station to a point: ground deltas, time span and variance-covariance.</summary>
+    public class RTKVector : RDGenericObs
+    {
+        public RTKVector(uint serialNumber) : base(serialNumber) { }
+
+        public double DeltaXGround { get; set; }
+        public double DeltaYGround { get; set; }
+        public double DeltaZGround { get; set; }
+        public DateTime StartTimeUTC { get; set; }
+        public DateTime EndTimeUTC { get; set; }
+        /// <summary>3 by 3, or null where the receiver gave none.</summary>
+        public Matrix VarCovarMatrix { get; set; }
+    }
+}
