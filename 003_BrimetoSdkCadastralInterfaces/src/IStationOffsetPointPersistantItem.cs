@@ -1,4 +1,4 @@
-using Brimeto.Vce.Persistence;
+using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Sdk.Cadastral.Interfaces
 {

@@ -32,7 +32,7 @@ namespace Brimeto.BestPractices.SnapIns.Model
 
         private uint _polygonSerialNumber;
 
-        private BreachActions _breachAction = BreachActions.ReturnToHome;
+        private BreachActions _breachAction = BreachActions.ReturnToLand;
 
         private PersistentObjectOwner<Mission> _owner = new PersistentObjectOwner<Mission>();
 

@@ -28,7 +28,7 @@ namespace Brimeto.BestPractices.SnapIns.Model
 
     [SnapIn]
     [Guid("A64C76B6-12C6-42E3-AB5A-568D59B8E13D")]
-    public class Mission : IMission
+    public class Mission : IMission, IDuplicatable, IRepresentGraphically, ICanPopulateGraphicsCache, IHorizontalPolyseg, IVerticalPolyseg
     {
         private uint _id;
         private IProjectSite _site;

@@ -16,13 +16,13 @@ namespace Brimeto.BestPractices.SnapIns.Model
 		internal static MissionCommands Convert(IMissionCommand command)
 		{
 			if (command is IDriveCommand)
-				return MissionCommands.Drive;
+				return MissionCommands.DriveCommand;
 			if (command is ILandCommand)
-				return MissionCommands.Land;
+				return MissionCommands.LandCommand;
 			if (command is ITakeoffCommand)
-				return MissionCommands.Takeoff;
+				return MissionCommands.TakeoffCommand;
 			if (command is IWaypointCommand)
-				return MissionCommands.Waypoint;
+				return MissionCommands.WaypointCommand;
 			throw new ArgumentException("Unknown mission command type", nameof(command));
 		}
 	}

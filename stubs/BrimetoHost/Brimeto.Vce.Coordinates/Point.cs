@@ -31,5 +31,14 @@ namespace Brimeto.Vce.Coordinates
 
         public void AddPosition(Point3D position) => Position = position;
         public void AddOrReplaceCoordinate(NEECoordinate coordinate) => Position = coordinate.Position;
+
+        /// <summary>Adds a coordinate; grid and local coordinates (north, east, elevation) set the position.</summary>
+        public void AddCoordinate(ResultCoordinate coordinate)
+        {
+            Coordinates.Add(coordinate);
+            Position = new Point3D(coordinate.Second, coordinate.First, coordinate.Third);
+        }
+
+        public List<ResultCoordinate> Coordinates { get; } = new List<ResultCoordinate>();
     }
 }

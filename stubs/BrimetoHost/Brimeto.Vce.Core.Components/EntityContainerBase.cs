@@ -12,13 +12,15 @@ using Brimeto.Vce.Persistence;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A project member that holds other members.</summary>
-    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>
+    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>, IProjectSite
     {
         private readonly List<ISnapIn> members = new List<ISnapIn>();
 
         protected EntityContainerBase(uint serialNumber) : base(serialNumber) { }
 
         internal List<ISnapIn> Members => members;
+
+        public IProject HostingProject => GetProject();
 
         public int Count => GetMyMemberCollection(Concordance).Count;
 
@@ -46,7 +48,7 @@ namespace Brimeto.Vce.Core.Components
             members.Add(snapIn);
             try
             {
-                snapIn.SetSite(this);
+                (snapIn as IProjectEntity)?.SetSite(this);
             }
             catch
             {
@@ -70,16 +72,13 @@ namespace Brimeto.Vce.Core.Components
             if (snapIn == null) return;
             if (snapIn is EntityBase e) e.DeleteState(Concordance, GetTransactionCollector());
             members.Remove(snapIn);
-            snapIn.ClearSite();
+            (snapIn as IProjectEntity)?.ClearSite();
             var concordance = Concordance as Concordance;
             concordance?.NotifyObservers(serialNumber, NotificationMessage.EntityRemoved, serialNumber);
             concordance?.Unregister(serialNumber);
         }
 
         public void Remove(ISnapIn snapIn) { if (snapIn != null) Remove(snapIn.SerialNumber); }
-
-    public virtual void MergeBody(IConcordanceAccess concordance, IPersistentComponentSource source, IQueryMerge queryClient)
-        => ReadBody(concordance, GetTransactionCollector(), source);
 
         protected virtual ICollectionOfEntities GetMyMemberCollection(IConcordanceAccess concordance)
             => new EntityContainerBaseInternals.MemberCollection(members);

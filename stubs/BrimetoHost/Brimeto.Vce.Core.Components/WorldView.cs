@@ -10,5 +10,6 @@ namespace Brimeto.Vce.Core.Components
     public class WorldView : EntityContainerBase
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
+        public LineMarkingSettings LineMarkingSettings { get; } = new LineMarkingSettings();
     }
 }

@@ -49,7 +49,7 @@ namespace Brimeto.Vce.Core.Transactions
         public virtual object GetSite() => site;
 
         /// <summary>Where this member is sited: its container and the project hosting it.</summary>
-        public SiteInformation MySite => new SiteInformation(site, GetProject());
+        public IProjectSite MySite => site as IProjectSite;
         public virtual void SetSite(object site) { this.site = site; }
         public virtual void ClearSite() { site = null; }
 
@@ -66,6 +66,11 @@ namespace Brimeto.Vce.Core.Transactions
         }
 
         public virtual void DeleteState(IConcordanceAccess concordance, ITransactionCollector transactionManager) { }
+
+        public virtual void NewBody(IConcordanceAccess concordance, ITransactionCollector transactionManager, ICreationInformation creationSupport) { }
+
+        public virtual void MergeBody(IConcordanceAccess concordance, IPersistentComponentSource source, IQueryMerge queryClient)
+            => ReadBody(concordance, transactionManager: GetTransactionCollector(), source: source);
 
         protected static void TransactAddObserver(uint observer, uint observed, ITransactionCollector collector)
             => collector.Do(new ObserverCommand(observed, observer, true));

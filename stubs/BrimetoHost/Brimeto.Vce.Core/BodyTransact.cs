@@ -24,26 +24,33 @@ namespace Brimeto.Vce.Core
             entity.GetTransactionCollector().Do(new SetCommand<T>(setter, value, oldValue, true));
         }
 
+        /// <summary>Changes a property through the given transactions (at once when there are none).</summary>
+        public static void PropertyChanged<T>(ISnapIn entity, IConcordanceAccess concordance, ITransactionCollector transactionManager, Action<T> setter, T value, SendGraphicsChangedOptions options)
+        {
+            if (transactionManager == null) { setter(value); return; }
+            transactionManager.Do(new SetCommand<T>(setter, value, default, false));
+        }
+
         public static void DeleteState(ISnapIn entity, IConcordanceAccess concordance, ITransactionCollector transactionManager)
         {
         }
 
-        public static void ItemSet<T>(ISnapIn owner, T item, int index, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey)
+        public static void ItemSet<T>(ISnapIn owner, T item, int index, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => { Own(owner, item); l[index] = item; });
 
-        public static void ItemInserted<T>(ISnapIn owner, int index, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey)
+        public static void ItemInserted<T>(ISnapIn owner, int index, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => { Own(owner, item); l.Insert(index, item); });
 
-        public static void ItemRemovedAt<T>(ISnapIn owner, int index, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey)
+        public static void ItemRemovedAt<T>(ISnapIn owner, int index, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => l.RemoveAt(index));
 
-        public static void ItemAdded<T>(ISnapIn owner, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey)
+        public static void ItemAdded<T>(ISnapIn owner, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => { Own(owner, item); l.Add(item); });
 
-        public static void ItemsCleared<T>(ISnapIn owner, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey)
+        public static void ItemsCleared<T>(ISnapIn owner, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => l.Clear());
 
-        public static bool ItemRemoved<T>(ISnapIn owner, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey)
+        public static bool ItemRemoved<T>(ISnapIn owner, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
         {
             if (!list().Contains(item)) return false;
             Do(owner, list, l => l.Remove(item));

@@ -10,6 +10,8 @@ namespace Brimeto.Vce.Core
     /// <summary>The project's member table: serial numbers to members, and who observes whom.</summary>
     public class Concordance : IConcordanceAccess
     {
+        public const uint kNilSerialNumber = 0;
+
         private readonly Dictionary<uint, ISnapIn> members = new Dictionary<uint, ISnapIn>();
         private readonly HashSet<(uint, uint)> observers = new HashSet<(uint, uint)>();
         private uint next = 100;

@@ -13,7 +13,10 @@ namespace Brimeto.Vce.Core
         MarkGraphicsDirty = 1,
         SendChanged = 2,
         All = 3,
-    RegenerateGraphics = 4,
-    SelfChangeOnly = 8
+        RegenerateGraphics = 4,
+        SelfChangeOnly = 8,
+        Rebuild = 16,
+        SendOnUndoOrRedo = 32,
+        UpdateBounds = 64
     }
 }

@@ -18,7 +18,7 @@ namespace Brimeto.Vce.Core
             {
                 if (s is IProject p) return p;
                 if (s is Brimeto.Vce.Core.Transactions.SnapInTransact t) return t.GetProject();
-                s = (s as ISnapIn)?.GetSite();
+                s = (s as IProjectEntity)?.GetSite();
             }
             return null;
         }

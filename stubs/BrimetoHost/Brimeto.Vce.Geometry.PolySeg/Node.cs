@@ -17,5 +17,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public double Station => Owner.StationAt(Index);
         public Node Next => Index + 1 < Owner.Count ? new Node(Owner, Index + 1) : null;
         public Node Previous => Index > 0 ? new Node(Owner, Index - 1) : null;
+
+        /// <summary>Whether the node is drawn.</summary>
+        public bool Visible
+        {
+            get => !Owner.HiddenNodes.Contains(Index);
+            set { if (value) Owner.HiddenNodes.Remove(Index); else Owner.HiddenNodes.Add(Index); }
+        }
     }
 }

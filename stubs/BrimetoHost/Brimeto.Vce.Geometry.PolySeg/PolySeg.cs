@@ -23,7 +23,15 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public Node LastNode => Points.Count > 0 ? new Node(this, Points.Count - 1) : null;
         public Point3D BeginPoint => Points.Count > 0 ? Points[0] : Point3D.Undefined;
         public Point3D EndPoint => Points.Count > 0 ? Points[Points.Count - 1] : Point3D.Undefined;
-        public IEnumerable<Node> Nodes => Enumerable.Range(0, Points.Count).Select(i => new Node(this, i));
+        public IEnumerable<Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Node(this, i)).ToList();
+
+        /// <summary>The segment from the first node to the second.</summary>
+        public Segment FirstSegment => Points.Count > 1 ? new Segment(this, 0) : null;
+
+        public IEnumerable<Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Segment(this, i)).ToList();
+
+        internal readonly HashSet<int> HiddenNodes = new HashSet<int>();
+        internal readonly HashSet<int> HiddenSegments = new HashSet<int>();
 
         public void Add(Point3D point) { Points.Add(point); stations = null; }
         public void Add(IEnumerable<Point3D> points) { Points.AddRange(points); stations = null; }

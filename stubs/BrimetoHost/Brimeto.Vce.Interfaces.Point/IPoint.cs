@@ -8,6 +8,6 @@ namespace Brimeto.Vce.Interfaces.Point
     /// <summary>A point with a name.</summary>
     public interface IPoint
     {
-        string PointID { get; set; }
+        string PointID { get; }
     }
 }

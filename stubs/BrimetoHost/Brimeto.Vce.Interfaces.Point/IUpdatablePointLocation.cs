@@ -7,7 +7,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.Interfaces.Point
 {
     /// <summary>A position that can be set.</summary>
-    public interface IUpdatablePointLocation : IPointLocation, Brimeto.Vce.Persistence.IPersistentObject
+    public interface IUpdatablePointLocation : IPointLocation, Brimeto.Vce.Interfaces.SnapIn.IPersistentObject
     {
         new Point3D Position { get; set; }
     }

@@ -9,5 +9,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     public interface ICoordinateSystemDefinition
     {
         string Name { get; }
+        /// <summary>The axis along the first coordinate.</summary>
+        Brimeto.Vce.Geometry.PrincipleAxis X { get; }
     }
 }

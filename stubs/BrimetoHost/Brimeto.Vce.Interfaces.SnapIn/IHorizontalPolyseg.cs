@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IHorizontalPolyseg
     {
+        PolySeg ComputePolySeg();
         PolySeg ComputePolySeg(ICoordinateSystemDefinition csd);
     }
 }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
-    public interface IPersistentSnapIn : IPersistSnapIn, ISnapIn
+    public interface IPersistentSnapIn : IPersistSnapIn, IProjectEntity
     {
     }
 }

@@ -8,8 +8,7 @@ using Brimeto.Vce.Interfaces.Client;
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
     /// <summary>Something that can give its plan line.</summary>
-    public interface IPolyseg
+    public interface IPolyseg : IHorizontalPolyseg, IVerticalPolyseg
     {
-        PolySeg ComputePolySeg();
     }
 }

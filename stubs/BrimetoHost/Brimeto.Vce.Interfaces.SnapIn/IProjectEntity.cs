@@ -5,7 +5,11 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
+    /// <summary>A project member that lives in a site (its container).</summary>
     public interface IProjectEntity : ISnapIn
     {
+        object GetSite();
+        void SetSite(object site);
+        void ClearSite();
     }
 }

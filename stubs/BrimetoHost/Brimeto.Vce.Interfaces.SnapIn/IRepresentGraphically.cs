@@ -15,5 +15,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         ResultsOfTransform Transform(TransformData transform);
         Point3D[] GetSnapPoints(ICoordinateSystemDefinition csd, SnapMode mode, Point3D pickPoint, Point3D lastPoint);
         Brimeto.Vce.Geometry.PolySeg.PolySeg[] GetIntersectionPolysegs();
+        /// <summary>Draws the entity into the bag.</summary>
+        void Refresh(Brimeto.Vce.Graphics.IBagControl bag, IRenderingFilter filter, Brimeto.Vce.Graphics.IBlockRenderingContext context);
     }
 }

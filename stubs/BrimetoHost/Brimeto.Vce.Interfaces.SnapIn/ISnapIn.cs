@@ -5,12 +5,10 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
-    /// <summary>A member of a project: it lives in a site (its container).</summary>
+    /// <summary>A member of a project: it gets the host's messages and can delete its state.</summary>
     public interface ISnapIn : IUnique
     {
-        object GetSite();
-        void SetSite(object site);
-        void ClearSite();
+        void DeleteState(Brimeto.Vce.Interfaces.Core.IConcordanceAccess concordance, Brimeto.Vce.Interfaces.Core.ITransactionCollector transactionManager);
         void Message(NotificationMessage msg, object obj);
     }
 }

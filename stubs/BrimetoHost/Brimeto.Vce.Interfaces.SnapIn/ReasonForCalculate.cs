@@ -10,7 +10,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     {
         None = 0,
         ChangedNonBlockData = 1,
-    UserChanged = 8,
+        UserChanged = 8,
         Verify = 16,
         Reload = 32,
         Recalculation = 64,

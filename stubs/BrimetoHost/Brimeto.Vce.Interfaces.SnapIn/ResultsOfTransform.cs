@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     public enum ResultsOfTransform
     {
         NotDone = 0,
-        Done = 1
+        Done = 1,
+        Success = 1
     }
 }

@@ -13,6 +13,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         Mid = 2,
         Nearest = 4,
         Center = 8,
-        Intersection = 16
+        Intersection = 16,
+        VPI = 32
     }
 }

@@ -13,5 +13,7 @@ namespace Brimeto.Vce.Persistence
         public void ClearOwner() => owner = null;
         public IPersistentSnapIn GetOwner() => owner;
         public void SetOwner(IPersistentSnapIn owner) => this.owner = owner;
+        /// <summary>The owner as its own type.</summary>
+        public T GetSnapIn() => owner as T;
     }
 }

@@ -1,12 +1,35 @@
 using System.Linq;
+using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.FeatureExtraction.PCI
 {
-    // The rest of PciBase that its other file uses: the dirty flag and the undoable append of polygon points.
+    // The rest of PciBase that its other file uses: the dirty flag, the undoable append of polygon points and the
+    // drawing of its outlines.
     public abstract partial class PciBase
     {
         private bool m_IsDirty;
+
+        public void Refresh(IBagControl bag, IRenderingFilter filter, IBlockRenderingContext context)
+        {
+            if (!this.VisualizeEntity || (filter != null && !this.IsVisible(filter)))
+                return;
+
+            bag.Begin();
+            try
+            {
+                foreach (var points in this.m_PolygonPoints.Where(points => points.Length > 1))
+                {
+                    var closed = points.Concat(new[] { points[0] }).ToArray();
+                    bag.Polyline(0, this.m_FillColor.ToArgb(), closed, closed.Length, 0);
+                }
+            }
+            finally
+            {
+                bag.End();
+            }
+        }
 
         partial class AppendPolygonPoints
         {

@@ -1,0 +1,9 @@
+using Brimeto.Vce.Interfaces;
+using Brimeto.Vce.Interfaces.SnapIn;
+
+namespace Brimeto.BestPractices.SnapIns.Interfaces
+{
+    public interface ITakeoffCommand : IMissionCommand, IGoToLocation
+    {
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for Brimeto.Vce.ForeignCad.PolyLine of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core;
+
+namespace Brimeto.Vce.ForeignCad
+{
+    /// <summary>A CAD polyline: a list of nodes.</summary>
+    public class PolyLine : ViewableEntity
+    {
+        public PolyLine(uint serialNumber) : base(serialNumber) { }
+
+        public List<PolyLineNode> Nodes { get; } = new List<PolyLineNode>();
+
+        public void AddNode(PolyLineNode node) => Nodes.Add(node);
+
+        public class PolyLineNode
+        {
+            public double X { get; set; }
+            public double Y { get; set; }
+            public double Z { get; set; }
+            public double Bulge { get; set; }
+        }
+    }
+}

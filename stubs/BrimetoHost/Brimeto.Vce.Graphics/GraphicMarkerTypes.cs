@@ -1,0 +1,26 @@
+// Stand-in for Brimeto.Vce.Graphics.GraphicMarkerTypes of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Graphics
+{
+    /// <summary>Marker shapes.</summary>
+    public enum GraphicMarkerTypes
+    {
+        None = 0,
+        Cross,
+        TriangleFilled,
+        Sphere,
+        Square,
+        CircleX,
+        Circle,
+        PlusCircle,
+        OpenSquare,
+        SolidSquareMarker,
+        MarkerSquareSolid,
+        FlagPoleRight,
+        eCrossHairMarker,
+        eTextMarker
+    }
+}

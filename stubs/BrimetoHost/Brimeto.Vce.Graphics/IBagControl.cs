@@ -1,0 +1,19 @@
+// Stand-in for Brimeto.Vce.Graphics.IBagControl of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+using Brimeto.Vce.Geometry;
+
+namespace Brimeto.Vce.Graphics
+{
+    /// <summary>Where an entity puts its drawing: markers and lines between Begin and End.</summary>
+    public interface IBagControl
+    {
+        EnvironmentCacheType CacheType { get; }
+        void Begin();
+        void End();
+        void IndependentMarker(double x, double y, double z, GraphicMarkerTypes marker, string label, Color labelColor);
+        void Polyline(int lineStyle, int argbColor, Point3D[] points, int count, int width);
+    }
+}
