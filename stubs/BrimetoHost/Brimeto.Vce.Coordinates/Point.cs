@@ -4,40 +4,45 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Coordinates;
 using Brimeto.Vce.Interfaces.FeatureCoding;
+using Brimeto.Vce.Interfaces.Point;
 
 namespace Brimeto.Vce.Coordinates
 {
-    /// <summary>A surveyed point: an ID, a grid position and the coordinates it was given (grid, geodetic, ...).</summary>
-    public class Point : EntityBase, ISurveyPoint, IFeatureCodeHost
+    /// <summary>A survey point member of a project: a name, a position and a feature code.</summary>
+    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IUpdatablePointLocationForVD
     {
-        private Point3D position = Point3D.Undefined;
-
         public Point(uint serialNumber) : base(serialNumber) { }
 
-        public string PointID { get; set; }
+        public Point3D Position { get; set; } = Point3D.Undefined;
+        public string PointID { get; set; } = string.Empty;
+        public string FeatureCode { get; set; } = string.Empty;
+        public override string Name { get => PointID; set => PointID = value; }
 
-        public override string Name { get => PointID ?? base.Name; set => PointID = value; }
+        /// <summary>Creates a point in the project's point collection.</summary>
+        public static Point CreatePoint(IProject project, string pointId)
+        {
+            var point = PointCollection.ProvidePointCollection(project).Add<Point>();
+            point.PointID = pointId;
+            return point;
+        }
+
+        public void AddPosition(Point3D position) => Position = position;
+        public void AddOrReplaceCoordinate(NEECoordinate coordinate) => Position = coordinate.Position;
+
+        /// <summary>Adds a coordinate; grid and local coordinates (north, east, elevation) set the position.</summary>
+        public void AddCoordinate(ResultCoordinate coordinate)
+        {
+            Coordinates.Add(coordinate);
+            Position = new Point3D(coordinate.Second, coordinate.First, coordinate.Third);
+        }
+
+        public List<ResultCoordinate> Coordinates { get; } = new List<ResultCoordinate>();
 
         public string Description1 { get; set; }
         public string Description2 { get; set; }
-
         public IFeatureCode[] FeatureCodes { get; set; } = new IFeatureCode[0];
-
-        /// <summary>The coordinates given to the point, each with its components.</summary>
-        public List<Coordinate> Coordinates { get; } = new List<Coordinate>();
-
-        /// <summary>The grid position: the one set, else the grid coordinate's components.</summary>
-        public Point3D Position
-        {
-            get
-            {
-                if (position.Is2D || !double.IsNaN(position.Z)) return position;
-                var grid = Coordinates.OfType<GridCoordinate>().FirstOrDefault();
-                return grid == null ? position : grid.ToPoint3D();
-            }
-            set { position = value; }
-        }
     }
 }

@@ -10,6 +10,8 @@ namespace Brimeto.Vce.Core
     /// <summary>The project's member table: serial numbers to members, and who observes whom.</summary>
     public class Concordance : IConcordanceAccess
     {
+        public const uint kNilSerialNumber = 0;
+
         private readonly Dictionary<uint, ISnapIn> members = new Dictionary<uint, ISnapIn>();
         private readonly HashSet<(uint, uint)> observers = new HashSet<(uint, uint)>();
         private uint next = 100;
@@ -33,6 +35,7 @@ namespace Brimeto.Vce.Core
         public bool IsObserver(uint observed, uint observer) => observers.Contains((observed, observer));
         public void AddObserver(uint observed, uint observer) => observers.Add((observed, observer));
         public void RemoveObserver(uint observed, uint observer) => observers.Remove((observed, observer));
+        public IEnumerable<ISnapIn> GetIsObservedBy(uint observed) => observers.Where(o => o.Item1 == observed).Select(o => Lookup(o.Item2)).Where(s => s != null).ToList();
 
         /// <summary>Sends a message to every member observing the given one.</summary>
         public void NotifyObservers(uint observed, NotificationMessage msg, object obj)

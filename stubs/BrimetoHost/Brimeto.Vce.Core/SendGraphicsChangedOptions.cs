@@ -9,10 +9,14 @@ namespace Brimeto.Vce.Core
     public enum SendGraphicsChangedOptions
     {
         None = 0,
+        Default = 3,
         MarkGraphicsDirty = 1,
         SendChanged = 2,
         All = 3,
-    RegenerateGraphics = 4,
-    SelfChangeOnly = 8
+        RegenerateGraphics = 4,
+        SelfChangeOnly = 8,
+        Rebuild = 16,
+        SendOnUndoOrRedo = 32,
+        UpdateBounds = 64
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for Brimeto.Vce.Interfaces.FeatureCoding.FeatureCode of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Sdk.Interfaces;
@@ -23,10 +24,12 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
 
         private class Attribute : IAttributeBase
         {
-            private readonly string value;
-            public Attribute(string name, string value) { Name = name; this.value = value; }
+            public Attribute(string name, string value) { Name = name; Value = value; }
             public string Name { get; }
-            public string GetFormattedValue() => value;
+            public string Type => "Text";
+            public object Value { get; private set; }
+            public void SetValue(object value) => Value = value;
+            public string GetFormattedValue() => Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -10,7 +10,10 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     {
         None = 0,
         ChangedNonBlockData = 1,
-    UserChanged = 8,
+        UserChanged = 8,
+        Verify = 16,
+        Reload = 32,
+        Recalculation = 64,
         ChangedBlockData = 2,
         LocalData_XML = 4,
         All = 0xFFFF
