@@ -206,7 +206,7 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("not licensed: " + exporter.GetType().Name);
                 return NotLicensed;
             }
-            exporter.Export(Project, new ExportInputData(Members(Project.GetMemberContainer(MandatoryContainers.Root))), file);
+            exporter.Export(Project, new ExportInputData(Members(Project.GetMemberContainer(MandatoryContainers.Root))) { FileName = file }, file);
             output.WriteLine("exported " + file + " with " + exporter.GetType().Name);
             return Ok;
         }
@@ -232,7 +232,16 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("skipped " + type.FullName + ": it has no parameterless constructor");
                 return null;
             }
-            return ctor.Invoke(null);
+            try
+            {
+                return ctor.Invoke(null);
+            }
+            catch (TargetInvocationException e)
+            {
+                // A host logs an extension it cannot create and goes on with the others.
+                output.WriteLine("skipped " + type.FullName + ": " + (e.InnerException ?? e).GetBaseException().Message);
+                return null;
+            }
         }
     }
 }

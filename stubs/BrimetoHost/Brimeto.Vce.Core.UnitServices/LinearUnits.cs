@@ -34,6 +34,7 @@ namespace Brimeto.Vce.Core.UnitServices
         /// <summary>Converts a value in the display unit into the given unit.</summary>
         public double Convert(double value, LinearType to) => value * MetersPer(DisplayType) / MetersPer(Resolve(to));
         public double Convert(double value, LinearType from, LinearType to) => value * MetersPer(Resolve(from)) / MetersPer(Resolve(to));
+        public double Convert(LinearType from, double value, LinearType to) => Convert(value, from, to);
         /// <summary>Meters into the display unit.</summary>
         public double FromMeters(double meters) => meters / MetersPer(DisplayType);
         public double ToMeters(double display) => display * MetersPer(DisplayType);

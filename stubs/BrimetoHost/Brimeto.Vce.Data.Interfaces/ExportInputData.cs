@@ -16,6 +16,7 @@ namespace Brimeto.Vce.Data.Interfaces
         public ExportInputData(IEnumerable<ISnapIn> selection) { selected.AddRange(selection); }
 
         public List<ISnapIn> SelectedEntities => selected;
+        public string FileName { get; set; }
         public ICollectionOfEntities Selection => new EntityContainerBaseInternals.MemberCollection(selected);
     }
 }

@@ -13,6 +13,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Survey,
         PointCloud,
         Field,
-        Vehicle
+        Vehicle,
+        Variable,
+        GenioRoad
     }
 }

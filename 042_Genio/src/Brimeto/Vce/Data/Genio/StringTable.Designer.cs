@@ -10,7 +10,7 @@ namespace Brimeto.Vce.Data.Genio
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class StringTable {
+    internal partial class StringTable {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
