@@ -97,7 +97,7 @@ namespace Brimeto.Vce.Data.SDMS
             {
                 recordList.Sort(1, recordList.Count - 1, new PointNameComparer(project));
             }
-            else if (sortingOption == ExportSDMS.SDMSSortingOptions.ObservationSequence)
+            else if (sortingOption == ExportSDMS.SDMSSortingOptions.SurveyOrder)
             {
                 recordList.Sort(1, recordList.Count - 1, new SurveyOrderComparer(project));
 

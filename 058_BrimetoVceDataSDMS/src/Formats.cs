@@ -99,7 +99,7 @@ namespace Brimeto.Vce.Data.SDMS
     {
         private int Precision = 0;
 
-        public NumericField(string tag, double value, int precision)
+        public NumericField(string tag, double value, int precision = 0)
             : base(tag, value)
         {
             Precision = precision;

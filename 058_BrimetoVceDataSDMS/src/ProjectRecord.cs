@@ -1,5 +1,5 @@
 using System;
-using Brimeto.Vce.Core.Server;
+using static Brimeto.Vce.Core.Server;
 using Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
 using Brimeto.Vce.Interfaces.Units;
 using System.IO;

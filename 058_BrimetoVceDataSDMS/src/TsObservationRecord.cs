@@ -52,7 +52,7 @@ namespace Brimeto.Vce.Data.SDMS
             Fields.Add(new AngularField("ZenithReading", tsObservation.RawVtCircleReading, this));
             Fields.Add(new LinearField("SlopeDistance", tsObservation.SlopeDistance, this));
             Fields.Add(new LinearField("TargetHeightOnly", tsObservation.TargetHeight, this));
-            Fields.Add(new DateTimeField("MeasurementTime", ((RDPoint)tsObservation).TimeStampUTC.ToLocalTime(), DateTimeField.dateType.DateTime));
+            Fields.Add(new DateTimeField("MeasurementTime", ((RDPoint)tsObservation).TimeStampUTC.ToLocalTime(), DateTimeField.dateType.full));
 
             var point = RawDataContainer.ProvideRawDataContainer(_project).RawDataAccess.FindPoint(tsObservation);
             var position = point.Position;

@@ -30,6 +30,8 @@ namespace Brimeto.Vce.Core.Components
 
         public string Name { get; set; }
         public string FileName { get; set; }
+        /// <summary>The project's own serial number: its root container's.</summary>
+        public uint SerialNumber => containers[MandatoryContainers.Root].SerialNumber;
         public ProjectUnits Units { get; } = new ProjectUnits();
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] => concordance.Lookup(serialNumber);
         public IConcordanceAccess Concordance => concordance;

@@ -8,7 +8,10 @@ namespace Brimeto.Vce.Core.UnitServices
     /// <summary>The units a project shows its values in.</summary>
     public class ProjectUnits
     {
-        public LinearUnits Linear { get; } = new LinearUnits();
+        public LinearUnits Linear { get; } = new Brimeto.Vce.Units.Linear();
+        public Brimeto.Vce.Units.Angular Angular { get; } = new Brimeto.Vce.Units.Angular();
+        public Brimeto.Vce.Units.Temperature Temperature { get; } = new Brimeto.Vce.Units.Temperature();
+        public Brimeto.Vce.Units.Pressure Pressure { get; } = new Brimeto.Vce.Units.Pressure();
         public LinearUnits Distance => Linear;
         public AreaUnits Area { get; } = new AreaUnits();
         public VolumeUnits Volume { get; } = new VolumeUnits();

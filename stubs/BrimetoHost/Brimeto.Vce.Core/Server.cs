@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Core
 
         public bool CanUseFeature(params Feature[] features) => license.CanUseFeature(features);
         public bool CanUseFeature(Feature feature) => license.CanUseFeature(feature);
+
+        /// <summary>The file the project was opened from or saved to (empty for a new project).</summary>
+        public string AssociatedPathName(Brimeto.Vce.Interfaces.Client.IProject project) => (project as Brimeto.Vce.Core.Components.Project)?.FileName ?? string.Empty;
     }
 }

@@ -15,6 +15,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Field,
         Vehicle,
         Variable,
-        GenioRoad
+        GenioRoad,
+        General
     }
 }

@@ -26,6 +26,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Sdf,
         Utility,
         StandAlone,
-        GPSeismic
+        GPSeismic,
+        Data
     }
 }

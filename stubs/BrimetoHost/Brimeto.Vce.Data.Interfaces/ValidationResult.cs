@@ -6,6 +6,8 @@ namespace Brimeto.Vce.Data.Interfaces
     {
         Success,
         ErrorList,
-        Confirm
+        Confirm,
+        Valid,
+        Invalid
     }
 }

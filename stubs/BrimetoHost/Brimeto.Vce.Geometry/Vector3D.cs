@@ -19,6 +19,8 @@ namespace Brimeto.Vce.Geometry
         public static readonly Vector3D ZAxis = new Vector3D(0, 0, 1);
 
         public Vector3D(double x, double y, double z) { X = x; Y = y; Z = z; }
+        public bool Is2D => !double.IsNaN(X) && !double.IsNaN(Y);
+        public bool Is3D => Is2D && !double.IsNaN(Z);
         public Vector3D(double x, double y) { X = x; Y = y; Z = 0; }
         public Vector3D(Point3D from, Point3D to) { X = to.X - from.X; Y = to.Y - from.Y; Z = to.Z - from.Z; }
 

@@ -18,6 +18,8 @@ namespace Brimeto.Vce.Interfaces.Units
         Centimeter,
         Kilometer,
         Mile,
-        Display
+        Display,
+        Metres = Meter,
+        UsIntl = Foot
     }
 }

@@ -1,0 +1,21 @@
+// Stand-in for Brimeto.Vce.Coordinates.CoordinateSystemDefinition.CSDContainer of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
+{
+    /// <summary>The project's holder of its coordinate system definition.</summary>
+    public class CSDContainer : EntityContainerBase
+    {
+        public CSDContainer(uint serialNumber) : base(serialNumber) { }
+
+        public CSDefinition CSD { get; } = new CSDefinition();
+
+        public static CSDContainer ProvideCSDContainer(IProject project)
+        {
+            var root = project.GetMemberContainer(MandatoryContainers.Root);
+            return root.OfType<CSDContainer>().FirstOrDefault() ?? root.Add<CSDContainer>();
+        }
+    }
+}
