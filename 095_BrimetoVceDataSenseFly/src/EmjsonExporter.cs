@@ -22,7 +22,7 @@ namespace Brimeto.Vce.Data.SenseFly
   using Brimeto.Vce.Units;
 
   [Brimeto.Vce.Data.Interfaces.ExportAtttribute][Guid("ECFD807B-655E-47A0-A4F7-1D0193CDED58")]
-  public class EmjsonExporter : IExporter, ILicense
+  public partial class EmjsonExporter : IExporter, ILicense
   {
     private readonly EmjsonExportSettings settings = new EmjsonExportSettings();
 

@@ -11,7 +11,7 @@ using PolySegLine = Brimeto.Vce.Geometry.PolySeg.PolySeg;
 namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
-    public class Linestring : EntityBase
+    public class Linestring : EntityBase, Brimeto.Vce.Interfaces.SnapIn.IPolyseg
     {
         private PolySegLine line = new PolySegLine();
 
@@ -31,6 +31,10 @@ namespace Brimeto.Vce.Alignment.Linestring
         }
 
         public PolySegLine ComputePolySeg() => line.Clone();
+        PolySegLine Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg.ComputePolySeg(Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition csd) => ComputePolySeg();
+        /// <summary>The profile: station along the line against the points' heights.</summary>
+        PolySegLine Brimeto.Vce.Interfaces.SnapIn.IVerticalPolyseg.ComputeVerticalPolySeg()
+            => new PolySegLine(line.Nodes().Select(n => new Point3D(n.Station, n.Point.Z)));
 
         public Point3D[] Points => line.ToPoint3DArray();
 

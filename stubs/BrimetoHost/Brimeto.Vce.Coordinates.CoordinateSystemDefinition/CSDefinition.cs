@@ -5,5 +5,19 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
     public class CSDefinition
     {
         public string CoordinateSystem { get; set; } = string.Empty;
+
+        /// <summary>Latitude and longitude (radians) of the grid origin: the stand-in's projection is a plane tangent to a sphere there.</summary>
+        public double OriginLatitude { get; set; }
+        public double OriginLongitude { get; set; }
+
+        private const double EarthRadius = 6378137.0;
+
+        /// <summary>A grid position (easting X, northing Y, elevation Z) as longitude X, latitude Y (radians) and height Z.</summary>
+        public Brimeto.Vce.Geometry.Point3D GridToGeodetic(Brimeto.Vce.Geometry.Point3D grid)
+        {
+            double latitude = OriginLatitude + grid.Y / EarthRadius;
+            double longitude = OriginLongitude + grid.X / (EarthRadius * System.Math.Cos(OriginLatitude));
+            return new Brimeto.Vce.Geometry.Point3D(longitude, latitude, grid.Z);
+        }
     }
 }

@@ -160,5 +160,29 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             return result;
         }
-    }
+    
+        /// <summary>Whether two segments that are not neighbours cross or touch (the closing segment counted when closed is true).</summary>
+        public bool SelfIntersect(bool closed)
+        {
+            var p = new List<Point3D>(Points);
+            if (closed && p.Count > 2 && !Point3D.IsDuplicate(p[0], p[p.Count - 1])) p.Add(p[0]);
+            int n = p.Count - 1;
+            for (int i = 0; i < n; i++)
+                for (int j = i + 2; j < n; j++)
+                {
+                    if (i == 0 && j == n - 1 && Point3D.IsDuplicate(p[0], p[n])) continue;
+                    if (SegmentsCross(p[i], p[i + 1], p[j], p[j + 1])) return true;
+                }
+            return false;
+        }
+
+        private static bool SegmentsCross(Point3D a, Point3D b, Point3D c, Point3D d)
+        {
+            double Cross(Point3D o, Point3D u, Point3D v) => (u.X - o.X) * (v.Y - o.Y) - (u.Y - o.Y) * (v.X - o.X);
+            double d1 = Cross(c, d, a), d2 = Cross(c, d, b), d3 = Cross(a, b, c), d4 = Cross(a, b, d);
+            if (((d1 > 0 && d2 < 0) || (d1 < 0 && d2 > 0)) && ((d3 > 0 && d4 < 0) || (d3 < 0 && d4 > 0))) return true;
+            bool On(Point3D o, Point3D u, Point3D q) => Math.Min(o.X, u.X) <= q.X && q.X <= Math.Max(o.X, u.X) && Math.Min(o.Y, u.Y) <= q.Y && q.Y <= Math.Max(o.Y, u.Y);
+            return (d1 == 0 && On(c, d, a)) || (d2 == 0 && On(c, d, b)) || (d3 == 0 && On(a, b, c)) || (d4 == 0 && On(a, b, d));
+        }
+}
 }
