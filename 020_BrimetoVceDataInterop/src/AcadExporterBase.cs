@@ -11,7 +11,7 @@ namespace Brimeto.Vce.Data.Interop
 	using Microsoft.Win32;
 	using Brimeto.DiskIO;
 	using Brimeto.Vce.Core.Components;
-	using Brimeto.Vce.Core.Server;
+	using static Brimeto.Vce.Core.Server;
 	using Brimeto.Vce.Data.Interfaces;
 	using Brimeto.Vce.Data.Interop;
 	using Brimeto.Vce.Epm;

@@ -7,6 +7,9 @@ namespace Brimeto.DiskIO
     public static class SearchPath
     {
         /// <summary>The host's version: the stand-in's assembly version.</summary>
+        /// <summary>The user's local application-data folder of the host.</summary>
+        public static string LocalUserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Brimeto");
+
         public static string GetProductVersion() => typeof(SearchPath).Assembly.GetName().Version.ToString();
     }
 }

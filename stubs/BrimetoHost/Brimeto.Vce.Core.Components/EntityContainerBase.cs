@@ -12,7 +12,7 @@ using Brimeto.Vce.Persistence;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A project member that holds other members.</summary>
-    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>, IProjectSite
+    public abstract class EntityContainerBase : EntityBase, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement, IEnumerable<ISnapIn>, IProjectSite
     {
         private readonly List<ISnapIn> members = new List<ISnapIn>();
 

@@ -46,6 +46,16 @@ namespace Brimeto.Vce.Core.Components
                 member.Message(Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.PostCalculate, args);
         }
 
+        /// <summary>The file the project is kept in (its name where it was never saved).</summary>
+        public string ProjectName => FileName ?? Name;
+        /// <summary>Whether the project has changes not yet saved.</summary>
+        public bool Modified { get; set; }
+        public Guid Guid { get; } = Guid.NewGuid();
+
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn Brimeto.Vce.Interfaces.SnapIn.IMemberManagement.Add(Guid typeGuid) => containers[MandatoryContainers.Root].Add(typeGuid);
+        IEnumerator<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
+
         public EntityContainerBase GetMemberContainer(MandatoryContainers container)
         {
             if (!containers.TryGetValue(container, out var c))

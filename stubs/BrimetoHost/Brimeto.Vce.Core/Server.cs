@@ -16,6 +16,33 @@ namespace Brimeto.Vce.Core
         public bool CanUseFeature(params Feature[] features) => license.CanUseFeature(features);
         public bool CanUseFeature(Feature feature) => license.CanUseFeature(feature);
 
+        /// <summary>Opens a project kept by the stand-in (the one last saved under that file name), else a new one with that file name.</summary>
+        public OpenedProject Open(string fileName, bool readOnly, bool show)
+        {
+            if (!savedProjects.TryGetValue(fileName, out var project))
+                project = new Brimeto.Vce.Core.Components.Project(System.IO.Path.GetFileNameWithoutExtension(fileName)) { FileName = fileName };
+            return new OpenedProject(project);
+        }
+
+        /// <summary>Keeps the project under its file name, for the session.</summary>
+        public void Save(Brimeto.Vce.Core.Components.Project project, bool showProgress)
+        {
+            savedProjects[project.ProjectName] = project;
+            project.Modified = false;
+        }
+
+        public void Close(Brimeto.Vce.Core.Components.Project project) { }
+
+        private readonly Dictionary<string, Brimeto.Vce.Core.Components.Project> savedProjects = new Dictionary<string, Brimeto.Vce.Core.Components.Project>();
+
+        /// <summary>A project the server opened.</summary>
+        public class OpenedProject
+        {
+            private readonly Brimeto.Vce.Core.Components.Project project;
+            public OpenedProject(Brimeto.Vce.Core.Components.Project project) { this.project = project; }
+            public Brimeto.Vce.Core.Components.Project ToCore() => project;
+        }
+
         /// <summary>The file the project was opened from or saved to (empty for a new project).</summary>
         public string AssociatedPathName(Brimeto.Vce.Interfaces.Client.IProject project) => (project as Brimeto.Vce.Core.Components.Project)?.FileName ?? string.Empty;
     }

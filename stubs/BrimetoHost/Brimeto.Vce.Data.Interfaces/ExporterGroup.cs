@@ -16,6 +16,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Vehicle,
         Variable,
         GenioRoad,
-        General
+        General,
+        Direct
     }
 }

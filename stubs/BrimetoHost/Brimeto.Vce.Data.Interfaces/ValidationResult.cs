@@ -8,6 +8,8 @@ namespace Brimeto.Vce.Data.Interfaces
         ErrorList,
         Confirm,
         Valid,
-        Invalid
+        Invalid,
+        DataIsValid,
+        DataInvalid
     }
 }

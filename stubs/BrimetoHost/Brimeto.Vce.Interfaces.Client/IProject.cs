@@ -13,6 +13,7 @@ namespace Brimeto.Vce.Interfaces.Client
     {
         string Name { get; }
         ProjectUnits Units { get; }
+        bool Modified { get; }
         EntityContainerBase GetMemberContainer(MandatoryContainers container);
         Brimeto.Vce.Interfaces.Core.ITransactionManager TransactionManager { get; }
         /// <summary>Brings computed members up to date.</summary>

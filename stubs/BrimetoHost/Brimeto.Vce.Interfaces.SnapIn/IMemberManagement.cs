@@ -6,8 +6,10 @@ using System.Linq;
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
     /// <summary>Looks members up by serial number.</summary>
-    public interface IMemberManagement
+    public interface IMemberManagement : IEnumerable<ISnapIn>
     {
         ISnapIn this[uint serialNumber] { get; }
+        /// <summary>Creates a member of the type with the given GUID.</summary>
+        ISnapIn Add(Guid typeGuid);
     }
 }

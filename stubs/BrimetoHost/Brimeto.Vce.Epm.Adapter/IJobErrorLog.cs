@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Epm.Adapter.IJobErrorLog of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Epm.Adapter
+{
+    public interface IJobErrorLog
+    {
+        string WriteLogFile();
+        void ShowLog();
+    }
+}
