@@ -313,48 +313,6 @@ namespace IfcExportSDK
     }
 }
 
-namespace IfcExportSDK.CLI
-{
-    public struct IfcBaseUnit
-    {
-    }
-}
-
-namespace IfcExportSDK.CLI.MEP
-{
-    public enum IfcSanitaryTerminalTypeEnum
-    {
-    }
-    public enum IfcSpaceHeaterTypeEnum
-    {
-    }
-    public enum IfcStackTerminalTypeEnum
-    {
-    }
-    public enum IfcWasteTerminalTypeEnum
-    {
-    }
-    public struct TypeObject
-    {
-    }
-}
-
-namespace IfcExportSDK.CLI.Structural
-{
-    public enum IfcFootingTypeEnum
-    {
-    }
-    public enum IfcPileTypeEnum
-    {
-    }
-    public enum IfcPlateTypeEnum
-    {
-    }
-    public enum IfcReinforcingBarTypeEnum
-    {
-    }
-}
-
 namespace IfcExportSDK.IfcUnit
 {
     public struct DimensionalExponents
@@ -1019,9 +977,6 @@ namespace NativeLayouts
     {
     }
     public struct IfcPipeSegment
-    {
-    }
-    public struct IfcPointByDistanceExpression
     {
     }
     public struct IfcProjectHolder
@@ -3469,4 +3424,15 @@ namespace v
     public struct __clr_placement_new_t
     {
     }
+}
+
+namespace IfcExportSDK.Infra
+{
+    public struct IfcPointByDistanceExpression
+    {
+    }
+}
+
+public struct type_info
+{
 }

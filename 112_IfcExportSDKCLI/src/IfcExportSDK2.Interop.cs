@@ -308,7 +308,7 @@ namespace IfcExportSDK.CLI
       }
       #endregion
                 }
-    public partial class CurveBinding : System.IDisposable{
+    public partial class IfcPropertySet : System.IDisposable{
       #region Methods
       protected unsafe NativeLayouts.NativeRecord063 *m_Instance;
       public virtual unsafe uint Freeze()

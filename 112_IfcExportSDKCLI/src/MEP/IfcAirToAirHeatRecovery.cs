@@ -2,7 +2,7 @@ using System;
 
 namespace IfcExportSDK.CLI.MEP
 {
-	public class IfcAirToAirHeatRecovery : HeatRecoveryBase
+	public class IfcAirToAirHeatRecovery : ProductRecord
 	{
 		/// <summary>
 		/// Does nothing when no native object is attached. The managed and native enum values must

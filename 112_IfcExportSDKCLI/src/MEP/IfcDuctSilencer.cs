@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcDuctSilencer : global::MepSilencerBase
+public class IfcDuctSilencer : global::IfcExportSDK.CLI.MepSilencerWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.

@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcInterceptor : global::MepInterceptorBase
+public class IfcInterceptor : global::IfcExportSDK.CLI.MepInterceptorWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.

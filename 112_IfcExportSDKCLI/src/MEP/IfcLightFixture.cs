@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcLightFixture : global::MepFixtureBase
+public class IfcLightFixture : global::IfcExportSDK.CLI.MepFixtureWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.

@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcMedicalDevice : global::MepDeviceBase
+public class IfcMedicalDevice : global::IfcExportSDK.CLI.MepDeviceWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.

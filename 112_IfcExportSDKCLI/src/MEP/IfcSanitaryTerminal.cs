@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcSanitaryTerminal : global::MepSanitaryBase
+public class IfcSanitaryTerminal : global::IfcExportSDK.CLI.MepSanitaryWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.

@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcSpaceHeater : global::MepHeaterBase
+public class IfcSpaceHeater : global::IfcExportSDK.CLI.MepHeaterWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.

@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcStackTerminal : global::MepStackBase
+public class IfcStackTerminal : global::IfcExportSDK.CLI.MepStackWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.

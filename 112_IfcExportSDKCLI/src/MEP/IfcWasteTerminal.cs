@@ -4,7 +4,7 @@ using IfcExportSDK.MEP;
 
 namespace IfcExportSDK.CLI.MEP
 {
-public class IfcWasteTerminal : global::MepWasteBase
+public class IfcWasteTerminal : global::IfcExportSDK.CLI.MepWasteWrapper
 {
 	/// <summary>
 	/// Does nothing when no native instance is attached, so the type is silently not set.
