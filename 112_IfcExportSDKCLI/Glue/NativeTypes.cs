@@ -733,16 +733,10 @@ namespace IfcParser
 
 namespace NativeLayouts
 {
-    public struct ActuatorBase
-    {
-    }
     public struct AggregateRef
     {
     }
     public struct AggregateSource
-    {
-    }
-    public struct AlarmBase
     {
     }
     public struct Allocator136
@@ -808,16 +802,7 @@ namespace NativeLayouts
     public struct Block56
     {
     }
-    public struct BoilerBase
-    {
-    }
-    public struct BurnerBase
-    {
-    }
     public struct CartesianOperatorHandle
-    {
-    }
-    public struct ChamberBase
     {
     }
     public struct CharBuffer
@@ -856,9 +841,6 @@ namespace NativeLayouts
     public struct ContainerProxy
     {
     }
-    public struct ControllerBase
-    {
-    }
     public struct CurveBaseA
     {
     }
@@ -881,12 +863,6 @@ namespace NativeLayouts
     {
     }
     public struct ExtendedPropertiesHandle
-    {
-    }
-    public struct FlowInstrumentBase
-    {
-    }
-    public struct HeatRecoveryBase
     {
     }
     public struct IShapeProfileHolder
@@ -2377,9 +2353,6 @@ namespace NativeLayouts
     public struct SelectTypeSource
     {
     }
-    public struct SensorBase
-    {
-    }
     public struct SequenceHandle
     {
     }
@@ -2410,9 +2383,6 @@ namespace NativeLayouts
     public struct TShapeProfileHolder
     {
     }
-    public struct TrippingUnitBase
-    {
-    }
     public struct TwinNode
     {
     }
@@ -2432,9 +2402,6 @@ namespace NativeLayouts
     {
     }
     public struct UintRangeFinalizer
-    {
-    }
-    public struct UnitaryBase
     {
     }
     public struct ValueWrapper
