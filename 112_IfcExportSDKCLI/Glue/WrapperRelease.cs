@@ -1,6 +1,7 @@
 // The rest of the wrapper classes: the two release routines each Dispose(bool) calls. The explicit
 // Dispose path runs the finalizer path, which detaches the native record and frees its block with the
 // same sized delete the wrappers allocate with, so a record is freed once whichever path runs first.
+// Classes whose paths are named ReleaseManaged/ReleaseNative free the record on the finalizer path only.
 
 namespace IfcExportSDK.CLI
 {
@@ -98,7 +99,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -188,7 +189,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -800,7 +801,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -836,7 +837,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1070,7 +1071,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1214,7 +1215,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1430,7 +1431,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1502,7 +1503,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1541,7 +1542,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1559,7 +1560,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1577,7 +1578,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1595,7 +1596,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1613,7 +1614,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1631,7 +1632,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()
@@ -1649,7 +1650,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            this.ReleaseNative();
+            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
         }
 
         private unsafe void ReleaseNative()

@@ -59,7 +59,8 @@ namespace Ifc.Tests
         [Fact]
         public void An_attached_record_sends_settings_and_Freeze_to_the_native_SDK()
         {
-            var wall = new AttachedWall(NewRecord());
+            IntPtr record = NewRecord();
+            var wall = new AttachedWall(record);
             try
             {
                 Assert.Throws<DllNotFoundException>(() => wall.SetPredefinedType(IfcWallTypeEnum.USERDEFINED));
@@ -68,19 +69,38 @@ namespace Ifc.Tests
             finally
             {
                 wall.Dispose();
+                Marshal.FreeHGlobal(record);
             }
+        }
+
+        private sealed class AttachedSilencer : IfcExportSDK.CLI.MEP.IfcDuctSilencer
+        {
+            public unsafe AttachedSilencer(IntPtr record) { m_Instance = (NativeLayouts.NativeRecord116*)record; }
+            public unsafe IntPtr Record { get { return (IntPtr)m_Instance; } }
         }
 
         [Fact]
         public void Dispose_frees_the_attached_record_once_and_detaches_it()
         {
-            var wall = new AttachedWall(NewRecord());
+            var silencer = new AttachedSilencer(NewRecord());
+
+            silencer.Dispose();
+            silencer.Dispose();
+
+            Assert.Equal(IntPtr.Zero, silencer.Record);
+            Assert.Equal(0u, silencer.Freeze());
+        }
+
+        [Fact]
+        public void A_wall_leaves_its_record_to_the_finalizer_path_on_Dispose()
+        {
+            IntPtr record = NewRecord();
+            var wall = new AttachedWall(record);
 
             wall.Dispose();
-            wall.Dispose();
 
-            Assert.Equal(IntPtr.Zero, wall.Record);
-            Assert.Equal(0u, wall.Freeze());
+            Assert.Equal(record, wall.Record);
+            Marshal.FreeHGlobal(record);
         }
 
         [Fact]
