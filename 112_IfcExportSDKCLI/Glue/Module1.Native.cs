@@ -15,9 +15,6 @@ internal unsafe partial class Module1 {
   [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
   public static extern bool AddRepresentationItem(long arg0, global::IfcExportSDK.IfcRepresentationItem* arg1);
 
-  [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="AllocateLargeBlock")]
-  public static extern void* AllocateLargeBlock(ulong arg0);
-
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="CopyBlock80Uninitialized")]
   public static extern global::NativeLayouts.LongBlock80* CopyBlock80Uninitialized(global::NativeLayouts.LongBlock80* arg0, global::NativeLayouts.LongBlock80* arg1, global::NativeLayouts.LongBlock80* arg2, global::NativeLayouts.AggregateRef* arg3);
 
@@ -68,9 +65,6 @@ internal unsafe partial class Module1 {
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="DestroyRoot")]
   public static extern void DestroyRoot(global::IfcExportSDK.IfcRoot* arg0);
-
-  [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="FreeMemory")]
-  public static extern void FreeMemory(ulong arg0);
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="GetEntityId")]
   public static extern uint GetEntityId(long arg0);
@@ -426,12 +420,6 @@ internal unsafe partial class Module1 {
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="SetWindowType")]
   public static extern void SetWindowType(long arg0, global::IfcExportSDK.Structural.IfcWindowTypeEnum arg1);
-
-  [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="ThrowBadArrayLength")]
-  public static extern void ThrowBadArrayLength();
-
-  [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="ThrowCapacityTooLarge")]
-  public static extern void ThrowCapacityTooLarge();
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="aask")]
   public static extern void aask(global::NativeLayouts.NativeRecord013* arg0, global::NativeLayouts.NativeRecord013* arg1, global::NativeLayouts.NativeRecord013* arg2, global::NativeLayouts.CurveBaseA* arg3);
@@ -885,12 +873,6 @@ internal unsafe partial class Module1 {
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="udq")]
   public static extern void udq(ulong arg0);
-
-  [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="uif")]
-  public static extern void uif();
-
-  [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="uig")]
-  public static extern void* uig(ulong arg0);
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="uof")]
   public static extern void uof(ulong arg0);
