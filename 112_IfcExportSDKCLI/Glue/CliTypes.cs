@@ -21,6 +21,26 @@ namespace IfcExportSDK.CLI
 
 namespace IfcExportSDK.CLI
 {
+    public enum IfcBuildingElementProxyTypeEnum
+    {
+        USERDEFINED = 1664,
+        NOTDEFINED = 1000,
+    }
+    public enum IfcBuildingSystemTypeEnum
+    {
+        USERDEFINED = 1664,
+        NOTDEFINED = 1000,
+    }
+    public enum IfcCoveringTypeEnum
+    {
+        USERDEFINED = 1664,
+        NOTDEFINED = 1000,
+    }
+    public enum IfcDistributionPortTypeEnum
+    {
+        USERDEFINED = 1664,
+        NOTDEFINED = 1000,
+    }
     public enum IfcElementCompositionEnum
     {
     }
@@ -204,6 +224,15 @@ namespace IfcExportSDK.CLI
             return m_Instance;
         }
     }
+    public class IfcGridAxis
+    {
+        protected unsafe global::IfcExportSDK.IfcGridAxis* m_Instance;
+
+        public unsafe global::IfcExportSDK.IfcGridAxis* GetInstance()
+        {
+            return m_Instance;
+        }
+    }
     public class IfcAxis2Placement3D
     {
         protected unsafe global::IfcExportSDK.IfcAxis2Placement3D* m_Instance;
@@ -228,12 +257,26 @@ namespace IfcExportSDK.CLI
             global::NativeLayouts.NativeRecord037* instance = this.m_Instance;
             if (instance != null)
             {
-                IfcGridAxis[] u = Uaxis != null ? Uaxis.ToArray() : new IfcGridAxis[0];
-                IfcGridAxis[] v = Vaxis != null ? Vaxis.ToArray() : new IfcGridAxis[0];
-                IfcGridAxis[] w = Waxis != null ? Waxis.ToArray() : new IfcGridAxis[0];
+                System.IntPtr[] u = AxisInstances(Uaxis);
+                System.IntPtr[] v = AxisInstances(Vaxis);
+                System.IntPtr[] w = AxisInstances(Waxis);
                 Module1.SetGridAxes(*(long*)instance, u, u.Length, v, v.Length, w, w.Length);
             }
             System.GC.KeepAlive(this);
+        }
+
+        private static unsafe System.IntPtr[] AxisInstances(System.Collections.Generic.List<IfcGridAxis> axes)
+        {
+            if (axes == null)
+            {
+                return new System.IntPtr[0];
+            }
+            System.IntPtr[] instances = new System.IntPtr[axes.Count];
+            for (int i = 0; i < axes.Count; i++)
+            {
+                instances[i] = (System.IntPtr)axes[i].GetInstance();
+            }
+            return instances;
         }
     }
 }

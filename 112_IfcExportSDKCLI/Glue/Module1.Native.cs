@@ -359,7 +359,7 @@ internal unsafe partial class Module1 {
   public static extern void SetDoorWidth(long arg0, double arg1);
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="SetGridAxes")]
-  public static extern void SetGridAxes(long arg0, global::IfcExportSDK.IfcGridAxis[] arg1, int arg2, global::IfcExportSDK.IfcGridAxis[] arg3, int arg4, global::IfcExportSDK.IfcGridAxis[] arg5, int arg6);
+  public static extern void SetGridAxes(long arg0, global::System.IntPtr[] arg1, int arg2, global::System.IntPtr[] arg3, int arg4, global::System.IntPtr[] arg5, int arg6);
 
   [global::System.Runtime.InteropServices.DllImport("IfcExportSDK", EntryPoint="SetReinforcingMeshParameters")]
   public static extern void SetReinforcingMeshParameters(long arg0, double arg1, double arg2, double arg3, double arg4);

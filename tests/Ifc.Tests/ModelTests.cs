@@ -41,7 +41,7 @@ namespace Ifc.Tests
             door.SetOverallHeight(2.1);
             door.SetOverallWidth(0.9);
             var grid = new IfcGrid();
-            grid.SetAxes(new List<IfcExportSDK.IfcGridAxis>(), new List<IfcExportSDK.IfcGridAxis>());
+            grid.SetAxes(new List<IfcGridAxis>(), new List<IfcGridAxis>());
 
             Assert.Equal(0u, site.Freeze());
             Assert.Equal(0u, building.Freeze());
