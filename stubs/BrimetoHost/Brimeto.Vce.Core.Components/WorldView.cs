@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Core.Components
     public class WorldView : EntityContainerBase
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
+        public LineMarkingSettings LineMarkingSettings { get; } = new LineMarkingSettings();
 
         /// <summary>How many callers have paused the graphics cache; it rebuilds when the last one resumes.</summary>
         public int GraphicsCachePauseCount { get; private set; }

@@ -23,7 +23,15 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public Node LastNode => Points.Count > 0 ? new Node(this, Points.Count - 1) : null;
         public Point3D BeginPoint => Points.Count > 0 ? Points[0] : Point3D.Undefined;
         public Point3D EndPoint => Points.Count > 0 ? Points[Points.Count - 1] : Point3D.Undefined;
-        public IEnumerable<Node> Nodes => Enumerable.Range(0, Points.Count).Select(i => new Node(this, i));
+        public IEnumerable<Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Node(this, i)).ToList();
+
+        /// <summary>The segment from the first node to the second.</summary>
+        public Segment FirstSegment => Points.Count > 1 ? new Segment(this, 0) : null;
+
+        public IEnumerable<Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Segment(this, i)).ToList();
+
+        internal readonly HashSet<int> HiddenNodes = new HashSet<int>();
+        internal readonly HashSet<int> HiddenSegments = new HashSet<int>();
 
         public void Add(Point3D point) { Points.Add(point); stations = null; }
         public void Add(IEnumerable<Point3D> points) { Points.AddRange(points); stations = null; }
@@ -152,5 +160,29 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             return result;
         }
-    }
+    
+        /// <summary>Whether two segments that are not neighbours cross or touch (the closing segment counted when closed is true).</summary>
+        public bool SelfIntersect(bool closed)
+        {
+            var p = new List<Point3D>(Points);
+            if (closed && p.Count > 2 && !Point3D.IsDuplicate(p[0], p[p.Count - 1])) p.Add(p[0]);
+            int n = p.Count - 1;
+            for (int i = 0; i < n; i++)
+                for (int j = i + 2; j < n; j++)
+                {
+                    if (i == 0 && j == n - 1 && Point3D.IsDuplicate(p[0], p[n])) continue;
+                    if (SegmentsCross(p[i], p[i + 1], p[j], p[j + 1])) return true;
+                }
+            return false;
+        }
+
+        private static bool SegmentsCross(Point3D a, Point3D b, Point3D c, Point3D d)
+        {
+            double Cross(Point3D o, Point3D u, Point3D v) => (u.X - o.X) * (v.Y - o.Y) - (u.Y - o.Y) * (v.X - o.X);
+            double d1 = Cross(c, d, a), d2 = Cross(c, d, b), d3 = Cross(a, b, c), d4 = Cross(a, b, d);
+            if (((d1 > 0 && d2 < 0) || (d1 < 0 && d2 > 0)) && ((d3 > 0 && d4 < 0) || (d3 < 0 && d4 > 0))) return true;
+            bool On(Point3D o, Point3D u, Point3D q) => Math.Min(o.X, u.X) <= q.X && q.X <= Math.Max(o.X, u.X) && Math.Min(o.Y, u.Y) <= q.Y && q.Y <= Math.Max(o.Y, u.Y);
+            return (d1 == 0 && On(c, d, a)) || (d2 == 0 && On(c, d, b)) || (d3 == 0 && On(a, b, c)) || (d4 == 0 && On(a, b, d));
+        }
+}
 }
