@@ -11,6 +11,7 @@ namespace Brimeto.Vce.ParallelComputer.SharpDX
 
     using Brimeto.Vce.ParallelComputer.Api;
     using Brimeto.Vce.Utils;
+    using Device = global::SharpDX.Direct3D11.Device;
 
     internal class GpuComputer : IParallelComputer, IDisposable
     {

@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.ParallelComputer.Api.IPcBindingAlgorithm of the host application's SDK (its parallel computing interface): the slot that holds the bound program.
+namespace Brimeto.Vce.ParallelComputer.Api
+{
+    public interface IPcBindingAlgorithm<T> : IPcBindingAlgorithm where T : class, IPcAlgorithm
+    {
+        T BoundAlgorithm { get; }
+    }
+}

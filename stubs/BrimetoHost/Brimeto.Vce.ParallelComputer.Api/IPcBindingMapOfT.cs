@@ -1,0 +1,11 @@
+// Stand-in for Brimeto.Vce.ParallelComputer.Api.IPcBindingMap of the host application's SDK (its parallel computing interface): the slots of one kind of element and what is bound to each.
+using System.Collections.Generic;
+
+namespace Brimeto.Vce.ParallelComputer.Api
+{
+    public interface IPcBindingMap<T> : IPcBindingMap where T : class, IPcElement
+    {
+        IReadOnlyDictionary<int, T> BoundSlots { get; }
+        IReadOnlyDictionary<T, int> BoundElements { get; }
+    }
+}
