@@ -11,5 +11,18 @@ namespace Brimeto.DiskIO
         public static string LocalUserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Brimeto");
 
         public static string GetProductVersion() => typeof(SearchPath).Assembly.GetName().Version.ToString();
+
+        /// <summary>A data file's path in the form the host compares paths: full and, when asked, with the user's
+        /// application-data folder written as a placeholder so the same file matches on another machine.</summary>
+        public static string ModifyDataFilePath(string path, bool toPlaceholder)
+        {
+            var full = System.IO.Path.GetFullPath(path);
+            const string placeholder = "%LOCALAPPDATA%";
+            if (toPlaceholder && full.StartsWith(LocalUserAppDataPath, System.StringComparison.OrdinalIgnoreCase))
+                return placeholder + full.Substring(LocalUserAppDataPath.Length);
+            if (!toPlaceholder && path.StartsWith(placeholder, System.StringComparison.Ordinal))
+                return LocalUserAppDataPath + path.Substring(placeholder.Length);
+            return full;
+        }
     }
 }

@@ -12,6 +12,14 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
 
         public CSDefinition CSD { get; } = new CSDefinition();
 
+        /// <summary>The tectonic plate positions are moved on by time-dependent transformations.</summary>
+        public string CurrentTectonicPlate { get; private set; }
+
+        public void SetCurrentTectonicPlate(string plate)
+        {
+            CurrentTectonicPlate = plate;
+        }
+
         public static CSDContainer ProvideCSDContainer(IProject project)
         {
             var root = project.GetMemberContainer(MandatoryContainers.Root);

@@ -6,6 +6,17 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
     {
         public string CoordinateSystem { get; set; } = string.Empty;
 
+        /// <summary>The coordinate system record (written out by the EPSG writer).</summary>
+        public Brimeto.CoreX.CSD.IRecord ICoordinateSystem { get; set; } = new Brimeto.CoreX.CSD.CoordinateSystemRecord();
+
+        /// <summary>The transformations between reference frames over time.</summary>
+        public TimeDependentTransformer TDDTransformer { get; } = new TimeDependentTransformer();
+
+        /// <summary>The global reference frame (and its epoch, a decimal year) the project keeps its positions in; none by default.</summary>
+        public int? ReferenceGlobalFrameID { get; set; }
+        public double ReferenceGlobalFrameEpoch { get; set; }
+        public string ReferenceGlobalFrameName { get; set; }
+
         /// <summary>Latitude and longitude (radians) of the grid origin: the stand-in's projection is a plane tangent to a sphere there.</summary>
         public double OriginLatitude { get; set; }
         public double OriginLongitude { get; set; }

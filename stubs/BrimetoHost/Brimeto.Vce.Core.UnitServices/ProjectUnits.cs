@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Core.UnitServices
         public LinearUnits Distance => Linear;
         public AreaUnits Area { get; } = new AreaUnits();
         public VolumeUnits Volume { get; } = new VolumeUnits();
+        /// <summary>The culture numbers are shown and read in.</summary>
+        public System.Globalization.CultureInfo Culture { get; set; } = System.Globalization.CultureInfo.InvariantCulture;
+        public Brimeto.Vce.Units.Coordinate Coordinate { get; } = new Brimeto.Vce.Units.Coordinate();
     }
 }

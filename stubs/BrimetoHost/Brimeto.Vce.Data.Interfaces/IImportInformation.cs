@@ -11,5 +11,7 @@ namespace Brimeto.Vce.Data.Interfaces
     {
         void AddFile(string fileName);
         void AddMessage(LogReportMessageType type, string message);
+        /// <summary>Adds a message about the member with the given serial number (0: the file itself).</summary>
+        void AddMessage(LogReportMessageType type, string message, uint serialNumber);
     }
 }

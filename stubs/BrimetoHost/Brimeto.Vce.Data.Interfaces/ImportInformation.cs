@@ -13,5 +13,6 @@ namespace Brimeto.Vce.Data.Interfaces
         public List<KeyValuePair<LogReportMessageType, string>> Messages { get; } = new List<KeyValuePair<LogReportMessageType, string>>();
         public void AddFile(string fileName) => Files.Add(fileName);
         public void AddMessage(LogReportMessageType type, string message) => Messages.Add(new KeyValuePair<LogReportMessageType, string>(type, message));
+        public void AddMessage(LogReportMessageType type, string message, uint serialNumber) => AddMessage(type, message);
     }
 }

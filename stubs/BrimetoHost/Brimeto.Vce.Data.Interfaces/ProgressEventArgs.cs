@@ -10,5 +10,8 @@ namespace Brimeto.Vce.Data.Interfaces
     {
         public int ProgressPercentage { get; set; }
         public string ProgressDescription { get; set; }
+        /// <summary>How many passes the work takes, and which one runs.</summary>
+        public int NumberOfLoops { get; set; }
+        public int LoopIndex { get; set; }
     }
 }

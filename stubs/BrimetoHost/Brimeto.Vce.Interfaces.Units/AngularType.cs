@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Interfaces.Units
         DMS,
         DDD_MM_SS,
         Gons,
-        Display
+        Display,
+        DecimalDegree
     }
 }

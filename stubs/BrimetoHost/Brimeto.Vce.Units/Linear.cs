@@ -14,5 +14,23 @@ namespace Brimeto.Vce.Units
 
         public IDictionary<LinearType, ILinearUnit> Units =>
             Enum.GetValues(typeof(LinearType)).Cast<LinearType>().Distinct().ToDictionary(t => t, Find);
+    
+        /// <summary>Reads a length given in the input unit (a unit abbreviation may follow) and returns it in the output unit.</summary>
+        public double Parse(string text, LinearType input, LinearType output, out LinearType unitsRead, NumericParseProperties properties)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                throw new UnitsException("No value to read.");
+            text = text.Trim();
+            unitsRead = input;
+            if (properties?.AllowUnitSuffix != false)
+            {
+                if (text.EndsWith("ft", StringComparison.OrdinalIgnoreCase)) { unitsRead = LinearType.Foot; text = text.Substring(0, text.Length - 2).Trim(); }
+                else if (text.EndsWith("m", StringComparison.OrdinalIgnoreCase)) { unitsRead = LinearType.Meter; text = text.Substring(0, text.Length - 1).Trim(); }
+            }
+            if (!double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var value))
+                throw new UnitsException("Not a length: " + text);
+            return Convert(value, unitsRead, output);
+        }
     }
+
 }

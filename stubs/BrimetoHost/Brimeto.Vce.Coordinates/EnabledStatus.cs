@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Coordinates.EnabledStatus of the host application's SDK: whether a coordinate takes part in computations.
+namespace Brimeto.Vce.Coordinates
+{
+    public enum EnabledStatus
+    {
+        Enabled,
+        Disabled,
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Brimeto.Vce.Units.NumericParseProperties of the host application's SDK: how numbers are read.
+namespace Brimeto.Vce.Units
+{
+    public class NumericParseProperties
+    {
+        public static NumericParseProperties DefaultProperties { get; } = new NumericParseProperties();
+
+        /// <summary>Whether a unit abbreviation may follow the number.</summary>
+        public bool AllowUnitSuffix { get; set; } = true;
+    }
+}
