@@ -1,0 +1,27 @@
+using Autofac;
+using Brimeto.Vce.ParallelComputer.Api;
+using Brimeto.Vce.ParallelComputer.SharpDX;
+using Xunit;
+
+namespace Import2.Tests
+{
+    // 014: the part registers its Direct3D computer with the host's container under the SharpDX backend key. Creating the
+    // computer needs a Direct3D 11 adapter, which this machine does not have.
+    public class ParallelComputerTests
+    {
+        [Fact]
+        public void TheInjectorRegistersTheComputerUnderTheSharpDXBackend()
+        {
+            var builder = new ContainerBuilder();
+
+            new DependencyInjector().Inject(builder, null);
+
+            using (var container = builder.Build())
+            {
+                Assert.True(container.IsRegisteredWithKey<IParallelComputer>(Backend.SharpDX));
+                Assert.False(container.IsRegisteredWithKey<IParallelComputer>(Backend.DirectComputingShaderDx11));
+                Assert.Empty(new DependencyInjector().GetExternalObjectSdkIntegrations());
+            }
+        }
+    }
+}
