@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using GARTEBEX.Imaging.Model.Json;
 
 namespace GARTEBEX.Data.Converter.Dorsatra
 { 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using Brimeto.Sdk.Data;
-using GARTEBEX.Data.Converter.AlignmentView;
 using Brimeto.Sdk.DiskIO;
 
 namespace GARTEBEX.Data.Converter.Dorsatra

@@ -17,7 +17,6 @@ using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.Alignment;
 using Brimeto.Vce.Core.Components;
 
-using J.Common.Helper;
 
 
 using VCVA = Brimeto.Vce.Alignment.VerticalAlignment;

@@ -1,5 +1,3 @@
-using GARTEBEX.Data.Converter.Schemer.Ver4;
-using GARTEBEX.Data.Converter.Sxf.SxfAccessLib;
 using System;
 using System.Collections.Generic;
 using System.IO;

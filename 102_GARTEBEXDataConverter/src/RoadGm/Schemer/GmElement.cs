@@ -1,4 +1,3 @@
-using GARTEBEX.Data.Converter.Sxf.SxfAccessLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

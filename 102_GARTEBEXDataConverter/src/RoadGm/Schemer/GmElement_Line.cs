@@ -1,4 +1,3 @@
-using GARTEBEX.Data.Converter.Util;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;

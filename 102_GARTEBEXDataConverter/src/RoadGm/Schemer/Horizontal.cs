@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using Brimeto.Vce.Alignment;
 using Brimeto.Vce.Alignment.Parameters;
 using Brimeto.Vce.Geometry;
-using static GARTEBEX.Data.Converter.RoadGm.Schemer.XmlAccesser;
+using static GARTEBEX.Data.Converter.XmlAccesser;
 
 namespace GARTEBEX.Data.Converter.RoadGm.Schemer
 {

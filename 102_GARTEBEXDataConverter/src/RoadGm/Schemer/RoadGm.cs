@@ -1,4 +1,3 @@
-using GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver5;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;

@@ -1,4 +1,3 @@
-using GARTEBEX.Data.Converter.Sxf.SxfAccessLib;
 using System;
 using System.Linq;
 using System.Xml.Linq;

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
-using GARTEBEX.Data.Converter.Shape.ShapeClass;
-using GARTEBEX.Data.Converter.Shape.ShapeDbfClass;
-using GARTEBEX.Data.Converter.Sxf.SxfAccessLib;
 using System;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer

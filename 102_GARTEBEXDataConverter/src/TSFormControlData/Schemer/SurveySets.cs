@@ -1,4 +1,3 @@
-using GARTEBEX.Data.Converter.TSFormControlData.Code;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 
-using GARTEBEX.Data.Converter.InOutControlData.ConstructionCAD.Data;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver2
 {

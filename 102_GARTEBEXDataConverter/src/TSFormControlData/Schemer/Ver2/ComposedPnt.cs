@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GARTEBEX.Data.Converter.TSFormControlData.Interface;
-using GARTEBEX.Data.Converter.TSFormControlData.Stander;
 
 
 using System.Xml.Linq;

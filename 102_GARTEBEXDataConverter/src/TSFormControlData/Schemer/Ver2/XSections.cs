@@ -1,5 +1,3 @@
-using ComprehensiveElements;
-using GARTEBEX.Data.Converter.Sxf.SxfAccessLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +10,7 @@ using GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver2;
  
-internal class XSections : Schemer.XSections, IHasVersion
+internal class XSections : GARTEBEX.Data.Converter.TSFormControlData.Schemer.XSections, IHasVersion
 { 
 
 	public event Schemer.DlgProgress XmlProgressEvent;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
-using GARTEBEX.Data.Converter.TSFormControlData.Model;
 using GARTEBEX.Data.Converter.TSFormControlData;
 using GARTEBEX.Data.Converter.TSFormControlData.Schemer;
 using Brimeto.Vce.Geometry;

@@ -6,7 +6,7 @@ using Brimeto.Vce.Core;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {
-    class MeasurePnts : Schemer.MeasurePnts, IHasVersion
+    class MeasurePnts : GARTEBEX.Data.Converter.TSFormControlData.Schemer.MeasurePnts, IHasVersion
     {
         public event DlgProgress XmlProgressEvent;
         public event DlgProgress CalcProgressEvent;

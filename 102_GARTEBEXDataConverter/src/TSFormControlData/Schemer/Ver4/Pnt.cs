@@ -5,7 +5,7 @@ using Brimeto.Vce.Geometry;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {
-    class Pnt : Schemer.Pnt, IHasVersion
+    class Pnt : GARTEBEX.Data.Converter.TSFormControlData.Schemer.Pnt, IHasVersion
     {
         public event DlgProgress XmlProgressEvent;
         public event DlgProgress CalcProgressEvent;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 
-using GARTEBEX.Data.Converter.TS100.General;
 using GARTEBEX.Data.Converter.TSFormControlData.Schemer;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4

@@ -7,7 +7,7 @@ using Brimeto.Vce.Alignment;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {
-    internal class XSections : Schemer.XSections, IHasVersion
+    internal class XSections : GARTEBEX.Data.Converter.TSFormControlData.Schemer.XSections, IHasVersion
     {
         #region Fields
         private DlgProgress xmlProgressEvent;
