@@ -43,7 +43,7 @@ namespace Brimeto.Vce.Core.Components
             var concordance = (Concordance)((IProjectInternals)GetProject())?.Concordance;
             if (concordance == null) throw new InvalidOperationException(GetType().Name + " is not part of a project.");
             uint serial = concordance.NextSerialNumber();
-            var snapIn = (ISnapIn)Activator.CreateInstance(type, serial);
+            var snapIn = Create(type, serial);
             concordance.Register(snapIn);
             members.Add(snapIn);
             try
@@ -56,8 +56,35 @@ namespace Brimeto.Vce.Core.Components
                 concordance.Unregister(serial);
                 throw;
             }
+            (snapIn as IPersistSnapIn)?.NewBody(concordance, GetTransactionCollector(), null);
             concordance.NotifyObservers(SerialNumber, NotificationMessage.EntityAdded, serial);
             return snapIn;
+        }
+
+        /// <summary>Calls the type's constructor that takes the serial number; loggers it also asks for are given as null loggers.</summary>
+        private static ISnapIn Create(Type type, uint serial)
+        {
+            foreach (var ctor in type.GetConstructors().OrderBy(c => c.GetParameters().Length))
+            {
+                var parameters = ctor.GetParameters();
+                if (parameters.Length == 0 || parameters[0].ParameterType != typeof(uint)) continue;
+                var args = new object[parameters.Length];
+                args[0] = serial;
+                bool ok = true;
+                for (int i = 1; i < parameters.Length && ok; i++)
+                {
+                    var pt = parameters[i].ParameterType;
+                    if (pt.IsGenericType && pt.GetGenericTypeDefinition() == typeof(Microsoft.Extensions.Logging.ILogger<>))
+                        args[i] = Activator.CreateInstance(typeof(Microsoft.Extensions.Logging.Abstractions.NullLogger<>).MakeGenericType(pt.GetGenericArguments()));
+                    else if (pt == typeof(Microsoft.Extensions.Logging.ILogger))
+                        args[i] = Microsoft.Extensions.Logging.Abstractions.NullLogger.Instance;
+                    else if (pt == typeof(Microsoft.Extensions.Logging.ILoggerFactory))
+                        args[i] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
+                    else ok = false;
+                }
+                if (ok) return (ISnapIn)ctor.Invoke(args);
+            }
+            throw new MissingMethodException(type.Name + " has no constructor taking a serial number.");
         }
 
         public T Add<T>() where T : ISnapIn => (T)Add(typeof(T));
