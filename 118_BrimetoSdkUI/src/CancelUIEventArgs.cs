@@ -10,7 +10,7 @@ namespace Brimeto.Sdk.UI
     /// <summary>
     /// Gives handlers the SDK UI settings object. It has no cancel flag of its own.
     /// </summary>
-    public class CancelUIEventArgs
+    public partial class CancelUIEventArgs
     {
         /// <summary>
         /// SDK settings for UI. 

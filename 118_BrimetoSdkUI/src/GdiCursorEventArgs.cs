@@ -8,7 +8,7 @@ namespace Brimeto.Sdk.UI
     /// <summary>
     /// GdiCursorEventArgs passes GDI Cursor info to UpdateGdiCursor event handler
     /// </summary>
-    public class GdiCursorEventArgs : EventArgs
+    public partial class GdiCursorEventArgs : EventArgs
     {
         /// <summary>
         /// The views this cursor update applies to; the untyped collection leaves the element type

@@ -6,7 +6,6 @@ using Brimeto.Sdk.Interfaces.UI;
 
 namespace Brimeto.Sdk.UI
 {
-	public delegate void EnterKeyPressedEventHandler(System.Object sender, System.EventArgs e);
 
 	/// <summary>
 	/// Picks a named entity, with filtering by view type, entity type and excluded serials.

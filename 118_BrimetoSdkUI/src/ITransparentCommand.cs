@@ -30,7 +30,7 @@ namespace Brimeto.Sdk.UI
     /// <summary>
     /// Cursor Argument
     /// </summary>
-    public class GdiCursorEventArgs : EventArgs
+    public partial class GdiCursorEventArgs : EventArgs
     {
         /// <summary>
         /// Gets or sets Cursor Point3D

@@ -21,7 +21,7 @@ namespace Brimeto.Sdk.UI
 	/// <summary>
 	/// Event arguments for a cancellable UI event
 	/// </summary>
-	public class CancelUIEventArgs : EventArgs
+	public partial class CancelUIEventArgs : EventArgs
 	{
 		/// <summary>
 		/// Handlers set this to true to stop the operation; it starts false and a later handler can

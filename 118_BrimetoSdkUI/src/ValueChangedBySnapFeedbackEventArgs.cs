@@ -6,7 +6,7 @@ namespace Brimeto.Sdk.UI
     /// Carries an untyped payload; the constructor stores it as given, so handlers must cast it and
     /// allow for null.
     /// </summary>
-    public class ValueChangedBySnapFeedbackEventArgs : EventArgs
+    public partial class ValueChangedBySnapFeedbackEventArgs : EventArgs
     {
         private readonly object data;
 

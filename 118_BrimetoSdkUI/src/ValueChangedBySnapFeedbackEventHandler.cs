@@ -12,7 +12,7 @@ namespace Brimeto.Sdk.UI
     /// <summary>
     /// SnapChanged is None unless the sender sets it.
     /// </summary>
-    public class ValueChangedBySnapFeedbackEventArgs : EventArgs
+    public partial class ValueChangedBySnapFeedbackEventArgs : EventArgs
     {
         /// <summary>
         /// Defaults to None until the sender sets it.

@@ -40,7 +40,7 @@ namespace Brimeto.Vce.Alignment.Linestring
     public bool GraphicsDirty { get; set; }
 
         /// <summary>Fits a curve through the points; the stand-in keeps the points and returns the first and last as the arc ends.</summary>
-        public static void FitSmoothCurve(PolySegLine polyseg, Brimeto.Vce.Geometry.PolySeg.Node startNode, Point3D[] points, ref Point3D firstArcPoint, ref Point3D lastArcPoint, int passes)
+        public static void FitSmoothCurve(PolySegLine polyseg, Brimeto.Vce.Geometry.PolySeg.Node.Node startNode, Point3D[] points, ref Point3D firstArcPoint, ref Point3D lastArcPoint, int passes)
         {
             if (points.Length == 0) return;
             firstArcPoint = points[0];

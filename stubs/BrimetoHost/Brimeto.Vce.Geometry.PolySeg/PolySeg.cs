@@ -19,16 +19,16 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public int Count => Points.Count;
         public int NumberOfNodes => Points.Count;
         public bool IsClosed => Points.Count > 2 && Point3D.IsDuplicate(Points[0], Points[Points.Count - 1]);
-        public Node FirstNode => Points.Count > 0 ? new Node(this, 0) : null;
-        public Node LastNode => Points.Count > 0 ? new Node(this, Points.Count - 1) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Node.Node FirstNode => Points.Count > 0 ? new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, 0) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Node.Node LastNode => Points.Count > 0 ? new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, Points.Count - 1) : null;
         public Point3D BeginPoint => Points.Count > 0 ? Points[0] : Point3D.Undefined;
         public Point3D EndPoint => Points.Count > 0 ? Points[Points.Count - 1] : Point3D.Undefined;
-        public IEnumerable<Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Node(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, i)).ToList();
 
         /// <summary>The segment from the first node to the second.</summary>
-        public Segment FirstSegment => Points.Count > 1 ? new Segment(this, 0) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, 0) : null;
 
-        public IEnumerable<Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Segment(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Segment.Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i)).ToList();
 
         internal readonly HashSet<int> HiddenNodes = new HashSet<int>();
         internal readonly HashSet<int> HiddenSegments = new HashSet<int>();

@@ -1,0 +1,28 @@
+// Stand-in for Brimeto.Vce.Geometry.PolySeg.Node.Node of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Geometry;
+
+namespace Brimeto.Vce.Geometry.PolySeg.Node
+{
+    /// <summary>One vertex of a PolySeg.</summary>
+    [Serializable]
+    public class Node
+    {
+        internal Node(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index) { Owner = owner; Index = index; }
+        internal Brimeto.Vce.Geometry.PolySeg.PolySeg Owner { get; }
+        public int Index { get; }
+        public Point3D Point => Owner.Points[Index];
+        public double Station => Owner.StationAt(Index);
+        public Node Next => Index + 1 < Owner.Count ? new Node(Owner, Index + 1) : null;
+        public Node Previous => Index > 0 ? new Node(Owner, Index - 1) : null;
+
+        /// <summary>Whether the node is drawn.</summary>
+        public bool Visible
+        {
+            get => !Owner.HiddenNodes.Contains(Index);
+            set { if (value) Owner.HiddenNodes.Remove(Index); else Owner.HiddenNodes.Add(Index); }
+        }
+    }
+}
