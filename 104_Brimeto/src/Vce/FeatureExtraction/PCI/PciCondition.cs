@@ -258,7 +258,7 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 				base.SetSite(site);
 				return;
 			}
-			throw new SiteRefusedException(string.Format(Utilities.Object_SetSite_does_not_support_setSite_of_type_0_for_subsite_type_1_Site_type_must_be_0, GetType().Name, typeof(PciBase).Name, site.GetType().Name));
+			throw new SiteRefusedException(string.Format(Brimeto.Vce.Resources.Strings.Utilities.Object_SetSite_does_not_support_setSite_of_type_0_for_subsite_type_1_Site_type_must_be_0, GetType().Name, typeof(PciBase).Name, site.GetType().Name));
 		}
 
 		private void ApplyConditionTypeID(int value)
