@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.UI.UIManager
 {
     /// <summary>The project the user interface has open.</summary>
-    public class UIProject : Brimeto.Vce.Core.Project
+    public class UIProject : Brimeto.Vce.Core.Components.Project
     {
         public UIProject(string name = "Project") : base(name) { IsNew = true; }
         public bool IsNew { get; set; }

@@ -1,7 +1,0 @@
-// Stand-in for the namespace Brimeto.Sdk.Interfaces.UI of the host application's SDK: the parts import it; no member of it is called yet.
-namespace Brimeto.Sdk.Interfaces.UI
-{
-    internal static class NamespaceDoc
-    {
-    }
-}

@@ -1,0 +1,57 @@
+// Stand-in for Brimeto.Vce.Core.Components.Project of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Core.UnitServices;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Core;
+
+namespace Brimeto.Vce.Core.Components
+{
+    /// <summary>An in-memory project: a concordance, a transaction collector and the mandatory containers.</summary>
+    public class Project : IProject, IProjectInternals, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement
+    {
+        private readonly Concordance concordance = new Concordance();
+        private readonly Dictionary<MandatoryContainers, EntityContainerBase> containers = new Dictionary<MandatoryContainers, EntityContainerBase>();
+
+        public Project(string name = "Project")
+        {
+            Name = name;
+            TransactionManager = new TransactionCollector(concordance);
+            var root = new ProjectContainer((uint)ConcordanceID.ConcordanceRoot, this);
+            concordance.Register(root);
+            containers[MandatoryContainers.Root] = root;
+            var featureSettings = new Brimeto.Vce.Features.FeatureSettings((uint)ConcordanceSiteStaticID.SURVEY_FEATURESETTINGS_SNAPINS);
+            featureSettings.SetSite(root);
+            concordance.Register(featureSettings);
+        }
+
+        public string Name { get; set; }
+        public ProjectUnits Units { get; } = new ProjectUnits();
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] => concordance.Lookup(serialNumber);
+        public IConcordanceAccess Concordance => concordance;
+        public ITransactionCollector TransactionCollector => TransactionManager;
+        public ITransactionManager TransactionManager { get; }
+
+        /// <summary>Sends every member the calculate message.</summary>
+        public void Calculate(bool notifyUI)
+        {
+            var args = new Brimeto.Vce.Interfaces.SnapIn.NMCalculateEventArgs(Brimeto.Vce.Interfaces.SnapIn.ReasonForCalculate.ChangedBlockData) { NotifyUIOfChange = notifyUI };
+            foreach (var member in concordance.All.ToList())
+                member.Message(Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.PostCalculate, args);
+        }
+
+        public EntityContainerBase GetMemberContainer(MandatoryContainers container)
+        {
+            if (!containers.TryGetValue(container, out var c))
+            {
+                var root = containers[MandatoryContainers.Root];
+                c = container == MandatoryContainers.WorldView ? (EntityContainerBase)root.Add<WorldView>() : root.Add<ProjectContainer>();
+                containers[container] = c;
+            }
+            return c;
+        }
+    }
+}

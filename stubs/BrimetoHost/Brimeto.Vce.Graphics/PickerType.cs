@@ -1,0 +1,15 @@
+// Stand-in for Brimeto.Vce.Graphics.PickerType of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Graphics
+{
+    public enum PickerType
+    {
+        CornerPoint,
+        Cross,
+        LinePoint,
+        PointX
+    }
+}

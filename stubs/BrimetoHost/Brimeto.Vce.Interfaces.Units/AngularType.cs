@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.Interfaces.Units.AngularType of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.Units
+{
+    public enum AngularType
+    {
+        Angle,
+        DMS,
+        DecimalDegrees,
+        Default,
+        Deg,
+        Degrees,
+        Rad
+    }
+}
