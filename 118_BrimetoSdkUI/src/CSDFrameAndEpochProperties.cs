@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Nmdp.ProjectCreator;
 using Brimeto.Configuration.Configurations;
 using Brimeto.CoreX;
 using Brimeto.CoreX.Commands;

@@ -1,7 +1,6 @@
 using ReactiveUI;
 using System.ComponentModel;
 using Brimeto.Sdk.UserInterfaces;
-using QUALELIA.Controls.Common;
 
 namespace Brimeto.Sdk.UI
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ReactiveUI;
 using Brimeto.Sdk.Controllers;
 using System.Drawing;
-using QUALELIA.Controls.Common;
 
 namespace Brimeto.Sdk.UI
 {
@@ -462,8 +461,8 @@ namespace Brimeto.Sdk.UI
                 _onMouseMoveAction = value;
             }
         }
-        private Func<ControlControllers.ICommandControlsService, IUIElementAdapter> _tooltipFunc;
-        public Func<ControlControllers.ICommandControlsService, IUIElementAdapter> ToolTipFunc
+        private Func<ICommandControlsService, IUIElementAdapter> _tooltipFunc;
+        public Func<ICommandControlsService, IUIElementAdapter> ToolTipFunc
         {
             get
             {

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using DynamicData;
 using ReactiveUI;
 using Brimeto.Vce;
-using Brimeto.Vce.Application;
 using Brimeto.Vce.Display;
 using Brimeto.Vce.Drawing;
 using Brimeto.Vce.Drawing.WinForms;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
-using Contractors.Interfaces.Events;
 using DynamicData;
 using ReactiveUI;
 using Brimeto.AccuSitePlatform.Infrastructure.Interfaces;

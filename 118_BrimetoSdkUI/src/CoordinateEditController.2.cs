@@ -24,7 +24,7 @@ using Brimeto.Vce.Surface;
 using Brimeto.Vce.UI;
 using Brimeto.Vce.Units;
 using Brimeto.Vce.Utilities;
-using IViewBase = Brimeto.Vce.UI.IViewBase;
+using IViewBase = Brimeto.Sdk.UI.IViewBase;
 
 namespace Brimeto.Sdk.UI
 {

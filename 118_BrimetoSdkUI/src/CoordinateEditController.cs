@@ -16,7 +16,6 @@ using Brimeto.Vce.Interfaces.Point;
 using Brimeto.Vce.Interfaces.PropertyId;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
-using Brimeto.Vce.Math;
 using Brimeto.Vce.ReferenceCommands.Interfaces;
 using Brimeto.Vce.Scenegraph.Geometry;
 using Brimeto.Vce.UI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Autofac;
-using Autofac.Extras.MultipleImplementations;
 using Brimeto.Sdk.Core.Interfaces;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.ExternalObject;

@@ -15,7 +15,6 @@ using Brimeto.Vce.Interfaces.Environment;
 using Brimeto.Vce.Interfaces.Features;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Geometry;
-using Brimeto.Vce.Math;
 using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Core.Sketcher;
 using Brimeto.Vce.Interfaces.Client;

@@ -158,7 +158,7 @@ namespace Brimeto.Sdk.UI
       /// messagingView.
       /// </summary>
       void DoStationCursor( IStationCursor sc,
-                            IStationComputation StationProvider,
+                            Brimeto.Vce.Interfaces.Client.IStationComputation StationProvider,
                             System.Collections.ICollection viewCollection,
                             IViewSupportsCursor messagingView,
                             Point mousePosition );

@@ -14,7 +14,7 @@ using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Localizer;
 
 using ICoordinateSystemDefinition = Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition;
-using IComputation = Brimeto.Vce.Interfaces.Snapin.IComputation;
+using IComputation = Brimeto.Sdk.UI.IComputation;
 
 
 

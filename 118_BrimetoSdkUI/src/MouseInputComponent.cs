@@ -19,8 +19,6 @@ using Brimeto.Vce.Interfaces.SnapIn.Reactive;
 using Brimeto.Vce.Interfaces.Tools.Properties;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Logging.Client;
-using Brimeto.Vce.Project;
-using Brimeto.Vce.Project.UI.Properties;
 using Brimeto.Vce.Queries;
 using Brimeto.Vce.Solution;
 using Brimeto.Vce.Solution.SettingsStoring;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using Brimeto.Sdk.Interfaces.UI;
-using Brimeto.Vce.Application.AdditionalComponents;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Client;
 

@@ -8,7 +8,6 @@ using System.Drawing;
 using Brimeto.Vce.Geometry;
 using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Sdk;
-using Brimeto.Vce.Application;
 using Point = System.Drawing.Point;
 
 namespace Brimeto.Sdk.UI

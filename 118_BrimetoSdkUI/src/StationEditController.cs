@@ -1988,7 +1988,7 @@ namespace Brimeto.Sdk.UI
     /// Gets a new StationEditData object with empty values. Structure type can be determined by using the UnitType property.
     /// </summary>
     /// <returns>A new StationEditData object.</returns>
-    public Brimeto.Sdk.Interfaces.UI.IEmbeddableControlEditData CreateNewEditData()
+    public Brimeto.Sdk.UI.IEmbeddableControlEditData CreateNewEditData()
     {
       return new StationEditData();
     } // CreateNewEditData()

@@ -14,7 +14,7 @@ using ReactiveUI;
 using Brimeto.Sdk.Geometry;
 using DynamicData;
 using System.Reactive.Subjects;
-using ICustomControl = Brimeto.Sdk.UserInterfaces.ICustomControl;
+using ICustomControl = Brimeto.Sdk.UI.ICustomControl;
 using CuiFontStyle = Brimeto.Sdk.UserInterfaces.CuiFontStyle;
 using IRasterBitmap = Brimeto.Sdk.UserInterfaces.IRasterBitmap;
 

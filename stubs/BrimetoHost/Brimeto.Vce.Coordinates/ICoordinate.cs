@@ -5,6 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Coordinates
 {
+    /// <summary>A coordinate of a point.</summary>
     public interface ICoordinate
     {
     }

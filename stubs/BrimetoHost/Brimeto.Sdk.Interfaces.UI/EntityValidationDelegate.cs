@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Sdk.Interfaces.UI.EntityValidationDelegate of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Sdk.Interfaces.UI
+{
+    /// <summary>Tells whether a member may be chosen.</summary>
+    public delegate bool EntityValidationDelegate(uint serialNumber);
+}

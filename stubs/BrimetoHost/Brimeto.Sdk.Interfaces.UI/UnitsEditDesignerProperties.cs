@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Sdk.Interfaces.UI.UnitsEditDesignerProperties of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Sdk.Interfaces.UI
+{
+    /// <summary>How a units edit box shows its value.</summary>
+    public class UnitsEditDesignerProperties
+    {
+    }
+}

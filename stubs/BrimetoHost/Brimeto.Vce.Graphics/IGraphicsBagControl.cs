@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Graphics.IGraphicsBagControl of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Graphics
+{
+    /// <summary>A drawing bag a control draws into.</summary>
+    public interface IGraphicsBagControl
+    {
+    }
+}
