@@ -1,6 +1,6 @@
 using System.Collections;
 using Brimeto.Sdk.Interfaces.UI;
-using Brimeto.Vce.Core.Components.WorldView;
+using static Brimeto.Vce.Core.Components.WorldView;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.SnapIn;
 

@@ -30,7 +30,7 @@ namespace Brimeto.Sdk.UI
             set => this.RaiseAndSetIfChanged(ref shortcutsAndCommandStrings, value);
         }
 
-        public System.Collections.Generic.IEnumerable<(string alias, string CommandString)> GetSuggestions(string input)
+        public System.Collections.Generic.IEnumerable<(string, string)> GetSuggestions(string input)
         {
             if (input == null)
                 return Enumerable.Empty<(string alias, string CommandString)>();

@@ -11,7 +11,7 @@ using Brimeto.CoreX.Commands;
 using Brimeto.Properties;
 using Brimeto.Vce.Coordinates.CoordinateSystemManager;
 using Brimeto.Vce.Core.Commands;
-using Brimeto.Vce.Core.Server;
+using static Brimeto.Vce.Core.Server;
 using Brimeto.Vce.Geometry.Utilities;
 using Brimeto.Vce.Interfaces.ProjectSettings;
 using Brimeto.Vce.Properties;

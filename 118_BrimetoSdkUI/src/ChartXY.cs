@@ -106,7 +106,7 @@ namespace Brimeto.Sdk.UI
 		public double MinHeight { get { return Border.MinHeight; } set { Border.MinHeight = value; } }
 
 		/// <summary>Gets the drag data</summary>
-		public Func<(string Format, object Data, CuiDragDropEffects Effect)> GetDragDataFunc { get { return Border.GetDragDataFunc; } set { Border.GetDragDataFunc = value; } }
+		public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc { get { return Border.GetDragDataFunc; } set { Border.GetDragDataFunc = value; } }
 
 		/// <summary>The name of the control element</summary>
 		public string Name { get { return Border.Name; } set { Border.Name = value; } }
@@ -136,7 +136,7 @@ namespace Brimeto.Sdk.UI
 		public Func<ICommandControlsService, IUIElementAdapter> ToolTipFunc { get { return Border.ToolTipFunc; } set { Border.ToolTipFunc = value; } }
 
 		/// <summary>Sets the size changed action</summary>
-		public Action<(double Width, double Height)> OnSizeChangedAction { get { return Border.OnSizeChangedAction; } set { Border.OnSizeChangedAction = value; } }
+		public Action<(double newWidth, double newHeight)> OnSizeChangedAction { get { return Border.OnSizeChangedAction; } set { Border.OnSizeChangedAction = value; } }
 
 		/// <summary>Gets or sets the chart title.</summary>
 		public string ChartTitle { get { return getChartTitle?.Invoke() ?? string.Empty; } set { setChartTitle?.Invoke(value); } }

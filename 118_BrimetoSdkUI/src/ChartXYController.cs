@@ -151,7 +151,7 @@ namespace Brimeto.Sdk.UI
         public Action<Point> OnMouseMoveAction { get => adapter.OnMouseMoveAction; set => adapter.OnMouseMoveAction = value; }
         public double MinWidth { get => adapter.MinWidth; set => adapter.MinWidth = value; }
         public double MinHeight { get => adapter.MinHeight; set => adapter.MinHeight = value; }
-        public Func<(string Format, object Data, CuiDragDropEffects SupportedEffects)> GetDragDataFunc { get => adapter.GetDragDataFunc; set => adapter.GetDragDataFunc = value; }
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc { get => adapter.GetDragDataFunc; set => adapter.GetDragDataFunc = value; }
         public string Name { get => adapter.Name; set => adapter.Name = value; }
         public object Tag { get => adapter.Tag; set => adapter.Tag = value; }
         public CuiVisibility Visibility { get => adapter.Visibility; set => adapter.Visibility = value; }
@@ -161,7 +161,7 @@ namespace Brimeto.Sdk.UI
         public Action<IUIElementAdapter> OnIsVisibleChangedAction { get => adapter.OnIsVisibleChangedAction; set => adapter.OnIsVisibleChangedAction = value; }
         public Func<Brimeto.Sdk.UI.MenuItemController> ContextMenuFunc { get => adapter.ContextMenuFunc; set => adapter.ContextMenuFunc = value; }
         public Func<ICommandControlsService, IUIElementAdapter> ToolTipFunc { get => adapter.ToolTipFunc; set => adapter.ToolTipFunc = value; }
-        public Action<(double Width, double Height)> OnSizeChangedAction { get => adapter.OnSizeChangedAction; set => adapter.OnSizeChangedAction = value; }
+        public Action<(double newWidth, double newHeight)> OnSizeChangedAction { get => adapter.OnSizeChangedAction; set => adapter.OnSizeChangedAction = value; }
 
         #endregion
     }

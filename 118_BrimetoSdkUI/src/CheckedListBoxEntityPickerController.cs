@@ -10,7 +10,7 @@ using Brimeto.Vce.Codec.Inspected;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
-using static Brimeto.Vce.UI.Utility;
+using Brimeto.Vce.UI.Utility;
 
 namespace Brimeto.Sdk.UI
 {

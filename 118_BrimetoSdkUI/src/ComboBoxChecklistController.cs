@@ -166,7 +166,7 @@ namespace Brimeto.Sdk.UI
             remove => _itemsIsCheckedStateChanged -= value;
         }
 
-        public IObservable<IEnumerable<(T item, bool? isChecked)>> ItemsAndIsCheckedStateObservable => _itemsAndIsCheckedStateChanged;
+        public IObservable<IEnumerable<(T, bool? )>> ItemsAndIsCheckedStateObservable => _itemsAndIsCheckedStateChanged;
 
         public Action CreateNewItemAction
         {

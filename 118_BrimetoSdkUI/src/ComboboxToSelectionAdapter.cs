@@ -494,7 +494,7 @@ namespace Brimeto.Sdk.UI
         }
         private Func<(string format, object data, CuiDragDropEffects allowedEffects)> _dragDataFunc;
 
-        public Func<(string format, object data, CuiDragDropEffects allowedEffects)> GetDragDataFunc
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc
         {
             get
             {

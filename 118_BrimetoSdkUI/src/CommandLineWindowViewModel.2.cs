@@ -15,7 +15,7 @@ namespace Brimeto.Sdk.UI
 {
     public sealed partial class CommandLineWindowViewModel : ReactiveObject, ICommandLineCommandPlatform, IDisposable
     {
-        public IObservable<(uint serialNumber, InputMethod method)> SelectedLayerSerialNumberObservable { get => om; private set => this.RaiseAndSetIfChanged(ref om, value); }
+        public IObservable<(uint, InputMethod)> SelectedLayerSerialNumberObservable { get => om; private set => this.RaiseAndSetIfChanged(ref om, value); }
 
         public INamedSnapInPickerControl LineStylePickerControl
         {
@@ -31,7 +31,7 @@ namespace Brimeto.Sdk.UI
 
         public uint SelectedLinestyleSerialNumber => LineStylePickerControl.SelectedSerialNumber;
 
-        public IObservable<(uint serialNumber, InputMethod method)> SelectedLinestyleSerialObservable { get => oo; private set => this.RaiseAndSetIfChanged(ref oo, value); }
+        public IObservable<(uint, InputMethod)> SelectedLinestyleSerialObservable { get => oo; private set => this.RaiseAndSetIfChanged(ref oo, value); }
 
         public void CancelCurrentInput()
         {

@@ -266,7 +266,7 @@ namespace Brimeto.Sdk.UI {
 
     public double MinHeight { get => contentControlAdapter.MinHeight; set => contentControlAdapter.MinHeight = value; }
 
-    public Func<(string format, object data, CuiDragDropEffects effects)> GetDragDataFunc { get => contentControlAdapter.GetDragDataFunc; set => contentControlAdapter.GetDragDataFunc = value; }
+    public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc { get => contentControlAdapter.GetDragDataFunc; set => contentControlAdapter.GetDragDataFunc = value; }
 
     public string Name { get => contentControlAdapter.Name; set => contentControlAdapter.Name = value; }
 
@@ -286,6 +286,6 @@ namespace Brimeto.Sdk.UI {
 
     public Func<ICommandControlsService, IUIElementAdapter> ToolTipFunc { get => contentControlAdapter.ToolTipFunc; set => contentControlAdapter.ToolTipFunc = value; }
 
-    public Action<(double width, double height)> OnSizeChangedAction { get => contentControlAdapter.OnSizeChangedAction; set => contentControlAdapter.OnSizeChangedAction = value; }
+    public Action<(double newWidth, double newHeight)> OnSizeChangedAction { get => contentControlAdapter.OnSizeChangedAction; set => contentControlAdapter.OnSizeChangedAction = value; }
   }
 }

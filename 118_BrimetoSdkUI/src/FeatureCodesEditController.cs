@@ -1098,7 +1098,7 @@ namespace Brimeto.Sdk.UI
             set { UiVceContainerElementAdapter.MinHeight = value; }
         }
 
-        public Func<(string dragDataText, object dragDataObject, CuiDragDropEffects acceptableDragDropEffects)> GetDragDataFunc
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc
         {
             get { return (UiVceContainerElementAdapter.GetDragDataFunc); }
             set { UiVceContainerElementAdapter.GetDragDataFunc = value; }
@@ -1158,7 +1158,7 @@ namespace Brimeto.Sdk.UI
             set { UiVceContainerElementAdapter.ToolTipFunc = value; }
         }
 
-        public Action<(double width, double height)> OnSizeChangedAction
+        public Action<(double newWidth, double newHeight)> OnSizeChangedAction
         {
             get { return (UiVceContainerElementAdapter.OnSizeChangedAction); }
             set { UiVceContainerElementAdapter.OnSizeChangedAction = value; }

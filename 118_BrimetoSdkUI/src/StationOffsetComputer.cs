@@ -6,7 +6,7 @@ using Brimeto.Vce.Alignment;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Client;
 using Brimeto.Vce.Core.Components.PlanView;
-using Brimeto.Vce.Core.Components.WorldView;
+using static Brimeto.Vce.Core.Components.WorldView;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;

@@ -5,7 +5,7 @@ using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Vce.Core.Client;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Core.Components.PlanView;
-using Brimeto.Vce.Core.Components.WorldView;
+using static Brimeto.Vce.Core.Components.WorldView;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Interfaces.SnapIn;

@@ -190,7 +190,7 @@ namespace Brimeto.Sdk.UI
             set => _rootTreeViewItem.MinHeight = value;
         }
 
-        public Func<(string format, object data, CuiDragDropEffects)> GetDragDataFunc
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc
         {
             get => _rootTreeViewItem.GetDragDataFunc;
             set => _rootTreeViewItem.GetDragDataFunc = value;

@@ -121,7 +121,7 @@ namespace Brimeto.Sdk.UI
             set => _uiElementAdapter.MinHeight = value;
         }
 
-        public Func<(string format, object data, CuiDragDropEffects)> GetDragDataFunc
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc
         {
             get => _uiElementAdapter.GetDragDataFunc;
             set => _uiElementAdapter.GetDragDataFunc = value;

@@ -185,7 +185,7 @@ namespace Brimeto.Sdk.UI
       set => _uiElementAdapter.ToolTipFunc = value;
     }
 
-    public Action<(double Width, double Height)> OnSizeChangedAction
+    public Action<(double newWidth, double newHeight)> OnSizeChangedAction
     {
       get => _uiElementAdapter.OnSizeChangedAction;
       set => _uiElementAdapter.OnSizeChangedAction = value;
@@ -207,7 +207,7 @@ namespace Brimeto.Sdk.UI
     /// The drag function returns the format, data and allowed effects together, so a drag can be
     /// offered without a separate setup call.
     /// </summary>
-    public Func<(string Format, object Data, CuiDragDropEffects AllowedEffects)> GetDragDataFunc
+    public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc
     {
       get => _uiElementAdapter.GetDragDataFunc;
       set => _uiElementAdapter.GetDragDataFunc = value;
