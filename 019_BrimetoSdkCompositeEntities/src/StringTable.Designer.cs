@@ -137,5 +137,38 @@ namespace Brimeto.Sdk.CompositeEntities
                 return ResourceManager.GetString("CompositePolyLine_Description", resourceCulture);
             }
         }
+    
+
+        internal static string CompositeGeometry_FieldDefinition_InstanceNull
+        {
+            get
+            {
+                return ResourceManager.GetString("CompositeGeometry_FieldDefinition_InstanceNull", resourceCulture);
+            }
+        }
+
+        internal static string CompositeGeometry_FieldDefinition_InstanceIsNotImplementer
+        {
+            get
+            {
+                return ResourceManager.GetString("CompositeGeometry_FieldDefinition_InstanceIsNotImplementer", resourceCulture);
+            }
+        }
+
+        internal static string CompositeGeometry_FieldDefinition_ActualIs
+        {
+            get
+            {
+                return ResourceManager.GetString("CompositeGeometry_FieldDefinition_ActualIs", resourceCulture);
+            }
+        }
+
+        internal static string DottedTermination
+        {
+            get
+            {
+                return ResourceManager.GetString("DottedTermination", resourceCulture);
+            }
+        }
     }
 }

@@ -31,7 +31,7 @@ namespace Host.Tests
             var plan = ((IHorizontalPolyseg)mission).ComputePolySeg();
             Assert.Equal(3, plan.Count);
             Assert.False(plan.FirstSegment.Visible);
-            Assert.Equal(150, plan.Length, 9);
+            Assert.Equal(150, plan.Length(), 9);
 
             var bag = new RecordingBag();
             ((IRepresentGraphically)mission).Refresh(bag, null, null);

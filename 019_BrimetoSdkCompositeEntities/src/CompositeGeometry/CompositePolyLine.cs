@@ -117,7 +117,7 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
 
       // If we haven't been given a line definition, use the line feature definition's default line definition
       if (lfd != null && ld == null)
-        ld = GetConcordanceAccess()[lfd.DefaultLineDefinition] as ILineDefinition;
+        ld = this.GetConcordanceAccess()[lfd.DefaultLineDefinition] as ILineDefinition;
 
       // If we didn't have either pieces needed to create a line, bail out.
       if (lfd == null || ld == null)

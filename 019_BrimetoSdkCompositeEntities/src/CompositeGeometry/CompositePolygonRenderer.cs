@@ -10,6 +10,7 @@ using Brimeto.Vce.Geometry.Region;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Node = Brimeto.Vce.Geometry.PolySeg.Node.Node;
 
 namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
 {

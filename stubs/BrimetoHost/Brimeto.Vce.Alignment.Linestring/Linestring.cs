@@ -11,7 +11,7 @@ using PolySegLine = Brimeto.Vce.Geometry.PolySeg.PolySeg;
 namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
-    public class Linestring : EntityBase
+    public class Linestring : EntityBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg
     {
         private PolySegLine line = new PolySegLine();
 
@@ -31,6 +31,44 @@ namespace Brimeto.Vce.Alignment.Linestring
         }
 
         public PolySegLine ComputePolySeg() => line.Clone();
+        public PolySegLine ComputePolySeg(Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition csd) => line.Clone();
+
+        /// <summary>The profile: station along the line against the heights of its points.</summary>
+        public PolySegLine ComputeVerticalPolySeg()
+        {
+            var profile = new PolySegLine();
+            var plan = line.Clone();
+            plan.ComputeStationing();
+            foreach (var node in plan.Nodes())
+                profile.Add(new Point3D(node.Station, node.Point.Z));
+            return profile;
+        }
+
+        public bool CanTransform => true;
+        public bool AllowPicking(Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter filter) => filter == null || filter.GetLayerOverride(Layer).Snappable;
+        public bool IsVisible(Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter filter) => filter == null || filter.GetLayerOverride(Layer).Visible;
+
+        public Brimeto.Vce.Interfaces.SnapIn.ResultsOfTransform Transform(Brimeto.Vce.Interfaces.SnapIn.TransformData transform)
+        {
+            var moved = new PolySegLine(line.ToPoint3DArray().Select(transform.Apply));
+            line = moved;
+            return Brimeto.Vce.Interfaces.SnapIn.ResultsOfTransform.Done;
+        }
+
+        public Point3D[] GetSnapPoints(Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition csd, Brimeto.Vce.Interfaces.SnapIn.SnapMode mode, Point3D pickPoint, Point3D lastPoint)
+            => SnapPointsHelper.GetSnapPoints(line, mode, pickPoint, lastPoint);
+
+        public PolySegLine[] GetIntersectionPolysegs() => new[] { line.Clone() };
+
+        public void Refresh(Brimeto.Vce.Graphics.IBagControl bag, Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter filter, Brimeto.Vce.Graphics.IBlockRenderingContext context)
+        {
+            var points = line.ToPoint3DArray();
+            bag.Begin();
+            bag.Polyline(0, Color.ToArgb(), points, points.Length, 0);
+            bag.End();
+        }
+
+        public void PopulateGraphicsCache(Brimeto.Vce.Interfaces.SnapIn.IGraphicsCacheFiller requestingCache) => requestingCache.AddToGraphicsCache(SerialNumber);
 
         public Point3D[] Points => line.ToPoint3DArray();
 

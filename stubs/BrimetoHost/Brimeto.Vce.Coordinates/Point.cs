@@ -7,12 +7,13 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Coordinates;
 using Brimeto.Vce.Interfaces.FeatureCoding;
+using Brimeto.Sdk.Interfaces;
 using Brimeto.Vce.Interfaces.Point;
 
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A survey point member of a project: a name, a position and a feature code.</summary>
-    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IUpdatablePointLocationForVD
+    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IFeatureCodeHost, IUpdatablePointLocationForVD
     {
         public Point(uint serialNumber) : base(serialNumber) { }
 
@@ -30,6 +31,11 @@ namespace Brimeto.Vce.Coordinates
         }
 
         public void AddPosition(Point3D position) => Position = position;
+
+        /// <summary>A plain survey point hosts no feature.</summary>
+        public bool IsHosting => false;
+        public IFeature Provide() => null;
+        public void DeleteFeatureAndUnhost() { }
         public void AddOrReplaceCoordinate(NEECoordinate coordinate) => Position = coordinate.Position;
 
         /// <summary>Adds a coordinate; grid and local coordinates (north, east, elevation) set the position.</summary>

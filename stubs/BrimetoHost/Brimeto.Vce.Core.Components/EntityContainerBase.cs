@@ -12,7 +12,7 @@ using Brimeto.Vce.Persistence;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A project member that holds other members.</summary>
-    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>, IProjectSite
+    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>, IProjectSite, ICollectionOfEntities, ICollection, IMemberManagement
     {
         private readonly List<ISnapIn> members = new List<ISnapIn>();
 
@@ -61,7 +61,7 @@ namespace Brimeto.Vce.Core.Components
             return snapIn;
         }
 
-        /// <summary>Calls the type's constructor that takes the serial number; loggers it also asks for are given as null loggers.</summary>
+        /// <summary>Calls the type's constructor that takes the serial number; loggers it also asks for are given as null loggers, text metrics as fixed-width ones.</summary>
         private static ISnapIn Create(Type type, uint serial)
         {
             foreach (var ctor in type.GetConstructors().OrderBy(c => c.GetParameters().Length))
@@ -80,6 +80,8 @@ namespace Brimeto.Vce.Core.Components
                         args[i] = Microsoft.Extensions.Logging.Abstractions.NullLogger.Instance;
                     else if (pt == typeof(Microsoft.Extensions.Logging.ILoggerFactory))
                         args[i] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
+                    else if (pt == typeof(Brimeto.Vce.Graphics.IQueryTextMetrics))
+                        args[i] = new Brimeto.Vce.Graphics.FixedWidthTextMetrics();
                     else ok = false;
                 }
                 if (ok) return (ISnapIn)ctor.Invoke(args);
@@ -105,7 +107,25 @@ namespace Brimeto.Vce.Core.Components
             concordance?.Unregister(serialNumber);
         }
 
-        public void Remove(ISnapIn snapIn) { if (snapIn != null) Remove(snapIn.SerialNumber); }
+        public bool Remove(ISnapIn snapIn)
+        {
+            if (snapIn == null || Lookup(snapIn.SerialNumber) == null) return false;
+            Remove(snapIn.SerialNumber);
+            return true;
+        }
+
+        /// <summary>Moves a member that is already in the project into this container.</summary>
+        public void Add(ISnapIn snapIn)
+        {
+            if (snapIn == null || members.Contains(snapIn)) return;
+            ((snapIn as IProjectEntity)?.GetSite() as EntityContainerBase)?.members.Remove(snapIn);
+            members.Add(snapIn);
+            (snapIn as IProjectEntity)?.SetSite(this);
+        }
+
+        public bool IsSynchronized => false;
+        public object SyncRoot => members;
+        public void CopyTo(Array array, int index) => ((ICollection)members).CopyTo(array, index);
 
         protected virtual ICollectionOfEntities GetMyMemberCollection(IConcordanceAccess concordance)
             => new EntityContainerBaseInternals.MemberCollection(members);

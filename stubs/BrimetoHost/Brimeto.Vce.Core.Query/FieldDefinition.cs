@@ -11,8 +11,9 @@ namespace Brimeto.Vce.Core.Query
         public string Name { get; set; }
         public Guid Id { get; set; }
         public TypeDescriptorBase Descriptor { get; set; }
-        public Func<object, object> Getter { get; set; }
-        public Action<object, object> Setter { get; set; }
+        public QueryPropertyGetter Getter { get; set; }
+        public UpdatePropertySetter Setter { get; set; }
+        public FieldVisibility Visibility { get; set; }
         public Type Owner { get; set; }
         public bool ReadOnly => Setter == null;
     }

@@ -13,11 +13,11 @@ namespace Brimeto.Vce.Core.Query
 
         public FieldDefinitionCollection() { }
 
-        protected void AddField(string name, Guid id, TypeDescriptorBase descriptor, Func<object, object> getter, Action<object, object> setter, Type owner)
-            => fields.Add(new FieldDefinition { Name = name, Id = id, Descriptor = descriptor, Getter = getter, Setter = setter, Owner = owner });
+        protected void AddField(string name, Guid id, TypeDescriptorBase descriptor, QueryPropertyGetter getter, UpdatePropertySetter setter, Type owner, FieldVisibility visibility = FieldVisibility.Visible)
+            => fields.Add(new FieldDefinition { Name = name, Id = id, Descriptor = descriptor, Getter = getter, Setter = setter, Owner = owner, Visibility = visibility });
 
-        protected void AddField(string name, Guid id, TypeDescriptorBase descriptor, Func<object, object> getter, Type owner)
-            => AddField(name, id, descriptor, getter, null, owner);
+        protected void AddField(string name, Guid id, TypeDescriptorBase descriptor, QueryPropertyGetter getter, Type owner, FieldVisibility visibility = FieldVisibility.Visible)
+            => AddField(name, id, descriptor, getter, null, owner, visibility);
 
         public FieldDefinition this[Guid id] => fields.FirstOrDefault(f => f.Id == id);
         public int Count => fields.Count;

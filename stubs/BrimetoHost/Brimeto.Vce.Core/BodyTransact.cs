@@ -18,7 +18,7 @@ namespace Brimeto.Vce.Core
             entity.GetTransactionCollector().Do(new SetCommand<T>(setter, value, default, false));
         }
 
-        public static void PropertyChanged<T>(ISnapIn entity, Action<T> setter, T value, string propertyKey, T oldValue, SendGraphicsChangedOptions options)
+        public static void PropertyChanged<T>(this ISnapIn entity, Action<T> setter, T value, string propertyKey, T oldValue, SendGraphicsChangedOptions options)
         {
             if (entity == null) { setter(value); return; }
             entity.GetTransactionCollector().Do(new SetCommand<T>(setter, value, oldValue, true));
@@ -35,22 +35,22 @@ namespace Brimeto.Vce.Core
         {
         }
 
-        public static void ItemSet<T>(ISnapIn owner, T item, int index, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
+        public static void ItemSet<T>(this ISnapIn owner, T item, int index, Func<IList<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => { Own(owner, item); l[index] = item; });
 
-        public static void ItemInserted<T>(ISnapIn owner, int index, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
+        public static void ItemInserted<T>(this ISnapIn owner, int index, T item, Func<IList<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => { Own(owner, item); l.Insert(index, item); });
 
-        public static void ItemRemovedAt<T>(ISnapIn owner, int index, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
+        public static void ItemRemovedAt<T>(this ISnapIn owner, int index, Func<IList<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => l.RemoveAt(index));
 
-        public static void ItemAdded<T>(ISnapIn owner, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
+        public static void ItemAdded<T>(this ISnapIn owner, T item, Func<IList<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => { Own(owner, item); l.Add(item); });
 
-        public static void ItemsCleared<T>(ISnapIn owner, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
+        public static void ItemsCleared<T>(this ISnapIn owner, Func<IList<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
             => Do(owner, list, l => l.Clear());
 
-        public static bool ItemRemoved<T>(ISnapIn owner, T item, Func<List<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
+        public static bool ItemRemoved<T>(this ISnapIn owner, T item, Func<IList<T>> list, SendGraphicsChangedOptions options, string propertyKey = null)
         {
             if (!list().Contains(item)) return false;
             Do(owner, list, l => l.Remove(item));
@@ -71,7 +71,7 @@ namespace Brimeto.Vce.Core
             if (item is IPersistentObject po && owner is IPersistentSnapIn ps) po.SetOwner(ps);
         }
 
-        private static void Do<T>(ISnapIn owner, Func<List<T>> list, Action<List<T>> change)
+        private static void Do<T>(ISnapIn owner, Func<IList<T>> list, Action<IList<T>> change)
             => owner.GetTransactionCollector().Do(new ListCommand<T>(list, change));
 
         [Serializable]
@@ -88,12 +88,12 @@ namespace Brimeto.Vce.Core
         [Serializable]
         private class ListCommand<T> : ITransactionCommand
         {
-            private readonly Func<List<T>> list;
-            private readonly Action<List<T>> change;
+            private readonly Func<IList<T>> list;
+            private readonly Action<IList<T>> change;
             private List<T> before;
-            public ListCommand(Func<List<T>> list, Action<List<T>> change) { this.list = list; this.change = change; }
+            public ListCommand(Func<IList<T>> list, Action<IList<T>> change) { this.list = list; this.change = change; }
             public void Execute(IConcordanceAccess concordanceAccess) { before = list().ToList(); change(list()); }
-            public void Unexecute(IConcordanceAccess concordanceAccess) { var l = list(); l.Clear(); l.AddRange(before); }
+            public void Unexecute(IConcordanceAccess concordanceAccess) { var l = list(); l.Clear(); foreach (var item in before) l.Add(item); }
         }
     }
 }

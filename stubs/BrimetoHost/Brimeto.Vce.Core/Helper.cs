@@ -10,6 +10,6 @@ namespace Brimeto.Vce.Core
     public static class Helper
     {
         /// <summary>The project a member belongs to.</summary>
-        public static IProject GetHostProject(ISnapIn snapIn) => snapIn.FindProject();
+        public static Brimeto.Vce.Core.Components.Project GetHostProject(ISnapIn snapIn) => (Brimeto.Vce.Core.Components.Project)snapIn.FindProject();
     }
 }

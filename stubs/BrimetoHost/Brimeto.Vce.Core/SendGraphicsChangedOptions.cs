@@ -17,6 +17,10 @@ namespace Brimeto.Vce.Core
         SelfChangeOnly = 8,
         Rebuild = 16,
         SendOnUndoOrRedo = 32,
-        UpdateBounds = 64
+        UpdateBounds = 64,
+        No = 0,
+        Yes = 3,
+        NoRenderableObjectChanged = 128,
+        VisibilityChanged = 256
     }
 }

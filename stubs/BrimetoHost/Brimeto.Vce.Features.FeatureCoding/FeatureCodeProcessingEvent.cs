@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.FeatureCoding;
+using Brimeto.Sdk.Interfaces;
 
 namespace Brimeto.Vce.Features.FeatureCoding
 {
@@ -18,7 +19,7 @@ namespace Brimeto.Vce.Features.FeatureCoding
         public List<FeatureCreationInfo> CreationInfo { get; } = new List<FeatureCreationInfo>();
         public HashSet<uint> LockedHosts { get; } = new HashSet<uint>();
 
-        public static void UpdateFeatureAndFeatureCode(IFeatureHost host, string featureCode) => host.FeatureCode = featureCode;
+        public static void UpdateFeatureAndFeatureCode(IFeatureHost host, string featureCode) { if (host is IFeatureCodeHost codeHost) codeHost.FeatureCode = featureCode; }
 
         public void AddCreationInfo(FeatureCreationInfo[] infos) => CreationInfo.AddRange(infos);
         public void Add(uint featureSerialNumber) { if (!Features.Contains(featureSerialNumber)) Features.Add(featureSerialNumber); }

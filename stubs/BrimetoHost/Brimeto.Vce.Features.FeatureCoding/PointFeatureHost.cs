@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Interfaces.FeatureCoding;
+using Brimeto.Sdk.Interfaces;
 
 namespace Brimeto.Vce.Features.FeatureCoding
 {

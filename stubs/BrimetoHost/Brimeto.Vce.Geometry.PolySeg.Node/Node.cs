@@ -10,6 +10,17 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
     [Serializable]
     public class Node
     {
+        /// <summary>Kinds of node (how the line runs on from it).</summary>
+        public enum Type
+        {
+            Line = 0,
+            Arc,
+            Spiral,
+            CubicBezier,
+            Ellipse,
+            Nurb
+        }
+
         internal Node(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index) { Owner = owner; Index = index; }
         internal Brimeto.Vce.Geometry.PolySeg.PolySeg Owner { get; }
         public int Index { get; }

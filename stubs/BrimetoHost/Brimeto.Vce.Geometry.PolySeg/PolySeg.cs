@@ -39,17 +39,33 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public void Clear() { Points.Clear(); stations = null; }
 
         public Point3D[] ToPoint3DArray() => Points.ToArray();
+        public IEnumerable<Point3D> Point3Ds() => Points.ToList();
+
+        /// <summary>Joins a line that starts or ends where this one ends or starts; false when they do not touch.</summary>
+        public bool Join(PolySeg other)
+        {
+            if (other == null || other.Count == 0) return false;
+            if (Count == 0) { Add(other); return true; }
+            var o = other.Points;
+            if (Point3D.IsDuplicate(EndPoint, o[0])) { Points.AddRange(o.Skip(1)); }
+            else if (Point3D.IsDuplicate(EndPoint, o[o.Count - 1])) { Points.AddRange(Enumerable.Reverse(o).Skip(1)); }
+            else if (Point3D.IsDuplicate(BeginPoint, o[o.Count - 1])) { Points.InsertRange(0, o.Take(o.Count - 1)); }
+            else if (Point3D.IsDuplicate(BeginPoint, o[0])) { Points.InsertRange(0, Enumerable.Reverse(o).Take(o.Count - 1)); }
+            else return false;
+            stations = null;
+            return true;
+        }
+
+        /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
+        public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
         public PolySeg Clone() => new PolySeg(Points);
 
         /// <summary>Horizontal length.</summary>
-        public double Length
+        public double Length()
         {
-            get
-            {
-                double l = 0;
-                for (int i = 1; i < Points.Count; i++) l += Point3D.Distance2D(Points[i - 1], Points[i]);
-                return l;
-            }
+            double l = 0;
+            for (int i = 1; i < Points.Count; i++) l += Point3D.Distance2D(Points[i - 1], Points[i]);
+            return l;
         }
 
         public double Length3D
@@ -129,7 +145,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public bool FindPointFromStation(double station, out Point3D point)
         {
             point = Point3D.Undefined;
-            if (Points.Count == 0 || station < -1e-9 || station > Length + 1e-9) return false;
+            if (Points.Count == 0 || station < -1e-9 || station > Length() + 1e-9) return false;
             for (int i = 1; i < Points.Count; i++)
             {
                 double s0 = StationAt(i - 1), s1 = StationAt(i);

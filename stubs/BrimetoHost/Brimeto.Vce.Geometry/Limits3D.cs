@@ -13,6 +13,16 @@ namespace Brimeto.Vce.Geometry
 
         public Limits3D(Point3D min, Point3D max) { ptMin = min; ptMax = max; }
 
+        /// <summary>An empty box that grows as limits are added to it.</summary>
+        public Limits3D(bool empty) { ptMin = Point3D.Undefined; ptMax = Point3D.Undefined; }
+
+        public void ExpandToLimits(Limits3D other)
+        {
+            if (!other.IsValid) return;
+            Add(other.ptMin);
+            Add(other.ptMax);
+        }
+
         public bool IsValid => !double.IsNaN(ptMin.X) && !double.IsNaN(ptMax.X);
         public double Width => ptMax.X - ptMin.X;
         public double Height => ptMax.Y - ptMin.Y;

@@ -12,6 +12,7 @@ namespace Brimeto.Vce.Graphics
         PlanReadOnly,
         Element,
         ElementSet,
-        Screen
+        Screen,
+        Context
     }
 }

@@ -11,6 +11,10 @@ namespace Brimeto.Vce.Graphics
     public interface IBagControl
     {
         EnvironmentCacheType CacheType { get; }
+        DisplayPriority Priority { get; set; }
+        bool ResolutionDependent { get; set; }
+        double VerticalExaggerationFactor { get; }
+        void AddPrimitiveProvider(Brimeto.Vce.GE.Base.Node<Brimeto.Vce.Interfaces.GE.PrimitiveProviders.IPrimitiveProvider> provider);
         void Begin();
         void End();
         void IndependentMarker(double x, double y, double z, GraphicMarkerTypes marker, string label, Color labelColor);

@@ -9,5 +9,7 @@ namespace Brimeto.Vce.Graphics
     public interface IBlockRenderingContext
     {
         double Scale { get; }
+        System.Drawing.Color ByLayerColor { get; }
+        System.Drawing.Color ByBlockColor { get; }
     }
 }

@@ -13,6 +13,11 @@ namespace Brimeto.Vce.Graphics
         public RecordingBag(EnvironmentCacheType cacheType = EnvironmentCacheType.Dynamic) { CacheType = cacheType; }
 
         public EnvironmentCacheType CacheType { get; }
+        public DisplayPriority Priority { get; set; }
+        public bool ResolutionDependent { get; set; }
+        public double VerticalExaggerationFactor { get; set; } = 1.0;
+        public List<Brimeto.Vce.Interfaces.GE.PrimitiveProviders.IPrimitiveProvider> Providers { get; } = new List<Brimeto.Vce.Interfaces.GE.PrimitiveProviders.IPrimitiveProvider>();
+        public void AddPrimitiveProvider(Brimeto.Vce.GE.Base.Node<Brimeto.Vce.Interfaces.GE.PrimitiveProviders.IPrimitiveProvider> provider) => Providers.Add(provider.Value);
         public bool Open { get; private set; }
         public List<(Point3D Position, GraphicMarkerTypes Marker, string Label, Color LabelColor)> Markers { get; } = new List<(Point3D, GraphicMarkerTypes, string, Color)>();
         public List<(int ArgbColor, Point3D[] Points)> Polylines { get; } = new List<(int, Point3D[])>();

@@ -5,11 +5,11 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    /// <summary>The containers every project holds.</summary>
+    /// <summary>The containers every project holds (the world view is the default).</summary>
     public enum MandatoryContainers
     {
-        Root = 0,
-        WorldView = 1,
+        WorldView = 0,
+        Root = 1,
         Layers = 2,
         TextStyles = 3,
         LineStyles = 4,

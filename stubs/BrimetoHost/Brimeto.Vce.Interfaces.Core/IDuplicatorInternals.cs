@@ -9,6 +9,7 @@ namespace Brimeto.Vce.Interfaces.Core
     /// <summary>Copies project members; members tell it which must be copied first.</summary>
     public interface IDuplicatorInternals
     {
-        void SetDuplicationOrder(ISnapIn first, ISnapIn then);
+        void SetDuplicationOrder(object first, object then);
+        void ScheduleDuplication(object item, object requester);
     }
 }

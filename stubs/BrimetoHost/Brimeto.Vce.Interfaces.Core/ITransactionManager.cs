@@ -6,9 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Interfaces.Core
 {
     /// <summary>Groups a project's transactions between begin and end marks.</summary>
-    public interface ITransactionManager : ITransactionCollector
+    public interface ITransactionManager : ITransactionCollector, Brimeto.Vce.Interfaces.Transactions.ITransactionControl
     {
-        void AddBeginMark(CommandGranularity granularity, string description);
-        void AddEndMark(CommandGranularity granularity);
     }
 }

@@ -7,6 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public enum CoordinateSystemtype
     {
+        Grid,
         StationOffset
     }
 }

@@ -11,5 +11,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         string Name { get; }
         /// <summary>The axis along the first coordinate.</summary>
         Brimeto.Vce.Geometry.PrincipleAxis X { get; }
+        /// <summary>What kind of coordinate system it is.</summary>
+        CoordinateSystemtype CSType { get; }
     }
 }

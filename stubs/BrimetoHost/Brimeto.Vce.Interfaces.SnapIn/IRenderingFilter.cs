@@ -7,7 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IRenderingFilter
     {
-        DisplayOverride GetLayerOverride(uint layerSerialNumber);
+        Brimeto.Vce.Graphics.OverrideByLayer GetLayerOverride(uint layerSerialNumber);
         DisplayOverride GetImitationTypeOverride(object typeHandle);
     }
 }

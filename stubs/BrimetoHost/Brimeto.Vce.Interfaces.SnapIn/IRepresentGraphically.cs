@@ -7,7 +7,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
     /// <summary>An entity the views can draw, pick and snap to.</summary>
-    public interface IRepresentGraphically
+    public interface IRepresentGraphically : ICanPopulateGraphicsCache
     {
         bool CanTransform { get; }
         bool AllowPicking(IRenderingFilter filter);

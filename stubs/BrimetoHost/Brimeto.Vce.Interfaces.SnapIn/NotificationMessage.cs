@@ -43,6 +43,17 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         ReceiveConcordance,
         PROCESS_SNAPIN_READ_COMPLETE,
         SNAPIN_DELETE_BODY,
-        PROCESS_SNAPIN_RTAU
+        PROCESS_SNAPIN_RTAU,
+        ZonesChanged,
+        VisualDirty,
+        VisualClean,
+        AddToGraphicsCacheCalled,
+        ConcordanceChanged,
+        ConcordanceDeleted,
+        EntityPreReplaced,
+        EntityDeleted,
+        ConcordanceColorChanged,
+        DeleteSnapIn,
+        SnapInMemberDeleted
     }
 }

@@ -9,6 +9,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     {
         NotDone = 0,
         Done = 1,
-        Success = 1
+        Success = 1,
+        NotSupported = 2
     }
 }

@@ -14,6 +14,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         Nearest = 4,
         Center = 8,
         Intersection = 16,
-        VPI = 32
+        VPI = 32,
+        Location = 64
     }
 }

@@ -1,0 +1,8 @@
+using Brimeto.Vce.Interfaces.SnapIn;
+
+namespace Brimeto.Sdk.CompositeEntities.Interfaces
+{
+  public interface ICompositeGeometryEntityPersistantItem : ICompositeGeometryEntity, IPersistentObject
+  {
+  }
+}

@@ -1,0 +1,41 @@
+// Stand-in for Brimeto.Vce.Geometry.Region.RegionBuilder of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PolySegLine = Brimeto.Vce.Geometry.PolySeg.PolySeg;
+
+namespace Brimeto.Vce.Geometry.Region
+{
+    /// <summary>Builds nested regions from closed lines: a line inside another becomes its child.</summary>
+    public class RegionBuilder
+    {
+        private readonly List<PolySegLine> lines = new List<PolySegLine>();
+        private List<Region> roots = new List<Region>();
+
+        public double MinimumAllowableArea { get; set; }
+
+        public void Add(PolySegLine line) => lines.Add(line);
+
+        public void Build()
+        {
+            var regions = lines.Where(l => l.Count > 2)
+                .Select(l => new Region(l, 0))
+                .Where(r => r.Area >= MinimumAllowableArea)
+                .OrderByDescending(r => r.Area)
+                .ToList();
+            roots = new List<Region>();
+            var placed = new List<Region>();
+            foreach (var r in regions)
+            {
+                var first = r.Outline.ToPoint3DArray()[0];
+                var parent = placed.Where(p => p.Contains(first)).OrderBy(p => p.Area).FirstOrDefault();
+                if (parent == null) roots.Add(r);
+                else { r.NestingLevel = parent.NestingLevel + 1; parent.Children.Add(r); }
+                placed.Add(r);
+            }
+        }
+
+        /// <summary>The outermost regions.</summary>
+        public IEnumerable<Region> Regions() => roots;
+    }
+}

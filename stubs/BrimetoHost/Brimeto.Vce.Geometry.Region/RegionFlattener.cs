@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Geometry.Region.RegionFlattener of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PolySegLine = Brimeto.Vce.Geometry.PolySeg.PolySeg;
+
+namespace Brimeto.Vce.Geometry.Region
+{
+    public static class RegionFlattener
+    {
+        /// <summary>The region's outline as one line.</summary>
+        public static PolySegLine Flatten(Region region) => region.AreaPolyseg().Clone();
+    }
+}

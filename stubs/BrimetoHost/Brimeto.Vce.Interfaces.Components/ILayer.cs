@@ -1,0 +1,15 @@
+// Stand-in for Brimeto.Vce.Interfaces.Components.ILayer of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.Components
+{
+    /// <summary>A layer.</summary>
+    public interface ILayer
+    {
+        string Name { get; }
+        bool Visible { get; }
+        Brimeto.Vce.Graphics.DisplayPriority Priority { get; }
+    }
+}

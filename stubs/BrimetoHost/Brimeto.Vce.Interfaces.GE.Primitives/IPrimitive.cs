@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Interfaces.GE.Primitives.IPrimitive of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.GE.Primitives
+{
+    /// <summary>Something the graphics engine draws.</summary>
+    public interface IPrimitive
+    {
+    }
+}

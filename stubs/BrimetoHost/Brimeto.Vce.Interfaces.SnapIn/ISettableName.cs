@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Interfaces.SnapIn.ISettableName of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.SnapIn
+{
+    /// <summary>A member whose name can be set.</summary>
+    public interface ISettableName
+    {
+        string SetName { set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Brimeto.Vce.Interfaces.Transactions.ISnapInData of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.Transactions
+{
+    public interface ISnapInData
+    {
+    }
+}
