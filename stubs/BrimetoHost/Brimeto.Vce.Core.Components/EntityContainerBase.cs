@@ -12,13 +12,15 @@ using Brimeto.Vce.Persistence;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A project member that holds other members.</summary>
-    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>
+    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>, IProjectSite, ICollectionOfEntities, ICollection, IMemberManagement
     {
         private readonly List<ISnapIn> members = new List<ISnapIn>();
 
         protected EntityContainerBase(uint serialNumber) : base(serialNumber) { }
 
         internal List<ISnapIn> Members => members;
+
+        public IProject HostingProject => GetProject();
 
         public int Count => GetMyMemberCollection(Concordance).Count;
 
@@ -41,12 +43,12 @@ namespace Brimeto.Vce.Core.Components
             var concordance = (Concordance)((IProjectInternals)GetProject())?.Concordance;
             if (concordance == null) throw new InvalidOperationException(GetType().Name + " is not part of a project.");
             uint serial = concordance.NextSerialNumber();
-            var snapIn = (ISnapIn)Activator.CreateInstance(type, serial);
+            var snapIn = Create(type, serial);
             concordance.Register(snapIn);
             members.Add(snapIn);
             try
             {
-                snapIn.SetSite(this);
+                (snapIn as IProjectEntity)?.SetSite(this);
             }
             catch
             {
@@ -54,8 +56,37 @@ namespace Brimeto.Vce.Core.Components
                 concordance.Unregister(serial);
                 throw;
             }
+            (snapIn as IPersistSnapIn)?.NewBody(concordance, GetTransactionCollector(), null);
             concordance.NotifyObservers(SerialNumber, NotificationMessage.EntityAdded, serial);
             return snapIn;
+        }
+
+        /// <summary>Calls the type's constructor that takes the serial number; loggers it also asks for are given as null loggers, text metrics as fixed-width ones.</summary>
+        private static ISnapIn Create(Type type, uint serial)
+        {
+            foreach (var ctor in type.GetConstructors().OrderBy(c => c.GetParameters().Length))
+            {
+                var parameters = ctor.GetParameters();
+                if (parameters.Length == 0 || parameters[0].ParameterType != typeof(uint)) continue;
+                var args = new object[parameters.Length];
+                args[0] = serial;
+                bool ok = true;
+                for (int i = 1; i < parameters.Length && ok; i++)
+                {
+                    var pt = parameters[i].ParameterType;
+                    if (pt.IsGenericType && pt.GetGenericTypeDefinition() == typeof(Microsoft.Extensions.Logging.ILogger<>))
+                        args[i] = Activator.CreateInstance(typeof(Microsoft.Extensions.Logging.Abstractions.NullLogger<>).MakeGenericType(pt.GetGenericArguments()));
+                    else if (pt == typeof(Microsoft.Extensions.Logging.ILogger))
+                        args[i] = Microsoft.Extensions.Logging.Abstractions.NullLogger.Instance;
+                    else if (pt == typeof(Microsoft.Extensions.Logging.ILoggerFactory))
+                        args[i] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
+                    else if (pt == typeof(Brimeto.Vce.Graphics.IQueryTextMetrics))
+                        args[i] = new Brimeto.Vce.Graphics.FixedWidthTextMetrics();
+                    else ok = false;
+                }
+                if (ok) return (ISnapIn)ctor.Invoke(args);
+            }
+            throw new MissingMethodException(type.Name + " has no constructor taking a serial number.");
         }
 
         public T Add<T>() where T : ISnapIn => (T)Add(typeof(T));
@@ -70,16 +101,31 @@ namespace Brimeto.Vce.Core.Components
             if (snapIn == null) return;
             if (snapIn is EntityBase e) e.DeleteState(Concordance, GetTransactionCollector());
             members.Remove(snapIn);
-            snapIn.ClearSite();
+            (snapIn as IProjectEntity)?.ClearSite();
             var concordance = Concordance as Concordance;
             concordance?.NotifyObservers(serialNumber, NotificationMessage.EntityRemoved, serialNumber);
             concordance?.Unregister(serialNumber);
         }
 
-        public void Remove(ISnapIn snapIn) { if (snapIn != null) Remove(snapIn.SerialNumber); }
+        public bool Remove(ISnapIn snapIn)
+        {
+            if (snapIn == null || Lookup(snapIn.SerialNumber) == null) return false;
+            Remove(snapIn.SerialNumber);
+            return true;
+        }
 
-    public virtual void MergeBody(IConcordanceAccess concordance, IPersistentComponentSource source, IQueryMerge queryClient)
-        => ReadBody(concordance, GetTransactionCollector(), source);
+        /// <summary>Moves a member that is already in the project into this container.</summary>
+        public void Add(ISnapIn snapIn)
+        {
+            if (snapIn == null || members.Contains(snapIn)) return;
+            ((snapIn as IProjectEntity)?.GetSite() as EntityContainerBase)?.members.Remove(snapIn);
+            members.Add(snapIn);
+            (snapIn as IProjectEntity)?.SetSite(this);
+        }
+
+        public bool IsSynchronized => false;
+        public object SyncRoot => members;
+        public void CopyTo(Array array, int index) => ((ICollection)members).CopyTo(array, index);
 
         protected virtual ICollectionOfEntities GetMyMemberCollection(IConcordanceAccess concordance)
             => new EntityContainerBaseInternals.MemberCollection(members);
