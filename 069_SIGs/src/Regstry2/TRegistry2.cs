@@ -7,7 +7,7 @@ namespace Regstry2
     /// Adds read-with-default helpers and locale-independent float storage on top of the
     /// redirecting registry base.
     /// </summary>
-    public class TRegistry2
+    public partial class TRegistry2
         : SeeThruRegistry.TSeeThruRegistry
     {
         // Default constructor

@@ -5,7 +5,7 @@ namespace Regstry2
     /// <summary>
     /// Registry access scoped to the SYS_DAT subkey below the base key.
     /// </summary>
-    public class TSYSDATRegistry
+    public partial class TSYSDATRegistry
         : TRegistry2
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace SIGs
     /// <summary>
     /// Base for SIGs that carry an X/Y position. Subclasses store the values before publishing.
     /// </summary>
-    public abstract class TSIGPositionChange
+    public abstract partial class TSIGPositionChange
         : TSIGBase
     {
         // The X field of the event... protected so that only the SIG can mutate

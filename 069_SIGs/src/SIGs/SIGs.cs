@@ -6,7 +6,7 @@ using Borland.Delphi;
 
 namespace SIGs
 {
-    public class TSIGList : TObjectList
+    public partial class TSIGList : TObjectList
     {
         internal TSIGBase systemLogSig;
         
@@ -77,7 +77,7 @@ namespace SIGs
         }
     } // TSIGList
     
-    public class TSIGMapViewMouseButtonChange : TSIGBase
+    public partial class TSIGMapViewMouseButtonChange : TSIGBase
     {
         internal TSIGMouseButtonChangeEvent changeEvent;
         internal TMouseButton mouseButton;
@@ -182,7 +182,7 @@ namespace SIGs
         }
     } // TSIGMapViewMouseButtonChange
     
-    public class TSIGDisplayProfileInfo : TSIGBase
+    public partial class TSIGDisplayProfileInfo : TSIGBase
     {
         internal double startX;
         internal double startY;

@@ -9,7 +9,7 @@ namespace SIGs
     /// Announces map mouse moves with coordinates, shift state and a flag marking mouse-tool
     /// events.
     /// </summary>
-    public class TSIGMapViewMousePositionChange
+    public partial class TSIGMapViewMousePositionChange
         : TSIGPositionChange
     {
         // Shift that is associated with the mouse-move event
