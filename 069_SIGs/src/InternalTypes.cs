@@ -51,10 +51,13 @@ internal struct StreamHolder {
 internal struct ObjectListHolder {
     public Borland.Vcl.TObjectList ObjectList;
 }
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct TriangleHolder {
     public TriStore.TTriangle Triangle;
 }
+#endif
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 /// <summary>
 /// Samples and Sections are arrays, so copies of this struct share their contents even though the
 /// scalar fields are copied.
@@ -75,6 +78,8 @@ internal struct SectionData {
     public double Bias;
     public double Limit;
 }
+#endif
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct SmoothedLineworkState {
     public double Station;
@@ -86,6 +91,7 @@ internal struct SmoothedLineworkState {
     public double Radius;
     public NFFUtils.TDecompositionCallback Callback;
 }
+#endif
 [StructLayout(LayoutKind.Auto)]
 internal struct StringListPair {
     public string Name;
@@ -106,12 +112,14 @@ internal struct NamedOffset {
     public long Offset;
     public long Length;
 }
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct SurfaceGridData {
     public ushort[] Indices;
     public NFFTypes.TNFFSurfaceGridFileHeader Header;
     public NFF.TNFFGridSurfaceFile.TriangleBuffer[] Chunks;
 }
+#endif
 [StructLayout(LayoutKind.Auto)]
 internal struct ActiveFlag {
     public bool IsActive;
@@ -121,12 +129,14 @@ internal struct CoordinatePair {
     public double[] Xs;
     public double[] Ys;
 }
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct PolyLineState {
     public bool IsClosed;
     public bool IsSmoothed;
     public NFFLinework.TNFFLineworkPolyLineEntity Entity;
 }
+#endif
 [StructLayout(LayoutKind.Auto)]
 internal struct BoundsValues {
     public double MinX;
@@ -134,15 +144,19 @@ internal struct BoundsValues {
     public double MaxX;
     public double MaxY;
 }
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct DxfOutputHolder {
     public DXFFileClass.TDXFOutputFile Output;
 }
+#endif
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct DxfOutputCounter {
     public DXFFileClass.TDXFOutputFile Output;
     public int Count;
 }
+#endif
 [StructLayout(LayoutKind.Auto)]
 internal struct AnsiStringHolder {
     public Borland.Delphi.AnsiString Text;

@@ -5,7 +5,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Delphi.Units.System;
+using static Borland.Delphi.Units.System;
 using Borland.Delphi.Units.Applicationfilestypes;
 using Borland.Delphi.Units.Classes;
 using Borland.Delphi.Units.SysUtils;

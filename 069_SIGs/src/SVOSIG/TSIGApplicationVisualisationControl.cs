@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using SIGs;
-using SIGs.Units.SIGs;
+using static SIGs.Units.SIGs;
 using Borland.Delphi;
 using Borland.Delphi.System;
 using System.Runtime.InteropServices;

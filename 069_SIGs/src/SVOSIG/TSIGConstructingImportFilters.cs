@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using SIGs;
-using SIGs.Units.SIGs;
+using static SIGs.Units.SIGs;
 using Borland.Delphi;
 using Borland.Delphi.System;
 

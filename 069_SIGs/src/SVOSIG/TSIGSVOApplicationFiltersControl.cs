@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using SIGs;
-using SIGs.Units.SIGs;
+using static SIGs.Units.SIGs;
 using Pas_DECL;
 using Borland.Delphi;
 using Borland.Delphi.System;

@@ -7,7 +7,7 @@ namespace Borland.Delphi
 
         public override string ToString()
         {
-            return Data == null ? string.Empty : System.Text.Encoding.Default.GetString(Data);
+            return Data == null ? string.Empty : global::System.Text.Encoding.Default.GetString(Data);
         }
     }
 }

@@ -35,7 +35,11 @@ namespace Borland.Vcl
             get { return System.Windows.Forms.Form.ActiveForm != null; }
         }
 
-        public void ProcessMessages() { System.Windows.Forms.Application.DoEvents(); }
+        public void ProcessMessages()
+        {
+            System.Windows.Forms.Application.DoEvents();
+            TThread.CheckSynchronize();
+        }
 
         /// <summary>Handles waiting messages; with none waiting, yields the thread for a moment.</summary>
         public void HandleMessage()

@@ -110,6 +110,14 @@ namespace Borland.Vcl
             return i >= 0 ? ValueFromIndex(i) : string.Empty;
         }
 
+        public string get_Values(string name) { return Values(name); }
+
+        public void set_Values(string name, string value) { SetValue(name, value); }
+
+        public string get_Strings(int index) { return Get(index); }
+
+        public object get_Objects(int index) { return GetObject(index); }
+
         public void SetValue(string name, string value)
         {
             int i = IndexOfName(name);

@@ -16,7 +16,7 @@ namespace Borland.Delphi.Units
         private static int inOutRes;
 
         /// <summary>The exception object being handled (ExceptObject).</summary>
-        public static Exception __n27183e02080b4dd4d85181a9;
+        public static object __n27183e02080b4dd4d85181a9;
 
         /// <summary>The error being raised by the runtime's error routines.</summary>
         public static Exception __Error;
@@ -231,6 +231,7 @@ namespace Borland.Delphi.Units
         public static double Sin(double x) { return Math.Sin(x); }
         public static double Cos(double x) { return Math.Cos(x); }
         public static double ArcTan(double x) { return Math.Atan(x); }
+        public static double Int(double x) { return Math.Truncate(x); }
         public static double Frac(double x) { return x - Math.Truncate(x); }
         public static long Trunc(double x) { return (long)Math.Truncate(x); }
         public static long __nc995c433d07adee8dfab3c3e(double x) { return Trunc(x); }

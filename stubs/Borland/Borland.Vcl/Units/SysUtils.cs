@@ -89,9 +89,9 @@ namespace Borland.Vcl.Units
                 if (n < 0) n = ReadNumber(format, ref i, args, ref argIndex);
                 width = n;
                 if (i < format.Length && format[i] == '.') { i++; prec = ReadNumber(format, ref i, args, ref argIndex); if (prec < 0) prec = 0; }
-                if (i >= format.Length) throw new EConvertError("Format '" + format + "' invalid or incompatible with argument");
+                if (i >= format.Length) throw new Borland.Delphi.EConvertError("Format '" + format + "' invalid or incompatible with argument");
                 char type = char.ToLowerInvariant(format[i++]);
-                if (argIndex >= args.Length) throw new EConvertError("Format '" + format + "' invalid or incompatible with argument");
+                if (argIndex >= args.Length) throw new Borland.Delphi.EConvertError("Format '" + format + "' invalid or incompatible with argument");
                 object arg = args[argIndex++];
                 string text = FormatOne(type, arg, prec, format);
                 if (width > text.Length) text = left ? text.PadRight(width) : text.PadLeft(width);
@@ -119,7 +119,7 @@ namespace Borland.Vcl.Units
             {
                 case 'd':
                 case 'u':
-                    if (!IsInteger(arg)) throw new EConvertError("Format '" + format + "' invalid or incompatible with argument");
+                    if (!IsInteger(arg)) throw new Borland.Delphi.EConvertError("Format '" + format + "' invalid or incompatible with argument");
                     {
                         long v = Convert.ToInt64(arg);
                         string digits = global::System.Math.Abs(v).ToString(CultureInfo.InvariantCulture);
@@ -127,7 +127,7 @@ namespace Borland.Vcl.Units
                         return v < 0 ? "-" + digits : digits;
                     }
                 case 'x':
-                    if (!IsInteger(arg)) throw new EConvertError("Format '" + format + "' invalid or incompatible with argument");
+                    if (!IsInteger(arg)) throw new Borland.Delphi.EConvertError("Format '" + format + "' invalid or incompatible with argument");
                     {
                         string hex = Convert.ToInt64(arg).ToString("X", CultureInfo.InvariantCulture);
                         return prec > hex.Length ? hex.PadLeft(prec, '0') : hex;
@@ -150,7 +150,7 @@ namespace Borland.Vcl.Units
                 case 'p':
                     return Convert.ToInt64(arg is IntPtr ? ((IntPtr)arg).ToInt64() : Convert.ToInt64(arg)).ToString("X8", CultureInfo.InvariantCulture);
                 default:
-                    throw new EConvertError("Format '" + format + "' invalid or incompatible with argument");
+                    throw new Borland.Delphi.EConvertError("Format '" + format + "' invalid or incompatible with argument");
             }
         }
 
@@ -161,7 +161,7 @@ namespace Borland.Vcl.Units
 
         private static double ToDouble(object arg, string format)
         {
-            if (arg == null || arg is string) throw new EConvertError("Format '" + format + "' invalid or incompatible with argument");
+            if (arg == null || arg is string) throw new Borland.Delphi.EConvertError("Format '" + format + "' invalid or incompatible with argument");
             return Convert.ToDouble(arg, CultureInfo.InvariantCulture);
         }
 
@@ -178,7 +178,7 @@ namespace Borland.Vcl.Units
         {
             int value;
             if (!TryStrToInt(s, out value))
-                throw new EConvertError("'" + s + "' is not a valid integer value");
+                throw new Borland.Delphi.EConvertError("'" + s + "' is not a valid integer value");
             return value;
         }
 
@@ -213,7 +213,7 @@ namespace Borland.Vcl.Units
         {
             double value;
             if (!TryStrToFloat(s, out value))
-                throw new EConvertError("'" + s + "' is not a valid floating point value");
+                throw new Borland.Delphi.EConvertError("'" + s + "' is not a valid floating point value");
             return value;
         }
 
@@ -227,6 +227,40 @@ namespace Borland.Vcl.Units
             value = 0;
             if (s == null) return false;
             return double.TryParse(s.Trim(), NumberStyles.Float, provider, out value);
+        }
+
+        /// <summary>General format with the provider's decimal separator (up to 15 significant digits).</summary>
+        public static string FloatToStr(double value, IFormatProvider provider)
+        {
+            NumberFormatInfo nf = NumberFormatInfo.GetInstance(provider);
+            string saved = DecimalSeparator;
+            try
+            {
+                DecimalSeparator = nf.NumberDecimalSeparator;
+                return FloatToStr(value);
+            }
+            finally
+            {
+                DecimalSeparator = saved;
+            }
+        }
+
+        /// <summary>Format with the provider's decimal and thousand separators.</summary>
+        public static string Format(string format, object[] args, IFormatProvider provider)
+        {
+            NumberFormatInfo nf = NumberFormatInfo.GetInstance(provider);
+            string savedDecimal = DecimalSeparator, savedThousand = ThousandSeparator;
+            try
+            {
+                DecimalSeparator = nf.NumberDecimalSeparator;
+                ThousandSeparator = nf.NumberGroupSeparator;
+                return Format(format, args);
+            }
+            finally
+            {
+                DecimalSeparator = savedDecimal;
+                ThousandSeparator = savedThousand;
+            }
         }
 
         public static string FloatToStr(double value)
@@ -618,14 +652,14 @@ namespace Borland.Vcl.Units
 
         public static double EncodeTime(ushort hour, ushort min, ushort sec, ushort msec)
         {
-            if (hour >= 24 || min >= 60 || sec >= 60 || msec >= 1000) throw new EConvertError("Invalid argument to time encode");
+            if (hour >= 24 || min >= 60 || sec >= 60 || msec >= 1000) throw new Borland.Delphi.EConvertError("Invalid argument to time encode");
             return (hour * 3600000.0 + min * 60000.0 + sec * 1000.0 + msec) / 86400000.0;
         }
 
         public static double EncodeDate(ushort year, ushort month, ushort day)
         {
             try { return new DateTime(year, month, day).ToOADate(); }
-            catch (ArgumentException) { throw new EConvertError("Invalid argument to date encode"); }
+            catch (ArgumentException) { throw new Borland.Delphi.EConvertError("Invalid argument to date encode"); }
         }
 
         /// <summary>Pascal date format: yyyy yy mm m dd d hh h nn n ss s zzz, am/pm, "quoted" text; mm after h is minutes.</summary>

@@ -1,0 +1,10 @@
+namespace IEEE_Reals.Units
+{
+	/// <summary>
+	/// The IEEE_Reals unit. Its source is not in this part; the units here only import it and use
+	/// nothing from it, so it is empty.
+	/// </summary>
+	public sealed class IEEE_Reals
+	{
+	}
+}
