@@ -161,10 +161,12 @@ internal struct DxfOutputCounter {
 internal struct AnsiStringHolder {
     public Borland.Delphi.AnsiString Text;
 }
+#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct DqmTextHolder {
     public DQMtype.TDQMTextEty Entry;
 }
+#endif
 [StructLayout(LayoutKind.Auto)]
 internal struct MachineSetupState {
     public SVODecls.TMachineSystemType SystemType;

@@ -39,7 +39,7 @@ namespace MivaDex {
         bool Add3DLine(int AColour, double x1, double y1, double z1, double x2, double y2, double z2);
         bool Add2DArc(int AColour, double x1, double y1, double x2, double y2, double xC, double yC);
         bool Add2DCircle(int AColour, double xC, double yC, double ARadius);
-        bool Add2DText(int AColour, double x1, double y1, [In] string AText, double AOrientation, double ASize, [In] string AFontName, byte AFontStyles, NFFTypes.TxTextAlignment ATextAlignment);
+        bool Add2DText(int AColour, double x1, double y1, [In] string AText, double AOrientation, double ASize, [In] string AFontName, byte AFontStyles, MivaDex.TxTextAlignment ATextAlignment);
         bool Start2DPolyline(int AColour, double x1, double y1);
         bool Start3DPolyline(int AColour, double x1, double y1, double z1);
         bool Add2DPolylinePoint(double x1, double y1);

@@ -39,6 +39,12 @@ namespace Borland.Delphi
             }
         }
 
+        /// <summary>Creates an instance of the class through its parameterless constructor (the Pascal virtual constructor).</summary>
+        public virtual object Create()
+        {
+            return Activator.CreateInstance(InstanceType, true);
+        }
+
         internal void SetInstanceType(Type type)
         {
             FInstanceTypeHandle = type.TypeHandle;

@@ -14,9 +14,10 @@ namespace Borland.Delphi
                 disposable.Dispose();
         }
 
+        /// <summary>The class reference of the object's class (its nearest declared metaclass).</summary>
         public static ClassReference ClassType(object self)
         {
-            return new ClassReference(self.GetType());
+            return Units.System.GetMetaFromObject(self);
         }
 
         public static string ClassName(ClassReference self)

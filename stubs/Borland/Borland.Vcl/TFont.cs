@@ -4,18 +4,24 @@ using System.Drawing;
 
 namespace Borland.Vcl
 {
-    public class TFont : IDisposable
+    public class TFont : TGraphicsObject
     {
         private int height = -11;
 
-        public string Name = "Tahoma";
-        public TFontStyles Style;
-        public TColor Color = TColor.clWindowText;
-        public byte Charset = 1;
-        public TFontPitch Pitch;
+        private string name = "Tahoma";
+        private TFontStyles style;
+        private TColor color = TColor.clWindowText;
+        private byte charset = 1;
+        private TFontPitch pitch;
+
+        public string Name { get { return name; } set { name = value; Changed(); } }
+        public TFontStyles Style { get { return style; } set { style = value; Changed(); } }
+        public TColor Color { get { return color; } set { color = value; Changed(); } }
+        public byte Charset { get { return charset; } set { charset = value; Changed(); } }
+        public TFontPitch Pitch { get { return pitch; } set { pitch = value; Changed(); } }
         public int PixelsPerInch = 96;
 
-        public event EventHandler OnChange;
+        private IntPtr handle;
 
         /// <summary>Size in points; Height is the negative pixel height at PixelsPerInch.</summary>
         public int Size
@@ -30,18 +36,34 @@ namespace Borland.Vcl
             set { height = value; Changed(); }
         }
 
-        protected void Changed()
+        /// <summary>A GDI font handle for this description, made on first use and remade after a change.</summary>
+        public IntPtr Handle
         {
-            if (OnChange != null) OnChange(this, EventArgs.Empty);
+            get
+            {
+                if (handle == IntPtr.Zero)
+                    using (Font f = ToFont()) handle = f.ToHfont();
+                return handle;
+            }
+        }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr handle);
+
+        protected override void ReleaseHandle()
+        {
+            if (handle == IntPtr.Zero) return;
+            try { DeleteObject(handle); } catch (DllNotFoundException) { } catch (EntryPointNotFoundException) { }
+            handle = IntPtr.Zero;
         }
 
         public void Assign(TFont source)
         {
-            Name = source.Name;
-            Style = source.Style;
-            Color = source.Color;
-            Charset = source.Charset;
-            Pitch = source.Pitch;
+            name = source.name;
+            style = source.style;
+            color = source.color;
+            charset = source.charset;
+            pitch = source.pitch;
             height = source.height;
             Changed();
         }
@@ -56,8 +78,5 @@ namespace Borland.Vcl
             return new Font(Name, Math.Max(Size, 1), s, GraphicsUnit.Point);
         }
 
-        public void Dispose() { }
-
-        public void Free() { }
     }
 }

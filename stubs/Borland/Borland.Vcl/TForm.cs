@@ -58,6 +58,20 @@ namespace Borland.Vcl
             base.Dispose(disposing);
         }
 
+        public THelpContext HelpContext { get; set; }
+
+        /// <summary>Scales the form and its controls by M/D.</summary>
+        public void ScaleBy(int m, int d)
+        {
+            Scale(new System.Drawing.SizeF((float)m / d, (float)m / d));
+        }
+
+        /// <summary>Shows the form modally and gives the modal result (1 OK, 2 Cancel, ...).</summary>
+        public new int ShowModal()
+        {
+            return (int)ShowDialog();
+        }
+
         public void Free() { Dispose(); }
     }
 }

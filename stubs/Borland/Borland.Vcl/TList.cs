@@ -170,7 +170,10 @@ namespace Borland.Vcl
             for (int i = 0; i < source.Count; i++) Add(source[i]);
         }
 
-        public void Free() { Clear(); }
+        /// <summary>The Pascal destructor: empties the list, so an owning list frees its items.</summary>
+        public virtual void Destroy() { Clear(); }
+
+        public void Free() { Destroy(); }
 
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }

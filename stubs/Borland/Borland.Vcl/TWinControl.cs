@@ -3,6 +3,8 @@ namespace Borland.Vcl
 {
     public class TWinControl : TControl
     {
+        public bool HandleAllocated() { return IsHandleCreated; }
+
         /// <summary>The class reference of TWinControl.</summary>
         public class __n5ba6374a88a2a02f3be7817a : TControl.__n4ca8c4fc9c8d6b046098b255
         {

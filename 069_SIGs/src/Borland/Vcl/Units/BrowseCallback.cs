@@ -23,6 +23,13 @@ namespace Borland.Vcl.Units
 		[DllImport("user32.dll", CharSet = CharSet.Unicode, EntryPoint = "SendMessageW")]
 		private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, string lParam);
 
+		/// <summary>
+		/// Called once the dialog has closed; the callback holds nothing that needs releasing.
+		/// </summary>
+		public void a()
+		{
+		}
+
 		public int a(IntPtr Wnd, uint uMsg, IntPtr lParam, IntPtr lpData)
 		{
 			if (uMsg == BFFM_INITIALIZED && !string.IsNullOrEmpty(initialDirectory))

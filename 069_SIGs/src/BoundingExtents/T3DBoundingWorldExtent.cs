@@ -1,0 +1,23 @@
+using Borland.Delphi;
+
+namespace BoundingExtents
+{
+	/// <summary>
+	/// A box in world coordinates, from (MinX, MinY, MinZ) to (MaxX, MaxY, MaxZ).
+	/// </summary>
+	[TUnitName("BoundingExtents")]
+	public class T3DBoundingWorldExtent
+	{
+		public double MinX, MinY, MaxX, MaxY, MinZ, MaxZ;
+
+		public T3DBoundingWorldExtent(double AMinX, double AMinY, double AMaxX, double AMaxY, double AMinZ, double AMaxZ)
+		{
+			MinX = AMinX;
+			MinY = AMinY;
+			MaxX = AMaxX;
+			MaxY = AMaxY;
+			MinZ = AMinZ;
+			MaxZ = AMaxZ;
+		}
+	}
+}
