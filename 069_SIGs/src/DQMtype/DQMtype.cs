@@ -8,7 +8,7 @@ using Pas_DECL;
 
 namespace DQMtype {
     [Borland.Delphi.TUnitNameAttribute("DQMtype")]
-    public class TDQMPointEty: TDQMEntityBase
+    public partial class TDQMPointEty: TDQMEntityBase
     {
         
         internal int PointId;

@@ -13,7 +13,7 @@ using BaseType.Units;
 namespace DQMtype
 {
 	[TUnitName("DQMtype")]
-	public class TDQMCurveEty : TDQMEntityBase
+	public partial class TDQMCurveEty : TDQMEntityBase
 	{
 		internal TDQMPointEty firstPoint;
 		internal TDQMPointEty secondPoint;
@@ -301,7 +301,7 @@ namespace DQMtype
 	}
 
 	[TUnitName("DQMtype")]
-	public class TDQMTextEty : TDQMEntityBase
+	public partial class TDQMTextEty : TDQMEntityBase
 	{
 		internal double xCoord;
 		internal double yCoord;

@@ -7,7 +7,7 @@ using Borland.Delphi;
 namespace DQMtype
 {
     [Borland.Delphi.TUnitNameAttribute("DQMtype")]
-    public class TDQMSpiralEty : DQMtype.TDQMEntityBase
+    public partial class TDQMSpiralEty : DQMtype.TDQMEntityBase
     {
         #region Fields
         internal TDQMPointEty startPoint;

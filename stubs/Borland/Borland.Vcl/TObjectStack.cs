@@ -7,7 +7,7 @@ namespace Borland.Vcl
     {
         private readonly List<object> items = new List<object>();
 
-        public int Count { get { return items.Count; } }
+        public int Count() { return items.Count; }
 
         public bool AtLeast(int count) { return items.Count >= count; }
 
