@@ -203,7 +203,7 @@ namespace DQMtype {
         /// <summary>
         /// Unknown axis values raise an assertion and return nullreal.
         /// </summary>
-        public double GetCoord(Pas_DECL.axis_var_type Axis)
+        public double GetCoord(DQMtype.axis_var_type Axis)
         {
             double Result;
             switch (Axis) {
@@ -233,7 +233,7 @@ namespace DQMtype {
         /// <summary>
         /// Setting an unknown axis raises an assertion and changes no coordinate.
         /// </summary>
-        public void SetCoord(Pas_DECL.axis_var_type Axis, double Value)
+        public void SetCoord(DQMtype.axis_var_type Axis, double Value)
         {
             switch (Axis) {
                 case axis_var_type.east_:
@@ -259,7 +259,7 @@ namespace DQMtype {
         
         [IndexerNameAttribute("Coord")]
         [Browsable(false)]
-        public double this[Pas_DECL.axis_var_type Axis] {
+        public double this[DQMtype.axis_var_type Axis] {
             get {
                 double Result = this.GetCoord(Axis);
                 return Result;

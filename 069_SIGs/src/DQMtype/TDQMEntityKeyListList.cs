@@ -24,9 +24,7 @@ namespace DQMtype
 		/// </summary>
 		public TDQMEntityKeyList AddNew(TDQMEntityBase AReference, TEntityKeyListPurpose APurpose)
 		{
-			TDQMEntityKeyList Result = new TDQMEntityKeyList();
-			Result.Reference = AReference;
-			Result.Purpose = APurpose;
+			TDQMEntityKeyList Result = new TDQMEntityKeyList(AReference, APurpose);
 			Add(Result);
 			return Result;
 		}

@@ -65,11 +65,6 @@ namespace EnhancedObjectList
 			base.Notify(Ptr, Action);
 		}
 
-		public new int Count()
-		{
-			return base.Count;
-		}
-
 		object IReadOnlyEnhancedObjectList.this[int Index]
 		{
 			get { return Get(Index); }

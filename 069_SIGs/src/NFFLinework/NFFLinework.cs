@@ -1,3 +1,4 @@
+#if WITH_MISSING_UNITS // these linework entities derive from TNFFLineworkEntity, whose unit source is not in this part
 namespace NFFLinework
 {
     using Borland.Vcl;
@@ -478,6 +479,7 @@ namespace NFFLinework
         }
     }
 }
+#endif
 namespace PlotType
 {
     using System;
@@ -503,6 +505,7 @@ namespace PlotType
         }
     }
 }
+#if WITH_MISSING_UNITS // these linework entities derive from TNFFLineworkEntity, whose unit source is not in this part
 namespace NFFLinework
 {
     using Borland.Vcl;
@@ -802,6 +805,7 @@ namespace NFFLinework
         }
     }
 }
+#endif
 namespace NFFXML
 {
     using Borland.Vcl;

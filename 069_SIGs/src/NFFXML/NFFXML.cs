@@ -13,7 +13,7 @@ namespace NFFXML
     using XMLUtils.Units;
 
     [TUnitName("NFFXML")]
-    public abstract class TNFFXMLDataIsland : TXMLObject, IDisposable
+    public abstract partial class TNFFXMLDataIsland : TXMLObject, IDisposable
     {
         protected internal bool Disposed_;
 

@@ -17,7 +17,12 @@ namespace Borland.Vcl
             public static readonly __nf2834962a92efce3e8256a4d __nb235c1e93c71e7796b98d39c = new __nf2834962a92efce3e8256a4d();
         }
 
-        public static EStreamError CreateFmt(Borland.Delphi.ClassReference meta, string format, object[] args)
+        public static EStreamError CreateFmt(string format, params object[] args)
+        {
+            return new EStreamError(Borland.Vcl.Units.SysUtils.Format(format, args));
+        }
+
+        public static EStreamError CreateFmt(Borland.Delphi.ClassReference meta, string format, params object[] args)
         {
             return new EStreamError(Borland.Vcl.Units.SysUtils.Format(format, args));
         }

@@ -1,4 +1,5 @@
 // Stand-in for the Delphi for .NET runtime (Borland.Vcl, Controls unit): a Pascal control, kept as a WinForms control.
+using System;
 using System.Windows.Forms;
 
 namespace Borland.Vcl
@@ -9,6 +10,27 @@ namespace Borland.Vcl
         {
             get { return base.Parent as TWinControl; }
             set { base.Parent = value; }
+        }
+
+        /// <summary>Sends a message straight to the control: the method marked with its number handles it; unhandled messages give 0.</summary>
+        public IntPtr Perform(uint msg, IntPtr wParam, IntPtr lParam)
+        {
+            foreach (System.Reflection.MethodInfo m in GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                object[] attrs = m.GetCustomAttributes(typeof(Borland.Delphi.MessageMethodAttribute), true);
+                if (attrs.Length == 0 || ((Borland.Delphi.MessageMethodAttribute)attrs[0]).Message != (int)msg) continue;
+                System.Reflection.ParameterInfo[] ps = m.GetParameters();
+                if (ps.Length != 1) continue;
+                System.Type pt = ps[0].ParameterType.IsByRef ? ps[0].ParameterType.GetElementType() : ps[0].ParameterType;
+                TMessage message = (TMessage)Activator.CreateInstance(pt);
+                message.Msg = (int)msg;
+                message.WParam = wParam;
+                message.LParam = lParam;
+                object[] args = { message };
+                m.Invoke(this, args);
+                return ((TMessage)args[0]).Result;
+            }
+            return IntPtr.Zero;
         }
 
         public static bool InheritsFrom(Borland.Delphi.ClassReference self, Borland.Delphi.ClassReference aClass)

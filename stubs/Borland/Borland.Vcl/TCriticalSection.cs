@@ -11,6 +11,8 @@ namespace Borland.Vcl
         public void Release() { Monitor.Exit(gate); }
         public void Enter() { Acquire(); }
         public void Leave() { Release(); }
+        public bool TryEnter() { return Monitor.TryEnter(gate); }
+
         public void Free() { }
     }
 }

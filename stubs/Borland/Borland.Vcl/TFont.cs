@@ -11,13 +11,13 @@ namespace Borland.Vcl
         private string name = "Tahoma";
         private TFontStyles style;
         private TColor color = TColor.clWindowText;
-        private byte charset = 1;
+        private TFontCharset charset = TFontCharset.DEFAULT_CHARSET;
         private TFontPitch pitch;
 
         public string Name { get { return name; } set { name = value; Changed(); } }
         public TFontStyles Style { get { return style; } set { style = value; Changed(); } }
         public TColor Color { get { return color; } set { color = value; Changed(); } }
-        public byte Charset { get { return charset; } set { charset = value; Changed(); } }
+        public TFontCharset Charset { get { return charset; } set { charset = value; Changed(); } }
         public TFontPitch Pitch { get { return pitch; } set { pitch = value; Changed(); } }
         public int PixelsPerInch = 96;
 

@@ -15,6 +15,15 @@ namespace Borland.Vcl
 
         public new TFont Font { get { return font; } }
 
+        public string Caption
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>The control that takes focus for the label's accelerator key.</summary>
+        public TWinControl FocusControl { get; set; }
+
         /// <summary>When set, the label takes its parent's font; when cleared, its own.</summary>
         public bool ParentFont
         {

@@ -5,9 +5,11 @@ using System.Collections.Generic;
 
 namespace Borland.Vcl
 {
-    public class TList : IEnumerable
+    public class TList : TListCore, IEnumerable
     {
         private readonly List<object> items = new List<object>();
+
+        protected override int GetCount() { return items.Count; }
 
         public TList() { }
 
@@ -33,7 +35,9 @@ namespace Borland.Vcl
             set { Put(index, value); }
         }
 
-        public object Items(int index) { return Get(index); }
+        public object get_Items(int index) { return Get(index); }
+
+        public void set_Items(int index, object item) { Put(index, item); }
 
         protected void CheckIndex(int index)
         {
@@ -168,6 +172,47 @@ namespace Borland.Vcl
         {
             Clear();
             for (int i = 0; i < source.Count; i++) Add(source[i]);
+        }
+
+        /// <summary>Combines ListA (and ListB, when given, in place of this list's items) into this list by Op.</summary>
+        public void Assign(TList listA, TListAssignOp op, TList listB)
+        {
+            TList source = listA;
+            if (listB != null)
+            {
+                Assign(listA);
+                source = listB;
+            }
+            switch (op)
+            {
+                case TListAssignOp.laCopy:
+                    Assign(source);
+                    break;
+                case TListAssignOp.laAnd:
+                    for (int i = Count - 1; i >= 0; i--) if (source.IndexOf(this[i]) < 0) Delete(i);
+                    break;
+                case TListAssignOp.laOr:
+                    for (int i = 0; i < source.Count; i++) if (IndexOf(source[i]) < 0) Add(source[i]);
+                    break;
+                case TListAssignOp.laXor:
+                    {
+                        TList temp = new TList();
+                        for (int i = 0; i < source.Count; i++) if (IndexOf(source[i]) < 0) temp.Add(source[i]);
+                        for (int i = Count - 1; i >= 0; i--) if (source.IndexOf(this[i]) >= 0) Delete(i);
+                        for (int i = 0; i < temp.Count; i++) Add(temp[i]);
+                        break;
+                    }
+                case TListAssignOp.laSrcUnique:
+                    {
+                        TList temp = new TList();
+                        for (int i = 0; i < source.Count; i++) if (IndexOf(source[i]) < 0) temp.Add(source[i]);
+                        Assign(temp);
+                        break;
+                    }
+                case TListAssignOp.laDestUnique:
+                    for (int i = Count - 1; i >= 0; i--) if (source.IndexOf(this[i]) >= 0) Delete(i);
+                    break;
+            }
         }
 
         /// <summary>The Pascal destructor: empties the list, so an owning list frees its items.</summary>

@@ -6,5 +6,6 @@ namespace Borland.Vcl
         public TColor Color = TColor.clBlack;
         public int Width = 1;
         public TPenStyle Style;
+        public TPenMode Mode = TPenMode.pmCopy;
     }
 }

@@ -5,6 +5,8 @@ namespace Borland.Vcl
     {
         public bool HandleAllocated() { return IsHandleCreated; }
 
+        public void SetFocus() { Focus(); }
+
         /// <summary>The class reference of TWinControl.</summary>
         public class __n5ba6374a88a2a02f3be7817a : TControl.__n4ca8c4fc9c8d6b046098b255
         {

@@ -10,7 +10,7 @@ namespace Locale.Units
     /// and the NoLocale* methods use the invariant culture. In both, the shared null value maps to
     /// and from NullString.
     /// </summary>
-    public sealed class Locale
+    public sealed partial class Locale
     {
         /// <summary>
         /// Removes every occurrence of _FindStr. An empty _FindStr would never be found by AnsiPos,

@@ -213,7 +213,7 @@ namespace MapCtrlsDecls.Units
 				Euclidean distances do not take account for the way the human eye works.
 				This function gives a better measure of perceived colour distance.
 		*/
-            int R = (int)(Math.Round((NativeApi.GetRedComponent((uint)(Colour1)) + NativeApi.GetRedComponent((uint)(Colour2))) / 2.0));
+            int R = (int)(System.Math.Round((NativeApi.GetRedComponent((uint)(Colour1)) + NativeApi.GetRedComponent((uint)(Colour2))) / 2.0));
 
             int dR = NativeApi.GetRedComponent((uint)(Colour1)) - NativeApi.GetRedComponent((uint)(Colour2));
             int dG = NativeApi.GetGreenComponent((uint)(Colour1)) - NativeApi.GetGreenComponent((uint)(Colour2));

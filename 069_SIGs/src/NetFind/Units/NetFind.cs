@@ -18,7 +18,7 @@ namespace NetFind.Units
     /// Holds up to ten system folder paths and the helpers that track names already seen during a
     /// directory search.
     /// </summary>
-    public sealed class NetFind
+    public sealed partial class NetFind
     {
         public const byte Max_Number_System_Dirs = 10;
         public static string[] System_Directory_Paths;

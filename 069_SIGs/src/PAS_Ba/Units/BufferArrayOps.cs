@@ -184,7 +184,7 @@ namespace PAS_Ba.Units {
         {
             TRegistry2 reg;
             
-            reg = new TRegistry2(TRegistry2.LocalRootAccess.HKEY_LOCAL_MACHINE);
+            reg = new TRegistry2(TRegistry2.LocalRootAccess.LocalMachine);
             try {
                 if (reg.OpenKey("Debug", false)) {
                     if (reg.ReadInteger("BAactive") == 1) {

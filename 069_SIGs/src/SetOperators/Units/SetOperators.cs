@@ -1,5 +1,5 @@
 namespace SetOperators.Units {
-    public sealed class SetOperators {
+    public sealed partial class SetOperators {
         static SetOperators() {
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SetOperators).TypeHandle);
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);

@@ -7,7 +7,7 @@ namespace dqmutil.Units
 	/// <summary>
 	/// Rotation helpers, a mouse cursor stack, and small display utilities.
 	/// </summary>
-	public sealed class dqmutil
+	public sealed partial class dqmutil
 	{
 		/// <summary>
 		/// Dependent units, GSXCODE among them, are initialised first, so plotrot exists before any
@@ -43,7 +43,7 @@ namespace dqmutil.Units
 			double osth = default(double);
 			double absValue;
 			Borland.Vcl.Units.Math.SinCos(rot, ref someth, ref osth);
-			if ((double.IsFinite(absValue = System.Math.Abs(someth)) ? absValue : throw new OverflowException()) < 0.0001 || (double.IsFinite(absValue = System.Math.Abs(osth)) ? absValue : throw new OverflowException()) < 0.0001)
+			if ((IsFinite(absValue = System.Math.Abs(someth)) ? absValue : throw new OverflowException()) < 0.0001 || (IsFinite(absValue = System.Math.Abs(osth)) ? absValue : throw new OverflowException()) < 0.0001)
 			{
 				{ }
 			}
@@ -53,13 +53,13 @@ namespace dqmutil.Units
 				double sumOfSquares = default(double);
 				// Scales the sine by the length of the pair, which is about 1, so only rounding is
 				// removed.
-				someth = double.IsFinite(csth = someth / Borland.Delphi.Units.System.Sqrt(double.IsFinite(sumOfSquares = someth * someth + osth * osth) ? sumOfSquares : throw new OverflowException())) ? csth : throw new OverflowException();
+				someth = IsFinite(csth = someth / Borland.Delphi.Units.System.Sqrt(IsFinite(sumOfSquares = someth * someth + osth * osth) ? sumOfSquares : throw new OverflowException())) ? csth : throw new OverflowException();
 				// Negative input gives the atan result less 2*pi. This keeps the sign of the angle
 				// where atan returns a value in 0..2*pi.
 				if (rot < (double)0L)
 				{
 					double shiftedRot;
-					rot = double.IsFinite(shiftedRot = PAS_MATH.Units.PAS_MATH.atan(someth, osth) - 6.283185307179586) ? shiftedRot : throw new OverflowException();
+					rot = IsFinite(shiftedRot = PAS_MATH.Units.PAS_MATH.atan(someth, osth) - 6.283185307179586) ? shiftedRot : throw new OverflowException();
 				}
 				else
 				{
@@ -77,7 +77,7 @@ namespace dqmutil.Units
 			if (rot_ref == BaseType.scale_type.world)
 			{
 				double radians;
-				rot = double.IsFinite(radians = rot + GSXCODE.Units.GSXCODE.plotrot * 0.017453292519943295) ? radians : throw new OverflowException();
+				rot = IsFinite(radians = rot + GSXCODE.Units.GSXCODE.plotrot * 0.017453292519943295) ? radians : throw new OverflowException();
 			}
 		}
 
@@ -94,17 +94,17 @@ namespace dqmutil.Units
 			}
 			double offsetX = default(double);
 			double offsetY = default(double);
-			x = double.IsFinite(offsetX = x - centx) ? offsetX : throw new OverflowException();
-			y = double.IsFinite(offsetY = y - centy) ? offsetY : throw new OverflowException();
+			x = IsFinite(offsetX = x - centx) ? offsetX : throw new OverflowException();
+			y = IsFinite(offsetY = y - centy) ? offsetY : throw new OverflowException();
 			double sin = default(double);
 			double cos = default(double);
 			Borland.Vcl.Units.Math.SinCos(rot, ref sin, ref cos);
 			double rotatedX = default(double);
-			newx = double.IsFinite(rotatedX = centx + (x * cos + y * sin) * (double)(XFactor)) ? rotatedX : throw new OverflowException();
+			newx = IsFinite(rotatedX = centx + (x * cos + y * sin) * (double)(XFactor)) ? rotatedX : throw new OverflowException();
 			double rotatedY = default(double);
 			// With rot = pi/2 the sine is 1, so an offset of (1, 0) becomes (cx + 0, cy - 1): the
 			// turn is clockwise in a y-up frame.
-			newy = double.IsFinite(rotatedY = centy + (y * cos - x * sin) * (double)(YFactor)) ? rotatedY : throw new OverflowException();
+			newy = IsFinite(rotatedY = centy + (y * cos - x * sin) * (double)(YFactor)) ? rotatedY : throw new OverflowException();
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace execute.Units
     /// disabled. The process state below is shared static data, so only one watched launch may run
     /// at a time.
     /// </summary>
-    public sealed class execute
+    public sealed partial class execute
     {
         internal static Borland.Vcl._PROCESS_INFORMATION ProcessInfo;
         internal static Borland.Vcl.TForm ActiveForm;

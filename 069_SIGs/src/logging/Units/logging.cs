@@ -29,7 +29,7 @@ namespace logging.Units
 				// The flag is set before the file is opened, so logging counts as active even if
 				// opening fails.
 				LogActive = true;
-				TRegistry2 temp_reg = new TRegistry2(TRegistry2.LocalRootAccess.Local_m);
+				TRegistry2 temp_reg = new TRegistry2(TRegistry2.LocalRootAccess.LocalMachine);
 				try
 				{
 					// Falls back to a fixed path on drive C when the LogFileName setting is

@@ -181,6 +181,18 @@ namespace Borland.Delphi.Units
 
         public static string __n433a4fb8f6cf7cb9320e9275(byte[] data) { return ShortStringToString(data); }
 
+        public static string _InternalToString_ShortString(byte[] data) { return ShortStringToString(data); }
+
+        public static string _InternalFormattedToString_ShortString(byte[] data, string format, IFormatProvider provider) { return ShortStringToString(data); }
+
+        /// <summary>A short string of at most MaxLength characters holding S.</summary>
+        public static byte[] StringToShortString(string s, int maxLength = 255)
+        {
+            byte[] buffer = null;
+            __nf957b88e6f47dace8bdf982e(ref buffer, maxLength, s);
+            return buffer;
+        }
+
         public static string __n8af9b3a817440de8fb376c3e(byte[] data) { return ShortStringToString(data); }
 
         public static string __nfec5edf5bb838e1b1db4365e(byte[] data, string format, IFormatProvider provider) { return ShortStringToString(data); }

@@ -43,11 +43,11 @@ namespace Borland.Vcl.Units
         public static int Sign(double a) { return a < 0 ? -1 : a > 0 ? 1 : 0; }
         public static int Sign(int a) { return a < 0 ? -1 : a > 0 ? 1 : 0; }
 
-        public static double Sqrt(double a) { return global::System.Math.Sqrt(a); }
         public static double Hypot(double x, double y) { return global::System.Math.Sqrt(x * x + y * y); }
         public static double Power(double b, double e) { return global::System.Math.Pow(b, e); }
         public static double IntPower(double b, int e) { return global::System.Math.Pow(b, e); }
         public static double ArcTan2(double y, double x) { return global::System.Math.Atan2(y, x); }
+        public static double ArcTan(double x) { return global::System.Math.Atan(x); }
         public static double ArcCos(double x) { return global::System.Math.Acos(x); }
         public static double ArcSin(double x) { return global::System.Math.Asin(x); }
         public static double Tan(double x) { return global::System.Math.Tan(x); }

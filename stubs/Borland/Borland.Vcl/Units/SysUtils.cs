@@ -32,6 +32,10 @@ namespace Borland.Vcl.Units
         public const int VER_PLATFORM_WIN32_NT = 2;
 
         public static string DecimalSeparator;
+        public static string ShortDateFormat;
+        public static string LongDateFormat;
+        public static string ShortTimeFormat;
+        public static string LongTimeFormat;
         public static string ThousandSeparator;
         public static TSysLocale SysLocale;
         public static int Win32Platform;
@@ -43,6 +47,11 @@ namespace Borland.Vcl.Units
             NumberFormatInfo nf = CultureInfo.CurrentCulture.NumberFormat;
             DecimalSeparator = nf.NumberDecimalSeparator;
             ThousandSeparator = nf.NumberGroupSeparator;
+            DateTimeFormatInfo df = CultureInfo.CurrentCulture.DateTimeFormat;
+            ShortDateFormat = df.ShortDatePattern.Replace("M", "m");
+            LongDateFormat = df.LongDatePattern.Replace("M", "m");
+            ShortTimeFormat = df.ShortTimePattern.Replace("mm", "nn");
+            LongTimeFormat = df.LongTimePattern.Replace("mm", "nn");
             SysLocale.DefaultLCID = CultureInfo.CurrentCulture.LCID;
             Win32Platform = VER_PLATFORM_WIN32_NT;
             Win32MajorVersion = Environment.OSVersion.Version.Major;
@@ -254,6 +263,11 @@ namespace Borland.Vcl.Units
             {
                 DecimalSeparator = nf.NumberDecimalSeparator;
                 ThousandSeparator = nf.NumberGroupSeparator;
+            DateTimeFormatInfo df = CultureInfo.CurrentCulture.DateTimeFormat;
+            ShortDateFormat = df.ShortDatePattern.Replace("M", "m");
+            LongDateFormat = df.LongDatePattern.Replace("M", "m");
+            ShortTimeFormat = df.ShortTimePattern.Replace("mm", "nn");
+            LongTimeFormat = df.LongTimePattern.Replace("mm", "nn");
                 return Format(format, args);
             }
             finally
@@ -504,7 +518,7 @@ namespace Borland.Vcl.Units
         // ---- files ----
 
         /// <summary>Maps a Windows path to this machine's: backslashes become the local separator.</summary>
-        internal static string LocalPath(string path)
+        public static string LocalPath(string path)
         {
             if (path == null) return null;
             return Path.DirectorySeparatorChar == '\\' ? path : path.Replace('\\', Path.DirectorySeparatorChar);
@@ -531,6 +545,18 @@ namespace Borland.Vcl.Units
             try
             {
                 Directory.Delete(LocalPath(directory), false);
+                return true;
+            }
+            catch (IOException) { return false; }
+            catch (UnauthorizedAccessException) { return false; }
+        }
+
+        /// <summary>Removes the directory; with Recursive its contents go too.</summary>
+        public static bool RemoveDir(string directory, bool recursive)
+        {
+            try
+            {
+                Directory.Delete(LocalPath(directory), recursive);
                 return true;
             }
             catch (IOException) { return false; }
