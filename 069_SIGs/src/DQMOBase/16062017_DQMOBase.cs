@@ -859,8 +859,8 @@ namespace DQMtype
 			{
 				// Each call reads one stored point reference and resolves it through the entity
 				// manager. The order must match SaveToStream.
-				firstPoint = DQMtype.Units.DQMtype.a(Stream, EntityManager);
-				secondPoint = DQMtype.Units.DQMtype.a(Stream, EntityManager);
+				firstPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
+				secondPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
 				Result = true;
 			}
 			return Result;
@@ -1109,9 +1109,9 @@ namespace DQMtype
 			byte tmp__006 = 0;
 			if (base.LoadFromStream(Stream, EntityManager))
 			{
-				this.firstPoint = DQMtype.Units.DQMtype.a(Stream, EntityManager);
-				this.secondPoint = DQMtype.Units.DQMtype.a(Stream, EntityManager);
-				this.centerPoint = DQMtype.Units.DQMtype.a(Stream, EntityManager);
+				this.firstPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
+				this.secondPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
+				this.centerPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
 				// A short read of the direction byte raises EStreamError with the shortfall, which
 				// is 1 when nothing was read. Any nonzero byte loads as clockwise.
 				bytes_read = Stream.Read(ref tmp__006, 1);

@@ -403,7 +403,7 @@ namespace DQMOBase
             EntityStores[(int)DQMtype.entity_type.line_ety] =
                 line_store;
             arc_store = new DQMtype.TDQMArcEtyList();
-            EntityStores[(int)DQMtype.entity_type.circular_arc_ety] =
+            EntityStores[(int)DQMtype.entity_type.arc_ety] =
                 arc_store;
             curve_store = new DQMtype.TDQMCurveEtyList();
             EntityStores[(int)DQMtype.entity_type.curve_ety] =
@@ -418,7 +418,7 @@ namespace DQMOBase
             EntityStores[(int)DQMtype.entity_type.triangle_ety] =
                 tri_store;
             list_store = new DQMtype.TDQMListEtyList();
-            EntityStores[(int)DQMtype.entity_type.text_export_list_ety] =
+            EntityStores[(int)DQMtype.entity_type.list_ety] =
                 list_store;
             for (DQMtype.entity_type i = DQMtype.entity_type.point_ety; (int)i < FreeListCount.Length; ++i)
                 FreeListCount[(int)i] = 0;

@@ -211,8 +211,8 @@ namespace DQMtype
 			Stream.Write(homeXAxisOut, sizeof(byte));
 			homeYAxisOut = (byte)homeYAxisVar;
 			Stream.Write(homeYAxisOut, sizeof(byte));
-			DQMtype.Units.DQMtype.WritePtDefnToStream(Stream, Point3Def);
-			DQMtype.Units.DQMtype.WritePtDefnToStream(Stream, Point4Def);
+			DQMtype.Units.DQMtype.WriteCurveDefnPtToStream(Stream, Point3Def);
+			DQMtype.Units.DQMtype.WriteCurveDefnPtToStream(Stream, Point4Def);
 			return funcresult;
 		}
 
@@ -269,8 +269,8 @@ namespace DQMtype
 					throw EStreamError.CreateFmt(@"%d too few bytes read from stream", new object[]{ sizeof(byte) - count});
 				}
 				homeYAxisVar = (axis_var_type)homeYAxisIn;
-				Point3Def = DQMtype.Units.DQMtype.ReadPtDefnFromStream(Stream, EntityManager);
-				Point4Def = DQMtype.Units.DQMtype.ReadPtDefnFromStream(Stream, EntityManager);
+				Point3Def = DQMtype.Units.DQMtype.ReadCurveDefnPtFromStream(Stream, EntityManager);
+				Point4Def = DQMtype.Units.DQMtype.ReadCurveDefnPtFromStream(Stream, EntityManager);
 				funcresult = true;
 			}
 			return funcresult;

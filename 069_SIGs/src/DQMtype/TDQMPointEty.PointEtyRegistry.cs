@@ -14,6 +14,11 @@ namespace DQMtype
 		{
 			public static PointEtyRegistry PointEtyInstance = new PointEtyRegistry();
 
+			/// <summary>
+			/// The same class reference under the name the entity base unit uses.
+			/// </summary>
+			public static PointEtyRegistry aey = PointEtyInstance;
+
 			public PointEtyRegistry()
 			{
 				FInstanceTypeHandle = typeof(TDQMPointEty).TypeHandle;

@@ -776,6 +776,7 @@ namespace BaseType
         }
     }
 }
+#if WITH_MISSING_UNITS // the coordinate system unit needs the coordinate system database library, which is not here
 namespace CoordinateSystem
 {
     [System.Runtime.InteropServices.StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -821,3 +822,4 @@ namespace CoordinateSystem
         }
     }
 }
+#endif

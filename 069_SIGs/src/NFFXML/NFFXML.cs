@@ -159,7 +159,7 @@ namespace NFFXML
     }
 
     [TUnitName("NFFXML")]
-    public class TNFFGestaltDataIsland : TNFFXMLDataIsland
+    public partial class TNFFGestaltDataIsland : TNFFXMLDataIsland
     {
         internal string programIdentity;
         internal string userIdentity;
@@ -476,7 +476,7 @@ namespace NFFXML
         }
     }
     [TUnitName("NFFXML")]
-    public class TNFFInstructionsDataIsland:TNFFXMLDataIsland 
+    public partial class TNFFInstructionsDataIsland:TNFFXMLDataIsland 
     {
         internal TStringList instructions;
         

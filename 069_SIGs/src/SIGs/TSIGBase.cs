@@ -196,11 +196,11 @@ namespace SIGs
                 global::System.Diagnostics.Debug.Assert(false, "Assertion failure", "C:\\Dev v7.6-CYRAREX\\libraries\\common\\SIGs.pas", 842);
             }
             Type Type_ = Type.GetTypeFromHandle(subscriberInterfaceHandle);
-            if (!Type_.IsInstanceOfType(this))
+            if (!Type_.IsInstanceOfType(Subscriber))
             {
                 throw new InvalidCastException();
             }
-            object Temp_Object_ = (object)this;
+            object Temp_Object_ = Subscriber;
             if (subscribers.IndexOf(Temp_Object_) != -1)
             {
                 subscribers.Remove(Temp_Object_);

@@ -38,6 +38,11 @@ namespace Borland.Vcl
             return Borland.Delphi.TObjectHelper.InheritsFrom(self, aClass);
         }
 
+        /// <summary>The number of child controls.</summary>
+        public int ControlCount { get { return base.Controls.Count; } }
+
+        public Control get_Controls(int index) { return base.Controls[index]; }
+
         public void Free() { Dispose(); }
 
         /// <summary>The class reference of TControl.</summary>

@@ -1,10 +1,9 @@
-// Stand-in for the Delphi for .NET runtime (Borland.Vcl, StdCtrls unit): an edit box, kept as a WinForms text box.
-using System.Windows.Forms;
-
+// Stand-in for the Delphi for .NET runtime (Borland.Vcl, StdCtrls unit): an edit box; a windowed control whose Text is the edited text.
 namespace Borland.Vcl
 {
-    public class TCustomEdit : TextBox
+    public class TCustomEdit : TWinControl
     {
-        public void SetFocus() { Focus(); }
+        /// <summary>When set, the user may not change the text.</summary>
+        public bool ReadOnly { get; set; }
     }
 }

@@ -13,6 +13,8 @@ namespace Borland.Vcl
 
         public static implicit operator int(TValueRelationship r) { return r.value; }
 
+        public static explicit operator TValueRelationship(int v) { return new TValueRelationship(v < 0 ? -1 : v > 0 ? 1 : 0); }
+
         public static bool operator ==(TValueRelationship a, TValueRelationship b) { return a.value == b.value; }
         public static bool operator !=(TValueRelationship a, TValueRelationship b) { return a.value != b.value; }
 
