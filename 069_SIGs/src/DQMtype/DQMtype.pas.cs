@@ -13,7 +13,7 @@ using BaseType.Units;
 namespace DQMtype
 {
 	[TUnitName("DQMtype")]
-	public class TDQMCurveEty : TDQMEntityBase
+	public partial class TDQMCurveEty : TDQMEntityBase
 	{
 		internal TDQMPointEty firstPoint;
 		internal TDQMPointEty secondPoint;
@@ -211,8 +211,8 @@ namespace DQMtype
 			Stream.Write(homeXAxisOut, sizeof(byte));
 			homeYAxisOut = (byte)homeYAxisVar;
 			Stream.Write(homeYAxisOut, sizeof(byte));
-			DQMtype.Units.DQMtype.WritePtDefnToStream(Stream, Point3Def);
-			DQMtype.Units.DQMtype.WritePtDefnToStream(Stream, Point4Def);
+			DQMtype.Units.DQMtype.WriteCurveDefnPtToStream(Stream, Point3Def);
+			DQMtype.Units.DQMtype.WriteCurveDefnPtToStream(Stream, Point4Def);
 			return funcresult;
 		}
 
@@ -269,8 +269,8 @@ namespace DQMtype
 					throw EStreamError.CreateFmt(@"%d too few bytes read from stream", new object[]{ sizeof(byte) - count});
 				}
 				homeYAxisVar = (axis_var_type)homeYAxisIn;
-				Point3Def = DQMtype.Units.DQMtype.ReadPtDefnFromStream(Stream, EntityManager);
-				Point4Def = DQMtype.Units.DQMtype.ReadPtDefnFromStream(Stream, EntityManager);
+				Point3Def = DQMtype.Units.DQMtype.ReadCurveDefnPtFromStream(Stream, EntityManager);
+				Point4Def = DQMtype.Units.DQMtype.ReadCurveDefnPtFromStream(Stream, EntityManager);
 				funcresult = true;
 			}
 			return funcresult;
@@ -301,7 +301,7 @@ namespace DQMtype
 	}
 
 	[TUnitName("DQMtype")]
-	public class TDQMTextEty : TDQMEntityBase
+	public partial class TDQMTextEty : TDQMEntityBase
 	{
 		internal double xCoord;
 		internal double yCoord;

@@ -9,5 +9,9 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     public interface ICoordinateSystemDefinition
     {
         string Name { get; }
+        /// <summary>The axis along the first coordinate.</summary>
+        Brimeto.Vce.Geometry.PrincipleAxis X { get; }
+        /// <summary>What kind of coordinate system it is.</summary>
+        CoordinateSystemtype CSType { get; }
     }
 }
