@@ -1,0 +1,17 @@
+// Stand-in for Brimeto.DiskIO.OptionsManager of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace Brimeto.DiskIO
+{
+    /// <summary>The host's user options, kept in memory for the session.</summary>
+    public static class OptionsManager
+    {
+        private static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public static int GetInt(string name, int defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToInt32(v, CultureInfo.InvariantCulture) : defaultValue;
+        public static double GetDouble(string name, double defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToDouble(v, CultureInfo.InvariantCulture) : defaultValue;
+        public static void SetValue(string name, object value) => values[name ?? string.Empty] = value;
+    }
+}

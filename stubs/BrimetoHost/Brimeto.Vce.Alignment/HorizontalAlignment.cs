@@ -1,0 +1,11 @@
+// Stand-in for Brimeto.Vce.Alignment.HorizontalAlignment of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Core;
+
+namespace Brimeto.Vce.Alignment
+{
+    /// <summary>A road's horizontal alignment: here only a named member.</summary>
+    public class HorizontalAlignment : EntityBase
+    {
+        public HorizontalAlignment(uint serialNumber) : base(serialNumber) { }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for Brimeto.Vce.Data.Interfaces.ValidationResult of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Data.Interfaces
+{
+    /// <summary>The outcome of an exporter's check of what it is given.</summary>
+    public enum ValidationResult
+    {
+        Success,
+        ErrorList,
+        Confirm,
+        Valid,
+        Invalid,
+        DataIsValid,
+        DataInvalid
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Brimeto.Vce.Data.RawData.RDPoint of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Interfaces;
+
+namespace Brimeto.Vce.Data.RawData
+{
+    /// <summary>A raw-data record that names a point and when it was measured.</summary>
+    public abstract class RDPoint : EntityBase, IPointIDProvider
+    {
+        protected RDPoint(uint serialNumber) : base(serialNumber) { }
+
+        public string PointID { get; set; }
+        public DateTime TimeStampUTC { get; set; }
+    }
+}

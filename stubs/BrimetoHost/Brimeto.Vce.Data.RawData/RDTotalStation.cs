@@ -1,0 +1,23 @@
+// Stand-in for Brimeto.Vce.Data.RawData.RDTotalStation of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Collections.Generic;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.RawData;
+
+namespace Brimeto.Vce.Data.RawData
+{
+    /// <summary>A total-station setup: where it stood, the instrument, the atmosphere and its orientations.</summary>
+    public class RDTotalStation : RDStation
+    {
+        public RDTotalStation(uint serialNumber) : base(serialNumber) { }
+
+        public Vector3D Position { get; set; } = new Vector3D(double.NaN, double.NaN, double.NaN);
+        public RDInstrument Instrument { get; set; } = new RDInstrument();
+        public double InstrumentHeight { get; set; }
+        /// <summary>Degrees Celsius.</summary>
+        public double Temperature { get; set; } = double.NaN;
+        /// <summary>Millibar.</summary>
+        public double Pressure { get; set; } = double.NaN;
+        public RDTSPositionType SetupType { get; set; }
+        public List<RDTSOrientation> Orientations { get; } = new List<RDTSOrientation>();
+    }
+}

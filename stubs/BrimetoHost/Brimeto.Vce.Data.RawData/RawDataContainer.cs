@@ -1,0 +1,31 @@
+// Stand-in for Brimeto.Vce.Data.RawData.RawDataContainer of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.Data.RawData
+{
+    /// <summary>The project's container of raw data (stations, observations, vectors).</summary>
+    public class RawDataContainer : EntityContainerBase
+    {
+        public RawDataContainer(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The project's raw-data container, added under the root the first time.</summary>
+        public static RawDataContainer ProvideRawDataContainer(IProject project)
+        {
+            var root = project.GetMemberContainer(MandatoryContainers.Root);
+            return root.OfType<RawDataContainer>().FirstOrDefault() ?? root.Add<RawDataContainer>();
+        }
+
+        public RawDataAccess RawDataAccess => new RawDataAccess(this);
+
+        /// <summary>The observations to the point with the given serial number.</summary>
+        public IEnumerable<RDGenericObs> GetObservationsTo(uint pointSerialNumber)
+        {
+            var point = Concordance?.Lookup(pointSerialNumber) as Brimeto.Vce.Coordinates.Point;
+            if (point == null) return Enumerable.Empty<RDGenericObs>();
+            return this.OfType<RDGenericObs>().Where(o => o.PointID == point.PointID).ToList();
+        }
+    }
+}
