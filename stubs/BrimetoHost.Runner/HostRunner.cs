@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Interfaces;
+using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.UIManager;
 

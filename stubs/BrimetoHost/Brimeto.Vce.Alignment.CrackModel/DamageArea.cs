@@ -1,0 +1,15 @@
+// Stand-in for Brimeto.Vce.Alignment.CrackModel.DamageArea of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core;
+
+namespace Brimeto.Vce.Alignment.CrackModel
+{
+    /// <summary>A damaged area outlined on an image.</summary>
+    [System.Runtime.InteropServices.Guid("5B1C7C52-3F0E-4C0B-9C6C-2E7E3A1C1002")]
+    public class DamageArea : EntityBase
+    {
+        public DamageArea(uint serialNumber) : base(serialNumber) { }
+    }
+}

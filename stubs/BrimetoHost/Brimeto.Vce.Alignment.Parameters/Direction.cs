@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Alignment.Parameters.Direction of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Alignment.Parameters
+{
+    /// <summary>Which way a curve turns.</summary>
+    public enum Direction
+    {
+        Clockwise,
+        CounterClockwise,
+    }
+}

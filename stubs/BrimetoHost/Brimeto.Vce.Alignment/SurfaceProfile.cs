@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Alignment.SurfaceProfile of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Alignment
+{
+    /// <summary>A surface's elevations along an alignment.</summary>
+    public class SurfaceProfile
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Core.Components.LayerCollection of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Core.Components
+{
+    /// <summary>The project's layers.</summary>
+    public class LayerCollection : EntityContainerBase
+    {
+        public LayerCollection(uint serialNumber) : base(serialNumber) { }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Data.Interfaces.IArchiveImporter of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Data.Interfaces
+{
+    /// <summary>An importer of archives holding several files.</summary>
+    public interface IArchiveImporter
+    {
+    }
+}

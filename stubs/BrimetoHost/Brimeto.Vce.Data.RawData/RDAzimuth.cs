@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Data.RawData.RDAzimuth of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Data.RawData
+{
+    /// <summary>An azimuth observed in raw data.</summary>
+    public class RDAzimuth : RDGenericObs
+    {
+        public RDAzimuth(uint serialNumber) : base(serialNumber) { }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Gem.Model3D of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Core;
+
+namespace Brimeto.Vce.Gem
+{
+    /// <summary>A surface model (triangulated terrain).</summary>
+    public class Model3D : EntityBase
+    {
+        public Model3D(uint serialNumber) : base(serialNumber) { }
+    }
+}

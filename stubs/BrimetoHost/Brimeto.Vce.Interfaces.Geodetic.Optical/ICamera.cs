@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Interfaces.Geodetic.Optical.ICamera of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Interfaces.Geodetic.Optical
+{
+    /// <summary>A camera that took images from a station.</summary>
+    public interface ICamera
+    {
+    }
+}
