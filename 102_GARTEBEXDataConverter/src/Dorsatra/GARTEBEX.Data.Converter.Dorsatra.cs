@@ -10,7 +10,6 @@ using Brimeto.Sdk.Units;
 using Brimeto.Sdk.Surface;
 using Brimeto.Sdk.RawData;
 using GARTEBEX.Imaging.Model;
-using GARTEBEX.Imaging.Processor;
 using Brimeto.Sdk.GraphicsModel;
 using Brimeto.Sdk.Construction;
 using Brimeto.Sdk.DiskIO;
