@@ -179,6 +179,34 @@ namespace Gartebex.Tests
         }
 
         [Fact]
+        public void TablesMarkedForRemovalGoWithTheParagraphsTheyNameWhenNoFieldHasData()
+        {
+            // Opt 40 = remove the table (8) and paragraphs around it (32), one above and one below.
+            string template = WriteTemplate("tables.docx",
+                MappingBlock("1=/Missing", "2=/Present"),
+                new Paragraph(new Run(new Text("Intro"))),
+                new Paragraph(new Run(new Text("Caption of the empty table"))),
+                new Table(new TableRow(Cell(Field("1!Missing", "Opt=40,RPN[1-1]")))),
+                new Paragraph(new Run(new Text("Note of the empty table"))),
+                new Paragraph(new Run(new Text("Caption of the filled table"))),
+                new Table(new TableRow(Cell(Field("2!Present", "Opt=40,RPN[1-1]")))),
+                new Paragraph(new Run(new Text("Note of the filled table"))),
+                new Paragraph(new Run(new Text("Outro"))));
+            string data = WriteData(new XElement("Report", new XElement("Present", "42")));
+            string output = Path.Combine(m_Dir, "out.docx");
+
+            Run(new TransformationManager(data, template, output));
+
+            using (var doc = WordprocessingDocument.Open(output, false))
+            {
+                var body = doc.MainDocumentPart.Document.Body;
+                var paragraphs = body.Elements<Paragraph>().Select(p => p.InnerText).Where(t => t.Length > 0).ToArray();
+                Assert.Equal(new[] { "Intro", "Caption of the filled table", "Note of the filled table", "Outro" }, paragraphs);
+                Assert.Equal("42", body.Elements<Table>().Single().InnerText);
+            }
+        }
+
+        [Fact]
         public void RowsMarkedForRemovalGoWhenTheirFieldHasNoData()
         {
             string template = WriteTemplate("notes.docx",
