@@ -135,7 +135,7 @@ namespace ExportLayout
                 }
                 foreach (Point3d p in bouningPoints)
                 {
-                    if (!p.X.IsBetween(minPoint.X, maxPoint.X, includes: true) || !p.Y.IsBetween(minPoint.Y, maxPoint.Y, includes: true))
+                    if (!p.X.IsBetween(minPoint.X, maxPoint.X, includeBoundary: true) || !p.Y.IsBetween(minPoint.Y, maxPoint.Y, includeBoundary: true))
                     {
                         return false;
                     }

@@ -86,7 +86,7 @@ namespace ExportLayout
                 // above 1 is the only one kept for each sheet.
                 if (viewport.Number > 1)
                 {
-                  var m = new ViewportModel(viewport, purgeObject: true);
+                  var m = new ViewportModel(viewport, willExport: true);
                   // このビューポートレイアウトの凍結レイヤを保存する
                   foreach (ObjectId oid in viewport.GetFrozenLayers())
                   {
