@@ -1,7 +1,7 @@
 // Stands in for PdfiumViewer (the PDFium wrapper): a PDF document. Plain stand-in: Load reads the page tree of
 // a PDF (Root, Pages, Kids, inherited MediaBox and Rotate; objects plain or in Flate object streams) for the page
 // count and page sizes;
-// Render draws a blank page of the asked size, since no PDF renderer is here.
+// Render draws a blank page of the asked size, since no PDF renderer is here. Load takes a stream or a path.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -13,7 +13,7 @@ using System.Text.RegularExpressions;
 
 namespace PdfiumViewer
 {
-    public class PdfDocument
+    public class PdfDocument : IDisposable
     {
         private static readonly Regex ObjectPattern = new Regex(@"(\d+)\s+(\d+)\s+obj\b(.*?)endobj", RegexOptions.Singleline | RegexOptions.Compiled);
         private static readonly Regex RefPattern = new Regex(@"(\d+)\s+\d+\s+R\b", RegexOptions.Compiled);
@@ -36,6 +36,14 @@ namespace PdfiumViewer
         /// Page sizes in points (1/72 inch), rotation applied.
         /// </summary>
         public IList<SizeF> PageSizes => _pageSizes.AsReadOnly();
+
+        public static PdfDocument Load(string path)
+        {
+            using (var stream = File.OpenRead(path))
+            {
+                return Load(stream);
+            }
+        }
 
         public static PdfDocument Load(Stream stream)
         {
@@ -192,6 +200,18 @@ namespace PdfiumViewer
         {
             var matches = Regex.Matches(text, Regex.Escape(key) + @"\s+(\d+)\s+\d+\s+R\b");
             return matches.Count > 0 ? int.Parse(matches[matches.Count - 1].Groups[1].Value, CultureInfo.InvariantCulture) : (int?)null;
+        }
+
+        /// <summary>
+        /// Draws the page as Render with flags does; forPrinting changes nothing on the blank sheet.
+        /// </summary>
+        public Image Render(int page, int width, int height, float dpiX, float dpiY, bool forPrinting)
+        {
+            return Render(page, width, height, dpiX, dpiY, PdfRenderFlags.None);
+        }
+
+        public void Dispose()
+        {
         }
 
         /// <summary>
