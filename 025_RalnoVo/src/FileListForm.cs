@@ -116,7 +116,7 @@ namespace RalnoVo {
 				// The hidden FilePathColumn holds the full path. The other columns only hold
 				// display values.
 				string path = row.Cells[this.FilePathColumn.Index].Value as string;
-				if (FileUtil.IsViewableFile(path, writableOnly: true)) {
+				if (FileUtil.IsViewableFile(path, checkExistence: true)) {
 					list.Add(path);
 				}
 			}
@@ -269,7 +269,7 @@ namespace RalnoVo {
 			List<string> list = new List<string>();
 			foreach (DataGridViewRow row in this.DrawingFileList.Rows) {
 				string path = row.Cells[this.FilePathColumn.Index].Value as string;
-				if (FileUtil.IsDwgFile(path, writableOnly: true)) {
+				if (FileUtil.IsDwgFile(path, checkExistence: true)) {
 					list.Add(path);
 				}
 			}
@@ -283,7 +283,7 @@ namespace RalnoVo {
 			// 設定ダイアログでのレイアウト一覧取得
 			List<DwgFile> files = new List<DwgFile>();
 			// The dialog is filled from _files, not from list. list only decides whether to go on.
-			using (LayoutListForm form = new LayoutListForm(_files.FilePaths.Where(o => FileUtil.IsDwgFile(o, writableOnly: true)), _layoutCache)) {
+			using (LayoutListForm form = new LayoutListForm(_files.FilePaths.Where(o => FileUtil.IsDwgFile(o, checkExistence: true)), _layoutCache)) {
 				form.ShowDialog();
 				// SelectedFiles is read whatever way the dialog was closed. An empty selection
 				// stops in TryExportLayouts.
@@ -554,7 +554,7 @@ namespace RalnoVo {
 			bool dataConverted = false;
 			// DWG files, empty paths and missing files skip conversion and go to the viewer as
 			// they are.
-			if (filePath.IsNotEmpty() && File.Exists(filePath) && !FileUtil.IsDwgFile(filePath, writableOnly: true)) {
+			if (filePath.IsNotEmpty() && File.Exists(filePath) && !FileUtil.IsDwgFile(filePath, checkExistence: true)) {
 				// ビューワー表示用データの変換を行っていないか変換後のファイルが存在しない場合は変換する
 				bool conversionNeeded = false;
 				// A cached conversion is reused unless the source has changed since it was made.
@@ -742,7 +742,7 @@ namespace RalnoVo {
 				if (filePaths != null) {
 					// The drag is accepted if at least one file is viewable. The drop filters out
 					// the rest.
-					accepted = filePaths.Any(o => FileUtil.IsViewableFile(o, writableOnly: true));
+					accepted = filePaths.Any(o => FileUtil.IsViewableFile(o, checkExistence: true));
 				}
 			}
 
@@ -766,7 +766,7 @@ namespace RalnoVo {
 			}
 
 			// リストにファイルパスを追加
-			this.AddFiles(filePaths.Where(o => FileUtil.IsViewableFile(o, writableOnly: true)));
+			this.AddFiles(filePaths.Where(o => FileUtil.IsViewableFile(o, checkExistence: true)));
 		}
 
 		/// <summary>

@@ -141,7 +141,7 @@ namespace RalnoVo
         /// </returns>
         public static bool DecodeCIFString(string orgString, out string newString)
         {
-            return DecodeString(orgString, @"\U+XXXX", @"\U+", "", Encoding.Unicode, out newString);
+            return DecodeString(orgString, @"\U+XXXX", @"\U+", "", Encoding.BigEndianUnicode, out newString);
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace Convert.Tests
     /// <summary>Starts a program of the build under Mono, as the README does, and collects what it prints.</summary>
     internal static class Programs
     {
-        public static (int ExitCode, string Output) Run(string exePath, string arguments, string input = "", int timeoutMs = 60000)
+        public static (int ExitCode, string Output) Run(string exePath, string arguments, string input = "", int timeoutMs = 60000, params (string Name, string Value)[] environment)
         {
             var info = new ProcessStartInfo("mono", "\"" + exePath + "\" " + arguments)
             {
@@ -16,6 +16,10 @@ namespace Convert.Tests
                 RedirectStandardInput = true,
                 WorkingDirectory = Path.GetDirectoryName(exePath)
             };
+            foreach (var (name, value) in environment)
+            {
+                info.EnvironmentVariables[name] = value;
+            }
             using (var process = Process.Start(info))
             {
                 process.StandardInput.Write(input);

@@ -101,6 +101,16 @@ namespace Teigha.DatabaseServices
         public ObjectId MLStyleDictionaryId { get; private set; }
         /// <summary>True when model space is the active space.</summary>
         public bool TileMode { get; set; } = true;
+        public MeasurementValue Measurement { get; set; } = MeasurementValue.Metric;
+        /// <summary>The active model view record ("*Active").</summary>
+        public ObjectId CurrentViewportTableRecordId
+        {
+            get
+            {
+                var vt = (ViewportTable)ViewportTableId.Target;
+                return vt.Has("*Active") ? vt["*Active"] : ObjectId.Null;
+            }
+        }
         public ObjectId CurrentSpaceId { get; set; }
         public ObjectId Clayer { get; set; }
         public ObjectId Textstyle { get; set; }
@@ -236,6 +246,9 @@ namespace Teigha.DatabaseServices
         }
 
         public void SaveAs(string fileName, DwgVersion version) => Write(fileName, version);
+
+        /// <summary>Writes the drawing; the security parameter form of the call, with no security applied.</summary>
+        public void SaveAs(string fileName, DwgVersion version, bool bSaveThumbnailImage) => Write(fileName, version);
 
         /// <summary>Writes the drawing back to the file it was read from, in its version.</summary>
         public void Save()

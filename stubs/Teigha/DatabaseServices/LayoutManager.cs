@@ -14,6 +14,23 @@ namespace Teigha.DatabaseServices
         public static LayoutManager Current => _current;
         private static Database Db => HostApplicationServices.WorkingDatabase ?? throw new Exception(ErrorStatus.NoDocument, "no working database");
         private static DBDictionary Layouts => (DBDictionary)Db.LayoutDictionaryId.Target;
+        /// <summary>The layout shown when the drawing opens; setting it also makes its space the current one.</summary>
+        public string CurrentLayout
+        {
+            get
+            {
+                foreach (var entry in Layouts)
+                    if (((Layout)entry.Value.Target).BlockTableRecordId == Db.CurrentSpaceId) return entry.Key;
+                return "Model";
+            }
+            set
+            {
+                var id = GetLayoutId(value);
+                if (id.IsNull) throw new Exception(ErrorStatus.KeyNotFound, value);
+                Db.CurrentSpaceId = ((Layout)id.Target).BlockTableRecordId;
+                Db.TileMode = ((BlockTableRecord)Db.CurrentSpaceId.Target).Name == BlockTableRecord.ModelSpace;
+            }
+        }
         public ObjectId GetLayoutId(string name) => Layouts.Contains(name) ? Layouts.GetAt(name) : ObjectId.Null;
         /// <summary>A new sheet with its own paper-space block.</summary>
         public ObjectId CreateLayout(string name)
