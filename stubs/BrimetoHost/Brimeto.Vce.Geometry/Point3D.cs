@@ -46,6 +46,7 @@ namespace Brimeto.Vce.Geometry
         }
         public static double SquaredDistance(Point3D a, Point3D b) { double d = Distance(a, b); return d * d; }
         public double DistanceTo(Point3D other) => Distance(this, other);
+        public double Distance2D(Point3D other) => Distance2D(this, other);
         public static Point3D MidPoint(Point3D a, Point3D b) => new Point3D((a.X + b.X) / 2, (a.Y + b.Y) / 2, (a.Z + b.Z) / 2);
         public static Point3D Lerp(Point3D a, Point3D b, double t) => new Point3D(a.X + (b.X - a.X) * t, a.Y + (b.Y - a.Y) * t, a.Z + (b.Z - a.Z) * t);
         public static Point3D MeanValue(IEnumerable<Point3D> points)
@@ -55,6 +56,20 @@ namespace Brimeto.Vce.Geometry
             return new Point3D(list.Average(p => p.X), list.Average(p => p.Y), list.Average(p => p.Z));
         }
         public static bool IsDuplicate(Point3D a, Point3D b) => IsDuplicate(a, b, 1e-6);
+        public bool IsDuplicate(Point3D other) => IsDuplicate(this, other, 1e-6);
+        public bool IsDuplicate2D(Point3D other) => Distance2D(this, other) <= 1e-6;
+        /// <summary>The point without its height.</summary>
+        public Point3D To2D() => new Point3D(X, Y);
+
+        /// <summary>Reads a point a body holds under the name (as written by SubSinkSerialize).</summary>
+        public Point3D(Brimeto.Vce.Persistence.IPersistentComponentSource source, string name)
+        {
+            var xyz = (double[])source.GetArray(name);
+            X = xyz[0]; Y = xyz[1]; Z = xyz[2];
+        }
+
+        /// <summary>Writes the point into a body under the name.</summary>
+        public void SubSinkSerialize(Brimeto.Vce.Persistence.IPersistentComponentSink sink, string name) => sink.AddValue(name, new[] { X, Y, Z });
         public static bool IsDuplicate(Point3D a, Point3D b, double tolerance) => Distance(a, b) <= tolerance;
 
         public bool Equals(Point3D other) => Same(X, other.X) && Same(Y, other.Y) && Same(Z, other.Z);
