@@ -789,7 +789,7 @@ namespace Bentley.EC.ClassEditor
 		/// <returns>File name</returns>
 		protected string FormatSchemaFileName (string path, string schemaFullName)
 			{
-			return path + '\\' + schemaFullName + '.' + ECSCHEMAFILE_EXT;
+			return Path.Combine (path, schemaFullName + '.' + ECSCHEMAFILE_EXT);
 			}
 
 		/// <summary>

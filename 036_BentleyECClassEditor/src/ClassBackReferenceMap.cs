@@ -233,7 +233,7 @@ namespace Bentley.EC.ClassEditor
                         if (null == baseEntry)
                             {
                             classEntryString = string.Format(CultureInfo.InvariantCulture,
-                                Bentley.EC.ClassEditor.Properties.Strings.SchemaNotInMap,
+                                Bentley.EC.ClassEditor.Strings.SchemaNotInMap,
                                 baseClass.Schema.FullName,
                                 baseClass.Name,
                                 currentEntry.Class.Schema.FullName,

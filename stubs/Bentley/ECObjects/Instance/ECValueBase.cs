@@ -1,0 +1,67 @@
+// Stand-in for Bentley.ECObjects.Instance.ECValueBase of the EC object library (not available here): written from what the Bentley parts call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using Bentley.ECObjects.Schema;
+
+namespace Bentley.ECObjects.Instance
+{
+    /// <summary>
+    /// Shared part of instances and struct values: the values of the class's properties, made on first
+    /// access. Access strings are a property name, "Outer.Inner" into a struct, or "[i]" into an array.
+    /// </summary>
+    public abstract class ECValueBase : IECValueContainer
+    {
+        readonly Dictionary<string, IECPropertyValue> _values = new Dictionary<string, IECPropertyValue>(StringComparer.Ordinal);
+
+        protected abstract IECClass ValueClass { get; }
+        protected abstract IECInstance OwnerInstance { get; }
+        protected abstract string Prefix { get; }
+
+        public IECPropertyValue this[string accessString] { get { return GetPropertyValue(accessString); } }
+
+        /// <summary>The value for the access string, or null when the class has no such property.</summary>
+        public IECPropertyValue GetPropertyValue(string accessString)
+        {
+            if (string.IsNullOrEmpty(accessString))
+                return null;
+            int dot = accessString.IndexOf('.');
+            string head = dot < 0 ? accessString : accessString.Substring(0, dot);
+            IECPropertyValue value;
+            if (!_values.TryGetValue(head, out value))
+            {
+                IECProperty property = ValueClass[head];
+                if (property == null)
+                    return null;
+                value = ECPropertyValue.Create(property, this, OwnerInstance, Prefix + head);
+                _values.Add(head, value);
+            }
+            if (dot < 0)
+                return value;
+            IECValueContainer inner = value as IECValueContainer;
+            return inner == null ? null : inner.GetPropertyValue(accessString.Substring(dot + 1));
+        }
+
+        public bool ContainsValues
+        {
+            get
+            {
+                foreach (IECPropertyValue v in _values.Values)
+                    if (!v.IsNull)
+                        return true;
+                return false;
+            }
+        }
+
+        /// <summary>One value for each property of the class.</summary>
+        public IEnumerator GetEnumerator()
+        {
+            List<IECPropertyValue> all = new List<IECPropertyValue>();
+            IEnumerator e = ValueClass.GetEnumerator(true);
+            while (e.MoveNext())
+                all.Add(GetPropertyValue(((IECProperty)e.Current).Name));
+            return all.GetEnumerator();
+        }
+    }
+}

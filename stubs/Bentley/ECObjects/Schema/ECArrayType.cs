@@ -1,0 +1,19 @@
+// Stand-in for Bentley.ECObjects.Schema.ECArrayType of the EC object library (not available here): written from what the Bentley parts call.
+
+namespace Bentley.ECObjects.Schema
+{
+    /// <summary>An array of an element type with occurrence bounds (uint.MaxValue = unbounded).</summary>
+    public class ECArrayType : IECType
+    {
+        public ECArrayType(IECType elementType, uint minOccurs, uint maxOccurs)
+        {
+            ElementType = elementType;
+            MinOccurs = minOccurs;
+            MaxOccurs = maxOccurs;
+        }
+        public IECType ElementType { get; private set; }
+        public uint MinOccurs { get; private set; }
+        public uint MaxOccurs { get; private set; }
+        public string Name { get { return ElementType.Name; } }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for Bentley.ECObjects.Schema.IECSchema of the EC object library (not available here): written from what the Bentley parts call.
+using System.Collections;
+using Bentley.Collections;
+
+namespace Bentley.ECObjects.Schema
+{
+    public interface IECSchema : IECNamed, IECCustomAttributeContainer, IEnumerable
+    {
+        new string Name { get; set; }
+        int VersionMajor { get; set; }
+        int VersionMinor { get; set; }
+        string FullName { get; }
+        string NamespacePrefix { get; set; }
+        IECClass this[string className] { get; }
+        IECClass GetClass(string className);
+        IECClass[] GetClasses();
+        IECRelationshipClass[] GetRelationshipClasses();
+        void AddClass(IECClass ecClass);
+        void RemoveClass(IECClass ecClass);
+        IECSchema[] GetReferencedSchemas();
+        void AddReferencedSchema(IECSchema schema);
+        NamedValueBag ExtendedData { get; }
+        NamedValueBag ExtendedDataValueSetter { get; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Bentley.ECObjects.Schema.IECType of the EC object library (not available here): written from what the Bentley parts call.
+
+namespace Bentley.ECObjects.Schema
+{
+    public interface IECType
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for Bentley.ECSystem.Configuration.ConfigurationRoot of the EC system framework (not available here): written from what the Bentley parts call.
+using System.Xml;
+
+namespace Bentley.ECSystem.Configuration
+{
+    /// <summary>The framework's configuration document (empty unless loaded).</summary>
+    public static class ConfigurationRoot
+    {
+        static readonly XmlDocument s_document = CreateEmpty();
+
+        static XmlDocument CreateEmpty()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.AppendChild(doc.CreateElement("ECConfiguration"));
+            return doc;
+        }
+
+        public static void Load(string xml)
+        {
+            s_document.LoadXml(xml);
+        }
+
+        public static XmlNodeList SelectNodes(string xpath)
+        {
+            return s_document.DocumentElement.SelectNodes(xpath);
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using Bentley.EC.ClassEditor;
+using Bentley.ECObjects;
+using Bentley.ECObjects.Schema;
+using Xunit;
+
+namespace Bentley.Tests
+{
+    public class ClassEditorTests
+    {
+        [Fact]
+        public void Workspace_new_schema_gets_classes_and_properties_from_the_editor_factory()
+        {
+            using (ClassEditorFixture f = new ClassEditorFixture())
+            {
+                IECSchema schema = f.NewSchema("Plant", "pl");
+                ECClassEditorSchemaFactory factory = f.Workspace.SchemaFactory;
+
+                IECClass pipe = factory.CreateClass(schema, "Pipe", null, false);
+                schema.AddClass(pipe);
+                pipe.Add(factory.CreateProperty(pipe, "Diameter", ECObjects.ECObjects.DoubleType));
+                IECClass steelPipe = factory.CreateClass(schema, "SteelPipe", pipe, false);
+                schema.AddClass(steelPipe);
+                steelPipe.Add(factory.CreateProperty(steelPipe, "Grade", ECObjects.ECObjects.StringType));
+
+                Assert.Same(schema, f.Workspace.GetNormalSchemaByFullName("Plant.01.00"));
+                Assert.True(f.Workspace.IsNormalSchemaNew("Plant.01.00"));
+                Assert.Same(steelPipe, f.Workspace.FindClass(schema, "pl:SteelPipe"));
+                Assert.NotNull(steelPipe["Diameter"]);
+                Assert.Equal("pl:Pipe", ECSchemaManager.FormatClassName(pipe.Schema.NamespacePrefix, pipe.Name));
+            }
+        }
+
+        [Fact]
+        public void Workspace_refuses_a_second_schema_of_the_same_name()
+        {
+            using (ClassEditorFixture f = new ClassEditorFixture())
+            {
+                f.NewSchema("Plant", "pl");
+                IECSchema again;
+                string error;
+                Assert.False(f.Workspace.TryCreateAndAddNewSchema("Plant", 1, 0, "p2", null, null, out again, out error));
+                Assert.False(string.IsNullOrEmpty(error));
+                Assert.Single(f.Workspace.Schemas);
+            }
+        }
+
+        [Fact]
+        public void Saved_schema_with_several_classes_loads_back_through_a_new_locater()
+        {
+            using (ClassEditorFixture f = new ClassEditorFixture())
+            {
+                IECSchema schema = f.NewSchema("Plant", "pl");
+                ECClassEditorSchemaFactory factory = f.Workspace.SchemaFactory;
+                IECClass pipe = factory.CreateClass(schema, "Pipe", null, false);
+                schema.AddClass(pipe);
+                pipe.Add(factory.CreateProperty(pipe, "Diameter", ECObjects.ECObjects.DoubleType));
+                IECClass valve = factory.CreateClass(schema, "Valve", null, false);
+                valve.DisplayLabel = "Shut-off valve";
+                schema.AddClass(valve);
+                valve.Add(factory.CreateProperty(valve, "Ports", new ECArrayType(ECObjects.ECObjects.IntegerType, 0, uint.MaxValue)));
+                schema.AddClass(factory.CreateClass(schema, "SteelPipe", pipe, false));
+
+                Assert.True(f.Locater.SaveSchema(schema, f.Folder));
+                Assert.True(File.Exists(Path.Combine(f.Folder, "Plant.01.00.ecschema.xml")));
+
+                // a fresh locater (a new editor session) has nothing cached and must read the file
+                CESchemaFileLocater reader = new CESchemaFileLocater(new ECClassEditorSchemaFactory());
+                IECSchema loaded = reader.LocateSchema("Plant", 1, 0, SchemaMatchType.Exact, null, f.Folder);
+
+                Assert.NotNull(loaded);
+                Assert.NotSame(schema, loaded);
+                Assert.Equal("pl", loaded.NamespacePrefix);
+                Assert.Equal(new[] { "Pipe", "Valve", "SteelPipe" }, Array.ConvertAll(loaded.GetClasses(), c => c.Name));
+                Assert.Equal("Shut-off valve", loaded["Valve"].DisplayLabel);
+                Assert.Same(loaded["Pipe"], loaded["SteelPipe"].BaseClasses[0]);
+                Assert.Equal(uint.MaxValue, ((ECArrayType)loaded["Valve"]["Ports"].Type).MaxOccurs);
+                Assert.Equal(ECObjects.ECObjects.DoubleType.Name, loaded["SteelPipe"]["Diameter"].Type.Name);
+            }
+        }
+    }
+}
