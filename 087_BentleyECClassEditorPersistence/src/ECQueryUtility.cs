@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Bentley.EC.PersistenceProvider;
 using Bentley.EC.Persistence;
 using Bentley.ECObjects.Instance;
 using Bentley.ECPluginCore.ECSchemaConversion;

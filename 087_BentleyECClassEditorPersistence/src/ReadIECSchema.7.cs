@@ -636,7 +636,7 @@ namespace Bentley.EC.ClassEditor.Persistence
 
                             if (null != foundClass)
                                 {
-                                IList<IECClass> derivedClasses = Workspace.FindDerivedClasses(foundClass, false);
+                                IList derivedClasses = Workspace.FindDerivedClasses(foundClass, false);
                                 foreach (IECClass derivedClass in derivedClasses)
                                     {
                                     // The break only stops this derived-class loop. Later ids

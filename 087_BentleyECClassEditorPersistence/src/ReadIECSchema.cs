@@ -326,7 +326,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                         && rcq.RelatedClassSpecifier.RelatedDirection == RelatedInstanceDirection.Forward
                         && rcq.RelatedWhereCriteria[0] is Bentley.EC.Persistence.Query.ECInstanceIdExpression)
                         {
-                        List<IECInstance> derivedClasses = GetClassChildClasses ((Bentley.EC.Persistence.Query.RelatedCriterion)wcs[0], MetaSchema.Schema["ECClassDef"], false, cnt);
+                        IList<IECInstance> derivedClasses = GetClassChildClasses ((Bentley.EC.Persistence.Query.RelatedCriterion)wcs[0], MetaSchema.Schema["ECClassDef"], false, cnt);
                         foreach (IECInstance derivedClass in derivedClasses)
                             {
                             preFilteredQueriedInstances.Add (derivedClass);
@@ -428,7 +428,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                         {
                         // Derived classes are filtered by the Schema property expression given as
                         // the second criterion. This is why true is passed for the schema filter.
-                        List<IECInstance> matchingBaseClasses = GetClassChildClasses ((Bentley.EC.Persistence.Query.RelatedCriterion)wcs[0], MetaSchema.Schema["ECClassDef"], true, cnt);
+                        IList<IECInstance> matchingBaseClasses = GetClassChildClasses ((Bentley.EC.Persistence.Query.RelatedCriterion)wcs[0], MetaSchema.Schema["ECClassDef"], true, cnt);
                         foreach (IECInstance item in matchingBaseClasses)
                             {
                             preFilteredQueriedInstances.Add (item);

@@ -5,5 +5,6 @@ namespace Bentley.Collections
 {
     public interface IExtendedParameters : IDictionary<string, object>, IHasNamedValues
     {
+        bool TryGetValueAs<TValue>(string name, out TValue value);
     }
 }

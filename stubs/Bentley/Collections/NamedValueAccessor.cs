@@ -3,12 +3,15 @@
 namespace Bentley.Collections
 {
     /// <summary>Stores one value of type TValue under the name of TAccessor in a holder's named values.</summary>
-    public static class NamedValueAccessor<TAccessor, TValue>
+    public class NamedValueAccessor<TAccessor, TValue>
     {
         static string Key { get { return typeof(TAccessor).FullName; } }
 
         static NamedValueBag Bag(object holder)
         {
+            NamedValueBag bag = holder as NamedValueBag;
+            if (bag != null)
+                return bag;
             IHasNamedValues h = holder as IHasNamedValues;
             if (h == null)
                 throw new System.ArgumentException("holder carries no named values", "holder");
@@ -21,6 +24,11 @@ namespace Bentley.Collections
             if (holder == null)
                 return false;
             return Bag(holder).TryGetValueAs<TValue>(Key, out value);
+        }
+
+        public static bool IsContainedIn(object holder)
+        {
+            return holder != null && Bag(holder).ContainsKey(Key);
         }
 
         public static void SetIn(object holder, TValue value)

@@ -14,19 +14,35 @@ namespace Bentley.ECObjects
     {
         static readonly List<IECSchemaLocater> s_locaters = new List<IECSchemaLocater>();
 
-    public static readonly Bentley.ECObjects.ECObjectsLogging.ECObjectsLogger Logger = new Bentley.ECObjects.ECObjectsLogging.ECObjectsLogger();
+        public static readonly Bentley.ECObjects.ECObjectsLogging.ECObjectsLogger Logger = new Bentley.ECObjects.ECObjectsLogging.ECObjectsLogger();
 
-        public static readonly IECType StringType = new ECStringType();
-        public static readonly IECType BooleanType = new ECBooleanType();
-        public static readonly IECType IntegerType = new ECIntegerType();
-        public static readonly IECType LongType = new ECLongType();
-        public static readonly IECType DoubleType = new ECDoubleType();
-        public static readonly IECType DateTimeType = new ECDateTimeType();
-        public static readonly IECType BinaryType = new ECBinaryType();
-        public static readonly IECType PointType = new ECPointType();
-        public static readonly IECType GeometryType = new ECGeometryType();
+        static readonly IECPrimitiveType s_string = new ECStringType();
+        static readonly IECPrimitiveType s_boolean = new ECBooleanType();
+        static readonly IECPrimitiveType s_integer = new ECIntegerType();
+        static readonly IECPrimitiveType s_long = new ECLongType();
+        static readonly IECPrimitiveType s_double = new ECDoubleType();
+        static readonly IECPrimitiveType s_dateTime = new ECDateTimeType();
+        static readonly IECPrimitiveType s_binary = new ECBinaryType();
+        static readonly IECPrimitiveType s_point = new ECPointType();
 
-        static readonly IECType[] s_primitiveTypes = { StringType, BooleanType, IntegerType, LongType, DoubleType, DateTimeType, BinaryType, PointType, GeometryType };
+        // Static properties: callers list the primitive types by reflecting over them.
+        public static IECPrimitiveType StringType { get { return s_string; } }
+        public static IECPrimitiveType BooleanType { get { return s_boolean; } }
+        public static IECPrimitiveType IntegerType { get { return s_integer; } }
+        public static IECPrimitiveType LongType { get { return s_long; } }
+        public static IECPrimitiveType DoubleType { get { return s_double; } }
+        public static IECPrimitiveType DateTimeType { get { return s_dateTime; } }
+        public static IECPrimitiveType BinaryType { get { return s_binary; } }
+        public static IECPrimitiveType PointType { get { return s_point; } }
+
+        /// <summary>The geometry types, also listed by reflecting over their static properties.</summary>
+        public static class GeometryType
+        {
+            static readonly IECPrimitiveType s_geometry = new ECGeometryType();
+            public static IECPrimitiveType IGeometry { get { return s_geometry; } }
+        }
+
+        static IECType[] s_primitiveTypes { get { return new IECType[] { StringType, BooleanType, IntegerType, LongType, DoubleType, DateTimeType, BinaryType, PointType, GeometryType.IGeometry }; } }
 
         /// <summary>The primitive type with this name, or null.</summary>
         public static IECType GetPrimitiveType(string typeName)

@@ -19,6 +19,23 @@ namespace Bentley.ECSystem
             s_handlers.Remove(handler);
         }
 
+        /// <summary>Raises an event to the hooks; the last argument asks to stop at the first handler that answers.</summary>
+        public static bool TriggerEvent(string application, int hookCode, object args, bool stopOnFirstAnswer)
+        {
+            int code = 0;
+            bool answered = false;
+            foreach (IEventHookHandler handler in s_handlers.ToArray())
+            {
+                if (handler.EventCallback(application, hookCode, args, ref code))
+                {
+                    answered = true;
+                    if (stopOnFirstAnswer)
+                        break;
+                }
+            }
+            return answered;
+        }
+
         /// <summary>Calls each handler until one answers true; returns that answer and its code.</summary>
         public static bool RaiseEvent(string application, int hookCode, object args, ref int returnCode)
         {

@@ -8,12 +8,12 @@ using Bentley.ECObjects.Schema;
 namespace Bentley.ECObjects.Instance
 {
     /// <summary>An array value; "[i]" gives member i, growing the array to reach it.</summary>
-    public class ECArrayValue : ECPropertyValue, IECValueContainer
+    public class ECArrayValue : ECPropertyValue, IECArrayValue
     {
         readonly List<IECPropertyValue> _items = new List<IECPropertyValue>();
-        readonly ECArrayType _arrayType;
+        readonly IECArrayType _arrayType;
 
-        internal ECArrayValue(IECProperty property, ECArrayType arrayType, IECValueContainer container, IECInstance instance, string accessString)
+        internal ECArrayValue(IECProperty property, IECArrayType arrayType, IECValueContainer container, IECInstance instance, string accessString)
             : base(property, container, instance, accessString, arrayType)
         {
             _arrayType = arrayType;
@@ -22,11 +22,29 @@ namespace Bentley.ECObjects.Instance
         public override bool IsArray { get { return true; } }
         public override bool IsNull { get { return _items.Count == 0; } }
         public int Count { get { return _items.Count; } }
+        public IEnumerable ContainedValues { get { return _items.ToArray(); } }
 
         public void Clear() { _items.Clear(); }
+        public void RemoveAt(int index) { _items.RemoveAt(index); }
 
-        public new IECPropertyValue this[string accessString] { get { return GetPropertyValue(accessString); } }
-        IECPropertyValue IECValueContainer.this[string accessString] { get { return GetPropertyValue(accessString); } }
+        public IECPropertyValue Add()
+        {
+            IECPropertyValue item = Create(Property, _arrayType.ElementType, this, Instance, AccessString + "[" + _items.Count.ToString(CultureInfo.InvariantCulture) + "]");
+            _items.Add(item);
+            return item;
+        }
+
+        public IECPropertyValue this[int index]
+        {
+            get
+            {
+                while (_items.Count <= index)
+                    Add();
+                return _items[index];
+            }
+        }
+
+        public IECPropertyValue this[string accessString] { get { return GetPropertyValue(accessString); } }
 
         public IECPropertyValue GetPropertyValue(string accessString)
         {
@@ -36,15 +54,21 @@ namespace Bentley.ECObjects.Instance
             int index = int.Parse(accessString.Substring(1, close - 1), CultureInfo.InvariantCulture);
             if (index < 0)
                 throw new ArgumentOutOfRangeException("accessString");
-            while (_items.Count <= index)
-                _items.Add(Create(Property, _arrayType.ElementType, this, Instance, AccessString + "[" + _items.Count.ToString(CultureInfo.InvariantCulture) + "]"));
-            IECPropertyValue item = _items[index];
+            IECPropertyValue item = this[index];
             if (close + 1 < accessString.Length && accessString[close + 1] == '.')
                 return ((IECValueContainer)item).GetPropertyValue(accessString.Substring(close + 2));
             return item;
         }
 
+        public IECPropertyValue FindPropertyValue(string accessString, bool createIfMissing, bool includeNull, bool searchStructs)
+        {
+            return GetPropertyValue(accessString);
+        }
+
+        public void RemoveValue(IECPropertyValue value) { _items.Remove(value); }
+
         public bool ContainsValues { get { return _items.Count > 0; } }
         public IEnumerator GetEnumerator() { return _items.GetEnumerator(); }
+        public IEnumerator GetEnumerator(bool includeAll) { return _items.GetEnumerator(); }
     }
 }

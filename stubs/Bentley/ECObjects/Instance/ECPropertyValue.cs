@@ -26,8 +26,8 @@ namespace Bentley.ECObjects.Instance
 
         internal static IECPropertyValue Create(IECProperty property, IECType type, IECValueContainer container, IECInstance instance, string accessString)
         {
-            if (type is ECArrayType)
-                return new ECArrayValue(property, (ECArrayType)type, container, instance, accessString);
+            if (type is IECArrayType)
+                return new ECArrayValue(property, (IECArrayType)type, container, instance, accessString);
             if (type is IECClass)
                 return new ECStructValue(property, (IECClass)type, container, instance, accessString);
             return new ECPropertyValue(property, container, instance, accessString, type);
@@ -40,6 +40,7 @@ namespace Bentley.ECObjects.Instance
         public IECInstance Instance { get; private set; }
 
         public virtual bool IsNull { get { return _value == null; } }
+        public bool IsReadOnly { get { return Property != null && Property.IsReadOnly; } }
         public bool IsPrimitive { get { return !IsStruct && !IsArray; } }
         public virtual bool IsStruct { get { return false; } }
         public virtual bool IsArray { get { return false; } }

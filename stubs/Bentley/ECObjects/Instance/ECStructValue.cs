@@ -5,7 +5,7 @@ using Bentley.ECObjects.Schema;
 namespace Bentley.ECObjects.Instance
 {
     /// <summary>A struct value: holds the values of its struct class's properties.</summary>
-    public class ECStructValue : ECPropertyValue, IECValueContainer
+    public class ECStructValue : ECPropertyValue, IECStructValue
     {
         readonly Members _members;
 
@@ -18,11 +18,14 @@ namespace Bentley.ECObjects.Instance
         public override bool IsStruct { get { return true; } }
         public override bool IsNull { get { return !_members.ContainsValues; } }
 
-        public new IECPropertyValue this[string accessString] { get { return _members.GetPropertyValue(accessString); } }
-        IECPropertyValue IECValueContainer.this[string accessString] { get { return _members.GetPropertyValue(accessString); } }
+        public IECPropertyValue this[string accessString] { get { return _members.GetPropertyValue(accessString); } }
         public IECPropertyValue GetPropertyValue(string accessString) { return _members.GetPropertyValue(accessString); }
+        public IECPropertyValue FindPropertyValue(string accessString, bool createIfMissing, bool includeNull, bool searchStructs) { return _members.FindPropertyValue(accessString, createIfMissing, includeNull, searchStructs); }
+        public void RemoveValue(IECPropertyValue value) { _members.RemoveValue(value); }
+        public void SetAsString(string accessString, string value) { _members.SetAsString(accessString, value); }
         public bool ContainsValues { get { return _members.ContainsValues; } }
         public IEnumerator GetEnumerator() { return _members.GetEnumerator(); }
+        public IEnumerator GetEnumerator(bool includeAll) { return _members.GetEnumerator(includeAll); }
 
         sealed class Members : ECValueBase
         {

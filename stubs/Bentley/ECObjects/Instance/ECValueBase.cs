@@ -11,7 +11,7 @@ namespace Bentley.ECObjects.Instance
     /// Shared part of instances and struct values: the values of the class's properties, made on first
     /// access. Access strings are a property name, "Outer.Inner" into a struct, or "[i]" into an array.
     /// </summary>
-    public abstract class ECValueBase : IECValueContainer
+    public abstract class ECValueBase : IECNamedValueContainer
     {
         readonly Dictionary<string, IECPropertyValue> _values = new Dictionary<string, IECPropertyValue>(StringComparer.Ordinal);
 
@@ -43,6 +43,28 @@ namespace Bentley.ECObjects.Instance
             return inner == null ? null : inner.GetPropertyValue(accessString.Substring(dot + 1));
         }
 
+        public IECPropertyValue FindPropertyValue(string accessString, bool createIfMissing, bool includeNull, bool searchStructs)
+        {
+            IECPropertyValue value = GetPropertyValue(accessString);
+            if (value == null)
+                return null;
+            return createIfMissing || includeNull || !value.IsNull ? value : null;
+        }
+
+        public void RemoveValue(IECPropertyValue value)
+        {
+            if (value != null && value.Property != null)
+                _values.Remove(value.Property.Name);
+        }
+
+        public void SetAsString(string accessString, string value)
+        {
+            IECPropertyValue v = GetPropertyValue(accessString);
+            if (v == null)
+                throw new ECObjectsException.PropertyNotFound(ValueClass, accessString);
+            v.StringValue = value;
+        }
+
         public bool ContainsValues
         {
             get
@@ -55,12 +77,18 @@ namespace Bentley.ECObjects.Instance
         }
 
         /// <summary>One value for each property of the class.</summary>
-        public IEnumerator GetEnumerator()
+        public IEnumerator GetEnumerator() { return GetEnumerator(true); }
+
+        public IEnumerator GetEnumerator(bool includeAll)
         {
             List<IECPropertyValue> all = new List<IECPropertyValue>();
             IEnumerator e = ValueClass.GetEnumerator(true);
             while (e.MoveNext())
-                all.Add(GetPropertyValue(((IECProperty)e.Current).Name));
+            {
+                IECPropertyValue v = GetPropertyValue(((IECProperty)e.Current).Name);
+                if (includeAll || !v.IsNull)
+                    all.Add(v);
+            }
             return all.GetEnumerator();
         }
     }

@@ -4,11 +4,15 @@ using Bentley.ECObjects.Schema;
 
 namespace Bentley.ECObjects.Instance
 {
-    public interface IECInstance : IECValueContainer
+    public interface IECInstance : IECNamedValueContainer
     {
         IECClass ClassDefinition { get; }
         string InstanceId { get; set; }
+        /// <summary>What the instance stands for in the editor (e.g. the schema item it shows).</summary>
+        object Enabler { get; set; }
         NamedValueBag ExtendedData { get; }
         NamedValueBag ExtendedDataValueSetter { get; }
+        IECRelationshipInstanceCollection GetRelationshipInstances();
+        IECInstance Clone();
     }
 }

@@ -9,6 +9,7 @@ namespace Bentley.ECObjects.Instance
         IECProperty Property { get; }
         IECType Type { get; }
         bool IsNull { get; }
+        bool IsReadOnly { get; }
         bool IsPrimitive { get; }
         bool IsStruct { get; }
         bool IsArray { get; }

@@ -7,6 +7,10 @@ namespace Bentley.ECObjects.Instance
     {
         IECPropertyValue this[string accessString] { get; }
         IECPropertyValue GetPropertyValue(string accessString);
+        IEnumerator GetEnumerator(bool includeAll);
+        /// <summary>The value if it is set (or, with the flags, made for the asking); null otherwise.</summary>
+        IECPropertyValue FindPropertyValue(string accessString, bool createIfMissing, bool includeNull, bool searchStructs);
+        void RemoveValue(IECPropertyValue value);
         bool ContainsValues { get; }
     }
 }

@@ -5,25 +5,56 @@ using Bentley.ECObjects.Instance;
 
 namespace Bentley.ECObjects.Schema
 {
-    /// <summary>The custom attribute instances held by a schema, class, property or relationship end, keyed by class name.</summary>
+    /// <summary>The custom attribute instances of one container, keyed by class name; Inherited supplies more to look in.</summary>
     public class CustomAttributeSet : IECCustomAttributeContainer
     {
         readonly List<IECInstance> _items = new List<IECInstance>();
+        readonly Func<IEnumerable<IECCustomAttributeContainer>> _inherited;
 
-        public IECInstance GetCustomAttributes(string className)
+        public CustomAttributeSet() : this(null) { }
+
+        public CustomAttributeSet(Func<IEnumerable<IECCustomAttributeContainer>> inherited)
+        {
+            _inherited = inherited;
+        }
+
+        public IECInstance GetPrimaryCustomAttributes(string className)
         {
             return _items.Find(i => string.Equals(i.ClassDefinition.Name, className, StringComparison.Ordinal));
         }
 
-        public IECInstance[] GetPrimaryCustomAttributes()
+        public IECInstance GetPrimaryCustomAttributes(IECClass customAttributeClass) { return GetPrimaryCustomAttributes(customAttributeClass.Name); }
+        public IECInstance[] GetPrimaryCustomAttributes() { return _items.ToArray(); }
+        public IList<IECInstance> GetPrimaryCustomAttributeList() { return _items.ToArray(); }
+
+        public IECInstance GetCustomAttributes(string className)
         {
-            return _items.ToArray();
+            IECInstance own = GetPrimaryCustomAttributes(className);
+            if (own != null || _inherited == null)
+                return own;
+            foreach (IECCustomAttributeContainer c in _inherited())
+            {
+                IECInstance found = c.GetCustomAttributes(className);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
-        public IECInstance[] GetCustomAttributeList()
+        public IECInstance GetCustomAttributes(IECClass customAttributeClass) { return GetCustomAttributes(customAttributeClass.Name); }
+
+        public IList<IECInstance> GetCustomAttributes()
         {
-            return _items.ToArray();
+            List<IECInstance> all = new List<IECInstance>(_items);
+            if (_inherited != null)
+                foreach (IECCustomAttributeContainer c in _inherited())
+                    foreach (IECInstance i in c.GetCustomAttributes())
+                        if (!all.Exists(x => x.ClassDefinition.Name == i.ClassDefinition.Name))
+                            all.Add(i);
+            return all.ToArray();
         }
+
+        public IList<IECInstance> GetCustomAttributeList() { return GetCustomAttributes(); }
 
         public void SetCustomAttribute(IECInstance customAttribute)
         {
@@ -33,9 +64,11 @@ namespace Bentley.ECObjects.Schema
             _items.Add(customAttribute);
         }
 
-        public void RemoveCustomAttribute(string className)
+        public bool RemoveCustomAttribute(string className)
         {
-            _items.RemoveAll(i => string.Equals(i.ClassDefinition.Name, className, StringComparison.Ordinal));
+            return _items.RemoveAll(i => string.Equals(i.ClassDefinition.Name, className, StringComparison.Ordinal)) > 0;
         }
+
+        public bool RemoveCustomAttribute(IECClass customAttributeClass) { return RemoveCustomAttribute(customAttributeClass.Name); }
     }
 }

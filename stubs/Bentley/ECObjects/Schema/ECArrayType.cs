@@ -3,8 +3,10 @@
 namespace Bentley.ECObjects.Schema
 {
     /// <summary>An array of an element type with occurrence bounds (uint.MaxValue = unbounded).</summary>
-    public class ECArrayType : IECType
+    public class ECArrayType : IECArrayType
     {
+        public ECArrayType(IECType elementType) : this(elementType, 0, uint.MaxValue) { }
+
         public ECArrayType(IECType elementType, uint minOccurs, uint maxOccurs)
         {
             ElementType = elementType;
@@ -15,5 +17,11 @@ namespace Bentley.ECObjects.Schema
         public uint MinOccurs { get; private set; }
         public uint MaxOccurs { get; private set; }
         public string Name { get { return ElementType.Name; } }
+
+        public bool CanOverride(IECType baseType)
+        {
+            IECArrayType other = baseType as IECArrayType;
+            return other != null && ElementType.CanOverride(other.ElementType);
+        }
     }
 }

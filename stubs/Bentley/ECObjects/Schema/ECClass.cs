@@ -2,17 +2,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Bentley.Collections;
 using Bentley.ECObjects.Instance;
 
 namespace Bentley.ECObjects.Schema
 {
-    public class ECClass : IECClass, IHasNamedValues
+    public class ECClass : CustomAttributeContainerBase, IECClass
     {
         readonly List<IECProperty> _properties = new List<IECProperty>();
         readonly List<IECClass> _baseClasses = new List<IECClass>();
-        readonly CustomAttributeSet _attributes = new CustomAttributeSet();
-        readonly NamedValueBag _extendedData = new NamedValueBag();
 
         public ECClass(string name) : this(name, false) { }
 
@@ -21,6 +18,12 @@ namespace Bentley.ECObjects.Schema
             Name = name;
             IsStruct = isStruct;
             IsDomainClass = !isStruct;
+        }
+
+        protected override IEnumerable<IECCustomAttributeContainer> InheritedContainers()
+        {
+            foreach (IECClass b in _baseClasses)
+                yield return b;
         }
 
         public string Name { get; set; }
@@ -41,6 +44,18 @@ namespace Bentley.ECObjects.Schema
         }
 
         public void RemoveBaseClass(IECClass baseClass) { _baseClasses.Remove(baseClass); }
+
+        public bool Is(IECClass other)
+        {
+            if (ECClassHelper.AreEqual(this, other))
+                return true;
+            foreach (IECClass b in _baseClasses)
+                if (b.Is(other))
+                    return true;
+            return false;
+        }
+
+        public bool CanOverride(IECType baseType) { return ReferenceEquals(this, baseType) || (baseType is IECClass && Is((IECClass)baseType)); }
 
         /// <summary>Finds a property here or, failing that, in a base class.</summary>
         public IECProperty this[string propertyName]
@@ -72,6 +87,15 @@ namespace Bentley.ECObjects.Schema
             if (FindLocalProperty(property.Name) != null)
                 throw new ECObjectsException.DuplicateProperty(property.Name, Name);
             property.ClassDefinition = this;
+            foreach (IECClass baseClass in _baseClasses)
+            {
+                IECProperty inherited = baseClass[property.Name];
+                if (inherited != null)
+                {
+                    property.BaseProperty = inherited;
+                    break;
+                }
+            }
             _properties.Add(property);
         }
 
@@ -81,12 +105,14 @@ namespace Bentley.ECObjects.Schema
             return p != null && _properties.Remove(p);
         }
 
-        public IECInstance CreateInstance() { return new ECInstance(this); }
+        public virtual IECInstance CreateInstance() { return new ECInstance(this); }
 
         /// <summary>All properties, the inherited ones first (each name once, the nearest definition wins).</summary>
-        public IEnumerator GetEnumerator() { return GetEnumerator(true); }
+        public IEnumerator<IECProperty> GetEnumerator() { return GetEnumerator(true); }
 
-        public IEnumerator GetEnumerator(bool includeInherited)
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(true); }
+
+        public IEnumerator<IECProperty> GetEnumerator(bool includeInherited)
         {
             if (!includeInherited)
                 return new List<IECProperty>(_properties).GetEnumerator();
@@ -104,16 +130,6 @@ namespace Bentley.ECObjects.Schema
             all.AddRange(_properties);
             return all.GetEnumerator();
         }
-
-        public NamedValueBag ExtendedData { get { return _extendedData; } }
-        public NamedValueBag ExtendedDataValueSetter { get { return _extendedData; } }
-        public NamedValueBag NamedValues { get { return _extendedData; } }
-
-        public IECInstance GetCustomAttributes(string className) { return _attributes.GetCustomAttributes(className); }
-        public IECInstance[] GetPrimaryCustomAttributes() { return _attributes.GetPrimaryCustomAttributes(); }
-        public IECInstance[] GetCustomAttributeList() { return _attributes.GetCustomAttributeList(); }
-        public void SetCustomAttribute(IECInstance customAttribute) { _attributes.SetCustomAttribute(customAttribute); }
-        public void RemoveCustomAttribute(string className) { _attributes.RemoveCustomAttribute(className); }
 
         public override string ToString() { return Name; }
     }

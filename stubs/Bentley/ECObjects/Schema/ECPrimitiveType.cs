@@ -3,7 +3,7 @@
 namespace Bentley.ECObjects.Schema
 {
     /// <summary>Base of the primitive EC types; each type has its own class, named by the type.</summary>
-    public abstract class ECPrimitiveType : IECType
+    public abstract class ECPrimitiveType : IECPrimitiveType
     {
         protected ECPrimitiveType(string name) { Name = name; }
         public string Name { get; private set; }
@@ -13,6 +13,8 @@ namespace Bentley.ECObjects.Schema
         {
             return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
+        /// <summary>A primitive property may only override one of the same type.</summary>
+        public bool CanOverride(IECType baseType) { return baseType != null && baseType.GetType() == GetType(); }
         public override string ToString() { return Name; }
     }
 }

@@ -3,17 +3,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using Bentley.Collections;
-using Bentley.ECObjects.Instance;
 
 namespace Bentley.ECObjects.Schema
 {
-    public class ECSchema : IECSchema, IHasNamedValues
+    public class ECSchema : CustomAttributeContainerBase, IECSchema, IECSettableNamespaceAndVersion
     {
         readonly List<IECClass> _classes = new List<IECClass>();
         readonly List<IECSchema> _references = new List<IECSchema>();
-        readonly CustomAttributeSet _attributes = new CustomAttributeSet();
-        readonly NamedValueBag _extendedData = new NamedValueBag();
 
         public ECSchema(string name, int versionMajor, int versionMinor, string namespacePrefix)
         {
@@ -30,6 +26,7 @@ namespace Bentley.ECObjects.Schema
         public string DisplayLabel { get; set; }
         public string Description { get; set; }
         public string FullName { get { return ECObjects.FormatFullSchemaName(Name, VersionMajor, VersionMinor); } }
+        public bool IsSupplemented { get { return SupplementedSchemaBuilder.IsSupplemented(this); } }
 
         public IECClass this[string className] { get { return GetClass(className); } }
 
@@ -39,6 +36,7 @@ namespace Bentley.ECObjects.Schema
         }
 
         public IECClass[] GetClasses() { return _classes.ToArray(); }
+        public IECClass[] GetStructs() { return _classes.FindAll(c => c.IsStruct).ToArray(); }
 
         public IECRelationshipClass[] GetRelationshipClasses()
         {
@@ -59,10 +57,7 @@ namespace Bentley.ECObjects.Schema
             _classes.Add(ecClass);
         }
 
-        public void RemoveClass(IECClass ecClass)
-        {
-            _classes.Remove(ecClass);
-        }
+        public void RemoveClass(IECClass ecClass) { _classes.Remove(ecClass); }
 
         public IECSchema[] GetReferencedSchemas() { return _references.ToArray(); }
 
@@ -72,23 +67,21 @@ namespace Bentley.ECObjects.Schema
                 _references.Add(schema);
         }
 
-        public NamedValueBag ExtendedData { get { return _extendedData; } }
-        public NamedValueBag ExtendedDataValueSetter { get { return _extendedData; } }
-        public NamedValueBag NamedValues { get { return _extendedData; } }
+        public void SetNamespacePrefix(string prefix) { NamespacePrefix = prefix; }
 
-        public IECInstance GetCustomAttributes(string className) { return _attributes.GetCustomAttributes(className); }
-        public IECInstance[] GetPrimaryCustomAttributes() { return _attributes.GetPrimaryCustomAttributes(); }
-        public IECInstance[] GetCustomAttributeList() { return _attributes.GetCustomAttributeList(); }
-        public void SetCustomAttribute(IECInstance customAttribute) { _attributes.SetCustomAttribute(customAttribute); }
-        public void RemoveCustomAttribute(string className) { _attributes.RemoveCustomAttribute(className); }
+        public void SetVersion(int versionMajor, int versionMinor)
+        {
+            VersionMajor = versionMajor;
+            VersionMinor = versionMinor;
+        }
+
+        public void SetVersionMajor(int versionMajor) { VersionMajor = versionMajor; }
+        public void SetVersionMinor(int versionMinor) { VersionMinor = versionMinor; }
 
         public IEnumerator GetEnumerator() { return _classes.GetEnumerator(); }
 
         /// <summary>Schemas are written as UTF-8.</summary>
-        public static Encoding GetPreferredEncoding(IECSchema schema)
-        {
-            return new UTF8Encoding(false);
-        }
+        public static Encoding GetPreferredEncoding(IECSchema schema) { return new UTF8Encoding(false); }
 
         public override string ToString() { return FullName; }
     }

@@ -5,5 +5,7 @@ namespace Bentley.ECObjects.Schema
     public interface IECType
     {
         string Name { get; }
+        /// <summary>Whether a property of this type may override one of the other type.</summary>
+        bool CanOverride(IECType baseType);
     }
 }

@@ -13,12 +13,14 @@ namespace Bentley.ECObjects.XML
     /// the schema, then every class (so base classes and struct types can be named in any order), then
     /// base classes and properties. References are located through the registered locaters.
     /// </summary>
-    public class ECSchemaXmlStreamReader
+    public class ECSchemaXmlStreamReader : IDisposable
     {
         readonly Stream _stream;
         readonly IECSchemaFactory _factory;
 
         public event DelegateCardinalityFormatDetected DelegateCardinalityFormatDetected;
+
+        public ECSchemaXmlStreamReader(Stream stream) : this(stream, null) { }
 
         public ECSchemaXmlStreamReader(Stream stream, IECSchemaFactory factory)
         {
@@ -165,6 +167,11 @@ namespace Bentley.ECObjects.XML
         public void Close()
         {
             _stream.Close();
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
     }
 }

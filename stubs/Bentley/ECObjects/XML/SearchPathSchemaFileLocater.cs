@@ -20,6 +20,11 @@ namespace Bentley.ECObjects.XML
         readonly Dictionary<string, IECSchema> _latestCompatible = new Dictionary<string, IECSchema>();
         readonly Dictionary<string, IECSchema> _latest = new Dictionary<string, IECSchema>();
 
+        public SearchPathSchemaFileLocater(string searchPath) : this(false, true)
+        {
+            SearchPath = searchPath;
+        }
+
         public SearchPathSchemaFileLocater(bool useEnvironmentPath, bool useCaches)
         {
             _useEnvironmentPath = useEnvironmentPath;

@@ -21,5 +21,12 @@ namespace Bentley.ECSystem.Repository
                     return field;
             return null;
         }
+
+        /// <summary>The value of the field of this name, or null.</summary>
+        public string GetFieldValue(string name)
+        {
+            ConnectionFieldInfo field = GetField(name);
+            return field == null ? null : field.Value;
+        }
     }
 }

@@ -13,6 +13,13 @@ namespace Bentley.ECSystem.Repository
             ConnectionInfo = connectionInfo;
         }
 
+        public RepositoryConnection(ECSession session, RepositoryIdentifier repositoryIdentifier, ConnectionInfo connectionInfo, string userName)
+            : this(session, repositoryIdentifier, connectionInfo)
+        {
+            UserName = userName;
+        }
+
+        public string UserName { get; private set; }
         public ECSession Session { get; private set; }
         public RepositoryIdentifier RepositoryIdentifier { get; private set; }
         public ConnectionInfo ConnectionInfo { get; private set; }

@@ -11,6 +11,15 @@ namespace Bentley.ECSystem.Repository
             Location = location;
         }
 
+        public RepositoryIdentifier(string ecPluginId, string location, string displayLabel, string description, object extendedData, object hint)
+            : this(ecPluginId, location)
+        {
+            DisplayLabel = displayLabel;
+            Description = description;
+        }
+
+        public string DisplayLabel { get; private set; }
+        public string Description { get; private set; }
         public string ECPluginID { get; private set; }
         public string Location { get; private set; }
     }

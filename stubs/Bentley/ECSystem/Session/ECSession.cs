@@ -1,13 +1,12 @@
 // Stand-in for Bentley.ECSystem.Session.ECSession of the EC system framework (not available here): written from what the Bentley parts call.
-using System.Collections.Generic;
 using System.Globalization;
 
 namespace Bentley.ECSystem.Session
 {
     /// <summary>A working session: named objects shared by the parts (e.g. the editor's workspace).</summary>
-    public class ECSession
+    public class ECSession : Bentley.Collections.IHasNamedValues
     {
-        readonly Dictionary<string, object> _items = new Dictionary<string, object>();
+        readonly Bentley.Collections.NamedValueBag _items = new Bentley.Collections.NamedValueBag();
 
         public ECSession()
         {
@@ -21,6 +20,10 @@ namespace Bentley.ECSystem.Session
         }
 
         public bool Contains(string key) { return _items.ContainsKey(key); }
+
+        public void Add(string key, object value) { _items.Add(key, value); }
+
+        public Bentley.Collections.NamedValueBag NamedValues { get { return _items; } }
 
         public CultureInfo UICulture { get; set; }
     }

@@ -1,0 +1,12 @@
+// Stand-in for Bentley.ECObjects.Schema.IECSettableNamespaceAndVersion of the EC object library (not available here): written from what the Bentley parts call.
+
+namespace Bentley.ECObjects.Schema
+{
+    public interface IECSettableNamespaceAndVersion
+    {
+        void SetNamespacePrefix(string prefix);
+        void SetVersion(int versionMajor, int versionMinor);
+        void SetVersionMajor(int versionMajor);
+        void SetVersionMinor(int versionMinor);
+    }
+}
