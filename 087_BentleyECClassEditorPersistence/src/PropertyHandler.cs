@@ -196,15 +196,16 @@ namespace Bentley.EC.ClassEditor.Persistence
 
             // Turning IsArray off resets both counts to "1". This keeps them within the non-array
             // rule that ValidateArrayPropertyCount enforces. Turning it on changes nothing.
+            // MinOccurs goes first: lowering MaxOccurs first is refused while MinOccurs is above 1.
             if (!(Boolean) value)
                 {
-                if (maxOccursPropVal != null && (!maxOccursPropVal.IsNull && "1" != maxOccursPropVal.StringValue))
-                    {
-                    maxOccursPropVal.StringValue = "1";
-                    }
                 if (minOccursPropVal != null && (!minOccursPropVal.IsNull && "1" != minOccursPropVal.StringValue))
                     {
                     minOccursPropVal.StringValue = "1";
+                    }
+                if (maxOccursPropVal != null && (!maxOccursPropVal.IsNull && "1" != maxOccursPropVal.StringValue))
+                    {
+                    maxOccursPropVal.StringValue = "1";
                     }
                 }
 

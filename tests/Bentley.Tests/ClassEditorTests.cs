@@ -79,5 +79,26 @@ namespace Bentley.Tests
                 Assert.Equal(ECObjects.ECObjects.DoubleType.Name, loaded["SteelPipe"]["Diameter"].Type.Name);
             }
         }
+
+        [Fact]
+        public void Locater_picks_the_version_the_match_type_asks_for()
+        {
+            using (ClassEditorFixture f = new ClassEditorFixture())
+            {
+                foreach (int minor in new[] { 0, 3, 1 })
+                {
+                    IECSchema version = f.Workspace.SchemaFactory.CreateSchema("Plant", 1, minor, "pl");
+                    version.AddClass(f.Workspace.SchemaFactory.CreateClass(version, "Pipe" + minor, null, false));
+                    Assert.True(f.Locater.SaveSchema(version, f.Folder));
+                }
+                IECSchema other = f.Workspace.SchemaFactory.CreateSchema("Plant", 2, 0, "pl");
+                Assert.True(f.Locater.SaveSchema(other, f.Folder));
+
+                Assert.Equal("Plant.01.00", new CESchemaFileLocater(new ECClassEditorSchemaFactory()).LocateSchema("Plant", 1, 0, SchemaMatchType.Exact, null, f.Folder).FullName);
+                Assert.Equal("Plant.01.03", new CESchemaFileLocater(new ECClassEditorSchemaFactory()).LocateSchema("Plant", 1, 0, SchemaMatchType.LatestCompatible, null, f.Folder).FullName);
+                Assert.Equal("Plant.02.00", new CESchemaFileLocater(new ECClassEditorSchemaFactory()).LocateSchema("Plant", 1, 0, SchemaMatchType.Latest, null, f.Folder).FullName);
+                Assert.Null(new CESchemaFileLocater(new ECClassEditorSchemaFactory()).LocateSchema("Plant", 3, 0, SchemaMatchType.Exact, null, f.Folder));
+            }
+        }
     }
 }

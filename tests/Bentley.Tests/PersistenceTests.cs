@@ -104,5 +104,39 @@ namespace Bentley.Tests
             info.Fields[0].Value = "";
             Assert.Throws<InvalidConnectionInfoException>(() => new ECCEReposConnProv().Open(new ECSession(), "ECRepositoryConnectionProvider", info, ExtendedParameters.Create()));
         }
+
+        static IECInstance NewPropertyDefinition()
+        {
+            IECClass classDef;
+            NewClassDefinition(out classDef);
+            return classDef.Schema["ECPropertyDef"].CreateInstance();
+        }
+
+        [Fact]
+        public void Property_definition_keeps_occurrence_counts_consistent()
+        {
+            IECInstance array = NewPropertyDefinition();
+            array["IsArray"].NativeValue = true;
+            array["MaxOccurs"].StringValue = "3";
+            Assert.Throws<Bentley.ECObjects.ECObjectsException.Validation>(() => array["MinOccurs"].StringValue = "5");
+            array["MinOccurs"].StringValue = "2";
+            Assert.Throws<Bentley.ECObjects.ECObjectsException.Validation>(() => array["MaxOccurs"].StringValue = "1");
+            Assert.Throws<Bentley.ECObjects.ECObjectsException.Validation>(() => array["MaxOccurs"].StringValue = "0");
+
+            // a property that is no array may only have both counts at 1, and turning the array off resets them
+            array["IsArray"].NativeValue = false;
+            Assert.Equal("1", array["MinOccurs"].StringValue);
+            Assert.Equal("1", array["MaxOccurs"].StringValue);
+            Assert.Throws<Bentley.ECObjects.ECObjectsException.Validation>(() => array["MaxOccurs"].StringValue = "4");
+        }
+
+        [Fact]
+        public void Property_definition_refuses_a_name_starting_with_a_digit()
+        {
+            IECInstance property = NewPropertyDefinition();
+            Assert.Throws<Bentley.ECObjects.ECObjectsException.Validation>(() => property["Name"].StringValue = "3Diameter");
+            property["Name"].StringValue = "Diameter3";
+            Assert.Equal("Diameter3", property["Name"].StringValue);
+        }
     }
 }

@@ -14,11 +14,6 @@ namespace Bentley.ECSystem
                 s_handlers.Add(handler);
         }
 
-        public static void UnregisterEventHook(IEventHookHandler handler)
-        {
-            s_handlers.Remove(handler);
-        }
-
         /// <summary>Raises an event to the hooks; the last argument asks to stop at the first handler that answers.</summary>
         public static bool TriggerEvent(string application, int hookCode, object args, bool stopOnFirstAnswer)
         {

@@ -8,8 +8,6 @@ namespace Bentley.Exceptions
     {
         [ThreadStatic] static bool s_ignore;
 
-        public static bool IgnoringExceptions { get { return s_ignore; } }
-
         public static IDisposable IgnoreExceptions(bool ignore)
         {
             return new Scope(ignore);

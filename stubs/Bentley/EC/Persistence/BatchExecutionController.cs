@@ -5,6 +5,5 @@ namespace Bentley.EC.Persistence
     /// <summary>Lets a caller follow and stop a batch of operations.</summary>
     public class BatchExecutionController<T>
     {
-        public bool Terminated { get; set; }
     }
 }

@@ -10,11 +10,6 @@ namespace Bentley.EC.Persistence
         public QueryResults(RepositoryConnection connection, int count, int pageSize, ForwardCursorDataSupplier<IECInstance> supplier, Bentley.EC.Persistence.Query.ECQuery query)
             : base(supplier.Items, pageSize)
         {
-            Connection = connection;
-            Query = query;
         }
-
-        public RepositoryConnection Connection { get; private set; }
-        public Bentley.EC.Persistence.Query.ECQuery Query { get; private set; }
     }
 }

@@ -67,14 +67,6 @@ namespace Bentley.ECObjects.Schema
                 _references.Add(schema);
         }
 
-        public void SetNamespacePrefix(string prefix) { NamespacePrefix = prefix; }
-
-        public void SetVersion(int versionMajor, int versionMinor)
-        {
-            VersionMajor = versionMajor;
-            VersionMinor = versionMinor;
-        }
-
         public void SetVersionMajor(int versionMajor) { VersionMajor = versionMajor; }
         public void SetVersionMinor(int versionMinor) { VersionMinor = versionMinor; }
 

@@ -4,8 +4,6 @@ namespace Bentley.ECObjects.Schema
 {
     public interface IECSettableNamespaceAndVersion
     {
-        void SetNamespacePrefix(string prefix);
-        void SetVersion(int versionMajor, int versionMinor);
         void SetVersionMajor(int versionMajor);
         void SetVersionMinor(int versionMinor);
     }

@@ -9,8 +9,6 @@ namespace Bentley.ECObjects.Schema
     {
         public static readonly RelationshipCardinality ZeroOne = new RelationshipCardinality(0, 1);
         public static readonly RelationshipCardinality ZeroMany = new RelationshipCardinality(0, uint.MaxValue);
-        public static readonly RelationshipCardinality OneOne = new RelationshipCardinality(1, 1);
-        public static readonly RelationshipCardinality OneMany = new RelationshipCardinality(1, uint.MaxValue);
 
         public RelationshipCardinality(uint lower, uint upper)
         {

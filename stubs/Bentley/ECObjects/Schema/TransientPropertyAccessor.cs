@@ -13,10 +13,5 @@ namespace Bentley.ECObjects.Schema
             bool transient;
             return property != null && property.ExtendedData.TryGetValueAs<bool>(Key, out transient) && transient;
         }
-
-        public static void SetTransient(IECProperty property, bool transient)
-        {
-            property.ExtendedData[Key] = transient;
-        }
     }
 }

@@ -3,7 +3,7 @@ using System.Xml;
 
 namespace Bentley.ECSystem.Configuration
 {
-    /// <summary>The framework's configuration document (empty unless loaded).</summary>
+    /// <summary>The framework's configuration document; nothing here loads one, so it is empty.</summary>
     public static class ConfigurationRoot
     {
         static readonly XmlDocument s_document = CreateEmpty();
@@ -13,11 +13,6 @@ namespace Bentley.ECSystem.Configuration
             XmlDocument doc = new XmlDocument();
             doc.AppendChild(doc.CreateElement("ECConfiguration"));
             return doc;
-        }
-
-        public static void Load(string xml)
-        {
-            s_document.LoadXml(xml);
         }
 
         public static XmlNodeList SelectNodes(string xpath)

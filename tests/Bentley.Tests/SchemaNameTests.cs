@@ -1,0 +1,34 @@
+using Bentley.ECObjects.Schema;
+using Xunit;
+
+namespace Bentley.Tests
+{
+    public class SchemaNameTests
+    {
+        [Fact]
+        public void Full_schema_names_split_at_the_last_two_dots()
+        {
+            string name; int major, minor;
+
+            Assert.True(ECSchemaManager.ParseFullSchemaName(out name, out major, out minor, "A.B.01.02"));
+            Assert.Equal(("A.B", 1, 2), (name, major, minor));
+
+            // a bad version part fails, but the name is still split off and the good part kept
+            Assert.False(ECSchemaManager.ParseFullSchemaName(out name, out major, out minor, "Foo..02"));
+            Assert.Equal(("Foo", 0, 2), (name, major, minor));
+
+            Assert.False(ECSchemaManager.ParseFullSchemaName(out name, out major, out minor, "Foo.01"));
+            Assert.Equal(("Foo.01", 0, 0), (name, major, minor));
+
+            Assert.False(ECSchemaManager.ParseFullSchemaName(out name, out major, out minor, null));
+        }
+
+        [Fact]
+        public void Info_built_from_a_full_name_gives_it_back_formatted()
+        {
+            ECSchemaInfo info = new ECSchemaInfo("Plant.1.3", "loc", "/schemas");
+            Assert.Equal("Plant", info.SchemaName);
+            Assert.Equal("Plant.01.03", info.SchemaFullName);
+        }
+    }
+}
