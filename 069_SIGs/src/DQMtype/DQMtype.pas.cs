@@ -233,8 +233,8 @@ namespace DQMtype
 			{
 				// Points are stored by entity index, so the referenced point entities must already
 				// be loadable through EntityManager when this curve is read.
-				firstPoint = DQMtype.Units.DQMtype.LoadPtFromStream(Stream, EntityManager);
-				secondPoint = DQMtype.Units.DQMtype.LoadPtFromStream(Stream, EntityManager);
+				firstPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
+				secondPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
 				// Each read is checked for its full width; for example, reading 5 of 8 bytes
 				// raises "3 too few bytes read from stream".
 				count = Stream.Read(ref billowIn, sizeof(double));

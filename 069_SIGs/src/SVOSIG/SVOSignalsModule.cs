@@ -307,6 +307,8 @@ namespace SVOSIG
 		sig_tvcItemUnChecked,
 		sig_tvcItemDeleted,
 		sig_tvcHasProperties,
-		sig_tvcShowproperties
+		sig_tvcShowproperties,
+		sig_tvcSelectionChanged,
+		sig_tvcDataChanged
 	}
 }

@@ -9,7 +9,7 @@ namespace mapctrls
 	/// what the compiled units use.
 	/// </summary>
 	[TUnitName("mapctrls")]
-	public partial class TMapSurface : TExtendedPaintBox
+	public partial class TMapSurface : Borland.Vcl.TPaintBox
 	{
 		public TMapSurface(System.ComponentModel.Component AOwner)
 			: base(AOwner)
