@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Microsoft.Win32;
 using Xunit;
 
@@ -15,22 +16,34 @@ namespace Delphi.Tests
         {
             string userName = "DelphiTestUser" + Guid.NewGuid().ToString("N");
             string machineName = "DelphiTestMachine" + Guid.NewGuid().ToString("N");
-            using (RegistryKey machine = Registry.LocalMachine.CreateSubKey(BaseKey))
-                machine.SetValue(machineName, "from machine");
+            // Mono keeps the machine registry under /etc/mono/registry; where that cannot be
+            // written (not root), only the user half of the job is checked.
+            bool machineWritable = true;
+            try
+            {
+                using (RegistryKey machine = Registry.LocalMachine.CreateSubKey(BaseKey))
+                    machine.SetValue(machineName, "from machine");
+            }
+            catch (Exception e) when (e is UnauthorizedAccessException || e is System.Security.SecurityException || e is IOException)
+            {
+                machineWritable = false;
+            }
             try
             {
                 Regstry2.Units.Regstry2.WriteRegistryStringUSER(userName, "from user");
 
                 Assert.Equal("from user", Regstry2.Units.Regstry2.ReadRegistryStringUSER(userName, "default"));
-                Assert.Equal("from machine", Regstry2.Units.Regstry2.ReadRegistryStringUSER(machineName, "default"));
+                if (machineWritable)
+                    Assert.Equal("from machine", Regstry2.Units.Regstry2.ReadRegistryStringUSER(machineName, "default"));
                 Assert.Equal("default", Regstry2.Units.Regstry2.ReadRegistryStringUSER("DelphiTestAbsent" + Guid.NewGuid().ToString("N"), "default"));
                 // The machine reader does not see the user's value.
                 Assert.Equal("default", Regstry2.Units.Regstry2.ReadRegistryStringLOCAL(userName, "default"));
             }
             finally
             {
-                using (RegistryKey machine = Registry.LocalMachine.OpenSubKey(BaseKey, true))
-                    machine?.DeleteValue(machineName, false);
+                if (machineWritable)
+                    using (RegistryKey machine = Registry.LocalMachine.OpenSubKey(BaseKey, true))
+                        machine?.DeleteValue(machineName, false);
                 using (RegistryKey user = Registry.CurrentUser.OpenSubKey(BaseKey, true))
                     user?.DeleteValue(userName, false);
             }
