@@ -147,7 +147,7 @@ namespace Brimeto.Sdk.UI
 		/// <summary>Adds a new data series to the X/Y chart. Can add multiple non-contiguous series to an X/Y chart</summary>
 		/// <param name="name">The name of this chart series.</param>
 		/// <param name="points">An array of points representing the data in this series.</param>
-		public void AddChartSeries(string name, (double X, double Y)[] points)
+		public void AddChartSeries(string name, (double, double)[] points)
 		{
 			series.Add((name, points));
 			// The whole content is rebuilt so the new range and series take effect. The current

@@ -27,6 +27,7 @@ using Brimeto.Vce.Interfaces.Point;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Utilities.Exception;
 using Brimeto.Vce.Utilities.Memory;
+using Point = System.Drawing.Point;
 
 namespace Brimeto.Sdk.UI
 {

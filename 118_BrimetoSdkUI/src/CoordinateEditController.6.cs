@@ -12,6 +12,7 @@ using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Sdk.Interfaces.UI;
+using Point = System.Drawing.Point;
 
 #endregion
 

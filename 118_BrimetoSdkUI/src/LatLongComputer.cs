@@ -149,7 +149,7 @@ namespace Brimeto.Sdk.UI
             return _transformer;
         }
 
-        private Brimeto.Vce.Interfaces.Units.ICoordinate SetupCoordinateFormatter(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view)//Has to depend on the view, because the project could change.
+        private Brimeto.Vce.Coordinates.ICoordinate SetupCoordinateFormatter(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view)//Has to depend on the view, because the project could change.
         {
             if (view is IRenderedModel rmView)
             {

@@ -28,6 +28,7 @@ using Brimeto.Vce.Resources;
 using Brimeto.Vce.UI;
 using Brimeto.Vce.UI.GraphicsControl;
 using Brimeto.Vce.Utils;
+using Point = System.Drawing.Point;
 
 namespace Brimeto.Sdk.UI
 {

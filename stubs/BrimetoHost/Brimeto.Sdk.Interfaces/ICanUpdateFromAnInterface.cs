@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Sdk.Interfaces
 {
-    public interface ICanUpdateFromAnInterface
+    public interface ICanUpdateFromAnInterface<T>
     {
     }
 }

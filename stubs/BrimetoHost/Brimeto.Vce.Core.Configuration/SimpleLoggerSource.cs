@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Core.Configuration
 {
-    public class SimpleLoggerSource
+    public class SimpleLoggerSource<TMessage, TKey>
     {
     }
 }

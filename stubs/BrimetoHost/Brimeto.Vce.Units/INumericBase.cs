@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Units
 {
-    public interface INumericBase
+    public interface INumericBase<TUnitType, TValue>
     {
     }
 }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Units
 {
-    public class UnitEditData
+    public class UnitEditData<T>
     {
     }
 }

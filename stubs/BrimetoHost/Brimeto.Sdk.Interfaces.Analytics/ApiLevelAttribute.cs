@@ -1,9 +1,9 @@
-// Stand-in for Brimeto.Sdk.Interfaces.UI.ApiLevelAttribute of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Sdk.Interfaces.Analytics.ApiLevelAttribute of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Brimeto.Sdk.Interfaces.UI
+namespace Brimeto.Sdk.Interfaces.Analytics
 {
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public class ApiLevelAttribute : Attribute
