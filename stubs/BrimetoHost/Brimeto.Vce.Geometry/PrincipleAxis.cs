@@ -2,13 +2,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Geometry
 {
-    /// <summary>The axes of a view.</summary>
-    public enum PrincipleAxis
+    /// <summary>The axes of a view, as the coordinate type along them.</summary>
+    public static class PrincipleAxis
     {
-        Horizontal = 0,
-        Vertical = 1
+        public const CoordinateType Horizontal = CoordinateType.Easting;
+        public const CoordinateType Vertical = CoordinateType.Elevation;
     }
 }

@@ -7,7 +7,30 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public enum CoordinateSystemtype
     {
+        AlignmentStationOffset,
+        Anchored,
+        Block,
+        Cartesian,
+        CoordinateGeometry,
+        Design,
+        Display,
+        EarthCenteredEarthFixed,
+        EastingNorthing,
+        Geographic,
         Grid,
-        StationOffset
+        LatitudeLongitude,
+        Local,
+        MapGrid,
+        North_East,
+        North_East_Unprojected,
+        Null,
+        Point,
+        Polar,
+        Projection,
+        StationOffset,
+        UCS,
+        Undefined,
+        World,
+        eGrid
     }
 }
