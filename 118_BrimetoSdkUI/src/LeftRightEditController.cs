@@ -371,6 +371,12 @@ namespace Brimeto.Sdk.UI
                 // held in the combo box.
                 return (IEmbeddableControlEditData)((LeftRightEditData)combobox.SelectedItem).Clone();
             }
+            set
+            {
+                // Selects the item of the same side as the given data.
+                if (value is LeftRightEditData data)
+                    combobox.SelectedItem = combobox.Items.Cast<LeftRightEditData>().FirstOrDefault(item => item.Side == data.Side);
+            }
         }
 
         #endregion UI.LeftRightEditController.Embedding and EditData

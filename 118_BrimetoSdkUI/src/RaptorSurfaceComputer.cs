@@ -1,3 +1,5 @@
+using System.Collections;
+using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Sdk.Surface;
@@ -25,5 +27,20 @@ namespace Brimeto.Sdk.UI
             private set;
         }
         #endregion Implement required read only members
+
+        public bool PropertyChanged(IDictionary properties, int atom)
+        {
+            return atom == mAtom && properties[mAtom] != null;
+        }
+
+        public string[] ComputeLabeledValues(IDictionary properties, IViewSupportsCursor sendingView, Point3D viewContainerPosition, ICoordinateSystemDefinition coordinateSystemDefinition)
+        {
+            var value = properties[mAtom];
+            return value == null ? new[] { string.Empty, string.Empty } : new[] { ItemText, value.ToString() };
+        }
+
+        public void MouseLeft()
+        {
+        }
     }
 }
