@@ -186,7 +186,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                     if(fileSchema != null)
                     {
                         // ignore name/version collisions
-                        if(workspace.GetSchemaFromWholeList(fullSchemaName) == null)
+                        if(workspace.GetSchemaFromWholeList(fileSchema.FullName) == null)
                         {
                             workspace.AddNormalSchema(fileSchema);
                         }

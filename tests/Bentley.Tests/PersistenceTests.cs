@@ -94,6 +94,11 @@ namespace Bentley.Tests
                 Assert.NotSame(schema, loaded);
                 Assert.Equal(new[] { "Pipe", "Valve" }, System.Array.ConvertAll(loaded.GetClasses(), c => c.Name));
                 Assert.NotNull(loaded["Pipe"]["Diameter"]);
+
+                // opening the file again in the same session leaves the loaded schema alone
+                new ECCEReposConnProv().Open(session, file, EditorConnectionInfo(), ExtendedParameters.Create());
+                Assert.Same(loaded, workspace.GetSchemaFromWholeList("Plant.01.00"));
+                Assert.Single(workspace.Schemas);
             }
         }
 
