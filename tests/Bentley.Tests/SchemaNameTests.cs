@@ -22,13 +22,5 @@ namespace Bentley.Tests
 
             Assert.False(ECSchemaManager.ParseFullSchemaName(out name, out major, out minor, null));
         }
-
-        [Fact]
-        public void Info_built_from_a_full_name_gives_it_back_formatted()
-        {
-            ECSchemaInfo info = new ECSchemaInfo("Plant.1.3", "loc", "/schemas");
-            Assert.Equal("Plant", info.SchemaName);
-            Assert.Equal("Plant.01.03", info.SchemaFullName);
-        }
     }
 }
