@@ -9,9 +9,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.License;
+using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Interfaces;
-using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.UIManager;
 
@@ -175,6 +179,11 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("error: no importer reads " + file);
                 return Failed;
             }
+            if (importer is ILicense licensed && !licensed.IsLicenseValid())
+            {
+                output.WriteLine("not licensed: " + importer.GetType().Name);
+                return NotLicensed;
+            }
             var information = new ImportInformation();
             var imported = importer.Import(file, Project, information, null, out _);
             foreach (var message in information.Messages)
@@ -193,9 +202,26 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("error: no exporter writes " + file);
                 return Failed;
             }
-            exporter.Export(Project, new ExportInputData(), file);
+            if (exporter is ILicense licensed && !licensed.IsLicenseValid())
+            {
+                output.WriteLine("not licensed: " + exporter.GetType().Name);
+                return NotLicensed;
+            }
+            exporter.Export(Project, new ExportInputData(Members(Project.GetMemberContainer(MandatoryContainers.Root))) { FileName = file }, file);
             output.WriteLine("exported " + file + " with " + exporter.GetType().Name);
             return Ok;
+        }
+
+        /// <summary>The members under a container, depth first: what the user selects with "select all".</summary>
+        private static IEnumerable<ISnapIn> Members(EntityContainerBase container)
+        {
+            foreach (var member in container)
+            {
+                yield return member;
+                if (member is EntityContainerBase inner)
+                    foreach (var m in Members(inner))
+                        yield return m;
+            }
         }
 
         /// <summary>Creates a part's class through its parameterless constructor (public or not); classes that need services are skipped.</summary>
@@ -207,7 +233,16 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("skipped " + type.FullName + ": it has no parameterless constructor");
                 return null;
             }
-            return ctor.Invoke(null);
+            try
+            {
+                return ctor.Invoke(null);
+            }
+            catch (TargetInvocationException e)
+            {
+                // A host logs an extension it cannot create and goes on with the others.
+                output.WriteLine("skipped " + type.FullName + ": " + (e.InnerException ?? e).GetBaseException().Message);
+                return null;
+            }
         }
     }
 }

@@ -5,11 +5,14 @@ using System.Linq;
 
 namespace Brimeto.Sdk.UserInterfaces
 {
-    /// <summary>The log of an import: the files read and the messages, each optionally about a project member.</summary>
+    /// <summary>The log of an import: the files read and the messages.</summary>
     public interface IImportInformation
     {
         void AddFile(string fileName);
         void AddMessage(LogReportMessageType type, string message);
-        void AddMessage(LogReportMessageType type, string message, uint serialNumber);
+        /// <summary>Adds a message about the file read last, at a line of it (0: no line).</summary>
+        void AddMessage(LogReportMessageType type, string message, int lineNumber);
+        /// <summary>The messages of the given type about a file.</summary>
+        IList<ImportMessage> GetMessages(string fileName, LogReportMessageType type);
     }
 }

@@ -11,6 +11,12 @@ namespace Brimeto.Vce.Data.Interfaces
         Cad,
         Road,
         Survey,
-        PointCloud
+        PointCloud,
+        Field,
+        Vehicle,
+        Variable,
+        GenioRoad,
+        General,
+        Direct
     }
 }

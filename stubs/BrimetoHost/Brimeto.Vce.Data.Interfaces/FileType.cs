@@ -25,6 +25,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Trk,
         Sdf,
         Utility,
-        StandAlone
+        StandAlone,
+        GPSeismic,
+        Data
     }
 }
