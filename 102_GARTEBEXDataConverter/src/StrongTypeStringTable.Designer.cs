@@ -12,7 +12,7 @@ namespace GARTEBEX.Data.Converter {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class StrongTypeStringTable {
+    internal partial class StrongTypeStringTable {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

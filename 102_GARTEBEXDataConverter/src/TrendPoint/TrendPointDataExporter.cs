@@ -133,7 +133,7 @@ namespace GARTEBEX.Data.Converter.TrendPoint
                 //// Call the validate function of the exporter to get a result
                 IDictionary errorDetails;
                 string errorString;
-                if (exporterModel.ValidateData(project, exportData, out errorDetails, out errorString) != ValidationResult.Passed)
+                if (exporterModel.ValidateData(project, exportData, out errorDetails, out errorString) != ValidationResult.Success)
                 {
                     return false;
                 }
