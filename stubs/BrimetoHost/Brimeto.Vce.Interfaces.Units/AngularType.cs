@@ -10,6 +10,12 @@ namespace Brimeto.Vce.Interfaces.Units
         DMS,
         DDD_MM_SS,
         Gons,
-        Display
+        Display,
+        Angle,
+        DecimalDegrees,
+        Default,
+        Deg,
+        Degrees,
+        Rad
     }
 }
