@@ -78,7 +78,7 @@ namespace Brimeto.Vce.Data.PythonImporter
             if (!File.Exists(Path.Combine(this.PythonDll, "Lib", "StateMachine.py")))
                 return false;
 
-            if (!File.Exists(Path.Combine(Path.Combine(SearchPath.PythonImportScriptFilePath, "Direct"),"Lib")))
+            if (!Directory.Exists(Path.Combine(Path.Combine(SearchPath.PythonImportScriptFilePath, "Direct"),"Lib")))
                 return false;
 
             return true;
@@ -210,7 +210,7 @@ namespace Brimeto.Vce.Data.PythonImporter
             }
             catch (Exception ex)
             {
-                import_information.AddMessage(LogReportMessageType.Fatal, ex.Message, 0);
+                import_information.AddMessage(LogReportMessageType.Exception, ex.Message, 0);
                 result = false;
             }
             return result;

@@ -13,6 +13,7 @@ using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.License;
+using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.UI.BaseCommands;

@@ -10,6 +10,13 @@ namespace Brimeto.DiskIO
         /// <summary>The user's local application-data folder of the host.</summary>
         public static string LocalUserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Brimeto");
 
+        /// <summary>The folder the host runs from (a setting; the program's folder by default).</summary>
+        public static string ApplicationBasePath { get; set; } = System.AppDomain.CurrentDomain.BaseDirectory;
+        public static string GetApplicationBasePath() => ApplicationBasePath;
+
+        /// <summary>The folder of the user's import scripts (a setting).</summary>
+        public static string PythonImportScriptFilePath { get; set; } = System.IO.Path.Combine(LocalUserAppDataPath, "ImportScripts");
+
         public static string GetProductVersion() => typeof(SearchPath).Assembly.GetName().Version.ToString();
     }
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
 using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Sdk.UserInterfaces;
 
 namespace Brimeto.Vce.Data.Interfaces
 {

@@ -2,16 +2,20 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brimeto.Vce.Data;
+using Brimeto.Sdk.UserInterfaces;
 
 namespace Brimeto.Vce.Data.Interfaces
 {
-    /// <summary>The host's import log, kept in memory.</summary>
+    /// <summary>The host's import log, kept in memory: messages belong to the file added last.</summary>
     public class ImportInformation : IImportInformation
     {
+        private readonly List<ImportMessage> log = new List<ImportMessage>();
+
         public List<string> Files { get; } = new List<string>();
-        public List<KeyValuePair<LogReportMessageType, string>> Messages { get; } = new List<KeyValuePair<LogReportMessageType, string>>();
+        public List<KeyValuePair<LogReportMessageType, string>> Messages => log.Select(m => new KeyValuePair<LogReportMessageType, string>(m.Type, m.Message)).ToList();
         public void AddFile(string fileName) => Files.Add(fileName);
-        public void AddMessage(LogReportMessageType type, string message) => Messages.Add(new KeyValuePair<LogReportMessageType, string>(type, message));
+        public void AddMessage(LogReportMessageType type, string message) => AddMessage(type, message, 0);
+        public void AddMessage(LogReportMessageType type, string message, int lineNumber) => log.Add(new ImportMessage(Files.LastOrDefault(), type, message, lineNumber));
+        public IList<ImportMessage> GetMessages(string fileName, LogReportMessageType type) => log.Where(m => m.FileName == fileName && m.Type == type).ToList();
     }
 }

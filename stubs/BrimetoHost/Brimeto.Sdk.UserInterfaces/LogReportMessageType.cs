@@ -1,9 +1,9 @@
-// Stand-in for Brimeto.Vce.Data.LogReportMessageType of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Sdk.UserInterfaces.LogReportMessageType of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Brimeto.Vce.Data
+namespace Brimeto.Sdk.UserInterfaces
 {
     /// <summary>Kinds of messages in an import or export log.</summary>
     public enum LogReportMessageType

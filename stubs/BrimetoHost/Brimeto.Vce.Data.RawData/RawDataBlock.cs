@@ -1,0 +1,16 @@
+// Stand-in for Brimeto.Vce.Data.RawData.RawDataBlock of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Collections.Generic;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Data.Interfaces;
+
+namespace Brimeto.Vce.Data.RawData
+{
+    /// <summary>What one imported file brought: its properties and the serial numbers of the members it made.</summary>
+    public class RawDataBlock : EntityBase, IImportedFile
+    {
+        public RawDataBlock(uint serialNumber) : base(serialNumber) { }
+
+        public FileProperties FileProperties { get; } = new FileProperties();
+        public List<uint> Members { get; } = new List<uint>();
+    }
+}
