@@ -34,12 +34,16 @@ namespace Brimeto.Host.Runner
         public HostRunner(TextWriter output)
         {
             this.output = output;
+            Services[typeof(IMessageBoxService)] = new ConsoleMessageBoxService(output);
         }
 
         public UIProject Project { get; private set; }
         public List<IImporter> Importers { get; } = new List<IImporter>();
         public List<IExporter> Exporters { get; } = new List<IExporter>();
         public List<object> Initializers { get; } = new List<object>();
+
+        /// <summary>The host's services the parts' constructors can ask for.</summary>
+        public Dictionary<Type, object> Services { get; } = new Dictionary<Type, object>();
 
         public static string UsageText =>
             "usage: BrimetoHost.Runner <part.dll> [--no-window] (--list | --command <key> [args...] | --import <file> | --export <file>)";
@@ -228,6 +232,13 @@ namespace Brimeto.Host.Runner
         private object Create(Type type)
         {
             var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            object[] arguments = null;
+            if (ctor == null)
+            {
+                // The host hands its services to the constructors that ask for them.
+                ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => Services.ContainsKey(p.ParameterType)));
+                arguments = ctor?.GetParameters().Select(p => Services[p.ParameterType]).ToArray();
+            }
             if (ctor == null)
             {
                 output.WriteLine("skipped " + type.FullName + ": it has no parameterless constructor");
@@ -235,7 +246,7 @@ namespace Brimeto.Host.Runner
             }
             try
             {
-                return ctor.Invoke(null);
+                return ctor.Invoke(arguments);
             }
             catch (TargetInvocationException e)
             {

@@ -1,11 +1,12 @@
 // Stand-in for Brimeto.Sdk.UserInterfaces.IMessageBoxService of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace Brimeto.Sdk.UserInterfaces
 {
+    /// <summary>The host's message boxes.</summary>
     public interface IMessageBoxService
     {
+        void ShowWarning(string message, string caption);
+        void ShowWarning(string message, string caption, Guid helpTopic);
     }
 }

@@ -41,6 +41,7 @@ namespace Brimeto.Vce.Coordinates
 
         public List<ResultCoordinate> Coordinates { get; } = new List<ResultCoordinate>();
 
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
         public string Description1 { get; set; }
         public string Description2 { get; set; }
         public IFeatureCode[] FeatureCodes { get; set; } = new IFeatureCode[0];

@@ -17,6 +17,9 @@ namespace Brimeto.Vce.Data.Interfaces
         Variable,
         GenioRoad,
         General,
-        Direct
+        Direct,
+        Viewer,
+        Group_1,
+        Imagery
     }
 }

@@ -27,6 +27,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Utility,
         StandAlone,
         GPSeismic,
-        Data
+        Data,
+        None,
+        Files
     }
 }

@@ -8,5 +8,6 @@ namespace Brimeto.Vce.Data.Interfaces
     /// <summary>What an import brought into the project.</summary>
     public interface IImportedFile
     {
+        Brimeto.Vce.Data.RawData.FileProperties FileProperties { get; }
     }
 }

@@ -10,6 +10,9 @@ namespace Brimeto.Vce.Data.Interfaces
         Valid,
         Invalid,
         DataIsValid,
-        DataInvalid
+        DataInvalid,
+        Failed,
+        VR_NoError,
+        VR_Error
     }
 }

@@ -6,11 +6,13 @@ using Brimeto.Vce.Data.Interfaces;
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>What one imported file brought: its properties and the serial numbers of the members it made.</summary>
-    public class RawDataBlock : EntityBase, IImportedFile
+    public class RawDataBlock : EntityBase, IImportedFile, IHasFileProperties
     {
         public RawDataBlock(uint serialNumber) : base(serialNumber) { }
 
         public FileProperties FileProperties { get; } = new FileProperties();
         public List<uint> Members { get; } = new List<uint>();
+        /// <summary>The members made from this file (point cloud containers, ...).</summary>
+        public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> RelatedObjects { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
     }
 }

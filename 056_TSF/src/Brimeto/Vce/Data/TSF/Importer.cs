@@ -17,8 +17,8 @@ namespace Brimeto.Vce.Data.TSF
     using Vce.Core.Components;
     using Vce.Coordinates.CoordinateSystemDefinition;
     using Vce.Data.Interfaces;
-    using Vce.Data.PointCloud;
-    using Vce.Data.RawData.PointCloudDataBlock;
+    using static Vce.Data.PointCloud;
+    using static Vce.Data.RawData.PointCloudDataBlock;
     using Vce.Graphics;
     using Vce.Interfaces.Client;
 

@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Data.Interfaces.IImportFileInfo of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Data.Interfaces
+{
+    /// <summary>An import of a file.</summary>
+    public interface IImportFileInfo : Brimeto.Sdk.Interfaces.IImportInfo
+    {
+        string Path { get; }
+    }
+}
