@@ -11,7 +11,7 @@ namespace Brimeto.Sdk.UserInterfaces
         void AddFile(string fileName);
         void AddMessage(LogReportMessageType type, string message);
         /// <summary>Adds a message about the file read last, at a line of it (0: no line).</summary>
-        void AddMessage(LogReportMessageType type, string message, int lineNumber);
+        void AddMessage(LogReportMessageType type, string message, uint lineNumber);
         /// <summary>The messages of the given type about a file.</summary>
         IList<ImportMessage> GetMessages(string fileName, LogReportMessageType type);
     }

@@ -4,7 +4,7 @@ namespace Brimeto.Sdk.UserInterfaces
     /// <summary>One message of an import log: its file, type, text and line.</summary>
     public class ImportMessage
     {
-        public ImportMessage(string fileName, LogReportMessageType type, string message, int lineNumber)
+        public ImportMessage(string fileName, LogReportMessageType type, string message, uint lineNumber)
         {
             FileName = fileName; Type = type; Message = message; LineNumber = lineNumber;
         }
@@ -12,6 +12,6 @@ namespace Brimeto.Sdk.UserInterfaces
         public string FileName { get; }
         public LogReportMessageType Type { get; }
         public string Message { get; }
-        public int LineNumber { get; }
+        public uint LineNumber { get; }
     }
 }

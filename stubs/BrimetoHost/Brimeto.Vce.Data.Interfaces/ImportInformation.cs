@@ -15,7 +15,7 @@ namespace Brimeto.Vce.Data.Interfaces
         public List<KeyValuePair<LogReportMessageType, string>> Messages => log.Select(m => new KeyValuePair<LogReportMessageType, string>(m.Type, m.Message)).ToList();
         public void AddFile(string fileName) => Files.Add(fileName);
         public void AddMessage(LogReportMessageType type, string message) => AddMessage(type, message, 0);
-        public void AddMessage(LogReportMessageType type, string message, int lineNumber) => log.Add(new ImportMessage(Files.LastOrDefault(), type, message, lineNumber));
+        public void AddMessage(LogReportMessageType type, string message, uint lineNumber) => log.Add(new ImportMessage(Files.LastOrDefault(), type, message, lineNumber));
         public IList<ImportMessage> GetMessages(string fileName, LogReportMessageType type) => log.Where(m => m.FileName == fileName && m.Type == type).ToList();
     }
 }

@@ -34,7 +34,7 @@ namespace Brimeto.Vce.Data.TSF
             {
                 if (!pointReader.CanImport(true))
                 {
-                    preProcessed.ImportInformation.AddMessage(LogReportMessageType.Error, string.Format(Properties.Resources.PointReadError, Path.GetFileName(preProcessed.FileName)), pointReader.LineNumber);
+                    preProcessed.ImportInformation.AddMessage(LogReportMessageType.Error, string.Format(Properties.Resources.PointReadError, Path.GetFileName(preProcessed.FileName)), (uint)pointReader.LineNumber);
                     return null;
                 }
                 count = pointReader.PointCount;
