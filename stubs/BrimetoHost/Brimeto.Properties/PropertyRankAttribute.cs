@@ -1,13 +1,15 @@
 // Stand-in for Brimeto.Properties.PropertyRankAttribute of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Brimeto.Properties
 {
-    /// <summary>The order of a property in the host's property grid.</summary>
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public class PropertyRankAttribute : Attribute
     {
-        public PropertyRankAttribute(int rank) { Rank = rank; }
-        public int Rank { get; }
+        public PropertyRankAttribute() { }
+        public PropertyRankAttribute(params object[] values) { Values = values; }
+        public object[] Values { get; }
     }
 }

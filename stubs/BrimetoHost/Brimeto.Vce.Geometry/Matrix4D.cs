@@ -5,20 +5,38 @@ using System.Linq;
 
 namespace Brimeto.Vce.Geometry
 {
+    /// <summary>A 4x4 transform, row by row.</summary>
     public class Matrix4D
     {
-        /// <summary>Row-major 4 by 4 elements; a new matrix is the identity.</summary>
-        public double[,] Elements { get; } = { { 1, 0, 0, 0 }, { 0, 1, 0, 0 }, { 0, 0, 1, 0 }, { 0, 0, 0, 1 } };
+        private readonly double[] m = new double[16];
 
-        /// <summary>Applies the matrix to a point (homogeneous, w = 1).</summary>
-        public static void TransformPoint(Matrix4D m, ref Point3D point)
+        public Matrix4D()
         {
-            var e = m.Elements;
-            double x = e[0, 0] * point.X + e[0, 1] * point.Y + e[0, 2] * point.Z + e[0, 3];
-            double y = e[1, 0] * point.X + e[1, 1] * point.Y + e[1, 2] * point.Z + e[1, 3];
-            double z = e[2, 0] * point.X + e[2, 1] * point.Y + e[2, 2] * point.Z + e[2, 3];
-            double w = e[3, 0] * point.X + e[3, 1] * point.Y + e[3, 2] * point.Z + e[3, 3];
-            point = new Point3D(x / w, y / w, z / w);
+            m[0] = m[5] = m[10] = m[15] = 1;
+        }
+
+        public Matrix4D(double m00, double m01, double m02, double m03, double m10, double m11, double m12, double m13,
+            double m20, double m21, double m22, double m23, double m30, double m31, double m32, double m33)
+        {
+            var v = new[] { m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33 };
+            Array.Copy(v, m, 16);
+        }
+
+        public double this[int row, int column] => m[row * 4 + column];
+
+        public bool IsIdentity => Enumerable.Range(0, 16).All(i => m[i] == (i % 5 == 0 ? 1 : 0));
+
+        /// <summary>Transforms the point in place.</summary>
+        public static void TransformPoint(Matrix4D matrix, ref Point3D point) => point = matrix.Transform(point);
+
+        /// <summary>Transforms a point (row vector times matrix, translation in the last row).</summary>
+        public Point3D Transform(Point3D p)
+        {
+            double z = double.IsNaN(p.Z) ? 0 : p.Z;
+            double x = p.X * m[0] + p.Y * m[4] + z * m[8] + m[12];
+            double y = p.X * m[1] + p.Y * m[5] + z * m[9] + m[13];
+            double zz = p.X * m[2] + p.Y * m[6] + z * m[10] + m[14];
+            return new Point3D(x, y, double.IsNaN(p.Z) ? double.NaN : zz);
         }
     }
 }

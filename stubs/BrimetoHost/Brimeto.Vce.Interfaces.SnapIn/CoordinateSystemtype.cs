@@ -7,6 +7,30 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public enum CoordinateSystemtype
     {
-        StationOffset
+        AlignmentStationOffset,
+        Anchored,
+        Block,
+        Cartesian,
+        CoordinateGeometry,
+        Design,
+        Display,
+        EarthCenteredEarthFixed,
+        EastingNorthing,
+        Geographic,
+        Grid,
+        LatitudeLongitude,
+        Local,
+        MapGrid,
+        North_East,
+        North_East_Unprojected,
+        Null,
+        Point,
+        Polar,
+        Projection,
+        StationOffset,
+        UCS,
+        Undefined,
+        World,
+        eGrid
     }
 }
