@@ -34,5 +34,8 @@ namespace Brimeto.Vce.Coordinates
         Unknown,
         Vertical,
         ctP,
+        Longitude,
+        Northing,
+        Easting,
     }
 }

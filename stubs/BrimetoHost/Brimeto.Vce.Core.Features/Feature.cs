@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core;
+using Brimeto.Sdk.Interfaces;
 using Brimeto.Vce.Interfaces.FeatureCoding;
 
 namespace Brimeto.Vce.Core.Features

@@ -1,14 +1,18 @@
 // Stand-in for Brimeto.Vce.Data.RawData.RawDataBlock of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
 using System.Collections.Generic;
-using System.Linq;
-using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Data.Interfaces;
 
 namespace Brimeto.Vce.Data.RawData
 {
-    /// <summary>A block of raw data read from one file: its points, observations and the file it came from.</summary>
-    public class RawDataBlock : EntityContainerBase
+    /// <summary>What one imported file brought: its properties and the serial numbers of the members it made.</summary>
+    public class RawDataBlock : EntityBase, IImportedFile, IHasFileProperties
     {
         public RawDataBlock(uint serialNumber) : base(serialNumber) { }
+
+        public FileProperties FileProperties { get; } = new FileProperties();
+        public List<uint> Members { get; } = new List<uint>();
+        /// <summary>The members made from this file (point cloud containers, ...).</summary>
+        public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> RelatedObjects { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
     }
 }

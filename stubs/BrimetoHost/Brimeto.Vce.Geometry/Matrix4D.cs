@@ -26,6 +26,9 @@ namespace Brimeto.Vce.Geometry
 
         public bool IsIdentity => Enumerable.Range(0, 16).All(i => m[i] == (i % 5 == 0 ? 1 : 0));
 
+        /// <summary>Transforms the point in place.</summary>
+        public static void TransformPoint(Matrix4D matrix, ref Point3D point) => point = matrix.Transform(point);
+
         /// <summary>Transforms a point (row vector times matrix, translation in the last row).</summary>
         public Point3D Transform(Point3D p)
         {
