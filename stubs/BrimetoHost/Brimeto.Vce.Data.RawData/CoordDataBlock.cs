@@ -45,7 +45,7 @@ namespace Brimeto.Vce.Data.RawData
                 if (point == null)
                 {
                     point = Point.CreatePoint(context.Project, record.PointID);
-                    RelatedObjects.Add(point.SerialNumber);
+                    RelatedObjects.Add(point);
                 }
                 var horizontal = record.Coordinate.GetComponent(CoordComponentType.Horizontal);
                 var height = record.Coordinate.GetComponent(CoordComponentType.Height);

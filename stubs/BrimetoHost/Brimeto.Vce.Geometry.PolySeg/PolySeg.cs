@@ -19,16 +19,16 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public int Count => Points.Count;
         public int NumberOfNodes => Points.Count;
         public bool IsClosed => Points.Count > 2 && Point3D.IsDuplicate(Points[0], Points[Points.Count - 1]);
-        public Node FirstNode => Points.Count > 0 ? new Node(this, 0) : null;
-        public Node LastNode => Points.Count > 0 ? new Node(this, Points.Count - 1) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Node.Node FirstNode => Points.Count > 0 ? new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, 0) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Node.Node LastNode => Points.Count > 0 ? new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, Points.Count - 1) : null;
         public Point3D BeginPoint => Points.Count > 0 ? Points[0] : Point3D.Undefined;
         public Point3D EndPoint => Points.Count > 0 ? Points[Points.Count - 1] : Point3D.Undefined;
-        public IEnumerable<Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Node(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, i)).ToList();
 
         /// <summary>The segment from the first node to the second.</summary>
-        public Segment FirstSegment => Points.Count > 1 ? new Segment(this, 0) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, 0) : null;
 
-        public IEnumerable<Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Segment(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Segment.Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i)).ToList();
 
         internal readonly HashSet<int> HiddenNodes = new HashSet<int>();
         internal readonly HashSet<int> HiddenSegments = new HashSet<int>();
@@ -39,17 +39,33 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public void Clear() { Points.Clear(); stations = null; }
 
         public Point3D[] ToPoint3DArray() => Points.ToArray();
+        public IEnumerable<Point3D> Point3Ds() => Points.ToList();
+
+        /// <summary>Joins a line that starts or ends where this one ends or starts; false when they do not touch.</summary>
+        public bool Join(PolySeg other)
+        {
+            if (other == null || other.Count == 0) return false;
+            if (Count == 0) { Add(other); return true; }
+            var o = other.Points;
+            if (Point3D.IsDuplicate(EndPoint, o[0])) { Points.AddRange(o.Skip(1)); }
+            else if (Point3D.IsDuplicate(EndPoint, o[o.Count - 1])) { Points.AddRange(Enumerable.Reverse(o).Skip(1)); }
+            else if (Point3D.IsDuplicate(BeginPoint, o[o.Count - 1])) { Points.InsertRange(0, o.Take(o.Count - 1)); }
+            else if (Point3D.IsDuplicate(BeginPoint, o[0])) { Points.InsertRange(0, Enumerable.Reverse(o).Take(o.Count - 1)); }
+            else return false;
+            stations = null;
+            return true;
+        }
+
+        /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
+        public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
         public PolySeg Clone() => new PolySeg(Points);
 
         /// <summary>Horizontal length.</summary>
-        public double Length
+        public double Length()
         {
-            get
-            {
-                double l = 0;
-                for (int i = 1; i < Points.Count; i++) l += Point3D.Distance2D(Points[i - 1], Points[i]);
-                return l;
-            }
+            double l = 0;
+            for (int i = 1; i < Points.Count; i++) l += Point3D.Distance2D(Points[i - 1], Points[i]);
+            return l;
         }
 
         public double Length3D
@@ -129,7 +145,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public bool FindPointFromStation(double station, out Point3D point)
         {
             point = Point3D.Undefined;
-            if (Points.Count == 0 || station < -1e-9 || station > Length + 1e-9) return false;
+            if (Points.Count == 0 || station < -1e-9 || station > Length() + 1e-9) return false;
             for (int i = 1; i < Points.Count; i++)
             {
                 double s0 = StationAt(i - 1), s1 = StationAt(i);

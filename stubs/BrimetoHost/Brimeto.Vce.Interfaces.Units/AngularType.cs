@@ -11,6 +11,12 @@ namespace Brimeto.Vce.Interfaces.Units
         DDD_MM_SS,
         Gons,
         Display,
+        Angle,
+        DecimalDegrees,
+        Default,
+        Deg,
+        Degrees,
+        Rad,
         DecimalDegree
     }
 }

@@ -15,7 +15,7 @@ namespace Brimeto.Vce.Units
             double degrees = radians * 180.0 / Math.PI;
             switch (to == AngularType.Display || to == AngularType.None ? DisplayType : to)
             {
-                case AngularType.Decimals: return degrees;
+                case AngularType.Decimals: case AngularType.DecimalDegrees: case AngularType.Deg: case AngularType.Degrees: return degrees;
                 case AngularType.Gons: return radians * 200.0 / Math.PI;
                 case AngularType.DMS:
                 case AngularType.DDD_MM_SS:
