@@ -19,7 +19,7 @@ namespace Brimeto.Vce.Services.Monitoring
     /// Gateway to interact with UX360 monitoring web services
     /// </summary>
     [Guid("1B743572-79F3-408E-8CA3-81A57211DD46")]
-    public class MonitoringCloudClient : IMonitoringCloudClient
+    public partial class MonitoringCloudClient : IMonitoringCloudClient
     {
         private readonly IMonitoringClient monitoringClient;
         private readonly IAuthenticator authenticator;

@@ -43,6 +43,16 @@ namespace Brimeto.Vce.Core.Components
                 member.Message(Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.PostCalculate, args);
         }
 
+        public IEnumerator<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(Type type) => containers[MandatoryContainers.Root].Add(type);
+
+        /// <summary>Where ResolveService looks: set by the host from its dependency container.</summary>
+        public IServiceProvider Services { get; set; }
+
+        public T ResolveService<T>() where T : class => Services?.GetService(typeof(T)) as T;
+
         public EntityContainerBase GetMemberContainer(MandatoryContainers container)
         {
             if (!containers.TryGetValue(container, out var c))

@@ -8,8 +8,8 @@ using Brimeto.Vce.Core.UnitServices;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    /// <summary>An open project of the host.</summary>
-    public interface IProject
+    /// <summary>An open project of the host; enumerates the members at its top level.</summary>
+    public interface IProject : IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>
     {
         string Name { get; }
         ProjectUnits Units { get; }
@@ -17,5 +17,11 @@ namespace Brimeto.Vce.Interfaces.Client
         Brimeto.Vce.Interfaces.Core.ITransactionManager TransactionManager { get; }
         /// <summary>Brings computed members up to date.</summary>
         void Calculate(bool notifyUI);
+        /// <summary>The project's table of members by serial number.</summary>
+        Brimeto.Vce.Interfaces.Core.IConcordanceAccess Concordance { get; }
+        /// <summary>Creates a member of the given type at the project's top level.</summary>
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(Type type);
+        /// <summary>A service the host (or a part's dependency injector) provides for this project; null when none.</summary>
+        T ResolveService<T>() where T : class;
     }
 }

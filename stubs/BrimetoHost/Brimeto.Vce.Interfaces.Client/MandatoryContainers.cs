@@ -15,6 +15,9 @@ namespace Brimeto.Vce.Interfaces.Client
         LineStyles = 4,
         PointList = 5,
         CoordinateSystems = 6,
-        OtherProjectEntityContainer = 7
+        OtherProjectEntityContainer = 7,
+        /// <summary>Project points (and the monitoring points collection) live in the world view.</summary>
+        Points = WorldView,
+        MonitoringObjectsCollection = WorldView
     }
 }

@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Data.Monitoring.DTO.ReadonlyMonitoringPointDto of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+
+namespace Brimeto.Vce.Data.Monitoring.DTO
+{
+    public class ReadonlyMonitoringPointDto
+    {
+        public string PointId { get; set; }
+        public int? MonitoringCloudPointId { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Data.Monitoring.TunnelConvergenceMonitoringPoint of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Runtime.InteropServices;
+using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
+
+namespace Brimeto.Vce.Data.Monitoring
+{
+    /// <summary>A convergence point of a tunnel station under monitoring in the current epoch.</summary>
+    [Guid("8E0C6A34-2B51-4C1B-9C0E-5B6C7C1E0A04")]
+    public class TunnelConvergenceMonitoringPoint : MonitoringPoint, ITunnelConvergenceMonitoringPoint
+    {
+        public TunnelConvergenceMonitoringPoint(uint serialNumber) : base(serialNumber) { }
+    }
+}

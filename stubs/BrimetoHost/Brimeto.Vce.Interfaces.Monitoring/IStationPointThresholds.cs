@@ -1,0 +1,17 @@
+// Stand-in for Brimeto.Vce.Interfaces.Monitoring.IStationPointThresholds of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
+
+namespace Brimeto.Vce.Interfaces.Monitoring
+{
+    public interface IStationPointThresholds
+    {
+        uint MonitoringPointSerialNumber { get; set; }
+        uint MonitoringObjectSerialNumber { get; set; }
+        IMonitoringObject MonitoringObject { get; }
+        IMonitoringThreshold Offset { get; set; }
+        IMonitoringThreshold Station { get; set; }
+        IMonitoringThreshold Vertical { get; set; }
+    }
+}
