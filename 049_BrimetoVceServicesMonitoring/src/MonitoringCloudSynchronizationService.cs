@@ -92,39 +92,6 @@ namespace Brimeto.Vce.Services.Monitoring
             }
         }
 
-        public async Task<MonitoringProjectSettingsDto> SetMonitoringProjectSettings(string brimetoConnectProjectId,
-            IMonitoringProjectSettings settings,
-            CancellationToken cancellationToken = default,
-            Action<int, string> updateProgressCallback = null)
-        {
-            ProgressEvents progressEvents = new ProgressEvents();
-            progressEvents.ProgressChanged += updateProgressCallback;
-
-            // Stays null unless the cloud call in the else branch runs.
-            MonitoringProjectSettingsDto result = null;
-            try
-            {
-                // Only the concrete MonitoringProjectSettings type can be sent to the cloud
-                // client. Any other IMonitoringProjectSettings implementation, or null, takes the
-                // Ensure branch, and no cloud call is made from there.
-                var monitoringProjectSettings = settings as MonitoringProjectSettings;
-                if (monitoringProjectSettings == null)
-                {
-                    Ensure.IsNotNull(monitoringProjectSettings, nameof(monitoringProjectSettings));
-                }
-                else
-                {
-                    result = await monitoringCloudClient.SetMonitoringProjectSettings(monitoringProjectSettings, brimetoConnectProjectId, cancellationToken, progressEvents);
-                }
-            }
-            finally
-            {
-                progressEvents.ProgressChanged -= updateProgressCallback;
-            }
-
-            return result;
-        }
-
         public async Task<IEnumerable<TunnelMonitoringObjectDto>> GetTunnelMonitoringObjectsFromCloudAsync(
             string brimetoConnectProjectId,
             CancellationToken cancellationToken = default,

@@ -47,6 +47,7 @@ namespace Brimeto.Vce.Core.Components
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(Type type) => containers[MandatoryContainers.Root].Add(type);
+        public T Add<T>() where T : Brimeto.Vce.Interfaces.SnapIn.ISnapIn => (T)Add(typeof(T));
 
         /// <summary>Where ResolveService looks: set by the host from its dependency container.</summary>
         public IServiceProvider Services { get; set; }

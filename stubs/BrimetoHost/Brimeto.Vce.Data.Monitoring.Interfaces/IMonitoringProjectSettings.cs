@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace Brimeto.Vce.Data.Monitoring.Interfaces
 {
-    public interface IMonitoringProjectSettings
+    public interface IMonitoringProjectSettings : Brimeto.Vce.Interfaces.SnapIn.ISnapIn
     {
         Color WarningVectorColor { get; set; }
         Color AlarmVectorColor { get; set; }

@@ -35,5 +35,7 @@ namespace Brimeto.Vce.Geometry
             double zz = p.X * m[2] + p.Y * m[6] + z * m[10] + m[14];
             return new Point3D(x, y, double.IsNaN(p.Z) ? double.NaN : zz);
         }
+
+        public Point3D TransformPoint(Point3D p) => Transform(p);
     }
 }

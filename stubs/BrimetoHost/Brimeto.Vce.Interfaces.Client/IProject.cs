@@ -21,6 +21,7 @@ namespace Brimeto.Vce.Interfaces.Client
         Brimeto.Vce.Interfaces.Core.IConcordanceAccess Concordance { get; }
         /// <summary>Creates a member of the given type at the project's top level.</summary>
         Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(Type type);
+        T Add<T>() where T : Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
         /// <summary>A service the host (or a part's dependency injector) provides for this project; null when none.</summary>
         T ResolveService<T>() where T : class;
     }

@@ -1,10 +1,10 @@
-// Stand-in for Brimeto.Vce.Data.Monitoring.Interfaces.IMonitoringProject of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Data.Monitoring.IMonitoringProject of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Client;
 
-namespace Brimeto.Vce.Data.Monitoring.Interfaces
+namespace Brimeto.Vce.Data.Monitoring
 {
     public interface IMonitoringProject : ISnapIn
     {

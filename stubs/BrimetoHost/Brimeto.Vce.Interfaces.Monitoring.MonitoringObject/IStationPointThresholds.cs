@@ -1,9 +1,9 @@
-// Stand-in for Brimeto.Vce.Interfaces.Monitoring.IStationPointThresholds of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Interfaces.Monitoring.MonitoringObject.IStationPointThresholds of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
-using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
+using Brimeto.Vce.Interfaces.Monitoring;
 
-namespace Brimeto.Vce.Interfaces.Monitoring
+namespace Brimeto.Vce.Interfaces.Monitoring.MonitoringObject
 {
     public interface IStationPointThresholds
     {
