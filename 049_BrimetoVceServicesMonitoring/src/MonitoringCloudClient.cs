@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
-using Brimeto.Vce.Interfaces.Monitoring.Mapping;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
 using Brimeto.Vce.Services.Auth;

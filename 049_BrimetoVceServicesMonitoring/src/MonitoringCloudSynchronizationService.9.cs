@@ -8,7 +8,6 @@ using Brimeto.Vce.Data.Monitoring;
 using Brimeto.Vce.Data.Monitoring.DTO;
 using Brimeto.Vce.Data.Monitoring.Interfaces;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
-using Brimeto.Vce.Interfaces.Monitoring.MonitoringSurveyStation;
 using Brimeto.Vce.Services.Monitoring.DTO;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
 using Brimeto.Vce.Utils;
