@@ -15,32 +15,6 @@ namespace Brimeto.Vce.Services.Monitoring
 {
     public partial class MonitoringCloudClient : IMonitoringCloudClient
     {
-        /// <summary>
-        /// Lists the monitoring objects of one project. The result comes straight from the library,
-        /// with no mapping or filtering.
-        /// </summary>
-        public async Task<IEnumerable<ReadMonitoringObjectDto>> GetMonitoringObjects(string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
-        {
-            try
-            {
-                // The cancellation token only takes effect through this fallback: when a caller
-                // passes its own progressEvents, cancellationToken is not used here, so
-                // cancellation must then come from that object.
-                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
-
-                var monitoringObjectsToReturn = await monitoringClient.GetMonitoringObjectsAsync(brimetoConnectProjectId, progressEvents);
-                
-                return monitoringObjectsToReturn;
-            }
-            catch (ApiClientException ex)
-            {
-                GlobalLogger.Current.LogException(null, ex);
-                // Only ApiClientException is logged and translated; any other exception passes
-                // through unchanged and unlogged. The method name is passed so the translated
-                // exception names the operation that failed.
-                throw MonitoringMapper.TranslateException(ex, nameof(GetMonitoringObjects));
-            }
-        }
 
         public async Task<IEnumerable<ReadTunnelObjectDto>> GetTunnelMonitoringObjects(string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
         {
@@ -76,68 +50,6 @@ namespace Brimeto.Vce.Services.Monitoring
             {
                 GlobalLogger.Current.LogException(null, ex);
                 throw MonitoringMapper.TranslateException(ex, nameof(GetTunnelStationsMonitoringObjects));
-            }
-        }
-
-        public async Task<IEnumerable<ReadMonitoringObjectLinkDto>> GetMonitoringObjectChildren(long monitoringObjectCloudId, string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
-        {
-            try
-            {
-                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
-
-                // The library takes the project id first and the object id second, the reverse of
-                // this method's parameter order. Keep them aligned when editing, because both ids
-                // are numeric or string values that will not be caught by the compiler if swapped
-                // within the same type.
-                var monitoringObjectChildrenToReturn = await monitoringClient.GetMonitoringObjectChildrenAsync(brimetoConnectProjectId, monitoringObjectCloudId, progressEvents);
-                
-                return monitoringObjectChildrenToReturn;
-            }
-            catch (ApiClientException ex)
-            {
-                GlobalLogger.Current.LogException(null, ex);
-                throw MonitoringMapper.TranslateException(ex, nameof(GetMonitoringObjectChildren));
-            }
-        }
-
-        public async Task<IEnumerable<ReadMonitoringObjectLinkedPointsDto>> LinkPointsToMonitoringObject(IEnumerable<int> cloudSensorIds,
-                                                                                                         long monitoringObjectId,
-                                                                                                         string brimetoConnectProjectId,
-                                                                                                         CancellationToken cancellationToken = default,
-                                                                                                         IProgressEvents progressEvents = null)
-        {
-            try
-            {
-                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
-
-                // Sensor ids are ints while the monitoring object id is a long. The library gets
-                // them in the order project, object, sensors, and returns the resulting links.
-                var linkedPointsDto = await monitoringClient.LinkPointsToMonitoringObject(brimetoConnectProjectId, monitoringObjectId, cloudSensorIds, progressEvents);
-
-                return linkedPointsDto;
-            }
-            catch (ApiClientException ex)
-            {
-                GlobalLogger.Current.LogException(null, ex);
-                throw MonitoringMapper.TranslateException(ex, nameof(LinkPointsToMonitoringObject));
-            }
-        }
-
-        public async Task UnlinkPointsFromMonitoringObject(IEnumerable<int> cloudSensorIds, long monitoringObjectId, string brimetoConnectProjectId, CancellationToken cancellationToken = default, IProgressEvents progressEvents = null)
-        {
-            try
-            {
-                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
-                
-                // Nothing is returned, so callers that need the remaining links must query the
-                // children again.
-                await monitoringClient.UnlinkPointsFromMonitoringObject(brimetoConnectProjectId, monitoringObjectId, cloudSensorIds, progressEvents);
-                
-            }
-            catch (ApiClientException ex)
-            {
-                GlobalLogger.Current.LogException(null, ex);
-                throw MonitoringMapper.TranslateException(ex, nameof(UnlinkPointsFromMonitoringObject));
             }
         }
 
@@ -231,44 +143,7 @@ namespace Brimeto.Vce.Services.Monitoring
         }
 
         #region Meta data
-        public async Task DeleteStationPointThresholdsAsync(IEnumerable<DeleteStationPointThresholdsDto> thresholdsToDelete,
-                                                            string brimetoConnectProjectId,
-                                                            CancellationToken cancellationToken = default,
-                                                            IProgressEvents progressEvents = null)
-        {
-            try
-            {
-                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
-                // Station point thresholds use their own DTO and endpoint, separate from the point
-                // thresholds removed by DeleteThresholdsAsync.
-                await monitoringClient.DeleteStationPointThresholdsAsync(brimetoConnectProjectId, thresholdsToDelete, progressEvents);
-            }
-            catch (ApiClientException ex)
-            {
-                GlobalLogger.Current.LogException(null, ex);
-                throw MonitoringMapper.TranslateException(ex, nameof(DeleteStationPointThresholdsAsync));
-            }
-        }
 
-        public async Task DeleteThresholdsAsync(IEnumerable<DeletePointThresholdsDto> thresholdsToDelete,
-                                                string brimetoConnectProjectId,
-                                                CancellationToken cancellationToken = default,
-                                                IProgressEvents progressEvents = null)
-        {
-            try
-            {
-                progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
-
-                // Removes point thresholds. The DTOs are passed straight to the library without
-                // mapping, so they must already be in the library's form.
-                await monitoringClient.DeleteThresholdsAsync(brimetoConnectProjectId, thresholdsToDelete, progressEvents);
-            }
-            catch (ApiClientException ex)
-            {
-                GlobalLogger.Current.LogException(null, ex);
-                throw MonitoringMapper.TranslateException(ex, nameof(DeleteThresholdsAsync));
-            }
-        }
         #endregion
 
         #endregion

@@ -78,11 +78,5 @@ namespace Brimeto.Vce.Services.Monitoring
             await monitoringClient.DeleteMonitoringObject(monitoringObjectCloudId, brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
         }
 
-        internal async Task DeleteAllPointsWithoutObservationsAsync(string brimetoConnectProjectId, CancellationToken cancellationToken, IProgressEvents progressEvents)
-        {
-            await FlushPendingAsync();
-
-            await monitoringClient.DeleteAllPointsWithoutObservationsAsync(brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
-        }
     }
 }

@@ -5,8 +5,6 @@ using Brimeto.Vce.Services.Monitoring.Interfaces;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Brimeto.Sdk.Monitoring;
-using Brimeto.Vce.Services.Auth.Interfaces;
 using Brimeto.MonSol.ClientLib;
 using Brimeto.MonSol.ClientLib.DTO;
 using Brimeto.MonSol.ClientLib.Model;

@@ -6,16 +6,10 @@ using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Brimeto.MonSol.ClientLib;
-using Brimeto.MonSol.ClientLib.Constraints;
 using Brimeto.MonSol.ClientLib.Contracts;
 using Brimeto.MonSol.ClientLib.DTO;
-using Brimeto.MonSol.ClientLib.Utils;
 using Brimeto.MonSol.HttpApiClient;
 using Brimeto.MonSol.HttpApiClient.Exceptions;
-using Brimeto.Sdk.Core.MLUtils;
-using Brimeto.Vce.Common;
-using Brimeto.Vce.Common.Interfaces;
-using Brimeto.Vce.Services.Common;
 using Brimeto.Vce.Services.Monitoring.DTO;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
 

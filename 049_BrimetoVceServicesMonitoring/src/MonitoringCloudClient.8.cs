@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Brimeto.MonSol.ClientLib.Contracts;
 using Brimeto.MonSol.ClientLib.DTO;
 using Brimeto.Vce.Services.Auth;
-using Brimeto.Vce.Services.Auth.Utils;
 using Brimeto.Vce.Services.Monitoring.DTO;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
 

@@ -134,17 +134,6 @@ namespace Brimeto.Vce.Services.Monitoring
         }
 
         /// <summary>
-        /// Get all monitoring points in current project
-        /// </summary>
-        public async Task<IEnumerable<ReadPointDto>> GetPointsAsync(
-            string brimetoConnectProjectId,
-            CancellationToken cancellationToken = default(CancellationToken),
-            IProgressEvents progressEvents = null)
-        {
-            return await monitoringClient.ReadProjectMonitoringPoints(cancellationToken, progressEvents, brimetoConnectProjectId);
-        }
-
-        /// <summary>
         /// Get latest threshold warnings for point list
         /// </summary>
         public async Task<IEnumerable<ReadPointThresholdsDto>> GetLatestThresholdsAsync(
@@ -227,24 +216,6 @@ namespace Brimeto.Vce.Services.Monitoring
         }
 
         /// <summary>
-        /// Get the Tunnel Monitoring object, by name and create it if it does not exists or is deleted
-        /// </summary>
-        public async Task<ReadTunnelObjectDto> GetOrCreateTunnelMonitoringObject(
-            string name,
-            string brimetoConnectProjectId,
-            CancellationToken cancellationToken = default(CancellationToken),
-            IProgressEvents progressEvents = null)
-        {
-            // Repeated calls with the same name are expected to return the same object rather than
-            // create duplicates, including when the earlier one was deleted.
-            return await monitoringClient.GetOrCreateTunnelMonitoringObject(
-                name,
-                cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
-        }
-
-        /// <summary>
         /// Delete UX360 monitoring object
         /// </summary>
         /// <param name="monitoringObjectCloudId">Monitoring object cloud id</param>
@@ -258,26 +229,6 @@ namespace Brimeto.Vce.Services.Monitoring
             // cancellation token and progress events are forwarded.
             await monitoringClient.DeleteTunnelObject(
                 monitoringObjectCloudId,
-                cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
-        }
-
-        /// <summary>
-        /// Get Tunnel station Monitoring object by its position and "create" it if it is not existing before
-        /// </summary>
-        public async Task<ReadTunnelStationObjectDto> GetOrCreateTunnelStationMonitoringObject(
-            double position,
-            long parentTunnelMonitoringObjectCloudId,
-            string brimetoConnectProjectId,
-            CancellationToken cancellationToken = default(CancellationToken),
-            IProgressEvents progressEvents = null)
-        {
-            // A station is identified by its position within the parent tunnel, so the parent id
-            // must come from a tunnel object already obtained from the cloud.
-            return await monitoringClient.GetOrCreateTunnelStationMonitoringObject(
-                position,
-                parentTunnelMonitoringObjectCloudId,
                 cancellationToken,
                 progressEvents,
                 brimetoConnectProjectId);
