@@ -1,4 +1,3 @@
-using CefSharp;
 using System;
 using System.Drawing;
 using System.Reactive.Linq;

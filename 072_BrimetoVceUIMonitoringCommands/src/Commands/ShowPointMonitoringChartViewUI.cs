@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.Integration;
 using Autofac;
-using CefSharp;
 using Brimeto.Sdk.Core;
 using Brimeto.Sdk.Interfaces;
 using Brimeto.Sdk.UI;
