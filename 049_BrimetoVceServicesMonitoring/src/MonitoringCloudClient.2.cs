@@ -6,6 +6,7 @@ using Brimeto.MonSol.ClientLib;
 using Brimeto.MonSol.ClientLib.Contracts;
 using Brimeto.MonSol.ClientLib.DTO;
 using Brimeto.MonSol.HttpApiClient;
+using Brimeto.MonSol.HttpApiClient.Exceptions;
 using MonitoringInterface = Brimeto.Vce.Data.Monitoring;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
 using Brimeto.Vce.Services.Monitoring.ProgressEventsImplementations;
@@ -23,11 +24,11 @@ namespace Brimeto.Vce.Services.Monitoring
                 progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
 
                 // Same pattern as GetMonitoringObjects, but it asks only for tunnel objects.
-                var monitoringObjectsToReturn = await monitoringClient.GetTunnelMonitoringObjectsAsync(brimetoConnectProjectId, progressEvents);
+                var monitoringObjectsToReturn = await monitoringClient.GetTunnelMonitoringObjects(brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
 
                 return monitoringObjectsToReturn;
             }
-            catch (ApiClientException ex)
+            catch (ApiCallException ex)
             {
                 GlobalLogger.Current.LogException(null, ex);
                 throw MonitoringMapper.TranslateException(ex, nameof(GetTunnelMonitoringObjects));
@@ -42,11 +43,11 @@ namespace Brimeto.Vce.Services.Monitoring
 
                 // Tunnel stations are fetched through their own endpoint rather than by filtering
                 // the general object list.
-                var monitoringObjectsToReturn = await monitoringClient.GetTunnelStationsMonitoringObjectsAsync(brimetoConnectProjectId, progressEvents);
+                var monitoringObjectsToReturn = await monitoringClient.GetTunnelStationMonitoringObjects(brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
 
                 return monitoringObjectsToReturn;
             }
-            catch (ApiClientException ex)
+            catch (ApiCallException ex)
             {
                 GlobalLogger.Current.LogException(null, ex);
                 throw MonitoringMapper.TranslateException(ex, nameof(GetTunnelStationsMonitoringObjects));
@@ -63,9 +64,9 @@ namespace Brimeto.Vce.Services.Monitoring
                 // The library method is named for points without chrono data; this wrapper exposes
                 // it as points without observations. It applies to the whole project, not to a
                 // chosen set.
-                await monitoringClient.DeleteAllPointsWithoutChronoDataAsync(brimetoConnectProjectId, progressEvents);
+                await monitoringClient.DeleteAllPointsWithoutObservationsAsync(brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
             }
-            catch (ApiClientException ex)
+            catch (ApiCallException ex)
             {
                 GlobalLogger.Current.LogException(null, ex);
                 throw MonitoringMapper.TranslateException(ex, nameof(DeleteAllPointsWithoutObservationsAsync));
@@ -84,9 +85,9 @@ namespace Brimeto.Vce.Services.Monitoring
                 progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
                 // The epoch is passed on as given, so callers should supply a DateTime already in
                 // UTC, as the parameter name says.
-                await monitoringClient.DeleteMonitoringPointsAsync(brimetoConnectProjectId, pointIdsToDelete, epochTimeUtc, progressEvents);
+                await monitoringClient.DeleteCoordinatesAsync(System.Linq.Enumerable.Select(pointIdsToDelete, id => new DeleteCoordinatesDto { PointId = id, TimeStampUTC = epochTimeUtc }), brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
             }
-            catch (ApiClientException ex)
+            catch (ApiCallException ex)
             {
                 GlobalLogger.Current.LogException(null, ex);
                 throw MonitoringMapper.TranslateException(ex, nameof(DeleteMonitoringPointsAsync));
@@ -100,9 +101,9 @@ namespace Brimeto.Vce.Services.Monitoring
                 progressEvents = progressEvents ?? new ProgressEventsImpl(cancellationToken);
                 // This overload has no epoch; it resolves to the int-id overload of the library
                 // call.
-                await monitoringClient.DeleteMonitoringPointsAsync(brimetoConnectProjectId, pointCloudIdsToDelete, progressEvents);
+                await monitoringClient.DeletePointAsync(pointCloudIdsToDelete, brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
             }
-            catch (ApiClientException ex)
+            catch (ApiCallException ex)
             {
                 GlobalLogger.Current.LogException(null, ex);
                 throw MonitoringMapper.TranslateException(ex, nameof(DeleteMonitoringPoints));

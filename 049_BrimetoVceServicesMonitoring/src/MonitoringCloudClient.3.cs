@@ -25,7 +25,7 @@ namespace Brimeto.Vce.Services.Monitoring
             if (thresholds is null)
                 return Array.Empty<ReadStationPointThresholdsDto>();
 
-            return await monitoringClient.CreateOrUpdateStationPointThresholdsAsync(thresholds.Select(MapCreateStationPointThresholds), brimetoConnectProjectId, cancellationToken, progressEvents);
+            return await monitoringClient.CreateOrUpdateStationThresholds(thresholds.Select(MapCreateStationPointThresholds), brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace Brimeto.Vce.Services.Monitoring
             if (thresholds is null)
                 return Array.Empty<ReadPointThresholdsDto>();
 
-            return await monitoringClient.CreateOrUpdateThresholdsAsync(thresholds.Select(MapCreatePointThresholds), brimetoConnectProjectId, cancellationToken, progressEvents);
+            return await monitoringClient.CreateOrUpdateThresholds(thresholds.Select(MapCreatePointThresholds), brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Brimeto.Vce.Services.Monitoring
                                                                                   string brimetoConnectProjectId,
                                                                                   CancellationToken cancellationToken = default,
                                                                                   IProgressEvents progressEvents = null)
-            => (await monitoringClient.GetDisplacementsAsync(timestamp, brimetoConnectProjectId, cancellationToken, progressEvents))?.ToArray() ?? Enumerable.Empty<ReadDisplacementDto>();
+            => (await monitoringClient.GetDisplacementsAsync(timestamp, brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents))?.ToArray() ?? Enumerable.Empty<ReadDisplacementDto>();
 
         /// <summary>
         /// No null handling: whatever the client returns, including null, is passed through
@@ -62,13 +62,13 @@ namespace Brimeto.Vce.Services.Monitoring
                                                                 string brimetoConnectProjectId,
                                                                 CancellationToken cancellationToken = default,
                                                                 IProgressEvents progressEvents = null)
-            => await monitoringClient.GetDisplacementPdfReportAsync(parameters, brimetoConnectProjectId, cancellationToken, progressEvents);
+            => await GetDisplacementReportAsync(parameters, brimetoConnectProjectId, cancellationToken, progressEvents);
 
         /// <summary>
         /// The telemetry sequence is forwarded as given, with no null check at this level.
         /// </summary>
         public async Task SendTelemetry(IEnumerable<TelemetryRequestDto> telemetry, CancellationToken cancellationToken = default) 
-            => await monitoringClient.SendTelemetry(telemetry, cancellationToken);
+            => await monitoringClient.SendTelemetryRequest(telemetry, authenticator.GetToken(), cancellationToken);
 
         /// <summary>
         /// Requires MonitoringCloudObjectId to have a value; a station threshold without a cloud
@@ -229,14 +229,14 @@ namespace Brimeto.Vce.Services.Monitoring
                                                                                 string brimetoConnectProjectId,
                                                                                 CancellationToken cancellationToken = default,
                                                                                 IProgressEvents progressEvents = null)
-            => await monitoringClient.UploadEpochsFileAsync(jsonFile, brimetoConnectProjectId, cancellationToken, progressEvents);
+            => await monitoringClient.UploadEpochsFileAsync(jsonFile, brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
 
         public async Task UploadDisplacementReportLogoFileAsync(string fileName, 
                                                                 byte[] bytesArray,
                                                                 string brimetoConnectProjectId,
                                                                 CancellationToken cancellationToken = default,
                                                                 IProgressEvents progressEvents = null)
-            => await monitoringClient.UploadDisplacementReportLogoFileAsync(fileName, bytesArray, brimetoConnectProjectId, cancellationToken, progressEvents);
+            => await monitoringClient.UploadReportLogoFileAsync(fileName, bytesArray, brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
 
         /// <summary>
         /// Returns only a Task, so any logo content fetched by the client is not handed back to the
@@ -245,6 +245,6 @@ namespace Brimeto.Vce.Services.Monitoring
         public async Task GetReportLogoFileAsync(string brimetoConnectProjectId, 
                                                  CancellationToken cancellationToken = default,
                                                  IProgressEvents progressEvents = null)
-            => await monitoringClient.GetReportLogoFileAsync(brimetoConnectProjectId, cancellationToken, progressEvents);
+            => await monitoringClient.GetReportLogoFileAsync(brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
     }
 }

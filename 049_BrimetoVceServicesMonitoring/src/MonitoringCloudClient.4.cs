@@ -68,7 +68,7 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             await FlushPendingAsync();
 
-            await monitoringClient.DeleteMonitoringPoints(pointCloudIdsToDelete, brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
+            await monitoringClient.DeletePointAsync(pointCloudIdsToDelete, brimetoConnectProjectId, authenticator.GetToken(), cancellationToken, progressEvents);
         }
 
         internal async Task DeleteMonitoringObjectAsync(string brimetoConnectProjectId, long monitoringObjectCloudId, CancellationToken cancellationToken, IProgressEvents progressEvents)

@@ -45,8 +45,8 @@ namespace Brimeto.Vce.Services.Monitoring
             IEnumerable<DeleteCoordinatesDto> idsToDelete =
                 pointIdsToDelete.Select(id => new DeleteCoordinatesDto
                 {
-                    SensorName = id,
-                    EpochUtc = epochTimeUtc,
+                    PointId = id,
+                    TimeStampUTC = epochTimeUtc,
                 });
 
             await monitoringClient.DeleteCoordinatesAsync(
@@ -157,7 +157,7 @@ namespace Brimeto.Vce.Services.Monitoring
                 LinearUnit = parameters.Unit,
                 SensorNames = parameters.PointIds,
                 TimeZoneName = parameters.TimezoneId,
-                ReportPeriod = parameters.FromUtc == null || parameters.ToUtc == null ? ReportPeriodType.Full : ReportPeriodType.Specified,
+                ReportPeriod = parameters.FromUtc == null || parameters.ToUtc == null ? ReportPeriodType.LastCenturyUpToNow : ReportPeriodType.Custom,
                 ReportPeriod_FromUtc = parameters.FromUtc,
                 ReportPeriod_ToUtc = parameters.ToUtc,
                 ReportSections = includedReportSections,

@@ -125,12 +125,13 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // Null fromUtc or toUtc is passed through unchanged; how an open bound is treated is
             // decided by the monitoring client.
-            return await monitoringClient.ReadProjectPointObservations(
+            return await monitoringClient.GetCoordinateObservations(
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 fromUtc,
                 toUtc,
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -144,11 +145,12 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // The requested ids go through as given; duplicates or an empty list are left to the
             // monitoring client to handle.
-            return await monitoringClient.GetLatestThresholds(
+            return await monitoringClient.GetLatestThresholdsAsync(
                 requestedPointsIds,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -160,11 +162,12 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            return await monitoringClient.GetStationLatestThresholds(
+            return await monitoringClient.GetStationThresholdsAsync(
                 stationId,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -227,11 +230,12 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // The id is sent to the tunnel-object delete call, so this removes tunnel objects; the
             // cancellation token and progress events are forwarded.
-            await monitoringClient.DeleteTunnelObject(
+            await monitoringClient.DeleteTunnelMonitoringObject(
                 monitoringObjectCloudId,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -242,10 +246,11 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            return await monitoringClient.GetMonitoringProjectSettings(
+            return await monitoringClient.GetMonitoringProjectCYRAREXSettings(
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -259,11 +264,12 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // The settings the service returns after saving are handed back, so callers should use
             // that result instead of the object they passed in.
-            return await monitoringClient.SetMonitoringProjectSettings(
+            return await monitoringClient.SetMonitoringProjectCYRAREXSettings(
                 monitoringProjectSettings,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
     }
 }
