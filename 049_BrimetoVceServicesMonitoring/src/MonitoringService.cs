@@ -792,21 +792,21 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             offset = new MonitoringThresholdDto
             {
-                CompareExpression = CompareExpression.greaterOrEqualTo.ToString(),
+                CompareExpression = CompareExpression.Gte.ToString(),
                 Disabled = false,
                 Red = 20,
                 Yellow = 15
             };
             station = new MonitoringThresholdDto
             {
-                CompareExpression = CompareExpression.greaterOrEqualTo.ToString(),
+                CompareExpression = CompareExpression.Gte.ToString(),
                 Disabled = false,
                 Red = 20,
                 Yellow = 15
             };
             elevation = new MonitoringThresholdDto
             {
-                CompareExpression = CompareExpression.greaterOrEqualTo.ToString(),
+                CompareExpression = CompareExpression.Gte.ToString(),
                 Disabled = false,
                 Red = 20,
                 Yellow = 15

@@ -7,5 +7,11 @@ namespace Brimeto.Vce.Alignment
     public class HorizontalAlignment : EntityBase
     {
         public HorizontalAlignment(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The alignment's line (plan coordinates).</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg PolySeg { get; set; }
+
+        /// <summary>A copy of the alignment's line; null when it has none.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg?.Clone();
     }
 }

@@ -10,5 +10,11 @@ namespace Brimeto.Vce.Alignment
     public class VerticalAlignment : EntityBase
     {
         public VerticalAlignment(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The alignment's line (station in X, elevation in Y).</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg PolySeg { get; set; }
+
+        /// <summary>A copy of the alignment's line; null when it has none.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg?.Clone();
     }
 }

@@ -10,5 +10,19 @@ namespace Brimeto.Vce.Corridor
 
         /// <summary>The serial number of the corridor's alignment (its profile view).</summary>
         public uint HorizontalAlignmentSerialNumber { get; set; }
+
+        /// <summary>The same alignment, under the name the tunnel code reads.</summary>
+        public uint AlignmentSerialNumber { get => HorizontalAlignmentSerialNumber; set => HorizontalAlignmentSerialNumber = value; }
+
+        /// <summary>The serial number of the corridor's vertical alignment.</summary>
+        public uint VerticalAlignmentSerialNumber { get; set; }
+
+        /// <summary>Whether the corridor holds tunnels.</summary>
+        public bool HasTunnels => tunnels != null && tunnels.Tunnels.Count > 0;
+
+        /// <summary>The corridor's tunnels, created empty on first use.</summary>
+        public Brimeto.Vce.Alignment.Tunnel.TunnelCollection GetOrCreateTunnelCollection => tunnels ?? (tunnels = new Brimeto.Vce.Alignment.Tunnel.TunnelCollection());
+
+        private Brimeto.Vce.Alignment.Tunnel.TunnelCollection tunnels;
     }
 }

@@ -20,6 +20,8 @@ namespace Brimeto.Vce.Geometry
         public Point3D(double x, double y, double z) { X = x; Y = y; Z = z; }
         public Point3D(Point3D p) { X = p.X; Y = p.Y; Z = p.Z; }
 
+        /// <summary>The height is known.</summary>
+        public bool Is1D => !double.IsNaN(Z);
         public bool Is2D => !double.IsNaN(X) && !double.IsNaN(Y);
         public bool Is3D => Is2D && !double.IsNaN(Z);
         public bool IsUndefined => double.IsNaN(X) && double.IsNaN(Y) && double.IsNaN(Z);

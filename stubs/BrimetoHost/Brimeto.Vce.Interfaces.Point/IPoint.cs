@@ -5,8 +5,8 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Point
 {
-    /// <summary>A point with a name.</summary>
-    public interface IPoint
+    /// <summary>A point with a name and a position.</summary>
+    public interface IPoint : IPointLocation
     {
         string PointID { get; }
     }

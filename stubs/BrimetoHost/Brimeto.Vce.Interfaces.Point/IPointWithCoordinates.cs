@@ -8,6 +8,5 @@ namespace Brimeto.Vce.Interfaces.Point
     /// <summary>A project point that holds coordinates.</summary>
     public interface IPointWithCoordinates : IPoint, ISnapIn
     {
-        Point3D Position { get; }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the host's sign-in service behind Brimeto.Vce.Services.Auth.IAuthenticator: a plain version that
-// signs in at once with the token it is given (a local monitoring service accepts any token).
+// is signed in with the token it is given (a local monitoring service accepts any token).
 using System;
 using System.Threading.Tasks;
 
@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Services.Auth
     /// <summary>A sign-in that holds one token.</summary>
     public class Authenticator : IAuthenticator
     {
-        private bool connected;
+        private bool connected = true;
 
         public Authenticator(string token = "local")
         {

@@ -11,5 +11,13 @@ namespace Brimeto.Vce.Utils
         {
             foreach (var item in items) action(item);
         }
+
+        /// <summary>The items whose key has not come before, in order.</summary>
+        public static IEnumerable<T> DistinctBy<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector)
+        {
+            var seen = new HashSet<TKey>();
+            foreach (var item in items)
+                if (seen.Add(keySelector(item))) yield return item;
+        }
     }
 }
