@@ -29,6 +29,9 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public string Name { get; set; }
+        public string FileName { get; set; }
+        /// <summary>The project's own serial number: its root container's.</summary>
+        public uint SerialNumber => containers[MandatoryContainers.Root].SerialNumber;
         public ProjectUnits Units { get; } = new ProjectUnits();
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] => concordance.Lookup(serialNumber);
         public IConcordanceAccess Concordance => concordance;
@@ -43,8 +46,15 @@ namespace Brimeto.Vce.Core.Components
                 member.Message(Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.PostCalculate, args);
         }
 
-        public IEnumerator<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        /// <summary>The file the project is kept in (its name where it was never saved).</summary>
+        public string ProjectName => FileName ?? Name;
+        /// <summary>Whether the project has changes not yet saved.</summary>
+        public bool Modified { get; set; }
+        public Guid Guid { get; } = Guid.NewGuid();
+
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn Brimeto.Vce.Interfaces.SnapIn.IMemberManagement.Add(Guid typeGuid) => containers[MandatoryContainers.Root].Add(typeGuid);
+        IEnumerator<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
 
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(Type type) => containers[MandatoryContainers.Root].Add(type);
         public T Add<T>() where T : Brimeto.Vce.Interfaces.SnapIn.ISnapIn => (T)Add(typeof(T));

@@ -5,9 +5,10 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.FeatureCoding
 {
-    /// <summary>A member that carries a feature code string.</summary>
+    /// <summary>A member that carries a feature code string and the feature codes it holds.</summary>
     public interface IFeatureCodeHost
     {
         string FeatureCode { get; set; }
+        IFeatureCode[] FeatureCodes { get; }
     }
 }

@@ -1,14 +1,17 @@
 // Stand-in for Brimeto.Vce.Interfaces.Units.AngularType of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
 namespace Brimeto.Vce.Interfaces.Units
 {
+    /// <summary>Angle units (the project stores radians).</summary>
     public enum AngularType
     {
-        Angle,
+        None = 0,
+        Radians,
+        Decimals,
         DMS,
+        DDD_MM_SS,
+        Gons,
+        Display,
+        Angle,
         DecimalDegrees,
         Default,
         Deg,

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
 
 namespace Brimeto.Vce.UI.UIManager
 {
@@ -11,6 +12,5 @@ namespace Brimeto.Vce.UI.UIManager
     {
         public UIProject(string name = "Project") : base(name) { IsNew = true; }
         public bool IsNew { get; set; }
-        public string FileName { get; set; }
     }
 }

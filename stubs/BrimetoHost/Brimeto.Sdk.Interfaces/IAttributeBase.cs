@@ -1,9 +1,9 @@
-// Stand-in for Brimeto.Vce.Interfaces.FeatureCoding.IAttributeBase of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Sdk.Interfaces.IAttributeBase of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Brimeto.Vce.Interfaces.FeatureCoding
+namespace Brimeto.Sdk.Interfaces
 {
     /// <summary>One attribute of a feature.</summary>
     public interface IAttributeBase
@@ -12,5 +12,6 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
         string Type { get; }
         object Value { get; }
         void SetValue(object value);
+        string GetFormattedValue();
     }
 }
