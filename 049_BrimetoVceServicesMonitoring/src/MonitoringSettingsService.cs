@@ -78,6 +78,26 @@ namespace Brimeto.Vce.Services.Monitoring
         }
 
         /// <inheritdoc />
+        public IMonitoringProjectSettings UpdateMonitoringProjectSettings(Data.Monitoring.DTO.MonitoringProjectSettingsDto settingsUpdate, IProject project)
+        {
+            // The vector colours come as ARGB values; a colour the update leaves out keeps its value.
+            var settings = GetMonitoringProjectSetting(project) ?? project.Add<MonitoringProjectSettings>();
+            var vectorSettings = settingsUpdate?.MonitoringVectorSettings;
+            if (vectorSettings?.OkVectorColor is int ok)
+            {
+                settings.OkVectorColor = System.Drawing.Color.FromArgb(ok);
+            }
+            if (vectorSettings?.WarningVectorColor is int warning)
+            {
+                settings.WarningVectorColor = System.Drawing.Color.FromArgb(warning);
+            }
+            if (vectorSettings?.AlarmVectorColor is int alarm)
+            {
+                settings.AlarmVectorColor = System.Drawing.Color.FromArgb(alarm);
+            }
+            return settings;
+        }
+
         public IMonitoringProjectSettings GetMonitoringProjectSetting(IProject project)
         {
             return project.OfType<IMonitoringProjectSettings>().SingleOrDefault();
