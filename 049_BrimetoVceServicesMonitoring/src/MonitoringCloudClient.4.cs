@@ -12,6 +12,7 @@ namespace Brimeto.Vce.Services.Monitoring
     using Brimeto.Vce.Services.Monitoring.Interfaces;
     using Brimeto.Vce.Data.Monitoring.DTO;
     using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
+    using Brimeto.Vce.Geometry;
     /// <summary>
     /// Class for calling the Monitoring Cloud Function
     /// </summary>
@@ -34,8 +35,15 @@ namespace Brimeto.Vce.Services.Monitoring
 
             var coordinates = monitoringPoints.Select(p =>
             {
-                var dto = _mapper.Map(p);
-                dto.EpochTimestampUtc = epochTimestampUtc;
+                var position = p.ParentPoint?.Position ?? Point3D.Undefined;
+                var dto = new CreateCoordinatesDto
+                {
+                    PointId = p.PointId,
+                    Easting = double.IsNaN(position.X) ? (double?)null : position.X,
+                    Northing = double.IsNaN(position.Y) ? (double?)null : position.Y,
+                    Elevation = double.IsNaN(position.Z) ? (double?)null : position.Z
+                };
+                dto.TimestampUtc = epochTimestampUtc;
                 return dto;
             });
 

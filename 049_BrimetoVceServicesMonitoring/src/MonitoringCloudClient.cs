@@ -51,32 +51,8 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            // The path is a client-side fragment route; the web app reads the query values below
-            // to open the chart preview for this one point.
-            var path = "#dashboard/preview";
-            // The epoch filter runs from the Unix epoch to 30 days past the current UTC time, so
-            // future-dated epochs still show; for example, at 2000-01-01T00:00Z the end is
-            // 2000-01-31T00:00:00.0000000Z in round-trip "O" format.
-            var query = new Dictionary<string, string>
-            {
-                { "pointId", pointId },
-                { "epochsFilterStart", "1970-01-01T00:00:00Z" },
-                { "epochsFilterEnd", $"{SystemClock.UtcNow.AddDays(30).ToString("O")}" },
-                { "timeZoneOptions", timezoneName },
-                { "units", linearUnit },
-                { "precision", decimalPrecission.ToString() },
-                { "culture", culture },
-                { "projectId", brimetoConnectProjectId },
-                { UrlQueryConstants.Version, MonitoringMapper.CreateWebVersionTimestamp() }
-            };
-            // The access token is fetched on every call rather than cached here, so each link
-            // carries a token current at composition time; the cancellation token is not passed to
-            // this call.
-            var connectUserAccessToken = await authenticator.GetUserAccessTokenAsync();
-
-            // The culture is passed both in the query and to the composer, which may use it
-            // separately when building the link.
-            return UrlComposer.ComposeWeb(path, query, connectUserAccessToken, culture);
+            // The link is built by the client library from its configured web app address.
+            return await GetChartWebUrlAsync(pointId, culture, timezoneName, linearUnit, decimalPrecission, brimetoConnectProjectId, cancellationToken, progressEvents);
         }
 
         /// <summary>
@@ -91,24 +67,8 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            // Same filter window and display options as the point chart link, without a point id;
-            // hideExport keeps export controls off in this view.
-            var query = new Dictionary<string, string>
-            {
-                { "epochsFilterStart", "1970-01-01T00:00:00Z" },
-                { "epochsFilterEnd", $"{SystemClock.UtcNow.AddDays(30).ToString("O")}" },
-                { "timeZoneOptions", timezoneName },
-                { "units", linearUnit },
-                { "precision", decimalPrecission.ToString() },
-                { "culture", culture },
-                { "projectId", brimetoConnectProjectId },
-                { "hideExport", "true" },
-                { UrlQueryConstants.Version, MonitoringMapper.CreateWebVersionTimestamp() }
-            };
-            var connectUserAccessToken = await authenticator.GetUserAccessTokenAsync();
-            // A null path leaves route selection to the composer, unlike the point chart link,
-            // which names its fragment route.
-            return UrlComposer.ComposeWeb(null, query, connectUserAccessToken, culture);
+            // The link is built by the client library from its configured web app address.
+            return await GetEpochsManagerWebUrl(culture, timezoneName, linearUnit, decimalPrecission, brimetoConnectProjectId, cancellationToken, progressEvents);
         }
 
         /// <summary>
@@ -180,42 +140,9 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            // The projection is lazy and is enumerated again below for the coordinate queue, so
-            // ToPointDto runs once per enumeration; materialize it if ToPointDto becomes costly or
-            // must run only once per point.
-            var points = monitoringPoints.Select(p => p.ToPointDto());
-
-            // Only points the cloud does not already hold come back here, so property updates are
-            // limited to the filtered set while coordinates are still written for every input
-            // point.
-            var filteredPointsToCreate = await monitoringClient.FilterMonitoringPointsDtoAgainstExistingCloudPoints(
-                points,
-                cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
-
-            // Properties are written before coordinates so that new points exist in the cloud by
-            // the time coordinates referencing their PointId are created.
-            await monitoringClient.UpdatePointsProperties(filteredPointsToCreate, cancellationToken, progressEvents, brimetoConnectProjectId);
-
-            // Every input point gets one coordinate stamped with the same epochTimestampUtc, so
-            // one call records one epoch for the whole set; an empty input yields an empty queue.
-            var coordinatesSaveQueue = points.Select(
-                p => new CoordinateDto()
-                {
-                    PointId = p.PointId,
-                    ReadCoordinateX = p.PointCoordinateX,
-                    ReadCoordinateY = p.PointCoordinateY,
-                    ReadCoordinateZ = p.PointCoordinateZ,
-                    DataTimestampUtc = epochTimestampUtc
-                });
-
-            return
-                await monitoringClient.CreatePointCoordinates(
-                    coordinatesSaveQueue,
-                    cancellationToken,
-                    progressEvents,
-                    brimetoConnectProjectId);
+            // Every point gets one coordinate stamped with the same epochTimestampUtc, so one call
+            // records one epoch for the whole set.
+            return await CreateMonitoringPointsAsync(brimetoConnectProjectId, monitoringPoints, epochTimestampUtc, cancellationToken, progressEvents);
         }
 
         /// <summary>
