@@ -61,7 +61,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetMonitoringObjectsAsync(brimetoConnectProjectId, cancellationToken, progressEvents);
+                return (await monitoringCloudClient.GetMonitoringObjects(brimetoConnectProjectId, cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {
@@ -81,7 +81,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetMonitoringProjectSettings(brimetoConnectProjectId, cancellationToken, progressEvents);
+                return monitoringMapper.Map(await monitoringCloudClient.GetMonitoringProjectSettings(brimetoConnectProjectId, cancellationToken, progressEvents));
             }
             finally
             {
@@ -99,7 +99,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetTunnelMonitoringObjectsAsync(brimetoConnectProjectId, cancellationToken, progressEvents);
+                return (await monitoringCloudClient.GetTunnelMonitoringObjects(brimetoConnectProjectId, cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {
@@ -118,8 +118,8 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetTunnelStationMonitoringObjectsAsync(brimetoConnectProjectId,
-                    cancellationToken, progressEvents);
+                return (await monitoringCloudClient.GetTunnelStationsMonitoringObjects(brimetoConnectProjectId,
+                    cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {
@@ -134,52 +134,19 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default,
             Action<int, string> updateProgressCallback = null)
         {
-            // The parent is looked up by the station object's name, and its state is used for its
-            // object type and cloud ids below.
-            var parentObject = monitoringObjectsCollectionService.FindParent(monitoringObject.Name);
-            var parentObjectState = monitoringObjectsCollectionService.FindMonitoringObjectState(parentObject);
-
             var progressEvents = new ProgressEvents();
             progressEvents.ProgressChanged += updateProgressCallback;
 
-            var monitoringObjectState = monitoringObjectsCollectionService.FindMonitoringObjectState(monitoringObject);
-            // The start-station parameter (the true argument) supplies AlignmentStationStart. Its
-            // Value is read unconditionally, so the parameter must be present.
-            var startStationParameters =
-                monitoringObject.MonitoringObjectParameters.GetAlignmentStationParameter(true);
-
-            // The null-forgiving operators only silence nullable warnings. Reading .Value on a
-            // null AlignmentCloudId or Id still throws InvalidOperationException before any cloud
-            // call is made.
-            var tunnelStationMonitoringObjectDto = new TunnelStationMonitoringObjectDto
-            {
-                Name = monitoringObject.Name,
-                AlignmentCloudId = parentObject.AlignmentCloudId!.Value,
-                StationCloudId = monitoringObject.Id.Value,
-                AlignmentStationStart = startStationParameters.Value,
-                TunnelStationName = monitoringObject.Name,
-                Type = monitoringObjectState.CloudObjectType,
-                ParentCloudObjectId = parentObject.Id!.Value,
-                ParentObjectType = parentObject.ObjectType,
-                ParentObjectInternalId = parentObject.Id.Value,
-                InternalId = monitoringObject.Id.Value,
-                MOID = "Station_" + parentObject.AlignmentCloudId + "_" + monitoringObject.Id.Value,
-                IsMarkedAsDeleteInCloud = monitoringObject.IsChanged == MonitoringParameterChangedAction.Deleted ||
-                monitoringObject.IsChanged == MonitoringParameterChangedAction.Deactivated ||
-                monitoringObject.IsChanged == MonitoringParameterChangedAction.Inherited,
-                IsMarkedAsDeleteInFieldApp = false
-            };
-
             try
             {
-                var response = await monitoringCloudClient.CreateMonitoringStationObjectAsync(
-                    tunnelStationMonitoringObjectDto,
+                var response = await monitoringCloudClient.GetOrCreateTunnelStationMonitoringObject(
+                    monitoringObject.Position,
                     parentObjectCloudId,
                     brimetoConnectProjectId,
                     cancellationToken,
                     progressEvents);
 
-                return response;
+                return monitoringMapper.Map(response);
             }
             finally
             {
@@ -198,13 +165,13 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                var response = await monitoringCloudClient.CreateTunnelMonitoringObjectAsync(
+                var response = await monitoringCloudClient.GetOrCreateTunnelMonitoringObject(
                     name,
                     brimetoConnectProjectId,
                     cancellationToken,
                     progressEvents);
 
-                return response;
+                return monitoringMapper.Map(response);
             }
             finally
             {
@@ -225,16 +192,14 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                // This client method takes progressEvents before the project id, unlike the other
-                // client calls here; keep the argument order when editing.
-                var response = await monitoringCloudClient.LinkPointsToMonitoringObjectAsync(
+                var response = await monitoringCloudClient.LinkPointsToMonitoringObject(
                     cloudIds,
                     monitoringCloudObjectId,
-                    progressEvents,
                     brimetoConnectProjectId,
-                    cancellationToken);
+                    cancellationToken,
+                    progressEvents);
 
-                return response;
+                return response.Select(monitoringMapper.Map);
             }
             finally
             {
@@ -287,7 +252,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.AddOrUpdatePointsAsync(monitoringProject.BrimetoConnectProjectId, monitoringPoints, cancellationToken, progressEvents);
+                return (await monitoringCloudClient.CreateOrUpdateMonitoringPointsAsync(monitoringPoints, monitoringProject.MonitoringEpochUtc, monitoringProject.BrimetoConnectProjectId, cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {

@@ -11,7 +11,7 @@ namespace Brimeto.Vce.Data.Monitoring
         string Name { get; set; }
         string BrimetoConnectProjectId { get; set; }
         bool IsSync { get; set; }
-        DateTime? MonitoringEpochUtc { get; set; }
+        DateTime MonitoringEpochUtc { get; set; }
         IProjectSite GetSite();
     }
 }

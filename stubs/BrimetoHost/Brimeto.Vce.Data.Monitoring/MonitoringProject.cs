@@ -15,7 +15,7 @@ namespace Brimeto.Vce.Data.Monitoring
 
         public string BrimetoConnectProjectId { get; set; }
         public bool IsSync { get; set; }
-        public DateTime? MonitoringEpochUtc { get; set; }
+        public DateTime MonitoringEpochUtc { get; set; }
 
         IProjectSite IMonitoringProject.GetSite() => MySite;
     }
