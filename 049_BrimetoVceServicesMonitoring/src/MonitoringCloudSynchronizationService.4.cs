@@ -18,6 +18,7 @@ namespace Brimeto.Vce.Services.Monitoring
 {
     public partial class MonitoringCloudSynchronizationService : IMonitoringCloudSynchronizationService
     {
+#if FETCH_WITH_OTHER_DATA_MODEL // written against another version: a fetched-data DTO with other members, fetch helpers and project/settings extensions nothing holds; nothing calls these two members
         /// <summary>
         /// Fetches all cloud data for the project in a fixed order: tunnel objects, station
         /// objects, points, displacements, thresholds, object links, then station thresholds. The
@@ -125,6 +126,7 @@ namespace Brimeto.Vce.Services.Monitoring
             var settingsDto = monitoringProject.Map();
             return await settingsDto.CloudPushAsync(monitoringProject.BrimetoConnectProjectId, cancellationToken);
         }
+#endif
 
         public async Task<IEnumerable<MonitoringPointDto>> SynchronizeMonitoringPointsAsync(IEnumerable<IMonitoringPoint> monitoringPoints, 
             IMonitoringProject monitoringProject,Action<int, string> updateProgressCallback,

@@ -50,6 +50,7 @@ namespace Brimeto.Vce.Services.Monitoring
         /// back when there are no stations or when nothing had to be created or updated, even if
         /// deletions were sent.
         /// </summary>
+#if STATION_THRESHOLDS_FROM_POINT_STATIONS // reads point and station members of another version of the data model; the member is written on the cloud client in MonitoringCloudSynchronizationService.Cloud.cs
         public async Task<IEnumerable<StationPointThresholdsDto>> PushAllStationPointsThresholds(IEnumerable<ReadonlyMonitoringPointDto> allMonitoringPoints, IEnumerable<TunnelStationDto> allTunnelStations, IMonitoringPointsCollection monitoringPointsCollection, Action<int, string> updateProgressCallback, IMonitoringProject monitoringProject, CancellationToken cancellationToken)
         {
             if (allTunnelStations.Any())
@@ -125,6 +126,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             return Array.Empty<StationPointThresholdsDto>();
         }
+#endif
 
         /// <summary>
         /// Telemetry is sent only in participation mode. Any failure is swallowed so that telemetry

@@ -279,6 +279,7 @@ namespace Brimeto.Vce.Services.Monitoring
             }
         }
 
+#if STATION_THRESHOLDS_FROM_ALIGNMENT // needs members of the objects collection service, the mapper and the cloud client that nothing holds; the member is written on the cloud client in MonitoringCloudSynchronizationService.Cloud.cs
         public async Task<IEnumerable<StationPointThresholdsDto>> SyncStationPointThresholdsWithCloudAsync(
             IMonitoringProject monitoringProject,
             IMonitoringPointsCollection monitoringPointsCollection,
@@ -360,5 +361,6 @@ namespace Brimeto.Vce.Services.Monitoring
                 progressEvents.ProgressChanged -= updateProgressCallback;
             }
         }
+#endif
     }
 }

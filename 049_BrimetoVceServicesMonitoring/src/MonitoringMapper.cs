@@ -13,7 +13,7 @@ namespace Brimeto.Vce.Services.Monitoring
     /// <summary>
     /// Converts between cloud monitoring DTOs and local monitoring records in both directions.
     /// </summary>
-    public class MonitoringMapper : IMonitoringMapper
+    public partial class MonitoringMapper : IMonitoringMapper
     {
         public CYRAREXMonitoringProjectSettingsDto Map(IMonitoringProjectSettings src)
         {
@@ -217,24 +217,6 @@ namespace Brimeto.Vce.Services.Monitoring
                 PointId = src.PointId
             };
         }
-    
 
-        /// <summary>
-        /// Turns a failed call to the monitoring service into the exception callers handle: the
-        /// same status code, with the message naming the operation that failed.
-        /// </summary>
-        public static System.Exception TranslateException(Brimeto.MonSol.HttpApiClient.Exceptions.ApiCallException exception, string operationName)
-        {
-            return new Brimeto.MonSol.HttpApiClient.Exceptions.ApiCallException(exception.StatusCode, $"{operationName}: {exception.Message}");
-        }
-
-        /// <summary>
-        /// A time stamp (UTC, to the second) that the web links carry so the browser does not
-        /// show a cached page.
-        /// </summary>
-        public static string CreateWebVersionTimestamp()
-        {
-            return System.DateTime.UtcNow.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
-        }
     }
 }
