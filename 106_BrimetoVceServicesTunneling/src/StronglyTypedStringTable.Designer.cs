@@ -82,5 +82,23 @@ namespace Brimeto.Vce.Services.Tunneling {
                 return ResourceManager.GetString("CallMonitoringFeature_Error_UndefinedError", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The project has no monitoring project.
+        /// </summary>
+        public static string EditMonitoringService_Monitoring_Project_null {
+            get {
+                return ResourceManager.GetString("EditMonitoringService_Monitoring_Project_null", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The project is not linked to a monitoring project.
+        /// </summary>
+        public static string ProjectAndMonitoring_NotLinked_to_BrimetoConnect {
+            get {
+                return ResourceManager.GetString("ProjectAndMonitoring_NotLinked_to_BrimetoConnect", resourceCulture);
+            }
+        }
     }
 }

@@ -13,7 +13,7 @@ using Brimeto.Vce.Interfaces.Point;
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A survey point member of a project: a name, a position and a feature code.</summary>
-    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IFeatureCodeHost, IUpdatablePointLocationForVD
+    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IFeatureCodeHost, IUpdatablePointLocationForVD, IPointWithCoordinates
     {
         public Point(uint serialNumber) : base(serialNumber) { }
 

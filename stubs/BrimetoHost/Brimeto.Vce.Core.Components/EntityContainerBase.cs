@@ -58,6 +58,7 @@ namespace Brimeto.Vce.Core.Components
             }
             (snapIn as IPersistSnapIn)?.NewBody(concordance, GetTransactionCollector(), null);
             concordance.NotifyObservers(SerialNumber, NotificationMessage.EntityAdded, serial);
+            Brimeto.Vce.Core.ModelEvents.RaiseEntityAdded(GetProject(), serial);
             return snapIn;
         }
 
@@ -95,10 +96,14 @@ namespace Brimeto.Vce.Core.Components
 
         public ISnapIn Lookup(uint serialNumber) => members.FirstOrDefault(m => m.SerialNumber == serialNumber);
 
+        /// <summary>The members of the given type.</summary>
+        public IEnumerable<T> FindEntities<T>() => this.OfType<T>().ToList();
+
         public virtual void Remove(uint serialNumber)
         {
             var snapIn = Lookup(serialNumber);
             if (snapIn == null) return;
+            Brimeto.Vce.Core.ModelEvents.RaiseEntityDeleting(GetProject(), serialNumber);
             if (snapIn is EntityBase e) e.DeleteState(Concordance, GetTransactionCollector());
             members.Remove(snapIn);
             (snapIn as IProjectEntity)?.ClearSite();

@@ -18,5 +18,6 @@ namespace Brimeto.Vce.Core.UnitServices
         /// <summary>The culture numbers are shown and read in.</summary>
         public System.Globalization.CultureInfo Culture { get; set; } = System.Globalization.CultureInfo.InvariantCulture;
         public Brimeto.Vce.Units.Coordinate Coordinate { get; } = new Brimeto.Vce.Units.Coordinate();
+        public Brimeto.Vce.Units.Station Station { get; } = new Brimeto.Vce.Units.Station();
     }
 }

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Core
 {
     public class EntityEventArgs : EventArgs
     {
+        public Brimeto.Vce.Interfaces.Client.IProject Project { get; set; }
+        public uint EntitySerialNumber { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Brimeto.Vce.Data.Monitoring.DTO
 {
-    public class MonitoringThresholdDto
+    public class MonitoringThresholdDto : Brimeto.Vce.Interfaces.Monitoring.IMonitoringThresholdDto
     {
         public string CompareExpression { get; set; }
         public bool Disabled { get; set; }

@@ -16,6 +16,7 @@ namespace Brimeto.Vce.Data.Monitoring
         public uint MonitoringPointSerialNumber { get; set; }
         public uint MonitoringObjectSerialNumber { get; set; }
         public IMonitoringObject MonitoringObject => Concordance?.Lookup(MonitoringObjectSerialNumber) as IMonitoringObject;
+        public Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint.IMonitoringPointBase MonitoringPoint => Concordance?.Lookup(MonitoringPointSerialNumber) as Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint.IMonitoringPointBase;
         public IMonitoringThreshold Offset { get; set; }
         public IMonitoringThreshold Station { get; set; }
         public IMonitoringThreshold Vertical { get; set; }

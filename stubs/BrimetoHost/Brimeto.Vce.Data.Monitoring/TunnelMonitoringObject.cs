@@ -1,6 +1,9 @@
 // Stand-in for Brimeto.Vce.Data.Monitoring.TunnelMonitoringObject of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
 
 namespace Brimeto.Vce.Data.Monitoring
@@ -10,5 +13,9 @@ namespace Brimeto.Vce.Data.Monitoring
     public class TunnelMonitoringObject : MonitoringObject, ITunnelMonitoringObject
     {
         public TunnelMonitoringObject(uint serialNumber) : base(serialNumber) { }
+
+        public IEnumerable<IMonitoringObject> ChildrenObjects =>
+            ((Concordance as Concordance)?.All ?? Enumerable.Empty<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>())
+                .OfType<IMonitoringObject>().Where(o => o.ParentObjectsSerials.Contains(SerialNumber)).ToList();
     }
 }

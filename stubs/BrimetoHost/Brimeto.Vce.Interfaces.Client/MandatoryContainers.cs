@@ -20,6 +20,10 @@ namespace Brimeto.Vce.Interfaces.Client
         StaticSelections = 8,
         /// <summary>Project points (and the monitoring points collection) live in the world view.</summary>
         Points = WorldView,
-        MonitoringObjectsCollection = WorldView
+        MonitoringObjectsCollection = WorldView,
+        /// <summary>Alignments and the corridors built on them.</summary>
+        Alignments = 9,
+        /// <summary>Road and tunnel corridors live with the alignments.</summary>
+        RoadDesign = Alignments
     }
 }

@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Interfaces.Monitoring.MonitoringObject
         uint MonitoringPointSerialNumber { get; set; }
         uint MonitoringObjectSerialNumber { get; set; }
         IMonitoringObject MonitoringObject { get; }
+        Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint.IMonitoringPointBase MonitoringPoint { get; }
         IMonitoringThreshold Offset { get; set; }
         IMonitoringThreshold Station { get; set; }
         IMonitoringThreshold Vertical { get; set; }

@@ -6,5 +6,7 @@ namespace Brimeto.Vce.Interfaces.Monitoring.MonitoringObject
 {
     public interface ITunnelMonitoringObject : IMonitoringObject
     {
+        /// <summary>The objects (stations) that name this tunnel as their parent.</summary>
+        IEnumerable<IMonitoringObject> ChildrenObjects { get; }
     }
 }

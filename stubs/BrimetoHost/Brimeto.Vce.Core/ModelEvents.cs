@@ -1,0 +1,23 @@
+// Stand-in for Brimeto.Vce.Core.ModelEvents of the host application's SDK: the model's entity events, raised as the
+// project's containers add and remove members.
+using System;
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.Core
+{
+    public static class ModelEvents
+    {
+        public static event EventHandler<EntityEventArgs> EntityAdded;
+        public static event EventHandler<EntityEventArgs> EntityEdited;
+        public static event EventHandler<EntityEventArgs> EntityDeleting;
+
+        public static void RaiseEntityAdded(IProject project, uint serialNumber) =>
+            EntityAdded?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
+
+        public static void RaiseEntityEdited(IProject project, uint serialNumber) =>
+            EntityEdited?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
+
+        public static void RaiseEntityDeleting(IProject project, uint serialNumber) =>
+            EntityDeleting?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
+    }
+}
