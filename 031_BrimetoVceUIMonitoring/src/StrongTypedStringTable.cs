@@ -670,4 +670,10 @@ internal class StrongTypedStringTable {
             return Brimeto.Vce.UI.Monitoring.StrongTypedStringTable.ResourceManager.GetString("WTunnelStationMonitoringObject_TypeDescription", Brimeto.Vce.UI.Monitoring.StrongTypedStringTable.resourceCulture);
         }
     }
+
+    internal static string WDataManager_Description_CategoryName_Basic_Defined_Property3 {
+        get {
+            return Brimeto.Vce.UI.Monitoring.StrongTypedStringTable.ResourceManager.GetString("WDataManager_Description_CategoryName_Basic_Defined_Property3", Brimeto.Vce.UI.Monitoring.StrongTypedStringTable.resourceCulture);
+        }
+    }
 }

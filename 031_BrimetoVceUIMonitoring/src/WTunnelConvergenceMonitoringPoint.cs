@@ -212,7 +212,7 @@ namespace Brimeto.Vce.UI.Monitoring
       internal object GetDisplacementZ(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         Vector3D displacements = default (Vector3D);
-        if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, ref displacements))
+        if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, out displacements))
           return (object) displacements.Z;
         return (object) ResourceData.GetDouble(2);
       }
@@ -220,7 +220,7 @@ namespace Brimeto.Vce.UI.Monitoring
       internal object GetDisplacementX(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         Vector3D displacements = default (Vector3D);
-        if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, ref displacements))
+        if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, out displacements))
           return (object) displacements.X;
         return (object) ResourceData.GetDouble(2);
       }
@@ -228,7 +228,7 @@ namespace Brimeto.Vce.UI.Monitoring
       internal object GetDisplacementY(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         Vector3D displacements = default (Vector3D);
-        if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, ref displacements))
+        if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, out displacements))
           return (object) displacements.Y;
         return (object) ResourceData.GetDouble(2);
       }

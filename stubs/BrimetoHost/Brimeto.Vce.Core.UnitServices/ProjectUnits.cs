@@ -19,5 +19,6 @@ namespace Brimeto.Vce.Core.UnitServices
         public System.Globalization.CultureInfo Culture { get; set; } = System.Globalization.CultureInfo.InvariantCulture;
         public Brimeto.Vce.Units.Coordinate Coordinate { get; } = new Brimeto.Vce.Units.Coordinate();
         public Brimeto.Vce.Units.Station Station { get; } = new Brimeto.Vce.Units.Station();
+        public Brimeto.Vce.Units.Time Time { get; } = new Brimeto.Vce.Units.Time();
     }
 }

@@ -12,6 +12,9 @@ namespace Brimeto.Vce.Core
         /// <summary>The project a member belongs to.</summary>
         public static IProject GetHostProjectInterface(this ISnapIn snapIn) => snapIn.FindProject();
 
+        /// <summary>The project a member belongs to, as the host's project class.</summary>
+        public static Brimeto.Vce.Core.Components.Project GetHostProject(this ISnapIn snapIn) => (Brimeto.Vce.Core.Components.Project)snapIn.FindProject();
+
         /// <summary>The coordinate system the member is drawn in: the stand-in's projects use a plain grid.</summary>
         public static ICoordinateSystemDefinition GetCoordinateSystemDefinition(this ISnapIn snapIn) => GridCoordinateSystem.Instance;
     }

@@ -1,0 +1,17 @@
+// Placeholder for the part's hidden numeric resources (values looked up by index). The hidden values stay hidden:
+// it decodes nothing and returns the index it is given.
+namespace Brimeto.Vce.UI.Monitoring
+{
+    internal static class ResourceData
+    {
+        public static double GetDouble(int index)
+        {
+            return index;
+        }
+
+        public static int GetInt(int index)
+        {
+            return index;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for Brimeto.Sdk.UserInterfaces.ThemeManager of the host application's SDK: the themed images the UI shows, read
+// from an assembly's embedded resources (null where the assembly holds no such image).
+using System.Linq;
+using System.Reflection;
+
+namespace Brimeto.Sdk.UserInterfaces
+{
+    public static class ThemeManager
+    {
+        public static IRasterBitmap GetRasterBitmap(Assembly assembly, string resourceName, bool darkTheme)
+        {
+            var name = assembly.GetManifestResourceNames().FirstOrDefault(n => n == resourceName || n.EndsWith("." + resourceName));
+            if (name == null)
+            {
+                return null;
+            }
+
+            using (var stream = assembly.GetManifestResourceStream(name))
+            {
+                return new RasterBitmap(new System.Drawing.Bitmap(stream));
+            }
+        }
+    }
+}

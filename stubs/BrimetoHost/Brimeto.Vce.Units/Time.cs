@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Units.Time of the host application's SDK: dates and times shown in the project's format.
+using System;
+using System.Globalization;
+using Brimeto.Vce.Interfaces.Units;
+
+namespace Brimeto.Vce.Units
+{
+    public class Time : IUnit<TimeType, DateTime>
+    {
+        public string Format(DateTime value) => value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+    }
+}
