@@ -570,6 +570,26 @@ public partial class CDlgPublishToTcc : Form
     }
 
     /// <summary>
+    /// Mark the files of a category named in the list (relative to the category's base folder,
+    /// separated by the "|" character, or all of them) for upload and display their number.
+    /// </summary>
+    /// <param name="category">file category</param>
+    /// <param name="sFilesToPublish">the files to publish</param>
+    private void _UpdateDisplay(int category, string sFilesToPublish)
+    {
+        if (!m_abAllPhotos[category])
+        {
+            var oNames = new HashSet<string>((sFilesToPublish ?? "").Split('|'), StringComparer.OrdinalIgnoreCase);
+            foreach (var oFile in m_aoUploads[category].m_oFiles)
+            {
+                oFile.m_bUpload = oNames.Contains(CPath.MakeRelativePath(m_aoUploads[category].m_sBaseFolder, oFile.m_sFilename));
+            }
+        }
+
+        _PublishCurrentSelectionChanged(checkBoxes[category].Checked, category);
+    }
+
+    /// <summary>
     ///  Handlers for the "*_CheckedChanged" events
     /// </summary>
     private void _OnPublishLayersCheckChanged(object sender, EventArgs e)

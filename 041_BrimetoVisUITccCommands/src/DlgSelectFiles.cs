@@ -22,6 +22,14 @@ namespace Brimeto.Vis.UI.TccCommands {
     private Button buUnselectAll;
     private IndependentZHelpProvider m_xHelpProvider;
 
+    public DlgSelectFiles(CFileUploadCollection oFiles, bool bAllFiles) {
+      InitializeComponent();
+      FileUploadCollection = oFiles;
+      foreach (CFileUploadData rData_t in FileUploadCollection.m_oFiles) {
+        liFiles.Items.Add(System.IO.Path.GetFileName(rData_t.m_sFilename), bAllFiles || rData_t.m_bUpload);
+      }
+    }
+
     private void OnOKClicked(object sender, EventArgs e) {
       int i = 0;
       foreach (CFileUploadData rData_t in FileUploadCollection.m_oFiles)

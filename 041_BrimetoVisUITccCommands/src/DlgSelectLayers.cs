@@ -21,6 +21,18 @@ namespace Brimeto.Vis.UI.TccCommands
         private Button buUnselectAll;
         private IndependentZHelpProvider m_xHelpProvider;
 
+        public DlgSelectLayers(List<UInt32> ulLayers, List<string> sLayers, List<UInt32> ulSelectedLayers, bool bAllLayers)
+        {
+            InitializeComponent();
+            m_lLayerIndices = ulLayers;
+            m_lLayerNames = sLayers;
+            m_ulSelectedLayers = new List<UInt32>(ulSelectedLayers);
+            for (int i = 0; i < m_lLayerIndices.Count; i++)
+            {
+                liLayers.Items.Add(m_lLayerNames[i], bAllLayers || m_ulSelectedLayers.Contains(m_lLayerIndices[i]));
+            }
+        }
+
         private void OnOKClicked(object sender, EventArgs e)
         {
             m_ulSelectedLayers.Clear();

@@ -126,6 +126,9 @@ namespace Brimeto.Vce.Core.Components
         public bool IsSynchronized => false;
         public object SyncRoot => members;
         public void CopyTo(Array array, int index) => ((ICollection)members).CopyTo(array, index);
+        public void CopyTo(ISnapIn[] array, int arrayIndex) => GetMyMemberCollection(Concordance).ToList().CopyTo(array, arrayIndex);
+        public bool Contains(uint serialNumber) => GetMyMemberCollection(Concordance).Any(m => m.SerialNumber == serialNumber);
+        public bool Empty => Count == 0;
 
         protected virtual ICollectionOfEntities GetMyMemberCollection(IConcordanceAccess concordance)
             => new EntityContainerBaseInternals.MemberCollection(members);

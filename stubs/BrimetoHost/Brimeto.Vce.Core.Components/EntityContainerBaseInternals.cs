@@ -19,6 +19,9 @@ namespace Brimeto.Vce.Core.Components
             public int Count => items.Count;
             public void Add(ISnapIn snapIn) => items.Add(snapIn);
             public bool Remove(ISnapIn snapIn) => items.Remove(snapIn);
+            public bool Contains(uint serialNumber) => items.Any(i => i.SerialNumber == serialNumber);
+            public void CopyTo(ISnapIn[] array, int arrayIndex) => items.CopyTo(array, arrayIndex);
+            public bool Empty => items.Count == 0;
             public IEnumerator<ISnapIn> GetEnumerator() => items.GetEnumerator();
             IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         }

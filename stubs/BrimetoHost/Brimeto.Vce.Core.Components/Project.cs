@@ -29,6 +29,9 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public string Name { get; set; }
+
+        /// <summary>The project holds changes not yet saved.</summary>
+        public bool Dirty { get; set; }
         public ProjectUnits Units { get; } = new ProjectUnits();
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] => concordance.Lookup(serialNumber);
         public IConcordanceAccess Concordance => concordance;

@@ -2,13 +2,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Data.Interfaces
 {
-    /// <summary>The host's export choice, kept in memory.</summary>
+    /// <summary>The host's export choice, kept in memory: the members the user selected.</summary>
     public class ExportInputData : IExportInputData
     {
-        public List<uint> SelectedSerialNumbers { get; } = new List<uint>();
-        public IEnumerable<uint> Selection => SelectedSerialNumbers;
+        private readonly List<ISnapIn> selected = new List<ISnapIn>();
+
+        public ExportInputData() { }
+        public ExportInputData(IEnumerable<ISnapIn> selection) { selected.AddRange(selection); }
+
+        public List<ISnapIn> SelectedEntities => selected;
+        public string FileName { get; set; }
+        public ICollectionOfEntities Selection => new EntityContainerBaseInternals.MemberCollection(selected);
     }
 }

@@ -2,12 +2,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Data.Interfaces
 {
     /// <summary>What the user chose to export.</summary>
     public interface IExportInputData
     {
-        IEnumerable<uint> Selection { get; }
+        ICollectionOfEntities Selection { get; }
+        string FileName { get; }
     }
 }

@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         int Count { get; }
         void Add(ISnapIn snapIn);
         bool Remove(ISnapIn snapIn);
+        bool Contains(uint serialNumber);
+        void CopyTo(ISnapIn[] array, int arrayIndex);
+        bool Empty { get; }
     }
 }

@@ -12,5 +12,19 @@ namespace Brimeto.Vce.UI.UIManager
         public UIProject(string name = "Project") : base(name) { IsNew = true; }
         public bool IsNew { get; set; }
         public string FileName { get; set; }
+
+        /// <summary>The core project under this one.</summary>
+        public Brimeto.Vce.Core.Components.Project VceCoreProject => this;
+
+        /// <summary>Saves the project to its file (its name, as the stand-in keeps no more); a project without a file is not saved.</summary>
+        public bool Save()
+        {
+            if (string.IsNullOrEmpty(FileName))
+                return false;
+            System.IO.File.WriteAllText(FileName, Name);
+            IsNew = false;
+            Dirty = false;
+            return true;
+        }
     }
 }

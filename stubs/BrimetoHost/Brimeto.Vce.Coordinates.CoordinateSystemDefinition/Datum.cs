@@ -1,0 +1,8 @@
+// Stand-in for the host application's coordinate system library: a datum, by name.
+namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
+{
+    public class Datum
+    {
+        public string Name { get; set; } = string.Empty;
+    }
+}

@@ -1,0 +1,62 @@
+// Stand-in for the host application's sign-in to connected services: a plain profile list held in memory. The host's
+// profile editor adds profiles (AddProfile); signing in picks the suggested or the most recent profile of the service,
+// with no dialog, and gives Guid.Empty where the service has none (as a cancelled sign-in does).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Brimeto.Vce.Interfaces.Services;
+using Brimeto.Vce.Services.Tcc;
+
+namespace Brimeto.Vce.UI.Services
+{
+    public static class ExternalServiceProfileManager
+    {
+        private static readonly List<ExternalServiceProfile> profiles = new List<ExternalServiceProfile>();
+
+        public static Guid AddProfile(Type serviceType, string name, IExternalServiceSettings settings)
+        {
+            var profile = new ExternalServiceProfile(serviceType, name, settings);
+            lock (profiles)
+                profiles.Add(profile);
+            return profile.Id;
+        }
+
+        public static void RemoveProfile(Guid id)
+        {
+            lock (profiles)
+                profiles.RemoveAll(p => p.Id == id);
+        }
+
+        public static ExternalServiceProfile GetProfile(Guid id)
+        {
+            lock (profiles)
+                return profiles.FirstOrDefault(p => p.Id == id);
+        }
+
+        /// <summary>The most recent profile of a service, or null.</summary>
+        public static ExternalServiceProfile LatestProfile(Type serviceType)
+        {
+            lock (profiles)
+                return profiles.LastOrDefault(p => p.ServiceType == serviceType);
+        }
+
+        public static Guid SignIn(IWin32Window owner, TccService service, bool useLatest, bool allowNew, bool allowEdit, bool remember)
+        {
+            return SignIn(service, LatestProfile(typeof(TccService)));
+        }
+
+        public static Guid SignIn(IWin32Window owner, TccService service, Guid suggested)
+        {
+            return SignIn(service, GetProfile(suggested) ?? LatestProfile(typeof(TccService)));
+        }
+
+        private static Guid SignIn(TccService service, ExternalServiceProfile profile)
+        {
+            if (profile == null)
+                return Guid.Empty;
+            service.Settings = (IExternalServiceSettings)profile.Settings.Clone();
+            return profile.Id;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for the host's Vis SDK: the progress of a long operation (text, range, position) and its cancel flag.
+namespace Brimeto.Vis.UI.Core
+{
+    public class CProgress : IProgress
+    {
+        /// <summary>The error a cancelled operation ends with.</summary>
+        public const int kCancelledError = 1223;
+
+        public string Text { get; private set; } = string.Empty;
+        public long Range { get; private set; }
+        public long Position { get; private set; }
+        public bool Cancelled { get; set; }
+
+        public void SetProgressText(string sText) => Text = sText;
+
+        public void SetProgressRange(long nRange)
+        {
+            Range = nRange;
+            Position = 0;
+        }
+
+        public void UpdateProgress(long nStep) => Position += nStep;
+
+        public bool IsCancelled() => Cancelled;
+    }
+}
