@@ -28,8 +28,8 @@ namespace Brimeto.Vis.UI.TccCommands
 		protected string m_sTccHomeSite;
 		protected string m_sTccAddress = "";
 
-		protected int m_nSimpleCommandTimeout = 12;
-		protected int m_nSlowCommandTimeout = 13;
+		protected int m_nSimpleCommandTimeout = 12000;
+		protected int m_nSlowCommandTimeout = 13000;
 
 		#region Singleton access
 
