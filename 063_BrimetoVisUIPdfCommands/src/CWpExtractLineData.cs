@@ -20,7 +20,7 @@ namespace Brimeto.Vis.UI.PdfCommands
    using Brimeto.Vce.Interfaces.Client;
    using Brimeto.Vce.Interfaces.EditLocking;
    using Brimeto.Vce.Interfaces.SnapIn;
-   using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+   using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
    using Brimeto.Vce.Units;
    using Brimeto.Vis.Model;
    using Brimeto.Vis.UI.Core;

@@ -1,4 +1,6 @@
 // Stand-in for the host's Vis SDK: the progress of a long operation (text, range, position) and its cancel flag.
+using Brimeto.Vis.Model;
+
 namespace Brimeto.Vis.UI.Core
 {
     public class CProgress : IProgress
@@ -8,7 +10,7 @@ namespace Brimeto.Vis.UI.Core
 
         public string Text { get; private set; } = string.Empty;
         public long Range { get; private set; }
-        public long Position { get; private set; }
+        public double Position { get; private set; }
         public bool Cancelled { get; set; }
 
         public void SetProgressText(string sText) => Text = sText;
@@ -19,7 +21,7 @@ namespace Brimeto.Vis.UI.Core
             Position = 0;
         }
 
-        public void UpdateProgress(long nStep) => Position += nStep;
+        public void UpdateProgress(double nStep) => Position += nStep;
 
         public bool IsCancelled() => Cancelled;
     }

@@ -1,11 +1,11 @@
 // Stand-in for the host's Vis SDK: the progress a long operation reports to and the cancel it reads.
-namespace Brimeto.Vis.UI.Core
+namespace Brimeto.Vis.Model
 {
     public interface IProgress
     {
         void SetProgressText(string sText);
         void SetProgressRange(long nRange);
-        void UpdateProgress(long nStep);
+        void UpdateProgress(double nStep);
         bool IsCancelled();
     }
 }

@@ -1,0 +1,12 @@
+// Written from its callers: what a masked text box accepts.
+namespace Brimeto.Vis.UI.PdfCommands
+{
+	public enum MASKTYPE
+	{
+		Unknown,
+		Number,
+		Integer,
+		Double,
+		RegularExpression,
+	}
+}

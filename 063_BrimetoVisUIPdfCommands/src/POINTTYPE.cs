@@ -1,0 +1,11 @@
+// Written from its callers: the kind of a digitized point.
+namespace Brimeto.Vis.UI.PdfCommands
+{
+	public enum POINTTYPE
+	{
+		NONE,
+		UNKNOWN,
+		LABEL,
+		CENTERLINE,
+	}
+}
