@@ -5,8 +5,6 @@ using Brimeto.Vce.Services.Monitoring.Interfaces;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Brimeto.Sdk.Monitoring;
-using Brimeto.Vce.Services.Auth.Interfaces;
 using Brimeto.MonSol.ClientLib;
 using Brimeto.MonSol.ClientLib.DTO;
 using Brimeto.MonSol.ClientLib.Model;
@@ -47,8 +45,8 @@ namespace Brimeto.Vce.Services.Monitoring
             IEnumerable<DeleteCoordinatesDto> idsToDelete =
                 pointIdsToDelete.Select(id => new DeleteCoordinatesDto
                 {
-                    SensorName = id,
-                    EpochUtc = epochTimeUtc,
+                    PointId = id,
+                    TimeStampUTC = epochTimeUtc,
                 });
 
             await monitoringClient.DeleteCoordinatesAsync(
@@ -159,7 +157,7 @@ namespace Brimeto.Vce.Services.Monitoring
                 LinearUnit = parameters.Unit,
                 SensorNames = parameters.PointIds,
                 TimeZoneName = parameters.TimezoneId,
-                ReportPeriod = parameters.FromUtc == null || parameters.ToUtc == null ? ReportPeriodType.Full : ReportPeriodType.Specified,
+                ReportPeriod = parameters.FromUtc == null || parameters.ToUtc == null ? ReportPeriodType.LastCenturyUpToNow : ReportPeriodType.Custom,
                 ReportPeriod_FromUtc = parameters.FromUtc,
                 ReportPeriod_ToUtc = parameters.ToUtc,
                 ReportSections = includedReportSections,

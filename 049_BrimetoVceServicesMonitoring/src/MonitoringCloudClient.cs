@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
-using Brimeto.Vce.Interfaces.Monitoring.Mapping;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
 using Brimeto.Vce.Services.Auth;
@@ -19,7 +18,7 @@ namespace Brimeto.Vce.Services.Monitoring
     /// Gateway to interact with UX360 monitoring web services
     /// </summary>
     [Guid("1B743572-79F3-408E-8CA3-81A57211DD46")]
-    public class MonitoringCloudClient : IMonitoringCloudClient
+    public partial class MonitoringCloudClient : IMonitoringCloudClient
     {
         private readonly IMonitoringClient monitoringClient;
         private readonly IAuthenticator authenticator;
@@ -52,32 +51,8 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            // The path is a client-side fragment route; the web app reads the query values below
-            // to open the chart preview for this one point.
-            var path = "#dashboard/preview";
-            // The epoch filter runs from the Unix epoch to 30 days past the current UTC time, so
-            // future-dated epochs still show; for example, at 2000-01-01T00:00Z the end is
-            // 2000-01-31T00:00:00.0000000Z in round-trip "O" format.
-            var query = new Dictionary<string, string>
-            {
-                { "pointId", pointId },
-                { "epochsFilterStart", "1970-01-01T00:00:00Z" },
-                { "epochsFilterEnd", $"{SystemClock.UtcNow.AddDays(30).ToString("O")}" },
-                { "timeZoneOptions", timezoneName },
-                { "units", linearUnit },
-                { "precision", decimalPrecission.ToString() },
-                { "culture", culture },
-                { "projectId", brimetoConnectProjectId },
-                { UrlQueryConstants.Version, MonitoringMapper.CreateWebVersionTimestamp() }
-            };
-            // The access token is fetched on every call rather than cached here, so each link
-            // carries a token current at composition time; the cancellation token is not passed to
-            // this call.
-            var connectUserAccessToken = await authenticator.GetUserAccessTokenAsync();
-
-            // The culture is passed both in the query and to the composer, which may use it
-            // separately when building the link.
-            return UrlComposer.ComposeWeb(path, query, connectUserAccessToken, culture);
+            // The link is built by the client library from its configured web app address.
+            return await GetChartWebUrlAsync(pointId, culture, timezoneName, linearUnit, decimalPrecission, brimetoConnectProjectId, cancellationToken, progressEvents);
         }
 
         /// <summary>
@@ -92,24 +67,8 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            // Same filter window and display options as the point chart link, without a point id;
-            // hideExport keeps export controls off in this view.
-            var query = new Dictionary<string, string>
-            {
-                { "epochsFilterStart", "1970-01-01T00:00:00Z" },
-                { "epochsFilterEnd", $"{SystemClock.UtcNow.AddDays(30).ToString("O")}" },
-                { "timeZoneOptions", timezoneName },
-                { "units", linearUnit },
-                { "precision", decimalPrecission.ToString() },
-                { "culture", culture },
-                { "projectId", brimetoConnectProjectId },
-                { "hideExport", "true" },
-                { UrlQueryConstants.Version, MonitoringMapper.CreateWebVersionTimestamp() }
-            };
-            var connectUserAccessToken = await authenticator.GetUserAccessTokenAsync();
-            // A null path leaves route selection to the composer, unlike the point chart link,
-            // which names its fragment route.
-            return UrlComposer.ComposeWeb(null, query, connectUserAccessToken, culture);
+            // The link is built by the client library from its configured web app address.
+            return await GetEpochsManagerWebUrl(culture, timezoneName, linearUnit, decimalPrecission, brimetoConnectProjectId, cancellationToken, progressEvents);
         }
 
         /// <summary>
@@ -126,23 +85,13 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // Null fromUtc or toUtc is passed through unchanged; how an open bound is treated is
             // decided by the monitoring client.
-            return await monitoringClient.ReadProjectPointObservations(
+            return await monitoringClient.GetCoordinateObservations(
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 fromUtc,
                 toUtc,
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
-        }
-
-        /// <summary>
-        /// Get all monitoring points in current project
-        /// </summary>
-        public async Task<IEnumerable<ReadPointDto>> GetPointsAsync(
-            string brimetoConnectProjectId,
-            CancellationToken cancellationToken = default(CancellationToken),
-            IProgressEvents progressEvents = null)
-        {
-            return await monitoringClient.ReadProjectMonitoringPoints(cancellationToken, progressEvents, brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -156,11 +105,12 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // The requested ids go through as given; duplicates or an empty list are left to the
             // monitoring client to handle.
-            return await monitoringClient.GetLatestThresholds(
+            return await monitoringClient.GetLatestThresholdsAsync(
                 requestedPointsIds,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -172,11 +122,12 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            return await monitoringClient.GetStationLatestThresholds(
+            return await monitoringClient.GetStationThresholdsAsync(
                 stationId,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -189,60 +140,9 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            // The projection is lazy and is enumerated again below for the coordinate queue, so
-            // ToPointDto runs once per enumeration; materialize it if ToPointDto becomes costly or
-            // must run only once per point.
-            var points = monitoringPoints.Select(p => p.ToPointDto());
-
-            // Only points the cloud does not already hold come back here, so property updates are
-            // limited to the filtered set while coordinates are still written for every input
-            // point.
-            var filteredPointsToCreate = await monitoringClient.FilterMonitoringPointsDtoAgainstExistingCloudPoints(
-                points,
-                cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
-
-            // Properties are written before coordinates so that new points exist in the cloud by
-            // the time coordinates referencing their PointId are created.
-            await monitoringClient.UpdatePointsProperties(filteredPointsToCreate, cancellationToken, progressEvents, brimetoConnectProjectId);
-
-            // Every input point gets one coordinate stamped with the same epochTimestampUtc, so
-            // one call records one epoch for the whole set; an empty input yields an empty queue.
-            var coordinatesSaveQueue = points.Select(
-                p => new CoordinateDto()
-                {
-                    PointId = p.PointId,
-                    ReadCoordinateX = p.PointCoordinateX,
-                    ReadCoordinateY = p.PointCoordinateY,
-                    ReadCoordinateZ = p.PointCoordinateZ,
-                    DataTimestampUtc = epochTimestampUtc
-                });
-
-            return
-                await monitoringClient.CreatePointCoordinates(
-                    coordinatesSaveQueue,
-                    cancellationToken,
-                    progressEvents,
-                    brimetoConnectProjectId);
-        }
-
-        /// <summary>
-        /// Get the Tunnel Monitoring object, by name and create it if it does not exists or is deleted
-        /// </summary>
-        public async Task<ReadTunnelObjectDto> GetOrCreateTunnelMonitoringObject(
-            string name,
-            string brimetoConnectProjectId,
-            CancellationToken cancellationToken = default(CancellationToken),
-            IProgressEvents progressEvents = null)
-        {
-            // Repeated calls with the same name are expected to return the same object rather than
-            // create duplicates, including when the earlier one was deleted.
-            return await monitoringClient.GetOrCreateTunnelMonitoringObject(
-                name,
-                cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+            // Every point gets one coordinate stamped with the same epochTimestampUtc, so one call
+            // records one epoch for the whole set.
+            return await CreateMonitoringPointsAsync(brimetoConnectProjectId, monitoringPoints, epochTimestampUtc, cancellationToken, progressEvents);
         }
 
         /// <summary>
@@ -257,31 +157,12 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // The id is sent to the tunnel-object delete call, so this removes tunnel objects; the
             // cancellation token and progress events are forwarded.
-            await monitoringClient.DeleteTunnelObject(
+            await monitoringClient.DeleteTunnelMonitoringObject(
                 monitoringObjectCloudId,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
-        }
-
-        /// <summary>
-        /// Get Tunnel station Monitoring object by its position and "create" it if it is not existing before
-        /// </summary>
-        public async Task<ReadTunnelStationObjectDto> GetOrCreateTunnelStationMonitoringObject(
-            double position,
-            long parentTunnelMonitoringObjectCloudId,
-            string brimetoConnectProjectId,
-            CancellationToken cancellationToken = default(CancellationToken),
-            IProgressEvents progressEvents = null)
-        {
-            // A station is identified by its position within the parent tunnel, so the parent id
-            // must come from a tunnel object already obtained from the cloud.
-            return await monitoringClient.GetOrCreateTunnelStationMonitoringObject(
-                position,
-                parentTunnelMonitoringObjectCloudId,
-                cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -292,10 +173,11 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default(CancellationToken),
             IProgressEvents progressEvents = null)
         {
-            return await monitoringClient.GetMonitoringProjectSettings(
+            return await monitoringClient.GetMonitoringProjectCYRAREXSettings(
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
 
         /// <summary>
@@ -309,11 +191,12 @@ namespace Brimeto.Vce.Services.Monitoring
         {
             // The settings the service returns after saving are handed back, so callers should use
             // that result instead of the object they passed in.
-            return await monitoringClient.SetMonitoringProjectSettings(
+            return await monitoringClient.SetMonitoringProjectCYRAREXSettings(
                 monitoringProjectSettings,
+                brimetoConnectProjectId,
+                authenticator.GetToken(),
                 cancellationToken,
-                progressEvents,
-                brimetoConnectProjectId);
+                progressEvents);
         }
     }
 }

@@ -7,14 +7,11 @@ using System.Threading.Tasks;
 using Brimeto.MonSol.ClientLib;
 using Brimeto.MonSol.ClientLib.DTO;
 using Brimeto.Sdk.Alignment;
-using Brimeto.Sdk.Alignment.DesignFiles;
-using Brimeto.Sdk.Alignment.Linear;
 using Brimeto.Sdk.Geometry;
 using Brimeto.Sdk.Utilities;
 using Brimeto.Vce.Data.Monitoring;
 using Brimeto.Vce.Data.Monitoring.DTO;
 using Brimeto.Vce.Data.Monitoring.Interfaces;
-using Brimeto.Vce.Data.Utilities.Extensions;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
@@ -64,7 +61,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetMonitoringObjectsAsync(brimetoConnectProjectId, cancellationToken, progressEvents);
+                return (await monitoringCloudClient.GetMonitoringObjects(brimetoConnectProjectId, cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {
@@ -84,45 +81,12 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetMonitoringProjectSettings(brimetoConnectProjectId, cancellationToken, progressEvents);
+                return monitoringMapper.Map(await monitoringCloudClient.GetMonitoringProjectSettings(brimetoConnectProjectId, cancellationToken, progressEvents));
             }
             finally
             {
                 progressEvents.ProgressChanged -= updateProgressCallback;
             }
-        }
-
-        public async Task<MonitoringProjectSettingsDto> SetMonitoringProjectSettings(string brimetoConnectProjectId,
-            IMonitoringProjectSettings settings,
-            CancellationToken cancellationToken = default,
-            Action<int, string> updateProgressCallback = null)
-        {
-            ProgressEvents progressEvents = new ProgressEvents();
-            progressEvents.ProgressChanged += updateProgressCallback;
-
-            // Stays null unless the cloud call in the else branch runs.
-            MonitoringProjectSettingsDto result = null;
-            try
-            {
-                // Only the concrete MonitoringProjectSettings type can be sent to the cloud
-                // client. Any other IMonitoringProjectSettings implementation, or null, takes the
-                // Ensure branch, and no cloud call is made from there.
-                var monitoringProjectSettings = settings as MonitoringProjectSettings;
-                if (monitoringProjectSettings == null)
-                {
-                    Ensure.IsNotNull(monitoringProjectSettings, nameof(monitoringProjectSettings));
-                }
-                else
-                {
-                    result = await monitoringCloudClient.SetMonitoringProjectSettings(monitoringProjectSettings, brimetoConnectProjectId, cancellationToken, progressEvents);
-                }
-            }
-            finally
-            {
-                progressEvents.ProgressChanged -= updateProgressCallback;
-            }
-
-            return result;
         }
 
         public async Task<IEnumerable<TunnelMonitoringObjectDto>> GetTunnelMonitoringObjectsFromCloudAsync(
@@ -135,7 +99,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetTunnelMonitoringObjectsAsync(brimetoConnectProjectId, cancellationToken, progressEvents);
+                return (await monitoringCloudClient.GetTunnelMonitoringObjects(brimetoConnectProjectId, cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {
@@ -154,8 +118,8 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.GetTunnelStationMonitoringObjectsAsync(brimetoConnectProjectId,
-                    cancellationToken, progressEvents);
+                return (await monitoringCloudClient.GetTunnelStationsMonitoringObjects(brimetoConnectProjectId,
+                    cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {
@@ -170,52 +134,19 @@ namespace Brimeto.Vce.Services.Monitoring
             CancellationToken cancellationToken = default,
             Action<int, string> updateProgressCallback = null)
         {
-            // The parent is looked up by the station object's name, and its state is used for its
-            // object type and cloud ids below.
-            var parentObject = monitoringObjectsCollectionService.FindParent(monitoringObject.Name);
-            var parentObjectState = monitoringObjectsCollectionService.FindMonitoringObjectState(parentObject);
-
             var progressEvents = new ProgressEvents();
             progressEvents.ProgressChanged += updateProgressCallback;
 
-            var monitoringObjectState = monitoringObjectsCollectionService.FindMonitoringObjectState(monitoringObject);
-            // The start-station parameter (the true argument) supplies AlignmentStationStart. Its
-            // Value is read unconditionally, so the parameter must be present.
-            var startStationParameters =
-                monitoringObject.MonitoringObjectParameters.GetAlignmentStationParameter(true);
-
-            // The null-forgiving operators only silence nullable warnings. Reading .Value on a
-            // null AlignmentCloudId or Id still throws InvalidOperationException before any cloud
-            // call is made.
-            var tunnelStationMonitoringObjectDto = new TunnelStationMonitoringObjectDto
-            {
-                Name = monitoringObject.Name,
-                AlignmentCloudId = parentObject.AlignmentCloudId!.Value,
-                StationCloudId = monitoringObject.Id.Value,
-                AlignmentStationStart = startStationParameters.Value,
-                TunnelStationName = monitoringObject.Name,
-                Type = monitoringObjectState.CloudObjectType,
-                ParentCloudObjectId = parentObject.Id!.Value,
-                ParentObjectType = parentObject.ObjectType,
-                ParentObjectInternalId = parentObject.Id.Value,
-                InternalId = monitoringObject.Id.Value,
-                MOID = "Station_" + parentObject.AlignmentCloudId + "_" + monitoringObject.Id.Value,
-                IsMarkedAsDeleteInCloud = monitoringObject.IsChanged == MonitoringParameterChangedAction.Deleted ||
-                monitoringObject.IsChanged == MonitoringParameterChangedAction.Deactivated ||
-                monitoringObject.IsChanged == MonitoringParameterChangedAction.Inherited,
-                IsMarkedAsDeleteInFieldApp = false
-            };
-
             try
             {
-                var response = await monitoringCloudClient.CreateMonitoringStationObjectAsync(
-                    tunnelStationMonitoringObjectDto,
+                var response = await monitoringCloudClient.GetOrCreateTunnelStationMonitoringObject(
+                    monitoringObject.Position,
                     parentObjectCloudId,
                     brimetoConnectProjectId,
                     cancellationToken,
                     progressEvents);
 
-                return response;
+                return monitoringMapper.Map(response);
             }
             finally
             {
@@ -234,13 +165,13 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                var response = await monitoringCloudClient.CreateTunnelMonitoringObjectAsync(
+                var response = await monitoringCloudClient.GetOrCreateTunnelMonitoringObject(
                     name,
                     brimetoConnectProjectId,
                     cancellationToken,
                     progressEvents);
 
-                return response;
+                return monitoringMapper.Map(response);
             }
             finally
             {
@@ -261,16 +192,14 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                // This client method takes progressEvents before the project id, unlike the other
-                // client calls here; keep the argument order when editing.
-                var response = await monitoringCloudClient.LinkPointsToMonitoringObjectAsync(
+                var response = await monitoringCloudClient.LinkPointsToMonitoringObject(
                     cloudIds,
                     monitoringCloudObjectId,
-                    progressEvents,
                     brimetoConnectProjectId,
-                    cancellationToken);
+                    cancellationToken,
+                    progressEvents);
 
-                return response;
+                return response.Select(monitoringMapper.Map);
             }
             finally
             {
@@ -323,7 +252,7 @@ namespace Brimeto.Vce.Services.Monitoring
 
             try
             {
-                return await monitoringCloudClient.AddOrUpdatePointsAsync(monitoringProject.BrimetoConnectProjectId, monitoringPoints, cancellationToken, progressEvents);
+                return (await monitoringCloudClient.CreateOrUpdateMonitoringPointsAsync(monitoringPoints, monitoringProject.MonitoringEpochUtc, monitoringProject.BrimetoConnectProjectId, cancellationToken, progressEvents)).Select(monitoringMapper.Map);
             }
             finally
             {

@@ -1,10 +1,43 @@
-// Stand-in for the host application's coordinate system library: its licence context, which the stand-in needs none of.
+// Stand-in for Brimeto.Vce.Coordinates.CoordinateSystemDefinition.CSDefinition of the host application's SDK: a plain in-memory version with only the members the parts call.
 namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
 {
-    public static class CSDefinition
+    /// <summary>The project's coordinate system definition: here its name.</summary>
+    public class CSDefinition
     {
+        public string CoordinateSystem { get; set; } = string.Empty;
+
+        /// <summary>The datum and the projection (method and parameters) of the definition.</summary>
+        public Datum Datum { get; set; } = new Datum();
+        public ProjectionParameters Projection { get; set; } = new ProjectionParameters();
+
+        /// <summary>Sets up the coordinate system library's licence context, which the stand-in needs none of.</summary>
         public static void SetLicenseContext()
         {
+        }
+
+        /// <summary>The coordinate system record (written out by the EPSG writer).</summary>
+        public Brimeto.CoreX.CSD.IRecord ICoordinateSystem { get; set; } = new Brimeto.CoreX.CSD.CoordinateSystemRecord();
+
+        /// <summary>The transformations between reference frames over time.</summary>
+        public TimeDependentTransformer TDDTransformer { get; } = new TimeDependentTransformer();
+
+        /// <summary>The global reference frame (and its epoch, a decimal year) the project keeps its positions in; none by default.</summary>
+        public int? ReferenceGlobalFrameID { get; set; }
+        public double ReferenceGlobalFrameEpoch { get; set; }
+        public string ReferenceGlobalFrameName { get; set; }
+
+        /// <summary>Latitude and longitude (radians) of the grid origin: the stand-in's projection is a plane tangent to a sphere there.</summary>
+        public double OriginLatitude { get; set; }
+        public double OriginLongitude { get; set; }
+
+        private const double EarthRadius = 6378137.0;
+
+        /// <summary>A grid position (easting X, northing Y, elevation Z) as longitude X, latitude Y (radians) and height Z.</summary>
+        public Brimeto.Vce.Geometry.Point3D GridToGeodetic(Brimeto.Vce.Geometry.Point3D grid)
+        {
+            double latitude = OriginLatitude + grid.Y / EarthRadius;
+            double longitude = OriginLongitude + grid.X / (EarthRadius * System.Math.Cos(OriginLatitude));
+            return new Brimeto.Vce.Geometry.Point3D(longitude, latitude, grid.Z);
         }
     }
 }

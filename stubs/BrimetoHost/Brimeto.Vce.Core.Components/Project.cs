@@ -29,7 +29,9 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public string Name { get; set; }
-
+        public string FileName { get; set; }
+        /// <summary>The project's own serial number: its root container's.</summary>
+        public uint SerialNumber => containers[MandatoryContainers.Root].SerialNumber;
         /// <summary>The project holds changes not yet saved.</summary>
         public bool Dirty { get; set; }
         public ProjectUnits Units { get; } = new ProjectUnits();
@@ -45,6 +47,24 @@ namespace Brimeto.Vce.Core.Components
             foreach (var member in concordance.All.ToList())
                 member.Message(Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.PostCalculate, args);
         }
+
+        /// <summary>The file the project is kept in (its name where it was never saved).</summary>
+        public string ProjectName => FileName ?? Name;
+        /// <summary>Whether the project has changes not yet saved.</summary>
+        public bool Modified { get; set; }
+        public Guid Guid { get; } = Guid.NewGuid();
+
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn Brimeto.Vce.Interfaces.SnapIn.IMemberManagement.Add(Guid typeGuid) => containers[MandatoryContainers.Root].Add(typeGuid);
+        IEnumerator<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
+
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(Type type) => containers[MandatoryContainers.Root].Add(type);
+        public T Add<T>() where T : Brimeto.Vce.Interfaces.SnapIn.ISnapIn => (T)Add(typeof(T));
+
+        /// <summary>Where ResolveService looks: set by the host from its dependency container.</summary>
+        public IServiceProvider Services { get; set; }
+
+        public T ResolveService<T>() where T : class => Services?.GetService(typeof(T)) as T;
 
         public EntityContainerBase GetMemberContainer(MandatoryContainers container)
         {

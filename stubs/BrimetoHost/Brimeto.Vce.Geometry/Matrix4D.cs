@@ -26,6 +26,9 @@ namespace Brimeto.Vce.Geometry
 
         public bool IsIdentity => Enumerable.Range(0, 16).All(i => m[i] == (i % 5 == 0 ? 1 : 0));
 
+        /// <summary>Transforms the point in place.</summary>
+        public static void TransformPoint(Matrix4D matrix, ref Point3D point) => point = matrix.Transform(point);
+
         /// <summary>Transforms a point (row vector times matrix, translation in the last row).</summary>
         public Point3D Transform(Point3D p)
         {
@@ -35,5 +38,7 @@ namespace Brimeto.Vce.Geometry
             double zz = p.X * m[2] + p.Y * m[6] + z * m[10] + m[14];
             return new Point3D(x, y, double.IsNaN(p.Z) ? double.NaN : zz);
         }
+
+        public Point3D TransformPoint(Point3D p) => Transform(p);
     }
 }

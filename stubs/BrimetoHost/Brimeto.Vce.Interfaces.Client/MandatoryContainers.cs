@@ -9,12 +9,17 @@ namespace Brimeto.Vce.Interfaces.Client
     public enum MandatoryContainers
     {
         WorldView = 0,
+        World = WorldView,
         Root = 1,
         Layers = 2,
         TextStyles = 3,
         LineStyles = 4,
         PointList = 5,
         CoordinateSystems = 6,
-        OtherProjectEntityContainer = 7
+        OtherProjectEntityContainer = 7,
+        StaticSelections = 8,
+        /// <summary>Project points (and the monitoring points collection) live in the world view.</summary>
+        Points = WorldView,
+        MonitoringObjectsCollection = WorldView
     }
 }
