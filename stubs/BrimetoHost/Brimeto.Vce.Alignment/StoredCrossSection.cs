@@ -6,9 +6,28 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.Alignment
 {
-    /// <summary>A cross section stored at one station.</summary>
+    /// <summary>A cross section stored at one station: its nodes (offset X, elevation Y, in meters) from left to right.</summary>
     public class StoredCrossSection : EntityBase
     {
+        private readonly List<CrossSectionNode> nodes = new List<CrossSectionNode>();
+
         public StoredCrossSection(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The station (meters) and the layer the cross section is on.</summary>
+        public double Station { get; set; }
+        public uint Layer { get; set; }
+
+        public int Count => nodes.Count;
+        public CrossSectionNode this[int index] => nodes[index];
+        public void InsertNode(CrossSectionNode node, int index) => nodes.Insert(index, node);
+        public void RemoveNode(int index) => nodes.RemoveAt(index);
+
+        /// <summary>A node of a cross section: offset, elevation and name.</summary>
+        public class CrossSectionNode
+        {
+            public double X { get; set; }
+            public double Y { get; set; }
+            public string Name { get; set; } = string.Empty;
+        }
     }
 }
