@@ -5,18 +5,18 @@ namespace Brimeto.Vis.Model
 {
     public class CResult
     {
-        public int m_nError;
+        public WINERROR m_nError;
         public string m_sError;
         public CResult m_oInner;
 
-        public CResult(int nError, string sError)
+        public CResult(int nError, string sError) : this((WINERROR)nError, sError)
+        {
+        }
+
+        public CResult(WINERROR nError, string sError)
         {
             m_nError = nError;
             m_sError = sError;
-        }
-
-        public CResult(WINERROR nError, string sError) : this((int)nError, sError)
-        {
         }
 
         public CResult(string sError) : this(WINERROR.E_FAIL, sError)
@@ -24,7 +24,7 @@ namespace Brimeto.Vis.Model
         }
 
         /// <summary>A failure with a message of its own over an inner failure.</summary>
-        public CResult(string sError, CResult oInner) : this(oInner != null ? oInner.m_nError : (int)WINERROR.E_FAIL, sError + (oInner != null ? ": " + oInner.m_sError : string.Empty))
+        public CResult(string sError, CResult oInner) : this(oInner != null ? oInner.m_nError : WINERROR.E_FAIL, sError + (oInner != null ? ": " + oInner.m_sError : string.Empty))
         {
             m_oInner = oInner;
         }
@@ -35,9 +35,9 @@ namespace Brimeto.Vis.Model
 
         public static CResult FromException(Exception oException) => new CResult(WINERROR.E_FAIL, oException.Message);
 
-        public bool Failed() => m_nError != 0;
+        public bool Failed() => m_nError != WINERROR.SUCCESS;
 
-        public bool Succeeded() => m_nError == 0;
+        public bool Succeeded() => m_nError == WINERROR.SUCCESS;
 
         public override string ToString() => m_sError;
     }

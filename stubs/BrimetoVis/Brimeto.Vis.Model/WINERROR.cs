@@ -10,6 +10,8 @@ namespace Brimeto.Vis.Model
         INVALID_PARAMETER = 87,
         NOT_SUPPORTED = 50,
         CANCELLED = 1223,
+        ALREADY_EXISTS = 183,
+        GENERIC_FAILURE = 31,
         FAIL = unchecked((int)0x80004005),
         E_FAIL = unchecked((int)0x80004005),
         E_INVALIDARG = unchecked((int)0x80070057),

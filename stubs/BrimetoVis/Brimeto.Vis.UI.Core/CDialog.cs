@@ -11,6 +11,18 @@ namespace Brimeto.Vis.UI.Core
             Loaded += (s, e) => OnInitDialog();
         }
 
+        public CDialog(Window oOwner) : this()
+        {
+            if (oOwner != null && oOwner.IsLoaded)
+                Owner = oOwner;
+        }
+
+        /// <summary>Closes the dialog once the dispatcher is free (used while it initializes).</summary>
+        protected void PostCloseMessage()
+        {
+            Dispatcher.BeginInvoke(new System.Action(Close));
+        }
+
         protected virtual void OnInitDialog()
         {
         }

@@ -27,7 +27,7 @@ namespace Brimeto.Vis.UI.Core
         /// <summary>Adds a row for the data object and builds its cells.</summary>
         public ListBoxItem AddRow(object oItemData)
         {
-            var oRow = new ListBoxItem { Tag = oItemData, Content = new StackPanel { Orientation = Orientation.Horizontal } };
+            var oRow = new CListBoxItem { Tag = oItemData, Content = new StackPanel { Orientation = Orientation.Horizontal } };
             Items.Add(oRow);
             _LoadRow(oRow);
             return oRow;

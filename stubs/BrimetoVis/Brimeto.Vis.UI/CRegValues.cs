@@ -1,5 +1,5 @@
 // Stand-in for the host's Vis SDK: the registry value names the Vis commands keep their settings under; each is its own name.
-namespace Brimeto.Vis.UI.Core
+namespace Brimeto.Vis.UI
 {
     public static class CRegValues
     {

@@ -1,7 +1,0 @@
-// Stand-in for the namespace Brimeto.Vis.UI of the host's Vis SDK: the parts import it; no member of it is called yet.
-namespace Brimeto.Vis.UI
-{
-    internal static class NamespaceDoc
-    {
-    }
-}
