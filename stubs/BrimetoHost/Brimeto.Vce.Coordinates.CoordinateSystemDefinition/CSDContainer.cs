@@ -12,6 +12,9 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
 
         public CSDefinition CSD { get; } = new CSDefinition();
 
+        /// <summary>The coordinate system record of the definition.</summary>
+        public Brimeto.CoreX.CSD.IRecord IRecord => CSD.ICoordinateSystem;
+
         /// <summary>The tectonic plate positions are moved on by time-dependent transformations.</summary>
         public string CurrentTectonicPlate { get; private set; }
 

@@ -6,6 +6,15 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
     {
         public string CoordinateSystem { get; set; } = string.Empty;
 
+        /// <summary>The datum and the projection (method and parameters) of the definition.</summary>
+        public Datum Datum { get; set; } = new Datum();
+        public ProjectionParameters Projection { get; set; } = new ProjectionParameters();
+
+        /// <summary>Sets up the coordinate system library's licence context, which the stand-in needs none of.</summary>
+        public static void SetLicenseContext()
+        {
+        }
+
         /// <summary>The coordinate system record (written out by the EPSG writer).</summary>
         public Brimeto.CoreX.CSD.IRecord ICoordinateSystem { get; set; } = new Brimeto.CoreX.CSD.CoordinateSystemRecord();
 
