@@ -140,7 +140,7 @@ namespace Takeoff.Reports
                 }
 
                 m_xlApp.ActiveWindow.SplitRow = 4;
-                m_xlApp.ActiveWindow.View = Microsoft.Office.Interop.Excel.XlWindowView.xlNormal;
+                m_xlApp.ActiveWindow.View = Microsoft.Office.Interop.Excel.XlWindowView.xlNormalView;
                 m_xlApp.ActiveWindow.FreezePanes = true;
                 ws.get_Range("A1", "C1").AutoFilter(1, Type.Missing, Excel.XlAutoFilterOperator.xlAnd, Type.Missing, true);
 

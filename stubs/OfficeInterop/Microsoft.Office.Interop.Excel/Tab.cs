@@ -1,0 +1,8 @@
+// Stand-in for Microsoft.Office.Interop.Excel.Tab (Excel automation): a sheet tab's colour.
+namespace Microsoft.Office.Interop.Excel
+{
+    public class Tab
+    {
+        public object Color { get; set; }
+    }
+}
