@@ -78,13 +78,13 @@ namespace Takeoff.Reports
     // The only parameter is the text object containing the strings.
     //
     
-    public bool Add(Brimeto.Vce.Interfaces.SnapIn.TextInfo text)
+    public bool Add(TextInfo text)
     {
       PPPrefix tpp;
       int      ln = -1;
       bool     anySel = false;
       
-      foreach (Brimeto.Vce.Interfaces.SnapIn.TextLine tl in text.TextLines)
+      foreach (TextLine tl in text.TextLines)
       {
         ln += 1;
         if (tl.IsValidNumber)
