@@ -11,7 +11,7 @@ using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Construction.Materials;
 using Brimeto.Vce.GraphicsEngine.Extensions;
 using Brimeto.Vce.Gem;
-using Brimeto.Vce.Gem.BoreHole;
+using static Brimeto.Vce.Gem.BoreHole;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Construction;
 using Brimeto.Vce.Interfaces.SnapIn;

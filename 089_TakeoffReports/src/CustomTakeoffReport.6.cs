@@ -12,8 +12,6 @@ using Brimeto.Vce.ViewModel;
 
 namespace Takeoff.Reports
 {
-    [Report]
-    [System.Runtime.InteropServices.Guid("6D25E840-1062-4BD2-A6EC-0823FE3F7AFD")]
     public partial class CustomTakeoffReport : TakeoffReport
     {
 

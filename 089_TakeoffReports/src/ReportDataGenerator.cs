@@ -14,7 +14,7 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Gem.CutFillAnalysis;
 using Brimeto.Vce.Core.Entities;
 using Brimeto.Vce.Interfaces.ProgressBar;
-using Brimeto.Vce.Gem.TakeoffSettings;
+using static Brimeto.Vce.Gem.TakeoffSettings;
 using Brimeto.Vce.VolumeGrids;
 using Brimeto.Vce.Gem.AnalysisVolumes;
 using Brimeto.Sdk.Units;
