@@ -62,6 +62,12 @@ namespace GARTEBEX.Imaging.Model
             Name = 1,
             Width = 2,
             NameAndWidth = 3,
+
+            // The names the CAD export reads these under.
+            NONE = None,
+            NAMING = Name,
+            WIDTH_LENGTH = Width,
+            NAMING_WIDTH_LENGTH = NameAndWidth,
         }
 
         public enum WidthType
@@ -70,6 +76,9 @@ namespace GARTEBEX.Imaging.Model
             Max = 1,
             Min = 2,
             Average = 3,
+
+            // The crack filter reads "no single width" under this name.
+            NONE = MeasuredValue,
         }
 
         public CrackDisplaySettings()

@@ -46,7 +46,22 @@ namespace GARTEBEX.Imaging.Model
         SaveGFMFailed,
         FileLoadFailed,
         InvalidScaleParameter,
-        StitchCancelled
+        StitchCancelled,
+
+        // The names the imaging processor reads these codes under.
+        NoError = None,
+        ImagingModelCannotBeEmpty = ImagingModelIsNull,
+        ThreadCountIsTooHigh = ThreadCountAboveTwenty,
+        CalibrationFolderPathCannotBeEmpty = NotInitialized,
+        UnexpectedException = UnknownError,
+        CannotLoadFilter = FilterFailedToLoad,
+        FilterResultHasMoreThanTwoClasses = InvalidFilterResult,
+        FilterPathAndLengthDoesNotMatch = FilterFilePathCountMismatch,
+        FilterFileNotFound = FilterFilePathNotFound,
+        FilterFailedOnImage = ApplyNoiseFilterFailed,
+        CrackDetectionFailedOnImage = ApplyCrackDetectionFailed,
+        CannotReadFile = FileLoadFailed,
+        SavingDataResultsError = SaveGFMFailed
     }
 
     /// <summary>

@@ -23,7 +23,7 @@ namespace GARTEBEX.Imaging.Model
 
 		public OrthographicImagingModel() { }
 
-		public OrthographicImagingModel(OrthographicImagingModel other, bool cloneOnlyUserDefinedCracks)
+		public OrthographicImagingModel(OrthographicImagingModel other, bool cloneOnlyUserDefinedCracks = false)
 		{
 			DeepCloneMembers(other, cloneOnlyUserDefinedCracks);
 		}

@@ -14,9 +14,9 @@ namespace GARTEBEX.Imaging.Processor
         /// <returns></returns>
         public bool ValidateLicense(string bytes)
         {
-            // Returns true for any input, including null or empty, so every caller taking this
-            // checker passes validation.
-            return true;
+            // No licence service is reachable here: any input, including null or empty, is not
+            // licensed.
+            return false;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Imaging {
     /// Wraps a 72-byte native camera description. It needs no separate native release, so disposal
     /// only deletes the memory.
     /// </summary>
-    public class CDMCameraParametersWrapper : System.IDisposable
+    public partial class CDMCameraParametersWrapper : System.IDisposable
     {
         unsafe GARTEBEX.CDM.CameraParameters* m_pImpl;
 

@@ -5,7 +5,7 @@ namespace Imaging {
     /// Wraps a 128-byte native image location. Shown here are its disposal and the raw pointer;
     /// only the read-only UpperLeft_Pixel accessor reads data.
     /// </summary>
-    public class CDMOrthoCorrectedImageLocationWrapper : System.IDisposable
+    public partial class CDMOrthoCorrectedImageLocationWrapper : System.IDisposable
     {
         unsafe GARTEBEX.CDM.OrthoCorrectedImageLocation* m_pImpl;
 

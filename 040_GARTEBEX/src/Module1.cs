@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// points. Object memory comes from and goes back to the C runtime heap, as the native new and
 /// delete do.
 /// </summary>
-internal static unsafe class Module1
+internal static unsafe partial class Module1
 {
     private const string CdmLibrary = "CDM";
     private const string CRuntime = "msvcrt";

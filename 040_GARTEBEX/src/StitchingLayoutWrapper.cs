@@ -10,7 +10,7 @@ namespace GARTEBEX
     /// Owns a 40-byte native StitchingLayout. The pointer is released only while _nativeSet is
     /// true.
     /// </summary>
-    public class StitchingLayoutWrapper : IDisposable
+    public partial class StitchingLayoutWrapper : IDisposable
     {
         private unsafe StitchingLayout* _nativeObj;
 

@@ -18,6 +18,18 @@ namespace GARTEBEX.Imaging.Model.Geometry
 			z = to.Z - from.Z;
 		}
 
+		public Vector3D(double x, double y, double z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static double DotProduct(ref Vector3D a, ref Vector3D b)
+		{
+			return a.x * b.x + a.y * b.y + a.z * b.z;
+		}
+
 		public double Length => Math.Sqrt(x * x + y * y + z * z);
 
 		public static Vector3D operator *(Vector3D vector, double scale)

@@ -457,7 +457,7 @@ namespace GARTEBEX.Imaging.Processor.Helpers
                     width = roundedWidth;
                 }
                 vertexs.Add(v);
-                var colortmp = _crackDisplaySettings.GetColor(width);
+                (Color col, int colorId) colortmp = _crackDisplaySettings.GetColor(width);
                 // A segment is flushed when the colour class changes, or at the last vertex; index
                 // 0 never flushes on its own.
                 if (index != 0 && (color.colorId != colortmp.colorId || index == ck.CrackPoints.Count - 1))

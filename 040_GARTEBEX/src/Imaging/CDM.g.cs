@@ -4,7 +4,7 @@ namespace GARTEBEX.Imaging {
     using System.Runtime.ExceptionServices;
     using GARTEBEX.CDM;
 
-public class CDMCrackDataWrapper : System.IDisposable {
+public partial class CDMCrackDataWrapper : System.IDisposable {
 
     private unsafe GARTEBEX.CDM.CrackData* m_pImpl;
 
@@ -600,7 +600,7 @@ public class CDMDetectionMeasurementParametersWrapper : System.IDisposable {
     }
 
 
-public class CDMTrainableCrackFilterResultWrapper : System.IDisposable {
+public partial class CDMTrainableCrackFilterResultWrapper : System.IDisposable {
 
     private unsafe GARTEBEX.CDM.TrainableCrackFilterResult* m_pImpl;
 

@@ -8,7 +8,7 @@ namespace GARTEBEX.Imaging
     /// <summary>
     /// Wraps a 176-byte native Crack. Only cracks this wrapper created are released.
     /// </summary>
-    public class CDMCrackMeasurementsWrapper : IDisposable
+    public partial class CDMCrackMeasurementsWrapper : IDisposable
     {
         private unsafe Crack* m_pImpl;
 

@@ -28,7 +28,9 @@ namespace GARTEBEX.Imaging
 	{
 		NoBlending = 0,
 		FeatherBlending,
-		MultibandBlending
+		MultibandBlending,
+		// The name the stitching settings use for multiband blending.
+		OPENGL_MULTIBANDBLEND = MultibandBlending
 	}
 
 	public enum KeypointMatchingAlgorithmWrapper

@@ -10,7 +10,7 @@ namespace GARTEBEX.Imaging
     /// <summary>
     /// Wraps a 24-byte native Image. Only images this wrapper created are released on disposal.
     /// </summary>
-    public class SVImage : IDisposable
+    public partial class SVImage : IDisposable
     {
         private unsafe Image* m_pImpl;
 

@@ -104,6 +104,19 @@ namespace GARTEBEX.Imaging
             }
         }
 
+        public unsafe float Y
+        {
+            get
+            {
+                // Y is the second float of the native struct, at offset 4.
+                return *(float*)((byte*)m_pImpl + 4);
+            }
+            set
+            {
+                *(float*)((byte*)m_pImpl + 4) = value;
+            }
+        }
+
         public unsafe void* Native
         {
             get

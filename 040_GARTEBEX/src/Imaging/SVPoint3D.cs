@@ -8,7 +8,7 @@ namespace GARTEBEX.Imaging
     /// <summary>
     /// Wraps a 24-byte native Point3D that holds three doubles, 3 × 8 bytes.
     /// </summary>
-    public class SVPoint3D : IDisposable
+    public partial class SVPoint3D : IDisposable
     {
         private unsafe Point3D* m_pImpl;
 
@@ -114,6 +114,32 @@ namespace GARTEBEX.Imaging
             set
             {
                 *(double*)m_pImpl = value;
+            }
+        }
+
+        public unsafe double Y
+        {
+            get
+            {
+                // Y is the second double, at offset 8.
+                return *(double*)((byte*)m_pImpl + 8);
+            }
+            set
+            {
+                *(double*)((byte*)m_pImpl + 8) = value;
+            }
+        }
+
+        public unsafe double Z
+        {
+            get
+            {
+                // Z is the third double, at offset 16.
+                return *(double*)((byte*)m_pImpl + 16);
+            }
+            set
+            {
+                *(double*)((byte*)m_pImpl + 16) = value;
             }
         }
 

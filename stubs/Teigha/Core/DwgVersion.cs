@@ -6,6 +6,14 @@ using System.Runtime.InteropServices;
 namespace Teigha.Core {
 
 public enum DwgVersion {
-
+  kAC1009,
+  kAC1012,
+  kAC1014,
+  kAC1015,
+  kAC1018,
+  kAC1021,
+  kAC1024,
+  kAC1027,
+  kAC1032,
 }
 }

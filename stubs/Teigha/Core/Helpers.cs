@@ -120,5 +120,9 @@ namespace Teigha.Core {
       Marshal.WriteInt32(ptr, count);
       return ptr;
     }
-  }
+  
+    // The native kernel is never started here, so there is nothing to shut down.
+    public static void odUninit() {
+    }
+}
 }

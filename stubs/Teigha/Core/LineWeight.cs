@@ -6,6 +6,6 @@ using System.Runtime.InteropServices;
 namespace Teigha.Core {
 
 public enum LineWeight {
-
+  kLnWtByLayer,
 }
 }

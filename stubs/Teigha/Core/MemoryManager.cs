@@ -36,5 +36,11 @@ namespace Teigha.Core {
         top.Dispose();
       } while (top != mt);
     }
-  }
+  
+    // Ends every transaction still open on this thread, disposing the objects they hold.
+    public void StopAll() {
+      while (transactions.Count > 0)
+        transactions.Pop().Dispose();
+    }
+}
 }

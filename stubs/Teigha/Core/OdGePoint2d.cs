@@ -22,5 +22,11 @@ public class OdGePoint2d : DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  public double x, y;
+
+  public OdGePoint2d(double x, double y) : this(IntPtr.Zero, true) {
+    this.x = x; this.y = y;
+  }
 }
 }

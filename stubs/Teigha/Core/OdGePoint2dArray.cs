@@ -22,5 +22,16 @@ public class OdGePoint2dArray : DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  private readonly System.Collections.Generic.List<OdGePoint2d> items = new System.Collections.Generic.List<OdGePoint2d>();
+
+  public OdGePoint2dArray() : this(IntPtr.Zero, true) {
+  }
+
+  public void Add(OdGePoint2d value) {
+    items.Add(value);
+  }
+
+  public int Count { get { return items.Count; } }
 }
 }

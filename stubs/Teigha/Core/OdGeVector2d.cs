@@ -22,5 +22,11 @@ public class OdGeVector2d : DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  public double x, y;
+
+  public OdGeVector2d(double x, double y) : this(IntPtr.Zero, true) {
+    this.x = x; this.y = y;
+  }
 }
 }

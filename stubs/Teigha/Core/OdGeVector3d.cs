@@ -22,5 +22,11 @@ public class OdGeVector3d : DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  public double x, y, z;
+
+  public OdGeVector3d(double x, double y, double z) : this(IntPtr.Zero, true) {
+    this.x = x; this.y = y; this.z = z;
+  }
 }
 }

@@ -22,5 +22,9 @@ public class OdGiRasterImage : OdRxObject {
       base.Dispose(disposing);
     }
   }
+
+  public enum Units {
+    kMillimeter,
+  }
 }
 }

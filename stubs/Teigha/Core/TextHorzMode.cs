@@ -6,6 +6,8 @@ using System.Runtime.InteropServices;
 namespace Teigha.Core {
 
 public enum TextHorzMode {
-
+  kTextLeft,
+  kTextCenter,
+  kTextRight,
 }
 }

@@ -6,6 +6,9 @@ using System.Runtime.InteropServices;
 namespace Teigha.Core {
 
 public enum TextVertMode {
-
+  kTextBase,
+  kTextBottom,
+  kTextVertMid,
+  kTextTop,
 }
 }

@@ -22,5 +22,18 @@ public class OdCmColor : Teigha.Core.DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  private byte red, green, blue;
+
+  public OdCmColor() : this(IntPtr.Zero, true) {
+  }
+
+  public void setRGB(byte red, byte green, byte blue) {
+    this.red = red;
+    this.green = green;
+    this.blue = blue;
+  }
+
+  public void setColorIndex(short colorIndex) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

@@ -22,5 +22,13 @@ public class OdDbBlockTableRecord : OdDbObject {
       base.Dispose(disposing);
     }
   }
+
+  public static OdDbBlockTableRecord cast(Teigha.Core.OdRxObject pObj) {
+    return (OdDbBlockTableRecord)pObj;
+  }
+
+  public OdDbObjectId appendOdDbEntity(OdDbEntity pEntity) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  public OdDbDatabase database() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

@@ -22,5 +22,18 @@ public class OdDbDatabase : Teigha.Core.OdRxObject {
       base.Dispose(disposing);
     }
   }
+
+  public bool newRegApp(string name) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getModelSpaceId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getPaperSpaceId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getBlockTableId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getLayerTableId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getTextStyleTableId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getLinetypeTableId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getLayerZeroId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getLinetypeByLayerId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setTILEMODE(bool tileMode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void writeFile(string fileName, SaveType fileType, Teigha.Core.DwgVersion version, bool saveThumbnailImage) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public string getFilename() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

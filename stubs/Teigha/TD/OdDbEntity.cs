@@ -33,5 +33,13 @@ public class OdDbEntity : OdDbObject {
   public virtual void subViewportDraw(Teigha.Core.OdGiViewportDraw pViewportDraw) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual bool subWorldDraw(Teigha.Core.OdGiWorldDraw pWd) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual Visibility visibility() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  public void setDatabaseDefaults(OdDbDatabase pDb) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setLayer(OdDbObjectId layerId) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setLayer(OdDbObjectId layerId, bool doSubents) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setColor(OdCmColor color) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setLinetype(OdDbObjectId linetypeId) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setLineWeight(Teigha.Core.LineWeight lineWeight) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setVisibility(Visibility visibility) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

@@ -22,5 +22,18 @@ public class OdDbObjectId : Teigha.Core.DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  // An id that points at no object.
+  public bool isNull() {
+    return getCPtr(this).Handle == IntPtr.Zero;
+  }
+
+  public OdDbObject safeOpenObject(OpenMode mode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  public OdDbObject openObject() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  public OdDbObject openObject(OpenMode mode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  public OdDbDatabase database() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

@@ -22,5 +22,14 @@ public class OdDbObjectIdArray : Teigha.Core.DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  private readonly System.Collections.Generic.List<OdDbObjectId> items = new System.Collections.Generic.List<OdDbObjectId>();
+
+  public OdDbObjectIdArray() : this(IntPtr.Zero, true) {
+  }
+
+  public void Add(OdDbObjectId value) {
+    items.Add(value);
+  }
 }
 }

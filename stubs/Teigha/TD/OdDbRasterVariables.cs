@@ -1,0 +1,33 @@
+// Stand-in for Teigha.TD.OdDbRasterVariables of the other vendor's .NET wrapper (not available here): plain managed code
+// written from what the Teigha parts call; it makes no native calls.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Teigha.TD {
+
+public class OdDbRasterVariables : OdDbObject {
+  private HandleRef swigCPtr;
+
+  public OdDbRasterVariables(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(OdDbRasterVariables obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock (this) {
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      base.Dispose(disposing);
+    }
+  }
+
+  public enum FrameSettings {
+    kImageFrameOff,
+  }
+
+  public static OdDbRasterVariables openRasterVariables(OdDbDatabase pDb, OpenMode mode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setImageFrame(FrameSettings value) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+}
+}
