@@ -16,6 +16,13 @@ namespace Brimeto.Geodetic.Math
             Seconds = total - Week * 604800.0;
         }
 
+        /// <summary>The GPS time of a UTC date and time.</summary>
+        public GPSTime(DateTime utc)
+            : this(utc.ToUniversalTime().Year, utc.ToUniversalTime().Month, utc.ToUniversalTime().Day, utc.ToUniversalTime().Hour, utc.ToUniversalTime().Minute,
+                  utc.ToUniversalTime().Second + utc.ToUniversalTime().Millisecond / 1000.0, true)
+        {
+        }
+
         public int Week { get; }
         public double Seconds { get; }
     }

@@ -5,5 +5,16 @@ namespace Brimeto.Vce.Data.RawData
     public class FileProperties
     {
         public string FullName { get; set; }
+
+        /// <summary>A hash of the file's contents (the first four bytes of its MD5).</summary>
+        public uint ComputeFileHashCode()
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+            using (var stream = System.IO.File.OpenRead(FullName))
+            {
+                var hash = md5.ComputeHash(stream);
+                return (uint)(hash[0] | hash[1] << 8 | hash[2] << 16 | hash[3] << 24);
+            }
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace Brimeto.Vce.Interfaces.Client
     public enum MandatoryContainers
     {
         WorldView = 0,
+        World = WorldView,
         Root = 1,
         Layers = 2,
         TextStyles = 3,

@@ -16,6 +16,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Default,
         Deg,
         Degrees,
-        Rad
+        Rad,
+        DecimalDegree
     }
 }
