@@ -12,6 +12,8 @@ namespace Brimeto.DiskIO
 
         public static int GetInt(string name, int defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToInt32(v, CultureInfo.InvariantCulture) : defaultValue;
         public static double GetDouble(string name, double defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToDouble(v, CultureInfo.InvariantCulture) : defaultValue;
+        public static double GetDouble(string name) => GetDouble(name, default(double));
+        public static object GetObject(string name, object defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? v : defaultValue;
         public static void SetValue(string name, object value) => values[name ?? string.Empty] = value;
     }
 }

@@ -20,6 +20,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Direct,
         Viewer,
         Group_1,
-        Imagery
+        Imagery,
+        Tool
     }
 }

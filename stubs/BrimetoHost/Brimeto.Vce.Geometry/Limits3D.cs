@@ -23,6 +23,11 @@ namespace Brimeto.Vce.Geometry
             Add(other.ptMax);
         }
 
+        public void ExpandToLimits(ref Limits3D other) => ExpandToLimits(other);
+
+        /// <summary>Grows the box to hold the point.</summary>
+        public void ExpandToPoint(Point3D p) => Add(p);
+
         public bool IsValid => !double.IsNaN(ptMin.X) && !double.IsNaN(ptMax.X);
         public double Width => ptMax.X - ptMin.X;
         public double Height => ptMax.Y - ptMin.Y;

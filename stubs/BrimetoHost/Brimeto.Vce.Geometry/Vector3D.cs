@@ -47,6 +47,9 @@ namespace Brimeto.Vce.Geometry
         public static double DotProduct(Vector3D a, Vector3D b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
         public static Vector3D CrossProduct(Vector3D a, Vector3D b) => new Vector3D(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
         /// <summary>Angle between two vectors in space, radians in [0, pi].</summary>
+        public static double DotProduct(ref Vector3D a, ref Vector3D b) => DotProduct(a, b);
+        public static Vector3D CrossProduct(ref Vector3D a, ref Vector3D b) => CrossProduct(a, b);
+
         public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b)
         {
             double d = a.Length * b.Length;

@@ -6,5 +6,7 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
     public interface IPointCloudRegionIntegration
     {
         Guid ExternalObjectId { get; }
+        long PointCount { get; }
+        bool Connected { get; }
     }
 }
