@@ -161,7 +161,7 @@ namespace GARTEBEX.Data.Converter {
         //<param name="xName">探す要素の名前</param>
         //<param name="nSpacelist">ネームスペースリスト</param>
         //<returns>探し要素</returns>
-		public static XElement MoveElement(XElement xElement, string xName, List<XNamespace> nSpaceList){
+		public static XElement MoveElement(this XElement xElement, string xName, List<XNamespace> nSpaceList){
 			List<string> names = CreateNameCandidates(xName);
 			foreach (XNamespace nSpace in nSpaceList){
 				foreach (string name in names){
@@ -182,7 +182,7 @@ namespace GARTEBEX.Data.Converter {
         //<param name="xName">探す要素の名前</param>
         //<param name="nSpacelist">ネームスペースリスト</param>
         //<returns>探し要素</returns>
-        public static IEnumerable<XElement> MoveElements(XElement xElement, string xName, List<XNamespace> nSpaceList){
+        public static IEnumerable<XElement> MoveElements(this XElement xElement, string xName, List<XNamespace> nSpaceList){
 			List<string> names = CreateNameCandidates(xName);
 			foreach (XNamespace nSpace in nSpaceList){
 				foreach (string name in names){
@@ -395,7 +395,7 @@ namespace GARTEBEX.Data.Converter {
 		//<param name="xElem">指定した開始要素</param>
 		//<param name="xName">属性の名前</param>
 		//<returns>指定の属性の値（存在しない場合はnull）</returns>
-        public static string GetAttributeValStr(XElement xElem, string xName){
+        public static string GetAttributeValStr(this XElement xElem, string xName){
 			try	{
                 if (ExistAttribute(xElem, xName)){
                     return MoveAttribute(xElem, xName).Value;

@@ -12,11 +12,19 @@ namespace Brimeto.Properties
 
         public PropertyGridDescriptor(PropertyDescriptor inner) : base(inner) { this.inner = inner; }
 
+        private bool? readOnly;
+
         public void SetTypeConverter(TypeConverter typeConverter) => converter = typeConverter;
+
+        /// <summary>Makes the property read-only in the grid, or editable again.</summary>
+        public void SetIsReadOnly(bool isReadOnly) => readOnly = isReadOnly;
+
+        /// <summary>The value the grid offers when the property is reset.</summary>
+        public object DefaultValue { get; set; }
 
         public override TypeConverter Converter => converter ?? inner.Converter;
         public override Type ComponentType => inner.ComponentType;
-        public override bool IsReadOnly => inner.IsReadOnly;
+        public override bool IsReadOnly => readOnly ?? inner.IsReadOnly;
         public override Type PropertyType => inner.PropertyType;
         public override bool CanResetValue(object component) => inner.CanResetValue(component);
         public override object GetValue(object component) => inner.GetValue(component);

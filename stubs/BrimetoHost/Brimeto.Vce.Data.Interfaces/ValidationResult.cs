@@ -13,6 +13,10 @@ namespace Brimeto.Vce.Data.Interfaces
         DataInvalid,
         Failed,
         VR_NoError,
-        VR_Error
+        VR_Error,
+        HardError,
+        Pass,
+        Fail,
+        WarningOkCancelFail
     }
 }

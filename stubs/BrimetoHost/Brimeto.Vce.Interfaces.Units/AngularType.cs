@@ -17,6 +17,9 @@ namespace Brimeto.Vce.Interfaces.Units
         Deg,
         Degrees,
         Rad,
-        DecimalDegree
+        DecimalDegree,
+        /// <summary>The project's own unit, radians.</summary>
+        Normal,
+        Degre
     }
 }

@@ -7,5 +7,10 @@ namespace Brimeto.Vce.Units
 
         /// <summary>Whether a unit abbreviation may follow the number.</summary>
         public bool AllowUnitSuffix { get; set; } = true;
+
+        /// <summary>Whether degree, minute and second marks are looked for in the text.</summary>
+        public bool SearchDMS { get; set; }
+
+        public static NumericParseProperties SearchDMSProperties(bool search) => new NumericParseProperties { SearchDMS = search };
     }
 }
