@@ -11,5 +11,92 @@ namespace Brimeto.Vce.Alignment.CrackModel
     public class CrackElm : EntityBase
     {
         public CrackElm(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>A point of the crack with the width measured there and the width a user typed in (NaN when none), in millimetres.</summary>
+        public class CrackPoint
+        {
+            public Brimeto.Vce.Geometry.Point3D Point { get; set; }
+            public double Width { get; set; } = double.NaN;
+            public double InputWidth { get; set; } = double.NaN;
+
+            /// <summary>The width that shows this point: the crack's representative width when it has one, else the typed width, else the measured one.</summary>
+            public double CrackPointWidth(double representativeWidth)
+                => !double.IsNaN(representativeWidth) ? representativeWidth : !double.IsNaN(InputWidth) ? InputWidth : Width;
+        }
+
+        public List<CrackPoint> CrackPoints { get; set; } = new List<CrackPoint>();
+
+        public string CrackName { get; set; }
+
+        public int ImageNumber { get; set; }
+        public uint DepthPlaneSerialNumber { get; set; }
+        public uint ImagestationSerialNumber { get; set; }
+        public uint ImageSerialNumber { get; set; }
+
+        /// <summary>The detection sensitivity the crack was found with ('?' when unknown).</summary>
+        public char Sensitivity { get; set; }
+
+        /// <summary>The serial number of the crack's layer.</summary>
+        public uint Layer { get; set; }
+
+        /// <summary>One width chosen for the whole crack; NaN when each point shows its own.</summary>
+        public double RepresentativeWidth { get; set; } = double.NaN;
+
+        public Brimeto.Vce.Interfaces.Client.IProject MyProject() => GetProject();
+
+        /// <summary>The length along the points in plan (heights left out).</summary>
+        public double Length
+        {
+            get
+            {
+                double length = 0;
+                for (int i = 1; i < CrackPoints.Count; i++)
+                    length += PlanDistance(CrackPoints[i - 1].Point, CrackPoints[i].Point);
+                return length;
+            }
+        }
+
+        /// <summary>The widths weighted by the length of the segment each point starts; a typed width stands before the measured one.</summary>
+        public double AverageWidth
+        {
+            get
+            {
+                double length = 0, sum = 0;
+                for (int i = 1; i < CrackPoints.Count; i++)
+                {
+                    double segment = PlanDistance(CrackPoints[i - 1].Point, CrackPoints[i].Point);
+                    length += segment;
+                    sum += CrackPoints[i - 1].CrackPointWidth(double.NaN) * segment;
+                }
+                return length > 0 ? sum / length : (CrackPoints.Count == 1 ? CrackPoints[0].CrackPointWidth(double.NaN) : double.NaN);
+            }
+        }
+
+        /// <summary>The point halfway along the crack.</summary>
+        public Brimeto.Vce.Geometry.Point3D MidPoint
+        {
+            get
+            {
+                if (CrackPoints.Count == 0)
+                    return Brimeto.Vce.Geometry.Point3D.Undefined;
+                double half = Length / 2, walked = 0;
+                for (int i = 1; i < CrackPoints.Count; i++)
+                {
+                    var a = CrackPoints[i - 1].Point;
+                    var b = CrackPoints[i].Point;
+                    double segment = PlanDistance(a, b);
+                    if (segment > 0 && walked + segment >= half)
+                    {
+                        double t = (half - walked) / segment;
+                        return new Brimeto.Vce.Geometry.Point3D(a.X + (b.X - a.X) * t, a.Y + (b.Y - a.Y) * t, a.Z + (b.Z - a.Z) * t);
+                    }
+                    walked += segment;
+                }
+                return CrackPoints[0].Point;
+            }
+        }
+
+        private static double PlanDistance(Brimeto.Vce.Geometry.Point3D a, Brimeto.Vce.Geometry.Point3D b)
+            => Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y));
     }
 }

@@ -2,9 +2,15 @@
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>Facts about an imported file.</summary>
-    public class FileProperties
+    public class FileProperties : IFileProperties
     {
         public string FullName { get; set; }
+
+        public string FilePath => FullName;
+
+        public string Name => System.IO.Path.GetFileName(FullName ?? string.Empty);
+
+        public bool AutoRefresh { get; set; }
 
         /// <summary>A hash of the file's contents (the first four bytes of its MD5).</summary>
         public uint ComputeFileHashCode()
