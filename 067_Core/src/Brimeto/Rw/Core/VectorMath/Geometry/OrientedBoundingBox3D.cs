@@ -17,7 +17,7 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
     /// </summary>
     /// <param name="axis1">A 3D vector that is used as first axis in the Principal Component Analysis.</param>
     /// <param name="points">An enumerable list of original points of the bounding box.</param>
-    public OrientedBoundingBox3D(Vector3D axis1, IEnumerable<Core.VectorMath.Geometry.Point3D> points)
+    public OrientedBoundingBox3D(Vector3D axis1, IEnumerable<Point3D> points)
       : this(axis1, points, false)
     {
     }
@@ -30,7 +30,7 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
     /// <param name="points">An enumerable list of original points of the bounding box.</param>
     /// <param name="throwOnEmptyDimension">Controls whether the call should throw an exception if one 
     /// of the dimensions of the oriented bounding box is empty, that is, has no volumne.</param>
-    public OrientedBoundingBox3D(Vector3D axis1, IEnumerable<Core.VectorMath.Geometry.Point3D> points, bool throwOnEmptyDimension)
+    public OrientedBoundingBox3D(Vector3D axis1, IEnumerable<Point3D> points, bool throwOnEmptyDimension)
     {
       if (points == null)
       {
@@ -84,7 +84,7 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
         axis0.X, axis1Normalized.X, axis2Normalized.X,
         axis0.Y, axis1Normalized.Y, axis2Normalized.Y,
         axis0.Z, axis1Normalized.Z, axis2Normalized.Z)
-        * new Core.VectorMath.Geometry.Point3D(axis1Min, axis2Min, axis3Min);
+        * new Point3D(axis1Min, axis2Min, axis3Min);
 
 
       Axis1 = a1Length * axis0;
@@ -99,7 +99,7 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
     /// <summary>
     /// Gets the origin of the oriented bounding box.
     /// </summary>
-    public Core.VectorMath.Geometry.Point3D Origin { get; }
+    public Point3D Origin { get; }
 
     /// <summary>
     /// Gets the first scaled axis of the oriented bounding box.
@@ -265,13 +265,13 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
     /// <param name="track">track to obtain information from.</param>
     /// <param name="parametricKnotValues">The knot values to linearize.</param>
     /// <param name="bounds">Defines the boundary to apply it's values to each point in the list.</param>
-    /// <returns>List of <see cref="Core.VectorMath.Geometry.Point3D"> Point3D</see></returns>
+    /// <returns>List of <see cref="Point3D"> Point3D</see></returns>
     /// <remarks>
     /// This method should not be used when the width at the end or start of the OBB is different.
     /// This will result in a trapezoid instead of a rectangle. This method will create a rectangle as (bounds.MinX, bounds.MinY)
     /// and (bounds.MaxX, bounds.MaxY) are applied to obtain to corner points.
     /// </remarks>
-    private static IEnumerable<Core.VectorMath.Geometry.Point3D> GetPointsOnTrack(BSplineTrack track, IEnumerable<double> parametricKnotValues, Bounds2D bounds)
+    private static IEnumerable<Point3D> GetPointsOnTrack(BSplineTrack track, IEnumerable<double> parametricKnotValues, Bounds2D bounds)
     {
       foreach (var t in parametricKnotValues)
       {
@@ -288,8 +288,8 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
     /// </summary>
     /// <param name="localTrackInfo">local track to obtain information from.</param>
     /// <param name="bounds">lateral dimensions to apply</param>
-    /// <returns>List of <see cref="Core.VectorMath.Geometry.Point3D">Point3D</see></returns>
-    private static IEnumerable<Core.VectorMath.Geometry.Point3D> GetPointsPerKnotLocation(ILocalTrackInfo localTrackInfo, Bounds2D bounds)
+    /// <returns>List of <see cref="Point3D">Point3D</see></returns>
+    private static IEnumerable<Point3D> GetPointsPerKnotLocation(ILocalTrackInfo localTrackInfo, Bounds2D bounds)
     {
       var trackCenter = localTrackInfo.TrackCenter;
       var directionRight = localTrackInfo.DirectionRight;
