@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 
 namespace Brimeto.Rw.Core.VectorMath {
     /// <summary>
-    /// A position in the plane. Point minus point gives a Vector2D.
+    /// A position in the plane. Points also add, subtract and scale component-wise.
     /// </summary>
     [DataContract( Name = "Point2D", Namespace = "urn:Brimeto.Rw.Core" )]
     public struct Point2D : IEquatable<Point2D> {
@@ -55,11 +55,23 @@ namespace Brimeto.Rw.Core.VectorMath {
         public static bool operator !=( Point2D a, Point2D b ) {
             return !( a == b );
         }
-        public static Vector2D operator -( Point2D a, Point2D b ) {
-            return new Vector2D( a.X - b.X, a.Y - b.Y );
+        public static Point2D operator -( Point2D a, Point2D b ) {
+            return new Point2D( a.X - b.X, a.Y - b.Y );
         }
         public static Point2D operator +( Point2D point, Vector2D vector ) {
             return new Point2D( point.X + vector.X, point.Y + vector.Y );
+        }
+        /// <summary>
+        /// Sum and scaling of points serve weighted means such as 0.5 * a + 0.5 * b.
+        /// </summary>
+        public static Point2D operator +( Point2D a, Point2D b ) {
+            return new Point2D( a.X + b.X, a.Y + b.Y );
+        }
+        public static Point2D operator *( double scalar, Point2D point ) {
+            return new Point2D( point.X * scalar, point.Y * scalar );
+        }
+        public static Point2D operator *( Point2D point, double scalar ) {
+            return new Point2D( point.X * scalar, point.Y * scalar );
         }
         public static Point2D operator -( Point2D point, Vector2D vector ) {
             return new Point2D( point.X - vector.X, point.Y - vector.Y );

@@ -4,7 +4,8 @@ using System.Runtime.Serialization;
 
 namespace Brimeto.Rw.Core.VectorMath {
     /// <summary>
-    /// A position in 3D. Point minus point gives a Vector3D, point plus vector gives a point.
+    /// A position in 3D. Points also add, subtract and scale component-wise (as for centres of
+    /// mass and differences of positions); the Vector3D(a, b) constructor gives the displacement.
     /// </summary>
     [DataContract( Name = "Point3D", Namespace = "urn:Brimeto.Rw.Core" )]
     public struct Point3D : IEquatable<Point3D> {
@@ -23,6 +24,9 @@ namespace Brimeto.Rw.Core.VectorMath {
         }
         public bool IsUndefined {
             get { return double.IsNaN( X ) || double.IsNaN( Y ) || double.IsNaN( Z ); }
+        }
+        public double[] ToArray() {
+            return new double[] { X, Y, Z };
         }
         public double Distance( Point3D other ) {
             return Distance( this, other );
@@ -66,8 +70,20 @@ namespace Brimeto.Rw.Core.VectorMath {
         public static bool operator !=( Point3D a, Point3D b ) {
             return !( a == b );
         }
-        public static Vector3D operator -( Point3D a, Point3D b ) {
-            return new Vector3D( a.X - b.X, a.Y - b.Y, a.Z - b.Z );
+        public static Point3D operator -( Point3D a, Point3D b ) {
+            return new Point3D( a.X - b.X, a.Y - b.Y, a.Z - b.Z );
+        }
+        public static Point3D operator +( Point3D a, Point3D b ) {
+            return new Point3D( a.X + b.X, a.Y + b.Y, a.Z + b.Z );
+        }
+        public static Point3D operator *( Point3D point, double scalar ) {
+            return new Point3D( point.X * scalar, point.Y * scalar, point.Z * scalar );
+        }
+        public static Point3D operator *( double scalar, Point3D point ) {
+            return point * scalar;
+        }
+        public static Point3D operator /( Point3D point, double scalar ) {
+            return new Point3D( point.X / scalar, point.Y / scalar, point.Z / scalar );
         }
         public static Point3D operator +( Point3D point, Vector3D vector ) {
             return new Point3D( point.X + vector.X, point.Y + vector.Y, point.Z + vector.Z );

@@ -32,8 +32,42 @@ namespace Brimeto.Rw.Core.VectorMath {
             Y = b.Y - a.Y;
             Z = b.Z - a.Z;
         }
+        /// <summary>
+        /// Only arrays of exactly three elements are accepted, ordered X, Y, Z.
+        /// </summary>
+        public Vector3D( double[] array ) {
+            if ( array.Length != 3 ) {
+                throw new ArgumentException( "array.Length == " + array.Length );
+            }
+            X = array[ 0 ];
+            Y = array[ 1 ];
+            Z = array[ 2 ];
+        }
         public bool IsUndefined {
             get { return double.IsNaN( X ) || double.IsNaN( Y ) || double.IsNaN( Z ); }
+        }
+        public double[] ToArray() {
+            return new double[] { X, Y, Z };
+        }
+        /// <summary>
+        /// Counter-clockwise rotation by angle (radians) about axis, the same rotation as
+        /// Matrix3D.Rotate.
+        /// </summary>
+        public Vector3D RotateAbout( Vector3D axis, double angle ) {
+            return Matrix3D.Rotate( axis, angle ) * this;
+        }
+        /// <summary>
+        /// Direction in the XY plane in radians, measured clockwise from the Y axis. Example:
+        /// (1,0,z) gives π/2.
+        /// </summary>
+        public double HorizontalAngle() {
+            return Math.Atan2( X, Y );
+        }
+        /// <summary>
+        /// Elevation above the XY plane in radians, -π/2..π/2.
+        /// </summary>
+        public double VerticalAngle() {
+            return Math.Atan2( Z, Math.Sqrt( ( X * X ) + ( Y * Y ) ) );
         }
         public double SquaredLength() {
             return ( X * X ) + ( Y * Y ) + ( Z * Z );

@@ -9,7 +9,7 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
     /// When rotating in counterclockwise direction, increasing rotation angles lead to
     /// following world system axis: X->Y->-X->-Y
     /// </summary>
-    Counterclockwise,
+    CounterClockwise,
     /// <summary>
     /// When rotating in clockwise direction, increasing rotation angles lead to
     /// following world system axis: X->-Y->-X->Y
