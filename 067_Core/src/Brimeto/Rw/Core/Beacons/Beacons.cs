@@ -1,0 +1,3 @@
+namespace Brimeto.Rw.Core.Beacons
+{
+}

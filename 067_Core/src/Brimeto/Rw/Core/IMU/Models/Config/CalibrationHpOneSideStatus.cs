@@ -1,0 +1,10 @@
+namespace Brimeto.Rw.Core.IMU.Models.Config
+{
+  public enum CalibrationHpOneSideStatus
+  {
+    NotStarted,
+    InProgress,
+    Done,
+    Aborted,
+  }
+}

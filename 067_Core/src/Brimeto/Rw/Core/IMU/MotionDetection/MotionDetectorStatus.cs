@@ -1,0 +1,12 @@
+namespace Brimeto.Rw.Core.IMU.MotionDetection
+{
+  public enum MotionDetectorStatus
+  {
+    Idle,
+    InstableOdometer,
+    InstableAccelerometers,
+    InstableGyros,
+    InstableRollPitchYaw,
+    InstableAccelerometersRelative,
+  }
+}

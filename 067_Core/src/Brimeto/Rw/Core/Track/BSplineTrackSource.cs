@@ -1,0 +1,11 @@
+namespace Brimeto.Rw.Core.Track
+{
+  public enum BSplineTrackSource
+  {
+    TrackFile,
+    GedoDesignData,
+    IMUTrajectory,
+    ParallelOffset,
+    Mixed,
+  }
+}

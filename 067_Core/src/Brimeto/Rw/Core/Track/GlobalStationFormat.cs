@@ -1,0 +1,8 @@
+namespace Brimeto.Rw.Core.Track
+{
+  public enum GlobalStationFormat
+  {
+    Germany,
+    Scandinavia,
+  }
+}
