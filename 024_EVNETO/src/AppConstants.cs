@@ -13,14 +13,8 @@ using Itjp.Ijcad.Colors;
 
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Ini;
-using EVNETO.Common.DB.Object;
-using EVNETO.Common.Dialog;
-using EVNETO.Common.Info;
-using EVNETO.Common.DB;
-using EVNETO.Common.Db;
 using EVNETO.Common.Utility;
 using EVNETO.Common;
-using EVNETO.Layer;
 
 namespace EVNETO
 {

@@ -11,32 +11,15 @@ using Itjp.Ijcad.Windows;
 
 using log4net;
 
-using EVNETO.DB.Image;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Ini;
-using EVNETO.Common.DB.Object;
-using EVNETO.Common.Dialog;
-using EVNETO.Common.Info;
-using EVNETO.Common.Db;
-using EVNETO.Common.DB;
 using EVNETO.Common;
-using EVNETO.Layer;
-using EVNETO.DB.Text;
 using Itjp.Ijcad.Colors;
 using EVNETO.Common.Utility;
 using System.Windows.Forms;
 using EVNETO.Command.Helper;
-using EVNETO.Common.Dialog.BOM;
-using Itjp.Ijcad.Forms.Dialog;
-using EVNETO.Setting.UI.Dialog;
-using EVNETO.Common.DB.Result;
-using EVNETO.Common.Utility.Xml;
-using EVNETO.Command.Properties;
-using EVNETO.Common.DB.Relation;
-using Itjp.Ijcad.Externalservice;
 using System.Runtime.Serialization.Formatters.Binary;
 using EVNETO.PageObject;
-using EVNETO.Common.Fileformats;
 
 namespace EVNETO
 {

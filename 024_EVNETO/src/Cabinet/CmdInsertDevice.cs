@@ -13,7 +13,6 @@ using System.Linq;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
-using EVNETO.Common.Tools;
 using EVNETO.Common.SQLite;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -647,7 +646,7 @@ namespace EVNETO.Cabinet
                         var insertPoint = sym.GetPosition();
                         var min = new Itjp.Ijcad.Geometry.Point3d(ext.MinPoint.X - insertPoint.X, ext.MinPoint.Y - insertPoint.Y, - cat.Depth * h);
                         var max =  new Itjp.Ijcad.Geometry.Point3d(ext.MaxPoint.X - insertPoint.X, ext.MaxPoint.Y - insertPoint.Y, 0);
-                        ext = new Itjp.Ijcad.DatabaseServices.Extents3d(min, max);
+                        ext = new Itjp.Ijcad.Geometry.Extents3d(min, max);
                         return CreateTempRectFile(ext, fileType);
                     }
                 }

@@ -5,7 +5,6 @@ using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using EVNETO.Common.Utility;
 using EVNETO.Reactor;
-using EVNETO.UI;
 using EVNETO.Catalog;
 using EVNETO.PageObject;
 using EVNETO.Common;

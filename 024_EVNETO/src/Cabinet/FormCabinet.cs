@@ -13,11 +13,7 @@ using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.ApplicationServices;
 
 using EVNETO.Common.Utility;
-using EVNETO.Common.AcadUtility;
 using EVNETO.Common.Attribute;
-using EVNETO.Common.PackManager;
-using EVNETO.Common.Command;
-using EVNETO.Cabinet.Attribute;
 
 #endregion
 

@@ -2,7 +2,6 @@ using Itjp.Ijcad.ApplicationServices;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Geometry;
-using Itjp.Ijcad.Interop.Customization;
 using Itjp.Ijcad.Runtime;
 using EVNETO.Common.Interaction;
 

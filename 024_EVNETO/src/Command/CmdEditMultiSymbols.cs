@@ -18,15 +18,12 @@ using HelperUtils = EVNETO.Command.Helper.ProjectMenuCommandUtils;
 using EVNETO.Command.Helper;
 using EVNETO.Common;
 using EVNETO.Common.Page;
-using EVNETO.Common.Resource;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Utility;
-using EVNETO.Common.Extensions.ObjectId;
 
 using EVNETO.GUI;
 using EVNETO.Report;
 using EVNETO.Cabinet;
-using EVNETO.System;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 

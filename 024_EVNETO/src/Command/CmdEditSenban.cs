@@ -15,9 +15,8 @@ using EVNETO.Common.Interaction;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Page;
 using EVNETO.ProjectObject;
-using EVNETO.GUI.FormSenban;
+using static EVNETO.GUI.FormSenban;
 using EVNETO.PageObject;
-using EVNETO.GUI.FormStyleDefCommon;
 using EVNETO.Command.Helper;
 using static EVNETO.Command.Helper.PageWireUtils;
 

@@ -7,7 +7,6 @@ using Itjp.Ijcad.Geometry;
 
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
-using EVNETO.GUI.FormCommon;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;

@@ -8,7 +8,7 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
-using EVNETO.GUI.FormSenban;
+using static EVNETO.GUI.FormSenban;
 using EVNETO.Command.Helper;
 
 namespace EVNETO.Command

@@ -155,7 +155,7 @@ namespace EVNETO.Command
                         // An empty drawing has no extents, so the base falls back to the origin.
                         if (!extents.HasValue) {
 
-                            extents = new Itjp.Ijcad.DatabaseServices.Extents3d(Itjp.Ijcad.Geometry.Point3d.Origin, Itjp.Ijcad.Geometry.Point3d.Origin);
+                            extents = new Itjp.Ijcad.Geometry.Extents3d(Itjp.Ijcad.Geometry.Point3d.Origin, Itjp.Ijcad.Geometry.Point3d.Origin);
                         }
                         // X comes from the maximum and Y from the minimum, so the base is the
                         // lower-right corner; extents (0,0)-(420,297) give (420,0,0).

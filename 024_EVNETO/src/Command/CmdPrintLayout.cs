@@ -13,7 +13,6 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
-using EVNETO.Common.ProjectTree;
 using EVNETO.ProjectObject;
 using Itjp.Ijcad.EditorInput;
 

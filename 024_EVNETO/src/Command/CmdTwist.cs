@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 
 using Itjp.Ijcad.DatabaseServices;
-using Itjp.Ijcad.Common;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.ApplicationServices.Core;
@@ -17,8 +16,6 @@ using EVNETO.Common.Utility;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.ProjectObject;
-using EVNETO.Common.Layer;
-using EVNETO.Common.CustomDataManager;
 
 namespace EVNETO.Command
 {

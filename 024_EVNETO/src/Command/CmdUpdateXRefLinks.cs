@@ -14,7 +14,6 @@ using EVNETO.Common.Page;
 using EVNETO.Command.Helper;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
-using EVNETO.Common.CustomDataManager;
 
 namespace EVNETO.Command
 {

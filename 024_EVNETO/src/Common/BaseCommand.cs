@@ -7,7 +7,6 @@ namespace EVNETO.Common
     using EVNETO.Common.EVNETOApp;
     using EVNETO.Common.Interaction;
     using EVNETO.Common.Utility;
-    using Com = Itjp.Ijcad.Interop;
     using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
     /// <summary>
@@ -22,7 +21,7 @@ namespace EVNETO.Common
         public bool _isUsableOutsidePage = true;
 
 
-        public abstract void OnCommand();
+        public virtual void OnCommand() { }
 
         /// <summary>
         /// ページ図面以外での動作の可否

@@ -1,7 +1,6 @@
 using Itjp.Ijcad.ApplicationServices.Core;
 using System;
 using System.Threading.Tasks;
-using EVNETO.Common.Utils;
 using EVNETO.Common.EVNETOApp;
 using Microsoft.CSharp;
 using Itjp.Ijcad.Runtime;

@@ -1,6 +1,4 @@
 using EVNETO.Common;
-using EVNETO.Common.Enum;
-using EVNETO.Common.Global;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Utility;
 using Ini = EVNETO.Common.Ini;

@@ -1,6 +1,4 @@
 using EVNETO.Common;
-using EVNETO.Common.Enum;
-using EVNETO.Common.Global;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.GUI;

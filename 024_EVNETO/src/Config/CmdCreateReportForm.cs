@@ -1,13 +1,11 @@
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
-using EVNETO.Common.Enum;
-using EVNETO.Common.Global;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
 using EVNETO.GUI;
 using EVNETO.PageObject;
-using EVNETO.ProjectObject.SheetAttribute;
+using static EVNETO.ProjectObject.SheetAttribute;
 using Itjp.Ijcad.ApplicationServices.Core;
 using Itjp.Ijcad.Runtime;
 

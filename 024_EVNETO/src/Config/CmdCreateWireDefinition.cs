@@ -1,7 +1,5 @@
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
-using EVNETO.Common.Enum;
-using EVNETO.Common.Global;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;

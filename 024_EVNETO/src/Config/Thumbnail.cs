@@ -6,14 +6,10 @@ namespace EVNETO.Config
     using EVNETO.Common;
     using EVNETO.Common.EVNETOApp;
     using EVNETO.Common.Interaction;
-    using EVNETO.Config.Database;
-    using EVNETO.Config.View;
-    using EVNETO.Config.Windows;
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Com = Itjp.Ijcad.Interop;
     using Itjp.Ijcad.Runtime;
     using Itjp.Ijcad.Geometry;
     using Itjp.Ijcad.PlottingServices;

@@ -3,7 +3,6 @@ using Itjp.Ijcad.ApplicationServices.Core;
 using EVNETO.Cabinet;
 using EVNETO.Command.Cable;
 using EVNETO.Common.EVNETOApp;
-using EVNETO.Common.EVNETOApp.Dialog;
 using EVNETO.Common.Page;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;

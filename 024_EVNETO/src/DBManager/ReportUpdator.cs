@@ -3,7 +3,7 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;
-using EVNETO.ProjectObject.SheetAttribute;
+using static EVNETO.ProjectObject.SheetAttribute;
 using EVNETO.Report.Editor;
 using Itjp.Ijcad.ApplicationServices;
 using Itjp.Ijcad.DatabaseServices;

@@ -1,4 +1,3 @@
-using EVNETO.Common.Plugin;
 using EVNETO.ProjectObject;
 using System;
 using System.Collections.Generic;

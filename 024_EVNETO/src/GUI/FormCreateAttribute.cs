@@ -1,8 +1,5 @@
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
-using EVNETO.Common.IO;
-using EVNETO.Common.IO.Generator;
-using EVNETO.Common.IO.Parser;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.SQLite;

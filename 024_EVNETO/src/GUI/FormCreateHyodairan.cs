@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using EVNETO.Common.SQLite;
-using EVNETO.Common.Globalization;
 using EVNETO.ProjectObject;
 using EVNETO.Common.Utility;
 using EVNETO.Common.Interaction;
-using EVNETO.Common.Extension;
 using EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI

@@ -1,6 +1,5 @@
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
-using EVNETO.FCI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -16,7 +16,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using EVNETO.View;
 using Message = EVNETO.Common.Interaction.Message;
 
 namespace EVNETO.GUI

@@ -6,12 +6,10 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using EVNETO.Common;
-using EVNETO.Common.EventEntities;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Ini;
 using EVNETO.Common.Number;
 using EVNETO.Common.Utility;
-using EVNETO.Common.XMLClass;
 using EVNETO.Command.Helper;
 using EVNETO.GUI.Control;
 

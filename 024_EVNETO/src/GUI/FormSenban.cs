@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.Colors;
+using Color = Itjp.Ijcad.Colors.Color;
 using EVNETO.Command;
 using EVNETO.Command.Helper;
 using EVNETO.Common;

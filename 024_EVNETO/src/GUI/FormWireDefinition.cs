@@ -9,7 +9,6 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Ini;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
-using EVNETO.Extensions;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using Itjp.Ijcad.Colors;

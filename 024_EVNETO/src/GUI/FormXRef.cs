@@ -1,19 +1,9 @@
 using EVNETO.Common;
-using EVNETO.Common.Control.Symbol;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
-using EVNETO.Common.IO;
 using EVNETO.Common.Page;
-using EVNETO.Common.PageGeneration;
-using EVNETO.Common.Plugin;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
-using EVNETO.DLL;
-using EVNETO.GUI.Common;
-using EVNETO.GUI.Common.SymbolInsertDialog;
-using EVNETO.GUI.Symbols;
-using EVNETO.GUI.Symbols.Attributes.Elements;
-using EVNETO.GUI.TextBox;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using Microsoft.VisualBasic;
@@ -637,7 +627,7 @@ namespace EVNETO.GUI {
     /// These helpers place each header checkbox over its column's header cell in the grid's parent
     /// coordinates.
     /// </summary>
-    static class UseCheckboxAsCheckColumnHeaderHelper
+    file static class UseCheckboxAsCheckColumnHeaderHelper
     {
         static void EnsureElementsProperties(CheckBox key, DataGridViewColumn column, int lpadding)
         {

@@ -1,9 +1,7 @@
-using Itjp.Ijcad.Common;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.GraphicsInterface;
-using Itjp.Ijcad.GraphicsSystem;
 using EVNETO.Common.Symbol;
 using EVNETO.Common.Utility;
 using EVNETO.Common.EVNETOApp;

@@ -1,10 +1,8 @@
 using System;
 using Itjp.Ijcad.Colors;
-using Itjp.Ijcad.Common;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.GraphicsInterface;
-using Itjp.Ijcad.GraphicsSystem;
 using EVNETO.Common.Symbol;
 using ITJVector3d = Itjp.Ijcad.Geometry.Vector3d;
 using ITJPoint3d = Itjp.Ijcad.Geometry.Point3d;

@@ -1,5 +1,4 @@
 using System.IO;
-using Itjp.Ijcad.Common;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Geometry;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Itjp.Ijcad.DatabaseServices;
-using Itjp.Ijcad.Utility;
 using Itjp.Ijcad.ApplicationServices;
 
 using EVNETO.Common.EVNETOApp;

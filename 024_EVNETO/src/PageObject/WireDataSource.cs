@@ -4,7 +4,6 @@ using EVNETO.Common;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using EVNETO.Report;
-using SELVATIA.CircuitDB;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using System;

@@ -9,7 +9,6 @@ using EVNETO.Common.Utility;
 using System.Windows;
 using Itjp.Ijcad.DatabaseServices;
 using EVNETO.Common.SQLite;
-using EVNETO.ProjectManager;
 using EVNETO.Properties;
 using System.Collections;
 

@@ -1,9 +1,7 @@
 #region Using Directives
 
 using EVNETO.Common;
-using EVNETO.Common.FileIO;
 using EVNETO.Common.EVNETOApp;
-using EVNETO.Common.EVNETOApp.FileIO;
 using EVNETO.Common.SQLite;
 using log4net;
 using log4net.Util;

@@ -1,4 +1,3 @@
-using Itjp.Ijcad.Database;
 
 namespace EVNETO.ProjectObject;
 

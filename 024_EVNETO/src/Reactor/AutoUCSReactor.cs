@@ -1,7 +1,6 @@
 using Itjp.Ijcad.ApplicationServices;
 using Itjp.Ijcad.Colors;
 using Itjp.Ijcad.DatabaseServices;
-using Itjp.Ijcad.DatabaseServices.Symbol;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Geometry;
 using EVNETO.Common.EVNETOApp;

@@ -2,7 +2,6 @@ using EVNETO.Common;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Page;
-using EVNETO.Common.Xml;
 using EVNETO.PageObject;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using EVNETO.Common.Page;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using EVNETO.Command.Cable;
-using EVNETO.Delta;
 using EVNETO.PageObject;
 using log4net;
 using Microsoft.Win32;
@@ -16,7 +15,6 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.Threading.Channels;
 
 namespace EVNETO.Report
 {

@@ -20,6 +20,8 @@ namespace Itjp.Ijcad.ApplicationServices
         public TransactionManager TransactionManager => Database.TransactionManager;
         public bool IsReadOnly => false;
         public string CommandInProgress { get; private set; } = "";
+        /// <summary>True when a lock-mode handler vetoed the command being started.</summary>
+        public bool CommandVetoed { get; private set; }
 
         public event EventHandler<CommandEventArgs> CommandWillStart;
         public event EventHandler<CommandEventArgs> CommandEnded;
@@ -33,6 +35,7 @@ namespace Itjp.Ijcad.ApplicationServices
         public void RaiseCommandWillStart(string globalName)
         {
             CommandInProgress = globalName;
+            CommandVetoed = Core.Application.DocumentManager.RaiseLockModeChanged(this, globalName);
             CommandWillStart?.Invoke(this, new CommandEventArgs(globalName));
         }
 

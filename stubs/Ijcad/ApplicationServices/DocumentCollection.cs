@@ -21,6 +21,15 @@ namespace Itjp.Ijcad.ApplicationServices
         public event EventHandler<DocumentCollectionEventArgs> DocumentCreated;
         public event EventHandler<DocumentCollectionEventArgs> DocumentToBeDestroyed;
         public event EventHandler<DocumentCollectionEventArgs> DocumentActivated;
+        public event EventHandler<DocumentLockModeChangedEventArgs> DocumentLockModeChanged;
+
+        /// <summary>Raised as a command starts; true when a handler vetoed the command.</summary>
+        internal bool RaiseLockModeChanged(Document doc, string globalName)
+        {
+            var e = new DocumentLockModeChangedEventArgs(doc, globalName);
+            DocumentLockModeChanged?.Invoke(this, e);
+            return e.IsVetoed;
+        }
 
         /// <summary>Opens a new empty drawing and makes it active. Templates cannot be read, so the name only names it.</summary>
         public Document Add(string templateFileName)

@@ -93,6 +93,9 @@ namespace Itjp.Ijcad.DatabaseServices
         public event EventHandler<ObjectErasedEventArgs> ObjectErased;
         public event EventHandler<DatabaseIOEventArgs> BeginSave;
         public event EventHandler<DatabaseIOEventArgs> SaveComplete;
+        public event EventHandler<SystemVariableChangedEventArgs> SystemVariableChanged;
+
+        internal void RaiseSystemVariableChanged(string name) => SystemVariableChanged?.Invoke(this, new SystemVariableChangedEventArgs(name, true));
 
         internal void RaiseModified(DBObject o) => ObjectModified?.Invoke(this, new ObjectEventArgs(o));
         internal void RaiseReappended(DBObject o) => ObjectReappended?.Invoke(this, new ObjectEventArgs(o));

@@ -8,6 +8,8 @@ namespace Itjp.Ijcad.EditorInput
         internal InputPointContext(Point3d point) { RawPoint = point; ComputedPoint = point; }
         public Point3d RawPoint { get; }
         public Point3d ComputedPoint { get; }
+        public bool PointComputed => true;
+        public GraphicsInterface.ViewportDraw DrawContext { get; } = new GraphicsInterface.ViewportDraw();
         public FullSubentityPath[] GetPickedEntities() => new FullSubentityPath[0];
     }
 }

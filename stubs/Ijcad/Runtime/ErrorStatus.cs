@@ -19,6 +19,7 @@ namespace Itjp.Ijcad.Runtime
         FileNotFound = 13,
         BadDxfSequence = 14,
         UserBreak = 15,
-        NoDocument = 16
+        NoDocument = 16,
+        WrongObjectType = 17
     }
 }

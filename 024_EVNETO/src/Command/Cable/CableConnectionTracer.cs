@@ -19,7 +19,6 @@ using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
-using EVNETO.Common.Schedule;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;

@@ -4,14 +4,10 @@ using System.Linq;
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
-using EVNETO.Common.Model;
 using EVNETO.Common.Symbol;
 using EVNETO.Common.Utility;
-using EVNETO.Industry.Command.Utility;
 using EVNETO.PageObject;
-using EVNETO.PageObject.Finder;
 using EVNETO.ProjectObject;
-using EVNETO.UserManager;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 

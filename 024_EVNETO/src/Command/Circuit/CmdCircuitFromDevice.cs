@@ -1,5 +1,4 @@
 using Itjp.Ijcad.ApplicationServices;
-using Itjp.Ijcad.DrawingUtil;
 using EVNETO.Common.EVNETOApp;
 using System;
 using System.IO;

@@ -2,6 +2,7 @@ using EVNETO.Common;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using Itjp.Ijcad.DatabaseServices;
+using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.EditorInput;
 using System.Collections.Generic;
 using System.Linq;

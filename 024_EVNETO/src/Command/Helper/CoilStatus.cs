@@ -1,11 +1,7 @@
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
-using EVNETO.Common.CacheTDB;
-using EVNETO.Common.EntityUtils;
 using EVNETO.Common.Page;
-using EVNETO.Common.XData;
 using EVNETO.PageObject;
-using EVNETO.PageObject.H_Form;
 using System;
 
 namespace EVNETO.Command.Helper

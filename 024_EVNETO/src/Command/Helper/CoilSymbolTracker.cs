@@ -1,14 +1,6 @@
-using EVNETO.Common.CacheTDB;
-using EVNETO.Common.EntityUtils;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Page;
-using EVNETO.Common.Utils;
-using EVNETO.Common.XData;
 using EVNETO.PageObject;
-using EVNETO.PageObject.H_Form;
-using EVNETO.PageObject.Names;
-using EVNETO.PageObject.PageObjectCommon.Blocks;
-using EVNETO.PageObject.PageObjectCommon.PageObjectXData;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using System;

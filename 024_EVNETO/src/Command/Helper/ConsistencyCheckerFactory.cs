@@ -6,8 +6,8 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.PinList;
 using EVNETO.Common.SQLite;
 using EVNETO.PageObject;
-using EVNETO.PageObject.AddressAreaTableData;
-using EVNETO.PageObject.CheckResultTableData;
+using static EVNETO.PageObject.AddressAreaTableData;
+using CheckResult = EVNETO.PageObject.CheckResultTableData.CheckResult;
 
 namespace EVNETO.Command.Helper
 {

@@ -1,5 +1,4 @@
 using EVNETO.Common;
-using EVNETO.Common.MessageUI;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;

@@ -4,7 +4,6 @@ using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Geometry;
 using EVNETO.Common.Attribute;
-using EVNETO.Common.GroupCode;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Number;

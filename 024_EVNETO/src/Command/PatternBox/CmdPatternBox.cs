@@ -8,7 +8,6 @@ using Itjp.Ijcad.Geometry;
 using EVNETO.Common;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
-using EVNETO.Common.Data;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Ini;
 using EVNETO.PageObject;

@@ -7,26 +7,16 @@ using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.Runtime;
 using EVNETO.Common;
-using Logger = EVNETO.Common.Logging.Logger;
 using EVNETO.Common.EVNETOApp;
 
-using App = EVNETO.Common.EVNETOApp.AppManagement.App;
 using EVNETO.Command.Helper;
-using EVNETO.Command.Util;
-using EVNETO.Common.Dimension;
-using static System.Runtime.InteropServices.JavaScript.JSType;
 using static System.Windows.Forms.Design.AxImporter;
 using EVNETO.Common.Utility;
 using System.Windows.Media;
-using EVNETO.Command.Helper.UnmanagedFunc;
+using static EVNETO.Command.Helper.UnmanagedFunc;
 using WF = System.Windows.Forms;
-using EVNETO.IjcadPackage;
-using EVNETO.Common.Extend.DatabaseServices;
-using EVNETO.Common.Resource;
 using EVNETO.PageObject;
 using EVNETO.Common.Attribute;
-using EVNETO.Common.Standard;
-using EVNETO.StaticObject;
 
 namespace EVNETO.Command.PatternBox
 {

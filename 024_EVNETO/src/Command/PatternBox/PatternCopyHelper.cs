@@ -2,14 +2,10 @@ using Itjp.Ijcad.Colors;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.Runtime;
-using Itjp.Ijcad.UI;
 using System;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using static EVNETO.Common.Define;
-using static EVNETO.Common.Labels;
-using static EVNETO.Common.Messages;
 
 namespace EVNETO.Command.PatternBox
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Itjp.Ijcad.Runtime;
-using Itjp.Ijcad.UI;
 
 namespace EVNETO.Command.PatternBox
 {

@@ -10,10 +10,8 @@ using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.GraphicsInterface;
 
 using IJC_UTIL = EVNETO.Common.Utility;
-using IJC_LIST = EVNETO.Common.List;
 using IJC_SYMBOL = EVNETO.Common.Symbol;
 using IJC_PAGE = EVNETO.PageObject;
-using IJC_DRAW = EVNETO.Common.Drawing;
 using IJC_SYSTEM = EVNETO.Common.EVNETOApp.SystemManager;
 
 using IJC_CMD = EVNETO.Command;

@@ -10,7 +10,6 @@ using Itjp.Ijcad.Runtime;
 using IJC_UTIL = EVNETO.Common.Utility;
 using IJC_INTER = EVNETO.Common.Interaction;
 using IJC_PAGE = EVNETO.PageObject;
-using IJC_CONTROL = EVNETO.Common.ControlUtility;
 
 using IJC_CMD = EVNETO.Command;
 

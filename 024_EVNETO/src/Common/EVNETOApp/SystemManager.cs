@@ -1,7 +1,5 @@
 using EVNETO.Common.Interaction;
-using EVNETO.Common.IO;
 using EVNETO.Common.Ini;
-using EVNETO.Common.Log;
 using EVNETO.Common.SQLite;
 using EVNETO.ProjectObject;
 

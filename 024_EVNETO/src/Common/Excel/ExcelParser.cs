@@ -7,11 +7,11 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Data;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace EVNETO.Common.Excel
 {
+    using Excel = Microsoft.Office.Interop.Excel;
     /// <summary>
     /// Reads a workbook into one DataTable. Row 1 supplies column names and the rows below become
     /// string rows. No Excel object is held between calls.

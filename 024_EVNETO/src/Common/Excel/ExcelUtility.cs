@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace EVNETO.Common.Excel
 {
+    using Excel = Microsoft.Office.Interop.Excel;
     /// <summary>
     /// Owns one COM reference. Dispose closes a workbook without saving, quits an application, then
     /// drops every runtime reference to the object.

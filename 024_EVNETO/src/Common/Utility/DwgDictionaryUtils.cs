@@ -5,7 +5,6 @@ using Itjp.Ijcad.ApplicationServices.Core;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.Runtime;
-using Itjp.Ijcad.Runtime.Internals;
 using System;
 using System.Collections.Generic;
 using System.Linq;

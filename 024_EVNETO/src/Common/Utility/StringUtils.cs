@@ -2,7 +2,7 @@ using EVNETO.Common.Interaction;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Ini;
 using EVNETO.GUI;
-using EVNETO.GUI.FormSetting;
+using static EVNETO.GUI.FormSetting;
 using EVNETO.ProjectObject;
 using System.Linq;
 using System.Text.RegularExpressions;

@@ -1,17 +1,13 @@
 using Itjp.Ijcad.DatabaseServices;
-using Itjp.Ijcad.Editor;
 using EVNETO.Cabinet;
-using EVNETO.Cabinet.DWG;
 using EVNETO.Command;
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.Page;
 using EVNETO.Common.SQLite;
 using EVNETO.DBManager;
-using EVNETO.Drawing;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
-using EVNETO.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using EVNETO.Common.Database;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
 using System;

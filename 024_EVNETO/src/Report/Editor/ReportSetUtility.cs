@@ -1,5 +1,4 @@
 using EVNETO.Common.EVNETOApp;
-using EVNETO.Common.Schema;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using System.Data;

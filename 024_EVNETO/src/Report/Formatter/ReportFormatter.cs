@@ -1,4 +1,3 @@
-using Itjp.Ijcad.Customization;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using EVNETO.Common;

@@ -49,6 +49,7 @@ namespace Itjp.Ijcad.ApplicationServices.Core
             if (!Variables.TryGetValue(name, out var old)) throw new Exception(Runtime.ErrorStatus.InvalidInput, name);
             // Values keep the variable's type; an int given for a short variable is narrowed.
             Variables[name] = old is short && value is IConvertible ? Convert.ToInt16(value) : old is double && value is IConvertible ? Convert.ToDouble(value) : value;
+            DocumentManager.MdiActiveDocument?.Database.RaiseSystemVariableChanged(name);
         }
 
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();

@@ -1,0 +1,6 @@
+namespace EVNETO.Command.Cable
+{
+    public class CableConnection
+        {
+        }
+}

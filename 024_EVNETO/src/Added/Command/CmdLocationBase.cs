@@ -1,0 +1,6 @@
+namespace EVNETO.Command
+{
+    public class CmdLocationBase
+        {
+        }
+}

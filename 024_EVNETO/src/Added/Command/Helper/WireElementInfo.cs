@@ -1,0 +1,6 @@
+namespace EVNETO.Command.Helper
+{
+    public class WireElementInfo
+        {
+        }
+}

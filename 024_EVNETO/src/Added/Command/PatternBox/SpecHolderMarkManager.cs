@@ -1,0 +1,6 @@
+namespace EVNETO.Command.PatternBox
+{
+    public class SpecHolderMarkManager
+        {
+        }
+}

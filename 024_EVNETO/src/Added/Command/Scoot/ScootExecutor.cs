@@ -1,0 +1,6 @@
+namespace EVNETO.Command.Scoot
+{
+    public class ScootExecutor
+        {
+        }
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.Common.Attribute
+{
+    public class AttributeField
+        {
+        }
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.Common
+{
+    public class ContextMenuExtension
+        {
+        }
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.Common.Interaction
+{
+    public class BlockJig
+        {
+        }
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.Common.Number
+{
+    public class MultiDecoratedNumberCreator
+        {
+        }
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.Common.Page
+{
+    public class PageTransactionManager
+        {
+        }
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.Common.Utility
+{
+    public static class Misc
+        {
+        }
+}

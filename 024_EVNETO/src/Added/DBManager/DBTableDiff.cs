@@ -1,0 +1,6 @@
+namespace EVNETO.DBManager
+{
+    public class DBTableDiff
+        {
+        }
+}

@@ -1,0 +1,4 @@
+namespace EVNETO.GUI.Control
+{
+    public delegate void CheckBoxClickedHandler(object sender, EventArgs e);
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.GUI.Control
+{
+    public class TriStateTreeView
+        {
+        }
+}

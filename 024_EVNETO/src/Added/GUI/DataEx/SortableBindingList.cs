@@ -1,0 +1,6 @@
+namespace EVNETO.GUI.DataEx
+{
+    public class SortableBindingList<T>
+        {
+        }
+}

@@ -1,0 +1,6 @@
+namespace EVNETO.GUI
+{
+    public class FormSearch
+        {
+        }
+}

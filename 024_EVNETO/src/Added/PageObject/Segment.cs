@@ -1,0 +1,6 @@
+namespace EVNETO.PageObject
+{
+    public class Segment
+        {
+        }
+}

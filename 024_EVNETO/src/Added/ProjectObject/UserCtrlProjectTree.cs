@@ -1,0 +1,6 @@
+namespace EVNETO.ProjectObject
+{
+    public class UserCtrlProjectTree
+        {
+        }
+}

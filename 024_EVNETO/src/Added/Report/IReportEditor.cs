@@ -1,0 +1,6 @@
+namespace EVNETO.Report
+{
+    public interface IReportEditor
+        {
+        }
+}

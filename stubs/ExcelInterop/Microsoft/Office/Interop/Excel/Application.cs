@@ -1,0 +1,14 @@
+// Stand-in for the spreadsheet application's automation API, Microsoft.Office.Interop.Excel.Application: the application object; it holds the open workbooks.
+namespace Microsoft.Office.Interop.Excel
+{
+    public class Application
+    {
+        public Application() { Workbooks = new Workbooks(this); }
+
+        public Workbooks Workbooks { get; }
+        public bool DisplayAlerts { get; set; } = true;
+        public bool Visible { get; set; }
+
+        public void Quit() => Workbooks.CloseAll();
+    }
+}
