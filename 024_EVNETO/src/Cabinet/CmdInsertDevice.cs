@@ -750,7 +750,7 @@ namespace EVNETO.Cabinet
             return path;
         }
 
-        static AcDb.Polyline RectFromExt(AcDb.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
+        static AcDb.Polyline RectFromExt(AcGe.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
         {
             AcDb.Polyline pl = new AcDb.Polyline();
             List<AcGe.Point2d> revPts = new List<AcGe.Point2d>();
@@ -797,7 +797,7 @@ namespace EVNETO.Cabinet
             return pl;               
         }
 
-        static string CreateTempRectFile(AcDb.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
+        static string CreateTempRectFile(AcGe.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
         {
             AcDb.Polyline pl = RectFromExt(ext, fileType);
             if(pl == null){

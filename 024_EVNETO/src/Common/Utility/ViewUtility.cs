@@ -54,9 +54,9 @@ namespace EVNETO.Common.Utility
         /// Reverse of ZoomExt: rebuilds the visible rectangle from center and size, with Z set to
         /// 0. Returns a default Extents3d when the database is null or a lookup fails.
         /// </summary>
-        public static Ijcad.DatabaseServices.Extents3d GetViewingArea(Ijcad.DatabaseServices.Database db)
+        public static Ijcad.Geometry.Extents3d GetViewingArea(Ijcad.DatabaseServices.Database db)
         {
-            var ext = new Ijcad.DatabaseServices.Extents3d();
+            var ext = new Ijcad.Geometry.Extents3d();
 
             if (db == null)
             {
@@ -76,7 +76,7 @@ namespace EVNETO.Common.Utility
                 }
 
                 // For example, center (50,25), width 100 and height 50 give (0,0,0) to (100,50,0).
-                ext = new Ijcad.DatabaseServices.Extents3d(
+                ext = new Ijcad.Geometry.Extents3d(
                     new Ijcad.Geometry.Point3d(
                         vpTableRec.CenterPoint.X - (vpTableRec.Width * 0.5),
                         vpTableRec.CenterPoint.Y - (vpTableRec.Height * 0.5),
@@ -90,7 +90,7 @@ namespace EVNETO.Common.Utility
             }
         }
 
-        public static bool ZoomExt(Ijcad.DatabaseServices.Database db, Ijcad.DatabaseServices.Extents3d ext)
+        public static bool ZoomExt(Ijcad.DatabaseServices.Database db, Ijcad.Geometry.Extents3d ext)
         {
             return ZoomExt(db, ext.MinPoint, ext.MaxPoint);
         }
@@ -116,7 +116,7 @@ namespace EVNETO.Common.Utility
                 return false;
             }
 
-            Ijcad.DatabaseServices.Extents3d? ext = null;
+            Ijcad.Geometry.Extents3d? ext = null;
             Ijcad.DatabaseServices.Database? db = ids.Select(x => x.Database).FirstOrDefault();
             if (db == null)
             {
@@ -168,7 +168,7 @@ namespace EVNETO.Common.Utility
     public class TemporaryZoomAll : IDisposable
     {
         Ijcad.DatabaseServices.Database _db;
-        Ijcad.DatabaseServices.Extents3d _orgArea;
+        Ijcad.Geometry.Extents3d _orgArea;
 
         public TemporaryZoomAll(Ijcad.DatabaseServices.Database db)
         {

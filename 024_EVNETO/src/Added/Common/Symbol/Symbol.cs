@@ -68,7 +68,11 @@ namespace EVNETO.Common.Symbol
         }
 
         /// <summary>Reads the symbol from its entity.</summary>
-        public abstract bool AppLoad(Transaction tran, Database db);
+        public virtual bool AppLoad(Transaction tran, Database db)
+        {
+            var obj = GetDBObject(tran, db, OpenMode.ForRead);
+            return obj != null && InternalAppLoad(obj, GetType().Name);
+        }
 
         /// <summary>Writes the symbol to its entity.</summary>
         public virtual bool AppSave(Transaction tran, Database db)

@@ -1,0 +1,44 @@
+namespace EVNETO.DBManager
+{
+    /// <summary>
+    /// One wired terminal of a symbol: the terminal number and the wire number on it, with the change
+    /// found for that wire.
+    /// </summary>
+    public class SymbolTerminal
+    {
+        public SymbolTerminal(string index, string wireNo)
+        {
+            Index = index ?? string.Empty;
+            WireNo = wireNo ?? string.Empty;
+        }
+
+        public SymbolTerminal(SymbolTerminal other) : this(other.Index, other.WireNo)
+        {
+            Status = other.Status;
+        }
+
+        public string Index { get; }
+        public string WireNo { get; }
+        public ObjectDiff.eState Status { get; set; }
+
+        /// <summary>"index,wireNo,state".</summary>
+        public override string ToString()
+        {
+            return string.Join(",", Index.Replace(",", ""), WireNo.Replace(",", ""), ((int)Status).ToString());
+        }
+
+        public static SymbolTerminal Parse(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return null;
+            }
+            var parts = text.Split(',');
+            if (parts.Length != 3)
+            {
+                return null;
+            }
+            return new SymbolTerminal(parts[0], parts[1]) { Status = (ObjectDiff.eState)int.Parse(parts[2]) };
+        }
+    }
+}
