@@ -15,6 +15,7 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Ini;
 using EVNETO.Common.Utility;
 using EVNETO.Common;
+using IJCApp = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO
 {

@@ -34,6 +34,7 @@ using Newtonsoft.Json;
 using Microsoft.Win32;
 using System.Windows.Interop;
 using System.Xml.Serialization;
+using IJCApp = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO
 {

@@ -16,6 +16,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using Color = Itjp.Ijcad.Colors.Color;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

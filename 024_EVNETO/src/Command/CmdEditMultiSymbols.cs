@@ -26,6 +26,8 @@ using EVNETO.Report;
 using EVNETO.Cabinet;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
+using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

@@ -22,6 +22,8 @@ using EVNETO.Cabinet;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using EVNETO.Report;
+using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

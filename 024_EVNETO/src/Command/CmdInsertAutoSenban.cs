@@ -19,6 +19,7 @@ using EVNETO.ProjectObject;
 using EVNETO.PageObject;
 using EVNETO.GUI;
 using EVNETO.Common.SQLite;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

@@ -6,6 +6,7 @@ using EVNETO.Common.Page;
 using EVNETO.GUI;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Ini;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

@@ -16,6 +16,7 @@ using EVNETO.Common.Utility;
 using EVNETO.GUI;
 using EVNETO.ProjectObject;
 using EVNETO.PageObject;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

@@ -16,6 +16,7 @@ using EVNETO.Common.Utility;
 using EVNETO.PageObject;
 using EVNETO.Common.Symbol;
 using System.Collections;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO.Command
 {

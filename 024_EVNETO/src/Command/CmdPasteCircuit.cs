@@ -13,6 +13,7 @@ using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO.Command
 {

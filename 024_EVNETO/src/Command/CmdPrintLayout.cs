@@ -15,6 +15,7 @@ using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
 using EVNETO.ProjectObject;
 using Itjp.Ijcad.EditorInput;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO.Command
 {

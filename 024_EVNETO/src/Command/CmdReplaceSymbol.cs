@@ -19,7 +19,6 @@ using EVNETO.GUI;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
-using Exception = System.Exception;
 using Message = EVNETO.Common.Interaction.Message;
 
 namespace EVNETO.Command;

@@ -23,6 +23,7 @@ using EVNETO.Report;
 using EVNETO.Report.Formatter;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

@@ -9,6 +9,7 @@ using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
 using EVNETO.ProjectObject;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

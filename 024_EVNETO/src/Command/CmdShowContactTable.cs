@@ -14,6 +14,8 @@ using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

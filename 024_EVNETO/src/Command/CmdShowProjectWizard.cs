@@ -10,6 +10,8 @@ using EVNETO.Common;
 using EVNETO.Common.Interaction;
 using System.Windows.Forms;
 using EVNETO.Command.Helper;
+using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

@@ -6,6 +6,7 @@ using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
 
 using Itjp.Ijcad.Runtime;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

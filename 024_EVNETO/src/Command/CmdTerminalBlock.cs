@@ -15,6 +15,7 @@ using EVNETO.ProjectObject;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Runtime;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

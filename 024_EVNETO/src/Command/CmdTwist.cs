@@ -16,6 +16,7 @@ using EVNETO.Common.Utility;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.ProjectObject;
+using Color = Itjp.Ijcad.Colors.Color;
 
 namespace EVNETO.Command
 {

@@ -12,6 +12,7 @@ using EVNETO.Common.Ini;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Utility;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+using Message = EVNETO.Common.Interaction.Message;
 
 namespace EVNETO.Config
 {

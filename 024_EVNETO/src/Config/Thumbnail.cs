@@ -15,6 +15,7 @@ namespace EVNETO.Config
     using Itjp.Ijcad.PlottingServices;
     using EVNETO.Common.Utility;
     using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+    using EVNETOApp = EVNETO.Common.EVNETOApp;
 
     public class Thumbnail
     {

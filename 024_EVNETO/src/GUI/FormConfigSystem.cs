@@ -5,7 +5,7 @@ using EVNETO.Common.Interaction;
 using EVNETO.Properties;
 using EVNETO.Common.Utility;
 using EVNETO.GUI.Control;
-
+using System.Windows.Forms;
 using System.ComponentModel;
 using Message = EVNETO.Common.Interaction.Message;
 

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static EVNETO.Common.SQLite.SQLCreater;
 using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI
 {

@@ -17,6 +17,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI
 {

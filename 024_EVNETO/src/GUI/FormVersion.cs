@@ -3,6 +3,7 @@ using System.Reflection;
 
 using EVNETO.Common;
 using EVNETO.Common.Interaction;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI
 {

@@ -5,6 +5,7 @@ using EVNETO.Common;
 using EVNETO.Common.Utility;
 using EVNETO.Common.SQLite;
 using EVNETO.PageObject;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI
 {

@@ -11,6 +11,8 @@ using Itjp.Ijcad.DatabaseServices;
 using EVNETO.Common.SQLite;
 using EVNETO.Properties;
 using System.Collections;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO.ProjectObject
 {  

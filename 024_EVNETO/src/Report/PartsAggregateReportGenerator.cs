@@ -6,6 +6,7 @@ using EVNETO.PageObject;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Report
 {

@@ -4,6 +4,7 @@ using EVNETO.Common.SQLite;
 using EVNETO.PageObject;
 using System.Collections.Generic;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Report
 {

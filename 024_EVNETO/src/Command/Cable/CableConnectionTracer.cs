@@ -24,6 +24,7 @@ using EVNETO.Common.Utility;
 using EVNETO.PageObject;
 
 using EijcadApp = Itjp.Ijcad.ApplicationServices.Core.Application;
+using Color = Itjp.Ijcad.Colors.Color;
 
 namespace EVNETO.Command.Cable
 {

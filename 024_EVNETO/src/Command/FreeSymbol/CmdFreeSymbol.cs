@@ -23,6 +23,7 @@ using Itjp.Ijcad.Geometry;
 using System;
 using EVNETO.ProjectObject;
 using EVNETO.Config;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.FreeSymbol
 {

@@ -6,6 +6,7 @@ using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.EditorInput;
 using System.Collections.Generic;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.Helper
 {

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.Helper
 {

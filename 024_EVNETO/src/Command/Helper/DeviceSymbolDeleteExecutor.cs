@@ -4,6 +4,7 @@ using EVNETO.ProjectObject;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.EditorInput;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.Helper
 {

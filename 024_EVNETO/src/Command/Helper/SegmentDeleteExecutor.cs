@@ -7,6 +7,7 @@ using Itjp.Ijcad.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.Helper
 {

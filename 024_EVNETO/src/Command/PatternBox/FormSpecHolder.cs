@@ -14,6 +14,7 @@ using EVNETO.Common.EVNETOApp;
 using Core = Itjp.Ijcad.ApplicationServices.Core;
 using EVNETO.GUI;
 using System.IO;
+using Message = EVNETO.Common.Interaction.Message;
 
 namespace EVNETO.Command.PatternBox
 {

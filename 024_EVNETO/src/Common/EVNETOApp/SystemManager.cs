@@ -17,6 +17,7 @@ using System.Reflection;
 using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
+using Message = EVNETO.Common.Interaction.Message;
 
 namespace EVNETO.Common.EVNETOApp
 {

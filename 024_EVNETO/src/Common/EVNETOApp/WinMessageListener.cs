@@ -2,6 +2,7 @@ using System;
 using EVNETO.Command.Helper;
 using Itjp.Ijcad.ApplicationServices;
 using Itjp.Ijcad.ApplicationServices.Core;
+using IJCApp = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO.Common.EVNETOApp
 {

@@ -13,7 +13,7 @@ namespace EVNETO.Common.Utility
     /// Text helpers plus input checks for project, folder and page names. Each check shows at most
     /// one error and returns false on the first failure.
     /// </summary>
-    public class StringUtils
+    public static class StringUtils
     {
         /// <summary>
         /// Matches one printable ASCII character that is neither a letter nor a digit, space
@@ -32,7 +32,7 @@ namespace EVNETO.Common.Utility
         /// </summary>
         /// <param name="val">エスケープする文字列</param>
         /// <returns>エスケープした文字列。nullの場合は空文字</returns>
-        public static string EscapeSql(string? val)
+        public static string EscapeSql(this string? val)
         {
             // Doubling the quote is the standard escape inside a single-quoted SQL literal. Null
             // becomes "".

@@ -7,6 +7,7 @@ namespace EVNETO.GUI.Control
     using System.Windows.Forms;
     using EVNETO.Common;
     using EVNETO.ProjectObject;
+    using EVNETOApp = EVNETO.Common.EVNETOApp;
 
     /// <summary>
     /// プロジェクトツリービュー

@@ -32,6 +32,9 @@ namespace Itjp.Ijcad.ApplicationServices.Core
             ["DWGPREFIX"] = "",
             ["DWGNAME"] = "Drawing1.dwg",
             ["TILEMODE"] = (short)1,
+            ["PICKBOX"] = (short)3,
+            ["REFEDITNAME"] = "",
+            ["BLOCKEDITOR"] = (short)0,
         };
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
