@@ -1,6 +1,25 @@
+using Itjp.Ijcad.DatabaseServices;
+
 namespace EVNETO.PageObject
 {
-    public class DeviceSymbol
+    /// <summary>
+    /// 機器シンボル: a device placed in a cabinet drawing (its kind is Device).
+    /// </summary>
+    public class DeviceSymbol : PageSymbol
+    {
+        public DeviceSymbol(string handle, long pageNodeId) : base(handle, pageNodeId)
         {
+            symbolGroupType = SymbolGroupType.Device;
         }
+
+        public DeviceSymbol(ObjectId objId, long pageNodeId) : base(objId, pageNodeId)
+        {
+            symbolGroupType = SymbolGroupType.Device;
+        }
+
+        public override bool IsDevice()
+        {
+            return true;
+        }
+    }
 }
