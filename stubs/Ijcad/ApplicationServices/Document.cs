@@ -23,10 +23,10 @@ namespace Itjp.Ijcad.ApplicationServices
         /// <summary>True when a lock-mode handler vetoed the command being started.</summary>
         public bool CommandVetoed { get; private set; }
 
-        public event EventHandler<CommandEventArgs> CommandWillStart;
-        public event EventHandler<CommandEventArgs> CommandEnded;
-        public event EventHandler<CommandEventArgs> CommandCancelled;
-        public event EventHandler<CommandEventArgs> CommandFailed;
+        public event CommandEventHandler CommandWillStart;
+        public event CommandEventHandler CommandEnded;
+        public event CommandEventHandler CommandCancelled;
+        public event CommandEventHandler CommandFailed;
         public event EventHandler BeginDocumentClose;
 
         public DocumentLock LockDocument() => new DocumentLock();
@@ -43,7 +43,7 @@ namespace Itjp.Ijcad.ApplicationServices
         public void RaiseCommandCancelled(string globalName) => Finish(CommandCancelled, globalName);
         public void RaiseCommandFailed(string globalName) => Finish(CommandFailed, globalName);
 
-        private void Finish(EventHandler<CommandEventArgs> handler, string globalName)
+        private void Finish(CommandEventHandler handler, string globalName)
         {
             handler?.Invoke(this, new CommandEventArgs(globalName));
             CommandInProgress = "";

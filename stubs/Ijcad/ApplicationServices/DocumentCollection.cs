@@ -18,9 +18,9 @@ namespace Itjp.Ijcad.ApplicationServices
         public Document MdiActiveDocument { get; set; }
         public Document CurrentDocument => MdiActiveDocument;
 
-        public event EventHandler<DocumentCollectionEventArgs> DocumentCreated;
-        public event EventHandler<DocumentCollectionEventArgs> DocumentToBeDestroyed;
-        public event EventHandler<DocumentCollectionEventArgs> DocumentActivated;
+        public event DocumentCollectionEventHandler DocumentCreated;
+        public event DocumentCollectionEventHandler DocumentToBeDestroyed;
+        public event DocumentCollectionEventHandler DocumentActivated;
         public event EventHandler<DocumentLockModeChangedEventArgs> DocumentLockModeChanged;
 
         /// <summary>Raised as a command starts; true when a handler vetoed the command.</summary>

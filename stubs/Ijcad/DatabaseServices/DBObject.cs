@@ -68,8 +68,10 @@ namespace Itjp.Ijcad.DatabaseServices
             }
         }
 
+        /// <summary>The extended data of one application; an empty name gives that of every application.</summary>
         public ResultBuffer GetXDataForApplication(string appName)
         {
+            if (string.IsNullOrEmpty(appName)) return XData;
             var g = Split(_xdata.ToArray()).FirstOrDefault(x => string.Equals((string)x[0].Value, appName, StringComparison.OrdinalIgnoreCase));
             return g == null ? null : new ResultBuffer(g.ToArray());
         }

@@ -87,9 +87,9 @@ namespace Itjp.Ijcad.DatabaseServices
 
         public static Database WorkingDatabase { get; set; }
 
-        public event EventHandler<ObjectEventArgs> ObjectAppended;
-        public event EventHandler<ObjectEventArgs> ObjectModified;
-        public event EventHandler<ObjectEventArgs> ObjectReappended;
+        public event ObjectEventHandler ObjectAppended;
+        public event ObjectEventHandler ObjectModified;
+        public event ObjectEventHandler ObjectReappended;
         public event EventHandler<ObjectErasedEventArgs> ObjectErased;
         public event EventHandler<DatabaseIOEventArgs> BeginSave;
         public event EventHandler<DatabaseIOEventArgs> SaveComplete;

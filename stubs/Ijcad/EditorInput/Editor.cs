@@ -54,7 +54,7 @@ namespace Itjp.Ijcad.EditorInput
         public event EventHandler<SelectionRemovedEventArgs> SelectionRemoved;
         public event EventHandler<DraggingEventArgs> Dragging;
         public event EventHandler<DraggingEndedEventArgs> DraggingEnded;
-        public event EventHandler<PointMonitorEventArgs> PointMonitor;
+        public event PointMonitorEventHandler PointMonitor;
 
         public void WriteMessage(string message, params object[] parameter)
         {
@@ -185,6 +185,62 @@ namespace Itjp.Ijcad.EditorInput
             else r = new PromptSelectionResult(StatusOf(input) ?? PromptStatus.Cancel, null);
             PromptedForSelection?.Invoke(this, new PromptSelectionResultEventArgs(r));
             return r;
+        }
+
+        /// <summary>Every entity of the current space the filter accepts.</summary>
+        public PromptSelectionResult SelectAll() => SelectAll(null);
+
+        public PromptSelectionResult SelectAll(SelectionFilter filter)
+            => Select(e => true, filter);
+
+        /// <summary>Entities whose extents meet the window (crossing selection).</summary>
+        public PromptSelectionResult SelectCrossingWindow(Point3d pt1, Point3d pt2) => SelectCrossingWindow(pt1, pt2, null);
+
+        public PromptSelectionResult SelectCrossingWindow(Point3d pt1, Point3d pt2, SelectionFilter filter)
+        {
+            var w = new Extents3d(new Point3d(Math.Min(pt1.X, pt2.X), Math.Min(pt1.Y, pt2.Y), 0), new Point3d(Math.Max(pt1.X, pt2.X), Math.Max(pt1.Y, pt2.Y), 0));
+            return Select(e => e.Bounds is Extents3d b && b.MinPoint.X <= w.MaxPoint.X && w.MinPoint.X <= b.MaxPoint.X && b.MinPoint.Y <= w.MaxPoint.Y && w.MinPoint.Y <= b.MaxPoint.Y, filter);
+        }
+
+        /// <summary>Entities whose extents lie wholly inside the polygon.</summary>
+        public PromptSelectionResult SelectWindowPolygon(Point3dCollection polygon) => SelectWindowPolygon(polygon, null);
+
+        public PromptSelectionResult SelectWindowPolygon(Point3dCollection polygon, SelectionFilter filter)
+        {
+            var pts = polygon.ToList();
+            bool Inside(Point3d p)
+            {
+                bool inside = false;
+                for (int i = 0, j = pts.Count - 1; i < pts.Count; j = i++)
+                    if ((pts[i].Y > p.Y) != (pts[j].Y > p.Y) && p.X < (pts[j].X - pts[i].X) * (p.Y - pts[i].Y) / (pts[j].Y - pts[i].Y) + pts[i].X) inside = !inside;
+                return inside;
+            }
+            return Select(e => e.Bounds is Extents3d b && Inside(b.MinPoint) && Inside(b.MaxPoint) && Inside(new Point3d(b.MinPoint.X, b.MaxPoint.Y, 0)) && Inside(new Point3d(b.MaxPoint.X, b.MinPoint.Y, 0)), filter);
+        }
+
+        private PromptSelectionResult Select(Func<Entity, bool> test, SelectionFilter filter)
+        {
+            var db = Document.Database;
+            var space = db.CurrentSpaceId.IsValid ? db.CurrentSpaceId : ((BlockTable)db.BlockTableId.Target)[BlockTableRecord.ModelSpace];
+            var ids = ((BlockTableRecord)space.Target).Cast<ObjectId>()
+                .Where(i => i.IsValid && !i.IsErased && i.Target is Entity e && (filter == null || filter.Accepts(e)) && test(e))
+                .ToArray();
+            return ids.Length == 0 ? new PromptSelectionResult(PromptStatus.Error, null) : new PromptSelectionResult(PromptStatus.OK, SelectionSet.FromObjectIds(ids));
+        }
+
+        /// <summary>The view shown; the stand-in keeps it.</summary>
+        public ViewTableRecord CurrentView { get; private set; } = new ViewTableRecord();
+
+        public void SetCurrentView(ViewTableRecord view) => CurrentView = view;
+
+        public ViewTableRecord GetCurrentView() => CurrentView;
+
+        /// <summary>Asks for a file name to save to; the answer is the next scripted text.</summary>
+        public PromptFileNameResult GetFileNameForSave(PromptSaveFileOptions options)
+        {
+            Prompt(options.Message);
+            var input = Next();
+            return input is string s ? new PromptFileNameResult(PromptStatus.OK, s) : new PromptFileNameResult(StatusOf(input) ?? PromptStatus.Cancel, "");
         }
 
         /// <summary>Pick-first selection; the stand-in starts every command with none.</summary>
