@@ -16,5 +16,23 @@ namespace Itjp.Ijcad.ApplicationServices
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => Core.Application.ShowModalDialog(form);
         public static void ShowModelessWindow(System.Windows.Window window) => Core.Application.ShowModelessWindow(window);
         public static void ShowAlertDialog(string message) => Core.Application.ShowAlertDialog(message);
+
+        public static event EventHandler Idle
+        {
+            add => Core.Application.Idle += value;
+            remove => Core.Application.Idle -= value;
+        }
+
+        public static event EventHandler BeginQuit
+        {
+            add => Core.Application.BeginQuit += value;
+            remove => Core.Application.BeginQuit -= value;
+        }
+
+        public static object AcadApplication => Core.Application.AcadApplication;
+
+        public static void AddObjectContextMenuExtension(Runtime.RXClass rxClass, Windows.ContextMenuExtension menu) => Core.Application.AddObjectContextMenuExtension(rxClass, menu);
+
+        public static void RemoveObjectContextMenuExtension(Runtime.RXClass rxClass, Windows.ContextMenuExtension menu) => Core.Application.RemoveObjectContextMenuExtension(rxClass, menu);
     }
 }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.Runtime;
 using Exception = Itjp.Ijcad.Runtime.Exception;
@@ -165,6 +166,142 @@ namespace Itjp.Ijcad.DatabaseServices
         }
 
         public IEnumerable<DBObject> Objects => _objects.Values;
+
+        public bool Orthomode { get; set; }
+        public bool TileMode { get; set; } = true;
+        public DwgVersion LastSavedAsVersion { get; private set; } = DwgVersion.Current;
+        public object SecurityParameters => null;
+        public System.Drawing.Bitmap ThumbnailBitmap { get; set; }
+        public ObjectId MLeaderstyle { get; set; }
+
+        public ObjectId LayerZero => ((LayerTable)LayerTableId.Target).Has("0") ? ((LayerTable)LayerTableId.Target)["0"] : ObjectId.Null;
+        public ObjectId ContinuousLinetype => LinetypeId("Continuous");
+        public ObjectId ByBlockLinetype => LinetypeId("ByBlock");
+        public ObjectId ByLayerLinetype => LinetypeId("ByLayer");
+
+        private ObjectId LinetypeId(string name)
+        {
+            var lt = (LinetypeTable)LinetypeTableId.Target;
+            return lt.Has(name) ? lt[name] : ObjectId.Null;
+        }
+
+        public ObjectId MLStyleDictionaryId => NamedDictionary("ACAD_MLINESTYLE");
+        public ObjectId PlotSettingsDictionaryId => NamedDictionary("ACAD_PLOTSETTINGS");
+        public ObjectId MaterialDictionaryId => NamedDictionary("ACAD_MATERIAL");
+        public ObjectId MLeaderStyleDictionaryId => NamedDictionary("ACAD_MLEADERSTYLE");
+        public ObjectId VisualStyleDictionaryId => NamedDictionary("ACAD_VISUALSTYLE");
+        public ObjectId TableStyleDictionaryId => NamedDictionary("ACAD_TABLESTYLE");
+        public ObjectId PlotStyleNameDictionaryId => NamedDictionary("ACAD_PLOTSTYLENAME");
+        public ObjectId LayoutDictionaryId => NamedDictionary("ACAD_LAYOUT");
+
+        /// <summary>The named-object dictionary's sub-dictionary of that name, made when first asked for.</summary>
+        private ObjectId NamedDictionary(string key)
+        {
+            var nod = (DBDictionary)NamedObjectsDictionaryId.Target;
+            if (nod.Contains(key)) return nod.GetAt(key);
+            var id = AddObject(new DBDictionary(), NamedObjectsDictionaryId);
+            nod.SetAtInternal(key, id);
+            return id;
+        }
+
+        public event ObjectEventHandler ObjectOpenedForModify;
+        public event BeginInsertEventHandler BeginInsert;
+        public event IdMappingEventHandler InsertMappingAvailable;
+        public event IdMappingEventHandler WblockMappingAvailable;
+
+        internal void RaiseOpenedForModify(DBObject o) => ObjectOpenedForModify?.Invoke(this, new ObjectEventArgs(o));
+
+        /// <summary>
+        /// Copies the objects into the owner (a block of this or another drawing), filling the
+        /// mapping from each source id to its copy. The destination raises BeginInsert and then
+        /// InsertMappingAvailable; this drawing raises WblockMappingAvailable.
+        /// </summary>
+        public void WblockCloneObjects(ObjectIdCollection identifiers, ObjectId id, IdMapping mappingObject, DuplicateRecordCloning cloning, bool deferTranslation)
+        {
+            var destination = id.Database ?? throw new Exception(ErrorStatus.NullObjectId);
+            mappingObject.OriginalDatabase = this;
+            mappingObject.DestinationDatabase = destination;
+            destination.BeginInsert?.Invoke(destination, new BeginInsertEventArgs(this, ""));
+            var owner = id.Target as BlockTableRecord ?? throw new Exception(ErrorStatus.WrongObjectType);
+            foreach (ObjectId src in identifiers)
+            {
+                if (!src.IsValid || src.IsErased || !(src.Target is Entity e)) continue;
+                var copy = (Entity)e.Clone();
+                e.CopyXDataTo(copy);
+                var newId = owner.AppendEntity(copy);
+                mappingObject.Add(new IdPair(src, newId, true));
+                if (e is BlockReference br && copy is BlockReference cbr)
+                {
+                    foreach (ObjectId aid in br.AttributeCollection)
+                    {
+                        if (!(aid.Target is AttributeReference ar)) continue;
+                        var acopy = (AttributeReference)ar.Clone();
+                        var newAttr = cbr.AttributeCollection.AppendAttribute(acopy);
+                        mappingObject.Add(new IdPair(aid, newAttr, true));
+                    }
+                }
+            }
+            WblockMappingAvailable?.Invoke(this, new IdMappingEventArgs(mappingObject));
+            destination.InsertMappingAvailable?.Invoke(destination, new IdMappingEventArgs(mappingObject));
+        }
+
+        /// <summary>A new drawing holding copies of the objects, moved so the base point is the origin.</summary>
+        public Database Wblock(ObjectIdCollection outObjIds, Point3d basePoint)
+        {
+            var db = new Database(true, true);
+            var ms = ((BlockTable)db.BlockTableId.Target)[BlockTableRecord.ModelSpace];
+            var map = new IdMapping();
+            WblockCloneObjects(outObjIds, ms, map, DuplicateRecordCloning.Ignore, false);
+            var move = Matrix3d.Displacement(Point3d.Origin - basePoint);
+            foreach (var pair in map)
+                if (pair.Value.Target is Entity e && !(e is AttributeReference)) e.TransformBy(move);
+            return db;
+        }
+
+        /// <summary>Takes out of the collection every id something in the drawing still uses; what stays can be erased.</summary>
+        public void Purge(ObjectIdCollection ids)
+        {
+            var used = new HashSet<ObjectId> { LayerZero, Clayer, Textstyle, Celtype, Dimstyle, ContinuousLinetype, ByBlockLinetype, ByLayerLinetype };
+            foreach (var o in _objects.Values)
+            {
+                if (o.IsErased) continue;
+                if (o is Entity e)
+                {
+                    if (e.LayerId.IsValid) used.Add(e.LayerId);
+                    var lt = LinetypeId(e.Linetype ?? "");
+                    if (lt.IsValid) used.Add(lt);
+                    if (e is BlockReference br) used.Add(br.BlockTableRecord);
+                    if (e is DBText t && t.TextStyleId.IsValid) used.Add(t.TextStyleId);
+                }
+                if (o is BlockTableRecord b && (b.IsLayout || b.Name == BlockTableRecord.ModelSpace)) used.Add(b.ObjectId);
+                var x = o.XData;
+                if (x != null)
+                    foreach (var tv in x.AsArray())
+                        if (tv.TypeCode == (short)DxfCode.ExtendedDataRegAppName && ((RegAppTable)RegAppTableId.Target).Has((string)tv.Value))
+                            used.Add(((RegAppTable)RegAppTableId.Target)[(string)tv.Value]);
+            }
+            foreach (var id in ids.Cast<ObjectId>().Where(used.Contains).ToList()) ids.Remove(id);
+        }
+
+        /// <summary>Reads everything into memory and lets the file go; the stand-in's drawings are always in memory.</summary>
+        public void CloseInput(bool closeFile) { }
+
+        /// <summary>Recomputes Extmin and Extmax from the entities of model space.</summary>
+        public void UpdateExt(bool bestFit)
+        {
+            var ms = (BlockTableRecord)((BlockTable)BlockTableId.Target)[BlockTableRecord.ModelSpace].Target;
+            Extents3d? all = null;
+            foreach (ObjectId id in ms)
+            {
+                if (!(id.Target is Entity e) || !(e.Bounds is Extents3d b)) continue;
+                if (all == null) all = b; else { var a = all.Value; a.AddExtents(b); all = a; }
+            }
+            if (all != null) { Extmin = all.Value.MinPoint; Extmax = all.Value.MaxPoint; }
+        }
+
+        public void SaveAs(string fileName, bool bBakAndRename, DwgVersion version, object security) => SaveAs(fileName, version);
+
+        public void Save() => SaveAs(Filename, LastSavedAsVersion);
 
         public void Dispose() { }
     }

@@ -1,5 +1,7 @@
 // Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.Entity: a drawn object with layer, colour and geometry.
 using Itjp.Ijcad.Colors;
+using System;
+using System.Linq;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.Runtime;
 using Exception = Itjp.Ijcad.Runtime.Exception;
@@ -42,6 +44,22 @@ namespace Itjp.Ijcad.DatabaseServices
         }
 
         public string Linetype { get; set; } = "ByLayer";
+
+        /// <summary>The linetype record of Linetype in the entity's drawing; setting it takes the record's name.</summary>
+        public ObjectId LinetypeId
+        {
+            get
+            {
+                var db = Database ?? Database.WorkingDatabase;
+                if (db == null) return ObjectId.Null;
+                var lt = (LinetypeTable)db.LinetypeTableId.Target;
+                return lt.Has(Linetype ?? "") ? lt[Linetype] : ObjectId.Null;
+            }
+            set
+            {
+                if (value.Target is LinetypeTableRecord r) Linetype = r.Name;
+            }
+        }
         public double LinetypeScale { get; set; } = 1.0;
         public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
         public bool Visible { get; set; } = true;
@@ -93,6 +111,23 @@ namespace Itjp.Ijcad.DatabaseServices
 
         public void Highlight() { }
         public void Unhighlight() { }
+
+        /// <summary>
+        /// Adds to points where this entity meets the other in the XY plane. Lines, polylines (as
+        /// straight pieces), circles and arcs are handled; extend says which lines count as infinite.
+        /// </summary>
+        public void IntersectWith(Entity other, Intersect extend, Point3dCollection points, IntPtr thisGraphicSystemMarker, IntPtr otherGraphicSystemMarker)
+        {
+            bool extendThis = extend == Intersect.ExtendThis || extend == Intersect.ExtendBoth;
+            bool extendOther = extend == Intersect.ExtendArgument || extend == Intersect.ExtendBoth;
+            foreach (var a in Pieces.Of(this, extendThis))
+                foreach (var b in Pieces.Of(other, extendOther))
+                    foreach (var p in Pieces.Intersect(a, b))
+                        if (!points.Cast<Point3d>().Any(q => q.IsEqualTo(p))) points.Add(p);
+        }
+
+        public void IntersectWith(Entity other, Intersect extend, Plane projectionPlane, Point3dCollection points, IntPtr thisGraphicSystemMarker, IntPtr otherGraphicSystemMarker)
+            => IntersectWith(other, extend, points, thisGraphicSystemMarker, otherGraphicSystemMarker);
 
         internal void CopyPropertiesTo(Entity e)
         {

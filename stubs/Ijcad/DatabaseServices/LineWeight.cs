@@ -23,6 +23,12 @@ namespace Itjp.Ijcad.DatabaseServices
         LineWeight070 = 70,
         LineWeight080 = 80,
         LineWeight090 = 90,
-        LineWeight100 = 100
+        LineWeight100 = 100,
+        LineWeight106 = 106,
+        LineWeight120 = 120,
+        LineWeight140 = 140,
+        LineWeight158 = 158,
+        LineWeight200 = 200,
+        LineWeight211 = 211
     }
 }

@@ -444,7 +444,7 @@ namespace EVNETO.Common.Utility
         /// </summary>
         /// <param name="nodes">ノードの配列</param>
         /// <returns>ツリー構造の全てのノード</returns>
-        public static List<TreeNode> GetAllNodes(TreeNodeCollection nodes)
+        public static List<TreeNode> GetAllNodes(this TreeNodeCollection nodes)
         {
             List<TreeNode> ret_list = new();
 

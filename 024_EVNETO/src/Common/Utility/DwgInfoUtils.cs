@@ -29,7 +29,7 @@ namespace EVNETO.Common.Utility
         /// ロックレイヤーフィルター文字列を取得。
         /// </summary>
         /// <returns></returns>
-        public static IEnumerable<TypedValue> GetLockLayersFilterString(Database db)
+        public static IEnumerable<TypedValue> GetLockLayersFilterString(this Database db)
         {
             var lay = GetLockedLayerNames(db);
             // With no locked layer, or a layer table that cannot be read (null), the filter only
@@ -58,7 +58,7 @@ namespace EVNETO.Common.Utility
         /// ロックレイヤー上のオブジェクトを除いたオブジェクトIDリストを返却。
         /// </summary>
         /// <returns></returns>
-        public static ObjectId[] GetLockLayerObjectIDs(Transaction tr, IEnumerable<ObjectId> ids)
+        public static ObjectId[] GetLockLayerObjectIDs(this Transaction tr, IEnumerable<ObjectId> ids)
         {
             var lockEntIds = new List<ObjectId>();
             var check = new Dictionary<ObjectId, bool>();
@@ -842,7 +842,7 @@ namespace EVNETO.Common.Utility
         /// <param name="id"></param>
         /// <param name="isReciprocal"></param>
         /// <returns></returns>
-        public static bool ChangeBlockScaleFactor(Transaction tran, Database db, ObjectId id, long pageNodeId, bool isReciprocal = false, bool isActualScale = false)
+        public static bool ChangeBlockScaleFactor(this Transaction tran, Database db, ObjectId id, long pageNodeId, bool isReciprocal = false, bool isActualScale = false)
         {
             var blockReference = tran.GetObject(id, OpenMode.ForWrite) as BlockReference;
             if (blockReference == null)

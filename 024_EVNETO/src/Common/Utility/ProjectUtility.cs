@@ -132,7 +132,7 @@ public static class ProjectUtility
     /// </summary>
     /// <param name="db">DatabaseServices.Database</param>
     /// <returns>プロジェクト名。該当なしの場合はnull</returns>
-    public static string? GetDWGOwnerProject(Itjp.Ijcad.DatabaseServices.Database? db)
+    public static string? GetDWGOwnerProject(this Itjp.Ijcad.DatabaseServices.Database? db)
     {
         if (db == null)
         {

@@ -38,7 +38,7 @@ namespace EVNETO.Common.Utility
         /// An empty or null appName returns the object's whole XData. Otherwise only that
         /// application's group is returned.
         /// </summary>
-        public static Ijcad.DatabaseServices.ResultBuffer? GetXData(Ijcad.DatabaseServices.DBObject obj, string appName)
+        public static Ijcad.DatabaseServices.ResultBuffer? GetXData(this Ijcad.DatabaseServices.DBObject obj, string appName)
         {
             if (obj == null)
             {
@@ -63,7 +63,7 @@ namespace EVNETO.Common.Utility
             return GetXData(id, appName) != null;
         }
 
-        public static bool HasXData(Ijcad.DatabaseServices.DBObject obj, string appName)
+        public static bool HasXData(this Ijcad.DatabaseServices.DBObject obj, string appName)
         {
             return GetXData(obj, appName) != null;
         }
@@ -118,7 +118,7 @@ namespace EVNETO.Common.Utility
             return ret;
         }
 
-        public static bool SetXData(Ijcad.DatabaseServices.DBObject obj, Ijcad.DatabaseServices.ResultBuffer? xd)
+        public static bool SetXData(this Ijcad.DatabaseServices.DBObject obj, Ijcad.DatabaseServices.ResultBuffer? xd)
         {
             if (obj == null || obj.Database == null)
             {
@@ -143,7 +143,7 @@ namespace EVNETO.Common.Utility
         /// Adds the name only when it is missing. Null database or blank name does nothing. Commit
         /// happens only when a record was added.
         /// </summary>
-        public static void RegAppName(Ijcad.DatabaseServices.Database db, string appName)
+        public static void RegAppName(this Ijcad.DatabaseServices.Database db, string appName)
         {
             if (db == null || string.IsNullOrWhiteSpace(appName))
             {

@@ -39,6 +39,34 @@ namespace Itjp.Ijcad.ApplicationServices.Core
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
 
+        /// <summary>Raised when the host has nothing to do; the runner raises it once after loading and after each command.</summary>
+        public static event EventHandler Idle;
+
+        /// <summary>Raised when the session is about to end.</summary>
+        public static event EventHandler BeginQuit;
+
+        public static void RaiseIdle() => Idle?.Invoke(null, EventArgs.Empty);
+
+        public static void RaiseBeginQuit() => BeginQuit?.Invoke(null, EventArgs.Empty);
+
+        /// <summary>The host's automation object; the stand-in host has none.</summary>
+        public static object AcadApplication => null;
+
+        private static readonly List<KeyValuePair<Runtime.RXClass, Windows.ContextMenuExtension>> ContextMenus = new List<KeyValuePair<Runtime.RXClass, Windows.ContextMenuExtension>>();
+
+        /// <summary>Menus added to the right-click menu of objects of a class (kept; the stand-in shows no menu).</summary>
+        public static IEnumerable<Windows.ContextMenuExtension> GetObjectContextMenuExtensions(Runtime.RXClass rxClass)
+        {
+            foreach (var pair in ContextMenus)
+                if (pair.Key == rxClass) yield return pair.Value;
+        }
+
+        public static void AddObjectContextMenuExtension(Runtime.RXClass rxClass, Windows.ContextMenuExtension menu)
+            => ContextMenus.Add(new KeyValuePair<Runtime.RXClass, Windows.ContextMenuExtension>(rxClass, menu));
+
+        public static void RemoveObjectContextMenuExtension(Runtime.RXClass rxClass, Windows.ContextMenuExtension menu)
+            => ContextMenus.RemoveAll(p => p.Key == rxClass && p.Value == menu);
+
         public static Windows.Window MainWindow { get; } = new Windows.Window();
 
         public static object GetSystemVariable(string name)

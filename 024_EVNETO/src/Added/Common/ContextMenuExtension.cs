@@ -1,6 +1,0 @@
-namespace EVNETO.Common
-{
-    public class ContextMenuExtension
-        {
-        }
-}
