@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using EVNETO.GUI.Control;
 using EVNETO.Command.Helper;
+using EVNETO.Common;
 
 namespace EVNETO.DBManager
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using EVNETO.Command.Helper;
+using EVNETO.Common;
 
 
 namespace EVNETO.DBManager

@@ -20,6 +20,7 @@ using EVNETO.Command.Helper;
 using EVNETO.GUI.DataEx;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
+using EVNETO.Common;
 using Message = EVNETO.Common.Interaction.Message;
 
 namespace EVNETO.GUI

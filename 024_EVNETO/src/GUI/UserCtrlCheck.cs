@@ -11,6 +11,7 @@ using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using EVNETO.Common.Interaction;
 using EVNETO.Command.Helper;
+using EVNETO.Common;
 using Color = Itjp.Ijcad.Colors.Color;
 
 namespace EVNETO.GUI
