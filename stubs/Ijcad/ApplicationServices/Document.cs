@@ -31,6 +31,18 @@ namespace Itjp.Ijcad.ApplicationServices
 
         public DocumentLock LockDocument() => new DocumentLock();
 
+        public DocumentLock LockDocument(DocumentLockMode lockMode, string globalCommandName, string localCommandName, bool promptIfFails) => new DocumentLock();
+
+        /// <summary>The document's window; the stand-in host shows none.</summary>
+        public Windows.Window Window { get; } = new Windows.Window();
+
+        public bool IsDisposed { get; private set; }
+
+        /// <summary>Raised when the pick-first selection changes (SetImpliedSelection).</summary>
+        public event EventHandler ImpliedSelectionChanged;
+
+        internal void RaiseImpliedSelectionChanged() => ImpliedSelectionChanged?.Invoke(this, EventArgs.Empty);
+
         /// <summary>Called by the host around a command it runs.</summary>
         public void RaiseCommandWillStart(string globalName)
         {
@@ -51,7 +63,11 @@ namespace Itjp.Ijcad.ApplicationServices
 
         internal void RaiseBeginClose() => BeginDocumentClose?.Invoke(this, EventArgs.Empty);
 
-        public void CloseAndDiscard() => Core.Application.DocumentManager.Close(this);
+        public void CloseAndDiscard()
+        {
+            Core.Application.DocumentManager.Close(this);
+            IsDisposed = true;
+        }
 
         public void SendStringToExecute(string command, bool activate, bool wrapUpInactiveDoc, bool echoCommand)
             => Editor.Transcript.Append("\nCommand: " + command.TrimEnd());

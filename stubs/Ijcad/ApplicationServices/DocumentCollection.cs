@@ -21,6 +21,30 @@ namespace Itjp.Ijcad.ApplicationServices
         public event DocumentCollectionEventHandler DocumentCreated;
         public event DocumentCollectionEventHandler DocumentToBeDestroyed;
         public event DocumentCollectionEventHandler DocumentActivated;
+        public event DocumentCollectionEventHandler DocumentToBeActivated;
+        public event DocumentCollectionEventHandler DocumentToBeDeactivated;
+
+        /// <summary>Whether another document may be made active.</summary>
+        public bool DocumentActivationEnabled { get; set; } = true;
+
+        /// <summary>
+        /// Opens a drawing file as a new active document. The stand-in reads no DWG: an existing
+        /// file fails with NotImplementedYet (and a missing one with FileNotFound), as Database.ReadDwgFile does.
+        /// </summary>
+        public Document Open(string fileName, bool forReadOnly = false, string password = null)
+        {
+            var db = new Database(false, false);
+            db.ReadDwgFile(fileName, System.IO.FileShare.Read, true, password);
+            var doc = new Document(fileName, db);
+            DocumentToBeDeactivated?.Invoke(this, new DocumentCollectionEventArgs(MdiActiveDocument));
+            _docs.Add(doc);
+            DocumentToBeActivated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            MdiActiveDocument = doc;
+            Database.WorkingDatabase = db;
+            DocumentCreated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            DocumentActivated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            return doc;
+        }
         public event EventHandler<DocumentLockModeChangedEventArgs> DocumentLockModeChanged;
 
         /// <summary>Raised as a command starts; true when a handler vetoed the command.</summary>

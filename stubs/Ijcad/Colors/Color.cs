@@ -10,6 +10,43 @@ namespace Itjp.Ijcad.Colors
             ColorMethod = method; ColorIndex = index; Red = r; Green = g; Blue = b;
         }
 
+        /// <summary>A ByLayer colour.</summary>
+        public Color() : this(ColorMethod.ByLayer, 256, 0, 0, 0) { }
+
+        private Color(ColorMethod method, short index, byte r, byte g, byte b, string colorName, string bookName)
+            : this(method, index, r, g, b)
+        {
+            ColorName = colorName ?? "";
+            BookName = bookName ?? "";
+        }
+
+        /// <summary>Name of a colour-book colour ("" for others).</summary>
+        public string ColorName { get; } = "";
+
+        /// <summary>Name of the colour book ("" for other colours).</summary>
+        public string BookName { get; } = "";
+
+        /// <summary>"book$colour" for a colour-book colour, else "".</summary>
+        public string DictionaryKey => BookName.Length == 0 ? "" : BookName + "$" + ColorName;
+
+        public int DictionaryKeyLength => DictionaryKey.Length;
+
+        /// <summary>The name shown for the colour: ByLayer, ByBlock, the index, "r,g,b" or the book colour's name.</summary>
+        public string ColorNameForDisplay
+            => IsByLayer ? "ByLayer" : IsByBlock ? "ByBlock" : BookName.Length > 0 ? ColorName : IsByAci ? ColorIndex.ToString() : $"{Red},{Green},{Blue}";
+
+        /// <summary>
+        /// A colour-book colour. The stand-in has no colour books: a name written "r,g,b" gives that
+        /// colour, any other name black; the names are kept.
+        /// </summary>
+        public static Color FromNames(string colorName, string bookName)
+        {
+            var parts = (colorName ?? "").Split(',');
+            byte r = 0, g = 0, b = 0;
+            if (parts.Length == 3 && byte.TryParse(parts[0].Trim(), out var pr) && byte.TryParse(parts[1].Trim(), out var pg) && byte.TryParse(parts[2].Trim(), out var pb)) { r = pr; g = pg; b = pb; }
+            return new Color(ColorMethod.ByColor, -1, r, g, b, colorName, bookName);
+        }
+
         public ColorMethod ColorMethod { get; }
         public short ColorIndex { get; }
         public byte Red { get; }

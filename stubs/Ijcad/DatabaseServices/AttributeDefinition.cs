@@ -17,5 +17,16 @@ namespace Itjp.Ijcad.DatabaseServices
         public bool Preset { get; set; }
         public bool Verifiable { get; set; }
         public bool LockPositionInBlock { get; set; }
+
+        /// <summary>The attribute holds several lines (an MText) rather than one.</summary>
+        public bool IsMTextAttributeDefinition { get; set; }
+
+        public AnnotativeStates Annotative { get; set; } = AnnotativeStates.NotApplicable;
+
+        /// <summary>Name of the text style, "" when none is set.</summary>
+        public string TextStyleName => TextStyleId.Target is TextStyleTableRecord r ? r.Name : "";
+
+        /// <summary>The attribute's text as an MText at the attribute's position.</summary>
+        public MText MTextAttributeDefinition => new MText { Contents = TextString, Location = Position, TextHeight = Height, Attachment = Justify };
     }
 }

@@ -7,6 +7,8 @@ namespace Itjp.Ijcad.DatabaseServices
     {
         public string Tag { get; set; } = "";
         public bool Invisible { get; set; }
+        public bool IsMTextAttribute { get; set; }
+        public AnnotativeStates Annotative { get; set; } = AnnotativeStates.NotApplicable;
         public bool IsConstant { get; set; }
         public bool LockPositionInBlock { get; set; }
 

@@ -27,6 +27,45 @@ namespace Itjp.Ijcad.DatabaseServices
 
         private readonly List<Entity> _pending = new List<Entity>();
 
+        private ObjectId _drawOrderTableId;
+        private ObjectId _layoutId;
+
+        /// <summary>The block's draw order table, made when first asked for.</summary>
+        public ObjectId DrawOrderTableId
+        {
+            get
+            {
+                if (_drawOrderTableId.IsNull && Database != null)
+                    _drawOrderTableId = Database.AddObject(new DrawOrderTable { Owner = this }, ObjectId);
+                return _drawOrderTableId;
+            }
+        }
+
+        /// <summary>
+        /// The layout of a model or paper space block ("Model" / "Layout1"), made when first asked
+        /// for and kept in the layout dictionary; null for other blocks.
+        /// </summary>
+        public ObjectId LayoutId
+        {
+            get
+            {
+                if (_layoutId.IsNull && Database != null && IsLayout)
+                {
+                    var layout = new Layout
+                    {
+                        LayoutName = Name == ModelSpace ? "Model" : "Layout1",
+                        TabOrder = Name == ModelSpace ? 0 : 1,
+                    };
+                    layout.ModelType = Name == ModelSpace;
+                    _layoutId = Database.AddObject(layout, Database.LayoutDictionaryId);
+                    layout.BlockTableRecordId = ObjectId;
+                    ((DBDictionary)Database.LayoutDictionaryId.Target).SetAtInternal(layout.LayoutName, _layoutId);
+                }
+                return _layoutId;
+            }
+            set => _layoutId = value;
+        }
+
         /// <summary>
         /// Adds the entity to this block. A block not yet in a drawing keeps it and adds it when
         /// the block itself is added; its id is null until then.

@@ -194,6 +194,23 @@ namespace Itjp.Ijcad.DatabaseServices
         public ObjectId PlotStyleNameDictionaryId => NamedDictionary("ACAD_PLOTSTYLENAME");
         public ObjectId LayoutDictionaryId => NamedDictionary("ACAD_LAYOUT");
 
+        private ObjectId _viewportTableId;
+
+        /// <summary>The viewport table, made with its "*Active" viewport when first asked for.</summary>
+        public ObjectId ViewportTableId
+        {
+            get
+            {
+                if (_viewportTableId.IsNull)
+                {
+                    var table = new ViewportTable();
+                    _viewportTableId = AddObject(table, ObjectId.Null);
+                    table.AddInternal(new ViewportTableRecord { Name = "*Active" });
+                }
+                return _viewportTableId;
+            }
+        }
+
         /// <summary>The named-object dictionary's sub-dictionary of that name, made when first asked for.</summary>
         private ObjectId NamedDictionary(string key)
         {

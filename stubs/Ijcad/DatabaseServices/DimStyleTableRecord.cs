@@ -3,5 +3,8 @@ namespace Itjp.Ijcad.DatabaseServices
 {
     public class DimStyleTableRecord : SymbolTableRecord
     {
+        public double Dimscale { get; set; } = 1.0;
+        public AnnotativeStates Annotative { get; set; } = AnnotativeStates.NotApplicable;
+
     }
 }

@@ -8,6 +8,9 @@ namespace Itjp.Ijcad.DatabaseServices
         public ObjectId DimensionStyle { get; set; }
         public string DimensionText { get; set; } = "";
         public Point3d TextPosition { get; set; }
+        /// <summary>Text height and overall scale of this dimension (its own overrides of the style).</summary>
+        public double Dimtxt { get; set; } = 2.5;
+        public double Dimscale { get; set; } = 1.0;
 
         /// <summary>Measured value of the dimension.</summary>
         public abstract double Measurement { get; }

@@ -6,6 +6,7 @@ namespace Itjp.Ijcad.DatabaseServices
         Current = 0,
         Newest = 0,
         AC1027 = 1,
-        AC1032 = 2
+        AC1032 = 2,
+        MC0To0 = -1
     }
 }

@@ -36,6 +36,12 @@ namespace Itjp.Ijcad.DatabaseServices
         ExtendedDataDist = 1041,
         ExtendedDataScale = 1042,
         ExtendedDataInteger16 = 1070,
-        ExtendedDataInteger32 = 1071
+        ExtendedDataInteger32 = 1071,
+        ExtendedDataInt32 = 1071,
+        Operator = -4,
+        LayoutName = 410,
+        XDataStart = 1000,
+        XdataStart = 1000,
+        XDataRegAppName = 1001
     }
 }

@@ -30,6 +30,49 @@ namespace Itjp.Ijcad.DatabaseServices
         public Point3d GetPoint3dAt(int index) => new Point3d(_v[index].P.X, _v[index].P.Y, Elevation);
         public void SetPointAt(int index, Point2d pt) { var v = _v[index]; v.P = pt; _v[index] = v; }
         public double GetBulgeAt(int index) => _v[index].Bulge;
+
+        /// <summary>The straight piece from vertex index to the next (the closing piece for the last vertex of a closed outline).</summary>
+        public LineSegment3d GetLineSegmentAt(int index)
+            => new LineSegment3d(GetPoint3dAt(index), GetPoint3dAt((index + 1) % _v.Count));
+
+        /// <summary>
+        /// The outline moved sideways by the distance (positive to the right of its direction),
+        /// each corner where the moved pieces meet. Bulges are treated as straight pieces.
+        /// </summary>
+        public DBObjectCollection GetOffsetCurves(double offsetDist)
+        {
+            int n = _v.Count;
+            var lines = new List<Point2d[]>();
+            int count = Closed ? n : n - 1;
+            for (int i = 0; i < count; i++)
+            {
+                var a = _v[i].P; var b = _v[(i + 1) % n].P;
+                var d = b - a; var len = d.Length; if (len == 0) continue;
+                var off = new Vector2d(d.Y / len * offsetDist, -d.X / len * offsetDist);
+                lines.Add(new[] { a + off, b + off });
+            }
+            var result = new Polyline { Closed = Closed, Elevation = Elevation, Layer = Layer };
+            for (int i = 0; i < lines.Count; i++)
+            {
+                Point2d p;
+                if (!Closed && i == 0) p = lines[0][0];
+                else p = Meet(lines[(i - 1 + lines.Count) % lines.Count], lines[i]);
+                result.AddVertexAt(i, p, 0, 0, 0);
+            }
+            if (!Closed && lines.Count > 0) result.AddVertexAt(lines.Count, lines[lines.Count - 1][1], 0, 0, 0);
+            var c = new DBObjectCollection();
+            c.Add(result);
+            return c;
+        }
+
+        private static Point2d Meet(Point2d[] l1, Point2d[] l2)
+        {
+            double d1x = l1[1].X - l1[0].X, d1y = l1[1].Y - l1[0].Y, d2x = l2[1].X - l2[0].X, d2y = l2[1].Y - l2[0].Y;
+            double den = d1x * d2y - d1y * d2x;
+            if (System.Math.Abs(den) < 1e-12) return l2[0];
+            double t = ((l2[0].X - l1[0].X) * d2y - (l2[0].Y - l1[0].Y) * d2x) / den;
+            return new Point2d(l1[0].X + t * d1x, l1[0].Y + t * d1y);
+        }
         public void SetBulgeAt(int index, double bulge) { var v = _v[index]; v.Bulge = bulge; _v[index] = v; }
         public double GetStartWidthAt(int index) => _v[index].StartWidth;
         public double GetEndWidthAt(int index) => _v[index].EndWidth;

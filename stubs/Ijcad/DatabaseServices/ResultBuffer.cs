@@ -15,6 +15,8 @@ namespace Itjp.Ijcad.DatabaseServices
         public void Add(TypedValue value) => _values.Add(value);
         public void Add(object value) => _values.Add((TypedValue)value);
         public TypedValue[] AsArray() => _values.ToArray();
+        /// <summary>The unmanaged result buffer; the stand-in keeps none.</summary>
+        public System.IntPtr ResbufObject => System.IntPtr.Zero;
         public IEnumerator GetEnumerator() => _values.GetEnumerator();
         public void Dispose() { }
     }

@@ -246,7 +246,7 @@ namespace Itjp.Ijcad.EditorInput
         /// <summary>Pick-first selection; the stand-in starts every command with none.</summary>
         public PromptSelectionResult SelectImplied() => new PromptSelectionResult(PromptStatus.Error, null);
 
-        public void SetImpliedSelection(ObjectId[] ids) { }
+        public void SetImpliedSelection(ObjectId[] ids) => Document.RaiseImpliedSelectionChanged();
 
         // ---- text and keywords ----
 

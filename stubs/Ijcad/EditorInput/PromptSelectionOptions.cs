@@ -6,6 +6,7 @@ namespace Itjp.Ijcad.EditorInput
         public string MessageForAdding { get; set; } = "";
         public string MessageForRemoval { get; set; } = "";
         public bool SingleOnly { get; set; }
+        public bool AllowDuplicates { get; set; }
         public bool SinglePickInSpace { get; set; }
         public bool RejectObjectsOnLockedLayers { get; set; }
         public KeywordCollection Keywords { get; } = new KeywordCollection();

@@ -6,5 +6,9 @@ namespace Itjp.Ijcad.Geometry
         public void Dispose() { }
 
         public abstract Curve3d TransformBy(Matrix3d m);
+
+        /// <summary>The point of the curve nearest the given one (lines only in the stand-in).</summary>
+        public PointOnCurve3d GetClosestPointTo(Point3d point)
+            => this is LinearEntity3d l ? l.GetClosestPointTo(point) : throw new Runtime.Exception(Runtime.ErrorStatus.NotApplicable);
     }
 }

@@ -29,6 +29,14 @@ namespace Itjp.Ijcad.Geometry
         }
         public Vector3d Negate() => new Vector3d(-X, -Y, -Z);
         public double DotProduct(Vector3d v) => X * v.X + Y * v.Y + Z * v.Z;
+
+        /// <summary>The vector mirrored in the plane with the given normal.</summary>
+        public Vector3d Mirror(Vector3d normalToPlane)
+        {
+            var n = normalToPlane.GetNormal();
+            var d = 2 * DotProduct(n);
+            return new Vector3d(X - n.X * d, Y - n.Y * d, Z - n.Z * d);
+        }
         public Vector3d CrossProduct(Vector3d v) => new Vector3d(Y * v.Z - Z * v.Y, Z * v.X - X * v.Z, X * v.Y - Y * v.X);
         public Vector3d MultiplyBy(double d) => new Vector3d(X * d, Y * d, Z * d);
         public Vector3d DivideBy(double d) => new Vector3d(X / d, Y / d, Z / d);

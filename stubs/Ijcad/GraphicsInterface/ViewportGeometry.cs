@@ -17,6 +17,12 @@ namespace Itjp.Ijcad.GraphicsInterface
             return true;
         }
 
+        public bool Circle(Point3d center, double radius, Vector3d normal)
+        {
+            Drawn.Add(new Circle(center, normal, radius));
+            return true;
+        }
+
         public bool WorldLine(Point3d start, Point3d end)
         {
             Drawn.Add(new Line(start, end));

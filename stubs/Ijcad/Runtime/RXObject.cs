@@ -12,5 +12,8 @@ namespace Itjp.Ijcad.Runtime
         public virtual object Clone() => MemberwiseClone();
 
         public RXClass GetRXClass() => RXClass.GetClass(GetType());
+
+        /// <summary>The runtime class of a managed type.</summary>
+        public static RXClass GetClass(Type type) => RXClass.GetClass(type);
     }
 }
