@@ -14,6 +14,7 @@ using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
 using EVNETO.Common.SQLite;
+using EVNETO.PageObject;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;

@@ -63,14 +63,14 @@ namespace EVNETO.DBManager
             return true;
         }
 
-        private IEnumerable<ObjectDiff.ValueDiff> Compare(DataRow oldRow, DataRow newRow)
+        private IEnumerable<ValueDiff> Compare(DataRow oldRow, DataRow newRow)
         {
             var columns = (oldRow ?? newRow).Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)
                 .Union((newRow ?? oldRow).Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName))
                 .Where(IsCompared);
             foreach (var name in columns)
             {
-                yield return new ObjectDiff.ValueDiff(name, Get(oldRow, name), Get(newRow, name));
+                yield return new ValueDiff(name, Get(oldRow, name), Get(newRow, name));
             }
         }
 

@@ -19,28 +19,6 @@ namespace EVNETO.DBManager
             Load,
         }
 
-        /// <summary>One column of the row.</summary>
-        public class ValueDiff
-        {
-            public ValueDiff(string name, object oldValue, object newValue)
-            {
-                Name = name;
-                OldValue = oldValue;
-                NewValue = newValue;
-            }
-
-            public string Name { get; }
-            public object OldValue { get; }
-            public object NewValue { get; }
-
-            public bool HasChange => !Equals(Normalize(OldValue), Normalize(NewValue));
-
-            private static object Normalize(object value)
-            {
-                return value == null || value == System.DBNull.Value ? null : value.ToString();
-            }
-        }
-
         public ObjectDiff(long pageNodeId, string handle, eState state, IEnumerable<ValueDiff> values)
         {
             PageNodeId = pageNodeId;
@@ -53,5 +31,11 @@ namespace EVNETO.DBManager
         public string Handle { get; }
         public eState State { get; }
         public IList<ValueDiff> Values { get; }
+
+        /// <summary>The column of that name, or null.</summary>
+        public ValueDiff GetValue(string name)
+        {
+            return Values.FirstOrDefault(v => v.Name == name);
+        }
     }
 }

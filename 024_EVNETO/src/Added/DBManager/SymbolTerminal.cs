@@ -9,22 +9,22 @@ namespace EVNETO.DBManager
         public SymbolTerminal(string index, string wireNo)
         {
             Index = index ?? string.Empty;
-            WireNo = wireNo ?? string.Empty;
+            WireNumber = wireNo ?? string.Empty;
         }
 
-        public SymbolTerminal(SymbolTerminal other) : this(other.Index, other.WireNo)
+        public SymbolTerminal(SymbolTerminal other) : this(other.Index, other.WireNumber)
         {
             Status = other.Status;
         }
 
         public string Index { get; }
-        public string WireNo { get; }
+        public string WireNumber { get; set; }
         public ObjectDiff.eState Status { get; set; }
 
         /// <summary>"index,wireNo,state".</summary>
         public override string ToString()
         {
-            return string.Join(",", Index.Replace(",", ""), WireNo.Replace(",", ""), ((int)Status).ToString());
+            return string.Join(",", Index.Replace(",", ""), WireNumber.Replace(",", ""), ((int)Status).ToString());
         }
 
         public static SymbolTerminal Parse(string text)

@@ -18,6 +18,29 @@ namespace EVNETO.PageObject
             }
         }
 
+        /// <summary>"A" for a make (a) contact, "B" for a break (b) contact, "" otherwise.</summary>
+        public static string ToTextAB(this ContactType type)
+        {
+            switch (type)
+            {
+                case ContactType.SA_NO:
+                case ContactType.XA_XNO:
+                    return "A";
+                case ContactType.SB_NC:
+                case ContactType.XB_XNC:
+                    return "B";
+                default:
+                    return "";
+            }
+        }
+
+        /// <summary>The name shown for the contact: "a接点" or "b接点", "" when none.</summary>
+        public static string ToName(this ContactType type)
+        {
+            var ab = type.ToTextAB();
+            return ab.Length == 0 ? "" : ab.ToLowerInvariant() + "接点";
+        }
+
         public static ContactType FromTextNONC(string text)
         {
             switch (text ?? "")

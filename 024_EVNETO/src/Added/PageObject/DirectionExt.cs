@@ -24,10 +24,22 @@ namespace EVNETO.PageObject
             return fromSingleLetterCode.First(pair => pair.Value == dir).Key;
         }
 
+        /// <summary>The vector of the given length pointing the way the direction faces.</summary>
+        public static Itjp.Ijcad.Geometry.Vector3d GetVector(this Direction dir, double length)
+        {
+            switch (dir)
+            {
+                case Direction.Top: return new Itjp.Ijcad.Geometry.Vector3d(0, length, 0);
+                case Direction.Bottom: return new Itjp.Ijcad.Geometry.Vector3d(0, -length, 0);
+                case Direction.Left: return new Itjp.Ijcad.Geometry.Vector3d(-length, 0, 0);
+                default: return new Itjp.Ijcad.Geometry.Vector3d(length, 0, 0);
+            }
+        }
+
         /// <summary>
         /// A point facing left or right takes a horizontal wire.
         /// </summary>
-        public static bool IsHorizontal(Direction dir)
+        public static bool IsHorizontal(this Direction dir)
         {
             return dir == Direction.Left || dir == Direction.Right;
         }

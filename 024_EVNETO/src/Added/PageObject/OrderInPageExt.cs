@@ -10,6 +10,18 @@ namespace EVNETO.PageObject
     {
         private const double Tolerance = 1.0e-6;
 
+        /// <summary>Numbering runs to the right (every order except right-to-left).</summary>
+        public static bool IsLeftToRight(this OrderInPage order)
+        {
+            return order != OrderInPage.RightToLeft;
+        }
+
+        /// <summary>Numbering runs upward (only bottom-to-top).</summary>
+        public static bool IsBottomToTop(this OrderInPage order)
+        {
+            return order == OrderInPage.BottomToTop;
+        }
+
         public static OrderInPage ToEnum(this int value)
         {
             return Enum.IsDefined(typeof(OrderInPage), value) ? (OrderInPage)value : OrderInPage.Horizontal;

@@ -52,7 +52,6 @@ namespace EVNETO.PageObject
         private readonly Dictionary<string, string> _attributes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         private Point3d _position;
-        private bool _deleted;
 
         public string Tag => GetAttribute("TAG");
         public string Location => GetAttribute("LOCATION");
@@ -61,8 +60,6 @@ namespace EVNETO.PageObject
 
         /// <summary>The insertion point, as last loaded or set.</summary>
         public Point3d Position => _position;
-
-        public bool IsDeleted => _deleted;
 
         public SymbolGroupType GetSymbolGroupType()
         {
@@ -79,12 +76,6 @@ namespace EVNETO.PageObject
         public Point3d GetPosition()
         {
             return _position;
-        }
-
-        /// <summary>Marks the symbol; AppSave then erases its block reference.</summary>
-        public void Delete()
-        {
-            _deleted = true;
         }
 
         /// <summary>Takes the properties another symbol's extended data holds.</summary>
@@ -286,19 +277,6 @@ namespace EVNETO.PageObject
 
         public override bool AppSave(Transaction tran, Database db)
         {
-            if (_deleted)
-            {
-                var blockRef = GetBlockReference(tran, db, OpenMode.ForWrite);
-                if (blockRef != null && !blockRef.IsErased)
-                {
-                    foreach (ObjectId id in blockRef.AttributeCollection)
-                    {
-                        tran.GetObject(id, OpenMode.ForWrite).Erase();
-                    }
-                    blockRef.Erase();
-                }
-                return true;
-            }
             return InternalAppSave(tran, db, CreateXData());
         }
 

@@ -43,9 +43,6 @@ namespace EVNETO.PageObject
 
         public long PageNodeId { get; private set; }
 
-        /// <summary>The segment is marked for deletion.</summary>
-        public bool IsDeleted { get; private set; }
-
         /// <summary>An arc where the wire jumps over another one.</summary>
         public bool IsJumpSegment { get; private set; }
 
@@ -105,15 +102,6 @@ namespace EVNETO.PageObject
 
         public override bool AppSave(Transaction tran, Database db)
         {
-            if (IsDeleted)
-            {
-                var obj = GetDBObject(tran, db, OpenMode.ForWrite);
-                if (obj != null && !obj.IsErased)
-                {
-                    obj.Erase();
-                }
-                return true;
-            }
             return InternalAppSave(tran, db, CreateXData());
         }
 
@@ -153,12 +141,6 @@ namespace EVNETO.PageObject
         private static string NullIfEmpty(string value)
         {
             return string.IsNullOrEmpty(value) ? null : value;
-        }
-
-        /// <summary>Marks the segment; AppSave erases it.</summary>
-        public void Delete()
-        {
-            IsDeleted = true;
         }
 
         #endregion

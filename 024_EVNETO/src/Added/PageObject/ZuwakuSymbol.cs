@@ -19,13 +19,6 @@ namespace EVNETO.PageObject
         /// <summary>The frame block's extents, or null.</summary>
         public Extents3d? Extent { get; private set; }
 
-        private bool _deleted;
-
-        public void Delete()
-        {
-            _deleted = true;
-        }
-
         public override bool AppLoad(Transaction tran, Database db)
         {
             if (!IsValid(db))
@@ -43,12 +36,6 @@ namespace EVNETO.PageObject
 
         public override bool AppSave(Transaction tran, Database db)
         {
-            if (_deleted)
-            {
-                var obj = GetDBObject(tran, db, OpenMode.ForWrite);
-                obj?.Erase();
-                return true;
-            }
             return InternalAppSave(tran, db, CreateXData());
         }
 

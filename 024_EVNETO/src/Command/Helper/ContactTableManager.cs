@@ -208,7 +208,7 @@ namespace EVNETO.Command.Helper
                 if (record.SymbolGroupType == SymbolGroupType.Normal)
                 {
                     ContactType contact = record.Contact;
-                    if (contact == ContactType.None)
+                    if (contact == ContactType.NONE)
                     {
                         // CONTACTがない子シンボルは通常接点として扱う
                         SystemManager.Instance.LOGGER.InfoFormat("CONTACT未定義の子シンボル ⇒ 基本シンボル : handle={0}, index={1}", record.Handle, index);

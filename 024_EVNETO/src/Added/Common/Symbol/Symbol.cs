@@ -43,6 +43,15 @@ namespace EVNETO.Common.Symbol
             set { _handle = value ?? string.Empty; }
         }
 
+        /// <summary>The symbol is marked for deletion; saving it then erases its entity.</summary>
+        public bool IsDeleted { get; private set; }
+
+        /// <summary>Marks the symbol; the next save erases its entity (with a block's attributes).</summary>
+        public void Delete()
+        {
+            IsDeleted = true;
+        }
+
         /// <summary>Format version written with the extended data by InternalAppSave.</summary>
         protected string CurrentVersion { get; set; }
 
@@ -223,6 +232,21 @@ namespace EVNETO.Common.Symbol
         protected bool InternalAppSave(Transaction tran, Database db, ResultBuffer rb)
         {
             var obj = GetDBObject(tran, db, OpenMode.ForWrite);
+            if (obj != null && IsDeleted)
+            {
+                if (obj is BlockReference blockRef)
+                {
+                    foreach (ObjectId id in blockRef.AttributeCollection)
+                    {
+                        tran.GetObject(id, OpenMode.ForWrite).Erase();
+                    }
+                }
+                if (!obj.IsErased)
+                {
+                    obj.Erase();
+                }
+                return true;
+            }
             if (obj == null || rb == null)
             {
                 return false;

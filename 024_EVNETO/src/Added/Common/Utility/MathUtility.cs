@@ -48,10 +48,16 @@ namespace EVNETO.Common.Utility
         }
 
         /// <summary>True for an angle (radians) of 0 or 180 degrees.</summary>
-        public static bool IsHorizontalAngle(double angle)
+        public static bool IsHorizontalAngle(this double angle)
         {
             double a = Math.Abs(Math.IEEERemainder(angle, Math.PI));
             return a <= 1.0e-6;
+        }
+
+        /// <summary>The point moved by the offsets.</summary>
+        public static Point3d Move(this Point3d pt, double dx, double dy, double dz)
+        {
+            return new Point3d(pt.X + dx, pt.Y + dy, pt.Z + dz);
         }
 
         public static double DegreeToRadian(double degree)
