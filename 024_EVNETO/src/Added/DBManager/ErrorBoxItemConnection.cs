@@ -17,9 +17,9 @@ namespace EVNETO.DBManager
         public TerminalFromTo Connection { get; }
 
         public string FromTerminal => Connection.From?.Index;
-        public string FromWireNo => Connection.From?.WireNo;
+        public string FromWireNo => Connection.From?.WireNumber;
         public string ToTerminal => Connection.To?.Index;
-        public string ToWireNo => Connection.To?.WireNo;
+        public string ToWireNo => Connection.To?.WireNumber;
 
         protected override IEnumerable<Category> Categories => new[] { Category.NetList };
     }

@@ -48,9 +48,6 @@ namespace EVNETO.PageObject
             }
         }
 
-        /// <summary>Attribute values of the block reference by tag, as last loaded or set.</summary>
-        private readonly Dictionary<string, string> _attributes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-
         private Point3d _position;
 
         public string Tag => GetAttribute("TAG");
@@ -64,13 +61,6 @@ namespace EVNETO.PageObject
         public SymbolGroupType GetSymbolGroupType()
         {
             return symbolGroupType;
-        }
-
-        /// <summary>The value of the attribute with the tag, or "" when the block has none.</summary>
-        public string GetAttribute(string tag)
-        {
-            string value;
-            return tag != null && _attributes.TryGetValue(tag, out value) ? value ?? string.Empty : string.Empty;
         }
 
         public Point3d GetPosition()
@@ -110,11 +100,6 @@ namespace EVNETO.PageObject
             return result;
         }
 
-        public IList<AttributeField> GetAllAttributeFields(Transaction tran, Database db)
-        {
-            return GetAttributeList(tran, db).Select(a => new AttributeField(a)).ToList();
-        }
-
         /// <summary>Writes text and visibility of the given attributes to the block's attributes with the same tags.</summary>
         public void SetAttributeFields(Transaction tran, Database db, IEnumerable<AttributeField> fields, bool isSort = true)
         {
@@ -133,7 +118,7 @@ namespace EVNETO.PageObject
                 attr.UpgradeOpen();
                 attr.TextString = field.TextString ?? string.Empty;
                 attr.Invisible = !field.IsDisplay;
-                _attributes[attr.Tag] = attr.TextString;
+                CachedAttributes[attr.Tag] = attr.TextString;
             }
         }
 
@@ -154,7 +139,7 @@ namespace EVNETO.PageObject
             }
             if (found)
             {
-                _attributes[tag] = value ?? string.Empty;
+                CachedAttributes[tag] = value ?? string.Empty;
             }
             return found;
         }
@@ -266,11 +251,6 @@ namespace EVNETO.PageObject
             if (blockRef != null)
             {
                 _position = blockRef.Position;
-            }
-            _attributes.Clear();
-            foreach (var attr in GetAttributeList(obj))
-            {
-                _attributes[attr.Tag] = attr.TextString;
             }
             return true;
         }

@@ -43,6 +43,27 @@ namespace EVNETO.Common.Symbol
             set { _handle = value ?? string.Empty; }
         }
 
+        /// <summary>Attribute texts of the block reference by tag, as last loaded or set.</summary>
+        protected readonly Dictionary<string, string> CachedAttributes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The text of the attribute with the tag, or "" when the block has none.</summary>
+        public string GetAttribute(string tag)
+        {
+            string value;
+            return tag != null && CachedAttributes.TryGetValue(tag, out value) ? value ?? string.Empty : string.Empty;
+        }
+
+        /// <summary>The attributes of the block reference as fields.</summary>
+        public IList<Attribute.AttributeField> GetAllAttributeFields(Transaction tran, Database db)
+        {
+            var list = new List<Attribute.AttributeField>();
+            foreach (var attr in GetAttributeList(tran, db))
+            {
+                list.Add(new Attribute.AttributeField(attr));
+            }
+            return list;
+        }
+
         /// <summary>The symbol is marked for deletion; saving it then erases its entity.</summary>
         public bool IsDeleted { get; private set; }
 
@@ -205,6 +226,11 @@ namespace EVNETO.Common.Symbol
             }
             _objectId = obj.ObjectId;
             _handle = obj.Handle.ToString();
+            CachedAttributes.Clear();
+            foreach (var attr in GetAttributeList(obj))
+            {
+                CachedAttributes[attr.Tag] = attr.TextString;
+            }
             var rb = obj.GetXDataForApplication(appName);
             if (rb != null)
             {
