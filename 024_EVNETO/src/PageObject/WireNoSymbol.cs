@@ -368,7 +368,7 @@ namespace EVNETO.PageObject
         /// </summary>
         /// <param name="db">データベース</param>
         /// <returns>線番</returns>
-        public string GetWireNo(Database db)
+        public string GetWireNo(Database db = null)
         {
             return WireNoUtils.CreateWireNoText(styleLineNumber);
         }

@@ -316,7 +316,10 @@ namespace Itjp.Ijcad.DatabaseServices
             if (all != null) { Extmin = all.Value.MinPoint; Extmax = all.Value.MaxPoint; }
         }
 
-        public void SaveAs(string fileName, bool bBakAndRename, DwgVersion version, object security) => SaveAs(fileName, version);
+        public void SaveAs(string fileName, bool bBakAndRename, DwgVersion version, object security = null) => SaveAs(fileName, version);
+
+        public void ReadDwgFile(string fileName, FileOpenMode mode, bool allowCPConversion, string password)
+            => ReadDwgFile(fileName, FileShare.Read, allowCPConversion, password);
 
         public void Save() => SaveAs(Filename, LastSavedAsVersion);
 

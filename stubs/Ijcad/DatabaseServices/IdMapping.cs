@@ -15,6 +15,8 @@ namespace Itjp.Ijcad.DatabaseServices
         public void Add(IdPair pair) => _pairs[pair.Key] = pair;
         public bool Contains(ObjectId key) => _pairs.ContainsKey(key);
 
+        public IdPair this[ObjectId key] => Lookup(key);
+
         public IdPair Lookup(ObjectId key)
         {
             if (!_pairs.TryGetValue(key, out var pair)) throw new Runtime.Exception(Runtime.ErrorStatus.KeyNotFound);

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Itjp.Ijcad.DatabaseServices
 {
-    public class ObjectIdCollection : IList, IDisposable
+    public class ObjectIdCollection : IList, IEnumerable<ObjectId>, IDisposable
     {
         private readonly List<ObjectId> _ids = new List<ObjectId>();
 
@@ -23,7 +23,8 @@ namespace Itjp.Ijcad.DatabaseServices
         public void Clear() => _ids.Clear();
         public void CopyTo(ObjectId[] array, int index) => _ids.CopyTo(array, index);
         public void Dispose() { }
-        public IEnumerator GetEnumerator() => _ids.GetEnumerator();
+        public IEnumerator<ObjectId> GetEnumerator() => _ids.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         object IList.this[int i] { get => _ids[i]; set => _ids[i] = (ObjectId)value; }
         int IList.Add(object v) => Add((ObjectId)v);

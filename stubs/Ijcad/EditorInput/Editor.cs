@@ -248,6 +248,22 @@ namespace Itjp.Ijcad.EditorInput
 
         public void SetImpliedSelection(ObjectId[] ids) => Document.RaiseImpliedSelectionChanged();
 
+        public void SetImpliedSelection(SelectionSet selectionSet) => Document.RaiseImpliedSelectionChanged();
+
+        public PromptSelectionResult GetSelection(SelectionFilter filter) => GetSelection(new PromptSelectionOptions(), filter);
+
+        /// <summary>Drags the selection; the answer is the destination point, passed through the callback first.</summary>
+        public PromptPointResult Drag(SelectionSet selection, string message, DragCallback callback)
+        {
+            var r = GetPoint(new PromptPointOptions(message));
+            if (r.Status == PromptStatus.OK && callback != null)
+            {
+                var m = Matrix3d.Identity;
+                callback(r.Value, ref m);
+            }
+            return r;
+        }
+
         // ---- text and keywords ----
 
         public PromptResult GetString(string message) => GetString(new PromptStringOptions(message));

@@ -8,6 +8,7 @@ namespace Itjp.Ijcad.EditorInput
         private readonly List<Type> _allowed = new List<Type>();
 
         public PromptEntityOptions(string message) : base(message) { }
+        public PromptEntityOptions(string messageAndKeywords, string globalKeywords) : base("") { SetMessageAndKeywords(messageAndKeywords, globalKeywords); }
 
         public bool AllowNone { get; set; }
         public bool AllowObjectOnLockedLayer { get; set; }

@@ -99,6 +99,11 @@ namespace EVNETO.PageObject
             return order.CompareOrder(src.GetWireBounds(), dst.GetWireBounds());
         }
 
+        public static int CompareOrder(this OrderInPage order, WireElement src, WireElement dst, SeparatedArea separatedArea)
+        {
+            return order.CompareOrder(src.GetWireBounds(), dst.GetWireBounds(), separatedArea);
+        }
+
         private static Point3d UpperLeft(Extents3d ext)
         {
             return new Point3d(ext.MinPoint.X, ext.MaxPoint.Y, 0);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using EVNETO.Common.Symbol;
 using EVNETO.Common.Utility;
 using Itjp.Ijcad.DatabaseServices;
@@ -261,6 +262,74 @@ namespace EVNETO.PageObject
                 SetPoints(tr, db, point, null);
             }
             return true;
+        }
+
+        /// <summary>
+        /// Cuts the stretch between the two points out of the segment: this segment keeps the
+        /// piece at its start, a new segment (same wire) takes the piece at its end. With
+        /// fromToOrder false the points are taken end first. Returns the pieces, or null when the
+        /// points are not both inside the segment.
+        /// </summary>
+        public IList<Segment> Trim(Transaction tr, Database db, Matrix3d ucs, Point3d fromTrim, Point3d toTrim, bool fromToOrder)
+        {
+            var line = GetAsLineSegment3d();
+            if (line.GetClosestPointTo(fromTrim).Point.DistanceTo(fromTrim) > MathUtility.PointTolerance
+                || line.GetClosestPointTo(toTrim).Point.DistanceTo(toTrim) > MathUtility.PointTolerance)
+            {
+                return null;
+            }
+            var a = fromToOrder ? fromTrim : toTrim;
+            var b = fromToOrder ? toTrim : fromTrim;
+            if (_from.DistanceTo(a) > _from.DistanceTo(b))
+            {
+                var t = a; a = b; b = t;
+            }
+            var end = _to;
+            var pieces = new List<Segment>();
+            if (!_from.IsEqualTo(a))
+            {
+                SetPoints(tr, db, null, a);
+                AppSave(tr, db);
+                pieces.Add(this);
+            }
+            else
+            {
+                Delete();
+                AppSave(tr, db);
+            }
+            if (!b.IsEqualTo(end))
+            {
+                var second = CreateSegment(tr, db, Matrix3d.Identity, b, end, PageNodeId);
+                second._signalCode = _signalCode;
+                second.SetToSegment(null);
+                second._toHandle = _toHandle;
+                second.AppSave(tr, db);
+                pieces.Add(second);
+            }
+            return pieces;
+        }
+
+        /// <summary>
+        /// Joins the other segment to this one when both lie on one line and touch: this segment
+        /// then reaches over both and the other is deleted. Returns the joined segment, or null.
+        /// </summary>
+        public IList<Segment> Join(Transaction tr, Database db, Segment other)
+        {
+            bool sameLine = (IsHorizontal() && other.IsHorizontal() && MathUtility.IsEqualRealPoint(_from.Y, other._from.Y))
+                || (IsVertical() && other.IsVertical() && MathUtility.IsEqualRealPoint(_from.X, other._from.X));
+            bool touch = _to.IsEqualTo(other._from) || _from.IsEqualTo(other._to) || _to.IsEqualTo(other._to) || _from.IsEqualTo(other._from);
+            if (!sameLine || !touch)
+            {
+                return null;
+            }
+            var points = new[] { _from, _to, other._from, other._to };
+            var ordered = IsHorizontal() ? points.OrderBy(p => p.X).ToArray() : points.OrderBy(p => p.Y).ToArray();
+            bool forward = IsHorizontal() ? _from.X <= _to.X : _from.Y <= _to.Y;
+            SetPoints(tr, db, forward ? ordered[0] : ordered[3], forward ? ordered[3] : ordered[0]);
+            AppSave(tr, db);
+            other.Delete();
+            other.AppSave(tr, db);
+            return new List<Segment> { this };
         }
 
         #endregion

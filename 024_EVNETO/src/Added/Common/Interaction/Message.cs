@@ -23,6 +23,13 @@ namespace EVNETO.Common.Interaction
             MessageBox.Show(ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        /// <summary>Shows the message; the exception goes to the log.</summary>
+        public static void Error(string message, Exception ex)
+        {
+            EVNETOApp.SystemManager.Instance.LOGGER.Error(message, ex);
+            MessageBox.Show(message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         public static void ErrorFormat(string format, params object[] args)
         {
             Error(string.Format(format, args));

@@ -43,6 +43,12 @@ namespace EVNETO.Common.Page
             return GetForCurrentPage(IJCApp.DocumentManager.MdiActiveDocument, page, lockDocument);
         }
 
+        /// <summary>The page open in the document.</summary>
+        public static PageTransactionManager GetForCurrentPage(Document doc)
+        {
+            return GetForCurrentPage(doc, EVNETOApp.SystemManager.Instance.ProjectTreeManager.GetPageNode(doc), true);
+        }
+
         public static PageTransactionManager GetForCurrentPage(Document doc, PageNode page, bool lockDocument = true)
         {
             return new PageTransactionManager(page, page?.Id.Id ?? -1, doc, null, lockDocument);
@@ -74,6 +80,13 @@ namespace EVNETO.Common.Page
         public static IEnumerable<PageTransactionManager> GetForNonCurrentPages(string workDbPath, int kind)
         {
             return GetForNonCurrentPages(workDbPath, (PageDependentDataKind)kind);
+        }
+
+        /// <summary>The given pages of the project DB that are not the active drawing.</summary>
+        public static IEnumerable<PageTransactionManager> GetForNonCurrentPages(string workDbPath, int kind, IEnumerable<NodeId> pages)
+        {
+            var ids = new HashSet<long>(pages.Select(p => p.Id));
+            return GetForNonCurrentPages(workDbPath, kind).Where(t => ids.Contains(t.PageNodeId));
         }
 
         private static IEnumerable<PageTransactionManager> GetPages(string workDbPath, bool lockDocument)

@@ -53,6 +53,20 @@ namespace EVNETO.Common.Symbol
             return tag != null && CachedAttributes.TryGetValue(tag, out value) ? value ?? string.Empty : string.Empty;
         }
 
+        /// <summary>The block reference's attributes with the tag, read from the drawing.</summary>
+        public IEnumerable<AttributeReference> GetAttribute(Transaction tran, Database db, string tag)
+        {
+            var list = new List<AttributeReference>();
+            foreach (var attr in GetAttributeList(tran, db))
+            {
+                if (string.Equals(attr.Tag, tag, StringComparison.OrdinalIgnoreCase))
+                {
+                    list.Add(attr);
+                }
+            }
+            return list;
+        }
+
         /// <summary>The attributes of the block reference as fields.</summary>
         public IList<Attribute.AttributeField> GetAllAttributeFields(Transaction tran, Database db)
         {

@@ -15,7 +15,7 @@ namespace EVNETO.Common.Utility
         /// <summary>Tolerance for lengths, angles and other vector quantities.</summary>
         public const double VectorTolerance = 1.0e-9;
 
-        public static bool IsEqualReal(this double a, double b, double tolerance)
+        public static bool IsEqualReal(this double a, double b, double tolerance = PointTolerance)
         {
             return Math.Abs(a - b) <= tolerance;
         }
@@ -52,6 +52,12 @@ namespace EVNETO.Common.Utility
         {
             double a = Math.Abs(Math.IEEERemainder(angle, Math.PI));
             return a <= 1.0e-6;
+        }
+
+        /// <summary>The value of a numeric box as a double.</summary>
+        public static double ToDouble(this decimal value)
+        {
+            return (double)value;
         }
 
         /// <summary>The point moved by the offsets.</summary>
