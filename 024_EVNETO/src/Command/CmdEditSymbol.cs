@@ -246,7 +246,7 @@ namespace EVNETO.Command
             dialogResult =
               SymbolEditTool.ShowFormEditAttributes(tran0, db0, symbol, false, false, true);
           }
-          if (SymbolEditTool.SymbolEditStatus.Cancel == dialogResult)
+          if (SymbolEditTool.SymbolEditStatus.Canceled == dialogResult)
           {
             isContinue = false;
             SystemManager.Instance.LOGGER.Info("配置シンボル属性設定キャンセル：処理終了");

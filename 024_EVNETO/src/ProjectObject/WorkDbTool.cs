@@ -178,7 +178,7 @@ namespace EVNETO.ProjectObject
         /// ノード情報取得
         /// </summary>
         /// <returns>取得ノード情報</returns>
-        public static BaseNode GetNode(DBConnection db, long nodeId)
+        public static BaseNode GetNode(this DBConnection db, long nodeId)
         {
             SystemManager.Instance.LOGGER.InfoFormat("ノードの取得 DBパス={0} ： ノードIndex={1}",db.Path, nodeId);
             var id = WorkDbTool.GetNodeId(db, nodeId);

@@ -38,6 +38,9 @@ namespace Itjp.Ijcad.ApplicationServices
 
         public bool IsDisposed { get; private set; }
 
+        /// <summary>The document's automation object; the stand-in host has none.</summary>
+        public object GetAcadDocument() => null;
+
         /// <summary>Raised when the pick-first selection changes (SetImpliedSelection).</summary>
         public event EventHandler ImpliedSelectionChanged;
 

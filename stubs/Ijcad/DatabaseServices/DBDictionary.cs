@@ -8,7 +8,7 @@ using Exception = Itjp.Ijcad.Runtime.Exception;
 
 namespace Itjp.Ijcad.DatabaseServices
 {
-    public class DBDictionary : DBObject, IEnumerable, IOwnerOfObjects
+    public class DBDictionary : DBObject, IEnumerable<DBDictionaryEntry>, IOwnerOfObjects
     {
         private readonly Dictionary<string, ObjectId> _entries = new Dictionary<string, ObjectId>(StringComparer.OrdinalIgnoreCase);
 
@@ -39,6 +39,7 @@ namespace Itjp.Ijcad.DatabaseServices
             foreach (var k in _entries.Where(e => e.Value == id).Select(e => e.Key).ToList()) _entries.Remove(k);
         }
 
-        public IEnumerator GetEnumerator() => _entries.Where(e => !e.Value.IsErased).Select(e => new DBDictionaryEntry(e.Key, e.Value)).ToList().GetEnumerator();
+        public IEnumerator<DBDictionaryEntry> GetEnumerator() => _entries.Where(e => !e.Value.IsErased).Select(e => new DBDictionaryEntry(e.Key, e.Value)).ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

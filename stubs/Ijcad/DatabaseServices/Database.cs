@@ -323,6 +323,8 @@ namespace Itjp.Ijcad.DatabaseServices
 
         public void Save() => SaveAs(Filename, LastSavedAsVersion);
 
+        public void SaveAs(string fileName, DwgVersion version, bool bakAndRename) => SaveAs(fileName, version);
+
         public void Dispose() { }
     }
 }

@@ -9,6 +9,8 @@ namespace Itjp.Ijcad.EditorInput
         public Point3d RawPoint { get; }
         public Point3d ComputedPoint { get; }
         public bool PointComputed => true;
+        /// <summary>The computed point (the stand-in applies no ortho or snap).</summary>
+        public Point3d CartesianSnappedPoint => ComputedPoint;
         public GraphicsInterface.ViewportDraw DrawContext { get; } = new GraphicsInterface.ViewportDraw();
         public FullSubentityPath[] GetPickedEntities() => new FullSubentityPath[0];
     }

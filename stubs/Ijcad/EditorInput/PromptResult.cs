@@ -5,7 +5,7 @@ namespace Itjp.Ijcad.EditorInput
     {
         internal PromptResult(PromptStatus status, string stringResult) { Status = status; StringResult = stringResult ?? ""; }
 
-        public PromptStatus Status { get; }
+        public PromptStatus Status { get; set; }
         public string StringResult { get; }
         public override string ToString() => $"({Status},{StringResult})";
     }

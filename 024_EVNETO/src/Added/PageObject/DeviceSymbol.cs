@@ -17,6 +17,9 @@ namespace EVNETO.PageObject
             symbolGroupType = SymbolGroupType.Device;
         }
 
+        /// <summary>The page scale (numerator / denominator) the device was drawn at.</summary>
+        public double PageScale { get; set; } = 1.0;
+
         public override bool IsDevice()
         {
             return true;

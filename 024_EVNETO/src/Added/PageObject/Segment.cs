@@ -336,14 +336,46 @@ namespace EVNETO.PageObject
 
         #region 接続
 
-        public void SetFromSegment(Segment segment)
+        public bool SetFromSegment(Segment segment)
         {
             _fromHandle = segment?.Handle ?? string.Empty;
+            return true;
         }
 
-        public void SetToSegment(Segment segment)
+        public bool SetToSegment(Segment segment)
         {
             _toHandle = segment?.Handle ?? string.Empty;
+            return true;
+        }
+
+        /// <summary>The segment before this one, read from the drawing (null when none).</summary>
+        public Segment GetFromSegment(Transaction tr, Database db)
+        {
+            return Load(tr, db, _fromHandle);
+        }
+
+        /// <summary>The segment after this one, read from the drawing (null when none).</summary>
+        public Segment GetToSegment(Transaction tr, Database db)
+        {
+            return Load(tr, db, _toHandle);
+        }
+
+        private Segment Load(Transaction tr, Database db, string handle)
+        {
+            if (string.IsNullOrEmpty(handle))
+            {
+                return null;
+            }
+            var segment = new Segment(handle, PageNodeId);
+            return segment.AppLoad(tr, db) ? segment : null;
+        }
+
+        /// <summary>True when the two segments run in the same or opposite direction.</summary>
+        public bool IsParalle(Segment other)
+        {
+            var a = (_to - _from);
+            var b = (other._to - other._from);
+            return a.Length > 0 && b.Length > 0 && a.GetNormal().CrossProduct(b.GetNormal()).Length <= 1e-9;
         }
 
         public string GetFromHandle()

@@ -207,7 +207,7 @@ namespace EVNETO.Command.Helper
 			{
 				// Circuit wire symbols come from the reactor whether or not they fall inside the
 				// window. The link test below decides whether they touch pos.
-				ObjectId[] wireEleIds = reactor.GetCircuitWireSymbols(true);
+				ObjectId[] wireEleIds = reactor.GetCircuitWireSymbols(true).ToArray();
 				foreach (var wireEleId in wireEleIds)
 				{
 					if (selIds.Contains(wireEleId))

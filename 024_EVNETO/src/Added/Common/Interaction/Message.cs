@@ -42,6 +42,12 @@ namespace EVNETO.Common.Interaction
             return MessageBox.Show(ex.Message + "\n\n処理を続行しますか？", Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
         }
 
+        /// <summary>An information box with the message.</summary>
+        public static void Show(string message)
+        {
+            Information(message);
+        }
+
         public static void Warning(string message, string caption = Caption)
         {
             Log(message, false);
