@@ -49,7 +49,7 @@ namespace EVNETO.Command
                 SelectionFilter selFilter = new SelectionFilter(new[] { new TypedValue((int)Itjp.Ijcad.DatabaseServices.DxfCode.XdataStart, typeof(ZuwakuSymbol).Name) });
                 var selRes = ed.SelectAll(selFilter);
                 // With no match the list stays empty and the delete step does nothing.
-                if (selRes.Status == Itjp.Ijcad.Runtime.PromptStatus.OK)
+                if (selRes.Status == Itjp.Ijcad.EditorInput.PromptStatus.OK)
                 {
                     oldZuwakues.AddRange(selRes.Value.GetObjectIds());
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
-
+using EVNETO.Common.Symbol;
 using Itjp.Ijcad.DatabaseServices;
 using System.Linq;
 

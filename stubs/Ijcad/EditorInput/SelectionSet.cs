@@ -1,5 +1,6 @@
 // Stand-in for the CAD system's Itjp.Ijcad.EditorInput.SelectionSet: a set of picked objects.
 using System.Collections;
+using System.Linq;
 using Itjp.Ijcad.DatabaseServices;
 namespace Itjp.Ijcad.EditorInput
 {
@@ -13,6 +14,7 @@ namespace Itjp.Ijcad.EditorInput
 
         public int Count => _ids.Length;
         public ObjectId[] GetObjectIds() => (ObjectId[])_ids.Clone();
-        public IEnumerator GetEnumerator() => _ids.GetEnumerator();
+        /// <summary>The selected objects, one SelectedObject each.</summary>
+        public IEnumerator GetEnumerator() => _ids.Select(i => new SelectedObject(i)).GetEnumerator();
     }
 }

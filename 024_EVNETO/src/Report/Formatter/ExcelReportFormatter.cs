@@ -5,6 +5,7 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.Excel;
 using static EVNETO.ProjectObject.SheetAttribute;
+using Microsoft.Office.Interop.Excel;
 using System;
 using System.Collections.Generic;
 using System.Data;
