@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json; //for Form Size/Location
 using EVNETO.Common.Attribute;
 using EVNETO.GUI;
+using EVNETO.GUI.DataGridViewAutoFilter;
 using System.IO;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;

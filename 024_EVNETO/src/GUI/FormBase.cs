@@ -1,5 +1,6 @@
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
+using EVNETO.GUI.DataGridViewAutoFilter;
 using System;
 using System.ComponentModel;
 using System.Data;
