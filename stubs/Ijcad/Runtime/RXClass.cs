@@ -3,7 +3,7 @@ using System;
 
 namespace Itjp.Ijcad.Runtime
 {
-    public class RXClass
+    public class RXClass : IDisposable
     {
         private readonly Type _type;
 
@@ -18,6 +18,9 @@ namespace Itjp.Ijcad.Runtime
 
         public override bool Equals(object obj) => obj is RXClass c && c._type == _type;
         public override int GetHashCode() => _type.GetHashCode();
+
+        /// <summary>The descriptor holds no native resource; releasing it does nothing.</summary>
+        public void Dispose() { }
         public static bool operator ==(RXClass a, RXClass b) => Equals(a, b);
         public static bool operator !=(RXClass a, RXClass b) => !Equals(a, b);
     }

@@ -110,7 +110,7 @@ namespace EVNETO.Command.PatternBox
                 dgvAttribute.Columns.Add(dgvColumn);
 
                 // コンボボックス名称リスト
-                foreach (KeyValuePair<long, EVNETO.Common.PatternBox> item in EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager.PatternBoxes)
+                foreach (KeyValuePair<long, EVNETO.Command.PatternBox.PatternBox> item in EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager.PatternBoxes)
                 {
                     cmbPattern.Items.Add(item.Value.PatternBoxName);
                 }
@@ -200,7 +200,7 @@ namespace EVNETO.Command.PatternBox
                 }
 
                 // パターン名称を元にパターンボックスを取得
-                EVNETO.Common.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
+                EVNETO.Command.PatternBox.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
                 if (pb == null)
                 {
                     return;
@@ -263,7 +263,7 @@ namespace EVNETO.Command.PatternBox
                 }
 
                 // パターン名称を元にパターンボックスを取得
-                EVNETO.Common.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
+                EVNETO.Command.PatternBox.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
                 if (pb == null)
                 {
                     return;
@@ -309,7 +309,7 @@ namespace EVNETO.Command.PatternBox
                 }
 
                 // パターン名称を元にパターンボックスを取得
-                EVNETO.Common.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
+                EVNETO.Command.PatternBox.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
                 if (pb == null)
                 {
                     return;
@@ -557,7 +557,7 @@ namespace EVNETO.Command.PatternBox
                 lbPropertyName.Items.Clear();
 
                 // パターン名称を元にパターンボックスを取得
-                EVNETO.Common.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
+                EVNETO.Command.PatternBox.PatternBox pb = EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[cmbPattern.Text];
                 if (pb != null)
                 {
                     foreach (KeyValuePair<string, PropertyName> item in pb.PropertyNames)
