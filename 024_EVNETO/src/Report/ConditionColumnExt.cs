@@ -53,7 +53,7 @@ namespace EVNETO.Report
                 return $"{tableName}.{column.ToString()} IN ({targetCmp_}{string.Join(targetCmp_ + "," + targetCmp_, cmpValues_)}{targetCmp_})";
             }
         }
-        public static string CreateConditionSql(IDictionary<ConditionColumn, IEnumerable<object>> condition, string tableName = null)
+        public static string CreateConditionSql(this IDictionary<ConditionColumn, IEnumerable<object>> condition, string tableName = null)
         {
             if (condition == null || condition.Count() == 0)
             {
