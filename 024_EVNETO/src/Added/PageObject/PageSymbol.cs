@@ -144,6 +144,15 @@ namespace EVNETO.PageObject
             return found;
         }
 
+        /// <summary>Sets every attribute the block has among the tag/value pairs.</summary>
+        public void SetAttributes(Transaction tran, Database db, IDictionary<string, string> values)
+        {
+            foreach (var pair in values)
+            {
+                SetAttribute(tran, db, pair.Key, pair.Value);
+            }
+        }
+
         public bool SetTag(Transaction tran, Database db, string value)
         {
             return SetAttribute(tran, db, "TAG", value);
