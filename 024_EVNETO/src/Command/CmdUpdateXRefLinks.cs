@@ -64,7 +64,7 @@ namespace EVNETO.Command
                 IEnumerable<long> errors = null;
                 // Failures are collected per page, not thrown, so contact tables are still
                 // refreshed for all selected pages.
-                XRefAttributeManager.UpdateAllXRefLinks(pageIds, out errors, allowUpdate: true);
+                XRefAttributeManager.UpdateAllXRefLinks(pageIds, out errors, isSaveAll: true);
                 // Only the default arguments are used here: update-only and no message box; the
                 // returned count is dropped.
                 CmdUpdateXRefLinks.InternalExecute(pageIds, doc.Editor.CurrentUserCoordinateSystem);

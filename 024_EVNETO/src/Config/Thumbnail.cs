@@ -95,7 +95,7 @@ namespace EVNETO.Config
                     // Here true freezes (hides) the "ATT_" layers so attributes stay out of both
                     // the extents and the image.
                     this.VisibleAttribute(tran, doc.Database, true);
-                    isExti = this.GetExtents(tran, ids, out exti, DwgInfoUtils.GetBlockTableRecordId(doc.Database, null, isCurrent: false));
+                    isExti = this.GetExtents(tran, ids, out exti, DwgInfoUtils.GetBlockTableRecordId(doc.Database, null, false));
 
                     if (isExti)
                     {

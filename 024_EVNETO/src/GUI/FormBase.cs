@@ -171,7 +171,7 @@ namespace EVNETO.GUI
         /// </summary>
         /// <param name="gbox">GroupBox</param>
         /// <param name="index"></param>
-        public static void SetCheck(System.Windows.Forms.Control gbox, int index)
+        public static void SetCheck(System.Windows.Forms.Control gbox, int index = 0)
         {
             // Every radio button needs an int Tag, even ones that do not match. A missing Tag
             // throws after an earlier match may already have been checked.

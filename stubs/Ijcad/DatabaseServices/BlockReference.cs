@@ -38,6 +38,9 @@ namespace Itjp.Ijcad.DatabaseServices
             }
         }
 
+        /// <summary>The outline of the block's geometry (the block is placed without skew here).</summary>
+        public Extents3d GeometryExtentsBestFit() => GeometricExtents;
+
         public override Extents3d GeometricExtents
         {
             get

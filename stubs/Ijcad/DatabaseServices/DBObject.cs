@@ -39,6 +39,31 @@ namespace Itjp.Ijcad.DatabaseServices
 
         public void Erase() => Erase(true);
 
+        /// <summary>
+        /// Exchanges identity with another object of the same drawing: each takes the other's
+        /// handle, so a lookup by handle finds the other object. (In this stand-in an ObjectId
+        /// already held keeps naming the same object.) The flags also exchange the extended data
+        /// and the extension dictionaries.
+        /// </summary>
+        public void SwapIdWith(ObjectId otherId, bool swapXdata, bool swapExtDict)
+        {
+            var other = otherId.Target;
+            if (other == null || other.Database != Database || Database == null) throw new Exception(ErrorStatus.WrongDatabase);
+            Database.SwapHandles(this, other);
+            if (swapXdata)
+            {
+                var mine = XData;
+                XData = other.XData;
+                other.XData = mine;
+            }
+            if (swapExtDict)
+            {
+                var dict = ExtensionDictionary;
+                ExtensionDictionary = other.ExtensionDictionary;
+                other.ExtensionDictionary = dict;
+            }
+        }
+
         public void Erase(bool erasing)
         {
             if (IsErased == erasing) return;

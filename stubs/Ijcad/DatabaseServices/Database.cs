@@ -78,6 +78,12 @@ namespace Itjp.Ijcad.DatabaseServices
         public int Auprec { get; set; } = 0;
         public double Dimscale { get; set; } = 1.0;
         public double Ltscale { get; set; } = 1.0;
+
+        /// <summary>Copies the dimension style's values into the current dimension variables.</summary>
+        public void SetDimstyleData(DimStyleTableRecord style)
+        {
+            Dimscale = style.Dimscale;
+        }
         public double Textsize { get; set; } = 2.5;
         public UnitsValue Insunits { get; set; } = UnitsValue.Millimeters;
         public Vector3d Ucsxdir { get; set; } = Vector3d.XAxis;
@@ -113,6 +119,16 @@ namespace Itjp.Ijcad.DatabaseServices
             TransactionManager.NoteAdded(obj);
             ObjectAppended?.Invoke(this, new ObjectEventArgs(obj));
             return obj.ObjectId;
+        }
+
+        /// <summary>Gives each of the two objects the other's handle.</summary>
+        internal void SwapHandles(DBObject a, DBObject b)
+        {
+            var ha = a.Handle;
+            a.Handle = b.Handle;
+            b.Handle = ha;
+            _objects[a.Handle.Value] = a;
+            _objects[b.Handle.Value] = b;
         }
 
         internal void Remove(DBObject obj)

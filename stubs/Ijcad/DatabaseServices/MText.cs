@@ -15,6 +15,15 @@ namespace Itjp.Ijcad.DatabaseServices
         public AttachmentPoint Attachment { get; set; } = AttachmentPoint.TopLeft;
         public ObjectId TextStyleId { get; set; }
 
+        /// <summary>Changes the attachment point and moves the location so the text stays where it is.</summary>
+        public void SetAttachmentMovingLocation(AttachmentPoint attachment)
+        {
+            var before = GeometricExtents.MinPoint;
+            Attachment = attachment;
+            var after = GeometricExtents.MinPoint;
+            Location = Location + (before - after);
+        }
+
         /// <summary>The text without format codes, lines split at "\P".</summary>
         public string Text => (Contents ?? "").Replace("\\P", "\n");
 

@@ -39,6 +39,7 @@ namespace Itjp.Ijcad.Geometry
         public static Vector2d operator -(Vector2d a, Vector2d b) => new Vector2d(a.X - b.X, a.Y - b.Y);
         public static Vector2d operator *(Vector2d a, double d) => new Vector2d(a.X * d, a.Y * d);
         public static Vector2d operator *(double d, Vector2d a) => new Vector2d(a.X * d, a.Y * d);
+        public static Vector2d operator /(Vector2d a, double d) => new Vector2d(a.X / d, a.Y / d);
         public static bool operator ==(Vector2d a, Vector2d b) => a.Equals(b);
         public static bool operator !=(Vector2d a, Vector2d b) => !a.Equals(b);
 

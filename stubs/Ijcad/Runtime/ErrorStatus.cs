@@ -20,6 +20,7 @@ namespace Itjp.Ijcad.Runtime
         BadDxfSequence = 14,
         UserBreak = 15,
         NoDocument = 16,
-        WrongObjectType = 17
+        WrongObjectType = 17,
+        WrongDatabase = 18
     }
 }

@@ -111,7 +111,7 @@ namespace EVNETO.Command.Helper
         /// <param name="enableContinue">訂正時戻るボタン制御フラグ</param>
         /// <param name="isSort">順序並び替え処理の有無（変更属性値編集画面に反映）> _IsSortParts</param>
         /// <returns>キャンセル=0, OK=1, 続行=2</returns>
-        public static SymbolEditStatus ShowFormEditAttributes(Transaction tran, Database db, PageSymbol symbol, bool enableContinue, bool isSort, bool isUpdate = false)
+        public static SymbolEditStatus ShowFormEditAttributes(Transaction tran, Database db, PageSymbol symbol, bool enableContinue = false, bool isSort = true, bool isUpdate = false)
         {
             /* 訂正前属性値とフォームをシンボルから復元 */
             IList<string> layerNames = DwgInfoUtils.GetLayerNames(tran, db);

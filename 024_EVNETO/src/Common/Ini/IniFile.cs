@@ -297,7 +297,7 @@ namespace EVNETO.Common.Ini
             return ini;
         }
 
-        public string GetValue(string section, string key, string defaultValue)
+        public string GetValue(string section, string key, string defaultValue = "")
         {
             Reload();
             return ini.GetValue(section, key, defaultValue);

@@ -477,7 +477,7 @@ namespace EVNETO.Common.Utility
         /// <param name="tr"></param>
         /// <param name="db"></param>
         /// <param name="isFreeze"></param>
-        public static void SetLayerFreezeAll(Transaction tr, Database db, bool isFreeze)
+        public static void SetLayerFreezeAll(Transaction tr, Database db, bool isFreeze = true)
         {
             var tbl = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
             foreach (var id in tbl)
