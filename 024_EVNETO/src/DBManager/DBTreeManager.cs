@@ -171,7 +171,7 @@ namespace EVNETO.DBManager
                 _paletteSet.MinimumSize = new System.Drawing.Size(250, 250);
             }
 
-            // The error box is added only in the IJEP edition. In other editions _errBox stays
+            // The error box is added only in the PRO edition. In other editions _errBox stays
             // null and the error-box methods do nothing.
             if (_paletteSet.Count == 0)
             {
@@ -181,7 +181,7 @@ namespace EVNETO.DBManager
                 _control = new UserCtrlDBManager(this);
                 _paletteSet.Add(DBManagerPaletteName, _control);
 
-                if (AppConstants.AppEdition == AppConstants.eEdition.IJEP)
+                if (AppConstants.AppEdition == AppConstants.eEdition.PRO)
                 {
                     // エラーボックスを生成
                     _errBox = new UserCtrlErrorBox();
@@ -251,7 +251,7 @@ namespace EVNETO.DBManager
                 ActivateErrorBox();
             }
 
-            // Outside IJEP the box is never created, so items are dropped even when show is true.
+            // Outside PRO the box is never created, so items are dropped even when show is true.
             if (_errBox == null)
             {
                 return;
@@ -481,7 +481,7 @@ namespace EVNETO.DBManager
                     if (devicePrimary == null)
                     {
                         symbolNode.ForeColor = SymbolNodeForeColorWithoutDevice;
-                        if (AppConstants.AppEdition == AppConstants.eEdition.IJEP)
+                        if (AppConstants.AppEdition == AppConstants.eEdition.PRO)
                         {
                             // EVNETO+の場合のみ回路のインスペクタ以外の機能を有効とする
                             symbolNode.ContextMenuStrip = _control.ContextMenuBoardCircuit;
@@ -1873,7 +1873,7 @@ namespace EVNETO.DBManager
 
                 conn.CommitTransaction();
             }
-            // _errBox exists only in the IJEP edition, so elsewhere no error-box entries are
+            // _errBox exists only in the PRO edition, so elsewhere no error-box entries are
             // removed.
             if (_errBox != null)
             {

@@ -639,7 +639,7 @@ namespace EVNETO.DBManager
                     }
                     foreach (var sym in changedSymbols)
                     {
-                        if (report.Category == SheetAttribute.Category.BuhinChousei)
+                        if (report.Category == SheetAttribute.Category.Buhin)
                         {
                             if (!sym.IsPartsListTarget)
                             {

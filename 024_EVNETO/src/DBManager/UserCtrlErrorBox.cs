@@ -48,7 +48,7 @@ namespace EVNETO.DBManager
                 {
                     // 部品表シンボル
                     if (sym.ReportHandles.Any(x =>
-                        x.Category == EVNETO.ProjectObject.SheetAttribute.Category.PartsList ||
+                        x.Category == EVNETO.ProjectObject.SheetAttribute.Category.Buhin ||
                         x.Category == EVNETO.ProjectObject.SheetAttribute.Category.BuhinShukei
                         ))
                     {

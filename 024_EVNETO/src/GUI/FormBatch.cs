@@ -227,7 +227,7 @@ namespace EVNETO.GUI
                 btnDeleteLineNo.Enabled = e.Node.Checked;
                 btnResetLineNo.Enabled = e.Node.Checked;
                 btnEditMultiSymbols.Enabled = e.Node.Checked;
-                if (AppConstants.AppEdition == AppConstants.eEdition.Pro)
+                if (AppConstants.AppEdition == AppConstants.eEdition.PRO)
                 {
                     btnUpdateXRefLinks.Enabled = e.Node.Checked;
                     btnOutputReport.Enabled = e.Node.Checked;

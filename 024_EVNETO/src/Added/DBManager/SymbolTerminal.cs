@@ -12,6 +12,11 @@ namespace EVNETO.DBManager
             WireNumber = wireNo ?? string.Empty;
         }
 
+        /// <summary>A terminal given by its number (none: empty index).</summary>
+        public SymbolTerminal(int? index, string wireNo) : this(index?.ToString(), wireNo)
+        {
+        }
+
         public SymbolTerminal(SymbolTerminal other) : this(other.Index, other.WireNumber)
         {
             Status = other.Status;

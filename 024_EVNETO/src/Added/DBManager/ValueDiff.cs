@@ -6,15 +6,15 @@ namespace EVNETO.DBManager
         public ValueDiff(string name, object oldValue, object newValue)
         {
             Name = name;
-            OldValue = oldValue;
-            NewValue = newValue;
+            Before = oldValue;
+            Current = newValue;
         }
 
         public string Name { get; }
-        public object OldValue { get; }
-        public object NewValue { get; }
+        public object Before { get; }
+        public object Current { get; }
 
-        public bool HasChange => !Equals(Normalize(OldValue), Normalize(NewValue));
+        public bool HasChange => !Equals(Normalize(Before), Normalize(Current));
 
         private static object Normalize(object value)
         {

@@ -945,7 +945,7 @@ namespace EVNETO.Report.Editor
                 AddToTable(sym);
                 return true;    // これ以降は処理しない
             }
-            else if (ReportXData.Category == SheetAttribute.Category.Komono)
+            else if (ReportXData.Category == SheetAttribute.Category.Buhin)
             {
                 var records = new List<object>();
                 var rec = GetPageSymbolRecord(sym, this._conn);

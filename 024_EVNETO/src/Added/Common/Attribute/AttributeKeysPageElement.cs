@@ -12,6 +12,7 @@ namespace EVNETO.Common.Attribute
         public const string CONTACT = "CONTACT";
         public const string INDEX = "INDEX";
         public const string PINLIST = "PINLIST";
+        public const string PINLIST2 = "PINLIST2";
         public const string XREF = "XREF";
         public const string XREFLINK = "XREFLINK";
     }
