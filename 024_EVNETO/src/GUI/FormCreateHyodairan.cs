@@ -124,8 +124,8 @@ namespace EVNETO.GUI
             gridBase.FillColumns(0, 1);
 
             //ヘッダのチェックボックス位置調整
-            this.AlignCheckboxPosition(gridAttribute, 8);
-            this.AlignCheckboxPosition(gridBase, 8);
+            UseCheckboxAsCheckColumnHeaderHelper.AlignCheckboxPosition(this, gridAttribute, 8);
+            UseCheckboxAsCheckColumnHeaderHelper.AlignCheckboxPosition(this, gridBase, 8);
 
         }
 

@@ -294,7 +294,7 @@ namespace EVNETO.GUI
 			//列幅調整
 			gridAtt.FillColumns(new int[] { 0 });
 			gridPinList.FillColumns(null);
-			this.AlignCheckboxPosition(this.gridAtt, 8);
+			UseCheckboxAsCheckColumnHeaderHelper.AlignCheckboxPosition(this, this.gridAtt, 8);
 		}
 
 		private void MakeGridPinList()
