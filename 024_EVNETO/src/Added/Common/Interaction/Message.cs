@@ -17,7 +17,7 @@ namespace EVNETO.Common.Interaction
             MessageBox.Show(message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        public static void Error(Exception ex)
+        public static void Error(this Exception ex)
         {
             EVNETOApp.SystemManager.Instance.LOGGER.Error(ex);
             MessageBox.Show(ex.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
