@@ -57,7 +57,7 @@ namespace EVNETO.Command
                 dlg.UsedSenban.AddRange(_UsedLineNumbers);
 
                 //不使用線番文字列取得
-                List<string> usedLineNumberString = GetUsedLineNumbersString();
+                List<string> usedLineNumberString = CmdSenbanBase.GetUsedLineNumbersString();
 
                 //不使用線番表記リスト設定
                 dlg.UsedSenbanString.AddRange(usedLineNumberString);

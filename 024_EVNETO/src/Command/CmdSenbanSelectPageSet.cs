@@ -66,7 +66,7 @@ namespace EVNETO.Command
                 dlg.UsedSenban.AddRange(_UsedLineNumbers);
 
                 //不使用線番文字列
-                List<string> lstUsedSenbanStr = GetUsedLineNumbersString();
+                List<string> lstUsedSenbanStr = CmdSenbanBase.GetUsedLineNumbersString();
 
                 //不使用線番文字列リスト設定
                 dlg.UsedSenbanString.AddRange(lstUsedSenbanStr);

@@ -13,6 +13,7 @@ using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;
+using EVNETO.ProjectObject;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 using Message = EVNETO.Common.Interaction.Message;
 using EVNETOApp = EVNETO.Common.EVNETOApp;

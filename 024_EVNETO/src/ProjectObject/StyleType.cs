@@ -9,6 +9,15 @@ namespace EVNETO.ProjectObject;
 public class StyleType
 {
     public const string ContactTablePageTypeKey = "ContactTablePageType";
+
+    /// <summary>Values of ContactTablePageType.</summary>
+    public static class ContactTablePageTypes
+    {
+        /// <summary>0: the contact tables stay on the circuit's own page.</summary>
+        public const int Local = 0;
+        /// <summary>1: the contact tables go to the contact table page of the page set.</summary>
+        public const int Page = 1;
+    }
     public const string CableTerminalExternalKey = "CableTerminalExternal";
     public const string CableTerminalInternalKey = "CableTerminalInternal";
     public const string TwistSymbolWidthKey = "TwistSymbolWidth";

@@ -376,6 +376,12 @@ namespace EVNETO.Command.Cable
             }
             return result;
         }
+        /// <summary>True when the tag is one of the excluded tags (any case).</summary>
+        private static bool IsExcludeTag(IEnumerable<string> excludeTags, string tag)
+        {
+            return excludeTags.Any(t => string.Equals(t, tag, StringComparison.OrdinalIgnoreCase));
+        }
+
         public bool ChangeCableLine(Transaction tran, Database db, Point3d sp, Point3d ep)
         {
             BlockReference blockReference = GetBlockReference(tran, db);

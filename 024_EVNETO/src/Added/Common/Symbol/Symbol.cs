@@ -8,12 +8,12 @@ namespace EVNETO.Common.Symbol
     /// <summary>
     /// A drawing symbol: an entity found by its handle, whose own data is kept in its extended data
     /// under the application name of the symbol class. The format version is kept beside it under
-    /// <see cref="VersionAppName"/>.
+    /// <see cref="XDataVersion"/>.
     /// </summary>
     public abstract class Symbol
     {
         /// <summary>Application name of the extended data holding the format version.</summary>
-        public const string VersionAppName = "EVNETO_VERSION";
+        public const string XDataVersion = "EVNETO_VERSION";
 
         private ObjectId _objectId;
         private string _handle;
@@ -212,7 +212,7 @@ namespace EVNETO.Common.Symbol
         /// <summary>The version stored with the object, or "" when none is stored.</summary>
         protected string GetVersion(DBObject obj)
         {
-            var rb = obj?.GetXDataForApplication(VersionAppName);
+            var rb = obj?.GetXDataForApplication(XDataVersion);
             if (rb == null)
             {
                 return string.Empty;
@@ -303,9 +303,9 @@ namespace EVNETO.Common.Symbol
                 }
             }
             obj.XData = rb;
-            XDataUtility.RegAppName(db, VersionAppName);
+            XDataUtility.RegAppName(db, XDataVersion);
             var version = new ResultBuffer();
-            version.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, VersionAppName));
+            version.Add(new TypedValue((int)DxfCode.ExtendedDataRegAppName, XDataVersion));
             version.Add(new TypedValue((int)DxfCode.ExtendedDataAsciiString, CurrentVersion ?? string.Empty));
             obj.XData = version;
             return true;
