@@ -13,8 +13,8 @@ using System.Linq;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Utility;
-using EVNETO.Common.Tools;
 using EVNETO.Common.SQLite;
+using EVNETO.PageObject;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
@@ -647,7 +647,7 @@ namespace EVNETO.Cabinet
                         var insertPoint = sym.GetPosition();
                         var min = new Itjp.Ijcad.Geometry.Point3d(ext.MinPoint.X - insertPoint.X, ext.MinPoint.Y - insertPoint.Y, - cat.Depth * h);
                         var max =  new Itjp.Ijcad.Geometry.Point3d(ext.MaxPoint.X - insertPoint.X, ext.MaxPoint.Y - insertPoint.Y, 0);
-                        ext = new Itjp.Ijcad.DatabaseServices.Extents3d(min, max);
+                        ext = new Itjp.Ijcad.Geometry.Extents3d(min, max);
                         return CreateTempRectFile(ext, fileType);
                     }
                 }
@@ -751,7 +751,7 @@ namespace EVNETO.Cabinet
             return path;
         }
 
-        static AcDb.Polyline RectFromExt(AcDb.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
+        static AcDb.Polyline RectFromExt(AcGe.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
         {
             AcDb.Polyline pl = new AcDb.Polyline();
             List<AcGe.Point2d> revPts = new List<AcGe.Point2d>();
@@ -798,7 +798,7 @@ namespace EVNETO.Cabinet
             return pl;               
         }
 
-        static string CreateTempRectFile(AcDb.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
+        static string CreateTempRectFile(AcGe.Extents3d ext, Catalog.CatalogShapeRecord.eFileType fileType)
         {
             AcDb.Polyline pl = RectFromExt(ext, fileType);
             if(pl == null){

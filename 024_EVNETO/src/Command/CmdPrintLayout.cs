@@ -13,9 +13,9 @@ using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
 using EVNETO.Common.Utility;
-using EVNETO.Common.ProjectTree;
 using EVNETO.ProjectObject;
 using Itjp.Ijcad.EditorInput;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO.Command
 {

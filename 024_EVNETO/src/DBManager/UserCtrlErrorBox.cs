@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using EVNETO.Command.Helper;
+using EVNETO.Common;
 
 
 namespace EVNETO.DBManager
@@ -47,7 +48,7 @@ namespace EVNETO.DBManager
                 {
                     // 部品表シンボル
                     if (sym.ReportHandles.Any(x =>
-                        x.Category == EVNETO.ProjectObject.SheetAttribute.Category.PartsList ||
+                        x.Category == EVNETO.ProjectObject.SheetAttribute.Category.Buhin ||
                         x.Category == EVNETO.ProjectObject.SheetAttribute.Category.BuhinShukei
                         ))
                     {

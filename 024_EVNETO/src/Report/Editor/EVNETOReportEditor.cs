@@ -1,23 +1,20 @@
 using Itjp.Ijcad.DatabaseServices;
-using Itjp.Ijcad.Editor;
 using EVNETO.Cabinet;
-using EVNETO.Cabinet.DWG;
 using EVNETO.Command;
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.Page;
 using EVNETO.Common.SQLite;
 using EVNETO.DBManager;
-using EVNETO.Drawing;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
-using EVNETO.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Report.Editor
 {
@@ -948,7 +945,7 @@ namespace EVNETO.Report.Editor
                 AddToTable(sym);
                 return true;    // これ以降は処理しない
             }
-            else if (ReportXData.Category == SheetAttribute.Category.Komono)
+            else if (ReportXData.Category == SheetAttribute.Category.Buhin)
             {
                 var records = new List<object>();
                 var rec = GetPageSymbolRecord(sym, this._conn);
