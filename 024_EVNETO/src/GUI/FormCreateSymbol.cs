@@ -16,8 +16,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using EVNETO.View;
 using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI
 {

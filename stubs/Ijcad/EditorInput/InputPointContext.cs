@@ -8,6 +8,10 @@ namespace Itjp.Ijcad.EditorInput
         internal InputPointContext(Point3d point) { RawPoint = point; ComputedPoint = point; }
         public Point3d RawPoint { get; }
         public Point3d ComputedPoint { get; }
+        public bool PointComputed => true;
+        /// <summary>The computed point (the stand-in applies no ortho or snap).</summary>
+        public Point3d CartesianSnappedPoint => ComputedPoint;
+        public GraphicsInterface.ViewportDraw DrawContext { get; } = new GraphicsInterface.ViewportDraw();
         public FullSubentityPath[] GetPickedEntities() => new FullSubentityPath[0];
     }
 }

@@ -4,14 +4,10 @@ using System.Linq;
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
-using EVNETO.Common.Model;
 using EVNETO.Common.Symbol;
 using EVNETO.Common.Utility;
-using EVNETO.Industry.Command.Utility;
 using EVNETO.PageObject;
-using EVNETO.PageObject.Finder;
 using EVNETO.ProjectObject;
-using EVNETO.UserManager;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 
@@ -380,6 +376,12 @@ namespace EVNETO.Command.Cable
             }
             return result;
         }
+        /// <summary>True when the tag is one of the excluded tags (any case).</summary>
+        private static bool IsExcludeTag(IEnumerable<string> excludeTags, string tag)
+        {
+            return excludeTags.Any(t => string.Equals(t, tag, StringComparison.OrdinalIgnoreCase));
+        }
+
         public bool ChangeCableLine(Transaction tran, Database db, Point3d sp, Point3d ep)
         {
             BlockReference blockReference = GetBlockReference(tran, db);
