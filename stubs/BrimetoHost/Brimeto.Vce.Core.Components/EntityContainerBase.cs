@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Core.Components
             }
             (snapIn as IPersistSnapIn)?.NewBody(concordance, GetTransactionCollector(), null);
             concordance.NotifyObservers(SerialNumber, NotificationMessage.EntityAdded, serial);
-            Brimeto.Vce.Core.ModelEvents.RaiseEntityAdded(GetProject(), serial);
+            Brimeto.Vce.Core.ModelEvents.RaiseEntityAdded(GetProject(), new Brimeto.Vce.Core.EntityEventArgs(GetProject(), serial, snapIn));
             return snapIn;
         }
 
@@ -103,7 +103,7 @@ namespace Brimeto.Vce.Core.Components
         {
             var snapIn = Lookup(serialNumber);
             if (snapIn == null) return;
-            Brimeto.Vce.Core.ModelEvents.RaiseEntityDeleting(GetProject(), serialNumber);
+            Brimeto.Vce.Core.ModelEvents.RaiseEntityDeleting(GetProject(), new Brimeto.Vce.Core.EntityEventArgs(GetProject(), serialNumber, snapIn));
             if (snapIn is EntityBase e) e.DeleteState(Concordance, GetTransactionCollector());
             members.Remove(snapIn);
             (snapIn as IProjectEntity)?.ClearSite();

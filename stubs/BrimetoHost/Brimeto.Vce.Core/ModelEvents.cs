@@ -1,7 +1,5 @@
-// Stand-in for Brimeto.Vce.Core.ModelEvents of the host application's SDK: the model's entity events, raised as the
-// project's containers add and remove members.
+// Stand-in for Brimeto.Vce.Core.ModelEvents of the host application: the model's entity events, raised by whoever changes entities.
 using System;
-using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Vce.Core
 {
@@ -10,14 +8,11 @@ namespace Brimeto.Vce.Core
         public static event EventHandler<EntityEventArgs> EntityAdded;
         public static event EventHandler<EntityEventArgs> EntityEdited;
         public static event EventHandler<EntityEventArgs> EntityDeleting;
+        public static event EventHandler<EntityEventArgs> EntityDeleted;
 
-        public static void RaiseEntityAdded(IProject project, uint serialNumber) =>
-            EntityAdded?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
-
-        public static void RaiseEntityEdited(IProject project, uint serialNumber) =>
-            EntityEdited?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
-
-        public static void RaiseEntityDeleting(IProject project, uint serialNumber) =>
-            EntityDeleting?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
+        public static void RaiseEntityAdded(object sender, EntityEventArgs e) => EntityAdded?.Invoke(sender, e);
+        public static void RaiseEntityEdited(object sender, EntityEventArgs e) => EntityEdited?.Invoke(sender, e);
+        public static void RaiseEntityDeleting(object sender, EntityEventArgs e) => EntityDeleting?.Invoke(sender, e);
+        public static void RaiseEntityDeleted(object sender, EntityEventArgs e) => EntityDeleted?.Invoke(sender, e);
     }
 }

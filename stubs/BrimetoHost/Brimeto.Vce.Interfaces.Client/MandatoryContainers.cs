@@ -22,7 +22,7 @@ namespace Brimeto.Vce.Interfaces.Client
         Points = WorldView,
         MonitoringObjectsCollection = WorldView,
         /// <summary>Alignments and the corridors built on them.</summary>
-        Alignments = 9,
+        Alignments = 100,
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
         RoadDesign = Alignments
     }
