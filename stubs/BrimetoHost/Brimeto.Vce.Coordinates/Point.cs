@@ -38,6 +38,15 @@ namespace Brimeto.Vce.Coordinates
         public void DeleteFeatureAndUnhost() { }
         public void AddOrReplaceCoordinate(NEECoordinate coordinate) => Position = coordinate.Position;
 
+        /// <summary>A coordinate's north/east pair and elevation replace those of the position; parts it lacks are kept.</summary>
+        public void AddOrReplaceCoordinate(ICoordinate coordinate)
+        {
+            var horizontal = coordinate.GetComponent(CoordComponentType.Horizontal);
+            var elevation = coordinate.GetComponent(CoordComponentType.ctP) ?? coordinate.GetComponent(CoordComponentType.Elevation);
+            var position = Position.IsUndefined ? new Point3D(double.NaN, double.NaN, double.NaN) : Position;
+            Position = new Point3D(horizontal != null ? horizontal[1] : position.X, horizontal != null ? horizontal[0] : position.Y, elevation != null ? elevation[0] : position.Z);
+        }
+
         /// <summary>Adds a coordinate; grid and local coordinates (north, east, elevation) set the position.</summary>
         public void AddCoordinate(ResultCoordinate coordinate)
         {

@@ -9,5 +9,7 @@ namespace Brimeto.Vce.Data.Interfaces
     public interface IImportedFile
     {
         Brimeto.Vce.Data.RawData.FileProperties FileProperties { get; }
+        /// <summary>The serial numbers of the members the import made.</summary>
+        System.Collections.Generic.ICollection<uint> RelatedObjects { get; }
     }
 }

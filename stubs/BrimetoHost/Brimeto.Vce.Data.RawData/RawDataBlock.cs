@@ -18,5 +18,7 @@ namespace Brimeto.Vce.Data.RawData
         public string ProjectName { get; set; }
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
         public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> RelatedObjects { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
+        /// <summary>Seen as an imported file, the block's related objects are the serial numbers of the members it made.</summary>
+        ICollection<uint> IImportedFile.RelatedObjects => Members;
     }
 }

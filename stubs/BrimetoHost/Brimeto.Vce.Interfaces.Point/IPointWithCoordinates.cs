@@ -8,5 +8,7 @@ namespace Brimeto.Vce.Interfaces.Point
     /// <summary>A project point that holds coordinates.</summary>
     public interface IPointWithCoordinates : IPoint, ISnapIn
     {
+        /// <summary>Takes the coordinate as the point's position (the parts it holds replace those the point had).</summary>
+        void AddOrReplaceCoordinate(Brimeto.Vce.Coordinates.ICoordinate coordinate);
     }
 }
