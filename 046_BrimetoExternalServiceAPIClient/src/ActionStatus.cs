@@ -19,6 +19,8 @@ namespace Brimeto.ExternalService.API.Client
         Error,
         Paused,
         Pausing,
-        Resuming
+        Resuming,
+        Aborting = Cancelling,
+        Complete = Finished
     }
 }

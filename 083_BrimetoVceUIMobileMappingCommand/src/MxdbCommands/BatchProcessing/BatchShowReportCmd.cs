@@ -172,7 +172,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.BatchProcessing
                                 continue;
                             }
 
-                            if (execution.Status == ExecutionStatus.Completed || execution.Status == ExecutionStatus.Failed || execution.Status == ExecutionStatus.Cancelled)
+                            if (execution.Status == ActionStatus.Complete || execution.Status == ActionStatus.Failed || execution.Status == ActionStatus.Cancelled)
                             {
                                 bool outputFound = false;
                                 IDictionary<string, object> outputs = execution.Output;
