@@ -28,7 +28,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     /// Command for generic point cloud regions classification
     /// </summary>
 
-    public abstract class GenericClassifierCmd : ScanningCommand, ICommandIconExtension, ILicense, IGenericClassifier
+    public abstract partial class GenericClassifierCmd : ScanningCommand, ICommandIconExtension, ILicense, IGenericClassifier
     {
         /// <summary>
         /// Constructor
