@@ -1,17 +1,21 @@
 // Stand-in for Brimeto.Vce.Data.RawData.RawDataBlock of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System.Collections.Generic;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Interfaces;
 
 namespace Brimeto.Vce.Data.RawData
 {
-    /// <summary>What one imported file brought: its properties and the serial numbers of the members it made.</summary>
-    public class RawDataBlock : EntityBase, IImportedFile, IHasFileProperties
+    /// <summary>What one imported file brought: its properties, its raw records (its members) and the serial numbers of the members it made.</summary>
+    public class RawDataBlock : EntityContainerBase, IImportedFile, IHasFileProperties
     {
         public RawDataBlock(uint serialNumber) : base(serialNumber) { }
 
         public FileProperties FileProperties { get; } = new FileProperties();
-        public List<uint> Members { get; } = new List<uint>();
+        public new List<uint> Members { get; } = new List<uint>();
+        /// <summary>A hash of the file's contents, so a re-import of the same data is recognised.</summary>
+        public uint UniqueID { get; set; }
+        public string ProjectName { get; set; }
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
         public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> RelatedObjects { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
     }

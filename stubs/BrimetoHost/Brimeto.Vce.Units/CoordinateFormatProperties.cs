@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Units
 {
     public class CoordinateFormatProperties
     {
+        /// <summary>The angle unit latitudes and longitudes are shown and read in.</summary>
+        public Brimeto.Vce.Interfaces.Units.AngularType OutputAngularUnits { get; set; } = Brimeto.Vce.Interfaces.Units.AngularType.DMS;
     }
 }
