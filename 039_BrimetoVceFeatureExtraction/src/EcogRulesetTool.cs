@@ -15,7 +15,7 @@ using Brimeto.Vce.Utils;
 
 namespace Brimeto.Vce.FeatureExtraction
 {
-    public class EcogRulesetTool
+    public partial class EcogRulesetTool
     {
         private const string DefaultObjectRuleset = "CYRAREXTools\\CYRAREX_Tools.dcp";
         public const string eCogDefaultLayer = "Layer 1";

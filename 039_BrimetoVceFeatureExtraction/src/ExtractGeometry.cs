@@ -96,7 +96,7 @@ namespace Brimeto.Vce.FeatureExtraction
             var cancellationToken = _cancellationTokenSource.Token;
 
             // start project data related transaction. so that none is able to add projects or delete layers or shapes
-            Library.Execute("SET_FROZEN_LEVEL_ZERO", "");
+            Sde.Library.Execute("SET_FROZEN_LEVEL_ZERO", "");
 
             var tokens = _eCogTool.GetAllSdePauseTokens();
 
@@ -116,13 +116,13 @@ namespace Brimeto.Vce.FeatureExtraction
                 cancellationToken);
 
             // ExtractionType property tells us Sync or Async Extraction call.
-            if (options.ExtractionType == ExtractGeometryOptions.ExtractionTypeEnum.Asynchronous)
+            if (options.ExtractionType == ExtractGeometryOptions.ExtractionMethod.Multiple)
                 ExtractionTask.Start();
             else
                 ExtractionTask.RunSynchronously();
             return await ExtractionTask.ContinueWith(_ =>
             {
-                Library.Execute("RESET_FROZEN_LEVEL", "");
+                Sde.Library.Execute("RESET_FROZEN_LEVEL", "");
                 tokens.ForEach(x => x.Dispose());
                 tokens.Clear();
                 _cancellationTokenSource.Dispose();
@@ -204,16 +204,16 @@ namespace Brimeto.Vce.FeatureExtraction
 
             if (_updatableResult.Success())
             {
-                if (_options.ExtractionType == ExtractGeometryOptions.ExtractionTypeEnum.Synchronous)
+                if (_options.ExtractionType == ExtractGeometryOptions.ExtractionMethod.Single)
                 {
                     switch (((ExtractGeometryOptions)extractGeometryOptions).PostExtractionAction)
                     {
                         case ExtractGeometryOptions.ResultAction.None:
                             break; //explicit do nothing
-                        case ExtractGeometryOptions.ResultAction.Preview:
+                        case ExtractGeometryOptions.ResultAction.DrawPreview:
                             AddPreviewGeometry();
                             return _updatableResult;
-                        case ExtractGeometryOptions.ResultAction.Create:
+                        case ExtractGeometryOptions.ResultAction.CreateShapes:
                             return CreateShapes(0);
                     }
                     return _updatableResult;
@@ -247,7 +247,7 @@ namespace Brimeto.Vce.FeatureExtraction
             CYRAREX_ProgressBar.Enabled = true;
             ECogEngine.SetRuleSetVariable("$completeness", 0.0); // monitors the percentage of the work that is done
 
-            if (a.ExtractionType == ExtractGeometryOptions.ExtractionTypeEnum.Synchronous)
+            if (a.ExtractionType == ExtractGeometryOptions.ExtractionMethod.Single)
             {
                 this.ECogEngine.SetRuleSetVariable("$xExtr", new[] { a.Location.X });
                 this.ECogEngine.SetRuleSetVariable("$yExtr", new[] { a.Location.Y });
@@ -422,7 +422,7 @@ namespace Brimeto.Vce.FeatureExtraction
             using (ITransactMethodCall t = _project.TransactionManager.StartTransaction())
             {
                 // Single Shape Extraction
-                if (_options.ExtractionType == ExtractGeometryOptions.ExtractionTypeEnum.Synchronous && _updatableResult.FxSuccess)
+                if (_options.ExtractionType == ExtractGeometryOptions.ExtractionMethod.Single && _updatableResult.FxSuccess)
                     result.ShapeSerials.Add(this.AddFeatureLinestring(worldView, _updatableResult.Features.Single()));
                 else
                     _updatableResult.Features.Where(a => a.Confidence >= confidence).ForEach(a => result.ShapeSerials.Add(AddFeatureLinestring(worldView, a)));

@@ -532,11 +532,11 @@ namespace Brimeto.Vce.FeatureExtraction
             return results.volumesFill[0];
         }
 
-        private Settings GetDtmVolumeSettings()
+        private Gem.DtmVolumes.Settings GetDtmVolumeSettings()
         {
             var settingsObject = Model3DCompSettings.ProvideSettingsObject(_project);
 
-            return new Settings
+            return new Gem.DtmVolumes.Settings
             {
                 method = Method.Summary,
                 summary = Summary.Statistics,

@@ -7,6 +7,7 @@ using Brimeto.Sdk.UI;
 using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;

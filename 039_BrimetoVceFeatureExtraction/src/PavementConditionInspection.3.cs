@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using static System.Math;
-using Brimeto.eCog.API.ECognitionApi;
+using static Brimeto.eCog.API.ECognitionApi;
 using Brimeto.Vce.Application.Interfaces;
 using Brimeto.Vce.Business.Interfaces.Messaging;
 using Brimeto.Vce.Data.DataAccessLayer;

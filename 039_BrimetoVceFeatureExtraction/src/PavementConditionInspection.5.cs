@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Newtonsoft.Json;
-using Brimeto.eCog.API.ECognitionApi;
+using static Brimeto.eCog.API.ECognitionApi;
 using Brimeto.Sdk.Interfaces.CommonGeometry;
 using Brimeto.Vce.Alignment.Linestring;
 using Brimeto.Vce.Core.TemporaryGraphics;

@@ -11,8 +11,6 @@ using Brimeto.Vce.FeatureExtraction.PCI;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Core;
-using Brimeto.Vce.Math;
-using Brimeto.Vce.Math.Integration;
 using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Time;
 using Brimeto.Vce.Utilities;

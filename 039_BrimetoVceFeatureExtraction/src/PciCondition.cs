@@ -48,31 +48,31 @@ public class TemporaryPciCondition : BaseTemporaryPciCondition
     {
         switch (ClassificationType)
         {
-            case PciClassificationType.Potholes:
+            case PciClassificationType.Pothole:
                 {
                     SeverityLevel = PotholeSeverity(thresholdValues);
                     break;
                 }
 
-            case PciClassificationType.Depressions:
+            case PciClassificationType.Depression:
                 {
                     SeverityLevel = GetSeverity(ZDiff, PciSeverities.DepressionDepthKey, thresholdValues);
                     break;
                 }
 
-            case PciClassificationType.Ruttings:
+            case PciClassificationType.Rutting:
                 {
                     SeverityLevel = GetSeverity(ZDiff, PciSeverities.RuttingDepthKey, thresholdValues);
                     break;
                 }
 
-            case PciClassificationType.Bumps:
+            case PciClassificationType.Bump:
                 {
                     SeverityLevel = GetSeverity(ZDiff, PciSeverities.BumpHeightKey, thresholdValues);
                     break;
                 }
 
-            case PciClassificationType.Corrugations:
+            case PciClassificationType.Corrugation:
                 {
                     SeverityLevel = GetSeverity(ZDiff, PciSeverities.CorrugationDepthKey, thresholdValues);
                     break;
@@ -135,27 +135,27 @@ public class TemporaryPciCondition : BaseTemporaryPciCondition
 
     protected override bool PassesClassificationFilter(PciFilterValues filterValues)
     {
-        if (ClassificationType == PciClassificationType.Depressions)
+        if (ClassificationType == PciClassificationType.Depression)
         {
             return filterValues.Depression ? true : false;
         }
 
-        if (ClassificationType == PciClassificationType.Ruttings)
+        if (ClassificationType == PciClassificationType.Rutting)
         {
             return filterValues.Rutting ? true : false;
         }
 
-        if (ClassificationType == PciClassificationType.Potholes)
+        if (ClassificationType == PciClassificationType.Pothole)
         {
             return filterValues.Pothole ? true : false;
         }
 
-        if (ClassificationType == PciClassificationType.Bumps)
+        if (ClassificationType == PciClassificationType.Bump)
         {
             return filterValues.Bump ? true : false;
         }
 
-        if (ClassificationType == PciClassificationType.Corrugations)
+        if (ClassificationType == PciClassificationType.Corrugation)
         {
             return filterValues.Corrugation ? true : false;
         }

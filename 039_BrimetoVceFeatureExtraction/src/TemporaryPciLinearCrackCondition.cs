@@ -37,14 +37,14 @@ namespace Brimeto.Vce.FeatureExtraction
         {
             // Longitudinal cracks are governed by the transverse/longitudinal flag. Any
             // classification not tested here passes.
-            if ((ClassificationType == PciLinearCrackClassificationType.CrackLongitudinal) && !filterValues.TransverseLongitudinalCracking)
+            if ((ClassificationType == PciLinearCrackClassificationType.TransverseLongitudinal) && !filterValues.TransverseLongitudinalCracking)
             {
                 return false;
             }
 
             // Transverse cracks are governed by the other-cracking flag, the same key the severity
             // lookup below uses.
-            if ((ClassificationType == PciLinearCrackClassificationType.CrackTransverse) && !filterValues.OtherCracking)
+            if ((ClassificationType == PciLinearCrackClassificationType.Other) && !filterValues.OtherCracking)
             {
                 return false;
             }
@@ -59,12 +59,12 @@ namespace Brimeto.Vce.FeatureExtraction
         public override void UpdateSeverityLevel(Dictionary<string, double> thresholdValues)
         {
             // Set the condition's severity based on its PciClassificationType and the specified thresholdValues
-            if (ClassificationType == PciLinearCrackClassificationType.CrackLongitudinal)
+            if (ClassificationType == PciLinearCrackClassificationType.TransverseLongitudinal)
             {
                 // If transvever and longitudinal cracks...
                 SeverityLevel = (PciSeverityLevel)(int)thresholdValues[PciCrackSeverities.TransvLongCrackingKey];
             }
-            else if (ClassificationType == PciLinearCrackClassificationType.CrackTransverse)
+            else if (ClassificationType == PciLinearCrackClassificationType.Other)
             {
                 // If other cracks ...
                 SeverityLevel = (PciSeverityLevel)(int)thresholdValues[PciCrackSeverities.OtherCrackingKey];

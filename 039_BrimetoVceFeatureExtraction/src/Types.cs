@@ -9,7 +9,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Common.Utility.EarlyBoundTypes;
 using Newtonsoft.Json;
-using Brimeto.eCog.API.ECognitionApi;
+using static Brimeto.eCog.API.ECognitionApi;
 using Brimeto.Sdk.Construction;
 using Brimeto.Sdk.Core;
 using Brimeto.Sdk.DiskIO;

@@ -53,12 +53,12 @@ namespace Brimeto.Vce.FeatureExtraction.Classification
             {
                 Type = DLModelType.Terrestrial;
                 availableRefinements = DLModelFactory.GetRefinements(new[]
-                    {DLModelFactory.SupportedRefinements.zero, DLModelFactory.SupportedRefinements.one, DLModelFactory.SupportedRefinements.two});
+                    {DLModelFactory.SupportedRefinements.Ground, DLModelFactory.SupportedRefinements.Poles, DLModelFactory.SupportedRefinements.Buildings});
             }
             else if (modelFolderPath == DLModelFactory.AerialModelPath)
             {
                 Type = DLModelType.Aerial;
-                availableRefinements = DLModelFactory.GetRefinements(new[] {DLModelFactory.SupportedRefinements.minHeight});
+                availableRefinements = DLModelFactory.GetRefinements(new[] {DLModelFactory.SupportedRefinements.GroundBuildingsStockpiles});
             }
             else if (modelFolderPath == DLModelFactory.TunnelModelPath)
             {

@@ -14,7 +14,7 @@ namespace Brimeto.Vce.FeatureExtraction.Classification
     /// <summary>
     /// A class to create deeplearning models in runtime using the supplied Classes types. Can also parse models outside of the installation *For parsing. 
     /// </summary>
-    public class DLModelFactory
+    public partial class DLModelFactory
     {
         public enum ClassificationNumbers
         {

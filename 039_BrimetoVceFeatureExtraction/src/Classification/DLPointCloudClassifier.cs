@@ -2,7 +2,7 @@ using Brimeto.eCog.API;
 using Brimeto.Sde;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Client;
-using Brimeto.Vce.Data.PointCloud;
+using static Brimeto.Vce.Data.PointCloud;
 using Brimeto.Vce.Data.Scanning;
 using Brimeto.Vce.Data.ScanningParameters;
 using Brimeto.Vce.Interfaces.PointCloud;
@@ -76,7 +76,7 @@ namespace Brimeto.Vce.FeatureExtraction.Classification
         {
             EcogRulesetTool.LoadRuleSet(m_eCog, RULESET, true);
 
-            m_eCog.SetRuleSetVariable(@"TF_ModelType", model.Type == ModelTypes.Segmentation1 ? 1 : 0);
+            m_eCog.SetRuleSetVariable(@"TF_ModelType", model.Type != DLModelType.Object ? 1 : 0);
             m_eCog.SetRuleSetVariable(@"TF_InferenceBatchLimit", batchSize);
 
             EcogRulesetTool.UpdateEcogPointCloud(m_eCog, m_Proj, cloud, @"PointCloudDL");

@@ -11,6 +11,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Common;
+using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.PointCloud;
 using Brimeto.Vce.Interfaces.PointCloudIntegration;
 using Brimeto.Vce.Interfaces.SnapIn;
@@ -208,7 +209,7 @@ namespace Brimeto.Vce.FeatureExtraction.Classification
             }
 
             // Create new polyline Layer.
-            ECognitionApi.VectorLayer ecogRailPolylineLayer = this.ECog.CreateVectorLayer("DL Rails Classifier", ECognitionApi.VectorType.LINESTRING);
+            ECognitionApi.VectorLayer ecogRailPolylineLayer = this.ECog.CreateVectorLayer("DL Rails Classifier", ECognitionApi.VectorType.Line3D);
 
             // Iterate over each trajectory.
             foreach (ISnapIn rail in trajectories)
@@ -235,7 +236,7 @@ namespace Brimeto.Vce.FeatureExtraction.Classification
                         Brimeto.Vce.ForeignCad.PolyLine railPolyLine = rail as Brimeto.Vce.ForeignCad.PolyLine;
                         if (railPolyLine != null)
                         {
-                            foreach (Brimeto.Vce.ForeignCad.PolyLineBase.PolyLineNode node in railPolyLine)
+                            foreach (Brimeto.Vce.ForeignCad.PolyLine.PolyLineNode node in railPolyLine.Nodes)
                             {
                                 ecogRailPoints.Add(new ECognitionApi.ECogPoint() { X = node.X, Y = node.Y, Z = railPolyLine.Elevation, });
                             }
@@ -246,7 +247,7 @@ namespace Brimeto.Vce.FeatureExtraction.Classification
                 // Add polyline to eCognition.
                 if (ecogRailPoints.Count > 1)
                 {
-                    ecogRailPolylineLayer.AddVector(ecogRailPoints.ToArray());
+                    ecogRailPolylineLayer.AddVector(ecogRailPoints.ToArray(), null, null);
                 }
             }
 

@@ -17,6 +17,9 @@ namespace Brimeto.DiskIO
         /// <summary>The folder of the user's import scripts (a setting).</summary>
         public static string PythonImportScriptFilePath { get; set; } = System.IO.Path.Combine(LocalUserAppDataPath, "ImportScripts");
 
+        /// <summary>The folder where the host keeps the user's project data.</summary>
+        public static string DefaultProjectDataPath => System.IO.Path.Combine(LocalUserAppDataPath, "ProjectData");
+
         public static string GetProductVersion() => typeof(SearchPath).Assembly.GetName().Version.ToString();
 
         /// <summary>A data file's path in the form the host compares paths: full and, when asked, with the user's

@@ -1,11 +1,63 @@
 // Stand-in for the host SDK's scan data engine wrapper (Brimeto.Sde): a cloud of points held by the engine, known by its handle.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
 namespace Brimeto.Sde
 {
-    public class Cloud : SdeObject
+    public class Cloud : SdeObject, IDisposable
     {
         internal Cloud(SdeObject obj)
             : base(obj.Handle)
         {
+        }
+
+        private IReadOnlyList<SdeXYZ> points = new SdeXYZ[0];
+
+        /// <summary>A cloud of the given points (how the stand-in loads scan points).</summary>
+        public Cloud(IEnumerable<SdeXYZ> points)
+        {
+            this.points = points.ToList();
+        }
+
+        /// <summary>The cloud stored under the id.</summary>
+        public Cloud(CloudId id)
+        {
+            points = id.Database.GetPoints(id.Id);
+        }
+
+        /// <summary>The union of stored clouds (by id) and clouds.</summary>
+        public Cloud(IEnumerable<SdeObject> sources, ProgressionDelegate progress = null, IntPtr userData = default(IntPtr))
+        {
+            var all = new List<SdeXYZ>();
+            foreach (var source in sources)
+            {
+                if (source is Cloud cloud)
+                    all.AddRange(cloud.points);
+                else if (source is DbObject stored && stored.Database != null)
+                    all.AddRange(stored.Database.GetPoints(stored.Id));
+                else
+                    throw new SdeException(SdeResult.SE_INVALID_ARGUMENT);
+            }
+            points = all;
+            progress?.Invoke(1.0, userData);
+        }
+
+        /// <summary>The cloud the operator makes of the two.</summary>
+        public Cloud(Cloud first, Cloud second, SdeCloudOperator op)
+        {
+            points = op.Apply(first.points, second.points);
+        }
+
+        public long PointCount => points.Count;
+
+        /// <summary>The cloud's points.</summary>
+        public IReadOnlyList<SdeXYZ> Points => points;
+
+        /// <summary>Releases the cloud; it holds no points afterwards.</summary>
+        public void Dispose()
+        {
+            points = new SdeXYZ[0];
         }
     }
 }

@@ -30,6 +30,12 @@ namespace Brimeto.Vce.Alignment.Linestring
             line.Add(points);
         }
 
+        /// <summary>Adds a plan line's points to the end of this one.</summary>
+        public void Append(PolySegLine horizontal) => Append(horizontal, null, false, true);
+
+        /// <summary>The line's points, each an element with its position.</summary>
+        public IEnumerable<object> GetElements() => line.ToPoint3DArray().Select(p => (object)new LinestringPoint(p)).ToList();
+
         public PolySegLine ComputePolySeg() => line.Clone();
         public PolySegLine ComputePolySeg(Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition csd) => line.Clone();
 

@@ -5,7 +5,15 @@ using System.Linq;
 
 namespace Brimeto.Vce.Core
 {
-    public class EntityEventArgs : EventArgs
+    public class EntityEventArgs : ProjectEventArgs
     {
+        public EntityEventArgs(Brimeto.Vce.Interfaces.Client.IProject project, uint entitySerialNumber)
+            : base(project)
+        {
+            EntitySerialNumber = entitySerialNumber;
+        }
+
+        /// <summary>The member the event is about.</summary>
+        public uint EntitySerialNumber { get; }
     }
 }

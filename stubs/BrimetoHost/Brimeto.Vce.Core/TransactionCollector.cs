@@ -33,6 +33,33 @@ namespace Brimeto.Vce.Core
 
         public void AddBeginMark(CommandGranularity granularity, string description) => marks.Push(description);
 
+        public Brimeto.Vce.Interfaces.Transactions.ITransactMethodCall StartTransaction() => new MethodCall(this, done.Count);
+
+        private class MethodCall : Brimeto.Vce.Interfaces.Transactions.ITransactMethodCall
+        {
+            private readonly TransactionCollector collector;
+            private readonly int start;
+            private bool ended;
+
+            public MethodCall(TransactionCollector collector, int start)
+            {
+                this.collector = collector;
+                this.start = start;
+            }
+
+            public void Commit() => ended = true;
+
+            public void Dispose()
+            {
+                if (ended)
+                    return;
+                ended = true;
+                while (collector.done.Count > start && collector.Undo())
+                {
+                }
+            }
+        }
+
         public void AddEndMark(CommandGranularity granularity)
         {
             if (marks.Count > 0) marks.Pop();

@@ -15,6 +15,9 @@ namespace Brimeto.Vce.ForeignCad
 
         public void AddNode(PolyLineNode node) => Nodes.Add(node);
 
+        /// <summary>The height of the whole line (the plan nodes carry none of their own).</summary>
+        public double Elevation { get; set; }
+
         public class PolyLineNode
         {
             public double X { get; set; }

@@ -60,6 +60,22 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
         public PolySeg Clone() => new PolySeg(Points);
 
+        /// <summary>Transforms every point.</summary>
+        public void Transform(Brimeto.Vce.Geometry.Matrix4D transform)
+        {
+            for (int i = 0; i < Points.Count; i++) Points[i] = transform.Transform(Points[i]);
+            stations = null;
+        }
+
+        /// <summary>Mirrors the line about the north-south axis through its first point.</summary>
+        public void Mirror()
+        {
+            if (Points.Count == 0) return;
+            double x0 = Points[0].X;
+            for (int i = 0; i < Points.Count; i++) Points[i] = new Point3D(2 * x0 - Points[i].X, Points[i].Y, Points[i].Z);
+            stations = null;
+        }
+
         /// <summary>Horizontal length.</summary>
         public double Length()
         {
@@ -159,6 +175,10 @@ namespace Brimeto.Vce.Geometry.PolySeg
             point = Points[Points.Count - 1];
             return true;
         }
+
+        /// <summary>Splits every segment longer than maximumSegmentLength, the line having no arcs (the other settings only matter for arcs and spirals).</summary>
+        public PolySeg Linearize(bool useVertical, double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, double minimumSegmentLength, PolySeg vertical, bool keepNodes, int options)
+            => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, useVertical ? vertical : null);
 
         /// <summary>Splits every segment longer than maximumSegmentLength; the offsets matter only for arcs, which this line has none of.</summary>
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical)

@@ -24,6 +24,29 @@ namespace Brimeto.Vce.Geometry
 
         public double this[int row, int column] => m[row * 4 + column];
 
+        /// <summary>The product: first this transform, then the other.</summary>
+        public static Matrix4D operator *(Matrix4D a, Matrix4D b)
+        {
+            var r = new double[16];
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 4; j++)
+                    for (int k = 0; k < 4; k++)
+                        r[i * 4 + j] += a.m[i * 4 + k] * b.m[k * 4 + j];
+            return new Matrix4D(r[0], r[1], r[2], r[3], r[4], r[5], r[6], r[7], r[8], r[9], r[10], r[11], r[12], r[13], r[14], r[15]);
+        }
+
+        /// <summary>Moves from to to, then rotates by rotation (radians, counter-clockwise in plan) and scales about to.</summary>
+        public static Matrix4D BuildTransformMatrix(Point3D from, Point3D to, double rotation, double scaleX, double scaleY, double scaleZ)
+        {
+            double fz = double.IsNaN(from.Z) ? 0 : from.Z, tz = double.IsNaN(to.Z) ? 0 : to.Z;
+            var move = new Matrix4D(1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, to.X - from.X, to.Y - from.Y, tz - fz, 1);
+            var toOrigin = new Matrix4D(1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, -to.X, -to.Y, -tz, 1);
+            double c = Math.Cos(rotation), s = Math.Sin(rotation);
+            var rotateScale = new Matrix4D(c * scaleX, s * scaleX, 0, 0, -s * scaleY, c * scaleY, 0, 0, 0, 0, scaleZ, 0, 0, 0, 0, 1);
+            var back = new Matrix4D(1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, to.X, to.Y, tz, 1);
+            return move * toOrigin * rotateScale * back;
+        }
+
         public bool IsIdentity => Enumerable.Range(0, 16).All(i => m[i] == (i % 5 == 0 ? 1 : 0));
 
         /// <summary>Transforms the point in place.</summary>

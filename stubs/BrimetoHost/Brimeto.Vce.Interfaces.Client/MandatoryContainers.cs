@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Interfaces.Client
     {
         WorldView = 0,
         World = WorldView,
+        Worldview = WorldView,
         Root = 1,
         Layers = 2,
         TextStyles = 3,

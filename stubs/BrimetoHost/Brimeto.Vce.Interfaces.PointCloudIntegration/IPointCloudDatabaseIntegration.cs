@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>The engine object behind the database (for example its Brimeto.Sde.Database).</summary>
         T Provide<T>() where T : class;
+
+        /// <summary>Stores the union of two stored clouds as a new cloud and gives its id.</summary>
+        Guid CloudAdd(Guid first, Guid second);
     }
 }

@@ -6,5 +6,14 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
     public interface IPointCloudRegionIntegration
     {
         Guid ExternalObjectId { get; }
+
+        /// <summary>How many points the region's cloud holds.</summary>
+        long PointCount { get; }
+
+        /// <summary>The id of the cloud of the region's selected points (all of them when none are selected).</summary>
+        Guid GetSelectedCloudId();
+
+        /// <summary>The engine object behind the region (for example its Brimeto.Sde.CloudId).</summary>
+        T Provide<T>() where T : class;
     }
 }

@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
     {
         void PauseOn();
         void PauseOff();
+
+        /// <summary>Removes the preview of a segmentation (the points it would pick) from the views.</summary>
+        void RemovePreview();
     }
 }

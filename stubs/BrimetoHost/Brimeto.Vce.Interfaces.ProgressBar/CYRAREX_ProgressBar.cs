@@ -6,6 +6,7 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
     {
         public static string Title { get; set; } = string.Empty;
         public static bool Cancelled { get; set; }
+        public static bool Enabled { get; set; }
         public static int Progress { get; private set; }
 
         /// <summary>Shows the progress; answers whether the user cancelled.</summary>

@@ -10,5 +10,8 @@ namespace Brimeto.Vce.Interfaces.Transactions
     {
         void AddBeginMark(Brimeto.Vce.Interfaces.Core.CommandGranularity granularity, string description);
         void AddEndMark(Brimeto.Vce.Interfaces.Core.CommandGranularity granularity);
+
+        /// <summary>Starts a transaction: what is done in it is undone when it is disposed without a commit.</summary>
+        ITransactMethodCall StartTransaction();
     }
 }

@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Data.MobileMapping.MobileMappingRun2 of the host application's SDK: a mobile mapping run: a project member holding the data its devices captured.
+using Brimeto.Vce.Core.Components;
+
+namespace Brimeto.Vce.Data.MobileMapping
+{
+    public class MobileMappingRun2 : EntityContainerBase
+    {
+        public MobileMappingRun2(uint serialNumber)
+            : base(serialNumber)
+        {
+        }
+    }
+}

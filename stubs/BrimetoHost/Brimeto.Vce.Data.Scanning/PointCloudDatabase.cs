@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.Data.Scanning.PointCloudDatabase of the host application's SDK: a project's point cloud database.
+using Brimeto.Sde;
+using Brimeto.Vce.Interfaces.ExternalObject;
+using Brimeto.Vce.Interfaces.PointCloud;
+using Brimeto.Vce.Interfaces.PointCloudIntegration;
+
+namespace Brimeto.Vce.Data.Scanning
+{
+    public class PointCloudDatabase : IPointCloudDatabase, IPrimaryIntegratorHost<IPointCloudDatabaseIntegration>
+    {
+        public PointCloudDatabase(string path)
+        {
+            Integration = new PointCloudDatabaseIntegration(new Database(path));
+        }
+
+        public IPointCloudDatabaseIntegration Integration { get; }
+    }
+}

@@ -1,0 +1,51 @@
+// Stand-in for Brimeto.Vce.Data.Scanning.PointCloudRegion of the host application's SDK: a point cloud region: a project member whose points are a cloud in the project's scan database.
+using System;
+using System.Drawing;
+using Brimeto.Sde;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Interfaces.ExternalObject;
+using Brimeto.Vce.Interfaces.PointCloud;
+using Brimeto.Vce.Interfaces.PointCloudIntegration;
+
+namespace Brimeto.Vce.Data.Scanning
+{
+    public class PointCloudRegion : EntityBase, IExposedPointCloudRegion, IPrimaryIntegratorHost<IPointCloudRegionIntegration>
+    {
+        public PointCloudRegion(uint serialNumber)
+            : base(serialNumber)
+        {
+            Integration = new RegionIntegration(this);
+        }
+
+        public IPointCloudRegionIntegration Integration { get; }
+        public int Classification { get; set; } = 1;
+        public Guid ExternalObjectId { get; set; }
+        public ColorMode ColorMode { get; set; } = ColorMode.Default;
+        public Color Color { get; set; } = Color.White;
+
+        private Database Database => ((PointCloudDatabaseIntegration)ScanningWorkflows.Provide(GetProject()).Integration).Database;
+
+        private class RegionIntegration : IPointCloudRegionIntegration
+        {
+            private readonly PointCloudRegion region;
+
+            public RegionIntegration(PointCloudRegion region)
+            {
+                this.region = region;
+            }
+
+            public Guid ExternalObjectId => region.ExternalObjectId;
+
+            public long PointCount => region.ExternalObjectId == Guid.Empty ? 0 : new Cloud(region.Database.GetCloudId(region.ExternalObjectId)).PointCount;
+
+            public Guid GetSelectedCloudId() => region.ExternalObjectId;
+
+            public T Provide<T>() where T : class
+            {
+                if (typeof(T) == typeof(CloudId))
+                    return region.Database.GetCloudId(region.ExternalObjectId) as T;
+                return region.Database as T;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for Brimeto.Vce.Data.Scanning.ScanningWorkflows of the host application's SDK: the point cloud database of each project (in memory), made on first use.
+using System.Runtime.CompilerServices;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.PointCloud;
+
+namespace Brimeto.Vce.Data.Scanning
+{
+    public static class ScanningWorkflows
+    {
+        private static readonly ConditionalWeakTable<IProject, IPointCloudDatabase> databases = new ConditionalWeakTable<IProject, IPointCloudDatabase>();
+
+        /// <summary>The project's point cloud database; it is made when the project has none.</summary>
+        public static IPointCloudDatabase Provide(IProject project)
+            => databases.GetValue(project, p => new PointCloudDatabase(p.Name));
+
+        /// <summary>Whether the project has a point cloud database yet, and that database.</summary>
+        public static bool Try(IProject project, out IPointCloudDatabase database)
+        {
+            if (project != null && databases.TryGetValue(project, out database))
+                return true;
+            database = null;
+            return false;
+        }
+    }
+}

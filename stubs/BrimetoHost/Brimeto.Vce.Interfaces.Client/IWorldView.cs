@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Interfaces.Client.IWorldView of the host application's SDK: the project's world view: what the views show.
+namespace Brimeto.Vce.Interfaces.Client
+{
+    public interface IWorldView
+    {
+        /// <summary>Pauses (true) or resumes (false) the rebuilding of the graphics cache; pauses nest.</summary>
+        void PauseGraphicsCache(bool pause);
+    }
+}

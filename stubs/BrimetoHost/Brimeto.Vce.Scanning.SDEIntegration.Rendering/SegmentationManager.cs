@@ -1,0 +1,24 @@
+// Stand-in for Brimeto.Vce.Scanning.SDEIntegration.Rendering.SegmentationManager of the host application's SDK: a project's segmentation service: whether its caches are paused and whether a preview is shown.
+using Brimeto.Vce.Interfaces.PointCloudIntegration;
+
+namespace Brimeto.Vce.Scanning.SDEIntegration.Rendering
+{
+    public class SegmentationManager : ISegmentationManager
+    {
+        /// <summary>How many callers have paused the service.</summary>
+        public int PauseCount { get; private set; }
+
+        /// <summary>Whether a segmentation preview is shown.</summary>
+        public bool HasPreview { get; set; }
+
+        public void PauseOn() => PauseCount++;
+
+        public void PauseOff()
+        {
+            if (PauseCount > 0)
+                PauseCount--;
+        }
+
+        public void RemovePreview() => HasPreview = false;
+    }
+}
