@@ -1,6 +1,6 @@
 // Stand-in for Brimeto.Vce.Alignment.Linestring.LinestringPoint of the host application's SDK: a point element of a line string.
 using Brimeto.Vce.Geometry;
-using Brimeto.Vce.Interfaces;
+using Brimeto.Vce.Interfaces.Common;
 
 namespace Brimeto.Vce.Alignment.Linestring
 {
