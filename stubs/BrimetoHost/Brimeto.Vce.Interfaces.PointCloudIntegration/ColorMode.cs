@@ -1,5 +1,5 @@
-// Stand-in for Brimeto.Vce.Interfaces.PointCloud.ColorMode of the host application's SDK: how a point cloud region colours its points.
-namespace Brimeto.Vce.Interfaces.PointCloud
+// Stand-in for Brimeto.Vce.Interfaces.PointCloudIntegration.ColorMode of the host application's SDK: how a point cloud region colours its points.
+namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 {
     public enum ColorMode
     {
