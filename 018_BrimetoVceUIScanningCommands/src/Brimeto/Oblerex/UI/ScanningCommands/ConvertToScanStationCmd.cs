@@ -3,14 +3,14 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Infragistics.Win.UltraWinToolbars;
 using Brimeto.Sdk.Interfaces.Analytics;
-using Brimeto.Oblerex.Data.Scanning;
-using Brimeto.Oblerex.Interfaces.Client;
-using Brimeto.Oblerex.License;
-using Brimeto.Oblerex.UI.BaseCommands;
-using Brimeto.Oblerex.UI.Interfaces;
-using Brimeto.Oblerex.UI.UIManager;
+using Brimeto.Vce.Data.Scanning;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.License;
+using Brimeto.Vce.UI.BaseCommands;
+using Brimeto.Vce.UI.Interfaces;
+using Brimeto.Vce.UI.UIManager;
 
-namespace Brimeto.Oblerex.UI.ScanningCommands
+namespace Brimeto.Vce.UI.ScanningCommands
 {
     [CommandAttribute]
     [Guid("74451787-86D3-476C-906C-F50B2DA110C6")]
@@ -35,7 +35,7 @@ namespace Brimeto.Oblerex.UI.ScanningCommands
         {
             if (CurrentProject != null)
             {
-                Tool.SharedProps.Enabled = ScanningWorkflows.Enabled(CurrentProject.OblerexCoreProject);
+                Tool.SharedProps.Enabled = ScanningWorkflows.Enabled(CurrentProject.VceCoreProject);
             }
             else
             {

@@ -4,18 +4,18 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabbedMdi;
 
-using Brimeto.Oblerex.UI.UIManager;
-using Brimeto.Oblerex.UI.Controls;
-using Brimeto.Oblerex.UI.BaseCommands;
-using Brimeto.Oblerex.UI.UIManager.Menu;
-using Brimeto.Oblerex.UI.ScanningCommands;
-using Brimeto.Oblerex.UI.ScanningCommands.DataExtraction;
-using Brimeto.Oblerex.Interfaces.PointCloud;
-using Brimeto.Oblerex.Data.Scanning;
-using Brimeto.Oblerex.Core;
-using Brimeto.Oblerex.Core.Transactions;
+using Brimeto.Vce.UI.UIManager;
+using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.UI.BaseCommands;
+using Brimeto.Vce.UI.UIManager.Menu;
+using Brimeto.Vce.UI.ScanningCommands;
+using Brimeto.Vce.UI.ScanningCommands.DataExtraction;
+using Brimeto.Vce.Interfaces.PointCloud;
+using Brimeto.Vce.Data.Scanning;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Transactions;
 
-namespace Brimeto.Oblerex.UI.ScanningCommands
+namespace Brimeto.Vce.UI.ScanningCommands
 {
     /// <summary>
     /// Summary description for PairwiseScanRegistrationCmdUI.
@@ -123,7 +123,7 @@ namespace Brimeto.Oblerex.UI.ScanningCommands
         private void UpdateView()
         {
             ks.ClearSelection();
-            foreach (var m in GlobalSelection.SelectedMembers(UIManager.BrimetoOffice.TheOffice.CurrentProject.OblerexCoreProject))
+            foreach (var m in GlobalSelection.SelectedMembers(UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject))
             {
                 PointCloudStation point = m as Data.Scanning.PointCloudStation;
                 if (point != null)
@@ -140,7 +140,7 @@ namespace Brimeto.Oblerex.UI.ScanningCommands
             }
            
             kt.ClearSelection();
-            foreach (var m in GlobalSelection.SelectedMembers(UIManager.BrimetoOffice.TheOffice.CurrentProject.OblerexCoreProject))
+            foreach (var m in GlobalSelection.SelectedMembers(UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject))
             {
                 PointCloudStation point = m as Data.Scanning.PointCloudStation;
                 if (point != null)
@@ -157,14 +157,14 @@ namespace Brimeto.Oblerex.UI.ScanningCommands
             }
         }
 
-        private Brimeto.Oblerex.Core.Components.Project CoreProject
+        private Brimeto.Vce.Core.Components.Project CoreProject
         {
             get
             {
                 var up = UIManager.BrimetoOffice.TheOffice.CurrentProject;
                 if (up != null)
                 {
-                    return up.OblerexCoreProject;
+                    return up.VceCoreProject;
                 }
                 return null;
             }

@@ -1,7 +1,7 @@
 using System.Windows;
-using Brimeto.Oblerex.FeatureExtraction;
+using Brimeto.Vce.FeatureExtraction;
 
-namespace Brimeto.Oblerex.UI.ScanningCommands.Views
+namespace Brimeto.Vce.UI.ScanningCommands.Views
 {
 	public partial class ExtractOverlapDialog : Window
 	{

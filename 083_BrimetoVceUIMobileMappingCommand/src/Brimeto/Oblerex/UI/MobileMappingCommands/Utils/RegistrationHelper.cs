@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Sde;
-using Brimeto.Oblerex.Core.Components;
-using Brimeto.Oblerex.Data.MobileMapping;
-using Brimeto.Oblerex.Data.Scanning;
-using Brimeto.Oblerex.UI.Interfaces;
-using Brimeto.Oblerex.Utils;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data.MobileMapping;
+using Brimeto.Vce.Data.Scanning;
+using Brimeto.Vce.UI.Interfaces;
+using Brimeto.Vce.Utils;
 
 namespace Brimeto.Oblerex.UI.MobileMappingCommands.Utils
 {

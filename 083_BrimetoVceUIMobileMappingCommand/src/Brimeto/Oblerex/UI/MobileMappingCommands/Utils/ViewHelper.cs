@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using Brimeto.Oblerex.Core.Components;
-using Brimeto.Oblerex.Data.MobileMapping.Traceability;
-using Brimeto.Oblerex.Data.ProjectionPlanes;
-using Brimeto.Oblerex.Data.MobileMapping;
-using Brimeto.Oblerex.Geometry;
-using Brimeto.Oblerex.Graphics;
-using Brimeto.Oblerex.UI.Interfaces;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data.MobileMapping.Traceability;
+using Brimeto.Vce.Data.ProjectionPlanes;
+using Brimeto.Vce.Data.MobileMapping;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Graphics;
+using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Oblerex.UI.MobileMappingCommands.Internationalization;
-using Brimeto.Oblerex.UI.UIManager;
+using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Oblerex.UI.MobileMappingCommands.Utils
 {
@@ -79,7 +79,7 @@ namespace Brimeto.Oblerex.UI.MobileMappingCommands.Utils
                 project.TransactionManager.AddBeginMark(Client.CommandGranularity.High, undoCaption);
                 using (var transact = new Core.TransactMethodCall(project.TransactionCollector))
                 {
-                    projectionPlane = ProjectionPlaneCollection.AddPlane((Brimeto.Oblerex.Interfaces.Client.IProject)Brimeto.Oblerex.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.OblerexCoreProject);
+                    projectionPlane = ProjectionPlaneCollection.AddPlane((Brimeto.Vce.Interfaces.Client.IProject)Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject);
                     projectionPlane.Name = planeName;
                     transact.Commit();
                 }
