@@ -56,6 +56,14 @@ namespace Brimeto.Vce.Core.Components
         IEnumerator<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => containers[MandatoryContainers.Root].GetEnumerator();
 
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(Type type) => containers[MandatoryContainers.Root].Add(type);
+        public T Add<T>() where T : Brimeto.Vce.Interfaces.SnapIn.ISnapIn => (T)Add(typeof(T));
+
+        /// <summary>Where ResolveService looks: set by the host from its dependency container.</summary>
+        public IServiceProvider Services { get; set; }
+
+        public T ResolveService<T>() where T : class => Services?.GetService(typeof(T)) as T;
+
         public EntityContainerBase GetMemberContainer(MandatoryContainers container)
         {
             if (!containers.TryGetValue(container, out var c))

@@ -18,6 +18,9 @@ namespace Brimeto.Vce.Interfaces.Client
         PointList = 5,
         CoordinateSystems = 6,
         OtherProjectEntityContainer = 7,
-        StaticSelections = 8
+        StaticSelections = 8,
+        /// <summary>Project points (and the monitoring points collection) live in the world view.</summary>
+        Points = WorldView,
+        MonitoringObjectsCollection = WorldView
     }
 }
