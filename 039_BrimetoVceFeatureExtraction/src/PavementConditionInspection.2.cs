@@ -42,19 +42,19 @@ namespace Brimeto.Vce.FeatureExtraction
                 {(Constants.Filters.ProcessedPointCloud, null), options.Cloud}
             };
 
-			(double minX, double minY, double maxX, double maxY) = gu.GetMinMaxXY(options.Lanes.ToList(), (double) options.MaxDistanceFromTrajectory * 2);
+			(double minX, double minY, double maxX, double maxY) = extractionTools.GetMinMaxXY(options.Lanes.ToList(), (double) options.MaxDistanceFromTrajectory * 2);
 
 			int tileCount = (int)Math.Ceiling(maxX-minX),
 				tileSize  = (int)Math.Ceiling(maxY-minY);
 
-            d_.CloseProject();
+            Engine.CloseProject();
 
             // Free up the memory, cause unnecessary.
-            gt.ClearEcogPointClouds();
-            gt.AddEcogPointCloud(d_, gr, clouds, false, false);
+            eCogTool.ClearEcogPointClouds();
+            eCogTool.AddEcogPointCloud(Engine, project, clouds, false, false);
 
 			// Create a ProjectSet for the analysis.
-			d_.CreateProjectSetSize(minX, minY, 1, tileCount, tileSize);
+			Engine.CreateProjectSetSize(minX, minY, 1, tileCount, tileSize);
 
             // Add the project to the Ecognition library.
             AddProjectToEcog(options);
@@ -63,7 +63,7 @@ namespace Brimeto.Vce.FeatureExtraction
 			// Add lanes to the analysis, to remove them from the rest of the processing.
 			if (options.Lanes.Any())
 			{
-                ECognitionApi.VectorLayer laneLayer = d_.CreateVectorLayer(LayerVectors, ECognitionApi.VectorType.Polyline, null);
+                ECognitionApi.VectorLayer laneLayer = Engine.CreateVectorLayer(LayerVectors, ECognitionApi.VectorType.Polyline, null);
 
                 // add lane segments to the vector layer for later processing
                 foreach (var seg in options.Lanes)
@@ -80,11 +80,11 @@ namespace Brimeto.Vce.FeatureExtraction
 			// Regardless, if not analysing per block, use a single block covering the whole project (can't be 0).
 			double blockSize = options.AnalyzePerBlock ? options.BlockSize : 100000;
 
-            d_.SetRuleSetVariable(BlockSizeVariableName, blockSize);
-            d_.SetRuleSetVariable(SuUnitAreaVariableName, options.SampleUnitArea);
-            d_.SetRuleSetVariable(LaneBufferMetresVariableName, options.MaxDistanceFromTrajectory);
+            Engine.SetRuleSetVariable(BlockSizeVariableName, blockSize);
+            Engine.SetRuleSetVariable(SuUnitAreaVariableName, options.SampleUnitArea);
+            Engine.SetRuleSetVariable(LaneBufferMetresVariableName, options.MaxDistanceFromTrajectory);
 
-            d_.Analyze(gr, LaneRulesetPath, true);
+            Engine.Analyze(project, LaneRulesetPath, true);
 
 			CYRAREX_ProgressBar.SetProgress(5);
 		}
@@ -102,11 +102,11 @@ namespace Brimeto.Vce.FeatureExtraction
         /// </summary>
         private void OverthrowGreatEcogTitan()
 		{
-			ha?.CancelAnalysis();
-			ha?.CloseProject();
-            ha?.Dispose();
+			eCognitionApi?.CancelAnalysis();
+			eCognitionApi?.CloseProject();
+            eCognitionApi?.Dispose();
 
-			ha = null;
+			eCognitionApi = null;
 		}
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Brimeto.Vce.FeatureExtraction
         /// </summary>
         private void LoadRuleSet()
         {
-            EcogRulesetTool.LoadRuleSet(d_, gv, false);
+            EcogRulesetTool.LoadRuleSet(Engine, ruleSetPath, false);
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace Brimeto.Vce.FeatureExtraction
 
             System.Collections.Generic.Dictionary<string, int> fieldIndexes = SafelyGetNamesAndIndexes(vectorLayer, new[] { IdPrefix, PciPercent });
 
-            List<Point3D> allCollideableGeometry = ParseCollideableGeometry(d_.GetVectorLayer(LaneIberVectors, null));
+            List<Point3D> allCollideableGeometry = ParseCollideableGeometry(Engine.GetVectorLayer(LaneIberVectors, null));
             convertedCollideableGeometry = new List<Point3D>();
 
 			if (neighbourSUs.Count > 0)

@@ -121,7 +121,7 @@ namespace Brimeto.Vce.FeatureExtraction
 
 		private void WriteConditionLayer(IEnumerable<InitialPciGeometry> segments, string condlayername)
 		{
-			VectorLayer fAnalysisLayer = d_.CreateVectorLayer(condlayername, VectorType.POLYGON);
+			VectorLayer fAnalysisLayer = Engine.CreateVectorLayer(condlayername, VectorType.POLYGON);
 			foreach (ECogAttribute attr in segments.First().Attributes)
 			{
 				fAnalysisLayer.AddAttributeDefinition(attr.Name, attr.Value.type);
@@ -140,7 +140,7 @@ namespace Brimeto.Vce.FeatureExtraction
 		/// <param name="options"></param>
 		private void WriteRoute(PavementConditionInspectionOptions options)
 		{
-			VectorLayer lineLayer = d_.CreateVectorLayer(DefaultResourceFactory.TemporaryMobileMappingRouteLayerName, VectorType.LINE_3D);
+			VectorLayer lineLayer = Engine.CreateVectorLayer(DefaultResourceFactory.TemporaryMobileMappingRouteLayerName, VectorType.LINE_3D);
 			var points = options.MobileMappingRun?.ComputePolySeg()?.Point3Ds()
 				.Select(pt => new ECogPoint { X = pt.X, Z = pt.Z, Y = pt.Y }) ?? Enumerable.Empty<ECogPoint>();
 			lineLayer.AddVector(points.ToArray(), null, null);
@@ -150,7 +150,7 @@ namespace Brimeto.Vce.FeatureExtraction
 		{
 			if (options.ManholePoints.Any())
 			{
-				VectorLayer ptLayer = d_.CreateVectorLayer(DefaultResourceFactory.TemporaryManholeLayerName, VectorType.POINT);
+				VectorLayer ptLayer = Engine.CreateVectorLayer(DefaultResourceFactory.TemporaryManholeLayerName, VectorType.POINT);
 				foreach (Point3D pt in options.ManholePoints)
 				{
 					ECogPoint point;
@@ -168,7 +168,7 @@ namespace Brimeto.Vce.FeatureExtraction
 		/// </summary>
 		public void DiscardAnalysis()
 		{
-			gy = null;
+			analysisResult = null;
 			ClearTemporaryGraphics(TemporaryGraphicsLayer.Analysis | TemporaryGraphicsLayer.Result, true);
 		}
 

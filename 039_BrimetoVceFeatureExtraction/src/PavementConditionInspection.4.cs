@@ -24,18 +24,18 @@ namespace Brimeto.Vce.FeatureExtraction
 	        List<PolySeg> geometry,
 	        MobileMappingRun2 selectedRun)
         {
-	        var visibleCloud = gu.GetSelectedRunVisibleCloud(clientSupport, selectedRun);
+	        var visibleCloud = extractionTools.GetSelectedRunVisibleCloud(clientSupport, selectedRun);
 	        if (visibleCloud == null)
 	        {
 		        return null;
 	        }
 
-	        var pointCloudDatabase = ScanningWorkflows.Provide(gr);
+	        var pointCloudDatabase = ScanningWorkflows.Provide(project);
 
 	        var filteredClouds = new List<Cloud>();
 	        var cloudIds = new List<FilteredCloudIds>();
 	        var database = ((IPrimaryIntegratorHost<IPointCloudDatabaseIntegration>)pointCloudDatabase).Integration.Provide<Database>();
-	        var pointCloudRegionContainer = ExposedPointCloudRegionContainer.GetInstance(gr);
+	        var pointCloudRegionContainer = ExposedPointCloudRegionContainer.GetInstance(project);
 
 	        foreach (var polySeg in geometry)
 	        {
@@ -75,8 +75,8 @@ namespace Brimeto.Vce.FeatureExtraction
 		        return null;
 	        }
 
-	        PointCloudUtils.ManageRegionsAfterProcess(gr,
-		        gu.GetVisibleRegions().ToList(), cloudIds);
+	        PointCloudUtils.ManageRegionsAfterProcess(project,
+		        extractionTools.GetVisibleRegions().ToList(), cloudIds);
 
 	        var newRegion = pointCloudRegionContainer.Add();
 	        var originalCloudId = newRegion.ExternalObjectId;

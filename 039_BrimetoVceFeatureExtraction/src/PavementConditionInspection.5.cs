@@ -292,19 +292,19 @@ namespace Brimeto.Vce.FeatureExtraction
             // added.
             ClearTemporaryGraphics(TemporaryGraphicsLayer.Pci, false);
 
-            foreach (BaseTemporaryPciCondition condition in this.gz)
+            foreach (BaseTemporaryPciCondition condition in this.temporaryConditions)
             {
                 this.DrawPointlist(condition.ShapePointList, condition.Color, TemporaryGraphicsLayer.Pci);
             }
 
-            foreach (SampleUnit sampleUnit in this.gy.SampleUnits)
+            foreach (SampleUnit sampleUnit in this.analysisResult.SampleUnits)
             {
                 this.DrawPointlist(sampleUnit.PolygonPoints, Color.Aqua, TemporaryGraphicsLayer.Pci);
             }
 
-            if (this.gy.UseBlocks)
+            if (this.analysisResult.UseBlocks)
             {
-                foreach (Block block in this.gy.Blocks)
+                foreach (Block block in this.analysisResult.Blocks)
                 {
                     this.DrawPointlist(block.PolygonPoints, Color.Lime, TemporaryGraphicsLayer.Pci);
                 }
@@ -325,18 +325,18 @@ namespace Brimeto.Vce.FeatureExtraction
 
         public void DrawTemporaryPolySeg(PolySeg polyseg, Color color, TemporaryGraphicsLayer layer)
         {
-            Linestring line = TemporaryInteractiveGraphics.GetInstance(this.gr).Add<Linestring>(InteractivityLevel.None);
+            Linestring line = TemporaryInteractiveGraphics.GetInstance(this.project).Add<Linestring>(InteractivityLevel.None);
             line.Append(polyseg);
             line.Color = color;
-            // The layer key must already exist in gw. Otherwise the indexer throws after the shape
+            // The layer key must already exist in temporaryGraphics. Otherwise the indexer throws after the shape
             // has been added to the graphics instance.
-            this.gw[layer].Add(line);
+            this.temporaryGraphics[layer].Add(line);
         }
 
         public void ClearTemporaryGraphics(bool refresh = true)
         {
-            TemporaryInteractiveGraphics tempLine = TemporaryInteractiveGraphics.GetInstance(this.gr);
-            foreach (TemporaryGraphicsLayer eachLayer in this.gw.Keys)
+            TemporaryInteractiveGraphics tempLine = TemporaryInteractiveGraphics.GetInstance(this.project);
+            foreach (TemporaryGraphicsLayer eachLayer in this.temporaryGraphics.Keys)
             {
                 this.ClearTemporaryGraphics(eachLayer, false);
             }
@@ -350,19 +350,19 @@ namespace Brimeto.Vce.FeatureExtraction
 
         public void ClearTemporaryGraphics(TemporaryGraphicsLayer layer, bool refresh = true)
         {
-            TemporaryInteractiveGraphics tempLine = TemporaryInteractiveGraphics.GetInstance(this.gr);
+            TemporaryInteractiveGraphics tempLine = TemporaryInteractiveGraphics.GetInstance(this.project);
             // An unknown layer has nothing to clear, so the method returns without invalidating,
             // even when refresh is true.
-            if (!this.gw.ContainsKey(layer))
+            if (!this.temporaryGraphics.ContainsKey(layer))
             {
                 return;
             }
-            List<ISnapIn> shapeContainer = this.gw[layer];
+            List<ISnapIn> shapeContainer = this.temporaryGraphics[layer];
             foreach (ISnapIn eachShap in shapeContainer)
             {
                 tempLine?.Remove(eachShap);
             }
-            // Emptying the list after removing the shapes keeps gw in step with what is drawn, so
+            // Emptying the list after removing the shapes keeps temporaryGraphics in step with what is drawn, so
             // a second clear does nothing.
             shapeContainer.Clear();
 
@@ -382,12 +382,12 @@ namespace Brimeto.Vce.FeatureExtraction
         {
             // The colour is cached per serial pair, so the same lane keeps its colour across
             // redraws. The (a, b) and (b, a) pairs are separate keys here.
-            if (this.gx.TryGetValue(lane.SerialPair, out Color cache))
+            if (this.colorLookup.TryGetValue(lane.SerialPair, out Color cache))
             {
                 return cache;
             }
             Color color = this.GetRandomColor();
-            this.gx[lane.SerialPair] = color;
+            this.colorLookup[lane.SerialPair] = color;
             return color;
         }
 
@@ -404,15 +404,15 @@ namespace Brimeto.Vce.FeatureExtraction
 
         public void DrawTemporaryPolygon(PolySeg polyseg, Color fillColor, TemporaryGraphicsLayer layer)
         {
-            Polygon polygon = TemporaryInteractiveGraphics.GetInstance(this.gr).Add<Polygon>(InteractivityLevel.None);
+            Polygon polygon = TemporaryInteractiveGraphics.GetInstance(this.project).Add<Polygon>(InteractivityLevel.None);
             polygon.Append(polyseg);
-            this.gw[layer].Add(polygon);
+            this.temporaryGraphics[layer].Add(polygon);
             polygon.FillColor = fillColor;
         }
 
         public void RefreshTemporaryGraphics()
         {
-            TemporaryInteractiveGraphics tmpGraph = TemporaryInteractiveGraphics.GetInstance(this.gr);
+            TemporaryInteractiveGraphics tmpGraph = TemporaryInteractiveGraphics.GetInstance(this.project);
             if (tmpGraph == null)
             {
                 return;
@@ -423,13 +423,13 @@ namespace Brimeto.Vce.FeatureExtraction
 
         public void RefreshFilter(PciFilterValues filterValues)
         {
-            if (this.gy == null)
+            if (this.analysisResult == null)
             {
                 return;
             }
-            // gy being null means nothing is loaded, so the filter is skipped and the drawn layers
+            // analysisResult being null means nothing is loaded, so the filter is skipped and the drawn layers
             // stay as they are.
-            this.gz = this.gy.Conditions.Where(condition => condition.IsEnabled(filterValues)).ToList();
+            this.temporaryConditions = this.analysisResult.Conditions.Where(condition => condition.IsEnabled(filterValues)).ToList();
             this.UpdateAllLayer();
 
         }

@@ -10,7 +10,7 @@ namespace Brimeto.Vce.FeatureExtraction
         public async Task Execute(PavementConditionInspectionOptions options, CancellationToken ct = default)
         {
             Sde.Library.Execute("Suppress Defect - Entering Function", "");
-            List<IDisposable> pauseTokens = sdeController.GetAllSdePauseTokens();
+            List<IDisposable> pauseTokens = eCogTool.GetAllSdePauseTokens();
             viewer.SuppressHoopsUpdate(true);
             try
             {

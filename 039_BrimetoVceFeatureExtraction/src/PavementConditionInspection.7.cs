@@ -70,10 +70,10 @@ namespace Brimeto.Vce.FeatureExtraction
                 System.Diagnostics.Process.GetCurrentProcess().PrivateMemorySize64/(1024*1024)));
 
             //Query Initial Pci Geometries by Extraction Rule Set
-            List<InitialPciGeometry> allPciGeometries = GetInitialPciGeometries(m_vceDataSource.GetVectorLayer(Brimeto.Vce.Types.StrConstants.CpLayerName));
+            List<InitialPciGeometry> allPciGeometries = GetInitialPciGeometries(Engine.GetVectorLayer(Brimeto.Vce.Types.StrConstants.CpLayerName));
             var pciGeometriesBySu = allPciGeometries.OrderBy(x => x.SuId).GroupBy(x => x.SuId).ToList();
-            List<InitialPciGeometry> allPciCrackGeometries = GetInitialPciGeometries(m_vceDataSource.GetVectorLayer(Brimeto.Vce.Types.StrConstants.CrackSealLayerName));
-            List<InitialPciGeometry> allPciFeatureGeometries = GetInitialPciGeometries(m_vceDataSource.GetVectorLayer(Brimeto.Vce.Types.StrConstants.FeatureLayerName));
+            List<InitialPciGeometry> allPciCrackGeometries = GetInitialPciGeometries(Engine.GetVectorLayer(Brimeto.Vce.Types.StrConstants.CrackSealLayerName));
+            List<InitialPciGeometry> allPciFeatureGeometries = GetInitialPciGeometries(Engine.GetVectorLayer(Brimeto.Vce.Types.StrConstants.FeatureLayerName));
 
             int numOfIterations = (pciGeometriesBySu.Count + options.AnalysisBatchSize - 1) / options.AnalysisBatchSize;
             float percentChange = 1f * NUMBER_OF_ATTRIBUTES_CALCULATIONS / numOfIterations;
@@ -87,11 +87,11 @@ namespace Brimeto.Vce.FeatureExtraction
                 prepareNextRunTask = Task<PciData>.Run(async () => await PrepareDataBatch(options, ct, stepSuList));
             }
 
-            m_analysisResults = new PavementConditionInspectionResult();
-            m_analysisResults.UseBlocks = options.AnalyzePerBlock;
-            m_analysisResults.TotalSampleUnitCount = pciGeometriesBySu.Count;
+            analysisResult = new PavementConditionInspectionResult();
+            analysisResult.UseBlocks = options.AnalyzePerBlock;
+            analysisResult.TotalSampleUnitCount = pciGeometriesBySu.Count;
             //refetch the cloud to get the correct full url
-            options.Cloud = m_extractionTools.GetSelectedRunVisibleCloud(m_visualBim as MCVDisplay, options.MobileMappingRun);
+            options.Cloud = extractionTools.GetSelectedRunVisibleCloud(clientSupport, options.MobileMappingRun);
             for (int step = 0; step < numOfIterations; step++)
             {
                 //Steps take time to finish, progress bar increment range needs to be limited to the step's portion out of the whole progress.
@@ -116,7 +116,7 @@ namespace Brimeto.Vce.FeatureExtraction
                         {(StrConstants.DataContainer_Default_Key, null), batchCloud }
                     };
                 
-                    m_vceDataSource.CloseProject();
+                    Engine.CloseProject();
 
                     //Finish prepare next run's data
                     if (options.DetectCracks)
@@ -128,7 +128,7 @@ namespace Brimeto.Vce.FeatureExtraction
                         if (stepPciData != null && stepPciData.Images.Count > 0)
                         {
                             datasContainer.Add((StrConstants.DataContainer_Default_Key, "PCI_Snapshot"), batchCloud);
-                            m_vceDataSource.AddCameraImage(stepPciData.Images.ToArray(), stepPciData.CameraInformation, null, "PCI_Snapshot");
+                            Engine.AddCameraImage(stepPciData.Images.ToArray(), stepPciData.CameraInformation, null, "PCI_Snapshot");
                             hasSnapshotImages = true;
                         }
 
@@ -148,14 +148,14 @@ namespace Brimeto.Vce.FeatureExtraction
 
                     //Get BBox
                     var cloudStoreStart = DateTime.Now;
-                    var bboxMinMaxXY = m_extractionTools.GetMinMaxXY(stepSuList.Select(su => su.Polyseg).ToList(), 0);
+                    var bboxMinMaxXY = extractionTools.GetMinMaxXY(stepSuList.Select(su => su.Polyseg).ToList(), 0);
 
                     //Write Cloud to project
-                    m_ecogTools.ClearEcogPointClouds();
-                    m_ecogTools.AddEcogPointCloud(m_vceDataSource, TemporaryCloud, datasContainer, false, false);
+                    eCogTool.ClearEcogPointClouds();
+                    eCogTool.AddEcogPointCloud(Engine, TemporaryCloud, datasContainer, false, false);
 
                     //Create project to add images later
-                    m_vceDataSource.CreateProjectSetSize(bboxMinMaxXY.minX, bboxMinMaxXY.minY, 50, (int)Math.Ceiling(bboxMinMaxXY.maxX - bboxMinMaxXY.minX), (int)Math.Ceiling(bboxMinMaxXY.maxY - bboxMinMaxXY.minY));
+                    Engine.CreateProjectSetSize(bboxMinMaxXY.minX, bboxMinMaxXY.minY, 50, (int)Math.Ceiling(bboxMinMaxXY.maxX - bboxMinMaxXY.minX), (int)Math.Ceiling(bboxMinMaxXY.maxY - bboxMinMaxXY.minY));
 
                     //Write additional data to HDF5
                     WriteFeatureData(stepSuList, Brimeto.Vce.Types.StrConstants.CpLayerName);
@@ -164,24 +164,24 @@ namespace Brimeto.Vce.FeatureExtraction
                     WriteGuardRailData(options);
 
                     //Write Configurable parameters to rule
-                    m_vceDataSource.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetCurrentSubRule, 0);
-                    m_vceDataSource.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetManholeStakedPoints, options.ManholePoints.Any() ? 1 : 0);
-                    m_vceDataSource.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetManholeSize, options.ManholeDiameter);
-                    m_vceDataSource.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetRenderColorMap, Convert.ToDouble(hasSnapshotImages ? 1 : 0));
-                    m_vceDataSource.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetBumpThreshold, options.HeightDepthThreshold);
-                    m_vceDataSource.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetResolution, 50);
+                    Engine.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetCurrentSubRule, 0);
+                    Engine.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetManholeStakedPoints, options.ManholePoints.Any() ? 1 : 0);
+                    Engine.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetManholeSize, options.ManholeDiameter);
+                    Engine.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetRenderColorMap, Convert.ToDouble(hasSnapshotImages ? 1 : 0));
+                    Engine.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetBumpThreshold, options.HeightDepthThreshold);
+                    Engine.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetResolution, 50);
                     DateTime additionalDataEnd = DateTime.Now;
 
-                    var executeAnalysisTask = Task.Run(m_vceDataSource.ExecuteAnalysis);
+                    var executeAnalysisTask = Task.Run(Engine.ExecuteAnalysis);
                     while (!executeAnalysisTask.IsCompleted)
                     {
                         //Try to increase the progress bar to correct dynamic range
                         await Task.Delay(1000);
-                        var currentNumberOfSubRules = (int)m_vceDataSource.GetRuleSetVariable_Double(Brimeto.Vce.Types.StrConstants.RuleSetCurrentSubRule);
+                        var currentNumberOfSubRules = (int)Engine.GetRuleSetVariable_Double(Brimeto.Vce.Types.StrConstants.RuleSetCurrentSubRule);
                         CYRAREX_ProgressBar.SetProgress((int)((step * percentChange + (percentChange / NUMBER_OF_ATTRIBUTES_CALCULATIONS) * currentNumberOfSubRules) * NUMBER_OF_ATTRIBUTES_CALCULATIONS + NUMBER_OF_ATTRIBUTES_CALCULATIONS));
                         if (ct.IsCancellationRequested)
                         {
-                            m_vceDataSource.CancelAnalysis();
+                            Engine.CancelAnalysis();
                         }
                     }
 
@@ -195,7 +195,7 @@ namespace Brimeto.Vce.FeatureExtraction
                         var exceptionStage = 0;
                         try
                         {
-                            exceptionStage = (int)m_vceDataSource.GetRuleSetVariable_Double(Brimeto.Vce.Types.StrConstants.RuleSetTag_ExceptionStage);
+                            exceptionStage = (int)Engine.GetRuleSetVariable_Double(Brimeto.Vce.Types.StrConstants.RuleSetTag_ExceptionStage);
                         }
                         catch { }
                         if (exceptionStage == 1)
@@ -229,22 +229,22 @@ namespace Brimeto.Vce.FeatureExtraction
                         crossChainageGeometries.Add(nextBatchSu.Polyseg);
                     }
 
-                    var blocks = options.AnalyzePerBlock ? ReadBlockInformation(m_vceDataSource.GetVectorLayer(StrConstants.BlockLayerName)) : new List<Block>();
+                    var blocks = options.AnalyzePerBlock ? ReadBlockInformation(Engine.GetVectorLayer(StrConstants.BlockLayerName)) : new List<Block>();
 
-                    List<SampleUnit> sampleUnits = ReadSampleUnitInformation(m_vceDataSource.GetVectorLayer(StrConstants.SampleUnitLayerName), options.MobileMappingRun.SerialNumber, crossChainageGeometries);
-                    List<BaseTemporaryPciCondition> conditions = ReadPciDetectionInformation(m_vceDataSource.GetVectorLayer(Types.StrConstants.PciDetectionLayerName));
+                    List<SampleUnit> sampleUnits = ReadSampleUnitInformation(Engine.GetVectorLayer(StrConstants.SampleUnitLayerName), options.MobileMappingRun.SerialNumber, crossChainageGeometries);
+                    List<BaseTemporaryPciCondition> conditions = ReadPciDetectionInformation(Engine.GetVectorLayer(Types.StrConstants.PciDetectionLayerName));
                     if (hasSnapshotImages)
                     {
-                        var crackConditions = ReadPciCrackInformation(m_vceDataSource.GetVectorLayer(Types.StrConstants.PciCrackLayerName));
-                        var featureConditions = ReadPciFeatureInformation(m_vceDataSource.GetVectorLayer(Types.StrConstants.PciFeatureLayerName));
+                        var crackConditions = ReadPciCrackInformation(Engine.GetVectorLayer(Types.StrConstants.PciCrackLayerName));
+                        var featureConditions = ReadPciFeatureInformation(Engine.GetVectorLayer(Types.StrConstants.PciFeatureLayerName));
                         conditions.AddRange(crackConditions);
                         conditions.AddRange(featureConditions);
                     }
                 
                     //Add all data into result
-                    m_analysisResults.Blocks.AddRange(blocks);
-                    m_analysisResults.SampleUnits.AddRange(sampleUnits);
-                    m_analysisResults.Conditions.AddRange(conditions);
+                    analysisResult.Blocks.AddRange(blocks);
+                    analysisResult.SampleUnits.AddRange(sampleUnits);
+                    analysisResult.Conditions.AddRange(conditions);
                     var stepEnd = DateTime.Now;
 
                     //Log Time for each step

@@ -27,9 +27,9 @@ public partial class PavementConditionInspection : IDisposable
           , CancellationToken ct)
     {
         var exporterProvider =
-            ((IManageLifetimeScope)_context).ResolveService<IMobileMappingCameraImageExporterProvider>();
+            ((IManageLifetimeScope)project).ResolveService<IMobileMappingCameraImageExporterProvider>();
 
-        var backwardCamera = GetBackwardCamera(_context, run);
+        var backwardCamera = GetBackwardCamera(project, run);
 
         if (backwardCamera is null)
         {
@@ -47,11 +47,11 @@ public partial class PavementConditionInspection : IDisposable
 
         // Camera handling to obtain images and frame information
         var captureDevice =
-            (MobileMappingCaptureDevice)((IProjectInternals)_context)
+            (MobileMappingCaptureDevice)((IProjectInternals)project)
             .Concordance[cameraData.CaptureDeviceSerialNumber];
 
         var cameraImageExporter =
-            exporterProvider.Provide(_context, run, captureDevice);
+            exporterProvider.Provide(project, run, captureDevice);
 
         for (int i = 0; i < timeStamps.Count; i++)
         {
