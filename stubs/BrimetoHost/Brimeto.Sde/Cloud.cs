@@ -49,6 +49,19 @@ namespace Brimeto.Sde
             points = op.Apply(first.points, second.points);
         }
 
+        /// <summary>The points of the source the filter lets through; rejected gets the others (the stand-in's clouds keep no
+        /// point sources, so every point is taken whatever the source asked).</summary>
+        public Cloud(Cloud source, FilterByFence filter, SdePointSource pointSource, out Cloud rejected, ProgressionDelegate progress, IntPtr userData)
+        {
+            var kept = new List<SdeXYZ>();
+            var others = new List<SdeXYZ>();
+            foreach (var point in source.points)
+                (filter.Accepts(point) ? kept : others).Add(point);
+            points = kept;
+            rejected = new Cloud(others);
+            progress?.Invoke(1.0, userData);
+        }
+
         public long PointCount => points.Count;
 
         /// <summary>The cloud's points.</summary>
