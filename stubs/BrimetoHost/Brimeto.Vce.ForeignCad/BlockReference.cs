@@ -1,11 +1,13 @@
-// Stand-in for Brimeto.Vce.ForeignCad.BlockReference of the host application's SDK: an insert of a block definition in the drawing.
+// Stand-in for Brimeto.Vce.ForeignCad.BlockReference of the host application's SDK: an insert of a block definition in the
+// drawing; its line is the first line of the definition it inserts.
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.ForeignCad
 {
-    public class BlockReference : ViewableEntity
+    public class BlockReference : ViewableEntity, IPolyseg
     {
         public BlockReference(uint serialNumber)
             : base(serialNumber)
@@ -18,5 +20,13 @@ namespace Brimeto.Vce.ForeignCad
         /// <summary>The members of the block definition inserted (none when it is not in the project).</summary>
         public IEnumerable<ISnapIn> MyBlockDefinition()
             => (Concordance?.Lookup(BlockDefinition) as IEnumerable<ISnapIn>) ?? Enumerable.Empty<ISnapIn>();
+
+        private IPolyseg FirstLine => MyBlockDefinition().OfType<IPolyseg>().FirstOrDefault();
+
+        public PolySeg ComputePolySeg() => FirstLine?.ComputePolySeg();
+
+        public PolySeg ComputePolySeg(ICoordinateSystemDefinition csd) => FirstLine?.ComputePolySeg(csd);
+
+        public PolySeg ComputeVerticalPolySeg() => FirstLine?.ComputeVerticalPolySeg();
     }
 }
