@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.Core.ModelEvents of the host application's SDK: the project model's member events, raised by whoever changes the model.
+// Stand-in for Brimeto.Vce.Core.ModelEvents of the host application: the model's entity events, raised by whoever changes entities.
 using System;
 
 namespace Brimeto.Vce.Core
@@ -10,9 +10,9 @@ namespace Brimeto.Vce.Core
         public static event EventHandler<EntityEventArgs> EntityDeleting;
         public static event EventHandler<EntityEventArgs> EntityDeleted;
 
-        public static void OnEntityAdded(object sender, EntityEventArgs e) => EntityAdded?.Invoke(sender, e);
-        public static void OnEntityEdited(object sender, EntityEventArgs e) => EntityEdited?.Invoke(sender, e);
-        public static void OnEntityDeleting(object sender, EntityEventArgs e) => EntityDeleting?.Invoke(sender, e);
-        public static void OnEntityDeleted(object sender, EntityEventArgs e) => EntityDeleted?.Invoke(sender, e);
+        public static void RaiseEntityAdded(object sender, EntityEventArgs e) => EntityAdded?.Invoke(sender, e);
+        public static void RaiseEntityEdited(object sender, EntityEventArgs e) => EntityEdited?.Invoke(sender, e);
+        public static void RaiseEntityDeleting(object sender, EntityEventArgs e) => EntityDeleting?.Invoke(sender, e);
+        public static void RaiseEntityDeleted(object sender, EntityEventArgs e) => EntityDeleted?.Invoke(sender, e);
     }
 }

@@ -9,6 +9,6 @@ namespace Brimeto.Vce.Core
     public class ProjectEventArgs : EventArgs
     {
         public ProjectEventArgs(IProject project) { Project = project; }
-        public IProject Project { get; }
+        public IProject Project { get; set; }
     }
 }
