@@ -15,15 +15,15 @@ using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 using HelperUtils = EVNETO.Command.Helper.ProjectMenuCommandUtils;
 using EVNETO.Command.Helper;
 using EVNETO.Common;
-using EVNETO.Common.Extensions.ObjectId;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
-using EVNETO.Common.Resource;
 using EVNETO.Common.Utility;
 using EVNETO.Cabinet;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using EVNETO.Report;
+using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command
 {

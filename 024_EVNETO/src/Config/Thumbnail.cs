@@ -6,19 +6,16 @@ namespace EVNETO.Config
     using EVNETO.Common;
     using EVNETO.Common.EVNETOApp;
     using EVNETO.Common.Interaction;
-    using EVNETO.Config.Database;
-    using EVNETO.Config.View;
-    using EVNETO.Config.Windows;
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Com = Itjp.Ijcad.Interop;
     using Itjp.Ijcad.Runtime;
     using Itjp.Ijcad.Geometry;
     using Itjp.Ijcad.PlottingServices;
     using EVNETO.Common.Utility;
     using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+    using EVNETOApp = EVNETO.Common.EVNETOApp;
 
     public class Thumbnail
     {
@@ -98,7 +95,7 @@ namespace EVNETO.Config
                     // Here true freezes (hides) the "ATT_" layers so attributes stay out of both
                     // the extents and the image.
                     this.VisibleAttribute(tran, doc.Database, true);
-                    isExti = this.GetExtents(tran, ids, out exti, DwgInfoUtils.GetBlockTableRecordId(doc.Database, null, isCurrent: false));
+                    isExti = this.GetExtents(tran, ids, out exti, DwgInfoUtils.GetBlockTableRecordId(doc.Database, null, false));
 
                     if (isExti)
                     {

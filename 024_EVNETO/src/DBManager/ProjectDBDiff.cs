@@ -3,7 +3,6 @@ using Itjp.Ijcad.ApplicationServices.Core;
 using EVNETO.Cabinet;
 using EVNETO.Command.Cable;
 using EVNETO.Common.EVNETOApp;
-using EVNETO.Common.EVNETOApp.Dialog;
 using EVNETO.Common.Page;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
@@ -640,7 +639,7 @@ namespace EVNETO.DBManager
                     }
                     foreach (var sym in changedSymbols)
                     {
-                        if (report.Category == SheetAttribute.Category.BuhinChousei)
+                        if (report.Category == SheetAttribute.Category.Buhin)
                         {
                             if (!sym.IsPartsListTarget)
                             {

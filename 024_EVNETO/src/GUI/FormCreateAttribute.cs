@@ -1,8 +1,5 @@
 using EVNETO.Common;
 using EVNETO.Common.Attribute;
-using EVNETO.Common.IO;
-using EVNETO.Common.IO.Generator;
-using EVNETO.Common.IO.Parser;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.SQLite;
@@ -15,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static EVNETO.Common.SQLite.SQLCreater;
 using Message = EVNETO.Common.Interaction.Message;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI
 {

@@ -5,19 +5,14 @@ using Itjp.Ijcad.ApplicationServices;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using log4net;
-using EVNETO.DataBase.Tables;
 using EVNETO.Common.EVNETOApp;
-using EVNETO.Common.Db;
-using EVNETO.Common.Geom;
 using EVNETO.Common.Page;
 using EVNETO.Common.Symbol;
-using EVNETO.Common.Wire;
 using Itjp.Ijcad.EditorInput;
 using Itjp.Ijcad.Colors;
+using Color = Itjp.Ijcad.Colors.Color;
 using EVNETO.Common.Utility;
 using EVNETO.ProjectObject;
-using EVNETO.Common.Utility.CADCommon;
-using EVNETO.Common.Page.Object;
 using EVNETO.Common.SQLite;
 using EVNETO.Command.Helper;
 
@@ -373,7 +368,7 @@ namespace EVNETO.PageObject
         /// </summary>
         /// <param name="db">データベース</param>
         /// <returns>線番</returns>
-        public string GetWireNo(Database db)
+        public string GetWireNo(Database db = null)
         {
             return WireNoUtils.CreateWireNoText(styleLineNumber);
         }

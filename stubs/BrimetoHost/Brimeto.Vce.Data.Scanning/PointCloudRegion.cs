@@ -40,6 +40,9 @@ namespace Brimeto.Vce.Data.Scanning
 
             public Guid GetSelectedCloudId() => region.ExternalObjectId;
 
+            /// <summary>Whether the region has a cloud in the scan database.</summary>
+            public bool Connected => region.ExternalObjectId != Guid.Empty;
+
             public T Provide<T>() where T : class
             {
                 if (typeof(T) == typeof(CloudId))

@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>The engine object behind the region (for example its Brimeto.Sde.CloudId).</summary>
         T Provide<T>() where T : class;
+
+        /// <summary>Whether the region's points are loaded in the engine.</summary>
+        bool Connected { get; }
     }
 }

@@ -19,12 +19,12 @@ using EVNETO.Common.Attribute;
 using EVNETO.Common.EVNETOApp;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;
-using EVNETO.Common.Schedule;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;
 
 using EijcadApp = Itjp.Ijcad.ApplicationServices.Core.Application;
+using Color = Itjp.Ijcad.Colors.Color;
 
 namespace EVNETO.Command.Cable
 {

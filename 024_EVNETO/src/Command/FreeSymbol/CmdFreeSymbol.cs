@@ -15,10 +15,6 @@ using EVNETO.Common;
 using EVNETO.Common.Page;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Utility;
-using EVNETO.Control;
-using EVNETO.EntityData;
-using EVNETO.EntityData.Repository;
-using EVNETO.EntityData.XData;
 using EVNETO.GUI;
 using EVNETO.PageObject;
 using Itjp.Ijcad.Runtime;
@@ -27,6 +23,7 @@ using Itjp.Ijcad.Geometry;
 using System;
 using EVNETO.ProjectObject;
 using EVNETO.Config;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.FreeSymbol
 {

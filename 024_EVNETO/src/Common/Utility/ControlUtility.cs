@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 
 namespace EVNETO.Common.Utility
@@ -443,7 +444,7 @@ namespace EVNETO.Common.Utility
         /// </summary>
         /// <param name="nodes">ノードの配列</param>
         /// <returns>ツリー構造の全てのノード</returns>
-        public static List<TreeNode> GetAllNodes(TreeNodeCollection nodes)
+        public static List<TreeNode> GetAllNodes(this TreeNodeCollection nodes)
         {
             List<TreeNode> ret_list = new();
 

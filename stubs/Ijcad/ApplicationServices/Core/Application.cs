@@ -32,9 +32,40 @@ namespace Itjp.Ijcad.ApplicationServices.Core
             ["DWGPREFIX"] = "",
             ["DWGNAME"] = "Drawing1.dwg",
             ["TILEMODE"] = (short)1,
+            ["PICKBOX"] = (short)3,
+            ["REFEDITNAME"] = "",
+            ["BLOCKEDITOR"] = (short)0,
         };
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
+
+        /// <summary>Raised when the host has nothing to do; the runner raises it once after loading and after each command.</summary>
+        public static event EventHandler Idle;
+
+        /// <summary>Raised when the session is about to end.</summary>
+        public static event EventHandler BeginQuit;
+
+        public static void RaiseIdle() => Idle?.Invoke(null, EventArgs.Empty);
+
+        public static void RaiseBeginQuit() => BeginQuit?.Invoke(null, EventArgs.Empty);
+
+        /// <summary>The host's automation object; the stand-in host has none.</summary>
+        public static object AcadApplication => null;
+
+        private static readonly List<KeyValuePair<Runtime.RXClass, Windows.ContextMenuExtension>> ContextMenus = new List<KeyValuePair<Runtime.RXClass, Windows.ContextMenuExtension>>();
+
+        /// <summary>Menus added to the right-click menu of objects of a class (kept; the stand-in shows no menu).</summary>
+        public static IEnumerable<Windows.ContextMenuExtension> GetObjectContextMenuExtensions(Runtime.RXClass rxClass)
+        {
+            foreach (var pair in ContextMenus)
+                if (pair.Key == rxClass) yield return pair.Value;
+        }
+
+        public static void AddObjectContextMenuExtension(Runtime.RXClass rxClass, Windows.ContextMenuExtension menu)
+            => ContextMenus.Add(new KeyValuePair<Runtime.RXClass, Windows.ContextMenuExtension>(rxClass, menu));
+
+        public static void RemoveObjectContextMenuExtension(Runtime.RXClass rxClass, Windows.ContextMenuExtension menu)
+            => ContextMenus.RemoveAll(p => p.Key == rxClass && p.Value == menu);
 
         public static Windows.Window MainWindow { get; } = new Windows.Window();
 
@@ -49,6 +80,7 @@ namespace Itjp.Ijcad.ApplicationServices.Core
             if (!Variables.TryGetValue(name, out var old)) throw new Exception(Runtime.ErrorStatus.InvalidInput, name);
             // Values keep the variable's type; an int given for a short variable is narrowed.
             Variables[name] = old is short && value is IConvertible ? Convert.ToInt16(value) : old is double && value is IConvertible ? Convert.ToDouble(value) : value;
+            DocumentManager.MdiActiveDocument?.Database.RaiseSystemVariableChanged(name);
         }
 
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form form) => form.ShowDialog();
