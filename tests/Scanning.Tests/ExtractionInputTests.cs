@@ -41,5 +41,18 @@ namespace Scanning.Tests
             Assert.Equal(new[] { kerb.SerialNumber, road.SerialNumber }, selectedRegions.Select(r => r.SerialNumber));
             Assert.Empty(GlobalSelection.SelectedMembers(project));
         }
+
+        [Fact]
+        public void AProjectWithoutScansGivesTheEngineNothing()
+        {
+            var project = new Project("No scans");
+            var cloud = new Cloud(new[] { new SdeXYZ { X = 1 } });
+            EcogRulesetTool.ClearEcogPointClouds();
+
+            bool loaded = new ECogExtractionUtil(null).UpdateEcogPointCloud(null, project, cloud, "Road");
+
+            Assert.False(loaded);
+            Assert.Empty(EcogRulesetTool.CurrentClouds);
+        }
     }
 }
