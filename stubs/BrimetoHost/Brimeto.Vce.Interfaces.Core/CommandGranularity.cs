@@ -11,8 +11,11 @@ namespace Brimeto.Vce.Interfaces.Core
         UserInput = 0,
         Command = 1,
         Internal = 2,
-        Soft = 3,
-        Block = 4,
-        IdleMouseEvent = 5
+        Host,
+        UI,
+        Unit,
+        Soft,
+        Block,
+        IdleMouseEvent,
     }
 }
