@@ -20,8 +20,36 @@ namespace Brimeto.Vce.Data.DWG
             ACAD15,
             ACAD18,
             ACAD21,
-            ACAD24
+            ACAD24,
+            R2004,
+            dwg_13,
+            dwg_14,
+            dwg_2000,
+            dwg_2004,
+            dwg_2007,
+            dwg_2010,
+            dwg_2013,
+            dwg_2018
         }
+
+        public enum DxfVersions
+        {
+            dxf_11,
+            dxf_13,
+            dxf_14,
+            dxf_2000,
+            dxf_2004,
+            dxf_2007,
+            dxf_2010,
+            dxf_2013,
+            dxf_2018
+        }
+
+        /// <summary>The drawing version a DWG file is written in.</summary>
+        public DwgVersions Version { get; set; } = DwgVersions.dwg_2018;
+
+        /// <summary>The drawing version a DXF file is written in.</summary>
+        public DxfVersions VersionDxf { get; set; } = DxfVersions.dxf_2018;
 
         public DwgWriter(Project project)
         {

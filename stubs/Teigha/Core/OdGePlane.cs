@@ -22,5 +22,21 @@ public class OdGePlane : DisposableWrapper {
       base.Dispose(disposing);
     }
   }
+
+  private OdGePoint3d origin;
+  private OdGeVector3d planeNormal;
+
+  // The XY plane through the origin.
+  public OdGePlane() : this(new OdGePoint3d(0, 0, 0), new OdGeVector3d(0, 0, 1)) {
+  }
+
+  public OdGePlane(OdGePoint3d origin, OdGeVector3d normal) : this(IntPtr.Zero, true) {
+    this.origin = origin;
+    planeNormal = normal;
+  }
+
+  public OdGeVector3d normal() {
+    return new OdGeVector3d(planeNormal.x, planeNormal.y, planeNormal.z);
+  }
 }
 }

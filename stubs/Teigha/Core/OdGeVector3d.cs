@@ -28,5 +28,12 @@ public class OdGeVector3d : DisposableWrapper {
   public OdGeVector3d(double x, double y, double z) : this(IntPtr.Zero, true) {
     this.x = x; this.y = y; this.z = z;
   }
+
+  // The angle between the two vectors, 0 to pi.
+  public double angleTo(OdGeVector3d vect) {
+    double dot = x * vect.x + y * vect.y + z * vect.z;
+    double lengths = Math.Sqrt((x * x + y * y + z * z) * (vect.x * vect.x + vect.y * vect.y + vect.z * vect.z));
+    return lengths == 0 ? 0 : Math.Acos(Math.Max(-1, Math.Min(1, dot / lengths)));
+  }
 }
 }

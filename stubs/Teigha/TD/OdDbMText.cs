@@ -26,5 +26,16 @@ public class OdDbMText : OdDbEntity {
   public enum AttachmentPoint {
 
   }
+
+  public static OdDbMText cast(Teigha.Core.OdRxObject pObj) {
+    return (OdDbMText)pObj;
+  }
+
+  public Teigha.Core.OdGeVector3d normal() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setNormal(Teigha.Core.OdGeVector3d normal) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public Teigha.Core.OdGePoint3d location() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setLocation(Teigha.Core.OdGePoint3d location) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public Teigha.Core.OdGeVector3d direction() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setDirection(Teigha.Core.OdGeVector3d direction) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

@@ -30,5 +30,7 @@ public class OdDbObject : Teigha.Core.OdGiDrawable {
   public virtual void dxfOutFields(OdDbDxfFiler pFiler) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual void dxfOut(OdDbDxfFiler pFiler) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
   public virtual void subClose() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  public OdDbObjectId objectId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

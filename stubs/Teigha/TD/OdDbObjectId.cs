@@ -35,5 +35,10 @@ public class OdDbObjectId : Teigha.Core.DisposableWrapper {
   public OdDbObject openObject(OpenMode mode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 
   public OdDbDatabase database() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+
+  // The id of no object.
+  public static OdDbObjectId kNull { get { return new OdDbObjectId(IntPtr.Zero, false); } }
+
+  public OdDbObject safeOpenObject(OpenMode mode, bool openErasedOne) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

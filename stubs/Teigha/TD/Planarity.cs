@@ -6,6 +6,8 @@ using System.Runtime.InteropServices;
 namespace Teigha.TD {
 
 public enum Planarity {
-
+  kNonPlanar,
+  kPlanar,
+  kLinear,
 }
 }

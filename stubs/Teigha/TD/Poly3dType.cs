@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 namespace Teigha.TD {
 
 public enum Poly3dType {
+  k3dSimplePoly,
   kSimplePoly,
 }
 }
