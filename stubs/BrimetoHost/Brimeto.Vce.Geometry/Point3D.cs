@@ -57,6 +57,9 @@ namespace Brimeto.Vce.Geometry
             return new Point3D(list.Average(p => p.X), list.Average(p => p.Y), list.Average(p => p.Z));
         }
         public static bool IsDuplicate(Point3D a, Point3D b) => IsDuplicate(a, b, 1e-6);
+        /// <summary>X, Y and Z in that order.</summary>
+        public double[] ToArray() => new[] { X, Y, Z };
+
         public static bool IsDuplicate(ref Point3D a, ref Point3D b) => IsDuplicate(a, b);
         public bool IsDuplicate(Point3D other) => IsDuplicate(this, other, 1e-6);
         public bool IsDuplicate2D(Point3D other) => Distance2D(this, other) <= 1e-6;
