@@ -370,7 +370,7 @@ namespace EVNETO.PageObject
         /// <returns>線番</returns>
         public string GetWireNo(Database db = null)
         {
-            return WireNoUtils.CreateWireNoText(styleLineNumber);
+            return WireNoUtils.CreateWireNoText(styleLineNumber, null, null);
         }
 
         /// <summary>

@@ -2947,7 +2947,7 @@ namespace EVNETO.ProjectObject
             string full_path = nodeId.GetTreeFullPath("\\");
             // Matching uses TreeNode.FullPath, so this relies on the tree using a backslash
             // PathSeparator.
-            return this._projectTree.GetAllNodes().FirstOrDefault(t => t.FullPath == full_path);
+            return _projectTree.GetAllNodes().FirstOrDefault(t => t.FullPath == full_path);
         }
         /// <summary>
         /// 新規ページを作成する(ウィザードで使用されます）
@@ -3000,7 +3000,7 @@ namespace EVNETO.ProjectObject
         {
             // The root is found by its display text and must exist. The list holds the project
             // node first, then every descendant, and nodes without a NodeId tag give null entries.
-            var project_node = this._projectTree.GetAllNodes().FirstOrDefault(t => t.Level == 0 && t.Text == projName);
+            var project_node = _projectTree.GetAllNodes().FirstOrDefault(t => t.Level == 0 && t.Text == projName);
             var pages = ControlUtility.GetAllNodes(project_node.Nodes).Select(t => t.Tag as NodeId).ToList();
             pages.Insert(0, project_node.Tag as NodeId);
             return pages;

@@ -83,6 +83,12 @@ namespace Itjp.Ijcad.DatabaseServices
         /// <summary>Bounding box of the geometry.</summary>
         public virtual Extents3d GeometricExtents => throw new Exception(ErrorStatus.InvalidExtents);
 
+        /// <summary>Tells the drawing the entity's graphics changed (there is no display to refresh here).</summary>
+        public void RecordGraphicsModified(bool setModified)
+        {
+            if (setModified) { Database?.RaiseModified(this); }
+        }
+
         /// <summary>Extents, or null when the entity has none.</summary>
         public Extents3d? Bounds
         {

@@ -50,8 +50,8 @@ namespace EVNETO.DBManager
         public SheetAttribute.Category Category { get; private set; }
         public string FilePath { get; private set; } = string.Empty;
         public bool IncOptions { get; private set; }
-        public int Number { get; private set; }
-        public int Index { get; private set; }
+        public int Number { get; set; }
+        public int Index { get; set; }
 
         public IEnumerable<ReportRowHandle> Symbols => _symbols;
         public IEnumerable<string> Locations => _locations;

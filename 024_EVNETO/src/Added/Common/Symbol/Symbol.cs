@@ -184,13 +184,19 @@ namespace EVNETO.Common.Symbol
             return obj != null && type.IsInstanceOfType(obj);
         }
 
+        /// <summary>True when the object is a block reference holding this class's extended data.</summary>
+        protected bool IsThisSymbol(DBObject obj)
+        {
+            return IsThisSymbol(obj, typeof(BlockReference)) && obj.GetXDataForApplication(GetType().Name) != null;
+        }
+
         /// <summary>The attribute references of the symbol's block reference.</summary>
-        public IList<AttributeReference> GetAttributeList(Transaction tran, Database db)
+        public List<AttributeReference> GetAttributeList(Transaction tran, Database db)
         {
             return GetAttributeList(GetDBObject(tran, db, OpenMode.ForRead));
         }
 
-        public IList<AttributeReference> GetAttributeList(DBObject obj)
+        public List<AttributeReference> GetAttributeList(DBObject obj)
         {
             var list = new List<AttributeReference>();
             var blockRef = obj as BlockReference;

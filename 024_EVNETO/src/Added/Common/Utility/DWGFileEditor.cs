@@ -44,6 +44,12 @@ namespace EVNETO.Common.Utility
             Db = _side.Database;
         }
 
+        /// <summary>A transaction on the drawing's database.</summary>
+        public Transaction StartTransaction()
+        {
+            return Db.TransactionManager.StartTransaction();
+        }
+
         /// <summary>Ends the edit; with save a side database is written back to the file.</summary>
         public void Close(bool save)
         {

@@ -15,7 +15,7 @@ namespace EVNETO.Common.Utility
     public static class Misc
     {
         /// <summary>The column's value as T; a missing column or a null value gives default(T).</summary>
-        public static T Field<T>(DataRow row, object column)
+        public static T Field<T>(this DataRow row, object column)
         {
             var value = GetValue(row, column);
             if (value == null)
