@@ -373,7 +373,7 @@ namespace EVNETO.GUI
         {
             // Each panel keeps its own checked button, so only the panel of the active group is
             // searched. Circuit is returned when nothing on it is checked.
-            Control parent = rdbCircuit.Checked ? pnlCircuit : pnlDevice;
+            System.Windows.Forms.Control parent = rdbCircuit.Checked ? pnlCircuit : pnlDevice;
 
             foreach (KeyValuePair<RadioButton, PageSymbolXDataIO.SymbolKind> kv in _symbolRadio.Where(kv => kv.Key.Parent == parent))
             {

@@ -627,7 +627,7 @@ namespace EVNETO.GUI
                 return;
             }
             //フォルダを追加する
-            NodeId nodeId = ProjectSimpleCreator.AddPageAndFolder(projectNode, this.textBoxProjectName.Text, addedNodes, false);
+            List<NodeId> nodeId = ProjectSimpleCreator.AddPageAndFolder(projectNode, this.textBoxProjectName.Text, addedNodes, false);
 
             ProjectSimpleCreator.RefreshProjectTreeManager(nodeId);
 

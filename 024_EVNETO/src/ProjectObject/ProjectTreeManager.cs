@@ -819,7 +819,7 @@ namespace EVNETO.ProjectObject
         /// <param name="page"></param>
         public void SetZuwakuAndScale(PageNode page, long pageNodeId = 0, bool isDwgImport = false)
         {
-            StringCollection zuwakuName = DwgDictionaryUtils.GetDwgPlotSettingNames(page.ZuwakuFullPath);
+            List<string> zuwakuName = DwgDictionaryUtils.GetDwgPlotSettingNames(page.ZuwakuFullPath);
 
             using (EVNETO.Common.Page.CadDatabase cadDb = new EVNETO.Common.Page.CadDatabase(false))
             {

@@ -82,6 +82,8 @@ namespace Itjp.Ijcad.ApplicationServices
             }
         }
 
-        public IEnumerator GetEnumerator() => _docs.ToList().GetEnumerator();
+        public IEnumerator<Document> GetEnumerator() => _docs.ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -50,6 +50,9 @@ namespace Itjp.Ijcad.Windows
 
         public void Activate(int index) => _tabs.SelectedIndex = index;
 
+        /// <summary>The page at the index.</summary>
+        public Palette this[int index] => new Palette(_tabs.TabPages[index]);
+
         public void Dispose() => _form.Dispose();
     }
 }

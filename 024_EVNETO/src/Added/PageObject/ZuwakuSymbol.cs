@@ -16,8 +16,8 @@ namespace EVNETO.PageObject
 
         public ZuwakuInfo Info { get; set; } = new ZuwakuInfo();
 
-        /// <summary>The frame block's extents, or null.</summary>
-        public Extents3d? Extent { get; private set; }
+        /// <summary>The frame block's extents (empty before a load).</summary>
+        public Extents3d Extent { get; private set; }
 
         public override bool AppLoad(Transaction tran, Database db)
         {
@@ -30,7 +30,7 @@ namespace EVNETO.PageObject
             {
                 return false;
             }
-            Extent = blockRef.Bounds;
+            Extent = blockRef.Bounds ?? new Extents3d();
             return InternalAppLoad(blockRef, GetType().Name);
         }
 

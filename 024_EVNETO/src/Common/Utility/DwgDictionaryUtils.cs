@@ -728,7 +728,7 @@ namespace EVNETO.Common.Utility
         /// drawing-scale one calls this, so the latest call overwrites the version any earlier
         /// store wrote.
         /// </summary>
-        public static bool SaveFileInfoDictionary(Transaction tran, Database db, string formatVersion)
+        public static bool SaveFileInfoDictionary(Transaction tran, Database db, string formatVersion = "2015060501")
         {
             string releaseVersion = SystemManager.GetReleaseVersion();
 

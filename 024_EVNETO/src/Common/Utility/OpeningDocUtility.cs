@@ -157,7 +157,7 @@ namespace EVNETO.Common.Utility
                 return;
             }
 
-            SendMessage(hwnd, SETREDRAW, allow ? (IntPtr)1 : (IntPtr)0, 0);
+            SendMessage(hwnd, SETREDRAW, allow ? 1 : 0, 0);
         }
 
         [DllImport("user32", EntryPoint = "SendMessage")]

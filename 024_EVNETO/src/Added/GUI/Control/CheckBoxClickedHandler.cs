@@ -1,4 +1,5 @@
 namespace EVNETO.GUI.Control
 {
-    public delegate void CheckBoxClickedHandler(object sender, EventArgs e);
+    /// <summary>The header check box of a column was clicked; state is its new check state.</summary>
+    public delegate void CheckBoxClickedHandler(int columnIndex, bool state);
 }

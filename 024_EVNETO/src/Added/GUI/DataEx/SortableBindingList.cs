@@ -23,6 +23,12 @@ namespace EVNETO.GUI.DataEx
         {
         }
 
+        /// <summary>
+        /// Compares two values of the named property for sorting; null leaves it to the default
+        /// comparison.
+        /// </summary>
+        public event System.Func<string, object, object, int?> Comparison;
+
         protected override bool SupportsSortingCore => true;
         protected override bool IsSortedCore => _isSorted;
         protected override PropertyDescriptor SortPropertyCore => _sortProperty;
@@ -39,7 +45,6 @@ namespace EVNETO.GUI.DataEx
                 _unsortedItems = new List<T>(Items);
             }
             var items = new List<T>(Items);
-            var comparer = Comparer<object>.Default;
             // A stable sort, so equal values keep their order.
             var indexed = new List<KeyValuePair<int, T>>();
             for (int i = 0; i < items.Count; i++)
@@ -48,7 +53,9 @@ namespace EVNETO.GUI.DataEx
             }
             indexed.Sort((a, b) =>
             {
-                int result = CompareValues(prop.GetValue(a.Value), prop.GetValue(b.Value));
+                var va = prop.GetValue(a.Value);
+                var vb = prop.GetValue(b.Value);
+                int result = Comparison?.Invoke(prop.Name, va, vb) ?? CompareValues(va, vb);
                 if (direction == ListSortDirection.Descending)
                 {
                     result = -result;
