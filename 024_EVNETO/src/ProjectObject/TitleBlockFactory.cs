@@ -96,6 +96,17 @@ namespace EVNETO.ProjectObject
         /// <summary>
         /// Each entry is {tag, prompt}. GetPageAttrDefault yields them in this order.
         /// </summary>
+        /// <summary>Positions of the page items in AryPageInfo (the page title text is IJPAGE_DESC).</summary>
+        public enum TABLE_PROPERTY
+        {
+            INT_NAME = 0,
+            INT_SCALE_N = 1,
+            INT_SCALE_D = 2,
+            INT_PAGENO = 3,
+            INT_PAGENAME = 4,
+            INT_LOCATIONNO = 5,
+        }
+
         public readonly List<object[]> AryPageInfo = new List<object[]>
         {
             new object[] {"IJPAGE_NAME", "ページ名"}, 

@@ -145,7 +145,7 @@ namespace EVNETO.Common.EVNETOApp
                 {
                     // SQLiteの登録の表記誤りがあると、インストールフォルダへSQLite.Interop.DLLを生成するが、
 					// ソレが出来ずに例外する場合がある…
-                    System.Data.Common.DbProviderFactories.RegisterFactory("System.Data.SQLite", typeof(System.Data.SQLite.SQLiteFactory));
+                    EVNETO.Polyfill.FrameworkCompat.RegisterFactory("System.Data.SQLite", typeof(System.Data.SQLite.SQLiteFactory));
                 }
                 catch
                 {
@@ -184,7 +184,7 @@ namespace EVNETO.Common.EVNETOApp
 					string dllPath = Path.Combine(AppDir, "EVNETOConfig.dll");
 					if (File.Exists(dllPath))
 					{
-						ZipFile.ExtractToDirectory(dllPath, AppConstants.Paths.AppData, true);
+						EVNETO.Polyfill.FrameworkCompat.ExtractToDirectory(dllPath, AppConstants.Paths.AppData, true);
 						System.Threading.Thread.Sleep(500);
 						ini = new ProfileIO();
 					}

@@ -808,19 +808,19 @@ namespace EVNETO.Report.Editor
                 }
                 else
                 {
-                    var rec = GetPageSymbolRecord(changedItem, this._conn);
-                    if (rec != null)
+                    var devRec = GetPageSymbolRecord(changedItem, this._conn);
+                    if (devRec != null)
                     {
                         // 親の行の後ろに加える
-                        var rows = GetSymbolRows(new EVNETOObjId(rec.PageNodeId, rec.ParentHandle));
+                        var rows = GetSymbolRows(new EVNETOObjId(devRec.PageNodeId, devRec.ParentHandle));
                         if (rows.Any())
                         {
                             reportRowIndex = rows.Max(r => this.Report.Rows.IndexOf(r));
                             ++reportRowIndex;
                         }
 
-                        addItems.Add(rec);
-                        generator.CollectOptions(rec, addItems, cman);
+                        addItems.Add(devRec);
+                        generator.CollectOptions(devRec, addItems, cman);
                     }
                 }
 

@@ -163,7 +163,7 @@ namespace EVNETO.Report.Editor
                 {
                     if (repEditors[i].ReportXData.HasSymbol(symbol) || (i == repEditors.Count - 1))
                     {
-                        if (repEditors[i].ApplyChange(symbol) != ReportEditor.ChangeType.Ignored)
+                        if (repEditors[i].ApplyChange(symbol) != EVNETOReportEditor.ApplyStatus.None)
                             result = true;
                     }
                 }
