@@ -8,6 +8,7 @@ using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.Runtime;
 using EVNETO.Command.Helper;
+using EVNETO.DBManager;
 using EVNETO.Common;
 using EVNETO.Common.Interaction;
 using EVNETO.Common.Page;

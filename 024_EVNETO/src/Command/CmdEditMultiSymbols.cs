@@ -16,6 +16,7 @@ using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 using HelperUtils = EVNETO.Command.Helper.ProjectMenuCommandUtils;
 
 using EVNETO.Command.Helper;
+using EVNETO.DBManager;
 using EVNETO.Common;
 using EVNETO.Common.Page;
 using EVNETO.Common.Interaction;
