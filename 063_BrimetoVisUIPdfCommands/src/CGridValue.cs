@@ -3,6 +3,9 @@ namespace Brimeto.Vis.UI.PdfCommands
   using ResourceMultilanguageString = StrongTypedStringTable;
   public class CGridValue
   {
+    /// <summary>The text of a value not given.</summary>
+    public const string STR_INVALIDVALUE = "---";
+
     virtual public void SetValue (string sValue, bool bIsAssumed)
     {
       m_sValue = sValue;

@@ -161,7 +161,7 @@ namespace Brimeto.Vis.UI.PdfCommands
 				oTicket.StrokeThickness = m_nMarkerSize * 0.75;
 				oTicket.DragStarted += _OnMarkerDragStarted;
 
-				if (oPoint.m_nType == PointType.LastPoint)
+				if (oPoint.m_nType == POINTTYPE.LastPoint)
 				{
 					oTicket.Stroke = POINT_FOREGROUND_BRUSH;
 				}

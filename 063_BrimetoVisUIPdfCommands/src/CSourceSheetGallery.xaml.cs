@@ -517,7 +517,7 @@ namespace Brimeto.Vis.UI.PdfCommands
 				{
 					return;
 				}
-				cSinglePage.Initialize(cImageInfo, bLoadFromThumbnail: true);
+				cSinglePage.Initialize(cImageInfo, bUseThumbnailImage: true);
 				CImageCache.Get().UpdateCachedImage(cImageInfo);
 			}
 			catch (Exception)
@@ -599,7 +599,7 @@ namespace Brimeto.Vis.UI.PdfCommands
 				{
 					CSinglePage cSinglePage = new CSinglePage();
 					m_oListPages.Items.Add(cSinglePage);
-					cSinglePage.Initialize(allImage, bLoadFromThumbnail: true);
+					cSinglePage.Initialize(allImage, bUseThumbnailImage: true);
 				}
 				m_oListPages.UpdateLayout();
 				m_oListPages.SelectAndFocusFirstItem();

@@ -7,5 +7,6 @@ namespace Brimeto.Vis.UI.PdfCommands
 		UNKNOWN,
 		LABEL,
 		CENTERLINE,
+		LastPoint,
 	}
 }

@@ -12,6 +12,8 @@ namespace Brimeto.Vce.UI.UIManager
     {
         public UIProject(string name = "Project") : base(name) { IsNew = true; }
         public bool IsNew { get; set; }
+        /// <summary>The project keeps its files in a folder of its own (beside the project file).</summary>
+        public bool UsingProjectFolder { get; set; }
         /// <summary>The core project under this one.</summary>
         public Brimeto.Vce.Core.Components.Project VceCoreProject => this;
 

@@ -5,15 +5,11 @@ namespace Brimeto.Vis.Model
 {
     public class CResult
     {
-        public WINERROR m_nError;
+        public long m_nError;
         public string m_sError;
         public CResult m_oInner;
 
-        public CResult(int nError, string sError) : this((WINERROR)nError, sError)
-        {
-        }
-
-        public CResult(WINERROR nError, string sError)
+        public CResult(long nError, string sError)
         {
             m_nError = nError;
             m_sError = sError;
@@ -24,7 +20,7 @@ namespace Brimeto.Vis.Model
         }
 
         /// <summary>A failure with a message of its own over an inner failure.</summary>
-        public CResult(string sError, CResult oInner) : this(oInner != null ? oInner.m_nError : WINERROR.E_FAIL, sError + (oInner != null ? ": " + oInner.m_sError : string.Empty))
+        public CResult(string sError, CResult oInner) : this(oInner != null ? oInner.m_nError : (long)WINERROR.E_FAIL, sError + (oInner != null ? ": " + oInner.m_sError : string.Empty))
         {
             m_oInner = oInner;
         }
@@ -35,9 +31,9 @@ namespace Brimeto.Vis.Model
 
         public static CResult FromException(Exception oException) => new CResult(WINERROR.E_FAIL, oException.Message);
 
-        public bool Failed() => m_nError != WINERROR.SUCCESS;
+        public bool Failed() => m_nError != 0;
 
-        public bool Succeeded() => m_nError == WINERROR.SUCCESS;
+        public bool Succeeded() => m_nError == 0;
 
         public override string ToString() => m_sError;
     }

@@ -17,6 +17,9 @@ namespace Brimeto.Vis.UI.Core
                 Owner = oOwner;
         }
 
+        /// <summary>Shows the dialog modally: true where it closed with OK.</summary>
+        public new bool ShowDialog() => base.ShowDialog() == true;
+
         /// <summary>Closes the dialog once the dispatcher is free (used while it initializes).</summary>
         protected void PostCloseMessage()
         {

@@ -6,7 +6,7 @@ namespace Brimeto.Vis.UI.Core
     public class CProgress : IProgress
     {
         /// <summary>The error a cancelled operation ends with.</summary>
-        public const WINERROR kCancelledError = WINERROR.CANCELLED;
+        public const long kCancelledError = 1223;
 
         public string Text { get; private set; } = string.Empty;
         public long Range { get; private set; }

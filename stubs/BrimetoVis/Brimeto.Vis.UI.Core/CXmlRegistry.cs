@@ -102,6 +102,15 @@ namespace Brimeto.Vis.UI.Core
             }
         }
 
+        /// <summary>Saves and lets the document go; reading again needs LoadDefaultDatabase.</summary>
+        public CResult Close()
+        {
+            CResult oResult = Flush();
+            m_oDocument = new XmlDocument();
+            m_oDocument.AppendChild(m_oDocument.CreateElement("Registry"));
+            return oResult;
+        }
+
         private XmlNode _Node(string sKey, bool bCreate)
         {
             XmlNode oNode = m_oDocument.DocumentElement;
