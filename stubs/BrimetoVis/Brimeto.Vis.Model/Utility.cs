@@ -1,5 +1,5 @@
 // Stand-in for the host's Vis SDK: small helpers.
-namespace Brimeto.Vis.Tools
+namespace Brimeto.Vis.Model
 {
     public static class Utility
     {
