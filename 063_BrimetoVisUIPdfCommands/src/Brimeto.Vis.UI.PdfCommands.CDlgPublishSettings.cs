@@ -146,7 +146,7 @@ namespace Brimeto.Vis.UI.PdfCommands {
         protected virtual Brimeto.Vis.Model.CResult _ReloadAllLayerCombos() {
             Brimeto.Vis.Model.CResult oResult;
             try {
-                oResult = this.LoadCyrarexLayers(out m_oCachedLayers);
+                oResult = LoadCyrarexLayers(out m_oCachedLayers);
                 if (oResult.Failed()) {
                     return oResult;
                 }
