@@ -9,5 +9,20 @@ namespace Brimeto.Vce.Alignment
         public ProfileView(uint serialNumber) : base(serialNumber) { }
 
         public HorizontalAlignment HorizontalAlignment { get; set; }
+
+        /// <summary>The cross-section view of this profile view (made in the same container the first time).</summary>
+        public CrossSectionView Create_XS_View()
+        {
+            var container = GetSite() as Brimeto.Vce.Core.Components.EntityContainerBase;
+            if (container == null)
+                return null;
+            var view = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<CrossSectionView>(container), v => v.ProfileViewSerialNumber == SerialNumber);
+            if (view == null)
+            {
+                view = container.Add<CrossSectionView>();
+                view.ProfileViewSerialNumber = SerialNumber;
+            }
+            return view;
+        }
     }
 }

@@ -17,7 +17,14 @@ namespace Brimeto.Vce.Alignment
         public double Station { get; set; }
         public uint Layer { get; set; }
 
+        public StoredCrossSectionConnectMethod ConnectionType { get; set; }
+        public bool Visible { get; set; } = true;
+
         public int Count => nodes.Count;
+        public void AddNode(CrossSectionNode node) => nodes.Add(node);
+
+        /// <summary>Orders the nodes by offset, left to right.</summary>
+        public void Sort() => nodes.Sort((a, b) => a.X.CompareTo(b.X));
         public CrossSectionNode this[int index] => nodes[index];
         public void InsertNode(CrossSectionNode node, int index) => nodes.Insert(index, node);
         public void RemoveNode(int index) => nodes.RemoveAt(index);

@@ -20,6 +20,8 @@ namespace Brimeto.Vce.Interfaces.Client
         StaticSelections = 8,
         /// <summary>Project points (and the monitoring points collection) live in the world view.</summary>
         Points = WorldView,
-        MonitoringObjectsCollection = WorldView
+        MonitoringObjectsCollection = WorldView,
+        /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
+        Snapins = WorldView
     }
 }

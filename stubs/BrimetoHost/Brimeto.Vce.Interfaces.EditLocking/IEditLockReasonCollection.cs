@@ -1,0 +1,10 @@
+// Stand-in for the host application's edit locking: the reasons a member is locked against editing.
+using System.Collections.Generic;
+
+namespace Brimeto.Vce.Interfaces.EditLocking
+{
+    public interface IEditLockReasonCollection : IEnumerable<string>
+    {
+        bool IsEmpty { get; }
+    }
+}
