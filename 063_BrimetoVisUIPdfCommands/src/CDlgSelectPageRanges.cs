@@ -44,9 +44,9 @@ public partial class CDlgSelectPageRanges : CDialog {
 
 			// Add the page range template string.
 			if (oConverter.PageCount == 1) {
-				m_oEditPageRanges.Text = "0";
+				m_oEditPageRanges.Text = "1";
 			} else {
-				m_oEditPageRanges.Text = string.Format("0-{0}", oConverter.PageCount);
+				m_oEditPageRanges.Text = string.Format("1-{0}", oConverter.PageCount);
 			}
 			this.m_nDocumentPageCount = oConverter.PageCount;
 			// Close the document so the file is available for future commands.
