@@ -35,6 +35,7 @@ namespace Brimeto.Host.Runner
         {
             this.output = output;
             Services[typeof(IMessageBoxService)] = new ConsoleMessageBoxService(output);
+            Services[typeof(Microsoft.Extensions.Logging.ILoggerFactory)] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
         }
 
         public UIProject Project { get; private set; }
