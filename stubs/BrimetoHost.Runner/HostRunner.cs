@@ -142,7 +142,16 @@ namespace Brimeto.Host.Runner
 
             foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters))
             {
-                bool isCommand = typeof(CommandBase).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(CommandAttribute), false).Length > 0;
+                bool isCommand;
+                try
+                {
+                    isCommand = typeof(CommandBase).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(CommandAttribute), false).Length > 0;
+                }
+                catch (TypeLoadException)
+                {
+                    // Mono has no WPF: types built on WPF classes (or holding them) do not load; the host skips them.
+                    continue;
+                }
                 if (isCommand && typeof(CommandBase).IsAssignableFrom(type))
                 {
                     var command = (CommandBase)Create(type);
