@@ -25,6 +25,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Alignments and the corridors built on them.</summary>
         Alignments = 9,
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
-        RoadDesign = Alignments
+        RoadDesign = Alignments,
+        /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
+        Snapins = WorldView
     }
 }
