@@ -20,6 +20,9 @@ namespace Brimeto.Rw.Core.VectorMath {
         public bool IsUndefined {
             get { return double.IsNaN( X ) || double.IsNaN( Y ); }
         }
+        public double[] ToArray() {
+            return new double[] { X, Y };
+        }
         public double Distance( Point2D other ) {
             return Distance( this, other );
         }

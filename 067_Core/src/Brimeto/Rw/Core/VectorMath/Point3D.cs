@@ -34,6 +34,20 @@ namespace Brimeto.Rw.Core.VectorMath {
         public double SquaredDistance( Point3D other ) {
             return SquaredDistance( this, other );
         }
+        /// <summary>
+        /// Squared distance in plan (X and Y only).
+        /// </summary>
+        public double SquaredDistance2D( Point3D other ) {
+            double dx = X - other.X;
+            double dy = Y - other.Y;
+            return ( dx * dx ) + ( dy * dy );
+        }
+        /// <summary>
+        /// Distance to the line through linePoint along direction (any length but zero).
+        /// </summary>
+        public double DistanceToLine( Vector3D direction, Point3D linePoint ) {
+            return Vector3D.CrossProduct( direction, new Vector3D( linePoint, this ) ).Length() / direction.Length();
+        }
         public static double SquaredDistance( Point3D a, Point3D b ) {
             double dx = a.X - b.X;
             double dy = a.Y - b.Y;

@@ -113,6 +113,17 @@ namespace Brimeto.Rw.Core.Interpolation.Parametric
     public double Length2D() => this.ArcLength(1.0, true);
 
     /// <summary>
+    /// Arc length of the curve from parameter 0 to parameter.
+    /// </summary>
+    public double LengthAtParametric(double parameter) => this.ArcLength(Clamp(parameter), false);
+
+    /// <summary>
+    /// The parameter at which the arc length from parameter 0 reaches length (clamped to the
+    /// curve).
+    /// </summary>
+    public double ParametricAtLength(double length) => this.ParameterAtArcLength(length);
+
+    /// <summary>
     /// The point at arc length station, where stations start..end span the whole curve.
     /// </summary>
     public Point3D EvaluateAtStation(double station, double start, double end)

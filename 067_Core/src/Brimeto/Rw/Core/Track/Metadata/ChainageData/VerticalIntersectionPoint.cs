@@ -30,9 +30,9 @@ namespace Brimeto.Rw.Core.Track.Metadata.ChainageData
 			else
 			{
 				Radius = radius;
-				// The sign of the radius sets the rounding: for example 2000 gives Up, -2000 gives
-				// Down, and 0 gives Flat.
-				RoundingType = radius > 0 ? VerticalIntersectionRoundingType.Up : (radius < 0 ? VerticalIntersectionRoundingType.Down : VerticalIntersectionRoundingType.Flat);
+				// The sign of the radius sets the rounding: for example 2000 gives Sag, -2000 gives
+				// Crest, and 0 gives Flat.
+				RoundingType = radius > 0 ? VerticalIntersectionRoundingType.Sag : (radius < 0 ? VerticalIntersectionRoundingType.Crest : VerticalIntersectionRoundingType.Flat);
 			}
 
 			VirtualElevation = virtualElevation;

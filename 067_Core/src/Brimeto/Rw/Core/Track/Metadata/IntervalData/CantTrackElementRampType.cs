@@ -16,5 +16,9 @@ namespace Brimeto.Rw.Core.Track.Metadata.IntervalData
     SShape = 12,
     Bloss1 = 13,
     ViennaArc = 14,
+    /// <summary>A ramp that includes both rails (both sides canted).</summary>
+    includes = 100,
+    /// <summary>A ramp starting on both rails (both sides canted).</summary>
+    starting = 101,
   }
 }

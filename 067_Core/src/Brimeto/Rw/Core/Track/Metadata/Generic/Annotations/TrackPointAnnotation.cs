@@ -33,7 +33,7 @@ namespace Brimeto.Rw.Core.Track.Metadata.Generic.Annotations
         /// <param name="localStation">The chainage based on the local grid.</param>
         /// <param name="code">The report code.</param>
         public TrackPointAnnotation(double localStation, string code)
-            : this(TrackAnnotationType.Location, localStation, code)
+            : this(TrackAnnotationType.TrackPoint, localStation, code)
         {
         }
 

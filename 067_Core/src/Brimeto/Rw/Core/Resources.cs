@@ -1,0 +1,12 @@
+namespace Brimeto.Rw.Core
+{
+  /// <summary>
+  /// Messages of the part's own exceptions.
+  /// </summary>
+  internal static class Resources
+  {
+    internal static string TrackGlobalStationOutOfRange => "The global station {0} lies outside the track.";
+
+    internal static string ImpossibaruCalculation => "The calculation cannot be carried out for this track.";
+  }
+}
