@@ -329,7 +329,7 @@ internal static class ImuProcessingExtensions
                     }
                 }
 
-                if (calibData == null || calibData.Status != CalibStatus.Success)
+                if (calibData == null || calibData.Status != CalibrationStatus.Valid)
                 {
                     throw new ArgumentException("No callibration data");
                 }

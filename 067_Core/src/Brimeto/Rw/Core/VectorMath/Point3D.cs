@@ -48,6 +48,12 @@ namespace Brimeto.Rw.Core.VectorMath {
         public double DistanceToLine( Vector3D direction, Point3D linePoint ) {
             return Vector3D.CrossProduct( direction, new Vector3D( linePoint, this ) ).Length() / direction.Length();
         }
+        /// <summary>
+        /// Distance in plan (X and Y only).
+        /// </summary>
+        public static double Distance2D( Point3D a, Point3D b ) {
+            return Math.Sqrt( a.SquaredDistance2D( b ) );
+        }
         public static double SquaredDistance( Point3D a, Point3D b ) {
             double dx = a.X - b.X;
             double dy = a.Y - b.Y;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Brimeto.Rw.Core.VectorMath
 {
@@ -105,6 +106,32 @@ namespace Brimeto.Rw.Core.VectorMath
         new[] { column1.Z, column2.Z, column3.Z }
       })
     {
+    }
+
+    /// <summary>
+    /// The pseudo-inverse V·S⁺·Uᵀ (n rows of m values); singular values near zero are left out.
+    /// </summary>
+    public double[][] PseudoInverse()
+    {
+      int m = U.Length;
+      int n = S.Length;
+      double tolerance = S.Max() * Math.Max(m, n) * 1e-15;
+      double[][] result = new double[n][];
+      for (int i = 0; i < n; i++)
+      {
+        result[i] = new double[m];
+        for (int j = 0; j < m; j++)
+        {
+          double sum = 0;
+          for (int k = 0; k < n; k++)
+          {
+            if (S[k] > tolerance)
+              sum += V[i][k] * U[j][k] / S[k];
+          }
+          result[i][j] = sum;
+        }
+      }
+      return result;
     }
 
     /// <summary>

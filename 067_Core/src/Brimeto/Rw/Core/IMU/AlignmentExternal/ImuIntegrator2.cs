@@ -38,7 +38,7 @@ namespace Brimeto.Rw.Core.IMU.AlignmentExternal
        
 
         public bool EarthRatePlausible => _earthRatePlausible;
-        public void WriteMessage(ImuRawDataMessage message)
+        public void WriteMessage(ImuDataMessage message)
         {
             // Both corrections are rates, so they are scaled by GyroIntegralTime to match the
             // integrated gyro increments.

@@ -63,12 +63,29 @@ namespace Brimeto.Rw.Core.IMU.MotionDetection
 		}
 
 		/// <summary>
-		/// The third argument is passed to a constructor that does not appear here; no claim is
-		/// made about which field it sets.
+		/// The third argument is the length of a leveling window in seconds.
 		/// </summary>
 		public MotionDetector(int imuFreqency, FrequencyFilterSettings filterSettings)
 			: this(imuFreqency, filterSettings, 10)
 		{
+		}
+
+		/// <summary>
+		/// A window holds levelingSeconds of samples; the stability checks run once a second. A
+		/// notch filter setting filters the three accelerations.
+		/// </summary>
+		public MotionDetector(int imuFreqency, FrequencyFilterSettings filterSettings, int levelingSeconds)
+		{
+			imuFrequency = imuFreqency;
+			maxDataCount = levelingSeconds * imuFreqency;
+			reportFrequency = imuFreqency;
+			statistics = new OnlineStatistics();
+			this.filterSettings = filterSettings ?? FrequencyFilterSettings.None;
+			if (this.filterSettings.Type != FilterType.None) {
+				accelerationXFilter = new IIRNotchFilter(this.filterSettings.FilterFrequency, this.filterSettings.Quality, imuFreqency);
+				accelerationYFilter = new IIRNotchFilter(this.filterSettings.FilterFrequency, this.filterSettings.Quality, imuFreqency);
+				accelerationZFilter = new IIRNotchFilter(this.filterSettings.FilterFrequency, this.filterSettings.Quality, imuFreqency);
+			}
 		}
 
 		public int IMUFreqency
@@ -145,7 +162,7 @@ namespace Brimeto.Rw.Core.IMU.MotionDetection
 			}
 		}
 
-		public MotionDetectorStatus Update(ImuRawDataMessage raw, bool isAligning)
+		public MotionDetectorStatus Update(ImuDataMessage raw, bool isAligning)
 		{
 			// A special request replaces the threshold with Duration seconds of samples, e.g. 30 s
 			// at 100 Hz gives 3000.

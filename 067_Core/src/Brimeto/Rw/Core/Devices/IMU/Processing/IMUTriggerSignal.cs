@@ -46,7 +46,7 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
         /// interpolated between the prev and next messages and rounded to whole ticks. The delta is
         /// the full odometer change from prev to next.
         /// </summary>
-        public static IMUTriggerSignal InterpolateFrom(ImuRawDataMessage prev, ImuRawDataMessage next)
+        public static IMUTriggerSignal InterpolateFrom(ImuDataMessage prev, ImuDataMessage next)
         {
 
             var time0 = next.LastTriggerMs;

@@ -1,0 +1,9 @@
+namespace Brimeto.Rw.Core.IMU.Models
+{
+	/// <summary>
+	/// A message the IMU sends.
+	/// </summary>
+	public interface IImuDataMessage
+	{
+	}
+}
