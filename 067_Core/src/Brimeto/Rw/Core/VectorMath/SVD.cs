@@ -17,6 +17,9 @@ namespace Brimeto.Rw.Core.VectorMath
     /// <summary>Singular values, one for each column.</summary>
     public double[] S { get; }
 
+    /// <summary>The singular values, as S.</summary>
+    public double[] W => S;
+
     /// <summary>Right singular vectors, n rows of n values.</summary>
     public double[][] V { get; }
 

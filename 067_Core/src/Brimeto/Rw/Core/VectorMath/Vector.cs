@@ -44,6 +44,8 @@ namespace Brimeto.Rw.Core.VectorMath
 
         public static Vector operator *(Vector a, double f) => new Vector(a.content.Select(x => x * f).ToArray());
 
+        public static Vector operator *(double f, Vector a) => a * f;
+
         public override string ToString()
         {
             return "(" + string.Join(", ", this.content.Select(x => x.ToString(CultureInfo.InvariantCulture))) + ")";

@@ -78,6 +78,12 @@ namespace Brimeto.Rw.Core.VectorMath {
         public double DotProduct( Vector3D other ) {
             return DotProduct( this, other );
         }
+        /// <summary>
+        /// The unsigned angle to other in radians, 0..π.
+        /// </summary>
+        public double Angle( Vector3D other ) {
+            return Angle( this, other );
+        }
         public Vector3D CrossProduct( Vector3D other ) {
             return CrossProduct( this, other );
         }

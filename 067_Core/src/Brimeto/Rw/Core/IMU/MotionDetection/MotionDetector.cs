@@ -81,7 +81,7 @@ namespace Brimeto.Rw.Core.IMU.MotionDetection
 			reportFrequency = imuFreqency;
 			statistics = new OnlineStatistics();
 			this.filterSettings = filterSettings ?? FrequencyFilterSettings.None;
-			if (this.filterSettings.Type != FilterType.None) {
+			if (this.filterSettings.Type != FrequencyFilterSettings.FilterType.None) {
 				accelerationXFilter = new IIRNotchFilter(this.filterSettings.FilterFrequency, this.filterSettings.Quality, imuFreqency);
 				accelerationYFilter = new IIRNotchFilter(this.filterSettings.FilterFrequency, this.filterSettings.Quality, imuFreqency);
 				accelerationZFilter = new IIRNotchFilter(this.filterSettings.FilterFrequency, this.filterSettings.Quality, imuFreqency);

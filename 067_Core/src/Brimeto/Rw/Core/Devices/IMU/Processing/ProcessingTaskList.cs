@@ -19,6 +19,8 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
 
         public bool CallibrateRollPitch { get; set; }
 
+        public bool CallibrateYaw { get; set; }
+
         public bool AccelerometerPreprocessing { get; set; }
 
         public bool RemoveReverseDirveRegions { get; set; }

@@ -599,6 +599,17 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		}
 
 		/// <summary>
+		/// The measured acceleration turned from the IMU's axes into the level frame by the IMU's
+		/// own roll and pitch. With a perfect attitude it points straight along Z; any tilt left
+		/// is the drift between the attitude and the accelerometers.
+		/// </summary>
+		public Vector3D GetTrueAcceleration()
+		{
+			TrolleyIMUDataPoint.ComputeCoordinateSystem(0.0, Pitch, Roll, out Vector3D forward, out Vector3D right, out Vector3D up);
+			return (right * AccelX) + (forward * AccelY) + (up * AccelZ);
+		}
+
+		/// <summary>
 		/// Total tilt is the angle between the corrected acceleration and the Z axis. A vector
 		/// lying exactly on Z gives zero.
 		/// </summary>
