@@ -6,8 +6,8 @@ using Brimeto.Rw.Core.Track.Geometry;
 using Brimeto.Rw.Core.Track.Metadata;
 using Brimeto.Rw.Core.Track.Metadata.ChainageData;
 using BSplineTrack = Brimeto.Rw.Core.Track.BSplineTrack;
-using ITrackInfo = Brimeto.Rw.Core.Track.Projection.ITrackInfo;
-using ITrackProjectionResult = Brimeto.Rw.Core.Track.Projection.ITrackProjectionResult;
+using ITrackInfo = Brimeto.Rw.Core.Track.ITrackInfo;
+using ITrackProjectionResult = Brimeto.Rw.Core.Track.ITrackProjectionResult;
 using Point3D = Brimeto.Rw.Core.VectorMath.Point3D;
 
 namespace Brimeto.Rw.Core.Track.Merge
