@@ -13,7 +13,7 @@ namespace Brimeto.Vce.Services.Monitoring
     /// <summary>
     /// Converts between cloud monitoring DTOs and local monitoring records in both directions.
     /// </summary>
-    public class MonitoringMapper : IMonitoringMapper
+    public partial class MonitoringMapper : IMonitoringMapper
     {
         public CYRAREXMonitoringProjectSettingsDto Map(IMonitoringProjectSettings src)
         {
@@ -217,5 +217,6 @@ namespace Brimeto.Vce.Services.Monitoring
                 PointId = src.PointId
             };
         }
+
     }
 }

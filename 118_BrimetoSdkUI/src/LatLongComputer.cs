@@ -14,7 +14,7 @@ using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Localizer;
 
 using ICoordinateSystemDefinition = Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition;
-using IComputation = Brimeto.Vce.Interfaces.Snapin.IComputation;
+using IComputation = Brimeto.Sdk.UI.IComputation;
 
 
 
@@ -149,7 +149,7 @@ namespace Brimeto.Sdk.UI
             return _transformer;
         }
 
-        private Brimeto.Vce.Interfaces.Units.ICoordinate SetupCoordinateFormatter(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view)//Has to depend on the view, because the project could change.
+        private Brimeto.Vce.Coordinates.ICoordinate SetupCoordinateFormatter(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view)//Has to depend on the view, because the project could change.
         {
             if (view is IRenderedModel rmView)
             {

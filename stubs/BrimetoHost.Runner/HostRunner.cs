@@ -9,6 +9,11 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.License;
+using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.UI.BaseCommands;
@@ -29,12 +34,17 @@ namespace Brimeto.Host.Runner
         public HostRunner(TextWriter output)
         {
             this.output = output;
+            Services[typeof(IMessageBoxService)] = new ConsoleMessageBoxService(output);
+            Services[typeof(Microsoft.Extensions.Logging.ILoggerFactory)] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
         }
 
         public UIProject Project { get; private set; }
         public List<IImporter> Importers { get; } = new List<IImporter>();
         public List<IExporter> Exporters { get; } = new List<IExporter>();
         public List<object> Initializers { get; } = new List<object>();
+
+        /// <summary>The host's services the parts' constructors can ask for.</summary>
+        public Dictionary<Type, object> Services { get; } = new Dictionary<Type, object>();
 
         public static string UsageText =>
             "usage: BrimetoHost.Runner <part.dll> [--no-window] (--list | --command <key> [args...] | --import <file> | --export <file>)";
@@ -132,7 +142,16 @@ namespace Brimeto.Host.Runner
 
             foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters))
             {
-                bool isCommand = typeof(CommandBase).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(CommandAttribute), false).Length > 0;
+                bool isCommand;
+                try
+                {
+                    isCommand = typeof(CommandBase).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(CommandAttribute), false).Length > 0;
+                }
+                catch (TypeLoadException)
+                {
+                    // Mono has no WPF: types built on WPF classes (or holding them) do not load; the host skips them.
+                    continue;
+                }
                 if (isCommand && typeof(CommandBase).IsAssignableFrom(type))
                 {
                     var command = (CommandBase)Create(type);
@@ -174,6 +193,11 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("error: no importer reads " + file);
                 return Failed;
             }
+            if (importer is ILicense licensed && !licensed.IsLicenseValid())
+            {
+                output.WriteLine("not licensed: " + importer.GetType().Name);
+                return NotLicensed;
+            }
             var information = new ImportInformation();
             var imported = importer.Import(file, Project, information, null, out _);
             foreach (var message in information.Messages)
@@ -192,21 +216,54 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("error: no exporter writes " + file);
                 return Failed;
             }
-            exporter.Export(Project, new ExportInputData(), file);
+            if (exporter is ILicense licensed && !licensed.IsLicenseValid())
+            {
+                output.WriteLine("not licensed: " + exporter.GetType().Name);
+                return NotLicensed;
+            }
+            exporter.Export(Project, new ExportInputData(Members(Project.GetMemberContainer(MandatoryContainers.Root))) { FileName = file }, file);
             output.WriteLine("exported " + file + " with " + exporter.GetType().Name);
             return Ok;
+        }
+
+        /// <summary>The members under a container, depth first: what the user selects with "select all".</summary>
+        private static IEnumerable<ISnapIn> Members(EntityContainerBase container)
+        {
+            foreach (var member in container)
+            {
+                yield return member;
+                if (member is EntityContainerBase inner)
+                    foreach (var m in Members(inner))
+                        yield return m;
+            }
         }
 
         /// <summary>Creates a part's class through its parameterless constructor (public or not); classes that need services are skipped.</summary>
         private object Create(Type type)
         {
             var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            object[] arguments = null;
+            if (ctor == null)
+            {
+                // The host hands its services to the constructors that ask for them.
+                ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => Services.ContainsKey(p.ParameterType)));
+                arguments = ctor?.GetParameters().Select(p => Services[p.ParameterType]).ToArray();
+            }
             if (ctor == null)
             {
                 output.WriteLine("skipped " + type.FullName + ": it has no parameterless constructor");
                 return null;
             }
-            return ctor.Invoke(null);
+            try
+            {
+                return ctor.Invoke(arguments);
+            }
+            catch (TargetInvocationException e)
+            {
+                // A host logs an extension it cannot create and goes on with the others.
+                output.WriteLine("skipped " + type.FullName + ": " + (e.InnerException ?? e).GetBaseException().Message);
+                return null;
+            }
         }
     }
 }

@@ -13,7 +13,7 @@ using BaseType.Units;
 namespace DQMtype
 {
 	[TUnitName("DQMtype")]
-	public class TDQMCurveEty : TDQMEntityBase
+	public partial class TDQMCurveEty : TDQMEntityBase
 	{
 		internal TDQMPointEty firstPoint;
 		internal TDQMPointEty secondPoint;
@@ -211,8 +211,8 @@ namespace DQMtype
 			Stream.Write(homeXAxisOut, sizeof(byte));
 			homeYAxisOut = (byte)homeYAxisVar;
 			Stream.Write(homeYAxisOut, sizeof(byte));
-			DQMtype.Units.DQMtype.WritePtDefnToStream(Stream, Point3Def);
-			DQMtype.Units.DQMtype.WritePtDefnToStream(Stream, Point4Def);
+			DQMtype.Units.DQMtype.WriteCurveDefnPtToStream(Stream, Point3Def);
+			DQMtype.Units.DQMtype.WriteCurveDefnPtToStream(Stream, Point4Def);
 			return funcresult;
 		}
 
@@ -233,8 +233,8 @@ namespace DQMtype
 			{
 				// Points are stored by entity index, so the referenced point entities must already
 				// be loadable through EntityManager when this curve is read.
-				firstPoint = DQMtype.Units.DQMtype.LoadPtFromStream(Stream, EntityManager);
-				secondPoint = DQMtype.Units.DQMtype.LoadPtFromStream(Stream, EntityManager);
+				firstPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
+				secondPoint = DQMtype.Units.DQMtype.ReadPointRefFromStream(Stream, EntityManager);
 				// Each read is checked for its full width; for example, reading 5 of 8 bytes
 				// raises "3 too few bytes read from stream".
 				count = Stream.Read(ref billowIn, sizeof(double));
@@ -269,8 +269,8 @@ namespace DQMtype
 					throw EStreamError.CreateFmt(@"%d too few bytes read from stream", new object[]{ sizeof(byte) - count});
 				}
 				homeYAxisVar = (axis_var_type)homeYAxisIn;
-				Point3Def = DQMtype.Units.DQMtype.ReadPtDefnFromStream(Stream, EntityManager);
-				Point4Def = DQMtype.Units.DQMtype.ReadPtDefnFromStream(Stream, EntityManager);
+				Point3Def = DQMtype.Units.DQMtype.ReadCurveDefnPtFromStream(Stream, EntityManager);
+				Point4Def = DQMtype.Units.DQMtype.ReadCurveDefnPtFromStream(Stream, EntityManager);
 				funcresult = true;
 			}
 			return funcresult;
@@ -301,7 +301,7 @@ namespace DQMtype
 	}
 
 	[TUnitName("DQMtype")]
-	public class TDQMTextEty : TDQMEntityBase
+	public partial class TDQMTextEty : TDQMEntityBase
 	{
 		internal double xCoord;
 		internal double yCoord;

@@ -7,7 +7,7 @@ using Borland.Delphi;
 namespace DQMtype
 {
     [Borland.Delphi.TUnitNameAttribute("DQMtype")]
-    public class TDQMSpiralEty : DQMtype.TDQMEntityBase
+    public partial class TDQMSpiralEty : DQMtype.TDQMEntityBase
     {
         #region Fields
         internal TDQMPointEty startPoint;
@@ -776,6 +776,7 @@ namespace BaseType
         }
     }
 }
+#if WITH_MISSING_UNITS // the coordinate system unit needs the coordinate system database library, which is not here
 namespace CoordinateSystem
 {
     [System.Runtime.InteropServices.StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -821,3 +822,4 @@ namespace CoordinateSystem
         }
     }
 }
+#endif

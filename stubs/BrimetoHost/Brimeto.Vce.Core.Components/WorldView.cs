@@ -7,8 +7,17 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>The container of what the views show.</summary>
-    public class WorldView : EntityContainerBase
+    public class WorldView : EntityContainerBase, Brimeto.Vce.Interfaces.Client.IWorldView
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
+        public LineMarkingSettings LineMarkingSettings { get; } = new LineMarkingSettings();
+
+        /// <summary>How many callers have paused the graphics cache; it rebuilds when the last one resumes.</summary>
+        public int GraphicsCachePauseCount { get; private set; }
+
+        public void PauseGraphicsCache(bool pause)
+        {
+            GraphicsCachePauseCount = pause ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
+        }
     }
 }

@@ -11,6 +11,16 @@ namespace Brimeto.Vce.Data.Interfaces
         Cad,
         Road,
         Survey,
-        PointCloud
+        PointCloud,
+        Field,
+        Vehicle,
+        Variable,
+        GenioRoad,
+        General,
+        Direct,
+        Viewer,
+        Group_1,
+        Imagery,
+        Tool
     }
 }

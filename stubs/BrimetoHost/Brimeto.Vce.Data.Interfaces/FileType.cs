@@ -25,6 +25,10 @@ namespace Brimeto.Vce.Data.Interfaces
         Trk,
         Sdf,
         Utility,
-        StandAlone
+        StandAlone,
+        GPSeismic,
+        Data,
+        None,
+        Files
     }
 }

@@ -20,6 +20,8 @@ namespace Brimeto.Vce.Geometry
         public Point3D(double x, double y, double z) { X = x; Y = y; Z = z; }
         public Point3D(Point3D p) { X = p.X; Y = p.Y; Z = p.Z; }
 
+        /// <summary>The height is known.</summary>
+        public bool Is1D => !double.IsNaN(Z);
         public bool Is2D => !double.IsNaN(X) && !double.IsNaN(Y);
         public bool Is3D => Is2D && !double.IsNaN(Z);
         public bool IsUndefined => double.IsNaN(X) && double.IsNaN(Y) && double.IsNaN(Z);
@@ -47,6 +49,7 @@ namespace Brimeto.Vce.Geometry
         public static double SquaredDistance(Point3D a, Point3D b) { double d = Distance(a, b); return d * d; }
         public double DistanceTo(Point3D other) => Distance(this, other);
         public double Distance2D(Point3D other) => Distance2D(this, other);
+        public static double Distance2D(ref Point3D a, ref Point3D b) => Distance2D(a, b);
         public static Point3D MidPoint(Point3D a, Point3D b) => new Point3D((a.X + b.X) / 2, (a.Y + b.Y) / 2, (a.Z + b.Z) / 2);
         public static Point3D Lerp(Point3D a, Point3D b, double t) => new Point3D(a.X + (b.X - a.X) * t, a.Y + (b.Y - a.Y) * t, a.Z + (b.Z - a.Z) * t);
         public static Point3D MeanValue(IEnumerable<Point3D> points)
@@ -56,6 +59,10 @@ namespace Brimeto.Vce.Geometry
             return new Point3D(list.Average(p => p.X), list.Average(p => p.Y), list.Average(p => p.Z));
         }
         public static bool IsDuplicate(Point3D a, Point3D b) => IsDuplicate(a, b, 1e-6);
+        /// <summary>X, Y and Z in that order.</summary>
+        public double[] ToArray() => new[] { X, Y, Z };
+
+        public static bool IsDuplicate(ref Point3D a, ref Point3D b) => IsDuplicate(a, b);
         public bool IsDuplicate(Point3D other) => IsDuplicate(this, other, 1e-6);
         public bool IsDuplicate2D(Point3D other) => Distance2D(this, other) <= 1e-6;
         /// <summary>The point without its height.</summary>

@@ -5,16 +5,28 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    /// <summary>The containers every project holds.</summary>
+    /// <summary>The containers every project holds (the world view is the default).</summary>
     public enum MandatoryContainers
     {
-        Root = 0,
-        WorldView = 1,
+        WorldView = 0,
+        World = WorldView,
+        Worldview = WorldView,
+        Root = 1,
         Layers = 2,
         TextStyles = 3,
         LineStyles = 4,
         PointList = 5,
         CoordinateSystems = 6,
-        OtherProjectEntityContainer = 7
+        OtherProjectEntityContainer = 7,
+        StaticSelections = 8,
+        /// <summary>Project points (and the monitoring points collection) live in the world view.</summary>
+        Points = WorldView,
+        MonitoringObjectsCollection = WorldView,
+        /// <summary>Alignments and the corridors built on them.</summary>
+        Alignments = 9,
+        /// <summary>Road and tunnel corridors live with the alignments.</summary>
+        RoadDesign = Alignments,
+        /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
+        Snapins = WorldView
     }
 }

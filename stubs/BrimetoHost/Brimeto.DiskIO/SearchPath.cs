@@ -1,0 +1,38 @@
+// Stand-in for Brimeto.DiskIO.SearchPath of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Reflection;
+
+namespace Brimeto.DiskIO
+{
+    /// <summary>The host's folders and product facts.</summary>
+    public static class SearchPath
+    {
+        /// <summary>The host's version: the stand-in's assembly version.</summary>
+        /// <summary>The user's local application-data folder of the host.</summary>
+        public static string LocalUserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Brimeto");
+
+        /// <summary>The folder the host runs from (a setting; the program's folder by default).</summary>
+        public static string ApplicationBasePath { get; set; } = System.AppDomain.CurrentDomain.BaseDirectory;
+        public static string GetApplicationBasePath() => ApplicationBasePath;
+
+        /// <summary>The folder of the user's import scripts (a setting).</summary>
+        public static string PythonImportScriptFilePath { get; set; } = System.IO.Path.Combine(LocalUserAppDataPath, "ImportScripts");
+
+        /// <summary>The folder where the host keeps the user's project data.</summary>
+        public static string DefaultProjectDataPath => System.IO.Path.Combine(LocalUserAppDataPath, "ProjectData");
+
+        public static string GetProductVersion() => typeof(SearchPath).Assembly.GetName().Version.ToString();
+
+        /// <summary>A data file's path in the form the host compares paths: full and, when asked, with the user's
+        /// application-data folder written as a placeholder so the same file matches on another machine.</summary>
+        public static string ModifyDataFilePath(string path, bool toPlaceholder)
+        {
+            var full = System.IO.Path.GetFullPath(path);
+            const string placeholder = "%LOCALAPPDATA%";
+            if (toPlaceholder && full.StartsWith(LocalUserAppDataPath, System.StringComparison.OrdinalIgnoreCase))
+                return placeholder + full.Substring(LocalUserAppDataPath.Length);
+            if (!toPlaceholder && path.StartsWith(placeholder, System.StringComparison.Ordinal))
+                return LocalUserAppDataPath + path.Substring(placeholder.Length);
+            return full;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+// Stand-in for Brimeto.Vce.Geometry.Matrix4D of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brimeto.Vce.Geometry
+{
+    /// <summary>A 4x4 transform, row by row.</summary>
+    public class Matrix4D
+    {
+        private readonly double[] m = new double[16];
+
+        public Matrix4D()
+        {
+            m[0] = m[5] = m[10] = m[15] = 1;
+        }
+
+        public Matrix4D(double m00, double m01, double m02, double m03, double m10, double m11, double m12, double m13,
+            double m20, double m21, double m22, double m23, double m30, double m31, double m32, double m33)
+        {
+            var v = new[] { m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33 };
+            Array.Copy(v, m, 16);
+        }
+
+        public double this[int row, int column] => m[row * 4 + column];
+
+        /// <summary>The product: first this transform, then the other.</summary>
+        public static Matrix4D operator *(Matrix4D a, Matrix4D b)
+        {
+            var r = new double[16];
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 4; j++)
+                    for (int k = 0; k < 4; k++)
+                        r[i * 4 + j] += a.m[i * 4 + k] * b.m[k * 4 + j];
+            return new Matrix4D(r[0], r[1], r[2], r[3], r[4], r[5], r[6], r[7], r[8], r[9], r[10], r[11], r[12], r[13], r[14], r[15]);
+        }
+
+        /// <summary>Moves from to to, then rotates by rotation (radians, counter-clockwise in plan) and scales about to.</summary>
+        public static Matrix4D BuildTransformMatrix(Point3D from, Point3D to, double rotation, double scaleX, double scaleY, double scaleZ)
+        {
+            double fz = double.IsNaN(from.Z) ? 0 : from.Z, tz = double.IsNaN(to.Z) ? 0 : to.Z;
+            var move = new Matrix4D(1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, to.X - from.X, to.Y - from.Y, tz - fz, 1);
+            var toOrigin = new Matrix4D(1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, -to.X, -to.Y, -tz, 1);
+            double c = Math.Cos(rotation), s = Math.Sin(rotation);
+            var rotateScale = new Matrix4D(c * scaleX, s * scaleX, 0, 0, -s * scaleY, c * scaleY, 0, 0, 0, 0, scaleZ, 0, 0, 0, 0, 1);
+            var back = new Matrix4D(1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, to.X, to.Y, tz, 1);
+            return move * toOrigin * rotateScale * back;
+        }
+
+        public bool IsIdentity => Enumerable.Range(0, 16).All(i => m[i] == (i % 5 == 0 ? 1 : 0));
+
+        /// <summary>Transforms the point in place.</summary>
+        public static void TransformPoint(Matrix4D matrix, ref Point3D point) => point = matrix.Transform(point);
+
+        /// <summary>Transforms a point (row vector times matrix, translation in the last row).</summary>
+        public Point3D Transform(Point3D p)
+        {
+            double z = double.IsNaN(p.Z) ? 0 : p.Z;
+            double x = p.X * m[0] + p.Y * m[4] + z * m[8] + m[12];
+            double y = p.X * m[1] + p.Y * m[5] + z * m[9] + m[13];
+            double zz = p.X * m[2] + p.Y * m[6] + z * m[10] + m[14];
+            return new Point3D(x, y, double.IsNaN(p.Z) ? double.NaN : zz);
+        }
+
+        public Point3D TransformPoint(Point3D p) => Transform(p);
+    }
+}
