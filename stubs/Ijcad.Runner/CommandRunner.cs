@@ -59,6 +59,8 @@ namespace Ijcad.Runner
             if (!Initialized.Add(assembly)) return;
             foreach (var t in LoadableTypes(assembly).Where(t => Implements(t, typeof(IExtensionApplication)) && !t.IsAbstract && !t.IsInterface))
                 ((IExtensionApplication)Activator.CreateInstance(t, true)).Initialize();
+            // After loading, the host's message loop goes idle once before the first command.
+            Application.RaiseIdle();
         }
 
         private static bool Implements(Type t, Type iface)
