@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Brimeto.Vce.Coordinates;
 using Brimeto.Vce.Data.ComputationEngine.Reporting;
 using Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults;
+using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.Data.RawData;
 using Brimeto.Vce.Interfaces.Client;
 using VCEProject = Brimeto.Vce.Core.Components.Project;

@@ -23,15 +23,15 @@ namespace Brimeto.Vce.Data.TGO.RecordSections
 
         internal override void ProcessRecords()
         {
-            TDEFFileReader.Read(RecordJNText(), CurrentRawDataClock, ClassName);
-            TDEFFileReader.Read(RecordFIText(CurrentRawDataClock.ProjectName), CurrentRawDataClock, ClassName); // generate FI record;
-            TDEFFileReader.Read(RecordVEText(), CurrentRawDataClock, ClassName);
-            TDEFFileReader.Read(RecordMDText(), CurrentRawDataClock, ClassName);
-            TDEFFileReader.Read(RecordUIText(), CurrentRawDataClock, ClassName);
-            TDEFFileReader.Read(RecordAdjustmentText(), CurrentRawDataClock, ClassName);
-            TDEFFileReader.Read(RecordSTText(), CurrentRawDataClock, ClassName);
-            TDEFFileReader.Read(RecordOPText(), CurrentRawDataClock, ClassName);
-            TDEFFileReader.Read("OP" + SEPARATOR + MISSINGVALUE, CurrentRawDataClock, ClassName);
+            TDEFFileReader.Read(RecordJNText(), CurrentRawDataClock, SectionName);
+            TDEFFileReader.Read(RecordFIText(CurrentRawDataClock.ProjectName), CurrentRawDataClock, SectionName); // generate FI record;
+            TDEFFileReader.Read(RecordVEText(), CurrentRawDataClock, SectionName);
+            TDEFFileReader.Read(RecordMDText(), CurrentRawDataClock, SectionName);
+            TDEFFileReader.Read(RecordUIText(), CurrentRawDataClock, SectionName);
+            TDEFFileReader.Read(RecordAdjustmentText(), CurrentRawDataClock, SectionName);
+            TDEFFileReader.Read(RecordSTText(), CurrentRawDataClock, SectionName);
+            TDEFFileReader.Read(RecordOPText(), CurrentRawDataClock, SectionName);
+            TDEFFileReader.Read("OP" + SEPARATOR + MISSINGVALUE, CurrentRawDataClock, SectionName);
         }
 
         private static string RecordJNText()

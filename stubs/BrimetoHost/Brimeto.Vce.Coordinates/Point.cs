@@ -47,6 +47,9 @@ namespace Brimeto.Vce.Coordinates
 
         public List<ResultCoordinate> Coordinates { get; } = new List<ResultCoordinate>();
 
+        /// <summary>Removes one coordinate of the point.</summary>
+        public void RemoveCoordinate(ResultCoordinate coordinate) => Coordinates.Remove(coordinate);
+
         public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
         public string Description1 { get; set; }
         public string Description2 { get; set; }

@@ -6,7 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A coordinate of a point: two horizontal values and a height, each with a quality, in a system.</summary>
-    public class ResultCoordinate
+    public class ResultCoordinate : ICoordinate
     {
         public ResultCoordinate(CoordSystem system, double first, double second, CoordQuality horizontalQuality, double third, CoordQuality verticalQuality, CoordComponentType components)
         {
@@ -20,5 +20,29 @@ namespace Brimeto.Vce.Coordinates
         public CoordQuality HorizontalQuality { get; }
         public CoordQuality VerticalQuality { get; }
         public CoordComponentType Components { get; }
+
+        public CoordSystem CoordSystem => System;
+
+        /// <summary>A grid coordinate holds a horizontal component and, in its third value, an elevation (or an ellipsoid height where its components say so).</summary>
+        public virtual bool HasComponent(CoordComponentType type)
+        {
+            if (System != CoordSystem.Grid) return false;
+            switch (type)
+            {
+                case CoordComponentType.GridHorizontal: return true;
+                case CoordComponentType.GridElevation: return Components != CoordComponentType.GridEllipsoidHeight;
+                case CoordComponentType.GridEllipsoidHeight: return Components == CoordComponentType.GridEllipsoidHeight;
+                default: return false;
+            }
+        }
+
+        /// <summary>The component of the given type: east and north for the horizontal one, else the height; null where there is none.</summary>
+        public virtual IComponent GetComponent(CoordComponentType type)
+        {
+            if (!HasComponent(type)) return null;
+            return type == CoordComponentType.GridHorizontal
+                ? new CoordComponent(HorizontalQuality, Second, First)
+                : new CoordComponent(VerticalQuality, Third);
+        }
     }
 }

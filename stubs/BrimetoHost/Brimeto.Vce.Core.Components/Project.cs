@@ -29,6 +29,9 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public string Name { get; set; }
+        public string Description { get; set; }
+        /// <summary>Who worked on the project in the field and in the office.</summary>
+        public ProjectUserInfo UserInfo { get; } = new ProjectUserInfo();
         public string FileName { get; set; }
         /// <summary>The project's own serial number: its root container's.</summary>
         public uint SerialNumber => containers[MandatoryContainers.Root].SerialNumber;

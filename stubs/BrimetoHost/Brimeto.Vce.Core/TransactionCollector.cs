@@ -31,6 +31,15 @@ namespace Brimeto.Vce.Core
             return true;
         }
 
+        public int MarkMethodBegin() => done.Count;
+
+        public void UndoMethod(int mark)
+        {
+            while (done.Count > mark && Undo())
+            {
+            }
+        }
+
         public void AddBeginMark(CommandGranularity granularity, string description) => marks.Push(description);
 
         public Brimeto.Vce.Interfaces.Transactions.ITransactMethodCall StartTransaction() => new MethodCall(this, done.Count);

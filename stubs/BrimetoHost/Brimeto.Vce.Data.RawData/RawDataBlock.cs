@@ -16,6 +16,10 @@ namespace Brimeto.Vce.Data.RawData
         /// <summary>A hash of the file's contents, so a re-import of the same data is recognised.</summary>
         public uint UniqueID { get; set; }
         public string ProjectName { get; set; }
+
+        /// <summary>Marks the block's records read: here they are already members.</summary>
+        public bool Processed { get; private set; }
+        public void Process() => Processed = true;
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
         public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> RelatedObjects { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
     }

@@ -18,6 +18,12 @@ namespace Brimeto.Vce.Data.RawData
             return root.OfType<RawDataContainer>().FirstOrDefault() ?? root.Add<RawDataContainer>();
         }
 
+        /// <summary>Adds an empty raw data block for a file.</summary>
+        public RawDataBlock AddRawDataBlock() => Add<RawDataBlock>();
+
+        /// <summary>The serial numbers of the points the raw data blocks made.</summary>
+        public IEnumerable<uint> AllPoints => this.OfType<RawDataBlock>().SelectMany(b => b.Members).Distinct().ToList();
+
         public RawDataAccess RawDataAccess => new RawDataAccess(this);
 
         /// <summary>The observations to the point with the given serial number.</summary>

@@ -27,6 +27,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
         RoadDesign = Alignments,
         /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
-        Snapins = WorldView
+        Snapins = WorldView,
+        /// <summary>What the views show: the world view.</summary>
+        DisplayContainer = WorldView
     }
 }

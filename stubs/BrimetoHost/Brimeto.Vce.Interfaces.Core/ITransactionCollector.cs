@@ -10,5 +10,8 @@ namespace Brimeto.Vce.Interfaces.Core
     {
         void Do(ITransactionCommand command);
         bool Undo();
+        /// <summary>Marks where a method's commands begin; <see cref="UndoMethod"/> undoes back to the mark.</summary>
+        int MarkMethodBegin();
+        void UndoMethod(int mark);
     }
 }

@@ -1,0 +1,26 @@
+// Stand-in for Brimeto.Vce.Data.Results.ResultContainer of the host application's SDK: the project's container of computation results.
+using System;
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.Data.Results
+{
+    public class ResultContainer : EntityContainerBase
+    {
+        public ResultContainer(uint serialNumber) : base(serialNumber) { }
+
+        public static ResultContainer ProvideResultContainer(IProject project)
+        {
+            var root = project.GetMemberContainer(MandatoryContainers.Root);
+            return root.OfType<ResultContainer>().FirstOrDefault() ?? root.Add<ResultContainer>();
+        }
+
+        /// <summary>Removes every result of the given type.</summary>
+        public void Remove(Type type)
+        {
+            foreach (var member in this.Where(type.IsInstanceOfType).ToList())
+                Remove(member);
+        }
+    }
+}
