@@ -12,7 +12,8 @@ namespace Import2.Tests
 {
     // 121: a TGO project folder converted into the host project. The converter reads the coordinate system file and the
     // job notes, writes the General records into a new raw data block, then opens the project database through an ODBC
-    // data source, which is not here: the conversion stops there. The record sections format database rows into records.
+    // data source, which is not here (Mono: "OleDb is not implemented"): the conversion stops there. The record sections
+    // format database rows into records.
     public class TgoTests
     {
         private static string TgoProject(PartRun run, bool withCoordinateSystem)
