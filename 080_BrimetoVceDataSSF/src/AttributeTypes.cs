@@ -3,7 +3,7 @@ namespace Brimeto.Vce.Data.SSF
   /// <summary>
   /// Values are stored by number in the file, so existing numbers must not be renumbered.
   /// </summary>
-  enum SsfAttributeTypes
+  enum AttributeTypes
   {
     AT_INT  = 0,
     AT_STRING  = 1,

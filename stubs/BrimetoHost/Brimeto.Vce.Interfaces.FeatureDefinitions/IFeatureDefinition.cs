@@ -1,0 +1,7 @@
+// Stand-in for Brimeto.Vce.Interfaces.FeatureDefinitions.IFeatureDefinition of the host application's SDK: a feature definition of a feature library.
+namespace Brimeto.Vce.Interfaces.FeatureDefinitions
+{
+    public interface IFeatureDefinition
+    {
+    }
+}
