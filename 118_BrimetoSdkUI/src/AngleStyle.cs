@@ -12,6 +12,15 @@ namespace Brimeto.Sdk.UI
         HalfCircle = 2,
         Obtuse = 4,
         Acute = 8,
-        Limits = 16
+        Limits = 16,
+        AngleTo,
+        CustomConstrainedAngle,
+        Directional,
+        FixedLength,
+        FixedLengthDirectional,
+        RubberAngleBaseline,
+        Signed,
+        Unconstrained,
+        WrapByHalfTo360,
     }
 }

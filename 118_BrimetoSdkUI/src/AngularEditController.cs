@@ -762,7 +762,7 @@ namespace Brimeto.Sdk.UI
                 if ((CursorStyle & CursorStyle.PickAperture) != 0)
                     components.Add(new PickApertureCursor(_clientSupport.InputSettings, null));
 
-                if ((CursorStyle & CursorStyle.Crosshair) != 0)
+                if ((CursorStyle & CursorStyle.CrossHair) != 0)
                 {
                     if (ReducedRunningSnaps.Any(t => t == SnapMode.Accudraw))
                     {
@@ -780,7 +780,7 @@ namespace Brimeto.Sdk.UI
                             components.Add(new PickApertureCursor(_clientSupport.InputSettings, null));
                     }
 
-                    if ((CursorStyle & CursorStyle.Crosshair) != 0)
+                    if ((CursorStyle & CursorStyle.CrossHair) != 0)
                     {
                         if (runningSnapsOverride.Any(t => t == SnapMode.Accudraw))
                         {

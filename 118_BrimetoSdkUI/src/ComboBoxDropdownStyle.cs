@@ -7,6 +7,7 @@ namespace Brimeto.Sdk.UI
     {
         Simple,
         DropDown,
-        DropDownList
+        DropDownList,
+        DropDownCombo,
     }
 }

@@ -19,6 +19,7 @@ namespace Brimeto.Sdk.UI
         /// The command was canceled
         /// </summary>
         Canceled = 2,
+        OK_DEFAULT,
     }
 
     /// <summary>
@@ -79,7 +80,16 @@ namespace Brimeto.Sdk.UI
         /// Select all items similar to form the reference selection.  This includes 
         /// items of same group type and child item type.
         /// </summary>
-        Similar = 9
+        Similar = 9,
+        AddLoad,
+        Design,
+        Direction,
+        EditMember,
+        Identify,
+        MeasureLength,
+        MemberPropertiesEditor,
+        Plan,
+        Select,
     }
 
     /// <summary>

@@ -86,7 +86,7 @@ namespace Brimeto.Sdk.UI
       // is left with InputMethod NONE and no text pending a parse.
       this.anq.Clear();
       this.TextNeedsParsing = false;
-      this.InputMethod = InputMethod.NONE;
+      this.InputMethod = InputMethod.None;
     }
 
     public void SetCoordinate(

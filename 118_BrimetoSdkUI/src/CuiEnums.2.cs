@@ -29,7 +29,8 @@ namespace Brimeto.Sdk.UI
         /// </summary>
         small = 0,
         large = 1,
-        gallery = 2
+        gallery = 2,
+        Auto,
     }
     /// <summary>
     /// This enum refers to the context of the icon. It is used in the Registration XML file.
@@ -44,6 +45,7 @@ namespace Brimeto.Sdk.UI
         ProjectExplorer,//Should be used in the navigation panel.
         ToolBar,//Should be used in toolbars.
         QuickAccess,//Should be used in quick access toolbar
+        Button,
     }
 	/// <summary>
 	/// snapping characteristic defined by the class that supports snapping,
@@ -110,7 +112,14 @@ namespace Brimeto.Sdk.UI
         station,
         Offset,
         Bearing,
-        VAngle
+        VAngle,
+        Architectural,
+        ConstantLeftRight,
+        CoordinateEditor,
+        ExplicitCoordinate,
+        ValueCopySource,
+        VerticalAngle,
+        VisualSnaps,
     }
 
 	/// <summary>
@@ -134,7 +143,9 @@ namespace Brimeto.Sdk.UI
         /// Full and Compact are fixed at 0 and 1.
         /// </summary>
         Full = 0,
-        Compact = 1
+        Compact = 1,
+        Extended,
+        Normal,
     }
 
     /// <summary>This enumeration provides values that indicate where the image will be rendered relative 
@@ -144,7 +155,9 @@ namespace Brimeto.Sdk.UI
         /// <summary>The image is rendered on the right of the text in a data template.</summary>
         Right,
         /// <summary>The image is rendered on the left of the text in a data template.</summary>
-        Left
+        Left,
+        Center,
+        Middle,
     }
     /// <summary>
     /// The severity of a status message.
@@ -153,7 +166,11 @@ namespace Brimeto.Sdk.UI
     {
         Information,
         Warning,
-        Error
+        Error,
+        Invalid,
+        NoMessage,
+        Normal,
+        Validation,
     }
     /// <summary>
     /// This enumerations are the possible theme in application
@@ -195,7 +212,12 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// An error occurred
         /// </summary>
-        Error
+        Error,
+        Accept,
+        Cancel,
+        Invalid,
+        Normal,
+        Transparent,
     }
 
     public enum SnappingMenuSection
@@ -213,7 +235,8 @@ namespace Brimeto.Sdk.UI
         InterSection = 6200,
         Perpendicular = 6400,
         Offset = 6600,
-        Factor = 6800
+        Factor = 6800,
+        GeneralSnapping,
     }
 
 }

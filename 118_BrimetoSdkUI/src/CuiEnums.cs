@@ -18,7 +18,16 @@ namespace Brimeto.Sdk.UI
         DataGridVerticalScrollBarSpacer,
         DataGridHeaderSplitter,
         ChartXAxisLabel,
-        ChartYAxisLabel
+        ChartYAxisLabel,
+        DataGridHeader,
+        DataGridHeaderFirst,
+        DataGridHeaderLast,
+        DataGridHeaderSpacer,
+        IconArea,
+        MarginOnly,
+        RowSeparator,
+        Standard,
+        Thin,
     }
 
     /// <summary>
@@ -27,7 +36,8 @@ namespace Brimeto.Sdk.UI
     public enum CuiButtonStyle
     {
         None,
-        SmallSquareButton
+        SmallSquareButton,
+        Vertical,
     }
 
     /// <summary>
@@ -42,7 +52,12 @@ namespace Brimeto.Sdk.UI
         Window,
         Selected,
         GridLines,
-        GridHighlight
+        GridHighlight,
+        Control,
+        Default,
+        MainObject,
+        SelectedControl,
+        ToolTip,
     }
 
     /// <summary>
@@ -54,7 +69,8 @@ namespace Brimeto.Sdk.UI
         Pixel,
         SizeToCells,
         SizeToHeader,
-        Star
+        Star,
+        Stars,
     }
 
     /// <summary>
@@ -65,7 +81,8 @@ namespace Brimeto.Sdk.UI
         Bottom,
         Left,
         Right,
-        Top
+        Top,
+        Center,
     }
 
     /// <summary>
@@ -101,7 +118,10 @@ namespace Brimeto.Sdk.UI
     {
         Auto,
         Pixel,
-        Percent
+        Percent,
+        Fraction,
+        Star,
+        Stars,
     }
 
     /// <summary>
@@ -116,7 +136,9 @@ namespace Brimeto.Sdk.UI
         Label,
         ComboBox,
         Font,
-        HeaderFont
+        HeaderFont,
+        Default,
+        Lines8,
     }
 
     public enum CuiHorizontalAlignment
@@ -142,7 +164,11 @@ namespace Brimeto.Sdk.UI
         Zero,
         Standard,
         ControlLabel,
-        Control
+        Control,
+        AllSmall,
+        Normal,
+        Thick,
+        Thin,
     }
 
     /// <summary>
@@ -186,7 +212,9 @@ namespace Brimeto.Sdk.UI
         BlackHollow,
         BlackFilled,
         Red,
-        Green
+        Green,
+        Dashed,
+        Solid,
     }
 
     public enum CuiTextWrapping

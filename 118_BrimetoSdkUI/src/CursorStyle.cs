@@ -17,6 +17,15 @@ namespace Brimeto.Sdk.UI
         RubberLine = 2,
         RubberBox = 4,
         PickAperture = 8,
-        RubberCircle = 16
+        RubberCircle = 16,
+        PickApertureCursor,
+        RubberBand,
+        RunningSnap,
+        ShowAll,
+        Window,
+        angle,
+        arrow,
+        handPointing,
+        mouse,
     }
 }

@@ -90,11 +90,11 @@ namespace Brimeto.Sdk.UI
                     if ((cursorStyle & CursorStyle.arrow) != 0)
                         sValue.Append(((CursorStyle)CursorStyle.arrow).ToString());
 
-                    if ((cursorStyle & CursorStyle.crossHair) != 0)
+                    if ((cursorStyle & CursorStyle.CrossHair) != 0)
                     {
                         if (sValue.Length > 0)
                             sValue.Append(Constant.ArrayDelimiter);
-                        sValue.Append(((CursorStyle)CursorStyle.crossHair).ToString());
+                        sValue.Append(((CursorStyle)CursorStyle.CrossHair).ToString());
                     }
 
                     if ((cursorStyle & CursorStyle.handPointing) != 0)

@@ -11,6 +11,8 @@ namespace Brimeto.Sdk.UI
         None = 0,
         Pick = 1,
         ToggleMouseMode = 2,
-        NextButtonSet = 4
+        NextButtonSet = 4,
+        One,
+        PuckButton1,
     }
 }

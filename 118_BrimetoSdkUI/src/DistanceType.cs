@@ -7,6 +7,8 @@ namespace Brimeto.Sdk.UI
     {
         XY,
         XYZ,
-        Z
+        Z,
+        Delta_Z,
+        Distance_2D,
     }
 }

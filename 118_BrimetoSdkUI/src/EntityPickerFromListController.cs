@@ -238,7 +238,7 @@ namespace Brimeto.Sdk.UI
 		/// </summary>
 		public bool SelectFirstEntity()
 		{
-			this.LastInputMethod = InputMethod.UnDefined;
+			this.LastInputMethod = InputMethod.Undefined;
 			for (int i = 0; i < m_ControlWithList.Items.Count; i++)
 				if (((EntitySelectionItem) m_ControlWithList.Items[i]).EntityType == EntityWrapperType.ActualEntity)
 				{
@@ -258,7 +258,7 @@ namespace Brimeto.Sdk.UI
 		/// </summary>
 		public bool SelectIndex(int index)
 		{
-			LastInputMethod = InputMethod.UnDefined;
+			LastInputMethod = InputMethod.Undefined;
 
 			if (index < 0)
 				return false;
@@ -571,7 +571,7 @@ namespace Brimeto.Sdk.UI
 				RemoveAlternativeTextItem();
 
 				// this tries to set the selected item 
-				m_EntityPickerSupport.SelectBySerialNumber(m_EditData.EntitySerial, InputMethod.UnDefined);
+				m_EntityPickerSupport.SelectBySerialNumber(m_EditData.EntitySerial, InputMethod.Undefined);
 			}
 		}
 
@@ -701,7 +701,7 @@ namespace Brimeto.Sdk.UI
 				return;
 
 			// A change with no recorded input method is treated as keyboard input.
-			if (LastInputMethod == InputMethod.UnDefined)
+			if (LastInputMethod == InputMethod.Undefined)
 				LastInputMethod = InputMethod.Keyboard;
 
 			bool alternativeTextSelected = false;
@@ -727,7 +727,7 @@ namespace Brimeto.Sdk.UI
 				m_fireTextChangedAction();
 			ChangeValue();
 			// Reset so the next change does not inherit this input method.
-			LastInputMethod = InputMethod.UnDefined;
+			LastInputMethod = InputMethod.Undefined;
 		}
 
 		/// <summary>

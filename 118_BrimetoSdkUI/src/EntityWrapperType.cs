@@ -8,6 +8,10 @@ namespace Brimeto.Sdk.UI
         None,
         RealEntity,
         New,
-        AlternativeText
+        AlternativeText,
+        ActualEntity,
+        Entity,
+        NewEntity,
+        SingleEntry,
     }
 }

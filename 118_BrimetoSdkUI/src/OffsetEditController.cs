@@ -1485,7 +1485,7 @@ namespace Brimeto.Sdk.UI
                                 if( this.InvalidText.Length > 0 )
                                         return this.InvalidText;
 
-                                return ((Linear)project.Units.Linear).Format( LinearType.METERS, this.Offset, lfp, LinearType.US_FEET );
+                                return ((Linear)project.Units.Linear).Format( LinearType.Meters, this.Offset, lfp, LinearType.US_FEET );
                         }
 			/// <summary>
 			/// Parses the specified text and saves the result.
@@ -1512,7 +1512,7 @@ namespace Brimeto.Sdk.UI
 					{
                                                 NumericParseProperties numericParseProperties = new NumericParseProperties( 14, 15 );
 
-						this.Offset = this.offset = ((Linear)project.Units.Linear).Parse( text, defLinearType, LinearType.METERS, out lt, numericParseProperties );
+						this.Offset = this.offset = ((Linear)project.Units.Linear).Parse( text, defLinearType, LinearType.Meters, out lt, numericParseProperties );
 					}
 				}
 				catch( UnitsException )

@@ -323,11 +323,11 @@ namespace Brimeto.Sdk.UI
       // of them.
       this.m_stockItems.Clear();
       this.m_stockItems.Add(new ResolutionAndUnits(this.Project, ControllerStrings.ResolutionEdit_Resolution_Minimum,
-                                                   low, ResolutionType.LOW));
+                                                   low, ResolutionType.Low));
       this.m_stockItems.Add(new ResolutionAndUnits(this.Project, ControllerStrings.ResolutionEdit_Resolution_Optimal,
-                                                   medium, ResolutionType.MEDIUM));
+                                                   medium, ResolutionType.Medium));
       this.m_stockItems.Add(new ResolutionAndUnits(this.Project, ControllerStrings.ResolutionEdit_Resolution_Full, high,
-                                                   ResolutionType.HIGH));
+                                                   ResolutionType.High));
 
       this.UpdateComboBoxData();
 

@@ -143,7 +143,7 @@ namespace Brimeto.Sdk.UI
 			loaderAndUnloader.UnloadedAction += OnUnloaded;
 
 			m_SimplePlaneEditData = new SimplePlaneEditData(null);
-			this.CursorStyle = CursorStyle.Crosshair | CursorStyle.RubberLine | CursorStyle.PickAperture;
+			this.CursorStyle = CursorStyle.CrossHair | CursorStyle.RubberLine | CursorStyle.PickAperture;
 			DigitizerUpImplemented = true;
 		}
 
@@ -163,7 +163,7 @@ namespace Brimeto.Sdk.UI
 		private void OnEnter()
 		{
 			ch = new CrossHairCursor(m_ClientSupport.InputSettings, null);
-			this.CursorStyle = CursorStyle.Crosshair | CursorStyle.RubberLine | CursorStyle.PickAperture;
+			this.CursorStyle = CursorStyle.CrossHair | CursorStyle.RubberLine | CursorStyle.PickAperture;
 			c = new CustomCursor(PrepareDrawingInstruction, DrawingInstruction, m_ClientSupport.InputSettings, null);
 			WorldTG = WorldViewTransientGraphics.Instance(m_ClientSupport.InputSettings.AssumedProject);
 			WorldTG.EnsureAdded(new DirectRefresh(RefreshPlanePreview));
@@ -182,7 +182,7 @@ namespace Brimeto.Sdk.UI
 
 		private void OnTextChanged()
 		{
-			if (this.InputMethod == InputMethod.TextBox)
+			if (this.InputMethod == InputMethod.Textbox)
 			{
 				TextNeedsParsing = true;
 				StatusMessage = string.Empty;
@@ -192,7 +192,7 @@ namespace Brimeto.Sdk.UI
 
 		private void OnKeyDown()
 		{
-			this.InputMethod = InputMethod.TextBox;
+			this.InputMethod = InputMethod.Textbox;
 		}
 
 		private bool OnUpArrowPressed()
@@ -595,7 +595,7 @@ namespace Brimeto.Sdk.UI
 					cursorComponents.Add(new RubberLineCursor(AnchorPoint, false, m_ClientSupport.InputSettings));
 				}
 			}
-			if ((CursorStyle & CursorStyle.Crosshair) != 0)
+			if ((CursorStyle & CursorStyle.CrossHair) != 0)
 			{
 				if (ReducedRunningSnaps.Any(x => x == SnapMode.ClickAxisFeedbackPoints))
 					UpdateCursor = true;

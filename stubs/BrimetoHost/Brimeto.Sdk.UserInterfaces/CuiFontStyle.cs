@@ -10,6 +10,8 @@ namespace Brimeto.Sdk.UserInterfaces
         Bold,
         Italic,
         Regular,
-        Underline
+        Underline,
+        IsBold,
+        Normal,
     }
 }

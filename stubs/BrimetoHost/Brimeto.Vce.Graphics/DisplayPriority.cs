@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Graphics
     {
         Normal = 0,
         Low,
-        High
+        High,
+        Highest,
     }
 }

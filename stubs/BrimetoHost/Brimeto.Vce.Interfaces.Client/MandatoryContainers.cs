@@ -15,6 +15,14 @@ namespace Brimeto.Vce.Interfaces.Client
         LineStyles = 4,
         PointList = 5,
         CoordinateSystems = 6,
-        OtherProjectEntityContainer = 7
+        OtherProjectEntityContainer = 7,
+        AssignmentsContainer,
+        InputModelRoot,
+        Project,
+        ProjectVariableCollection,
+        ProjectVariables,
+        ProjectVariablesContainer,
+        RootLayerContainer,
+        SelectionSetContainer,
     }
 }

@@ -10,6 +10,9 @@ namespace Brimeto.Vce.Interfaces.Core
     {
         UserInput = 0,
         Command = 1,
-        Internal = 2
+        Internal = 2,
+        Host,
+        UI,
+        Unit,
     }
 }

@@ -15,6 +15,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Yard,
         Hectare,
         Acre,
-        Display
+        Display,
+        SquareM,
     }
 }

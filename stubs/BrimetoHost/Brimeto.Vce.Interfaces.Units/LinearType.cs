@@ -18,6 +18,14 @@ namespace Brimeto.Vce.Interfaces.Units
         Centimeter,
         Kilometer,
         Mile,
-        Display
+        Display,
+        BEARING,
+        Default,
+        Distance,
+        METERS,
+        Meters,
+        StationLinear,
+        US_FEET,
+        Undefined,
     }
 }
