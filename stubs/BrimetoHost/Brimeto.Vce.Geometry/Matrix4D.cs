@@ -35,5 +35,56 @@ namespace Brimeto.Vce.Geometry
             double zz = p.X * m[2] + p.Y * m[6] + z * m[10] + m[14];
             return new Point3D(x, y, double.IsNaN(p.Z) ? double.NaN : zz);
         }
-    }
+            public Matrix4D Clone() => new Matrix4D(m[0], m[1], m[2], m[3], m[4], m[5], m[6], m[7], m[8], m[9], m[10], m[11], m[12], m[13], m[14], m[15]);
+        public Point3D TransformPoint(Point3D p) => Transform(p);
+        public IEnumerable<Point3D> TransformPoints(IEnumerable<Point3D> points) => points.Select(Transform).ToList();
+        /// <summary>Transforms a direction: rotation and scale only, no translation; unit length again when asked.</summary>
+        public Vector3D TransformVector(Vector3D v, bool normalize)
+        {
+            var r = new Vector3D(v.X * m[0] + v.Y * m[4] + v.Z * m[8], v.X * m[1] + v.Y * m[5] + v.Z * m[9], v.X * m[2] + v.Y * m[6] + v.Z * m[10]);
+            return normalize ? r.Direction : r;
+        }
+        /// <summary>The row as a vector (rows 0..2 are the axes, row 3 the translation).</summary>
+        public Vector3D Row(int row) => new Vector3D(m[row * 4], m[row * 4 + 1], m[row * 4 + 2]);
+        public Vector3D Translate => Row(3);
+        public double TranslateX => m[12];
+        public double TranslateY => m[13];
+        public double TranslateZ => m[14];
+        /// <summary>True when the three axis rows are of unit length and at right angles.</summary>
+        public bool IsOrthogonal()
+        {
+            const double tol = 1e-9;
+            Vector3D a = Row(0), b = Row(1), c = Row(2);
+            return Math.Abs(a.Length - 1) < tol && Math.Abs(b.Length - 1) < tol && Math.Abs(c.Length - 1) < tol
+                && Math.Abs(Vector3D.DotProduct(a, b)) < tol && Math.Abs(Vector3D.DotProduct(b, c)) < tol && Math.Abs(Vector3D.DotProduct(a, c)) < tol;
+        }
+        /// <summary>The normal of the plane the transform projects onto: its Z axis.</summary>
+        public static Vector3D GetProjectionPlaneNormal(Matrix4D ucs) => ucs.Row(2).Direction;
+        public static Matrix4D Inverse_Full(Matrix4D a) => Inverse(a);
+        /// <summary>The inverse by Gauss-Jordan elimination; null when the matrix is singular.</summary>
+        public static Matrix4D Inverse(Matrix4D a)
+        {
+            var w = new double[4, 8];
+            for (int r = 0; r < 4; r++)
+                for (int c = 0; c < 4; c++) { w[r, c] = a.m[r * 4 + c]; w[r, c + 4] = r == c ? 1 : 0; }
+            for (int col = 0; col < 4; col++)
+            {
+                int piv = col;
+                for (int r = col + 1; r < 4; r++) if (Math.Abs(w[r, col]) > Math.Abs(w[piv, col])) piv = r;
+                if (Math.Abs(w[piv, col]) < 1e-15) return null;
+                for (int c = 0; c < 8; c++) { var t = w[col, c]; w[col, c] = w[piv, c]; w[piv, c] = t; }
+                double d = w[col, col];
+                for (int c = 0; c < 8; c++) w[col, c] /= d;
+                for (int r = 0; r < 4; r++)
+                {
+                    if (r == col) continue;
+                    double f = w[r, col];
+                    for (int c = 0; c < 8; c++) w[r, c] -= f * w[col, c];
+                }
+            }
+            var res = new Matrix4D();
+            for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) res.m[r * 4 + c] = w[r, c + 4];
+            return res;
+        }
+}
 }

@@ -78,5 +78,11 @@ namespace Brimeto.Vce.Geometry
         public override bool Equals(object obj) => obj is Point3D p && Equals(p);
         public override int GetHashCode() => X.GetHashCode() ^ (Y.GetHashCode() * 397) ^ (Z.GetHashCode() * 17);
         public override string ToString() => $"({X}, {Y}, {Z})";
-    }
+            /// <summary>How many leading components are defined: 3 in space, 2 in the plane.</summary>
+        public int Dimensions => double.IsNaN(X) || double.IsNaN(Y) ? 0 : double.IsNaN(Z) ? 2 : 3;
+        /// <summary>The point the distance away along the plane angle (from the X axis, counter-clockwise, radians).</summary>
+        public Point3D Go(double angle, double distance) => new Point3D(X + distance * Math.Cos(angle), Y + distance * Math.Sin(angle), Z);
+        public Vector3D ToVector3D() => new Vector3D(X, Y, Z);
+        public static bool IsDuplicate3D(ref Point3D a, ref Point3D b, double tolerance) => Distance(a, b) <= tolerance;
+}
 }

@@ -59,5 +59,34 @@ namespace Brimeto.Vce.Geometry
         public override bool Equals(object obj) => obj is Vector3D v && Equals(v);
         public override int GetHashCode() => X.GetHashCode() ^ (Y.GetHashCode() * 397) ^ (Z.GetHashCode() * 17);
         public override string ToString() => $"<{X}, {Y}, {Z}>";
-    }
+            public double Magnitude => Length;
+        /// <summary>How many leading components are defined: 3 in space, 2 in the plane.</summary>
+        public int Dimensions => double.IsNaN(X) || double.IsNaN(Y) ? 0 : double.IsNaN(Z) ? 2 : 3;
+        public bool Is2D => Dimensions == 2;
+        public bool Is3D => Dimensions == 3;
+        /// <summary>Plane angle from the X axis, counter-clockwise, radians; setting it turns the vector, keeping its plane length.</summary>
+        public double Angle
+        {
+            get => Math.Atan2(Y, X);
+            set { double l = Length2D; X = l * Math.Cos(value); Y = l * Math.Sin(value); }
+        }
+        /// <summary>Angle above the horizontal plane, radians.</summary>
+        public double Horizon => Math.Atan2(double.IsNaN(Z) ? 0 : Z, Length2D);
+        public void Rotate180() { X = -X; Y = -Y; if (!double.IsNaN(Z)) Z = -Z; }
+        /// <summary>Turns the vector a quarter turn in the plane, to the left (counter-clockwise) or the right.</summary>
+        public void Rotate90(Side side)
+        {
+            double x = X;
+            if (side == Side.Right) { X = Y; Y = -x; }
+            else { X = -Y; Y = x; }
+        }
+        /// <summary>Plane angle turning from the first vector to the second toward the side, radians in [0, 2 pi).</summary>
+        public static double AngleBetweenVectors(Side side, ref Vector3D from, ref Vector3D to)
+        {
+            double a = Math.Atan2(to.Y, to.X) - Math.Atan2(from.Y, from.X);
+            if (side == Side.Right) a = -a;
+            a %= 2 * Math.PI;
+            return a < 0 ? a + 2 * Math.PI : a;
+        }
+}
 }
