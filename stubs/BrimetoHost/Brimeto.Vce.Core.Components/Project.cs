@@ -29,7 +29,7 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public string Name { get; set; }
-        public ProjectUnits Units { get; } = new ProjectUnits();
+        public ProjectUnits Units { get; } = new Brimeto.Vce.Units.Units();
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] => concordance.Lookup(serialNumber);
         public IConcordanceAccess Concordance => concordance;
         public ITransactionCollector TransactionCollector => TransactionManager;

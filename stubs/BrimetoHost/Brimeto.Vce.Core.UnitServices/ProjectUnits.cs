@@ -1,16 +1,44 @@
 // Stand-in for Brimeto.Vce.Core.UnitServices.ProjectUnits of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
-using System.Collections.Generic;
-using System.Linq;
+using System.Globalization;
+using Brimeto.Sdk.UI;
+using Brimeto.Vce.Interfaces.Units;
+using Brimeto.Vce.Units;
 
 namespace Brimeto.Vce.Core.UnitServices
 {
     /// <summary>The units a project shows its values in.</summary>
     public class ProjectUnits
     {
-        public LinearUnits Linear { get; } = new LinearUnits();
+        public ProjectUnits()
+        {
+            Coordinate = new Coordinate(Linear);
+            Station = new Station(Linear);
+        }
+        public LinearUnits Linear { get; } = new Linear();
         public LinearUnits Distance => Linear;
-        public AreaUnits Area { get; } = new AreaUnits();
+        public AreaUnits Area { get; } = new Area(CultureInfo.CurrentCulture);
         public VolumeUnits Volume { get; } = new VolumeUnits();
+        public Angular Angular { get; } = new Angular();
+        public Azimuth Azimuth { get; } = new Azimuth();
+        public Azimuth Direction => Azimuth;
+        public VerticalAngle VerticalAngle { get; } = new VerticalAngle();
+        public Coordinate Coordinate { get; }
+        public Station Station { get; }
+        public NumericUnit Numeric { get; } = new NumericUnit();
+        /// <summary>The value shown for a coordinate component that has none.</summary>
+        public string UndefinedValue => "?";
+
+        /// <summary>The unit whose display types are of the given enum type.</summary>
+        public object GetUnit(Type unitType)
+        {
+            if (unitType == typeof(LinearType)) return Linear;
+            if (unitType == typeof(AngularType)) return Angular;
+            if (unitType == typeof(AzimuthType)) return Azimuth;
+            if (unitType == typeof(VerticalAngleType)) return VerticalAngle;
+            if (unitType == typeof(NumericType)) return Numeric;
+            if (unitType == typeof(AreaType)) return Area;
+            return null;
+        }
     }
 }

@@ -1,11 +1,8 @@
-// Stand-in for Brimeto.Vce.Units.AzimuthFormatProperties of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
+// Stand-in for Brimeto.Vce.Units.AzimuthFormatProperties of the host application's SDK: how a direction is written out.
 namespace Brimeto.Vce.Units
 {
-    public class AzimuthFormatProperties
+    public class AzimuthFormatProperties : AngularFormatProperties
     {
+        public new AzimuthFormatProperties Copy() => (AzimuthFormatProperties)MemberwiseClone();
     }
 }

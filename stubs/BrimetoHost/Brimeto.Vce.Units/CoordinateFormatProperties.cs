@@ -1,11 +1,13 @@
-// Stand-in for Brimeto.Vce.Units.CoordinateFormatProperties of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
+// Stand-in for Brimeto.Vce.Units.CoordinateFormatProperties of the host application's SDK: how a coordinate is written out.
+using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Units
 {
-    public class CoordinateFormatProperties
+    public class CoordinateFormatProperties : FormatProperties
     {
+        public AngularType OutputAngularUnits { get; set; }
+        public LinearType OutputLinearUnits { get; set; }
+        public bool ShowElevationIf3D { get; set; }
+        public new CoordinateFormatProperties Copy() => (CoordinateFormatProperties)MemberwiseClone();
     }
 }

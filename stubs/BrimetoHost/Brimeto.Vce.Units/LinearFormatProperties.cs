@@ -1,11 +1,8 @@
-// Stand-in for Brimeto.Vce.Units.LinearFormatProperties of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
+// Stand-in for Brimeto.Vce.Units.LinearFormatProperties of the host application's SDK: how a length is written out.
 namespace Brimeto.Vce.Units
 {
-    public class LinearFormatProperties
+    public class LinearFormatProperties : FormatProperties
     {
+        public new LinearFormatProperties Copy() => (LinearFormatProperties)MemberwiseClone();
     }
 }

@@ -1,12 +1,8 @@
-// Stand-in for Brimeto.Vce.Units.VerticalAngleFormatProperties of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
+// Stand-in for Brimeto.Vce.Units.VerticalAngleFormatProperties of the host application's SDK: how vertical angles are shown.
 namespace Brimeto.Vce.Units
 {
-    /// <summary>How vertical angles are shown.</summary>
-    public class VerticalAngleFormatProperties
+    public class VerticalAngleFormatProperties : AngularFormatProperties
     {
+        public new VerticalAngleFormatProperties Copy() => (VerticalAngleFormatProperties)MemberwiseClone();
     }
 }

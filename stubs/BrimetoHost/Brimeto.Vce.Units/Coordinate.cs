@@ -1,0 +1,60 @@
+// Stand-in for Brimeto.Vce.Units.Coordinate of the host application's SDK: coordinates written and read in the project's length unit.
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Brimeto.Vce.Core.UnitServices;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Point;
+using Brimeto.Vce.Interfaces.Units;
+
+namespace Brimeto.Vce.Units
+{
+    public class Coordinate : IUnitBase
+    {
+        private readonly LinearUnits linear;
+        public Coordinate(LinearUnits linear) { this.linear = linear; }
+        public CoordinateOrder CoordinateOrder { get; set; } = CoordinateOrder.NorthEast;
+        public CoordinateFormatProperties Properties { get; } = new CoordinateFormatProperties();
+        IFormatProperties IUnitBase.Properties => Properties;
+
+        /// <summary>Writes one component (meters) in the display unit.</summary>
+        public string Format(CoordinateType type, double value, CoordinateFormatProperties properties = null)
+            => double.IsNaN(value) ? "?" : UnitText.Fixed(linear.FromMeters(value), properties ?? Properties, linear.Decimals);
+
+        /// <summary>Writes easting and northing (X, Y) in the order asked.</summary>
+        public string Format(CoordinateOrder order, double[] xy, CoordinateFormatProperties properties = null)
+        {
+            string e = Format(CoordinateType.Easting, xy[0], properties), n = Format(CoordinateType.Northing, xy[1], properties);
+            return order == CoordinateOrder.NorthEast ? n + ", " + e : e + ", " + n;
+        }
+
+        /// <summary>Reads the components typed (comma or space apart) in the order of the types given; a leading @ is relative to the anchor.</summary>
+        public IPoint ParseComponents(string text, CoordinateType[] types, Point3D anchor, bool searchPointId)
+            => new DummyPoint(Parse(text, types, anchor, null), string.Empty);
+
+        public Point3D Parse(string text, CoordinateType[] types, Point3D anchor, FindPoint findPoint)
+        {
+            text = (text ?? string.Empty).Trim();
+            bool relative = text.StartsWith("@");
+            var values = Regex.Split(relative ? text.Substring(1) : text, @"[,;\s]+").Where(x => x.Length > 0).Select(x => linear.ToMeters(UnitText.ParseNumber(x))).ToArray();
+            if (values.Length == 0) throw new UnitsException("No coordinate in '" + text + "'.");
+            var order = types ?? new[] { CoordinateOrder == CoordinateOrder.NorthEast ? CoordinateType.Northing : CoordinateType.Easting,
+                                         CoordinateOrder == CoordinateOrder.NorthEast ? CoordinateType.Easting : CoordinateType.Northing, CoordinateType.Elevation };
+            double x = double.NaN, y = double.NaN, z = double.NaN;
+            for (int i = 0; i < values.Length && i < order.Length; i++)
+            {
+                string name = order[i].ToString();
+                if (name.Contains("North") || name.EndsWith("Y") && !name.Contains("East")) y = values[i];
+                else if (name.Contains("East") || name.EndsWith("X")) x = values[i];
+                else z = values[i];
+            }
+            if (relative && !anchor.IsUndefined)
+            {
+                x = anchor.X + (double.IsNaN(x) ? 0 : x);
+                y = anchor.Y + (double.IsNaN(y) ? 0 : y);
+                if (!double.IsNaN(anchor.Z)) z = anchor.Z + (double.IsNaN(z) ? 0 : z);
+            }
+            return new Point3D(x, y, z);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Units.FormatProperties of the host application's SDK: how a value is written out.
+using Brimeto.Vce.Interfaces.Units;
+
+namespace Brimeto.Vce.Units
+{
+    public class FormatProperties : IFormatProperties
+    {
+        public int NumberOfDecimals { get; set; } = 3;
+        public bool AddPrefix { get; set; } = true;
+        public bool AddSuffix { get; set; } = true;
+        public bool ShowGroupDivider { get; set; }
+        public FormatProperties Copy() => (FormatProperties)MemberwiseClone();
+    }
+}
