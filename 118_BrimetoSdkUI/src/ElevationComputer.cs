@@ -5,7 +5,6 @@ using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Material;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Gem;
-using Brimeto.Vce.Gem.Model3D;
 using Brimeto.Vce.Gem.Rasters;
 using Brimeto.Vce.Gem.RoadGraphics;
 using Brimeto.Vce.Interfaces.GeomServices;
