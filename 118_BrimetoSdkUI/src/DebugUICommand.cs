@@ -201,25 +201,6 @@ namespace Brimeto.Sdk.UI
         {
             return true;
         }
-
-        // A debug command is enabled in any open project; it has no state, layout or special keys of its own.
-        public bool EnabledInProject(Brimeto.Vce.Interfaces.Client.IProject project)
-        {
-            return project != null;
-        }
-
-        public Type CommandStateType => null;
-
-        public Type LayoutEditState => null;
-
-        public Type LayoutEditToolType => null;
-
-        public string SpecialKeys => string.Empty;
-
-        public bool PerformHandleKeys(object key, Brimeto.Sdk.Interfaces.Logger.KeyBoardHandleType type)
-        {
-            return false;
-        }
         #endregion Ui Command interface implementation
     }
 }

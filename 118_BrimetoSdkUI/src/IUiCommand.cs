@@ -21,16 +21,11 @@ namespace Brimeto.Sdk.UI
         }
     }
 
+    // The ui commands (none of them has EnabledInProject, CommandStateType, LayoutEditState, LayoutEditToolType,
+    // SpecialKeys or PerformHandleKeys, and nothing calls those) are built against the members they have.
     [SuppressMessage("ReSharper", "InconsistentNaming")]
-    public interface IUiCommand : IUiCommandBase, IHandleSpecialKeys, IHandleQuickAccess
+    public interface IUiCommand : IUiCommandBase, IHandleQuickAccess
     {
-        bool EnabledInProject(IProject project);
-
-        Type CommandStateType { get; }
-
-        Type LayoutEditState { get; }
-
-        Type LayoutEditToolType { get; }
     }
 
     public class CommandUiLogArgs : EventArgs
