@@ -1,11 +1,15 @@
-// Stand-in for Brimeto.Vce.Coordinates.CoordType of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
+// Stand-in for Brimeto.Vce.Coordinates.CoordType of the host application's SDK: the kinds of coordinate a position can be asked in.
 namespace Brimeto.Vce.Coordinates
 {
-    public class CoordType
+    public enum CoordType
     {
+        GridE,
+        GridNEE,
+        GridNEEHlocal,
+        HGlobal,
+        HLocal,
+        LLHGlobal,
+        LLHLocal,
+        LLLocal
     }
 }
