@@ -7,5 +7,7 @@ namespace Brimeto.Sdk.Interfaces.Analytics
 {
     public interface IAnalyticsReporter
     {
-    }
+            void Report(string region, string action, string label, AnalyticsReportLevel level);
+        void ReportException(Exception exception, string region, string action, AnalyticsReportLevel level, string information);
+}
 }

@@ -1,4 +1,5 @@
 // Stand-in for Brimeto.Sdk.Interfaces.UI.IUIEntityWrapper of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.SnapIn;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,5 +8,8 @@ namespace Brimeto.Sdk.Interfaces.UI
 {
     public interface IUIEntityWrapper
     {
-    }
+            ISnapIn Entity { get; }
+        string Description { get; }
+        string TypeDescription { get; }
+}
 }

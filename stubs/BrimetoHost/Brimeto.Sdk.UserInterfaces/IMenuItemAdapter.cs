@@ -7,5 +7,10 @@ namespace Brimeto.Sdk.UserInterfaces
 {
     public interface IMenuItemAdapter
     {
-    }
+            string DisplayName { get; set; }
+        bool IsEnabled { get; set; }
+        bool Checked { get; set; }
+        object Tag { get; set; }
+        Action OnClickedAction { get; set; }
+}
 }

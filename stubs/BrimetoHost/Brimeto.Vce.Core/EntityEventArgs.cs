@@ -1,4 +1,6 @@
 // Stand-in for Brimeto.Vce.Core.EntityEventArgs of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,5 +9,15 @@ namespace Brimeto.Vce.Core
 {
     public class EntityEventArgs : EventArgs
     {
-    }
+            public EntityEventArgs() { }
+        public EntityEventArgs(IProject project, uint entitySerialNumber, ISnapIn entity)
+        {
+            Project = project;
+            EntitySerialNumber = entitySerialNumber;
+            Entity = entity;
+        }
+        public IProject Project { get; }
+        public uint EntitySerialNumber { get; }
+        public ISnapIn Entity { get; }
+}
 }

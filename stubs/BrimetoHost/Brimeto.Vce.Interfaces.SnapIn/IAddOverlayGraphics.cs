@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IAddOverlayGraphics
     {
-    }
+            void AddOverlayBag(string code);
+        void ClearOverlayBag();
+}
 }

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface INamedSnapIn
     {
-    }
+            string Name { get; }
+        uint SerialNumber { get; }
+}
 }
