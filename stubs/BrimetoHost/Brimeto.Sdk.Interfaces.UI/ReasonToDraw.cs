@@ -1,11 +1,10 @@
-// Stand-in for Brimeto.Sdk.Interfaces.UI.ReasonToDraw of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
+// Stand-in for Brimeto.Sdk.Interfaces.UI.ReasonToDraw of the host application's SDK: why a view draws transient graphics.
 namespace Brimeto.Sdk.Interfaces.UI
 {
-    public class ReasonToDraw
+    public enum ReasonToDraw
     {
+        CURSOR,
+        Erase,
+        Hide
     }
 }

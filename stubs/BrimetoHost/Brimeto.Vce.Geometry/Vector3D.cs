@@ -88,5 +88,8 @@ namespace Brimeto.Vce.Geometry
             a %= 2 * Math.PI;
             return a < 0 ? a + 2 * Math.PI : a;
         }
+        /// <summary>Angle turning from a to b about the normal, radians in (-pi, pi], counter-clockwise seen from the normal's tip.</summary>
+        public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b, Vector3D normal)
+            => Math.Atan2(DotProduct(normal.Direction, CrossProduct(a, b)), DotProduct(a, b));
 }
 }

@@ -1,0 +1,45 @@
+// Stand-in for Brimeto.Vce.Geometry.Line2D of the host application's SDK: plane line arithmetic on points (Z is not used).
+using System;
+
+namespace Brimeto.Vce.Geometry
+{
+    public static class Line2D
+    {
+        public static double Length(ref Point3D a, ref Point3D b) => Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y));
+
+        /// <summary>Plane angle from a to b, counter-clockwise from the X axis, radians.</summary>
+        public static double Direction(Point3D a, Point3D b) => Math.Atan2(b.Y - a.Y, b.X - a.X);
+
+        /// <summary>Distance along the unit direction from the origin to the foot of the point; zero within the tolerance.</summary>
+        public static double TAtPoint(ref Point3D origin, ref Vector3D unitDirection, ref Point3D point, double tolerance)
+        {
+            double t = (point.X - origin.X) * unitDirection.X + (point.Y - origin.Y) * unitDirection.Y;
+            return Math.Abs(t) <= tolerance ? 0 : t;
+        }
+
+        /// <summary>Squared distance from the point to the line through the origin along the unit direction.</summary>
+        public static double Distance2ToPoint(ref Point3D origin, ref Vector3D unitDirection, ref Point3D point)
+        {
+            double cross = (point.X - origin.X) * unitDirection.Y - (point.Y - origin.Y) * unitDirection.X;
+            return cross * cross;
+        }
+
+        /// <summary>Whether the point lies within the tolerance of the line through a and b: t along a to b, the foot of the
+        /// point on the line (undefined when it lies off the line or a and b coincide) and its distance from it.</summary>
+        public static bool IsThruPoint(ref Point3D a, ref Point3D b, ref Point3D point, out double t, out Point3D projection, out double distance, double tolerance)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y, l2 = dx * dx + dy * dy;
+            if (l2 == 0)
+            {
+                t = 0; projection = Point3D.Undefined; distance = Length(ref a, ref point);
+                return false;
+            }
+            t = ((point.X - a.X) * dx + (point.Y - a.Y) * dy) / l2;
+            var foot = new Point3D(a.X + t * dx, a.Y + t * dy, point.Z);
+            distance = Length(ref foot, ref point);
+            bool on = distance <= tolerance;
+            projection = on ? foot : Point3D.Undefined;
+            return on;
+        }
+    }
+}
