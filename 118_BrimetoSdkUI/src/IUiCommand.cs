@@ -8,6 +8,7 @@ using Microsoft.Extensions.Logging;
 using Brimeto.Sdk.Interfaces;
 using Brimeto.Sdk.Interfaces.Logger;
 using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.License;
 
 namespace Brimeto.Sdk.UI
 {
@@ -22,9 +23,10 @@ namespace Brimeto.Sdk.UI
     }
 
     // The ui commands (none of them has EnabledInProject, CommandStateType, LayoutEditState, LayoutEditToolType,
-    // SpecialKeys or PerformHandleKeys, and nothing calls those) are built against the members they have.
+    // SpecialKeys or PerformHandleKeys, and nothing calls those) are built against the members they have: their
+    // callers execute them and check their licence.
     [SuppressMessage("ReSharper", "InconsistentNaming")]
-    public interface IUiCommand : IUiCommandBase, IHandleQuickAccess
+    public interface IUiCommand : IUiCommandBase, ICommand, ILicense, IHandleQuickAccess
     {
     }
 
