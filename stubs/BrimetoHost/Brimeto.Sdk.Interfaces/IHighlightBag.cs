@@ -1,4 +1,5 @@
 // Stand-in for Brimeto.Sdk.Interfaces.IHighlightBag of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,5 +8,9 @@ namespace Brimeto.Sdk.Interfaces
 {
     public interface IHighlightBag
     {
-    }
+            /// <summary>Adds a polyline drawn in the color (RGB32) and width.</summary>
+        void AddPolyline(Point3D[] points, int color, double thickness);
+        /// <summary>Removes everything the bag shows.</summary>
+        void Erase();
+}
 }

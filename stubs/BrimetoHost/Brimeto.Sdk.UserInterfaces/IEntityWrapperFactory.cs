@@ -1,4 +1,6 @@
 // Stand-in for Brimeto.Sdk.UserInterfaces.IEntityWrapperFactory of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Sdk.Interfaces.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,5 +9,6 @@ namespace Brimeto.Sdk.UserInterfaces
 {
     public interface IEntityWrapperFactory
     {
-    }
+            IUIEntityWrapper Create(ISnapIn entity);
+}
 }

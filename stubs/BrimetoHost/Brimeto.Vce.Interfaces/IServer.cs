@@ -7,5 +7,6 @@ namespace Brimeto.Vce.Interfaces
 {
     public interface IServer
     {
-    }
+            IServiceProvider ServiceProvider { get; }
+}
 }
