@@ -7,5 +7,6 @@ namespace Brimeto.Vce.Core
 {
     public class StaticSelection
     {
-    }
+            public string Name { get; set; }
+}
 }

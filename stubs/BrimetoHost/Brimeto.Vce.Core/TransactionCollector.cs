@@ -1,4 +1,6 @@
 // Stand-in for Brimeto.Vce.Core.TransactionCollector of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.Transactions;
+using Brimeto.Vce.Interfaces.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,5 +39,28 @@ namespace Brimeto.Vce.Core
         {
             if (marks.Count > 0) marks.Pop();
         }
-    }
+            private DraggingMode dragging = DraggingMode.Stop;
+
+        /// <summary>Opens a begin mark; disposing the call adds the end mark.</summary>
+        public ITransactMethodCall StartTransaction()
+        {
+            AddBeginMark(CommandGranularity.UI, string.Empty);
+            return new MethodCall(this);
+        }
+
+        public void DraggingControl(DraggingMode mode) => dragging = mode;
+
+        public bool IsDragging() => dragging != DraggingMode.Stop;
+
+        private sealed class MethodCall : ITransactMethodCall
+        {
+            private TransactionCollector owner;
+            public MethodCall(TransactionCollector owner) { this.owner = owner; }
+            public void Dispose()
+            {
+                owner?.AddEndMark(CommandGranularity.UI);
+                owner = null;
+            }
+        }
+}
 }

@@ -1,4 +1,6 @@
 // Stand-in for Brimeto.Vce.Interfaces.Core.ITransactionManager of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.Transactions;
+using Brimeto.Vce.Interfaces.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,5 +10,9 @@ namespace Brimeto.Vce.Interfaces.Core
     /// <summary>Groups a project's transactions between begin and end marks.</summary>
     public interface ITransactionManager : ITransactionCollector, Brimeto.Vce.Interfaces.Transactions.ITransactionControl
     {
-    }
+            /// <summary>Opens a transaction; disposing it closes it.</summary>
+        ITransactMethodCall StartTransaction();
+        void DraggingControl(DraggingMode mode);
+        bool IsDragging();
+}
 }

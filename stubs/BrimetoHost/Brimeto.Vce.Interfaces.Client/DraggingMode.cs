@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.Interfaces.Client.DraggingMode of the host application's SDK: what a project's drag does.
+namespace Brimeto.Vce.Interfaces.Client
+{
+    public enum DraggingMode
+    {
+        Start,
+        ShowCorrespondingObjects,
+        Stop
+    }
+}
