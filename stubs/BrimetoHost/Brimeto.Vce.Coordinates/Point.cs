@@ -46,5 +46,24 @@ namespace Brimeto.Vce.Coordinates
         }
 
         public List<ResultCoordinate> Coordinates { get; } = new List<ResultCoordinate>();
-    }
+            /// <summary>How many coordinates the point holds: its position and those added.</summary>
+        public int NumberOfCoordinates => (Position.IsUndefined ? 0 : 1) + Coordinates.Count;
+
+        /// <summary>The point's position in a grid kind; the stand-in keeps no geodetic positions, so other kinds give null.</summary>
+        public ICoordinate GetPosition(CoordType type)
+        {
+            if (Position.IsUndefined) return null;
+            switch (type)
+            {
+                case CoordType.GridE:
+                case CoordType.GridNEE:
+                case CoordType.GridNEEHlocal:
+                case CoordType.HGlobal:
+                case CoordType.HLocal:
+                    return new PositionCoordinate(Position);
+                default:
+                    return null;
+            }
+        }
+}
 }
