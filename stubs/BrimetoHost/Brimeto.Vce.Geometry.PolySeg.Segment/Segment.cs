@@ -21,5 +21,22 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             get => !Owner.HiddenSegments.Contains(Index);
             set { if (value) Owner.HiddenSegments.Remove(Index); else Owner.HiddenSegments.Add(Index); }
         }
-    }
+    
+        public Brimeto.Vce.Geometry.Point3D BeginPoint => StartPoint;
+
+        /// <summary>The stand-in's PolySeg joins its nodes with straight lines only.</summary>
+        public SegmentType Type => SegmentType.StraightLine;
+
+        /// <summary>The side an arc turns to; a straight line turns to none.</summary>
+        public Brimeto.Vce.Geometry.Side Side => Brimeto.Vce.Geometry.Side.None;
+
+        /// <summary>The unit direction at the parameter (0 at the start, 1 at the end); false for a segment of no length.</summary>
+        public bool Slope(double unitParameter, out Brimeto.Vce.Geometry.Vector3D slope)
+        {
+            var d = new Brimeto.Vce.Geometry.Vector3D(EndPoint.X - StartPoint.X, EndPoint.Y - StartPoint.Y, 0);
+            if (d.Length2D == 0) { slope = Brimeto.Vce.Geometry.Vector3D.Invalid; return false; }
+            slope = d.Direction;
+            return true;
+        }
+}
 }

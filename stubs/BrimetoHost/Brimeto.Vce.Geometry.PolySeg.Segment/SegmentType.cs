@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Geometry.PolySeg.Segment.SegmentType of the host application's SDK: the kind of a PolySeg segment.
+namespace Brimeto.Vce.Geometry.PolySeg.Segment
+{
+    public enum SegmentType
+    {
+        StraightLine,
+        Arc
+    }
+}
