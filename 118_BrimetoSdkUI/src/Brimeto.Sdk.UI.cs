@@ -20,28 +20,28 @@ namespace Brimeto.Sdk.UI
 	{
 		public void HidePickingParameters()
 		{
-			if (anw != null)
+			if (m_SmartPickingParameters != null)
 			{
 				// Suspend persistent updates while resetting the picker type, so clearing the
 				// selection on hide is not stored as the user's chosen setting.
-				anw.DisablePersistentUpdate = true;
-				anw.SelectedPickerType = default(PickerType);
-				anw.DisablePersistentUpdate = false;
-				if (anw.Visible)
+				m_SmartPickingParameters.DisablePersistentUpdate = true;
+				m_SmartPickingParameters.SelectedPickerType = default(PickerType);
+				m_SmartPickingParameters.DisablePersistentUpdate = false;
+				if (m_SmartPickingParameters.Visible)
 				{
-					anw.Hide();
+					m_SmartPickingParameters.Hide();
 				}
 			}
 		}
 
 		public void ShowPickingParameters()
 		{
-			// Runs before the visibility check, so the panel must exist once h returns; anw is
+			// Runs before the visibility check, so the panel must exist once h returns; m_SmartPickingParameters is
 			// used here without a null test.
 			h();
-			if (!anw.Visible)
+			if (!m_SmartPickingParameters.Visible)
 			{
-				anw.Show();
+				m_SmartPickingParameters.Show();
 				// Remember the picker type the panel opened with and move focus to the entry box;
 				// the smart pick handler restores this type whenever the change does not come from
 				// the focused box.
@@ -51,18 +51,18 @@ namespace Brimeto.Sdk.UI
 
 		private void StorePickerTypeAndFocus()
 		{
-			aor = anw.SelectedPickerType;
-			anr.Focus();
+			m_ResultTypeDuringSnap = m_SmartPickingParameters.SelectedPickerType;
+			m_Focusable.Focus();
 		}
 
 		private void OnSmartPickTypeChanged(object sender, EventArgs e)
 		{
-			// The new pick type is recorded before any revert, so the requested value is kept even
+			// The new pick type is recorded before m_ClientSupport revert, so the requested value is kept even
 			// when the shown type is put back.
-			aos = anz.PickType;
-			if (!anr.Focused)
+			m_PickerTypeForLastPickAttempt = m_SmartPickingUtilities.PickType;
+			if (!m_Focusable.Focused)
 			{
-				anz.PickType = aor;
+				m_SmartPickingUtilities.PickType = m_ResultTypeDuringSnap;
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace Brimeto.Sdk.UI
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[Browsable(false)]
-		public ICollection PickedSerials => aoq;
+		public ICollection PickedSerials => m_SnappedGraphics;
 
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -167,17 +167,17 @@ namespace Brimeto.Sdk.UI
 		{
 			get
 			{
-				if (anw != null && !anw.IsDisposed)
+				if (m_SmartPickingParameters != null && !m_SmartPickingParameters.IsDisposed)
 				{
-					return anw.Visible;
+					return m_SmartPickingParameters.Visible;
 				}
 				return false;
 			}
 			set
 			{
-				if (anw != null && !anw.IsDisposed && anw.Visible != value)
+				if (m_SmartPickingParameters != null && !m_SmartPickingParameters.IsDisposed && m_SmartPickingParameters.Visible != value)
 				{
-					anw.Visible = value;
+					m_SmartPickingParameters.Visible = value;
 				}
 			}
 		}
@@ -288,14 +288,14 @@ namespace Brimeto.Sdk.UI
 		{
 			m_AngleCursorChordPoint = AngleCursorPoint;
 			DefineCursor();
-			aok = style;
+			m_AngleStyle = style;
 		}
 
 		public void SetAngleCursor(Point3D AngleCursorPoint, AngleStyle style, bool CounterClockWise)
 		{
 			m_AngleCursorChordPoint = AngleCursorPoint;
 			DefineCursor();
-			aok = style;
+			m_AngleStyle = style;
 			m_CounterClockWise = CounterClockWise;
 		}
 
@@ -303,58 +303,58 @@ namespace Brimeto.Sdk.UI
 		{
 			get
 			{
-				return aok;
+				return m_AngleStyle;
 			}
 			set
 			{
-				aok = value;
+				m_AngleStyle = value;
 				DefineCursor();
 			}
 		}
 
 		private void ToggleDynamicPixelPickCursor()
 		{
-			int x = aoo.CurrentX();
-			int y = aoo.CurrentY();
-			if (aoa.DynamicPixelPickCursor)
+			int x = m_VectorGraphicsLibraryHelper.CurrentX();
+			int y = m_VectorGraphicsLibraryHelper.CurrentY();
+			if (m_InputSettings.DynamicPixelPickCursor)
 			{
-				aoa.DynamicPixelPickCursor = false;
+				m_InputSettings.DynamicPixelPickCursor = false;
 			}
 			else
 			{
-				aoa.DynamicPixelPickCursor = true;
+				m_InputSettings.DynamicPixelPickCursor = true;
 			}
 			// With the dynamic cursor now off, the position moves one pixel left, and one pixel up
 			// when the aperture is not a multiple of 4. For example, an aperture of 6 moves both x
 			// and y.
-			if (!aoa.DynamicPixelPickCursor)
+			if (!m_InputSettings.DynamicPixelPickCursor)
 			{
 				x--;
-				if (aoa.PickAperture % 4 > 0)
+				if (m_InputSettings.PickAperture % 4 > 0)
 				{
 					y--;
 				}
 			}
 			// Only a HOOPS view can store the choice and redraw the dispatcher cursor; for other
 			// views the toggle is not saved.
-			if (!(am is IHoopsViewBase hoopsViewBase))
+			if (!(m_CurrentCursorView is IHoopsViewBase hoopsViewBase))
 			{
 				return;
 			}
 			if (hoopsViewBase.ParentForm is IHoopsView)
 			{
-				((IHoopsView)hoopsViewBase.ParentForm).SaveDynamicPixelPickCursor(aoa.DynamicPixelPickCursor);
+				((IHoopsView)hoopsViewBase.ParentForm).SaveDynamicPixelPickCursor(m_InputSettings.DynamicPixelPickCursor);
 			}
 			hoopsViewBase.ShowDispatcherCursor();
 		}
 
 		private void OnPickCursorSettingsChanged(object sender, EventArgs e)
 		{
-			if (aoo != null)
+			if (m_VectorGraphicsLibraryHelper != null)
 			{
-				aoo.BuildCursorDefinition();
-				aoo.PixelApertureCursorType = aoa.DynamicPixelPickCursor;
-				aoo.SetCursorPosition(new System.Drawing.Point(aoo.CurrentX(), aoo.CurrentY()));
+				m_VectorGraphicsLibraryHelper.BuildCursorDefinition();
+				m_VectorGraphicsLibraryHelper.PixelApertureCursorType = m_InputSettings.DynamicPixelPickCursor;
+				m_VectorGraphicsLibraryHelper.SetCursorPosition(new System.Drawing.Point(m_VectorGraphicsLibraryHelper.CurrentX(), m_VectorGraphicsLibraryHelper.CurrentY()));
 			}
 		}
 
@@ -364,15 +364,15 @@ namespace Brimeto.Sdk.UI
 		{
 			// Cursors are built only when someone is subscribed, because CreateCursors allocates a
 			// new set on every call.
-			if (ans.HasObservers)
+			if (m_CursorsSubject.HasObservers)
 			{
-				ans.OnNext(CreateCursors());
+				m_CursorsSubject.OnNext(CreateCursors());
 			}
 		}
 
 		private ISimpleCursor[] CreateCursors()
 		{
-			if (ano == null)
+			if (m_CoordinateMouseInput == null)
 			{
 				return new ISimpleCursor[0];
 			}
@@ -393,7 +393,7 @@ namespace Brimeto.Sdk.UI
 			}
 			if ((this.CursorStyle & (CursorStyle.CrossHair | CursorStyle.RubberBox | CursorStyle.Window)) != 0)
 			{
-				cursors.Add(new RubberBoxCursor(anchor, aoa, RubberBoxCursorAngle, null));
+				cursors.Add(new RubberBoxCursor(anchor, m_InputSettings, RubberBoxCursorAngle, null));
 			}
 			if ((this.CursorStyle & CursorStyle.CrossHair) != 0)
 			{
@@ -404,7 +404,7 @@ namespace Brimeto.Sdk.UI
 					{
 						// At most one crosshair is added, and only when a pixel point or location
 						// snap is running.
-						cursors.Add(new CrossHairCursor((IEnumerable<SnapMode>)ReducedRunningSnaps, aoa));
+						cursors.Add(new CrossHairCursor((IEnumerable<SnapMode>)ReducedRunningSnaps, m_InputSettings));
 						break;
 					}
 				}
@@ -416,22 +416,22 @@ namespace Brimeto.Sdk.UI
 			{
 				if ((this.CursorStyle & CursorStyle.RubberLine) != 0)
 				{
-					cursors.Add(new RubberLineCursor(anchor, aoa, (IServiceProvider)null));
+					cursors.Add(new RubberLineCursor(anchor, m_InputSettings, (IServiceProvider)null));
 				}
 			}
 			else
 			{
-				cursors.Add(new RubberAngleCursor(anchor, m_AngleCursorChordPoint, aoa, (IServiceProvider)null)
+				cursors.Add(new RubberAngleCursor(anchor, m_AngleCursorChordPoint, m_InputSettings, (IServiceProvider)null)
 				{
 					CounterClockWise = m_CounterClockWise,
-					Style = aok
+					Style = m_AngleStyle
 				});
 			}
 			// An override snap list, when present, decides picking instead of the running snaps.
-			bool usePicking = (RunningSnapsOverride.Length != 0) ? aoa.SnapsUsePicking(RunningSnapsOverride) : aoa.RunningSnapsUsePicking;
+			bool usePicking = (RunningSnapsOverride.Length != 0) ? m_InputSettings.SnapsUsePicking(RunningSnapsOverride) : m_InputSettings.RunningSnapsUsePicking;
 			if (usePicking)
 			{
-				cursors.Add(new PickApertureCursor(any.InputSettings, (IServiceProvider)null));
+				cursors.Add(new PickApertureCursor(m_ClientSupport.InputSettings, (IServiceProvider)null));
 			}
 			return cursors.ToArray();
 		}
@@ -451,13 +451,13 @@ namespace Brimeto.Sdk.UI
 		private void UpdateCursorView(IViewSupportsCursor view, IMouseEventArgsAdapter args)
 		{
 			// In pixel picker mode a station view becomes the active view and feeds the aperture
-			// image; any other view only sets the UCS applied to the result.
-			if (aoa.CoordinateEditorWithPixelPickerMode && IsStationView(view))
+			// image; m_ClientSupport other view only sets the UCS applied to the result.
+			if (m_InputSettings.CoordinateEditorWithPixelPickerMode && IsStationView(view))
 			{
-				am = view;
-				if (aoo != null)
+				m_CurrentCursorView = view;
+				if (m_VectorGraphicsLibraryHelper != null)
 				{
-					aoo.SetImage(view, args);
+					m_VectorGraphicsLibraryHelper.SetImage(view, args);
 				}
 			}
 			else

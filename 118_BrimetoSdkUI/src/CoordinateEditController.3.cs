@@ -43,24 +43,24 @@ namespace Brimeto.Sdk.UI
             bool snappingFound = false;
             // Clears the candidate list so no serials from an earlier click remain if every snap
             // source is skipped.
-            aoq = new uint[0];
+            m_SnappedGraphics = new uint[0];
             if (UseVisualSnaps)
             {
                 if (relatedView.SupportsVisualSnaps())
                 {
                     if (relatedView.GetSnapPoint(out snapPoint, out snappingType, out entitySerial))
                     {
-                        aoq = new[] {entitySerial};
+                        m_SnappedGraphics = new[] {entitySerial};
                         SnappingFilterFuncDelegate snappingFilterFunc = SnappingFilterFunc;
                         if (snappingFilterFunc != null)
                         {
-                            aoq = snappingFilterFunc(aoq);
+                            m_SnappedGraphics = snappingFilterFunc(m_SnappedGraphics);
                         }
 
                         // A visual snap is kept only if exactly one entity passes the filter. If
                         // the filter rejects it or widens the list, the code goes on to the
                         // pick-based snaps.
-                        if (aoq.Count == 1)
+                        if (m_SnappedGraphics.Count == 1)
                         {
                             return true;
                         }
@@ -68,20 +68,20 @@ namespace Brimeto.Sdk.UI
                 }
             }
 
-            if (anw != null)
+            if (m_SmartPickingParameters != null)
             {
                 // These picker types take the point from smart picking alone. If nothing was
                 // picked, the method returns without trying running snaps.
-                if (aor == PickerType.LinePoint ||
-                    aor == PickerType.Cross ||
-                    aor == PickerType.CornerPoint ||
-                    aor == PickerType.PointX)
+                if (m_ResultTypeDuringSnap == PickerType.LinePoint ||
+                    m_ResultTypeDuringSnap == PickerType.Cross ||
+                    m_ResultTypeDuringSnap == PickerType.CornerPoint ||
+                    m_ResultTypeDuringSnap == PickerType.PointX)
                 {
-                    if (anz.IsPickingFound)
+                    if (m_SmartPickingUtilities.IsPickingFound)
                     {
-                        snapPoint = new Point3D(anz.PickingResult.X,
-                            anz.PickingResult.Y,
-                            anz.PickingResult.Z);
+                        snapPoint = new Point3D(m_SmartPickingUtilities.PickingResult.X,
+                            m_SmartPickingUtilities.PickingResult.Y,
+                            m_SmartPickingUtilities.PickingResult.Z);
 
                         snappingType = SnapMode.Default;
                         entitySerial = 0;
@@ -95,12 +95,12 @@ namespace Brimeto.Sdk.UI
                 }
             }
 
-            aoq = UserFilteredPick(relatedView, screenPoint);
+            m_SnappedGraphics = UserFilteredPick(relatedView, screenPoint);
 
             if (SnappingFilterFunc != null)
             {
-                aoq = SnappingFilterFunc(aoq);
-                if (aoq.Count == 0)
+                m_SnappedGraphics = SnappingFilterFunc(m_SnappedGraphics);
+                if (m_SnappedGraphics.Count == 0)
                 {
                     // An empty filtered pick clears the displayed text, but the running snaps
                     // below still run with an empty candidate list.
@@ -113,10 +113,10 @@ namespace Brimeto.Sdk.UI
 			// When several entities overlap under the cursor and choosing among them is enabled, a
 			// selection list is shown instead of snapping. The result arrives later through
 			// SnapCursor_OnItemClicked, so false is returned here with an empty point.
-			if (aol && aoq.Count > 1)
+			if (aol && m_SnappedGraphics.Count > 1)
 			{
-				var localEntitySelection = new LocalEntitySelection(relatedView,SnapCursor_OnItemClicked, any.EntityWrapperFactory);
-				localEntitySelection.ListEntities((uint[])aoq, screenPoint);
+				var localEntitySelection = new LocalEntitySelection(relatedView,SnapCursor_OnItemClicked, m_ClientSupport.EntityWrapperFactory);
+				localEntitySelection.ListEntities((uint[])m_SnappedGraphics, screenPoint);
 			    snapPoint = new Point3D();
 				snappingType = SnapMode.SmartPick;
 				entitySerial = 0;
@@ -130,16 +130,16 @@ namespace Brimeto.Sdk.UI
 				// The active depth plane is added only if it is not already a candidate, so it is
 				// never listed twice. A new ArrayList is built so the collection returned by the
 				// pick or the filter is not changed in place.
-				if (depthPlane != null && aoq.Cast<uint>().All(serial => serial != ((IUnique)depthPlane).SerialNumber))
+				if (depthPlane != null && m_SnappedGraphics.Cast<uint>().All(serial => serial != ((IUnique)depthPlane).SerialNumber))
 				{
-					aoq = new ArrayList(aoq) {((IUnique)depthPlane).SerialNumber};
+					m_SnappedGraphics = new ArrayList(m_SnappedGraphics) {((IUnique)depthPlane).SerialNumber};
 				}
 
 				var groundPlane = Vce.Core.Helper.FindEntities<IGroundPlane>((IMemberManagement)InputProject)
 					.FirstOrDefault(x => ((IPickingPlane)x).IsActive);
-				if (groundPlane != null && aoq.Cast<uint>().All(serial => serial != ((IUnique)groundPlane).SerialNumber))
+				if (groundPlane != null && m_SnappedGraphics.Cast<uint>().All(serial => serial != ((IUnique)groundPlane).SerialNumber))
 				{
-					aoq = new ArrayList(aoq) {((IUnique)groundPlane).SerialNumber};
+					m_SnappedGraphics = new ArrayList(m_SnappedGraphics) {((IUnique)groundPlane).SerialNumber};
 				}
 
 				var imageView = relatedView as IGetImageAtPoint;
@@ -178,11 +178,11 @@ namespace Brimeto.Sdk.UI
 		    // the interface call.
 		    if (runningSnapManager is ViewContainerBase viewContainer)
 		    {
-                snappingFound = viewContainer.RunningSnap(allowedRunningSnaps.ToArray(), aoq, ComputePickAperture(relatedView, screenPoint), relatedPoint, snapAnchor, (IGiveCameraContext)relatedView, out snapPoint, out snappingType, out entitySerial, true);
+                snappingFound = viewContainer.RunningSnap(allowedRunningSnaps.ToArray(), m_SnappedGraphics, ComputePickAperture(relatedView, screenPoint), relatedPoint, snapAnchor, (IGiveCameraContext)relatedView, out snapPoint, out snappingType, out entitySerial, true);
 		    }
 		    else
 		    {
-                snappingFound = runningSnapManager.RunningSnap(allowedRunningSnaps.ToArray(), aoq, ComputePickAperture(relatedView, screenPoint), relatedPoint, snapAnchor, (IGiveCameraContext)relatedView, out snapPoint, out snappingType, out entitySerial);
+                snappingFound = runningSnapManager.RunningSnap(allowedRunningSnaps.ToArray(), m_SnappedGraphics, ComputePickAperture(relatedView, screenPoint), relatedPoint, snapAnchor, (IGiveCameraContext)relatedView, out snapPoint, out snappingType, out entitySerial);
             }
 
 			if (snappingFound)
@@ -196,13 +196,13 @@ namespace Brimeto.Sdk.UI
             {
                 if (runningSnapManager is ViewContainerBase fallbackContainer)
                 {
-                    snappingFound = fallbackContainer.RunningSnap(new[] {SnapMode.Nearest}, aoq,
+                    snappingFound = fallbackContainer.RunningSnap(new[] {SnapMode.Nearest}, m_SnappedGraphics,
                         ComputePickAperture(relatedView, screenPoint), relatedPoint, snapAnchor, (IGiveCameraContext)relatedView,
                         out snapPoint, out snappingType, out entitySerial, true);
                 }
                 else
                 {
-                    snappingFound = runningSnapManager.RunningSnap(new[] {SnapMode.Nearest}, aoq,
+                    snappingFound = runningSnapManager.RunningSnap(new[] {SnapMode.Nearest}, m_SnappedGraphics,
                         ComputePickAperture(relatedView, screenPoint), relatedPoint, snapAnchor, (IGiveCameraContext)relatedView, out snapPoint,
                         out snappingType, out entitySerial);
                 }
@@ -416,12 +416,12 @@ namespace Brimeto.Sdk.UI
 			}
 			// The pixel picker draws the cursor only in the station, aerial station and run view
 			// types, and only when a handler exists. The event is then marked handled.
-			if (aoa.CoordinateEditorWithPixelPickerMode && relatedView is IHoopsViewBase)
+			if (m_InputSettings.CoordinateEditorWithPixelPickerMode && relatedView is IHoopsViewBase)
 			{
 				var iHoopsViewBase = relatedView as IHoopsViewBase;
-				if (iHoopsViewBase != null && (iHoopsViewBase.ViewType == any.DisplayWindow.HoopsStationViewGUID || iHoopsViewBase.ViewType == any.DisplayWindow.HoopsAerialStationViewGUID || iHoopsViewBase.ViewType == any.DisplayWindow.HoopsRunViewGUID || iHoopsViewBase.ViewType == any.DisplayWindow.HoopsRunViewMx7GUID) && aoo != null)
+				if (iHoopsViewBase != null && (iHoopsViewBase.ViewType == m_ClientSupport.DisplayWindow.HoopsStationViewGUID || iHoopsViewBase.ViewType == m_ClientSupport.DisplayWindow.HoopsAerialStationViewGUID || iHoopsViewBase.ViewType == m_ClientSupport.DisplayWindow.HoopsRunViewGUID || iHoopsViewBase.ViewType == m_ClientSupport.DisplayWindow.HoopsRunViewMx7GUID) && m_VectorGraphicsLibraryHelper != null)
 				{
-					aoo.ShowCursorHandler(aperture, relatedView, pt);
+					m_VectorGraphicsLibraryHelper.ShowCursorHandler(aperture, relatedView, pt);
 					e.Handled = true;
 				}
 			}

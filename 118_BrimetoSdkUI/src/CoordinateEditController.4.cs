@@ -27,10 +27,10 @@ namespace Brimeto.Sdk.UI
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public IViewSupportsCursor DefaultCursorSupportedView
         {
-            get { return aog; }
-            set { aog = value; }
+            get { return m_CursorViewInternal; }
+            set { m_CursorViewInternal = value; }
         }
-        private IViewSupportsCursor ClickWindowCore => aoa.AssumedCursorSupportingView ?? aog;
+        private IViewSupportsCursor ClickWindowCore => m_InputSettings.AssumedCursorSupportingView ?? m_CursorViewInternal;
 
         [BrowsableAttribute(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -62,8 +62,8 @@ namespace Brimeto.Sdk.UI
         [BrowsableAttribute(false)]
         public string Text
         {
-            get { return ano.ClientAreaText; }
-            set { ano.ClientAreaText = value; }
+            get { return m_CoordinateMouseInput.ClientAreaText; }
+            set { m_CoordinateMouseInput.ClientAreaText = value; }
         }
         [CategoryAttribute("Data")]
         [DescriptionAttribute("Coordinate system of the control.")]
@@ -120,7 +120,7 @@ namespace Brimeto.Sdk.UI
             ICmdUIBase cmdUI = sender as ICmdUIBase;
             if (cmdUI != null && snap != null && snap.Coordinate.Dimensions >= 2)
             {
-                anu.OnPrepareForValueChangedBySnapFeedback(new EventArgs());
+                m_ValueChangedBySnapFeedbackImplementation.OnPrepareForValueChangedBySnapFeedback(new EventArgs());
                 m_CoordinateEditData.ResultUCS = snap.ResultUCS;
                 SetCoordinate(snap.Coordinate, snap.Project, InputMethod.Snap, snap.CoordinateSystem, cmdUI.ClickWindow);
                 var args = new ValueChangedBySnapFeedbackEventArgs(m_CoordinateEditData);
@@ -131,19 +131,19 @@ namespace Brimeto.Sdk.UI
         #region Логика данных
         public void UpdateDisplay()
         {
-            if (m_CoordinateEditData.ProcessError(anq)) return;
-            var text = anq.Text;
+            if (m_CoordinateEditData.ProcessError(m_TextBox)) return;
+            var text = m_TextBox.Text;
             if (InputMethod != InputMethod.None)
             {
                 try
                 {
                     if (InputProject != null)
                         text = GetFormattedValue();
-                    if (anq.Text != text)
+                    if (m_TextBox.Text != text)
                     {
                         StatusMessage = string.Empty;
                         m_CoordinateEditData.StatusMessage = string.Empty;
-                        anq.Text = text;
+                        m_TextBox.Text = text;
                     }
                     TextNeedsParsing = false;
                 }
@@ -160,7 +160,7 @@ namespace Brimeto.Sdk.UI
         public void ParseText()
         {
             if (m_CoordinateEditData.ShowAlternativeText &&
-                (anq.Text == string.Empty || anq.Text == m_CoordinateEditData.AlternativeText))
+                (m_TextBox.Text == string.Empty || m_TextBox.Text == m_CoordinateEditData.AlternativeText))
             {
                 TextNeedsParsing = false;
                 return;
@@ -199,7 +199,7 @@ namespace Brimeto.Sdk.UI
                 else
                 {
                     ((ICoordinateEditControlInternal)this).Controller.CoordinateData = m_CoordinateEditData;
-                    if (string.IsNullOrEmpty(anq.Text))
+                    if (string.IsNullOrEmpty(m_TextBox.Text))
                         m_CoordinateEditData.PointSerialNumber = 0U;
                     Matrix4D matrix = null;
                     if (ProjectionPlaneTransform_Input)
@@ -213,7 +213,7 @@ namespace Brimeto.Sdk.UI
                             matrix = LockedUCS = ClickWindowCore.UCSToWorld;
                         }
                     }
-                    if (((ICoordinateEditControlInternal)this).Controller.Parse(anq.Text, m_CoordinateEditData.CoordinateType, definition, matrix, featureCodeToPoint, InputProject))
+                    if (((ICoordinateEditControlInternal)this).Controller.Parse(m_TextBox.Text, m_CoordinateEditData.CoordinateType, definition, matrix, featureCodeToPoint, InputProject))
                     {
                         if (UseTypedInValueFunc != null)
                         {
@@ -225,7 +225,7 @@ namespace Brimeto.Sdk.UI
                                 return;
                             }
                         }
-                        m_CoordinateEditData.TextValueInput = anq.Text;
+                        m_CoordinateEditData.TextValueInput = m_TextBox.Text;
                         ClickLocation = m_CoordinateEditData.GetCoordinate(InputProject);
                         SnapUsed = SnapMode.Focal;
                         SnappedToEntity = 0U;
@@ -292,8 +292,8 @@ namespace Brimeto.Sdk.UI
         /// </returns>
         public IResultCoordinate ConvertCoordinate(ICoordinate source, CoordType outType, IProject prj)
         {
-            if (aod != null)
-                return aod(source, outType, prj);
+            if (m_ConvertCoordinateFunc != null)
+                return m_ConvertCoordinateFunc(source, outType, prj);
 
             return Convert_Coordinate(source, outType, prj);
         }

@@ -30,7 +30,7 @@ namespace Brimeto.Sdk.UI
                 // Lock-free add: rebuild the combined delegate from the snapshot and publish it
                 // only if no other thread changed the field meanwhile; otherwise retry from the
                 // value just read.
-                SelectedPointEventHandler current = aq;
+                SelectedPointEventHandler current = m_AnchorPointSelectedEventHandler1;
                 SelectedPointEventHandler previous;
                 do
                 {
@@ -38,7 +38,7 @@ namespace Brimeto.Sdk.UI
                     SelectedPointEventHandler combined = (SelectedPointEventHandler)Delegate.Combine(previous, value);
                     // CompareExchange returns the value it found, so equality with the snapshot
                     // means this thread's combined delegate was stored.
-                    current = Interlocked.CompareExchange(ref aq, combined, previous);
+                    current = Interlocked.CompareExchange(ref m_AnchorPointSelectedEventHandler1, combined, previous);
                 }
                 while (current != previous);
             }
@@ -46,7 +46,7 @@ namespace Brimeto.Sdk.UI
             {
                 // Lock-free remove mirrors the add loop, so concurrent subscribe and unsubscribe
                 // calls never lose each other's changes.
-                SelectedPointEventHandler current = aq;
+                SelectedPointEventHandler current = m_AnchorPointSelectedEventHandler1;
                 SelectedPointEventHandler previous;
                 do
                 {
@@ -54,7 +54,7 @@ namespace Brimeto.Sdk.UI
                     // Removing a handler that was never added leaves the delegate unchanged, and
                     // removing the last one yields null.
                     SelectedPointEventHandler reduced = (SelectedPointEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref aq, reduced, previous);
+                    current = Interlocked.CompareExchange(ref m_AnchorPointSelectedEventHandler1, reduced, previous);
                 }
                 while (current != previous);
             }
@@ -64,7 +64,7 @@ namespace Brimeto.Sdk.UI
         {
             // Copy to a local first so a concurrent unsubscribe between the null check and the
             // call cannot cause a null invocation.
-            SelectedPointEventHandler handler = aq;
+            SelectedPointEventHandler handler = m_AnchorPointSelectedEventHandler1;
             if (handler == null)
             {
                 return;
@@ -74,7 +74,7 @@ namespace Brimeto.Sdk.UI
 
         public void OnValueChanged(ValueChangedEventArgs e)
         {
-            anm.OnValueChanged(e);
+            m_CustomControlController.OnValueChanged(e);
         }
 
         public string GetFormattedValue()
@@ -99,8 +99,8 @@ namespace Brimeto.Sdk.UI
 
         public Func<Matrix4D, IProject, InputMethod, Matrix4D> TransformOverrideFunc
         {
-            get { return ar; }
-            set { ar = value; }
+            get { return m_AnchoredAtPointUCSRetrieverFunc; }
+            set { m_AnchoredAtPointUCSRetrieverFunc = value; }
         }
 
         public Point3D CoordinateWorld
@@ -172,196 +172,196 @@ namespace Brimeto.Sdk.UI
 
         public string IconToolTip
         {
-            get { return anm.IconToolTip; }
+            get { return m_CustomControlController.IconToolTip; }
         }
 
         public InputMethod InputMethod
         {
-            get { return anm.InputMethod; }
-            set { anm.InputMethod = value; }
+            get { return m_CustomControlController.InputMethod; }
+            set { m_CustomControlController.InputMethod = value; }
         }
 
         public string StatusMessage
         {
-            get { return anm.StatusMessage; }
-            set { anm.StatusMessage = value; }
+            get { return m_CustomControlController.StatusMessage; }
+            set { m_CustomControlController.StatusMessage = value; }
         }
 
         public string StatusWarningMessage
         {
-            get { return anm.StatusWarningMessage; }
-            set { anm.StatusWarningMessage = value; }
+            get { return m_CustomControlController.StatusWarningMessage; }
+            set { m_CustomControlController.StatusWarningMessage = value; }
         }
 
         public bool IsValid
         {
-            get { return anm.IsValid; }
+            get { return m_CustomControlController.IsValid; }
         }
 
         public IObservable<IProject> InputProjectObservable
         {
-            get { return anp.InputProjectObservable; }
+            get { return m_MouseInput.InputProjectObservable; }
         }
 
         public List<Func<IViewSupportsCursor, bool>> AllowContextMenuFuncs
         {
-            get { return anp.AllowContextMenuFuncs; }
+            get { return m_MouseInput.AllowContextMenuFuncs; }
         }
 
         public List<Func<IViewSupportsCursor, bool>> AllowMouseInputFuncs
         {
-            get { return anp.AllowMouseInputFuncs; }
+            get { return m_MouseInput.AllowMouseInputFuncs; }
         }
 
         public Action<ICollection, IViewSupportsCursor, Point, ShowCursorArgs> ShowCursorAction
         {
-            get { return anp.ShowCursorAction; }
-            set { anp.ShowCursorAction = value; }
+            get { return m_MouseInput.ShowCursorAction; }
+            set { m_MouseInput.ShowCursorAction = value; }
         }
 
         public Action<IViewSupportsCursor, IMouseEventArgsAdapter> MouseMoveInViewAction
         {
-            get { return anp.MouseMoveInViewAction; }
-            set { anp.MouseMoveInViewAction = value; }
+            get { return m_MouseInput.MouseMoveInViewAction; }
+            set { m_MouseInput.MouseMoveInViewAction = value; }
         }
 
         public Action<IViewSupportsCursor, IMouseEventArgsAdapter> MouseDownInViewAction
         {
-            get { return anp.MouseDownInViewAction; }
-            set { anp.MouseDownInViewAction = value; }
+            get { return m_MouseInput.MouseDownInViewAction; }
+            set { m_MouseInput.MouseDownInViewAction = value; }
         }
 
         public void DoAutomaticTab()
         {
-            anp.DoAutomaticTab();
+            m_MouseInput.DoAutomaticTab();
         }
 
         public void OnShowGdiCursor(ICollection viewCollection, IViewSupportsCursor messagingView, Point mousePosition)
         {
-            anp.OnShowGdiCursor(viewCollection, messagingView, mousePosition);
+            m_MouseInput.OnShowGdiCursor(viewCollection, messagingView, mousePosition);
         }
 
         public void OnMouseMoveInViewEvent(IViewSupportsCursor sendingView, IMouseEventArgsAdapter e)
         {
-            anp.OnMouseMoveInViewEvent(sendingView, e);
+            m_MouseInput.OnMouseMoveInViewEvent(sendingView, e);
         }
 
         public ICollection UserFilteredPick(IViewSupportsCursor sendingView, Point pickLocation)
         {
-            return anp.UserFilteredPick(sendingView, pickLocation);
+            return m_MouseInput.UserFilteredPick(sendingView, pickLocation);
         }
 
         public Limits3D ComputePickAperture(IViewSupportsCursor sendingView, Point pickLocation)
         {
-            return anp.ComputePickAperture(sendingView, pickLocation);
+            return m_MouseInput.ComputePickAperture(sendingView, pickLocation);
         }
 
         public ICollection UnFilteredPick(IViewSupportsCursor sendingView, Point pickLocation)
         {
-            return anp.UnFilteredPick(sendingView, pickLocation);
+            return m_MouseInput.UnFilteredPick(sendingView, pickLocation);
         }
 
         public IDictionary<uint, IEnumerable<string>> UnFilteredComponentPick(IViewSupportsCursor sendingView, Point pickLocation)
         {
-            return anp.UnFilteredComponentPick(sendingView, pickLocation);
+            return m_MouseInput.UnFilteredComponentPick(sendingView, pickLocation);
         }
 
         public bool KeyboardOnlyInput
         {
-            get { return ant.KeyboardOnlyInput; }
-            set { ant.KeyboardOnlyInput = value; }
+            get { return m_MouseInputProperties.KeyboardOnlyInput; }
+            set { m_MouseInputProperties.KeyboardOnlyInput = value; }
         }
 
         public bool AutoTab
         {
-            get { return ant.AutoTab; }
-            set { ant.AutoTab = value; }
+            get { return m_MouseInputProperties.AutoTab; }
+            set { m_MouseInputProperties.AutoTab = value; }
         }
 
         public ICoordinateSystemDefinition LockedCoordinateSystem
         {
-            get { return ant.LockedCoordinateSystem; }
-            set { ant.LockedCoordinateSystem = value; }
+            get { return m_MouseInputProperties.LockedCoordinateSystem; }
+            set { m_MouseInputProperties.LockedCoordinateSystem = value; }
         }
 
         public ICoordinateSystemDefinition LastPickedCoordinateSystemDefinition
         {
-            get { return ant.LastPickedCoordinateSystemDefinition; }
+            get { return m_MouseInputProperties.LastPickedCoordinateSystemDefinition; }
         }
 
         public List<CoordinateSystemtype> AllowedCStypes
         {
-            get { return ant.AllowedCStypes; }
-            set { ant.AllowedCStypes = value; }
+            get { return m_MouseInputProperties.AllowedCStypes; }
+            set { m_MouseInputProperties.AllowedCStypes = value; }
         }
 
         public bool DigitizerInputEnabled
         {
-            get { return ant.DigitizerInputEnabled; }
-            set { ant.DigitizerInputEnabled = value; }
+            get { return m_MouseInputProperties.DigitizerInputEnabled; }
+            set { m_MouseInputProperties.DigitizerInputEnabled = value; }
         }
 
         public bool DigitizerStreamingImplemented
         {
-            get { return ant.DigitizerStreamingImplemented; }
-            set { ant.DigitizerStreamingImplemented = value; }
+            get { return m_MouseInputProperties.DigitizerStreamingImplemented; }
+            set { m_MouseInputProperties.DigitizerStreamingImplemented = value; }
         }
 
         public Func<IViewSupportsCursor, bool> ValidateMouseInputFunc
         {
-            get { return ant.ValidateMouseInputFunc; }
-            set { ant.ValidateMouseInputFunc = value; }
+            get { return m_MouseInputProperties.ValidateMouseInputFunc; }
+            set { m_MouseInputProperties.ValidateMouseInputFunc = value; }
         }
 
         public bool InstallHandlers
         {
-            get { return ant.InstallHandlers; }
-            set { ant.InstallHandlers = value; }
+            get { return m_MouseInputProperties.InstallHandlers; }
+            set { m_MouseInputProperties.InstallHandlers = value; }
         }
 
         public bool DigitizerUpImplemented
         {
-            get { return ant.DigitizerUpImplemented; }
-            set { ant.DigitizerUpImplemented = value; }
+            get { return m_MouseInputProperties.DigitizerUpImplemented; }
+            set { m_MouseInputProperties.DigitizerUpImplemented = value; }
         }
 
         public bool DigitizerDownImplemented
         {
-            get { return ant.DigitizerDownImplemented; }
-            set { ant.DigitizerDownImplemented = value; }
+            get { return m_MouseInputProperties.DigitizerDownImplemented; }
+            set { m_MouseInputProperties.DigitizerDownImplemented = value; }
         }
 
         public bool DigitizerRawUpImplemented
         {
-            get { return ant.DigitizerRawUpImplemented; }
-            set { ant.DigitizerRawUpImplemented = value; }
+            get { return m_MouseInputProperties.DigitizerRawUpImplemented; }
+            set { m_MouseInputProperties.DigitizerRawUpImplemented = value; }
         }
 
         public bool DigitizerRawStreamingImplemented
         {
-            get { return ant.DigitizerRawStreamingImplemented; }
-            set { ant.DigitizerRawStreamingImplemented = value; }
+            get { return m_MouseInputProperties.DigitizerRawStreamingImplemented; }
+            set { m_MouseInputProperties.DigitizerRawStreamingImplemented = value; }
         }
 
         public event ShowGdiCursorHandler ShowGdiCursor
         {
-            add { ant.ShowGdiCursor += value; }
-            remove { ant.ShowGdiCursor -= value; }
+            add { m_MouseInputProperties.ShowGdiCursor += value; }
+            remove { m_MouseInputProperties.ShowGdiCursor -= value; }
         }
 
         public Point3D WindowToWorldSpaceTransform(Point3D value, bool untransform)
         {
-            return ano.WindowToWorldSpaceTransform(value, untransform);
+            return m_CoordinateMouseInput.WindowToWorldSpaceTransform(value, untransform);
         }
 
         public Vector3D WindowToWorldSpaceTransform(Vector3D vec, bool v, Matrix4D ucs)
         {
-            return ano.WindowToWorldSpaceTransform(vec, v, ucs);
+            return m_CoordinateMouseInput.WindowToWorldSpaceTransform(vec, v, ucs);
         }
 
         public void SynchronizeTextBox()
         {
-            ano.SynchronizeTextBox();
+            m_CoordinateMouseInput.SynchronizeTextBox();
         }
 
         private void SetStatusMessage(string message)
@@ -369,52 +369,52 @@ namespace Brimeto.Sdk.UI
             // The data object records the message and the text that produced it before the visible
             // status is updated, so a later restore of the data shows the same error.
             m_CoordinateEditData.StatusMessage = message;
-            m_CoordinateEditData.InvalidText = anq.Text;
+            m_CoordinateEditData.InvalidText = m_TextBox.Text;
             StatusMessage = message;
         }
 
         public void OnValueChangedBySnapFeedback(ValueChangedBySnapFeedbackEventArgs e)
         {
-            ano.OnValueChangedBySnapFeedback(e);
+            m_CoordinateMouseInput.OnValueChangedBySnapFeedback(e);
         }
 
         public SnappingFilterFuncDelegate SnappingFilterFunc
         {
-            get { return ano.SnappingFilterFunc; }
+            get { return m_CoordinateMouseInput.SnappingFilterFunc; }
             set
             {
                 // The anchor-point component keeps its own filter, and both must stay in sync or
                 // snapping differs between free and anchored input.
-                ano.SnappingFilterFunc = value;
-                ((AnchoredAtPointMouseInputComponent)ann).SnappingFilterFunc = value;
+                m_CoordinateMouseInput.SnappingFilterFunc = value;
+                ((AnchoredAtPointMouseInputComponent)m_AnchorPointInput).SnappingFilterFunc = value;
             }
         }
 
         public bool AllowEnterAsInputKey
         {
-            get { return ano.AllowEnterAsInputKey; }
-            set { ano.AllowEnterAsInputKey = value; }
+            get { return m_CoordinateMouseInput.AllowEnterAsInputKey; }
+            set { m_CoordinateMouseInput.AllowEnterAsInputKey = value; }
         }
 
         public string ClientAreaText
         {
-            get { return ano.ClientAreaText; }
-            set { ano.ClientAreaText = value; }
+            get { return m_CoordinateMouseInput.ClientAreaText; }
+            set { m_CoordinateMouseInput.ClientAreaText = value; }
         }
 
         public void SelectAll()
         {
-            ano.SelectAll();
+            m_CoordinateMouseInput.SelectAll();
         }
 
         public IProject InputProject
         {
-            get { return ant.InputProject; }
+            get { return m_MouseInputProperties.InputProject; }
         }
 
         public Point3D WindowToWorldSpaceTransform(Point3D value, bool untransform, Matrix4D resultUCS)
         {
-            return ano.WindowToWorldSpaceTransform(value, untransform, resultUCS);
+            return m_CoordinateMouseInput.WindowToWorldSpaceTransform(value, untransform, resultUCS);
         }
 
         public bool OnlyAllowCursorInAnchorPointView
@@ -425,51 +425,51 @@ namespace Brimeto.Sdk.UI
 
         public IObservable<ISimpleCursor[]> CursorComponentsObservable
         {
-            get { return ans; }
+            get { return m_CursorsSubject; }
         }
 
         public bool AllowAnchorPointChange(MousePosition ap)
         {
-            return ann.AllowAnchorPointChange(ap);
+            return m_AnchorPointInput.AllowAnchorPointChange(ap);
         }
 
         public MousePosition AnchorPoint
         {
-            get { return ann.AnchorPoint; }
-            set { ann.AnchorPoint = value; }
+            get { return m_AnchorPointInput.AnchorPoint; }
+            set { m_AnchorPointInput.AnchorPoint = value; }
         }
 
         public event EventHandler AnchorPointChanged
         {
-            add { ann.AnchorPointChanged += value; }
-            remove { ann.AnchorPointChanged -= value; }
+            add { m_AnchorPointInput.AnchorPointChanged += value; }
+            remove { m_AnchorPointInput.AnchorPointChanged -= value; }
         }
 
         public event ViewMouseEventHandler MouseMoveInViewEvent
         {
-            add { ant.MouseMoveInViewEvent += value; }
-            remove { ant.MouseMoveInViewEvent -= value; }
+            add { m_MouseInputProperties.MouseMoveInViewEvent += value; }
+            remove { m_MouseInputProperties.MouseMoveInViewEvent -= value; }
         }
 
         public void ClearAnchorPoint()
         {
-            ann.ClearAnchorPoint();
+            m_AnchorPointInput.ClearAnchorPoint();
         }
 
         public Point3D PreviousAnchorPoint
         {
-            get { return ann.PreviousAnchorPoint; }
-            set { ann.PreviousAnchorPoint = value; }
+            get { return m_AnchorPointInput.PreviousAnchorPoint; }
+            set { m_AnchorPointInput.PreviousAnchorPoint = value; }
         }
 
         public void UpdateScrollAnchor()
         {
-            ann.UpdateScrollAnchor();
+            m_AnchorPointInput.UpdateScrollAnchor();
         }
 
         public void SetViewUcsCheckCallback(IHaveUcs entity, IProjectInternals project)
         {
-            ano.SetViewUcsCheckCallback(entity, project);
+            m_CoordinateMouseInput.SetViewUcsCheckCallback(entity, project);
         }
 
         public bool AutoTabInGrid
