@@ -249,11 +249,11 @@ namespace Brimeto.Sdk.UI
 		{
 			get
 			{
-				return aoh;
+				return m_CoordinateDesignerProperties;
 			}
 			set
 			{
-				aoh = value;
+				m_CoordinateDesignerProperties = value;
 			}
 		}
 
@@ -440,11 +440,11 @@ namespace Brimeto.Sdk.UI
 		{
 			get
 			{
-				return aov;
+				return m_RubberBoxCursorFace;
 			}
 			set
 			{
-				aov = value;
+				m_RubberBoxCursorFace = value;
 			}
 		}
 

@@ -364,7 +364,7 @@ namespace Brimeto.Sdk.UI
         {
             // Reads the delegate into a local first, so the null check and the call use the same
             // value. No modifier means the value is accepted as it is.
-            var modifier = aoc;
+            var modifier = m_ModifySnappedPointFunc;
             if (modifier == null)
             {
                 return true;

@@ -69,7 +69,7 @@ namespace Brimeto.Sdk.UI
             {
                 return;
             }
-            handler(ank, point);
+            handler(m_Control, point);
         }
 
         public void OnValueChanged(ValueChangedEventArgs e)
