@@ -133,5 +133,36 @@ namespace Brimeto.Sdk.UI
             var response = await GetDoubleOrKeyword(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc);
             return response.IsItDefault(defaultKeyword, defaultDouble);
         }
-    }
+    
+        /// <summary>
+        /// Asks the command line control of the prompt's kind for a number (or a keyword); where a default is allowed it is
+        /// offered as the default keyword, shown in the project's units, and answered with the default value.
+        /// </summary>
+        private async Task<IPlatformResponse<double, TControl>> GetDouble<TControl>(string prompt, RequestType requestType, bool isDefaultAllowed, double defaultValue,
+            IKeywordGroup[] keywords, IKeyword defaultKeyword, Action<TControl> configureInputAction, Func<TControl, bool> validateInputFunc, ShowGdiCursorHandler handler)
+            where TControl : class, ICustomControl
+        {
+            var customControl = _commandLineControlService.GetControl<TControl>(NextInput);
+            if (isDefaultAllowed)
+            {
+                var units = clientSupport.InputSettings.AssumedProject.Units;
+                defaultKeyword = new Keyword("", string.Empty, requestType == RequestType.Angle ? units.Angular.Format(defaultValue) : units.Linear.Format(defaultValue));
+            }
+
+            var response = await GetValueOrKeyword(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl,
+                () => ValueOf(customControl.Control, requestType), () => { }, false, handler);
+            return isDefaultAllowed ? response.IsItDefault(defaultKeyword, defaultValue) : response;
+        }
+
+        private static double ValueOf(ICustomControl control, RequestType requestType)
+        {
+            switch (requestType)
+            {
+                case RequestType.Distance: return ((IDistanceEditControl)control).Distance;
+                case RequestType.Offset: return ((IOffsetEditControl)control).Offset;
+                case RequestType.Elevation: return ((IElevationEditControl)control).Elevation;
+                default: return ((IAngularEditControl)control).Angle;
+            }
+        }
+}
 }
