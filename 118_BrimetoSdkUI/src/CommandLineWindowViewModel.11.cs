@@ -42,13 +42,13 @@ namespace Brimeto.Sdk.UI
             Keyword defaultKeyword = null;
             try
             {
-                var newControl = _commandLineControlFactory.GetControl<IVerticalAngleEditControl>(NextInput);
+                var newControl = _commandLineControlService.GetControl<IVerticalAngleEditControl>(NextInput);
 
                 // Call configure input action if it is set
                 configureInputAction?.Invoke(newControl.Control);
 
                 //Set the default for the control if there is one.
-                newControl.Control.SetAngle(defaultVerticalAngle, _commandLineController.InputSettings.AssumedProject);
+                newControl.Control.SetAngle(defaultVerticalAngle, clientSupport.InputSettings.AssumedProject);
 
                 defaultKeyword = new Keyword("", string.Empty, newControl.Control.GetFormattedValue());
                 var response =
@@ -67,7 +67,7 @@ namespace Brimeto.Sdk.UI
             string prompt, IKeywordGroup[] keywords, IKeyword defaultKeyword,
             Action<IVerticalAngleEditControl> configureInputAction, Func<IVerticalAngleEditControl, bool> validateInputFunc, ShowGdiCursorHandler handler)
         {
-            var customControl = _commandLineControlFactory.GetControl<IVerticalAngleEditControl>(NextInput);
+            var customControl = _commandLineControlService.GetControl<IVerticalAngleEditControl>(NextInput);
             return await GetValueOrKeyword(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl,
                 () => customControl.Control.Value,
                 () => customControl.Control.ClearAngle(),

@@ -43,8 +43,8 @@ namespace Brimeto.Sdk.UI
         if (this.activeTransparentCommand == null || this.IsTransparentCommandRunning)
         {
           ICommandLineControl<ICoordinateEditControl> customControl;
-          var theRealResult = await this.GetInputOrKeyword(coordinatePrompt, keywords.Append(pointCommandsKeywordGroup).ToArray(), defaultKeyword,
-                                                           configureInputAction, validateInputFunc, customControl = this.controlProvider.GetControl<ICoordinateEditControl>(this.NextInput),
+          var theRealResult = await this.GetValueOrKeyword(coordinatePrompt, keywords.Append(pointCommandsKeywordGroup).ToArray(), defaultKeyword,
+                                                           configureInputAction, validateInputFunc, customControl = this._commandLineControlService.GetControl<ICoordinateEditControl>(this.NextInput),
                                                            () => customControl.GetCoord(), () => customControl.Control.Clear(), false, cursorHandler);
           result = theRealResult;
 
@@ -60,10 +60,10 @@ namespace Brimeto.Sdk.UI
         }
 
         this.IsTransparentCommandRunning = true;
-        var commandResponseControl = this.controlProvider.GetControl<ICoordinateEditControl>(this.NextInput);
+        var commandResponseControl = this._commandLineControlService.GetControl<ICoordinateEditControl>(this.NextInput);
         configureInputAction?.Invoke(commandResponseControl.Control);
         this.WriteToConsole($"{coordinatePrompt} ");
-        this.analytics.Report("SNPH0060", $"Null returned by Transparent Command {this.activeTransparentCommand.Caption}",
+        this.analyticsReporter.Report("SNPH0060", $"Null returned by Transparent Command {this.activeTransparentCommand.Caption}",
                               AnalyticsReportLevel.Critical);
         var keywordResponse =
           await this.activeTransparentCommand.GetValue(this, commandResponseControl, validateInputFunc, cursorHandler);
@@ -96,8 +96,8 @@ namespace Brimeto.Sdk.UI
                           Action<IBearingEditControl> configureInputAction, Func<IBearingEditControl, bool> validateInputFunc,
                           ShowGdiCursorHandler handler)
     {
-      var customControl = this.controlProvider.GetControl<IBearingEditControl>(this.NextInput);
-      return await this.GetInputOrKeyword(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl,
+      var customControl = this._commandLineControlService.GetControl<IBearingEditControl>(this.NextInput);
+      return await this.GetValueOrKeyword(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl,
                                           () => customControl.GetBearing(), () => { }, false, handler);
     }
 
@@ -124,7 +124,7 @@ namespace Brimeto.Sdk.UI
                                           ShowGdiCursorHandler handler)
     {
       var defaultResponse = new Keyword("\u23CE", string.Empty,
-                                        this.inputSettingsProvider.InputSettings.AssumedProject.Units.Direction.Format(defaultBearing));
+                                        this.clientSupport.InputSettings.AssumedProject.Units.Direction.Format(defaultBearing));
       var response = await this.GetBearingOrKeyword(prompt, keywords, defaultResponse, configureInputAction, validateInputFunc, handler);
       return response.IsItDefault(defaultResponse, defaultBearing);
     }

@@ -1,3 +1,4 @@
+using System.Reactive.Linq;
 using System;
 using System.Threading.Tasks;
 using ReactiveUI;
@@ -163,6 +164,24 @@ namespace Brimeto.Sdk.UI
                 case RequestType.Elevation: return ((IElevationEditControl)control).Elevation;
                 default: return ((IAngularEditControl)control).Angle;
             }
+        }
+
+        /// <summary>
+        /// Shows the prompt with its control and waits for the user's answer through GetCommandLineInput; a value typed
+        /// comes back as ResponseStatus.Value, with the control.
+        /// </summary>
+        private async Task<PlatformResponse<TValue, T>> GetValueOrKeyword<T, TValue>(string prompt, Action<T> configureInputAction, Func<T, bool> validateValueFunc,
+            ICommandLineControl<T> commandLineControl, bool waitForUser, ShowGdiCursorHandler handler)
+            where T : class, ICustomControl
+        {
+            var response = await GetCommandLineInput<T, TValue>(prompt, null, null, configureInputAction, validateValueFunc ?? (_ => true), commandLineControl,
+                () => default(TValue), () => Observable.Never<PlatformResponse<TValue, T>>(), waitForUser, handler);
+            if (response.Status == ResponseStatus.Normal)
+            {
+                response.Status = ResponseStatus.Value;
+            }
+            response.Control = commandLineControl.Control;
+            return response;
         }
 }
 }

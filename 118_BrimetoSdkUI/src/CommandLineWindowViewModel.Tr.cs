@@ -20,7 +20,7 @@ namespace Brimeto.Sdk.UI
         public async Task<IPlatformResponse<double, IStationEditControl>> GetStationOrDefaultStation(string prompt, IStationComputation stationComputation, double defaultStation, Action<IStationEditControl> configureInputAction, Func<IStationEditControl, bool> validateInputFunc, ShowGdiCursorHandler handler) => await GetStationOrDefaultStationOrKeyword(prompt, stationComputation, new IKeywordGroup[0], defaultStation, configureInputAction, validateInputFunc, handler);
         public async Task<IPlatformResponse<double, IStationEditControl>> GetStationOrDefaultStationOrKeyword(string prompt, IStationComputation stationComputation, IKeywordGroup[] keywords, double defaultStation, Action<IStationEditControl> configureInputAction, Func<IStationEditControl, bool> validateInputFunc, ShowGdiCursorHandler handler)
         {
-            var units = inputSettingsService.InputSettings.AssumedProject.Units;
+            var units = clientSupport.InputSettings.AssumedProject.Units;
             string LocalString() => stationComputation.FormatStation(defaultStation, units);
 
             var defaultKeyword = new Keyword("None", string.Empty, LocalString());
@@ -30,10 +30,10 @@ namespace Brimeto.Sdk.UI
         }
         public async Task<IPlatformResponse<double, IStationEditControl>> GetStationOrKeyword(string prompt, IStationComputation stationComputation, IKeywordGroup[] keywords, IKeyword defaultKeyword, Action<IStationEditControl> configureInputAction, Func<IStationEditControl, bool> validateInputFunc, ShowGdiCursorHandler handler)
         {
-            var customControl = commandLineControlFactory.GetControl<IStationEditControl>(NextInput);
+            var customControl = _commandLineControlService.GetControl<IStationEditControl>(NextInput);
             customControl.Control.StationProvider = stationComputation;
 
-            return await GetNumberInput<IStationEditControl, double>(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl, () => 0.0, () => Observable.Never<PlatformResponse<double, IStationEditControl>>(), false, handler);
+            return await GetCommandLineInput<IStationEditControl, double>(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl, () => 0.0, () => Observable.Never<PlatformResponse<double, IStationEditControl>>(), false, handler);
         }
         #endregion
 
