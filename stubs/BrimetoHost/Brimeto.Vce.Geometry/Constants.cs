@@ -1,0 +1,11 @@
+// Stand-in for Brimeto.Vce.Geometry.Constants of the host application's SDK: the angle and length constants geometry uses.
+namespace Brimeto.Vce.Geometry
+{
+    public static class Constants
+    {
+        public const double Pi = System.Math.PI;
+        public const double TwoPi = 2 * System.Math.PI;
+        /// <summary>Lengths below this count as zero.</summary>
+        public const double Resolution = 1e-9;
+    }
+}

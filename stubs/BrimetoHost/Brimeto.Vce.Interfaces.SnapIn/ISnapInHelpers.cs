@@ -1,0 +1,24 @@
+// Stand-in for Brimeto.Vce.Interfaces.SnapIn.ISnapInHelpers of the host application's SDK: a member's project and coordinate system.
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Transactions;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Units;
+
+namespace Brimeto.Vce.Interfaces.SnapIn
+{
+    public static class ISnapInHelpers
+    {
+        /// <summary>The project the member lies in; null for one in none.</summary>
+        public static IProject GetProject(ISnapIn snapIn) => (snapIn as SnapInTransact)?.GetProject();
+
+        /// <summary>The coordinate system the member's coordinates are in: a container's own, else the project grid.</summary>
+        public static ICoordinateSystemDefinition GetCoordinateSystemDefinition(ISnapIn snapIn)
+            => (snapIn as ISpacialContainer)?.CoordinateSystemDefinition ?? snapIn?.GetCoordinateSystemDefinition();
+
+        /// <summary>The serial number of the container whose coordinate system the member uses.</summary>
+        public static uint GetCoordinateSystemDefinitionId(ISnapIn snapIn) => GetCoordinateSystemDefinition(snapIn)?.ContainerSerial ?? 0;
+
+        /// <summary>The length unit of a coordinate system: the stand-in's grid keeps meters.</summary>
+        public static LinearType GetLinearTypeForCoordinateSystem(ICoordinateSystemDefinition definition) => LinearType.Meter;
+    }
+}
