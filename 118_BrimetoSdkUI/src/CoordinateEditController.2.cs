@@ -97,14 +97,14 @@ namespace Brimeto.Sdk.UI
             Point3D point3D = Point3D.Undefined;
             // Run views are handled only while the pixel-picker mode is on; the resulting position
             // comes from the computed point, not from the clicked pixel.
-            if (this.IsRunView(sendingView) && this.aoa.CoordinateEditorWithPixelPickerMode)
+            if (this.IsRunView(sendingView) && this.m_InputSettings.CoordinateEditorWithPixelPickerMode)
             {
-                this.am = sendingView;
-                if (this.aoo == null)
+                this.m_CurrentCursorView = sendingView;
+                if (this.m_VectorGraphicsLibraryHelper == null)
                 {
                     return;
                 }
-                Point3D pixel = this.aoo.GetPixel(sendingView, e, out Point3D pixelKey);
+                Point3D pixel = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out Point3D pixelKey);
                 if (pixel.IsUndefined)
                 {
                     return;
@@ -112,7 +112,7 @@ namespace Brimeto.Sdk.UI
                 IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
                 if (sendingView is IHoopsViewBase)
                 {
-                    hoopsViewBase.PixelPicked(this.aoo.SerialNumber, pixel);
+                    hoopsViewBase.PixelPicked(this.m_VectorGraphicsLibraryHelper.SerialNumber, pixel);
                 }
                 Brimeto.Vce.Coordinates.Point obj = this.aob.ComputedPoint as Brimeto.Vce.Coordinates.Point;
                 if (obj == null || obj.NumberOfCoordinates <= 0)
@@ -125,8 +125,8 @@ namespace Brimeto.Sdk.UI
             }
             else if (this.IsStationView(sendingView))
             {
-                this.am = sendingView;
-                if (this.aoo == null)
+                this.m_CurrentCursorView = sendingView;
+                if (this.m_VectorGraphicsLibraryHelper == null)
                 {
                     return;
                 }
@@ -134,11 +134,11 @@ namespace Brimeto.Sdk.UI
                 // project onto the pixel key from an earlier click.
                 this.aop = Point3D.Undefined;
                 Point3D pixelKey2;
-                Point3D pixel2 = this.aoo.GetPixel(sendingView, e, out pixelKey2);
+                Point3D pixel2 = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out pixelKey2);
                 if (!pixel2.IsUndefined)
                 {
                     this.aop = pixelKey2;
-                    this.ComputeScanPointFromPixel(pixel2, this.aoo.SerialNumber, out point3D);
+                    this.ComputeScanPointFromPixel(pixel2, this.m_VectorGraphicsLibraryHelper.SerialNumber, out point3D);
                     if (!point3D.IsUndefined)
                     {
                         this.v(viewContainer, point3D, InputMethod.Graphical);
@@ -149,7 +149,7 @@ namespace Brimeto.Sdk.UI
                 }
                 else
                 {
-                    if (!this.aoo.IsAfterSecondClick)
+                    if (!this.m_VectorGraphicsLibraryHelper.IsAfterSecondClick)
                     {
                         return;
                     }
@@ -169,10 +169,10 @@ namespace Brimeto.Sdk.UI
                     // SelectPolygonsByFace is forced on only for the pick and then restored, so
                     // the user's setting is unchanged afterwards. If PickLocation throws, the old
                     // value is not restored.
-                    bool selectPolygonsByFace = this.aoa.SelectPolygonsByFace;
-                    this.aoa.SelectPolygonsByFace = true;
+                    bool selectPolygonsByFace = this.m_InputSettings.SelectPolygonsByFace;
+                    this.m_InputSettings.SelectPolygonsByFace = true;
                     point3D = viewBase.PickLocation(point);
-                    this.aoa.SelectPolygonsByFace = selectPolygonsByFace;
+                    this.m_InputSettings.SelectPolygonsByFace = selectPolygonsByFace;
                 }
                 // When nothing is hit in a 2D projection view, the raw page position is converted
                 // to project coordinates instead.
@@ -199,7 +199,7 @@ namespace Brimeto.Sdk.UI
                 if (this.AdjustByAnchorPoint && this.AnchorPoint != null)
                 {
                     AdjustedPointMode adjustedPointMode2;
-                    this.any.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref point3D4, out adjustedPointMode2);
+                    this.m_ClientSupport.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref point3D4, out adjustedPointMode2);
                 }
                 IRenderedModel iRenderedModel3 = sendingView as IRenderedModel;
                 if (iRenderedModel3 != null)
@@ -261,7 +261,7 @@ namespace Brimeto.Sdk.UI
             if (sendingView is IHoopsViewBase)
             {
                 IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
-                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsStationViewGUID || hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsAerialStationViewGUID) && this.aoa.CoordinateEditorWithPixelPickerMode)
+                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsStationViewGUID || hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsAerialStationViewGUID) && this.m_InputSettings.CoordinateEditorWithPixelPickerMode)
                 {
                     return true;
                 }
@@ -278,7 +278,7 @@ namespace Brimeto.Sdk.UI
             if (sendingView is IHoopsViewBase)
             {
                 IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
-                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsRunViewGUID || hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsRunViewMx7GUID))
+                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsRunViewGUID || hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsRunViewMx7GUID))
                 {
                     return true;
                 }
@@ -313,7 +313,7 @@ namespace Brimeto.Sdk.UI
                         break;
                     }
                 }
-                runningSnapsOverride = this.aoa.RunningSnaps;
+                runningSnapsOverride = this.m_InputSettings.RunningSnaps;
                 for (int i = 0; i < runningSnapsOverride.Length; i++)
                 {
                     if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)

@@ -84,7 +84,7 @@ namespace Brimeto.Sdk.UI
       this.OnValueChanged(new ValueChangedEventArgs(InputMethod.TEXT_BOX_INPUT));
       // These steps run after OnValueChanged, so listeners still see TEXT_BOX_INPUT. The control
       // is left with InputMethod NONE and no text pending a parse.
-      this.anq.Clear();
+      this.m_TextBox.Clear();
       this.TextNeedsParsing = false;
       this.InputMethod = InputMethod.None;
     }
