@@ -114,7 +114,7 @@ namespace Brimeto.Sdk.UI
                 {
                     hoopsViewBase.PixelPicked(this.m_VectorGraphicsLibraryHelper.SerialNumber, pixel);
                 }
-                Brimeto.Vce.Coordinates.Point obj = this.aob.ComputedPoint as Brimeto.Vce.Coordinates.Point;
+                Brimeto.Vce.Coordinates.Point obj = this.m_SinglePointCalculator.ComputedPoint as Brimeto.Vce.Coordinates.Point;
                 if (obj == null || obj.NumberOfCoordinates <= 0)
                 {
                     return;
@@ -132,16 +132,16 @@ namespace Brimeto.Sdk.UI
                 }
                 // Cleared before every pick so that a miss never lets ComputeScanPointFromPixel
                 // project onto the pixel key from an earlier click.
-                this.aop = Point3D.Undefined;
+                this.m_SelectPixelReturnPoint = Point3D.Undefined;
                 Point3D pixelKey2;
                 Point3D pixel2 = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out pixelKey2);
                 if (!pixel2.IsUndefined)
                 {
-                    this.aop = pixelKey2;
+                    this.m_SelectPixelReturnPoint = pixelKey2;
                     this.ComputeScanPointFromPixel(pixel2, this.m_VectorGraphicsLibraryHelper.SerialNumber, out point3D);
                     if (!point3D.IsUndefined)
                     {
-                        this.v(viewContainer, point3D, InputMethod.Graphical);
+                        this.FormatResultsAndLeaveControl(viewContainer, point3D, InputMethod.Graphical);
                         return;
                     }
                     this.al(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
@@ -155,7 +155,7 @@ namespace Brimeto.Sdk.UI
                     }
                     // On a miss after the second click, the fixed position (-10, -10) is still
                     // passed on before the error is shown.
-                    this.v(viewContainer, new Point3D(-10.0, -10.0), InputMethod.Graphical);
+                    this.FormatResultsAndLeaveControl(viewContainer, new Point3D(-10.0, -10.0), InputMethod.Graphical);
                     this.al(ControllerStrings.CoordinateEditor_NoImageInSearchWindowError);
                     return;
                 }
@@ -190,7 +190,7 @@ namespace Brimeto.Sdk.UI
                 Point3D point3D4;
                 SnapMode snapMode2;
                 uint num2;
-                if (!this.t(point3D, sendingView, point, out point3D4, out snapMode2, out num2) || point3D4.IsUndefined)
+                if (!this.m_SnapData(point3D, sendingView, point, out point3D4, out snapMode2, out num2) || point3D4.IsUndefined)
                 {
                     return;
                 }
@@ -204,9 +204,9 @@ namespace Brimeto.Sdk.UI
                 IRenderedModel iRenderedModel3 = sendingView as IRenderedModel;
                 if (iRenderedModel3 != null)
                 {
-                    this.aon = iRenderedModel3.UniqueId;
+                    this.m_ID = iRenderedModel3.UniqueId;
                 }
-                this.w(viewContainer, point3D3, sendingView, point3D4, snapMode2, num2, InputMethod.Graphical);
+                this.SetSnapData(viewContainer, point3D3, sendingView, point3D4, snapMode2, num2, InputMethod.Graphical);
             }
         }
 
@@ -218,7 +218,7 @@ namespace Brimeto.Sdk.UI
             Point3D point3D2 = default(Point3D);
             double num = default(double);
             scanPoint = Point3D.Undefined;
-            if (this.aop.IsUndefined)
+            if (this.m_SelectPixelReturnPoint.IsUndefined)
             {
                 return;
             }
@@ -248,10 +248,10 @@ namespace Brimeto.Sdk.UI
             // The ray is extended to 100 times the lens-to-pixel-key distance, so the segment end
             // lies well beyond the key. For example, a key 12 units from the lens gives a
             // 1200-unit segment.
-            num = Point3D.Distance(ref point3D, ref this.aop) * 100.0;
+            num = Point3D.Distance(ref point3D, ref this.m_SelectPixelReturnPoint) * 100.0;
             point3D2 = new Point3D(point3D.X + vector3D.X * num, point3D.Y + vector3D.Y * num, point3D.Z + vector3D.Z * num);
             // The scan point is the pixel key's perpendicular foot on the lens ray.
-            Line3D.ProjectPointOnLine(ref point3D, ref point3D2, ref this.aop, out scanPoint);
+            Line3D.ProjectPointOnLine(ref point3D, ref point3D2, ref this.m_SelectPixelReturnPoint, out scanPoint);
         }
 
         protected bool IsStationView(IViewSupportsCursor sendingView)
@@ -336,7 +336,7 @@ namespace Brimeto.Sdk.UI
             // Digitizer input is passed on unsnapped: the raw and final positions are identical,
             // snap mode is Never and the index is 0.
             Point3D point3D = locationInView;
-            this.w(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, num, InputMethod.Graphical);
+            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, num, InputMethod.Graphical);
         }
 
         /// <summary>

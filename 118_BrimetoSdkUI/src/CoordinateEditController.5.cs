@@ -68,7 +68,7 @@ namespace Brimeto.Sdk.UI
 
     public void Clear()
     {
-      this.aob.Reset();
+      this.m_SinglePointCalculator.Reset();
       this.m_CoordinateEditData.PointSerialNumber = 0U;
       this.m_CoordinateEditData.CoordValues.Clear();
       this.m_CoordinateEditData.InvalidText = string.Empty;

@@ -39,5 +39,6 @@ namespace Brimeto.Sdk.UI
 			m_CoordinateEditData.StatusMessage = message;
 			UpdateDisplay();
 		}
-	}
+			private MouseInViewEventHandler ao;     // MouseInViewDown
+}
 }
