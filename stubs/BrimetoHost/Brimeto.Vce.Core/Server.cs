@@ -7,7 +7,7 @@ using Brimeto.Vce.License;
 namespace Brimeto.Vce.Core
 {
     /// <summary>The host's server object: it gives the licence service.</summary>
-    public class Server : ILicenseServer
+    public class Server : ILicenseServer, IManageLifetimeScope
     {
         private readonly ILicenseServer license = new LicenseServer();
 
@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Core
 
         public bool CanUseFeature(params Feature[] features) => license.CanUseFeature(features);
         public bool CanUseFeature(Feature feature) => license.CanUseFeature(feature);
+        /// <summary>The host's services; the runner and tests add the ones a part asks for.</summary>
+        public System.ComponentModel.Design.ServiceContainer Services { get; } = new System.ComponentModel.Design.ServiceContainer();
+        public IServiceProvider ServiceProvider => Services;
     }
 }
