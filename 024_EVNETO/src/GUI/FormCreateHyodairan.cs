@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using EVNETO.Common.SQLite;
-using EVNETO.Common.Globalization;
 using EVNETO.ProjectObject;
 using EVNETO.Common.Utility;
 using EVNETO.Common.Interaction;
-using EVNETO.Common.Extension;
 using EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.GUI
@@ -126,8 +124,8 @@ namespace EVNETO.GUI
             gridBase.FillColumns(0, 1);
 
             //ヘッダのチェックボックス位置調整
-            this.AlignCheckboxPosition(gridAttribute, 8);
-            this.AlignCheckboxPosition(gridBase, 8);
+            UseCheckboxAsCheckColumnHeaderHelper.AlignCheckboxPosition(this, gridAttribute, 8);
+            UseCheckboxAsCheckColumnHeaderHelper.AlignCheckboxPosition(this, gridBase, 8);
 
         }
 

@@ -9,9 +9,10 @@ using EVNETO.Common.Utility;
 using System.Windows;
 using Itjp.Ijcad.DatabaseServices;
 using EVNETO.Common.SQLite;
-using EVNETO.ProjectManager;
 using EVNETO.Properties;
 using System.Collections;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
 
 namespace EVNETO.ProjectObject
 {  

@@ -10,6 +10,26 @@ namespace Brimeto.DiskIO
         /// <summary>The user's local application-data folder of the host.</summary>
         public static string LocalUserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Brimeto");
 
+        /// <summary>The folder the host runs from (a setting; the program's folder by default).</summary>
+        public static string ApplicationBasePath { get; set; } = System.AppDomain.CurrentDomain.BaseDirectory;
+        public static string GetApplicationBasePath() => ApplicationBasePath;
+
+        /// <summary>The folder of the user's import scripts (a setting).</summary>
+        public static string PythonImportScriptFilePath { get; set; } = System.IO.Path.Combine(LocalUserAppDataPath, "ImportScripts");
+
         public static string GetProductVersion() => typeof(SearchPath).Assembly.GetName().Version.ToString();
+
+        /// <summary>A data file's path in the form the host compares paths: full and, when asked, with the user's
+        /// application-data folder written as a placeholder so the same file matches on another machine.</summary>
+        public static string ModifyDataFilePath(string path, bool toPlaceholder)
+        {
+            var full = System.IO.Path.GetFullPath(path);
+            const string placeholder = "%LOCALAPPDATA%";
+            if (toPlaceholder && full.StartsWith(LocalUserAppDataPath, System.StringComparison.OrdinalIgnoreCase))
+                return placeholder + full.Substring(LocalUserAppDataPath.Length);
+            if (!toPlaceholder && path.StartsWith(placeholder, System.StringComparison.Ordinal))
+                return LocalUserAppDataPath + path.Substring(placeholder.Length);
+            return full;
+        }
     }
 }

@@ -1,18 +1,18 @@
 // Stand-in for Brimeto.Sdk.UserInterfaces.IMessageBoxService of the host application's SDK: a plain in-memory version with only the members the parts call.
-using Brimeto.Vce.Interfaces.ProgressBar;
 using System;
-using System.Collections.Generic;
-using System.Linq;
+using Brimeto.Vce.Interfaces.ProgressBar;
 
 namespace Brimeto.Sdk.UserInterfaces
 {
+    /// <summary>The host's message boxes.</summary>
     public interface IMessageBoxService
     {
-            IUnhandledExceptionHandler UnhandledExceptionHandler { get; }
-        void ShowError(string message, string caption, Guid ownerViewGuid);
         void ShowWarning(string message, string caption);
+        void ShowWarning(string message, string caption, Guid helpTopic);
+        IUnhandledExceptionHandler UnhandledExceptionHandler { get; }
+        void ShowError(string message, string caption, Guid ownerViewGuid);
         void ShowNoHardwareKeyErrorDialog(string commandCaption);
         ITotalProgressDialog GetTotalProgressDialog(Guid ownerViewGuid);
         IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid);
-}
+    }
 }

@@ -1,18 +1,19 @@
-// Stand-in for Brimeto.Vce.Coordinates.ICoordinate of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Coordinates.ICoordinate of the host application's SDK: a coordinate of a point, made of components.
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Coordinates
 {
-    /// <summary>A coordinate of a point.</summary>
     public interface ICoordinate
     {
+        CoordSystem CoordSystem { get; }
+        bool HasComponent(CoordComponentType type);
+        IComponent GetComponent(CoordComponentType type);
+        /// <summary>East, north and height as a point.</summary>
         Point3D Position { get; }
         bool HasHorizontal { get; }
         bool HasElevation { get; }
         bool HasEllipsHeight { get; }
-        bool HasComponent(CoordComponentType type);
-        IComponent GetComponent(CoordComponentType type);
         string Format(CoordinateType type, double value);
     }
 }

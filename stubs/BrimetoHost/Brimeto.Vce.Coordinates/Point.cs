@@ -13,7 +13,7 @@ using Brimeto.Vce.Interfaces.Point;
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A survey point member of a project: a name, a position and a feature code.</summary>
-    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IFeatureCodeHost, IUpdatablePointLocationForVD
+    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IFeatureCodeHost, IUpdatablePointLocationForVD, IPointWithCoordinates
     {
         public Point(uint serialNumber) : base(serialNumber) { }
 
@@ -46,7 +46,13 @@ namespace Brimeto.Vce.Coordinates
         }
 
         public List<ResultCoordinate> Coordinates { get; } = new List<ResultCoordinate>();
-            /// <summary>How many coordinates the point holds: its position and those added.</summary>
+
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
+        public string Description1 { get; set; }
+        public string Description2 { get; set; }
+        public IFeatureCode[] FeatureCodes { get; set; } = new IFeatureCode[0];
+    
+        /// <summary>How many coordinates the point holds: its position and those added.</summary>
         public int NumberOfCoordinates => (Position.IsUndefined ? 0 : 1) + Coordinates.Count;
 
         /// <summary>The point's position in a grid kind; the stand-in keeps no geodetic positions, so other kinds give null.</summary>

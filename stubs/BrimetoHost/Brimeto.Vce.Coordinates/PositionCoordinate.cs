@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Coordinates
     {
         public PositionCoordinate(Point3D position) { Position = position; }
         public Point3D Position { get; }
+        public CoordSystem CoordSystem => CoordSystem.Grid;
         public bool HasHorizontal => !double.IsNaN(Position.X) && !double.IsNaN(Position.Y);
         public bool HasElevation => !double.IsNaN(Position.Z);
         public bool HasEllipsHeight => false;
@@ -45,6 +46,7 @@ namespace Brimeto.Vce.Coordinates
             public Values(params double[] values) { this.values = values; }
             public double this[int index] => values[index];
             public int Count => values.Length;
+            public CoordQuality CoordQuality => CoordQuality.Maximum;
         }
     }
 }

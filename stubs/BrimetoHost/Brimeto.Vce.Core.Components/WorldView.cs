@@ -11,5 +11,13 @@ namespace Brimeto.Vce.Core.Components
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
         public LineMarkingSettings LineMarkingSettings { get; } = new LineMarkingSettings();
+
+        /// <summary>How many callers have paused the graphics cache; it rebuilds when the last one resumes.</summary>
+        public int GraphicsCachePauseCount { get; private set; }
+
+        public void PauseGraphicsCache(bool pause)
+        {
+            GraphicsCachePauseCount = pause ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
+        }
     }
 }

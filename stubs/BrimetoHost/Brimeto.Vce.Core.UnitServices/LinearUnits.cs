@@ -20,7 +20,6 @@ namespace Brimeto.Vce.Core.UnitServices
             {
                 case LinearType.Foot: return 0.3048;
                 case LinearType.USFoot: return 1200.0 / 3937.0;
-                case LinearType.US_FEET: return 1200.0 / 3937.0;
                 case LinearType.Yard: return 0.9144;
                 case LinearType.Inch: return 0.0254;
                 case LinearType.Millimeter: return 0.001;
@@ -36,6 +35,7 @@ namespace Brimeto.Vce.Core.UnitServices
         /// <summary>Converts a value in the display unit into the given unit.</summary>
         public double Convert(double value, LinearType to) => value * MetersPer(DisplayType) / MetersPer(Resolve(to));
         public double Convert(double value, LinearType from, LinearType to) => value * MetersPer(Resolve(from)) / MetersPer(Resolve(to));
+        public double Convert(LinearType from, double value, LinearType to) => Convert(value, from, to);
         /// <summary>Meters into the display unit.</summary>
         public double FromMeters(double meters) => meters / MetersPer(DisplayType);
         public double ToMeters(double display) => display * MetersPer(DisplayType);

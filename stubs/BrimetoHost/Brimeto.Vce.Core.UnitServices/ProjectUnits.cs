@@ -16,15 +16,19 @@ namespace Brimeto.Vce.Core.UnitServices
             Station = new Station(Linear);
         }
         public LinearUnits Linear { get; } = new Linear();
+        public Angular Angular { get; } = new Angular();
+        public Temperature Temperature { get; } = new Temperature();
+        public Pressure Pressure { get; } = new Pressure();
         public LinearUnits Distance => Linear;
         public AreaUnits Area { get; } = new Area(CultureInfo.CurrentCulture);
         public VolumeUnits Volume { get; } = new VolumeUnits();
-        public Angular Angular { get; } = new Angular();
+        /// <summary>The culture numbers are shown and read in.</summary>
+        public CultureInfo Culture { get; set; } = CultureInfo.InvariantCulture;
+        public Coordinate Coordinate { get; }
+        public Station Station { get; }
         public Azimuth Azimuth { get; } = new Azimuth();
         public Azimuth Direction => Azimuth;
         public VerticalAngle VerticalAngle { get; } = new VerticalAngle();
-        public Coordinate Coordinate { get; }
-        public Station Station { get; }
         public NumericUnit Numeric { get; } = new NumericUnit();
         /// <summary>The value shown for a coordinate component that has none.</summary>
         public string UndefinedValue => "?";

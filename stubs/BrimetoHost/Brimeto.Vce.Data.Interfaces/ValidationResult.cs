@@ -10,6 +10,13 @@ namespace Brimeto.Vce.Data.Interfaces
         Valid,
         Invalid,
         DataIsValid,
-        DataInvalid
+        DataInvalid,
+        Failed,
+        VR_NoError,
+        VR_Error,
+        HardError,
+        Pass,
+        Fail,
+        WarningOkCancelFail
     }
 }

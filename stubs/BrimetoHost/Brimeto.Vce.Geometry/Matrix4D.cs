@@ -26,6 +26,9 @@ namespace Brimeto.Vce.Geometry
 
         public bool IsIdentity => Enumerable.Range(0, 16).All(i => m[i] == (i % 5 == 0 ? 1 : 0));
 
+        /// <summary>Transforms the point in place.</summary>
+        public static void TransformPoint(Matrix4D matrix, ref Point3D point) => point = matrix.Transform(point);
+
         /// <summary>Transforms a point (row vector times matrix, translation in the last row).</summary>
         public Point3D Transform(Point3D p)
         {
@@ -35,8 +38,9 @@ namespace Brimeto.Vce.Geometry
             double zz = p.X * m[2] + p.Y * m[6] + z * m[10] + m[14];
             return new Point3D(x, y, double.IsNaN(p.Z) ? double.NaN : zz);
         }
-            public Matrix4D Clone() => new Matrix4D(m[0], m[1], m[2], m[3], m[4], m[5], m[6], m[7], m[8], m[9], m[10], m[11], m[12], m[13], m[14], m[15]);
+
         public Point3D TransformPoint(Point3D p) => Transform(p);
+            public Matrix4D Clone() => new Matrix4D(m[0], m[1], m[2], m[3], m[4], m[5], m[6], m[7], m[8], m[9], m[10], m[11], m[12], m[13], m[14], m[15]);
         public IEnumerable<Point3D> TransformPoints(IEnumerable<Point3D> points) => points.Select(Transform).ToList();
         /// <summary>Transforms a direction: rotation and scale only, no translation; unit length again when asked.</summary>
         public Vector3D TransformVector(Vector3D v, bool normalize)

@@ -20,6 +20,8 @@ namespace Brimeto.Vce.Geometry
         public Point3D(double x, double y, double z) { X = x; Y = y; Z = z; }
         public Point3D(Point3D p) { X = p.X; Y = p.Y; Z = p.Z; }
 
+        /// <summary>The height is known.</summary>
+        public bool Is1D => !double.IsNaN(Z);
         public bool Is2D => !double.IsNaN(X) && !double.IsNaN(Y);
         public bool Is3D => Is2D && !double.IsNaN(Z);
         public bool IsUndefined => double.IsNaN(X) && double.IsNaN(Y) && double.IsNaN(Z);
@@ -57,6 +59,7 @@ namespace Brimeto.Vce.Geometry
             return new Point3D(list.Average(p => p.X), list.Average(p => p.Y), list.Average(p => p.Z));
         }
         public static bool IsDuplicate(Point3D a, Point3D b) => IsDuplicate(a, b, 1e-6);
+        public static bool IsDuplicate(ref Point3D a, ref Point3D b) => IsDuplicate(a, b);
         public bool IsDuplicate(Point3D other) => IsDuplicate(this, other, 1e-6);
         public bool IsDuplicate2D(Point3D other) => Distance2D(this, other) <= 1e-6;
         /// <summary>The point without its height.</summary>

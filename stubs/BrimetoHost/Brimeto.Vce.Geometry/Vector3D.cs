@@ -19,6 +19,8 @@ namespace Brimeto.Vce.Geometry
         public static readonly Vector3D ZAxis = new Vector3D(0, 0, 1);
 
         public Vector3D(double x, double y, double z) { X = x; Y = y; Z = z; }
+        public bool Is2D => !double.IsNaN(X) && !double.IsNaN(Y);
+        public bool Is3D => Is2D && !double.IsNaN(Z);
         public Vector3D(double x, double y) { X = x; Y = y; Z = 0; }
         public Vector3D(Point3D from, Point3D to) { X = to.X - from.X; Y = to.Y - from.Y; Z = to.Z - from.Z; }
 
@@ -45,6 +47,9 @@ namespace Brimeto.Vce.Geometry
         public static double DotProduct(Vector3D a, Vector3D b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
         public static Vector3D CrossProduct(Vector3D a, Vector3D b) => new Vector3D(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
         /// <summary>Angle between two vectors in space, radians in [0, pi].</summary>
+        public static double DotProduct(ref Vector3D a, ref Vector3D b) => DotProduct(a, b);
+        public static Vector3D CrossProduct(ref Vector3D a, ref Vector3D b) => CrossProduct(a, b);
+
         public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b)
         {
             double d = a.Length * b.Length;
@@ -62,8 +67,6 @@ namespace Brimeto.Vce.Geometry
             public double Magnitude => Length;
         /// <summary>How many leading components are defined: 3 in space, 2 in the plane.</summary>
         public int Dimensions => double.IsNaN(X) || double.IsNaN(Y) ? 0 : double.IsNaN(Z) ? 2 : 3;
-        public bool Is2D => Dimensions == 2;
-        public bool Is3D => Dimensions == 3;
         /// <summary>Plane angle from the X axis, counter-clockwise, radians; setting it turns the vector, keeping its plane length.</summary>
         public double Angle
         {

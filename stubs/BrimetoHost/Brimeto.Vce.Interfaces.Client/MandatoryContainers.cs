@@ -9,6 +9,7 @@ namespace Brimeto.Vce.Interfaces.Client
     public enum MandatoryContainers
     {
         WorldView = 0,
+        World = WorldView,
         Root = 1,
         Layers = 2,
         TextStyles = 3,
@@ -16,13 +17,21 @@ namespace Brimeto.Vce.Interfaces.Client
         PointList = 5,
         CoordinateSystems = 6,
         OtherProjectEntityContainer = 7,
-        AssignmentsContainer,
-        InputModelRoot,
-        Project,
-        ProjectVariableCollection,
-        ProjectVariables,
-        ProjectVariablesContainer,
-        RootLayerContainer,
-        SelectionSetContainer,
+        StaticSelections = 8,
+        /// <summary>Project points (and the monitoring points collection) live in the world view.</summary>
+        Points = WorldView,
+        MonitoringObjectsCollection = WorldView,
+        /// <summary>Alignments and the corridors built on them.</summary>
+        Alignments = 9,
+        /// <summary>Road and tunnel corridors live with the alignments.</summary>
+        RoadDesign = Alignments,
+        AssignmentsContainer = 10,
+        InputModelRoot = 11,
+        Project = 12,
+        ProjectVariableCollection = 13,
+        ProjectVariables = 14,
+        ProjectVariablesContainer = 15,
+        RootLayerContainer = 16,
+        SelectionSetContainer = 17
     }
 }

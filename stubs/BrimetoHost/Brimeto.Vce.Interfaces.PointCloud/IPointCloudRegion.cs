@@ -1,11 +1,10 @@
-// Stand-in for Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
+// Stand-in for the host application's SDK (Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion): a region of a point cloud, reached through its engine integration.
+using Brimeto.Vce.Interfaces.PointCloudIntegration;
 
 namespace Brimeto.Vce.Interfaces.PointCloud
 {
     public interface IPointCloudRegion
     {
+        IPointCloudRegionIntegration Integration { get; }
     }
 }

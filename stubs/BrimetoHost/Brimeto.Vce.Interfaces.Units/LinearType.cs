@@ -19,13 +19,15 @@ namespace Brimeto.Vce.Interfaces.Units
         Kilometer,
         Mile,
         Display,
-        BEARING,
-        Default,
-        Distance,
-        METERS,
-        Meters,
-        StationLinear,
-        US_FEET,
-        Undefined,
+        Metres = Meter,
+        UsIntl = Foot,
+        Meters = Meter,
+        METERS = Meter,
+        US_FEET = USFoot,
+        Default = 100,
+        Undefined = 101,
+        Distance = 102,
+        StationLinear = 103,
+        BEARING = 104
     }
 }

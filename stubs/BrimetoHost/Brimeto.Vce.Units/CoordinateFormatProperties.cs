@@ -5,7 +5,8 @@ namespace Brimeto.Vce.Units
 {
     public class CoordinateFormatProperties : FormatProperties
     {
-        public AngularType OutputAngularUnits { get; set; }
+        /// <summary>The angle unit latitudes and longitudes are shown and read in.</summary>
+        public AngularType OutputAngularUnits { get; set; } = AngularType.DMS;
         public LinearType OutputLinearUnits { get; set; }
         public bool ShowElevationIf3D { get; set; }
         public new CoordinateFormatProperties Copy() => (CoordinateFormatProperties)MemberwiseClone();

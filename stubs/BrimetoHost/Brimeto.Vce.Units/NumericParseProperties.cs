@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.Units.NumericParseProperties of the host application's SDK: what a parser accepts in typed text.
+// Stand-in for Brimeto.Vce.Units.NumericParseProperties of the host application's SDK: how numbers are read.
 namespace Brimeto.Vce.Units
 {
     public class NumericParseProperties
@@ -6,7 +6,7 @@ namespace Brimeto.Vce.Units
         public NumericParseProperties() { }
         public NumericParseProperties(bool allowUnits, bool allowExpressions, bool allowNegative)
         {
-            AllowUnits = allowUnits;
+            AllowUnitSuffix = allowUnits;
             AllowExpressions = allowExpressions;
             AllowNegative = allowNegative;
         }
@@ -15,14 +15,17 @@ namespace Brimeto.Vce.Units
             MaxDigits = maxDigits;
             MaxDecimals = maxDecimals;
         }
-        public bool AllowUnits { get; } = true;
+        public static NumericParseProperties DefaultProperties { get; } = new NumericParseProperties();
+        /// <summary>Whether a unit abbreviation may follow the number.</summary>
+        public bool AllowUnitSuffix { get; set; } = true;
+        public bool AllowUnits => AllowUnitSuffix;
         public bool AllowExpressions { get; }
         public bool AllowNegative { get; } = true;
-        public bool SearchDMS { get; private set; }
         public int MaxDigits { get; } = 15;
         public int MaxDecimals { get; } = 15;
-        public static NumericParseProperties DefaultProperties => new NumericParseProperties();
-        /// <summary>Accepts angles typed as degrees, minutes and seconds.</summary>
-        public static NumericParseProperties SearchDMSProperties() => new NumericParseProperties { SearchDMS = true };
+        /// <summary>Whether degree, minute and second marks are looked for in the text.</summary>
+        public bool SearchDMS { get; set; }
+        public static NumericParseProperties SearchDMSProperties(bool search) => new NumericParseProperties { SearchDMS = search };
+        public static NumericParseProperties SearchDMSProperties() => SearchDMSProperties(true);
     }
 }

@@ -10,19 +10,28 @@ namespace Brimeto.Vce.Units
     public class Station : IUnit<LinearType, double>
     {
         private readonly LinearUnits linear;
+        public Station() : this(new LinearUnits()) { }
         public Station(LinearUnits linear) { this.linear = linear; }
         public LinearType DisplayType { get => linear.DisplayType; set => linear.DisplayType = value; }
         public StationFormatProperties Properties { get; } = new StationFormatProperties();
         IFormatProperties IUnitBase.Properties => Properties;
 
-        public string Format(double station) => Format(station, Properties);
+        public string Format(double station) => Format(station, (FormatProperties)null);
+
+        /// <summary>A station as kilometres and metres of the display unit, e.g. 1234.5 as "1+234.500".</summary>
         public string Format(double station, FormatProperties properties)
         {
-            double v = linear.FromMeters(station);
-            double hundreds = Math.Floor(Math.Abs(v) / 1000);
-            double rest = Math.Abs(v) - hundreds * 1000;
-            return (v < 0 ? "-" : "") + hundreds + "+" + UnitText.Fixed(rest, properties ?? Properties, linear.Decimals).PadLeft(3 + 1 + ((properties ?? Properties).NumberOfDecimals), '0');
+            double value = linear.FromMeters(station);
+            int decimals = (properties ?? Properties).NumberOfDecimals;
+            var sign = value < 0 ? "-" : "";
+            var abs = Math.Round(Math.Abs(value), decimals);
+            var km = Math.Floor(abs / 1000.0);
+            return sign + km.ToString("0", System.Globalization.CultureInfo.InvariantCulture) + "+"
+                + (abs - km * 1000.0).ToString("000." + new string('0', decimals), System.Globalization.CultureInfo.InvariantCulture);
         }
+
+        /// <summary>A station along the given alignment (the stand-in's alignments have no station equations).</summary>
+        public string Format(double value, Brimeto.Vce.Alignment.ProfileView alignment) => Format(value);
         public string Format(double station, IStationComputation alignment) => Format(station, Properties);
         public string Format(double station, StationFormatProperties properties, IStationComputation alignment) => Format(station, properties);
 

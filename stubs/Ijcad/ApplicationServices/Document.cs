@@ -20,19 +20,37 @@ namespace Itjp.Ijcad.ApplicationServices
         public TransactionManager TransactionManager => Database.TransactionManager;
         public bool IsReadOnly => false;
         public string CommandInProgress { get; private set; } = "";
+        /// <summary>True when a lock-mode handler vetoed the command being started.</summary>
+        public bool CommandVetoed { get; private set; }
 
-        public event EventHandler<CommandEventArgs> CommandWillStart;
-        public event EventHandler<CommandEventArgs> CommandEnded;
-        public event EventHandler<CommandEventArgs> CommandCancelled;
-        public event EventHandler<CommandEventArgs> CommandFailed;
+        public event CommandEventHandler CommandWillStart;
+        public event CommandEventHandler CommandEnded;
+        public event CommandEventHandler CommandCancelled;
+        public event CommandEventHandler CommandFailed;
         public event EventHandler BeginDocumentClose;
 
         public DocumentLock LockDocument() => new DocumentLock();
+
+        public DocumentLock LockDocument(DocumentLockMode lockMode, string globalCommandName, string localCommandName, bool promptIfFails) => new DocumentLock();
+
+        /// <summary>The document's window; the stand-in host shows none.</summary>
+        public Windows.Window Window { get; } = new Windows.Window();
+
+        public bool IsDisposed { get; private set; }
+
+        /// <summary>The document's automation object; the stand-in host has none.</summary>
+        public object GetAcadDocument() => null;
+
+        /// <summary>Raised when the pick-first selection changes (SetImpliedSelection).</summary>
+        public event EventHandler ImpliedSelectionChanged;
+
+        internal void RaiseImpliedSelectionChanged() => ImpliedSelectionChanged?.Invoke(this, EventArgs.Empty);
 
         /// <summary>Called by the host around a command it runs.</summary>
         public void RaiseCommandWillStart(string globalName)
         {
             CommandInProgress = globalName;
+            CommandVetoed = Core.Application.DocumentManager.RaiseLockModeChanged(this, globalName);
             CommandWillStart?.Invoke(this, new CommandEventArgs(globalName));
         }
 
@@ -40,7 +58,7 @@ namespace Itjp.Ijcad.ApplicationServices
         public void RaiseCommandCancelled(string globalName) => Finish(CommandCancelled, globalName);
         public void RaiseCommandFailed(string globalName) => Finish(CommandFailed, globalName);
 
-        private void Finish(EventHandler<CommandEventArgs> handler, string globalName)
+        private void Finish(CommandEventHandler handler, string globalName)
         {
             handler?.Invoke(this, new CommandEventArgs(globalName));
             CommandInProgress = "";
@@ -48,7 +66,11 @@ namespace Itjp.Ijcad.ApplicationServices
 
         internal void RaiseBeginClose() => BeginDocumentClose?.Invoke(this, EventArgs.Empty);
 
-        public void CloseAndDiscard() => Core.Application.DocumentManager.Close(this);
+        public void CloseAndDiscard()
+        {
+            Core.Application.DocumentManager.Close(this);
+            IsDisposed = true;
+        }
 
         public void SendStringToExecute(string command, bool activate, bool wrapUpInactiveDoc, bool echoCommand)
             => Editor.Transcript.Append("\nCommand: " + command.TrimEnd());

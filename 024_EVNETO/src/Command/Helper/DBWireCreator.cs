@@ -1,5 +1,4 @@
 using EVNETO.Common;
-using EVNETO.Common.MessageUI;
 using EVNETO.Common.SQLite;
 using EVNETO.Common.Utility;
 using EVNETO.PageObject;
@@ -11,6 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.Helper
 {

@@ -2,7 +2,9 @@ using EVNETO.Common;
 using EVNETO.PageObject;
 using EVNETO.ProjectObject;
 using Itjp.Ijcad.DatabaseServices;
+using Itjp.Ijcad.Geometry;
 using Itjp.Ijcad.EditorInput;
+using EVNETOApp = EVNETO.Common.EVNETOApp;
 
 namespace EVNETO.Command.Helper
 {

@@ -1,7 +1,5 @@
 using EVNETO.Common.Interaction;
-using EVNETO.Common.IO;
 using EVNETO.Common.Ini;
-using EVNETO.Common.Log;
 using EVNETO.Common.SQLite;
 using EVNETO.ProjectObject;
 
@@ -19,6 +17,7 @@ using System.Reflection;
 using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
+using Message = EVNETO.Common.Interaction.Message;
 
 namespace EVNETO.Common.EVNETOApp
 {
