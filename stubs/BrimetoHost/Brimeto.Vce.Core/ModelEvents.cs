@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Core
         public static event EventHandler<EntityEventArgs> EntityAdded;
         public static event EventHandler<EntityEventArgs> EntityEdited;
         public static event EventHandler<EntityEventArgs> EntityDeleting;
+        public static event EventHandler<EntityEventArgs> EntityDeleted;
 
         public static void RaiseEntityAdded(IProject project, uint serialNumber) =>
             EntityAdded?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
@@ -19,10 +20,10 @@ namespace Brimeto.Vce.Core
 
         public static void RaiseEntityDeleting(IProject project, uint serialNumber) =>
             EntityDeleting?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });
-            public static event EventHandler<EntityEventArgs> EntityDeleted;
+
         public static void RaiseEntityAdded(object sender, EntityEventArgs e) => EntityAdded?.Invoke(sender, e);
         public static void RaiseEntityEdited(object sender, EntityEventArgs e) => EntityEdited?.Invoke(sender, e);
         public static void RaiseEntityDeleting(object sender, EntityEventArgs e) => EntityDeleting?.Invoke(sender, e);
         public static void RaiseEntityDeleted(object sender, EntityEventArgs e) => EntityDeleted?.Invoke(sender, e);
-}
+    }
 }

@@ -35,32 +35,42 @@ namespace Brimeto.Vce.Core
 
         public void AddBeginMark(CommandGranularity granularity, string description) => marks.Push(description);
 
+        public Brimeto.Vce.Interfaces.Transactions.ITransactMethodCall StartTransaction() => new MethodCall(this, done.Count);
+
+        private class MethodCall : Brimeto.Vce.Interfaces.Transactions.ITransactMethodCall
+        {
+            private readonly TransactionCollector collector;
+            private readonly int start;
+            private bool ended;
+
+            public MethodCall(TransactionCollector collector, int start)
+            {
+                this.collector = collector;
+                this.start = start;
+            }
+
+            public void Commit() => ended = true;
+
+            public void Dispose()
+            {
+                if (ended)
+                    return;
+                ended = true;
+                while (collector.done.Count > start && collector.Undo())
+                {
+                }
+            }
+        }
+
         public void AddEndMark(CommandGranularity granularity)
         {
             if (marks.Count > 0) marks.Pop();
         }
-            private DraggingMode dragging = DraggingMode.Stop;
 
-        /// <summary>Opens a begin mark; disposing the call adds the end mark.</summary>
-        public ITransactMethodCall StartTransaction()
-        {
-            AddBeginMark(CommandGranularity.UI, string.Empty);
-            return new MethodCall(this);
-        }
+        private DraggingMode dragging = DraggingMode.Stop;
 
         public void DraggingControl(DraggingMode mode) => dragging = mode;
 
         public bool IsDragging() => dragging != DraggingMode.Stop;
-
-        private sealed class MethodCall : ITransactMethodCall
-        {
-            private TransactionCollector owner;
-            public MethodCall(TransactionCollector owner) { this.owner = owner; }
-            public void Dispose()
-            {
-                owner?.AddEndMark(CommandGranularity.UI);
-                owner = null;
-            }
-        }
-}
+    }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.Interfaces.Core
         Host,
         UI,
         Unit,
+        Soft,
+        Block,
+        IdleMouseEvent,
     }
 }

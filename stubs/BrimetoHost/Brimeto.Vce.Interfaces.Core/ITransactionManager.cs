@@ -10,9 +10,7 @@ namespace Brimeto.Vce.Interfaces.Core
     /// <summary>Groups a project's transactions between begin and end marks.</summary>
     public interface ITransactionManager : ITransactionCollector, Brimeto.Vce.Interfaces.Transactions.ITransactionControl
     {
-            /// <summary>Opens a transaction; disposing it closes it.</summary>
-        ITransactMethodCall StartTransaction();
-        void DraggingControl(DraggingMode mode);
+            void DraggingControl(DraggingMode mode);
         bool IsDragging();
 }
 }
