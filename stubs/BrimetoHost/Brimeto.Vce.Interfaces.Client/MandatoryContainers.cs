@@ -26,6 +26,8 @@ namespace Brimeto.Vce.Interfaces.Client
         Alignments = 9,
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
         RoadDesign = Alignments,
+        /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
+        Snapins = WorldView,
         AssignmentsContainer = 10,
         InputModelRoot = 11,
         Project = 12,
