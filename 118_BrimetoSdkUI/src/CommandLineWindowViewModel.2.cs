@@ -15,18 +15,18 @@ namespace Brimeto.Sdk.UI
 {
     public sealed partial class CommandLineWindowViewModel : ReactiveObject, ICommandLineCommandPlatform, IDisposable
     {
-        public IObservable<(uint, InputMethod)> SelectedLayerSerialNumberObservable { get => om; private set => this.RaiseAndSetIfChanged(ref om, value); }
+        public IObservable<(uint, InputMethod)> SelectedLayerSerialNumberObservable { get => layerObserver; private set => this.RaiseAndSetIfChanged(ref layerObserver, value); }
 
         public INamedSnapInPickerControl LineStylePickerControl
         {
-            get => ok;
-            set => this.RaiseAndSetIfChanged(ref ok, value);
+            get => lineStylePickerControl;
+            set => this.RaiseAndSetIfChanged(ref lineStylePickerControl, value);
         }
 
         public INamedSnapInPickerControl LayerPickerControl
         {
-            get => ol;
-            set => this.RaiseAndSetIfChanged(ref ol, value);
+            get => layerPickerControl;
+            set => this.RaiseAndSetIfChanged(ref layerPickerControl, value);
         }
 
         public uint SelectedLinestyleSerialNumber => LineStylePickerControl.SelectedSerialNumber;
@@ -48,7 +48,7 @@ namespace Brimeto.Sdk.UI
 
         #region "ICommandLineCommandPlatform implementation
 
-        IEnumerable<ICommandLineCommand> ICommandLineCommandPlatform.Commands => nm.Values;
+        IEnumerable<ICommandLineCommand> ICommandLineCommandPlatform.Commands => commands.Values;
 
         #endregion
 
@@ -56,12 +56,12 @@ namespace Brimeto.Sdk.UI
 
         public void WriteToConsole(string message)
         {
-            oe.Add(new CommandLineViewModel(null, message, null));
+            CommandLineViewModels.Add(new CommandLineViewModel(null, message, null));
         }
 
         public void DrawCursor(ICursor cursor)
         {
-            nj.GestureDispatcher.PushVisibleCursor(cursor);
+            clientSupport.GestureDispatcher.PushVisibleCursor(cursor);
         }
 
         #endregion
