@@ -6,6 +6,20 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
     {
         public string CoordinateSystem { get; set; } = string.Empty;
 
+        /// <summary>The zone of the coordinate system and the geoid the definition is used with (none by default).</summary>
+        public string Zone { get; set; } = string.Empty;
+        public Brimeto.Vce.Interfaces.Commands.IGeoidRecord Geoid { get; set; }
+
+        /// <summary>A definition for the zone record, with its datum and geoid.</summary>
+        public static CSDefinition CreateObject(Brimeto.Vce.Interfaces.Commands.ICoordinateSystemRecord record)
+            => new CSDefinition
+            {
+                CoordinateSystem = record.Name,
+                Zone = record.Name,
+                Datum = new Datum { Name = record.Datum?.Name ?? string.Empty, Method = record.Datum?.Type.ToString() ?? string.Empty },
+                Geoid = record.Geoid
+            };
+
         /// <summary>The datum and the projection (method and parameters) of the definition.</summary>
         public Datum Datum { get; set; } = new Datum();
         public ProjectionParameters Projection { get; set; } = new ProjectionParameters();

@@ -4,5 +4,7 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
     public class Datum
     {
         public string Name { get; set; } = string.Empty;
+        /// <summary>The datum's transformation method.</summary>
+        public string Method { get; set; } = string.Empty;
     }
 }

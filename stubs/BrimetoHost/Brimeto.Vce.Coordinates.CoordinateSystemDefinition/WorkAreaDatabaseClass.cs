@@ -9,11 +9,15 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
     {
         public List<string> Lines { get; } = new List<string>();
 
-        public void Read(string path)
+        void IDatabaseReader.Read(string path) => Read(path);
+
+        /// <summary>Keeps the file's lines; the database it gives holds no records (the stand-in knows no database format).</summary>
+        public Brimeto.Vce.Interfaces.Commands.Database Read(string path)
         {
             Lines.Clear();
             if (File.Exists(path))
                 Lines.AddRange(File.ReadAllLines(path));
+            return new Brimeto.Vce.Interfaces.Commands.Database();
         }
     }
 }

@@ -7,5 +7,8 @@ namespace Brimeto.Vce.Interfaces.Commands
 {
     public class Database
     {
-    }
+            public CsdRecords ZoneGroups { get; } = new CsdRecords();
+        public CsdRecords Datums { get; } = new CsdRecords();
+        public CsdRecords Geoids { get; } = new CsdRecords();
+}
 }

@@ -1,11 +1,12 @@
-// Stand-in for Brimeto.Vce.Interfaces.Commands.csdRecordTypes of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-
+// Stand-in for Brimeto.Vce.Interfaces.Commands.csdRecordTypes of the host application's SDK: the kinds of record in a coordinate system database.
 namespace Brimeto.Vce.Interfaces.Commands
 {
-    public class csdRecordTypes
+    public enum csdRecordTypes
     {
+        csdZoneGroupRecordType,
+        csdCoordinateSystemRecordType,
+        csdGeoidRecordType,
+        csdDatumRecordType,
+        csdEpochRecordType
     }
 }
