@@ -97,14 +97,14 @@ namespace Brimeto.Sdk.UI
             Point3D point3D = Point3D.Undefined;
             // Run views are handled only while the pixel-picker mode is on; the resulting position
             // comes from the computed point, not from the clicked pixel.
-            if (this.IsRunView(sendingView) && this.aoa.CoordinateEditorWithPixelPickerMode)
+            if (this.IsRunView(sendingView) && this.m_InputSettings.CoordinateEditorWithPixelPickerMode)
             {
-                this.am = sendingView;
-                if (this.aoo == null)
+                this.m_CurrentCursorView = sendingView;
+                if (this.m_VectorGraphicsLibraryHelper == null)
                 {
                     return;
                 }
-                Point3D pixel = this.aoo.GetPixel(sendingView, e, out Point3D pixelKey);
+                Point3D pixel = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out Point3D pixelKey);
                 if (pixel.IsUndefined)
                 {
                     return;
@@ -112,9 +112,9 @@ namespace Brimeto.Sdk.UI
                 IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
                 if (sendingView is IHoopsViewBase)
                 {
-                    hoopsViewBase.PixelPicked(this.aoo.SerialNumber, pixel);
+                    hoopsViewBase.PixelPicked(this.m_VectorGraphicsLibraryHelper.SerialNumber, pixel);
                 }
-                Brimeto.Vce.Coordinates.Point obj = this.aob.ComputedPoint as Brimeto.Vce.Coordinates.Point;
+                Brimeto.Vce.Coordinates.Point obj = this.m_SinglePointCalculator.ComputedPoint as Brimeto.Vce.Coordinates.Point;
                 if (obj == null || obj.NumberOfCoordinates <= 0)
                 {
                     return;
@@ -125,23 +125,23 @@ namespace Brimeto.Sdk.UI
             }
             else if (this.IsStationView(sendingView))
             {
-                this.am = sendingView;
-                if (this.aoo == null)
+                this.m_CurrentCursorView = sendingView;
+                if (this.m_VectorGraphicsLibraryHelper == null)
                 {
                     return;
                 }
                 // Cleared before every pick so that a miss never lets ComputeScanPointFromPixel
                 // project onto the pixel key from an earlier click.
-                this.aop = Point3D.Undefined;
+                this.m_SelectPixelReturnPoint = Point3D.Undefined;
                 Point3D pixelKey2;
-                Point3D pixel2 = this.aoo.GetPixel(sendingView, e, out pixelKey2);
+                Point3D pixel2 = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out pixelKey2);
                 if (!pixel2.IsUndefined)
                 {
-                    this.aop = pixelKey2;
-                    this.ComputeScanPointFromPixel(pixel2, this.aoo.SerialNumber, out point3D);
+                    this.m_SelectPixelReturnPoint = pixelKey2;
+                    this.ComputeScanPointFromPixel(pixel2, this.m_VectorGraphicsLibraryHelper.SerialNumber, out point3D);
                     if (!point3D.IsUndefined)
                     {
-                        this.v(viewContainer, point3D, InputMethod.Graphical);
+                        this.FormatResultsAndLeaveControl(viewContainer, point3D, InputMethod.Graphical);
                         return;
                     }
                     this.al(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
@@ -149,13 +149,13 @@ namespace Brimeto.Sdk.UI
                 }
                 else
                 {
-                    if (!this.aoo.IsAfterSecondClick)
+                    if (!this.m_VectorGraphicsLibraryHelper.IsAfterSecondClick)
                     {
                         return;
                     }
                     // On a miss after the second click, the fixed position (-10, -10) is still
                     // passed on before the error is shown.
-                    this.v(viewContainer, new Point3D(-10.0, -10.0), InputMethod.Graphical);
+                    this.FormatResultsAndLeaveControl(viewContainer, new Point3D(-10.0, -10.0), InputMethod.Graphical);
                     this.al(ControllerStrings.CoordinateEditor_NoImageInSearchWindowError);
                     return;
                 }
@@ -169,10 +169,10 @@ namespace Brimeto.Sdk.UI
                     // SelectPolygonsByFace is forced on only for the pick and then restored, so
                     // the user's setting is unchanged afterwards. If PickLocation throws, the old
                     // value is not restored.
-                    bool selectPolygonsByFace = this.aoa.SelectPolygonsByFace;
-                    this.aoa.SelectPolygonsByFace = true;
+                    bool selectPolygonsByFace = this.m_InputSettings.SelectPolygonsByFace;
+                    this.m_InputSettings.SelectPolygonsByFace = true;
                     point3D = viewBase.PickLocation(point);
-                    this.aoa.SelectPolygonsByFace = selectPolygonsByFace;
+                    this.m_InputSettings.SelectPolygonsByFace = selectPolygonsByFace;
                 }
                 // When nothing is hit in a 2D projection view, the raw page position is converted
                 // to project coordinates instead.
@@ -190,7 +190,7 @@ namespace Brimeto.Sdk.UI
                 Point3D point3D4;
                 SnapMode snapMode2;
                 uint num2;
-                if (!this.t(point3D, sendingView, point, out point3D4, out snapMode2, out num2) || point3D4.IsUndefined)
+                if (!this.m_SnapData(point3D, sendingView, point, out point3D4, out snapMode2, out num2) || point3D4.IsUndefined)
                 {
                     return;
                 }
@@ -199,14 +199,14 @@ namespace Brimeto.Sdk.UI
                 if (this.AdjustByAnchorPoint && this.AnchorPoint != null)
                 {
                     AdjustedPointMode adjustedPointMode2;
-                    this.any.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref point3D4, out adjustedPointMode2);
+                    this.m_ClientSupport.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref point3D4, out adjustedPointMode2);
                 }
                 IRenderedModel iRenderedModel3 = sendingView as IRenderedModel;
                 if (iRenderedModel3 != null)
                 {
-                    this.aon = iRenderedModel3.UniqueId;
+                    this.m_ID = iRenderedModel3.UniqueId;
                 }
-                this.w(viewContainer, point3D3, sendingView, point3D4, snapMode2, num2, InputMethod.Graphical);
+                this.SetSnapData(viewContainer, point3D3, sendingView, point3D4, snapMode2, num2, InputMethod.Graphical);
             }
         }
 
@@ -218,7 +218,7 @@ namespace Brimeto.Sdk.UI
             Point3D point3D2 = default(Point3D);
             double num = default(double);
             scanPoint = Point3D.Undefined;
-            if (this.aop.IsUndefined)
+            if (this.m_SelectPixelReturnPoint.IsUndefined)
             {
                 return;
             }
@@ -248,10 +248,10 @@ namespace Brimeto.Sdk.UI
             // The ray is extended to 100 times the lens-to-pixel-key distance, so the segment end
             // lies well beyond the key. For example, a key 12 units from the lens gives a
             // 1200-unit segment.
-            num = Point3D.Distance(ref point3D, ref this.aop) * 100.0;
+            num = Point3D.Distance(ref point3D, ref this.m_SelectPixelReturnPoint) * 100.0;
             point3D2 = new Point3D(point3D.X + vector3D.X * num, point3D.Y + vector3D.Y * num, point3D.Z + vector3D.Z * num);
             // The scan point is the pixel key's perpendicular foot on the lens ray.
-            Line3D.ProjectPointOnLine(ref point3D, ref point3D2, ref this.aop, out scanPoint);
+            Line3D.ProjectPointOnLine(ref point3D, ref point3D2, ref this.m_SelectPixelReturnPoint, out scanPoint);
         }
 
         protected bool IsStationView(IViewSupportsCursor sendingView)
@@ -261,7 +261,7 @@ namespace Brimeto.Sdk.UI
             if (sendingView is IHoopsViewBase)
             {
                 IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
-                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsStationViewGUID || hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsAerialStationViewGUID) && this.aoa.CoordinateEditorWithPixelPickerMode)
+                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsStationViewGUID || hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsAerialStationViewGUID) && this.m_InputSettings.CoordinateEditorWithPixelPickerMode)
                 {
                     return true;
                 }
@@ -278,7 +278,7 @@ namespace Brimeto.Sdk.UI
             if (sendingView is IHoopsViewBase)
             {
                 IHoopsViewBase hoopsViewBase = sendingView as IHoopsViewBase;
-                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsRunViewGUID || hoopsViewBase.ViewType == this.any.DisplayWindow.HoopsRunViewMx7GUID))
+                if (hoopsViewBase != null && (hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsRunViewGUID || hoopsViewBase.ViewType == this.m_ClientSupport.DisplayWindow.HoopsRunViewMx7GUID))
                 {
                     return true;
                 }
@@ -313,7 +313,7 @@ namespace Brimeto.Sdk.UI
                         break;
                     }
                 }
-                runningSnapsOverride = this.aoa.RunningSnaps;
+                runningSnapsOverride = this.m_InputSettings.RunningSnaps;
                 for (int i = 0; i < runningSnapsOverride.Length; i++)
                 {
                     if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)
@@ -336,7 +336,7 @@ namespace Brimeto.Sdk.UI
             // Digitizer input is passed on unsnapped: the raw and final positions are identical,
             // snap mode is Never and the index is 0.
             Point3D point3D = locationInView;
-            this.w(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, num, InputMethod.Graphical);
+            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, num, InputMethod.Graphical);
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ namespace Brimeto.Vce.Coordinates
     {
         /// <summary>The component's values: two for a horizontal component (latitude/longitude or north/east), one for a height.</summary>
         double this[int index] { get; }
+        int Count { get; }
         CoordQuality CoordQuality { get; }
     }
 }

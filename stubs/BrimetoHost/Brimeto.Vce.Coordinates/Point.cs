@@ -54,5 +54,25 @@ namespace Brimeto.Vce.Coordinates
         public string Description1 { get; set; }
         public string Description2 { get; set; }
         public IFeatureCode[] FeatureCodes { get; set; } = new IFeatureCode[0];
-    }
+    
+        /// <summary>How many coordinates the point holds: its position and those added.</summary>
+        public int NumberOfCoordinates => (Position.IsUndefined ? 0 : 1) + Coordinates.Count;
+
+        /// <summary>The point's position in a grid kind; the stand-in keeps no geodetic positions, so other kinds give null.</summary>
+        public ICoordinate GetPosition(CoordType type)
+        {
+            if (Position.IsUndefined) return null;
+            switch (type)
+            {
+                case CoordType.GridE:
+                case CoordType.GridNEE:
+                case CoordType.GridNEEHlocal:
+                case CoordType.HGlobal:
+                case CoordType.HLocal:
+                    return new PositionCoordinate(Position);
+                default:
+                    return null;
+            }
+        }
+}
 }

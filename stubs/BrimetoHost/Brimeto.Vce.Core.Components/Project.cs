@@ -37,7 +37,7 @@ namespace Brimeto.Vce.Core.Components
         public uint SerialNumber => containers[MandatoryContainers.Root].SerialNumber;
         /// <summary>The project holds changes not yet saved.</summary>
         public bool Dirty { get; set; }
-        public ProjectUnits Units { get; } = new ProjectUnits();
+        public ProjectUnits Units { get; } = new Brimeto.Vce.Units.Units();
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] => concordance.Lookup(serialNumber);
         public IConcordanceAccess Concordance => concordance;
         public ITransactionCollector TransactionCollector => TransactionManager;

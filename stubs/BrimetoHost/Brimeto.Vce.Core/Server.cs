@@ -7,7 +7,7 @@ using Brimeto.Vce.License;
 namespace Brimeto.Vce.Core
 {
     /// <summary>The host's server object: it gives the licence service.</summary>
-    public class Server : ILicenseServer
+    public class Server : ILicenseServer, IManageLifetimeScope
     {
         private readonly ILicenseServer license = new LicenseServer();
 
@@ -45,5 +45,9 @@ namespace Brimeto.Vce.Core
 
         /// <summary>The file the project was opened from or saved to (empty for a new project).</summary>
         public string AssociatedPathName(Brimeto.Vce.Interfaces.Client.IProject project) => (project as Brimeto.Vce.Core.Components.Project)?.FileName ?? string.Empty;
-    }
+    
+        /// <summary>The host's services; the runner and tests add the ones a part asks for.</summary>
+        public System.ComponentModel.Design.ServiceContainer Services { get; } = new System.ComponentModel.Design.ServiceContainer();
+        public IServiceProvider ServiceProvider => Services;
+}
 }

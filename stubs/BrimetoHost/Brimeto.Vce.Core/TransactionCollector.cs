@@ -1,4 +1,6 @@
 // Stand-in for Brimeto.Vce.Core.TransactionCollector of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.Transactions;
+using Brimeto.Vce.Interfaces.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -73,5 +75,11 @@ namespace Brimeto.Vce.Core
         {
             if (marks.Count > 0) marks.Pop();
         }
+
+        private DraggingMode dragging = DraggingMode.Stop;
+
+        public void DraggingControl(DraggingMode mode) => dragging = mode;
+
+        public bool IsDragging() => dragging != DraggingMode.Stop;
     }
 }
