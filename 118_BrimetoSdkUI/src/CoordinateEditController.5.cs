@@ -68,7 +68,7 @@ namespace Brimeto.Sdk.UI
 
     public void Clear()
     {
-      this.aob.Reset();
+      this.m_SinglePointCalculator.Reset();
       this.m_CoordinateEditData.PointSerialNumber = 0U;
       this.m_CoordinateEditData.CoordValues.Clear();
       this.m_CoordinateEditData.InvalidText = string.Empty;
@@ -84,9 +84,9 @@ namespace Brimeto.Sdk.UI
       this.OnValueChanged(new ValueChangedEventArgs(InputMethod.TEXT_BOX_INPUT));
       // These steps run after OnValueChanged, so listeners still see TEXT_BOX_INPUT. The control
       // is left with InputMethod NONE and no text pending a parse.
-      this.anq.Clear();
+      this.m_TextBox.Clear();
       this.TextNeedsParsing = false;
-      this.InputMethod = InputMethod.NONE;
+      this.InputMethod = InputMethod.None;
     }
 
     public void SetCoordinate(

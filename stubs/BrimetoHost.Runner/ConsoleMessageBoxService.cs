@@ -1,4 +1,7 @@
 // Stand-in for the host application's message boxes, as the runner gives them to the parts: it writes each message to the runner's output.
+using Brimeto.Vce.Interfaces.ProgressBar;
+using System.Threading.Tasks;
+using System.Threading;
 using System;
 using System.IO;
 using Brimeto.Sdk.UserInterfaces;
@@ -17,5 +20,45 @@ namespace Brimeto.Host.Runner
         public void ShowWarning(string message, string caption) => output.WriteLine("warning: " + caption + ": " + message);
 
         public void ShowWarning(string message, string caption, Guid helpTopic) => ShowWarning(message, caption);
+
+        public void ShowError(string message, string caption, Guid ownerViewGuid) => output.WriteLine("error: " + caption + ": " + message);
+
+        public void ShowNoHardwareKeyErrorDialog(string commandCaption) => output.WriteLine("error: " + commandCaption + ": no hardware key");
+
+        public IUnhandledExceptionHandler UnhandledExceptionHandler => new ExceptionWriter(output);
+
+        public ITotalProgressDialog GetTotalProgressDialog(Guid ownerViewGuid) => new ProgressWriter(output);
+
+        public IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid) => new ProgressWriter(output);
+
+        private sealed class ExceptionWriter : IUnhandledExceptionHandler
+        {
+            private readonly TextWriter output;
+            public ExceptionWriter(TextWriter output) { this.output = output; }
+            public void HandleException(Exception exception) => output.WriteLine("error: " + exception.Message);
+        }
+
+        // Runs the job at once and writes each progress message.
+        private sealed class ProgressWriter : ITotalProgressDialog, IIndeterminateProgressDialog
+        {
+            private readonly TextWriter output;
+            public ProgressWriter(TextWriter output) { this.output = output; }
+            public string Title { get; set; }
+            public bool CanBeCancelled { get; set; }
+            public bool ReportUsingMessageLine { get; set; }
+
+            public void ShowDialog(Func<IProgress<ITotalProgressReport>, CancellationToken, Task> job)
+                => job(new Reporter<ITotalProgressReport>(r => output.WriteLine(Title + ": " + r.Message + " " + r.CurrentStep + "%")), CancellationToken.None).GetAwaiter().GetResult();
+
+            public void ShowDialog(Func<IProgress<IOnlyReportMessages>, CancellationToken, Task> job)
+                => job(new Reporter<IOnlyReportMessages>(r => output.WriteLine(Title + ": " + r.Message)), CancellationToken.None).GetAwaiter().GetResult();
+        }
+
+        private sealed class Reporter<T> : IProgress<T>
+        {
+            private readonly Action<T> report;
+            public Reporter(Action<T> report) { this.report = report; }
+            public void Report(T value) => report(value);
+        }
     }
 }

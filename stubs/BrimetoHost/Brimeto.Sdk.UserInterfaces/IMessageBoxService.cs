@@ -1,5 +1,6 @@
 // Stand-in for Brimeto.Sdk.UserInterfaces.IMessageBoxService of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
+using Brimeto.Vce.Interfaces.ProgressBar;
 
 namespace Brimeto.Sdk.UserInterfaces
 {
@@ -8,5 +9,10 @@ namespace Brimeto.Sdk.UserInterfaces
     {
         void ShowWarning(string message, string caption);
         void ShowWarning(string message, string caption, Guid helpTopic);
+        IUnhandledExceptionHandler UnhandledExceptionHandler { get; }
+        void ShowError(string message, string caption, Guid ownerViewGuid);
+        void ShowNoHardwareKeyErrorDialog(string commandCaption);
+        ITotalProgressDialog GetTotalProgressDialog(Guid ownerViewGuid);
+        IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid);
     }
 }

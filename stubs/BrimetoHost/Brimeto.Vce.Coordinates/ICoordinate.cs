@@ -1,4 +1,7 @@
 // Stand-in for Brimeto.Vce.Coordinates.ICoordinate of the host application's SDK: a coordinate of a point, made of components.
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Units;
+
 namespace Brimeto.Vce.Coordinates
 {
     public interface ICoordinate
@@ -6,5 +9,11 @@ namespace Brimeto.Vce.Coordinates
         CoordSystem CoordSystem { get; }
         bool HasComponent(CoordComponentType type);
         IComponent GetComponent(CoordComponentType type);
+        /// <summary>East, north and height as a point.</summary>
+        Point3D Position { get; }
+        bool HasHorizontal { get; }
+        bool HasElevation { get; }
+        bool HasEllipsHeight { get; }
+        string Format(CoordinateType type, double value);
     }
 }

@@ -1,71 +1,22 @@
-// Stand-in for Brimeto.Vce.Coordinates.Imported of the host application's SDK: an imported coordinate (a north/east pair, an
-// elevation, or both), each part with a quality.
+// Stand-in for Brimeto.Vce.Coordinates.Imported of the host application's SDK: a coordinate as it was imported.
 namespace Brimeto.Vce.Coordinates
 {
-    public class Imported : ICoordinate
+    public class Imported : GridCoordinate
     {
-        private readonly double[] horizontal;
-        private readonly double[] third;
+        public Imported(CoordSystem system, double easting, double northing, CoordQuality horizontalQuality, double elevation, CoordQuality elevationQuality, double height, CoordQuality heightQuality)
+            : base(system, easting, northing, horizontalQuality, elevation, elevationQuality, height, heightQuality) { }
 
-        public Imported(CoordSystem system, double north, double east, CoordQuality horizontalQuality, double elevation, CoordQuality elevationQuality,
+        /// <summary>A north/east pair and an elevation (the third part's kind and the enabled status are not kept).</summary>
+        public Imported(CoordSystem system, double northing, double easting, CoordQuality horizontalQuality, double elevation, CoordQuality elevationQuality,
             CoordComponentType thirdType, EnabledStatus status)
-        {
-            CoordSystem = system;
-            horizontal = new[] { north, east };
-            third = new[] { elevation };
-            HorizontalQuality = horizontalQuality;
-            ThirdQuality = elevationQuality;
-            ThirdType = thirdType;
-            Status = status;
-        }
+            : base(system, easting, northing, horizontalQuality, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
 
-        public Imported(CoordSystem system, double north, double east, CoordQuality horizontalQuality, EnabledStatus status)
-        {
-            CoordSystem = system;
-            horizontal = new[] { north, east };
-            HorizontalQuality = horizontalQuality;
-            ThirdType = CoordComponentType.Unknown;
-            Status = status;
-        }
+        /// <summary>A north/east pair only.</summary>
+        public Imported(CoordSystem system, double northing, double easting, CoordQuality horizontalQuality, EnabledStatus status)
+            : base(system, easting, northing, horizontalQuality, double.NaN, CoordQuality.Unknown, double.NaN, CoordQuality.Unknown) { }
 
+        /// <summary>An elevation only (its horizontal pair is undefined).</summary>
         public Imported(CoordSystem system, double elevation, CoordQuality elevationQuality, CoordComponentType thirdType, EnabledStatus status)
-        {
-            CoordSystem = system;
-            third = new[] { elevation };
-            ThirdQuality = elevationQuality;
-            ThirdType = thirdType;
-            Status = status;
-        }
-
-        public CoordSystem CoordSystem { get; }
-        public CoordQuality HorizontalQuality { get; }
-        public CoordQuality ThirdQuality { get; }
-        public CoordComponentType ThirdType { get; }
-        public EnabledStatus Status { get; }
-
-        public bool HasComponent(CoordComponentType type) => GetComponent(type) != null;
-
-        public IComponent GetComponent(CoordComponentType type)
-        {
-            if (type == CoordComponentType.Horizontal || type == CoordComponentType.GridHorizontal)
-                return horizontal == null ? null : new Component(horizontal, HorizontalQuality);
-            if (type == ThirdType && type != CoordComponentType.Unknown)
-                return third == null ? null : new Component(third, ThirdQuality);
-            return null;
-        }
-
-        private sealed class Component : IComponent
-        {
-            private readonly double[] values;
-
-            public Component(double[] values, CoordQuality quality)
-            {
-                this.values = values;
-                CoordQuality = quality;
-            }
-
-            public double this[int index] => values[index];
-            public CoordQuality CoordQuality { get; }
-        }
+            : base(system, double.NaN, double.NaN, CoordQuality.Unknown, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
     }
 }

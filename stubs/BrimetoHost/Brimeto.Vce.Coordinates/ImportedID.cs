@@ -29,6 +29,13 @@ namespace Brimeto.Vce.Coordinates
 
         public bool HasComponent(CoordComponentType type) => GetComponent(type) != null;
 
+        /// <summary>East, north and the third value as a point.</summary>
+        public Brimeto.Vce.Geometry.Point3D Position => new Brimeto.Vce.Geometry.Point3D(horizontal[1], horizontal[0], third[0]);
+        public bool HasHorizontal => !double.IsNaN(horizontal[0]);
+        public bool HasElevation => !double.IsNaN(third[0]) && ThirdType != CoordComponentType.Ellipsoidal && ThirdType != CoordComponentType.GridEllipsoidHeight;
+        public bool HasEllipsHeight => !double.IsNaN(third[0]) && (ThirdType == CoordComponentType.Ellipsoidal || ThirdType == CoordComponentType.GridEllipsoidHeight);
+        public string Format(Brimeto.Vce.Interfaces.Units.CoordinateType type, double value) => double.IsNaN(value) ? "?" : value.ToString("F3");
+
         public IComponent GetComponent(CoordComponentType type)
         {
             if (type == CoordComponentType.Horizontal || type == CoordComponentType.GridHorizontal)
@@ -49,6 +56,7 @@ namespace Brimeto.Vce.Coordinates
             }
 
             public double this[int index] => values[index];
+            public int Count => values.Length;
             public CoordQuality CoordQuality { get; }
         }
     }

@@ -38,13 +38,14 @@ namespace Brimeto.Vce.Coordinates
         public void DeleteFeatureAndUnhost() { }
         public void AddOrReplaceCoordinate(NEECoordinate coordinate) => Position = coordinate.Position;
 
-        /// <summary>A coordinate's north/east pair and elevation replace those of the position; parts it lacks are kept.</summary>
+        /// <summary>A coordinate's grid pair (easting, northing) and elevation replace those of the position; parts it lacks are kept.</summary>
         public void AddOrReplaceCoordinate(ICoordinate coordinate)
         {
-            var horizontal = coordinate.GetComponent(CoordComponentType.Horizontal);
-            var elevation = coordinate.GetComponent(CoordComponentType.ctP) ?? coordinate.GetComponent(CoordComponentType.Elevation);
-            var position = Position.IsUndefined ? new Point3D(double.NaN, double.NaN, double.NaN) : Position;
-            Position = new Point3D(horizontal != null ? horizontal[1] : position.X, horizontal != null ? horizontal[0] : position.Y, elevation != null ? elevation[0] : position.Z);
+            var horizontal = coordinate.GetComponent(CoordComponentType.GridHorizontal);
+            var elevation = coordinate.GetComponent(CoordComponentType.GridElevation);
+            bool hasHorizontal = horizontal != null && !double.IsNaN(horizontal[0]) && !double.IsNaN(horizontal[1]);
+            bool hasElevation = elevation != null && !double.IsNaN(elevation[0]);
+            Position = new Point3D(hasHorizontal ? horizontal[0] : Position.X, hasHorizontal ? horizontal[1] : Position.Y, hasElevation ? elevation[0] : Position.Z);
         }
 
         /// <summary>Adds a coordinate; grid and local coordinates (north, east, elevation) set the position.</summary>
@@ -56,9 +57,32 @@ namespace Brimeto.Vce.Coordinates
 
         public List<ResultCoordinate> Coordinates { get; } = new List<ResultCoordinate>();
 
+        /// <summary>Removes one coordinate of the point.</summary>
+        public void RemoveCoordinate(ResultCoordinate coordinate) => Coordinates.Remove(coordinate);
+
         public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
         public string Description1 { get; set; }
         public string Description2 { get; set; }
         public IFeatureCode[] FeatureCodes { get; set; } = new IFeatureCode[0];
-    }
+    
+        /// <summary>How many coordinates the point holds: its position and those added.</summary>
+        public int NumberOfCoordinates => (Position.IsUndefined ? 0 : 1) + Coordinates.Count;
+
+        /// <summary>The point's position in a grid kind; the stand-in keeps no geodetic positions, so other kinds give null.</summary>
+        public ICoordinate GetPosition(CoordType type)
+        {
+            if (Position.IsUndefined) return null;
+            switch (type)
+            {
+                case CoordType.GridE:
+                case CoordType.GridNEE:
+                case CoordType.GridNEEHlocal:
+                case CoordType.HGlobal:
+                case CoordType.HLocal:
+                    return new PositionCoordinate(Position);
+                default:
+                    return null;
+            }
+        }
+}
 }

@@ -29,12 +29,15 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public string Name { get; set; }
+        public string Description { get; set; }
+        /// <summary>Who worked on the project in the field and in the office.</summary>
+        public ProjectUserInfo UserInfo { get; } = new ProjectUserInfo();
         public string FileName { get; set; }
         /// <summary>The project's own serial number: its root container's.</summary>
         public uint SerialNumber => containers[MandatoryContainers.Root].SerialNumber;
         /// <summary>The project holds changes not yet saved.</summary>
         public bool Dirty { get; set; }
-        public ProjectUnits Units { get; } = new ProjectUnits();
+        public ProjectUnits Units { get; } = new Brimeto.Vce.Units.Units();
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] => concordance.Lookup(serialNumber);
         public IConcordanceAccess Concordance => concordance;
         public ITransactionCollector TransactionCollector => TransactionManager;

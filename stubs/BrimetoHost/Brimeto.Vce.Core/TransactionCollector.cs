@@ -1,4 +1,6 @@
 // Stand-in for Brimeto.Vce.Core.TransactionCollector of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.Transactions;
+using Brimeto.Vce.Interfaces.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,6 +31,15 @@ namespace Brimeto.Vce.Core
             if (done.Count == 0) return false;
             done.Pop().Unexecute(concordance);
             return true;
+        }
+
+        public int MarkMethodBegin() => done.Count;
+
+        public void UndoMethod(int mark)
+        {
+            while (done.Count > mark && Undo())
+            {
+            }
         }
 
         public void AddBeginMark(CommandGranularity granularity, string description) => marks.Push(description);
@@ -64,5 +75,11 @@ namespace Brimeto.Vce.Core
         {
             if (marks.Count > 0) marks.Pop();
         }
+
+        private DraggingMode dragging = DraggingMode.Stop;
+
+        public void DraggingControl(DraggingMode mode) => dragging = mode;
+
+        public bool IsDragging() => dragging != DraggingMode.Stop;
     }
 }

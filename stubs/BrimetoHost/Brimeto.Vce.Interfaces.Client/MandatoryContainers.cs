@@ -25,6 +25,18 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Alignments and the corridors built on them.</summary>
         Alignments = 100,
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
-        RoadDesign = Alignments
+        RoadDesign = Alignments,
+        /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
+        Snapins = WorldView,
+        /// <summary>What the views show: the world view.</summary>
+        DisplayContainer = WorldView,
+        AssignmentsContainer = 10,
+        InputModelRoot = 11,
+        Project = 12,
+        ProjectVariableCollection = 13,
+        ProjectVariables = 14,
+        ProjectVariablesContainer = 15,
+        RootLayerContainer = 16,
+        SelectionSetContainer = 17
     }
 }

@@ -20,6 +20,14 @@ namespace Brimeto.Vce.Interfaces.Units
         Mile,
         Display,
         Metres = Meter,
-        UsIntl = Foot
+        UsIntl = Foot,
+        Meters = Meter,
+        METERS = Meter,
+        US_FEET = USFoot,
+        Default = 100,
+        Undefined = 101,
+        Distance = 102,
+        StationLinear = 103,
+        BEARING = 104
     }
 }

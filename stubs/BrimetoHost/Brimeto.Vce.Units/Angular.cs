@@ -5,9 +5,47 @@ using Brimeto.Vce.Interfaces.Units;
 namespace Brimeto.Vce.Units
 {
     /// <summary>The project's angle units: values are kept in radians.</summary>
-    public class Angular
+    public class Angular : IUnit<AngularType, double>
     {
         public AngularType DisplayType { get; set; } = AngularType.DMS;
+        public AngularFormatProperties Properties { get; } = new AngularFormatProperties { NumberOfDecimals = 4 };
+        IFormatProperties IUnitBase.Properties => Properties;
+        public event UnitChangeEventHandler AngularUnitChangeEvent;
+        public void OnUnitChanged() => AngularUnitChangeEvent?.Invoke(this);
+
+        /// <summary>Converts a value from one angle unit into another.</summary>
+        public static double ConvL(AngularType from, AngularType to, double value) => new Angular().Convert(from, value, to == AngularType.Rad ? AngularType.Normal : to);
+
+        public string Format(double radians) => Format(AngularType.Rad, radians, null, AngularType.Default);
+        public string Format(double radians, FormatProperties properties) => Format(AngularType.Rad, radians, properties as AngularFormatProperties, AngularType.Default);
+
+        /// <summary>Writes an angle (radians for Angle) out in the output unit (the display unit for Default): degrees, minutes and seconds with their marks, degrees with a degree sign.</summary>
+        public string Format(AngularType valueUnit, double value, AngularFormatProperties properties, AngularType outUnit)
+        {
+            var p = properties ?? Properties;
+            double rad = valueUnit == AngularType.Angle || valueUnit == AngularType.Default || valueUnit == AngularType.Rad ? value : Convert(valueUnit, value, AngularType.Normal);
+            if (p.SingleRevolutionMode == SingleRevolutionMode.True)
+            {
+                rad %= 2 * Math.PI;
+                if (rad < 0) rad += 2 * Math.PI;
+            }
+            var o = outUnit == AngularType.Default || outUnit == AngularType.Angle ? DisplayType : outUnit;
+            if (o == AngularType.DMS || o == AngularType.DDD_MM_SS)
+            {
+                double deg = Math.Abs(rad) * 180 / Math.PI;
+                int d = (int)deg; double mf = (deg - d) * 60; int m = (int)mf; double s = (mf - m) * 60;
+                return (rad < 0 ? "-" : "") + d + "°" + m.ToString("00") + "'" + s.ToString("00.##") + "\"";
+            }
+            var text = UnitText.Fixed(o == AngularType.Rad ? rad : Convert(rad, o), p, 4);
+            return o == AngularType.Rad || !p.AddSuffix ? text : text + "°";
+        }
+
+        /// <summary>An angle typed in the display unit, in radians.</summary>
+        public double Parse(string text)
+        {
+            AngularType found = DisplayType;
+            return Parse(text, DisplayType, AngularType.Normal, ref found, NumericParseProperties.SearchDMSProperties());
+        }
 
         /// <summary>Radians into the given unit; degrees, minutes and seconds are packed as DDD.MMSS.</summary>
         public double Convert(double radians, AngularType to)
