@@ -12,6 +12,7 @@ namespace Brimeto.Vce.Coordinates
         }
 
         public double this[int index] => values[index];
+        public int Count => values.Length;
         public CoordQuality CoordQuality { get; }
     }
 }

@@ -44,5 +44,12 @@ namespace Brimeto.Vce.Coordinates
                 ? new CoordComponent(HorizontalQuality, Second, First)
                 : new CoordComponent(VerticalQuality, Third);
         }
+    
+        /// <summary>East, north and height as a point (First holds north, Second east).</summary>
+        public Brimeto.Vce.Geometry.Point3D Position => new Brimeto.Vce.Geometry.Point3D(Second, First, Third);
+        public bool HasHorizontal => HasComponent(CoordComponentType.GridHorizontal);
+        public bool HasElevation => HasComponent(CoordComponentType.GridElevation);
+        public bool HasEllipsHeight => HasComponent(CoordComponentType.GridEllipsoidHeight);
+        public string Format(Brimeto.Vce.Interfaces.Units.CoordinateType type, double value) => double.IsNaN(value) ? "?" : value.ToString("F3");
     }
 }
