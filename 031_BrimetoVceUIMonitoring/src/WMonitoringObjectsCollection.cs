@@ -39,6 +39,8 @@ namespace Brimeto.Vce.UI.Monitoring
 
         #endregion Constructor
 
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn IUIEntityWrapper.Entity => Entity as Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
+
         /// <summary>
         /// This wrapper is designed for a MonitoringObjectsCollection. This method allows us to set the entity for
         /// this wrapper. Values that are not an IMonitoringObjectsCollection are ignored.

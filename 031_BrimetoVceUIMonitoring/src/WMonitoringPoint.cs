@@ -50,6 +50,8 @@ namespace Brimeto.Vce.UI.Monitoring
             monitoringService = project.ResolveService<IMonitoringService>();
         }
 
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn IUIEntityWrapper.Entity => Entity as Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
+
         /// <summary>
         /// Gets wrapped entity <see cref="IMonitoringPoint"/>
         /// </summary>

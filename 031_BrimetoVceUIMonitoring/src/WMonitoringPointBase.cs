@@ -47,6 +47,8 @@ namespace Brimeto.Vce.UI.Monitoring
         #endregion
 
         #region "Interface IUIEntityWrapper implementation"
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn IUIEntityWrapper.Entity => Entity as Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
+
         /// <summary>
         /// Gets or sets the entity in wrapper.
         /// </summary>

@@ -42,6 +42,8 @@ namespace Brimeto.Vce.UI.Monitoring
 
         #region Public Methods
 
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn IUIEntityWrapper.Entity => Entity as Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
+
         public object Entity
         {
             get

@@ -40,6 +40,8 @@ namespace Brimeto.Vce.UI.Monitoring
       this.monitoringService = hostProject.ResolveService<IMonitoringService>();
     }
 
+    Brimeto.Vce.Interfaces.SnapIn.ISnapIn IUIEntityWrapper.Entity => Entity as Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
+
     public object Entity
     {
       get
