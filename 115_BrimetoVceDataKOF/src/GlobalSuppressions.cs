@@ -295,6 +295,46 @@ namespace Brimeto.Vce.Data.KOF
                 return ResourceManager.GetString("TunnelImporter_TunnelDefaultName", resourceCulture);
             }
         }
+
+        internal static string FileNotFound
+        {
+            get
+            {
+                return ResourceManager.GetString("FileNotFound", resourceCulture);
+            }
+        }
+
+        internal static string LineNotHandledClassFirstIdentification
+        {
+            get
+            {
+                return ResourceManager.GetString("LineNotHandledClassFirstIdentification", resourceCulture);
+            }
+        }
+
+        internal static string deMasterElevation
+        {
+            get
+            {
+                return ResourceManager.GetString("deMasterElevation", resourceCulture);
+            }
+        }
+
+        internal static string elMasterEast
+        {
+            get
+            {
+                return ResourceManager.GetString("elMasterEast", resourceCulture);
+            }
+        }
+
+        internal static string elMasterNorth
+        {
+            get
+            {
+                return ResourceManager.GetString("elMasterNorth", resourceCulture);
+            }
+        }
     }
 }
 

@@ -33,8 +33,20 @@ namespace Brimeto.Vce.Alignment.Linestring
         /// <summary>Adds a plan line's points to the end of this one.</summary>
         public void Append(PolySegLine horizontal) => Append(horizontal, null, false, true);
 
-        /// <summary>The line's points, each an element with its position.</summary>
-        public IEnumerable<object> GetElements() => line.ToPoint3DArray().Select(p => (object)new LinestringPoint(p)).ToList();
+        /// <summary>The line's points, each an element with its position (the element appended for it, where one was).</summary>
+        public IEnumerable<IElement> GetElements() => line.ToPoint3DArray().Select((p, i) => appended.TryGetValue(i, out var e) ? e : new LinestringPoint(p)).ToList();
+
+        private readonly Dictionary<int, IElement> appended = new Dictionary<int, IElement>();
+
+        /// <summary>Adds an element (a straight or an arc ending at its position) to the end of the line.</summary>
+        public void AppendElement(IElement element)
+        {
+            appended[line.ToPoint3DArray().Length] = element;
+            line.Add(new[] { element.GetPosition() });
+        }
+
+        /// <summary>How the line breaks a surface built through it.</summary>
+        public Brimeto.Vce.Data.Construction.DTMSharpness Sharpness { get; set; }
 
         public PolySegLine ComputePolySeg() => line.Clone();
         public PolySegLine ComputePolySeg(Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition csd) => line.Clone();

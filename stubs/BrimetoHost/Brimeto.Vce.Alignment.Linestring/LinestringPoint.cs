@@ -4,7 +4,7 @@ using Brimeto.Vce.Interfaces.Common;
 
 namespace Brimeto.Vce.Alignment.Linestring
 {
-    public class LinestringPoint : ILocation
+    public class LinestringPoint : ILocation, IElement
     {
         private readonly Point3D position;
 

@@ -10,5 +10,13 @@ namespace Brimeto.Vce.Alignment.Parameters
     {
         Clockwise,
         CounterClockwise,
+        cw = Clockwise,
+        ccw = CounterClockwise,
+        /// <summary>The side a curve's centre or a point lies on, seen along the line.</summary>
+        NONE,
+        Left,
+        Right,
+        LEFT = Left,
+        RIGHT = Right,
     }
 }

@@ -17,6 +17,7 @@ namespace Brimeto.Vce.Data.Interfaces
 
         public List<ISnapIn> SelectedEntities => selected;
         public string FileName { get; set; }
+        public bool AppendToFile { get; set; }
         public ICollectionOfEntities Selection => new EntityContainerBaseInternals.MemberCollection(selected);
     }
 }

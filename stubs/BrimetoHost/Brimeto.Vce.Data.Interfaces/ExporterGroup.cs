@@ -21,6 +21,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Viewer,
         Group_1,
         Imagery,
-        Tool
+        Tool,
+        Alignments
     }
 }

@@ -17,6 +17,8 @@ namespace Brimeto.Vce.Data.Interfaces
         HardError,
         Pass,
         Fail,
-        WarningOkCancelFail
+        WarningOkCancelFail,
+        Yes,
+        Error
     }
 }

@@ -17,6 +17,6 @@ namespace Brimeto.Vce.Data.RawData
         public uint UniqueID { get; set; }
         public string ProjectName { get; set; }
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
-        public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> RelatedObjects { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
+        public RelatedObjectList RelatedObjects { get; } = new RelatedObjectList();
     }
 }

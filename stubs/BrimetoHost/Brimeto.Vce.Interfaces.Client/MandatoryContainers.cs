@@ -25,6 +25,12 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Alignments and the corridors built on them.</summary>
         Alignments = 9,
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
-        RoadDesign = Alignments
+        RoadDesign = Alignments,
+        /// <summary>Imported files' blocks and the raw members they made.</summary>
+        RawDataBlock = 10,
+        /// <summary>Profile views (alignments with their profiles) live with the alignments.</summary>
+        ProfileViews = Alignments,
+        /// <summary>Members that stay in the world view.</summary>
+        StaticMembers = WorldView
     }
 }

@@ -10,5 +10,7 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
     {
         string FeatureCode { get; set; }
         IFeatureCode[] FeatureCodes { get; }
+        /// <summary>Whether the member holds feature codes.</summary>
+        bool IsHosting { get; }
     }
 }
