@@ -189,7 +189,10 @@ namespace Brimeto.Host.Runner
                 return NotLicensed;
             }
             var information = new ImportInformation();
-            var imported = importer.Import(file, Project, information, null, out _);
+            // Importers that read several files at once are handed the file as the host hands a file set.
+            var imported = importer is IImporterMultiFiles several
+                ? several.Import(new IImportFileInfo[] { new ImportFileInfo(file, Project) }, Project, information, null, out _)
+                : importer.Import(file, Project, information, null, out _);
             foreach (var message in information.Messages)
                 output.WriteLine(message.Key + ": " + message.Value);
             output.WriteLine("imported " + file + " with " + importer.GetType().Name + (imported == null ? " (nothing)" : ""));

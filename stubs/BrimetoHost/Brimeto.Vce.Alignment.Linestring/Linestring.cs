@@ -11,6 +11,7 @@ using PolySegLine = Brimeto.Vce.Geometry.PolySeg.PolySeg;
 namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
+    [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
     public class Linestring : EntityBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg
     {
         private PolySegLine line = new PolySegLine();

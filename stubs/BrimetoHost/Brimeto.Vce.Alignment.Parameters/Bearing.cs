@@ -18,6 +18,9 @@ namespace Brimeto.Vce.Alignment.Parameters
 
         public double CartesianAngle { get; }
 
+        /// <summary>The bearing's angle (its cartesian angle, in radians).</summary>
+        public double Value => CartesianAngle;
+
         /// <summary>Bearings made here are absolute; a relative one would carry a deflection instead.</summary>
         public bool IsAbsolute => true;
 

@@ -4,10 +4,31 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Alignment
 {
     /// <summary>The profile of a horizontal alignment.</summary>
+    [System.Runtime.InteropServices.Guid("3F9B6C21-7D4E-4A58-9B1C-6E2F0A8D5C71")]
     public class ProfileView : EntityBase
     {
         public ProfileView(uint serialNumber) : base(serialNumber) { }
 
         public HorizontalAlignment HorizontalAlignment { get; set; }
+
+        /// <summary>A new profile view comes with its horizontal alignment.</summary>
+        public override void NewBody(Brimeto.Vce.Interfaces.Core.IConcordanceAccess concordance, Brimeto.Vce.Interfaces.Core.ITransactionCollector transactionManager, Brimeto.Vce.Persistence.ICreationInformation creationSupport)
+        {
+            base.NewBody(concordance, transactionManager, creationSupport);
+            if (HorizontalAlignment == null && GetSite() is Brimeto.Vce.Core.Components.EntityContainerBase container)
+                HorizontalAlignment = (HorizontalAlignment)container.Add(typeof(HorizontalAlignment));
+        }
+
+        /// <summary>The vertical alignments made on this view.</summary>
+        public System.Collections.Generic.List<VerticalAlignment> VerticalAlignments { get; } = new System.Collections.Generic.List<VerticalAlignment>();
+
+        /// <summary>Makes a member of the given type (a vertical alignment) beside this view and keeps it with the view.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(System.Type type)
+        {
+            var member = ((Brimeto.Vce.Core.Components.EntityContainerBase)GetSite()).Add(type);
+            if (member is VerticalAlignment vertical)
+                VerticalAlignments.Add(vertical);
+            return member;
+        }
     }
 }

@@ -16,5 +16,35 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>A copy of the alignment's line; null when it has none.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg?.Clone();
+
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
+
+        /// <summary>The profile's first point: its station and elevation.</summary>
+        public double BeginningStation { get; set; }
+        public Brimeto.Vce.Alignment.Parameters.Elevation BeginningElevation { get; set; }
+
+        /// <summary>The vertical curve lengths at the intersection points, by their station (none where the grades meet in a corner).</summary>
+        public System.Collections.Generic.Dictionary<double, double> CurveLengths { get; } = new System.Collections.Generic.Dictionary<double, double>();
+
+        private void AddPoint(double station, double elevation)
+        {
+            if (PolySeg == null)
+            {
+                PolySeg = new Brimeto.Vce.Geometry.PolySeg.PolySeg();
+                if (BeginningElevation != null)
+                    PolySeg.Add(new Brimeto.Vce.Geometry.Point3D(BeginningStation, BeginningElevation.Value));
+            }
+            PolySeg.Add(new Brimeto.Vce.Geometry.Point3D(station, elevation));
+        }
+
+        /// <summary>Adds an intersection point of two grades.</summary>
+        public void AppendVPI(Brimeto.Vce.Alignment.Parameters.HorizontalDistance station, Brimeto.Vce.Alignment.Parameters.Elevation elevation) => AddPoint(station.Value, elevation.Value);
+
+        /// <summary>Adds an intersection point with a vertical curve of the given length through it.</summary>
+        public void AppendPIVA(Brimeto.Vce.Alignment.Parameters.HorizontalDistance station, Brimeto.Vce.Alignment.Parameters.Elevation elevation, Brimeto.Vce.Alignment.Parameters.Distance curveLength)
+        {
+            AddPoint(station.Value, elevation.Value);
+            CurveLengths[station.Value] = curveLength.Value;
+        }
     }
 }

@@ -11,7 +11,5 @@ namespace Brimeto.Vce.Data.Interfaces
     {
         ICollectionOfEntities Selection { get; }
         string FileName { get; }
-        /// <summary>Whether the export adds to the end of an existing file.</summary>
-        bool AppendToFile { get; }
     }
 }

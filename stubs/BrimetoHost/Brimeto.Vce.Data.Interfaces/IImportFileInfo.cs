@@ -5,5 +5,7 @@ namespace Brimeto.Vce.Data.Interfaces
     public interface IImportFileInfo : Brimeto.Sdk.Interfaces.IImportInfo
     {
         string Path { get; }
+        /// <summary>Set by an importer that read this file with another one: the host does not import it again.</summary>
+        bool SkipImport { get; set; }
     }
 }

@@ -54,7 +54,6 @@ namespace Brimeto.Vce.Data.LandXML
             public PreProcessed(ICollectionOfEntities selection, string fileName) { Selection = selection; FileName = fileName; }
             public ICollectionOfEntities Selection { get; }
             public string FileName { get; set; }
-            public bool AppendToFile => false;
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Brimeto.Vce.Geometry
         public bool Is3D => Is2D && !double.IsNaN(Z);
         public Vector3D(double x, double y) { X = x; Y = y; Z = 0; }
         public Vector3D(Point3D from, Point3D to) { X = to.X - from.X; Y = to.Y - from.Y; Z = to.Z - from.Z; }
+        public Vector3D(ref Point3D from, ref Point3D to) : this(from, to) { }
 
         public double Length => Math.Sqrt(X * X + Y * Y + Z * Z);
         public double Length2D => Math.Sqrt(X * X + Y * Y);
