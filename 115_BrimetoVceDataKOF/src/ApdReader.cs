@@ -67,7 +67,7 @@ namespace Brimeto.Vce.Data.KOF
 					{
 						double radius = Convert.ToDouble(parts[1].Trim(), this.provider);
 						currentNode.Radius = previousRadius;
-						currentNode.SegmentType = (previousNode == null) ? SegmentType.None : (DoubleComparer.Equals(0.0, radius, 0.0001) ? SegmentType.Line : SegmentType.Arc);
+						currentNode.SegmentType = (previousNode == null) ? SegmentType.None : (DoubleComparer.Equals(0.0, previousRadius, 0.0001) ? SegmentType.Line : SegmentType.Arc);
 						previousRadius = radius;
 					}
 					text = streamReader.ReadLine();

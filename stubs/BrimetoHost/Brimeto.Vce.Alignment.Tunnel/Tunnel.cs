@@ -16,5 +16,10 @@ namespace Brimeto.Vce.Alignment.Tunnel
 
         /// <summary>Whether the tunnel's profiles stand perpendicular to the alignment in 3D (tilted with the grade) rather than plumb.</summary>
         public bool TunnelTemplateApplyMethodIsPerpendicular { get; set; }
+
+        /// <summary>The tunnel's shape templates.</summary>
+        public TunnelShapeTemplateCollection GetOrCreateShapeTemplateCollection => shapeTemplates ?? (shapeTemplates = new TunnelShapeTemplateCollection(this));
+
+        private TunnelShapeTemplateCollection shapeTemplates;
     }
 }

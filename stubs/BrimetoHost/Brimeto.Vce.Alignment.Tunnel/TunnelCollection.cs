@@ -8,5 +8,18 @@ namespace Brimeto.Vce.Alignment.Tunnel
     public class TunnelCollection
     {
         public List<Tunnel> Tunnels { get; } = new List<Tunnel>();
+
+        /// <summary>The corridor the tunnels belong to (set where the corridor makes the collection).</summary>
+        public Brimeto.Vce.Corridor.Corridor Owner { get; set; }
+
+        /// <summary>Makes a tunnel beside the corridor, on the corridor, and adds it.</summary>
+        public Tunnel CreateNewTunnel(string name)
+        {
+            var tunnel = (Tunnel)((Brimeto.Vce.Core.Components.EntityContainerBase)Owner.GetSite()).Add(typeof(Tunnel));
+            tunnel.Name = name;
+            tunnel.Corridor = Owner;
+            Tunnels.Add(tunnel);
+            return tunnel;
+        }
     }
 }

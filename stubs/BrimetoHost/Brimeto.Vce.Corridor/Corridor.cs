@@ -21,7 +21,7 @@ namespace Brimeto.Vce.Corridor
         public bool HasTunnels => tunnels != null && tunnels.Tunnels.Count > 0;
 
         /// <summary>The corridor's tunnels, created empty on first use.</summary>
-        public Brimeto.Vce.Alignment.Tunnel.TunnelCollection GetOrCreateTunnelCollection => tunnels ?? (tunnels = new Brimeto.Vce.Alignment.Tunnel.TunnelCollection());
+        public Brimeto.Vce.Alignment.Tunnel.TunnelCollection GetOrCreateTunnelCollection => tunnels ?? (tunnels = new Brimeto.Vce.Alignment.Tunnel.TunnelCollection { Owner = this });
 
         private Brimeto.Vce.Alignment.Tunnel.TunnelCollection tunnels;
     }
