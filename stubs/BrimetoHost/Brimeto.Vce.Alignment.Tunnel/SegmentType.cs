@@ -5,6 +5,9 @@ namespace Brimeto.Vce.Alignment.Tunnel
     {
         None,
         Line,
-        Arc
+        Arc,
+        StraightLine = Line,
+        /// <summary>The first node: the segment that closes the shape ends here.</summary>
+        LastSegmentClosed
     }
 }

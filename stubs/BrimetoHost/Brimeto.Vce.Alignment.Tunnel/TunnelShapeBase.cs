@@ -17,9 +17,12 @@ namespace Brimeto.Vce.Alignment.Tunnel
         /// <summary>Adds a node at the end of the shape.</summary>
         public TunnelShapeNode CreateNode()
         {
-            var node = new TunnelShapeNode();
+            var node = new TunnelShapeNode { TunnelShape = this };
             nodes.Add(node);
             return node;
         }
+
+        /// <summary>Adds a node made elsewhere at the end of the shape.</summary>
+        public void Add(TunnelShapeNode node) => nodes.Add(node);
     }
 }

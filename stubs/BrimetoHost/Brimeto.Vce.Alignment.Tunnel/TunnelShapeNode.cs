@@ -9,5 +9,7 @@ namespace Brimeto.Vce.Alignment.Tunnel
         /// <summary>The radius of the arc that ends at this node (0 for a line).</summary>
         public double Radius { get; set; }
         public SegmentType SegmentType { get; set; }
+        /// <summary>The shape the node belongs to.</summary>
+        public TunnelShapeBase TunnelShape { get; set; }
     }
 }
