@@ -25,6 +25,9 @@ namespace Brimeto.Vce.Data.KOF
         
         public class KofFeature
         {
+            /// <summary>Degrees in a gon.</summary>
+            public const double GonToDeg = 0.9;
+
             private string _featureCode;
 
             private string _name;

@@ -52,11 +52,11 @@ namespace Brimeto.Vce.Data.KOF
 			return true;
 		}
 
-		public static bool Bool(XmlElement el, string attribName, bool defaultValue, out bool value)
+		public static bool Bool(XmlElement el, string attribName, bool defaultTrue, out bool value)
 		{
 			if (!bool.TryParse(el.GetAttribute(attribName), out value))
 			{
-				value = defaultValue;
+				value = defaultTrue;
 				return false;
 			}
 			return true;

@@ -7,7 +7,7 @@ namespace Brimeto.Vce.Alignment.Tunnel
 {
     /// <summary>A tunnel along a corridor's alignment.</summary>
     [Guid("8E0C6A34-2B51-4C1B-9C0E-5B6C7C1E0A0D")]
-    public class Tunnel : EntityBase
+    public class Tunnel : TunnelBase
     {
         public Tunnel(uint serialNumber) : base(serialNumber) { }
 

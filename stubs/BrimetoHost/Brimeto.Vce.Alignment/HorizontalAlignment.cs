@@ -5,7 +5,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Alignment
 {
     /// <summary>A road's horizontal alignment: here only a named member.</summary>
-    public class HorizontalAlignment : EntityBase
+    public class HorizontalAlignment : AlignmentBase
     {
         public HorizontalAlignment(uint serialNumber) : base(serialNumber) { }
 

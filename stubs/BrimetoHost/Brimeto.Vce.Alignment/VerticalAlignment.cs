@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Alignment
 {
     /// <summary>The vertical alignment (profile) of a road.</summary>
-    public class VerticalAlignment : EntityBase
+    public class VerticalAlignment : AlignmentBase
     {
         public VerticalAlignment(uint serialNumber) : base(serialNumber) { }
 

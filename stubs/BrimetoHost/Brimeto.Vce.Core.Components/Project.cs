@@ -50,6 +50,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The file the project is kept in (its name where it was never saved).</summary>
         public string ProjectName => FileName ?? Name;
+        /// <summary>Whether imported files are copied into the project's folder.</summary>
+        public bool UsingProjectFolder { get; set; }
         /// <summary>Whether the project has changes not yet saved.</summary>
         public bool Modified { get; set; }
         public Guid Guid { get; } = Guid.NewGuid();

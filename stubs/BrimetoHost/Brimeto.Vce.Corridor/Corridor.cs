@@ -24,5 +24,11 @@ namespace Brimeto.Vce.Corridor
         public Brimeto.Vce.Alignment.Tunnel.TunnelCollection GetOrCreateTunnelCollection => tunnels ?? (tunnels = new Brimeto.Vce.Alignment.Tunnel.TunnelCollection { Owner = this });
 
         private Brimeto.Vce.Alignment.Tunnel.TunnelCollection tunnels;
+
+        /// <summary>The corridor's templates by the station they apply from.</summary>
+        public System.Collections.Generic.SortedDictionary<double, string> Templates { get; } = new System.Collections.Generic.SortedDictionary<double, string>();
+
+        /// <summary>Applies the named template from the station on.</summary>
+        public void AddTemplate(string templateName, double station) => Templates[station] = templateName;
     }
 }

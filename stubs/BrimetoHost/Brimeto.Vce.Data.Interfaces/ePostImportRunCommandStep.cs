@@ -8,5 +8,6 @@ namespace Brimeto.Vce.Data.Interfaces
     /// <summary>When the post-import command runs.</summary>
     public enum ePostImportRunCommandStep
     {
+        MainWindowCreationEnded
     }
 }

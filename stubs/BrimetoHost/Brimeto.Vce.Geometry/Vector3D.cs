@@ -25,7 +25,15 @@ namespace Brimeto.Vce.Geometry
         public Vector3D(Point3D from, Point3D to) { X = to.X - from.X; Y = to.Y - from.Y; Z = to.Z - from.Z; }
         public Vector3D(ref Point3D from, ref Point3D to) : this(from, to) { }
 
-        public double Length => Math.Sqrt(X * X + Y * Y + Z * Z);
+        /// <summary>The vector's length; setting it scales the vector to that length.</summary>
+        public double Length
+        {
+            get => Math.Sqrt(X * X + Y * Y + Z * Z);
+            set { double l = Length; if (l != 0) { X *= value / l; Y *= value / l; Z *= value / l; } }
+        }
+
+        /// <summary>The vector's plan angle (counter-clockwise from the X axis), radians.</summary>
+        public double Angle => Math.Atan2(Y, X);
         public double Length2D => Math.Sqrt(X * X + Y * Y);
         public bool IsValid => !double.IsNaN(X) && !double.IsNaN(Y) && !double.IsNaN(Z);
         /// <summary>The unit vector in this direction.</summary>
