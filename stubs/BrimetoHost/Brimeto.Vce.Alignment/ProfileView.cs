@@ -9,15 +9,19 @@ namespace Brimeto.Vce.Alignment
     {
         public ProfileView(uint serialNumber) : base(serialNumber) { }
 
-        public HorizontalAlignment HorizontalAlignment { get; set; }
-
-        /// <summary>A new profile view comes with its horizontal alignment.</summary>
-        public override void NewBody(Brimeto.Vce.Interfaces.Core.IConcordanceAccess concordance, Brimeto.Vce.Interfaces.Core.ITransactionCollector transactionManager, Brimeto.Vce.Persistence.ICreationInformation creationSupport)
+        /// <summary>The view's horizontal alignment: where none was given, one made beside the view on first use.</summary>
+        public HorizontalAlignment HorizontalAlignment
         {
-            base.NewBody(concordance, transactionManager, creationSupport);
-            if (HorizontalAlignment == null && GetSite() is Brimeto.Vce.Core.Components.EntityContainerBase container)
-                HorizontalAlignment = (HorizontalAlignment)container.Add(typeof(HorizontalAlignment));
+            get
+            {
+                if (horizontalAlignment == null && GetSite() is Brimeto.Vce.Core.Components.EntityContainerBase container)
+                    horizontalAlignment = (HorizontalAlignment)container.Add(typeof(HorizontalAlignment));
+                return horizontalAlignment;
+            }
+            set => horizontalAlignment = value;
         }
+
+        private HorizontalAlignment horizontalAlignment;
 
         /// <summary>The vertical alignments made on this view.</summary>
         public System.Collections.Generic.List<VerticalAlignment> VerticalAlignments { get; } = new System.Collections.Generic.List<VerticalAlignment>();
