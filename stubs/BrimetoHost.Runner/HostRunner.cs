@@ -35,6 +35,7 @@ namespace Brimeto.Host.Runner
         {
             this.output = output;
             Services[typeof(IMessageBoxService)] = new ConsoleMessageBoxService(output);
+            Services[typeof(Microsoft.Extensions.Logging.ILoggerFactory)] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
         }
 
         public UIProject Project { get; private set; }
@@ -141,7 +142,16 @@ namespace Brimeto.Host.Runner
 
             foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters))
             {
-                bool isCommand = typeof(CommandBase).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(CommandAttribute), false).Length > 0;
+                bool isCommand;
+                try
+                {
+                    isCommand = typeof(CommandBase).IsAssignableFrom(type) || type.GetCustomAttributes(typeof(CommandAttribute), false).Length > 0;
+                }
+                catch (TypeLoadException)
+                {
+                    // Mono has no WPF: types built on WPF classes (or holding them) do not load; the host skips them.
+                    continue;
+                }
                 if (isCommand && typeof(CommandBase).IsAssignableFrom(type))
                 {
                     var command = (CommandBase)Create(type);

@@ -31,6 +31,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Profile views (alignments with their profiles) live with the alignments.</summary>
         ProfileViews = Alignments,
         /// <summary>Members that stay in the world view.</summary>
-        StaticMembers = WorldView
+        StaticMembers = WorldView,
+        /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
+        Snapins = WorldView
     }
 }
