@@ -27,5 +27,7 @@ namespace Brimeto.Geodetic.Math
         /// <summary>True when both are NaN or they differ by no more than the tolerance.</summary>
         public static bool Equals(double a, double b, Precision precision)
             => double.IsNaN(a) && double.IsNaN(b) || System.Math.Abs(a - b) <= Tolerance(precision);
+
+        public static bool Equals(double a, double b, double tolerance) => System.Math.Abs(a - b) <= tolerance;
     }
 }

@@ -7,7 +7,7 @@ namespace Brimeto.Vce.Alignment.Tunnel
 {
     /// <summary>A tunnel along a corridor's alignment.</summary>
     [Guid("8E0C6A34-2B51-4C1B-9C0E-5B6C7C1E0A0D")]
-    public class Tunnel : EntityBase
+    public class Tunnel : TunnelBase
     {
         public Tunnel(uint serialNumber) : base(serialNumber) { }
 
@@ -16,5 +16,10 @@ namespace Brimeto.Vce.Alignment.Tunnel
 
         /// <summary>Whether the tunnel's profiles stand perpendicular to the alignment in 3D (tilted with the grade) rather than plumb.</summary>
         public bool TunnelTemplateApplyMethodIsPerpendicular { get; set; }
+
+        /// <summary>The tunnel's shape templates.</summary>
+        public TunnelShapeTemplateCollection GetOrCreateShapeTemplateCollection => shapeTemplates ?? (shapeTemplates = new TunnelShapeTemplateCollection(this));
+
+        private TunnelShapeTemplateCollection shapeTemplates;
     }
 }

@@ -4,11 +4,36 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Alignment
 {
     /// <summary>The profile of a horizontal alignment.</summary>
+    [System.Runtime.InteropServices.Guid("3F9B6C21-7D4E-4A58-9B1C-6E2F0A8D5C71")]
     public class ProfileView : EntityBase
     {
         public ProfileView(uint serialNumber) : base(serialNumber) { }
 
-        public HorizontalAlignment HorizontalAlignment { get; set; }
+        /// <summary>The view's horizontal alignment: where none was given, one made beside the view on first use.</summary>
+        public HorizontalAlignment HorizontalAlignment
+        {
+            get
+            {
+                if (horizontalAlignment == null && GetSite() is Brimeto.Vce.Core.Components.EntityContainerBase container)
+                    horizontalAlignment = (HorizontalAlignment)container.Add(typeof(HorizontalAlignment));
+                return horizontalAlignment;
+            }
+            set => horizontalAlignment = value;
+        }
+
+        private HorizontalAlignment horizontalAlignment;
+
+        /// <summary>The vertical alignments made on this view.</summary>
+        public System.Collections.Generic.List<VerticalAlignment> VerticalAlignments { get; } = new System.Collections.Generic.List<VerticalAlignment>();
+
+        /// <summary>Makes a member of the given type (a vertical alignment) beside this view and keeps it with the view.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Add(System.Type type)
+        {
+            var member = ((Brimeto.Vce.Core.Components.EntityContainerBase)GetSite()).Add(type);
+            if (member is VerticalAlignment vertical)
+                VerticalAlignments.Add(vertical);
+            return member;
+        }
 
         /// <summary>The cross-section view of this profile view (made in the same container the first time).</summary>
         public CrossSectionView Create_XS_View()
