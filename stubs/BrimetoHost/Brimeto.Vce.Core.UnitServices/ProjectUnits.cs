@@ -13,8 +13,8 @@ namespace Brimeto.Vce.Core.UnitServices
         public Brimeto.Vce.Units.Temperature Temperature { get; } = new Brimeto.Vce.Units.Temperature();
         public Brimeto.Vce.Units.Pressure Pressure { get; } = new Brimeto.Vce.Units.Pressure();
         public LinearUnits Distance => Linear;
-        public AreaUnits Area { get; } = new AreaUnits();
-        public VolumeUnits Volume { get; } = new VolumeUnits();
+        public AreaUnits Area { get; } = new Brimeto.Vce.Units.Area();
+        public VolumeUnits Volume { get; } = new Brimeto.Vce.Units.Volume();
         /// <summary>The culture numbers are shown and read in.</summary>
         public System.Globalization.CultureInfo Culture { get; set; } = System.Globalization.CultureInfo.InvariantCulture;
         public Brimeto.Vce.Units.Coordinate Coordinate { get; } = new Brimeto.Vce.Units.Coordinate();

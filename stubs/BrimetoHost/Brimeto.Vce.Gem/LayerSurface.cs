@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.Gem.LayerSurface of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Gem
+{
+    /// <summary>A surface built for one layer of the takeoff.</summary>
+    public class LayerSurface
+    {
+    }
+}

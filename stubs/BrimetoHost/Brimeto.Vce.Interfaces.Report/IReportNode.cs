@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.Interfaces.Report.IReportNode of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Interfaces.Report
+{
+    /// <summary>A node of a report's data.</summary>
+    public interface IReportNode
+    {
+    }
+}
