@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>An earthen (soil) material.</summary>
-    public class EarthenMaterial
+    public class EarthenMaterial : MaterialBase
     {
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.Data.Construction.Materials.MiscArea of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Data.Construction.Materials
+{
+    /// <summary>A site improvement material measured by area.</summary>
+    public class MiscArea : MiscMaterial
+    {
+    }
+}
