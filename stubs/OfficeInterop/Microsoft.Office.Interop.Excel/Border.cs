@@ -27,7 +27,7 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public object Weight
+        public dynamic Weight
         {
             get
             {

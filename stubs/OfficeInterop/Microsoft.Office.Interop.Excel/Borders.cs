@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Excel
         public Border this[XlBordersIndex index] => new Border(range, index);
 
         /// <summary>Sets every edge of the range.</summary>
-        public object Weight
+        public dynamic Weight
         {
             get => this[XlBordersIndex.xlEdgeTop].Weight;
             set

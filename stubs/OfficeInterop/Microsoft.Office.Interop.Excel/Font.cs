@@ -10,19 +10,19 @@ namespace Microsoft.Office.Interop.Excel
             this.range = range;
         }
 
-        public object Bold
+        public dynamic Bold
         {
             get => range.First.Bold;
             set => range.SetAll(c => c.Bold = value);
         }
 
-        public object Size
+        public dynamic Size
         {
             get => range.First.Size;
             set => range.SetAll(c => c.Size = value);
         }
 
-        public object Color
+        public dynamic Color
         {
             get => range.First.FontColor;
             set => range.SetAll(c => c.FontColor = value);

@@ -10,7 +10,7 @@ namespace Microsoft.Office.Interop.Excel
             this.range = range;
         }
 
-        public object Color
+        public dynamic Color
         {
             get => range.First.InteriorColor;
             set => range.SetAll(c => c.InteriorColor = value);

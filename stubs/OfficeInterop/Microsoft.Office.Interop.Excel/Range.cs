@@ -1,4 +1,4 @@
-// Stand-in for Microsoft.Office.Interop.Excel.Range (Excel automation): a block of cells of an in-memory sheet; setting a property sets it on every cell, reading gives the first cell's.
+// Stand-in for Microsoft.Office.Interop.Excel.Range (Excel automation, its variant members dynamic as embedded interop types give them): a block of cells of an in-memory sheet; setting a property sets it on every cell, reading gives the first cell's.
 using System;
 using System.Collections.Generic;
 
@@ -48,31 +48,31 @@ namespace Microsoft.Office.Interop.Excel
                 set(cell);
         }
 
-        public object Value2
+        public dynamic Value2
         {
             get => First.Value;
             set => SetAll(c => c.Value = value);
         }
 
-        public object NumberFormat
+        public dynamic NumberFormat
         {
             get => First.NumberFormat;
             set => SetAll(c => c.NumberFormat = value);
         }
 
-        public object HorizontalAlignment
+        public dynamic HorizontalAlignment
         {
             get => First.HorizontalAlignment;
             set => SetAll(c => c.HorizontalAlignment = value);
         }
 
-        public object IndentLevel
+        public dynamic IndentLevel
         {
             get => First.IndentLevel;
             set => SetAll(c => c.IndentLevel = value);
         }
 
-        public object WrapText
+        public dynamic WrapText
         {
             get => First.WrapText;
             set => SetAll(c => c.WrapText = value);
@@ -86,19 +86,17 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range EntireColumn => new Range(Worksheet, 1, Column, A1Address.MaxRows, LastColumn);
 
-        /// <summary>True while the range is (part of) a merged area.</summary>
-        public object MergeCells => Worksheet.MergedAreas.Exists(m => m.Row <= Row && m.LastRow >= LastRow && m.Column <= Column && m.LastColumn >= LastColumn);
 
-        public void Merge(object across)
+        public void Merge(object across = null)
         {
             Worksheet.MergedAreas.RemoveAll(m => m.Row >= Row && m.LastRow <= LastRow && m.Column >= Column && m.LastColumn <= LastColumn);
             Worksheet.MergedAreas.Add(this);
         }
 
         /// <summary>Column widths are not kept; nothing to fit.</summary>
-        public object AutoFit() => true;
+        public dynamic AutoFit() => true;
 
-        public object AutoFilter(object field, object criteria1, XlAutoFilterOperator @operator, object criteria2, object visibleDropDown)
+        public dynamic AutoFilter(object field, object criteria1, XlAutoFilterOperator @operator, object criteria2, object visibleDropDown)
         {
             Worksheet.AutoFilterRange = this;
             return true;

@@ -17,11 +17,11 @@ namespace Microsoft.Office.Interop.Excel
         public int Count => sheets.Count;
 
         /// <summary>One-based index or sheet name.</summary>
-        public object this[object index] =>
+        public dynamic this[object index] =>
             index is string name ? sheets.Find(s => s.Name == name) : (object)sheets[System.Convert.ToInt32(index) - 1];
 
         /// <summary>Adds a sheet before the active one (Excel's default) and makes it active.</summary>
-        public object Add(object before = null, object after = null, object count = null, object type = null)
+        public dynamic Add(object before = null, object after = null, object count = null, object type = null)
         {
             var sheet = new Worksheet(workbook, "Sheet" + (sheets.Count + 1));
             int at = workbook.ActiveSheet is Worksheet active ? sheets.IndexOf(active) : sheets.Count;

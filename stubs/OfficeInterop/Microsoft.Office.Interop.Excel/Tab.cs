@@ -3,6 +3,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public class Tab
     {
-        public object Color { get; set; }
+        public dynamic Color { get; set; }
     }
 }

@@ -15,10 +15,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public Sheets Worksheets { get; }
 
-        public Sheets Sheets => Worksheets;
-
         /// <summary>The sheet last added or activated.</summary>
-        public object ActiveSheet { get; internal set; }
+        public dynamic ActiveSheet { get; internal set; }
 
         internal Window Window { get; }
     }

@@ -30,7 +30,7 @@ namespace Microsoft.Office.Interop.Excel
         public Range Columns => new Range(this, 1, 1, A1Address.MaxRows, A1Address.MaxColumns);
 
         /// <summary>The range the sheet's auto filter was set on, or null.</summary>
-        public Range AutoFilterRange { get; internal set; }
+        internal Range AutoFilterRange { get; set; }
 
         internal Cell CellAt(int row, int column)
         {
