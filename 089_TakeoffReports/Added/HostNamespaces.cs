@@ -29,3 +29,4 @@ namespace Brimeto.Vce.Services.Workspace { }
 namespace Brimeto.Vce.Support.Collections { }
 namespace Brimeto.Vce.Types.Common { }
 namespace Brimeto.Vce.UI.Reports { }
+namespace Brimeto.Vce.Gem.Sloped3DSurfaces { }

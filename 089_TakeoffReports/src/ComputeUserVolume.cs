@@ -1,6 +1,6 @@
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Gem;
-using Brimeto.Vce.Gem.DtmVolumes;
+using static Brimeto.Vce.Gem.DtmVolumes;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.Region;
 using Brimeto.Vce.Interfaces.Client;

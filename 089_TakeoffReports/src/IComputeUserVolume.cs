@@ -1,6 +1,6 @@
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Gem;
-using Brimeto.Vce.Gem.DtmVolumes;
+using static Brimeto.Vce.Gem.DtmVolumes;
 using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Takeoff.Reports

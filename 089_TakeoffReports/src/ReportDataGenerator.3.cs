@@ -8,7 +8,7 @@ using Brimeto.Vce.Data.Construction;
 using Brimeto.Vce.Data.Construction.Materials;
 using Brimeto.Vce.Geometry.Region;
 using Brimeto.Vce.Gem;
-using Brimeto.Vce.Gem.DtmVolumes;
+using static Brimeto.Vce.Gem.DtmVolumes;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.ProgressBar;

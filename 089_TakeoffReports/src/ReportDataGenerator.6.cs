@@ -2,7 +2,7 @@ using System;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Construction;
 using Brimeto.Vce.Gem;
-using Brimeto.Vce.Gem.DtmVolumes;
+using static Brimeto.Vce.Gem.DtmVolumes;
 using Brimeto.Vce.Geometry.Region;
 using Brimeto.Vce.Interfaces.SnapIn;
 

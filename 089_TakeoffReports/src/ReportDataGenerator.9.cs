@@ -25,7 +25,7 @@ using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Gem.AlignmentStations;
-using Brimeto.Vce.Gem.DtmVolumes;
+using static Brimeto.Vce.Gem.DtmVolumes;
 using Brimeto.Vce.GemObjects;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.ViewModel.Civil;

@@ -4,5 +4,9 @@ namespace Brimeto.Vce.Gem
     /// <summary>The project's takeoff settings.</summary>
     public class TakeoffSettings
     {
+        /// <summary>A warning the takeoff found at a place (an area it could not compute, for example).</summary>
+        public class TakeoffFlags
+        {
+        }
     }
 }
