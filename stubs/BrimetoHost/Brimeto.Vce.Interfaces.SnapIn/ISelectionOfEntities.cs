@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Interfaces.SnapIn
+{
+    /// <summary>A selection of project entities.</summary>
+    public interface ISelectionOfEntities
+    {
+    }
+}
