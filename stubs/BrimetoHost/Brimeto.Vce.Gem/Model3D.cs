@@ -10,5 +10,10 @@ namespace Brimeto.Vce.Gem
     public class Model3D : EntityBase
     {
         public Model3D(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>Statistics of a surface (or a region of it) that a volume computation gathers.</summary>
+        public struct SurfaceStats
+        {
+        }
     }
 }

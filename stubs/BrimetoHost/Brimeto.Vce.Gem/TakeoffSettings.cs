@@ -8,5 +8,10 @@ namespace Brimeto.Vce.Gem
         public class TakeoffFlags
         {
         }
+
+        /// <summary>One strata surface of the takeoff and its material.</summary>
+        public class StrataSurfaceInfo
+        {
+        }
     }
 }
