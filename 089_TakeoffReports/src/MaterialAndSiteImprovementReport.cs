@@ -73,7 +73,7 @@ namespace Takeoff.Reports {
         {
             get
             {
-                return Brimeto.Vce.Interfaces.Report.ReportFormat.Rdlc;
+                return Brimeto.Vce.Interfaces.Report.ReportFormat.RDLC;
             }
         }
         

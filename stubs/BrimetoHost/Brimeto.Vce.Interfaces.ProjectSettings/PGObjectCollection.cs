@@ -1,8 +1,10 @@
-// Stand-in for Brimeto.Vce.Interfaces.ProjectSettings.PGObjectCollection of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Interfaces.ProjectSettings.PGObjectCollection of the host application's SDK: the objects a property grid shows, in order.
+using System.Collections.ObjectModel;
+
 namespace Brimeto.Vce.Interfaces.ProjectSettings
 {
-    /// <summary>A collection of property-grid objects.</summary>
-    public class PGObjectCollection
+    /// <summary>The objects a property grid shows, in order.</summary>
+    public class PGObjectCollection : Collection<PGObjectData>
     {
     }
 }

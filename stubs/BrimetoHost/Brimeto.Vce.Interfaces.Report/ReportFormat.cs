@@ -1,8 +1,15 @@
-// Stand-in for Brimeto.Vce.Interfaces.Report.ReportFormat of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Interfaces.Report.ReportFormat of the host application's SDK: the format a report is rendered in
+// (RDLC is 4: the boring-log report gives its RDLC format as (ReportFormat)4).
 namespace Brimeto.Vce.Interfaces.Report
 {
     /// <summary>The format a report is rendered in.</summary>
     public enum ReportFormat
     {
+        PDF = 0,
+        Excel = 1,
+        Word = 2,
+        Rtf = 3,
+        RDLC = 4,
+        Docx = 5,
     }
 }

@@ -1,8 +1,50 @@
 // Stand-in for Brimeto.Vce.ReportEngine.ReportBase of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.ProjectSettings;
+using Brimeto.Vce.Interfaces.Report;
+using Brimeto.Vce.License;
+
 namespace Brimeto.Vce.ReportEngine
 {
-    /// <summary>The base of the host's reports.</summary>
-    public class ReportBase
+    /// <summary>The base of the host's reports: their key, licence, formats, settings and rendering steps.</summary>
+    public abstract class ReportBase
     {
+        protected string m_Name = string.Empty;
+        protected string m_Description = string.Empty;
+
+        /// <summary>The project the report is made for.</summary>
+        public Project Project { get; set; }
+
+        /// <summary>The definition (settings, layout) the report was initialized with.</summary>
+        public IReportDefinition ReportDefinition { get; private set; }
+
+        /// <summary>The licence features the report needs; none by default.</summary>
+        public virtual Feature[] LicenseCodes => new Feature[0];
+
+        public virtual string Key => GetType().FullName;
+
+        public virtual ReportFormat SupportedReportFormats => ReportFormat.RDLC;
+
+        public virtual PGObjectCollection GetProperties() => new PGObjectCollection();
+
+        public virtual void InitializeSettings(IReportDefinition definition)
+        {
+            ReportDefinition = definition;
+        }
+
+        /// <summary>A report is available once it has a project.</summary>
+        public virtual bool IsAvailable(bool promptUser, IReportDataFilter filter) => Project != null;
+
+        public virtual void ReportRenderingBegin(ReportRenderingBeginArgs e)
+        {
+        }
+
+        public virtual void ShowReport(IReportRenderingContext context)
+        {
+        }
+
+        public virtual void Write(IReportStream stream, IReportRenderingContext context)
+        {
+        }
     }
 }

@@ -1,8 +1,35 @@
 // Stand-in for Brimeto.Vce.ReportEngine.ReportProperties of the host application's SDK: a plain in-memory version with only the members the parts call.
+using Brimeto.Vce.Interfaces.ProjectSettings;
+
 namespace Brimeto.Vce.ReportEngine
 {
-    /// <summary>A report's properties.</summary>
-    public class ReportProperties
+    /// <summary>A report's properties as the property grid shows them, starting with the display and selection options.</summary>
+    public class ReportProperties : PGObjectCollection
     {
+        protected PGObjectData m_PGOAutomaticDisplayOptions = new PGObjectData();
+        protected PGObjectData m_PGOReportSelection = new PGObjectData();
+
+        public ReportProperties(ReportBase report)
+        {
+            this.report = report;
+            Add(m_PGOAutomaticDisplayOptions);
+            Add(m_PGOReportSelection);
+        }
+
+        private readonly ReportBase report;
+
+        /// <summary>True when a property changed since the last save.</summary>
+        private bool isDirty;
+
+        protected void SetDirty()
+        {
+            isDirty = true;
+        }
+
+        protected virtual bool Save()
+        {
+            isDirty = false;
+            return true;
+        }
     }
 }
