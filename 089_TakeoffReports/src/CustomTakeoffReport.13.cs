@@ -10,8 +10,6 @@ using Brimeto.Sdk.Units;
 
 namespace Takeoff.Reports
 {
-    [Brimeto.Vce.ReportEngine.Report]
-    [System.Runtime.InteropServices.Guid("6D25E840-1062-4BD2-A6EC-0823FE3F7AFD")]
     public partial class CustomTakeoffReport : TakeoffReport
     {
         private partial class TopsoilStrippingAreasAndVolumes
