@@ -1,4 +1,4 @@
-// Stand-in for the host application's SDK: the members the user has selected in each project.
+// Stand-in for the host application's SDK: the members the user has selected in each project (the list is the selection).
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Brimeto.Vce.Interfaces.Client;
@@ -9,7 +9,19 @@ namespace Brimeto.Vce.Core
     public static class GlobalSelection
     {
         private static readonly ConditionalWeakTable<IProject, List<ISnapIn>> selections = new ConditionalWeakTable<IProject, List<ISnapIn>>();
+        private static IProject lastProject;
 
-        public static List<ISnapIn> SelectedMembers(IProject project) => selections.GetValue(project, p => new List<ISnapIn>());
+        public static List<ISnapIn> SelectedMembers(IProject project)
+        {
+            lastProject = project;
+            return selections.GetValue(project, p => new List<ISnapIn>());
+        }
+
+        /// <summary>Empties the selection of the project last asked about.</summary>
+        public static void Clear()
+        {
+            if (lastProject != null && selections.TryGetValue(lastProject, out var selection))
+                selection.Clear();
+        }
     }
 }

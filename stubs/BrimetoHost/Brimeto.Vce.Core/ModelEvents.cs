@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Core
         public static event EventHandler<EntityEventArgs> EntityAdded;
         public static event EventHandler<EntityEventArgs> EntityEdited;
         public static event EventHandler<EntityEventArgs> EntityDeleting;
+        public static event EventHandler<EntityEventArgs> EntityDeleted;
 
         public static void RaiseEntityAdded(IProject project, uint serialNumber) =>
             EntityAdded?.Invoke(project, new EntityEventArgs { Project = project, EntitySerialNumber = serialNumber });

@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Interfaces.Client
     {
         WorldView = 0,
         World = WorldView,
+        Worldview = WorldView,
         Root = 1,
         Layers = 2,
         TextStyles = 3,
@@ -24,6 +25,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Alignments and the corridors built on them.</summary>
         Alignments = 9,
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
-        RoadDesign = Alignments
+        RoadDesign = Alignments,
+        /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
+        Snapins = WorldView
     }
 }
