@@ -9,6 +9,9 @@ namespace Microsoft.Office.Interop.Excel
         public bool DisplayAlerts { get; set; } = true;
         public bool Visible { get; set; }
 
+        /// <summary>The window of the workbook opened last (one window per workbook here).</summary>
+        public Window ActiveWindow => Workbooks.Last?.Window;
+
         public void Quit() => Workbooks.CloseAll();
     }
 }

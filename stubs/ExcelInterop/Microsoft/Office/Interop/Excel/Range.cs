@@ -77,5 +77,81 @@ namespace Microsoft.Office.Interop.Excel
             foreach (char ch in m.Groups[1].Value.ToUpperInvariant()) col = col * 26 + (ch - 'A' + 1);
             return Tuple.Create(int.Parse(m.Groups[2].Value), col);
         }
+        internal CellFormat FirstFormat => Sheet.FormatAt(Row, Column);
+
+        /// <summary>The formats of the range's cells; whole columns or rows touch only the cells already formatted.</summary>
+        internal System.Collections.Generic.IEnumerable<CellFormat> Formats()
+        {
+            if ((long)RowCount * ColumnCount > 100000)
+            {
+                foreach (var kv in new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Tuple<int, int>, CellFormat>>(Sheet.CellFormats))
+                    if (kv.Key.Item1 >= Row && kv.Key.Item1 < Row + RowCount && kv.Key.Item2 >= Column && kv.Key.Item2 < Column + ColumnCount)
+                        yield return kv.Value;
+                yield break;
+            }
+            for (int r = Row; r < Row + RowCount; r++)
+                for (int c = Column; c < Column + ColumnCount; c++)
+                    yield return Sheet.FormatAt(r, c);
+        }
+
+        internal void SetAllFormats(Action<CellFormat> set)
+        {
+            foreach (var f in Formats())
+                set(f);
+        }
+
+        /// <summary>The value, as a variant (the same cells as <see cref="Value"/>).</summary>
+        public dynamic Value2
+        {
+            get => Value;
+            set => Value = value;
+        }
+
+        public dynamic NumberFormat
+        {
+            get => FirstFormat.NumberFormat;
+            set => SetAllFormats(f => f.NumberFormat = value);
+        }
+
+        public dynamic HorizontalAlignment
+        {
+            get => FirstFormat.HorizontalAlignment;
+            set => SetAllFormats(f => f.HorizontalAlignment = value);
+        }
+
+        public dynamic IndentLevel
+        {
+            get => FirstFormat.IndentLevel;
+            set => SetAllFormats(f => f.IndentLevel = value);
+        }
+
+        public dynamic WrapText
+        {
+            get => FirstFormat.WrapText;
+            set => SetAllFormats(f => f.WrapText = value);
+        }
+
+        public Font Font => new Font(this);
+
+        public Interior Interior => new Interior(this);
+
+        public Borders Borders => new Borders(this);
+
+        public Range EntireColumn => new Range(Sheet, 1, Column, Worksheet.MaxRows, ColumnCount);
+
+        public void Merge(object across = null)
+        {
+            Sheet.MergedAreas.RemoveAll(m => m.Row >= Row && m.Row + m.RowCount <= Row + RowCount && m.Column >= Column && m.Column + m.ColumnCount <= Column + ColumnCount);
+            Sheet.MergedAreas.Add(this);
+        }
+
+        /// <summary>Column widths are not kept; nothing to fit.</summary>
+        public dynamic AutoFit() => true;
+
+        public dynamic AutoFilter(object field, object criteria1, XlAutoFilterOperator @operator, object criteria2, object visibleDropDown)
+        {
+            Sheet.AutoFilterRange = this;
+            return true;
+        }
     }
 }

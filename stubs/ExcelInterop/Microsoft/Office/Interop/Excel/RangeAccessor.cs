@@ -12,7 +12,7 @@ namespace Microsoft.Office.Interop.Excel
             get
             {
                 var a = cell1 as Range ?? Range.Parse(_sheet, cell1.ToString());
-                if (cell2 == null) return a;
+                if (cell2 == null || cell2 is System.Reflection.Missing) return a;
                 var b = cell2 as Range ?? Range.Parse(_sheet, cell2.ToString());
                 return new Range(_sheet, a.Row, a.Column, b.Row + b.RowCount - a.Row, b.Column + b.ColumnCount - a.Column);
             }

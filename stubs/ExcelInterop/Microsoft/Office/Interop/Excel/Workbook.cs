@@ -15,6 +15,13 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Sheets Sheets { get; }
+
+        public Sheets Worksheets => Sheets;
+
+        /// <summary>The sheet added last (a new sheet goes first and becomes the active one).</summary>
+        public dynamic ActiveSheet => Sheets.Count == 0 ? null : Sheets[1];
+
+        internal Window Window { get; } = new Window();
         public string FullName { get; internal set; } = "";
 
         public void Close(object saveChanges, object filename, object routeWorkbook)

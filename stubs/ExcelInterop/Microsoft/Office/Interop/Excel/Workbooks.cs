@@ -49,6 +49,8 @@ namespace Microsoft.Office.Interop.Excel
 
         internal void Remove(Workbook book) => _books.Remove(book);
 
+        internal Workbook Last => _books.Count == 0 ? null : _books[_books.Count - 1];
+
         internal void CloseAll()
         {
             foreach (var b in _books.ToArray()) b.Close(false, null, null);

@@ -15,7 +15,28 @@ namespace Microsoft.Office.Interop.Excel
             Cells = new CellsAccessor(this);
         }
 
+        internal const int MaxRows = 1048576;
+        internal const int MaxColumns = 16384;
+        internal readonly Dictionary<Tuple<int, int>, CellFormat> CellFormats = new Dictionary<Tuple<int, int>, CellFormat>();
+        internal readonly List<Range> MergedAreas = new List<Range>();
+        internal Range AutoFilterRange { get; set; }
+
         public string Name { get; set; }
+
+        public Tab Tab { get; } = new Tab();
+
+        /// <summary>All columns of the sheet.</summary>
+        public Range Columns => new Range(this, 1, 1, MaxRows, MaxColumns);
+
+        public Range get_Range(object cell1, object cell2 = null) => Range[cell1, cell2];
+
+        internal CellFormat FormatAt(int row, int column)
+        {
+            var key = Tuple.Create(row, column);
+            if (!CellFormats.TryGetValue(key, out var format))
+                CellFormats[key] = format = new CellFormat();
+            return format;
+        }
         public XlSheetVisibility Visible { get; set; } = XlSheetVisibility.xlSheetVisible;
 
         /// <summary>Range["A1"] or Range[cell1, cell2].</summary>
