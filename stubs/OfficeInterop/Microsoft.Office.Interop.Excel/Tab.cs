@@ -1,8 +1,0 @@
-// Stand-in for Microsoft.Office.Interop.Excel.Tab (Excel automation): a sheet tab's colour.
-namespace Microsoft.Office.Interop.Excel
-{
-    public class Tab
-    {
-        public dynamic Color { get; set; }
-    }
-}

@@ -1,8 +1,0 @@
-// Stand-in for Microsoft.Office.Interop.Excel.XlAutoFilterOperator (Excel automation): how two filter criteria join.
-namespace Microsoft.Office.Interop.Excel
-{
-    public enum XlAutoFilterOperator
-    {
-        xlAnd = 1,
-    }
-}
