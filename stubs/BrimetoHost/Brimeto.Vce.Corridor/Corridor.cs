@@ -21,8 +21,14 @@ namespace Brimeto.Vce.Corridor
         public bool HasTunnels => tunnels != null && tunnels.Tunnels.Count > 0;
 
         /// <summary>The corridor's tunnels, created empty on first use.</summary>
-        public Brimeto.Vce.Alignment.Tunnel.TunnelCollection GetOrCreateTunnelCollection => tunnels ?? (tunnels = new Brimeto.Vce.Alignment.Tunnel.TunnelCollection());
+        public Brimeto.Vce.Alignment.Tunnel.TunnelCollection GetOrCreateTunnelCollection => tunnels ?? (tunnels = new Brimeto.Vce.Alignment.Tunnel.TunnelCollection { Owner = this });
 
         private Brimeto.Vce.Alignment.Tunnel.TunnelCollection tunnels;
+
+        /// <summary>The corridor's templates by the station they apply from.</summary>
+        public System.Collections.Generic.SortedDictionary<double, string> Templates { get; } = new System.Collections.Generic.SortedDictionary<double, string>();
+
+        /// <summary>Applies the named template from the station on.</summary>
+        public void AddTemplate(string templateName, double station) => Templates[station] = templateName;
     }
 }

@@ -10,6 +10,6 @@ namespace Brimeto.Vce.Data.Interfaces
     {
         Brimeto.Vce.Data.RawData.FileProperties FileProperties { get; }
         /// <summary>The serial numbers of the members the import made.</summary>
-        System.Collections.Generic.ICollection<uint> RelatedObjects { get; }
+        Brimeto.Vce.Data.RawData.RelatedObjectList RelatedObjects { get; }
     }
 }

@@ -21,8 +21,6 @@ namespace Brimeto.Vce.Data.RawData
         public bool Processed { get; private set; }
         public void Process() => Processed = true;
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
-        public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> RelatedObjects { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
-        /// <summary>Seen as an imported file, the block's related objects are the serial numbers of the members it made.</summary>
-        ICollection<uint> IImportedFile.RelatedObjects => Members;
+        public RelatedObjectList RelatedObjects { get; } = new RelatedObjectList();
     }
 }

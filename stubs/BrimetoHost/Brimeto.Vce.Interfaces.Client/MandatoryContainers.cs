@@ -26,6 +26,12 @@ namespace Brimeto.Vce.Interfaces.Client
         Alignments = 100,
         /// <summary>Road and tunnel corridors live with the alignments.</summary>
         RoadDesign = Alignments,
+        /// <summary>Imported files' blocks and the raw members they made.</summary>
+        RawDataBlock = 10,
+        /// <summary>Profile views (alignments with their profiles) live with the alignments.</summary>
+        ProfileViews = Alignments,
+        /// <summary>Members that stay in the world view.</summary>
+        StaticMembers = WorldView,
         /// <summary>The project's snap-ins (alignments and their views, surfaces, ...) live in the world view.</summary>
         Snapins = WorldView,
         /// <summary>What the views show: the world view.</summary>
