@@ -8,7 +8,7 @@ using System.Linq;
 namespace Brimeto.Vce.Interfaces.Core
 {
     /// <summary>Groups a project's transactions between begin and end marks.</summary>
-    public interface ITransactionManager : ITransactionCollector, Brimeto.Vce.Interfaces.Transactions.ITransactionControl
+    public interface ITransactionManager : ITransactionCollector, Brimeto.Vce.Core.ITransactionControl
     {
             void DraggingControl(DraggingMode mode);
         bool IsDragging();

@@ -1,6 +1,5 @@
 // Stand-in for Brimeto.Vce.Units.VerticalAngle of the host application's SDK: vertical angles as zenith, elevation or grade.
 using System;
-using Brimeto.Sdk.UI;
 using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Units
@@ -27,7 +26,8 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Nadir: elevation = value - Math.PI / 2; break;
                 case VerticalAngleType.Percentage:
                 case VerticalAngleType.PercentGradeRise: elevation = Math.Atan(value / 100.0); break;
-                case VerticalAngleType.RiseOverSlope: elevation = Math.Atan(value); break;
+                case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.VerticalAngleSlope: elevation = Math.Atan(value); break;
                 case VerticalAngleType.Degrees: elevation = value * Math.PI / 180; break;
                 default: elevation = value; break;
             }
@@ -37,7 +37,8 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Nadir: return elevation + Math.PI / 2;
                 case VerticalAngleType.Percentage:
                 case VerticalAngleType.PercentGradeRise: return Math.Tan(elevation) * 100.0;
-                case VerticalAngleType.RiseOverSlope: return Math.Tan(elevation);
+                case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.VerticalAngleSlope: return Math.Tan(elevation);
                 case VerticalAngleType.Degrees: return elevation * 180 / Math.PI;
                 default: return elevation;
             }
@@ -56,6 +57,22 @@ namespace Brimeto.Vce.Units
             if (DisplayType == VerticalAngleType.RiseOverSlope)
                 return UnitText.Fixed(shown, p, 4);
             return angular.Format(AngularType.Rad, shown, p, outUnit);
+        }
+
+        /// <summary>Writes a vertical angle of the given kind out as the output kind: grades with a percent sign, slopes as rise over run, degrees with a degree sign.</summary>
+        public string Format(VerticalAngleType type, double value, VerticalAngleFormatProperties properties, VerticalAngleType outType)
+        {
+            var p = properties ?? Properties;
+            var shown = Convert(type, value, outType);
+            switch (outType)
+            {
+                case VerticalAngleType.Percentage:
+                case VerticalAngleType.PercentGradeRise: return UnitText.Fixed(shown, p, 2) + "%";
+                case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.VerticalAngleSlope: return UnitText.Fixed(shown, p, 4);
+                case VerticalAngleType.Degrees: return UnitText.Fixed(shown, p, 4) + "\u00B0";
+                default: return angular.Format(AngularType.Rad, shown, p, AngularType.Default);
+            }
         }
 
         public double Parse(string text) => Convert(DisplayType, ParseIn(text, DisplayType, AngularType.Default), VerticalAngleType.Zenith);

@@ -1,5 +1,5 @@
 // Stand-in for Brimeto.Vce.Units.VerticalAngleParsedInformation of the host application's SDK: a parsed vertical angle and the kind typed.
-using Brimeto.Sdk.UI;
+using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Units
 {

@@ -1,9 +1,9 @@
-// Stand-in for Brimeto.Vce.Interfaces.Core.CommandGranularity of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Core.CommandGranularity of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Brimeto.Vce.Interfaces.Core
+namespace Brimeto.Vce.Core
 {
     /// <summary>How much a group of transactions stands for when undone.</summary>
     public enum CommandGranularity
@@ -17,5 +17,6 @@ namespace Brimeto.Vce.Interfaces.Core
         Soft,
         Block,
         IdleMouseEvent,
+        Component,
     }
 }

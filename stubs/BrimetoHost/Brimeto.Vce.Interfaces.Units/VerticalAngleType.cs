@@ -1,9 +1,9 @@
-// Stand-in for Brimeto.Sdk.UI.VerticalAngleType of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Interfaces.Units.VerticalAngleType of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Brimeto.Sdk.UI
+namespace Brimeto.Vce.Interfaces.Units
 {
     public enum VerticalAngleType
     {
@@ -14,6 +14,7 @@ namespace Brimeto.Sdk.UI
         Percentage,
         RiseOverSlope,
         Unspecified,
+        VerticalAngleSlope,
         Zenith
     }
 }

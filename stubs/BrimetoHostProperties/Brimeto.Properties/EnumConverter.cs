@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Properties.EnumConverter of the host application's SDK: converts an enum's values to and from their names, as the framework's enum converter does.
+using System;
+
+namespace Brimeto.Properties
+{
+    public class EnumConverter : System.ComponentModel.EnumConverter
+    {
+        public EnumConverter(Type type) : base(type) { }
+    }
+}
