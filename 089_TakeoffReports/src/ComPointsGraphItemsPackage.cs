@@ -1,15 +1,6 @@
 namespace Takeoff.Reports
 {
     /// <summary>
-    /// Tells how many charts a graph package holds: none, one, or several.
-    /// </summary>
-    public enum ChartType
-    {
-        None,
-        Single,
-        Multiple,
-    }
-    /// <summary>
     /// Kind of drawn element in a graph; Unknown is the default value.
     /// </summary>
     public enum GraphItemType
@@ -19,14 +10,5 @@ namespace Takeoff.Reports
         StationText,
         Grid,
         GridText
-    }
-    /// <summary>
-    /// Grid line direction; Unknown is the default value.
-    /// </summary>
-    public enum GridType
-    {
-        Unknown,
-        Horizontal,
-        Vertical,
     }
 }

@@ -14,15 +14,15 @@ namespace Takeoff.Reports
     /// </summary>
     public partial class EarthworkSummaryData
     {
-        private partial class en : IComparable<en>
+        private partial class MaterialProperties : IComparable<MaterialProperties>
         {
-            public en(QuantitiesDataSet.EarthenMaterialsRow material)
+            public MaterialProperties(QuantitiesDataSet.EarthenMaterialsRow material)
             {
-                this.a = material.Name;
-                this.b = material.Type;
-                this.c = material.Bulkage;
-                this.d = material.Compaction;
-                this.e = material.Shrinkage;
+                this.materialName = material.Name;
+                this.materialType = material.Type;
+                this.bulkage = material.Bulkage;
+                this.compaction = material.Compaction;
+                this.shrinkage = material.Shrinkage;
             }
         }
 

@@ -18,48 +18,48 @@ namespace Takeoff.Reports
     /// </summary>
     public partial class EarthworkSummaryData
     {
-        #region Embedded type: es
+        #region Embedded type: VolumeByMaterial
 
-        private partial class es : IComparable<es>
+        private partial class VolumeByMaterial : IComparable<VolumeByMaterial>
         {
             #region Constructors: public
-            public es()
+            public VolumeByMaterial()
             {
-                e = 0.0;
-                g = 0.0;
-                f = 0.0;
+                availableCut = 0.0;
+                suppliedCompactedFill = 0.0;
+                looseHaulage = 0.0;
             }
-            public es(QuantitiesDataSet.VolumesPerMaterialRow row)
+            public VolumeByMaterial(QuantitiesDataSet.VolumesPerMaterialRow row)
             {
-                e = row.BankCut;
-                g = row.BankFillContribution;
-                f = row.LooseHaulage;
+                availableCut = row.BankCut;
+                suppliedCompactedFill = row.BankFillContribution;
+                looseHaulage = row.LooseHaulage;
                 MaterialName = row.Material;
-                AvailableCut = EarthworkSummaryData.Volume(e);
-                LooseHaulage = EarthworkSummaryData.Volume(f);
-                SuppliedCompactedFill = EarthworkSummaryData.Volume(g);
+                AvailableCut = EarthworkSummaryData.Volume(availableCut);
+                LooseHaulage = EarthworkSummaryData.Volume(looseHaulage);
+                SuppliedCompactedFill = EarthworkSummaryData.Volume(suppliedCompactedFill);
             }
             #endregion
 
             #region Methods
-            public static EarthworkSummaryData.es Totals(IList<EarthworkSummaryData.es> summaryLines)
+            public static EarthworkSummaryData.VolumeByMaterial Totals(IList<EarthworkSummaryData.VolumeByMaterial> summaryLines)
             {
-                var es = new EarthworkSummaryData.es();
-                using (IEnumerator<EarthworkSummaryData.es> enumerator = summaryLines.GetEnumerator())
+                var es = new EarthworkSummaryData.VolumeByMaterial();
+                using (IEnumerator<EarthworkSummaryData.VolumeByMaterial> enumerator = summaryLines.GetEnumerator())
                 {
-                    EarthworkSummaryData.es line;
+                    EarthworkSummaryData.VolumeByMaterial line;
                     while (enumerator.MoveNext())
                     {
                         line = enumerator.Current;
-                        es.f += line.f;
-                        es.e += line.e;
-                        es.g += line.g;
+                        es.looseHaulage += line.looseHaulage;
+                        es.availableCut += line.availableCut;
+                        es.suppliedCompactedFill += line.suppliedCompactedFill;
                     }
                 }
                 es.MaterialName = Strings.TakeoffReport_Total;
-                es.AvailableCut = EarthworkSummaryData.Volume(es.e);
-                es.SuppliedCompactedFill = EarthworkSummaryData.Volume(es.g);
-                es.LooseHaulage = EarthworkSummaryData.Volume(es.f);
+                es.AvailableCut = EarthworkSummaryData.Volume(es.availableCut);
+                es.SuppliedCompactedFill = EarthworkSummaryData.Volume(es.suppliedCompactedFill);
+                es.LooseHaulage = EarthworkSummaryData.Volume(es.looseHaulage);
                 return es;
             }
             #endregion

@@ -302,8 +302,8 @@ namespace Takeoff.Reports
                 private set { this.m_ExistingDemolition = value; }
             }
 
-            private List<AoiDemolitionSummary> m_Totals = new List<AoiDemolitionSummary>();
-            public List<AoiDemolitionSummary> Totals
+            private List<ef> m_Totals = new List<ef>();
+            public List<ef> Totals
             {
                 get { return this.m_Totals; }
                 private set { this.m_Totals = value; }
@@ -372,7 +372,7 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    var totalsLookupTable = new SortedDictionary<string, AoiDemolitionSummary>();
+                    var totalsLookupTable = new SortedDictionary<string, ef>();
 
                     foreach (ExistingDemolitionItem existingDemolitionItem in summary.ExistingDemolitions.ExistingDemolitions)
                     {
@@ -385,7 +385,7 @@ namespace Takeoff.Reports
                         }
                         else
                         {
-                            var total = new AoiDemolitionSummary(existingDemolitionItem);
+                            var total = new ef(existingDemolitionItem);
                             totalsLookupTable.Add(lookupKey, total);
                         }
                     }
@@ -460,7 +460,7 @@ namespace Takeoff.Reports
         /// This class represents an existing improvement to be placed into
         /// the existing ground improvement takeoff.
         /// </summary>
-        private class ExistingDemolitionItem : AoiDemolitionSummary, IComparable<ExistingDemolitionItem>
+        private class ExistingDemolitionItem : ef, IComparable<ExistingDemolitionItem>
         {
 
 
@@ -511,7 +511,7 @@ namespace Takeoff.Reports
         /// This class represents an existing improvement to be placed into
         /// the existing ground improvement takeoff.
         /// </summary>
-        private partial class AoiDemolitionSummary : IComparable<AoiDemolitionSummary>
+        private partial class ef : IComparable<ef>
         {
             public double m_Area = Utilities.OneMillion;
             public double m_Thickness = Utilities.OneMillion;
@@ -562,11 +562,11 @@ namespace Takeoff.Reports
                 private set { m_VolumeString = value; }
             }
 
-            public AoiDemolitionSummary()
+            public ef()
             {
             }
 
-            public AoiDemolitionSummary(AoiDemolitionSummary a)
+            public ef(AoiDemolitionSummary a)
             {
                 m_Area = a.m_Area;
                 m_Thickness = a.m_Thickness;
@@ -596,7 +596,7 @@ namespace Takeoff.Reports
                 Aoi = a.AoiName;
             }
 
-            public int CompareTo(AoiDemolitionSummary other)
+            public int CompareTo(ef other)
             {
                 int result = Compare.SmartCompare(Aoi, other.Aoi);
                 if (result != 0)

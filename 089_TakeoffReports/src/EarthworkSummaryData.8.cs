@@ -18,16 +18,16 @@ namespace Takeoff.Reports
 {
 	public partial class EarthworkSummaryData
 	{
-		private partial class el : IComparable<el>
+		private partial class Data : IComparable<Data>
 		{
 			public List<MassEarthworkAreaAndVolume> SiteImprovements { get; set; } = new List<MassEarthworkAreaAndVolume>();
 
 			public MassEarthworkAreaAndVolume TotalVolume
 			{
-				get { return c; }
-				private set { c = value; }
+				get { return m_total; }
+				private set { m_total = value; }
 			}
-			public el(string name)
+			public Data(string name)
 			{
 				AoiName = name;
 			}
@@ -76,14 +76,14 @@ namespace Takeoff.Reports
 			}
 			#region Comparable
 
-			public int CompareTo(el other)
+			public int CompareTo(Data other)
 			{
 				return Compare.SmartCompare(AoiName, other.AoiName);
 			}
 
 			#endregion
 
-			public static MassEarthworkAreaAndVolume Total(LinearType shortLengthUnitsToUse, IList<el> Sites, TakeoffReportSettings takeoffReportSettings)
+			public static MassEarthworkAreaAndVolume Total(LinearType shortLengthUnitsToUse, IList<Data> Sites, TakeoffReportSettings takeoffReportSettings)
 			{
 				if (takeoffReportSettings?.CustomTakeoffReportViewModel != null
 					&& takeoffReportSettings.CustomTakeoffReportViewModel.ContainsOverlappingAOI)
@@ -93,7 +93,7 @@ namespace Takeoff.Reports
 
 				double[] _d = new double[14];
 				MassEarthworkAreaAndVolume Total = new MassEarthworkAreaAndVolume(shortLengthUnitsToUse, Strings.TakeoffReport_Total, _d);
-				foreach (el el in Sites)
+				foreach (Data el in Sites)
 				{
 					if (el.TotalVolume == null)
 					{
@@ -116,7 +116,7 @@ namespace Takeoff.Reports
 				Total.Update(shortLengthUnitsToUse);
 				return Total;
 			}
-			public el Complete(LinearType shortLengthUnitsToUse, TakeoffReportSettings takeoffReportSettings)
+			public Data Complete(LinearType shortLengthUnitsToUse, TakeoffReportSettings takeoffReportSettings)
 			{
 				SiteImprovements.Sort();
 				if (takeoffReportSettings?.CustomTakeoffReportViewModel != null
@@ -138,10 +138,10 @@ namespace Takeoff.Reports
 		}
 
 
-		private class em : MassEarthworkAreaAndVolume
+		private class ExpandedSummaryLine : MassEarthworkAreaAndVolume
 		{
 			public string AoiName { get; set; }
-			public em(string name, MassEarthworkAreaAndVolume row) : base(row)
+			public ExpandedSummaryLine(string name, MassEarthworkAreaAndVolume row) : base(row)
 			{
 				AoiName = name;
 			}

@@ -9,7 +9,6 @@ using Brimeto.Sdk.Core;
 using Brimeto.Sdk.Geometry;
 using Brimeto.Sdk.Units;
 using Brimeto.Sdk.Construction.QuantitiesMonitoring;
-using Task = Brimeto.Sdk.Core.Task;
 
 
 namespace Takeoff.Reports

@@ -18,6 +18,9 @@ namespace Takeoff.Reports
     {
         Graph   = 0,
         PrintStrip  = 1,
+        Text,
+        Min,
+        Max,
     }
 
     public enum CountMethod
