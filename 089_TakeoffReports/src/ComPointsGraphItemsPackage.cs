@@ -6,7 +6,7 @@ namespace Takeoff.Reports
     public enum GraphItemType
     {
         Unknown,
-        XLine,
+        Line,
         StationText,
         Grid,
         GridText

@@ -29,7 +29,7 @@ namespace Takeoff.Reports
 		{
 			m_LinearImprovement = a_Linear;
 			m_LinearIndex = linIndex;
-			m_ClipType = ClippingType.CLIP_TYPE_LINEAR;
+			m_ClipType = ClippingType.Slice;
 		}
 
 		#endregion

@@ -46,7 +46,8 @@ namespace Takeoff.Reports
 		protected enum ClippingType
 		{
 			None,
-			Slice
+			Slice,
+			CenterPoints
 		}
 
 		private QuantityBase()

@@ -2,7 +2,8 @@
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A user's selection of boundaries (an area of interest, an over-excavation or topsoil selection).</summary>
-    public class UserSelection
+    public class UserSelection : Brimeto.Vce.Core.EntityBase
     {
+        public UserSelection(uint serialNumber) : base(serialNumber) { }
     }
 }

@@ -4,5 +4,24 @@ namespace Brimeto.Vce.Gem
     /// <summary>The category a takeoff layer's surface belongs to.</summary>
     public enum LayerSurfaceCategory
     {
+        None,
+        Existing,
+        Design,
+        Subgrade,
+        Construction,
+        Earthwork,
+        Information,
+        Project,
+        Sculpted,
+        Constructed,
+        Natural,
+        Combined,
+        Virtual,
+        topsoil,
+        topsoil_replace,
+        DesignBelow,
+        Surface_3D,
+        SURFACE_CATEGORY_EXISTING = Existing,
+        SURFACE_CATEGORY_DESIGN = Design,
     }
 }

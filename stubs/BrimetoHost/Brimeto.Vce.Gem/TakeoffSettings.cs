@@ -12,6 +12,31 @@ namespace Brimeto.Vce.Gem
         /// <summary>One strata surface of the takeoff and its material.</summary>
         public class StrataSurfaceInfo
         {
+            /// <summary>The serial numbers of the strata surface and of its material.</summary>
+            public uint Surface { get; set; }
+            public uint Material { get; set; }
         }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Brimeto.Vce.Interfaces.Client.IProject, TakeoffSettings> projectSettings = new System.Runtime.CompilerServices.ConditionalWeakTable<Brimeto.Vce.Interfaces.Client.IProject, TakeoffSettings>();
+
+        /// <summary>The project's takeoff settings (made on first use).</summary>
+        public static TakeoffSettings ProvideObject(Brimeto.Vce.Interfaces.Client.IProject project) => projectSettings.GetValue(project, p => new TakeoffSettings());
+
+        /// <summary>The serial numbers of the surfaces the takeoff computes between (0 when not set).</summary>
+        public uint ExistingSurface { get; set; }
+        public uint DesignSurface { get; set; }
+        public uint ExistingSubgradeSurface { get; set; }
+        public uint DesignSubgradeSurface { get; set; }
+        public uint ExistingSubPlusTopsoilSurface { get; set; }
+        public uint DesignSubPlusTopsoilSurface { get; set; }
+        public uint OverExcavateSurface { get; set; }
+        public uint OverExcavateStrataLimitSurface { get; set; }
+        /// <summary>The serial number of the material cut is taken as when a region names none.</summary>
+        public uint DefaultMaterialCut { get; set; }
+        public double TopsoilRemovalDepth { get; set; }
+        public double TopsoilReplacementDepth { get; set; }
+        public double RegionBuilderGapTolerance { get; set; }
+        public bool AlwaysOutputPlanarAndSurfaceArea { get; set; }
+        public StrataSurfaceInfo[] StrataSurfaces { get; set; } = new StrataSurfaceInfo[0];
     }
 }

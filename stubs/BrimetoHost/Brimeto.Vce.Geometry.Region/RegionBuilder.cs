@@ -36,6 +36,12 @@ namespace Brimeto.Vce.Geometry.Region
         }
 
         /// <summary>The outermost regions.</summary>
-        public IEnumerable<Region> Regions() => roots;
+        public System.Collections.ObjectModel.ReadOnlyCollection<Region> Regions() => roots.AsReadOnly();
+
+        /// <summary>How far open line ends are reached out to meet other lines, and the tolerances lines are joined within
+        /// (kept for the callers that set them; the closed lines this builder takes need none of them).</summary>
+        public double PolysegExtensionDistance { get; set; }
+        public double LinearErrorTolerance { get; set; }
+        public bool SaveFreeEnds { get; set; }
     }
 }

@@ -11,6 +11,10 @@ namespace Brimeto.Vce.Geometry
     {
         None = 0,
         Left = 1,
-        Right = 2
+        Right = 2,
+        Inside,
+        OnTop,
+        Clockwise,
+        RIGHT = Right,
     }
 }

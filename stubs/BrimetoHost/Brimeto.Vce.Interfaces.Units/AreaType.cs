@@ -17,5 +17,16 @@ namespace Brimeto.Vce.Interfaces.Units
         Acre,
         Display,
         SquareM,
+        Undefined,
+        Square_Miles,
+        Square = SquareM,
+        SquareMeter = Meter,
+        Square_Meter = Meter,
+        SquareFoot = USFoot,
+        Square_Feet = USFoot,
+        SquareInternationalFoot = Foot,
+        SquareYard = Yard,
+        Square_Yards = Yard,
+        SquareInternationalYard = Yard,
     }
 }

@@ -28,6 +28,22 @@ namespace Brimeto.Vce.Interfaces.Units
         Undefined = 101,
         Distance = 102,
         StationLinear = 103,
-        BEARING = 104
+        BEARING = 104,
+        Horizontal,
+        HorizontalAlignmentAndStation,
+        ThicknessFt,
+        ThicknessIn,
+        International = Foot,
+        InternationalFoot = Foot,
+        InternationalYard = Yard,
+        Yards = Yard,
+        Feet = USFoot,
+        Survey_Feet = USFoot,
+        U_S_Feet = USFoot,
+        USSurveyFoot = USFoot,
+        Inches = Inch,
+        decimalInches = Inch,
+        decimalMeters = Meter,
+        millimeters = Millimeter,
     }
 }

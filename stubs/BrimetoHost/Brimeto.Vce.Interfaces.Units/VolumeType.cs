@@ -14,6 +14,13 @@ namespace Brimeto.Vce.Interfaces.Units
         USFoot,
         Yard,
         Liter,
-        Display
+        Display,
+        Undefined,
+        LiterPerSquareMeter,
+        MilliLitrePerSquareMeter,
+        MilliLitrePerSquareYard,
+        Cubic = Meter,
+        CubicYard = Yard,
+        Cubic_Yards = Yard,
     }
 }
