@@ -1,9 +1,20 @@
 // Stand-in for Brimeto.Vce.Core.Components.UserSelection of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Interfaces.SnapIn;
+
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A user's selection of boundaries (an area of interest, an over-excavation or topsoil selection).</summary>
-    public class UserSelection : Brimeto.Vce.Core.EntityBase
+    public class UserSelection : Brimeto.Vce.Core.EntityBase, IEnumerable<ISnapIn>
     {
         public UserSelection(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The selected entities: a selection of no particular kind holds none; each kind gives its own.</summary>
+        public virtual IEnumerator<ISnapIn> GetEnumerator() => Enumerable.Empty<ISnapIn>().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public int Count => Enumerable.Count(this);
     }
 }

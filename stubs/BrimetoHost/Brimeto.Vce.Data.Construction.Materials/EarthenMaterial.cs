@@ -4,5 +4,14 @@ namespace Brimeto.Vce.Data.Construction.Materials
     /// <summary>An earthen (soil) material.</summary>
     public class EarthenMaterial : MaterialBase
     {
+        public EarthenMaterial(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>Bulkage, shrinkage and hauling (compaction) factors; density per unit volume.</summary>
+        public double Bulkage { get; set; }
+        public double Shrinkage { get; set; }
+        public double Hauling { get; set; }
+        public double Density { get; set; }
+        /// <summary>The volume unit the material is reported in (default: the project's).</summary>
+        public Brimeto.Vce.Interfaces.Units.VolumeType VolType { get; set; }
     }
 }

@@ -2,7 +2,16 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A construction material.</summary>
-    public class MaterialBase
+    public class MaterialBase : Brimeto.Vce.Core.EntityBase
     {
+        public MaterialBase(uint serialNumber) : base(serialNumber) { }
+
+        public string Name { get; set; }
+        public string UserCategory { get; set; }
+        public double Cost { get; set; }
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Empty;
+        public string TextureFile { get; set; }
+        public double HorizontalSize { get; set; }
+        public double VerticalSize { get; set; }
     }
 }

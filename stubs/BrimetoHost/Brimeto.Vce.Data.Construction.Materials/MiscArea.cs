@@ -4,5 +4,11 @@ namespace Brimeto.Vce.Data.Construction.Materials
     /// <summary>A site improvement material measured by area.</summary>
     public class MiscArea : MiscMaterial
     {
+        public MiscArea(uint serialNumber) : base(serialNumber) { }
+
+        public Brimeto.Vce.Interfaces.Units.AreaType AreaType { get; set; }
+        public double Depth { get; set; }
+        public bool ShowAsSlope { get; set; }
+        public bool OffsetIsVertical { get; set; }
     }
 }

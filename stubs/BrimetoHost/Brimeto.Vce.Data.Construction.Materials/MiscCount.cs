@@ -4,5 +4,6 @@ namespace Brimeto.Vce.Data.Construction.Materials
     /// <summary>A site improvement material measured by count.</summary>
     public class MiscCount : MiscMaterial
     {
+        public MiscCount(uint serialNumber) : base(serialNumber) { }
     }
 }

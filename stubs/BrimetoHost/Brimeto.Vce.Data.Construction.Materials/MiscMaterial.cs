@@ -4,5 +4,11 @@ namespace Brimeto.Vce.Data.Construction.Materials
     /// <summary>A miscellaneous (site improvement) material.</summary>
     public class MiscMaterial : MaterialBase
     {
+        public MiscMaterial(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The unit the material is priced in, and a user-named unit with its factor from the priced unit.</summary>
+        public MaterialUnit CostType { get; set; }
+        public string UserUnitName { get; set; }
+        public double UnitConversionFactor { get; set; } = 1.0;
     }
 }

@@ -1,4 +1,8 @@
 // Stand-in for Brimeto.Vce.Gem.TakeoffSettings of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+
 namespace Brimeto.Vce.Gem
 {
     /// <summary>The project's takeoff settings.</summary>
@@ -17,10 +21,10 @@ namespace Brimeto.Vce.Gem
             public uint Material { get; set; }
         }
 
-        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Brimeto.Vce.Interfaces.Client.IProject, TakeoffSettings> projectSettings = new System.Runtime.CompilerServices.ConditionalWeakTable<Brimeto.Vce.Interfaces.Client.IProject, TakeoffSettings>();
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IProject, TakeoffSettings> projectSettings = new System.Runtime.CompilerServices.ConditionalWeakTable<IProject, TakeoffSettings>();
 
         /// <summary>The project's takeoff settings (made on first use).</summary>
-        public static TakeoffSettings ProvideObject(Brimeto.Vce.Interfaces.Client.IProject project) => projectSettings.GetValue(project, p => new TakeoffSettings());
+        public static TakeoffSettings ProvideObject(IProject project) => projectSettings.GetValue(project, p => new TakeoffSettings());
 
         /// <summary>The serial numbers of the surfaces the takeoff computes between (0 when not set).</summary>
         public uint ExistingSurface { get; set; }
@@ -38,5 +42,12 @@ namespace Brimeto.Vce.Gem
         public double RegionBuilderGapTolerance { get; set; }
         public bool AlwaysOutputPlanarAndSurfaceArea { get; set; }
         public StrataSurfaceInfo[] StrataSurfaces { get; set; } = new StrataSurfaceInfo[0];
+
+        /// <summary>The project's construction materials, a container added under the root the first time.</summary>
+        public static ConstructionMaterialCollection ProvideConstructionMaterialCollection(IProject project)
+        {
+            var root = project.GetMemberContainer(MandatoryContainers.Root);
+            return root.OfType<ConstructionMaterialCollection>().FirstOrDefault() ?? root.Add<ConstructionMaterialCollection>();
+        }
     }
 }
