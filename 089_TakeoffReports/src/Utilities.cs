@@ -1108,7 +1108,7 @@ namespace Takeoff.Reports
             }
         }
 
-        internal static double Add(double left, double right, bool? equal = null)
+        internal static double Add(this double left, double right, bool? equal = null)
         {
             if (equal != null)
             {
