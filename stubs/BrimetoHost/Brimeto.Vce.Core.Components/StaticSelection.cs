@@ -19,7 +19,7 @@ namespace Brimeto.Vce.Core.Components
         public void Add(uint serialNumber) { if (!serialNumbers.Contains(serialNumber)) serialNumbers.Add(serialNumber); }
         public void Clear() => serialNumbers.Clear();
 
-        public override IEnumerator<ISnapIn> GetEnumerator() => serialNumbers.Select(s => Concordance?.Lookup(s)).Where(s => s != null).ToList().GetEnumerator();
+        public IEnumerator<ISnapIn> GetEnumerator() => serialNumbers.Select(s => Concordance?.Lookup(s)).Where(s => s != null).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -11,8 +11,10 @@ namespace Brimeto.Vce.Core.Components
     {
         public UserSelection(uint serialNumber) : base(serialNumber) { }
 
-        /// <summary>The selected entities: a selection of no particular kind holds none; each kind gives its own.</summary>
-        public virtual IEnumerator<ISnapIn> GetEnumerator() => Enumerable.Empty<ISnapIn>().GetEnumerator();
+        /// <summary>The selected entities: a selection of no particular kind holds none; each kind (a static selection)
+        /// implements the enumeration again with its own members, and this goes through it.</summary>
+        public IEnumerator<ISnapIn> GetEnumerator() => ((IEnumerable<ISnapIn>)this).GetEnumerator();
+        IEnumerator<ISnapIn> IEnumerable<ISnapIn>.GetEnumerator() => Enumerable.Empty<ISnapIn>().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         public int Count => Enumerable.Count(this);
