@@ -7,6 +7,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A user's selection of boundaries (an area of interest, an over-excavation or topsoil selection).</summary>
+    [System.Runtime.InteropServices.Guid("0F3B7C2E-6A41-4D2B-9E85-2C7D1A4B5E93")]
     public class UserSelection : Brimeto.Vce.Core.EntityBase, IEnumerable<ISnapIn>
     {
         public UserSelection(uint serialNumber) : base(serialNumber) { }
@@ -18,5 +19,7 @@ namespace Brimeto.Vce.Core.Components
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         public int Count => Enumerable.Count(this);
+
+        public string Name { get; set; }
     }
 }

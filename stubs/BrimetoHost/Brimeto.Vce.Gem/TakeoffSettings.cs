@@ -49,5 +49,13 @@ namespace Brimeto.Vce.Gem
             var root = project.GetMemberContainer(MandatoryContainers.Root);
             return root.OfType<ConstructionMaterialCollection>().FirstOrDefault() ?? root.Add<ConstructionMaterialCollection>();
         }
+
+        /// <summary>The selections the takeoff strips topsoil in, replaces it in and over-excavates in (null: none);
+        /// the serial numbers are theirs (0: none).</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilRemovalObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilReplacementObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn OverExcavationObjects { get; set; }
+        public uint TopsoilRemovalObjectsSerial => TopsoilRemovalObjects?.SerialNumber ?? 0;
+        public uint TopsoilReplacementObjectsSerial => TopsoilReplacementObjects?.SerialNumber ?? 0;
     }
 }
