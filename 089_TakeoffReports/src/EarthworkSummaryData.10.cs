@@ -313,7 +313,7 @@ namespace Takeoff.Reports
                 get { return m_MaterialsPerAOIList; }
             }
 
-            private TableHeader m_TableHeaderData = ue;
+            private TableHeader m_TableHeaderData = m_DataSetTableHeader;
             public TableHeader TableHeaderData
             {
                 get { return m_TableHeaderData; }
@@ -334,7 +334,7 @@ namespace Takeoff.Reports
                 string aoiName = null;
                 var v = new VolumesPerMaterialShowingAdjustedVolumes();
                 v.TableHeaderData.SummaryTitle = string.Empty;
-                v.TableHeaderData.Title = string.Format(Strings.VolumesPerMaterialShowingAdjustedVolumesFmt, ue.VolumeAbbrev);
+                v.TableHeaderData.Title = string.Format(Strings.VolumesPerMaterialShowingAdjustedVolumesFmt, m_DataSetTableHeader.VolumeAbbrev);
                 MaterialsPerAoi materials = null;
                 foreach (QuantitiesDataSet.VolumesRow volume in qds.Volumes)
                 {

@@ -145,7 +145,7 @@ namespace Takeoff.Reports
                 detailsByAoi = new List<EarthworkSummaryData.SiteImprovementDetailsForAOI>();
                 details = new List<SiteImprovementDetailsLine>();
                 detailsBySiteImprovementOrSubgrade = new List<SiteImprovementDetailsLine>();
-                tableHeaderData = EarthworkSummaryData.ue;
+                tableHeaderData = EarthworkSummaryData.m_DataSetTableHeader;
                 if ((settings.AreasOfInterest.Count > 0) &&
                     (settings.IncludeRemainingAOI || settings.CustomTakeoffReportViewModel.IncludeRemainingCheck))
                 {

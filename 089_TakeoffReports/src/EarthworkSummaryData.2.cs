@@ -31,7 +31,7 @@ namespace Takeoff.Reports
                 volume = volume / uu;
             }
 
-            return volume.ToString(us, CultureInfo.CurrentCulture);
+            return volume.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         public static string Volume(double volume)
@@ -43,7 +43,7 @@ namespace Takeoff.Reports
 
             double result = default(double);
             result = volume * y;
-            return result.ToString(us, CultureInfo.CurrentCulture);
+            return result.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         internal static string VolumeFmt(double volume)
@@ -53,7 +53,7 @@ namespace Takeoff.Reports
                 return "Earthworks.None";
             }
 
-            return volume.ToString(us, CultureInfo.CurrentCulture);
+            return volume.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         internal static string Coordinate(double coordinate)
@@ -72,10 +72,10 @@ namespace Takeoff.Reports
             Brimeto.Vce.Interfaces.Units.LinearType displayType_Length = default(Brimeto.Vce.Interfaces.Units.LinearType);
             Brimeto.Vce.Interfaces.Units.VolumeType displyType_Volume = default(Brimeto.Vce.Interfaces.Units.VolumeType);
             ut = GetZeroPadded(project.Units.Coordinate.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.CoordinateOrder.NorthEast));
-            ur = GetZeroPadded(project.Units.Linear.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.LinearType.Meter));
-            up = GetZeroPadded(project.Units.Area.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.AreaType.SquareMeter));
-            us = GetZeroPadded(project.Units.Volume.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard));
-            uq = GetZeroPadded(((Brimeto.Vce.Units.AreaUnit)((Brimeto.Vce.Units.Area)project.Units.Area).Units[project.Units.Area.AlternateDisplayType]).NumberOfDecimals);
+            sColUnitLinearFormat = GetZeroPadded(project.Units.Linear.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.LinearType.Meter));
+            sColUnitAreaFormat = GetZeroPadded(project.Units.Area.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.AreaType.SquareMeter));
+            sColUnitVolumeFormat = GetZeroPadded(project.Units.Volume.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard));
+            sColUnitLandAreaFormat = GetZeroPadded(((Brimeto.Vce.Units.AreaUnit)((Brimeto.Vce.Units.Area)project.Units.Area).Units[project.Units.Area.AlternateDisplayType]).NumberOfDecimals);
 
             prototypeAreaUnit = Brimeto.Vce.Interfaces.Units.AreaType.SquareYard;
             displayType_Length = ((Brimeto.Vce.Interfaces.Units.IUnit<Brimeto.Vce.Interfaces.Units.LinearType, double>)project.Units.Linear).DisplayType;
@@ -202,13 +202,13 @@ namespace Takeoff.Reports
                 case Brimeto.Vce.Interfaces.Units.LinearType.InternationalFoot:
                 case Brimeto.Vce.Interfaces.Units.LinearType.Yard:
                 case Brimeto.Vce.Interfaces.Units.LinearType.InternationalYard:
-                    ab = Brimeto.Vce.Interfaces.Units.LinearType.Meter;
+                    m_linearType = Brimeto.Vce.Interfaces.Units.LinearType.Meter;
                     break;
                 default:
                     break;
             }
 
-            return ((Brimeto.Vce.Units.LinearUnit)((Brimeto.Vce.Units.Linear)project.Units.Linear).Find(ab)).Abbreviation;
+            return ((Brimeto.Vce.Units.LinearUnit)((Brimeto.Vce.Units.Linear)project.Units.Linear).Find(m_linearType)).Abbreviation;
         }
 
         private void GetDomArea(Brimeto.Vce.Interfaces.Client.IProject project, out string domAreaSecondSuffix, out string domAreaFirstSuffix)

@@ -14,14 +14,14 @@ namespace Takeoff.Reports
 	{
 		static EarthworkSummaryData()
 		{
-			ub = true;
-			ue = null;
-			uk = double.NaN;
-			ul = double.NaN;
-			up = "";
-			uq = "";
-			ur = "";
-			us = "";
+			sReportQuestionableValuesInAssertion = true;
+			m_DataSetTableHeader = null;
+			sEntireSiteSurfaceArea = double.NaN;
+			sEntireSiteSurfaceVolume = double.NaN;
+			sColUnitAreaFormat = "";
+			sColUnitLandAreaFormat = "";
+			sColUnitLinearFormat = "";
+			sColUnitVolumeFormat = "";
 			ut = "";
 		}
 
@@ -98,35 +98,35 @@ namespace Takeoff.Reports
 		private void CollectSiteRegionVolumes(TakeoffReportSettings settings)
 		{
 			string firstSurfaceName = null;
-			if (ua.Surfaces.Rows.Count > 0)
+			if (m_quantitiesDataSet.Surfaces.Rows.Count > 0)
 			{
-				firstSurfaceName = IUiCommandExtensions.CleanCaption(((QuantitiesDataSet.SurfacesRow)ua.Surfaces.Rows[0]).Name);
+				firstSurfaceName = IUiCommandExtensions.CleanCaption(((QuantitiesDataSet.SurfacesRow)m_quantitiesDataSet.Surfaces.Rows[0]).Name);
 			}
 			string secondSurfaceName = null;
-			if (ua.Surfaces.Rows.Count > 1)
+			if (m_quantitiesDataSet.Surfaces.Rows.Count > 1)
 			{
-				secondSurfaceName = IUiCommandExtensions.CleanCaption(((QuantitiesDataSet.SurfacesRow)ua.Surfaces.Rows[1]).Name);
+				secondSurfaceName = IUiCommandExtensions.CleanCaption(((QuantitiesDataSet.SurfacesRow)m_quantitiesDataSet.Surfaces.Rows[1]).Name);
 			}
 
-			ac = new AllIndividualSiteRegionEarthworkVolumesAndAreas(firstSurfaceName, secondSurfaceName);
+			m_AllIndividualSiteRegionEarthworkVolumesAndAreas = new AllIndividualSiteRegionEarthworkVolumesAndAreas(firstSurfaceName, secondSurfaceName);
 			bool withoutMaterials = !this.TakeoffReportSettings.UseMaterials;
 
-			foreach (QuantitiesDataSet.IndividualRegionMassEarthworksRow row in ua.IndividualRegionMassEarthworks)
+			foreach (QuantitiesDataSet.IndividualRegionMassEarthworksRow row in m_quantitiesDataSet.IndividualRegionMassEarthworks)
 			{
-				ac.Add(row, withoutMaterials, ab);
+				m_AllIndividualSiteRegionEarthworkVolumesAndAreas.Add(row, withoutMaterials, m_linearType);
 			}
-			if (ac.Sites.Count < 1 && ua.Volumes.Count > 0)
+			if (m_AllIndividualSiteRegionEarthworkVolumesAndAreas.Sites.Count < 1 && m_quantitiesDataSet.Volumes.Count > 0)
 			{
-				foreach (QuantitiesDataSet.VolumesRow row in ua.Volumes)
+				foreach (QuantitiesDataSet.VolumesRow row in m_quantitiesDataSet.Volumes)
 				{
-					ac.Add(row, ua.VolumesPerAOI, withoutMaterials, ab);
+					m_AllIndividualSiteRegionEarthworkVolumesAndAreas.Add(row, m_quantitiesDataSet.VolumesPerAOI, withoutMaterials, m_linearType);
 				}
 			}
-			foreach (EarthworkVolumeAndAreaAoi site in ac.Sites)
+			foreach (EarthworkVolumeAndAreaAoi site in m_AllIndividualSiteRegionEarthworkVolumesAndAreas.Sites)
 			{
-				site.Complete(ab, settings);
+				site.Complete(m_linearType, settings);
 			}
-			ac.Complete(ab, settings);
+			m_AllIndividualSiteRegionEarthworkVolumesAndAreas.Complete(m_linearType, settings);
 		}
 
 		#region AoiSummary
@@ -173,7 +173,7 @@ namespace Takeoff.Reports
 			{
 				m_AreaAndVolumesByName = new SortedDictionary<string, AoiSummary>();
                 m_AreaAndVolumesMaterials = new List<AoiSummary>();
-                m_TableHeaderData = ue;
+                m_TableHeaderData = m_DataSetTableHeader;
 				TableHeaderData.Title = string.Format(Strings.SummaryOfAreasAndVolumesFmt, TableHeaderData.AreaAbbrev, TableHeaderData.VolumeAbbrev);
 				TableHeaderData.SummaryTitle = string.Empty;
 				TableHeaderData.SetTableEmptyState(true);

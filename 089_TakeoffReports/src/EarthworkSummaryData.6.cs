@@ -52,7 +52,7 @@ namespace Takeoff.Reports
                 EarthworkSummaryData.IndividualSiteRegionEarthworkVolumesAndAreasLine completeSummaryLineForAoi = null;
                 uw = string.Empty;
                 ux = new List<EarthworkSummaryData.IndividualSiteRegionEarthworkVolumesAndAreasLine>();
-                d = EarthworkSummaryData.ue;
+                d = EarthworkSummaryData.m_DataSetTableHeader;
                 TableHeaderData.Title = Strings.IndividualSiteRegionEarthworkVolumesAndAreas;
                 TableHeaderData.SummaryTitle = string.Empty;
                 completeSummaryLineForAoi = new EarthworkSummaryData.IndividualSiteRegionEarthworkVolumesAndAreasLine(ReportDataGenerator.c_emptyStr, shortUnits);

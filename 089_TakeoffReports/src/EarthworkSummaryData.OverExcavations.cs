@@ -12,7 +12,7 @@ namespace Takeoff.Reports
 
             private OverExcavate total;
 
-            private TableHeader tableHeaderData = EarthworkSummaryData.ue;
+            private TableHeader tableHeaderData = EarthworkSummaryData.m_DataSetTableHeader;
 
             public string VolumeAbbreviation
             {
