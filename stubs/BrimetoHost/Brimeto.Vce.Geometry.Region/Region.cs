@@ -16,7 +16,7 @@ namespace Brimeto.Vce.Geometry.Region
         public PolySegLine Outline { get; }
         public int NestingLevel { get; internal set; }
         public PolySegLine AreaPolyseg() => Outline;
-        public IEnumerable<Region> ChildRegions() => children;
+        public System.Collections.ObjectModel.ReadOnlyCollection<Region> ChildRegions() => children.AsReadOnly();
         internal List<Region> Children => children;
 
         public double Area { get { Outline.Area(out var a, out _, out _); return a; } }
