@@ -1,0 +1,36 @@
+// Stand-in for Brimeto.Vce.Core.Components.TransientSelection of the host application's SDK: a selection a command
+// makes for the time it runs (it is not saved with the project): the serial numbers of its members, looked up in the
+// project it was made for.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
+
+namespace Brimeto.Vce.Core.Components
+{
+    public class TransientSelection : UserSelection, IEnumerable<ISnapIn>
+    {
+        private readonly IProject project;
+        private readonly List<uint> serialNumbers = new List<uint>();
+
+        private TransientSelection(IProject project) : base(0) { this.project = project; }
+
+        public static TransientSelection NewSelection(IProject project) => new TransientSelection(project);
+
+        public void Add(uint serialNumber) { if (!serialNumbers.Contains(serialNumber)) serialNumbers.Add(serialNumber); }
+
+        public void Clear() => serialNumbers.Clear();
+
+        /// <summary>Makes the given serial numbers the members (the flag says whether the change is announced; nothing
+        /// listens to a transient selection here).</summary>
+        public void Set(IEnumerable<uint> members, bool notify)
+        {
+            serialNumbers.Clear();
+            foreach (uint serialNumber in members) Add(serialNumber);
+        }
+
+        public new IEnumerator<ISnapIn> GetEnumerator() => serialNumbers.Select(s => project?.Concordance?.Lookup(s)).Where(s => s != null).ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}
