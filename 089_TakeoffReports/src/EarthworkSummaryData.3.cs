@@ -451,11 +451,11 @@ namespace Takeoff.Reports
             private string m_RemainderNotCalculated;
             private bool m_TableHasData;
 
-			public List<TopsoilReplacment> AoiData { get => a; set => a = value; }
+			public List<TopsoilReplacment> AoiData { get => m_AoiData; set => m_AoiData = value; }
 
 			public TopsoilReplacment Total { get => m_Total; set => m_Total = value; }
 			
-			public TableHeader TableHeaderData { get => c; set => c = value; }
+			public TableHeader TableHeaderData { get => m_TableHeaderData; set => m_TableHeaderData = value; }
 			
 			public string RemainderNotCalculatedText { get => m_RemainderNotCalculated; set => m_RemainderNotCalculated = value; }
             

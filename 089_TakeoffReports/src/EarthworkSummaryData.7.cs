@@ -30,7 +30,7 @@ namespace Takeoff.Reports
             public IndividualSiteRegionEarthworkVolumesAndAreasLine(string aoi, string site, MassEarthworkAreaAndVolume line, LinearType shortUnits)
                 : base(line)
             {
-                a = aoi;
+                m_Aoi = aoi;
                 ShortLengthUnitsToUse = shortUnits;
                 SiteImprovementName = site;
                 Update();
@@ -45,7 +45,7 @@ namespace Takeoff.Reports
             public IndividualSiteRegionEarthworkVolumesAndAreasLine(string aoi, string site, MassEarthworkAreaAndVolume line)
                 : base(line)
             {
-                a = aoi;
+                m_Aoi = aoi;
             }
 
             /// <summary>
