@@ -42,7 +42,7 @@ namespace Takeoff.Reports
             }
 
             double result = default(double);
-            result = volume * y;
+            result = volume * sColUnitVolumeMultiplier;
             return result.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
@@ -63,7 +63,7 @@ namespace Takeoff.Reports
                 return "Earthworks.None";
             }
 
-            return (coordinate * z).ToString(ut, CultureInfo.CurrentCulture);
+            return (coordinate * sColUnitLinearMultiplier).ToString(ut, CultureInfo.CurrentCulture);
         }
 
         internal static void InitializeFormat(Brimeto.Vce.Core.Components.Project project, ref Brimeto.Vce.Interfaces.Units.LinearType lengthDisplayUnit)
@@ -103,22 +103,22 @@ namespace Takeoff.Reports
             displyType_Volume = ((Brimeto.Vce.Interfaces.Units.IUnit<Brimeto.Vce.Interfaces.Units.VolumeType, double>)project.Units.Volume).DisplayType;
             if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.LiterPerSquareMeter)
             {
-                y = 1;
+                sColUnitVolumeMultiplier = 1;
             }
             else if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareMeter)
             {
-                y = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareMeter);
+                sColUnitVolumeMultiplier = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareMeter);
             }
             else if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareYard)
             {
-                y = 1 / 1000.0;
+                sColUnitVolumeMultiplier = 1 / 1000.0;
             }
             else
             {
-                y = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard);
+                sColUnitVolumeMultiplier = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard);
             }
 
-            z = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.Meter);
+            sColUnitLinearMultiplier = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.Meter);
             aa = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.InternationalFoot);
         }
 
