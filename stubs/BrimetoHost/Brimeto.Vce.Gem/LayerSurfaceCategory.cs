@@ -23,5 +23,7 @@ namespace Brimeto.Vce.Gem
         Surface_3D,
         SURFACE_CATEGORY_EXISTING = Existing,
         SURFACE_CATEGORY_DESIGN = Design,
+        SiteImprove,
+        Undefined,
     }
 }
