@@ -856,8 +856,8 @@ namespace Takeoff.Reports
             else if (subgrade == true)
                 layer.UserAttributes().Add(skey, subgrade);
 
-            SIType = oLM.Get(MSIConst.TakeoffLayerMaterialAttrib);
-            SIName = oLM.Get(MSIConst.TakeoffLayerMaterialType);
+            SIType = oLM.Get(MSSSAttr_UCat);
+            SIName = oLM.Get(MSIConst.TakeoffLayerMaterialAttrib);
 
             Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial siMat = GetSiteImprovementMaterial(SIType, SIName);
             if (siMat == null)

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A site improvement material measured by length.</summary>
-    public class MiscLinear : MiscMaterial
+    public class MiscLinear : MiscMaterial, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
     {
         public MiscLinear(uint serialNumber) : base(serialNumber) { }
 

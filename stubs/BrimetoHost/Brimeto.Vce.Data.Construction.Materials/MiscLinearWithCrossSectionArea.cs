@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A site improvement material measured by length with a cross-section area.</summary>
-    public class MiscLinearWithCrossSectionArea : MiscMaterial
+    public class MiscLinearWithCrossSectionArea : MiscMaterial, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
     {
         public MiscLinearWithCrossSectionArea(uint serialNumber) : base(serialNumber) { }
 

@@ -6,8 +6,8 @@ namespace Brimeto.Vce.Data.Construction.Materials
     {
         public MiscMaterial(uint serialNumber) : base(serialNumber) { }
 
-        /// <summary>The unit the material is priced in, and a user-named unit with its factor from the priced unit.</summary>
-        public MaterialUnit CostType { get; set; }
+        /// <summary>The unit the material is priced in (packed: unit type, material unit, user unit type, user unit flag), and a user-named unit with its factor from the priced unit.</summary>
+        public uint CostType { get; set; }
         public string UserUnitName { get; set; }
         public double UnitConversionFactor { get; set; } = 1.0;
     }

@@ -57,5 +57,12 @@ namespace Brimeto.Vce.Gem
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn OverExcavationObjects { get; set; }
         public uint TopsoilRemovalObjectsSerial => TopsoilRemovalObjects?.SerialNumber ?? 0;
         public uint TopsoilReplacementObjectsSerial => TopsoilReplacementObjects?.SerialNumber ?? 0;
+
+        /// <summary>The project's site improvement materials, a container added under the root the first time.</summary>
+        public static SiteImprovementMaterialCollection ProvideSiteImprovementMaterialCollection(IProject project)
+        {
+            var root = project.GetMemberContainer(MandatoryContainers.Root);
+            return root.OfType<SiteImprovementMaterialCollection>().FirstOrDefault() ?? root.Add<SiteImprovementMaterialCollection>();
+        }
     }
 }

@@ -43,6 +43,10 @@ namespace Brimeto.Vce.Interfaces.Client
         ProjectVariables = 14,
         ProjectVariablesContainer = 15,
         RootLayerContainer = 16,
-        SelectionSetContainer = 17
+        SelectionSetContainer = 17,
+        /// <summary>Singular names of the layer and line style containers, and the viewable members (the world view).</summary>
+        Layer = Layers,
+        LineStyle = LineStyles,
+        Viewable = WorldView
     }
 }

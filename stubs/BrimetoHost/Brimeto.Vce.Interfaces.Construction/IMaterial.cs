@@ -4,5 +4,8 @@ namespace Brimeto.Vce.Interfaces.Construction
     /// <summary>A construction material.</summary>
     public interface IMaterial
     {
+        string Name { get; }
+        string UserCategory { get; }
+        System.Drawing.Color Color { get; }
     }
 }
