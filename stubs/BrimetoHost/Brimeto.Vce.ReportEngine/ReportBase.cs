@@ -46,5 +46,29 @@ namespace Brimeto.Vce.ReportEngine
         public virtual void Write(IReportStream stream, IReportRenderingContext context)
         {
         }
+
+        protected ReportBase()
+        {
+        }
+
+        protected ReportBase(Project project)
+        {
+            Project = project;
+        }
+
+        /// <summary>The definition the report was initialized with (null before).</summary>
+        protected IReportDefinition m_ReportDefinition => ReportDefinition;
+
+        /// <summary>Called when the shown report is exported.</summary>
+        public virtual void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs e)
+        {
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        /// <summary>The report's own settings.</summary>
+        protected Brimeto.Vce.Reports.ReportSettings m_Settings = new Brimeto.Vce.Reports.ReportSettings();
     }
 }
