@@ -10,5 +10,11 @@ namespace Brimeto.Vce.Interfaces.Report
         string GetString(string key, string defaultValue);
         void SetValue(string key, object value);
         void SaveSettings();
+        /// <summary>Whether the report is listed on the reports menu, the option key it is kept under, and its active layout.</summary>
+        bool PlaceOnMenu { get; set; }
+        string FindQualifyKey(string key);
+        ReportFormat ActiveLayoutFormat { get; set; }
+        string ActiveLayoutFile { get; }
+        void SetActiveLayoutFile(ReportFormat format, string file);
     }
 }

@@ -10,5 +10,7 @@ namespace Brimeto.Vce.License
     {
         bool CanUseFeature(params Feature[] features);
         bool CanUseFeature(Feature feature);
+        /// <summary>The service that answers the licence questions.</summary>
+        ILicenseServer LicenseService { get; }
     }
 }

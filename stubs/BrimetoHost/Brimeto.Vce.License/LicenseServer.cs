@@ -10,5 +10,6 @@ namespace Brimeto.Vce.License
     {
         public bool CanUseFeature(params Feature[] features) => false;
         public bool CanUseFeature(Feature feature) => false;
+        public ILicenseServer LicenseService => this;
     }
 }

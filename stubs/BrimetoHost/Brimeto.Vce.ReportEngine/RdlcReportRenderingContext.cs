@@ -8,5 +8,10 @@ namespace Brimeto.Vce.ReportEngine
         public RdlcReportRenderingContext(LocalReport localReport) { LocalReport = localReport; }
         public RdlcReportRenderingContext() : this(new LocalReport()) { }
         public LocalReport LocalReport { get; }
+
+        public RdlcReportRenderingContext(ReportViewer reportViewer) : this(reportViewer.LocalReport) { ReportViewer = reportViewer; }
+
+        /// <summary>The viewer the report is shown in (null when rendered without one).</summary>
+        public ReportViewer ReportViewer { get; }
     }
 }

@@ -22,5 +22,23 @@ namespace Brimeto.Vce.ReportEngine
         public string GetString(string key, string defaultValue) => Get(key, defaultValue);
         public void SetValue(string key, object value) => values[key] = value;
         public void SaveSettings() => SaveCount++;
+
+        public bool PlaceOnMenu { get; set; }
+
+        /// <summary>The option key of a report setting: the report's key under the reports' section.</summary>
+        public string FindQualifyKey(string key) => "Reports." + key;
+
+        public ReportFormat ActiveLayoutFormat { get; set; } = ReportFormat.RDLC;
+
+        private readonly Dictionary<ReportFormat, string> layoutFiles = new Dictionary<ReportFormat, string>();
+
+        /// <summary>The layout file of the active format ("" when none is set).</summary>
+        public string ActiveLayoutFile => layoutFiles.TryGetValue(ActiveLayoutFormat, out var file) ? file : string.Empty;
+
+        public void SetActiveLayoutFile(ReportFormat format, string file)
+        {
+            layoutFiles[format] = file;
+            ActiveLayoutFormat = format;
+        }
     }
 }

@@ -1,0 +1,3 @@
+// Host types 089's report files name without importing their namespace (the show/hide converter lives with the host's
+// UI manager): an alias for that one type, so the rest of that namespace stays out of 089's files.
+global using ShowHide_BooleanConverter = Brimeto.Vce.UI.UIManager.ShowHide_BooleanConverter;
