@@ -30,3 +30,4 @@ namespace Brimeto.Vce.Support.Collections { }
 namespace Brimeto.Vce.Types.Common { }
 namespace Brimeto.Vce.UI.Reports { }
 namespace Brimeto.Vce.Gem.Sloped3DSurfaces { }
+namespace Brimeto.Vce.ViewModel.Object { }

@@ -6,7 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A coordinate of a point: two horizontal values and a height, each with a quality, in a system.</summary>
-    public class ResultCoordinate : ICoordinate
+    public class ResultCoordinate : ICoordinate, Brimeto.Vce.Interfaces.Point.IResultCoordinate
     {
         public ResultCoordinate(CoordSystem system, double first, double second, CoordQuality horizontalQuality, double third, CoordQuality verticalQuality, CoordComponentType components)
         {
@@ -23,9 +23,11 @@ namespace Brimeto.Vce.Coordinates
 
         public CoordSystem CoordSystem => System;
 
-        /// <summary>A grid coordinate holds a horizontal component and, in its third value, an elevation (or an ellipsoid height where its components say so).</summary>
+        /// <summary>A grid coordinate holds a horizontal component and, in its third value, an elevation (or an ellipsoid height where its components say so);
+        /// a latitude/longitude one holds its measured latitude and longitude.</summary>
         public virtual bool HasComponent(CoordComponentType type)
         {
+            if (System == CoordSystem.LLH && type == CoordComponentType.MEASURED) return true;
             if (System != CoordSystem.Grid) return false;
             switch (type)
             {
@@ -40,6 +42,7 @@ namespace Brimeto.Vce.Coordinates
         public virtual IComponent GetComponent(CoordComponentType type)
         {
             if (!HasComponent(type)) return null;
+            if (type == CoordComponentType.MEASURED) return new CoordComponent(HorizontalQuality, First, Second);
             return type == CoordComponentType.GridHorizontal
                 ? new CoordComponent(HorizontalQuality, Second, First)
                 : new CoordComponent(VerticalQuality, Third);
@@ -51,5 +54,11 @@ namespace Brimeto.Vce.Coordinates
         public bool HasElevation => HasComponent(CoordComponentType.GridElevation);
         public bool HasEllipsHeight => HasComponent(CoordComponentType.GridEllipsoidHeight);
         public string Format(Brimeto.Vce.Interfaces.Units.CoordinateType type, double value) => double.IsNaN(value) ? "?" : value.ToString("F3");
+
+        /// <summary>A horizontal coordinate, without a height.</summary>
+        public ResultCoordinate(CoordSystem system, double first, double second, CoordQuality horizontalQuality)
+            : this(system, first, second, horizontalQuality, double.NaN, CoordQuality.Invalid, CoordComponentType.GridHorizontal)
+        {
+        }
     }
 }

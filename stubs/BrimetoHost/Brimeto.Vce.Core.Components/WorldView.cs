@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>The container of what the views show.</summary>
-    public class WorldView : EntityContainerBase, Brimeto.Vce.Interfaces.Client.IWorldView
+    public partial class WorldView : EntityContainerBase, Brimeto.Vce.Interfaces.Client.IWorldView
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
         public LineMarkingSettings LineMarkingSettings { get; } = new LineMarkingSettings();
@@ -19,5 +19,8 @@ namespace Brimeto.Vce.Core.Components
         {
             GraphicsCachePauseCount = pause ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
         }
+
+        /// <summary>Whether views draw every line solid, whatever its line style.</summary>
+        public bool ShowAllLinesAsSolid { get; set; }
     }
 }

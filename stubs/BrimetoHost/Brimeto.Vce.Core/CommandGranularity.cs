@@ -18,5 +18,7 @@ namespace Brimeto.Vce.Core
         Block,
         IdleMouseEvent,
         Component,
+        MultiSelect,
+        Create,
     }
 }

@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
 {
     /// <summary>A polyline of straight segments, with stations along it.</summary>
     [Serializable]
-    public class PolySeg
+    public partial class PolySeg
     {
         internal readonly List<Point3D> Points = new List<Point3D>();
         private double[] stations;
@@ -59,6 +59,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
         public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
         public PolySeg Clone() => new PolySeg(Points);
+        /// <summary>The poly-seg in world coordinates: the stand-in keeps its nodes in world coordinates, so a copy.</summary>
+        public PolySeg ToWorld() => Clone();
 
         /// <summary>Transforms every point.</summary>
         public void Transform(Brimeto.Vce.Geometry.Matrix4D transform)
@@ -219,6 +221,90 @@ namespace Brimeto.Vce.Geometry.PolySeg
             if (((d1 > 0 && d2 < 0) || (d1 < 0 && d2 > 0)) && ((d3 > 0 && d4 < 0) || (d3 < 0 && d4 > 0))) return true;
             bool On(Point3D o, Point3D u, Point3D q) => Math.Min(o.X, u.X) <= q.X && q.X <= Math.Max(o.X, u.X) && Math.Min(o.Y, u.Y) <= q.Y && q.Y <= Math.Max(o.Y, u.Y);
             return (d1 == 0 && On(c, d, a)) || (d2 == 0 && On(c, d, b)) || (d3 == 0 && On(a, b, c)) || (d4 == 0 && On(a, b, d));
+        }
+
+        /// <summary>The nearest point on the line to a point, with the segment it lies on, its place along that segment (0 to 1),
+        /// its station, the direction of the line there, the distance off the line and the side the point lies on.</summary>
+        public bool FindPointFromPoint(Point3D point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double unitParameter, out Point3D onLine, out double station, out Vector3D slope, out double offset, out Side side)
+        {
+            segment = null; unitParameter = double.NaN; slope = Vector3D.Invalid; offset = double.NaN; side = Side.None;
+            if (!FindPointFromPoint(point, out onLine, out station) || Points.Count < 2) return false;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                double s0 = StationAt(i - 1), s1 = StationAt(i);
+                if (station > s1 + 1e-9 && i < Points.Count - 1) continue;
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                unitParameter = s1 == s0 ? 0 : (station - s0) / (s1 - s0);
+                segment.Slope(unitParameter, out slope);
+                offset = Point3D.Distance2D(point, onLine);
+                double cross = (Points[i].X - Points[i - 1].X) * (point.Y - Points[i - 1].Y) - (Points[i].Y - Points[i - 1].Y) * (point.X - Points[i - 1].X);
+                side = cross > 0 ? Side.Left : cross < 0 ? Side.Right : Side.None;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>Where the line (a profile: X the station, Y the elevation) crosses the X of the point: the segment and the point there.
+        /// located tells whether the X lies within the line's extent (false gives the nearer end).</summary>
+        public bool LocateX(Point3D point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out Point3D located, out bool withinLine)
+        {
+            segment = null; located = Point3D.Undefined; withinLine = false;
+            if (Points.Count < 2) return false;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                var a = Points[i - 1]; var b = Points[i];
+                if ((point.X < Math.Min(a.X, b.X)) || (point.X > Math.Max(a.X, b.X))) continue;
+                double t = b.X == a.X ? 0 : (point.X - a.X) / (b.X - a.X);
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                located = Point3D.Lerp(a, b, t);
+                withinLine = true;
+                return true;
+            }
+            bool beforeStart = Math.Abs(point.X - Points[0].X) <= Math.Abs(point.X - Points[Points.Count - 1].X);
+            segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, beforeStart ? 0 : Points.Count - 2);
+            located = beforeStart ? Points[0] : Points[Points.Count - 1];
+            return false;
+        }
+
+        /// <summary>The normal of the plane the line lies in (Newell's method); +Z for a line with no area.</summary>
+        public Vector3D Normal
+        {
+            get
+            {
+                double x = 0, y = 0, z = 0;
+                for (int i = 0; i < Points.Count; i++)
+                {
+                    Point3D a = Points[i], b = Points[(i + 1) % Points.Count];
+                    x += (a.Y - b.Y) * (a.Z + b.Z);
+                    y += (a.Z - b.Z) * (a.X + b.X);
+                    z += (a.X - b.X) * (a.Y + b.Y);
+                }
+                var normal = new Vector3D(x, y, z);
+                return normal.Length > 1e-12 && !double.IsNaN(normal.Length) ? normal.Direction : Vector3D.ZAxis;
+            }
+        }
+
+        /// <summary>
+        /// Adds to the intersections the points where the lines cross in plan (heights taken from the other line);
+        /// with closed, this line is taken as closed.
+        /// </summary>
+        public void Intersect(PolySeg other, bool closed, Brimeto.Vce.Interfaces.Client.Intersections intersections)
+        {
+            int mine = closed && Points.Count > 2 ? Points.Count : Points.Count - 1;
+            for (int i = 0; i < mine; i++)
+            {
+                Point3D a = Points[i], b = Points[(i + 1) % Points.Count];
+                for (int j = 0; j + 1 < other.Points.Count; j++)
+                {
+                    Point3D c = other.Points[j], d = other.Points[j + 1];
+                    double den = (b.X - a.X) * (d.Y - c.Y) - (b.Y - a.Y) * (d.X - c.X);
+                    if (Math.Abs(den) < 1e-15) continue;
+                    double t = ((c.X - a.X) * (d.Y - c.Y) - (c.Y - a.Y) * (d.X - c.X)) / den;
+                    double u = ((c.X - a.X) * (b.Y - a.Y) - (c.Y - a.Y) * (b.X - a.X)) / den;
+                    if (t < 0 || t > 1 || u < 0 || u > 1) continue;
+                    intersections.Points.Add(new Point3D(c.X + u * (d.X - c.X), c.Y + u * (d.Y - c.Y), c.Z + u * (d.Z - c.Z)));
+                }
+            }
         }
 }
 }

@@ -30,5 +30,33 @@ namespace Brimeto.Vce.Geometry
             location.parameter = t;
             return true;
         }
+
+        /// <summary>The plane through three points (its normal pointing up where it is not vertical).</summary>
+        public Plane3D(ref Point3D p1, ref Point3D p2, ref Point3D p3)
+        {
+            var n = Vector3D.CrossProduct(p2 - p1, p3 - p1);
+            if (n.Z < 0) n = -n;
+            Normal = n.Direction;
+            Origin = p1;
+        }
+
+        /// <summary>The tangent of the plane's steepest descent (rise over run); infinite for a vertical plane.</summary>
+        public double Slope => Normal.Z == 0 ? double.PositiveInfinity : Math.Sqrt(Normal.X * Normal.X + Normal.Y * Normal.Y) / Math.Abs(Normal.Z);
+
+        /// <summary>
+        /// Plane coordinates to world coordinates for the plane through the origin with the given normal: its rows
+        /// are the plane's X and Y axes and the normal (X level where the normal allows).
+        /// </summary>
+        public static Matrix4D GetTransformMatrix(Vector3D normal)
+        {
+            Vector3D z = normal.Direction;
+            Vector3D x = Vector3D.CrossProduct(Vector3D.ZAxis, z);
+            if (!(x.Length > 1e-12)) x = Vector3D.XAxis;
+            x = x.Direction;
+            Vector3D y = Vector3D.CrossProduct(z, x).Direction;
+            return new Matrix4D(x.X, x.Y, x.Z, 0, y.X, y.Y, y.Z, 0, z.X, z.Y, z.Z, 0, 0, 0, 0, 1);
+        }
+
+        public Vector3D normal => Normal;
     }
 }

@@ -36,7 +36,7 @@ namespace Brimeto.Vce.Geometry
         public bool IsValid => !double.IsNaN(X) && !double.IsNaN(Y) && !double.IsNaN(Z);
         /// <summary>The unit vector in this direction.</summary>
         public Vector3D Direction { get { double l = Length; return l == 0 ? Invalid : new Vector3D(X / l, Y / l, Z / l); } }
-        public Vector3D Normalized => Direction;
+        public Vector3D Normalized() => Direction;
         public void Normalize() { this = Direction; }
         /// <summary>Plane angle of the vector from the X axis, counter-clockwise, radians.</summary>
         public double Azimuth => Math.Atan2(Y, X);
@@ -90,16 +90,18 @@ namespace Brimeto.Vce.Geometry
             if (side == Side.Right) { X = Y; Y = -x; }
             else { X = -Y; Y = x; }
         }
-        /// <summary>Plane angle turning from the first vector to the second toward the side, radians in [0, 2 pi).</summary>
-        public static double AngleBetweenVectors(Side side, ref Vector3D from, ref Vector3D to)
+        /// <summary>The plane angle turning from the first vector to the second toward the side, radians in [0, 2 pi), as the Angle of the unit vector returned.</summary>
+        public static Vector3D AngleBetweenVectors(Side side, ref Vector3D from, ref Vector3D to)
         {
             double a = Math.Atan2(to.Y, to.X) - Math.Atan2(from.Y, from.X);
             if (side == Side.Right) a = -a;
             a %= 2 * Math.PI;
-            return a < 0 ? a + 2 * Math.PI : a;
+            if (a < 0) a += 2 * Math.PI;
+            return new Vector3D(Math.Cos(a), Math.Sin(a), 0);
         }
         /// <summary>Angle turning from a to b about the normal, radians in (-pi, pi], counter-clockwise seen from the normal's tip.</summary>
         public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b, Vector3D normal)
             => Math.Atan2(DotProduct(normal.Direction, CrossProduct(a, b)), DotProduct(a, b));
+        public Vector3D ToVector3D() => this;
 }
 }

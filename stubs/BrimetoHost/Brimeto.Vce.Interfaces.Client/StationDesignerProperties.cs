@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    public class StationDesignerProperties
+    public class StationDesignerProperties : Brimeto.Vce.Interfaces.Units.GenericDesignerProperties
     {
     }
 }

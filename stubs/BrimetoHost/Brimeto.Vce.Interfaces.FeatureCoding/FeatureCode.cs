@@ -7,19 +7,27 @@ using Brimeto.Sdk.Interfaces;
 namespace Brimeto.Vce.Interfaces.FeatureCoding
 {
     /// <summary>A feature code and its attributes (name and value), as the host keeps them.</summary>
-    public class FeatureCode : IFeatureCode
+    public class FeatureCode : IFeatureCode, IAttributeContainer
     {
         private readonly List<IAttributeBase> attributes = new List<IAttributeBase>();
 
         public FeatureCode(string code) { Code = code; }
 
-        public string Code { get; }
+        public string Code { get; set; }
         public IAttributeBase[] Attributes => attributes.ToArray();
 
         public FeatureCode WithAttribute(string name, string value)
         {
             attributes.Add(new Attribute(name, value));
             return this;
+        }
+
+        /// <summary>Adds an attribute (the stand-in keeps every attribute value as text, whatever its type).</summary>
+        public IAttributeBase Add(Brimeto.Vce.Interfaces.FeatureDefinitions.AttributeTypes type, string name, string value)
+        {
+            var attribute = new Attribute(name, value);
+            attributes.Add(attribute);
+            return attribute;
         }
 
         private class Attribute : IAttributeBase
@@ -30,6 +38,7 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
             public object Value { get; private set; }
             public void SetValue(object value) => Value = value;
             public string GetFormattedValue() => Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
+            public object Definition => null;
         }
     }
 }

@@ -7,5 +7,9 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IQueryCache
     {
+        /// <summary>Whether a pick clears the graphics drawn from outside the model.</summary>
+        bool ClearExternalGraphics { get; set; }
+        /// <summary>Whether picks through this cache also find the graphics drawn from outside the model.</summary>
+        void PickExternalGraphics(bool pick);
     }
 }

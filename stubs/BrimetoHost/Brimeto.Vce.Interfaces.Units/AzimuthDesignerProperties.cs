@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Units
 {
-    public class AzimuthDesignerProperties
+    public class AzimuthDesignerProperties : GenericDesignerProperties
     {
     }
 }

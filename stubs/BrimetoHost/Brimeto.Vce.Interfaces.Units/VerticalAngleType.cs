@@ -15,6 +15,12 @@ namespace Brimeto.Vce.Interfaces.Units
         RiseOverSlope,
         Unspecified,
         VerticalAngleSlope,
-        Zenith
+        Zenith,
+        Ratio,
+        Degree,
+        Grade,
+        Percent,
+        Chart,
+        FlatUnit
     }
 }

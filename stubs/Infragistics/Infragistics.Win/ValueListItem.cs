@@ -1,10 +1,20 @@
-// Stand-in for Infragistics.Win.ValueListItem of the Infragistics WinForms controls (not served): a plain version with only the members the parts call.
-using System;
+// Stand-in for Infragistics.Win.ValueListItem of the Infragistics WinForms controls: one entry of a value list: a value and its text.
 
 namespace Infragistics.Win
 {
-    /// <summary>One item of a value list: its value and the text shown for it.</summary>
     public class ValueListItem
     {
+        public ValueListItem()
+        {
+        }
+
+        public ValueListItem(object dataValue, string displayText)
+        {
+            DataValue = dataValue;
+            DisplayText = displayText;
+        }
+
+        public object DataValue { get; set; }
+        public string DisplayText { get; set; }
     }
 }

@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Units.CoordinateUnit of the host application's SDK: the unit one coordinate (northing, easting or elevation) is shown in, with its display settings.
+using Brimeto.Vce.Interfaces.Units;
+
+namespace Brimeto.Vce.Units
+{
+    public class CoordinateUnit
+    {
+        public CoordinateUnit() { }
+        public CoordinateUnit(CoordinateType type, int numberOfDecimals) { Type = type; NumberOfDecimals = numberOfDecimals; }
+        public CoordinateFormatProperties FormatProperties { get; set; } = new CoordinateFormatProperties();
+        public CoordinateType Type { get; }
+        public int NumberOfDecimals { get; }
+    }
+}
