@@ -311,7 +311,7 @@ namespace Takeoff.Reports
             SetAttribute(oNewNode, MSIConst.ColorAttribute, layer.DefaultColor.ToArgb().ToString());
             SetAttribute(oNewNode, MSSSAttr_UCat, strSIType);
             SetAttribute(oNewNode, MSIConst.TakeoffLayerMaterialAttrib, strMatName);
-            SetAttribute(oNewNode, MSIConst.SurfaceLayerAttribute, noELSC.ToString());
+            SetAttribute(oNewNode, MSIConst.SurfaceLayerAttribute, GetSurfaceAttributeFromCategory(noELSC));
             SetAttribute(oNewNode, MSIConst.LayerHasSubgradeAttribute, bKey.ToString());
             return oNewNode != null;
         }
@@ -359,15 +359,15 @@ namespace Takeoff.Reports
 
                 List<MapLayerItem> layerMapItems = new List<MapLayerItem>();
 
-                if (m_materials == null)
+                if (m_layerMaps == null)
                 {
-                    m_materials = FindNode(MSIConst.LayerMapsNode);
-                    if (m_materials == null)
+                    m_layerMaps = FindNode(MSIConst.LayerMapsNode);
+                    if (m_layerMaps == null)
                         return layerMapItems;
                 }
 
                 // start off by iterating the layer mapping to user layers
-                foreach (XmlNode childNode in m_materials.ChildNodes)
+                foreach (XmlNode childNode in m_layerMaps.ChildNodes)
                 {
                     // extract information about the map
                     string sName = MSILibrary.Get(childNode, MSIConst.ProjectLayerAttribute);
@@ -869,6 +869,19 @@ namespace Takeoff.Reports
             }
 
             return layer.SerialNumber;
+        }
+
+        private string GetSurfaceAttributeFromCategory(Brimeto.Vce.Gem.LayerSurfaceCategory category)
+        {
+            switch (category)
+            {
+                case Brimeto.Vce.Gem.LayerSurfaceCategory.Project: return "NSCA_Project";
+                case Brimeto.Vce.Gem.LayerSurfaceCategory.Earthwork: return "NSCA_Earthwork";
+                case Brimeto.Vce.Gem.LayerSurfaceCategory.Subgrade: return "NSCA_Subgrade";
+                case Brimeto.Vce.Gem.LayerSurfaceCategory.Construction: return "NSCA_Construction";
+                case Brimeto.Vce.Gem.LayerSurfaceCategory.Information: return "NSCA_Info";
+                default: return "NSCA_None";
+            }
         }
 
         private Brimeto.Vce.Gem.LayerSurfaceCategory GetSurfaceCategoryFromAttribute(string surfaceString)

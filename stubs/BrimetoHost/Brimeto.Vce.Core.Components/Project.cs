@@ -80,8 +80,12 @@ namespace Brimeto.Vce.Core.Components
                 var root = containers[MandatoryContainers.Root];
                 c = container == MandatoryContainers.WorldView ? (EntityContainerBase)root.Add<WorldView>()
                     : container == MandatoryContainers.ProjectVariables ? root.Add<ProjectVariableCollection>()
-                    : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>() : root.Add<ProjectContainer>();
+                    : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>()
+                    : container == MandatoryContainers.Layers ? (EntityContainerBase)root.Add<LayerCollection>()
+                    : container == MandatoryContainers.LineStyles ? (EntityContainerBase)root.Add<LineStyleCollection>() : root.Add<ProjectContainer>();
                 containers[container] = c;
+                if (container != MandatoryContainers.WorldView && concordance.Lookup((uint)container) == null)
+                    concordance.RegisterAs((uint)container, c);
             }
             return c;
         }

@@ -43,5 +43,9 @@ namespace Brimeto.Vce.Core
             foreach (var o in observers.Where(x => x.Item1 == observed).ToList())
                 Lookup(o.Item2)?.Message(msg, obj);
         }
+
+        /// <summary>Makes a member found under a fixed serial number too (the mandatory containers are found under their
+        /// container number, as callers look them up).</summary>
+        public void RegisterAs(uint serialNumber, ISnapIn snapIn) => members[serialNumber] = snapIn;
     }
 }

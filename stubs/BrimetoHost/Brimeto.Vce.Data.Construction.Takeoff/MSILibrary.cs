@@ -195,6 +195,37 @@ namespace Brimeto.Vce.Data.Construction.Takeoff
                 : material is Brimeto.Vce.Data.Construction.Materials.MiscCount ? MSIConst.SI_Count : MSIConst.SI_Material;
             XmlNode node = ReplaceNode(MSIType.SiteImprovement, material.UserCategory, material.Name, nodeName);
             WriteCommon(node, material);
+            switch (material)
+            {
+                case Brimeto.Vce.Data.Construction.Materials.MiscArea area:
+                    SetAttribute(node, MSIConst.MaterialUnitsAttribute, area.AreaType.ToString());
+                    foreach (var layer in area.MaterialLayers ?? new Brimeto.Vce.Data.Construction.Materials.MiscAreaMaterialLayer[0])
+                    {
+                        XmlNode child = node.AppendChild(Document.CreateElement(MSIConst.LayerNode));
+                        SetAttribute(child, MSIConst.ThickessParameter, layer.Name ?? string.Empty);
+                        SetAttribute(child, MSIConst.CostAttribute, layer.Depth.ToString("R", CultureInfo.InvariantCulture));
+                        WriteMaterialReference(child, material, layer.Material);
+                    }
+                    break;
+                case Brimeto.Vce.Data.Construction.Materials.MiscLinearWithCrossSectionArea cross:
+                    SetAttribute(node, MSIConst.MaterialUnitsAttribute, cross.LinearType.ToString());
+                    SetAttribute(node, MSIConst.MaterialCrossArea, cross.CrossSectionArea.ToString("R", CultureInfo.InvariantCulture));
+                    SetAttribute(node, MSIConst.MaterialXAreaUnitsAttribute, cross.AreaType.ToString());
+                    WriteMaterialReference(node, material, cross.Material);
+                    break;
+                case Brimeto.Vce.Data.Construction.Materials.MiscLinear linear:
+                    SetAttribute(node, MSIConst.MaterialUnitsAttribute, linear.LinearType.ToString());
+                    WriteMaterialReference(node, material, linear.Material);
+                    break;
+            }
+        }
+
+        /// <summary>Names the material of the given serial number (its category and name) on a site improvement node.</summary>
+        private void WriteMaterialReference(XmlNode node, Brimeto.Vce.Data.Construction.Materials.MaterialBase owner, uint material)
+        {
+            var referenced = material == 0 ? null : owner.Concordance?.Lookup(material) as Brimeto.Vce.Data.Construction.Materials.MaterialBase;
+            SetAttribute(node, MSIConst.UserCat, referenced?.UserCategory ?? string.Empty);
+            SetAttribute(node, MSIConst.SubAttribute, referenced?.Name ?? string.Empty);
         }
 
         private XmlNode ReplaceNode(MSIType type, string category, string name, string nodeName)

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Gem
 {
     /// <summary>The category a takeoff layer's surface belongs to.</summary>
-    public enum LayerSurfaceCategory
+    public enum LayerSurfaceCategory : uint
     {
         None,
         Existing,
