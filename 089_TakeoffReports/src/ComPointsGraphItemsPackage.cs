@@ -9,6 +9,15 @@ namespace Takeoff.Reports
         Line,
         StationText,
         Grid,
-        GridText
+        GridText,
+        // The kinds its callers also name.
+        Text,
+        MText,
+        PolySeg,
+        NoValueText,
+        HorzGrid,
+        VertGrid,
+        gtGridText,
+        gtSheetText
     }
 }

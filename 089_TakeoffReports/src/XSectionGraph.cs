@@ -34,6 +34,10 @@ namespace Takeoff.Reports
     {
         Slope = 0,
         Elev,
-        Equation
+        Equation,
+        // The grid directions its callers also name.
+        Unknown,
+        Horizontal,
+        Vertical
     }
 }

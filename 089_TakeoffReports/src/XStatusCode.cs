@@ -12,5 +12,21 @@ namespace Takeoff.Reports
         NotEnoughGridText,
         NoValidXSectionLines,
         StationNotValid,
+        // The states its callers also name: of a section being made, and where a picked chart element lies.
+        Created,
+        Valid,
+        InText,
+        InGrid,
+        CreatingLines,
+        Complete,
+        PresentationNotFound,
+        PresentationNotAdequate,
+        ChartNotFound,
+        csUnknown,
+        csGraph,
+        csText,
+        csSheetGrid,
+        csSheetLines,
+        csSheetText
     }
 }

@@ -10,7 +10,7 @@ namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A named, saved selection: the serial numbers of the members it holds.</summary>
     [Guid("5B1C2A53-0E6C-4E0B-9A57-3C1F7A9D2E41")]
-    public class StaticSelection : UserSelection, IEnumerable<ISnapIn>
+    public class StaticSelection : UserSelection, IEnumerable<ISnapIn>, ISelectionOfEntities
     {
         private readonly List<uint> serialNumbers = new List<uint>();
 

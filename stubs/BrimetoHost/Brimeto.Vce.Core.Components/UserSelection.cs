@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A user's selection of boundaries (an area of interest, an over-excavation or topsoil selection).</summary>
     [System.Runtime.InteropServices.Guid("0F3B7C2E-6A41-4D2B-9E85-2C7D1A4B5E93")]
-    public class UserSelection : Brimeto.Vce.Core.EntityBase, IEnumerable<ISnapIn>
+    public class UserSelection : Brimeto.Vce.Core.EntityBase, IEnumerable<ISnapIn>, ISelectionOfEntities
     {
         public UserSelection(uint serialNumber) : base(serialNumber) { }
 
@@ -21,5 +21,8 @@ namespace Brimeto.Vce.Core.Components
         public int Count => Enumerable.Count(this);
 
         public string Name { get; set; }
+
+        /// <summary>Empties the selection (a selection of no particular kind holds none; a static selection clears its members).</summary>
+        void ISelectionOfEntities.Clear() { }
     }
 }

@@ -4,5 +4,8 @@ namespace Brimeto.Vce.Gem
     public class SubgradeSurface : Model3D
     {
         public SubgradeSurface(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The serial number of the surface the subgrade is built under (0: none).</summary>
+        public uint ReferenceSurfaceSerialNumber { get; set; }
     }
 }

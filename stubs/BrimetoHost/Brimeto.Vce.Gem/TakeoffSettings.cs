@@ -52,11 +52,11 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The selections the takeoff strips topsoil in, replaces it in and over-excavates in (null: none);
         /// the serial numbers are theirs (0: none).</summary>
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilRemovalObjects { get; set; }
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilReplacementObjects { get; set; }
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn OverExcavationObjects { get; set; }
-        public uint TopsoilRemovalObjectsSerial => TopsoilRemovalObjects?.SerialNumber ?? 0;
-        public uint TopsoilReplacementObjectsSerial => TopsoilReplacementObjects?.SerialNumber ?? 0;
+        public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities TopsoilRemovalObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities TopsoilReplacementObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities OverExcavationObjects { get; set; }
+        public uint TopsoilRemovalObjectsSerial => (TopsoilRemovalObjects as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber ?? 0;
+        public uint TopsoilReplacementObjectsSerial => (TopsoilReplacementObjects as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber ?? 0;
 
         /// <summary>The project's site improvement materials, a container added under the root the first time.</summary>
         public static SiteImprovementMaterialCollection ProvideSiteImprovementMaterialCollection(IProject project)

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
     /// <summary>A selection of project entities.</summary>
-    public interface ISelectionOfEntities
+    public interface ISelectionOfEntities : System.Collections.Generic.IEnumerable<ISnapIn>
     {
         /// <summary>Empties the selection.</summary>
         void Clear();
