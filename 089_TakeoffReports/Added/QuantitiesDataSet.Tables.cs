@@ -5,6 +5,10 @@ namespace Takeoff.Reports {
     using System.Data;
 
     public partial class QuantitiesDataSet : DataSet, IQuantitiesDataSet {
+        /// <summary>The topsoil replacement tables as the topsoil quantities name them to read their column names.</summary>
+        public static readonly TopsoilReplacementDataTable TopsoilReplacementTableRow = new TopsoilReplacementDataTable();
+        public static readonly TotalTopsoilReplacementDataTable TotalTopsoilReplacementTableRow = new TotalTopsoilReplacementDataTable();
+
         private AOIsDataTable tableAOIs;
         private BidPriceSummaryDataTable tableBidPriceSummary;
         private BorrowCostPerAOIDataTable tableBorrowCostPerAOI;

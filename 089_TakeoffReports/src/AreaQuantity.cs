@@ -46,7 +46,7 @@ namespace Takeoff.Reports
 			m_AreaIndex = areaIndex;
 			m_AreaImprovement = areaImprovement;
 			m_AreaName = areaName;
-			m_ClipType = QuantityBase.ClippingType.NoClip;
+			m_ClipType = QuantityBase.ClippingType.None;
 			m_SubgradeVolumes = new double[m_AreaImprovement.MaterialLayers.Length];
 			double num;
 			if (m_AreaImprovement.OffsetIsVertical)

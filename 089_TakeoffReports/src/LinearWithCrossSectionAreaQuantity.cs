@@ -33,7 +33,7 @@ namespace Takeoff.Reports
           : base(project, (Improvement)item, layerSurfaceCategory)
         {
             this.m_CrossSectionImprovement = item;
-            this.m_ClipType = ClippingType.ClipImprovement;
+            this.m_ClipType = ClippingType.Slice;
         }
 
         public override void AddQuantityToReport(IQuantitiesDataSet data, bool isMaterial, bool isMinor, string areaOfInterestName)

@@ -375,7 +375,7 @@ namespace Takeoff.Reports
                     {
                         return true;
                     }
-                    if (siteImprovement.DepthAdjustmentMethod == DepthAdjustmentMethod.WithinLayer && 
+                    if (siteImprovement.DepthAdjustmentMethod == TopsoilLandscapeDepthAdjustmentMethod.WithinLayer && 
                         siteImprovement.DepthAdjustment > 0.0)
                     {
                         return true;
@@ -384,7 +384,7 @@ namespace Takeoff.Reports
 
                 // check strata depths
                 if (siteImprovementMaterial is NonspecificSubgrade && 
-                    siteImprovement.DepthAdjustmentMethod == DepthAdjustmentMethod.WithinLayer && 
+                    siteImprovement.DepthAdjustmentMethod == TopsoilLandscapeDepthAdjustmentMethod.WithinLayer && 
                     siteImprovement.DepthAdjustment > 0.0)
                 {
                     return true;
@@ -521,7 +521,7 @@ namespace Takeoff.Reports
 
             // repeat for subplus
             serialExsurf = ProvideActiveBreaklineSurface(category, ReportSurfaceType.Topsoil);
-            if (ModelsNeedTopsoilSurface(category))
+            if (ModelsNeedSDPlusSurface(category))
             {
                 if (serialExsurf <= 0U)
                 {

@@ -49,7 +49,7 @@ namespace Takeoff.Reports
             m_area = area;
             _planimetricArea = planimetricArea;
             _surfaceArea = surfaceArea;
-            m_ClipType = ClippingType.eNoClip;
+            m_ClipType = ClippingType.None;
             _feature = feature;
             _isRemoval = isRemoval;
             takeoffEntity = new TakeoffEntity(_feature);

@@ -20,5 +20,7 @@ namespace Brimeto.Vce.Core
         Component,
         MultiSelect,
         Create,
+        Major,
+        Minor,
     }
 }

@@ -4,5 +4,8 @@ namespace Brimeto.Vce.Gem
     public class DepthSurface : Model3D
     {
         public DepthSurface(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The serial number of the surface the depths are taken from (0: none).</summary>
+        public uint ReferenceSurfaceSerialNumber { get; set; }
     }
 }

@@ -4,5 +4,9 @@ namespace Brimeto.Vce.Gem
     /// <summary>Computation settings of a surface model.</summary>
     public interface IModel3DCompSettings
     {
+        /// <summary>How close lines are taken as touching in plan and in height, and the longest segment a curve is cut into.</summary>
+        double HorzProximityTolerance { get; }
+        double VertProximityTolerance { get; }
+        double MaximumSegmentLength { get; }
     }
 }

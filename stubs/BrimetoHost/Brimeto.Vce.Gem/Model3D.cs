@@ -67,5 +67,27 @@ namespace Brimeto.Vce.Gem
         {
             return classification == SurfaceClassification.f3DSurface ? "3D Surface" : classification.ToString();
         }
+
+        /// <summary>How the surface is drawn: its colour, classification and what of it is shown; the takeoff category it serves.</summary>
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
+        public SurfaceClassification Classification { get; set; }
+        public DisplayMode Mode { get; set; } = DisplayMode.All;
+        public LayerSurfaceCategory SurfaceLayerCategory { get; set; }
+
+        /// <summary>The name itself when no other surface of the view has it, else the name followed by the first free number.</summary>
+        public static string GetUniqueName(string name, Model3D surface, Brimeto.Vce.Core.Components.WorldView view)
+        {
+            var taken = new System.Collections.Generic.HashSet<string>();
+            if (view != null)
+                foreach (var member in view)
+                    if (member is Model3D other && !ReferenceEquals(other, surface) && other.Name != null)
+                        taken.Add(other.Name);
+            if (!taken.Contains(name))
+                return name;
+            int n = 2;
+            while (taken.Contains(name + " " + n))
+                n++;
+            return name + " " + n;
+        }
     }
 }

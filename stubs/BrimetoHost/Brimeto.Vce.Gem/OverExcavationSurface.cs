@@ -29,5 +29,9 @@ namespace Brimeto.Vce.Gem
             if (attributes.TryGetValue(OverExcavationTemplateAttributeKey, out object serial))
                 template = project?.Concordance?.Lookup((uint)serial) as IOverExcavationTemplate;
         }
+
+        /// <summary>The serial numbers of the existing and finish surfaces the over-excavation lies between (0: none).</summary>
+        public uint ReferenceExistingSurfaceSerialNumber { get; set; }
+        public uint ReferenceFinishSurfaceSerialNumber { get; set; }
     }
 }

@@ -27,5 +27,8 @@ namespace Brimeto.Vce.Gem
             }
             return found;
         }
+
+        /// <summary>The depth of the layer's material below its surface.</summary>
+        public double Depth { get; set; }
     }
 }

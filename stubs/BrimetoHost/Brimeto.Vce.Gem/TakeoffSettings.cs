@@ -64,5 +64,16 @@ namespace Brimeto.Vce.Gem
             var root = project.GetMemberContainer(MandatoryContainers.Root);
             return root.OfType<SiteImprovementMaterialCollection>().FirstOrDefault() ?? root.Add<SiteImprovementMaterialCollection>();
         }
+
+        /// <summary>The surface the settings name for a category (existing or design; 0 for the others).</summary>
+        public static uint GetSurface(TakeoffSettings settings, LayerSurfaceCategory category)
+        {
+            switch (category)
+            {
+                case LayerSurfaceCategory.Existing: return settings.ExistingSurface;
+                case LayerSurfaceCategory.Design: return settings.DesignSurface;
+                default: return 0;
+            }
+        }
     }
 }

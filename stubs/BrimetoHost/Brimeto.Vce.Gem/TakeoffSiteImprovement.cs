@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Gem
         public double Thickness { get; set; }
         public double DepthAdjustment { get; set; }
         public LayerSurfaceCategory SurfaceLayerCategory { get; set; }
+
+        /// <summary>How the improvement's depth is adjusted (its value is DepthAdjustment).</summary>
+        public TopsoilLandscapeDepthAdjustmentMethod DepthAdjustmentMethod { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Gem.SurfaceRebuildMethod of the host application's SDK: when a surface model is rebuilt from its members.
+namespace Brimeto.Vce.Gem
+{
+    public enum SurfaceRebuildMethod
+    {
+        Automatic,
+        Manual,
+    }
+}

@@ -1,0 +1,46 @@
+// Stand-in for Brimeto.Vce.Geometry.PolySeg.PolySeg of the host application's SDK (continued): the values a caller attaches to a
+// line, and the clean-ups of its nodes the takeoff calls.
+using System;
+using System.Collections.Generic;
+
+namespace Brimeto.Vce.Geometry.PolySeg
+{
+    public partial class PolySeg
+    {
+        /// <summary>Values the caller attaches to the line (identities, flags), in the order it adds them.</summary>
+        public List<object> UserDefinedAttributes { get; set; } = new List<object>();
+
+        /// <summary>True when the line has no length (no two nodes apart in plan or height).</summary>
+        public bool IsZeroLength()
+        {
+            for (int i = 1; i < Points.Count; i++)
+                if (!Point3D.IsDuplicate(Points[i - 1], Points[i])) return false;
+            return true;
+        }
+
+        /// <summary>Removes nodes that repeat the node before them (segments of no length).</summary>
+        public void DeleteZeroLengthSegments()
+        {
+            for (int i = Points.Count - 1; i > 0; i--)
+                if (Point3D.IsDuplicate(Points[i - 1], Points[i])) Points.RemoveAt(i);
+            stations = null;
+        }
+
+        /// <summary>Removes inner nodes that lie within the tolerance of the straight line between their neighbours.</summary>
+        public void CompressRedundantNodes(double tolerance)
+        {
+            for (int i = Points.Count - 2; i > 0; i--)
+            {
+                Point3D a = Points[i - 1], p = Points[i], b = Points[i + 1];
+                double dx = b.X - a.X, dy = b.Y - a.Y, dz = b.Z - a.Z;
+                double len2 = dx * dx + dy * dy + dz * dz;
+                if (len2 == 0) continue;
+                double t = ((p.X - a.X) * dx + (p.Y - a.Y) * dy + (p.Z - a.Z) * dz) / len2;
+                if (t <= 0 || t >= 1) continue;
+                double ex = a.X + t * dx - p.X, ey = a.Y + t * dy - p.Y, ez = a.Z + t * dz - p.Z;
+                if (Math.Sqrt(ex * ex + ey * ey + ez * ez) <= tolerance) Points.RemoveAt(i);
+            }
+            stations = null;
+        }
+    }
+}
