@@ -11,6 +11,19 @@ namespace Brimeto.Vce.Gem
         /// <summary>A warning the takeoff found at a place (an area it could not compute, for example).</summary>
         public class TakeoffFlags
         {
+            public TakeoffFlags()
+            {
+            }
+
+            /// <summary>A warning at a point, about an area of the given size.</summary>
+            public TakeoffFlags(Brimeto.Vce.Geometry.Point3D point, double area)
+            {
+                Point = point;
+                Area = area;
+            }
+
+            public Brimeto.Vce.Geometry.Point3D Point { get; set; }
+            public double Area { get; set; }
         }
 
         /// <summary>One strata surface of the takeoff and its material.</summary>
@@ -75,5 +88,8 @@ namespace Brimeto.Vce.Gem
                 default: return 0;
             }
         }
+
+        /// <summary>The selection of the takeoff's areas of interest (null: none).</summary>
+        public Brimeto.Vce.Core.Components.UserSelection AOI_Collections { get; set; }
     }
 }

@@ -34,5 +34,42 @@ namespace Brimeto.Vce.Geometry.Region
                     inside = !inside;
             return inside;
         }
+
+        /// <summary>The outline in plan (heights set to 0) and the area inside it.</summary>
+        public PolySegLine FlattenedAreaPolyseg() => new PolySegLine(Outline.ToPoint3DArray().Select(p => new Point3D(p.X, p.Y, 0)));
+        public double FlattenedArea() => Area;
+
+        private uint interiorProperty;
+
+        /// <summary>A value the caller attaches to the region's inside (0: none).</summary>
+        public void SetInteriorProperty(uint value) => interiorProperty = value;
+        public uint GetInteriorProperty() => interiorProperty;
+
+        /// <summary>A point inside the region and outside its child regions: the middle of the longest inside stretch of
+        /// a horizontal line through the outline's middle height.</summary>
+        public Point3D InsidePoint()
+        {
+            var pts = Outline.ToPoint3DArray();
+            if (pts.Length == 0) return Point3D.Undefined;
+            double minY = pts.Min(p => p.Y), maxY = pts.Max(p => p.Y);
+            for (int attempt = 1; attempt < 64; attempt++)
+            {
+                double y = minY + (maxY - minY) * attempt / 64.0;
+                var xs = new List<double>();
+                foreach (var line in new[] { this }.Concat(children))
+                {
+                    var q = line.Outline.ToPoint3DArray();
+                    for (int i = 0, j = q.Length - 1; i < q.Length; j = i++)
+                        if ((q[i].Y > y) != (q[j].Y > y))
+                            xs.Add(q[i].X + (y - q[i].Y) * (q[j].X - q[i].X) / (q[j].Y - q[i].Y));
+                }
+                xs.Sort();
+                double best = 0, bestX = double.NaN;
+                for (int k = 0; k + 1 < xs.Count; k += 2)
+                    if (xs[k + 1] - xs[k] > best) { best = xs[k + 1] - xs[k]; bestX = (xs[k] + xs[k + 1]) / 2; }
+                if (!double.IsNaN(bestX)) return new Point3D(bestX, y, 0);
+            }
+            return Point3D.Undefined;
+        }
     }
 }

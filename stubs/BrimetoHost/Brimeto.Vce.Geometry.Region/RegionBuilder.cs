@@ -43,5 +43,17 @@ namespace Brimeto.Vce.Geometry.Region
         public double PolysegExtensionDistance { get; set; }
         public double LinearErrorTolerance { get; set; }
         public bool SaveFreeEnds { get; set; }
+
+        public RegionBuilder()
+        {
+        }
+
+        /// <summary>A builder that keeps (true) or drops (false) the lines' heights; this builder works in plan either way.</summary>
+        public RegionBuilder(bool keepElevations)
+        {
+            KeepElevations = keepElevations;
+        }
+
+        public bool KeepElevations { get; }
     }
 }
