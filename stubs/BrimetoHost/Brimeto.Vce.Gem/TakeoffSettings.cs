@@ -91,5 +91,8 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The selection of the takeoff's areas of interest (null: none).</summary>
         public Brimeto.Vce.Core.Components.UserSelection AOI_Collections { get; set; }
+
+        /// <summary>The serial number of the earthen material stripped topsoil is taken as (0: none).</summary>
+        public uint TopsoilRemovalMaterial { get; set; }
     }
 }

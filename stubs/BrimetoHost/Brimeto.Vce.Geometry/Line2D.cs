@@ -41,5 +41,11 @@ namespace Brimeto.Vce.Geometry
             projection = on ? foot : Point3D.Undefined;
             return on;
         }
+
+        /// <summary>The point the distance away from a point along a plane angle (counter-clockwise from the X axis, radians); the height is kept.</summary>
+        public static void Traverse(Point3D from, double angle, double distance, out Point3D to)
+        {
+            to = new Point3D(from.X + distance * Math.Cos(angle), from.Y + distance * Math.Sin(angle), from.Z);
+        }
     }
 }

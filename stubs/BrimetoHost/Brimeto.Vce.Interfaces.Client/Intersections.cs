@@ -9,5 +9,8 @@ namespace Brimeto.Vce.Interfaces.Client
     {
         /// <summary>The crossing points found.</summary>
         public List<Brimeto.Vce.Geometry.Point3D> Points { get; } = new List<Brimeto.Vce.Geometry.Point3D>();
+
+        /// <summary>How many crossings were found.</summary>
+        public int Count => Points.Count;
     }
 }

@@ -70,5 +70,9 @@ namespace Brimeto.Vce.ReportEngine
 
         /// <summary>The report's own settings.</summary>
         protected Brimeto.Vce.Reports.ReportSettings m_Settings = new Brimeto.Vce.Reports.ReportSettings();
+
+        /// <summary>What the report's header and footer show.</summary>
+        public ReportHeaderSettings ReportHeader { get; } = new ReportHeaderSettings();
+        public ReportFooterSettings ReportFooter { get; } = new ReportFooterSettings();
     }
 }

@@ -35,5 +35,8 @@ namespace Brimeto.Vce.Gem
             public double Elevation { get; }
             public BoreHoleElevationType DepthType { get; }
         }
+
+        /// <summary>Where the bore hole is: its collar point.</summary>
+        public Brimeto.Vce.Geometry.Point3D Position => Point0;
     }
 }
