@@ -4091,6 +4091,13 @@ namespace Takeoff.Reports {
             public DataColumn ThicknessColumn => this.columnThickness;
             public DataColumn DisplayThicknessColumn => this.columnDisplayThickness;
             public DataColumn SerialNumberColumn => this.columnSerialNumber;
+            /// <summary>The columns under the names the topsoil quantities give them: the existing layer (the surface's
+            /// name), the planar and projected areas, the scope (the area of interest) and the thickness shown.</summary>
+            public DataColumn ExistingLayerColumn => this.columnName;
+            public DataColumn AreaPlanarColumn => this.columnPlanimetricArea;
+            public DataColumn AreaProjectedColumn => this.columnSurfaceArea;
+            public DataColumn ScopeColumn => this.columnAOI;
+            public DataColumn ThicknessDisplayDetailsColumn => this.columnDisplayThickness;
             [System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
             public TopsoilReplacementRow this[int index] => (TopsoilReplacementRow)this.Rows[index];

@@ -39,5 +39,17 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>Reads an area typed in the display unit, in square meters.</summary>
         public double Parse(string text) => Brimeto.Vce.Units.UnitText.ParseNumber(text) * SquareMetersPer(DisplayType);
+
+        /// <summary>How areas are written by default.</summary>
+        public Brimeto.Vce.Units.AreaFormatProperties Properties { get; } = new Brimeto.Vce.Units.AreaFormatProperties();
+
+        /// <summary>Writes a value held in one unit out in another (the display unit for Display), with or without its suffix.</summary>
+        public string Format(AreaType valueUnit, double value, Brimeto.Vce.Units.AreaFormatProperties properties, AreaType outUnit)
+        {
+            var p = properties ?? Properties;
+            var text = Brimeto.Vce.Units.UnitText.Fixed(Convert(value, valueUnit, outUnit), p, Decimals);
+            AreaType unit = Resolve(outUnit);
+            return p.AddSuffix ? text + (unit == AreaType.Foot || unit == AreaType.USFoot ? " ft²" : unit == AreaType.Yard ? " yd²" : unit == AreaType.Acre ? " ac" : unit == AreaType.Hectare ? " ha" : " m²") : text;
+        }
     }
 }

@@ -29,5 +29,20 @@ namespace Brimeto.Vce.Core.UnitServices
         public double Convert(double value, VolumeType to) => value * CubicMetersPer(DisplayType) / CubicMetersPer(Resolve(to));
         public double FromCubicMeters(double v) => v / CubicMetersPer(DisplayType);
         public string Format(double cubicMeters) => FromCubicMeters(cubicMeters).ToString("F" + Decimals) + (DisplayType == VolumeType.Foot || DisplayType == VolumeType.USFoot ? " ft³" : DisplayType == VolumeType.Yard ? " yd³" : " m³");
+
+        /// <summary>How volumes are written by default.</summary>
+        public Brimeto.Vce.Units.VolumeFormatProperties Properties { get; } = new Brimeto.Vce.Units.VolumeFormatProperties();
+
+        /// <summary>Converts a value held in one unit into another.</summary>
+        public double Convert(double value, VolumeType from, VolumeType to) => value * CubicMetersPer(Resolve(from)) / CubicMetersPer(Resolve(to));
+
+        /// <summary>Writes a value held in one unit out in another (the display unit for Display), with or without its suffix.</summary>
+        public string Format(VolumeType valueUnit, double value, Brimeto.Vce.Units.VolumeFormatProperties properties, VolumeType outUnit)
+        {
+            var p = properties ?? Properties;
+            var text = Brimeto.Vce.Units.UnitText.Fixed(Convert(value, valueUnit, outUnit), p, Decimals);
+            VolumeType unit = Resolve(outUnit);
+            return p.AddSuffix ? text + (unit == VolumeType.Foot || unit == VolumeType.USFoot ? " ft³" : unit == VolumeType.Yard ? " yd³" : " m³") : text;
+        }
     }
 }
