@@ -8,7 +8,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.Gem
 {
     /// <summary>A surface model (triangulated terrain).</summary>
-    public class Model3D : EntityBase
+    public partial class Model3D : EntityBase
     {
         public Model3D(uint serialNumber) : base(serialNumber) { }
 

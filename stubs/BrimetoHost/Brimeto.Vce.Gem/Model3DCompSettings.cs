@@ -17,5 +17,7 @@ namespace Brimeto.Vce.Gem
 
         public double HorzProximityTolerance { get; set; } = 0.001;
         public double VertProximityTolerance { get; set; } = 0.001;
+        /// <summary>Triangles of a smaller plan area than this are taken as having none.</summary>
+        public double ZeroAreaTolerance { get; set; } = 1e-8;
     }
 }
