@@ -91,5 +91,8 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public bool Contains(uint serialNumber) => concordance.Lookup(serialNumber) != null;
+
+        /// <summary>The project's name as it is shown.</summary>
+        public string ProjectNiceName => Name;
     }
 }

@@ -51,5 +51,14 @@ namespace Brimeto.Vce.Core.UnitServices
             AreaType unit = Resolve(outUnit);
             return p.AddSuffix ? text + (unit == AreaType.Foot || unit == AreaType.USFoot ? " ft²" : unit == AreaType.Yard ? " yd²" : unit == AreaType.Acre ? " ac" : unit == AreaType.Hectare ? " ha" : " m²") : text;
         }
+
+        private System.Collections.Generic.Dictionary<AreaType, Brimeto.Vce.Units.AreaUnit> units;
+
+        /// <summary>The area units, by type (the display unit for Display).</summary>
+        public System.Collections.Generic.IReadOnlyDictionary<AreaType, Brimeto.Vce.Units.AreaUnit> Units =>
+            units ?? (units = Enum.GetValues(typeof(AreaType)).Cast<AreaType>().Distinct().ToDictionary(t => t, t => new Brimeto.Vce.Units.AreaUnit(t == AreaType.Display ? DisplayType : t)));
+
+        /// <summary>The unit of the given type.</summary>
+        public Brimeto.Vce.Units.AreaUnit Find(AreaType type) => Units[type];
     }
 }

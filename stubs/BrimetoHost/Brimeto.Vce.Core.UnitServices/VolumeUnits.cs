@@ -44,5 +44,14 @@ namespace Brimeto.Vce.Core.UnitServices
             VolumeType unit = Resolve(outUnit);
             return p.AddSuffix ? text + (unit == VolumeType.Foot || unit == VolumeType.USFoot ? " ft³" : unit == VolumeType.Yard ? " yd³" : " m³") : text;
         }
+
+        private System.Collections.Generic.Dictionary<VolumeType, Brimeto.Vce.Units.VolumeUnit> units;
+
+        /// <summary>The volume units, by type (the display unit for Display).</summary>
+        public System.Collections.Generic.IReadOnlyDictionary<VolumeType, Brimeto.Vce.Units.VolumeUnit> Units =>
+            units ?? (units = System.Enum.GetValues(typeof(VolumeType)).Cast<VolumeType>().Distinct().ToDictionary(t => t, t => new Brimeto.Vce.Units.VolumeUnit(t == VolumeType.Display ? DisplayType : t)));
+
+        /// <summary>The unit of the given type.</summary>
+        public Brimeto.Vce.Units.VolumeUnit Find(VolumeType type) => Units[type];
     }
 }

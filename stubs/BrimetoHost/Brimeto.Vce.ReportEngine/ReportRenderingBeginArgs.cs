@@ -1,10 +1,9 @@
 // Stand-in for Brimeto.Vce.ReportEngine.ReportRenderingBeginArgs of the host application's SDK: a plain in-memory version with only the members the parts call.
 namespace Brimeto.Vce.ReportEngine
 {
-    /// <summary>Arguments of the start of a report's rendering.</summary>
-    public class ReportRenderingBeginArgs
+    /// <summary>Arguments of the start of a report's rendering; a report that renders itself (e.g. through its own command)
+    /// sets Cancel so the engine renders nothing (the reports also take them as cancel-event arguments).</summary>
+    public class ReportRenderingBeginArgs : System.ComponentModel.CancelEventArgs
     {
-        /// <summary>Set by a report that renders itself (e.g. through its own command) so the engine renders nothing.</summary>
-        public bool Cancel { get; set; }
     }
 }
