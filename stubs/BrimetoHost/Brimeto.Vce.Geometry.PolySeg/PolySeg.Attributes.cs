@@ -42,5 +42,41 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             stations = null;
         }
+
+        /// <summary>Whether the line may not be edited.</summary>
+        public bool ReadOnly { get; set; }
+
+        /// <summary>Turns the line round (its last node becomes its first).</summary>
+        public void Reverse()
+        {
+            Points.Reverse();
+            stations = null;
+        }
+
+        /// <summary>Takes the other line's attached values.</summary>
+        public void CopyAttributes(PolySeg other)
+        {
+            UserDefinedAttributes = new List<object>(other?.UserDefinedAttributes ?? new List<object>());
+        }
+
+        /// <summary>Brings the line's extents up to date; they are worked out from the nodes whenever asked, so there is nothing to keep.</summary>
+        public void UpdateMinmax(bool recompute)
+        {
+        }
+
+        /// <summary>Lengthens an open line at both ends by the distance, along its end segments (in plan; heights kept).</summary>
+        public void Extend(double distance)
+        {
+            if (Points.Count < 2 || IsClosed) return;
+            Points[0] = Beyond(Points[1], Points[0], distance);
+            Points[Points.Count - 1] = Beyond(Points[Points.Count - 2], Points[Points.Count - 1], distance);
+            stations = null;
+        }
+
+        private static Point3D Beyond(Point3D from, Point3D to, double distance)
+        {
+            double dx = to.X - from.X, dy = to.Y - from.Y, length = Math.Sqrt(dx * dx + dy * dy);
+            return length == 0 ? to : new Point3D(to.X + dx / length * distance, to.Y + dy / length * distance, to.Z);
+        }
     }
 }

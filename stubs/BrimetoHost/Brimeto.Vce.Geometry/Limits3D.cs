@@ -56,5 +56,32 @@ namespace Brimeto.Vce.Geometry
         };
 
         public object Clone() => new Limits3D(ptMin, ptMax);
+
+        /// <summary>Empties the limits (they grow again from the next point added).</summary>
+        public void Initialize()
+        {
+            ptMin = Point3D.Undefined;
+            ptMax = Point3D.Undefined;
+        }
+
+        /// <summary>Whether the point lies within the limits in plan (and in height when asked).</summary>
+        public bool IsPointInside(ref Point3D p, bool use3D) =>
+            Contains(p) && (!use3D || (p.Z >= ptMin.Z && p.Z <= ptMax.Z));
+
+        /// <summary>How other limits lie against these in plan: apart, overlapping, inside these or holding these.</summary>
+        public IntersectXYEnum LimitsInLimits(ref Limits3D other, bool use3D)
+        {
+            if (!IsValid || !other.IsValid)
+                return IntersectXYEnum.none;
+            if (other.ptMax.X < ptMin.X || other.ptMin.X > ptMax.X || other.ptMax.Y < ptMin.Y || other.ptMin.Y > ptMax.Y)
+                return IntersectXYEnum.none;
+            if (use3D && (other.ptMax.Z < ptMin.Z || other.ptMin.Z > ptMax.Z))
+                return IntersectXYEnum.none;
+            if (other.ptMin.X >= ptMin.X && other.ptMax.X <= ptMax.X && other.ptMin.Y >= ptMin.Y && other.ptMax.Y <= ptMax.Y)
+                return IntersectXYEnum.inside;
+            if (ptMin.X >= other.ptMin.X && ptMax.X <= other.ptMax.X && ptMin.Y >= other.ptMin.Y && ptMax.Y <= other.ptMax.Y)
+                return IntersectXYEnum.contains;
+            return IntersectXYEnum.overlap;
+        }
     }
 }
