@@ -398,7 +398,7 @@ namespace Takeoff.Reports {
                 this.columnLayerCategory = base.Columns["LayerCategory"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
@@ -438,10 +438,10 @@ namespace Takeoff.Reports {
             internal BidPriceSummaryRow(DataRowBuilder rb) : base(rb) {
                 this.tableBidPriceSummary = (BidPriceSummaryDataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableBidPriceSummary.TypeColumn];
+                        return (int)this[this.tableBidPriceSummary.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'BidPriceSummary' is DBNull.", e);
@@ -1126,7 +1126,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnImprovement);
                 this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
@@ -1204,10 +1204,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableDesignCountQuantities.LayerCategoryColumn] = value; }
             }
-            public string UnitPrice {
+            public double UnitPrice {
                 get {
                     try {
-                        return (string)this[this.tableDesignCountQuantities.UnitPriceColumn];
+                        return (double)this[this.tableDesignCountQuantities.UnitPriceColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'UnitPrice' in table 'DesignCountQuantities' is DBNull.", e);
@@ -2891,7 +2891,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
@@ -2933,10 +2933,10 @@ namespace Takeoff.Reports {
             internal MaterialCategoryTypeSummaryRow(DataRowBuilder rb) : base(rb) {
                 this.tableMaterialCategoryTypeSummary = (MaterialCategoryTypeSummaryDataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableMaterialCategoryTypeSummary.TypeColumn];
+                        return (int)this[this.tableMaterialCategoryTypeSummary.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'MaterialCategoryTypeSummary' is DBNull.", e);
@@ -3093,7 +3093,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
@@ -3133,10 +3133,10 @@ namespace Takeoff.Reports {
             internal MaterialCostSummaryRow(DataRowBuilder rb) : base(rb) {
                 this.tableMaterialCostSummary = (MaterialCostSummaryDataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableMaterialCostSummary.TypeColumn];
+                        return (int)this[this.tableMaterialCostSummary.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'MaterialCostSummary' is DBNull.", e);
@@ -3279,7 +3279,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
@@ -3317,10 +3317,10 @@ namespace Takeoff.Reports {
             internal MaterialCostSummary2Row(DataRowBuilder rb) : base(rb) {
                 this.tableMaterialCostSummary2 = (MaterialCostSummary2DataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableMaterialCostSummary2.TypeColumn];
+                        return (int)this[this.tableMaterialCostSummary2.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'MaterialCostSummary2' is DBNull.", e);
@@ -5465,6 +5465,7 @@ namespace Takeoff.Reports {
             private DataColumn columnPrice;
             private DataColumn columnAreaType;
             private DataColumn columnUserCategory;
+            private DataColumn columnSupCFactor;
             private DataColumn columnLayerCategory;
             private DataColumn columnLayerIndex;
             private DataColumn columnDisplayArea;
@@ -5508,6 +5509,7 @@ namespace Takeoff.Reports {
             public DataColumn PriceColumn => this.columnPrice;
             public DataColumn AreaTypeColumn => this.columnAreaType;
             public DataColumn UserCategoryColumn => this.columnUserCategory;
+            public DataColumn SupCFactorColumn => this.columnSupCFactor;
             public DataColumn LayerCategoryColumn => this.columnLayerCategory;
             public DataColumn LayerIndexColumn => this.columnLayerIndex;
             public DataColumn DisplayAreaColumn => this.columnDisplayArea;
@@ -5540,6 +5542,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
                 this.columnAreaType = base.Columns["AreaType"];
                 this.columnUserCategory = base.Columns["UserCategory"];
+                this.columnSupCFactor = base.Columns["SupCFactor"];
                 this.columnLayerCategory = base.Columns["LayerCategory"];
                 this.columnLayerIndex = base.Columns["LayerIndex"];
                 this.columnDisplayArea = base.Columns["DisplayArea"];
@@ -5568,6 +5571,8 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnAreaType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnSupCFactor);
                 this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
                 this.columnLayerIndex = new DataColumn("LayerIndex", typeof(int), null, MappingType.Element);
@@ -5683,6 +5688,17 @@ namespace Takeoff.Reports {
                     }
                 }
                 set { this[this.tableTotalDesignAreaQuantities.AreaTypeColumn] = value; }
+            }
+            public string SupCFactor {
+                get {
+                    try {
+                        return (string)this[this.tableTotalDesignAreaQuantities.SupCFactorColumn];
+                    }
+                    catch (InvalidCastException e) {
+                        throw new StrongTypingException("The value for column 'SupCFactor' in table 'TotalDesignAreaQuantities' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTotalDesignAreaQuantities.SupCFactorColumn] = value; }
             }
             public string UserCategory {
                 get {
@@ -5902,7 +5918,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnImprovement);
                 this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
@@ -5967,10 +5983,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTotalDesignCountQuantities.LayerCategoryColumn] = value; }
             }
-            public string UnitPrice {
+            public double UnitPrice {
                 get {
                     try {
-                        return (string)this[this.tableTotalDesignCountQuantities.UnitPriceColumn];
+                        return (double)this[this.tableTotalDesignCountQuantities.UnitPriceColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'UnitPrice' in table 'TotalDesignCountQuantities' is DBNull.", e);

@@ -102,7 +102,7 @@ namespace Takeoff.Reports
 					TopsoilLandscape topsoilLandscape = m_AreaImprovement as TopsoilLandscape;
 					if (topsoilLandscape != null)
 					{
-						existingAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(topsoilLandscape.TopThickness, reportUnits: true);
+						existingAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(topsoilLandscape.TopThickness, true);
 						ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(m_Project);
 						if (constructionMaterialCollection != null && constructionMaterialCollection.Contains(topsoilLandscape.TopsoilMaterial) && constructionMaterialCollection[topsoilLandscape.TopsoilMaterial] is MaterialBase materialBase)
 						{
@@ -156,7 +156,7 @@ namespace Takeoff.Reports
 				TopsoilLandscape topsoilLandscape2 = m_AreaImprovement as TopsoilLandscape;
 				if (topsoilLandscape2 != null)
 				{
-					designAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(topsoilLandscape2.TopThickness, reportUnits: true);
+					designAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(topsoilLandscape2.TopThickness, true);
 					designAreaQuantitiesRow.Volume = topsoilLandscape2.TopThickness * m_SurfaceArea;
 					Volume volume = (Volume)m_Project.Units.Volume;
 					designAreaQuantitiesRow.DisplayVolume = volume.Format((VolumeType)3, designAreaQuantitiesRow.Volume, (VolumeFormatProperties)volume.Properties, (VolumeType)4);
@@ -217,7 +217,7 @@ namespace Takeoff.Reports
 					existingAreaQuantitiesRow.Volume = num3;
 					existingAreaQuantitiesRow.Material = MapLayers.GetMaterialName(materialBase);
 					existingAreaQuantitiesRow.MaterialLayer = miscAreaMaterialLayer.Name;
-					existingAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(miscAreaMaterialLayer.Depth, reportUnits: true);
+					existingAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(miscAreaMaterialLayer.Depth, true);
 					existingAreaQuantitiesRow.AreaType = 3;
 					existingAreaQuantitiesRow.DisplayArea = "";
 					existingAreaQuantitiesRow.LayerIndex = m_AreaIndex * 2 + num + 1;
@@ -248,7 +248,7 @@ namespace Takeoff.Reports
 					designAreaQuantitiesRow.DisplayArea = "";
 					designAreaQuantitiesRow.LayerCategory = "";
 					designAreaQuantitiesRow.IsMaterial = true;
-					designAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(miscAreaMaterialLayer.Depth, reportUnits: true);
+					designAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(miscAreaMaterialLayer.Depth, true);
 					designAreaQuantitiesRow.SupplementalAmount = 0.0;
 					designAreaQuantitiesRow.SupplementalUnit = "";
 					if (materialBase is MiscMaterial miscMaterial)
@@ -400,7 +400,7 @@ namespace Takeoff.Reports
 					}
 					else
 					{
-						AreaTotal value = new AreaTotal("", existingAreaQuantities.Improvement, existingAreaQuantities.IsMaterial, existingAreaQuantities.Area, (AreaType)existingAreaQuantities.AreaType, existingAreaQuantities.Material, existingAreaQuantities.MaterialLayer, existingAreaQuantities.DisplayThickness, existingAreaQuantities.Volume, VolumeType.CubicYard, "", "", 0.0, "", MaterialType.Invalid, existingAreaQuantities.LayerIndex, 0.0, "", "", existingAreaQuantities.SurfaceAreaFlag);
+						AreaTotal value = new AreaTotal("", existingAreaQuantities.Improvement, existingAreaQuantities.IsMaterial, existingAreaQuantities.Area, (AreaType)existingAreaQuantities.AreaType, existingAreaQuantities.Material, existingAreaQuantities.MaterialLayer, existingAreaQuantities.DisplayThickness, existingAreaQuantities.Volume, VolumeType.CubicYard, "", "", 0.0, "", MaterialType.Undefined, existingAreaQuantities.LayerIndex, 0.0, "", "", existingAreaQuantities.SurfaceAreaFlag);
 						orderedDictionary.Add(key, value);
 					}
 				}

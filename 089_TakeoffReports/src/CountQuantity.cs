@@ -77,7 +77,7 @@ namespace Takeoff.Reports
             {
                 double up = row.UnitPrice;
                 string sUnitPrice = up.ToString("$#,##0.00");
-                ImprovementQuantity.AddBidPriceSummaryRow(dataSet, ImprovementQuantity.SiteImprovementType.SitePaverTotal, row.UserCategory, row.Improvement, row.Count.ToString(), sUnitPrice, row.Price, row.LayerCategory);
+                ImprovementQuantity.AddBidPriceSummaryRow(dataSet, ImprovementQuantity.SiteImprovementType.Count, row.UserCategory, row.Improvement, row.Count.ToString(), sUnitPrice, row.Price, row.LayerCategory);
             }
 
         }

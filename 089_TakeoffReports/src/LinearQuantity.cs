@@ -195,7 +195,7 @@ namespace Takeoff.Reports
 			{
 				QuantitiesDataSet.TotalDesignLengthQuantitiesRow linearRow =
 					(QuantitiesDataSet.TotalDesignLengthQuantitiesRow)TotalLinearRows[ i ];
-				AddBidPriceSummaryRow( quantitiesDataSet, SiteImprovementType.LINEAR, linearRow.UserCategory, linearRow.Improvement,
+				AddBidPriceSummaryRow( quantitiesDataSet, SiteImprovementType.Length, linearRow.UserCategory, linearRow.Improvement,
 					linearRow.DisplayLength, linearRow.UnitPrice, linearRow.Price, linearRow.LayerCategory );
 			}
 		}

@@ -60,5 +60,20 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>The unit of the given type.</summary>
         public Brimeto.Vce.Units.AreaUnit Find(AreaType type) => Units[type];
+
+        /// <summary>Converts a value held in one unit into another (the unit first).</summary>
+        public double Convert(AreaType from, double value, AreaType to) => Convert(value, from, to);
+
+        /// <summary>Reads an area typed in the default unit (or with a unit's suffix) and gives it in the result unit.</summary>
+        public double Parse(string text, AreaType defaultUnit, AreaType resultUnit, out AreaType foundUnit, Brimeto.Vce.Units.NumericParseProperties properties)
+        {
+            double v = Brimeto.Vce.Units.UnitText.ParseNumber(text);
+            string t = (text ?? string.Empty).Trim();
+            foundUnit = defaultUnit;
+            foreach (var unit in Units.Values)
+                for (int i = 0; i < 2; i++)
+                    if (t.EndsWith(unit.GetSuffix(i), StringComparison.OrdinalIgnoreCase)) foundUnit = unit.Type;
+            return Convert(v, foundUnit, resultUnit);
+        }
     }
 }

@@ -66,5 +66,12 @@ namespace Brimeto.Vce.Core.UnitServices
             foundUnit = t.EndsWith("ft") || t.EndsWith("'") ? LinearType.Foot : t.EndsWith("m") ? LinearType.Meter : defaultUnit;
             return Convert(v, foundUnit, resultUnit);
         }
+
+        /// <summary>Which foot the project's feet are (international or US survey).</summary>
+        public LinearType FootType { get; set; } = LinearType.Foot;
+
+        /// <summary>Writes a value held in one unit out in another, with format properties given through their interface.</summary>
+        public string Format(LinearType valueUnit, double value, Brimeto.Vce.Interfaces.Units.IFormatProperties properties, LinearType outUnit) =>
+            Format(valueUnit, value, properties as LinearFormatProperties, outUnit);
 }
 }

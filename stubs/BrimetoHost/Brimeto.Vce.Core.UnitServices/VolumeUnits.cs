@@ -53,5 +53,20 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>The unit of the given type.</summary>
         public Brimeto.Vce.Units.VolumeUnit Find(VolumeType type) => Units[type];
+
+        /// <summary>Converts a value held in one unit into another (the unit first).</summary>
+        public double Convert(VolumeType from, double value, VolumeType to) => Convert(value, from, to);
+
+        /// <summary>Reads a volume typed in the default unit (or with a unit's suffix) and gives it in the result unit.</summary>
+        public double Parse(string text, VolumeType defaultUnit, VolumeType resultUnit, out VolumeType foundUnit, Brimeto.Vce.Units.NumericParseProperties properties)
+        {
+            double v = Brimeto.Vce.Units.UnitText.ParseNumber(text);
+            string t = (text ?? string.Empty).Trim();
+            foundUnit = defaultUnit;
+            foreach (var unit in Units.Values)
+                for (int i = 0; i < 2; i++)
+                    if (t.EndsWith(unit.GetSuffix(i), System.StringComparison.OrdinalIgnoreCase)) foundUnit = unit.Type;
+            return Convert(v, foundUnit, resultUnit);
+        }
     }
 }

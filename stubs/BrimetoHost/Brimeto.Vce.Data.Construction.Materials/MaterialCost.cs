@@ -44,5 +44,13 @@ namespace Brimeto.Vce.Data.Construction.Materials
 
         /// <summary>The cost per unit.</summary>
         public double MaterialCostValue { get; set; }
+
+        /// <summary>The unit quantities of the material are reported in: the unit it is priced per.</summary>
+        public AreaType ReportAreaType => CostAreaType;
+        public LinearType ReportLinearType => CostLinearType;
+        public VolumeType ReportVolumeType => CostVolumeType;
+
+        /// <summary>Whether the user unit's factor is given the other way round (user units per priced unit).</summary>
+        public bool Reciprocal { get; set; }
     }
 }

@@ -2,13 +2,12 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A site improvement material measured by area.</summary>
-    public class MiscArea : MiscMaterial, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
+    public class MiscArea : MiscBase, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
     {
         public MiscArea(uint serialNumber) : base(serialNumber) { }
 
         public Brimeto.Vce.Interfaces.Units.AreaType AreaType { get; set; }
         public double Depth { get; set; }
-        public bool ShowAsSlope { get; set; }
         public bool OffsetIsVertical { get; set; }
         /// <summary>The layers the improvement is built of, top down.</summary>
         public MiscAreaMaterialLayer[] MaterialLayers { get; set; } = new MiscAreaMaterialLayer[0];

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A site improvement material measured by count.</summary>
-    public class MiscCount : MiscMaterial, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
+    public class MiscCount : MiscBase, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
     {
         public MiscCount(uint serialNumber) : base(serialNumber) { }
     }

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A site improvement material measured by length with a cross-section area.</summary>
-    public class MiscLinearWithCrossSectionArea : MiscMaterial, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
+    public class MiscLinearWithCrossSectionArea : MiscBase, Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial
     {
         public MiscLinearWithCrossSectionArea(uint serialNumber) : base(serialNumber) { }
 
@@ -11,6 +11,5 @@ namespace Brimeto.Vce.Data.Construction.Materials
         public double CrossSectionArea { get; set; }
         /// <summary>The serial number of the earthen material the improvement is made of (0: none).</summary>
         public uint Material { get; set; }
-        public bool ShowAsSlope { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A miscellaneous (site improvement) material.</summary>
-    public class MiscMaterial : MaterialBase
+    public class MiscMaterial : MaterialBase, Brimeto.Vce.Interfaces.Construction.ISupplementalUnits
     {
         public MiscMaterial(uint serialNumber) : base(serialNumber) { }
 
