@@ -12,6 +12,7 @@ namespace Brimeto.Vce.Core.UnitServices
     {
         public LinearType DisplayType { get; set; } = LinearType.Meter;
         public int Decimals { get; set; } = 3;
+        public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, LinearType type) => Decimals;
 
         /// <summary>Meters in one of the unit.</summary>
         public static double MetersPer(LinearType unit)
@@ -26,6 +27,7 @@ namespace Brimeto.Vce.Core.UnitServices
                 case LinearType.Centimeter: return 0.01;
                 case LinearType.Kilometer: return 1000;
                 case LinearType.Mile: return 1609.344;
+                case LinearType.Pixel: return 0.0254 / 96;
                 default: return 1;
             }
         }

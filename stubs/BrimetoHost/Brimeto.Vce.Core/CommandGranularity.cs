@@ -20,6 +20,10 @@ namespace Brimeto.Vce.Core
         Component,
         MultiSelect,
         Create,
+        NoUiCommandGranularity,
+        TaskLevel,
+        GlobalGranularity,
+        UserTransaction,
         Major,
         Minor,
     }

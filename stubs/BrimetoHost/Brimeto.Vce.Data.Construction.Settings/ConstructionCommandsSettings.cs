@@ -2,13 +2,14 @@
 // project's settings of the construction commands (one object per project), with the groups the takeoff commands keep
 // there and named whole-number settings.
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Data.Construction.Settings
 {
-    public class ConstructionCommandsSettings
+    public class ConstructionCommandsSettings : Brimeto.Vce.Core.EntityBase, Brimeto.Vce.Interfaces.ICommandSettings
     {
         private static readonly ConditionalWeakTable<IProject, ConstructionCommandsSettings> projectSettings = new ConditionalWeakTable<IProject, ConstructionCommandsSettings>();
         private readonly Dictionary<string, long> numbers = new Dictionary<string, long>();
@@ -16,7 +17,7 @@ namespace Brimeto.Vce.Data.Construction.Settings
         /// <summary>The key of the number the point elevator starts numbering at.</summary>
         public const string ElevatorPointStartingNumberConst = "ElevatorPointStartingNumber";
 
-        public static ConstructionCommandsSettings ProvideObject(IProject project) => projectSettings.GetValue(project, p => new ConstructionCommandsSettings());
+        public static ConstructionCommandsSettings ProvideObject(IProject project) => projectSettings.GetValue(project, p => (p as IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>)?.OfType<ConstructionCommandsSettings>().FirstOrDefault() ?? new ConstructionCommandsSettings());
 
         public uint GetUInt32(string name) => numbers.TryGetValue(name, out long value) ? (uint)value : 0u;
         public void SetUInt32(string name, uint value) => numbers[name] = value;
@@ -68,5 +69,23 @@ namespace Brimeto.Vce.Data.Construction.Settings
             public double FilterLength { get; set; } = double.NaN;
             public double FilterWidth { get; set; } = double.NaN;
         }
+
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        /// <summary>A named setting of the construction commands, or the default when it was never set.</summary>
+        public int GetInt32(string key, int defaultValue) => numbers.TryGetValue(key, out long value) ? (int)value : defaultValue;
+        public uint GetUInt32(string key, uint defaultValue) => numbers.TryGetValue(key, out long value) ? (uint)value : defaultValue;
+        public double GetDouble(string key, double defaultValue) => values.TryGetValue(key, out object value) && value is double d ? d : defaultValue;
+        public bool GetBoolean(string key, bool defaultValue) => values.TryGetValue(key, out object value) && value is bool b ? b : defaultValue;
+        public string GetString(string key, string defaultValue) => values.TryGetValue(key, out object value) && value is string t ? t : defaultValue;
+        public void SetDouble(string key, double value) => values[key] = value;
+        public void SetBoolean(string key, bool value) => values[key] = value;
+        public void SetString(string key, string value) => values[key] = value;
+
+        /// <summary>Settings kept beside the project (see ProvideObject).</summary>
+        public ConstructionCommandsSettings() : base(0) { }
+
+        /// <summary>Settings held by the project as one of its members.</summary>
+        public ConstructionCommandsSettings(uint serialNumber) : base(serialNumber) { }
     }
 }

@@ -21,6 +21,8 @@ namespace Brimeto.Vce.Gem
         /// <summary>The settings of one computation.</summary>
         public class Settings
         {
+            /// <summary>How the two surfaces are met (straight down by default).</summary>
+            public SurfaceIntersectMethod intersectMethod;
             public Method method;
             public Summary summary;
             /// <summary>The step, index and datum of a stepped (Z) computation.</summary>
@@ -31,27 +33,28 @@ namespace Brimeto.Vce.Gem
             public Brimeto.Vce.Geometry.PolySeg.PolySeg boundary;
             /// <summary>Added to the second surface's heights.</summary>
             public double verticalAdjustment;
-            public SurfaceIntersectMethod intersectMethod;
             /// <summary>Compute on the surfaces as they are (no working copy).</summary>
             public bool computeNoCopy;
             /// <summary>Triangles of a smaller plan area than this are not counted.</summary>
             public double zAreaTol;
         }
 
-        /// <summary>How the two surfaces are intersected.</summary>
-        public enum SurfaceIntersectMethod
-        {
-            SIMPLE_BASE_SURFACE,
-            FULL_INTERSECTION,
-        }
-
-        /// <summary>The results of one computation: the volumes and plan areas of cut and of fill.</summary>
+        /// <summary>The results of one computation.</summary>
         public class Results
         {
-            public double CutVolume { get; set; }
-            public double FillVolume { get; set; }
-            public double CutArea { get; set; }
-            public double FillArea { get; set; }
+            /// <summary>Plan areas where the second surface is below, above and level with the first.</summary>
+            public double areaCut;
+            public double areaFill;
+            public double areaZero;
+            /// <summary>Cut and fill volumes, one for each summary level.</summary>
+            public double[] volumesCut = new double[0];
+            public double[] volumesFill = new double[0];
+
+            /// <summary>The total cut and fill volumes (the first summary level) and the cut and fill plan areas.</summary>
+            public double CutVolume { get => volumesCut.Length > 0 ? volumesCut[0] : 0.0; set => volumesCut = new[] { value }; }
+            public double FillVolume { get => volumesFill.Length > 0 ? volumesFill[0] : 0.0; set => volumesFill = new[] { value }; }
+            public double CutArea { get => areaCut; set => areaCut = value; }
+            public double FillArea { get => areaFill; set => areaFill = value; }
         }
     }
 }

@@ -68,10 +68,26 @@ namespace Brimeto.Vce.Gem
             return classification == SurfaceClassification.f3DSurface ? "3D Surface" : classification.ToString();
         }
 
-        /// <summary>How the surface is drawn: its colour, classification and what of it is shown; the takeoff category it serves.</summary>
-        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
+        /// <summary>The outline of the surface, as it was built.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg Boundary { get; set; }
+
+        public int NumberOfTriangles => Triangles.Count;
+
+        /// <summary>The corner of a triangle: its vertex index and point.</summary>
+        public void GetTriangleVertex(int triangle, int corner, out int vertexIndex, out Point3D vertex)
+        {
+            vertexIndex = Triangles[triangle][corner];
+            vertex = Vertices[vertexIndex];
+        }
+
+        /// <summary>The colour the surface is drawn in.</summary>
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Green;
+
+        /// <summary>How the surface is drawn.</summary>
+        public Brimeto.Vce.Graphics.DisplayMode Mode { get; set; } = Brimeto.Vce.Graphics.DisplayMode.Shaded;
+
+        /// <summary>The surface's classification and the takeoff category it serves.</summary>
         public SurfaceClassification Classification { get; set; }
-        public DisplayMode Mode { get; set; } = DisplayMode.All;
         public LayerSurfaceCategory SurfaceLayerCategory { get; set; }
 
         /// <summary>The name itself when no other surface of the view has it, else the name followed by the first free number.</summary>

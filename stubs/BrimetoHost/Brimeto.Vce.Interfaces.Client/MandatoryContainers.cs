@@ -44,6 +44,10 @@ namespace Brimeto.Vce.Interfaces.Client
         ProjectVariablesContainer = 15,
         RootLayerContainer = 16,
         SelectionSetContainer = 17,
+        /// <summary>What the views are set up with (the project's points among them): the world view.</summary>
+        ViewSetup = WorldView,
+        SelectionSets = SelectionSetContainer,
+        ModelSpace = WorldView,
         /// <summary>Singular names of the layer and line style containers, and the viewable members (the world view).</summary>
         Layer = Layers,
         LineStyle = LineStyles,

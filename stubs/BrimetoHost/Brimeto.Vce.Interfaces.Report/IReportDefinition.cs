@@ -10,11 +10,15 @@ namespace Brimeto.Vce.Interfaces.Report
         string GetString(string key, string defaultValue);
         void SetValue(string key, object value);
         void SaveSettings();
+        string Name { get; }
+        System.Guid ReportGuid { get; }
+        bool IsCustomerReport { get; }
+        /// <summary>The layout (template) file the report is written with.</summary>
+        string ActiveLayoutFile { get; }
         /// <summary>Whether the report is listed on the reports menu, the option key it is kept under, and its active layout.</summary>
         bool PlaceOnMenu { get; set; }
         string FindQualifyKey(string key);
         ReportFormat ActiveLayoutFormat { get; set; }
-        string ActiveLayoutFile { get; }
         void SetActiveLayoutFile(ReportFormat format, string file);
     }
 }

@@ -1,13 +1,14 @@
-// Stand-in for Brimeto.Vce.ReportEngine.ReportDefinition of the host application's SDK: a report's stored settings under the report's GUID.
+// Stand-in for Brimeto.Vce.ReportEngine.ReportDefinition of the host application's SDK: a stored definition of one report (which
+// report, its name, layout and settings).
 using System;
 
 namespace Brimeto.Vce.ReportEngine
 {
-    /// <summary>The stored settings of one report, known by the report's GUID.</summary>
     public class ReportDefinition : ReportDefinitionSettings
     {
-        public ReportDefinition(Guid reportDefinitionGuid) { ReportDefinitionGuid = reportDefinitionGuid; }
+        /// <summary>The definition's own id (a report can have several definitions).</summary>
+        public Guid ReportDefinitionGuid { get; set; }
 
-        public Guid ReportDefinitionGuid { get; }
+        public override string ToString() => Name ?? ReportGuid.ToString();
     }
 }

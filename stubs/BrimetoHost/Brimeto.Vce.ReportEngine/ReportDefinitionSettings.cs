@@ -22,6 +22,10 @@ namespace Brimeto.Vce.ReportEngine
         public string GetString(string key, string defaultValue) => Get(key, defaultValue);
         public void SetValue(string key, object value) => values[key] = value;
         public void SaveSettings() => SaveCount++;
+        public string Name { get; set; }
+        public Guid ReportGuid { get; set; }
+        public bool IsCustomerReport { get; set; }
+        public string ActiveLayoutFile { get; set; }
 
         public bool PlaceOnMenu { get; set; }
 
@@ -30,14 +34,10 @@ namespace Brimeto.Vce.ReportEngine
 
         public ReportFormat ActiveLayoutFormat { get; set; } = ReportFormat.RDLC;
 
-        private readonly Dictionary<ReportFormat, string> layoutFiles = new Dictionary<ReportFormat, string>();
-
-        /// <summary>The layout file of the active format ("" when none is set).</summary>
-        public string ActiveLayoutFile => layoutFiles.TryGetValue(ActiveLayoutFormat, out var file) ? file : string.Empty;
-
+        /// <summary>Sets the layout file and makes its format the active one.</summary>
         public void SetActiveLayoutFile(ReportFormat format, string file)
         {
-            layoutFiles[format] = file;
+            ActiveLayoutFile = file;
             ActiveLayoutFormat = format;
         }
     }

@@ -12,5 +12,15 @@ namespace Brimeto.Vce.UI.BaseCommands
         public CommandUI(ICommand command) { Command = command; }
 
         public ICommand Command { get; }
+
+        /// <summary>Raised when the panel ends its command.</summary>
+        public event System.EventHandler CommandClosed;
+
+        /// <summary>Ends the command: the panel leaves the host's window.</summary>
+        public virtual void CloseCommand()
+        {
+            Parent?.Controls.Remove(this);
+            CommandClosed?.Invoke(this, System.EventArgs.Empty);
+        }
     }
 }

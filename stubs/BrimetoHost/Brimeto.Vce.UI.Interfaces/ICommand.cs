@@ -4,5 +4,10 @@ namespace Brimeto.Vce.UI.Interfaces
     /// <summary>A host command, as its panels and views hold it.</summary>
     public interface ICommand
     {
+        string Key { get; }
+        string Caption { get; }
+        string HelpTopic { get; }
+        string CleanCaption();
+        Infragistics.Win.UltraWinToolbars.ToolBase[] InternalTools { get; set; }
     }
 }

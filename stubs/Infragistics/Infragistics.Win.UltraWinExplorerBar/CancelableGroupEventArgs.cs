@@ -1,10 +1,12 @@
-// Stand-in for Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs of the Infragistics WinForms controls (not served): a plain version with only the members the parts call.
+// Stand-in for Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs of the Infragistics WinForms controls: a group about to change, which a handler may stop.
 using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
-    /// <summary>A group of the explorer bar is about to change; the handler may cancel it.</summary>
     public class CancelableGroupEventArgs : CancelEventArgs
     {
+        public CancelableGroupEventArgs() { }
+        public CancelableGroupEventArgs(UltraExplorerBarGroup group) { Group = group; }
+        public UltraExplorerBarGroup Group { get; }
     }
 }

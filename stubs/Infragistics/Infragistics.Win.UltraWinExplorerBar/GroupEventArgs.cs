@@ -1,10 +1,12 @@
-// Stand-in for Infragistics.Win.UltraWinExplorerBar.GroupEventArgs of the Infragistics WinForms controls (not served): a plain version with only the members the parts call.
+// Stand-in for Infragistics.Win.UltraWinExplorerBar.GroupEventArgs of the Infragistics WinForms controls: a group that changed.
 using System;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
-    /// <summary>A group of the explorer bar changed (expanded, collapsed, clicked).</summary>
     public class GroupEventArgs : EventArgs
     {
+        public GroupEventArgs() { }
+        public GroupEventArgs(UltraExplorerBarGroup group) { Group = group; }
+        public UltraExplorerBarGroup Group { get; }
     }
 }
