@@ -4,5 +4,7 @@ namespace Brimeto.Vce.ReportEngine
     /// <summary>What a report renders into.</summary>
     public interface IReportRenderingContext
     {
+        /// <summary>The members the user selected for the report (null or empty: the whole project).</summary>
+        Brimeto.Vce.Interfaces.SnapIn.ICollectionOfEntities Selections { get; }
     }
 }

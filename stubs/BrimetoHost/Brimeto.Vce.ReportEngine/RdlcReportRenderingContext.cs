@@ -13,5 +13,8 @@ namespace Brimeto.Vce.ReportEngine
 
         /// <summary>The viewer the report is shown in (null when rendered without one).</summary>
         public ReportViewer ReportViewer { get; }
+
+        /// <summary>The members the user selected for the report (null: none).</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ICollectionOfEntities Selections { get; set; }
     }
 }
