@@ -94,5 +94,8 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The serial number of the earthen material stripped topsoil is taken as (0: none).</summary>
         public uint TopsoilRemovalMaterial { get; set; }
+
+        /// <summary>The material library file the takeoff's materials and layer maps are kept in ("" when none is set).</summary>
+        public string MaterialLibraryPath { get; set; } = string.Empty;
     }
 }
