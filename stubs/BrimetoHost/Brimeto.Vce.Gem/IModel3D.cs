@@ -24,5 +24,12 @@ namespace Brimeto.Vce.Gem
         void GetTriangleDrapeLine(int triangleIndex, byte edge, ref bool isDrape, ref bool isBreak);
         void GetTriangleBreakLine(int triangleIndex, byte edge, ref bool isBreakDrape, ref bool isBreak, ref byte drapeVertex);
         void GetTriangleLeftCorner(int triangleIndex, byte edge, ref int leftCorner, ref byte rightCorner);
+        /// <summary>How many triangles the surface has, whether one is there, the material serial of a material index.</summary>
+        int NumberOfTriangles { get; }
+        bool IsTrianglePresent(int triangleIndex);
+        uint MaterialFromIndex(int materialIndex);
+        /// <summary>What a pick searches, and picking through it.</summary>
+        object GetLocator();
+        bool PickSurface(object locator, Brimeto.Vce.Geometry.Point3D position, ref Brimeto.Vce.Geometry.Primitive primitive, ref int triangleIndex, ref byte vertex, ref Brimeto.Vce.Geometry.Point3D surfacePoint);
 }
 }
