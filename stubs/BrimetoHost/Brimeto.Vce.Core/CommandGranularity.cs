@@ -26,5 +26,6 @@ namespace Brimeto.Vce.Core
         UserTransaction,
         Major,
         Minor,
+        Method,
     }
 }

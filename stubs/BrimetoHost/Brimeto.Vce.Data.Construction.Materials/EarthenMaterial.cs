@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Data.Construction.Materials
         public double Density { get; set; }
         /// <summary>The volume unit the material is reported in (default: the project's).</summary>
         public Brimeto.Vce.Interfaces.Units.VolumeType VolType { get; set; }
+
+        /// <summary>What the material is used as (Invalid: not set).</summary>
+        public MaterialClassType ClassType { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Data.Construction.Materials
 {
     /// <summary>A construction material.</summary>
-    public class MaterialBase : Brimeto.Vce.Core.EntityBase, Brimeto.Vce.Interfaces.Construction.IMaterial
+    public class MaterialBase : Brimeto.Vce.Core.EntityBase, Brimeto.Vce.Interfaces.Construction.IMaterial, Brimeto.Vce.Interfaces.Construction.IMaterialProperties
     {
         public MaterialBase(uint serialNumber) : base(serialNumber) { }
 

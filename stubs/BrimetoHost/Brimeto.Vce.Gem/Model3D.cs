@@ -91,7 +91,7 @@ namespace Brimeto.Vce.Gem
         public LayerSurfaceCategory SurfaceLayerCategory { get; set; }
 
         /// <summary>The name itself when no other surface of the view has it, else the name followed by the first free number.</summary>
-        public static string GetUniqueName(string name, Model3D surface, Brimeto.Vce.Core.Components.WorldView view)
+        public static string GetUniqueName(string name, IModel3D surface, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement view)
         {
             var taken = new System.Collections.Generic.HashSet<string>();
             if (view != null)

@@ -5,5 +5,9 @@ namespace Brimeto.Vce.Gem
     public class SiteImprovementMaterialCollection : Brimeto.Vce.Core.Components.EntityContainerBase
     {
         public SiteImprovementMaterialCollection(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The site improvement material of the serial number.</summary>
+        public new Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial this[uint serialNumber] =>
+            (Brimeto.Vce.Interfaces.Construction.ISiteImprovementMaterial)base[serialNumber];
     }
 }

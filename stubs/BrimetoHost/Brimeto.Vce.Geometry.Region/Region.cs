@@ -71,5 +71,8 @@ namespace Brimeto.Vce.Geometry.Region
             }
             return Point3D.Undefined;
         }
+
+        /// <summary>The region this one is nested in (null: an outermost one).</summary>
+        public Region Parent { get; internal set; }
     }
 }

@@ -30,7 +30,7 @@ namespace Brimeto.Vce.Geometry.Region
                 var first = r.Outline.ToPoint3DArray()[0];
                 var parent = placed.Where(p => p.Contains(first)).OrderBy(p => p.Area).FirstOrDefault();
                 if (parent == null) roots.Add(r);
-                else { r.NestingLevel = parent.NestingLevel + 1; parent.Children.Add(r); }
+                else { r.NestingLevel = parent.NestingLevel + 1; r.Parent = parent; parent.Children.Add(r); }
                 placed.Add(r);
             }
         }

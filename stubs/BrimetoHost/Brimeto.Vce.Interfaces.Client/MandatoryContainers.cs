@@ -51,6 +51,9 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Singular names of the layer and line style containers, and the viewable members (the world view).</summary>
         Layer = Layers,
         LineStyle = LineStyles,
-        Viewable = WorldView
+        Viewable = WorldView,
+        /// <summary>The user selections live with the selection sets; the takeoff's site improvements have a container of their own.</summary>
+        UserSelection = SelectionSetContainer,
+        SiteImprovements = 18
     }
 }
