@@ -84,7 +84,7 @@ namespace Brimeto.Vce.Core.Components
                     : container == MandatoryContainers.Layers ? (EntityContainerBase)root.Add<LayerCollection>()
                     : container == MandatoryContainers.LineStyles ? (EntityContainerBase)root.Add<LineStyleCollection>() : root.Add<ProjectContainer>();
                 containers[container] = c;
-                if (container != MandatoryContainers.WorldView && concordance.Lookup((uint)container) == null)
+                if (container != MandatoryContainers.WorldView && (uint)container < 100 && concordance.Lookup((uint)container) == null)
                     concordance.RegisterAs((uint)container, c);
             }
             return c;
