@@ -38,5 +38,16 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             slope = d.Direction;
             return true;
         }
+
+        /// <summary>The segment's length in plan and in space.</summary>
+        public double Length2D => Length;
+        public double Length3D
+        {
+            get
+            {
+                var a = StartPoint; var b = EndPoint;
+                return System.Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y) + (b.Z - a.Z) * (b.Z - a.Z));
+            }
+        }
 }
 }

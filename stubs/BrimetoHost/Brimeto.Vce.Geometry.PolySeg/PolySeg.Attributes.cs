@@ -2,6 +2,7 @@
 // line, and the clean-ups of its nodes the takeoff calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brimeto.Vce.Geometry.PolySeg
 {
@@ -77,6 +78,28 @@ namespace Brimeto.Vce.Geometry.PolySeg
         {
             double dx = to.X - from.X, dy = to.Y - from.Y, length = Math.Sqrt(dx * dx + dy * dy);
             return length == 0 ? to : new Point3D(to.X + dx / length * distance, to.Y + dy / length * distance, to.Z);
+        }
+
+        /// <summary>The station the line starts at.</summary>
+        public double BeginStation => Points.Count > 0 ? StationAt(0) : 0.0;
+
+        /// <summary>Closes the line back to its first node (nothing when it is closed already or has under three nodes).</summary>
+        public void Close()
+        {
+            if (Points.Count > 2 && !IsClosed)
+            {
+                Points.Add(Points[0]);
+                stations = null;
+            }
+        }
+
+        /// <summary>Whether the plan extents of the two lines overlap (and their heights too when asked).</summary>
+        public bool MinMaxOverlap(PolySeg other, bool use3D)
+        {
+            if (other == null || Points.Count == 0 || other.Points.Count == 0) return false;
+            bool apart(Func<Point3D, double> c) =>
+                Points.Max(c) < other.Points.Min(c) || other.Points.Max(c) < Points.Min(c);
+            return !(apart(p => p.X) || apart(p => p.Y) || (use3D && apart(p => p.Z)));
         }
     }
 }
