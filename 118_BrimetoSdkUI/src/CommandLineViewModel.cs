@@ -138,5 +138,7 @@ namespace Brimeto.Sdk.UI
         {
             get { return result.Value; }
         }
+
+        public bool DisableOtherCommand { get; set; }
     }
 }

@@ -69,8 +69,8 @@ namespace Brimeto.Sdk.UI
         {
             var customControl = _commandLineControlService.GetControl<IVerticalAngleEditControl>(NextInput);
             return await GetValueOrKeyword(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl,
-                () => customControl.Control.Value,
-                () => customControl.Control.ClearAngle(),
+                () => customControl.Control.Angle,
+                () => customControl.Control.Clear(),
                 false, handler).ConfigureAwait(false);
         }
 
@@ -104,7 +104,7 @@ namespace Brimeto.Sdk.UI
                 commandLineControl.KeywordObservable.SetDefaultKeyword(defaultKeyword);
             }
 
-            var response = await GetValueOrKeyword(prompt, configureInputAction, validateValueFunc, commandLineControl, waitForUser, handler)
+            var response = await GetValueOrKeyword<T, TValue>(prompt, configureInputAction, validateValueFunc, commandLineControl, waitForUser, handler)
                 .ConfigureAwait(false);
             if (response.Status == ResponseStatus.Value)
             {

@@ -31,7 +31,7 @@ namespace Brimeto.Sdk.UI
 
         public uint SelectedLinestyleSerialNumber => LineStylePickerControl.SelectedSerialNumber;
 
-        public IObservable<(uint, InputMethod)> SelectedLinestyleSerialObservable { get => oo; private set => this.RaiseAndSetIfChanged(ref oo, value); }
+        public IObservable<(uint, InputMethod)> SelectedLinestyleSerialObservable { get => tempLayerObservable; private set => this.RaiseAndSetIfChanged(ref tempLayerObservable, value); }
 
         public void CancelCurrentInput()
         {
@@ -39,9 +39,9 @@ namespace Brimeto.Sdk.UI
             {
                 CurrentInputString = string.Empty;
             }
-            else if (np.HasObservers)
+            else if (waitingForInputSubject.HasObservers)
             {
-                np.OnNext(System.Reactive.Unit.Default);
+                waitingForInputSubject.OnNext(System.Reactive.Unit.Default);
             }
 
         }

@@ -28,8 +28,8 @@ namespace Brimeto.Sdk.UI
             _commandLinesChanged?.Dispose();
             _commandLinesChangedSignal?.Dispose();
             _layerSNChanged?.Dispose();
-            _disposeAction?.Invoke();
-            _draggingService?.Dispose();
+            currentInputFocusDisposables?.Invoke();
+            draggingService?.Dispose();
         }
 
         private void _CommandRunningChanged(bool obj)
@@ -89,21 +89,21 @@ namespace Brimeto.Sdk.UI
 
         private void _AddCommandLine(ICommandLine newCommandLine)
         {
-            _commandLines.Add(newCommandLine);
-            while (_commandLines.Count > _globalCommandMax)
+            CommandLineViewModels.Add(newCommandLine);
+            while (CommandLineViewModels.Count > _globalCommandMax)
             {
-                _commandLines.RemoveAt(0);
+                CommandLineViewModels.RemoveAt(0);
             }
         }
 
         private void _HandleCommandLineWindowActivate()
         {
-            _win.SetHelpTopic("");
+            helpTopic.SetHelpTopic("");
         }
 
         private void _HandleCommandLineWindowDeactivate()
         {
-            _win.ResetHelpTopic();
+            helpTopic.ResetHelpTopic();
         }
 
         private void _HandleModelUndoRedoStateChanged((eUndoRedo UndoRedo, string Description) obj)
@@ -115,19 +115,19 @@ namespace Brimeto.Sdk.UI
 
         private void _HighlightFromGroup(int count)
         {
-            _clientSupport.Highlighting.IsHighlighting = count != 0;
+            clientSupport.Highlighting.IsHighlighting = count != 0;
         }
 
         private void _HighlightFromSelection(int count)
         {
-            _clientSupport.Highlighting.IsHighlighting = count > 0;
+            clientSupport.Highlighting.IsHighlighting = count > 0;
         }
 
         private void _HookEvents(IReactivePropertyChangedEventArgs<IReactiveObject> args)
         {
             if (CurrentCommandLine != null)
             {
-                _commandLineStore.Add(CurrentCommandLine);
+                commands2Boom.Add(CurrentCommandLine);
             }
         }
 
@@ -138,40 +138,40 @@ namespace Brimeto.Sdk.UI
 
         private bool _SelectionIsEmpty((uint layer, InputMethod cause) layer)
         {
-            return _clientSupport.GlobalSelection.SelectedMembers.Count == 0;
+            return clientSupport.GlobalSelection.SelectedMembers.Count == 0;
         }
 
         private void _StoreSelectedLayerSN((uint layer, InputMethod cause) layer)
         {
-            _selectedLineStyleSN = layer.Item1;
+            selectedLayerSerialNumber = layer.Item1;
         }
 
         private bool _OnLayerSNChanged((uint linestyle, InputMethod) layer)
         {
-            return ((CommandRunning && layer.Item2 == InputMethod.Pick) || _clientSupport.GlobalSelection.SelectedMembers.Count == 0) == false;
+            return ((CommandRunning && layer.Item2 == InputMethod.Pick) || clientSupport.GlobalSelection.SelectedMembers.Count == 0) == false;
         }
 
         private void _OnSetLayerForSelection((uint linestyle, InputMethod) layer)
         {
-            _clientSupport.InputSettings.AssumedProject.TransactionManager
+            clientSupport.InputSettings.AssumedProject.TransactionManager
                 .AddBeginMark(CommandGranularity.MultiSelect, StringTable.CommandLineWindowViewModel_OnSetLayerForSelection_Set_Selection_Layer);
-            using (var transaction = _clientSupport.InputSettings.AssumedProject.TransactionManager.StartTransaction())
+            using (var transaction = clientSupport.InputSettings.AssumedProject.TransactionManager.StartTransaction())
             {
-                foreach (var member in _clientSupport.GlobalSelection.SelectedMembers.OfType<IViewMember>())
+                foreach (var member in clientSupport.GlobalSelection.SelectedMembers.OfType<IViewMember>())
                 {
                     member.Layer = layer.Item1;
                 }
                 transaction.Commit();
             }
-            _clientSupport.InputSettings.AssumedProject.TransactionManager.AddEndMark(CommandGranularity.MultiSelect);
+            clientSupport.InputSettings.AssumedProject.TransactionManager.AddEndMark(CommandGranularity.MultiSelect);
             Focus();
         }
 
         private bool _OnSetSelectionLineStyle(EntityEventArgs args)
         {
             return (CommandRunning == false)
-                   && _clientSupport.GlobalSelection.SelectedMembers.OfType<ISnapIn>()
-                       .Any(snapin => snapin.Entity == args.Entity);
+                   && clientSupport.GlobalSelection.SelectedMembers.OfType<ISnapIn>()
+                       .Any(snapin => snapin.SerialNumber == args.EntitySerialNumber);
         }
 
         private void _SetSelectionLinestyle(EntityEventArgs eventArgs)

@@ -35,7 +35,7 @@ namespace Brimeto.Sdk.UI
       keywords = keywords ?? new IKeywordGroup[0];
 
       var pointCommandsKeywordGroup =
-        new KeywordGroup(this.transparentCommandProvider.PointCommands.Select(x => x.Keyword).OrderBy(x => x.ShortcutKey).ToArray(), "Point Commands", false);
+        new KeywordGroup(this._commandLineCommandsService.PointCommands.Select(x => x.Keyword).OrderBy(x => x.ShortcutKey).ToArray(), "Point Commands", false);
 
       IPlatformResponse<Point3D, ICoordinateEditControl> result = null;
       while (true)
@@ -45,12 +45,12 @@ namespace Brimeto.Sdk.UI
           ICommandLineControl<ICoordinateEditControl> customControl;
           var theRealResult = await this.GetValueOrKeyword(coordinatePrompt, keywords.Append(pointCommandsKeywordGroup).ToArray(), defaultKeyword,
                                                            configureInputAction, validateInputFunc, customControl = this._commandLineControlService.GetControl<ICoordinateEditControl>(this.NextInput),
-                                                           () => customControl.GetCoord(), () => customControl.Control.Clear(), false, cursorHandler);
+                                                           () => customControl.Control.Coordinate, () => customControl.Control.Clear(), false, cursorHandler);
           result = theRealResult;
 
           if (!this.IsTransparentCommandRunning)
           {
-            this.activeTransparentCommand = this.transparentCommandProvider.PointCommands.FirstOrDefault(x => x.Keyword == result);
+            this.activeTransparentCommand = this._commandLineCommandsService.PointCommands.FirstOrDefault(x => x.Keyword == result.Keyword);
           }
         }
 
@@ -64,12 +64,12 @@ namespace Brimeto.Sdk.UI
         configureInputAction?.Invoke(commandResponseControl.Control);
         this.WriteToConsole($"{coordinatePrompt} ");
         this.analyticsReporter.Report("SNPH0060", $"Null returned by Transparent Command {this.activeTransparentCommand.Caption}",
-                              AnalyticsReportLevel.Critical);
+                              string.Empty, AnalyticsReportLevel.Critical);
         var keywordResponse =
           await this.activeTransparentCommand.GetValue(this, commandResponseControl, validateInputFunc, cursorHandler);
         result = keywordResponse;
         this.IsTransparentCommandRunning = false;
-        if (result.Status == PlatformResponse.Response.Ok)
+        if (result.Status == ResponseStatus.Value)
         {
           return result;
         }
@@ -98,7 +98,7 @@ namespace Brimeto.Sdk.UI
     {
       var customControl = this._commandLineControlService.GetControl<IBearingEditControl>(this.NextInput);
       return await this.GetValueOrKeyword(prompt, keywords, defaultKeyword, configureInputAction, validateInputFunc, customControl,
-                                          () => customControl.GetBearing(), () => { }, false, handler);
+                                          () => customControl.Control.Direction, () => { }, false, handler);
     }
 
     /// <inheritdoc cref="ICommandLineCommandPlatform.GetBearingOrDefaultBearingOrKeyword"/>

@@ -21,7 +21,7 @@ namespace Brimeto.Sdk.UI
         public async Task<IPlatformResponse<double, IStationEditControl>> GetStationOrDefaultStationOrKeyword(string prompt, IStationComputation stationComputation, IKeywordGroup[] keywords, double defaultStation, Action<IStationEditControl> configureInputAction, Func<IStationEditControl, bool> validateInputFunc, ShowGdiCursorHandler handler)
         {
             var units = clientSupport.InputSettings.AssumedProject.Units;
-            string LocalString() => stationComputation.FormatStation(defaultStation, units);
+            string LocalString() => units.Station.Format(defaultStation, stationComputation);
 
             var defaultKeyword = new Keyword("None", string.Empty, LocalString());
 
@@ -50,11 +50,12 @@ namespace Brimeto.Sdk.UI
             }
 
             Action disposeActions = null;
+            var controlHasFocus = false;
             disposeActions += commandLineControl.MessageObservable.Subscribe(message =>
             {
                 if (!string.IsNullOrEmpty(message))
                 {
-                    commandLineControl.Text = Resources.UI_CommandLine_AbandonedParameterAction.Format(message);
+                    commandLineControl.SetTextBoxText(string.Format(StringTable.UI_CommandLine_AbandonedParameterAction, message));
                 }
             }).Dispose;
 
@@ -62,34 +63,34 @@ namespace Brimeto.Sdk.UI
                 .FromEventPattern<ValueChangedEventHandler, ValueChangedEventArgs>(
                     eventHandler =>
                     {
-                        commandLineControl.OnValueChanged += eventHandler;
-                        Log.Logger.LogInformation($"Control {commandLineControl} OnValueChanged subscribed.");
+                        commandLineControl.Control.ValueChanged += eventHandler;
+                        logger.LogInformation($"Control {commandLineControl} OnValueChanged subscribed.");
                     },
                     eventHandler =>
                     {
-                        commandLineControl.OnValueChanged -= eventHandler;
-                        Log.Logger.LogInformation($"Control {commandLineControl} OnValueChanged unsubscribed.");
+                        commandLineControl.Control.ValueChanged -= eventHandler;
+                        logger.LogInformation($"Control {commandLineControl} OnValueChanged unsubscribed.");
                     }
                 );
 
             var resultObservable = (waitForUser
                     ? Observable
                         .Do(this.inputRequested, _ => this.NextInput())
-                        .Where(_ => !commandLineControl.HasFocus)
+                        .Where(_ => !controlHasFocus)
                         .Select(_ => new PlatformResponse<TValue, TCustomControl> { Status = ResponseStatus.None })
                     : valueChangedObservable
-                        .Where(args => !args.EventArgs.IsValid)
+                        .Where(args => !commandLineControl.Control.IsValid)
                         .Select(args => new PlatformResponse<TValue, TCustomControl> { Status = ResponseStatus.Invalid })
                         .Merge(
                             valueChangedObservable
-                                .Where(args => args.EventArgs.IsValid)
+                                .Where(args => commandLineControl.Control.IsValid)
                                 .Select(_ => new PlatformResponse<TValue, TCustomControl> { Status = ResponseStatus.Normal })
                         )
             )
             .Merge(
                 commandLineControl.KeywordObservable
                     .Where(x => x == null)
-                    .Do(keyword => Log.Logger.LogInformation($"KeywordCounter Next: {keyword}"))
+                    .Do(keyword => logger.LogInformation($"KeywordCounter Next: {keyword}"))
                     .Select(_ => (PlatformResponse<TValue, TCustomControl>)null)
                     .Where(x => x != null)
                     .Merge(commandLineControl.KeywordObservable
@@ -102,14 +103,15 @@ namespace Brimeto.Sdk.UI
 
             disposeActions += commandLineControl.FocusObservable.Subscribe(hasFocus =>
             {
-                if (!commandLineControl.Control.HasFocus && hasFocus)
+                if (!controlHasFocus && hasFocus)
                 {
-                    commandLineControl.Control.SetFocus();
+                    commandLineControl.Control.Focus();
                 }
+                controlHasFocus = hasFocus;
             }).Dispose;
 
-            CurrentCommandLine = new CommandLineViewModel(commandLineOwner, IsTransparentCommandRunning ? transparentCommand.Keyword.LocalizedString + "  " + prompt : prompt, commandLineControl, true);
-            Func<TCustomControl, bool> validateAndSelectAllFunc = z => validateValueFunc(z) && commandLineControl.Control.IsValid && !commandLineControl.HasInvalidKeywords && (commandLineControl.KeywordArray != null || commandLineControl.HasDefaultKeyword || commandLineControl.Text.Length > 0);
+            CurrentCommandLine = new CommandLineViewModel(activeCommand, IsTransparentCommandRunning ? activeTransparentCommand.Keyword.LocalizedString + "  " + prompt : prompt, commandLineControl, true);
+            Func<TCustomControl, bool> validateAndSelectAllFunc = z => validateValueFunc(z) && commandLineControl.Control.IsValid && (commandLineControl.KeywordObservable.KeywordGroups != null || commandLineControl.KeywordObservable.DefaultKeyword != null || commandLineControl.ResultTextFunc().Length > 0);
             try
             {
                 return await resultObservable

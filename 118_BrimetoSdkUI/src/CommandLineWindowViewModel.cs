@@ -63,7 +63,7 @@ namespace Brimeto.Sdk.UI
         private readonly DraggingService draggingService;
         private readonly SourceList<ICommandLine> commands2Boom = new SourceList<ICommandLine>();
         private ITransparentCommand<ICoordinateEditControl, IPlatformResponse<Point3D, ICoordinateEditControl>>
-            storedTransparentCommand;
+            activeTransparentCommand;
         private readonly Action currentInputFocusDisposables;
         private readonly Func<IObservable<bool>> controlKeyPressedObservableFunc;
         private object commandOutput;
@@ -115,9 +115,9 @@ namespace Brimeto.Sdk.UI
                 .Subscribe(x =>
                 {
                     x
-                        .GetObservableFor(nameof(x.SerialNumber))
+                        .ValueChangedObservable()
                         .Subscribe(_ => GetSettingsFrom(
-                            x.ViewItemUsage));
+                            x));
                 });
 
             this.WhenAnyValue(x => x.LayerPickerControl)
@@ -125,9 +125,9 @@ namespace Brimeto.Sdk.UI
                 .Subscribe(x =>
                 {
                     x
-                        .GetObservableFor(nameof(x.SerialNumber))
+                        .ValueChangedObservable()
                         .Subscribe(_ => GetSettingsFrom(
-                            x.ViewItemUsage));
+                            x));
                 });
 
             this.selectedColorObservable =
@@ -155,7 +155,7 @@ namespace Brimeto.Sdk.UI
             if (undoWatcher != null)
             {
                 this.currentInputFocusDisposables +=
-                    undoWatcher.Subscribe(this.OnUndoWatcher).Dispose;
+                    undoWatcher.Subscribe(this._HandleModelUndoRedoStateChanged).Dispose;
             }
 
             currentInputFocusDisposables +=
@@ -195,7 +195,7 @@ namespace Brimeto.Sdk.UI
 
             this.Changing.Where(x =>
                     x.PropertyName.Equals("UseFloatingInput"))
-                .Subscribe(this.HandleControlOptionsChanging);
+                .Subscribe(this._HookEvents);
 
             this.lastInputString = string.Empty;
             trimmedInput.Subscribe(this.HandleUserInput);
@@ -213,6 +213,7 @@ namespace Brimeto.Sdk.UI
             // when user changed selection, update layer
             this.clientSupport.GlobalSelection.SelectionEditedObservable
                 .Subscribe(_ => this.UpdateLayerPickerControl());
+            this._commandLinesChanged = this.SubscribeCommandLineSignals();
         }
 
         /// <summary>

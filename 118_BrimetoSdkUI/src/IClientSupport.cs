@@ -197,5 +197,7 @@ namespace Brimeto.Sdk.UI
       /// matching resume.
       /// </summary>
       void SuppressHoopsUpdate(bool suppress);
+
+      bool IsRunningTransparentCommand { get; set; }
    }
 }

@@ -71,6 +71,11 @@ namespace Brimeto.Sdk.UI
         /// </summary>
         IList<IKeywordGroup> TransparentCommands { get; }
 
+        /// <summary>
+        /// Whether this command line keeps other commands from starting.
+        /// </summary>
+        bool DisableOtherCommand { get; set; }
+
         #endregion
     }
 }

@@ -17,7 +17,7 @@ namespace Brimeto.Sdk.UI
         /// <param name="startsWith">If true then the match must start with the toMatch string otherwise we search anywhere in the string.</param>
         /// <returns>The best string match and how close that match is/100.</returns>
         [Pure]
-        public static (string value, double percentageMatch) GetMostMatchingString([NotNull] this IEnumerable<string> toSearch, [NotNull] string toMatch, bool startsWith = true)
+        public static (string alias, double score) GetMostMatchingString([NotNull] this IEnumerable<string> toSearch, [NotNull] string toMatch, bool startsWith = true)
         {
             var other = toSearch.ToList();
             if (toMatch.Length == 0)

@@ -7,5 +7,6 @@ namespace Brimeto.Vce.Interfaces.Command
 {
     public interface IValidateLicenses
     {
+        bool IsLicenseValid(Brimeto.Vce.License.ILicense license, string caption);
     }
 }

@@ -1,0 +1,15 @@
+namespace Brimeto.Sdk.UI
+{
+    // The command line string the window's prompts read and no StringTable file holds.
+    internal partial class StringTable
+    {
+        /// <summary>
+        ///   Looks up a localized string for the text a prompt shows when the user has given up a parameter ({0}: the parameter's text).
+        /// </summary>
+        internal static string UI_CommandLine_AbandonedParameterAction {
+            get {
+                return ResourceManager.GetString("UI_CommandLine_AbandonedParameterAction", resourceCulture);
+            }
+        }
+    }
+}
