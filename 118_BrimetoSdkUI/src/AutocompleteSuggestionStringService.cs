@@ -52,7 +52,7 @@ namespace Brimeto.Sdk.UI
                 ? allScoredByName.OrderByDescending(x => x.score.score).First()
                 : allScoredByFullString.OrderByDescending(x => x.score.score).First();
 
-            var results = Enumerable.Empty<((string[] aliases, string commandString), (string alias, double score))>()
+            var results = Enumerable.Empty<((string[] aliases, string commandString) alias, (string alias, double score) score)>()
                 .Append(bestMatch)
                 .Union(allScoredByName.Where(a => !Equals(a,bestMatch))
                     .OrderByDescending(x => x.score.score)

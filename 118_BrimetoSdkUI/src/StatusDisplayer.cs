@@ -90,7 +90,7 @@ namespace Brimeto.Sdk.UI
     ///      }
     ///  }
     /// </code>
-    public class StatusDisplayer : IDisplayStatus
+    public class StatusDisplayer : IDisplayStatus, IUIElementAdapter
     {
         #region Fields
 
@@ -107,14 +107,14 @@ namespace Brimeto.Sdk.UI
             dockLayout = service.CreateDockLayout(false,
                                                   (CuiDock.Right,
                                                    a => errorImage = a.CreateImage(imageService.GetImage("Information_16.ico",
-                                                                                                         IconSize._16x16),
+                                                                                                         IconSize.small),
                                                                                    adapter => adapter.MarginConfig =
-                                                                                       CuiMarginConfig.NoMargin)),
+                                                                                       CuiMarginConfig.Zero)),
                                                   (CuiDock.Right,
                                                    a => warningImage = a.CreateImage(imageService.GetImage("Alert_16.ico",
-                                                                                                           IconSize._16x16),
+                                                                                                           IconSize.small),
                                                                                      adapter => adapter.MarginConfig =
-                                                                                         CuiMarginConfig.NoMargin)));
+                                                                                         CuiMarginConfig.Zero)));
             errorImage.Visibility = CuiVisibility.Collapsed;
             warningImage.Visibility = CuiVisibility.Collapsed;
             dockLayout.Height = CuiHeight.Auto;
@@ -199,7 +199,7 @@ namespace Brimeto.Sdk.UI
         public Action<System.Drawing.Point> OnMouseMoveAction { get => dockLayout.OnMouseMoveAction; set => dockLayout.OnMouseMoveAction = value; }
         public double MinWidth { get => dockLayout.MinWidth; set => dockLayout.MinWidth = value; }
         public double MinHeight { get => dockLayout.MinHeight; set => dockLayout.MinHeight = value; }
-        public Func<(string format, object data, CuiDragDropEffects effect)> GetDragDataFunc { get => dockLayout.GetDragDataFunc; set => dockLayout.GetDragDataFunc = value; }
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc { get => dockLayout.GetDragDataFunc; set => dockLayout.GetDragDataFunc = value; }
         public string Name { get => dockLayout.Name; set => dockLayout.Name = value; }
         public object Tag { get => dockLayout.Tag; set => dockLayout.Tag = value; }
         public CuiVisibility Visibility { get => dockLayout.Visibility; set => dockLayout.Visibility = value; }
@@ -209,7 +209,7 @@ namespace Brimeto.Sdk.UI
         public Action<IUIElementAdapter> OnIsVisibleChangedAction { get => dockLayout.OnIsVisibleChangedAction; set => dockLayout.OnIsVisibleChangedAction = value; }
         public Func<MenuItemController> ContextMenuFunc { get => dockLayout.ContextMenuFunc; set => dockLayout.ContextMenuFunc = value; }
         public Func<ICommandControlsService, IUIElementAdapter> ToolTipFunc { get => dockLayout.ToolTipFunc; set => dockLayout.ToolTipFunc = value; }
-        public Action<(double width, double height)> OnSizeChangedAction { get => dockLayout.OnSizeChangedAction; set => dockLayout.OnSizeChangedAction = value; }
+        public Action<(double newWidth, double newHeight)> OnSizeChangedAction { get => dockLayout.OnSizeChangedAction; set => dockLayout.OnSizeChangedAction = value; }
 
         #endregion
 
