@@ -215,6 +215,8 @@ namespace Brimeto.Sdk.UI
         Green,
         Dashed,
         Solid,
+        Normal,
+        Selected,
     }
 
     public enum CuiTextWrapping

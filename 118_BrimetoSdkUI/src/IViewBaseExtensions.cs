@@ -172,10 +172,10 @@ namespace Brimeto.Sdk.UI
 
             if (wrapper.Entity is IViewMember && size == TooltipSize.Normal)
             {
-                return UserInterfacesExtensions.CreateStackLayoutForTooltip(c => c.CreateTextBlock(description, stackLayoutAdapter => stackLayoutAdapter.FontStyle = CuiFontStyle.Italic));
+                return UserInterfacesExtensions.CreateStackLayoutForTooltip(new Func<ICommandControlsService, IUIElementAdapter>[] { c => c.CreateTextBlock(description, stackLayoutAdapter => stackLayoutAdapter.FontStyle = CuiFontStyle.Italic) });
             }
 
-            return UserInterfacesExtensions.CreateStackLayoutForTooltip(c => c.CreateTextBlock(description));
+            return UserInterfacesExtensions.CreateStackLayoutForTooltip(new Func<ICommandControlsService, IUIElementAdapter>[] { c => c.CreateTextBlock(description) });
         }
     }
 }

@@ -81,5 +81,7 @@ namespace Brimeto.Vce.Core.Components
             }
             return c;
         }
+
+        public bool Contains(uint serialNumber) => concordance.Lookup(serialNumber) != null;
     }
 }

@@ -11,5 +11,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         ISnapIn this[uint serialNumber] { get; }
         /// <summary>Creates a member of the type with the given GUID.</summary>
         ISnapIn Add(Guid typeGuid);
+        /// <summary>Whether a member with the serial number is here.</summary>
+        bool Contains(uint serialNumber);
     }
 }

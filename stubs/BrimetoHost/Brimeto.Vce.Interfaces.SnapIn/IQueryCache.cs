@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IQueryCache
     {
+        /// <summary>Whether picks through this cache also find the graphics drawn from outside the model.</summary>
+        void PickExternalGraphics(bool pick);
     }
 }
