@@ -7,7 +7,7 @@ namespace Brimeto.Sdk.UI
   {
     public PickAperatureFromModel(IViewBase window, Limits3D modelAperature)
     {
-      m_ModelAperature = modelAperature.Clone() as Limits3D;
+      m_ModelAperature = (Limits3D)modelAperature.Clone();
       m_PixelAperature = new Limits3D(window.ConvertProjectToPage(m_ModelAperature.ptMin),
                                       window.ConvertProjectToPage(m_ModelAperature.ptMax));
       m_ScreenWidth = window.Width;

@@ -31,6 +31,10 @@ namespace Brimeto.Host.Runner
 
         public IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid) => new ProgressWriter(output);
 
+        public void ShowError(string message) => ShowError(message, string.Empty, Guid.Empty);
+
+        public void ShowError(string message, string caption) => ShowError(message, caption, Guid.Empty);
+
         private sealed class ExceptionWriter : IUnhandledExceptionHandler
         {
             private readonly TextWriter output;

@@ -14,5 +14,7 @@ namespace Brimeto.Sdk.UserInterfaces
         void ShowNoHardwareKeyErrorDialog(string commandCaption);
         ITotalProgressDialog GetTotalProgressDialog(Guid ownerViewGuid);
         IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid);
+        void ShowError(string message);
+        void ShowError(string message, string caption);
     }
 }

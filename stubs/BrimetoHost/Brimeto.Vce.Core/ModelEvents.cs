@@ -25,5 +25,9 @@ namespace Brimeto.Vce.Core
         public static void RaiseEntityEdited(object sender, EntityEventArgs e) => EntityEdited?.Invoke(sender, e);
         public static void RaiseEntityDeleting(object sender, EntityEventArgs e) => EntityDeleting?.Invoke(sender, e);
         public static void RaiseEntityDeleted(object sender, EntityEventArgs e) => EntityDeleted?.Invoke(sender, e);
+
+        /// <summary>A project is about to be closed.</summary>
+        public static event EventHandler<ProjectEventArgs> ProjectUnloading;
+        public static void RaiseProjectUnloading(object sender, ProjectEventArgs e) => ProjectUnloading?.Invoke(sender, e);
     }
 }

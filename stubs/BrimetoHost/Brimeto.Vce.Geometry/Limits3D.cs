@@ -47,5 +47,14 @@ namespace Brimeto.Vce.Geometry
 
         private static double MinNaN(double a, double b) => double.IsNaN(a) ? b : double.IsNaN(b) ? a : Math.Min(a, b);
         private static double MaxNaN(double a, double b) => double.IsNaN(a) ? b : double.IsNaN(b) ? a : Math.Max(a, b);
+
+        /// <summary>The box's four corners in the plane of its lower elevation, counter-clockwise from the lower left.</summary>
+        public Point3D[] Vertices => new[]
+        {
+            new Point3D(ptMin.X, ptMin.Y, ptMin.Z), new Point3D(ptMax.X, ptMin.Y, ptMin.Z),
+            new Point3D(ptMax.X, ptMax.Y, ptMin.Z), new Point3D(ptMin.X, ptMax.Y, ptMin.Z),
+        };
+
+        public object Clone() => new Limits3D(ptMin, ptMax);
     }
 }
