@@ -123,7 +123,7 @@ namespace Brimeto.Sdk.UI
 
                         if (fn.ControlCodes.Count > 0)
                         {
-                            foreach (MatchControlCode controlCode in fn.ControlCodes)
+                            foreach (FeatureCodeObservation.MatchControlCode controlCode in fn.ControlCodes)
                             {
                                 controlCodes += controlCode.RawCode + " ";
                             }

@@ -7,5 +7,7 @@ namespace Brimeto.Sdk.Interfaces
 {
     public interface ICanUpdateFromAnInterface<T>
     {
+        /// <summary>Takes every value from the other object.</summary>
+        void Update(T other);
     }
 }

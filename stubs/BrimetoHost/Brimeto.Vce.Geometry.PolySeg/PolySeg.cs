@@ -59,6 +59,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
         public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
         public PolySeg Clone() => new PolySeg(Points);
+        /// <summary>The poly-seg in world coordinates: the stand-in keeps its nodes in world coordinates, so a copy.</summary>
+        public PolySeg ToWorld() => Clone();
 
         /// <summary>Transforms every point.</summary>
         public void Transform(Brimeto.Vce.Geometry.Matrix4D transform)
