@@ -47,7 +47,7 @@ namespace Brimeto.Sdk.UI
             {
                 FeatureCodeEditData resultData = null;
                 inputSettings.LaunchHelperCommand(
-                    Nailhead.StringTable.Command_EditFeatureCode,
+                    Brimeto.Vce.Nailhead.StringTable.Command_EditFeatureCode,
                     (sender, e) => resultData = ((FeatureCodeChangedEventArgs)e).FeatureCodeEditData,
                     !b ? new object[] { a } : new object[] { a, "F" });
                 return resultData;

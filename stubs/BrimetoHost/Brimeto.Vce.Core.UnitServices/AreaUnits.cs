@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.Units;
 namespace Brimeto.Vce.Core.UnitServices
 {
     /// <summary>Areas: the project stores square meters and shows them in its display unit.</summary>
-    public class AreaUnits
+    public class AreaUnits : Brimeto.Vce.Units.INumericBase<AreaType, double>
     {
         public AreaType DisplayType { get; set; } = AreaType.Meter;
         public int Decimals { get; set; } = 3;
@@ -32,5 +32,12 @@ namespace Brimeto.Vce.Core.UnitServices
         public double Convert(double value, AreaType from, AreaType to) => value * SquareMetersPer(Resolve(from)) / SquareMetersPer(Resolve(to));
         public double FromSquareMeters(double v) => v / SquareMetersPer(DisplayType);
         public string Format(double squareMeters) => FromSquareMeters(squareMeters).ToString("F" + Decimals) + (DisplayType == AreaType.Foot || DisplayType == AreaType.USFoot ? " ft²" : " m²");
+
+        /// <summary>Shows square meters in the display unit with the format's decimals; the unit suffix only where the format asks for it.</summary>
+        public string Format(double squareMeters, Brimeto.Vce.Units.FormatProperties properties)
+            => properties == null ? Format(squareMeters) : FromSquareMeters(squareMeters).ToString("F" + properties.NumberOfDecimals) + (properties.AddSuffix ? (DisplayType == AreaType.Foot || DisplayType == AreaType.USFoot ? " ft²" : " m²") : string.Empty);
+
+        /// <summary>Reads an area typed in the display unit, in square meters.</summary>
+        public double Parse(string text) => Brimeto.Vce.Units.UnitText.ParseNumber(text) * SquareMetersPer(DisplayType);
     }
 }

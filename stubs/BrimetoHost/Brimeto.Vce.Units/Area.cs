@@ -4,7 +4,7 @@ using Brimeto.Vce.Core.UnitServices;
 
 namespace Brimeto.Vce.Units
 {
-    public class Area : AreaUnits
+    public class Area : AreaUnits, Brimeto.Vce.Interfaces.Units.IArea
     {
         public Area(CultureInfo culture) { Culture = culture; }
         public CultureInfo Culture { get; }
