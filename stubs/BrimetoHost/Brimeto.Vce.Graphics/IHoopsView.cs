@@ -3,5 +3,7 @@ namespace Brimeto.Vce.Graphics
 {
     public interface IHoopsView
     {
+        /// <summary>Keeps whether the view's pick cursor follows the pixel picked under the mouse.</summary>
+        void SaveDynamicPixelPickCursor(bool dynamicPixelPickCursor);
     }
 }
