@@ -3,7 +3,7 @@ namespace Brimeto.Vce.Graphics
 {
     public interface IHoopsView
     {
-        /// <summary>Keeps whether the view's pick cursor follows the pixel picked under the mouse.</summary>
-        void SaveDynamicPixelPickCursor(bool dynamicPixelPickCursor);
+        /// <summary>Keeps the choice of the dynamic pixel-pick cursor in the view's settings.</summary>
+        void SaveDynamicPixelPickCursor(bool dynamic);
     }
 }
