@@ -84,7 +84,7 @@ namespace Brimeto.Sdk.UI
 
             if (command == null)
             {
-                this.WriteToConsole($"{commandName.ToUpper()} {StringTable.CommandLine_InvalidCommand}");
+                this.WriteToConsole(string.Format(StringTable.CommandLine_InvalidCommand, commandName.ToUpper()));
                 return;
             }
 

@@ -4,8 +4,9 @@ namespace Brimeto.Sdk.UI
     internal partial class StringTable
     {
         /// <summary>
-        ///   Looks up a localized string for the text a prompt shows when the user has given up a parameter ({0}: the parameter's text).
+        ///   Looks up a localized string similar to {0}.
         /// </summary>
+        // The text a prompt shows in its box when the user has given up a parameter ({0}: the parameter's text).
         internal static string UI_CommandLine_AbandonedParameterAction {
             get {
                 return ResourceManager.GetString("UI_CommandLine_AbandonedParameterAction", resourceCulture);
