@@ -92,7 +92,38 @@ namespace SdkUI.Tests
             Assert.Equal(1, free.Runs);
         }
 
+        [Fact]
+        public void PromptAnswersTheNumberTyped_EscGivesThePromptUp()
+        {
+            var number = new NumberLine();
+            IPlatformResponse<double, INumericEditControl> height = null, width = null;
+            var measure = new RecordingCommand("M", "Measure", null);
+            measure.Result = async () =>
+            {
+                height = await measure.Platform.GetDouble("Height");
+                width = await measure.Platform.GetDouble("Width");
+                return null;
+            };
+            var window = CreateWindow(new LineService(number), measure);
+
+            window.CurrentInputString = "m ";
+            Assert.True(window.CommandRunning);
+            Assert.Equal("Height", window.CurrentCommandLine.Prompt);
+
+            number.Type(2.5);
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => width == null && window.CurrentCommandLine?.Prompt == "Width", 5000));
+            Assert.Equal(ResponseStatus.Value, height.Status);
+            Assert.Equal(2.5, height.Value);
+
+            window.CancelCurrentInput();
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => !window.CommandRunning, 5000));
+            Assert.Equal(ResponseStatus.None, width.Status);
+        }
+
         private static CommandLineWindowViewModel CreateWindow(params ICommandLineCommand[] commands)
+            => CreateWindow(new Fake<ICommandLineControlService>().Object, commands);
+
+        private static CommandLineWindowViewModel CreateWindow(ICommandLineControlService controls, params ICommandLineCommand[] commands)
         {
             var project = new Project("Command line");
             var inputSettings = new Fake<IInputSettings>()
@@ -112,7 +143,7 @@ namespace SdkUI.Tests
                 NullLogger<CommandLineWindowViewModel>.Instance,
                 new Fake<IAnalyticsReporter>().Object,
                 clientSupport.Object,
-                new Fake<ICommandLineControlService>().Object,
+                controls,
                 commandService.Object,
                 () => Observable.Return(false),
                 new Fake<IFocusable>().Object,
@@ -165,6 +196,46 @@ namespace SdkUI.Tests
             public bool IsLicenseValid() => LicenseCodes.Length == 0 || new LicenseServer().CanUseFeature(LicenseCodes);
         }
 
+        /// <summary>The command line's number box: what is typed in it is its value.</summary>
+        private class NumberLine : ICommandLineControl<INumericEditControl>
+        {
+            private readonly Fake<INumericEditControl> control = new Fake<INumericEditControl>().With(nameof(ICustomControl.IsValid), true);
+
+            public INumericEditControl Control => control.Object;
+            public IKeywordObservable KeywordObservable { get; } = new KeywordObservableImplementation(new Subject<string>(), false);
+            public IObservable<string> MessageObservable => Observable.Never<string>();
+            public Func<string> ResultTextFunc => () => Control.Value.ToString();
+            public Func<Brimeto.Vce.Geometry.Point3D, Brimeto.Vce.Geometry.Point3D> TransformGdiCursorPointFunc { get; set; }
+            public IObservable<bool> FocusObservable => Observable.Never<bool>();
+
+            public void RequestProcessCurrentValue()
+            {
+            }
+
+            public void SetTextBoxText(string text)
+            {
+            }
+
+            public void Type(double value)
+            {
+                Control.Value = value;
+                control.Raise(nameof(ICustomControl.ValueChanged), Control, new ValueChangedEventArgs(InputMethod.Keyboard));
+            }
+        }
+
+        private class LineService : ICommandLineControlService
+        {
+            private readonly object line;
+
+            public LineService(object line)
+            {
+                this.line = line;
+            }
+
+            public ICommandLineControl<T> GetControl<T>(Action nextControlAction) where T : class, ICustomControl
+                => (ICommandLineControl<T>)line;
+        }
+
         /// <summary>Asks the licence itself, which asks the host's licence service.</summary>
         private class LicenceServiceValidator : IValidateLicenses
         {
@@ -185,6 +256,12 @@ namespace SdkUI.Tests
 
             public T Object => (T)GetTransparentProxy();
 
+            public void Raise(string eventName, params object[] arguments)
+            {
+                values.TryGetValue(eventName, out var handlers);
+                ((Delegate)handlers)?.DynamicInvoke(arguments);
+            }
+
             public Fake<T> With(string member, object value)
             {
                 values[member] = value;
@@ -199,6 +276,14 @@ namespace SdkUI.Tests
                 if (method.Name.StartsWith("set_"))
                 {
                     values[method.Name.Substring(4)] = call.Args[0];
+                }
+                else if (method.Name.StartsWith("add_") || method.Name.StartsWith("remove_"))
+                {
+                    var name = method.Name.Substring(method.Name.IndexOf('_') + 1);
+                    values.TryGetValue(name, out var handlers);
+                    values[name] = method.Name.StartsWith("add_")
+                        ? Delegate.Combine((Delegate)handlers, (Delegate)call.Args[0])
+                        : Delegate.Remove((Delegate)handlers, (Delegate)call.Args[0]);
                 }
                 else if (!values.TryGetValue(method.Name.StartsWith("get_") ? method.Name.Substring(4) : method.Name, out result)
                          && method.ReturnType.IsValueType && method.ReturnType != typeof(void))
