@@ -120,6 +120,16 @@ namespace SdkUI.Tests
             Assert.Equal(ResponseStatus.None, width.Status);
         }
 
+        [Fact]
+        public void CommandLineSplitsIntoItsCommandAndParameters_QuotedParametersStayWhole()
+        {
+            Assert.Equal("MOVE", UiCommandProcessor.ParseCommand("MOVE 1 \"two  words\"   3", out var parameters));
+            Assert.Equal(new[] { "1", "two  words", "3" }, parameters);
+
+            Assert.Equal("ZOOM", UiCommandProcessor.ParseCommand("ZOOM", out parameters));
+            Assert.Empty(parameters);
+        }
+
         private static CommandLineWindowViewModel CreateWindow(params ICommandLineCommand[] commands)
             => CreateWindow(new Fake<ICommandLineControlService>().Object, commands);
 
