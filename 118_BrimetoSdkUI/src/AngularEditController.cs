@@ -8,11 +8,13 @@ using ReactiveUI;
 using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce;
 using Brimeto.Vce.Command.Base;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Client.Commands;
 using Brimeto.Vce.Interfaces.Core;
@@ -528,7 +530,7 @@ namespace Brimeto.Sdk.UI
         /// <param name="e"></param>
         public void DigitizerUp(IViewSupportsCursor digitizerActiveView, DigitizerLocationEventArgs e)
         {
-            if ((e.Buttons & DigitizerButtonState.PrimaryButtonDown) != 0)
+            if ((e.Buttons & DigitizerButtons.Pick) != 0)
             {
                 SnapMode[] runningSnaps;
                 if (digitizerActiveView == null)
@@ -741,7 +743,7 @@ namespace Brimeto.Sdk.UI
                     {
                         var rubberAngleCursor = (LockedUCS != null) ? new RubberAngleCursor(AnchorPoint, m_zeroDirection, LockedUCS.Row(2), LockedUCS.Row(0), _clientSupport.InputSettings, null) : 
                             new RubberAngleCursor(AnchorPoint, ReferencePoint, m_zeroDirection, _clientSupport.InputSettings, null);
-                        rubberAngleCursor.Style = m_angularDesignerProperties.DisplayedAngularStyle;
+                        rubberAngleCursor.Style = (AngleStyle)m_angularDesignerProperties.DisplayedAngularStyle;
 
                         if (!double.IsNaN(MinAngle))
                             rubberAngleCursor.MinAngle = MinAngle;

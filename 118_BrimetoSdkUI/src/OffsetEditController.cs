@@ -7,6 +7,7 @@ namespace Brimeto.Sdk.UI
 	using System.Drawing;
 	using System.Reactive.Linq;
 
+	using Brimeto.Vce.Core;
 	using Brimeto.Vce.Core.Components;
 	using Brimeto.Vce.Geometry;
 	using Brimeto.Vce.Interfaces.Client;

@@ -73,10 +73,13 @@ namespace Brimeto.Vce.Core.Components
 
         public EntityContainerBase GetMemberContainer(MandatoryContainers container)
         {
+            // The project variables go by three names; they are one container.
+            if (container == MandatoryContainers.ProjectVariablesContainer || container == MandatoryContainers.ProjectVariableCollection) container = MandatoryContainers.ProjectVariables;
             if (!containers.TryGetValue(container, out var c))
             {
                 var root = containers[MandatoryContainers.Root];
-                c = container == MandatoryContainers.WorldView ? (EntityContainerBase)root.Add<WorldView>() : root.Add<ProjectContainer>();
+                c = container == MandatoryContainers.WorldView ? (EntityContainerBase)root.Add<WorldView>()
+                    : container == MandatoryContainers.ProjectVariables ? root.Add<ProjectVariableCollection>() : root.Add<ProjectContainer>();
                 containers[container] = c;
             }
             return c;

@@ -220,5 +220,26 @@ namespace Brimeto.Vce.Geometry.PolySeg
             bool On(Point3D o, Point3D u, Point3D q) => Math.Min(o.X, u.X) <= q.X && q.X <= Math.Max(o.X, u.X) && Math.Min(o.Y, u.Y) <= q.Y && q.Y <= Math.Max(o.Y, u.Y);
             return (d1 == 0 && On(c, d, a)) || (d2 == 0 && On(c, d, b)) || (d3 == 0 && On(a, b, c)) || (d4 == 0 && On(a, b, d));
         }
+
+        /// <summary>The nearest point on the line to a point, with the segment it lies on, its place along that segment (0 to 1),
+        /// its station, the direction of the line there, the distance off the line and the side the point lies on.</summary>
+        public bool FindPointFromPoint(Point3D point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double unitParameter, out Point3D onLine, out double station, out Vector3D slope, out double offset, out Side side)
+        {
+            segment = null; unitParameter = double.NaN; slope = Vector3D.Invalid; offset = double.NaN; side = Side.None;
+            if (!FindPointFromPoint(point, out onLine, out station) || Points.Count < 2) return false;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                double s0 = StationAt(i - 1), s1 = StationAt(i);
+                if (station > s1 + 1e-9 && i < Points.Count - 1) continue;
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                unitParameter = s1 == s0 ? 0 : (station - s0) / (s1 - s0);
+                segment.Slope(unitParameter, out slope);
+                offset = Point3D.Distance2D(point, onLine);
+                double cross = (Points[i].X - Points[i - 1].X) * (point.Y - Points[i - 1].Y) - (Points[i].Y - Points[i - 1].Y) * (point.X - Points[i - 1].X);
+                side = cross > 0 ? Side.Left : cross < 0 ? Side.Right : Side.None;
+                return true;
+            }
+            return false;
+        }
 }
 }

@@ -90,5 +90,6 @@ namespace Brimeto.Vce.Geometry
         public Point3D Go(double angle, double distance) => new Point3D(X + distance * Math.Cos(angle), Y + distance * Math.Sin(angle), Z);
         public Vector3D ToVector3D() => new Vector3D(X, Y, Z);
         public static bool IsDuplicate3D(ref Point3D a, ref Point3D b, double tolerance) => Distance(a, b) <= tolerance;
+        public Point3D(Vector3D v) { X = v.X; Y = v.Y; Z = v.Z; }
 }
 }

@@ -90,13 +90,14 @@ namespace Brimeto.Vce.Geometry
             if (side == Side.Right) { X = Y; Y = -x; }
             else { X = -Y; Y = x; }
         }
-        /// <summary>Plane angle turning from the first vector to the second toward the side, radians in [0, 2 pi).</summary>
-        public static double AngleBetweenVectors(Side side, ref Vector3D from, ref Vector3D to)
+        /// <summary>The plane angle turning from the first vector to the second toward the side, radians in [0, 2 pi), as the Angle of the unit vector returned.</summary>
+        public static Vector3D AngleBetweenVectors(Side side, ref Vector3D from, ref Vector3D to)
         {
             double a = Math.Atan2(to.Y, to.X) - Math.Atan2(from.Y, from.X);
             if (side == Side.Right) a = -a;
             a %= 2 * Math.PI;
-            return a < 0 ? a + 2 * Math.PI : a;
+            if (a < 0) a += 2 * Math.PI;
+            return new Vector3D(Math.Cos(a), Math.Sin(a), 0);
         }
         /// <summary>Angle turning from a to b about the normal, radians in (-pi, pi], counter-clockwise seen from the normal's tip.</summary>
         public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b, Vector3D normal)

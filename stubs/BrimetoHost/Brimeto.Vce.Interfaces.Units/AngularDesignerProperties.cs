@@ -7,5 +7,19 @@ namespace Brimeto.Vce.Interfaces.Units
 {
     public class AngularDesignerProperties
     {
-    }
+        /// <summary>Decimals the control shows; -1 leaves them to the project's format.</summary>
+        public int NumberOfDecimals { get; set; } = -1;
+        public Brimeto.Vce.Units.ControlBoolean AddSuffix { get; set; }
+
+        /// <summary>Writes the settings made on the control over the project's format given.</summary>
+        public void MergeFormatProperty(Brimeto.Vce.Units.AngularFormatProperties properties)
+        {
+            if (properties == null) return;
+            if (NumberOfDecimals >= 0) properties.NumberOfDecimals = NumberOfDecimals;
+            if (AddSuffix != Brimeto.Vce.Units.ControlBoolean.Default) properties.AddSuffix = AddSuffix == Brimeto.Vce.Units.ControlBoolean.True;
+        }
+
+        /// <summary>The range the rubber-band angle is drawn in (the UI SDK's AngleStyle value).</summary>
+        public int DisplayedAngularStyle { get; set; }
+}
 }

@@ -1,0 +1,39 @@
+// Stand-in for Brimeto.Vce.ForeignCad.UCSHelper of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using Brimeto.Vce.Geometry;
+
+namespace Brimeto.Vce.ForeignCad
+{
+    /// <summary>How two coordinate planes lie to each other, found from their normals.</summary>
+    public static class UCSHelper
+    {
+        /// <summary>Same normal; normals opposite (the plane seen from below); or the planes cross.</summary>
+        public enum UcsTilt
+        {
+            Aligned = 0,
+            None = Aligned,
+            UcsTiltedDownwards = 1,
+            Tilted = 2,
+        }
+
+        private const double Tolerance = 1e-9;
+
+        /// <summary>Compares two plane normals.</summary>
+        public static UcsTilt GetUcsTiltToEachOther(Vector3D normal, Vector3D otherNormal)
+        {
+            double a = normal.Length, b = otherNormal.Length;
+            if (!(a > 0) || !(b > 0)) return UcsTilt.Aligned;
+            double cos = Vector3D.DotProduct(normal, otherNormal) / (a * b);
+            if (cos >= 1 - Tolerance) return UcsTilt.Aligned;
+            if (cos <= -1 + Tolerance) return UcsTilt.UcsTiltedDownwards;
+            return UcsTilt.Tilted;
+        }
+
+        /// <summary>Compares a plane normal with the plane of a UCS matrix (its third row is the normal); no matrix means the world plane.</summary>
+        public static UcsTilt GetUcsTiltToEachOther(Vector3D normal, Matrix4D ucsToWorld)
+            => GetUcsTiltToEachOther(normal, ucsToWorld == null ? new Vector3D(0, 0, 1) : ucsToWorld.Row(2));
+
+        /// <summary>Compares a plane normal with the world's XY plane.</summary>
+        public static UcsTilt GetUcsTiltToWorld(Vector3D normal) => GetUcsTiltToEachOther(normal, new Vector3D(0, 0, 1));
+    }
+}
