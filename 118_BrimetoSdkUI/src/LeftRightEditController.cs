@@ -188,7 +188,7 @@ namespace Brimeto.Sdk.UI
                             OnShowGdiCursor(viewCollection, messagingView, mousePosition);
                         }
                     }
-                    else if (cs.X == 22 && cs.Y == 21)
+                    else if (cs.X == Brimeto.Vce.Interfaces.Units.CoordinateType.Station && cs.Y == Brimeto.Vce.Interfaces.Units.CoordinateType.Offset)
                     {
                         // A station provider that is also a snap-in limits picking to the
                         // container whose serial matches its own. Any other container gets the

@@ -187,7 +187,7 @@ namespace Brimeto.Sdk.UI
 
 		public void DigitizerUp( IViewSupportsCursor digitizerActiveView, DigitizerLocationEventArgs e )
 		{
-			if( (e.Buttons & Digitizermouseparameters.ClearFocusPad) != 0 )
+			if( (e.Buttons & DigitizerButtons.Pick) != 0 )
 			{
 				if( !this.ReadOnly )
 				{

@@ -395,7 +395,7 @@ namespace Brimeto.Sdk.UI
                 return;
             }
 
-            if (coordinateSystem.Y == AxisType.Elevation)
+            if (coordinateSystem.Y == CoordinateType.Elevation)
             {
                 var snapDirection = ProcessObjectSnap(sendingView, new Point(e.X, e.Y));
 
@@ -415,7 +415,7 @@ namespace Brimeto.Sdk.UI
                 return;
             }
 
-            if (coordinateSystem.Y == AxisType.Grade)
+            if (coordinateSystem.Y == CoordinateType.PercentGrade)
             {
                 if (!(sendingView is I2DProjection))
                     return;

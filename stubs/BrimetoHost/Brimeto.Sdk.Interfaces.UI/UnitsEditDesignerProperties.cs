@@ -12,13 +12,12 @@ namespace Brimeto.Sdk.Interfaces.UI
         public ControlBoolean AddSuffix { get; set; }
         public ControlBoolean ShowTrailingZeros { get; set; }
 
-        /// <summary>Takes the project's format for every setting left unset here.</summary>
+        /// <summary>Writes the settings made here over the format given (a copy of the project's); the decimals always, so an unset -1 tells the caller to take the unit's own.</summary>
         public void MergeFormatProperty(IFormatProperties properties)
         {
             if (!(properties is FormatProperties p)) return;
-            if (NumberOfDecimals < 0) NumberOfDecimals = p.NumberOfDecimals;
-            if (AddSuffix == ControlBoolean.Default) AddSuffix = p.AddSuffix ? ControlBoolean.True : ControlBoolean.False;
-            if (AddSpace == ControlBoolean.Default) AddSpace = AddSuffix;
+            p.NumberOfDecimals = NumberOfDecimals;
+            if (AddSuffix != ControlBoolean.Default) p.AddSuffix = AddSuffix == ControlBoolean.True;
         }
     }
 }

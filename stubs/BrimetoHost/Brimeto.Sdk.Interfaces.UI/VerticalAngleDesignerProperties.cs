@@ -18,5 +18,5 @@ namespace Brimeto.Sdk.Interfaces.UI
             if (NumberOfDecimals >= 0) properties.NumberOfDecimals = NumberOfDecimals;
             if (AddSuffix != Brimeto.Vce.Units.ControlBoolean.Default) properties.AddSuffix = AddSuffix == Brimeto.Vce.Units.ControlBoolean.True;
         }
-}
+    }
 }

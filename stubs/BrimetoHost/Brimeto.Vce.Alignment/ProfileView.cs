@@ -49,5 +49,17 @@ namespace Brimeto.Vce.Alignment
             }
             return view;
         }
-    }
+    
+        /// <summary>The nearest point of the view's horizontal alignment to a point, with its station (from the reference station) and its offset (positive to the right).</summary>
+        public Brimeto.Vce.Geometry.Point3D FindClosestPoint(Brimeto.Vce.Geometry.Point3D point, out double station, out double offset)
+        {
+            station = double.NaN; offset = double.NaN;
+            var line = HorizontalAlignment?.PolySeg;
+            if (line == null || !line.FindPointFromPoint(point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment _, out double _, out Brimeto.Vce.Geometry.Point3D onLine, out double distance, out Brimeto.Vce.Geometry.Vector3D _, out double off, out Brimeto.Vce.Geometry.Side side))
+                return Brimeto.Vce.Geometry.Point3D.Undefined;
+            station = HorizontalAlignment.ReferenceStation + distance;
+            offset = side == Brimeto.Vce.Geometry.Side.Left ? -off : off;
+            return onLine;
+        }
+}
 }

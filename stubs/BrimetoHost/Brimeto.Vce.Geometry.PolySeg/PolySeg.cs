@@ -241,5 +241,27 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             return false;
         }
+
+        /// <summary>Where the line (a profile: X the station, Y the elevation) crosses the X of the point: the segment and the point there.
+        /// located tells whether the X lies within the line's extent (false gives the nearer end).</summary>
+        public bool LocateX(Point3D point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out Point3D located, out bool withinLine)
+        {
+            segment = null; located = Point3D.Undefined; withinLine = false;
+            if (Points.Count < 2) return false;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                var a = Points[i - 1]; var b = Points[i];
+                if ((point.X < Math.Min(a.X, b.X)) || (point.X > Math.Max(a.X, b.X))) continue;
+                double t = b.X == a.X ? 0 : (point.X - a.X) / (b.X - a.X);
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                located = Point3D.Lerp(a, b, t);
+                withinLine = true;
+                return true;
+            }
+            bool beforeStart = Math.Abs(point.X - Points[0].X) <= Math.Abs(point.X - Points[Points.Count - 1].X);
+            segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, beforeStart ? 0 : Points.Count - 2);
+            located = beforeStart ? Points[0] : Points[Points.Count - 1];
+            return false;
+        }
 }
 }

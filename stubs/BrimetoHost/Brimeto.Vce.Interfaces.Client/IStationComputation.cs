@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.Client
 {
     public interface IStationComputation
     {
+        /// <summary>The nearest point of the alignment to a point, with its station and its offset (positive to the right).</summary>
+        Brimeto.Vce.Geometry.Point3D FindClosestPoint(Brimeto.Vce.Geometry.Point3D point, out double station, out double offset);
     }
 }

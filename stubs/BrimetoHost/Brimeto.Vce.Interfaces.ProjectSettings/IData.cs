@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.ProjectSettings
 {
     public interface IData
     {
+        /// <summary>The value the object carries.</summary>
+        object Data { get; set; }
     }
 }

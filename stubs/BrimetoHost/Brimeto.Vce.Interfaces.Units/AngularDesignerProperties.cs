@@ -21,5 +21,5 @@ namespace Brimeto.Vce.Interfaces.Units
 
         /// <summary>The range the rubber-band angle is drawn in (the UI SDK's AngleStyle value).</summary>
         public int DisplayedAngularStyle { get; set; }
-}
+    }
 }

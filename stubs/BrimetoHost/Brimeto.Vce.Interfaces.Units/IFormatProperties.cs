@@ -7,5 +7,6 @@ namespace Brimeto.Vce.Interfaces.Units
 {
     public interface IFormatProperties
     {
+        int NumberOfDecimals { get; set; }
     }
 }

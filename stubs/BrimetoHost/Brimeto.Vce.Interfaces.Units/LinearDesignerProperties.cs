@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Units
 {
-    public class LinearDesignerProperties
+    public class LinearDesignerProperties : GenericDesignerProperties
     {
     }
 }
