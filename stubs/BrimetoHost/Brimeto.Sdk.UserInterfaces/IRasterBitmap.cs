@@ -10,5 +10,7 @@ namespace Brimeto.Sdk.UserInterfaces
     {
         int Width { get; }
         int Height { get; }
+        /// <summary>Draws on the image itself (applyToThisBitmap) or on a copy, and returns the image drawn on.</summary>
+        IRasterBitmap ApplyDrawingOperations(System.Action<IRasterDrawingOperations> operations, bool applyToThisBitmap = false);
     }
 }

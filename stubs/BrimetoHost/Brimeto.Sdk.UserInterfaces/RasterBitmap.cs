@@ -13,5 +13,13 @@ namespace Brimeto.Sdk.UserInterfaces
         public Bitmap Bitmap { get; }
         public int Width => Bitmap.Width;
         public int Height => Bitmap.Height;
+
+        public IRasterBitmap ApplyDrawingOperations(System.Action<IRasterDrawingOperations> operations, bool applyToThisBitmap = false)
+        {
+            var target = applyToThisBitmap ? this : new RasterBitmap(new Bitmap(Bitmap));
+            using (var drawing = new GdiRasterDrawingOperations(target.Bitmap))
+                operations(drawing);
+            return target;
+        }
     }
 }

@@ -16,5 +16,6 @@ namespace Brimeto.Vce.Core.Query
         public static readonly Guid FeatureCodes = new Guid("5b1e7c6e-2f4a-4a8e-9a41-000000000006");
         public static readonly Guid FeatureStatus = new Guid("5b1e7c6e-2f4a-4a8e-9a41-000000000007");
         public static readonly Guid FeatureAttribute = new Guid("5b1e7c6e-2f4a-4a8e-9a41-000000000008");
+        public static readonly Guid LineStyle = new Guid("5b1e7c6e-2f4a-4a8e-9a41-000000000009");
     }
 }

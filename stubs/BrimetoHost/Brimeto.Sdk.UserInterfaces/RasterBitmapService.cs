@@ -1,0 +1,10 @@
+// Stand-in for the host application's raster image service (Brimeto.Sdk.UserInterfaces): GDI+ bitmaps.
+using System.Drawing;
+
+namespace Brimeto.Sdk.UserInterfaces
+{
+    public class RasterBitmapService : IRasterBitmapService
+    {
+        public IRasterBitmap CreateBitmap(int width, int height) => new RasterBitmap(new Bitmap(width, height));
+    }
+}

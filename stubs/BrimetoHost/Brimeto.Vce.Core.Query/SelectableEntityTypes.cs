@@ -1,0 +1,37 @@
+// Stand-in for Brimeto.Vce.Core.Query.SelectableEntityTypes of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+
+namespace Brimeto.Vce.Core.Query
+{
+    /// <summary>How the query engine reads a field of an entity of each type.</summary>
+    public static class SelectableEntityTypes
+    {
+        /// <summary>For each type, the getter of the field (a QueryPropertyGetter), or null where the type has no such field.
+        /// A field is read from the type's public property of the field's name (for layer and line style, the serial-number property first).</summary>
+        public static IDictionary BuildFieldGetterDictionary(Guid fieldId, params Type[] types)
+        {
+            var getters = new Hashtable();
+            foreach (var type in types.Where(t => t != null))
+            {
+                PropertyInfo property = PropertyNames(fieldId).Select(n => type.GetProperty(n, BindingFlags.Public | BindingFlags.Instance)).FirstOrDefault(p => p != null && p.CanRead && p.GetIndexParameters().Length == 0);
+                getters[type] = property == null ? null : (QueryPropertyGetter)(instance => property.GetValue(instance));
+            }
+            return getters;
+        }
+
+        private static string[] PropertyNames(Guid fieldId)
+        {
+            if (fieldId == InvariantFieldIds.Name) return new[] { "Name" };
+            if (fieldId == InvariantFieldIds.Color) return new[] { "Color" };
+            if (fieldId == InvariantFieldIds.Layer) return new[] { "LayerSerial", "LayerSerialNumber", "Layer" };
+            if (fieldId == InvariantFieldIds.LineStyle) return new[] { "LineStyleSerial", "LineStyleSerialNumber", "LineStyle" };
+            if (fieldId == InvariantFieldIds.FillColor) return new[] { "FillColor" };
+            if (fieldId == InvariantFieldIds.FillTransparency) return new[] { "FillTransparency" };
+            if (fieldId == InvariantFieldIds.FeatureCodes) return new[] { "FeatureCodes" };
+            return new string[0];
+        }
+    }
+}
