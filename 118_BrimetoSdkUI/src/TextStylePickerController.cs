@@ -12,6 +12,7 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UserInterface.Services;
 using Brimeto.Vce.UserInterface.ViewSupport;
+using Brimeto.Vce.Localization.StringResources;
 namespace Brimeto.Sdk.UI
 {
     [DesignerCategory(@"Brimeto Symphony")]

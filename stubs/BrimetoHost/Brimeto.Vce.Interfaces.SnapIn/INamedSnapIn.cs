@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
-    public interface INamedSnapIn
+    public interface INamedSnapIn : ISnapIn
     {
             string Name { get; }
         uint SerialNumber { get; }
