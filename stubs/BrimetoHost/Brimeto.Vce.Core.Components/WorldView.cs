@@ -19,5 +19,8 @@ namespace Brimeto.Vce.Core.Components
         {
             GraphicsCachePauseCount = pause ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
         }
+
+        /// <summary>Whether views draw every line solid, whatever its line style.</summary>
+        public bool ShowAllLinesAsSolid { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace CSDCoreLib
     /// <summary>The native coordinate-system library's imports; no function of it is called yet.</summary>
     public static class DllImports
     {
+        /// <summary>The serial number of the project's built-in solid line style.</summary>
+        public const int CmdSolidLineStyle = 11;
     }
 }

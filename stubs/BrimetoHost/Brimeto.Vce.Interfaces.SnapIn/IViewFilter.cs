@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.Interfaces.SnapIn.IViewFilter of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Interfaces.SnapIn
+{
+    /// <summary>A view filter: which layers and entity types a view shows.</summary>
+    public interface IViewFilter
+    {
+    }
+}
