@@ -79,7 +79,8 @@ namespace Brimeto.Vce.Core.Components
             {
                 var root = containers[MandatoryContainers.Root];
                 c = container == MandatoryContainers.WorldView ? (EntityContainerBase)root.Add<WorldView>()
-                    : container == MandatoryContainers.ProjectVariables ? root.Add<ProjectVariableCollection>() : root.Add<ProjectContainer>();
+                    : container == MandatoryContainers.ProjectVariables ? root.Add<ProjectVariableCollection>()
+                    : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>() : root.Add<ProjectContainer>();
                 containers[container] = c;
             }
             return c;

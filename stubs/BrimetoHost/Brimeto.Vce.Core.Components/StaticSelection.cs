@@ -21,5 +21,8 @@ namespace Brimeto.Vce.Core.Components
 
         public IEnumerator<ISnapIn> GetEnumerator() => serialNumbers.Select(s => Concordance?.Lookup(s)).Where(s => s != null).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public bool Contains(uint serialNumber) => serialNumbers.Contains(serialNumber);
+        public bool Remove(uint serialNumber) => serialNumbers.Remove(serialNumber);
     }
 }
