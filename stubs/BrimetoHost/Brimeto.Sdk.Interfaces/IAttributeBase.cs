@@ -13,5 +13,7 @@ namespace Brimeto.Sdk.Interfaces
         object Value { get; }
         void SetValue(object value);
         string GetFormattedValue();
+        /// <summary>The definition of the attribute in the feature library (null when it has none).</summary>
+        object Definition { get; }
     }
 }

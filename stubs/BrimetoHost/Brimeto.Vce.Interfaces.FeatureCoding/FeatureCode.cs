@@ -7,7 +7,7 @@ using Brimeto.Sdk.Interfaces;
 namespace Brimeto.Vce.Interfaces.FeatureCoding
 {
     /// <summary>A feature code and its attributes (name and value), as the host keeps them.</summary>
-    public class FeatureCode : IFeatureCode
+    public class FeatureCode : IFeatureCode, IAttributeContainer
     {
         private readonly List<IAttributeBase> attributes = new List<IAttributeBase>();
 
@@ -30,6 +30,7 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
             public object Value { get; private set; }
             public void SetValue(object value) => Value = value;
             public string GetFormattedValue() => Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
+            public object Definition => null;
         }
     }
 }

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
 {
     public interface IFeatureCodeAttributeSupportedPointLabel
     {
+        /// <summary>Serial numbers of the attribute definitions whose values the point's label leaves out.</summary>
+        uint[] IgnoredFeatureCodeAttributes { get; set; }
     }
 }
