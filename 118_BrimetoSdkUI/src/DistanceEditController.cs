@@ -543,7 +543,12 @@ namespace Brimeto.Sdk.UI
 
     public string IconToolTip
     {
-      get { return ControllerStrings.Brimeto_Vce_UI_Controls_DistanceEdit_ToolTip; }
+      get
+      {
+        return this.InputProject == null ?
+          ControllerStrings.Brimeto_Vce_UI_Controls_DistanceEdit_ToolTip_NoView :
+          ControllerStrings.Brimeto_Vce_UI_Controls_DistanceEdit_ToolTip;
+      }
     }
     #endregion
 
@@ -670,6 +675,11 @@ namespace Brimeto.Sdk.UI
         }
 
         string text = this.textbox.Text;
+        if (string.IsNullOrWhiteSpace(text))
+        {
+          throw new UnitsException(ControllerStrings.DistanceEdit_ValueRequired);
+        }
+
         string variableName = null;
         ProjectVariableCollection variables = null;
         bool fromVariable = false;

@@ -3,6 +3,7 @@ using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Geometry;
+using MemberCount = Brimeto.Vce.Interfaces.SnapIn.MemberCount;
 
 namespace Brimeto.Sdk.UI
 {
