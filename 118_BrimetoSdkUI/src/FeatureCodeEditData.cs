@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Core.Features;
+using Brimeto.Vce.Features;
 using Brimeto.Vce.Features.FeatureCoding;
 using Brimeto.Vce.Interfaces.SnapIn;
 

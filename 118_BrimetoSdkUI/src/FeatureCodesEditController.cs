@@ -5,6 +5,7 @@ using System.Linq;
 using Brimeto.Properties;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Features;
+using Brimeto.Vce.Features;
 using Brimeto.Vce.Features.FeatureCoding;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI.Controls.Symphony;

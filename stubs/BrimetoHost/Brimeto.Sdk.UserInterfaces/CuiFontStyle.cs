@@ -5,13 +5,13 @@ using System.Linq;
 
 namespace Brimeto.Sdk.UserInterfaces
 {
+    [System.Flags]
     public enum CuiFontStyle
     {
-        Bold,
-        Italic,
-        Regular,
-        Underline,
-        IsBold,
-        Normal,
+        Bold = 1,
+        Italic = 2,
+        Regular = 0,
+        Underline = 4,
+        Normal = Regular,
     }
 }

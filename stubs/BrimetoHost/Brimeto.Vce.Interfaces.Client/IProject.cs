@@ -25,5 +25,9 @@ namespace Brimeto.Vce.Interfaces.Client
         T Add<T>() where T : Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
         /// <summary>A service the host (or a part's dependency injector) provides for this project; null when none.</summary>
         T ResolveService<T>() where T : class;
+        /// <summary>The member of that serial number, or null.</summary>
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] { get; }
+        /// <summary>The project's identity.</summary>
+        System.Guid Guid { get; }
     }
 }

@@ -6,7 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Interfaces.FeatureCoding
 {
     /// <summary>A member that carries a feature code string and the feature codes it holds.</summary>
-    public interface IFeatureCodeHost
+    public interface IFeatureCodeHost : Brimeto.Vce.Interfaces.SnapIn.IUnique
     {
         string FeatureCode { get; set; }
         IFeatureCode[] FeatureCodes { get; }
