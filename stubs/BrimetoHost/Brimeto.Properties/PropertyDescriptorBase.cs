@@ -12,5 +12,20 @@ namespace Brimeto.Properties
         public delegate void SetData(object entity, object value, Project project);
 
         protected PropertyDescriptorBase(string name, Attribute[] attributes) : base(name, attributes) { }
+
+        /// <summary>An entity whose property the descriptor shows.</summary>
+        public class EntityInfo
+        {
+            public EntityInfo(object entity) { Entity = entity; }
+            public object Entity { get; }
+        }
+
+        /// <summary>The key of the property: descriptors of the same property of several entities share it.</summary>
+        public Guid PropertyKey { get; set; }
+
+        /// <summary>The entities whose property this descriptor shows.</summary>
+        public System.Collections.Generic.List<EntityInfo> Entities { get; } = new System.Collections.Generic.List<EntityInfo>();
+
+        public System.Collections.Generic.IEnumerable<EntityInfo> GetEntities() => Entities;
     }
 }

@@ -191,6 +191,18 @@ namespace Brimeto.Vce.Features.FeatureCoding
             {
                 public static CommonValueAttribute Instance { get; } = new CommonValueAttribute();
             }
+
+            public Attribute() { }
+
+            /// <summary>An attribute of a feature node made from a feature code's attribute, with how its value is found and its definition.</summary>
+            public Attribute(Brimeto.Sdk.Interfaces.IAttributeBase attribute, AttributeOperation operation, object definition)
+            {
+                Name = attribute?.Name;
+                AttributeType = attribute?.Type;
+                Value = attribute?.Value;
+                Operation = operation;
+                Definition = definition;
+            }
         }
     }
 }

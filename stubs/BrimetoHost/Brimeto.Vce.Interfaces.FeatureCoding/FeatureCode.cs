@@ -13,13 +13,21 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
 
         public FeatureCode(string code) { Code = code; }
 
-        public string Code { get; }
+        public string Code { get; set; }
         public IAttributeBase[] Attributes => attributes.ToArray();
 
         public FeatureCode WithAttribute(string name, string value)
         {
             attributes.Add(new Attribute(name, value));
             return this;
+        }
+
+        /// <summary>Adds an attribute (the stand-in keeps every attribute value as text, whatever its type).</summary>
+        public IAttributeBase Add(Brimeto.Vce.Interfaces.FeatureDefinitions.AttributeTypes type, string name, string value)
+        {
+            var attribute = new Attribute(name, value);
+            attributes.Add(attribute);
+            return attribute;
         }
 
         private class Attribute : IAttributeBase

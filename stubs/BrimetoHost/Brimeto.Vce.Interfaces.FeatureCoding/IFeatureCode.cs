@@ -6,7 +6,9 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
     /// <summary>A feature code given to a point, with its attributes.</summary>
     public interface IFeatureCode
     {
-        string Code { get; }
+        string Code { get; set; }
         IAttributeBase[] Attributes { get; }
+        /// <summary>Adds an attribute of the type, name and value given, and returns it.</summary>
+        IAttributeBase Add(Brimeto.Vce.Interfaces.FeatureDefinitions.AttributeTypes type, string name, string value);
     }
 }
