@@ -222,5 +222,48 @@ namespace Brimeto.Vce.Geometry.PolySeg
             bool On(Point3D o, Point3D u, Point3D q) => Math.Min(o.X, u.X) <= q.X && q.X <= Math.Max(o.X, u.X) && Math.Min(o.Y, u.Y) <= q.Y && q.Y <= Math.Max(o.Y, u.Y);
             return (d1 == 0 && On(c, d, a)) || (d2 == 0 && On(c, d, b)) || (d3 == 0 && On(a, b, c)) || (d4 == 0 && On(a, b, d));
         }
+
+        /// <summary>The nearest point on the line to a point, with the segment it lies on, its place along that segment (0 to 1),
+        /// its station, the direction of the line there, the distance off the line and the side the point lies on.</summary>
+        public bool FindPointFromPoint(Point3D point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double unitParameter, out Point3D onLine, out double station, out Vector3D slope, out double offset, out Side side)
+        {
+            segment = null; unitParameter = double.NaN; slope = Vector3D.Invalid; offset = double.NaN; side = Side.None;
+            if (!FindPointFromPoint(point, out onLine, out station) || Points.Count < 2) return false;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                double s0 = StationAt(i - 1), s1 = StationAt(i);
+                if (station > s1 + 1e-9 && i < Points.Count - 1) continue;
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                unitParameter = s1 == s0 ? 0 : (station - s0) / (s1 - s0);
+                segment.Slope(unitParameter, out slope);
+                offset = Point3D.Distance2D(point, onLine);
+                double cross = (Points[i].X - Points[i - 1].X) * (point.Y - Points[i - 1].Y) - (Points[i].Y - Points[i - 1].Y) * (point.X - Points[i - 1].X);
+                side = cross > 0 ? Side.Left : cross < 0 ? Side.Right : Side.None;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>Where the line (a profile: X the station, Y the elevation) crosses the X of the point: the segment and the point there.
+        /// located tells whether the X lies within the line's extent (false gives the nearer end).</summary>
+        public bool LocateX(Point3D point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out Point3D located, out bool withinLine)
+        {
+            segment = null; located = Point3D.Undefined; withinLine = false;
+            if (Points.Count < 2) return false;
+            for (int i = 1; i < Points.Count; i++)
+            {
+                var a = Points[i - 1]; var b = Points[i];
+                if ((point.X < Math.Min(a.X, b.X)) || (point.X > Math.Max(a.X, b.X))) continue;
+                double t = b.X == a.X ? 0 : (point.X - a.X) / (b.X - a.X);
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                located = Point3D.Lerp(a, b, t);
+                withinLine = true;
+                return true;
+            }
+            bool beforeStart = Math.Abs(point.X - Points[0].X) <= Math.Abs(point.X - Points[Points.Count - 1].X);
+            segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, beforeStart ? 0 : Points.Count - 2);
+            located = beforeStart ? Points[0] : Points[Points.Count - 1];
+            return false;
+        }
 }
 }
