@@ -36,9 +36,9 @@ namespace Brimeto.Sdk.UI
 
 		public void ShowPickingParameters()
 		{
-			// Runs before the visibility check, so the panel must exist once h returns; m_SmartPickingParameters is
+			// Runs before the visibility check, so the panel must exist once CreateSmartPickBox returns; m_SmartPickingParameters is
 			// used here without a null test.
-			h();
+			CreateSmartPickBox();
 			if (!m_SmartPickingParameters.Visible)
 			{
 				m_SmartPickingParameters.Show();
@@ -191,7 +191,7 @@ namespace Brimeto.Sdk.UI
 			set
 			{
 				aol = value;
-				f();
+				SetupController();
 				UpdateDisplay();
 			}
 		}

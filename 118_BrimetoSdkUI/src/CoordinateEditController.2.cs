@@ -120,7 +120,7 @@ namespace Brimeto.Sdk.UI
                     return;
                 }
                 Point3D position = obj.Position;
-                v(viewContainer, position, InputMethod.Graphical);
+                FormatResultsAndLeaveControl(viewContainer, position, InputMethod.Graphical);
                 return;
             }
             else if (this.IsStationView(sendingView))
@@ -144,7 +144,7 @@ namespace Brimeto.Sdk.UI
                         this.FormatResultsAndLeaveControl(viewContainer, point3D, InputMethod.Graphical);
                         return;
                     }
-                    this.al(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
+                    this.SetStatusMessage(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
                     return;
                 }
                 else
@@ -156,7 +156,7 @@ namespace Brimeto.Sdk.UI
                     // On a miss after the second click, the fixed position (-10, -10) is still
                     // passed on before the error is shown.
                     this.FormatResultsAndLeaveControl(viewContainer, new Point3D(-10.0, -10.0), InputMethod.Graphical);
-                    this.al(ControllerStrings.CoordinateEditor_NoImageInSearchWindowError);
+                    this.SetStatusMessage(ControllerStrings.CoordinateEditor_NoImageInSearchWindowError);
                     return;
                 }
             }

@@ -263,7 +263,7 @@ namespace Brimeto.Sdk.UI
 				m_CoordinateEditData.PointSerialNumber = 0u;
 				UpdateDisplay();
 				OnValueChanged(new ValueChangedEventArgs(currentInputMethod));
-				aj(relatedPoint);
+				OnPointSelected(relatedPoint);
 				DoAutomaticTab();
 			}
 		}
@@ -301,11 +301,11 @@ namespace Brimeto.Sdk.UI
 			// afterwards.
 			if (ProjectionPlaneTransform_Input)
 			{
-				processed = m_CoordinateEditData.ProcessResults(snappedValue, csd, project, relatedView.UCSToWorld, ak(project, ResultUCS, currentInputMethod));
+				processed = m_CoordinateEditData.ProcessResults(snappedValue, csd, project, relatedView.UCSToWorld, TransformationHasProjectedProperties(project, ResultUCS, currentInputMethod));
             }
             else
 			{
-				processed = m_CoordinateEditData.ProcessResults(snappedValue, csd, project, null, ak(project, null, currentInputMethod));
+				processed = m_CoordinateEditData.ProcessResults(snappedValue, csd, project, null, TransformationHasProjectedProperties(project, null, currentInputMethod));
                 m_CoordinateEditData.ResultUCS = relatedView.UCSToWorld;
 			}
 			if (!processed)
@@ -349,7 +349,7 @@ namespace Brimeto.Sdk.UI
 			}
 			UpdateDisplay();
 			OnValueChanged(new ValueChangedEventArgs(currentInputMethod));
-			aj(snappedPoint);
+			OnPointSelected(snappedPoint);
 			DoAutomaticTab();
 		}
 
@@ -404,7 +404,7 @@ namespace Brimeto.Sdk.UI
 				ivsp.CoordinateSystemDefinition,
 				AnchorPoint
 			};
-			return ((ISnapCategorySupport)sendingView).ProvideSnapMenuItems(SnappingCategory.CoordinateEditor, z, arg);
+			return ((ISnapCategorySupport)sendingView).ProvideSnapMenuItems(SnappingCategory.CoordinateEditor, OnSnapCoordinateProvided, arg);
 		}
 
 		private void Handle_ShowCursor(ICollection aperture, IViewSupportsCursor relatedView, Point pt, ShowCursorArgs e)

@@ -86,7 +86,7 @@ namespace Brimeto.Sdk.UI
                     throw new ArgumentNullException("value");
                 m_CoordinateEditData.CoordinateType = GetValidCoordinateTypes(value);
                 UpdateDisplay();
-                c();
+                SetIconImagePath();
             }
         }
         public ICoordinateSystemDefinition ResultCoordinateSystem
@@ -149,12 +149,12 @@ namespace Brimeto.Sdk.UI
                 }
                 catch (UnitsException ex)
                 {
-                    al(ex.Message);
+                    SetStatusMessage(ex.Message);
                 }
             }
             else
             {
-                al(StatusMessage);
+                SetStatusMessage(StatusMessage);
             }
         }
         public void ParseText()
@@ -183,7 +183,7 @@ namespace Brimeto.Sdk.UI
                     {
                         if (AllowedCStypes.Count > 0 && !AllowedCStypes.Contains(viewContainer.CoordinateSystemDefinition.CSType))
                         {
-                            al(ControllerStrings.Brimeto_Vce_UI_Controls_CoordinateEdit_CoordinateDefinitionNotSupported);
+                            SetStatusMessage(ControllerStrings.Brimeto_Vce_UI_Controls_CoordinateEdit_CoordinateDefinitionNotSupported);
                             return;
                         }
                         definition = viewContainer.CoordinateSystemDefinition;
@@ -193,7 +193,7 @@ namespace Brimeto.Sdk.UI
 
                 if (definition == null)
                 {
-                    al(ControllerStrings.Brimeto_Vce_UI_Controls_CoordinateEdit_CoordinateDefinitionNeeded);
+                    SetStatusMessage(ControllerStrings.Brimeto_Vce_UI_Controls_CoordinateEdit_CoordinateDefinitionNeeded);
                     return;
                 }
                 else
@@ -221,7 +221,7 @@ namespace Brimeto.Sdk.UI
 
                             if (errorMessage != string.Empty)
                             {
-                                al(errorMessage);
+                                SetStatusMessage(errorMessage);
                                 return;
                             }
                         }
@@ -233,7 +233,7 @@ namespace Brimeto.Sdk.UI
                         StatusMessage = string.Empty;
                         UpdateDisplay();
                         OnValueChanged(new ValueChangedEventArgs(InputMethod));
-                        aj(m_CoordinateEditData.GetCoordinate(InputProject));
+                        OnPointSelected(m_CoordinateEditData.GetCoordinate(InputProject));
                         return;
                     }
                     else
@@ -247,13 +247,13 @@ namespace Brimeto.Sdk.UI
                             StatusMessage = string.Empty;
                             UpdateDisplay();
                             OnValueChanged(new ValueChangedEventArgs(InputMethod.Mouse));
-                            aj(m_CoordinateEditData.GetCoordinate(InputProject));
+                            OnPointSelected(m_CoordinateEditData.GetCoordinate(InputProject));
                             InputMethod = InputMethod.None;
                             return;
                         }
                         else
                         {
-                            al(ControllerStrings.CoordEdit_ParseFailed);
+                            SetStatusMessage(ControllerStrings.CoordEdit_ParseFailed);
                             OnValueChanged(new ValueChangedEventArgs(InputMethod.Textbox));
                         }
                     }
@@ -261,13 +261,13 @@ namespace Brimeto.Sdk.UI
             }
             catch (UnitsException ex)
             {
-                al(ex.Message);
+                SetStatusMessage(ex.Message);
                 m_CoordinateEditData.CoordValues.Clear();
                 OnValueChanged(new ValueChangedEventArgs(InputMethod.Textbox));
             }
             catch (FormatException ex)
             {
-                al(ex.Message);
+                SetStatusMessage(ex.Message);
                 m_CoordinateEditData.CoordValues.Clear();
                 OnValueChanged(new ValueChangedEventArgs(InputMethod.Textbox));
             }
@@ -407,7 +407,7 @@ namespace Brimeto.Sdk.UI
         }
         private string GetPointIdText()
         {
-            return ap;
+            return m_ToolTip;
         }
         private ISnapIn[] FindPointStationCallback(IProject project, string pointID)
         {

@@ -17,6 +17,7 @@ using Brimeto.Vce.Interfaces.GraphicsModel;
 using Brimeto.Sdk.DataAccess.Storage.Coordinates;
 using Brimeto.Vce.Interfaces.Coordinates;
 using Brimeto.Vce.Interfaces.KeyIn;
+using Brimeto.Vce.Units;
 
 namespace Brimeto.Sdk.UI
 {
@@ -130,7 +131,7 @@ namespace Brimeto.Sdk.UI
       this.m_CoordinateEditData.StatusMessage = string.Empty;
       this.UpdateDisplay();
       this.OnValueChanged(new ValueChangedEventArgs(inputMethod));
-      this.SetCoordinateTextBox(this.m_CoordinateEditData.GetCoordinate(inputProject));
+      this.OnPointSelected(this.m_CoordinateEditData.GetCoordinate(inputProject));
     }
 
     public double GetCoordinateValue()
@@ -193,7 +194,7 @@ namespace Brimeto.Sdk.UI
         this.m_CoordinateEditData.StatusMessage = string.Empty;
         this.UpdateDisplay();
         this.OnValueChanged(new ValueChangedEventArgs(this.InputMethod));
-        this.SetCoordinateTextBox(this.m_CoordinateEditData.GetCoordinate(inputProject));
+        this.OnPointSelected(this.m_CoordinateEditData.GetCoordinate(inputProject));
       }
       else
       {
@@ -205,7 +206,7 @@ namespace Brimeto.Sdk.UI
 
     public void SetCoordinateValues(double[] Values, CoordinateType[] CoordTypes)
     {
-      this.m_CoordinateEditData.CoordinateType = CoordinateEditController.ShuffleCoordinateTypeArray(CoordTypes);
+      this.m_CoordinateEditData.CoordinateType = this.GetValidCoordinateTypes(CoordTypes);
       this.m_CoordinateEditData.CoordValues.Clear();
       // Only min(Values.Length, number of shuffled types) pairs are stored, and extra entries on
       // either side are ignored. For example, 3 values with 2 types store 2 pairs.
@@ -224,13 +225,13 @@ namespace Brimeto.Sdk.UI
         this.InputMethod = InputMethod.TEXT_BOX_INPUT;
         this.UpdateDisplay();
         this.OnValueChanged(new ValueChangedEventArgs(InputMethod.TEXT_BOX_INPUT));
-        this.SetCoordinateTextBox(this.Coordinate);
+        this.OnPointSelected(this.Coordinate);
       }
     }
 
     public void SetCoordinateValue(double Value, CoordinateType CoordType)
     {
-      this.m_CoordinateEditData.CoordinateType = CoordinateEditController.ShuffleCoordinateTypeArray(new CoordinateType[1]{ CoordType });
+      this.m_CoordinateEditData.CoordinateType = this.GetValidCoordinateTypes(new CoordinateType[1]{ CoordType });
       this.m_CoordinateEditData.CoordValues.Clear();
       // If shuffling returns an empty array, the values stay cleared and no refresh or event
       // follows.
@@ -271,7 +272,7 @@ namespace Brimeto.Sdk.UI
 
     public void AddCoordinateValue(double Value, CoordinateType CoordType)
     {
-      CoordinateType[] coordinateTypes = CoordinateEditController.ShuffleCoordinateTypeArray(new CoordinateType[1]{ CoordType });
+      CoordinateType[] coordinateTypes = this.GetValidCoordinateTypes(new CoordinateType[1]{ CoordType });
       // Types that shuffle to NoCoordinateType are ignored, with no change and no event. This
       // depends on the shuffle returning at least one element.
       if (coordinateTypes[0] == Brimeto.Vce.Interfaces.Units.CoordinateType.NoCoordinateType)

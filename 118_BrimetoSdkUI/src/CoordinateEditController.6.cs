@@ -85,7 +85,7 @@ namespace Brimeto.Sdk.UI
             internalControl.Controller.CoordinateData = m_CoordinateEditData;
             CoordinateController controller = internalControl.Controller;
             IProject project = InputProject;
-            Brimeto.Vce.Units.CoordinateFormatProperties formatProperties = aw;
+            Brimeto.Vce.Units.CoordinateFormatProperties formatProperties = MergedFormatProperties;
             CoordinateType[] coordinateTypes = m_CoordinateEditData.CoordinateType;
             ICoordinateSystemDefinition coordinateSystem = m_CoordinateEditData.ResultCoordinateSystem;
             // Prefer the result coordinate system and fall back to the input definition when no
@@ -484,7 +484,7 @@ namespace Brimeto.Sdk.UI
         /// </summary>
         public int TabsNeeded
         {
-            get { return k(); }
+            get { return GetFirstCoordinateFieldIndex(); }
             set { }
         }
 

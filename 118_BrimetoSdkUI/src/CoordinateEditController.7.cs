@@ -75,7 +75,7 @@ namespace Brimeto.Sdk.UI
 						if(!double.IsNaN(coordinateValue) && !double.IsNaN(coordinateValue2))
 						{
 							KeyedIn coordinate = new KeyedIn(CoordinateSystem, coordinateValue, coordinateValue2, CoordQuality.Invalid, double.NaN, CoordQuality.Invalid, coordinateValue3, CoordQuality.Invalid, EnabledStatus.FullyEnabled, DateTime.Now);
-							IResultCoordinate coordinate2 = CalcCoord(coordinate, CoordType.GridNEE, project);
+							IResultCoordinate coordinate2 = ConvertCoordinate(coordinate, CoordType.GridNEE, project);
 							if(coordinate2 == null)
 							{
 								return Point3D.Undefined;
@@ -410,7 +410,7 @@ namespace Brimeto.Sdk.UI
 				{
 					m_CoordValues.Add(comparisonArray[i], results[i]);
 				}
-				return UpdateControl(prj);
+				return CompleteResults(prj);
 			}
 
 			public bool ProcessResults(IPointLocation point, ICoordinateSystemDefinition csd, IProject prj)

@@ -448,15 +448,15 @@ namespace Brimeto.Sdk.UI
             }
 
             /// <summary>
-            /// A conversion delegate held in n, when set, replaces the built-in static conversion.
+            /// A conversion delegate held in m_ConvertCoordinate, when set, replaces the built-in static conversion.
             /// </summary>
             private IResultCoordinate ConvertCoordinate(ICoordinate coordinate, CoordType coordType, IProject project)
             {
-                if (n == null)
+                if (m_ConvertCoordinate == null)
                 {
-                    return CoordinateEditController.ConvertSingleCoordinate(coordinate, coordType, project);
+                    return CoordinateEditController.Convert_Coordinate(coordinate, coordType, project);
                 }
-                return n(coordinate, coordType, project);
+                return m_ConvertCoordinate(coordinate, coordType, project);
             }
             #endregion Methods
 

@@ -11,6 +11,7 @@ namespace Brimeto.Sdk.UI
   using Brimeto.Vce.Interfaces.Point;
   using Brimeto.Vce.Interfaces.SnapIn;
   using Brimeto.Vce.Interfaces.Units;
+  using UnitsCoordinateType = Brimeto.Vce.Interfaces.Units.CoordinateType;
 
   public partial class CoordinateEditController : ICustomControl, ICoordinateEditControl, IAllowCoordinateMouseInput,
                                                   IAllowTextBoxInput, IMouseInputProperties, IAllowAnchorPointInput,
@@ -26,8 +27,8 @@ namespace Brimeto.Sdk.UI
       {
         get
         {
-          return this.Contains(CoordinateType.Easting)
-                   ? (double)this[CoordinateType.Easting]
+          return this.Contains(UnitsCoordinateType.Easting)
+                   ? (double)this[UnitsCoordinateType.Easting]
                    : Double.NaN;
         }
       }
@@ -36,8 +37,8 @@ namespace Brimeto.Sdk.UI
       {
         get
         {
-          return this.Contains(CoordinateType.Elevation)
-                   ? (double)this[CoordinateType.Elevation]
+          return this.Contains(UnitsCoordinateType.Elevation)
+                   ? (double)this[UnitsCoordinateType.Elevation]
                    : Double.NaN;
         }
       }
@@ -46,8 +47,8 @@ namespace Brimeto.Sdk.UI
       {
         get
         {
-          return this.Contains(CoordinateType.Latitude)
-                   ? (double)this[CoordinateType.Latitude]
+          return this.Contains(UnitsCoordinateType.Latitude)
+                   ? (double)this[UnitsCoordinateType.Latitude]
                    : Double.NaN;
         }
       }
@@ -56,8 +57,8 @@ namespace Brimeto.Sdk.UI
       {
         get
         {
-          return this.Contains(CoordinateType.Longitude)
-                   ? (double)this[CoordinateType.Longitude]
+          return this.Contains(UnitsCoordinateType.Longitude)
+                   ? (double)this[UnitsCoordinateType.Longitude]
                    : Double.NaN;
         }
       }
@@ -66,8 +67,8 @@ namespace Brimeto.Sdk.UI
       {
         get
         {
-          return this.Contains(CoordinateType.Height)
-                   ? (double)this[CoordinateType.Height]
+          return this.Contains(UnitsCoordinateType.Height)
+                   ? (double)this[UnitsCoordinateType.Height]
                    : Double.NaN;
         }
       }
@@ -334,17 +335,17 @@ namespace Brimeto.Sdk.UI
           {
             switch (dim[ii])
             {
-              case CoordinateType.Easting:
-              case CoordinateType.Longitude:
-              case CoordinateType.Height:
-              case CoordinateType.GridX:
-              case CoordinateType.GeodesicX:
+              case UnitsCoordinateType.Easting:
+              case UnitsCoordinateType.Longitude:
+              case UnitsCoordinateType.Height:
+              case UnitsCoordinateType.GridX:
+              case UnitsCoordinateType.GeodesicX:
                 ret.X = dec_arr[ii];
                 break;
-              case CoordinateType.Northing:
-              case CoordinateType.Latitude:
-              case CoordinateType.GridY:
-              case CoordinateType.GeodesicY:
+              case UnitsCoordinateType.Northing:
+              case UnitsCoordinateType.Latitude:
+              case UnitsCoordinateType.GridY:
+              case UnitsCoordinateType.GeodesicY:
                 ret.Y = dec_arr[ii];
                 break;
               default:
@@ -681,7 +682,7 @@ namespace Brimeto.Sdk.UI
         {
           return elevation.ToString();
         }
-        return ((Brimeto.Vce.Units.Coordinate) this.m_Project.Units.Coordinate).Format(CoordinateType.Elevation, elevation);
+        return ((Brimeto.Vce.Units.Coordinate) this.m_Project.Units.Coordinate).Format(UnitsCoordinateType.Elevation, elevation);
       }
 
       public string[] FormatPolarVector(Vector3D delta)

@@ -6,7 +6,7 @@ using Brimeto.Vce.Interfaces.Client;
 namespace Brimeto.Sdk.UI
 {
 	// The state the name-mangled parts of this class keep under their own names, which no part declares, and the
-	// helpers they call that no part holds.
+	// transform its parts call that no part holds.
 	public partial class CoordinateEditController
 	{
 		private bool aol;                       // DisplayPointID
@@ -15,30 +15,21 @@ namespace Brimeto.Sdk.UI
 		private Point3D at = Point3D.Undefined; // SnappedPoint
 		private bool au;                        // OnlyAllowCursorInAnchorPointView
 		private bool av;                        // AutoTabInGrid
-		private Brimeto.Vce.Units.CoordinateFormatProperties aw;
-		private MouseInViewEventHandler an;     // MouseInViewUp
+		private MouseInViewEventHandler an;     // MouseInViewDown
 
-		/// <summary>Creates the picking parameters panel the first time it is asked for.</summary>
-		private void h()
+		/// <summary>
+		/// The transform a snapped or set point goes through before its values are stored: the point mapped by the UCS
+		/// the transform override gives for the project, UCS and input method; none without an override or its UCS.
+		/// </summary>
+		private Func<Point3D, Point3D> TransformationHasProjectedProperties(IProject project, Matrix4D ucs, InputMethod inputMethod)
 		{
-			if (m_SmartPickingParameters == null)
+			Matrix4D transform = m_AnchoredAtPointUCSRetrieverFunc?.Invoke(ucs, project, inputMethod);
+			if (transform == null)
 			{
-				m_SmartPickingParameters = m_SmartPickingParametersFunc?.Invoke();
+				return null;
 			}
+			return point => transform.TransformPoint(point);
 		}
-
-		/// <summary>The UCS a snapped point is taken in: the anchored-at-point retriever's, else the one given.</summary>
-		private Matrix4D ak(IProject project, Matrix4D ucs, InputMethod inputMethod)
-		{
-			return m_AnchoredAtPointUCSRetrieverFunc != null ? m_AnchoredAtPointUCSRetrieverFunc(ucs, project, inputMethod) : ucs;
-		}
-
-		/// <summary>Shows the message as the edit's status.</summary>
-		private void al(string message)
-		{
-			m_CoordinateEditData.StatusMessage = message;
-			UpdateDisplay();
-		}
-			private MouseInViewEventHandler ao;     // MouseInViewDown
-}
+		private MouseInViewEventHandler ao;     // MouseInViewUp
+	}
 }

@@ -56,12 +56,12 @@ namespace Brimeto.Sdk.UI
 			this.m_CursorsSubject = new Subject<ISimpleCursor[]>();
 			this.m_ValueChangedBySnapFeedbackImplementation = new ValueChangedBySnapFeedbackImplementation(this.m_Control);
 			object control2 = this.m_Control ?? this;
-			this.m_CustomControlController = new CustomControlControllerImplementation(control2, string.IsNullOrEmpty(controlName) ? ControllerStrings.Brimeto_Vce_UI_Controls_CoordinateEdit_Name : controlName, new Func<string>(this.GetDefaultControlName), this.m_TextBox, statusDisplay);
+			this.m_CustomControlController = new CustomControlControllerImplementation(control2, string.IsNullOrEmpty(controlName) ? ControllerStrings.Brimeto_Vce_UI_Controls_CoordinateEdit_Name : controlName, new Func<string>(this.GetPointIdText), this.m_TextBox, statusDisplay);
 			loaderAndUnloader.LoadedAction = (Action)Delegate.Combine(loaderAndUnloader.LoadedAction, new Action(this.Load));
 			loaderAndUnloader.UnloadedAction = (Action)Delegate.Combine(loaderAndUnloader.UnloadedAction, new Action(this.Unload));
-			this.m_TextBox.OnCtrlShiftDownAction = (Action)Delegate.Combine(this.m_TextBox.OnCtrlShiftDownAction, new Action(this.OnCtrlShiftDown));
-			this.m_TextBox.OnKeyDownAction = (Action)Delegate.Combine(this.m_TextBox.OnKeyDownAction, new Action(this.OnTextBoxKeyDown));
-			this.m_TextBox.OnTextChangedAction = (Action)Delegate.Combine(this.m_TextBox.OnTextChangedAction, new Action(this.OnTextChanged));
+			this.m_TextBox.OnCtrlShiftDownAction = (Action)Delegate.Combine(this.m_TextBox.OnCtrlShiftDownAction, new Action(this.ToggleDynamicPixelPickCursor));
+			this.m_TextBox.OnKeyDownAction = (Action)Delegate.Combine(this.m_TextBox.OnKeyDownAction, new Action(this.SelectTextboxInput));
+			this.m_TextBox.OnTextChangedAction = (Action)Delegate.Combine(this.m_TextBox.OnTextChangedAction, new Action(this.RequestTextboxParsing));
 			this.m_PictureBox.OnMouseClickAction = (Action<CuiModifierKeys>)Delegate.Combine(this.m_PictureBox.OnMouseClickAction, new Action<CuiModifierKeys>(this.IPictureBoxAdapterClick));
 			this.m_TextBox.OnEnterAction = (Action)Delegate.Combine(this.m_TextBox.OnEnterAction, new Action(this.TextBox_Enter));
 			this.m_TextBox.OnLeaveAction = (Action)Delegate.Combine(this.m_TextBox.OnLeaveAction, new Action(this.TextBox_Leave));
@@ -70,7 +70,7 @@ namespace Brimeto.Sdk.UI
 			this.m_MouseInput = mouseInput;
 			this.m_CoordinateMouseInput = new CoordinateMouseInputComponent(mouseInput, mouseInput, this, textBox, validate, this, loaderAndUnloader, clientSupport, control);
 			this.m_AnchorPointInput = new AnchoredAtPointMouseInputComponent(this, this, this, this, this, this, textBox, control, loaderAndUnloader, clientSupport, null, true);
-			this.m_MouseInput.ShowCursorAction = (Action<ICollection, IViewSupportsCursor, System.Drawing.Point, ShowCursorArgs>)Delegate.Combine(new Action<ICollection, IViewSupportsCursor, System.Drawing.Point, ShowCursorArgs>(this.UseDefaultCursorAction), this.m_MouseInput.ShowCursorAction);
+			this.m_MouseInput.ShowCursorAction = (Action<ICollection, IViewSupportsCursor, System.Drawing.Point, ShowCursorArgs>)Delegate.Combine(new Action<ICollection, IViewSupportsCursor, System.Drawing.Point, ShowCursorArgs>(this.Handle_ShowCursor), this.m_MouseInput.ShowCursorAction);
 			this.m_MouseInput.AllowContextMenuFuncs.Add(new Func<IViewSupportsCursor, bool>(this.DontRightClickUnlessFocus));
 			this.m_CoordinateEditData = new CoordinateEditController.CoordinateEditData(new CoordinateEditController.CoordinateEditData.ConvertCoordinateDelegate(this.ConvertCoordinate));
 			this.m_CoordinateEditData.CoordinateType = new CoordinateTypes[1];
@@ -81,8 +81,8 @@ namespace Brimeto.Sdk.UI
 			this.m_CoordinateDesignerProperties = new Brimeto.Sdk.Interfaces.UI.CoordinateDesignerProperties();
 			this.m_CursorViewInternal = null;
 			this.m_CoordinateEditData.ResultCoordinateSystem = null;
-			this.m_MouseInput.MouseMoveInViewAction = (Action<IViewSupportsCursor, IMouseEventArgsAdapter>)Delegate.Combine(new Action<IViewSupportsCursor, IMouseEventArgsAdapter>(this.MouseMoveInView), this.m_MouseInput.MouseMoveInViewAction);
-			this.m_MouseInput.MouseDownInViewAction = (Action<IViewSupportsCursor, IMouseEventArgsAdapter>)Delegate.Combine(this.m_MouseInput.MouseDownInViewAction, new Action<IViewSupportsCursor, IMouseEventArgsAdapter>(this.MouseDownInView));
+			this.m_MouseInput.MouseMoveInViewAction = (Action<IViewSupportsCursor, IMouseEventArgsAdapter>)Delegate.Combine(new Action<IViewSupportsCursor, IMouseEventArgsAdapter>(this.UpdateCursorView), this.m_MouseInput.MouseMoveInViewAction);
+			this.m_MouseInput.MouseDownInViewAction = (Action<IViewSupportsCursor, IMouseEventArgsAdapter>)Delegate.Combine(this.m_MouseInput.MouseDownInViewAction, new Action<IViewSupportsCursor, IMouseEventArgsAdapter>(this.RaiseMouseInView));
 			this.m_ResultTypeDuringSnap = default(PickerType);
 			this.m_PickerTypeForLastPickAttempt = this.m_SmartPickingUtilities.PickType;
 			this.m_AngleCursorChordPoint = Point3D.Undefined;
@@ -457,7 +457,7 @@ namespace Brimeto.Sdk.UI
 			}
 			if (this.m_InCoordinateInput)
 			{
-				((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.StandardCoordinateController(this);
+				((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.SimpleCoordinateController(this);
 				return;
 			}
 			if (this.m_CoordinateEditData.CoordinateType.Length == 1)
@@ -467,7 +467,7 @@ namespace Brimeto.Sdk.UI
 					((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.GridCoordinateController(this);
 					return;
 				}
-				((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.CoordinateController2d(this);
+				((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.StationCoordinateController(this);
 				return;
 			}
 			else
@@ -482,7 +482,7 @@ namespace Brimeto.Sdk.UI
 					((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.GridCoordinateController(this);
 					return;
 				}
-				((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.CoordinateController4d(this);
+				((ICoordinateEditControlInternal)this).Controller = new CoordinateEditController.AlignmentPIsCoordinateController(this);
 				return;
 			}
 		}
@@ -511,7 +511,7 @@ namespace Brimeto.Sdk.UI
 			if (this.m_SmartPickingParameters == null || !this.m_SmartPickingParameters.Visible)
 			{
 				this.m_SmartPickingParameters = this.m_SmartPickingParametersFunc();
-				this.m_SmartPickingParameters.ComboModeChangedAction = (Action)Delegate.Combine(this.m_SmartPickingParameters.ComboModeChangedAction, new Action(this.SmartPickUI_ComboModeChanged));
+				this.m_SmartPickingParameters.ComboModeChangedAction = (Action)Delegate.Combine(this.m_SmartPickingParameters.ComboModeChangedAction, new Action(this.StorePickerTypeAndFocus));
 			}
 		}
 

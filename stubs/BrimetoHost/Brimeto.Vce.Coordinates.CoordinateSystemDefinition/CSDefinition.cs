@@ -53,5 +53,16 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             double longitude = OriginLongitude + grid.X / (EarthRadius * System.Math.Cos(OriginLatitude));
             return new Brimeto.Vce.Geometry.Point3D(longitude, latitude, grid.Z);
         }
-    }
+    
+        /// <summary>Converts coordinates between the grid of the definition and geodetic positions.</summary>
+        public ITransformer ITransformer => new CSDTransformer(this);
+
+        /// <summary>Longitude X, latitude Y (radians) and height Z as a grid position: the inverse of GridToGeodetic.</summary>
+        public Brimeto.Vce.Geometry.Point3D GeodeticToGrid(Brimeto.Vce.Geometry.Point3D geodetic)
+        {
+            double northing = (geodetic.Y - OriginLatitude) * EarthRadius;
+            double easting = (geodetic.X - OriginLongitude) * EarthRadius * System.Math.Cos(OriginLatitude);
+            return new Brimeto.Vce.Geometry.Point3D(easting, northing, geodetic.Z);
+        }
+}
 }

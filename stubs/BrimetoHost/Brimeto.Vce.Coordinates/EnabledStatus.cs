@@ -5,5 +5,6 @@ namespace Brimeto.Vce.Coordinates
     {
         Enabled,
         Disabled,
+        FullyEnabled,
     }
 }

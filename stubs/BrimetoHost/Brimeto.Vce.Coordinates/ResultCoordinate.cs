@@ -6,7 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A coordinate of a point: two horizontal values and a height, each with a quality, in a system.</summary>
-    public class ResultCoordinate : ICoordinate
+    public class ResultCoordinate : ICoordinate, Brimeto.Vce.Interfaces.Point.IResultCoordinate
     {
         public ResultCoordinate(CoordSystem system, double first, double second, CoordQuality horizontalQuality, double third, CoordQuality verticalQuality, CoordComponentType components)
         {

@@ -11,5 +11,18 @@ namespace Brimeto.Vce.Core
     {
         /// <summary>The project a member belongs to.</summary>
         public static Brimeto.Vce.Core.Components.Project GetHostProject(ISnapIn snapIn) => (Brimeto.Vce.Core.Components.Project)snapIn.FindProject();
-    }
+    
+        /// <summary>The members of the container (and of the containers among them) of the given type.</summary>
+        public static IEnumerable<T> FindEntities<T>(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
+        {
+            var found = new List<T>();
+            if (container == null) return found;
+            foreach (ISnapIn member in container)
+            {
+                if (member is T t) found.Add(t);
+                if (member is Brimeto.Vce.Interfaces.SnapIn.IMemberManagement inner && !ReferenceEquals(inner, container)) found.AddRange(FindEntities<T>(inner));
+            }
+            return found;
+        }
+}
 }

@@ -6,5 +6,21 @@ namespace Brimeto.Vce.Geometry
     public static class Line3D
     {
         public static double Length(ref Point3D from, ref Point3D to) => new Vector3D(from, to).Length;
-    }
+    
+        /// <summary>The parameter of the point's foot on the line start + t * direction.</summary>
+        public static double TAtPoint(ref Point3D start, ref Vector3D direction, ref Point3D point)
+        {
+            double length2 = direction.X * direction.X + direction.Y * direction.Y + direction.Z * direction.Z;
+            if (!(length2 > 0)) return 0.0;
+            return ((point.X - start.X) * direction.X + (point.Y - start.Y) * direction.Y + (point.Z - start.Z) * direction.Z) / length2;
+        }
+
+        /// <summary>The foot of the perpendicular from the point onto the line through from and to.</summary>
+        public static void ProjectPointOnLine(ref Point3D from, ref Point3D to, ref Point3D point, out Point3D foot)
+        {
+            var direction = new Vector3D(from, to);
+            double t = TAtPoint(ref from, ref direction, ref point);
+            foot = new Point3D(from.X + t * direction.X, from.Y + t * direction.Y, from.Z + t * direction.Z);
+        }
+}
 }

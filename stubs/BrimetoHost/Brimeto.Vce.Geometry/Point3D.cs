@@ -91,5 +91,7 @@ namespace Brimeto.Vce.Geometry
         public Vector3D ToVector3D() => new Vector3D(X, Y, Z);
         public static bool IsDuplicate3D(ref Point3D a, ref Point3D b, double tolerance) => Distance(a, b) <= tolerance;
         public Point3D(Vector3D v) { X = v.X; Y = v.Y; Z = v.Z; }
+        public static double Distance(ref Point3D a, ref Point3D b) => Distance(a, b);
+        public static bool IsDuplicate2D(ref Point3D a, ref Point3D b) => Distance2D(a, b) <= 1e-6;
 }
 }

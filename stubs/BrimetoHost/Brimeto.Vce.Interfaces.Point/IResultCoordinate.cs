@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Point
 {
-    public interface IResultCoordinate
+    public interface IResultCoordinate : Brimeto.Vce.Coordinates.ICoordinate
     {
     }
 }
