@@ -322,7 +322,7 @@ namespace Brimeto.Sdk.UI
       else if (view.UCSToWorld == null)
       {
         // View UCS is unknown: only an identity locked UCS is accepted
-        if (coordinateMouseInput.LockedUCS.IsIdentity())
+        if (coordinateMouseInput.LockedUCS.IsIdentity)
           return false;
         else
           return true;

@@ -84,7 +84,7 @@ namespace Brimeto.Sdk.UI
             }
             // Observers receive every mouse-up first. Input continues only when no button flag is
             // set and Control is not the sole modifier.
-            if (e.Button != eMouseButtons.None || sendingView.VceModifierKeys == ModifierKeys.Control)
+            if (e.Button != eMouseButtons.None || sendingView.VceModifierKeys == VceModifierKeys.Control)
             {
                 return;
             }
@@ -295,7 +295,7 @@ namespace Brimeto.Sdk.UI
             SnapMode snapMode = SnapMode.Never;
             uint num = 0;
             // Only releases that include Button1 are treated as point input.
-            if ((e.Buttons & eDigitizerButtons.Button1) == 0)
+            if ((e.Buttons & DigitizerButtons.Pick) == 0)
             {
                 return;
             }

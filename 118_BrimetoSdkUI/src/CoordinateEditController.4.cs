@@ -12,7 +12,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.Point;
-using Brimeto.Vce.Interfaces.Point.Helpers;
+using static Brimeto.Vce.Interfaces.Point.Helpers;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Units;

@@ -149,7 +149,7 @@ namespace Brimeto.Sdk.UI
                     // Row 2 is taken as the plane normal. The dot product is a true distance only
                     // if that row is unit length.
                     Vector3D normal = ResultUCS.Row(2);
-                    Point3D origin = ResultUCS.Translate;
+                    Point3D origin = (Point3D)ResultUCS.Translate;
                     Vector3D originVector = origin.ToVector3D();
                     // Example: origin (10, 5, 3) with normal (0, 0, 1) gives an offset of 3.
                     offset = originVector.X * normal.X + originVector.Y * normal.Y + originVector.Z * normal.Z;

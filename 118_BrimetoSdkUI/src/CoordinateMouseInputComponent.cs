@@ -6,6 +6,7 @@ using System.Threading;
 using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Vce.License;
 
+using Brimeto.Vce.Alignment.Parameters;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
@@ -108,13 +109,13 @@ namespace Brimeto.Sdk.UI
         if (viewUCS != null)
         {
           //For 3d Views
-          if (Brimeto.Vce.ForeignCad.UCSHelper.GetUcsTiltToEachOther(entityNormal, viewUCS) != Brimeto.Vce.ForeignCad.UCSHelper.Tilt.Tilted)
+          if (Brimeto.Vce.ForeignCad.UCSHelper.GetUcsTiltToEachOther(entityNormal, viewUCS) != Brimeto.Vce.ForeignCad.UCSHelper.UcsTilt.Tilted)
             return true;
         }
         else
         {
           //UCS has not been defined for 2d Views.
-          if (Brimeto.Vce.ForeignCad.UCSHelper.GetUcsTiltToWorld(entityNormal) != Brimeto.Vce.ForeignCad.UCSHelper.Tilt.Tilted)
+          if (Brimeto.Vce.ForeignCad.UCSHelper.GetUcsTiltToWorld(entityNormal) != Brimeto.Vce.ForeignCad.UCSHelper.UcsTilt.Tilted)
             return true;
         }
 

@@ -41,7 +41,7 @@ namespace Brimeto.Sdk.UI
 
             if ((value as string) != null)
             {
-                char[] delimiters = new char[2]{ (char)CSDSystemAndZoneProperties.Delimiter_CtrlForValidSpecialChars ,Constant.CR};
+                char[] delimiters = new char[2]{ Constant.ArrayDelimiter ,Constant.CR};
 
                 // Convert the delimited string to a list of CursorStyle
                 string[] cursors = ((string)value).Split(delimiters);

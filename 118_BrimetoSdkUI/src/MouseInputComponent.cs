@@ -882,7 +882,7 @@ namespace Brimeto.Sdk.UI
       if (renderedModel != null)
       {
         
-        Brimeto.Vce.Graphics.IQueryCache queryCache = renderedModel.QueryCache;
+        IQueryCache queryCache = renderedModel.QueryCache;
         
         if (queryCache != null)
         {
@@ -943,7 +943,7 @@ namespace Brimeto.Sdk.UI
       if (renderedModel != null)
       {
         
-        Brimeto.Vce.Graphics.IQueryCache queryCache = renderedModel.QueryCache;
+        IQueryCache queryCache = renderedModel.QueryCache;
         
         if (queryCache != null)
         {

@@ -822,7 +822,7 @@ namespace Brimeto.Sdk.UI
                 return false;
             if (view.UCSToWorld == null)
             {
-                if (LockedUCS.IsIdentity())
+                if (LockedUCS.IsIdentity)
                     return false;
                 return true;
             }

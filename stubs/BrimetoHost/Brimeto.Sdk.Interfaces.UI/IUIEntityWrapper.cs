@@ -11,5 +11,7 @@ namespace Brimeto.Sdk.Interfaces.UI
             ISnapIn Entity { get; }
         string Description { get; }
         string TypeDescription { get; }
+        /// <summary>The picture shown next to the entity.</summary>
+        Brimeto.Sdk.UserInterfaces.IRasterBitmap Image { get; }
 }
 }

@@ -102,5 +102,6 @@ namespace Brimeto.Vce.Geometry
         /// <summary>Angle turning from a to b about the normal, radians in (-pi, pi], counter-clockwise seen from the normal's tip.</summary>
         public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b, Vector3D normal)
             => Math.Atan2(DotProduct(normal.Direction, CrossProduct(a, b)), DotProduct(a, b));
+        public Vector3D ToVector3D() => this;
 }
 }

@@ -1,0 +1,40 @@
+// Stand-in for Brimeto.Vce.Interfaces.Point.Helpers of the host application's SDK: comparisons of point IDs and names.
+// (The namespace of the same name the parts import is declared in stubs/BrimetoHostNamespaces.)
+using System;
+using System.Text.RegularExpressions;
+
+namespace Brimeto.Vce.Interfaces.Point
+{
+    public static class Helpers
+    {
+        private static readonly Regex Parts = new Regex(@"\d+|\D+");
+
+        /// <summary>
+        /// Orders two IDs the way people read them: runs of digits by their number, other text case-insensitively,
+        /// so "P2" comes before "P10".
+        /// </summary>
+        public static int CompareId(string x, string y)
+        {
+            if (ReferenceEquals(x, y)) return 0;
+            if (x == null) return -1;
+            if (y == null) return 1;
+            MatchCollection a = Parts.Matches(x), b = Parts.Matches(y);
+            for (int i = 0; i < Math.Min(a.Count, b.Count); i++)
+            {
+                string p = a[i].Value, q = b[i].Value;
+                int result;
+                if (char.IsDigit(p[0]) && char.IsDigit(q[0]))
+                {
+                    string pn = p.TrimStart('0'), qn = q.TrimStart('0');
+                    result = pn.Length != qn.Length ? pn.Length.CompareTo(qn.Length) : string.CompareOrdinal(pn, qn);
+                }
+                else
+                {
+                    result = string.Compare(p, q, StringComparison.OrdinalIgnoreCase);
+                }
+                if (result != 0) return result;
+            }
+            return a.Count.CompareTo(b.Count);
+        }
+    }
+}

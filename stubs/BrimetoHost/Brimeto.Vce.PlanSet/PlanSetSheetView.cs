@@ -1,0 +1,20 @@
+// Stand-in for Brimeto.Vce.PlanSet.PlanSetSheetView of the host application's SDK: a sheet of a plan set, in its place in the plan set's order.
+using Brimeto.Vce.Core;
+
+namespace Brimeto.Vce.PlanSet
+{
+    public class PlanSetSheetView : EntityBase, ISheetSortOrder
+    {
+        public PlanSetSheetView(uint serialNumber) : base(serialNumber) { }
+
+        public int Level { get; set; }
+        public int SortRank { get; set; }
+
+        /// <summary>Orders two sheets by rank, then by level.</summary>
+        public static int ICompareHelper(ISheetSortOrder x, ISheetSortOrder y)
+        {
+            int result = x.SortRank.CompareTo(y.SortRank);
+            return result != 0 ? result : x.Level.CompareTo(y.Level);
+        }
+    }
+}
