@@ -225,7 +225,7 @@ namespace Brimeto.Sdk.UI
                      clickLocation, anchorPoint, (Vce.Interfaces.IGiveCameraContext)sendingView, out snapPoint, out snapMode, out snappedTo);
                 }
                 // Holding Shift ignores a running snap match and drops to the Anywhere fallback.
-                if (foundMatch && sendingView.VceModifierKeys != Vce.Interfaces.VceModifierKeys.Shift)
+                if (foundMatch && sendingView.VceModifierKeys != VceModifierKeys.Shift)
                 {
                     if (AnchorPoint != null)
                     {

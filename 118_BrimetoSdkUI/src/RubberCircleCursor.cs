@@ -36,7 +36,7 @@ namespace Brimeto.Sdk.UI
             CircleDrawingInstruction instruction = null;
             IViewBase baseView = view as IViewBase;
             if (baseView != null &&
-                baseView.CacheType == MessagingObject.CacheType.SelectionRedisplay)
+                baseView.CacheType == Brimeto.Vce.Graphics.GraphicCacheType.SelectionRedisplay)
             {
                 int x = anchor.X - end.X;
                 int y = anchor.Y - end.Y;

@@ -40,7 +40,7 @@ namespace Brimeto.Sdk.UI
 			{
 				// In frame mode the anchor is joined to the mouse by a line; in any other mode a
 				// box is drawn instead.
-				if (view.LeftMouseOperation == RubberBandOperation.RubberBandFrame)
+				if (view.LeftMouseOperation == Brimeto.Vce.Graphics.LeftMouseModeType.RubberBandFrame)
 				{
 					// The anchor is held in project coordinates and converted to page coordinates
 					// on each redraw, so it tracks panning and zooming.

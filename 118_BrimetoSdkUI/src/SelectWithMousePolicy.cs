@@ -256,7 +256,7 @@ namespace Brimeto.Sdk.UI
                     // with an arbitrarily small area to avoid this problem, but treat it differently to form a pick.
                     if (Math.Abs(delta.X) > pickAperture || Math.Abs(delta.Y) > pickAperture)
                     {
-                        if (messagingView.LeftMouseOperation == eLeftMouseOperations.PolyGonSelectionBoundary)
+                        if (messagingView.LeftMouseOperation == LeftMouseModeType.PolyGonSelectionBoundary)
                         {
                             messagingView.PolygonSelectionStarted = true;
                         }
@@ -290,7 +290,7 @@ namespace Brimeto.Sdk.UI
                     else
                     {
                         // A user wants to use a polygon boundary to select then we can't create a selection set yet, these are done on LeftMouseOperations=Balloon and Select
-                        if (messagingView.LeftMouseOperation == eLeftMouseOperations.PolyGonSelectionBoundary)
+                        if (messagingView.LeftMouseOperation == LeftMouseModeType.PolyGonSelectionBoundary)
                         {
                             messagingView.PolygonSelectionStarted = false;
                         }

@@ -22,5 +22,6 @@ namespace Brimeto.Sdk.Interfaces.UI
         void DrawCubicBezierCurve(Point3D start, Point3D control1, Point3D control2, Point3D end);
         void DrawEllipticArc(Point3D center, Point3D majorAxis, Point3D minorAxis, double startAngle, double endAngle);
             void DrawLine(Point3D[] points, int width, bool dashed);
+        void DrawLine(Point[] points, int width, bool dashed);
 }
 }

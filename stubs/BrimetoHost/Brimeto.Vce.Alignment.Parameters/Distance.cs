@@ -12,7 +12,7 @@ namespace Brimeto.Vce.Alignment.Parameters
         public double Value { get; set; }
         public static explicit operator Distance(double value) => new Distance(value);
         public static explicit operator double(Distance distance) => distance.Value;
-            /// <summary>The largest distance there is.</summary>
+        /// <summary>The largest distance there is.</summary>
         public const double MaximumValue = double.MaxValue;
-}
+    }
 }

@@ -53,7 +53,7 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             double longitude = OriginLongitude + grid.X / (EarthRadius * System.Math.Cos(OriginLatitude));
             return new Brimeto.Vce.Geometry.Point3D(longitude, latitude, grid.Z);
         }
-    
+
         /// <summary>Converts coordinates between the grid of the definition and geodetic positions.</summary>
         public ITransformer ITransformer => new CSDTransformer(this);
 
@@ -64,5 +64,5 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             double easting = (geodetic.X - OriginLongitude) * EarthRadius * System.Math.Cos(OriginLatitude);
             return new Brimeto.Vce.Geometry.Point3D(easting, northing, geodetic.Z);
         }
-}
+    }
 }

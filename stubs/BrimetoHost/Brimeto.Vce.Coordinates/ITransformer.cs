@@ -7,11 +7,11 @@ namespace Brimeto.Vce.Coordinates
 {
     public interface ITransformer
     {
-            /// <summary>The coordinate in the kind asked.</summary>
+        /// <summary>The coordinate in the kind asked.</summary>
         Brimeto.Vce.Interfaces.Point.IResultCoordinate Transform(ICoordinate source, CoordType outType);
         /// <summary>WGS84 Earth-centred X, Y, Z (meters) as latitude, longitude (radians) and ellipsoid height.</summary>
         Brimeto.Vce.Interfaces.Point.IResultCoordinate GetWGS84LLHFromWGS84XYZ(double[] xyz);
         /// <summary>A WGS84 latitude, longitude and height as Earth-centred X, Y, Z.</summary>
         double[] GetWGS84XYZFromWGS84LLH(ICoordinate llh);
-}
+    }
 }

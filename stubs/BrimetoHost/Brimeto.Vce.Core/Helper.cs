@@ -11,7 +11,7 @@ namespace Brimeto.Vce.Core
     {
         /// <summary>The project a member belongs to.</summary>
         public static Brimeto.Vce.Core.Components.Project GetHostProject(ISnapIn snapIn) => (Brimeto.Vce.Core.Components.Project)snapIn.FindProject();
-    
+
         /// <summary>The members of the container (and of the containers among them) of the given type.</summary>
         public static IEnumerable<T> FindEntities<T>(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
         {
@@ -24,5 +24,5 @@ namespace Brimeto.Vce.Core
             }
             return found;
         }
-}
+    }
 }

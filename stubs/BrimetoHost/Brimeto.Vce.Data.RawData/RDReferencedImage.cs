@@ -9,7 +9,7 @@ namespace Brimeto.Vce.Data.RawData
     public class RDReferencedImage : RDStation
     {
         public RDReferencedImage(uint serialNumber) : base(serialNumber) { }
-    
+
         /// <summary>The station the image was taken from.</summary>
         public RDStation Station { get; set; }
 
@@ -24,5 +24,5 @@ namespace Brimeto.Vce.Data.RawData
             => new Brimeto.Vce.Geometry.Vector3D(rowColumn.Y - Width / 2.0, FocalLength, Height / 2.0 - rowColumn.X);
 
         public Brimeto.Vce.Geometry.Vector3D LensPosition() => LensOffset;
-}
+    }
 }

@@ -5,8 +5,8 @@ namespace Brimeto.Vce.Data.RawData
     public class RDStation : RDPoint
     {
         public RDStation(uint serialNumber) : base(serialNumber) { }
-    
+
         /// <summary>Where the instrument stood and how it was turned: instrument coordinates to world coordinates.</summary>
         public Brimeto.Vce.Geometry.Matrix4D InstrumentToWorld { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
-}
+    }
 }

@@ -6,7 +6,7 @@ namespace Brimeto.Vce.Geometry
     public static class Line3D
     {
         public static double Length(ref Point3D from, ref Point3D to) => new Vector3D(from, to).Length;
-    
+
         /// <summary>The parameter of the point's foot on the line start + t * direction.</summary>
         public static double TAtPoint(ref Point3D start, ref Vector3D direction, ref Point3D point)
         {
@@ -22,5 +22,5 @@ namespace Brimeto.Vce.Geometry
             double t = TAtPoint(ref from, ref direction, ref point);
             foot = new Point3D(from.X + t * direction.X, from.Y + t * direction.Y, from.Z + t * direction.Z);
         }
-}
+    }
 }

@@ -30,5 +30,19 @@ namespace Brimeto.Vce.Geometry
             location.parameter = t;
             return true;
         }
+
+        /// <summary>
+        /// Plane coordinates to world coordinates for the plane through the origin with the given normal: its rows
+        /// are the plane's X and Y axes and the normal (X level where the normal allows).
+        /// </summary>
+        public static Matrix4D GetTransformMatrix(Vector3D normal)
+        {
+            Vector3D z = normal.Direction;
+            Vector3D x = Vector3D.CrossProduct(Vector3D.ZAxis, z);
+            if (!(x.Length > 1e-12)) x = Vector3D.XAxis;
+            x = x.Direction;
+            Vector3D y = Vector3D.CrossProduct(z, x).Direction;
+            return new Matrix4D(x.X, x.Y, x.Z, 0, y.X, y.Y, y.Z, 0, z.X, z.Y, z.Z, 0, 0, 0, 0, 1);
+        }
     }
 }

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Graphics
 {
     public class GraphicCacheType
     {
+        /// <summary>The cache that redraws the selection.</summary>
+        public static readonly GraphicCacheType SelectionRedisplay = new GraphicCacheType();
     }
 }

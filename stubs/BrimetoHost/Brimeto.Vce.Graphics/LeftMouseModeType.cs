@@ -7,5 +7,9 @@ namespace Brimeto.Vce.Graphics
 {
     public class LeftMouseModeType
     {
+        /// <summary>The left mouse draws a polygon that bounds a selection.</summary>
+        public static readonly LeftMouseModeType PolyGonSelectionBoundary = new LeftMouseModeType();
+        /// <summary>The left mouse drags a rubber-band frame.</summary>
+        public static readonly LeftMouseModeType RubberBandFrame = new LeftMouseModeType();
     }
 }

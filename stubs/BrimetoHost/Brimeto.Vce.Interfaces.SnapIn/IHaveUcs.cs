@@ -7,7 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IHaveUcs
     {
-            /// <summary>The normal of the plane the entity lies in.</summary>
+        /// <summary>The normal of the plane the entity lies in.</summary>
         Brimeto.Vce.Geometry.Vector3D Normal { get; }
-}
+    }
 }

@@ -4,5 +4,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     /// <summary>A selection of project entities.</summary>
     public interface ISelectionOfEntities
     {
+        /// <summary>Empties the selection.</summary>
+        void Clear();
     }
 }

@@ -94,9 +94,9 @@ namespace Brimeto.Vce.Units
             double radians = degrees * Math.PI / 180;
             return negative ? -radians : radians;
         }
-    
+
         /// <summary>Writes each value as the component of its type.</summary>
         public string[] Format(CoordinateType[] types, double[] values, CoordinateFormatProperties properties = null)
             => types.Select((type, i) => Format(type, values[i], properties)).ToArray();
-}
+    }
 }
