@@ -179,8 +179,8 @@ namespace Brimeto.Sdk.UI
                 var pointOnPage = new Point3D(e.X, e.Y);
                 switch (sendingView.VceModifierKeys)
                 {
-                    case eKeys.Shift:
-                    case eKeys.Control | eKeys.Shift:
+                    case VceModifierKeys.Shift:
+                    case VceModifierKeys.Control | VceModifierKeys.Shift:
                         break;
                     default:
                         // start the selection at the point picked with the mouse button.
@@ -668,13 +668,13 @@ namespace Brimeto.Sdk.UI
         {
             var combination = SelectionCombiningOperators.Replace;
 
-            eKeys mods = sendingView.VceModifierKeys;
+            VceModifierKeys mods = sendingView.VceModifierKeys;
 
-            if ((mods & (eKeys.Control | eKeys.Shift)) != 0)
+            if ((mods & (VceModifierKeys.Control | VceModifierKeys.Shift)) != 0)
             {
                 m_AssumeCtrlAtStart = false;
 
-                if ((mods & eKeys.Alt) != 0)
+                if ((mods & VceModifierKeys.Alt) != 0)
                 {
                     combination = SelectionCombiningOperators.Remove;
                 }
@@ -685,7 +685,7 @@ namespace Brimeto.Sdk.UI
             }
             else
             {
-                if ((mods & eKeys.Alt) != 0)
+                if ((mods & VceModifierKeys.Alt) != 0)
                 {
                     combination = SelectionCombiningOperators.XOr;
                     m_AssumeCtrlAtStart = false;

@@ -21,14 +21,14 @@ namespace Brimeto.Vce.Core.Query
             return getters;
         }
 
-        /// <summary>The field's getter for the type and, when inheriting, for every loaded type derived from it.</summary>
-        public static IDictionary BuildFieldGetterDictionary(Guid fieldId, Type type, bool inheriting)
+        /// <summary>The field's getter for the types and, when inheriting, for every loaded type derived from one of them.</summary>
+        public static IDictionary BuildFieldGetterDictionary(Guid fieldId, Type[] types, bool inheriting)
         {
-            if (!inheriting) return BuildFieldGetterDictionary(fieldId, type);
+            if (!inheriting) return BuildFieldGetterDictionary(fieldId, types);
             Type[] derived = AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(assembly => { try { return assembly.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => !t.IsAbstract && type.IsAssignableFrom(t))
-                .Concat(new[] { type })
+                .Where(t => !t.IsAbstract && types.Any(type => type.IsAssignableFrom(t)))
+                .Concat(types)
                 .Distinct()
                 .ToArray();
             return BuildFieldGetterDictionary(fieldId, derived);

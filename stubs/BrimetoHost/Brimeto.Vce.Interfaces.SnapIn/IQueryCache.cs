@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IQueryCache
     {
+        /// <summary>Whether a pick clears the graphics drawn from outside the model.</summary>
+        bool ClearExternalGraphics { get; set; }
     }
 }
