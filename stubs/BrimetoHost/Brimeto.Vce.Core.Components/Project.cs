@@ -85,5 +85,7 @@ namespace Brimeto.Vce.Core.Components
             }
             return c;
         }
+
+        public bool Contains(uint serialNumber) => concordance.Lookup(serialNumber) != null;
     }
 }
