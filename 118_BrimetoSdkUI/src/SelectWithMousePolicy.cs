@@ -600,7 +600,7 @@ namespace Brimeto.Sdk.UI
                             clonedAperatureInUCS.Mirror();
                             clonedAperatureInUCS.Intersect(intersection, true, Intersections);
 
-                            if (UCSHelper.GetUcsTiltToEachOther(intersection.Normal, matrix) != UCSTilt.Aligned)
+                            if (UCSHelper.GetUcsTiltToEachOther(intersection.Normal, matrix) != UCSHelper.UcsTilt.Aligned)
                             {
                                 clonedAperatureInUCS.Intersect(intersection, true, Intersections);
                             }
@@ -794,7 +794,7 @@ namespace Brimeto.Sdk.UI
 
                                         var tilt = UCSHelper.GetUcsTiltTo(have3D, viewMatrix);
 
-                                        if (tilt == UCSTilt.Aligned)
+                                        if (tilt == UCSHelper.UcsTilt.Aligned)
                                         {
                                             is3D = false;
                                         }

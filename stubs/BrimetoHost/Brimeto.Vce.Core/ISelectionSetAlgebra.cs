@@ -21,5 +21,11 @@ namespace Brimeto.Vce.Core
         /// <summary>Toggles each serial number: selected ones leave, the others join.</summary>
         void Not(ICollection serialNumbers, bool notify);
         void SendChangedNotification();
+        /// <summary>Adds the serial number; false where it was selected already.</summary>
+        bool Union(uint serialNumber);
+        /// <summary>Adds the serial numbers; gives those that joined.</summary>
+        uint[] Union(IEnumerable serialNumberCollection, bool sendChangedEvent = true);
+        /// <summary>Takes the serial number out; false where it was not selected.</summary>
+        bool Difference(uint serialNumber);
 }
 }

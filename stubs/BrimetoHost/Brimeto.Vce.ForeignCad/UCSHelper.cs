@@ -35,5 +35,9 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>Compares a plane normal with the world's XY plane.</summary>
         public static UcsTilt GetUcsTiltToWorld(Vector3D normal) => GetUcsTiltToEachOther(normal, new Vector3D(0, 0, 1));
+
+        /// <summary>Compares the plane of an entity with the plane of a UCS matrix.</summary>
+        public static UcsTilt GetUcsTiltTo(Brimeto.Vce.Interfaces.SnapIn.IHaveUcs entity, Matrix4D ucsToWorld)
+            => GetUcsTiltToEachOther(entity.Normal, ucsToWorld);
     }
 }

@@ -263,5 +263,46 @@ namespace Brimeto.Vce.Geometry.PolySeg
             located = beforeStart ? Points[0] : Points[Points.Count - 1];
             return false;
         }
+
+        /// <summary>The normal of the plane the line lies in (Newell's method); +Z for a line with no area.</summary>
+        public Vector3D Normal
+        {
+            get
+            {
+                double x = 0, y = 0, z = 0;
+                for (int i = 0; i < Points.Count; i++)
+                {
+                    Point3D a = Points[i], b = Points[(i + 1) % Points.Count];
+                    x += (a.Y - b.Y) * (a.Z + b.Z);
+                    y += (a.Z - b.Z) * (a.X + b.X);
+                    z += (a.X - b.X) * (a.Y + b.Y);
+                }
+                var normal = new Vector3D(x, y, z);
+                return normal.Length > 1e-12 && !double.IsNaN(normal.Length) ? normal.Direction : Vector3D.ZAxis;
+            }
+        }
+
+        /// <summary>
+        /// Adds to the intersections the points where the lines cross in plan (heights taken from the other line);
+        /// with closed, this line is taken as closed.
+        /// </summary>
+        public void Intersect(PolySeg other, bool closed, Brimeto.Vce.Interfaces.Client.Intersections intersections)
+        {
+            int mine = closed && Points.Count > 2 ? Points.Count : Points.Count - 1;
+            for (int i = 0; i < mine; i++)
+            {
+                Point3D a = Points[i], b = Points[(i + 1) % Points.Count];
+                for (int j = 0; j + 1 < other.Points.Count; j++)
+                {
+                    Point3D c = other.Points[j], d = other.Points[j + 1];
+                    double den = (b.X - a.X) * (d.Y - c.Y) - (b.Y - a.Y) * (d.X - c.X);
+                    if (Math.Abs(den) < 1e-15) continue;
+                    double t = ((c.X - a.X) * (d.Y - c.Y) - (c.Y - a.Y) * (d.X - c.X)) / den;
+                    double u = ((c.X - a.X) * (b.Y - a.Y) - (c.Y - a.Y) * (b.X - a.X)) / den;
+                    if (t < 0 || t > 1 || u < 0 || u > 1) continue;
+                    intersections.Points.Add(new Point3D(c.X + u * (d.X - c.X), c.Y + u * (d.Y - c.Y), c.Z + u * (d.Z - c.Z)));
+                }
+            }
+        }
 }
 }

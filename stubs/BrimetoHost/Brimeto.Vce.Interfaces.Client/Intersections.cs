@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.Client
 {
     public class Intersections
     {
+        /// <summary>The crossing points found.</summary>
+        public List<Brimeto.Vce.Geometry.Point3D> Points { get; } = new List<Brimeto.Vce.Geometry.Point3D>();
     }
 }

@@ -7,7 +7,7 @@ using System.Drawing;
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
     /// <summary>A member the views show: its colour, layer and visibility.</summary>
-    public interface IViewMember
+    public interface IViewMember : IProjectEntity
     {
         Color Color { get; set; }
         uint Layer { get; set; }
