@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Sdk.Interfaces.UI
 {
-    public class CoordinateDesignerProperties
+    public class CoordinateDesignerProperties : Brimeto.Vce.Interfaces.Units.GenericDesignerProperties
     {
     }
 }

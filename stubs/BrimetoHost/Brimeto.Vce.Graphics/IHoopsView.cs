@@ -3,5 +3,7 @@ namespace Brimeto.Vce.Graphics
 {
     public interface IHoopsView
     {
+        /// <summary>Keeps the choice of the dynamic pixel-pick cursor in the view's settings.</summary>
+        void SaveDynamicPixelPickCursor(bool dynamic);
     }
 }
