@@ -33,5 +33,23 @@ namespace Brimeto.Vce.Core.Query
             if (fieldId == InvariantFieldIds.FeatureCodes) return new[] { "FeatureCodes" };
             return new string[0];
         }
+
+        /// <summary>
+        /// The field's getter for the types and, when inheriting, for every loaded type derived from one of them; the
+        /// whole-object field is read as the entity itself.
+        /// </summary>
+        public static IDictionary BuildFieldGetterDictionary(Guid fieldId, Type[] types, bool inheriting)
+        {
+            Type[] all = !inheriting ? types : AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(assembly => { try { return assembly.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .Where(t => !t.IsAbstract && types.Any(type => type.IsAssignableFrom(t)))
+                .Concat(types)
+                .Distinct()
+                .ToArray();
+            if (fieldId != SelectionEngine.FieldGetters.WholeObjectGetter) return BuildFieldGetterDictionary(fieldId, all);
+            var getters = new Hashtable();
+            foreach (Type type in all) getters[type] = (QueryPropertyGetter)(instance => instance);
+            return getters;
+        }
     }
 }
