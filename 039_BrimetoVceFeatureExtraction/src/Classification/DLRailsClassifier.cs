@@ -11,6 +11,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Common;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.PointCloud;
 using Brimeto.Vce.Interfaces.PointCloudIntegration;
