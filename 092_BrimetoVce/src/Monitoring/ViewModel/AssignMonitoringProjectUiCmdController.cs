@@ -21,7 +21,7 @@ using Brimeto.Vce.Monitoring.ViewModel.Interfaces;
 
 namespace Brimeto.Vce.Monitoring.ViewModel
 {
-    public class AssignMonitoringProjectUiCmdController : IAssignMonitoringProjectUiCmdController 
+    public partial class AssignMonitoringProjectUiCmdController : IAssignMonitoringProjectUiCmdController 
     {
         private readonly IMonitoringService monitoringService;
         private readonly IClientSupport clientSupport;
