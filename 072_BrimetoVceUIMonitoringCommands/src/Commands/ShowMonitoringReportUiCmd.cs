@@ -29,7 +29,7 @@ using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.MonitoringCommands.Commands;
 using Brimeto.Vce.UI.Services;
 using Brimeto.Vce.UI.UIManager;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 
 namespace Brimeto.Vce.UI.MonitoringCommands.Commands
 {

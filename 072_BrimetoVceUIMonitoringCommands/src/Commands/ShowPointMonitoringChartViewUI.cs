@@ -14,7 +14,7 @@ using Brimeto.Vce.Interfaces.Point;
 using Brimeto.Vce.Monitoring.ViewModel;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
 using Brimeto.Vce.UI.Interfaces;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.UI.Wpf.Views;
 using Control = System.Windows.Forms.Control;
 

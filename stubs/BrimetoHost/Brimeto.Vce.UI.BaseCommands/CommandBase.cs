@@ -22,7 +22,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         public virtual string NamedDestination => string.Empty;
         public virtual bool Hidden => false;
         public virtual IRasterBitmap ImageSmall => null;
-        public virtual ContainerControl CommandUI => null;
+        public virtual ContainerControl CommandUI { get; protected set; }
         public virtual Feature[] LicenseCodes => new Feature[0];
 
         /// <summary>The tool the host made for this command.</summary>
@@ -38,5 +38,10 @@ namespace Brimeto.Vce.UI.BaseCommands
         public virtual void Execute(params object[] Parameters) { }
         public virtual void ToolClick(ToolClickEventArgs e) => Execute();
         public virtual void UpdateTool(ToolBase Tool, UIProject CurrentProject) { }
+
+        public virtual string ShortCaption => Caption;
+        public virtual string DescriptionOnMenu => Caption;
+        public virtual string ToolTipTitle => Caption;
+        public virtual string ToolTipTextFormatted => CommandName;
     }
 }

@@ -11,5 +11,6 @@ namespace Brimeto.Vce.UI.UIManager
     {
         public MainWindow() { Form = new Form { Text = "Brimeto host stand-in", Width = 1024, Height = 768 }; }
         public Form Form { get; }
+        public AppViewManager AppViewManager { get; } = new AppViewManager();
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.UI.Interfaces.IViewWindowManager of the host application's SDK: opens view windows by the Guid of their class.
+using System;
+
+namespace Brimeto.Vce.UI.Interfaces
+{
+    public interface IViewWindowManager
+    {
+        ViewWindowBase AddViewWindow(Guid viewWindowId);
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.UI.ProjectExplorer2.ExplorerData of the host application's SDK: the project explorer and the project it shows.
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.UI.ProjectExplorer2
+{
+    public class ExplorerData
+    {
+        public static ExplorerData TheExplorer { get; set; } = new ExplorerData();
+
+        public IProject Project { get; set; }
+    }
+}

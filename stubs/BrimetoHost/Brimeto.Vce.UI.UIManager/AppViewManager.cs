@@ -1,0 +1,46 @@
+// Stand-in for the host application's view area manager: opens the view windows (classes marked [ViewWindow] with a Guid) and lists the open ones.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Brimeto.Vce.UI.Interfaces;
+
+namespace Brimeto.Vce.UI.UIManager
+{
+    public class AppViewManager : IViewWindowManager
+    {
+        private readonly List<ViewWindowBase> views = new List<ViewWindowBase>();
+
+        public IEnumerable<ViewWindowBase> Views => views;
+
+        /// <summary>Creates the view window class of that Guid from the loaded assemblies; null when none has it.</summary>
+        public ViewWindowBase AddViewWindow(Guid viewWindowId)
+        {
+            Type type = AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(LoadableTypes)
+                .FirstOrDefault(t => typeof(ViewWindowBase).IsAssignableFrom(t) && !t.IsAbstract
+                    && t.GetCustomAttribute<ViewWindowAttribute>() != null
+                    && t.GetCustomAttribute<GuidAttribute>() is GuidAttribute guid && new Guid(guid.Value) == viewWindowId);
+            if (type == null)
+            {
+                return null;
+            }
+            var view = (ViewWindowBase)Activator.CreateInstance(type);
+            views.Add(view);
+            return view;
+        }
+
+        private static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for Brimeto.Vce.UI.ViewWindowBase of the host application's SDK: a window of the host's view area (a plain WinForms user control), with only the members the parts call.
+using System.Windows.Forms;
+using Brimeto.Vce.UI.Interfaces;
+
+namespace Brimeto.Vce.UI
+{
+    public abstract class ViewWindowBase : UserControl
+    {
+        /// <summary>The title the view's tab shows.</summary>
+        public string ViewTitle { get; private set; }
+
+        public abstract IViewState GetViewState();
+
+        /// <summary>Titles the view by its kind and what it shows.</summary>
+        public void SetViewTitle(string viewKind, string subject)
+        {
+            ViewTitle = string.IsNullOrEmpty(subject) ? viewKind : viewKind + " - " + subject;
+        }
+    }
+}
