@@ -12,7 +12,6 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Monitoring.ViewModel;
 using Brimeto.Vce.Services.Monitoring.DTO;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
-using Brimeto.Vce.UI.Data;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.UI.Wpf.Controls;

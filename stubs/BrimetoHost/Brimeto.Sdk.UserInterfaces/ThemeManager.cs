@@ -20,5 +20,11 @@ namespace Brimeto.Sdk.UserInterfaces
                 return new RasterBitmap(new System.Drawing.Bitmap(stream));
             }
         }
+
+        /// <summary>Gives a spreadsheet grid the theme's colours (the stand-in has one theme: white rows).</summary>
+        public static void ApplyThemeSpreadSheet(Infragistics.Win.UltraWinGrid.UltraGrid grid)
+        {
+            grid.DisplayLayout.Appearance = new Infragistics.Win.Appearance { BackColor = System.Drawing.Color.White };
+        }
     }
 }

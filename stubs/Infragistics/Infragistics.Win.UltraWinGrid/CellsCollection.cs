@@ -1,0 +1,18 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.CellsCollection of the Infragistics WinForms controls: the cells of a grid row, by column key.
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class CellsCollection
+    {
+        private readonly UltraGridRow row;
+
+        public CellsCollection(UltraGridRow row)
+        {
+            this.row = row;
+        }
+
+        public UltraGridCell this[string key] => new UltraGridCell(row, row.Band.Columns[key]);
+
+        public UltraGridCell this[UltraGridColumn column] => new UltraGridCell(row, column);
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.GroupByBox of the Infragistics WinForms controls: the grid's group-by box.
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class GroupByBox
+    {
+        public bool Hidden { get; set; }
+        public string Prompt { get; set; }
+    }
+}

@@ -1,0 +1,90 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGrid of the Infragistics WinForms controls: a data grid (a plain WinForms control) that shows a bound DataTable as one band of rows.
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGrid : Control, ISupportInitialize
+    {
+        private object dataSource;
+
+        public UltraGridLayout DisplayLayout { get; } = new UltraGridLayout();
+        public RowsCollection Rows { get; } = new RowsCollection();
+        public Selected Selected { get; } = new Selected();
+        public RowScrollRegion ActiveRowScrollRegion { get; } = new RowScrollRegion();
+        public UltraGridRow ActiveRow { get; set; }
+        public UltraGridCell ActiveCell { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public string DataMember { get; set; }
+
+        public event InitializeRowEventHandler InitializeRow;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+        public event CellEventHandler AfterCellUpdate;
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event BeforeSortChangeEventHandler BeforeSortChange;
+        public event BandEventHandler AfterSortChange;
+        public event BeforeRowFilterDropDownEventHandler BeforeRowFilterDropDown;
+
+        /// <summary>The DataTable shown; setting it builds the band's columns and the rows.</summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                Bind();
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        private void Bind()
+        {
+            Rows.Clear();
+            Selected.Rows.Clear();
+            ActiveRow = null;
+            ActiveCell = null;
+            DisplayLayout.Bands.Clear();
+            if (!(dataSource is DataTable table))
+            {
+                return;
+            }
+            var band = new UltraGridBand(table.TableName, -1);
+            foreach (DataColumn column in table.Columns)
+            {
+                var gridColumn = new UltraGridColumn(column.ColumnName);
+                gridColumn.Header.VisiblePosition = band.Columns.Count;
+                band.Columns.Add(gridColumn);
+            }
+            DisplayLayout.Bands.Add(band);
+            foreach (DataRowView view in table.DefaultView)
+            {
+                var row = new UltraGridRow(this, band, view, Rows.Count);
+                Rows.Add(row);
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(row));
+            }
+        }
+
+        /// <summary>Writes a cell's new value to its data row, unless a BeforeCellUpdate handler cancels.</summary>
+        internal void UpdateCell(UltraGridCell cell, object value)
+        {
+            var before = new BeforeCellUpdateEventArgs(cell, value);
+            BeforeCellUpdate?.Invoke(this, before);
+            if (before.Cancel || !(cell.Row.ListObject is DataRowView view))
+            {
+                return;
+            }
+            view[cell.Column.Key] = value ?? DBNull.Value;
+            AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
+        }
+    }
+}

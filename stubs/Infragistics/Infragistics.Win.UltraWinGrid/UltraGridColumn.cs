@@ -1,0 +1,27 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGridColumn of the Infragistics WinForms controls: a column of a grid band, bound to a column of the data source.
+using System.Collections;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGridColumn
+    {
+        public UltraGridColumn(string key)
+        {
+            Key = key;
+            Header = new ColumnHeader { Caption = key };
+        }
+
+        public string Key { get; }
+        public ColumnHeader Header { get; }
+        public bool Hidden { get; set; }
+        public int Width { get; set; }
+        public Activation CellActivation { get; set; }
+        public HAlign CellHAlign { get; set; }
+        public HAlign HeaderHAlign { get; set; }
+        public AllowRowSummaries AllowRowSummaries { get; set; }
+        public DefaultableBoolean AllowRowFiltering { get; set; }
+        public EmbeddableEditorBase Editor { get; set; }
+        public IComparer SortComparer { get; set; }
+        public Appearance CellAppearance { get; } = new Appearance();
+    }
+}

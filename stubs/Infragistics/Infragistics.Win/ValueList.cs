@@ -1,0 +1,9 @@
+// Stand-in for Infragistics.Win.ValueList of the Infragistics WinForms controls: a list of values a cell or filter offers.
+
+namespace Infragistics.Win
+{
+    public class ValueList
+    {
+        public ValueListItemsCollection ValueListItems { get; } = new ValueListItemsCollection();
+    }
+}
