@@ -1,0 +1,7 @@
+// Stand-in for the namespace Brimeto.Sdk.UI.Procedures of the host application's SDK: the parts import it; no member of it is called yet.
+namespace Brimeto.Sdk.UI.Procedures
+{
+    internal static class NamespaceDoc
+    {
+    }
+}
