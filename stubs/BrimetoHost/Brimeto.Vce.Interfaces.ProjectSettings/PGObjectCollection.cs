@@ -37,5 +37,13 @@ namespace Brimeto.Vce.Interfaces.ProjectSettings
         {
             return true;
         }
+
+        /// <summary>Whether a value changed since the last save.</summary>
+        public bool IsDirty { get; private set; }
+
+        protected void SetDirty()
+        {
+            IsDirty = true;
+        }
     }
 }
