@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinToolbars;
 namespace Brimeto.Vce.UI.BaseCommands
 {
     /// <summary>A host command: a key, captions, a licence and what it does.</summary>
-    public abstract class CommandBase : ILicense
+    public abstract class CommandBase : ILicense, Brimeto.Vce.UI.Interfaces.ICommand
     {
         public abstract string Key { get; }
         public virtual string CommandName => Key;

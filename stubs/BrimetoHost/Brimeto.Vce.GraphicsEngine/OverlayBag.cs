@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.GraphicsEngine.OverlayBag of the host application's SDK: a plain version with only the members the parts call.
+namespace Brimeto.Vce.GraphicsEngine
+{
+    /// <summary>Temporary graphics a command draws over the view.</summary>
+    public class OverlayBag
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.UI.Controls.MemberSelection of the host application's SDK: a plain version with only the members the parts call.
+using System.Windows.Forms;
+
+namespace Brimeto.Vce.UI.Controls
+{
+    /// <summary>The list of entities a command works on, picked in the view or from a selection: a plain user control.</summary>
+    public class MemberSelection : UserControl
+    {
+    }
+}

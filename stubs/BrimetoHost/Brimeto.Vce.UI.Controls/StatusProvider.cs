@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.UI.Controls.StatusProvider of the host application's SDK: a plain version with only the members the parts call.
+using System.ComponentModel;
+
+namespace Brimeto.Vce.UI.Controls
+{
+    /// <summary>Shows a status (error, warning) next to the controls of a command panel: a plain component.</summary>
+    public class StatusProvider : Component
+    {
+    }
+}

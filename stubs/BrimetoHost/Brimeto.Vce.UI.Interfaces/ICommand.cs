@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.UI.Interfaces.ICommand of the host application's SDK: a plain version with only the members the parts call.
+namespace Brimeto.Vce.UI.Interfaces
+{
+    /// <summary>A host command, as its panels and views hold it.</summary>
+    public interface ICommand
+    {
+    }
+}
