@@ -72,7 +72,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
 			get
 			{
-			    return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Size16);
+			    return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 			}
 		}
 

@@ -60,7 +60,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		{
 			get
 			{
-				return GetImage(TheOffice.ToolsManager.IconSetName, Brimeto.Sdk.UI.IconSize.e16x16);
+				return GetImage(TheOffice.ToolsManager.IconSetName, Brimeto.Sdk.UI.IconSize.small);
 			}
 		}
 

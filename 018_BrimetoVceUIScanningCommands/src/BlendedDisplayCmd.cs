@@ -30,7 +30,7 @@ public class BlendedDisplayCmd : CommandBase, ICommandIconExtension, ILicense
 
 	public override string CommandName => AssemblyContext.GetResourceString(Key + ".CommandName");
 
-	public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small16X16);
+	public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 
 	public override void Execute(params object[] Parameters)
 	{

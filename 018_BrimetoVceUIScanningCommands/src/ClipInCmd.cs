@@ -41,7 +41,7 @@ public class ClipInCmd : ScanningCommandDisplay, ICommandIconExtension, ILicense
 
 	public override string CommandName => AssemblyContext.GetResourceString(Key + ".CommandName");
 
-	public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small16X16);
+	public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 
 	public override string HelpTopic => "VCE_Prog_App_Reference.html#TM_SdeClipInOutTools";
 

@@ -48,7 +48,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         public override IRasterBitmap ImageSmall
         {
-            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small); }
+            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small); }
         }
 
         public override void Execute(params object[] Parameters)

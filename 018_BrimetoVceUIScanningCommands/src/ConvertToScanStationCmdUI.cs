@@ -24,7 +24,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ProjectExplorer2;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Project = Brimeto.Vce.Core.Components.Project;
 using Point = Brimeto.Vce.Coordinates.Point;
 #endregion

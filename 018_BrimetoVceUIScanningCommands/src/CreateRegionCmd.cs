@@ -53,7 +53,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, Brimeto.Sdk.UI.IconSize.Small);
+                return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, Brimeto.Sdk.UI.IconSize.small);
             }
         }
 

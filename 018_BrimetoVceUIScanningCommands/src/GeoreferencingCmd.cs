@@ -46,7 +46,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
     public override Sdk.UserInterfaces.IRasterBitmap ImageSmall
     {
-      get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small); }
+      get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small); }
     }
 
     public override string HelpTopic

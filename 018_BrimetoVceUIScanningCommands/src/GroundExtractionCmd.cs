@@ -67,7 +67,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     {
       get
       {
-        return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.SmallIcon);
+        return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
       }
     }
     

@@ -72,7 +72,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// <summary>
         /// Returns the basic image for the command.
         /// </summary>
-        public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.SmallIconSize);
+        public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 
         /// <summary>
         /// The help topic for this command. This is optional.

@@ -79,7 +79,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		{
 			get
 			{
-				return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Size16x16);
+				return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 			}
 		}
 

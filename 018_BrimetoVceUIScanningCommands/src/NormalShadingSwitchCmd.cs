@@ -87,7 +87,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		{
 			get
 			{
-				return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small );
+				return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small );
 			}
 		}
 
@@ -130,11 +130,11 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
 			if (cmd != null)
 			{
-				Tool.SharedProps.AppearancesLarge.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Large).ToBitmap(true);
+				Tool.SharedProps.AppearancesLarge.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.large).ToBitmap(true);
 				Tool.SharedProps.Caption = cmd.ShortCaption;
 				Tool.SharedProps.ToolTipTitle = cmd.ToolTipTitle;
 				Tool.SharedProps.ToolTipTextFormatted = cmd.ToolTipTextFormatted;
-				Tool.SharedProps.AppearancesSmall.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small).ToBitmap(true);
+				Tool.SharedProps.AppearancesSmall.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small).ToBitmap(true);
 			}
 		}
         #endregion // Private Method
@@ -266,7 +266,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small );
+                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small );
             }
         }
 
@@ -387,7 +387,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small );
+                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small );
             }
         }
 
@@ -508,7 +508,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small );
+                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small );
             }
         }
 
@@ -629,7 +629,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small );
+                return GetImage( BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small );
             }
         }
 

@@ -85,7 +85,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// <remarks>Return null to provide no image</remarks>
         public override Brimeto.Sdk.UserInterfaces.IRasterBitmap ImageSmall
         {
-            get { return this.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small); }
+            get { return this.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small); }
         }
         /// <summary>
         /// Gets the constant help topic to use for context-sensitive help for the command

@@ -103,7 +103,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// </value>
         public override IRasterBitmap ImageSmall
         {
-            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small); }
+            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small); }
         }
 
         /// <summary>

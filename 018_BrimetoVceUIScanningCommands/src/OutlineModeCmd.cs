@@ -45,7 +45,7 @@ public class OutlineModeCmd : CommandBase, ICommandIconExtension, ILicense
 	{
 		get
 		{
-			return base.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small);
+			return base.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 		}
 	}
 

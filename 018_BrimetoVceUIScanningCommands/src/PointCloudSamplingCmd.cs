@@ -58,7 +58,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         public override IRasterBitmap ImageSmall
         {
-            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small); }
+            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small); }
         }
 
         public override string HelpTopic

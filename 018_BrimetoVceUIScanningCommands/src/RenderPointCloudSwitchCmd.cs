@@ -53,7 +53,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small);
+                return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
             }
         }
 
@@ -93,9 +93,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
             if (command != null)
             {
                 Tool.SharedProps.AppearancesLarge.Appearance.Image =
-                    command.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Large).ToBitmap(false);
+                    command.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.large).ToBitmap(false);
                 Tool.SharedProps.AppearancesSmall.Appearance.Image =
-                    command.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small).ToBitmap(false);
+                    command.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small).ToBitmap(false);
                 Tool.SharedProps.ToolTipTitle = command.ToolTipTitle;
                 Tool.SharedProps.ToolTipTextFormatted = command.ToolTipTextFormatted;
                 Tool.SharedProps.Caption = command.ShortCaption;

@@ -70,7 +70,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             get
             {
                 return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, 
-                    IconSize.IconSize16);
+                    IconSize.small);
             }
         }
 

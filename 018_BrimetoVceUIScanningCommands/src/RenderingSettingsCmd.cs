@@ -76,7 +76,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small);
+                return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
             }
         }
 

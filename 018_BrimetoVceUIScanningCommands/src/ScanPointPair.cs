@@ -11,7 +11,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Units;
 
 using Brimeto.Vce.UI.Controls;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using System.Resources;
 
 namespace Brimeto.Vce.UI.ScanningCommands

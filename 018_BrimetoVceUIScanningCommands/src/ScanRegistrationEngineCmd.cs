@@ -124,7 +124,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     {
       get
       {
-        return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Size16x16);
+        return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
       }
     }
 

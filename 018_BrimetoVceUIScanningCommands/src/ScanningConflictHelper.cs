@@ -4,7 +4,7 @@ using System.Linq;
 using Brimeto.Vce.Coordinates;
 using Brimeto.Vce.Data.RawData;
 using Brimeto.Vce.Interfaces.Coordinates;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {

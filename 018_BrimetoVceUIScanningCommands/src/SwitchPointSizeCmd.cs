@@ -35,7 +35,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         public override IRasterBitmap ImageSmall
         {
-            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small); }
+            get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small); }
         }
 
         public override void Execute(params object[] Parameters)
@@ -91,8 +91,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
             if (cmd != null)
             {
-              Tool.SharedProps.AppearancesLarge.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Large).ToBitmap(false);
-              Tool.SharedProps.AppearancesSmall.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small).ToBitmap(false);
+              Tool.SharedProps.AppearancesLarge.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.large).ToBitmap(false);
+              Tool.SharedProps.AppearancesSmall.Appearance.Image = cmd.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small).ToBitmap(false);
             }
         }
 

@@ -15,7 +15,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.Utils;
 
 namespace Brimeto.Vce.UI.ScanningCommands
@@ -63,7 +63,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return GetImage(TheOffice.ToolsManager.IconSetName, IconSize.Small);
+                return GetImage(TheOffice.ToolsManager.IconSetName, IconSize.small);
             }
         }
 

@@ -60,7 +60,7 @@ internal class UnclipCmd : CommandBase, ICommandIconExtension, ILicense
 	{
 		get
 		{
-			return base.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small);
+			return base.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 		}
 	}
 

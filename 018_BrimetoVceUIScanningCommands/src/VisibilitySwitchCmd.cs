@@ -72,10 +72,10 @@ public class VisibilitySwitchCmd : CommandBase, ICommandIconExtension, ILicense
 		}
 		if (commandBase != null)
 		{
-			base.Tool.SharedProps.AppearancesLarge.Appearance.Image = commandBase.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Large).ToBitmap(false);
+			base.Tool.SharedProps.AppearancesLarge.Appearance.Image = commandBase.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.large).ToBitmap(false);
 			base.Tool.SharedProps.ToolTipTitle = commandBase.ToolTipTitle;
 			base.Tool.SharedProps.ToolTipTextFormatted = commandBase.ToolTipTextFormatted;
-			base.Tool.SharedProps.AppearancesSmall.Appearance.Image = commandBase.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Small).ToBitmap(false);
+			base.Tool.SharedProps.AppearancesSmall.Appearance.Image = commandBase.GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small).ToBitmap(false);
 			base.Tool.SharedProps.Caption = commandBase.ShortCaption;
 		}
 	}

@@ -16,7 +16,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ScanningCommands.Views;
 using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.UI.UIManager.Services.Repositories;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.UI.Wpf.Extensions;
 using Brimeto.Vce.ViewModel.FeatureExtraction.LineExtraction;
 using Brimeto.Vce.ViewModel.Interfaces;
@@ -70,7 +70,7 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
 
 		public override IRasterBitmap ImageSmall
 		{
-			get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Size24); }
+			get { return GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small); }
 		}
 
 		public override string HelpTopic

@@ -9,7 +9,7 @@ using Brimeto.Vce.Graphics;
 using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ScanningCommands;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 
 namespace Brimeto.Vce.UI.BaseCommands.Measure
 {
