@@ -31,6 +31,17 @@ namespace Brimeto.Host.Runner
 
         public IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid) => new ProgressWriter(output);
 
+        public void ShowError(string message) => output.WriteLine("error: " + message);
+
+        public void ShowInformation(string message) => output.WriteLine("information: " + message);
+
+        // The runner has no one to ask: it goes on as a person pressing OK would.
+        public ButtonPressed ShowWarningOkCancel(string message)
+        {
+            output.WriteLine("warning: " + message + " [OK]");
+            return ButtonPressed.OK;
+        }
+
         private sealed class ExceptionWriter : IUnhandledExceptionHandler
         {
             private readonly TextWriter output;

@@ -40,7 +40,7 @@ namespace GARTEBEX.ViewModel.ViewModels
     using System.Text;
     using System.Runtime.CompilerServices;
 
-    public class DailyAsBuiltReportViewModel : ReactiveObject, IDailyAsBuiltReportViewModel
+    public class DailyAsBuiltReportViewModel : ReactiveObject, IDailyAsBuiltReportViewModel, IHaveAnErrorsObservable, IProvideCommandSettings
     {
         #region - Fields -
         /// <summary>

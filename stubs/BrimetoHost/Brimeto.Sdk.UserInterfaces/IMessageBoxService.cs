@@ -14,5 +14,8 @@ namespace Brimeto.Sdk.UserInterfaces
         void ShowNoHardwareKeyErrorDialog(string commandCaption);
         ITotalProgressDialog GetTotalProgressDialog(Guid ownerViewGuid);
         IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid);
+        void ShowError(string message);
+        void ShowInformation(string message);
+        ButtonPressed ShowWarningOkCancel(string message);
     }
 }

@@ -18,5 +18,6 @@ namespace Brimeto.Vce.Core
         Block,
         IdleMouseEvent,
         Component,
+        Create,
     }
 }

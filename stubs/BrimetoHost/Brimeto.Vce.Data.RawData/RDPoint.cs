@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Data.RawData
 
         public string PointID { get; set; }
         public DateTime TimeStampUTC { get; set; }
+
+        /// <summary>The time stamp in local time; an unset time stamp stays unset.</summary>
+        public DateTime TimeStampLocal => TimeStampUTC == DateTime.MinValue ? DateTime.MinValue : TimeStampUTC.ToLocalTime();
     }
 }

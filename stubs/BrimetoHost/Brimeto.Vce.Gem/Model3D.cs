@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Geometry;
 
 namespace Brimeto.Vce.Gem
 {
@@ -14,6 +15,46 @@ namespace Brimeto.Vce.Gem
         /// <summary>Statistics of a surface (or a region of it) that a volume computation gathers.</summary>
         public struct SurfaceStats
         {
+        }
+
+        /// <summary>The surface's vertices.</summary>
+        public List<Point3D> Vertices { get; } = new List<Point3D>();
+
+        /// <summary>The surface's triangles, three vertex indices each.</summary>
+        public List<int[]> Triangles { get; } = new List<int[]>();
+
+        public Point3D GetVertexPoint(int vertex) => Vertices[vertex];
+
+        public int GetTriangleIVertex(int triangle, int corner) => Triangles[triangle][corner];
+
+        /// <summary>Drops the position onto the surface: the point of the triangle below or above it.</summary>
+        public bool PickSurface(Point3D position, out Point3D onSurface)
+            => PickSurface(position, out _, out _, out _, out onSurface);
+
+        /// <summary>Finds the triangle whose plan view holds the position, and the point on it; the nearest corner is given too.</summary>
+        public bool PickSurface(Point3D position, out Primitive primitive, out int triangleIndex, out byte triangleIVertex, out Point3D onSurface)
+        {
+            for (int t = 0; t < Triangles.Count; t++)
+            {
+                Point3D a = Vertices[Triangles[t][0]], b = Vertices[Triangles[t][1]], c = Vertices[Triangles[t][2]];
+                double d = (b.Y - c.Y) * (a.X - c.X) + (c.X - b.X) * (a.Y - c.Y);
+                if (d == 0) continue;
+                double wa = ((b.Y - c.Y) * (position.X - c.X) + (c.X - b.X) * (position.Y - c.Y)) / d;
+                double wb = ((c.Y - a.Y) * (position.X - c.X) + (a.X - c.X) * (position.Y - c.Y)) / d;
+                double wc = 1 - wa - wb;
+                const double eps = -1e-12;
+                if (wa < eps || wb < eps || wc < eps) continue;
+                primitive = Primitive.Triangle;
+                triangleIndex = t;
+                triangleIVertex = (byte)(wa >= wb && wa >= wc ? 0 : wb >= wc ? 1 : 2);
+                onSurface = new Point3D(position.X, position.Y, wa * a.Z + wb * b.Z + wc * c.Z);
+                return true;
+            }
+            primitive = Primitive.None;
+            triangleIndex = -1;
+            triangleIVertex = 0;
+            onSurface = Point3D.Undefined;
+            return false;
         }
     }
 }

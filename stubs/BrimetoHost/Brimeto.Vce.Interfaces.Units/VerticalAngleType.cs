@@ -15,6 +15,8 @@ namespace Brimeto.Vce.Interfaces.Units
         RiseOverSlope,
         Unspecified,
         VerticalAngleSlope,
-        Zenith
+        Zenith,
+        Ratio,
+        Degree
     }
 }

@@ -27,7 +27,9 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Percentage:
                 case VerticalAngleType.PercentGradeRise: elevation = Math.Atan(value / 100.0); break;
                 case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.Ratio:
                 case VerticalAngleType.VerticalAngleSlope: elevation = Math.Atan(value); break;
+                case VerticalAngleType.Degree:
                 case VerticalAngleType.Degrees: elevation = value * Math.PI / 180; break;
                 default: elevation = value; break;
             }
@@ -38,7 +40,9 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Percentage:
                 case VerticalAngleType.PercentGradeRise: return Math.Tan(elevation) * 100.0;
                 case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.Ratio:
                 case VerticalAngleType.VerticalAngleSlope: return Math.Tan(elevation);
+                case VerticalAngleType.Degree:
                 case VerticalAngleType.Degrees: return elevation * 180 / Math.PI;
                 default: return elevation;
             }

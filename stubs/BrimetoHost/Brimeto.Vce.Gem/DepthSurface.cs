@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.Gem.DepthSurface of the host application's SDK: a kind of triangulated surface, with the surface model's members.
+namespace Brimeto.Vce.Gem
+{
+    public class DepthSurface : Model3D
+    {
+        public DepthSurface(uint serialNumber) : base(serialNumber) { }
+    }
+}
