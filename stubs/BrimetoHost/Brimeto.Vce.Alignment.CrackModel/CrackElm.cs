@@ -98,5 +98,11 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
         private static double PlanDistance(Brimeto.Vce.Geometry.Point3D a, Brimeto.Vce.Geometry.Point3D b)
             => Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y));
+
+        /// <summary>The widest of the points' widths (a typed width stands before the measured one); NaN without points.</summary>
+        public double MaximumWidth => CrackPoints.Count == 0 ? double.NaN : CrackPoints.Max(p => p.CrackPointWidth(double.NaN));
+
+        /// <summary>The narrowest of the points' widths (a typed width stands before the measured one); NaN without points.</summary>
+        public double MinimumWidth => CrackPoints.Count == 0 ? double.NaN : CrackPoints.Min(p => p.CrackPointWidth(double.NaN));
     }
 }

@@ -41,7 +41,7 @@ namespace Brimeto.Vce.Core.UnitServices
             if (unitType == typeof(AngularType)) return Angular;
             if (unitType == typeof(AzimuthType)) return Azimuth;
             if (unitType == typeof(VerticalAngleType)) return VerticalAngle;
-            if (unitType == typeof(NumericType)) return Numeric;
+            if (unitType == typeof(Brimeto.Sdk.UI.NumericType)) return Numeric;
             if (unitType == typeof(AreaType)) return Area;
             return null;
         }

@@ -4,5 +4,7 @@ namespace Brimeto.Vce.Interfaces.Report
     /// <summary>A node of a report's data.</summary>
     public interface IReportNode
     {
+        IReportNode CreateChildNode(string name);
+        void Add(string name, object value);
     }
 }

@@ -4,5 +4,6 @@ namespace Brimeto.Vce.Interfaces.Report
     /// <summary>Where a rendered report is written.</summary>
     public interface IReportStream
     {
+        IReportNode CreateRootNode(string name);
     }
 }

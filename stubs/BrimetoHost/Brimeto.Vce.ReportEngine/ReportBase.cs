@@ -46,5 +46,14 @@ namespace Brimeto.Vce.ReportEngine
         public virtual void Write(IReportStream stream, IReportRenderingContext context)
         {
         }
+
+        protected ReportBase()
+        {
+        }
+
+        protected ReportBase(Project project)
+        {
+            Project = project;
+        }
     }
 }

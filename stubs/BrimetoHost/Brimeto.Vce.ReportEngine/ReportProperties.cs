@@ -31,5 +31,7 @@ namespace Brimeto.Vce.ReportEngine
             isDirty = false;
             return true;
         }
+
+        protected PGObjectData m_PGOPlaceOnMenu = new PGObjectData();
     }
 }

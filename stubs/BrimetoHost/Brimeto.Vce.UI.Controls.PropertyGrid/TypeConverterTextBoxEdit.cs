@@ -1,8 +1,8 @@
-// Stand-in for Brimeto.Vce.UI.Wrapper.TypeConverters.TypeConverterTextBoxEdit of the host application's SDK: a grid property
+// Stand-in for Brimeto.Vce.UI.Controls.PropertyGrid.TypeConverterTextBoxEdit of the host application's SDK: a grid property
 // edited as text.
 using System.ComponentModel;
 
-namespace Brimeto.Vce.UI.Wrapper.TypeConverters
+namespace Brimeto.Vce.UI.Controls.PropertyGrid
 {
     public class TypeConverterTextBoxEdit : StringConverter
     {

@@ -1,9 +1,10 @@
-// Stand-in for Brimeto.Vce.Data.RawData.OrthoReferencedImage of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Alignment.CrackModel.OrthoReferencedImage of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Data.RawData;
 
-namespace Brimeto.Vce.Data.RawData
+namespace Brimeto.Vce.Alignment.CrackModel
 {
     /// <summary>An ortho-rectified image placed in the project.</summary>
     public class OrthoReferencedImage : RDReferencedImage
@@ -30,5 +31,8 @@ namespace Brimeto.Vce.Data.RawData
         public string CalibrationFolder { get; private set; }
 
         public void InitializeCalibrationFiles(string calibrationFolder) => CalibrationFolder = calibrationFolder;
+
+        /// <summary>The calibration folder as the property grid shows it (empty when the image has none).</summary>
+        public string CalibrationFolderPath => CalibrationFolder;
     }
 }

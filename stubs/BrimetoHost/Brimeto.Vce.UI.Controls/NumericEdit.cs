@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.UI.Controls.NumericEdit of the host application: the edit box the property grid embeds for such values (a plain text box).
+using System.Windows.Forms;
+
+namespace Brimeto.Vce.UI.Controls
+{
+    public class NumericEdit : TextBox
+    {
+    }
+}
