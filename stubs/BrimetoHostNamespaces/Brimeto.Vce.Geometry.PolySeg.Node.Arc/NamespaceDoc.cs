@@ -1,0 +1,7 @@
+// Stand-in for the namespace Brimeto.Vce.Geometry.PolySeg.Node.Arc of the host application's SDK: the parts import it; no member of it is called yet.
+namespace Brimeto.Vce.Geometry.PolySeg.Node.Arc
+{
+    internal static class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the namespace Brimeto.Vce.Pipeline.Nodes.Standard of the host application's SDK: the parts import it; no member of it is called yet.
+namespace Brimeto.Vce.Pipeline.Nodes.Standard
+{
+    internal static class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the namespace Brimeto.Vce.ViewModel.Converter of the host application's SDK: the parts import it; no member of it is called yet.
+namespace Brimeto.Vce.ViewModel.Converter
+{
+    internal static class NamespaceDoc
+    {
+    }
+}
