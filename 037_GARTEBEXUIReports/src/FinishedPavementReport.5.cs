@@ -1,5 +1,5 @@
 using DocumentFormat.OpenXml.Spreadsheet;
-using FinishedPavementCalculator;
+using static GARTEBEX.UI.Reports.FinishedPavementCalculator;
 using System;
 using System.Collections.Generic;
 using System.IO;

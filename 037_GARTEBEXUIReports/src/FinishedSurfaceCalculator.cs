@@ -7,7 +7,7 @@ using Brimeto.Sdk.Coordinates;
 using Brimeto.Vce.Alignment.Linestring;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.ForeignCad;
-using Brimeto.Vce.ForeignCad.Poly3D;
+using static Brimeto.Vce.ForeignCad.Poly3D;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Gem;

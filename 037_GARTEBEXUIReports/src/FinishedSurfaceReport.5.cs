@@ -19,7 +19,7 @@ using Brimeto.Vce.Interfaces.ProgressBar;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Providers;
 using Brimeto.Vce.ReportEngine;
-using FinishedSurfaceCalculator;
+using static GARTEBEX.UI.Reports.FinishedSurfaceCalculator;
 using GARTEBEXReports.VC.Interface;
 
 namespace GARTEBEX.UI.Reports

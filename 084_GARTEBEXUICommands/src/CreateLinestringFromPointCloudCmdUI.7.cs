@@ -24,7 +24,7 @@ using Brimeto.Vce.UI.Dialogs;
 using Brimeto.Vce.UI.Helpers;
 using Brimeto.Vce.UI.Options;
 using Brimeto.Vce.UI.Orchestration.Interfaces;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.UI.ViewWindow;
 using Brimeto.Vce.UI.Wpf.Extensions;
 using Brimeto.Vce.Utility;

@@ -16,7 +16,7 @@ using Brimeto.Vce.UI.UIManager.Util;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Data.Construction.Settings;
 using Brimeto.Vce.Interfaces.Client;
-using Brimeto.Vce.Data.DWG.DwgWriter;
+using static Brimeto.Vce.Data.DWG.DwgWriter;
 using Brimeto.DiskIO;
 using Brimeto.Vce.Data.DWG;
 using Brimeto.Vce.Data.Interfaces;

@@ -1,7 +1,7 @@
 namespace GARTEBEX.UI.Commands
 {
 	using GARTEBEX.UI.Reports;
-	using GARTEBEX.UI.Reports.FinishedPavementReport;
+	using static GARTEBEX.UI.Reports.FinishedPavementReport;
 	using GARTEBEX.ViewModel.FinishedPavementReport;
 	using System;
 	using System.Collections.Generic;

@@ -10,7 +10,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
 
-using GARTEBEX.UI.Reports.FinishedPavementReport;
+using static GARTEBEX.UI.Reports.FinishedPavementReport;
 
 namespace GARTEBEX.UI.Commands
 {

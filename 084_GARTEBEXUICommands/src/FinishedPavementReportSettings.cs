@@ -7,7 +7,7 @@ namespace GARTEBEX.UI.Commands
     using System.Collections.Generic;
     using System.Linq;
     using System.Xml.Serialization;
-    using GARTEBEX.UI.Reports.FinishedPavementReport;
+    using static GARTEBEX.UI.Reports.FinishedPavementReport;
     using Brimeto.DiskIO;
 
     /// <summary>

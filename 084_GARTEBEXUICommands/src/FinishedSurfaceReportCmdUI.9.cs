@@ -18,7 +18,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using InspectionValue = GARTEBEX.UI.Reports.FinishedSurfaceReport.InspectionValue;
 using FinishedSurfaceDataForPreview = GARTEBEX.UI.Reports.FinishedSurfaceReport.FinishedSurfaceDataForPreview;
 

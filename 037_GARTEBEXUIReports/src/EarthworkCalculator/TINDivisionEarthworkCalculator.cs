@@ -8,7 +8,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Gem;
-using Brimeto.Vce.Gem.DtmVolumes;
+using static Brimeto.Vce.Gem.DtmVolumes;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;

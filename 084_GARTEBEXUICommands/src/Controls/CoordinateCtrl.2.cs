@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Brimeto.Sdk.UI;
 using Brimeto.Vce.Corridor;
-using Brimeto.Vce.Corridor.TemplateBase;
+using static Brimeto.Vce.Corridor.TemplateBase;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI.HoopsControls;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Corridor;
-using Brimeto.Vce.Corridor.TemplateBase;
+using static Brimeto.Vce.Corridor.TemplateBase;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.UI.Controls;
 using Infragistics.Win.UltraWinEditors;

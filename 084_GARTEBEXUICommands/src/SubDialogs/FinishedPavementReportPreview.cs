@@ -6,7 +6,7 @@ namespace GARTEBEX.UI.Commands.SubDialogs
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using GARTEBEX.UI.Reports.FinishedPavementReport;
+    using static GARTEBEX.UI.Reports.FinishedPavementReport;
     using Brimeto.Vce.Interfaces.ProgressBar;
 
     public class FinishedPavementReportPreview : Form

@@ -1,4 +1,4 @@
-using GARTEBEX.UI.Reports.FinishedPavementReport;
+using static GARTEBEX.UI.Reports.FinishedPavementReport;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;

@@ -15,7 +15,7 @@ using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ConstructionCommands.Plotting;
 using Brimeto.Vce.UI.Hoops;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Layer = Brimeto.Vce.UI.Controls.Layer;
 using TextStyle = Brimeto.Vce.UI.Controls.TextStyle;
 

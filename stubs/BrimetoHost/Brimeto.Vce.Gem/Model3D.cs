@@ -56,5 +56,10 @@ namespace Brimeto.Vce.Gem
             onSurface = Point3D.Undefined;
             return false;
         }
+        /// <summary>The serial numbers of the boundaries the surface was built with.</summary>
+        public List<uint> Boundaries { get; } = new List<uint>();
+
+        /// <summary>The serial numbers of the holes cut out of the surface.</summary>
+        public List<uint> Holes { get; } = new List<uint>();
     }
 }

@@ -11,7 +11,7 @@ using Brimeto.Sdk;
 using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UserInterfaces;
-using Brimeto.Vce.Alignment.CrackModel.CrackElm;
+using static Brimeto.Vce.Alignment.CrackModel.CrackElm;
 using Brimeto.Vce.Alignment.DepthPlane;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.ProjectionPlanes;

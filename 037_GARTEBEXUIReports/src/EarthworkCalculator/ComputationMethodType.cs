@@ -1,0 +1,12 @@
+namespace GARTEBEX.UI.Reports.EarthworkCalculator
+{
+    /// <summary>
+    /// How an earthwork calculator computes its volumes (the calculators name it; no first-commit file holds it).
+    /// </summary>
+    internal enum ComputationMethodType
+    {
+        TIN,
+        Mesh,
+        Composite
+    }
+}

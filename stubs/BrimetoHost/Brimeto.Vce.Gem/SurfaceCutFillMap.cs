@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Gem.SurfaceCutFillMap of the host application's SDK: the cut/fill map between a surface and an existing surface.
+namespace Brimeto.Vce.Gem
+{
+    [System.Runtime.InteropServices.Guid("0E4A7C2B-6B1D-4F57-9C0B-7F1C5E2A9D31")]
+    public class SurfaceCutFillMap : Model3D
+    {
+        public SurfaceCutFillMap(uint serialNumber) : base(serialNumber) { }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Brimeto.Vce.Units.AreaFormatProperties of the host application's SDK: how area values are written.
+namespace Brimeto.Vce.Units
+{
+    public class AreaFormatProperties : FormatProperties
+    {
+    }
+}
