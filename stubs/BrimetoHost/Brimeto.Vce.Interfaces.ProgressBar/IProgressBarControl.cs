@@ -7,5 +7,12 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
 {
     public interface IProgressBarControl
     {
+        /// <summary>True once the person cancelled the work.</summary>
+        bool Cancelled { get; }
+        /// <summary>Shows how far the work is, in percent; false once the work was cancelled.</summary>
+        bool SetProgress(int newProgress);
+        void SetProgress(int newProgress, int currentStep, int numSteps);
+        string Title { get; set; }
+        string Description { get; set; }
     }
 }

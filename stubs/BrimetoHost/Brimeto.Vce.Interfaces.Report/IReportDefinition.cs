@@ -4,5 +4,11 @@ namespace Brimeto.Vce.Interfaces.Report
     /// <summary>A report's definition.</summary>
     public interface IReportDefinition
     {
+        bool GetBool(string key, bool defaultValue);
+        int GetInt(string key, int defaultValue);
+        double GetDouble(string key, double defaultValue);
+        string GetString(string key, string defaultValue);
+        void SetValue(string key, object value);
+        void SaveSettings();
     }
 }

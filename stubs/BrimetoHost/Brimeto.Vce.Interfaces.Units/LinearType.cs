@@ -28,6 +28,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Undefined = 101,
         Distance = 102,
         StationLinear = 103,
-        BEARING = 104
+        BEARING = 104,
+        Generic = 105
     }
 }

@@ -1,0 +1,26 @@
+// Stand-in for the host application's stored report settings (what Brimeto.Vce.Interfaces.Report.IReportDefinition gives a report): values kept by key, saved as they are set.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using Brimeto.Vce.Interfaces.Report;
+
+namespace Brimeto.Vce.ReportEngine
+{
+    public class ReportDefinitionSettings : IReportDefinition
+    {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        /// <summary>How many times the settings were saved.</summary>
+        public int SaveCount { get; private set; }
+
+        private T Get<T>(string key, T defaultValue)
+            => values.TryGetValue(key, out var value) && value != null ? (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture) : defaultValue;
+
+        public bool GetBool(string key, bool defaultValue) => Get(key, defaultValue);
+        public int GetInt(string key, int defaultValue) => Get(key, defaultValue);
+        public double GetDouble(string key, double defaultValue) => Get(key, defaultValue);
+        public string GetString(string key, string defaultValue) => Get(key, defaultValue);
+        public void SetValue(string key, object value) => values[key] = value;
+        public void SaveSettings() => SaveCount++;
+    }
+}
