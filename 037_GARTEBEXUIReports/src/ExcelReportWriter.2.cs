@@ -14,8 +14,8 @@ namespace GARTEBEX.UI.Reports
 	{
 		private void xlsAdjustColumnWidths()
 		{
-			this.ic = (int)((double)96f * 1.0 / 72.0);
-			WorkbookStylesPart workbookStylesPart = this.hy.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault<WorkbookStylesPart>();
+			this.mMaxDigitWidth = (int)((double)96f * 1.0 / 72.0);
+			WorkbookStylesPart workbookStylesPart = this.mSpreadsheetDocument.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault<WorkbookStylesPart>();
 			bool flag = workbookStylesPart != null;
 			if (flag)
 			{
@@ -29,7 +29,7 @@ namespace GARTEBEX.UI.Reports
 					try
 					{
 						System.Drawing.Font font2 = new System.Drawing.Font(family, (float)emSize);
-						this.ic = 0;
+						this.mMaxDigitWidth = 0;
 						int num3 = 10;
 						for (int i = 0; i < num3; i++)
 						{
@@ -40,10 +40,10 @@ namespace GARTEBEX.UI.Reports
 							{
 								num4 = (int)((double)num4 * 96.0 / (double)graphics.DpiX);
 							}
-							bool flag4 = num4 > this.ic;
+							bool flag4 = num4 > this.mMaxDigitWidth;
 							if (flag4)
 							{
-								this.ic = num4;
+								this.mMaxDigitWidth = num4;
 							}
 						}
 					}
@@ -60,12 +60,12 @@ namespace GARTEBEX.UI.Reports
 		}
 		private void xlsInit()
 		{
-			this.hy = SpreadsheetDocument.Open(this.hs, true);
-			this.hz = this.hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().First<Sheet>();
-			this.ia = (WorksheetPart)this.hy.WorkbookPart.GetPartById(this.hz.Id);
-			this.ib = null;
+			this.mSpreadsheetDocument = SpreadsheetDocument.Open(this.mFileName, true);
+			this.mCurReportSheet = this.mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.Elements<Sheet>().First<Sheet>();
+			this.mCurReportWsp = (WorksheetPart)this.mSpreadsheetDocument.WorkbookPart.GetPartById(this.mCurReportSheet.Id);
+			this.mCurReportMerges = null;
 			this.xlsAdjustColumnWidths();
-			this.id = 0;
+			this.mCurReportNumber = 0;
 		}
 		private void xlsFlush()
 		{
@@ -84,7 +84,7 @@ namespace GARTEBEX.UI.Reports
 			}
 			else
 			{
-				SheetData sheetData = this.ia.Worksheet.GetFirstChild<SheetData>();
+				SheetData sheetData = this.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
 				Row row = sheetData.Elements<Row>().FirstOrDefault((Row r) => r.RowIndex.Value == num);
 				bool flag2 = row == null;
 				if (flag2)
@@ -135,7 +135,7 @@ namespace GARTEBEX.UI.Reports
 			}
 			else
 			{
-				SheetData firstChild = this.ia.Worksheet.GetFirstChild<SheetData>();
+				SheetData firstChild = this.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
 				bool flag2 = text == "" || lastr == null;
 				if (flag2)
 				{
@@ -191,12 +191,12 @@ namespace GARTEBEX.UI.Reports
 		private void xlsMa(int r1, int r2, out double resy, out double resh)
 		{
 			double num4 = 0.0;
-			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
+			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
 			if (flag)
 			{
-				num4 = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
+				num4 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
 			}
-			IEnumerable<Row> source = this.ia.Worksheet.Descendants<Row>();
+			IEnumerable<Row> source = this.mCurReportWsp.Worksheet.Descendants<Row>();
 			double num9 = 0.0;
 			double num = 0.0;
 			int ridx = 1;
@@ -223,12 +223,12 @@ namespace GARTEBEX.UI.Reports
 		private void xlsMx(int c1, int c2, out double resx, out double resw)
 		{
 			double num3 = 0.0;
-			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
+			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
 			if (flag)
 			{
-				num3 = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
+				num3 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
 			}
-			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.ia.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
+			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.mCurReportWsp.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
 			double num4 = 0.0;
 			double num = 0.0;
 			int cidx = 1;
@@ -249,20 +249,20 @@ namespace GARTEBEX.UI.Reports
 				num4 += num6;
 				cidx++;
 			}
-			resx = ExcelReportWriter.xlsWidthToPixels(num, this.ic);
-			resw = ExcelReportWriter.xlsWidthToPixels(num4 - num, this.ic);
+			resx = ExcelReportWriter.xlsWidthToPixels(num, this.mMaxDigitWidth);
+			resw = ExcelReportWriter.xlsWidthToPixels(num4 - num, this.mMaxDigitWidth);
 		}
 		private void xlsCoordToPixel(double y, out int r, out double ry)
 		{
 			r = 1;
 			ry = 0.0;
 			double num2 = 0.0;
-			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
+			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
 			if (flag)
 			{
-				num2 = this.ia.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
+				num2 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
 			}
-			IEnumerable<Row> source = this.ia.Worksheet.Descendants<Row>();
+			IEnumerable<Row> source = this.mCurReportWsp.Worksheet.Descendants<Row>();
 			double num = 0.0;
 			int ridx = 1;
 			for (;;)
@@ -289,12 +289,12 @@ namespace GARTEBEX.UI.Reports
 			c = 1;
 			rx = 0.0;
 			double num2 = 0.0;
-			bool flag = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
+			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
 			if (flag)
 			{
-				num2 = this.ia.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
+				num2 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
 			}
-			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.ia.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
+			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.mCurReportWsp.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
 			double num = 0.0;
 			int cidx = 1;
 			for (;;)
@@ -306,10 +306,10 @@ namespace GARTEBEX.UI.Reports
 				{
 					num3 = column.Width.Value;
 				}
-				if (x < ExcelReportWriter.xlsWidthToPixels(num + num3, this.ic))
+				if (x < ExcelReportWriter.xlsWidthToPixels(num + num3, this.mMaxDigitWidth))
 				{
 					c = cidx;
-					rx = x - ExcelReportWriter.xlsWidthToPixels(num, this.ic);
+					rx = x - ExcelReportWriter.xlsWidthToPixels(num, this.mMaxDigitWidth);
 					return;
 				}
 				num += num3;

@@ -93,17 +93,17 @@ namespace GARTEBEX.UI.Reports
                     break;
             }
 
-            var drawingsPart = ia.DrawingsPart;
+            var drawingsPart = mCurReportWsp.DrawingsPart;
             if (drawingsPart == null)
             {
-                drawingsPart = ia.AddNewPart<DrawingsPart>();
-                if (!ia.Worksheet.ChildElements.OfType<DocumentFormat.OpenXml.Spreadsheet.Drawing>().Any())
+                drawingsPart = mCurReportWsp.AddNewPart<DrawingsPart>();
+                if (!mCurReportWsp.Worksheet.ChildElements.OfType<DocumentFormat.OpenXml.Spreadsheet.Drawing>().Any())
                 {
-                    ia.Worksheet.Append(new OpenXmlElement[]
+                    mCurReportWsp.Worksheet.Append(new OpenXmlElement[]
                     {
                         new DocumentFormat.OpenXml.Spreadsheet.Drawing
                         {
-                            Id = ia.GetIdOfPart(drawingsPart)
+                            Id = mCurReportWsp.GetIdOfPart(drawingsPart)
                         }
                     });
                 }
@@ -207,9 +207,9 @@ namespace GARTEBEX.UI.Reports
         // 锁定Excel
         private void lockExcel()
         {
-            if (hy == null) { return; }
+            if (mSpreadsheetDocument == null) { return; }
 
-            hy.WorkbookPart.Workbook.WorkbookProtection = new WorkbookProtection()
+            mSpreadsheetDocument.WorkbookPart.Workbook.WorkbookProtection = new WorkbookProtection()
             {
                 LockStructure = true,
                 WorkbookPassword = new HexBinaryValue(excelShtHash("baoliyaoge")),
@@ -218,9 +218,9 @@ namespace GARTEBEX.UI.Reports
         // 锁定工作表
         private void lockSheet()
         {
-            if (ia == null) { return; }
+            if (mCurReportWsp == null) { return; }
 
-            ia.Worksheet.InsertAfter(
+            mCurReportWsp.Worksheet.InsertAfter(
                 new SheetProtection
                 {
                     Sheet = true,
@@ -228,7 +228,7 @@ namespace GARTEBEX.UI.Reports
                     Scenarios = true,
                     Password = new HexBinaryValue(excelShtHash("XuaRui")),
                 },
-                ia.Worksheet.Descendants<SheetData>().LastOrDefault()
+                mCurReportWsp.Worksheet.Descendants<SheetData>().LastOrDefault()
             );
         }
 
@@ -236,7 +236,7 @@ namespace GARTEBEX.UI.Reports
         {
             NumberingFormat format;
             string defaultDigits;
-            var stylePart = hy.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault();
+            var stylePart = mSpreadsheetDocument.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault();
             if (stylePart == null)
             {
                 return -1;

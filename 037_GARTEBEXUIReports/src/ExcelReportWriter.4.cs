@@ -17,9 +17,9 @@ internal partial class ExcelReportWriter : IDisposable
 {
     public int CreateCellFormatiWithNumFormat(uint iConFormat, string celRef)
     {
-        if (this.hy.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault() is WorkbookStylesPart workbookStylesPart2 && workbookStylesPart2.Stylesheet != null && workbookStylesPart2.Stylesheet.CellFormats != null)
+        if (this.mSpreadsheetDocument.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault() is WorkbookStylesPart workbookStylesPart2 && workbookStylesPart2.Stylesheet != null && workbookStylesPart2.Stylesheet.CellFormats != null)
         {
-            Cell indexedCellInWorkBook = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>((Func<Cell, bool>) (hx => hx.CellReference == celRef));
+            Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>((Func<Cell, bool>) (hx => hx.CellReference == celRef));
             if (indexedCellInWorkBook == null)
                 return -1;
             CellFormat original = (CellFormat) null;
@@ -48,40 +48,40 @@ internal partial class ExcelReportWriter : IDisposable
 
   public void AddSingleFieldLayout(int mapId, ExcelReportWriter.FieldData data)
   {
-    this.ht.Add(mapId, data);
+    this.mTextFields.Add(mapId, data);
   }
 
   public void AddSingleImageFieldLayout(int mapId, ExcelReportWriter.ImageFieldData data)
   {
-    this.hu.Add(mapId, data);
+    this.mImageFields.Add(mapId, data);
   }
 
   public void AddReportFieldLayout(int mapId, ExcelReportWriter.FieldData data)
   {
-    this.hv.Add(mapId, data);
+    this.formulaFields.Add(mapId, data);
   }
 
   public void PrepareNewSheet(bool isReset, bool appendToNewSheet = true)
   {
-    this.n(this.hy);
+    this.n(this.mSpreadsheetDocument);
     if (appendToNewSheet)
       this.ab();
-    WorksheetPart partById = (WorksheetPart) this.hy.WorkbookPart.GetPartById(this.hz.Id);
-    this.ib = (MergeCells) null;
-    this.id = 0;
-    this.hz = this.hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().Last<Sheet>();
-    this.ia = (WorksheetPart) this.hy.WorkbookPart.GetPartById(this.hz.Id);
-    this.ie = false;
+    WorksheetPart partById = (WorksheetPart) this.mSpreadsheetDocument.WorkbookPart.GetPartById(this.mCurReportSheet.Id);
+    this.mCurReportMerges = (MergeCells) null;
+    this.mCurReportNumber = 0;
+    this.mCurReportSheet = this.mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.Elements<Sheet>().Last<Sheet>();
+    this.mCurReportWsp = (WorksheetPart) this.mSpreadsheetDocument.WorkbookPart.GetPartById(this.mCurReportSheet.Id);
+    this.mNeedToPrepareNewSheet = false;
     if (isReset)
     {
-      foreach (int index in this.ih)
+      foreach (int index in this.mSingleValueFieldIds)
       {
         ExcelReportWriter.cb cbVar = new ExcelReportWriter.cb();
-        cbVar.fieldData = this.ht[index];
+        cbVar.fieldData = this.mTextFields[index];
         if (cbVar.fieldData.ShouldCopyToNewSheet)
         {
           Cell cell1 = partById.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cbVar.ju));
-          Cell val2 = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cbVar.jv));
+          Cell val2 = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cbVar.jv));
           if (cell1 != null && val2 != null)
           {
             val2.CellValue = new CellValue(cell1.InnerText);
@@ -91,38 +91,38 @@ internal partial class ExcelReportWriter : IDisposable
       }
     }
     else
-      this.ih.Clear();
-    EventHandler<WorksheetPart> work = this.ii;
+      this.mSingleValueFieldIds.Clear();
+    EventHandler<WorksheetPart> work = this.OnPrepareNewSheet;
     if (work == null)
       return;
-    work((object) this, this.ia);
+    work((object) this, this.mCurReportWsp);
   }
 
   public void SetSingleValue(int mapId, string value)
   {
-    if (!this.ht.ContainsKey(mapId))
+    if (!this.mTextFields.ContainsKey(mapId))
             return;
     ExcelReportWriter.cc cc = new ExcelReportWriter.cc();
-    cc.fieldData = this.ht[mapId];
-    Cell indexedCellInWorkBook = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cc.jw));
+    cc.fieldData = this.mTextFields[mapId];
+    Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cc.jw));
     if (indexedCellInWorkBook == null)
       indexedCellInWorkBook = this.r(cc.fieldData.Cell);
     if (indexedCellInWorkBook != null)
     {
       indexedCellInWorkBook.CellValue = new CellValue(value);
       indexedCellInWorkBook.DataType = (EnumValue<CellValues>) CellValues.String;
-      if (!this.ih.Contains(mapId))
-                this.ih.Add(mapId);
+      if (!this.mSingleValueFieldIds.Contains(mapId))
+                this.mSingleValueFieldIds.Add(mapId);
     }
   }
 
   public void SetSingleValue(int mapId, double value, int styleIndex = -1)
   {
-    if (!this.ht.ContainsKey(mapId))
+    if (!this.mTextFields.ContainsKey(mapId))
       return;
     ExcelReportWriter.cd cd = new ExcelReportWriter.cd();
-    cd.fieldData = this.ht[mapId];
-    Cell indexedCellInWorkBook = this.ia.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cd.jx));
+    cd.fieldData = this.mTextFields[mapId];
+    Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cd.jx));
     if (indexedCellInWorkBook == null)
       indexedCellInWorkBook = this.r(cd.fieldData.Cell);
     if (indexedCellInWorkBook != null)
@@ -131,14 +131,14 @@ internal partial class ExcelReportWriter : IDisposable
       indexedCellInWorkBook.DataType = (EnumValue<CellValues>) CellValues.Number;
       if (styleIndex >= 0)
         indexedCellInWorkBook.StyleIndex = (UInt32Value) (uint) styleIndex;
-      if (!this.ih.Contains(mapId))
-                this.ih.Add(mapId);
+      if (!this.mSingleValueFieldIds.Contains(mapId))
+                this.mSingleValueFieldIds.Add(mapId);
     }
   }
 
   public void RemoveAllCellValuesHaveFormula()
   {
-    foreach (Cell cell in Enumerable.ToList<Cell>(Enumerable.Where<Cell>(this.ia.Worksheet.Descendants<Cell>(), (Func<Cell, bool>) (x => x.CellFormula != null))))
+    foreach (Cell cell in Enumerable.ToList<Cell>(Enumerable.Where<Cell>(this.mCurReportWsp.Worksheet.Descendants<Cell>(), (Func<Cell, bool>) (x => x.CellFormula != null))))
     {
       if (cell != null)
       {
@@ -151,7 +151,7 @@ internal partial class ExcelReportWriter : IDisposable
 
   public void SetChartColors(Color[] colors)
   {
-        foreach (OpenXmlElement openXmlElement in Enumerable.SelectMany<ChartPart, OpenXmlElement>(this.ia.DrawingsPart.ChartParts, (Func<ChartPart, IEnumerable<OpenXmlElement>>) (x => x.ChartSpace)))
+        foreach (OpenXmlElement openXmlElement in Enumerable.SelectMany<ChartPart, OpenXmlElement>(this.mCurReportWsp.DrawingsPart.ChartParts, (Func<ChartPart, IEnumerable<OpenXmlElement>>) (x => x.ChartSpace)))
         {
             foreach (PlotArea plotArea in Enumerable.OfType<PlotArea>((System.Collections.IEnumerable) openXmlElement))
             {
@@ -198,15 +198,15 @@ internal partial class ExcelReportWriter : IDisposable
     ce.toName = toName;
     ce.checkText = fromName + "!";
     Action<DocumentFormat.OpenXml.Drawing.Charts.Formula> action = new Action<DocumentFormat.OpenXml.Drawing.Charts.Formula>(ce.jy);
-    foreach (OpenXmlElement element in Enumerable.SelectMany<ChartPart, OpenXmlElement>(this.ia.DrawingsPart.ChartParts, (Func<ChartPart, IEnumerable<OpenXmlElement>>) (x => x.ChartSpace)))
+    foreach (OpenXmlElement element in Enumerable.SelectMany<ChartPart, OpenXmlElement>(this.mCurReportWsp.DrawingsPart.ChartParts, (Func<ChartPart, IEnumerable<OpenXmlElement>>) (x => x.ChartSpace)))
       this.VisitChartFormulas(element, action);
   }
 
   public double SetSingleImage(int mapId, string filePath)
   {
-    if (!this.hu.ContainsKey(mapId))
+    if (!this.mImageFields.ContainsKey(mapId))
       return -1.0;
-    ExcelReportWriter.ImageFieldData imageFieldData = this.hu[mapId];
+    ExcelReportWriter.ImageFieldData imageFieldData = this.mImageFields[mapId];
     return this.y(imageFieldData.Cell1, imageFieldData.Cell2, filePath, imageFieldData.Expandable, imageFieldData.Margin);
   }
 }

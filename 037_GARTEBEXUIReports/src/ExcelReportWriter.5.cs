@@ -42,15 +42,15 @@ namespace GARTEBEX.UI.Reports
             DrawingsPart d;
             ImagePart i;
             WorksheetDrawing w;
-            if (ia.DrawingsPart == null)
+            if (mCurReportWsp.DrawingsPart == null)
             {
-                d = ia.AddNewPart<DrawingsPart>();
-                i = d.AddImagePart(partType, ia.GetIdOfPart(d));
+                d = mCurReportWsp.AddNewPart<DrawingsPart>();
+                i = d.AddImagePart(partType, mCurReportWsp.GetIdOfPart(d));
                 w = new WorksheetDrawing();
             }
             else
             {
-                d = ia.DrawingsPart;
+                d = mCurReportWsp.DrawingsPart;
                 i = d.AddImagePart(partType);
                 d.CreateRelationshipToPart(i);
                 w = d.WorksheetDrawing;
@@ -67,7 +67,7 @@ namespace GARTEBEX.UI.Reports
             {
                 Drawing dr = new Drawing();
                 dr.Id = d.GetIdOfPart(i);
-                ia.Worksheet.Append(dr);
+                mCurReportWsp.Worksheet.Append(dr);
             }
 
             NonVisualDrawingProperties nvdp =
@@ -148,19 +148,19 @@ namespace GARTEBEX.UI.Reports
 
         public void SetReportValue(int field, string value)
         {
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int row = (id * hx);
+            FieldData data = formulaFields[field];
+            int row = (mCurReportNumber * mOneReportRowCount);
             string reference = GetReferenceName(data.Cell, row);
 
-            Cell updateCell = ia.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
+            Cell updateCell = mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
                 r.CellReference == reference);
             if (updateCell == null)
             {
@@ -175,16 +175,16 @@ namespace GARTEBEX.UI.Reports
 
         public void SetReportValueWithNewCell(int field, string value, ref Row row, CellValues type= CellValues.String)
         {
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int rowNum = (id * hx);
+            FieldData data = formulaFields[field];
+            int rowNum = (mCurReportNumber * mOneReportRowCount);
             string reference = GetReferenceName(data.Cell, rowNum);
 
             Cell updateCell = CreateCell(ref row, data.Cell);
@@ -199,19 +199,19 @@ namespace GARTEBEX.UI.Reports
             {
                 return;
             }
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int row = (id * hx);
+            FieldData data = formulaFields[field];
+            int row = (mCurReportNumber * mOneReportRowCount);
             string reference = GetReferenceName(data.Cell, row);
 
-            Cell updateCell = ia.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
+            Cell updateCell = mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
                 r.CellReference == reference);
             if (updateCell == null)
             {
@@ -230,16 +230,16 @@ namespace GARTEBEX.UI.Reports
             {
                 return;
             }
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int rowNum = (id * hx);
+            FieldData data = formulaFields[field];
+            int rowNum = (mCurReportNumber * mOneReportRowCount);
             string reference = GetReferenceName(data.Cell, rowNum);
 
             Cell updateCell = CreateCell(ref row, data.Cell);
@@ -250,41 +250,41 @@ namespace GARTEBEX.UI.Reports
 
         public void NextReport()
         {
-            id++;
+            mCurReportNumber++;
 
-            if (id == hw)
+            if (mCurReportNumber == mMaxReportCount)
             {
-                id = 0;
-                ie = true;
+                mCurReportNumber = 0;
+                mNeedToPrepareNewSheet = true;
             }
         }
 
         public void RemoveFirstSheet()
         {
-            if (hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().Count() > 0)
+            if (mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.Elements<Sheet>().Count() > 0)
             {
-                Sheet sheetToRemove = hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().First();
+                Sheet sheetToRemove = mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.Elements<Sheet>().First();
                 UInt32Value sheetIdToRemove = sheetToRemove.SheetId;
-                OpenXmlPart sheetPart = hy.WorkbookPart.GetPartById(sheetToRemove.Id);
-                hy.WorkbookPart.DeletePart(sheetPart);
-                hy.WorkbookPart.Workbook.Sheets.RemoveChild<Sheet>(sheetToRemove);
+                OpenXmlPart sheetPart = mSpreadsheetDocument.WorkbookPart.GetPartById(sheetToRemove.Id);
+                mSpreadsheetDocument.WorkbookPart.DeletePart(sheetPart);
+                mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.RemoveChild<Sheet>(sheetToRemove);
 
-                CalculationChain cChain = hy.WorkbookPart.CalculationChainPart?.CalculationChain;
+                CalculationChain cChain = mSpreadsheetDocument.WorkbookPart.CalculationChainPart?.CalculationChain;
                 RemoveChildCalculationChainEntries(cChain, sheetIdToRemove);
             }
         }
 
         public void MergeCells(string c1, int r1, string c2, int r2)
         {
-            if (ib == null)
+            if (mCurReportMerges == null)
             {
-                ib = ia.Worksheet.Elements<MergeCells>().FirstOrDefault();
-                if (ib == null)
+                mCurReportMerges = mCurReportWsp.Worksheet.Elements<MergeCells>().FirstOrDefault();
+                if (mCurReportMerges == null)
                 {
-                    ib = new MergeCells();
+                    mCurReportMerges = new MergeCells();
 
                     // Insert a MergeCells object into the specified position.
-                    ia.Worksheet.InsertAfter(ib, ia.Worksheet.Elements<SheetData>().First());
+                    mCurReportWsp.Worksheet.InsertAfter(mCurReportMerges, mCurReportWsp.Worksheet.Elements<SheetData>().First());
                 }
             }
 
@@ -293,7 +293,7 @@ namespace GARTEBEX.UI.Reports
             ct.Reference = new StringValue(GetCellAddressString(c1, r1) + ":" + GetCellAddressString(c2, r2));
 
             // Append this merge cell reference to the parent MergeCells collection.
-            ib.Append(ct);
+            mCurReportMerges.Append(ct);
         }
     }
 }

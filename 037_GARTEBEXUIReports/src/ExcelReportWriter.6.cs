@@ -21,17 +21,17 @@ namespace GARTEBEX.UI.Reports
             ConfigurationForProtectedExcelReport();
 
             this.CloseMergeCells();
-            if (hy != null)
+            if (mSpreadsheetDocument != null)
             {
-                hy.WorkbookPart.Workbook.Save();
+                mSpreadsheetDocument.WorkbookPart.Workbook.Save();
             }
         }
 
         public void NonProtectSave()
         {
-            if (hy != null)
+            if (mSpreadsheetDocument != null)
             {
-                hy.WorkbookPart.Workbook.Save();
+                mSpreadsheetDocument.WorkbookPart.Workbook.Save();
             }
         }
 
@@ -40,13 +40,13 @@ namespace GARTEBEX.UI.Reports
         /// </summary>
         public void Close()
         {
-            ib = null;
-            ia = null;
-            hz = null;
-            if (hy != null)
+            mCurReportMerges = null;
+            mCurReportWsp = null;
+            mCurReportSheet = null;
+            if (mSpreadsheetDocument != null)
             {
-                hy.Dispose();
-                hy = null;
+                mSpreadsheetDocument.Dispose();
+                mSpreadsheetDocument = null;
             }
         }
 

@@ -134,9 +134,9 @@ namespace GARTEBEX.UI.Reports
     {
       colstring = "";
       row = 0;
-      if (ExcelReportWriter.ij.IsMatch(reference))
+      if (ExcelReportWriter.CellReferenceRegex.IsMatch(reference))
       {
-        Match match = ExcelReportWriter.ij.Match(reference);
+        Match match = ExcelReportWriter.CellReferenceRegex.Match(reference);
         colstring = match.Groups["col"].Value;
         row = int.Parse(match.Groups["row"].Value);
         return true;

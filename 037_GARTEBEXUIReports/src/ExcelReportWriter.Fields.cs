@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+
+namespace GARTEBEX.UI.Reports
+{
+  /// <summary>
+  /// The writer's state that the other partial files use and no first-commit file declares.
+  /// </summary>
+  internal partial class ExcelReportWriter
+  {
+    /// <summary>Widest digit of the workbook's default font, in pixels (column widths are counted in it).</summary>
+    private int mMaxDigitWidth;
+
+    /// <summary>Fields set by SetSingleValue on the current sheet; a reset new sheet gets their values copied.</summary>
+    private List<int> mSingleValueFieldIds = new List<int>();
+
+    /// <summary>A cell reference such as "AB12": its column letters and row number.</summary>
+    private static readonly Regex CellReferenceRegex = new Regex(@"^(?<col>[A-Z]+)(?<row>\d+)$");
+  }
+}
