@@ -76,7 +76,7 @@ namespace GARTEBEX.UI.Reports
 		{
 			string text = default(string);
 			int num = default(int);
-			bool flag = !ExcelReportWriter.xlsParseCellName(celname, out text, out num);
+			bool flag = !ExcelReportWriter.SplitCellReference(celname, out text, out num);
 			Cell result;
 			if (flag)
 			{
@@ -127,7 +127,7 @@ namespace GARTEBEX.UI.Reports
 		{
 			string text = default(string);
 			int num = default(int);
-			bool flag = !ExcelReportWriter.xlsParseCellName(coords, out text, out num);
+			bool flag = !ExcelReportWriter.SplitCellReference(coords, out text, out num);
 			Cell result;
 			if (flag)
 			{

@@ -9,6 +9,8 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Drawing.Spreadsheet;
 using System.Text;
 using Xdr = DocumentFormat.OpenXml.Drawing.Spreadsheet;
+using FromMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.FromMarker;
+using ToMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.ToMarker;
 
 namespace GARTEBEX.UI.Reports
 {
@@ -19,15 +21,15 @@ namespace GARTEBEX.UI.Reports
         {
             string firstPointString;
             int firstRow;
-            parseFirstPoint(firstPoint, out firstPointString, out firstRow);
+            SplitCellReference(firstPoint, out firstPointString, out firstRow);
             string secondPointString;
             int secondRow;
-            parseFirstPoint(secondPoint, out secondPointString, out secondRow);
-            int firstCol = columnLetterToColumnIndex(firstPointString);
-            int secondCol = columnLetterToColumnIndex(secondPointString);
+            SplitCellReference(secondPoint, out secondPointString, out secondRow);
+            int firstCol = ColumnReferenceStringToInt(firstPointString);
+            int secondCol = ColumnReferenceStringToInt(secondPointString);
             double colWidthTotal, rowHeightTotal, rawHeight, rawWidth;
-            figureRowExtent(firstRow, secondRow, out rowHeightTotal, out rawWidth);
-            figureColumnExtent(firstCol, secondCol, out colWidthTotal, out rawHeight);
+            xlsMa(firstRow, secondRow, out rowHeightTotal, out rawWidth);
+            xlsMx(firstCol, secondCol, out colWidthTotal, out rawHeight);
 
             if (rectScale > 0)
             {
@@ -41,7 +43,7 @@ namespace GARTEBEX.UI.Reports
             // 获取图片长宽比例
             int imageHeight;
             int imageWidth;
-            figureImageHeightWidth(imagePt, out imageHeight, out imageWidth);
+            GetJpegImageSize(imagePt, out imageWidth, out imageHeight);
             bool byBottom;
             if (rawHeight >= rawWidth)
             {
@@ -127,10 +129,10 @@ namespace GARTEBEX.UI.Reports
             double rowBottom = rowHeightTotal + rawWidth;
             double colRight = colWidthTotal + rawHeight;
             int fromRow, toRow, fromCol, toCol;
-            figureRowPosition(rowHeightTotal, out fromRow, out rowHeightTotal);
-            figureRowPosition(rowBottom, out toRow, out rowBottom);
-            figureColumnPosition(colWidthTotal, out fromCol, out colWidthTotal);
-            figureColumnPosition(colRight, out toCol, out colRight);
+            xlsCoordToPixel(rowHeightTotal, out fromRow, out rowHeightTotal);
+            xlsCoordToPixel(rowBottom, out toRow, out rowBottom);
+            xlsCoordToCell(colWidthTotal, out fromCol, out colWidthTotal);
+            xlsCoordToCell(colRight, out toCol, out colRight);
             long fromRowOffset = (long)rowHeightTotal * 9525;
             long toRowOffset = (long)rowBottom * 9525;
             long fromColOffset = (long)colWidthTotal * 9525;

@@ -41,7 +41,7 @@ internal partial class ExcelReportWriter : IDisposable
             workbookStylesPart2.Stylesheet.CellFormats.AppendChild<CellFormat>(newElFormat);
             workbookStylesPart2.Stylesheet.CellFormats.Count = UInt32Value.FromUInt32((uint) workbookStylesPart2.Stylesheet.CellFormats.ChildElements.Count);
             ((OpenXmlPartRootElement) workbookStylesPart2.Stylesheet).Save();
-            return (int) workbookStylesPart2.Stylesheet.CellFormats.Count - 1;
+            return (int) workbookStylesPart2.Stylesheet.CellFormats.Count.Value - 1;
         }
         return -1;
     }
@@ -63,7 +63,7 @@ internal partial class ExcelReportWriter : IDisposable
 
   public void PrepareNewSheet(bool isReset, bool appendToNewSheet = true)
   {
-    this.n(this.mSpreadsheetDocument);
+    ExcelReportWriter.MakeCopyOfWS(this.mSpreadsheetDocument);
     if (appendToNewSheet)
       this.ab();
     WorksheetPart partById = (WorksheetPart) this.mSpreadsheetDocument.WorkbookPart.GetPartById(this.mCurReportSheet.Id);
@@ -106,7 +106,7 @@ internal partial class ExcelReportWriter : IDisposable
     cc.fieldData = this.mTextFields[mapId];
     Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cc.jw));
     if (indexedCellInWorkBook == null)
-      indexedCellInWorkBook = this.r(cc.fieldData.Cell);
+      indexedCellInWorkBook = this.xlsGetCell(cc.fieldData.Cell);
     if (indexedCellInWorkBook != null)
     {
       indexedCellInWorkBook.CellValue = new CellValue(value);
@@ -124,7 +124,7 @@ internal partial class ExcelReportWriter : IDisposable
     cd.fieldData = this.mTextFields[mapId];
     Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cd.jx));
     if (indexedCellInWorkBook == null)
-      indexedCellInWorkBook = this.r(cd.fieldData.Cell);
+      indexedCellInWorkBook = this.xlsGetCell(cd.fieldData.Cell);
     if (indexedCellInWorkBook != null)
     {
       indexedCellInWorkBook.CellValue = new CellValue(value.ToString(CultureInfo.InvariantCulture));
@@ -207,7 +207,7 @@ internal partial class ExcelReportWriter : IDisposable
     if (!this.mImageFields.ContainsKey(mapId))
       return -1.0;
     ExcelReportWriter.ImageFieldData imageFieldData = this.mImageFields[mapId];
-    return this.y(imageFieldData.Cell1, imageFieldData.Cell2, filePath, imageFieldData.Expandable, imageFieldData.Margin);
+    return this.addPicture(imageFieldData.Cell1, imageFieldData.Cell2, filePath, imageFieldData.Expandable, imageFieldData.Margin);
   }
 }
 }

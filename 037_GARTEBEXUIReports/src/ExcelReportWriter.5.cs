@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using Drawing = DocumentFormat.OpenXml.Spreadsheet.Drawing;
 using Path = System.IO.Path;
+using Position = DocumentFormat.OpenXml.Drawing.Spreadsheet.Position;
 using BlipFill = DocumentFormat.OpenXml.Drawing.Spreadsheet.BlipFill;
 using NonVisualDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualDrawingProperties;
 using NonVisualPictureDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualPictureDrawingProperties;
@@ -158,13 +159,13 @@ namespace GARTEBEX.UI.Reports
             }
             FieldData data = formulaFields[field];
             int row = (mCurReportNumber * mOneReportRowCount);
-            string reference = GetReferenceName(data.Cell, row);
+            string reference = OffsetCellReference(data.Cell, row);
 
             Cell updateCell = mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
                 r.CellReference == reference);
             if (updateCell == null)
             {
-                updateCell = CreateCell(data.Cell);
+                updateCell = xlsGetCell(data.Cell);
             }
             if (updateCell != null)
             {
@@ -185,9 +186,9 @@ namespace GARTEBEX.UI.Reports
             }
             FieldData data = formulaFields[field];
             int rowNum = (mCurReportNumber * mOneReportRowCount);
-            string reference = GetReferenceName(data.Cell, rowNum);
+            string reference = OffsetCellReference(data.Cell, rowNum);
 
-            Cell updateCell = CreateCell(ref row, data.Cell);
+            Cell updateCell = xlsGetCell(ref row, data.Cell);
 
             updateCell.CellValue = new CellValue(value);
             updateCell.DataType = type;
@@ -209,13 +210,13 @@ namespace GARTEBEX.UI.Reports
             }
             FieldData data = formulaFields[field];
             int row = (mCurReportNumber * mOneReportRowCount);
-            string reference = GetReferenceName(data.Cell, row);
+            string reference = OffsetCellReference(data.Cell, row);
 
             Cell updateCell = mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
                 r.CellReference == reference);
             if (updateCell == null)
             {
-                updateCell = CreateCell(data.Cell);
+                updateCell = xlsGetCell(data.Cell);
             }
             if (updateCell != null)
             {
@@ -240,9 +241,9 @@ namespace GARTEBEX.UI.Reports
             }
             FieldData data = formulaFields[field];
             int rowNum = (mCurReportNumber * mOneReportRowCount);
-            string reference = GetReferenceName(data.Cell, rowNum);
+            string reference = OffsetCellReference(data.Cell, rowNum);
 
-            Cell updateCell = CreateCell(ref row, data.Cell);
+            Cell updateCell = xlsGetCell(ref row, data.Cell);
 
             updateCell.CellValue = new CellValue(value.ToString());
             updateCell.DataType = CellValues.Number;
@@ -270,7 +271,7 @@ namespace GARTEBEX.UI.Reports
                 mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.RemoveChild<Sheet>(sheetToRemove);
 
                 CalculationChain cChain = mSpreadsheetDocument.WorkbookPart.CalculationChainPart?.CalculationChain;
-                RemoveChildCalculationChainEntries(cChain, sheetIdToRemove);
+                RemoveFromCalculationChain(cChain, sheetIdToRemove);
             }
         }
 
@@ -290,7 +291,7 @@ namespace GARTEBEX.UI.Reports
 
             var ct = new MergeCell();
             //strings like "A1:D9"
-            ct.Reference = new StringValue(GetCellAddressString(c1, r1) + ":" + GetCellAddressString(c2, r2));
+            ct.Reference = new StringValue(CreateCellReference(c1, r1) + ":" + CreateCellReference(c2, r2));
 
             // Append this merge cell reference to the parent MergeCells collection.
             mCurReportMerges.Append(ct);

@@ -69,7 +69,7 @@ namespace GARTEBEX.UI.Reports
 
       closure.refferenceRowIndex = referenceRowIndex;
 
-      sheetData = writer.ia.Worksheet.GetFirstChild<SheetData>();
+      sheetData = writer.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
 
       referenceRow = sheetData.Elements<Row>().FirstOrDefault(closure.jd);
 

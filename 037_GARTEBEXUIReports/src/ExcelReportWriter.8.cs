@@ -55,11 +55,11 @@ namespace GARTEBEX.UI.Reports
         private static Regex rx = new Regex(@"\d");
         public static bool ReplaceRow(ExcelReportWriter worksheetWriter, uint rowTargetIndex, uint rowSourceIndex)
         {
-            SheetData sheetData = worksheetWriter.ia.Worksheet.GetFirstChild<SheetData>();
+            SheetData sheetData = worksheetWriter.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
             Row row = sheetData.Elements<Row>().FirstOrDefault(r => r.RowIndex.Value.Equals(rowSourceIndex));
             Row cloned = (Row)row.CloneNode(true);
             cloned.RowIndex = rowTargetIndex;
-            IncreaseIds(cloned);
+            UpdateCells(cloned);
             Row refferenceRow = sheetData.Elements<Row>().FirstOrDefault(a => a.RowIndex.Value >= cloned.RowIndex.Value);
             uint refferenceRowIndex = refferenceRow.RowIndex.Value;
 
@@ -75,12 +75,12 @@ namespace GARTEBEX.UI.Reports
 
         public static bool RemoveRow(ExcelReportWriter w, uint rowDelete)
         {
-            IEnumerable<Row> rows = ((SheetData)w.ia.Worksheet.GetFirstChild<SheetData>())
+            IEnumerable<Row> rows = ((SheetData)w.mCurReportWsp.Worksheet.GetFirstChild<SheetData>())
                 .Elements<Row>()
                 .Where(a => a.RowIndex >= rowDelete); // Get only the deleted row and the rows after it.
             var row = rows.FirstOrDefault();
 
-            rows.ForEach(r => { r.RowIndex -= 1; IncreaseIds(r); }); // Decrement row indexes ALWAYS before deleting rows! Else you get duplicate rows.
+            rows.ForEach(r => { r.RowIndex -= 1; UpdateCells(r); }); // Decrement row indexes ALWAYS before deleting rows! Else you get duplicate rows.
 
             row.Remove();
             return true;
@@ -88,7 +88,7 @@ namespace GARTEBEX.UI.Reports
 
         public static bool SetRowHeight(ExcelReportWriter w, int row, double height)
         {
-            Row r = w.ia.Worksheet.GetFirstChild<SheetData>().Elements<Row>().FirstOrDefault(a => a.RowIndex.Value == row);
+            Row r = w.mCurReportWsp.Worksheet.GetFirstChild<SheetData>().Elements<Row>().FirstOrDefault(a => a.RowIndex.Value == row);
 
             if (r != null)
             {

@@ -32,7 +32,7 @@ namespace GARTEBEX.UI.Reports
     public ExcelReportWriter(string filename)
     {
       this.mFileName = filename;
-      this.OpenFile();
+      this.xlsInit();
     }
 
     public ExcelReportWriter(string filename, bool create)
@@ -58,7 +58,7 @@ namespace GARTEBEX.UI.Reports
         });
         spreadsheetDocument.Dispose();
       }
-      this.OpenFile();
+      this.xlsInit();
     }
 
     public event EventHandler<WorksheetPart> OnPrepareNewSheet;
@@ -116,7 +116,7 @@ namespace GARTEBEX.UI.Reports
 
     public void Dispose()
     {
-      this.CloseFile();
+      this.Close();
     }
 
     private static string OffsetCellReference(string reference, int rowoffset)

@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml.Spreadsheet;
+
+namespace GARTEBEX.UI.Reports
+{
+  /// <summary>
+  /// What the other partial files of the writer call and no first-commit file holds: the lifted lambdas of the
+  /// decompiled files (their small classes, named as the callers name them) and a few helpers, written from the callers.
+  /// </summary>
+  internal partial class ExcelReportWriter
+  {
+    /// <summary>Column width in characters to pixels, for a font whose widest digit is maxDigitWidth pixels wide.</summary>
+    private static double xlsWidthToPixels(double width, int maxDigitWidth)
+    {
+      return Math.Truncate(((256.0 * width + Math.Truncate(128.0 / maxDigitWidth)) / 256.0) * maxDigitWidth);
+    }
+
+    /// <summary>Protects the current sheet and the workbook before saving.</summary>
+    private void ConfigurationForProtectedExcelReport()
+    {
+      this.lockSheet();
+      this.lockExcel();
+    }
+
+    /// <summary>The merged ranges of the current sheet are in its worksheet already: the next sheet starts its own.</summary>
+    private void CloseMergeCells()
+    {
+      this.mCurReportMerges = null;
+    }
+
+    /// <summary>Finds a field's cell on the previous sheet and on the new one.</summary>
+    private class cb
+    {
+      public ExcelReportWriter.FieldData fieldData;
+      public bool ju(Cell cell) => cell.CellReference == fieldData.Cell;
+      public bool jv(Cell cell) => cell.CellReference == fieldData.Cell;
+    }
+
+    /// <summary>Finds a text field's cell.</summary>
+    private class cc
+    {
+      public ExcelReportWriter.FieldData fieldData;
+      public bool jw(Cell cell) => cell.CellReference == fieldData.Cell;
+    }
+
+    /// <summary>Finds a number field's cell.</summary>
+    private class cd
+    {
+      public ExcelReportWriter.FieldData fieldData;
+      public bool jx(Cell cell) => cell.CellReference == fieldData.Cell;
+    }
+
+    /// <summary>Points a chart formula that names one sheet at another.</summary>
+    private class ce
+    {
+      public string toName;
+      public string checkText;
+      public void jy(DocumentFormat.OpenXml.Drawing.Charts.Formula formula)
+      {
+        if (formula.Text != null && formula.Text.Contains(checkText))
+          formula.Text = formula.Text.Replace(checkText, toName + "!");
+      }
+    }
+
+    /// <summary>Finds the reference row and the rows a new row shifts down.</summary>
+    private class bn
+    {
+      public uint refferenceRowIndex;
+      public Row cloned;
+      public bool jd(Row row) => row.RowIndex.Value == refferenceRowIndex;
+      public bool je(Row row) => row.RowIndex.Value >= cloned.RowIndex.Value;
+    }
+
+    /// <summary>Moves a row's cell references to the row's index.</summary>
+    private class bo
+    {
+      public Row row;
+      public void jf(Cell cell)
+      {
+        if (cell.CellReference == null) return;
+        string column = Regex.Match(cell.CellReference.Value, "^[A-Z]+").Value;
+        cell.CellReference = column + row.RowIndex.Value;
+      }
+    }
+  }
+}
