@@ -16,7 +16,7 @@ using Brimeto.Vce.License;
 using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.Services;
 using Brimeto.Vce.UI.Controls;
-using Brimeto.Vce.UI.Controls.InputSettings;
+using static Brimeto.Vce.UI.Controls.InputSettings;
 using Brimeto.Vce.UI.Wrapper;
 
 using GARTEBEX.ViewModel;

@@ -15,7 +15,7 @@ using Brimeto.Vce.Interfaces.Report;
 using Brimeto.Vce.License;
 using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.ReportEngine.Finished_Pavement;
-using Brimeto.Vce.UI.Controls.InputSettings;
+using static Brimeto.Vce.UI.Controls.InputSettings;
 
 namespace GARTEBEX.UI.Reports
 {		

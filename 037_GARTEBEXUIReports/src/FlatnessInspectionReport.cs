@@ -17,7 +17,7 @@ using Brimeto.Vce.Interfaces.Report;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.UI.Controls;
-using Brimeto.Vce.UI.Controls.InputSettings;
+using static Brimeto.Vce.UI.Controls.InputSettings;
 using Brimeto.Vce.UI.Controls.Properties;
 using Brimeto.Vce.Interfaces.ProjectSettings;
 using Brimeto.Vce.License;

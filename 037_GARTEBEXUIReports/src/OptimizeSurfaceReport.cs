@@ -19,7 +19,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.License;
 using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.UI.Controls;
-using Brimeto.Vce.UI.Controls.InputSettings;
+using static Brimeto.Vce.UI.Controls.InputSettings;
 using Brimeto.Vce.UI.HoopsControls;
 
 using GARTEBEX.Data.Converter;

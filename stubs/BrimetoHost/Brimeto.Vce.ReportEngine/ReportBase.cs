@@ -55,5 +55,8 @@ namespace Brimeto.Vce.ReportEngine
         {
             Project = project;
         }
+
+        /// <summary>The definition the report was initialized with (null before).</summary>
+        protected IReportDefinition m_ReportDefinition => ReportDefinition;
     }
 }

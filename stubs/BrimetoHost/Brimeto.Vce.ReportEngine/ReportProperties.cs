@@ -33,5 +33,19 @@ namespace Brimeto.Vce.ReportEngine
         }
 
         protected PGObjectData m_PGOPlaceOnMenu = new PGObjectData();
+
+        protected PGObjectData m_PGOShowViewFloated = new PGObjectData();
+        protected PGObjectData m_PGOReportHeader = new PGObjectData();
+        protected PGObjectData m_PGOReportFooter = new PGObjectData();
+        protected PGObjectData m_PGOSaveReportDataToDisk = new PGObjectData();
+
+        /// <summary>The report these properties belong to.</summary>
+        protected ReportBase m_Report => report;
+
+        /// <summary>Adds the report's own property objects after the common ones.</summary>
+        protected void AddPropertyObjects(System.Collections.Generic.IEnumerable<PGObjectData> objects)
+        {
+            foreach (var data in objects) Add(data);
+        }
     }
 }

@@ -4,5 +4,7 @@ namespace Brimeto.Vce.ReportEngine
     /// <summary>Arguments of the start of a report's rendering.</summary>
     public class ReportRenderingBeginArgs
     {
+        /// <summary>Set by a report that renders itself (e.g. through its own command) so the engine renders nothing.</summary>
+        public bool Cancel { get; set; }
     }
 }
