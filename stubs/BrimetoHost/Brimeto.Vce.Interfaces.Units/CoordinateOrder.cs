@@ -1,0 +1,45 @@
+// Stand-in for Brimeto.Vce.Interfaces.Units.CoordinateOrder of the host application's SDK: which plane component a coordinate shows first.
+namespace Brimeto.Vce.Interfaces.Units
+{
+    public enum CoordinateOrder
+    {
+        NorthEast,
+        EastNorth,
+        Canada,
+        Co_NorthEastElevation,
+        Co_NorthWestElevation,
+        Co_SouthEastElevation,
+        Co_SouthWestElevation,
+        ENGrid,
+        ENLocalGrid,
+        ENState,
+        ENZ,
+        EZN,
+        EastNorthElevation,
+        EastNorthHeight,
+        IE,
+        LD,
+        NE,
+        NEZ,
+        NE_E_N,
+        NE_ZONE_E_N,
+        NZE,
+        SA,
+        SawWorth,
+        UK,
+        UK2,
+        UTM_E_N,
+        WE,
+        XY,
+        XYCts,
+        XYH,
+        XYZ,
+        XYZCts,
+        YX,
+        YXCts,
+        YXZ,
+        YXZCts,
+        ZEN,
+        ZNE
+    }
+}
