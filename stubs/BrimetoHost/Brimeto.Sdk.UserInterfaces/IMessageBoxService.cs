@@ -16,5 +16,7 @@ namespace Brimeto.Sdk.UserInterfaces
         IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid);
         void ShowError(string message);
         void ShowError(string message, string caption);
+        void ShowInformation(string message);
+        ButtonPressed ShowWarningOkCancel(string message);
     }
 }

@@ -19,5 +19,6 @@ namespace Brimeto.Vce.Core
         IdleMouseEvent,
         Component,
         MultiSelect,
+        Create,
     }
 }

@@ -23,6 +23,7 @@ namespace Brimeto.Vce.Interfaces.ProjectSettings
 
         public object Value { get; set; }
         public string DisplayName { get; }
+        public string Name => DisplayName;
         public string Description { get; }
         public string Category { get; }
         public List<Attribute> Attributes { get; }

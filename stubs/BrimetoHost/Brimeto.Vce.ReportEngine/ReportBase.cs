@@ -46,5 +46,17 @@ namespace Brimeto.Vce.ReportEngine
         public virtual void Write(IReportStream stream, IReportRenderingContext context)
         {
         }
+
+        protected ReportBase()
+        {
+        }
+
+        protected ReportBase(Project project)
+        {
+            Project = project;
+        }
+
+        /// <summary>The definition the report was initialized with (null before).</summary>
+        protected IReportDefinition m_ReportDefinition => ReportDefinition;
     }
 }
