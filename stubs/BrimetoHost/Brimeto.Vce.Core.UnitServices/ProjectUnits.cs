@@ -45,5 +45,7 @@ namespace Brimeto.Vce.Core.UnitServices
             if (unitType == typeof(AreaType)) return Area;
             return null;
         }
+
+        public Velocity Velocity { get; } = new Velocity();
     }
 }

@@ -15,5 +15,11 @@ namespace Brimeto.Vce.Gem
         public struct SurfaceStats
         {
         }
+
+        /// <summary>The short description the host shows for a surface classification.</summary>
+        public static string SurfaceClassificationShortDescription(SurfaceClassification classification)
+        {
+            return classification == SurfaceClassification.f3DSurface ? "3D Surface" : classification.ToString();
+        }
     }
 }

@@ -28,6 +28,9 @@ namespace Brimeto.Vce.Interfaces.Units
         Undefined = 101,
         Distance = 102,
         StationLinear = 103,
-        BEARING = 104
+        BEARING = 104,
+        DistHorz = 105,
+        Grid = 106,
+        Ground = 107
     }
 }

@@ -7,6 +7,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Celsius = 0,
         Celcius = Celsius,
         Fahrenheit = 2,
-        Display = 3
+        Display = 3,
+        Absolute = 4
     }
 }

@@ -15,6 +15,10 @@ namespace Brimeto.Vce.Interfaces.Units
         RiseOverSlope,
         Unspecified,
         VerticalAngleSlope,
-        Zenith
+        Zenith,
+        Grade,
+        Percent,
+        Ratio,
+        Chart
     }
 }

@@ -94,5 +94,8 @@ namespace Brimeto.Vce.Units
             double radians = degrees * Math.PI / 180;
             return negative ? -radians : radians;
         }
+
+        /// <summary>The display settings of one coordinate component.</summary>
+        public CoordinateUnit Find(CoordinateType type) => new CoordinateUnit(type, linear.Decimals);
     }
 }

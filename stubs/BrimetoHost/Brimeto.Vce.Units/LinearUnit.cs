@@ -26,5 +26,8 @@ namespace Brimeto.Vce.Units
                 default: return "m";
             }
         }
+
+        /// <summary>The unit's short name.</summary>
+        public string Name => GetSuffix(SuffixIndex);
     }
 }

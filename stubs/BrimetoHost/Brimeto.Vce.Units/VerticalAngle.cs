@@ -25,8 +25,11 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Zenith: elevation = Math.PI / 2 - value; break;
                 case VerticalAngleType.Nadir: elevation = value - Math.PI / 2; break;
                 case VerticalAngleType.Percentage:
+                case VerticalAngleType.Grade:
+                case VerticalAngleType.Percent:
                 case VerticalAngleType.PercentGradeRise: elevation = Math.Atan(value / 100.0); break;
                 case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.Ratio:
                 case VerticalAngleType.VerticalAngleSlope: elevation = Math.Atan(value); break;
                 case VerticalAngleType.Degrees: elevation = value * Math.PI / 180; break;
                 default: elevation = value; break;
@@ -36,8 +39,11 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Zenith: return Math.PI / 2 - elevation;
                 case VerticalAngleType.Nadir: return elevation + Math.PI / 2;
                 case VerticalAngleType.Percentage:
+                case VerticalAngleType.Grade:
+                case VerticalAngleType.Percent:
                 case VerticalAngleType.PercentGradeRise: return Math.Tan(elevation) * 100.0;
                 case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.Ratio:
                 case VerticalAngleType.VerticalAngleSlope: return Math.Tan(elevation);
                 case VerticalAngleType.Degrees: return elevation * 180 / Math.PI;
                 default: return elevation;
@@ -67,8 +73,11 @@ namespace Brimeto.Vce.Units
             switch (outType)
             {
                 case VerticalAngleType.Percentage:
+                case VerticalAngleType.Grade:
+                case VerticalAngleType.Percent:
                 case VerticalAngleType.PercentGradeRise: return UnitText.Fixed(shown, p, 2) + "%";
                 case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.Ratio:
                 case VerticalAngleType.VerticalAngleSlope: return UnitText.Fixed(shown, p, 4);
                 case VerticalAngleType.Degrees: return UnitText.Fixed(shown, p, 4) + "\u00B0";
                 default: return angular.Format(AngularType.Rad, shown, p, AngularType.Default);
@@ -95,5 +104,8 @@ namespace Brimeto.Vce.Units
                 return UnitText.ParseNumber(text);
             return UnitText.ParseDegrees(text, UnitText.HasDmsMarks(text)) * UnitText.RadiansPer(unit == AngularType.Default ? angular.DisplayType : unit);
         }
+
+        /// <summary>The display settings of one vertical-angle kind.</summary>
+        public VerticalAngleUnit Find(VerticalAngleType type) => new VerticalAngleUnit(Validate(type), Properties.NumberOfDecimals);
     }
 }

@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.GraphicsEngine.Extensions.RasterBitmapExtensions of the host application's SDK: turns a host raster into a GDI+ bitmap.
+using System.Drawing;
+using Brimeto.Sdk.UserInterfaces;
+
+namespace Brimeto.Vce.GraphicsEngine.Extensions
+{
+    public static class RasterBitmapExtensions
+    {
+        /// <summary>A bitmap of the raster's size (the stand-in's rasters hold no pixels), transparent when asked.</summary>
+        public static Bitmap ToBitmap(this IRasterBitmap raster, bool makeTransparent)
+        {
+            var bitmap = new Bitmap(System.Math.Max(1, raster.Width), System.Math.Max(1, raster.Height));
+            if (makeTransparent)
+                bitmap.MakeTransparent();
+            return bitmap;
+        }
+    }
+}
