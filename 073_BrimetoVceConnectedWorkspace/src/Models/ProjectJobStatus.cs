@@ -9,5 +9,8 @@ namespace Brimeto.Vce.ConnectedWorkspace.Models
         InProgress,
         FieldWorkComplete,
         Done,
+        ToDo = New,
+        Review = FieldWorkComplete,
+        Closed = Done,
     }
 }

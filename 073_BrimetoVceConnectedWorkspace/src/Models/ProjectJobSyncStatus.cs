@@ -7,5 +7,7 @@ namespace Brimeto.Vce.ConnectedWorkspace.Models
     {
         SyncRequired,
         InSync,
+        Failed = SyncRequired,
+        Succeeded = InSync,
     }
 }

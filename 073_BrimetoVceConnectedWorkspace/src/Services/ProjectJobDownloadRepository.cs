@@ -47,12 +47,12 @@ namespace Brimeto.Vce.ConnectedWorkspace.Services
             var (result, path, error) = await Brimeto.DiskIO.Copy.CopyStreamToFolderAsync(
                 true, folderPath, fileName, downloadStream, null, progressUpdate, cancellationToken.HasValue ? cancellationToken.GetValueOrDefault() : CancellationToken.None);
 
-            if (result)
+            if (!result)
             {
                 return new ConnectedWorkspaceResponse<string>();
             }
 
-            return new ConnectedWorkspaceResponse<string>(error);
+            return new ConnectedWorkspaceResponse<string>(path);
         }
 
         public string GetDownloadedFilePath(string fileName)

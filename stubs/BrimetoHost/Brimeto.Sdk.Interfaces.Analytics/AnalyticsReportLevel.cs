@@ -6,6 +6,7 @@ namespace Brimeto.Sdk.Interfaces.Analytics
         Low,
         Medium,
         High,
-        Critical
+        Critical,
+        Error
     }
 }

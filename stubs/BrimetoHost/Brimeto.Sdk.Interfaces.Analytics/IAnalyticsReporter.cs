@@ -9,5 +9,8 @@ namespace Brimeto.Sdk.Interfaces.Analytics
     {
             void Report(string region, string action, string label, AnalyticsReportLevel level);
         void ReportException(Exception exception, string region, string action, AnalyticsReportLevel level, string information);
+        void Report(string region, string message, AnalyticsReportLevel level);
+        void ReportException(Exception exception, string region, string message, AnalyticsReportLevel level);
+        void ReportException(Exception exception);
 }
 }

@@ -29,6 +29,7 @@ namespace Brimeto.Vce.Data.Interfaces
         GPSeismic,
         Data,
         None,
-        Files
+        Files,
+        Job
     }
 }

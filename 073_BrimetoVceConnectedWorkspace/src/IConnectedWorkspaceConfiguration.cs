@@ -1,0 +1,9 @@
+namespace Brimeto.Vce.ConnectedWorkspace
+{
+    using System;
+
+    public interface IConnectedWorkspaceConfiguration
+    {
+        Uri DataCollectionWorkspaceUrl { get; }
+    }
+}
