@@ -4,6 +4,6 @@ namespace Brimeto.Vce.Data.Interfaces
     /// <summary>Export input with the values the exporter's own control gathered.</summary>
     public interface IExportInputDataExt
     {
-        object Data { get; }
+        object[] Data { get; set; }
     }
 }

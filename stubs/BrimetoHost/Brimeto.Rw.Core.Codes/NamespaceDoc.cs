@@ -1,0 +1,7 @@
+// Stand-in for the namespace Brimeto.Rw.Core.Codes of the host application's SDK: the parts import it; no member of it is called yet.
+namespace Brimeto.Rw.Core.Codes
+{
+    internal static class NamespaceDoc
+    {
+    }
+}
