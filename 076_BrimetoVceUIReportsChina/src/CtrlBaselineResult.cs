@@ -348,7 +348,7 @@ namespace Brimeto.Vce.UI.ReportsChina
         /// </summary>
         /// <param name="viewer"></param>
         /// <param name="e"></param>
-        public override void OnReportExport(ReportViewer viewer, ReportExportArgs e)
+        public override void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs e)
         {
             // Remember the export format and refresh the report on export.
             exportformat = e.ReportExportEventArgs.Extension.Name;

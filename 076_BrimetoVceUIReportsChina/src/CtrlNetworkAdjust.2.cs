@@ -22,8 +22,6 @@ namespace Brimeto.Vce.UI.ReportsChina
     /// <summary>
     /// The CtrlNetworkAdjust is used to output the Network Adjust result.
     /// </summary>
-    [Guid("1D48EE2F-41BB-44C9-A4C3-71954E3D5038")]
-    [global::Brimeto.Vce.ReportEngine.Report]
 
     public partial class CtrlNetworkAdjust : ReportBase
     {
@@ -32,7 +30,7 @@ namespace Brimeto.Vce.UI.ReportsChina
         /// Fills each report table only while it is still empty, so a later call leaves earlier
         /// results in place. Clear a list to have it rebuilt from the current project.
         /// </summary>
-        public void LoadData(Interfaces.ProgressBar.IProgressBarControl progressBarControl, IReportRenderingContext context)
+        public void LoadData(Brimeto.Vce.Interfaces.ProgressBar.IProgressBarControl progressBarControl, IReportRenderingContext context)
         {
             RawDataContainer rawDataFile = RawDataContainer.ProvideRawDataContainer(m_project);
             int pointCount = 1;

@@ -354,7 +354,7 @@ namespace Brimeto.Vce.UI.ReportsChina
 		/// <summary>
 		/// Allows you to change settings based on what export format is being used.  For example, the excel format can't handle repeated headers.
 		/// </summary>
-		public override void OnReportExport(ReportViewer viewer, ReportExportArgs e)
+		public override void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs e)
 		{
 			m_ExportRequest = e.ReportExportEventArgs.Extension.Name;
 			e.RefreshReportOnExport = true;

@@ -290,7 +290,7 @@ namespace Brimeto.Vce.UI.ReportsChina
 			}
 		}
 
-		public override void OnReportExport(ReportViewer viewer, ReportExportArgs e)
+		public override void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs e)
 		{
 			m_exportExtension = e.ReportExportEventArgs.Extension.Name;
 			e.RefreshReportOnExport = true;

@@ -686,7 +686,7 @@ namespace Brimeto.Vce.UI.ReportsChina
     /// </summary>
     /// <param name="viewer"> The reportviewer object passed by reportviewer event handler </param>
     /// <param iname="args"> The Exported argument from report viewer </param>
-    public override void OnReportExport(ReportViewer viewer, ReportExportArgs args)
+    public override void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs args)
     {
       this.ext = args.ReportExportEventArgs.Extension.Name;
 

@@ -596,7 +596,7 @@ namespace Brimeto.Vce.UI.ReportsChina
     /// </summary>
     /// <param name="viewer"><see cref="Microsoft.Reporting.WinForms.ReportViewer">ReportViewer</see></param>
     /// <param name="e"><see cref="Brimeto.Vce.ReportEngine.ReportExportArgs">ReportExportArgs</see></param>
-    public override void OnReportExport(ReportViewer viewer, ReportExportArgs e)
+    public override void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs e)
     {
       exportFormatName = e.ReportExportEventArgs.Extension.Name;
       e.RefreshReportOnExport = true;

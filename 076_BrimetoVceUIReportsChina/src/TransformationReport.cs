@@ -522,7 +522,7 @@ namespace Brimeto.Vce.UI.ReportsChina
         /// </summary>
         /// <param name="reportViewer">The reportViewer<see cref="ReportViewer"/>.</param>
         /// <param name="reportExportArgs">The reportExportArgs<see cref="ReportExportArgs"/>.</param>
-        public override void OnReportExport(ReportViewer reportViewer, ReportExportArgs reportExportArgs)
+        public override void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer reportViewer, ReportExportArgs reportExportArgs)
         {
             this.reporttype = reportExportArgs.ReportExportEventArgs.Extension.Name;
             reportExportArgs.RefreshReportOnExport = true;

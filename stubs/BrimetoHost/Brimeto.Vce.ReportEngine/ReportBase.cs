@@ -46,5 +46,23 @@ namespace Brimeto.Vce.ReportEngine
         public virtual void Write(IReportStream stream, IReportRenderingContext context)
         {
         }
+
+        protected ReportBase()
+        {
+        }
+
+        protected ReportBase(Project project)
+        {
+            Project = project;
+        }
+
+        /// <summary>Called when the shown report is exported.</summary>
+        public virtual void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs e)
+        {
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
     }
 }
