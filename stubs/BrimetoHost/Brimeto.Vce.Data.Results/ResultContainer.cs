@@ -22,5 +22,8 @@ namespace Brimeto.Vce.Data.Results
             foreach (var member in this.Where(type.IsInstanceOfType).ToList())
                 Remove(member);
         }
+
+        /// <summary>The first result of the given type, or null.</summary>
+        public object Get(Type type) => this.FirstOrDefault(type.IsInstanceOfType);
     }
 }

@@ -64,5 +64,8 @@ namespace Brimeto.Vce.ReportEngine
         protected virtual void Dispose(bool disposing)
         {
         }
+
+        /// <summary>The report's own settings.</summary>
+        protected Brimeto.Vce.Reports.ReportSettings m_Settings = new Brimeto.Vce.Reports.ReportSettings();
     }
 }
