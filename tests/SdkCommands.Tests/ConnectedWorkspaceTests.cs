@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net.Http;
 using System.Threading;
@@ -9,6 +10,8 @@ using Brimeto.Vce.ConnectedWorkspace;
 using Brimeto.Vce.ConnectedWorkspace.Clients;
 using Brimeto.Vce.ConnectedWorkspace.Models;
 using Brimeto.Vce.ConnectedWorkspace.Services;
+using Brimeto.Vce.Data.GeneralSurvey;
+using Brimeto.Vce.Data.JobXML;
 using Brimeto.Vce.Services.Auth;
 using Xunit;
 
@@ -128,6 +131,56 @@ namespace SdkCommands.Tests
                 Assert.Equal(8, reported);
             }
             Directory.Delete(folder, true);
+        }
+    
+        [Fact]
+        public void AJobsRootFileIsDownloadedUnpackedAndReadAndItsAttachmentsMarked()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "sdkcmd-job-" + Guid.NewGuid().ToString("N"));
+            const string job = @"<JOBFile><CoordinateSystem><ZoneName>UTM 33N</ZoneName><DatumName>ETRS89</DatumName><GeoidName>EGM08</GeoidName></CoordinateSystem>
+                <Point><Name>1</Name></Point><Point><Name>2</Name></Point><Point><Name>2</Name></Point><Scan><FileName>scans/s1.tzf</FileName></Scan></JOBFile>";
+            const string attachments = @"[{""FileName"":""control.jxl"",""DownloadUrl"":""u1"",""Size"":10},{""FileName"":""notes.xyz"",""DownloadUrl"":""u2"",""Size"":3}]";
+            LocalServer server = null;
+            using (server = new LocalServer(r => r.Url.AbsolutePath.EndsWith("/Attachments") ? (200, attachments) : (200, JobJson.Replace("{0}", "In progress")
+                .Replace(@"""Attributes""", @"""RootDataFile"":{""FileName"":""survey.vfz"",""DownloadUrl"":""" + server.BaseAddress + @"files/survey.vfz""},""Attributes"""))))
+            {
+                server.Files["/files/survey.vfz"] = Zip("survey.job", job);
+                var repository = JobRepositoryWithRootFile(server, folder);
+
+                var details = repository.GetJobDetails(CancellationToken.None).Result;
+
+                Assert.True(details.IsSuccess);
+                var info = details.ResponseData.ProjectJobInfo;
+                Assert.Equal("UTM 33N", info.Projection);
+                Assert.Equal("ETRS89", info.Datum);
+                Assert.Equal("EGM08", info.Geoid);
+                Assert.Equal(2, info.PointCount);
+                Assert.Equal(new[] { "scans/s1.tzf" }, info.ScanFiles.ToArray());
+                Assert.Equal(ProjectJobStatus.InProgress, details.ResponseData.Status);
+
+                // Once the job is known, its attachments of kinds an importer reads are marked for import.
+                var records = repository.GetAttachments(CancellationToken.None).Result.ResponseData.ToList();
+                Assert.Equal(new[] { true, false }, records.Select(a => a.CanImport).ToArray());
+            }
+            Directory.Delete(folder, true);
+        }
+
+        private ProjectJobInfoRepository JobRepositoryWithRootFile(LocalServer server, string folder)
+        {
+            FileDownloadClientFactory downloads = location => new FileDownloadClient(location, new HttpClient(), l => new ProjectJobDownloadRepository(l));
+            return new ProjectJobInfoRepository(new RemoteFileImportValidator(), ClientFactory(server),
+                location => new RootDataFileReader(location, () => new ImportGeneralSurveyJob(), downloads, file => new JobFileReader(file)), project, "j1", folder);
+        }
+
+        private static byte[] Zip(string entryName, string text)
+        {
+            using (var memory = new MemoryStream())
+            {
+                using (var archive = new ZipArchive(memory, ZipArchiveMode.Create, true))
+                using (var writer = new StreamWriter(archive.CreateEntry(entryName).Open()))
+                    writer.Write(text);
+                return memory.ToArray();
+            }
         }
     }
 }

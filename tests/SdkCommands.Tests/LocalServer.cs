@@ -31,6 +31,8 @@ namespace SdkCommands.Tests
         public Uri BaseAddress => new Uri($"http://127.0.0.1:{Port}/");
         public List<string> Requests { get; } = new List<string>();
         public List<string> Authorizations { get; } = new List<string>();
+        /// <summary>Files served as they are, by path.</summary>
+        public Dictionary<string, byte[]> Files { get; } = new Dictionary<string, byte[]>();
 
         private void Serve()
         {
@@ -45,8 +47,14 @@ namespace SdkCommands.Tests
                     Requests.Add(context.Request.HttpMethod + " " + context.Request.Url.PathAndQuery);
                     Authorizations.Add(context.Request.Headers["Authorization"]);
                 }
-                var (status, body) = reply(context.Request);
-                var bytes = Encoding.UTF8.GetBytes(body ?? string.Empty);
+                byte[] bytes;
+                int status = 200;
+                if (!Files.TryGetValue(context.Request.Url.AbsolutePath, out bytes))
+                {
+                    string body;
+                    (status, body) = reply(context.Request);
+                    bytes = Encoding.UTF8.GetBytes(body ?? string.Empty);
+                }
                 context.Response.StatusCode = status;
                 context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
