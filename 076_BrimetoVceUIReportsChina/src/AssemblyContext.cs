@@ -6,7 +6,7 @@ using System.Security.Permissions;
 
 namespace Brimeto.Vce.UI.ReportsChina;
 
-internal sealed class AssemblyContext
+internal sealed partial class AssemblyContext
 {
 	private static readonly byte[] _resourceAssemblyBytes = Convert.FromBase64String(i.ai(26110));
 
