@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Vce.UI.Converters
 {
@@ -8,17 +7,17 @@ namespace Brimeto.Vce.UI.Converters
     {
         private readonly T m_converter = new T();
 
-        /// <summary>The project the converter works in when the binding passes none.</summary>
-        public IProject CurrentProject { get; set; }
-
+        /// <summary>
+        /// Converts with the wrapped converter; the parameter carries the project (or what gives it, see ConvertersHelper.GetProject).
+        /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return m_converter.Convert(value, targetType, ConvertersHelper.GetProject(parameter) ?? CurrentProject, culture);
+            return m_converter.Convert(value, targetType, parameter, culture);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return m_converter.ConvertBack(value, targetType, ConvertersHelper.GetProject(parameter) ?? CurrentProject, culture);
+            return m_converter.ConvertBack(value, targetType, parameter, culture);
         }
     }
 }
