@@ -29,6 +29,9 @@ namespace Brimeto.Vce.Interfaces.Units
         Distance = 102,
         StationLinear = 103,
         BEARING = 104,
-        Generic = 105
+        Generic = 105,
+        DistHorz = 106,
+        Grid = 107,
+        Ground = 108
     }
 }

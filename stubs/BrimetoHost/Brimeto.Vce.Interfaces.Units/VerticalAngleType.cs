@@ -17,6 +17,9 @@ namespace Brimeto.Vce.Interfaces.Units
         VerticalAngleSlope,
         Zenith,
         Ratio,
-        Degree
+        Degree,
+        Grade,
+        Percent,
+        Chart
     }
 }

@@ -98,5 +98,8 @@ namespace Brimeto.Vce.Units
         /// <summary>Writes each value as the component of its type.</summary>
         public string[] Format(CoordinateType[] types, double[] values, CoordinateFormatProperties properties = null)
             => types.Select((type, i) => Format(type, values[i], properties)).ToArray();
+
+        /// <summary>The display settings of one coordinate component.</summary>
+        public CoordinateUnit Find(CoordinateType type) => new CoordinateUnit(type, linear.Decimals);
     }
 }

@@ -25,6 +25,8 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Zenith: elevation = Math.PI / 2 - value; break;
                 case VerticalAngleType.Nadir: elevation = value - Math.PI / 2; break;
                 case VerticalAngleType.Percentage:
+                case VerticalAngleType.Grade:
+                case VerticalAngleType.Percent:
                 case VerticalAngleType.PercentGradeRise: elevation = Math.Atan(value / 100.0); break;
                 case VerticalAngleType.RiseOverSlope:
                 case VerticalAngleType.Ratio:
@@ -38,6 +40,8 @@ namespace Brimeto.Vce.Units
                 case VerticalAngleType.Zenith: return Math.PI / 2 - elevation;
                 case VerticalAngleType.Nadir: return elevation + Math.PI / 2;
                 case VerticalAngleType.Percentage:
+                case VerticalAngleType.Grade:
+                case VerticalAngleType.Percent:
                 case VerticalAngleType.PercentGradeRise: return Math.Tan(elevation) * 100.0;
                 case VerticalAngleType.RiseOverSlope:
                 case VerticalAngleType.Ratio:
@@ -71,8 +75,11 @@ namespace Brimeto.Vce.Units
             switch (outType)
             {
                 case VerticalAngleType.Percentage:
+                case VerticalAngleType.Grade:
+                case VerticalAngleType.Percent:
                 case VerticalAngleType.PercentGradeRise: return UnitText.Fixed(shown, p, 2) + "%";
                 case VerticalAngleType.RiseOverSlope:
+                case VerticalAngleType.Ratio:
                 case VerticalAngleType.VerticalAngleSlope: return UnitText.Fixed(shown, p, 4);
                 case VerticalAngleType.Degrees: return UnitText.Fixed(shown, p, 4) + "\u00B0";
                 default: return angular.Format(AngularType.Rad, shown, p, AngularType.Default);
@@ -99,5 +106,8 @@ namespace Brimeto.Vce.Units
                 return UnitText.ParseNumber(text);
             return UnitText.ParseDegrees(text, UnitText.HasDmsMarks(text)) * UnitText.RadiansPer(unit == AngularType.Default ? angular.DisplayType : unit);
         }
+
+        /// <summary>The display settings of one vertical-angle kind.</summary>
+        public VerticalAngleUnit Find(VerticalAngleType type) => new VerticalAngleUnit(Validate(type), Properties.NumberOfDecimals);
     }
 }
