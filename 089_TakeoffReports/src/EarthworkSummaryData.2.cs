@@ -31,7 +31,7 @@ namespace Takeoff.Reports
                 volume = volume / uu;
             }
 
-            return volume.ToString(us, CultureInfo.CurrentCulture);
+            return volume.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         public static string Volume(double volume)
@@ -42,8 +42,8 @@ namespace Takeoff.Reports
             }
 
             double result = default(double);
-            result = volume * y;
-            return result.ToString(us, CultureInfo.CurrentCulture);
+            result = volume * sColUnitVolumeMultiplier;
+            return result.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         internal static string VolumeFmt(double volume)
@@ -53,7 +53,7 @@ namespace Takeoff.Reports
                 return "Earthworks.None";
             }
 
-            return volume.ToString(us, CultureInfo.CurrentCulture);
+            return volume.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         internal static string Coordinate(double coordinate)
@@ -63,7 +63,7 @@ namespace Takeoff.Reports
                 return "Earthworks.None";
             }
 
-            return (coordinate * z).ToString(ut, CultureInfo.CurrentCulture);
+            return (coordinate * sColUnitLinearMultiplier).ToString(ut, CultureInfo.CurrentCulture);
         }
 
         internal static void InitializeFormat(Brimeto.Vce.Core.Components.Project project, ref Brimeto.Vce.Interfaces.Units.LinearType lengthDisplayUnit)
@@ -72,10 +72,10 @@ namespace Takeoff.Reports
             Brimeto.Vce.Interfaces.Units.LinearType displayType_Length = default(Brimeto.Vce.Interfaces.Units.LinearType);
             Brimeto.Vce.Interfaces.Units.VolumeType displyType_Volume = default(Brimeto.Vce.Interfaces.Units.VolumeType);
             ut = GetZeroPadded(project.Units.Coordinate.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.CoordinateOrder.NorthEast));
-            ur = GetZeroPadded(project.Units.Linear.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.LinearType.Meter));
-            up = GetZeroPadded(project.Units.Area.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.AreaType.SquareMeter));
-            us = GetZeroPadded(project.Units.Volume.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard));
-            uq = GetZeroPadded(((Brimeto.Vce.Units.AreaUnit)((Brimeto.Vce.Units.Area)project.Units.Area).Units[project.Units.Area.AlternateDisplayType]).NumberOfDecimals);
+            sColUnitLinearFormat = GetZeroPadded(project.Units.Linear.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.LinearType.Meter));
+            sColUnitAreaFormat = GetZeroPadded(project.Units.Area.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.AreaType.SquareMeter));
+            sColUnitVolumeFormat = GetZeroPadded(project.Units.Volume.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard));
+            sColUnitLandAreaFormat = GetZeroPadded(((Brimeto.Vce.Units.AreaUnit)((Brimeto.Vce.Units.Area)project.Units.Area).Units[project.Units.Area.AlternateDisplayType]).NumberOfDecimals);
 
             prototypeAreaUnit = Brimeto.Vce.Interfaces.Units.AreaType.SquareYard;
             displayType_Length = ((Brimeto.Vce.Interfaces.Units.IUnit<Brimeto.Vce.Interfaces.Units.LinearType, double>)project.Units.Linear).DisplayType;
@@ -103,22 +103,22 @@ namespace Takeoff.Reports
             displyType_Volume = ((Brimeto.Vce.Interfaces.Units.IUnit<Brimeto.Vce.Interfaces.Units.VolumeType, double>)project.Units.Volume).DisplayType;
             if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.LiterPerSquareMeter)
             {
-                y = 1;
+                sColUnitVolumeMultiplier = 1;
             }
             else if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareMeter)
             {
-                y = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareMeter);
+                sColUnitVolumeMultiplier = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareMeter);
             }
             else if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.MilliLitrePerSquareYard)
             {
-                y = 1 / 1000.0;
+                sColUnitVolumeMultiplier = 1 / 1000.0;
             }
             else
             {
-                y = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard);
+                sColUnitVolumeMultiplier = project.Units.Volume.Convert(1, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard);
             }
 
-            z = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.Meter);
+            sColUnitLinearMultiplier = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.Meter);
             aa = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.InternationalFoot);
         }
 
@@ -202,13 +202,13 @@ namespace Takeoff.Reports
                 case Brimeto.Vce.Interfaces.Units.LinearType.InternationalFoot:
                 case Brimeto.Vce.Interfaces.Units.LinearType.Yard:
                 case Brimeto.Vce.Interfaces.Units.LinearType.InternationalYard:
-                    ab = Brimeto.Vce.Interfaces.Units.LinearType.Meter;
+                    m_linearType = Brimeto.Vce.Interfaces.Units.LinearType.Meter;
                     break;
                 default:
                     break;
             }
 
-            return ((Brimeto.Vce.Units.LinearUnit)((Brimeto.Vce.Units.Linear)project.Units.Linear).Find(ab)).Abbreviation;
+            return ((Brimeto.Vce.Units.LinearUnit)((Brimeto.Vce.Units.Linear)project.Units.Linear).Find(m_linearType)).Abbreviation;
         }
 
         private void GetDomArea(Brimeto.Vce.Interfaces.Client.IProject project, out string domAreaSecondSuffix, out string domAreaFirstSuffix)

@@ -1,4 +1,8 @@
 // Stand-in for Brimeto.Vce.Gem.TakeoffSettings of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+
 namespace Brimeto.Vce.Gem
 {
     /// <summary>The project's takeoff settings.</summary>
@@ -12,6 +16,46 @@ namespace Brimeto.Vce.Gem
         /// <summary>One strata surface of the takeoff and its material.</summary>
         public class StrataSurfaceInfo
         {
+            /// <summary>The serial numbers of the strata surface and of its material.</summary>
+            public uint Surface { get; set; }
+            public uint Material { get; set; }
         }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IProject, TakeoffSettings> projectSettings = new System.Runtime.CompilerServices.ConditionalWeakTable<IProject, TakeoffSettings>();
+
+        /// <summary>The project's takeoff settings (made on first use).</summary>
+        public static TakeoffSettings ProvideObject(IProject project) => projectSettings.GetValue(project, p => new TakeoffSettings());
+
+        /// <summary>The serial numbers of the surfaces the takeoff computes between (0 when not set).</summary>
+        public uint ExistingSurface { get; set; }
+        public uint DesignSurface { get; set; }
+        public uint ExistingSubgradeSurface { get; set; }
+        public uint DesignSubgradeSurface { get; set; }
+        public uint ExistingSubPlusTopsoilSurface { get; set; }
+        public uint DesignSubPlusTopsoilSurface { get; set; }
+        public uint OverExcavateSurface { get; set; }
+        public uint OverExcavateStrataLimitSurface { get; set; }
+        /// <summary>The serial number of the material cut is taken as when a region names none.</summary>
+        public uint DefaultMaterialCut { get; set; }
+        public double TopsoilRemovalDepth { get; set; }
+        public double TopsoilReplacementDepth { get; set; }
+        public double RegionBuilderGapTolerance { get; set; }
+        public bool AlwaysOutputPlanarAndSurfaceArea { get; set; }
+        public StrataSurfaceInfo[] StrataSurfaces { get; set; } = new StrataSurfaceInfo[0];
+
+        /// <summary>The project's construction materials, a container added under the root the first time.</summary>
+        public static ConstructionMaterialCollection ProvideConstructionMaterialCollection(IProject project)
+        {
+            var root = project.GetMemberContainer(MandatoryContainers.Root);
+            return root.OfType<ConstructionMaterialCollection>().FirstOrDefault() ?? root.Add<ConstructionMaterialCollection>();
+        }
+
+        /// <summary>The selections the takeoff strips topsoil in, replaces it in and over-excavates in (null: none);
+        /// the serial numbers are theirs (0: none).</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilRemovalObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilReplacementObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn OverExcavationObjects { get; set; }
+        public uint TopsoilRemovalObjectsSerial => TopsoilRemovalObjects?.SerialNumber ?? 0;
+        public uint TopsoilReplacementObjectsSerial => TopsoilReplacementObjects?.SerialNumber ?? 0;
     }
 }

@@ -32,6 +32,22 @@ namespace Brimeto.Vce.Interfaces.Units
         Generic = 105,
         DistHorz = 106,
         Grid = 107,
-        Ground = 108
+        Ground = 108,
+        Horizontal,
+        HorizontalAlignmentAndStation,
+        ThicknessFt,
+        ThicknessIn,
+        International,
+        InternationalFoot,
+        InternationalYard,
+        Feet,
+        Survey_Feet,
+        U_S_Feet,
+        Yards = Yard,
+        USSurveyFoot = USFoot,
+        Inches = Inch,
+        decimalInches = Inch,
+        decimalMeters = Meter,
+        millimeters = Millimeter,
     }
 }
