@@ -43,7 +43,7 @@ namespace SdkUI.Tests
             Assert.NotEqual(string.Empty, data.StatusMessage);
 
             Assert.True(controller.Parse(string.Empty, EastNorth, GridDefinition(project), null, Point3D.Undefined, project));
-            Assert.Equal(0, data.CoordValues.Count);
+            Assert.Empty(data.CoordValues);
         }
 
         [Fact]
@@ -68,7 +68,7 @@ namespace SdkUI.Tests
 
             Assert.False(data.ProcessResults(new[] { 10.0, 20.0, 3.0 }, null, project));
             Assert.False(data.ProcessResults(new double[0], GridDefinition(project), project));
-            Assert.Equal(0, data.CoordValues.Count);
+            Assert.Empty(data.CoordValues);
         }
 
         [Fact]

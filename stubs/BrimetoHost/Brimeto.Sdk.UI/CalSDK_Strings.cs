@@ -1,4 +1,5 @@
-// Stand-in for the host SDK's shared string table CalSDK_Strings: the clipboard format names are the framework's own, the
+// Stand-in for the host SDK's shared string table CalSDK_Strings: the clipboard format names are the framework's own (the
+// two XAML ones written out, as WPF's PresentationCore, which holds them, does not load under Mono), the
 // cursor-style converter's argument message is plain.
 namespace Brimeto.Sdk.UI
 {
@@ -24,8 +25,8 @@ namespace Brimeto.Sdk.UI
         public static readonly string _erf_DataFormats_Tiff = System.Windows.Forms.DataFormats.Tiff;
         public static readonly string _erf_DataFormats_UnicodeText = System.Windows.Forms.DataFormats.UnicodeText;
         public static readonly string _erf_DataFormats_WaveAudio = System.Windows.Forms.DataFormats.WaveAudio;
-        public static readonly string _erf_DataFormats_Xaml = System.Windows.DataFormats.Xaml;
-        public static readonly string _erf_DataFormats_XamlPackage = System.Windows.DataFormats.XamlPackage;
+        public static readonly string _erf_DataFormats_Xaml = "Xaml";
+        public static readonly string _erf_DataFormats_XamlPackage = "XamlPackage";
         public static readonly string _C_X_CursorStyleConverter_1 = "The type must be CursorStyle.";
         public static readonly string _C_X_CursorStyleConverter_2 = "type";
     }
