@@ -15,6 +15,7 @@ using Brimeto.Vce.Localizer;
 
 using ICoordinateSystemDefinition = Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition;
 using IComputation = Brimeto.Sdk.UI.IComputation;
+using IPlanViewCanvas = Brimeto.Sdk.UI.WPF.IPlanViewCanvas;
 
 
 
@@ -27,7 +28,7 @@ namespace Brimeto.Sdk.UI
         /// </summary>
         public LatLongComputer()
         {
-            this._displayWindow = ((Brimeto.Vce.Interfaces.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(IDisplayWindow)) as IDisplayWindow;
+            this._displayWindow = ((Brimeto.Vce.Core.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(IDisplayWindow)) as IDisplayWindow;
             m_strLatitude = string.Intern(ControllerStrings.LLComp_Latitude);
             m_strLongitude = string.Intern(ControllerStrings.LLComp_Longitude);
         }
@@ -149,7 +150,7 @@ namespace Brimeto.Sdk.UI
             return _transformer;
         }
 
-        private Brimeto.Vce.Coordinates.ICoordinate SetupCoordinateFormatter(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view)//Has to depend on the view, because the project could change.
+        private Brimeto.Vce.Units.Coordinate SetupCoordinateFormatter(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view)//Has to depend on the view, because the project could change.
         {
             if (view is IRenderedModel rmView)
             {

@@ -8,5 +8,9 @@ namespace Brimeto.DiskIO
     public static class ConfigurationHelper
     {
         public static NameValueCollection AppSettings { get; } = new NameValueCollection(ConfigurationManager.AppSettings);
+
+        /// <summary>A section of the program's configuration file as the type asked for; an empty one where the file has none.</summary>
+        public static T GetSection<T>(string sectionName, System.Reflection.Assembly assembly) where T : class, new()
+            => ConfigurationManager.GetSection(sectionName) as T ?? new T();
     }
 }

@@ -5,7 +5,7 @@ namespace Brimeto.Vce.Alignment
 {
     /// <summary>The profile of a horizontal alignment.</summary>
     [System.Runtime.InteropServices.Guid("3F9B6C21-7D4E-4A58-9B1C-6E2F0A8D5C71")]
-    public class ProfileView : EntityBase, Brimeto.Vce.Interfaces.Client.IStationComputation
+    public partial class ProfileView : EntityBase, Brimeto.Vce.Interfaces.Client.IStationComputation
     {
         public ProfileView(uint serialNumber) : base(serialNumber) { }
 

@@ -28,5 +28,8 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             var root = project.GetMemberContainer(MandatoryContainers.Root);
             return root.OfType<CSDContainer>().FirstOrDefault() ?? root.Add<CSDContainer>();
         }
+
+        /// <summary>A definition without a coordinate system only scales the grid: it has no latitude and longitude.</summary>
+        public bool IsScaleOnlyProjection => string.IsNullOrEmpty(CSD.CoordinateSystem);
     }
 }

@@ -53,5 +53,8 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             double longitude = OriginLongitude + grid.X / (EarthRadius * System.Math.Cos(OriginLatitude));
             return new Brimeto.Vce.Geometry.Point3D(longitude, latitude, grid.Z);
         }
+
+        /// <summary>The transformer between the definition's grid and latitude and longitude.</summary>
+        public Brimeto.Vce.Coordinates.ITransformer ITransformer => new TangentPlaneTransformer(this);
     }
 }

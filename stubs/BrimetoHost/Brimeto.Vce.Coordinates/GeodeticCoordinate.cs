@@ -1,47 +1,30 @@
-// Stand-in for Brimeto.Vce.Coordinates.GeodeticCoordinate of the host application's SDK: a plain in-memory version with only the members the parts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using Brimeto.Vce.Interfaces.Coordinates;
-
+// Stand-in for a latitude, longitude and height coordinate of the host application's SDK (Brimeto.Vce.Coordinates): its measured
+// component holds latitude and longitude (radians), its height components the height.
 namespace Brimeto.Vce.Coordinates
 {
-    /// <summary>A latitude, longitude (radians) and ellipsoid height, each a component with its quality.</summary>
     public class GeodeticCoordinate : ResultCoordinate
     {
-        public GeodeticCoordinate(double latitude, double longitude, double height, RegulatedCoordQuality quality = RegulatedCoordQuality.FIXED)
-            : base(CoordSystem.LLH, latitude, longitude, CoordQuality.FIXED, height, CoordQuality.FIXED, CoordComponentType.LLhe)
+        public GeodeticCoordinate(double latitude, double longitude, double height)
+            : base(CoordSystem.LLH, latitude, longitude, CoordQuality.Good, height, CoordQuality.Good, CoordComponentType.MEASURED)
         {
-            Quality = quality;
         }
 
-        public RegulatedCoordQuality Quality { get; }
-
-        public double Latitude => First;
-        public double Longitude => Second;
-        public double Height => Third;
-
-        public bool HasComponent(CoordComponentType type) => !double.IsNaN(ValueOf(type));
-
-        public ICoordComponent GetComponent(CoordComponentType type) => HasComponent(type) ? new Component(type, ValueOf(type), Quality) : null;
-
-        private double ValueOf(CoordComponentType type)
+        public override bool HasComponent(CoordComponentType type)
         {
             switch (type)
             {
-                case CoordComponentType.Latitude: return Latitude;
-                case CoordComponentType.Longitude: return Longitude;
-                case CoordComponentType.Height: return Height;
-                default: return double.NaN;
+                case CoordComponentType.MEASURED: return true;
+                case CoordComponentType.GridEllipsoidHeight:
+                case CoordComponentType.GRID_ELEVATION:
+                case CoordComponentType.Ellipsoidal: return !double.IsNaN(Third);
+                default: return false;
             }
         }
 
-        private class Component : ICoordComponent
+        public override IComponent GetComponent(CoordComponentType type)
         {
-            public Component(CoordComponentType type, double value, RegulatedCoordQuality quality) { Type = type; Value = value; CoordQuality = quality; }
-            public CoordComponentType Type { get; }
-            public double Value { get; }
-            public RegulatedCoordQuality CoordQuality { get; }
+            if (!HasComponent(type)) return null;
+            return type == CoordComponentType.MEASURED ? new CoordComponent(HorizontalQuality, First, Second) : new CoordComponent(VerticalQuality, Third);
         }
     }
 }

@@ -7,5 +7,8 @@ namespace Brimeto.Vce.Coordinates
 {
     public interface ITransformer
     {
+        /// <summary>The coordinate in the kind asked for: latitude and longitude for the LL kinds, grid values for the grid kinds.</summary>
+        ICoordinate Transform(ICoordinate coordinate, CoordType type);
+        ICoordinate Transform(NEECoordinate coordinate, CoordType type);
     }
 }

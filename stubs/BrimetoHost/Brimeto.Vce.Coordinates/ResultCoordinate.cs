@@ -51,5 +51,11 @@ namespace Brimeto.Vce.Coordinates
         public bool HasElevation => HasComponent(CoordComponentType.GridElevation);
         public bool HasEllipsHeight => HasComponent(CoordComponentType.GridEllipsoidHeight);
         public string Format(Brimeto.Vce.Interfaces.Units.CoordinateType type, double value) => double.IsNaN(value) ? "?" : value.ToString("F3");
+
+        /// <summary>A horizontal coordinate, without a height.</summary>
+        public ResultCoordinate(CoordSystem system, double first, double second, CoordQuality horizontalQuality)
+            : this(system, first, second, horizontalQuality, double.NaN, CoordQuality.Invalid, CoordComponentType.GridHorizontal)
+        {
+        }
     }
 }

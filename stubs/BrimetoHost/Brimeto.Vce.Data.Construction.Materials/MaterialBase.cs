@@ -4,5 +4,6 @@ namespace Brimeto.Vce.Data.Construction.Materials
     /// <summary>A construction material.</summary>
     public class MaterialBase
     {
+        public string Name { get; set; }
     }
 }

@@ -35,5 +35,9 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>Compares a plane normal with the world's XY plane.</summary>
         public static UcsTilt GetUcsTiltToWorld(Vector3D normal) => GetUcsTiltToEachOther(normal, new Vector3D(0, 0, 1));
+
+        /// <summary>Compares an entity's plane (the third row of its UCS) with the world's XY plane; an entity without a UCS lies in it.</summary>
+        public static UcsTilt GetUcsTiltToWorld(Brimeto.Vce.Interfaces.SnapIn.IHaveUcs entity)
+            => entity?.UCS == null ? UcsTilt.Aligned : GetUcsTiltToWorld(entity.UCS.Row(2));
     }
 }

@@ -9,5 +9,20 @@ namespace Brimeto.Vce.Gem
     public interface IModel3D
     {
         uint SerialNumber { get; }
-    }
+    
+        /// <summary>The surface's name, whether its triangles are built, and building them.</summary>
+        string Name { get; }
+        bool IsConstructed { get; }
+        void ConstructSurface();
+        /// <summary>The triangle under a plan position: what was hit, the triangle, its nearest corner and the point on the surface.</summary>
+        bool PickSurface(Brimeto.Vce.Geometry.Point3D position, out Brimeto.Vce.Geometry.Primitive primitive, out int triangleIndex, out byte vertex, out Brimeto.Vce.Geometry.Point3D surfacePoint);
+        bool IsTriangleMaterialPresent(int triangleIndex);
+        int GetTriangleMaterial(int triangleIndex);
+        /// <summary>A corner (0 to 2) of a triangle: the vertex's index and position.</summary>
+        void GetTriangleVertex(int triangleIndex, int corner, out int vertexIndex, out Brimeto.Vce.Geometry.Point3D position);
+        int GetTriangleIVertex(int triangleIndex, byte corner);
+        void GetTriangleDrapeLine(int triangleIndex, byte edge, ref bool isDrape, ref bool isBreak);
+        void GetTriangleBreakLine(int triangleIndex, byte edge, ref bool isBreakDrape, ref bool isBreak, ref byte drapeVertex);
+        void GetTriangleLeftCorner(int triangleIndex, byte edge, ref int leftCorner, ref byte rightCorner);
+}
 }

@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
 {
     /// <summary>A polyline of straight segments, with stations along it.</summary>
     [Serializable]
-    public class PolySeg
+    public partial class PolySeg
     {
         internal readonly List<Point3D> Points = new List<Point3D>();
         private double[] stations;

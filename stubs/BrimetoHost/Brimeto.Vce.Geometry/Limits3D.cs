@@ -6,7 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Geometry
 {
     [Serializable]
-    public struct Limits3D
+    public struct Limits3D : Brimeto.Vce.Logging.IPickAperature
     {
         public Point3D ptMin;
         public Point3D ptMax;

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IHaveUcs
     {
+        /// <summary>The entity's coordinate system to world transform (its third row the plane's normal).</summary>
+        Brimeto.Vce.Geometry.Matrix4D UCS { get; }
     }
 }

@@ -15,6 +15,7 @@ namespace Brimeto.Vce.Interfaces.Units
         RiseOverSlope,
         Unspecified,
         VerticalAngleSlope,
-        Zenith
+        Zenith,
+        FlatUnit
     }
 }

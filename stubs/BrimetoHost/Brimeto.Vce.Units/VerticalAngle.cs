@@ -95,5 +95,11 @@ namespace Brimeto.Vce.Units
                 return UnitText.ParseNumber(text);
             return UnitText.ParseDegrees(text, UnitText.HasDmsMarks(text)) * UnitText.RadiansPer(unit == AngularType.Default ? angular.DisplayType : unit);
         }
+
+        /// <summary>Writes a vertical angle of the given kind in the display kind; a flat unit value is a slope's tangent (rise over run).</summary>
+        public string Format(VerticalAngleType type, double value)
+            => type == VerticalAngleType.FlatUnit
+                ? Format(VerticalAngleType.Elevation, Math.Atan(value), null, AngularType.Default)
+                : Format(type, value, null, AngularType.Default);
     }
 }

@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Gem.IModel3DBasic of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Gem
+{
+    /// <summary>The basic view of a surface model.</summary>
+    public interface IModel3DBasic
+    {
+        string Name { get; }
+    }
+}
