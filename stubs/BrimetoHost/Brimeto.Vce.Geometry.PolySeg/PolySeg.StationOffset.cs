@@ -23,12 +23,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>The line's object coordinate system to world transform; null for a line drawn in the world plan.</summary>
         public Matrix4D OCSToWorld { get; set; }
 
-        /// <summary>The nearest point on the line (between the nodes given, the whole line for null) to a point: its segment, the distance
-        /// along that segment, its station and the point's offset (right of the line positive).</summary>
+        /// <summary>The nearest point on the line (between the nodes given, the whole line for null) to a point: its segment, the point's
+        /// distance from the line, its station and the point's offset (right of the line positive).</summary>
         public bool FindPointFromPoint(Point3D point, Brimeto.Vce.Geometry.PolySeg.Node.Node fromNode, Brimeto.Vce.Geometry.PolySeg.Node.Node toNode,
-            out Point3D onLine, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double segmentDistance, out double station, out double offset)
+            out Point3D onLine, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double distance, out double station, out double offset)
         {
-            onLine = Point3D.Undefined; segment = null; segmentDistance = double.NaN; station = double.NaN; offset = double.NaN;
+            onLine = Point3D.Undefined; segment = null; distance = double.NaN; station = double.NaN; offset = double.NaN;
             int first = fromNode?.Index ?? 0, last = toNode?.Index ?? Points.Count - 1;
             double best = double.MaxValue;
             for (int i = first + 1; i <= last && i < Points.Count; i++)
@@ -43,7 +43,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 {
                     double len = Math.Sqrt(len2);
                     best = d; onLine = p; segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
-                    segmentDistance = t * len; station = StationAt(i - 1) + t * len;
+                    distance = d; station = StationAt(i - 1) + t * len;
                     offset = -(dx * (point.Y - a.Y) - dy * (point.X - a.X)) / len;
                 }
             }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    public interface IStationComputation
+    public partial interface IStationComputation
     {
     }
 }

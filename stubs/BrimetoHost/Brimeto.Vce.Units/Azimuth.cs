@@ -27,12 +27,12 @@ namespace Brimeto.Vce.Units
         public double Parse(string text) => angular.Parse(text);
 
         /// <summary>Reads a direction typed in the default unit and gives it in the result unit.</summary>
-        public double Parse(string text, AzimuthType inputRelativity, AngularType defaultUnit, AzimuthType resultRelativity, AngularType resultUnit, NumericParseProperties properties)
+        public AzimuthParsedInformation Parse(string text, AzimuthType inputRelativity, AngularType defaultUnit, AzimuthType resultRelativity, AngularType resultUnit, NumericParseProperties properties)
         {
             AngularType found = defaultUnit;
             double rad = angular.Parse(text, defaultUnit, AngularType.Angle, ref found, properties);
             if (inputRelativity == AzimuthType.South) rad += Math.PI;
-            return rad / UnitText.RadiansPer(resultUnit);
+            return new AzimuthParsedInformation(rad / UnitText.RadiansPer(resultUnit), inputRelativity);
         }
     }
 }

@@ -4,5 +4,6 @@ namespace Brimeto.Vce.Units
     public class StationFormatProperties : FormatProperties
     {
         public new StationFormatProperties Copy() => (StationFormatProperties)MemberwiseClone();
+        public StationFormat StationFormat { get; set; } = StationFormat.Full;
     }
 }
