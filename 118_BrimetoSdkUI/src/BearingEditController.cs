@@ -13,6 +13,8 @@ using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Units;
+using Brimeto.Vce.Core;
+using PolySeg = Brimeto.Vce.Geometry.PolySeg;
 
 namespace Brimeto.Sdk.UI
 {

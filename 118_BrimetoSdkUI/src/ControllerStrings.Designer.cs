@@ -1,7 +1,7 @@
 namespace Brimeto.Sdk.UI {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class ControllerStrings {
+    internal partial class ControllerStrings {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -28,6 +28,7 @@ namespace Brimeto.Sdk.UI
   #endregion
   using Point = System.Drawing.Point;
   using IProject = Brimeto.Vce.Interfaces.Client.IProject;
+  using CoordinateSystemDefinition = Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
 
   /// <summary>
   /// Class to manage an input box for elevation input.

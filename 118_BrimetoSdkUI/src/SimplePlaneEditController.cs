@@ -348,7 +348,7 @@ namespace Brimeto.Sdk.UI
 
 		public void MouseUpInView(IViewSupportsCursor sendingView, IMouseEventArgsAdapter e)
 		{
-			if (e.Button != eMouseButtons.Left || sendingView.VceModifierKeys == GestureType.ControlAndLeftMouseDrag) return;
+			if (e.Button != eMouseButtons.Left || sendingView.VceModifierKeys == VceModifierKeys.Control) return;
 			if ((sendingView is IRenderedModel rendView) == false) return;
 
 			IMemberManagement spatialContainer = sendingView.ViewContainer;
@@ -396,7 +396,7 @@ namespace Brimeto.Sdk.UI
 
 		public void DigitizerUp(IViewSupportsCursor digitizerActiveView, DigitizerLocationEventArgs e)
 		{
-			if ((e.Buttons & 1) != 0)
+			if ((e.Buttons & DigitizerButtons.Pick) != 0)
 			{
 				if (digitizerActiveView == null)
 				{

@@ -1221,13 +1221,13 @@ namespace Brimeto.Sdk.UI
           {
             if(ShowCrossHairCursor)
             {
-              ViewCursor vCursor = CrossHarCursor.Show(viewCollection, messagingView, mousePosition);
+              ICursor vCursor = CrossHarCursor.Show(viewCollection, messagingView, mousePosition);
               m_clientSupport.GestureDispatcher.PushVisibleCursor(vCursor);
             }
 
             if(PickApertureEnabled)
             {
-              ViewCursor vCursor = PickCursor.Show(viewCollection, messagingView, mousePosition);
+              ICursor vCursor = PickCursor.Show(viewCollection, messagingView, mousePosition);
               m_clientSupport.GestureDispatcher.PushVisibleCursor(vCursor);
             }
 
@@ -1421,7 +1421,7 @@ namespace Brimeto.Sdk.UI
       }
       finally
       {
-        OnValueChanged(new Brimeto.Sdk.Interfaces.UI.ValueChangedEventArgs(InputMethod.Keyboard));
+        OnValueChanged(new ValueChangedEventArgs(InputMethod.Keyboard));
       }
     } // ParseText()
 

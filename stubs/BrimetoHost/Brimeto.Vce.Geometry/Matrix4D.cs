@@ -113,5 +113,11 @@ namespace Brimeto.Vce.Geometry
             for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) res.m[r * 4 + c] = w[r, c + 4];
             return res;
         }
+
+        /// <summary>The coordinate system with the given origin and axes (as rows, the origin last).</summary>
+        public Matrix4D(Point3D origin, Vector3D xAxis, Vector3D yAxis, Vector3D zAxis)
+            : this(xAxis.X, xAxis.Y, xAxis.Z, 0, yAxis.X, yAxis.Y, yAxis.Z, 0, zAxis.X, zAxis.Y, zAxis.Z, 0, origin.X, origin.Y, origin.Z, 1)
+        {
+        }
 }
 }

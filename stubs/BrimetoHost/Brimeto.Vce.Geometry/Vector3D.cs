@@ -36,7 +36,7 @@ namespace Brimeto.Vce.Geometry
         public bool IsValid => !double.IsNaN(X) && !double.IsNaN(Y) && !double.IsNaN(Z);
         /// <summary>The unit vector in this direction.</summary>
         public Vector3D Direction { get { double l = Length; return l == 0 ? Invalid : new Vector3D(X / l, Y / l, Z / l); } }
-        public Vector3D Normalized => Direction;
+        public Vector3D Normalized() => Direction;
         public void Normalize() { this = Direction; }
         /// <summary>Plane angle of the vector from the X axis, counter-clockwise, radians.</summary>
         public double Azimuth => Math.Atan2(Y, X);

@@ -7,5 +7,31 @@ namespace Brimeto.Vce.Interfaces.GE.PrimitiveProviders
 {
     public class WorldViewTransientGraphics
     {
+        private static readonly Dictionary<object, WorldViewTransientGraphics> instances = new Dictionary<object, WorldViewTransientGraphics>();
+        private readonly List<DirectRefresh> drawers = new List<DirectRefresh>();
+
+        /// <summary>The transient graphics drawn over the world views of the project.</summary>
+        public static WorldViewTransientGraphics Instance(Brimeto.Vce.Interfaces.Client.IProject project)
+        {
+            object key = (object)project ?? typeof(WorldViewTransientGraphics);
+            lock (instances)
+            {
+                if (!instances.TryGetValue(key, out var graphics))
+                    instances[key] = graphics = new WorldViewTransientGraphics();
+                return graphics;
+            }
+        }
+
+        /// <summary>Adds the drawer unless it is there already.</summary>
+        public void EnsureAdded(DirectRefresh drawer)
+        {
+            if (!drawers.Contains(drawer)) drawers.Add(drawer);
+        }
+
+        /// <summary>Removes the drawer; the views redraw without it (no views here).</summary>
+        public void EnsureRemovedAndInvalidate(DirectRefresh drawer, bool invalidate)
+        {
+            drawers.Remove(drawer);
+        }
     }
 }
