@@ -31,5 +31,9 @@ namespace Brimeto.Properties
         public override void ResetValue(object component) => inner.ResetValue(component);
         public override void SetValue(object component, object value) => inner.SetValue(component, value);
         public override bool ShouldSerializeValue(object component) => inner.ShouldSerializeValue(component);
+
+        /// <summary>The category the grid files the property under, in the user's language; the declared one where none is set.</summary>
+        public string LocalizedCategory { get; set; }
+        public override string Category => LocalizedCategory ?? base.Category;
     }
 }

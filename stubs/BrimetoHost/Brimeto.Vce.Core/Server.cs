@@ -49,5 +49,18 @@ namespace Brimeto.Vce.Core
         /// <summary>The host's services; the runner and tests add the ones a part asks for.</summary>
         public System.ComponentModel.Design.ServiceContainer Services { get; } = new System.ComponentModel.Design.ServiceContainer();
         public IServiceProvider ServiceProvider => Services;
+
+        private readonly Dictionary<Type, object> configurations = new Dictionary<Type, object>();
+
+        /// <summary>The server's configuration of the kind asked for, made with its defaults on first use.</summary>
+        public T GetConfiguration<T>() where T : class, new()
+        {
+            lock (configurations)
+            {
+                if (!configurations.TryGetValue(typeof(T), out var configuration))
+                    configurations[typeof(T)] = configuration = new T();
+                return (T)configuration;
+            }
+        }
 }
 }
