@@ -32,8 +32,8 @@ namespace Brimeto.Properties
         public override void SetValue(object component, object value) => inner.SetValue(component, value);
         public override bool ShouldSerializeValue(object component) => inner.ShouldSerializeValue(component);
 
-        /// <summary>The category the grid files the property under, in the user's language; the declared one where none is set.</summary>
+        /// <summary>The category the grid shows the property under, in the user's language; the property's own when unset.</summary>
         public string LocalizedCategory { get; set; }
-        public override string Category => LocalizedCategory ?? base.Category;
+        public override string Category => LocalizedCategory ?? inner.Category;
     }
 }
