@@ -22,18 +22,18 @@ namespace Brimeto.Vce.Core.Components
             return this.OfType<IPointLocation>().Where(member => limits.Contains(member.Position)).Select(member => ((ISnapIn)member).SerialNumber).ToList();
         }
 
-        public ICollection Pick(IQueryCache cache, IPickAperature aperture) => Inside(aperture);
+        public virtual ICollection Pick(IQueryCache cache, IPickAperature aperture) => Inside(aperture);
 
-        public ICollection Pick(IQueryCache cache, IPickAperature aperture, ref Dictionary<uint, ICollection> referencedSelections) => Inside(aperture);
+        public virtual ICollection Pick(IQueryCache cache, IPickAperature aperture, ref Dictionary<uint, ICollection> referencedSelections) => Inside(aperture);
 
-        public ICollection PickEnclosed(IQueryCache cache, IPickAperature aperture, ref Dictionary<uint, ICollection> referencedSelections) => Inside(aperture);
+        public virtual ICollection PickEnclosed(IQueryCache cache, IPickAperature aperture, ref Dictionary<uint, ICollection> referencedSelections) => Inside(aperture);
 
-        public ICollection PickEnclosedAndCrossing(IQueryCache cache, IPickAperature aperture, ref Dictionary<uint, ICollection> referencedSelections) => Inside(aperture);
+        public virtual ICollection PickEnclosedAndCrossing(IQueryCache cache, IPickAperature aperture, ref Dictionary<uint, ICollection> referencedSelections) => Inside(aperture);
 
-        public Dictionary<uint, IEnumerable<string>> PickComponents(IQueryCache cache, IPickAperature aperture)
+        public virtual Dictionary<uint, IEnumerable<string>> PickComponents(IQueryCache cache, IPickAperature aperture)
             => Inside(aperture).ToDictionary(serial => serial, serial => (IEnumerable<string>)new string[0]);
 
-        public bool RunningSnap(SnapMode[] runningSnaps, ICollection candidates, IPickAperature aperture, Point3D point, Point3D anchor, IGiveCameraContext camera,
+        public virtual bool RunningSnap(SnapMode[] runningSnaps, ICollection candidates, IPickAperature aperture, Point3D point, Point3D anchor, IGiveCameraContext camera,
             out Point3D snappedPoint, out SnapMode snapMode, out uint snappedSerial)
             => RunningSnap(runningSnaps, candidates, aperture, point, anchor, camera, out snappedPoint, out snapMode, out snappedSerial, false);
 
@@ -41,7 +41,7 @@ namespace Brimeto.Vce.Core.Components
         /// Snaps to the position of the candidate nearest the point, with the first running snap that is not None or
         /// Never; with preferAnchor, a candidate at the anchor wins.
         /// </summary>
-        public bool RunningSnap(SnapMode[] runningSnaps, ICollection candidates, IPickAperature aperture, Point3D point, Point3D anchor, IGiveCameraContext camera,
+        public virtual bool RunningSnap(SnapMode[] runningSnaps, ICollection candidates, IPickAperature aperture, Point3D point, Point3D anchor, IGiveCameraContext camera,
             out Point3D snappedPoint, out SnapMode snapMode, out uint snappedSerial, bool preferAnchor)
         {
             snappedPoint = Point3D.Undefined;

@@ -7,7 +7,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 {
     public interface IHaveUcs
     {
-        /// <summary>The entity's coordinate system to world transform (its third row the plane's normal).</summary>
-        Brimeto.Vce.Geometry.Matrix4D UCS { get; }
+        /// <summary>The normal of the plane the entity lies in.</summary>
+        Brimeto.Vce.Geometry.Vector3D Normal { get; }
     }
 }
