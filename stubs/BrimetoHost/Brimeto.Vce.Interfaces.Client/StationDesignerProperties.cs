@@ -5,16 +5,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    public class StationDesignerProperties
+    public class StationDesignerProperties : Brimeto.Vce.Interfaces.Units.GenericDesignerProperties
     {
-        /// <summary>Decimals the control shows; -1 leaves them to the project's format.</summary>
-        public int NumberOfDecimals { get; set; } = -1;
-
-        /// <summary>Writes the settings made on the control over the project's format given.</summary>
-        public void MergeFormatProperty(Brimeto.Vce.Units.StationFormatProperties properties)
-        {
-            if (properties == null) return;
-            if (NumberOfDecimals >= 0) properties.NumberOfDecimals = NumberOfDecimals;
-        }
     }
 }
