@@ -18,7 +18,7 @@ namespace Brimeto.Sdk.UI
       static readonly string kItemText = string.Intern(ControllerStrings.ElevationComputer_ItemText);
       public string ItemText => kItemText;
 
-      readonly int kModelKey = ComputationManager.AddAtom("Active Surface");
+      readonly int kModelKey = ComputationManager.AddAtom("ComputationManager.ActiveSurface");
 
       /// <summary>
       /// A mouse move has occurred since the previous Update. The property specified

@@ -16,7 +16,7 @@ namespace Brimeto.Sdk.UI
   public class SlopeComputer : IComputation
   {
     private static readonly string ItemLabel = String.Intern(ControllerStrings.SlopeComputer_ItemText);
-    private readonly int atom = ComputationManager.AddAtom("Slope");
+    private readonly int atom = ComputationManager.AddAtom("ComputationManager.ActiveSurface");
 
     public string ItemText
     {

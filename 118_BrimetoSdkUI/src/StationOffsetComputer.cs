@@ -26,7 +26,7 @@ namespace Brimeto.Sdk.UI
     private static readonly string ItemLabel = String.Intern(ControllerStrings.StationOffsetComputer_ItemText);
     private static readonly string StationLabel = String.Intern(ControllerStrings.CoordinateScrollStationLabel);
     private static readonly string OffsetLabel = String.Intern(ControllerStrings.CoordinateScrollOffsetLabel);
-    private readonly int atom = ComputationManager.AddAtom("Station & Offset");
+    private readonly int atom = ComputationManager.AddAtom("ComputationManager.ActiveAlignment");
     private PolySeg m_ComputedPolySeg;
     private readonly IDisplayWindow m_displayWindow;
 

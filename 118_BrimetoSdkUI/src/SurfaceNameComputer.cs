@@ -15,7 +15,7 @@ namespace Brimeto.Sdk.UI
   public class SurfaceNameComputer : IComputation
   {
     private static readonly string ItemLabel = String.Intern(ControllerStrings.SurfaceNameComputer_ItemText);
-    private readonly int atom = ComputationManager.AddAtom("Active Surface");
+    private readonly int atom = ComputationManager.AddAtom("ComputationManager.ActiveSurface");
 
     public string ItemText
     {

@@ -3,7 +3,7 @@ namespace Brimeto.Sdk.Alignment.Properties
 {
     public static class Resources
     {
-        /// <summary>The name of the computation property that holds the alignment under the cursor.</summary>
-        public static string AlignmentNameComputer_AtomStart_Name_Start => "Start";
+        /// <summary>The name of the computation property that holds the active alignment (the one the computation manager sets).</summary>
+        public static string AlignmentNameComputer_AtomStart_Name_Start => "ComputationManager.ActiveAlignment";
     }
 }
