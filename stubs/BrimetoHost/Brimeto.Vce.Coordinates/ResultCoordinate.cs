@@ -23,9 +23,11 @@ namespace Brimeto.Vce.Coordinates
 
         public CoordSystem CoordSystem => System;
 
-        /// <summary>A grid coordinate holds a horizontal component and, in its third value, an elevation (or an ellipsoid height where its components say so).</summary>
+        /// <summary>A grid coordinate holds a horizontal component and, in its third value, an elevation (or an ellipsoid height where its components say so);
+        /// a latitude/longitude one holds its measured latitude and longitude.</summary>
         public virtual bool HasComponent(CoordComponentType type)
         {
+            if (System == CoordSystem.LLH && type == CoordComponentType.MEASURED) return true;
             if (System != CoordSystem.Grid) return false;
             switch (type)
             {
@@ -40,6 +42,7 @@ namespace Brimeto.Vce.Coordinates
         public virtual IComponent GetComponent(CoordComponentType type)
         {
             if (!HasComponent(type)) return null;
+            if (type == CoordComponentType.MEASURED) return new CoordComponent(HorizontalQuality, First, Second);
             return type == CoordComponentType.GridHorizontal
                 ? new CoordComponent(HorizontalQuality, Second, First)
                 : new CoordComponent(VerticalQuality, Third);
