@@ -1,10 +1,9 @@
-// Stand-in for Brimeto.Vce.Interfaces.ApplicationArchitecture.ImplementationLevel of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Interfaces.ApplicationArchitecture.ImplementationLevel of the host application's SDK: the layer of the application an assembly belongs to.
 namespace Brimeto.Vce.Interfaces.ApplicationArchitecture
 {
-    /// <summary>The layer of the application an assembly belongs to, lowest first.</summary>
     public enum ImplementationLevel
     {
         L2,
-        Application
+        Application,
     }
 }
