@@ -36,6 +36,10 @@ namespace Brimeto.Vce.ForeignCad
         /// <summary>Compares a plane normal with the world's XY plane.</summary>
         public static UcsTilt GetUcsTiltToWorld(Vector3D normal) => GetUcsTiltToEachOther(normal, new Vector3D(0, 0, 1));
 
+        /// <summary>Compares the plane of an entity with the plane of a UCS matrix.</summary>
+        public static UcsTilt GetUcsTiltTo(Brimeto.Vce.Interfaces.SnapIn.IHaveUcs entity, Matrix4D ucsToWorld)
+            => GetUcsTiltToEachOther(entity.Normal, ucsToWorld);
+
         /// <summary>Compares the plane an entity lies in with the world's XY plane; no entity lies in it.</summary>
         public static UcsTilt GetUcsTiltToWorld(Brimeto.Vce.Interfaces.SnapIn.IHaveUcs entity)
             => entity == null ? UcsTilt.Aligned : GetUcsTiltToWorld(entity.Normal);
