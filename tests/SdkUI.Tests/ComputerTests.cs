@@ -124,6 +124,8 @@ namespace SdkUI.Tests
             public ISnapIn this[uint serialNumber] => null;
             public ISnapIn Add(Guid typeGuid) => throw new NotSupportedException();
             public bool Contains(uint serialNumber) => false;
+            public IEnumerator<ISnapIn> GetEnumerator() => Enumerable.Empty<ISnapIn>().GetEnumerator();
+            IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
             public ICoordinateSystemDefinition CoordinateSystemDefinition => GridCoordinateSystem.Instance;
         }
 
