@@ -71,5 +71,12 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
                 (n * (1 - e2) + h) * sin
             };
         }
+
+        public IResultCoordinate Transform(NEECoordinate source, CoordType outType)
+        {
+            if (source == null) throw new ArgumentNullException(nameof(source));
+            var p = source.Position;
+            return Transform(new ResultCoordinate(CoordSystem.Grid, p.Y, p.X, CoordQuality.Maximum, p.Z, CoordQuality.Maximum, CoordComponentType.GridElevation), outType);
+        }
     }
 }

@@ -13,5 +13,7 @@ namespace Brimeto.Vce.Coordinates
         Brimeto.Vce.Interfaces.Point.IResultCoordinate GetWGS84LLHFromWGS84XYZ(double[] xyz);
         /// <summary>A WGS84 latitude, longitude and height as Earth-centred X, Y, Z.</summary>
         double[] GetWGS84XYZFromWGS84LLH(ICoordinate llh);
-    }
+        /// <summary>A keyed north, east and elevation in the kind asked.</summary>
+        Brimeto.Vce.Interfaces.Point.IResultCoordinate Transform(NEECoordinate source, CoordType outType);
+}
 }

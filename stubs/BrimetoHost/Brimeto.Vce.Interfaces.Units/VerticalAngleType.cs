@@ -20,6 +20,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Degree,
         Grade,
         Percent,
-        Chart
+        Chart,
+        FlatUnit
     }
 }

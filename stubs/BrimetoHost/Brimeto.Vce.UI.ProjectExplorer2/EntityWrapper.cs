@@ -16,5 +16,7 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         public string Description => TypeDescription + " " + Entity.SerialNumber;
 
         public string TypeDescription => Entity.GetType().Name;
+
+        public Brimeto.Sdk.UserInterfaces.IRasterBitmap Image => null;
     }
 }

@@ -109,5 +109,11 @@ namespace Brimeto.Vce.Units
 
         /// <summary>The display settings of one vertical-angle kind.</summary>
         public VerticalAngleUnit Find(VerticalAngleType type) => new VerticalAngleUnit(Validate(type), Properties.NumberOfDecimals);
+
+        /// <summary>Writes a vertical angle of the given kind in the display kind; a flat unit value is a slope's tangent (rise over run).</summary>
+        public string Format(VerticalAngleType type, double value)
+            => type == VerticalAngleType.FlatUnit
+                ? Format(VerticalAngleType.Elevation, Math.Atan(value), null, AngularType.Default)
+                : Format(type, value, null, AngularType.Default);
     }
 }
