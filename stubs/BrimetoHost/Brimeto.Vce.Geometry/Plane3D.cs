@@ -31,6 +31,15 @@ namespace Brimeto.Vce.Geometry
             return true;
         }
 
+        /// <summary>The plane through three points (its normal pointing up where it is not vertical).</summary>
+        public Plane3D(ref Point3D p1, ref Point3D p2, ref Point3D p3)
+        {
+            var n = Vector3D.CrossProduct(p2 - p1, p3 - p1);
+            if (n.Z < 0) n = -n;
+            Normal = n.Direction;
+            Origin = p1;
+        }
+
         /// <summary>The tangent of the plane's steepest descent (rise over run); infinite for a vertical plane.</summary>
         public double Slope => Normal.Z == 0 ? double.PositiveInfinity : Math.Sqrt(Normal.X * Normal.X + Normal.Y * Normal.Y) / Math.Abs(Normal.Z);
 
