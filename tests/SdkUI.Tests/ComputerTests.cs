@@ -212,4 +212,37 @@ namespace SdkUI.Tests
             public void PushVisibleCursor(ICursor show) { }
         }
     }
+    // Set D: the SBET frame and epoch settings, read from the frame database in the coordinate library's data folder.
+    public class FrameAndEpochSettingsTests
+    {
+        [Fact]
+        public void ChosenFrameTakesItsFirstEpochAndGivesItsId_NoFrameIsAnError()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sdk118d-corex-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, "SbetFrames"));
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(folder, "SbetFrames", "frames.csv"), new[]
+            {
+                "# ID,Realization,ReferenceEpoch",
+                "12,ITRF2014,2010.0",
+                "11,ITRF2014,2005.0",
+                "20,NAD83(2011),2010.0"
+            });
+            Server.TheServer.GetConfiguration<Brimeto.Configuration.Configurations.CoreXConfiguration>().DirectoryPath = folder;
+            try
+            {
+                var settings = new CSDFrameAndEpochProperties();
+                Assert.True(settings.HasErrors());
+
+                settings.SbetFrameName = "ITRF2014";
+
+                Assert.Equal("2005.0", settings.SbetFrameEpoch);
+                Assert.Equal(11u, settings.RetrieveFrameId());
+                Assert.False(settings.HasErrors());
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+    }
 }
