@@ -119,7 +119,7 @@ namespace SdkUI.Tests
             public Point Location => new Point(X, Y);
         }
 
-        private class FakeContainer : IMemberManagement, ISpacialContainer
+        internal class FakeContainer : IMemberManagement, ISpacialContainer
         {
             public ISnapIn this[uint serialNumber] => null;
             public ISnapIn Add(Guid typeGuid) => throw new NotSupportedException();
@@ -130,7 +130,7 @@ namespace SdkUI.Tests
         }
 
         /// <summary>A plan view whose project units are twice its page units.</summary>
-        private class FakePlanView : IViewSupportsCursor, IViewBase, IRenderedModel
+        internal class FakePlanView : IViewSupportsCursor, IViewBase, IRenderedModel
         {
             private readonly FakeContainer container = new FakeContainer();
 
@@ -243,6 +243,132 @@ namespace SdkUI.Tests
             {
                 System.IO.Directory.Delete(folder, true);
             }
+        }
+    }
+    // Set D: the cursor computers, on a surface and an alignment set active on the computation manager. The SDK's
+    // ControllerStrings resources are not in the first commit: these tests read each text as its key.
+    public class CursorComputerTests
+    {
+        static CursorComputerTests()
+        {
+            var strings = typeof(SlopeComputer).Assembly.GetType("Brimeto.Sdk.UI.ControllerStrings");
+            var manager = strings.GetField("resourceMan", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            if (!(manager.GetValue(null) is KeyResourceManager))
+                manager.SetValue(null, new KeyResourceManager());
+        }
+
+        private static readonly ICoordinateSystemDefinition WorldDefinition = new Brimeto.Vce.Core.Components.WorldView.CoordinateDefinition();
+
+        [Fact]
+        public void SlopeOfTheTriangleUnderTheCursorIsShownInTheProjectsVerticalAngles()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project("Slope");
+            var surface = project.GetMemberContainer(MandatoryContainers.WorldView).Add<PlaneSurface>();
+            ComputationManager.SetActiveSurfaceProperty(surface);
+            try
+            {
+                string[] values = new SlopeComputer().ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(2, 3), WorldDefinition);
+
+                // z = 0.2 x: a rise of 0.2 over a run of 1.
+                string expected = project.Units.VerticalAngle.Format(Brimeto.Vce.Interfaces.Units.VerticalAngleType.FlatUnit, 0.2);
+                Assert.Equal(new[] { "SlopeComputer_ItemText", expected }, values);
+            }
+            finally
+            {
+                ComputationManager.UnsetSetActiveSurfaceProperty();
+            }
+        }
+
+        [Fact]
+        public void ElevationOfTheSurfaceUnderTheCursorIsShown_OffTheSurfaceNothing()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project("Elevation");
+            var surface = project.GetMemberContainer(MandatoryContainers.WorldView).Add<PlaneSurface>();
+            ComputationManager.SetActiveSurfaceProperty(surface);
+            try
+            {
+                var computer = new ElevationComputer();
+
+                Assert.Equal(new[] { "ElevationComputer_ItemText", "0.400" }, computer.ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(2, 3), WorldDefinition));
+                Assert.Equal(new[] { string.Empty, string.Empty }, computer.ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(20, 30), WorldDefinition));
+            }
+            finally
+            {
+                ComputationManager.UnsetSetActiveSurfaceProperty();
+            }
+        }
+
+        [Fact]
+        public void StationAndOffsetOfTheCursorAlongTheActiveAlignmentAreShown()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project("Alignment");
+            var alignment = project.GetMemberContainer(MandatoryContainers.WorldView).Add<StraightAlignment>();
+            ComputationManager.SetActiveAlignmentProperty(alignment);
+            try
+            {
+                string[] values = new StationOffsetComputer().ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(30, 4), WorldDefinition);
+
+                // The point lies 30 along the line and 4 to its left.
+                Assert.Equal(new[] { "CoordinateScrollStationLabel", "30.000", "CoordinateScrollOffsetLabel", "-4.000" }, values);
+            }
+            finally
+            {
+                ComputationManager.UnsetSetActiveAlignmentProperty();
+            }
+        }
+
+        private class KeyResourceManager : System.Resources.ResourceManager
+        {
+            public override string GetString(string name, System.Globalization.CultureInfo culture) => name;
+        }
+
+        /// <summary>One triangle, (0,0,0) (10,0,2) (0,10,0): the plane z = 0.2 x.</summary>
+        public class PlaneSurface : Brimeto.Vce.Gem.Model3D, Brimeto.Vce.Gem.IModel3D
+        {
+            private static readonly Point3D[] Corners = { new Point3D(0, 0, 0), new Point3D(10, 0, 2), new Point3D(0, 10, 0) };
+
+            public PlaneSurface(uint serialNumber) : base(serialNumber) { }
+
+            public string Name => "Plane";
+            public bool IsConstructed => true;
+            public void ConstructSurface() { }
+
+            public bool PickSurface(Point3D position, out Primitive primitive, out int triangleIndex, out byte vertex, out Point3D surfacePoint)
+            {
+                primitive = Primitive.None; triangleIndex = -1; vertex = 0; surfacePoint = Point3D.Undefined;
+                if (position.X < 0 || position.Y < 0 || position.X + position.Y > 10) return false;
+                primitive = Primitive.Triangle; triangleIndex = 0;
+                surfacePoint = new Point3D(position.X, position.Y, 0.2 * position.X);
+                return true;
+            }
+
+            public bool IsTriangleMaterialPresent(int triangleIndex) => true;
+            public int GetTriangleMaterial(int triangleIndex) => 1;
+            public void GetTriangleVertex(int triangleIndex, int corner, out int vertexIndex, out Point3D position) { vertexIndex = corner; position = Corners[corner]; }
+            public int GetTriangleIVertex(int triangleIndex, byte corner) => corner;
+            public void GetTriangleDrapeLine(int triangleIndex, byte edge, ref bool isDrape, ref bool isBreak) { }
+            public void GetTriangleBreakLine(int triangleIndex, byte edge, ref bool isBreakDrape, ref bool isBreak, ref byte drapeVertex) { }
+            public void GetTriangleLeftCorner(int triangleIndex, byte edge, ref int leftCorner, ref byte rightCorner) { }
+        }
+
+        /// <summary>A straight alignment from (0,0) to (100,0).</summary>
+        public class StraightAlignment : Brimeto.Vce.Core.EntityBase, IPolyseg, IStationComputation
+        {
+            public StraightAlignment(uint serialNumber) : base(serialNumber) { }
+
+            public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => new Brimeto.Vce.Geometry.PolySeg.PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(100, 0, 0) });
+            public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg(ICoordinateSystemDefinition csd) => ComputePolySeg();
+            public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputeVerticalPolySeg() => null;
+            public bool AreEquationsAllowed => false;
+            public Point3D FindClosestPoint(Point3D point, out double station, out double offset)
+            {
+                station = point.X; offset = -point.Y;
+                return new Point3D(point.X, 0, 0);
+            }
+        }
+
+        private class PlanView : ComputerTests.FakePlanView, Brimeto.Sdk.UI.WPF.IPlanViewCanvas
+        {
         }
     }
 }
