@@ -16,6 +16,7 @@ using Xunit;
 namespace SdkUI.Tests
 {
     // Set D: the computation manager that feeds the cursor computations (the values shown at the cursor of a view).
+    [Collection("ComputationManager")]
     public class ComputerTests
     {
         private static readonly FakeGestureDispatcher Dispatcher = new FakeGestureDispatcher();
@@ -247,6 +248,7 @@ namespace SdkUI.Tests
     }
     // Set D: the cursor computers, on a surface and an alignment set active on the computation manager. The SDK's
     // ControllerStrings resources are not in the first commit: these tests read each text as its key.
+    [Collection("ComputationManager")]
     public class CursorComputerTests
     {
         static CursorComputerTests()
