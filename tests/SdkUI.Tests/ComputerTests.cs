@@ -253,10 +253,19 @@ namespace SdkUI.Tests
     {
         static CursorComputerTests()
         {
+            UseKeysAsControllerTexts();
+        }
+
+        /// <summary>The SDK's ControllerStrings read their texts from a resource the first commit does not hold: each text is its key.</summary>
+        internal static void UseKeysAsControllerTexts()
+        {
             var strings = typeof(SlopeComputer).Assembly.GetType("Brimeto.Sdk.UI.ControllerStrings");
             var manager = strings.GetField("resourceMan", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            if (!(manager.GetValue(null) is KeyResourceManager))
-                manager.SetValue(null, new KeyResourceManager());
+            lock (strings)
+            {
+                if (!(manager.GetValue(null) is KeyResourceManager))
+                    manager.SetValue(null, new KeyResourceManager());
+            }
         }
 
         private static readonly ICoordinateSystemDefinition WorldDefinition = new Brimeto.Vce.Core.Components.WorldView.CoordinateDefinition();
@@ -371,6 +380,55 @@ namespace SdkUI.Tests
 
         private class PlanView : ComputerTests.FakePlanView, Brimeto.Sdk.UI.WPF.IPlanViewCanvas
         {
+        }
+    }
+    // Set D: the bearing, station and elevation editors' values read from typed text.
+    public class EditorValueTests
+    {
+        private const string NotValid = "Brimeto_Vce_UI_Controls_ErrorProvider_ValueIsNotValid";
+
+        static EditorValueTests()
+        {
+            CursorComputerTests.UseKeysAsControllerTexts();
+        }
+
+        [Fact]
+        public void BearingIsReadInTheDefaultUnit_TextThatIsNoAngleIsRefusedAndKept()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project("Bearing");
+            var data = new BearingEditController.BearingEditData();
+
+            Assert.Equal(45.5 * Math.PI / 180, data.Parse(project, "45.5", Brimeto.Vce.Interfaces.Units.AngularType.Deg), 9);
+            Assert.Equal(string.Empty, data.InvalidText);
+
+            Assert.Throws<Brimeto.Vce.Interfaces.Units.UnitsException>(() => data.Parse(project, "north-east", Brimeto.Vce.Interfaces.Units.AngularType.Deg));
+            Assert.Equal("north-east", data.InvalidText);
+            Assert.Equal(NotValid, data.StatusMessage);
+        }
+
+        [Fact]
+        public void StationIsReadInTheProjectsUnits_TextThatIsNoStationIsRefusedAndKept()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project("Station");
+            var data = new StationEditController.StationEditData();
+
+            Assert.Equal(150.25, data.Parse(project, "150.25"), 9);
+
+            Assert.Throws<Brimeto.Vce.Interfaces.Units.UnitsException>(() => data.Parse(project, "station"));
+            Assert.Equal("station", data.InvalidText);
+            Assert.Equal(NotValid, data.StatusMessage);
+        }
+
+        [Fact]
+        public void ElevationIsRead_OneBelowTheLowestAllowedIsRefused()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project("Elevation");
+            var data = new ElevationEditController.ElevationEditData { MinElevation = 0.0 };
+
+            Assert.Equal(12.5, data.Parse("12.5", Brimeto.Vce.Coordinates.CoordType.GridE, Point3D.Undefined, project), 9);
+
+            Assert.Throws<FormatException>(() => data.Parse("-3", Brimeto.Vce.Coordinates.CoordType.GridE, Point3D.Undefined, project));
+            Assert.True(double.IsNaN(data.Elevation));
         }
     }
 }

@@ -26,11 +26,20 @@ namespace Brimeto.Vce.Units
 
         public double Parse(string text) => angular.Parse(text);
 
-        /// <summary>Reads a direction typed in the default unit and gives it in the result unit.</summary>
+        /// <summary>Reads a direction typed in the default unit and gives it in the result unit; text that is no direction is a UnitsException.</summary>
         public AzimuthParsedInformation Parse(string text, AzimuthType inputRelativity, AngularType defaultUnit, AzimuthType resultRelativity, AngularType resultUnit, NumericParseProperties properties)
         {
             AngularType found = defaultUnit;
-            double rad = angular.Parse(text, defaultUnit, AngularType.Angle, ref found, properties);
+            double rad;
+            try
+            {
+                rad = angular.Parse(text, defaultUnit, AngularType.Angle, ref found, properties);
+            }
+            catch (FormatException e)
+            {
+                // Text that is no direction is a units error, as the units' other readers report it.
+                throw new UnitsException(e.Message);
+            }
             if (inputRelativity == AzimuthType.South) rad += Math.PI;
             return new AzimuthParsedInformation(rad / UnitText.RadiansPer(resultUnit), inputRelativity);
         }
