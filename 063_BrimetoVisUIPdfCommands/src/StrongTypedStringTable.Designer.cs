@@ -1622,5 +1622,14 @@ namespace Brimeto.Vis.UI.PdfCommands {
                 return ResourceManager.GetString("QuickHelp_CommandName", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to QuickHelp.
+        /// </summary>
+        internal static string QuickHelp_Key {
+            get {
+                return ResourceManager.GetString("QuickHelp_Key", resourceCulture);
+            }
+        }
     }
 }

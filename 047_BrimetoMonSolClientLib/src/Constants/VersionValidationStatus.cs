@@ -19,5 +19,9 @@ namespace Brimeto.MonSol.ClientLib.Constants
         /// The API version used is valid, but will soon expire
         /// </summary>
         Deprecated = 2,
+
+        // The names the monitoring service's version check (049) reads them under.
+        Default = OK,
+        Incompatible = Decomissioned,
     }
 }

@@ -15,6 +15,7 @@ namespace Brimeto.DiskIO
         public static double GetDouble(string name) => GetDouble(name, default(double));
         public static object GetObject(string name, object defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? v : defaultValue;
         public static bool GetBool(string name, bool defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToBoolean(v, CultureInfo.InvariantCulture) : defaultValue;
+        public static string GetString(string name) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : null;
         public static void SetValue(string name, object value) => values[name ?? string.Empty] = value;
     }
 }

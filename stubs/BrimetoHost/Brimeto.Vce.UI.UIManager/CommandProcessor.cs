@@ -1,4 +1,6 @@
 // Stand-in for Brimeto.Vce.UI.UIManager.CommandProcessor of the host application's SDK: a plain in-memory version with only the members the parts call.
+// The commands it makes (CommandBase) sit in stubs/BrimetoVceUIControls, above the UI SDK; callers take them as the
+// interfaces they need (IUiCommand, ICommand), so CreateCommand hands them on as dynamic.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,26 +10,26 @@ namespace Brimeto.Vce.UI.UIManager
     /// <summary>The registered commands, by key; runs one by its key.</summary>
     public class CommandProcessor
     {
-        private readonly Dictionary<string, Func<Brimeto.Vce.UI.BaseCommands.CommandBase>> factories = new Dictionary<string, Func<Brimeto.Vce.UI.BaseCommands.CommandBase>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, Func<object>> factories = new Dictionary<string, Func<object>>(StringComparer.OrdinalIgnoreCase);
 
         public event EventHandler<CommandEventArgs> BeforeCommand;
         public event EventHandler<CommandEventArgs> AfterCommand;
 
         public IEnumerable<string> CommandList => factories.Keys.ToList();
 
-        public void Register(string key, Func<Brimeto.Vce.UI.BaseCommands.CommandBase> factory) => factories[key] = factory;
+        public void Register(string key, Func<object> factory) => factories[key] = factory;
 
-        public Brimeto.Vce.UI.BaseCommands.CommandBase CreateCommand(string key)
+        public dynamic CreateCommand(string key)
             => factories.TryGetValue(key, out var f) ? f() : null;
 
         /// <summary>Runs the command: it runs only when its licence check passes.</summary>
         public bool ExecuteCommand(string key, params object[] parameters)
         {
-            var command = CreateCommand(key);
+            object command = CreateCommand(key);
             if (command == null) throw new KeyNotFoundException("No command is registered under the key " + key);
-            if (!command.IsLicenseValid()) return false;
+            if (!((Brimeto.Vce.License.ILicense)command).IsLicenseValid()) return false;
             BeforeCommand?.Invoke(this, new CommandEventArgs(key));
-            command.Execute(parameters);
+            ((dynamic)command).Execute(parameters);
             AfterCommand?.Invoke(this, new CommandEventArgs(key));
             return true;
         }

@@ -14,18 +14,6 @@ namespace Brimeto.Vce.UI.BaseCommands
         /// <summary>Whether the host updates the command's tool each time the selection changes.</summary>
         public bool UpdateToolOnSelection { get; set; }
 
-        /// <summary>The command's icon: the image resource named after its key in the command's assembly.</summary>
-        public virtual IRasterBitmap GetImage(string iconSetName, IconSize size)
-        {
-            return GetCommandImage(Key);
-        }
-
-        /// <summary>The image resource of that name (the command's key when null) in the command's assembly.</summary>
-        protected IRasterBitmap GetCommandImage(string name, bool darkTheme = false)
-        {
-            return ThemeManager.GetRasterBitmap(GetType().Assembly, name ?? Key, darkTheme);
-        }
-
         /// <summary>Shows the command's panel in the host's main window.</summary>
         protected void ShowCommand()
         {

@@ -1,8 +1,10 @@
 // Stand-in for Brimeto.Vce.UI.BaseCommands.CommandBase of the host application's SDK: a plain in-memory version with only the members the parts call.
+// It sits above the UI SDK (118): commands declare 118's ICommandIconExtension and take its members from here.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.License;
@@ -12,7 +14,7 @@ using Infragistics.Win.UltraWinToolbars;
 namespace Brimeto.Vce.UI.BaseCommands
 {
     /// <summary>A host command: a key, captions, a licence and what it does.</summary>
-    public abstract class CommandBase : ILicense, Brimeto.Vce.UI.Interfaces.ICommand
+    public abstract class CommandBase : ILicense, Brimeto.Vce.UI.Interfaces.ICommand, IUiCommand
     {
         public abstract string Key { get; }
         public virtual string CommandName => Key;
@@ -20,7 +22,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         public virtual string Category => string.Empty;
         public virtual string HelpTopic => string.Empty;
         public virtual string NamedDestination => string.Empty;
-        public virtual bool Hidden => false;
+        public virtual bool Hidden { get; set; }
         public virtual IRasterBitmap ImageSmall => null;
         public virtual ContainerControl CommandUI { get; protected set; }
         public virtual Feature[] LicenseCodes => new Feature[0];
@@ -43,5 +45,28 @@ namespace Brimeto.Vce.UI.BaseCommands
         public virtual string DescriptionOnMenu => Caption;
         public virtual string ToolTipTitle => Caption;
         public virtual string ToolTipTextFormatted => CommandName;
+
+        public virtual string ImageName => Key;
+        public virtual string ToolTipText => ToolTipTextFormatted;
+        public event EventHandler CaptionChanged;
+        public event EventHandler ImageNameChanged;
+
+        /// <summary>As a WPF command: it can run where its licence allows; its parameter is handed to Execute.</summary>
+        public event EventHandler CanExecuteChanged;
+        public virtual bool CanExecute(object parameter) => IsLicenseValid();
+        void System.Windows.Input.ICommand.Execute(object parameter)
+            => Execute(parameter == null ? new object[0] : parameter as object[] ?? new[] { parameter });
+
+        /// <summary>The command's icon: the image resource named after its key in the command's assembly.</summary>
+        public virtual IRasterBitmap GetImage(string iconSetName, IconSize size)
+        {
+            return GetCommandImage(Key);
+        }
+
+        /// <summary>The image resource of that name (the command's key when null) in the command's assembly.</summary>
+        protected IRasterBitmap GetCommandImage(string name, bool darkTheme = false)
+        {
+            return ThemeManager.GetRasterBitmap(GetType().Assembly, name ?? Key, darkTheme);
+        }
     }
 }
