@@ -246,28 +246,10 @@ namespace SdkUI.Tests
             }
         }
     }
-    // Set D: the cursor computers, on a surface and an alignment set active on the computation manager. The SDK's
-    // ControllerStrings resources are not in the first commit: these tests read each text as its key.
+    // Set D: the cursor computers, on a surface and an alignment set active on the computation manager.
     [Collection("ComputationManager")]
     public class CursorComputerTests
     {
-        static CursorComputerTests()
-        {
-            UseKeysAsControllerTexts();
-        }
-
-        /// <summary>The SDK's ControllerStrings read their texts from a resource the first commit does not hold: each text is its key.</summary>
-        internal static void UseKeysAsControllerTexts()
-        {
-            var strings = typeof(SlopeComputer).Assembly.GetType("Brimeto.Sdk.UI.ControllerStrings");
-            var manager = strings.GetField("resourceMan", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            lock (strings)
-            {
-                if (!(manager.GetValue(null) is KeyResourceManager))
-                    manager.SetValue(null, new KeyResourceManager());
-            }
-        }
-
         private static readonly ICoordinateSystemDefinition WorldDefinition = new Brimeto.Vce.Core.Components.WorldView.CoordinateDefinition();
 
         [Fact]
@@ -282,7 +264,7 @@ namespace SdkUI.Tests
 
                 // z = 0.2 x: a rise of 0.2 over a run of 1.
                 string expected = project.Units.VerticalAngle.Format(Brimeto.Vce.Interfaces.Units.VerticalAngleType.FlatUnit, 0.2);
-                Assert.Equal(new[] { "SlopeComputer_ItemText", expected }, values);
+                Assert.Equal(new[] { "Slope", expected }, values);
             }
             finally
             {
@@ -300,7 +282,7 @@ namespace SdkUI.Tests
             {
                 var computer = new ElevationComputer();
 
-                Assert.Equal(new[] { "ElevationComputer_ItemText", "0.400" }, computer.ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(2, 3), WorldDefinition));
+                Assert.Equal(new[] { "Elevation", "0.400" }, computer.ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(2, 3), WorldDefinition));
                 Assert.Equal(new[] { string.Empty, string.Empty }, computer.ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(20, 30), WorldDefinition));
             }
             finally
@@ -320,17 +302,12 @@ namespace SdkUI.Tests
                 string[] values = new StationOffsetComputer().ComputeLabeledValues(ComputationManager.Properties, new PlanView(), new Point3D(30, 4), WorldDefinition);
 
                 // The point lies 30 along the line and 4 to its left.
-                Assert.Equal(new[] { "CoordinateScrollStationLabel", "30.000", "CoordinateScrollOffsetLabel", "-4.000" }, values);
+                Assert.Equal(new[] { "Station", "30.000", "Offset", "-4.000" }, values);
             }
             finally
             {
                 ComputationManager.UnsetSetActiveAlignmentProperty();
             }
-        }
-
-        private class KeyResourceManager : System.Resources.ResourceManager
-        {
-            public override string GetString(string name, System.Globalization.CultureInfo culture) => name;
         }
 
         /// <summary>One triangle, (0,0,0) (10,0,2) (0,10,0): the plane z = 0.2 x.</summary>
@@ -385,12 +362,7 @@ namespace SdkUI.Tests
     // Set D: the bearing, station and elevation editors' values read from typed text.
     public class EditorValueTests
     {
-        private const string NotValid = "Brimeto_Vce_UI_Controls_ErrorProvider_ValueIsNotValid";
-
-        static EditorValueTests()
-        {
-            CursorComputerTests.UseKeysAsControllerTexts();
-        }
+        private const string NotValid = "Error provider value is not valid";
 
         [Fact]
         public void BearingIsReadInTheDefaultUnit_TextThatIsNoAngleIsRefusedAndKept()
