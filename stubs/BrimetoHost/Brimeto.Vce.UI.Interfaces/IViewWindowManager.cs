@@ -5,6 +5,6 @@ namespace Brimeto.Vce.UI.Interfaces
 {
     public interface IViewWindowManager
     {
-        ViewWindowBase AddViewWindow(Guid viewWindowId);
+        IViewWindow AddViewWindow(Guid viewWindowId);
     }
 }

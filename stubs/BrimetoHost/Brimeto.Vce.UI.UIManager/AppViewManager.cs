@@ -12,10 +12,10 @@ namespace Brimeto.Vce.UI.UIManager
     {
         private readonly List<ViewWindowBase> views = new List<ViewWindowBase>();
 
-        public IEnumerable<ViewWindowBase> Views => views;
+        public IViewWindow[] Views => views.ToArray<IViewWindow>();
 
         /// <summary>Creates the view window class of that Guid from the loaded assemblies; null when none has it.</summary>
-        public ViewWindowBase AddViewWindow(Guid viewWindowId)
+        public IViewWindow AddViewWindow(Guid viewWindowId)
         {
             Type type = AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(LoadableTypes)

@@ -4,7 +4,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI
 {
-    public abstract class ViewWindowBase : UserControl
+    public abstract class ViewWindowBase : UserControl, IViewWindow
     {
         /// <summary>The title the view's tab shows.</summary>
         public string ViewTitle { get; private set; }
