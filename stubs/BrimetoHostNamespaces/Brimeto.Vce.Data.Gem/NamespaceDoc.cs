@@ -1,7 +1,0 @@
-// Stand-in for the namespace Brimeto.Vce.Data.Gem of the host application's SDK: the parts import it; no member of it is called yet.
-namespace Brimeto.Vce.Data.Gem
-{
-    internal static class NamespaceDoc
-    {
-    }
-}
