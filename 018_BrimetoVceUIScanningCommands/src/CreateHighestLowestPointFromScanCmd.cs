@@ -216,7 +216,7 @@ namespace Brimeto.Vce.UI.ScanningCommands {
 
                         if (extrctPT.FindHighestAndLowestPointFromCloud(currentProj, view_cloud_id, aSelectionType, ref computedOutputs)) {
                             if (computedOutputs.Count == 1) {
-                                if (aSelectionType == eHighestLowestType.eHighest) {
+                                if (aSelectionType == eHighestLowestType.HighestPoint) {
                                     this.HighestPt = computedOutputs[0].Item1;
                                     this.HighestSerialNumber = computedOutputs[0].Item2;
                                     //Refresh transiet graphics

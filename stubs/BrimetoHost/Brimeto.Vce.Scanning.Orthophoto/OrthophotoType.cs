@@ -1,0 +1,11 @@
+// Stand-in for Brimeto.Vce.Scanning.Orthophoto.OrthophotoType of the host application's SDK: what an orthophoto shows of the point cloud.
+namespace Brimeto.Vce.Scanning.Orthophoto
+{
+    public enum OrthophotoType
+    {
+        TrueColor,
+        IntensityCoding,
+        FalseIntensityCoding,
+        Depth,
+    }
+}
