@@ -221,7 +221,7 @@ namespace Brimeto.Vce.FeatureExtraction
         /// </summary>
         FilterByFence CreateCloudFilterByFence(PolySeg polyseg, double maxZ);
 
-        (double MinX, double MaxX, double MinY, double MaxY) GetMinMaxXY(IEnumerable<PolySeg> polySegs, double buffer = 0);
+        (double minX, double minY, double maxX, double maxY) GetMinMaxXY(IEnumerable<PolySeg> polySegs, double buffer = 0);
     }
 
     /// <summary>Result enumeration for UI.</summary>

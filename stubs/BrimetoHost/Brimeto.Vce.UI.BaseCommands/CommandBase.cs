@@ -20,7 +20,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         public virtual string Category => string.Empty;
         public virtual string HelpTopic => string.Empty;
         public virtual string NamedDestination => string.Empty;
-        public virtual bool Hidden => false;
+        public virtual bool Hidden { get; set; }
         public virtual IRasterBitmap ImageSmall => null;
         public virtual ContainerControl CommandUI { get; protected set; }
         public virtual Feature[] LicenseCodes => new Feature[0];

@@ -12,5 +12,11 @@ namespace Brimeto.Vce.UI.BaseCommands
         public CommandUI(ICommand command) { Command = command; }
 
         public ICommand Command { get; }
+
+        /// <summary>Ends the command: its panel leaves the window that shows it.</summary>
+        public virtual void CloseCommand()
+        {
+            Parent?.Controls.Remove(this);
+        }
     }
 }
