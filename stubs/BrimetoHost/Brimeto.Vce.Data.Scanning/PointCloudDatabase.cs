@@ -14,5 +14,8 @@ namespace Brimeto.Vce.Data.Scanning
         }
 
         public IPointCloudDatabaseIntegration Integration { get; }
+
+        /// <summary>The scanner stations of the database.</summary>
+        public System.Collections.Generic.List<IPointCloudStation> Stations { get; } = new System.Collections.Generic.List<IPointCloudStation>();
     }
 }
