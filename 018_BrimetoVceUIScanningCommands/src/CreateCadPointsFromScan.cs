@@ -6,7 +6,7 @@ using Brimeto.Vce.License;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
-using StrongTypedStringTable = Brimeto.Vce.UI.ScanningCommands.Properties.StringTable;
+using StrongTypedStringTable = Brimeto.Vce.UI.ScanningCommands.StringTable;
 
 
 namespace Brimeto.Vce.UI.ScanningCommands
