@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.Data.RawData.RDPhotoStation of the host application's SDK: an imaging station that took photos, with only the members the parts call.
+namespace Brimeto.Vce.Data.RawData
+{
+    public class RDPhotoStation : RDImageStation
+    {
+        public RDPhotoStation(uint serialNumber) : base(serialNumber) { }
+    }
+}
