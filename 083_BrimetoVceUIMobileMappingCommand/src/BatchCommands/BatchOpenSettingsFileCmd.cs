@@ -12,7 +12,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.License;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.License;
 using Brimeto.Vce.MobileMapping.BatchProcessor.BatchSettings;
 using Brimeto.Vce.MobileMapping.Exporters.Mxdb.DataCollectors.Mx9;

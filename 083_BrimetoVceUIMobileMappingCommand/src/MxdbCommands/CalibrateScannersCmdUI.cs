@@ -15,7 +15,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing;
 using Brimeto.Vce.UI.MobileMappingCommands.UserControls;
 using Brimeto.Vce.UI.MobileMappingCommands.Utils;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.UI.Wrapper;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands

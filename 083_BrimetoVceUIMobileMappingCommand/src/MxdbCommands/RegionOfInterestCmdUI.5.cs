@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Sdk.UI;
 using Infragistics.Win.UltraWinExplorerBar;
 using Brimeto.Vce.UI.BaseCommands;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.UI.Controls;

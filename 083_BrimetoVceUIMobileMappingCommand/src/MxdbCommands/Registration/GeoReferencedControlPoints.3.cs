@@ -25,7 +25,7 @@ using Brimeto.Vce.UI.MobileMappingCommands.Utils;
 using Brimeto.Vce.UI.Reports;
 using Brimeto.Vce.UI.ScanningCommands;
 using Brimeto.Vce.UI.UIManager;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.UI.UIManager.UIEvents;
 using Brimeto.Vce.Utils;
 
