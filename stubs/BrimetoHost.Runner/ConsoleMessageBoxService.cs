@@ -17,6 +17,8 @@ namespace Brimeto.Host.Runner
             this.output = output;
         }
 
+        public void ShowWarning(string message) => ShowWarning(message, string.Empty);
+
         public void ShowWarning(string message, string caption) => output.WriteLine("warning: " + caption + ": " + message);
 
         public void ShowWarning(string message, string caption, Guid helpTopic) => ShowWarning(message, caption);

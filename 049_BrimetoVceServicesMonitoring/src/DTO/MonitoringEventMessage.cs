@@ -22,9 +22,9 @@ namespace Brimeto.Vce.Services.Monitoring.DTO
         }
 
         /// <summary>
-        /// The payload is untyped, so readers must know from type what to cast it to.
+        /// The payload is read as dynamic: its members depend on type.
         /// </summary>
-        public object data
+        public dynamic data
         {
             get
             {

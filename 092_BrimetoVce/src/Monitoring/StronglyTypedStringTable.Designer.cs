@@ -296,6 +296,12 @@ namespace Brimeto.Vce.Monitoring {
             }
         }
         
+        public static string SyncMonitoringProjectCmdViewModel_Synchronization {
+            get {
+                return ResourceManager.GetString("SyncMonitoringProjectCmdViewModel_Synchronization", resourceCulture);
+            }
+        }
+        
         public static string SyncMonitoringProjectCmdViewModel_Synchronization_ProgressBar_Title {
             get {
                 return ResourceManager.GetString(d.l("", 61960), resourceCulture);

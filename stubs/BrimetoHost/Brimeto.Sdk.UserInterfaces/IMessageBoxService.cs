@@ -8,6 +8,7 @@ namespace Brimeto.Sdk.UserInterfaces
     public interface IMessageBoxService
     {
         void ShowWarning(string message, string caption);
+        void ShowWarning(string message);
         void ShowWarning(string message, string caption, Guid helpTopic);
         IUnhandledExceptionHandler UnhandledExceptionHandler { get; }
         void ShowError(string message, string caption, Guid ownerViewGuid);

@@ -12,6 +12,7 @@ namespace Brimeto.Vce.Core.UnitServices
     {
         public LinearType DisplayType { get; set; } = LinearType.Meter;
         public int Decimals { get; set; } = 3;
+        public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, LinearType type) => Decimals;
 
         /// <summary>Meters in one of the unit.</summary>
         public static double MetersPer(LinearType unit)

@@ -20,5 +20,9 @@ namespace Brimeto.Vce.Core
         Component,
         MultiSelect,
         Create,
+        NoUiCommandGranularity,
+        TaskLevel,
+        GlobalGranularity,
+        UserTransaction,
     }
 }

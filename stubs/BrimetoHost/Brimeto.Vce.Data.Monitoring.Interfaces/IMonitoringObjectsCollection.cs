@@ -14,5 +14,7 @@ namespace Brimeto.Vce.Data.Monitoring.Interfaces
         void MarkObjectsToDeleteFromCloud(IEnumerable<uint> objectSerials);
         /// <summary>Forgets the cloud ids of removed objects once they are deleted in the cloud.</summary>
         void ResetObjectsToDelete();
+        /// <summary>The cloud ids the next synchronization deletes.</summary>
+        IEnumerable<long> ObjectCloudIdsToDelete { get; }
     }
 }

@@ -27,6 +27,8 @@ namespace Brimeto.Vce.Data.Monitoring
                     ObjectsCloudIdsToDelete.Add(o.MonitoringCloudObjectId.Value);
         }
 
+        public IEnumerable<long> ObjectCloudIdsToDelete => ObjectsCloudIdsToDelete;
+
         public void ResetObjectsToDelete() => ObjectsCloudIdsToDelete = new List<long>();
     }
 }

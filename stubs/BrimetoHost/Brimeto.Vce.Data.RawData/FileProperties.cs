@@ -6,6 +6,8 @@ namespace Brimeto.Vce.Data.RawData
     {
         public string FullName { get; set; }
 
+        public bool IsReadOnly { get; set; }
+
         public string FilePath => FullName;
 
         public string Name => System.IO.Path.GetFileName(FullName ?? string.Empty);

@@ -6,6 +6,7 @@ namespace Brimeto.Vce.Data.RawData
     {
         /// <summary>The file's path as the project keeps it.</summary>
         string FullName { get; set; }
+        bool IsReadOnly { get; set; }
 
         /// <summary>The same path, as a path to open.</summary>
         string FilePath { get; }

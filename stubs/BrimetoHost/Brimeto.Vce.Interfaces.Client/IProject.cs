@@ -16,6 +16,7 @@ namespace Brimeto.Vce.Interfaces.Client
         bool Modified { get; }
         EntityContainerBase GetMemberContainer(MandatoryContainers container);
         Brimeto.Vce.Interfaces.Core.ITransactionManager TransactionManager { get; }
+        Brimeto.Vce.Interfaces.Core.ITransactionCollector TransactionCollector { get; }
         /// <summary>Brings computed members up to date.</summary>
         void Calculate(bool notifyUI);
         /// <summary>The project's table of members by serial number.</summary>

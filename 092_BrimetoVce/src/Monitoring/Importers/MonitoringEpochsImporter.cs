@@ -110,7 +110,7 @@ namespace Brimeto.Vce.Monitoring.Importers
             {
                 m_progress?.Invoke(this, new ProgressEventArgs { ProgressPercentage = 1, ProgressDescription = StronglyTypedStringTable.MonitoringEpochsImporter_Progress_AssigningMonitoringProject });
 
-                if (commandProcessor.ExecutePreProcessCommand("ProjSel", false, null) != 1)
+                if (commandProcessor.ExecutePreProcessCommand("ProjSel", false, null) != eCommandResult.OK)
                 {
                     return null;
                 }

@@ -123,7 +123,7 @@ namespace Brimeto.Vce.Monitoring.ViewModel
                 {
                     IsLoading = true;
                     SelectedMonitoringProject = _monitoringService.CreateBrimetoConnectMonitoringProject(NewProjectName);
-                    _monitoringService.SetMonitoringProject(_clientSupport.InputSettings.AssumedProject, SelectedMonitoringProject.id, SelectedMonitoringProject.name);
+                    _monitoringService.SetMonitoringProject(_clientSupport.InputSettings.AssumedProject, SelectedMonitoringProject.id, SelectedMonitoringProject.name, null);
                 }
                 catch (InvalidConnectLicenseException)
                 {
@@ -142,7 +142,7 @@ namespace Brimeto.Vce.Monitoring.ViewModel
             }
             else
             {
-                _monitoringService.SetMonitoringProject(_clientSupport.InputSettings.AssumedProject, SelectedMonitoringProject.id, SelectedMonitoringProject.name);
+                _monitoringService.SetMonitoringProject(_clientSupport.InputSettings.AssumedProject, SelectedMonitoringProject.id, SelectedMonitoringProject.name, null);
             }
            
             _okCallback?.Invoke();

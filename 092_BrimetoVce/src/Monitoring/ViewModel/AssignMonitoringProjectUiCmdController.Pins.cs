@@ -1,6 +1,8 @@
 using System.Threading;
 using System.Threading.Tasks;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Data.Monitoring;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
 
 namespace Brimeto.Vce.Monitoring.ViewModel

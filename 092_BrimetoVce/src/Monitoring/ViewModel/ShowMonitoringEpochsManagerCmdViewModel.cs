@@ -156,7 +156,7 @@ public class ShowMonitoringEpochsManagerCmdViewModel : ShowFileOrUrlCmdViewModel
                         IMonitoringPointBase iMonitoringPointBase = _monitoringPointsCollection.MonitoringPoints.FirstOrDefault((IMonitoringPoint a) => a.MonitoringCloudPointId == msg.data.id);
                         if (iMonitoringPointBase != null)
                         {
-                            _monitoringService.DeleteMonitoringPoints(new IMonitoringPointBase[1] { iMonitoringPointBase }, _clientSupport.InputSettings.AssumedProject, updateCloudMonitoringEpochs: true, updateCloudProject: false);
+                            _monitoringService.DeleteMonitoringPoints(new IMonitoringPointBase[1] { iMonitoringPointBase }, _clientSupport.InputSettings.AssumedProject, true, false);
                         }
                     }
 
@@ -171,7 +171,7 @@ public class ShowMonitoringEpochsManagerCmdViewModel : ShowFileOrUrlCmdViewModel
                     string val2 = msg.data;
                     if (monitoringEpochUtc == Convert.ToDateTime(val2).ToUniversalTime())
                     {
-                        _monitoringService.DeleteMonitoringPoints(_monitoringPointsCollection.MonitoringPoints, _clientSupport.InputSettings.AssumedProject, updateCloudMonitoringEpochs: true, updateCloudProject: false);
+                        _monitoringService.DeleteMonitoringPoints(_monitoringPointsCollection.MonitoringPoints, _clientSupport.InputSettings.AssumedProject, true, false);
                     }
 
                     _uiCommandProcessor.ExecuteCommand("SyncMonitoringProjectCmd", false);

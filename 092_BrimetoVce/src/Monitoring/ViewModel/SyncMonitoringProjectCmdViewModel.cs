@@ -47,7 +47,7 @@ public class SyncMonitoringProjectCmdViewModel
         IObserver<(string description, ushort percentProgress)>? progressBar = default,
         CancellationToken cancellationToken = default)
     {
-        var error = await _monitoringVersionCompatibilityValidator.ValidateCyrarexVersionCompatibility(showDialogIfNotCompatible: true, cancellationToken);
+        var error = await _monitoringVersionCompatibilityValidator.ValidateCyrarexVersionCompatibility(showErrorMessage: true, cancellationToken);
         if (error == false)
             return string.Empty;
 
@@ -104,16 +104,16 @@ public class SyncMonitoringProjectCmdViewModel
 
         if (progressBar == null || (cancellationToken.IsCancellationRequested == false))
         {
-            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.UserTransaction, StronglyTypedStringTable.SyncMonitoringProjectCmdViewModel_Synchronization);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.UserTransaction, StronglyTypedStringTable.SyncMonitoringProjectCmdViewModel_Synchronization);
 
-            using (var tc = new Brimeto.Vce.Core.TransactMethodCall(((Interfaces.Core.IProjectInternals)project).TransactionCollector))
+            using (var tc = new Brimeto.Vce.Core.TransactMethodCall(((Brimeto.Vce.Interfaces.Core.IProjectInternals)project).TransactionCollector))
             {
                 _monitoringService.ResetDataAfterSync(project);                
                 _monitoringService.SaveFetchedCloudData(fetchData, project);
                 tc.Commit();
             }
                 
-            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.UserTransaction);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.UserTransaction);
         }
 
         return null;

@@ -26,6 +26,8 @@ using Brimeto.Vce.Attributes;
 using Brimeto.Vce.Monitoring;
 using Brimeto.Vce.Services.Monitoring;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
+using MonitoringPoint = Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
+using StronglyTypedStringTable = Brimeto.Vce.Monitoring.StronglyTypedStringTable;
 
 namespace Brimeto.Vce.ViewModel.UiCommands
 {
@@ -106,7 +108,7 @@ namespace Brimeto.Vce.ViewModel.UiCommands
             using (TransactMethodCall transaction = new TransactMethodCall(transactionManager as ITransactionCollector))
             {
                 // Show information box
-                if (_messageBoxService.ShowWarningOkCancel(StronglyTypedStringTable.DeleteMonitoringPointsCmd_MsgBox_DeleteAllEpochsWarning) == MessageBoxResult.Ok)
+                if (_messageBoxService.ShowWarningOkCancel(StronglyTypedStringTable.DeleteMonitoringPointsCmd_MsgBox_DeleteAllEpochsWarning) == ButtonPressed.OK)
                 { 
                     // Delete selected points
                     _monitoringService.DeleteMonitoringPoints(monitoringPoints, project, true, false);

@@ -26,6 +26,8 @@ using Brimeto.Vce.Attributes;
 using Brimeto.Vce.Monitoring;
 using Brimeto.Vce.Services.Monitoring;
 using Brimeto.Vce.Services.Monitoring.Interfaces;
+using MonitoringPoint = Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
+using StronglyTypedStringTable = Brimeto.Vce.Monitoring.StronglyTypedStringTable;
 
 namespace Brimeto.Vce.ViewModel.UiCommands
 {
