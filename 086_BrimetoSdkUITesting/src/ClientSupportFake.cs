@@ -56,6 +56,7 @@ using Brimeto.Vce.Utilities;
 using Brimeto.Vce.Utilities.Jobs;
 using Brimeto.Vce.Utilities.UI;
 using Brimeto.Sdk.API3d;
+using Brimeto.Sdk.ForeignCad;
 
 namespace Brimeto.Sdk.UI.Testing
 {
@@ -152,5 +153,18 @@ namespace Brimeto.Sdk.UI.Testing
     {
       InputSettingsFake?.Dispose();
     }
+
+    /// <summary>The fake has no screen, so there is nothing to capture.</summary>
+    public IRasterBitmap CaptureScreenShot() => null;
+
+    /// <summary>The fake runs no rendering engines.</summary>
+    public IEnumerable<IEngineHost> GetEngineHosts() => Enumerable.Empty<IEngineHost>();
+
+    /// <summary>The fake has no renderer to hold back.</summary>
+    public void SuppressHoopsUpdate(bool suppress)
+    {
+    }
+
+    public bool IsRunningTransparentCommand { get; set; }
   }
 }

@@ -181,13 +181,13 @@ namespace Brimeto.Sdk.UI.Testing
 		/// </summary>
 		public IDockLayoutAdapter CreateDockLayout(
 			bool lastChildFill = false,
-			params (CuiDock dock, Func<ICommandControlsService, IUIElementAdapter> dockControl)[] controls)
+			params (CuiDock, Func<ICommandControlsService, IUIElementAdapter>)[] controls)
 		{
 			var element = new DockLayoutFake();
 
 			foreach (var control in controls)
 			{
-				var getAdapter = control.dockControl.Invoke(this);
+				var getAdapter = control.Item2.Invoke(this);
 				if (getAdapter != null)
 				{
 					element.Children.Add(m_FakeStack.Pop());
@@ -225,17 +225,17 @@ namespace Brimeto.Sdk.UI.Testing
 		///     This method AUTO publishes, so no Publish is needed after creation.
 		/// </summary>
 		public IGridLayoutAdapter CreateGrid(
-			(int width, CuiGridDistanceUnit widthUnits)[] columnDefinitions,
-			(int height, CuiGridDistanceUnit heightUnits)[] rowDefinitions,
-			params (int row, int column, Func<ICommandControlsService, IUIElementAdapter> controlFunc)[] controlFuncs)
+			(int, CuiGridDistanceUnit)[] columnDefinitions,
+			(int, CuiGridDistanceUnit)[] rowDefinitions,
+			params (int, int, Func<ICommandControlsService, IUIElementAdapter>)[] controlFuncs)
 		{
 			var element = new GridLayoutFake(this);
 			// Children are built in row-then-column order, not in the order given. For example,
 			// entries (1,0), (0,1), (0,0) are invoked as (0,0), (0,1), (1,0). Each popped element
 			// pairs with the cell whose factory just ran, so the pop must follow that invocation
 			// directly.
-			foreach (var controlFunc in controlFuncs.OrderBy(x => x.row).ThenBy(x => x.column)
-				.Select(x => (x.row, x.column, x.controlFunc)).ToArray())
+			foreach (var controlFunc in controlFuncs.OrderBy(x => x.Item1).ThenBy(x => x.Item2)
+				.Select(x => (row: x.Item1, column: x.Item2, controlFunc: x.Item3)).ToArray())
 			{
 				var getAdapter = controlFunc.controlFunc.Invoke(this);
 				if (getAdapter != null)
@@ -260,13 +260,13 @@ namespace Brimeto.Sdk.UI.Testing
 		/// </summary>
 		public IGridLayoutAdapter CreateGrid(
 			bool isParentGrid,
-			(int width, string valueString, CuiGridDistanceUnit widthUnits)[] columnDefinitions,
-			(int height, CuiGridDistanceUnit heightUnits)[] rowDefinitions,
-			params (int row, int column, Func<ICommandControlsService, IUIElementAdapter> controlFunc)[] controlFuncs)
+			(int, string, CuiGridDistanceUnit)[] columnDefinitions,
+			(int rowNumber, CuiGridDistanceUnit)[] rowDefinitions,
+			params (int rowNumber, int columnNumber, Func<ICommandControlsService, IUIElementAdapter>)[] controlFuncs)
 		{
 			var element = new GridLayoutFake(this);
-			foreach (var controlFunc in controlFuncs.OrderBy(x => x.row).ThenBy(x => x.column)
-				.Select(x => (x.row, x.column, x.controlFunc)).ToArray())
+			foreach (var controlFunc in controlFuncs.OrderBy(x => x.rowNumber).ThenBy(x => x.columnNumber)
+				.Select(x => (row: x.rowNumber, column: x.columnNumber, controlFunc: x.Item3)).ToArray())
 			{
 				// Unlike the other CreateGrid overload, a null factory here is skipped and its
 				// cell gets no child, rather than throwing.
@@ -542,7 +542,7 @@ namespace Brimeto.Sdk.UI.Testing
 		/// <summary>
 		///     This method AUTO publishes, so no Publish is needed after creation.
 		/// </summary>
-		public IFilePickerAdapter CreateFilePicker(string label, IEnumerable<(string filterType, string displayName)> filterTypes, bool multiSelect = false)
+		public IFilePickerAdapter CreateFilePicker(string label, IEnumerable<(string, string)> filterTypes, bool multiSelect = false)
 		{
 			var element = new FilePickerFake(m_FocusManager)
 			{
@@ -691,7 +691,7 @@ namespace Brimeto.Sdk.UI.Testing
 		/// <summary>
 		///     This method AUTO publishes, so no Publish is needed after creation.
 		/// </summary>
-		public IGraphicsBagControlAdapter CreateGraphicsBagControl(Vce.Interfaces.Client.IProject currentProject)
+		public IGraphicsBagControlAdapter CreateGraphicsBagControl(Brimeto.Vce.Interfaces.Client.IProject currentProject)
 		{
 			var element = new GraphicsBagControlFake();
 			m_ElementSubject.OnNext(element);

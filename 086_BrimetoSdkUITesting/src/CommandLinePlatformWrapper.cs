@@ -14,6 +14,7 @@ namespace Brimeto.Sdk.UI.Testing
     using Brimeto.Vce.Classic;
     using Brimeto.Vce.Interfaces.Units;
     using Brimeto.Vce.License;
+    using Brimeto.Vce.Interfaces.Command;
     using Brimeto.Vce.Modules.GraphicsHardware;
     using Brimeto.Vce.Modules.Main;
     using Brimeto.Vce.Utilities;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Brimeto.Properties;
 using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Sdk.UserInterfaces;
+using Brimeto.Vce.UI.Controls;
 
 namespace Brimeto.Sdk.UI.Testing
 {
@@ -11,6 +12,7 @@ namespace Brimeto.Sdk.UI.Testing
     public class EntityWrapprFake : IUIEntityWrapper
     {
         public object Entity { get; set; }
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn IUIEntityWrapper.Entity => Entity as Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
         public string TypeDescription => string.Empty;
         public string Description => string.Empty;
         /// <summary>
@@ -21,7 +23,7 @@ namespace Brimeto.Sdk.UI.Testing
         public CommonPropertyGridCollection MyPropertyCollection(object MyObject, CommonPropertyGridCollection CommonPropertyGridCollection)
         {
             // Ignores both arguments and returns a fresh, empty collection.
-            return new PropertyGridObject();
+            return new CommonPropertyGridCollection();
         }
 
         public List<System.Guid> ValidPropertyKeys()

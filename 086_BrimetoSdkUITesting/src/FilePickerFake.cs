@@ -12,7 +12,7 @@ namespace Brimeto.Sdk.UI.Testing
         public enumFileDialogType DialogType { get; set; }
         public string InitialDirectory { get; set; }
         public IEnumerable<string> SelectedFiles { get; set; }
-        public IEnumerable<(string Description, string Wildcard)> FilterTypes { get; set; }
+        public IEnumerable<(string name, string mask)> FilterTypes { get; set; }
         public string Label { get; set; }
         public bool MultiSelect { get; set; }
         public bool DisplayMultiFileNames { get; set; }

@@ -154,7 +154,7 @@ namespace Brimeto.Sdk.UI.Testing
         {
         }
 
-        public void PushVisibleCursor(Brimeto.Sdk.UserInterfaces.ICursor show)
+        public void PushVisibleCursor(Brimeto.Sdk.UI.ICursor show)
         {
         }
 

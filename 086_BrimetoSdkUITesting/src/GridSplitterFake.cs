@@ -86,7 +86,7 @@ namespace Brimeto.Sdk.UI.Testing
         public Action<IUIElementAdapter> OnIsVisibleChangedAction { get => _uiElementAdapter.OnIsVisibleChangedAction; set => _uiElementAdapter.OnIsVisibleChangedAction = value; }
         public Func<MenuItemController> ContextMenuFunc { get => _uiElementAdapter.ContextMenuFunc; set => _uiElementAdapter.ContextMenuFunc = value; }
         public Func<ICommandControlsService, IUIElementAdapter> ToolTipFunc { get => _uiElementAdapter.ToolTipFunc; set => _uiElementAdapter.ToolTipFunc = value; }
-        public Action<(double, double)> OnSizeChangedAction { get => _uiElementAdapter.OnSizeChangedAction; set => _uiElementAdapter.OnSizeChangedAction = value; }
+        public Action<(double newWidth, double newHeight)> OnSizeChangedAction { get => _uiElementAdapter.OnSizeChangedAction; set => _uiElementAdapter.OnSizeChangedAction = value; }
         public CuiColorScheme ColorScheme { get; set; }
     }
 }

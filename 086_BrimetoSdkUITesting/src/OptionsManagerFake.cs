@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Brimeto.DiskIO;
 using Brimeto.DiskIO.Interfaces;
+using Brimeto.Sdk.ForeignCad;
 
 namespace Brimeto.Sdk.UI.Testing
 {

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Core;
 
 namespace Brimeto.Sdk.UI.Testing
 {
@@ -35,6 +36,10 @@ namespace Brimeto.Sdk.UI.Testing
     }
 
     public bool Empty { get; }
+    void ISelectionSetAlgebra.Set(ICollection serialNumbers, bool notify) => Set((IEnumerable)serialNumbers, notify);
+    void ISelectionSetAlgebra.Difference(ICollection serialNumbers) => Difference((IEnumerable)serialNumbers);
+    void ISelectionSetAlgebra.Difference(ICollection serialNumbers, bool notify) => Difference((IEnumerable)serialNumbers, notify);
+    void ISelectionSetAlgebra.Not(ICollection serialNumbers, bool notify) => Not((IEnumerable)serialNumbers, notify);
 
     public void Add(uint serial)
     {

@@ -29,7 +29,7 @@ namespace Brimeto.Sdk.UI.Testing
       }
     }
 
-    public Brimeto.Sdk.UserInterfaces.CuiOrientation Orientation { get; set; }
+    public Brimeto.Sdk.UI.CuiOrientation Orientation { get; set; }
 
     public double TickFrequency { get; set; }
 

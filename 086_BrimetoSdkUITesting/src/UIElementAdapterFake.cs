@@ -15,7 +15,7 @@ namespace Brimeto.Sdk.UI.Testing
     {
         public double MinWidth { get; set; }
         public double MinHeight { get; set; }
-        public Func<(string FormatString, object Data, CuiDragDropEffects Effect)> GetDragDataFunc { get; set; }
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
 
@@ -55,7 +55,7 @@ namespace Brimeto.Sdk.UI.Testing
         public Action LoadedAction { get; set; }
         public Action UnloadedAction { get; set; }
         public Func<ICommandControlsService, IUIElementAdapter> ToolTipFunc { get; set; }
-        public Action<(double Width, double Height)> OnSizeChangedAction { get; set; }
+        public Action<(double newWidth, double newHeight)> OnSizeChangedAction { get; set; }
 
     }
 }

@@ -31,13 +31,13 @@ namespace Brimeto.Sdk.UI.Testing
         /// <summary>
         /// Ordered from bottom to top, with the most recently shown command last.
         /// </summary>
-        public IEnumerable<(IUiCommand command, ICommandView view)> CommandStack => m_Commands.Select(x =>
-            (x.command, view: (ICommandView) x.view));
+        public IEnumerable<(IUiCommand command, ICommandView commandView)> CommandStack => m_Commands.Select(x =>
+            (x.command, commandView: (ICommandView) x.view));
 
         /// <summary>
         /// Needs at least one command. With an empty stack the index is -1 and the list throws.
         /// </summary>
-        public (IUiCommand command, ICommandView view) TopCommand
+        public (IUiCommand command, ICommandView commandView) TopCommand
         {
             get
             {
@@ -128,7 +128,7 @@ namespace Brimeto.Sdk.UI.Testing
 
         public void PressTab()
         {
-            (TopCommand.view as CommandViewFake)?.NextControl();
+            (TopCommand.commandView as CommandViewFake)?.NextControl();
         }
 
         public void MoveMouse(int p0, int p1)
@@ -191,11 +191,11 @@ namespace Brimeto.Sdk.UI.Testing
         }
 
         public IUIElementAdapter FocusedControl =>
-            (TopCommand.view as CommandViewFake)?.FocusedElementAdapter;
+            (TopCommand.commandView as CommandViewFake)?.FocusedElementAdapter;
 
         public void PressEnter()
         {
-            (TopCommand.view as CommandViewFake).PressEnter();
+            (TopCommand.commandView as CommandViewFake).PressEnter();
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace Brimeto.Sdk.UI.Testing
         /// </summary>
         public void EnterText(string s)
         {
-            if ((TopCommand.view as CommandViewFake).CurrentFocusableElement is ITextBoxAdapter adapter)
+            if ((TopCommand.commandView as CommandViewFake).CurrentFocusableElement is ITextBoxAdapter adapter)
             {
 
                 TypeSomeText(s);
@@ -214,7 +214,7 @@ namespace Brimeto.Sdk.UI.Testing
 
         public void TypeSomeText(string s)
         {
-            if ((TopCommand.view as CommandViewFake).CurrentFocusableElement is ITextBoxAdapter adapter)
+            if ((TopCommand.commandView as CommandViewFake).CurrentFocusableElement is ITextBoxAdapter adapter)
             {
                 // The key-down callback runs before the text changes, so handlers see the old text
                 // first. Setting an equal string raises no text-changed callback.

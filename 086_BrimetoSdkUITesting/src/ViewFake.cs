@@ -19,7 +19,7 @@ namespace Brimeto.Sdk.UI.Testing
         private I2DProjection m_2DProjectionImplementation;
 
         private IReadOnlyDictionary<uint, IDictionary<Guid, IReadOnlyList<int>>> _subSelectedTriangles;
-        private IReadOnlyDictionary<uint, ISet<ISourcedSnapInId>> _subSelectedSourcedSnapIns;
+        private IReadOnlyDictionary<uint, IReadOnlyList<uint>> _subSelectedSourcedSnapIns;
 
         public ViewFake(IProject project)
         {
@@ -82,6 +82,9 @@ namespace Brimeto.Sdk.UI.Testing
         public bool SupportsVisualSnaps()
         { return false; }
 
+        public bool GetSnapPoint(out Point3D snapPoint, out SnapMode snapMode, out uint snappedTo)
+        { snapPoint = Point3D.Undefined; snapMode = default(SnapMode); snappedTo = 0; return false; }
+
         /// <summary>
         /// Returns an empty array rather than null, so callers can iterate without a null check.
         /// </summary>
@@ -117,7 +120,7 @@ namespace Brimeto.Sdk.UI.Testing
             return new (Point3D point, Point3D color)[0];
         }
 
-        public eKeys VceModifierKeys { get; set; }
+        public Interfaces.UI.VceModifierKeys VceModifierKeys { get; set; }
         public Guid UniqueId { get; }
         public IMemberManagement ViewContainer { get; set; }
         public IQueryCache QueryCache { get; set; }
@@ -125,7 +128,7 @@ namespace Brimeto.Sdk.UI.Testing
         public Matrix4D UCSToWorld { get; set; }
         public bool PauseNativeDrawingInstructions { get; set; }
         public Interfaces.UI.IViewGestures Gestures { get; set; }
-        public Interfaces.UI.ICursorDisplayControlAdapter CursorDisplayControl { get; }
+        public CursorDisplayControl CursorDisplayControl { get; }
         public ViewCursorType HostCursor { get; set; }
         public bool LeftRightButtonsDown { get; }
 
@@ -212,9 +215,9 @@ namespace Brimeto.Sdk.UI.Testing
         /// <summary>
         /// Same null-to-empty rule as SubSelectedTriangles.
         /// </summary>
-        public IReadOnlyDictionary<uint, ISet<ISourcedSnapInId>> SubSelectedSourcedSnapIns
+        public IReadOnlyDictionary<uint, IReadOnlyList<uint>> SubSelectedSourcedSnapIns
         {
-            get => _subSelectedSourcedSnapIns ?? new ReadOnlyDictionary<uint, ISet<ISourcedSnapInId>>(new Dictionary<uint, ISet<ISourcedSnapInId>>());
+            get => _subSelectedSourcedSnapIns ?? new ReadOnlyDictionary<uint, IReadOnlyList<uint>>(new Dictionary<uint, IReadOnlyList<uint>>());
             set => _subSelectedSourcedSnapIns = value;
         }
 

@@ -7,7 +7,7 @@ namespace Brimeto.Sdk.UI.Testing
         /// <summary>
         /// Always reports acceptance and never calls the location callback, regardless of modal.
         /// </summary>
-        public bool? ShowDialog(bool modal = true, Func<(int originalX, int originalY, int width, int height), (int x, int y, int width, int height, int offsetX, int offsetY)> setWindowLocationFunc = null)
+        public bool? ShowDialog(bool modal = true, Func<(int, int, int, int), (int left, int top, int width, int height, int maxWidth, int maxHeight)> setWindowLocationFunc = null)
         {
             return true;
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Brimeto.Sdk.Interfaces.UI;
+using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Sdk.UI.Testing
@@ -36,7 +37,7 @@ namespace Brimeto.Sdk.UI.Testing
             // RegisterObject ensures a public parameterless constructor and the interface, so the
             // cast and Invoke succeed for registered types.
             var wrapper = m_WrapperRegistry[snapIn.SerialNumber].GetConstructor(Type.EmptyTypes)?.Invoke(new object[] {}) as IUIEntityWrapper;
-            wrapper.Entity = snapIn;
+            wrapper.GetType().GetProperty("Entity")?.SetValue(wrapper, snapIn);
 
             return wrapper;
         }

@@ -35,12 +35,9 @@ using Brimeto.Vce.Interfaces.Coordinates;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Localization;
 using Brimeto.Vce.Serialization;
-using EllipsoidalCoordinateSystemId = Brimeto.Vce.Coordinates.EllipsoidalCoordinateSystemId;
-using IApplicationStatus = Brimeto.Sdk.UI.Commands.CommandLine.CommandLineConnectedCommandServices.IApplicationStatus;
 using SelectableEntityTypes = Brimeto.Vce.Core.Query.SelectableEntityTypes;
 using InvariantFieldIds = Brimeto.Vce.Core.Query.InvariantFieldIds;
 using Point = Brimeto.Vce.Coordinates.Point;
-using Poly = Brimeto.Sdk.Construction.Poly;
 using Brimeto.Sdk.Construction.Extensions.Conversions;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine {

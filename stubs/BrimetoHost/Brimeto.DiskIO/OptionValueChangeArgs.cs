@@ -1,0 +1,7 @@
+// Stand-in for Brimeto.DiskIO.OptionValueChangeArgs of the host application's SDK: what an option-changed notice carries.
+namespace Brimeto.DiskIO
+{
+    public class OptionValueChangeArgs : System.EventArgs
+    {
+    }
+}
