@@ -128,13 +128,13 @@ namespace Brimeto.Sdk.UI.Testing
     /// </summary>
     public bool AdjustCursorPointByAnchorPosition(IViewSupportsCursor sendingView, Point3D prevAnchorPosition, Point3D anchorPosition, ref System.Drawing.Point point, out AdjustedPointMode adjustedMode)
     {
-      adjustedMode = AdjustedPointMode.NotAdjusted;
+      adjustedMode = AdjustedPointMode.None;
       return false;
     }
 
     public bool AdjustPositionByAnchorPosition(IViewSupportsCursor sendingView, Point3D previousAnchorPoint, Point3D anchorPointPosition, ref System.Drawing.Point cursor, ref Point3D snappedPoint, out AdjustedPointMode adjustedPointMode)
     {
-      adjustedPointMode = AdjustedPointMode.NotAdjusted;
+      adjustedPointMode = AdjustedPointMode.None;
       return false;
     }
 

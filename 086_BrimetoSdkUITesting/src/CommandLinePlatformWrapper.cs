@@ -160,7 +160,7 @@ namespace Brimeto.Sdk.UI.Testing
 
         public void PressCtrlDown()
         {
-            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys |= Brimeto.Sdk.UserInterfaces.eKeys.Control;
+            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys |= Brimeto.Sdk.Interfaces.UI.VceModifierKeys.Control;
         }
 
         /// <summary>
@@ -169,12 +169,12 @@ namespace Brimeto.Sdk.UI.Testing
         /// </summary>
         public void ReleaseCtrl()
         {
-            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys ^= Brimeto.Sdk.UserInterfaces.eKeys.Control;
+            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys ^= Brimeto.Sdk.Interfaces.UI.VceModifierKeys.Control;
         }
 
         public void PressShiftDown()
         {
-            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys |= Brimeto.Sdk.UserInterfaces.eKeys.Shift;
+            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys |= Brimeto.Sdk.Interfaces.UI.VceModifierKeys.Shift;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace Brimeto.Sdk.UI.Testing
         /// </summary>
         public void ReleaseShift()
         {
-            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys ^= Brimeto.Sdk.UserInterfaces.eKeys.Shift;
+            m_ClientSupportFake.InputSettingsFake.ViewFake.VceModifierKeys ^= Brimeto.Sdk.Interfaces.UI.VceModifierKeys.Shift;
         }
 
         /// <summary>

@@ -9,6 +9,9 @@ namespace Brimeto.Sdk.Interfaces.UI
     {
         Left,
         None,
-        Right
+        Right,
+        mbNone = None,
+        mbLeft = Left,
+        NoButton = None
     }
 }

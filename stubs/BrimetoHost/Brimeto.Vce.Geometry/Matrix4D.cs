@@ -119,5 +119,11 @@ namespace Brimeto.Vce.Geometry
             : this(xAxis.X, xAxis.Y, xAxis.Z, 0, yAxis.X, yAxis.Y, yAxis.Z, 0, zAxis.X, zAxis.Y, zAxis.Z, 0, origin.X, origin.Y, origin.Z, 1)
         {
         }
+
+        /// <summary>A copy of another matrix; the identity for null.</summary>
+        public Matrix4D(Matrix4D other) : this()
+        {
+            if (other != null) Array.Copy(other.m, m, 16);
+        }
 }
 }

@@ -8,6 +8,7 @@ namespace System.Runtime.CompilerServices
         AttributeTargets.Struct, AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableContextAttribute : Attribute
     {
+        public readonly byte Flag;
         /// <summary>
         /// Minimal local definitions of the compiler's nullable-annotation attributes, for targets
         /// whose framework does not supply them. The compiler expects these constructor signatures.
@@ -27,6 +28,7 @@ namespace System.Runtime.CompilerServices
         AttributeTargets.ReturnValue, AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        public readonly byte[] NullableFlags;
         public NullableAttribute(byte b)
         {
             // A single flag applies to the whole type; the array form carries one flag per nested
