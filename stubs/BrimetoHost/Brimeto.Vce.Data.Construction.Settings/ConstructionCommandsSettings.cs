@@ -8,7 +8,7 @@ using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Data.Construction.Settings
 {
-    public class ConstructionCommandsSettings
+    public class ConstructionCommandsSettings : Brimeto.Vce.Interfaces.ICommandSettings
     {
         private static readonly ConditionalWeakTable<IProject, ConstructionCommandsSettings> projectSettings = new ConditionalWeakTable<IProject, ConstructionCommandsSettings>();
         private readonly Dictionary<string, long> numbers = new Dictionary<string, long>();
@@ -68,5 +68,17 @@ namespace Brimeto.Vce.Data.Construction.Settings
             public double FilterLength { get; set; } = double.NaN;
             public double FilterWidth { get; set; } = double.NaN;
         }
+
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        /// <summary>A named setting of the construction commands, or the default when it was never set.</summary>
+        public int GetInt32(string key, int defaultValue) => numbers.TryGetValue(key, out long value) ? (int)value : defaultValue;
+        public uint GetUInt32(string key, uint defaultValue) => numbers.TryGetValue(key, out long value) ? (uint)value : defaultValue;
+        public double GetDouble(string key, double defaultValue) => values.TryGetValue(key, out object value) && value is double d ? d : defaultValue;
+        public bool GetBoolean(string key, bool defaultValue) => values.TryGetValue(key, out object value) && value is bool b ? b : defaultValue;
+        public string GetString(string key, string defaultValue) => values.TryGetValue(key, out object value) && value is string t ? t : defaultValue;
+        public void SetDouble(string key, double value) => values[key] = value;
+        public void SetBoolean(string key, bool value) => values[key] = value;
+        public void SetString(string key, string value) => values[key] = value;
     }
 }
