@@ -1,4 +1,6 @@
+using System;
 using Moq;
+using Brimeto.Vce.Core;
 using Brimeto.Sdk.RawDataUI;
 using Brimeto.Sdk.Interfaces.RawDataUI;
 using Brimeto.Sdk.UserInterfaces;
@@ -64,6 +66,27 @@ namespace Brimeto.Sdk.UI.Testing
   {
     public GestureDispatcherFake GestureDispatcherFake;
     public IOptionsManagerAdapter OptionsManager { get; }
+
+    /// <summary>
+    /// A client of fakes: the given snap-in types' assemblies are registered on the server, and
+    /// entities are wrapped by the given factory (a WrapperManagerFake when none is given).
+    /// </summary>
+    public ClientSupportFake(Type[] typesToLoad, IEntityWrapperFactory entityWrapperFactory = null)
+    {
+      foreach (var type in typesToLoad ?? Type.EmptyTypes)
+      {
+        Server.TheServer.RegisterSnapInFromAssembly(type.Assembly);
+      }
+      EntityWrapperFactory = entityWrapperFactory ?? new WrapperManagerFake();
+      OptionsManager = new OptionsManagerFake();
+      TestSchedulerProvider = new TestSchedulerProvider();
+      ImmediateSchedulerProvider = new ImmediateSchedulerProvider();
+      InputSettingsFake = new InputSettingsFake();
+      GestureDispatcherFake = new GestureDispatcherFake();
+      GlobalSelectionFake = new GlobalSelectionFake(this);
+      CommandHost = new UiCommandHostFake(this);
+      m_TextBoxInputService = new TextBoxInputServiceFake();
+    }
 
     public bool IsLayerVisibleInAnyView(uint layerId) => true;
 

@@ -123,7 +123,7 @@ namespace Brimeto.Sdk.UI.Testing
 			// The custom controller is built through the factories passed to
 			// CustomControllerService in the constructor.
 			var (commandLineControl, textBoxAdapter, iconAdapter, focusable) = m_ControllerService.CreateCustomController<T>();
-			var element = new UICustomControlController<T>(commandLineControl, textBoxAdapter, iconAdapter, new AutoTabExtFake(), new EmbeddableAutoTabControlFake(), focusable);
+			var element = new UICustomControlController<T>(textBoxAdapter, iconAdapter, new AutoTabExtFake(), new EmbeddableAutoTabControlFake(), focusable);
 			m_ElementSubject.OnNext(element);
 			m_FakeStack.Push(element);
 			return element;

@@ -5,7 +5,7 @@ using System.Reactive.Subjects;
 
 namespace Brimeto.Sdk.UI.Testing
 {
-  public class PropertyGridOrigFake : UIElementAdapterFake, IPropertyGridOrigAdapter
+  public class PropertyGridOrigFake : UIElementAdapterFake, IPropertyGridOrigAdapter, IHaveAnErrorsObservable
   {
     private System.ComponentModel.INotifyDataErrorInfo m_PropertyGridAdapterImplementation;
     /// <summary>

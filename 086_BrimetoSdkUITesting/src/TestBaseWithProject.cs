@@ -13,6 +13,7 @@ using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Core.Transactions;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Results;
+using Brimeto.Vce.Data.RawData;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.ExternalObject;
 

@@ -7,6 +7,7 @@ using Moq;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Logging;
 using Brimeto.Sdk.Interfaces.Geometry;
 using Brimeto.Sdk.Interfaces.UI;
 using MouseButtons = Brimeto.Sdk.Interfaces.UI.eMouseButtons;

@@ -24,5 +24,18 @@ namespace Brimeto.Testing
                     return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
             }
         }
+
+        /// <summary>Puts the services every host run needs into the server's container: the licence service.</summary>
+        public static void ConfigureContainerWithRequiredServices(System.ComponentModel.Design.ServiceContainer services)
+        {
+            if (services.GetService(typeof(Brimeto.Vce.License.ILicenseServer)) == null)
+                services.AddService(typeof(Brimeto.Vce.License.ILicenseServer), Brimeto.Vce.Core.Server.TheServer);
+        }
+
+        /// <summary>Sets the server up once its services are in: the environment's folders exist.</summary>
+        public static void Configure(Brimeto.Vce.Core.Server server)
+        {
+            System.IO.Directory.CreateDirectory(GetFolderPath(SpecialFolders.LocalAppData));
+        }
     }
 }

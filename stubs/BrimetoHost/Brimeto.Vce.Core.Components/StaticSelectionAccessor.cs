@@ -47,5 +47,21 @@ namespace Brimeto.Vce.Core.Components
                     SetGrouping(grouping.SelectionSetName, grouping.Checked.Value, false);
             }
         }
+
+        public void SetGrouping(string[] selectionSetNames, bool isMember, bool exclusive)
+        {
+            var names = new HashSet<string>(selectionSetNames ?? new string[0], StringComparer.InvariantCultureIgnoreCase);
+            foreach (var set in Sets)
+            {
+                if (names.Contains(set.Name))
+                {
+                    if (isMember) set.Add(serialNumber); else set.Remove(serialNumber);
+                }
+                else if (exclusive)
+                {
+                    set.Remove(serialNumber);
+                }
+            }
+        }
     }
 }

@@ -26,6 +26,7 @@ namespace Brimeto.Vce.Core.UnitServices
                 case LinearType.Centimeter: return 0.01;
                 case LinearType.Kilometer: return 1000;
                 case LinearType.Mile: return 1609.344;
+                case LinearType.Pixel: return 0.0254 / 96;
                 default: return 1;
             }
         }

@@ -62,5 +62,55 @@ namespace Brimeto.Vce.Core
                 return (T)configuration;
             }
         }
+
+        private readonly List<Brimeto.Vce.Core.Components.Project> openProjects = new List<Brimeto.Vce.Core.Components.Project>();
+        private readonly List<System.Reflection.Assembly> snapInAssemblies = new List<System.Reflection.Assembly>();
+
+        /// <summary>Whether no startup has run yet (or the server was disposed since).</summary>
+        public static bool NotInitialized { get; private set; } = true;
+
+        /// <summary>Runs the startup on the server; the server counts as initialized from then on.</summary>
+        public static void Initialize(DelegatedStartup startup)
+        {
+            startup?.Run(TheServer);
+            NotInitialized = false;
+        }
+
+        /// <summary>A new, empty project, open on the server.</summary>
+        public OpenedProject Add()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project();
+            openProjects.Add(project);
+            return new OpenedProject(project);
+        }
+
+        /// <summary>Opens a project (see the three-argument form) without showing it.</summary>
+        public OpenedProject Open(string fileName, bool readOnly)
+        {
+            var opened = Open(fileName, readOnly, false);
+            openProjects.Add(opened.ToCore());
+            return opened;
+        }
+
+        public void Close(Brimeto.Vce.Interfaces.Client.IProject project) => openProjects.Remove(project as Brimeto.Vce.Core.Components.Project);
+
+        /// <summary>Closes every project open on the server.</summary>
+        public void CloseAll() => openProjects.Clear();
+
+        /// <summary>The assemblies whose snap-in types the server was told to register.</summary>
+        public IReadOnlyList<System.Reflection.Assembly> SnapInAssemblies => snapInAssemblies;
+
+        public void RegisterSnapInFromAssembly(System.Reflection.Assembly assembly)
+        {
+            if (assembly != null && !snapInAssemblies.Contains(assembly)) snapInAssemblies.Add(assembly);
+        }
+
+        /// <summary>Closes every project and forgets the registrations; a later Initialize starts the server again.</summary>
+        public void Dispose()
+        {
+            CloseAll();
+            snapInAssemblies.Clear();
+            NotInitialized = true;
+        }
 }
 }

@@ -43,6 +43,10 @@ namespace Brimeto.Vce.Interfaces.Client
         ProjectVariables = 14,
         ProjectVariablesContainer = 15,
         RootLayerContainer = 16,
-        SelectionSetContainer = 17
+        SelectionSetContainer = 17,
+        /// <summary>What the views are set up with (the project's points among them): the world view.</summary>
+        ViewSetup = WorldView,
+        SelectionSets = SelectionSetContainer,
+        ModelSpace = WorldView
     }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 
         /// <summary>Sets membership set by set: true puts the entity in, false takes it out, null leaves it as it is.</summary>
         void SetGrouping(IEnumerable<(string SelectionSetName, bool? Checked)> groupings);
+
+        /// <summary>Puts the entity into every named set or takes it out of them; exclusive also takes it out of every other set.</summary>
+        void SetGrouping(string[] selectionSetNames, bool isMember, bool exclusive);
     }
 }

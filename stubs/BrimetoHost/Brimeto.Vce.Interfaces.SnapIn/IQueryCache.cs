@@ -11,5 +11,11 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         bool ClearExternalGraphics { get; set; }
         /// <summary>Whether picks through this cache also find the graphics drawn from outside the model.</summary>
         void PickExternalGraphics(bool pick);
+
+        /// <summary>The serial numbers of the entities inside the aperture.</summary>
+        uint[] Pick(Brimeto.Vce.Logging.IPickAperature aperture);
+
+        /// <summary>What decides whether an entity may be picked.</summary>
+        Brimeto.Vce.Graphics.IRenderingFilterProvider RenderingFilterProvider { get; }
     }
 }

@@ -49,5 +49,7 @@ namespace Brimeto.Vce.Interfaces.Units
         decimalInches = Inch,
         decimalMeters = Meter,
         millimeters = Millimeter,
+        Pixel = 200,
+        DefaultDisplay = Display,
     }
 }
