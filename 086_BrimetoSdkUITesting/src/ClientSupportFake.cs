@@ -85,7 +85,7 @@ namespace Brimeto.Sdk.UI.Testing
       GestureDispatcherFake = new GestureDispatcherFake();
       GlobalSelectionFake = new GlobalSelectionFake(this);
       CommandHost = new UiCommandHostFake(this);
-      m_TextBoxInputService = new TextBoxInputServiceFake();
+      // No text-box input service: its window model reads the UI SDK's hidden strings, which the build leaves undecoded.
     }
 
     public bool IsLayerVisibleInAnyView(uint layerId) => true;

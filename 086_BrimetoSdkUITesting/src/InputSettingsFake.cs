@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reactive.Disposables;
+using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using ReactiveUI;
 using Brimeto.Sdk.Interfaces.UI;
@@ -20,12 +21,18 @@ namespace Brimeto.Sdk.UI.Testing
     public class InputSettingsFake : ReactiveObject, IInputSettings
     {
         /// <summary>
-        /// These subjects are never created in the shown code, so a non-null project change calls
-        /// OnNext on null and throws.
+        /// Created with the fake; each assumed project gets a fresh ViewFake.
         /// </summary>
         private Subject<IProject> m_AssumedProjectChangingObservable;
         private BehaviorSubject<IProject> m_AssumedProjectObservable;
         private IProject m_AssumedProject;
+
+        public InputSettingsFake()
+        {
+            m_AssumedProjectChangingObservable = new Subject<IProject>();
+            m_AssumedProjectObservable = new BehaviorSubject<IProject>(null);
+            m_AssumedProjectObservable.Where(project => project != null).Subscribe(CreateViewFake);
+        }
 
         private void OnEvents()
         {

@@ -7,7 +7,7 @@ using Brimeto.Vce.License;
 namespace Brimeto.Vce.Core
 {
     /// <summary>The host's server object: it gives the licence service.</summary>
-    public class Server : ILicenseServer, IManageLifetimeScope
+    public class Server : ILicenseServer, IManageLifetimeScope, IDisposable
     {
         private readonly ILicenseServer license = new LicenseServer();
 

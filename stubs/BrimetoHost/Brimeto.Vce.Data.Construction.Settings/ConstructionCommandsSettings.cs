@@ -2,13 +2,14 @@
 // project's settings of the construction commands (one object per project), with the groups the takeoff commands keep
 // there and named whole-number settings.
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Data.Construction.Settings
 {
-    public class ConstructionCommandsSettings : Brimeto.Vce.Interfaces.ICommandSettings
+    public class ConstructionCommandsSettings : Brimeto.Vce.Core.EntityBase, Brimeto.Vce.Interfaces.ICommandSettings
     {
         private static readonly ConditionalWeakTable<IProject, ConstructionCommandsSettings> projectSettings = new ConditionalWeakTable<IProject, ConstructionCommandsSettings>();
         private readonly Dictionary<string, long> numbers = new Dictionary<string, long>();
@@ -16,7 +17,7 @@ namespace Brimeto.Vce.Data.Construction.Settings
         /// <summary>The key of the number the point elevator starts numbering at.</summary>
         public const string ElevatorPointStartingNumberConst = "ElevatorPointStartingNumber";
 
-        public static ConstructionCommandsSettings ProvideObject(IProject project) => projectSettings.GetValue(project, p => new ConstructionCommandsSettings());
+        public static ConstructionCommandsSettings ProvideObject(IProject project) => projectSettings.GetValue(project, p => (p as IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>)?.OfType<ConstructionCommandsSettings>().FirstOrDefault() ?? new ConstructionCommandsSettings());
 
         public uint GetUInt32(string name) => numbers.TryGetValue(name, out long value) ? (uint)value : 0u;
         public void SetUInt32(string name, uint value) => numbers[name] = value;
@@ -80,5 +81,11 @@ namespace Brimeto.Vce.Data.Construction.Settings
         public void SetDouble(string key, double value) => values[key] = value;
         public void SetBoolean(string key, bool value) => values[key] = value;
         public void SetString(string key, string value) => values[key] = value;
+
+        /// <summary>Settings kept beside the project (see ProvideObject).</summary>
+        public ConstructionCommandsSettings() : base(0) { }
+
+        /// <summary>Settings held by the project as one of its members.</summary>
+        public ConstructionCommandsSettings(uint serialNumber) : base(serialNumber) { }
     }
 }

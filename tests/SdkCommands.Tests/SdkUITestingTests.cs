@@ -1,0 +1,64 @@
+using System.Linq;
+using Brimeto.Sdk.Interfaces.UI;
+using Brimeto.Sdk.UI;
+using Brimeto.Sdk.UI.Testing;
+using Brimeto.Vce.Interfaces;
+using Xunit;
+
+namespace SdkCommands.Tests
+{
+    // 086's fakes as a command's UI test drives them.
+    public class SdkUITestingTests
+    {
+        [Fact]
+        public void AGridPlacesEachControlInTheCellWhoseFactoryMadeIt()
+        {
+            var service = new CommandControlsServiceFake(new ClientSupportFake(null), new UiElementFocusManager());
+            ITextBlockAdapter a = null, b = null, c = null;
+
+            var grid = (GridLayoutFake)service.CreateGrid(
+                new[] { (1, CuiGridDistanceUnit.Auto), (1, CuiGridDistanceUnit.Auto) },
+                new[] { (1, CuiGridDistanceUnit.Auto), (1, CuiGridDistanceUnit.Auto) },
+                (1, 0, s => c = s.CreateTextBlock("c")),
+                (0, 1, s => b = s.CreateTextBlock("b")),
+                (0, 0, s => a = s.CreateTextBlock("a")));
+
+            Assert.Equal(new[] { (0, 0), (0, 1), (1, 0) }, grid.Children.Select(x => (x.Row, x.Column)).ToArray());
+            Assert.Equal(new object[] { a, b, c }, grid.Children.Select(x => (object)x.Element).ToArray());
+        }
+
+        [Fact]
+        public void ANewProjectBecomesTheAssumedOneWithAViewAndTheConstructionSettings()
+        {
+            var client = new ClientSupportFake(null);
+            try
+            {
+                var project = client.InputSettingsFake.CreateNewProject();
+
+                Assert.Same(project, client.InputSettings.AssumedProject);
+                Assert.NotNull(client.InputSettings.AssumedCursorSupportingView);
+                Assert.NotNull(((IClientSupport)client).CommandSettings);
+            }
+            finally
+            {
+                client.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SettingTheSelectionThroughItsAlgebraReplacesItAndTellsTheListeners()
+        {
+            var client = new ClientSupportFake(null);
+            var selection = client.GlobalSelectionFake;
+            int edits = 0;
+            selection.SelectionEdited += (sender, args) => edits++;
+            selection.SetSelection(new uint[] { 3, 5 });
+
+            selection.Items.Set(new uint[] { 7 }, true);
+
+            Assert.Equal(2, edits);
+            Assert.True(selection.Items.Contains(7));
+            Assert.False(selection.Items.Contains(3));
+        }
+    }
+}
