@@ -1,8 +1,11 @@
+using System;
 using System.Linq;
+using Moq;
 using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UI.Testing;
 using Brimeto.Vce.Interfaces;
+using Brimeto.Vce.Interfaces.SnapIn;
 using Xunit;
 
 namespace SdkCommands.Tests
@@ -59,6 +62,24 @@ namespace SdkCommands.Tests
             Assert.Equal(2, edits);
             Assert.True(selection.Items.Contains(7));
             Assert.False(selection.Items.Contains(3));
+        }
+
+        [Fact]
+        public void ARegisteredWrapperTypeWrapsItsEntityAndAnUnregisteredOneFallsBackOrIsRefused()
+        {
+            var manager = new WrapperManagerFake();
+            var settings = (IMockWrapperManagerSettings)manager;
+            var registered = Mock.Of<ISnapIn>(x => x.SerialNumber == 5);
+            var other = Mock.Of<ISnapIn>(x => x.SerialNumber == 6);
+            settings.RegisterObject(typeof(EntityWrapprFake), 5);
+
+            var wrapper = (EntityWrapprFake)manager.Create(registered);
+            Assert.Same(registered, wrapper.Entity);
+            Assert.Same(other, ((EntityWrapprFake)manager.Create(other)).Entity);
+
+            settings.UseDefaultWrapper = false;
+            Assert.Throws<ArgumentException>(() => manager.Create(other));
+            Assert.Throws<ArgumentException>(() => settings.RegisterObject(typeof(string), 7));
         }
     }
 }
