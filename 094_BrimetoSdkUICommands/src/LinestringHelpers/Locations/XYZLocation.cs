@@ -70,7 +70,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations
         /// <summary>
         /// <see cref="ILocation.GetSetValueMethod(ICommandLineCommandPlatform, InputHelper)"/>
         /// </summary>
-        public override async Task<(bool SkipSegment,Action<IElement> SetValue)> GetSetValueMethod(
+        public override async Task<(bool next,Action<IElement> setSegmentValue)> GetSetValueMethod(
             ICommandLineCommandPlatform platform, InputHelper inputHelper)
         {
             var coordinate = new Point3D();

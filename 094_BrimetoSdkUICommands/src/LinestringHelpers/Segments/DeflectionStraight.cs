@@ -28,7 +28,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
 
         public override bool NeedInput => true;
 
-        public override async Task<(bool Handled, Action<IElement> SetValueMethod)> GetSetValueMethod(ICommandLineCommandPlatform platform, InputHelper inputHelper)
+        public override async Task<(bool isComplete, Action<IElement> setValue)> GetSetValueMethod(ICommandLineCommandPlatform platform, InputHelper inputHelper)
         {
             KeywordGroup defType = GetDeflectionAngleTypeKeyword(platform.ClientSupport.CommandSettings);
             KeywordGroup autoElevation = LocationBase.GetAutoAdvancedElevationKeyword(platform.ClientSupport.CommandSettings);

@@ -57,7 +57,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
 			_location					 = location;
 		}
 		
-		public override async Task<(bool SegmentAdded, Action<IElement> setLocationValue)> GetSetValueMethod(ICommandLineCommandPlatform platform, InputHelper inputHelper)
+		public override async Task<(bool isComplete, Action<IElement> setValue)> GetSetValueMethod(ICommandLineCommandPlatform platform, InputHelper inputHelper)
 		{
 			KeywordGroup							tangentType							 = null;
 			
