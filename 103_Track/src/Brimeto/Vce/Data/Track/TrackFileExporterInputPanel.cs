@@ -263,7 +263,7 @@ namespace Brimeto.Vce.Data.Track
             set => ((IUIElementAdapter)this.stackLayout).MinHeight = value;
         }
 
-        public Func<(string format, object data, CuiDragDropEffects)> GetDragDataFunc
+        public Func<(string dataFormat, object item, CuiDragDropEffects effect)> GetDragDataFunc
         {
             get => ((IUIElementAdapter)this.stackLayout).GetDragDataFunc;
             set => ((IUIElementAdapter)this.stackLayout).GetDragDataFunc = value;
