@@ -81,5 +81,35 @@ namespace SdkCommands.Tests
             Assert.Throws<ArgumentException>(() => manager.Create(other));
             Assert.Throws<ArgumentException>(() => settings.RegisterObject(typeof(string), 7));
         }
+
+        [Fact]
+        public void TypedTextGoesToTheFocusedBoxAndAChangeIsReportedOnlyWhenTheTextDiffers()
+        {
+            var ui = new CommandUiFake();
+            try
+            {
+                var first = ui.AddTextBox();
+                var second = ui.AddTextBox();
+                int changes = 0;
+                first.OnTextChangedAction += () => changes++;
+                ui.ResetFocusToFirstControl();
+
+                ui.EnterText("12.5");
+                int changesAfterTyping = changes;
+                ui.EnterText("12.5");
+                ui.PressTab();
+                ui.EnterText("north");
+
+                Assert.Equal("12.5", first.Text);
+                Assert.True(changesAfterTyping > 0);
+                Assert.Equal(changesAfterTyping, changes);
+                Assert.Equal("north", second.Text);
+                Assert.Same(second, ui.FocusedControlAndAdapter.Adapter);
+            }
+            finally
+            {
+                ui.Dispose();
+            }
+        }
     }
 }
