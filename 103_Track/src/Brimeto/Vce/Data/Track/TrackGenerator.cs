@@ -327,7 +327,7 @@ namespace Brimeto.Vce.Data.Track
             var nodes = _verticalPolySeg.Nodes().ToArray();
             // One curve type applies to every vertical element: arcs when any node is an arc,
             // parabolic otherwise.
-            VerticalCurveType outputType = nodes.Any(n => n.Type == NodeType.ARC) ? VerticalCurveType.Arc : VerticalCurveType.Parabolic;
+            VerticalCurveType outputType = nodes.Any(n => n.Type == NodeType.ARC) ? VerticalCurveType.Circle : VerticalCurveType.Parabola;
 
             for (int i = 0; i < nodes.Length; i++)
             {
@@ -587,8 +587,8 @@ namespace Brimeto.Vce.Data.Track
                 return false;
             }
 
-            return elements.All(x => x.Type == HorizontalTrackElementType.Tangent ||
-                                     x.Type == HorizontalTrackElementType.Straight ||
+            return elements.All(x => x.Type == HorizontalTrackElementType.StraightLine ||
+                                     x.Type == HorizontalTrackElementType.StraightLine ||
                                      x.Type == HorizontalTrackElementType.Connector);
         }
         
@@ -639,7 +639,7 @@ namespace Brimeto.Vce.Data.Track
                     maxhgt = Math.Max(Math.Abs(offset.Height), maxhgt);
                     maxFormatPos = Math.Max(Math.Abs(lenProject), maxFormatPos);
                 }
-                catch (Brimeto.Rw.Core.Exceptions.ProjectionNotPerpendicularException)
+                catch (Brimeto.Rw.Core.Exceptions.ProjectionToTrackNotPerpendicularException)
                 {
                     throw new ExporterFailureException(
                         string.Format(StringTable.TrackGenerator_Validate_Failed_to_project_point_to_track_at_station__0_____1_, station));
@@ -667,9 +667,9 @@ namespace Brimeto.Vce.Data.Track
             switch(node.Type)
             {
                 case NodeType.LINE:
-                    return HorizontalTrackElementType.Tangent;
+                    return HorizontalTrackElementType.StraightLine;
                 case NodeType.ARC:
-                    return HorizontalTrackElementType.Circular;
+                    return HorizontalTrackElementType.CircularArc;
                 case NodeType.SPIRAL:
                     Spiral spiral = (Spiral)node;
                     switch (spiral.SubType)
@@ -685,9 +685,9 @@ namespace Brimeto.Vce.Data.Track
                         case SpiralSubType.BLOSS:
                             return HorizontalTrackElementType.Bloss;
                         case SpiralSubType.SINUSOID:
-                            return HorizontalTrackElementType.Sinusoid;
+                            return HorizontalTrackElementType.SinusoidalCurve;
                         case SpiralSubType.COSINE:
-                            return HorizontalTrackElementType.Cosine;
+                            return HorizontalTrackElementType.CosinusoidalCurve;
                         case SpiralSubType.BIQUADRATIC:
                             return HorizontalTrackElementType.Biquadratic;
                         default:
