@@ -9,7 +9,7 @@ namespace GARTEBEX.UI.Commands
     [Brimeto.Vce.UI.Interfaces.Command]
     [Guid("94E4A68D-94E0-4A1C-984D-F4293F1D2271")]
     public class CreateCorridorTemplatefromCADSheetsCmd :
-          Brimeto.Vce.UI.BaseCommands.CommandBaseJapan, Brimeto.Sdk.UI.ICommandIconExtension, Brimeto.Vce.License.ILicense
+          CommandBaseJapan, Brimeto.Sdk.UI.ICommandIconExtension, Brimeto.Vce.License.ILicense
     {
         private CreateCorridorTemplatefromCADSheetsCmdUI commandLineToPointCmdUI;
 

@@ -12,7 +12,7 @@ namespace GARTEBEX.UI.Commands
 {
     [Vce.UI.Interfaces.Command()]
     [Guid("B08A9821-890C-458C-988B-C344A8F73ECB")]
-    public class EditFinishedReportColorsCmd : Support.CommandBaseJapan, ILicense, ICommandIconExtension
+    public class EditFinishedReportColorsCmd : CommandBaseJapan, ILicense, ICommandIconExtension
     {
         protected override string NamedDestination => "Summary_HelpUtilities";
 

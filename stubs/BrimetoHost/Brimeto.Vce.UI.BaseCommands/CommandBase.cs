@@ -19,7 +19,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         public virtual string Caption => CommandName;
         public virtual string Category => string.Empty;
         public virtual string HelpTopic => string.Empty;
-        public virtual string NamedDestination => string.Empty;
+        protected virtual string NamedDestination => string.Empty;
         public virtual bool Hidden => false;
         public virtual IRasterBitmap ImageSmall => null;
         public virtual ContainerControl CommandUI => null;
@@ -38,5 +38,49 @@ namespace Brimeto.Vce.UI.BaseCommands
         public virtual void Execute(params object[] Parameters) { }
         public virtual void ToolClick(ToolClickEventArgs e) => Execute();
         public virtual void UpdateTool(ToolBase Tool, UIProject CurrentProject) { }
+
+        /// <summary>A command that runs alone: starting it ends the others.</summary>
+        public bool IsExclusive { get; set; }
+
+        /// <summary>The tools the command's panel adds to the host's toolbar while it is shown.</summary>
+        public ToolBase[] InternalTools { get; set; } = new ToolBase[0];
+
+        /// <summary>The caption without its mnemonic markers and trailing dots.</summary>
+        public string CleanCaption()
+        {
+            var text = Caption ?? string.Empty;
+            var builder = new System.Text.StringBuilder();
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] == '&' && i + 1 < text.Length && text[i + 1] != '&') continue;
+                builder.Append(text[i]);
+            }
+            return builder.ToString().TrimEnd('.');
+        }
+
+        /// <summary>Shows the command's panel in the host's main window.</summary>
+        public virtual void ShowCommand()
+        {
+            var panel = CommandUI;
+            var form = BrimetoOffice.TheOffice.MainWindow?.Form;
+            if (panel == null || form == null) return;
+            if (!form.Controls.Contains(panel))
+            {
+                panel.Dock = DockStyle.Right;
+                form.Controls.Add(panel);
+            }
+            panel.Show();
+        }
+
+        /// <summary>The image of this name among the command assembly's resources (null when it has none).</summary>
+        public IRasterBitmap GetCommandImage(string imageName, bool large = false)
+        {
+            if (string.IsNullOrEmpty(imageName)) return null;
+            var assembly = GetType().Assembly;
+            var resource = assembly.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith("." + imageName, StringComparison.OrdinalIgnoreCase) || n == imageName);
+            if (resource == null) return null;
+            using (var stream = assembly.GetManifestResourceStream(resource))
+                return new RasterBitmap(new System.Drawing.Bitmap(stream));
+        }
     }
 }
