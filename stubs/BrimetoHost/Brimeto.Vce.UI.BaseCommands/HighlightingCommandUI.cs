@@ -1,0 +1,24 @@
+// Stand-in for Brimeto.Vce.UI.BaseCommands.HighlightingCommandUI of the host application: a command panel whose picked entities
+// the host's views highlight while it is shown.
+using System.Collections.Generic;
+
+namespace Brimeto.Vce.UI.BaseCommands
+{
+    public class HighlightingCommandUI : CommandUI
+    {
+        private readonly HashSet<uint> highlighted = new HashSet<uint>();
+
+        /// <summary>The serial numbers of the entities highlighted for this panel.</summary>
+        public IEnumerable<uint> Highlighted => highlighted;
+
+        public void Highlight(uint serialNumber) => highlighted.Add(serialNumber);
+
+        public void ClearHighlights() => highlighted.Clear();
+
+        public override void CloseCommand()
+        {
+            ClearHighlights();
+            base.CloseCommand();
+        }
+    }
+}

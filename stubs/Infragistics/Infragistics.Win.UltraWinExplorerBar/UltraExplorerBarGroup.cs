@@ -1,0 +1,39 @@
+// Stand-in for Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup of the Infragistics WinForms controls: one collapsible group of an explorer bar, holding its container panel.
+using System;
+
+namespace Infragistics.Win.UltraWinExplorerBar
+{
+    public class UltraExplorerBarGroup
+    {
+        private bool expanded = true;
+
+        public UltraExplorerBarGroup() { }
+        public UltraExplorerBarGroup(string key) { Key = key; }
+
+        public string Key { get; set; }
+        public string Text { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
+        public UltraExplorerBarContainerControl Container { get; set; }
+        public UltraExplorerBarGroupSettings Settings { get; } = new UltraExplorerBarGroupSettings();
+
+        /// <summary>The bar the group is in (set when it is added).</summary>
+        public UltraExplorerBar ExplorerBar { get; internal set; }
+
+        /// <summary>Expanding or collapsing asks the bar first; a handler may cancel a collapse.</summary>
+        public bool Expanded
+        {
+            get => expanded;
+            set
+            {
+                if (value == expanded) return;
+                if (!value && ExplorerBar != null && ExplorerBar.OnGroupCollapsing(this)) return;
+                expanded = value;
+                if (Container != null) Container.Visible = value;
+                ExplorerBar?.LayoutGroups();
+                ExplorerBar?.OnGroupChanged(this);
+            }
+        }
+    }
+}
