@@ -40,13 +40,5 @@ namespace GARTEBEX.UI.Commands
 				&& i.Key.IndexOf(size.ToString(), StringComparison.OrdinalIgnoreCase) >= 0);
 			return match.Value ?? icons.Values.FirstOrDefault();
 		}
-
-		public virtual string ShortCaption => CleanCaption();
-
-		public virtual string DescriptionOnMenu => Caption;
-
-		public virtual string ToolTipTextFormatted => CommandName;
-
-		public virtual string ToolTipTitle => CleanCaption();
 	}
 }

@@ -14,15 +14,15 @@ namespace Takeoff.Reports
     /// </summary>
     public partial class EarthworkSummaryData
     {
-        private partial class en : IComparable<en>
+        private partial class MaterialProperties : IComparable<MaterialProperties>
         {
-            public en(QuantitiesDataSet.EarthenMaterialsRow material)
+            public MaterialProperties(QuantitiesDataSet.EarthenMaterialsRow material)
             {
-                this.a = material.Name;
-                this.b = material.Type;
-                this.c = material.Bulkage;
-                this.d = material.Compaction;
-                this.e = material.Shrinkage;
+                this.materialName = material.Name;
+                this.materialType = material.Type;
+                this.bulkage = material.Bulkage;
+                this.compaction = material.Compaction;
+                this.shrinkage = material.Shrinkage;
             }
         }
 
@@ -313,7 +313,7 @@ namespace Takeoff.Reports
                 get { return m_MaterialsPerAOIList; }
             }
 
-            private TableHeader m_TableHeaderData = ue;
+            private TableHeader m_TableHeaderData = m_DataSetTableHeader;
             public TableHeader TableHeaderData
             {
                 get { return m_TableHeaderData; }
@@ -334,7 +334,7 @@ namespace Takeoff.Reports
                 string aoiName = null;
                 var v = new VolumesPerMaterialShowingAdjustedVolumes();
                 v.TableHeaderData.SummaryTitle = string.Empty;
-                v.TableHeaderData.Title = string.Format(Strings.VolumesPerMaterialShowingAdjustedVolumesFmt, ue.VolumeAbbrev);
+                v.TableHeaderData.Title = string.Format(Strings.VolumesPerMaterialShowingAdjustedVolumesFmt, m_DataSetTableHeader.VolumeAbbrev);
                 MaterialsPerAoi materials = null;
                 foreach (QuantitiesDataSet.VolumesRow volume in qds.Volumes)
                 {

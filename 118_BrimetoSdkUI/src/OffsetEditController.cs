@@ -7,6 +7,7 @@ namespace Brimeto.Sdk.UI
 	using System.Drawing;
 	using System.Reactive.Linq;
 
+	using Brimeto.Vce.Core;
 	using Brimeto.Vce.Core.Components;
 	using Brimeto.Vce.Geometry;
 	using Brimeto.Vce.Interfaces.Client;
@@ -186,7 +187,7 @@ namespace Brimeto.Sdk.UI
 
 		public void DigitizerUp( IViewSupportsCursor digitizerActiveView, DigitizerLocationEventArgs e )
 		{
-			if( (e.Buttons & Digitizermouseparameters.ClearFocusPad) != 0 )
+			if( (e.Buttons & DigitizerButtons.Pick) != 0 )
 			{
 				if( !this.ReadOnly )
 				{

@@ -179,8 +179,8 @@ namespace Brimeto.Sdk.UI
                 var pointOnPage = new Point3D(e.X, e.Y);
                 switch (sendingView.VceModifierKeys)
                 {
-                    case eKeys.Shift:
-                    case eKeys.Control | eKeys.Shift:
+                    case VceModifierKeys.Shift:
+                    case VceModifierKeys.Control | VceModifierKeys.Shift:
                         break;
                     default:
                         // start the selection at the point picked with the mouse button.
@@ -256,7 +256,7 @@ namespace Brimeto.Sdk.UI
                     // with an arbitrarily small area to avoid this problem, but treat it differently to form a pick.
                     if (Math.Abs(delta.X) > pickAperture || Math.Abs(delta.Y) > pickAperture)
                     {
-                        if (messagingView.LeftMouseOperation == eLeftMouseOperations.PolyGonSelectionBoundary)
+                        if (messagingView.LeftMouseOperation == LeftMouseModeType.PolyGonSelectionBoundary)
                         {
                             messagingView.PolygonSelectionStarted = true;
                         }
@@ -290,7 +290,7 @@ namespace Brimeto.Sdk.UI
                     else
                     {
                         // A user wants to use a polygon boundary to select then we can't create a selection set yet, these are done on LeftMouseOperations=Balloon and Select
-                        if (messagingView.LeftMouseOperation == eLeftMouseOperations.PolyGonSelectionBoundary)
+                        if (messagingView.LeftMouseOperation == LeftMouseModeType.PolyGonSelectionBoundary)
                         {
                             messagingView.PolygonSelectionStarted = false;
                         }
@@ -600,7 +600,7 @@ namespace Brimeto.Sdk.UI
                             clonedAperatureInUCS.Mirror();
                             clonedAperatureInUCS.Intersect(intersection, true, Intersections);
 
-                            if (UCSHelper.GetUcsTiltToEachOther(intersection.Normal, matrix) != UCSTilt.Aligned)
+                            if (UCSHelper.GetUcsTiltToEachOther(intersection.Normal, matrix) != UCSHelper.UcsTilt.Aligned)
                             {
                                 clonedAperatureInUCS.Intersect(intersection, true, Intersections);
                             }
@@ -668,13 +668,13 @@ namespace Brimeto.Sdk.UI
         {
             var combination = SelectionCombiningOperators.Replace;
 
-            eKeys mods = sendingView.VceModifierKeys;
+            VceModifierKeys mods = sendingView.VceModifierKeys;
 
-            if ((mods & (eKeys.Control | eKeys.Shift)) != 0)
+            if ((mods & (VceModifierKeys.Control | VceModifierKeys.Shift)) != 0)
             {
                 m_AssumeCtrlAtStart = false;
 
-                if ((mods & eKeys.Alt) != 0)
+                if ((mods & VceModifierKeys.Alt) != 0)
                 {
                     combination = SelectionCombiningOperators.Remove;
                 }
@@ -685,7 +685,7 @@ namespace Brimeto.Sdk.UI
             }
             else
             {
-                if ((mods & eKeys.Alt) != 0)
+                if ((mods & VceModifierKeys.Alt) != 0)
                 {
                     combination = SelectionCombiningOperators.XOr;
                     m_AssumeCtrlAtStart = false;
@@ -794,7 +794,7 @@ namespace Brimeto.Sdk.UI
 
                                         var tilt = UCSHelper.GetUcsTiltTo(have3D, viewMatrix);
 
-                                        if (tilt == UCSTilt.Aligned)
+                                        if (tilt == UCSHelper.UcsTilt.Aligned)
                                         {
                                             is3D = false;
                                         }

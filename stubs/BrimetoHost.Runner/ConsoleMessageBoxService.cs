@@ -31,7 +31,9 @@ namespace Brimeto.Host.Runner
 
         public IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid) => new ProgressWriter(output);
 
-        public void ShowError(string message) => output.WriteLine("error: " + message);
+        public void ShowError(string message) => ShowError(message, string.Empty, Guid.Empty);
+
+        public void ShowError(string message, string caption) => ShowError(message, caption, Guid.Empty);
 
         public void ShowInformation(string message) => output.WriteLine("information: " + message);
 

@@ -15,6 +15,7 @@ namespace Brimeto.Sdk.UserInterfaces
         ITotalProgressDialog GetTotalProgressDialog(Guid ownerViewGuid);
         IIndeterminateProgressDialog GetIndeterminateProgressDialog(Guid ownerViewGuid);
         void ShowError(string message);
+        void ShowError(string message, string caption);
         void ShowInformation(string message);
         ButtonPressed ShowWarningOkCancel(string message);
     }

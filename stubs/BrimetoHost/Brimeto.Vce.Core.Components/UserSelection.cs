@@ -1,8 +1,25 @@
 // Stand-in for Brimeto.Vce.Core.Components.UserSelection of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Vce.Interfaces.SnapIn;
+
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A user's selection of boundaries (an area of interest, an over-excavation or topsoil selection).</summary>
-    public class UserSelection
+    [System.Runtime.InteropServices.Guid("0F3B7C2E-6A41-4D2B-9E85-2C7D1A4B5E93")]
+    public class UserSelection : Brimeto.Vce.Core.EntityBase, IEnumerable<ISnapIn>
     {
+        public UserSelection(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The selected entities: a selection of no particular kind holds none; each kind (a static selection)
+        /// implements the enumeration again with its own members, and this goes through it.</summary>
+        public IEnumerator<ISnapIn> GetEnumerator() => ((IEnumerable<ISnapIn>)this).GetEnumerator();
+        IEnumerator<ISnapIn> IEnumerable<ISnapIn>.GetEnumerator() => Enumerable.Empty<ISnapIn>().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public int Count => Enumerable.Count(this);
+
+        public string Name { get; set; }
     }
 }

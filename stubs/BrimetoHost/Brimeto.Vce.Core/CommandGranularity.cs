@@ -18,6 +18,7 @@ namespace Brimeto.Vce.Core
         Block,
         IdleMouseEvent,
         Component,
+        MultiSelect,
         Create,
     }
 }

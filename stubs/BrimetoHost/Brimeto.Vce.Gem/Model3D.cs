@@ -61,5 +61,11 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The serial numbers of the holes cut out of the surface.</summary>
         public List<uint> Holes { get; } = new List<uint>();
+
+        /// <summary>The short description the host shows for a surface classification.</summary>
+        public static string SurfaceClassificationShortDescription(SurfaceClassification classification)
+        {
+            return classification == SurfaceClassification.f3DSurface ? "3D Surface" : classification.ToString();
+        }
     }
 }

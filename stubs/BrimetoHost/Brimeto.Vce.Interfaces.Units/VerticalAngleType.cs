@@ -17,6 +17,10 @@ namespace Brimeto.Vce.Interfaces.Units
         VerticalAngleSlope,
         Zenith,
         Ratio,
-        Degree
+        Degree,
+        Grade,
+        Percent,
+        Chart,
+        FlatUnit
     }
 }

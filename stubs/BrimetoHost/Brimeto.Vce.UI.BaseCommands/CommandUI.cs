@@ -1,23 +1,26 @@
-// Stand-in for Brimeto.Vce.UI.BaseCommands.CommandUI of the host application: the panel a command shows in the host's
-// command pane (a plain WinForms user control) and the command it belongs to.
-using System;
+// Stand-in for Brimeto.Vce.UI.BaseCommands.CommandUI of the host application's SDK: a plain version with only the members the parts call.
 using System.Windows.Forms;
+using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.BaseCommands
 {
+    /// <summary>The panel a command shows while it runs: a plain user control that knows its command.</summary>
     public class CommandUI : UserControl
     {
-        /// <summary>The command whose panel this is.</summary>
-        public CommandBase Command { get; set; }
+        public CommandUI() { }
+
+        public CommandUI(ICommand command) { Command = command; }
+
+        public ICommand Command { get; }
 
         /// <summary>Raised when the panel ends its command.</summary>
-        public event EventHandler CommandClosed;
+        public event System.EventHandler CommandClosed;
 
         /// <summary>Ends the command: the panel leaves the host's window.</summary>
         public virtual void CloseCommand()
         {
             Parent?.Controls.Remove(this);
-            CommandClosed?.Invoke(this, EventArgs.Empty);
+            CommandClosed?.Invoke(this, System.EventArgs.Empty);
         }
     }
 }

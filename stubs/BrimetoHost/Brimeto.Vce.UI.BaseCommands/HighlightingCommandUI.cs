@@ -8,6 +8,10 @@ namespace Brimeto.Vce.UI.BaseCommands
     {
         private readonly HashSet<uint> highlighted = new HashSet<uint>();
 
+        public HighlightingCommandUI() { }
+
+        public HighlightingCommandUI(Brimeto.Vce.UI.Interfaces.ICommand command) : base(command) { }
+
         /// <summary>The serial numbers of the entities highlighted for this panel.</summary>
         public IEnumerable<uint> Highlighted => highlighted;
 

@@ -5,6 +5,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 {
     public class CancelableGroupEventArgs : CancelEventArgs
     {
+        public CancelableGroupEventArgs() { }
         public CancelableGroupEventArgs(UltraExplorerBarGroup group) { Group = group; }
         public UltraExplorerBarGroup Group { get; }
     }

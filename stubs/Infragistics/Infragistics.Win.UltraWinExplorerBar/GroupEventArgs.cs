@@ -5,6 +5,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 {
     public class GroupEventArgs : EventArgs
     {
+        public GroupEventArgs() { }
         public GroupEventArgs(UltraExplorerBarGroup group) { Group = group; }
         public UltraExplorerBarGroup Group { get; }
     }

@@ -1,4 +1,5 @@
-// Stand-in for Infragistics.Win.Alpha of the Infragistics WinForms controls: whether a part is drawn see-through.
+// Stand-in for Infragistics.Win.Alpha of the Infragistics WinForms controls: the values the parts name.
+
 namespace Infragistics.Win
 {
     public enum Alpha
@@ -6,6 +7,6 @@ namespace Infragistics.Win
         Default,
         Opaque,
         Transparent,
-        UseAlphaLevel
+        UseAlphaLevel,
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for Infragistics.Win.HAlign of the Infragistics WinForms controls: horizontal alignment of a text.
+// Stand-in for Infragistics.Win.HAlign of the Infragistics WinForms controls: the values the parts name.
+
 namespace Infragistics.Win
 {
     public enum HAlign
@@ -6,6 +7,6 @@ namespace Infragistics.Win
         Default,
         Left,
         Center,
-        Right
+        Right,
     }
 }

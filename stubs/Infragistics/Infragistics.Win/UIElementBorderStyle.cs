@@ -1,4 +1,5 @@
-// Stand-in for Infragistics.Win.UIElementBorderStyle of the Infragistics WinForms controls: how a control's border is drawn.
+// Stand-in for Infragistics.Win.UIElementBorderStyle of the Infragistics WinForms controls: the values the parts name.
+
 namespace Infragistics.Win
 {
     public enum UIElementBorderStyle
@@ -6,8 +7,16 @@ namespace Infragistics.Win
         Default,
         None,
         Solid,
+        Dotted,
+        Dashed,
+        Rounded1,
+        Rounded4,
         Inset,
         Raised,
-        Rounded1
+        InsetSoft,
+        RaisedSoft,
+        Etched,
+        TwoColor,
+        WindowsVista,
     }
 }
