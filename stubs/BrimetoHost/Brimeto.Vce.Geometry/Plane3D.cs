@@ -57,14 +57,6 @@ namespace Brimeto.Vce.Geometry
             return new Matrix4D(x.X, x.Y, x.Z, 0, y.X, y.Y, y.Z, 0, z.X, z.Y, z.Z, 0, 0, 0, 0, 1);
         }
 
-        /// <summary>The plane through three points; its normal is (p2 - p1) x (p3 - p1), of unit length.</summary>
-        public Plane3D(ref Point3D p1, ref Point3D p2, ref Point3D p3)
-        {
-            Vector3D a = p2 - p1, b = p3 - p1;
-            Normal = new Vector3D(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X).Direction;
-            Origin = p1;
-        }
-
         public Vector3D normal => Normal;
     }
 }
