@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
 using GARTEBEX.UI.Commands;
 
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Alignment.CrackModel;
 using Brimeto.Vce.Alignment.Linestring;
 using Brimeto.Vce.Core.Components;

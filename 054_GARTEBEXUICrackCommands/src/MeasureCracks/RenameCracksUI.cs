@@ -13,6 +13,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
+using Brimeto.Vce.Core;
 using Brimeto.DiskIO;
 using Brimeto.Sdk.Interfaces.Analytics;
 using Brimeto.Sdk.UI;

@@ -11,5 +11,14 @@ namespace Brimeto.Vce.Alignment.CrackModel
     public class DamageArea : EntityBase
     {
         public DamageArea(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The kinds of damage an area is marked with.</summary>
+        public enum DamageAreaType
+        {
+            WaterLeak,
+            Lime,
+            Abrasion,
+            RebarExposure
+        }
     }
 }
