@@ -1,7 +1,0 @@
-// Stand-in for the namespace Brimeto.Vce.Interfaces.Point.Helpers of the host application's SDK: the parts import it; no member of it is called yet.
-namespace Brimeto.Vce.Interfaces.Point.Helpers
-{
-    internal static class NamespaceDoc
-    {
-    }
-}
