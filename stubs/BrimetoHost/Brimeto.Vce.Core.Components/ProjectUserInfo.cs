@@ -5,5 +5,6 @@ namespace Brimeto.Vce.Core.Components
     {
         public string FieldOperatorName { get; set; }
         public string OfficeUserName { get; set; }
+        public string CompanyName { get; set; }
     }
 }

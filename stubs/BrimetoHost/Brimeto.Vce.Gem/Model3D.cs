@@ -67,5 +67,8 @@ namespace Brimeto.Vce.Gem
         {
             return classification == SurfaceClassification.f3DSurface ? "3D Surface" : classification.ToString();
         }
+
+        /// <summary>The outline of the surface, as it was built.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg Boundary { get; set; }
     }
 }

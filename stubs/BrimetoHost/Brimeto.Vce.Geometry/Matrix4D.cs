@@ -119,5 +119,28 @@ namespace Brimeto.Vce.Geometry
             : this(xAxis.X, xAxis.Y, xAxis.Z, 0, yAxis.X, yAxis.Y, yAxis.Z, 0, zAxis.X, zAxis.Y, zAxis.Z, 0, origin.X, origin.Y, origin.Z, 1)
         {
         }
+
+        /// <summary>A move by the vector.</summary>
+        public Matrix4D(Vector3D translation) : this()
+        {
+            m[12] = translation.X; m[13] = translation.Y; m[14] = translation.Z;
+        }
+
+        /// <summary>A scale along each axis.</summary>
+        public Matrix4D(double scaleX, double scaleY, double scaleZ) : this()
+        {
+            m[0] = scaleX; m[5] = scaleY; m[10] = scaleZ;
+        }
+
+        /// <summary>Makes this matrix a rotation about the X axis by the angle (radians).</summary>
+        public void UnitRotationX(double angle)
+        {
+            Array.Clear(m, 0, 16);
+            double c = Math.Cos(angle), s = Math.Sin(angle);
+            m[0] = 1; m[5] = c; m[6] = s; m[9] = -s; m[10] = c; m[15] = 1;
+        }
+
+        /// <summary>The product: first a, then b.</summary>
+        public static Matrix4D Multiply(Matrix4D a, Matrix4D b) => a * b;
 }
 }

@@ -52,6 +52,7 @@ namespace Brimeto.Vce.Geometry
         public static double Distance2D(ref Point3D a, ref Point3D b) => Distance2D(a, b);
         public static Point3D MidPoint(Point3D a, Point3D b) => new Point3D((a.X + b.X) / 2, (a.Y + b.Y) / 2, (a.Z + b.Z) / 2);
         public static Point3D Lerp(Point3D a, Point3D b, double t) => new Point3D(a.X + (b.X - a.X) * t, a.Y + (b.Y - a.Y) * t, a.Z + (b.Z - a.Z) * t);
+        public static Point3D MeanValue(Point3D a, Point3D b) => MidPoint(a, b);
         public static Point3D MeanValue(IEnumerable<Point3D> points)
         {
             var list = points.ToList();

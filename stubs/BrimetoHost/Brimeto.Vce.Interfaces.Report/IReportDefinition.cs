@@ -10,5 +10,10 @@ namespace Brimeto.Vce.Interfaces.Report
         string GetString(string key, string defaultValue);
         void SetValue(string key, object value);
         void SaveSettings();
+        string Name { get; }
+        System.Guid ReportGuid { get; }
+        bool IsCustomerReport { get; }
+        /// <summary>The layout (template) file the report is written with.</summary>
+        string ActiveLayoutFile { get; }
     }
 }

@@ -11,5 +11,6 @@ namespace Brimeto.Vce.Interfaces.Report
         Rtf = 3,
         RDLC = 4,
         Docx = 5,
+        XML = 6,
     }
 }

@@ -22,5 +22,9 @@ namespace Brimeto.Vce.ReportEngine
         public string GetString(string key, string defaultValue) => Get(key, defaultValue);
         public void SetValue(string key, object value) => values[key] = value;
         public void SaveSettings() => SaveCount++;
+        public string Name { get; set; }
+        public Guid ReportGuid { get; set; }
+        public bool IsCustomerReport { get; set; }
+        public string ActiveLayoutFile { get; set; }
     }
 }
