@@ -21,11 +21,20 @@ namespace Brimeto.Vce.Gem
         /// <summary>The settings of one computation.</summary>
         public class Settings
         {
+            /// <summary>How the two surfaces are met (straight down by default).</summary>
+            public SurfaceIntersectMethod intersectMethod;
         }
 
         /// <summary>The results of one computation.</summary>
         public class Results
         {
+            /// <summary>Plan areas where the second surface is below, above and level with the first.</summary>
+            public double areaCut;
+            public double areaFill;
+            public double areaZero;
+            /// <summary>Cut and fill volumes, one for each summary level.</summary>
+            public double[] volumesCut = new double[0];
+            public double[] volumesFill = new double[0];
         }
     }
 }

@@ -70,5 +70,20 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The outline of the surface, as it was built.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg Boundary { get; set; }
+
+        public int NumberOfTriangles => Triangles.Count;
+
+        /// <summary>The corner of a triangle: its vertex index and point.</summary>
+        public void GetTriangleVertex(int triangle, int corner, out int vertexIndex, out Point3D vertex)
+        {
+            vertexIndex = Triangles[triangle][corner];
+            vertex = Vertices[vertexIndex];
+        }
+
+        /// <summary>The colour the surface is drawn in.</summary>
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Green;
+
+        /// <summary>How the surface is drawn.</summary>
+        public Brimeto.Vce.Graphics.DisplayMode Mode { get; set; } = Brimeto.Vce.Graphics.DisplayMode.Shaded;
     }
 }

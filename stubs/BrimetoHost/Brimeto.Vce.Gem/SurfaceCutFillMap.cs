@@ -5,5 +5,12 @@ namespace Brimeto.Vce.Gem
     public class SurfaceCutFillMap : Model3D
     {
         public SurfaceCutFillMap(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The surface the map measures against.</summary>
+        public uint ExistingSurfaceSerialNumber { get; set; }
+        public SurfaceIntersectMethod SurfaceIntersectMethod { get; set; }
+        public SurfaceClassification Classification { get; set; }
+        /// <summary>Leaves out the message the map shows once after computing.</summary>
+        public bool IgnoreOneCalculateMessage { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace Brimeto.Vce.Interfaces.Report
     {
         IReportNode CreateChildNode(string name);
         void Add(string name, object value);
+        /// <summary>Adds an attribute (e.g. the font a value is shown in) to the node.</summary>
+        void AddAttribute(string name, object value);
     }
 }

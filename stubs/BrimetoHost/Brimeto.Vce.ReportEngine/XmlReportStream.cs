@@ -32,6 +32,9 @@ namespace Brimeto.Vce.ReportEngine
 
             public void Add(string name, object value)
                 => element.Add(new XElement(XmlConvert.EncodeName(name), Convert.ToString(value, CultureInfo.InvariantCulture)));
+
+            public void AddAttribute(string name, object value)
+                => element.SetAttributeValue(XmlConvert.EncodeName(name), Convert.ToString(value, CultureInfo.InvariantCulture));
         }
     }
 }

@@ -1,0 +1,17 @@
+// Stand-in for Brimeto.Vce.Graphics.DisplayMode of the host application's SDK: how a surface is drawn (a set of flags).
+namespace Brimeto.Vce.Graphics
+{
+    [System.Flags]
+    public enum DisplayMode
+    {
+        Off = 0,
+        WireFrame = 1,
+        Solid = 2,
+        Shaded = 4,
+        DisplayPerimeter = 8,
+        DisplayWireframeMode = 16,
+        DisplayModelLabel = 32,
+        DisplayVertexLabel = 64,
+        UseArrows = 128
+    }
+}
