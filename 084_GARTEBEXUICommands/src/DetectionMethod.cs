@@ -1,0 +1,16 @@
+namespace GARTEBEX.UI.Commands
+{
+	/// <summary>
+	/// How the linestring-from-point-cloud command follows the line through the cloud (its panel switches on it; no first-commit
+	/// file holds it).
+	/// </summary>
+	public enum DetectionMethod
+	{
+		Manual,
+		Linear,
+		Directional,
+		Vertical,
+		LongSection,
+		Statistic
+	}
+}
