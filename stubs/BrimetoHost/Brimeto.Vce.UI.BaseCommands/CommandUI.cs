@@ -13,10 +13,14 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         public ICommand Command { get; }
 
-        /// <summary>Ends the command: its panel leaves the window that shows it.</summary>
+        /// <summary>Raised when the panel ends its command.</summary>
+        public event System.EventHandler CommandClosed;
+
+        /// <summary>Ends the command: the panel leaves the host's window.</summary>
         public virtual void CloseCommand()
         {
             Parent?.Controls.Remove(this);
+            CommandClosed?.Invoke(this, System.EventArgs.Empty);
         }
     }
 }
