@@ -13,6 +13,7 @@ namespace Brimeto.Vce.UI.Monitoring
     using Brimeto.Vce.UI.Controls;
     using Brimeto.Vce.UI.Wrapper;
     using Brimeto.Vce.UI.Wrapper.PropertyDescriptors;
+    using PropertyDescriptorCreator = Brimeto.Vce.UI.Wrapper.PropertyDescriptors.PropertyDescriptorCreator;
     using Brimeto.Sdk.Interfaces.UI;
     using Brimeto.Vce.UI.Controls.PropertyGrid;
     using Brimeto.Vce.UI.Wrapper.TypeConverters;

@@ -12,6 +12,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Controls.PropertyGrid;
 using Brimeto.Vce.UI.Wrapper;
 using Brimeto.Vce.UI.Wrapper.PropertyDescriptors;
+using PropertyDescriptorCreator = Brimeto.Vce.UI.Wrapper.PropertyDescriptors.PropertyDescriptorCreator;
 using Brimeto.Vce.UI.Wrapper.TypeConverters;
 
 using Brimeto.Properties;

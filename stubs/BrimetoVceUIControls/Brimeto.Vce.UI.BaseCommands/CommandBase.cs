@@ -106,11 +106,5 @@ namespace Brimeto.Vce.UI.BaseCommands
         {
             return GetCommandImage(Key);
         }
-
-        /// <summary>The image resource of that name (the command's key when null) in the command's assembly.</summary>
-        protected IRasterBitmap GetCommandImage(string name, bool darkTheme = false)
-        {
-            return ThemeManager.GetRasterBitmap(GetType().Assembly, name ?? Key, darkTheme);
-        }
     }
 }
