@@ -1,4 +1,5 @@
 using System;
+using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 

@@ -2,12 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
+using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 
 namespace ControlDisplayedDetecter
 {
-    public class TControlDisplayedDetecter : Component, IDisposable
+    public partial class TControlDisplayedDetecter : Component, IDisposable
     {
         private const int WM_REFRESH_DISPLAYED = 0xB333;
         private const int WM_REBUILD_CHAINS = 0xB334;

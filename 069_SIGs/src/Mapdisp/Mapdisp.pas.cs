@@ -11,11 +11,8 @@ namespace Mapdisp
 {
 	namespace Units
 	{
-		class Mapdisp
+		partial class Mapdisp
 		{
-			internal static Int32 RefreshCount;
-
-			internal static Int32 pendingCount;
 		}
 	}
 
@@ -471,7 +468,7 @@ namespace Mapdisp
 		[CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
 
-		public class TMapDisplayFactory: mapctrls.TMapDisplayBase.MapDisplayClass
+		public partial class TMapDisplayFactory: mapctrls.TMapDisplayBase.MapDisplayClass
 		{
 			public TMapDisplayFactory()
 			{

@@ -45,6 +45,34 @@ namespace Borland.Vcl
 
         public void Free() { Dispose(); }
 
+        private TWndMethod windowProc;
+
+        /// <summary>The window procedure messages go through; it starts as the control's own message dispatch.</summary>
+        public TWndMethod WindowProc
+        {
+            get { return windowProc ?? (windowProc = new TWndMethod(DefaultWindowProc)); }
+            set { windowProc = value; }
+        }
+
+        private void DefaultWindowProc(ref TMessage message)
+        {
+            message.Result = Perform((uint)message.Msg, message.WParam, message.LParam);
+        }
+
+        public void FreeNotification(System.ComponentModel.Component component) { TComponentHelper.FreeNotification(this, component); }
+
+        public void RemoveFreeNotification(System.ComponentModel.Component component) { TComponentHelper.RemoveFreeNotification(this, component); }
+
+        /// <summary>Turns a screen point into the control's client coordinates.</summary>
+        public TPoint ScreenToClient(TPoint point)
+        {
+            System.Drawing.Point p = PointToClient(new System.Drawing.Point(point.X, point.Y));
+            TPoint result = point;
+            result.X = p.X;
+            result.Y = p.Y;
+            return result;
+        }
+
         /// <summary>The class reference of TControl.</summary>
         public class __n4ca8c4fc9c8d6b046098b255 : Borland.Delphi.ClassReference
         {

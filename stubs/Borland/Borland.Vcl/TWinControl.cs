@@ -7,6 +7,9 @@ namespace Borland.Vcl
 
         public void SetFocus() { Focus(); }
 
+        /// <summary>Makes sure the window exists.</summary>
+        public void HandleNeeded() { CreateControl(); if (!IsHandleCreated) CreateHandle(); }
+
         /// <summary>The class reference of TWinControl.</summary>
         public class __n5ba6374a88a2a02f3be7817a : TControl.__n4ca8c4fc9c8d6b046098b255
         {

@@ -5,7 +5,7 @@ namespace Mapdisp.Units
 	/// <summary>
 	/// Registers TMapDisplay for design-time use and for streaming.
 	/// </summary>
-	public sealed class Mapdisp
+	public sealed partial class Mapdisp
 	{
 		private sealed class MapDisplayListHolder
 		{
