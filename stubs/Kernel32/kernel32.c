@@ -1,4 +1,4 @@
-/* Stand-in for the Windows KERNEL32 private-profile (INI file) functions, for running under Mono on Linux.
+/* Stand-in for the Windows KERNEL32 private-profile (INI file) and locale functions (and USER32 LoadString), for running under Mono on Linux.
    Mono maps "kernel32.dll" to this library through the calling assembly's .dll.config (dllmap).
    Sections and keys match without regard to case, as on Windows; values are trimmed and lose one pair of
    enclosing quotes. Text passes through as bytes (Mono marshals ANSI strings as UTF-8). */
@@ -243,4 +243,48 @@ int WritePrivateProfileStringA(const char *section, const char *key, const char 
 int WritePrivateProfileString(const char *section, const char *key, const char *value, const char *path)
 {
     return WritePrivateProfileStringA(section, key, value, path);
+}
+
+/* The system ANSI code page, from the C library's character set: 65001 for UTF-8, 28591 for Latin-1, else 20127
+   (US-ASCII). */
+#include <langinfo.h>
+#include <locale.h>
+
+unsigned int GetACP(void)
+{
+    setlocale(LC_CTYPE, "");
+    const char *codeset = nl_langinfo(CODESET);
+    if (codeset && (strcasecmp(codeset, "UTF-8") == 0 || strcasecmp(codeset, "utf8") == 0)) return 65001;
+    if (codeset && strcasecmp(codeset, "ISO-8859-1") == 0) return 28591;
+    return 20127;
+}
+
+/* Only LOCALE_IDEFAULTANSICODEPAGE (4100) is known: the code page as decimal text. Other types give 0 (no data).
+   The result counts the closing zero; a zero-sized buffer asks for the size only. */
+int GetLocaleInfo(unsigned int locale, unsigned int type, char *data, int size)
+{
+    (void)locale;
+    if (type != 4100) return 0;
+    char text[16];
+    int needed = snprintf(text, sizeof text, "%u", GetACP()) + 1;
+    if (size == 0) return needed;
+    if (!data || size < needed) return 0;
+    memcpy(data, text, needed);
+    return needed;
+}
+
+/* USER32's LoadString: no module here holds string resources, so every id is missing: the buffer gets empty text
+   and 0 (no characters) comes back. */
+int LoadString(void *module, unsigned int id, char *buffer, int size)
+{
+    (void)module; (void)id;
+    if (buffer && size > 0) buffer[0] = 0;
+    return 0;
+}
+
+/* None of the code pages GetACP gives (UTF-8, Latin-1, ASCII) is a double-byte one, so no byte leads a pair. */
+int IsDBCSLeadByte(unsigned char c)
+{
+    (void)c;
+    return 0;
 }
