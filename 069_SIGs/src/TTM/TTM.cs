@@ -13,7 +13,7 @@ namespace TTM
 	/// TTMTriangle
 	/// </summary>
 	[TUnitName("TTM")]
-	public class TTTMTriangle : TriStore.TTriangle
+	public partial class TTTMTriangle : TriStore.TTriangle
 	{
 		static TTTMTriangle()
 		{

@@ -19,7 +19,7 @@ namespace Borland.Delphi.Units
         public static object __n27183e02080b4dd4d85181a9;
 
         /// <summary>The error being raised by the runtime's error routines.</summary>
-        public static Exception __Error;
+        public static object __Error;
 
         static System()
         {
