@@ -1,4 +1,4 @@
-/* Stand-in for the Windows KERNEL32 private-profile (INI file) and locale functions (and USER32 LoadString), for running under Mono on Linux.
+/* Stand-in for the Windows KERNEL32 private-profile (INI file), locale and module-name functions (and USER32 LoadString, VERSION GetFileVersionInfoSize), for running under Mono on Linux.
    Mono maps "kernel32.dll" to this library through the calling assembly's .dll.config (dllmap).
    Sections and keys match without regard to case, as on Windows; values are trimmed and lose one pair of
    enclosing quotes. Text passes through as bytes (Mono marshals ANSI strings as UTF-8). */
@@ -287,4 +287,35 @@ int IsDBCSLeadByte(unsigned char c)
 {
     (void)c;
     return 0;
+}
+
+/* The path of the running program (a managed module has no file of its own to the C library, so every module
+   gives the program's path). The text is cut to the buffer, as on Windows; the result is its length. */
+#include <unistd.h>
+
+unsigned int GetModuleFileName(void *module, char *buffer, unsigned int size)
+{
+    (void)module;
+    if (!buffer || size == 0) return 0;
+    char path[4096];
+    ssize_t n = readlink("/proc/self/exe", path, sizeof path - 1);
+    if (n < 0) n = 0;
+    if ((size_t)n >= size) n = size - 1;
+    memcpy(buffer, path, n);
+    buffer[n] = 0;
+    return (unsigned int)n;
+}
+
+/* VERSION's GetFileVersionInfoSize: files here carry no Windows version resource, so the size is 0. */
+unsigned int GetFileVersionInfoSize(const char *path, unsigned int *handle)
+{
+    (void)path;
+    if (handle) *handle = 0;
+    return 0;
+}
+
+/* The debugger's output: there is none attached, so the text goes to standard error. */
+void OutputDebugString(const char *text)
+{
+    if (text) fprintf(stderr, "%s\n", text);
 }

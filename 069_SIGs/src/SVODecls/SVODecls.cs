@@ -159,7 +159,12 @@ namespace SVODecls
 		mstBladePro, 
 		mstCAESUltra, 
 		mstSurveyDevice, 
-		mstGoogleEarth
+		mstGoogleEarth,
+		mstEarthwork,
+		mstSiteStudio,
+		mstGPSGuidance,
+		mstSEPCompaction,
+		mstSEPPVRMapping
 	}
 	
 	/// <summary>

@@ -1747,12 +1747,12 @@ public sealed class SVOUtils
     }else{
       if (bSiteVisionFilesFound || bCombinedSiteVisionAndBlading) {
         if (SubDirFound && !bJustSV3DMessageFilesFound) {
-          AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftSVData);
+          AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftSiteVisionFiles);
         }
       }
       if (bCovalidatePROFileFound || bCombinedSiteVisionAndBlading) {
         if (FileFound) {
-          AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftCoValidatePROData);
+          AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftBladeProFiles);
         }
       }
       sSnailTrailFiles = "";
@@ -1761,19 +1761,19 @@ public sealed class SVOUtils
       // sit in the root itself.
       SnailTrailDelete = !string.IsNullOrEmpty(sSnailTrailFiles);
       if (SnailTrailRequest) {
-        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftSnailTrailFiles);
+        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftSnailTrailRootFiles);
       }
       if (SnailTrailDelete) {
-        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftDesignSnailTrailFiles);
+        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftSnailTrailDesignFiles);
       }
       if (LocationContainsProductionDataFiles(Location)) {
-        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftProductionDataFiles);
+        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftProductionTAGFiles);
       }
       if (LocationContainsMachineGeneratedFiles(Location)) {
-        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftMachineGeneratedData);
+        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftMachineGeneratedFiles);
       }
       if (LocationContainsHEXProfileFiles(Location)) {
-        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftHEXProfileData);
+        AppendFileType(ref FileTypes, TCardDeletionSensitiveFileTypes.cdsftHEXProfileFiles);
       }
       result = (FileTypes != null ? FileTypes.Length : 0) > 0;
     }

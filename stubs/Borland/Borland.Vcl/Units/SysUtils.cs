@@ -226,6 +226,15 @@ namespace Borland.Vcl.Units
             return value;
         }
 
+        /// <summary>Parses with the given separators; anything else raises EConvertError.</summary>
+        public static double StrToFloat(string s, TFormatSettings settings)
+        {
+            double value;
+            if (!TryStrToFloat(s, out value, settings.ToNumberFormat()))
+                throw new Borland.Delphi.EConvertError("'" + s + "' is not a valid floating point value");
+            return value;
+        }
+
         public static bool TryStrToFloat(string s, out double value)
         {
             return TryStrToFloat(s, out value, Numbers);
