@@ -776,7 +776,6 @@ namespace BaseType
         }
     }
 }
-#if WITH_MISSING_UNITS // the coordinate system unit needs the coordinate system database library, which is not here
 namespace CoordinateSystem
 {
     [System.Runtime.InteropServices.StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -822,4 +821,3 @@ namespace CoordinateSystem
         }
     }
 }
-#endif

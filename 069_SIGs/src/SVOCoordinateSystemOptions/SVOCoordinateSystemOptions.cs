@@ -14,7 +14,8 @@ namespace SVOCoordinateSystemOptions
 	public enum TCSIBVersion : byte
 	{
 		csib1p0, 
-		csib10p50
+		csib10p50,
+		csibAuto
 	}
 	
 	[TUnitNameAttribute("SVOCoordinateSystemOptions")]

@@ -16,6 +16,7 @@ namespace Borland.Delphi
         public static implicit operator int(LongBool b) { return b.value; }
         public static implicit operator LongBool(int v) { return new LongBool(v); }
         public static implicit operator bool(LongBool b) { return b.value != 0; }
+        public static implicit operator LongBool(bool b) { return b ? True : False; }
 
         public static bool operator ==(LongBool a, LongBool b) { return (a.value != 0) == (b.value != 0); }
         public static bool operator !=(LongBool a, LongBool b) { return (a.value != 0) != (b.value != 0); }
