@@ -51,12 +51,10 @@ internal struct StreamHolder {
 internal struct ObjectListHolder {
     public Borland.Vcl.TObjectList ObjectList;
 }
-#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct TriangleHolder {
     public TriStore.TTriangle Triangle;
 }
-#endif
 #if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 /// <summary>
 /// Samples and Sections are arrays, so copies of this struct share their contents even though the
@@ -161,12 +159,10 @@ internal struct DxfOutputCounter {
 internal struct AnsiStringHolder {
     public Borland.Delphi.AnsiString Text;
 }
-#if WITH_MISSING_UNITS // holds a type of a unit whose source is not in this part
 [StructLayout(LayoutKind.Auto)]
 internal struct DqmTextHolder {
     public DQMtype.TDQMTextEty Entry;
 }
-#endif
 [StructLayout(LayoutKind.Auto)]
 internal struct MachineSetupState {
     public SVODecls.TMachineSystemType SystemType;
