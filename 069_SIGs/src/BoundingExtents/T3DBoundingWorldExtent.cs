@@ -19,5 +19,11 @@ namespace BoundingExtents
 			MinZ = AMinZ;
 			MaxZ = AMaxZ;
 		}
+
+		/// <summary>True when (X, Y) lies in the box in plan, edges included.</summary>
+		public bool Includes(double X, double Y)
+		{
+			return X >= MinX && X <= MaxX && Y >= MinY && Y <= MaxY;
+		}
 	}
 }

@@ -47,6 +47,14 @@ namespace EnhancedObjectList
 				OnItemRemoved(this, AObject);
 		}
 
+		/// <summary>
+		/// An item taken out without being freed; by default the same as a removal.
+		/// </summary>
+		protected internal virtual void DoItemExtracted(object AObject)
+		{
+			DoItemRemoved(AObject);
+		}
+
 		protected override void Notify(object Ptr, TListNotification Action)
 		{
 			if (Action == TListNotification.lnAdded)
@@ -55,6 +63,10 @@ namespace EnhancedObjectList
 				if (expected != null && !expected.InstanceType.IsInstanceOfType(Ptr))
 					throw new EListError(string.Format("{0} cannot hold a {1}", GetType().Name, Ptr.GetType().Name));
 				DoItemAdded(Ptr);
+			}
+			else if (Action == TListNotification.lnExtracted)
+			{
+				DoItemExtracted(Ptr);
 			}
 			else
 			{

@@ -28,6 +28,15 @@ namespace TriCalcs.Units
 			return XYZ(ay * bz - az * by, az * bx - ax * bz, ax * by - ay * bx);
 		}
 
+		/// <summary>True when (X, Y) lies in the triangle in plan, edges included, whichever way its corners run.</summary>
+		public static bool PointInTriangle(TXYZ P1, TXYZ P2, TXYZ P3, double X, double Y)
+		{
+			TXYZ p = XYZ(X, Y, 0);
+			double d1 = CrossProduct(P1, P2, p).Z, d2 = CrossProduct(P2, P3, p).Z, d3 = CrossProduct(P3, P1, p).Z;
+			bool negative = d1 < 0 || d2 < 0 || d3 < 0, positive = d1 > 0 || d2 > 0 || d3 > 0;
+			return !(negative && positive);
+		}
+
 		static TriCalcs()
 		{
 		}
