@@ -1,4 +1,4 @@
-/* Stand-in for the Windows KERNEL32 private-profile (INI file), locale and module-name functions (and USER32 LoadString, VERSION GetFileVersionInfoSize), for running under Mono on Linux.
+/* Stand-in for the Windows KERNEL32 private-profile (INI file), locale, module-name and thread-id functions (and USER32 LoadString, VERSION GetFileVersionInfoSize), for running under Mono on Linux.
    Mono maps "kernel32.dll" to this library through the calling assembly's .dll.config (dllmap).
    Sections and keys match without regard to case, as on Windows; values are trimmed and lose one pair of
    enclosing quotes. Text passes through as bytes (Mono marshals ANSI strings as UTF-8). */
@@ -318,4 +318,12 @@ unsigned int GetFileVersionInfoSize(const char *path, unsigned int *handle)
 void OutputDebugString(const char *text)
 {
     if (text) fprintf(stderr, "%s\n", text);
+}
+
+/* The calling thread's id, as the system numbers threads. */
+#include <sys/syscall.h>
+
+unsigned int GetCurrentThreadId(void)
+{
+    return (unsigned int)syscall(SYS_gettid);
 }
