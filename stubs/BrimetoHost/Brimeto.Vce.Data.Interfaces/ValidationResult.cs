@@ -19,6 +19,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Fail,
         WarningOkCancelFail,
         Yes,
-        Error
+        Error,
+        Ok
     }
 }

@@ -24,5 +24,8 @@ namespace Brimeto.Vce.Data.RawData
             => new Brimeto.Vce.Geometry.Vector3D(rowColumn.Y - Width / 2.0, FocalLength, Height / 2.0 - rowColumn.X);
 
         public Brimeto.Vce.Geometry.Vector3D LensPosition() => LensOffset;
+    
+        /// <summary>The file that holds the picture.</summary>
+        public string FileName { get; set; }
     }
 }
