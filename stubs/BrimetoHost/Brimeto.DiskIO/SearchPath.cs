@@ -34,5 +34,9 @@ namespace Brimeto.DiskIO
                 return LocalUserAppDataPath + path.Substring(placeholder.Length);
             return full;
         }
+    
+        /// <summary>The data folder of a project that keeps its data beside its file: the file's folder and name without extension.</summary>
+        public static string BuildProjectDataFolderPath(string projectPath)
+            => System.IO.Path.Combine(System.IO.Path.GetDirectoryName(projectPath), System.IO.Path.GetFileNameWithoutExtension(projectPath));
     }
 }

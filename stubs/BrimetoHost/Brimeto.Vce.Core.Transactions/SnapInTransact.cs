@@ -86,5 +86,8 @@ namespace Brimeto.Vce.Core.Transactions
             public void Execute(IConcordanceAccess c) { if (add) c.AddObserver(observed, observer); else c.RemoveObserver(observed, observer); }
             public void Unexecute(IConcordanceAccess c) { if (add) c.RemoveObserver(observed, observer); else c.AddObserver(observed, observer); }
         }
+    
+        /// <summary>Whether the member changed since the project was last saved.</summary>
+        public virtual bool Dirty { get; set; }
     }
 }

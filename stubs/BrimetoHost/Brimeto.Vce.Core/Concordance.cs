@@ -43,5 +43,7 @@ namespace Brimeto.Vce.Core
             foreach (var o in observers.Where(x => x.Item1 == observed).ToList())
                 Lookup(o.Item2)?.Message(msg, obj);
         }
+    
+        public void Add(ISnapIn snapIn) => Register(snapIn);
     }
 }

@@ -29,5 +29,7 @@ namespace Brimeto.Vce.Interfaces.Client
         Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] { get; }
         /// <summary>The project's identity.</summary>
         System.Guid Guid { get; }
+            /// <summary>Whether the project keeps its data in a folder beside its file (else in the shared project data folder).</summary>
+        bool UsingProjectFolder { get; }
     }
 }

@@ -16,5 +16,7 @@ namespace Brimeto.Vce.Interfaces.Core
         void RemoveObserver(uint observed, uint observer);
         /// <summary>The members observing the given one.</summary>
         IEnumerable<ISnapIn> GetIsObservedBy(uint observed);
+            /// <summary>Enters a member under its serial number.</summary>
+        void Add(ISnapIn snapIn);
     }
 }

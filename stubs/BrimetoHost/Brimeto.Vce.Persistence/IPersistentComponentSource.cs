@@ -16,7 +16,16 @@ namespace Brimeto.Vce.Persistence
         bool GetBoolean(string name);
         string GetString(string name);
         uint GetComponent(string name);
-        object GetArray(string name);
+        Array GetArray(string name);
         object GetValue(string name);
+
+        int MemberCount { get; }
+        IEnumerable<string> FieldNames { get; }
+        uint[] GetComponentArray(string name);
+        Type GetMemberType(string name);
+        SourceMemberTypes GetMemberTyped(string name);
+        bool? GetNullableBoolean(string name);
+        ulong GetUInt64(string name);
+        bool IsMemberDefined(string name);
     }
 }

@@ -52,6 +52,48 @@ namespace Brimeto.Vce.Persistence
         public bool GetBoolean(string name) => Convert.ToBoolean(GetValue(name));
         public string GetString(string name) => (string)GetValue(name);
         public uint GetComponent(string name) => values.TryGetValue(name, out var v) ? Convert.ToUInt32(v) : 0u;
-        public object GetArray(string name) => GetValue(name);
+        public Array GetArray(string name) => (Array)GetValue(name);
+
+        public int MemberCount => values.Count;
+        public IEnumerable<string> FieldNames => values.Keys;
+        public void AddComponent(string name, uint[] serialNumbers) => values[name] = serialNumbers;
+        public uint[] GetComponentArray(string name) => (uint[])GetValue(name);
+        public Type GetMemberType(string name) => GetValue(name)?.GetType();
+        public bool? GetNullableBoolean(string name) => (bool?)GetValue(name);
+        public ulong GetUInt64(string name) => Convert.ToUInt64(GetValue(name));
+        public void AddValue(string name, double value) => AddValue(name, (object)value);
+        public void AddValue(string name, int value) => AddValue(name, (object)value);
+        public void AddValue(string name, uint value) => AddValue(name, (object)value);
+        public void AddValue(string name, long value) => AddValue(name, (object)value);
+        public void AddValue(string name, ulong value) => AddValue(name, (object)value);
+        public void AddValue(string name, string value) => AddValue(name, (object)value);
+        public void AddValue(string name, bool value) => AddValue(name, (object)value);
+        public void AddValue(string name, bool? value) => AddValue(name, (object)value);
+        public void AddValue(string name, Array value) => AddValue(name, (object)value);
+        public void AddValue(string name, IPersistentComponentSink value) => AddValue(name, (object)value);
+
+        /// <summary>The kind of value a member holds, from the value's type.</summary>
+        public SourceMemberTypes GetMemberTyped(string name)
+        {
+            switch (GetValue(name))
+            {
+                case null: return SourceMemberTypes.Null;
+                case double _: return SourceMemberTypes.Double;
+                case int _: return SourceMemberTypes.Int;
+                case uint _: return SourceMemberTypes.UInt;
+                case string _: return SourceMemberTypes.String;
+                case bool _: return SourceMemberTypes.Boolean;
+                case double[] _: return SourceMemberTypes.DoubleArray;
+                case float[] _: return SourceMemberTypes.FloatArray;
+                case short[] _: return SourceMemberTypes.ShortArray;
+                case byte[] _: return SourceMemberTypes.ByteArray;
+                case bool[] _: return SourceMemberTypes.BooleanArray;
+                case string[] _: return SourceMemberTypes.StringArray;
+                case uint[] _: return SourceMemberTypes.ComponentArray;
+                case StreamBuffer _: return SourceMemberTypes.SubComponent;
+                case StreamBuffer[] _: return SourceMemberTypes.SubComponentArray;
+                default: return SourceMemberTypes.Unexpected;
+            }
+        }
     }
 }

@@ -125,7 +125,7 @@ namespace Brimeto.Sdk.Serialization {
       descriptorParts[global::a.jh(106)] = global::b.j("", 61205);
       byte[] descriptorData = System.Convert.FromBase64String(string.Concat(descriptorParts));
       pbr::FileDescriptor[] dependencies = new pbr::FileDescriptor[global::a.jh(1)];
-      scg::IList<pbr::GeneratedClrTypeInfo> generatedTypes = new pbr::GeneratedClrTypeInfo[] {
+      pbr::GeneratedClrTypeInfo[] generatedTypes = new pbr::GeneratedClrTypeInfo[] {
           new pbr::GeneratedClrTypeInfo(typeof(global::Brimeto.Sdk.Serialization.ComponentReference), global::Brimeto.Sdk.Serialization.ComponentReference.Parser, new[]{ global::b.j("", 60439) }, null, null, null),
           new pbr::GeneratedClrTypeInfo(typeof(global::Brimeto.Sdk.Serialization.ComponentReferenceIfValid), global::Brimeto.Sdk.Serialization.ComponentReferenceIfValid.Parser, new[]{ global::b.j("", 60439), global::b.j("", 62432) }, null, null, null),
           new pbr::GeneratedClrTypeInfo(typeof(global::Brimeto.Sdk.Serialization.NullableBool), global::Brimeto.Sdk.Serialization.NullableBool.Parser, new[]{ global::b.j("", 58871), global::b.j("", 60390) }, null, null, null),

@@ -423,6 +423,14 @@ namespace Brimeto.Sdk.Serialization
         }
 
         /// <summary>
+        /// Adds a value the host's sink interface hands over as an object, through the overload for its type.
+        /// </summary>
+        void IPersistentComponentSink.AddValue(string name, object value)
+        {
+            AddValue(name, (dynamic)value);
+        }
+
+        /// <summary>
         /// Method to add a value to a persistent value sink.
         /// </summary>
         public void AddValue(string name, Array value)

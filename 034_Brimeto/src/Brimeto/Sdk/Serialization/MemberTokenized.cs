@@ -528,6 +528,7 @@ namespace Brimeto.Sdk.Serialization {
       ShortArrayValue = 23,
       NullArrayValue = 24,
       ByteArrayValue = 25,
+      Packed = 26,
     }
     private ValueOneofCase valueCase_ = ValueOneofCase.None;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -399,6 +399,14 @@ namespace Brimeto.Sdk.Serialization
          _memberList.Add(mem);
       }
 
+      /// <summary>
+      /// Adds a value the host's sink interface hands over as an object, through the overload for its type.
+      /// </summary>
+      void IPersistentComponentSink.AddValue(string name, object value)
+      {
+         AddValue(name, (dynamic)value);
+      }
+
       public void AddValue(string name, Array value)
       {
          Type elementType;

@@ -72,6 +72,7 @@ namespace Brimeto.Sdk.Serialization
         public void AddValue(string name, bool? value) { sink.AddValue(name, value); }
         public void AddValue(string name, Array value) { sink.AddValue(name, value); }
         public void AddValue(string name, IPersistentComponentSink nestedSink) { sink.AddValue(name, nestedSink); }
+        public void AddValue(string name, object value) { sink.AddValue(name, value); }
         public bool IsMemberDefined(string name) { return sink.IsMemberDefined(name); }
         public IPersistentComponentSink NewSubSink() { return sink.NewSubSink(); }
 

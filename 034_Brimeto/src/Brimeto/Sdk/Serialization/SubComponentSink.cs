@@ -89,6 +89,11 @@ namespace Brimeto.Sdk.Serialization
             _sink.AddValue(name, nestedSink);
         }
 
+        public void AddValue(string name, object value)
+        {
+            _sink.AddValue(name, value);
+        }
+
         public bool IsMemberDefined(string name)
         {
             return _sink.IsMemberDefined(name);

@@ -1,0 +1,48 @@
+// Stand-in for Brimeto.Vce.Persistence.SourceMemberTypes of the host application's SDK: a plain in-memory version with only the members the parts call.
+namespace Brimeto.Vce.Persistence
+{
+    /// <summary>The kind of value a member of a persisted body holds.</summary>
+    public enum SourceMemberTypes
+    {
+        Unexpected,
+        Null,
+        Boolean,
+        SimpleBoolean,
+        NullableBoolean,
+        Int,
+        SimpleInt,
+        UInt,
+        SimpleUInt,
+        Double,
+        SimpleDouble,
+        String,
+        SimpleString,
+        Component,
+        ComponentIfValid,
+        ComponentArray,
+        BooleanArray,
+        ByteArray,
+        DoubleArray,
+        FloatArray,
+        ShortArray,
+        StringArray,
+        NullArray,
+        SubComponent,
+        SubComponentArray,
+        PersistedObject,
+        PersistedObjectArray,
+        Int32,
+        SimpleInt32,
+        Int64,
+        SimpleInt64,
+        UInt32,
+        SimpleUInt32,
+        UInt64,
+        SimpleUInt64,
+        Int16Array,
+        Int32Array,
+        Int64Array,
+        UInt32Array,
+        UInt64Array,
+    }
+}
