@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Brimeto.Oblerex.Data.Skp.SkpLib
+namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     internal class Face : SKPEntity
     {
@@ -10,12 +10,12 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             m_Handle = handle;
         }
 
-        public Face(Brimeto.Oblerex.Geometry.Point3D[] points)
+        public Face(Brimeto.Vce.Geometry.Point3D[] points)
         {
             List<SkpPoint3D> list = new List<SkpPoint3D>();
             for (int i = 0; i < points.Length; i++)
             {
-                Brimeto.Oblerex.Geometry.Point3D point = points[i];
+                Brimeto.Vce.Geometry.Point3D point = points[i];
                 SkpPoint3D item = default(SkpPoint3D);
                 item.X = point.X;
                 item.Z = point.Z;
@@ -54,12 +54,12 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             }
         }
 
-        public Brimeto.Oblerex.Geometry.Vector3D Normal
+        public Brimeto.Vce.Geometry.Vector3D Normal
         {
             get
             {
                 FaceAPI.GetNormal(m_Handle, out SkpVector3D normal);
-                return new Brimeto.Oblerex.Geometry.Vector3D(normal.X, normal.Y, normal.Z);
+                return new Brimeto.Vce.Geometry.Vector3D(normal.X, normal.Y, normal.Z);
             }
         }
 
@@ -72,12 +72,12 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             }
         }
 
-        public bool SetFrontMaterial(Material material, Brimeto.Oblerex.Geometry.Point3D[] vertices, Brimeto.Oblerex.Geometry.Vector3D[] textureCoordinates)
+        public bool SetFrontMaterial(Material material, Brimeto.Vce.Geometry.Point3D[] vertices, Brimeto.Vce.Geometry.Vector3D[] textureCoordinates)
         {
             List<SkpPoint3D> list = new List<SkpPoint3D>();
             for (int i = 0; i < vertices.Length; i++)
             {
-                Brimeto.Oblerex.Geometry.Point3D point3D = vertices[i];
+                Brimeto.Vce.Geometry.Point3D point3D = vertices[i];
                 SkpPoint3D item = default(SkpPoint3D);
                 item.X = point3D.X;
                 item.Y = point3D.Y;
@@ -87,7 +87,7 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             List<SkpPoint2D> list2 = new List<SkpPoint2D>();
             for (int i = 0; i < textureCoordinates.Length; i++)
             {
-                Brimeto.Oblerex.Geometry.Vector3D vector3D = textureCoordinates[i];
+                Brimeto.Vce.Geometry.Vector3D vector3D = textureCoordinates[i];
                 SkpPoint2D item2 = default(SkpPoint2D);
                 item2.X = vector3D.X;
                 item2.Y = vector3D.Y;
@@ -105,12 +105,12 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             }
         }
 
-        public bool SetBackMaterial(Material material, Brimeto.Oblerex.Geometry.Point3D[] vertices, Brimeto.Oblerex.Geometry.Vector3D[] textureCoordinates)
+        public bool SetBackMaterial(Material material, Brimeto.Vce.Geometry.Point3D[] vertices, Brimeto.Vce.Geometry.Vector3D[] textureCoordinates)
         {
             List<SkpPoint3D> list = new List<SkpPoint3D>();
             for (int i = 0; i < vertices.Length; i++)
             {
-                Brimeto.Oblerex.Geometry.Point3D point3D = vertices[i];
+                Brimeto.Vce.Geometry.Point3D point3D = vertices[i];
                 SkpPoint3D item = default(SkpPoint3D);
                 item.X = point3D.X;
                 item.Y = point3D.Y;
@@ -120,7 +120,7 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             List<SkpPoint2D> list2 = new List<SkpPoint2D>();
             for (int i = 0; i < textureCoordinates.Length; i++)
             {
-                Brimeto.Oblerex.Geometry.Vector3D vector3D = textureCoordinates[i];
+                Brimeto.Vce.Geometry.Vector3D vector3D = textureCoordinates[i];
                 SkpPoint2D item2 = default(SkpPoint2D);
                 item2.X = vector3D.X;
                 item2.Y = vector3D.Y;

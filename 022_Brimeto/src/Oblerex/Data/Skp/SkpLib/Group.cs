@@ -1,6 +1,6 @@
 using System;
 
-namespace Brimeto.Oblerex.Data.Skp.SkpLib
+namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     internal class Group : SKPEntity
     {
@@ -19,7 +19,7 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             }
         }
 
-        public void TransformBy(Brimeto.Oblerex.Geometry.Matrix4D matrix)
+        public void TransformBy(Brimeto.Vce.Geometry.Matrix4D matrix)
         {
             SkpMatrix value = new SkpMatrix(16);
             for (int i = 0; i < 4; i++)
@@ -32,12 +32,12 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             GroupAPI.SetTransform(m_Handle, ref value);
         }
 
-        public Brimeto.Oblerex.Geometry.Matrix4D GetTransform()
+        public Brimeto.Vce.Geometry.Matrix4D GetTransform()
         {
             SkpMatrix transform = new SkpMatrix(16);
             if (GroupAPI.GetTransform(m_Handle, out transform) == SKPResult.SU_ERROR_NONE)
             {
-                Brimeto.Oblerex.Geometry.Matrix4D result = new Brimeto.Oblerex.Geometry.Matrix4D();
+                Brimeto.Vce.Geometry.Matrix4D result = new Brimeto.Vce.Geometry.Matrix4D();
                 for (int i = 0; i < 4; i++)
                 {
                     for (int j = 0; j < 4; j++)
@@ -47,7 +47,7 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
                 }
                 return result;
             }
-            return new Brimeto.Oblerex.Geometry.Matrix4D(1.0, 1.0, 1.0);
+            return new Brimeto.Vce.Geometry.Matrix4D(1.0, 1.0, 1.0);
         }
 
         public override Layer Layer

@@ -1,6 +1,6 @@
 using System;
 
-namespace Brimeto.Oblerex.Data.Skp.SkpLib
+namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     internal class GuidePoint : SKPEntity
     {
@@ -9,7 +9,7 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             m_Handle = handle;
         }
 
-        public GuidePoint(Brimeto.Oblerex.Geometry.Point3D p)
+        public GuidePoint(Brimeto.Vce.Geometry.Point3D p)
         {
             SkpPoint3D skpPoint3D = default(SkpPoint3D);
             skpPoint3D.X = p.X;
@@ -18,12 +18,12 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             GuidePointAPI.Create(out m_Handle, ref skpPoint3D);
         }
 
-        public Brimeto.Oblerex.Geometry.Point3D Position
+        public Brimeto.Vce.Geometry.Point3D Position
         {
             get
             {
                 SkpPoint3D pt;
-                return (GuidePointAPI.GetPosition(m_Handle, out pt) == SKPResult.SU_ERROR_NONE) ? new Brimeto.Oblerex.Geometry.Point3D(pt.X, pt.Y, pt.Z) : Brimeto.Oblerex.Geometry.Point3D.Undefined;
+                return (GuidePointAPI.GetPosition(m_Handle, out pt) == SKPResult.SU_ERROR_NONE) ? new Brimeto.Vce.Geometry.Point3D(pt.X, pt.Y, pt.Z) : Brimeto.Vce.Geometry.Point3D.Undefined;
             }
         }
 

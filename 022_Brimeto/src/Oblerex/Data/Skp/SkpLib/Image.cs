@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Text;
 using Path = System.IO.Path;
 
-namespace Brimeto.Oblerex.Data.Skp.SkpLib
+namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     internal class Image : SKPObject
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace Brimeto.Oblerex.Data.Skp.SkpLib
+namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     internal class Layer : SKPObject
     {

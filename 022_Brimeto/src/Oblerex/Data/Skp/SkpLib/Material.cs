@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace Brimeto.Oblerex.Data.Skp.SkpLib
+namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     internal class Material : SKPObject
     {
@@ -67,7 +67,7 @@ namespace Brimeto.Oblerex.Data.Skp.SkpLib
             {
                 if (MaterialAPI.GetColor(m_Handle, out SkpColor pColor) == SKPResult.SU_ERROR_NONE)
                 {
-                    return Brimeto.Oblerex.Graphics.BrimetoColor.GetKnownColor(Color.FromArgb(pColor.alpha, pColor.red, pColor.green, pColor.blue));
+                    return Brimeto.Vce.Graphics.BrimetoColor.GetKnownColor(Color.FromArgb(pColor.alpha, pColor.red, pColor.green, pColor.blue));
                 }
                 return Color.Empty;
             }
