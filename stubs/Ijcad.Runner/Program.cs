@@ -22,6 +22,14 @@ namespace Ijcad.Runner
                 foreach (var a in args) ListCommands(a);
                 return 2;
             }
+            // The host loads an add-in from its own program folder: run in a domain whose base is the
+            // add-in's folder, so files it looks for beside the program are found there.
+            var pluginDir = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(args[0])) + System.IO.Path.DirectorySeparatorChar;
+            if (!string.Equals(AppDomain.CurrentDomain.BaseDirectory, pluginDir, StringComparison.Ordinal))
+            {
+                var domain = AppDomain.CreateDomain("host", null, new AppDomainSetup { ApplicationBase = pluginDir });
+                return domain.ExecuteAssembly(typeof(Program).Assembly.Location, args);
+            }
             var asm = Assembly.LoadFrom(args[0]);
             var doc = CommandRunner.ActiveDocument();
             for (int i = 2; i < args.Length; i++) doc.Editor.ScriptedInput.Enqueue(Parse(doc.Database, args[i]));

@@ -1,0 +1,11 @@
+[Path]
+Master=@DATA@EVNETO_Master.sqlite3
+Catalog=@DATA@EVNETO_Catalog.sqlite3
+Spec=@DATA@EVNETO_SpecHolder.sqlite3
+Setten=
+Zuwaku=
+Symbol=
+Pattern=
+[Form]
+[Prefix]
+[PageSize]

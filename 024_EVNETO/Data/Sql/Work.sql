@@ -1,0 +1,9 @@
+-- Work database template of a project (Template/EVNETO_work.sqlite3, copied as EVNETO_<project>.sqlite3;
+-- also Template/EVNETO_temp.sqlite3). Tables and columns from Common/EVNETOApp/ProjectDBDef.cs.
+CREATE TABLE CONF_ProjectTree (NodeId INTEGER PRIMARY KEY AUTOINCREMENT, NodeName TEXT NOT NULL, Kind INTEGER NOT NULL, OrderNo INTEGER NOT NULL DEFAULT 0, ParentNodeId INTEGER NOT NULL DEFAULT 0, Description TEXT, JogaiFlg INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE CONF_StylePage (NodeId INTEGER NOT NULL, KindId INTEGER, SavePath TEXT, Scale1 REAL, Scale2 REAL, PageNo INTEGER, LocationNo TEXT, ZuwakuPath TEXT, PRIMARY KEY (NodeId));
+CREATE TABLE CONF_StyleType (NodeId INTEGER NOT NULL, NumberOrder INTEGER, LocTE TEXT, LocTI TEXT, LocCE TEXT, LocCI TEXT, LocSpan TEXT, PRIMARY KEY (NodeId));
+CREATE TABLE DWG_PageSymbol (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, Tag TEXT, LocationNo TEXT, Maker TEXT, CatalogNo TEXT, SymbolGroupType INTEGER, IsParent INTEGER, IsTerminal INTEGER, Contact TEXT, X REAL, Y REAL, Attributes TEXT, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_WireElement (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, LinkIndex INTEGER NOT NULL, SignalCode TEXT, WireNo TEXT, WireNoHandle TEXT, WireNoPageNodeId INTEGER, FromX REAL, FromY REAL, FromHandle TEXT, FromTerminalNo TEXT, ToX REAL, ToY REAL, ToHandle TEXT, ToTerminalNo TEXT, PRIMARY KEY (Handle, PageNodeId, LinkIndex));
+CREATE TABLE DWG_SenbanSymbol (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, WireNo TEXT, Prefix TEXT, Number INTEGER, Suffix TEXT, Base TEXT, Digit INTEGER, WireName TEXT, Color TEXT, Kind TEXT, Width TEXT, Desc TEXT, Kakutei INTEGER, WireNumberType INTEGER, Format TEXT, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_Separator (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, BasePointX REAL, BasePointY REAL, SecondPointX REAL, SecondPointY REAL, PRIMARY KEY (Handle, PageNodeId));

@@ -1,0 +1,11 @@
+[Path]
+Master=/work/wt/evneto2/024_EVNETO/bin/Debug/net48/EVNETO_Master.sqlite3
+Catalog=/work/wt/evneto2/024_EVNETO/bin/Debug/net48/EVNETO_Catalog.sqlite3
+Spec=/work/wt/evneto2/024_EVNETO/bin/Debug/net48/EVNETO_SpecHolder.sqlite3
+Setten=
+Zuwaku=
+Symbol=
+Pattern=
+[Form]
+[Prefix]
+[PageSize]
