@@ -48,23 +48,22 @@ namespace Evneto.Tests
         {
             var seen = new List<Window>();
             var timer = new Timer { Interval = 100 };
-            var busy = false;
+            // The answer runs from the window's message queue, not inside the tick (a timer does not
+            // tick again while its handler runs), so a message box opened by a button it presses is
+            // answered by a later tick.
             timer.Tick += (s, e) =>
             {
-                if (busy) return;
-                busy = true;
-                try
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
                 {
-                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                    if (!form.Visible || !form.Modal || seen.Any(w => w.Form == form)) continue;
+                    var window = new Window { Form = form, Title = form.Text, Text = MessageText(form) };
+                    seen.Add(window);
+                    form.BeginInvoke(new Action(() =>
                     {
-                        if (!form.Visible || !form.Modal || seen.Any(w => w.Form == form)) continue;
-                        var window = new Window { Form = form, Title = form.Text, Text = MessageText(form) };
-                        seen.Add(window);
                         var result = answer(window);
                         if (result != DialogResult.None && !form.IsDisposed) form.DialogResult = result;
-                    }
+                    }));
                 }
-                finally { busy = false; }
             };
             timer.Start();
             try
@@ -99,5 +98,26 @@ namespace Evneto.Tests
         public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         public static string Transcript => CommandRunner.ActiveDocument().Editor.Transcript.ToString();
+
+        /// <summary>The rows of a query on a database the program made.</summary>
+        public static List<object[]> Query(string database, string sql)
+        {
+            var rows = new List<object[]>();
+            using (var connection = new System.Data.SQLite.SQLiteConnection($"Data Source={database};version=3;"))
+            {
+                connection.Open();
+                using (var command = new System.Data.SQLite.SQLiteCommand(sql, connection))
+                using (var reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        var row = new object[reader.FieldCount];
+                        reader.GetValues(row);
+                        rows.Add(row);
+                    }
+                }
+            }
+            return rows;
+        }
     }
 }

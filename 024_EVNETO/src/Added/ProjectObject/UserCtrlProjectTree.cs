@@ -61,9 +61,30 @@ namespace EVNETO.ProjectObject
             _tree.Invalidate();
         }
 
+        /// <summary>
+        /// Rebuilds the tree: a node for each listed project, and under the project whose work DB
+        /// is open its folders and pages.
+        /// </summary>
         public void Reload()
         {
             _tree.Reload();
+            _tree.Nodes.Clear();
+            var nodes = new Dictionary<NodeId, TreeNode>();
+            if (_manager.CurrentWorkDB != null)
+            {
+                foreach (var id in _manager.GetProjectTreeList())
+                {
+                    nodes.TryGetValue(id.Parent, out var parent);
+                    nodes[id] = _tree.AddNodeId(parent, id);
+                }
+            }
+            foreach (var project in _manager.GetProjectIdList())
+            {
+                if (!GetAllNodes().Any(n => n.Level == 0 && n.Text == project.Name))
+                {
+                    _tree.AddNodeId(null, project);
+                }
+            }
         }
 
         public List<TreeNode> GetAllNodes()
