@@ -1,0 +1,51 @@
+using System.Linq;
+using System.Windows.Forms;
+using EVNETO.Common.EVNETOApp;
+using Xunit;
+
+namespace Evneto.Tests
+{
+    public class WireDefinitionTests
+    {
+        private static DialogResult Enter(Host.Window w, params string[] names)
+        {
+            if (w.Form.GetType().Name != "FormCreateWireDefinition") return DialogResult.OK;
+            var grid = Host.Find<DataGridView>(w.Form, "gridAtt");
+            foreach (var name in names)
+            {
+                var row = grid.Rows[grid.Rows.Add()];
+                row.Cells["ClmName"].Value = name;
+                row.Cells["ClmDesc"].Value = "test " + name;
+            }
+            Host.Find<Button>(w.Form, "btnRegist").PerformClick();
+            // A refused entry leaves the window open.
+            return w.Form.IsDisposed || !w.Form.Visible ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        private static string[] WireTypes()
+            => Host.Query(SystemManager.Instance.MasterDBPath, "SELECT WireName, Desc FROM M_WireStyleList ORDER BY WireName")
+                .Select(r => r[0] + ":" + r[1]).ToArray();
+
+        [Fact]
+        public void WireTypesAreRegisteredInTheMasterDatabase()
+        {
+            var windows = Host.Run("CreateWireDefinition", w => Enter(w, "IV-1.25", "IV-2.0"), out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormCreateWireDefinition" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(new[] { "IV-1.25:test IV-1.25", "IV-2.0:test IV-2.0" }, WireTypes());
+        }
+
+        [Fact]
+        public void ATwiceEnteredNameIsRefusedAndNothingIsWritten()
+        {
+            var before = WireTypes();
+
+            var windows = Host.Run("CreateWireDefinition", w => Enter(w, "KIV-0.75", "KIV-0.75"), out var error);
+
+            Assert.Null(error);
+            Assert.Contains(windows, w => w.Text.StartsWith("同じ名称が入力されています。") && w.Text.Contains("行目"));
+            Assert.Equal(before, WireTypes());
+        }
+    }
+}
