@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using ImportCmd.ImportSettings;
+using static GARTEBEX.Data.Converter.Apa.ImportCmd.ImportSettings;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Coordinates;
 using Brimeto.Vce.Data.Construction;
@@ -248,7 +248,7 @@ namespace GARTEBEX.Data.Converter.Apa
             {
                 if (oPoint != null)
                 {
-                    if (Settings.PointSameName == PointSameName._0)
+                    if (Settings.PointSameName == SameName._0)
                         return;
                     string tmpName = name;
                     for (int i = 1; i <= 80; i++)
@@ -269,7 +269,7 @@ namespace GARTEBEX.Data.Converter.Apa
             {
                 if (oPoint != null)
                 {
-                    if (Settings.PointSameName == PointSameName._0)
+                    if (Settings.PointSameName == SameName._0)
                         return;
                     string tmpName = name;
                     for (int i = 1; i <= 80; i++)

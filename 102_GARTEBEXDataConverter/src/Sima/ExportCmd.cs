@@ -484,7 +484,7 @@ namespace GARTEBEX.Data.Converter.Sima
 
         public string Description
         {
-            get { return AssemblyContext.GetResourceString("Descr", CultureInfo.CurrentCulture); }
+            get { return AssemblyContext.GetResourceString("Descr", true); }
         }
 
         private void SetProgress(int _progress)

@@ -327,7 +327,7 @@ namespace GARTEBEX.Data.Converter.Sima
 					fDataM.m_IsElement = true;
 					fDataM.m_BData01 = new BData01(pointNumber.ToString(), pointName);
 					fDataM.m_BData03 = new BData03(new RealBuffer(!double.IsNaN(node.Station), node.Station));
-					if (node.Type == NodeType.Arc)
+					if (node is Arc)
 					{
 						Node nextNode = node.Next;
 						Arc arc = node as Arc;
@@ -341,7 +341,7 @@ namespace GARTEBEX.Data.Converter.Sima
 							list[list.Count - 1].m_CData99 = true;
 						}
 					}
-					else if (node.Type == NodeType.Spiral)
+					else if (node is Spiral)
 					{
 						Node nextNode = node.Next;
 						Spiral spiral = node as Spiral;
@@ -370,7 +370,7 @@ namespace GARTEBEX.Data.Converter.Sima
 							list[list.Count - 1].m_CData99 = true;
 						}
 					}
-					else if (node.Type == NodeType.Line)
+					else if (!(node is Arc) && !(node is Spiral))
 					{
 						Node nextNode = node.Next;
 						AddIntermediateStations(node, nextNode, list);

@@ -13,5 +13,8 @@ namespace Brimeto.Properties
         public PropertyDescriptorCollection Properties =>
             properties ?? (properties = new PropertyDescriptorCollection(TypeDescriptor.GetProperties(this).Cast<PropertyDescriptor>()
                 .Where(p => p.IsBrowsable).Select(p => (PropertyDescriptor)new PropertyGridDescriptor(p)).ToArray()));
+
+        /// <summary>The descriptor of the named property, or null.</summary>
+        public PropertyGridDescriptor this[string name] => Properties[name] as PropertyGridDescriptor;
     }
 }

@@ -83,5 +83,11 @@ namespace Brimeto.Vce.Alignment
 
         private static bool IsLeft(Brimeto.Vce.Alignment.Parameters.Direction direction) =>
             direction == Brimeto.Vce.Alignment.Parameters.Direction.CounterClockwise || direction == Brimeto.Vce.Alignment.Parameters.Direction.Left;
+
+        /// <summary>The profile view this alignment belongs to (in the same container), or null.</summary>
+        public ProfileView AssociatedView =>
+            GetSite() is Brimeto.Vce.Core.Components.EntityContainerBase container
+                ? System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<ProfileView>(container), v => v.HorizontalAlignment == this)
+                : null;
     }
 }

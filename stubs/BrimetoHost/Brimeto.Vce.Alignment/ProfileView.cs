@@ -61,5 +61,33 @@ namespace Brimeto.Vce.Alignment
             offset = side == Brimeto.Vce.Geometry.Side.Left ? -off : off;
             return onLine;
         }
+
+        /// <summary>The view's (first) vertical alignment, or null.</summary>
+        public VerticalAlignment FindVertical() => VerticalAlignments.Count > 0 ? VerticalAlignments[0] : null;
+
+        /// <summary>The view's station equations (the stand-in's alignments have none).</summary>
+        public IStationEquationTable StationTable => new StationEquationTable();
+
+        /// <summary>The view's cross-section view, where one was made; null otherwise.</summary>
+        public CrossSectionView GetXS_View()
+        {
+            var container = GetSite() as Brimeto.Vce.Core.Components.EntityContainerBase;
+            return container == null ? null : System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<CrossSectionView>(container), v => v.ProfileViewSerialNumber == SerialNumber);
+        }
+
+        /// <summary>The ground's profile along the horizontal alignment: the surface's elevation at each node of the alignment (station in X, elevation in Y); null where there is no alignment or no surface.</summary>
+        public SurfaceProfile GetSurfaceProfile(Brimeto.Vce.Gem.Model3D ground)
+        {
+            var line = HorizontalAlignment?.PolySeg;
+            if (line == null || ground == null)
+                return null;
+            var profile = new Brimeto.Vce.Geometry.PolySeg.PolySeg();
+            foreach (var node in line.Nodes())
+            {
+                if (ground.PickSurface(node.Point, out Brimeto.Vce.Geometry.Point3D onSurface))
+                    profile.Add(new Brimeto.Vce.Geometry.Point3D(HorizontalAlignment.ReferenceStation + node.Station, onSurface.Z));
+            }
+            return new SurfaceProfile { Line = profile };
+        }
 }
 }

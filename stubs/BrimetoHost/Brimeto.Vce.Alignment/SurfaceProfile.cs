@@ -8,5 +8,10 @@ namespace Brimeto.Vce.Alignment
     /// <summary>A surface's elevations along an alignment.</summary>
     public class SurfaceProfile
     {
+        /// <summary>The profile's line (station in X, elevation in Y).</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg Line { get; set; }
+
+        /// <summary>A copy of the profile's line; null when it has none.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg GetPolySeg() => Line?.Clone();
     }
 }

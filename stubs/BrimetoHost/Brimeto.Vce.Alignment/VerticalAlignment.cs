@@ -46,5 +46,25 @@ namespace Brimeto.Vce.Alignment
             AddPoint(station.Value, elevation.Value);
             CurveLengths[station.Value] = curveLength.Value;
         }
+
+        /// <summary>The profile's elements from its points: the first and last are fixed points, the ones between intersection points (with a curve where one was given).</summary>
+        public System.Collections.Generic.List<VerticalSegment> Segments
+        {
+            get
+            {
+                var segments = new System.Collections.Generic.List<VerticalSegment>();
+                var points = PolySeg?.ToPoint3DArray() ?? new Brimeto.Vce.Geometry.Point3D[0];
+                for (int i = 0; i < points.Length; i++)
+                {
+                    if (i == 0 || i == points.Length - 1)
+                        segments.Add(new VerticalPoint(points[i].X, points[i].Y));
+                    else if (CurveLengths.TryGetValue(points[i].X, out double length) && length > 0.0)
+                        segments.Add(new SymmetricalVerticalCurve(points[i - 1], points[i], points[i + 1], length));
+                    else
+                        segments.Add(new VerticalPT(points[i]));
+                }
+                return segments;
+            }
+        }
     }
 }

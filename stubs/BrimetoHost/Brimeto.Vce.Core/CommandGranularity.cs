@@ -20,5 +20,6 @@ namespace Brimeto.Vce.Core
         Component,
         MultiSelect,
         Create,
+        AddinOrSystem,
     }
 }

@@ -4,7 +4,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Corridor
 {
     /// <summary>A road corridor along an alignment.</summary>
-    public class Corridor : EntityBase
+    public class Corridor : EntityBase, System.Collections.IEnumerable
     {
         public Corridor(uint serialNumber) : base(serialNumber) { }
 
@@ -30,5 +30,12 @@ namespace Brimeto.Vce.Corridor
 
         /// <summary>Applies the named template from the station on.</summary>
         public void AddTemplate(string templateName, double station) => Templates[station] = templateName;
+
+        /// <summary>What the corridor holds (its templates, the surface cross-sections cut along it, ...).</summary>
+        public System.Collections.Generic.List<object> Members { get; } = new System.Collections.Generic.List<object>();
+
+        public int Count => Members.Count;
+
+        public System.Collections.IEnumerator GetEnumerator() => Members.GetEnumerator();
     }
 }

@@ -31,5 +31,6 @@ namespace Brimeto.Vce.Data.Interfaces
         None,
         Files,
         Job
+        ,AllBasedOnExtension
     }
 }

@@ -20,5 +20,6 @@ namespace Brimeto.Vce.Data.Interfaces
         WarningOkCancelFail,
         Yes,
         Error
+        ,Warning
     }
 }

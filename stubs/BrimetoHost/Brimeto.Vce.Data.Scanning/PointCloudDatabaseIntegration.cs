@@ -28,5 +28,23 @@ namespace Brimeto.Vce.Data.Scanning
             using (var union = new Cloud(new SdeObject[] { Database.GetCloudId(first), Database.GetCloudId(second) }))
                 return Database.AddCloudId(union).Id;
         }
+
+        public long GetPointCount(Guid cloudId)
+        {
+            try { return Database.GetPoints(cloudId).Count; }
+            catch (SdeException) { return 0; }
+        }
+
+        public Guid AddCloud(IEnumerable<Guid> cloudIds)
+        {
+            using (var union = new Cloud(cloudIds.Select(id => (SdeObject)Database.GetCloudId(id)).ToList()))
+                return Database.AddCloudId(union).Id;
+        }
+
+        public void GetPointInfos(Guid cloudId, Action<Brimeto.Vce.Interfaces.PointCloudIntegration.PointInfo> action)
+        {
+            foreach (var p in Database.GetPoints(cloudId))
+                action(new Brimeto.Vce.Interfaces.PointCloudIntegration.PointInfo { Coordinates = new Brimeto.Vce.Geometry.Point3D(p.X, p.Y, p.Z) });
+        }
     }
 }

@@ -35,5 +35,8 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
             get => !Owner.HiddenNodes.Contains(Index);
             set { if (value) Owner.HiddenNodes.Remove(Index); else Owner.HiddenNodes.Add(Index); }
         }
+
+        /// <summary>The length of the element from this node to the next.</summary>
+        public virtual double Length => Next == null ? 0.0 : Next.Station - Station;
     }
 }

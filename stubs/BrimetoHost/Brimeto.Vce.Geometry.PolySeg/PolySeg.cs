@@ -306,5 +306,37 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 }
             }
         }
+
+        /// <summary>The station of the first node.</summary>
+        public double BeginStation => Points.Count > 0 ? StationAt(0) : 0.0;
+
+        /// <summary>For a profile line (station in X, elevation in Y): the elevation at the station, interpolated on its segment, and the segment's direction; false outside the line.</summary>
+        public bool ComputeVerticalSlopeAndGrade(double station, out double elevation, out Vector3D grade)
+        {
+            elevation = double.NaN;
+            grade = new Vector3D(1.0, 0.0);
+            if (Points.Count == 0 || station < Points[0].X - 1e-9 || station > Points[Points.Count - 1].X + 1e-9)
+                return false;
+            if (Points.Count == 1)
+            {
+                elevation = Points[0].Y;
+                return true;
+            }
+            for (int i = 1; i < Points.Count; i++)
+            {
+                Point3D a = Points[i - 1], b = Points[i];
+                if (station <= b.X + 1e-9 || i == Points.Count - 1)
+                {
+                    double dx = b.X - a.X;
+                    double t = dx == 0.0 ? 0.0 : (station - a.X) / dx;
+                    elevation = a.Y + t * (b.Y - a.Y);
+                    double len = Math.Sqrt(dx * dx + (b.Y - a.Y) * (b.Y - a.Y));
+                    if (len > 0.0)
+                        grade = new Vector3D(dx / len, (b.Y - a.Y) / len);
+                    return true;
+                }
+            }
+            return false;
+        }
 }
 }

@@ -41,5 +41,15 @@ namespace Brimeto.Vce.Geometry
             projection = on ? foot : Point3D.Undefined;
             return on;
         }
+
+        /// <summary>The squared distance of the point from the line through a and b, and the side of that line it lies on (Left: counter-clockwise); within tolerance it is on the line.</summary>
+        public static void Distance2ToPoint(ref Point3D a, ref Point3D b, ref Point3D point, out double distance2, out Side side, double tolerance)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y;
+            double len = Math.Sqrt(dx * dx + dy * dy);
+            double cross = len == 0.0 ? 0.0 : (dx * (point.Y - a.Y) - dy * (point.X - a.X)) / len;
+            distance2 = cross * cross;
+            side = Math.Abs(cross) <= tolerance ? Side.OnTop : (cross > 0 ? Side.Left : Side.Right);
+        }
     }
 }

@@ -44,5 +44,7 @@ namespace Brimeto.Vce.Interfaces.Client
         ProjectVariablesContainer = 15,
         RootLayerContainer = 16,
         SelectionSetContainer = 17
+        ,MandatoryContainersWorldview = WorldView,
+        ALIGNMENTCONTAINERBASE = Alignments
     }
 }

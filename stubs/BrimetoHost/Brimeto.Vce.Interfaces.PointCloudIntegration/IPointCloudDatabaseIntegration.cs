@@ -14,5 +14,14 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Stores the union of two stored clouds as a new cloud and gives its id.</summary>
         Guid CloudAdd(Guid first, Guid second);
+
+        /// <summary>How many points the stored cloud holds (0 for an unknown id).</summary>
+        long GetPointCount(Guid cloudId);
+
+        /// <summary>Stores the union of the stored clouds as a new cloud and gives its id.</summary>
+        Guid AddCloud(IEnumerable<Guid> cloudIds);
+
+        /// <summary>Hands each point of the stored cloud to the action.</summary>
+        void GetPointInfos(Guid cloudId, Action<PointInfo> action);
     }
 }

@@ -31,6 +31,8 @@ namespace Brimeto.Vce.Units
                 throw new UnitsException("Not a length: " + text);
             return Convert(value, unitsRead, output);
         }
+
+        public double Parse(string text, LinearType input, LinearType output, out LinearType unitsRead) => Parse(text, input, output, out unitsRead, null);
     }
 
 }

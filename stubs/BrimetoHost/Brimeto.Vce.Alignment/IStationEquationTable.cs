@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Alignment.IStationEquationTable of the host application's SDK: turns distances along an alignment into stations.
+namespace Brimeto.Vce.Alignment
+{
+    public interface IStationEquationTable
+    {
+        /// <summary>The station at a distance along the alignment.</summary>
+        AlignmentStation DistanceToStation(double distance);
+    }
+}
