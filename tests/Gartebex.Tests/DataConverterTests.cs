@@ -13,7 +13,14 @@ using Brimeto.Vce.Data.Scanning;
 using Brimeto.Vce.Interfaces.ExternalObject;
 using Brimeto.Vce.Interfaces.PointCloud;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Alignment;
+using Brimeto.Vce.Coordinates;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Geometry.PolySeg;
+using Brimeto.Vce.Interfaces.Client;
 using GARTEBEX.Data.Converter.TrendPoint;
+using SimaExport = GARTEBEX.Data.Converter.Sima.ExportCmd;
 using Xunit;
 
 namespace Gartebex.Tests
@@ -87,6 +94,70 @@ namespace Gartebex.Tests
             var exporter = new TrendPointDataExporter(project, Path.Combine(folder, "none.zip"), new Selection(), new Selection(), new Selection());
             Assert.False(exporter.ValidSelection());
             Assert.Throws<ExporterFailureException>(() => exporter.Export());
+        }
+    
+        // Two points, and an alignment running east 100 m from (0, 0) then north 50 m, on a plane rising 1 m in 10 eastwards.
+        private static (Project project, PointCollection points, ProfileView view, Model3D ground) Road()
+        {
+            var project = new Project("Road");
+            Point.CreatePoint(project, "P1").Position = new Point3D(1000.0, 2000.0, 10.0);
+            Point.CreatePoint(project, "P2").Position = new Point3D(1010.5, 2020.25, 11.5);
+            var alignments = project.GetMemberContainer(MandatoryContainers.Alignments);
+            var horizontal = alignments.Add<HorizontalAlignment>();
+            horizontal.Name = "CL";
+            horizontal.PolySeg = new PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(100, 0, 0), new Point3D(100, 50, 0) });
+            var view = alignments.Add<ProfileView>();
+            view.HorizontalAlignment = horizontal;
+            var ground = project.GetMemberContainer(MandatoryContainers.WorldView).Add<Model3D>();
+            ground.Vertices.AddRange(new[] { new Point3D(-10, -60, 0), new Point3D(200, -60, 21), new Point3D(200, 200, 21), new Point3D(-10, 200, 0) });
+            ground.Triangles.Add(new[] { 0, 1, 2 });
+            ground.Triangles.Add(new[] { 0, 2, 3 });
+            return (project, PointCollection.ProvidePointCollection(project), view, ground);
+        }
+
+        [Fact]
+        public void SimaExportWritesPointsAlignmentAndGroundProfile()
+        {
+            var (project, points, view, ground) = Road();
+            var data = new SimaExport.SimaExportInputData(new Selection(points, view), true, false, ground, false, new double[0]);
+            var exporter = new SimaExport();
+            Assert.Equal(ValidationResult.Success, exporter.ValidateData(project, data, out IDictionary errors, out string confirm));
+            string file = Path.Combine(folder, "road.sim");
+            exporter.Export(project, data, file);
+            var lines = File.ReadAllLines(file, Encoding.Default);
+
+            Assert.Equal("#ART8", lines[0]);
+            // Points as X (north), Y (east), height; then the alignment's nodes.
+            Assert.Contains("     1:       P1    2000.0000000    1000.0000000      10.0000000", lines);
+            Assert.Contains("     2:       P2    2020.2500000    1010.5000000      11.5000000", lines);
+            Assert.Contains("     5:               50.0000000     100.0000000       0.0000000", lines);
+            Assert.Contains(" \"1,1\",\"CL\",0", lines);
+            // The ground profile: the plane's height at stations 0, 100 (the bend) and 150.
+            int h = Array.IndexOf(lines, "#H1  CL");
+            Assert.True(h > 0);
+            Assert.Equal("                0.0000000       1.00000002", lines[h + 1]);
+            Assert.Equal("              100.0000000      11.00000002", lines[h + 2]);
+            Assert.Equal("              150.0000000      11.00000002", lines[h + 3]);
+        }
+
+        [Fact]
+        public void SimaValidationRefusesPointsWithoutAlignmentAndAProfileWithoutSurface()
+        {
+            var (project, points, view, ground) = Road();
+            var point = points.OfType<Point>().First();
+            var exporter = new SimaExport();
+
+            var pointsOnly = new SimaExport.SimaExportInputData(new Selection(point), false, false, null, false, new double[0]);
+            Assert.Equal(ValidationResult.HardError, exporter.ValidateData(project, pointsOnly, out IDictionary errors, out _));
+            Assert.True(errors.Contains(SimaExport.SimaExportInputData.SelectionErrorKey));
+
+            var noSurface = new SimaExport.SimaExportInputData(new Selection(point, view), true, false, null, false, new double[0]);
+            Assert.Equal(ValidationResult.HardError, exporter.ValidateData(project, noSurface, out errors, out _));
+            Assert.True(errors.Contains(SimaExport.SimaExportInputData.SurfaceErrorKey));
+
+            var twoViews = new SimaExport.SimaExportInputData(new Selection(view, project.GetMemberContainer(MandatoryContainers.Alignments).Add<ProfileView>()), true, false, ground, false, new double[0]);
+            Assert.Equal(ValidationResult.HardError, exporter.ValidateData(project, twoViews, out errors, out _));
+            Assert.True(errors.Contains(SimaExport.SimaExportInputData.SelectionErrorKey));
         }
     }
 }
