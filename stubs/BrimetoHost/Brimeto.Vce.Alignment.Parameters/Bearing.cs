@@ -16,7 +16,7 @@ namespace Brimeto.Vce.Alignment.Parameters
         /// <summary>From an azimuth in radians, clockwise from north.</summary>
         public static Bearing FromNorthAzimuth(double azimuth) => new Bearing(Math.PI / 2 - azimuth);
 
-        public double CartesianAngle { get; }
+        public double CartesianAngle { get; private set; }
 
         /// <summary>The bearing's angle (its cartesian angle, in radians).</summary>
         public double Value => CartesianAngle;
@@ -26,5 +26,12 @@ namespace Brimeto.Vce.Alignment.Parameters
 
         /// <summary>The turn from the element before; none for an absolute bearing.</summary>
         public double Deflection => 0.0;
+
+        /// <summary>The bearing as an azimuth in radians, clockwise from north.</summary>
+        public double NorthAzimuth
+        {
+            get => Math.PI / 2 - CartesianAngle;
+            set => CartesianAngle = Math.PI / 2 - value;
+        }
     }
 }

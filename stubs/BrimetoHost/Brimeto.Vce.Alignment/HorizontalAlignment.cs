@@ -89,5 +89,16 @@ namespace Brimeto.Vce.Alignment
             GetSite() is Brimeto.Vce.Core.Components.EntityContainerBase container
                 ? System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<ProfileView>(container), v => v.HorizontalAlignment == this)
                 : null;
+
+        /// <summary>How the alignment's curves are defined, and the kind of its spirals.</summary>
+        public Brimeto.Vce.Geometry.CurveDefinition CurveProperties { get; set; }
+        public Brimeto.Vce.Geometry.SpiralSubType SpiralType { get; set; } = Brimeto.Vce.Geometry.SpiralSubType.CLOTHOID;
+
+        /// <summary>The alignment's elements (each one segment of its line here).</summary>
+        public System.Collections.Generic.List<Brimeto.Vce.Geometry.PolySeg.Segment.Segment> Segments =>
+            PolySeg == null ? new System.Collections.Generic.List<Brimeto.Vce.Geometry.PolySeg.Segment.Segment>() : System.Linq.Enumerable.ToList(PolySeg.Segments);
+
+        /// <summary>Drops every element: the alignment starts again from its reference location.</summary>
+        public void RemoveAllSegments() => PolySeg = null;
     }
 }

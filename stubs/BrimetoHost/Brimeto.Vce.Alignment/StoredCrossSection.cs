@@ -25,7 +25,12 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>Orders the nodes by offset, left to right.</summary>
         public void Sort() => nodes.Sort((a, b) => a.X.CompareTo(b.X));
-        public CrossSectionNode this[int index] => nodes[index];
+        /// <summary>A node; setting the one just past the last adds it.</summary>
+        public CrossSectionNode this[int index]
+        {
+            get => nodes[index];
+            set { if (index == nodes.Count) nodes.Add(value); else nodes[index] = value; }
+        }
         public void InsertNode(CrossSectionNode node, int index) => nodes.Insert(index, node);
         public void RemoveNode(int index) => nodes.RemoveAt(index);
 
@@ -36,5 +41,19 @@ namespace Brimeto.Vce.Alignment
             public double Y { get; set; }
             public string Name { get; set; } = string.Empty;
         }
+
+        /// <summary>Where the section's elevations come from.</summary>
+        public enum TypeOfElevation
+        {
+            UseDesignTin,
+            Absolute,
+        }
+
+        public TypeOfElevation ElevationType { get; set; }
+
+        public System.Drawing.Color Color { get; set; }
+
+        /// <summary>Whether the section is labelled in plan view.</summary>
+        public bool LabelInPlanview { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace Brimeto.Vce.Alignment
     {
         Horizontal,
         Interpolated,
+        DirectConnect,
     }
 }

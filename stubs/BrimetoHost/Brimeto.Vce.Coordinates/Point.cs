@@ -84,5 +84,8 @@ namespace Brimeto.Vce.Coordinates
                     return null;
             }
         }
+
+        /// <summary>The serial number of the point's layer.</summary>
+        public uint Layer { get; set; } = unchecked((uint)Brimeto.Vce.Core.Components.InvariantComponentIds.DefaultLayer);
 }
 }

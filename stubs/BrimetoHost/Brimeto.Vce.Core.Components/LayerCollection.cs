@@ -9,5 +9,8 @@ namespace Brimeto.Vce.Core.Components
     public class LayerCollection : EntityContainerBase
     {
         public LayerCollection(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The layer of that name, or null.</summary>
+        public Brimeto.Vce.Interfaces.Components.ILayer GetLayer(string name) => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Layer>(this), l => l.Name == name);
     }
 }

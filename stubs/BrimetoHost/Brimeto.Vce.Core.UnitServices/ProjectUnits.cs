@@ -8,7 +8,7 @@ using Brimeto.Vce.Units;
 namespace Brimeto.Vce.Core.UnitServices
 {
     /// <summary>The units a project shows its values in.</summary>
-    public class ProjectUnits
+    public class ProjectUnits : Brimeto.Vce.Interfaces.Units.IUnits
     {
         public ProjectUnits()
         {

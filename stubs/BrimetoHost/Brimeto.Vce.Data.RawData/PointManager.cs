@@ -8,5 +8,15 @@ namespace Brimeto.Vce.Data.RawData
     /// <summary>Finds the project's points by name.</summary>
     public class PointManager
     {
+        private readonly Brimeto.Vce.Interfaces.Client.IProject project;
+
+        internal PointManager(Brimeto.Vce.Interfaces.Client.IProject project) { this.project = project; }
+
+        /// <summary>Makes a point of that name in the project's points.</summary>
+        public Brimeto.Vce.Coordinates.Point CreatePoint(string name) => Brimeto.Vce.Coordinates.Point.CreatePoint(project, name);
+
+        /// <summary>The first of the project's points with that name (the block it is looked for from does not narrow the search), or null.</summary>
+        public Brimeto.Vce.Coordinates.Point FindFirstPoint(string name, RawDataBlock block)
+            => Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(project).OfType<Brimeto.Vce.Coordinates.Point>().FirstOrDefault(p => p.Name == name);
     }
 }

@@ -22,5 +22,14 @@ namespace Brimeto.Vce.Data.RawData
         public void Process() => Processed = true;
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
         public RelatedObjectList RelatedObjects { get; } = new RelatedObjectList();
+
+        /// <summary>Adds a coordinate record of that point name to the block (its type is given by GUID: a coordinate record).</summary>
+        public RDPoint CreateRawDataCoordinate(string name, System.Guid type)
+        {
+            var record = Add<RDCoordinate>();
+            record.PointID = name;
+            Members.Add(record.SerialNumber);
+            return record;
+        }
     }
 }

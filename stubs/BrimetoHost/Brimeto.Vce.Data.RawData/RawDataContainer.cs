@@ -33,5 +33,8 @@ namespace Brimeto.Vce.Data.RawData
             if (point == null) return Enumerable.Empty<RDGenericObs>();
             return this.OfType<RDGenericObs>().Where(o => o.PointID == point.PointID).ToList();
         }
+
+        /// <summary>The project's point finder.</summary>
+        public PointManager PointManager => new PointManager(GetProject());
     }
 }

@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Data.RawData
         public IReadOnlyList<uint> SerialNumbers => serialNumbers;
 
         public void Add(uint serialNumber) => serialNumbers.Add(serialNumber);
+
+        /// <summary>Whether the member is recorded (by number or as itself).</summary>
+        public bool Contains(uint serialNumber) => serialNumbers.Contains(serialNumber) || this.Exists(s => s.SerialNumber == serialNumber);
     }
 }

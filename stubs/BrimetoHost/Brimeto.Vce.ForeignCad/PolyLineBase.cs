@@ -11,5 +11,10 @@ namespace Brimeto.Vce.ForeignCad
     {
         protected PolyLineBase(uint serialNumber) : base(serialNumber) { }
         public abstract int Count { get; }
+
+        /// <summary>A node of a polyline (the polyline's own node kind).</summary>
+        public class PolyLineNode : PolyLine.PolyLineNode
+        {
+        }
     }
 }

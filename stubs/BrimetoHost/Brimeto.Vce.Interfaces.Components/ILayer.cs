@@ -11,5 +11,10 @@ namespace Brimeto.Vce.Interfaces.Components
         string Name { get; }
         bool Visible { get; }
         Brimeto.Vce.Graphics.DisplayPriority Priority { get; }
+
+        System.Drawing.Color DefaultColor { get; set; }
+        bool Locked { get; set; }
+        uint LineStyle { get; set; }
+        bool Frozen { get; set; }
     }
 }
