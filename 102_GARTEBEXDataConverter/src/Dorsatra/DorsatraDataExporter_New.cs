@@ -627,8 +627,8 @@ namespace GARTEBEX.Data.Converter.Dorsatra
 
 		private bool SimaExport(Project currentProject, string targetPath, IEnumerable<uint> exportTargetSerialCollection)
 		{
-			ExportCmd exportCmd = new ExportCmd();
-			ExportCmd.SimaExportInputData input = new ExportCmd.SimaExportInputData(new DorsatraDataExporter.CollectionOfEntities(DorsatraDataExporter.FindDesiredEntity(currentProject, exportTargetSerialCollection)), false, false, null, false, new double[0])
+			Sima.ExportCmd exportCmd = new Sima.ExportCmd();
+			Sima.ExportCmd.SimaExportInputData input = new Sima.ExportCmd.SimaExportInputData(new DorsatraDataExporter.CollectionOfEntities(DorsatraDataExporter.FindDesiredEntity(currentProject, exportTargetSerialCollection)), false, false, null, false, new double[0])
 			{
 				SkipValidation = true
 			};

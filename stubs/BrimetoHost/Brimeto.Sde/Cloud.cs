@@ -72,5 +72,17 @@ namespace Brimeto.Sde
         {
             points = new SdeXYZ[0];
         }
+
+        /// <summary>The box round the cloud's points (empty size for no points).</summary>
+        public System.Windows.Media.Media3D.Rect3D BoundingBox
+        {
+            get
+            {
+                if (points.Count == 0)
+                    return new System.Windows.Media.Media3D.Rect3D(0, 0, 0, 0, 0, 0);
+                double minX = points.Min(p => p.X), minY = points.Min(p => p.Y), minZ = points.Min(p => p.Z);
+                return new System.Windows.Media.Media3D.Rect3D(minX, minY, minZ, points.Max(p => p.X) - minX, points.Max(p => p.Y) - minY, points.Max(p => p.Z) - minZ);
+            }
+        }
     }
 }

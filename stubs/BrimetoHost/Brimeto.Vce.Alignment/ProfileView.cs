@@ -89,5 +89,15 @@ namespace Brimeto.Vce.Alignment
             }
             return new SurfaceProfile { Line = profile };
         }
+
+        /// <summary>The project the view is in.</summary>
+        public Brimeto.Vce.Interfaces.Client.IProject HostingProject => GetProject();
+
+        /// <summary>A copy of the horizontal alignment's line; null when it has none.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => HorizontalAlignment?.ComputePolySeg();
+
+        /// <summary>The stations the alignment starts and ends at.</summary>
+        public double StartStation => HorizontalAlignment?.ReferenceStation ?? 0.0;
+        public double EndStation => StartStation + (HorizontalAlignment?.PolySeg?.Length() ?? 0.0);
 }
 }

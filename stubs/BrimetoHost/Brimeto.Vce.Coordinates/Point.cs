@@ -87,5 +87,8 @@ namespace Brimeto.Vce.Coordinates
 
         /// <summary>The serial number of the point's layer.</summary>
         public uint Layer { get; set; } = unchecked((uint)Brimeto.Vce.Core.Components.InvariantComponentIds.DefaultLayer);
+
+        /// <summary>Where the point is drawn: its position.</summary>
+        public Point3D AnchorPoint => Position;
 }
 }

@@ -87,5 +87,8 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public bool Contains(uint serialNumber) => concordance.Lookup(serialNumber) != null;
+
+        /// <summary>The project's name as shown: its file's name without folder and extension, else its name.</summary>
+        public string ProjectNiceName => string.IsNullOrEmpty(FileName) ? Name : System.IO.Path.GetFileNameWithoutExtension(FileName);
     }
 }

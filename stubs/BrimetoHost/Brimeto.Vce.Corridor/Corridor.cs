@@ -37,5 +37,8 @@ namespace Brimeto.Vce.Corridor
         public int Count => Members.Count;
 
         public System.Collections.IEnumerator GetEnumerator() => Members.GetEnumerator();
+
+        /// <summary>The serial number of the existing ground surface the corridor is built on (0: none).</summary>
+        public uint ExistingGroundSerialNumber { get; set; }
     }
 }

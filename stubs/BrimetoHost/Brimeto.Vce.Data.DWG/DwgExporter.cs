@@ -14,6 +14,16 @@ namespace Brimeto.Vce.Data.DWG
         public class DwgExportSettings : IExporterSettings
         {
             public DwgWriter.DwgVersions Version { get; set; } = DwgWriter.DwgVersions.ACAD24;
+
+            /// <summary>The drawing file, its units, the names layers get before and after theirs, the decimals kept, and whether blocks are exploded, points converted and lines flattened.</summary>
+            public string FileName { get; set; }
+            public Brimeto.Vce.Interfaces.Units.LinearType ExportUnit { get; set; } = Brimeto.Vce.Interfaces.Units.LinearType.Meter;
+            public string LayerPrefix { get; set; } = string.Empty;
+            public string LayerPostfix { get; set; } = string.Empty;
+            public DWGDecimalPrecisionEnum DecimalPrecision { get; set; } = DWGDecimalPrecisionEnum.Six;
+            public bool ExplodeBlock { get; set; }
+            public bool ConvertPoint { get; set; }
+            public bool Export2DLinework { get; set; }
         }
 
         public IExporterSettings Settings { get; set; } = new DwgExportSettings();
@@ -22,5 +32,8 @@ namespace Brimeto.Vce.Data.DWG
         {
             File.WriteAllLines(fileName, members.Select(m => m.SerialNumber + " " + m.GetType().Name));
         }
+
+        public void Export(IProject project, System.Collections.Generic.IEnumerable<ISnapIn> members, string fileName, bool showProgress)
+            => Export(project, members.ToArray(), fileName, showProgress);
     }
 }

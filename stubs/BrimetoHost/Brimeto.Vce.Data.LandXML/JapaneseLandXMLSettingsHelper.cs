@@ -15,8 +15,30 @@ namespace Brimeto.Vce.Data.LandXML
             public AlignmentSettings(ProfileView view)
             {
                 if (view != null && stored.TryGetValue(view, out AlignmentSettings kept))
+                {
                     AdditionalStations = new List<double>(kept.AdditionalStations);
+                    UseAdditionalStations = kept.UseAdditionalStations;
+                    DesignGmType = kept.DesignGmType;
+                    Side = kept.Side;
+                    Classification = kept.Classification;
+                    StationInterval = kept.StationInterval;
+                    TrafficVolume = kept.TrafficVolume;
+                    DesignSpeed = kept.DesignSpeed;
+                    IsSingleLane = kept.IsSingleLane;
+                }
             }
+
+            /// <summary>The design's kind (road, river, ...), its side, its classification, the distance between exported stations, and the road's traffic, speed and lanes.</summary>
+            public string DesignGmType { get; set; } = string.Empty;
+            public string Side { get; set; } = string.Empty;
+            public string Classification { get; set; } = string.Empty;
+            public double StationInterval { get; set; } = 20.0;
+            public string TrafficVolume { get; set; } = string.Empty;
+            public string DesignSpeed { get; set; } = string.Empty;
+            public bool IsSingleLane { get; set; }
+
+            /// <summary>Whether the additional stations are exported.</summary>
+            public bool UseAdditionalStations { get; set; }
 
             /// <summary>Stations exported besides the regular ones.</summary>
             public List<double> AdditionalStations { get; set; } = new List<double>();

@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.ForeignCad
 {
-    public class BlockReference : ViewableEntity, IPolyseg
+    public class BlockReference : LinearEntity, IPolyseg
     {
         public BlockReference(uint serialNumber)
             : base(serialNumber)
@@ -28,5 +28,8 @@ namespace Brimeto.Vce.ForeignCad
         public PolySeg ComputePolySeg(ICoordinateSystemDefinition csd) => FirstLine?.ComputePolySeg(csd);
 
         public PolySeg ComputeVerticalPolySeg() => FirstLine?.ComputeVerticalPolySeg();
+
+        /// <summary>Where the block is inserted.</summary>
+        public Brimeto.Vce.Geometry.Point3D Position { get; set; }
     }
 }

@@ -23,5 +23,18 @@ namespace Brimeto.Vce.ForeignCad
         public double ObliqueAngle { get; set; }
         public bool AddWhiteOut { get; set; }
         public double Rotation { get; set; }
+
+        /// <summary>The corners of the text's box (its width guessed from the longest line at the character height), turned by its rotation about the insertion point as the attachment places it.</summary>
+        public System.Collections.Generic.IEnumerable<Point3D> GetTextBoxBounds()
+        {
+            var lines = (TextString ?? string.Empty).Split('\n');
+            double width = System.Linq.Enumerable.Max(lines, l => l.Length) * Height * WidthFactor, height = lines.Length * Height;
+            string name = AttachPoint.ToString();
+            double left = name.EndsWith("Right") ? -width : name.EndsWith("Center") ? -width / 2 : 0.0;
+            double top = name.StartsWith("Bottom") ? height : name.StartsWith("Middle") ? height / 2 : 0.0;
+            double c = System.Math.Cos(Rotation), s = System.Math.Sin(Rotation);
+            foreach (var (x, y) in new[] { (left, top), (left + width, top), (left + width, top - height), (left, top - height) })
+                yield return new Point3D(Point0.X + x * c - y * s, Point0.Y + x * s + y * c, Point0.Z);
+        }
     }
 }

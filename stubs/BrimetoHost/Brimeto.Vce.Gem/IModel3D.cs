@@ -24,5 +24,7 @@ namespace Brimeto.Vce.Gem
         void GetTriangleDrapeLine(int triangleIndex, byte edge, ref bool isDrape, ref bool isBreak);
         void GetTriangleBreakLine(int triangleIndex, byte edge, ref bool isBreakDrape, ref bool isBreak, ref byte drapeVertex);
         void GetTriangleLeftCorner(int triangleIndex, byte edge, ref int leftCorner, ref byte rightCorner);
+        /// <summary>The corners of the box round the surface's vertices.</summary>
+        void GetLimits(out Brimeto.Vce.Geometry.Point3D minimum, out Brimeto.Vce.Geometry.Point3D maximum);
 }
 }

@@ -4,5 +4,8 @@ namespace Brimeto.Vce.Gem
     /// <summary>Computation settings of a surface model.</summary>
     public interface IModel3DCompSettings
     {
+        double HorzProximityTolerance { get; }
+        double VertProximityTolerance { get; }
+        double MaximumSegmentLength { get; }
     }
 }

@@ -67,5 +67,23 @@ namespace Brimeto.Vce.Gem
         {
             return classification == SurfaceClassification.f3DSurface ? "3D Surface" : classification.ToString();
         }
+
+        /// <summary>The corners of the box round the surface's vertices (undefined when it has none).</summary>
+        public void GetLimits(out Point3D minimum, out Point3D maximum)
+        {
+            if (Vertices.Count == 0)
+            {
+                minimum = maximum = Point3D.Undefined;
+                return;
+            }
+            minimum = new Point3D(Vertices.Min(v => v.X), Vertices.Min(v => v.Y), Vertices.Min(v => v.Z));
+            maximum = new Point3D(Vertices.Max(v => v.X), Vertices.Max(v => v.Y), Vertices.Max(v => v.Z));
+        }
+
+        /// <summary>Whether the surface has triangles.</summary>
+        public bool IsConstructed => Triangles.Count > 0;
+
+        /// <summary>How many triangles carry a material: every triangle of the stand-in's surfaces does.</summary>
+        public uint NumberOfTrianglesWithMaterial => (uint)Triangles.Count;
     }
 }

@@ -7,12 +7,16 @@ using Brimeto.Vce.Interfaces.Client;
 namespace Brimeto.Vce.Gem
 {
     /// <summary>A project's surface computation settings.</summary>
-    public class Model3DCompSettings
+    public class Model3DCompSettings : IModel3DCompSettings
     {
         private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IProject, Model3DCompSettings> settings = new System.Runtime.CompilerServices.ConditionalWeakTable<IProject, Model3DCompSettings>();
 
         public double MaximumSegmentLength { get; set; } = 1.0;
 
         public static Model3DCompSettings ProvideSettingsObject(IProject project) => settings.GetValue(project, p => new Model3DCompSettings());
+
+        /// <summary>How far a computed line may stray from the true curve, across and up (metres).</summary>
+        public double HorzProximityTolerance { get; set; } = 0.01;
+        public double VertProximityTolerance { get; set; } = 0.01;
     }
 }

@@ -338,5 +338,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             return false;
         }
+
+        /// <summary>Brings the line's extents up to date (the stand-in computes them when asked).</summary>
+        public void UpdateMinmax(bool force) { }
+
+        /// <summary>Splits segments longer than the maximum length (the line has no arcs for the offsets to matter).</summary>
+        public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical, bool keepNodes)
+            => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
 }
 }

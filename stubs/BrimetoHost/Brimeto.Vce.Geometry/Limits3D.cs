@@ -56,5 +56,7 @@ namespace Brimeto.Vce.Geometry
         };
 
         public object Clone() => new Limits3D(ptMin, ptMax);
+
+        public void ExpandToPoint(ref Point3D p) => Add(p);
     }
 }

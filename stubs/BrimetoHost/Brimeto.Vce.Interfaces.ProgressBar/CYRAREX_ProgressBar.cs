@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
             Progress = percent;
             return Cancelled;
         }
+
+        /// <summary>The bar as a progress target (it takes a percentage).</summary>
+        public static System.Action<int> ProgressBar => percent => SetProgress(percent);
     }
 }
