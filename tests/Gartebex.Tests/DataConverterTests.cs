@@ -159,5 +159,34 @@ namespace Gartebex.Tests
             Assert.Equal(ValidationResult.HardError, exporter.ValidateData(project, twoViews, out errors, out _));
             Assert.True(errors.Contains(SimaExport.SimaExportInputData.SelectionErrorKey));
         }
+    
+        [Fact]
+        public void DorsatraExportTakesCadMembersOfItsLayersAndGathersExtents()
+        {
+            var (project, points, view, ground) = Road();
+            var p1 = points.OfType<Point>().First(p => p.Name == "P1");
+            var p2 = points.OfType<Point>().First(p => p.Name == "P2");
+            p1.Layer = 5;
+            p2.Layer = 6;
+            var empty = project.GetMemberContainer(MandatoryContainers.WorldView).Add<Model3D>();
+            var exporter = new GARTEBEX.Data.Converter.Dorsatra.DorsatraDataExporter(project, folder, new Selection(p1, p2, view, ground), new uint[] { 5 });
+
+            Assert.True(exporter.IsTargetCadEntity(p1));
+            Assert.False(exporter.IsTargetCadEntity(p2));
+            Assert.True(exporter.IsTargetSIMAEntity(p2));
+            Assert.True(exporter.IsTargetRoadEntity(view));
+            Assert.True(exporter.IsTargetSurfaceEntity(ground));
+            Assert.False(exporter.IsTargetSurfaceEntity(empty));
+
+            exporter.AddSIMAEntity(p1);
+            exporter.AddSIMAEntity(p2);
+            exporter.AddRoadEntity(view);
+            exporter.AddSurfacEntity(ground);
+            Assert.Equal(new Point3D(1000.0, 2000.0, 10.0), exporter.PointExtents.ptMin);
+            Assert.Equal(new Point3D(1010.5, 2020.25, 11.5), exporter.PointExtents.ptMax);
+            Assert.Equal(0.0, exporter.RoadExtents.ptMin.X);
+            Assert.Equal(50.0, exporter.RoadExtents.ptMax.Y);
+            Assert.Equal(new Point3D(200, 200, 21), exporter.SurfaceExtents.ptMax);
+        }
     }
 }
