@@ -18,5 +18,6 @@ namespace Brimeto.Vce.Alignment.Parameters
         Right,
         LEFT = Left,
         RIGHT = Right,
+        None = NONE,
     }
 }

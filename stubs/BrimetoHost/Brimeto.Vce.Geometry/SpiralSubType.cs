@@ -12,5 +12,6 @@ namespace Brimeto.Vce.Geometry
         COSINE,
         BIQUADRATIC,
         Clothoid = CLOTHOID,
+        AASHTO,
     }
 }

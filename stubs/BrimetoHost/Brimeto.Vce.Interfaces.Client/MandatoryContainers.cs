@@ -46,5 +46,6 @@ namespace Brimeto.Vce.Interfaces.Client
         SelectionSetContainer = 17
         ,MandatoryContainersWorldview = WorldView,
         ALIGNMENTCONTAINERBASE = Alignments
+        ,PlanView = WorldView
     }
 }

@@ -1,5 +1,7 @@
-// Stand-in for Brimeto.Vce.Geometry.SpiralGeometry of the host application's SDK: a spiral placed at a point, starting in a direction and turning to one side.
-namespace Brimeto.Vce.Geometry
+// Stand-in for Brimeto.Vce.Alignment.SpiralGeometry of the host application's SDK: a spiral placed at a point, starting in a direction and turning to one side.
+using Brimeto.Vce.Geometry;
+
+namespace Brimeto.Vce.Alignment
 {
     public class SpiralGeometry : ISpiralGeometry
     {
