@@ -395,7 +395,7 @@ namespace GARTEBEX.Data.Converter {
 		//<param name="xElem">指定した開始要素</param>
 		//<param name="xName">属性の名前</param>
 		//<returns>指定の属性の値（存在しない場合はnull）</returns>
-        public static string GetAttributeValStr(this XElement xElem, string xName){
+        public static string GetAttributeValStr(XElement xElem, string xName){
 			try	{
                 if (ExistAttribute(xElem, xName)){
                     return MoveAttribute(xElem, xName).Value;

@@ -19,5 +19,9 @@ namespace Brimeto.Vce.Alignment.Parameters
         LEFT = Left,
         RIGHT = Right,
         None = NONE,
+        Cw = Clockwise,
+        Ccw = CounterClockwise,
+        Undefined = NONE,
+        UNKNOWN = NONE,
     }
 }

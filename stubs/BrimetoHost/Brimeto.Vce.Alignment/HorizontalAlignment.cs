@@ -100,5 +100,27 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>Drops every element: the alignment starts again from its reference location.</summary>
         public void RemoveAllSegments() => PolySeg = null;
+
+        /// <summary>How the alignment's geometry is defined.</summary>
+        public AlignmentGeometryType GeometryType { get; set; }
+
+        /// <summary>The alignment's station equations.</summary>
+        public IStationEquationTable StationTable { get; } = new StationEquationTable();
+
+        /// <summary>Adds a circular arc of the given length and radius (its turn is the length over the radius).</summary>
+        public void AppendArc(Brimeto.Vce.Alignment.Parameters.Bearing bearing, Brimeto.Vce.Alignment.Parameters.Distance length, Brimeto.Vce.Alignment.Parameters.ArcRadius radius, Brimeto.Vce.Alignment.Parameters.Direction direction)
+            => AppendArc(bearing, radius, new Brimeto.Vce.Alignment.Parameters.ArcDelta(Math.Abs(length.Value / radius.Value)), direction);
+
+        /// <summary>The curves where the cross-fall may change: each bend of the alignment's line (the stand-in's lines bend at their nodes, so each curve begins and ends there).</summary>
+        public System.Collections.Generic.IEnumerable<SuperelevationCandidate> GetSuperelevationCandidates()
+        {
+            var nodes = PolySeg == null ? new System.Collections.Generic.List<Brimeto.Vce.Geometry.PolySeg.Node.Node>() : System.Linq.Enumerable.ToList(PolySeg.Nodes());
+            for (int i = 1; i + 1 < nodes.Count; i++)
+            {
+                double a = Brimeto.Vce.Geometry.Line2D.Direction(nodes[i - 1].Point, nodes[i].Point), b = Brimeto.Vce.Geometry.Line2D.Direction(nodes[i].Point, nodes[i + 1].Point);
+                if (Math.Abs(Math.IEEERemainder(b - a, 2 * Math.PI)) > 1e-9)
+                    yield return new SuperelevationCandidate { BeginStationDistance = nodes[i].Station, EndStationDistance = nodes[i].Station };
+            }
+        }
     }
 }

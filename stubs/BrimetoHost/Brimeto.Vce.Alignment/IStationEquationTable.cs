@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Alignment
     {
         /// <summary>The station at a distance along the alignment.</summary>
         AlignmentStation DistanceToStation(double distance);
+
+        /// <summary>Adds an equation: from its distance on, stations count on from its station.</summary>
+        void AppendStationEquation(Brimeto.Vce.Alignment.Parameters.StationEquation equation);
     }
 }

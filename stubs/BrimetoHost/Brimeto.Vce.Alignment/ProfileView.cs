@@ -66,7 +66,7 @@ namespace Brimeto.Vce.Alignment
         public VerticalAlignment FindVertical() => VerticalAlignments.Count > 0 ? VerticalAlignments[0] : null;
 
         /// <summary>The view's station equations (the stand-in's alignments have none).</summary>
-        public IStationEquationTable StationTable => new StationEquationTable();
+        public IStationEquationTable StationTable => HorizontalAlignment?.StationTable ?? new StationEquationTable();
 
         /// <summary>The view's cross-section view, where one was made; null otherwise.</summary>
         public CrossSectionView GetXS_View()
@@ -99,5 +99,16 @@ namespace Brimeto.Vce.Alignment
         /// <summary>The stations the alignment starts and ends at.</summary>
         public double StartStation => HorizontalAlignment?.ReferenceStation ?? 0.0;
         public double EndStation => StartStation + (HorizontalAlignment?.PolySeg?.Length() ?? 0.0);
+
+        private Superelevation superelevation;
+
+        /// <summary>The view's superelevation: a new one, kept with the view.</summary>
+        public Superelevation CreateSuperelevation() => superelevation = new Superelevation();
+
+        /// <summary>The view's superelevation, or null.</summary>
+        public Superelevation GetSuperelevation() => superelevation;
+
+        /// <summary>The view's members: its vertical alignments.</summary>
+        public System.Collections.IEnumerator GetEnumerator() => VerticalAlignments.GetEnumerator();
 }
 }

@@ -1,8 +1,19 @@
-// Stand-in for the host application's station equation table: an alignment without station equations (the station is the distance).
+// Stand-in for the host application's station equation table: the station is the distance, until an equation restarts the count.
 namespace Brimeto.Vce.Alignment
 {
     public class StationEquationTable : IStationEquationTable
     {
-        public AlignmentStation DistanceToStation(double distance) => new AlignmentStation(distance, distance);
+        private readonly System.Collections.Generic.List<Brimeto.Vce.Alignment.Parameters.StationEquation> equations = new System.Collections.Generic.List<Brimeto.Vce.Alignment.Parameters.StationEquation>();
+
+        public AlignmentStation DistanceToStation(double distance)
+        {
+            Brimeto.Vce.Alignment.Parameters.StationEquation last = null;
+            foreach (var equation in equations)
+                if (equation.Distance <= distance && (last == null || equation.Distance >= last.Distance))
+                    last = equation;
+            return new AlignmentStation(last == null ? distance : last.StationAhead + (distance - last.Distance), distance);
+        }
+
+        public void AppendStationEquation(Brimeto.Vce.Alignment.Parameters.StationEquation equation) => equations.Add(equation);
     }
 }

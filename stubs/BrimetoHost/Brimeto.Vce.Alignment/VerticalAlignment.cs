@@ -66,5 +66,12 @@ namespace Brimeto.Vce.Alignment
                 return segments;
             }
         }
+
+        /// <summary>Adds an intersection point with a vertical curve of the given horizontal length through it.</summary>
+        public void AppendPIVC(Brimeto.Vce.Alignment.Parameters.HorizontalDistance station, Brimeto.Vce.Alignment.Parameters.Elevation elevation, Brimeto.Vce.Alignment.Parameters.HorizontalDistance curveLength)
+        {
+            AddPoint(station.Value, elevation.Value);
+            CurveLengths[station.Value] = curveLength.Value;
+        }
     }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>The container of what the views show.</summary>
-    public partial class WorldView : EntityContainerBase, Brimeto.Vce.Interfaces.Client.IWorldView
+    public partial class WorldView : ComponentMemberContainer, Brimeto.Vce.Interfaces.Client.IWorldView
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
         public LineMarkingSettings LineMarkingSettings { get; } = new LineMarkingSettings();

@@ -30,11 +30,11 @@ namespace GARTEBEX.Data.Converter.RoadGm.Schemer
 			get 
 			{
 				if (Direction == DirectionType.Ccw)
-					return Direction.LEFT;
+					return Brimeto.Vce.Alignment.Parameters.Direction.LEFT;
 				else if (Direction == DirectionType.Cw)
-					return Direction.RIGHT;
+					return Brimeto.Vce.Alignment.Parameters.Direction.RIGHT;
 				else
-					return Direction.UNKNOWN;
+					return Brimeto.Vce.Alignment.Parameters.Direction.UNKNOWN;
 			}
 		}
 		/// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using GARTEBEX.Data.Converter.RoadGm.Schemer;
-using GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4;
 
 namespace GARTEBEX.Data.Converter.RoadGm.Schemer
 {
