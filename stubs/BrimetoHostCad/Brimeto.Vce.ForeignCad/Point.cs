@@ -4,7 +4,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD point.</summary>
-    public class Point : ViewableEntity
+    public class Point : ViewEntityWithExtrusion
     {
         public Point(uint serialNumber) : base(serialNumber) { }
 
