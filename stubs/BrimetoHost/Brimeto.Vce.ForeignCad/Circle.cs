@@ -1,22 +1,22 @@
-// Stand-in for Brimeto.Vce.ForeignCad.Circle of the host application's SDK: a CAD circle, made from the data an importer gathers.
+// Stand-in for Brimeto.Vce.ForeignCad.Circle of the host application's SDK: a CAD circle.
 using Brimeto.Vce.Geometry;
-using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.ForeignCad
 {
+    /// <summary>A CAD circle: centre, radius and the normal of its plane.</summary>
     public class Circle : ViewableEntity
     {
         public Circle(uint serialNumber) : base(serialNumber) { }
-
-        public Point3D Center { get; set; }
+        public Point3D CenterPoint { get; set; }
         public double Radius { get; set; }
-        public Vector3D Normal { get; set; }
-        public double Thickness { get; set; }
+        public Vector3D Normal { get; set; } = Vector3D.ZAxis;
         public uint LineStyle { get; set; }
+
+        public double Thickness { get; set; }
         public double LineTypeScale { get; set; }
         public int Weight { get; set; }
 
-        /// <summary>What a circle is made from.</summary>
+        /// <summary>What a circle is made from (an importer gathers it).</summary>
         public class CircleData
         {
             public string m_Name;
@@ -32,7 +32,7 @@ namespace Brimeto.Vce.ForeignCad
             public double m_Radius;
 
             /// <summary>Makes the circle in the container.</summary>
-            public Circle CreateEntity(IMemberManagement container)
+            public Circle CreateEntity(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
             {
                 var circle = (Circle)container.Add(typeof(Circle).GUID);
                 circle.Name = m_Name;
@@ -44,7 +44,7 @@ namespace Brimeto.Vce.ForeignCad
                 circle.LineStyle = m_LineStyle;
                 circle.LineTypeScale = m_LineTypeScale;
                 circle.Weight = m_Weight;
-                circle.Center = m_CenterPoint;
+                circle.CenterPoint = m_CenterPoint;
                 circle.Radius = m_Radius;
                 return circle;
             }

@@ -43,9 +43,13 @@ namespace Brimeto.Vce.Interfaces.Client
         ProjectVariables = 14,
         ProjectVariablesContainer = 15,
         RootLayerContainer = 16,
-        SelectionSetContainer = 17
-        ,MandatoryContainersWorldview = WorldView,
-        ALIGNMENTCONTAINERBASE = Alignments
-        ,PlanView = WorldView
+        SelectionSetContainer = 17,
+        /// <summary>What the views are set up with (the project's points among them): the world view.</summary>
+        ViewSetup = WorldView,
+        SelectionSets = SelectionSetContainer,
+        ModelSpace = WorldView,
+        MandatoryContainersWorldview = WorldView,
+        ALIGNMENTCONTAINERBASE = Alignments,
+        PlanView = WorldView
     }
 }

@@ -49,6 +49,8 @@ namespace Brimeto.Vce.Interfaces.Units
         decimalInches = Inch,
         decimalMeters = Meter,
         millimeters = Millimeter,
-        Surface = 200,
+        Pixel = 200,
+        DefaultDisplay = Display,
+        Surface = 201,
     }
 }
