@@ -1,8 +1,8 @@
 namespace GARTEBEX.Data.Converter.Sima
 {
     /// <summary>
-    /// Where imported cross sections go: the alignment picked in the settings (its template
-    /// points) or the alignment found from the route.
+    /// Where imported cross sections go: the alignment of their route (TEMPLATEPOINTS) or the alignment picked in
+    /// the settings (AUTOMATIC: the settings open the alignment picker only for it).
     /// </summary>
     public enum ConnectionMethod
     {
