@@ -19,7 +19,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Fail,
         WarningOkCancelFail,
         Yes,
-        Error
-        ,Warning
+        Error,
+        Ok,
+        Warning
     }
 }
