@@ -18,5 +18,10 @@ namespace Brimeto.Vce.Alignment.Parameters
         Right,
         LEFT = Left,
         RIGHT = Right,
+        None = NONE,
+        Cw = Clockwise,
+        Ccw = CounterClockwise,
+        Undefined = NONE,
+        UNKNOWN = NONE,
     }
 }

@@ -47,6 +47,9 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>What the views are set up with (the project's points among them): the world view.</summary>
         ViewSetup = WorldView,
         SelectionSets = SelectionSetContainer,
-        ModelSpace = WorldView
+        ModelSpace = WorldView,
+        MandatoryContainersWorldview = WorldView,
+        ALIGNMENTCONTAINERBASE = Alignments,
+        PlanView = WorldView
     }
 }
