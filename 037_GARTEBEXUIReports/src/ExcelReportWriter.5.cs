@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using Drawing = DocumentFormat.OpenXml.Spreadsheet.Drawing;
 using Path = System.IO.Path;
+using Position = DocumentFormat.OpenXml.Drawing.Spreadsheet.Position;
 using BlipFill = DocumentFormat.OpenXml.Drawing.Spreadsheet.BlipFill;
 using NonVisualDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualDrawingProperties;
 using NonVisualPictureDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualPictureDrawingProperties;
@@ -42,15 +43,15 @@ namespace GARTEBEX.UI.Reports
             DrawingsPart d;
             ImagePart i;
             WorksheetDrawing w;
-            if (ia.DrawingsPart == null)
+            if (mCurReportWsp.DrawingsPart == null)
             {
-                d = ia.AddNewPart<DrawingsPart>();
-                i = d.AddImagePart(partType, ia.GetIdOfPart(d));
+                d = mCurReportWsp.AddNewPart<DrawingsPart>();
+                i = d.AddImagePart(partType, mCurReportWsp.GetIdOfPart(d));
                 w = new WorksheetDrawing();
             }
             else
             {
-                d = ia.DrawingsPart;
+                d = mCurReportWsp.DrawingsPart;
                 i = d.AddImagePart(partType);
                 d.CreateRelationshipToPart(i);
                 w = d.WorksheetDrawing;
@@ -67,7 +68,7 @@ namespace GARTEBEX.UI.Reports
             {
                 Drawing dr = new Drawing();
                 dr.Id = d.GetIdOfPart(i);
-                ia.Worksheet.Append(dr);
+                mCurReportWsp.Worksheet.Append(dr);
             }
 
             NonVisualDrawingProperties nvdp =
@@ -148,23 +149,23 @@ namespace GARTEBEX.UI.Reports
 
         public void SetReportValue(int field, string value)
         {
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int row = (id * hx);
-            string reference = GetReferenceName(data.Cell, row);
+            FieldData data = formulaFields[field];
+            int row = (mCurReportNumber * mOneReportRowCount);
+            string reference = OffsetCellReference(data.Cell, row);
 
-            Cell updateCell = ia.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
+            Cell updateCell = mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
                 r.CellReference == reference);
             if (updateCell == null)
             {
-                updateCell = CreateCell(data.Cell);
+                updateCell = xlsGetCell(data.Cell);
             }
             if (updateCell != null)
             {
@@ -175,19 +176,19 @@ namespace GARTEBEX.UI.Reports
 
         public void SetReportValueWithNewCell(int field, string value, ref Row row, CellValues type= CellValues.String)
         {
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int rowNum = (id * hx);
-            string reference = GetReferenceName(data.Cell, rowNum);
+            FieldData data = formulaFields[field];
+            int rowNum = (mCurReportNumber * mOneReportRowCount);
+            string reference = OffsetCellReference(data.Cell, rowNum);
 
-            Cell updateCell = CreateCell(ref row, data.Cell);
+            Cell updateCell = xlsGetCell(ref row, data.Cell);
 
             updateCell.CellValue = new CellValue(value);
             updateCell.DataType = type;
@@ -199,23 +200,23 @@ namespace GARTEBEX.UI.Reports
             {
                 return;
             }
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int row = (id * hx);
-            string reference = GetReferenceName(data.Cell, row);
+            FieldData data = formulaFields[field];
+            int row = (mCurReportNumber * mOneReportRowCount);
+            string reference = OffsetCellReference(data.Cell, row);
 
-            Cell updateCell = ia.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
+            Cell updateCell = mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault(r =>
                 r.CellReference == reference);
             if (updateCell == null)
             {
-                updateCell = CreateCell(data.Cell);
+                updateCell = xlsGetCell(data.Cell);
             }
             if (updateCell != null)
             {
@@ -230,19 +231,19 @@ namespace GARTEBEX.UI.Reports
             {
                 return;
             }
-            if (hv.ContainsKey(field) == false)
+            if (formulaFields.ContainsKey(field) == false)
             {
                 return;
             }
-            if (ie)
+            if (mNeedToPrepareNewSheet)
             {
                 PrepareNewSheet(true, true);
             }
-            FieldData data = hv[field];
-            int rowNum = (id * hx);
-            string reference = GetReferenceName(data.Cell, rowNum);
+            FieldData data = formulaFields[field];
+            int rowNum = (mCurReportNumber * mOneReportRowCount);
+            string reference = OffsetCellReference(data.Cell, rowNum);
 
-            Cell updateCell = CreateCell(ref row, data.Cell);
+            Cell updateCell = xlsGetCell(ref row, data.Cell);
 
             updateCell.CellValue = new CellValue(value.ToString());
             updateCell.DataType = CellValues.Number;
@@ -250,50 +251,50 @@ namespace GARTEBEX.UI.Reports
 
         public void NextReport()
         {
-            id++;
+            mCurReportNumber++;
 
-            if (id == hw)
+            if (mCurReportNumber == mMaxReportCount)
             {
-                id = 0;
-                ie = true;
+                mCurReportNumber = 0;
+                mNeedToPrepareNewSheet = true;
             }
         }
 
         public void RemoveFirstSheet()
         {
-            if (hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().Count() > 0)
+            if (mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.Elements<Sheet>().Count() > 0)
             {
-                Sheet sheetToRemove = hy.WorkbookPart.Workbook.Sheets.Elements<Sheet>().First();
+                Sheet sheetToRemove = mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.Elements<Sheet>().First();
                 UInt32Value sheetIdToRemove = sheetToRemove.SheetId;
-                OpenXmlPart sheetPart = hy.WorkbookPart.GetPartById(sheetToRemove.Id);
-                hy.WorkbookPart.DeletePart(sheetPart);
-                hy.WorkbookPart.Workbook.Sheets.RemoveChild<Sheet>(sheetToRemove);
+                OpenXmlPart sheetPart = mSpreadsheetDocument.WorkbookPart.GetPartById(sheetToRemove.Id);
+                mSpreadsheetDocument.WorkbookPart.DeletePart(sheetPart);
+                mSpreadsheetDocument.WorkbookPart.Workbook.Sheets.RemoveChild<Sheet>(sheetToRemove);
 
-                CalculationChain cChain = hy.WorkbookPart.CalculationChainPart?.CalculationChain;
-                RemoveChildCalculationChainEntries(cChain, sheetIdToRemove);
+                CalculationChain cChain = mSpreadsheetDocument.WorkbookPart.CalculationChainPart?.CalculationChain;
+                RemoveFromCalculationChain(cChain, sheetIdToRemove);
             }
         }
 
         public void MergeCells(string c1, int r1, string c2, int r2)
         {
-            if (ib == null)
+            if (mCurReportMerges == null)
             {
-                ib = ia.Worksheet.Elements<MergeCells>().FirstOrDefault();
-                if (ib == null)
+                mCurReportMerges = mCurReportWsp.Worksheet.Elements<MergeCells>().FirstOrDefault();
+                if (mCurReportMerges == null)
                 {
-                    ib = new MergeCells();
+                    mCurReportMerges = new MergeCells();
 
                     // Insert a MergeCells object into the specified position.
-                    ia.Worksheet.InsertAfter(ib, ia.Worksheet.Elements<SheetData>().First());
+                    mCurReportWsp.Worksheet.InsertAfter(mCurReportMerges, mCurReportWsp.Worksheet.Elements<SheetData>().First());
                 }
             }
 
             var ct = new MergeCell();
             //strings like "A1:D9"
-            ct.Reference = new StringValue(GetCellAddressString(c1, r1) + ":" + GetCellAddressString(c2, r2));
+            ct.Reference = new StringValue(CreateCellReference(c1, r1) + ":" + CreateCellReference(c2, r2));
 
             // Append this merge cell reference to the parent MergeCells collection.
-            ib.Append(ct);
+            mCurReportMerges.Append(ct);
         }
     }
 }

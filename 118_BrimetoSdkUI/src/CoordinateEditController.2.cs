@@ -84,7 +84,7 @@ namespace Brimeto.Sdk.UI
             }
             // Observers receive every mouse-up first. Input continues only when no button flag is
             // set and Control is not the sole modifier.
-            if (e.Button != eMouseButtons.None || sendingView.VceModifierKeys == ModifierKeys.Control)
+            if (e.Button != eMouseButtons.None || sendingView.VceModifierKeys == VceModifierKeys.Control)
             {
                 return;
             }
@@ -120,7 +120,7 @@ namespace Brimeto.Sdk.UI
                     return;
                 }
                 Point3D position = obj.Position;
-                v(viewContainer, position, InputMethod.Graphical);
+                FormatResultsAndLeaveControl(viewContainer, position, InputMethod.Graphical);
                 return;
             }
             else if (this.IsStationView(sendingView))
@@ -144,7 +144,7 @@ namespace Brimeto.Sdk.UI
                         this.FormatResultsAndLeaveControl(viewContainer, point3D, InputMethod.Graphical);
                         return;
                     }
-                    this.al(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
+                    this.SetStatusMessage(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
                     return;
                 }
                 else
@@ -156,7 +156,7 @@ namespace Brimeto.Sdk.UI
                     // On a miss after the second click, the fixed position (-10, -10) is still
                     // passed on before the error is shown.
                     this.FormatResultsAndLeaveControl(viewContainer, new Point3D(-10.0, -10.0), InputMethod.Graphical);
-                    this.al(ControllerStrings.CoordinateEditor_NoImageInSearchWindowError);
+                    this.SetStatusMessage(ControllerStrings.CoordinateEditor_NoImageInSearchWindowError);
                     return;
                 }
             }
@@ -295,7 +295,7 @@ namespace Brimeto.Sdk.UI
             SnapMode snapMode = SnapMode.Never;
             uint num = 0;
             // Only releases that include Button1 are treated as point input.
-            if ((e.Buttons & eDigitizerButtons.Button1) == 0)
+            if ((e.Buttons & DigitizerButtons.Pick) == 0)
             {
                 return;
             }

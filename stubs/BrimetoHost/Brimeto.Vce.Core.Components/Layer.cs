@@ -6,7 +6,7 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.Core.Components
 {
-    public class Layer : EntityBase
+    public class Layer : EntityBase, Brimeto.Vce.Interfaces.Components.ILayer
     {
         public Layer(uint serialNumber) : base(serialNumber) { }
         public bool Visible { get; set; } = true;
@@ -15,13 +15,20 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>A protected layer is one the takeoff defined; a locked one can't be changed.</summary>
         public bool Protected { get; set; }
         public bool IsProtected => Protected;
-        public bool Locked { get; set; }
-        /// <summary>The serial number of the layer's line style, and the colour its members take by default.</summary>
-        public uint LineStyle { get; set; }
-        public System.Drawing.Color DefaultColor { get; set; } = System.Drawing.Color.White;
         /// <summary>The project's members drawn on this layer.</summary>
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn[] Members =>
             ((Concordance as Brimeto.Vce.Core.Concordance)?.All ?? Enumerable.Empty<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>())
                 .Where(m => m is Brimeto.Vce.Interfaces.SnapIn.IViewMember v && v.Layer == SerialNumber).ToArray();
+
+        public Brimeto.Vce.Graphics.DisplayPriority Priority { get; set; }
+
+        /// <summary>The colour members on the layer are drawn in by default.</summary>
+        public System.Drawing.Color DefaultColor { get => Color; set => Color = value; }
+
+        public bool Locked { get; set; }
+        public bool Frozen { get; set; }
+
+        /// <summary>The serial number of the layer's line style.</summary>
+        public uint LineStyle { get; set; }
     }
 }

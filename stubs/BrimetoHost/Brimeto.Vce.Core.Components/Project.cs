@@ -92,7 +92,7 @@ namespace Brimeto.Vce.Core.Components
 
         public bool Contains(uint serialNumber) => concordance.Lookup(serialNumber) != null;
 
-        /// <summary>The project's name as it is shown.</summary>
-        public string ProjectNiceName => Name;
+        /// <summary>The project's name as shown: its file's name without folder and extension, else its name.</summary>
+        public string ProjectNiceName => string.IsNullOrEmpty(FileName) ? Name : System.IO.Path.GetFileNameWithoutExtension(FileName);
     }
 }

@@ -27,5 +27,6 @@ namespace Brimeto.Vce.Core
         Major,
         Minor,
         Method,
+        AddinOrSystem,
     }
 }

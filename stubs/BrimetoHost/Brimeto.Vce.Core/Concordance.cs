@@ -47,5 +47,7 @@ namespace Brimeto.Vce.Core
         /// <summary>Makes a member found under a fixed serial number too (the mandatory containers are found under their
         /// container number, as callers look them up).</summary>
         public void RegisterAs(uint serialNumber, ISnapIn snapIn) => members[serialNumber] = snapIn;
+    
+        public void Add(ISnapIn snapIn) => Register(snapIn);
     }
 }

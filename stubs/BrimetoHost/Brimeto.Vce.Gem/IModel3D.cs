@@ -31,5 +31,7 @@ namespace Brimeto.Vce.Gem
         /// <summary>What a pick searches, and picking through it.</summary>
         object GetLocator();
         bool PickSurface(object locator, Brimeto.Vce.Geometry.Point3D position, ref Brimeto.Vce.Geometry.Primitive primitive, ref int triangleIndex, ref byte vertex, ref Brimeto.Vce.Geometry.Point3D surfacePoint);
+        /// <summary>The corners of the box round the surface's vertices.</summary>
+        void GetLimits(out Brimeto.Vce.Geometry.Point3D minimum, out Brimeto.Vce.Geometry.Point3D maximum);
 }
 }

@@ -18,8 +18,6 @@ namespace Brimeto.Vce.Gem
         /// <summary>The triangles flagged (as inside an area of interest, for one).</summary>
         public HashSet<int> FlaggedTriangles { get; } = new HashSet<int>();
 
-        public bool IsConstructed => Triangles.Count > 0;
-
         /// <summary>Builds the triangles from the vertices (Delaunay, in plan) when there are none yet.</summary>
         public void ConstructSurface()
         {

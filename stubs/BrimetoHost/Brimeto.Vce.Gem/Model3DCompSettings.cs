@@ -15,9 +15,10 @@ namespace Brimeto.Vce.Gem
 
         public static Model3DCompSettings ProvideSettingsObject(IProject project) => settings.GetValue(project, p => new Model3DCompSettings());
 
-        public double HorzProximityTolerance { get; set; } = 0.001;
-        public double VertProximityTolerance { get; set; } = 0.001;
         /// <summary>Triangles of a smaller plan area than this are taken as having none.</summary>
         public double ZeroAreaTolerance { get; set; } = 1e-8;
+        /// <summary>How far a computed line may stray from the true curve, across and up (metres).</summary>
+        public double HorzProximityTolerance { get; set; } = 0.01;
+        public double VertProximityTolerance { get; set; } = 0.01;
     }
 }

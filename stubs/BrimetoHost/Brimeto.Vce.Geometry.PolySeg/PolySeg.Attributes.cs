@@ -60,11 +60,6 @@ namespace Brimeto.Vce.Geometry.PolySeg
             UserDefinedAttributes = new List<object>(other?.UserDefinedAttributes ?? new List<object>());
         }
 
-        /// <summary>Brings the line's extents up to date; they are worked out from the nodes whenever asked, so there is nothing to keep.</summary>
-        public void UpdateMinmax(bool recompute)
-        {
-        }
-
         /// <summary>Lengthens an open line at both ends by the distance, along its end segments (in plan; heights kept).</summary>
         public void Extend(double distance)
         {
@@ -79,9 +74,6 @@ namespace Brimeto.Vce.Geometry.PolySeg
             double dx = to.X - from.X, dy = to.Y - from.Y, length = Math.Sqrt(dx * dx + dy * dy);
             return length == 0 ? to : new Point3D(to.X + dx / length * distance, to.Y + dy / length * distance, to.Z);
         }
-
-        /// <summary>The station the line starts at.</summary>
-        public double BeginStation => Points.Count > 0 ? StationAt(0) : 0.0;
 
         /// <summary>Closes the line back to its first node (nothing when it is closed already or has under three nodes).</summary>
         public void Close()

@@ -83,5 +83,6 @@ namespace Brimeto.Vce.Geometry
                 return IntersectXYEnum.contains;
             return IntersectXYEnum.overlap;
         }
+        public void ExpandToPoint(ref Point3D p) => Add(p);
     }
 }

@@ -54,6 +54,9 @@ namespace Brimeto.Vce.Interfaces.Client
         Viewable = WorldView,
         /// <summary>The user selections live with the selection sets; the takeoff's site improvements have a container of their own.</summary>
         UserSelection = SelectionSetContainer,
-        SiteImprovements = 18
+        SiteImprovements = 18,
+        MandatoryContainersWorldview = WorldView,
+        ALIGNMENTCONTAINERBASE = Alignments,
+        PlanView = WorldView
     }
 }
