@@ -1,0 +1,13 @@
+// 089's own missing tolerances, named by the earthwork summary's callers: values under them in magnitude count as zero.
+// They take the summary's own value tolerance (EarthworkSummaryData.9's 1e-6).
+namespace Takeoff.Reports
+{
+    public static class Constants
+    {
+        public const double TOLERANCE = 1e-6;
+
+        public const double Z_TOLERANCE = 1e-6;
+
+        public const double MinimumNonZeroVolume = 1e-6;
+    }
+}
