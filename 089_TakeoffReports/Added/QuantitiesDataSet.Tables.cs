@@ -1967,11 +1967,11 @@ namespace Takeoff.Reports {
             private void InitClass() {
                 this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnShrinkage = new DataColumn("Shrinkage", typeof(double), null, MappingType.Element);
+                this.columnShrinkage = new DataColumn("Shrinkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnShrinkage);
-                this.columnBulkage = new DataColumn("Bulkage", typeof(double), null, MappingType.Element);
+                this.columnBulkage = new DataColumn("Bulkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBulkage);
-                this.columnCompaction = new DataColumn("Compaction", typeof(double), null, MappingType.Element);
+                this.columnCompaction = new DataColumn("Compaction", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCompaction);
                 this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
@@ -2012,10 +2012,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableEarthenMaterials.NameColumn] = value; }
             }
-            public double Shrinkage {
+            public string Shrinkage {
                 get {
                     try {
-                        return (double)this[this.tableEarthenMaterials.ShrinkageColumn];
+                        return (string)this[this.tableEarthenMaterials.ShrinkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Shrinkage' in table 'EarthenMaterials' is DBNull.", e);
@@ -2023,10 +2023,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableEarthenMaterials.ShrinkageColumn] = value; }
             }
-            public double Bulkage {
+            public string Bulkage {
                 get {
                     try {
-                        return (double)this[this.tableEarthenMaterials.BulkageColumn];
+                        return (string)this[this.tableEarthenMaterials.BulkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Bulkage' in table 'EarthenMaterials' is DBNull.", e);
@@ -2034,10 +2034,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableEarthenMaterials.BulkageColumn] = value; }
             }
-            public double Compaction {
+            public string Compaction {
                 get {
                     try {
-                        return (double)this[this.tableEarthenMaterials.CompactionColumn];
+                        return (string)this[this.tableEarthenMaterials.CompactionColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Compaction' in table 'EarthenMaterials' is DBNull.", e);
@@ -3875,11 +3875,11 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnType);
                 this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnShrinkage = new DataColumn("Shrinkage", typeof(double), null, MappingType.Element);
+                this.columnShrinkage = new DataColumn("Shrinkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnShrinkage);
-                this.columnBulkage = new DataColumn("Bulkage", typeof(double), null, MappingType.Element);
+                this.columnBulkage = new DataColumn("Bulkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBulkage);
-                this.columnCompaction = new DataColumn("Compaction", typeof(double), null, MappingType.Element);
+                this.columnCompaction = new DataColumn("Compaction", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCompaction);
             }
             public TopsoilMaterialsRow NewTopsoilMaterialsRow() => (TopsoilMaterialsRow)this.NewRow();
@@ -3929,10 +3929,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTopsoilMaterials.NameColumn] = value; }
             }
-            public double Shrinkage {
+            public string Shrinkage {
                 get {
                     try {
-                        return (double)this[this.tableTopsoilMaterials.ShrinkageColumn];
+                        return (string)this[this.tableTopsoilMaterials.ShrinkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Shrinkage' in table 'TopsoilMaterials' is DBNull.", e);
@@ -3940,10 +3940,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTopsoilMaterials.ShrinkageColumn] = value; }
             }
-            public double Bulkage {
+            public string Bulkage {
                 get {
                     try {
-                        return (double)this[this.tableTopsoilMaterials.BulkageColumn];
+                        return (string)this[this.tableTopsoilMaterials.BulkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Bulkage' in table 'TopsoilMaterials' is DBNull.", e);
@@ -3951,10 +3951,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTopsoilMaterials.BulkageColumn] = value; }
             }
-            public double Compaction {
+            public string Compaction {
                 get {
                     try {
-                        return (double)this[this.tableTopsoilMaterials.CompactionColumn];
+                        return (string)this[this.tableTopsoilMaterials.CompactionColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Compaction' in table 'TopsoilMaterials' is DBNull.", e);
