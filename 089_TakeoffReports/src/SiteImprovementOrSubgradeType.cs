@@ -11,6 +11,17 @@ namespace Takeoff.Reports
         Total,
         SiteImprovement,
         Subgrade,
-        MaterialCategory
+        MaterialCategory,
+        // The row kinds the other report writers name.
+        Material,
+        ActualDisplay,
+        FriendlyName,
+        AoiStart,
+        AOITotal,
+        SiteImprovementStart,
+        SiteImprovementContd,
+        SiteImprovementTotal,
+        SubgradeContd,
+        Surface
     }
 }

@@ -119,5 +119,8 @@ namespace Brimeto.Vce.Alignment.Linestring
             line = new PolySegLine();
             for (int i = 0; i + 2 < xyz.Length; i += 3) line.Add(new Point3D(xyz[i], xyz[i + 1], xyz[i + 2]));
         }
+
+        /// <summary>The name a new line string gets.</summary>
+        public static string DefaultName => "Linestring";
     }
 }

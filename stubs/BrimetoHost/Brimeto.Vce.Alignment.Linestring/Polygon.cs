@@ -9,5 +9,12 @@ namespace Brimeto.Vce.Alignment.Linestring
     public class Polygon : Linestring
     {
         public Polygon(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>How the polygon is drawn: its line style scale, whether it is closed (none is closed by its type here), whether its sides run down to the ground, its fill.</summary>
+        public double LineTypeScale { get; set; } = 1.0;
+        public bool IsAlwaysClosed => false;
+        public bool Closed { get; set; } = true;
+        public bool ExtendVertical { get; set; }
+        public System.Drawing.Color FillColor { get; set; } = System.Drawing.Color.White;
     }
 }

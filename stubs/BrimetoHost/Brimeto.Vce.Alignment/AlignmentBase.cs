@@ -6,5 +6,9 @@ namespace Brimeto.Vce.Alignment
     public abstract class AlignmentBase : EntityBase
     {
         protected AlignmentBase(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The colour and line style scale new lines are drawn with.</summary>
+        public static System.Drawing.Color DefaultColor => System.Drawing.Color.White;
+        public static double DefaultLinestyleScale => 1.0;
     }
 }

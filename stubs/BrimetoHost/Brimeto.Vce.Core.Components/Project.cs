@@ -94,5 +94,10 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The project's name as shown: its file's name without folder and extension, else its name.</summary>
         public string ProjectNiceName => string.IsNullOrEmpty(FileName) ? Name : System.IO.Path.GetFileNameWithoutExtension(FileName);
+
+        /// <summary>The project's three comment lines (as its properties show them).</summary>
+        public string Comment1 { get; set; }
+        public string Comment2 { get; set; }
+        public string Comment3 { get; set; }
     }
 }

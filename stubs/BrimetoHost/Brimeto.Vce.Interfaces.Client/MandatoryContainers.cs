@@ -57,6 +57,9 @@ namespace Brimeto.Vce.Interfaces.Client
         SiteImprovements = 18,
         MandatoryContainersWorldview = WorldView,
         ALIGNMENTCONTAINERBASE = Alignments,
-        PlanView = WorldView
+        PlanView = WorldView,
+        /// <summary>Polygons and other general members live in the world view.</summary>
+        Polygons = WorldView,
+        General = WorldView
     }
 }

@@ -29,5 +29,8 @@ namespace Brimeto.Vce.Units
 
         /// <summary>The unit's short name.</summary>
         public string Name => GetSuffix(SuffixIndex);
+
+        /// <summary>The unit's abbreviation: its first suffix.</summary>
+        public string Abbreviation => GetSuffix(0);
     }
 }
