@@ -75,5 +75,11 @@ namespace Brimeto.Vce.Core.UnitServices
                     if (t.EndsWith(unit.GetSuffix(i), StringComparison.OrdinalIgnoreCase)) foundUnit = unit.Type;
             return Convert(v, foundUnit, resultUnit);
         }
+
+        /// <summary>The decimals areas are written with (one setting for every unit).</summary>
+        public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, AreaType type) => Decimals;
+
+        /// <summary>The unit land areas are shown in beside the display unit.</summary>
+        public AreaType AlternateDisplayType { get; set; } = AreaType.Hectare;
     }
 }

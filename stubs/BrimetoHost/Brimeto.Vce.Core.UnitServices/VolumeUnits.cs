@@ -68,5 +68,8 @@ namespace Brimeto.Vce.Core.UnitServices
                     if (t.EndsWith(unit.GetSuffix(i), System.StringComparison.OrdinalIgnoreCase)) foundUnit = unit.Type;
             return Convert(v, foundUnit, resultUnit);
         }
+
+        /// <summary>The decimals volumes are written with (one setting for every unit).</summary>
+        public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, VolumeType type) => Decimals;
     }
 }

@@ -40,6 +40,7 @@ namespace Brimeto.Vce.Interfaces.Units
         YXZ,
         YXZCts,
         ZEN,
-        ZNE
+        ZNE,
+        Easting_Northing = EastNorth
     }
 }

@@ -28,5 +28,12 @@ namespace Brimeto.Vce.Units
         public int SuffixIndex { get; set; }
         public string Abbreviation => suffixes[0];
         public string GetSuffix(int index) => index >= 0 && index < suffixes.Length ? suffixes[index] : suffixes[0];
+
+        /// <summary>Square meters in this unit, and this unit in square meters.</summary>
+        public double FromSquareMeters(double squareMeters) => squareMeters / Brimeto.Vce.Core.UnitServices.AreaUnits.SquareMetersPer(Type);
+        public double ToSquareMeters(double value) => value * Brimeto.Vce.Core.UnitServices.AreaUnits.SquareMetersPer(Type);
+
+        /// <summary>The decimals values in this unit are written with.</summary>
+        public int NumberOfDecimals { get; set; } = 3;
     }
 }

@@ -101,5 +101,8 @@ namespace Brimeto.Vce.Units
 
         /// <summary>The display settings of one coordinate component.</summary>
         public CoordinateUnit Find(CoordinateType type) => new CoordinateUnit(type, linear.Decimals);
+
+        /// <summary>The decimals coordinates are written with: the length unit's.</summary>
+        public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, CoordinateOrder order) => linear.Decimals;
     }
 }
