@@ -10,6 +10,9 @@ namespace Takeoff.Reports
         /// </summary>
         OK,
         NoLayers,
-        NoAreaSiteImprovements
+        NoAreaSiteImprovements,
+        // The names the shading check uses.
+        Ok = OK,
+        NoLinings
     }
 }

@@ -38,5 +38,8 @@ namespace Brimeto.DiskIO
         /// <summary>The data folder of a project that keeps its data beside its file: the file's folder and name without extension.</summary>
         public static string BuildProjectDataFolderPath(string projectPath)
             => System.IO.Path.Combine(System.IO.Path.GetDirectoryName(projectPath), System.IO.Path.GetFileNameWithoutExtension(projectPath));
+
+        /// <summary>The folder the open project keeps its data in (a setting; the default project data folder).</summary>
+        public static string ProjectDataFolder { get; set; } = DefaultProjectDataPath;
     }
 }

@@ -31,5 +31,11 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>Where the block is inserted.</summary>
         public Brimeto.Vce.Geometry.Point3D Position { get; set; }
+
+        /// <summary>Where the block is inserted (its position).</summary>
+        public Brimeto.Vce.Geometry.Point3D InsertionPoint { get => Position; set => Position = value; }
+
+        /// <summary>The serial numbers of the insert's attributes.</summary>
+        public List<uint> AttributeList { get; } = new List<uint>();
     }
 }

@@ -10,5 +10,15 @@ namespace Brimeto.Vce.ForeignCad
     public class Leader : EntityBase
     {
         public Leader(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The serial number of the annotation the leader points from (0: none).</summary>
+        public uint AnnotationSerial { get; set; }
+
+        /// <summary>The project's leader of the annotation with that serial number, or null.</summary>
+        public static Leader GetRelatedLeader(Brimeto.Vce.Interfaces.Client.IProject project, uint annotationSerial)
+        {
+            var concordance = (project as Brimeto.Vce.Core.Components.Project)?.Concordance as Brimeto.Vce.Core.Concordance;
+            return concordance?.All.OfType<Leader>().FirstOrDefault(l => l.AnnotationSerial == annotationSerial);
+        }
     }
 }

@@ -12,5 +12,8 @@ namespace Brimeto.Vce.ForeignCad
         public Poly3D(uint serialNumber) : base(serialNumber) { }
         public List<Point3D> Vertices { get; } = new List<Point3D>();
         public override int Count => Vertices.Count;
+
+        /// <summary>How many vertices the polyline has.</summary>
+        public int VertexCount => Vertices.Count;
     }
 }

@@ -69,5 +69,8 @@ namespace Brimeto.Vce.ForeignCad
 
             public double RotateAngle { get; }
         }
+
+        /// <summary>The text's rotation (radians): its Rotation.</summary>
+        public double RotateAngle { get => Rotation; set => Rotation = value; }
     }
 }

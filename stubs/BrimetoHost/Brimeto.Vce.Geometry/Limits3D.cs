@@ -84,5 +84,9 @@ namespace Brimeto.Vce.Geometry
             return IntersectXYEnum.overlap;
         }
         public void ExpandToPoint(ref Point3D p) => Add(p);
+
+        /// <summary>Whether the other limits lie wholly inside these in plan (and in height when asked).</summary>
+        public bool IsLimitsInside(ref Limits3D other, bool use3D)
+            => LimitsInLimits(ref other, use3D) == IntersectXYEnum.inside && (!use3D || (other.ptMin.Z >= ptMin.Z && other.ptMax.Z <= ptMax.Z));
     }
 }

@@ -57,5 +57,15 @@ namespace Brimeto.Vce.Geometry
             distance2 = cross * cross;
             side = Math.Abs(cross) <= tolerance ? Side.OnTop : (cross > 0 ? Side.Left : Side.Right);
         }
+
+        /// <summary>The squared plan distance between two points.</summary>
+        public static double Length2(ref Point3D a, ref Point3D b) => (b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y);
+
+        /// <summary>The plan direction from a to b, as a unit vector (zero when they coincide in plan).</summary>
+        public static void Inverse(ref Point3D a, ref Point3D b, out Vector3D direction)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y, length = Math.Sqrt(dx * dx + dy * dy);
+            direction = length == 0.0 ? new Vector3D(0.0, 0.0) : new Vector3D(dx / length, dy / length);
+        }
     }
 }

@@ -18,5 +18,8 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
 
         /// <summary>The bar as a progress target (it takes a percentage).</summary>
         public static System.Action<int> ProgressBar => percent => SetProgress(percent);
+
+        /// <summary>What the bar says is being done.</summary>
+        public static string Description { get; set; } = string.Empty;
     }
 }
