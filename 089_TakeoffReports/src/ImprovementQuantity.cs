@@ -601,7 +601,12 @@ namespace Takeoff.Reports
             /// <summary>
             /// Count
             /// </summary>
-            Count = 3
+            Count = 3,
+
+            /// <summary>
+            /// Miscellaneous (the linear items with a cross-section area)
+            /// </summary>
+            Miscellaneous = 4
         }
         #endregion SiteImprovementType
 

@@ -12,6 +12,8 @@ namespace Takeoff.Reports
         TextX = 3,
         CADPoint = 4,
         ClosedLinework = 5,
-        Origin = 6
+        Origin = 6,
+        // The north arrow marker the point elevator names.
+        eNorthArrow = 7
     }
 }

@@ -38,6 +38,12 @@ namespace Takeoff.Reports
         /// <summary>
         /// This is a customly created docx report (to be used with the takeoff report wizard).
         /// </summary>
-        CustomDocx //6
+        CustomDocx, //6
+
+        /// <summary>
+        /// The page layouts the custom report writer names.
+        /// </summary>
+        TakeoffReportStyle_Landscape, //7
+        TakeoffReportStyle_Portrait //8
     }
 }

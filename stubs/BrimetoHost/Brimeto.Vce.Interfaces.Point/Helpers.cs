@@ -36,5 +36,15 @@ namespace Brimeto.Vce.Interfaces.Point
             }
             return a.Count.CompareTo(b.Count);
         }
+
+        /// <summary>Splits an ID into its runs of digits and of other text, in order ("P10a" gives "P", "10", "a").
+        /// The flag is taken and not used by the stand-in.</summary>
+        public static System.Collections.Generic.List<string> SplitPointID(string id, bool flag)
+        {
+            var runs = new System.Collections.Generic.List<string>();
+            foreach (Match m in Parts.Matches(id ?? string.Empty))
+                runs.Add(m.Value);
+            return runs;
+        }
     }
 }

@@ -20,5 +20,8 @@ namespace Brimeto.Vce.Interfaces.Report
         string FindQualifyKey(string key);
         ReportFormat ActiveLayoutFormat { get; set; }
         void SetActiveLayoutFile(ReportFormat format, string file);
+        /// <summary>The XML files the report's element layout and formatting are read from.</summary>
+        string XmlLayoutDefinitionFile { get; set; }
+        string XmlFormatterFile { get; set; }
     }
 }

@@ -40,5 +40,8 @@ namespace Brimeto.Vce.ReportEngine
             ActiveLayoutFile = file;
             ActiveLayoutFormat = format;
         }
+
+        public string XmlLayoutDefinitionFile { get; set; }
+        public string XmlFormatterFile { get; set; }
     }
 }
