@@ -8,6 +8,9 @@ namespace Takeoff.Reports
 
         public const double c_floatPrecision = 1e-6;
 
+        /// <summary>Areas under this count as none (the same tolerance).</summary>
+        public const double Epsilon = c_floatPrecision;
+
         /// <summary>What a report shows for a value it hasn't got: the part's own "not available" text.</summary>
         public static string NA => Strings.NotAvailableAbbreviation;
     }

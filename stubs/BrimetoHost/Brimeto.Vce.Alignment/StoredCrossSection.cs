@@ -40,6 +40,9 @@ namespace Brimeto.Vce.Alignment
             public double X { get; set; }
             public double Y { get; set; }
             public string Name { get; set; } = string.Empty;
+
+            /// <summary>Whether the node is left out of the drawn section.</summary>
+            public bool Hidden { get; set; }
         }
 
         /// <summary>Where the section's elevations come from.</summary>
@@ -47,6 +50,8 @@ namespace Brimeto.Vce.Alignment
         {
             UseDesignTin,
             Absolute,
+            /// <summary>The elevations are the section line's own.</summary>
+            FromPolySeg,
         }
 
         public TypeOfElevation ElevationType { get; set; }

@@ -10,5 +10,7 @@ namespace Brimeto.Vce.Interfaces.Core
     {
         IConcordanceAccess Concordance { get; }
         ITransactionCollector TransactionCollector { get; }
+        /// <summary>The project's units.</summary>
+        Brimeto.Vce.Core.UnitServices.ProjectUnits Units { get; }
     }
 }
