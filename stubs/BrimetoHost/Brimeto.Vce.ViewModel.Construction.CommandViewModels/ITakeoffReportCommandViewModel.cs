@@ -41,5 +41,8 @@ namespace Brimeto.Vce.ViewModel.Construction.CommandViewModels
         bool UseEarthenMaterialsGroup { get; }
         string SavedImageName { get; }
         uint MaterialCollectionSerial { get; }
+        /// <summary>Whether the report carries the project image's data, and the material classes it is filtered to.</summary>
+        bool ReportImageData { get; }
+        System.Type[] MaterialFilterTypes { get; }
     }
 }
