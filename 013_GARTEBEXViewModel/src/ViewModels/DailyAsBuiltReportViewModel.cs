@@ -296,8 +296,8 @@ namespace GARTEBEX.ViewModel.ViewModels
             this.AddTargetPointsCommand = ReactiveCommand.Create(this.OnAddTargetPointsCommand);
             this.RemoveTargetPointsCommand = ReactiveCommand.Create(this.OnRemoveTargetPointsCommand);
 
-            this.errors = new DataErrorInfoNotifier(this);
             this.errorsEvent = new Subject<KeyValuePair<string, string[]>>();
+            this.errors = new DataErrorInfoNotifier(this);
 
             this.unregister += () => { errorsEvent?.Dispose(); };
 
