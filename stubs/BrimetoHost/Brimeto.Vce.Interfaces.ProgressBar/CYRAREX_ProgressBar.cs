@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
             Progress = percent;
             return Cancelled;
         }
+
+        /// <summary>The line under the title saying what is being done.</summary>
+        public static string Description { get; set; } = string.Empty;
     }
 }

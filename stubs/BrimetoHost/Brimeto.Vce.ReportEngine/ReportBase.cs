@@ -70,5 +70,8 @@ namespace Brimeto.Vce.ReportEngine
 
         /// <summary>The report's own settings.</summary>
         protected Brimeto.Vce.Reports.ReportSettings m_Settings = new Brimeto.Vce.Reports.ReportSettings();
+
+        /// <summary>The report's name as the reports list shows it.</summary>
+        public string Name => m_Name;
     }
 }
