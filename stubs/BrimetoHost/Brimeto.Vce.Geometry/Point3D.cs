@@ -13,7 +13,7 @@ namespace Brimeto.Vce.Geometry
         public double Z;
 
         public static readonly Point3D Undefined = new Point3D(double.NaN, double.NaN, double.NaN);
-        public static readonly Point3D NullValue = Undefined;
+        public const double NullValue = double.NaN;
         public static readonly Point3D Zero = new Point3D(0, 0, 0);
 
         public Point3D(double x, double y) { X = x; Y = y; Z = double.NaN; }
