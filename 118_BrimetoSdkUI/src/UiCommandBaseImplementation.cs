@@ -71,5 +71,8 @@ namespace Brimeto.Sdk.UI
 
         public string DescriptionOnMenu { get; set; }
 
+        /// <summary>The image name of the host's form icon.</summary>
+        public const string ICON_NAME_Form = "Form";
+
     }
 }

@@ -46,6 +46,13 @@ namespace Brimeto.Host.Runner
             return ButtonPressed.OK;
         }
 
+        // As above: it answers yes.
+        public MessageBoxServiceResult ShowQuestionYesNo(string message, string caption)
+        {
+            output.WriteLine("question: " + caption + ": " + message + " [Yes]");
+            return MessageBoxServiceResult.Yes;
+        }
+
         private sealed class ExceptionWriter : IUnhandledExceptionHandler
         {
             private readonly TextWriter output;

@@ -91,11 +91,11 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
                                                                                                               this.monitoringService,
                                         clientSupport,
                                         new System.Action(() => 
-                                                              { commandResult = eCommandResult.CommandResult_OK;
+                                                              { commandResult = eCommandResult.OK;
                                                                 monitoringForm.Close();
                                                               }), 
                                         new System.Action(() => 
-                                                              { commandResult = eCommandResult.CommandResult_Cancel;
+                                                              { commandResult = eCommandResult.Canceled;
                                                                 monitoringForm.Close();
                                                               }) );
 

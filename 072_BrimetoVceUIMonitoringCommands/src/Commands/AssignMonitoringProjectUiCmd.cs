@@ -61,7 +61,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
             this.licenseCodes = new Feature[1] { Feature.MonitoringUpdateBaseStation };
             this.clientSupport = clientSupport;
             this.monitoringService = mMonitoringService;
-            this.commandBase = new UiCommandBaseImplementation()
+            this.commandBase = new UiCommandBaseImplementation(nameof(AssignMonitoringProjectUiCmd))
             {
                 Category = ToolCategoryStrings.Monitoring,
                 Caption = StringTable.AssignMonitoringProjectCmd_Caption,
@@ -294,7 +294,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
                                     this.projectComboBox.OnSelectedIndexChangedAction = (Action)Delegate.Combine(this.projectComboBox.OnSelectedIndexChangedAction, (Action)(() => this.OnSelectedProjectChanged()));
                                 }));
 
-        private IUIElementAdapter CreateEpochPicker(ICommandControlsService a) => a.CreateDateTimePicker(string.Empty, false, false, new DateTime?(), new DateTime?(DateTime.UtcNow.AddHours(1.0)), isEnabled: false, (Action<IDateTimePickerAdapter>)(adapter => this.epochPicker = adapter));
+        private IUIElementAdapter CreateEpochPicker(ICommandControlsService a) => a.CreateDateTimePicker(string.Empty, false, false, new DateTime?(), new DateTime?(DateTime.UtcNow.AddHours(1.0)), postCreationAction: (Action<IDateTimePickerAdapter>)(adapter => { this.epochPicker = adapter; adapter.IsEnabled = false; }));
 
         private IUIElementAdapter CreateNewProjectContainer(ICommandControlsService a) => a.CreateStackLayout(CuiOrientation.Vertical, new Func<ICommandControlsService, IUIElementAdapter>(this.CreateNewProjectLayout));
 
@@ -318,7 +318,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
 
         private Task SignInAndLoadProjectsAsync(IObserver<string> a, CancellationToken b)
         {
-            ExternalServiceProfileManager.SignIn((System.Windows.Forms.IWin32Window)BrimetoOffice.TheOffice.MainWindow.Form, (Interfaces.Services.IExternalService)this.brimetoConnectService, controlCustomization: false);
+            ExternalServiceProfileManager.SignIn((System.Windows.Forms.IWin32Window)BrimetoOffice.TheOffice.MainWindow.Form, this.brimetoConnectService, false, false, false, false);
             this.brimetoConnectService.GetProjectsInfo((IProgressBarControl)null).OrderBy(p => p.name).ForEach<ProjectInfo>(new Action<ProjectInfo>(this.AddProject));
             a.OnCompleted();
             return Task.CompletedTask;

@@ -72,7 +72,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
             _brimetoConnectService = BrimetoConnectService;
             _monitoringProjectService = monitoringProjectService;
 
-            _uiCommandBaseImplImplementation = new UiCommandBaseImplementation(Key)
+            _uiCommandBaseImplImplementation = new UiCommandBaseImplementation(nameof(ShowMonitoringReportUiCmd))
             {
                 Category = ToolCategoryStrings.Monitoring,
                 Caption = StringTable.ShowMonitoringPointsReportCmd_Caption,
@@ -301,10 +301,10 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
             {
                 commandControlsService.CreateDefaultButton(
                     StringTable.ShowMonitoringPointsReportCmd_Generate_Report,
-                    commandAdapter: ReactiveCommand.Create(GenerateReport)),
+                    onClickAction: ReactiveCommand.Create(GenerateReport)),
                 commandControlsService.CreateCancelButton(
                     StringTable.ShowMonitoringPointsReportCmd_Cancel,
-                    commandAdapter: ReactiveCommand.Create(Cancel))
+                    onClickAction: ReactiveCommand.Create(Cancel))
             };
         }
 
@@ -376,20 +376,20 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
                 startDateCommandControlsService
                 => startDateCommandControlsService.CreateDateTimePicker(
                     StringTable.ShowMonitoringPointsReportCmd_DateRange_StartDate,
-                    isTimePickerVisible: true,
-                    isDatePickerVisible: true,
-                    minDate: null,
-                    maxDate: null,
-                    isEnabled: true,
+                    true,
+                    true,
+                    null,
+                    null,
+                    true,
                     adapter => _startDatePicker = adapter),
                 endDateCommandControlsService
                 => endDateCommandControlsService.CreateDateTimePicker(
                     StringTable.ShowMonitoringPointsReportCmd_DateRange_EndDate,
-                    isTimePickerVisible: true,
-                    isDatePickerVisible: true,
-                    minDate: null,
-                    maxDate: null,
-                    isEnabled: true,
+                    true,
+                    true,
+                    null,
+                    null,
+                    true,
                     adapter => _endDatePicker = adapter));
         }
 
@@ -470,7 +470,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
                 commandControlsService => commandControlsService.CreateFilePicker(
                     string.Empty,
                     new[] { (StringTable.ShowMonitoringPointsReportCmd_FilePicker_ImageFiles_Filter, "*.png;*.jpeg;*.jpg;*.gif") },
-                    allowMultipleFiles: false,
+                    multiSelect: false,
                     adapter => _logoFilePicker = adapter));
         }
 

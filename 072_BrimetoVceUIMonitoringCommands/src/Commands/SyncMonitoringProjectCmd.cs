@@ -80,13 +80,13 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
 
       private async Task<bool> SynchronizeProjectAsync()
       {
-         SyncMonitoringProjectCmdViewModel vm = new SyncMonitoringProjectCmdViewModel(_monitoringService,
+         SyncMonitoringProjectCmdViewModel vm = new SyncMonitoringProjectCmdViewModel(_loggerFactory.CreateLogger<SyncMonitoringProjectCmdViewModel>(), _monitoringService, m_MonitoringProjectService,
                                                                                       _monitoringCloudSynchronizationService,
                                                                                       _monitoringObjectsCollectionService,
                                                                                       _monitoringPointsCollectionService,
                                                                                       _monitoringVersionCompatibilityValidator);
 
-         Core.Components.Project project = _currentDocumentAccess.GetDocument().Components.GetComponent<Core.Components.Project>(TraversalModes.Closure);
+         var project = _clientSupport.InputSettings.AssumedProject;
 
          IObserver<(string filepath, ushort Progress)> observer = Observer.Create<(string filepath, ushort Progress)>(f => SetProgress((byte)f.Progress));
 
@@ -105,39 +105,39 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
                switch (pe.StatusCode)
                {
                   case HttpStatusCode.Forbidden:
-                     error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNotAuthorized;
+                     error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNotAuthorized;
                      break;
                   case HttpStatusCode.Unauthorized:
-                     error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNotAuthorized;
+                     error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNotAuthorized;
                      break;
                   case HttpStatusCode.RequestTimeout:
-                     error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationTimeout;
+                     error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationTimeout;
                      break;
                   default:
-                     error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationUndefinedError;
+                     error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationUndefinedError;
                      break;
                }
             }
             catch (HttpRequestException)
             {
-               error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNoInternet;
+               error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNoInternet;
             }
             catch (TaskCanceledException)
             {
                if (!token.IsCancellationRequested)
                {
-                  error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationUndefinedError;
+                  error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationUndefinedError;
                }
             }
             catch (Exception e)
             {
                if (e.InnerException is HttpRequestException)
                {
-                  error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNoInternet;
+                  error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationNoInternet;
                }
                else
                {
-                  error = Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationUndefinedError;
+                  error = Brimeto.Vce.Services.Monitoring.StronglyTypedStringTable.Monitoring_SynchronizationUndefinedError;
                }
             }
          };

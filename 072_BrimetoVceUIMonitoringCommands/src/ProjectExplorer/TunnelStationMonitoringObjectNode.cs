@@ -42,7 +42,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.ProjectExplorer
 		{
 			foreach (uint snumber in entity.MonitoringPointsSerials)
 			{
-				ISnapIn snapin = Core.Helper.GetHostProject(entity).Concordance.Lookup(snumber);
+				ISnapIn snapin = Brimeto.Vce.Core.Helper.GetHostProject(entity).Concordance.Lookup(snumber);
 				if (snapin is ITunnelConvergenceMonitoringPoint point)
 					Items.Add(new TunnelConvergenceMonitoringPointNode(this, point));
 				else

@@ -337,5 +337,17 @@ namespace Brimeto.Vce.Monitoring {
                 return ResourceManager.GetString(d.l("", 62217), resourceCulture);
             }
         }
+
+        public static string Monitoring_AssignMonitoringProjectView_NotPinFileWarning_Title {
+            get {
+                return ResourceManager.GetString("Monitoring_AssignMonitoringProjectView_NotPinFileWarning_Title", resourceCulture);
+            }
+        }
+
+        public static string Monitoring_AssignMonitoringProjectView_NotPinFileWarning_Text {
+            get {
+                return ResourceManager.GetString("Monitoring_AssignMonitoringProjectView_NotPinFileWarning_Text", resourceCulture);
+            }
+        }
     }
 }

@@ -19,5 +19,6 @@ namespace Brimeto.Sdk.UserInterfaces
         void ShowError(string message, string caption);
         void ShowInformation(string message);
         ButtonPressed ShowWarningOkCancel(string message);
+        MessageBoxServiceResult ShowQuestionYesNo(string message, string caption);
     }
 }

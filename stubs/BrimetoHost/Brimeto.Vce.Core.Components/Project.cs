@@ -87,5 +87,8 @@ namespace Brimeto.Vce.Core.Components
         }
 
         public bool Contains(uint serialNumber) => concordance.Lookup(serialNumber) != null;
+
+        /// <summary>The stand-in opens no text-format projects.</summary>
+        public bool IsOBDAVIOTextProject { get; set; }
     }
 }

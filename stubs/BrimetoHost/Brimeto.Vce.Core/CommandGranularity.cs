@@ -24,5 +24,6 @@ namespace Brimeto.Vce.Core
         TaskLevel,
         GlobalGranularity,
         UserTransaction,
+        Client,
     }
 }

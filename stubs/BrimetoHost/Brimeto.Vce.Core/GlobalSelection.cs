@@ -23,5 +23,13 @@ namespace Brimeto.Vce.Core
             if (lastProject != null && selections.TryGetValue(lastProject, out var selection))
                 selection.Clear();
         }
+
+        /// <summary>Raised when a project's selection changes.</summary>
+        public static event ProjectEventHandler SelectionEdited;
+
+        /// <summary>The project's selection as a set of serial numbers.</summary>
+        public static SelectionSetAlgebra Items(IProject project) => new SelectionSetAlgebra(project, SelectedMembers(project));
+
+        public static void RaiseSelectionEdited(IProject project) => SelectionEdited?.Invoke(null, new ProjectEventArgs(project));
     }
 }

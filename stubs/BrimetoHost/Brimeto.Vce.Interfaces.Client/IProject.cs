@@ -32,5 +32,7 @@ namespace Brimeto.Vce.Interfaces.Client
         System.Guid Guid { get; }
             /// <summary>Whether the project keeps its data in a folder beside its file (else in the shared project data folder).</summary>
         bool UsingProjectFolder { get; }
+        /// <summary>Whether the project was opened from the text-format project file of the OBDAVIO tools (its pins are not kept in a file).</summary>
+        bool IsOBDAVIOTextProject { get; }
     }
 }

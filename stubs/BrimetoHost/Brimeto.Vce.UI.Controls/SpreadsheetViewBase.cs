@@ -58,5 +58,27 @@ namespace Brimeto.Vce.UI.Controls
         protected virtual void OnClosing(CancelEventArgs e)
         {
         }
+
+        /// <summary>Selects the rows of the members selected in the current project (the view's own echo suppressed meanwhile).</summary>
+        protected void SelectUsingGlobalSelection()
+        {
+            var project = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject;
+            if (GridControl == null || project == null)
+                return;
+            var selected = new System.Collections.Generic.HashSet<uint>(System.Linq.Enumerable.Select(
+                System.Linq.Enumerable.OfType<Brimeto.Vce.Interfaces.SnapIn.IUnique>(Brimeto.Vce.Core.GlobalSelection.SelectedMembers(project.VceCoreProject)), u => u.SerialNumber));
+            m_SuppressSelectionEvent = true;
+            try
+            {
+                GridControl.Selected.Rows.Clear();
+                foreach (UltraGridRow row in GridControl.Rows)
+                    if (selected.Contains(SerialFromRow(row)))
+                        GridControl.Selected.Rows.Add(row);
+            }
+            finally
+            {
+                m_SuppressSelectionEvent = false;
+            }
+        }
     }
 }

@@ -58,5 +58,15 @@ namespace Brimeto.Vce.UI.Services
             service.Settings = (IExternalServiceSettings)profile.Settings.Clone();
             return profile.Id;
         }
+
+        /// <summary>Signs in to the connected-projects service: the suggested or most recent profile of the service's type,
+        /// Guid.Empty where the service has none.</summary>
+        public static Guid SignIn(IWin32Window owner, Brimeto.Vce.Services.BrimetoConnect.IBrimetoConnectService service,
+            bool allowUserToSwitchActiveProfile, bool allowNullProfile, bool allowUserToCreateNewProfile,
+            bool showIndependentLogInDialogOnNullProfile, Guid? suggested = null)
+        {
+            var profile = (suggested.HasValue ? GetProfile(suggested.Value) : null) ?? LatestProfile(service.GetType());
+            return profile?.Id ?? Guid.Empty;
+        }
     }
 }

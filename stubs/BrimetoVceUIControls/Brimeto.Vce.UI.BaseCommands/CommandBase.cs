@@ -106,5 +106,13 @@ namespace Brimeto.Vce.UI.BaseCommands
         {
             return GetCommandImage(Key);
         }
+
+        /// <summary>The command's small image: the image resource named by ImageName.</summary>
+        protected IRasterBitmap DoGetImageSmall() => GetCommandImage(ImageName);
+
+        /// <summary>The progress (percent) the command last reported.</summary>
+        public byte Progress { get; private set; }
+
+        protected void SetProgress(byte percent) => Progress = percent;
     }
 }

@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.UI.UIManager.UIEvents of the host application: the application-wide UI events views listen to.
+using Brimeto.Sdk.UI;
+
+namespace Brimeto.Vce.UI.UIManager
+{
+    public static class UIEvents
+    {
+        /// <summary>Raised after the project settings changed.</summary>
+        public static event UIEventHandler ProjectSettingsChanged;
+
+        public static void RaiseProjectSettingsChanged(object sender) => ProjectSettingsChanged?.Invoke(sender, new UIEventArgs());
+    }
+}
