@@ -24,6 +24,9 @@ namespace MonitoringServer
         /// <summary>Every request as "METHOD path", in order.</summary>
         public List<string> Requests { get; } = new List<string>();
 
+        /// <summary>The client-library versions the service knows (version "major.minor.build", status "OK", "Deprecated" or "Decomissioned").</summary>
+        public Dictionary<string, string> ClientLibVersions { get; } = new Dictionary<string, string>();
+
         public void AddProject(string connectProjectId, string tenantId, int id)
         {
             lock (_lock) _projects[connectProjectId] = new MonitoringProject { FederateId = connectProjectId, TenantId = tenantId, Id = id };
@@ -71,6 +74,8 @@ namespace MonitoringServer
                 return (200, names.Select(n => new { Name = n, Type = "MicroService", Url = BaseUrl })
                     .Concat(new[] { new { Name = "Monitoring", Type = "UserInterface", Url = BaseUrl } }));
             }
+            if (path.Equals("/api/clientlib/versions", StringComparison.OrdinalIgnoreCase))
+                return (200, ClientLibVersions.Select(v => new { Version = v.Key, Status = v.Value, ExpiryDateUtc = (DateTime?)null }).ToList());
             var m = Regex.Match(path, "^/api/federation/tc/projects/([^/]+)$", RegexOptions.IgnoreCase);
             if (m.Success)
             {
