@@ -8,6 +8,16 @@ using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data.RawData;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
+using Brimeto.Vce.Interfaces.Point;
+using Brimeto.Vce.Interfaces.Services;
+using Brimeto.Vce.Services.Monitoring.DTO;
+using Brimeto.Vce.Services.Monitoring.Interfaces;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 using Brimeto.Vce.Interfaces.Streams;
 using Brimeto.Vce.Monitoring.Importers;
 using Brimeto.Vce.Services.Auth;
@@ -27,6 +37,8 @@ namespace Monitoring.Tests
 
         private readonly MonitoringServer.MonitoringServer _server = new MonitoringServer.MonitoringServer();
         private readonly Mock<IUiCommandProcessor> _commands = new Mock<IUiCommandProcessor>();
+        private readonly Mock<IMonitoringService> _monitoring = new Mock<IMonitoringService>();
+        private readonly Mock<IMonitoringCloudSynchronizationService> _sync = new Mock<IMonitoringCloudSynchronizationService>();
         private readonly MonitoringEpochsImporter _importer;
         private readonly string _file = Path.Combine(Path.GetTempPath(), "epochs-" + Guid.NewGuid().ToString("N") + ".json");
 
@@ -43,8 +55,8 @@ namespace Monitoring.Tests
             var cloudClient = new MonitoringCloudClient(new MonitoringClientBuilder().ConfigureAppConfiguration(_server.BaseUrl).Build(), new Authenticator());
             var productInfo = Mock.Of<IProductInfoModel>(p => p.ProductVersion == 5.9);
             var validator = new MonitoringVersionCompatibilityValidator(cloudClient, null, productInfo);
-            _importer = new MonitoringEpochsImporter(cloudClient, null, new MonitoringProjectService(), null, _commands.Object,
-                null, null, null, new StreamReaderFactory(), validator);
+            _importer = new MonitoringEpochsImporter(cloudClient, _sync.Object, new MonitoringProjectService(), _monitoring.Object, _commands.Object,
+                null, new PointWithCoordinateService(), new RawDataService(), new StreamReaderFactory(), validator);
         }
 
         private static string ClientLibVersion
@@ -70,6 +82,30 @@ namespace Monitoring.Tests
             Assert.False(recompute);
             _commands.Verify(c => c.ExecutePreProcessCommand("ProjSel", false, null), Times.Once);
             Assert.False(EpochsSent);
+        }
+
+        [Fact]
+        public void TheEpochsGoToTheMonitoringProjectAssignedDuringTheImport()
+        {
+            _server.ClientLibVersions[ClientLibVersion] = "OK";
+            var project = new Project("site");
+            _commands.Setup(c => c.ExecutePreProcessCommand("ProjSel", false, null))
+                .Callback(() => new MonitoringProjectService().FindOrCreateMonitoringProject(project).BrimetoConnectProjectId = "tc-42")
+                .Returns(eCommandResult.OK);
+            _sync.Setup(s => s.FetchMonitoringDataFromCloudAsync(project, It.IsAny<CancellationToken>(), It.IsAny<Action<int, string>>()))
+                .Returns(Task.FromResult(new FetchedMonitoringProjectDataDto()));
+            _monitoring.Setup(m => m.CreateMonitoringPoints(It.IsAny<IEnumerable<IPoint>>(), It.IsAny<Brimeto.Vce.Data.Monitoring.IMonitoringProject>()))
+                .Returns((IEnumerable<IPoint> points, Brimeto.Vce.Data.Monitoring.IMonitoringProject _) =>
+                    points.Select(p => Mock.Of<IMonitoringPoint>(m => m.ParentPoint == (IPointWithCoordinates)p)).ToList());
+
+            var imported = (RawDataBlock)_importer.Import(_file, project, null, null, out _);
+
+            Assert.True(EpochsSent);
+            var point = new PointWithCoordinateService().GetAllPoints(project).Single();
+            Assert.Equal("P1", point.PointID);
+            Assert.Contains(point.SerialNumber, imported.RelatedObjects.SerialNumbers);
+            Assert.Equal(_file, imported.FileProperties.FullName);
+            _monitoring.Verify(m => m.SetMonitoringProjectEpochTimestamp(new DateTime(2024, 5, 1, 8, 0, 0, DateTimeKind.Utc), project));
         }
 
         [Fact]

@@ -114,6 +114,8 @@ namespace Brimeto.Vce.Monitoring.Importers
                 {
                     return null;
                 }
+
+                monitoringProject = monitoringProjectService.FindMonitoringProject(iProject);
             }
 
             string text;
