@@ -8,13 +8,13 @@ namespace Brimeto.Vce.Core
 {
     public static class GlobalSelection
     {
-        private static readonly ConditionalWeakTable<IProject, List<ISnapIn>> selections = new ConditionalWeakTable<IProject, List<ISnapIn>>();
+        private static readonly ConditionalWeakTable<IProject, SelectedEntities> selections = new ConditionalWeakTable<IProject, SelectedEntities>();
         private static IProject lastProject;
 
-        public static List<ISnapIn> SelectedMembers(IProject project)
+        public static SelectedEntities SelectedMembers(IProject project)
         {
             lastProject = project;
-            return selections.GetValue(project, p => new List<ISnapIn>());
+            return selections.GetValue(project, p => new SelectedEntities(p));
         }
 
         /// <summary>Empties the selection of the project last asked about.</summary>
@@ -24,11 +24,11 @@ namespace Brimeto.Vce.Core
                 selection.Clear();
         }
 
+        /// <summary>The project's selection, to edit by serial number.</summary>
+        public static SelectedEntities Items(IProject project) => SelectedMembers(project);
+
         /// <summary>Raised when a project's selection changes.</summary>
         public static event ProjectEventHandler SelectionEdited;
-
-        /// <summary>The project's selection as a set of serial numbers.</summary>
-        public static SelectionSetAlgebra Items(IProject project) => new SelectionSetAlgebra(project, SelectedMembers(project));
 
         public static void RaiseSelectionEdited(IProject project) => SelectionEdited?.Invoke(null, new ProjectEventArgs(project));
     }
