@@ -24,6 +24,7 @@ namespace Brimeto.Vce.Core
         TaskLevel,
         GlobalGranularity,
         UserTransaction,
+        AddinOrSystem,
         Client,
     }
 }

@@ -51,5 +51,6 @@ namespace Brimeto.Vce.Interfaces.Units
         millimeters = Millimeter,
         Pixel = 200,
         DefaultDisplay = Display,
+        Surface = 201,
     }
 }
