@@ -90,5 +90,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The project's name as shown: its file's name without folder and extension, else its name.</summary>
         public string ProjectNiceName => string.IsNullOrEmpty(FileName) ? Name : System.IO.Path.GetFileNameWithoutExtension(FileName);
+
+        /// <summary>The stand-in opens no text-format projects.</summary>
+        public bool IsOBDAVIOTextProject { get; set; }
     }
 }

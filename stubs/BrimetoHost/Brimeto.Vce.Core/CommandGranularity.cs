@@ -25,5 +25,6 @@ namespace Brimeto.Vce.Core
         GlobalGranularity,
         UserTransaction,
         AddinOrSystem,
+        Client,
     }
 }
