@@ -40,5 +40,9 @@ namespace Brimeto.MonSol.ClientLib.Constants
         AsymLte = 9,
         AsymGt = 10,
         AsymGte = 11,
+        /// <summary>
+        /// The comparison 049's mapper sends with local thresholds, which hold only Red and Yellow.
+        /// </summary>
+        Equal = 12,
     }
 }
