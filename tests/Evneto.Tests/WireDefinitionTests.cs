@@ -29,6 +29,8 @@ namespace Evneto.Tests
         [Fact]
         public void WireTypesAreRegisteredInTheMasterDatabase()
         {
+            // The master database is the one built beside the tests: start from no wire types, so a second run sees the same.
+            Host.Query(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Host.Part.Location), "EVNETO_Master.sqlite3"), "DELETE FROM M_WireStyleList");
             var windows = Host.Run("CreateWireDefinition", w => Enter(w, "IV-1.25", "IV-2.0"), out var error);
 
             Assert.Null(error);
