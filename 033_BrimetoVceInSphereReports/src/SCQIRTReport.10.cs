@@ -121,6 +121,8 @@ namespace Brimeto.Vce.InSphere.Reports
                     return this.selectedEntities;
                 }
             }
+
+            public bool AllSelectedData => this.selectedEntities != null;
         }
         #endregion
     }

@@ -55,8 +55,8 @@ namespace Brimeto.Vce.InSphere.Reports
 			ChildIdsById = new Dictionary<uint, List<uint>>();
 			Items = new List<ClassifiedPoint>();
 			SortedEntries = new SortedList<uint, ObservationRecord>();
-			m_Name = StringTable.Brimeto_Vce_InSphere_Reports_QAReport_Name;
-			m_Description = StringTable.Brimeto_Vce_InSphere_Reports_QAReport_Description;
+			m_Name = global::Brimeto.Vce.InSphere.Reports.StringTable.Brimeto_Vce_InSphere_Reports_QAReport_Name;
+			m_Description = global::Brimeto.Vce.InSphere.Reports.StringTable.Brimeto_Vce_InSphere_Reports_QAReport_Description;
 			ReportSettingsManager reportSettingsManager = ReportSettingsManager.ProvideReportSettingsManager(project);
 			GeneralSettings = new HeaderSection(reportSettingsManager.GetSettings(new Guid("{635b79a6-bb48-4a37-aeec-a43fc5e227e7}")));
 			ScqirtSettings = new ScqirtReportSettings(reportSettingsManager.GetSettings(new Guid("{635b79a6-bb48-4a37-aeec-a43fc5e227e7}")));

@@ -31,5 +31,8 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
 
         /// <summary>A definition without a coordinate system only scales the grid: it has no latitude and longitude.</summary>
         public bool IsScaleOnlyProjection => string.IsNullOrEmpty(CSD.CoordinateSystem);
+    
+        /// <summary>The site calibration's point pairs.</summary>
+        public System.Collections.Generic.List<CalibrationPointPair> CalibrationPointPairs { get; } = new System.Collections.Generic.List<CalibrationPointPair>();
     }
 }

@@ -15,5 +15,7 @@ namespace Brimeto.Vce.Interfaces.Report
         bool IsCustomerReport { get; }
         /// <summary>The layout (template) file the report is written with.</summary>
         string ActiveLayoutFile { get; }
+        /// <summary>The format the report is rendered in.</summary>
+        ReportFormat ActiveLayoutFormat { get; }
     }
 }

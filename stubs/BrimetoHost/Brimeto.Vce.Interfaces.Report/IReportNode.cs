@@ -5,7 +5,8 @@ namespace Brimeto.Vce.Interfaces.Report
     public interface IReportNode
     {
         IReportNode CreateChildNode(string name);
-        void Add(string name, object value);
+        /// <summary>Adds a value under the name; returns the value's node (callers add attributes to it).</summary>
+        IReportNode Add(string name, object value);
         /// <summary>Adds an attribute (e.g. the font a value is shown in) to the node.</summary>
         void AddAttribute(string name, object value);
     }

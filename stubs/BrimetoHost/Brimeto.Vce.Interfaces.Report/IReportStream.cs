@@ -5,5 +5,7 @@ namespace Brimeto.Vce.Interfaces.Report
     public interface IReportStream
     {
         IReportNode CreateRootNode(string name);
+        /// <summary>Writes an element (e.g. another report's data) into the stream as it is.</summary>
+        void Write(System.Xml.XmlElement element);
     }
 }

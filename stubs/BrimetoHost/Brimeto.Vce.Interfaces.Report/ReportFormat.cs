@@ -12,5 +12,6 @@ namespace Brimeto.Vce.Interfaces.Report
         RDLC = 4,
         Docx = 5,
         XML = 6,
+        HTML = 7,
     }
 }

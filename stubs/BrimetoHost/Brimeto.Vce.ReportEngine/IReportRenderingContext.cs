@@ -1,8 +1,10 @@
 // Stand-in for Brimeto.Vce.ReportEngine.IReportRenderingContext of the host application's SDK: a plain in-memory version with only the members the parts call.
 namespace Brimeto.Vce.ReportEngine
 {
-    /// <summary>What a report renders into.</summary>
-    public interface IReportRenderingContext
+    /// <summary>What a report renders into: the project and selection it filters the data by.</summary>
+    public interface IReportRenderingContext : IReportDataFilter
     {
+        /// <summary>Runs a report's work (the host shows a progress bar while it runs).</summary>
+        void RunWithProgressBar(ReportProgressBarProcessFunction function);
     }
 }

@@ -8,5 +8,15 @@ namespace Brimeto.Vce.ReportEngine
         public RdlcReportRenderingContext(LocalReport localReport) { LocalReport = localReport; }
         public RdlcReportRenderingContext() : this(new LocalReport()) { }
         public LocalReport LocalReport { get; }
+
+        /// <summary>The project the report renders.</summary>
+        public Brimeto.Vce.Core.Components.Project Project { get; set; }
+
+        /// <summary>The entities selected (null: the whole project).</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ICollectionOfEntities Selections { get; set; }
+        public bool AllSelectedData => Selections != null;
+
+        /// <summary>Runs the work at once (no progress bar is shown).</summary>
+        public void RunWithProgressBar(ReportProgressBarProcessFunction function) => function(null, this);
     }
 }

@@ -70,5 +70,15 @@ namespace Brimeto.Vce.ReportEngine
 
         /// <summary>The report's own settings.</summary>
         protected Brimeto.Vce.Reports.ReportSettings m_Settings = new Brimeto.Vce.Reports.ReportSettings();
+
+        /// <summary>The report's name and description.</summary>
+        public string Name => m_Name;
+        public string Description => m_Description;
+
+        /// <summary>Whether the report's data is saved to disk when it is rendered.</summary>
+        public bool SaveReportDataToDisk { get; set; } = true;
+
+        /// <summary>Releases the report.</summary>
+        public void Dispose() => Dispose(true);
     }
 }

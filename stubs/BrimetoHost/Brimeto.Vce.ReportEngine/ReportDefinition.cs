@@ -10,5 +10,16 @@ namespace Brimeto.Vce.ReportEngine
         public Guid ReportDefinitionGuid { get; set; }
 
         public override string ToString() => Name ?? ReportGuid.ToString();
+
+        public ReportDefinition() { }
+
+        /// <summary>A copy of another definition's report, name, layout and settings' values.</summary>
+        public ReportDefinition(Brimeto.Vce.Interfaces.Report.IReportDefinition other) : base(other) { }
+
+        public EAutomaticDisplayOptions AutomaticDisplayOptions { get; set; }
+        public bool PlaceOnMenu { get; set; }
+        public string ReportName { get; set; }
+        public ReportSelectionType ReportSelectionType { get; set; }
+        public bool ShowViewFloated { get; set; }
     }
 }

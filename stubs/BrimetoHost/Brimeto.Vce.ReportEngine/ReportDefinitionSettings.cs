@@ -26,5 +26,23 @@ namespace Brimeto.Vce.ReportEngine
         public Guid ReportGuid { get; set; }
         public bool IsCustomerReport { get; set; }
         public string ActiveLayoutFile { get; set; }
+
+        public ReportDefinitionSettings() { }
+
+        /// <summary>A copy of another definition's report, name, layout and (for stored settings) values.</summary>
+        protected ReportDefinitionSettings(IReportDefinition other)
+        {
+            if (other == null) return;
+            Name = other.Name;
+            ReportGuid = other.ReportGuid;
+            IsCustomerReport = other.IsCustomerReport;
+            ActiveLayoutFile = other.ActiveLayoutFile;
+            ActiveLayoutFormat = other.ActiveLayoutFormat;
+            if (other is ReportDefinitionSettings settings)
+                foreach (var value in settings.values) values[value.Key] = value.Value;
+        }
+
+        /// <summary>The format the report is rendered in.</summary>
+        public ReportFormat ActiveLayoutFormat { get; set; }
     }
 }

@@ -47,5 +47,19 @@ namespace Brimeto.Vce.ReportEngine
         {
             foreach (var data in objects) Add(data);
         }
+
+        /// <summary>The properties of a report; with showFormat the format property is listed too.</summary>
+        public ReportProperties(ReportBase report, bool showFormat) : this(report)
+        {
+            if (showFormat) Add(m_PGOReportFormat);
+        }
+
+        protected PGObjectData m_PGOReportFormat = new PGObjectData();
+
+        /// <summary>Reads the properties again (after the report's settings changed).</summary>
+        public void Refresh()
+        {
+            isDirty = false;
+        }
     }
 }

@@ -4,7 +4,14 @@ namespace Brimeto.Vce.ReportEngine
     /// <summary>Arguments of the start of a report's rendering.</summary>
     public class ReportRenderingBeginArgs
     {
+        public ReportRenderingBeginArgs() { }
+
+        public ReportRenderingBeginArgs(IReportRenderingContext reportRenderingContext) { ReportRenderingContext = reportRenderingContext; }
+
         /// <summary>Set by a report that renders itself (e.g. through its own command) so the engine renders nothing.</summary>
         public bool Cancel { get; set; }
+
+        /// <summary>The context the report renders into.</summary>
+        public IReportRenderingContext ReportRenderingContext { get; }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the host application's report data stream: a report writes its nodes and values into an XML document.
+// Stand-in for the host application's report data stream: a report writes its nodes and values into an XML document
+// (its root nodes under one "Report" element).
 using System;
 using System.Globalization;
 using System.Xml;
@@ -14,8 +15,15 @@ namespace Brimeto.Vce.ReportEngine
         public IReportNode CreateRootNode(string name)
         {
             var root = new XElement(XmlConvert.EncodeName(name));
-            Document.Add(root);
+            if (Document.Root == null) Document.Add(new XElement("Report"));
+            Document.Root.Add(root);
             return new Node(root);
+        }
+
+        public void Write(XmlElement element)
+        {
+            if (Document.Root == null) Document.Add(new XElement("Report"));
+            Document.Root.Add(XElement.Parse(element.OuterXml));
         }
 
         private sealed class Node : IReportNode
@@ -30,8 +38,12 @@ namespace Brimeto.Vce.ReportEngine
                 return new Node(child);
             }
 
-            public void Add(string name, object value)
-                => element.Add(new XElement(XmlConvert.EncodeName(name), Convert.ToString(value, CultureInfo.InvariantCulture)));
+            public IReportNode Add(string name, object value)
+            {
+                var child = new XElement(XmlConvert.EncodeName(name), Convert.ToString(value, CultureInfo.InvariantCulture));
+                element.Add(child);
+                return new Node(child);
+            }
 
             public void AddAttribute(string name, object value)
                 => element.SetAttributeValue(XmlConvert.EncodeName(name), Convert.ToString(value, CultureInfo.InvariantCulture));
