@@ -9,7 +9,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Core.Components
 {
-    public class TransientSelection : UserSelection, IEnumerable<ISnapIn>
+    public class TransientSelection : UserSelection, IEnumerable<ISnapIn>, ICollectionOfEntities
     {
         private readonly IProject project;
         private readonly List<uint> serialNumbers = new List<uint>();
@@ -32,5 +32,20 @@ namespace Brimeto.Vce.Core.Components
 
         public new IEnumerator<ISnapIn> GetEnumerator() => serialNumbers.Select(s => project?.Concordance?.Lookup(s)).Where(s => s != null).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>A selection of the entities with these serial numbers.</summary>
+        public static TransientSelection NewSelection(IProject project, uint[] serialNumbers)
+        {
+            var selection = new TransientSelection(project);
+            foreach (uint serialNumber in serialNumbers) selection.Add(serialNumber);
+            return selection;
+        }
+
+        public new int Count => this.Count();
+        public void Add(ISnapIn snapIn) => Add(snapIn.SerialNumber);
+        public bool Remove(ISnapIn snapIn) => serialNumbers.Remove(snapIn.SerialNumber);
+        public bool Contains(uint serialNumber) => serialNumbers.Contains(serialNumber);
+        public void CopyTo(ISnapIn[] array, int arrayIndex) => this.ToList().CopyTo(array, arrayIndex);
+        public bool Empty => Count == 0;
     }
 }

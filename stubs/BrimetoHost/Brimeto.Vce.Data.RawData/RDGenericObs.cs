@@ -10,5 +10,8 @@ namespace Brimeto.Vce.Data.RawData
         public EObsStatus Status { get; set; }
         /// <summary>The order in which the raw data was recorded.</summary>
         public uint RawDataRank { get; set; }
+
+        /// <summary>The block the observation was imported with.</summary>
+        public RawDataBlock RawDataBlock { get; set; }
     }
 }

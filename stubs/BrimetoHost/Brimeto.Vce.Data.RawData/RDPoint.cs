@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The time stamp in local time; an unset time stamp stays unset.</summary>
         public DateTime TimeStampLocal => TimeStampUTC == DateTime.MinValue ? DateTime.MinValue : TimeStampUTC.ToLocalTime();
+
+        /// <summary>The feature codes recorded with the point.</summary>
+        public Brimeto.Vce.Interfaces.FeatureCoding.IFeatureCode[] FeatureCodes { get; set; } = new Brimeto.Vce.Interfaces.FeatureCoding.IFeatureCode[0];
     }
 }

@@ -22,5 +22,11 @@ namespace Brimeto.Vce.Data.RawData
         public void Process() => Processed = true;
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
         public RelatedObjectList RelatedObjects { get; } = new RelatedObjectList();
+
+        /// <summary>The name of the job the block was imported from.</summary>
+        public string JobName { get; set; } = string.Empty;
+
+        /// <summary>The block's raw data records.</summary>
+        public IEnumerable<object> RawData => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(Members, m => (object)Concordance?.Lookup(m)), o => o != null));
     }
 }

@@ -33,5 +33,16 @@ namespace Brimeto.Vce.Data.RawData
             if (point == null) return Enumerable.Empty<RDGenericObs>();
             return this.OfType<RDGenericObs>().Where(o => o.PointID == point.PointID).ToList();
         }
+
+        /// <summary>The raw data blocks (one for each imported file).</summary>
+        public IEnumerable<RawDataBlock> RawDataBlocks => this.OfType<RawDataBlock>().ToList();
+
+        /// <summary>All raw data records of the container.</summary>
+        public IEnumerable<object> AllRawData => this.Cast<object>().ToList();
+
+        /// <summary>The raw data (observations) of the point with the given serial number.</summary>
+        public IEnumerable<RDGenericObs> GetRawData(uint serialNumber) => GetObservationsTo(serialNumber);
+
+        public PointManager PointManager { get; } = new PointManager();
     }
 }

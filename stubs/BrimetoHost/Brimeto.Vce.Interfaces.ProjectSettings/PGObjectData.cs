@@ -59,5 +59,11 @@ namespace Brimeto.Vce.Interfaces.ProjectSettings
             ValueChangeEvent?.Invoke(this);
             return true;
         }
+
+        public PGObjectData(object value, string displayName, string description, string category)
+            : this(value, displayName, description, category, new List<Attribute>(), true) { }
+
+        public PGObjectData(object value, string displayName, string description, string category, List<Attribute> attributes)
+            : this(value, displayName, description, category, attributes, true) { }
     }
 }

@@ -23,5 +23,7 @@ namespace Brimeto.Vce.Reports
         public double GetDouble(string key) => Convert.ToDouble(values[key], CultureInfo.InvariantCulture);
 
         public int GetInt32(string key) => Convert.ToInt32(values[key], CultureInfo.InvariantCulture);
+
+        public bool GetBoolean(string key) => Convert.ToBoolean(values[key], CultureInfo.InvariantCulture);
     }
 }
