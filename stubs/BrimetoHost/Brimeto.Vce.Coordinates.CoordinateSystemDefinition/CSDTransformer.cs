@@ -78,5 +78,18 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             var p = source.Position;
             return Transform(new ResultCoordinate(CoordSystem.Grid, p.Y, p.X, CoordQuality.Maximum, p.Z, CoordQuality.Maximum, CoordComponentType.GridElevation), outType);
         }
+
+        /// <summary>The separation of the positions in the plane of their first two values (planar, no curvature).</summary>
+        public void Separation(ICoordinate from, ICoordinate to, ref double azimuth, ref double distance, ref double backAzimuth, ref double heightDifference, ref double slopeDistance)
+        {
+            double dx = to.Position.X - from.Position.X, dy = to.Position.Y - from.Position.Y;
+            double dz = double.IsNaN(to.Position.Z) || double.IsNaN(from.Position.Z) ? 0 : to.Position.Z - from.Position.Z;
+            distance = System.Math.Sqrt(dx * dx + dy * dy);
+            azimuth = System.Math.Atan2(dx, dy);
+            if (azimuth < 0) azimuth += 2 * System.Math.PI;
+            backAzimuth = (azimuth + System.Math.PI) % (2 * System.Math.PI);
+            heightDifference = dz;
+            slopeDistance = System.Math.Sqrt(distance * distance + dz * dz);
+        }
     }
 }

@@ -15,5 +15,7 @@ namespace Brimeto.Vce.Coordinates
         bool HasElevation { get; }
         bool HasEllipsHeight { get; }
         string Format(CoordinateType type, double value);
+        /// <summary>True when the coordinate has a height (an elevation or an ellipsoid height).</summary>
+        bool HasVertical { get; }
     }
 }

@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Coordinates
         double[] GetWGS84XYZFromWGS84LLH(ICoordinate llh);
         /// <summary>A keyed north, east and elevation in the kind asked.</summary>
         Brimeto.Vce.Interfaces.Point.IResultCoordinate Transform(NEECoordinate source, CoordType outType);
-}
+        /// <summary>The separation of two positions: the forward azimuth, the horizontal distance, the back azimuth, the height
+        /// difference and the slope distance.</summary>
+        void Separation(ICoordinate from, ICoordinate to, ref double azimuth, ref double distance, ref double backAzimuth, ref double heightDifference, ref double slopeDistance);
+    }
 }

@@ -59,5 +59,7 @@ namespace Brimeto.Vce.Coordinates
             public int Count => values.Length;
             public CoordQuality CoordQuality { get; }
         }
+
+        public bool HasVertical => HasElevation || HasEllipsHeight;
     }
 }

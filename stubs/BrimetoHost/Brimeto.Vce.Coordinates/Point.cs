@@ -84,5 +84,8 @@ namespace Brimeto.Vce.Coordinates
                     return null;
             }
         }
-}
+
+        /// <summary>The point a tie point was measured to check (0 when none).</summary>
+        public uint ValidationProStreamTiePointOriginalPointID { get; set; }
+    }
 }

@@ -48,5 +48,7 @@ namespace Brimeto.Vce.Coordinates
             public int Count => values.Length;
             public CoordQuality CoordQuality => CoordQuality.Maximum;
         }
+
+        public bool HasVertical => HasElevation || HasEllipsHeight;
     }
 }

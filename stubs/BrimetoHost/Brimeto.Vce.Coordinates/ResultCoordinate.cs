@@ -60,5 +60,7 @@ namespace Brimeto.Vce.Coordinates
             : this(system, first, second, horizontalQuality, double.NaN, CoordQuality.Invalid, CoordComponentType.GridHorizontal)
         {
         }
+
+        public bool HasVertical => HasElevation || HasEllipsHeight;
     }
 }

@@ -45,5 +45,7 @@ namespace Brimeto.Vce.Core
         }
     
         public void Add(ISnapIn snapIn) => Register(snapIn);
+
+        public IEnumerable<ISnapIn> GetObserversOf(uint observed) => GetIsObservedBy(observed);
     }
 }

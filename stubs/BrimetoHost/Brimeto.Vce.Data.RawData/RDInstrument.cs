@@ -7,5 +7,9 @@ namespace Brimeto.Vce.Data.RawData
         public string Model { get; set; } = string.Empty;
         public string InstrumentSerialNumber { get; set; } = string.Empty;
         public RDPrecision EDMPrecision { get; set; }
+
+        public string Name { get; set; } = string.Empty;
+        public double HorizontalCircleReadingPrecision { get; set; }
+        public double VerticalCircleReadingPrecision { get; set; }
     }
 }

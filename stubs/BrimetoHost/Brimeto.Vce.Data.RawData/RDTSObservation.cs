@@ -4,7 +4,7 @@ using Brimeto.Vce.Interfaces.RawData;
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>A total-station observation: circle readings (radians), slope distance and target height (metres).</summary>
-    public class RDTSObservation : RDGenericObs
+    public class RDTSObservation : RDGraphicalObs
     {
         public RDTSObservation(uint serialNumber) : base(serialNumber) { }
 
@@ -17,5 +17,18 @@ namespace Brimeto.Vce.Data.RawData
         public double SlopeDistance { get; set; }
         public double TargetHeight { get; set; }
         public double PrismConstant { get; set; } = double.NaN;
+
+        /// <summary>The observation's id in its job.</summary>
+        public string TypeID { get; set; } = string.Empty;
+        public RDTSOrientation Orientation { get; set; }
+        /// <summary>The circle readings (corrected), the measured distance and its standard deviation.</summary>
+        public double HzCircleReading { get; set; }
+        public double VtCircleReading { get; set; }
+        public double EDMDistance { get; set; }
+        public double DistStdDev { get; set; }
+        public HorizontalAngle HorizontalAngle { get; set; } = new HorizontalAngle();
+        public double RawTargetHeight { get; set; }
+        public HeightMeasurementMethod HeightMethod { get; set; }
+        public int PrismType { get; set; } = -1;
     }
 }

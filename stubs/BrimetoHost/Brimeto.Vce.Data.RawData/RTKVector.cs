@@ -16,5 +16,12 @@ namespace Brimeto.Vce.Data.RawData
         public DateTime EndTimeUTC { get; set; }
         /// <summary>3 by 3, or null where the receiver gave none.</summary>
         public Matrix VarCovarMatrix { get; set; }
+
+        public double HorizontalStandardDeviation { get; set; }
+        public double VerticalStandardDeviation { get; set; }
+        public double PDOP { get; set; }
+        public int NumberOfGPSObservations { get; set; }
+        public int NumberOfSatellites { get; set; }
+        public AntennaInfo AntennaInfo { get; set; } = new AntennaInfo();
     }
 }

@@ -20,5 +20,13 @@ namespace Brimeto.Vce.Data.RawData
             if (rawData == null || concordance == null) return null;
             return concordance.All.OfType<Brimeto.Vce.Coordinates.Point>().FirstOrDefault(p => p.PointID == rawData.PointID);
         }
+
+        /// <summary>The observations from the point with the given serial number (those of the stations set up on it).</summary>
+        public System.Collections.Generic.IEnumerable<RDGenericObs> GetObservationsFrom(uint pointSerialNumber)
+        {
+            var point = container.Concordance?.Lookup(pointSerialNumber) as Brimeto.Vce.Coordinates.Point;
+            if (point == null) return System.Linq.Enumerable.Empty<RDGenericObs>();
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<RDGenericObs>(container), o => o.Station != null && o.Station.PointID == point.PointID));
+        }
     }
 }

@@ -18,5 +18,7 @@ namespace Brimeto.Vce.Interfaces.Core
         IEnumerable<ISnapIn> GetIsObservedBy(uint observed);
             /// <summary>Enters a member under its serial number.</summary>
         void Add(ISnapIn snapIn);
+        /// <summary>The entities observing the entity (as GetIsObservedBy).</summary>
+        IEnumerable<ISnapIn> GetObserversOf(uint observed);
     }
 }
