@@ -169,7 +169,7 @@ namespace Brimeto.Vce.InSphere.Reports
             }
             else
             {
-                using (var myUnits = new Units(context.Project))
+                using (var myUnits = new Brimeto.Vce.Units.Units(context.Project))
                 {
                     var myDifference = Math.Abs(myMaxDistanceHorizontal - myMaxDistance);
                     node.Add("ACCURACY_RESULT", string.Format("Accuracy: {0} out of {1} [PPM {2}]", myUnits.Linear(myDifference.ToString(), true, 0), myUnits.Linear(myMaxDistanceHorizontal.ToString(), true), myUnits.Generic(((myDifference * 1000000) / myMaxDistanceHorizontal).ToString(), 0)))

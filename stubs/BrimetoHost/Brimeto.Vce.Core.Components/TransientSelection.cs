@@ -34,9 +34,9 @@ namespace Brimeto.Vce.Core.Components
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         /// <summary>A selection of the entities with these serial numbers.</summary>
-        public static TransientSelection NewSelection(IProject project, uint[] serialNumbers)
+        public static TransientSelection NewSelection(Brimeto.Vce.Interfaces.Core.IProjectInternals project, uint[] serialNumbers)
         {
-            var selection = new TransientSelection(project);
+            var selection = new TransientSelection(project as IProject);
             foreach (uint serialNumber in serialNumbers) selection.Add(serialNumber);
             return selection;
         }

@@ -22,7 +22,7 @@ namespace Brimeto.Vce.Data.RawData
         public RawDataBlock AddRawDataBlock() => Add<RawDataBlock>();
 
         /// <summary>The serial numbers of the points the raw data blocks made.</summary>
-        public IEnumerable<uint> AllPoints => this.OfType<RawDataBlock>().SelectMany(b => b.Members).Distinct().ToList();
+        public List<uint> AllPoints => this.OfType<RawDataBlock>().SelectMany(b => b.Members).Distinct().ToList();
 
         public RawDataAccess RawDataAccess => new RawDataAccess(this);
 
