@@ -24,7 +24,7 @@ namespace Brimeto.Vce.InSphere.Reports
                 {
                     return listControlPointsData != null
                         ? (bool)(listControlPointsData.Value)
-                        : reportSettings.GetBoolean("ScqirtReportSettings_ListControlPointsInPointDerivation");
+                        : reportSettings.GetBoolean("listControlPointsInPointDerivation");
                 }
             }
 

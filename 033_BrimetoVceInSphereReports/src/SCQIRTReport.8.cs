@@ -30,17 +30,17 @@ namespace Brimeto.Vce.InSphere.Reports
 			private PGObjectData numObsForRapidShotData;
 			private PGObjectData listControlPointsData;
 
-			private const string CtlHzToleranceKey = @"ScqirtTReport:CtlHzTolerance";
-			private const string CtlVtToleranceKey = @"ScqirtTReport:CtlVtTolerance";
-			private const string TopoHzToleranceKey = @"ScqirtTReport:TopoHzTolerance";
-			private const string TopoVtToleranceKey = @"ScqirtTReport:TopoVtTolerance";
-			private const string PdopToleranceKey = @"ScqirtTReport:PDOPTolerance";
-			private const string NumObsForCtlShotKey = @"ScqirtTReport:NumObsForCtlShot";
-			private const string NumObsForCheckShotKey = @"ScqirtTReport:NumObsForCheckShot";
-			private const string ProximityCheckToleranceKey = @"ScqirtTReport:ProximityCheckTolerance";
-			private const string NumObsForTopoShotKey = @"ScqirtTReport:NumObsForTopoShot";
-			private const string NumObsForRapidShotKey = @"ScqirtTReport:NumObsForRapidShot";
-			private const string ListControlPointsKey = @"ScqirtTReport:ListControlPointsInPointDerivation";
+			private const string CtlHzToleranceKey = @"ctlPointHzPrecTolerance";
+			private const string CtlVtToleranceKey = @"ctlPointVtPrecTolerance";
+			private const string TopoHzToleranceKey = @"topoPointHzPrecTolerance";
+			private const string TopoVtToleranceKey = @"topoPointVtPrecTolerance";
+			private const string PdopToleranceKey = @"PDOPTolerance";
+			private const string NumObsForCtlShotKey = @"numOccupationsCtlShot";
+			private const string NumObsForCheckShotKey = @"numOccupationsCheckShot";
+			private const string ProximityCheckToleranceKey = @"proximityCheckTolerance";
+			private const string NumObsForTopoShotKey = @"numOccupationsTopoShot";
+			private const string NumObsForRapidShotKey = @"numOccupationsRapidShot";
+			private const string ListControlPointsKey = @"listControlPointsInPointDerivation";
 
 			public ScqirtReportSettings(ReportSettings settings) : base(null)
 			{

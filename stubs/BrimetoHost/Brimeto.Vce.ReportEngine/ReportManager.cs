@@ -19,9 +19,17 @@ namespace Brimeto.Vce.ReportEngine
                 try { types = assembly.GetTypes(); }
                 catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
                 foreach (var type in types)
-                    if (!type.IsAbstract && typeof(ReportBase).IsAssignableFrom(type) && type.GetCustomAttributes(typeof(ReportAttribute), false).Length > 0)
+                    if (IsReport(type))
                         yield return type;
             }
+        }
+
+        /// <summary>True for a [Report] class; a type whose fields need assemblies that can't be loaded is none.</summary>
+        private static bool IsReport(Type type)
+        {
+            try { return !type.IsAbstract && typeof(ReportBase).IsAssignableFrom(type) && type.GetCustomAttributes(typeof(ReportAttribute), false).Length > 0; }
+            catch (TypeLoadException) { return false; }
+            catch (System.IO.FileNotFoundException) { return false; }
         }
 
         /// <summary>One definition for each report found.</summary>
