@@ -17,5 +17,9 @@ namespace Brimeto.Vce.Interfaces.Report
         string ActiveLayoutFile { get; }
         /// <summary>The format the report is rendered in.</summary>
         ReportFormat ActiveLayoutFormat { get; }
+        /// <summary>Whether the report is listed on the host's report menu.</summary>
+        bool PlaceOnMenu { get; set; }
+        /// <summary>The key a report setting is stored under (qualified by the report).</summary>
+        string FindQualifyKey(string key);
     }
 }

@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Interfaces.Report
         Docx = 5,
         XML = 6,
         HTML = 7,
+        /// <summary>The names the RDLC format also goes by.</summary>
+        Rdlc = RDLC,
+        RFT_RDLC = RDLC,
     }
 }

@@ -17,7 +17,6 @@ namespace Brimeto.Vce.ReportEngine
         public ReportDefinition(Brimeto.Vce.Interfaces.Report.IReportDefinition other) : base(other) { }
 
         public EAutomaticDisplayOptions AutomaticDisplayOptions { get; set; }
-        public bool PlaceOnMenu { get; set; }
         public string ReportName { get; set; }
         public ReportSelectionType ReportSelectionType { get; set; }
         public bool ShowViewFloated { get; set; }

@@ -44,5 +44,10 @@ namespace Brimeto.Vce.ReportEngine
 
         /// <summary>The format the report is rendered in.</summary>
         public ReportFormat ActiveLayoutFormat { get; set; }
+
+        public bool PlaceOnMenu { get; set; }
+
+        /// <summary>The key qualified by the report's id: "{id}:{key}".</summary>
+        public string FindQualifyKey(string key) => ReportGuid.ToString("B") + ":" + key;
     }
 }

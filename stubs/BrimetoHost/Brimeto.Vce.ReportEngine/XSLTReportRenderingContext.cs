@@ -43,5 +43,8 @@ namespace Brimeto.Vce.ReportEngine
             foreach (var extension in extensionObjects) arguments.AddExtensionObject(extension.Key, extension.Value);
             transform.Transform(data, arguments, output);
         }
+
+        /// <summary>Whether the host shows a progress bar while the report renders.</summary>
+        public bool ShowProgressBar { get; set; }
     }
 }
