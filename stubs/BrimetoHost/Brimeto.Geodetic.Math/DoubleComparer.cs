@@ -9,7 +9,8 @@ namespace Brimeto.Geodetic.Math
             Normal,
             Low,
             Millimeter,
-            Experimental
+            Experimental,
+            High
         }
 
         public static double Tolerance(Precision precision)
@@ -20,6 +21,7 @@ namespace Brimeto.Geodetic.Math
                 case Precision.Millimeter: return 5e-4;
                 case Precision.Normal: return 1e-6;
                 case Precision.Experimental: return 1e-12;
+                case Precision.High: return 1e-10;
                 default: return 1e-8;
             }
         }

@@ -25,5 +25,14 @@ namespace Brimeto.Geodetic.Math
 
         public int Week { get; }
         public double Seconds { get; }
+
+        /// <summary>No time: the GPS epoch (week 0, second 0).</summary>
+        public static GPSTime Empty => new GPSTime(Epoch);
+
+        private double Total => Week * 604800.0 + Seconds;
+        public static bool operator >(GPSTime a, GPSTime b) => a.Total > b.Total;
+        public static bool operator <(GPSTime a, GPSTime b) => a.Total < b.Total;
+        public static bool operator >=(GPSTime a, GPSTime b) => a.Total >= b.Total;
+        public static bool operator <=(GPSTime a, GPSTime b) => a.Total <= b.Total;
     }
 }

@@ -13,5 +13,11 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The block the observation was imported with.</summary>
         public RawDataBlock RawDataBlock { get; set; }
+
+        /// <summary>The statuses an observation is compared with.</summary>
+        public static class RDStatus
+        {
+            public const EObsStatus Unused = EObsStatus.DisabledObs;
+        }
     }
 }

@@ -28,5 +28,14 @@ namespace Brimeto.Vce.UI.Controls
             LastMessage = text;
             Console.Error.WriteLine(kind + ": " + text);
         }
+
+        public static void ShowInformation(string text) => Show("information", text);
+
+        /// <summary>Nobody answers an unattended question: it counts as cancelled.</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            Show("question", text);
+            return DialogResult.Cancel;
+        }
     }
 }
