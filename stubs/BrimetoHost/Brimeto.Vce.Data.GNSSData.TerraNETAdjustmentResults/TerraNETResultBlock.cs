@@ -12,5 +12,15 @@ namespace Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults
         public bool AdjustmentUpToDate { get; set; }
         public bool ShowOnUI { get; set; } = true;
         public UI_Status UIStatus { get; set; }
+
+        /// <summary>The project's result block (made the first time).</summary>
+        public static TerraNETResultBlock FindTerraNETResultBlock(Brimeto.Vce.Interfaces.Client.IProject project)
+        {
+            var root = project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.Root);
+            return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<TerraNETResultBlock>(root)) ?? root.Add<TerraNETResultBlock>();
+        }
+
+        /// <summary>The adjusted vectors of the last adjustment.</summary>
+        public System.Collections.Generic.List<AdjustedVectorResult> AdjustedVectors { get; } = new System.Collections.Generic.List<AdjustedVectorResult>();
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults.AdjustedVectorResult of the host application's SDK: the adjusted result of one vector of the network adjustment: the vector (its serial number), its adjusted azimuth and distance and their residuals.
+namespace Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults
+{
+    public class AdjustedVectorResult
+    {
+        public uint m_serialNumber;
+        public LocalAziDist m_adjustedLocalAziDist = new LocalAziDist();
+        public LocalAziDist m_residuals_LocalAziDist = new LocalAziDist();
+    }
+}
