@@ -68,15 +68,5 @@ namespace Brimeto.Vce.Core.UnitServices
             foundUnit = t.EndsWith("ft") || t.EndsWith("'") ? LinearType.Foot : t.EndsWith("m") ? LinearType.Meter : defaultUnit;
             return Convert(v, foundUnit, resultUnit);
         }
-
-        /// <summary>Raised when the display unit is changed through SetDisplayType.</summary>
-        public event Brimeto.Vce.Units.Linear.LinearUnitChangeEventDelegate LinearUnitChangeEvent;
-
-        /// <summary>Changes the display unit and tells the listeners.</summary>
-        public void SetDisplayType(LinearType type)
-        {
-            DisplayType = type;
-            LinearUnitChangeEvent?.Invoke(this);
-        }
-    }
+}
 }

@@ -31,9 +31,6 @@ namespace Brimeto.Vce.Units
                 throw new UnitsException("Not a length: " + text);
             return Convert(value, unitsRead, output);
         }
-
-        /// <summary>The handler of a change of the display unit.</summary>
-        public delegate void LinearUnitChangeEventDelegate(object source);
     }
 
 }
