@@ -7,6 +7,7 @@ using Brimeto.Vce.Interfaces.Report;
 using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.UI.DisplaySettings;
 using Brimeto.Vce.UI.Wrapper.TypeConverters;
+using Brimeto.Properties;
 using ReportStrings = Brimeto.Vce.InSphere.Reports.StringTable;
 
 namespace Brimeto.Vce.InSphere.Reports
