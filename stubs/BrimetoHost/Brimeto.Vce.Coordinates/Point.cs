@@ -90,5 +90,8 @@ namespace Brimeto.Vce.Coordinates
 
         /// <summary>Where the point is drawn: its position.</summary>
         public Point3D AnchorPoint => Position;
-}
+
+        /// <summary>The point a tie point was measured to check (0 when none).</summary>
+        public uint ValidationProStreamTiePointOriginalPointID { get; set; }
+    }
 }

@@ -15,5 +15,11 @@ namespace Brimeto.Vce.Interfaces.Report
         bool IsCustomerReport { get; }
         /// <summary>The layout (template) file the report is written with.</summary>
         string ActiveLayoutFile { get; }
+        /// <summary>The format the report is rendered in.</summary>
+        ReportFormat ActiveLayoutFormat { get; }
+        /// <summary>Whether the report is listed on the host's report menu.</summary>
+        bool PlaceOnMenu { get; set; }
+        /// <summary>The key a report setting is stored under (qualified by the report).</summary>
+        string FindQualifyKey(string key);
     }
 }
