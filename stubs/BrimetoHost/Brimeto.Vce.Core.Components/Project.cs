@@ -99,5 +99,7 @@ namespace Brimeto.Vce.Core.Components
         public string Comment1 { get; set; }
         public string Comment2 { get; set; }
         public string Comment3 { get; set; }
+        /// <summary>The stand-in opens no text-format projects.</summary>
+        public bool IsOBDAVIOTextProject { get; set; }
     }
 }

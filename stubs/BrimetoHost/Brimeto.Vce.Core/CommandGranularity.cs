@@ -28,5 +28,6 @@ namespace Brimeto.Vce.Core
         Minor,
         Method,
         AddinOrSystem,
+        Client,
     }
 }

@@ -49,5 +49,7 @@ namespace Brimeto.Vce.Core
         public void RegisterAs(uint serialNumber, ISnapIn snapIn) => members[serialNumber] = snapIn;
     
         public void Add(ISnapIn snapIn) => Register(snapIn);
+
+        public IEnumerable<ISnapIn> GetObserversOf(uint observed) => GetIsObservedBy(observed);
     }
 }

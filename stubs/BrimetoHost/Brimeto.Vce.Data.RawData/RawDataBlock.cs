@@ -31,5 +31,11 @@ namespace Brimeto.Vce.Data.RawData
             Members.Add(record.SerialNumber);
             return record;
         }
+
+        /// <summary>The name of the job the block was imported from.</summary>
+        public string JobName { get; set; } = string.Empty;
+
+        /// <summary>The block's raw data records.</summary>
+        public IEnumerable<object> RawData => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(Members, m => (object)Concordance?.Lookup(m)), o => o != null));
     }
 }

@@ -15,13 +15,16 @@ namespace Brimeto.Vce.Interfaces.Report
         bool IsCustomerReport { get; }
         /// <summary>The layout (template) file the report is written with.</summary>
         string ActiveLayoutFile { get; }
-        /// <summary>Whether the report is listed on the reports menu, the option key it is kept under, and its active layout.</summary>
-        bool PlaceOnMenu { get; set; }
-        string FindQualifyKey(string key);
-        ReportFormat ActiveLayoutFormat { get; set; }
+        /// <summary>Sets the layout file and its format.</summary>
         void SetActiveLayoutFile(ReportFormat format, string file);
         /// <summary>The XML files the report's element layout and formatting are read from.</summary>
         string XmlLayoutDefinitionFile { get; set; }
         string XmlFormatterFile { get; set; }
+        /// <summary>The format the report is rendered in.</summary>
+        ReportFormat ActiveLayoutFormat { get; set; }
+        /// <summary>Whether the report is listed on the host's report menu.</summary>
+        bool PlaceOnMenu { get; set; }
+        /// <summary>The key a report setting is stored under (qualified by the report).</summary>
+        string FindQualifyKey(string key);
     }
 }

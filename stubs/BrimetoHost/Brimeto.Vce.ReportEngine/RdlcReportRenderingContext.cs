@@ -13,8 +13,14 @@ namespace Brimeto.Vce.ReportEngine
 
         /// <summary>The viewer the report is shown in (null when rendered without one).</summary>
         public ReportViewer ReportViewer { get; }
+        /// <summary>The project the report renders.</summary>
+        public Brimeto.Vce.Core.Components.Project Project { get; set; }
 
-        /// <summary>The members the user selected for the report (null: none).</summary>
+        /// <summary>The entities selected (null: the whole project).</summary>
         public Brimeto.Vce.Interfaces.SnapIn.ICollectionOfEntities Selections { get; set; }
+        public bool AllSelectedData => Selections != null;
+
+        /// <summary>Runs the work at once (no progress bar is shown).</summary>
+        public void RunWithProgressBar(ReportProgressBarProcessFunction function) => function(null, this);
     }
 }

@@ -74,5 +74,14 @@ namespace Brimeto.Vce.ReportEngine
         /// <summary>What the report's header and footer show.</summary>
         public ReportHeaderSettings ReportHeader { get; } = new ReportHeaderSettings();
         public ReportFooterSettings ReportFooter { get; } = new ReportFooterSettings();
+        /// <summary>The report's name and description.</summary>
+        public string Name { get => m_Name; set => m_Name = value; }
+        public string Description { get => m_Description; set => m_Description = value; }
+
+        /// <summary>Whether the report's data is saved to disk when it is rendered.</summary>
+        public bool SaveReportDataToDisk { get; set; } = true;
+
+        /// <summary>Releases the report.</summary>
+        public void Dispose() => Dispose(true);
     }
 }

@@ -1,9 +1,9 @@
-// Stand-in for the host application's ShowHide_BooleanConverter: shows a boolean setting as "Show" (true) or "Hide" (false) in a property grid.
+// Stand-in for Brimeto.Properties.ShowHide_BooleanConverter of the host application's SDK: shows a boolean setting as "Show" (true) or "Hide" (false) in a property grid.
 using System;
 using System.ComponentModel;
 using System.Globalization;
 
-namespace Brimeto.Vce.UI.UIManager
+namespace Brimeto.Properties
 {
     public class ShowHide_BooleanConverter : BooleanConverter
     {
