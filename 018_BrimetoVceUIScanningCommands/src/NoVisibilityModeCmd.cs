@@ -11,7 +11,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.ScanningCommands;
 
-[Brimeto.Vce.UI.Interfaces.Command]
+[Brimeto.Vce.UI.UIManager.Command]
 [Guid("3B295FFB-6E07-48DB-A7DA-D578FF158119")]
 public class NoVisibilityModeCmd : CommandBase, ICommandIconExtension, ILicense
 {

@@ -17,7 +17,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
 
-using CommandAttr = Brimeto.Vce.UI.Interfaces.CommandAttribute;
+using CommandAttr = Brimeto.Vce.UI.UIManager.CommandAttribute;
 using Point = System.Windows.Point;
 
 #endregion

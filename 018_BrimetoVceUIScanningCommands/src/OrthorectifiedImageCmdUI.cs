@@ -26,7 +26,7 @@ using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.Utils;
 using Brimeto.Vis.Tools;
 
-[Brimeto.Vce.UI.Interfaces.Command(KeyRoot = "OrthorectifiedImage", Key = "Cmd", CanHaveKeyboardShortcut = false, ExclusiveProjectType = nameof(Brimeto.Vce.Core.Data.FieldBook))]
+[Brimeto.Vce.UI.UIManager.Command(KeyRoot = "OrthorectifiedImage", Key = "Cmd", CanHaveKeyboardShortcut = false, ExclusiveProjectType = nameof(Brimeto.Vce.Core.Data.FieldBook))]
 [System.Runtime.InteropServices.Guid("09B207F6-1873-47AB-BBE2-BF7A2B0EE4CF")]
 public class OrthorectifiedImageCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 {

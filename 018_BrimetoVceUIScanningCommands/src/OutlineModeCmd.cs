@@ -11,7 +11,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.ScanningCommands;
 
-[Brimeto.Vce.UI.Interfaces.Command]
+[Brimeto.Vce.UI.UIManager.Command]
 [Guid("AD1943A7-ED0C-4CCF-BEC5-992B1966AB11")]
 public class OutlineModeCmd : CommandBase, ICommandIconExtension, ILicense
 {

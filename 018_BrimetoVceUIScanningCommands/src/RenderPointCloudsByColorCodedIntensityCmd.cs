@@ -14,7 +14,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     /// Command that renders point clouds color coded by intensity.
     /// </summary>
     [Guid("44380201-9AB9-4262-B90B-03A7C0939DBD")]
-    [global::Brimeto.Vce.UI.Interfaces.CommandAttribute]
+    [global::Brimeto.Vce.UI.UIManager.CommandAttribute]
     public class RenderPointCloudsByColorCodedIntensityCmd : global::Brimeto.Vce.UI.BaseCommands.CommandBase, global::Brimeto.Sdk.UI.ICommandIconExtension, global::Brimeto.Vce.License.ILicense
     {
         /// <summary>

@@ -14,7 +14,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     /// Command that renders point clouds color coded by elevation.
     /// </summary>
     [Guid("37999AEA-E41B-410F-9018-1BD01E15EE36")]
-    [global::Brimeto.Vce.UI.Interfaces.CommandAttribute]
+    [global::Brimeto.Vce.UI.UIManager.CommandAttribute]
     public class RenderPointCloudsByElevationCmd : global::Brimeto.Vce.UI.BaseCommands.CommandBase, global::Brimeto.Sdk.UI.ICommandIconExtension, global::Brimeto.Vce.License.ILicense
     {
         /// <summary>

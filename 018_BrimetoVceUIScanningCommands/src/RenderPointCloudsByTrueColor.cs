@@ -14,7 +14,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     /// Command that renders point clouds in their true color.
     /// </summary>
     [Guid("9CD9F770-5E21-4BF4-B34B-02E35E02576B")]
-    [global::Brimeto.Vce.UI.Interfaces.CommandAttribute]
+    [global::Brimeto.Vce.UI.UIManager.CommandAttribute]
     public class RenderPointCloudsByTrueColor : global::Brimeto.Vce.UI.BaseCommands.CommandBase, global::Brimeto.Sdk.UI.ICommandIconExtension, global::Brimeto.Vce.License.ILicense
     {
         /// <summary>

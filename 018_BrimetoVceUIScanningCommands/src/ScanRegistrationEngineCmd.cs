@@ -25,7 +25,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
   /// Only one object constructor is allowed per class.
   /// GUIDs are between one and three hyphen-delimited sets of numbers (ranging from 0-9 and A-F only).
   /// </summary>
-  [Brimeto.Vce.UI.Interfaces.Command]
+  [Brimeto.Vce.UI.UIManager.Command]
   [System.Runtime.InteropServices.Guid("1D66EB7F-96F3-4A10-8486-DAD640A2A386")]
   public class ScanRegistrationEngineCmd : ScanningCommand, ICommandIconExtension, ILicense
   {

@@ -11,7 +11,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.ScanningCommands;
 
-[Brimeto.Vce.UI.Interfaces.Command]
+[Brimeto.Vce.UI.UIManager.Command]
 [Guid("4873A91B-E894-43FA-A30C-7CC4FC3AAC7F")]
 public class SeeInsideModeCmd : CommandBase, ICommandIconExtension, ILicense
 {

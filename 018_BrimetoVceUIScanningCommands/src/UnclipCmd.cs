@@ -21,7 +21,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.ScanningCommands;
 
-[Brimeto.Vce.UI.Interfaces.Command]
+[Brimeto.Vce.UI.UIManager.Command]
 [Guid("16F1F7A2-5DE8-4FA9-870C-315F228970E9")]
 internal class UnclipCmd : CommandBase, ICommandIconExtension, ILicense
 {

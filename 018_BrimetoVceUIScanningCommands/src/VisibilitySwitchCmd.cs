@@ -15,7 +15,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.ScanningCommands;
 
-[Brimeto.Vce.UI.Interfaces.Command]
+[Brimeto.Vce.UI.UIManager.Command]
 [Guid("93ABE9E7-DDCD-47AD-BA5A-D22622547F49")]
 public class VisibilitySwitchCmd : CommandBase, ICommandIconExtension, ILicense
 {

@@ -25,7 +25,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.Mx7Commands
     /// <summary>
     /// Manual Calibrate Camera
     /// </summary>
-    [Brimeto.Vce.UI.Interfaces.CommandAttribute()]
+    [Brimeto.Vce.UI.UIManager.CommandAttribute()]
     [GuidAttribute("C3443E76-887C-45A3-B0F8-99232F87DF7A")]
     public class ManualCameraCalibrationMx7Cmd : CommandBase, ILicense
     {

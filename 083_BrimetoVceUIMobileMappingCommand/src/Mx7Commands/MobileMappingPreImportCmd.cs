@@ -22,7 +22,7 @@ using Brimeto.Vce.Coordinates;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.Mx7Commands
 {
-  [Brimeto.Vce.UI.Interfaces.Command]
+  [Brimeto.Vce.UI.UIManager.Command]
   [Guid("F7ED8DDE-6C32-47F1-AB10-BEB97F822D35")]
   public class MobileMappingPreImportCmd : CommandBase
   {

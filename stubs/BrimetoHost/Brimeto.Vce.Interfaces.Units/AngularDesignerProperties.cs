@@ -21,5 +21,8 @@ namespace Brimeto.Vce.Interfaces.Units
 
         /// <summary>The range the rubber-band angle is drawn in (the UI SDK's AngleStyle value).</summary>
         public int DisplayedAngularStyle { get; set; }
+
+        /// <summary>How the angle's range is written (the number of a SingleRevolutionMode), as the designer sets it.</summary>
+        public int SingleRevolutionMode { get; set; }
     }
 }

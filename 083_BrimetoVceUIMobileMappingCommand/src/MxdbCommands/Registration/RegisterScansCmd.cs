@@ -17,7 +17,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
 {
-    [Brimeto.Vce.UI.Interfaces.Command]
+    [Brimeto.Vce.UI.UIManager.Command]
     [System.Runtime.InteropServices.Guid("F9694A95-3975-4D70-AED4-5E6EA9687899")]
     public partial class RegisterScansCmd : CommandBase, ICommandIconExtension, ILicense
     {

@@ -1,7 +1,0 @@
-// Stand-in for the namespace Brimeto.Vce.UI.Controls.ElevationEdit of the host application's SDK: the parts import it; no member of it is called yet.
-namespace Brimeto.Vce.UI.Controls.ElevationEdit
-{
-    internal static class NamespaceDoc
-    {
-    }
-}
