@@ -173,7 +173,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     /// Handles what occurs when the command key is clicked.
     /// </summary>
     /// <param name="e"></param>
-    public override void ToolClick(Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
+    public override void ToolClick(Brimeto.Vce.UI.UIManager.ToolClickEventArgs e)
     {
       if (e.Tool.Key == Key + "_BUTTON_TOOL")
       {

@@ -5,10 +5,10 @@ using System.Linq;
 
 namespace Brimeto.Vce.UI.UIManager
 {
-    /// <summary>Click of a toolbar tool.</summary>
-    public class ToolClickEventArgs : EventArgs
+    /// <summary>Click of a toolbar tool (the toolbar's tool event, as the parts cast it).</summary>
+    public class ToolClickEventArgs : Infragistics.Win.UltraWinToolbars.ToolEventArgs
     {
-        public ToolClickEventArgs(Infragistics.Win.UltraWinToolbars.ToolBase tool) { Tool = tool; }
-        public Infragistics.Win.UltraWinToolbars.ToolBase Tool { get; }
+        public ToolClickEventArgs(Infragistics.Win.UltraWinToolbars.ToolBase tool) : base(tool) { Tool = tool; }
+        public new Infragistics.Win.UltraWinToolbars.ToolBase Tool { get; }
     }
 }
