@@ -14,7 +14,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         public ICommand Command { get; }
 
         /// <summary>Ends the command: its panel leaves the window that shows it.</summary>
-        public virtual void CloseCommand()
+        protected virtual void CloseCommand()
         {
             Parent?.Controls.Remove(this);
         }

@@ -9,5 +9,11 @@ namespace Brimeto.Vce.UI.UIManager
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
     public class CommandAttribute : Attribute
     {
+        /// <summary>The first part of the command's key (the host joins it with Key).</summary>
+        public string KeyRoot { get; set; }
+        public string Key { get; set; }
+        public bool CanHaveKeyboardShortcut { get; set; } = true;
+        /// <summary>The name of the only project type the command is offered for.</summary>
+        public string ExclusiveProjectType { get; set; }
     }
 }
