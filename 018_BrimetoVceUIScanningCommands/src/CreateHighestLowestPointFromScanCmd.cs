@@ -265,7 +265,7 @@ namespace Brimeto.Vce.UI.ScanningCommands {
         /// <summary>
         /// Function to draw markers at the highest and lowest points
         /// </summary>
-        public void TransientRefresh(Brimeto.Vce.Graphics.IBagControl bag, Brimeto.Vce.Interfaces.Core.IRenderingFilter filter, Brimeto.Vce.Interfaces.Core.IBlockRenderingContext context) {
+        public void TransientRefresh(Brimeto.Vce.Graphics.IBagControl bag, Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter filter, Brimeto.Vce.Graphics.IBlockRenderingContext context) {
             System.Drawing.Color foregroundMarkerColor = System.Drawing.Color.White;
             System.Drawing.Color BackgroundMarkerColor = System.Drawing.Color.White;
 

@@ -30,7 +30,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 			{
 				UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate += this.MdiChildActivate;
 
-				Core.ModelEvents.EntityAdded += this.NewChild;
+				Vce.Core.ModelEvents.EntityAdded += this.NewChild;
 
 				IHoopsView hv = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as IHoopsView;
 
@@ -54,7 +54,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		protected override void Dispose(bool disposing)
 		{
 			UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate -= this.MdiChildActivate;
-			Core.ModelEvents.EntityAdded -= this.NewChild;
+			Vce.Core.ModelEvents.EntityAdded -= this.NewChild;
 
 			if (disposing)
 			{
@@ -66,7 +66,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 			base.Dispose(disposing);
 		}
 
-		void NewChild(object sender, Core.EntityEventArgs e)
+		void NewChild(object sender, Vce.Core.EntityEventArgs e)
 		{
 			IHoopsView hv = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as IHoopsView;
 			if (hv != null)

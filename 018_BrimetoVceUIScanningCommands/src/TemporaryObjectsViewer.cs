@@ -20,9 +20,10 @@ using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.UI.UIManager.Services.Repositories;
 using Brimeto.Vce.Utils;
 using Brimeto.Vce.ViewModel.FeatureExtraction.LineExtraction;
-using BrimetoOffice = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Sdk.UI;
 using Brimeto.Sdk.Interfaces.UI;
+using IRenderingFilter = Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter;
 using Brimeto.Vce.Core.Components;
 
 namespace Brimeto.Vce.UI.ScanningCommands
@@ -148,8 +149,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
             if (anyDrawInOverlay)
             {
-                BrimetoOffice.MainWindow.AppViewManager.RemoveOverlayGeometry(overlayGuid);
-                BrimetoOffice.MainWindow.AppViewManager.AddOverlayGeometry(viewGuids, overlay);
+                TheOffice.MainWindow.AppViewManager.RemoveOverlayGeometry(overlayGuid);
+                TheOffice.MainWindow.AppViewManager.AddOverlayGeometry(viewGuids, overlay);
             }
         }
 
@@ -254,8 +255,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
             {
                 if (_objsToDraw.Any(x => x.DrawInOverlay))
                 {
-                    BrimetoOffice.MainWindow.AppViewManager.RemoveOverlayGeometry(_sliceOverlayGuid);
-                    BrimetoOffice.MainWindow.AppViewManager.RemoveOverlayGeometry(_3DOverlayGuid);
+                    TheOffice.MainWindow.AppViewManager.RemoveOverlayGeometry(_sliceOverlayGuid);
+                    TheOffice.MainWindow.AppViewManager.RemoveOverlayGeometry(_3DOverlayGuid);
                 }
             }
             _objsToDraw.Clear();
