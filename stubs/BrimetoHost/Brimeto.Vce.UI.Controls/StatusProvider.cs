@@ -3,8 +3,16 @@ using System.ComponentModel;
 
 namespace Brimeto.Vce.UI.Controls
 {
-    /// <summary>Shows a status (error, warning) next to the controls of a command panel: a plain component.</summary>
-    public class StatusProvider : Component
+    /// <summary>Shows a status (error, warning) next to the controls of a command panel: the framework's error provider.</summary>
+    public class StatusProvider : System.Windows.Forms.ErrorProvider
     {
+        public StatusProvider()
+        {
+        }
+
+        public StatusProvider(IContainer container)
+            : base(container)
+        {
+        }
     }
 }

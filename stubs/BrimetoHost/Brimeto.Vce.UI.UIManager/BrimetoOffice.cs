@@ -14,5 +14,6 @@ namespace Brimeto.Vce.UI.UIManager
         public MainWindow MainWindow { get; set; }
         public CommandProcessor CommandProcessor { get; } = new CommandProcessor();
         public string HelpFile { get; set; } = string.Empty;
+        public ToolsManager ToolsManager { get; } = new ToolsManager();
     }
 }

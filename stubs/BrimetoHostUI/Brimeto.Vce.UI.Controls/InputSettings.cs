@@ -11,5 +11,48 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Starts the host's subcommands (e.g. a report's own output command).</summary>
         public static ISubcommandLauncher CommandLauncher => Current?.CommandLauncher;
+
+        // The host's point cloud display and scanning settings (kept here for the session; the commands save what they change
+        // to the options themselves).
+        public const string OptionSdeViewSettingsShading = "SdeViewSettingsShading";
+        public static double SdeContrastValue { get; set; }
+        public static double SdeBrightnessValue { get; set; }
+        public static double SdeBlendingValue { get; set; }
+        public static bool SdeUseBlendedDisplay { get; set; }
+        public static int SdePointSize { get; set; } = 1;
+        public static double SdePeriodForColorByElevation { get; set; } = 10.0;
+        public static double SdeInitialElevationForColorByElevation { get; set; }
+        public static bool SdeDisplayModeIsApplying { get; set; }
+        public static Brimeto.Vce.Scanning.DataContract.ShadingMode SdeShading { get; set; }
+        public static int SdeMaxPointsSpatialSampling { get; set; } = 1000000;
+        public static int SdeMaxPointsRandomSampling { get; set; } = 1000000;
+        public static int SdeMaxPointsMeasureVolume { get; set; } = 1000000;
+        public static bool PointCloudParametersChanged { get; set; }
+        public static bool DisplayScansInViewTitle { get; set; }
+        public static double LimitSliceThickness { get; set; }
+        public static double GridVolumeCellSize { get; set; } = 1.0;
+        public static bool GridVolumeDisplayEdges { get; set; }
+        public static Brimeto.Vce.Graphics.GridVolumeColorMap GridVolumeColorMap { get; set; }
+        public static Brimeto.Vce.Graphics.GridVolumeRenderingType GridVolumeRenderingType { get; set; }
+        public static System.Drawing.Color CursorColor { get; set; } = System.Drawing.Color.Yellow;
+        public static System.Drawing.Color BackgroundColor { get; set; } = System.Drawing.Color.Black;
+
+        private static System.Drawing.Color referenceScanColor = System.Drawing.Color.Red;
+        private static System.Drawing.Color movingScanColor = System.Drawing.Color.Green;
+
+        /// <summary>Raised when the colour of the reference or the moving scans changes.</summary>
+        public static event System.EventHandler ScanColorChanged;
+
+        public static System.Drawing.Color ReferenceScanColor
+        {
+            get => referenceScanColor;
+            set { referenceScanColor = value; ScanColorChanged?.Invoke(null, System.EventArgs.Empty); }
+        }
+
+        public static System.Drawing.Color MovingScanColor
+        {
+            get => movingScanColor;
+            set { movingScanColor = value; ScanColorChanged?.Invoke(null, System.EventArgs.Empty); }
+        }
     }
 }

@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Graphics.GridVolumeRenderingType of the host application's SDK: how a grid volume is drawn.
+namespace Brimeto.Vce.Graphics
+{
+    public enum GridVolumeRenderingType
+    {
+        Mesh,
+        Postcard
+    }
+}

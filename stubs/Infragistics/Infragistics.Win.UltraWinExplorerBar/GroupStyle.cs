@@ -1,0 +1,15 @@
+// Stand-in for Infragistics.Win.UltraWinExplorerBar.GroupStyle of the Infragistics WinForms controls: how a group of the
+// explorer bar shows its content.
+namespace Infragistics.Win.UltraWinExplorerBar
+{
+    public enum GroupStyle
+    {
+        Default,
+        ControlContainer,
+        ExplorerBarStandard,
+        ListView,
+        Office2003,
+        Office2007,
+        UltraToolbar
+    }
+}
