@@ -21,5 +21,8 @@ namespace Brimeto.Vce.Data.Scanning
             database = null;
             return false;
         }
+
+        /// <summary>Whether the scanning workflows can run in the project: in any open project.</summary>
+        public static bool Enabled(IProject project) => project != null;
     }
 }

@@ -5,5 +5,28 @@ namespace Brimeto.Vce.UI.Controls
 {
     public class DistanceEdit : TextBox
     {
+        /// <summary>The distance typed (current culture), NaN where the text is none or lies outside the limits.</summary>
+        public double Distance
+        {
+            get
+            {
+                double value;
+                if (!double.TryParse(Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out value)) return double.NaN;
+                return value < DistanceMin || value > DistanceMax ? double.NaN : value;
+            }
+        }
+
+        public void SetDistance(double distance, Brimeto.Vce.Interfaces.Client.IProject project)
+        {
+            Text = double.IsNaN(distance) ? string.Empty : distance.ToString(System.Globalization.CultureInfo.CurrentCulture);
+        }
+
+        public double DistanceMin { get; set; } = double.MinValue;
+        public double DistanceMax { get; set; } = double.MaxValue;
+        public bool ShowCircleCursor { get; set; }
+        public StatusProvider StatusProvider { get; set; }
+        public int TabsNeeded { get; set; }
+        public bool AutoTabInGrid { get; set; }
+        public bool UseVisualSnaps { get; set; }
     }
 }

@@ -28,5 +28,53 @@ namespace Brimeto.Vce.UI.Controls
             LastMessage = text;
             Console.Error.WriteLine(kind + ": " + text);
         }
+
+        /// <summary>Shows the message; nobody answers it unattended: OK where it is the only button, else the answer that
+        /// goes no further (Cancel, No or Abort).</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            Show(icon.ToString().ToLowerInvariant(), caption + ": " + text);
+            return Unanswered(buttons);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Show(text, caption, buttons, MessageBoxIcon.None);
+
+        public static void ShowError(string text, string caption) => Show("error", caption + ": " + text);
+
+        public static void ShowInformation(string text) => Show("information", text);
+
+        public static void ShowMessage(string text, string caption) => Show("message", caption + ": " + text);
+
+        public static DialogResult ShowQuestionOKCancel(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+
+        public static DialogResult ShowQuestionYesNo(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+
+        public static DialogResult ShowQuestionYesNoCancel(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+
+        public static DialogResult ShowWarningOKCancel(string text) => Show(text, string.Empty, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+
+        /// <summary>A warning asking yes or no (defaultNo: No is the default answer; unattended the answer is No either way).</summary>
+        public static DialogResult ShowWarningYesNo(IWin32Window owner, string text, string caption, bool defaultNo) => Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+
+        /// <summary>A message window that stays open while the caller works; the caller closes it.</summary>
+        public static Form ShowModeless(IWin32Window owner, string text, string caption, MessageBoxIcon icon)
+        {
+            Show(icon.ToString().ToLowerInvariant(), caption + ": " + text);
+            var form = new Form { Text = caption, ShowInTaskbar = false, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent };
+            form.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            form.Show(owner);
+            return form;
+        }
+
+        private static DialogResult Unanswered(MessageBoxButtons buttons)
+        {
+            switch (buttons)
+            {
+                case MessageBoxButtons.OK: return DialogResult.OK;
+                case MessageBoxButtons.YesNo: return DialogResult.No;
+                case MessageBoxButtons.AbortRetryIgnore: return DialogResult.Abort;
+                default: return DialogResult.Cancel;
+            }
+        }
     }
 }
