@@ -7,9 +7,9 @@ namespace Brimeto.Vce.UI.BaseCommands
     /// <summary>The panel a command shows while it runs: a plain user control that knows its command.</summary>
     public class CommandUI : UserControl
     {
-        public CommandUI() { }
+        public CommandUI() { AddButtonPanel(); }
 
-        public CommandUI(ICommand command) { Command = command; }
+        public CommandUI(ICommand command) { Command = command; AddButtonPanel(); }
 
         public ICommand Command { get; }
 
@@ -17,6 +17,18 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected virtual void CloseCommand()
         {
             Parent?.Controls.Remove(this);
+        }
+
+        /// <summary>The panel at the foot of the command's panel holding its OK and Cancel buttons (the commands hook their clicks).</summary>
+        protected readonly Panel ButtonPanel = new Panel { Name = "ButtonPanel", Dock = DockStyle.Bottom, Height = 32 };
+        protected readonly Button Ok = new Button { Name = "Ok", Text = "OK", Dock = DockStyle.Right };
+        protected readonly Button Cancel = new Button { Name = "Cancel", Text = "Cancel", Dock = DockStyle.Right };
+
+        private void AddButtonPanel()
+        {
+            ButtonPanel.Controls.Add(Ok);
+            ButtonPanel.Controls.Add(Cancel);
+            Controls.Add(ButtonPanel);
         }
     }
 }

@@ -1,0 +1,35 @@
+// Stand-in for Brimeto.Vce.UI.Controls.GestureDispatcher of the host application: the static front of the host's gesture
+// dispatcher. Handlers pushed last are the active ones; the host's views (here none) ask for the active handler of each kind.
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Sdk.UI;
+
+namespace Brimeto.Vce.UI.Controls
+{
+    public static class GestureDispatcher
+    {
+        private static readonly List<ViewMouseEventHandler> mouseDownHandlers = new List<ViewMouseEventHandler>();
+        private static readonly List<ViewMouseEventHandler> mouseUpHandlers = new List<ViewMouseEventHandler>();
+        private static readonly List<ShowCursorHandler> showCursorHandlers = new List<ShowCursorHandler>();
+        private static readonly List<GetContextVerbsHandler> contextVerbsHandlers = new List<GetContextVerbsHandler>();
+
+        /// <summary>Raised when a command asks for the cursor to be drawn again (the host's views draw it with the active handler).</summary>
+        public static event System.EventHandler CursorRedisplayRequested;
+
+        public static ViewMouseEventHandler ActiveMouseDownHandler => mouseDownHandlers.LastOrDefault();
+        public static ViewMouseEventHandler ActiveMouseUpHandler => mouseUpHandlers.LastOrDefault();
+        public static ShowCursorHandler ActiveShowCursorHandler => showCursorHandlers.LastOrDefault();
+        public static GetContextVerbsHandler ActiveContextVerbsHandler => contextVerbsHandlers.LastOrDefault();
+
+        public static void PushActiveMouseDownHandler(ViewMouseEventHandler handler) => mouseDownHandlers.Add(handler);
+        public static void RemoveActiveMouseDownHandler(ViewMouseEventHandler handler) => mouseDownHandlers.Remove(handler);
+        public static void PushActiveMouseUpHandler(ViewMouseEventHandler handler) => mouseUpHandlers.Add(handler);
+        public static void RemoveActiveMouseUpHandler(ViewMouseEventHandler handler) => mouseUpHandlers.Remove(handler);
+        public static void PushActiveShowCursorHandler(ShowCursorHandler handler) => showCursorHandlers.Add(handler);
+        public static void RemoveActiveShowCursorHandler(ShowCursorHandler handler) => showCursorHandlers.Remove(handler);
+        public static void PushActiveContextVerbsHandler(GetContextVerbsHandler handler) => contextVerbsHandlers.Add(handler);
+        public static void RemoveActiveContextVerbsHandler(GetContextVerbsHandler handler) => contextVerbsHandlers.Remove(handler);
+
+        public static void RedisplayCursor() => CursorRedisplayRequested?.Invoke(null, System.EventArgs.Empty);
+    }
+}
