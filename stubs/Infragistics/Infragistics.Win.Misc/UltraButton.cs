@@ -6,5 +6,6 @@ namespace Infragistics.Win.Misc
     public class UltraButton : Button
     {
         public Appearance Appearance { get; set; } = new Appearance();
+        public AppearancesCollection Appearances { get; } = new AppearancesCollection();
     }
 }

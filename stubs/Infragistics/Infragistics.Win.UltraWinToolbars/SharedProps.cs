@@ -13,5 +13,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public string Caption { get; set; }
         public string ToolTipTitle { get; set; }
         public string ToolTipTextFormatted { get; set; }
+        public AppearanceHolder AppearancesSmall { get; } = new AppearanceHolder();
+        public AppearanceHolder AppearancesLarge { get; } = new AppearanceHolder();
     }
 }

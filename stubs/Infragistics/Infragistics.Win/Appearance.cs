@@ -8,5 +8,26 @@ namespace Infragistics.Win
         public Color BackColor { get; set; } = Color.Empty;
         public Color ForeColor { get; set; } = Color.Empty;
         public Alpha ForegroundAlpha { get; set; }
+
+        public Appearance()
+        {
+        }
+
+        /// <summary>An appearance kept under a key (in a control's appearances) with its designer index.</summary>
+        public Appearance(string key, int index)
+        {
+            Key = key;
+            Index = index;
+        }
+
+        public string Key { get; set; }
+        public int Index { get; }
+        public Color BackColor2 { get; set; } = Color.Empty;
+        public GradientStyle BackGradientStyle { get; set; }
+        public Alpha BorderAlpha { get; set; }
+        public Alpha ThemedElementAlpha { get; set; }
+        public System.Windows.Forms.Cursor Cursor { get; set; }
+        /// <summary>The image drawn (an Image or an image list index, as the caller sets it).</summary>
+        public object Image { get; set; }
     }
 }
