@@ -6,5 +6,36 @@ namespace Brimeto.Vce.UI.Controls
     /// <summary>An edit box for a coordinate (typed or picked in the view): a plain user control.</summary>
     public class CoordinateEdit : UserControl
     {
+        private readonly TextBox text = new TextBox { Dock = DockStyle.Fill, ReadOnly = true };
+        private Brimeto.Vce.Geometry.Point3D coordinate = Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        public CoordinateEdit()
+        {
+            Controls.Add(text);
+        }
+
+        /// <summary>The coordinate set or picked; undefined until then.</summary>
+        public Brimeto.Vce.Geometry.Point3D Coordinate => coordinate;
+
+        /// <summary>The coordinate system the coordinate is given in.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition ResultCoordinateSystem { get; private set; }
+
+        /// <summary>Whether the elevation is shown too when the coordinate has one.</summary>
+        public bool ShowElevationIf3D { get; set; }
+
+        public void SetCoordinate(Brimeto.Vce.Geometry.Point3D value, Brimeto.Vce.Interfaces.Client.IProject project, Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition coordinateSystem)
+        {
+            coordinate = value;
+            ResultCoordinateSystem = coordinateSystem;
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            text.Text = value.IsUndefined ? string.Empty
+                : value.X.ToString(culture) + "; " + value.Y.ToString(culture) + (ShowElevationIf3D && value.Is3D ? "; " + value.Z.ToString(culture) : string.Empty);
+        }
+
+        public void Clear()
+        {
+            coordinate = Brimeto.Vce.Geometry.Point3D.Undefined;
+            text.Text = string.Empty;
+        }
     }
 }
