@@ -6,5 +6,11 @@ namespace Brimeto.Vce.UI.Controls
     /// <summary>The list of entities a command works on, picked in the view or from a selection: a plain user control.</summary>
     public class MemberSelection : UserControl
     {
+        /// <summary>The members the command works on: those of the project selected in the host.</summary>
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> SelectedMembers(Brimeto.Vce.Interfaces.Client.IProject project)
+            => Brimeto.Vce.Core.GlobalSelection.SelectedMembers(project);
+
+        public bool OptionsButtonVisibility { get; set; } = true;
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
     }
 }

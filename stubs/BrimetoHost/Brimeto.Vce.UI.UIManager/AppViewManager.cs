@@ -42,5 +42,24 @@ namespace Brimeto.Vce.UI.UIManager
                 return e.Types.Where(t => t != null);
             }
         }
+
+        /// <summary>The view the user works in: the one opened last.</summary>
+        public IViewWindow ActiveView => views.LastOrDefault();
+
+        private readonly Dictionary<Guid, Tuple<Guid[], Brimeto.Vce.GraphicsEngine.OverlayBag>> overlays = new Dictionary<Guid, Tuple<Guid[], Brimeto.Vce.GraphicsEngine.OverlayBag>>();
+
+        /// <summary>The overlay bags drawn over the views, by bag id, with the ids of the views they are drawn in.</summary>
+        public IReadOnlyDictionary<Guid, Tuple<Guid[], Brimeto.Vce.GraphicsEngine.OverlayBag>> Overlays => overlays;
+
+        /// <summary>Draws the bag over the views of those ids (in place of a bag of the same id).</summary>
+        public void AddOverlayGeometry(Guid[] viewIds, Brimeto.Vce.GraphicsEngine.OverlayBag bag)
+        {
+            overlays[bag.Id] = Tuple.Create(viewIds, bag);
+        }
+
+        public void RemoveOverlayGeometry(Guid bagId)
+        {
+            overlays.Remove(bagId);
+        }
     }
 }
