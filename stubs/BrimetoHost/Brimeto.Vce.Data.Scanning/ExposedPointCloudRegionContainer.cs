@@ -32,5 +32,90 @@ namespace Brimeto.Vce.Data.Scanning
                 n++;
             return name + " (" + n + ")";
         }
+
+        public Brimeto.Vce.Interfaces.PointCloudIntegration.IExposedPointCloudRegionContainerIntegration PrimeIntegration => new ContainerIntegration(this);
+
+        /// <summary>The regions' operations on the clouds the project's scan database holds in memory.</summary>
+        private sealed class ContainerIntegration : Brimeto.Vce.Interfaces.PointCloudIntegration.IExposedPointCloudRegionContainerIntegration
+        {
+            private readonly ExposedPointCloudRegionContainer container;
+
+            public ContainerIntegration(ExposedPointCloudRegionContainer container)
+            {
+                this.container = container;
+            }
+
+            private Brimeto.Sde.Database Database => ((PointCloudDatabaseIntegration)ScanningWorkflows.Provide(container.HostingProject).Integration).Database;
+
+            private static System.Collections.Generic.List<Brimeto.Sde.SdeXYZ> PointsOf(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions)
+            {
+                var points = new System.Collections.Generic.List<Brimeto.Sde.SdeXYZ>();
+                foreach (var region in regions ?? Enumerable.Empty<IExposedPointCloudRegion>())
+                {
+                    var id = region?.Integration.Provide<Brimeto.Sde.CloudId>();
+                    if (id != null)
+                        points.AddRange(new Brimeto.Sde.Cloud(id).Points);
+                }
+                return points;
+            }
+
+            private IExposedPointCloudRegion NewRegion(string name, System.Collections.Generic.IEnumerable<Brimeto.Sde.SdeXYZ> points, System.Action<int> progress)
+            {
+                var region = container.Add();
+                region.Name = name;
+                region.ExternalObjectId = Database.AddCloudId(new Brimeto.Sde.Cloud(points)).Id;
+                progress?.Invoke(100);
+                return region;
+            }
+
+            public bool TryCombine(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, IExposedPointCloudRegion hostRegion, System.Action<int> progress)
+            {
+                var added = PointsOf(regions.Where(r => r != hostRegion));
+                if (hostRegion == null || added.Count == 0)
+                    return false;
+                var all = PointsOf(new[] { hostRegion });
+                all.AddRange(added);
+                hostRegion.ExternalObjectId = Database.AddCloudId(new Brimeto.Sde.Cloud(all)).Id;
+                progress?.Invoke(100);
+                return true;
+            }
+
+            public IExposedPointCloudRegion TryCreateRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, System.Action<int> progress)
+            {
+                var points = PointsOf(regions);
+                return points.Count == 0 ? null : NewRegion(name, points, progress);
+            }
+
+            public IExposedPointCloudRegion CreateRandomlySampledRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, long maxPoints, bool preview, System.Action<int> progress)
+            {
+                var points = PointsOf(regions);
+                if (points.Count > maxPoints)
+                {
+                    var random = new System.Random();
+                    var kept = new System.Collections.Generic.HashSet<int>();
+                    while (kept.Count < maxPoints)
+                        kept.Add(random.Next(points.Count));
+                    points = kept.OrderBy(i => i).Select(i => points[i]).ToList();
+                }
+                return NewRegion(name, points, progress);
+            }
+
+            public IExposedPointCloudRegion CreateSpatiallySampledRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, long maxPoints, double resolution, bool preview, System.Action<int> progress)
+            {
+                if (!(resolution > 0))
+                    throw new System.ArgumentOutOfRangeException(nameof(resolution));
+                var cells = new System.Collections.Generic.HashSet<System.Tuple<long, long, long>>();
+                var kept = new System.Collections.Generic.List<Brimeto.Sde.SdeXYZ>();
+                foreach (var point in PointsOf(regions))
+                {
+                    var cell = System.Tuple.Create((long)System.Math.Floor(point.X / resolution), (long)System.Math.Floor(point.Y / resolution), (long)System.Math.Floor(point.Z / resolution));
+                    if (cells.Add(cell))
+                        kept.Add(point);
+                    if (kept.Count >= maxPoints)
+                        break;
+                }
+                return NewRegion(name, kept, progress);
+            }
+        }
     }
 }

@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Interfaces.PointCloud
 
         /// <summary>The name, or the name with the first free " (n)" after it when a region has it already.</summary>
         string MakeUniqueRegionName(string name);
+
+        /// <summary>The scan engine's operations on the regions.</summary>
+        Brimeto.Vce.Interfaces.PointCloudIntegration.IExposedPointCloudRegionContainerIntegration PrimeIntegration { get; }
     }
 }

@@ -8,5 +8,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Removes the preview of a segmentation (the points it would pick) from the views.</summary>
         void RemovePreview();
+
+        /// <summary>The serial numbers of the regions a segmentation preview shows.</summary>
+        System.Collections.Generic.IEnumerable<uint> GetPreviewedRegions();
     }
 }

@@ -15,5 +15,7 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
             Progress = percent;
             return Cancelled;
         }
+
+        public static string Description { get; set; } = string.Empty;
     }
 }

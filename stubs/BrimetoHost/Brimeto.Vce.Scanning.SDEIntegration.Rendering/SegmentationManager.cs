@@ -19,6 +19,15 @@ namespace Brimeto.Vce.Scanning.SDEIntegration.Rendering
                 PauseCount--;
         }
 
-        public void RemovePreview() => HasPreview = false;
+        public void RemovePreview()
+        {
+            HasPreview = false;
+            PreviewedRegions.Clear();
+        }
+
+        /// <summary>The regions the preview shows (set by the host's segmentation).</summary>
+        public System.Collections.Generic.List<uint> PreviewedRegions { get; } = new System.Collections.Generic.List<uint>();
+
+        public System.Collections.Generic.IEnumerable<uint> GetPreviewedRegions() => PreviewedRegions.ToArray();
     }
 }
