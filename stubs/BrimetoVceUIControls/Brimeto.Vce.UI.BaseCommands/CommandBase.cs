@@ -68,5 +68,22 @@ namespace Brimeto.Vce.UI.BaseCommands
         {
             return ThemeManager.GetRasterBitmap(GetType().Assembly, name ?? Key, darkTheme);
         }
+
+        /// <summary>An exclusive command ends the running command when it starts.</summary>
+        public bool IsExclusive { get; set; }
+
+        /// <summary>Whether the host updates the command's tool each time the selection changes.</summary>
+        public bool UpdateToolOnSelection { get; set; }
+
+        /// <summary>Shows the command's panel in the host's main window.</summary>
+        protected void ShowCommand()
+        {
+            var panel = CommandUI;
+            var form = BrimetoOffice.TheOffice.MainWindow?.Form;
+            if (panel != null && form != null && !form.Controls.Contains(panel))
+            {
+                form.Controls.Add(panel);
+            }
+        }
     }
 }
