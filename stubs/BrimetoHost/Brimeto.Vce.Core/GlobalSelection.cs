@@ -8,13 +8,13 @@ namespace Brimeto.Vce.Core
 {
     public static class GlobalSelection
     {
-        private static readonly ConditionalWeakTable<IProject, List<ISnapIn>> selections = new ConditionalWeakTable<IProject, List<ISnapIn>>();
+        private static readonly ConditionalWeakTable<IProject, SelectedEntities> selections = new ConditionalWeakTable<IProject, SelectedEntities>();
         private static IProject lastProject;
 
-        public static List<ISnapIn> SelectedMembers(IProject project)
+        public static SelectedEntities SelectedMembers(IProject project)
         {
             lastProject = project;
-            return selections.GetValue(project, p => new List<ISnapIn>());
+            return selections.GetValue(project, p => new SelectedEntities(p));
         }
 
         /// <summary>Empties the selection of the project last asked about.</summary>
@@ -23,5 +23,8 @@ namespace Brimeto.Vce.Core
             if (lastProject != null && selections.TryGetValue(lastProject, out var selection))
                 selection.Clear();
         }
+
+        /// <summary>The project's selection, to edit by serial number.</summary>
+        public static SelectedEntities Items(IProject project) => SelectedMembers(project);
     }
 }

@@ -6,5 +6,11 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     {
         /// <summary>Empties the selection.</summary>
         void Clear();
+
+        /// <summary>Selects the entity of that serial number.</summary>
+        void Add(uint serialNumber);
+
+        /// <summary>Leaves the entity of that serial number out of the selection.</summary>
+        void Remove(uint serialNumber);
     }
 }
