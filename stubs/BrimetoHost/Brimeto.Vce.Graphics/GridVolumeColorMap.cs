@@ -4,6 +4,8 @@ namespace Brimeto.Vce.Graphics
     public enum GridVolumeColorMap
     {
         GV_CutFill,
-        GV_Elevation
+        GV_Elevation,
+        BlueGreenRed,
+        GreyWhite
     }
 }

@@ -49,5 +49,6 @@ namespace Brimeto.Vce.Interfaces.Units
         decimalInches = Inch,
         decimalMeters = Meter,
         millimeters = Millimeter,
+        USSurvey = USFoot,
     }
 }

@@ -7,7 +7,7 @@ namespace Brimeto.Vce.UI.Controls
     public class MemberSelection : UserControl
     {
         /// <summary>The members the command works on: those of the project selected in the host.</summary>
-        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> SelectedMembers(Brimeto.Vce.Interfaces.Client.IProject project)
+        public Brimeto.Vce.Core.SelectedEntities SelectedMembers(Brimeto.Vce.Interfaces.Client.IProject project)
             => Brimeto.Vce.Core.GlobalSelection.SelectedMembers(project);
 
         public bool OptionsButtonVisibility { get; set; } = true;
