@@ -61,7 +61,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         public void DefineListOfStationsToAnalyze(bool aIsInitialization = false)
         {
             Brimeto.Vce.Interfaces.PointCloud.IPointCloudDatabase vceDatabase;
-            Dictionary<Guid, List<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation>> dicRegSetToStation = new Dictionary<Guid, List<Interfaces.PointCloud.IPointCloudStation>>();
+            Dictionary<Guid, List<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation>> dicRegSetToStation = new Dictionary<Guid, List<Vce.Interfaces.PointCloud.IPointCloudStation>>();
             bool displayWarningMessage = false;
             if (Brimeto.Vce.Data.Scanning.ScanningWorkflows.Try(BrimetoOffice.TheOffice.CurrentProject.VceCoreProject, out vceDatabase))
             {
@@ -73,12 +73,12 @@ namespace Brimeto.Vce.UI.ScanningCommands
                         continue;
                     }
                     if (dicRegSetToStation.ContainsKey(station.ScanRegistrationSet) == false)
-                        dicRegSetToStation[station.ScanRegistrationSet] = new List<Interfaces.PointCloud.IPointCloudStation>();
+                        dicRegSetToStation[station.ScanRegistrationSet] = new List<Vce.Interfaces.PointCloud.IPointCloudStation>();
                     dicRegSetToStation[station.ScanRegistrationSet].Add(station);
                 }
             }
             List<EntitySelection> stationList = new List<EntitySelection>();                                               
-            List<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> forceStationsReferenceList = new List<Interfaces.PointCloud.IPointCloudStation>();           
+            List<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> forceStationsReferenceList = new List<Vce.Interfaces.PointCloud.IPointCloudStation>();           
             foreach (KeyValuePair<Guid, List<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation>> currentStationSet in dicRegSetToStation)
             {
                 stationList.Add(           
@@ -91,7 +91,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             }
             stationList.Sort(delegate(EntitySelection ent1, EntitySelection ent2)
             {
-                return Interfaces.Point.Helpers.CompareId(ent1.Name, ent2.Name);
+                return Vce.Interfaces.Point.Helpers.CompareId(ent1.Name, ent2.Name);
             });
             
             EntitySelection selection = null;
@@ -132,8 +132,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
             {
                 Brimeto.Vce.Core.Components.Project coreProject = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
                 (forceZENTEVELStrategy as Brimeto.Vce.Scanning.CloudRegistration.ZENTEVELRegistration).ProgressMessage = AssemblyContext.GetResourceString(this.Key + "_Auto", false);
-                coreProject.TransactionManager.AddBeginMark(Interfaces.Client.CommandGranularity.Low, StrongTypedStringTable.AutomaticScanRegistration_Registration);
-                using (Core.TransactMethodCall t = new Core.TransactMethodCall(coreProject.TransactionCollector))
+                coreProject.TransactionManager.AddBeginMark(Vce.Interfaces.Client.CommandGranularity.Low, StrongTypedStringTable.AutomaticScanRegistration_Registration);
+                using (Vce.Core.TransactMethodCall t = new Vce.Core.TransactMethodCall(coreProject.TransactionCollector))
                 {
                     bool promptUser = false;
                     bool retVal = false;
@@ -165,7 +165,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                     }
                     t.Commit();
                 }
-                coreProject.TransactionManager.AddEndMark(Interfaces.Client.CommandGranularity.Low);
+                coreProject.TransactionManager.AddEndMark(Vce.Interfaces.Client.CommandGranularity.Low);
             }
             DefineListOfStationsToAnalyze(true);
             return true;
@@ -173,10 +173,10 @@ namespace Brimeto.Vce.UI.ScanningCommands
         public void Unlink(ref List<uint> aStationToUnlink)
         {
             Brimeto.Vce.Core.Components.Project coreProject;
-            List<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> StationToUnregister = new List<Interfaces.PointCloud.IPointCloudStation>();
+            List<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> StationToUnregister = new List<Vce.Interfaces.PointCloud.IPointCloudStation>();
             foreach (uint iGeceStation in aStationToUnlink)
             {
-                Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation iStation = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Concordance[iGeceStation] as Interfaces.PointCloud.IPointCloudStation;
+                Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation iStation = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Concordance[iGeceStation] as Vce.Interfaces.PointCloud.IPointCloudStation;
                 if(iStation.CanApplyRegistration == false)
                     continue;
                 StationToUnregister.Add(iStation);
@@ -186,13 +186,13 @@ namespace Brimeto.Vce.UI.ScanningCommands
             Brimeto.Vce.Scanning.CloudRegistration.UnlinkPointCloudStations forceStationRemover = new Scanning.CloudRegistration.UnlinkPointCloudStations(StationToUnregister);
             {
                 coreProject = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-                coreProject.TransactionManager.AddBeginMark(Interfaces.Client.CommandGranularity.Low, StrongTypedStringTable.ScanRegistration_Registration_Unset);
-                using (Core.TransactMethodCall t = new Core.TransactMethodCall(coreProject.TransactionCollector))
+                coreProject.TransactionManager.AddBeginMark(Vce.Interfaces.Client.CommandGranularity.Low, StrongTypedStringTable.ScanRegistration_Registration_Unset);
+                using (Vce.Core.TransactMethodCall t = new Vce.Core.TransactMethodCall(coreProject.TransactionCollector))
                 {
                     forceStationRemover.Do();
                     t.Commit();
                 }
-                coreProject.TransactionManager.AddEndMark(Interfaces.Client.CommandGranularity.Low);
+                coreProject.TransactionManager.AddEndMark(Vce.Interfaces.Client.CommandGranularity.Low);
             }
             DefineListOfStationsToAnalyze(true);
         }

@@ -130,7 +130,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             }
 
             // Turn off VCE view updates so that new point cloud composite tiles are not created.
-            var vceView = (Core.Components.WorldView)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WorldViews);
+            var vceView = (Vce.Core.Components.WorldView)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WorldViews);
             if (vceView != null)
             {
                 vceView.PauseGraphicsCache(true);
@@ -140,7 +140,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                     try
                     {
                         project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.BasedOnMethodCalls, Caption);
-                        using (var transactMethodCall = new Core.TransactMethodCall(project.TransactionCollector))
+                        using (var transactMethodCall = new Vce.Core.TransactMethodCall(project.TransactionCollector))
                         {
                             regionContainer.PrimeIntegration.TryCreateRegion(selectedItems, regionName, null);
                             transactMethodCall.Commit();
@@ -159,7 +159,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                     finally
                     {
                         // Give back control of behaviour for selecting the extracted model.
-                        Core.GlobalSelection.Clear();
+                        Vce.Core.GlobalSelection.Clear();
                         vceView.PauseGraphicsCache(false);
                     }
                 }

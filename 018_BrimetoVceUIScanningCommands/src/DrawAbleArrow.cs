@@ -43,7 +43,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         public override void AddToBag(IBagControl bag)
         {
-            if (!Core.Helper.IsLimitSlicerView(bag))
+            if (!Vce.Core.Helper.IsLimitSlicerView(bag))
             {
                 CalRectanglePoint(out var b1, out var b2);
                 AddLineToBag(start, end, bag);

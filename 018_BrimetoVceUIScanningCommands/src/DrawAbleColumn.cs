@@ -35,7 +35,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         public override void AddToBag(IBagControl bag)
         {
-            if (!Core.Helper.IsLimitSlicerView(bag))
+            if (!Vce.Core.Helper.IsLimitSlicerView(bag))
             {
                 var p2p1 = p2 - p1;
                 var xDir = p2p1.Direction;

@@ -30,7 +30,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             // Drawing happens only when the view kind matches the flag, so the default of false
             // hides the line in slicer views.
-            if (Core.Helper.IsLimitSlicerView(bag) == DrawInSliceView)
+            if (Vce.Core.Helper.IsLimitSlicerView(bag) == DrawInSliceView)
             {
                 // A polyline needs at least two points; with fewer, nothing is added to the bag.
                 if (points.Length >= 2)

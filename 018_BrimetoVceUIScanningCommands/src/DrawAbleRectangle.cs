@@ -56,7 +56,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         public override void AddToBag(IBagControl bag)
         {
             // The 3D bag skips limit slicer views, while the overlay below always draws.
-            if (!Core.Helper.IsLimitSlicerView(bag))
+            if (!Vce.Core.Helper.IsLimitSlicerView(bag))
             {
                 CalRectanglePoint(out var a1, out var a2, out var b1, out var b2);
                 // a1 -> a2

@@ -166,7 +166,7 @@ public class LuminanceFilterCmdUI : ScanningCommandUI
         {
             if (Ok.Focused)
             {
-                ((LuminanceFilterCmd)Command).CreateFilteredRegion(inputMembers.OfType<Interfaces.PointCloud.IExposedPointCloudRegion>(), intensityStart, intensityEnd, name);
+                ((LuminanceFilterCmd)Command).CreateFilteredRegion(inputMembers.OfType<Vce.Interfaces.PointCloud.IExposedPointCloudRegion>(), intensityStart, intensityEnd, name);
             }
         }
     }
