@@ -15,9 +15,9 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>How many callers have paused the graphics cache; it rebuilds when the last one resumes.</summary>
         public int GraphicsCachePauseCount { get; private set; }
 
-        public void PauseGraphicsCache(bool pause)
+        public void PauseGraphicsCache(bool isPaused)
         {
-            GraphicsCachePauseCount = pause ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
+            GraphicsCachePauseCount = isPaused ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
         }
 
         /// <summary>Whether views draw every line solid, whatever its line style.</summary>

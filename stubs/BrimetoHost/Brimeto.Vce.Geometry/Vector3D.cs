@@ -103,5 +103,8 @@ namespace Brimeto.Vce.Geometry
         public static double ThreeDimensionsAngleBetween(Vector3D a, Vector3D b, Vector3D normal)
             => Math.Atan2(DotProduct(normal.Direction, CrossProduct(a, b)), DotProduct(a, b));
         public Vector3D ToVector3D() => this;
+
+        /// <summary>A copy of the vector.</summary>
+        public Vector3D Clone() => this;
 }
 }

@@ -4,6 +4,6 @@ namespace Brimeto.Vce.Interfaces.Client
     public interface IWorldView
     {
         /// <summary>Pauses (true) or resumes (false) the rebuilding of the graphics cache; pauses nest.</summary>
-        void PauseGraphicsCache(bool pause);
+        void PauseGraphicsCache(bool isPaused);
     }
 }
