@@ -1,4 +1,6 @@
+using System;
 using Moq;
+using Brimeto.Vce.Core;
 using Brimeto.Sdk.RawDataUI;
 using Brimeto.Sdk.Interfaces.RawDataUI;
 using Brimeto.Sdk.UserInterfaces;
@@ -56,6 +58,7 @@ using Brimeto.Vce.Utilities;
 using Brimeto.Vce.Utilities.Jobs;
 using Brimeto.Vce.Utilities.UI;
 using Brimeto.Sdk.API3d;
+using Brimeto.Sdk.ForeignCad;
 
 namespace Brimeto.Sdk.UI.Testing
 {
@@ -63,6 +66,27 @@ namespace Brimeto.Sdk.UI.Testing
   {
     public GestureDispatcherFake GestureDispatcherFake;
     public IOptionsManagerAdapter OptionsManager { get; }
+
+    /// <summary>
+    /// A client of fakes: the given snap-in types' assemblies are registered on the server, and
+    /// entities are wrapped by the given factory (a WrapperManagerFake when none is given).
+    /// </summary>
+    public ClientSupportFake(Type[] typesToLoad, IEntityWrapperFactory entityWrapperFactory = null)
+    {
+      foreach (var type in typesToLoad ?? Type.EmptyTypes)
+      {
+        Server.TheServer.RegisterSnapInFromAssembly(type.Assembly);
+      }
+      EntityWrapperFactory = entityWrapperFactory ?? new WrapperManagerFake();
+      OptionsManager = new OptionsManagerFake();
+      TestSchedulerProvider = new TestSchedulerProvider();
+      ImmediateSchedulerProvider = new ImmediateSchedulerProvider();
+      InputSettingsFake = new InputSettingsFake();
+      GestureDispatcherFake = new GestureDispatcherFake();
+      GlobalSelectionFake = new GlobalSelectionFake(this);
+      CommandHost = new UiCommandHostFake(this);
+      // No text-box input service: its window model reads the UI SDK's hidden strings, which the build leaves undecoded.
+    }
 
     public bool IsLayerVisibleInAnyView(uint layerId) => true;
 
@@ -127,13 +151,13 @@ namespace Brimeto.Sdk.UI.Testing
     /// </summary>
     public bool AdjustCursorPointByAnchorPosition(IViewSupportsCursor sendingView, Point3D prevAnchorPosition, Point3D anchorPosition, ref System.Drawing.Point point, out AdjustedPointMode adjustedMode)
     {
-      adjustedMode = AdjustedPointMode.NotAdjusted;
+      adjustedMode = AdjustedPointMode.None;
       return false;
     }
 
     public bool AdjustPositionByAnchorPosition(IViewSupportsCursor sendingView, Point3D previousAnchorPoint, Point3D anchorPointPosition, ref System.Drawing.Point cursor, ref Point3D snappedPoint, out AdjustedPointMode adjustedPointMode)
     {
-      adjustedPointMode = AdjustedPointMode.NotAdjusted;
+      adjustedPointMode = AdjustedPointMode.None;
       return false;
     }
 
@@ -152,5 +176,18 @@ namespace Brimeto.Sdk.UI.Testing
     {
       InputSettingsFake?.Dispose();
     }
+
+    /// <summary>The fake has no screen, so there is nothing to capture.</summary>
+    public IRasterBitmap CaptureScreenShot() => null;
+
+    /// <summary>The fake runs no rendering engines.</summary>
+    public IEnumerable<IEngineHost> GetEngineHosts() => Enumerable.Empty<IEngineHost>();
+
+    /// <summary>The fake has no renderer to hold back.</summary>
+    public void SuppressHoopsUpdate(bool suppress)
+    {
+    }
+
+    public bool IsRunningTransparentCommand { get; set; }
   }
 }

@@ -19,6 +19,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Fail,
         WarningOkCancelFail,
         Yes,
-        Error
+        Error,
+        Ok,
+        Warning
     }
 }

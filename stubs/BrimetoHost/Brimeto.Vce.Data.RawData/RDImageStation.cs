@@ -1,8 +1,13 @@
 // Stand-in for Brimeto.Vce.Data.RawData.RDImageStation of the host application's SDK: a station of a scanner or imaging instrument (scan and photo stations derive from it), with only the members the parts call.
+using System.Collections.Generic;
+
 namespace Brimeto.Vce.Data.RawData
 {
     public class RDImageStation : RDStation
     {
         public RDImageStation(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The images taken from this station.</summary>
+        public List<RDStation> Images { get; } = new List<RDStation>();
     }
 }

@@ -67,5 +67,41 @@ namespace Brimeto.Vce.Gem
         {
             return classification == SurfaceClassification.f3DSurface ? "3D Surface" : classification.ToString();
         }
+
+        /// <summary>The outline of the surface, as it was built.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg Boundary { get; set; }
+
+        public int NumberOfTriangles => Triangles.Count;
+
+        /// <summary>The corner of a triangle: its vertex index and point.</summary>
+        public void GetTriangleVertex(int triangle, int corner, out int vertexIndex, out Point3D vertex)
+        {
+            vertexIndex = Triangles[triangle][corner];
+            vertex = Vertices[vertexIndex];
+        }
+
+        /// <summary>The colour the surface is drawn in.</summary>
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.Green;
+
+        /// <summary>How the surface is drawn.</summary>
+        public Brimeto.Vce.Graphics.DisplayMode Mode { get; set; } = Brimeto.Vce.Graphics.DisplayMode.Shaded;
+
+        /// <summary>The corners of the box round the surface's vertices (undefined when it has none).</summary>
+        public void GetLimits(out Point3D minimum, out Point3D maximum)
+        {
+            if (Vertices.Count == 0)
+            {
+                minimum = maximum = Point3D.Undefined;
+                return;
+            }
+            minimum = new Point3D(Vertices.Min(v => v.X), Vertices.Min(v => v.Y), Vertices.Min(v => v.Z));
+            maximum = new Point3D(Vertices.Max(v => v.X), Vertices.Max(v => v.Y), Vertices.Max(v => v.Z));
+        }
+
+        /// <summary>Whether the surface has triangles.</summary>
+        public bool IsConstructed => Triangles.Count > 0;
+
+        /// <summary>How many triangles carry a material: every triangle of the stand-in's surfaces does.</summary>
+        public uint NumberOfTrianglesWithMaterial => (uint)Triangles.Count;
     }
 }

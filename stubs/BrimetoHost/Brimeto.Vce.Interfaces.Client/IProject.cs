@@ -16,6 +16,7 @@ namespace Brimeto.Vce.Interfaces.Client
         bool Modified { get; }
         EntityContainerBase GetMemberContainer(MandatoryContainers container);
         Brimeto.Vce.Interfaces.Core.ITransactionManager TransactionManager { get; }
+        Brimeto.Vce.Interfaces.Core.ITransactionCollector TransactionCollector { get; }
         /// <summary>Brings computed members up to date.</summary>
         void Calculate(bool notifyUI);
         /// <summary>The project's table of members by serial number.</summary>
@@ -29,5 +30,7 @@ namespace Brimeto.Vce.Interfaces.Client
         Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] { get; }
         /// <summary>The project's identity.</summary>
         System.Guid Guid { get; }
+            /// <summary>Whether the project keeps its data in a folder beside its file (else in the shared project data folder).</summary>
+        bool UsingProjectFolder { get; }
     }
 }

@@ -17,5 +17,8 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
         }
 
         public static string Description { get; set; } = string.Empty;
+
+        /// <summary>The bar as a progress target (it takes a percentage).</summary>
+        public static System.Action<int> ProgressBar => percent => SetProgress(percent);
     }
 }

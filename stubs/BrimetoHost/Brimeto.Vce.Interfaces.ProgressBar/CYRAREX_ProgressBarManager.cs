@@ -6,8 +6,11 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
 {
     public class CYRAREX_ProgressBarManager : IDisposable
     {
+        private readonly string previousTitle;
+
         public CYRAREX_ProgressBarManager(string title, string description)
         {
+            previousTitle = CYRAREX_ProgressBar.Title;
             CYRAREX_ProgressBar.Title = title ?? string.Empty;
             CYRAREX_ProgressBar.Description = description ?? string.Empty;
             CYRAREX_ProgressBar.Cancelled = false;
@@ -28,6 +31,7 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
         public void Dispose()
         {
             CYRAREX_ProgressBar.Enabled = false;
+            CYRAREX_ProgressBar.Title = previousTitle;
         }
     }
 }

@@ -50,5 +50,8 @@ namespace Brimeto.Vce.Interfaces.Units
         decimalMeters = Meter,
         millimeters = Millimeter,
         USSurvey = USFoot,
+        Pixel = 200,
+        DefaultDisplay = Display,
+        Surface = 201,
     }
 }

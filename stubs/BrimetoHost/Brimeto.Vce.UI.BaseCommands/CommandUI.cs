@@ -13,10 +13,14 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         public ICommand Command { get; }
 
-        /// <summary>Ends the command: its panel leaves the window that shows it.</summary>
+        /// <summary>Raised when the panel ends its command.</summary>
+        public event System.EventHandler CommandClosed;
+
+        /// <summary>Ends the command: the panel leaves the host's window.</summary>
         protected virtual void CloseCommand()
         {
             Parent?.Controls.Remove(this);
+            CommandClosed?.Invoke(this, System.EventArgs.Empty);
         }
 
         /// <summary>The panel at the foot of the command's panel holding its OK and Cancel buttons (the commands hook their clicks).</summary>

@@ -10,6 +10,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
         ListView,
         Office2003,
         Office2007,
-        UltraToolbar
+        UltraToolbar,
+        Office,
+        Light,
+        OutlookNavigationPane,
+        ExplorerBarNavigationPane,
+        FloatingOutlookGreen
     }
 }

@@ -1,16 +1,15 @@
-// Stand-in for Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar of the Infragistics WinForms controls: a plain control
-// that stacks the containers of its groups from the top, with the members the parts call.
-using System.Linq;
+// Stand-in for Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar of the Infragistics WinForms controls: a panel that stacks its
+// groups' containers top to bottom (a collapsed group's container is hidden).
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
-    /// <summary>A bar of collapsible groups: a plain control.</summary>
-    public class UltraExplorerBar : Control
+    public class UltraExplorerBar : Panel
     {
         public UltraExplorerBar()
         {
             Groups = new UltraExplorerBarGroupsCollection(this);
+            AutoScroll = true;
         }
 
         public UltraExplorerBarGroupsCollection Groups { get; }
@@ -18,29 +17,56 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public Margins Margins { get; } = new Margins();
         public int GroupSpacing { get; set; }
         public bool AnimationEnabled { get; set; }
-        public bool ShowDefaultContextMenu { get; set; }
-        public UIElementBorderStyle BorderStyle { get; set; }
         public DefaultableBoolean AcceptsFocus { get; set; }
+        public bool ShowDefaultContextMenu { get; set; }
         public DefaultableBoolean UseLargeGroupHeaderImages { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
         public string SettingsKey { get; set; }
+        public GroupStyle Style { get; set; }
+        public new UIElementBorderStyle BorderStyle { get; set; }
 
-        /// <summary>Puts the groups' containers on the bar, the first group at the top.</summary>
+        public event GroupCollapsingEventHandler GroupCollapsing;
+        public event GroupCollapsedEventHandler GroupCollapsed;
+        public event GroupExpandedEventHandler GroupExpanded;
+
+        /// <summary>True when a handler stops the collapse.</summary>
+        internal bool OnGroupCollapsing(UltraExplorerBarGroup group)
+        {
+            var e = new CancelableGroupEventArgs(group);
+            GroupCollapsing?.Invoke(this, e);
+            return e.Cancel;
+        }
+
+        /// <summary>Tells the listeners a group was expanded or collapsed.</summary>
+        internal void OnGroupChanged(UltraExplorerBarGroup group)
+        {
+            if (group.Expanded) GroupExpanded?.Invoke(this, new GroupEventArgs(group));
+            else GroupCollapsed?.Invoke(this, new GroupEventArgs(group));
+        }
+
+        /// <summary>Places the groups' containers one under the other.</summary>
         internal void LayoutGroups()
         {
-            SuspendLayout();
-            foreach (var container in Controls.OfType<UltraExplorerBarContainerControl>().ToList())
-                Controls.Remove(container);
-            foreach (var group in Groups.Reverse().Where(g => g.Container != null))
+            int top = Margins.Top;
+            foreach (var group in Groups)
             {
-                group.Container.Dock = DockStyle.Top;
-                int height = group.Settings.ContainerHeight > 0 ? group.Settings.ContainerHeight : GroupSettings.ContainerHeight;
-                if (height > 0) group.Container.Height = height;
-                group.Container.Visible = group.Visible;
-                Controls.Add(group.Container);
+                var container = group.Container;
+                if (container == null) continue;
+                if (container.Parent != this) Controls.Add(container);
+                container.Visible = group.Visible && group.Expanded;
+                if (!container.Visible) continue;
+                int height = group.Settings.ContainerHeight > 0 ? group.Settings.ContainerHeight
+                    : GroupSettings.ContainerHeight > 0 ? GroupSettings.ContainerHeight : container.Height;
+                container.SetBounds(Margins.Left, top, System.Math.Max(0, Width - Margins.Left - Margins.Right), height);
+                top += height + GroupSpacing;
             }
-            ResumeLayout();
+        }
+
+        protected override void OnResize(System.EventArgs e)
+        {
+            base.OnResize(e);
+            LayoutGroups();
         }
     }
 }

@@ -1,35 +1,50 @@
-// Stand-in for Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup of the Infragistics WinForms controls: one group of an
-// explorer bar, showing its container control (a plain object the bar lays out).
+// Stand-in for Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup of the Infragistics WinForms controls: one collapsible group of an explorer bar, holding its container panel.
+using System;
 using Infragistics.Shared;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
     public class UltraExplorerBarGroup : SubObjectBase
     {
+        private bool expanded = true;
         private bool visible = true;
 
-        public UltraExplorerBarGroup()
-        {
-        }
-
-        public UltraExplorerBarGroup(string key)
-        {
-            Key = key;
-        }
+        public UltraExplorerBarGroup() { }
+        public UltraExplorerBarGroup(string key) { Key = key; }
 
         public string Key { get; set; }
         public string Text { get; set; }
-        public UltraExplorerBarGroupSettings Settings { get; } = new UltraExplorerBarGroupSettings();
+        public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
         public UltraExplorerBarContainerControl Container { get; set; }
+        public UltraExplorerBarGroupSettings Settings { get; } = new UltraExplorerBarGroupSettings();
 
-        /// <summary>Whether the group shows; its container shows or hides with it.</summary>
+        /// <summary>Whether the group shows; its container shows or hides with it (while the group is expanded).</summary>
         public bool Visible
         {
             get => visible;
             set
             {
                 visible = value;
+                if (Container != null) Container.Visible = value && expanded;
+            }
+        }
+
+        /// <summary>The bar the group is in (set when it is added).</summary>
+        public UltraExplorerBar ExplorerBar { get; internal set; }
+
+        /// <summary>Expanding or collapsing asks the bar first; a handler may cancel a collapse.</summary>
+        public bool Expanded
+        {
+            get => expanded;
+            set
+            {
+                if (value == expanded) return;
+                if (!value && ExplorerBar != null && ExplorerBar.OnGroupCollapsing(this)) return;
+                expanded = value;
                 if (Container != null) Container.Visible = value;
+                ExplorerBar?.LayoutGroups();
+                ExplorerBar?.OnGroupChanged(this);
             }
         }
 

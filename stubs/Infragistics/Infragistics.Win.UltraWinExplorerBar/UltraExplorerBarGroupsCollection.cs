@@ -1,44 +1,49 @@
-// Stand-in for Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroupsCollection of the Infragistics WinForms controls: the
-// groups of an explorer bar, in order; the bar lays them out again whenever they change.
+// Stand-in for the groups of an Infragistics explorer bar (Infragistics.Win.UltraWinExplorerBar): adding a group puts its container in
+// the bar; the bar lays them out again whenever they change.
 using System.Collections.ObjectModel;
-using System.Linq;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
     public class UltraExplorerBarGroupsCollection : Collection<UltraExplorerBarGroup>
     {
-        private readonly UltraExplorerBar owner;
+        private readonly UltraExplorerBar bar;
 
-        internal UltraExplorerBarGroupsCollection(UltraExplorerBar owner)
+        internal UltraExplorerBarGroupsCollection(UltraExplorerBar bar) { this.bar = bar; }
+
+        public UltraExplorerBarGroup this[string key]
         {
-            this.owner = owner;
+            get
+            {
+                foreach (var group in this) if (group.Key == key) return group;
+                return null;
+            }
         }
-
-        /// <summary>The group with that key (null where none has it).</summary>
-        public UltraExplorerBarGroup this[string key] => this.FirstOrDefault(g => g.Key == key);
 
         public void AddRange(UltraExplorerBarGroup[] groups)
         {
-            foreach (var group in groups) Items.Add(group);
-            owner.LayoutGroups();
+            foreach (var group in groups) Add(group);
         }
 
         protected override void InsertItem(int index, UltraExplorerBarGroup item)
         {
             base.InsertItem(index, item);
-            owner.LayoutGroups();
+            item.ExplorerBar = bar;
+            bar.LayoutGroups();
         }
 
         protected override void RemoveItem(int index)
         {
+            var item = this[index];
             base.RemoveItem(index);
-            owner.LayoutGroups();
+            if (item.Container != null) bar.Controls.Remove(item.Container);
+            bar.LayoutGroups();
         }
 
         protected override void ClearItems()
         {
+            foreach (var item in this) if (item.Container != null) bar.Controls.Remove(item.Container);
             base.ClearItems();
-            owner.LayoutGroups();
+            bar.LayoutGroups();
         }
     }
 }
