@@ -16,8 +16,6 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
             return Cancelled;
         }
 
-        public static string Description { get; set; } = string.Empty;
-
         /// <summary>The bar as a progress target (it takes a percentage).</summary>
         public static System.Action<int> ProgressBar => percent => SetProgress(percent);
 
