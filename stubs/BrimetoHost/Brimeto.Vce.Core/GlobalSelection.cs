@@ -26,5 +26,10 @@ namespace Brimeto.Vce.Core
 
         /// <summary>The project's selection, to edit by serial number.</summary>
         public static SelectedEntities Items(IProject project) => SelectedMembers(project);
+
+        /// <summary>Raised when a project's selection changes.</summary>
+        public static event ProjectEventHandler SelectionEdited;
+
+        public static void RaiseSelectionEdited(IProject project) => SelectionEdited?.Invoke(null, new ProjectEventArgs(project));
     }
 }

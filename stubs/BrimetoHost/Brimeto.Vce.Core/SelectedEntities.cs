@@ -30,5 +30,15 @@ namespace Brimeto.Vce.Core
         }
 
         public void Remove(uint serialNumber) => RemoveAll(e => e.SerialNumber == serialNumber);
+
+        /// <summary>Replaces the selection by the entities of these serial numbers; tells GlobalSelection.SelectionEdited when asked.</summary>
+        public void Set(System.Collections.ICollection serialNumbers, bool notify)
+        {
+            Clear();
+            foreach (uint serialNumber in serialNumbers)
+                Add(serialNumber);
+            if (notify)
+                GlobalSelection.RaiseSelectionEdited(project);
+        }
     }
 }

@@ -109,5 +109,13 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         /// <summary>Whether the host updates the command's tool each time the selection changes.</summary>
         public bool UpdateToolOnSelection { get; set; }
+
+        /// <summary>The command's small image: the image resource named by ImageName.</summary>
+        protected IRasterBitmap DoGetImageSmall() => GetCommandImage(ImageName);
+
+        /// <summary>The progress (percent) the command last reported.</summary>
+        public byte Progress { get; private set; }
+
+        protected void SetProgress(byte percent) => Progress = percent;
     }
 }
