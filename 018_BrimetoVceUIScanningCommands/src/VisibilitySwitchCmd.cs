@@ -12,6 +12,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
+using Brimeto.Vce.Interfaces.PointCloudIntegration;
 
 namespace Brimeto.Vce.UI.ScanningCommands;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Brimeto.Vce.UI.Controls
 {
     /// <summary>An edit box for a coordinate (typed or picked in the view): a plain user control.</summary>
-    public class CoordinateEdit : UserControl
+    public class CoordinateEdit : AnchoredMouseInputContainerDefault
     {
         private readonly TextBox text = new TextBox { Dock = DockStyle.Fill, ReadOnly = true };
         private Brimeto.Vce.Geometry.Point3D coordinate = Brimeto.Vce.Geometry.Point3D.Undefined;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Brimeto.Vce.UI.Controls
 {
     /// <summary>A box for one entity picked in the view: a plain user control.</summary>
-    public class SelectEntity : UserControl
+    public class SelectEntity : AnchoredMouseInputContainerDefault
     {
     }
 }

@@ -54,5 +54,7 @@ namespace Brimeto.Vce.UI.Controls
             get => movingScanColor;
             set { movingScanColor = value; ScanColorChanged?.Invoke(null, System.EventArgs.Empty); }
         }
+
+        public static Brimeto.Vce.Interfaces.PointCloudIntegration.VisibilityMode SdeVisibility { get; set; } = Brimeto.Vce.Interfaces.PointCloudIntegration.VisibilityMode.NoVisibility;
     }
 }

@@ -10,6 +10,7 @@ using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ScanningCommands;
 using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using BrimetoColor = Brimeto.Vce.UI.Controls.BrimetoColor;
 
 namespace Brimeto.Vce.UI.BaseCommands.Measure
 {

@@ -1,7 +1,0 @@
-// Stand-in for Brimeto.Vce.Interfaces.IAttributeMapper of the host application's SDK: maps the attributes of a feature code to fields.
-namespace Brimeto.Vce.Interfaces
-{
-    public interface IAttributeMapper
-    {
-    }
-}
