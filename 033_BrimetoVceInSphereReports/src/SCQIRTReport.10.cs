@@ -24,7 +24,7 @@ namespace Brimeto.Vce.InSphere.Reports
                 {
                     return listControlPointsData != null
                         ? (bool)(listControlPointsData.Value)
-                        : reportSettings.GetBoolean("ScqirtReportSettings_ListControlPointsInPointDerivation");
+                        : reportSettings.GetBoolean("listControlPointsInPointDerivation");
                 }
             }
 
@@ -121,6 +121,8 @@ namespace Brimeto.Vce.InSphere.Reports
                     return this.selectedEntities;
                 }
             }
+
+            public bool AllSelectedData => this.selectedEntities != null;
         }
         #endregion
     }

@@ -22,7 +22,7 @@ namespace Brimeto.Vce.Data.RawData
         public RawDataBlock AddRawDataBlock() => Add<RawDataBlock>();
 
         /// <summary>The serial numbers of the points the raw data blocks made.</summary>
-        public IEnumerable<uint> AllPoints => this.OfType<RawDataBlock>().SelectMany(b => b.Members).Distinct().ToList();
+        public List<uint> AllPoints => this.OfType<RawDataBlock>().SelectMany(b => b.Members).Distinct().ToList();
 
         public RawDataAccess RawDataAccess => new RawDataAccess(this);
 
@@ -36,5 +36,14 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The project's point finder.</summary>
         public PointManager PointManager => new PointManager(GetProject());
+
+        /// <summary>The raw data blocks (one for each imported file).</summary>
+        public IEnumerable<RawDataBlock> RawDataBlocks => this.OfType<RawDataBlock>().ToList();
+
+        /// <summary>All raw data records of the container.</summary>
+        public IEnumerable<object> AllRawData => this.Cast<object>().ToList();
+
+        /// <summary>The raw data (observations) of the point with the given serial number.</summary>
+        public IEnumerable<RDGenericObs> GetRawData(uint serialNumber) => GetObservationsTo(serialNumber);
     }
 }
