@@ -1,5 +1,7 @@
 // Stand-in for the CAD system's Itjp.Ijcad.DatabaseServices.Database: a drawing held in memory
-// (symbol tables, model and paper space, objects by handle). Reading or writing DWG files is not possible.
+// (symbol tables, model and paper space, objects by handle). Reading or writing DWG files is not possible:
+// SaveAs writes the in-memory drawing in the stand-in's own XML format (DrawingFile), and ReadDwgFile
+// reads such files back.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -171,14 +173,23 @@ namespace Itjp.Ijcad.DatabaseServices
         public void ReadDwgFile(string fileName, FileShare share, bool allowCPConversion, string password)
         {
             if (!File.Exists(fileName)) throw new Exception(ErrorStatus.FileNotFound);
-            // DWG is a closed format; the stand-in holds drawings in memory only.
-            throw new Exception(ErrorStatus.NotImplementedYet, "The stand-in cannot read DWG files: " + fileName);
+            // DWG is a closed format; the stand-in reads back only the drawings it wrote itself.
+            if (!DrawingFile.IsStandInDrawing(fileName))
+                throw new Exception(ErrorStatus.NotImplementedYet, "The stand-in cannot read DWG files: " + fileName);
+            var objects = DrawingFile.Read(this, fileName);
+            _objects.Clear();
+            foreach (var pair in objects) _objects[pair.Key] = pair.Value;
+            _nextHandle = _objects.Count == 0 ? 1 : _objects.Keys.Max() + 1;
+            Filename = Path.GetFullPath(fileName);
         }
 
         public void SaveAs(string fileName, DwgVersion version)
         {
             BeginSave?.Invoke(this, new DatabaseIOEventArgs(fileName));
-            throw new Exception(ErrorStatus.NotImplementedYet, "The stand-in cannot write DWG files: " + fileName);
+            DrawingFile.Write(this, _objects, fileName);
+            Filename = Path.GetFullPath(fileName);
+            LastSavedAsVersion = version;
+            SaveComplete?.Invoke(this, new DatabaseIOEventArgs(fileName));
         }
 
         public IEnumerable<DBObject> Objects => _objects.Values;
