@@ -15,3 +15,6 @@ CREATE TABLE IF NOT EXISTS CONF_StyleSymbol ( NodeId INTEGER NOT NULL, Topped IN
 CREATE TABLE CONF_Common (Key TEXT NOT NULL, Value TEXT, PRIMARY KEY (Key));
 INSERT INTO CONF_Version (FormatVersion, ReleaseVersion) VALUES ('2015071701', '0');
 INSERT INTO CONF_Common (Key, Value) VALUES ('Standard', 'JIS');
+CREATE TABLE DWG_Location (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, LocationNo TEXT, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_WatariSymbol (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, SignalCode TEXT, IsDeparture INTEGER, Description TEXT, X REAL, Y REAL, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_ZuwakuAddress (PageNodeId INTEGER NOT NULL, AddressCol TEXT, AddressRow TEXT, PointMinX REAL, PointMinY REAL, PointMaxX REAL, PointMaxY REAL);
