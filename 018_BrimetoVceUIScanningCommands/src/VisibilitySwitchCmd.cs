@@ -12,10 +12,11 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
+using Brimeto.Vce.Interfaces.PointCloudIntegration;
 
 namespace Brimeto.Vce.UI.ScanningCommands;
 
-[Brimeto.Vce.UI.Interfaces.Command]
+[Brimeto.Vce.UI.UIManager.Command]
 [Guid("93ABE9E7-DDCD-47AD-BA5A-D22622547F49")]
 public class VisibilitySwitchCmd : CommandBase, ICommandIconExtension, ILicense
 {

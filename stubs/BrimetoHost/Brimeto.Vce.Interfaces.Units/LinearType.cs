@@ -49,6 +49,7 @@ namespace Brimeto.Vce.Interfaces.Units
         decimalInches = Inch,
         decimalMeters = Meter,
         millimeters = Millimeter,
+        USSurvey = USFoot,
         Pixel = 200,
         DefaultDisplay = Display,
         Surface = 201,

@@ -19,7 +19,7 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         public void ClearHighlights() => highlighted.Clear();
 
-        public override void CloseCommand()
+        protected override void CloseCommand()
         {
             ClearHighlights();
             base.CloseCommand();

@@ -75,7 +75,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         }
 
         /// <summary>The image of this name among the command assembly's resources (null when it has none).</summary>
-        public IRasterBitmap GetCommandImage(string imageName, bool large = false)
+        public IRasterBitmap GetCommandImage(string imageName, bool bFlag = false)
         {
             if (string.IsNullOrEmpty(imageName)) return null;
             var assembly = GetType().Assembly;
@@ -106,6 +106,9 @@ namespace Brimeto.Vce.UI.BaseCommands
         {
             return GetCommandImage(Key);
         }
+
+        /// <summary>Whether the host updates the command's tool each time the selection changes.</summary>
+        public bool UpdateToolOnSelection { get; set; }
 
         /// <summary>The command's small image: the image resource named by ImageName.</summary>
         protected IRasterBitmap DoGetImageSmall() => GetCommandImage(ImageName);

@@ -17,9 +17,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public Margins Margins { get; } = new Margins();
         public int GroupSpacing { get; set; }
         public bool AnimationEnabled { get; set; }
-        public bool AcceptsFocus { get; set; }
+        public DefaultableBoolean AcceptsFocus { get; set; }
         public bool ShowDefaultContextMenu { get; set; }
-        public bool UseLargeGroupHeaderImages { get; set; }
+        public DefaultableBoolean UseLargeGroupHeaderImages { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
         public string SettingsKey { get; set; }
         public GroupStyle Style { get; set; }
         public new UIElementBorderStyle BorderStyle { get; set; }
@@ -54,7 +56,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 if (container.Parent != this) Controls.Add(container);
                 container.Visible = group.Visible && group.Expanded;
                 if (!container.Visible) continue;
-                int height = group.Settings.ContainerHeight > 0 ? group.Settings.ContainerHeight : container.Height;
+                int height = group.Settings.ContainerHeight > 0 ? group.Settings.ContainerHeight
+                    : GroupSettings.ContainerHeight > 0 ? GroupSettings.ContainerHeight : container.Height;
                 container.SetBounds(Margins.Left, top, System.Math.Max(0, Width - Margins.Left - Margins.Right), height);
                 top += height + GroupSpacing;
             }

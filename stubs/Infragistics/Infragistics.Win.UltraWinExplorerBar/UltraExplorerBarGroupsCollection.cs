@@ -1,4 +1,5 @@
-// Stand-in for the groups of an Infragistics explorer bar (Infragistics.Win.UltraWinExplorerBar): adding a group puts its container in the bar.
+// Stand-in for the groups of an Infragistics explorer bar (Infragistics.Win.UltraWinExplorerBar): adding a group puts its container in
+// the bar; the bar lays them out again whenever they change.
 using System.Collections.ObjectModel;
 
 namespace Infragistics.Win.UltraWinExplorerBar
@@ -27,6 +28,21 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             base.InsertItem(index, item);
             item.ExplorerBar = bar;
+            bar.LayoutGroups();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            var item = this[index];
+            base.RemoveItem(index);
+            if (item.Container != null) bar.Controls.Remove(item.Container);
+            bar.LayoutGroups();
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (var item in this) if (item.Container != null) bar.Controls.Remove(item.Container);
+            base.ClearItems();
             bar.LayoutGroups();
         }
     }

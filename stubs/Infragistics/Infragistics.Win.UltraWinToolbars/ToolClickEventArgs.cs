@@ -5,10 +5,9 @@ using System.Linq;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    /// <summary>Click of a toolbar tool.</summary>
-    public class ToolClickEventArgs : EventArgs
+    /// <summary>Click of a toolbar tool (a tool event: the parts cast it to one).</summary>
+    public class ToolClickEventArgs : ToolEventArgs
     {
-        public ToolClickEventArgs(ToolBase tool) { Tool = tool; }
-        public ToolBase Tool { get; }
+        public ToolClickEventArgs(ToolBase tool) : base(tool) { }
     }
 }
