@@ -24,5 +24,8 @@ namespace Brimeto.Vce.Core.Components
 
         public bool Contains(uint serialNumber) => serialNumbers.Contains(serialNumber);
         public bool Remove(uint serialNumber) => serialNumbers.Remove(serialNumber);
+
+        /// <summary>Leaves the entity out of the selection (as Remove).</summary>
+        void ISelectionOfEntities.Remove(uint serialNumber) => Remove(serialNumber);
     }
 }

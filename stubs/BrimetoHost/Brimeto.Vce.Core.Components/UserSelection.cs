@@ -24,5 +24,9 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>Empties the selection (a selection of no particular kind holds none; a static selection clears its members).</summary>
         void ISelectionOfEntities.Clear() { }
+
+        /// <summary>Selecting or leaving out an entity: a selection of no particular kind holds none; a static selection keeps them.</summary>
+        void ISelectionOfEntities.Add(uint serialNumber) { }
+        void ISelectionOfEntities.Remove(uint serialNumber) { }
     }
 }
