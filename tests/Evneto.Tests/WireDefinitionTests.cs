@@ -22,15 +22,18 @@ namespace Evneto.Tests
             return w.Form.IsDisposed || !w.Form.Visible ? DialogResult.None : DialogResult.Cancel;
         }
 
+        /// <summary>The master database the shipped profile names: the one built beside the tests.</summary>
+        private static string MasterDB => System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Host.Part.Location), "EVNETO_Master.sqlite3");
+
         private static string[] WireTypes()
-            => Host.Query(SystemManager.Instance.MasterDBPath, "SELECT WireName, Desc FROM M_WireStyleList ORDER BY WireName")
+            => Host.Query(MasterDB, "SELECT WireName, Desc FROM M_WireStyleList ORDER BY WireName")
                 .Select(r => r[0] + ":" + r[1]).ToArray();
 
         [Fact]
         public void WireTypesAreRegisteredInTheMasterDatabase()
         {
-            // The master database is the one built beside the tests: start from no wire types, so a second run sees the same.
-            Host.Query(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Host.Part.Location), "EVNETO_Master.sqlite3"), "DELETE FROM M_WireStyleList");
+            // Start from no wire types, so a second run sees the same.
+            Host.Query(MasterDB, "DELETE FROM M_WireStyleList");
             var windows = Host.Run("CreateWireDefinition", w => Enter(w, "IV-1.25", "IV-2.0"), out var error);
 
             Assert.Null(error);
