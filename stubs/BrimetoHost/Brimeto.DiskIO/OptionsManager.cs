@@ -17,5 +17,7 @@ namespace Brimeto.DiskIO
         public static bool GetBool(string name, bool defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToBoolean(v, CultureInfo.InvariantCulture) : defaultValue;
         public static string GetString(string name) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : null;
         public static void SetValue(string name, object value) => values[name ?? string.Empty] = value;
+
+        public static string GetString(string name, string defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : defaultValue;
     }
 }

@@ -6,6 +6,7 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.Core.Components
 {
+    [System.Runtime.InteropServices.Guid("9D2E47B1-3C6A-4F58-8E0B-71A5C3D9E264")]
     public class Layer : EntityBase, Brimeto.Vce.Interfaces.Components.ILayer
     {
         public Layer(uint serialNumber) : base(serialNumber) { }

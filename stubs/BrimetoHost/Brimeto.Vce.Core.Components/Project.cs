@@ -82,6 +82,7 @@ namespace Brimeto.Vce.Core.Components
                     : container == MandatoryContainers.ProjectVariables ? root.Add<ProjectVariableCollection>()
                     : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>()
                     : container == MandatoryContainers.Layers ? (EntityContainerBase)root.Add<LayerCollection>()
+                    : container == MandatoryContainers.BlockCollection ? (EntityContainerBase)root.Add<BlockCollection>()
                     : container == MandatoryContainers.LineStyles ? (EntityContainerBase)root.Add<LineStyleCollection>() : root.Add<ProjectContainer>();
                 containers[container] = c;
                 if (container != MandatoryContainers.WorldView && (uint)container < 100 && concordance.Lookup((uint)container) == null)

@@ -16,5 +16,8 @@ namespace Brimeto.Vce.Core.Query
         public FieldVisibility Visibility { get; set; }
         public Type Owner { get; set; }
         public bool ReadOnly => Setter == null;
+
+        /// <summary>The field's identity, the same in every language.</summary>
+        public Guid InvariantId => Id;
     }
 }

@@ -51,5 +51,17 @@ namespace Brimeto.Vce.Core.Query
             foreach (Type type in all) getters[type] = (QueryPropertyGetter)(instance => instance);
             return getters;
         }
+
+        /// <summary>The invariant fields (name, colour, layer, line style, fill, features) that every one of the types has.</summary>
+        public static System.Collections.Generic.IEnumerable<FieldDefinition> IntersectionOfFields(params Type[] types)
+        {
+            var fields = new[] { InvariantFieldIds.Name, InvariantFieldIds.Color, InvariantFieldIds.Layer, InvariantFieldIds.LineStyle, InvariantFieldIds.FillColor, InvariantFieldIds.FillTransparency, InvariantFieldIds.FeatureCodes };
+            foreach (Guid id in fields)
+            {
+                IDictionary getters = BuildFieldGetterDictionary(id, types);
+                if (types.Length > 0 && types.All(t => getters[t] != null))
+                    yield return new FieldDefinition { Name = PropertyNames(id)[PropertyNames(id).Length - 1], Id = id, Getter = (QueryPropertyGetter)getters[types[0]], Owner = types[0] };
+            }
+        }
     }
 }

@@ -15,5 +15,28 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>How many vertices the polyline has.</summary>
         public int VertexCount => Vertices.Count;
+
+        /// <summary>What a 3D polyline is made from (an importer gathers it).</summary>
+        public class ThreeDPolyData
+        {
+            public string m_Name;
+            public uint m_Layer;
+            public System.Drawing.Color m_Color = System.Drawing.Color.White;
+            public bool m_Visible;
+            public List<Point3D> m_Vertices = new List<Point3D>();
+
+            /// <summary>Makes the polyline in the container.</summary>
+            public Poly3D CreateEntity(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
+            {
+                var poly = (Poly3D)((Brimeto.Vce.Core.Components.EntityContainerBase)container).Add(typeof(Poly3D));
+                if (m_Name != null)
+                    poly.Name = m_Name;
+                poly.Layer = m_Layer;
+                poly.Color = m_Color;
+                poly.Visible = m_Visible;
+                poly.Vertices.AddRange(m_Vertices);
+                return poly;
+            }
+        }
     }
 }

@@ -49,5 +49,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             return segment != null;
         }
+
+        /// <summary>Takes a point from the line's object coordinate system to the world (unchanged for a line with none).</summary>
+        public void ConvertToWCS(ref Point3D point)
+        {
+            if (OCSToWorld != null)
+                point = OCSToWorld.Transform(point);
+        }
     }
 }

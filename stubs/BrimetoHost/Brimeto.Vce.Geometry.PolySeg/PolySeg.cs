@@ -345,5 +345,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>Splits segments longer than the maximum length (the line has no arcs for the offsets to matter).</summary>
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical, bool keepNodes)
             => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
+
+        /// <summary>The line as straight segments: the horizontal and vertical offsets allowed, the longest segment, and the vertical line whose heights it takes.</summary>
+        public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical, bool keepNodes, int options)
+            => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
 }
 }

@@ -22,7 +22,7 @@ namespace Brimeto.Vce.Geometry
             Array.Copy(v, m, 16);
         }
 
-        public double this[int row, int column] => m[row * 4 + column];
+        public double this[int row, int column] { get => m[row * 4 + column]; set => m[row * 4 + column] = value; }
 
         /// <summary>The product: first this transform, then the other.</summary>
         public static Matrix4D operator *(Matrix4D a, Matrix4D b)

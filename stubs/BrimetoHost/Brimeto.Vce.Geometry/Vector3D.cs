@@ -106,5 +106,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>A copy of the vector.</summary>
         public Vector3D Clone() => this;
+
+        /// <summary>The vector from the origin to the point.</summary>
+        public Vector3D(Point3D point) { X = point.X; Y = point.Y; Z = point.Z; }
 }
 }

@@ -21,5 +21,14 @@ namespace Brimeto.Vce.Graphics
             if (!known.IsEmpty) return known.Name;
             return string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", color.R, color.G, color.B);
         }
+
+        /// <summary>The named colour of the same red, green, blue and alpha, where there is one; else the colour itself.</summary>
+        public static Color GetKnownColor(Color color)
+        {
+            int argb = color.ToArgb();
+            var known = typeof(Color).GetProperties().Where(p => p.PropertyType == typeof(Color))
+                .Select(p => (Color)p.GetValue(null)).FirstOrDefault(c => c.ToArgb() == argb && c != Color.Transparent);
+            return known.IsEmpty ? color : known;
+        }
     }
 }

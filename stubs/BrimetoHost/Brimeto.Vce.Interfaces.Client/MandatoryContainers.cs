@@ -60,6 +60,9 @@ namespace Brimeto.Vce.Interfaces.Client
         PlanView = WorldView,
         /// <summary>Polygons and other general members live in the world view.</summary>
         Polygons = WorldView,
-        General = WorldView
+        General = WorldView,
+        /// <summary>The block definitions; the layers under the container's name.</summary>
+        BlockCollection = 19,
+        LayerCollection = Layers
     }
 }

@@ -20,5 +20,14 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 
         /// <summary>The length unit of a coordinate system: the stand-in's grid keeps meters.</summary>
         public static LinearType GetLinearTypeForCoordinateSystem(ICoordinateSystemDefinition definition) => LinearType.Meter;
+
+        /// <summary>Whether the member lies in the project's world view (directly or in a container in it).</summary>
+        public static bool IsWorldViewMember(ISnapIn snapIn)
+        {
+            for (object site = (snapIn as SnapInTransact)?.GetSite(); site != null; site = (site as SnapInTransact)?.GetSite())
+                if (site is Brimeto.Vce.Core.Components.WorldView)
+                    return true;
+            return false;
+        }
     }
 }

@@ -53,5 +53,9 @@ namespace Brimeto.Vce.Interfaces.Units
         Pixel = 200,
         DefaultDisplay = Display,
         Surface = 201,
+        InternationalCentimeter = Centimeter,
+        InternationalInch = Inch,
+        UsSurvey = USFoot,
+        MillimetresW = Millimeter,
     }
 }

@@ -6,5 +6,8 @@ namespace Brimeto.Properties
     public class EnumConverter : System.ComponentModel.EnumConverter
     {
         public EnumConverter(Type type) : base(type) { }
+
+        /// <summary>The values a derived converter offers, once made.</summary>
+        protected StandardValuesCollection m_Collection;
     }
 }

@@ -15,20 +15,21 @@ using Brimeto.Vce.Interfaces.Point;
 using Brimeto.Vce.Interfaces.Result;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
+using Brimeto.Vce.Units;
 
 namespace Brimeto.Vce.Data.Skp
 {
 	/// <summary>
 	/// A helper class for SketchUp Exporter functions.
 	/// </summary>
-	internal class SkpExportHelper
+	internal partial class SkpExportHelper
 	{
 		private Dictionary<Guid, FieldDefinition> m_fieldDefinitions;
 
 		internal SkpExportHelper()
 		{
 			// Determine a list of common fields
-			m_fieldDefinitions = GetFieldDefinitions(typeof(Point));
+			m_fieldDefinitions = GetFieldDefinitions(typeof(Brimeto.Vce.Coordinates.Point));
 		}
 
 		/// <summary>

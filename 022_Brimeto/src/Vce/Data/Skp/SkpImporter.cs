@@ -132,7 +132,7 @@ namespace Brimeto.Vce.Data.Skp
         Brimeto.Vce.Data.Skp.SkpLib.Model fromFile = Brimeto.Vce.Data.Skp.SkpLib.Model.CreateModelFromFile(str);
         try
         {
-          if (fromFile == (Brimeto.Vce.Data.Skp.SkpLib.Model) null || fromFile.LoadStatus == (ulong) UtilAPI.Result.SU_RESULT_ERROR)
+          if (fromFile == (Brimeto.Vce.Data.Skp.SkpLib.Model) null || fromFile.LoadStatus == SkpLoadStatus.SUModelLoadStatus_Error)
             throw new ImportException(AssemblyContext.GetResourceString("The file may be corrupted.", true));
           if (isSetToOrigin)
           {
@@ -270,7 +270,7 @@ namespace Brimeto.Vce.Data.Skp
       LayerCollection layerCollection,
       Brimeto.Vce.Geometry.Point3D translation)
     {
-      int numEdges = SKPFace.NumEdges;
+      int numEdges = (int) SKPFace.NumEdges;
       Edge[] edges = SKPFace.GetEdges();
       for (int index = 0; index < edges.Length; ++index)
       {

@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Data.Skp
 {
 	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
 	[DebuggerNonUserCode]
-	internal class StringTable
+	internal partial class StringTable
 	{
 		private static ResourceManager resourceMan;
 

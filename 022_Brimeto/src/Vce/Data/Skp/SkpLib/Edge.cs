@@ -53,6 +53,8 @@ internal class Edge : SKPEntity
 			skpColor.blue = value.B;
 			skpColor.red = value.R;
 			skpColor.green = value.G;
+			skpColor.alpha = value.A;
+			EdgeAPI.SetColor(m_Handle, ref skpColor);
 		}
 	}
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Brimeto.Sdk.DiskIO;
-using Brimeto.Vce.Data.Skp.SkpExporterSettings;
+using static Brimeto.Vce.Data.Skp.SkpExporterSettings;
 using Brimeto.Vce.Data.Skp.SkpLib;
 
 namespace Brimeto.Vce.Data.Skp.SkpLib
@@ -306,7 +306,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
             bool retVal = false;
             if (this.m_Handle != IntPtr.Zero)
             {
-                if (ModelAPI.SaveToFileWithVersion(this.m_Handle, Encoding.UTF8.GetBytes(szFilePath), version) == SketchupAPI.SketchupAPI.Success)
+                if (ModelAPI.SaveToFileWithVersion(this.m_Handle, Encoding.UTF8.GetBytes(szFilePath + "\0"), version) == SketchupAPI.SketchupAPI.Success)
                 {
                     retVal = true;
                 }
@@ -322,10 +322,10 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         /// <returns>A sketchup model object.</returns>
         public static Model CreateModelFromFile(string szFilePath)
         {
-            SkpLoadStatus loadStatus = SkpLoadStatus.NoErrors;
+            SkpLoadStatus loadStatus = SkpLoadStatus.SUModelLoadStatus_Success;
 
             IntPtr modelPtr;
-            if (ModelAPI.CreateFromFileWithStatus(out modelPtr, Encoding.UTF8.GetBytes(szFilePath), out loadStatus) == SketchupAPI.SketchupAPI.Success)
+            if (ModelAPI.CreateFromFileWithStatus(out modelPtr, Encoding.UTF8.GetBytes(szFilePath + "\0"), out loadStatus) == SketchupAPI.SketchupAPI.Success)
             {
                 return new Model(modelPtr, loadStatus);
             }
@@ -488,7 +488,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 
             if (ModelAPI.GetLocation(this.m_Handle, out this.pLocation) != SketchupAPI.SketchupAPI.Success)
             {
-                get = SketchupAPI.SketchupAPI.Error;
+                get = (int)SketchupAPI.SketchupAPI.Error;
             }
             if (get == 0 || ModelAPI.GetLocation(this.m_Handle, out this.pLocation) == SketchupAPI.SketchupAPI.Error)
             {

@@ -2,7 +2,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 {
 	struct SkpMatrix
 	{
-		[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst=16, ArraySubType=System.Runtime.InteropServices.UnmanagedType.R4)]
+		[System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst=16, ArraySubType=System.Runtime.InteropServices.UnmanagedType.R8)]
 		public double[] values;
 		public SkpMatrix(int dummy)
 		{

@@ -15,6 +15,9 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         /// and change with released API version. Use the specific SUModelVersion
         /// values to get consistent behavior across different versions of the SDK. </summary>
         Current = 14,
+        /// <summary> The exporter's settings name the versions it offers by these names. </summary>
+        Version20 = SU2020,
+        Version18 = Current,
 
     }
 

@@ -50,7 +50,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         /// <summary>
         /// Numbering follows the native result codes; only zero means success.
         /// </summary>
-        ERROR_NONE = 0,
+        SU_ERROR_NONE = 0,
         ERROR_NULL_POINTER_INPUT,
         ERROR_INVALID_INPUT,
         ERROR_NULL_POINTER_OUTPUT,

@@ -2,7 +2,7 @@ using System;
 
 namespace Brimeto.Vce.Data.Skp.SkpLib
 {
-	class TypedValueRef : SKPObject, Interfaces.ITypedValueRef<double>
+	class TypedValueRef : SKPObject, ITypedValueRef<double>
 	{
         public System.IntPtr Handle;
 		public TypedValueRef()

@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Core.Components.BlockCollection of the host application's SDK: the project's container of block definitions.
+namespace Brimeto.Vce.Core.Components
+{
+    /// <summary>The project's block definitions (each a <see cref="BlockView"/>).</summary>
+    public class BlockCollection : EntityContainerBase
+    {
+        public BlockCollection(uint serialNumber) : base(serialNumber) { }
+    }
+}
