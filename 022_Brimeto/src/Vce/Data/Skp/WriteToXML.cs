@@ -42,7 +42,7 @@ namespace Brimeto.Vce.Data.Skp
         public void Write(ICollectionOfEntities concordance, string fn)
         {
             m_fileName = fn;
-            m_XMLDocument.LoadXml(@"<?xml version=""1.0"" encoding=""utf-8""?>");
+            m_XMLDocument.LoadXml(@"<?xml version=""1.0"" encoding=""utf-8""?><SketchUp />");
 
             AddNeededXmlElement(m_XMLDocument);
 
