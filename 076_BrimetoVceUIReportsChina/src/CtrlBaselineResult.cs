@@ -11,6 +11,7 @@ using Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults;
 using Brimeto.Vce.Data.Results;
 using Brimeto.Vce.Interfaces.ProgressBar;
 using Brimeto.Vce.Interfaces.Report;
+using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.ReportEngine;
 
 namespace Brimeto.Vce.UI.ReportsChina

@@ -200,8 +200,8 @@ namespace Brimeto.Vce.UI.ReportsChina
                 #region Build Property Controls
 
                 // Always Autoadd
-                _attrb.Add(new Brimeto.Vce.UI.Wrapper.TypeConverters.ProjectContainerAttribute(project));
-                _attrc.Add(new Brimeto.Vce.UI.Wrapper.TypeConverters.ProjectContainerAttribute(project));
+                _attrb.Add(new Brimeto.Properties.ProjectContainerAttribute(project));
+                _attrc.Add(new Brimeto.Properties.ProjectContainerAttribute(project));
 
                 // Pass Fail Criteria
                 _attra.Add(new TypeConverterAttribute(typeof(Brimeto.Properties.EnumConverter)));
@@ -224,7 +224,7 @@ namespace Brimeto.Vce.UI.ReportsChina
 
                 #region PPM Criteria
 
-                _attrb.Add(new TypeConverterAttribute(typeof(Brimeto.Vce.UI.DisplaySettings.UnitlessDoubleValueConverter)));
+                _attrb.Add(new TypeConverterAttribute(typeof(Brimeto.Vce.UI.Wrapper.TypeConverters.UnitlessDoubleValueConverter)));
 
                 ppmCriteria = new PGObjectData(PPMCriteria, AssemblyContext.GetResourceString("_ppmCriteria", true),
                                                            AssemblyContext.GetResourceString("_critAsPPM", true),
@@ -237,7 +237,7 @@ namespace Brimeto.Vce.UI.ReportsChina
 
                 #region Horizontal/Vertical Criteria
 
-                _attrc.Add(new TypeConverterAttribute(typeof(Brimeto.Vce.UI.DisplaySettings.LinearValueConverter)));
+                _attrc.Add(new TypeConverterAttribute(typeof(Brimeto.Vce.UI.Wrapper.TypeConverters.LinearValueConverter)));
 
                 deltaHoriz = new PGObjectData(DeltaHorizontal, AssemblyContext.GetResourceString("_deltaHorizontal", true),
                                                            AssemblyContext.GetResourceString("_deltaHorizontalDesc", true),
@@ -280,7 +280,7 @@ namespace Brimeto.Vce.UI.ReportsChina
 
                 AddPropertyObjects(pgoList);
 
-                project.Units.Linear.LinearUnitChangeEvent += new Linear.LinearUnitChangeEventDelegate(OnLinearUnitValueChanged);
+                ((Linear)project.Units.Linear).LinearUnitChangeEvent += new Linear.LinearUnitChangeEventDelegate(OnLinearUnitValueChanged);
             }
 
             internal void SetupValueChangeEvent(PGObjectData.ValueChangeEventDelegate eventHandler)

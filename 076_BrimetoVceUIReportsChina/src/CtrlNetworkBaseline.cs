@@ -20,6 +20,8 @@ using Brimeto.Vce.UI.Wrapper.TypeConverters;
 using Brimeto.Geodetic.Math;
 using Brimeto.Vce.Reports;
 using Brimeto.Vce.UI.Forms;
+using ProjectSettingsBase = Brimeto.Vce.UI.UIManager.ProjectSettingsBase;
+using ProjectContainerAttribute = Brimeto.Properties.ProjectContainerAttribute;
 
 namespace Brimeto.Vce.UI.ReportsChina
 {

@@ -27,6 +27,7 @@ namespace Brimeto.Vce.UI.ReportsChina
   using Brimeto.Vce.License;
   using Brimeto.Vce.ReportEngine;
   using Brimeto.Vce.UI.Controls;
+  using CoordinateSystemDefinition = Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
 
   /// <summary>
   /// This report generates a field handbook of the points measured by RTK vectors,

@@ -24,6 +24,8 @@ using Brimeto.Vce.License;
 using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.UI.Controls;
 using IComponent = Brimeto.Vce.Coordinates.IComponent;
+using TerraNETAdjustmentResults = Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults;
+using CoordinateOrder = Brimeto.Vce.Interfaces.Units.CoordinateOrder;
 using Brimeto.Properties;
 
 namespace Brimeto.Vce.UI.ReportsChina

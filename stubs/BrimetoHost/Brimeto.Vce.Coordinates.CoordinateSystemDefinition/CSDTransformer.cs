@@ -91,5 +91,15 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             heightDifference = dz;
             slopeDistance = System.Math.Sqrt(distance * distance + dz * dz);
         }
+
+        /// <summary>The tangent-plane projection's scale (east-west: cos of the origin latitude over cos of the latitude) and its
+        /// convergence (none: grid north is the meridian) at a latitude in radians.</summary>
+        public bool GetScaleConvergence(double latitude, ref double scaleFactor, ref double convergence)
+        {
+            if (double.IsNaN(latitude)) return false;
+            scaleFactor = System.Math.Cos(definition.OriginLatitude) / System.Math.Cos(latitude);
+            convergence = 0.0;
+            return true;
+        }
     }
 }

@@ -64,5 +64,17 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
             double easting = (geodetic.X - OriginLongitude) * EarthRadius * System.Math.Cos(OriginLatitude);
             return new Brimeto.Vce.Geometry.Point3D(easting, northing, geodetic.Z);
         }
+
+        /// <summary>The height scale factor (R + h) / R at a latitude (radians) and ellipsoid height, R the mean radius of curvature there.</summary>
+        public double HeightScaleFactor_TGO_Style(double latitude, double ellipsoidHeight)
+        {
+            double a = Datum.Ellipsoid.SemiMajorAxis, f = 1.0 / Datum.Ellipsoid.InverseFlattening, e2 = f * (2 - f);
+            double w = 1 - e2 * System.Math.Sin(latitude) * System.Math.Sin(latitude);
+            double radius = System.Math.Sqrt(a * (1 - e2) / (w * System.Math.Sqrt(w)) * a / System.Math.Sqrt(w));
+            return (radius + ellipsoidHeight) / radius;
+        }
+
+        /// <summary>The grid-to-ground factor of a height scale factor and a projection scale factor.</summary>
+        public static double GroundScaleFactor(double heightScaleFactor, double projectionScaleFactor) => heightScaleFactor / projectionScaleFactor;
     }
 }

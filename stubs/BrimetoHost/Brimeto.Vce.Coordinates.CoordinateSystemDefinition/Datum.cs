@@ -6,5 +6,9 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
         public string Name { get; set; } = string.Empty;
         /// <summary>The datum's transformation method.</summary>
         public string Method { get; set; } = string.Empty;
+
+        /// <summary>The datum's ellipsoid and transformation method.</summary>
+        public Ellipsoid Ellipsoid { get; set; } = new Ellipsoid();
+        public Brimeto.Vce.Coordinates.DatumMethodID DatumMethod { get; set; } = Brimeto.Vce.Coordinates.DatumMethodID.NoDatum;
     }
 }

@@ -9,5 +9,9 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
         public double FalseEasting { get; set; }
         public double FalseNorthing { get; set; }
         public double ScaleFactor { get; set; } = 1.0;
+
+        /// <summary>The projection's name (its method by default).</summary>
+        public string Name { get => name ?? ProjectionMethod.ToString(); set => name = value; }
+        private string name;
     }
 }

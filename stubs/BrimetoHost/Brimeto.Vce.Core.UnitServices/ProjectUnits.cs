@@ -47,5 +47,8 @@ namespace Brimeto.Vce.Core.UnitServices
         }
 
         public Velocity Velocity { get; } = new Velocity();
+
+        /// <summary>The confidence the project shows error values at.</summary>
+        public ConfidenceLevel ConfidenceLevel { get; } = new ConfidenceLevel();
     }
 }

@@ -22,5 +22,11 @@ namespace Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults
 
         /// <summary>The adjusted vectors of the last adjustment.</summary>
         public System.Collections.Generic.List<AdjustedVectorResult> AdjustedVectors { get; } = new System.Collections.Generic.List<AdjustedVectorResult>();
+
+        /// <summary>The adjusted points of the last adjustment, by point serial number.</summary>
+        public System.Collections.Generic.IDictionary<uint, AdjustedPointResult> AdjustedPoints { get; } = new System.Collections.Generic.Dictionary<uint, AdjustedPointResult>();
+
+        /// <summary>What the last adjustment reported.</summary>
+        public System.Collections.Generic.List<IAdjustmentEvent> AdjustmentEvents { get; } = new System.Collections.Generic.List<IAdjustmentEvent>();
     }
 }

@@ -6,7 +6,7 @@ using Brimeto.Vce.Interfaces;
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>A raw-data record that names a point and when it was measured.</summary>
-    public abstract class RDPoint : EntityBase, IPointIDProvider
+    public abstract class RDPoint : RawDataBase, IPointIDProvider
     {
         protected RDPoint(uint serialNumber) : base(serialNumber) { }
 

@@ -23,5 +23,9 @@ namespace Brimeto.Vce.Data.RawData
         public int NumberOfGPSObservations { get; set; }
         public int NumberOfSatellites { get; set; }
         public AntennaInfo AntennaInfo { get; set; } = new AntennaInfo();
+
+        /// <summary>How the vector was measured and processed, and its RMS (meters).</summary>
+        public GPSProcessorType GPSProcessorType { get; set; }
+        public double RMS { get; set; }
     }
 }

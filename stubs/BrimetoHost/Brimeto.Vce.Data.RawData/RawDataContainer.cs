@@ -45,5 +45,8 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The raw data (observations) of the point with the given serial number.</summary>
         public IEnumerable<RDGenericObs> GetRawData(uint serialNumber) => GetObservationsTo(serialNumber);
+
+        /// <summary>The observations from the point with the given serial number.</summary>
+        public IEnumerable<RDGenericObs> GetObservationsFrom(uint pointSerialNumber) => RawDataAccess.GetObservationsFrom(pointSerialNumber);
     }
 }

@@ -25,5 +25,8 @@ namespace Brimeto.Vce.Data.Results
 
         /// <summary>The first result of the given type, or null.</summary>
         public object Get(Type type) => this.FirstOrDefault(type.IsInstanceOfType);
+
+        /// <summary>Whether the project's results are out of date (set when its data changes, cleared by a recompute).</summary>
+        public bool ProjectNeedsRecompute { get; set; }
     }
 }

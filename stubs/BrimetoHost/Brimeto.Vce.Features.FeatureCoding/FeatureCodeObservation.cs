@@ -204,5 +204,9 @@ namespace Brimeto.Vce.Features.FeatureCoding
                 Definition = definition;
             }
         }
+
+        /// <summary>The attributes of the feature codes, as "name=value" pairs separated by commas (with their codes first when asked).</summary>
+        public string GetAttributeString(bool withFeatureCodes)
+            => string.Join(", ", FeatureNodeList.Where(n => n.Attributes != null).SelectMany(n => n.Attributes.Select(a => (withFeatureCodes ? n.FeatureCode + ":" : string.Empty) + a.Name + "=" + a.Value)));
     }
 }

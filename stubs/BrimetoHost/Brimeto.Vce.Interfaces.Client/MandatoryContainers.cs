@@ -60,6 +60,9 @@ namespace Brimeto.Vce.Interfaces.Client
         PlanView = WorldView,
         /// <summary>Polygons and other general members live in the world view.</summary>
         Polygons = WorldView,
-        General = WorldView
+        General = WorldView,
+        /// <summary>The raw data and the GNSS sessions (one container).</summary>
+        RawData = 76,
+        GNSS = RawData
     }
 }

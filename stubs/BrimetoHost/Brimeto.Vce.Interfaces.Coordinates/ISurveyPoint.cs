@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Interfaces.Coordinates
     public interface ISurveyPoint : IPointLocation, Brimeto.Vce.Interfaces.SnapIn.IUnique
     {
         string Name { get; }
+
+        /// <summary>The point's ID (its name).</summary>
+        string PointID { get; }
     }
 }

@@ -65,5 +65,8 @@ namespace Brimeto.Vce.Interfaces.ProjectSettings
 
         public PGObjectData(object value, string displayName, string description, string category, List<Attribute> attributes)
             : this(value, displayName, description, category, attributes, true) { }
+
+        /// <summary>The value the property is reset to.</summary>
+        public object DefaultValue { get; set; }
     }
 }

@@ -16,5 +16,7 @@ namespace Brimeto.Vce.Interfaces.Report
         /// <summary>The names the RDLC format also goes by.</summary>
         Rdlc = RDLC,
         RFT_RDLC = RDLC,
+        /// <summary>Both the RDLC and the XSLT layouts.</summary>
+        Both = 8,
     }
 }

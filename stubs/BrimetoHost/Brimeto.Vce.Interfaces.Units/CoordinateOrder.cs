@@ -41,6 +41,7 @@ namespace Brimeto.Vce.Interfaces.Units
         YXZCts,
         ZEN,
         ZNE,
-        Easting_Northing = EastNorth
+        Easting_Northing = EastNorth,
+        NorthingEasting = NorthEast
     }
 }

@@ -83,5 +83,8 @@ namespace Brimeto.Vce.ReportEngine
 
         /// <summary>Releases the report.</summary>
         public void Dispose() => Dispose(true);
+
+        /// <summary>The project the report is made for (the name the reports read it by).</summary>
+        protected Project m_Project => Project;
     }
 }

@@ -51,5 +51,9 @@ namespace Brimeto.Vce.ReportEngine
             report.InitializeSettings(definition);
             return report;
         }
+
+        /// <summary>The name and version of the program the reports run in (the entry assembly's).</summary>
+        public static string ProductName => (Assembly.GetEntryAssembly() ?? typeof(ReportManager).Assembly).GetName().Name;
+        public static Version ProductVersion => (Assembly.GetEntryAssembly() ?? typeof(ReportManager).Assembly).GetName().Version;
     }
 }

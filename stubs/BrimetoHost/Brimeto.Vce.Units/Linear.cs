@@ -33,6 +33,15 @@ namespace Brimeto.Vce.Units
         }
 
         public double Parse(string text, LinearType input, LinearType output, out LinearType unitsRead) => Parse(text, input, output, out unitsRead, null);
+
+        public delegate void LinearUnitChangeEventDelegate(object sender);
+
+        /// <summary>Raised when the length unit changes (with the unit-change event of the project's units).</summary>
+        public new event LinearUnitChangeEventDelegate LinearUnitChangeEvent
+        {
+            add { base.LinearUnitChangeEvent += new UnitChangeEventHandler(value); }
+            remove { base.LinearUnitChangeEvent -= new UnitChangeEventHandler(value); }
+        }
     }
 
 }
