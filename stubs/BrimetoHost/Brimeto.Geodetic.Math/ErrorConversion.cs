@@ -30,10 +30,11 @@ namespace Brimeto.Geodetic.Math
             return covarianceNEhe.Propagate(j);
         }
 
-        /// <summary>The geocentric covariance of a point at (latitude, longitude, height) from its latitude/longitude/height covariance.</summary>
+        /// <summary>The geocentric covariance of a point at (latitude, longitude, height) from its latitude/longitude/height covariance
+        /// (a position of two values is a latitude and a height, on the zero meridian).</summary>
         public static SymmetricMatrix CovarianceXYZ_From_CovarianceLLh(SymmetricMatrix covarianceLLh, Vector position)
         {
-            double p = position[0], l = position[1], h = position[2];
+            double p = position[0], l = position.Count > 2 ? position[1] : 0.0, h = position[position.Count - 1];
             double sp = System.Math.Sin(p), cp = System.Math.Cos(p), sl = System.Math.Sin(l), cl = System.Math.Cos(l);
             double m = MeridianRadius(p) + h, nr = PrimeVerticalRadius(p) + h;
             var j = new[,]
