@@ -12,6 +12,7 @@ using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Sdk.Interfaces;
 using System.Collections.Generic;
 using GNSSData = Brimeto.Vce.Data.GNSSData;
+using IResultCoordinate = Brimeto.Vce.Interfaces.Point.IResultCoordinate;
 
 using Microsoft.Reporting.WinForms;
 
@@ -32,14 +33,14 @@ namespace Brimeto.Vce.UI.ReportsChina
         /// </summary>
         public void LoadData(Brimeto.Vce.Interfaces.ProgressBar.IProgressBarControl progressBarControl, IReportRenderingContext context)
         {
-            RawDataContainer rawDataFile = RawDataContainer.ProvideRawDataContainer(m_project);
+            RawDataContainer rawDataFile = RawDataContainer.ProvideRawDataContainer(project);
             int pointCount = 1;
-            if (m_observationDic.Count == 0)
+            if (baselineResultDataList.Count == 0)
             {
                 minPPM = 0.0;
-                m_constA = PostProcessSettings.ConstA;
-                m_constB = PostProcessSettings.ConstB;
-                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.GNSSAllResults.AllOSResults;
+                m_constA = netWorkAdjustSettings.ConstA;
+                m_constB = netWorkAdjustSettings.ConstB;
+                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.vectorData.AllOSResults;
                 foreach (GNSSData.ProcessingResults.IGNSSProcResult result in gnssBaseline)
                 {
                     BaselineResultData observationdata = new BaselineResultData();
@@ -51,18 +52,18 @@ namespace Brimeto.Vce.UI.ReportsChina
                     observationdata.DeltaY = ((GNSSData.ProcessingResults.ProcessPosResult)((GNSSData.ProcessingResults.GNSSBaselineProcessResult)result)).DeltaY_APC;
                     observationdata.DeltaZ = ((GNSSData.ProcessingResults.ProcessPosResult)((GNSSData.ProcessingResults.GNSSBaselineProcessResult)result)).DeltaZ_APC;
 
-                    m_observationDic.Add(observationdata);
+                    baselineResultDataList.Add(observationdata);
                 }
                 // Baseline IDs must be two characters followed by an integer. int.Parse throws on
                 // any other form. Sorting by that number puts "XX10" after "XX9" rather than after
                 // "XX1".
-                m_observationDic.Sort((x, y) => int.Parse(x.ObservationName.Substring(2)) - int.Parse(y.ObservationName.Substring(2)));
+                baselineResultDataList.Sort((x, y) => int.Parse(x.ObservationName.Substring(2)) - int.Parse(y.ObservationName.Substring(2)));
             }
-            if (m_observationReliabilityDic.Count == 0)
+            if (baselineReliabilityDataList.Count == 0)
             {
-                GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock terraNETResultBlock = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(m_project);
+                GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock terraNETResultBlock = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(project);
                 ICollection<GNSSData.TerraNETAdjustmentResults.AdjustedVectorResult> adjustVectors = terraNETResultBlock.AdjustedVectors;
-                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.GNSSAllResults.AllOSResults;
+                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.vectorData.AllOSResults;
                 foreach (GNSSData.ProcessingResults.IGNSSProcResult result in gnssBaseline)
                 {
                     BaselineReliabilityData observationdata = new BaselineReliabilityData();
@@ -86,9 +87,9 @@ namespace Brimeto.Vce.UI.ReportsChina
                             reliabilityTotalVectorZ += observationdata.ReliabilityZ;
                         }
                     }
-                    m_observationReliabilityDic.Add(observationdata);
+                    baselineReliabilityDataList.Add(observationdata);
                 }
-                m_observationReliabilityDic.Sort((x, y) => int.Parse(x.ObservationName.Substring(2)) - int.Parse(y.ObservationName.Substring(2)));
+                baselineReliabilityDataList.Sort((x, y) => int.Parse(x.ObservationName.Substring(2)) - int.Parse(y.ObservationName.Substring(2)));
                 // The averages divide by the number of adjusted vectors, not by the number of
                 // baselines listed. With no adjusted vectors, the floating-point division gives
                 // NaN or infinity instead of throwing.
@@ -98,11 +99,11 @@ namespace Brimeto.Vce.UI.ReportsChina
                 reliabilityAvg = reliabilityTotal / (terraNETResultBlock.AdjustedVectors.Count * 3);
 
             }
-            if (m_networkReportDic.Count == 0)
+            if (networkResultDataList.Count == 0)
             {
-                IEnumerable<KeyValuePair<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult>> adjustedPointResultKeyValuePairs = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(m_project).AdjustedPoints;
+                IEnumerable<KeyValuePair<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult>> adjustedPointResultKeyValuePairs = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(project).AdjustedPoints;
 
-                ITransformer iTransformerRef = CSDContainer.ProvideCSDContainer(m_project).CSD.ITransformer;
+                ITransformer iTransformerRef = CSDContainer.ProvideCSDContainer(project).CSD.ITransformer;
                 maxStdDev = 0.0;
                 foreach (KeyValuePair<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult> adjustedResult in adjustedPointResultKeyValuePairs)
                 {
@@ -166,17 +167,17 @@ namespace Brimeto.Vce.UI.ReportsChina
                             ctrlPoint.PointY = tmpXYZ[2];
                             ctrlPoint.PointZ = tmpXYZ[0];
                             pointCount = pointCount + 2;
-                            m_ctrlPointData.Add(ctrlPoint);
+                            pointDataList.Add(ctrlPoint);
                         }
                         // Only points with no fixed component report standard deviations. They are
                         // scaled from 1 sigma to the project's confidence level. Fixed points keep
                         // the zeros set above.
                         if (!adjustedResult.Value.m_fixedElevation && !adjustedResult.Value.m_fixedGridHorizontal && !adjustedResult.Value.m_fixedGlobalHeight && !adjustedResult.Value.m_fixedGlobalHorizontal && !adjustedResult.Value.m_fixedLocalHeight && !adjustedResult.Value.m_fixedLocalHorizontal)
                         {
-                            addPointData.NorthingStandardDeviation = m_project.Units.ConfidenceLevel.Convert(StdDevX, ErrorType.ERROR_1SIGMA);
-                            addPointData.EastingStandardDeviation = m_project.Units.ConfidenceLevel.Convert(StdDevY, ErrorType.ERROR_1SIGMA);
-                            addPointData.ElevationStdDev = m_project.Units.ConfidenceLevel.Convert(StdDevZ, ErrorType.ERROR_1SIGMA);
-                            addPointData.Mp = m_project.Units.ConfidenceLevel.Convert(StdDevP, ErrorType.ERROR_1SIGMA);
+                            addPointData.NorthingStandardDeviation = project.Units.ConfidenceLevel.Convert(StdDevX, ErrorType.ERROR_1SIGMA);
+                            addPointData.EastingStandardDeviation = project.Units.ConfidenceLevel.Convert(StdDevY, ErrorType.ERROR_1SIGMA);
+                            addPointData.ElevationStdDev = project.Units.ConfidenceLevel.Convert(StdDevZ, ErrorType.ERROR_1SIGMA);
+                            addPointData.Mp = project.Units.ConfidenceLevel.Convert(StdDevP, ErrorType.ERROR_1SIGMA);
                         }
                         // Only points with all three deviations non-zero compete for the largest
                         // error. This excludes fixed points. A new point wins only when its Mp is
@@ -194,23 +195,23 @@ namespace Brimeto.Vce.UI.ReportsChina
                             this.maxStdDev = addPointData.Mp;
                         }
                     }
-                    m_networkReportDic.Add(addPointData);
+                    networkResultDataList.Add(addPointData);
                 }
                 m_pointCount = pointCount;
             }
             
 
-            if (m_toleranceVectorObservationDic.Count == 0)
+            if (toleranceVectorDataList.Count == 0)
             {
-                ITransformer iTransformerRef = CSDContainer.ProvideCSDContainer(m_project).CSD.ITransformer;
+                ITransformer iTransformerRef = CSDContainer.ProvideCSDContainer(project).CSD.ITransformer;
 
-                IDictionary<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult> adjustedPointResultKeyValuePairs = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(m_project).AdjustedPoints;
+                IDictionary<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult> adjustedPointResultKeyValuePairs = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(project).AdjustedPoints;
 
                 double[] fromXYZBaseline = new double[3];
                 double[] toXYZBaseline = new double[3];
                 double[] fromXYZAdjust = new double[3];
                 double[] toXYZAdjust = new double[3];
-                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.GNSSAllResults.AllOSResults;
+                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.vectorData.AllOSResults;
                 foreach (GNSSData.ProcessingResults.IGNSSProcResult result in gnssBaseline)
                 {
                     ToleranceVectorData observationdata = new ToleranceVectorData();
@@ -221,7 +222,7 @@ namespace Brimeto.Vce.UI.ReportsChina
                     // Tolerance is half of CN_A times sqrt(A² + B²·d²), where d is the ellipsoid
                     // distance. For example, with A = 3, B = 4 and d = 1, the root is 5 and the
                     // tolerance is 2.5·CN_A.
-                    observationdata.Sigma = CN_A * Math.Sqrt(Math.Pow(PostProcessSettings.ConstA * 1, 2) + Math.Pow(PostProcessSettings.ConstB, 2) * Math.Pow(observationdata.EllipsoidDistance / 1, 2)) * 0.5;
+                    observationdata.Sigma = CN_A * Math.Sqrt(Math.Pow(netWorkAdjustSettings.ConstA * 1, 2) + Math.Pow(netWorkAdjustSettings.ConstB, 2) * Math.Pow(observationdata.EllipsoidDistance / 1, 2)) * 0.5;
                     // If a baseline end is not found among the adjusted points, the from/to arrays
                     // keep the previous baseline's values. Before the first match, they are zeros.
                     foreach (KeyValuePair<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult> adjustedResult in adjustedPointResultKeyValuePairs)
@@ -251,17 +252,17 @@ namespace Brimeto.Vce.UI.ReportsChina
                     // Status is true when any of the three components exceeds Sigma in absolute
                     // value. A component exactly equal to Sigma passes.
                     observationdata.Status = Math.Abs(observationdata.DeltaX) <= observationdata.Sigma && Math.Abs(observationdata.DeltaZ) <= observationdata.Sigma && Math.Abs(observationdata.DeltaY) <= observationdata.Sigma ? false : true;
-                    m_toleranceVectorObservationDic.Add(observationdata);
+                    toleranceVectorDataList.Add(observationdata);
 
                 }
-                m_toleranceVectorObservationDic.Sort((x, y) => int.Parse(x.ObsName.Substring(2)) - int.Parse(y.ObsName.Substring(2)));
+                toleranceVectorDataList.Sort((x, y) => int.Parse(x.ObsName.Substring(2)) - int.Parse(y.ObsName.Substring(2)));
             }
-            if (m_gnssBaselineData.Count ==0)
+            if (adjustBaselineResultDataList.Count ==0)
             {
                 // The weakest baseline is chosen by strictly greater PPM starting from zero. If no
                 // baseline has a positive PPM, the m_groupName… fields keep their earlier values.
                 minPPM = 0.0;
-                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.GNSSAllResults.AllOSResults;
+                List<GNSSData.ProcessingResults.IGNSSProcResult> gnssBaseline = this.vectorData.AllOSResults;
                 foreach (GNSSData.ProcessingResults.IGNSSProcResult result in gnssBaseline)
                 {
                     AdjustBaselineResultData gnssBaselineData = new AdjustBaselineResultData();
@@ -271,7 +272,7 @@ namespace Brimeto.Vce.UI.ReportsChina
                     gnssBaselineData.EllipsoidDistance = ((GNSSData.ProcessingResults.ProcessPosResult)((GNSSData.ProcessingResults.GNSSBaselineProcessResult)result)).EllipsoidDistance;
                     // Element 2 of the ENh correlation output is used as the ellipsoid-distance
                     // error.
-                    GetAdjustCovariance((GNSSData.ProcessingResults.GNSSBaselineProcessResult)result, out double[] covCorrDeltaXYZ, out double[] covCorrDeltaENh, out double[] covCorrDeltaLLH);
+                    getStdDevs((GNSSData.ProcessingResults.GNSSBaselineProcessResult)result, out double[] covCorrDeltaENh, out double[] covCorrDeltaLLH, out double[] covCorrDeltaXYZ);
                     gnssBaselineData.EllipsoidDistErr = covCorrDeltaENh[2];
                     if (gnssBaselineData.PPM > minPPM)
                     {
@@ -283,18 +284,18 @@ namespace Brimeto.Vce.UI.ReportsChina
                         minPPM = gnssBaselineData.PPM;
                         m_mss = gnssBaselineData.MSS;
                     }
-                    m_gnssBaselineData.Add(gnssBaselineData);
+                    adjustBaselineResultDataList.Add(gnssBaselineData);
 
                 }
                 // The same numeric-suffix ordering rule applies here as for the other baseline
                 // tables.
-                m_gnssBaselineData.Sort((x, y) => (int.Parse(x.ObservationName.Substring(2)) - int.Parse(y.ObservationName.Substring(2))));
+                adjustBaselineResultDataList.Sort((x, y) => (int.Parse(x.ObservationName.Substring(2)) - int.Parse(y.ObservationName.Substring(2))));
             }
 
-            if (m_adjustPointData.Count == 0)
+            if (adjustPointDataList.Count == 0)
             {
-                IDictionary<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult> adjustedPointResultKeyValuePairs = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(m_project).AdjustedPoints;
-                ITransformer iTransformerRef = CSDContainer.ProvideCSDContainer(m_project).CSD.ITransformer;
+                IDictionary<uint, GNSSData.TerraNETAdjustmentResults.AdjustedPointResult> adjustedPointResultKeyValuePairs = GNSSData.TerraNETAdjustmentResults.TerraNETResultBlock.FindTerraNETResultBlock(project).AdjustedPoints;
+                ITransformer iTransformerRef = CSDContainer.ProvideCSDContainer(project).CSD.ITransformer;
 
          
                 double sMajorAxis, sMiniAxis, theta, kMul;
@@ -338,20 +339,20 @@ namespace Brimeto.Vce.UI.ReportsChina
                         // DX comes from the easting deviation and DY from the northing deviation.
                         // Both are converted from 1 sigma to the display confidence level and
                         // multiplied by 1000.
-                        adjustPoint.DX = CoordinateFormat.ConfidenceLevel.Convert(adjustedResult.Value.EastingStandardDeviation, (ErrorType.ERROR_1SIGMA))* 1000;
-                        adjustPoint.DY = CoordinateFormat.ConfidenceLevel.Convert(adjustedResult.Value.NorthingStandardDeviation, (ErrorType.ERROR_1SIGMA)) * 1000;
+                        adjustPoint.DX = project.Units.ConfidenceLevel.Convert(adjustedResult.Value.EastingStandardDeviation, (ErrorType.ERROR_1SIGMA))* 1000;
+                        adjustPoint.DY = project.Units.ConfidenceLevel.Convert(adjustedResult.Value.NorthingStandardDeviation, (ErrorType.ERROR_1SIGMA)) * 1000;
                         if (adjustedResult.Value.HasEllipsHeight)
                         {
                             // The vertical deviation is the square root of the covariance term at
                             // [0,0], the height term in NEhe order.
-                            adjustPoint.DZ = CoordinateFormat.ConfidenceLevel.Convert(Math.Sqrt(adjustedResult.Value.AdjustedCovarianceNEhe[0, 0]), (ErrorType.ERROR_1SIGMA)) * 1000;
+                            adjustPoint.DZ = project.Units.ConfidenceLevel.Convert(Math.Sqrt(adjustedResult.Value.AdjustedCovarianceNEhe[0, 0]), (ErrorType.ERROR_1SIGMA)) * 1000;
                         }
                         // The ellipse axes are treated as 2-sigma values when converted, unlike
                         // the 1-sigma deviations above. The azimuth is stored unconverted.
-                        adjustPoint.SemiMaAxis = CoordinateFormat.ConfidenceLevel.Convert(sMajorAxis, (ErrorType.ERROR_2SIGMA)) * 1000;
-                        adjustPoint.SemiMiAxis = CoordinateFormat.ConfidenceLevel.Convert(sMiniAxis, (ErrorType.ERROR_2SIGMA)) * 1000;
+                        adjustPoint.SemiMaAxis = project.Units.ConfidenceLevel.Convert(sMajorAxis, (ErrorType.ERROR_2SIGMA)) * 1000;
+                        adjustPoint.SemiMiAxis = project.Units.ConfidenceLevel.Convert(sMiniAxis, (ErrorType.ERROR_2SIGMA)) * 1000;
                         adjustPoint.Azimuth = theta;
-                        m_adjustPointData.Add(adjustPoint);
+                        adjustPointDataList.Add(adjustPoint);
                     }
                 }
             }

@@ -25,46 +25,46 @@ namespace Brimeto.Vce.UI.ReportsChina
         {
             RdlcReportRenderingContext localContext = context as RdlcReportRenderingContext;
 
-            if (!ee.ThreeDBaselineVectorTable)
+            if (!netWorkAdjustVisibilitySettings.ThreeDBaselineVectorTable)
             {
-                this.f.Clear();
+                this.baselineResultDataList.Clear();
             }
-            if (!ee.ThreeDBaselineVectorStablility)
+            if (!netWorkAdjustVisibilitySettings.ThreeDBaselineVectorStablility)
             {
-                this.g.Clear();
+                this.baselineReliabilityDataList.Clear();
             }
-            if (!ee.AdjustECEFCoordinate)
+            if (!netWorkAdjustVisibilitySettings.AdjustECEFCoordinate)
             {
-                this.e.Clear();
+                this.networkResultDataList.Clear();
             }
-            if (!ee.ThreeDBaselineVectorResidual)
+            if (!netWorkAdjustVisibilitySettings.ThreeDBaselineVectorResidual)
             {
-                this.j.Clear();
+                this.toleranceVectorDataList.Clear();
             }
-            if (!ee.AdjustedDistancePrecision)
+            if (!netWorkAdjustVisibilitySettings.AdjustedDistancePrecision)
             {
-                this.k.Clear();
+                this.adjustBaselineResultDataList.Clear();
             }
-            if (!ee.GeodeticCoordGridCoord)
+            if (!netWorkAdjustVisibilitySettings.GeodeticCoordGridCoord)
             {
-                this.i.Clear();
-            }
-
-            if (!ee.BaselineID)
-            {
-                this.f.ForEach(x => x.ObservationName = string.Empty);
-                this.j.ForEach(x => x.ObsName = string.Empty);
-                this.g.ForEach(x => x.ObservationName = string.Empty);
-                this.k.ForEach(x => x.ObservationName = string.Empty);
+                this.adjustPointDataList.Clear();
             }
 
-            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource1", f));
-            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource2", g));
-            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource3", e));
-            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource4", j));
-            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource5", k));
-            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource6", i));
-            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource7", h));
+            if (!netWorkAdjustVisibilitySettings.BaselineID)
+            {
+                this.baselineResultDataList.ForEach(x => x.ObservationName = string.Empty);
+                this.toleranceVectorDataList.ForEach(x => x.ObsName = string.Empty);
+                this.baselineReliabilityDataList.ForEach(x => x.ObservationName = string.Empty);
+                this.adjustBaselineResultDataList.ForEach(x => x.ObservationName = string.Empty);
+            }
+
+            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource1", baselineResultDataList));
+            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource2", baselineReliabilityDataList));
+            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource3", networkResultDataList));
+            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource4", toleranceVectorDataList));
+            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource5", adjustBaselineResultDataList));
+            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource6", adjustPointDataList));
+            localContext.LocalReport.DataSources.Add(new ReportDataSource("DataSource7", pointDataList));
 
             //报告参数
             localContext.LocalReport.SetParameters(GetReportParameters(localContext).ToArray());
@@ -77,50 +77,50 @@ namespace Brimeto.Vce.UI.ReportsChina
                 new ReportParameter("ReportTitle", m_Name),
                 new ReportParameter("ReportDescription", m_Description),
                 new ReportParameter("ProjectGUID", ((Brimeto.Vce.Core.Components.Project)base.Project).Guid.ToString()),
-                new ReportParameter("CurrentDate", this.l.ToString()),
-                new ReportParameter("AppSoftware", this.m),
-                new ReportParameter("CoodSystem", this.n.ToString()),
-                new ReportParameter("VersionInformation", this.o.ToString()),
-                new ReportParameter("SignMaker", this.p.ToString()),
-                new ReportParameter("HighLevelManager", this.q.ToString()),
-                new ReportParameter("MaxPerScale", this.r.ToString()),
-                new ReportParameter("MinPerScale", this.s.ToString()),
-                new ReportParameter("AssMaxHeight", this.t.ToString()),
-                new ReportParameter("MaxPerRatio", this.ad.ToString()),
-                new ReportParameter("MinPerRatio", this.ae.ToString()),
-                new ReportParameter("PPMPerRatio", this.af.ToString()),
-                new ReportParameter("MaxHeightPer", this.ag.ToString()),
-                new ReportParameter("MinHeightPer", this.ah.ToString()),
-                new ReportParameter("MaxNormalHeight", this.ai.ToString()),
-                new ReportParameter("MinNormalHeight1", this.aj.ToString()),
-                new ReportParameter("AssMinHeight", this.u.ToString()),
-                new ReportParameter("NumZH", this.v.ToString()),
-                new ReportParameter("PBLOrientation", this.w.ToString()),
-                new ReportParameter("IndepBatch", this.x.ToString()),
-                new ReportParameter("MaxDisGeoid", this.y.ToString()),
-                new ReportParameter("MinDisGeoid", this.z.ToString()),
-                new ReportParameter("MaxCoord", this.aa.ToString()),
-                new ReportParameter("MinCoord", this.ab.ToString()),
-                new ReportParameter("MinNormalHeight", this.ac.ToString()),
-                new ReportParameter("RelativeFlat", this.ak.ToString()),
-                new ReportParameter("ProjectGUID", this.al.ToString()),
-                new ReportParameter("PlaneName", this.am),
-                new ReportParameter("ProName", this.an),
-                new ReportParameter("CoodSys", this.ao),
-                new ReportParameter("WBaseline", this.ap.ToString()),
-                new ReportParameter("WBaselineChange1", this.aq.ToString()),
-                new ReportParameter("WBaselineChange2", this.ar.ToString()),
-                new ReportParameter("PubRef", this.@as),
-                new ReportParameter("MaxMarriDis", this.au.ToString()),
-                new ReportParameter("MinMarriDis", this.av.ToString()),
-                new ReportParameter("IsExport", (String.Compare(this.ec, "Excel") != 0).ToString())
+                new ReportParameter("CurrentDate", this.degreesOfFreedom.ToString()),
+                new ReportParameter("AppSoftware", this.softwareVersion),
+                new ReportParameter("CoodSystem", this.degreesOfFreedomFactorForDegree.ToString()),
+                new ReportParameter("VersionInformation", this.horRedundancy.ToString()),
+                new ReportParameter("SignMaker", this.verRedundancy.ToString()),
+                new ReportParameter("HighLevelManager", this.maxBaselineLengths.ToString()),
+                new ReportParameter("MaxPerScale", this.minBaselineLengths.ToString()),
+                new ReportParameter("MinPerScale", this.srvDistance.ToString()),
+                new ReportParameter("AssMaxHeight", this.maxObervationSigma.ToString()),
+                new ReportParameter("MaxPerRatio", this.minHorControlPrecision.ToString()),
+                new ReportParameter("MinPerRatio", this.minVerControlPrecision.ToString()),
+                new ReportParameter("PPMPerRatio", this.minHorPrecision.ToString()),
+                new ReportParameter("MaxHeightPer", this.minVerPrecision.ToString()),
+                new ReportParameter("MinHeightPer", this.observeMinHorPrecision.ToString()),
+                new ReportParameter("MaxNormalHeight", this.observeMinVerPrecision.ToString()),
+                new ReportParameter("MinNormalHeight1", this.minObervationSigma.ToString()),
+                new ReportParameter("AssMinHeight", this.redundancySum.ToString()),
+                new ReportParameter("NumZH", this.adjustBaseLineCount.ToString()),
+                new ReportParameter("PBLOrientation", this.totalPoint.ToString()),
+                new ReportParameter("IndepBatch", this.totalBaseLine.ToString()),
+                new ReportParameter("MaxDisGeoid", this.lon0Dm.ToString()),
+                new ReportParameter("MinDisGeoid", this.semiMajorAxis.ToString()),
+                new ReportParameter("MaxCoord", this.invF.ToString()),
+                new ReportParameter("MinCoord", this.residualcRreference.ToString()),
+                new ReportParameter("MinNormalHeight", this.standardErrorOfUnitWeight.ToString()),
+                new ReportParameter("RelativeFlat", this.maxHorPrecision.ToString()),
+                new ReportParameter("ProjectGUID", this.maxVerPrecision.ToString()),
+                new ReportParameter("PlaneName", this.datumNameStr),
+                new ReportParameter("ProName", this.coordinateSystemNameStr),
+                new ReportParameter("CoodSys", this.coordinateSystemLineOne),
+                new ReportParameter("WBaseline", this.f0.ToString()),
+                new ReportParameter("WBaselineChange1", this.cms.ToString()),
+                new ReportParameter("WBaselineChange2", this.redDuHeight.ToString()),
+                new ReportParameter("PubRef", this.coordinateSystemLineTwo),
+                new ReportParameter("MaxMarriDis", this.fn.ToString()),
+                new ReportParameter("MinMarriDis", this.fe.ToString()),
+                new ReportParameter("IsExport", (String.Compare(this.processStatus, "Excel") != 0).ToString())
             };
             return parameters;
         }
 
         public override void OnReportExport(Microsoft.Reporting.WinForms.ReportViewer viewer, ReportExportArgs e)
         {
-            ec = e.ReportExportEventArgs.Extension.Name;
+            processStatus = e.ReportExportEventArgs.Extension.Name;
             e.RefreshReportOnExport = true;
         }
 
@@ -139,13 +139,13 @@ namespace Brimeto.Vce.UI.ReportsChina
 
         public override bool IsAvailable(bool promptUser, IReportDataFilter filter)
         {
-            if (eb != null)
+            if (project != null)
             {
-                TerraNETResultBlock iTerraNETSession = TerraNETResultBlock.FindTerraNETResultBlock(eb);
+                TerraNETResultBlock iTerraNETSession = TerraNETResultBlock.FindTerraNETResultBlock(project);
                 if (iTerraNETSession == null || !iTerraNETSession.ShowOnUI)
                     return false;
 
-                ResultContainer iContainer = ResultContainer.ProvideResultContainer(eb);
+                ResultContainer iContainer = ResultContainer.ProvideResultContainer(project);
                 if (iContainer == null)
                     return false;
 
@@ -160,7 +160,7 @@ namespace Brimeto.Vce.UI.ReportsChina
 
         public bool IsUpToDate()
         {
-            TerraNETResultBlock iTerraNETSession = TerraNETResultBlock.FindTerraNETResultBlock(eb);
+            TerraNETResultBlock iTerraNETSession = TerraNETResultBlock.FindTerraNETResultBlock(project);
             if (iTerraNETSession == null || !iTerraNETSession.AdjustmentUpToDate)
             {
                 VceMessageBox.ShowInformation(string.Format(AssemblyContext.GetResourceString("REP_NOT_UP_TO_DATE", true), Name));
@@ -211,15 +211,15 @@ namespace Brimeto.Vce.UI.ReportsChina
         [TypeConverter(typeof(Brimeto.Properties.ExpandableObjectConverter))]
         public NetWorkAdjustSettings ReportSettings
         {
-            get { return ed; }
-            set { ed = value; }
+            get { return netWorkAdjustSettings; }
+            set { netWorkAdjustSettings = value; }
         }
 
         [TypeConverter(typeof(Brimeto.Properties.ExpandableObjectConverter))]
         public NetWorkAdjustVisibilitySettings VisibilitySettings
         {
-            get { return ee; }
-            set { ee = value; }
+            get { return netWorkAdjustVisibilitySettings; }
+            set { netWorkAdjustVisibilitySettings = value; }
         }
 
         /// <summary>
@@ -228,11 +228,11 @@ namespace Brimeto.Vce.UI.ReportsChina
         /// <returns>PGObjectCollection</returns>
         public override PGObjectCollection GetProperties()
         {
-            if (aw == null)
+            if (reportProperty == null)
             {
-                aw = new ReportProperty(this);
+                reportProperty = new ReportProperty(this);
             }
-            return aw;
+            return reportProperty;
         }
 
         /// <summary>

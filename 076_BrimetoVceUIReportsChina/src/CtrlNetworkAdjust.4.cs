@@ -55,48 +55,48 @@ namespace Brimeto.Vce.UI.ReportsChina
             public NetWorkAdjustSettings(ReportSettings settings)
                 : base(null)
             {
-				eh = settings;
-                eg = null;
+				mSettings = settings;
+                mReportProperties = null;
 
-                if (eh.IsMemberDefined(BrimetoLib.StaticResources.ConstA) == false)
+                if (mSettings.IsMemberDefined(NetworkConstA) == false)
                 {
-                    eh.Add(BrimetoLib.StaticResources.ConstA, BrimetoLib.Const.DefaultConstA);
+                    mSettings.Add(NetworkConstA, Const.DefaultConstA);
                 }
 
-                if (eh.IsMemberDefined(BrimetoLib.StaticResources.ConstB) == false)
+                if (mSettings.IsMemberDefined(NetworkConstB) == false)
                 {
-                    eh.Add(BrimetoLib.StaticResources.ConstB, BrimetoLib.Const.DefaultConstB);
+                    mSettings.Add(NetworkConstB, Const.DefaultConstB);
                 }
             }
 
             internal void CreatePropertyList(ReportProperties rProperties, Project project)
             {
-                this.eg = rProperties;
+                this.mReportProperties = rProperties;
 
                 List<Attribute> linearAttributes;
                 List<Attribute> unitlessDoubleAttributes;
                 List<PGObjectData> propertyObjectData;
 
                 linearAttributes = new List<Attribute>();
-                linearAttributes.Add(new TypeConverterAttribute(typeof(LinearValueConverter)));
-                linearAttributes.Add(new TypeConverters.ProjectContainerAttribute(project));
+                linearAttributes.Add(new TypeConverterAttribute(typeof(Brimeto.Vce.UI.Wrapper.TypeConverters.LinearValueConverter)));
+                linearAttributes.Add(new Brimeto.Properties.ProjectContainerAttribute(project));
                 unitlessDoubleAttributes = new List<Attribute>();
-                unitlessDoubleAttributes.Add(new TypeConverterAttribute(typeof(UnitlessDoubleValueConverter)));
-                unitlessDoubleAttributes.Add(new TypeConverters.ProjectContainerAttribute(project));
+                unitlessDoubleAttributes.Add(new TypeConverterAttribute(typeof(Brimeto.Vce.UI.Wrapper.TypeConverters.UnitlessDoubleValueConverter)));
+                unitlessDoubleAttributes.Add(new Brimeto.Properties.ProjectContainerAttribute(project));
 
                 propertyObjectData = new List<PGObjectData>();
 
-                this.ei = new PGObjectData(ConstA, AssemblyContext.GetResourceString(StaticResources.ConstANotOrtho), AssemblyContext.GetResourceString(StaticResources.DescriptionConstA), "", linearAttributes);
+                this.mSettingsData = new PGObjectData(ConstA, AssemblyContext.GetResourceString(StaticResources.ConstANotOrtho), AssemblyContext.GetResourceString(StaticResources.DescriptionConstA), "", linearAttributes);
                 
-                this.ei.ValueChangeEvent += OnValueChanged;
-                this.ei.ValidateValueEvent += new PGObjectData.ValidateValueEventDelegate(ValidateConstAValue);
+                this.mSettingsData.ValueChangeEvent += OnValueChanged;
+                this.mSettingsData.ValidateValueEvent += new PGObjectData.ValidateValueEventDelegate(ValidateConstAValue);
                 
-                propertyObjectData.Add(this.ei);
+                propertyObjectData.Add(this.mSettingsData);
 
-                this.d = new PGObjectData(ConstB, AssemblyContext.GetResourceString(StaticResources.ConstBOrtho_mm), AssemblyContext.GetResourceString(StaticResources.DescriptionConstBOrtho), "", unitlessDoubleAttributes);
-                this.d.ValueChangeEvent += OnValueChanged;
-                this.d.ValidateValueEvent += new PGObjectData.ValidateValueEventDelegate(ValidateConstAValue);
-                propertyObjectData.Add(this.d);
+                this.mOptionsData = new PGObjectData(ConstB, AssemblyContext.GetResourceString(StaticResources.ConstBOrtho_mm), AssemblyContext.GetResourceString(StaticResources.DescriptionConstBOrtho), "", unitlessDoubleAttributes);
+                this.mOptionsData.ValueChangeEvent += OnValueChanged;
+                this.mOptionsData.ValidateValueEvent += new PGObjectData.ValidateValueEventDelegate(ValidateConstAValue);
+                propertyObjectData.Add(this.mOptionsData);
 
                 project.Units.Linear.LinearUnitChangeEvent += LinearChangedEvent;
 
@@ -105,14 +105,14 @@ namespace Brimeto.Vce.UI.ReportsChina
 
             internal void SetupValueChangeEvent(PGObjectData.ValueChangeEventDelegate valChangeEvent)
             {
-                if (this.ei != null)
+                if (this.mSettingsData != null)
                 {
-                    this.ei.ValueChangeEvent += valChangeEvent;
+                    this.mSettingsData.ValueChangeEvent += valChangeEvent;
                 }
 
-                if (this.d != null)
+                if (this.mOptionsData != null)
                 {
-                    this.d.ValueChangeEvent += valChangeEvent;
+                    this.mOptionsData.ValueChangeEvent += valChangeEvent;
                 }
             }
 
@@ -125,8 +125,8 @@ namespace Brimeto.Vce.UI.ReportsChina
 			{
 				base.Save();
 				
-				eh.Add(BrimetoLib.StaticResources.ConstB, (double)d.Value);
-				eh.Add(BrimetoLib.StaticResources.ConstA, (double)ei.Value);
+				mSettings.Add(NetworkConstB, (double)mOptionsData.Value);
+				mSettings.Add(NetworkConstA, (double)mSettingsData.Value);
 		
 				return true;
 			}
@@ -146,18 +146,18 @@ namespace Brimeto.Vce.UI.ReportsChina
 
             private void LinearChangedEvent(object sender)
             {
-                this.eg.Refresh();
+                this.mReportProperties.Refresh();
             }
 
             public double ConstA
             {
                 get
                 {
-                    if (this.ei != null)
+                    if (this.mSettingsData != null)
                     {
-                        return (double)this.ei.Value;
+                        return (double)this.mSettingsData.Value;
                     }
-                    return this.eh.GetDouble(BrimetoLib.StaticResources.ConstA);
+                    return this.mSettings.GetDouble(NetworkConstA);
                 }
             }
 
@@ -165,11 +165,11 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 get
                 {
-                    if (this.d != null)
+                    if (this.mOptionsData != null)
                     {
-                        return (double)this.d.Value;
+                        return (double)this.mOptionsData.Value;
                     }
-                    return this.eh.GetDouble(BrimetoLib.StaticResources.ConstB);
+                    return this.mSettings.GetDouble(NetworkConstB);
                 }
             }
 

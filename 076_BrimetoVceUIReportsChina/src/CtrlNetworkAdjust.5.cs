@@ -35,10 +35,10 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 get
                 {
-                    if (j != null)
-                        return (bool)j.Value;
+                    if (m_AdjustECEFCoordinate != null)
+                        return (bool)m_AdjustECEFCoordinate.Value;
                     else
-                        return ej.ReportDefinition.GetBool(
+                        return m_report.ReportDefinition.GetBool(
                             "ChinaReports:NetworkAdjustReport:AdjustECEFCoordinate", false);
                 }
             }
@@ -49,10 +49,10 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 get
                 {
-                    if (k != null)
-                        return (bool)k.Value;
+                    if (m_ThreeDBaselineVectorResidual != null)
+                        return (bool)m_ThreeDBaselineVectorResidual.Value;
                     else
-                        return ej.ReportDefinition.GetBool(
+                        return m_report.ReportDefinition.GetBool(
                             "ChinaReports:NetworkAdjustReport:ThreeDBaselineVectorResidual", false);
                 }
             }
@@ -63,10 +63,10 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 get
                 {
-                    if (l != null)
-                        return (bool)l.Value;
+                    if (m_ThreeDBaselineVectorStablility != null)
+                        return (bool)m_ThreeDBaselineVectorStablility.Value;
                     else
-                        return ej.ReportDefinition.GetBool(
+                        return m_report.ReportDefinition.GetBool(
                             "ChinaReports:NetworkAdjustReport:ThreeDBaselineVectorStablility", false);
                 }
             }
@@ -77,10 +77,10 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 get
                 {
-                    if (m != null)
-                        return (bool)m.Value;
+                    if (m_AdjustedDistancePrecision != null)
+                        return (bool)m_AdjustedDistancePrecision.Value;
                     else
-                        return ej.ReportDefinition.GetBool(
+                        return m_report.ReportDefinition.GetBool(
                             "ChinaReports:NetworkAdjustReport:AdjustedDistancePrecision", false);
                 }
             }
@@ -91,10 +91,10 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 get
                 {
-                    if (n != null)
-                        return (bool)n.Value;
+                    if (m_GeodeticCoordGridCoord != null)
+                        return (bool)m_GeodeticCoordGridCoord.Value;
                     else
-                        return ej.ReportDefinition.GetBool(
+                        return m_report.ReportDefinition.GetBool(
                             "ChinaReports:NetworkAdjustReport:GeodeticCoordGridCoord", false);
                 }
             }
@@ -105,10 +105,10 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 get
                 {
-                    if (o != null)
-                        return (bool)o.Value;
+                    if (m_BaselineID != null)
+                        return (bool)m_BaselineID.Value;
                     else
-                        return ej.ReportDefinition.GetBool(
+                        return m_report.ReportDefinition.GetBool(
                             "ChinaReports:NetworkAdjustReport:BaselineID", false);
                 }
             }

@@ -16,7 +16,7 @@ namespace Brimeto.Vce.UI.ReportsChina
         {
             public bool ThreeDBaselineVectorTable
             {
-                get => m_pgBaselineVectorTable != null ? (bool)(object)m_pgBaselineVectorTable.Value : m_networkAdjust.ReportDefinition.GetBool(ThreeDBaselineVectorTableProperty);
+                get => m_ThreeDBaselineVector != null ? (bool)(object)m_ThreeDBaselineVector.Value : m_report.ReportDefinition.GetBool(m_ThreeDBaselineVectorTABLE);
             }
 
             /// <summary>
@@ -29,40 +29,40 @@ namespace Brimeto.Vce.UI.ReportsChina
                 pgAttributes.Add(new TypeConverterAttribute(typeof(Brimeto.Properties.ShowHide_BooleanConverter)));
 
                 // Baseline Output
-                m_pgBaselineVectorTable = new PGObjectData(ThreeDBaselineVectorTable, "@rptBaselineVectorTable", "@msgBaselineVectorTable", string.Empty, pgAttributes);
-                m_pgBaselineVectorTable.ValueChangeEvent += ValueChanged;
+                m_ThreeDBaselineVector = new PGObjectData(ThreeDBaselineVectorTable, "@rptBaselineVectorTable", "@msgBaselineVectorTable", string.Empty, pgAttributes);
+                m_ThreeDBaselineVector.ValueChangeEvent += ValueChanged;
 
                 // Network output measurements and precision
-                m_pgAdjustECEFCoordinate = new PGObjectData(AdjustECEFCoordinate, "@rptAdjustECEFCoordinate", "@msgAdjustECEFCoordinate", string.Empty, pgAttributes);
-                m_pgAdjustECEFCoordinate.ValueChangeEvent += ValueChanged;
+                m_AdjustECEFCoordinate = new PGObjectData(AdjustECEFCoordinate, "@rptAdjustECEFCoordinate", "@msgAdjustECEFCoordinate", string.Empty, pgAttributes);
+                m_AdjustECEFCoordinate.ValueChangeEvent += ValueChanged;
 
-                m_pgBaselineVectorResidual = new PGObjectData(ThreeDBaselineVectorResidual, "@rptBaselineVectorResidual", "@msgBaselineVectorResidual", string.Empty, pgAttributes);
-                m_pgBaselineVectorResidual.ValueChangeEvent += ValueChanged;
+                m_ThreeDBaselineVectorResidual = new PGObjectData(ThreeDBaselineVectorResidual, "@rptBaselineVectorResidual", "@msgBaselineVectorResidual", string.Empty, pgAttributes);
+                m_ThreeDBaselineVectorResidual.ValueChangeEvent += ValueChanged;
 
-                m_pgBaselineVectorStability = new PGObjectData(ThreeDBaselineVectorStablility, "@rptBaselineVectorStability", "@msgBaselineVectorStability", string.Empty, pgAttributes);
-                m_pgBaselineVectorStability.ValueChangeEvent += ValueChanged;
+                m_ThreeDBaselineVectorStablility = new PGObjectData(ThreeDBaselineVectorStablility, "@rptBaselineVectorStability", "@msgBaselineVectorStability", string.Empty, pgAttributes);
+                m_ThreeDBaselineVectorStablility.ValueChangeEvent += ValueChanged;
 
-                m_pgAdjustedDistancePrecision = new PGObjectData(AdjustedDistancePrecision, "@rptAdjustedDistancePrecision", "@msgAdjustedDistancePrecision", string.Empty, pgAttributes);
-                m_pgAdjustedDistancePrecision.ValueChangeEvent += ValueChanged;
+                m_AdjustedDistancePrecision = new PGObjectData(AdjustedDistancePrecision, "@rptAdjustedDistancePrecision", "@msgAdjustedDistancePrecision", string.Empty, pgAttributes);
+                m_AdjustedDistancePrecision.ValueChangeEvent += ValueChanged;
 
-                m_pgGeodeticCoordGridCoord = new PGObjectData(GeodeticCoordGridCoord, "@rptGeodeticCoordGridCoord", "@msgGeodeticCoordGridCoord", string.Empty, pgAttributes);
-                m_pgGeodeticCoordGridCoord.ValueChangeEvent += ValueChanged;
+                m_GeodeticCoordGridCoord = new PGObjectData(GeodeticCoordGridCoord, "@rptGeodeticCoordGridCoord", "@msgGeodeticCoordGridCoord", string.Empty, pgAttributes);
+                m_GeodeticCoordGridCoord.ValueChangeEvent += ValueChanged;
 
-                m_pgBaselineID_Distance = new PGObjectData(BaselineID, "@rptBaselineID_Distance", "@msgBaselineID_Distance", string.Empty, pgAttributes);
-                m_pgBaselineID_Distance.ValueChangeEvent += ValueChanged;
+                m_BaselineID = new PGObjectData(BaselineID, "@rptBaselineID_Distance", "@msgBaselineID_Distance", string.Empty, pgAttributes);
+                m_BaselineID.ValueChangeEvent += ValueChanged;
 
                 List<IPGObject> pgObjectList = new List<IPGObject>();
 
                 // Output Reports
-                pgObjectList.Add(m_pgBaselineVectorTable);
+                pgObjectList.Add(m_ThreeDBaselineVector);
 
                 // Output Measurements
-                pgObjectList.Add(m_pgAdjustECEFCoordinate);
-                pgObjectList.Add(m_pgBaselineVectorResidual);
-                pgObjectList.Add(m_pgBaselineVectorStability);
-                pgObjectList.Add(m_pgAdjustedDistancePrecision);
-                pgObjectList.Add(m_pgGeodeticCoordGridCoord);
-                pgObjectList.Add(m_pgBaselineID_Distance);
+                pgObjectList.Add(m_AdjustECEFCoordinate);
+                pgObjectList.Add(m_ThreeDBaselineVectorResidual);
+                pgObjectList.Add(m_ThreeDBaselineVectorStablility);
+                pgObjectList.Add(m_AdjustedDistancePrecision);
+                pgObjectList.Add(m_GeodeticCoordGridCoord);
+                pgObjectList.Add(m_BaselineID);
                 AddPropertyObjects(pgObjectList);
             }
 
@@ -73,33 +73,33 @@ namespace Brimeto.Vce.UI.ReportsChina
             /// <param name="valueChanged">The event handler to invoke when a property changes.</param>
             internal void SetupValueChangeEvent(PGObjectData.ValueChangeEventDelegate valueChanged)
             {
-                if (m_pgBaselineVectorTable != null)
+                if (m_ThreeDBaselineVector != null)
                 {
-                    m_pgBaselineVectorTable.ValueChangeEvent += valueChanged;
+                    m_ThreeDBaselineVector.ValueChangeEvent += valueChanged;
                 }
-                if (m_pgAdjustECEFCoordinate != null)
+                if (m_AdjustECEFCoordinate != null)
                 {
-                    m_pgAdjustECEFCoordinate.ValueChangeEvent += valueChanged;
+                    m_AdjustECEFCoordinate.ValueChangeEvent += valueChanged;
                 }
-                if (m_pgBaselineVectorResidual != null)
+                if (m_ThreeDBaselineVectorResidual != null)
                 {
-                    m_pgBaselineVectorResidual.ValueChangeEvent += valueChanged;
+                    m_ThreeDBaselineVectorResidual.ValueChangeEvent += valueChanged;
                 }
-                if (m_pgBaselineVectorStability != null)
+                if (m_ThreeDBaselineVectorStablility != null)
                 {
-                    m_pgBaselineVectorStability.ValueChangeEvent += valueChanged;
+                    m_ThreeDBaselineVectorStablility.ValueChangeEvent += valueChanged;
                 }
-                if (m_pgAdjustedDistancePrecision != null)
+                if (m_AdjustedDistancePrecision != null)
                 {
-                    m_pgAdjustedDistancePrecision.ValueChangeEvent += valueChanged;
+                    m_AdjustedDistancePrecision.ValueChangeEvent += valueChanged;
                 }
-                if (m_pgGeodeticCoordGridCoord != null)
+                if (m_GeodeticCoordGridCoord != null)
                 {
-                    m_pgGeodeticCoordGridCoord.ValueChangeEvent += valueChanged;
+                    m_GeodeticCoordGridCoord.ValueChangeEvent += valueChanged;
                 }
-                if (m_pgBaselineID_Distance != null)
+                if (m_BaselineID != null)
                 {
-                    m_pgBaselineID_Distance.ValueChangeEvent += valueChanged;
+                    m_BaselineID.ValueChangeEvent += valueChanged;
                 }
             }
 
@@ -121,14 +121,14 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 base.Save();
 
-                m_networkAdjust.ReportDefinition.SetValue("DrawThreeDBaselineVectorTable", (bool)m_pgBaselineVectorTable.Value);
-                m_networkAdjust.ReportDefinition.SetValue("DrawECEF", (bool)m_pgAdjustECEFCoordinate.Value);
-                m_networkAdjust.ReportDefinition.SetValue("DrawResidualVector", (bool)m_pgBaselineVectorResidual.Value);
-                m_networkAdjust.ReportDefinition.SetValue("DrawStabilityVector", (bool)m_pgBaselineVectorStability.Value);
-                m_networkAdjust.ReportDefinition.SetValue("DrawAdjustedDistance", (bool)m_pgAdjustedDistancePrecision.Value);
-                m_networkAdjust.ReportDefinition.SetValue("DrawGridCoordinate", (bool)m_pgGeodeticCoordGridCoord.Value);
-                m_networkAdjust.ReportDefinition.SetValue("DrawID", (bool)m_pgBaselineID_Distance.Value);
-                m_networkAdjust.ReportDefinition.SaveSettings();
+                m_report.ReportDefinition.SetValue("DrawThreeDBaselineVectorTable", (bool)m_ThreeDBaselineVector.Value);
+                m_report.ReportDefinition.SetValue("DrawECEF", (bool)m_AdjustECEFCoordinate.Value);
+                m_report.ReportDefinition.SetValue("DrawResidualVector", (bool)m_ThreeDBaselineVectorResidual.Value);
+                m_report.ReportDefinition.SetValue("DrawStabilityVector", (bool)m_ThreeDBaselineVectorStablility.Value);
+                m_report.ReportDefinition.SetValue("DrawAdjustedDistance", (bool)m_AdjustedDistancePrecision.Value);
+                m_report.ReportDefinition.SetValue("DrawGridCoordinate", (bool)m_GeodeticCoordGridCoord.Value);
+                m_report.ReportDefinition.SetValue("DrawID", (bool)m_BaselineID.Value);
+                m_report.ReportDefinition.SaveSettings();
 
                 return true;
             }

@@ -26,5 +26,16 @@ namespace Brimeto.Vce.Coordinates
             var definitionTransformer = transformer as CoordinateSystemDefinition.CSDTransformer;
             return definitionTransformer != null && definitionTransformer.GetScaleConvergence(GetPosition(local, new[] { CoordComponentType.Latitude })[0], ref scaleFactor, ref convergence);
         }
+
+        /// <summary>The values of one component kind: a latitude/longitude/height as height, latitude and longitude.</summary>
+        public static double[] GetPosition(this ICoordinate coordinate, CoordComponentType type)
+        {
+            if (coordinate is GeodeticCoordinate geodetic && type == CoordComponentType.LLhe)
+                return new[] { geodetic.Height, geodetic.Latitude, geodetic.Longitude };
+            var component = coordinate.GetComponent(type);
+            var values = new double[component?.Count ?? 0];
+            for (int i = 0; i < values.Length; i++) values[i] = component[i];
+            return values;
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace Brimeto.Vce.Data.GNSSData.ProcessingResults
         public GNSSProcResultBlock(uint serialNumber) : base(serialNumber) { }
 
         /// <summary>Every processed vector (occupation solution).</summary>
-        public List<ProcessPosResult> AllOSResults { get; } = new List<ProcessPosResult>();
+        public List<IGNSSProcResult> AllOSResults { get; } = new List<IGNSSProcResult>();
 
         public bool HasResults => AllOSResults.Count > 0;
     }

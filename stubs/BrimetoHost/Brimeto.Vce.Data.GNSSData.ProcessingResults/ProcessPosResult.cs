@@ -1,7 +1,7 @@
 // Stand-in for Brimeto.Vce.Data.GNSSData.ProcessingResults.ProcessPosResult of the host application's SDK: a processed GNSS vector between two points.
 namespace Brimeto.Vce.Data.GNSSData.ProcessingResults
 {
-    public class ProcessPosResult
+    public class ProcessPosResult : IGNSSProcResult
     {
         public string UniqueBaselineID { get; set; }
         public string FromPointID { get; set; }
@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Data.GNSSData.ProcessingResults
         public double DeltaX_APC { get; set; }
         public double DeltaY_APC { get; set; }
         public double DeltaZ_APC { get; set; }
+
+        /// <summary>The serial number of the entity (the processed vector) the result belongs to.</summary>
+        public uint ResultEntitySerial { get; set; }
     }
 }

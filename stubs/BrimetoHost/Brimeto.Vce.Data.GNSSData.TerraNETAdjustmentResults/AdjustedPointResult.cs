@@ -20,5 +20,26 @@ namespace Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults
         public bool m_fixedGlobalHorizontal;
         public bool m_fixedLocalHeight;
         public bool m_fixedLocalHorizontal;
+
+        /// <summary>The point's local height, latitude and longitude before the adjustment (meters, radians).</summary>
+        public double[] m_OriginalLocalLLHe = new double[3];
+        /// <summary>The adjusted grid north and east.</summary>
+        public IResultCoordinate CoordinateGridNE { get; set; }
+        public bool HasElevation { get; set; }
+        /// <summary>The standard deviations in north and east (meters, one sigma), from the covariance.</summary>
+        public double NorthingStandardDeviation => AdjustedCovarianceNEhe == null ? 0.0 : System.Math.Sqrt(AdjustedCovarianceNEhe[0, 0]);
+        public double EastingStandardDeviation => AdjustedCovarianceNEhe == null ? 0.0 : System.Math.Sqrt(AdjustedCovarianceNEhe[1, 1]);
+
+        /// <summary>The horizontal error ellipse (one sigma) of the north/east covariance: its semi-major and semi-minor axes
+        /// (meters), the azimuth of the major axis (radians from north) and the scale of the axes to the next two outputs (1).</summary>
+        public void ErrorEllipse(out double semiMajor, out double semiMinor, out double azimuth, out double scale, out double scale2)
+        {
+            double snn = AdjustedCovarianceNEhe[0, 0], see = AdjustedCovarianceNEhe[1, 1], sne = AdjustedCovarianceNEhe[0, 1];
+            double root = System.Math.Sqrt((snn - see) * (snn - see) / 4 + sne * sne);
+            semiMajor = System.Math.Sqrt((snn + see) / 2 + root);
+            semiMinor = System.Math.Sqrt(System.Math.Max(0.0, (snn + see) / 2 - root));
+            azimuth = 0.5 * System.Math.Atan2(2 * sne, snn - see);
+            scale = scale2 = 1.0;
+        }
     }
 }

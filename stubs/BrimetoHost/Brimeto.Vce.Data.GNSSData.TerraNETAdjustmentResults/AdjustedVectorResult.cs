@@ -6,5 +6,8 @@ namespace Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults
         public uint m_serialNumber;
         public LocalAziDist m_adjustedLocalAziDist = new LocalAziDist();
         public LocalAziDist m_residuals_LocalAziDist = new LocalAziDist();
+        /// <summary>The vector's redundancy number, and the redundancy numbers of its three components.</summary>
+        public double m_redundancyNumber;
+        public double[] m_redundancyDeltaNumber = new double[3];
     }
 }

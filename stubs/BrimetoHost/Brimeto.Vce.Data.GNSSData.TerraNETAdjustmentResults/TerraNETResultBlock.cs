@@ -28,5 +28,8 @@ namespace Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults
 
         /// <summary>What the last adjustment reported.</summary>
         public System.Collections.Generic.List<IAdjustmentEvent> AdjustmentEvents { get; } = new System.Collections.Generic.List<IAdjustmentEvent>();
+
+        /// <summary>The a-posteriori standard error of unit weight of the last adjustment.</summary>
+        public double StandardErrorOfUnitWeight { get; set; } = 1.0;
     }
 }

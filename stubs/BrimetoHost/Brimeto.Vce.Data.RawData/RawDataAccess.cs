@@ -28,5 +28,8 @@ namespace Brimeto.Vce.Data.RawData
             if (point == null) return System.Linq.Enumerable.Empty<RDGenericObs>();
             return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<RDGenericObs>(container), o => o.Station != null && o.Station.PointID == point.PointID));
         }
+
+        /// <summary>The raw data of the point with the given serial number: the observations to it.</summary>
+        public System.Collections.Generic.IEnumerable<RDGenericObs> GetRawData(uint pointSerialNumber) => container.GetObservationsTo(pointSerialNumber);
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.ObjectModel;
 namespace Brimeto.Vce.Interfaces.ProjectSettings
 {
     /// <summary>The objects a property grid shows, in order.</summary>
-    public class PGObjectCollection : Collection<PGObjectData>
+    public class PGObjectCollection : Collection<PGObjectData>, PGObjectBase
     {
         public PGObjectCollection()
         {

@@ -18,5 +18,7 @@ namespace Brimeto.Vce.Interfaces.Report
         RFT_RDLC = RDLC,
         /// <summary>Both the RDLC and the XSLT layouts.</summary>
         Both = 8,
+        /// <summary>Every format.</summary>
+        ALL = 9,
     }
 }

@@ -6,6 +6,9 @@ namespace Brimeto.Vce.Interfaces.Units
         /// <summary>One sigma.</summary>
         STANDARD_ERROR,
         /// <summary>95 percent (1.96 sigma).</summary>
-        PERCENT_95
+        PERCENT_95,
+        /// <summary>One and two sigma.</summary>
+        ERROR_1SIGMA = STANDARD_ERROR,
+        ERROR_2SIGMA = 10
     }
 }

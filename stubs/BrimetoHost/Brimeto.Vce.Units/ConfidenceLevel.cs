@@ -11,6 +11,6 @@ namespace Brimeto.Vce.Units
         /// <summary>The error given at the confidence 'from' at the project's confidence.</summary>
         public double Convert(double value, ErrorType from) => value * Sigmas(ErrorType) / Sigmas(from);
 
-        private static double Sigmas(ErrorType type) => type == ErrorType.PERCENT_95 ? 1.96 : 1.0;
+        private static double Sigmas(ErrorType type) => type == ErrorType.PERCENT_95 ? 1.96 : type == ErrorType.ERROR_2SIGMA ? 2.0 : 1.0;
     }
 }
