@@ -121,13 +121,13 @@ namespace Brimeto.Vce.UI.ReportsChina
             {
                 base.Save();
 
-                m_report.ReportDefinition.SetValue("DrawThreeDBaselineVectorTable", (bool)m_ThreeDBaselineVector.Value);
-                m_report.ReportDefinition.SetValue("DrawECEF", (bool)m_AdjustECEFCoordinate.Value);
-                m_report.ReportDefinition.SetValue("DrawResidualVector", (bool)m_ThreeDBaselineVectorResidual.Value);
-                m_report.ReportDefinition.SetValue("DrawStabilityVector", (bool)m_ThreeDBaselineVectorStablility.Value);
-                m_report.ReportDefinition.SetValue("DrawAdjustedDistance", (bool)m_AdjustedDistancePrecision.Value);
-                m_report.ReportDefinition.SetValue("DrawGridCoordinate", (bool)m_GeodeticCoordGridCoord.Value);
-                m_report.ReportDefinition.SetValue("DrawID", (bool)m_BaselineID.Value);
+                m_report.ReportDefinition.SetValue(m_ThreeDBaselineVectorTABLE, (bool)m_ThreeDBaselineVector.Value);
+                m_report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:AdjustECEFCoordinate", (bool)m_AdjustECEFCoordinate.Value);
+                m_report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:ThreeDBaselineVectorResidual", (bool)m_ThreeDBaselineVectorResidual.Value);
+                m_report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:ThreeDBaselineVectorStablility", (bool)m_ThreeDBaselineVectorStablility.Value);
+                m_report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:AdjustedDistancePrecision", (bool)m_AdjustedDistancePrecision.Value);
+                m_report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:GeodeticCoordGridCoord", (bool)m_GeodeticCoordGridCoord.Value);
+                m_report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:BaselineID", (bool)m_BaselineID.Value);
                 m_report.ReportDefinition.SaveSettings();
 
                 return true;

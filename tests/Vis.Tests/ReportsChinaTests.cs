@@ -156,5 +156,51 @@ namespace Vis.Tests
             Assert.Equal(0.0, rows["K1"].Mp);
             Assert.Equal(string.Empty, shown.Parameter("reportMinEastingStd"));
         }
+        private static GNSSBaselineProcessResult ProcessedBaseline(string id, double distance, double sigmaX)
+        {
+            var covariance = new SymmetricMatrix(3);
+            covariance.SetSymmetric(0, 0, sigmaX * sigmaX);
+            covariance.SetSymmetric(1, 1, 1e-6);
+            covariance.SetSymmetric(2, 2, 1e-6);
+            return new GNSSBaselineProcessResult
+            {
+                UniqueBaselineID = id, FromPointID = "A", ToPointID = "B", EllipsoidDistance = distance,
+                StartPoint_LocalLLh = new GeodeticCoordinate(0.0, 0.0, 0.0),
+                StartPoint_NEElev = new ResultCoordinate(CoordSystem.Grid, 0.0, 0.0, CoordQuality.FIXED, 0.0, CoordQuality.FIXED, CoordComponentType.GridElevation),
+                EndPoint_NEElev = new ResultCoordinate(CoordSystem.Grid, distance, 0.0, CoordQuality.FIXED, 0.0, CoordQuality.FIXED, CoordComponentType.GridElevation),
+                Covariance = covariance
+            };
+        }
+
+        [Fact]
+        public void NetworkAdjustmentReportGivesEachBaselinesLengthPrecisionFromItsCovariance()
+        {
+            var project = new Project();
+            var processed = ResultContainer.ProvideResultContainer(project).Add<GNSSProcResultBlock>();
+            // On the equator at the zero meridian the up direction is X: the length error is X's standard deviation.
+            processed.AllOSResults.Add(ProcessedBaseline("BL10", 500.0, 0.001));
+            processed.AllOSResults.Add(ProcessedBaseline("BL2", 1000.0, 0.004));
+            var lists = new (string, object)[]
+            {
+                ("project", project), ("processStatus", ""), ("m_Settings", new Brimeto.Vce.Reports.ReportSettings()),
+                ("networkResultDataList", new List<CtrlNetworkAdjust.NetworkResultData>()), ("baselineResultDataList", new List<CtrlNetworkAdjust.BaselineResultData>()),
+                ("baselineReliabilityDataList", new List<CtrlNetworkAdjust.BaselineReliabilityData>()), ("pointDataList", new List<CtrlNetworkAdjust.PointData>()),
+                ("adjustPointDataList", new List<CtrlNetworkAdjust.AdjustPointData>()), ("toleranceVectorDataList", new List<CtrlNetworkAdjust.ToleranceVectorData>()),
+                ("adjustBaselineResultDataList", new List<CtrlNetworkAdjust.AdjustBaselineResultData>())
+            };
+            var report = Behind<CtrlNetworkAdjust>(project, lists);
+            report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:AdjustedDistancePrecision", true);
+            report.ReportDefinition.SetValue("ChinaReports:NetworkAdjustReport:BaselineID", true);
+
+            var shown = Show(report);
+
+            var rows = shown.Rows("DataSource5").Cast<CtrlNetworkAdjust.AdjustBaselineResultData>().ToList();
+            Assert.Equal(new[] { "BL2", "BL10" }, rows.Select(r => r.ObservationName));
+            Assert.Equal(0.004, rows[0].EllipsoidDistErr, 9);
+            Assert.Equal(4.0, rows[0].PPM, 6);
+            Assert.Equal("1/250000", rows[0].MSS);
+            Assert.Equal(2.0, rows[1].PPM, 6);
+            Assert.Empty(shown.Rows("DataSource1"));
+        }
     }
 }

@@ -24,10 +24,11 @@ namespace Brimeto.Vce.Coordinates
         public CoordSystem CoordSystem => System;
 
         /// <summary>A grid coordinate holds a horizontal component and, in its third value, an elevation (or an ellipsoid height where its components say so);
-        /// a latitude/longitude one holds its measured latitude and longitude.</summary>
+        /// a latitude/longitude one holds its measured latitude and longitude; either has its first two values as its horizontal component.</summary>
         public virtual bool HasComponent(CoordComponentType type)
         {
             if (System == CoordSystem.LLH && type == CoordComponentType.MEASURED) return true;
+            if (type == CoordComponentType.HORIZONTAL) return !double.IsNaN(First) && !double.IsNaN(Second);
             if (System != CoordSystem.Grid) return false;
             switch (type)
             {
@@ -42,7 +43,7 @@ namespace Brimeto.Vce.Coordinates
         public virtual IComponent GetComponent(CoordComponentType type)
         {
             if (!HasComponent(type)) return null;
-            if (type == CoordComponentType.MEASURED) return new CoordComponent(HorizontalQuality, First, Second);
+            if (type == CoordComponentType.MEASURED || type == CoordComponentType.HORIZONTAL) return new CoordComponent(HorizontalQuality, First, Second);
             return type == CoordComponentType.GridHorizontal
                 ? new CoordComponent(HorizontalQuality, Second, First)
                 : new CoordComponent(VerticalQuality, Third);
