@@ -36,12 +36,16 @@ namespace Brimeto.Vce.Units
 
         public delegate void LinearUnitChangeEventDelegate(object sender);
 
-        /// <summary>Raised when the length unit changes (with the unit-change event of the project's units).</summary>
+        /// <summary>Raised when the length unit changes (with the unit-change event of the project's units; a handler is added
+        /// and removed as the same method on the same object).</summary>
         public new event LinearUnitChangeEventDelegate LinearUnitChangeEvent
         {
-            add { base.LinearUnitChangeEvent += new UnitChangeEventHandler(value); }
-            remove { base.LinearUnitChangeEvent -= new UnitChangeEventHandler(value); }
+            add { base.LinearUnitChangeEvent += AsUnitChangeHandler(value); }
+            remove { base.LinearUnitChangeEvent -= AsUnitChangeHandler(value); }
         }
+
+        private static UnitChangeEventHandler AsUnitChangeHandler(LinearUnitChangeEventDelegate handler)
+            => handler == null ? null : (UnitChangeEventHandler)Delegate.CreateDelegate(typeof(UnitChangeEventHandler), handler.Target, handler.Method);
     }
 
 }
