@@ -22,5 +22,14 @@ namespace Brimeto.Vce.Data.GNSSData.TerraNETAdjustmentResults
 
         /// <summary>The adjusted vectors of the last adjustment.</summary>
         public System.Collections.Generic.List<AdjustedVectorResult> AdjustedVectors { get; } = new System.Collections.Generic.List<AdjustedVectorResult>();
+
+        /// <summary>The adjusted points of the last adjustment, by point serial number.</summary>
+        public System.Collections.Generic.IDictionary<uint, AdjustedPointResult> AdjustedPoints { get; } = new System.Collections.Generic.Dictionary<uint, AdjustedPointResult>();
+
+        /// <summary>What the last adjustment reported.</summary>
+        public System.Collections.Generic.List<IAdjustmentEvent> AdjustmentEvents { get; } = new System.Collections.Generic.List<IAdjustmentEvent>();
+
+        /// <summary>The a-posteriori standard error of unit weight of the last adjustment.</summary>
+        public double StandardErrorOfUnitWeight { get; set; } = 1.0;
     }
 }

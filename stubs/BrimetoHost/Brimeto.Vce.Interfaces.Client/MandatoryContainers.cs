@@ -63,6 +63,9 @@ namespace Brimeto.Vce.Interfaces.Client
         General = WorldView,
         /// <summary>The block definitions; the layers under the container's name.</summary>
         BlockCollection = 19,
-        LayerCollection = Layers
+        LayerCollection = Layers,
+        /// <summary>The raw data and the GNSS sessions (one container).</summary>
+        RawData = 76,
+        GNSS = RawData
     }
 }
