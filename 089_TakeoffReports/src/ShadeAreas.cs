@@ -126,8 +126,8 @@ namespace Takeoff.Reports
             }
 
             // A null builder means there are no linings for Category. It also fills
-            // siteImprovements through the out parameter.
-            RegionBuilder regionBuilder = LayerSurface.BuildSiteImprovementRegions(project, Category, getSurfaceRegions: false, out siteImprovements);
+            // siteImprovements through the ref parameter.
+            RegionBuilder regionBuilder = LayerSurface.BuildSiteImprovementRegions(project, Category, getSurfaceRegions: false, ref siteImprovements);
             if (regionBuilder == null)
             {
                 Status = SAStatusCode.NoLinings;

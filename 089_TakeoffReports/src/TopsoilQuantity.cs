@@ -341,7 +341,7 @@ namespace Takeoff.Reports
             Brimeto.Vce.Core.Components.Project project,
             ITakeoffReportCommandViewModel scope)
         {
-            ICollectionOfEntities features;
+            IEnumerable<ISnapIn> features;
             double defaultThickness;
             string key;
             ISnapIn feature;

@@ -134,7 +134,7 @@ namespace Takeoff.Reports
 		    StaticSelectionCollection selectionContainer = null;
 		    UserSelection userSelection = null;
 		    string name = Strings.OverExcavation_SelectionSet_Name;
-		    ITransactionControl manager = null;
+		    ITransactionManager manager = null;
 		    UserSelection result = null;
 		    selectionContainer = project.GetMemberContainer(MandatoryContainers.UserSelection) as StaticSelectionCollection;
 		    foreach (StaticSelection curStaticSelection in selectionContainer)
@@ -380,7 +380,8 @@ namespace Takeoff.Reports
 
         public static RegionBuilder GetTakeoffRegionBuilder(Project project, LayerSurfaceCategory layerSurfaceCategory, out List<SiteImprovementLocation> siteImprovementLocations)
         {
-            var regionBuilder = LayerSurface.BuildSiteImprovementRegions(project, layerSurfaceCategory, true, out siteImprovementLocations);
+            siteImprovementLocations = null;
+            var regionBuilder = LayerSurface.BuildSiteImprovementRegions(project, layerSurfaceCategory, true, ref siteImprovementLocations);
             return regionBuilder;
         }
 

@@ -1,8 +1,109 @@
 // Stand-in for Brimeto.Vce.Gem.Gem of the host application's SDK: a plain in-memory version with only the members the parts call.
+using System;
+using System.Collections.Generic;
+using Brimeto.Vce.Geometry;
+
 namespace Brimeto.Vce.Gem
 {
     /// <summary>A triangulated terrain surface (a clipped copy of a surface model, for example).</summary>
     public class Gem
     {
+        /// <summary>The surface's vertices and triangles (three vertex indices each).</summary>
+        public List<Point3D> Vertices { get; } = new List<Point3D>();
+        public List<int[]> Triangles { get; } = new List<int[]>();
+
+        /// <summary>Lines draped on the surface as breaklines (kept; the stand-in does not triangulate again).</summary>
+        public List<Point3D[]> Drapelines { get; } = new List<Point3D[]>();
+
+        /// <summary>Whether the surface is limited to its boundary.</summary>
+        public bool IsLimited { get; set; }
+
+        public Gem Clone()
+        {
+            var copy = new Gem { IsLimited = IsLimited };
+            copy.Vertices.AddRange(Vertices);
+            foreach (var t in Triangles) copy.Triangles.Add((int[])t.Clone());
+            copy.Drapelines.AddRange(Drapelines);
+            return copy;
+        }
+
+        /// <summary>The surface area and the plan area of the part of the surface inside the closed line; false when the line
+        /// does not enclose an area. (The last argument asks for the areas of the line's inside.)</summary>
+        public bool GetAreas(Brimeto.Vce.Geometry.PolySeg.PolySeg boundary, out double surfaceArea, out double planimetricArea, bool inside)
+        {
+            surfaceArea = 0; planimetricArea = 0;
+            var outline = new List<Point3D>(boundary.ToPoint3DArray());
+            if (outline.Count > 1 && Point3D.IsDuplicate(outline[0], outline[outline.Count - 1])) outline.RemoveAt(outline.Count - 1);
+            if (outline.Count < 3) return false;
+            foreach (var t in Triangles)
+            {
+                Point3D a = Vertices[t[0]], b = Vertices[t[1]], c = Vertices[t[2]];
+                double cross = (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X);
+                if (cross == 0) continue;
+                // The triangle's plane: the surface area is the plan area over the cosine of its slope.
+                double ux = b.X - a.X, uy = b.Y - a.Y, uz = b.Z - a.Z, vx = c.X - a.X, vy = c.Y - a.Y, vz = c.Z - a.Z;
+                double nx = uy * vz - uz * vy, ny = uz * vx - ux * vz, nz = ux * vy - uy * vx;
+                double factor = Math.Sqrt(nx * nx + ny * ny + nz * nz) / Math.Abs(nz);
+                var clip = cross > 0 ? new[] { a, b, c } : new[] { a, c, b };
+                double plan = Math.Abs(PlanArea(ClipToTriangle(outline, clip)));
+                planimetricArea += plan;
+                surfaceArea += plan * factor;
+            }
+            return true;
+        }
+
+        // Sutherland-Hodgman: the part of a polygon inside a counter-clockwise triangle.
+        private static List<Point3D> ClipToTriangle(List<Point3D> polygon, Point3D[] triangle)
+        {
+            var result = polygon;
+            for (int e = 0; e < 3 && result.Count > 0; e++)
+            {
+                Point3D p = triangle[e], q = triangle[(e + 1) % 3];
+                double Side(Point3D r) => (q.X - p.X) * (r.Y - p.Y) - (q.Y - p.Y) * (r.X - p.X);
+                var input = result;
+                result = new List<Point3D>();
+                for (int i = 0; i < input.Count; i++)
+                {
+                    Point3D cur = input[i], prev = input[(i + input.Count - 1) % input.Count];
+                    double sc = Side(cur), sp = Side(prev);
+                    if (sc >= 0)
+                    {
+                        if (sp < 0) result.Add(Point3D.Lerp(prev, cur, sp / (sp - sc)));
+                        result.Add(cur);
+                    }
+                    else if (sp >= 0)
+                        result.Add(Point3D.Lerp(prev, cur, sp / (sp - sc)));
+                }
+            }
+            return result;
+        }
+
+        private static double PlanArea(List<Point3D> polygon)
+        {
+            double a = 0;
+            for (int i = 0; i < polygon.Count; i++)
+            {
+                Point3D p = polygon[i], q = polygon[(i + 1) % polygon.Count];
+                a += p.X * q.Y - q.X * p.Y;
+            }
+            return a / 2;
+        }
+
+        /// <summary>Drapes a line onto the surface as a breakline.</summary>
+        public void AddDrapelines(bool temporary, Point3D[] nodes, int count)
+        {
+            var line = new Point3D[Math.Min(count, nodes.Length)];
+            Array.Copy(nodes, line, line.Length);
+            Drapelines.Add(line);
+        }
+
+        // The surface's upkeep between edits: the stand-in keeps no flags, warnings or temporary lines and does not
+        // triangulate again, so these change nothing.
+        public void Flag2Vertices(bool flag) { }
+        public void ClearWarnings() { }
+        public void TreatAllEdgesAsBreaklines() { }
+        public void ReconstructSurfaceNotRemoveVertices() { }
+        public void RemoveTemporaryBreaklines() { }
+        public void Compact() { }
     }
 }

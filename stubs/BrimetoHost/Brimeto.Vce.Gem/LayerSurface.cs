@@ -30,5 +30,36 @@ namespace Brimeto.Vce.Gem
             }
             return result;
         }
+
+        /// <summary>Builds the regions the closed lines on the layers of the category close, and lists the site improvements placed on
+        /// those layers (each at its location); null when the layers hold no closed line. (The surfaces' own regions are not added:
+        /// the stand-in's surfaces have no linings of their own.)</summary>
+        public static Brimeto.Vce.Geometry.Region.RegionBuilder BuildSiteImprovementRegions(Brimeto.Vce.Core.Components.Project project,
+            LayerSurfaceCategory category, bool getSurfaceRegions, ref System.Collections.Generic.List<SiteImprovementLocation> locations)
+        {
+            locations = new System.Collections.Generic.List<SiteImprovementLocation>();
+            var builder = new Brimeto.Vce.Geometry.Region.RegionBuilder(true);
+            int lines = 0;
+            foreach (var layer in GetSurfaceLayers(project, category))
+            {
+                if (!(project.Concordance.Lookup(layer.Key) is Brimeto.Vce.Core.Components.Layer found)) continue;
+                foreach (var member in found.Members)
+                {
+                    if (member is TakeoffSiteImprovement improvement && !improvement.Location.IsUndefined)
+                        locations.Add(new SiteImprovementLocation(improvement.Location, improvement.SerialNumber, improvement.MaterialProperties, SiteImprovementStatus.New));
+                    else if (member is Brimeto.Vce.Interfaces.SnapIn.IPolyseg line && line.ComputePolySeg() is Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg && polySeg.IsClosed)
+                    {
+                        builder.Add(polySeg);
+                        lines++;
+                    }
+                }
+            }
+            if (lines == 0) return null;
+            builder.Build();
+            return builder;
+        }
+
+        /// <summary>Builds the surface's triangles from its vertices.</summary>
+        public void BuildSurface() => ConstructSurface();
     }
 }

@@ -18,5 +18,15 @@ namespace Brimeto.Vce.Gem
             }
             return selection;
         }
+
+        /// <summary>Drapes a boundary line on a copy of a surface's triangulation, as a breakline at the surface's heights.</summary>
+        public static void ProfilePolyseg(Model3D surface, Gem gem, Brimeto.Vce.Geometry.PolySeg.PolySeg boundary, bool temporary, bool useLineElevations,
+            int options, double tolerance, object progress)
+        {
+            var nodes = boundary.ToPoint3DArray();
+            for (int i = 0; i < nodes.Length; i++)
+                if (!useLineElevations && surface.PickSurface(nodes[i], out var onSurface)) nodes[i] = onSurface;
+            gem.AddDrapelines(temporary, nodes, nodes.Length);
+        }
     }
 }

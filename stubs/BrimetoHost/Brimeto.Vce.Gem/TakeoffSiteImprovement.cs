@@ -15,5 +15,20 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>How the improvement's depth is adjusted (its value is DepthAdjustment).</summary>
         public TopsoilLandscapeDepthAdjustmentMethod DepthAdjustmentMethod { get; set; }
+
+        /// <summary>Where the improvement is placed (a point inside the region its linings close).</summary>
+        public Brimeto.Vce.Geometry.Point3D Location { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        /// <summary>Whether the improvement is topsoil (stripped when it is topsoil, replaced when it is topsoil replacement), how
+        /// its depth is adjusted, the depth of its topsoil, and whether it has no material to count.</summary>
+        public void GetTopsoilInfo(out bool isTopsoil, out bool isExcavate, out TopsoilLandscapeDepthAdjustmentMethod depthAdjustmentMethod,
+            out double topDepth, out bool skipMaterial)
+        {
+            isTopsoil = SurfaceLayerCategory == LayerSurfaceCategory.topsoil || SurfaceLayerCategory == LayerSurfaceCategory.topsoil_replace;
+            isExcavate = SurfaceLayerCategory == LayerSurfaceCategory.topsoil;
+            depthAdjustmentMethod = DepthAdjustmentMethod;
+            topDepth = DepthAdjustment;
+            skipMaterial = MaterialProperties == 0;
+        }
     }
 }

@@ -7,10 +7,13 @@ namespace Brimeto.Vce.Geometry.PolySeg
 {
     public partial class PolySeg
     {
-        /// <summary>Face where the plan position lies inside the closed line (even-odd rule), None elsewhere.</summary>
+        /// <summary>Edge where the plan position lies on the line, Face where it lies inside the closed line (even-odd rule), None elsewhere.</summary>
         public Primitive PointInPolyseg(Point3D point)
         {
             bool inside = false;
+            for (int i = 1; i < Points.Count; i++)
+                if (Point3D.Distance2D(Points[i - 1], point) + Point3D.Distance2D(point, Points[i]) - Point3D.Distance2D(Points[i - 1], Points[i]) < 1e-9)
+                    return Primitive.Edge;
             for (int i = 0, j = Points.Count - 1; i < Points.Count; j = i++)
             {
                 var a = Points[i]; var b = Points[j];

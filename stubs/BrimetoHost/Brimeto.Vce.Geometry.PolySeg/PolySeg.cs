@@ -286,10 +286,11 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>
         /// Adds to the intersections the points where the lines cross in plan (heights taken from the other line);
-        /// with closed, this line is taken as closed.
+        /// with closed, this line is taken as closed. True when it found any.
         /// </summary>
-        public void Intersect(PolySeg other, bool closed, Brimeto.Vce.Interfaces.Client.Intersections intersections)
+        public bool Intersect(PolySeg other, bool closed, Brimeto.Vce.Interfaces.Client.Intersections intersections)
         {
+            int before = intersections.Points.Count;
             int mine = closed && Points.Count > 2 ? Points.Count : Points.Count - 1;
             for (int i = 0; i < mine; i++)
             {
@@ -305,6 +306,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                     intersections.Points.Add(new Point3D(c.X + u * (d.X - c.X), c.Y + u * (d.Y - c.Y), c.Z + u * (d.Z - c.Z)));
                 }
             }
+            return intersections.Points.Count > before;
         }
 
         /// <summary>The station of the first node.</summary>

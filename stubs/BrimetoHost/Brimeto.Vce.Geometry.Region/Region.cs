@@ -19,10 +19,10 @@ namespace Brimeto.Vce.Geometry.Region
         public System.Collections.ObjectModel.ReadOnlyCollection<Region> ChildRegions() => children.AsReadOnly();
         internal List<Region> Children => children;
 
-        public double Area { get { Outline.Area(out var a, out _, out _); return a; } }
+        public double Area() { Outline.Area(out var a, out _, out _); return a; }
 
         /// <summary>The area inside the outline less the holes (and plus the islands in them).</summary>
-        public double TotalArea() => Area - children.Sum(c => c.TotalArea());
+        public double TotalArea() => Area() - children.Sum(c => c.TotalArea());
 
         /// <summary>Whether a point lies inside the outline (ray casting in plan).</summary>
         public bool Contains(Point3D p)
@@ -37,7 +37,7 @@ namespace Brimeto.Vce.Geometry.Region
 
         /// <summary>The outline in plan (heights set to 0) and the area inside it.</summary>
         public PolySegLine FlattenedAreaPolyseg() => new PolySegLine(Outline.ToPoint3DArray().Select(p => new Point3D(p.X, p.Y, 0)));
-        public double FlattenedArea() => Area;
+        public double FlattenedArea() => Area();
 
         private uint interiorProperty;
 
@@ -74,5 +74,23 @@ namespace Brimeto.Vce.Geometry.Region
 
         /// <summary>The region this one is nested in (null: an outermost one).</summary>
         public Region Parent { get; internal set; }
+
+        /// <summary>Clears the marks the builder leaves on edges two regions share (the stand-in's builder leaves none).</summary>
+        public void ClearCommonEdgeFlag() { }
+
+        /// <summary>The outline, and whether the region is a hole (odd nesting level) of the one around it.</summary>
+        public PolySegLine AreaPolyseg(out bool isInterior)
+        {
+            isInterior = NestingLevel % 2 == 1;
+            return Outline;
+        }
+
+        /// <summary>The outline, whether the region is a hole, and whether its outline had gaps closed by the builder (the
+        /// stand-in's builder takes closed lines only, so never).</summary>
+        public PolySegLine AreaPolyseg(out bool isInterior, out bool needsCheck)
+        {
+            needsCheck = false;
+            return AreaPolyseg(out isInterior);
+        }
     }
 }

@@ -20,15 +20,15 @@ namespace Brimeto.Vce.Geometry.Region
         {
             var regions = lines.Where(l => l.Count > 2)
                 .Select(l => new Region(l, 0))
-                .Where(r => r.Area >= MinimumAllowableArea)
-                .OrderByDescending(r => r.Area)
+                .Where(r => r.Area() >= MinimumAllowableArea)
+                .OrderByDescending(r => r.Area())
                 .ToList();
             roots = new List<Region>();
             var placed = new List<Region>();
             foreach (var r in regions)
             {
                 var first = r.Outline.ToPoint3DArray()[0];
-                var parent = placed.Where(p => p.Contains(first)).OrderBy(p => p.Area).FirstOrDefault();
+                var parent = placed.Where(p => p.Contains(first)).OrderBy(p => p.Area()).FirstOrDefault();
                 if (parent == null) roots.Add(r);
                 else { r.NestingLevel = parent.NestingLevel + 1; r.Parent = parent; parent.Children.Add(r); }
                 placed.Add(r);
@@ -55,5 +55,8 @@ namespace Brimeto.Vce.Geometry.Region
         }
 
         public bool KeepElevations { get; }
+
+        /// <summary>Builds the regions; the closed lines this builder takes have no edges to merge, so the setting changes nothing.</summary>
+        public void Build(EdgeMerging edgeMerging) => Build();
     }
 }

@@ -10,5 +10,9 @@ namespace Brimeto.Vce.Geometry.Region
     {
         /// <summary>The region's outline as one line.</summary>
         public static PolySegLine Flatten(Region region) => region.AreaPolyseg().Clone();
+
+        /// <summary>The region's outline in plan, as the lines of one flattened region each (the stand-in's regions keep their
+        /// holes as child regions, so one line).</summary>
+        public static List<PolySegLine> FlattenedRegions(Region region) => new List<PolySegLine> { region.FlattenedAreaPolyseg() };
     }
 }

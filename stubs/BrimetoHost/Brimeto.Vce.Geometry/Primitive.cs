@@ -6,6 +6,8 @@ namespace Brimeto.Vce.Geometry
     {
         None,
         Triangle,
-        Face
+        Face,
+        // A position on the closed line itself.
+        Edge
     }
 }

@@ -12,6 +12,9 @@ namespace Brimeto.Vce.Graphics
         DisplayWireframeMode = 16,
         DisplayModelLabel = 32,
         DisplayVertexLabel = 64,
-        UseArrows = 128
+        UseArrows = 128,
+        // The combinations the takeoff names: the shaded surface with its perimeter, and every part drawn.
+        Full = Shaded | DisplayPerimeter,
+        All = WireFrame | Solid | Shaded | DisplayPerimeter
     }
 }

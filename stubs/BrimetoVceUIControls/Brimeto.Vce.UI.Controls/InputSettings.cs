@@ -56,5 +56,9 @@ namespace Brimeto.Vce.UI.Controls
         }
 
         public static Brimeto.Vce.Interfaces.PointCloudIntegration.VisibilityMode SdeVisibility { get; set; } = Brimeto.Vce.Interfaces.PointCloudIntegration.VisibilityMode.NoVisibility;
+
+        /// <summary>Starts one of the host's helper commands by its key, through the current input settings.</summary>
+        public static void LaunchHelperCommand(string quickselect, System.EventHandler action, params object[] parameters)
+            => Current?.LaunchHelperCommand(quickselect, action, parameters);
     }
 }
