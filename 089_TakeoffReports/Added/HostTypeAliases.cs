@@ -3,3 +3,5 @@
 global using ShowHide_BooleanConverter = Brimeto.Properties.ShowHide_BooleanConverter;
 // The surface display mode its surface builder sets (the host's graphics namespace holds it).
 global using DisplayMode = Brimeto.Vce.Graphics.DisplayMode;
+// The zero tolerance its statistics compare with (the host's geometry namespace holds it).
+global using MathConstants = Brimeto.Vce.Geometry.MathConstants;

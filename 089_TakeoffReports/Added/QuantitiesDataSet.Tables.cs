@@ -7065,6 +7065,7 @@ namespace Takeoff.Reports {
         public partial class VolumesDataTable : TypedTableBase<VolumesRow> {
             private DataColumn columnAOI;
             private DataColumn columnMaterial;
+            private DataColumn columnBaseName;
             private DataColumn columnBankCut;
             private DataColumn columnLooseHaulage;
             private DataColumn columnBankFillContribution;
@@ -7094,6 +7095,7 @@ namespace Takeoff.Reports {
             }
             public DataColumn AOIColumn => this.columnAOI;
             public DataColumn MaterialColumn => this.columnMaterial;
+            public DataColumn BaseNameColumn => this.columnBaseName;
             public DataColumn BankCutColumn => this.columnBankCut;
             public DataColumn LooseHaulageColumn => this.columnLooseHaulage;
             public DataColumn BankFillContributionColumn => this.columnBankFillContribution;
@@ -7112,6 +7114,7 @@ namespace Takeoff.Reports {
             internal void InitVars() {
                 this.columnAOI = base.Columns["AOI"];
                 this.columnMaterial = base.Columns["Material"];
+                this.columnBaseName = base.Columns["BaseName"];
                 this.columnBankCut = base.Columns["BankCut"];
                 this.columnLooseHaulage = base.Columns["LooseHaulage"];
                 this.columnBankFillContribution = base.Columns["BankFillContribution"];
@@ -7121,6 +7124,8 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnAOI);
                 this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
+                this.columnBaseName = new DataColumn("BaseName", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnBaseName);
                 this.columnBankCut = new DataColumn("BankCut", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankCut);
                 this.columnLooseHaulage = new DataColumn("LooseHaulage", typeof(double), null, MappingType.Element);
@@ -7176,6 +7181,18 @@ namespace Takeoff.Reports {
                 set { this[this.tableVolumes.MaterialColumn] = value; }
             }
             public bool IsMaterialNull() => this.IsNull(this.tableVolumes.MaterialColumn);
+            public string BaseName {
+                get {
+                    try {
+                        return (string)this[this.tableVolumes.BaseNameColumn];
+                    }
+                    catch (InvalidCastException e) {
+                        throw new StrongTypingException("The value for column 'BaseName' in table 'Volumes' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableVolumes.BaseNameColumn] = value; }
+            }
+            public bool IsBaseNameNull() => this.IsNull(this.tableVolumes.BaseNameColumn);
             public double BankCut {
                 get {
                     try {

@@ -1,5 +1,5 @@
 // 089's own missing helpers of Utilities, written from their callers: the split of a supplemental quantity's text ("12.5 ft") into
-// its number and unit, and the XML writer WriteClassToXml hands an object to.
+// its number and unit, the XML writer WriteClassToXml hands an object to, and the sum of a value and an optional one.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -55,5 +55,8 @@ namespace Takeoff.Reports
             }
             writer.WriteEndElement();
         }
+
+        /// <summary>The sum of two values, a missing (null) right value counting as no value (NaN).</summary>
+        internal static double Add(this double left, double? right) => Add(left, right ?? double.NaN);
     }
 }

@@ -228,7 +228,7 @@ namespace Takeoff.Reports
                         result.AreasAndVolumes[i1].AoiName = string.Empty;
                 }
 
-                TakeoffReportViewModel viewModel = settings?.CustomTakeoffReportViewModel;
+                var viewModel = settings?.CustomTakeoffReportViewModel;
                 if (viewModel != null && viewModel.ContainsOverlappingAOI) // Reset Total
                     result.Total = null;
                 else

@@ -180,7 +180,7 @@ namespace Takeoff.Reports
                 {
                     SiteImprovementDetailsLine countLine =
                         new SiteImprovementDetailsLine(row, lastSiteImprovementDetailsLine);
-                    lastSiteImprovementDetailsLine = c(linesByKey, topLevelLines,
+                    lastSiteImprovementDetailsLine = ComputeSiteImprovementForAoi(linesByKey, topLevelLines,
                         displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary,
                         actualSiteImprovementsDictionary, ref currentSubgradeLines, countLine,
                         reportSiteImprovementName);
@@ -197,7 +197,7 @@ namespace Takeoff.Reports
                 {
                     SiteImprovementDetailsLine lengthLine = new SiteImprovementDetailsLine(project,
                         designLengthQuantitiesRow, shortUnits, lastSiteImprovementDetailsLine);
-                    lastSiteImprovementDetailsLine = c(linesByKey, topLevelLines,
+                    lastSiteImprovementDetailsLine = ComputeSiteImprovementForAoi(linesByKey, topLevelLines,
                         displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary,
                         actualSiteImprovementsDictionary, ref currentSubgradeLines, lengthLine,
                         reportSiteImprovementName);
@@ -214,7 +214,7 @@ namespace Takeoff.Reports
                 {
                     SiteImprovementDetailsLine crossSectionLine = new SiteImprovementDetailsLine(project,
                         designLengthWithCrossSectionalAreaQuantitiesRow, shortUnits, lastSiteImprovementDetailsLine);
-                    lastSiteImprovementDetailsLine = c(linesByKey, topLevelLines,
+                    lastSiteImprovementDetailsLine = ComputeSiteImprovementForAoi(linesByKey, topLevelLines,
                         displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary,
                         actualSiteImprovementsDictionary, ref currentSubgradeLines, crossSectionLine,
                         reportSiteImprovementName);
@@ -223,7 +223,7 @@ namespace Takeoff.Reports
                 {
                     SiteImprovementDetailsLine areaLine = new SiteImprovementDetailsLine(project,
                         designAreaQuantitiesRow, shortUnits, lastSiteImprovementDetailsLine);
-                    lastSiteImprovementDetailsLine = c(linesByKey, topLevelLines,
+                    lastSiteImprovementDetailsLine = ComputeSiteImprovementForAoi(linesByKey, topLevelLines,
                         displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary,
                         actualSiteImprovementsDictionary, ref currentSubgradeLines, areaLine,
                         reportSiteImprovementName);

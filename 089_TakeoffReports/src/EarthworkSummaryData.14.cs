@@ -39,7 +39,7 @@ namespace Takeoff.Reports
                 SiteImprovementDetailsLine currentAoi,
                 bool useSpec)
             {
-                if (currentAoi.DisplayType == SiteImprovementDetailsLine.TableLineDisplayType.Category)
+                if (currentAoi.DisplayType == SiteImprovementOrSubgradeType.MaterialCategory)
                 {
 
                     allSiteImprovementsInAoi.Add(currentAoi);
@@ -180,7 +180,7 @@ namespace Takeoff.Reports
         }
         #endregion
 
-        public class AoiSummary : IComparable<AoiSummary>
+        public partial class AoiSummary : IComparable<AoiSummary>
         {
             public bool m_IsRemainingArea;
             public int m_AreaBoundaryCount = 0;

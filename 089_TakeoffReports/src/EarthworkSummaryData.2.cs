@@ -99,7 +99,7 @@ namespace Takeoff.Reports
             var displayAreaUnit = area.Find(project.Units.Area.DisplayType);
             uu = prototypeArea.FromSquareMeters(1) * displayAreaUnit.ToSquareMeters(1);
             uv = project.Units.Area.Convert(1, Brimeto.Vce.Interfaces.Units.AreaType.SquareYard);
-            x = project.Units.Area.Convert(1, prototypeAreaUnit);
+            sColUnitAreaMultiplier = project.Units.Area.Convert(1, prototypeAreaUnit);
             displyType_Volume = ((Brimeto.Vce.Interfaces.Units.IUnit<Brimeto.Vce.Interfaces.Units.VolumeType, double>)project.Units.Volume).DisplayType;
             if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.LiterPerSquareMeter)
             {
@@ -119,7 +119,7 @@ namespace Takeoff.Reports
             }
 
             sColUnitLinearMultiplier = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.Meter);
-            aa = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.InternationalFoot);
+            sColUnitLayerMultiplier = project.Units.Linear.Convert(1, Brimeto.Vce.Interfaces.Units.LinearType.InternationalFoot);
         }
 
         private static string GetZeroPadded(int precision)

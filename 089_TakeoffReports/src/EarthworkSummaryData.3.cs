@@ -260,7 +260,7 @@ namespace Takeoff.Reports
 
 		#region TableHeaderData
 
-		public class TableHeader
+		public partial class TableHeader
 		{
 			#region Fields
 

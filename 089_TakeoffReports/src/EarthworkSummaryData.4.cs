@@ -24,7 +24,7 @@ namespace Takeoff.Reports
         public partial class TopsoilReplacements
         {
             private List<EarthworkSummaryData.TopsoilReplacment> m_AoiData = new List<EarthworkSummaryData.TopsoilReplacment>();
-            private TableHeader m_TableHeaderData = tableHeaderData;
+            private TableHeader m_TableHeaderData = EarthworkSummaryData.m_DataSetTableHeader;
 
             /// <summary>
             /// Complete the calucations by summing summary and child amounts.
@@ -309,7 +309,7 @@ namespace Takeoff.Reports
                 private set { this.m_Totals = value; }
             }
 
-            private TableHeader m_TableHeaderData = tableHeaderData;
+            private TableHeader m_TableHeaderData = EarthworkSummaryData.m_DataSetTableHeader;
             public TableHeader TableHeaderData
             {
                 get { return this.m_TableHeaderData; }

@@ -50,9 +50,9 @@ namespace Takeoff.Reports
             public IndividualSiteRegionEarthworkVolumesAndAreas(EarthworkSummaryData.AllIndividualSiteRegionEarthworkVolumesAndAreas data, LinearType shortUnits, TakeoffReportSettings settings, EarthworkSummaryData.SummaryOfAreasAndVolumes summaryOfAreasAndVolumes, IQuantitiesDataSet qds, ref EarthworkSummaryData.VolumesPerMaterialShowingAdjustedVolumes volumesPerMaterialShowingAdjustedVolumes)
             {
                 EarthworkSummaryData.IndividualSiteRegionEarthworkVolumesAndAreasLine completeSummaryLineForAoi = null;
-                uw = string.Empty;
-                ux = new List<EarthworkSummaryData.IndividualSiteRegionEarthworkVolumesAndAreasLine>();
-                d = EarthworkSummaryData.m_DataSetTableHeader;
+                surfacesUsed = string.Empty;
+                volumesAndAreas = new List<EarthworkSummaryData.IndividualSiteRegionEarthworkVolumesAndAreasLine>();
+                tableHeaderData = EarthworkSummaryData.m_DataSetTableHeader;
                 TableHeaderData.Title = Strings.IndividualSiteRegionEarthworkVolumesAndAreas;
                 TableHeaderData.SummaryTitle = string.Empty;
                 completeSummaryLineForAoi = new EarthworkSummaryData.IndividualSiteRegionEarthworkVolumesAndAreasLine(ReportDataGenerator.c_emptyStr, shortUnits);

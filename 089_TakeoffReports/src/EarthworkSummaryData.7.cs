@@ -361,7 +361,7 @@ namespace Takeoff.Reports
         /// <summary>
         /// All of the volumes and areas for the given data 
         /// </summary>
-        public class AllIndividualSiteRegionEarthworkVolumesAndAreas
+        public partial class AllIndividualSiteRegionEarthworkVolumesAndAreas
         {
             /// <summary>
             /// The surfaces used during this calculation.

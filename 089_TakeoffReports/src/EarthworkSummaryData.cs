@@ -125,10 +125,10 @@ namespace Takeoff.Reports
         {
             IReportNode vNodeRoot = vws.CreateRootNode(Strings.WriteTopsoilMaterialPropertiesMethodName);
 
-            var TopsoilMaterials = new System.Collections.Generic.List<TopsoilMaterial>();
+            var TopsoilMaterials = new System.Collections.Generic.List<MaterialColumnHeader>();
 
             foreach (QuantitiesDataSet.TopsoilMaterialsRow tt in QuantitiesDataSet.TopsoilMaterials)
-                TopsoilMaterials.Add(new TopsoilMaterial(tt));
+                TopsoilMaterials.Add(new MaterialColumnHeader(tt));
 
             TopsoilMaterials.Sort();
 
@@ -138,7 +138,7 @@ namespace Takeoff.Reports
             m_DataSetTableHeader.SummaryTitle = string.Empty;
 
             addDataTable(vNodeRoot, m_DataSetTableHeader, null, true);
-            foreach (TopsoilMaterial material in TopsoilMaterials)
+            foreach (MaterialColumnHeader material in TopsoilMaterials)
                 addDataTable(vNodeRoot, material, null, true);
         }
 
@@ -184,7 +184,7 @@ namespace Takeoff.Reports
 
         private void WriteTopsoilStrippingHelper(IReportStream vws)
         {
-            addDataTable(vws, TopsoilStripping.Create( m_project,
+            addDataTable(vws, TopsoilStrippingAreasAndVolumes.Create( m_project,
                      QuantitiesDataSet,
                                                     TakeoffReportSettings), null);
         }
@@ -230,16 +230,16 @@ namespace Takeoff.Reports
 
             AllIndividualSiteRegionEarthworkVolumesAndAreas siteRegions = new AllIndividualSiteRegionEarthworkVolumesAndAreas(SiteARegionMassEarthworksString, SiteBRegionMassEarthworksString);
             bool ExcludeUnassigned = TakeoffReportSettings.UseMaterials == false;
-            SiteRegion thisSiteData = null;
+            EarthworkVolumeAndAreaAoi thisSiteData = null;
 
-            Dictionary<string, SiteRegion> siteData = new Dictionary<string, SiteRegion>();
+            Dictionary<string, EarthworkVolumeAndAreaAoi> siteData = new Dictionary<string, EarthworkVolumeAndAreaAoi>();
             foreach (QuantitiesDataSet.IndividualRegionMassEarthworksRow v in QuantitiesDataSet.IndividualRegionMassEarthworks)
             {
                 if(siteData.ContainsKey(v.AOI))
                     thisSiteData = siteData[v.AOI];
                 else
                 {
-                    thisSiteData = new SiteRegion(v.AOI);
+                    thisSiteData = new EarthworkVolumeAndAreaAoi(v.AOI);
                     siteData.Add(v.AOI, thisSiteData);
                 }
 
@@ -251,14 +251,14 @@ namespace Takeoff.Reports
 
             if (siteData.Count > 0)
             {
-                List<SiteRegion> siteRegion = new List<SiteRegion>();
-                foreach (SiteRegion site in siteData.Values)
+                List<EarthworkVolumeAndAreaAoi> siteRegion = new List<EarthworkVolumeAndAreaAoi>();
+                foreach (EarthworkVolumeAndAreaAoi site in siteData.Values)
                     siteRegion.Add(site != null ? site.Complete(m_linearType, TakeoffReportSettings) : null);
 
                 siteRegion.Sort();
 
-                TotalSiteRegionsMassEarthworks TotalRegions = new TotalSiteRegionsMassEarthworks(SiteARegionMassEarthworksString, SiteBRegionMassEarthworksString);
-                foreach (SiteRegion region in siteRegion)
+                AllIndividualSiteRegionEarthworkVolumesAndAreas TotalRegions = new AllIndividualSiteRegionEarthworkVolumesAndAreas(SiteARegionMassEarthworksString, SiteBRegionMassEarthworksString);
+                foreach (EarthworkVolumeAndAreaAoi region in siteRegion)
                     TotalRegions.Add(region);
 
                 TotalRegions.Complete(m_linearType, TakeoffReportSettings);
@@ -275,15 +275,15 @@ namespace Takeoff.Reports
                 m_DataSetTableHeader.SummaryTitle = string.Empty;
                 addDataTable(vNodeRoot, m_DataSetTableHeader, null, true);
 
-                var materials = new List<SoilMaterial>();
+                var materials = new List<MaterialProperties>();
                 foreach (QuantitiesDataSet.EarthenMaterialsRow mm in QuantitiesDataSet.EarthenMaterials)
-                    materials.Add(new SoilMaterial(mm));
+                    materials.Add(new MaterialProperties(mm));
 
                 materials.Sort();
 
                 m_DataSetTableHeader.SetTableEmptyState(materials.Count > 0);
 
-                foreach (SoilMaterial material in materials)
+                foreach (MaterialProperties material in materials)
                     addDataTable(vNodeRoot, material, null, true);
             }
         }
@@ -335,7 +335,7 @@ namespace Takeoff.Reports
 
         private void WriteOverExcavationsHelper(IReportStream vws)
         {
-            var overexcavations = new OverExcavationsTable(SiteAreaSqFt(m_project));
+            var overexcavations = new OverExcavations(SiteAreaSqFt(m_project));
             foreach (QuantitiesDataSet.OverexcavateRow row in QuantitiesDataSet.Overexcavate)
                 overexcavations.Add(row);
 
@@ -349,7 +349,7 @@ namespace Takeoff.Reports
 
         private void WriteDemolitionsHelper(IReportStream vws)
         {
-            Demolitions demolitions = Demolitions.Create(m_project,
+            DemolitionSummary demolitions = DemolitionSummary.Create(m_project,
                                                          QuantitiesDataSet,
                                                          TakeoffReportSettings);
             if (demolitions != null)
@@ -360,7 +360,7 @@ namespace Takeoff.Reports
         {
             if (QuantitiesDataSet.VolumesPerMaterial.Count > 0)
             {
-                var blankMaterials = new BlankClassificationSummary();
+                var blankMaterials = new VolumesByMaterial();
 
                 foreach (QuantitiesDataSet.VolumesPerMaterialRow volumesRow in QuantitiesDataSet.VolumesPerMaterial)
                     blankMaterials.Add(volumesRow);

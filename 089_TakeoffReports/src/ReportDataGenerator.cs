@@ -69,8 +69,8 @@ namespace Takeoff.Reports
             this.volumeCount = 0;
             this.temporaryVolumeSerials = new List<uint>();
             this.reportFlags = new List<dx>();
-            this.RemainingAreaAoiString = this.AssemblyContext.GetResourceString("ReportText_Unassigned", false);
-            remainingAreaAoiText = this.RemainingAreaAoiString;
+            RemainingAreaAoiString = AssemblyContext.GetResourceString("ReportText_Unassigned", false);
+            remainingAreaAoiText = RemainingAreaAoiString;
         }
         private void RemoveTemporaryVolumes()
         {
@@ -90,10 +90,10 @@ namespace Takeoff.Reports
         }
         private void UpdateProgress()
         {
-            CYRAREX_ProgressBar.Title = this.AssemblyContext.GetResourceString("ReportMessage_Pb_Title", false);
+            CYRAREX_ProgressBar.Title = AssemblyContext.GetResourceString("ReportMessage_Pb_Title", false);
             if (this.progress > 75)
             {
-                CYRAREX_ProgressBar.Description = this.AssemblyContext.GetResourceString("ReportMessage_Pb_Description_Al", false);
+                CYRAREX_ProgressBar.Description = AssemblyContext.GetResourceString("ReportMessage_Pb_Description_Al", false);
                 this.progress = 0;
             }
             CYRAREX_ProgressBar.SetProgress(progress);

@@ -71,5 +71,9 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>The decimals volumes are written with (one setting for every unit).</summary>
         public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, VolumeType type) => Decimals;
+
+        /// <summary>Reads a volume typed in the display unit (or with a unit's suffix) and gives it in cubic metres; a text with no
+        /// number throws UnitsException.</summary>
+        public double Parse(string text) => Parse(text, VolumeType.Display, VolumeType.Meter, out _, Brimeto.Vce.Units.NumericParseProperties.DefaultProperties);
     }
 }

@@ -1,0 +1,12 @@
+// 089's own missing name of the AOIs table's name column, written from its caller (no file holds it): the column an area of
+// interest is looked up by.
+namespace Takeoff.Reports
+{
+    public partial class QuantitiesDataSet
+    {
+        public static class AOIDataTable
+        {
+            public const string AreaColumnName = "Name";
+        }
+    }
+}
