@@ -63,7 +63,7 @@ namespace Takeoff.Reports
         }
 
         /// <summary>Writes a summary table as a root node of the stream named for its type.</summary>
-        private static void addDataTable(IReportStream stream, object table, string name)
+        internal static void addDataTable(IReportStream stream, object table, string name)
         {
             if (table == null)
                 return;
@@ -72,7 +72,7 @@ namespace Takeoff.Reports
 
         /// <summary>Writes a summary table under the node: its public properties as values, its lists item by item (as child
         /// nodes named for the table, or for the item type when asChild is set).</summary>
-        private static void addDataTable(IReportNode node, object table, string name, bool asChild)
+        internal static void addDataTable(IReportNode node, object table, string name, bool asChild)
         {
             if (table == null)
                 return;

@@ -3,7 +3,7 @@ using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Units
 {
-    public class AreaUnit
+    public class AreaUnit : Brimeto.Vce.Interfaces.Units.IAreaUnit
     {
         private readonly string[] suffixes;
 
