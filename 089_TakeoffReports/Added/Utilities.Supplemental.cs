@@ -1,5 +1,5 @@
 // 089's own missing helpers of Utilities, written from their callers: the split of a supplemental quantity's text ("12.5 ft") into
-// its number and unit, the XML writer WriteClassToXml hands an object to, and the sum of a value and an optional one.
+// its number and unit, the XML writer WriteClassToXml hands an object to, the sum of a value and an optional one, and a quantity kept in the unit it was written in.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -58,5 +58,15 @@ namespace Takeoff.Reports
 
         /// <summary>The sum of two values, a missing (null) right value counting as no value (NaN).</summary>
         internal static double Add(this double left, double? right) => Add(left, right ?? double.NaN);
+
+        /// <summary>The quantity's text as it was written (in its own unit), and its number: the value given, else the number the
+        /// text starts with.</summary>
+        internal static string ConvertToSameUnitTypeAsString(Brimeto.Vce.Core.Components.Project project, double value, string text, out double number)
+        {
+            ExtractSupplementalUnits(text, out number, out _);
+            if (value != 0 && !double.IsNaN(value))
+                number = value;
+            return text ?? string.Empty;
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace Takeoff.Reports
     using Brimeto.Vce.ReportEngine;
     using Brimeto.Vce.Surface;
     using Brimeto.Vce.UI.ConstructionReports;
-    using Utilities = Brimeto.Vce.Core.Utilities;
+
 
     public partial class CustomTakeoffReport : TakeoffReport
     {

@@ -33,7 +33,7 @@ namespace Takeoff.Reports
 				return total;
 			}
 		}
-		class SiteImprovementDetails
+		partial class SiteImprovementDetails
 		{
 			/// <summary>All design surface volumes by area of interest</summary>
 			public List<SiteImprovementDetailsForAOI> DetailsByAoi { get; set; } = new List<SiteImprovementDetailsForAOI>();

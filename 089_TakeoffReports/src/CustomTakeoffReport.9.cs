@@ -278,12 +278,12 @@ namespace Takeoff.Reports
 									  {
 										  m_ExportImport = volume.FillSupplied - volume.FillRequired, 
 										  m_BankCut = volume.BankCut,
-										  m_AreaCut = isMaterial ? null : volume.AreaCut,
-										  m_AreaFill = isMaterial ? null : volume.AreaFill,
-										  m_AreaOnGrade = isMaterial ? null : volume.AreaOnGrade,
-										  m_AreaTotal = isMaterial ? null : Utilities.Add(volume.Area, volume.AreaOnGrade),
-										  m_BankFill = isMaterial ? null : volume.FillRequired,
-										  m_AdjustedVolume = includeCoverage ? null : volume.FillSupplied
+										  m_AreaCut = isMaterial ? double.NaN : volume.AreaCut,
+										  m_AreaFill = isMaterial ? double.NaN : volume.AreaFill,
+										  m_AreaOnGrade = isMaterial ? double.NaN : volume.AreaOnGrade,
+										  m_AreaTotal = isMaterial ? double.NaN : Utilities.Add(volume.Area, volume.AreaOnGrade),
+										  m_BankFill = isMaterial ? double.NaN : volume.FillRequired,
+										  m_AdjustedVolume = includeCoverage ? double.NaN : volume.FillSupplied
 									  };
 						SiteImprovements.Add(newdata.Update(linearType));
 						return newdata;
@@ -298,7 +298,7 @@ namespace Takeoff.Reports
 				var data = new MassEarthworkAreaAndVolume(site)
 						   {
 							   m_BankCut = volume.BankCut,
-							   m_AdjustedVolume = includeCoverage ? null : volume.FillSupplied
+							   m_AdjustedVolume = includeCoverage ? double.NaN : volume.FillSupplied
 						   };
 
 				SiteImprovements.Add(data.Update(linearType));
@@ -475,14 +475,14 @@ namespace Takeoff.Reports
 								   {
 									   isMaterial      = isMaterial,
 									   m_BankCut       = iv.BankCut,
-									   m_AdjustedVolume = includeCoverage ? null : iv.FillSupplied
+									   m_AdjustedVolume = includeCoverage ? double.NaN : iv.FillSupplied
 								   };
 
 						if (isMaterial == false)
 						{
 							data.m_AreaCut     = iv.AreaCut;
 							data.m_AreaFill    = iv.AreaFill;
-							data.m_AreaOnGrade = iv.IsAreaOnGradeNull() ? null : iv.AreaOnGrade;
+							data.m_AreaOnGrade = iv.IsAreaOnGradeNull() ? double.NaN : iv.AreaOnGrade;
 							data.m_AreaTotal   = Utilities.Add(iv.Area, data.m_AreaOnGrade);
 							data.m_BankFill    = iv.FillRequired;
 							data.m_ExportImport = iv.FillSupplied - iv.FillRequired;
@@ -513,7 +513,7 @@ namespace Takeoff.Reports
 				var temp = new MassEarthworkAreaAndVolume(region)
 						   {
 							   m_BankCut       = iv.BankCut,
-							   m_AdjustedVolume = includeCoverage ? null : iv.FillSupplied
+							   m_AdjustedVolume = includeCoverage ? double.NaN : iv.FillSupplied
 						   };
 
 				if (m_CurrentSite == null)

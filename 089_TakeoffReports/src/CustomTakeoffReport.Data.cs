@@ -713,7 +713,7 @@ namespace Takeoff.Reports
                     new IndividualSiteRegionEarthworkVolumesAndAreasLine(
                       aoi,
                       Strings.TakeoffReport_RemainingMaterial,
-                      null,
+                      (MassEarthworkAreaAndVolume)null,
                       linearType));
 
                   foreach (var remainingMaterial in region.RemainingMaterials)

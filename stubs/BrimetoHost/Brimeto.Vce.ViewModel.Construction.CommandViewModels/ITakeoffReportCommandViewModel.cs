@@ -7,7 +7,7 @@ namespace Brimeto.Vce.ViewModel.Construction.CommandViewModels
         bool BorrowLabelEnabled { get; }
         bool ConsiderAOIbasedControls { get; }
         bool ContainsOverlappingAOI { get; }
-        bool ContainsStrataMaterials { get; }
+        bool ContainsStrataMaterials();
         bool DisplayAsLandscapeStyle { get; }
         bool IncludeEarthworkStatisticsSection { get; }
         bool IncludeFooterStyle { get; }

@@ -1,0 +1,14 @@
+// 089's own missing AlsoDo, written from its callers (no file holds it): runs an action on a value just made and gives the value back.
+using System;
+
+namespace Takeoff.Reports
+{
+    internal static class ObjectExtensions
+    {
+        public static T AlsoDo<T>(this T value, Action<T> action)
+        {
+            action(value);
+            return value;
+        }
+    }
+}

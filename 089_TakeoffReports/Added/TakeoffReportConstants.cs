@@ -1,0 +1,9 @@
+// 089's own missing TakeoffReportConstants, written from its caller (no file holds it): the token the report layouts mark the
+// automatic screening of a table with.
+namespace Takeoff.Reports
+{
+    internal static class TakeoffReportConstants
+    {
+        public const string TakeoffReport_AutoscreenToken = "{autoscreen}";
+    }
+}
