@@ -560,7 +560,7 @@ namespace Takeoff.Reports
                 Remove(m_PGOReportSelection);
 
                 List<Attribute> sah;
-                string EarthDataGroup = AssemblyContext.GetResourceString(Brimeto.Vce.UI.Strings.EarthDataGroup_Name, true);
+                string EarthDataGroup = AssemblyContext.GetResourceString("EarthDataGroup_Name", true);
 
                 sah = new List<Attribute> { new TypeConverterAttribute(typeof(Brimeto.Properties.BooleanConverter)) };
                 _pwd_saveDifferenceModel = new PGObjectData(((TakeoffReport)m_Report).SaveDifferenceModel,

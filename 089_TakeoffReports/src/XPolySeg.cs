@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Interfaces.SnapIn;

@@ -15,10 +15,10 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>A protected layer is one the takeoff defined; a locked one can't be changed.</summary>
         public bool Protected { get; set; }
         public bool IsProtected => Protected;
-        /// <summary>The project's members drawn on this layer.</summary>
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn[] Members =>
+        /// <summary>The serial numbers of the project's members drawn on this layer.</summary>
+        public uint[] Members =>
             ((Concordance as Brimeto.Vce.Core.Concordance)?.All ?? Enumerable.Empty<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>())
-                .Where(m => m is Brimeto.Vce.Interfaces.SnapIn.IViewMember v && v.Layer == SerialNumber).ToArray();
+                .Where(m => m is Brimeto.Vce.Interfaces.SnapIn.IViewMember v && v.Layer == SerialNumber).Select(m => m.SerialNumber).ToArray();
 
         public Brimeto.Vce.Graphics.DisplayPriority Priority { get; set; }
 

@@ -43,8 +43,9 @@ namespace Brimeto.Vce.Gem
             foreach (var layer in GetSurfaceLayers(project, category))
             {
                 if (!(project.Concordance.Lookup(layer.Key) is Brimeto.Vce.Core.Components.Layer found)) continue;
-                foreach (var member in found.Members)
+                foreach (uint serial in found.Members)
                 {
+                    var member = project.Concordance.Lookup(serial);
                     if (member is TakeoffSiteImprovement improvement && !improvement.Location.IsUndefined)
                         locations.Add(new SiteImprovementLocation(improvement.Location, improvement.SerialNumber, improvement.MaterialProperties, SiteImprovementStatus.New));
                     else if (member is Brimeto.Vce.Interfaces.SnapIn.IPolyseg line && line.ComputePolySeg() is Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg && polySeg.IsClosed)

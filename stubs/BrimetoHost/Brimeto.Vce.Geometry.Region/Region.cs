@@ -92,5 +92,20 @@ namespace Brimeto.Vce.Geometry.Region
             needsCheck = false;
             return AreaPolyseg(out isInterior);
         }
+
+        /// <summary>A point inside the region (see InsidePoint()); the flag asks for one away from the outline, which that point is.</summary>
+        public Point3D InsidePoint(bool awayFromEdges) => InsidePoint();
+
+        /// <summary>Whether a point lies in the region: inside its outline, or on it when onEdgeCounts; outside its child regions
+        /// when excludeChildren.</summary>
+        public bool PointInRegion(Point3D point, bool onEdgeCounts, bool excludeChildren)
+        {
+            var where = Outline.PointInPolyseg(point);
+            if (where == Primitive.None || (where == Primitive.Edge && !onEdgeCounts)) return false;
+            if (excludeChildren)
+                foreach (var child in children)
+                    if (child.Outline.PointInPolyseg(point) == Primitive.Face) return false;
+            return true;
+        }
     }
 }

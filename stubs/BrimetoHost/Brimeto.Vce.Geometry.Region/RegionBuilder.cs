@@ -48,15 +48,20 @@ namespace Brimeto.Vce.Geometry.Region
         {
         }
 
-        /// <summary>A builder that keeps (true) or drops (false) the lines' heights; this builder works in plan either way.</summary>
-        public RegionBuilder(bool keepElevations)
+        /// <summary>A builder that allows (true) or not (false) convex edges between facets; this builder works in plan with
+        /// closed lines, so either way.</summary>
+        public RegionBuilder(bool bAllowConvexFacetEdge)
         {
-            KeepElevations = keepElevations;
+            AllowConvexFacetEdge = bAllowConvexFacetEdge;
         }
 
-        public bool KeepElevations { get; }
+        public bool AllowConvexFacetEdge { get; }
 
         /// <summary>Builds the regions; the closed lines this builder takes have no edges to merge, so the setting changes nothing.</summary>
         public void Build(EdgeMerging edgeMerging) => Build();
+
+        /// <summary>How closely lines are tested for touching (kept for the callers that set it; the closed lines this builder takes
+        /// need no test).</summary>
+        public ProximityLevel ProximityTestingLevel { get; set; }
     }
 }
