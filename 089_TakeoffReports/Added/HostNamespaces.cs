@@ -6,7 +6,7 @@ namespace Brimeto.Construction.Quantities.Data { }
 namespace Brimeto.Model.AlignmentModel { }
 namespace Brimeto.Vce.Application.UIData { }
 namespace Brimeto.Vce.Console { }
-namespace Brimeto.Vce.Constants { }
+
 namespace Brimeto.Vce.Control.Commands { }
 namespace Brimeto.Vce.Control.Controller { }
 namespace Brimeto.Vce.Control.Edit { }

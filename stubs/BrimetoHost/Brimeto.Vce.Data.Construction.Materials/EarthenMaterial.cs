@@ -16,5 +16,8 @@ namespace Brimeto.Vce.Data.Construction.Materials
 
         /// <summary>What the material is used as (Invalid: not set).</summary>
         public MaterialClassType ClassType { get; set; }
+
+        /// <summary>The material's grade as topsoil (a TopsoilRichnessType value: 0 poor, 1 good).</summary>
+        public int MaterialProperty { get; set; }
     }
 }

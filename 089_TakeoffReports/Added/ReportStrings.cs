@@ -1,0 +1,15 @@
+// 089's own missing names of its report string-table keys, written from their callers (no file holds them).
+namespace Takeoff.Reports
+{
+    internal static class ReportStrings
+    {
+        internal static class Resource
+        {
+            public const string RichnessGoodTitle = "RichnessGoodTitle";
+            public const string RichnessPoorTitle = "RichnessPoorTitle";
+            public const string TopsoilMaterialNotDefinedText = "TopsoilMaterialNotDefinedText";
+            public const string TopsoilRichnessNotDefinedText = "TopsoilRichnessNotDefinedText";
+            public const string VolumesPerAOIOverallText = "VolumesPerAOIOverallText";
+        }
+    }
+}
