@@ -30,7 +30,7 @@ namespace Brimeto.Vce.Core.UnitServices
         public Azimuth Azimuth { get; } = new Azimuth();
         public Azimuth Direction => Azimuth;
         public VerticalAngle VerticalAngle { get; } = new VerticalAngle();
-        public NumericUnit Numeric { get; } = new NumericUnit();
+        public NumericUnit Numeric { get; } = new Brimeto.Vce.Units.Numeric();
         /// <summary>The value shown for a coordinate component that has none.</summary>
         public string UndefinedValue => "?";
 

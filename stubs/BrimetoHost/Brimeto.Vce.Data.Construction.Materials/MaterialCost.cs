@@ -52,5 +52,18 @@ namespace Brimeto.Vce.Data.Construction.Materials
 
         /// <summary>Whether the user unit's factor is given the other way round (user units per priced unit).</summary>
         public bool Reciprocal { get; set; }
+
+        /// <summary>The area unit that goes with a length unit (its square), the volume unit (its cube) set as well; square and cubic
+        /// metres for a length unit with no square of its own.</summary>
+        public static AreaType GetAreaVolume(LinearType linearType, ref VolumeType volumeType)
+        {
+            switch (linearType)
+            {
+                case LinearType.Foot: volumeType = VolumeType.Foot; return AreaType.Foot;
+                case LinearType.USFoot: volumeType = VolumeType.USFoot; return AreaType.USFoot;
+                case LinearType.Yard: volumeType = VolumeType.Yard; return AreaType.Yard;
+                default: volumeType = VolumeType.Meter; return AreaType.Meter;
+            }
+        }
     }
 }
