@@ -2,6 +2,7 @@
 namespace Brimeto.Vce.Gem
 {
     /// <summary>A surface built for one layer of the takeoff.</summary>
+    [System.Runtime.InteropServices.Guid("7D2A4E61-0B3C-4F5A-8E21-6C9B1D0F4A10")]
     public class LayerSurface : Model3D
     {
         /// <summary>The user attribute keys a layer's surface category and its has-subgrade flag are kept under.</summary>
