@@ -38,5 +38,21 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             slope = d.Direction;
             return true;
         }
+
+        /// <summary>A segment standing on its own: the stand-in keeps it as a two-node line.</summary>
+        protected Segment(Brimeto.Vce.Geometry.Point3D start, Brimeto.Vce.Geometry.Point3D end) : this(new Brimeto.Vce.Geometry.PolySeg.PolySeg(new[] { start, end }), 0) { }
+
+        /// <summary>The foot of the perpendicular from a point to the segment's line (not clamped to its ends): its place along the segment
+        /// (0 at the start, 1 at the end), the foot, and the side the point lies on; false for a segment of no length.</summary>
+        public bool ProjectPoint(Brimeto.Vce.Geometry.Point3D point, out double unitParameter, out Brimeto.Vce.Geometry.Point3D onLine, out Brimeto.Vce.Geometry.Side side)
+        {
+            double dx = EndPoint.X - StartPoint.X, dy = EndPoint.Y - StartPoint.Y, len2 = dx * dx + dy * dy;
+            if (len2 == 0) { unitParameter = double.NaN; onLine = Brimeto.Vce.Geometry.Point3D.Undefined; side = Brimeto.Vce.Geometry.Side.None; return false; }
+            unitParameter = ((point.X - StartPoint.X) * dx + (point.Y - StartPoint.Y) * dy) / len2;
+            onLine = Brimeto.Vce.Geometry.Point3D.Lerp(StartPoint, EndPoint, unitParameter);
+            double cross = dx * (point.Y - StartPoint.Y) - dy * (point.X - StartPoint.X);
+            side = cross > 0 ? Brimeto.Vce.Geometry.Side.Left : cross < 0 ? Brimeto.Vce.Geometry.Side.Right : Brimeto.Vce.Geometry.Side.None;
+            return true;
+        }
 }
 }

@@ -4,6 +4,8 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
     public enum SegmentType
     {
         StraightLine,
-        Arc
+        Arc,
+        /// <summary>The name the SDK's UI commands give a straight segment.</summary>
+        Line = StraightLine
     }
 }

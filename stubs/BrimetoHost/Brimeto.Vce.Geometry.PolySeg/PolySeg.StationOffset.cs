@@ -42,7 +42,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 if (d < best)
                 {
                     double len = Math.Sqrt(len2);
-                    best = d; onLine = p; segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                    best = d; onLine = p; segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i - 1);
                     distance = d; station = StationAt(i - 1) + t * len;
                     offset = -(dx * (point.Y - a.Y) - dy * (point.X - a.X)) / len;
                 }

@@ -26,9 +26,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, i)).ToList();
 
         /// <summary>The segment from the first node to the second.</summary>
-        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, 0) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, 0) : null;
 
-        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Segment.Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Segment.Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i)).ToList();
 
         internal readonly HashSet<int> HiddenNodes = new HashSet<int>();
         internal readonly HashSet<int> HiddenSegments = new HashSet<int>();
@@ -233,7 +233,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
             {
                 double s0 = StationAt(i - 1), s1 = StationAt(i);
                 if (station > s1 + 1e-9 && i < Points.Count - 1) continue;
-                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i - 1);
                 unitParameter = s1 == s0 ? 0 : (station - s0) / (s1 - s0);
                 segment.Slope(unitParameter, out slope);
                 offset = Point3D.Distance2D(point, onLine);
@@ -255,13 +255,13 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 var a = Points[i - 1]; var b = Points[i];
                 if ((point.X < Math.Min(a.X, b.X)) || (point.X > Math.Max(a.X, b.X))) continue;
                 double t = b.X == a.X ? 0 : (point.X - a.X) / (b.X - a.X);
-                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i - 1);
                 located = Point3D.Lerp(a, b, t);
                 withinLine = true;
                 return true;
             }
             bool beforeStart = Math.Abs(point.X - Points[0].X) <= Math.Abs(point.X - Points[Points.Count - 1].X);
-            segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, beforeStart ? 0 : Points.Count - 2);
+            segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, beforeStart ? 0 : Points.Count - 2);
             located = beforeStart ? Points[0] : Points[Points.Count - 1];
             return false;
         }
@@ -306,5 +306,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 }
             }
         }
+
+        /// <summary>A line of one segment (its two ends).</summary>
+        public PolySeg(Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment) { Add(segment.StartPoint); Add(segment.EndPoint); }
 }
 }

@@ -1,0 +1,12 @@
+// Stand-in for Brimeto.Vce.Geometry.PolySeg.Segment.Line of the host application's SDK: a straight segment, of a PolySeg or on its own.
+namespace Brimeto.Vce.Geometry.PolySeg.Segment
+{
+    /// <summary>A straight segment.</summary>
+    public class Line : Segment
+    {
+        internal Line(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index) : base(owner, index) { }
+
+        /// <summary>A straight segment from one point to another.</summary>
+        public Line(Brimeto.Vce.Geometry.Point3D start, Brimeto.Vce.Geometry.Point3D end) : base(start, end) { }
+    }
+}
