@@ -13,7 +13,7 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
         public int Index { get; }
         public Brimeto.Vce.Geometry.Point3D StartPoint => Owner.Points[Index];
         public Brimeto.Vce.Geometry.Point3D EndPoint => Owner.Points[Index + 1];
-        public double Length => Brimeto.Vce.Geometry.Point3D.Distance2D(StartPoint, EndPoint);
+        public virtual double Length => Brimeto.Vce.Geometry.Point3D.Distance2D(StartPoint, EndPoint);
 
         /// <summary>Whether the segment is drawn.</summary>
         public bool Visible
@@ -25,13 +25,13 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
         public Brimeto.Vce.Geometry.Point3D BeginPoint => StartPoint;
 
         /// <summary>The stand-in's PolySeg joins its nodes with straight lines only.</summary>
-        public SegmentType Type => SegmentType.StraightLine;
+        public virtual SegmentType Type => SegmentType.StraightLine;
 
         /// <summary>The side an arc turns to; a straight line turns to none.</summary>
-        public Brimeto.Vce.Geometry.Side Side => Brimeto.Vce.Geometry.Side.None;
+        public virtual Brimeto.Vce.Geometry.Side Side => Brimeto.Vce.Geometry.Side.None;
 
         /// <summary>The unit direction at the parameter (0 at the start, 1 at the end); false for a segment of no length.</summary>
-        public bool Slope(double unitParameter, out Brimeto.Vce.Geometry.Vector3D slope)
+        public virtual bool Slope(double unitParameter, out Brimeto.Vce.Geometry.Vector3D slope)
         {
             var d = new Brimeto.Vce.Geometry.Vector3D(EndPoint.X - StartPoint.X, EndPoint.Y - StartPoint.Y, 0);
             if (d.Length2D == 0) { slope = Brimeto.Vce.Geometry.Vector3D.Invalid; return false; }
@@ -44,7 +44,7 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
 
         /// <summary>The foot of the perpendicular from a point to the segment's line (not clamped to its ends): its place along the segment
         /// (0 at the start, 1 at the end), the foot, and the side the point lies on; false for a segment of no length.</summary>
-        public bool ProjectPoint(Brimeto.Vce.Geometry.Point3D point, out double unitParameter, out Brimeto.Vce.Geometry.Point3D onLine, out Brimeto.Vce.Geometry.Side side)
+        public virtual bool ProjectPoint(Brimeto.Vce.Geometry.Point3D point, out double unitParameter, out Brimeto.Vce.Geometry.Point3D onLine, out Brimeto.Vce.Geometry.Side side)
         {
             double dx = EndPoint.X - StartPoint.X, dy = EndPoint.Y - StartPoint.Y, len2 = dx * dx + dy * dy;
             if (len2 == 0) { unitParameter = double.NaN; onLine = Brimeto.Vce.Geometry.Point3D.Undefined; side = Brimeto.Vce.Geometry.Side.None; return false; }
@@ -53,6 +53,50 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             double cross = dx * (point.Y - StartPoint.Y) - dy * (point.X - StartPoint.X);
             side = cross > 0 ? Brimeto.Vce.Geometry.Side.Left : cross < 0 ? Brimeto.Vce.Geometry.Side.Right : Brimeto.Vce.Geometry.Side.None;
             return true;
+        }
+
+        /// <summary>A free-standing copy of the segment.</summary>
+        public virtual Segment Clone() => new Line(StartPoint, EndPoint);
+
+        /// <summary>Moves the segment sideways by the distance, to the side given (seen along the segment).</summary>
+        public virtual void Offset(Brimeto.Vce.Geometry.Side side, double distance)
+        {
+            double dx = EndPoint.X - StartPoint.X, dy = EndPoint.Y - StartPoint.Y, len = System.Math.Sqrt(dx * dx + dy * dy);
+            if (len == 0) return;
+            double sign = side == Brimeto.Vce.Geometry.Side.Left ? 1 : -1;
+            var shift = new Brimeto.Vce.Geometry.Vector3D(-dy / len * distance * sign, dx / len * distance * sign, 0);
+            Owner.Points[Index] = StartPoint + shift;
+            Owner.Points[Index + 1] = EndPoint + shift;
+        }
+
+        /// <summary>Adds to the intersections the plan points where this segment meets the other (with extend, the lines taken endless and
+        /// the arcs as whole circles); true when any was found.</summary>
+        public virtual bool Intersect(Segment other, bool extend, Brimeto.Vce.Interfaces.Client.Intersections intersections)
+        {
+            int before = intersections.Points.Count;
+            foreach (var p in Candidates(other))
+                if (extend || (Contains(p) && other.Contains(p)))
+                    intersections.Points.Add(p);
+            return intersections.Points.Count > before;
+        }
+
+        /// <summary>Whether a point of the segment's line (circle) lies between its ends.</summary>
+        internal virtual bool Contains(Brimeto.Vce.Geometry.Point3D point)
+        {
+            ProjectPoint(point, out double t, out _, out _);
+            return t >= -1e-9 && t <= 1 + 1e-9;
+        }
+
+        private System.Collections.Generic.IEnumerable<Brimeto.Vce.Geometry.Point3D> Candidates(Segment other)
+        {
+            if (this is Arc a && other is Arc b) return Arc.CircleCircle(a, b);
+            if (this is Arc arc) return arc.CircleLine(other.StartPoint, other.EndPoint);
+            if (other is Arc arc2) return arc2.CircleLine(StartPoint, EndPoint);
+            var c = other.StartPoint; var d = other.EndPoint; var p0 = StartPoint; var p1 = EndPoint;
+            double den = (p1.X - p0.X) * (d.Y - c.Y) - (p1.Y - p0.Y) * (d.X - c.X);
+            if (System.Math.Abs(den) < 1e-15) return new Brimeto.Vce.Geometry.Point3D[0];
+            double t = ((c.X - p0.X) * (d.Y - c.Y) - (c.Y - p0.Y) * (d.X - c.X)) / den;
+            return new[] { Brimeto.Vce.Geometry.Point3D.Lerp(p0, p1, t) };
         }
 }
 }
