@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
 using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
 

@@ -76,7 +76,7 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             int before = intersections.Points.Count;
             foreach (var p in Candidates(other))
                 if (extend || (Contains(p) && other.Contains(p)))
-                    intersections.Points.Add(p);
+                    intersections.AddPoint(p);
             return intersections.Points.Count > before;
         }
 

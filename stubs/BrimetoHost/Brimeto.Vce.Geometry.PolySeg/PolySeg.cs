@@ -302,7 +302,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                     double t = ((c.X - a.X) * (d.Y - c.Y) - (c.Y - a.Y) * (d.X - c.X)) / den;
                     double u = ((c.X - a.X) * (b.Y - a.Y) - (c.Y - a.Y) * (b.X - a.X)) / den;
                     if (t < 0 || t > 1 || u < 0 || u > 1) continue;
-                    intersections.Points.Add(new Point3D(c.X + u * (d.X - c.X), c.Y + u * (d.Y - c.Y), c.Z + u * (d.Z - c.Z)));
+                    intersections.AddPoint(new Point3D(c.X + u * (d.X - c.X), c.Y + u * (d.Y - c.Y), c.Z + u * (d.Z - c.Z)));
                 }
             }
         }

@@ -5,9 +5,12 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    public class Intersections
+    /// <summary>The crossings found, as a list (the callers index it) and as plain points.</summary>
+    public class Intersections : List<Intersection>
     {
         /// <summary>The crossing points found.</summary>
         public List<Brimeto.Vce.Geometry.Point3D> Points { get; } = new List<Brimeto.Vce.Geometry.Point3D>();
+
+        internal void AddPoint(Brimeto.Vce.Geometry.Point3D point) { Points.Add(point); Add(new Intersection(point)); }
     }
 }
