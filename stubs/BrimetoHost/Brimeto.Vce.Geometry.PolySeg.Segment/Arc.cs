@@ -104,5 +104,14 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             yield return new Point3D(mx + h * (c1.Y - c0.Y) / d, my - h * (c1.X - c0.X) / d, one.StartPoint.Z);
             if (h > 1e-12) yield return new Point3D(mx - h * (c1.Y - c0.Y) / d, my + h * (c1.X - c0.X) / d, one.StartPoint.Z);
         }
-    }
+    
+        /// <summary>The point of the arc at the parameter (0 at the begin, 1 at the end); the height runs evenly between the ends.</summary>
+        public override bool ComputePoint(double unitParameter, out Point3D point)
+        {
+            double a0 = Math.Atan2(StartPoint.Y - RadiusPoint.Y, StartPoint.X - RadiusPoint.X);
+            double a = a0 + (turn == Side.Right ? -1 : 1) * Delta * unitParameter, r = Radius;
+            point = new Point3D(RadiusPoint.X + r * Math.Cos(a), RadiusPoint.Y + r * Math.Sin(a), StartPoint.Z + (EndPoint.Z - StartPoint.Z) * unitParameter);
+            return r > 0;
+        }
+}
 }

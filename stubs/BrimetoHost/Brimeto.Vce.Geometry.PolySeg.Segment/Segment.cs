@@ -98,5 +98,15 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             double t = ((c.X - p0.X) * (d.Y - c.Y) - (c.Y - p0.Y) * (d.X - c.X)) / den;
             return new[] { Brimeto.Vce.Geometry.Point3D.Lerp(p0, p1, t) };
         }
+
+        /// <summary>The plan length along the segment.</summary>
+        public double Length2D => Length;
+
+        /// <summary>The point at the parameter (0 at the start, 1 at the end).</summary>
+        public virtual bool ComputePoint(double unitParameter, out Brimeto.Vce.Geometry.Point3D point)
+        {
+            point = Brimeto.Vce.Geometry.Point3D.Lerp(StartPoint, EndPoint, unitParameter);
+            return true;
+        }
 }
 }

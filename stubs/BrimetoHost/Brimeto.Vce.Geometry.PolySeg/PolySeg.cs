@@ -309,5 +309,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>A line of one segment (its two ends).</summary>
         public PolySeg(Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment) { Add(segment.StartPoint); Add(segment.EndPoint); }
+
+        /// <summary>The segment ending at the last node.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment LastSegment => Points.Count > 1 ? new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, Points.Count - 2) : null;
+
+        /// <summary>The segment after the one given (a segment of this line), null after the last.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment Next(Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment)
+            => segment != null && segment.Index + 2 < Points.Count ? new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, segment.Index + 1) : null;
 }
 }
