@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
@@ -129,5 +130,27 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
         {
             return polyseg.FindPointFromPoint(point, out segment, out _, out _, out _, out _, out _, out _);
         }
-    }
+
+        /// <summary>The segment before (Left) or after (Right) the given one on the line.</summary>
+        public static Segment GetPrevOrNextSegment(PolySeg polyseg, Segment segment, Side side)
+        {
+            int wanted = side == Side.Left ? segment.Index - 1 : segment.Index + 1;
+            return polyseg.Segments.FirstOrDefault(s => s.Index == wanted);
+        }
+
+        /// <summary>Whether every segment of the line is an arc of one and the same circle.</summary>
+        public static bool AreAllSegmentsOnSameCircle(PolySeg polyseg)
+        {
+            var first = polyseg.FirstSegment as Arc;
+            if (first == null)
+                return false;
+            return polyseg.Segments.All(s => s is Arc arc && arc.RadiusPoint.IsDuplicate2D(first.RadiusPoint) && Math.Abs(arc.Radius - first.Radius) < 1e-6);
+        }
+
+        /// <summary>Whether the line is a whole circle: closed, and all its segments arcs of one circle.</summary>
+        public static bool IsCirclePolyseg(PolySeg polyseg)
+        {
+            return polyseg != null && polyseg.IsClosed && AreAllSegmentsOnSameCircle(polyseg);
+        }
+}
 }
