@@ -41,5 +41,14 @@ namespace Brimeto.Vce.Geometry
             projection = on ? foot : Point3D.Undefined;
             return on;
         }
-    }
+    
+        /// <summary>The side of the directed line from a to b the point lies on (None on the line).</summary>
+        public static Side SideOfPoint(Point3D a, Point3D b, Point3D point)
+        {
+            double cross = (b.X - a.X) * (point.Y - a.Y) - (b.Y - a.Y) * (point.X - a.X);
+            return cross > 0 ? Side.Left : cross < 0 ? Side.Right : Side.None;
+        }
+
+        public static Side SideOfPoint(ref Point3D a, ref Point3D b, ref Point3D point) => SideOfPoint(a, b, point);
+}
 }
