@@ -16,5 +16,14 @@ namespace Brimeto.Vce.Geometry
         OnTop,
         Clockwise,
         RIGHT = Right,
+        /// <summary>The names the SDK's UI commands use: the e-prefixed sides of a line, on the line, and not yet known.</summary>
+        eOnLeft = Left,
+        eOnRight = Right,
+        eOnLine = None,
+        On = None,
+        SideOn = None,
+        Unspecified = None,
+        /// <summary>Outside a circle or polygon.</summary>
+        Outside = 6,
     }
 }
