@@ -152,5 +152,11 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
         {
             return polyseg != null && polyseg.IsClosed && AreAllSegmentsOnSameCircle(polyseg);
         }
+
+        /// <summary>A length in the project's display units (it is kept in metres).</summary>
+        public static double LinearToDisplayValue(Brimeto.Vce.Interfaces.Client.IProject project, double value)
+        {
+            return project.Units.Linear.Convert(value, project.Units.Linear.DisplayType);
+        }
 }
 }
