@@ -5,6 +5,10 @@ namespace Takeoff.Reports {
     using System.Data;
 
     public partial class QuantitiesDataSet : DataSet, IQuantitiesDataSet {
+        /// <summary>The topsoil replacement tables as the topsoil quantities name them to read their column names.</summary>
+        public static readonly TopsoilReplacementDataTable TopsoilReplacementTableRow = new TopsoilReplacementDataTable();
+        public static readonly TotalTopsoilReplacementDataTable TotalTopsoilReplacementTableRow = new TotalTopsoilReplacementDataTable();
+
         private AOIsDataTable tableAOIs;
         private BidPriceSummaryDataTable tableBidPriceSummary;
         private BorrowCostPerAOIDataTable tableBorrowCostPerAOI;
@@ -394,7 +398,7 @@ namespace Takeoff.Reports {
                 this.columnLayerCategory = base.Columns["LayerCategory"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
@@ -434,10 +438,10 @@ namespace Takeoff.Reports {
             internal BidPriceSummaryRow(DataRowBuilder rb) : base(rb) {
                 this.tableBidPriceSummary = (BidPriceSummaryDataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableBidPriceSummary.TypeColumn];
+                        return (int)this[this.tableBidPriceSummary.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'BidPriceSummary' is DBNull.", e);
@@ -1122,7 +1126,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnImprovement);
                 this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
@@ -1200,10 +1204,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableDesignCountQuantities.LayerCategoryColumn] = value; }
             }
-            public string UnitPrice {
+            public double UnitPrice {
                 get {
                     try {
-                        return (string)this[this.tableDesignCountQuantities.UnitPriceColumn];
+                        return (double)this[this.tableDesignCountQuantities.UnitPriceColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'UnitPrice' in table 'DesignCountQuantities' is DBNull.", e);
@@ -1963,11 +1967,11 @@ namespace Takeoff.Reports {
             private void InitClass() {
                 this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnShrinkage = new DataColumn("Shrinkage", typeof(double), null, MappingType.Element);
+                this.columnShrinkage = new DataColumn("Shrinkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnShrinkage);
-                this.columnBulkage = new DataColumn("Bulkage", typeof(double), null, MappingType.Element);
+                this.columnBulkage = new DataColumn("Bulkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBulkage);
-                this.columnCompaction = new DataColumn("Compaction", typeof(double), null, MappingType.Element);
+                this.columnCompaction = new DataColumn("Compaction", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCompaction);
                 this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
@@ -2008,10 +2012,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableEarthenMaterials.NameColumn] = value; }
             }
-            public double Shrinkage {
+            public string Shrinkage {
                 get {
                     try {
-                        return (double)this[this.tableEarthenMaterials.ShrinkageColumn];
+                        return (string)this[this.tableEarthenMaterials.ShrinkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Shrinkage' in table 'EarthenMaterials' is DBNull.", e);
@@ -2019,10 +2023,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableEarthenMaterials.ShrinkageColumn] = value; }
             }
-            public double Bulkage {
+            public string Bulkage {
                 get {
                     try {
-                        return (double)this[this.tableEarthenMaterials.BulkageColumn];
+                        return (string)this[this.tableEarthenMaterials.BulkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Bulkage' in table 'EarthenMaterials' is DBNull.", e);
@@ -2030,10 +2034,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableEarthenMaterials.BulkageColumn] = value; }
             }
-            public double Compaction {
+            public string Compaction {
                 get {
                     try {
-                        return (double)this[this.tableEarthenMaterials.CompactionColumn];
+                        return (string)this[this.tableEarthenMaterials.CompactionColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Compaction' in table 'EarthenMaterials' is DBNull.", e);
@@ -2887,7 +2891,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
@@ -2929,10 +2933,10 @@ namespace Takeoff.Reports {
             internal MaterialCategoryTypeSummaryRow(DataRowBuilder rb) : base(rb) {
                 this.tableMaterialCategoryTypeSummary = (MaterialCategoryTypeSummaryDataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableMaterialCategoryTypeSummary.TypeColumn];
+                        return (int)this[this.tableMaterialCategoryTypeSummary.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'MaterialCategoryTypeSummary' is DBNull.", e);
@@ -3089,7 +3093,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
@@ -3129,10 +3133,10 @@ namespace Takeoff.Reports {
             internal MaterialCostSummaryRow(DataRowBuilder rb) : base(rb) {
                 this.tableMaterialCostSummary = (MaterialCostSummaryDataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableMaterialCostSummary.TypeColumn];
+                        return (int)this[this.tableMaterialCostSummary.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'MaterialCostSummary' is DBNull.", e);
@@ -3275,7 +3279,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
                 this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
@@ -3313,10 +3317,10 @@ namespace Takeoff.Reports {
             internal MaterialCostSummary2Row(DataRowBuilder rb) : base(rb) {
                 this.tableMaterialCostSummary2 = (MaterialCostSummary2DataTable)this.Table;
             }
-            public string Type {
+            public int Type {
                 get {
                     try {
-                        return (string)this[this.tableMaterialCostSummary2.TypeColumn];
+                        return (int)this[this.tableMaterialCostSummary2.TypeColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Type' in table 'MaterialCostSummary2' is DBNull.", e);
@@ -3871,11 +3875,11 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnType);
                 this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnShrinkage = new DataColumn("Shrinkage", typeof(double), null, MappingType.Element);
+                this.columnShrinkage = new DataColumn("Shrinkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnShrinkage);
-                this.columnBulkage = new DataColumn("Bulkage", typeof(double), null, MappingType.Element);
+                this.columnBulkage = new DataColumn("Bulkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBulkage);
-                this.columnCompaction = new DataColumn("Compaction", typeof(double), null, MappingType.Element);
+                this.columnCompaction = new DataColumn("Compaction", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCompaction);
             }
             public TopsoilMaterialsRow NewTopsoilMaterialsRow() => (TopsoilMaterialsRow)this.NewRow();
@@ -3925,10 +3929,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTopsoilMaterials.NameColumn] = value; }
             }
-            public double Shrinkage {
+            public string Shrinkage {
                 get {
                     try {
-                        return (double)this[this.tableTopsoilMaterials.ShrinkageColumn];
+                        return (string)this[this.tableTopsoilMaterials.ShrinkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Shrinkage' in table 'TopsoilMaterials' is DBNull.", e);
@@ -3936,10 +3940,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTopsoilMaterials.ShrinkageColumn] = value; }
             }
-            public double Bulkage {
+            public string Bulkage {
                 get {
                     try {
-                        return (double)this[this.tableTopsoilMaterials.BulkageColumn];
+                        return (string)this[this.tableTopsoilMaterials.BulkageColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Bulkage' in table 'TopsoilMaterials' is DBNull.", e);
@@ -3947,10 +3951,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTopsoilMaterials.BulkageColumn] = value; }
             }
-            public double Compaction {
+            public string Compaction {
                 get {
                     try {
-                        return (double)this[this.tableTopsoilMaterials.CompactionColumn];
+                        return (string)this[this.tableTopsoilMaterials.CompactionColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'Compaction' in table 'TopsoilMaterials' is DBNull.", e);
@@ -4087,6 +4091,13 @@ namespace Takeoff.Reports {
             public DataColumn ThicknessColumn => this.columnThickness;
             public DataColumn DisplayThicknessColumn => this.columnDisplayThickness;
             public DataColumn SerialNumberColumn => this.columnSerialNumber;
+            /// <summary>The columns under the names the topsoil quantities give them: the existing layer (the surface's
+            /// name), the planar and projected areas, the scope (the area of interest) and the thickness shown.</summary>
+            public DataColumn ExistingLayerColumn => this.columnName;
+            public DataColumn AreaPlanarColumn => this.columnPlanimetricArea;
+            public DataColumn AreaProjectedColumn => this.columnSurfaceArea;
+            public DataColumn ScopeColumn => this.columnAOI;
+            public DataColumn ThicknessDisplayDetailsColumn => this.columnDisplayThickness;
             [System.ComponentModel.Browsable(false)]
             public int Count => this.Rows.Count;
             public TopsoilReplacementRow this[int index] => (TopsoilReplacementRow)this.Rows[index];
@@ -5454,6 +5465,7 @@ namespace Takeoff.Reports {
             private DataColumn columnPrice;
             private DataColumn columnAreaType;
             private DataColumn columnUserCategory;
+            private DataColumn columnSupCFactor;
             private DataColumn columnLayerCategory;
             private DataColumn columnLayerIndex;
             private DataColumn columnDisplayArea;
@@ -5497,6 +5509,7 @@ namespace Takeoff.Reports {
             public DataColumn PriceColumn => this.columnPrice;
             public DataColumn AreaTypeColumn => this.columnAreaType;
             public DataColumn UserCategoryColumn => this.columnUserCategory;
+            public DataColumn SupCFactorColumn => this.columnSupCFactor;
             public DataColumn LayerCategoryColumn => this.columnLayerCategory;
             public DataColumn LayerIndexColumn => this.columnLayerIndex;
             public DataColumn DisplayAreaColumn => this.columnDisplayArea;
@@ -5529,6 +5542,7 @@ namespace Takeoff.Reports {
                 this.columnPrice = base.Columns["Price"];
                 this.columnAreaType = base.Columns["AreaType"];
                 this.columnUserCategory = base.Columns["UserCategory"];
+                this.columnSupCFactor = base.Columns["SupCFactor"];
                 this.columnLayerCategory = base.Columns["LayerCategory"];
                 this.columnLayerIndex = base.Columns["LayerIndex"];
                 this.columnDisplayArea = base.Columns["DisplayArea"];
@@ -5557,6 +5571,8 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnAreaType);
                 this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnSupCFactor);
                 this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
                 this.columnLayerIndex = new DataColumn("LayerIndex", typeof(int), null, MappingType.Element);
@@ -5672,6 +5688,17 @@ namespace Takeoff.Reports {
                     }
                 }
                 set { this[this.tableTotalDesignAreaQuantities.AreaTypeColumn] = value; }
+            }
+            public string SupCFactor {
+                get {
+                    try {
+                        return (string)this[this.tableTotalDesignAreaQuantities.SupCFactorColumn];
+                    }
+                    catch (InvalidCastException e) {
+                        throw new StrongTypingException("The value for column 'SupCFactor' in table 'TotalDesignAreaQuantities' is DBNull.", e);
+                    }
+                }
+                set { this[this.tableTotalDesignAreaQuantities.SupCFactorColumn] = value; }
             }
             public string UserCategory {
                 get {
@@ -5891,7 +5918,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnImprovement);
                 this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
@@ -5956,10 +5983,10 @@ namespace Takeoff.Reports {
                 }
                 set { this[this.tableTotalDesignCountQuantities.LayerCategoryColumn] = value; }
             }
-            public string UnitPrice {
+            public double UnitPrice {
                 get {
                     try {
-                        return (string)this[this.tableTotalDesignCountQuantities.UnitPriceColumn];
+                        return (double)this[this.tableTotalDesignCountQuantities.UnitPriceColumn];
                     }
                     catch (InvalidCastException e) {
                         throw new StrongTypingException("The value for column 'UnitPrice' in table 'TotalDesignCountQuantities' is DBNull.", e);

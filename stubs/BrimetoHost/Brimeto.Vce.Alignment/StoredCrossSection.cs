@@ -25,7 +25,12 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>Orders the nodes by offset, left to right.</summary>
         public void Sort() => nodes.Sort((a, b) => a.X.CompareTo(b.X));
-        public CrossSectionNode this[int index] => nodes[index];
+        /// <summary>A node; setting the one just past the last adds it.</summary>
+        public CrossSectionNode this[int index]
+        {
+            get => nodes[index];
+            set { if (index == nodes.Count) nodes.Add(value); else nodes[index] = value; }
+        }
         public void InsertNode(CrossSectionNode node, int index) => nodes.Insert(index, node);
         public void RemoveNode(int index) => nodes.RemoveAt(index);
 
@@ -35,6 +40,25 @@ namespace Brimeto.Vce.Alignment
             public double X { get; set; }
             public double Y { get; set; }
             public string Name { get; set; } = string.Empty;
+
+            /// <summary>Whether the node is left out of the drawn section.</summary>
+            public bool Hidden { get; set; }
         }
+
+        /// <summary>Where the section's elevations come from.</summary>
+        public enum TypeOfElevation
+        {
+            UseDesignTin,
+            Absolute,
+            /// <summary>The elevations are the section line's own.</summary>
+            FromPolySeg,
+        }
+
+        public TypeOfElevation ElevationType { get; set; }
+
+        public System.Drawing.Color Color { get; set; }
+
+        /// <summary>Whether the section is labelled in plan view.</summary>
+        public bool LabelInPlanview { get; set; }
     }
 }

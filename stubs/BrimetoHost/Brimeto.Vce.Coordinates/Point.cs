@@ -84,5 +84,14 @@ namespace Brimeto.Vce.Coordinates
                     return null;
             }
         }
-}
+
+        /// <summary>The serial number of the point's layer.</summary>
+        public uint Layer { get; set; } = unchecked((uint)Brimeto.Vce.Core.Components.InvariantComponentIds.DefaultLayer);
+
+        /// <summary>Where the point is drawn: its position.</summary>
+        public Point3D AnchorPoint => Position;
+
+        /// <summary>The point a tie point was measured to check (0 when none).</summary>
+        public uint ValidationProStreamTiePointOriginalPointID { get; set; }
+    }
 }

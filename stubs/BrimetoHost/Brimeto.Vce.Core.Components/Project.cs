@@ -80,12 +80,26 @@ namespace Brimeto.Vce.Core.Components
                 var root = containers[MandatoryContainers.Root];
                 c = container == MandatoryContainers.WorldView ? (EntityContainerBase)root.Add<WorldView>()
                     : container == MandatoryContainers.ProjectVariables ? root.Add<ProjectVariableCollection>()
-                    : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>() : root.Add<ProjectContainer>();
+                    : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>()
+                    : container == MandatoryContainers.Layers ? (EntityContainerBase)root.Add<LayerCollection>()
+                    : container == MandatoryContainers.LineStyles ? (EntityContainerBase)root.Add<LineStyleCollection>() : root.Add<ProjectContainer>();
                 containers[container] = c;
+                if (container != MandatoryContainers.WorldView && (uint)container < 100 && concordance.Lookup((uint)container) == null)
+                    concordance.RegisterAs((uint)container, c);
             }
             return c;
         }
 
         public bool Contains(uint serialNumber) => concordance.Lookup(serialNumber) != null;
+
+        /// <summary>The project's name as shown: its file's name without folder and extension, else its name.</summary>
+        public string ProjectNiceName => string.IsNullOrEmpty(FileName) ? Name : System.IO.Path.GetFileNameWithoutExtension(FileName);
+
+        /// <summary>The project's three comment lines (as its properties show them).</summary>
+        public string Comment1 { get; set; }
+        public string Comment2 { get; set; }
+        public string Comment3 { get; set; }
+        /// <summary>The stand-in opens no text-format projects.</summary>
+        public bool IsOBDAVIOTextProject { get; set; }
     }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>The container of what the views show.</summary>
-    public partial class WorldView : EntityContainerBase, Brimeto.Vce.Interfaces.Client.IWorldView
+    public partial class WorldView : ComponentMemberContainer, Brimeto.Vce.Interfaces.Client.IWorldView
     {
         public WorldView(uint serialNumber) : base(serialNumber) { }
         public LineMarkingSettings LineMarkingSettings { get; } = new LineMarkingSettings();
@@ -15,9 +15,9 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>How many callers have paused the graphics cache; it rebuilds when the last one resumes.</summary>
         public int GraphicsCachePauseCount { get; private set; }
 
-        public void PauseGraphicsCache(bool pause)
+        public void PauseGraphicsCache(bool isPaused)
         {
-            GraphicsCachePauseCount = pause ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
+            GraphicsCachePauseCount = isPaused ? GraphicsCachePauseCount + 1 : Math.Max(0, GraphicsCachePauseCount - 1);
         }
 
         /// <summary>Whether views draw every line solid, whatever its line style.</summary>

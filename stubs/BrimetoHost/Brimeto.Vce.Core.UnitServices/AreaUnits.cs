@@ -39,5 +39,47 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>Reads an area typed in the display unit, in square meters.</summary>
         public double Parse(string text) => Brimeto.Vce.Units.UnitText.ParseNumber(text) * SquareMetersPer(DisplayType);
+
+        /// <summary>How areas are written by default.</summary>
+        public Brimeto.Vce.Units.AreaFormatProperties Properties { get; } = new Brimeto.Vce.Units.AreaFormatProperties();
+
+        /// <summary>Writes a value held in one unit out in another (the display unit for Display), with or without its suffix.</summary>
+        public string Format(AreaType valueUnit, double value, Brimeto.Vce.Units.AreaFormatProperties properties, AreaType outUnit)
+        {
+            var p = properties ?? Properties;
+            var text = Brimeto.Vce.Units.UnitText.Fixed(Convert(value, valueUnit, outUnit), p, Decimals);
+            AreaType unit = Resolve(outUnit);
+            return p.AddSuffix ? text + (unit == AreaType.Foot || unit == AreaType.USFoot ? " ft²" : unit == AreaType.Yard ? " yd²" : unit == AreaType.Acre ? " ac" : unit == AreaType.Hectare ? " ha" : " m²") : text;
+        }
+
+        private System.Collections.Generic.Dictionary<AreaType, Brimeto.Vce.Units.AreaUnit> units;
+
+        /// <summary>The area units, by type (the display unit for Display).</summary>
+        public System.Collections.Generic.IReadOnlyDictionary<AreaType, Brimeto.Vce.Units.AreaUnit> Units =>
+            units ?? (units = Enum.GetValues(typeof(AreaType)).Cast<AreaType>().Distinct().ToDictionary(t => t, t => new Brimeto.Vce.Units.AreaUnit(t == AreaType.Display ? DisplayType : t)));
+
+        /// <summary>The unit of the given type.</summary>
+        public Brimeto.Vce.Units.AreaUnit Find(AreaType type) => Units[type];
+
+        /// <summary>Converts a value held in one unit into another (the unit first).</summary>
+        public double Convert(AreaType from, double value, AreaType to) => Convert(value, from, to);
+
+        /// <summary>Reads an area typed in the default unit (or with a unit's suffix) and gives it in the result unit.</summary>
+        public double Parse(string text, AreaType defaultUnit, AreaType resultUnit, out AreaType foundUnit, Brimeto.Vce.Units.NumericParseProperties properties)
+        {
+            double v = Brimeto.Vce.Units.UnitText.ParseNumber(text);
+            string t = (text ?? string.Empty).Trim();
+            foundUnit = defaultUnit;
+            foreach (var unit in Units.Values)
+                for (int i = 0; i < 2; i++)
+                    if (t.EndsWith(unit.GetSuffix(i), StringComparison.OrdinalIgnoreCase)) foundUnit = unit.Type;
+            return Convert(v, foundUnit, resultUnit);
+        }
+
+        /// <summary>The decimals areas are written with (one setting for every unit).</summary>
+        public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, AreaType type) => Decimals;
+
+        /// <summary>The unit land areas are shown in beside the display unit.</summary>
+        public AreaType AlternateDisplayType { get; set; } = AreaType.Hectare;
     }
 }

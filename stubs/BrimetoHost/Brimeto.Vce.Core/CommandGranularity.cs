@@ -24,5 +24,10 @@ namespace Brimeto.Vce.Core
         TaskLevel,
         GlobalGranularity,
         UserTransaction,
+        Major,
+        Minor,
+        Method,
+        AddinOrSystem,
+        Client,
     }
 }

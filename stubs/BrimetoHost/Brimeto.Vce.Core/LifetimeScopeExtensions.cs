@@ -6,5 +6,12 @@ namespace Brimeto.Vce.Core
         /// <summary>The service of that type the scope holds, or null.</summary>
         public static T ResolveService<T>(this IManageLifetimeScope scope) where T : class
             => scope?.ServiceProvider?.GetService(typeof(T)) as T;
+
+        /// <summary>The service of the type asked for, when the scope holds one.</summary>
+        public static bool TryResolveService<T>(this IManageLifetimeScope scope, out T service) where T : class
+        {
+            service = scope?.ServiceProvider?.GetService(typeof(T)) as T;
+            return service != null;
+        }
     }
 }

@@ -112,5 +112,7 @@ namespace Brimeto.Vce.Core
             snapInAssemblies.Clear();
             NotInitialized = true;
         }
+
+        public ILicenseServer LicenseService => license;
 }
 }

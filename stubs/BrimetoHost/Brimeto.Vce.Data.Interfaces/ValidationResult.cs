@@ -20,6 +20,7 @@ namespace Brimeto.Vce.Data.Interfaces
         WarningOkCancelFail,
         Yes,
         Error,
-        Ok
+        Ok,
+        Warning
     }
 }

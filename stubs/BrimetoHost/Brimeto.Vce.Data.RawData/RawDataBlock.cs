@@ -22,5 +22,20 @@ namespace Brimeto.Vce.Data.RawData
         public void Process() => Processed = true;
         /// <summary>The members made from this file (point cloud containers, ...).</summary>
         public RelatedObjectList RelatedObjects { get; } = new RelatedObjectList();
+
+        /// <summary>Adds a coordinate record of that point name to the block (its type is given by GUID: a coordinate record).</summary>
+        public RDPoint CreateRawDataCoordinate(string name, System.Guid type)
+        {
+            var record = Add<RDCoordinate>();
+            record.PointID = name;
+            Members.Add(record.SerialNumber);
+            return record;
+        }
+
+        /// <summary>The name of the job the block was imported from.</summary>
+        public string JobName { get; set; } = string.Empty;
+
+        /// <summary>The block's raw data records.</summary>
+        public IEnumerable<object> RawData => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(Members, m => (object)Concordance?.Lookup(m)), o => o != null));
     }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.ForeignCad
 {
-    public class BlockReference : ViewableEntity, IPolyseg
+    public class BlockReference : LinearEntity, IPolyseg
     {
         public BlockReference(uint serialNumber)
             : base(serialNumber)
@@ -28,5 +28,14 @@ namespace Brimeto.Vce.ForeignCad
         public PolySeg ComputePolySeg(ICoordinateSystemDefinition csd) => FirstLine?.ComputePolySeg(csd);
 
         public PolySeg ComputeVerticalPolySeg() => FirstLine?.ComputeVerticalPolySeg();
+
+        /// <summary>Where the block is inserted.</summary>
+        public Brimeto.Vce.Geometry.Point3D Position { get; set; }
+
+        /// <summary>Where the block is inserted (its position).</summary>
+        public Brimeto.Vce.Geometry.Point3D InsertionPoint { get => Position; set => Position = value; }
+
+        /// <summary>The serial numbers of the insert's attributes.</summary>
+        public List<uint> AttributeList { get; } = new List<uint>();
     }
 }

@@ -23,6 +23,20 @@ namespace Brimeto.Vce.Gem
         {
             /// <summary>How the two surfaces are met (straight down by default).</summary>
             public SurfaceIntersectMethod intersectMethod;
+            public Method method;
+            public Summary summary;
+            /// <summary>The step, index and datum of a stepped (Z) computation.</summary>
+            public double zIncrement;
+            public double zIndex;
+            public double zDatum;
+            /// <summary>The boundary to compute inside (null: the regions given).</summary>
+            public Brimeto.Vce.Geometry.PolySeg.PolySeg boundary;
+            /// <summary>Added to the second surface's heights.</summary>
+            public double verticalAdjustment;
+            /// <summary>Compute on the surfaces as they are (no working copy).</summary>
+            public bool computeNoCopy;
+            /// <summary>Triangles of a smaller plan area than this are not counted.</summary>
+            public double zAreaTol;
         }
 
         /// <summary>The results of one computation.</summary>
@@ -35,6 +49,12 @@ namespace Brimeto.Vce.Gem
             /// <summary>Cut and fill volumes, one for each summary level.</summary>
             public double[] volumesCut = new double[0];
             public double[] volumesFill = new double[0];
+
+            /// <summary>The total cut and fill volumes (the first summary level) and the cut and fill plan areas.</summary>
+            public double CutVolume { get => volumesCut.Length > 0 ? volumesCut[0] : 0.0; set => volumesCut = new[] { value }; }
+            public double FillVolume { get => volumesFill.Length > 0 ? volumesFill[0] : 0.0; set => volumesFill = new[] { value }; }
+            public double CutArea { get => areaCut; set => areaCut = value; }
+            public double FillArea { get => areaFill; set => areaFill = value; }
         }
     }
 }

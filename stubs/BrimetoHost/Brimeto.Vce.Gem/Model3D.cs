@@ -8,7 +8,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.Gem
 {
     /// <summary>A surface model (triangulated terrain).</summary>
-    public class Model3D : EntityBase
+    public partial class Model3D : EntityBase
     {
         public Model3D(uint serialNumber) : base(serialNumber) { }
 
@@ -85,5 +85,42 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>How the surface is drawn.</summary>
         public Brimeto.Vce.Graphics.DisplayMode Mode { get; set; } = Brimeto.Vce.Graphics.DisplayMode.Shaded;
+
+        /// <summary>The surface's classification and the takeoff category it serves.</summary>
+        public SurfaceClassification Classification { get; set; }
+        public LayerSurfaceCategory SurfaceLayerCategory { get; set; }
+
+        /// <summary>The name itself when no other surface of the view has it, else the name followed by the first free number.</summary>
+        public static string GetUniqueName(string name, IModel3D surface, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement view)
+        {
+            var taken = new System.Collections.Generic.HashSet<string>();
+            if (view != null)
+                foreach (var member in view)
+                    if (member is Model3D other && !ReferenceEquals(other, surface) && other.Name != null)
+                        taken.Add(other.Name);
+            if (!taken.Contains(name))
+                return name;
+            int n = 2;
+            while (taken.Contains(name + " " + n))
+                n++;
+            return name + " " + n;
+        }
+        /// <summary>The corners of the box round the surface's vertices (undefined when it has none).</summary>
+        public void GetLimits(out Point3D minimum, out Point3D maximum)
+        {
+            if (Vertices.Count == 0)
+            {
+                minimum = maximum = Point3D.Undefined;
+                return;
+            }
+            minimum = new Point3D(Vertices.Min(v => v.X), Vertices.Min(v => v.Y), Vertices.Min(v => v.Z));
+            maximum = new Point3D(Vertices.Max(v => v.X), Vertices.Max(v => v.Y), Vertices.Max(v => v.Z));
+        }
+
+        /// <summary>Whether the surface has triangles.</summary>
+        public bool IsConstructed => Triangles.Count > 0;
+
+        /// <summary>How many triangles carry a material: every triangle of the stand-in's surfaces does.</summary>
+        public uint NumberOfTrianglesWithMaterial => (uint)Triangles.Count;
     }
 }

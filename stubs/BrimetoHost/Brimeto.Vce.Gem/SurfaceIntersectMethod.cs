@@ -4,6 +4,8 @@ namespace Brimeto.Vce.Gem
     public enum SurfaceIntersectMethod
     {
         Vertical,
-        Perpendicular
+        Perpendicular,
+        /// <summary>The second surface taken straight down onto the first (the takeoff's name for it).</summary>
+        SIMPLE_BASE_SURFACE = Vertical,
     }
 }

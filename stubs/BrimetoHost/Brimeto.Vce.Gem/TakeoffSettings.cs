@@ -11,6 +11,19 @@ namespace Brimeto.Vce.Gem
         /// <summary>A warning the takeoff found at a place (an area it could not compute, for example).</summary>
         public class TakeoffFlags
         {
+            public TakeoffFlags()
+            {
+            }
+
+            /// <summary>A warning at a point, about an area of the given size.</summary>
+            public TakeoffFlags(Brimeto.Vce.Geometry.Point3D point, double area)
+            {
+                Point = point;
+                Area = area;
+            }
+
+            public Brimeto.Vce.Geometry.Point3D Point { get; set; }
+            public double Area { get; set; }
         }
 
         /// <summary>One strata surface of the takeoff and its material.</summary>
@@ -52,10 +65,37 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The selections the takeoff strips topsoil in, replaces it in and over-excavates in (null: none);
         /// the serial numbers are theirs (0: none).</summary>
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilRemovalObjects { get; set; }
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn TopsoilReplacementObjects { get; set; }
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn OverExcavationObjects { get; set; }
-        public uint TopsoilRemovalObjectsSerial => TopsoilRemovalObjects?.SerialNumber ?? 0;
-        public uint TopsoilReplacementObjectsSerial => TopsoilReplacementObjects?.SerialNumber ?? 0;
+        public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities TopsoilRemovalObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities TopsoilReplacementObjects { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities OverExcavationObjects { get; set; }
+        public uint TopsoilRemovalObjectsSerial => (TopsoilRemovalObjects as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber ?? 0;
+        public uint TopsoilReplacementObjectsSerial => (TopsoilReplacementObjects as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber ?? 0;
+
+        /// <summary>The project's site improvement materials, a container added under the root the first time.</summary>
+        public static SiteImprovementMaterialCollection ProvideSiteImprovementMaterialCollection(IProject project)
+        {
+            var root = project.GetMemberContainer(MandatoryContainers.Root);
+            return root.OfType<SiteImprovementMaterialCollection>().FirstOrDefault() ?? root.Add<SiteImprovementMaterialCollection>();
+        }
+
+        /// <summary>The surface the settings name for a category (existing or design; 0 for the others).</summary>
+        public static uint GetSurface(TakeoffSettings settings, LayerSurfaceCategory category)
+        {
+            switch (category)
+            {
+                case LayerSurfaceCategory.Existing: return settings.ExistingSurface;
+                case LayerSurfaceCategory.Design: return settings.DesignSurface;
+                default: return 0;
+            }
+        }
+
+        /// <summary>The selection of the takeoff's areas of interest (null: none).</summary>
+        public Brimeto.Vce.Core.Components.UserSelection AOI_Collections { get; set; }
+
+        /// <summary>The serial number of the earthen material stripped topsoil is taken as (0: none).</summary>
+        public uint TopsoilRemovalMaterial { get; set; }
+
+        /// <summary>The material library file the takeoff's materials and layer maps are kept in ("" when none is set).</summary>
+        public string MaterialLibraryPath { get; set; } = string.Empty;
     }
 }

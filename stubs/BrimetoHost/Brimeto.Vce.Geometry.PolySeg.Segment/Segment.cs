@@ -108,5 +108,15 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             point = Brimeto.Vce.Geometry.Point3D.Lerp(StartPoint, EndPoint, unitParameter);
             return true;
         }
+
+        /// <summary>The segment's length in space.</summary>
+        public double Length3D
+        {
+            get
+            {
+                var a = StartPoint; var b = EndPoint;
+                return System.Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y) + (b.Z - a.Z) * (b.Z - a.Z));
+            }
+        }
 }
 }

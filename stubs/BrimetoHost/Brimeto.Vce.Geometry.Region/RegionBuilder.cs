@@ -30,7 +30,7 @@ namespace Brimeto.Vce.Geometry.Region
                 var first = r.Outline.ToPoint3DArray()[0];
                 var parent = placed.Where(p => p.Contains(first)).OrderBy(p => p.Area).FirstOrDefault();
                 if (parent == null) roots.Add(r);
-                else { r.NestingLevel = parent.NestingLevel + 1; parent.Children.Add(r); }
+                else { r.NestingLevel = parent.NestingLevel + 1; r.Parent = parent; parent.Children.Add(r); }
                 placed.Add(r);
             }
         }
@@ -43,5 +43,17 @@ namespace Brimeto.Vce.Geometry.Region
         public double PolysegExtensionDistance { get; set; }
         public double LinearErrorTolerance { get; set; }
         public bool SaveFreeEnds { get; set; }
+
+        public RegionBuilder()
+        {
+        }
+
+        /// <summary>A builder that keeps (true) or drops (false) the lines' heights; this builder works in plan either way.</summary>
+        public RegionBuilder(bool keepElevations)
+        {
+            KeepElevations = keepElevations;
+        }
+
+        public bool KeepElevations { get; }
     }
 }

@@ -50,5 +50,31 @@ namespace Brimeto.Vce.Geometry
         }
 
         public static Side SideOfPoint(ref Point3D a, ref Point3D b, ref Point3D point) => SideOfPoint(a, b, point);
-}
+
+        /// <summary>The point the distance away from a point along a plane angle (counter-clockwise from the X axis, radians); the height is kept.</summary>
+        public static void Traverse(Point3D from, double angle, double distance, out Point3D to)
+        {
+            to = new Point3D(from.X + distance * Math.Cos(angle), from.Y + distance * Math.Sin(angle), from.Z);
+        }
+
+        /// <summary>The squared distance of the point from the line through a and b, and the side of that line it lies on (Left: counter-clockwise); within tolerance it is on the line.</summary>
+        public static void Distance2ToPoint(ref Point3D a, ref Point3D b, ref Point3D point, out double distance2, out Side side, double tolerance)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y;
+            double len = Math.Sqrt(dx * dx + dy * dy);
+            double cross = len == 0.0 ? 0.0 : (dx * (point.Y - a.Y) - dy * (point.X - a.X)) / len;
+            distance2 = cross * cross;
+            side = Math.Abs(cross) <= tolerance ? Side.OnTop : (cross > 0 ? Side.Left : Side.Right);
+        }
+
+        /// <summary>The squared plan distance between two points.</summary>
+        public static double Length2(ref Point3D a, ref Point3D b) => (b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y);
+
+        /// <summary>The plan direction from a to b, as a unit vector (zero when they coincide in plan).</summary>
+        public static void Inverse(ref Point3D a, ref Point3D b, out Vector3D direction)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y, length = Math.Sqrt(dx * dx + dy * dy);
+            direction = length == 0.0 ? new Vector3D(0.0, 0.0) : new Vector3D(dx / length, dy / length);
+        }
+    }
 }

@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Interfaces.Client
         public List<Brimeto.Vce.Geometry.Point3D> Points { get; } = new List<Brimeto.Vce.Geometry.Point3D>();
 
         internal void AddPoint(Brimeto.Vce.Geometry.Point3D point) { Points.Add(point); Add(new Intersection(point)); }
+
+        /// <summary>How many crossings were found.</summary>
+        public int Count => Points.Count;
     }
 }

@@ -47,6 +47,19 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>What the views are set up with (the project's points among them): the world view.</summary>
         ViewSetup = WorldView,
         SelectionSets = SelectionSetContainer,
-        ModelSpace = WorldView
+        ModelSpace = WorldView,
+        /// <summary>Singular names of the layer and line style containers, and the viewable members (the world view).</summary>
+        Layer = Layers,
+        LineStyle = LineStyles,
+        Viewable = WorldView,
+        /// <summary>The user selections live with the selection sets; the takeoff's site improvements have a container of their own.</summary>
+        UserSelection = SelectionSetContainer,
+        SiteImprovements = 18,
+        MandatoryContainersWorldview = WorldView,
+        ALIGNMENTCONTAINERBASE = Alignments,
+        PlanView = WorldView,
+        /// <summary>Polygons and other general members live in the world view.</summary>
+        Polygons = WorldView,
+        General = WorldView
     }
 }

@@ -15,5 +15,11 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
             Progress = percent;
             return Cancelled;
         }
+
+        /// <summary>The bar as a progress target (it takes a percentage).</summary>
+        public static System.Action<int> ProgressBar => percent => SetProgress(percent);
+
+        /// <summary>The line under the title saying what is being done.</summary>
+        public static string Description { get; set; } = string.Empty;
     }
 }

@@ -12,5 +12,9 @@ namespace Brimeto.Vce.Interfaces.Report
         RDLC = 4,
         Docx = 5,
         XML = 6,
+        HTML = 7,
+        /// <summary>The names the RDLC format also goes by.</summary>
+        Rdlc = RDLC,
+        RFT_RDLC = RDLC,
     }
 }

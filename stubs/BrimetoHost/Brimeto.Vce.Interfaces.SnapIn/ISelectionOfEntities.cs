@@ -2,9 +2,15 @@
 namespace Brimeto.Vce.Interfaces.SnapIn
 {
     /// <summary>A selection of project entities.</summary>
-    public interface ISelectionOfEntities
+    public interface ISelectionOfEntities : System.Collections.Generic.IEnumerable<ISnapIn>
     {
         /// <summary>Empties the selection.</summary>
         void Clear();
+
+        /// <summary>Selects the entity of that serial number.</summary>
+        void Add(uint serialNumber);
+
+        /// <summary>Leaves the entity of that serial number out of the selection.</summary>
+        void Remove(uint serialNumber);
     }
 }

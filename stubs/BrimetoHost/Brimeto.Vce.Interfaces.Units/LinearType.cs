@@ -49,7 +49,9 @@ namespace Brimeto.Vce.Interfaces.Units
         decimalInches = Inch,
         decimalMeters = Meter,
         millimeters = Millimeter,
+        USSurvey = USFoot,
         Pixel = 200,
         DefaultDisplay = Display,
+        Surface = 201,
     }
 }

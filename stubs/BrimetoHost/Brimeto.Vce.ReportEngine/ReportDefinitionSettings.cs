@@ -26,5 +26,37 @@ namespace Brimeto.Vce.ReportEngine
         public Guid ReportGuid { get; set; }
         public bool IsCustomerReport { get; set; }
         public string ActiveLayoutFile { get; set; }
+
+        /// <summary>Sets the layout file and makes its format the active one.</summary>
+        public void SetActiveLayoutFile(ReportFormat format, string file)
+        {
+            ActiveLayoutFile = file;
+            ActiveLayoutFormat = format;
+        }
+
+        public string XmlLayoutDefinitionFile { get; set; }
+        public string XmlFormatterFile { get; set; }
+        public ReportDefinitionSettings() { }
+
+        /// <summary>A copy of another definition's report, name, layout and (for stored settings) values.</summary>
+        protected ReportDefinitionSettings(IReportDefinition other)
+        {
+            if (other == null) return;
+            Name = other.Name;
+            ReportGuid = other.ReportGuid;
+            IsCustomerReport = other.IsCustomerReport;
+            ActiveLayoutFile = other.ActiveLayoutFile;
+            ActiveLayoutFormat = other.ActiveLayoutFormat;
+            if (other is ReportDefinitionSettings settings)
+                foreach (var value in settings.values) values[value.Key] = value.Value;
+        }
+
+        /// <summary>The format the report is rendered in.</summary>
+        public ReportFormat ActiveLayoutFormat { get; set; }
+
+        public bool PlaceOnMenu { get; set; }
+
+        /// <summary>The key qualified by the report's id: "{id}:{key}".</summary>
+        public string FindQualifyKey(string key) => ReportGuid.ToString("B") + ":" + key;
     }
 }

@@ -1,0 +1,20 @@
+-- Work database template of a project (Template/EVNETO_work.sqlite3, copied as EVNETO_<project>.sqlite3;
+-- also Template/EVNETO_temp.sqlite3). Tables and columns from Common/EVNETOApp/ProjectDBDef.cs.
+CREATE TABLE CONF_ProjectTree (NodeId INTEGER PRIMARY KEY AUTOINCREMENT, NodeName TEXT NOT NULL, Kind INTEGER NOT NULL, OrderNo INTEGER NOT NULL DEFAULT 0, ParentNodeId INTEGER NOT NULL DEFAULT 0, Description TEXT, JogaiFlg BOOLEAN NOT NULL DEFAULT 0);
+CREATE TABLE CONF_StylePage (NodeId INTEGER NOT NULL, KindId INTEGER, SavePath TEXT, Scale1 REAL, Scale2 REAL, PageNo INTEGER, LocationNo TEXT, ZuwakuPath TEXT, PRIMARY KEY (NodeId));
+CREATE TABLE CONF_StyleType (NodeId INTEGER NOT NULL, NumberOrder INTEGER, LocTE TEXT, LocTI TEXT, LocCE TEXT, LocCI TEXT, LocSpan REAL, PRIMARY KEY (NodeId));
+CREATE TABLE DWG_PageSymbol (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, Tag TEXT, LocationNo TEXT, Maker TEXT, CatalogNo TEXT, SymbolGroupType INTEGER, IsParent INTEGER, IsTerminal INTEGER, Contact TEXT, X REAL, Y REAL, Attributes TEXT, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_WireElement (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, LinkIndex INTEGER NOT NULL, SignalCode TEXT, WireNo TEXT, WireNoHandle TEXT, WireNoPageNodeId INTEGER, FromX REAL, FromY REAL, FromHandle TEXT, FromTerminalNo TEXT, ToX REAL, ToY REAL, ToHandle TEXT, ToTerminalNo TEXT, PRIMARY KEY (Handle, PageNodeId, LinkIndex));
+CREATE TABLE DWG_SenbanSymbol (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, WireNo TEXT, Prefix TEXT, Number INTEGER, Suffix TEXT, Base INTEGER, Digit INTEGER, WireName TEXT, Color TEXT, Kind TEXT, Width TEXT, Desc TEXT, Kakutei INTEGER, WireNumberType INTEGER, Format TEXT, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_Separator (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, BasePointX REAL, BasePointY REAL, SecondPointX REAL, SecondPointY REAL, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE CONF_Version (FormatVersion TEXT, ReleaseVersion TEXT);
+CREATE TABLE CONF_Attribute (NodeId INTEGER NOT NULL, InfoID INTEGER, Info_1 TEXT, Info_2 TEXT, Info_3 TEXT, Info_4 TEXT, Info_5 TEXT, Info_6 TEXT, Info_7 TEXT, Info_8 TEXT, Info_9 TEXT, Info_10 TEXT, Info_11 TEXT, Info_12 TEXT, Info_13 TEXT, Info_14 TEXT, Info_15 TEXT, Info_16 TEXT, Info_17 TEXT, Info_18 TEXT, Info_19 TEXT, Info_20 TEXT, Info_21 TEXT, Info_22 TEXT, Info_23 TEXT, Info_24 TEXT, Info_25 TEXT, Info_26 TEXT, Info_27 TEXT, Info_28 TEXT, Info_29 TEXT, Info_30 TEXT, Info_31 TEXT, Info_32 TEXT, Info_33 TEXT, Info_34 TEXT, Info_35 TEXT, Info_36 TEXT, Info_37 TEXT, Info_38 TEXT, Info_39 TEXT, Info_40 TEXT, Info_41 TEXT, Info_42 TEXT, Info_43 TEXT, Info_44 TEXT, Info_45 TEXT, Info_46 TEXT, Info_47 TEXT, Info_48 TEXT, Info_49 TEXT, Info_50 TEXT, PRIMARY KEY (NodeId));
+CREATE TABLE CONF_StyleSenban (NodeId INTEGER NOT NULL, Prefix TEXT, StartNumber INTEGER, Suffix TEXT, Countup INTEGER, Rotate INTEGER, Positional INTEGER, Deployment INTEGER, AngleV INTEGER, Offset REAL, Digits INTEGER, Radian double NOT NULL DEFAULT 0, TextHeight double NOT NULL DEFAULT 0, Format TEXT, PRIMARY KEY (NodeId));
+CREATE TABLE CONF_StyleContactTable (NodeId INTEGER NOT NULL, TemplatePath TEXT, DefaultFile TEXT, SpaceX REAL, SpaceY REAL, PRIMARY KEY (NodeId));
+CREATE TABLE IF NOT EXISTS CONF_StyleSymbol ( NodeId INTEGER NOT NULL, Topped INTEGER NOT NULL, XrefFormat TEXT, PRIMARY KEY (NodeId));
+CREATE TABLE CONF_Common (Key TEXT NOT NULL, Value TEXT, PRIMARY KEY (Key));
+INSERT INTO CONF_Version (FormatVersion, ReleaseVersion) VALUES ('2015071701', '0');
+INSERT INTO CONF_Common (Key, Value) VALUES ('Standard', 'JIS');
+CREATE TABLE DWG_Location (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, LocationNo TEXT, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_WatariSymbol (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, SignalCode TEXT, IsDeparture INTEGER, Description TEXT, X REAL, Y REAL, PRIMARY KEY (Handle, PageNodeId));
+CREATE TABLE DWG_ZuwakuAddress (PageNodeId INTEGER NOT NULL, AddressCol TEXT, AddressRow TEXT, PointMinX REAL, PointMinY REAL, PointMaxX REAL, PointMaxY REAL);

@@ -1,0 +1,19 @@
+// Stand-in for the host application's station equation table: the station is the distance, until an equation restarts the count.
+namespace Brimeto.Vce.Alignment
+{
+    public class StationEquationTable : IStationEquationTable
+    {
+        private readonly System.Collections.Generic.List<Brimeto.Vce.Alignment.Parameters.StationEquation> equations = new System.Collections.Generic.List<Brimeto.Vce.Alignment.Parameters.StationEquation>();
+
+        public AlignmentStation DistanceToStation(double distance)
+        {
+            Brimeto.Vce.Alignment.Parameters.StationEquation last = null;
+            foreach (var equation in equations)
+                if (equation.Distance <= distance && (last == null || equation.Distance >= last.Distance))
+                    last = equation;
+            return new AlignmentStation(last == null ? distance : last.StationAhead + (distance - last.Distance), distance);
+        }
+
+        public void AppendStationEquation(Brimeto.Vce.Alignment.Parameters.StationEquation equation) => equations.Add(equation);
+    }
+}
