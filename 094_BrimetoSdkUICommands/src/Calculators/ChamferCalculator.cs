@@ -18,6 +18,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 
 	using CadLine = Brimeto.Vce.ForeignCad.Line;
 	using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
+	using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 	using Linestring = Brimeto.Vce.Alignment.Linestring.Linestring;
 
 	public static class ChamferCalculator
@@ -861,19 +862,19 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 		public static bool Validate(IProject project, Action<FilletChamferCommonCalculator.ValidationArgs> errorAction,
 			ChamferLineData chamferLineData, bool validateWithEntity = true)
 		{
-			if (FilletChamferCommonCalculator.ValidateEntity(project, chamferLineData.Entity1, chamferLineData.PickedPoint1,
+			if (!FilletChamferCommonCalculator.ValidateEntity(project, chamferLineData.Entity1, chamferLineData.PickedPoint1,
 				FilletChamferCommonCalculator.CauseOfError.Entity1, errorAction, false, chamferLineData.ProcessEntireLine))
 			{
 				return true;
 			}
 
-			if (FilletChamferCommonCalculator.ValidateEntity(project, chamferLineData.Entity2, chamferLineData.PickedPoint2,
+			if (!FilletChamferCommonCalculator.ValidateEntity(project, chamferLineData.Entity2, chamferLineData.PickedPoint2,
 				FilletChamferCommonCalculator.CauseOfError.Entity2, errorAction, false, chamferLineData.ProcessEntireLine))
 			{
 				return true;
 			}
 
-			if (FilletChamferCommonCalculator.ValidateEntities(errorAction, chamferLineData.Entity1, chamferLineData.Entity2,
+			if (!FilletChamferCommonCalculator.ValidateEntities(errorAction, chamferLineData.Entity1, chamferLineData.Entity2,
 				chamferLineData.PickedPoint1, chamferLineData.PickedPoint2, chamferLineData.ProcessEntireLine))
 			{
 				return true;
@@ -1629,7 +1630,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 			else
 			{
 				Vector3D normal = (pt1 - lineSeg.BeginPoint).GetOrthogonalVector();
-				pt = new Point3D(pt1.X + normal.f, pt1.Y + normal.g, pt1.Z + normal.h);
+				pt = new Point3D(pt1.X + normal.X, pt1.Y + normal.Y, pt1.Z + normal.Z);
 			}
 
 			return Line2D.SideOfPoint(ref pt1, ref pt, ref pt2);

@@ -14,6 +14,8 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 	using Brimeto.Vce.Interfaces.Core;
 	using Brimeto.Vce.Interfaces.Geometry;
 	using Brimeto.Vce.Interfaces.SnapIn;
+	using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
+	using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
 
 	public static partial class FilletCalculator
 	{
@@ -82,21 +84,21 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 			if (second.Type == SegmentType.Line)
 			{
 				(centerPoint, tangentPoint1, tangentPoint2) = FilletCalculator.ComputeCenterAndTangentPoints(first, second, picked1, pickedPoint2, radius);
-				side = FilletCalculator.l(tangentPoint1, centerPoint, tangentPoint2, extendIntersect, picked1, out _);
+				side = FilletCalculator.GetSide(tangentPoint1, centerPoint, tangentPoint2, extendIntersect, picked1, out _);
 			}
 			else if (first.Type == SegmentType.Line)
 			{
 				// Line then arc uses its own solver and is never reported as jagged.
 				intersectJagged = false;
-				(centerPoint, tangentPoint1, tangentPoint2) = FilletCalculator.e(first as Line, second as Arc, picked1, pickedPoint2, radius, positiveDirection);
-				side = FilletCalculator.l(tangentPoint1, centerPoint, tangentPoint2, extendIntersect, picked1, out Boolean sideResolved);
+				(centerPoint, tangentPoint1, tangentPoint2) = FilletCalculator.GetLineArcFillet(first as Line, second as Arc, picked1, pickedPoint2, radius, positiveDirection);
+				side = FilletCalculator.GetSide(tangentPoint1, centerPoint, tangentPoint2, extendIntersect, picked1, out Boolean sideResolved);
 				// When the side was resolved but the segments never cross, the side is taken from
 				// the pick relative to the chord between the tangent points.
 				if (sideResolved && intersections.Count == 0)
 					side = Line2D.SideOfPoint(ref tangentPoint1, ref tangentPoint2, ref picked1);
 			}
 			else
-				(centerPoint, tangentPoint1, tangentPoint2, side, intersectJagged) = FilletCalculator.f(first as Arc, second as Arc, picked1, pickedPoint2, radius, alternate, positiveDirection);
+				(centerPoint, tangentPoint1, tangentPoint2, side, intersectJagged) = FilletCalculator.GetArcArcFillet(first as Arc, second as Arc, picked1, pickedPoint2, radius, alternate, positiveDirection);
 
 			return (centerPoint, tangentPoint1, tangentPoint2, extendIntersect, side, intersectJagged);
 		}
@@ -133,7 +135,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 				// The arc centre is projected onto the offset line; that foot is kept only if the
 				// check on the offset arc accepts it, else the result is Undefined.
 				offsetA.ProjectPoint(((Arc)offsetB).RadiusPoint, out station, out Point3D projectPointOnA, out side);
-				return FilletCalculator.ak(offsetB as Arc, projectPointOnA) ? projectPointOnA : Point3D.Undefined;
+				return FilletCalculator.IsPointOnArc(offsetB as Arc, projectPointOnA) ? projectPointOnA : Point3D.Undefined;
 			}
 			// trying to find positions where arcs will be parallel, simplified approach
 			Point3D centerPoint1 = FilletChamferCommonCalculator.GetPointOnArcToTargetPoint(offsetA as Arc, ((Arc)offsetB).RadiusPoint);
@@ -158,7 +160,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 			// For a whole linestring only feasibility is checked; the radius range is not.
 			if (data.ProcessEntireLine)
 			{
-				if (FilletCalculator.z(data) == null)
+				if (FilletCalculator.FindFilletingArc(data) == null)
 				{
 					errorAction?.Invoke(new FilletChamferCommonCalculator.ValidationArgs(FilletChamferCommonCalculator.ErrorType.Warning, FilletChamferCommonCalculator.CauseOfError.MinMax, StringTable.FilletChamfer_Error_CanNotComputeByEntireLine));
 					return false;

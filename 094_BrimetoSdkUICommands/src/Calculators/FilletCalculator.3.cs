@@ -1,6 +1,7 @@
 using System.Linq;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Brimeto.Vce.Interfaces.Client;
 using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
 
@@ -24,7 +25,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             // offsetting.
             if (intersects || Line2D.SideOfPoint(radiusPoint, projectedRadiusPoint, pickedPoint) == Line2D.SideOfPoint(radiusPoint, projectedRadiusPoint, pickedPoint2))
             {
-                var pointOnLine = c(line, arc2, pickedPoint, pickedPoint2, fRadius);
+                var pointOnLine = ComputeCenterPoint(line, arc2, pickedPoint, pickedPoint2, fRadius);
 
                 ((Segment)line).ProjectPoint(pointOnLine, out var position, out var point, out var lineSide);
                 var lineToArcVector = FilletChamferCommonCalculator.ToVector(radiusPoint, pointOnLine);
@@ -92,8 +93,8 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             var intersection = new Intersections();
             ((Segment)arc1).Intersect(arc2, false, intersection);
 
-            var isArc2Intersects = ad(arc1, arc2, pickedPoint, pickedPoint2, isGlued, isFilletPointGlued);
-            var isArc1Intersects = af(arc1, arc2, pickedPoint, pickedPoint2, isGlued, isFilletPointGlued);
+            var isArc2Intersects = AreArcPathsDirectOverlap(arc1, arc2, pickedPoint, pickedPoint2, isGlued, isFilletPointGlued);
+            var isArc1Intersects = AreArcPathsOverlap(arc1, arc2, pickedPoint, pickedPoint2, isGlued, isFilletPointGlued);
             var changeSide = true;
 
             (filletPoint, startPoint, endPoint) = GetArcToArcMidPoints(arc1, arc2, pickedPoint);
@@ -132,7 +133,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             }
             else if (isArc1Intersects & isArc2Intersects)
             {
-                (filletPoint, startPoint, endPoint) = k(arc1, arc2, pickedPoint, pickedPoint2, fRadius);
+                (filletPoint, startPoint, endPoint) = ComputePointsBetOffsetLine(arc1, arc2, pickedPoint, pickedPoint2, fRadius);
             }
             else
             {
@@ -146,7 +147,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
                     pickedPoint2 = FilletChamferCommonCalculator.GetPointOnArcToTargetPoint(arc2, arc1.RadiusPoint);
                 }
 
-                (filletPoint, startPoint, endPoint) = j(arc1, arc2, pickedPoint, pickedPoint2, fRadius);
+                (filletPoint, startPoint, endPoint) = ComputePointsBetLineandArc(arc1, arc2, pickedPoint, pickedPoint2, fRadius);
             }
 
             // If no branch settled the side, it is derived from the intersection of the original
@@ -155,7 +156,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             {
                 var fp = intersection.OrderBy(i => i.Point.DistanceToSquared(pickedPoint)).FirstOrDefault();
                 var fpPoint = fp == null ? Point3D.Undefined : fp.Point;
-                offsetSide = l(startPoint, filletPoint, endPoint, fpPoint, pickedPoint, out var isTrue);
+                offsetSide = GetSide(startPoint, filletPoint, endPoint, fpPoint, pickedPoint, out var isTrue);
 
                 // The chord side of the picked point is used when there is no intersection, or
                 // when the chord midpoint lands on it. It is flipped when both arcs are reported
@@ -255,12 +256,12 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             var pointOnArc1 = FilletChamferCommonCalculator.GetPointOnArcToTargetPoint(arc1, arc2.RadiusPoint);
             var pointOnArc2 = FilletChamferCommonCalculator.GetPointOnArcToTargetPoint(arc2, arc1.RadiusPoint);
 
-            var (nearPoint1, nearPoint2) = ah(arc1, arc2, pickedPoint);
-            var trimmedArc1 = aj(arc1, pointOnArc1, pickedPoint, isGlued);
-            var trimmedArc2 = aj(arc2, pointOnArc2, pickedPoint2, isFilletPointGlued);
+            var (nearPoint1, nearPoint2) = GetConnectionPointsOfOuterCircles(arc1, arc2, pickedPoint);
+            var trimmedArc1 = TrimArc(arc1, pointOnArc1, pickedPoint, isGlued);
+            var trimmedArc2 = TrimArc(arc2, pointOnArc2, pickedPoint2, isFilletPointGlued);
 
-            var isOnArc1 = ak(trimmedArc1, nearPoint1);
-            var isOnArc2 = ak(trimmedArc2, nearPoint2);
+            var isOnArc1 = IsPointOnArc(trimmedArc1, nearPoint1);
+            var isOnArc2 = IsPointOnArc(trimmedArc2, nearPoint2);
             var isArc1ClosestToP = true;
 
             // The arc picked nearer its reference point becomes the one whose offset depends on

@@ -3,6 +3,8 @@ using System.Linq;
 
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Brimeto.Vce.Interfaces.Client;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 
 namespace Brimeto.Sdk.UI.Commands.Calculators
 {
@@ -129,9 +131,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
                 return (val, val);
             }
 
-            // Uses the second entry of the intersections, so this code expects at least two
-            // entries whenever any are found.
-            var pt = intersections[1].Point;
+            var pt = intersections[0].Point;
             //trim both lines to the intersection point and keep the shorter one as the first line
             shrinkLine1 = FilletChamferCommonCalculator.CreateLineSegmentToTargetPoint(line1, pt, pt1);
 

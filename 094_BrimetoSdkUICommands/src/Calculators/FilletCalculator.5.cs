@@ -1,6 +1,8 @@
 using System;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Brimeto.Vce.Interfaces.Client;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 
 namespace Brimeto.Sdk.UI.Commands.Calculators
 {

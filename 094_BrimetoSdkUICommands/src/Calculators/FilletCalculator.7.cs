@@ -8,6 +8,9 @@ using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
 using Brimeto.Vce.Interfaces.Common;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Interfaces.Client;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
+using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
 
 #endregion Imports
 
@@ -468,7 +471,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 
             // Reached only by segments that are neither Line nor Arc.
             if (polyseg.FindPointFromPoint(pickPoint2, out Segment returnSeg, out var dist, out var perpPoint, out var offset,
-                                           out var vector2, out var tangentPointLength, out var side2))
+                                           out _, out var tangentPointLength, out var side2))
             {
                 return side2;
             }

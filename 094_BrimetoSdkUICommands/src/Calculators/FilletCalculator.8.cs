@@ -3,6 +3,8 @@ using System.Linq;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Brimeto.Vce.Interfaces.Client;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 
 namespace Brimeto.Sdk.UI.Commands.Calculators
 {

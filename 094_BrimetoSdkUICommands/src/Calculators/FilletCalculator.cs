@@ -34,7 +34,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             // the input is returned unchanged and no arc is computed.
             if (filletingData.ProcessEntireLine)
             {
-                var linefilletingData = ComputeLineFilletingArc(filletingData);
+                var linefilletingData = FindFilletingArc(filletingData);
                 if (linefilletingData != null)
                     filletingData = linefilletingData;
                 else

@@ -14,6 +14,19 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
         private Point3D _StartPoint;
         private Point3D _EndPoint;
 
+        /// <summary>The two entities, the points picked on them and whether whole lines are processed; no result yet.</summary>
+        protected FilletChamferDataBase(ISnapIn entity1, ISnapIn entity2, Point3D pickedPoint1, Point3D pickedPoint2, bool processEntireLine)
+        {
+            _Entity1 = entity1;
+            _Entity2 = entity2;
+            _PickedPoint1 = pickedPoint1;
+            _PickedPoint2 = pickedPoint2;
+            _ProcessEntireLine = processEntireLine;
+            _CrossPoint = Point3D.Undefined;
+            _StartPoint = Point3D.Undefined;
+            _EndPoint = Point3D.Undefined;
+        }
+
         public ISnapIn Entity1
         {
             get { return _Entity1; }

@@ -21,6 +21,7 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.License;
 using PolyLineNode = Brimeto.Vce.ForeignCad.PolyLineBase.PolyLineNode;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Node.Arc;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {

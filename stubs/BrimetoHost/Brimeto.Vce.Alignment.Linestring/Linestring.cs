@@ -26,9 +26,9 @@ namespace Brimeto.Vce.Alignment.Linestring
         /// <summary>Adds a line's points to the end of this one.</summary>
         public void Append(PolySegLine horizontal, PolySegLine vertical, bool reverse, bool joinToEnd)
         {
-            var points = horizontal.ToPoint3DArray();
-            if (reverse) Array.Reverse(points);
-            line.Add(points);
+            if (reverse) { horizontal = horizontal.Clone(); horizontal.Reverse(); }
+            if (horizontal.Count == 1) line.Add(horizontal.BeginPoint);
+            foreach (var segment in horizontal.Segments) line.Add(segment);
         }
 
         /// <summary>Adds a plan line's points to the end of this one.</summary>
@@ -122,5 +122,39 @@ namespace Brimeto.Vce.Alignment.Linestring
 
         /// <summary>The name a new line string gets.</summary>
         public static string DefaultName => "Linestring";
-    }
+    
+        /// <summary>What trimming or extending a line did.</summary>
+        public enum TrimExtendResult
+        {
+            Unchanged,
+            Changed,
+            Trimmed,
+            Extended,
+            Failed,
+            UnknownIssue
+        }
+
+        /// <summary>Whether and how two lines can be joined.</summary>
+        public enum CanJoinResult
+        {
+            Success,
+            EndPointAssignmentFailure,
+            CannotDetermineEnds,
+            CreateSegmentFromBaseLine,
+            ReverseLine,
+            SegmentsOverlap,
+            BaseSegmentIgnored
+        }
+    
+
+        /// <summary>The normal of the plane the line's elements are drawn in.</summary>
+        public Vector3D Normal { get; set; } = Vector3D.ZAxis;
+        public double LineTypeScale { get; set; } = 1.0;
+        public int Weight { get; set; }
+        /// <summary>Whether the vertical follows when the line is extended.</summary>
+        public bool ExtendVertical { get; set; }
+
+        /// <summary>Turns the elements' plane over (its normal points the other way).</summary>
+        public void InvertOCSOfElements() => Normal = -Normal;
+}
 }

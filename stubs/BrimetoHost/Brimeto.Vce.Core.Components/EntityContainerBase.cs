@@ -12,7 +12,7 @@ using Brimeto.Vce.Persistence;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A project member that holds other members.</summary>
-    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>, IProjectSite, ICollectionOfEntities, ICollection, IMemberManagement
+    public abstract class EntityContainerBase : EntityBase, IEnumerable<ISnapIn>, IProjectSite, ICollectionOfEntities, ICollection, IMemberManagement, Brimeto.Vce.Interfaces.Core.IContainerInternals
     {
         private readonly List<ISnapIn> members = new List<ISnapIn>();
 

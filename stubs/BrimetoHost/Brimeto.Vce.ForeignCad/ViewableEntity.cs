@@ -13,5 +13,11 @@ namespace Brimeto.Vce.ForeignCad
         public uint Layer { get; set; } = unchecked((uint)Brimeto.Vce.Core.Components.InvariantComponentIds.DefaultLayer);
         public bool Visible { get; set; } = true;
         public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
-    }
+    
+
+        /// <summary>The line style, its scale and the line weight.</summary>
+        public uint LineStyle { get; set; }
+        public double LineTypeScale { get; set; } = 1.0;
+        public int Weight { get; set; }
+}
 }

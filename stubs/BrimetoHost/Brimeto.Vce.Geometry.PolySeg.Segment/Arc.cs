@@ -113,5 +113,26 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             point = new Point3D(RadiusPoint.X + r * Math.Cos(a), RadiusPoint.Y + r * Math.Sin(a), StartPoint.Z + (EndPoint.Z - StartPoint.Z) * unitParameter);
             return r > 0;
         }
+
+        /// <summary>An arc of a PolySeg (its nodes at the index and the next), round the centre, turning to the side.</summary>
+        internal Arc(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index, Point3D radiusPoint, Side side) : base(owner, index)
+        {
+            RadiusPoint = radiusPoint;
+            turn = side;
+            Delta = Sweep(EndPoint);
+            if (Delta < 1e-12) Delta = 2 * Math.PI;
+        }
+
+        /// <summary>An arc of the radius from its begin point to its end point, its centre left of the chord (a half circle when the chord is
+        /// the diameter), turning left.</summary>
+        public Arc(Point3D beginPoint, Point3D endPoint, double radius)
+            : this(beginPoint, CentreLeftOfChord(beginPoint, endPoint, radius), endPoint, Side.Left) { }
+
+        private static Point3D CentreLeftOfChord(Point3D a, Point3D b, double radius)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y, c = Math.Sqrt(dx * dx + dy * dy);
+            double h = Math.Sqrt(Math.Max(0, radius * radius - c * c / 4));
+            return c == 0 ? a : new Point3D((a.X + b.X) / 2 - dy / c * h, (a.Y + b.Y) / 2 + dx / c * h, a.Z);
+        }
 }
 }

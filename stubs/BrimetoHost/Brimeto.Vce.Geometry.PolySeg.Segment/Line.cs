@@ -8,5 +8,9 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
 
         /// <summary>A straight segment from one point to another.</summary>
         public Line(Brimeto.Vce.Geometry.Point3D start, Brimeto.Vce.Geometry.Point3D end) : base(start, end) { }
-    }
+    
+
+        /// <summary>A straight segment from a point along a vector (its end is the point moved by the vector).</summary>
+        public Line(Brimeto.Vce.Geometry.Point3D start, Brimeto.Vce.Geometry.Vector3D direction) : base(start, start + direction) { }
+}
 }

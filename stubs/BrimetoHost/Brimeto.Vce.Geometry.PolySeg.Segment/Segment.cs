@@ -118,5 +118,20 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
                 return System.Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y) + (b.Z - a.Z) * (b.Z - a.Z));
             }
         }
+
+        /// <summary>Moves the segment by the vector taken away (with the flag, its neighbours' shared nodes move too, as they are the same nodes here).</summary>
+        public virtual void Subtract(Brimeto.Vce.Geometry.Vector3D vector, bool moveNodes)
+        {
+            Owner.Points[Index] = StartPoint - vector;
+            Owner.Points[Index + 1] = EndPoint - vector;
+            Owner.Invalidate();
+        }
+
+        /// <summary>The station along the owning line at the parameter of this segment.</summary>
+        public double Station(double unitParameter) => Owner.StationAt(Index) + unitParameter * Length;
+
+        /// <summary>Segments are the same when they are the same piece of the same line.</summary>
+        public override bool Equals(object obj) => obj is Segment other && ReferenceEquals(other.Owner, Owner) && other.Index == Index && other.GetType() == GetType();
+        public override int GetHashCode() => Owner.GetHashCode() ^ Index;
 }
 }

@@ -50,6 +50,10 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>Turns the line round (its last node becomes its first).</summary>
         public void Reverse()
         {
+            int last = Points.Count - 2;
+            var arcs = ArcSegments.ToList();
+            ArcSegments.Clear();
+            foreach (var arc in arcs) ArcSegments[last - arc.Key] = (arc.Value.centre, arc.Value.side == Side.Left ? Side.Right : Side.Left);
             Points.Reverse();
             stations = null;
         }

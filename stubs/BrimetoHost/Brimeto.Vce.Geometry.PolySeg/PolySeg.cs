@@ -26,9 +26,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, i)).ToList();
 
         /// <summary>The segment from the first node to the second.</summary>
-        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, 0) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? SegmentAt(0) : null;
 
-        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Segment.Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(i => new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Segment.Segment> Segments => Enumerable.Range(0, Math.Max(0, Points.Count - 1)).Select(SegmentAt).ToList();
 
         internal readonly HashSet<int> HiddenNodes = new HashSet<int>();
         internal readonly HashSet<int> HiddenSegments = new HashSet<int>();
@@ -36,7 +36,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public void Add(Point3D point) { Points.Add(point); stations = null; }
         public void Add(IEnumerable<Point3D> points) { Points.AddRange(points); stations = null; }
         public void Add(PolySeg other) { Add(other.Points); }
-        public void Clear() { Points.Clear(); stations = null; }
+        public void Clear() { Points.Clear(); ArcSegments.Clear(); stations = null; }
 
         public Point3D[] ToPoint3DArray() => Points.ToArray();
         public IEnumerable<Point3D> Point3Ds() => Points.ToList();
@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
         public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
-        public PolySeg Clone() => new PolySeg(Points);
+        public PolySeg Clone() { var copy = new PolySeg(Points); foreach (var arc in ArcSegments) copy.ArcSegments[arc.Key] = arc.Value; copy.normalSet = normalSet; return copy; }
         /// <summary>The poly-seg in world coordinates: the stand-in keeps its nodes in world coordinates, so a copy.</summary>
         public PolySeg ToWorld() => Clone();
 
@@ -82,7 +82,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public double Length()
         {
             double l = 0;
-            for (int i = 1; i < Points.Count; i++) l += Point3D.Distance2D(Points[i - 1], Points[i]);
+            for (int i = 1; i < Points.Count; i++) l += SegmentAt(i - 1).Length;
             return l;
         }
 
@@ -107,10 +107,11 @@ namespace Brimeto.Vce.Geometry.PolySeg
         }
 
         /// <summary>Works out the horizontal station of every node, from 0 at the first.</summary>
-        public void ComputeStationing()
+        public double ComputeStationing()
         {
             stations = new double[Points.Count];
-            for (int i = 1; i < Points.Count; i++) stations[i] = stations[i - 1] + Point3D.Distance2D(Points[i - 1], Points[i]);
+            for (int i = 1; i < Points.Count; i++) stations[i] = stations[i - 1] + SegmentAt(i - 1).Length;
+            return Points.Count > 0 ? stations[Points.Count - 1] : 0.0;
         }
 
         internal double StationAt(int index)
@@ -269,8 +270,10 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>The normal of the plane the line lies in (Newell's method); +Z for a line with no area.</summary>
         public Vector3D Normal
         {
+            set => normalSet = value;
             get
             {
+                if (normalSet.HasValue) return normalSet.Value;
                 double x = 0, y = 0, z = 0;
                 for (int i = 0; i < Points.Count; i++)
                 {
@@ -288,34 +291,40 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// Adds to the intersections the points where the lines cross in plan (heights taken from the other line);
         /// with closed, this line is taken as closed.
         /// </summary>
-        public void Intersect(PolySeg other, bool closed, Brimeto.Vce.Interfaces.Client.Intersections intersections)
+        public bool Intersect(PolySeg other, bool closed, Brimeto.Vce.Interfaces.Client.Intersections intersections)
         {
-            int mine = closed && Points.Count > 2 ? Points.Count : Points.Count - 1;
-            for (int i = 0; i < mine; i++)
-            {
-                Point3D a = Points[i], b = Points[(i + 1) % Points.Count];
-                for (int j = 0; j + 1 < other.Points.Count; j++)
+            int before = intersections.Count;
+            var mine = Segments.ToList();
+            if (closed && Points.Count > 2 && !IsClosed) mine.Add(new Brimeto.Vce.Geometry.PolySeg.Segment.Line(Points[Points.Count - 1], Points[0]));
+            foreach (var one in mine)
+                foreach (var two in other.Segments)
                 {
-                    Point3D c = other.Points[j], d = other.Points[j + 1];
-                    double den = (b.X - a.X) * (d.Y - c.Y) - (b.Y - a.Y) * (d.X - c.X);
-                    if (Math.Abs(den) < 1e-15) continue;
-                    double t = ((c.X - a.X) * (d.Y - c.Y) - (c.Y - a.Y) * (d.X - c.X)) / den;
-                    double u = ((c.X - a.X) * (b.Y - a.Y) - (c.Y - a.Y) * (b.X - a.X)) / den;
-                    if (t < 0 || t > 1 || u < 0 || u > 1) continue;
-                    intersections.AddPoint(new Point3D(c.X + u * (d.X - c.X), c.Y + u * (d.Y - c.Y), c.Z + u * (d.Z - c.Z)));
+                    var found = new Brimeto.Vce.Interfaces.Client.Intersections();
+                    if (!one.Intersect(two, false, found)) continue;
+                    foreach (var p in found.Points)
+                    {
+                        one.ProjectPoint(p, out double t1, out _, out _);
+                        two.ProjectPoint(p, out double t2, out _, out _);
+                        two.ComputePoint(t2, out Point3D onTwo);
+                        var at = new Point3D(p.X, p.Y, onTwo.Z);
+                        if (intersections.Points.Any(q => Point3D.Distance2D(q, at) < 1e-9)) continue;
+                        intersections.AddPoint(at);
+                        var crossing = intersections[intersections.Count - 1];
+                        crossing.Segment1 = one; crossing.Segment2 = two; crossing.T1 = t1; crossing.T2 = t2;
+                    }
                 }
-            }
+            return intersections.Count > before;
         }
 
         /// <summary>A line of one segment (its two ends).</summary>
         public PolySeg(Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment) { Add(segment.StartPoint); Add(segment.EndPoint); }
 
         /// <summary>The segment ending at the last node.</summary>
-        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment LastSegment => Points.Count > 1 ? new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, Points.Count - 2) : null;
+        public Brimeto.Vce.Geometry.PolySeg.Segment.Segment LastSegment => Points.Count > 1 ? SegmentAt(Points.Count - 2) : null;
 
         /// <summary>The segment after the one given (a segment of this line), null after the last.</summary>
         public Brimeto.Vce.Geometry.PolySeg.Segment.Segment Next(Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment)
-            => segment != null && segment.Index + 2 < Points.Count ? new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, segment.Index + 1) : null;
+            => segment != null && segment.Index + 2 < Points.Count ? SegmentAt(segment.Index + 1) : null;
 
         /// <summary>The station of the first node.</summary>
         public double BeginStation => Points.Count > 0 ? StationAt(0) : 0.0;

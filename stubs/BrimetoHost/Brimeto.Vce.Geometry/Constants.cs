@@ -7,5 +7,13 @@ namespace Brimeto.Vce.Geometry
         public const double TwoPi = 2 * System.Math.PI;
         /// <summary>Lengths below this count as zero.</summary>
         public const double Resolution = 1e-9;
-    }
+    
+
+        /// <summary>The tolerances of the model.</summary>
+        public static class Tolerance
+        {
+            /// <summary>Two model lengths closer than this are the same.</summary>
+            public const double ModelAccuracy = 1e-6;
+        }
+}
 }

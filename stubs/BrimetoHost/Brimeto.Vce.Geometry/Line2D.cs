@@ -76,5 +76,16 @@ namespace Brimeto.Vce.Geometry
             double dx = b.X - a.X, dy = b.Y - a.Y, length = Math.Sqrt(dx * dx + dy * dy);
             direction = length == 0.0 ? new Vector3D(0.0, 0.0) : new Vector3D(dx / length, dy / length);
         }
-    }
+    
+
+        /// <summary>The side of the line through the point along the direction that the other point lies on (None on the line).</summary>
+        public static Side SideOfPoint(ref Point3D origin, ref Vector3D direction, ref Point3D point)
+        {
+            double cross = direction.X * (point.Y - origin.Y) - direction.Y * (point.X - origin.X);
+            return cross > 0 ? Side.Left : cross < 0 ? Side.Right : Side.None;
+        }
+
+        /// <summary>The plan distance between two points.</summary>
+        public static double Length(Point3D a, Point3D b) => Length(ref a, ref b);
+}
 }

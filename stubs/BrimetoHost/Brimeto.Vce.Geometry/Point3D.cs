@@ -94,5 +94,9 @@ namespace Brimeto.Vce.Geometry
         public Point3D(Vector3D v) { X = v.X; Y = v.Y; Z = v.Z; }
         public static double Distance(ref Point3D a, ref Point3D b) => Distance(a, b);
         public static bool IsDuplicate2D(ref Point3D a, ref Point3D b) => Distance2D(a, b) <= 1e-6;
+
+        /// <summary>The squared distance in space to the other point, and the plan distance to it.</summary>
+        public double DistanceToSquared(Point3D other) => (other.X - X) * (other.X - X) + (other.Y - Y) * (other.Y - Y) + (double.IsNaN(Z) || double.IsNaN(other.Z) ? 0 : (other.Z - Z) * (other.Z - Z));
+        public double DistanceXY(ref Point3D other) => Distance2D(this, other);
 }
 }

@@ -106,5 +106,11 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>A copy of the vector.</summary>
         public Vector3D Clone() => this;
+
+        /// <summary>A copy of a vector.</summary>
+        public Vector3D(Vector3D other) { X = other.X; Y = other.Y; Z = other.Z; }
+
+        /// <summary>The vector turned a quarter turn to the left in the plane (same length).</summary>
+        public Vector3D GetOrthogonalVector() => new Vector3D(-Y, X, Z);
 }
 }

@@ -7,5 +7,9 @@ namespace Brimeto.Vce.Interfaces.Units
 {
     public interface IUnits
     {
-    }
+    
+
+        /// <summary>The project's angle units.</summary>
+        Brimeto.Vce.Units.Angular Angular { get; }
+}
 }

@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.Interfaces.Core.IDuplicator of the host application's SDK: copies members into a container and maps the originals' serial numbers to the copies'.
+namespace Brimeto.Vce.Interfaces.Core
+{
+    public interface IDuplicator
+    {
+        void Duplicate(Brimeto.Vce.Interfaces.Core.IContainerInternals container, Brimeto.Vce.Interfaces.SnapIn.ISnapIn member);
+        void Execute();
+        uint this[uint originalSerialNumber] { get; }
+    }
+}

@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using Brimeto.Sdk.UI.Commands.Calculators;
+using Brimeto.Vce.Alignment.Linestring;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
+using Xunit;
+using PolySeg = Brimeto.Vce.Geometry.PolySeg.PolySeg;
+
+namespace SdkCommands.Tests
+{
+    // 094's fillet and chamfer calculators on two line strings that meet square at the origin: one along +X, one along +Y, 100 long.
+    public class FilletChamferTests
+    {
+        private readonly Project project = new Project();
+
+        private Linestring Line(params Point3D[] points)
+        {
+            var line = project.GetMemberContainer(MandatoryContainers.WorldView).Add<Linestring>();
+            line.Append(new PolySeg(points), null, false, true);
+            return line;
+        }
+
+        private static void AssertAt(double x, double y, Point3D point)
+        {
+            Assert.Equal(x, point.X, 9);
+            Assert.Equal(y, point.Y, 9);
+        }
+
+        [Fact]
+        public void FilletOfTwoSquareLinesTouchesEachAtTheRadiusFromTheCorner()
+        {
+            var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
+            var alongY = Line(new Point3D(0, 0, 0), new Point3D(0, 100, 0));
+
+            var fillet = FilletCalculator.ComputeFilletingArc(
+                new FilletCalculator.FilletingArcData(alongX, alongY, new Point3D(50, 0, 0), new Point3D(0, 50, 0), 10, false));
+
+            AssertAt(10, 0, fillet.StartPoint);
+            AssertAt(0, 10, fillet.EndPoint);
+            AssertAt(10, 10, fillet.CenterPoint);
+            AssertAt(0, 0, fillet.CrossPoint);
+            Assert.Equal(Side.Right, fillet.Side);
+            Assert.Equal((0.0, 100.0), FilletCalculator.ComputeMinMaxRadius(alongX, alongY, new Point3D(50, 0, 0), new Point3D(0, 50, 0)));
+        }
+
+        [Fact]
+        public void AFilletRadiusThatIsNotANumberIsRefused()
+        {
+            var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
+            var alongY = Line(new Point3D(0, 0, 0), new Point3D(0, 100, 0));
+            var errors = new List<FilletChamferCommonCalculator.ValidationArgs>();
+
+            bool valid = FilletCalculator.Validate(project, errors.Add,
+                new FilletCalculator.FilletingArcData(alongX, alongY, new Point3D(50, 0, 0), new Point3D(0, 50, 0), double.NaN, false));
+
+            Assert.False(valid);
+            Assert.Equal(FilletChamferCommonCalculator.ErrorType.Error, Assert.Single(errors).ErrorType);
+        }
+
+        [Fact]
+        public void ChamferOfTwoSquareLinesCutsEachAtTheDistanceFromTheCorner()
+        {
+            var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
+            var alongY = Line(new Point3D(0, 0, 0), new Point3D(0, 100, 0));
+
+            var chamfer = ChamferCalculator.ComputeChamferingLine(new ChamferCalculator.ChamferLineData(alongX, alongY,
+                new Point3D(50, 0, 0), new Point3D(0, 50, 0), ChamferCalculator.ChamferMode.OneDistance, 10, 0, 0, false));
+
+            AssertAt(10, 0, chamfer.StartPoint);
+            AssertAt(0, 10, chamfer.EndPoint);
+            AssertAt(0, 0, chamfer.CrossPoint);
+        }
+
+        [Fact]
+        public void AChamferDistanceThatIsNotANumberIsRefused()
+        {
+            var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
+            var alongY = Line(new Point3D(0, 0, 0), new Point3D(0, 100, 0));
+            var errors = new List<FilletChamferCommonCalculator.ValidationArgs>();
+
+            bool hasError = ChamferCalculator.Validate(project, errors.Add, new ChamferCalculator.ChamferLineData(alongX, alongY,
+                new Point3D(50, 0, 0), new Point3D(0, 50, 0), ChamferCalculator.ChamferMode.OneDistance, double.NaN, 0, 0, false));
+
+            Assert.True(hasError);
+            Assert.Equal(FilletChamferCommonCalculator.ErrorType.InvalidDistance, Assert.Single(errors).ErrorType);
+        }
+    }
+}
