@@ -45,7 +45,14 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             Length1,
             Length2,
             Angle,
-            MinMax
+            MinMax,
+            /// <summary>The names the commands give the first and the second picked line.</summary>
+            Line1 = FirstItem,
+            Line2 = SecondItem,
+            TargetLine1 = Entity1,
+            TargetLine2 = Entity2,
+            CauseOfError_Line1 = FirstItem,
+            CauseOfError_Line2 = SecondItem
         }
 
         /// <summary>What a validation reports to the command: the kind of error, its cause and the message.</summary>

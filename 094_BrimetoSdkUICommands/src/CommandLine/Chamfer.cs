@@ -365,7 +365,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                         getPrompt(), getKeywordGroups(), getDefaultDistance(), initializeControl, validateControl, null);
                 }
 
-                if (response.Status == PlatformResponseStatus.Keyword)
+                if (response.Status == ResponseStatus.Keyword)
                 {
                     var previousMethodMode = inputData.MethodModeKeywords.CurrentKeyword;
 
@@ -391,12 +391,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
             }
 
-            if (response.Status == PlatformResponseStatus.Cancel)
+            if (response.Status == ResponseStatus.Cancel)
             {
                 return false;
             }
 
-            if (response.Status != PlatformResponseStatus.OK)
+            if (response.Status != ResponseStatus.Value)
             {
                 throw new Exception("GUID:1a9a586c-db8a-44b3-8bb2-de1c2d302117");
             }
@@ -462,7 +462,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                         prompt, new[] { inputData.TrimFlagKeywords }, inputData.Angle, initializeControl, validateControl, null);
                 }
 
-                if (response.Status == PlatformResponseStatus.Keyword)
+                if (response.Status == ResponseStatus.Keyword)
                 {
                     if (!inputData.ChangeCurrentTrimFlag(response.Keyword.Value))
                     {
@@ -473,12 +473,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
             }
 
-            if (response.Status == PlatformResponseStatus.Cancel)
+            if (response.Status == ResponseStatus.Cancel)
             {
                 return false;
             }
 
-            if (response.Status != PlatformResponseStatus.OK)
+            if (response.Status != ResponseStatus.Value)
             {
                 throw new Exception("GUID:8ce9a8ee-9f85-4535-9142-8be817c996cf");
             }
@@ -676,7 +676,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                     }
                     else
                     {
-                        return ChamferCalculator.ChamferMode.DistAngle;
+                        return ChamferCalculator.ChamferMode.DistanceAndAngle;
                     }
                 }
             }

@@ -218,7 +218,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             {
                 case ResponseStatus.Cancel:
                     return (name, false);
-                case ResponseStatus.Success:
+                case ResponseStatus.Value:
                     name = response.Value;
                     break;
                 case ResponseStatus.Keyword when response.Keyword != null:
@@ -269,7 +269,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
                 if (response.Status == ResponseStatus.Cancel)
                 { return (elevation, false); }
-                else if (response.Status == ResponseStatus.Success)
+                else if (response.Status == ResponseStatus.Value)
                 { elevation = response.Value; }
                 else if (response.Status == ResponseStatus.Keyword)
                 {
@@ -281,7 +281,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                         response = null;
                     }
                 }
-                if (response != null && response.Status == ResponseStatus.Empty)
+                if (response != null && response.Status == ResponseStatus.None)
                 {
                     platform.WriteToConsole(StringTable.CreateRectangle_Error_Elevation_Empty);
                     response = null;
@@ -330,7 +330,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             var response = await platform.GetEntity(prompt, setup, validation);
             if (response.Status == ResponseStatus.Cancel)
             { return (null, false); }
-            else if (response.Status != ResponseStatus.Success)
+            else if (response.Status != ResponseStatus.Value)
             { throw new Exception("Got unexpected response status"); }
             return (response.Value, true);
         }
@@ -384,7 +384,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 {
                     return (null, string.Empty, false);
                 }
-                else if (response.Status == ResponseStatus.Success)
+                else if (response.Status == ResponseStatus.Value)
                 {
                     return (response.Value, string.Empty, true);
                 }

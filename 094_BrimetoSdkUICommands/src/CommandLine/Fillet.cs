@@ -43,6 +43,9 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
         private const string LegacyImageName = "CommandLineFillet_Constant_Radius";
 
+        /// <summary>The command setting that keeps the last radius.</summary>
+        private const string Preference_CommandDefaultRadius = "CommandLineFillet_Constant_Radius";
+
         /// <summary>
         /// This array defines the license codes required to enable this tool.
         /// </summary>
@@ -502,7 +505,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                                                        action, validatation, null);
                 }
 
-                if (postResult.Status == IPlatformResponseStatus.Keyword)
+                if (postResult.Status == ResponseStatus.Keyword)
                 {
                     if (!filletInputData.ChangeCurrentTrimFlag(postResult.Keyword.Value))
                     {
@@ -518,11 +521,11 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 return false;
             }
 
-            if (postResult.Status == IPlatformResponseStatus.Cancel)
+            if (postResult.Status == ResponseStatus.Cancel)
             {
                 return false;
             }
-            else if (postResult.Status == IPlatformResponseStatus.Response)
+            else if (postResult.Status == ResponseStatus.Value)
             {
                 filletInputData.Radius = postResult.Value;
                 FilletChamferCommandHelper.UpdateHighlight(platform, GetHighlightProvider(filletInputData));

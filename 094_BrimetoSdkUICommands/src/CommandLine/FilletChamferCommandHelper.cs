@@ -18,6 +18,10 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
         private const string KeywordValue_EntireLine = "entireLine";
         private const string KeywordKey_TrimOrExtendMode = "CommandLineFillet_Constant_Trimmode";
         private const string KeywordKey_TargetType = "CommandLineFillet_Constant_TargetType";
+        // The chamfer method modes as kept in the command settings (the chamfer's keyword values).
+        internal const string CommandSettingsMethodModeOneDistance = "oneDist";
+        internal const string CommandSettingsMethodModeTwoDistances = "twoDists";
+        internal const string CommandSettingsMethodModeDistanceWithAngle = "distAngle";
 
         /// <summary>
         /// ロードしたプロジェクトファイル内でラインのハイライトを実行する。（非同期）
@@ -131,12 +135,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                             validateEntity);
                 }
 
-                if (ret.Status == PlatformResponseStatus.Cancel)
+                if (ret.Status == ResponseStatus.Cancel)
                 {
                     return false;
                 }
 
-                if (ret.IsKeyword())
+                if (ret.Status == ResponseStatus.Keyword)
                 {
                     var isA = inputData.TargetTypeKeyword.SetCurrentKeyword(ret.Keyword.Value);
                     if (!isA)
@@ -144,7 +148,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                         platform.WriteToConsole(StringTable.CommandLine_Common_Error_InvalidKeyword);
                     }
                 }
-                else if(ret.IsEntityOrPoint())
+                else if(ret.Status == ResponseStatus.Value)
                 {
                     if (lineNumber == 1)
                     {

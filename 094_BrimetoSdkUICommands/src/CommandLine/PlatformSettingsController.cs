@@ -40,7 +40,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
 
             if (concordanceObj is Layer && this._platform.SelectedLayerSerialNumber != serialNumber)
-                this._platform.LayerPickerControl.SetSelectedSerialNumber(serialNumber, InputMethod.RestoringCommandState);
+                this._platform.LayerPickerControl.SetSelectedSerialNumber(serialNumber, InputMethod.Programmatically);
         }
 
         void SetColorCurrent(Color color)
@@ -59,7 +59,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
             if (((project != null) ? ((IProjectInternals)project).Concordance : null) != null 
                 && this._platform.SelectedLinestyleSerialNumber != serialNumber)
-                this._platform.LineStylePickerControl.SetSelectedSerialNumber(serialNumber, InputMethod.RestoringCommandState);
+                this._platform.LineStylePickerControl.SetSelectedSerialNumber(serialNumber, InputMethod.Programmatically);
         }
 
         void SaveOldAppSettings()

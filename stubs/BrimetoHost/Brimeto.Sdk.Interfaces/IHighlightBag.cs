@@ -12,5 +12,8 @@ namespace Brimeto.Sdk.Interfaces
         void AddPolyline(Point3D[] points, int color, double thickness);
         /// <summary>Removes everything the bag shows.</summary>
         void Erase();
+
+        /// <summary>Shows what was added (the views redraw the bag).</summary>
+        void Draw();
 }
 }

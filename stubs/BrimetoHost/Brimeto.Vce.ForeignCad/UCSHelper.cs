@@ -43,5 +43,13 @@ namespace Brimeto.Vce.ForeignCad
         /// <summary>Compares the plane an entity lies in with the world's XY plane; no entity lies in it.</summary>
         public static UcsTilt GetUcsTiltToWorld(Brimeto.Vce.Interfaces.SnapIn.IHaveUcs entity)
             => entity == null ? UcsTilt.Aligned : GetUcsTiltToWorld(entity.Normal);
-    }
+    
+
+        /// <summary>The UCS's rotation alone (no move): the plane whose normal is the UCS's Z axis.</summary>
+        public static Matrix4D MakeNormalColinearMatrix(Matrix4D ucs)
+        {
+            Vector3D x = ucs.Row(0).Direction, y = ucs.Row(1).Direction, z = ucs.Row(2).Direction;
+            return new Matrix4D(x.X, x.Y, x.Z, 0, y.X, y.Y, y.Z, 0, z.X, z.Y, z.Z, 0, 0, 0, 0, 1);
+        }
+}
 }

@@ -20,5 +20,10 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 
         /// <summary>The length unit of a coordinate system: the stand-in's grid keeps meters.</summary>
         public static LinearType GetLinearTypeForCoordinateSystem(ICoordinateSystemDefinition definition) => LinearType.Meter;
-    }
+    
+
+        /// <summary>The container the member lies in (null for one in none).</summary>
+        public static void GetMemberManagement(ISnapIn snapIn, out IMemberManagement memberManagement)
+            => memberManagement = (snapIn as SnapInTransact)?.GetSite() as IMemberManagement;
+}
 }

@@ -1,0 +1,23 @@
+namespace Brimeto.Sdk.UI.Commands
+{
+    // The command-line commands' keys, image names and help topics (no file of the part held them; written from their uses, in the
+    // form the fillet command gives its own: the key in capitals, which is also its help topic).
+
+    /// <summary>The keys the command-line commands are looked up by.</summary>
+    internal static class CommandLineCommandKeys
+    {
+        internal const string ChamferCommand = "CHAMFER";
+    }
+
+    /// <summary>The names of the command-line commands' images.</summary>
+    internal static class CommandLineImageNames
+    {
+        internal const string ChamferCommand = "CommandLineChamfer";
+    }
+
+    /// <summary>The help topics of the command-line commands.</summary>
+    internal static class HelpTopics
+    {
+        internal const string ChamferCommand = "CHAMFER";
+    }
+}
