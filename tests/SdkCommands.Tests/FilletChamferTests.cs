@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Brimeto.Sdk.UI.Commands.Calculators;
 using Brimeto.Vce.Alignment.Linestring;
@@ -42,6 +43,26 @@ namespace SdkCommands.Tests
             AssertAt(0, 0, fillet.CrossPoint);
             Assert.Equal(Side.Right, fillet.Side);
             Assert.Equal((0.0, 100.0), FilletCalculator.ComputeMinMaxRadius(alongX, alongY, new Point3D(50, 0, 0), new Point3D(0, 50, 0)));
+        }
+
+        [Fact]
+        public void FilletOfALineAndAnArcTouchesTheArcOnTheLineFromItsCentreToTheFilletCentre()
+        {
+            // The circle of the arc: centre (50, 35), radius 20. A fillet of radius 10 has its centre 10 above the line and 30 from
+            // that centre: x = 50 - sqrt(30^2 - 25^2) on the first pick's side.
+            var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
+            var arcLine = project.GetMemberContainer(MandatoryContainers.WorldView).Add<Linestring>();
+            var arc = new PolySeg();
+            arc.Add(new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(new Point3D(30, 35, 0), new Point3D(50, 35, 0), new Point3D(70, 35, 0), Side.Left));
+            arcLine.Append(arc, null, false, true);
+
+            var fillet = FilletCalculator.ComputeFilletingArc(
+                new FilletCalculator.FilletingArcData(alongX, arcLine, new Point3D(20, 0, 0), new Point3D(50, 15, 0), 10, false));
+
+            double x = 50 - Math.Sqrt(275);
+            AssertAt(x, 10, fillet.CenterPoint);
+            AssertAt(x, 0, fillet.StartPoint);
+            AssertAt(50 + (x - 50) * 20 / 30, 35 - 25.0 * 20 / 30, fillet.EndPoint);
         }
 
         [Fact]
