@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brimeto.Sdk.UI.Commands.Calculators;
 using Brimeto.Vce.Alignment.Linestring;
 using Brimeto.Vce.Core.Components;
@@ -63,6 +64,23 @@ namespace SdkCommands.Tests
             AssertAt(x, 10, fillet.CenterPoint);
             AssertAt(x, 0, fillet.StartPoint);
             AssertAt(50 + (x - 50) * 20 / 30, 35 - 25.0 * 20 / 30, fillet.EndPoint);
+        }
+
+        [Fact]
+        public void FilletWithTrimmingLeavesOneLineThatRunsRoundTheArc()
+        {
+            var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
+            var alongY = Line(new Point3D(0, 0, 0), new Point3D(0, 100, 0));
+            var container = project.GetMemberContainer(MandatoryContainers.WorldView);
+
+            FilletCalculator.DoVerb(project, container,
+                new FilletCalculator.FilletingArcData(alongX, alongY, new Point3D(50, 0, 0), new Point3D(0, 50, 0), 10, false), true, out uint serial);
+
+            var joined = Assert.Single(container.OfType<Linestring>());
+            Assert.Equal(serial, joined.SerialNumber);
+            var line = joined.ComputePolySeg();
+            Assert.Equal(new[] { new Point3D(100, 0, 0), new Point3D(10, 0, 0), new Point3D(0, 10, 0), new Point3D(0, 100, 0) }, line.ToPoint3DArray());
+            Assert.Equal(90 + 90 + Math.PI / 2 * 10, line.Length(), 9);
         }
 
         [Fact]
