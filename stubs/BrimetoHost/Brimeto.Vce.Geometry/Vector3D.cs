@@ -109,5 +109,10 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The vector from the origin to the point.</summary>
         public Vector3D(Point3D point) { X = point.X; Y = point.Y; Z = point.Z; }
+        /// <summary>A copy of a vector.</summary>
+        public Vector3D(Vector3D other) { X = other.X; Y = other.Y; Z = other.Z; }
+
+        /// <summary>The vector turned a quarter turn to the left in the plane (same length).</summary>
+        public Vector3D GetOrthogonalVector() => new Vector3D(-Y, X, Z);
 }
 }

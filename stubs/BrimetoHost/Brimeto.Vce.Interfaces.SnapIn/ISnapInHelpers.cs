@@ -29,5 +29,9 @@ namespace Brimeto.Vce.Interfaces.SnapIn
                     return true;
             return false;
         }
+
+        /// <summary>The container the member lies in (null for one in none).</summary>
+        public static void GetMemberManagement(ISnapIn snapIn, out IMemberManagement memberManagement)
+            => memberManagement = (snapIn as SnapInTransact)?.GetSite() as IMemberManagement;
     }
 }
