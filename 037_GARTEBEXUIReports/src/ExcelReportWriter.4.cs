@@ -65,7 +65,7 @@ internal partial class ExcelReportWriter : IDisposable
   {
     ExcelReportWriter.MakeCopyOfWS(this.mSpreadsheetDocument);
     if (appendToNewSheet)
-      this.ab();
+      this.CloseMergeCells();
     WorksheetPart partById = (WorksheetPart) this.mSpreadsheetDocument.WorkbookPart.GetPartById(this.mCurReportSheet.Id);
     this.mCurReportMerges = (MergeCells) null;
     this.mCurReportNumber = 0;
