@@ -19,7 +19,7 @@ using GARTEBEX.ViewModel.Interfaces;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Vce.UI.Interfaces.Command]
+    [Brimeto.Vce.UI.UIManager.Command]
     [Guid("C711EC0D-0534-4A1E-87A1-C3D6FDDD9C71")]
     internal class DailyAsBuiltReportCmd : CommandBaseJapan, ILicense, ICommandIconExtension
     {

@@ -10,7 +10,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Vce.UI.Interfaces.Command()]
+    [Brimeto.Vce.UI.UIManager.Command()]
     [Guid("B08A9821-890C-458C-988B-C344A8F73ECB")]
     public class EditFinishedReportColorsCmd : CommandBaseJapan, ILicense, ICommandIconExtension
     {

@@ -53,6 +53,9 @@ namespace Brimeto.Host.Runner
             return MessageBoxServiceResult.Yes;
         }
 
+        // As above, over any owner.
+        public MessageBoxServiceResult ShowQuestionYesNo(string message, string caption, object owner) => ShowQuestionYesNo(message, caption);
+
         private sealed class ExceptionWriter : IUnhandledExceptionHandler
         {
             private readonly TextWriter output;

@@ -16,7 +16,7 @@ public class StandardSettingSupport : IStandardSettingSupport
 	{
 		get
 		{
-			Brimeto.Sdk.UI.IClientSupport? clientSupport = ((Brimeto.Vce.Interfaces.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport;
+			Brimeto.Sdk.UI.IClientSupport? clientSupport = ((Brimeto.Vce.Core.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport;
 			// A missing client support gives null command settings, which are passed straight to
 			// LoadSettings.
 			Brimeto.Vce.Interfaces.ICommandSettings? commandSettings = clientSupport?.CommandSettings;
@@ -31,7 +31,7 @@ public class StandardSettingSupport : IStandardSettingSupport
 	{
 		get
 		{
-			Brimeto.Sdk.UI.IClientSupport? clientSupport = ((Brimeto.Vce.Interfaces.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport;
+			Brimeto.Sdk.UI.IClientSupport? clientSupport = ((Brimeto.Vce.Core.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport;
 			Brimeto.Vce.Interfaces.ICommandSettings? commandSettings = clientSupport?.CommandSettings;
 			// The stored settings are copied field by field into new ToleranceSettings objects so
 			// callers do not work on the stored StandardSetting instances.
@@ -57,7 +57,7 @@ public class StandardSettingSupport : IStandardSettingSupport
 
 	public void SaveSerializedFlag()
 	{
-		Brimeto.Sdk.UI.IClientSupport? clientSupport = ((Brimeto.Vce.Interfaces.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport;
+		Brimeto.Sdk.UI.IClientSupport? clientSupport = ((Brimeto.Vce.Core.IManageLifetimeScope)Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport;
 		Brimeto.Vce.Interfaces.ICommandSettings? commandSettings = clientSupport?.CommandSettings;
 
 		FinishedSurfaceReportSettings.SaveSerializedFlag(commandSettings);

@@ -41,5 +41,8 @@ namespace Brimeto.DiskIO
 
         /// <summary>The folder the open project keeps its data in (a setting; the default project data folder).</summary>
         public static string ProjectDataFolder { get; set; } = DefaultProjectDataPath;
+    
+        /// <summary>The user's roaming application-data folder of the host, where per-user settings files are kept.</summary>
+        public static string UserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Brimeto");
     }
 }

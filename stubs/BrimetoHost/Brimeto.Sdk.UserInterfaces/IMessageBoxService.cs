@@ -20,5 +20,7 @@ namespace Brimeto.Sdk.UserInterfaces
         void ShowInformation(string message);
         ButtonPressed ShowWarningOkCancel(string message);
         MessageBoxServiceResult ShowQuestionYesNo(string message, string caption);
+        /// <summary>Asks a yes/no question over the window given as owner (the host's main window where null).</summary>
+        MessageBoxServiceResult ShowQuestionYesNo(string message, string caption, object owner);
     }
 }

@@ -26,7 +26,7 @@ namespace GARTEBEX.Data.Converter.Sima
     [CommandSubControl]
     [System.Runtime.InteropServices.GuidAttribute("4C1216E9-B56C-4B29-8C0D-F9FA32E9772C")]
     [ToolboxItem(false)]
-    public partial class SimaExportData : System.Windows.Forms.UserControl, Brimeto.Vce.Data.Interfaces.ICommandSubControl
+    public partial class SimaExportData : System.Windows.Forms.UserControl, Brimeto.Vce.UI.Interfaces.ICommandSubControl
     {
         #region Private Fields
         private bool mListening;

@@ -1,0 +1,16 @@
+namespace GARTEBEX.UI.Commands.Dorsatra
+{
+    /// <summary>
+    /// Where an exported package stands (the file manager sets it from the package's state; no first-commit file holds
+    /// the enum).
+    /// </summary>
+    public enum ProcessingState
+    {
+        NotProcessed,
+        PartiallyProcessed,
+        Processed,
+        Standby,
+        Continuing,
+        TransferCompleted,
+    }
+}
