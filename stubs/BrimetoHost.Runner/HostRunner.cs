@@ -155,8 +155,9 @@ namespace Brimeto.Host.Runner
                 if (isCommand && typeof(CommandBase).IsAssignableFrom(type))
                 {
                     var command = (CommandBase)Create(type);
+                    // A command that names no key of its own is registered under its class name.
                     if (command != null)
-                        office.CommandProcessor.Register(command.Key, () => (CommandBase)Create(type));
+                        office.CommandProcessor.Register(string.IsNullOrEmpty(command.Key) ? type.Name : command.Key, () => (CommandBase)Create(type));
                 }
                 if (typeof(IImporter).IsAssignableFrom(type) && Create(type) is IImporter importer)
                     Importers.Add(importer);

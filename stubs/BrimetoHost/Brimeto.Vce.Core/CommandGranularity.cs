@@ -29,5 +29,6 @@ namespace Brimeto.Vce.Core
         Method,
         AddinOrSystem,
         Client,
+        Move,
     }
 }

@@ -87,5 +87,8 @@ namespace Brimeto.Vce.Data.Construction.Settings
 
         /// <summary>Settings held by the project as one of its members.</summary>
         public ConstructionCommandsSettings(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The text stored under the key (null where none is).</summary>
+        public string GetString(string key) => GetString(key, null);
     }
 }

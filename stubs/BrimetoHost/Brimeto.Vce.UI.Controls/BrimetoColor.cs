@@ -27,5 +27,10 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Picks a colour as a person picking it in the box would.</summary>
         public void SelectColor(Color color) => SelectedColor = color;
+
+        /// <summary>The colour dialog the control opens: the system colour dialog (panels derive from it to place it).</summary>
+        public class MyColorDialog : ColorDialog
+        {
+        }
     }
 }
