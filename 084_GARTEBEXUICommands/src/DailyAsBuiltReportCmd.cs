@@ -42,7 +42,7 @@ namespace GARTEBEX.UI.Commands
                 return this.control;
             }
         }
-        public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Size16);
+        public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
 
         public override string HelpTopic => "Daily_AsBuilt_Excavation_Report";
         private void CleanupVM()

@@ -9,5 +9,6 @@ namespace Brimeto.Vce.UI.Interfaces
         string HelpTopic { get; }
         string CleanCaption();
         Infragistics.Win.UltraWinToolbars.ToolBase[] InternalTools { get; set; }
+        Brimeto.Sdk.UserInterfaces.IRasterBitmap ImageSmall { get; }
     }
 }

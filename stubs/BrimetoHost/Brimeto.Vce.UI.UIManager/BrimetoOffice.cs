@@ -15,5 +15,15 @@ namespace Brimeto.Vce.UI.UIManager
         public CommandProcessor CommandProcessor { get; } = new CommandProcessor();
         public string HelpFile { get; set; } = string.Empty;
         public ToolsManager ToolsManager { get; } = new ToolsManager();
+
+        /// <summary>Names the host gives its own commands.</summary>
+        public static class Common
+        {
+            public static class CommandNames
+            {
+                /// <summary>The command that shows the as-built report related to the current report.</summary>
+                public const string RelatedAsBuiltReport = "CommandDisplayRelatedAsBuiltReportJVI11448";
+            }
+        }
     }
 }

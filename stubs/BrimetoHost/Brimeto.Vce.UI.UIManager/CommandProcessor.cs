@@ -15,7 +15,7 @@ namespace Brimeto.Vce.UI.UIManager
         public event EventHandler<CommandEventArgs> BeforeCommand;
         public event EventHandler<CommandEventArgs> AfterCommand;
 
-        public IEnumerable<string> CommandList => factories.Keys.ToList();
+        public CommandCollection CommandList => new CommandCollection(factories.Keys.ToList(), key => CreateCommand(key));
 
         public void Register(string key, Func<object> factory) => factories[key] = factory;
 

@@ -12,5 +12,7 @@ namespace Brimeto.Vce.UI.UIManager
         public MainWindow() { Form = new Form { Text = "Brimeto host stand-in", Width = 1024, Height = 768 }; }
         public Form Form { get; }
         public AppViewManager AppViewManager { get; } = new AppViewManager();
+        /// <summary>The host's command panel area: which command panels are shown, the top one last.</summary>
+        public CommandHost CommandHost { get; } = new CommandHost();
     }
 }

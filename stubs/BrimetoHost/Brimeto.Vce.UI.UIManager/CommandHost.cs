@@ -1,0 +1,30 @@
+// Stand-in for the host main window's command host (Brimeto.Vce.UI.UIManager): it shows, raises and closes command
+// panels. Plain: it keeps which commands are shown, the top one last, and has a shown command show its own panel.
+using System.Collections.Generic;
+using Brimeto.Vce.UI.Interfaces;
+
+namespace Brimeto.Vce.UI.UIManager
+{
+    public class CommandHost
+    {
+        private readonly List<ICommand> shown = new List<ICommand>();
+
+        /// <summary>The commands whose panels are shown, the top one last.</summary>
+        public IReadOnlyList<ICommand> ShownCommands => shown;
+
+        public void ShowCommand(ICommand command)
+        {
+            shown.Remove(command);
+            shown.Add(command);
+            ((dynamic)command).ShowCommand();
+        }
+
+        public void BringCommandToTop(ICommand command)
+        {
+            if (shown.Remove(command))
+                shown.Add(command);
+        }
+
+        public void CloseCommand(ICommand command) => shown.Remove(command);
+    }
+}
