@@ -218,15 +218,15 @@ namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
         {
             if (IsNorthingXAxis())
             {
-                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_X, m_UnitConverter.ToCoordinateValue(point.X, CoordinateType.Eastings, false));
-                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_Y, m_UnitConverter.ToCoordinateValue(point.Y, CoordinateType.Northings, false));
+                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_X, m_UnitConverter.ToCoordinateValue(point.X, CoordinateType.Easting, 0));
+                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_Y, m_UnitConverter.ToCoordinateValue(point.Y, CoordinateType.Northing, 0));
             }
             else
             {
-                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_Y, m_UnitConverter.ToCoordinateValue(point.X, CoordinateType.Eastings, false));
-                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_X, m_UnitConverter.ToCoordinateValue(point.Y, CoordinateType.Northings, false));
+                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_Y, m_UnitConverter.ToCoordinateValue(point.X, CoordinateType.Easting, 0));
+                node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_X, m_UnitConverter.ToCoordinateValue(point.Y, CoordinateType.Northing, 0));
             }
-            node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_Z, m_UnitConverter.ToCoordinateValue(point.Z, CoordinateType.Elevations, false));
+            node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_Z, m_UnitConverter.ToCoordinateValue(point.Z, CoordinateType.Elevation, 0));
         }
 
         protected bool IsNorthingXAxis()

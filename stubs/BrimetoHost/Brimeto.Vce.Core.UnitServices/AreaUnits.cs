@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.Units;
 namespace Brimeto.Vce.Core.UnitServices
 {
     /// <summary>Areas: the project stores square meters and shows them in its display unit.</summary>
-    public class AreaUnits : Brimeto.Vce.Units.INumericBase<AreaType, double>
+    public class AreaUnits : Brimeto.Vce.Units.INumericBase<AreaType, double>, IArea
     {
         public AreaType DisplayType { get; set; } = AreaType.Meter;
         public int Decimals { get; set; } = 3;
@@ -81,5 +81,6 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>The unit land areas are shown in beside the display unit.</summary>
         public AreaType AlternateDisplayType { get; set; } = AreaType.Hectare;
+        IFormatProperties IUnitBase.Properties => Properties;
     }
 }

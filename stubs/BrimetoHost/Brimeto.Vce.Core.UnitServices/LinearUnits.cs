@@ -8,7 +8,7 @@ using Brimeto.Vce.Units;
 namespace Brimeto.Vce.Core.UnitServices
 {
     /// <summary>Lengths: the project stores meters and shows them in its display unit.</summary>
-    public class LinearUnits : IUnit<LinearType, double>
+    public class LinearUnits : IUnit<LinearType, double>, ILinear
     {
         public LinearType DisplayType { get; set; } = LinearType.Meter;
         public int Decimals { get; set; } = 3;

@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.Units;
 namespace Brimeto.Vce.Core.UnitServices
 {
     /// <summary>Volumes: the project stores cubic meters and shows them in its display unit.</summary>
-    public class VolumeUnits
+    public class VolumeUnits : IVolume
     {
         public VolumeType DisplayType { get; set; } = VolumeType.Meter;
         public int Decimals { get; set; } = 3;
@@ -71,5 +71,13 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>The decimals volumes are written with (one setting for every unit).</summary>
         public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, VolumeType type) => Decimals;
+        IFormatProperties IUnitBase.Properties => Properties;
+
+        /// <summary>Shows cubic meters in the display unit with the format's decimals; the unit suffix only where the format asks for it.</summary>
+        public string Format(double cubicMeters, Brimeto.Vce.Units.FormatProperties properties)
+            => properties == null ? Format(cubicMeters) : Format(VolumeType.Meter, cubicMeters, properties as Brimeto.Vce.Units.VolumeFormatProperties ?? Properties, VolumeType.Display);
+
+        /// <summary>Reads a volume typed in the display unit, in cubic meters.</summary>
+        public double Parse(string text) => Brimeto.Vce.Units.UnitText.ParseNumber(text) * CubicMetersPer(DisplayType);
     }
 }

@@ -106,5 +106,7 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>A copy of the vector.</summary>
         public Vector3D Clone() => this;
+        /// <summary>The point at the vector's components.</summary>
+        public Point3D ToPoint3D() => new Point3D(X, Y, Z);
 }
 }

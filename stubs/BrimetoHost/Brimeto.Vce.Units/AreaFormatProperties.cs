@@ -3,5 +3,6 @@ namespace Brimeto.Vce.Units
 {
     public class AreaFormatProperties : FormatProperties
     {
+        public new AreaFormatProperties Copy() => (AreaFormatProperties)MemberwiseClone();
     }
 }

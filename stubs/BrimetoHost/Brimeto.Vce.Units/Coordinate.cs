@@ -104,5 +104,7 @@ namespace Brimeto.Vce.Units
 
         /// <summary>The decimals coordinates are written with: the length unit's.</summary>
         public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, CoordinateOrder order) => linear.Decimals;
+        /// <summary>The order coordinates are shown in (the host's name for it).</summary>
+        public CoordinateOrder DisplayType { get => CoordinateOrder; set => CoordinateOrder = value; }
     }
 }

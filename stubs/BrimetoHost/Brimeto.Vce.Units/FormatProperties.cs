@@ -10,5 +10,7 @@ namespace Brimeto.Vce.Units
         public bool AddSuffix { get; set; } = true;
         public bool ShowGroupDivider { get; set; }
         public FormatProperties Copy() => (FormatProperties)MemberwiseClone();
+        /// <summary>Whether a space goes between the value and its unit suffix.</summary>
+        public bool AddSpace { get; set; } = true;
     }
 }

@@ -3,5 +3,6 @@ namespace Brimeto.Vce.Units
 {
     public class VolumeFormatProperties : FormatProperties
     {
+        public new VolumeFormatProperties Copy() => (VolumeFormatProperties)MemberwiseClone();
     }
 }
