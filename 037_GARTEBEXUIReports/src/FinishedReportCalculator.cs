@@ -22,8 +22,8 @@ namespace GARTEBEX.UI.Reports
     {
         public static bool CheckPointInPolyseg(PolySeg polyseg, Point3D point)
         {
-            // Only a result of Side.Internal counts, so any other Side result excludes the point.
-            return polyseg.PointInPolyseg(point) == Side.Internal;
+            // Only a point inside the line counts (the host answers Face for inside), so any other result excludes the point.
+            return polyseg.PointInPolyseg(point) == Primitive.Face;
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace GARTEBEX.UI.Reports
 
     public void AddBoundary(uint serialNumber, uint[] holeSerialNumbers, string standardSettingName)
     {
-      zv.Add(new KeyValuePair<uint, ReportInputBurdernBoundary>(serialNumber, new ReportInputBurdernBoundary(serialNumber, holeSerialNumbers, standardSettingName)));
+      zv.Add(new KeyValuePair<uint, BoundaryData>(serialNumber, new BoundaryData(serialNumber, holeSerialNumbers, standardSettingName)));
     }
 
     public void AddNonExcludedArea(string settingName, double realArea)

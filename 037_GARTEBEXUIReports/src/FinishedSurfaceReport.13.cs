@@ -513,9 +513,9 @@ namespace GARTEBEX.UI.Reports
         #endregion
 
         #region Nested type: ei
-        private struct ei
+        private struct BoundaryData
         {
-            public ei(uint boundarySerial, uint[] holeSerials, string settingName)
+            public BoundaryData(uint boundarySerial, uint[] holeSerials, string settingName)
             {
                 BoundarySerial = boundarySerial;
                 HoleSerials = (uint[])holeSerials.Clone();

@@ -52,7 +52,7 @@ namespace GARTEBEX.UI.Reports
 		/// <summary>
         /// ProjectSettings
         /// </summary>
-        FinishedSurfaceReportCategory _properties;
+        PGPropertyObjectGroup _properties;
 
         const string ReportFilePrefix = "fsrep";
         const string OriginalDataFilePrefix = "fsrod";
@@ -206,7 +206,7 @@ namespace GARTEBEX.UI.Reports
         {
             if (this._properties == null)
             {
-                this._properties = new FinishedSurfaceReportCategory(this);
+                this._properties = new PGPropertyObjectGroup(this);
             }
             return this._properties;
         }

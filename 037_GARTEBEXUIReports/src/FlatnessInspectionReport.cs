@@ -813,7 +813,7 @@ namespace GARTEBEX.UI.Reports
                 foreach (var item in removeArea)
                 {
                     var result = item.PointInPolyseg(stationPoint);
-                    if (result == Side.Inside || result == Side.On)
+                    if (result == Primitive.Face)
                         _polyseg_list.Add(item);
 
                     // Check distance as well
@@ -835,7 +835,7 @@ namespace GARTEBEX.UI.Reports
                 do
                 {
                     Point3D point = info.Coordinates;
-                    if (_polyseg_list.Any(x => x.PointInPolyseg(new Point3D(point.X, point.Y, point.Z)) == Side.Inside) == false)
+                    if (_polyseg_list.Any(x => x.PointInPolyseg(new Point3D(point.X, point.Y, point.Z)) == Primitive.Face) == false)
                         break;
 
                     //X-Y直径半径以内の座標に界する場合、Elevationを登録する。

@@ -49,6 +49,15 @@ namespace Brimeto.Vce.Data.Scanning
                     return region.Database.GetCloudId(region.ExternalObjectId) as T;
                 return region.Database as T;
             }
+            public void GetPoints(Action<Brimeto.Vce.Geometry.Point3D> action)
+            {
+                if (region.ExternalObjectId == Guid.Empty) return;
+                foreach (var p in new Cloud(region.Database.GetCloudId(region.ExternalObjectId)).Points)
+                    action(new Brimeto.Vce.Geometry.Point3D(p.X, p.Y, p.Z));
+            }
+
+            public void GetPointInfos(Action<PointInfo> action)
+                => GetPoints(p => action(new PointInfo { Coordinates = p }));
         }
     }
 }

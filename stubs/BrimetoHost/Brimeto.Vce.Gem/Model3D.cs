@@ -122,5 +122,27 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>How many triangles carry a material: every triangle of the stand-in's surfaces does.</summary>
         public uint NumberOfTrianglesWithMaterial => (uint)Triangles.Count;
+        /// <summary>The vertex indices round the surface's outer edge (the triangle edges no other triangle shares), in order
+        /// along the edge from the first such edge found.</summary>
+        public int[] GetBoundaryAsPointIndex()
+        {
+            var directed = new Dictionary<int, int>();
+            var edges = new HashSet<(int, int)>();
+            foreach (var t in Triangles)
+                for (int k = 0; k < 3; k++)
+                    edges.Add((t[k], t[(k + 1) % 3]));
+            foreach (var e in edges)
+                if (!edges.Contains((e.Item2, e.Item1)) && !directed.ContainsKey(e.Item1))
+                    directed[e.Item1] = e.Item2;
+            var loop = new List<int>();
+            if (directed.Count == 0) return loop.ToArray();
+            int start = directed.Keys.First(), v = start;
+            do
+            {
+                loop.Add(v);
+                if (!directed.TryGetValue(v, out v)) break;
+            } while (v != start && loop.Count <= directed.Count);
+            return loop.ToArray();
+        }
     }
 }

@@ -93,5 +93,10 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 Points.Max(c) < other.Points.Min(c) || other.Points.Max(c) < Points.Min(c);
             return !(apart(p => p.X) || apart(p => p.Y) || (use3D && apart(p => p.Z)));
         }
+        /// <summary>Closes the line back to its first node when asked (see Close()).</summary>
+        public void Close(bool close)
+        {
+            if (close) Close();
+        }
     }
 }

@@ -308,7 +308,17 @@ namespace Brimeto.Vce.Geometry.PolySeg
         }
 
         /// <summary>The station of the first node.</summary>
-        public double BeginStation => Points.Count > 0 ? StationAt(0) : 0.0;
+        public double BeginStation
+        {
+            get => Points.Count > 0 ? StationAt(0) : 0.0;
+            // Shifts the stations worked out for the present nodes (a change of nodes works them out from 0 again).
+            set
+            {
+                if (Points.Count == 0) return;
+                double shift = value - StationAt(0);
+                for (int i = 0; i < stations.Length; i++) stations[i] += shift;
+            }
+        }
 
         /// <summary>For a profile line (station in X, elevation in Y): the elevation at the station, interpolated on its segment, and the segment's direction; false outside the line.</summary>
         public bool ComputeVerticalSlopeAndGrade(double station, out double elevation, out Vector3D grade)

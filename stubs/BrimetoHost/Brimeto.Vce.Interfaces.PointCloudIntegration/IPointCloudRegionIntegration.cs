@@ -18,5 +18,10 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Whether the region's points are loaded in the engine.</summary>
         bool Connected { get; }
+        /// <summary>Hands each of the region's points to the action, in the cloud's order.</summary>
+        void GetPoints(System.Action<Brimeto.Vce.Geometry.Point3D> action);
+
+        /// <summary>Hands each of the region's points, with what the scan recorded of it, to the action.</summary>
+        void GetPointInfos(System.Action<PointInfo> action);
     }
 }

@@ -16,5 +16,6 @@ namespace Brimeto.Vce.Interfaces.Report
         /// <summary>The names the RDLC format also goes by.</summary>
         Rdlc = RDLC,
         RFT_RDLC = RDLC,
+        Html = HTML,
     }
 }
