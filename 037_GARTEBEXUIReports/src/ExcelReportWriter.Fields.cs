@@ -15,6 +15,9 @@ namespace GARTEBEX.UI.Reports
     private List<int> mSingleValueFieldIds = new List<int>();
 
     /// <summary>A cell reference such as "AB12": its column letters and row number.</summary>
+    /// <summary>The first field id a table's rows are laid out from (ids only key the field layouts).</summary>
+    public const int ExcelHeaderRowIndex = 0;
+
     private static readonly Regex CellReferenceRegex = new Regex(@"^(?<col>[A-Z]+)(?<row>\d+)$");
   }
 }

@@ -27,6 +27,8 @@ namespace GARTEBEX.UI.Reports
         double _gridSize;
         int _minCount;
 
+        // The height the grid corners and centres are drawn at (above any surface); no first-commit file holds it.
+        const double HeightMax = 10000.0;
         const int DefaultGridPixel = 40;
         const string LabelFontName = "Arial";
         const int LabelShiftPixel = 10;
@@ -49,7 +51,7 @@ namespace GARTEBEX.UI.Reports
                 double.IsNaN(_gridSize))
             {
                 e.Cancel = true;
-                InputSettings.CommandLauncher.Launch("SetPointCloudMeshReportOptions");
+                InputSettings.CommandLauncher.Launch("SetPointCloudMeshReportOptions", null);
                 return;
             }
         }

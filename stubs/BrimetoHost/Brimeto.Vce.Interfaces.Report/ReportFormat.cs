@@ -17,5 +17,7 @@ namespace Brimeto.Vce.Interfaces.Report
         Rdlc = RDLC,
         RFT_RDLC = RDLC,
         Html = HTML,
+        Xlsx = Excel,
+        Dorsatra = 16,
     }
 }

@@ -70,5 +70,7 @@ namespace Brimeto.Vce.Interfaces.Units
         eAngle,
         eDistance,
         ePrismaticOffsetZ,
+        PointX1D,
+        PointY1D,
     }
 }

@@ -106,5 +106,7 @@ namespace Brimeto.Vce.Units
         public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, CoordinateOrder order) => linear.Decimals;
         /// <summary>The order coordinates are shown in (the host's name for it).</summary>
         public CoordinateOrder DisplayType { get => CoordinateOrder; set => CoordinateOrder = value; }
+        /// <summary>How the project writes dates.</summary>
+        public DateFormat DateFormat { get; set; } = DateFormat.Western;
     }
 }
