@@ -533,7 +533,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
         /// <summary>
         /// Set Tolerance to combo box.
         /// </summary>
-        public void SetTolerances(IEnumerable<GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance> tolerances)
+        public void SetTolerances(IEnumerable<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> tolerances)
         {
             bool nowLastReading = m_lastReading;
             m_lastReading = true;
@@ -544,7 +544,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
         }
 
 
-        private void SetHorizontalToleranceItems(IEnumerable<GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance> tolerances)
+        private void SetHorizontalToleranceItems(IEnumerable<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> tolerances)
         {
             comboBoxHoizontalTolerance.SuspendLayout();
             var rptGuid = typeof(GARTEBEX.UI.Reports.AccuracyVerificationTestReport.AccuracyVerificationTestReportPavement).GUID;
@@ -562,18 +562,18 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             }
             else
             {
-                List<GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance>();
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementRoadbed, 7, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementLowerRoadbed, 7, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementUpperRoadbed, 7, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementBaseOrMiddle, 8, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementSurface, 8, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementRoadbed, 7, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementLowerRoadbed, 7, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementSizeAdjustment, 7, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementCementStability, 7, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltInterlayer, 8, c_testMeasureType_horizontal));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltPavingSlab, 8, c_testMeasureType_horizontal));
+                List<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance>();
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementRoadbed, 7, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementLowerRoadbed, 7, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementUpperRoadbed, 7, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementBaseOrMiddle, 8, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementSurface, 8, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementRoadbed, 7, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementLowerRoadbed, 7, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementSizeAdjustment, 7, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementCementStability, 7, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltInterlayer, 8, c_testMeasureType_horizontal));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltPavingSlab, 8, c_testMeasureType_horizontal));
 
                 AccuracyVerificationTestTolerances.SerializeSettings(rptGuid, c_testMeasureType_horizontal, defaults);
                 this.comboBoxHoizontalTolerance.Items.AddRange(defaults.ToArray());
@@ -586,7 +586,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
         /// <summary>
         /// Set Tolerance to combo box.
         /// </summary>
-        private void SetVerticalToleranceItems(IEnumerable<GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance> tolerances)
+        private void SetVerticalToleranceItems(IEnumerable<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> tolerances)
         {
             comboBoxVerticalTolerance.SuspendLayout();
 
@@ -606,18 +606,18 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             }
             else
             {
-                List<GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance>();
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementRoadbed, 7, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementLowerRoadbed, 8, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementUpperRoadbed, 8, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementBaseOrMiddle, 10, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementSurface, 10, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementRoadbed, 7, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementLowerRoadbed, 8, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementSizeAdjustment, 8, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementCementStability, 8, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltInterlayer, 10, c_testMeasureType_vertical));
-                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltPavingSlab, 10, c_testMeasureType_vertical));
+                List<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance>();
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementRoadbed, 7, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementLowerRoadbed, 8, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementUpperRoadbed, 8, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementBaseOrMiddle, 10, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementSurface, 10, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementRoadbed, 7, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementLowerRoadbed, 8, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementSizeAdjustment, 8, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementCementStability, 8, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltInterlayer, 10, c_testMeasureType_vertical));
+                defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_ConcretePavementAsphaltPavingSlab, 10, c_testMeasureType_vertical));
 
                 AccuracyVerificationTestTolerances.SerializeSettings(rptGuid, c_testMeasureType_vertical, defaults);
                 comboBoxVerticalTolerance.Items.AddRange(defaults.ToArray());

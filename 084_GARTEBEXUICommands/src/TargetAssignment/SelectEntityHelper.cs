@@ -40,7 +40,7 @@ namespace GARTEBEX.UI.Commands.TargetAssignment
             return null;
         }
 
-        public static void SelectSearchRange(HoopsPlanView view, Point3D[] points)
+        public static void SelectSearchRange(HoopsPlanView view, params Point3D[] points)
         {
             view.PolygonSelectionStarted = true;
             points = Matrix4D.Inverse(view.ViewCache.Transform).TransformPoints(points).ToArray();

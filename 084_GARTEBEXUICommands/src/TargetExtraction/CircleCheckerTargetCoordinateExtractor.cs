@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
 
       IEnumerable<PointInfo> pointInfos = m_Points;
       // Fewer points than the base class minimum fail at once, before any filtering.
-      if (pointInfos.Count() < NumOfLeastNeededPoints) return false;
+      if (pointInfos.Count() < MinimumNumberOfPoints) return false;
 
       if (m_ExtractPointsByLuminance)
       {
@@ -62,7 +62,7 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
           var pointsCandidate = TargetCoordinateExtractorBase.ExtractPointsCloseToPoint( points, m_ExpectingCoordinate, m_DistanceToExtractPointCloseToExpectingCoordinate ).ToArray();
           // The closeness filter is applied only if enough points survive it; otherwise all
           // filtered points are kept.
-          if (pointsCandidate.Count() >= NumOfLeastNeededPoints)
+          if (pointsCandidate.Count() >= MinimumNumberOfPoints)
           {
             points = pointsCandidate;
           }

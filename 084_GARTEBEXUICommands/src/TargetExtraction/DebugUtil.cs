@@ -7,6 +7,7 @@ using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.ViewModel;
+using Point = Brimeto.Vce.Coordinates.Point;
 
 namespace GARTEBEX.UI.Commands.TargetExtraction
 {

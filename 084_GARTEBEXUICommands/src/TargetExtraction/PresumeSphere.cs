@@ -135,7 +135,7 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
 				// means coplanar or degenerate points.
 				Matrix4D matrix = new Matrix4D(x, c, d, g, c, f, h, e, d, h, y, b, g, e, b, arr.Count());
 				double det = Matrix4D.Determinant(matrix);
-				if ((double.IsNaN(det)) || (double.IsInfinity(det)) || (Math.Abs(det) <= Tolerance.MinimumDistance))
+				if ((double.IsNaN(det)) || (double.IsInfinity(det)) || (Math.Abs(det) <= Brimeto.Vce.Geometry.Tolerance.MinimumDistance))
 				{
 					return new SphereParam();
 				}

@@ -37,5 +37,34 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
             : base(project)
         {
         }
+
+        /// <summary>
+        /// Tries the kinds in ExtractTypeOrder, in order, each with the extractor the factory gives for it and this
+        /// extractor's points and settings; the first that extracts a point gives the result, its kind and its shape.
+        /// </summary>
+        public override bool ExtractCoordinate(out Point3D extractedPoint)
+        {
+            extractedPoint = Point3D.Undefined;
+            foreach (var type in m_ExtractTypeOrder ?? new ExtractType[0])
+            {
+                var extractor = TargetCoordinateExtractorFactory.CreateExtractor(m_Project, type);
+                if (extractor is TargetCoordinateExtractor)
+                    continue;
+                extractor.Points = Points;
+                extractor.ExpectingCoordinate = ExpectingCoordinate;
+                extractor.ExtractPointsByLuminance = ExtractPointsByLuminance;
+                extractor.UseCheckeredPattern = UseCheckeredPattern;
+                extractor.DistanceToExtractPointCloseToExpectingCoordinate = DistanceToExtractPointCloseToExpectingCoordinate;
+                if (!extractor.ExtractCoordinate(out extractedPoint))
+                    continue;
+                m_ExtractedType = type;
+                m_AccuracyInfo = extractor.AccuracyInfo;
+                m_ExtractedCircleParam = (extractor as CircleCheckerTargetCoordinateExtractor)?.ExtractedParam;
+                m_ExtractedRectangleParam = (extractor as RectangleCheckerTargetCoordinateExtractor)?.ExtractedParam;
+                m_ExtractedSphereParam = (extractor as SphereTargetCoordinateExtractor)?.ExtractedParam;
+                return true;
+            }
+            return false;
+        }
     }
 }

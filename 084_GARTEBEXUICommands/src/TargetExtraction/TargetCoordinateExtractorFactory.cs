@@ -4,7 +4,11 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
 {
     public enum ExtractType
     {
-        UNDEFINED, CIRCLE, RECTANGLE, SPHERE
+        UNDEFINED, CIRCLE, RECTANGLE, SPHERE,
+        // The names the report panels and the extraction dialog give the same kinds, and the tape-measured surface,
+        // which has no extractor of its own.
+        None = UNDEFINED, Circle = CIRCLE, Center = CIRCLE, TargetCircle = CIRCLE,
+        Rectangle = RECTANGLE, Square = RECTANGLE, Sphere = SPHERE, TargetSphere1 = SPHERE, TapeSurface
     }
     
     public static class TargetCoordinateExtractorFactory

@@ -73,5 +73,18 @@ namespace Brimeto.Vce.Alignment.Tunnel.AsBuiltHelper
             }
             return false;
         }
+
+        /// <summary>The plan area the outline encloses (its points in order; the last joins the first).</summary>
+        public static double ComputeFigureArea(System.Collections.Generic.List<Point3D> outline)
+        {
+            double twice = 0;
+            for (int i = 0; i < outline.Count; i++)
+            {
+                var a = outline[i];
+                var b = outline[(i + 1) % outline.Count];
+                twice += a.X * b.Y - b.X * a.Y;
+            }
+            return Math.Abs(twice) / 2;
+        }
     }
 }

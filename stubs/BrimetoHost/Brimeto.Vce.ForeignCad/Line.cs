@@ -12,5 +12,9 @@ namespace Brimeto.Vce.ForeignCad
         public Line(uint serialNumber) : base(serialNumber) { }
         public Point3D StartPoint { get; set; }
         public Point3D EndPoint { get; set; }
+
+        /// <summary>The line's first and second vertex (its start and end point).</summary>
+        public Point3D V1 { get => StartPoint; set => StartPoint = value; }
+        public Point3D V2 { get => EndPoint; set => EndPoint = value; }
     }
 }

@@ -67,5 +67,43 @@ namespace Brimeto.Vce.Geometry
             double dx = b.X - a.X, dy = b.Y - a.Y, length = Math.Sqrt(dx * dx + dy * dy);
             direction = length == 0.0 ? new Vector3D(0.0, 0.0) : new Vector3D(dx / length, dy / length);
         }
+
+        /// <summary>The foot of the point on the line through a and b (t along a to b); true when it falls between them.</summary>
+        public static bool IsThruPoint(ref Point3D a, ref Point3D b, ref Point3D point, out double t, out Point3D projection)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y, l2 = dx * dx + dy * dy;
+            if (l2 == 0)
+            {
+                t = 0; projection = Point3D.Undefined;
+                return false;
+            }
+            t = ((point.X - a.X) * dx + (point.Y - a.Y) * dy) / l2;
+            projection = new Point3D(a.X + t * dx, a.Y + t * dy, point.Z);
+            return t >= 0 && t <= 1;
+        }
+
+        /// <summary>Which side of the line (through the point along the direction) the point lies on, in plan.</summary>
+        public static Side SideOfPoint(ref Point3D linePoint, ref Vector3D direction, ref Point3D point)
+        {
+            double cross = direction.X * (point.Y - linePoint.Y) - direction.Y * (point.X - linePoint.X);
+            return cross > 0 ? Side.Left : cross < 0 ? Side.Right : Side.OnTop;
+        }
+
+        /// <summary>Where two infinite lines (point and direction each) cross in plan: nu and nv along the first and
+        /// second direction; false for parallel lines.</summary>
+        public static bool IntersectInfiniteLine(ref Point3D p0, ref Vector3D v0, ref Point3D p1, ref Vector3D v1, out double nu, out double nv, out Point3D intersection)
+        {
+            double den = v0.X * v1.Y - v0.Y * v1.X;
+            if (den == 0)
+            {
+                nu = nv = double.NaN; intersection = Point3D.Undefined;
+                return false;
+            }
+            double dx = p1.X - p0.X, dy = p1.Y - p0.Y;
+            nu = (dx * v1.Y - dy * v1.X) / den;
+            nv = (dx * v0.Y - dy * v0.X) / den;
+            intersection = new Point3D(p0.X + nu * v0.X, p0.Y + nu * v0.Y, p0.Z);
+            return true;
+        }
     }
 }

@@ -148,5 +148,51 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The product: first a, then b.</summary>
         public static Matrix4D Multiply(Matrix4D a, Matrix4D b) => a * b;
-}
+
+        /// <summary>The determinant of the matrix.</summary>
+        public static double Determinant(Matrix4D a)
+        {
+            var t = a.ToArray();
+            double det = 1;
+            for (int c = 0; c < 4; c++)
+            {
+                int pivot = c;
+                for (int r = c + 1; r < 4; r++)
+                    if (Math.Abs(t[r, c]) > Math.Abs(t[pivot, c])) pivot = r;
+                if (t[pivot, c] == 0) return 0;
+                if (pivot != c)
+                {
+                    for (int k = 0; k < 4; k++) { var x = t[c, k]; t[c, k] = t[pivot, k]; t[pivot, k] = x; }
+                    det = -det;
+                }
+                det *= t[c, c];
+                for (int r = c + 1; r < 4; r++)
+                {
+                    double f = t[r, c] / t[c, c];
+                    for (int k = c; k < 4; k++) t[r, k] -= f * t[c, k];
+                }
+            }
+            return det;
+        }
+
+        /// <summary>Transforms the points in place.</summary>
+        public static void TransformPoints(Matrix4D matrix, ref Point3D[] points)
+        {
+            for (int i = 0; i < points.Length; i++)
+                points[i] = matrix.Transform(points[i]);
+        }
+
+        /// <summary>Transforms a direction (rotation and scale, no translation), keeping its length as it comes out.</summary>
+        public Vector3D TransformVector(Vector3D v) => TransformVector(v, false);
+
+        /// <summary>The matrix as rows and columns.</summary>
+        public double[,] ToArray()
+        {
+            var t = new double[4, 4];
+            for (int r = 0; r < 4; r++)
+                for (int c = 0; c < 4; c++)
+                    t[r, c] = m[r * 4 + c];
+            return t;
+        }
+    }
 }

@@ -58,5 +58,22 @@ namespace Brimeto.Vce.Geometry
         }
 
         public Vector3D normal => Normal;
+
+        /// <summary>No plane: its normal is not a number.</summary>
+        public static Plane3D Invalid => new Plane3D(new Vector3D(double.NaN, double.NaN, double.NaN), Point3D.Undefined);
+
+        /// <summary>Whether the plane has a usable normal (finite, not zero).</summary>
+        public bool IsValid => !double.IsNaN(Normal.X + Normal.Y + Normal.Z) && !double.IsInfinity(Normal.X + Normal.Y + Normal.Z) && Normal.Length > 0;
+
+        /// <summary>The squared distance of the point from the plane, and the side it lies on (left: the side the normal points to).</summary>
+        public void Distance2ToPoint(ref Point3D point, out double distance2, out Side side)
+        {
+            double distance = SignedDistance(point);
+            distance2 = distance * distance;
+            side = distance > 0 ? Side.Left : distance < 0 ? Side.Right : Side.OnTop;
+        }
+
+        /// <summary>The constant of the plane's equation n . p + d = 0 (n the unit normal).</summary>
+        public double d => -Vector3D.DotProduct(Normal.Direction, Origin - new Point3D(0, 0, 0));
     }
 }

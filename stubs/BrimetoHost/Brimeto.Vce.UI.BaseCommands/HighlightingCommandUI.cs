@@ -24,5 +24,10 @@ namespace Brimeto.Vce.UI.BaseCommands
             ClearHighlights();
             base.CloseCommand();
         }
+
+        /// <summary>Asked by a view when it draws: the panel adds what it highlights there to the bag (the base adds nothing).</summary>
+        protected virtual void LoadHighlightBag(ref Brimeto.Vce.GraphicsEngine.OverlayBag bag, Brimeto.Vce.UI.ViewWindowBase viewWindowBase, uint viewContainerSerialNumber)
+        {
+        }
     }
 }
