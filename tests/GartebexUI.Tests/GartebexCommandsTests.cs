@@ -36,6 +36,5 @@ namespace GartebexUI.Tests
             var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Activator.CreateInstance(type, new object[] { null }));
             Assert.IsType<ArgumentNullException>(error.InnerException);
         }
-
     }
 }
