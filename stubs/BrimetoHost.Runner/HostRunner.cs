@@ -37,6 +37,7 @@ namespace Brimeto.Host.Runner
             Services[typeof(IMessageBoxService)] = new ConsoleMessageBoxService(output);
             Services[typeof(Microsoft.Extensions.Logging.ILoggerFactory)] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
             Services[typeof(Brimeto.Sdk.Interfaces.Analytics.IAnalyticsReporter)] = new ConsoleAnalyticsReporter(output);
+            Services[typeof(Brimeto.Vce.UI.BaseCommands.Import.IImportService)] = new RunnerImportService(this);
         }
 
         public UIProject Project { get; private set; }

@@ -30,6 +30,13 @@ namespace GartebexUI.Tests
         }
 
         [Fact]
+        public void ImportingACsvIntoAPointCloudStopsAtTheLicence()
+        {
+            var output = new StringWriter();
+            Assert.Equal(HostRunner.NotLicensed, Run("CommandImportCSVIntoCurDataAsPointCloudCommand", output));
+        }
+
+        [Fact]
         public void TheDailyAsBuiltReportWantsTheHostsAnalyticsReporter()
         {
             var type = typeof(CommandBaseJapan).Assembly.GetType("GARTEBEX.UI.Commands.DailyAsBuiltReportCmd");

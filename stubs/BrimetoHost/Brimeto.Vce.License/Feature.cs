@@ -194,5 +194,6 @@ namespace Brimeto.Vce.License
         WorkbookImport,
         XY,
         ZFieldWorkflows,
+        vcEdit_or_PLES,
     }
 }

@@ -34,5 +34,9 @@ namespace Brimeto.Vce.UI.BaseCommands
             ButtonPanel.Controls.Add(Cancel);
             Controls.Add(ButtonPanel);
         }
+
+        /// <summary>The panel's buttons that Enter and Escape press.</summary>
+        public IButtonControl AcceptButton { get; set; }
+        public IButtonControl CancelButton { get; set; }
     }
 }
