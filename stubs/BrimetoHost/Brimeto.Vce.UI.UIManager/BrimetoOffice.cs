@@ -25,5 +25,8 @@ namespace Brimeto.Vce.UI.UIManager
                 public const string RelatedAsBuiltReport = "CommandDisplayRelatedAsBuiltReportJVI11448";
             }
         }
+
+        /// <summary>Whether the host has started: an office with a main window is in place.</summary>
+        public static bool Initialized => TheOffice?.MainWindow != null;
     }
 }

@@ -14,5 +14,7 @@ namespace Brimeto.Vce.UI.UIManager
         public AppViewManager AppViewManager { get; } = new AppViewManager();
         /// <summary>The host's command panel area: which command panels are shown, the top one last.</summary>
         public CommandHost CommandHost { get; } = new CommandHost();
+        /// <summary>The application's toolbars and menus.</summary>
+        public Infragistics.Win.UltraWinToolbars.UltraToolbarsManager AppToolbar { get; } = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager();
     }
 }
