@@ -36,6 +36,7 @@ namespace Brimeto.Host.Runner
             this.output = output;
             Services[typeof(IMessageBoxService)] = new ConsoleMessageBoxService(output);
             Services[typeof(Microsoft.Extensions.Logging.ILoggerFactory)] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
+            Services[typeof(Brimeto.Sdk.Interfaces.Analytics.IAnalyticsReporter)] = new ConsoleAnalyticsReporter(output);
         }
 
         public UIProject Project { get; private set; }
@@ -155,8 +156,9 @@ namespace Brimeto.Host.Runner
                 if (isCommand && typeof(CommandBase).IsAssignableFrom(type))
                 {
                     var command = (CommandBase)Create(type);
+                    // A command that names no key of its own is registered under its class name.
                     if (command != null)
-                        office.CommandProcessor.Register(command.Key, () => (CommandBase)Create(type));
+                        office.CommandProcessor.Register(string.IsNullOrEmpty(command.Key) ? type.Name : command.Key, () => (CommandBase)Create(type));
                 }
                 if (typeof(IImporter).IsAssignableFrom(type) && Create(type) is IImporter importer)
                     Importers.Add(importer);
