@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using Brimeto.Vce.Geometry;
 
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Gem;

@@ -864,7 +864,7 @@ namespace GARTEBEX.UI.Reports
                         if (type is PointCloudScanImitationType)
                             filter.ImitationTypeOverrides[featureType].Visible = false;
 
-                        if (type.TypeHandle != Brimeto.Vce.Coordinates.ImitationTypeAdministrator.PointTypeHandle && type.TypeHandle != Brimeto.Vce.Coordinates.ImitationTypeAdministrator.StakedPointTypeHandle && type.TypeHandle != Brimeto.Vce.Coordinates.ImitationTypeAdministrator.AveragePointTypehandle)
+                        if (type.TypeHandle != Brimeto.Vce.Core.ImitationTypeAdministrator.PointTypeHandle && type.TypeHandle != Brimeto.Vce.Core.ImitationTypeAdministrator.StakedPointTypeHandle && type.TypeHandle != Brimeto.Vce.Core.ImitationTypeAdministrator.AveragePointTypehandle)
                             continue;
 
                         filter.ImitationTypeOverrides[featureType].Visible = false;

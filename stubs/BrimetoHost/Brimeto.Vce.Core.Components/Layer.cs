@@ -30,5 +30,6 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The serial number of the layer's line style.</summary>
         public uint LineStyle { get; set; }
+        public int LineWeight { get; set; }
     }
 }

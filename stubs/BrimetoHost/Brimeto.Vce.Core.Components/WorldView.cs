@@ -22,5 +22,7 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>Whether views draw every line solid, whatever its line style.</summary>
         public bool ShowAllLinesAsSolid { get; set; }
+        /// <summary>How the plan view draws its grid lines and scale bar.</summary>
+        public Brimeto.Vce.Graphics.GridLines GridLines { get; } = new Brimeto.Vce.Graphics.GridLines();
     }
 }

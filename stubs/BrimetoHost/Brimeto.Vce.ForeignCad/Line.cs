@@ -12,5 +12,8 @@ namespace Brimeto.Vce.ForeignCad
         public Line(uint serialNumber) : base(serialNumber) { }
         public Point3D StartPoint { get; set; }
         public Point3D EndPoint { get; set; }
+        /// <summary>The line's ends (the host's other names for them).</summary>
+        public Point3D V1 { get => StartPoint; set => StartPoint = value; }
+        public Point3D V2 { get => EndPoint; set => EndPoint = value; }
     }
 }

@@ -144,5 +144,7 @@ namespace Brimeto.Vce.Gem
             } while (v != start && loop.Count <= directed.Count);
             return loop.ToArray();
         }
+        /// <summary>The handle of the surfaces' member type.</summary>
+        public Guid ImitationTypeGuid => Brimeto.Vce.Core.ImitationTypeAdministrator.SurfaceTypeHandle;
     }
 }

@@ -355,5 +355,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>Splits segments longer than the maximum length (the line has no arcs for the offsets to matter).</summary>
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical, bool keepNodes)
             => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
+        /// <summary>Adds the points where the two lines cross to the intersections; whether there are any.</summary>
+        public bool Intersect(PolySeg other, Brimeto.Vce.Interfaces.Client.Intersections intersections)
+        {
+            int before = intersections.Points.Count;
+            Intersect(other, false, intersections);
+            return intersections.Points.Count > before;
+        }
 }
 }

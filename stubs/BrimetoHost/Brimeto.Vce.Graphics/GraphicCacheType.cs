@@ -9,5 +9,8 @@ namespace Brimeto.Vce.Graphics
     {
         /// <summary>The cache that redraws the selection.</summary>
         public static readonly GraphicCacheType SelectionRedisplay = new GraphicCacheType();
+        /// <summary>The cache of the whole model, and the one of a view drawn at its best.</summary>
+        public static readonly GraphicCacheType FullModel = new GraphicCacheType();
+        public static readonly GraphicCacheType Fancy = new GraphicCacheType();
     }
 }

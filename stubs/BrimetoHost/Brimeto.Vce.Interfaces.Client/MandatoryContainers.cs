@@ -60,6 +60,10 @@ namespace Brimeto.Vce.Interfaces.Client
         PlanView = WorldView,
         /// <summary>Polygons and other general members live in the world view.</summary>
         Polygons = WorldView,
-        General = WorldView
+        General = WorldView,
+        /// <summary>Entities and snap-ins live in the world view; the view filters have a container of their own.</summary>
+        SnapIns = WorldView,
+        Entities = WorldView,
+        ViewFilters = 19
     }
 }

@@ -65,5 +65,7 @@ namespace Brimeto.Vce.Interfaces.ProjectSettings
 
         public PGObjectData(object value, string displayName, string description, string category, List<Attribute> attributes)
             : this(value, displayName, description, category, attributes, true) { }
+        public PGObjectData(object value, string displayName, string description, string category, IEnumerable<Attribute> attributes, bool editable)
+            : this(value, displayName, description, category, attributes == null ? new List<Attribute>() : new List<Attribute>(attributes), editable) { }
     }
 }

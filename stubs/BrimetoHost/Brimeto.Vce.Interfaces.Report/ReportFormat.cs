@@ -19,5 +19,6 @@ namespace Brimeto.Vce.Interfaces.Report
         Html = HTML,
         Xlsx = Excel,
         Dorsatra = 16,
+        Print = 32,
     }
 }

@@ -4,5 +4,12 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     /// <summary>A view filter: which layers and entity types a view shows.</summary>
     public interface IViewFilter
     {
+        uint SerialNumber { get; }
+
+        /// <summary>Which member types the filter shows.</summary>
+        ImitationTypeOverrideCollection ImitationTypeOverrides { get; }
+
+        /// <summary>Which layers the filter shows.</summary>
+        LayerOverrideCollection LayerOverrides { get; }
     }
 }

@@ -5,5 +5,7 @@ namespace Brimeto.Vce.Units
     {
         public SingleRevolutionMode SingleRevolutionMode { get; set; }
         public new AngularFormatProperties Copy() => (AngularFormatProperties)MemberwiseClone();
+        /// <summary>Whether angles are written within one turn.</summary>
+        public bool SingleRevolution { get; set; } = true;
     }
 }

@@ -4,5 +4,7 @@ namespace Brimeto.Vce.Units
     public class VerticalAngleFormatProperties : AngularFormatProperties
     {
         public new VerticalAngleFormatProperties Copy() => (VerticalAngleFormatProperties)MemberwiseClone();
+        /// <summary>Whether the vertical angle's kind (zenith, elevation) is written with it.</summary>
+        public bool AddIdentifier { get; set; } = true;
     }
 }

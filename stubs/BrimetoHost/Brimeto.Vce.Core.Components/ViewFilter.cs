@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.Core.Components.ViewFilter of the host application's SDK: a project's view filter (which member types
+// and layers a view shows); a drawing entity may be picked unless its layer is hidden by the filter.
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Interfaces.SnapIn;
+
+namespace Brimeto.Vce.Core.Components
+{
+    public class ViewFilter : EntityBase, IViewFilter, Brimeto.Vce.Graphics.IRenderingFilterProvider
+    {
+        public ViewFilter(uint serialNumber) : base(serialNumber) { }
+
+        public ImitationTypeOverrideCollection ImitationTypeOverrides { get; } = new ImitationTypeOverrideCollection();
+        public LayerOverrideCollection LayerOverrides { get; } = new LayerOverrideCollection();
+
+        public bool AllowPicking(IRepresentGraphically entity)
+            => !(entity is Brimeto.Vce.ForeignCad.ViewableEntity drawn) || LayerOverrides[drawn.Layer]?.Visible != false;
+    }
+}

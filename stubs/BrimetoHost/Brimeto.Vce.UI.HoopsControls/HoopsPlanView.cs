@@ -1,0 +1,54 @@
+// Stand-in for Brimeto.Vce.UI.HoopsControls.HoopsPlanView of the host application's SDK: the plan view the host draws with its
+// graphics engine, which is not here. It keeps the project, filter, cache kind and camera area it is given; a capture of it
+// (ViewCaptureClass) is a picture of the view's background over that area.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Brimeto.Vce.Graphics;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
+
+namespace Brimeto.Vce.UI.HoopsControls
+{
+    public class HoopsPlanView : IDisposable
+    {
+        public HoopsPlanView(Form owner) { Owner = owner; }
+
+        public Form Owner { get; }
+        public IProject Project { get; private set; }
+        public GraphicCacheType CacheType { get; private set; }
+        public IMemberManagement Members { get; private set; }
+        public Color BackColor { get; set; } = Color.Black;
+
+        /// <summary>The serial number of the view filter the view draws with.</summary>
+        public uint ViewFilter { get; set; }
+
+        /// <summary>The plan area the camera shows: minimum and maximum X and Y.</summary>
+        public RectangleF CameraArea { get; private set; }
+
+        /// <summary>Whether the graphics engine failed (never, here: nothing is drawn).</summary>
+        public bool IsHoopsError => false;
+
+        /// <summary>The container the view shows: the project's world view.</summary>
+        public object ProjectViewContainer => Project?.GetMemberContainer(MandatoryContainers.WorldView);
+
+        public void AttachProject(IProject project, GraphicCacheType cacheType, IMemberManagement members)
+        {
+            Project = project;
+            CacheType = cacheType;
+            Members = members;
+        }
+
+        public void SetTransformationMatrix(double minX, double minY, double maxX, double maxY) => SetCameraToArea(minX, minY, maxX, maxY);
+
+        public void SetCameraToArea(double minX, double minY, double maxX, double maxY)
+            => CameraArea = RectangleF.FromLTRB((float)Math.Min(minX, maxX), (float)Math.Min(minY, maxY), (float)Math.Max(minX, maxX), (float)Math.Max(minY, maxY));
+
+        public ViewCaptureClass GetViewCaptureUtility() => new ViewCaptureClass(this);
+
+        /// <summary>What the host does when the engine runs out of memory: says so.</summary>
+        public void HoopsOutOfMemoryException() => Brimeto.Vce.UI.Controls.VceMessageBox.ShowError("The graphics engine ran out of memory.");
+
+        public void Dispose() { }
+    }
+}
