@@ -132,10 +132,10 @@ namespace GARTEBEX.UI.Reports
             IMemberManagement memberManagement = proj.GetMemberContainer(MandatoryContainers.SnapIns);
 
             // A hidden form is created once and reused as the host for the plan view.
-            if (zx == null)
-                zx = new Form();
+            if (DrawForm == null)
+                DrawForm = new Form();
 
-            using (HoopsPlanView view = new HoopsPlanView(zx))
+            using (HoopsPlanView view = new HoopsPlanView(DrawForm))
             {
                 {
                     ViewFilterCollection viewFilters = proj.GetMemberContainer(MandatoryContainers.ViewFilters) as ViewFilterCollection;
@@ -264,7 +264,7 @@ namespace GARTEBEX.UI.Reports
                                     gridLines.ScaleBarType = ScaleDisplayType.None;
                                 }
 
-                                foreach (var keyPair in zv)
+                                foreach (var keyPair in _boundaryList)
                                 {
                                     var ent = proj.Concordance.Lookup(keyPair.Key);
                                     if (ent != null)
@@ -279,15 +279,15 @@ namespace GARTEBEX.UI.Reports
 
                                 foreach (var boundarySegment in targetInfo)
                                 {
-                                    // A boundary is highlighted only when its entry in zv has a
+                                    // A boundary is highlighted only when its entry in _boundaryList has a
                                     // setting of the same name with HighlightBoundary set. The
                                     // highlight goes onto the temporary layer, which is removed
                                     // afterwards.
-                                    int boundaryIndex = zv.FindIndex(pair => pair.Key == boundarySegment.BoundarySerialNumber);
+                                    int boundaryIndex = _boundaryList.FindIndex(pair => pair.Key == boundarySegment.BoundarySerialNumber);
                                     if (boundaryIndex >= 0)
                                     {
-                                        int settingIndex = zu.FindIndex(setting => setting.Name == zv[boundaryIndex].Value.Name);
-                                        if (settingIndex >= 0 && zu[settingIndex].HighlightBoundary)
+                                        int settingIndex = _standardSettings.FindIndex(setting => setting.Name == _boundaryList[boundaryIndex].Value.Name);
+                                        if (settingIndex >= 0 && _standardSettings[settingIndex].HighlightBoundary)
                                         {
                                             var sourceObject = proj.Concordance.Lookup(boundarySegment.NewBoundarySerialNumber);
                                             if (sourceObject != null)
@@ -322,7 +322,7 @@ namespace GARTEBEX.UI.Reports
                                     gridLines.ScaleBarType = scaleDisplayType;
                                 }
 
-                                foreach (var keyPair in zv)
+                                foreach (var keyPair in _boundaryList)
                                 {
                                     var sourceObject = proj.Concordance.Lookup(keyPair.Key);
                                     if (sourceObject != null)

@@ -43,8 +43,8 @@ namespace GARTEBEX.UI.Reports
       };
       Matrix4D.TransformPoints(matrix, ref points);
       double distance = Brimeto.Vce.Geometry.Point3D.Distance2D(ref points[0], ref points[1]);
-      double widthInMeter = distance * zp;
-      double num = distance * zp * 0.185;
+      double widthInMeter = distance * ThinningOutSize;
+      double num = distance * ThinningOutSize * 0.185;
       if (num < 1.0)
         num = 1.0;
       if (widthInMeter < 10.0 || zs)
@@ -150,46 +150,46 @@ namespace GARTEBEX.UI.Reports
     }
     public void RemoveAllStandardSettings()
     {
-      this.zu.Clear();
+      this._standardSettings.Clear();
     }
 
     public void AddStandardSetting(StandardSetting setting)
     {
-      this.zu.Add(new StandardSetting(setting));
+      this._standardSettings.Add(new StandardSetting(setting));
     }
 
     public void RemoveAllBoundaries()
     {
-        this.zv.Clear();
+        this._boundaryList.Clear();
     }
 
     public void AddBoundary(uint serialNumber, uint[] holeSerialNumbers, string standardSettingName)
     {
-      zv.Add(new KeyValuePair<uint, BoundaryData>(serialNumber, new BoundaryData(serialNumber, holeSerialNumbers, standardSettingName)));
+      _boundaryList.Add(new KeyValuePair<uint, BoundaryData>(serialNumber, new BoundaryData(serialNumber, holeSerialNumbers, standardSettingName)));
     }
 
     public void AddNonExcludedArea(string settingName, double realArea)
     {
-      if (!zw.Keys.Contains(settingName))
+      if (!_valueTable.Keys.Contains(settingName))
       {
-        zw.Add(settingName, realArea);
+        _valueTable.Add(settingName, realArea);
         return;
       }
-      zw[settingName] += realArea;
+      _valueTable[settingName] += realArea;
     }
 
     public void CreateReport(IProgressBarControl progressBar)
     {
       FinishedSurfaceCalculator surfaceCalculation = null;
       FinishedSurfaceReport.ColorMappingSettings colorMappingSettings = null;
-      zm = string.Empty;
-      zy = progressBar;
+      ErrorMessage = string.Empty;
+      progressControl = progressBar;
       if (!ExcelReportWriter.IsWritableExcel())
       {
         VceMessageBox.ShowError(StrongTypedStringTable.FinishedSurfaceReport_Error_CannotWriteExcel);
         return;
       }
-      if (yz == ReportContentStyles.Drawing && !ExcelReportWriter.IsConvertableToPdf())
+      if (m_Style == ReportContentStyles.Drawing && !ExcelReportWriter.IsConvertableToPdf())
       {
         VceMessageBox.ShowError(StrongTypedStringTable.FinishedSurfaceReport_Error_CannotConvertToPdf);
         return;
@@ -197,53 +197,53 @@ namespace GARTEBEX.UI.Reports
       string colorMappingEmfFilePath;
       if (!TryValidateSettings(out colorMappingEmfFilePath))
         return;
-      zy.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
-      zy.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
-      zy.SetProgress(0);
-      surfaceCalculation = new FinishedSurfaceCalculator((Project) this.Project, this, zy);
-      foreach (KeyValuePair<uint, ReportInputBurdernBoundary> boundary in zv)
+      progressControl.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
+      progressControl.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
+      progressControl.SetProgress(0);
+      surfaceCalculation = new FinishedSurfaceCalculator((Project) this.Project, this, progressControl);
+      foreach (KeyValuePair<uint, BoundaryData> boundary in _boundaryList)
         surfaceCalculation.SetTargetArea(boundary.Key, boundary.Value.HoleSerials);
-      zy.SetProgress(0);
-      if (zr)
+      progressControl.SetProgress(0);
+      if (IsOutputAsGrid)
       {
-        if (!CheckIsRealArea(surfaceCalculation))
+        if (!CreateGridInformations(surfaceCalculation))
           return;
       }
       else
       {
         int num = 0;
-        int count = zv.Count;
-        foreach (KeyValuePair<uint, ReportInputBurdernBoundary> boundaryPair in zv)
+        int count = _boundaryList.Count;
+        foreach (KeyValuePair<uint, BoundaryData> boundaryPair in _boundaryList)
         {
-          if (zy.Cancelled)
+          if (progressControl.Cancelled)
             return;
           int total = 34 * num / count;
           ++num;
-          if (!zy.SetProgress(total))
+          if (!progressControl.SetProgress(total))
             return;
-          bool ExistStandardSetting(StandardSetting setting) => setting.Name == boundaryPair.Value.StandardSettingName;
-          int index = this.zu.FindIndex(ExistStandardSetting);
+          bool ExistStandardSetting(StandardSetting setting) => setting.Name == boundaryPair.Value.SettingName;
+          int index = this._standardSettings.FindIndex(ExistStandardSetting);
           if (index < 0)
             continue;
-          colorMappingSettings = this.CheckAdjustRectangleBreaks(this.zu[index]);
-          surfaceCalculation.CreateIsopach(boundaryPair.Key, boundaryPair.Value.HoleSerials, this.zu[index], colorMappingSettings);
+          colorMappingSettings = this.GetMappingSettings(this._standardSettings[index]);
+          surfaceCalculation.CreateIsopach(boundaryPair.Key, boundaryPair.Value.HoleSerials, this._standardSettings[index], colorMappingSettings);
         }
-        surfaceCalculation.UpdateIsopachInformations(this.zu);
-        if (zy.Cancelled)
+        surfaceCalculation.UpdateIsopachInformations(this._standardSettings);
+        if (progressControl.Cancelled)
           return;
         if (surfaceCalculation.GetIsopachInformations().Count<FinishedSurfaceCalculator.IsopachInformation>() == 0)
         {
-          zm = StrongTypedStringTable.FinishedSurfaceReport_NoPpointInBoundary;
+          ErrorMessage = StrongTypedStringTable.FinishedSurfaceReport_NoPpointInBoundary;
           return;
         }
       }
-      zy.SetProgress(34);
+      progressControl.SetProgress(34);
       string sfilePath = base.ReportDefinition.ActiveLayoutFile;
       string tempFileName = TemporalDirectory.GetTempFileName("api-ms-win-core-heap-obsolete-l1-1-0", "api-ms-win-core-kernel32-legacy-l1-1-0");
       try
       {
         System.IO.File.Copy(sfilePath, tempFileName, true);
-        this.zz = this.WriteExcelReport(surfaceCalculation, tempFileName, colorMappingEmfFilePath);
+        this.m_Success = this.CreateExcelReport(surfaceCalculation, tempFileName, colorMappingEmfFilePath);
       }
       catch (Exception ex)
       {

@@ -337,69 +337,69 @@ namespace GARTEBEX.UI.Reports
 
         public void CreatePreview(IProgressBarControl progressBar)
         {
-            zm = string.Empty;
-            this.zy = progressBar;
-            this.zy.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
-            this.zy.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
-            this.zy.SetProgress(0);
+            ErrorMessage = string.Empty;
+            this.progressControl = progressBar;
+            this.progressControl.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
+            this.progressControl.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
+            this.progressControl.SetProgress(0);
             int pointIndex = 0;
-            int allBoundaryCount = zv.Count;
-            var calculator = new FinishedSurfaceCalculator(Project, this, this.zy);
-            foreach (var item in zv)
+            int allBoundaryCount = _boundaryList.Count;
+            var calculator = new FinishedSurfaceCalculator(Project, this, this.progressControl);
+            foreach (var item in _boundaryList)
             {
                 calculator.SetTargetArea(item.Key, item.Value.HoleSerials);
             }
-            this.zy.SetProgress(0);
+            this.progressControl.SetProgress(0);
 
-            if (zr)
+            if (IsOutputAsGrid)
             {
                 if (!CalculateMeasureDataResult(calculator))
                     return;
             }
             else
             {
-                foreach (var _keyVal in zv)
+                foreach (var _keyVal in _boundaryList)
                 {
-                    if (zy.Cancelled)
+                    if (progressControl.Cancelled)
                         return;
 
                     int settingIndex;
-                    settingIndex = zu.FindIndex(x => x.Name == _keyVal.Value.SettingName);
+                    settingIndex = _standardSettings.FindIndex(x => x.Name == _keyVal.Value.SettingName);
                     if (settingIndex >= 0)
-                        calculator.CreateIsopachInformations(_keyVal.Key, _keyVal.Value.HoleSerials, zu[settingIndex]);
+                        calculator.CreateIsopachInformations(_keyVal.Key, _keyVal.Value.HoleSerials, _standardSettings[settingIndex]);
 
-                    this.zy.SetProgress(34*pointIndex++/allBoundaryCount);
+                    this.progressControl.SetProgress(34*pointIndex++/allBoundaryCount);
                 }
-                calculator.UpdateIsopachInformations(zu);
-                if (zy.Cancelled)
+                calculator.UpdateIsopachInformations(_standardSettings);
+                if (progressControl.Cancelled)
                     return;
                 if (!calculator.GetIsopachInformations().Any())
                 {
-                    zm = StrongTypedStringTable.FinishedSurfaceReport_NoPpointInBoundary;
+                    ErrorMessage = StrongTypedStringTable.FinishedSurfaceReport_NoPpointInBoundary;
                     return;
                 }
             }
 
             FinishedSurfaceCalculator.IsopachInformation[] ips = null;
-            if (zr)
+            if (IsOutputAsGrid)
                 ips = calculator.GetGridInformations();
             else
                 ips = calculator.GetIsopachInformations();
 
 
-            zy.Title = StrongTypedStringTable.FinishedSurfaceReport_CreatingPreview;
-            zy.ShowPercentage = false;
+            progressControl.Title = StrongTypedStringTable.FinishedSurfaceReport_CreatingPreview;
+            progressControl.ShowPercentage = false;
 
-            var resultForPreview = new FinishedSurfaceDataForPreview(EarthworkText, TypeText, RangeText, za);
-            foreach (var setting in zu)
+            var resultForPreview = new FinishedSurfaceDataForPreview(EarthworkText, TypeText, RangeText, m_ShowDistributionTable);
+            foreach (var setting in _standardSettings)
             {
-                if (zy.Cancelled)
+                if (progressControl.Cancelled)
                     return;
 
-                var nodeLst = this.zv.FindAll(x => x.Value.SettingName == setting.Name);
+                var nodeLst = this._boundaryList.FindAll(x => x.Value.SettingName == setting.Name);
                 if (nodeLst.Count > 0)
                 {
-                    if (zy.Cancelled)
+                    if (progressControl.Cancelled)
                         return;
 
                     PerBoundaryData sectionData = null;
@@ -427,13 +427,13 @@ namespace GARTEBEX.UI.Reports
                     }
                     if (sectionData != null)
                     {
-                        if (zw.Keys.Contains(setting.Name) && (!zq || MeasuredInspectionValueType.Contains(zt)))
+                        if (_valueTable.Keys.Contains(setting.Name) && (!m_CheckPointExist || MeasuredInspectionValueType.Contains(InspectionValueType)))
                         {
-                            sectionData.Area = zw[setting.Name];
+                            sectionData.Area = _valueTable[setting.Name];
                         }
-                        else if (zq && !zr && GridInspectionValueType.Contains(zt))
+                        else if (m_CheckPointExist && !IsOutputAsGrid && GridInspectionValueType.Contains(InspectionValueType))
                         {
-                            sectionData.Area = ((sectionData.NumOfVertices + sectionData.RejectedPointNum) * System.Math.Pow(zp, 2) );
+                            sectionData.Area = ((sectionData.NumOfVertices + sectionData.RejectedPointNum) * System.Math.Pow(ThinningOutSize, 2) );
                         }
                         if (!sectionData.Judge)
                         {
@@ -443,7 +443,7 @@ namespace GARTEBEX.UI.Reports
                     }
                 }
             }
-            if (zy.Cancelled)
+            if (progressControl.Cancelled)
                 return;
             aaa = resultForPreview;
         }

@@ -102,20 +102,20 @@ namespace GARTEBEX.UI.Reports
             }
 
             /// <summary>
-            /// The result is computed only on the first read and then returned from c. Later
+            /// The result is computed only on the first read and then returned from _judge. Later
             /// changes to Setting or the measured values do not change it.
             /// </summary>
             public bool Judge
             {
                 get
                 {
-                    if (d)
+                    if (_isJudged)
                     {
-                        return c;
+                        return _judge;
                     }
                     // The flag is set before the checks run, so a read made while they are still
-                    // running returns c as it stands.
-                    d = true;
+                    // running returns _judge as it stands.
+                    _isJudged = true;
                     // The checks run in this order and stop at the first failure, so later checks
                     // are skipped once one fails.
                     if (JudgeAverage)
@@ -128,14 +128,14 @@ namespace GARTEBEX.UI.Reports
                                 {
                                     if (JudgeRejectedPointNum)
                                     {
-                                        c = true;
+                                        _judge = true;
                                         return true;
                                     }
                                 }
                             }
                         }
                     }
-                    c = false;
+                    _judge = false;
                     return false;
                 }
             }
@@ -179,7 +179,7 @@ namespace GARTEBEX.UI.Reports
                     atts.Add(new TypeConverterAttribute(typeof(ReportContentStyleTypeConverter)));
                     // The content style property uses the report content style converter, and its
                     // value is cast back to ReportContentStyles in the handler and in Save.
-                    PGOFinishedSurface = new PGObjectData(((FinishedSurfaceReport)m_Report).m_ContentStyle, rs.ContentStyleName, rs.ContentStyleDescription, "", atts, false);
+                    PGOFinishedSurface = new PGObjectData(((FinishedSurfaceReport)m_Report).m_Style, rs.ContentStyleName, rs.ContentStyleDescription, "", atts, false);
                     PGOFinishedSurface.ValueChangeEvent += new PGObjectData.ValueChangeEventDelegate(Value_ContentStyles);
                 }
                 // This attribute list is shared. The distribution table is built while it holds
@@ -200,7 +200,7 @@ namespace GARTEBEX.UI.Reports
                 boolAtts.Add(new TypeConverterAttribute(typeof(Brimeto.Properties.BooleanConverter)));
                 {
                     //original data
-                    PGOOriginalData = new PGObjectData(((FinishedSurfaceReport)m_Report).m_OutputOriginalData,
+                    PGOOriginalData = new PGObjectData(((FinishedSurfaceReport)m_Report).m_OutputTest,
                         StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Name,
                         StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Description,
                         "", boolAtts, false);
@@ -226,7 +226,7 @@ namespace GARTEBEX.UI.Reports
                 }
                 {
                     //ColorMapping
-                    PGOColorMapping = new PGObjectData(((FinishedSurfaceReport)m_Report).m_OutputColorMapping,
+                    PGOColorMapping = new PGObjectData(((FinishedSurfaceReport)m_Report).m_EnlargeHeatmapArea,
                         StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Name,
                         StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Description,
                         "", boolAtts, false);
@@ -259,44 +259,44 @@ namespace GARTEBEX.UI.Reports
 
             private void Value_ContentStyles(object value)
             {
-                ((FinishedSurfaceReport)m_Report).ContentStyle = (ReportContentStyles)PGOFinishedSurface.Value;
+                ((FinishedSurfaceReport)m_Report).m_Style = (ReportContentStyles)PGOFinishedSurface.Value;
 
                 // Each edit marks the settings as changed.
                 SetDirty();
             }
             private void Value_DistributionTable(object value)
             {
-                ((FinishedSurfaceReport)m_Report).ShowDistributionTable = (bool)PGODistributionTable.Value;
+                ((FinishedSurfaceReport)m_Report).m_ShowDistributionTable = (bool)PGODistributionTable.Value;
 
                 SetDirty();
             }
             private void Value_OutputInspectionTable(object value)
             {
-                ((FinishedSurfaceReport)m_Report).OutputInspectData = (bool)PGOInspectionTable.Value;
+                ((FinishedSurfaceReport)m_Report).m_OutputInspectData = (bool)PGOInspectionTable.Value;
 
                 SetDirty();
             }
             private void Value_OriginalData(object value)
             {
-                ((FinishedSurfaceReport)m_Report).OutputOriginalData = (bool)PGOOriginalData.Value;
+                ((FinishedSurfaceReport)m_Report).m_OutputTest = (bool)PGOOriginalData.Value;
 
                 SetDirty();
             }
             private void Value_OutputFrequencyTable(object value)
             {
-                ((FinishedSurfaceReport)m_Report).OutputFrequencyTable = (bool)PGODesignCoordinates.Value;
+                ((FinishedSurfaceReport)m_Report).m_OutputFrequencyTable = (bool)PGODesignCoordinates.Value;
 
                 SetDirty();
             }
             private void Value_OutputColorMapping(object value)
             {
-                ((FinishedSurfaceReport)m_Report).OutputColorMapping = (bool)PGOColorMapping.Value;
+                ((FinishedSurfaceReport)m_Report).m_EnlargeHeatmapArea = (bool)PGOColorMapping.Value;
 
                 SetDirty();
             }
             private void Value_TextsInHeatmap(object value)
             {
-                ((FinishedSurfaceReport)m_Report).OutputTextsInHeatmap = (bool)PGOTextsInHeatmap.Value;
+                ((FinishedSurfaceReport)m_Report).m_OutputTextsInHeatmap = (bool)PGOTextsInHeatmap.Value;
 
                 SetDirty();
             }
@@ -306,10 +306,10 @@ namespace GARTEBEX.UI.Reports
             /// </summary>
             protected override bool Save()
             {
-                ((FinishedSurfaceReport)m_Report).m_ContentStyle = (ReportContentStyles)PGOFinishedSurface.Value;
+                ((FinishedSurfaceReport)m_Report).m_Style = (ReportContentStyles)PGOFinishedSurface.Value;
                 ((FinishedSurfaceReport)m_Report).m_OutputTextsInHeatmap = (bool)PGOTextsInHeatmap.Value;
-                ((FinishedSurfaceReport)m_Report).m_OutputColorMapping = (bool)PGOColorMapping.Value;
-                ((FinishedSurfaceReport)m_Report).m_OutputOriginalData = (bool)PGOOriginalData.Value;
+                ((FinishedSurfaceReport)m_Report).m_EnlargeHeatmapArea = (bool)PGOColorMapping.Value;
+                ((FinishedSurfaceReport)m_Report).m_OutputTest = (bool)PGOOriginalData.Value;
                 ((FinishedSurfaceReport)m_Report).m_OutputFrequencyTable = (bool)PGODesignCoordinates.Value;
                 ((FinishedSurfaceReport)m_Report).m_OutputInspectData = (bool)PGOInspectionTable.Value;
                 ((FinishedSurfaceReport)m_Report).m_ShowDistributionTable = (bool)PGODistributionTable.Value;

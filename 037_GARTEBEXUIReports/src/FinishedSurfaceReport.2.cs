@@ -53,7 +53,7 @@ namespace GARTEBEX.UI.Reports
             excelWriter.AddSingleImageFieldLayout(Columns.R, new ExcelReportWriter.ImageFieldData(StrongTypedStringTable.FinishedSurfaceReport_SurfaceExtents_LowestY_ST, StrongTypedStringTable.FinishedSurfaceReport_SurfaceExtents_LowestY_L, true, 0));
             excelWriter.AddSingleImageFieldLayout(Columns.S, new ExcelReportWriter.ImageFieldData(StrongTypedStringTable.FinishedSurfaceReport_SurfaceExtents_LowestZ_ST, StrongTypedStringTable.FinishedSurfaceReport_SurfaceExtents_LowestZ_L, true, 0));
 
-            if (za)
+            if (m_ShowDistributionTable)
             {
                 excelWriter.AddSingleImageFieldLayout(Columns.T, new ExcelReportWriter.ImageFieldData(StrongTypedStringTable.FinishedSurfaceReport_NumberRejectedData, StrongTypedStringTable.FinishedSurfaceReport_NumberRejectedData, true, 0));
 
@@ -142,47 +142,47 @@ namespace GARTEBEX.UI.Reports
 
             using (ExcelReportWriter excelWriter = new ExcelReportWriter(excelPath))
             {
-                zy.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
-                zy.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile;
-                zy.SetProgress(0);
+                progressControl.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
+                progressControl.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile;
+                progressControl.SetProgress(0);
                 PrepareExcelLayout(excelWriter);
                 excelWriter.PrepareNewSheet(false, true);
-                this.PrepareFirstSheet(excelWriter);
+                this.outputHeaderData(excelWriter);
 
-                if (!zy.Cancelled)
+                if (!progressControl.Cancelled)
                 {
                     Boolean needRemovalFirstSheet = false;
 
                     List<FinishedSurfaceCalculator.IsopachInformation> informations = new List<FinishedSurfaceCalculator.IsopachInformation>();
                     List<StandardSetting> settings = new List<StandardSetting>();
 
-                    FinishedSurfaceCalculator.IsopachInformation[] isopachInformations = zr
+                    FinishedSurfaceCalculator.IsopachInformation[] isopachInformations = IsOutputAsGrid
                         ? s.GetGridInformations() : s.GetIsopachInformations();
 
-                    if (!zy.Cancelled)
+                    if (!progressControl.Cancelled)
                     {
-                        int total = zv.Count;
+                        int total = _boundaryList.Count;
                         int i = 0;
 
-                        foreach (StandardSetting setting in zu)
+                        foreach (StandardSetting setting in _standardSettings)
                         {
                             StandardSetting currentSetting = setting;
                             settings.Add(currentSetting);
-                            List<KeyValuePair<UInt32, EventInfo>> events = zv.FindAll(x => x.Value.Setting == currentSetting);
+                            List<KeyValuePair<UInt32, BoundaryData>> events = _boundaryList.FindAll(x => x.Value.SettingName == currentSetting.Name);
 
 
 
                             if (events.Count > 0)
                             {
                                 FinishedSurfaceCalculator.IsopachInformation aggregatedGrid = null;
-                                foreach (KeyValuePair<uint, EventInfo> e in events)
+                                foreach (KeyValuePair<uint, BoundaryData> e in events)
                                 {
                                     uint currentSerialNumber = e.Key;
                                     int index = Array.FindIndex(isopachInformations, x => x.SerialNumber == currentSerialNumber);
 
                                     if (index >= 0)
                                     {
-                                        if (zy.Cancelled)
+                                        if (progressControl.Cancelled)
                                             return false;
 
                                         if (aggregatedGrid == null)
@@ -211,81 +211,81 @@ namespace GARTEBEX.UI.Reports
 
                                 if (aggregatedGrid == null)
                                     continue;
-                                if (zw.Keys.Contains(setting.Name) && (zq == false ||
-                                    MeasuredInspectionValueType.Contains(zt) == true))
+                                if (_valueTable.Keys.Contains(setting.Name) && (m_CheckPointExist == false ||
+                                    MeasuredInspectionValueType.Contains(InspectionValueType) == true))
                                 {
-                                    aggregatedGrid.Area = zw[setting.Name];
+                                    aggregatedGrid.Area = _valueTable[setting.Name];
                                 }
-                                else if (zq == true && zr == false &&
-                                    GridInspectionValueType.Contains(zt) == true)
+                                else if (m_CheckPointExist == true && IsOutputAsGrid == false &&
+                                    GridInspectionValueType.Contains(InspectionValueType) == true)
                                 {
-                                    aggregatedGrid.Area = (aggregatedGrid.NumberOfVertices + aggregatedGrid.RejectedDataCount) * Math.Pow(zp, 2);
+                                    aggregatedGrid.Area = (aggregatedGrid.NumberOfVertices + aggregatedGrid.RejectedDataCount) * Math.Pow(ThinningOutSize, 2);
                                 }
-                                else if (zb)
+                                else if (m_OutputFrequencyTable)
                                     this.AddNonExcludedArea(setting.Name, aggregatedGrid.Area);
 
-                                this.WriteAReport(excelWriter, setting, aggregatedGrid, ref needRemovalFirstSheet);
+                                this.outputCalculatedResults(excelWriter, setting, aggregatedGrid, ref needRemovalFirstSheet);
 
                                 excelWriter.NextReport();
                                 if (informations.Count > 0)
                                 {
                                     if (excelWriter.NeedToPrepareNewSheet)
                                     {
-                                        this.WriteProfile(excelWriter, informations.ToArray(), isopachInformations);
-                                        if (this.IsPossibleCrossSection())
-                                            this.WriteCrossSection(excelWriter);
+                                        this.FillIsopachLegend(excelWriter, informations.ToArray(), isopachInformations);
+                                        if (this.IsXYIndicator())
+                                            this.FillLiquidationPerimeterLegend(excelWriter);
                                         informations.Clear();
 
-                                        this.WriteBackground(excelWriter, settings.ToArray());
+                                        this.FillStandardLegend(excelWriter, settings.ToArray());
 
-                                        if (za)
-                                            this.WriteElevationTinAndContour(excelWriter, settings.ToArray(), isopachInformations);
+                                        if (m_ShowDistributionTable)
+                                            this.AddSpecialLegendInExcel(excelWriter, settings.ToArray(), isopachInformations);
 
-                                        this.WriteSurveyStyle(excelWriter, settings.ToArray(), isopachInformations);
+                                        this.outputOriginalData(excelWriter, settings.ToArray(), isopachInformations);
                                         settings.Clear();
 
-                                        this.BackOff(excelWriter, needRemovalFirstSheet);
+                                        this.outputResult(excelWriter, needRemovalFirstSheet);
 
                                         needRemovalFirstSheet = false;
                                     }
                                 }
                             }
 
-                            if (zy.Cancelled)
+                            if (progressControl.Cancelled)
                                 return false;
 
                             i += events.Count;
-                            zy.SetProgress(90 * i / total);
+                            progressControl.SetProgress(90 * i / total);
                         }
 
                         if (informations.Count > 0)
                         {
-                            this.WriteProfile(excelWriter, informations.ToArray(), isopachInformations);
-                            if (this.IsPossibleCrossSection())
-                                this.WriteCrossSection(excelWriter);
+                            this.FillIsopachLegend(excelWriter, informations.ToArray(), isopachInformations);
+                            if (this.IsXYIndicator())
+                                this.FillLiquidationPerimeterLegend(excelWriter);
                             informations.Clear();
 
-                            this.WriteBackground(excelWriter, settings.ToArray());
+                            this.FillStandardLegend(excelWriter, settings.ToArray());
 
-                            if (za)
-                                this.WriteElevationTinAndContour(excelWriter, settings.ToArray(), isopachInformations);
+                            if (m_ShowDistributionTable)
+                                this.AddSpecialLegendInExcel(excelWriter, settings.ToArray(), isopachInformations);
 
-                            this.WriteSurveyStyle(excelWriter, settings.ToArray(), isopachInformations);
+                            this.outputOriginalData(excelWriter, settings.ToArray(), isopachInformations);
                             settings.Clear();
 
-                            this.BackOff(excelWriter, needRemovalFirstSheet);
+                            this.outputResult(excelWriter, needRemovalFirstSheet);
 
                             needRemovalFirstSheet = false;
                         }
 
-                        if (zy.Cancelled)
+                        if (progressControl.Cancelled)
                             return false;
 
                         excelWriter.RemoveFirstSheet();
                         excelWriter.Save();
                         excelWriter.Close();
 
-                        if (yz == ReportContentStyles.Pdf)
+                        if (m_Style == ReportContentStyles.Pdf)
                         {
                             ExcelReportWriter.ConvertExcelToPdf(excelPath, pdfPath);
                         }
@@ -294,22 +294,22 @@ namespace GARTEBEX.UI.Reports
                             File.Copy(excelPath, pdfPath, true);
                         }
 
-                        if (zq)
+                        if (m_CheckPointExist)
                         {
                             if (zg)
                             {
-                                this.ExportProfile(s, pdfPath);
+                                this.ExportToLAS(s, pdfPath);
                             }
                         }
 
-                        if (zb)
+                        if (m_OutputFrequencyTable)
                         {
-                            this.ExportEndOfProliferation(s.OriginalData, false, pdfPath);
+                            this.WriteFrequencyTable(s.OriginalData, false, pdfPath);
                         }
 
-                        if (zc)
+                        if (m_OutputTest)
                         {
-                            this.ExportOriginalData(s.OriginalData, false, pdfPath);
+                            this.CreateExcelReport(s.OriginalData, false, pdfPath);
                         }
 
                         if (zf)

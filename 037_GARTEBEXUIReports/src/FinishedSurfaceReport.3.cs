@@ -23,7 +23,7 @@ namespace GARTEBEX.UI.Reports
             {
                 List<PointCloudPoint3D> allPoints = new List<PointCloudPoint3D>();
 
-                if (!zr)
+                if (!IsOutputAsGrid)
                 {
                     foreach (FinishedSurfaceCalculator.GridInformation gridInformation in calculator.GetGridInformations())
                     {

@@ -95,12 +95,12 @@ namespace GARTEBEX.UI.Reports
 					counts[8] = group.Count(ady);
 					counts[9] = group.Count(adz);
 
-					StandardSetting setting = zu.Find(x => x.Title == group.Key);
+					StandardSetting setting = _standardSettings.Find(x => x.Title == group.Key);
 
 					int cell = 0;
-					writer.SetSingleValue(cell++, zj);
-					writer.SetSingleValue(cell++, zk);
-					writer.SetSingleValue(cell++, zl);
+					writer.SetSingleValue(cell++, EarthworkText);
+					writer.SetSingleValue(cell++, TypeText);
+					writer.SetSingleValue(cell++, RangeText);
 					writer.SetSingleValue(cell++, setting.Title);
 					for (int i = 0; i < counts.Length; i++)
 					{

@@ -39,8 +39,8 @@ namespace GARTEBEX.UI.Reports
 			}
 
 			string tempFileName = TemporalDirectory.GetTempFileName("Excel", ".xlsx");
-			this.zy.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile + StrongTypedStringTable.FinishedPavementReport_OriginalDataSuffix;
-			this.zy.SetProgress(0);
+			this.progressControl.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile + StrongTypedStringTable.FinishedPavementReport_OriginalDataSuffix;
+			this.progressControl.SetProgress(0);
 			using (ExcelReportWriter excelReportWriter = new ExcelReportWriter(tempFileName, true))
 			{
 				int start = 0;
@@ -86,7 +86,7 @@ namespace GARTEBEX.UI.Reports
 				{
 					int id = rowNumber;
 					Row? rowToApplyStyle = null;
-					StandardSetting? theSetting = zu.Find((c) => eachSetting.Key.EndsWith(c.Id));
+					StandardSetting? theSetting = _standardSettings.Find((c) => eachSetting.Key.EndsWith(c.Id));
 					if (!isFirstReport)
 					{
 						excelReportWriter.NextReport();
@@ -103,13 +103,13 @@ namespace GARTEBEX.UI.Reports
 
 					double designArea = 9999d;
 
-					if (this.zw.Keys.Contains(key) && (!this.zq || MeasuredInspectionValueType.Contains(this.zt)))
+					if (this._valueTable.Keys.Contains(key) && (!this.m_CheckPointExist || MeasuredInspectionValueType.Contains(this.InspectionValueType)))
 					{
-						designArea = this.zw[key];
+						designArea = this._valueTable[key];
 					}
-					else if (!double.IsNaN(this.zp))
+					else if (!double.IsNaN(this.ThinningOutSize))
 					{
-						designArea = this.zp * this.zp * eachSetting.Count();
+						designArea = this.ThinningOutSize * this.ThinningOutSize * eachSetting.Count();
 					}
 					int allowError = theSetting.ComputeRejectableCount(eachSetting.Count());
 					string sheetStatus = outOfToleranceCount > allowError? StrongTypedStringTable.FinishedSurfaceReport_HasErrorText : StrongTypedStringTable.FinishedSurfaceReport_NoErrorText;
@@ -149,19 +149,19 @@ namespace GARTEBEX.UI.Reports
 						{
 							lastUpdateCount += updateCount;
 
-							if (this.zy.Cancelled)
+							if (this.progressControl.Cancelled)
 							{
 								return;
 							}
 
 							int num = 34 * count / max;
 
-							this.zy.SetProgress(num);
+							this.progressControl.SetProgress(num);
 						}
 
 					}
 				}
-				this.zy.SetProgress(34);
+				this.progressControl.SetProgress(34);
 				excelReportWriter.RemoveFirstSheet();
 				excelReportWriter.NonProtectSave();
 				excelReportWriter.Close();

@@ -29,9 +29,9 @@ namespace GARTEBEX.UI.Reports
 
             writer.SetSingleValue(0, StrongTypedStringTable.FinishedSurfaceReport_Title);           //タイトル
             writer.SetSingleValue(1, StrongTypedStringTable.FinishedSurfaceReport_EarthworkLabel);             //土工
-            writer.SetSingleValue(2, zj);
+            writer.SetSingleValue(2, EarthworkText);
             writer.SetSingleValue(3, StrongTypedStringTable.FinishedSurfaceReport_TypeLabel);                  // 締固め状態
-            writer.SetSingleValue(4, zk);
+            writer.SetSingleValue(4, TypeText);
             writer.SetSingleValue(5, StrongTypedStringTable.FinishedSurfaceReport_ResultLabel);               //施工管理用データ
             writer.SetSingleValue(6, pointSymbol);           //用紙ポイント
             writer.SetSingleValue(7, StrongTypedStringTable.FinishedSurfaceReport_StandardLabel);                //管理基準の区分
@@ -70,7 +70,7 @@ namespace GARTEBEX.UI.Reports
             writer.SetSingleValue(17, ToStandardRejectableDataPercentString(setting.MaxRejectableDataRatio * 100, setting.ComputeRejectableCount(originalData.Count())));    //棄却点数工ラ一の管理基準
 
             writer.SetSingleValue(18, StrongTypedStringTable.FinishedReport_OriginalData_InspectionValue);
-            writer.SetSingleValue(19, toStandardMode(zt));
+            writer.SetSingleValue(19, toStandardMode(InspectionValueType));
 
             if (horizontalFirst)
             {
@@ -167,9 +167,9 @@ namespace GARTEBEX.UI.Reports
             writer.SetSingleValue(15, StrongTypedStringTable.FinishedSurfaceReport_TypeLabel);        // 締固め方法
             writer.SetSingleValue(16, StrongTypedStringTable.FinishedSurfaceReport_StationRangeLabel);      //測点範囲
             writer.SetSingleValue(17, StrongTypedStringTable.FinishedSurfaceReport_ResultLabel);           //施工管理用データ
-            writer.SetSingleValue(20, zl);
-            writer.SetSingleValue(23, zk);
-            writer.SetSingleValue(25, zj);
+            writer.SetSingleValue(20, RangeText);
+            writer.SetSingleValue(23, TypeText);
+            writer.SetSingleValue(25, EarthworkText);
             writer.SetSingleValue(26, StrongTypedStringTable.FinishedSurfaceReport_PointLabel);            //用紙ポイント
             writer.SetSingleValue(29, StrongTypedStringTable.FinishedSurfaceReport_NoteLabel);            //備考
             writer.SetSingleValue(35, StrongTypedStringTable.FinishedSurfaceReport_MeasurementItemLabel); //測定項目

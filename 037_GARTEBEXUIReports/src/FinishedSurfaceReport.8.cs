@@ -23,13 +23,13 @@ namespace GARTEBEX.UI.Reports
             {
                 var settingMatch = new ev();
                 settingMatch.targetSetting = selection;
-                var index = zu.FindIndex(new Predicate<StandardSetting>(settingMatch.afy));
+                var index = _standardSettings.FindIndex(new Predicate<StandardSetting>(settingMatch.afy));
                 if (index >= 0)
                 {
                     var in80Count = 0;
                     var in50Count = 0;
                     var totalCount = 0;
-                    var entries = zv.FindAll(new Predicate<KeyValuePair<uint, ei>>(settingMatch.afz));
+                    var entries = _boundaryList.FindAll(new Predicate<KeyValuePair<uint, ei>>(settingMatch.afz));
                     if (entries.Count > 0)
                     {
                         foreach (var entry in entries)
@@ -49,7 +49,7 @@ namespace GARTEBEX.UI.Reports
                     {
                         em row = default(em);
 
-                        text = string.Concat(string.Format(global::d.l("", 57778), zu[index].Title), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
+                        text = string.Concat(string.Format(global::d.l("", 57778), _standardSettings[index].Title), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
                         size = graphics.MeasureString(text, dataTitleFont);
                         row.title.text = text;
                         row.title.height = (int)size.Height + 26;

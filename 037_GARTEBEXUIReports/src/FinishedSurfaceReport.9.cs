@@ -179,7 +179,7 @@ public partial class FinishedSurfaceReport : ReportBase
 	{
 		string tempFileName = TemporalDirectory.GetTempFileName("FinishedSurface_IsopachReportLine", ".emf");
 		bool flag = false;
-		if (zr && reportInformation.All((FinishedSurfaceCalculator.IsopachInformation x) => x is FinishedSurfaceCalculator.GridInformation))
+		if (IsOutputAsGrid && reportInformation.All((FinishedSurfaceCalculator.IsopachInformation x) => x is FinishedSurfaceCalculator.GridInformation))
 		{
 			FinishedSurfaceCalculator.GridInformation[] reportInformation2 = (from x in reportInformation
 				select x).Cast<FinishedSurfaceCalculator.GridInformation>().ToArray();
