@@ -1,14 +1,60 @@
-// Stand-in for Brimeto.Vce.UI.HoopsControls.HoopsPlanView of the host application's SDK: the renderer's plan view, plain
-// (no renderer is here): it keeps its view transform and the last polygon selection it was given, and raises its
-// view-changed event when told.
+// Stand-in for Brimeto.Vce.UI.HoopsControls.HoopsPlanView of the host application's SDK: the plan view the host draws with its
+// graphics engine, which is not here. It keeps the project, filter, cache kind and camera area it is given; a capture of it
+// (ViewCaptureClass) is a picture of the view's background over that area. It also keeps its view transform and the last
+// polygon selection it was given, and raises its view-changed event when told.
 using System;
-using Brimeto.Vce.Geometry;
-using Brimeto.Vce.UI.Controls;
+using System.Drawing;
+using System.Windows.Forms;
+using Brimeto.Vce.Graphics;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.UI.HoopsControls
 {
-    public class HoopsPlanView : HoopsViewBase
+    public class HoopsPlanView : Brimeto.Vce.UI.Controls.HoopsViewBase, IDisposable
     {
+        public HoopsPlanView(Form owner) { Owner = owner; }
+
+        public Form Owner { get; }
+        public IProject Project { get; private set; }
+        public GraphicCacheType CacheType { get; private set; }
+        public IMemberManagement Members { get; private set; }
+        public Color BackColor { get; set; } = Color.Black;
+
+        /// <summary>The serial number of the view filter the view draws with.</summary>
+        public uint ViewFilter { get; set; }
+
+        /// <summary>The plan area the camera shows: minimum and maximum X and Y.</summary>
+        public RectangleF CameraArea { get; private set; }
+
+        /// <summary>Whether the graphics engine failed (never, here: nothing is drawn).</summary>
+        public bool IsHoopsError => false;
+
+        /// <summary>The container the view shows: the project's world view.</summary>
+        public object ProjectViewContainer => Project?.GetMemberContainer(MandatoryContainers.WorldView);
+
+        public void AttachProject(IProject project, GraphicCacheType cacheType, IMemberManagement members)
+        {
+            Project = project;
+            CacheType = cacheType;
+            Members = members;
+        }
+
+        public void SetTransformationMatrix(double minX, double minY, double maxX, double maxY) => SetCameraToArea(minX, minY, maxX, maxY);
+
+        public void SetCameraToArea(double minX, double minY, double maxX, double maxY)
+            => CameraArea = RectangleF.FromLTRB((float)Math.Min(minX, maxX), (float)Math.Min(minY, maxY), (float)Math.Max(minX, maxX), (float)Math.Max(minY, maxY));
+
+        public ViewCaptureClass GetViewCaptureUtility() => new ViewCaptureClass(this);
+
+        /// <summary>What the host does when the engine runs out of memory: says so.</summary>
+        public void HoopsOutOfMemoryException() => Brimeto.Vce.UI.Controls.VceMessageBox.ShowError("The graphics engine ran out of memory.");
+
+        public void Dispose() { }
+
+        /// <summary>A plan view of no window (the one a 2-D view window shows).</summary>
+        public HoopsPlanView() { }
+
         /// <summary>The view's cache: its world-to-view transform.</summary>
         public PlanViewCache ViewCache { get; } = new PlanViewCache();
 
@@ -16,12 +62,12 @@ namespace Brimeto.Vce.UI.HoopsControls
         public bool PolygonSelectionStarted { get; set; }
 
         /// <summary>The last polygon (in world coordinates) the view selected inside.</summary>
-        public Point3D[] SelectionPolygon { get; private set; } = new Point3D[0];
+        public Brimeto.Vce.Geometry.Point3D[] SelectionPolygon { get; private set; } = new Brimeto.Vce.Geometry.Point3D[0];
 
         public event EventHandler WindowViewChanged;
 
         /// <summary>Selects inside the polygon, given in view coordinates (kept in world coordinates).</summary>
-        public void GetPolygonSelection(Point3D[] polygon)
+        public void GetPolygonSelection(Brimeto.Vce.Geometry.Point3D[] polygon)
         {
             SelectionPolygon = System.Linq.Enumerable.ToArray(ViewCache.Transform.TransformPoints(polygon));
         }
@@ -31,7 +77,7 @@ namespace Brimeto.Vce.UI.HoopsControls
         /// <summary>The plan view's cached view state.</summary>
         public class PlanViewCache
         {
-            public Matrix4D Transform { get; set; } = new Matrix4D();
+            public Brimeto.Vce.Geometry.Matrix4D Transform { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
         }
     }
 }
