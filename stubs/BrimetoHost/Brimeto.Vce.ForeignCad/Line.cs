@@ -52,5 +52,9 @@ namespace Brimeto.Vce.ForeignCad
                 return line;
             }
         }
-}
+
+        /// <summary>The line's ends (the host's other names for them).</summary>
+        public Point3D V1 { get => StartPoint; set => StartPoint = value; }
+        public Point3D V2 { get => EndPoint; set => EndPoint = value; }
+    }
 }

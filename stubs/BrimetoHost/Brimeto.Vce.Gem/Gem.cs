@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Gem
     /// <summary>A triangulated terrain surface (a clipped copy of a surface model, for example).</summary>
     public class Gem
     {
-        /// <summary>The surface's vertices and triangles (three vertex indices each).</summary>
+        /// <summary>The surface's Vertices and triangles (three vertex indices each).</summary>
         public List<Point3D> Vertices { get; } = new List<Point3D>();
         public List<int[]> Triangles { get; } = new List<int[]>();
 
@@ -105,5 +105,66 @@ namespace Brimeto.Vce.Gem
         public void ReconstructSurfaceNotRemoveVertices() { }
         public void RemoveTemporaryBreaklines() { }
         public void Compact() { }
+
+        private System.Collections.Generic.List<int> outline = new System.Collections.Generic.List<int>();
+
+        /// <summary>The kinds of model a surface is built as.</summary>
+        public enum ModelType
+        {
+            Surface,
+            Gem3d,
+        }
+
+        public Gem() { }
+
+        public Gem(ModelType modelType) { Type = modelType; }
+
+        public ModelType Type { get; }
+
+        /// <summary>Whether building the surface shows its progress (nothing is shown here).</summary>
+        public bool ShowProgressBar { get; set; }
+
+        /// <summary>The longest outer edge the built surface keeps (the plain surface keeps its whole hull).</summary>
+        public double MaxOuterLength { get; set; } = double.PositiveInfinity;
+
+        public int NumberOfVertices => Vertices.Count;
+
+        /// <summary>Adds a vertex; its index.</summary>
+        public int AddVertex(bool checkDuplicates, GemVertexType type, int flags, ref Brimeto.Vce.Geometry.Point3D point)
+        {
+            Vertices.Add(point);
+            return Vertices.Count - 1;
+        }
+
+        public Brimeto.Vce.Geometry.Point3D GetVertexPoint(int index) => Vertices[index];
+
+        /// <summary>Builds the surface over the Vertices. Plain: it finds the surface's outline, the plan hull of the
+        /// Vertices, counter-clockwise; false for fewer than three Vertices.</summary>
+        public bool ConstructSurface()
+        {
+            var order = System.Linq.Enumerable.ToList(System.Linq.Enumerable.ThenBy(
+                System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Range(0, Vertices.Count), i => Vertices[i].X), i => Vertices[i].Y));
+            outline = new System.Collections.Generic.List<int>();
+            if (order.Count < 3)
+                return false;
+            double Cross(int o, int a, int b) => (Vertices[a].X - Vertices[o].X) * (Vertices[b].Y - Vertices[o].Y) - (Vertices[a].Y - Vertices[o].Y) * (Vertices[b].X - Vertices[o].X);
+            var hull = new System.Collections.Generic.List<int>();
+            foreach (var pass in new[] { order, System.Linq.Enumerable.ToList(System.Linq.Enumerable.Reverse(order)) })
+            {
+                int start = hull.Count;
+                foreach (var i in pass)
+                {
+                    while (hull.Count >= start + 2 && Cross(hull[hull.Count - 2], hull[hull.Count - 1], i) <= 0)
+                        hull.RemoveAt(hull.Count - 1);
+                    hull.Add(i);
+                }
+                hull.RemoveAt(hull.Count - 1);
+            }
+            outline = hull;
+            return outline.Count >= 3;
+        }
+
+        /// <summary>The indices of the Vertices on the built surface's outline, in order.</summary>
+        public System.Collections.Generic.List<int> GetOutlineAsListOfPointIndices() => new System.Collections.Generic.List<int>(outline);
     }
 }

@@ -87,5 +87,36 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The plan distance between two points.</summary>
         public static double Length(Point3D a, Point3D b) => Length(ref a, ref b);
-}
+
+        /// <summary>The foot of the point on the line through a and b (t along a to b); true when it falls between them.</summary>
+        public static bool IsThruPoint(ref Point3D a, ref Point3D b, ref Point3D point, out double t, out Point3D projection)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y, l2 = dx * dx + dy * dy;
+            if (l2 == 0)
+            {
+                t = 0; projection = Point3D.Undefined;
+                return false;
+            }
+            t = ((point.X - a.X) * dx + (point.Y - a.Y) * dy) / l2;
+            projection = new Point3D(a.X + t * dx, a.Y + t * dy, point.Z);
+            return t >= 0 && t <= 1;
+        }
+
+        /// <summary>Where two infinite lines (point and direction each) cross in plan: nu and nv along the first and
+        /// second direction; false for parallel lines.</summary>
+        public static bool IntersectInfiniteLine(ref Point3D p0, ref Vector3D v0, ref Point3D p1, ref Vector3D v1, out double nu, out double nv, out Point3D intersection)
+        {
+            double den = v0.X * v1.Y - v0.Y * v1.X;
+            if (den == 0)
+            {
+                nu = nv = double.NaN; intersection = Point3D.Undefined;
+                return false;
+            }
+            double dx = p1.X - p0.X, dy = p1.Y - p0.Y;
+            nu = (dx * v1.Y - dy * v1.X) / den;
+            nv = (dx * v0.Y - dy * v0.X) / den;
+            intersection = new Point3D(p0.X + nu * v0.X, p0.Y + nu * v0.Y, p0.Z);
+            return true;
+        }
+    }
 }

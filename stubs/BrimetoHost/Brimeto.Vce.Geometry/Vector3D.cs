@@ -114,5 +114,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The vector turned a quarter turn to the left in the plane (same length).</summary>
         public Vector3D GetOrthogonalVector() => new Vector3D(-Y, X, Z);
+
+        /// <summary>The point at the vector's components.</summary>
+        public Point3D ToPoint3D() => new Point3D(X, Y, Z);
 }
 }

@@ -66,6 +66,10 @@ namespace Brimeto.Vce.Interfaces.Client
         LayerCollection = Layers,
         /// <summary>The raw data and the GNSS sessions (one container).</summary>
         RawData = 76,
-        GNSS = RawData
+        GNSS = RawData,
+        /// <summary>Entities and snap-ins live in the world view; the view filters have a container of their own.</summary>
+        SnapIns = WorldView,
+        Entities = WorldView,
+        ViewFilters = 20
     }
 }

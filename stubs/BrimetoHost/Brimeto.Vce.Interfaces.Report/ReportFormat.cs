@@ -20,5 +20,9 @@ namespace Brimeto.Vce.Interfaces.Report
         Both = 8,
         /// <summary>Every format.</summary>
         ALL = 9,
+        Html = HTML,
+        Xlsx = Excel,
+        Dorsatra = 16,
+        Print = 32,
     }
 }

@@ -44,5 +44,11 @@ namespace Brimeto.Vce.ReportEngine
                 return 192.0;
             }
         }
+
+        /// <summary>Converts a Word file to PDF through Word; Word is not here, so nothing is written and callers that look
+        /// for the PDF keep the Word file.</summary>
+        public static void ConvertWordToPdf(string docxFilePath, string pdfFilePath)
+        {
+        }
     }
 }

@@ -15,5 +15,18 @@ namespace Brimeto.Vce.UI.UIManager
         public CommandProcessor CommandProcessor { get; } = new CommandProcessor();
         public string HelpFile { get; set; } = string.Empty;
         public ToolsManager ToolsManager { get; } = new ToolsManager();
+
+        /// <summary>Names the host gives its own commands.</summary>
+        public static class Common
+        {
+            public static class CommandNames
+            {
+                /// <summary>The command that shows the as-built report related to the current report.</summary>
+                public const string RelatedAsBuiltReport = "CommandDisplayRelatedAsBuiltReportJVI11448";
+            }
+        }
+
+        /// <summary>Whether the host has started: an office with a main window is in place.</summary>
+        public static bool Initialized => TheOffice?.MainWindow != null;
     }
 }
