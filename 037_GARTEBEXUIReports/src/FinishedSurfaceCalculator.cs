@@ -128,7 +128,7 @@ namespace GARTEBEX.UI.Reports
             var name = gridSurfaceName;
             for (int i = 0; (Model3D.FindName(display, name) != null); ++i)
             {
-                name = string.Format(Strings.FinishedReportCalculator_DefaultProcessModelName, gridSurfaceName,
+                name = string.Format(StrongTypedStringTable.FinishedReportCalculator_DefaultProcessModelName, gridSurfaceName,
                     i + 1);
             }
 

@@ -9,7 +9,9 @@ using System.Linq;
 using GARTEBEX.ViewModel.Helpers;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
+using PolySeg = Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry;
@@ -77,15 +79,15 @@ namespace GARTEBEX.UI.Reports
                     tagables.Add(model3d.ImitationTypeGuid);
                 }
             }
-            if (k())
+            if (IsXYIndicator())
             {
                 // The centre comes from the world-space limits of the first pass. Z is set to 0
                 // because only the plan extent matters.
                 centralPoint = new Point3D((limits.ptMin.X + limits.ptMax.X) * 0.5, (limits.ptMin.Y + limits.ptMax.Y) * 0.5, 0.0);
-                // Rotates about the centre by -(Angle - π/2), so the direction taken from bc
+                // Rotates about the centre by -(Angle - π/2), so the direction taken from ViewDirection
                 // points along +Y. For example, Angle = π/2 gives no rotation, and Angle = π gives
                 // a turn of -π/2.
-                Matrix4D mtrx = Matrix4D.BuildTransformMatrix(centralPoint, centralPoint, -(bc.Angle - Math.PI / 2), 1.0, 1.0, 1.0);
+                Matrix4D mtrx = Matrix4D.BuildTransformMatrix(centralPoint, centralPoint, -(ViewDirection.Angle - Math.PI / 2), 1.0, 1.0, 1.0);
                 // The limits are rebuilt from scratch in the rotated frame. Boxes from the first
                 // pass are axis-aligned in world space and would be too loose once rotated.
                 limits.Initialize();
@@ -145,12 +147,12 @@ namespace GARTEBEX.UI.Reports
                     if (viewFilterProvider == null)
                         return false;
 
-                    IViewFilter viewFilter = al((IViewFilter)viewFilterProvider);
+                    IViewFilter viewFilter = CreateCopyOfViewFilter((IViewFilter)viewFilterProvider);
                     if (viewFilter == null)
                         return false;
 
                     LayerCollection layerCollection = proj.GetMemberContainer(MandatoryContainers.Layers) as LayerCollection;
-                    Layer tempLayer = am(layerCollection);
+                    Layer tempLayer = getLayer(layerCollection);
                     if (tempLayer == null)
                     {
                         // The filter already exists at this point, so it must be removed before
@@ -189,10 +191,10 @@ namespace GARTEBEX.UI.Reports
 
                         if (proj.Concordance.Lookup(typeOverrideKey) is ImitationEntityType imitationEntityType)
                         {
-                            // Linear types are always shown, and text types are shown when ze is
+                            // Linear types are always shown, and text types are shown when m_showAllProfiles is
                             // set. Any other type is shown only if its handle is among the types
                             // gathered from the target surfaces.
-                            if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle || (ze && imitationEntityType.TypeHandle == ImitationTypeAdministrator.TextTypeHandle))
+                            if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle || (m_showAllProfiles && imitationEntityType.TypeHandle == ImitationTypeAdministrator.TextTypeHandle))
                                 viewFilter.ImitationTypeOverrides[typeOverrideKey].Visible = true;
                             else
                                 viewFilter.ImitationTypeOverrides[typeOverrideKey].Visible = tagables.Contains(imitationEntityType.TypeHandle);
@@ -207,7 +209,7 @@ namespace GARTEBEX.UI.Reports
                     {
                         // Surfaces whose boundary is not among the targets get their type hidden,
                         // so they do not appear in the picture.
-                        if (Array.FindIndex(targetInfo, selector => selector.BoundaryIdHash == finishedSurfaceCalculatorIsopachInformation.BoundaryIdHash) < 0 && proj.Concordance.Lookup(finishedSurfaceCalculatorIsopachInformation.SerialNumber) is Model3D model)
+                        if (Array.FindIndex(targetInfo, selector => selector.BoundarySerialNumber == finishedSurfaceCalculatorIsopachInformation.BoundarySerialNumber) < 0 && proj.Concordance.Lookup(finishedSurfaceCalculatorIsopachInformation.SerialNumber) is Model3D model)
                         {
                             var entityType = imitationEntityTypeCollection.Lookup(model.ImitationTypeGuid);
                             if (entityType != null)
@@ -228,8 +230,8 @@ namespace GARTEBEX.UI.Reports
 
                     // The rotated limits only line up with the picture when the camera up vector
                     // is turned to match.
-                    if (k())
-                        view.SetCameraUpVector(bc);
+                    if (IsXYIndicator())
+                        view.SetCameraUpVector(ViewDirection);
 
                     using (ViewCaptureClass viewCapture = view.GetViewCaptureUtility())
                     {
@@ -255,7 +257,7 @@ namespace GARTEBEX.UI.Reports
                             }
                             // Entity states are saved before anything is hidden, so the finally
                             // block can put each one back.
-                            var entityStates = new Dictionary<uint, eo>();
+                            var entityStates = new Dictionary<uint, RetainedEntityData>();
                             try
                             {
                                 if (gridLines != null)
@@ -269,7 +271,7 @@ namespace GARTEBEX.UI.Reports
                                     var ent = proj.Concordance.Lookup(keyPair.Key);
                                     if (ent != null)
                                     {
-                                        entityStates[keyPair.Key] = eo.CreateFromEntity(ent);
+                                        entityStates[keyPair.Key] = RetainedEntityData.CreateFromEntity(ent);
                                         if (ent is ViewableEntity viewableEntity)
                                         {
                                             viewableEntity.Visible = false;
@@ -286,13 +288,13 @@ namespace GARTEBEX.UI.Reports
                                     int boundaryIndex = _boundaryList.FindIndex(pair => pair.Key == boundarySegment.BoundarySerialNumber);
                                     if (boundaryIndex >= 0)
                                     {
-                                        int settingIndex = _standardSettings.FindIndex(setting => setting.Name == _boundaryList[boundaryIndex].Value.Name);
+                                        int settingIndex = _standardSettings.FindIndex(setting => setting.Name == _boundaryList[boundaryIndex].Value.SettingName);
                                         if (settingIndex >= 0 && _standardSettings[settingIndex].HighlightBoundary)
                                         {
                                             var sourceObject = proj.Concordance.Lookup(boundarySegment.NewBoundarySerialNumber);
                                             if (sourceObject != null)
                                             {
-                                                eo.SetupBoundaryEntity(sourceObject, tempLayer.SerialNumber, ba, true, GetLevelUID());
+                                                RetainedEntityData.SetupBoundaryEntity(sourceObject, tempLayer.SerialNumber, m_boundaryColor, true, GetLevelUID());
                                             }
                                         }
                                     }
@@ -329,7 +331,7 @@ namespace GARTEBEX.UI.Reports
                                     {
                                         // Each entity is reverted from the state saved for it
                                         // before hiding.
-                                        eo.RevertToEntity(sourceObject, entityStates[keyPair.Key]);
+                                        RetainedEntityData.RevertToEntity(sourceObject, entityStates[keyPair.Key]);
                                     }
                                 }
                             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.ReportEngine;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.DataInterface.Interfaces.SnapIn;
 using Brimeto.Vce.Geometry;
@@ -47,10 +48,10 @@ namespace GARTEBEX.UI.Reports
 
 
             // Create Camera vector and extents;
-            if (IsPlanGrade())
+            if (IsXYIndicator())
             {
                 Point3D planViewCenter = new Point3D((minX + maxX) / 2, (minY + maxY) / 2, 0.0);
-                reportExtentToCameraMatrix = Matrix4D.BuildTransformMatrix(planViewCenter, planViewCenter, -(m_cameraRotationVector.Angle - (Math.PI / 2)), Math.PI, Math.PI, Math.PI);
+                reportExtentToCameraMatrix = Matrix4D.BuildTransformMatrix(planViewCenter, planViewCenter, -(ViewDirection.Angle - (Math.PI / 2)), Math.PI, Math.PI, Math.PI);
                 // Resetting to zero means the rotated extents always include the plan center
                 // itself, so a grid lying wholly to one side still yields a range that spans the
                 // center.
@@ -108,11 +109,11 @@ namespace GARTEBEX.UI.Reports
             IMemberManagement memberMgmt = project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.Concordance);
 
             // Create the parent target form if it does not already exist
-            if (m_ParentTargetForm == null)
-                m_ParentTargetForm = new Form();
+            if (DrawForm == null)
+                DrawForm = new Form();
 
             // add this for memory cleanup
-            using (HoopsPlanView viewControl = new HoopsPlanView(m_ParentTargetForm))
+            using (HoopsPlanView viewControl = new HoopsPlanView(DrawForm))
             {
                 ViewFilterCollection filterCollection = ((ViewFilterCollection)project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.ViewFilter));
 
@@ -130,7 +131,7 @@ namespace GARTEBEX.UI.Reports
                     return false;
 
                 LayerCollection layerCollection = project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.Layers) as LayerCollection;
-                Layer layer = GetLayer(layerCollection);
+                Layer layer = getLayer(layerCollection);
 
                 // The filter copy already exists here, so it is removed before returning.
                 if (layer == null)
@@ -196,8 +197,8 @@ namespace GARTEBEX.UI.Reports
 
                 // In plan grade the view is turned to the camera direction, matching the rotation
                 // applied to the extents above.
-                if (IsPlanGrade())
-                    viewControl.SetCameraUpVector(m_cameraRotationVector);
+                if (IsXYIndicator())
+                    viewControl.SetCameraUpVector(ViewDirection);
 
                 using (ViewCaptureClass piScreenTemp = viewControl.GetViewCaptureUtility())
                 {
@@ -217,7 +218,7 @@ namespace GARTEBEX.UI.Reports
                             origLineDisplayType = gridLines.LineDisplayType;
                             origScaleDisplayType = gridLines.ScaleBarType;
                         }
-                        Dictionary<uint, BoundaryState> tempColorStates = new Dictionary<uint, BoundaryState>();
+                        Dictionary<uint, RetainedEntityData> tempColorStates = new Dictionary<uint, RetainedEntityData>();
 
                         try
                         {
@@ -231,7 +232,7 @@ namespace GARTEBEX.UI.Reports
                             }
 
                             // remove the boundaries from view and remember their state for later restoration
-                            foreach (KeyValuePair<uint, BoundaryInformation> entry in m_diplayedBoundaries)
+                            foreach (KeyValuePair<uint, BoundaryData> entry in _boundaryList)
                             {
                                 // get the landxml linear info from an ID
                                 ISnapIn linearDefinition = project.Concordance.Lookup(entry.Key);
@@ -239,7 +240,7 @@ namespace GARTEBEX.UI.Reports
                                 {
                                     // The state is saved before the entity is hidden or recolored
                                     // so the finally block can restore it.
-                                    tempColorStates[entry.Key] = BoundaryState.CreateFromEntity(linearDefinition);
+                                    tempColorStates[entry.Key] = RetainedEntityData.CreateFromEntity(linearDefinition);
 
                                     ViewableEntity viewableDef = linearDefinition as ViewableEntity;
                                     if (viewableDef != null)
@@ -252,21 +253,21 @@ namespace GARTEBEX.UI.Reports
                             foreach (FinishedSurfaceCalculator.GridInformation info in targetGridInfo)
                             {
                                 // if they want target boundaries highlighted, change linear color to match color spots (will be reset with Revert method)
-                                int boundaryIndex = m_diplayedBoundaries.FindIndex(x => x.Key == info.BoundarySerialNumber);
+                                int boundaryIndex = _boundaryList.FindIndex(x => x.Key == info.BoundarySerialNumber);
 
                                 if (boundaryIndex >= 0)
                                 {
-                                    int settingsIndex = m_colorMappingSettings.FindIndex(x => x.SettingsName == info.SettingsName);
+                                    int settingsIndex = _standardSettings.FindIndex(x => x.Name == info.SettingName);
                                     // Highlighting is applied only when the matching color mapping
                                     // setting asks for it.
-                                    if (settingsIndex >= 0 && m_colorMappingSettings[settingsIndex].HighlightBoundary)
+                                    if (settingsIndex >= 0 && _standardSettings[settingsIndex].HighlightBoundary)
                                     {
                                         ISnapIn linearDefinition = project.Concordance.Lookup(info.BoundarySerialNumber);
                                         if (linearDefinition != null)
                                         {
                                             // The boundary is moved onto the temporary layer with
                                             // the highlight color; the finally block reverts this.
-                                            BoundaryState.SetupBoundaryEntity(linearDefinition, (uint)layer.SerialNumber, m_boundaryColor, true, m_boundaryColor.A);
+                                            RetainedEntityData.SetupBoundaryEntity(linearDefinition, (uint)layer.SerialNumber, m_boundaryColor, true, m_boundaryColor.A);
                                         }
                                     }
                                 }
@@ -303,18 +304,18 @@ namespace GARTEBEX.UI.Reports
                             orgPoint = new Point3D((minX + maxX) / 2, (minY + maxY) / 2, 0.0);
                             endPoint = new Point3D(getBitmap.Width / 2.0, getBitmap.Height / 2.0, 0.0);
                             Matrix4D mat;
-                            if (IsPlanGrade())
+                            if (IsXYIndicator())
                             {
                                 // The Y scale is negated because image rows grow downward while
                                 // plan Y grows upward; the rotation matches the camera rotation
                                 // used for the capture so PDF targets land on the captured grid.
-                                mat = Matrix4D.BuildTransformMatrix(orgPoint, endPoint, -(m_cameraRotationVector.Angle - (Math.PI / 2)), Multiplier, -Multiplier, Math.PI);
+                                mat = Matrix4D.BuildTransformMatrix(orgPoint, endPoint, -(ViewDirection.Angle - (Math.PI / 2)), Multiplier, -Multiplier, Math.PI);
                             }
                             else
                             {
                                 mat = Matrix4D.BuildTransformMatrix(orgPoint, endPoint, 0.0, Multiplier, -Multiplier, Math.PI);
                             }
-                            CreateTargetingPdf(outputFilename, targetGridInfo, mat);
+                            BuildColorMapImage(outputFilename, targetGridInfo, mat);
                         }
                         finally
                         {
@@ -327,7 +328,7 @@ namespace GARTEBEX.UI.Reports
                             }
                             // change the boundaries back to their original colors so the user will not see
                             // the temporary color change.
-                            foreach (KeyValuePair<uint, BoundaryInformation> entry in m_diplayedBoundaries)
+                            foreach (KeyValuePair<uint, BoundaryData> entry in _boundaryList)
                             {
                                 ISnapIn linearDefinition = project.Concordance.Lookup(entry.Key);
                                 if (linearDefinition != null)
@@ -335,7 +336,7 @@ namespace GARTEBEX.UI.Reports
                                     // Every entry in the displayed boundaries that was found on
                                     // the way in has a saved state, so this lookup assumes the
                                     // lookup result does not change between the two loops.
-                                    BoundaryState.RevertToEntity(linearDefinition, tempColorStates[entry.Key]);
+                                    RetainedEntityData.RevertToEntity(linearDefinition, tempColorStates[entry.Key]);
                                 }
                             }
                         }

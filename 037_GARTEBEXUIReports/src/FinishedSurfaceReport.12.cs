@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Reports
       double num = distance * ThinningOutSize * 0.185;
       if (num < 1.0)
         num = 1.0;
-      if (widthInMeter < 10.0 || zs)
+      if (widthInMeter < 10.0 || DoNotShowGrid)
         num = 0.0;
       foreach (FinishedSurfaceCalculator.GridInformation grid in gridInformation)
       {
@@ -105,16 +105,16 @@ namespace GARTEBEX.UI.Reports
             graphics.ReleaseHdc(hdc);
             using (Graphics graphic = Graphics.FromImage((Image) image))
             {
-              Point point1 = new Point(2.0, 2.0, 0.0);
-              Matrix4D mtrx = Matrix4D.BuildTransformMatrix(point1, point1, 16.125663706143591 - bc.Angle, 1.0, 0.4, 1.0);
+              Point3D point1 = new Point3D(2.0, 2.0, 0.0);
+              Matrix4D mtrx = Matrix4D.BuildTransformMatrix(point1, point1, 16.125663706143591 - ViewDirection.Angle, 1.0, 0.4, 1.0);
               Action<double, double, double, double> action = (x0, y0, x1, y1) =>
               {
                 if (x0 > 17.0 || x1 > 17.0 || y0 > 17.0 || y1 > 17.0)
                   return;
-                Point[] linePoints = new Point[2]
+                Point3D[] linePoints = new Point3D[2]
                 {
-                  new Point(x0, y0, 0.0),
-                  new Point(x1, y1, 0.0)
+                  new Point3D(x0, y0, 0.0),
+                  new Point3D(x1, y1, 0.0)
                 };
                 Matrix4D.TransformPoints(mtrx, ref linePoints);
                 graphic.DrawLine(new Pen(Color.Black, 0.02f), (float) linePoints[0].X, (float) linePoints[0].Y, (float) linePoints[1].X, (float) linePoints[1].Y);
@@ -189,13 +189,13 @@ namespace GARTEBEX.UI.Reports
         VceMessageBox.ShowError(StrongTypedStringTable.FinishedSurfaceReport_Error_CannotWriteExcel);
         return;
       }
-      if (m_Style == ReportContentStyles.Drawing && !ExcelReportWriter.IsConvertableToPdf())
+      if (m_Style == ReportContentStyles.Pdf && !ExcelReportWriter.IsConvertableToPdf())
       {
         VceMessageBox.ShowError(StrongTypedStringTable.FinishedSurfaceReport_Error_CannotConvertToPdf);
         return;
       }
       string colorMappingEmfFilePath;
-      if (!TryValidateSettings(out colorMappingEmfFilePath))
+      if (!SetOutputFileName(out colorMappingEmfFilePath))
         return;
       progressControl.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
       progressControl.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;

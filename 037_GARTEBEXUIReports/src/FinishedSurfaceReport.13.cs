@@ -353,7 +353,7 @@ namespace GARTEBEX.UI.Reports
 
             if (IsOutputAsGrid)
             {
-                if (!CalculateMeasureDataResult(calculator))
+                if (!CreateGridInformations(calculator))
                     return;
             }
             else
@@ -405,7 +405,7 @@ namespace GARTEBEX.UI.Reports
                     PerBoundaryData sectionData = null;
                     foreach (var nodes in nodeLst)
                     {
-                        int index = Array.FindIndex(ips, x => x.BoundarySerial == nodes.Key);
+                        int index = Array.FindIndex(ips, x => x.BoundarySerialNumber == nodes.Key);
                         if (0 <= index)
                         {
                             if (sectionData == null) sectionData = new PerBoundaryData(setting);
@@ -445,7 +445,7 @@ namespace GARTEBEX.UI.Reports
             }
             if (progressControl.Cancelled)
                 return;
-            aaa = resultForPreview;
+            m_CreatedPreviewData = resultForPreview;
         }
 
         #region 建設機械用特有処理

@@ -115,7 +115,7 @@ namespace GARTEBEX.UI.Reports
 
             excelWriter.AddReportFieldLayout(Columns.AB, new ExcelReportWriter.FieldData(StrongTypedStringTable.SettingTypeConverter_EquipmentType));
 
-            if (zd)
+            if (m_EnlargeHeatmapArea)
             {
                 excelWriter.OnPrepareNewSheet += (sender, workSheetPart) =>
                 {
@@ -296,7 +296,7 @@ namespace GARTEBEX.UI.Reports
 
                         if (m_CheckPointExist)
                         {
-                            if (zg)
+                            if (m_ExportProfileLas)
                             {
                                 this.ExportToLAS(s, pdfPath);
                             }
@@ -312,7 +312,7 @@ namespace GARTEBEX.UI.Reports
                             this.CreateExcelReport(s.OriginalData, false, pdfPath);
                         }
 
-                        if (zf)
+                        if (m_OpenOutputFile)
                         {
                             try
                             {

@@ -129,9 +129,9 @@ namespace GARTEBEX.UI.Reports
 
 					writer.RemoveAllCellValuesHaveFormula();
 
-					if (bb.Colors.Count == 10)
+					if (HeatmapColorsetting.Colors.Count == 10)
 					{
-						Color[] colors = bb.Colors.AsEnumerable().Reverse().ToArray();
+						Color[] colors = HeatmapColorsetting.Colors.AsEnumerable().Reverse().ToArray();
 						if (double.IsNaN(((SettingBase)setting).MinimumTolerance))
 						{
 							colors[0] = colors[1];

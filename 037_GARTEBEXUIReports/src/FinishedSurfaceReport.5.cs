@@ -86,7 +86,7 @@ namespace GARTEBEX.UI.Reports
 				{
 					int id = rowNumber;
 					Row? rowToApplyStyle = null;
-					StandardSetting? theSetting = _standardSettings.Find((c) => eachSetting.Key.EndsWith(c.Id));
+					StandardSetting? theSetting = _standardSettings.Find((c) => eachSetting.Key.EndsWith(c.Name));
 					if (!isFirstReport)
 					{
 						excelReportWriter.NextReport();
@@ -97,7 +97,7 @@ namespace GARTEBEX.UI.Reports
 					{
 						isFirstReport = false;
 					}
-					int outOfToleranceCount = eachSetting.Count((OriginalDataOfCalculation x) => x.OutOfTolerance);
+					int outOfToleranceCount = eachSetting.Count((OriginalDataOfCalculation x) => !x.Passed);
 					OriginalDataOfCalculation firstOd = eachSetting.FirstOrDefault();
 					string key = firstOd?.SettingName;
 
@@ -113,7 +113,7 @@ namespace GARTEBEX.UI.Reports
 					}
 					int allowError = theSetting.ComputeRejectableCount(eachSetting.Count());
 					string sheetStatus = outOfToleranceCount > allowError? StrongTypedStringTable.FinishedSurfaceReport_HasErrorText : StrongTypedStringTable.FinishedSurfaceReport_NoErrorText;
-					AxisReportMaker(excelReportWriter, theSetting, eachSetting, sheetStatus, designArea, writeXFirst);
+					outputOriginalData(excelReportWriter, theSetting, eachSetting, sheetStatus, designArea, writeXFirst);
 					excelReportWriter.SheetName = eachSetting.Key;
 					foreach (OriginalDataOfCalculation od in eachSetting)
 					{

@@ -136,9 +136,9 @@ namespace GARTEBEX.UI.Reports
                     return StrongTypedStringTable.FinishedReport_OriginalData_InspectionValue_ModePoint;
                 case InspectionValue.MedianPoint:
                     return StrongTypedStringTable.FinishedReport_OriginalData_InspectionValue_MedianPoint;
-                case InspectionValue.GridAverage:
+                case InspectionValue.Average:
                     return StrongTypedStringTable.FinishedReport_OriginalData_InspectionValue_GridAverage;
-                case InspectionValue.ModeError:
+                case InspectionValue.Mode:
                     return StrongTypedStringTable.FinishedReport_OriginalData_InspectionValue_ModeError;
                 case InspectionValue.AverageError:
                     return StrongTypedStringTable.FinishedReport_OriginalData_InspectionValue_AverageError;
@@ -336,11 +336,11 @@ namespace GARTEBEX.UI.Reports
                 var fileName = TemporalDirectory.GetTempFileName("", "png");
 
                 //グラフ図を取得
-                if (GetBitmap(title, fileName))
+                if (DrawAndSaveString(title, fileName))
                 {
                     try
                     {
-                        outputCommonBitmap(writer, fileName);
+                        SetSpecialAreaWarningString(writer, fileName);
                     }
                     finally
                     {

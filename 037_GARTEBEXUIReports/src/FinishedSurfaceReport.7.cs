@@ -58,7 +58,7 @@ namespace GARTEBEX.UI.Reports
             float offset = textSize.Height / 3f;
             float height = textSize.Height * 1.4f;
             float legendWidth = height * 7f;
-            outGraphics.DrawRectangle(new Pen(ba, 1.7f), offset, offset, legendWidth, height);
+            outGraphics.DrawRectangle(new Pen(m_boundaryColor, 1.7f), offset, offset, legendWidth, height);
 
             //draw the text
             RectangleF textRect = new RectangleF(offset + legendWidth + offset, offset, textSize.Width, height);
@@ -91,7 +91,7 @@ namespace GARTEBEX.UI.Reports
                 try
                 {
                     //write into the excel
-                    SetSpecialLegendImage(excelWriter, fileName);
+                    SetLogo(excelWriter, fileName);
 
                 }
                 finally
@@ -118,7 +118,7 @@ namespace GARTEBEX.UI.Reports
             g.ReleaseHdc(ptr);
 
             //write into the emf
-            bool success = DrawSpecialLegendIntoMetafile(standardSettings, infos, metafile);
+            bool success = DrawIsopachDistributionTable(standardSettings, infos, metafile);
 
             metafile.Dispose();
             g.Dispose();

@@ -18,7 +18,7 @@ namespace GARTEBEX.UI.Reports
             var graphics = Graphics.FromImage(metafile);
             var dataTitleFont = new Font(StrongTypedStringTable.FinishedSurfaceReport_DistributionTableBigFontName, 8);
             var dataFont = new Font(StrongTypedStringTable.FinishedSurfaceReport_DistributionTableSmallFontName, 9);
-            var datas = new List<em>();
+            var datas = new List<DistributionLabelSet>();
             foreach (var selection in settingsToInclude)
             {
                 var settingMatch = new ev();
@@ -29,7 +29,7 @@ namespace GARTEBEX.UI.Reports
                     var in80Count = 0;
                     var in50Count = 0;
                     var totalCount = 0;
-                    var entries = _boundaryList.FindAll(new Predicate<KeyValuePair<uint, ei>>(settingMatch.afz));
+                    var entries = _boundaryList.FindAll(new Predicate<KeyValuePair<uint, BoundaryData>>(settingMatch.afz));
                     if (entries.Count > 0)
                     {
                         foreach (var entry in entries)
@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Reports
                     }
                     if (totalCount != 0)
                     {
-                        em row = default(em);
+                        DistributionLabelSet row = default(DistributionLabelSet);
 
                         text = string.Concat(string.Format(global::d.l("", 57778), _standardSettings[index].Title), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
                         size = graphics.MeasureString(text, dataTitleFont);

@@ -127,7 +127,7 @@ public partial class FinishedSurfaceReport : ReportBase
 				num2 = sizeF.Height;
 			}
 		}
-		Color[] array3 = bb.Colors.ToArray();
+		Color[] array3 = HeatmapColorsetting.Colors.ToArray();
 		float num3 = num2 / 5f;
 		float num4 = num2 * 1.2f;
 		float x = num3;
@@ -183,17 +183,17 @@ public partial class FinishedSurfaceReport : ReportBase
 		{
 			FinishedSurfaceCalculator.GridInformation[] reportInformation2 = (from x in reportInformation
 				select x).Cast<FinishedSurfaceCalculator.GridInformation>().ToArray();
-			flag = TryIsopachLine(reportInformation2, tempFileName);
+			flag = CreateTargetMap(reportInformation2, tempFileName);
 		}
 		else
 		{
-			flag = TryIsopachLine(reportInformation, legend, tempFileName);
+			flag = RenderBoundaryTopogrpahy(reportInformation, legend, tempFileName);
 		}
 		if (flag)
 		{
 			try
 			{
-				SetIsopachLegend(writer, tempFileName);
+				AddColorMapImageToReport(writer, tempFileName);
 			}
 			finally
 			{
@@ -208,11 +208,11 @@ public partial class FinishedSurfaceReport : ReportBase
 	private void FillLiquidationPerimeterLegend(ExcelReportWriter writer)
 	{
 		string tempFileName = TemporalDirectory.GetTempFileName("FinishedSurface_LiquidationPerimeterLegend", ".emf");
-		if (TryLiquidationPerimeterLegend(tempFileName))
+		if (EMFs2bmp(tempFileName))
 		{
 			try
 			{
-				SetLiquidationPerimeterLegend(writer, tempFileName);
+				AddColorMapEMFsImageToReport(writer, tempFileName);
 			}
 			finally
 			{

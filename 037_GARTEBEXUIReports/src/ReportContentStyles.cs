@@ -6,6 +6,9 @@ namespace GARTEBEX.UI.Reports
 	public enum ReportContentStyles
 	{
 		Excel,
-		Pdf
+		Pdf,
+		// The names the finished-surface report gives the workbook style and the PDF style.
+		Style_Wa300_7 = Excel,
+		Style_Wa300_14 = Pdf
 	}
 }

@@ -5,6 +5,12 @@ namespace GARTEBEX.UI.Reports {
     /// </summary>
     internal partial class StrongTypedStringTable {
 
+        internal static string FinishedReportCalculator_DefaultProcessModelName {
+            get {
+                return ResourceManager.GetString("FinishedReportCalculator_DefaultProcessModelName", resourceCulture);
+            }
+        }
+
         internal static string AccuracyVerificationTestReportEarthWork_NineCharacterKey {
             get {
                 return ResourceManager.GetString("AccuracyVerificationTestReportEarthWork_NineCharacterKey", resourceCulture);

@@ -122,5 +122,8 @@ namespace Brimeto.Vce.Alignment.Linestring
 
         /// <summary>The name a new line string gets.</summary>
         public static string DefaultName => "Linestring";
+        /// <summary>The line weight it is drawn with, and whether it is shown.</summary>
+        public int Weight { get; set; }
+        public bool Visible { get; set; } = true;
     }
 }

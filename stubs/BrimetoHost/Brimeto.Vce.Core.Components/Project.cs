@@ -83,7 +83,8 @@ namespace Brimeto.Vce.Core.Components
                     : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>()
                     : container == MandatoryContainers.Layers ? (EntityContainerBase)root.Add<LayerCollection>()
                     : container == MandatoryContainers.LineStyles ? (EntityContainerBase)root.Add<LineStyleCollection>()
-                    : container == MandatoryContainers.ViewFilters ? (EntityContainerBase)root.Add<ViewFilterCollection>() : root.Add<ProjectContainer>();
+                    : container == MandatoryContainers.ViewFilters ? (EntityContainerBase)root.Add<ViewFilterCollection>()
+                    : container == MandatoryContainers.ImitationEntityTypes ? (EntityContainerBase)root.Add<ImitationEntityTypeCollection>() : root.Add<ProjectContainer>();
                 containers[container] = c;
                 if (container != MandatoryContainers.WorldView && (uint)container < 100 && concordance.Lookup((uint)container) == null)
                     concordance.RegisterAs((uint)container, c);

@@ -21,5 +21,7 @@ namespace Brimeto.Vce.ForeignCad
             double bx = ny * az - nz * ay, by = nz * ax - nx * az, bz = nx * ay - ny * ax;
             return new Matrix4D(ax, bx, nx, 0.0, ay, by, ny, 0.0, az, bz, nz, 0.0, 0.0, 0.0, 0.0, 1.0);
         }
+        /// <summary>The line weight it is drawn with.</summary>
+        public int Weight { get; set; }
     }
 }

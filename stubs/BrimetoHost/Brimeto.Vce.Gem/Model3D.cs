@@ -146,5 +146,32 @@ namespace Brimeto.Vce.Gem
         }
         /// <summary>The handle of the surfaces' member type.</summary>
         public Guid ImitationTypeGuid => Brimeto.Vce.Core.ImitationTypeAdministrator.SurfaceTypeHandle;
+        public int NumberOfVertices => Vertices.Count;
+
+        /// <summary>Builds the surface anew from the vertices given to the builder.</summary>
+        public GemBatchBuilder GetGemBatchBuilder() => new GemBatchBuilder(this);
+
+        /// <summary>The bands and colours the surface is coloured by elevation with.</summary>
+        public bool ElevationDisplaySmooth { get; private set; }
+        public double[] ElevationDisplayBands { get; private set; } = new double[0];
+        public System.Drawing.Color[] ElevationDisplayColors { get; private set; } = new System.Drawing.Color[0];
+
+        public void SetElevationDisplayBands(bool smooth, double[] bands, System.Drawing.Color[] colors)
+        {
+            ElevationDisplaySmooth = smooth;
+            ElevationDisplayBands = bands ?? new double[0];
+            ElevationDisplayColors = colors ?? new System.Drawing.Color[0];
+        }
+
+        /// <summary>Adds the members that shape the surface (its boundaries and break lines).</summary>
+        public void AddInfluences(IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> members)
+            => Boundaries.AddRange(members.Select(m => m.SerialNumber).Where(s => !Boundaries.Contains(s)).ToList());
+
+        /// <summary>The surface in the container of the given name; null when there is none.</summary>
+        public static Model3D FindName(IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> container, string name)
+            => container?.OfType<Model3D>().FirstOrDefault(m => m.Name == name);
+
+        /// <summary>The points round the surface's outer edge.</summary>
+        public IEnumerable<Point3D> ExtractOutlines() => GetBoundaryAsPointIndex().Select(i => Vertices[i]).ToList();
     }
 }

@@ -362,5 +362,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
             Intersect(other, false, intersections);
             return intersections.Points.Count > before;
         }
+        /// <summary>The line as straight segments within the offsets and length given (its own plan line).</summary>
+        public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength)
+            => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, null);
 }
 }

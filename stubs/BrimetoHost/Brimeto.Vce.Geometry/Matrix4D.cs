@@ -148,5 +148,10 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The product: first a, then b.</summary>
         public static Matrix4D Multiply(Matrix4D a, Matrix4D b) => a * b;
+        /// <summary>Transforms each point of the array in place.</summary>
+        public static void TransformPoints(Matrix4D matrix, ref Point3D[] points)
+        {
+            for (int i = 0; i < points.Length; i++) points[i] = matrix.Transform(points[i]);
+        }
 }
 }

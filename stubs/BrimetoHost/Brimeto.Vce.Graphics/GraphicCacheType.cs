@@ -12,5 +12,7 @@ namespace Brimeto.Vce.Graphics
         /// <summary>The cache of the whole model, and the one of a view drawn at its best.</summary>
         public static readonly GraphicCacheType FullModel = new GraphicCacheType();
         public static readonly GraphicCacheType Fancy = new GraphicCacheType();
+        /// <summary>The cache of what the screen shows.</summary>
+        public static readonly GraphicCacheType Screen = new GraphicCacheType();
     }
 }

@@ -64,6 +64,10 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Entities and snap-ins live in the world view; the view filters have a container of their own.</summary>
         SnapIns = WorldView,
         Entities = WorldView,
-        ViewFilters = 19
+        ViewFilters = 19,
+        /// <summary>The host's other names: the view filters, the members a view shows (the world view), the member types.</summary>
+        ViewFilter = ViewFilters,
+        Concordance = WorldView,
+        ImitationEntityTypes = 20
     }
 }

@@ -14,5 +14,7 @@ namespace Brimeto.Vce.Interfaces.ProgressBar
         void SetProgress(int newProgress, int currentStep, int numSteps);
         string Title { get; set; }
         string Description { get; set; }
+        /// <summary>Whether the bar shows the percentage done.</summary>
+        bool ShowPercentage { get; set; }
     }
 }

@@ -50,5 +50,9 @@ namespace Brimeto.Vce.UI.HoopsControls
         public void HoopsOutOfMemoryException() => Brimeto.Vce.UI.Controls.VceMessageBox.ShowError("The graphics engine ran out of memory.");
 
         public void Dispose() { }
+        /// <summary>The direction the top of the view points to.</summary>
+        public Brimeto.Vce.Geometry.Vector3D CameraUpVector { get; private set; } = Brimeto.Vce.Geometry.Vector3D.YAxis;
+
+        public void SetCameraUpVector(Brimeto.Vce.Geometry.Vector3D up) => CameraUpVector = up;
     }
 }
