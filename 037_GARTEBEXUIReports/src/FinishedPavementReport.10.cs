@@ -32,7 +32,7 @@ namespace GARTEBEX.UI.Reports
 						try
 						{
 							Point3D center = new Point3D(global::a.d(28), global::a.d(28), global::a.d(4));
-							drawing.mtrx = Matrix4D.BuildTransformMatrix(center, center, global::a.d(25) - this.od.Angle, global::a.d(17), global::a.d(29), global::a.d(17));
+							drawing.mtrx = Matrix4D.BuildTransformMatrix(center, center, global::a.d(25) - this.view_direction.Angle, global::a.d(17), global::a.d(29), global::a.d(17));
 							drawing.DrawLine(global::a.d(30), global::a.d(30), global::a.d(31), global::a.d(30));
 							drawing.DrawLine(global::a.d(28), global::a.d(bb), global::a.d(28), global::a.d(32));
 							drawing.DrawLine(global::a.d(28), global::a.d(32), global::a.d(33), global::a.d(31));
@@ -66,12 +66,12 @@ namespace GARTEBEX.UI.Reports
 
 		public void RemoveAllBoundaries()
 		{
-			this.np.Clear();
+			this.graphics_list.Clear();
 		}
 
 		public void AddBoundary(IRepresentGraphically ig)
 		{
-			this.np.Add(ig);
+			this.graphics_list.Add(ig);
 		}
 
 		public bool SetOutputAlignmentRange(double start, double end)
@@ -88,14 +88,14 @@ namespace GARTEBEX.UI.Reports
 		public void CreateReport(IProgressBarControl progressBar)
 		{
 			string text;
-			this.nj = string.Empty;
-			this.nu = progressBar;
+			this.error_message = string.Empty;
+			this.progress = progressBar;
 			if (!ExcelReportWriter.IsWritableExcel())
 			{
 				VceMessageBox.ShowError(StrongTypedStringTable.FinishedSurfaceReport_Error_CannotWriteExcel);
 				return;
 			}
-			if ((int)this.mu == global::a.akv(1))
+			if ((int)this.content_style == global::a.akv(1))
 			{
 				if (!ExcelReportWriter.IsConvertableToPdf())
 				{
@@ -103,55 +103,55 @@ namespace GARTEBEX.UI.Reports
 					return;
 				}
 			}
-			this.nu.Title = StrongTypedStringTable.FinishedPavementReport_Title;
-			this.nu.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
-			this.nu.SetProgress(global::a.akv(0));
+			this.progress.Title = StrongTypedStringTable.FinishedPavementReport_Title;
+			this.progress.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
+			this.progress.SetProgress(global::a.akv(0));
 			Project project = (Project)base.Project;
 			if (!this.CheckCondition(out text))
 			{
 				return;
 			}
-			FinishedPavementCalculator finishedPavementCalculator = new FinishedPavementCalculator(project, this, this.nu);
+			FinishedPavementCalculator finishedPavementCalculator = new FinishedPavementCalculator(project, this, this.progress);
 			string text2 = finishedPavementCalculator.CreateGridData();
-			if (this.nu.Cancelled)
+			if (this.progress.Cancelled)
 			{
 				return;
 			}
 			if (text2 != string.Empty)
 			{
-				this.nj = text2;
+				this.error_message = text2;
 				return;
 			}
-			this.nk = finishedPavementCalculator.CheckInsufficientData();
+			this.output_status_message = finishedPavementCalculator.CheckInsufficientData();
 			string text3 = finishedPavementCalculator.CheckReverseCondition();
-			if (string.IsNullOrEmpty(this.nk))
+			if (string.IsNullOrEmpty(this.output_status_message))
 			{
-				this.nk = text3;
+				this.output_status_message = text3;
 			}
 			else
 			{
-				this.nk = this.nk + Environment.NewLine + text3;
+				this.output_status_message = this.output_status_message + Environment.NewLine + text3;
 			}
 			if (this.RemoveArea != null && this.RemoveArea.Any() && finishedPavementCalculator.ComputeRemovedAreaPercentage() > global::a.d(40))
 			{
-				if (string.IsNullOrEmpty(this.nk))
+				if (string.IsNullOrEmpty(this.output_status_message))
 				{
-					this.nk = StrongTypedStringTable.FinishedPavementReport_OverTenPercentRemoved;
+					this.output_status_message = StrongTypedStringTable.FinishedPavementReport_OverTenPercentRemoved;
 				}
 				else
 				{
-					this.nk = this.nk + Environment.NewLine + StrongTypedStringTable.FinishedPavementReport_OverTenPercentRemoved;
+					this.output_status_message = this.output_status_message + Environment.NewLine + StrongTypedStringTable.FinishedPavementReport_OverTenPercentRemoved;
 				}
 			}
 			finishedPavementCalculator.ClearCreatingGridManager();
-			this.nu.SetProgress(global::a.akv(34));
-			this.nu.Title = string.Empty;
+			this.progress.SetProgress(global::a.akv(34));
+			this.progress.Title = string.Empty;
 			string activeLayoutFile = base.ReportDefinition.ActiveLayoutFile;
 			string tempFileName = Brimeto.DiskIO.TemporalDirectory.GetTempFileName(global::d.l("", 57640), "Layout_*.tmp");
 			try
 			{
 				File.Copy(activeLayoutFile, tempFileName, global::a.akv(1) != 0);
-				this.nv = this.WriteReportToExcel(finishedPavementCalculator, tempFileName, text);
+				this.report_successed = this.WriteReportToExcel(finishedPavementCalculator, tempFileName, text);
 			}
 			catch (Exception ex)
 			{
@@ -170,35 +170,35 @@ namespace GARTEBEX.UI.Reports
 		{
 			FinishedPavementReport.PreviewComputation previewComputation = new FinishedPavementReport.PreviewComputation();
 			previewComputation.report = this;
-			this.nj = string.Empty;
-			this.nu = progressBar;
+			this.error_message = string.Empty;
+			this.progress = progressBar;
 			Project project = (Project)base.Project;
-			this.nu.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
-			this.nu.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
-			this.nu.SetProgress(global::a.akv(0));
-			FinishedPavementCalculator calculator = new FinishedPavementCalculator(project, this, this.nu);
+			this.progress.Title = StrongTypedStringTable.FinishedSurfaceReport_Title;
+			this.progress.Description = StrongTypedStringTable.FinishedSurfaceReport_Computing;
+			this.progress.SetProgress(global::a.akv(0));
+			FinishedPavementCalculator calculator = new FinishedPavementCalculator(project, this, this.progress);
 			string text = calculator.CreateGridData();
-			if (this.nu.Cancelled)
+			if (this.progress.Cancelled)
 			{
 				return;
 			}
 			if (text != string.Empty)
 			{
-				this.nj = text;
+				this.error_message = text;
 				return;
 			}
-			this.nk = calculator.CheckReverseCondition();
+			this.output_status_message = calculator.CheckReverseCondition();
 			calculator.ClearCreatingGridManager();
-			this.nu.Title = StrongTypedStringTable.FinishedSurfaceReport_CreatingPreview;
-			this.nu.ShowPercentage = global::a.akv(0) != 0;
+			this.progress.Title = StrongTypedStringTable.FinishedSurfaceReport_CreatingPreview;
+			this.progress.ShowPercentage = global::a.akv(0) != 0;
 			bool resultFlag;
-			FinishedPavementReport.ReportResult reportResult = this.CreateResult(this.nf, this.nx, calculator.GridDataList, out resultFlag);
-			previewComputation.previewData = new FinishedPavementReport.PreviewData(this.nf, this.ng, this.ni, this.mv, reportResult);
+			FinishedPavementReport.ReportResult reportResult = this.CreateResult(this.nf, this.gridsize, calculator.GridDataList, out resultFlag);
+			previewComputation.previewData = new FinishedPavementReport.PreviewData(this.nf, this.calculation_method, this.range_text, this.show_distribution_table, reportResult);
 			if (calculator.GridDataList.Count > 0)
 			{
 				bool flag = global::a.akv(0) != 0;
 				Action<List<GridData>> computeSummary;
-				if (this.nb)
+				if (this.compute_per_sheet)
 				{
 					computeSummary = previewComputation.ComputePerSheetSummary;
 				}
@@ -207,26 +207,26 @@ namespace GARTEBEX.UI.Reports
 					previewComputation.previewData.NumberOfSheets = global::a.akv(0);
 					computeSummary = previewComputation.ComputeOverallSummary;
 				}
-				if (!double.IsNaN(this.nz) && this.nq == null)
+				if (!double.IsNaN(this.partition_size) && this.create_target == null)
 				{
 					flag = this.CreateFilePreview(previewComputation.previewData, calculator, computeSummary);
 				}
-				else if (!double.IsNaN(this.nz) && this.nq != null)
+				else if (!double.IsNaN(this.partition_size) && this.create_target != null)
 				{
 					flag = this.CreateTablesPreview(previewComputation.previewData, calculator, computeSummary);
-					if (this.nu.Cancelled)
+					if (this.progress.Cancelled)
 					{
 						return;
 					}
 				}
-				if (!flag || !this.nb)
+				if (!flag || !this.compute_per_sheet)
 				{
 					previewComputation.previewData.AddResult(reportResult);
 				}
 			}
-			this.nu.SetProgress(global::a.akv(34));
-			this.nu.Title = string.Empty;
-			this.nw = previewComputation.previewData;
+			this.progress.SetProgress(global::a.akv(34));
+			this.progress.Title = string.Empty;
+			this.preview = previewComputation.previewData;
 		}
 
 		static FinishedPavementReport()
@@ -249,7 +249,7 @@ namespace GARTEBEX.UI.Reports
 			private PGObjectData showDataTable;
 			private PGObjectData showOriginalData;
 			private PGObjectData showFrequencyTable;
-			private PGObjectData enlargeHeatmapArea;
+			private PGObjectData enlarge_heatmap_area;
 			private PGObjectData showTextsInHeatmap;
 			private PGObjectData computePerSheet;
 
@@ -266,31 +266,31 @@ namespace GARTEBEX.UI.Reports
 				List<Attribute> contentStyleAttributes = new List<Attribute>();
 				contentStyleAttributes.Add(new TypeConverterAttribute(typeof(ReportContentStyleTypeConverter)));
 				FinishedPavementReport report = (FinishedPavementReport)this.m_Report;
-				this.contentStyle = new PGObjectData(report.mu, commonReportResources.ContentStyleName, commonReportResources.ContentStyleDescription, string.Empty, contentStyleAttributes, global::a.akv(0) != 0);
+				this.contentStyle = new PGObjectData(report.content_style, commonReportResources.ContentStyleName, commonReportResources.ContentStyleDescription, string.Empty, contentStyleAttributes, global::a.akv(0) != 0);
 				this.contentStyle.ValueChangeEvent += this.OnContentStyleChanged;
 				List<Attribute> attributes = new List<Attribute>();
 				attributes.Add(new TypeConverterAttribute(typeof(Brimeto.Properties.ShowHide_BooleanConverter)));
-				this.showDistributionTable = new PGObjectData(report.mv, StrongTypedStringTable.FinishedSurfaceReport_Options_ShowDistributionTable_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_ShowDistributionTable_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showDistributionTable = new PGObjectData(report.show_distribution_table, StrongTypedStringTable.FinishedSurfaceReport_Options_ShowDistributionTable_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_ShowDistributionTable_Description, string.Empty, attributes, global::a.akv(0) != 0);
 				this.showDistributionTable.ValueChangeEvent += this.OnShowDistributionTableChanged;
 				attributes.Add(new TypeConverterAttribute(typeof(Brimeto.Properties.BooleanConverter)));
-				this.showDataTable = new PGObjectData(report.outputInspectData, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputInspectData_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputInspectData_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showDataTable = new PGObjectData(report.output_inspect_data, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputInspectData_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputInspectData_Description, string.Empty, attributes, global::a.akv(0) != 0);
 				this.showDataTable.ValueChangeEvent += this.OnShowDataTableChanged;
-				this.showOriginalData = new PGObjectData(report.outputOriginalData, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showOriginalData = new PGObjectData(report.output_original_data, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputOriginalData_Description, string.Empty, attributes, global::a.akv(0) != 0);
 				this.showOriginalData.ValueChangeEvent += this.OnShowOriginalDataChanged;
-				this.showFrequencyTable = new PGObjectData(report.outputFrequencyTable, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputFrequencyTable_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputFrequencyTable_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.showFrequencyTable = new PGObjectData(report.output_frequency_table, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputFrequencyTable_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputFrequencyTable_Description, string.Empty, attributes, global::a.akv(0) != 0);
 				this.showFrequencyTable.ValueChangeEvent += this.OnShowFrequencyTableChanged;
-				this.enlargeHeatmapArea = new PGObjectData(report.enlargeHeatmapArea, StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Description, string.Empty, attributes, global::a.akv(0) != 0);
-				this.enlargeHeatmapArea.ValueChangeEvent += this.OnEnlargeHeatmapAreaChanged;
-				this.showTextsInHeatmap = new PGObjectData(report.outputTextsInHeatmap, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputTextsInHeatmap_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputTextsInHeatmap_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.enlarge_heatmap_area = new PGObjectData(report.enlarge_heatmap_area, StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_EnlargeHeatmapArea_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.enlarge_heatmap_area.ValueChangeEvent += this.OnEnlargeHeatmapAreaChanged;
+				this.showTextsInHeatmap = new PGObjectData(report.output_texts_in_heatmap, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputTextsInHeatmap_Name, StrongTypedStringTable.FinishedSurfaceReport_Options_OutputTextsInHeatmap_Description, string.Empty, attributes, global::a.akv(0) != 0);
 				this.showTextsInHeatmap.ValueChangeEvent += this.OnShowTextsInHeatmapChanged;
-				this.computePerSheet = new PGObjectData(report.nb, StrongTypedStringTable.FinishedPavementReport_Options_ComputePerSheet_Name, StrongTypedStringTable.FinishedPavementReport_Options_ComputePerSheet_Description, string.Empty, attributes, global::a.akv(0) != 0);
+				this.computePerSheet = new PGObjectData(report.compute_per_sheet, StrongTypedStringTable.FinishedPavementReport_Options_ComputePerSheet_Name, StrongTypedStringTable.FinishedPavementReport_Options_ComputePerSheet_Description, string.Empty, attributes, global::a.akv(0) != 0);
 				this.computePerSheet.ValueChangeEvent += this.OnComputePerSheetChanged;
 				list.Add(this.contentStyle);
 				list.Add(this.showDistributionTable);
 				list.Add(this.showDataTable);
 				list.Add(this.showOriginalData);
 				list.Add(this.showFrequencyTable);
-				list.Add(this.enlargeHeatmapArea);
+				list.Add(this.enlarge_heatmap_area);
 				list.Add(this.showTextsInHeatmap);
 				list.Add(this.computePerSheet);
 				base.AddPropertyObjects(list);
@@ -328,7 +328,7 @@ namespace GARTEBEX.UI.Reports
 
 			private void OnEnlargeHeatmapAreaChanged(object sender)
 			{
-				((FinishedPavementReport)this.m_Report).SetEnlargeHeatmapArea((bool)this.enlargeHeatmapArea.Value);
+				((FinishedPavementReport)this.m_Report).SetEnlargeHeatmapArea((bool)this.enlarge_heatmap_area.Value);
 				base.SetDirty();
 			}
 

@@ -16,7 +16,7 @@ namespace GARTEBEX.UI.Reports
     {
         private void setReportFieldFunc(ExcelReportWriter writer)
         {
-            switch (mu)
+            switch (content_style)
             {
                 case ReportContentStyles.ContentFieldLeft:
                 case ReportContentStyles.ContentFieldUp:
@@ -91,7 +91,7 @@ namespace GARTEBEX.UI.Reports
                 writer.AddSingleImageFieldLayout(ContentImageType.Legend, new ExcelReportWriter.ImageFieldData("LEGEND", StrongTypedStringTable.StringExportPdf_Legend, true, 0));
                 writer.AddSingleImageFieldLayout(ContentImageType.OverheadView, new ExcelReportWriter.ImageFieldData("OVERHEAD", StrongTypedStringTable.StringExport_SingleFinishedPavementReport_OverheadView, true, 0));
 
-                if (mv)
+                if (show_distribution_table)
                 {
                     writer.AddSingleImageFieldLayout(ContentImageType.HistogramView, new ExcelReportWriter.ImageFieldData("HISTOGRAM", StrongTypedStringTable.StringExport_SingleFinishedSurfaceReport_Histogram, true, 0));
                 }
@@ -107,7 +107,7 @@ namespace GARTEBEX.UI.Reports
                 writer.AddSingleImageFieldLayout(ContentImageType.Legend, new ExcelReportWriter.ImageFieldData("LEGEND", StrongTypedStringTable.StringExportPdf_Legend, true, 0));
                 writer.AddSingleImageFieldLayout(ContentImageType.OverheadView, new ExcelReportWriter.ImageFieldData("OVERHEAD", StrongTypedStringTable.StringExport_FinishedPavementReport_OverheadView, true, 0));
 
-                if (mv)
+                if (show_distribution_table)
                 {
                     writer.AddSingleImageFieldLayout(ContentImageType.HistogramView, new ExcelReportWriter.ImageFieldData("HISTOGRAM", StrongTypedStringTable.StringExport_SingleFinishedSurfaceReport_Histogram, true, 0));
                 }
@@ -140,10 +140,10 @@ namespace GARTEBEX.UI.Reports
         {
             using (ExcelReportWriter writer = new ExcelReportWriter(saveFile))
             {
-                nu.Title = StrongTypedStringTable.FinishedPavementReport_Title;
+                progress.Title = StrongTypedStringTable.FinishedPavementReport_Title;
 
-                nu.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile;
-                nu.SetProgress(0);
+                progress.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile;
+                progress.SetProgress(0);
 
                 setReportFieldFunc(writer);
 
@@ -151,34 +151,34 @@ namespace GARTEBEX.UI.Reports
 
                 WriteReportHeader(writer);
 
-                if (nu.Cancelled == true)
+                if (progress.Cancelled == true)
                 {
                     return false;
                 }
 
                 bool isEleCreation = false;
                 bool isPassFilterCreation;
-                ReportResult reportGrids = this.CreateResult(nf, nx, calculator.GridDataList, out isPassFilterCreation);
+                ReportResult reportGrids = this.CreateResult(nf, gridsize, calculator.GridDataList, out isPassFilterCreation);
 
-                if (nu.Cancelled == false)
+                if (progress.Cancelled == false)
                 {
                     if (calculator.GridDataList.Count > 0)
                     {
-                        if (double.IsNaN(nz) == false && nq == null)
+                        if (double.IsNaN(partition_size) == false && create_target == null)
                         {
                             isEleCreation = createEleReport(writer, calculator, reportGrids, isPassFilterCreation);
 
-                            if (nu.Cancelled == true)
+                            if (progress.Cancelled == true)
                             {
                                 return false;
                             }
                         }
 
-                        if (nq != null)
+                        if (create_target != null)
                         {
                             isEleCreation = createCrossReport(writer, calculator, reportGrids, isPassFilterCreation);
 
-                            if (nu.Cancelled == true)
+                            if (progress.Cancelled == true)
                             {
                                 return false;
                             }
@@ -195,19 +195,19 @@ namespace GARTEBEX.UI.Reports
                             }
                             CreateReportLegend(writer);
 
-                            if (mv == true)
+                            if (show_distribution_table == true)
                             {
                                 CreateEleTopsheet(writer, reportGrids);
                             }
 
-                            if (nu.Cancelled == true)
+                            if (progress.Cancelled == true)
                             {
                                 return false;
                             }
                         }
                     }
                 }
-                if (nu.Cancelled == true)
+                if (progress.Cancelled == true)
                 {
                     return false;
                 }
@@ -216,7 +216,7 @@ namespace GARTEBEX.UI.Reports
 
                 writer.Save();
 
-                if (mu == ReportContentStyles.ContentFieldLeft)
+                if (content_style == ReportContentStyles.ContentFieldLeft)
                 {
                     writer.Close();
 
@@ -257,7 +257,7 @@ namespace GARTEBEX.UI.Reports
                     { }
                 }
 
-                nu.Title = string.Empty;
+                progress.Title = string.Empty;
 
                 return true;
             }
@@ -268,7 +268,7 @@ namespace GARTEBEX.UI.Reports
         {
             int maxgridVColumnCount = 0;
             bool canRpt = false;
-            maxgridVColumnCount = (int)Math.Floor(nz / nx);
+            maxgridVColumnCount = (int)Math.Floor(partition_size / gridsize);
             if (GetMaxGridCount(calculator.GridDataList) > maxgridVColumnCount)
             {
                 canRpt = true;
@@ -313,7 +313,7 @@ namespace GARTEBEX.UI.Reports
                     }
                 }
 
-                if (nu.Cancelled == true || gridListArr.Count <= 0)
+                if (progress.Cancelled == true || gridListArr.Count <= 0)
                 {
                     return false;
                 }

@@ -39,7 +39,7 @@ namespace GARTEBEX.UI.Reports
             int numberOfData = 0;
             foreach (GridData grid in gridDataList)
             {
-                FinishedReportCalculator.SetGridColor(grid, upper, total, oc, 0);
+                FinishedReportCalculator.SetGridColor(grid, upper, total, heatmap_colorsetting, 0);
 
                 double measured = grid.InspectionData;
                 if (!double.IsNaN(measured))

@@ -69,8 +69,8 @@ namespace GARTEBEX.UI.Reports
 
             string gotoFileName = TemporalDirectory.GetTempFileName("", ".xlsx");
 
-            this.nu.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile + StrongTypedStringTable.FinishedPavementReport_OriginalDataSuffix;
-            this.nu.SetProgress(0);
+            this.progress.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile + StrongTypedStringTable.FinishedPavementReport_OriginalDataSuffix;
+            this.progress.SetProgress(0);
 
             using (var excelController = new ExcelReportWriter(gotoFileName, true))
             {
@@ -189,16 +189,16 @@ namespace GARTEBEX.UI.Reports
                         if (finishProgressCount >= nextProgressCount)
                         {
                             nextProgressCount += progressCountDef;
-                            if (this.nu.Cancelled)
+                            if (this.progress.Cancelled)
                             {
                                 return;
                             }
                             int progressnumber = 34 * finishProgressCount / allProgressCount;
-                            this.nu.SetProgress(progressnumber);
+                            this.progress.SetProgress(progressnumber);
                         }
                     }
                 }
-                this.nu.SetProgress(34);
+                this.progress.SetProgress(34);
 
                 excelController.RemoveFirstSheet();
 

@@ -29,7 +29,7 @@ namespace GARTEBEX.UI.Reports
 				writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column));
 				writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column++));
 			}
-			if (ng == CalculationMethodType.Altitude)
+			if (calculation_method == CalculationMethodType.Altitude)
 			{
 				writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column));
 				writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column++));
@@ -89,13 +89,13 @@ namespace GARTEBEX.UI.Reports
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_MinimumElevationLabel);
 			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(nf.MinimumTolerance));
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_AreaLabel);
-			double area = nx * nx * grouping.Count();
+			double area = gridsize * gridsize * grouping.Count();
 			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToAreaString(area));
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_RejectedDataCountLabel);
 			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToStandardRejectableDataPercentString(100.0 * nf.MaxRejectableDataRatio, nf.ComputeRejectableCount(grouping.Count())));
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_CalculationMethod);
-			writer.SetSingleValue(rowOffset++, GetCalculationMethodLabel(ng));
-			if (ng == CalculationMethodType.Altitude)
+			writer.SetSingleValue(rowOffset++, GetCalculationMethodLabel(calculation_method));
+			if (calculation_method == CalculationMethodType.Altitude)
 			{
 				writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_AverageLowerDifference);
 				FinishedPavementCalculator.OriginalDataOfCalculation originalDataOfCalculation = grouping.First();
@@ -151,7 +151,7 @@ namespace GARTEBEX.UI.Reports
 			writer.SetSingleValue(5, StrongTypedStringTable.FinishedSurfaceReport_TypeLabel);
 			writer.SetSingleValue(6, nf.ClassificationName);
 			writer.SetSingleValue(7, StrongTypedStringTable.FinishedSurfaceReport_StationRangeLabel);
-			writer.SetSingleValue(8, ni);
+			writer.SetSingleValue(8, range_text);
 			writer.SetSingleValue(9, StrongTypedStringTable.FinishedSurfaceReport_ResultLabel);
 			writer.SetSingleValue(10, "");
 			writer.SetSingleValue(11, StrongTypedStringTable.FinishedSurfaceReport_MeasurementItemLabel);

@@ -16,7 +16,7 @@ namespace GARTEBEX.UI.Reports
 
         void WriteSumary(ExcelReportWriter writer, ReportResult reportResult, ref bool hasError)
         {
-            writer.SetReportValue(0, ToCalculationMethodString(ng));
+            writer.SetReportValue(0, ToCalculationMethodString(calculation_method));
 
             int minCount = nf.ComputeMinRequiredDataCount(reportResult.Area);
             double averageZ = reportResult.AverageZ;
@@ -174,7 +174,7 @@ namespace GARTEBEX.UI.Reports
             Matrix4D rotateMatrix;
             if (this.ShouldUseAltReferenceLineRotation())
             {
-                rotateMatrix = Matrix4D.BuildTransformMatrix(upperLeftPosition, offSet, 270.0 - od.Angle, gridScale, -gridScale, 270.0);
+                rotateMatrix = Matrix4D.BuildTransformMatrix(upperLeftPosition, offSet, 270.0 - view_direction.Angle, gridScale, -gridScale, 270.0);
             }
             else
             {

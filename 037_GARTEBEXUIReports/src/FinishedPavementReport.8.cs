@@ -30,7 +30,7 @@ namespace GARTEBEX.UI.Reports
 			int TotalSurfaceNumber = np + rdc;
 			DistributionTableRow distributionTableRow = new DistributionTableRow();
 			//the title
-			string stringDisplay = string.Concat(ToleranceCalculationMethodTypeToCaption(ng), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
+			string stringDisplay = string.Concat(ToleranceCalculationMethodTypeToCaption(calculation_method), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
 			SizeF sizeTemp = imageGraphics.MeasureString(stringDisplay, fontBig);
 			distributionTableRow.title.text = stringDisplay;
 			distributionTableRow.title.width = (int)sizeTemp.Width + 26;
@@ -246,7 +246,7 @@ namespace GARTEBEX.UI.Reports
 				}
 			}
 
-			Color[] stringColorSet = oc.Colors.ToArray();
+			Color[] stringColorSet = heatmap_colorsetting.Colors.ToArray();
 
 			StringFormat drawStringFormat = new StringFormat();
 			drawStringFormat.Alignment = StringAlignment.Far;

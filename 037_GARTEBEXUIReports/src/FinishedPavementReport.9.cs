@@ -41,7 +41,7 @@ public partial class FinishedPavementReport : ReportBase
 			point.x = (minX + maxX) * 0.5;
 			point.y = (minY + maxY) * 0.5;
 			point.z = 0.0;
-			transformMatrix = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point, point, 0.0 - (od.Angle - (double)Math.PI / 2.0), 1.0, 1.0, 1.0);
+			transformMatrix = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point, point, 0.0 - (view_direction.Angle - (double)Math.PI / 2.0), 1.0, 1.0, 1.0);
 			// The bounds are reset to NaN. Every comparison with NaN is false, so the first
 			// transformed corner replaces each bound, and later corners only widen them.
 			maxX = maxY = minX = minY = double.NaN;
@@ -76,11 +76,11 @@ public partial class FinishedPavementReport : ReportBase
 		double num2 = limits3D.ptMax.X - limits3D.ptMin.X;
 		double num3 = limits3D.ptMax.Y - limits3D.ptMin.Y;
 		IMemberManagement memberManagement = project.GetMemberContainer(MandatoryContainers.Layers);
-		if (nt == null)
+		if (form == null)
 		{
-			nt = new Form();
+			form = new Form();
 		}
-		using (HoopsPlanView hoopsView = new HoopsPlanView(nt))
+		using (HoopsPlanView hoopsView = new HoopsPlanView(form))
 		{
 			ViewFilterCollection viewFilterCollection = (ViewFilterCollection)project.GetMemberContainer(MandatoryContainers.ViewFilters);
 			hoopsView.AttachProject(project, GraphicCacheType.Map, memberManagement);
@@ -169,7 +169,7 @@ public partial class FinishedPavementReport : ReportBase
 			hoopsView.SetCameraToArea(limits3D.ptMin.X, limits3D.ptMin.Y, limits3D.ptMax.X, limits3D.ptMax.Y);
 			if (k())
 			{
-				hoopsView.SetCameraUpVector(od);
+				hoopsView.SetCameraUpVector(view_direction);
 			}
 			using (ViewCaptureClass viewCaptureUtility = hoopsView.GetViewCaptureUtility())
 			{
@@ -226,7 +226,7 @@ public partial class FinishedPavementReport : ReportBase
 							// The negative Y scale flips world Y, which grows upward, into image
 							// Y, which grows downward. The rotation is the inverse of the turn
 							// applied to the bounds above.
-							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point2, point3, Math.PI / 2.0 - od.Angle, num6, 0.0 - num6, 1.0);
+							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point2, point3, Math.PI / 2.0 - view_direction.Angle, num6, 0.0 - num6, 1.0);
 						}
 						else
 						{
@@ -294,10 +294,10 @@ public partial class FinishedPavementReport : ReportBase
 			new Point3D(1.0, 0.0, 0.0)
 		};
 		Brimeto.Vce.Geometry.Matrix4D.TransformPoints(transformMatrix, ref pointArray);
-		// This is the pixel length of one world unit, scaled by nx. The outline width is 3.5 times
+		// This is the pixel length of one world unit, scaled by gridsize. The outline width is 3.5 times
 		// that value, and never less than 1 px.
-		num = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * nx;
-		num2 = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * nx * 3.5;
+		num = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize;
+		num2 = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize * 3.5;
 		if (num2 < 1.0)
 		{
 			num2 = 1.0;
