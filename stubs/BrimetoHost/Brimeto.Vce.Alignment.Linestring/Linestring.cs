@@ -156,5 +156,8 @@ namespace Brimeto.Vce.Alignment.Linestring
 
         /// <summary>Turns the elements' plane over (its normal points the other way).</summary>
         public void InvertOCSOfElements() => Normal = -Normal;
-}
+
+        /// <summary>Whether it is shown.</summary>
+        public bool Visible { get; set; } = true;
+    }
 }

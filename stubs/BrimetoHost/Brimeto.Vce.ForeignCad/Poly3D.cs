@@ -24,6 +24,10 @@ namespace Brimeto.Vce.ForeignCad
             public System.Drawing.Color m_Color = System.Drawing.Color.White;
             public bool m_Visible;
             public List<Point3D> m_Vertices = new List<Point3D>();
+            public uint m_LineStyle;
+            public double m_LineTypeScale = 1;
+            public int m_Weight;
+            public Cad3DPolylineType m_Type;
 
             /// <summary>Makes the polyline in the container.</summary>
             public Poly3D CreateEntity(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
@@ -35,6 +39,8 @@ namespace Brimeto.Vce.ForeignCad
                 poly.Color = m_Color;
                 poly.Visible = m_Visible;
                 poly.Vertices.AddRange(m_Vertices);
+                if (m_Type == Cad3DPolylineType.ClosedPolyline && m_Vertices.Count > 2 && !m_Vertices[0].Equals(m_Vertices[m_Vertices.Count - 1]))
+                    poly.Vertices.Add(m_Vertices[0]);
                 return poly;
             }
         }

@@ -132,6 +132,9 @@ namespace Brimeto.Vce.Gem
         /// <summary>Adds a vertex; its index.</summary>
         public int AddVertex(bool checkDuplicates, GemVertexType type, int flags, ref Brimeto.Vce.Geometry.Point3D point)
         {
+            var p = point;
+            int found = checkDuplicates ? Vertices.FindIndex(v => v.X == p.X && v.Y == p.Y) : -1;
+            if (found >= 0) return found;
             Vertices.Add(point);
             return Vertices.Count - 1;
         }
@@ -145,6 +148,7 @@ namespace Brimeto.Vce.Gem
             var order = System.Linq.Enumerable.ToList(System.Linq.Enumerable.ThenBy(
                 System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Range(0, Vertices.Count), i => Vertices[i].X), i => Vertices[i].Y));
             outline = new System.Collections.Generic.List<int>();
+            Triangles.Clear();
             if (order.Count < 3)
                 return false;
             double Cross(int o, int a, int b) => (Vertices[a].X - Vertices[o].X) * (Vertices[b].Y - Vertices[o].Y) - (Vertices[a].Y - Vertices[o].Y) * (Vertices[b].X - Vertices[o].X);
@@ -161,6 +165,7 @@ namespace Brimeto.Vce.Gem
                 hull.RemoveAt(hull.Count - 1);
             }
             outline = hull;
+            Triangles.AddRange(PlanTriangulation.Triangulate(Vertices));
             return outline.Count >= 3;
         }
 

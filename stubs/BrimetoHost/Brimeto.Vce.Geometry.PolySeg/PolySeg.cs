@@ -378,5 +378,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>The line as straight segments: the horizontal and vertical offsets allowed, the longest segment, and the vertical line whose heights it takes.</summary>
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical, bool keepNodes, int options)
             => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
+
+        /// <summary>The line as straight segments within the offsets and length given (its own plan line).</summary>
+        public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength)
+            => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, null);
     }
 }

@@ -70,6 +70,10 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Entities and snap-ins live in the world view; the view filters have a container of their own.</summary>
         SnapIns = WorldView,
         Entities = WorldView,
-        ViewFilters = 20
+        ViewFilters = 20,
+        /// <summary>The host's other names: the view filters, the members a view shows (the world view), the member types.</summary>
+        ViewFilter = ViewFilters,
+        Concordance = WorldView,
+        ImitationEntityTypes = 21
     }
 }

@@ -79,5 +79,10 @@ namespace Brimeto.Vce.UI.HoopsControls
         {
             public Brimeto.Vce.Geometry.Matrix4D Transform { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
         }
+
+        /// <summary>The direction the top of the view points to.</summary>
+        public Brimeto.Vce.Geometry.Vector3D CameraUpVector { get; private set; } = Brimeto.Vce.Geometry.Vector3D.YAxis;
+
+        public void SetCameraUpVector(Brimeto.Vce.Geometry.Vector3D up) => CameraUpVector = up;
     }
 }
