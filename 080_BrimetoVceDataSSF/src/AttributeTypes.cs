@@ -16,6 +16,8 @@ namespace Brimeto.Vce.Data.SSF
     AT_MENU = 8,
     AT_BOOL = 9,
     AT_DATETIME = 10
+    ,
+    None = -1, Int = AT_INT, String = AT_STRING, Double = AT_DOUBLE, Float = AT_FLOAT, Value = AT_DOUBLE
   };
 
   enum DateFormatType

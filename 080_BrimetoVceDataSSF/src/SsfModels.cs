@@ -48,7 +48,17 @@ namespace Brimeto.Vce.Data.SSF
         SOURCE_FLAG_1 = 0x1000,
         SOURCE_FLAG_2 = 0x2000,
         SOURCE_FLAG_3 = 0x4000,
-        L1L2_FREQUENCY_FLAG = 0x8000
+        L1L2_FREQUENCY_FLAG = 0x8000,
+        // The names the readers test, on the flags above.
+        GPSFIXED = DIFF_FLAG,
+        ADJUSTED = AVG_POS_FLAG,
+        FUTURE = STATIC_SOLUTION_FLAG,
+        RT_PHASE_LOST = SUBMETER_FLAG,
+        RT_LBAND_ONLY = SURVEY_STATIC_FLAG,
+        RT_EXTERNAL = REALTIME_FLAG,
+        RT_XFILL = SURVEY_KINEMATIC_FLAG,
+        RT_WAAS_RANGE = WAAS_FLAG,
+        RT_LBAND_RANGE = PCODE_FLAG
     }
 
     /// <summary>
@@ -160,6 +170,21 @@ namespace Brimeto.Vce.Data.SSF
         NUMERIC_SENSOR = 252,
         UNINTERPRETED_SENSOR = 253,
         SSF_HEADER = 255
+        ,
+        // The names the readers use: on the codes above, or on unused codes where none matches.
+        Unknown = NULL_CODE, Header = SSF_HEADER, BeginDD = BEGIN_DD, EndDD = END_DD, CollectorConfig1_09 = COLL_CONFIG,
+        UnicodeCollectorConfig = 111, UnicodeReceiverConfig = RCVR_CONFIG, UnicodeSurveyStation = SURVEY_STATION,
+        DictionaryEntry = DD_DATA, DataDescriptionFormat = DD_FORMAT, DataDescriptionCondition = DD_CONDITION,
+        FeatureDefaults = FEATURE_DEFAULTS, Symbol = DD_SYMBOL, Blob = SSF_BLOB, BeginFeature = BEGIN_FEATURE,
+        EndFeature = END_FEATURE, Attribute = ATTRIBUTE, StringW = 112, BeginVertex = BEGIN_VERTEX, EndVertex = END_VERTEX,
+        BeginMeasurementPoint = BEGIN_MEASUREMENT_POINT, EndMeasurementPoint = END_MEASUREMENT_POINT, Offset = OFFSET_DATA,
+        LongOffset = COMPLEX_OFFSET, StringEvent = STRING_DATA, Numeric = NUMERIC_DATA, TimeTag = TIME_TAG, ODTime = 113,
+        ODPrn = OD_PRN_DATA, DopData = DOP_DATA, PseudcodeRangeHeader = PSEUDORANGE_HDR, PseudorangeDataOct = PSEUDORANGE_DATA,
+        PositionSigmaInfo = POSITION_SIGMA_INFO, PositionDeltaF = LLA_POS_DELTA_F, IonoData = IONO_DATA, Iode = IODE_DATA,
+        Nav = NAV_DATA, LongStatistics = LONG_STAT_TAG, DAT34 = DAT34_MGIS_DATA, DAT21 = DAT21_GPS_EPHEMERIS,
+        DAT28 = DAT28_GNSS_EPHEMERIS, DAT28Legacy = DAT28_GLONASS_EPHEMERIS, DAT27 = DAT27_OBSERVATIONS,
+        PhaseDataHeader = CPHASE_HDR, PhaseData = CPHASE_DATA, PhaseDataL2 = L2_CPHASE_DATA, BeginGroup = 114, EndGroup = 115,
+        Checkpoint = 116
     }
 
     /// <summary>
@@ -317,6 +342,9 @@ namespace Brimeto.Vce.Data.SSF
         Time = 4,
         Date = 5,
         SubFeature = 6,
+        Numeric = Number, Text = String, Feature = SubFeature,
+        CharString = 7, Filename = 8, IEEE_DOUBLE = 9, IEEE_SINGLE = 10, Packed_Float = 11, Decimeter = 12, BlockMenu = 13,
+        ExtensibleEnumeratedMenu = 14
     }
 
     /// <summary>
@@ -328,6 +356,8 @@ namespace Brimeto.Vce.Data.SSF
         Updated = 2,
         Deleted = 3,
         New = 4
+        ,
+        Unknown = 0, Brimeto = 5, Login = 6, SmallLength = 7, Monumented = 8, Rejected = 9
     }
 
     /// <summary>
@@ -338,6 +368,8 @@ namespace Brimeto.Vce.Data.SSF
         Point = 1,
         Line,
         Area
+        ,
+        Polyline = Line, Polygone = Area, geometry = 4
     }
 
     /// <summary>
@@ -348,6 +380,8 @@ namespace Brimeto.Vce.Data.SSF
         Feature = 1,
         Attribute,
         MenuValue
+        ,
+        Value = MenuValue, DDT_FEATURE = Feature, DDT_ATTRIBUTE = Attribute, DDT_MENU_ITEM = MenuValue
     }
 
     struct DictionaryItem
@@ -377,6 +411,8 @@ namespace Brimeto.Vce.Data.SSF
         OutsideFeature,
         NormalFeature,
         NestedFeature
+        ,
+        Unknown = OutsideFeature, IsSurveyed = NormalFeature, IsComputed = NestedFeature
     }
 
     struct SurveyStation

@@ -9,5 +9,10 @@ namespace Brimeto.Vce.Data.Import
             : base(message)
         {
         }
+
+        public ImportException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
     }
 }
