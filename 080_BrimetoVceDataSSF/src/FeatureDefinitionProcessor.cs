@@ -10,6 +10,7 @@ using Brimeto.Vce.Coordinates.Towgs84.Entities;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Entities2;
 using Brimeto.Vce.Interfaces.FeatureDefinitions;
+using IFeatureDefinition = Brimeto.Vce.Interfaces.FeatureDefinitions.IFeatureDefinition;
 
 namespace Brimeto.Vce.Data.SSF
 {

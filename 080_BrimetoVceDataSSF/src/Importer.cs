@@ -56,7 +56,7 @@ namespace Brimeto.Vce.Data.SSF
                     var project = (Project)iProject;
 
                     //read feature definitions
-                    var featureSettings = (FeatureSettings)project.Concordance[ConcordanceCategories.Features];
+                    var featureSettings = (Brimeto.Vce.Features.FeatureSettings)project.Concordance[ConcordanceCategories.Features];
                     var libraryBlock = featureSettings.FeatureDefinitionBlockContainer.Add();
                     libraryBlock.Description = string.Format(Resources.ImportedFromX, fileName);
 
@@ -152,6 +152,11 @@ namespace Brimeto.Vce.Data.SSF
         /// <param name="fileName"></param>
         /// <param name="iProject"></param>
         /// <returns></returns>
+        public bool CanImport(string fileName, IProject iProject, string typeDescription, bool fileExtensionMustMatch = true) => CanImport(fileName, iProject);
+
+        public IImportedFile Import(string fileName, IProject iProject, IImportInformation importInformation, ICoordinateSystemUI iImportDlgs, out bool needRecomputeProject, string typeDescription)
+            => Import(fileName, iProject, importInformation, iImportDlgs, out needRecomputeProject);
+
         public bool CanImport(string fileName, IProject iProject)
         {
             var extension = Path.GetExtension(fileName);
@@ -271,7 +276,7 @@ namespace Brimeto.Vce.Data.SSF
         /// </summary>
         public string OriginatorName { get; set; }
 
-        public Feature[] LicenseCodes => new Feature[] { Feature.VCE4L_Import };
+        public Brimeto.Vce.License.Feature[] LicenseCodes => new Brimeto.Vce.License.Feature[] { Brimeto.Vce.License.Feature.VCE4L_Import };
 
         public bool IsLicenseValid() => Server.TheServer.CanUseFeature(LicenseCodes);
         #endregion

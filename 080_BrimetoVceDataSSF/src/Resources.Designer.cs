@@ -61,7 +61,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfBaseReader_Invalid_Glyph_table {
             get {
-                return ResourceManager.GetString("SsfBaseReader.Invalid_Glyph_table", resourceCulture);
+                return ResourceManager.GetString("SsfBaseReader_Invalid_Glyph_table", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfBaseReader_ReadError {
             get {
-                return ResourceManager.GetString("SsfBaseReader.ReadError", resourceCulture);
+                return ResourceManager.GetString("SsfBaseReader_ReadError", resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfFeatureReader_ImportWarnin_ProcessStringData {
             get {
-                return ResourceManager.GetString("SsfFeatureReader.ImportWarnin_ProcessStringData", resourceCulture);
+                return ResourceManager.GetString("SsfFeatureReader_ImportWarnin_ProcessStringData", resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfFeatureReader_ImportWarnin_SkippingImportedFeature {
             get {
-                return ResourceManager.GetString("SsfFeatureReader.ImportWarnin_SkippingImportedFeature", resourceCulture);
+                return ResourceManager.GetString("SsfFeatureReader_ImportWarnin_SkippingImportedFeature", resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfFeatureReader_ImportWarning_ProcessNumericData {
             get {
-                return ResourceManager.GetString("SsfFeatureReader.ImportWarning_ProcessNumericData", resourceCulture);
+                return ResourceManager.GetString("SsfFeatureReader_ImportWarning_ProcessNumericData", resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfFeatureReader_ImportWarning_SkippingDeletedFeature {
             get {
-                return ResourceManager.GetString("SsfFeatureReader.ImportWarning_SkippingDeletedFeature", resourceCulture);
+                return ResourceManager.GetString("SsfFeatureReader_ImportWarning_SkippingDeletedFeature", resourceCulture);
             }
         }
         
@@ -115,7 +115,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfFeatureReader_ImportWarning_SkippingQuickmark {
             get {
-                return ResourceManager.GetString("SsfFeatureReader.ImportWarning_SkippingQuickmark", resourceCulture);
+                return ResourceManager.GetString("SsfFeatureReader_ImportWarning_SkippingQuickmark", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfFeatureReader_TripleOffsetNotSupported {
             get {
-                return ResourceManager.GetString("SsfFeatureReader.TripleOffsetNotSupported", resourceCulture);
+                return ResourceManager.GetString("SsfFeatureReader_TripleOffsetNotSupported", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfImporter_CoordinateSystemNotDefined_Warning {
             get {
-                return ResourceManager.GetString("SsfImporter.CoordinateSystemNotDefined_Warning", resourceCulture);
+                return ResourceManager.GetString("SsfImporter_CoordinateSystemNotDefined_Warning", resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfImporter_CreateFeatureDefinition_CategoryUndefined {
             get {
-                return ResourceManager.GetString("SsfImporter.CreateFeatureDefinition_CategoryUndefined", resourceCulture);
+                return ResourceManager.GetString("SsfImporter_CreateFeatureDefinition_CategoryUndefined", resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfImporter_decimeter_level_warning {
             get {
-                return ResourceManager.GetString("SsfImporter.decimeter_level_warning", resourceCulture);
+                return ResourceManager.GetString("SsfImporter_decimeter_level_warning", resourceCulture);
             }
         }
         
@@ -160,7 +160,139 @@ namespace Brimeto.Vce.Data.SSF {
         /// </summary>
         internal static string SsfImporter_Description {
             get {
-                return ResourceManager.GetString("SsfImporter.Description", resourceCulture);
+                return ResourceManager.GetString("SsfImporter_Description", resourceCulture);
+            }
+        }
+        
+        internal static string BeidouIdentifier {
+            get {
+                return ResourceManager.GetString("BeidouIdentifier", resourceCulture);
+            }
+        }
+        
+        internal static string GalileoIdentifier {
+            get {
+                return ResourceManager.GetString("GalileoIdentifier", resourceCulture);
+            }
+        }
+        
+        internal static string GlonassIdentifier {
+            get {
+                return ResourceManager.GetString("GlonassIdentifier", resourceCulture);
+            }
+        }
+        
+        internal static string GpsIdentifier {
+            get {
+                return ResourceManager.GetString("GpsIdentifier", resourceCulture);
+            }
+        }
+        
+        internal static string QzssIdentifier {
+            get {
+                return ResourceManager.GetString("QzssIdentifier", resourceCulture);
+            }
+        }
+        
+        internal static string SbasIdentifier {
+            get {
+                return ResourceManager.GetString("SbasIdentifier", resourceCulture);
+            }
+        }
+        
+        internal static string SystemIdentifier {
+            get {
+                return ResourceManager.GetString("SystemIdentifier", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_AttributeWithoutFeature {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_AttributeWithoutFeature", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_FeatureCodeMissingInMapping {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_FeatureCodeMissingInMapping", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_HeightWithoutFeature {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_HeightWithoutFeature", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_InvalidAttributeForCode {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_InvalidAttributeForCode", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_InvalidFeatureObject {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_InvalidFeatureObject", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_InvalidFormatDateTime {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_InvalidFormatDateTime", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_InvalidGeometry {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_InvalidGeometry", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_MalformedBeginFeature {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_MalformedBeginFeature", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_MalformedEndFeature {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_MalformedEndFeature", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_MisMatchedTypes {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_MisMatchedTypes", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportError_NestedFeatures {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportError_NestedFeatures", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportField_DateSeparator {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportField_DateSeparator", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportField_QuickmarkName {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportField_QuickmarkName", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportWarning_FeatureGeometry {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportWarning_FeatureGeometry", resourceCulture);
+            }
+        }
+        
+        internal static string SsfFeatureReader_ImportWarning_UnrecognizedCode {
+            get {
+                return ResourceManager.GetString("SsfFeatureReader_ImportWarning_UnrecognizedCode", resourceCulture);
             }
         }
     }

@@ -249,7 +249,7 @@ namespace Brimeto.Vce.Data.SSF {
         // MenuItem and Attribute are required to set Attribute Name and Group Names
         DictionaryItem menuItem = Importer.SsfSchemaMappings.MenuItemReference[value];
         IAttributeDefinition attr = Importer.SsfSchemaMappings.AttributeReference[menuItem.OwnerId];
-        IListAttribute menuItemListAttribute = Feature.Attributes.FirstOrDefault(a => a.Name == attr.Name) as IListAttribute;
+        IListAttribute menuItemListAttribute = Feature.Attributes.Values.OfType<IAttributeBase>().FirstOrDefault(a => a.Name == attr.Name) as IListAttribute;
         if (menuItemListAttribute != null) {
           menuItemListAttribute.Value = menuItem.Name;
         }
@@ -338,7 +338,7 @@ namespace Brimeto.Vce.Data.SSF {
           attDefinition = Importer.SsfSchemaMappings.AttributeReference[attributeName];
         }
 
-        IAttributeBase attribute = Feature.Attributes.FirstOrDefault(a => a.Name == attDefinition.Name);
+        IAttributeBase attribute = Feature.Attributes.Values.OfType<IAttributeBase>().FirstOrDefault(a => a.Name == attDefinition.Name);
         if (attribute != null) {
           try {
             attribute.SetValue(numericValue);
@@ -898,7 +898,7 @@ namespace Brimeto.Vce.Data.SSF {
     /// Creates the project coordinates for the current feature from its construction.
     /// </summary>
     private void UpdateFeatureObservation() {
-      Construction pointC = _construction;
+      Brimeto.MGISSDK.Data.Common.Construction pointC = _construction;
 
       if (pointC == null) {
         pointC = _gnssConstruction;
@@ -924,7 +924,7 @@ namespace Brimeto.Vce.Data.SSF {
               newPoint.PointFeatureCodeVisibility = PointLabelVisibility.On;
               RDCoordinate rawPoint = (RDCoordinate)_rawData.CreateRawDataCoordinate(newPoint.PointID, typeof(RDCoordinate).GUID);
               Wgs84Position imported = outputPositions[0];
-              ICoordinate coordinate = new Imported(CoordSystem.Nad83, imported.Latitude, imported.Longitude, CoordQuality.Imported, imported.Height, CoordQuality.Imported, CoordComponentType.Unknown);
+              Imported coordinate = new Imported(CoordSystem.Nad83, imported.Latitude, imported.Longitude, CoordQuality.Imported, imported.Height, CoordQuality.Imported, CoordComponentType.Unknown);
               rawPoint.Coordinate = coordinate;
               _project.TransactionCollector.Do(new AddObserverCmd(rawPoint.SerialNumber, newPoint.SerialNumber));
               ImportedCoord.AddImportedCoord(_project, newPoint, rawPoint.Coordinate, rawPoint.SerialNumber, _rawData);

@@ -339,5 +339,19 @@ namespace Brimeto.MGISSDK.Utilities
                 _configuredAntennaIsInternal = antennaDef.Value.Internal;
             }
         }
+
+        /// <summary>
+        /// Written from its caller (080's SSF reader, which passes 0): the height offset in metres of an antenna
+        /// height category. Category 0 is a height measured to the antenna's reference point, which needs none; the
+        /// offsets of the other categories are in no file, so they are refused.
+        /// </summary>
+        public static double ConvertCategoryIndexToOffsetMeters(int categoryIndex)
+        {
+            if (categoryIndex != 0)
+            {
+                throw new ArgumentOutOfRangeException(nameof(categoryIndex));
+            }
+            return 0.0;
+        }
     }
 }

@@ -14,5 +14,7 @@ namespace Brimeto.Sdk.Interfaces
         FeatureStatus Status { get; }
         IFeatureDefinition Definition { get; }
         IDictionary<string, object> Attributes { get; }
+        /// <summary>The member the feature is built on.</summary>
+        object Host { get; }
     }
 }

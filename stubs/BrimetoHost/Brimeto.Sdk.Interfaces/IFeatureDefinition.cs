@@ -10,5 +10,6 @@ namespace Brimeto.Sdk.Interfaces
     {
         string Code { get; }
         System.Drawing.Color Color { get; }
+        Brimeto.Vce.Interfaces.FeatureDefinitions.GeometryTypes GeometryType { get; }
     }
 }

@@ -18,5 +18,9 @@ namespace Brimeto.Vce.Coordinates
         /// <summary>An elevation only (its horizontal pair is undefined).</summary>
         public Imported(CoordSystem system, double elevation, CoordQuality elevationQuality, CoordComponentType thirdType, EnabledStatus status)
             : base(system, double.NaN, double.NaN, CoordQuality.Unknown, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
+
+        /// <summary>A latitude/longitude pair and a height (the third part's kind is not kept).</summary>
+        public Imported(CoordSystem system, double latitude, double longitude, CoordQuality horizontalQuality, double height, CoordQuality heightQuality, CoordComponentType thirdType)
+            : base(system, longitude, latitude, horizontalQuality, height, heightQuality, double.NaN, CoordQuality.Unknown) { }
     }
 }

@@ -13,7 +13,7 @@ using Brimeto.Vce.Interfaces.Point;
 namespace Brimeto.Vce.Coordinates
 {
     /// <summary>A survey point member of a project: a name, a position and a feature code.</summary>
-    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IFeatureCodeHost, IUpdatablePointLocationForVD, IPointWithCoordinates
+    public class Point : EntityBase, ISurveyPoint, IPoint, IFeatureHost, IFeatureCodeHost, IUpdatablePointLocationForVD, IPointWithCoordinates, Brimeto.Sdk.Interfaces.IPointFeatureHost
     {
         public Point(uint serialNumber) : base(serialNumber) { }
 
@@ -93,5 +93,28 @@ namespace Brimeto.Vce.Coordinates
 
         /// <summary>The point a tie point was measured to check (0 when none).</summary>
         public uint ValidationProStreamTiePointOriginalPointID { get; set; }
+
+        /// <summary>Builds a feature of the definition on this point; the point keeps it as its hosted feature.</summary>
+        public IFeature CreateAndHost(Brimeto.Vce.Interfaces.FeatureDefinitions.IPointFeatureDefinition definition)
+        {
+            HostedFeature = new Brimeto.Vce.Features.HostedFeature(SerialNumber, definition as Brimeto.Sdk.Interfaces.IFeatureDefinition, this);
+            FeatureCode = (definition as Brimeto.Sdk.Interfaces.IFeatureDefinition)?.Code ?? FeatureCode;
+            return HostedFeature;
+        }
+
+        /// <summary>The feature built on the point by CreateAndHost (null when none).</summary>
+        public IFeature HostedFeature { get; private set; }
+
+        /// <summary>Whether the point's name, elevation and feature code labels are drawn.</summary>
+        public PointLabelVisibility PointIdVisibility { get; set; }
+        public PointLabelVisibility PointElevationVisibility { get; set; }
+        public PointLabelVisibility PointFeatureCodeVisibility { get; set; }
+
+        /// <summary>Removes the point's coordinates.</summary>
+        public void RemoveCoordinates()
+        {
+            Coordinates.Clear();
+            Position = Point3D.Undefined;
+        }
     }
 }

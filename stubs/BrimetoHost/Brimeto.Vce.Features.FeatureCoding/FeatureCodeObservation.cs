@@ -204,5 +204,8 @@ namespace Brimeto.Vce.Features.FeatureCoding
                 Definition = definition;
             }
         }
+
+        /// <summary>The raw feature string follows the feature nodes (here it is always made from them).</summary>
+        public void UpdateRawFeature() { }
     }
 }

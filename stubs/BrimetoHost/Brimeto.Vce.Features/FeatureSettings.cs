@@ -28,5 +28,8 @@ namespace Brimeto.Vce.Features
 
         /// <summary>Tells the listeners that the feature definitions changed.</summary>
         public void OnDefinitionsChanged() => DefinitionsChanged?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>The project's feature definition blocks (libraries).</summary>
+        public FeatureDefinitionBlockContainer FeatureDefinitionBlockContainer { get; } = new FeatureDefinitionBlockContainer();
     }
 }

@@ -3,9 +3,12 @@ using System.Collections.Generic;
 
 namespace Brimeto.Vce.Interfaces.FeatureDefinitions
 {
-    public class FeatureDefinitionBlock
+    public class FeatureDefinitionBlock : IFeatureDefinitionBlock
     {
         public List<IFeatureCodeDefinition> FeatureDefinitions { get; } = new List<IFeatureCodeDefinition>();
         public List<IFeatureCodeDefinition> ControlCodeDefinitions { get; } = new List<IFeatureCodeDefinition>();
+        public string Description { get; set; }
+        /// <summary>The feature definitions an importer adds to the block.</summary>
+        public List<IFeatureDefinition> Definitions { get; } = new List<IFeatureDefinition>();
     }
 }

@@ -11,6 +11,8 @@ namespace Brimeto.Vce.Interfaces.FeatureDefinitions
         None = 0,
         Point,
         Line,
-        Polygon
+        Polygon,
+        Vector = Line,
+        Area = Polygon
     }
 }

@@ -3,5 +3,6 @@ namespace Brimeto.Vce.Interfaces.FeatureDefinitions
 {
     public interface IAttributeDefinition
     {
+        string Name { get; }
     }
 }

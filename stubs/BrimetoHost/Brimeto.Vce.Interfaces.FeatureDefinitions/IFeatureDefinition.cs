@@ -3,5 +3,9 @@ namespace Brimeto.Vce.Interfaces.FeatureDefinitions
 {
     public interface IFeatureDefinition
     {
+        string Name { get; }
+        string Code { get; }
+        uint SerialNumber { get; }
+        GeometryTypes GeometryType { get; }
     }
 }

@@ -1,0 +1,18 @@
+// Written from its callers in SsfFeatureReader: the SDK's GNSS construction model, which no file of the first commit holds.
+namespace Brimeto.MGISSDK.Positions
+{
+    /// <summary>A WGS-84 position (angles in radians, height in metres).</summary>
+    public class Wgs84Position
+    {
+        public Wgs84Position(double latitude, double longitude, double height)
+        {
+            Latitude = latitude;
+            Longitude = longitude;
+            Height = height;
+        }
+
+        public double Latitude { get; }
+        public double Longitude { get; }
+        public double Height { get; }
+    }
+}

@@ -1,0 +1,11 @@
+// Written from its caller (SsfFeatureReader.TryParseDateTime, which nothing calls): the bounds and epochs of a short
+// year. Not in any file of the first commit.
+namespace Brimeto.Vce.Data.SSF
+{
+    internal static class YearSubtype
+    {
+        public const short EpochAD = 80;
+        public const short EpochTD = 2000;
+        public const short TD_AD_trans = 100;
+    }
+}
