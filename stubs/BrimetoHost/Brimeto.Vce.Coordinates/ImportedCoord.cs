@@ -7,10 +7,11 @@ namespace Brimeto.Vce.Coordinates
     /// <summary>Imported coordinates of project points.</summary>
     public static class ImportedCoord
     {
-        /// <summary>Gives the point the coordinate imported with a raw data record of a file's block.</summary>
+        /// <summary>Gives the point the coordinate imported with a raw data record of a file's block (once: the record may have given it already).</summary>
         public static void AddImportedCoord(IProject project, Point point, ResultCoordinate coordinate, uint rawRecordSerialNumber, RawDataBlock block)
         {
-            point.AddCoordinate(coordinate);
+            if (!point.Coordinates.Contains(coordinate))
+                point.AddCoordinate(coordinate);
             if (!block.Members.Contains(rawRecordSerialNumber))
                 block.Members.Add(rawRecordSerialNumber);
         }

@@ -5,7 +5,7 @@ using Brimeto.Vce.Interfaces.FeatureDefinitions;
 
 namespace Brimeto.Vce.Features
 {
-    /// <summary>A feature of a definition hosted by a project member; its attributes start empty, by name.</summary>
+    /// <summary>A feature of a definition hosted by a project member; its attributes (by name) start without values.</summary>
     public class HostedFeature : ILineFeature, IPolygonFeature
     {
         public HostedFeature(uint serialNumber, Brimeto.Sdk.Interfaces.IFeatureDefinition definition, object host)
@@ -15,7 +15,7 @@ namespace Brimeto.Vce.Features
             Host = host;
             if (definition is Brimeto.Vce.Core.Features.FeatureDefinitions.FeatureDefinition full)
                 foreach (var attribute in full.Attributes)
-                    Attributes[attribute.Name] = null;
+                    Attributes[attribute.Name] = new HostedFeatureAttribute(attribute, (attribute as Brimeto.Vce.Core.Features.FeatureDefinitions.AttributeDefinition)?.Type.ToString());
         }
 
         public uint SerialNumber { get; }
