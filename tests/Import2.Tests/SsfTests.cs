@@ -119,5 +119,70 @@ namespace Import2.Tests
                 Assert.Empty(PointCollection.ProvidePointCollection(run.Runner.Project).OfType<Point>());
             }
         }
+
+        [Fact]
+        public void TheDictionaryReadsAliasesAndLongMenuNamesSkipsUserRecordsAndStopsAtItsEnd()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                using (var writer = new BinaryWriter(File.Create(file)))
+                {
+                    var feature = Entry("POLE", "Pole", 32 | 2, "");
+                    feature[65] = 1;
+                    Array.Copy(Text("Power pole", 26), 0, feature, 38, 26);
+                    Record(writer, 52, feature);
+                    Record(writer, 52, Entry("KIND", "Kind", 64, "POLE"));
+                    Record(writer, 0x8000 | 200, new byte[3]);
+                    var value = Entry("WOOD", "", 128, "KIND");
+                    value[65] = 1;
+                    Array.Copy(Text("Wooden pole with a transformer", 40), 0, value, 4, 40);
+                    Record(writer, 52, value);
+                    Record(writer, 53, new byte[0]);
+                    Record(writer, 200, new byte[0]);
+                }
+
+                using (var reader = new SsfFeatureDefinitionReader(file))
+                {
+                    var item = reader.ReadDataDictionary(null).Single();
+
+                    Assert.Equal("Power pole", item.DictionaryItem.Alias);
+                    Assert.Equal(SsfGeometryType.Line, item.DictionaryItem.GeometryType);
+                    var menu = item.AttributeItems.Single().MenuItems.Single().DictionaryItem;
+                    Assert.Equal("Wooden pole with a transformer", menu.Name);
+                    Assert.False(menu.HasAlias);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ARecordOfAnUnknownTypeStopsTheReadingAtItsIndex()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                using (var writer = new BinaryWriter(File.Create(file)))
+                {
+                    Record(writer, 51, new byte[58]);
+                    Record(writer, 200, new byte[0]);
+                }
+
+                using (var reader = new SsfFeatureDefinitionReader(file))
+                {
+                    var error = Assert.Throws<ImportException>(() => reader.ReadDataDictionary(null));
+
+                    Assert.Equal("Error reading SSF file 2", error.Message);
+                    Assert.Contains("200", error.InnerException.Message);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
