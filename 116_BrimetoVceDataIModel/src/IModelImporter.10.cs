@@ -9,6 +9,7 @@ using Brimeto.Vce.Corridor;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Gem;
+using DTMSharpness = Brimeto.Vce.Data.Construction.DTMSharpness;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 

@@ -35,7 +35,8 @@ namespace Brimeto.Vce.Data.IModel
         {
             AllObjects = 0,
             CivilObjectsOnly = 1,
-            SolidMeshesOnly = 2
+            SolidMeshesOnly = 2,
+            OnlyDesign = SolidMeshesOnly
         }
 
         public enum BasicAlignmentImportAction
@@ -48,7 +49,8 @@ namespace Brimeto.Vce.Data.IModel
         {
             Surface = 0,
             Shell = 1,
-            Polylines = 2
+            Polylines = 2,
+            Yes = Surface, No = Polylines, AlwaysSolid = Surface, AlwaysSolidAsShell = Shell, NoSolidAlwaysLine = Polylines, IfcShell = Shell, Faces = Polylines
         }
 
         public class ImportSettings : Brimeto.Properties.PropertyGridObject

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Bentley.DesignSync;
 using Bentley.DesignSync.Interfaces;
+using Bentley.ECObjects;
 using Bentley.ECObjects.Instance;
 using Bentley.ECObjects.Schema;
 using Bentley.ECSystem.Repository;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using HorizontalAlignment = Brimeto.Vce.Alignment.HorizontalAlignment;
+using VerticalAlignment = Brimeto.Vce.Alignment.VerticalAlignment;
 using Brimeto.Names;
 using Brimeto.Sdk.Data;
 using Brimeto.Sdk.DiskIO;

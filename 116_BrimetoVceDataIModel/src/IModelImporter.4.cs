@@ -23,6 +23,7 @@ using Brimeto.Vce.Data.IModel;
 using Brimeto.Vce.Data.IModel.Schema;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.Gem;
+using DTMSharpness = Brimeto.Vce.Data.Construction.DTMSharpness;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Environment;
 using Brimeto.Vce.Metrics;
@@ -69,7 +70,7 @@ namespace Brimeto.Vce.Data.IModel
                 IGroupConstruction warningSurface = importMesh.instance[IModel.MODEL3D.WarningSurface].NativeValue as IGroupConstruction;
                 IGroupConstruction warningSurfaceDiscont = importMesh.instance[IModel.MODEL3D.WarningSurfaceDiscont].NativeValue as IGroupConstruction;
 
-                ModelBoundaries selectionOut = ModelBoundaries.GetModelBoundaries(project, dtm.SerialNumber, true);
+                var selectionOut = ModelBoundaries.GetModelBoundaries(project, dtm.SerialNumber, true);
 
 
                 foreach (var coordinate in pointStringGeodata.Members())

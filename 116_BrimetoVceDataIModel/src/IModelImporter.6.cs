@@ -168,7 +168,7 @@ namespace Brimeto.Vce.Data.IModel
                                                     var A1 = new Geometry.Vector3D(C.x - B.x, C.y - B.y, C.z - B.z);
                                                     var A2 = Geometry.Vector3D.CrossProduct(ref A1, ref A0);
 
-                                                    if (Geometry.Vector3D.DotProduct(ref A2, ref plane.normal) < ResourceLoader.ReadDouble(3)) {
+                                                    if (Geometry.Vector3D.DotProduct(ref A2, ref plane.Normal) < ResourceLoader.ReadDouble(3)) {
                                                         convex = false;
                                                         break;
                                                     }

@@ -20,6 +20,7 @@ namespace Brimeto.Vce.Data.IModel
 	using Brimeto.Vce.Runtime;
 	using Brimeto.Vce.Surface;
 	using Brimeto.Vce.Geometry;
+	using Constants = Brimeto.Vce.Geometry.Constants;
 	using SdkAlignment = Brimeto.Sdk.Alignment;
 	using Core = Brimeto.Vce.Core.Components;
 	using ISDKContainers = Brimeto.Vce.Interfaces.SDKContainers;

@@ -1,3 +1,4 @@
+global using Brimeto.Oblerex.Data.IModel;
 using System;
 using System.Runtime.InteropServices;
 using Brimeto.Vce.Data.Interfaces;

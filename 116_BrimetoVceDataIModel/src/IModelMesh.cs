@@ -14,6 +14,7 @@ namespace Brimeto.Vce.Data.IModel
         public List<Poly3D> PolyEntities = new List<Poly3D>();
         public List<IModelCorridorSurfaceLine> SurfaceLines = new List<IModelCorridorSurfaceLine>();
         public IECInstance instance;
+        public List<uint> RelatedObjects = new List<uint>();
 
         Model3D model = null;
 
@@ -55,5 +56,10 @@ namespace Brimeto.Vce.Data.IModel
     {
         public List<IModelCorridorSurfaceRange> SurfaceRanges = new List<IModelCorridorSurfaceRange>();
         public IModelCorridorSurface(IECInstance ecInstance) : base(ecInstance) { }
+
+        public static class SurfaceSourceType
+        {
+            public const IModelImporter.CorridorSurfaceSource Native = IModelImporter.CorridorSurfaceSource.SurfaceMesh;
+        }
     }
 }

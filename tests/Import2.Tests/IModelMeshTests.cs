@@ -7,8 +7,7 @@ using Xunit;
 namespace Import2.Tests
 {
     // 116: a mesh element of an iModel becomes an IModelMesh, which tells whether the mesh is closed from the element's
-    // flag. The importer itself is left out of the build (see the report), so the mesh wrapper is driven directly on an
-    // element made here.
+    // flag. The mesh wrapper is driven directly on an element made here.
     public class IModelMeshTests
     {
         private static IECInstance MeshElement(bool withFlag)

@@ -141,5 +141,57 @@ namespace Brimeto.Vce.Alignment.Linestring
 
         /// <summary>The name the line's points are named after.</summary>
         public string AnchorName => Name;
+
+        /// <summary>The station of the line's first point.</summary>
+        public double BeginStation { get; set; }
+
+        /// <summary>Joins the line strings of the selection that meet end to end (within the tolerance) into new line
+        /// strings in the same container; the joined ones leave the selection and the new ones join it. Gives the serial
+        /// numbers of the new lines and how many of them are open and closed.</summary>
+        public static List<uint> Join(Brimeto.Vce.Core.Components.TransientSelection selection, out int openCount, out int closedCount, double tolerance, object options)
+        {
+            openCount = closedCount = 0;
+            var made = new List<uint>();
+            var lines = selection.OfType<Linestring>().Where(l => l.ElementCount > 1).ToList();
+            bool Meets(Point3D a, Point3D b) => Point3D.Distance2D(a, b) <= System.Math.Max(tolerance, 1e-9);
+            while (lines.Count > 0)
+            {
+                var chain = new List<Linestring> { lines[0] };
+                lines.RemoveAt(0);
+                var points = chain[0].line.ToPoint3DArray().ToList();
+                bool grown = true;
+                while (grown)
+                {
+                    grown = false;
+                    foreach (var other in lines.ToList())
+                    {
+                        var next = other.line.ToPoint3DArray();
+                        if (Meets(points[points.Count - 1], next[0])) points.AddRange(next.Skip(1));
+                        else if (Meets(points[points.Count - 1], next[next.Length - 1])) points.AddRange(Enumerable.Reverse(next).Skip(1));
+                        else if (Meets(points[0], next[next.Length - 1])) points.InsertRange(0, next.Take(next.Length - 1));
+                        else if (Meets(points[0], next[0])) points.InsertRange(0, next.Skip(1).Reverse());
+                        else continue;
+                        chain.Add(other);
+                        lines.Remove(other);
+                        grown = true;
+                    }
+                }
+                if (chain.Count < 2)
+                    continue;
+                var container = chain[0].GetSite() as Brimeto.Vce.Interfaces.SnapIn.IMemberManagement;
+                if (container == null)
+                    continue;
+                var joined = (Linestring)Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Add(container, typeof(Linestring));
+                joined.Name = chain[0].Name;
+                joined.Layer = chain[0].Layer;
+                joined.line.Add(points.ToArray());
+                foreach (var part in chain)
+                    selection.Remove(part);
+                selection.Add(joined.SerialNumber);
+                made.Add(joined.SerialNumber);
+                if (Meets(points[0], points[points.Count - 1])) closedCount++; else openCount++;
+            }
+            return made;
+        }
     }
 }

@@ -26,5 +26,8 @@ namespace Brimeto.Vce.Alignment
             }
             atEnds?.Invoke(table.DistanceToStation(end).Station, end, 0.0);
         }
+
+        /// <summary>The distance along the alignment.</summary>
+        public double Value => Distance;
     }
 }

@@ -5,7 +5,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Alignment
 {
     /// <summary>A road's horizontal alignment: here only a named member.</summary>
-    public class HorizontalAlignment : AlignmentBase
+    public class HorizontalAlignment : AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IViewMember
     {
         public HorizontalAlignment(uint serialNumber) : base(serialNumber) { }
 
@@ -122,5 +122,8 @@ namespace Brimeto.Vce.Alignment
                     yield return new SuperelevationCandidate { BeginStationDistance = nodes[i].Station, EndStationDistance = nodes[i].Station };
             }
         }
+
+        /// <summary>The serial number of the line style the alignment is drawn with.</summary>
+        public uint LineStyle { get; set; }
     }
 }

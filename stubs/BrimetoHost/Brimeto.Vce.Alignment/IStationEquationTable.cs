@@ -8,5 +8,7 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>Adds an equation: from its distance on, stations count on from its station.</summary>
         void AppendStationEquation(Brimeto.Vce.Alignment.Parameters.StationEquation equation);
+        int Count { get; }
+        void AppendStationEquation(double distance, double stationAhead);
     }
 }

@@ -110,5 +110,22 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>The view's members: its vertical alignments.</summary>
         public System.Collections.IEnumerator GetEnumerator() => VerticalAlignments.GetEnumerator();
+
+        /// <summary>The view's layer and colour (those of its horizontal alignment).</summary>
+        public uint Layer { get => HorizontalAlignment?.Layer ?? 0; set { if (HorizontalAlignment != null) HorizontalAlignment.Layer = value; } }
+        public System.Drawing.Color Color { get => HorizontalAlignment?.Color ?? System.Drawing.Color.White; set { if (HorizontalAlignment != null) HorizontalAlignment.Color = value; } }
+
+        /// <summary>The serial number of the main vertical alignment: setting it moves that alignment first.</summary>
+        public uint MainVal
+        {
+            get => FindVertical()?.SerialNumber ?? 0;
+            set
+            {
+                var main = VerticalAlignments.Find(v => v.SerialNumber == value);
+                if (main == null) return;
+                VerticalAlignments.Remove(main);
+                VerticalAlignments.Insert(0, main);
+            }
+        }
 }
 }

@@ -15,5 +15,9 @@ namespace Brimeto.Vce.Alignment
         }
 
         public void AppendStationEquation(Brimeto.Vce.Alignment.Parameters.StationEquation equation) => equations.Add(equation);
+
+        public int Count => equations.Count;
+
+        public void AppendStationEquation(double distance, double stationAhead) => AppendStationEquation(new Brimeto.Vce.Alignment.Parameters.StationEquation(distance, stationAhead));
     }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Alignment
 {
     /// <summary>The vertical alignment (profile) of a road.</summary>
-    public class VerticalAlignment : AlignmentBase
+    public class VerticalAlignment : AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IViewMember
     {
         public VerticalAlignment(uint serialNumber) : base(serialNumber) { }
 
@@ -73,5 +73,12 @@ namespace Brimeto.Vce.Alignment
             AddPoint(station.Value, elevation.Value);
             CurveLengths[station.Value] = curveLength.Value;
         }
+
+        /// <summary>The last vertical point (PVI) of the alignment, null when it has none.</summary>
+        public object Last => PolySeg == null || PolySeg.Count == 0 ? null : new VerticalPoint(PolySeg.LastNode.Point.X, PolySeg.LastNode.Point.Y);
+
+        /// <summary>Appends a PVI with an asymmetric vertical curve (its lengths before and after the PVI).</summary>
+        public void AppendPIVC(Brimeto.Vce.Alignment.Parameters.HorizontalDistance station, Brimeto.Vce.Alignment.Parameters.Elevation elevation, Brimeto.Vce.Alignment.Parameters.HorizontalDistance lengthIn, Brimeto.Vce.Alignment.Parameters.HorizontalDistance lengthOut)
+            => AppendPIVC(station, elevation, new Brimeto.Vce.Alignment.Parameters.HorizontalDistance(lengthIn.Value + lengthOut.Value));
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Brimeto.Vce.Alignment.VerticalPoint of the host application's SDK: a fixed point of a profile (its station and elevation).
 namespace Brimeto.Vce.Alignment
 {
-    public class VerticalPoint : VerticalSegment
+    public class VerticalPoint : VerticalSegment, IVerticalPoint
     {
         public VerticalPoint(double distance, double elevation)
         {
@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Alignment
         public double Distance { get; }
 
         public double VerticalPointElevation { get; }
+
+        /// <summary>The point as station (X) and elevation (Y).</summary>
+        public Brimeto.Vce.Geometry.Point3D AsPoint => new Brimeto.Vce.Geometry.Point3D(Distance, VerticalPointElevation);
     }
 }

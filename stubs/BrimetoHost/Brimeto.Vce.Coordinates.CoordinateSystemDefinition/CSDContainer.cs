@@ -34,5 +34,14 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
     
         /// <summary>The site calibration's point pairs.</summary>
         public System.Collections.Generic.List<CalibrationPointPair> CalibrationPointPairs { get; } = new System.Collections.Generic.List<CalibrationPointPair>();
+
+        /// <summary>Where the project has no coordinate system, makes it a plain grid (no projection, no datum): true when it did.</summary>
+        public bool InitializeGridCSD()
+        {
+            if (!string.IsNullOrEmpty(CSD.CoordinateSystem))
+                return false;
+            CSD.CoordinateSystem = "Grid";
+            return true;
+        }
     }
 }

@@ -8,5 +8,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The line style of the given serial number.</summary>
         public new ProjectLineStyle this[uint serialNumber] => (ProjectLineStyle)base[serialNumber];
+
+        /// <summary>The line style of that name, null when there is none.</summary>
+        public ProjectLineStyle this[string name] => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<ProjectLineStyle>(this), s => s.LSName == name);
     }
 }

@@ -8,5 +8,14 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The style's name.</summary>
         public string LSName { get; set; } = string.Empty;
+
+        private Brimeto.Vce.SurveyCAD.LineStyle lineStyle;
+
+        /// <summary>The style's definition; it names the project line style.</summary>
+        public Brimeto.Vce.SurveyCAD.LineStyle LineStyle
+        {
+            get => lineStyle;
+            set { lineStyle = value; if (value != null) LSName = value.LSName; }
+        }
     }
 }

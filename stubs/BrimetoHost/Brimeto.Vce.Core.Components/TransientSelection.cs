@@ -9,7 +9,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Core.Components
 {
-    public class TransientSelection : UserSelection, IEnumerable<ISnapIn>, ICollectionOfEntities
+    public class TransientSelection : UserSelection, IEnumerable<ISnapIn>, ICollectionOfEntities, System.IDisposable
     {
         private readonly IProject project;
         private readonly List<uint> serialNumbers = new List<uint>();
@@ -47,5 +47,12 @@ namespace Brimeto.Vce.Core.Components
         public bool Contains(uint serialNumber) => serialNumbers.Contains(serialNumber);
         public void CopyTo(ISnapIn[] array, int arrayIndex) => this.ToList().CopyTo(array, arrayIndex);
         public bool Empty => Count == 0;
+
+        public static TransientSelection NewSelection(Brimeto.Vce.Interfaces.Core.IProjectInternals project) => new TransientSelection(project as IProject);
+
+        /// <summary>Ends the selection (it holds nothing that needs freeing).</summary>
+        public void Dispose() => serialNumbers.Clear();
+
+        public static TransientSelection NewSelection(Project project) => new TransientSelection(project);
     }
 }

@@ -29,7 +29,13 @@ namespace Brimeto.Vce.Corridor
         public System.Collections.Generic.SortedDictionary<double, string> Templates { get; } = new System.Collections.Generic.SortedDictionary<double, string>();
 
         /// <summary>Applies the named template from the station on.</summary>
-        public void AddTemplate(string templateName, double station) => Templates[station] = templateName;
+        public Template AddTemplate(string templateName, double station)
+        {
+            Templates[station] = templateName;
+            var template = new Template { Name = templateName, StationDistance = station };
+            Members.Add(template);
+            return template;
+        }
 
         /// <summary>What the corridor holds (its templates, the surface cross-sections cut along it, ...).</summary>
         public System.Collections.Generic.List<object> Members { get; } = new System.Collections.Generic.List<object>();
@@ -40,5 +46,8 @@ namespace Brimeto.Vce.Corridor
 
         /// <summary>The serial number of the existing ground surface the corridor is built on (0: none).</summary>
         public uint ExistingGroundSerialNumber { get; set; }
+
+        /// <summary>The surfaces the corridor's templates refer to.</summary>
+        public System.Collections.Generic.List<uint> ReferenceSurfaces { get; } = new System.Collections.Generic.List<uint>();
     }
 }

@@ -6,7 +6,8 @@ using System.Linq;
 namespace Brimeto.Vce.Corridor
 {
     /// <summary>A level (grade) template node.</summary>
-    public class Level
+    public class Level : Brimeto.Vce.Core.EntityBase
     {
+        public Level(uint serialNumber) : base(serialNumber) { }
     }
 }

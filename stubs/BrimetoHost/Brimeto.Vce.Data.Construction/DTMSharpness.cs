@@ -6,5 +6,10 @@ namespace Brimeto.Vce.Data.Construction
         None = 0,
         MinimumValue = 1,
         MaximumValue = 100
+        ,
+        NORMAL = MinimumValue,
+        HARD = MaximumValue,
+        DISCONT = 101,
+        Snap = 102
     }
 }

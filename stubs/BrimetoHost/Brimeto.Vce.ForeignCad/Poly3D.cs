@@ -38,5 +38,11 @@ namespace Brimeto.Vce.ForeignCad
                 return poly;
             }
         }
+
+        /// <summary>Whether the polyline closes back on its first vertex.</summary>
+        public bool Closed { get; set; }
+
+        /// <summary>Adds a vertex at the end.</summary>
+        public void Append(Point3D vertex) => Vertices.Add(vertex);
     }
 }

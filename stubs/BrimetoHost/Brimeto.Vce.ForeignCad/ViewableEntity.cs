@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD entity the views draw: layer, colour and visibility.</summary>
-    public abstract class ViewableEntity : EntityBase
+    public abstract class ViewableEntity : EntityBase, Brimeto.Vce.Interfaces.SnapIn.IViewMember
     {
         protected ViewableEntity(uint serialNumber) : base(serialNumber) { }
         public uint Layer { get; set; } = unchecked((uint)Brimeto.Vce.Core.Components.InvariantComponentIds.DefaultLayer);

@@ -6,7 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Geometry.PolySeg.Segment
 {
     /// <summary>One segment of a PolySeg (between a node and the next).</summary>
-    public class Segment
+    public class Segment : Brimeto.Vce.Alignment.SegmentBase
     {
         internal Segment(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index) { Owner = owner; Index = index; }
         internal Brimeto.Vce.Geometry.PolySeg.PolySeg Owner { get; }

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Geometry
         public const double TwoPi = 2 * System.Math.PI;
         /// <summary>Lengths below this count as zero.</summary>
         public const double Resolution = 1e-9;
+        /// <summary>Differences below this count as none.</summary>
+        public const double Precision = 1e-9;
     }
 }

@@ -58,5 +58,13 @@ namespace Brimeto.Vce.Geometry
         }
 
         public Vector3D normal => Normal;
+
+        /// <summary>The distance of the point from the plane and its side (Center within 1e-9).</summary>
+        public void Distance2ToPoint(ref Point3D point, out double distance, out Side side)
+        {
+            double signed = SignedDistance(point);
+            distance = Math.Abs(signed);
+            side = distance < 1e-9 ? Side.Center : signed > 0 ? Side.Left : Side.Right;
+        }
     }
 }

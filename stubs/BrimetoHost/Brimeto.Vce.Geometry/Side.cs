@@ -16,5 +16,6 @@ namespace Brimeto.Vce.Geometry
         OnTop,
         Clockwise,
         RIGHT = Right,
+        Center = None
     }
 }

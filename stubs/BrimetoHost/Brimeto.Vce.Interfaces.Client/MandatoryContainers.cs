@@ -64,5 +64,12 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The block definitions; the layers under the container's name.</summary>
         BlockCollection = 19,
         LayerCollection = Layers
+        ,
+        Drawing = WorldView,
+        Cartography = WorldView,
+        Surface = WorldView,
+        Models = WorldView,
+        Profiles = Alignments,
+        Horizontals = Alignments
     }
 }
