@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Geometry
             /// <summary>Two model lengths closer than this are the same.</summary>
             public const double ModelAccuracy = 1e-6;
         }
-}
+
+        /// <summary>Differences below this count as none.</summary>
+        public const double Precision = 1e-9;
+    }
 }

@@ -65,12 +65,12 @@ namespace Brimeto.Vce.Geometry
         /// <summary>Whether the plane has a usable normal (finite, not zero).</summary>
         public bool IsValid => !double.IsNaN(Normal.X + Normal.Y + Normal.Z) && !double.IsInfinity(Normal.X + Normal.Y + Normal.Z) && Normal.Length > 0;
 
-        /// <summary>The squared distance of the point from the plane, and the side it lies on (left: the side the normal points to).</summary>
+        /// <summary>The squared distance of the point from the plane, and the side it lies on (left: the side the normal points to; Center within 1e-9).</summary>
         public void Distance2ToPoint(ref Point3D point, out double distance2, out Side side)
         {
             double distance = SignedDistance(point);
             distance2 = distance * distance;
-            side = distance > 0 ? Side.Left : distance < 0 ? Side.Right : Side.OnTop;
+            side = Math.Abs(distance) < 1e-9 ? Side.Center : distance > 0 ? Side.Left : Side.Right;
         }
 
         /// <summary>The constant of the plane's equation n . p + d = 0 (n the unit normal).</summary>

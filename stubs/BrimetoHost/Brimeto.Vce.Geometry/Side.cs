@@ -25,5 +25,6 @@ namespace Brimeto.Vce.Geometry
         Unspecified = None,
         /// <summary>Outside a circle or polygon.</summary>
         Outside = 6,
+        Center = None
     }
 }

@@ -74,6 +74,12 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The host's other names: the view filters, the members a view shows (the world view), the member types.</summary>
         ViewFilter = ViewFilters,
         Concordance = WorldView,
-        ImitationEntityTypes = 21
+        ImitationEntityTypes = 21,
+        Drawing = WorldView,
+        Cartography = WorldView,
+        Surface = WorldView,
+        Models = WorldView,
+        Profiles = Alignments,
+        Horizontals = Alignments
     }
 }
