@@ -76,6 +76,8 @@ namespace Brimeto.Vce.Data.MIVATIX
 
         public uint Rank => 0;
 
+        public string ResultSummary => string.Empty;
+
         private void RaiseProgress(int progress, string description)
         {
             CurrentEvent.ProgressPercentage = progress;

@@ -183,6 +183,7 @@ namespace Brimeto.Vce.Data.MIVATIX
 				return 0;
 			}
 		}
+		public string ResultSummary => string.Empty;
 		#region IImporter Members
 		#region Updating progress during import
 		/// <summary>

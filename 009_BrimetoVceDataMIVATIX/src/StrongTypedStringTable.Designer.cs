@@ -828,5 +828,221 @@ namespace Brimeto.Vce.Data.MIVATIX {
                 return ResourceManager.GetString("VgpFileDescription", resourceCulture);
             }
         }
+        
+        internal static string AlignmentFile {
+            get {
+                return ResourceManager.GetString("AlignmentFile", resourceCulture);
+            }
+        }
+        
+        internal static string AtLine {
+            get {
+                return ResourceManager.GetString("AtLine", resourceCulture);
+            }
+        }
+        
+        internal static string CategoryClosedRoad {
+            get {
+                return ResourceManager.GetString("CategoryClosedRoad", resourceCulture);
+            }
+        }
+        
+        internal static string CategoryPrivateRoad {
+            get {
+                return ResourceManager.GetString("CategoryPrivateRoad", resourceCulture);
+            }
+        }
+        
+        internal static string CategoryPublicRoad {
+            get {
+                return ResourceManager.GetString("CategoryPublicRoad", resourceCulture);
+            }
+        }
+        
+        internal static string CategoryWinterRoad {
+            get {
+                return ResourceManager.GetString("CategoryWinterRoad", resourceCulture);
+            }
+        }
+        
+        internal static string CenterPoint {
+            get {
+                return ResourceManager.GetString("CenterPoint", resourceCulture);
+            }
+        }
+        
+        internal static string CoordinateError {
+            get {
+                return ResourceManager.GetString("CoordinateError", resourceCulture);
+            }
+        }
+        
+        internal static string ErrorEnd {
+            get {
+                return ResourceManager.GetString("ErrorEnd", resourceCulture);
+            }
+        }
+        
+        internal static string FileErrorFound {
+            get {
+                return ResourceManager.GetString("FileErrorFound", resourceCulture);
+            }
+        }
+        
+        internal static string FileNotExists {
+            get {
+                return ResourceManager.GetString("FileNotExists", resourceCulture);
+            }
+        }
+        
+        internal static string LayerName {
+            get {
+                return ResourceManager.GetString("LayerName", resourceCulture);
+            }
+        }
+        
+        internal static string LeftPoint {
+            get {
+                return ResourceManager.GetString("LeftPoint", resourceCulture);
+            }
+        }
+        
+        internal static string LineGroupWasNotHandledCorrectlySuffix {
+            get {
+                return ResourceManager.GetString("LineGroupWasNotHandledCorrectlySuffix", resourceCulture);
+            }
+        }
+        
+        internal static string LinePrefix {
+            get {
+                return ResourceManager.GetString("LinePrefix", resourceCulture);
+            }
+        }
+        
+        internal static string LineWasNotHandledCorrectlySuffix {
+            get {
+                return ResourceManager.GetString("LineWasNotHandledCorrectlySuffix", resourceCulture);
+            }
+        }
+        
+        internal static string LmdImporterMsg6 {
+            get {
+                return ResourceManager.GetString("LmdImporterMsg6", resourceCulture);
+            }
+        }
+        
+        internal static string LmdImporterMsg7 {
+            get {
+                return ResourceManager.GetString("LmdImporterMsg7", resourceCulture);
+            }
+        }
+        
+        internal static string LmdImporterMsg8 {
+            get {
+                return ResourceManager.GetString("LmdImporterMsg8", resourceCulture);
+            }
+        }
+        
+        internal static string LsmFileImport {
+            get {
+                return ResourceManager.GetString("LsmFileImport", resourceCulture);
+            }
+        }
+        
+        internal static string LsmFileImportMsg2 {
+            get {
+                return ResourceManager.GetString("LsmFileImportMsg2", resourceCulture);
+            }
+        }
+        
+        internal static string LsmFileImportMsg3 {
+            get {
+                return ResourceManager.GetString("LsmFileImportMsg3", resourceCulture);
+            }
+        }
+        
+        internal static string LsmFileImportMsg4 {
+            get {
+                return ResourceManager.GetString("LsmFileImportMsg4", resourceCulture);
+            }
+        }
+        
+        internal static string LsmImporterMsg2 {
+            get {
+                return ResourceManager.GetString("LsmImporterMsg2", resourceCulture);
+            }
+        }
+        
+        internal static string ModelNameConcatenation {
+            get {
+                return ResourceManager.GetString("ModelNameConcatenation", resourceCulture);
+            }
+        }
+        
+        internal static string OriginPoint {
+            get {
+                return ResourceManager.GetString("OriginPoint", resourceCulture);
+            }
+        }
+        
+        internal static string PointWasNotHandledCorrectlySuffix {
+            get {
+                return ResourceManager.GetString("PointWasNotHandledCorrectlySuffix", resourceCulture);
+            }
+        }
+        
+        internal static string ProfileFileExtension {
+            get {
+                return ResourceManager.GetString("ProfileFileExtension", resourceCulture);
+            }
+        }
+        
+        internal static string RightPoint {
+            get {
+                return ResourceManager.GetString("RightPoint", resourceCulture);
+            }
+        }
+        
+        internal static string SectionFile {
+            get {
+                return ResourceManager.GetString("SectionFile", resourceCulture);
+            }
+        }
+        
+        internal static string SkvImporterMsg3 {
+            get {
+                return ResourceManager.GetString("SkvImporterMsg3", resourceCulture);
+            }
+        }
+        
+        internal static string SkvImporterMsg74 {
+            get {
+                return ResourceManager.GetString("SkvImporterMsg74", resourceCulture);
+            }
+        }
+        
+        internal static string SwingPoint {
+            get {
+                return ResourceManager.GetString("SwingPoint", resourceCulture);
+            }
+        }
+        
+        internal static string Terrain {
+            get {
+                return ResourceManager.GetString("Terrain", resourceCulture);
+            }
+        }
+        
+        internal static string TerrainLayer {
+            get {
+                return ResourceManager.GetString("TerrainLayer", resourceCulture);
+            }
+        }
+        
+        internal static string Underscore {
+            get {
+                return ResourceManager.GetString("Underscore", resourceCulture);
+            }
+        }
     }
 }

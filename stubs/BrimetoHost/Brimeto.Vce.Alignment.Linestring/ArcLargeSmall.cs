@@ -4,6 +4,10 @@ namespace Brimeto.Vce.Alignment.Linestring
     public enum ArcLargeSmall
     {
         ArcSmaller,
-        ArcLarger
+        ArcLarger,
+        Small = ArcSmaller,
+        SMALL = ArcSmaller,
+        /// <summary>The smaller or larger arc as the points give it.</summary>
+        Auto
     }
 }

@@ -23,5 +23,9 @@ namespace Brimeto.Vce.Alignment.Parameters
         Ccw = CounterClockwise,
         Undefined = NONE,
         UNKNOWN = NONE,
+        Counterclockwise = CounterClockwise,
+        /// <summary>An arc turning counter-clockwise with its centre to the right (read as counter-clockwise), and one turning clockwise with its centre to the left.</summary>
+        RightCcw = CounterClockwise,
+        LeftCw = Clockwise
     }
 }

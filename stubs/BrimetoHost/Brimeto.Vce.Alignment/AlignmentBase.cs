@@ -10,5 +10,8 @@ namespace Brimeto.Vce.Alignment
         /// <summary>The colour and line style scale new lines are drawn with.</summary>
         public static System.Drawing.Color DefaultColor => System.Drawing.Color.White;
         public static double DefaultLinestyleScale => 1.0;
+
+        /// <summary>The serial number of the layer the alignment is drawn on.</summary>
+        public uint Layer { get; set; }
     }
 }

@@ -73,5 +73,15 @@ namespace Brimeto.Vce.Alignment
             AddPoint(station.Value, elevation.Value);
             CurveLengths[station.Value] = curveLength.Value;
         }
+
+        /// <summary>The radii of the parabolic curves through intersection points, by station.</summary>
+        public System.Collections.Generic.Dictionary<double, double> CurveRadii { get; } = new System.Collections.Generic.Dictionary<double, double>();
+
+        /// <summary>Adds an intersection point with a parabolic vertical curve of the given radius through it.</summary>
+        public void AppendPIVPT(Brimeto.Vce.Alignment.Parameters.HorizontalDistance station, Brimeto.Vce.Alignment.Parameters.Elevation elevation, Brimeto.Vce.Alignment.Parameters.Distance radius)
+        {
+            AddPoint(station.Value, elevation.Value);
+            CurveRadii[station.Value] = radius.Value;
+        }
     }
 }

@@ -5,6 +5,12 @@ namespace Brimeto.Vce.Data.Construction
     {
         None = 0,
         MinimumValue = 1,
-        MaximumValue = 100
+        MaximumValue = 100,
+        /// <summary>The line is a hard break of the surface; the softest keeps the surface smooth across it; normal is the default.</summary>
+        DTM_SHARPNESS_SHARP = MaximumValue,
+        Hard = MaximumValue,
+        HardLines = MaximumValue,
+        Normal = 50,
+        Softest = MinimumValue
     }
 }

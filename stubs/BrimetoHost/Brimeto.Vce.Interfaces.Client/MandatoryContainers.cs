@@ -66,6 +66,15 @@ namespace Brimeto.Vce.Interfaces.Client
         LayerCollection = Layers,
         /// <summary>The raw data and the GNSS sessions (one container).</summary>
         RawData = 76,
-        GNSS = RawData
+        GNSS = RawData,
+        /// <summary>Alignments, profiles, linestrings and breaklines live with the alignments; the foreign CAD members and drawing entities in the world view.</summary>
+        AlignmentContainer = Alignments,
+        Alignment = Alignments,
+        Profiles = Alignments,
+        ProfileContainer = Alignments,
+        LinestringFolder = Alignments,
+        BreaklineFolder = Alignments,
+        BrimetoForeignCAD = WorldView,
+        DrawingEntities = WorldView
     }
 }
