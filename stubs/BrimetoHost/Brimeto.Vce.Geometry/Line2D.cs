@@ -7,8 +7,8 @@ namespace Brimeto.Vce.Geometry
     {
         public static double Length(ref Point3D a, ref Point3D b) => Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y));
 
-        /// <summary>Plane angle from a to b, counter-clockwise from the X axis, radians.</summary>
-        public static double Direction(Point3D a, Point3D b) => Math.Atan2(b.Y - a.Y, b.X - a.X);
+        /// <summary>Plane direction from a to b as a north azimuth (from the Y axis, clockwise), radians: the parts turn it into a bearing with Bearing.FromNorthAzimuth.</summary>
+        public static double Direction(Point3D a, Point3D b) => Math.Atan2(b.X - a.X, b.Y - a.Y);
 
         /// <summary>Distance along the unit direction from the origin to the foot of the point; zero within the tolerance.</summary>
         public static double TAtPoint(ref Point3D origin, ref Vector3D unitDirection, ref Point3D point, double tolerance)

@@ -38,8 +38,8 @@ namespace Brimeto.Vce.Geometry
         public Vector3D Direction { get { double l = Length; return l == 0 ? Invalid : new Vector3D(X / l, Y / l, Z / l); } }
         public Vector3D Normalized() => Direction;
         public void Normalize() { this = Direction; }
-        /// <summary>Plane angle of the vector from the X axis, counter-clockwise, radians.</summary>
-        public double Azimuth => Math.Atan2(Y, X);
+        /// <summary>Plane angle of the vector from north (the Y axis), clockwise, radians (the parts turn it into a bearing with Bearing.FromNorthAzimuth).</summary>
+        public double Azimuth => Math.Atan2(X, Y);
 
         public static Vector3D operator +(Vector3D a, Vector3D b) => new Vector3D(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static Vector3D operator -(Vector3D a, Vector3D b) => new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
