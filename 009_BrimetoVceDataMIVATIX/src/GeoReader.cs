@@ -453,7 +453,7 @@ namespace Brimeto.Vce.Data.MIVATIX
 
                         pLine.Layer = MIVATIXUtilities.DetermineLayer("Alignmententity", item.Prefix + "::" + item.LayerName, (Project)pObj);
                         pIInfo.AddMessage(LogReportMessageType.Information, StrongTypedStringTable.PxyImporterMsg1 + item.Name, pLine.SerialNumber);
-                        pLine.Sharpness = Brimeto.Vce.Interfaces.SnapIn.DTMSharpness.Included;
+                        pLine.Sharpness = Brimeto.Vce.Data.Construction.DTMSharpness.Included;
 
                         Int32 iIndex = 0;
 
@@ -505,7 +505,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                         pBreakline = (Breakline)pObj.GetMemberContainer(MandatoryContainers.AlignmentContainer).Add(typeof(Breakline).GUID);
 
                         pBreakline.Name = item.Prefix + "::" + item.Name;
-                        pBreakline.Sharpness = Brimeto.Vce.Interfaces.SnapIn.DTMSharpness.Included;
+                        pBreakline.Sharpness = Brimeto.Vce.Data.Construction.DTMSharpness.Included;
                         pBreakline.Layer = MIVATIXUtilities.DetermineLayer("Alignmententity", item.Prefix + "::" + item.LayerName, (Project)pObj);
                         pBreakline.Color = System.Drawing.Color.Blue;
 

@@ -59,7 +59,7 @@ using System;using System.Collections.Generic;using System.Drawing;using System.
 		{
 			Brimeto.Vce.Geometry.Point3D p2=new Point3D();
 			Brimeto.Vce.Geometry.Point3D p1=new Point3D();
-			Distance distance=null;
+			Distance distance=default(Distance);
 			double azimuth=0.0;
 			HorizontalAlignment horAlignment=null;
 			MivatixHorizontalAlignment prevPoint=null;

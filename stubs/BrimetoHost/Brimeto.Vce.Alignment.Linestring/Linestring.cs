@@ -122,5 +122,8 @@ namespace Brimeto.Vce.Alignment.Linestring
 
         /// <summary>The name a new line string gets.</summary>
         public static string DefaultName => "Linestring";
+
+        /// <summary>The name the linestring is shown under.</summary>
+        public string AnchorName => Name;
     }
 }

@@ -52,6 +52,10 @@ namespace Brimeto.Vce.Alignment
             Absolute,
             /// <summary>The elevations are the section line's own.</summary>
             FromPolySeg,
+            /// <summary>The nodes' own elevations (normal); from the top of the section; the nodes hold both elevations or neither.</summary>
+            Normal = Absolute,
+            EleTop,
+            ElevationBothOrNeither,
         }
 
         public TypeOfElevation ElevationType { get; set; }

@@ -6,15 +6,19 @@ using System.Linq;
 namespace Brimeto.Vce.Alignment
 {
     /// <summary>A surface's elevations across an alignment at stations.</summary>
-    public class SurfaceCrossSection
+    public class SurfaceCrossSection : Brimeto.Vce.Core.EntityBase
     {
+        public SurfaceCrossSection(uint serialNumber) : base(serialNumber) { }
+
         /// <summary>The surface cut and the view whose alignment it is cut across.</summary>
         public Brimeto.Vce.Gem.Model3D Ground { get; set; }
         public ProfileView View { get; set; }
 
         public Brimeto.Vce.Gem.Model3D Surface() => Ground;
 
-        public uint SurfaceSerialNumber => Ground?.SerialNumber ?? 0U;
+        /// <summary>The surface cut: the ground's serial number, or the one it was given.</summary>
+        public uint SurfaceSerialNumber { get => Ground?.SerialNumber ?? surfaceSerialNumber; set => surfaceSerialNumber = value; }
+        private uint surfaceSerialNumber;
 
         /// <summary>The surface across the alignment at the (first) station: its elevation each metre from maxDist left to maxDist right (offset in X, positive to the right; elevation in Y); null where the station is off the alignment.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg GetPolyseg(double maxDist, double[] stations)

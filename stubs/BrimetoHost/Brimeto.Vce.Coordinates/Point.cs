@@ -93,5 +93,8 @@ namespace Brimeto.Vce.Coordinates
 
         /// <summary>The point a tie point was measured to check (0 when none).</summary>
         public uint ValidationProStreamTiePointOriginalPointID { get; set; }
+
+        /// <summary>The name the point is shown under (its point ID).</summary>
+        public string AnchorName => Name;
     }
 }

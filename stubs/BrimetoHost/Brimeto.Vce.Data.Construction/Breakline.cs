@@ -7,7 +7,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.Data.Construction
 {
     [Guid("5B0E7A2C-41D3-4F6A-8E0B-2C7D9A1F3B64")]
-    public class Breakline : EntityBase
+    public class Breakline : EntityBase, Brimeto.Vce.ForeignCad.LinearEntity2
     {
         private readonly List<Point3D> vertices = new List<Point3D>();
 

@@ -11,6 +11,7 @@ namespace Brimeto.Vce.Data.Construction
         Hard = MaximumValue,
         HardLines = MaximumValue,
         Normal = 50,
-        Softest = MinimumValue
+        Softest = MinimumValue,
+        Included = Normal
     }
 }

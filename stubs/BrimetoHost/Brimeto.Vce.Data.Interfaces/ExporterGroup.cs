@@ -22,6 +22,7 @@ namespace Brimeto.Vce.Data.Interfaces
         Group_1,
         Imagery,
         Tool,
-        Alignments
+        Alignments,
+        Misc
     }
 }

@@ -31,6 +31,7 @@ namespace Brimeto.Vce.Data.Interfaces
         None,
         Files,
         Job
-        ,AllBasedOnExtension
+        ,AllBasedOnExtension,
+        FIELD
     }
 }

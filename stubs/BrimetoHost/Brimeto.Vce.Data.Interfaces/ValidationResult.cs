@@ -21,6 +21,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Yes,
         Error,
         Ok,
-        Warning
+        Warning,
+        /// <summary>Nothing the exporter can write: the export stops.</summary>
+        ExportFatalErrors
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.ForeignCad.LinearEntity2 of the host application's SDK: a named line entity (breaklines are ones).
+namespace Brimeto.Vce.ForeignCad
+{
+    public interface LinearEntity2
+    {
+        string Name { get; }
+    }
+}
