@@ -303,7 +303,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                     IElement element = ElementFactory.Create(typeof(IStraightSegment), typeof(IPointIdLocation));
                     ((IPointIdLocation)element).LocationSerialNumber = p2.SerialNumber;
                     l.AppendElement(element);
-                    l.Sharpness = DTMSharpness.Normal;
+                    l.Sharpness = Brimeto.Vce.Data.Construction.DTMSharpness.Normal;
                     ((AlignmentBase)l).Color = Color.BlueViolet;
                     ((AlignmentBase)l).Layer = MIVATIXUtilities.DetermineLayer("RoadBreaklines", pc.Prefix, (Project)project);
                     rawdatablock.RelatedObjects.Add(p2.SerialNumber);

@@ -20,7 +20,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             double MinX, MaxX, MinY, MaxY, StartY, startx;
             Brimeto.Vce.Geometry.Point3D LastPoint = new Brimeto.Vce.Geometry.Point3D();
 
-            Brimeto.Vce.Core.Features.FeatureSettings featureSettings = (Brimeto.Vce.Core.Features.FeatureSettings)project[24];
+            Brimeto.Vce.Features.FeatureSettings featureSettings = (Brimeto.Vce.Features.FeatureSettings)project[24];
 
             StreamWriter fs = null;
             try

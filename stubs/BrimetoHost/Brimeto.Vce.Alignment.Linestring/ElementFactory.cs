@@ -7,6 +7,8 @@ namespace Brimeto.Vce.Alignment.Linestring
     {
         public static IElement Create(Type segmentType, Type locationType)
         {
+            if (segmentType == typeof(IStraightSegment) && locationType == typeof(IPointIdLocation))
+                return new PointIdStraightElement();
             if (locationType != typeof(IXYZLocation))
                 throw new NotSupportedException("Elements are placed by coordinates (" + locationType.Name + ")");
             if (segmentType == typeof(IArcSegment))

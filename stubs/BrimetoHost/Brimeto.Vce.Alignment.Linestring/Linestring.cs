@@ -12,14 +12,12 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
     [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
-    public class Linestring : EntityBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg
+    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg
     {
         private PolySegLine line = new PolySegLine();
 
         public Linestring(uint serialNumber) : base(serialNumber) { }
 
-        public uint Layer { get; set; } = unchecked((uint)Brimeto.Vce.Core.Components.InvariantComponentIds.DefaultLayer);
-        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
         public uint LineStyle { get; set; }
     public byte FillTransparency { get; set; }
 
@@ -42,6 +40,8 @@ namespace Brimeto.Vce.Alignment.Linestring
         /// <summary>Adds an element (a straight or an arc ending at its position) to the end of the line.</summary>
         public void AppendElement(IElement element)
         {
+            if (element is IPointIdLocation byId && element is IXYZLocation located && GetProject() is Brimeto.Vce.Core.Components.Project project && project[byId.LocationSerialNumber] is Brimeto.Vce.Coordinates.Point point)
+                located.Position = point.Position;
             appended[line.ToPoint3DArray().Length] = element;
             line.Add(new[] { element.GetPosition() });
         }

@@ -11,7 +11,8 @@ namespace Brimeto.Vce.Alignment
         public static System.Drawing.Color DefaultColor => System.Drawing.Color.White;
         public static double DefaultLinestyleScale => 1.0;
 
-        /// <summary>The serial number of the layer the alignment is drawn on.</summary>
-        public uint Layer { get; set; }
+        /// <summary>The serial number of the layer the alignment (or linestring) is drawn on, and its colour.</summary>
+        public uint Layer { get; set; } = unchecked((uint)Brimeto.Vce.Core.Components.InvariantComponentIds.DefaultLayer);
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
     }
 }

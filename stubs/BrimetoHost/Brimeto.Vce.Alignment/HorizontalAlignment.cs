@@ -15,8 +15,6 @@ namespace Brimeto.Vce.Alignment
         /// <summary>A copy of the alignment's line; null when it has none.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg?.Clone();
 
-        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
-
         /// <summary>Where the alignment starts, and its station there.</summary>
         public Brimeto.Vce.Geometry.Point3D ReferenceLocation { get; set; }
         public double ReferenceStation { get; set; }

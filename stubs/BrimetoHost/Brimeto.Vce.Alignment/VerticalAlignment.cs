@@ -17,8 +17,6 @@ namespace Brimeto.Vce.Alignment
         /// <summary>A copy of the alignment's line; null when it has none.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg?.Clone();
 
-        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
-
         /// <summary>The profile's first point: its station and elevation.</summary>
         public double BeginningStation { get; set; }
         public Brimeto.Vce.Alignment.Parameters.Elevation BeginningElevation { get; set; }

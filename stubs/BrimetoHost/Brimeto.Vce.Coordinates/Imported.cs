@@ -18,5 +18,9 @@ namespace Brimeto.Vce.Coordinates
         /// <summary>An elevation only (its horizontal pair is undefined).</summary>
         public Imported(CoordSystem system, double elevation, CoordQuality elevationQuality, CoordComponentType thirdType, EnabledStatus status)
             : base(system, double.NaN, double.NaN, CoordQuality.Unknown, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
+
+        /// <summary>A north/east pair and an elevation (the third part's kind is not kept).</summary>
+        public Imported(CoordSystem system, double northing, double easting, CoordQuality horizontalQuality, double elevation, CoordQuality elevationQuality, CoordComponentType thirdType)
+            : base(system, easting, northing, horizontalQuality, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
     }
 }
