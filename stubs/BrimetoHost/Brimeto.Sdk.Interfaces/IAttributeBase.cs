@@ -15,8 +15,5 @@ namespace Brimeto.Sdk.Interfaces
         string GetFormattedValue();
         /// <summary>The definition of the attribute in the feature library (null when it has none).</summary>
         object Definition { get; }
-
-        /// <summary>The attribute's value.</summary>
-        object GetValue();
     }
 }

@@ -14,8 +14,5 @@ namespace Brimeto.Sdk.Interfaces
         FeatureStatus Status { get; }
         IFeatureDefinition Definition { get; }
         IDictionary<string, object> Attributes { get; }
-
-        /// <summary>Whether the feature is a point, a curve or a surface.</summary>
-        Brimeto.Sdk.Geometry.SdkGeometryType GeometryType { get; }
     }
 }

@@ -1,7 +1,8 @@
-// Stand-in for Brimeto.Vce.Alignment.Linestring.IPointIdLocation of the host application's SDK: a linestring element placed on a project point (by its serial number).
+// Stand-in for Brimeto.Vce.Alignment.Linestring.IPointIdLocation of the host application's SDK: a plain in-memory version with only the members the parts call.
 namespace Brimeto.Vce.Alignment.Linestring
 {
-    public interface IPointIdLocation
+    /// <summary>An element placed on a project point (by its serial number).</summary>
+    public interface IPointIdLocation : IElement
     {
         uint LocationSerialNumber { get; set; }
     }

@@ -123,7 +123,23 @@ namespace Brimeto.Vce.Alignment.Linestring
         /// <summary>The name a new line string gets.</summary>
         public static string DefaultName => "Linestring";
 
-        /// <summary>The name the linestring is shown under.</summary>
+        /// <summary>The number of elements (points) of the line.</summary>
+        public int ElementCount => line.ToPoint3DArray().Length;
+
+        /// <summary>Removes the element at the index.</summary>
+        public void RemoveElementAt(int index)
+        {
+            var points = line.ToPoint3DArray().ToList();
+            points.RemoveAt(index);
+            line = new PolySegLine();
+            line.Add(points.ToArray());
+            var shifted = appended.Where(e => e.Key != index).ToDictionary(e => e.Key > index ? e.Key - 1 : e.Key, e => e.Value);
+            appended.Clear();
+            foreach (var element in shifted)
+                appended[element.Key] = element.Value;
+        }
+
+        /// <summary>The name the line's points are named after.</summary>
         public string AnchorName => Name;
     }
 }

@@ -19,8 +19,8 @@ namespace Brimeto.Vce.Coordinates
         public Imported(CoordSystem system, double elevation, CoordQuality elevationQuality, CoordComponentType thirdType, EnabledStatus status)
             : base(system, double.NaN, double.NaN, CoordQuality.Unknown, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
 
-        /// <summary>A north/east pair and an elevation (the third part's kind is not kept).</summary>
-        public Imported(CoordSystem system, double northing, double easting, CoordQuality horizontalQuality, double elevation, CoordQuality elevationQuality, CoordComponentType thirdType)
-            : base(system, easting, northing, horizontalQuality, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
+        /// <summary>A latitude/longitude pair and a height (the third part's kind is not kept).</summary>
+        public Imported(CoordSystem system, double latitude, double longitude, CoordQuality horizontalQuality, double height, CoordQuality heightQuality, CoordComponentType thirdType)
+            : base(system, longitude, latitude, horizontalQuality, height, heightQuality, double.NaN, CoordQuality.Unknown) { }
     }
 }

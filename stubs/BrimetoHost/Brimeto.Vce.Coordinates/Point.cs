@@ -20,6 +20,9 @@ namespace Brimeto.Vce.Coordinates
         public Point3D Position { get; set; } = Point3D.Undefined;
         public string PointID { get; set; } = string.Empty;
         public string FeatureCode { get; set; } = string.Empty;
+
+        /// <summary>The name the point is shown under (its point ID).</summary>
+        public string AnchorName => Name;
         public override string Name { get => PointID; set => PointID = value; }
 
         /// <summary>Creates a point in the project's point collection.</summary>
@@ -93,8 +96,5 @@ namespace Brimeto.Vce.Coordinates
 
         /// <summary>The point a tie point was measured to check (0 when none).</summary>
         public uint ValidationProStreamTiePointOriginalPointID { get; set; }
-
-        /// <summary>The name the point is shown under (its point ID).</summary>
-        public string AnchorName => Name;
     }
 }

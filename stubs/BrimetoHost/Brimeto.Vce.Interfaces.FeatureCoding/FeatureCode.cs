@@ -39,11 +39,6 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
             public void SetValue(object value) => Value = value;
             public string GetFormattedValue() => Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
             public object Definition => null;
-
-            public object GetValue() => Value;
         }
-
-        /// <summary>The stand-in's feature codes follow no feature library definition.</summary>
-        public Brimeto.Vce.Interfaces.FeatureDefinitions.IDefinitionBase Definition => null;
     }
 }

@@ -7,8 +7,5 @@ namespace Brimeto.Vce.Interfaces.FeatureCoding
     public interface IAttributeContainer
     {
         IAttributeBase[] Attributes { get; }
-
-        /// <summary>The feature library definition the attributes follow (null when there is none).</summary>
-        Brimeto.Vce.Interfaces.FeatureDefinitions.IDefinitionBase Definition { get; }
     }
 }
