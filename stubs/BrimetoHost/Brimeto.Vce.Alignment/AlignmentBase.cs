@@ -16,5 +16,8 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>Whether the alignment is drawn.</summary>
         public bool Visible { get; set; } = true;
+
+        /// <summary>The colour it is drawn in.</summary>
+        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
     }
 }

@@ -17,8 +17,6 @@ namespace Brimeto.Vce.Alignment
         /// <summary>A copy of the alignment's line; null when it has none.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg?.Clone();
 
-        public System.Drawing.Color Color { get; set; } = System.Drawing.Color.White;
-
         /// <summary>The profile's first point: its station and elevation.</summary>
         public double BeginningStation { get; set; }
         public Brimeto.Vce.Alignment.Parameters.Elevation BeginningElevation { get; set; }
@@ -80,5 +78,15 @@ namespace Brimeto.Vce.Alignment
         /// <summary>Appends a PVI with an asymmetric vertical curve (its lengths before and after the PVI).</summary>
         public void AppendPIVC(Brimeto.Vce.Alignment.Parameters.HorizontalDistance station, Brimeto.Vce.Alignment.Parameters.Elevation elevation, Brimeto.Vce.Alignment.Parameters.HorizontalDistance lengthIn, Brimeto.Vce.Alignment.Parameters.HorizontalDistance lengthOut)
             => AppendPIVC(station, elevation, new Brimeto.Vce.Alignment.Parameters.HorizontalDistance(lengthIn.Value + lengthOut.Value));
+
+        /// <summary>The radii of the parabolic curves through intersection points, by station.</summary>
+        public System.Collections.Generic.Dictionary<double, double> CurveRadii { get; } = new System.Collections.Generic.Dictionary<double, double>();
+
+        /// <summary>Adds an intersection point with a parabolic vertical curve of the given radius through it.</summary>
+        public void AppendPIVPT(Brimeto.Vce.Alignment.Parameters.HorizontalDistance station, Brimeto.Vce.Alignment.Parameters.Elevation elevation, Brimeto.Vce.Alignment.Parameters.Distance radius)
+        {
+            AddPoint(station.Value, elevation.Value);
+            CurveRadii[station.Value] = radius.Value;
+        }
     }
 }

@@ -10,6 +10,13 @@ namespace Brimeto.Vce.Data.Construction
         NORMAL = MinimumValue,
         HARD = MaximumValue,
         DISCONT = 101,
-        Snap = 102
+        Snap = 102,
+        /// <summary>The line is a hard break of the surface; the softest keeps the surface smooth across it; normal is the default.</summary>
+        DTM_SHARPNESS_SHARP = MaximumValue,
+        Hard = MaximumValue,
+        HardLines = MaximumValue,
+        Normal = 50,
+        Softest = MinimumValue,
+        Included = Normal
     }
 }

@@ -1,8 +1,8 @@
-// Stand-in for Brimeto.Vce.ForeignCad.LinearEntity2 of the host application's SDK: a CAD line entity of the later kind (a named one).
+// Stand-in for Brimeto.Vce.ForeignCad.LinearEntity2 of the host application's SDK: a named line entity (breaklines are ones).
 namespace Brimeto.Vce.ForeignCad
 {
-    public abstract class LinearEntity2 : LinearEntity
+    public interface LinearEntity2
     {
-        protected LinearEntity2(uint serialNumber) : base(serialNumber) { }
+        string Name { get; }
     }
 }

@@ -25,6 +25,8 @@ namespace Brimeto.Vce.Geometry
         Unspecified = None,
         /// <summary>Outside a circle or polygon.</summary>
         Outside = 6,
-        Center = None
+        Center = None,
+        LeftOf = Left,
+        RightOf = Right
     }
 }

@@ -80,6 +80,14 @@ namespace Brimeto.Vce.Interfaces.Client
         Surface = WorldView,
         Models = WorldView,
         Profiles = Alignments,
-        Horizontals = Alignments
+        Horizontals = Alignments,
+        /// <summary>Alignments, profiles, linestrings and breaklines live with the alignments; the foreign CAD members and drawing entities in the world view.</summary>
+        AlignmentContainer = Alignments,
+        Alignment = Alignments,
+        ProfileContainer = Alignments,
+        LinestringFolder = Alignments,
+        BreaklineFolder = Alignments,
+        BrimetoForeignCAD = WorldView,
+        DrawingEntities = WorldView
     }
 }
