@@ -6,6 +6,9 @@ namespace Evneto.Tests
 {
     public class PageCommandTests
     {
+        /// <summary>Each test starts on a new empty drawing (no project page).</summary>
+        public PageCommandTests() => Itjp.Ijcad.ApplicationServices.Core.Application.DocumentManager.Add("acad.dwt");
+
         [Theory]
         [InlineData("InsertSymbol")]
         [InlineData("ConnectPoint")]

@@ -2,6 +2,8 @@
 // afresh and runs each schema file (statements separated by ';') in one transaction.
 // MakeDb --resources <file.resources> <Name:Bitmap|Icon>... writes the images Properties/Resources.Designer.cs
 // names (their pictures are not in the repo): plain blank 16x16 ones.
+// MakeDb --drawing <file>... writes the program's template drawings (the page template, the frame) as empty
+// drawings in the CAD stand-in's own file format (the DWG originals are not in the repo).
 using System;
 using System.Data.SQLite;
 using System.Drawing;
@@ -20,6 +22,7 @@ namespace EVNETO.MakeDb
                 return 2;
             }
             if (args[0] == "--resources") return Resources(args);
+            if (args[0] == "--drawing") return Drawings(args);
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(args[0])));
             if (File.Exists(args[0])) File.Delete(args[0]);
             SQLiteConnection.CreateFile(args[0]);
@@ -66,6 +69,16 @@ namespace EVNETO.MakeDb
                         writer.AddResource(entry[0], bitmap);
                     }
                 }
+            }
+            return 0;
+        }
+
+        private static int Drawings(string[] args)
+        {
+            for (int i = 1; i < args.Length; i++)
+            {
+                using (var db = new Itjp.Ijcad.DatabaseServices.Database(true, true))
+                    db.SaveAs(args[i], Itjp.Ijcad.DatabaseServices.DwgVersion.Current);
             }
             return 0;
         }

@@ -3,7 +3,7 @@ Master=@DATA@EVNETO_Master.sqlite3
 Catalog=@DATA@EVNETO_Catalog.sqlite3
 Spec=@DATA@EVNETO_SpecHolder.sqlite3
 Setten=
-Zuwaku=
+Zuwaku=@DATA@Zuwaku
 Symbol=
 Pattern=
 [Form]

@@ -5,4 +5,5 @@ CREATE TABLE M_StandardList (StandardName TEXT NOT NULL, PRIMARY KEY (StandardNa
 INSERT INTO M_StandardList (StandardName) VALUES ('JIS');
 CREATE TABLE M_FamilyList (Standard TEXT NOT NULL, Family TEXT NOT NULL, FamilyName TEXT, PRIMARY KEY (Standard, Family));
 CREATE TABLE M_DrawingKindList (KindID INTEGER NOT NULL, DrawingKind TEXT NOT NULL, PRIMARY KEY (KindID));
+INSERT INTO M_DrawingKindList (KindID, DrawingKind) VALUES (1, '回路図');
 CREATE TABLE IF NOT EXISTS M_WireStyleList (WireName     TEXT     NOT NULL,Color        TEXT,Kind         TEXT,Width        TEXT,Desc         TEXT,PRIMARY KEY (WireName));

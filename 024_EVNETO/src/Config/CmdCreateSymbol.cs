@@ -52,7 +52,7 @@ namespace EVNETO.Config
                         txtStyles = DwgInfoUtils.GetTextStyleNames(tr, database);
 
                         // Blocks are read from AppDir\Template\DWG\Template.dwg.
-                        DwgInfoUtils.ReadBlockFormDwg(tr, database, System.IO.Path.Combine(SystemManager.Instance.AppDir, "Template\\DWG", "Template.dwg"));
+                        DwgInfoUtils.ReadBlockFormDwg(tr, database, System.IO.Path.Combine(SystemManager.Instance.AppDir, "Template", "DWG", "Template.dwg"));
 
                         xdataIO = DwgDictionaryUtils.LoadPageSymbolDictionary(database);
 

@@ -51,7 +51,7 @@ namespace EVNETO.ProjectObject
 
         public string GetBaseDwgPath()
         {
-            string pathBase = Path.Combine( SystemManager.Instance.AppDir,"Template\\DWG", "Template.dwg");
+            string pathBase = Path.Combine( SystemManager.Instance.AppDir,"Template", "DWG", "Template.dwg");
             return pathBase;
         }
 

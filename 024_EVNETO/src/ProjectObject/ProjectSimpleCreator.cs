@@ -166,7 +166,7 @@ namespace EVNETO.ProjectObject
             ((PageNode)node).ScaleDenominator = addNode.Denominator;
             ((PageNode)node).KindID = 1;
             ((PageNode)node).ZuwakuPath = addNode.ZuwakuPath;
-            ((PageNode)node).ZuwakuFullPath = new ProfileIO(null).pathItem.Zuwaku + "\\" + addNode.ZuwakuPath + ".dwg";
+            ((PageNode)node).ZuwakuFullPath = Path.Combine(new ProfileIO(null).pathItem.Zuwaku, addNode.ZuwakuPath + ".dwg");
             ((PageNode)node).IsDrawWithScale = false;
             ((PageNode)node).Info.InfoList = addNode.InfoList;
             ((PageNode)node).Info.InfoID = addNode.InfoId;
@@ -446,7 +446,7 @@ namespace EVNETO.ProjectObject
             projectNode.Name = projectName;
             // Name is set first because the Folder setter builds the DB file name from it. For
             // example, "D:\P" and "A1" give "D:\P\A1\EVNETO_A1.sqlite3".
-            projectNode.Folder = folderPathName + "\\" + projectName;
+            projectNode.Folder = Path.Combine(folderPathName, projectName);
             projectNode.Info.InfoList = infoList;
             if (!_manager.AddProject(projectNode))
             {

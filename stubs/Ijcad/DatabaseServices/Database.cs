@@ -54,6 +54,11 @@ namespace Itjp.Ijcad.DatabaseServices
             var dim = new DimStyleTableRecord { Name = "Standard" };
             ((DimStyleTable)DimStyleTableId.Target).AddInternal(dim);
             Dimstyle = dim.ObjectId;
+            // Like the dimension style, a new drawing has its Standard multileader style current.
+            var mleader = new MLeaderStyle();
+            var mleaderId = AddObject(mleader, MLeaderStyleDictionaryId);
+            ((DBDictionary)MLeaderStyleDictionaryId.Target).SetAtInternal(mleader.Name, mleaderId);
+            MLeaderstyle = mleaderId;
         }
 
         public TransactionManager TransactionManager { get; }

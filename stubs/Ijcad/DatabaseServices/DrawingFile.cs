@@ -229,6 +229,7 @@ namespace Itjp.Ijcad.DatabaseServices
                 if (e.Attribute("ref") != null) return Objects.TryGetValue((long)e.Attribute("ref"), out var r) ? r : null;
                 if (t == typeof(string)) return Encoding.UTF8.GetString(Convert.FromBase64String(e.Value));
                 if (t.IsEnum) return Enum.ToObject(t, Convert.ChangeType(e.Value, Enum.GetUnderlyingType(t), CultureInfo.InvariantCulture));
+                if (t == typeof(IntPtr)) return new IntPtr(long.Parse(e.Value, CultureInfo.InvariantCulture));
                 if (t.IsPrimitive || t == typeof(decimal)) return Convert.ChangeType(e.Value, t, CultureInfo.InvariantCulture);
                 if (t == typeof(DateTime)) return DateTime.FromBinary(long.Parse(e.Value, CultureInfo.InvariantCulture));
                 if (t.IsArray)

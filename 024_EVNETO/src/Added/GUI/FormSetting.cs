@@ -105,6 +105,10 @@ namespace EVNETO.GUI
         {
             _setting = setting;
             InitializeComponent();
+            // Like the other windows that read the master database (FormSenban, FormWireDefinition):
+            // open it for the form's life, close it when the form closes.
+            EVNETO.Common.EVNETOApp.SystemManager.Instance.MasterDB = new EVNETO.Common.SQLite.DBConnection(EVNETO.Common.EVNETOApp.SystemManager.Instance.MasterDBPath, true);
+            FormClosed += (s, e) => EVNETO.Common.EVNETOApp.SystemManager.Instance.MasterDB.Disconnect();
             Load += (s, e) =>
             {
                 _setting.GetExistList(this);
@@ -180,7 +184,7 @@ namespace EVNETO.GUI
             txtPageName = new TextBox { Name = "txtPageName" };
             txtPageDiscript = new TextBox { Name = "txtPageDiscript" };
             numPageNo = Number(0, 99999, 0);
-            cmbPageKind = new ComboBox { Name = "cmbPageKind", DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "KindName", ValueMember = "KindId" };
+            cmbPageKind = new ComboBox { Name = "cmbPageKind", DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "DrawingKind", ValueMember = "KindID" };
             cmbExistPage = new ComboBox { Name = "cmbExistPage", DropDownStyle = ComboBoxStyle.DropDownList };
             txtZuwaku = new TextBox { Name = "txtZuwaku" };
             btnZuwaku = new Button { Name = "btnZuwaku", Text = "..." };

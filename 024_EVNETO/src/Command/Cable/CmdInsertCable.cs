@@ -490,7 +490,7 @@ namespace EVNETO.Command.Cable
         public static string GetCableBlockReferencePath()
         {
             // Resolves to AppDir\Template\DWG\Cable.dwg.
-            return System.IO.Path.Combine(SystemManager.Instance.AppDir, "Template\\DWG", "Cable.dwg");
+            return System.IO.Path.Combine(SystemManager.Instance.AppDir, "Template", "DWG", "Cable.dwg");
         }
 
         /// <summary>

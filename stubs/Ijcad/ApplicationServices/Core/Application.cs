@@ -35,6 +35,12 @@ namespace Itjp.Ijcad.ApplicationServices.Core
             ["PICKBOX"] = (short)3,
             ["REFEDITNAME"] = "",
             ["BLOCKEDITOR"] = (short)0,
+            ["GRIDMODE"] = (short)0,
+            ["GRIDUNIT"] = new Point2d(10, 10),
+            ["SNAPUNIT"] = new Point2d(10, 10),
+            ["ISAVEBAK"] = (short)1,
+            ["SAVEFILE"] = "",
+            ["MODEMACRO"] = "",
         };
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();

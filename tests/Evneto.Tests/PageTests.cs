@@ -1,0 +1,97 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EVNETO.Common.EVNETOApp;
+using Itjp.Ijcad.DatabaseServices;
+using Itjp.Ijcad.Geometry;
+using Xunit;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+
+namespace Evneto.Tests
+{
+    /// <summary>Commands run on a page drawing: a project with one circuit page, made once by the wizard.</summary>
+    public class PageTests
+    {
+        private static string _pageDwg;
+        private static string _workDb;
+
+        /// <summary>Walks the project wizard: a new project holding one circuit page on the shipped frame.</summary>
+        private static DialogResult PageWizard(Host.Window w, string name, string folder, string page)
+        {
+            if (w.Form.GetType().Name != "FormWizardProject") return DialogResult.OK;
+            void Next() => Host.Find<Button>(w.Form, "buttonNext").PerformClick();
+            Next();
+            Host.Find<RadioButton>(w.Form, "radioButtonNewProject").Checked = true;
+            Next();
+            Host.Find<TextBox>(w.Form, "textBoxProjectName").Text = name;
+            Host.Find<TextBox>(w.Form, "textBoxProjectFolder").Text = folder;
+            Next();
+            Host.Find<RadioButton>(w.Form, "radioButtonCircuit").Checked = true;
+            Next();
+            Host.Find<TextBox>(w.Form, "textBoxPageName").Text = page;
+            Next();
+            Host.Find<ComboBox>(w.Form, "comboBoxZuwaku").SelectedIndex = 0;
+            Next();
+            Next();
+            Next();
+            Next();
+            Next();
+            return w.Form.IsDisposed || !w.Form.Visible ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        /// <summary>Makes the page once and opens it as the active drawing.</summary>
+        internal static void OpenPage()
+        {
+            if (_pageDwg == null)
+            {
+                var projects = Path.Combine(Host.Home, "pages");
+                Directory.CreateDirectory(projects);
+                Host.Run("ProjectTreeManager", w => DialogResult.OK, out _);
+                var windows = Host.Run("EvnetoShowProjectWizard", w => PageWizard(w, "PG", projects, "A01"), out var error);
+                Assert.Null(error);
+                _pageDwg = Path.Combine(projects, "PG", "A01.dwg");
+                _workDb = Path.Combine(projects, "PG", "EVNETO_PG.sqlite3");
+            }
+            if (Application.DocumentManager.MdiActiveDocument?.Database.Filename != _pageDwg)
+                Application.DocumentManager.Open(_pageDwg);
+        }
+
+        [Fact]
+        public void TheWizardMakesAPageFromTheTemplateAndOpensIt()
+        {
+            OpenPage();
+
+            Assert.True(File.Exists(_pageDwg));
+            // The page is registered with the drawing kind the wizard gives (1) and is the current page.
+            Assert.Equal(new[] { "A01.dwg:1" }, Host.Query(_workDb, "SELECT SavePath, KindID FROM CONF_StylePage").Select(r => r[0] + ":" + r[1]));
+            Assert.Equal("A01", SystemManager.Instance.ProjectTreeManager.CurrentPage().Name);
+        }
+
+        private static DialogResult Cabinet(Host.Window w, string name)
+        {
+            if (w.Form.GetType().Name != "FormCabinet") return DialogResult.OK;
+            Host.Find<TextBox>(w.Form, "textBoxName").Text = name;
+            foreach (var n in new[] { "numW", "numH", "numD", "numDoorW", "numDoorH", "numDoorD" })
+                Host.Find<NumericUpDown>(w.Form, n).Value = 100;
+            Host.Find<NumericUpDown>(w.Form, "numT").Value = 2;
+            Host.Find<CheckBox>(w.Form, "checkDrawDim").Checked = false;
+            Host.Find<Button>(w.Form, "buttonOK").PerformClick();
+            return w.Form.IsDisposed || !w.Form.Visible ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        [Fact]
+        public void ACabinetWithoutANameIsRefused()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var before = doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased);
+
+            var windows = Host.Run("AddCabinet", w => Cabinet(w, ""), out var error);
+
+            // The window stays open (the test closes it) and nothing is placed.
+            Assert.Null(error);
+            Assert.Single(windows);
+            Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
+        }
+    }
+}
