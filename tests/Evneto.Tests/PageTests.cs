@@ -80,6 +80,20 @@ namespace Evneto.Tests
         }
 
         [Fact]
+        public void ACabinetIsPlacedOnThePage()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(50, 50, 0));
+
+            var windows = Host.Run("AddCabinet", w => Cabinet(w, "BOX1"), out var error);
+
+            Assert.Null(error);
+            Assert.Equal("FormCabinet", windows.First().Form.GetType().Name);
+            Assert.Contains(doc.Database.Objects.OfType<BlockReference>(), b => !b.IsErased && b.Position == new Point3d(50, 50, 0));
+        }
+
+        [Fact]
         public void ACabinetWithoutANameIsRefused()
         {
             OpenPage();

@@ -481,7 +481,7 @@ namespace EVNETO.Cabinet
                 }
                 if (!id2DCabiDef.IsValid)
                 {
-                    id2DCabiDef = DwgInfoUtils.GetBlockTableRecordId(db, cabi.BlockName);
+                    id2DCabiDef = DwgInfoUtils.GetBlockTableRecordId(db, cabi.BlockName, true);
                     recBTR_Cabi = tr.GetObject(id2DCabiDef, OpenMode.ForWrite) as BlockTableRecord;
                 }
 
@@ -1041,7 +1041,7 @@ namespace EVNETO.Cabinet
                 }
                 if (!id2DBoardDef.IsValid)
                 {
-                    id2DBoardDef = DwgInfoUtils.GetBlockTableRecordId(db, board.BlockName);
+                    id2DBoardDef = DwgInfoUtils.GetBlockTableRecordId(db, board.BlockName, true);
                     recBTR_2DCabiDef = tr.GetObject(id2DBoardDef, OpenMode.ForWrite) as BlockTableRecord;
                 }
 
