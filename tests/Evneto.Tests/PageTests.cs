@@ -107,5 +107,48 @@ namespace Evneto.Tests
             Assert.Single(windows);
             Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
         }
+
+        [Fact]
+        public void AWireIsDrawnBetweenTwoPoints()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(20, 100, 0));
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(120, 100, 0));
+
+            Host.Run("InsertSegment", w => DialogResult.Cancel, out var error);
+
+            Assert.Null(error);
+            Assert.Contains(doc.Database.Objects.OfType<Line>(), l => !l.IsErased
+                && l.StartPoint == new Point3d(20, 100, 0) && l.EndPoint == new Point3d(120, 100, 0));
+        }
+
+        [Fact]
+        public void AConnectionPointNeedsAFreeSymbolFirst()
+        {
+            OpenPage();
+            var before = Host.Transcript.Length;
+
+            var windows = Host.Run("ConnectPoint", w => DialogResult.Cancel, out var error);
+
+            Assert.Null(error);
+            Assert.Empty(windows);
+            Assert.Contains("フリーシンボル（矩形、多角形）を作図した後、コマンドを起動してください。", Host.Transcript.Substring(before));
+        }
+
+        [Fact]
+        public void DeviceInsertionOpensItsWindowOnThePage()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var before = doc.Database.Objects.Count();
+
+            var windows = Host.Run("InsertDevice", w => DialogResult.Cancel, out var error);
+
+            // Cancelled: nothing is inserted.
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormInsertDevice" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(before, doc.Database.Objects.Count());
+        }
     }
 }
