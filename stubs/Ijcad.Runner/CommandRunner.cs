@@ -35,7 +35,7 @@ namespace Ijcad.Runner
                 foreach (var m in methods)
                 {
                     CommandMethodAttribute[] attributes;
-                    try { attributes = m.GetCustomAttributes<CommandMethodAttribute>().ToArray(); }
+                    try { attributes = m.GetCustomAttributes<CommandMethodAttribute>(false).ToArray(); } // an override names only its own command
                     catch (System.Exception e) when (e is TypeLoadException || e is System.IO.FileNotFoundException) { continue; }
                     foreach (var a in attributes) res[a.GlobalName] = m;
                 }

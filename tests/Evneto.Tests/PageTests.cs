@@ -150,5 +150,25 @@ namespace Evneto.Tests
             Assert.Equal(new[] { "FormInsertDevice" }, windows.Select(w => w.Form.GetType().Name));
             Assert.Equal(before, doc.Database.Objects.Count());
         }
+
+        [Fact]
+        public void TheReportWindowOpensForTheCurrentPage()
+        {
+            OpenPage();
+            // The simple palette's report button reports the current page.
+            EVNETO.GUI.UserCtrlSimple._isFromSimple = true;
+            string folder = null;
+
+            var windows = Host.Run("ReportOutput", w =>
+            {
+                folder = Host.Find<ComboBox>(w.Form, "comboFolder").Text;
+                return DialogResult.Cancel;
+            }, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormOutput" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal("PG", folder);
+            Assert.False(EVNETO.GUI.UserCtrlSimple._isFromSimple);
+        }
     }
 }
