@@ -170,5 +170,25 @@ namespace Evneto.Tests
             Assert.Equal("PG", folder);
             Assert.False(EVNETO.GUI.UserCtrlSimple._isFromSimple);
         }
+
+        [Fact]
+        public void TheCatalogueOpensOnTheShippedCatalogue()
+        {
+            OpenPage();
+            var catalog = SystemManager.Instance.CatalogDBPath;
+            int parts = -1;
+
+            var windows = Host.Run("EditCatalog", w =>
+            {
+                parts = Host.Find<DataGridView>(w.Form, "gridParts").Rows.Count;
+                return DialogResult.Cancel;
+            }, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormCatalog" }, windows.Select(w => w.Form.GetType().Name));
+            // The shipped catalogue holds no parts, and closing without saving writes none.
+            Assert.Equal(0, parts);
+            Assert.Empty(Host.Query(catalog, "SELECT name FROM sqlite_master WHERE type = 'table'"));
+        }
     }
 }
