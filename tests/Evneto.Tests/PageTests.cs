@@ -190,5 +190,31 @@ namespace Evneto.Tests
             Assert.Equal(0, parts);
             Assert.Empty(Host.Query(catalog, "SELECT name FROM sqlite_master WHERE type = 'table'"));
         }
+
+        [Fact]
+        public void AScootedWireMovesAcrossItselfAndDragsItsJoinedWire()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            Line Wire(Point3d from, Point3d to)
+            {
+                doc.Editor.ScriptedInput.Enqueue(from);
+                doc.Editor.ScriptedInput.Enqueue(to);
+                Host.Run("InsertSegment", w => DialogResult.Cancel, out _);
+                return doc.Database.Objects.OfType<Line>().Last(l => !l.IsErased);
+            }
+            // A horizontal wire with a vertical wire going up from its right end.
+            var wire = Wire(new Point3d(20, 300, 0), new Point3d(120, 300, 0));
+            var riser = Wire(new Point3d(120, 300, 0), new Point3d(120, 400, 0));
+
+            // Pick the horizontal wire and drag it 40 up (sideways movement is ignored); then end.
+            doc.Editor.ScriptedInput.Enqueue(wire.ObjectId);
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(90, 340, 0));
+            Host.Run("Scoot", w => DialogResult.Cancel, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { new Point3d(20, 340, 0), new Point3d(120, 340, 0) }, new[] { wire.StartPoint, wire.EndPoint });
+            Assert.Equal(new[] { new Point3d(120, 340, 0), new Point3d(120, 400, 0) }, new[] { riser.StartPoint, riser.EndPoint });
+        }
     }
 }
