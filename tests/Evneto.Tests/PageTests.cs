@@ -1,0 +1,220 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EVNETO.Common.EVNETOApp;
+using Itjp.Ijcad.DatabaseServices;
+using Itjp.Ijcad.Geometry;
+using Xunit;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+
+namespace Evneto.Tests
+{
+    /// <summary>Commands run on a page drawing: a project with one circuit page, made once by the wizard.</summary>
+    public class PageTests
+    {
+        private static string _pageDwg;
+        private static string _workDb;
+
+        /// <summary>Walks the project wizard: a new project holding one circuit page on the shipped frame.</summary>
+        private static DialogResult PageWizard(Host.Window w, string name, string folder, string page)
+        {
+            if (w.Form.GetType().Name != "FormWizardProject") return DialogResult.OK;
+            void Next() => Host.Find<Button>(w.Form, "buttonNext").PerformClick();
+            Next();
+            Host.Find<RadioButton>(w.Form, "radioButtonNewProject").Checked = true;
+            Next();
+            Host.Find<TextBox>(w.Form, "textBoxProjectName").Text = name;
+            Host.Find<TextBox>(w.Form, "textBoxProjectFolder").Text = folder;
+            Next();
+            Host.Find<RadioButton>(w.Form, "radioButtonCircuit").Checked = true;
+            Next();
+            Host.Find<TextBox>(w.Form, "textBoxPageName").Text = page;
+            Next();
+            Host.Find<ComboBox>(w.Form, "comboBoxZuwaku").SelectedIndex = 0;
+            Next();
+            Next();
+            Next();
+            Next();
+            Next();
+            return w.Form.IsDisposed || !w.Form.Visible ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        /// <summary>Makes the page once and opens it as the active drawing.</summary>
+        internal static void OpenPage()
+        {
+            if (_pageDwg == null)
+            {
+                var projects = Path.Combine(Host.Home, "pages");
+                Directory.CreateDirectory(projects);
+                Host.Run("ProjectTreeManager", w => DialogResult.OK, out _);
+                var windows = Host.Run("EvnetoShowProjectWizard", w => PageWizard(w, "PG", projects, "A01"), out var error);
+                Assert.Null(error);
+                _pageDwg = Path.Combine(projects, "PG", "A01.dwg");
+                _workDb = Path.Combine(projects, "PG", "EVNETO_PG.sqlite3");
+            }
+            if (Application.DocumentManager.MdiActiveDocument?.Database.Filename != _pageDwg)
+                Application.DocumentManager.Open(_pageDwg);
+        }
+
+        [Fact]
+        public void TheWizardMakesAPageFromTheTemplateAndOpensIt()
+        {
+            OpenPage();
+
+            Assert.True(File.Exists(_pageDwg));
+            // The page is registered with the drawing kind the wizard gives (1) and is the current page.
+            Assert.Equal(new[] { "A01.dwg:1" }, Host.Query(_workDb, "SELECT SavePath, KindID FROM CONF_StylePage").Select(r => r[0] + ":" + r[1]));
+            Assert.Equal("A01", SystemManager.Instance.ProjectTreeManager.CurrentPage().Name);
+        }
+
+        private static DialogResult Cabinet(Host.Window w, string name)
+        {
+            if (w.Form.GetType().Name != "FormCabinet") return DialogResult.OK;
+            Host.Find<TextBox>(w.Form, "textBoxName").Text = name;
+            foreach (var n in new[] { "numW", "numH", "numD", "numDoorW", "numDoorH", "numDoorD" })
+                Host.Find<NumericUpDown>(w.Form, n).Value = 100;
+            Host.Find<NumericUpDown>(w.Form, "numT").Value = 2;
+            Host.Find<CheckBox>(w.Form, "checkDrawDim").Checked = false;
+            Host.Find<Button>(w.Form, "buttonOK").PerformClick();
+            return w.Form.IsDisposed || !w.Form.Visible ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        [Fact]
+        public void ACabinetIsPlacedOnThePage()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(50, 50, 0));
+
+            var windows = Host.Run("AddCabinet", w => Cabinet(w, "BOX1"), out var error);
+
+            Assert.Null(error);
+            Assert.Equal("FormCabinet", windows.First().Form.GetType().Name);
+            Assert.Contains(doc.Database.Objects.OfType<BlockReference>(), b => !b.IsErased && b.Position == new Point3d(50, 50, 0));
+        }
+
+        [Fact]
+        public void ACabinetWithoutANameIsRefused()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var before = doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased);
+
+            var windows = Host.Run("AddCabinet", w => Cabinet(w, ""), out var error);
+
+            // The window stays open (the test closes it) and nothing is placed.
+            Assert.Null(error);
+            Assert.Single(windows);
+            Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
+        }
+
+        [Fact]
+        public void AWireIsDrawnBetweenTwoPoints()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(20, 100, 0));
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(120, 100, 0));
+
+            Host.Run("InsertSegment", w => DialogResult.Cancel, out var error);
+
+            Assert.Null(error);
+            Assert.Contains(doc.Database.Objects.OfType<Line>(), l => !l.IsErased
+                && l.StartPoint == new Point3d(20, 100, 0) && l.EndPoint == new Point3d(120, 100, 0));
+        }
+
+        [Fact]
+        public void AConnectionPointNeedsAFreeSymbolFirst()
+        {
+            OpenPage();
+            var before = Host.Transcript.Length;
+
+            var windows = Host.Run("ConnectPoint", w => DialogResult.Cancel, out var error);
+
+            Assert.Null(error);
+            Assert.Empty(windows);
+            Assert.Contains("フリーシンボル（矩形、多角形）を作図した後、コマンドを起動してください。", Host.Transcript.Substring(before));
+        }
+
+        [Fact]
+        public void DeviceInsertionOpensItsWindowOnThePage()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var before = doc.Database.Objects.Count();
+
+            var windows = Host.Run("InsertDevice", w => DialogResult.Cancel, out var error);
+
+            // Cancelled: nothing is inserted.
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormInsertDevice" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(before, doc.Database.Objects.Count());
+        }
+
+        [Fact]
+        public void TheReportWindowOpensForTheCurrentPage()
+        {
+            OpenPage();
+            // The simple palette's report button reports the current page.
+            EVNETO.GUI.UserCtrlSimple._isFromSimple = true;
+            string folder = null;
+
+            var windows = Host.Run("ReportOutput", w =>
+            {
+                folder = Host.Find<ComboBox>(w.Form, "comboFolder").Text;
+                return DialogResult.Cancel;
+            }, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormOutput" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal("PG", folder);
+            Assert.False(EVNETO.GUI.UserCtrlSimple._isFromSimple);
+        }
+
+        [Fact]
+        public void TheCatalogueOpensOnTheShippedCatalogue()
+        {
+            OpenPage();
+            var catalog = SystemManager.Instance.CatalogDBPath;
+            int parts = -1;
+
+            var windows = Host.Run("EditCatalog", w =>
+            {
+                parts = Host.Find<DataGridView>(w.Form, "gridParts").Rows.Count;
+                return DialogResult.Cancel;
+            }, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormCatalog" }, windows.Select(w => w.Form.GetType().Name));
+            // The shipped catalogue holds no parts, and closing without saving writes none.
+            Assert.Equal(0, parts);
+            Assert.Empty(Host.Query(catalog, "SELECT name FROM sqlite_master WHERE type = 'table'"));
+        }
+
+        [Fact]
+        public void AScootedWireMovesAcrossItselfAndDragsItsJoinedWire()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            Line Wire(Point3d from, Point3d to)
+            {
+                doc.Editor.ScriptedInput.Enqueue(from);
+                doc.Editor.ScriptedInput.Enqueue(to);
+                Host.Run("InsertSegment", w => DialogResult.Cancel, out _);
+                return doc.Database.Objects.OfType<Line>().Last(l => !l.IsErased);
+            }
+            // A horizontal wire with a vertical wire going up from its right end.
+            var wire = Wire(new Point3d(20, 300, 0), new Point3d(120, 300, 0));
+            var riser = Wire(new Point3d(120, 300, 0), new Point3d(120, 400, 0));
+
+            // Pick the horizontal wire and drag it 40 up (sideways movement is ignored); then end.
+            doc.Editor.ScriptedInput.Enqueue(wire.ObjectId);
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(90, 340, 0));
+            Host.Run("Scoot", w => DialogResult.Cancel, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { new Point3d(20, 340, 0), new Point3d(120, 340, 0) }, new[] { wire.StartPoint, wire.EndPoint });
+            Assert.Equal(new[] { new Point3d(120, 340, 0), new Point3d(120, 400, 0) }, new[] { riser.StartPoint, riser.EndPoint });
+        }
+    }
+}
