@@ -278,7 +278,7 @@ private static uint last_added_region;
             WorldView worldView = (WorldView)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.WorldView);
             if (worldView != null)
             {
-                worldView.PauseGraphicsCache(pauseCache: true);
+                worldView.PauseGraphicsCache(true);
                 using (PostWaitCursor wait_cursor = new PostWaitCursor())
                 {
                     try
@@ -296,7 +296,7 @@ private static uint last_added_region;
                     finally
                     {
                         GlobalSelection.Clear();
-                        worldView.PauseGraphicsCache(pauseCache: false);
+                        worldView.PauseGraphicsCache(false);
                     }
                 }
             }

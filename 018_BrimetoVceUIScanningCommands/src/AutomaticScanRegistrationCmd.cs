@@ -132,7 +132,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             {
                 Brimeto.Vce.Core.Components.Project coreProject = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
                 (forceZENTEVELStrategy as Brimeto.Vce.Scanning.CloudRegistration.ZENTEVELRegistration).ProgressMessage = AssemblyContext.GetResourceString(this.Key + "_Auto", false);
-                coreProject.TransactionManager.AddBeginMark(Vce.Interfaces.Client.CommandGranularity.Low, StrongTypedStringTable.AutomaticScanRegistration_Registration);
+                coreProject.TransactionManager.AddBeginMark(Vce.Core.CommandGranularity.Low, StrongTypedStringTable.AutomaticScanRegistration_Registration);
                 using (Vce.Core.TransactMethodCall t = new Vce.Core.TransactMethodCall(coreProject.TransactionCollector))
                 {
                     bool promptUser = false;
@@ -165,7 +165,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                     }
                     t.Commit();
                 }
-                coreProject.TransactionManager.AddEndMark(Vce.Interfaces.Client.CommandGranularity.Low);
+                coreProject.TransactionManager.AddEndMark(Vce.Core.CommandGranularity.Low);
             }
             DefineListOfStationsToAnalyze(true);
             return true;
@@ -186,13 +186,13 @@ namespace Brimeto.Vce.UI.ScanningCommands
             Brimeto.Vce.Scanning.CloudRegistration.UnlinkPointCloudStations forceStationRemover = new Scanning.CloudRegistration.UnlinkPointCloudStations(StationToUnregister);
             {
                 coreProject = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-                coreProject.TransactionManager.AddBeginMark(Vce.Interfaces.Client.CommandGranularity.Low, StrongTypedStringTable.ScanRegistration_Registration_Unset);
+                coreProject.TransactionManager.AddBeginMark(Vce.Core.CommandGranularity.Low, StrongTypedStringTable.ScanRegistration_Registration_Unset);
                 using (Vce.Core.TransactMethodCall t = new Vce.Core.TransactMethodCall(coreProject.TransactionCollector))
                 {
                     forceStationRemover.Do();
                     t.Commit();
                 }
-                coreProject.TransactionManager.AddEndMark(Vce.Interfaces.Client.CommandGranularity.Low);
+                coreProject.TransactionManager.AddEndMark(Vce.Core.CommandGranularity.Low);
             }
             DefineListOfStationsToAnalyze(true);
         }

@@ -66,7 +66,7 @@ public class ClipInCmd : ScanningCommandDisplay, ICommandIconExtension, ILicense
 		if (!(vceCoreProject.GetMemberContainer(MandatoryContainers.WorldView) is WorldView worldView)) {
 			return;
 		}
-		worldView.PauseGraphicsCache(isPaused: true);
+		worldView.PauseGraphicsCache(true);
 		using PostWaitCursor postWaitCursor = new PostWaitCursor();
 		try {
 			vceCoreProject.TransactionManager.AddBeginMark(CommandGranularity.DataActionCommand, Caption);
@@ -82,7 +82,7 @@ public class ClipInCmd : ScanningCommandDisplay, ICommandIconExtension, ILicense
 			vceCoreProject.TransactionManager.AddEndMark(CommandGranularity.DataActionCommand);
 			ClearSelection();
 		} finally {
-			worldView.PauseGraphicsCache(isPaused: false);
+			worldView.PauseGraphicsCache(false);
 		}
 	}
 

@@ -66,7 +66,7 @@ public class ClipOutCmd : ScanningCommandDisplay, ICommandIconExtension, ILicens
 		if (!(vceCoreProject.GetMemberContainer(MandatoryContainers.WorldView) is WorldView worldView)) {
 			return;
 		}
-		worldView.PauseGraphicsCache(isPaused: true);
+		worldView.PauseGraphicsCache(true);
 		using PostWaitCursor postWaitCursor = new PostWaitCursor();
 		try {
 			vceCoreProject.TransactionManager.AddBeginMark(CommandGranularity.DataActionCommand, Caption);
@@ -81,7 +81,7 @@ public class ClipOutCmd : ScanningCommandDisplay, ICommandIconExtension, ILicens
 			vceCoreProject.TransactionManager.AddEndMark(CommandGranularity.DataActionCommand);
 			ClearSelection();
 		} finally {
-			worldView.PauseGraphicsCache(isPaused: false);
+			worldView.PauseGraphicsCache(false);
 		}
 	}
 

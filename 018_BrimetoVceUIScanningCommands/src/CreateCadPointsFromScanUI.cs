@@ -21,6 +21,8 @@ using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Core;
+using SelectionContextMenuHandler = Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler;
+using NumericType = Brimeto.Vce.Interfaces.Units.NumericType;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {

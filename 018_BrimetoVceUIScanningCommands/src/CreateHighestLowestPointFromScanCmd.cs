@@ -187,7 +187,7 @@ namespace Brimeto.Vce.UI.ScanningCommands {
             List<System.Guid> clouds_ids = new List<System.Guid>();
             List<(System.Windows.Media.Media3D.Point3D, uint)> computedOutputs = new List<(System.Windows.Media.Media3D.Point3D, uint)>();
             try {
-                currentProj.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.BasedOnMethodCalls, Caption);
+                currentProj.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.BasedOnMethodCalls, Caption);
                 CYRAREX_ProgressBar.Cancelled = false;
                 CYRAREX_ProgressBar.Title = StrongTypedStringTable.CreateHighestLowestPointFromScanUI_ProgressBar_message;
                 CYRAREX_ProgressBar.SetProgress(0);

@@ -28,6 +28,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
     using Brimeto.Vce.UI.Client;
     using Brimeto.Vce.UI.Controls;
     using Brimeto.Vce.UI.UIManager;
+    using SelectionContextMenuHandler = Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler;
+    using Layer = Brimeto.Vce.Core.Components.Layer;
 
     /// <summary>Editor UI for CreateHighestLowestPointFromScanCmd</summary>
     [ToolboxItem(false)]

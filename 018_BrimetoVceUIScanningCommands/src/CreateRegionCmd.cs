@@ -139,7 +139,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 {
                     try
                     {
-                        project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.BasedOnMethodCalls, Caption);
+                        project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.BasedOnMethodCalls, Caption);
                         using (var transactMethodCall = new Vce.Core.TransactMethodCall(project.TransactionCollector))
                         {
                             regionContainer.PrimeIntegration.TryCreateRegion(selectedItems, regionName, null);
@@ -149,7 +149,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                         // Required to ensure point selection has updated after change above
                         System.Threading.Thread.Sleep(100);
 
-                        project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.BasedOnMethodCalls);
+                        project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.BasedOnMethodCalls);
                     }
                     catch (Exception e)
                     {

@@ -81,7 +81,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
       {
          base.OnEnter(e);
 
-         _selectWithMouse = new Brimeto.Sdk.UI.SelectWithMousePolicy(((Brimeto.Vce.Interfaces.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport);
+         _selectWithMouse = new Brimeto.Sdk.UI.SelectWithMousePolicy(((Brimeto.Vce.Core.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport);
 
          // mouse up handler
          GestureDispatcher.PushActiveMouseUpHandler(_selectWithMouse.MouseUpInView);

@@ -56,7 +56,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		{
 			get
 			{
-				return Brimeto.Vce.UI.AssemblyContext.GetResourceString(this.GetType().FullName+".Caption");
+				return AssemblyContext.GetResourceString(this.GetType().FullName+".Caption");
 			}
 		}
 
@@ -74,7 +74,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		{
 			get
 			{
-                return Brimeto.Vce.UI.AssemblyContext.GetResourceString(this.GetType().FullName + ".Name");
+                return AssemblyContext.GetResourceString(this.GetType().FullName + ".Name");
 			}
 		}
 
@@ -123,13 +123,13 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 {
                     try
                     {
-                        TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.EMajor, this.Caption);
+                        TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.EMajor, this.Caption);
                         using (TransactMethodCall aTransactionMethodCall = new TransactMethodCall(TheOffice.CurrentProject.VceCoreProject.TransactionCollector))
                         {
                             aDefaultRegion.Integration.AddAllScans();
                             aTransactionMethodCall.Commit();
                         }
-                        TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.EMajor);
+                        TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.EMajor);
                     }
                     finally
                     {

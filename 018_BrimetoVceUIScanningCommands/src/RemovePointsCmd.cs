@@ -33,7 +33,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return Brimeto.Vce.UI.AssemblyContext.GetResourceString(this.GetType().FullName + ".Caption");
+                return AssemblyContext.GetResourceString(this.GetType().FullName + ".Caption");
             }
         }
 
@@ -49,7 +49,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             get
             {
-                return Brimeto.Vce.UI.AssemblyContext.GetResourceString(this.GetType().FullName + ".Name");
+                return AssemblyContext.GetResourceString(this.GetType().FullName + ".Name");
             }
         }
 

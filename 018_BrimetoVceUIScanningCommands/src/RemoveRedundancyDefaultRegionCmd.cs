@@ -46,7 +46,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		{
 			get
 			{
-				return Brimeto.Vce.UI.AssemblyContext.GetResourceString(this.GetType().FullName+".Caption");
+				return AssemblyContext.GetResourceString(this.GetType().FullName+".Caption");
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		{
 			get
 			{
-                return Brimeto.Vce.UI.AssemblyContext.GetResourceString(this.GetType().FullName + ".Name");
+                return AssemblyContext.GetResourceString(this.GetType().FullName + ".Name");
 			}
 		}
 
@@ -89,15 +89,15 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
             var defaultRegion = Brimeto.Vce.Data.Scanning.ExposedPointCloudRegionContainer.GetInstance(project).GetOrAddDefaultExposedPointCloudRegion();
 
-            using (var cursor = new CYRAREX_ProgressBarManager(Brimeto.Vce.UI.AssemblyContext.GetResourceString(this.GetType().FullName + ".ProgressForm.RecomputeText"), string.Empty))
+            using (var cursor = new CYRAREX_ProgressBarManager(AssemblyContext.GetResourceString(this.GetType().FullName + ".ProgressForm.RecomputeText"), string.Empty))
             {
-                project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.EMajor, this.Caption);
+                project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.EMajor, this.Caption);
                 using (var aMethodCall = new TransactMethodCall(project.TransactionCollector))
                 {
                     defaultRegion.Recompute(CYRAREX_ProgressBarManager.GetProgressUpdater());
                     aMethodCall.Commit();
                 }
-                project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.EMajor);
+                project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.EMajor);
             }
 		}
 		#endregion

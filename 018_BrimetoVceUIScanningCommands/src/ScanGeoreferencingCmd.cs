@@ -159,7 +159,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
       {
         if (aApplyInDatabase)
         {
-          vTempProj.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.eCommandGranularityFine, StrongTypedStringTable.ScanGeoreferencing_Registration_Transformation);
+          vTempProj.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.eCommandGranularityFine, StrongTypedStringTable.ScanGeoreferencing_Registration_Transformation);
         }
 
         // Use a TransactMethodCall whose onClose operation doesn't call the TransactionManger.EndTransaction

@@ -27,6 +27,8 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.Units;
 using VolumeComputation = Brimeto.Vce.Scanning.VolumeComputation;
+using SelectionContextMenuHandler = Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {

@@ -22,5 +22,8 @@ namespace Brimeto.Sdk.UI
         Signed,
         Unconstrained,
         WrapByHalfTo360,
+        Arc,
+        Decimal,
+        HorzVert,
     }
 }

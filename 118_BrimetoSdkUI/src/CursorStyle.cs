@@ -27,5 +27,14 @@ namespace Brimeto.Sdk.UI
         arrow = 2048,
         handPointing = 4096,
         mouse = 8192,
+        Arrow = 16384,
+        Crosshair = CrossHair,
+        Drawing = 32768,
+        File = 65536,
+        Pick = PickAperture,
+        SelectPointOnScan = 131072,
+        Tool4 = 262144,
+        Values = 524288,
+        ViewRotate = 1048576,
     }
 }

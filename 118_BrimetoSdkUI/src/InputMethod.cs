@@ -73,6 +73,9 @@ namespace Brimeto.Sdk.UI
         Undefined,
         Unknown,
         UserInterface,
+        MapMouseInput,
+        ProgrammaticInput,
+        TypeInput,
     }
 
 }

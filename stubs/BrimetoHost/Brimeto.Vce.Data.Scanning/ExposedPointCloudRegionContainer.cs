@@ -20,7 +20,7 @@ namespace Brimeto.Vce.Data.Scanning
             return root.OfType<ExposedPointCloudRegionContainer>().FirstOrDefault() ?? root.Add<ExposedPointCloudRegionContainer>();
         }
 
-        public IExposedPointCloudRegion Add() => Add<PointCloudRegion>();
+        public IExposedPointCloudRegion Add() => Add<ExposedPointCloudRegion>();
 
         public string MakeUniqueRegionName(string name)
         {
@@ -117,5 +117,10 @@ namespace Brimeto.Vce.Data.Scanning
                 return NewRegion(name, kept, progress);
             }
         }
+
+        /// <summary>The project's default region, or null while it has none.</summary>
+        public IDefaultExposedPointCloudRegion DefaultExposedPointCloudRegion => this.OfType<IDefaultExposedPointCloudRegion>().FirstOrDefault();
+
+        public IDefaultExposedPointCloudRegion GetOrAddDefaultExposedPointCloudRegion() => DefaultExposedPointCloudRegion ?? Add<DefaultExposedPointCloudRegion>();
     }
 }

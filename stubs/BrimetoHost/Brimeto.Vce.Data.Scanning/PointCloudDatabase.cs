@@ -17,5 +17,7 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>The scanner stations of the database.</summary>
         public System.Collections.Generic.List<IPointCloudStation> Stations { get; } = new System.Collections.Generic.List<IPointCloudStation>();
+
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> Scans => System.Linq.Enumerable.SelectMany(Stations, s => s.Scans);
     }
 }

@@ -50,5 +50,15 @@ namespace Brimeto.Vce.Data.Scanning
                 return region.Database as T;
             }
         }
+
+        /// <summary>Whether the region is clipped (as last read from the segmentation service).</summary>
+        public bool IsSegmented { get; private set; }
+
+        private ISegmentationManager SegmentationManager => (GetProject() as Brimeto.Vce.Core.Components.Project)?.ResolveService<ISegmentationManager>();
+
+        /// <summary>A clipping of the region has started: the segmentation service marks it clipped.</summary>
+        public void OnSegmentationStarted() => SegmentationManager?.AddSegmentation(SerialNumber);
+
+        public void UpdateSegmentationState() => IsSegmented = SegmentationManager?.IsSegmented(SerialNumber) ?? false;
     }
 }

@@ -16,5 +16,7 @@ namespace Brimeto.Vce.Geometry
         OnTop,
         Clockwise,
         RIGHT = Right,
+        LeftSide = Left,
+        RightSide = Right,
     }
 }

@@ -60,6 +60,11 @@ namespace Brimeto.Vce.Interfaces.Client
         PlanView = WorldView,
         /// <summary>Polygons and other general members live in the world view.</summary>
         Polygons = WorldView,
-        General = WorldView
+        General = WorldView,
+        CoordinateSystem = CoordinateSystems,
+        EWorldView = WorldView,
+        ViewFilter = 40,
+        WorldContainer = WorldView,
+        WorldViews = WorldView,
     }
 }

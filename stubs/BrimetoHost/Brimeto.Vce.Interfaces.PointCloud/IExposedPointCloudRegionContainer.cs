@@ -16,5 +16,9 @@ namespace Brimeto.Vce.Interfaces.PointCloud
 
         /// <summary>The scan engine's operations on the regions.</summary>
         Brimeto.Vce.Interfaces.PointCloudIntegration.IExposedPointCloudRegionContainerIntegration PrimeIntegration { get; }
+
+        IDefaultExposedPointCloudRegion DefaultExposedPointCloudRegion { get; }
+
+        IDefaultExposedPointCloudRegion GetOrAddDefaultExposedPointCloudRegion();
     }
 }

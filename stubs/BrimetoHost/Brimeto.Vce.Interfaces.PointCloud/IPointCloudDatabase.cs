@@ -6,5 +6,10 @@ namespace Brimeto.Vce.Interfaces.PointCloud
     public interface IPointCloudDatabase
     {
         IPointCloudDatabaseIntegration Integration { get; }
+
+        System.Collections.Generic.List<IPointCloudStation> Stations { get; }
+
+        /// <summary>The scans of the database's stations.</summary>
+        System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> Scans { get; }
     }
 }

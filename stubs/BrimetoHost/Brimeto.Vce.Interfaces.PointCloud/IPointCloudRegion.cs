@@ -19,5 +19,8 @@ namespace Brimeto.Vce.Interfaces.PointCloud
         string Name { get; set; }
         ColorMode ColorMode { get; set; }
         Color Color { get; set; }
+
+        /// <summary>Reads again from the project's segmentation service whether the region is clipped.</summary>
+        void UpdateSegmentationState();
     }
 }

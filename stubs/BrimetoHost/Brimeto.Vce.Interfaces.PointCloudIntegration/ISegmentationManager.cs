@@ -11,5 +11,21 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>The serial numbers of the regions a segmentation preview shows.</summary>
         System.Collections.Generic.IEnumerable<uint> GetPreviewedRegions();
+
+        /// <summary>Turns the preview inside out (the points outside it are previewed).</summary>
+        void InvertAllPreview();
+
+        /// <summary>Clips the previewed regions to the preview.</summary>
+        void StartSegmentation();
+
+        void RemoveSegmentation(uint regionSerialNumber);
+
+        void RemoveAllSegmentations();
+
+        /// <summary>Marks the region as clipped.</summary>
+        void AddSegmentation(uint regionSerialNumber);
+
+        /// <summary>Whether the region is clipped.</summary>
+        bool IsSegmented(uint regionSerialNumber);
     }
 }

@@ -41,6 +41,8 @@ namespace Brimeto.Vce.Interfaces.Units
         YXZCts,
         ZEN,
         ZNE,
-        Easting_Northing = EastNorth
+        Easting_Northing = EastNorth,
+        ENU,
+        ENV,
     }
 }

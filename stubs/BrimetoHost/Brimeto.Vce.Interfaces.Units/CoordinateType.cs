@@ -70,5 +70,8 @@ namespace Brimeto.Vce.Interfaces.Units
         eAngle,
         eDistance,
         ePrismaticOffsetZ,
+        Cartesian_X_Northing,
+        Cartesian_Y_Easting,
+        Cartesian_Z,
     }
 }

@@ -29,5 +29,27 @@ namespace Brimeto.Vce.Scanning.SDEIntegration.Rendering
         public System.Collections.Generic.List<uint> PreviewedRegions { get; } = new System.Collections.Generic.List<uint>();
 
         public System.Collections.Generic.IEnumerable<uint> GetPreviewedRegions() => PreviewedRegions.ToArray();
+
+        /// <summary>Whether the preview is inside out.</summary>
+        public bool PreviewInverted { get; private set; }
+
+        private readonly System.Collections.Generic.HashSet<uint> segmented = new System.Collections.Generic.HashSet<uint>();
+
+        public void InvertAllPreview() => PreviewInverted = !PreviewInverted;
+
+        public void StartSegmentation()
+        {
+            segmented.UnionWith(PreviewedRegions);
+            RemovePreview();
+            PreviewInverted = false;
+        }
+
+        public void RemoveSegmentation(uint regionSerialNumber) => segmented.Remove(regionSerialNumber);
+
+        public void RemoveAllSegmentations() => segmented.Clear();
+
+        public void AddSegmentation(uint regionSerialNumber) => segmented.Add(regionSerialNumber);
+
+        public bool IsSegmented(uint regionSerialNumber) => segmented.Contains(regionSerialNumber);
     }
 }

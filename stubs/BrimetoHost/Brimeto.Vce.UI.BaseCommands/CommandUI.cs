@@ -34,5 +34,17 @@ namespace Brimeto.Vce.UI.BaseCommands
             ButtonPanel.Controls.Add(Cancel);
             Controls.Add(ButtonPanel);
         }
+
+        /// <summary>The buttons Enter and Esc press in the panel (as a form's).</summary>
+        public IButtonControl AcceptButton { get; set; }
+        public IButtonControl CancelButton { get; set; }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            var button = keyData == Keys.Enter ? AcceptButton : keyData == Keys.Escape ? CancelButton : null;
+            if (button == null) return base.ProcessDialogKey(keyData);
+            button.PerformClick();
+            return true;
+        }
     }
 }

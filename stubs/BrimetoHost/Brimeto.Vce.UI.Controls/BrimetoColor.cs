@@ -27,5 +27,7 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Picks a colour as a person picking it in the box would.</summary>
         public void SelectColor(Color color) => SelectedColor = color;
+
+        public bool IncludeNotApplicableColor { get; set; }
     }
 }

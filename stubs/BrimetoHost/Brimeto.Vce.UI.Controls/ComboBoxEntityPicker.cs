@@ -1,10 +1,88 @@
 // Stand-in for Brimeto.Vce.UI.Controls.ComboBoxEntityPicker of the host application's SDK: a plain version with only the members the parts call.
+// A combo box listing the project members of the given types (less the excluded ones) by name.
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Brimeto.Vce.UI.Controls
 {
-    /// <summary>A drop-down of the project's entities of a kind (surfaces, alignments): a plain combo box.</summary>
     public class ComboBoxEntityPicker : ComboBox
     {
+        private Type[] entityTypes = new Type[0];
+        private readonly HashSet<uint> excluded = new HashSet<uint>();
+        private readonly List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> entities = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
+
+        public ComboBoxEntityPicker()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
+        public string CustomNewEntityText { get; set; }
+        public string CustomNoEntityText { get; set; }
+        public bool UseSelectionEngine { get; set; }
+
+        /// <summary>Raised when another member is picked (handlers take the sender and the change arguments).</summary>
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
+
+        /// <summary>The serial numbers of the members listed, by their place in the list.</summary>
+        public Dictionary<int, uint> EntitySerialNumbers
+            => entities.Select((e, i) => new { e, i }).ToDictionary(x => x.i, x => ((Brimeto.Vce.Interfaces.SnapIn.IUnique)x.e).SerialNumber);
+
+        /// <summary>Lists the current project's members of those types.</summary>
+        public void SetEntityType(Type[] types, bool uniquelyOwned)
+        {
+            entityTypes = types ?? new Type[0];
+            Fill();
+        }
+
+        public void SetExcludedEntities(IEnumerable<uint> serialNumbers)
+        {
+            excluded.Clear();
+            foreach (var sn in serialNumbers ?? Enumerable.Empty<uint>()) excluded.Add(sn);
+            Fill();
+        }
+
+        public void SelectBySerialNumber(uint serialNumber)
+        {
+            int i = entities.FindIndex(e => ((Brimeto.Vce.Interfaces.SnapIn.IUnique)e).SerialNumber == serialNumber);
+            if (i >= 0) SelectedIndex = i;
+        }
+
+        /// <summary>The member picked, or null.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn SelectedEntity() => SelectedIndex >= 0 && SelectedIndex < entities.Count ? entities[SelectedIndex] : null;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            ValueChanged?.Raise(this, EventArgs.Empty);
+        }
+
+        private void Fill()
+        {
+            var selected = SelectedEntity();
+            entities.Clear();
+            Items.Clear();
+            var project = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
+            if (project == null) return;
+            foreach (var member in AllMembers(project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.Root)))
+            {
+                if (!entityTypes.Any(t => t.IsInstanceOfType(member)) || !(member is Brimeto.Vce.Interfaces.SnapIn.IUnique u) || excluded.Contains(u.SerialNumber))
+                    continue;
+                entities.Add(member);
+                Items.Add((member as Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion)?.Name ?? member.ToString());
+            }
+            if (selected != null) SelectedIndex = entities.IndexOf(selected);
+        }
+
+        private static IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> AllMembers(IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> container)
+        {
+            foreach (var member in container)
+            {
+                yield return member;
+                if (member is IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> inner)
+                    foreach (var m in AllMembers(inner)) yield return m;
+            }
+        }
     }
 }

@@ -28,5 +28,18 @@ namespace Brimeto.Vce.UI.Controls
         public int TabsNeeded { get; set; }
         public bool AutoTabInGrid { get; set; }
         public bool UseVisualSnaps { get; set; }
+
+        public string ClientAreaText { get; set; }
+        /// <summary>The cursor the view shows while the box is active (the UI SDK's CursorStyle value).</summary>
+        public System.Enum CursorStyle { get; set; }
+        /// <summary>The box's state for the embedding grid (an IEmbeddableControlBehaviorData of the UI SDK, when set).</summary>
+        public object Data { get; set; }
+        /// <summary>Raised when the text changes (handlers take the sender and the change arguments).</summary>
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            ValueChanged?.Raise(this, e);
+        }
     }
 }

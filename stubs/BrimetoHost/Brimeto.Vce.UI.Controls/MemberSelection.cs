@@ -12,5 +12,12 @@ namespace Brimeto.Vce.UI.Controls
 
         public bool OptionsButtonVisibility { get; set; } = true;
         public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
+
+        public StatusProvider StatusProvider { get; set; }
+        public bool AssumeCtrlAtStart { get; set; }
+        /// <summary>The options menu of the selection button (the host UI's selection context menu handler).</summary>
+        public object ButtonContextMenu { get; set; }
+        /// <summary>Raised when the selection changes (handlers take the sender and the change arguments).</summary>
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
     }
 }

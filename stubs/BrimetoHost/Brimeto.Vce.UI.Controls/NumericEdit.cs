@@ -34,5 +34,9 @@ namespace Brimeto.Vce.UI.Controls
         public bool UseEqualToComparision { get; set; }
         public string StatusWarningMessage { get; set; }
         public StatusProvider StatusProvider { get; set; }
+
+        /// <summary>How the value was last given (the UI SDK's InputMethod value).</summary>
+        public System.Enum InputMethod { get; set; }
+        public Brimeto.Vce.Interfaces.Units.NumericType InputType { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.UI.Controls
             : base(container)
         {
         }
+
+        /// <summary>Shows a warning beside the control (as an error mark with its text).</summary>
+        public void SetWarning(System.Windows.Forms.Control control, string value) => SetError(control, value);
     }
 }

@@ -19,5 +19,8 @@ namespace Infragistics.Win.UltraWinEditors
         public TickmarkSettings TickmarkSettingsMajor { get; } = new TickmarkSettings();
         public TickmarkSettings TickmarkSettingsMinor { get; } = new TickmarkSettings();
         public DefaultableBoolean UseOsThemes { get; set; }
+
+        /// <summary>The value as an object (an int).</summary>
+        public object ValueObject { get => Value; set => Value = System.Convert.ToInt32(value); }
     }
 }
