@@ -16,6 +16,7 @@ namespace Brimeto.Vce.UI.Controls
         public ComboBoxEntityPicker()
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);   // the panels lay it on their background
         }
 
         public string CustomNewEntityText { get; set; }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinExplorerBar
 {
-    public class UltraExplorerBar : Panel
+    public class UltraExplorerBar : Panel, System.ComponentModel.ISupportInitialize
     {
         public UltraExplorerBar()
         {
@@ -68,5 +68,9 @@ namespace Infragistics.Win.UltraWinExplorerBar
             base.OnResize(e);
             LayoutGroups();
         }
+
+        /// <summary>Layout is held while the designer code sets the bar up.</summary>
+        public void BeginInit() => SuspendLayout();
+        public void EndInit() => ResumeLayout();
     }
 }

@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Brimeto.Host.Runner;
+using Brimeto.Sde;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Data.Scanning;
+using Brimeto.Vce.Interfaces.ExternalObject;
+using Brimeto.Vce.Interfaces.PointCloud;
+using Brimeto.Vce.Interfaces.PointCloudIntegration;
+using Brimeto.Vce.Scanning.SDEIntegration.Rendering;
+using Brimeto.Vce.UI.ScanningCommands;
+using Xunit;
+
+namespace Scanning.Tests
+{
+    /// <summary>018's scanning commands on the host runner's project, filled with small point clouds.</summary>
+    public class ScanningCommandsTests : IDisposable
+    {
+        private readonly HostRunner runner = new HostRunner(new StringWriter());
+        private readonly SegmentationManager segmentation = new SegmentationManager();
+
+        public ScanningCommandsTests()
+        {
+            runner.Start(typeof(AddToRegionCmd).Assembly.Location);
+            runner.Project.Services = new Provider(segmentation);
+        }
+
+        public void Dispose() => GlobalSelection.SelectedMembers(runner.Project).Clear();
+
+        private sealed class Provider : IServiceProvider
+        {
+            private readonly object service;
+            public Provider(object service) { this.service = service; }
+            public object GetService(Type type) => type.IsInstanceOfType(service) ? service : null;
+        }
+
+        private IExposedPointCloudRegion Region(string name, params double[] xs)
+        {
+            var database = ((IExternalObjectProvider)ScanningWorkflows.Provide(runner.Project).Integration).Provide<Database>();
+            var region = ExposedPointCloudRegionContainer.GetInstance(runner.Project).Add();
+            region.Name = name;
+            if (xs.Length > 0)
+                region.ExternalObjectId = database.AddCloudId(new Cloud(xs.Select(x => new SdeXYZ { X = x, Y = 1, Z = 2 }))).Id;
+            return region;
+        }
+
+        [Fact]
+        public void TheRunnerStopsTheScanningCommandsAtTheirLicence()
+        {
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("Region_Add", new object[0]));
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("VCE_CMD_SDE_CLIPIN", new object[0]));
+        }
+
+        // Past the licence check, both commands name their undo step by their caption, a hidden string of the part's
+        // that stays hidden (reading it fails): the tests follow them up to there, through the mistakes they check for.
+
+        [Fact]
+        public void AddToRegionWithNoRegionPickedChangesNothing()
+        {
+            var kerb = Region("Kerb", 1, 2, 3);
+            var road = Region("Road", 4, 5);
+            GlobalSelection.SelectedMembers(runner.Project).Add(road);
+            var ui = new AddToRegionCmdUI(new AddToRegionCmd());
+            var picker = (Brimeto.Vce.UI.Controls.ComboBoxEntityPicker)typeof(AddToRegionCmdUI)
+                .GetField("theExisitingRegionPicker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui);
+
+            typeof(AddToRegionCmdUI).GetMethod("Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(new[] { kerb.SerialNumber, road.SerialNumber }, picker.EntitySerialNumbers.Values);   // the regions offered
+            Assert.Null(picker.SelectedEntity());
+            Assert.Equal(3, kerb.Integration.PointCount);
+            Assert.Equal(2, road.Integration.PointCount);
+        }
+
+        [Fact]
+        public void ClipInLeavesAPreviewedRegionWithoutPointsAlone()
+        {
+            var empty = (PointCloudRegion)Region("Empty");
+            segmentation.PreviewedRegions.Add(empty.SerialNumber);
+
+            new ClipInCmd().Execute();
+
+            Assert.False(empty.IsSegmented);
+            Assert.Equal(new[] { empty.SerialNumber }, segmentation.GetPreviewedRegions());
+        }
+    }
+}
