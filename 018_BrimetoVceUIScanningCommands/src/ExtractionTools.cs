@@ -60,7 +60,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     /// <summary>
     /// ExtractionTools implements the methods to be re-used in APL rules in the future or already.
     /// </summary>
-    public class ExtractionTools : IExtractionTools
+    public partial class ExtractionTools : IExtractionTools
     {
         #region CYRAREX Tools
 

@@ -17,5 +17,8 @@ namespace Brimeto.DiskIO
         public static bool GetBool(string name, bool defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToBoolean(v, CultureInfo.InvariantCulture) : defaultValue;
         public static string GetString(string name) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : null;
         public static void SetValue(string name, object value) => values[name ?? string.Empty] = value;
+
+        /// <summary>Keeps a value under a key of a group (the group's name and the key, joined by a dot).</summary>
+        public static void SetValue(string group, string name, object value) => SetValue(group + "." + name, value);
     }
 }

@@ -22,5 +22,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>Whether views draw every line solid, whatever its line style.</summary>
         public bool ShowAllLinesAsSolid { get; set; }
+
+        /// <summary>The coordinate system the world view's coordinates are in (the project's grid).</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition CoordinateSystemDefinition => Brimeto.Vce.Core.GridCoordinateSystem.Instance;
     }
 }

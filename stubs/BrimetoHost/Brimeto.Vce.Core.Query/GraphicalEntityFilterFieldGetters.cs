@@ -32,5 +32,19 @@ namespace Brimeto.Vce.Core.Query
             var concordance = (project as IProjectInternals)?.Concordance;
             return concordance == null ? serials : serials.Where(serial => concordance.Lookup(serial) != null);
         }
+
+        private readonly Brimeto.Vce.Graphics.IRenderingFilterProvider filter;
+
+        /// <summary>The getters of a view's filter.</summary>
+        public GraphicalEntityFilterFieldGetters(Brimeto.Vce.Graphics.IRenderingFilterProvider filter)
+        {
+            this.filter = filter;
+        }
+
+        /// <summary>Whether the view's filter lets the member be picked (a boolean).</summary>
+        public object Snappable(ISnapIn member) => member is IRepresentGraphically drawn && (filter?.AllowPicking(drawn) ?? true);
+
+        /// <summary>Whether the member is shown (a boolean).</summary>
+        public object Visible(ISnapIn member) => Brimeto.Vce.UI.BaseCommands.ToggleVisibilityCmd.IsVisible(member);
     }
 }

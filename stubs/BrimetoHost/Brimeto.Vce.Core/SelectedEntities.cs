@@ -8,7 +8,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Core
 {
-    public class SelectedEntities : List<ISnapIn>, ICollectionOfEntities, ISelectionOfEntities
+    public class SelectedEntities : List<ISnapIn>, ICollectionOfEntities, ISelectionOfEntities, ISelectionSetAlgebra
     {
         private readonly IProject project;
 
@@ -39,6 +39,50 @@ namespace Brimeto.Vce.Core
                 Add(serialNumber);
             if (notify)
                 GlobalSelection.RaiseSelectionEdited(project);
+        }
+
+        public void Difference(System.Collections.ICollection serialNumbers) => Difference(serialNumbers, true);
+
+        /// <summary>Takes the given entities out of the selection.</summary>
+        public void Difference(System.Collections.ICollection serialNumbers, bool notify)
+        {
+            foreach (uint serialNumber in serialNumbers)
+                Remove(serialNumber);
+            if (notify)
+                SendChangedNotification();
+        }
+
+        public bool Difference(uint serialNumber) => RemoveAll(e => e.SerialNumber == serialNumber) > 0;
+
+        /// <summary>Selects the given entities that are not selected and unselects those that are.</summary>
+        public void Not(System.Collections.ICollection serialNumbers, bool notify)
+        {
+            foreach (uint serialNumber in serialNumbers)
+            {
+                if (Contains(serialNumber)) Remove(serialNumber);
+                else Add(serialNumber);
+            }
+            if (notify)
+                SendChangedNotification();
+        }
+
+        public void SendChangedNotification() => GlobalSelection.RaiseSelectionEdited(project);
+
+        /// <summary>Adds the entity; false when it was selected already or is no entity of the project.</summary>
+        public bool Union(uint serialNumber)
+        {
+            if (Contains(serialNumber)) return false;
+            Add(serialNumber);
+            return Contains(serialNumber);
+        }
+
+        /// <summary>Adds the entities and answers the serial numbers that were added.</summary>
+        public uint[] Union(System.Collections.IEnumerable serialNumberCollection, bool sendChangedEvent = true)
+        {
+            var added = serialNumberCollection.Cast<uint>().Where(Union).ToArray();
+            if (sendChangedEvent && added.Length > 0)
+                SendChangedNotification();
+            return added;
         }
     }
 }

@@ -100,6 +100,17 @@ namespace Brimeto.Vce.Data.Scanning
                 return NewRegion(name, points, progress);
             }
 
+            /// <summary>Ground points: those within the tolerance above the lowest point of their cell (square cells in plan).</summary>
+            public IExposedPointCloudRegion CreateGroundFilteredRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, bool preview, System.Action<int> progress)
+            {
+                var points = PointsOf(regions);
+                if (points.Count == 0)
+                    return null;
+                var cells = points.GroupBy(p => System.Tuple.Create((long)System.Math.Floor(p.X / GroundCellSize), (long)System.Math.Floor(p.Y / GroundCellSize)));
+                var ground = cells.SelectMany(cell => { double low = cell.Min(p => p.Z); return cell.Where(p => p.Z <= low + GroundTolerance); }).ToList();
+                return NewRegion(name, ground, progress);
+            }
+
             public IExposedPointCloudRegion CreateSpatiallySampledRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, long maxPoints, double resolution, bool preview, System.Action<int> progress)
             {
                 if (!(resolution > 0))
@@ -122,5 +133,8 @@ namespace Brimeto.Vce.Data.Scanning
         public IDefaultExposedPointCloudRegion DefaultExposedPointCloudRegion => this.OfType<IDefaultExposedPointCloudRegion>().FirstOrDefault();
 
         public IDefaultExposedPointCloudRegion GetOrAddDefaultExposedPointCloudRegion() => DefaultExposedPointCloudRegion ?? Add<DefaultExposedPointCloudRegion>();
+
+        /// <summary>The size of the cells the ground filter looks at, and how far above a cell's lowest point ground reaches.</summary>
+        public const double GroundCellSize = 1.0, GroundTolerance = 0.2;
     }
 }

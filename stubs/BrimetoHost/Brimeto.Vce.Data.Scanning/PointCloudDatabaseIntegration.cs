@@ -46,5 +46,55 @@ namespace Brimeto.Vce.Data.Scanning
             foreach (var p in Database.GetPoints(cloudId))
                 action(new Brimeto.Vce.Interfaces.PointCloudIntegration.PointInfo { Coordinates = new Brimeto.Vce.Geometry.Point3D(p.X, p.Y, p.Z) });
         }
+
+        /// <summary>The project the database belongs to (the survey points made from clouds go there).</summary>
+        public Brimeto.Vce.Interfaces.Client.IProject Project { get; set; }
+
+        private List<SdeXYZ> PointsOf(IEnumerable<Guid> cloudIds) => cloudIds.SelectMany(id => Database.GetPoints(id)).ToList();
+
+        public Guid CreateRandomlySampledCloud(IEnumerable<Guid> cloudIds, int maxPoints, Action<int> progress)
+        {
+            var points = PointsOf(cloudIds);
+            if (points.Count > maxPoints)
+            {
+                var random = new Random();
+                var kept = new HashSet<int>();
+                while (kept.Count < maxPoints)
+                    kept.Add(random.Next(points.Count));
+                points = kept.OrderBy(i => i).Select(i => points[i]).ToList();
+            }
+            progress?.Invoke(100);
+            return Database.AddCloudId(new Cloud(points)).Id;
+        }
+
+        public Guid CreateSpatiallySampledCloud(IEnumerable<Guid> cloudIds, double resolution, long maxInputPoints, Action<int> progress)
+        {
+            if (!(resolution > 0))
+                throw new ArgumentOutOfRangeException(nameof(resolution));
+            var cells = new HashSet<Tuple<long, long, long>>();
+            var kept = new List<SdeXYZ>();
+            foreach (var point in PointsOf(cloudIds).Take((int)Math.Min(maxInputPoints, int.MaxValue)))
+            {
+                if (cells.Add(Tuple.Create((long)Math.Floor(point.X / resolution), (long)Math.Floor(point.Y / resolution), (long)Math.Floor(point.Z / resolution))))
+                    kept.Add(point);
+            }
+            progress?.Invoke(100);
+            return Database.AddCloudId(new Cloud(kept)).Id;
+        }
+
+        public void CreateCadPoints(IEnumerable<Guid> cloudIds, Action<int> progress, uint layer)
+        {
+            var collection = Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(Project);
+            int number = collection.OfType<Brimeto.Vce.Coordinates.Point>().Count();
+            foreach (var p in PointsOf(cloudIds))
+            {
+                var point = collection.Add<Brimeto.Vce.Coordinates.Point>();
+                point.PointID = (++number).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                point.Position = new Brimeto.Vce.Geometry.Point3D(p.X, p.Y, p.Z);
+                if (layer != 0)
+                    point.Layer = layer;
+            }
+            progress?.Invoke(100);
+        }
     }
 }

@@ -11,7 +11,12 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>The project's point cloud database; it is made when the project has none.</summary>
         public static IPointCloudDatabase Provide(IProject project)
-            => databases.GetValue(project, p => new PointCloudDatabase(p.Name));
+            => databases.GetValue(project, p =>
+            {
+                var database = new PointCloudDatabase(p.Name);
+                ((PointCloudDatabaseIntegration)database.Integration).Project = p;
+                return database;
+            });
 
         /// <summary>Whether the project has a point cloud database yet, and that database.</summary>
         public static bool Try(IProject project, out IPointCloudDatabase database)

@@ -5,5 +5,11 @@ namespace Brimeto.Vce.Graphics
     {
         /// <summary>Keeps the choice of the dynamic pixel-pick cursor in the view's settings.</summary>
         void SaveDynamicPixelPickCursor(bool dynamic);
+
+        /// <summary>Whether the view shows scan data.</summary>
+        bool IsSdeDefined();
+
+        /// <summary>The box around the scan data the view shows; false when it shows none.</summary>
+        bool SdeBoundingBox(out Brimeto.Vce.Geometry.Point3D min, out Brimeto.Vce.Geometry.Point3D max);
     }
 }

@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Interfaces.Client
     {
         /// <summary>Pauses (true) or resumes (false) the rebuilding of the graphics cache; pauses nest.</summary>
         void PauseGraphicsCache(bool isPaused);
+
+        /// <summary>The world view's member of that serial number, or null.</summary>
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn this[uint serialNumber] { get; }
     }
 }

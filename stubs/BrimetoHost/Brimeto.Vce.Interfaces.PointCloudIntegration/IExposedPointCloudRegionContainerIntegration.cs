@@ -19,5 +19,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>A new region keeping one point in each cube of the resolution's side (at most maxPoints).</summary>
         IExposedPointCloudRegion CreateSpatiallySampledRegion(IEnumerable<IExposedPointCloudRegion> regions, string name, long maxPoints, double resolution, bool preview, Action<int> progress);
+
+        /// <summary>A new region of the regions' ground points.</summary>
+        IExposedPointCloudRegion CreateGroundFilteredRegion(IEnumerable<IExposedPointCloudRegion> regions, string name, bool preview, Action<int> progress);
     }
 }

@@ -23,5 +23,14 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Hands each point of the stored cloud to the action.</summary>
         void GetPointInfos(Guid cloudId, Action<PointInfo> action);
+
+        /// <summary>A new cloud of at most maxPoints points picked at random from the clouds; its id.</summary>
+        Guid CreateRandomlySampledCloud(IEnumerable<Guid> cloudIds, int maxPoints, Action<int> progress);
+
+        /// <summary>A new cloud keeping one point a cell of the resolution's size (of at most maxInputPoints of the clouds' points); its id.</summary>
+        Guid CreateSpatiallySampledCloud(IEnumerable<Guid> cloudIds, double resolution, long maxInputPoints, Action<int> progress);
+
+        /// <summary>Makes a survey point of the project on the layer for each point of the clouds.</summary>
+        void CreateCadPoints(IEnumerable<Guid> cloudIds, Action<int> progress, uint layer);
     }
 }

@@ -194,5 +194,6 @@ namespace Brimeto.Vce.License
         WorkbookImport,
         XY,
         ZFieldWorkflows,
+        location_model_HoopsCore,
     }
 }

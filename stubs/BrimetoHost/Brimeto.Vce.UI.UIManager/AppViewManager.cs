@@ -61,5 +61,11 @@ namespace Brimeto.Vce.UI.UIManager
         {
             overlays.Remove(bagId);
         }
+
+        /// <summary>How many times the view windows were asked to redraw.</summary>
+        public int RefreshCount { get; private set; }
+
+        /// <summary>Redraws the view windows (the stand-in's views draw nothing).</summary>
+        public void RefreshViewWindows() => RefreshCount++;
     }
 }

@@ -15,5 +15,8 @@ namespace Brimeto.Vce.UI.UIManager
         public CommandProcessor CommandProcessor { get; } = new CommandProcessor();
         public string HelpFile { get; set; } = string.Empty;
         public ToolsManager ToolsManager { get; } = new ToolsManager();
+
+        /// <summary>Whether the host has started (its office exists).</summary>
+        public static bool Initialized => TheOffice != null;
     }
 }

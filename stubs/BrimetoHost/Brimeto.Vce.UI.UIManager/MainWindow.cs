@@ -12,5 +12,8 @@ namespace Brimeto.Vce.UI.UIManager
         public MainWindow() { Form = new Form { Text = "Brimeto host stand-in", Width = 1024, Height = 768 }; }
         public Form Form { get; }
         public AppViewManager AppViewManager { get; } = new AppViewManager();
+
+        /// <summary>The main window's toolbars.</summary>
+        public Infragistics.Win.UltraWinToolbars.UltraToolbarsManager AppToolbar { get; } = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager();
     }
 }

@@ -8,5 +8,8 @@ namespace Brimeto.Vce.Units
     {
         public string Format(double value, FormatProperties properties) => UnitText.Fixed(value, properties, 3);
         public double Parse(string text) => UnitText.ParseNumber(text);
+
+        /// <summary>The value with the default format properties.</summary>
+        public string Format(double value) => Format(value, new FormatProperties());
     }
 }

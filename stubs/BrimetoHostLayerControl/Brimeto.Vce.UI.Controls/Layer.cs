@@ -1,0 +1,38 @@
+// Stand-in for Brimeto.Vce.UI.Controls.Layer of the host application's SDK: the layer picker box (a plain combo box
+// listing the project's layers by name, answering the serial number of the one picked).
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Brimeto.Vce.UI.Controls
+{
+    public class Layer : ComboBox
+    {
+        private uint[] serialNumbers = new uint[0];
+        private uint selected;
+
+        public Layer()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);   // the panels lay it on their background
+        }
+
+        public StatusProvider StatusProvider { get; set; }
+        public bool UseUndoMarkers { get; set; }
+
+        /// <summary>Lists the project's layers and picks the one of that serial number (none if it is no layer).</summary>
+        public void SelectBySerialNumber(uint serialNumber, Brimeto.Vce.Core.Components.Project project)
+        {
+            var layers = project == null ? new Brimeto.Vce.Core.Components.Layer[0]
+                : project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.Layers).OfType<Brimeto.Vce.Core.Components.Layer>().ToArray();
+            serialNumbers = layers.Select(l => l.SerialNumber).ToArray();
+            Items.Clear();
+            foreach (var l in layers) Items.Add(l.Name);
+            int index = System.Array.IndexOf(serialNumbers, serialNumber);
+            SelectedIndex = index;
+            selected = index < 0 ? 0u : serialNumber;
+        }
+
+        /// <summary>The serial number of the layer picked, 0 for none.</summary>
+        public uint SelectedSerialNumber() => SelectedIndex >= 0 && SelectedIndex < serialNumbers.Length ? serialNumbers[SelectedIndex] : selected;
+    }
+}
