@@ -85,5 +85,29 @@ namespace Scanning.Tests
             Assert.False(empty.IsSegmented);
             Assert.Equal(new[] { empty.SerialNumber }, segmentation.GetPreviewedRegions());
         }
+    
+        [Fact]
+        public void CadPointsFromScanKeepOnePointAResolutionCellAndNoneForAResolutionOfNought()
+        {
+            var cloud = Region("Kerb", 0, 0.1, 0.2, 1.5, 3);
+            GlobalSelection.SelectedMembers(runner.Project).Add(cloud);
+            var ui = new CreateCadPointsFromScanUI(new CreateCadPointsFromScan());
+            T Field<T>(string name) => (T)typeof(CreateCadPointsFromScanUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui);
+            void Call(string name, params object[] args) => typeof(CreateCadPointsFromScanUI).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, args);
+            int CadPoints() => Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(runner.Project).OfType<Brimeto.Vce.Coordinates.Point>().Count();
+            Call("OnLoad", EventArgs.Empty);
+            Field<System.Windows.Forms.ComboBox>("samplingTypeBox").SelectedIndex = (int)Brimeto.Vce.Interfaces.SamplingType.spatialSampling;
+            var resolution = Field<Brimeto.Vce.UI.Controls.DistanceEdit>("resolutionBox");
+
+            resolution.Text = "0";   // the mistake the panel checks for
+            Call("OkBtn_Click", null, EventArgs.Empty);
+            Assert.Equal(0, CadPoints());
+            Assert.NotEmpty(Field<Brimeto.Vce.UI.Controls.StatusProvider>("ep").GetError(resolution));
+
+            resolution.Text = 1.0.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            Call("OkBtn_Click", null, EventArgs.Empty);
+            var xs = Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(runner.Project).OfType<Brimeto.Vce.Coordinates.Point>().Select(p => p.Position.X);
+            Assert.Equal(new[] { 0, 1.5, 3 }, xs);
+        }
     }
 }

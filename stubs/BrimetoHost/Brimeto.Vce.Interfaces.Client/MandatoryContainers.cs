@@ -61,7 +61,7 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Polygons and other general members live in the world view.</summary>
         Polygons = WorldView,
         General = WorldView,
-        CoordinateSystem = CoordinateSystems,
+        CoordinateSystem = WorldView,
         EWorldView = WorldView,
         ViewFilter = 40,
         WorldContainer = WorldView,

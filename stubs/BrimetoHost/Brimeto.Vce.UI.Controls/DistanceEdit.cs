@@ -41,5 +41,11 @@ namespace Brimeto.Vce.UI.Controls
             base.OnTextChanged(e);
             ValueChanged?.Raise(this, e);
         }
+
+        /// <summary>The panels lay the box on their background (a transparent back colour).</summary>
+        public DistanceEdit()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
     }
 }

@@ -38,5 +38,11 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>How the value was last given (the UI SDK's InputMethod value).</summary>
         public System.Enum InputMethod { get; set; }
         public Brimeto.Vce.Interfaces.Units.NumericType InputType { get; set; }
+
+        /// <summary>The panels lay the box on their background (a transparent back colour).</summary>
+        public NumericEdit()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
     }
 }
