@@ -36,6 +36,7 @@ namespace Brimeto.Host.Runner
             this.output = output;
             Services[typeof(IMessageBoxService)] = new ConsoleMessageBoxService(output);
             Services[typeof(Microsoft.Extensions.Logging.ILoggerFactory)] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
+            Services[typeof(Brimeto.Sdk.Interfaces.Analytics.IAnalyticsReporter)] = new ConsoleAnalyticsReporter(output);
         }
 
         public UIProject Project { get; private set; }

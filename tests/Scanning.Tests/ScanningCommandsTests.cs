@@ -109,5 +109,20 @@ namespace Scanning.Tests
             var xs = Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(runner.Project).OfType<Brimeto.Vce.Coordinates.Point>().Select(p => p.Position.X);
             Assert.Equal(new[] { 0, 1.5, 3 }, xs);
         }
+    
+        [Fact]
+        public void OutdoorClassificationRefusesARegionWithoutPointsAndHandsOthersToTheCoreAlgorithm()
+        {
+            var classifier = new IndoorOutdoorClassifierCmd(new ConsoleAnalyticsReporter(new StringWriter()));
+            var empty = Region("Empty");
+            var kerb = Region("Kerb", 1, 2, 3);
+
+            var refused = Assert.Throws<Exception>(() => classifier.Execute(Brimeto.Vce.Scanning.Classification.eAlgoClassificationType.Outdoor, new IPointCloudRegion[] { empty }));
+            Assert.Equal("Generic Classifier UI Error Invalid Selection", refused.Message);   // the part's string table text
+
+            // The classification engine is a native library of the host, not here: the run stops at it.
+            var run = Assert.Throws<NotSupportedException>(() => classifier.Execute(Brimeto.Vce.Scanning.Classification.eAlgoClassificationType.Outdoor, new IPointCloudRegion[] { kerb }));
+            Assert.Contains("PointCloudClassificationCAJob", run.Message);   // outdoor classes: the core algorithm
+        }
     }
 }

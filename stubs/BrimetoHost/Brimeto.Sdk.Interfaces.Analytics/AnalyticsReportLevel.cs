@@ -7,6 +7,7 @@ namespace Brimeto.Sdk.Interfaces.Analytics
         Medium,
         High,
         Critical,
-        Error
+        Error,
+        Default,
     }
 }

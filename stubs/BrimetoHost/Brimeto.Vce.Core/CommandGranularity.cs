@@ -47,5 +47,6 @@ namespace Brimeto.Vce.Core
         Low,
         EMajor,
         BasedOnMethodCalls,
+        Element,
     }
 }

@@ -12,6 +12,11 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
         STEPS,
         DIVIDER,
         POLE,
-        SIGN
+        SIGN,
+        Ground,
+        Civils,
+        BuildingFacades,
+        Utility,
+        Misc,
     }
 }
