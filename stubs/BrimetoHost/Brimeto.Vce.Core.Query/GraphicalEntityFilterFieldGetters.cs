@@ -42,9 +42,9 @@ namespace Brimeto.Vce.Core.Query
         }
 
         /// <summary>Whether the view's filter lets the member be picked (a boolean).</summary>
-        public object Snappable(ISnapIn member) => member is IRepresentGraphically drawn && (filter?.AllowPicking(drawn) ?? true);
+        public object Snappable(object member) => member is IRepresentGraphically drawn && (filter?.AllowPicking(drawn) ?? true);
 
         /// <summary>Whether the member is shown (a boolean).</summary>
-        public object Visible(ISnapIn member) => Brimeto.Vce.UI.BaseCommands.ToggleVisibilityCmd.IsVisible(member);
+        public object Visible(object member) => Brimeto.Vce.UI.BaseCommands.ToggleVisibilityCmd.IsVisible(member as ISnapIn);
     }
 }

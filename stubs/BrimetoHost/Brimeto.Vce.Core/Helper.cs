@@ -24,5 +24,8 @@ namespace Brimeto.Vce.Core
             }
             return found;
         }
+
+        /// <summary>Whether the bag draws into a limit slicer view (the stand-in has none).</summary>
+        public static bool IsLimitSlicerView(Brimeto.Vce.Graphics.IBagControl bag) => false;
     }
 }

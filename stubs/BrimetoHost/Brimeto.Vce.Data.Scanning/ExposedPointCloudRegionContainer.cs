@@ -111,6 +111,15 @@ namespace Brimeto.Vce.Data.Scanning
                 return NewRegion(name, ground, progress);
             }
 
+            /// <summary>The stand-in's clouds hold no intensities: their points read as intensity 0.</summary>
+            public IExposedPointCloudRegion CreateLuminanceFilteredRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, int minimumIntensity, int maximumIntensity, bool preview_mode_PointsOutsideTheRange, System.Action<int> progress)
+            {
+                const int intensity = 0;
+                bool inRange = minimumIntensity <= intensity && intensity <= maximumIntensity;
+                var points = inRange != preview_mode_PointsOutsideTheRange ? PointsOf(regions) : new System.Collections.Generic.List<Brimeto.Sde.SdeXYZ>();
+                return NewRegion(name, points, progress);
+            }
+
             public IExposedPointCloudRegion CreateSpatiallySampledRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, long maxPoints, double resolution, bool preview, System.Action<int> progress)
             {
                 if (!(resolution > 0))

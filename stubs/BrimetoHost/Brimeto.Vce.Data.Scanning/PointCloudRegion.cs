@@ -60,5 +60,10 @@ namespace Brimeto.Vce.Data.Scanning
         public void OnSegmentationStarted() => SegmentationManager?.AddSegmentation(SerialNumber);
 
         public void UpdateSegmentationState() => IsSegmented = SegmentationManager?.IsSegmented(SerialNumber) ?? false;
+
+        /// <summary>How many times the region was put back into the views' caches (the stand-in's views draw nothing).</summary>
+        public int GraphicsCacheAdds { get; private set; }
+
+        public void AddToGraphicsCache() => GraphicsCacheAdds++;
     }
 }

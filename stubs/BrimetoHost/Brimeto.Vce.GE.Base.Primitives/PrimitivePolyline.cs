@@ -11,5 +11,16 @@ namespace Brimeto.Vce.GE.Base.Primitives
         public Point3D[] Points { get; set; }
         public Color Color { get; set; }
         public double Thickness { get; set; }
+
+        public PrimitiveLayer PrimitiveLayer { get; set; }
+
+        /// <summary>The line style code (see EStyle).</summary>
+        public int Style { get; set; }
+
+        /// <summary>The line style codes.</summary>
+        public static class EStyle
+        {
+            public const int Line = 0;
+        }
     }
 }

@@ -345,5 +345,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>Splits segments longer than the maximum length (the line has no arcs for the offsets to matter).</summary>
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical, bool keepNodes)
             => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
-}
+
+        public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, PolySeg vertical, bool keepNodes, int options)
+            => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
+    }
 }

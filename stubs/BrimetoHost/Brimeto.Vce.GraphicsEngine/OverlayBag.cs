@@ -15,5 +15,14 @@ namespace Brimeto.Vce.GraphicsEngine
         }
 
         public System.Guid Id { get; }
+
+        /// <summary>The polylines (points, colour, thickness) and markers the bag holds, drawn over the views.</summary>
+        public System.Collections.Generic.List<(Brimeto.Vce.Geometry.Point3D[] Points, int Argb, double Thickness)> Polylines { get; } = new System.Collections.Generic.List<(Brimeto.Vce.Geometry.Point3D[], int, double)>();
+        public System.Collections.Generic.List<(Brimeto.Vce.Geometry.Point3D Position, Brimeto.Vce.Graphics.GraphicMarkerTypes Marker, string Label)> Markers { get; } = new System.Collections.Generic.List<(Brimeto.Vce.Geometry.Point3D, Brimeto.Vce.Graphics.GraphicMarkerTypes, string)>();
+
+        public void AddPolyline(Brimeto.Vce.Geometry.Point3D[] points, int argb, double thickness) => Polylines.Add((points, argb, thickness));
+
+        public void AddMarker(Brimeto.Vce.Geometry.Point3D position, Brimeto.Vce.Graphics.GraphicMarkerTypes marker, int argb, string label, int labelArgb, int size, int fontSize)
+            => Markers.Add((position, marker, label));
     }
 }

@@ -22,5 +22,8 @@ namespace Brimeto.Vce.Interfaces.PointCloud
 
         /// <summary>Reads again from the project's segmentation service whether the region is clipped.</summary>
         void UpdateSegmentationState();
+
+        /// <summary>Puts the region's points back into the views' graphics caches.</summary>
+        void AddToGraphicsCache();
     }
 }

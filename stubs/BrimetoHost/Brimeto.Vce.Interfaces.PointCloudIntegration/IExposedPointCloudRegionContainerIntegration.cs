@@ -22,5 +22,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>A new region of the regions' ground points.</summary>
         IExposedPointCloudRegion CreateGroundFilteredRegion(IEnumerable<IExposedPointCloudRegion> regions, string name, bool preview, Action<int> progress);
+
+        /// <summary>A new region of the regions' points whose intensity lies in the range (or outside it).</summary>
+        IExposedPointCloudRegion CreateLuminanceFilteredRegion(IEnumerable<IExposedPointCloudRegion> regions, string name, int minimumIntensity, int maximumIntensity, bool preview_mode_PointsOutsideTheRange, Action<int> progress);
     }
 }

@@ -27,5 +27,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Whether the region is clipped.</summary>
         bool IsSegmented(uint regionSerialNumber);
+
+        /// <summary>Takes one region out of the preview.</summary>
+        void RemovePreview(uint regionSerialNumber);
     }
 }

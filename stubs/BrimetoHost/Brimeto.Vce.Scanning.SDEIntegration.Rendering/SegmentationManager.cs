@@ -51,5 +51,11 @@ namespace Brimeto.Vce.Scanning.SDEIntegration.Rendering
         public void AddSegmentation(uint regionSerialNumber) => segmented.Add(regionSerialNumber);
 
         public bool IsSegmented(uint regionSerialNumber) => segmented.Contains(regionSerialNumber);
+
+        public void RemovePreview(uint regionSerialNumber)
+        {
+            PreviewedRegions.Remove(regionSerialNumber);
+            HasPreview = PreviewedRegions.Count > 0;
+        }
     }
 }
