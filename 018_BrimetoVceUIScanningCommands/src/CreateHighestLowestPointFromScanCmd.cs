@@ -46,10 +46,11 @@ namespace Brimeto.Vce.UI.ScanningCommands {
     using Brimeto.Vce.Interfaces.GE.TransientGraphics;
     using Brimeto.Vce.Interfaces.GE.TemporaryGraphics;
     using Brimeto.Vce.Scanning.RawData;
+    using WorldViewTransientGraphics = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.WorldViewTransientGraphics;
 
     [Command]
     [Guid("75AFE38D-CB0E-4779-AB07-E1F1B80DD3DF")]
-    public class CreateHighestLowestPointFromScanCmd : Brimeto.Vce.UI.BaseCommands.ScanningCommand, Brimeto.Vce.License.ILicense, Brimeto.Sdk.UI.ICommandIconExtension {
+    public partial class CreateHighestLowestPointFromScanCmd : Brimeto.Vce.UI.BaseCommands.ScanningCommand, Brimeto.Vce.License.ILicense, Brimeto.Sdk.UI.ICommandIconExtension {
         //Point to hold the position of the Highest point of the cloud
         private System.Windows.Media.Media3D.Point3D highestPT = new System.Windows.Media.Media3D.Point3D();
         //Point to hold the position of the Lowest point of the cloud

@@ -30,6 +30,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
     using Brimeto.Vce.UI.UIManager;
     using SelectionContextMenuHandler = Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler;
     using Layer = Brimeto.Vce.Core.Components.Layer;
+    using WorldViewTransientGraphics = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.WorldViewTransientGraphics;
+    using DirectRefresh = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.DirectRefresh;
 
     /// <summary>Editor UI for CreateHighestLowestPointFromScanCmd</summary>
     [ToolboxItem(false)]
@@ -101,7 +103,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             this.selectionTypeTable[eHighestLowestType.BothHighestAndLowestPoint] = StrongTypedStringTable.CreateHighestLowestPointFromScanUI_BothHighestAndLowestPoint;
 
             SelectionContextMenuHandler contextMenuHandler = new SelectionContextMenuHandler();
-            contextMenuHandler.ExcludedCommands = Status.Text;
+            contextMenuHandler.ExcludedCommands = CommandStringTable.ScanningPointCloudsSelectionSubCmd;
             this.memberSelection.ButtonContextMenu = contextMenuHandler;
 
             this.memberSelection.LockedCoordinateSystem = ((WorldView)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.WorldView)).CoordinateSystemDefinition;

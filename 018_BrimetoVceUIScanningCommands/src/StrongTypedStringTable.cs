@@ -2355,5 +2355,29 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 return ResourceManager.GetString("Unlevelling_Warning", resourceCulture);
             }
         }
+
+        internal static string CommonStrings_Colon
+        {
+            get
+            {
+                return ResourceManager.GetString("CommonStrings_Colon", resourceCulture);
+            }
+        }
+
+        internal static string SaveMeasure_NameEmpty
+        {
+            get
+            {
+                return ResourceManager.GetString("SaveMeasure_NameEmpty", resourceCulture);
+            }
+        }
+
+        internal static string SaveMeasure_NameAlreadyExists
+        {
+            get
+            {
+                return ResourceManager.GetString("SaveMeasure_NameAlreadyExists", resourceCulture);
+            }
+        }
     }
 }

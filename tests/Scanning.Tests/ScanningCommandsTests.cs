@@ -124,5 +124,26 @@ namespace Scanning.Tests
             var run = Assert.Throws<NotSupportedException>(() => classifier.Execute(Brimeto.Vce.Scanning.Classification.eAlgoClassificationType.Outdoor, new IPointCloudRegion[] { kerb }));
             Assert.Contains("PointCloudClassificationCAJob", run.Message);   // outdoor classes: the core algorithm
         }
+    
+        [Fact]
+        public void HighestAndLowestPointsOfTheSelectedCloudAndNoneWithNothingSelected()
+        {
+            var database = ((IExternalObjectProvider)ScanningWorkflows.Provide(runner.Project).Integration).Provide<Database>();
+            var region = ExposedPointCloudRegionContainer.GetInstance(runner.Project).Add();
+            region.ExternalObjectId = database.AddCloudId(new Cloud(new[]
+            {
+                new SdeXYZ { X = 1, Y = 1, Z = 10.5 }, new SdeXYZ { X = 2, Y = 1, Z = 12.25 }, new SdeXYZ { X = 3, Y = 2, Z = 9.75 },
+            })).Id;
+            var command = new CreateHighestLowestPointFromScanCmd();
+            Brimeto.Vce.Interfaces.SnapIn.ICollectionOfEntities selection = GlobalSelection.SelectedMembers(runner.Project);
+
+            command.ComputeHighestLowestPoints(ref selection, Brimeto.Vce.Scanning.FeatureExtraction.eHighestLowestType.BothHighestAndLowestPoint);
+            Assert.False(command.IsHighestDefined || command.IsLowestDefined);   // nothing selected
+
+            GlobalSelection.SelectedMembers(runner.Project).Add(region);
+            command.ComputeHighestLowestPoints(ref selection, Brimeto.Vce.Scanning.FeatureExtraction.eHighestLowestType.BothHighestAndLowestPoint);
+            Assert.Equal((2.0, 12.25), (command.HighestPt.X, command.HighestPt.Z));
+            Assert.Equal((3.0, 9.75), (command.LowestPt.X, command.LowestPt.Z));
+        }
     }
 }

@@ -48,5 +48,12 @@ namespace Brimeto.Sde
             ProgressCallback = null;
             opaque = default(SdeOpaquePtr);
         }
+
+        /// <summary>Drops a cloud from the database; false when it holds none of that id.</summary>
+        public bool RemoveCloudId(Guid id)
+        {
+            lock (clouds)
+                return clouds.Remove(id);
+        }
     }
 }

@@ -101,5 +101,8 @@ namespace Brimeto.Vce.Core.Components
         public string Comment3 { get; set; }
         /// <summary>The stand-in opens no text-format projects.</summary>
         public bool IsOBDAVIOTextProject { get; set; }
+
+        /// <summary>The serial number no member has.</summary>
+        public const uint InvalidIdentifier = 0;
     }
 }

@@ -96,5 +96,7 @@ namespace Brimeto.Vce.Data.Scanning
             }
             progress?.Invoke(100);
         }
+
+        public void RemoveCloud(Guid cloudId) => Database.RemoveCloudId(cloudId);
     }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>The model units a pixel covers: the stand-in's bags draw into no screen, at one unit a pixel.</summary>
         public static double ModelUnitsPerPixel(this IBagControl bag) => 1.0;
+
+        public static void IndependentMarker(this IBagControl bag, double x, double y, double z, GraphicMarkerTypes marker, Color color, string label, Color labelColor, double size, TextJustification justification, int weight)
+            => bag.IndependentMarker(x, y, z, marker, label, labelColor);
     }
 }

@@ -33,5 +33,22 @@ namespace Brimeto.Vce.Interfaces.GE.PrimitiveProviders
         {
             drawers.Remove(drawer);
         }
+
+        /// <summary>How many times the views were asked to draw the transient graphics again.</summary>
+        public int InvalidateCount { get; private set; }
+
+        /// <summary>The drawers the views call for the transient graphics.</summary>
+        public IReadOnlyList<DirectRefresh> Drawers => drawers;
+
+        public void EnsureAddedAndInvalidate(DirectRefresh drawer, bool invalidate)
+        {
+            EnsureAdded(drawer);
+            Invalidate(invalidate);
+        }
+
+        public void Invalidate(bool invalidate)
+        {
+            if (invalidate) InvalidateCount++;
+        }
     }
 }

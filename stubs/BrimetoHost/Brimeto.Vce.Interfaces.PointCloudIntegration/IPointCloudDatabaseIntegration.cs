@@ -32,5 +32,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Makes a survey point of the project on the layer for each point of the clouds.</summary>
         void CreateCadPoints(IEnumerable<Guid> cloudIds, Action<int> progress, uint layer);
+
+        /// <summary>Drops a cloud from the database.</summary>
+        void RemoveCloud(Guid cloudId);
     }
 }
