@@ -43,6 +43,17 @@ namespace Brimeto.Vce.Data.Scanning
             /// <summary>Whether the region has a cloud in the scan database.</summary>
             public bool Connected => region.ExternalObjectId != Guid.Empty;
 
+            /// <summary>The scans are the stations' scans that hold clouds (in the stand-in, scan members that are regions).</summary>
+            public void AddAllScans()
+            {
+                var database = ScanningWorkflows.Provide(region.GetProject());
+                var points = new System.Collections.Generic.List<SdeXYZ>();
+                foreach (var scan in database.Scans)
+                    if (scan is IPointCloudRegion scanRegion && scanRegion.ExternalObjectId != Guid.Empty)
+                        points.AddRange(new Cloud(region.Database.GetCloudId(scanRegion.ExternalObjectId)).Points);
+                region.ExternalObjectId = region.Database.AddCloudId(new Cloud(points)).Id;
+            }
+
             public T Provide<T>() where T : class
             {
                 if (typeof(T) == typeof(CloudId))

@@ -18,5 +18,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Whether the region's points are loaded in the engine.</summary>
         bool Connected { get; }
+
+        /// <summary>Makes the region's cloud the points of all the scans of the project's scan database.</summary>
+        void AddAllScans();
     }
 }
