@@ -25,6 +25,7 @@ using Brimeto.Sdk.UI;
 using Brimeto.Sdk.Interfaces.UI;
 using IRenderingFilter = Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter;
 using Brimeto.Vce.Core.Components;
+using WorldViewTransientGraphics = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.WorldViewTransientGraphics;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {

@@ -18,6 +18,7 @@ using Brimeto.Vce.UI.Controls.Adapters;
 using Brimeto.Vce.UI.Controls.Wpf;
 using Brimeto.Vce.Data.SDE.PointManager;
 using System.Drawing;
+using CoordinateEdit = Brimeto.Vce.UI.Controls.Wpf.CoordinateEdit;
 
 namespace Brimeto.Vce.UI.ScanningCommands.Views
 {

@@ -106,5 +106,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>A copy of the vector.</summary>
         public Vector3D Clone() => this;
-}
+
+        /// <summary>The point the vector leads to from the origin.</summary>
+        public Point3D ToPoint3D() => new Point3D(X, Y, Z);
+    }
 }

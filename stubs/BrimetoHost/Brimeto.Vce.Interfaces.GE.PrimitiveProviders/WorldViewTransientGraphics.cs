@@ -50,5 +50,7 @@ namespace Brimeto.Vce.Interfaces.GE.PrimitiveProviders
         {
             if (invalidate) InvalidateCount++;
         }
+
+        public void EnsureRemoved(DirectRefresh drawer) => drawers.Remove(drawer);
     }
 }

@@ -30,5 +30,8 @@ namespace Brimeto.Vce.UI.Controls.Wpf
         {
             coordinate = Point3D.Undefined;
         }
+
+        /// <summary>The box's text part.</summary>
+        public Brimeto.Vce.UI.Controls.Adapters.TextBoxAdapter TextBoxAdapter { get; } = new Brimeto.Vce.UI.Controls.Adapters.TextBoxAdapter();
     }
 }
