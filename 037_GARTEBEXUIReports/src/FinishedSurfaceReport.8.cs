@@ -18,18 +18,18 @@ namespace GARTEBEX.UI.Reports
             var graphics = Graphics.FromImage(metafile);
             var dataTitleFont = new Font(StrongTypedStringTable.FinishedSurfaceReport_DistributionTableBigFontName, 8);
             var dataFont = new Font(StrongTypedStringTable.FinishedSurfaceReport_DistributionTableSmallFontName, 9);
-            var datas = new List<em>();
+            var datas = new List<DistributionLabelSet>();
             foreach (var selection in settingsToInclude)
             {
                 var settingMatch = new ev();
                 settingMatch.targetSetting = selection;
-                var index = zu.FindIndex(new Predicate<StandardSetting>(settingMatch.afy));
+                var index = _standardSettings.FindIndex(new Predicate<StandardSetting>(settingMatch.afy));
                 if (index >= 0)
                 {
                     var in80Count = 0;
                     var in50Count = 0;
                     var totalCount = 0;
-                    var entries = zv.FindAll(new Predicate<KeyValuePair<uint, ei>>(settingMatch.afz));
+                    var entries = _boundaryList.FindAll(new Predicate<KeyValuePair<uint, BoundaryData>>(settingMatch.afz));
                     if (entries.Count > 0)
                     {
                         foreach (var entry in entries)
@@ -47,9 +47,9 @@ namespace GARTEBEX.UI.Reports
                     }
                     if (totalCount != 0)
                     {
-                        em row = default(em);
+                        DistributionLabelSet row = default(DistributionLabelSet);
 
-                        text = string.Concat(string.Format(global::d.l("", 57778), zu[index].Title), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
+                        text = string.Concat(string.Format(global::d.l("", 57778), _standardSettings[index].Title), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
                         size = graphics.MeasureString(text, dataTitleFont);
                         row.title.text = text;
                         row.title.height = (int)size.Height + 26;

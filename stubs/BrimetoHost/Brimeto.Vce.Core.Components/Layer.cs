@@ -6,6 +6,7 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.Core.Components
 {
+    [System.Runtime.InteropServices.Guid("9D2E47B1-3C6A-4F58-8E0B-71A5C3D9E264")]
     public class Layer : EntityBase, Brimeto.Vce.Interfaces.Components.ILayer
     {
         public Layer(uint serialNumber) : base(serialNumber) { }
@@ -15,10 +16,10 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>A protected layer is one the takeoff defined; a locked one can't be changed.</summary>
         public bool Protected { get; set; }
         public bool IsProtected => Protected;
-        /// <summary>The project's members drawn on this layer.</summary>
-        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn[] Members =>
+        /// <summary>The serial numbers of the project's members drawn on this layer.</summary>
+        public uint[] Members =>
             ((Concordance as Brimeto.Vce.Core.Concordance)?.All ?? Enumerable.Empty<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>())
-                .Where(m => m is Brimeto.Vce.Interfaces.SnapIn.IViewMember v && v.Layer == SerialNumber).ToArray();
+                .Where(m => m is Brimeto.Vce.Interfaces.SnapIn.IViewMember v && v.Layer == SerialNumber).Select(m => m.SerialNumber).ToArray();
 
         public Brimeto.Vce.Graphics.DisplayPriority Priority { get; set; }
 
@@ -30,5 +31,6 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The serial number of the layer's line style.</summary>
         public uint LineStyle { get; set; }
+        public int LineWeight { get; set; }
     }
 }

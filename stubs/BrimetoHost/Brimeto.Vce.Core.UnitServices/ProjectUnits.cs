@@ -30,7 +30,7 @@ namespace Brimeto.Vce.Core.UnitServices
         public Azimuth Azimuth { get; } = new Azimuth();
         public Azimuth Direction => Azimuth;
         public VerticalAngle VerticalAngle { get; } = new VerticalAngle();
-        public NumericUnit Numeric { get; } = new NumericUnit();
+        public NumericUnit Numeric { get; } = new Brimeto.Vce.Units.Numeric();
         /// <summary>The value shown for a coordinate component that has none.</summary>
         public string UndefinedValue => "?";
 
@@ -47,5 +47,8 @@ namespace Brimeto.Vce.Core.UnitServices
         }
 
         public Velocity Velocity { get; } = new Velocity();
+
+        /// <summary>The confidence the project shows error values at.</summary>
+        public ConfidenceLevel ConfidenceLevel { get; } = new ConfidenceLevel();
     }
 }

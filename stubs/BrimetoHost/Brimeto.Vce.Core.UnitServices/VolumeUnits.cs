@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.Units;
 namespace Brimeto.Vce.Core.UnitServices
 {
     /// <summary>Volumes: the project stores cubic meters and shows them in its display unit.</summary>
-    public class VolumeUnits
+    public class VolumeUnits : IVolume
     {
         public VolumeType DisplayType { get; set; } = VolumeType.Meter;
         public int Decimals { get; set; } = 3;
@@ -71,5 +71,15 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>The decimals volumes are written with (one setting for every unit).</summary>
         public int NumberOfDecimals(Brimeto.Vce.Interfaces.Client.IProject project, VolumeType type) => Decimals;
+
+        /// <summary>Reads a volume typed in the display unit (or with a unit's suffix) and gives it in cubic metres; a text with no
+        /// number throws UnitsException.</summary>
+        public double Parse(string text) => Parse(text, VolumeType.Display, VolumeType.Meter, out _, Brimeto.Vce.Units.NumericParseProperties.DefaultProperties);
+
+        IFormatProperties IUnitBase.Properties => Properties;
+
+        /// <summary>Shows cubic meters in the display unit with the format's decimals; the unit suffix only where the format asks for it.</summary>
+        public string Format(double cubicMeters, Brimeto.Vce.Units.FormatProperties properties)
+            => properties == null ? Format(cubicMeters) : Format(VolumeType.Meter, cubicMeters, properties as Brimeto.Vce.Units.VolumeFormatProperties ?? Properties, VolumeType.Display);
     }
 }

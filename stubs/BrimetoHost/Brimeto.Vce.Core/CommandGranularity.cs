@@ -29,6 +29,7 @@ namespace Brimeto.Vce.Core
         Method,
         AddinOrSystem,
         Client,
+        Move,
         AtomicTransaction,
         CommandGranularity_Command,
         CommandGranularity_None,

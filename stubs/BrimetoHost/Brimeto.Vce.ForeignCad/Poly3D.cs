@@ -15,5 +15,40 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>How many vertices the polyline has.</summary>
         public int VertexCount => Vertices.Count;
+
+        /// <summary>What a 3D polyline is made from (an importer gathers it).</summary>
+        public class ThreeDPolyData
+        {
+            public string m_Name;
+            public uint m_Layer;
+            public System.Drawing.Color m_Color = System.Drawing.Color.White;
+            public bool m_Visible;
+            public List<Point3D> m_Vertices = new List<Point3D>();
+            public uint m_LineStyle;
+            public double m_LineTypeScale = 1;
+            public int m_Weight;
+            public Cad3DPolylineType m_Type;
+
+            /// <summary>Makes the polyline in the container.</summary>
+            public Poly3D CreateEntity(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
+            {
+                var poly = (Poly3D)((Brimeto.Vce.Core.Components.EntityContainerBase)container).Add(typeof(Poly3D));
+                if (m_Name != null)
+                    poly.Name = m_Name;
+                poly.Layer = m_Layer;
+                poly.Color = m_Color;
+                poly.Visible = m_Visible;
+                poly.Vertices.AddRange(m_Vertices);
+                if (m_Type == Cad3DPolylineType.ClosedPolyline && m_Vertices.Count > 2 && !m_Vertices[0].Equals(m_Vertices[m_Vertices.Count - 1]))
+                    poly.Vertices.Add(m_Vertices[0]);
+                return poly;
+            }
+        }
+
+        /// <summary>Whether the polyline closes back on its first vertex.</summary>
+        public bool Closed { get; set; }
+
+        /// <summary>Adds a vertex at the end.</summary>
+        public void Append(Point3D vertex) => Vertices.Add(vertex);
     }
 }

@@ -50,6 +50,10 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>Turns the line round (its last node becomes its first).</summary>
         public void Reverse()
         {
+            int last = Points.Count - 2;
+            var arcs = ArcSegments.ToList();
+            ArcSegments.Clear();
+            foreach (var arc in arcs) ArcSegments[last - arc.Key] = (arc.Value.centre, arc.Value.side == Side.Left ? Side.Right : Side.Left);
             Points.Reverse();
             stations = null;
         }
@@ -92,6 +96,11 @@ namespace Brimeto.Vce.Geometry.PolySeg
             bool apart(Func<Point3D, double> c) =>
                 Points.Max(c) < other.Points.Min(c) || other.Points.Max(c) < Points.Min(c);
             return !(apart(p => p.X) || apart(p => p.Y) || (use3D && apart(p => p.Z)));
+        }
+        /// <summary>Closes the line back to its first node when asked (see Close()).</summary>
+        public void Close(bool close)
+        {
+            if (close) Close();
         }
     }
 }

@@ -7,10 +7,13 @@ namespace Brimeto.Vce.Geometry.PolySeg
 {
     public partial class PolySeg
     {
-        /// <summary>Face where the plan position lies inside the closed line (even-odd rule), None elsewhere.</summary>
+        /// <summary>Edge where the plan position lies on the line, Face where it lies inside the closed line (even-odd rule), None elsewhere.</summary>
         public Primitive PointInPolyseg(Point3D point)
         {
             bool inside = false;
+            for (int i = 1; i < Points.Count; i++)
+                if (Point3D.Distance2D(Points[i - 1], point) + Point3D.Distance2D(point, Points[i]) - Point3D.Distance2D(Points[i - 1], Points[i]) < 1e-9)
+                    return Primitive.Edge;
             for (int i = 0, j = Points.Count - 1; i < Points.Count; j = i++)
             {
                 var a = Points[i]; var b = Points[j];
@@ -42,12 +45,19 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 if (d < best)
                 {
                     double len = Math.Sqrt(len2);
-                    best = d; onLine = p; segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+                    best = d; onLine = p; segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i - 1);
                     distance = d; station = StationAt(i - 1) + t * len;
                     offset = -(dx * (point.Y - a.Y) - dy * (point.X - a.X)) / len;
                 }
             }
             return segment != null;
+        }
+
+        /// <summary>Takes a point from the line's object coordinate system to the world (unchanged for a line with none).</summary>
+        public void ConvertToWCS(ref Point3D point)
+        {
+            if (OCSToWorld != null)
+                point = OCSToWorld.Transform(point);
         }
     }
 }

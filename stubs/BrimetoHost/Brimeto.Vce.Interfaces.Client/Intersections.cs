@@ -5,10 +5,13 @@ using System.Linq;
 
 namespace Brimeto.Vce.Interfaces.Client
 {
-    public class Intersections
+    /// <summary>The crossings found, as a list (the callers index it) and as plain points.</summary>
+    public class Intersections : List<Intersection>
     {
         /// <summary>The crossing points found.</summary>
         public List<Brimeto.Vce.Geometry.Point3D> Points { get; } = new List<Brimeto.Vce.Geometry.Point3D>();
+
+        internal void AddPoint(Brimeto.Vce.Geometry.Point3D point) { Points.Add(point); Add(new Intersection(point)); }
 
         /// <summary>How many crossings were found.</summary>
         public int Count => Points.Count;

@@ -61,9 +61,28 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>Polygons and other general members live in the world view.</summary>
         Polygons = WorldView,
         General = WorldView,
+        /// <summary>The block definitions; the layers under the container's name.</summary>
+        BlockCollection = 19,
+        LayerCollection = Layers,
+        /// <summary>The raw data and the GNSS sessions (one container).</summary>
+        RawData = 76,
+        GNSS = RawData,
+        /// <summary>Entities and snap-ins live in the world view; the view filters have a container of their own.</summary>
+        SnapIns = WorldView,
+        Entities = WorldView,
+        ViewFilters = 20,
+        /// <summary>The host's other names: the view filters, the members a view shows (the world view), the member types.</summary>
+        ViewFilter = ViewFilters,
+        Concordance = WorldView,
+        ImitationEntityTypes = 21,
+        Drawing = WorldView,
+        Cartography = WorldView,
+        Surface = WorldView,
+        Models = WorldView,
+        Profiles = Alignments,
+        Horizontals = Alignments,
         CoordinateSystem = WorldView,
         EWorldView = WorldView,
-        ViewFilter = 40,
         WorldContainer = WorldView,
         WorldViews = WorldView,
     }

@@ -20,5 +20,18 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 
         /// <summary>The length unit of a coordinate system: the stand-in's grid keeps meters.</summary>
         public static LinearType GetLinearTypeForCoordinateSystem(ICoordinateSystemDefinition definition) => LinearType.Meter;
+
+        /// <summary>Whether the member lies in the project's world view (directly or in a container in it).</summary>
+        public static bool IsWorldViewMember(ISnapIn snapIn)
+        {
+            for (object site = (snapIn as SnapInTransact)?.GetSite(); site != null; site = (site as SnapInTransact)?.GetSite())
+                if (site is Brimeto.Vce.Core.Components.WorldView)
+                    return true;
+            return false;
+        }
+
+        /// <summary>The container the member lies in (null for one in none).</summary>
+        public static void GetMemberManagement(ISnapIn snapIn, out IMemberManagement memberManagement)
+            => memberManagement = (snapIn as SnapInTransact)?.GetSite() as IMemberManagement;
     }
 }

@@ -42,6 +42,7 @@ namespace Brimeto.Vce.Interfaces.Units
         ZEN,
         ZNE,
         Easting_Northing = EastNorth,
+        NorthingEasting = NorthEast,
         ENU,
         ENV,
     }

@@ -70,6 +70,8 @@ namespace Brimeto.Vce.Interfaces.Units
         eAngle,
         eDistance,
         ePrismaticOffsetZ,
+        PointX1D,
+        PointY1D,
         Cartesian_X_Northing,
         Cartesian_Y_Easting,
         Cartesian_Z,

@@ -194,6 +194,7 @@ namespace Brimeto.Vce.License
         WorkbookImport,
         XY,
         ZFieldWorkflows,
+        vcEdit_or_PLES,
         location_model_HoopsCore,
     }
 }

@@ -16,7 +16,17 @@ namespace Brimeto.Vce.UI.UIManager
         public string HelpFile { get; set; } = string.Empty;
         public ToolsManager ToolsManager { get; } = new ToolsManager();
 
-        /// <summary>Whether the host has started (its office exists).</summary>
-        public static bool Initialized => TheOffice != null;
+        /// <summary>Names the host gives its own commands.</summary>
+        public static class Common
+        {
+            public static class CommandNames
+            {
+                /// <summary>The command that shows the as-built report related to the current report.</summary>
+                public const string RelatedAsBuiltReport = "CommandDisplayRelatedAsBuiltReportJVI11448";
+            }
+        }
+
+        /// <summary>Whether the host has started: an office with a main window is in place.</summary>
+        public static bool Initialized => TheOffice?.MainWindow != null;
     }
 }
