@@ -19,5 +19,7 @@ namespace Brimeto.DiskIO
         public static void SetValue(string name, object value) => values[name ?? string.Empty] = value;
 
         public static string GetString(string name, string defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : defaultValue;
+        /// <summary>Keeps a value under a key of a group (the group's name and the key, joined by a dot).</summary>
+        public static void SetValue(string group, string name, object value) => SetValue(group + "." + name, value);
     }
 }

@@ -20,7 +20,7 @@ namespace Brimeto.Vce.Data.Scanning
             return root.OfType<ExposedPointCloudRegionContainer>().FirstOrDefault() ?? root.Add<ExposedPointCloudRegionContainer>();
         }
 
-        public IExposedPointCloudRegion Add() => Add<PointCloudRegion>();
+        public IExposedPointCloudRegion Add() => Add<ExposedPointCloudRegion>();
 
         public string MakeUniqueRegionName(string name)
         {
@@ -100,6 +100,26 @@ namespace Brimeto.Vce.Data.Scanning
                 return NewRegion(name, points, progress);
             }
 
+            /// <summary>Ground points: those within the tolerance above the lowest point of their cell (square cells in plan).</summary>
+            public IExposedPointCloudRegion CreateGroundFilteredRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, bool preview, System.Action<int> progress)
+            {
+                var points = PointsOf(regions);
+                if (points.Count == 0)
+                    return null;
+                var cells = points.GroupBy(p => System.Tuple.Create((long)System.Math.Floor(p.X / GroundCellSize), (long)System.Math.Floor(p.Y / GroundCellSize)));
+                var ground = cells.SelectMany(cell => { double low = cell.Min(p => p.Z); return cell.Where(p => p.Z <= low + GroundTolerance); }).ToList();
+                return NewRegion(name, ground, progress);
+            }
+
+            /// <summary>The stand-in's clouds hold no intensities: their points read as intensity 0.</summary>
+            public IExposedPointCloudRegion CreateLuminanceFilteredRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, int minimumIntensity, int maximumIntensity, bool preview_mode_PointsOutsideTheRange, System.Action<int> progress)
+            {
+                const int intensity = 0;
+                bool inRange = minimumIntensity <= intensity && intensity <= maximumIntensity;
+                var points = inRange != preview_mode_PointsOutsideTheRange ? PointsOf(regions) : new System.Collections.Generic.List<Brimeto.Sde.SdeXYZ>();
+                return NewRegion(name, points, progress);
+            }
+
             public IExposedPointCloudRegion CreateSpatiallySampledRegion(System.Collections.Generic.IEnumerable<IExposedPointCloudRegion> regions, string name, long maxPoints, double resolution, bool preview, System.Action<int> progress)
             {
                 if (!(resolution > 0))
@@ -117,5 +137,13 @@ namespace Brimeto.Vce.Data.Scanning
                 return NewRegion(name, kept, progress);
             }
         }
+
+        /// <summary>The project's default region, or null while it has none.</summary>
+        public IDefaultExposedPointCloudRegion DefaultExposedPointCloudRegion => this.OfType<IDefaultExposedPointCloudRegion>().FirstOrDefault();
+
+        public IDefaultExposedPointCloudRegion GetOrAddDefaultExposedPointCloudRegion() => DefaultExposedPointCloudRegion ?? Add<DefaultExposedPointCloudRegion>();
+
+        /// <summary>The size of the cells the ground filter looks at, and how far above a cell's lowest point ground reaches.</summary>
+        public const double GroundCellSize = 1.0, GroundTolerance = 0.2;
     }
 }

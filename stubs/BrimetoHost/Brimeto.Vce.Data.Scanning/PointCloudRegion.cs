@@ -43,6 +43,17 @@ namespace Brimeto.Vce.Data.Scanning
             /// <summary>Whether the region has a cloud in the scan database.</summary>
             public bool Connected => region.ExternalObjectId != Guid.Empty;
 
+            /// <summary>The scans are the stations' scans that hold clouds (in the stand-in, scan members that are regions).</summary>
+            public void AddAllScans()
+            {
+                var database = ScanningWorkflows.Provide(region.GetProject());
+                var points = new System.Collections.Generic.List<SdeXYZ>();
+                foreach (var scan in database.Scans)
+                    if (scan is IPointCloudRegion scanRegion && scanRegion.ExternalObjectId != Guid.Empty)
+                        points.AddRange(new Cloud(region.Database.GetCloudId(scanRegion.ExternalObjectId)).Points);
+                region.ExternalObjectId = region.Database.AddCloudId(new Cloud(points)).Id;
+            }
+
             public T Provide<T>() where T : class
             {
                 if (typeof(T) == typeof(CloudId))
@@ -59,5 +70,20 @@ namespace Brimeto.Vce.Data.Scanning
             public void GetPointInfos(Action<PointInfo> action)
                 => GetPoints(p => action(new PointInfo { Coordinates = p }));
         }
+
+        /// <summary>Whether the region is clipped (as last read from the segmentation service).</summary>
+        public bool IsSegmented { get; private set; }
+
+        private ISegmentationManager SegmentationManager => (GetProject() as Brimeto.Vce.Core.Components.Project)?.ResolveService<ISegmentationManager>();
+
+        /// <summary>A clipping of the region has started: the segmentation service marks it clipped.</summary>
+        public void OnSegmentationStarted() => SegmentationManager?.AddSegmentation(SerialNumber);
+
+        public void UpdateSegmentationState() => IsSegmented = SegmentationManager?.IsSegmented(SerialNumber) ?? false;
+
+        /// <summary>How many times the region was put back into the views' caches (the stand-in's views draw nothing).</summary>
+        public int GraphicsCacheAdds { get; private set; }
+
+        public void AddToGraphicsCache() => GraphicsCacheAdds++;
     }
 }

@@ -27,6 +27,8 @@ namespace Brimeto.Vce.Geometry
         Outside = 6,
         Center = None,
         LeftOf = Left,
-        RightOf = Right
+        RightOf = Right,
+        LeftSide = Left,
+        RightSide = Right
     }
 }

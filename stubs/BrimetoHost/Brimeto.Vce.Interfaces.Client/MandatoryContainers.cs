@@ -88,6 +88,10 @@ namespace Brimeto.Vce.Interfaces.Client
         LinestringFolder = Alignments,
         BreaklineFolder = Alignments,
         BrimetoForeignCAD = WorldView,
-        DrawingEntities = WorldView
+        DrawingEntities = WorldView,
+        CoordinateSystem = WorldView,
+        EWorldView = WorldView,
+        WorldContainer = WorldView,
+        WorldViews = WorldView
     }
 }

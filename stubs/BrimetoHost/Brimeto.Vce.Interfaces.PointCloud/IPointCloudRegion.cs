@@ -19,5 +19,11 @@ namespace Brimeto.Vce.Interfaces.PointCloud
         string Name { get; set; }
         ColorMode ColorMode { get; set; }
         Color Color { get; set; }
+
+        /// <summary>Reads again from the project's segmentation service whether the region is clipped.</summary>
+        void UpdateSegmentationState();
+
+        /// <summary>Puts the region's points back into the views' graphics caches.</summary>
+        void AddToGraphicsCache();
     }
 }

@@ -23,5 +23,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Hands each of the region's points, with what the scan recorded of it, to the action.</summary>
         void GetPointInfos(System.Action<PointInfo> action);
+
+        /// <summary>Makes the region's cloud the points of all the scans of the project's scan database.</summary>
+        void AddAllScans();
     }
 }

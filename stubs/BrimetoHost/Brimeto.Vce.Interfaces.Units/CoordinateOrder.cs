@@ -42,6 +42,8 @@ namespace Brimeto.Vce.Interfaces.Units
         ZEN,
         ZNE,
         Easting_Northing = EastNorth,
-        NorthingEasting = NorthEast
+        NorthingEasting = NorthEast,
+        ENU,
+        ENV,
     }
 }

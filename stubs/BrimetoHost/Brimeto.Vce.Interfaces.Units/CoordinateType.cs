@@ -72,5 +72,8 @@ namespace Brimeto.Vce.Interfaces.Units
         ePrismaticOffsetZ,
         PointX1D,
         PointY1D,
+        Cartesian_X_Northing,
+        Cartesian_Y_Easting,
+        Cartesian_Z,
     }
 }

@@ -195,5 +195,6 @@ namespace Brimeto.Vce.License
         XY,
         ZFieldWorkflows,
         vcEdit_or_PLES,
+        location_model_HoopsCore,
     }
 }

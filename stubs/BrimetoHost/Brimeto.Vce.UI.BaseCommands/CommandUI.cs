@@ -35,8 +35,16 @@ namespace Brimeto.Vce.UI.BaseCommands
             Controls.Add(ButtonPanel);
         }
 
-        /// <summary>The panel's buttons that Enter and Escape press.</summary>
+        /// <summary>The buttons Enter and Esc press in the panel (as a form's).</summary>
         public IButtonControl AcceptButton { get; set; }
         public IButtonControl CancelButton { get; set; }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            var button = keyData == Keys.Enter ? AcceptButton : keyData == Keys.Escape ? CancelButton : null;
+            if (button == null) return base.ProcessDialogKey(keyData);
+            button.PerformClick();
+            return true;
+        }
     }
 }

@@ -32,5 +32,6 @@ namespace Brimeto.Vce.UI.Controls
         public class MyColorDialog : ColorDialog
         {
         }
+        public bool IncludeNotApplicableColor { get; set; }
     }
 }

@@ -34,5 +34,15 @@ namespace Brimeto.Vce.UI.Controls
         public bool UseEqualToComparision { get; set; }
         public string StatusWarningMessage { get; set; }
         public StatusProvider StatusProvider { get; set; }
+
+        /// <summary>How the value was last given (the UI SDK's InputMethod value).</summary>
+        public System.Enum InputMethod { get; set; }
+        public Brimeto.Vce.Interfaces.Units.NumericType InputType { get; set; }
+
+        /// <summary>The panels lay the box on their background (a transparent back colour).</summary>
+        public NumericEdit()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
     }
 }

@@ -38,5 +38,8 @@ namespace Infragistics.Win.UltraWinToolbars
             BeforeToolDropdown?.Invoke(this, args);
             return !args.Cancel;
         }
+
+        /// <summary>Whether the manager raises its tool events.</summary>
+        public ToolbarsEventManager EventManager { get; } = new ToolbarsEventManager();
     }
 }
