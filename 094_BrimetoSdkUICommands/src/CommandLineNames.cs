@@ -20,4 +20,17 @@ namespace Brimeto.Sdk.UI.Commands
     {
         internal const string ChamferCommand = "CHAMFER";
     }
+
+    /// <summary>The keyword values and shortcut keys of the transparent coordinate commands.</summary>
+    internal static class TransparentCommandKeywords
+    {
+        internal const string CoordinateFromAzimuthDistance = "AzimuthDistance";
+        internal const string Global_AD = "AD";
+    }
+
+    /// <summary>The angle constants the direction-and-distance data turns quadrant angles by.</summary>
+    internal static class Angle
+    {
+        internal const double pi_over_2 = System.Math.PI / 2;
+    }
 }

@@ -218,6 +218,10 @@ namespace Brimeto.Sdk.UI
         Invalid,
         Normal,
         Transparent,
+        // Other names the command-line commands use for the same outcomes.
+        OK = Accept, Success = Accept, Succeeded = Accept, Completed = Accept, SUCCESS = Accept,
+        Escaped = Cancel, UserCanceled = Cancel, Cancelled = Cancel, Canceled = Cancel,
+        Failed = Error,
     }
 
     public enum SnappingMenuSection

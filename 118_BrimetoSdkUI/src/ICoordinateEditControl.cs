@@ -11,7 +11,7 @@ namespace Brimeto.Sdk.UI
     /// <summary>
     /// Platform coordinate edit control.
     /// </summary>
-    public interface ICoordinateEditControl : IAllowCoordinateMouseInput, IAllowTextBoxInput, IMouseInputProperties, IAllowAnchorPointInput, ICustomControl, IUseVisualSnaps, IEmbeddableAutoTabControl
+    public partial interface ICoordinateEditControl : IAllowCoordinateMouseInput, IAllowTextBoxInput, IMouseInputProperties, IAllowAnchorPointInput, ICustomControl, IUseVisualSnaps, IEmbeddableAutoTabControl
     {
         /// <summary>
         /// Gets the unique view identifier.

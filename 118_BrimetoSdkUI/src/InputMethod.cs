@@ -76,6 +76,10 @@ namespace Brimeto.Sdk.UI
         MapMouseInput,
         ProgrammaticInput,
         TypeInput,
+        // Other names the command-line commands use.
+        KeyedIn = Keyboard,
+        PlainText = Text,
+        Distance_And_Angle = Programmatically,
     }
 
 }

@@ -3,7 +3,7 @@ namespace Brimeto.Sdk.UI
     /// <summary>
     ///     Represents the response from a wrapper control command
     /// </summary>
-    public class PlatformResponse<TValueType, TControlType> : IPlatformResponse<TValueType, TControlType>
+    public partial class PlatformResponse<TValueType, TControlType> : IPlatformResponse<TValueType, TControlType>
         where TControlType : ICustomControl
     {
         /// <summary>

@@ -59,5 +59,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
             if (OCSToWorld != null)
                 point = OCSToWorld.Transform(point);
         }
+    
+        /// <summary>The transform from world to the line's own coordinate system: the inverse of OCSToWorld.</summary>
+        public Matrix4D WorldToOCS => OCSToWorld == null ? null : Matrix4D.Inverse(OCSToWorld);
     }
 }

@@ -15,6 +15,7 @@ namespace Brimeto.Vce.Interfaces.Units
         NorthRelative,
         Quadrant,
         QuadrantRelative,
-        South
+        South,
+        Grid
     }
 }

@@ -4,6 +4,6 @@ namespace Brimeto.Vce.Utils
     public static class Extensions
     {
         /// <summary>Whether the number is no usable value: infinite or not a number.</summary>
-        public static bool IsInfinityOrNaN(double value) => double.IsNaN(value) || double.IsInfinity(value);
+        public static bool IsInfinityOrNaN(this double value) => double.IsNaN(value) || double.IsInfinity(value);
     }
 }

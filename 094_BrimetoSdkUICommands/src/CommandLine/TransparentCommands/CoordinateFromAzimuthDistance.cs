@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Brimeto.Sdk.Interfaces.UI;
-using Brimeto.Vce.Utils.Extensions;
+using Brimeto.Vce.Utils;
 using Brimeto.Sdk.Geometry;
 using Brimeto.Vce.Utils.Logging;
 using Brimeto.Vce.Geometry;
@@ -34,7 +34,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             {
                 if (await setPoint())
                 {
-                    return new PlatformResponse<Point3D, ICoordinateEditControl>(ResponseStatus.Success, configuredControl.Control.Point);
+                    return new PlatformResponse<Point3D, ICoordinateEditControl>(ResponseStatus.Success, data.WorldCoordinate);
                 }
             }
 

@@ -19,6 +19,10 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
     private int _usagePlane;
     private double _distance;
     private ResponseStatus _status;
+    public DirectionDistanceData()
+    {
+    }
+    public DirectionDistanceData(MousePosition anchorPoint) => this._anchorPoint = anchorPoint;
     /// <summary>
     /// Returns true without asking for more input when the start-point prompt does not succeed; an
     /// anchor already set on the control skips the prompt entirely.
