@@ -36,5 +36,6 @@ namespace Brimeto.Sdk.UI
         Tool4 = 262144,
         Values = 524288,
         ViewRotate = 1048576,
+        Globe = 2097152,
     }
 }

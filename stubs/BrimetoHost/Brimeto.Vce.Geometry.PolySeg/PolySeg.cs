@@ -382,5 +382,20 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>The line as straight segments within the offsets and length given (its own plan line).</summary>
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength)
             => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, null);
+    
+        /// <summary>The point at a station along the line, with the segment it lies on, the distance into that segment and the
+        /// horizontal unit direction to the right of the line there.</summary>
+        public bool FindPointFromStation(double station, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double distanceOnSegment, out Point3D point, out Vector3D rightDirection)
+        {
+            segment = null; distanceOnSegment = double.NaN; rightDirection = Vector3D.Invalid;
+            if (!FindPointFromStation(station, out point) || Points.Count < 2) return false;
+            int i = 1;
+            while (i < Points.Count - 1 && station > StationAt(i) + 1e-9) i++;
+            segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Segment(this, i - 1);
+            distanceOnSegment = station - StationAt(i - 1);
+            var d = new Vector3D(Points[i].X - Points[i - 1].X, Points[i].Y - Points[i - 1].Y, 0).Direction;
+            rightDirection = new Vector3D(d.Y, -d.X, 0);
+            return true;
+        }
     }
 }

@@ -117,5 +117,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The point at the vector's components.</summary>
         public Point3D ToPoint3D() => new Point3D(X, Y, Z);
-}
+
+        /// <summary>The height (vertical) component: Z.</summary>
+        public double h { get => Z; set => Z = value; }
+    }
 }

@@ -74,7 +74,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
                     return new PointNumberTransparentCommandResponse(pointObjectInfo.Value?.SerialNumber)
                     {
                         Status = ResponseStatus.Canceled,
-                        Value = null,
+                        Value = Point3D.Undefined,
                         Control = configuredControl.Control
                     };
                 }
@@ -102,7 +102,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
                             control.CursorStyle = configuredControl.CursorStyle;
                             control.IsEntityValidCallback = u => platform.ClientSupport.InputSettings.AssumedProject.Concordance.Lookup(u) is Point;
                         },
-                        validateControl: control =>
+                        validateNameFunc: control =>
                         {
                             var points = platform.ClientSupport.InputSettings.AssumedProject.GetMemberContainer(MandatoryContainers.Points)
                                 .OfType<PointCollection>().FirstOrDefault()?.OfType<Point>().ToList();
@@ -137,7 +137,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
                             }
 
                             return false;
-                        }, cursorHandler: cursorHandler);
+                        }, handler: cursorHandler);
 
                 if (controlResult.Status == ResponseStatus.Succeeded)
                 {

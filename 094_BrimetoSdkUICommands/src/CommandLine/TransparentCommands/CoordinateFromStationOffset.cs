@@ -51,7 +51,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             return new StationOffsetTransparentCommandResponse(stationOffsetResponse)
             {
                 Status = ResponseStatus.Canceled,
-                Value = null
+                Value = Point3D.Undefined
             };
         }
     }

@@ -16,6 +16,9 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
     {
       this.pointSerialNumber = pointSerialNumber;
     }
+    public PointNumberTransparentCommandResponse(uint? pointSerialNumber) : this(pointSerialNumber ?? 0)
+    {
+    }
     public ResponseStatus Status { get; set; }
 
     public Point3D Value { get; set; }

@@ -43,6 +43,9 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             return returnData;
         }
 
+        public Task<IStationOffsetData> GetValue(ICommandLineCommandPlatform platform, ICommandLineControl<ICoordinateEditControl> configuredControl,
+            ShowGdiCursorHandler cursorHandler = null) => Get(configuredControl.Control, cursorHandler);
+
         private async Task GetStationProviderControlAndEntity()
         {
             _configuredStationOffsetData.ClickWindow = _configuredControl.ClickWindow;
