@@ -16,7 +16,7 @@ namespace SdkCommands.Tests
     {
         private readonly List<string> prompts = new List<string>();
 
-        private ICommandLineCommandPlatform Platform(double azimuth, double distance)
+        private ICommandLineCommandPlatform Platform(double azimuth, double distance, ResponseStatus distanceStatus = ResponseStatus.Accept)
             => new Fake<ICommandLineCommandPlatform>((name, args) =>
             {
                 prompts.Add(name);
@@ -33,7 +33,7 @@ namespace SdkCommands.Tests
                         ((Action<IDistanceEditControl>)args[1])(control);
                         Assert.True(((Func<IDistanceEditControl, bool>)args[2])(control));
                         return Task.FromResult<IPlatformResponse<double, IDistanceEditControl>>(
-                            new PlatformResponse<double, IDistanceEditControl> { Status = ResponseStatus.Accept, Value = distance, Control = control });
+                            new PlatformResponse<double, IDistanceEditControl> { Status = distanceStatus, Value = distance, Control = control });
                     default: return null;
                 }
             }).Object;
@@ -54,6 +54,15 @@ namespace SdkCommands.Tests
             Assert.Equal(ResponseStatus.Accept, response.Status);
             Assert.Equal(110, response.Value.X, 9);
             Assert.Equal(200, response.Value.Y, 9);
+        }
+
+        [Fact]
+        public async Task EscapingTheDistancePromptFailsTheCommand()
+        {
+            var response = await new CoordinateFromAzimuthDistance().GetValue(Platform(0, 10, ResponseStatus.Cancel), ControlAnchoredAt(new Point3D(0, 0, 0)));
+
+            Assert.Equal(new[] { "GetBearing", "GetDistance" }, prompts);
+            Assert.Equal(ResponseStatus.Error, response.Status);
         }
 
         private class Fake<T> : RealProxy where T : class
