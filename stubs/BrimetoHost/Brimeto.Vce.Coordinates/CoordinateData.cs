@@ -38,5 +38,8 @@ namespace Brimeto.Vce.Coordinates
                 Height1 = Height2, Height1Quality = Height2Quality, Height2 = Height1, Height2Quality = Height1Quality, Status = Status
             };
         }
+    
+        /// <summary>The elevation: on the grid the first height, elsewhere the second (as CreateCoordinate takes it).</summary>
+        public double Elevation => System == CoordSystem.Grid ? Height1 : Height2;
     }
 }

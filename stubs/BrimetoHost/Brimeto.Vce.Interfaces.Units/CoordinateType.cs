@@ -75,5 +75,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Cartesian_X_Northing,
         Cartesian_Y_Easting,
         Cartesian_Z,
+        LatitudeLongitude = Latitude,
+        GridNorthing = Northing,
     }
 }

@@ -108,5 +108,9 @@ namespace Brimeto.Vce.Units
         public CoordinateOrder DisplayType { get => CoordinateOrder; set => CoordinateOrder = value; }
         /// <summary>How the project writes dates.</summary>
         public DateFormat DateFormat { get; set; } = DateFormat.Western;
+    
+        /// <summary>Writes a point: its plane components in the display order, then its elevation.</summary>
+        public string Format(Point3D point)
+            => Format(CoordinateOrder, new[] { point.X, point.Y }) + ", " + Format(CoordinateType.Elevation, point.Z);
     }
 }

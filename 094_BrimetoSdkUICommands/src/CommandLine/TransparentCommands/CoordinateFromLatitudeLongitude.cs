@@ -5,6 +5,7 @@ using Brimeto.Vce.Coordinates;
 using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Units;
+using CoordinateSystemDefinition = Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
 {
@@ -29,7 +30,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
         public async Task<IPlatformResponse<Point3D, ICoordinateEditControl>> GetValue(ICommandLineCommandPlatform platform, ICommandLineControl<ICoordinateEditControl> configuredControl, Func<ICoordinateEditControl, bool> validateInputFunc = null, ShowGdiCursorHandler cursorHandler = null)
         {
             IPlatformResponse<Point3D, ICoordinateEditControl> response;
-            CoordinateSystemDefinition.ITransformer inputCsd;
+            ITransformer inputCsd;
 
             void LockInputs(ICoordinateEditControl control)
             {
