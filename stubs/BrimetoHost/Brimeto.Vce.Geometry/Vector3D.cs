@@ -120,5 +120,5 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The height (vertical) component: Z.</summary>
         public double h { get => Z; set => Z = value; }
-    }
+}
 }
