@@ -36,7 +36,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             Func<ICoordinateEditControl, bool> validateInputFunc = null,
             ShowGdiCursorHandler cursorHandler = null)
         {
-            var stationOffsetResponse = await _stationOffsetDataGetter.GetValue(platform, configuredControl, cursorHandler: cursorHandler);
+            var stationOffsetResponse = await (_stationOffsetDataGetter ??= new StationOffsetDataGetter(platform)).GetValue(platform, configuredControl, cursorHandler: cursorHandler);
 
             if (stationOffsetResponse?.Status == ResponseStatus.Succeeded)
             {
