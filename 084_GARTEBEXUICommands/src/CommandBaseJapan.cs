@@ -40,5 +40,10 @@ namespace GARTEBEX.UI.Commands
 				&& i.Key.IndexOf(size.ToString(), StringComparison.OrdinalIgnoreCase) >= 0);
 			return match.Value ?? icons.Values.FirstOrDefault();
 		}
+
+		private VCEPDFHelp customHelpShower;
+
+		/// <summary>The command's help for its panels' help providers: its PDF help file.</summary>
+		public Brimeto.Vce.UI.Controls.IShowHelp CustomHelpShower => customHelpShower ?? (customHelpShower = new VCEPDFHelp { FilePath = PdfFileName });
 	}
 }

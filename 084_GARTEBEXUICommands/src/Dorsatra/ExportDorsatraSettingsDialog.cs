@@ -562,7 +562,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
         {
             OpenFileDialog selectDlg = new OpenFileDialog();
             selectDlg.Title = StrongTypedStringTable.ExportDorsatraSettingsDialog_ImportDialogTitle;
-            selectDlg.Filter = string.Format(StrongTypedStringTable.ExportDorsatraSettingsDialog_DorsatraSettingFilter, ExportDorsatraSetting.DorsatraSettingExtention);
+            selectDlg.Filter = string.Format(StrongTypedStringTable.ExportDorsatraSettingsDialog_DorsatraSettingFilter, ExportDorsatraSetting.FileExtention);
             selectDlg.InitialDirectory = SearchPath.DefaultProjectDataPath;
 
             if (selectDlg.ShowDialog(this) == DialogResult.OK)
@@ -582,7 +582,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
         {
             SaveFileDialog selectDlg = new SaveFileDialog();
             selectDlg.Title = StrongTypedStringTable.ExportDorsatraSettingsDialog_ExportDialogTitle;
-            selectDlg.Filter = string.Format(StrongTypedStringTable.ExportDorsatraSettingsDialog_DorsatraSettingFilter, ExportDorsatraSetting.DorsatraSettingExtention);
+            selectDlg.Filter = string.Format(StrongTypedStringTable.ExportDorsatraSettingsDialog_DorsatraSettingFilter, ExportDorsatraSetting.FileExtention);
             selectDlg.FileName = TemporarySettingFileName;
             selectDlg.InitialDirectory = SearchPath.DefaultProjectDataPath;
             if (selectDlg.ShowDialog(this) == DialogResult.OK)

@@ -47,5 +47,8 @@ namespace Brimeto.Vce.UI.Controls
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
+
+        /// <summary>The unit the distance is shown in.</summary>
+        public Brimeto.Vce.Interfaces.Units.LinearType DisplayUnit { get; set; }
     }
 }

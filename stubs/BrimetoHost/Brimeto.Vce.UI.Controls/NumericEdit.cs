@@ -44,5 +44,13 @@ namespace Brimeto.Vce.UI.Controls
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
+
+        /// <summary>Raised when the text changes (handlers take the sender and the change arguments).</summary>
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            ValueChanged?.Raise(this, e);
+        }
     }
 }
