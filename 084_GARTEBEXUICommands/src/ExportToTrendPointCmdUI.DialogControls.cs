@@ -131,7 +131,7 @@ namespace GARTEBEX.UI.Commands
       this.fileOutput.Enter += this.FileOutput_Enter;
       this.fileOutput.CausesValidation = false;
       this.fileOutput.EditControlType = BrowseFile.enumEditControlType.Editable;
-      this.fileOutput.FileDialogType = enumFileDialogType.enSaveFileDialog;
+      this.fileOutput.FileDialogType = enumFileDialogType.SaveFileDialog;
       resources.ApplyResources(this.fileOutput, commandDialogControlSettingsGroup1Fields[0]);
       this.fileOutput.Name = commandDialogControlSettingsGroup1Fields[0];
       this.fileOutput.OverwritePrompt = false;

@@ -1,6 +1,7 @@
 #region Namespaces
 
 using ValueListItem = Infragistics.Win.ValueListItem;
+using SelectionContextMenuHandler = Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler;
 using GARTEBEX.Data.Converter.TrendPoint;
 using System;
 using System.Collections;
@@ -441,7 +442,7 @@ namespace GARTEBEX.UI.Commands
         var error = default(IDictionary);
         var warning = default(string);
 
-        if (export.ValidateData(vceCoreProject, exportData, ref error, ref warning) != DataInterfaces.ValidationResult.Success)
+        if (export.ValidateData(vceCoreProject, exportData, out error, out warning) != DataInterfaces.ValidationResult.Success)
         {
           if (error.Contains(StrongTypedStringTable.ErrorKeyAreaExtractionWarningNoPointLayer))
           {
@@ -465,7 +466,7 @@ namespace GARTEBEX.UI.Commands
 
         var transactionManager = vceCoreProject.TransactionManager;
 
-        transactionManager.AddBeginMark(ProjectInterfaces.CommandGranularity.ProjectLevel, this.Command.Caption);
+        transactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.ProjectLevel, this.Command.Caption);
 
         using (var transactMethod = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionManager))
         {
@@ -473,7 +474,7 @@ namespace GARTEBEX.UI.Commands
           transactMethod.Commit();
         }
 
-        transactionManager.AddEndMark(ProjectInterfaces.CommandGranularity.ProjectLevel);
+        transactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.ProjectLevel);
 
         UpdateMRU();
       }

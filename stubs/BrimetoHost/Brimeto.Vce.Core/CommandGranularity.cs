@@ -49,5 +49,6 @@ namespace Brimeto.Vce.Core
         EMajor,
         BasedOnMethodCalls,
         Element,
+        ProjectLevel,
     }
 }

@@ -18,5 +18,17 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The folder the browse dialog opens in.</summary>
         public string InitialDirectory { get; set; }
+
+        /// <summary>Whether the file name can be typed or only picked.</summary>
+        public enum enumEditControlType { Editable, ReadOnly }
+        public enumEditControlType EditControlType { get; set; }
+        /// <summary>The dialog the browse button opens (the UI SDK's enumFileDialogType value).</summary>
+        public System.Enum FileDialogType { get; set; }
+        public bool OverwritePrompt { get; set; }
+        public bool RestoreDirectory { get; set; }
+        public bool ForceDefaultExtension { get; set; }
+        public string DefaultExt { get; set; }
+        /// <summary>The box the file name is typed in, with the recently used names as its items.</summary>
+        public Infragistics.Win.UltraWinEditors.UltraComboEditor UltraComboEditor { get; } = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
     }
 }

@@ -19,5 +19,23 @@ namespace Brimeto.Vce.UI.Controls
         public object ButtonContextMenu { get; set; }
         /// <summary>Raised when the selection changes (handlers take the sender and the change arguments).</summary>
         public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
+        public bool PrePopulate { get; set; }
+        public bool ProcessGlobalSelectionChanges { get; set; }
+        public bool UseLocalSelection { get; set; }
+        /// <summary>Whether an entity (by serial number) may be in the selection.</summary>
+        public System.Func<uint, bool> IsEntityValidCallback { get; set; }
+
+        private Brimeto.Vce.Interfaces.Client.IProject selectionProject;
+
+        /// <summary>How many members the selection last set holds.</summary>
+        public int Count => selectionProject == null ? 0 : SelectedMembers(selectionProject).Count;
+
+        /// <summary>Makes these entities (less those the callback refuses) the selection.</summary>
+        public void SetSelection(Brimeto.Vce.Interfaces.Client.IProject project, uint[] serialNumbers)
+        {
+            selectionProject = project;
+            var valid = System.Array.FindAll(serialNumbers, s => IsEntityValidCallback == null || IsEntityValidCallback(s));
+            SelectedMembers(project).Set(valid, true);
+        }
     }
 }

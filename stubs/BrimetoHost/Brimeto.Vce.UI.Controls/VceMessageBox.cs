@@ -76,5 +76,6 @@ namespace Brimeto.Vce.UI.Controls
                 default: return DialogResult.Cancel;
             }
         }
+        public static void ShowWarning(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
     }
 }

@@ -16,5 +16,8 @@ namespace Infragistics.Win
 
         public object DataValue { get; set; }
         public string DisplayText { get; set; }
+
+        /// <summary>How the item is drawn.</summary>
+        public Appearance Appearance { get; set; }
     }
 }

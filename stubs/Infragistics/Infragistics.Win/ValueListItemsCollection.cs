@@ -5,5 +5,7 @@ namespace Infragistics.Win
 {
     public class ValueListItemsCollection : List<ValueListItem>
     {
+        /// <summary>Inserts an item of this value and text at the index.</summary>
+        public void Insert(int index, object dataValue, string displayText) => Insert(index, new ValueListItem(dataValue, displayText));
     }
 }
