@@ -1,6 +1,7 @@
 using System;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Takeoff.Reports
