@@ -5,6 +5,7 @@ using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Core.LandXML;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.ForeignCad;
 using System.Collections.Generic;

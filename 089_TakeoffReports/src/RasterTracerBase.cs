@@ -5,6 +5,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Brimeto.Vce.Interfaces.Client;
 
 namespace Takeoff.Reports {
 	public class RasterTracerBase {

@@ -1,4 +1,6 @@
 using System;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.ForeignCad;
