@@ -24,7 +24,7 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
         internal Node(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index) { Owner = owner; Index = index; }
         internal Brimeto.Vce.Geometry.PolySeg.PolySeg Owner { get; }
         public int Index { get; }
-        public Point3D Point => Owner.Points[Index];
+        public Point3D Point { get => Owner.Points[Index]; set { Owner.Points[Index] = value; Owner.NodesMoved(); } }
         public double Station => Owner.StationAt(Index);
         public Node Next => Index + 1 < Owner.Count ? new Node(Owner, Index + 1) : null;
         public Node Previous => Index > 0 ? new Node(Owner, Index - 1) : null;
@@ -38,5 +38,15 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
 
         /// <summary>The length of the element from this node to the next.</summary>
         public virtual double Length => Next == null ? 0.0 : Next.Station - Station;
+
+        /// <summary>Whether the node is flagged as a break of the line.</summary>
+        public bool BreakNode
+        {
+            get => Owner.BreakIndexes.Contains(Index);
+            set { if (!value) Owner.BreakIndexes.Remove(Index); else if (!Owner.BreakIndexes.Contains(Index)) Owner.BreakIndexes.Add(Index); }
+        }
+
+        /// <summary>Where the node's element ends: the node's point.</summary>
+        public Point3D EndPoint => Point;
     }
 }

@@ -133,5 +133,8 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
         /// <summary>Segments are the same when they are the same piece of the same line.</summary>
         public override bool Equals(object obj) => obj is Segment other && ReferenceEquals(other.Owner, Owner) && other.Index == Index && other.GetType() == GetType();
         public override int GetHashCode() => Owner.GetHashCode() ^ Index;
+
+        /// <summary>The node the segment starts at.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.Node.Node Node => Owner == null ? null : new Brimeto.Vce.Geometry.PolySeg.Node.Node(Owner, Index);
 }
 }
