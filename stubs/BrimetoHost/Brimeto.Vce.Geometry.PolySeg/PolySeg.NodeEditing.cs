@@ -153,5 +153,21 @@ namespace Brimeto.Vce.Geometry.PolySeg
             stations = null;
             return true;
         }
+
+        /// <summary>Makes the line start at its first break node (the nodes before it are dropped) and clears the break flags.</summary>
+        public void RestartBroken()
+        {
+            if (breaks.Count > 0)
+            {
+                int first = breaks.Min();
+                Points.RemoveRange(0, first);
+                var hidden = HiddenNodes.Where(h => h >= first).Select(h => h - first).ToList();
+                HiddenNodes.Clear();
+                foreach (var h in hidden) HiddenNodes.Add(h);
+                ArcSegments.Clear();
+                stations = null;
+            }
+            breaks.Clear();
+        }
 }
 }

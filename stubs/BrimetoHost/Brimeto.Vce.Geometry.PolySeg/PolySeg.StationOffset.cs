@@ -7,8 +7,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
 {
     public partial class PolySeg
     {
-        /// <summary>Edge where the plan position lies on the line, Face where it lies inside the closed line (even-odd rule), None elsewhere.</summary>
-        public Primitive PointInPolyseg(Point3D point)
+        /// <summary>Edge where the plan position lies on the line, Face where it lies inside the closed line (even-odd rule), None elsewhere (read also as a Side).</summary>
+        public PolysegPointResult PointInPolyseg(Point3D point)
         {
             bool inside = false;
             for (int i = 1; i < Points.Count; i++)

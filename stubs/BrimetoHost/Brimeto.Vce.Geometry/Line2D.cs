@@ -118,5 +118,15 @@ namespace Brimeto.Vce.Geometry
             intersection = new Point3D(p0.X + nu * v0.X, p0.Y + nu * v0.Y, p0.Z);
             return true;
         }
-    }
+
+        /// <summary>Where the foot of the point lies on the line from start to end, as a part of its length (0 at start, 1 at end);
+        /// zero within the tolerance of the start, and zero where start and end coincide.</summary>
+        public static double TAtPoint(ref Point3D start, ref Point3D end, ref Point3D point, double tolerance)
+        {
+            double dx = end.X - start.X, dy = end.Y - start.Y, length2 = dx * dx + dy * dy;
+            if (length2 == 0) return 0;
+            double t = ((point.X - start.X) * dx + (point.Y - start.Y) * dy) / length2;
+            return Math.Abs(t) * Math.Sqrt(length2) <= tolerance ? 0 : t;
+        }
+}
 }
