@@ -230,5 +230,8 @@ namespace Brimeto.Vce.Alignment.Linestring
             }
             return made;
         }
+
+        /// <summary>How many vertical elements the line has: its vertical is made from the heights of its points, so the points with a height.</summary>
+        public int VerticalElementCount => System.Linq.Enumerable.Count(line.Nodes(), n => n.Point.Is3D);
     }
 }

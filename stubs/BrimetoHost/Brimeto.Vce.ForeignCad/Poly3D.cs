@@ -50,5 +50,8 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>Adds a vertex at the end.</summary>
         public void Append(Point3D vertex) => Vertices.Add(vertex);
+
+        /// <summary>The vertex at the index.</summary>
+        public Point3D this[int index] => Vertices[index];
     }
 }
