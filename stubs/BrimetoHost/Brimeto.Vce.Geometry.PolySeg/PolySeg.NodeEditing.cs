@@ -169,5 +169,16 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             breaks.Clear();
         }
+
+        /// <summary>Moves every point where the delegate says.</summary>
+        public void Transform(Brimeto.Vce.Geometry.PolySeg.Node.TransformPointDelegate transform)
+        {
+            for (int i = 0; i < Points.Count; i++)
+            {
+                transform(Points[i], out Point3D moved);
+                Points[i] = moved;
+            }
+            stations = null;
+        }
 }
 }
