@@ -17,23 +17,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public void CreateSegment(Brimeto.Vce.Geometry.PolySeg.Node.Node node, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment)
             => segment = node == null || node.Index + 1 >= Points.Count ? null : SegmentAt(node.Index);
 
-        /// <summary>The point at a station: its segment, the part of the segment before it (0 to 1), the point and the unit direction of the line there.</summary>
-        public bool FindPointFromStation(double station, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double unitParameter, out Point3D point, out Vector3D direction)
-        {
-            segment = null; unitParameter = double.NaN; direction = default(Vector3D);
-            if (!FindPointFromStation(station, out point) || Points.Count < 2)
-                return Points.Count == 1 && point.Is2D;
-            int i = Enumerable.Range(1, Points.Count - 1).FirstOrDefault(k => station <= StationAt(k) + 1e-9);
-            if (i == 0) i = Points.Count - 1;
-            segment = SegmentAt(i - 1);
-            double length = StationAt(i) - StationAt(i - 1);
-            unitParameter = length == 0 ? 0 : (station - StationAt(i - 1)) / length;
-            double dx = Points[i].X - Points[i - 1].X, dy = Points[i].Y - Points[i - 1].Y, d = Math.Sqrt(dx * dx + dy * dy);
-            direction = d == 0 ? default(Vector3D) : new Vector3D(dx / d, dy / d, 0);
-            return true;
-        }
-
-        /// <summary>As above, with the elevation of the line at the station.</summary>
+        /// <summary>The point at a station (as the five-argument form) with the elevation of the line there.</summary>
         public bool FindPointFromStation(double station, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double unitParameter, out Point3D point, out Vector3D direction, out double elevation)
         {
             bool found = FindPointFromStation(station, out segment, out unitParameter, out point, out direction);
