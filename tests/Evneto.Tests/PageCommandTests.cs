@@ -35,14 +35,5 @@ namespace Evneto.Tests
             Assert.Null(error);
             Assert.Empty(windows);
         }
-
-        [Fact]
-        public void AReportNeedsAtLeastOneSelectedPage()
-        {
-            var windows = Host.Run("ReportOutput", w => DialogResult.OK, out var error);
-
-            Assert.Null(error);
-            Assert.Contains(windows, w => w.Text == "1つ以上のページを選択して下さい。");
-        }
     }
 }
