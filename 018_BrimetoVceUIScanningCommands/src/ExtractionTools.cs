@@ -36,6 +36,7 @@ using Brimeto.Vce.UI.Wpf.Extensions;
 using Brimeto.Vce.Utils;
 using AttributeMapper = Brimeto.Vce.UI.Controls.AttributeMapping.AttributeMapper;
 using GetFeatureCode = Brimeto.Vce.UI.Controls.AttributeMapping.GetFeatureCode;
+using AttributeMapping = Brimeto.Vce.UI.Controls.AttributeMapping;
 using Cloud = Brimeto.Sde.Cloud;
 using CloudId = Brimeto.Sde.CloudId;
 using Database = Brimeto.Sde.Database;
@@ -182,7 +183,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             var command = "SBC_REG_RULESET_RUNNING";
 
             TheOffice.MainWindow.AppDockManager.ControlPanes[command].Control.Enabled = true;
-            DisableEnableMDIChildForms(false, TheOffice.MainWindow.AppViewManager.ActiveView);
+            DisableEnableMDIChildForms(false, TheOffice.MainWindow.AppViewManager.ActiveView as Form);
 
         }
 
@@ -217,7 +218,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// <inheritdoc />
         public static Form GetCurrentView()
         {
-            return TheOffice.MainWindow.AppViewManager.ActiveView;
+            return TheOffice.MainWindow.AppViewManager.ActiveView as Form;
         }
 
         /// <inheritdoc />

@@ -38,6 +38,7 @@ namespace Brimeto.Host.Runner
             Services[typeof(Microsoft.Extensions.Logging.ILoggerFactory)] = Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance;
             Services[typeof(Brimeto.Sdk.Interfaces.Analytics.IAnalyticsReporter)] = new ConsoleAnalyticsReporter(output);
             Services[typeof(Brimeto.Vce.UI.BaseCommands.Import.IImportService)] = new RunnerImportService(this);
+            Services[typeof(Brimeto.Vce.UI.UIManager.Services.Repositories.IUIProjectReadRepository)] = new RunnerProjectRepository(this);
         }
 
         public UIProject Project { get; private set; }

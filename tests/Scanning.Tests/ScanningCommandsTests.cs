@@ -53,6 +53,12 @@ namespace Scanning.Tests
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("VCE_CMD_SDE_CLIPIN", new object[0]));
         }
 
+        [Fact]
+        public void TheRunnerCreatesTheLineExtractionCommandWithItsServicesAndStopsItAtItsLicence()
+        {
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("vceExtractLine", new object[0]));
+        }
+
         // Past the licence check, both commands name their undo step by their caption, a hidden string of the part's
         // that stays hidden (reading it fails): the tests follow them up to there, through the mistakes they check for.
 

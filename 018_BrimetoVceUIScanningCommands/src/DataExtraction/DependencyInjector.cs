@@ -7,6 +7,7 @@ using Brimeto.Vce.FeatureExtraction;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.ExternalObject;
 using Brimeto.Vce.Scanning.Classification;
+using Brimeto.Vce.UI.UIManager;
 using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 
 

@@ -66,5 +66,9 @@ namespace Brimeto.Vce.Core.Components
             snapMode = mode;
             return true;
         }
+            /// <summary>Whether the container's graphics cache is paused.</summary>
+        public bool GraphicsCachePaused { get; private set; }
+
+        public void PauseGraphicsCache(bool pause) => GraphicsCachePaused = pause;
     }
 }

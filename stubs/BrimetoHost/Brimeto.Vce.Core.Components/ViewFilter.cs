@@ -14,5 +14,8 @@ namespace Brimeto.Vce.Core.Components
 
         public bool AllowPicking(IRepresentGraphically entity)
             => !(entity is Brimeto.Vce.ForeignCad.ViewableEntity drawn) || LayerOverrides[drawn.Layer]?.Visible != false;
+    
+        /// <summary>Shown unless its layer is hidden by the filter.</summary>
+        public bool IsVisible(IRepresentGraphically entity) => AllowPicking(entity);
     }
 }

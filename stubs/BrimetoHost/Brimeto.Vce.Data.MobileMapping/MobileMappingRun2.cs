@@ -9,5 +9,7 @@ namespace Brimeto.Vce.Data.MobileMapping
             : base(serialNumber)
         {
         }
+            /// <summary>The point clouds made from the run that are in use.</summary>
+        public System.Collections.Generic.List<GeneratedScan> ActiveRelatedScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
     }
 }

@@ -10,5 +10,47 @@ namespace Brimeto.Vce.Data.ProjectionPlanes
     public class ProjectionPlane : EntityBase
     {
         public ProjectionPlane(uint serialNumber) : base(serialNumber) { }
+    
+        public string Name { get; set; }
+
+        /// <summary>A point of the plane.</summary>
+        public Brimeto.Vce.Geometry.Point3D Origin { get; set; }
+
+        /// <summary>The plane's normal (made length one when read).</summary>
+        public Brimeto.Vce.Geometry.Vector3D Normal { get; set; } = Brimeto.Vce.Geometry.Vector3D.ZAxis;
+
+        /// <summary>How far the plane lies from its origin along its normal.</summary>
+        public double Offset { get; set; }
+
+        private Brimeto.Vce.Geometry.Vector3D UnitNormal
+        {
+            get
+            {
+                var n = Normal;
+                var length = Math.Sqrt(n.X * n.X + n.Y * n.Y + n.Z * n.Z);
+                return length > 0 ? n / length : Brimeto.Vce.Geometry.Vector3D.ZAxis;
+            }
+        }
+
+        /// <summary>The point's foot on the plane.</summary>
+        public Brimeto.Vce.Geometry.Point3D SnapPointToPlane(Brimeto.Vce.Geometry.Point3D point)
+        {
+            var n = UnitNormal;
+            var d = point - (Origin + n * Offset);
+            return point - n * Brimeto.Vce.Geometry.Vector3D.DotProduct(ref d, ref n);
+        }
+
+        /// <summary>The point in the plane's own axes: X across (horizontal in the plane), Y up the plane, Z along the normal.</summary>
+        public Brimeto.Vce.Geometry.Point3D TransformWorldToProjection(Brimeto.Vce.Geometry.Point3D point)
+        {
+            var n = UnitNormal;
+            var z = Brimeto.Vce.Geometry.Vector3D.ZAxis;
+            var u = Brimeto.Vce.Geometry.Vector3D.CrossProduct(ref z, ref n);
+            var ul = Math.Sqrt(u.X * u.X + u.Y * u.Y + u.Z * u.Z);
+            u = ul > 1e-12 ? u / ul : Brimeto.Vce.Geometry.Vector3D.XAxis;
+            var v = Brimeto.Vce.Geometry.Vector3D.CrossProduct(ref n, ref u);
+            var d = point - (Origin + n * Offset);
+            return new Brimeto.Vce.Geometry.Point3D(Brimeto.Vce.Geometry.Vector3D.DotProduct(ref d, ref u), Brimeto.Vce.Geometry.Vector3D.DotProduct(ref d, ref v), Brimeto.Vce.Geometry.Vector3D.DotProduct(ref d, ref n));
+        }
     }
 }

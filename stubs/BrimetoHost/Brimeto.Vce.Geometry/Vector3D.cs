@@ -117,5 +117,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The point at the vector's components.</summary>
         public Point3D ToPoint3D() => new Point3D(X, Y, Z);
-}
+
+        /// <summary>The vector's direction, of length one.</summary>
+        public UnitVector3D ToUnitVector3D() => new UnitVector3D(X, Y, Z);
+    }
 }

@@ -11,5 +11,18 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>The box around the scan data the view shows; false when it shows none.</summary>
         bool SdeBoundingBox(out Brimeto.Vce.Geometry.Point3D min, out Brimeto.Vce.Geometry.Point3D max);
+            /// <summary>The graphics view the window shows (a 3-D view, a plan view, ...).</summary>
+        object View { get; }
+
+        /// <summary>Whether the view is a limit slicer's view.</summary>
+        bool IsLimitSlicerView();
+
+        /// <summary>Whether the view's limit box is on.</summary>
+        bool LimitBoxActive();
+
+        void ActivateLimitBox(bool activate);
+
+        /// <summary>Centres the view on the point.</summary>
+        void CenterView(Brimeto.Vce.Geometry.Point3D point);
     }
 }

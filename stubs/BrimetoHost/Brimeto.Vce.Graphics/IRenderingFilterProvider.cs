@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Graphics
     {
         /// <summary>Whether the entity may be picked.</summary>
         bool AllowPicking(Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically entity);
+    
+        /// <summary>Whether the entity is shown.</summary>
+        bool IsVisible(Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically entity);
     }
 }

@@ -4,6 +4,6 @@ namespace Brimeto.Vce.Graphics
 {
     public interface IUseViewFilter
     {
-        uint ViewFilter { get; }
-    }
+        uint ViewFilter { get; set; }
+        }
 }

@@ -12,5 +12,21 @@ namespace Brimeto.Vce.GraphicsEngineHoops
 
         /// <summary>Redraws the views after the point cloud rendering settings changed.</summary>
         public static void UpdateViewsForSdeRenderingChange() => UpdateCount++;
+            /// <summary>How many pause tokens are alive.</summary>
+        public static int PauseCount { get; private set; }
+
+        private sealed class PauseToken : System.IDisposable
+        {
+            private bool disposed;
+            public PauseToken() { PauseCount++; }
+            public void Dispose() { if (!disposed) { disposed = true; PauseCount--; } }
+        }
+
+        /// <summary>Pauses the scan data drawing of the views until the tokens are disposed.</summary>
+        public static System.Collections.Generic.List<System.IDisposable> GetAllSdePauseTokens()
+            => new System.Collections.Generic.List<System.IDisposable> { new PauseToken() };
+
+        /// <summary>Pauses the world view's graphics cache until the token is disposed.</summary>
+        public static System.IDisposable GetWorldViewPauseGraphicsCacheToken(Brimeto.Vce.Interfaces.Client.IProject project) => new PauseToken();
     }
 }

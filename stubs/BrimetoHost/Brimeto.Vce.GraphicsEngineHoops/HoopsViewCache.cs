@@ -1,5 +1,7 @@
 // Stand-in for Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache of the host application's graphics engine: the point cloud
 // display settings its views share (intensity mapping, colour of points out of range), kept for the views to read.
+using Brimeto.Vce.Graphics;
+
 namespace Brimeto.Vce.GraphicsEngineHoops
 {
     public class HoopsViewCache
@@ -18,5 +20,35 @@ namespace Brimeto.Vce.GraphicsEngineHoops
         {
             IntensityMapping = null;
         }
+            /// <summary>The screen's dots per inch.</summary>
+        public double ScreenDPI { get; set; } = 96.0;
+
+        /// <summary>The point cloud regions the view shows, with the serial numbers of the scans they hold.</summary>
+        public System.Collections.Generic.List<(Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion, uint)> VisibleRegions { get; } = new System.Collections.Generic.List<(Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion, uint)>();
+
+        /// <summary>The serial numbers of the scans the view shows.</summary>
+        public System.Collections.Generic.List<uint> VisibleScans { get; } = new System.Collections.Generic.List<uint>();
+
+        /// <summary>The points the view shows.</summary>
+        public Brimeto.Sde.Cloud VisibleCloud { get; set; }
+
+        public System.Collections.Generic.List<(Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion, uint)> GetVisibleRegions() => new System.Collections.Generic.List<(Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion, uint)>(VisibleRegions);
+
+        public System.Collections.Generic.List<uint> GetVisibleScans() => new System.Collections.Generic.List<uint>(VisibleScans);
+
+        /// <summary>The filter that decides what the view shows.</summary>
+        public IRenderingFilterProvider RenderingFilterProvider { get; set; }
+
+        /// <summary>The scan data part of the cache.</summary>
+        public SdeViewCache SdeViewCache { get; } = new SdeViewCache();
+
+        /// <summary>Pause level of the cache (0: running).</summary>
+        public int PauseLevel { get; private set; }
+
+        public void PauseCache(int level) => PauseLevel = level;
+
+        /// <summary>A copy of the points the view shows; null when it shows none.</summary>
+        public Brimeto.Sde.Cloud CreateVisibleCloud(Brimeto.Sde.SdePointSource source)
+            => VisibleCloud == null ? null : new Brimeto.Sde.Cloud(new Brimeto.Sde.SdeObject[] { VisibleCloud });
     }
 }

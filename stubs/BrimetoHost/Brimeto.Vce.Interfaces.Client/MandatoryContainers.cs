@@ -92,6 +92,10 @@ namespace Brimeto.Vce.Interfaces.Client
         CoordinateSystem = WorldView,
         EWorldView = WorldView,
         WorldContainer = WorldView,
-        WorldViews = WorldView
+        WorldViews = WorldView,
+        /// <summary>The limit slicers' view filters.</summary>
+        Slicers = 120,
+        /// <summary>The views' cameras.</summary>
+        Cameras = 121
     }
 }

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.PointCloud
 {
     public interface IPointCloudFilterManager
     {
+            /// <summary>The filters the display applies.</summary>
+        System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.PointCloudIntegration.IFilter> DisplayFilterList { get; }
     }
 }

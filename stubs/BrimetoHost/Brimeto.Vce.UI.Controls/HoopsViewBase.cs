@@ -28,5 +28,14 @@ namespace Brimeto.Vce.UI.Controls
                     Interlocked.Decrement(ref mouseInputDisableCount);
             }
         }
+            /// <summary>The view's size on screen, in pixels.</summary>
+        public int Width { get; set; } = 800;
+        public int Height { get; set; } = 600;
+
+        /// <summary>The world-to-screen transform of the view.</summary>
+        public Brimeto.Vce.Geometry.Matrix4D WorldToScreen { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
+
+        public Brimeto.Vce.Geometry.Point3D TransformWorldToScreen(Brimeto.Vce.Geometry.Point3D world)
+            => System.Linq.Enumerable.First(WorldToScreen.TransformPoints(new[] { world }));
     }
 }

@@ -75,7 +75,7 @@ namespace Brimeto.Vce.UI.HoopsControls
         public void FireWindowViewChangedEvent() => WindowViewChanged?.Invoke(this, EventArgs.Empty);
 
         /// <summary>The plan view's cached view state.</summary>
-        public class PlanViewCache
+        public class PlanViewCache : Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache
         {
             public Brimeto.Vce.Geometry.Matrix4D Transform { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
         }

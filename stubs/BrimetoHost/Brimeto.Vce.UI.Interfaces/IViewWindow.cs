@@ -4,5 +4,15 @@ namespace Brimeto.Vce.UI.Interfaces
     public interface IViewWindow
     {
         IViewState GetViewState();
+            /// <summary>Whether the window is a mobile-mapping station view.</summary>
+        bool IsStationView();
+
+        /// <summary>Shows or hides the view's grid lines.</summary>
+        void ToggleGrids(bool show);
+
+        void SetViewState(IViewState state);
+
+        /// <summary>Whether the user may close the window.</summary>
+        bool CanClose { get; set; }
     }
 }

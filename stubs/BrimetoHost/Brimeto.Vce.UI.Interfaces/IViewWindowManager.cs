@@ -6,5 +6,7 @@ namespace Brimeto.Vce.UI.Interfaces
     public interface IViewWindowManager
     {
         IViewWindow AddViewWindow(Guid viewWindowId);
+            /// <summary>Raised when a view window was opened.</summary>
+        event System.EventHandler ViewAdded;
     }
 }

@@ -28,6 +28,7 @@ namespace Brimeto.Vce.UI.UIManager
             }
             var view = (ViewWindowBase)Activator.CreateInstance(type);
             views.Add(view);
+            ViewAdded?.Invoke(this, EventArgs.Empty);
             return view;
         }
 
@@ -67,5 +68,9 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>Redraws the view windows (the stand-in's views draw nothing).</summary>
         public void RefreshViewWindows() => RefreshCount++;
+            public event EventHandler ViewAdded;
+
+        /// <summary>Takes the window off the open views.</summary>
+        public void RemoveViewWindow(System.Windows.Forms.Form window) => views.RemoveAll(v => (object)v == window);
     }
 }

@@ -28,5 +28,9 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>Whether the host has started: an office with a main window is in place.</summary>
         public static bool Initialized => TheOffice?.MainWindow != null;
+            /// <summary>The main window's form.</summary>
+        public System.Windows.Forms.Form MainForm => MainWindow?.Form;
+            /// <summary>The tag of the lifetime scope of the office's services.</summary>
+        public static readonly object LifetimeScope = "BrimetoOffice";
     }
 }

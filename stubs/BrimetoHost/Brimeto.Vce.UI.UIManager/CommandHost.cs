@@ -5,7 +5,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.UIManager
 {
-    public class CommandHost
+    public class CommandHost : CommandPaneFrame
     {
         private readonly List<ICommand> shown = new List<ICommand>();
 

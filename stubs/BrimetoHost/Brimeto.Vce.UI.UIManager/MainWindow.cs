@@ -16,5 +16,9 @@ namespace Brimeto.Vce.UI.UIManager
         public CommandHost CommandHost { get; } = new CommandHost();
         /// <summary>The application's toolbars and menus.</summary>
         public Infragistics.Win.UltraWinToolbars.UltraToolbarsManager AppToolbar { get; } = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager();
+            /// <summary>The main window's docked panes.</summary>
+        public Infragistics.Win.UltraWinDock.UltraDockManager AppDockManager { get; } = new Infragistics.Win.UltraWinDock.UltraDockManager();
+        /// <summary>The tabs of the view windows.</summary>
+        public Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager AppMdiManager { get; } = new Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager();
     }
 }

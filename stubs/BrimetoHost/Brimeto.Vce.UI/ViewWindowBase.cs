@@ -16,5 +16,18 @@ namespace Brimeto.Vce.UI
         {
             ViewTitle = string.IsNullOrEmpty(subject) ? viewKind : viewKind + " - " + subject;
         }
+            public virtual bool IsStationView() => false;
+
+        /// <summary>Whether the view shows its grid lines.</summary>
+        public bool GridsShown { get; private set; }
+
+        public void ToggleGrids(bool show) => GridsShown = show;
+
+        /// <summary>The state set on the view (the views read theirs through GetViewState).</summary>
+        public IViewState SetState { get; private set; }
+
+        public virtual void SetViewState(IViewState state) => SetState = state;
+
+        public bool CanClose { get; set; } = true;
     }
 }

@@ -29,5 +29,10 @@ namespace Brimeto.Vce.ViewModel.FeatureExtraction.LineExtraction
 
         /// <summary>The kind of line to extract.</summary>
         public SupportedLineTypes LineType { get; set; } = SupportedLineTypes.Dashed;
+            /// <summary>The feature code the extracted lines take.</summary>
+        public string FeatureCode { get; set; }
+
+        /// <summary>The feature code observation (code and attributes) keyed for the extracted lines.</summary>
+        public Brimeto.Vce.Features.FeatureCoding.FeatureCodeObservation FeatureObservation { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 {
     public class UltraTabbedMdiManager : Component
     {
+        /// <summary>The groups of tabs, side by side.</summary>
+        public System.Collections.Generic.List<MdiTabGroup> TabGroups { get; } = new System.Collections.Generic.List<MdiTabGroup>();
+
+        /// <summary>The tab of the active MDI child; null when none is open.</summary>
+        public MdiTab ActiveTab { get; set; }
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for Brimeto.Vce.Interfaces.PointCloudIntegration.IPointCloudScanIntegration of the host SDK: a scan's link to its scan data.
+namespace Brimeto.Vce.Interfaces.PointCloudIntegration
+{
+    public interface IPointCloudScanIntegration
+    {
+    }
+}

@@ -1,0 +1,50 @@
+// Stand-in for Brimeto.Vce.UI.Hoops.Hoops3dView of the host application: the 3-D view window, showing a 3-D view control.
+// Plain: it keeps its limit box switch, the point it was last centred on, whether its view events are on and whether it
+// shows the wait cursor.
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Graphics;
+using Brimeto.Vce.UI.Interfaces;
+
+namespace Brimeto.Vce.UI.Hoops
+{
+    public class Hoops3dView : ViewWindowBase, IHoopsView
+    {
+        private bool limitBoxActive;
+        private bool dynamicPixelPickCursor;
+
+        /// <summary>The view control the window shows.</summary>
+        public object View { get; } = new Brimeto.Vce.UI.HoopsControls.Hoops3dView();
+
+        public bool UseWaitCursorInView { get; set; }
+
+        /// <summary>Whether the view answers the mouse (its view events are attached).</summary>
+        public bool ViewEventsOn { get; private set; } = true;
+
+        /// <summary>The point the view was last centred on.</summary>
+        public Point3D? Center { get; private set; }
+
+        public void RemoveViewEvents() => ViewEventsOn = false;
+
+        public void SetViewEvents() => ViewEventsOn = true;
+
+        public override IViewState GetViewState() => new ViewState(this);
+
+        public void SaveDynamicPixelPickCursor(bool dynamic) => dynamicPixelPickCursor = dynamic;
+
+        public bool IsSdeDefined() => false;
+
+        public bool SdeBoundingBox(out Point3D min, out Point3D max)
+        {
+            min = max = default(Point3D);
+            return false;
+        }
+
+        public bool IsLimitSlicerView() => false;
+
+        public bool LimitBoxActive() => limitBoxActive;
+
+        public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
+
+        public void CenterView(Point3D point) => Center = point;
+    }
+}

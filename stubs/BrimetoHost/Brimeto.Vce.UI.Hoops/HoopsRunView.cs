@@ -1,0 +1,17 @@
+// Stand-in for Brimeto.Vce.UI.Hoops.HoopsRunView of the host application: the view window of a mobile-mapping run (the
+// run's station view among them). Plain: it keeps whether it is a station view and whether it shows the wait cursor.
+using Brimeto.Vce.UI.Interfaces;
+
+namespace Brimeto.Vce.UI.Hoops
+{
+    public class HoopsRunView : ViewWindowBase
+    {
+        public bool IsMobileMappingStationView { get; set; }
+
+        public bool UseWaitCursorInView { get; set; }
+
+        public override bool IsStationView() => IsMobileMappingStationView;
+
+        public override IViewState GetViewState() => new ViewState(this);
+    }
+}
