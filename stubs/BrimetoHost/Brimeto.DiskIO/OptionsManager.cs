@@ -21,5 +21,9 @@ namespace Brimeto.DiskIO
         public static string GetString(string name, string defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : defaultValue;
         /// <summary>Keeps a value under a key of a group (the group's name and the key, joined by a dot).</summary>
         public static void SetValue(string group, string name, object value) => SetValue(group + "." + name, value);
+            /// <summary>How many times the options were saved (the stand-in keeps them in memory).</summary>
+        public static int SaveCount { get; private set; }
+
+        public static void SaveOptions() => SaveCount++;
     }
 }

@@ -24,5 +24,11 @@ namespace Brimeto.Vce.GraphicsEngine
 
         public void AddMarker(Brimeto.Vce.Geometry.Point3D position, Brimeto.Vce.Graphics.GraphicMarkerTypes marker, int argb, string label, int labelArgb, int size, int fontSize)
             => Markers.Add((position, marker, label));
+            /// <summary>The grid volumes the bag draws: colours, rendering, edges, grid frame, cell size, size and cell heights.</summary>
+        public System.Collections.Generic.List<(Brimeto.Vce.Graphics.GridVolumeColorMap ColorMap, Brimeto.Vce.Graphics.GridVolumeRenderingType Rendering, bool Edges, Brimeto.Vce.Geometry.Point3D Origin, Brimeto.Vce.Geometry.Vector3D XAxis, Brimeto.Vce.Geometry.Vector3D YAxis, Brimeto.Vce.Geometry.Vector3D ZAxis, double GridSize, int Width, int Height, double[] Values)> GridVolumes { get; }
+            = new System.Collections.Generic.List<(Brimeto.Vce.Graphics.GridVolumeColorMap, Brimeto.Vce.Graphics.GridVolumeRenderingType, bool, Brimeto.Vce.Geometry.Point3D, Brimeto.Vce.Geometry.Vector3D, Brimeto.Vce.Geometry.Vector3D, Brimeto.Vce.Geometry.Vector3D, double, int, int, double[])>();
+
+        public void AddGridVolume(Brimeto.Vce.Graphics.GridVolumeColorMap colorMap, Brimeto.Vce.Graphics.GridVolumeRenderingType rendering, bool edges, Brimeto.Vce.Geometry.Point3D origin, Brimeto.Vce.Geometry.Vector3D xAxis, Brimeto.Vce.Geometry.Vector3D yAxis, Brimeto.Vce.Geometry.Vector3D zAxis, double gridSize, int width, int height, double[] values)
+            => GridVolumes.Add((colorMap, rendering, edges, origin, xAxis, yAxis, zAxis, gridSize, width, height, values));
     }
 }

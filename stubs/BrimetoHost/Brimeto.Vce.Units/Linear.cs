@@ -46,6 +46,20 @@ namespace Brimeto.Vce.Units
 
         private static UnitChangeEventHandler AsUnitChangeHandler(LinearUnitChangeEventDelegate handler)
             => handler == null ? null : (UnitChangeEventHandler)Delegate.CreateDelegate(typeof(UnitChangeEventHandler), handler.Target, handler.Method);
+            public Linear() { }
+
+        /// <summary>A length in the given unit (the limits of the parts' distance boxes).</summary>
+        public Linear(LinearType type, double length)
+        {
+            LengthType = type;
+            Length = length;
+        }
+
+        public LinearType LengthType { get; }
+        public double Length { get; }
+
+        /// <summary>The length in metres.</summary>
+        public static implicit operator double(Linear linear) => linear.Convert(linear.Length, linear.LengthType, LinearType.Meter);
     }
 
 }

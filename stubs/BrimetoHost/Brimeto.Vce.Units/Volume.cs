@@ -6,5 +6,9 @@ namespace Brimeto.Vce.Units
     /// <summary>The project's volume units.</summary>
     public class Volume : VolumeUnits
     {
+            /// <summary>Raised when the volume unit changes.</summary>
+        public event UnitChangeEventHandler UnitChangeEvent;
+
+        public void OnUnitChanged() => UnitChangeEvent?.Invoke(this);
     }
 }
