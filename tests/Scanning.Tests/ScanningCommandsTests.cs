@@ -59,6 +59,24 @@ namespace Scanning.Tests
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("vceExtractLine", new object[0]));
         }
 
+        [Brimeto.Vce.UI.ViewWindow(false), System.Runtime.InteropServices.Guid("4D1C2B7E-8A35-4F0B-9C61-3E2A7B5D9F14")]
+        public class PlanWindow : Brimeto.Vce.UI.Hoops.Hoops2dView { }
+
+        // The line extraction opens only while the active plan (or 3-D) view shows a point cloud (its panel is WPF, which
+        // does not run under Mono: the test follows the check it rests on).
+        [Fact]
+        public void ExtractionSeesAPointCloudOnlyWhileThePlanViewShowsARegion()
+        {
+            var window = (PlanWindow)Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.AddViewWindow(typeof(PlanWindow).GUID);
+            Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache shown = ((Brimeto.Vce.UI.HoopsControls.HoopsPlanView)window.View).ViewCache;
+            var tools = new ExtractionTools();
+
+            Assert.False(tools.IsPointCloudVisible());
+            shown.VisibleRegions.Add((Region("Kerb", 1, 2), 0u));
+            Assert.True(tools.IsPointCloudVisible());
+            Assert.Equal("Kerb", tools.GetVisibleRegions().Single().Name);
+        }
+
         // Past the licence check, both commands name their undo step by their caption, a hidden string of the part's
         // that stays hidden (reading it fails): the tests follow them up to there, through the mistakes they check for.
 

@@ -6,7 +6,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.Hoops
 {
-    public class Hoops2dView : ViewWindowBase
+    public class Hoops2dView : ViewWindowBase, Brimeto.Vce.Graphics.IHoopsView
     {
         /// <summary>The view the window shows.</summary>
         public HoopsViewBase View { get; set; } = new HoopsPlanView();
@@ -16,5 +16,25 @@ namespace Brimeto.Vce.UI.Hoops
         public bool IsSdeDefined() => false;
 
         public override IViewState GetViewState() => new ViewState(this);
+            // As a graphics view window (Brimeto.Vce.Graphics.IHoopsView): its limit box switch and the point it was last centred on.
+        object Brimeto.Vce.Graphics.IHoopsView.View => View;
+
+        private bool limitBoxActive;
+
+        public Brimeto.Vce.Geometry.Point3D? Center { get; private set; }
+
+        public void SaveDynamicPixelPickCursor(bool dynamic) { }
+
+        public bool SdeBoundingBox(out Brimeto.Vce.Geometry.Point3D min, out Brimeto.Vce.Geometry.Point3D max)
+        {
+            min = max = default(Brimeto.Vce.Geometry.Point3D);
+            return false;
+        }
+
+        public bool LimitBoxActive() => limitBoxActive;
+
+        public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
+
+        public void CenterView(Brimeto.Vce.Geometry.Point3D point) => Center = point;
     }
 }

@@ -75,8 +75,15 @@ namespace Brimeto.Vce.UI.HoopsControls
         public void FireWindowViewChangedEvent() => WindowViewChanged?.Invoke(this, EventArgs.Empty);
 
         /// <summary>The plan view's cached view state.</summary>
-        public class PlanViewCache : Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache
+        public class PlanViewCache
         {
+            // The point cloud part of the cache, made on first use (it is typed object so that a plan view loads without WPF).
+            private object pointCloudCache;
+
+            /// <summary>The plan view's point cloud display cache (what it shows of the scans).</summary>
+            public static implicit operator Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache(PlanViewCache cache)
+                => cache == null ? null : (Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache)(cache.pointCloudCache ?? (cache.pointCloudCache = new Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache()));
+
             public Brimeto.Vce.Geometry.Matrix4D Transform { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
         }
 

@@ -28,6 +28,6 @@ namespace Brimeto.Vce.UI
 
         public virtual void SetViewState(IViewState state) => SetState = state;
 
-        public bool CanClose { get; set; } = true;
+        public virtual bool CanClose { get; set; } = true;
     }
 }
