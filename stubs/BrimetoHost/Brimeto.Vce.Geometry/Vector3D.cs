@@ -120,5 +120,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The height (vertical) component: Z.</summary>
         public double h { get => Z; set => Z = value; }
-}
+
+        /// <summary>The vector's direction, of length one.</summary>
+        public UnitVector3D ToUnitVector3D() => new UnitVector3D(X, Y, Z);
+    }
 }
