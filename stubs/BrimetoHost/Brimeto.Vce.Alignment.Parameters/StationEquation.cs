@@ -11,5 +11,11 @@ namespace Brimeto.Vce.Alignment.Parameters
 
         public double Distance { get; }
         public double StationAhead { get; }
+
+        /// <summary>The station the count reaches just before the equation (set by the table that holds it).</summary>
+        public double Back { get; internal set; }
+
+        /// <summary>The station the count restarts from.</summary>
+        public double Ahead => StationAhead;
     }
 }

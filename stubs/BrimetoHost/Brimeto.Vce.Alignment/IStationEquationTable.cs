@@ -10,5 +10,11 @@ namespace Brimeto.Vce.Alignment
         void AppendStationEquation(Brimeto.Vce.Alignment.Parameters.StationEquation equation);
         int Count { get; }
         void AppendStationEquation(double distance, double stationAhead);
+
+        /// <summary>The equation at an index (in the order they were added), with its back station.</summary>
+        Brimeto.Vce.Alignment.Parameters.StationEquation this[int index] { get; }
+
+        /// <summary>The distance along the alignment where the equation at an index stands.</summary>
+        double DistanceToEquation(int index);
     }
 }

@@ -19,5 +19,24 @@ namespace Brimeto.Vce.Alignment
         public int Count => equations.Count;
 
         public void AppendStationEquation(double distance, double stationAhead) => AppendStationEquation(new Brimeto.Vce.Alignment.Parameters.StationEquation(distance, stationAhead));
+
+        public Brimeto.Vce.Alignment.Parameters.StationEquation this[int index]
+        {
+            get
+            {
+                var equation = equations[index];
+                double back = equation.Distance;
+                Brimeto.Vce.Alignment.Parameters.StationEquation before = null;
+                foreach (var other in equations)
+                    if (other.Distance < equation.Distance && (before == null || other.Distance >= before.Distance))
+                        before = other;
+                if (before != null)
+                    back = before.StationAhead + (equation.Distance - before.Distance);
+                equation.Back = back;
+                return equation;
+            }
+        }
+
+        public double DistanceToEquation(int index) => equations[index].Distance;
     }
 }

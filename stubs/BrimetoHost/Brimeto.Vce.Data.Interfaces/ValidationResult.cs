@@ -23,6 +23,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Ok,
         Warning,
         /// <summary>Nothing the exporter can write: the export stops.</summary>
-        ExportFatalErrors
+        ExportFatalErrors,
+        /// <summary>The data holds errors that stop the export.</summary>
+        Errors
     }
 }

@@ -18,5 +18,14 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>Differences below this count as none.</summary>
         public const double Precision = 1e-9;
+
+        /// <summary>One foot in metres.</summary>
+        public const double FOOT = 0.3048;
+
+        /// <summary>One second of arc in radians.</summary>
+        public const double ARCSEC = System.Math.PI / (180.0 * 3600.0);
+
+        /// <summary>The value a coordinate holds until one is found.</summary>
+        public const double INVALID_VALUE = double.MinValue;
     }
 }

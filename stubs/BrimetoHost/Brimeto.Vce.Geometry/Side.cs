@@ -29,6 +29,7 @@ namespace Brimeto.Vce.Geometry
         LeftOf = Left,
         RightOf = Right,
         LeftSide = Left,
-        RightSide = Right
+        RightSide = Right,
+        LEFT = Left
     }
 }

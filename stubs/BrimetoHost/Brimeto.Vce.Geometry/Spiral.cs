@@ -54,5 +54,11 @@ namespace Brimeto.Vce.Geometry
             angle = System.Math.Atan2(position.Y, position.X);
             return true;
         }
+
+        /// <summary>The side the spiral turns to.</summary>
+        public Side Side { get; set; }
+
+        /// <summary>The kind of spiral.</summary>
+        public SpiralSubType SubType { get; set; }
     }
 }

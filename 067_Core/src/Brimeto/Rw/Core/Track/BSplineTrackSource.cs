@@ -7,5 +7,6 @@ namespace Brimeto.Rw.Core.Track
     IMUTrajectory,
     ParallelOffset,
     Mixed,
+    InputPoints,
   }
 }

@@ -183,7 +183,7 @@ namespace Brimeto.Vce.Data.Track
             confirmMessage = string.Empty;
             if (extInputData == null)
             {
-                errorList.Add(ExporterValidateIssueTypes.Error, StringTable.ImplementationError);
+                errorList.Add(ExporterValidateIssueTypes.Implementation, StringTable.ImplementationError);
                 return ValidationResult.Errors;
             }
 
@@ -191,13 +191,13 @@ namespace Brimeto.Vce.Data.Track
 
             if (hal == null)
             {
-                errorList.Add(ExporterValidateIssueTypes.Info, StringTable.HAL_Missing);
+                errorList.Add(ExporterValidateIssueTypes.HorizontalAlignment, StringTable.HAL_Missing);
                 return ValidationResult.Errors;
             }
 
             if (hal.ComputePolySeg().Nodes().Count() < 2)
             {
-                errorList.Add(ExporterValidateIssueTypes.Info,
+                errorList.Add(ExporterValidateIssueTypes.HorizontalAlignment,
                     StringTable.TrackFileExporter_ValidateData_The_horizontal_alignment_does_not_have_2_or_more_nodes);
                 return ValidationResult.Errors;
             }

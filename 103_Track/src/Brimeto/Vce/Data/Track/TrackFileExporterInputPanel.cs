@@ -68,7 +68,7 @@ namespace Brimeto.Vce.Data.Track
             statusMessageBorder = null;
 
             //** Layout
-            stackLayout = service.CreateStackLayout(CuiOrientation.TopToBottom,
+            stackLayout = service.CreateStackLayout(CuiOrientation.Vertical,
                 a => a.CreateLabeledControl(StringTable.TrackFileExporterInputPanel_TrackFileExporterInputPanel_Pick_an_entity_to_export_to_a__track_file,
                     b => SelectHorizontalAlignmentControl = b.CreateCustomControl<ISelectEntityControl>(uiControl =>
                     {
@@ -136,8 +136,8 @@ namespace Brimeto.Vce.Data.Track
 
 
                 //** Statusbar styling information/warnings for user
-                a => extraControlsBorder = a.CreateBorder(bs => null, CuiBorderConfig.ThinBlack),
-                a => statusMessageBorder = a.CreateBorder(b => statusMessageBlock = b.CreateTextBlock(string.Empty, tb => tb.TextWrapping = CuiTextWrapping.Wrap), CuiBorderConfig.ThinBlack));
+                a => extraControlsBorder = a.CreateBorder(bs => null, CuiBorderConfig.Thin),
+                a => statusMessageBorder = a.CreateBorder(b => statusMessageBlock = b.CreateTextBlock(string.Empty, tb => tb.TextWrapping = CuiTextWrapping.Wrap), CuiBorderConfig.Thin));
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace Brimeto.Vce.Data.Track
         /// </summary>
         private IUIElementAdapter ControlDisplayVerticalPicker(ICommandControlsService a, ProfileView profileView)
         {
-            return a.CreateStackLayout(CuiOrientation.TopToBottom,
+            return a.CreateStackLayout(CuiOrientation.Vertical,
                 b => b.CreateLabeledControl(StringTable.TrackFileExporterInputPanel_VerticalAlignmentPicker_Vertical_alignment_to_be_exported_, c => VerticalAlignmentToExportIfNamed = c.CreateTextBoxWithStatusMessage(tb =>
                         {
                             tb.IsEnabled = true;
@@ -386,18 +386,18 @@ namespace Brimeto.Vce.Data.Track
 
             // Errors are looked up by ExporterValidateIssueTypes keys, and each value is cast to
             // string, so a non-string value throws InvalidCastException.
-            if (errorList.Contains(ExporterValidateIssueTypes.Horizontal))
+            if (errorList.Contains(ExporterValidateIssueTypes.HorizontalAlignment))
             {
                 if (SelectHorizontalAlignmentControl != null)
-                    SelectHorizontalAlignmentControl.Control.StatusMessage = (string)errorList[ExporterValidateIssueTypes.Horizontal];
+                    SelectHorizontalAlignmentControl.Control.StatusMessage = (string)errorList[ExporterValidateIssueTypes.HorizontalAlignment];
             }
 
-            if (errorList.Contains(ExporterValidateIssueTypes.Vertical))
+            if (errorList.Contains(ExporterValidateIssueTypes.VerticalAlignment))
             {
                 // The vertical box exists only after a ProfileView has been selected. Otherwise
                 // the vertical error is not shown.
                 if (VerticalAlignmentToExportIfNamed != null)
-                    VerticalAlignmentToExportIfNamed.StatusMessage = (string)errorList[ExporterValidateIssueTypes.Vertical];
+                    VerticalAlignmentToExportIfNamed.StatusMessage = (string)errorList[ExporterValidateIssueTypes.VerticalAlignment];
             }
         }
     }

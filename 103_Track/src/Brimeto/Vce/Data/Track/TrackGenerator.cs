@@ -25,6 +25,7 @@ using Brimeto.Rw.Core.Track.Metadata.ChainageData;
 using Brimeto.Rw.Core.Track.Metadata.Generic;
 using Brimeto.Rw.Core.Track.Metadata.IntervalData;
 using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Type;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Node.Arc;
 using VectorPoint3D = Brimeto.Rw.Core.VectorMath.Point3D;
 
 namespace Brimeto.Vce.Data.Track
@@ -267,7 +268,7 @@ namespace Brimeto.Vce.Data.Track
             foreach ((var position, var offset, var tangent) in GetPointsFromStations(horizontalStations).ToArray())
             {
                 trackPoints.Add(position);
-                trackDataPoints.Add(new TrackDataPoint(position.X, position.Y, position.Z, offset, 1.435, Brimeto.Rw.Core.Side.None, Brimeto.Rw.Core.Side.None));
+                trackDataPoints.Add(new TrackDataPoint(position.X, position.Y, position.Z, offset, 1.435, Brimeto.Rw.Core.Side.Neither, Brimeto.Rw.Core.Side.Neither));
                 trackTangents.Add(tangent);
             }
 

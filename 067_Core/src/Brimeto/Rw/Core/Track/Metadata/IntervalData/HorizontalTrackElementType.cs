@@ -32,5 +32,9 @@ namespace Brimeto.Rw.Core.Track.Metadata.IntervalData
     None = 99,
     HalfSine = 100,
     RailroadChord = 101,
+    Connector = 102,
+    GenericSpiral = 103,
+    CubicSpiral = 104,
+    Biquadratic = 105,
   }
 }
