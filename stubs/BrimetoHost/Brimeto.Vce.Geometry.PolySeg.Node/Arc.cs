@@ -24,5 +24,26 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
                 return 2.0 * Radius * System.Math.Asin(half);
             }
         }
+
+        /// <summary>Where the tangents at the arc's two ends meet: from the start, along the start tangent (the chord turned away from the arc's side by half the turned angle), by R tan(half angle).</summary>
+        public Brimeto.Vce.Geometry.Point3D PointOfIntersection
+        {
+            get
+            {
+                if (Next == null)
+                    return Point;
+                double dx = Next.Point.X - Point.X, dy = Next.Point.Y - Point.Y;
+                double chord = System.Math.Sqrt(dx * dx + dy * dy);
+                if (chord == 0.0)
+                    return Point;
+                double half = System.Math.Asin(System.Math.Min(1.0, chord / (2.0 * Radius)));
+                double tangent = Radius * System.Math.Tan(half);
+                double turn = Side == Brimeto.Vce.Geometry.Side.Left ? -half : half;
+                double ux = dx / chord, uy = dy / chord;
+                double tx = ux * System.Math.Cos(turn) - uy * System.Math.Sin(turn);
+                double ty = ux * System.Math.Sin(turn) + uy * System.Math.Cos(turn);
+                return new Brimeto.Vce.Geometry.Point3D(Point.X + tangent * tx, Point.Y + tangent * ty, Point.Z);
+            }
+        }
     }
 }
