@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
 
         /// <summary>A straight segment from a point along a vector (its end is the point moved by the vector).</summary>
         public Line(Brimeto.Vce.Geometry.Point3D start, Brimeto.Vce.Geometry.Vector3D direction) : base(start, start + direction) { }
+
+        /// <summary>The vector from the segment's start to its end.</summary>
+        public Brimeto.Vce.Geometry.Vector3D Direction => new Brimeto.Vce.Geometry.Vector3D(EndPoint.X - StartPoint.X, EndPoint.Y - StartPoint.Y, EndPoint.Z - StartPoint.Z);
 }
 }
