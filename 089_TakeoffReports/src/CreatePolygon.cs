@@ -218,7 +218,7 @@ namespace Takeoff.Reports
             _polygon.Color = LineColor;
 
             _polygon.Name = Name;
-            _polygon.Sharpness = Sharpness;
+            _polygon.Sharpness = (Brimeto.Vce.Data.Construction.DTMSharpness)Sharpness;
             _polygon.LineStyle = LineStyle;
             _polygon.LineTypeScale = LineStyleScale;
             _polygon.Layer = Layer;

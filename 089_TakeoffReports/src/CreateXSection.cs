@@ -238,7 +238,7 @@ namespace Takeoff.Reports
                     Brimeto.Vce.Geometry.PolySeg.Node.Node firstNode = polySeg.FirstNode;
                     while (firstNode != null)
                     {
-                        if (firstNode.Type == Brimeto.Vce.Geometry.PolySeg.Node.NodeType.Break)
+                        if (firstNode.Type == Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType.Break)
                         {
                             polySeg.CreateSegment(firstNode, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment);
                             Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg1 = new Brimeto.Vce.Geometry.PolySeg.PolySeg(segment);

@@ -23,6 +23,8 @@ using Brimeto.Vce.Geometry.CoordGeom;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.SnapIn.BrimetoCivilTakeoff;
 using Brimeto.Sdk.Construction.Design;
+using Arc = Brimeto.Vce.ForeignCad.Arc;
+using Point = Brimeto.Vce.Geometry.PolySeg.Node.Point;
 using Brimeto.Vce.Geometry;
 
 namespace Takeoff.Reports

@@ -4,6 +4,7 @@ using System.Linq;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Alignment.Linestring;
 using Brimeto.Vce.Alignment;
+using GraphType = Takeoff.Reports.XSectionGraph.GType;
 
 namespace Takeoff.Reports
 {
@@ -162,7 +163,7 @@ namespace Takeoff.Reports
                     if (nodes.Count < 2)
                         continue;
                     Linestring line = container.Add<Linestring>();
-                    line.Layer = xLine.Entity.Layer;
+                    line.Layer = ((Brimeto.Vce.Interfaces.SnapIn.IViewMember)xLine.Entity).Layer;
                     int r = 0;
                     while (r < nodes.Count)
                     {

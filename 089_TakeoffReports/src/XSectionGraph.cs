@@ -5,13 +5,22 @@ namespace Takeoff.Reports
     public class XSectionGraph
     {
         public ISnapIn Alignment;
-        public ChartType Type = ChartType.PrintStrip;
+        public GType Type = GType.XY;
         public uint Layer;
         public bool Make3DLines;
         public double LabelDistance;
         public bool BelowAbove;
         public double VerticalScale;
         public double HorizontalScale;
+
+        /// <summary>The plane a cross-section graph is drawn in (FAA: the FAA layout).</summary>
+        public enum GType
+        {
+            XY = 0,
+            XZ,
+            YZ,
+            FAA
+        }
     }
     
     public enum ChartType

@@ -179,11 +179,11 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
       // regions only ever see straight segments.
       var tessellationParams = new Hashtable
       {
-        {Node.Type.Arc, 12},
-        {Node.Type.Spiral, 12},
-        {Node.Type.CubicBezier, 12},
-        {Node.Type.Ellipse, 12},
-        {Node.Type.Nurb, 12}
+        {Node.NodeType.Arc, 12},
+        {Node.NodeType.Spiral, 12},
+        {Node.NodeType.CubicBezier, 12},
+        {Node.NodeType.Ellipse, 12},
+        {Node.NodeType.Nurb, 12}
       };
 
       var allPolysegs = GetIntersectionPolysegs();

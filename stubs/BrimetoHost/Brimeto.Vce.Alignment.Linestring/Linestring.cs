@@ -233,5 +233,8 @@ namespace Brimeto.Vce.Alignment.Linestring
 
         /// <summary>How many vertical elements the line has: its vertical is made from the heights of its points, so the points with a height.</summary>
         public int VerticalElementCount => System.Linq.Enumerable.Count(line.Nodes(), n => n.Point.Is3D);
-    }
+    
+        /// <summary>Adds the plan line an entity gives to the end of this one.</summary>
+        public void Append(Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg polyseg, bool joinToEnd) => Append(polyseg.ComputePolySeg(), null, false, joinToEnd);
+}
 }

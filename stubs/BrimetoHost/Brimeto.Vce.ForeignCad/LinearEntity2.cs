@@ -3,6 +3,6 @@ namespace Brimeto.Vce.ForeignCad
 {
     public interface LinearEntity2
     {
-        string Name { get; }
+        string Name { get; set; }
     }
 }

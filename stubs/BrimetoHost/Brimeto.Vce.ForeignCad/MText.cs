@@ -8,13 +8,11 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD multi-line text.</summary>
-    public class MText : ViewableEntity
+    public class MText : TextEntity
     {
         public MText(uint serialNumber) : base(serialNumber) { }
         public AttachmentPoint AttachPoint { get; set; } = AttachmentPoint.TopLeft;
         public Point3D Point0 { get; set; }
-        public double Height { get; set; } = 1;
-        public string TextString { get; set; } = string.Empty;
         public bool Visible { get; set; } = true;
         public uint Layer { get; set; }
         public uint TextStyleSerial { get; set; }
@@ -22,7 +20,6 @@ namespace Brimeto.Vce.ForeignCad
         public double WidthFactor { get; set; } = 1;
         public double ObliqueAngle { get; set; }
         public bool AddWhiteOut { get; set; }
-        public double Rotation { get; set; }
 
         /// <summary>The corners of the text's box (its width guessed from the longest line at the character height), turned by its rotation about the insertion point as the attachment places it.</summary>
         public System.Collections.Generic.IEnumerable<Point3D> GetTextBoxBounds()

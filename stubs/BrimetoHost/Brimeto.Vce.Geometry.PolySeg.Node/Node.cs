@@ -11,14 +11,18 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
     public class Node
     {
         /// <summary>Kinds of node (how the line runs on from it).</summary>
-        public enum Type
+        public enum NodeType
         {
             Line = 0,
             Arc,
             Spiral,
             CubicBezier,
             Ellipse,
-            Nurb
+            Nurb,
+            /// <summary>A node flagged as a break of the line.</summary>
+            Break,
+            /// <summary>A plain point node (the line runs on straight).</summary>
+            kPoint = Line
         }
 
         internal Node(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index) { Owner = owner; Index = index; }
@@ -48,5 +52,8 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
 
         /// <summary>Where the node's element ends: the node's point.</summary>
         public Point3D EndPoint => Point;
+
+        /// <summary>The node's kind: a break, an arc, or a plain point.</summary>
+        public NodeType Type => BreakNode ? NodeType.Break : this is Arc ? NodeType.Arc : NodeType.Line;
     }
 }

@@ -164,5 +164,16 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             stations = null;
         }
+
+        /// <summary>Inserts the node's point after the node given (at the start for null).</summary>
+        public void Insert(Brimeto.Vce.Geometry.PolySeg.Node.Node after, Brimeto.Vce.Geometry.PolySeg.Node.Node node)
+        {
+            int at = after == null ? 0 : after.Index + 1;
+            Points.Insert(at, node.Point);
+            for (int b = 0; b < breaks.Count; b++)
+                if (breaks[b] >= at) breaks[b]++;
+            ArcSegments.Clear();
+            stations = null;
+        }
 }
 }
