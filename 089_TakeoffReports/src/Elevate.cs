@@ -116,7 +116,7 @@ namespace Takeoff.Reports
 
             if(linestring != null)
             {
-                if(linestring.CanSetSingleElevation(ref IEL) == default(Brimeto.Vce.Alignment.Linestring.Linestring.CanSetConstantElevationResult))
+                if(linestring.CanSetSingleElevation(out IEL) == default(Brimeto.Vce.Alignment.Linestring.Linestring.CanSetConstantElevationResult))
                 {
                     return true;
                 }

@@ -236,5 +236,19 @@ namespace Brimeto.Vce.Alignment.Linestring
     
         /// <summary>Adds the plan line an entity gives to the end of this one.</summary>
         public void Append(Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg polyseg, bool joinToEnd) => Append(polyseg.ComputePolySeg(), null, false, joinToEnd);
+
+        /// <summary>Whether one elevation can be set on the whole line: only where no element is curved.</summary>
+        public enum CanSetConstantElevationResult
+        {
+            AllowedNoCurveIn = 0,
+            NotAllowedCurveIn
+        }
+
+        /// <summary>Whether one elevation can be set on the whole line; the index of the first curved element (-1 where none).</summary>
+        public CanSetConstantElevationResult CanSetSingleElevation(out int curvedElement)
+        {
+            curvedElement = line.ArcSegments.Count == 0 ? -1 : System.Linq.Enumerable.Min(line.ArcSegments.Keys);
+            return curvedElement < 0 ? CanSetConstantElevationResult.AllowedNoCurveIn : CanSetConstantElevationResult.NotAllowedCurveIn;
+        }
 }
 }

@@ -20,5 +20,13 @@ namespace Brimeto.Vce.Interfaces.SnapIn
             double x = (p.X - RotationCenter.X) * Scale, y = (p.Y - RotationCenter.Y) * Scale;
             return new Point3D(RotationCenter.X + x * c - y * s + Translation.X, RotationCenter.Y + x * s + y * c + Translation.Y, p.Z + Translation.Z);
         }
-    }
+    
+        public TransformData() { }
+
+        /// <summary>A move given by a matrix: its translation column.</summary>
+        public TransformData(Matrix4D matrix, Matrix4D inverse)
+        {
+            Translation = new Vector3D(matrix[0, 3], matrix[1, 3], matrix[2, 3]);
+        }
+}
 }
