@@ -99,7 +99,7 @@ namespace Takeoff.Reports
                             double elevation = textInfo.Elevation;
                             if (elevation < 0.0)
                                 elevation = -elevation;
-                            if (Elevate.SetElevation(polyseg, elevation))
+                            if (Elevate.SetElevation(polyseg as ISnapIn, elevation))
                                 m_modified++;
                             var text = textInfo.Text;
                             text.AlignmentPoint = new Point3D(text.AlignmentPoint.X, text.AlignmentPoint.Y, elevation);

@@ -250,5 +250,26 @@ namespace Brimeto.Vce.Alignment.Linestring
             curvedElement = line.ArcSegments.Count == 0 ? -1 : System.Linq.Enumerable.Min(line.ArcSegments.Keys);
             return curvedElement < 0 ? CanSetConstantElevationResult.AllowedNoCurveIn : CanSetConstantElevationResult.NotAllowedCurveIn;
         }
+
+        /// <summary>Joins the second line onto the first line string at their nearest ends (bridging the gap); the first line string, or null where it is none.</summary>
+        public static Linestring JoinLines(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second)
+        {
+            var joined = first as Linestring;
+            PolySegLine other = second?.ComputePolySeg();
+            if (joined == null || other == null || joined.line.Count == 0 || other.Count == 0)
+                return null;
+            var a = joined.line;
+            double[] gaps =
+            {
+                Point3D.Distance2D(a.EndPoint, other.BeginPoint), Point3D.Distance2D(a.EndPoint, other.EndPoint),
+                Point3D.Distance2D(a.BeginPoint, other.EndPoint), Point3D.Distance2D(a.BeginPoint, other.BeginPoint)
+            };
+            int nearest = Array.IndexOf(gaps, gaps.Min());
+            var points = other.ToPoint3DArray().ToList();
+            if (nearest == 1 || nearest == 3)
+                points.Reverse();
+            joined.line = new PolySegLine(nearest < 2 ? a.Point3Ds().Concat(points) : points.Concat(a.Point3Ds()));
+            return joined;
+        }
 }
 }
