@@ -10,6 +10,7 @@ using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Point = Brimeto.Vce.Coordinates.Point;
 
 namespace GARTEBEX.Data.Converter.Sima
 {
