@@ -22,7 +22,14 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
             /// <summary>A node flagged as a break of the line.</summary>
             Break,
             /// <summary>A plain point node (the line runs on straight).</summary>
-            kPoint = Line
+            kPoint = Line,
+            /// <summary>The names the track generator switches on: a straight, the start of a line, a kind not known, an arc, a vertical parabola and a spiral.</summary>
+            LINE = Line,
+            START = Break + 1,
+            UNDEFINED,
+            ARC = Arc,
+            PARABOLA = UNDEFINED + 1,
+            SPIRAL = Spiral
         }
 
         internal Node(Brimeto.Vce.Geometry.PolySeg.PolySeg owner, int index) { Owner = owner; Index = index; }
@@ -53,7 +60,7 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
         /// <summary>Where the node's element ends: the node's point.</summary>
         public Point3D EndPoint => Point;
 
-        /// <summary>The node's kind: a break, an arc, or a plain point.</summary>
-        public NodeType Type => BreakNode ? NodeType.Break : this is Arc ? NodeType.Arc : NodeType.Line;
+        /// <summary>The node's kind: a break, an arc, a spiral, a parabola, or a plain point.</summary>
+        public NodeType Type => BreakNode ? NodeType.Break : this is Arc ? NodeType.Arc : this is Brimeto.Vce.Geometry.Spiral ? NodeType.Spiral : this is Parabola ? NodeType.PARABOLA : NodeType.Line;
     }
 }

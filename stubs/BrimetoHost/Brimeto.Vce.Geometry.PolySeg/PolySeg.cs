@@ -23,7 +23,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public Brimeto.Vce.Geometry.PolySeg.Node.Node LastNode => Points.Count > 0 ? new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, Points.Count - 1) : null;
         public Point3D BeginPoint => Points.Count > 0 ? Points[0] : Point3D.Undefined;
         public Point3D EndPoint => Points.Count > 0 ? Points[Points.Count - 1] : Point3D.Undefined;
-        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(NodeAt).ToList();
 
         /// <summary>The segment from the first node to the second.</summary>
         public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? SegmentAt(0) : null;
@@ -160,7 +160,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
             return true;
         }
 
-        /// <summary>The point at a station along the line (straight segments).</summary>
+        /// <summary>The point at a station along the line (along its arcs where it has any).</summary>
         public bool FindPointFromStation(double station, out Point3D point)
         {
             point = Point3D.Undefined;
@@ -171,7 +171,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 if (station <= s1 + 1e-9)
                 {
                     double t = s1 == s0 ? 0 : (station - s0) / (s1 - s0);
-                    point = Point3D.Lerp(Points[i - 1], Points[i], Math.Max(0, Math.Min(1, t)));
+                    SegmentAt(i - 1).ComputePoint(Math.Max(0, Math.Min(1, t)), out point);
                     return true;
                 }
             }

@@ -77,7 +77,7 @@ namespace Brimeto.Vce.Data.Track
                 }
 
                 //
-                // Since we need the HAL to start, we can just hardcode a 1 for the input data location.
+                // The HAL is the first (and only) item of the input data.
                 //
                 var extInputData = inputData as IExportInputDataExt;
                 if (!(inputData is IExportInputDataExt))
@@ -88,7 +88,7 @@ namespace Brimeto.Vce.Data.Track
                 //
                 // Make sure the data is the proper type
                 //
-                var tempHAL = extInputData.Data[1] as IPolyseg;
+                var tempHAL = extInputData.Data[0] as IPolyseg;
                 if (tempHAL == null)
                 {
                     throw new ExporterFailureException(StringTable.TrackFileExporter_Export_Exporter_expected_IPolyseg_data_type_);
@@ -187,7 +187,7 @@ namespace Brimeto.Vce.Data.Track
                 return ValidationResult.Errors;
             }
 
-            var hal = extInputData.Data?[1] as IPolyseg;
+            var hal = extInputData.Data?[0] as IPolyseg;
 
             if (hal == null)
             {

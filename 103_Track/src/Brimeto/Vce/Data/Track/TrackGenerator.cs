@@ -24,8 +24,9 @@ using Brimeto.Rw.Core.Track.Metadata;
 using Brimeto.Rw.Core.Track.Metadata.ChainageData;
 using Brimeto.Rw.Core.Track.Metadata.Generic;
 using Brimeto.Rw.Core.Track.Metadata.IntervalData;
-using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Type;
+using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
 using Arc = Brimeto.Vce.Geometry.PolySeg.Node.Arc;
+using Line = Brimeto.Vce.Geometry.PolySeg.Node.Line;
 using VectorPoint3D = Brimeto.Rw.Core.VectorMath.Point3D;
 
 namespace Brimeto.Vce.Data.Track
