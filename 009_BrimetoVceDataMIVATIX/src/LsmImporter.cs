@@ -12,6 +12,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.LeastSquaresMethod;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;
+using NodeTypes = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
 using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Vce.Data.MIVATIX
@@ -54,7 +55,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             
             var info = new FileInfo(fileName);
             var type = info.Extension;
-            if("" == type.ToLower())
+            if(".lsm" == type.ToLower())
             {
 
                 var reader = new SosReader(fileName);

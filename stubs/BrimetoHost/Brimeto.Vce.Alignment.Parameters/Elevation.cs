@@ -7,7 +7,7 @@ namespace Brimeto.Vce.Alignment.Parameters
 
         public Elevation(double value) { Value = value; }
         public double Value { get; set; }
-        public static explicit operator Elevation(double value) => new Elevation(value);
+        public static implicit operator Elevation(double value) => new Elevation(value);
         public static explicit operator double(Elevation elevation) => elevation.Value;
     }
 }

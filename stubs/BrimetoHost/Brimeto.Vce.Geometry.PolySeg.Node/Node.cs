@@ -57,8 +57,8 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
             set { if (!value) Owner.BreakIndexes.Remove(Index); else if (!Owner.BreakIndexes.Contains(Index)) Owner.BreakIndexes.Add(Index); }
         }
 
-        /// <summary>Where the node's element ends: the node's point.</summary>
-        public Point3D EndPoint => Point;
+        /// <summary>Where the node's element ends: the next node's point (the node's own point at the last node).</summary>
+        public Point3D EndPoint => Next == null ? Point : Next.Point;
 
         /// <summary>The node's kind: a break, an arc, a spiral, a parabola, or a plain point.</summary>
         public NodeType Type => BreakNode ? NodeType.Break : this is Arc ? NodeType.Arc : this is Brimeto.Vce.Geometry.Spiral ? NodeType.Spiral : this is Parabola ? NodeType.PARABOLA : NodeType.Line;

@@ -5,6 +5,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
 {
     public partial class PolySeg
     {
+        /// <summary>The node at the index (counted from 0), of its kind.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.Node.Node this[int index] => NodeAt(index);
+
         /// <summary>The node at the index, of the kind of the segment that starts there.</summary>
         internal Brimeto.Vce.Geometry.PolySeg.Node.Node NodeAt(int index)
         {
