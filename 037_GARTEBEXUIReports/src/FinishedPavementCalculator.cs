@@ -15,7 +15,7 @@ using Brimeto.Vce.Interfaces.ProgressBar;
 
 namespace GARTEBEX.UI.Reports
 {
-    class FinishedPavementCalculator
+    partial class FinishedPavementCalculator
     {
         public class CreatingGridManager : GridManager
         {

@@ -23,6 +23,8 @@ namespace GARTEBEX.UI.Reports
             /// two names share one underlying value.
             /// </summary>
             Altitude = 1,
+            /// <summary>Along the design surface (the calculator and the report name it; written from them).</summary>
+            AlongDesign = 2,
         }
         /// <summary>
         /// 判定
@@ -41,6 +43,12 @@ namespace GARTEBEX.UI.Reports
             /// default branch.
             /// </summary>
             AverageError = 2,
+            /// <summary>Kinds the calculator and the report name (written from them): the mode's error, the cell average, the
+            /// bottom (lower layer) points, and the difference of the two layers' thickness.</summary>
+            ModeError = 3,
+            GridAverage = 4,
+            BottomPoint = 5,
+            ThicknessDifference = 6,
         }
         /// <summary>
         /// 出力テキスト項目

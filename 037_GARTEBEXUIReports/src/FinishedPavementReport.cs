@@ -20,6 +20,7 @@ using static Brimeto.Vce.UI.Controls.InputSettings;
 using Brimeto.Vce.UI.Wrapper;
 
 using GARTEBEX.ViewModel;
+using GARTEBEX.Data.Converter;
 
 namespace GARTEBEX.UI.Reports
 {
@@ -637,7 +638,7 @@ namespace GARTEBEX.UI.Reports
         private bool IsViewDirectionChanged() {
             if(this.view_direction.IsValid)
             {
-                if(Math.Abs(this.view_direction.f) > 0.01 || Math.Abs(this.view_direction.g - 1) > 0.01)
+                if(Math.Abs(this.view_direction.Y) > 0.01 || Math.Abs(this.view_direction.Z - 1) > 0.01)
                 {
                     return (true);
                 }

@@ -235,7 +235,7 @@ namespace GARTEBEX.UI.Reports
                 }
                 m_Calculator.OutputDetailFile();
             }
-            if (!CreateVolumeObject || m_Calculator.ComputationMethod == ReportCalculationType.Pattern2)
+            if (!CreateVolumeObject || m_Calculator.ComputationMethod == ComputationMethodType.TIN)
             {
                 m_Calculator.DeleteVolumeObject();
             }

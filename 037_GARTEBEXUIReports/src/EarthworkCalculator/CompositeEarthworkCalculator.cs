@@ -6,6 +6,7 @@ using GARTEBEX.ViewModel.EnumType;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
@@ -155,7 +156,7 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
             {
                 ((Model3D)cutFillMap).GetTriangleVertex(i, 0, out var _, out var p1);
                 ((Model3D)cutFillMap).GetTriangleVertex(i, 1, out var _, out var p2);
-                ((Model3D)cutFillMap).GetTriangleVertex(i, 4, out var _, out var p3);
+                ((Model3D)cutFillMap).GetTriangleVertex(i, 2, out var _, out var p3);
 
                 writer.OneReportRowCount++;
 

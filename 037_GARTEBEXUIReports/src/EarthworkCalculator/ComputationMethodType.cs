@@ -3,7 +3,7 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
     /// <summary>
     /// How an earthwork calculator computes its volumes (the calculators name it; no first-commit file holds it).
     /// </summary>
-    internal enum ComputationMethodType
+    public enum ComputationMethodType
     {
         TIN,
         Mesh,

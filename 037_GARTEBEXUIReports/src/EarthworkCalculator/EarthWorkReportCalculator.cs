@@ -243,7 +243,7 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
 				if (m_Progress != null)
 					return m_Progress.Cancelled;
 				else
-					return (CYRAREX_ProgressBar.Cancelled != 0);
+					return CYRAREX_ProgressBar.Cancelled;
 			}
 		}
 		#endregion

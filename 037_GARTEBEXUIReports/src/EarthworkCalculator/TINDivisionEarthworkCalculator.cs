@@ -131,7 +131,7 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
 			converter.AddSuffix = false;
 			WriteDetailData(writer, m_InitialSurfaceCutFillMap, converter, reportRow, eastFirst, ref reportNumber);
 			writer.NextReport();
-			writer.PrepareNewSheet(initialSheet: true, autoAdjustColumnWidth: false);
+			writer.PrepareNewSheet(true, false);
 			writer.MaxReportCount++;
 			ProgressDescription = string.Format(StrongTypedStringTable.JapaneseEarthworkReport_OutputSurface, m_FinalSurface.Name);
 			writer.SheetName = m_FinalSurface.Name;

@@ -9,6 +9,9 @@ namespace Brimeto.Vce.Gem
         {
             methodSurface,
             ZStep,
+            FINITE_ELEMENT_FIXED_GRID,
+            /// <summary>The volume between the two surfaces themselves (through the cut/fill map of their difference).</summary>
+            Composite,
         }
 
         /// <summary>How much detail a computation's summary keeps.</summary>
@@ -16,6 +19,8 @@ namespace Brimeto.Vce.Gem
         {
             NONE,
             Detail,
+            AREA_BY_COMPUTATION,
+            Recap2MultiPolyline,
         }
 
         /// <summary>The settings of one computation.</summary>

@@ -20,5 +20,8 @@ namespace Brimeto.Vce.Gem
         /// <summary>How far a computed line may stray from the true curve, across and up (metres).</summary>
         public double HorzProximityTolerance { get; set; } = 0.01;
         public double VertProximityTolerance { get; set; } = 0.01;
+        /// <summary>The name of the cut/fill map (isopach) the volume computations keep, and how its two surfaces are met.</summary>
+        public string IsopachName { get; set; } = "Isopach";
+        public SurfaceIntersectMethod DefaultIsopachCalculationMethod { get; set; } = SurfaceIntersectMethod.Vertical;
     }
 }

@@ -12,5 +12,7 @@ namespace Brimeto.Vce.Gem
         public SurfaceClassification Classification { get; set; }
         /// <summary>Leaves out the message the map shows once after computing.</summary>
         public bool IgnoreOneCalculateMessage { get; set; }
+        /// <summary>The surface measured against the existing one.</summary>
+        public uint ProposedSurfaceSerialNumber { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace Brimeto.Vce.Gem
     {
         Automatic,
         Manual,
+        /// <summary>Rebuilt when a member it is made from changes.</summary>
+        Lateral,
     }
 }

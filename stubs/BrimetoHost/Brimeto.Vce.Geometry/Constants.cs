@@ -27,5 +27,7 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The value a coordinate holds until one is found.</summary>
         public const double INVALID_VALUE = double.MinValue;
+        /// <summary>The side of a grid cell that volume grids start with (metres).</summary>
+        public const double DefaultGridSpacing = 1.0;
     }
 }

@@ -4,6 +4,8 @@ namespace Brimeto.Vce.Graphics
     public enum GridVolumeRenderingType
     {
         Mesh,
-        Postcard
+        Postcard,
+        /// <summary>Cells drawn flat in their colour at the top surface.</summary>
+        RTTopColor
     }
 }

@@ -54,6 +54,8 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         EntityDeleted,
         ConcordanceColorChanged,
         DeleteSnapIn,
-        SnapInMemberDeleted
+        SnapInMemberDeleted,
+        /// <summary>Asks a member to compute itself anew.</summary>
+        Update
     }
 }

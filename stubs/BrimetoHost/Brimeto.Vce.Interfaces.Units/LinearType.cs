@@ -57,5 +57,7 @@ namespace Brimeto.Vce.Interfaces.Units
         InternationalInch = Inch,
         UsSurvey = USFoot,
         MillimetresW = Millimeter,
+        /// <summary>Heights and height differences, in the display unit.</summary>
+        Z = Display,
     }
 }
