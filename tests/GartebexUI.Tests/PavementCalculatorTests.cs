@@ -1,0 +1,71 @@
+using System;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.Geometry;
+using GARTEBEX.UI.Reports;
+using Xunit;
+
+namespace GartebexUI.Tests
+{
+    /// <summary>
+    /// 037's finished pavement calculator: one grid cell's layer thickness and height against the design. The calculator is
+    /// internal and its report's constructor reads a hidden resource, so the cell is made through reflection on a calculator
+    /// built without its constructor, told only that a bottom inspection source exists.
+    /// </summary>
+    public class PavementCalculatorTests
+    {
+        private static readonly Type CalculatorType = typeof(FinishedPavementReport).Assembly.GetType("GARTEBEX.UI.Reports.FinishedPavementCalculator", true);
+        private static readonly Type CellType = CalculatorType.GetNestedType("CreatingGridManager");
+        private static readonly Type RoleType = CellType.GetNestedType("DataRole");
+
+        private static object Cell(double designTop, double designBottom, double[] top, double[] bottom)
+        {
+            var calculator = FormatterServices.GetUninitializedObject(CalculatorType);
+            CalculatorType.GetField("m_insUnderInspection", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(calculator, new Model3D(7));
+            var cell = Activator.CreateInstance(CellType, calculator);
+            Action<double, string> set = (z, role) => CellType.GetMethod("SetPointToRole").Invoke(cell, new object[] { new Point3D(5, 5, z), Enum.Parse(RoleType, role) });
+            set(designTop, "Design");
+            set(designBottom, "UnderDesign");
+            foreach (var z in top) set(z, "Inspection");
+            foreach (var z in bottom) set(z, "UnderInspection");
+            return cell;
+        }
+
+        private static T Get<T>(object cell, string name) => (T)CellType.GetProperty(name).GetValue(cell);
+
+        private static double Call(object cell, string name, params object[] args) => (double)CellType.GetMethod(name).Invoke(cell, args);
+
+        [Fact]
+        public void ACellsThicknessAndHeightErrorsAreItsMeasuredLayersAgainstTheDesign()
+        {
+            // design 0.30 thick (10.00 to 10.30); measured top 10.33/10.35 (mean 10.34), bottom 10.01/10.03 (mean 10.02)
+            var cell = Cell(10.30, 10.00, new[] { 10.33, 10.35 }, new[] { 10.01, 10.03 });
+
+            Assert.True(Get<bool>(cell, "ValidGrid"));
+            Assert.Equal(0.02, Call(cell, "GetThicnessError"), 9);
+            Assert.Equal(0.04, Call(cell, "GetAltitudeError", 0.0), 9);
+            Assert.False(Get<bool>(cell, "InspectionReverse"));
+        }
+
+        [Fact]
+        public void SwappedLayersAreFlaggedAndStillGiveTheThickness()
+        {
+            // the design surfaces and the inspection sets each given the wrong way round
+            var cell = Cell(10.00, 10.30, new[] { 10.01, 10.03 }, new[] { 10.33, 10.35 });
+
+            Assert.Equal(0.02, Call(cell, "GetThicnessError"), 9);
+            Assert.True(Get<bool>(cell, "InspectionReverse"));
+            Assert.True(Get<bool>(cell, "DesignReverse"));
+        }
+
+        [Fact]
+        public void ACellWithoutBottomPointsIsNotValid()
+        {
+            var cell = Cell(10.30, 10.00, new[] { 10.33 }, new double[0]);
+
+            Assert.False(Get<bool>(cell, "ValidGrid"));
+            Assert.True(double.IsNaN(Call(cell, "GetThicnessError")));
+        }
+    }
+}
