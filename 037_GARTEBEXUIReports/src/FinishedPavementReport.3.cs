@@ -227,7 +227,7 @@ namespace GARTEBEX.UI.Reports
                     uint numPoints = (uint)points.Count();
                     Point3D min = new Point3D(Math.Ceiling(maxX), Math.Ceiling(maxY), Math.Ceiling(maxZ));
                     Point3D max = new Point3D(Math.Floor(minX), Math.Floor(minY), Math.Floor(minZ));
-                    var csd = CoordinateSystemDefinition.CSDContainer.ProvideCSDContainer(vceProject).CSD;
+                    var csd = Brimeto.Vce.Coordinates.CoordinateSystemDefinition.CSDContainer.ProvideCSDContainer(vceProject).CSD;
                     lasFile.OpenFile(landXMLPath, numPoints, max, min, csd);
                     lasFile.AddPoints(points);
                     lasFile.CloseFile();

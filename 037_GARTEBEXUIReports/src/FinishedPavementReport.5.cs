@@ -108,7 +108,7 @@ namespace GARTEBEX.UI.Reports
                         break;
                 }
 
-                CreateLayoutOfOriginalDataReport(excelController, ref layoutCellCount, ref reportNameNumber);
+                CreateLayout(excelController, ref layoutCellCount, ref reportNameNumber);
 
                 excelController.PrepareNewSheet(false, false);
 
@@ -133,7 +133,7 @@ namespace GARTEBEX.UI.Reports
                     else
                         firstOutput = false;
 
-                    OutputReportDataHeaterValue(excelController, groupedOriginalData, errorText, reportCoordIsYX);
+                    WriteOriginalData(excelController, groupedOriginalData, errorText, reportCoordIsYX);
 
                     if (isCreatingReportDesignDrawing)
                     {

@@ -20,6 +20,19 @@ namespace GARTEBEX.UI.Reports
         private bool mCheakLableElevation;
         private ReportContentStyles mContentStyle;
 
+        /// <summary>The report's settings under the scrambled names other versions of its files read them by: the tolerance,
+        /// the height offset, the inspection kind and the bottom inspection source.</summary>
+        private PavementToleranceSetting nf { get => tolerance_setting; set => tolerance_setting = value; }
+        private double ny => height_offset;
+        private InspectionValue nh => inspection_value;
+        private uint no => under_inspection_entity_serial_number;
+
+        /// <summary>The factor the tolerances are scaled by before they are compared with the grid errors (the tolerances are
+        /// millimetres, as the report writes them, the errors metres) and what is added to a rounded coordinate written to LAS
+        /// (a choice: 0).</summary>
+        private const double _UnitScale = 0.001;
+        private const double _Tolerance = 0.0;
+
         /// <summary>The caption of a calculation method (along the design: the thickness caption, as it measures thickness).</summary>
         public static string ToCalculationMethodString(CalculationMethodType method)
         {
