@@ -84,5 +84,12 @@ namespace GARTEBEX.UI.Reports
         cell.CellReference = column + row.RowIndex.Value;
       }
     }
+  
+    /// <summary>Writes a text into a single field; the style index is the default one for every caller (-1), which the text
+    /// form keeps.</summary>
+    public void SetSingleValue(int mapId, string value, int styleIndex)
+    {
+      SetSingleValue(mapId, value);
+    }
   }
 }

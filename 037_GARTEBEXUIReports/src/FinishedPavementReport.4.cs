@@ -89,7 +89,7 @@ namespace GARTEBEX.UI.Reports
                 xHelper.SetSingleValue(capw++, m_setting.ConstructionName);
                 xHelper.SetSingleValue(capw++, m_setting.ClassificationName);
                 xHelper.SetSingleValue(capw++, sta);
-                xHelper.SetSingleValue(capw++, CalculationMethodTypeString(m_calculationMethod));
+                xHelper.SetSingleValue(capw++, ToCalculationMethodString(m_calculationMethod));
                 xHelper.SetSingleValue(capw++, capNo[0], -1);
                 xHelper.SetSingleValue(capw++, capNo[1], -1);
                 xHelper.SetSingleValue(capw++, capNo[2], -1);

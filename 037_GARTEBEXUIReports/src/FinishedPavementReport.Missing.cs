@@ -26,6 +26,15 @@ namespace GARTEBEX.UI.Reports
         private double ny => height_offset;
         private InspectionValue nh => inspection_value;
         private uint no => under_inspection_entity_serial_number;
+        private PavementToleranceSetting m_setting => tolerance_setting;
+        private CalculationMethodType m_calculationMethod => calculation_method;
+        private HeatmapColorSetting m_colors => heatmap_colorsetting;
+
+        /// <summary>The station range the report is limited to (none until one is set) and the text put before each station
+        /// (nothing sets it: empty).</summary>
+        private double m_bgnSta = double.NaN;
+        private double m_endSta = double.NaN;
+        private string m_constructionName = string.Empty;
 
         /// <summary>The factor the tolerances are scaled by before they are compared with the grid errors (the tolerances are
         /// millimetres, as the report writes them, the errors metres) and what is added to a rounded coordinate written to LAS
