@@ -92,10 +92,10 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             if (errorList != null)
             {
-                if (errorList.Contains(IExportInputData.InputDataError))
+                if (errorList.Contains(ExportInputData.InputDataError))
                 {
                     string caption = StrongTypedStringTable.Tdx_Error;
-                    VceMessageBox.Show((string)errorList[IExportInputData.InputDataError], caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    VceMessageBox.Show((string)errorList[ExportInputData.InputDataError], caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }

@@ -195,7 +195,7 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
             resources.ApplyResources(this.poleMaxHeightElevationEdit, "poleMaxHeightElevationEdit");
             this.poleMaxHeightElevationEdit.BackColor = System.Drawing.Color.Transparent;
             this.poleMaxHeightElevationEdit.CursorStyle = Brimeto.Sdk.UI.CursorStyle.Arrow;
-            this.poleMaxHeightElevationEdit.FormatProperty.SingleRevolutionMode = Brimeto.Sdk.Interfaces.UI.SingleRevolutionMode.Positive;
+            this.poleMaxHeightElevationEdit.FormatProperty.SingleRevolutionMode = (int)Brimeto.Vce.Units.SingleRevolutionMode.Positive;
             this.poleMaxHeightElevationEdit.MaxElevation = 36;
             this.poleMaxHeightElevationEdit.MinElevation = 0;
             this.poleMaxHeightElevationEdit.Name = "poleMaxHeightElevationEdit";

@@ -19,5 +19,8 @@ namespace Brimeto.Vce.Data.Interfaces
         public string FileName { get; set; }
         public bool AppendToFile { get; set; }
         public ICollectionOfEntities Selection => new EntityContainerBaseInternals.MemberCollection(selected);
+
+        /// <summary>The key under which an exporter's check puts its message about the input data in the error list.</summary>
+        public const string InputDataError = "InputDataError";
     }
 }

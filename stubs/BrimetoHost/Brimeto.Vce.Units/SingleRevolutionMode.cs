@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Units
     public enum SingleRevolutionMode
     {
         Signed,
-        True
+        True,
+        Positive
     }
 }
