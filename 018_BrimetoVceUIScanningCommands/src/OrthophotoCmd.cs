@@ -162,7 +162,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                                             aName,
                                             out lFileName))
             {
-                Core.Server.TheServer.ResolveService<IImportService>().ImportFiles(lFileName, false, true, true);
+                Vce.Core.Server.TheServer.ResolveService<IImportService>().ImportFiles(lFileName, false, true, true);
             }
         }
 

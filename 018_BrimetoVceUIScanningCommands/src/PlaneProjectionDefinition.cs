@@ -29,6 +29,7 @@ using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.Graphics;
 using Point3D = Brimeto.Vce.Geometry.Point3D;
 using Rectangle = Brimeto.Sdk.Interfaces.UI.PlaneBoxCursor.Rectangle;
+using WorldViewTransientGraphics = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.WorldViewTransientGraphics;
 using System.Windows.Forms;
 using System.Linq;
 using System.IO;
@@ -265,7 +266,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         private void NewProjectionCallback()
         {
-            IUiCommandProcessor commandProcessor = BrimetoOffice.TheOffice.CommandProcessor;
+            var commandProcessor = BrimetoOffice.TheOffice.CommandProcessor;
             object[] arguments = new object[1];
             arguments[0] = (uint)(ProjectionPlane != null ? (int)ProjectionPlane.SerialNumber : -1);
             commandProcessor.ExecuteCommand("NewProjectionPlane", arguments);

@@ -2379,5 +2379,22 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 return ResourceManager.GetString("SaveMeasure_NameAlreadyExists", resourceCulture);
             }
         }
-    }
+    
+
+        internal static string PlaneProjectionDefinition_pixelsWidth
+        {
+            get
+            {
+                return ResourceManager.GetString("PlaneProjectionDefinition_pixelsWidth", resourceCulture);
+            }
+        }
+
+        internal static string PlaneProjectionDefinition_Unavailable
+        {
+            get
+            {
+                return ResourceManager.GetString("PlaneProjectionDefinition_Unavailable", resourceCulture);
+            }
+        }
+}
 }

@@ -25,5 +25,7 @@ namespace Brimeto.Sdk.UI
         Arc,
         Decimal,
         HorzVert,
+        // The name the scanning commands' designer sets for no rubber-band angle.
+        None = 0,
     }
 }

@@ -10,5 +10,7 @@ namespace Brimeto.Sdk.UI
         Z,
         Delta_Z,
         Distance_2D,
+        // The name the scanning commands use for a plain length.
+        Linear,
     }
 }

@@ -80,6 +80,9 @@ namespace Brimeto.Sdk.UI
         KeyedIn = Keyboard,
         PlainText = Text,
         Distance_And_Angle = Programmatically,
+        // Other names the scanning commands use.
+        ProgrammaticallyInput = Programmatically,
+        Gui = GuiInput,
     }
 
 }

@@ -44,5 +44,9 @@ namespace Brimeto.DiskIO
     
         /// <summary>The user's roaming application-data folder of the host, where per-user settings files are kept.</summary>
         public static string UserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Brimeto");
-    }
+    
+
+        /// <summary>The folder files made for the project (downloaded or created, e.g. orthophotos) are kept in before import.</summary>
+        public static string DownloadedFileArchiveAppDataPath => System.IO.Path.Combine(LocalUserAppDataPath, "DownloadedFiles");
+}
 }

@@ -49,12 +49,15 @@ namespace Brimeto.Sdk.Interfaces.UI
 
             public bool IsUndefined => corners == null;
             public Point3D[] Corners => corners == null ? new Point3D[0] : (Point3D[])corners.Clone();
-            public Point3D LowerLeft => corners[0];
-            public Point3D UpperLeft => corners[1];
-            public Point3D UpperRight => corners[2];
-            public Point3D LowerRight => corners[3];
+            public Point3D LowerLeft => corners == null ? Point3D.Undefined : corners[0];
+            public Point3D UpperLeft => corners == null ? Point3D.Undefined : corners[1];
+            public Point3D UpperRight => corners == null ? Point3D.Undefined : corners[2];
+            public Point3D LowerRight => corners == null ? Point3D.Undefined : corners[3];
             public double Width => IsUndefined ? 0 : (UpperRight - UpperLeft).Length;
             public double Height => IsUndefined ? 0 : (UpperLeft - LowerLeft).Length;
+
+            /// <summary>The corner the sides start from (lower left); undefined for an undefined rectangle.</summary>
+            public Point3D Origin => IsUndefined ? Point3D.Undefined : corners[0];
         }
     }
 }

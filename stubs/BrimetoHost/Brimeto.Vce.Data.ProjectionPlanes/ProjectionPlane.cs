@@ -52,5 +52,22 @@ namespace Brimeto.Vce.Data.ProjectionPlanes
             var d = point - (Origin + n * Offset);
             return new Brimeto.Vce.Geometry.Point3D(Brimeto.Vce.Geometry.Vector3D.DotProduct(ref d, ref u), Brimeto.Vce.Geometry.Vector3D.DotProduct(ref d, ref v), Brimeto.Vce.Geometry.Vector3D.DotProduct(ref d, ref n));
         }
-    }
+    
+
+        /// <summary>The plane itself: its normal through its origin moved by the offset along the normal.</summary>
+        public Brimeto.Vce.Geometry.Plane3D PlaneWithLocalOffset => new Brimeto.Vce.Geometry.Plane3D(UnitNormal, Origin + UnitNormal * Offset);
+
+        /// <summary>The plane's X axis: level (across the Z axis and the normal) where the normal allows, else the world X axis.</summary>
+        public Brimeto.Vce.Geometry.Vector3D XAxis
+        {
+            get
+            {
+                var n = UnitNormal;
+                var z = Brimeto.Vce.Geometry.Vector3D.ZAxis;
+                var u = Brimeto.Vce.Geometry.Vector3D.CrossProduct(ref z, ref n);
+                var ul = Math.Sqrt(u.X * u.X + u.Y * u.Y + u.Z * u.Z);
+                return ul > 1e-12 ? u / ul : Brimeto.Vce.Geometry.Vector3D.XAxis;
+            }
+        }
+}
 }

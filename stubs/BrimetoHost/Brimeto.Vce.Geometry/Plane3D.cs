@@ -75,5 +75,20 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The constant of the plane's equation n . p + d = 0 (n the unit normal).</summary>
         public double d => -Vector3D.DotProduct(Normal.Direction, Origin - new Point3D(0, 0, 0));
-    }
+    
+
+        /// <summary>The plane through the points (the first three not on one line); Invalid where there are none such.</summary>
+        public static Plane3D Construct(Point3D[] points)
+        {
+            if (points == null) return Invalid;
+            for (int i = 0; i < points.Length; i++)
+                for (int j = i + 1; j < points.Length; j++)
+                    for (int k = j + 1; k < points.Length; k++)
+                    {
+                        Vector3D n = Vector3D.CrossProduct(points[j] - points[i], points[k] - points[i]);
+                        if (n.Length > 1e-12) return new Plane3D(n.Direction, points[i]);
+                    }
+            return Invalid;
+        }
+}
 }

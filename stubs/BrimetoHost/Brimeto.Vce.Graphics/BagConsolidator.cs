@@ -29,5 +29,8 @@ namespace Brimeto.Vce.Graphics
         public void Polyline(int lineStyle, int argbColor, Point3D[] points, int count, int width)
             => bag.Polyline(lineStyle, argbColor, points.Take(count).Select(transform.Transform).ToArray(), count, width);
         public void AddPrimitiveProvider(Brimeto.Vce.GE.Base.Node<Brimeto.Vce.Interfaces.GE.PrimitiveProviders.IPrimitiveProvider> provider) => bag.AddPrimitiveProvider(provider);
-    }
+    
+        public void Polygon(FillStyle fillStyle, int argbColor, int argbBorderColor, Point3D[] points, int count, byte border_alpha, int divisions_offset, int divisions, int divisions_width)
+            => bag.Polygon(fillStyle, argbColor, argbBorderColor, points.Take(count).Select(transform.Transform).ToArray(), count, border_alpha, divisions_offset, divisions, divisions_width);
+}
 }

@@ -19,5 +19,7 @@ namespace Brimeto.Vce.Graphics
         void End();
         void IndependentMarker(double x, double y, double z, GraphicMarkerTypes marker, string label, Color labelColor);
         void Polyline(int lineStyle, int argbColor, Point3D[] points, int count, int width);
-    }
+    
+        void Polygon(FillStyle fillStyle, int argbColor, int argbBorderColor, Point3D[] points, int count, byte border_alpha, int divisions_offset, int divisions, int divisions_width);
+}
 }

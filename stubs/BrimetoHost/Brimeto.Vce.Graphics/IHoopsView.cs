@@ -24,5 +24,9 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>Centres the view on the point.</summary>
         void CenterView(Brimeto.Vce.Geometry.Point3D point);
-    }
+    
+
+        /// <summary>Whether the view looks straight down (a plan view).</summary>
+        bool IsPlanView();
+}
 }

@@ -28,5 +28,9 @@ namespace Brimeto.Vce.Graphics
             => Markers.Add((new Point3D(x, y, z), marker, label, labelColor));
         public void Polyline(int lineStyle, int argbColor, Point3D[] points, int count, int width)
             => Polylines.Add((argbColor, points.Take(count).ToArray()));
-    }
+    
+        public List<(int ArgbColor, int ArgbBorderColor, Point3D[] Points)> Polygons { get; } = new List<(int, int, Point3D[])>();
+        public void Polygon(FillStyle fillStyle, int argbColor, int argbBorderColor, Point3D[] points, int count, byte border_alpha, int divisions_offset, int divisions, int divisions_width)
+            => Polygons.Add((argbColor, argbBorderColor, points.Take(count).ToArray()));
+}
 }

@@ -50,5 +50,9 @@ namespace Brimeto.Vce.GraphicsEngineHoops
         /// <summary>A copy of the points the view shows; null when it shows none.</summary>
         public Brimeto.Sde.Cloud CreateVisibleCloud(Brimeto.Sde.SdePointSource source)
             => VisibleCloud == null ? null : new Brimeto.Sde.Cloud(new Brimeto.Sde.SdeObject[] { VisibleCloud });
-    }
+    
+
+        /// <summary>A copy of the points the view shows; null when it shows none.</summary>
+        public Brimeto.Sde.Cloud CreateVisibleCloud() => CreateVisibleCloud(default(Brimeto.Sde.SdePointSource));
+}
 }

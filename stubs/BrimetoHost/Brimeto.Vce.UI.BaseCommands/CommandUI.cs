@@ -46,5 +46,9 @@ namespace Brimeto.Vce.UI.BaseCommands
             button.PerformClick();
             return true;
         }
-    }
+    
+
+        /// <summary>Puts the focus on the control of the panel.</summary>
+        protected void SetFocus(Control control) => control?.Focus();
+}
 }

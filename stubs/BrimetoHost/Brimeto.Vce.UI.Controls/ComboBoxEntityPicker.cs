@@ -85,5 +85,23 @@ namespace Brimeto.Vce.UI.Controls
                     foreach (var m in AllMembers(inner)) yield return m;
             }
         }
-    }
+    
+
+        public void SetEntityType(Type type, bool uniquelyOwned) => SetEntityType(new[] { type }, uniquelyOwned);
+
+        public void SelectFirstEntity()
+        {
+            if (Items.Count > 0) SelectedIndex = 0;
+        }
+
+        /// <summary>Run by the picker's "new" entry to make a new entity.</summary>
+        public Delegate NewCmdCallback { get; set; }
+
+        /// <summary>The serial number of the entity picked; 0 where none is.</summary>
+        public uint SelectedSerialNumber() => (SelectedEntity() as Brimeto.Vce.Interfaces.SnapIn.IUnique)?.SerialNumber ?? 0;
+
+        public bool AllowNone { get; set; }
+        public bool SelectOnAdd { get; set; }
+        public StatusProvider StatusProvider { get; set; }
+}
 }

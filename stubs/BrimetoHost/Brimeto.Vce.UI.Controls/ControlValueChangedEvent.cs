@@ -46,5 +46,9 @@ namespace Brimeto.Vce.UI.Controls
             }
             return null;
         }
-    }
+    
+
+        /// <summary>Adds a handler written as a lambda of the plain event handler's form.</summary>
+        public static ControlValueChangedEvent operator +(ControlValueChangedEvent e, EventHandler handler) => e + (Delegate)handler;
+}
 }

@@ -37,5 +37,20 @@ namespace Brimeto.Vce.UI.Controls
             coordinate = Brimeto.Vce.Geometry.Point3D.Undefined;
             text.Text = string.Empty;
         }
-    }
+    
+
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
+        /// <summary>The rubber-band angle style of the cursor (the UI SDK's AngleStyle, an assembly above this one).</summary>
+        public System.Enum AngleCursorStyle { get; set; }
+        public bool AutoTabInGrid { get; set; }
+        public string ClientAreaText { get; set; }
+        public Brimeto.Vce.Interfaces.Units.CoordinateType[] CoordinateType { get; set; }
+        public bool DisplayPointID { get; set; }
+        public Brimeto.Vce.Interfaces.Units.AngularDesignerProperties FormatProperty { get; } = new Brimeto.Vce.Interfaces.Units.AngularDesignerProperties();
+        public bool KeyboardOnlyInput { get; set; }
+        public double RubberBoxCursorAngle { get; set; }
+        public StatusProvider StatusProvider { get; set; }
+        public int TabsNeeded { get; set; }
+        public bool UseVisualSnaps { get; set; }
+}
 }

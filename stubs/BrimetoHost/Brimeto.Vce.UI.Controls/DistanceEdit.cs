@@ -50,5 +50,9 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The unit the distance is shown in.</summary>
         public Brimeto.Vce.Interfaces.Units.LinearType DisplayUnit { get; set; }
-    }
+    
+
+        /// <summary>The kind of distance the edit takes (the UI SDK's DistanceType, an assembly above this one).</summary>
+        public System.Enum DistanceType { get; set; }
+}
 }

@@ -36,5 +36,8 @@ namespace Brimeto.Vce.UI.Hoops
         public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
 
         public void CenterView(Brimeto.Vce.Geometry.Point3D point) => Center = point;
-    }
+    
+
+        public bool IsPlanView() => true;
+}
 }

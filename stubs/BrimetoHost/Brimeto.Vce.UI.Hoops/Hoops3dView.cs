@@ -46,5 +46,8 @@ namespace Brimeto.Vce.UI.Hoops
         public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
 
         public void CenterView(Point3D point) => Center = point;
-    }
+    
+
+        public bool IsPlanView() => false;
+}
 }

@@ -26,5 +26,12 @@ namespace Brimeto.Vce.UI.UIManager
         }
 
         public void CloseCommand(ICommand command) => shown.Remove(command);
-    }
+    
+
+        /// <summary>Raised when another command comes on top.</summary>
+        public event System.Action TopCommandChanged;
+
+        /// <summary>Whether the command is the one shown on top.</summary>
+        public bool IsTopCommand(ICommand command) => shown.Count > 0 && ReferenceEquals(shown[shown.Count - 1], command);
+}
 }

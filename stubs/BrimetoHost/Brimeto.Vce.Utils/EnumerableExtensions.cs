@@ -19,5 +19,9 @@ namespace Brimeto.Vce.Utils
             foreach (var item in items)
                 if (seen.Add(keySelector(item))) yield return item;
         }
-    }
+    
+
+        /// <summary>The items, each cast to the type given, as an array.</summary>
+        public static T[] ToArrayCast<T>(this System.Collections.IEnumerable items) => items.Cast<T>().ToArray();
+}
 }

@@ -14,5 +14,15 @@ namespace System.Windows.Media.Media3D
         public double X { get; set; }
         public double Y { get; set; }
         public double Z { get; set; }
+
+        public double Length => Math.Sqrt(X * X + Y * Y + Z * Z);
+
+        public static Vector3D operator -(Vector3D a, Vector3D b) => new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+
+        public static Vector3D operator /(Vector3D a, double f) => new Vector3D(a.X / f, a.Y / f, a.Z / f);
+
+        public static double DotProduct(Vector3D a, Vector3D b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
+
+        public static Vector3D CrossProduct(Vector3D a, Vector3D b) => new Vector3D(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for Brimeto.Vce.UI.Hoops.HoopsStationView of the host application: the view from a scan station (its 3-D
+// renderer is not here; plain, like the 3-D view window).
+namespace Brimeto.Vce.UI.Hoops
+{
+    public class HoopsStationView : Hoops3dView
+    {
+    }
+}
