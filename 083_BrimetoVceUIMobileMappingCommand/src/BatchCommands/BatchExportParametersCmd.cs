@@ -12,7 +12,6 @@ using Brimeto.Vce.MobileMapping.Jobs;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
-using Brimeto.Vce.UI.License;
 using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.License;
 using Brimeto.Vce.MobileMapping.BatchProcessor.BatchSettings;

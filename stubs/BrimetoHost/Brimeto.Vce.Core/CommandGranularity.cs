@@ -50,5 +50,6 @@ namespace Brimeto.Vce.Core
         BasedOnMethodCalls,
         Element,
         ProjectLevel,
+        Undoable,
     }
 }
