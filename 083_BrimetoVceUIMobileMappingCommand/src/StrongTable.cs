@@ -9,7 +9,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class StrongTable {
+    public partial class StrongTable {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

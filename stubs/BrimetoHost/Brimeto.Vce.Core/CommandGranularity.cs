@@ -51,5 +51,7 @@ namespace Brimeto.Vce.Core
         Element,
         ProjectLevel,
         Undoable,
+        Member,
+        MultipleEdits,
     }
 }

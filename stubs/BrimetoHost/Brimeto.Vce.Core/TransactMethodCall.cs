@@ -26,5 +26,17 @@ namespace Brimeto.Vce.Core
             if (committed || !(collector is TransactionCollector tc)) return;
             while (tc.Count > start && tc.Undo()) { }
         }
+
+        /// <summary>A group of transactions of the project's transaction manager.</summary>
+        public TransactMethodCall(ITransactionControl control)
+            : this(control as ITransactionCollector)
+        {
+        }
+
+        /// <summary>Of a transaction manager (both a collector and a control): its transactions.</summary>
+        public TransactMethodCall(ITransactionManager manager)
+            : this((ITransactionCollector)manager)
+        {
+        }
     }
 }

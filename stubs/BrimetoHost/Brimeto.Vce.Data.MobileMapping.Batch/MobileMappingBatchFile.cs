@@ -33,5 +33,11 @@ namespace Brimeto.Vce.Data.MobileMapping.Batch
         public int ExecutionId { get; set; }
 
         public void SetCoordinateSystemParameters(CSDInformation coordinateSystem) => CSIBString = coordinateSystem?.CSIB;
+
+        /// <summary>The report of the batch's last execution, once written.</summary>
+        public string BatchReportPath { get; set; }
+
+        /// <summary>Adds a new batch file to the container.</summary>
+        public static MobileMappingBatchFile CreateInstance(MobileMappingBatchContainer container) => container.Add<MobileMappingBatchFile>();
     }
 }

@@ -9,6 +9,9 @@ namespace Brimeto.Vce.Epm.Adapter
         Successful,
         Failed,
         Cancelled,
-        DiscardResults
+        DiscardResults,
+        Queued,
+        Finished,
+        Inactive,
     }
 }

@@ -5,6 +5,7 @@ namespace Brimeto.Vce.Epm.Adapter
     public enum Lifetime
     {
         Transient,
-        Persistent
+        Persistent,
+        Project,
     }
 }

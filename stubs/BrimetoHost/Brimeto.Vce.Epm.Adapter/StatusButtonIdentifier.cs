@@ -7,6 +7,9 @@ namespace Brimeto.Vce.Epm.Adapter
         Cancel,
         ShowLog,
         OpenFile,
-        Finish
+        Finish,
+        Button1,
+        Button2,
+        Button3,
     }
 }

@@ -8,5 +8,10 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         public static ExplorerData TheExplorer { get; set; } = new ExplorerData();
 
         public IProject Project { get; set; }
+
+        /// <summary>Reads the project again into the tree (the stand-in shows no tree).</summary>
+        public void UpdateData()
+        {
+        }
     }
 }

@@ -50,5 +50,13 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         public virtual void OnEntityDeleting()
         {
         }
+
+        /// <summary>The node's image.</summary>
+        public Brimeto.Sdk.UserInterfaces.IRasterBitmap Image { get; set; }
+
+        /// <summary>Adds the node's own items to its context menu (none unless the node adds some).</summary>
+        public virtual void AddContextMenuItems(System.Windows.Forms.Menu.MenuItemCollection menu)
+        {
+        }
     }
 }

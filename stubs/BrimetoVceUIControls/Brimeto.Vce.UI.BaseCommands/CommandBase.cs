@@ -117,5 +117,8 @@ namespace Brimeto.Vce.UI.BaseCommands
         public byte Progress { get; private set; }
 
         protected void SetProgress(byte percent) => Progress = percent;
+
+        /// <summary>The command's image: the image resource named by ImageName.</summary>
+        public IRasterBitmap GetCommandImage() => GetCommandImage(ImageName);
     }
 }

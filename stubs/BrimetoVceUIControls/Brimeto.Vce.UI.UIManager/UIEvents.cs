@@ -9,5 +9,18 @@ namespace Brimeto.Vce.UI.UIManager
         public static event UIEventHandler ProjectSettingsChanged;
 
         public static void RaiseProjectSettingsChanged(object sender) => ProjectSettingsChanged?.Invoke(sender, new UIEventArgs());
+
+        /// <summary>Raised before the current UI project is unloaded.</summary>
+        public static event UIEventHandler BeforeUIProjectUnloaded;
+
+        public static void RaiseBeforeUIProjectUnloaded(object sender) => BeforeUIProjectUnloaded?.Invoke(sender, new UIEventArgs());
+
+        /// <summary>Raised before and after a background data processing (views hold their updates meanwhile).</summary>
+        public static event UIEventHandler BeforeDataProcessing;
+        public static event UIEventHandler AfterDataProcessing;
+
+        public static void RaiseBeforeDataProcessing(object sender, UIEventArgs e) => BeforeDataProcessing?.Invoke(sender, e);
+
+        public static void RaiseAfterDataProcessing(object sender, UIEventArgs e) => AfterDataProcessing?.Invoke(sender, e);
     }
 }

@@ -72,7 +72,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.BatchProcessing
         /// <returns></returns>
         public bool CanExecute(object parameter)
         {
-            Core.Components.Project project = BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
+            Brimeto.Vce.Core.Components.Project project = BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
             if (project == null)
                 return false;
 

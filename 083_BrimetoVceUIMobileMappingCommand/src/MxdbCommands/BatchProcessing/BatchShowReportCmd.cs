@@ -118,7 +118,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.BatchProcessing
                 return false;
             }
 
-            if (!Core.GlobalSelection.SelectedMembers(currentProject)
+            if (!Brimeto.Vce.Core.GlobalSelection.SelectedMembers(currentProject)
                 .OfType<MobileMappingBatchFile>()
                 .Any())
             {
@@ -135,7 +135,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.BatchProcessing
             var invalidReportName = new List<string>();
 
             var currentProject = BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
-            IOrderedEnumerable<MobileMappingBatchFile> selectedMobileMappingBatchFiles = Core.GlobalSelection.SelectedMembers(currentProject)
+            IOrderedEnumerable<MobileMappingBatchFile> selectedMobileMappingBatchFiles = Brimeto.Vce.Core.GlobalSelection.SelectedMembers(currentProject)
                 .OfType<MobileMappingBatchFile>()
                 .OrderBy(f => ((SnapInTransact)f).SerialNumber);
 
