@@ -50,5 +50,8 @@ namespace Brimeto.Vce.Core
         BasedOnMethodCalls,
         Element,
         ProjectLevel,
+        Undoable,
+        Member,
+        MultipleEdits,
     }
 }
