@@ -12,7 +12,7 @@ namespace Takeoff.UI
     /// <summary>
     /// Command that shows the areas of interest panel.
     /// </summary>
-    [Brimeto.Vce.UI.Interfaces.Command()]
+    [Brimeto.Vce.UI.UIManager.Command()]
     
     [Guid("58155019-2b48-11de-a882-001c231647e0")]
     public class AreasOfInterestCmd : Brimeto.Vce.UI.BaseCommands.CommandBase, Brimeto.Vce.License.ILicense, Brimeto.Sdk.UI.ICommandIconExtension

@@ -19,7 +19,8 @@ using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.UI;
 using Brimeto.Vce.UI.Construction;
 using Brimeto.Vce.UI.Controls;
-using Brimeto.Vce.UI.Controls.ElevationEdit;
+using ElevationEditData = Brimeto.Sdk.UI.ElevationEditController.ElevationEditData;
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.DisposingUltraGrid;
 using Brimeto.Vce.UI.Controls.PropertyGrid;
 using Brimeto.Vce.UI.UIManager;
 

@@ -25,7 +25,7 @@ using Brimeto.Sdk.UserInterfaces;
 
 namespace Takeoff.UI
 {
-	[Brimeto.Vce.UI.Interfaces.Command]
+	[Brimeto.Vce.UI.UIManager.Command]
 	[Guid("58155016-2b48-11de-a882-001c231647e0")]
 	public class BuildTakeoffSurfaces : CommandBase, ILicense, ICommandIconExtension
 	{

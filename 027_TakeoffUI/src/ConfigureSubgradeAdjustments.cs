@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 
 namespace Takeoff.UI
 {
-    [Brimeto.Vce.UI.Interfaces.Command]
+    [Brimeto.Vce.UI.UIManager.Command]
     [Guid("58155028-2b48-11de-a882-001c231647e0")]
     public class ConfigureSubgradeAdjustments : CommandBase, ILicense, ICommandIconExtension
     {

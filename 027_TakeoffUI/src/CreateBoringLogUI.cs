@@ -1,3 +1,4 @@
+using Layer = Brimeto.Vce.UI.Controls.Layer;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;

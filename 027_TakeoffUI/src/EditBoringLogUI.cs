@@ -1,3 +1,4 @@
+using Layer = Brimeto.Vce.UI.Controls.Layer;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

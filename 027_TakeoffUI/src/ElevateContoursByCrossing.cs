@@ -7,7 +7,7 @@ using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.License;
 
-using Infragistics = global::Infragistics.Win.UltraWinToolbars;
+using InfragisticsToolbars = global::Infragistics.Win.UltraWinToolbars;
 
 namespace Takeoff.UI
 {
@@ -73,12 +73,12 @@ namespace Takeoff.UI
       get { return base.GetCommandImage("ElevateContoursByCrossing.ico"); }
     }
 
-    public override void UpdateTool(Infragistics.ToolBase Tool, UIProject CurrentProject)
+    public override void UpdateTool(InfragisticsToolbars.ToolBase Tool, UIProject CurrentProject)
     {
       Tool.SharedProps.Enabled = CurrentProject != null;
     }
 
-    public override void ToolClick(Infragistics.ToolClickEventArgs e)
+    public override void ToolClick(InfragisticsToolbars.ToolClickEventArgs e)
     {
       ElBOSMCrossUI.ToolClick(e);
     }

@@ -12,7 +12,7 @@ namespace Takeoff.UI
 {
 
 
-    [Brimeto.Vce.UI.Interfaces.Command]
+    [Brimeto.Vce.UI.UIManager.Command]
     [Guid("5815500a-2b48-11de-a882-001c231647e0")]
     public class ElevatePad : CommandBase, Brimeto.Vce.License.ILicense, ICommandIconExtension
     {

@@ -8,7 +8,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Takeoff.UI
 {
-	[Brimeto.Vce.UI.Interfaces.Command]
+	[Brimeto.Vce.UI.UIManager.Command]
 	[Guid("58155024-2b48-11de-a882-001c231647e0")]
 	public class IdentifySiteRegions : CommandBase, ILicense, Brimeto.Sdk.UI.ICommandIconExtension
 	{

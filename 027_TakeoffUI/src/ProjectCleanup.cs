@@ -13,7 +13,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Takeoff.UI
 {
-    [Brimeto.Vce.UI.Interfaces.CommandAttribute]
+    [Brimeto.Vce.UI.UIManager.CommandAttribute]
     [System.Runtime.InteropServices.Guid("5815500c-2b48-11de-a882-001c231647e0")]
     public class ProjectCleanup : Brimeto.Vce.UI.BaseCommands.CommandBase, Brimeto.Vce.License.ILicense, Brimeto.Sdk.UI.ICommandIconExtension
     {

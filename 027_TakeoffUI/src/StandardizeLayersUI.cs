@@ -1,3 +1,4 @@
+using Layer = Brimeto.Vce.Core.Components.Layer;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
 using System;

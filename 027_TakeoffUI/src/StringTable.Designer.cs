@@ -9,7 +9,7 @@ namespace Takeoff.UI {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class StringTable {
+    internal partial class StringTable {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -1,5 +1,6 @@
 namespace Takeoff.UI;
 
+using Layer = Brimeto.Vce.Core.Components.Layer;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;

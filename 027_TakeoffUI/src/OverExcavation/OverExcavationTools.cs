@@ -8,7 +8,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
-using Brimeto.Vce.UI.UIManager.BrimetoOffice;
+using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 
 namespace Takeoff.UI.OverExcavation;
 

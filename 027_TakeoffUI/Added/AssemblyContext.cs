@@ -1,0 +1,23 @@
+// 027's own resource-string lookup, which its files call but do not hold. The protected build loads its resource manager
+// from a hidden embedded assembly; that stays out (nothing is decoded). This looks the key up in the part's own string
+// table and, when the key is not there, gives back a not-found message (or null when none is asked for).
+using System.Resources;
+
+namespace Takeoff.UI
+{
+    internal static class AssemblyContext
+    {
+        public static string GetResourceString(string key, bool rum = true)
+        {
+            string value = null;
+            try
+            {
+                value = StringTable.ResourceManager.GetString(key);
+            }
+            catch (MissingManifestResourceException)
+            {
+            }
+            return value ?? (rum ? "Missing resource: " + key : null);
+        }
+    }
+}
