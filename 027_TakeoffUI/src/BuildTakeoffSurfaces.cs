@@ -1,3 +1,4 @@
+using Layer = Brimeto.Vce.Core.Components.Layer;
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
