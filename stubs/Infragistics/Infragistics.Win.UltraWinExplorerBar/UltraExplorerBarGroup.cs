@@ -49,5 +49,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         }
 
         public override string ToString() => Text ?? Key ?? base.ToString();
+
+        /// <summary>The group's settings as they take effect (its own, else the bar's for all groups, else the default).</summary>
+        public UltraExplorerBarGroupSettingsResolved SettingsResolved => new UltraExplorerBarGroupSettingsResolved(this);
     }
 }

@@ -28,5 +28,9 @@ namespace Infragistics.Win
         public Color BackColor2 { get; set; } = Color.Empty;
         public GradientStyle BackGradientStyle { get; set; }
         public Alpha BorderAlpha { get; set; }
+
+        public FontData FontData { get; } = new FontData();
+        /// <summary>The properties the designer re-applies from resources (names separated by '|').</summary>
+        public string ForceApplyResources { get; set; }
     }
 }
