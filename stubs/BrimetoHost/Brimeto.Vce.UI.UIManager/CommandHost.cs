@@ -26,5 +26,11 @@ namespace Brimeto.Vce.UI.UIManager
         }
 
         public void CloseCommand(ICommand command) => shown.Remove(command);
+
+        /// <summary>Raised when another command's panel comes on top.</summary>
+        public event TopCommandChanged_Event TopCommandChanged;
+
+        /// <summary>Whether the command's panel is the top one.</summary>
+        public bool IsTopCommand(ICommand command) => shown.Count > 0 && ReferenceEquals(shown[shown.Count - 1], command);
     }
 }
