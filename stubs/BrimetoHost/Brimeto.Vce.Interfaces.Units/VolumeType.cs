@@ -22,5 +22,6 @@ namespace Brimeto.Vce.Interfaces.Units
         Cubic = Meter,
         CubicYard = Yard,
         Cubic_Yards = Yard,
+        CubicMeter = Meter,
     }
 }

@@ -85,5 +85,23 @@ namespace Brimeto.Vce.UI.Controls
                     foreach (var m in AllMembers(inner)) yield return m;
             }
         }
+
+        /// <summary>Whether the picker may be left with no member picked.</summary>
+        public bool AllowNone { get; set; }
+
+        /// <summary>Whether picking a member moves the focus to the next control.</summary>
+        public bool AutoTab { get; set; }
+
+        /// <summary>The command run to make a new member of the listed types.</summary>
+        public Action NewCmdCallback { get; set; }
+
+        /// <summary>Lists the current project's members of that type.</summary>
+        public void SetEntityType(Type type, bool uniquelyOwned) => SetEntityType(new[] { type }, uniquelyOwned);
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            base.OnSelectionChangeCommitted(e);
+            if (AutoTab) Parent?.SelectNextControl(this, true, true, true, true);
+        }
     }
 }
