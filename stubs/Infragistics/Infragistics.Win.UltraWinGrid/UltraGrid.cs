@@ -86,5 +86,41 @@ namespace Infragistics.Win.UltraWinGrid
             view[cell.Column.Key] = value ?? DBNull.Value;
             AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
         }
+
+        private bool inEditMode;
+
+        /// <summary>Performs an action on the active cell: moves it a row up or down in its column, deactivates it, or
+        /// enters or leaves its edit mode; answers whether the action was done. Rows write through to their data at once,
+        /// so committing or undoing a row has nothing left to do.</summary>
+        public bool PerformAction(UltraGridAction action)
+        {
+            switch (action)
+            {
+                case UltraGridAction.AboveCell:
+                case UltraGridAction.BelowCell:
+                    if (ActiveCell == null) return false;
+                    int index = ActiveCell.Row.Index + (action == UltraGridAction.AboveCell ? -1 : 1);
+                    if (index < 0 || index >= Rows.Count) return false;
+                    inEditMode = false;
+                    ActiveRow = Rows[index];
+                    ActiveCell = ActiveRow.Cells[ActiveCell.Column];
+                    return true;
+                case UltraGridAction.DeactivateCell:
+                    if (ActiveCell == null) return false;
+                    inEditMode = false;
+                    ActiveCell = null;
+                    return true;
+                case UltraGridAction.EnterEditMode:
+                    if (ActiveCell == null || inEditMode) return false;
+                    inEditMode = true;
+                    return true;
+                case UltraGridAction.ExitEditMode:
+                    if (!inEditMode) return false;
+                    inEditMode = false;
+                    return true;
+                default:
+                    return ActiveRow != null;
+            }
+        }
     }
 }
