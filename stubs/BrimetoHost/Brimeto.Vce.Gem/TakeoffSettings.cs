@@ -97,5 +97,8 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The material library file the takeoff's materials and layer maps are kept in ("" when none is set).</summary>
         public string MaterialLibraryPath { get; set; } = string.Empty;
+
+        /// <summary>The serial number of the default fill material (beside DefaultMaterialCut); 0 when none is set.</summary>
+        public uint DefaultMaterialFill { get; set; }
     }
 }
