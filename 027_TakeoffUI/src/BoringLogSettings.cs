@@ -131,6 +131,11 @@ namespace Takeoff.UI
             return new ElevationEditData(0.0);
         }
 
+        private DistanceEditData BoringLogDlgNewDistanceData()
+        {
+            return new DistanceEditData();
+        }
+
         private void BoringLogDlgFillDepthGrid()
         {
             TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(this.CurrentProject);
