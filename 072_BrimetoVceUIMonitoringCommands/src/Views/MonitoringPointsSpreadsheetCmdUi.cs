@@ -24,6 +24,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Controls.PropertyGrid;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.DisposingUltraGrid;
 
 namespace Brimeto.Vce.UI.MonitoringCommands.Views
 {
