@@ -11,6 +11,7 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.ProgressBar;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.PlanSet;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
@@ -380,7 +381,7 @@ namespace Takeoff.UI
 
       if (rbGetAllObjects.Checked)
       {
-        rtn = m_mm;
+        rtn = (ICollectionOfEntities)m_mm;
         if (MPC_CheckBoxDisconnect.Checked)
         {
           m_rgSNJLstDisconnect.AddRange(GetDisconnectedPoints().ToArray());
@@ -435,7 +436,7 @@ namespace Takeoff.UI
 
     private bool doit()
     {
-      Brimeto.Vce.UI.UIManager.UIEvents.RaiseBeforeDataProcessing(this, new Brimeto.Sdk.UI.UIEventArgs());
+      UIEvents.RaiseBeforeDataProcessing(this, new Brimeto.Sdk.UI.UIEventArgs());
 
       Project project = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
       IMemberManagement owner;
@@ -489,7 +490,7 @@ namespace Takeoff.UI
           }
           GlobalSelection.Items(m_project).Set(m_rgSNJLstDisconnect, true);
         }
-        Brimeto.Vce.UI.UIManager.UIEvents.RaiseAfterDataProcessing(this,
+        UIEvents.RaiseAfterDataProcessing(this,
           new Brimeto.Sdk.UI.UIEventArgs());
         CYRAREX_ProgressBar.Title = string.Empty;
       }

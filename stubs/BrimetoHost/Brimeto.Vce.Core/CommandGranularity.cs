@@ -52,5 +52,7 @@ namespace Brimeto.Vce.Core
         ProjectLevel,
         Bubble,
         NewEntities,
+        /// <summary>The mark of a command the user ran (the command mark's other name).</summary>
+        cgPrimary = Command,
     }
 }

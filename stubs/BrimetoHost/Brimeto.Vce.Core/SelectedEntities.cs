@@ -84,5 +84,8 @@ namespace Brimeto.Vce.Core
                 SendChangedNotification();
             return added;
         }
+
+        /// <summary>How many entities are selected.</summary>
+        public int GetMemberCount() => Count;
     }
 }

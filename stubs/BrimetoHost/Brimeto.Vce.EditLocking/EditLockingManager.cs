@@ -26,5 +26,8 @@ namespace Brimeto.Vce.EditLocking
         {
             return new EditLockReasonCollection(locks.TryGetValue(member.SerialNumber, out var reasons) ? reasons : Enumerable.Empty<string>());
         }
+
+        /// <summary>Whether the member can be locked for editing: it holds no lock of another user.</summary>
+        public static bool IsLockableObject(IProject project, ISnapIn member) => !locks.ContainsKey(member.SerialNumber);
     }
 }

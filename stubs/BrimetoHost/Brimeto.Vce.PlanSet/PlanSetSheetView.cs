@@ -16,5 +16,9 @@ namespace Brimeto.Vce.PlanSet
             int result = x.SortRank.CompareTo(y.SortRank);
             return result != 0 ? result : x.Level.CompareTo(y.Level);
         }
+
+        /// <summary>The project's container of plan sets (their sheets and what they show).</summary>
+        public static Brimeto.Vce.Core.Components.EntityContainerBase GetPlanSetContainer(Brimeto.Vce.Core.Components.Project project)
+            => project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.PlanSets);
     }
 }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Brimeto.Vce.UI.Controls
 {
-    public class DistanceEdit : TextBox
+    public class DistanceEdit : ContainerControlDefault
     {
         /// <summary>The distance typed (current culture), NaN where the text is none or lies outside the limits.</summary>
         public double Distance
@@ -50,5 +50,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The unit the distance is shown in.</summary>
         public Brimeto.Vce.Interfaces.Units.LinearType DisplayUnit { get; set; }
+
+        /// <summary>Empty while the distance typed is valid, else what is wrong with it.</summary>
+        public override string StatusMessage => double.IsNaN(Distance) ? "Enter a distance" : string.Empty;
     }
 }

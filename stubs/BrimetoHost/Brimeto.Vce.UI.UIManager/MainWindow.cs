@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Brimeto.Vce.UI.UIManager
 {
     /// <summary>The host's main window: a plain form.</summary>
-    public class MainWindow
+    public class MainWindow : IWin32Window
     {
         public MainWindow() { Form = new Form { Text = "Brimeto host stand-in", Width = 1024, Height = 768 }; }
         public Form Form { get; }
@@ -20,5 +20,8 @@ namespace Brimeto.Vce.UI.UIManager
         public Infragistics.Win.UltraWinDock.UltraDockManager AppDockManager { get; } = new Infragistics.Win.UltraWinDock.UltraDockManager();
         /// <summary>The tabs of the view windows.</summary>
         public Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager AppMdiManager { get; } = new Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager();
+
+        /// <summary>The main window as the owner of a dialog: its form's handle.</summary>
+        public IntPtr Handle => Form.Handle;
     }
 }

@@ -9,7 +9,7 @@ using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.UI.Controls
 {
-    public class ElevationEdit : UserControl
+    public class ElevationEdit : AnchoredMouseInputBase
     {
         private readonly TextBox textBox = new TextBox { Dock = DockStyle.Fill };
 
@@ -45,5 +45,8 @@ namespace Brimeto.Vce.UI.Controls
         {
             textBox.Text = double.IsNaN(elevation) ? string.Empty : elevation.ToString(CultureInfo.CurrentCulture);
         }
+
+        /// <summary>Empty while the elevation typed is valid, else what is wrong with it.</summary>
+        public override string StatusMessage => double.IsNaN(Elevation) ? "Enter an elevation" : string.Empty;
     }
 }

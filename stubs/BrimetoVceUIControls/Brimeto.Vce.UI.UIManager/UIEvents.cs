@@ -9,5 +9,13 @@ namespace Brimeto.Vce.UI.UIManager
         public static event UIEventHandler ProjectSettingsChanged;
 
         public static void RaiseProjectSettingsChanged(object sender) => ProjectSettingsChanged?.Invoke(sender, new UIEventArgs());
+
+        /// <summary>Raised before and after a command changes the project's data in bulk.</summary>
+        public static event UIEventHandler BeforeDataProcessing;
+        public static event UIEventHandler AfterDataProcessing;
+
+        public static void RaiseBeforeDataProcessing(object sender, UIEventArgs e) => BeforeDataProcessing?.Invoke(sender, e);
+
+        public static void RaiseAfterDataProcessing(object sender, UIEventArgs e) => AfterDataProcessing?.Invoke(sender, e);
     }
 }
