@@ -27,7 +27,8 @@ namespace Brimeto.Vce.EditLocking
             return new EditLockReasonCollection(locks.TryGetValue(member.SerialNumber, out var reasons) ? reasons : Enumerable.Empty<string>());
         }
 
-        /// <summary>Whether the member can be locked for editing: it holds no lock of another user.</summary>
-        public static bool IsLockableObject(IProject project, ISnapIn member) => !locks.ContainsKey(member.SerialNumber);
+        /// <summary>Whether the member takes part in edit locking (here: a lock is recorded for it); commands that edit
+        /// in bulk, such as the project cleanup, leave such members alone.</summary>
+        public static bool IsLockableObject(IProject project, ISnapIn member) => locks.ContainsKey(member.SerialNumber);
     }
 }
