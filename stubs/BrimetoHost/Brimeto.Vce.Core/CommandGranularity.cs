@@ -53,5 +53,9 @@ namespace Brimeto.Vce.Core
         Undoable,
         Member,
         MultipleEdits,
+        Bubble,
+        NewEntities,
+        /// <summary>The mark of a command the user ran (the command mark's other name).</summary>
+        cgPrimary = Command,
     }
 }

@@ -98,6 +98,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The views' cameras.</summary>
         Cameras = 121,
         /// <summary>The world view under its container name.</summary>
-        WorldViewContainer = WorldView
+        WorldViewContainer = WorldView,
+        /// <summary>The project's plan sets.</summary>
+        PlanSets = 122
     }
 }
