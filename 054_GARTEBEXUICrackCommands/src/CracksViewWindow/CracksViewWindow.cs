@@ -151,7 +151,7 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
             ModelEvents.EntityAdded += m_SpecificEntityAddedHandler;
             m_SelectionEditedHandler = new ProjectEventHandler(MultiFunctionControlSelectionEdited);
             GlobalSelection.SelectionEdited += m_SelectionEditedHandler;
-            BrimetoOffice.TheOffice.CommandProcessor.BeforeCommand += new CommandUiEventHandler(ExitEditMode);
+            BrimetoOffice.TheOffice.CommandProcessor.BeforeCommand += ExitEditMode;
             m_HelpProvider.HelpNamespace = BrimetoOffice.TheOffice.HelpFile;
 
             if (m_Grid.Rows.Count > 0)
@@ -203,7 +203,7 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
             UIEvents.ProjectSettingsChanged -= new UIEventHandler(ProjectSettingsChanged);
             UIEvents.BeforeDataProcessing -= new UIEventHandler(BeforeDataProcessingHandler);
             UIEvents.AfterDataProcessing -= new UIEventHandler(AfterDataProcessingHandler);
-            BrimetoOffice.TheOffice.CommandProcessor.BeforeCommand -= new CommandUiEventHandler(ExitEditMode);
+            BrimetoOffice.TheOffice.CommandProcessor.BeforeCommand -= ExitEditMode;
             m_Grid.Dispose();
         }
 
@@ -778,7 +778,7 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
                         thisPoint.Z = 0;
                     // We use the vector from the actual position of the camera to the point to make
                     // the dot product with the x and y axis of the ucs.
-                    Vector3D crackToCamera = thisPoint - planView.ViewCache.Transform.Translate;
+                    Vector3D crackToCamera = thisPoint - planView.ViewCache.Transform.Translate.ToPoint3D();
 
                     testValue = Vector3D.DotProduct(ref xAxis, ref crackToCamera);
                     minX = Math.Min(minX, testValue);
@@ -870,7 +870,7 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
         private void UpdateGridSelection()
         {
             ICollectionOfEntities selectionCollection = GlobalSelection.SelectedMembers(BrimetoOffice.TheOffice.CurrentProject.VceCoreProject);
-            using (selectionCollection)
+            using (selectionCollection as IDisposable)
             {
                 ArrayList arSelectedRows = new ArrayList();
 

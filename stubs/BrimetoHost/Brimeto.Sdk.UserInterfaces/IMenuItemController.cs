@@ -7,5 +7,7 @@ namespace Brimeto.Sdk.UserInterfaces
 {
     public interface IMenuItemController
     {
+        /// <summary>Whether the item can be picked.</summary>
+        bool Enabled { get; set; }
     }
 }

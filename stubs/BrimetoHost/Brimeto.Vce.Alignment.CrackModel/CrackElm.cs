@@ -22,6 +22,9 @@ namespace Brimeto.Vce.Alignment.CrackModel
             /// <summary>The width that shows this point: the crack's representative width when it has one, else the typed width, else the measured one.</summary>
             public double CrackPointWidth(double representativeWidth)
                 => !double.IsNaN(representativeWidth) ? representativeWidth : !double.IsNaN(InputWidth) ? InputWidth : Width;
+
+            /// <summary>Whether a user placed the point (false for points the crack measurement found).</summary>
+            public bool CreatedByUser { get; set; }
         }
 
         public List<CrackPoint> CrackPoints { get; set; } = new List<CrackPoint>();
@@ -104,5 +107,8 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
         /// <summary>The narrowest of the points' widths (a typed width stands before the measured one); NaN without points.</summary>
         public double MinimumWidth => CrackPoints.Count == 0 ? double.NaN : CrackPoints.Min(p => p.CrackPointWidth(double.NaN));
+
+        /// <summary>Whether a user placed any of the crack's points (rather than the crack measurement).</summary>
+        public bool ContainsCrackPointCreatedByUser() => CrackPoints.Any(p => p.CreatedByUser);
     }
 }

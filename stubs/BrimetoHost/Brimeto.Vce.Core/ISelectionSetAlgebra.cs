@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Core
 {
-    public interface ISelectionSetAlgebra
+    public interface ISelectionSetAlgebra : IEnumerable
     {
             /// <summary>True when nothing is selected.</summary>
         bool Empty { get; }
@@ -27,5 +27,7 @@ namespace Brimeto.Vce.Core
         uint[] Union(IEnumerable serialNumberCollection, bool sendChangedEvent = true);
         /// <summary>Takes the serial number out; false where it was not selected.</summary>
         bool Difference(uint serialNumber);
-}
+        /// <summary>Empties the selection.</summary>
+        void Clear();
+    }
 }

@@ -96,6 +96,9 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The limit slicers' view filters.</summary>
         Slicers = 120,
         /// <summary>The views' cameras.</summary>
-        Cameras = 121
+        Cameras = 121,
+        /// <summary>The cracks live in the world view.</summary>
+        CrackElm = WorldView,
+        CrackContainer = WorldView
     }
 }

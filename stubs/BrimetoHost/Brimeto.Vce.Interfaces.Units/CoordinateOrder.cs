@@ -45,5 +45,15 @@ namespace Brimeto.Vce.Interfaces.Units
         NorthingEasting = NorthEast,
         ENU,
         ENV,
+        // The names another version of the SDK gives the orders: north or east first, with the height up (U) or down (D), or
+        // without a height (NU, EU).
+        NortheastU = NorthEast,
+        NortheastD = 1000,
+        EastnorthU = EastNorth,
+        EastnorthD = 1001,
+        NortheastNU = 1002,
+        NortheastEU = 1003,
+        EastnortNU = 1004,
+        EastnortEU = 1005,
     }
 }

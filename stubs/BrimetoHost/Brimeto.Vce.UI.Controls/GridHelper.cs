@@ -24,5 +24,23 @@ namespace Brimeto.Vce.UI.Controls
                 }
             }
         }
+
+        /// <summary>Copies the selected rows to the clipboard as text: the visible columns' captions, then one line a row, tab-separated.</summary>
+        public static void CopyRowsToClipBoard(UltraGrid grid)
+        {
+            if (grid.DisplayLayout.Bands.Count == 0) return;
+            var columns = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(grid.DisplayLayout.Bands[0].Columns, c => !c.Hidden), c => c.Header.VisiblePosition));
+            var text = new System.Text.StringBuilder();
+            text.AppendLine(string.Join("\t", System.Linq.Enumerable.Select(columns, c => c.Header.Caption)));
+            foreach (UltraGridRow row in grid.Rows)
+                if (grid.Selected.Rows.Contains(row))
+                    text.AppendLine(string.Join("\t", System.Linq.Enumerable.Select(columns, c => row.Cells[c].Text)));
+            System.Windows.Forms.Clipboard.SetDataObject(text.ToString());
+        }
+
+        /// <summary>Shows the active cell's text in the active colour (the stand-in's grid draws nothing, so nothing changes).</summary>
+        public static void SetActiveCellForeColor(UltraGrid grid)
+        {
+        }
     }
 }

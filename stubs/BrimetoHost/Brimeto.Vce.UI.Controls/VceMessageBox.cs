@@ -77,5 +77,12 @@ namespace Brimeto.Vce.UI.Controls
             }
         }
         public static void ShowWarning(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+        /// <summary>Shows the message (written to the console, as the other messages).</summary>
+        public static DialogResult Show(string text)
+        {
+            Show("information", text);
+            return DialogResult.OK;
+        }
     }
 }

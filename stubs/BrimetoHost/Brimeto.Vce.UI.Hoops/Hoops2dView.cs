@@ -15,7 +15,7 @@ namespace Brimeto.Vce.UI.Hoops
 
         public bool IsSdeDefined() => false;
 
-        public override IViewState GetViewState() => new ViewState(this);
+        public override IViewState GetViewState() => new Hoops2dViewState(this);
             // As a graphics view window (Brimeto.Vce.Graphics.IHoopsView): its limit box switch and the point it was last centred on.
         object Brimeto.Vce.Graphics.IHoopsView.View => View;
 
@@ -36,5 +36,20 @@ namespace Brimeto.Vce.UI.Hoops
         public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
 
         public void CenterView(Brimeto.Vce.Geometry.Point3D point) => Center = point;
+
+        /// <summary>The view the window shows.</summary>
+        public HoopsViewBase Viewing => View;
+
+        /// <summary>The saved state of a 2-D view: its camera's projection.</summary>
+        [System.Serializable]
+        public class Hoops2dViewState : ViewState
+        {
+            public Hoops2dViewState(Hoops2dView view) : base(view)
+            {
+                cameraProjection = (view?.View as HoopsPlanView)?.CameraProjection ?? "orthographic";
+            }
+
+            public string cameraProjection;
+        }
     }
 }

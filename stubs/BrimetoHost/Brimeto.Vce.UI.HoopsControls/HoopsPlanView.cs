@@ -85,11 +85,37 @@ namespace Brimeto.Vce.UI.HoopsControls
                 => cache == null ? null : (Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache)(cache.pointCloudCache ?? (cache.pointCloudCache = new Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache()));
 
             public Brimeto.Vce.Geometry.Matrix4D Transform { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
+
+            /// <summary>The panel the view draws in.</summary>
+            public HoopsPanel HoopsPanel { get; } = new HoopsPanel();
         }
 
         /// <summary>The direction the top of the view points to.</summary>
         public Brimeto.Vce.Geometry.Vector3D CameraUpVector { get; private set; } = Brimeto.Vce.Geometry.Vector3D.YAxis;
 
         public void SetCameraUpVector(Brimeto.Vce.Geometry.Vector3D up) => CameraUpVector = up;
+
+        /// <summary>The user coordinate system's axes in world coordinates (rows 0 to 2); null for the world system.</summary>
+        public Brimeto.Vce.Geometry.Matrix4D UCSToWorld { get; set; }
+
+        /// <summary>The camera: where it stands, what it looks at, its up direction, field and projection.</summary>
+        public Brimeto.Vce.Geometry.Point3D CameraPosition { get; private set; }
+        public Brimeto.Vce.Geometry.Point3D CameraTarget { get; private set; }
+        public string CameraProjection { get; private set; } = "orthographic";
+
+        /// <summary>Points the camera; the camera area becomes the field around the target.</summary>
+        public void SetCamera(Brimeto.Vce.Geometry.Point3D position, Brimeto.Vce.Geometry.Point3D target, Brimeto.Vce.Geometry.Point3D up, double width, double height, string projection)
+        {
+            CameraPosition = position;
+            CameraTarget = target;
+            CameraUpVector = new Brimeto.Vce.Geometry.Vector3D(up.X, up.Y, up.Z);
+            CameraProjection = projection;
+            SetCameraToArea(target.X - width / 2, target.Y - height / 2, target.X + width / 2, target.Y + height / 2);
+        }
+
+        /// <summary>How many times the view was redrawn.</summary>
+        public int DisplayUpdates { get; private set; }
+
+        public void UpdateDisplay() => DisplayUpdates++;
     }
 }

@@ -29,5 +29,15 @@ namespace Brimeto.Vce.UI
         public virtual void SetViewState(IViewState state) => SetState = state;
 
         public virtual bool CanClose { get; set; } = true;
+        /// <summary>Called by the host before it closes the view; a handler may cancel.</summary>
+        protected virtual void OnClosing(System.ComponentModel.CancelEventArgs e)
+        {
+        }
+
+        /// <summary>The host's main window when the view is docked in it; null for a floating view.</summary>
+        public Form MdiParent { get; set; }
+
+        /// <summary>The help topic of the view.</summary>
+        public virtual string HelpTopic => string.Empty;
     }
 }

@@ -60,5 +60,17 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>Starts one of the host's helper commands by its key (through the application's input settings).</summary>
         public static void LaunchHelperCommand(string key, System.EventHandler action, params object[] parameters)
             => Current?.LaunchHelperCommand(key, action, parameters);
+
+        /// <summary>The verbs the host offers in a context menu for the selection: cut, delete and properties (disabled with nothing selected).</summary>
+        public static Brimeto.Sdk.UserInterfaces.IMenuItemController[] GetSelectionDependentContextVerbs(object view, System.Drawing.Point location, Brimeto.Vce.Core.SelectionCollection items)
+        {
+            bool any = items != null && items.Count > 0;
+            return new Brimeto.Sdk.UserInterfaces.IMenuItemController[]
+            {
+                new CommandMenuItem("Edit.Cut", "Cut") { Enabled = any },
+                new CommandMenuItem("Delete", "Delete") { Enabled = any },
+                new CommandMenuItem("Properties", "Properties") { Enabled = any },
+            };
+        }
     }
 }

@@ -14,5 +14,11 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell this[string key] => new UltraGridCell(row, row.Band.Columns[key]);
 
         public UltraGridCell this[UltraGridColumn column] => new UltraGridCell(row, column);
+
+        public System.Collections.Generic.IEnumerator<UltraGridCell> GetEnumerator()
+        {
+            foreach (var column in row.Band.Columns)
+                yield return new UltraGridCell(row, column);
+        }
     }
 }

@@ -8,5 +8,12 @@ namespace Infragistics.Win.UltraWinGrid
         protected override string GetKeyForItem(UltraGridColumn item) => item.Key;
 
         public bool Exists(string key) => Contains(key);
+
+        /// <summary>Adds the designer's columns (UltraGridColumn items).</summary>
+        public void AddRange(object[] columns)
+        {
+            foreach (var column in columns)
+                Add((UltraGridColumn)column);
+        }
     }
 }

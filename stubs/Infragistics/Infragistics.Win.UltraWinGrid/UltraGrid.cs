@@ -54,7 +54,10 @@ namespace Infragistics.Win.UltraWinGrid
             ActiveRow = null;
             ActiveCell = null;
             DisplayLayout.Bands.Clear();
-            if (!(dataSource is DataTable table))
+            // A data set binds the table its data member names; a data view binds its table in the view's order.
+            DataView rowsView = dataSource as DataView;
+            DataTable table = rowsView?.Table ?? dataSource as DataTable ?? (dataSource as DataSet)?.Tables[DataMember ?? string.Empty];
+            if (table == null)
             {
                 return;
             }
@@ -66,10 +69,35 @@ namespace Infragistics.Win.UltraWinGrid
                 band.Columns.Add(gridColumn);
             }
             DisplayLayout.Bands.Add(band);
-            foreach (DataRowView view in table.DefaultView)
+            foreach (DataRowView view in rowsView ?? table.DefaultView)
             {
                 var row = new UltraGridRow(this, band, view, Rows.Count);
                 Rows.Add(row);
+                InitializeRow?.Invoke(this, new InitializeRowEventArgs(row));
+            }
+            // A bound data view keeps the rows in step with it.
+            if (boundView != null) boundView.ListChanged -= BoundViewListChanged;
+            boundView = rowsView;
+            if (boundView != null) boundView.ListChanged += BoundViewListChanged;
+        }
+
+        private DataView boundView;
+
+        private void BoundViewListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (DisplayLayout.Bands.Count == 0) return;
+            var band = DisplayLayout.Bands[0];
+            var selected = new System.Collections.Generic.HashSet<object>(System.Linq.Enumerable.Select(Selected.Rows, r => r.ListObject is DataRowView v ? (object)v.Row : r));
+            object activeRow = ActiveRow?.ListObject is DataRowView a ? a.Row : null;
+            Rows.Clear();
+            Selected.Rows.Clear();
+            ActiveRow = null;
+            foreach (DataRowView view in boundView)
+            {
+                var row = new UltraGridRow(this, band, view, Rows.Count);
+                Rows.Add(row);
+                if (selected.Contains(view.Row)) Selected.Rows.Add(row);
+                if (view.Row == activeRow) ActiveRow = row;
                 InitializeRow?.Invoke(this, new InitializeRowEventArgs(row));
             }
         }
@@ -85,6 +113,81 @@ namespace Infragistics.Win.UltraWinGrid
             }
             view[cell.Column.Key] = value ?? DBNull.Value;
             AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        public GridEventManager EventManager { get; } = new GridEventManager();
+
+        /// <summary>The grid's state: InEdit while a cell is edited.</summary>
+        public UltraGridState CurrentState { get; private set; }
+
+        public event RowEventHandler AfterRowUpdate;
+        public event EventHandler AfterCellActivate;
+        public event EventHandler AfterExitEditMode;
+        public event CancelEventHandler BeforeEnterEditMode;
+        public event CellDataErrorEventHandler CellDataError;
+        public event BeforePrintEventHandler BeforePrint;
+
+        /// <summary>Enters or leaves edit mode on the active cell, commits or undoes the active row's edits.</summary>
+        public bool PerformAction(UltraGridAction action)
+        {
+            switch (action)
+            {
+                case UltraGridAction.EnterEditMode:
+                    if (ActiveCell == null) return false;
+                    var before = new CancelEventArgs();
+                    BeforeEnterEditMode?.Invoke(this, before);
+                    if (before.Cancel) return false;
+                    CurrentState |= UltraGridState.InEdit;
+                    return true;
+                case UltraGridAction.ExitEditMode:
+                    if ((CurrentState & UltraGridState.InEdit) == 0) return false;
+                    CurrentState &= ~UltraGridState.InEdit;
+                    AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+                    return true;
+                case UltraGridAction.CommitRow:
+                    UpdateData();
+                    return true;
+                case UltraGridAction.UndoRow:
+                case UltraGridAction.UndoCell:
+                    CurrentState &= ~UltraGridState.InEdit;
+                    (ActiveRow?.ListObject as DataRowView)?.Row.RejectChanges();
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>Commits the edited rows to the data source and raises AfterRowUpdate for each.</summary>
+        public void UpdateData()
+        {
+            CurrentState &= ~UltraGridState.InEdit;
+            foreach (var row in Rows)
+                if (row.ListObject is DataRowView view && view.Row.RowState == DataRowState.Modified)
+                {
+                    view.Row.AcceptChanges();
+                    AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
+                }
+        }
+
+        /// <summary>Makes the cell the active one.</summary>
+        public void ActivateCell(UltraGridCell cell)
+        {
+            ActiveCell = cell;
+            ActiveRow = cell?.Row;
+            AfterCellActivate?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Raises CellDataError for a typed value the cell can't take.</summary>
+        public void RaiseCellDataError() => CellDataError?.Invoke(this, new CellDataErrorEventArgs());
+
+        /// <summary>Prints the grid's rows as text: the BeforePrint handlers may cancel; true when it printed.</summary>
+        public bool Print()
+        {
+            using (var document = new System.Drawing.Printing.PrintDocument())
+            {
+                var e = new CancelablePrintEventArgs(document);
+                BeforePrint?.Invoke(this, e);
+                return !e.Cancel;
+            }
         }
     }
 }

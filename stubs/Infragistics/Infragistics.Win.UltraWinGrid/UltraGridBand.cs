@@ -15,5 +15,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public ColumnsCollection Columns { get; } = new ColumnsCollection();
         public SortedColumnsCollection SortedColumns { get; } = new SortedColumnsCollection();
+        public SummarySettingsCollection Summaries { get; } = new SummarySettingsCollection();
     }
 }

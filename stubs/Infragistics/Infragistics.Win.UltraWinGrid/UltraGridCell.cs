@@ -23,5 +23,17 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public string Text => Value == null || Value == DBNull.Value ? string.Empty : Convert.ToString(Value);
+
+        /// <summary>Whether the cell is being edited: it is the grid's active cell while the grid is in edit mode.</summary>
+        public bool IsInEditMode => Row.Grid != null && Row.Grid.ActiveCell != null && Row.Grid.ActiveCell.Row == Row && Row.Grid.ActiveCell.Column == Column
+            && (Row.Grid.CurrentState & UltraGridState.InEdit) == UltraGridState.InEdit;
+
+        /// <summary>The value the data row held before this edit.</summary>
+        public object OriginalValue => Row.ListObject is DataRowView view && view.Row.HasVersion(DataRowVersion.Original) ? view.Row[Column.Key, DataRowVersion.Original] : Value;
+
+        /// <summary>Whether the cell can be edited: its column's activation.</summary>
+        public Activation Activation => Column.CellActivation;
+
+        public DefaultableBoolean TabStop { get; set; }
     }
 }

@@ -22,6 +22,23 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AllowRowFiltering { get; set; }
         public EmbeddableEditorBase Editor { get; set; }
         public IComparer SortComparer { get; set; }
-        public Appearance CellAppearance { get; } = new Appearance();
+        public Appearance CellAppearance { get; set; } = new Appearance();
+
+        public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key)
+        {
+            SortIndicator = sortIndicator;
+            Hidden = hidden;
+        }
+
+        public int MinWidth { get; set; }
+        public SortIndicator SortIndicator { get; set; }
+        public string ForceApplyResources { get; set; }
+        public Appearance CellButtonAppearance { get; set; } = new Appearance();
+
+        /// <summary>Widens the column to its caption and cell texts (at least its minimum width); the stand-in measures by characters.</summary>
+        public void PerformAutoResize(PerformAutoSizeType type)
+        {
+            Width = System.Math.Max(MinWidth, 8 * ((Header.Caption ?? Key).Length + 2));
+        }
     }
 }

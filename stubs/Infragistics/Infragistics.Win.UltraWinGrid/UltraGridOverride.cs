@@ -14,5 +14,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance RowAppearance { get; set; }
         public int RowSelectorWidth { get; set; }
         public SelectType SelectTypeCell { get; set; }
+        public AllowRowSummaries AllowRowSummaries { get; set; }
+        public UIElementBorderStyle BorderStyleHeader { get; set; }
     }
 }

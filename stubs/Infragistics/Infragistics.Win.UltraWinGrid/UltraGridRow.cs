@@ -30,5 +30,11 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!value) Grid.Selected.Rows.Remove(this);
             }
         }
+
+        /// <summary>Whether a row filter hides the row (the stand-in filters nothing).</summary>
+        public bool IsFilteredOut => false;
+
+        /// <summary>Whether the row is hidden, by itself or its band.</summary>
+        public bool HiddenResolved => IsFilteredOut;
     }
 }

@@ -1,0 +1,28 @@
+// Added: members of the crack view window that its file calls and no file of the first commit holds, written from their callers.
+using System;
+using Brimeto.Vce.Alignment.CrackModel;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.UI.UIManager;
+using Brimeto.Sdk.UI;
+
+namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
+{
+    public partial class CracksViewWindow
+    {
+        /// <summary>The name of the crack's layer; empty where the layer is not in the project.</summary>
+        private string GetLayerName(CrackElm crack)
+        {
+            Layer layer = m_Project?.Concordance.Lookup(crack.Layer) as Layer;
+            if (layer != null)
+                return layer.Name;
+
+            return string.Empty;
+        }
+
+        /// <summary>The host's command processor raises BeforeCommand with its event arguments: the grid leaves edit mode as before any command.</summary>
+        private void ExitEditMode(object sender, CommandEventArgs e)
+        {
+            ExitEditMode((IUiCommand)null);
+        }
+    }
+}
