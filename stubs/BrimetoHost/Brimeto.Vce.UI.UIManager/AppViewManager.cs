@@ -19,7 +19,7 @@ namespace Brimeto.Vce.UI.UIManager
         {
             Type type = AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(LoadableTypes)
-                .FirstOrDefault(t => typeof(ViewWindowBase).IsAssignableFrom(t) && !t.IsAbstract
+                .FirstOrDefault(t => IsViewWindowType(t) && !t.IsAbstract
                     && t.GetCustomAttribute<ViewWindowAttribute>() != null
                     && t.GetCustomAttribute<GuidAttribute>() is GuidAttribute guid && new Guid(guid.Value) == viewWindowId);
             if (type == null)
@@ -30,6 +30,19 @@ namespace Brimeto.Vce.UI.UIManager
             views.Add(view);
             ViewAdded?.Invoke(this, EventArgs.Empty);
             return view;
+        }
+
+        // A type whose fields name an assembly that is not here (WPF under Mono) is no view window that can open.
+        private static bool IsViewWindowType(Type type)
+        {
+            try
+            {
+                return typeof(ViewWindowBase).IsAssignableFrom(type);
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
         }
 
         private static IEnumerable<Type> LoadableTypes(Assembly assembly)

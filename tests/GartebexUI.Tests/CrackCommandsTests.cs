@@ -1,0 +1,62 @@
+using System.IO;
+using Brimeto.Host.Runner;
+using Brimeto.Vce.Alignment.CrackModel;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.UI.UIManager;
+using GARTEBEX.UI.CrackCommands.MeasureCracks;
+using Xunit;
+
+namespace GartebexUI.Tests
+{
+    /// <summary>054's crack commands through the host runner: the crack views (the cracks' statistics window).</summary>
+    public class CrackCommandsTests
+    {
+        private static string PartPath => typeof(CracksViewCmd).Assembly.Location;
+
+        private static HostRunner Start(StringWriter output)
+        {
+            var runner = new HostRunner(output);
+            runner.Start(PartPath);
+            return runner;
+        }
+
+        private static CrackElm AddCrack(Project project, string name, params Point3D[] points)
+        {
+            var crack = project.GetMemberContainer(MandatoryContainers.WorldView).Add<CrackElm>();
+            crack.CrackName = name;
+            foreach (var point in points)
+                crack.CrackPoints.Add(new CrackElm.CrackPoint { Point = point, Width = 0.3 });
+            return crack;
+        }
+
+        [Fact]
+        public void TheCracksViewStopsAtTheLicenceAndBehindItAtTheWindowsMissingResources()
+        {
+            var output = new StringWriter();
+            var runner = Start(output);
+            AddCrack(runner.Project, "C-1", new Point3D(0, 0, 0), new Point3D(3, 4, 0));
+            AddCrack(runner.Project, "C-2", new Point3D(10, 0, 0), new Point3D(10, 2, 0), new Point3D(12, 2, 0));
+
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("CracksViewCmd", new object[0]));
+
+            // Behind the licence the command opens its view window, whose form resources (no .resx in the first commit) and
+            // string table (a hidden resource name) are not in the assembly: the window stops there.
+            var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => new CracksViewCmd().Execute());
+            Assert.IsType<System.Resources.MissingManifestResourceException>(error.InnerException);
+            Assert.Contains("CracksViewWindow", error.InnerException.Message);
+        }
+
+        [Fact]
+        public void TheCracksViewOpensNothingWithoutAProject()
+        {
+            Start(new StringWriter());
+            BrimetoOffice.TheOffice.CurrentProject = null;
+
+            new CracksViewCmd().Execute();
+
+            Assert.Empty(BrimetoOffice.TheOffice.MainWindow.AppViewManager.Views);
+        }
+    }
+}
