@@ -8,7 +8,7 @@ namespace GARTEBEX.UI.CrackCommands {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class StrongTypedStringTable {
+    internal partial class StrongTypedStringTable {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -10,7 +10,8 @@ using Xunit;
 
 namespace GartebexUI.Tests
 {
-    /// <summary>054's crack commands through the host runner: the crack views (the cracks' statistics window).</summary>
+    /// <summary>054's crack commands through the host runner: the crack views (the cracks' statistics window) and the crack
+    /// display settings.</summary>
     public class CrackCommandsTests
     {
         private static string PartPath => typeof(CracksViewCmd).Assembly.Location;
@@ -57,6 +58,18 @@ namespace GartebexUI.Tests
             new CracksViewCmd().Execute();
 
             Assert.Empty(BrimetoOffice.TheOffice.MainWindow.AppViewManager.Views);
+        }
+
+        [Fact]
+        public void TheCrackDisplaySettingsOpenTheirPanelWhichStopsAtItsLegendsMissingResources()
+        {
+            var output = new StringWriter();
+            var runner = Start(output);
+            Assert.Contains("CrackDisplaySettings", BrimetoOffice.TheOffice.CommandProcessor.CommandList);
+
+            // No licence guards the command: its panel is made, and its width legend's form resources are not in the assembly.
+            var error = Assert.Throws<System.Resources.MissingManifestResourceException>(() => runner.RunCommand("CrackDisplaySettings", new object[0]));
+            Assert.Contains("WidthColorLegendUICtrl", error.Message);
         }
     }
 }

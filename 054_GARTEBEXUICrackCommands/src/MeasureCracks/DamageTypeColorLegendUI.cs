@@ -190,7 +190,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             {
                 CracksDisplaySettings settings = CracksDisplaySettings.ProvideCollection(projectCore);
                 transactionControl = projectCore.TransactionManager;
-                transactionControl.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.ApplicationCommand, commandUI.Caption);
+                transactionControl.AddBeginMark(CommandGranularity.ApplicationCommand, commandUI.Caption);
                 using (TransactMethodCall transactionMethodCall = new TransactMethodCall((ITransactionCollector)transactionControl))
                 {
                     settings.ClearDamageSetting();

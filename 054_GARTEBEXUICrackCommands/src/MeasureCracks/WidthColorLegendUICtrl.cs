@@ -8,6 +8,7 @@ using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Alignment.CrackModel;
+using Brimeto.Sdk.UserInterfaces;
 using GARTEBEX.UI.CrackCommands.TotalStationViewer.ViewModels;
 
 namespace GARTEBEX.UI.CrackCommands.MeasureCracks
@@ -363,8 +364,8 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                 CracksDisplaySettings CrackDisplaySettings = CracksDisplaySettings.ProvideCollection(theProject);
 
                 // Clear out the old settings in the active project and add in the new ones from the grid.
-                Brimeto.Vce.Interfaces.Client.ITransactionControl theTransactionCtrl = theProject.TransactionManager;
-                theTransactionCtrl.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Component, this.UIComponent.Caption);
+                Brimeto.Vce.Core.ITransactionControl theTransactionCtrl = theProject.TransactionManager;
+                theTransactionCtrl.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Component, this.UIComponent.Caption);
                 using (Brimeto.Vce.Core.TransactMethodCall m = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)theTransactionCtrl))
                 {
                     CrackDisplaySettings.ClearColorSetting();
@@ -372,7 +373,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                         CrackDisplaySettings.AddColorSetting(new CracksColorSetting(viewModel.WidthS, viewModel.WidthE, viewModel.WidthColor, viewModel.CrackVisible));
                     m.Commit();
                 }
-                theTransactionCtrl.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Component);
+                theTransactionCtrl.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Component);
 
                 theWorldview.PauseGraphicsCache(true);
                 foreach (var obs in theWorldview)

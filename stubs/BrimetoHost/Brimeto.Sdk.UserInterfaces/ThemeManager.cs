@@ -26,5 +26,20 @@ namespace Brimeto.Sdk.UserInterfaces
         {
             grid.DisplayLayout.Appearance = new Infragistics.Win.Appearance { BackColor = System.Drawing.Color.White };
         }
+
+        /// <summary>The image of that resource name in the assembly (null where it holds none).</summary>
+        public static System.Drawing.Image GetImage(Assembly assembly, string resourceName, bool darkTheme)
+        {
+            var name = assembly.GetManifestResourceNames().FirstOrDefault(n => n == resourceName || n.EndsWith("." + resourceName));
+            if (name == null)
+            {
+                return null;
+            }
+
+            using (var stream = assembly.GetManifestResourceStream(name))
+            {
+                return new System.Drawing.Bitmap(stream);
+            }
+        }
     }
 }

@@ -110,5 +110,11 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
         /// <summary>Whether a user placed any of the crack's points (rather than the crack measurement).</summary>
         public bool ContainsCrackPointCreatedByUser() => CrackPoints.Any(p => p.CreatedByUser);
+
+        /// <summary>How many times the crack was marked to be drawn again.</summary>
+        public int GraphicsDirtyCount { get; private set; }
+
+        /// <summary>Has the views draw the crack again (with the current display settings).</summary>
+        public void MarkGraphicsDirty() => GraphicsDirtyCount++;
     }
 }

@@ -20,5 +20,11 @@ namespace Brimeto.Vce.Alignment.CrackModel
             Abrasion,
             RebarExposure
         }
+
+        /// <summary>How many times the area was marked to be drawn again.</summary>
+        public int GraphicsDirtyCount { get; private set; }
+
+        /// <summary>Has the views draw the area again (with the current display settings).</summary>
+        public void MarkGraphicsDirty() => GraphicsDirtyCount++;
     }
 }

@@ -50,5 +50,7 @@ namespace Brimeto.Vce.Core
         BasedOnMethodCalls,
         Element,
         ProjectLevel,
+        CommandFrame,
+        ApplicationCommand,
     }
 }

@@ -99,6 +99,8 @@ namespace Brimeto.Vce.Interfaces.Client
         Cameras = 121,
         /// <summary>The cracks live in the world view.</summary>
         CrackElm = WorldView,
-        CrackContainer = WorldView
+        CrackContainer = WorldView,
+        WORLD_VIEW = WorldView,
+        LeadManifold = WorldView
     }
 }

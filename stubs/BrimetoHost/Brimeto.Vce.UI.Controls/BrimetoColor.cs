@@ -19,7 +19,7 @@ namespace Brimeto.Vce.UI.Controls
                 if (selectedColor == value) return;
                 selectedColor = value;
                 BackColor = value.IsEmpty ? SystemColors.Window : value;
-                SelectedColorChanged?.Invoke(this, EventArgs.Empty);
+                ComboBox_SelectedIndexChanged(this, EventArgs.Empty);
             }
         }
 
@@ -33,5 +33,18 @@ namespace Brimeto.Vce.UI.Controls
         {
         }
         public bool IncludeNotApplicableColor { get; set; }
+
+        /// <summary>Called when another colour is picked in the box's list: raises SelectedColorChanged.</summary>
+        protected virtual void ComboBox_SelectedIndexChanged(object sender, EventArgs e) => SelectedColorChanged?.Invoke(this, EventArgs.Empty);
+
+        public BrimetoColor()
+        {
+        }
+
+        /// <summary>A box whose list offers "not applicable" when asked to.</summary>
+        public BrimetoColor(bool includeNotApplicableColor)
+        {
+            IncludeNotApplicableColor = includeNotApplicableColor;
+        }
     }
 }

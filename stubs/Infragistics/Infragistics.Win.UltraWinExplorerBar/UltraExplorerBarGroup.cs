@@ -49,5 +49,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         }
 
         public override string ToString() => Text ?? Key ?? base.ToString();
+
+        public UltraExplorerBarGroupResolvedSettings SettingsResolved => new UltraExplorerBarGroupResolvedSettings(Settings);
     }
 }

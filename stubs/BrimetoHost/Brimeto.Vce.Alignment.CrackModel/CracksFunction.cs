@@ -1,0 +1,30 @@
+// Stand-in for Brimeto.Vce.Alignment.CrackModel.CracksFunction of the host application's SDK: the host's helpers on cracks.
+using System;
+using System.IO;
+using Brimeto.Vce.Interfaces.Client;
+
+namespace Brimeto.Vce.Alignment.CrackModel
+{
+    public static class CracksFunction
+    {
+        /// <summary>The step crack widths are rounded to, in millimetres.</summary>
+        public const double CRACK_WIDTH_DIGIT_PREC = 0.01;
+
+        /// <summary>Rounds the width to the nearest multiple of the step.</summary>
+        public static double RoundCrackWidth(double width, double step)
+        {
+            if (double.IsNaN(width) || step <= 0)
+                return width;
+            return Math.Round(Math.Round(width / step) * step, 10);
+        }
+
+        /// <summary>The folder of the project's data: beside its file, named after it (the current folder for a project of no file).</summary>
+        public static string GetProjectFolder(IProject project)
+        {
+            string fileName = (project as Brimeto.Vce.Core.Components.Project)?.FileName;
+            if (string.IsNullOrEmpty(fileName))
+                return Directory.GetCurrentDirectory();
+            return Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName));
+        }
+    }
+}
