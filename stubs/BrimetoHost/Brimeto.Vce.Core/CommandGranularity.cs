@@ -57,5 +57,7 @@ namespace Brimeto.Vce.Core
         NewEntities,
         /// <summary>The mark of a command the user ran (the command mark's other name).</summary>
         cgPrimary = Command,
+        CommandFrame,
+        ApplicationCommand,
     }
 }

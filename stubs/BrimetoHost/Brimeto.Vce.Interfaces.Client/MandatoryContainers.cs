@@ -100,6 +100,11 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The world view under its container name.</summary>
         WorldViewContainer = WorldView,
         /// <summary>The project's plan sets.</summary>
-        PlanSets = 122
+        PlanSets = 122,
+        /// <summary>The cracks live in the world view.</summary>
+        CrackElm = WorldView,
+        CrackContainer = WorldView,
+        WORLD_VIEW = WorldView,
+        LeadManifold = WorldView
     }
 }
