@@ -222,6 +222,7 @@ namespace Brimeto.Sdk.UI
         OK = Accept, Success = Accept, Succeeded = Accept, Completed = Accept, SUCCESS = Accept,
         Escaped = Cancel, UserCanceled = Cancel, Cancelled = Cancel, Canceled = Cancel,
         Failed = Error,
+        normal = Accept, cancel = Cancel, keyword = Keyword, TimedOut = InputCancelled,
     }
 
     public enum SnappingMenuSection

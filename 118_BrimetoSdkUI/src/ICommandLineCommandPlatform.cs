@@ -598,5 +598,13 @@ namespace Brimeto.Sdk.UI
         /// <param name="handler">The show GDI cursor handler.</param>
         /// <returns>The results are asynchronous and the double value, keyword, or input control are returned in the response (if a keyword is returned, the response result will be double.NaN).</returns>
         Task<IPlatformResponse<double, INumericEditControl>> GetDoubleOrDefaultDoubleOrKeyword(string prompt, IKeywordGroup[] keywords, double defaultDouble, Action<INumericEditControl> configureInputAction = null, Func<INumericEditControl, bool> validateInputFunc = null, ShowGdiCursorHandler handler = null);
+        /// <summary>
+        /// Gets the project the command works in.
+        /// </summary>
+        Brimeto.Vce.Core.Components.Project SelectedProject { get; }
+        /// <summary>
+        /// Gets the holder of the command settings.
+        /// </summary>
+        IClientSupport SettingsController { get; }
     }
 } 

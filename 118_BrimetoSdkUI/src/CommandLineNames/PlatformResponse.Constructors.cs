@@ -1,6 +1,6 @@
 namespace Brimeto.Sdk.UI
 {
-    // The command-line commands build their responses by constructor: a status alone, or a status and a value.
+    // The command-line commands build their responses by constructor: a status alone, or a status and a value (in either order).
     public partial class PlatformResponse<TValueType, TControlType>
     {
         public PlatformResponse()
@@ -16,6 +16,11 @@ namespace Brimeto.Sdk.UI
         {
             Status = status;
             Value = value;
+        }
+
+        public PlatformResponse(TValueType value, ResponseStatus status)
+            : this(status, value)
+        {
         }
     }
 }

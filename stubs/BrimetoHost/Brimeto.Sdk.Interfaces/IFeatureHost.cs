@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.FeatureCoding;
 namespace Brimeto.Sdk.Interfaces
 {
     /// <summary>A member features can be built on.</summary>
-    public interface IFeatureHost
+    public interface IFeatureHost : Brimeto.Vce.Interfaces.SnapIn.IUnique
     {
         bool IsHosting { get; }
         IFeature Provide();

@@ -2,7 +2,7 @@
 namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
 {
     /// <summary>The project's coordinate system definition: here its name.</summary>
-    public class CSDefinition
+    public class CSDefinition : Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition
     {
         public string CoordinateSystem { get; set; } = string.Empty;
 
@@ -76,5 +76,38 @@ namespace Brimeto.Vce.Coordinates.CoordinateSystemDefinition
 
         /// <summary>The grid-to-ground factor of a height scale factor and a projection scale factor.</summary>
         public static double GroundScaleFactor(double heightScaleFactor, double projectionScaleFactor) => heightScaleFactor / projectionScaleFactor;
+
+        /// <summary>Whether the definition is the default one (no zone set), and whether it is a local system left undefined: the
+        /// stand-in knows no local systems.</summary>
+        public bool IsDefault => string.IsNullOrEmpty(Zone) && string.IsNullOrEmpty(CoordinateSystem);
+        public bool IsUndefinedLocalSystem => false;
+
+        // As a coordinate system of the project the definition formats and parses its grid coordinates.
+        private static Brimeto.Vce.Core.GridCoordinateSystem Grid => Brimeto.Vce.Core.GridCoordinateSystem.Instance;
+        public Brimeto.Vce.Interfaces.SnapIn.CoordinateSystemtype CSType => Grid.CSType;
+        public uint ContainerSerial => Grid.ContainerSerial;
+        public uint ReferenceSerial => Grid.ReferenceSerial;
+        public bool Isotropic => Grid.Isotropic;
+        public Brimeto.Vce.Interfaces.Units.CoordinateType X => Grid.X;
+        public Brimeto.Vce.Interfaces.Units.CoordinateType Y => Grid.Y;
+        public Brimeto.Vce.Interfaces.Units.CoordinateType Z => Grid.Z;
+        public string[] FormatCoordinate(Brimeto.Vce.Geometry.Point3D coordinate) => Grid.FormatCoordinate(coordinate);
+        public string FormatCoordinate2(Brimeto.Vce.Geometry.Point3D coordinate, Brimeto.Vce.Interfaces.Units.IFormatProperties property) => Grid.FormatCoordinate2(coordinate, property);
+        public string FormatDirection(double direction) => Grid.FormatDirection(direction);
+        public string FormatDistance(double distance) => Grid.FormatDistance(distance);
+        public string FormatDistanceWithAlternate(double distance) => Grid.FormatDistanceWithAlternate(distance);
+        public string FormatElevation(double elevation) => Grid.FormatElevation(elevation);
+        public string[] FormatPolarVector(Brimeto.Vce.Geometry.Vector3D delta) => Grid.FormatPolarVector(delta);
+        public string FormatXDistance(double deltaX) => Grid.FormatXDistance(deltaX);
+        public string FormatYDistance(double deltaY) => Grid.FormatYDistance(deltaY);
+        public string FormatStation(double station, Brimeto.Vce.Interfaces.Client.IStationComputation alignment) => Grid.FormatStation(station, alignment);
+        public string[] CoordinateLabels => Grid.CoordinateLabels;
+        public Brimeto.Vce.Interfaces.Units.CoordinateType[] CoordinateOrder => Grid.CoordinateOrder;
+        public string DirectionLabel => Grid.DirectionLabel;
+        public string DistanceLabel => Grid.DistanceLabel;
+        public string[] PolarVectorLabels => Grid.PolarVectorLabels;
+        public string DeltaXLabel => Grid.DeltaXLabel;
+        public string DeltaYLabel => Grid.DeltaYLabel;
+        public Brimeto.Vce.Geometry.Point3D Parse(string text, Brimeto.Vce.Geometry.Point3D AnchorPoint) => Grid.Parse(text, AnchorPoint);
     }
 }

@@ -6,5 +6,7 @@ namespace Brimeto.Vce.Coordinates
         Enabled,
         Disabled,
         FullyEnabled,
+        Free,
+        Check,
     }
 }

@@ -119,5 +119,8 @@ namespace Brimeto.Vce.Coordinates
             Coordinates.Clear();
             Position = Point3D.Undefined;
         }
+
+        /// <summary>The ID offered for a project's first point.</summary>
+        public const string DefaultSuggestedPointId = "0";
     }
 }

@@ -18,5 +18,12 @@ namespace Brimeto.Vce.Data.RawData
         /// <summary>The first of the project's points with that name (the block it is looked for from does not narrow the search), or null.</summary>
         public Brimeto.Vce.Coordinates.Point FindFirstPoint(string name, RawDataBlock block)
             => Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(project).OfType<Brimeto.Vce.Coordinates.Point>().FirstOrDefault(p => p.Name == name);
+
+        /// <summary>The first of the project's points with that name, or null.</summary>
+        public Brimeto.Vce.Coordinates.Point FindFirstPoint(string name) => FindFirstPoint(name, null);
+
+        /// <summary>Whether a point may take that name: the stand-in keeps several observations of one point under one name, so any
+        /// non-empty name will do.</summary>
+        public bool CanRename(string name) => !string.IsNullOrWhiteSpace(name);
     }
 }

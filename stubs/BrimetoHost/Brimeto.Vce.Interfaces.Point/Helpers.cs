@@ -1,6 +1,7 @@
 // Stand-in for Brimeto.Vce.Interfaces.Point.Helpers of the host application's SDK: comparisons of point IDs and names.
 // (The namespace of the same name the parts import is declared in stubs/BrimetoHostNamespaces.)
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace Brimeto.Vce.Interfaces.Point
@@ -45,6 +46,33 @@ namespace Brimeto.Vce.Interfaces.Point
             foreach (Match m in Parts.Matches(id ?? string.Empty))
                 runs.Add(m.Value);
             return runs;
+        }
+
+        /// <summary>A point ID the host accepts: not empty, and ending in a digit (so that the next ID can be counted up from it).</summary>
+        public static bool IsValidPointID(string id) => !string.IsNullOrEmpty(id) && char.IsDigit(id[id.Length - 1]);
+
+        /// <summary>The ID after the one given, its trailing number counted up ("P9" gives "P10", "A009" gives "A010"), skipping the IDs
+        /// the points already use; an ID without a trailing number gets "1" added.</summary>
+        public static string Increment(string id, System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> points)
+        {
+            var used = new System.Collections.Generic.HashSet<string>((points ?? new Brimeto.Vce.Interfaces.SnapIn.ISnapIn[0])
+                .OfType<Brimeto.Vce.Coordinates.Point>().Select(p => p.Name));
+            string next = id ?? string.Empty;
+            do
+            {
+                int digits = 0;
+                while (digits < next.Length && char.IsDigit(next[next.Length - 1 - digits])) digits++;
+                if (digits == 0)
+                {
+                    next += "1";
+                    continue;
+                }
+                string prefix = next.Substring(0, next.Length - digits);
+                string number = (ulong.Parse(next.Substring(next.Length - digits)) + 1).ToString();
+                next = prefix + number.PadLeft(digits, '0');
+            }
+            while (used.Contains(next));
+            return next;
         }
     }
 }

@@ -45,5 +45,13 @@ namespace Brimeto.Vce.Interfaces.Units
         NorthingEasting = NorthEast,
         ENU,
         ENV,
+        NN,
+        NW,
+        SN,
+        SS,
+        EN,
+        ES,
+        WN,
+        WS,
     }
 }

@@ -77,5 +77,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Cartesian_Z,
         LatitudeLongitude = Latitude,
         GridNorthing = Northing,
+        GridN = Northing,
+        GridE = Easting,
     }
 }

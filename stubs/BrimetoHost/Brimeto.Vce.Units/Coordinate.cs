@@ -11,7 +11,7 @@ using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Units
 {
-    public class Coordinate : IUnitBase
+    public class Coordinate : IUnitBase, IUnit<CoordinateOrder, Point3D>
     {
         private readonly LinearUnits linear;
         public Coordinate() : this(new LinearUnits()) { }
@@ -112,5 +112,11 @@ namespace Brimeto.Vce.Units
         /// <summary>Writes a point: its plane components in the display order, then its elevation.</summary>
         public string Format(Point3D point)
             => Format(CoordinateOrder, new[] { point.X, point.Y }) + ", " + Format(CoordinateType.Elevation, point.Z);
+
+        /// <summary>Writes a point as Format(point) does (the unit's own settings; the properties given are not read).</summary>
+        public string Format(Point3D point, FormatProperties properties) => Format(point);
+
+        /// <summary>Reads a point typed in the display order.</summary>
+        public Point3D Parse(string text) => Parse(text, null, Point3D.Undefined, null);
     }
 }

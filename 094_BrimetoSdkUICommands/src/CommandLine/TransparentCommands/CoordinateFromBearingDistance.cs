@@ -29,7 +29,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             Func<ICoordinateEditControl, bool> validateInputFunc = null,
             ShowGdiCursorHandler cursorHandler = null)
         {
-            var data = new DirectionDistanceData();
+            var data = new DirectionDistanceData(configuredControl.Control.AnchorPoint);
 
             if (!await GetQuadrant(data, platform, configuredControl.Control, cursorHandler)) // bail out!
             {

@@ -147,5 +147,9 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
       this.Direction = double.NaN;
       this.AnchorPoint = (MousePosition) null;
     }
+    /// <summary>
+    /// The resulting point, in world coordinates.
+    /// </summary>
+    public Point3D Result => this.WorldCoordinate;
   }
 }
