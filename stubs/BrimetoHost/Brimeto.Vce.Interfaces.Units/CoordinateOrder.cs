@@ -55,5 +55,13 @@ namespace Brimeto.Vce.Interfaces.Units
         NortheastEU = 1003,
         EastnortNU = 1004,
         EastnortEU = 1005,
+        NN,
+        NW,
+        SN,
+        SS,
+        EN,
+        ES,
+        WN,
+        WS,
     }
 }
