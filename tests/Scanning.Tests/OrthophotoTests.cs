@@ -9,9 +9,6 @@ using Brimeto.Vce.UI.ScanningCommands;
 using Xunit;
 using Rectangle = Brimeto.Sdk.Interfaces.UI.PlaneBoxCursor.Rectangle;
 
-// Each host runner sets the host's one office (BrimetoOffice.TheOffice): test classes that start one must not run at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Scanning.Tests
 {
     /// <summary>018's orthophoto command: the runner stops it at its licence; past it, the image of a small cloud on a wall plane.</summary>

@@ -46,7 +46,8 @@ namespace Brimeto.Vce.Units
             double x = double.NaN, y = double.NaN, z = double.NaN;
             for (int i = 0; i < values.Length && i < order.Length; i++)
             {
-                string name = order[i].ToString();
+                // Northing and Easting also stand under short names (GridN, GridE): read them by value.
+                string name = order[i] == CoordinateType.Northing ? "Northing" : order[i] == CoordinateType.Easting ? "Easting" : order[i].ToString();
                 if (name.Contains("North") || name.EndsWith("Y") && !name.Contains("East")) y = values[i];
                 else if (name.Contains("East") || name.EndsWith("X")) x = values[i];
                 else z = values[i];
