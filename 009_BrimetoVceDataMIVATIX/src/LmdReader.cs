@@ -18,6 +18,8 @@ using Brimeto.Vce.Gem;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
+using DTMSharpness = Brimeto.Vce.Data.Construction.DTMSharpness;
+using Intersections = Brimeto.Vce.Geometry.Intersections;
 
 //mapped on arcstore
 namespace Brimeto.Vce.Data.MIVATIX

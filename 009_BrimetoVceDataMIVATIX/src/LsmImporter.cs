@@ -13,6 +13,7 @@ using Brimeto.Vce.Geometry.LeastSquaresMethod;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;
 using NodeTypes = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Node.Arc;
 using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Vce.Data.MIVATIX

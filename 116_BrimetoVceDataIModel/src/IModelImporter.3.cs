@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using HorizontalAlignment = Brimeto.Vce.Alignment.HorizontalAlignment;
 using VerticalAlignment = Brimeto.Vce.Alignment.VerticalAlignment;
+using Spiral = Brimeto.Vce.Geometry.PolySeg.Segment.Spiral;
 using Brimeto.Names;
 using Brimeto.Sdk.Data;
 using Brimeto.Sdk.DiskIO;

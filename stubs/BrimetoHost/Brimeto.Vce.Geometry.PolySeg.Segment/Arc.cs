@@ -134,5 +134,21 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             double h = Math.Sqrt(Math.Max(0, radius * radius - c * c / 4));
             return c == 0 ? a : new Point3D((a.X + b.X) / 2 - dy / c * h, (a.Y + b.Y) / 2 + dx / c * h, a.Z);
         }
+
+        /// <summary>An arc leaving its begin point along the direction given, of the radius and length, turning to the side.</summary>
+        public Arc(Point3D beginPoint, Vector3D direction, double radius, double length, Side side)
+            : this(beginPoint, CentreBeside(beginPoint, direction, radius, side), EndRound(beginPoint, CentreBeside(beginPoint, direction, radius, side), length / radius, side), side) { }
+
+        private static Point3D CentreBeside(Point3D begin, Vector3D direction, double radius, Side side)
+        {
+            double l = Math.Sqrt(direction.X * direction.X + direction.Y * direction.Y), s = side == Side.Right ? -1 : 1;
+            return l == 0 ? begin : new Point3D(begin.X - s * direction.Y / l * radius, begin.Y + s * direction.X / l * radius, begin.Z);
+        }
+
+        private static Point3D EndRound(Point3D begin, Point3D centre, double angle, Side side)
+        {
+            double a = side == Side.Right ? -angle : angle, vx = begin.X - centre.X, vy = begin.Y - centre.Y;
+            return new Point3D(centre.X + vx * Math.Cos(a) - vy * Math.Sin(a), centre.Y + vx * Math.Sin(a) + vy * Math.Cos(a), begin.Z);
+        }
 }
 }

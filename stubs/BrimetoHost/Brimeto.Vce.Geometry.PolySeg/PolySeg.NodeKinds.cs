@@ -1,10 +1,14 @@
 // Stand-in for Brimeto.Vce.Geometry.PolySeg.PolySeg of the host application's SDK (its nodes by kind): each node is given as the kind of
-// element that runs on from it: an arc node where the segment to the next node is an arc, a straight-line node otherwise, and a plain
-// node at the end.
+// element that runs on from it: an arc or spiral node where the segment to the next node is an arc or a spiral (kept beside the arcs), a
+// straight-line node otherwise, and a plain node at the end.
 namespace Brimeto.Vce.Geometry.PolySeg
 {
     public partial class PolySeg
     {
+        /// <summary>The segments that are spirals, by the index of their first node: where their end tangents meet, radii, length and kind.</summary>
+        internal readonly System.Collections.Generic.Dictionary<int, (Point3D tangentsMeet, double beginRadius, double endRadius, double length, SpiralSubType subType)> SpiralSegments
+            = new System.Collections.Generic.Dictionary<int, (Point3D tangentsMeet, double beginRadius, double endRadius, double length, SpiralSubType subType)>();
+
         /// <summary>The node at the index (counted from 0), of its kind.</summary>
         public Brimeto.Vce.Geometry.PolySeg.Node.Node this[int index] => NodeAt(index);
 
@@ -13,6 +17,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
         {
             if (ArcSegments.TryGetValue(index, out var arc) && index + 1 < Points.Count)
                 return new Brimeto.Vce.Geometry.PolySeg.Node.Arc(this, index, Point3D.Distance2D(arc.centre, Points[index]), arc.side);
+            if (SpiralSegments.TryGetValue(index, out var spiral) && index + 1 < Points.Count)
+                return new Brimeto.Vce.Geometry.Spiral(this, index, spiral.beginRadius, spiral.endRadius) { Side = SegmentAt(index).Side, SubType = spiral.subType };
             if (index + 1 < Points.Count)
                 return new Brimeto.Vce.Geometry.PolySeg.Node.Line(this, index);
             return new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, index);

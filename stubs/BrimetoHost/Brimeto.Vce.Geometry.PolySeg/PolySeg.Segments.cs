@@ -16,7 +16,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>The segment from the node at the index to the next.</summary>
         internal Brimeto.Vce.Geometry.PolySeg.Segment.Segment SegmentAt(int index)
-            => ArcSegments.TryGetValue(index, out var arc) ? new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(this, index, arc.centre, arc.side) : (Brimeto.Vce.Geometry.PolySeg.Segment.Segment)new Line(this, index);
+            => ArcSegments.TryGetValue(index, out var arc) ? new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(this, index, arc.centre, arc.side)
+                : SpiralSegments.TryGetValue(index, out var spiral) ? new Brimeto.Vce.Geometry.PolySeg.Segment.Spiral(this, index, spiral.tangentsMeet, spiral.beginRadius, spiral.endRadius, spiral.length, spiral.subType)
+                : (Brimeto.Vce.Geometry.PolySeg.Segment.Segment)new Line(this, index);
 
         /// <summary>Forgets the stations worked out (the nodes moved).</summary>
         internal void Invalidate() => stations = null;
@@ -27,6 +29,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
             if (Points.Count == 0 || Point3D.Distance2D(EndPoint, segment.StartPoint) > 1e-9) Points.Add(segment.StartPoint);
             Points.Add(segment.EndPoint);
             if (segment is Brimeto.Vce.Geometry.PolySeg.Segment.Arc arc) ArcSegments[Points.Count - 2] = (arc.RadiusPoint, arc.Side);
+            if (segment is Brimeto.Vce.Geometry.PolySeg.Segment.Spiral spiral) SpiralSegments[Points.Count - 2] = (spiral.TangentsMeet, spiral.BeginRadius, spiral.EndRadius, spiral.Length, spiral.SubType);
             stations = null;
         }
 

@@ -10,5 +10,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 Add(start);
             Add(end);
         }
+
+        /// <summary>Adds a straight line from start to end (as the form with a tolerance, within 1e-9); the elevation is the one the points hold.</summary>
+        public void AddLine(Point3D start, Point3D end, double startStation, double endStation, Brimeto.Vce.Alignment.Parameters.Elevation elevation)
+            => AddLine(start, end, startStation, endStation, 1e-9);
     }
 }

@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
         public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
-        public PolySeg Clone() { var copy = new PolySeg(Points); foreach (var arc in ArcSegments) copy.ArcSegments[arc.Key] = arc.Value; copy.normalSet = normalSet; return copy; }
+        public PolySeg Clone() { var copy = new PolySeg(Points); foreach (var arc in ArcSegments) copy.ArcSegments[arc.Key] = arc.Value; foreach (var spiral in SpiralSegments) copy.SpiralSegments[spiral.Key] = spiral.Value; copy.normalSet = normalSet; return copy; }
         /// <summary>The poly-seg in world coordinates: the stand-in keeps its nodes in world coordinates, so a copy.</summary>
         public PolySeg ToWorld() => Clone();
 

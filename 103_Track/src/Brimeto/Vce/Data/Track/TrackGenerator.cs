@@ -27,6 +27,7 @@ using Brimeto.Rw.Core.Track.Metadata.IntervalData;
 using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
 using Arc = Brimeto.Vce.Geometry.PolySeg.Node.Arc;
 using Line = Brimeto.Vce.Geometry.PolySeg.Node.Line;
+using Spiral = Brimeto.Vce.Geometry.Spiral;
 using VectorPoint3D = Brimeto.Rw.Core.VectorMath.Point3D;
 
 namespace Brimeto.Vce.Data.Track
