@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
 using Brimeto.Rw.Core.Track.Metadata.IntervalData;
 using Brimeto.Vce.Alignment;
+using ValidationResult = Brimeto.Vce.Data.Interfaces.ValidationResult;
 using Brimeto.Vce.Data.Track;
 using Brimeto.Vce.Geometry;
 using Xunit;
@@ -53,6 +55,20 @@ namespace Import2.Tests
             Assert.Equal(100.0, points[2].Y, 6);
             var stop = Assert.Throws<TypeInitializationException>(() => generator.Generate());
             Assert.Contains("ChainageLine", stop.TypeName);
+        }
+
+        [Fact]
+        public void TheRegisteredExporterFindsTheAlignmentInItsInputData()
+        {
+            using (var run = new PartRun(typeof(TrackFileExporter)))
+            {
+                var exporter = run.Runner.Exporters.OfType<TrackFileExporter>().Single();
+
+                var result = exporter.ValidateData(run.Runner.Project, new ExportInputData(StraightThenArc()), out IDictionary errors, out string _);
+
+                Assert.Equal(ValidationResult.Valid, result);
+                Assert.Empty(errors);
+            }
         }
 
         [Fact]
