@@ -4,8 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using Brimeto.Rw.Core.Track.Metadata.ChainageData;
 using Brimeto.Rw.Core.Track.Metadata.IntervalData;
 using Brimeto.Vce.Alignment;
+using Brimeto.Vce.Alignment.Parameters;
 using ValidationResult = Brimeto.Vce.Data.Interfaces.ValidationResult;
 using Brimeto.Vce.Data.Track;
 using Brimeto.Vce.Geometry;
@@ -55,6 +57,31 @@ namespace Import2.Tests
             Assert.Equal(100.0, points[2].Y, 6);
             var stop = Assert.Throws<TypeInitializationException>(() => generator.Generate());
             Assert.Contains("ChainageLine", stop.TypeName);
+        }
+
+        [Fact]
+        public void AProfileWithAParabolicCurveGivesItsIntersectionPointWithKAndHeightsOnTheCurve()
+        {
+            // Grades of +2 % and -1 % meeting at station 100, elevation 12, with a 100 m curve: it runs from (50, 11) to (150, 11.5).
+            var view = StraightThenArc();
+            var profile = new VerticalAlignment(3) { BeginningStation = 0, BeginningElevation = new Elevation(10) };
+            profile.AppendPIVC(new HorizontalDistance(100), new Elevation(12), new HorizontalDistance(100));
+            profile.AppendVPI(new HorizontalDistance(100 + 50 * Math.PI), new Elevation(12 - 0.01 * (50 * Math.PI)));
+            view.VerticalAlignments.Add(profile);
+            var generator = new TrackGenerator(view);
+
+            var (elements, intersections) = Call<(VerticalTrackElement[], VerticalIntersectionPoint[])>(generator, "CreateVerticalElementsAndVerticalIntersectionPoints");
+            var points = Call<IEnumerable<(VectorPoint3D position, double offset, double tangent)>>(generator, "GetPointsFromStations", new[] { 100.0 }).ToArray();
+
+            Assert.Equal(0.0, intersections[0].LocalChainage, 9);
+            Assert.Equal(10.0, intersections[0].VirtualElevation, 9);
+            Assert.Equal(100.0, intersections[1].LocalChainage, 9);
+            Assert.Equal(12.0, intersections[1].VirtualElevation, 9);
+            // K = L / (g2 - g1) = 100 / -0.03 (a crest).
+            Assert.Equal(-3333.333, intersections[1].Radius, 3);
+            Assert.Equal(VerticalCurveType.Parabola, elements[0].VerticalCurveType);
+            // Halfway along the curve it lies (g1 - g2) L / 8 = 0.375 below the intersection point.
+            Assert.Equal(11.625, points[0].position.Z, 9);
         }
 
         [Fact]

@@ -14,8 +14,8 @@ namespace Brimeto.Vce.Alignment
         /// <summary>The alignment's line (station in X, elevation in Y).</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg PolySeg { get; set; }
 
-        /// <summary>A copy of the alignment's line; null when it has none.</summary>
-        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg?.Clone();
+        /// <summary>A copy of the alignment's line (its vertical curves as parabola nodes); null when it has none.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => PolySeg == null ? null : PolySeg.WithVerticalCurves(CurveLengths);
 
         /// <summary>The profile's first point: its station and elevation.</summary>
         public double BeginningStation { get; set; }

@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
         public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
-        public PolySeg Clone() { var copy = new PolySeg(Points); foreach (var arc in ArcSegments) copy.ArcSegments[arc.Key] = arc.Value; foreach (var spiral in SpiralSegments) copy.SpiralSegments[spiral.Key] = spiral.Value; copy.normalSet = normalSet; return copy; }
+        public PolySeg Clone() { var copy = new PolySeg(Points); foreach (var arc in ArcSegments) copy.ArcSegments[arc.Key] = arc.Value; foreach (var spiral in SpiralSegments) copy.SpiralSegments[spiral.Key] = spiral.Value; foreach (var parabola in ParabolaSegments) copy.ParabolaSegments[parabola.Key] = parabola.Value; copy.normalSet = normalSet; return copy; }
         /// <summary>The poly-seg in world coordinates: the stand-in keeps its nodes in world coordinates, so a copy.</summary>
         public PolySeg ToWorld() => Clone();
 
@@ -258,6 +258,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 double t = b.X == a.X ? 0 : (point.X - a.X) / (b.X - a.X);
                 segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i - 1);
                 located = Point3D.Lerp(a, b, t);
+                // On a parabola: y = y0 + g1 x + (g2 - g1) x^2 / (2 L), x from its start, g1 and g2 the grades meeting at its intersection point.
+                if (ParabolaSegments.TryGetValue(i - 1, out Point3D vpi))
+                {
+                    double x = point.X - a.X, g1 = (vpi.Y - a.Y) / (vpi.X - a.X), g2 = (b.Y - vpi.Y) / (b.X - vpi.X);
+                    located = new Point3D(point.X, a.Y + g1 * x + (g2 - g1) * x * x / (2.0 * (b.X - a.X)), located.Z);
+                }
                 withinLine = true;
                 return true;
             }
