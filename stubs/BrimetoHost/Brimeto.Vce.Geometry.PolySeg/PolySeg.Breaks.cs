@@ -19,6 +19,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
             if (System.Math.Abs(StationAt(index) - station) >= 1e-9)
             {
                 index = Enumerable.Range(1, Points.Count - 1).First(i => StationAt(i) > station);
+                ShiftSegmentKinds(index);
                 Points.Insert(index, point);
                 stations = null;
                 for (int b = 0; b < breaks.Count; b++)

@@ -1,6 +1,8 @@
 // Stand-in for Brimeto.Vce.Geometry.PolySeg.PolySeg of the host application's SDK (its nodes by kind): each node is given as the kind of
 // element that runs on from it: an arc, spiral or parabola node where the segment to the next node is an arc, a spiral or (on a profile)
 // a parabola (kept beside the arcs), a straight-line node otherwise, and a plain node at the end.
+using System.Linq;
+
 namespace Brimeto.Vce.Geometry.PolySeg
 {
     public partial class PolySeg
@@ -32,6 +34,29 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 profile.Add(new Point3D(p.X + length / 2.0, p.Y + gradeOut * length / 2.0));
             }
             return profile;
+        }
+
+        /// <summary>Before a node is put in at the index: the kinds of the segments from there on move up by one; an arc cut there goes on
+        /// round the same centre in both pieces (a cut spiral or parabola keeps its kind on the first piece only).</summary>
+        private void ShiftSegmentKinds(int index)
+        {
+            foreach (var arc in ArcSegments.Where(a => a.Key >= index).OrderByDescending(a => a.Key).ToList())
+            {
+                ArcSegments.Remove(arc.Key);
+                ArcSegments[arc.Key + 1] = arc.Value;
+            }
+            if (ArcSegments.TryGetValue(index - 1, out var cut))
+                ArcSegments[index] = cut;
+            foreach (var spiral in SpiralSegments.Where(a => a.Key >= index).OrderByDescending(a => a.Key).ToList())
+            {
+                SpiralSegments.Remove(spiral.Key);
+                SpiralSegments[spiral.Key + 1] = spiral.Value;
+            }
+            foreach (var parabola in ParabolaSegments.Where(a => a.Key >= index).OrderByDescending(a => a.Key).ToList())
+            {
+                ParabolaSegments.Remove(parabola.Key);
+                ParabolaSegments[parabola.Key + 1] = parabola.Value;
+            }
         }
 
         /// <summary>The node at the index (counted from 0), of its kind.</summary>
