@@ -6,5 +6,10 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public bool Hidden { get; set; }
         public string Prompt { get; set; }
+
+        public Appearance Appearance { get; set; }
+        public Appearance BandLabelAppearance { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public Appearance PromptAppearance { get; set; }
     }
 }

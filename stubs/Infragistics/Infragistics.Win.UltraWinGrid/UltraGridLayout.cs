@@ -17,5 +17,12 @@ namespace Infragistics.Win.UltraWinGrid
         public BandsCollection BandsSerializer { get; } = new BandsCollection();
 
         public BandsCollection Bands { get; } = new BandsCollection();
+
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public DefaultableBoolean CaptionVisible { get; set; }
+        public int MaxColScrollRegions { get; set; }
+        public int MaxRowScrollRegions { get; set; }
+        public ScrollBounds ScrollBounds { get; set; }
+        public ScrollStyle ScrollStyle { get; set; }
     }
 }

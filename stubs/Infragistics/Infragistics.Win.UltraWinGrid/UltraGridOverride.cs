@@ -14,5 +14,21 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance RowAppearance { get; set; }
         public int RowSelectorWidth { get; set; }
         public SelectType SelectTypeCell { get; set; }
+
+        public Appearance ActiveCellAppearance { get; set; }
+        public Appearance ActiveRowAppearance { get; set; }
+        public AllowAddNew AllowAddNew { get; set; }
+        public AllowColMoving AllowColMoving { get; set; }
+        public AllowColSwapping AllowColSwapping { get; set; }
+        public DefaultableBoolean AllowUpdate { get; set; }
+        public Appearance CardAreaAppearance { get; set; }
+        public Appearance CellAppearance { get; set; }
+        public CellClickAction CellClickAction { get; set; }
+        public int CellPadding { get; set; }
+        public Appearance GroupByRowAppearance { get; set; }
+        public Appearance HeaderAppearance { get; set; }
+        public HeaderStyle HeaderStyle { get; set; }
+        public DefaultableBoolean RowSelectors { get; set; }
+        public Appearance TemplateAddRowAppearance { get; set; }
     }
 }

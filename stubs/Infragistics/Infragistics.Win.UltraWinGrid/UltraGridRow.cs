@@ -30,5 +30,22 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!value) Grid.Selected.Rows.Remove(this);
             }
         }
+
+        /// <summary>Deletes the row's data row and takes the row out of the grid (the stand-in asks no question, whatever
+        /// the prompt flag); false when the row is bound to no data row.</summary>
+        public bool Delete(bool displayPrompt)
+        {
+            if (!(ListObject is System.Data.DataRowView view))
+                return false;
+            view.Delete();
+            Selected = false;
+            if (Grid != null)
+            {
+                if (Grid.ActiveRow == this)
+                    Grid.ActiveRow = null;
+                Grid.Rows.Remove(this);
+            }
+            return true;
+        }
     }
 }

@@ -32,5 +32,9 @@ namespace Infragistics.Win
         public FontData FontData { get; } = new FontData();
         /// <summary>The properties the designer re-applies from resources (names separated by '|').</summary>
         public string ForceApplyResources { get; set; }
+
+        public Color BorderColor { get; set; } = Color.Empty;
+        public TextTrimming TextTrimming { get; set; }
+        public GradientAlignment BackGradientAlignment { get; set; }
     }
 }
