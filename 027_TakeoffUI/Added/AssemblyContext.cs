@@ -7,7 +7,7 @@ namespace Takeoff.UI
 {
     internal static class AssemblyContext
     {
-        public static string GetResourceString(string key, bool rum = true)
+        public static string GetResourceString(string key, bool translate = true)
         {
             string value = null;
             try
@@ -17,7 +17,7 @@ namespace Takeoff.UI
             catch (MissingManifestResourceException)
             {
             }
-            return value ?? (rum ? "Missing resource: " + key : null);
+            return value ?? (translate ? "Missing resource: " + key : null);
         }
     }
 }

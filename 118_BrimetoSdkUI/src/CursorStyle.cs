@@ -37,5 +37,11 @@ namespace Brimeto.Sdk.UI
         Values = 524288,
         ViewRotate = 1048576,
         Globe = 2097152,
+        // The cursor styles 027 names; the empty style draws no part.
+        Empty = None,
+        SelectPoint = 8388608,
+        TextCursor = 16777216,
+        PickEntityCursor = 33554432,
+        SketchArrow = 67108864,
     }
 }

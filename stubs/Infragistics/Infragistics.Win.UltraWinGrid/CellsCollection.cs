@@ -14,5 +14,12 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell this[string key] => new UltraGridCell(row, row.Band.Columns[key]);
 
         public UltraGridCell this[UltraGridColumn column] => new UltraGridCell(row, column);
+
+        /// <summary>The row's cells, one for each column of its band.</summary>
+        public System.Collections.Generic.IEnumerator<UltraGridCell> GetEnumerator()
+        {
+            foreach (UltraGridColumn column in row.Band.Columns)
+                yield return new UltraGridCell(row, column);
+        }
     }
 }

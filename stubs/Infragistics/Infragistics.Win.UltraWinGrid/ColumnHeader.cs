@@ -6,5 +6,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public string Caption { get; set; }
         public int VisiblePosition { get; set; }
+
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 }

@@ -6,5 +6,12 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>The grid lays out its bands and columns.</summary>
     public class InitializeLayoutEventArgs : EventArgs
     {
+
+        public InitializeLayoutEventArgs() { }
+
+        public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
+
+        /// <summary>The layout being initialised.</summary>
+        public UltraGridLayout Layout { get; }
     }
 }

@@ -10,5 +10,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             FirstRow = row;
         }
+
+        public SizingMode SizingMode { get; set; }
     }
 }

@@ -62,10 +62,12 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (DataColumn column in table.Columns)
             {
                 var gridColumn = new UltraGridColumn(column.ColumnName);
+                gridColumn.Band = band;
                 gridColumn.Header.VisiblePosition = band.Columns.Count;
                 band.Columns.Add(gridColumn);
             }
             DisplayLayout.Bands.Add(band);
+            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
             foreach (DataRowView view in table.DefaultView)
             {
                 var row = new UltraGridRow(this, band, view, Rows.Count);
@@ -117,10 +119,20 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.ExitEditMode:
                     if (!inEditMode) return false;
                     inEditMode = false;
+                    AfterExitEditMode?.Invoke(this, System.EventArgs.Empty);
                     return true;
                 default:
                     return ActiveRow != null;
             }
         }
+
+        /// <summary>Raised once the grid has built its bands and columns from the data source.</summary>
+        public event InitializeLayoutEventHandler InitializeLayout;
+        /// <summary>Raised when a cell leaves its edit mode.</summary>
+        public event System.EventHandler AfterExitEditMode;
+        /// <summary>Raised before the active row changes (a handler may cancel).</summary>
+        public event System.ComponentModel.CancelEventHandler BeforeRowDeactivate;
+
+        public bool IsInEditMode => inEditMode;
     }
 }

@@ -23,5 +23,16 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public string Text => Value == null || Value == DBNull.Value ? string.Empty : Convert.ToString(Value);
+
+        /// <summary>Whether the cell is hidden (kept by its row, as cells are made on each look-up).</summary>
+        public bool Hidden
+        {
+            get => Row.HiddenCells.Contains(Column.Key);
+            set { if (value) Row.HiddenCells.Add(Column.Key); else Row.HiddenCells.Remove(Column.Key); }
+        }
+
+        /// <summary>Whether the grid is editing this cell.</summary>
+        public bool IsInEditMode => Row.Grid != null && Row.Grid.IsInEditMode && Row.Grid.ActiveCell != null
+            && Row.Grid.ActiveCell.Row == Row && Row.Grid.ActiveCell.Column == Column;
     }
 }

@@ -23,5 +23,14 @@ namespace Infragistics.Win.UltraWinGrid
         public EmbeddableEditorBase Editor { get; set; }
         public IComparer SortComparer { get; set; }
         public Appearance CellAppearance { get; } = new Appearance();
+
+        public SortIndicator SortIndicator { get; set; }
+        public int MinWidth { get; set; }
+        public bool TabStop { get; set; } = true;
+        public ColumnStyle Style { get; set; }
+
+        /// <summary>The band the column belongs to (set when the band takes it) and its place there.</summary>
+        public UltraGridBand Band { get; internal set; }
+        public int Index => Band == null ? -1 : Band.Columns.IndexOf(this);
     }
 }

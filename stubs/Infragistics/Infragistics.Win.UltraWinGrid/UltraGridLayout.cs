@@ -24,5 +24,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int MaxRowScrollRegions { get; set; }
         public ScrollBounds ScrollBounds { get; set; }
         public ScrollStyle ScrollStyle { get; set; }
+
+        public RowScrollRegionsCollection RowScrollRegions { get; } = new RowScrollRegionsCollection();
     }
 }

@@ -30,5 +30,7 @@ namespace Infragistics.Win.UltraWinGrid
         public HeaderStyle HeaderStyle { get; set; }
         public DefaultableBoolean RowSelectors { get; set; }
         public Appearance TemplateAddRowAppearance { get; set; }
+
+        public Appearance DataErrorCellAppearance { get; set; } = new Appearance();
     }
 }

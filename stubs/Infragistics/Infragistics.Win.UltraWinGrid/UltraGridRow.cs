@@ -47,5 +47,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             return true;
         }
+
+        /// <summary>The keys of the columns whose cells are hidden in this row.</summary>
+        internal System.Collections.Generic.HashSet<string> HiddenCells { get; } = new System.Collections.Generic.HashSet<string>();
     }
 }

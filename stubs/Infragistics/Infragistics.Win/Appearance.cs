@@ -36,5 +36,7 @@ namespace Infragistics.Win
         public Color BorderColor { get; set; } = Color.Empty;
         public TextTrimming TextTrimming { get; set; }
         public GradientAlignment BackGradientAlignment { get; set; }
+
+        public HAlign ImageHAlign { get; set; }
     }
 }

@@ -1,0 +1,12 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.SortIndicator of the Infragistics WinForms controls: how a column is sorted (or may be).
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum SortIndicator
+    {
+        Default,
+        None,
+        Ascending,
+        Descending,
+        Disabled,
+    }
+}
