@@ -37,8 +37,8 @@ namespace Brimeto.Sdk.UI
         Values = 524288,
         ViewRotate = 1048576,
         Globe = 2097152,
-        // The cursor styles 027 names; the empty style draws no part.
-        Empty = None,
+        // The cursor styles 027 names take bits of their own, so the style converter keeps writing the existing names.
+        Empty = 134217728,
         SelectPoint = 8388608,
         TextCursor = 16777216,
         PickEntityCursor = 33554432,
