@@ -15,9 +15,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridCell this[UltraGridColumn column] => new UltraGridCell(row, column);
 
+        /// <summary>The row's cells, one for each column of its band.</summary>
         public System.Collections.Generic.IEnumerator<UltraGridCell> GetEnumerator()
         {
-            foreach (var column in row.Band.Columns)
+            foreach (UltraGridColumn column in row.Band.Columns)
                 yield return new UltraGridCell(row, column);
         }
     }

@@ -65,10 +65,12 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (DataColumn column in table.Columns)
             {
                 var gridColumn = new UltraGridColumn(column.ColumnName);
+                gridColumn.Band = band;
                 gridColumn.Header.VisiblePosition = band.Columns.Count;
                 band.Columns.Add(gridColumn);
             }
             DisplayLayout.Bands.Add(band);
+            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
             foreach (DataRowView view in rowsView ?? table.DefaultView)
             {
                 var row = new UltraGridRow(this, band, view, Rows.Count);
@@ -204,5 +206,12 @@ namespace Infragistics.Win.UltraWinGrid
                 return !e.Cancel;
             }
         }
+
+        /// <summary>Raised once the grid has built its bands and columns from the data source.</summary>
+        public event InitializeLayoutEventHandler InitializeLayout;
+        /// <summary>Raised before the active row changes (a handler may cancel).</summary>
+        public event System.ComponentModel.CancelEventHandler BeforeRowDeactivate;
+
+        public bool IsInEditMode => (CurrentState & UltraGridState.InEdit) != 0;
     }
 }

@@ -35,5 +35,13 @@ namespace Infragistics.Win.UltraWinGrid
         public Activation Activation => Column.CellActivation;
 
         public DefaultableBoolean TabStop { get; set; }
+
+        /// <summary>Whether the cell is hidden (kept by its row, as cells are made on each look-up).</summary>
+        public bool Hidden
+        {
+            get => Row.HiddenCells.Contains(Column.Key);
+            set { if (value) Row.HiddenCells.Add(Column.Key); else Row.HiddenCells.Remove(Column.Key); }
+        }
+
     }
 }

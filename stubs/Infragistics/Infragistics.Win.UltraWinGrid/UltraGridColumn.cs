@@ -40,5 +40,12 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Width = System.Math.Max(MinWidth, 8 * ((Header.Caption ?? Key).Length + 2));
         }
+
+        public bool TabStop { get; set; } = true;
+        public ColumnStyle Style { get; set; }
+
+        /// <summary>The band the column belongs to (set when the band takes it) and its place there.</summary>
+        public UltraGridBand Band { get; internal set; }
+        public int Index => Band == null ? -1 : Band.Columns.IndexOf(this);
     }
 }

@@ -47,5 +47,14 @@ namespace Infragistics.Win.UltraWinGrid
                     }
             }
         }
+
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public DefaultableBoolean CaptionVisible { get; set; }
+        public int MaxColScrollRegions { get; set; }
+        public int MaxRowScrollRegions { get; set; }
+        public ScrollBounds ScrollBounds { get; set; }
+        public ScrollStyle ScrollStyle { get; set; }
+
+        public RowScrollRegionsCollection RowScrollRegions { get; } = new RowScrollRegionsCollection();
     }
 }
