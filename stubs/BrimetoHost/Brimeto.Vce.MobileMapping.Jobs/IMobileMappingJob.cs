@@ -1,0 +1,16 @@
+// Stand-in for Brimeto.Vce.MobileMapping.Jobs.IMobileMappingJob of the host application's SDK: a mobile mapping job (a computation on a mission's data) the host runs in the background.
+
+namespace Brimeto.Vce.MobileMapping.Jobs
+{
+    public interface IMobileMappingJob
+    {
+        string Name { get; }
+
+        JobStatus Status { get; }
+
+        /// <summary>Runs the job to its end (the host runs it on its job thread).</summary>
+        void Run();
+
+        void CancelJob();
+    }
+}

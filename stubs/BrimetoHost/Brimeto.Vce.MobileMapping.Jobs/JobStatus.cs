@@ -1,0 +1,15 @@
+// Stand-in for Brimeto.Vce.MobileMapping.Jobs.JobStatus of the host application's SDK: the state of a mobile mapping job.
+
+namespace Brimeto.Vce.MobileMapping.Jobs
+{
+    public enum JobStatus
+    {
+        Waiting,
+        Running,
+        Paused,
+        Cancelling,
+        Cancelled,
+        Completed,
+        Failed,
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.MobileMapping.Jobs.MissionRegistrationProcessor of the host application's SDK: the registration of a mission to control points: a plain stand-in: the host's mission registration engine is not here, so its run fails with that reason (the job framework hands it to the client's DisplayError).
+using System;
+
+namespace Brimeto.Vce.MobileMapping.Jobs
+{
+    public class MissionRegistrationProcessor : MobileMappingJobBase<MissionRegistrationOptions>
+    {
+        public MissionRegistrationProcessor(MissionRegistrationOptions options)
+            : base(options)
+        {
+        }
+
+        protected override void Execute()
+        {
+            throw new NotSupportedException("MissionRegistrationProcessor: The host's mission registration engine is not here.");
+        }
+    }
+}

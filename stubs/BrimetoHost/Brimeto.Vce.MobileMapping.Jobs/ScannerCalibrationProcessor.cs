@@ -1,0 +1,18 @@
+// Stand-in for Brimeto.Vce.MobileMapping.Jobs.ScannerCalibrationProcessor of the host application's SDK: the calibration of a mission's scanners: a plain stand-in: the host's scanner calibration engine is not here, so its run fails with that reason (the job framework hands it to the client's DisplayError).
+using System;
+
+namespace Brimeto.Vce.MobileMapping.Jobs
+{
+    public class ScannerCalibrationProcessor : MobileMappingJobBase<ScannerCalibrationOptions>
+    {
+        public ScannerCalibrationProcessor(ScannerCalibrationOptions options)
+            : base(options)
+        {
+        }
+
+        protected override void Execute()
+        {
+            throw new NotSupportedException("ScannerCalibrationProcessor: The host's scanner calibration engine is not here.");
+        }
+    }
+}
