@@ -1,7 +1,8 @@
 // Added: host SDK namespaces 083 imports but takes no type from yet. They are declared here, in 083 alone, because in the
 // single host stand-in assembly they would hide host types from other parts' code under Brimeto.* (Utils, Concordance,
-// TypeConverter), and the part's own namespace of its traceability commands while they are out of the build. An empty namespace emits nothing, so nothing leaves this assembly.
+// TypeConverter, Constants), and the part's own namespace of its traceability commands while they are out of the build. An empty namespace emits nothing, so nothing leaves this assembly.
 namespace Brimeto.Vce.Concordance { }
 namespace Brimeto.Vce.UI.Utils { }
 namespace Brimeto.Vce.UI.Wrapper.TypeConverter.PropertyValueEditor { }
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Traceability { }
+namespace Brimeto.Vce.UI.Constants { }

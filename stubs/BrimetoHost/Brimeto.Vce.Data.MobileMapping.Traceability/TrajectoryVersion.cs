@@ -12,5 +12,42 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
         }
 
         public PolySeg LineGeometry { get; set; } = new PolySeg();
+
+        private bool visible = true;
+
+        /// <summary>Shown in the views; a change raises VisibilityUpdated.</summary>
+        public bool Visible
+        {
+            get => visible;
+            set
+            {
+                if (visible == value)
+                    return;
+                visible = value;
+                VisibilityUpdated?.Invoke(this, System.EventArgs.Empty);
+            }
+        }
+
+        public event System.EventHandler VisibilityUpdated;
+
+        /// <summary>Tells the project's observers the entity changed.</summary>
+        public void Refresh() => (Concordance as Brimeto.Vce.Core.Concordance)?.NotifyObservers(SerialNumber, Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.NM_ItemChanged, SerialNumber);
+
+        /// <summary>The version's number among the run's trajectory versions.</summary>
+        public int Version { get; set; }
+
+        /// <summary>The run the trajectory is of.</summary>
+        public MobileMappingRun2 Run { get; set; }
+
+        /// <summary>True for the version the run uses.</summary>
+        public bool IsActiveForRelatedRun => Run != null && Run.ActiveTrajectoryVersion == this;
+
+        /// <summary>The point clouds generated along this trajectory.</summary>
+        public System.Collections.Generic.List<GeneratedScan> GeneratedScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
+
+        /// <summary>Whether the trajectory's graphics must be drawn again.</summary>
+        public bool GraphicsDirty { get; private set; }
+
+        public void MarkGraphicsDirty() => GraphicsDirty = true;
     }
 }

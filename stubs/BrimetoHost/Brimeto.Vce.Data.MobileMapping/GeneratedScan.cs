@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Data.MobileMapping
         /// <summary>Those of its scans the project holds.</summary>
         public IEnumerable<object> GetPointCloudScans(Brimeto.Vce.Interfaces.Core.IConcordanceAccess concordance)
             => PointCloudScanSerials.Select(concordance.Lookup).Where(scan => scan != null);
+
+        /// <summary>Shown in the views.</summary>
+        public bool Visible { get; set; } = true;
     }
 }

@@ -11,5 +11,7 @@ namespace Brimeto.Vce.Data.MobileMapping
         }
 
         public MobileMappingMission ContainingMission => (GetSite() as MobileMappingFolder)?.ContainingMission ?? GetSite() as MobileMappingMission;
+
+        public MobileMappingDeviceType DeviceType { get; set; }
     }
 }

@@ -11,5 +11,34 @@ namespace Brimeto.Vce.Data.MobileMapping
         }
 
         public MobileMappingMission ContainingMission => this;
+
+        private bool visible = true;
+
+        /// <summary>Shown in the views; a change raises VisibilityUpdated.</summary>
+        public bool Visible
+        {
+            get => visible;
+            set
+            {
+                if (visible == value)
+                    return;
+                visible = value;
+                VisibilityUpdated?.Invoke(this, System.EventArgs.Empty);
+            }
+        }
+
+        public event System.EventHandler VisibilityUpdated;
+
+        /// <summary>Tells the project's observers the entity changed.</summary>
+        public void Refresh() => (Concordance as Brimeto.Vce.Core.Concordance)?.NotifyObservers(SerialNumber, Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.NM_ItemChanged, SerialNumber);
+
+        /// <summary>The mission's runs.</summary>
+        public System.Collections.Generic.IEnumerable<MobileMappingRun2> Runs => System.Linq.Enumerable.OfType<MobileMappingRun2>(this);
+
+        /// <summary>The id the field crew gave the mission.</summary>
+        public string FieldId { get; set; }
+
+        /// <summary>The navigation RMS file the mission's trajectory is coloured by.</summary>
+        public string NavigationRmsFile { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using Brimeto.Vce.Core.Components;
 
 namespace Brimeto.Vce.Data.MobileMapping
 {
-    public class MobileMappingRun2 : EntityContainerBase
+    public class MobileMappingRun2 : EntityContainerBase, IMobileMappingMissionMember
     {
         public MobileMappingRun2(uint serialNumber)
             : base(serialNumber)
@@ -11,5 +11,30 @@ namespace Brimeto.Vce.Data.MobileMapping
         }
             /// <summary>The point clouds made from the run that are in use.</summary>
         public System.Collections.Generic.List<GeneratedScan> ActiveRelatedScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
+
+        private bool visible = true;
+
+        /// <summary>Shown in the views; a change raises VisibilityUpdated.</summary>
+        public bool Visible
+        {
+            get => visible;
+            set
+            {
+                if (visible == value)
+                    return;
+                visible = value;
+                VisibilityUpdated?.Invoke(this, System.EventArgs.Empty);
+            }
+        }
+
+        public event System.EventHandler VisibilityUpdated;
+
+        /// <summary>Tells the project's observers the entity changed.</summary>
+        public void Refresh() => (Concordance as Brimeto.Vce.Core.Concordance)?.NotifyObservers(SerialNumber, Brimeto.Vce.Interfaces.SnapIn.NotificationMessage.NM_ItemChanged, SerialNumber);
+
+        public MobileMappingMission ContainingMission => GetSite() as MobileMappingMission;
+
+        /// <summary>The trajectory version in use for the run.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion ActiveTrajectoryVersion { get; set; }
     }
 }

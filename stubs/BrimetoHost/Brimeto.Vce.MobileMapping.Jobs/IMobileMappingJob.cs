@@ -4,7 +4,7 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 {
     public interface IMobileMappingJob
     {
-        string Name { get; }
+        string JobName { get; }
 
         JobStatus Status { get; }
 

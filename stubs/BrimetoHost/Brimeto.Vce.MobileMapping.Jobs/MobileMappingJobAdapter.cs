@@ -37,7 +37,7 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         /// <summary>Runs the job to its end.</summary>
         public void StartJob()
         {
-            RunningJob = job.Name;
+            RunningJob = job.JobName;
             try
             {
                 job.Run();

@@ -12,7 +12,7 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 
         public TOptions Options { get; }
 
-        public virtual string Name => GetType().Name;
+        public virtual string JobName => GetType().Name;
 
         public JobStatus Status { get; protected set; } = JobStatus.Waiting;
 

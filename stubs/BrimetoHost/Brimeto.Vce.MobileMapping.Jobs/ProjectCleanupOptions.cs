@@ -4,5 +4,7 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 {
     public class ProjectCleanupOptions
     {
+        /// <summary>The mission to clean up.</summary>
+        public Brimeto.Vce.Data.MobileMapping.MobileMappingMission Mission { get; set; }
     }
 }

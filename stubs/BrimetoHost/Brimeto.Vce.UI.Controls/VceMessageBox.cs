@@ -77,5 +77,8 @@ namespace Brimeto.Vce.UI.Controls
             }
         }
         public static void ShowWarning(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+        /// <summary>A question yes or no over another owner (e.g. the host's main window); unattended the answer is No.</summary>
+        public static DialogResult ShowQuestionYesNo(object owner, string text, string caption) => Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
     }
 }

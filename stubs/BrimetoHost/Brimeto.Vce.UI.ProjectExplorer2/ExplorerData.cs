@@ -13,5 +13,10 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         public void UpdateData()
         {
         }
+
+        /// <summary>Draws the node again (the stand-in shows no tree).</summary>
+        public void InvalidateUI(IExplorerItem item)
+        {
+        }
     }
 }

@@ -17,5 +17,10 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         bool OnEntityAdded(ISnapIn addedEntity);
         void OnEntityUpdated();
         void OnEntityDeleting();
+
+        /// <summary>The entity the node shows (null for a folder node).</summary>
+        ISnapIn Entity { get; }
+
+        uint SerialNumber { get; }
     }
 }

@@ -58,5 +58,10 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         public virtual void AddContextMenuItems(System.Windows.Forms.Menu.MenuItemCollection menu)
         {
         }
+
+        ISnapIn IExplorerItem.Entity => entity as ISnapIn;
+
+        /// <summary>The serial number of the entity the node shows (0 for a folder node).</summary>
+        public uint SerialNumber => (entity as ISnapIn)?.SerialNumber ?? 0;
     }
 }

@@ -35,12 +35,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 
         public void SuspendClientRefresh()
         {
-            synchronizationContext.Send(a => UIManager.UIEvents.RaiseBeforeDataProcessing(this, new UIEventArgs()), null);
+            synchronizationContext.Send(a => UIEvents.RaiseBeforeDataProcessing(this, new UIEventArgs()), null);
         }
 
         public void ResumeClientRefresh()
         {
-            synchronizationContext.Send(a => UIManager.UIEvents.RaiseAfterDataProcessing(this, new UIEventArgs()), null);
+            synchronizationContext.Send(a => UIEvents.RaiseAfterDataProcessing(this, new UIEventArgs()), null);
         }
     }
 }
