@@ -84,5 +84,8 @@ namespace Brimeto.Vce.UI.Controls
             Show("information", text);
             return DialogResult.OK;
         }
+
+        /// <summary>A question yes or no over another owner (e.g. the host's main window); unattended the answer is No.</summary>
+        public static DialogResult ShowQuestionYesNo(object owner, string text, string caption) => Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
     }
 }
