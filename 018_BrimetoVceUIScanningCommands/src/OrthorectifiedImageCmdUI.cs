@@ -25,10 +25,12 @@ using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
 using Brimeto.Vce.Utils;
 using Brimeto.Vis.Tools;
+using WorldViewTransientGraphics = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.WorldViewTransientGraphics;
+using DirectRefresh = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.DirectRefresh;
 
 [Brimeto.Vce.UI.UIManager.Command(KeyRoot = "OrthorectifiedImage", Key = "Cmd", CanHaveKeyboardShortcut = false, ExclusiveProjectType = nameof(Brimeto.Vce.Core.Data.FieldBook))]
 [System.Runtime.InteropServices.Guid("09B207F6-1873-47AB-BBE2-BF7A2B0EE4CF")]
-public class OrthorectifiedImageCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
+public partial class OrthorectifiedImageCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 {
     private OrthorectifiedImageCmd orthorectifiedImageCmd;
 
@@ -357,7 +359,7 @@ public class OrthorectifiedImageCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 
             if (position.Is3D == true)
             {
-                rectangle = GetPlaneDefaultRectangle(projectionPlane.PlaneWithLocalOffset, position, Brimeto.Vce.Units.Angular.DegreesToRadians(78.5d));
+                rectangle = GetPlaneDefaultRectangle(projectionPlane.PlaneWithLocalOffset, position, 78.5d);
             }
             else
             {
@@ -391,12 +393,12 @@ public class OrthorectifiedImageCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
             return;
         }
 
-        Brimeto.Vce.Core.TemporaryGraphics.WorldViewTransientGraphics.Instance(project).EnsureRemovedAndInvalidate(new DirectRefresh(this.UpdateTransientGraphics), true);
+        WorldViewTransientGraphics.Instance(project).EnsureRemovedAndInvalidate(new DirectRefresh(this.UpdateTransientGraphics), true);
     }
 
     private void UpdateTransientGraphics()
     {
-        Brimeto.Vce.Core.TemporaryGraphics.WorldViewTransientGraphics.Instance(Project).EnsureAddedAndInvalidate(new DirectRefresh(this.UpdateTransientGraphics), true);
+        WorldViewTransientGraphics.Instance(Project).EnsureAddedAndInvalidate(new DirectRefresh(this.UpdateTransientGraphics), true);
     }
 
     private void Cancel_Click(object sender, System.EventArgs e)

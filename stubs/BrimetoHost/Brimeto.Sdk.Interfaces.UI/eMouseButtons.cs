@@ -12,6 +12,7 @@ namespace Brimeto.Sdk.Interfaces.UI
         Right,
         mbNone = None,
         mbLeft = Left,
-        NoButton = None
+        NoButton = None,
+        Middle
     }
 }

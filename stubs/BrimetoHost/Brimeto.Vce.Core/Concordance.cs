@@ -8,7 +8,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 namespace Brimeto.Vce.Core
 {
     /// <summary>The project's member table: serial numbers to members, and who observes whom.</summary>
-    public class Concordance : IConcordanceAccess
+    public class Concordance : IConcordanceAccess, IConcordanceInternals
     {
         public const uint kNilSerialNumber = 0;
 
@@ -51,5 +51,24 @@ namespace Brimeto.Vce.Core
         public void Add(ISnapIn snapIn) => Register(snapIn);
 
         public IEnumerable<ISnapIn> GetObserversOf(uint observed) => GetIsObservedBy(observed);
-    }
+    
+
+        /// <summary>The members, each after the members it observes (members in a loop of observers in the order met).</summary>
+        public IEnumerable<ISnapIn> GetCalculationOrder()
+        {
+            var order = new List<ISnapIn>();
+            var visited = new HashSet<uint>();
+            void Visit(uint serialNumber)
+            {
+                if (!visited.Add(serialNumber)) return;
+                foreach (var o in observers.Where(x => x.Item2 == serialNumber).ToList())
+                    Visit(o.Item1);
+                var member = Lookup(serialNumber);
+                if (member != null) order.Add(member);
+            }
+            foreach (var serialNumber in members.Keys.OrderBy(k => k).ToList())
+                Visit(serialNumber);
+            return order;
+        }
+}
 }

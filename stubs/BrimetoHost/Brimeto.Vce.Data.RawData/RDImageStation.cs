@@ -9,5 +9,9 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The images taken from this station.</summary>
         public List<RDStation> Images { get; } = new List<RDStation>();
-    }
+    
+
+        /// <summary>Whether the station holds images.</summary>
+        public bool ImagesDefined => Images.Count > 0;
+}
 }

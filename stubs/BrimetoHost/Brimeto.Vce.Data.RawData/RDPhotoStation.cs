@@ -4,5 +4,9 @@ namespace Brimeto.Vce.Data.RawData
     public class RDPhotoStation : RDImageStation
     {
         public RDPhotoStation(uint serialNumber) : base(serialNumber) { }
-    }
+    
+
+        /// <summary>The kind of instrument that took the photos.</summary>
+        public InstrumentType InstrumentType { get; set; }
+}
 }

@@ -27,5 +27,9 @@ namespace Brimeto.Vce.Data.RawData
     
         /// <summary>The file that holds the picture.</summary>
         public string FileName { get; set; }
-    }
+    
+
+        /// <summary>Where the camera turned about when it took the image (undefined where not known).</summary>
+        public Brimeto.Vce.Geometry.Point3D PivotPosition { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
+}
 }

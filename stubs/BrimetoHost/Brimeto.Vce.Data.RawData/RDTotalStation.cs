@@ -25,5 +25,9 @@ namespace Brimeto.Vce.Data.RawData
         public HeightMeasurementMethod HeightMethod { get; set; }
         /// <summary>The instrument as the instrument library names it (the setup's instrument here).</summary>
         public RDInstrument TotalStationFromLibrary => Instrument;
-    }
+    
+
+        /// <summary>The point cloud scans the station made.</summary>
+        public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> Scans { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
+}
 }

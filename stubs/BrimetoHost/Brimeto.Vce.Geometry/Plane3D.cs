@@ -78,17 +78,32 @@ namespace Brimeto.Vce.Geometry
     
 
         /// <summary>The plane through the points (the first three not on one line); Invalid where there are none such.</summary>
-        public static Plane3D Construct(Point3D[] points)
+        public static Plane3D Construct(System.Collections.Generic.IReadOnlyList<Point3D> points)
         {
             if (points == null) return Invalid;
-            for (int i = 0; i < points.Length; i++)
-                for (int j = i + 1; j < points.Length; j++)
-                    for (int k = j + 1; k < points.Length; k++)
+            for (int i = 0; i < points.Count; i++)
+                for (int j = i + 1; j < points.Count; j++)
+                    for (int k = j + 1; k < points.Count; k++)
                     {
                         Vector3D n = Vector3D.CrossProduct(points[j] - points[i], points[k] - points[i]);
                         if (n.Length > 1e-12) return new Plane3D(n.Direction, points[i]);
                     }
             return Invalid;
+        }
+
+        /// <summary>The foot of the perpendicular from the point to the plane; undefined where the plane is not valid.</summary>
+        public static Point3D IntersectWithRayPerpendicular(Plane3D plane, Point3D point)
+        {
+            if (!plane.IsValid) return Point3D.Undefined;
+            Vector3D n = plane.Normal.Direction;
+            return point - n * Vector3D.DotProduct(n, point - plane.Origin);
+        }
+
+        /// <summary>Plane coordinates to world coordinates for the plane with the given normal through the origin given.</summary>
+        public static Matrix4D GetTransformMatrix(Vector3D normal, Point3D origin)
+        {
+            Matrix4D m = GetTransformMatrix(normal);
+            return new Matrix4D(m[0, 0], m[0, 1], m[0, 2], 0, m[1, 0], m[1, 1], m[1, 2], 0, m[2, 0], m[2, 1], m[2, 2], 0, origin.X, origin.Y, origin.Z, 1);
         }
 }
 }

@@ -123,5 +123,14 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The vector's direction, of length one.</summary>
         public UnitVector3D ToUnitVector3D() => new UnitVector3D(X, Y, Z);
-    }
+    
+
+        /// <summary>The angle in degrees that turns the first vector onto the second about the normal (positive counter-clockwise seen from the normal's tip).</summary>
+        public static double AngleBetweenSigned(Vector3D a, Vector3D b, Vector3D normal)
+        {
+            Vector3D n = normal.Direction;
+            double sin = DotProduct(CrossProduct(a, b), n), cos = DotProduct(a, b);
+            return System.Math.Atan2(sin, cos) * 180.0 / System.Math.PI;
+        }
+}
 }

@@ -12,6 +12,9 @@ namespace Brimeto.Vce.ParallelComputer
         private sealed class NoImageRectifyEngine : IImageRectifyEngine
         {
             public bool CanOrthoRectifyImages() => false;
+
+            public System.Drawing.Bitmap OrthoRectify(Brimeto.Vce.Data.RawData.RDImageStation station, Brimeto.Vce.Geometry.Point3D[] corners, System.Drawing.Size size, System.Drawing.Color background)
+                => throw new System.NotSupportedException("The image rectification engine is not here.");
         }
     }
 }

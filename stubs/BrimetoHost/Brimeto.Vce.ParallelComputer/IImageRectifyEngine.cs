@@ -6,5 +6,9 @@ namespace Brimeto.Vce.ParallelComputer
     {
         /// <summary>Whether the engine can orthorectify images on this machine.</summary>
         bool CanOrthoRectifyImages();
-    }
+    
+
+        /// <summary>The station's images projected onto the four corners of the area given (in the station's space), as an image of the size given; where no image shows, the background colour.</summary>
+        System.Drawing.Bitmap OrthoRectify(Brimeto.Vce.Data.RawData.RDImageStation station, Brimeto.Vce.Geometry.Point3D[] corners, System.Drawing.Size size, System.Drawing.Color background);
+}
 }

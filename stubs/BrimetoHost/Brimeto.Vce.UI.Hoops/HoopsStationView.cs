@@ -4,5 +4,11 @@ namespace Brimeto.Vce.UI.Hoops
 {
     public class HoopsStationView : Hoops3dView
     {
-    }
+    
+
+        /// <summary>The wheel turns handed to the view, added up (a turn zooms the renderer's view; plain here).</summary>
+        public int WheelDelta { get; private set; }
+
+        public void ForwardWheelEvent(object sender, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter e) => WheelDelta += e?.Delta ?? 0;
+}
 }

@@ -33,5 +33,9 @@ namespace Brimeto.Vce.UI.UIManager
             AfterCommand?.Invoke(this, new CommandEventArgs(key));
             return true;
         }
-    }
+    
+
+        /// <summary>The key of the command whose panel is in use; none in the stand-in, which runs each command to its end.</summary>
+        public string ActiveCommand { get; set; }
+}
 }

@@ -1,0 +1,10 @@
+// Stand-in for Brimeto.Vce.Data.RawData.InstrumentType of the host application's SDK: the kind of instrument a station's
+// images come from (Unknown where it is not told).
+namespace Brimeto.Vce.Data.RawData
+{
+    public enum InstrumentType
+    {
+        Unknown,
+        PhotoCamera
+    }
+}
