@@ -8,6 +8,7 @@ using Brimeto.Vce.Data.RawData;
 using Brimeto.Vce.Interfaces.Client;
 using System.Globalization;
 using Brimeto.Vce.UI.BaseCommands;
+using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.UI.ScanningCommands {
   public class ResolveCoordinateConflictsDlg : Form {

@@ -250,7 +250,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             resources.ApplyResources(this.m_ToCoordinate, "m_ToCoordinate");
             this.m_ToCoordinate.Name = "m_ToCoordinate";
             this.m_ToCoordinate.AngleCursorStyle = Brimeto.Sdk.UI.AngleStyle.Decimal;
-            this.m_ToCoordinate.FormatProperty.SingleRevolutionMode = Brimeto.Sdk.Interfaces.UI.SingleRevolutionMode.Normal;
+            this.m_ToCoordinate.FormatProperty.SingleRevolutionMode = (int)Brimeto.Vce.Units.SingleRevolutionMode.Normal;
             this.m_ToCoordinate.UseVisualSnaps = true;
             this.m_ToCoordinate.RubberBoxCursorAngle = 0D;
             this.m_ToCoordinate.AutoTab = true;
@@ -268,7 +268,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             resources.ApplyResources(this.m_FromCoordinate, "m_FromCoordinate");
             this.m_FromCoordinate.Name = "m_FromCoordinate";
             this.m_FromCoordinate.AngleCursorStyle = Brimeto.Sdk.UI.AngleStyle.Decimal;
-            this.m_FromCoordinate.FormatProperty.SingleRevolutionMode = Brimeto.Sdk.Interfaces.UI.SingleRevolutionMode.Normal;
+            this.m_FromCoordinate.FormatProperty.SingleRevolutionMode = (int)Brimeto.Vce.Units.SingleRevolutionMode.Normal;
             this.m_FromCoordinate.UseVisualSnaps = true;
             this.m_FromCoordinate.RubberBoxCursorAngle = 0D;
             this.m_FromCoordinate.AutoTab = true;

@@ -44,8 +44,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
 						// Rejected stations never count as conflicts.
 						if (tps != null && tps.Status != Brimeto.Vce.Interfaces.RawData.RawDataStatus.Rejected)
 						{
-							if (tps.SetupType == RDTotalStation.TotalStationSetupType.Resection || tps.SetupType == RDTotalStation.TotalStationSetupType.Observed
-								    || tps.SetupType == RDTotalStation.TotalStationSetupType.NonSevered)
+							if (tps.SetupType == Brimeto.Vce.Interfaces.RawData.RDTSPositionType.Resection || tps.SetupType == Brimeto.Vce.Interfaces.RawData.RDTSPositionType.Observed
+								    || tps.SetupType == Brimeto.Vce.Interfaces.RawData.RDTSPositionType.NonSevered)
 							{
 								conflictStations.Add(tps);
 							}
@@ -57,14 +57,14 @@ namespace Brimeto.Vce.UI.ScanningCommands
 						{
 							// Mobile mapping stations qualify only with more than one scan. Every
 							// other instrument type is checked on setup type alone.
-							var isMultiScanMobileMapping = pss.InstrumentType == RDPhotoStation.InstrumentTypes.MobileMapping
+							var isMultiScanMobileMapping = pss.InstrumentType == InstrumentType.MobileMapping
 							                               && pss.Scans.Count() > 1;
-							var isNonMMPerCloudScan = pss.InstrumentType != RDPhotoStation.InstrumentTypes.MobileMapping;
+							var isNonMMPerCloudScan = pss.InstrumentType != InstrumentType.MobileMapping;
 
 							if (isNonMMPerCloudScan || isMultiScanMobileMapping)
 							{
-								var isNdmCloudScan = pss.SetupType == RDStationBase.TotalStationSetupType.Resection;
-								var isMobileMapping = pss.SetupType == RDStationBase.TotalStationSetupType.Observed;
+								var isNdmCloudScan = pss.SetupType == Brimeto.Vce.Interfaces.RawData.RDTSPositionType.Resection;
+								var isMobileMapping = pss.SetupType == Brimeto.Vce.Interfaces.RawData.RDTSPositionType.Observed;
 								if (isNdmCloudScan || isMobileMapping)
 								{
 									conflictStations.Add(pss);
@@ -100,7 +100,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 				{
 					// Only accepted coordinates are checked. Each match adds its own tuple, so one
 					// station can appear several times.
-					var coordEntities = CoordEntityBase.GetCoordEntities(TheOffice.CurrentProject.VceCoreProject, idp).Cast<CoordEntityBase>().Where(coordEntity => coordEntity.Status == PointStatus.Accepted);
+					var coordEntities = CoordEntityBase.GetCoordEntities(TheOffice.CurrentProject.VceCoreProject, idp).Cast<CoordEntityBase>().Where(coordEntity => coordEntity.Status == EnabledStatus.Enabled);
 
 					foreach (var coordEntity in coordEntities)
 					{

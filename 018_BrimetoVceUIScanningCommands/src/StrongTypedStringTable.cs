@@ -2396,5 +2396,13 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 return ResourceManager.GetString("PlaneProjectionDefinition_Unavailable", resourceCulture);
             }
         }
+
+        internal static string ResolveConflictsDlg_Tuple_Name
+        {
+            get
+            {
+                return ResourceManager.GetString("ResolveConflictsDlg_Tuple_Name", resourceCulture);
+            }
+        }
 }
 }

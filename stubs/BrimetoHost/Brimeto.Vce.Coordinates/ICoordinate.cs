@@ -17,5 +17,9 @@ namespace Brimeto.Vce.Coordinates
         string Format(CoordinateType type, double value);
         /// <summary>True when the coordinate has a height (an elevation or an ellipsoid height).</summary>
         bool HasVertical { get; }
-    }
+    
+
+        /// <summary>The kinds of component the coordinate has.</summary>
+        CoordComponentType[] CoordComponentTypes { get; }
+}
 }

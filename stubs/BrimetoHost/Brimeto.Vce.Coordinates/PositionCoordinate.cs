@@ -50,5 +50,8 @@ namespace Brimeto.Vce.Coordinates
         }
 
         public bool HasVertical => HasElevation || HasEllipsHeight;
-    }
+    
+
+        public CoordComponentType[] CoordComponentTypes => global::System.Linq.Enumerable.ToArray(global::System.Linq.Enumerable.Where(Brimeto.Vce.Coordinates.Component.CoordComponentTypes, HasComponent));
+}
 }

@@ -5,6 +5,7 @@ namespace Brimeto.Vce.Data.RawData
     public enum InstrumentType
     {
         Unknown,
-        PhotoCamera
+        PhotoCamera,
+        MobileMapping
     }
 }

@@ -18,5 +18,9 @@ namespace Brimeto.Vce.Data.RawData
         /// <summary>The first of the project's points with that name (the block it is looked for from does not narrow the search), or null.</summary>
         public Brimeto.Vce.Coordinates.Point FindFirstPoint(string name, RawDataBlock block)
             => Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(project).OfType<Brimeto.Vce.Coordinates.Point>().FirstOrDefault(p => p.Name == name);
-    }
+    
+
+        /// <summary>The first of the project's points with that name, or null.</summary>
+        public Brimeto.Vce.Coordinates.Point FindFirstPoint(string name) => FindFirstPoint(name, null);
+}
 }

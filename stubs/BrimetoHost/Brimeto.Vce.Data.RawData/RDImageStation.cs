@@ -13,5 +13,14 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>Whether the station holds images.</summary>
         public bool ImagesDefined => Images.Count > 0;
+
+        /// <summary>The point cloud scans the station made.</summary>
+        public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> Scans { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
+
+        /// <summary>Whether the station is used or was rejected.</summary>
+        public Brimeto.Vce.Interfaces.RawData.RawDataStatus Status { get; set; }
+
+        /// <summary>The station's record type, as the instrument's file names it.</summary>
+        public string TypeID { get; set; } = string.Empty;
 }
 }

@@ -8,5 +8,8 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The kind of instrument that took the photos.</summary>
         public InstrumentType InstrumentType { get; set; }
+
+        /// <summary>How the station was set up.</summary>
+        public Brimeto.Vce.Interfaces.RawData.RDTSPositionType SetupType { get; set; }
 }
 }

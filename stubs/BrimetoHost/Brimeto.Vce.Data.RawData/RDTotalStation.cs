@@ -6,7 +6,7 @@ using Brimeto.Vce.Interfaces.RawData;
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>A total-station setup: where it stood, the instrument, the atmosphere and its orientations.</summary>
-    public class RDTotalStation : RDStation, IRDTotalStation
+    public class RDTotalStation : RDImageStation, IRDTotalStation
     {
         public RDTotalStation(uint serialNumber) : base(serialNumber) { }
 
@@ -20,14 +20,11 @@ namespace Brimeto.Vce.Data.RawData
         public RDTSPositionType SetupType { get; set; }
         public List<RDTSOrientation> Orientations { get; } = new List<RDTSOrientation>();
 
-        public string TypeID { get; set; } = string.Empty;
         public double RawInstrumentHeight { get; set; }
         public HeightMeasurementMethod HeightMethod { get; set; }
         /// <summary>The instrument as the instrument library names it (the setup's instrument here).</summary>
         public RDInstrument TotalStationFromLibrary => Instrument;
     
 
-        /// <summary>The point cloud scans the station made.</summary>
-        public List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> Scans { get; } = new List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
 }
 }

@@ -48,5 +48,9 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The observations from the point with the given serial number.</summary>
         public IEnumerable<RDGenericObs> GetObservationsFrom(uint pointSerialNumber) => RawDataAccess.GetObservationsFrom(pointSerialNumber);
-    }
+    
+
+        /// <summary>The project point the station stands on (of the station's point name); null where there is none.</summary>
+        public Brimeto.Vce.Coordinates.Point FindPoint(RDImageStation station) => station == null ? null : PointManager.FindFirstPoint(station.PointID);
+}
 }

@@ -7,6 +7,8 @@ namespace Brimeto.Vce.Interfaces.RawData
         KnownPoint,
         ResectionOneCoordinate,
         Resection,
-        Helmert
+        Helmert,
+        Observed,
+        NonSevered
     }
 }

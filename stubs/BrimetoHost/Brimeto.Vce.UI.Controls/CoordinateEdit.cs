@@ -52,5 +52,8 @@ namespace Brimeto.Vce.UI.Controls
         public StatusProvider StatusProvider { get; set; }
         public int TabsNeeded { get; set; }
         public bool UseVisualSnaps { get; set; }
+        /// <summary>The view the coordinate was last picked in (empty where it was typed).</summary>
+        public System.Guid UniqueViewId { get; set; }
+        public bool AutoTab { get; set; }
 }
 }

@@ -9,6 +9,7 @@ namespace Brimeto.Vce.Units
     {
         Signed,
         True,
-        Positive
+        Positive,
+        Normal
     }
 }
