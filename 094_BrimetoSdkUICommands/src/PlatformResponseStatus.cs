@@ -1,2 +1,8 @@
 // The command-line commands name the UI SDK's response status PlatformResponseStatus.
 global using PlatformResponseStatus = Brimeto.Sdk.UI.ResponseStatus;
+// ... and the host's result of a transform TransformResult.
+global using TransformResult = Brimeto.Vce.Interfaces.SnapIn.ResultsOfTransform;
+// ... and the outcomes of coordinate and member prompts GetCoordinateStatus, GetMemberStatus and PlatformResult.
+global using GetCoordinateStatus = Brimeto.Sdk.UI.ResponseStatus;
+global using GetMemberStatus = Brimeto.Sdk.UI.ResponseStatus;
+global using PlatformResult = Brimeto.Sdk.UI.ResponseStatus;

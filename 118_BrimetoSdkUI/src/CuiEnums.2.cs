@@ -222,7 +222,8 @@ namespace Brimeto.Sdk.UI
         OK = Accept, Success = Accept, Succeeded = Accept, Completed = Accept, SUCCESS = Accept,
         Escaped = Cancel, UserCanceled = Cancel, Cancelled = Cancel, Canceled = Cancel,
         Failed = Error,
-        normal = Accept, cancel = Cancel, keyword = Keyword, TimedOut = InputCancelled,
+        normal = Accept, cancel = Cancel, keyword = Keyword, TimedOut = InputCancelled, Ok = Accept,
+        GetCoordinate = Accept, GetKeyword = Keyword, SelectedObjects = Accept, Continue = Accept, Complete = Cancel,
     }
 
     public enum SnappingMenuSection

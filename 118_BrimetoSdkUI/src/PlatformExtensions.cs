@@ -61,5 +61,13 @@ namespace Brimeto.Sdk.UI
                 Value = result
             };
         }
+
+        /// <summary>
+        /// Gets an entity collection; where escaping is not allowed the prompt waits for the user.
+        /// </summary>
+        public static Task<IPlatformResponse<Vce.Interfaces.SnapIn.ICollectionOfEntities, IMemberSelectionControl>> GetEntityCollection(
+            this ICommandLineCommandPlatform platform, string prompt, Action<IMemberSelectionControl> configureInputAction,
+            Func<IMemberSelectionControl, bool> validateInputFunc, bool allowEscape)
+            => platform.GetEntityCollection(prompt, configureInputAction, validateInputFunc, null, !allowEscape);
     }
 }

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using System.Threading.Tasks;
 using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UI.Commands.CommandLine;
@@ -23,10 +20,10 @@ namespace SdkCommands.Tests
         private readonly List<string> prompts = new List<string>();
         private readonly Brimeto.Vce.Interfaces.CommandSettings settings = new Brimeto.Vce.Interfaces.CommandSettings();
 
-        private static IPlatformResponse<TValue, TControl> Answer<TValue, TControl>(object[] args, int configure, int validate, TValue value, ResponseStatus status = ResponseStatus.Accept)
+        internal static IPlatformResponse<TValue, TControl> Answer<TValue, TControl>(object[] args, int configure, int validate, TValue value, ResponseStatus status = ResponseStatus.Accept)
             where TControl : class, ICustomControl
         {
-            var control = new Fake<TControl>((n, a) => n == "get_Value" || n == "get_SelectedName" ? (object)value : n == "get_IsValid" ? (object)true : null).Object;
+            var control = new Fake<TControl>((n, a) => n == "get_Value" || n == "get_SelectedName" || n == "get_Coordinate" || n == "get_Angle" ? (object)value : n == "get_IsValid" ? (object)true : null).Object;
             ((Action<TControl>)args[configure])?.Invoke(control);
             if (validate >= 0 && args[validate] != null)
                 Assert.True(((Func<TControl, bool>)args[validate])(control));
@@ -145,37 +142,6 @@ namespace SdkCommands.Tests
             Assert.Equal(new Point3D(1000, 2000, 12.5), point.Position);
             Assert.Same(point, Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(project).OfType<Brimeto.Vce.Coordinates.Point>().Single());
             Assert.Equal("8", CreatePoint.GetDefaultPointID(project, settings));
-        }
-
-        private class Fake<T> : RealProxy where T : class
-        {
-            private readonly Func<string, object[], object> answer;
-            private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
-
-            public Fake(Func<string, object[], object> answer) : base(typeof(T))
-            {
-                this.answer = answer;
-            }
-
-            public T Object => (T)GetTransparentProxy();
-
-            public override IMessage Invoke(IMessage message)
-            {
-                var call = (IMethodCallMessage)message;
-                var method = (MethodInfo)call.MethodBase;
-                object result = answer(method.Name, call.Args);
-                // Properties the command sets read back what it set.
-                if (method.Name.StartsWith("set_") && call.ArgCount == 1)
-                    properties[method.Name.Substring(4)] = call.Args[0];
-                else if (result == null && method.Name.StartsWith("get_") && !properties.TryGetValue(method.Name.Substring(4), out result)
-                    && method.Name == "get_FormatProperty")
-                    result = properties["FormatProperty"] = Activator.CreateInstance(method.ReturnType);
-                if (result is IConvertible && method.ReturnType.IsPrimitive && result.GetType() != method.ReturnType)
-                    result = Convert.ChangeType(result, method.ReturnType);
-                if (result == null && method.ReturnType.IsValueType && method.ReturnType != typeof(void))
-                    result = Activator.CreateInstance(method.ReturnType);
-                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-            }
         }
     }
 }

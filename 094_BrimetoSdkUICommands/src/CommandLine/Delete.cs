@@ -11,6 +11,7 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.License;
+using Brimeto.Vce.UI.Controls;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {

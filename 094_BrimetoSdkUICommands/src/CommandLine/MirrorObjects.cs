@@ -281,7 +281,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
             {
                 if (viewUcs != null &&
-                    !viewUcs.IsIdentity())
+                    !viewUcs.IsIdentity)
                 {
                     normalMatrix = UCSHelper.MakeNormalColinearMatrix(viewUcs);
 

@@ -283,7 +283,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
                 _prevMousePosition = e.Location;
                 var temp = currentPointInMetres - _fromPoint;
-                if (_inputData.UCSMatrix != null && !_inputData.UCSMatrix.IsIdentity())
+                if (_inputData.UCSMatrix != null && !_inputData.UCSMatrix.IsIdentity)
                 {
                     _rotateAngle = Vector3D.ThreeDimensionsAngleBetween(_inputData.UCSMatrix.Row(1), temp, _inputData.UCSMatrix.Row(2));
                 }
@@ -1192,7 +1192,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             }
 
             double rotationAngle = Double.IsNaN(rotation) ? 0d : rotation;
-            if (ucs == null || ucs.IsIdentity())
+            if (ucs == null || ucs.IsIdentity)
             {
                 double scaleZ = 0.0;
                 ptFrom.Z = 0.0;    // UCS origin is only applted in ucs transformation for now

@@ -424,7 +424,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                     }
                     Matrix4D matrix4D = Matrix4D.BuildTransformMatrix(coordinateFrom, coordinateFrom, 0.0, horizontalXScale, horizontalYScale, verticalScale);
                     Matrix4D inverseMatrix = null;
-                    bool flag10 = resultUcs != null && !resultUcs.IsIdentity();
+                    bool flag10 = resultUcs != null && !resultUcs.IsIdentity;
                     if (flag10)
                     {
                         Point3D coordinateTo = new Point3D(0.0, 0.0, double.IsNaN(baseElevation) ? 0.0 : baseElevation);

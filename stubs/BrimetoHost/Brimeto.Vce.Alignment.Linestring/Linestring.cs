@@ -12,7 +12,7 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
     [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
-    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg
+    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable
     {
         private PolySegLine line = new PolySegLine();
 
@@ -270,6 +270,17 @@ namespace Brimeto.Vce.Alignment.Linestring
                 points.Reverse();
             joined.line = new PolySegLine(nearest < 2 ? a.Point3Ds().Concat(points) : points.Concat(a.Point3Ds()));
             return joined;
+        }
+
+        /// <summary>A line string depends on no other member; its copy takes its line, layer, line style and name.</summary>
+        public void RecordDependencies(IDuplicatorInternals duplicator) { }
+        public void CopyBody(IConcordanceAccess concordance, ITransactionCollector transactionManager, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable destination, IDuplicatorInternals duplicator)
+        {
+            var copy = (Linestring)destination;
+            copy.line = line.Clone();
+            copy.Layer = Layer;
+            copy.LineStyle = LineStyle;
+            copy.Name = Name;
         }
 }
 }

@@ -107,5 +107,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The serial number no member has.</summary>
         public const uint InvalidIdentifier = 0;
+
+        /// <summary>A duplicator that copies members of this project.</summary>
+        public IDuplicator CreateDuplicator() => new Duplicator(this);
     }
 }

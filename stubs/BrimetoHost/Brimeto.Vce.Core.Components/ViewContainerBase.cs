@@ -70,5 +70,8 @@ namespace Brimeto.Vce.Core.Components
         public bool GraphicsCachePaused { get; private set; }
 
         public void PauseGraphicsCache(bool pause) => GraphicsCachePaused = pause;
+
+        /// <summary>The coordinate system of the view's members (a plain grid unless set).</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition CoordinateSystemDefinition { get; set; } = Brimeto.Vce.Core.GridCoordinateSystem.Instance;
     }
 }

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Brimeto.Vce.Core
 {
-    public interface ISelectionSetAlgebra
+    public interface ISelectionSetAlgebra : ICollection
     {
             /// <summary>True when nothing is selected.</summary>
         bool Empty { get; }

@@ -74,9 +74,9 @@ namespace Brimeto.Vce.Geometry
         /// <summary>The row as a vector (rows 0..2 are the axes, row 3 the translation).</summary>
         public Vector3D Row(int row) => new Vector3D(m[row * 4], m[row * 4 + 1], m[row * 4 + 2]);
         public Vector3D Translate => Row(3);
-        public double TranslateX => m[12];
-        public double TranslateY => m[13];
-        public double TranslateZ => m[14];
+        public double TranslateX { get => m[12]; set => m[12] = value; }
+        public double TranslateY { get => m[13]; set => m[13] = value; }
+        public double TranslateZ { get => m[14]; set => m[14] = value; }
         /// <summary>True when the three axis rows are of unit length and at right angles.</summary>
         public bool IsOrthogonal()
         {

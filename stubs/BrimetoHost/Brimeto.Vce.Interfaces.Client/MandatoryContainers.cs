@@ -96,6 +96,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The limit slicers' view filters.</summary>
         Slicers = 120,
         /// <summary>The views' cameras.</summary>
-        Cameras = 121
+        Cameras = 121,
+        /// <summary>The building models and their groups.</summary>
+        BIM = 122
     }
 }

@@ -6,5 +6,6 @@ namespace Brimeto.Vce.Interfaces.Core
         void Duplicate(Brimeto.Vce.Interfaces.Core.IContainerInternals container, Brimeto.Vce.Interfaces.SnapIn.ISnapIn member);
         void Execute();
         uint this[uint originalSerialNumber] { get; }
+        void Duplicate(Brimeto.Vce.Interfaces.Core.IContainerInternals container, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable member);
     }
 }

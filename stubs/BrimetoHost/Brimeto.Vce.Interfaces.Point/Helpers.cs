@@ -74,5 +74,11 @@ namespace Brimeto.Vce.Interfaces.Point
             while (used.Contains(next));
             return next;
         }
+
+        /// <summary>Compares point IDs as CompareId does.</summary>
+        public class StringComparer : System.Collections.Generic.IComparer<string>
+        {
+            public int Compare(string x, string y) => CompareId(x, y);
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 
         public Point3D Apply(Point3D p)
         {
+            if (Matrix != null) return Matrix.Transform(p);
             double c = Math.Cos(Rotation), s = Math.Sin(Rotation);
             double x = (p.X - RotationCenter.X) * Scale, y = (p.Y - RotationCenter.Y) * Scale;
             return new Point3D(RotationCenter.X + x * c - y * s + Translation.X, RotationCenter.Y + x * s + y * c + Translation.Y, p.Z + Translation.Z);
@@ -23,10 +24,18 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     
         public TransformData() { }
 
-        /// <summary>A move given by a matrix: its translation column.</summary>
+        /// <summary>A transform given by a matrix (row vectors: its translation is the last row).</summary>
         public TransformData(Matrix4D matrix, Matrix4D inverse)
         {
-            Translation = new Vector3D(matrix[0, 3], matrix[1, 3], matrix[2, 3]);
+            Translation = new Vector3D(matrix[3, 0], matrix[3, 1], matrix[3, 2]);
+            Matrix = matrix;
         }
+
+        /// <summary>The whole transform of the matrix it was built from (row vectors, translation in the last row), or null for the
+        /// plain move/rotate/scale above.</summary>
+        public Matrix4D Matrix { get; set; }
+
+        /// <summary>Whether the transform mirrors (turns the entities over).</summary>
+        public bool IsMirrored { get; set; }
 }
 }

@@ -19,5 +19,17 @@ namespace Brimeto.Vce.Utils
             foreach (var item in items)
                 if (seen.Add(keySelector(item))) yield return item;
         }
+
+        /// <summary>Adds the item unless the list holds it already.</summary>
+        public static void EnsureAdded<T>(this IList<T> items, T item)
+        {
+            if (!items.Contains(item)) items.Add(item);
+        }
+
+        /// <summary>Removes the item (every copy of it) if the list holds it.</summary>
+        public static void EnsureRemoved<T>(this IList<T> items, T item)
+        {
+            while (items.Remove(item)) { }
+        }
     }
 }

@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Core.Components.LimitBox2d of the host application's SDK: a limit box of a view; one standing in for
+// another view's box (a proxy) is only registered with the project.
+using Brimeto.Vce.Core;
+
+namespace Brimeto.Vce.Core.Components
+{
+    public class LimitBox2d : EntityBase
+    {
+        public LimitBox2d(uint serialNumber) : base(serialNumber) { }
+
+        public bool UsingProxy { get; set; }
+    }
+}

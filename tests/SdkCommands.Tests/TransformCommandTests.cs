@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Brimeto.Sdk.UI;
+using Brimeto.Sdk.UI.Commands.CommandLine;
+using Brimeto.Vce.Alignment.Linestring;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Xunit;
+using PolySeg = Brimeto.Vce.Geometry.PolySeg.PolySeg;
+
+namespace SdkCommands.Tests
+{
+    // 094's object commands (move, rotate, copy, delete) on a line string the user selected first, their prompts answered as a user
+    // would. The hidden string table holds no texts, so the count messages at the end of move, rotate and copy fail to format: the
+    // commands have done their work by then.
+    public class TransformCommandTests
+    {
+        private readonly Project project = new Project();
+        private readonly List<string> prompts = new List<string>();
+        private readonly SelectedEntities selection;
+
+        public TransformCommandTests()
+        {
+            selection = new SelectedEntities(project);
+        }
+
+        private Linestring Line(params Point3D[] points)
+        {
+            var line = project.GetMemberContainer(MandatoryContainers.WorldView).Add<Linestring>();
+            line.Append(new PolySeg(points), null, false, true);
+            selection.Add(line);
+            return line;
+        }
+
+        private ICommandLineCommandPlatform Platform(IProject assumedProject, Func<string, object[], object> prompt)
+        {
+            var settings = new Brimeto.Vce.Interfaces.CommandSettings();
+            var inputSettings = new Fake<IInputSettings>((name, args) => name == "get_AssumedProject" ? assumedProject ?? Nothing.Value : null).Object;
+            var globalSelection = new Fake<IGlobalSelection>((name, args) => name == "get_SelectedMembers" || name == "get_Items" ? selection : null).Object;
+            var client = new Fake<IClientSupport>((name, args) =>
+                name == "get_InputSettings" ? inputSettings : name == "get_CommandSettings" ? settings : name == "get_GlobalSelection" ? (object)globalSelection : null).Object;
+            return new Fake<ICommandLineCommandPlatform>((name, args) =>
+            {
+                if (name == "get_ClientSupport") return client;
+                if (name == "get_CommandRunning") return true;
+                if (name.StartsWith("get_")) return null;
+                prompts.Add(name);
+                return prompt(name, args);
+            }).Object;
+        }
+
+        private static IPlatformActionObserver RunsEachAction()
+            => new Fake<IPlatformActionObserver>((name, args) => { if (name == "OnNext") ((Action)args[0])(); return null; }).Object;
+
+        private static Task<IPlatformResponse<Point3D, ICoordinateEditControl>> Point(object[] args, int configure, int validate, Point3D point)
+            => Task.FromResult(CoordinateCommandTests.Answer<Point3D, ICoordinateEditControl>(args, configure, validate, point));
+
+        private static void AssertPoints(Linestring line, params double[] xy)
+        {
+            var points = line.Points;
+            Assert.Equal(xy.Length / 2, points.Length);
+            for (int i = 0; i < points.Length; i++)
+            {
+                Assert.Equal(xy[2 * i], points[i].X, 9);
+                Assert.Equal(xy[2 * i + 1], points[i].Y, 9);
+            }
+        }
+
+        [Fact]
+        public async Task MoveFromTheOriginToOneTwoMovesTheLineByOneTwo()
+        {
+            var line = Line(new Point3D(0, 0, 5), new Point3D(10, 0, 5));
+            var platform = Platform(project, (name, args) =>
+                name == "GetCoordinate" ? Point(args, 1, 2, new Point3D(0, 0)) : name == "GetCoordinateOrKeyword" ? Point(args, 3, 4, new Point3D(1, 2)) : null);
+
+            await Assert.ThrowsAsync<ArgumentNullException>(() => new MoveObjects().Execute(platform, RunsEachAction()));
+
+            Assert.Equal(new[] { "GetCoordinate", "GetCoordinateOrKeyword" }, prompts);
+            AssertPoints(line, 1, 2, 11, 2);
+            Assert.Equal(5, line.Points[0].Z, 9);
+        }
+
+        [Fact]
+        public async Task MoveWithoutAProjectAsksNothingAndMovesNothing()
+        {
+            var line = Line(new Point3D(0, 0), new Point3D(10, 0));
+
+            Assert.Null(await new MoveObjects().Execute(Platform(null, (name, args) => null), RunsEachAction()));
+
+            // It only writes that a project is needed.
+            Assert.Equal(new[] { "WriteToConsole" }, prompts);
+            AssertPoints(line, 0, 0, 10, 0);
+        }
+
+        [Fact]
+        public async Task RotateStopsAtItsHiddenSettingKeyAndItsTransformTurnsTheLineClockwise()
+        {
+            var line = Line(new Point3D(1, 1), new Point3D(11, 1));
+            var platform = Platform(project, (name, args) =>
+                name == "GetCoordinate" ? Point(args, 1, 2, new Point3D(1, 1))
+                : name == "GetAngleOrKeyword" ? Task.FromResult(CoordinateCommandTests.Answer<double, IAngularEditControl>(args, 3, 4, Math.PI / 2)) : (object)null);
+
+            // After the angle the command reads its move-mode setting under a key of the hidden string table (null).
+            await Assert.ThrowsAsync<ArgumentNullException>(() => new RotateObjects().Execute(platform, RunsEachAction()));
+            Assert.Equal(new[] { "GetCoordinate", "GetAngleOrKeyword" }, prompts);
+            AssertPoints(line, 1, 1, 11, 1);
+
+            // What it would hand on: the angle, negated, about the origin picked.
+            var turn = MoveObjectsCommandHelper.CreateTransformData(new Point3D(1, 1), new Point3D(1, 1), null, -Math.PI / 2, double.NaN, true, true);
+            MoveObjectsCommandHelper.MoveObject(project, new ISnapIn[] { line }, turn, line.Layer, out int moved, out int ignored);
+            Assert.Equal((1, 0), (moved, ignored));
+            AssertPoints(line, 1, 1, 1, -9);
+        }
+
+        [Fact]
+        public async Task CopyUpByFiveLeavesTheLineAndAddsAMovedCopy()
+        {
+            var line = Line(new Point3D(0, 0), new Point3D(10, 0));
+            var platform = Platform(project, (name, args) =>
+                name == "GetCoordinate" ? Point(args, 1, 2, new Point3D(0, 0)) : name == "GetCoordinateOrKeyword" ? Point(args, 3, 4, new Point3D(0, 5)) : null);
+
+            await Assert.ThrowsAsync<ArgumentNullException>(() => new CopyObjects().Execute(platform, RunsEachAction()));
+
+            var lines = project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>().ToList();
+            Assert.Equal(2, lines.Count);
+            AssertPoints(line, 0, 0, 10, 0);
+            AssertPoints(lines.Single(l => l != line), 0, 5, 10, 5);
+        }
+
+        [Fact]
+        public async Task DeleteRemovesTheSelectedLineFromItsView()
+        {
+            var kept = Line(new Point3D(0, 0), new Point3D(1, 0));
+            selection.Clear();
+            var line = Line(new Point3D(0, 0), new Point3D(10, 0));
+
+            var deleted = (uint[])await new Delete().Execute(Platform(project, (name, args) => null), RunsEachAction());
+
+            Assert.Equal(new[] { line.SerialNumber }, deleted);
+            Assert.Equal(new[] { kept }, project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>());
+            Assert.Empty(prompts);
+        }
+    }
+}
