@@ -69,5 +69,18 @@ namespace Brimeto.Sdk.UI
             this ICommandLineCommandPlatform platform, string prompt, Action<IMemberSelectionControl> configureInputAction,
             Func<IMemberSelectionControl, bool> validateInputFunc, bool allowEscape)
             => platform.GetEntityCollection(prompt, configureInputAction, validateInputFunc, null, !allowEscape);
+
+        /// <summary>
+        /// Gets an entity or keyword, offering one keyword besides the groups (as the prompt's default keyword).
+        /// </summary>
+        public static Task<IPlatformResponse<Vce.Interfaces.SnapIn.ISnapIn, ISelectEntityControl>> GetEntityOrKeyword(
+            this ICommandLineCommandPlatform platform, string prompt, IKeywordGroup[] keywords, IKeyword in_additionalKeyword)
+            => platform.GetEntityOrKeyword(prompt, keywords, in_additionalKeyword);
+
+        /// <summary>
+        /// Selects one entity.
+        /// </summary>
+        public static void SetSelection(this IGlobalSelection selection, uint serialToSelect)
+            => selection.SetSelection(new[] { serialToSelect });
     }
 }

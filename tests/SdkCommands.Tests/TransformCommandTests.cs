@@ -145,5 +145,28 @@ namespace SdkCommands.Tests
             Assert.Equal(new[] { kept }, project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>());
             Assert.Empty(prompts);
         }
+
+        [Fact]
+        public async Task MatchPropertiesGivesTheTargetTheSelectedSourcesLayerAndLineStyle()
+        {
+            var target = Line(new Point3D(0, 5), new Point3D(10, 5));
+            selection.Clear();
+            var source = Line(new Point3D(0, 0), new Point3D(10, 0));
+            source.Layer = 7;
+            source.LineStyle = 3;
+            int asked = 0;
+            var platform = Platform(project, (name, args) =>
+            {
+                // The first selection gives the target; the second (after the hidden result text failed) is escaped.
+                var targets = new SelectedEntities(project) { target };
+                return Task.FromResult(CoordinateCommandTests.Answer<ICollectionOfEntities, IMemberSelectionControl>(args, 2, -1, targets,
+                    asked++ == 0 ? ResponseStatus.Accept : ResponseStatus.Cancel));
+            });
+
+            await new MatchProperties().Execute(platform, RunsEachAction());
+
+            Assert.Equal(new[] { "GetEntityCollectionOrKeyword", "GetEntityCollectionOrKeyword" }, prompts);
+            Assert.Equal((7u, 3u), (target.Layer, target.LineStyle));
+        }
     }
 }

@@ -711,7 +711,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
                 Brimeto.Vce.Interfaces.SnapIn.IUnique uniqueFdb = (Brimeto.Vce.Interfaces.SnapIn.IUnique)fdBlock;
                 uint fdbSerialNumber = uniqueFdb.SerialNumber;
-                FeatureCodeProcessingEvent fceEvent = feReportEventMgr.FindEvent(stakeoutObsReferenceId);
+                Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent fceEvent = feReportEventMgr.FindEvent(stakeoutObsReferenceId);
                 if (fceEvent == null)
                 {
                     fceEvent = feReportEventMgr.AddEvent(stakeoutObsReferenceId, fdbSerialNumber);
@@ -733,12 +733,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                         nodeHost = PointFeatureHost.CreatePointFeatureHost(point);
                     }
 
-                    FeatureCodeProcessingEvent.UpdateFeatureAndFeatureCode(nodeHost, featNode.FeatureCode);
+                    Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent.UpdateFeatureAndFeatureCode(nodeHost, featNode.FeatureCode);
 
                     IEnumerable<Brimeto.Vce.Core.Features.Feature> observedFeatures = project.Concordance.GetIsObservedBy(nodeHost.SerialNumber).OfType<Brimeto.Vce.Core.Features.Feature>();
                     foreach (var feature in observedFeatures)
                     {
-                        FeatureCodeProcessingEvent.FeatureCreationInfo fci = new FeatureCodeProcessingEvent.FeatureCreationInfo(((Brimeto.Vce.Core.Transactions.SnapInTransact)feature).SerialNumber, featNode.FeatureCode, stakeoutObsReferenceId);
+                        Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent.FeatureCreationInfo fci = new Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent.FeatureCreationInfo(((Brimeto.Vce.Core.Transactions.SnapInTransact)feature).SerialNumber, featNode.FeatureCode, stakeoutObsReferenceId);
                         fci.FeatureCodeHosts.Add(nodeHost.SerialNumber);
 
                         // add creation info to compound event object
@@ -760,7 +760,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 // calculate to update the features before they are unlocked
                 project.Calculate(false);
 
-                foreach (KeyValuePair<uint, FeatureCodeProcessingEvent> lockData in locks)
+                foreach (KeyValuePair<uint, Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent> lockData in locks)
                 {
                     lockData.Value.UnlockFeatures(lockData.Key, project);
                 }

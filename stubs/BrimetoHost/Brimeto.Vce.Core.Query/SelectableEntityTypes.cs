@@ -63,5 +63,19 @@ namespace Brimeto.Vce.Core.Query
                     yield return new FieldDefinition { Name = PropertyNames(id)[PropertyNames(id).Length - 1], Id = id, Getter = (QueryPropertyGetter)getters[types[0]], Owner = types[0] };
             }
         }
+
+        /// <summary>For each type, the setter of the field (an UpdatePropertySetter) where the type's property of the field's name
+        /// (as the getters read it) can be written; types without one are left out.</summary>
+        public static IDictionary BuildFieldSetterDictionary(Guid fieldId, params Type[] types)
+        {
+            var setters = new Hashtable();
+            foreach (var type in types.Where(t => t != null))
+            {
+                PropertyInfo property = PropertyNames(fieldId).Select(n => type.GetProperty(n, BindingFlags.Public | BindingFlags.Instance)).FirstOrDefault(p => p != null && p.CanRead && p.GetIndexParameters().Length == 0);
+                if (property != null && property.CanWrite)
+                    setters[type] = (UpdatePropertySetter)((instance, value) => property.SetValue(instance, value));
+            }
+            return setters;
+        }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Features.ReportData;
 
 namespace Brimeto.Vce.Features.FeatureCoding
 {

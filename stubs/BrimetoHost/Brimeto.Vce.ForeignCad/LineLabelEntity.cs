@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.ForeignCad.LineLabelEntity of the host application's SDK: a label of a line in a view.
+// Stand-in for Brimeto.Vce.ForeignCad.LineLabelEntity of the host application's SDK: a label of a line in a view, pointing at one segment of it.
 using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.ForeignCad
@@ -17,5 +17,8 @@ namespace Brimeto.Vce.ForeignCad
         public bool PlacedApart { get; set; }
 
         public bool IndependentOfTargetObject() => PlacedApart;
+
+        /// <summary>The segment of the line labelled.</summary>
+        public int LineSegmentIndex { get; set; }
     }
 }

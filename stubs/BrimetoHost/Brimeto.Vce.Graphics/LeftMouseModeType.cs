@@ -1,15 +1,18 @@
-// Stand-in for Brimeto.Vce.Graphics.LeftMouseModeType of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Graphics.LeftMouseModeType of the host application's SDK: what the left mouse button does in a view.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Brimeto.Vce.Graphics
 {
-    public class LeftMouseModeType
+    public enum LeftMouseModeType
     {
-        /// <summary>The left mouse draws a polygon that bounds a selection.</summary>
-        public static readonly LeftMouseModeType PolyGonSelectionBoundary = new LeftMouseModeType();
         /// <summary>The left mouse drags a rubber-band frame.</summary>
-        public static readonly LeftMouseModeType RubberBandFrame = new LeftMouseModeType();
+        RubberBandFrame,
+        /// <summary>The left mouse draws a polygon that bounds a selection.</summary>
+        PolyGonSelectionBoundary,
+        PolygonSelect = PolyGonSelectionBoundary,
+        /// <summary>The left mouse pans the view.</summary>
+        PanMode,
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.Features.FeatureCoding.FeatureCodeProcessingEvent of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent of the host application's SDK: a plain in-memory version with only the members the parts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +6,7 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.FeatureCoding;
 using Brimeto.Sdk.Interfaces;
 
-namespace Brimeto.Vce.Features.FeatureCoding
+namespace Brimeto.Vce.Features.ReportData
 {
     /// <summary>One round of building features from feature codes.</summary>
     public class FeatureCodeProcessingEvent
