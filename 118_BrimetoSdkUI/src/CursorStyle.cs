@@ -37,5 +37,6 @@ namespace Brimeto.Sdk.UI
         Values = 524288,
         ViewRotate = 1048576,
         Globe = 2097152,
+        Dynamic = 8388608,
     }
 }

@@ -80,6 +80,7 @@ namespace Brimeto.Sdk.UI
         KeyedIn = Keyboard,
         PlainText = Text,
         Distance_And_Angle = Programmatically,
+        ChangeDisplay,
     }
 
 }

@@ -168,5 +168,43 @@ namespace SdkCommands.Tests
             Assert.Equal(new[] { "GetEntityCollectionOrKeyword", "GetEntityCollectionOrKeyword" }, prompts);
             Assert.Equal((7u, 3u), (target.Layer, target.LineStyle));
         }
+
+        [Fact]
+        public async Task CreatePolylineRefusesAPointOnTheLastOneThenClosesAfterThreePoints()
+        {
+            var view = new Brimeto.Sdk.UI.Testing.ViewFake(project);
+            var points = new Queue<Point3D>(new[] { new Point3D(0, 0), new Point3D(10, 0), new Point3D(10, 5) });
+            bool refused = false;
+            var platform = Platform(project, (name, args) =>
+            {
+                if (!name.StartsWith("GetCoordinate"))
+                    return null;
+                int configure = name == "GetCoordinate" ? 1 : 3;
+                if (points.Count == 0)
+                    return Task.FromResult<IPlatformResponse<Point3D, ICoordinateEditControl>>(new PlatformResponse<Point3D, ICoordinateEditControl>
+                        { Status = ResponseStatus.Keyword, Keyword = new Keyword("close") });
+                var point = points.Dequeue();
+                var control = new Fake<ICoordinateEditControl>((n, a) => n == "get_Coordinate" ? (object)point : n == "get_ClickWindow" ? view : null).Object;
+                ((Action<ICoordinateEditControl>)args[configure])(control);
+                var validate = (Func<ICoordinateEditControl, bool>)args[configure + 1];
+                if (point.X == 10 && point.Y == 0)
+                {
+                    // The same point as the one before is refused.
+                    var again = new Fake<ICoordinateEditControl>((n, a) => n == "get_Coordinate" ? (object)new Point3D(0, 0) : null).Object;
+                    refused = !validate(again);
+                }
+                Assert.True(validate(control));
+                return Task.FromResult<IPlatformResponse<Point3D, ICoordinateEditControl>>(new PlatformResponse<Point3D, ICoordinateEditControl>
+                    { Status = ResponseStatus.Accept, Value = point, Control = control });
+            });
+
+            var polyline = (Brimeto.Vce.ForeignCad.PolyLine)await new CreatePolyline().Execute(platform, RunsEachAction());
+
+            Assert.True(refused);
+            Assert.Equal(new[] { "GetCoordinate", "GetCoordinate", "WriteToConsole", "GetCoordinateOrKeyword", "GetCoordinateOrKeyword" }, prompts);
+            Assert.Equal(new[] { (0.0, 0.0), (10.0, 0.0), (10.0, 5.0) }, polyline.Nodes.Select(n => (n.X, n.Y)));
+            Assert.True(polyline.Closed);
+            Assert.Same(polyline, view.ViewContainer.OfType<Brimeto.Vce.ForeignCad.PolyLine>().Single());
+        }
     }
 }

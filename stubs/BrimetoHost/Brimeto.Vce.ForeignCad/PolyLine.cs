@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD polyline: a list of nodes.</summary>
-    public class PolyLine : ViewableEntity
+    public class PolyLine : ViewableEntity, Brimeto.Vce.Interfaces.SnapIn.IHaveUcs
     {
         public PolyLine(uint serialNumber) : base(serialNumber) { }
 
@@ -25,5 +25,17 @@ namespace Brimeto.Vce.ForeignCad
             public double Z { get; set; }
             public double Bulge { get; set; }
         }
+
+        /// <summary>The number of nodes, and the node at an index.</summary>
+        public int Count => Nodes.Count;
+        public PolyLineNode this[int index] => Nodes[index];
+
+        /// <summary>Whether the last node joins back to the first.</summary>
+        public bool Closed { get; set; }
+
+        /// <summary>The normal of the plane the line lies in (up by default).</summary>
+        public Brimeto.Vce.Geometry.Vector3D Normal { get; set; } = new Brimeto.Vce.Geometry.Vector3D(0, 0, 1);
+
+        public void RemoveNode(int index) => Nodes.RemoveAt(index);
     }
 }

@@ -51,5 +51,14 @@ namespace Brimeto.Vce.ForeignCad
             Vector3D x = ucs.Row(0).Direction, y = ucs.Row(1).Direction, z = ucs.Row(2).Direction;
             return new Matrix4D(x.X, x.Y, x.Z, 0, y.X, y.Y, y.Z, 0, z.X, z.Y, z.Z, 0, 0, 0, 0, 1);
         }
+
+        /// <summary>How far the plane of a UCS matrix lies from the world origin along its normal (its third row); its origin is the
+        /// last row.</summary>
+        public static double PlanarOffset(Matrix4D ucsToWorld)
+        {
+            Vector3D normal = ucsToWorld.Row(2);
+            double length = normal.Length;
+            return length > 0 ? Vector3D.DotProduct(ucsToWorld.Row(3), normal) / length : 0;
+        }
 }
 }

@@ -86,7 +86,8 @@ namespace Brimeto.Vce.Geometry
                 && Math.Abs(Vector3D.DotProduct(a, b)) < tol && Math.Abs(Vector3D.DotProduct(b, c)) < tol && Math.Abs(Vector3D.DotProduct(a, c)) < tol;
         }
         /// <summary>The normal of the plane the transform projects onto: its Z axis.</summary>
-        public static Vector3D GetProjectionPlaneNormal(Matrix4D ucs) => ucs.Row(2).Direction;
+        /// <summary>The normal of the UCS plane (its third row); no UCS gives Vector3D.Invalid.</summary>
+        public static Vector3D GetProjectionPlaneNormal(Matrix4D ucs) => ucs == null ? Vector3D.Invalid : ucs.Row(2).Direction;
         public static Matrix4D Inverse_Full(Matrix4D a) => Inverse(a);
         /// <summary>The inverse by Gauss-Jordan elimination; null when the matrix is singular.</summary>
         public static Matrix4D Inverse(Matrix4D a)
