@@ -133,6 +133,22 @@ namespace SdkCommands.Tests
         }
 
         [Fact]
+        public async Task MirrorAboutTheYAxisReplacesTheLineByItsMirrorImage()
+        {
+            var line = Line(new Point3D(1, 0), new Point3D(5, 2));
+            var platform = Platform(project, (name, args) =>
+                name == "GetCoordinate" ? Point(args, 1, 2, new Point3D(0, 0)) : name == "GetCoordinateOrKeyword" ? Point(args, 3, 4, new Point3D(0, 10)) : null);
+
+            var created = (uint[])await new MirrorObjects().Execute(platform, RunsEachAction());
+
+            // The source is deleted by default; its copy is turned over about the line from (0,0) to (0,10).
+            var mirrored = project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>().Single();
+            Assert.NotSame(line, mirrored);
+            Assert.Equal(new[] { mirrored.SerialNumber }, created);
+            AssertPoints(mirrored, -1, 0, -5, 2);
+        }
+
+        [Fact]
         public async Task DeleteRemovesTheSelectedLineFromItsView()
         {
             var kept = Line(new Point3D(0, 0), new Point3D(1, 0));
