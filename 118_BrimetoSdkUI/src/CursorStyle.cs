@@ -43,5 +43,6 @@ namespace Brimeto.Sdk.UI
         TextCursor = 16777216,
         PickEntityCursor = 33554432,
         SketchArrow = 67108864,
+        Dynamic = 268435456,
     }
 }

@@ -76,6 +76,7 @@ namespace Brimeto.Sdk.UI
         MapMouseInput,
         ProgrammaticInput,
         TypeInput,
+        ChangeDisplay,
         // Other names the command-line commands use.
         KeyedIn = Keyboard,
         PlainText = Text,

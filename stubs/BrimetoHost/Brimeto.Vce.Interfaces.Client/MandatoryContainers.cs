@@ -105,6 +105,8 @@ namespace Brimeto.Vce.Interfaces.Client
         CrackElm = WorldView,
         CrackContainer = WorldView,
         WORLD_VIEW = WorldView,
-        LeadManifold = WorldView
+        LeadManifold = WorldView,
+        /// <summary>The building models and their groups.</summary>
+        BIM = 123
     }
 }
