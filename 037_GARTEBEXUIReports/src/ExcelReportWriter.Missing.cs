@@ -91,5 +91,14 @@ namespace GARTEBEX.UI.Reports
     {
       SetSingleValue(mapId, value);
     }
+  
+    /// <summary>Puts a picture in the image field whose first cell is named so; -1 when there is none.</summary>
+    public double SetSingleImage(string cellName, string filePath)
+    {
+      foreach (var field in this.mImageFields)
+        if (field.Value.Cell1 == cellName)
+          return SetSingleImage(field.Key, filePath);
+      return -1.0;
+    }
   }
 }

@@ -172,7 +172,7 @@ namespace GARTEBEX.UI.Reports
             Point3D upperLeftPosition = new Point3D((maxZ + minZ) / 2, (maxX + minX) / 2, 0);
             Point3D offSet = new Point3D(outputImageSize / 2.0, outputImageSize / 2.0, 0);
             Matrix4D rotateMatrix;
-            if (this.ShouldUseAltReferenceLineRotation())
+            if (this.IsViewDirectionChanged())
             {
                 rotateMatrix = Matrix4D.BuildTransformMatrix(upperLeftPosition, offSet, 270.0 - view_direction.Angle, gridScale, -gridScale, 270.0);
             }

@@ -28,9 +28,9 @@ namespace GARTEBEX.UI.Reports
 			int np = surfaceInitialReportData.NumberOfPoint;
 			int rdc = surfaceInitialReportData.RejectedDataCount;
 			int TotalSurfaceNumber = np + rdc;
-			DistributionTableRow distributionTableRow = new DistributionTableRow();
+			TitleStructure distributionTableRow = new TitleStructure();
 			//the title
-			string stringDisplay = string.Concat(ToleranceCalculationMethodTypeToCaption(calculation_method), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
+			string stringDisplay = string.Concat(ToCalculationMethodString(calculation_method), Environment.NewLine, StrongTypedStringTable.FinishedSurfaceReport_DistributionTable_SettingTitle);
 			SizeF sizeTemp = imageGraphics.MeasureString(stringDisplay, fontBig);
 			distributionTableRow.title.text = stringDisplay;
 			distributionTableRow.title.width = (int)sizeTemp.Width + 26;

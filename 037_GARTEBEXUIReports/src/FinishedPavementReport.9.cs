@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Geometry;

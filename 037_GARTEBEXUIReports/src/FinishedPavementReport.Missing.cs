@@ -1,4 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.ProjectSettings;
 using Brimeto.Vce.ReportEngine;
 
@@ -41,6 +48,97 @@ namespace GARTEBEX.UI.Reports
         /// (a choice: 0).</summary>
         private const double _UnitScale = 0.001;
         private const double _Tolerance = 0.0;
+
+        /// <summary>Whether the plan is turned to the view direction (the other versions' name for it), whether text entities
+        /// show in the captured plan (nothing sets it), whether the cell outlines are left out, and the scale of the first
+        /// picture drawn (the later ones are brought to it).</summary>
+        private bool k() => IsViewDirectionChanged();
+        private bool na;
+        private bool ob => donot_show_grid;
+        private double oa = double.NaN;
+
+        /// <summary>
+        /// A working copy of the view filter, with its member type and layer settings, kept in the project's view filters
+        /// while the view is captured: the caller changes the copy and removes it afterwards.
+        /// </summary>
+        private IViewFilter av(IViewFilter filter)
+        {
+            var filters = (ViewFilterCollection)base.Project.GetMemberContainer(MandatoryContainers.ViewFilters);
+            var copy = filters.Add<ViewFilter>();
+            foreach (ITypeBasedRendering type in filter.ImitationTypeOverrides)
+            {
+                copy.ImitationTypeOverrides.Add(type.ImitationTypeSerial);
+                copy.ImitationTypeOverrides[type.ImitationTypeSerial].Visible = type.Visible;
+            }
+            foreach (ILayerBasedRendering layer in filter.LayerOverrides)
+            {
+                copy.LayerOverrides.Add(layer.LayerSerial);
+                copy.LayerOverrides[layer.LayerSerial].Visible = layer.Visible;
+            }
+            return copy;
+        }
+
+        /// <summary>The cells' heat map as a picture: the captured plan with the cells painted in their colours.</summary>
+        private bool GenerateTrianglePavementHeatMapImageFile(List<GridData> grid, string imagePath)
+            => grid != null && grid.Count > 0 && GenerateMapImage(grid, imagePath);
+
+        /// <summary>Puts the heat map picture on the pavement sheet.</summary>
+        private void WriteTrianglePavementHeatMap(ExcelReportWriter wr, string fileName) => WritingPictureOnExcelRpt(wr, fileName);
+
+        /// <summary>The distribution table of the whole result (the preview's total) drawn into a metafile; false when there
+        /// is no result yet.</summary>
+        private bool GenerateDistributionTableImageFile(string filePath)
+        {
+            var result = preview?.TotalResult;
+            if (result == null || result.NumberOfPoint + result.RejectedDataCount == 0)
+                return false;
+            using (var bitmap = new Bitmap(1, 1))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                IntPtr hdc = graphics.GetHdc();
+                bool written;
+                using (var metafile = new Metafile(filePath, hdc, EmfType.EmfOnly))
+                {
+                    graphics.ReleaseHdc(hdc);
+                    written = WriteDistributionTable(result, metafile);
+                }
+                return written;
+            }
+        }
+
+        /// <summary>Puts the distribution table picture in its field (a choice: field 42, beside the legend's 40 and 41).</summary>
+        private void WriteDistributionTableImage(ExcelReportWriter wr, string fileName) => wr.SetSingleImage(42, fileName);
+
+        /// <summary>Puts the front view picture in its field (a choice: field 51, beside the colour-mapped plan's 50).</summary>
+        private void WriteFrontViewImage(ExcelReportWriter writer, string filePath) => writer.SetSingleImage(51, filePath);
+
+        /// <summary>
+        /// The result seen from the front: the errors' range (highest, average and lowest) as lines between the tolerance
+        /// limits, on a scale from the lowest to the highest of them. False when the result holds no point.
+        /// </summary>
+        private bool DrawFrontView(ReportResult result, Metafile metafile)
+        {
+            if (result == null || result.NumberOfPoint == 0)
+                return false;
+            double upper = tolerance_setting == null ? double.NaN : tolerance_setting.MaximumTolerance * _UnitScale;
+            double lower = tolerance_setting == null ? double.NaN : tolerance_setting.MinimumTolerance * _UnitScale;
+            var values = new[] { result.HighestZ, result.AverageZ, result.LowestZ, upper, lower }.Where(v => !double.IsNaN(v)).ToList();
+            double top = values.Max(), bottom = values.Min();
+            if (top == bottom) { top += 0.001; bottom -= 0.001; }
+            const int width = 400, height = 300, margin = 20;
+            using (var graphics = Graphics.FromImage(metafile))
+            {
+                Func<double, float> y = v => (float)(margin + (top - v) / (top - bottom) * (height - 2 * margin));
+                graphics.DrawRectangle(Pens.Black, 0, 0, width - 1, height - 1);
+                foreach (var limit in new[] { upper, lower })
+                    if (!double.IsNaN(limit))
+                        graphics.DrawLine(Pens.Red, margin, y(limit), width - margin, y(limit));
+                graphics.DrawLine(Pens.Blue, margin, y(result.HighestZ), width - margin, y(result.HighestZ));
+                graphics.DrawLine(Pens.Green, margin, y(result.AverageZ), width - margin, y(result.AverageZ));
+                graphics.DrawLine(Pens.Blue, margin, y(result.LowestZ), width - margin, y(result.LowestZ));
+            }
+            return true;
+        }
 
         /// <summary>The caption of a calculation method (along the design: the thickness caption, as it measures thickness).</summary>
         public static string ToCalculationMethodString(CalculationMethodType method)

@@ -14,5 +14,7 @@ namespace Brimeto.Vce.Graphics
         public static readonly GraphicCacheType Fancy = new GraphicCacheType();
         /// <summary>The cache of what the screen shows.</summary>
         public static readonly GraphicCacheType Screen = new GraphicCacheType();
+        /// <summary>The cache of a map (plan picture) drawn for a report.</summary>
+        public static readonly GraphicCacheType Map = new GraphicCacheType();
     }
 }
