@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
+using System.IO;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
@@ -138,6 +141,154 @@ namespace GARTEBEX.UI.Reports
                 graphics.DrawLine(Pens.Blue, margin, y(result.LowestZ), width - margin, y(result.LowestZ));
             }
             return true;
+        }
+
+        /// <summary>The station range under the obfuscated version's names, and the index of the metafile kind its location
+        /// picture is written with (a choice: 3, the EMF-only kind the front view uses).</summary>
+        private double nr { get => m_bgnSta; set => m_bgnSta = value; }
+        private double ns { get => m_endSta; set => m_endSta = value; }
+        private const int bb = 3;
+
+        /// <summary>Draws lines of the location picture through its transform.</summary>
+        private class LocationViewDrawing
+        {
+            public Graphics g;
+            public Matrix4D mtrx;
+
+            public void DrawLine(double x1, double y1, double x2, double y2)
+            {
+                var points = new[] { new Point3D(x1, y1, 0.0), new Point3D(x2, y2, 0.0) };
+                if (mtrx != null)
+                    Matrix4D.TransformPoints(mtrx, ref points);
+                g.DrawLine(Pens.Black, (float)points[0].X, (float)points[0].Y, (float)points[1].X, (float)points[1].Y);
+            }
+        }
+
+        /// <summary>Gathers the preview's results: one for each sheet when computed per sheet, else only the sheets' count.</summary>
+        private class PreviewComputation
+        {
+            public FinishedPavementReport report;
+            public PreviewData previewData;
+            private int sheets;
+
+            public void ComputePerSheetSummary(List<GridData> sheet)
+            {
+                previewData.AddResult(report.CreateResult(report.nf, report.gridsize, sheet, out _));
+                previewData.NumberOfSheets = ++sheets;
+            }
+
+            public void ComputeOverallSummary(List<GridData> sheet)
+            {
+                previewData.NumberOfSheets = ++sheets;
+            }
+        }
+
+        /// <summary>
+        /// Whether the report can be made: the design and inspection data are chosen, the grid has a size, and an output file
+        /// is given (its path comes back). The reason it cannot goes to the error message.
+        /// </summary>
+        private bool CheckCondition(out string filePath)
+        {
+            filePath = string.Empty;
+            if (initial_surface_serial_number == 0 || inspection_entity_serial_number == 0)
+            {
+                error_message = StrongTypedStringTable.FinishedPavementReport_PointCloudNotExsit;
+                return false;
+            }
+            if (double.IsNaN(gridsize) || gridsize <= 0.0)
+            {
+                error_message = StrongTypedStringTable.FinishedPavementReport_GridCreateFail;
+                return false;
+            }
+            return GetOutputFilePath(out filePath);
+        }
+
+        /// <summary>
+        /// Writes the report into the copy of its layout and puts it at the output path (as PDF when that is the style): the
+        /// summary, the cells' colour map and heat map, the distribution table when asked, then the original data and the
+        /// frequency table files beside it when asked.
+        /// </summary>
+        private bool WriteReportToExcel(FinishedPavementCalculator calculator, string layoutFile, string outputFile)
+        {
+            bool hasError = false;
+            bool failed;
+            var result = CreateResult(nf, gridsize, calculator.GridDataList, out failed);
+            preview = new PreviewData(nf, calculation_method, range_text, show_distribution_table, result);
+            using (var writer = new ExcelReportWriter(layoutFile))
+            {
+                progress.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile;
+                writer.PrepareNewSheet(false, true);
+                WriteSumary(writer, result, ref hasError);
+                var rejected = calculator.GridDataList.Where(g => !double.IsNaN(g.InspectionData)
+                    && ((!double.IsNaN(nf.MinimumTolerance) && g.InspectionData < nf.MinimumTolerance * _UnitScale)
+                        || (!double.IsNaN(nf.MaximumTolerance) && g.InspectionData > nf.MaximumTolerance * _UnitScale))).ToList();
+                WriteGridDataToSheet(writer, calculator.GridDataList, rejected);
+                WriteTrianglePavementHeatMap(writer, calculator.GridDataList);
+                if (show_distribution_table)
+                    WriteDistributionTableImage(writer);
+                if (progress.Cancelled)
+                    return false;
+                writer.RemoveFirstSheet();
+                writer.Save();
+                writer.Close();
+            }
+            if (content_style == ReportContentStyles.Pdf)
+                ExcelReportWriter.ConvertExcelToPdf(layoutFile, outputFile);
+            else
+                File.Copy(layoutFile, outputFile, true);
+            if (output_original_data)
+                CreateReportOfOriginalData(calculator.OriginalData, compute_per_sheet, outputFile, hasError || failed);
+            if (output_frequency_table)
+                ProcessCalculation(calculator.OriginalData, compute_per_sheet, outputFile);
+            return true;
+        }
+
+        /// <summary>The cells split into square sheets of the partition size (from the lowest corner of the cells), each
+        /// handed to the summary; false when there is none.</summary>
+        private bool CreateFilePreview(PreviewData previewData, FinishedPavementCalculator calculator, Action<List<GridData>> computeSummary)
+        {
+            var grids = calculator.GridDataList;
+            if (grids.Count == 0 || double.IsNaN(partition_size) || partition_size <= 0.0)
+                return false;
+            double x0 = grids.Min(g => g.CenterPoint.X), y0 = grids.Min(g => g.CenterPoint.Y);
+            var sheets = grids.GroupBy(g => ((int)Math.Floor((g.CenterPoint.X - x0) / partition_size), (int)Math.Floor((g.CenterPoint.Y - y0) / partition_size)))
+                .OrderBy(s => s.Key.Item2).ThenBy(s => s.Key.Item1).ToList();
+            foreach (var sheet in sheets)
+                computeSummary(sheet.ToList());
+            return sheets.Count > 0;
+        }
+
+        /// <summary>The cells split by station along the cross-section target, one table for each partition-size interval,
+        /// each handed to the summary; false when there is none.</summary>
+        private bool CreateTablesPreview(PreviewData previewData, FinishedPavementCalculator calculator, Action<List<GridData>> computeSummary)
+        {
+            var axis = create_target?.ToPoint3DArray();
+            if (axis == null || axis.Length < 2 || double.IsNaN(partition_size) || partition_size <= 0.0)
+                return false;
+            var tables = calculator.GridDataList.GroupBy(g => (int)Math.Floor(StationAlong(axis, g.CenterPoint) / partition_size))
+                .OrderBy(t => t.Key).ToList();
+            foreach (var table in tables)
+            {
+                if (progress.Cancelled)
+                    return false;
+                computeSummary(table.ToList());
+            }
+            return tables.Count > 0;
+        }
+
+        /// <summary>The distance along the line to the point's foot on its nearest segment.</summary>
+        private static double StationAlong(Point3D[] axis, Point3D p)
+        {
+            double best = double.MaxValue, station = 0.0, run = 0.0;
+            for (int i = 0; i + 1 < axis.Length; i++)
+            {
+                double dx = axis[i + 1].X - axis[i].X, dy = axis[i + 1].Y - axis[i].Y, len = Math.Sqrt(dx * dx + dy * dy);
+                double t = len == 0.0 ? 0.0 : Math.Max(0.0, Math.Min(1.0, ((p.X - axis[i].X) * dx + (p.Y - axis[i].Y) * dy) / (len * len)));
+                double fx = axis[i].X + t * dx - p.X, fy = axis[i].Y + t * dy - p.Y, d = fx * fx + fy * fy;
+                if (d < best) { best = d; station = run + t * len; }
+                run += len;
+            }
+            return station;
         }
 
         /// <summary>The caption of a calculation method (along the design: the thickness caption, as it measures thickness).</summary>
