@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Brimeto.Vce.Gem;
@@ -66,6 +69,43 @@ namespace GartebexUI.Tests
 
             Assert.False(Get<bool>(cell, "ValidGrid"));
             Assert.True(double.IsNaN(Call(cell, "GetThicnessError")));
+        }
+
+        /// <summary>The report's judgement of the cells' errors (metres) against a tolerance of +/-20 mm, one unit cell each.</summary>
+        private static FinishedPavementReport.ReportResult Judge(double[] errors, out bool failed)
+        {
+            var report = (FinishedPavementReport)FormatterServices.GetUninitializedObject(typeof(FinishedPavementReport));
+            var colours = new HeatmapColorSetting { Colors = Enumerable.Repeat(Color.Gray, 30).ToList(), Limits = new List<double>() };
+            typeof(FinishedPavementReport).GetField("heatmap_colorsetting", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(report, colours);
+            var tolerance = new FinishedPavementReport.PavementToleranceSetting { MaximumTolerance = 20, MinimumTolerance = -20 };
+            var grids = errors.Select((e, i) => new GridData(i, 0, new Point3D(i, 1, 0), new Point3D(i + 1, 0, 0)) { InspectionData = e }).ToList();
+            return report.CreateResult(tolerance, 1.0, grids, out failed);
+        }
+
+        [Fact]
+        public void CellsWithinToleranceAreSummedAndPass()
+        {
+            var result = Judge(new[] { 0.010, -0.005, 0.002 }, out bool failed);
+
+            Assert.False(failed);
+            Assert.Equal(3, result.NumberOfPoint);
+            Assert.Equal(0, result.RejectedDataCount);
+            Assert.Equal(0.010, result.HighestZ, 9);
+            Assert.Equal(-0.005, result.LowestZ, 9);
+            Assert.Equal(0.002, result.AverageZ, 9);
+            Assert.Equal(3.0, result.Area, 9);
+        }
+
+        [Fact]
+        public void ACellOutOfToleranceIsRejectedAndFailsTheReport()
+        {
+            // 30 mm above the design: more rejected cells than the 20 % of three cells allows (none)
+            var result = Judge(new[] { 0.010, -0.005, 0.030 }, out bool failed);
+
+            Assert.True(failed);
+            Assert.Equal(2, result.NumberOfPoint);
+            Assert.Equal(1, result.RejectedDataCount);
+            Assert.Equal(0.030, result.HighestZ, 9);
         }
     }
 }
