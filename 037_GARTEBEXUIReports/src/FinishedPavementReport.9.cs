@@ -39,9 +39,9 @@ public partial class FinishedPavementReport : ReportBase
 		if (k())
 		{
 			Point3D point = default(Point3D);
-			point.x = (minX + maxX) * 0.5;
-			point.y = (minY + maxY) * 0.5;
-			point.z = 0.0;
+			point.X = (minX + maxX) * 0.5;
+			point.Y = (minY + maxY) * 0.5;
+			point.Z = 0.0;
 			transformMatrix = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point, point, 0.0 - (view_direction.Angle - (double)Math.PI / 2.0), 1.0, 1.0, 1.0);
 			// The bounds are reset to NaN. Every comparison with NaN is false, so the first
 			// transformed corner replaces each bound, and later corners only widen them.
@@ -214,13 +214,13 @@ public partial class FinishedPavementReport : ReportBase
 						double num5 = (double)size.Height / num3;
 						double num6 = ((num4 > num5) ? num5 : num4);
 						Point3D point2 = default(Point3D);
-						point2.x = (minX + maxX) * 0.5;
-						point2.y = (minY + maxY) * 0.5;
-						point2.z = 0.0;
+						point2.X = (minX + maxX) * 0.5;
+						point2.Y = (minY + maxY) * 0.5;
+						point2.Z = 0.0;
 						Point3D point3 = default(Point3D);
-						point3.x = (double)size.Width * 0.5;
-						point3.y = (double)size.Height * 0.5;
-						point3.z = 0.0;
+						point3.X = (double)size.Width * 0.5;
+						point3.Y = (double)size.Height * 0.5;
+						point3.Z = 0.0;
 						Brimeto.Vce.Geometry.Matrix4D transformMatrix2;
 						if (k())
 						{
@@ -232,9 +232,9 @@ public partial class FinishedPavementReport : ReportBase
 						else
 						{
 							Point3D pos = default(Point3D);
-							pos.x = point2.x;
-							pos.y = point2.y;
-							pos.z = 0.0;
+							pos.X = point2.X;
+							pos.Y = point2.Y;
+							pos.Z = 0.0;
 							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(pos, point3, 0.0, num6, 0.0 - num6, 1.0);
 						}
 						CompleteImage(imagePath, gridArea, transformMatrix2);

@@ -98,9 +98,5 @@ namespace Brimeto.Vce.Geometry
         /// <summary>The squared distance in space to the other point, and the plan distance to it.</summary>
         public double DistanceToSquared(Point3D other) => (other.X - X) * (other.X - X) + (other.Y - Y) * (other.Y - Y) + (double.IsNaN(Z) || double.IsNaN(other.Z) ? 0 : (other.Z - Z) * (other.Z - Z));
         public double DistanceXY(ref Point3D other) => Distance2D(this, other);
-        /// <summary>The coordinates under the lower-case names some callers use.</summary>
-        public double x { get => X; set => X = value; }
-        public double y { get => Y; set => Y = value; }
-        public double z { get => Z; set => Z = value; }
 }
 }
