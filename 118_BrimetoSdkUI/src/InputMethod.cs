@@ -76,6 +76,9 @@ namespace Brimeto.Sdk.UI
         MapMouseInput,
         ProgrammaticInput,
         TypeInput,
+        // How a numeric edit takes its value (the finished-report settings dialogs set it).
+        Decimal,
+        Value,
         // Other names the command-line commands use.
         KeyedIn = Keyboard,
         PlainText = Text,

@@ -52,5 +52,7 @@ namespace Brimeto.Vce.UI.Controls
             base.OnTextChanged(e);
             ValueChanged?.Raise(this, e);
         }
+        /// <summary>The message the box shows beside it (a validation error; empty: none).</summary>
+        public string StatusMessage { get; set; }
     }
 }
