@@ -10,8 +10,8 @@ using Xunit;
 
 namespace GartebexUI.Tests
 {
-    /// <summary>054's crack commands through the host runner: the crack views (the cracks' statistics window) and the crack
-    /// display settings.</summary>
+    /// <summary>054's crack commands through the host runner: the crack views (the cracks' statistics window), the crack
+    /// display settings and the renaming of cracks.</summary>
     public class CrackCommandsTests
     {
         private static string PartPath => typeof(CracksViewCmd).Assembly.Location;
@@ -70,6 +70,25 @@ namespace GartebexUI.Tests
             // No licence guards the command: its panel is made, and its width legend's form resources are not in the assembly.
             var error = Assert.Throws<System.Resources.MissingManifestResourceException>(() => runner.RunCommand("CrackDisplaySettings", new object[0]));
             Assert.Contains("WidthColorLegendUICtrl", error.Message);
+        }
+
+        [Fact]
+        public void RenamingCracksStopsAtTheLicenceAndBehindItAtThePanelsMissingResources()
+        {
+            var output = new StringWriter();
+            var runner = Start(output);
+            AddCrack(runner.Project, "C-1", new Point3D(0, 0, 0), new Point3D(1, 0, 0));
+
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("Cracks.RenameMeasuredCracks", new object[0]));
+            Assert.Contains("not licensed: Cracks.RenameMeasuredCracks", output.ToString());
+
+            // Behind the licence the command makes its panel, whose form resources are not in the assembly.
+            RenameCracksCmd command = BrimetoOffice.TheOffice.CommandProcessor.CreateCommand("Cracks.RenameMeasuredCracks");
+            var error = Assert.Throws<System.Resources.MissingManifestResourceException>(() => command.Execute());
+            Assert.Contains("RenameCracksUI", error.Message);
+
+            // The command wants the host's analytics reporter.
+            Assert.Throws<System.ArgumentNullException>(() => new RenameCracksCmd(null));
         }
     }
 }

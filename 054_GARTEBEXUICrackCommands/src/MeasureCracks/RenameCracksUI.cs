@@ -83,7 +83,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 
             if (!this.DesignMode)
             {
-                SelectionContextMenuHandler handler = new SelectionContextMenuHandler();
+                Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler handler = new Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler();
 
                 //exclude any commands you don't want in the list
                 handler.ExcludedCommands = StrongTypedStringTable.ExcludedSubCommands;
@@ -185,7 +185,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             _ultraToolbarsDockArea_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             _ultraToolbarsDockArea_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             _ultraToolbarsDockArea_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-            _gridResults = new Brimeto.Vce.UI.Controls.PropertyGrid.DisposingUltraGrid();
+            _gridResults = new Brimeto.Vce.UI.Controls.DisposingUltraGrid();
             _ultraToolbarsDockArea_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             _ultraExplorerBar = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
             _independentZHelpProvider = new Brimeto.Vce.UI.Controls.IndependentZHelpProvider();
@@ -1177,7 +1177,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             column.AllowRowFiltering = DefaultableBoolean.False;
             column.SortComparer = this;
 
-            Brimeto.Vce.UI.GridHelper.SetPickerDefaults (_gridResults);
+            Brimeto.Vce.UI.Controls.GridHelper.SetPickerDefaults (_gridResults);
             _gridResults.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
         }
 
@@ -1379,7 +1379,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         private void addTransactionBegin()
 		{
             _transactionControl = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
-            _transactionControl.AddBeginMark (Brimeto.Vce.Interfaces.Client.CommandGranularity.Level1, Command.Caption);
+            _transactionControl.AddBeginMark (Brimeto.Vce.Core.CommandGranularity.Level1, Command.Caption);
         }
 		/// <summary>
 		/// Signal the end of a transaction
@@ -1387,7 +1387,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         private void addTransactionEnd ()
 		{
             _transactionControl = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
-            _transactionControl.AddEndMark (Brimeto.Vce.Interfaces.Client.CommandGranularity.Level1);
+            _transactionControl.AddEndMark (Brimeto.Vce.Core.CommandGranularity.Level1);
 		}
 
         private bool isNotListed (CrackElm crack)
@@ -1500,7 +1500,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            _selectWithMousePolicy = new SelectWithMousePolicy(((Brimeto.Vce.Interfaces.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(IClientSupport)) as IClientSupport);
+            _selectWithMousePolicy = new SelectWithMousePolicy(((Brimeto.Vce.Core.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(IClientSupport)) as IClientSupport);
             Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseDownHandler (_selectWithMousePolicy.MouseDownInView);
             Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseUpHandler (_selectWithMousePolicy.MouseUpInView);
             Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveShowCursorHandler (_selectWithMousePolicy.ShowCursorHandler);

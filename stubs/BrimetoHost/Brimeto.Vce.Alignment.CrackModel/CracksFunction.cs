@@ -26,5 +26,13 @@ namespace Brimeto.Vce.Alignment.CrackModel
                 return Directory.GetCurrentDirectory();
             return Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName));
         }
+
+        /// <summary>Whether the text can name a crack: not empty nor blank, without control characters.</summary>
+        public static bool CanRename(string name, IProject project)
+            => !string.IsNullOrWhiteSpace(name) && !System.Linq.Enumerable.Any(name, char.IsControl);
+
+        /// <summary>The project's first crack of that name; null where none has it.</summary>
+        public static CrackElm FindFirst(string name, IProject project)
+            => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<CrackElm>(((Brimeto.Vce.Core.Components.Project)project).GetMemberContainer(MandatoryContainers.WorldView)), c => c.CrackName == name);
     }
 }

@@ -52,5 +52,6 @@ namespace Brimeto.Vce.Core
         ProjectLevel,
         CommandFrame,
         ApplicationCommand,
+        Level1,
     }
 }

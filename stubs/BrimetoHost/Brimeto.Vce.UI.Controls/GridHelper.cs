@@ -42,5 +42,12 @@ namespace Brimeto.Vce.UI.Controls
         public static void SetActiveCellForeColor(UltraGrid grid)
         {
         }
+
+        /// <summary>The host's look of a grid the user picks rows in: its defaults, rows selected whole.</summary>
+        public static void SetPickerDefaults(UltraGrid grid)
+        {
+            SetDefaults(grid);
+            grid.DisplayLayout.Override.SelectTypeCell = SelectType.None;
+        }
     }
 }

@@ -37,5 +37,8 @@ namespace Brimeto.Vce.UI.Controls
             var valid = System.Array.FindAll(serialNumbers, s => IsEntityValidCallback == null || IsEntityValidCallback(s));
             SelectedMembers(project).Set(valid, true);
         }
+
+        public void SetSelection(Brimeto.Vce.Interfaces.Client.IProject project, System.Collections.Generic.IEnumerable<uint> serialNumbers)
+            => SetSelection(project, System.Linq.Enumerable.ToArray(serialNumbers));
     }
 }

@@ -84,5 +84,8 @@ namespace Brimeto.Vce.UI.Controls
             Show("information", text);
             return DialogResult.OK;
         }
+
+        /// <summary>Nobody answers an unattended question: it counts as cancelled.</summary>
+        public static DialogResult ShowQuestion(string text) => ShowQuestion(null, text);
     }
 }

@@ -3,7 +3,17 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>The back colour the designer sets.</summary>
+        public System.Drawing.Color BackColorInternal { get => BackColor; set => BackColor = value; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

@@ -31,5 +31,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             FirstRow = rows[System.Math.Max(0, System.Math.Min(rows.Count - 1, index))];
         }
+
+        public SizingMode SizingMode { get; set; }
     }
 }

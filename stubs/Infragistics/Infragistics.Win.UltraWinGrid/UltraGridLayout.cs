@@ -47,5 +47,9 @@ namespace Infragistics.Win.UltraWinGrid
                     }
             }
         }
+
+        public RowScrollRegionsCollection RowScrollRegions { get; } = new RowScrollRegionsCollection { new RowScrollRegion() };
+
+        public DefaultableBoolean CaptionVisible { get; set; }
     }
 }

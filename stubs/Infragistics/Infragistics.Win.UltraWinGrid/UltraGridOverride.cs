@@ -16,5 +16,8 @@ namespace Infragistics.Win.UltraWinGrid
         public SelectType SelectTypeCell { get; set; }
         public AllowRowSummaries AllowRowSummaries { get; set; }
         public UIElementBorderStyle BorderStyleHeader { get; set; }
+        public CellClickAction CellClickAction { get; set; }
+        public SelectType SelectTypeCol { get; set; }
+        public SelectType SelectTypeRow { get; set; }
     }
 }

@@ -36,5 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>Whether the row is hidden, by itself or its band.</summary>
         public bool HiddenResolved => IsFilteredOut;
+
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 }

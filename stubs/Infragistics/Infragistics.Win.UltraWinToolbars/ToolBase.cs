@@ -12,5 +12,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public string Key { get; }
         public SharedProps SharedProps { get; } = new SharedProps();
         public object Tag { get; set; }
+
+        /// <summary>The tool's own properties (those the designer's resources set).</summary>
+        public SharedProps SharedPropsInternal => SharedProps;
+
+        public string ForceApplyResources { get; set; }
     }
 }

@@ -35,5 +35,11 @@ namespace Infragistics.Win.UltraWinToolbars
         public IEnumerator<ToolBase> GetEnumerator() => tools.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public void AddRange(ToolBase[] tools)
+        {
+            foreach (var tool in tools)
+                Add(tool);
+        }
     }
 }

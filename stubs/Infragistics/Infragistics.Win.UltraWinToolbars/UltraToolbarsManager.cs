@@ -1,10 +1,11 @@
 // Stand-in for Infragistics.Win.UltraWinToolbars.UltraToolbarsManager of the Infragistics WinForms controls: the
 // application's tools by key, the drop-down event of its menus and its update batching.
 using System;
+using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    public class UltraToolbarsManager
+    public class UltraToolbarsManager : ISupportInitialize, IComponent
     {
         private int updating;
 
@@ -41,5 +42,38 @@ namespace Infragistics.Win.UltraWinToolbars
 
         /// <summary>Whether the manager raises its tool events.</summary>
         public ToolbarsEventManager EventManager { get; } = new ToolbarsEventManager();
+
+        public UltraToolbarsManager(System.ComponentModel.IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public int DesignerFlags { get; set; }
+        public System.Windows.Forms.Control DockWithinContainer { get; set; }
+        public System.Drawing.Color ImageTransparentColor { get; set; }
+        public OptionSetsCollection OptionSets { get; } = new OptionSetsCollection();
+        public int ShowFullMenusDelay { get; set; }
+        public UltraToolbarsCollection Toolbars { get; } = new UltraToolbarsCollection();
+        public ToolbarSettings ToolbarSettings { get; } = new ToolbarSettings();
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        public event ToolClickEventHandler ToolClick;
+
+        /// <summary>Clicks the manager's tool of that key, as the user would.</summary>
+        public void ClickTool(string key) => ToolClick?.Invoke(this, new ToolClickEventArgs(Tools[key]));
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        public ISite Site { get; set; }
+
+        public event EventHandler Disposed;
+
+        public void Dispose() => Disposed?.Invoke(this, EventArgs.Empty);
     }
 }
