@@ -1,3 +1,4 @@
+using Layer = Brimeto.Vce.Core.Components.Layer;
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -25,7 +26,7 @@ using Brimeto.Sdk.UserInterfaces;
 
 namespace Takeoff.UI
 {
-	[Brimeto.Vce.UI.Interfaces.Command]
+	[Brimeto.Vce.UI.UIManager.Command]
 	[Guid("58155016-2b48-11de-a882-001c231647e0")]
 	public class BuildTakeoffSurfaces : CommandBase, ILicense, ICommandIconExtension
 	{

@@ -36,6 +36,9 @@ namespace Brimeto.Vce.UI.Hoops
         public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
 
         public void CenterView(Brimeto.Vce.Geometry.Point3D point) => Center = point;
+    
+
+        public bool IsPlanView() => true;
 
         /// <summary>The view the window shows.</summary>
         public HoopsViewBase Viewing => View;

@@ -10,12 +10,17 @@ namespace Brimeto.Vce.UI.UIManager
 
         public static void RaiseProjectSettingsChanged(object sender) => ProjectSettingsChanged?.Invoke(sender, new UIEventArgs());
 
-        /// <summary>Raised before and after a run of data processing, between which the views leave off following the model's edits.</summary>
+        /// <summary>Raised before the current UI project is unloaded.</summary>
+        public static event UIEventHandler BeforeUIProjectUnloaded;
+
+        public static void RaiseBeforeUIProjectUnloaded(object sender) => BeforeUIProjectUnloaded?.Invoke(sender, new UIEventArgs());
+
+        /// <summary>Raised before and after a background data processing (views hold their updates meanwhile).</summary>
         public static event UIEventHandler BeforeDataProcessing;
         public static event UIEventHandler AfterDataProcessing;
 
-        public static void RaiseBeforeDataProcessing(object sender) => BeforeDataProcessing?.Invoke(sender, new UIEventArgs());
+        public static void RaiseBeforeDataProcessing(object sender, UIEventArgs e) => BeforeDataProcessing?.Invoke(sender, e);
 
-        public static void RaiseAfterDataProcessing(object sender) => AfterDataProcessing?.Invoke(sender, new UIEventArgs());
+        public static void RaiseAfterDataProcessing(object sender, UIEventArgs e) => AfterDataProcessing?.Invoke(sender, e);
     }
 }

@@ -50,6 +50,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         public override string ToString() => Text ?? Key ?? base.ToString();
 
-        public UltraExplorerBarGroupResolvedSettings SettingsResolved => new UltraExplorerBarGroupResolvedSettings(Settings);
+        /// <summary>The group's settings as they take effect (its own, else the bar's for all groups, else the default).</summary>
+        public UltraExplorerBarGroupSettingsResolved SettingsResolved => new UltraExplorerBarGroupSettingsResolved(this);
     }
 }

@@ -127,11 +127,26 @@ namespace Infragistics.Win.UltraWinGrid
         public event CellDataErrorEventHandler CellDataError;
         public event BeforePrintEventHandler BeforePrint;
 
-        /// <summary>Enters or leaves edit mode on the active cell, commits or undoes the active row's edits.</summary>
+        /// <summary>Performs an action on the active cell: moves it a row up or down in its column, deactivates it, enters or
+        /// leaves its edit mode, commits or undoes the active row's edits; answers whether the action was done.</summary>
         public bool PerformAction(UltraGridAction action)
         {
             switch (action)
             {
+                case UltraGridAction.AboveCell:
+                case UltraGridAction.BelowCell:
+                    if (ActiveCell == null) return false;
+                    int index = ActiveCell.Row.Index + (action == UltraGridAction.AboveCell ? -1 : 1);
+                    if (index < 0 || index >= Rows.Count) return false;
+                    CurrentState &= ~UltraGridState.InEdit;
+                    ActiveRow = Rows[index];
+                    ActiveCell = ActiveRow.Cells[ActiveCell.Column];
+                    return true;
+                case UltraGridAction.DeactivateCell:
+                    if (ActiveCell == null) return false;
+                    CurrentState &= ~UltraGridState.InEdit;
+                    ActiveCell = null;
+                    return true;
                 case UltraGridAction.EnterEditMode:
                     if (ActiveCell == null) return false;
                     var before = new CancelEventArgs();

@@ -1,11 +1,15 @@
-// Stand-in for Infragistics.Win.UltraWinGrid.UltraGridAction of the Infragistics WinForms controls: the actions PerformAction carries out.
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGridAction of the Infragistics WinForms controls: the keyboard-like
+// actions a program asks a grid to perform.
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum UltraGridAction
     {
+        AboveCell,
+        BelowCell,
+        CommitRow,
+        DeactivateCell,
         EnterEditMode,
         ExitEditMode,
-        CommitRow,
         UndoRow,
         UndoCell,
     }
