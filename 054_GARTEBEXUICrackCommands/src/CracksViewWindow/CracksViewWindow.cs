@@ -27,6 +27,7 @@ using Brimeto.Vce.UI.ConstructionCommands.LimitSliceWindow;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Controls.Extensions;
 using Brimeto.Vce.UI.Controls.PropertyGrid;
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.PropertyGrid.DisposingUltraGrid;
 using Brimeto.Vce.UI.Hoops;
 using Brimeto.Vce.UI.HoopsControls;
 using Brimeto.Vce.UI.Interfaces;

@@ -25,6 +25,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Controls.PropertyGrid;
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.PropertyGrid.DisposingUltraGrid;
 using Brimeto.Vce.UI.UIManager;
 
 using GARTEBEX.UI.Commands;
@@ -185,7 +186,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             _ultraToolbarsDockArea_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             _ultraToolbarsDockArea_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             _ultraToolbarsDockArea_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-            _gridResults = new Brimeto.Vce.UI.Controls.DisposingUltraGrid();
+            _gridResults = new Brimeto.Vce.UI.Controls.PropertyGrid.DisposingUltraGrid();
             _ultraToolbarsDockArea_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             _ultraExplorerBar = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
             _independentZHelpProvider = new Brimeto.Vce.UI.Controls.IndependentZHelpProvider();
