@@ -59,5 +59,6 @@ namespace Brimeto.Vce.Core
         cgPrimary = Command,
         CommandFrame,
         ApplicationCommand,
+        Level1,
     }
 }

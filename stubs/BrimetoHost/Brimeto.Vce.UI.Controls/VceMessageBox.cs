@@ -87,5 +87,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>A question yes or no over another owner (e.g. the host's main window); unattended the answer is No.</summary>
         public static DialogResult ShowQuestionYesNo(object owner, string text, string caption) => Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+
+        /// <summary>Nobody answers an unattended question: it counts as cancelled.</summary>
+        public static DialogResult ShowQuestion(string text) => ShowQuestion(null, text);
     }
 }

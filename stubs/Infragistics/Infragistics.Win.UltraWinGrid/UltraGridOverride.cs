@@ -34,5 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance TemplateAddRowAppearance { get; set; }
 
         public Appearance DataErrorCellAppearance { get; set; } = new Appearance();
+        public SelectType SelectTypeCol { get; set; }
+        public SelectType SelectTypeRow { get; set; }
     }
 }

@@ -56,5 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>The keys of the columns whose cells are hidden in this row.</summary>
         internal System.Collections.Generic.HashSet<string> HiddenCells { get; } = new System.Collections.Generic.HashSet<string>();
+
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 }
