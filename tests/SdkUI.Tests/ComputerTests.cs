@@ -145,7 +145,7 @@ namespace SdkUI.Tests
             public Point3D PickLocation(Point mousePosition) => ConvertPageToProject(new Point3D(mousePosition.X, mousePosition.Y));
             public int Width => 100;
             public int Height => 100;
-            public LeftMouseModeType LeftMouseOperation => null;
+            public LeftMouseModeType LeftMouseOperation => LeftMouseModeType.PanMode;
             public bool LeftMouseSubSelectOperation => false;
             public bool PolygonSelectionStarted { get; set; }
             public IProject ProjectContainingView => null;
