@@ -16,6 +16,7 @@ using Brimeto.Vce.Interfaces.PointCloudIntegration;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.UI.Controls;
+using Brimeto.Sdk.UserInterfaces;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {
@@ -702,7 +703,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 			this.toPoint.ClientAreaText = "";
 			this.toPoint.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
 			this.toPoint.DisplayPointID = true;
-			((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.toPoint.FormatProperty).SingleRevolutionMode = 2;
+			((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.toPoint.FormatProperty).SingleRevolutionMode = 2;
 			this.toPoint.Name = "toPoint";
 			this.toPoint.RubberBoxCursorAngle = 0.0;
 			this.toPoint.ShowElevationIf3D = true;

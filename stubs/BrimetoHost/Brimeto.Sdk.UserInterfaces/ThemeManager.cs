@@ -26,5 +26,24 @@ namespace Brimeto.Sdk.UserInterfaces
         {
             grid.DisplayLayout.Appearance = new Infragistics.Win.Appearance { BackColor = System.Drawing.Color.White };
         }
-    }
+    
+
+        /// <summary>The image of that embedded resource of the assembly; null where the assembly holds none.</summary>
+        public static System.Drawing.Image GetImage(Assembly assembly, string resourceName, bool darkTheme)
+        {
+            var name = assembly.GetManifestResourceNames().FirstOrDefault(n => n == resourceName || n.EndsWith("." + resourceName));
+            if (name == null) return null;
+            using (var stream = assembly.GetManifestResourceStream(name))
+                return System.Drawing.Image.FromStream(new System.IO.MemoryStream(ReadAll(stream)));
+        }
+
+        private static byte[] ReadAll(System.IO.Stream stream)
+        {
+            using (var copy = new System.IO.MemoryStream())
+            {
+                stream.CopyTo(copy);
+                return copy.ToArray();
+            }
+        }
+}
 }

@@ -55,5 +55,17 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The view the coordinate was last picked in (empty where it was typed).</summary>
         public System.Guid UniqueViewId { get; set; }
         public bool AutoTab { get; set; }
+        /// <summary>The coordinate system the edit takes coordinates in, where it is held to one.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
+        /// <summary>The serial number of the point whose coordinate the edit shows (0 where the coordinate was typed).</summary>
+        public uint PointSerialNumber { get; set; }
+        /// <summary>The name of the point whose coordinate the edit shows.</summary>
+        public string PointID => Text;
+        /// <summary>The key the edit was last left by.</summary>
+        public Keys ExitKey { get; set; }
+        public bool ReadOnly { get => text.ReadOnly; set => text.ReadOnly = value; }
+        public bool AllowEnterAsInputKey { get; set; }
+        /// <summary>The view the coordinate was last picked in; none in the stand-in, which has no views to pick in.</summary>
+        public Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor ClickWindow { get; set; }
 }
 }

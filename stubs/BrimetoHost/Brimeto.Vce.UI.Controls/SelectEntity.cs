@@ -6,5 +6,46 @@ namespace Brimeto.Vce.UI.Controls
     /// <summary>A box for one entity picked in the view: a plain user control.</summary>
     public class SelectEntity : AnchoredMouseInputContainerDefault
     {
-    }
+    
+        private readonly System.Collections.Generic.List<System.Type> typeFilters = new System.Collections.Generic.List<System.Type>();
+
+        /// <summary>The entity picked; null where none is.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Entity { get; private set; }
+        public bool ReadOnly { get; set; }
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
+        public bool AutoSelect { get; set; }
+        public bool AutoTab { get; set; }
+        public bool AutoTabInGrid { get; set; }
+        public System.Drawing.Color BackColorTextBox { get; set; }
+        public string ClientAreaText { get; set; }
+        /// <summary>The cursor shown in the views (the UI SDK's CursorStyle, an assembly above this one).</summary>
+        public System.Enum CursorStyle { get; set; }
+        public bool IncludeTypeDescription { get; set; }
+        public StatusProvider StatusProvider { get; set; }
+        public int TabsNeeded { get; set; }
+        public bool UseVisualSnaps { get; set; }
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
+        public bool AllowEnterAsInputKey { get; set; }
+        /// <summary>The view the entity was last picked in; none in the stand-in, which has no views to pick in.</summary>
+        public Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor ClickWindow { get; set; }
+
+        /// <summary>Only entities of the types added (or derived from them) can be picked; any where none is added.</summary>
+        public void AddTypeFilter(System.Type type) => typeFilters.Add(type);
+
+        /// <summary>Picks the project's entity of that serial number, where it passes the type filters, and shows its name.</summary>
+        public void SetEntity(uint serialNumber, Brimeto.Vce.Interfaces.Client.IProject project)
+        {
+            var entity = (project as Brimeto.Vce.Core.Components.Project)?.Concordance?.Lookup(serialNumber);
+            if (entity == null || (typeFilters.Count > 0 && !typeFilters.Exists(t => t.IsInstanceOfType(entity)))) return;
+            Entity = entity;
+            Text = (entity as Brimeto.Vce.Interfaces.Point.IPoint)?.PointID ?? entity.ToString();
+            ValueChanged?.Raise(this, System.EventArgs.Empty);
+        }
+
+        public void Clear()
+        {
+            Entity = null;
+            Text = string.Empty;
+        }
+}
 }
