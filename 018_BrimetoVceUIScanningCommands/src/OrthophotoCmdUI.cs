@@ -126,7 +126,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
     private void SelectedProjectionPlaneChanged(object sender, Tuple<ProjectionPlane, InputMethod> e)
     {
-      if (ProjectionPlaneManagerCommand.IsProjectionPlaneManagerOpened) return;
+      if (!ProjectionPlaneManagerCommand.IsProjectionPlaneManagerOpened) return;
 
       var projectionPlane = e.Item1;
       if (projectionPlane == null) return;
