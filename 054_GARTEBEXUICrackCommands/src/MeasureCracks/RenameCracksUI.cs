@@ -25,6 +25,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Controls.PropertyGrid;
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.PropertyGrid.DisposingUltraGrid;
 using Brimeto.Vce.UI.UIManager;
 
 using GARTEBEX.UI.Commands;
@@ -83,7 +84,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 
             if (!this.DesignMode)
             {
-                SelectionContextMenuHandler handler = new SelectionContextMenuHandler();
+                Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler handler = new Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler();
 
                 //exclude any commands you don't want in the list
                 handler.ExcludedCommands = StrongTypedStringTable.ExcludedSubCommands;
@@ -1177,7 +1178,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             column.AllowRowFiltering = DefaultableBoolean.False;
             column.SortComparer = this;
 
-            Brimeto.Vce.UI.GridHelper.SetPickerDefaults (_gridResults);
+            Brimeto.Vce.UI.Controls.GridHelper.SetPickerDefaults (_gridResults);
             _gridResults.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
         }
 
@@ -1379,7 +1380,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         private void addTransactionBegin()
 		{
             _transactionControl = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
-            _transactionControl.AddBeginMark (Brimeto.Vce.Interfaces.Client.CommandGranularity.Level1, Command.Caption);
+            _transactionControl.AddBeginMark (Brimeto.Vce.Core.CommandGranularity.Level1, Command.Caption);
         }
 		/// <summary>
 		/// Signal the end of a transaction
@@ -1387,7 +1388,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         private void addTransactionEnd ()
 		{
             _transactionControl = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
-            _transactionControl.AddEndMark (Brimeto.Vce.Interfaces.Client.CommandGranularity.Level1);
+            _transactionControl.AddEndMark (Brimeto.Vce.Core.CommandGranularity.Level1);
 		}
 
         private bool isNotListed (CrackElm crack)
@@ -1500,7 +1501,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            _selectWithMousePolicy = new SelectWithMousePolicy(((Brimeto.Vce.Interfaces.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(IClientSupport)) as IClientSupport);
+            _selectWithMousePolicy = new SelectWithMousePolicy(((Brimeto.Vce.Core.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(IClientSupport)) as IClientSupport);
             Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseDownHandler (_selectWithMousePolicy.MouseDownInView);
             Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseUpHandler (_selectWithMousePolicy.MouseUpInView);
             Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveShowCursorHandler (_selectWithMousePolicy.ShowCursorHandler);

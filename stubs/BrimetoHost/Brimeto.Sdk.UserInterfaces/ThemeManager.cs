@@ -26,24 +26,20 @@ namespace Brimeto.Sdk.UserInterfaces
         {
             grid.DisplayLayout.Appearance = new Infragistics.Win.Appearance { BackColor = System.Drawing.Color.White };
         }
-    
 
-        /// <summary>The image of that embedded resource of the assembly; null where the assembly holds none.</summary>
+        /// <summary>The image of that resource name in the assembly (null where it holds none).</summary>
         public static System.Drawing.Image GetImage(Assembly assembly, string resourceName, bool darkTheme)
         {
             var name = assembly.GetManifestResourceNames().FirstOrDefault(n => n == resourceName || n.EndsWith("." + resourceName));
-            if (name == null) return null;
-            using (var stream = assembly.GetManifestResourceStream(name))
-                return System.Drawing.Image.FromStream(new System.IO.MemoryStream(ReadAll(stream)));
-        }
-
-        private static byte[] ReadAll(System.IO.Stream stream)
-        {
-            using (var copy = new System.IO.MemoryStream())
+            if (name == null)
             {
-                stream.CopyTo(copy);
-                return copy.ToArray();
+                return null;
+            }
+
+            using (var stream = assembly.GetManifestResourceStream(name))
+            {
+                return new System.Drawing.Bitmap(stream);
             }
         }
-}
+    }
 }

@@ -23,7 +23,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public Brimeto.Vce.Geometry.PolySeg.Node.Node LastNode => Points.Count > 0 ? new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, Points.Count - 1) : null;
         public Point3D BeginPoint => Points.Count > 0 ? Points[0] : Point3D.Undefined;
         public Point3D EndPoint => Points.Count > 0 ? Points[Points.Count - 1] : Point3D.Undefined;
-        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(i => new Brimeto.Vce.Geometry.PolySeg.Node.Node(this, i)).ToList();
+        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.Node.Node> Nodes() => Enumerable.Range(0, Points.Count).Select(NodeAt).ToList();
 
         /// <summary>The segment from the first node to the second.</summary>
         public Brimeto.Vce.Geometry.PolySeg.Segment.Segment FirstSegment => Points.Count > 1 ? SegmentAt(0) : null;
@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>Tessellates curved nodes into the given number of parts; this line has straight segments only, so it is a copy.</summary>
         public PolySeg Linearize(System.Collections.IDictionary tessellationParameters) => Clone();
-        public PolySeg Clone() { var copy = new PolySeg(Points); foreach (var arc in ArcSegments) copy.ArcSegments[arc.Key] = arc.Value; copy.normalSet = normalSet; return copy; }
+        public PolySeg Clone() { var copy = new PolySeg(Points); foreach (var arc in ArcSegments) copy.ArcSegments[arc.Key] = arc.Value; foreach (var spiral in SpiralSegments) copy.SpiralSegments[spiral.Key] = spiral.Value; foreach (var parabola in ParabolaSegments) copy.ParabolaSegments[parabola.Key] = parabola.Value; copy.normalSet = normalSet; return copy; }
         /// <summary>The poly-seg in world coordinates: the stand-in keeps its nodes in world coordinates, so a copy.</summary>
         public PolySeg ToWorld() => Clone();
 
@@ -160,7 +160,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
             return true;
         }
 
-        /// <summary>The point at a station along the line (straight segments).</summary>
+        /// <summary>The point at a station along the line (along its arcs where it has any).</summary>
         public bool FindPointFromStation(double station, out Point3D point)
         {
             point = Point3D.Undefined;
@@ -171,7 +171,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 if (station <= s1 + 1e-9)
                 {
                     double t = s1 == s0 ? 0 : (station - s0) / (s1 - s0);
-                    point = Point3D.Lerp(Points[i - 1], Points[i], Math.Max(0, Math.Min(1, t)));
+                    SegmentAt(i - 1).ComputePoint(Math.Max(0, Math.Min(1, t)), out point);
                     return true;
                 }
             }
@@ -258,6 +258,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 double t = b.X == a.X ? 0 : (point.X - a.X) / (b.X - a.X);
                 segment = new Brimeto.Vce.Geometry.PolySeg.Segment.Line(this, i - 1);
                 located = Point3D.Lerp(a, b, t);
+                // On a parabola: y = y0 + g1 x + (g2 - g1) x^2 / (2 L), x from its start, g1 and g2 the grades meeting at its intersection point.
+                if (ParabolaSegments.TryGetValue(i - 1, out Point3D vpi))
+                {
+                    double x = point.X - a.X, g1 = (vpi.Y - a.Y) / (vpi.X - a.X), g2 = (b.Y - vpi.Y) / (b.X - vpi.X);
+                    located = new Point3D(point.X, a.Y + g1 * x + (g2 - g1) * x * x / (2.0 * (b.X - a.X)), located.Z);
+                }
                 withinLine = true;
                 return true;
             }

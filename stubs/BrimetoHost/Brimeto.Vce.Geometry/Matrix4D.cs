@@ -74,9 +74,9 @@ namespace Brimeto.Vce.Geometry
         /// <summary>The row as a vector (rows 0..2 are the axes, row 3 the translation).</summary>
         public Vector3D Row(int row) => new Vector3D(m[row * 4], m[row * 4 + 1], m[row * 4 + 2]);
         public Vector3D Translate => Row(3);
-        public double TranslateX => m[12];
-        public double TranslateY => m[13];
-        public double TranslateZ => m[14];
+        public double TranslateX { get => m[12]; set => m[12] = value; }
+        public double TranslateY { get => m[13]; set => m[13] = value; }
+        public double TranslateZ { get => m[14]; set => m[14] = value; }
         /// <summary>True when the three axis rows are of unit length and at right angles.</summary>
         public bool IsOrthogonal()
         {
@@ -86,7 +86,8 @@ namespace Brimeto.Vce.Geometry
                 && Math.Abs(Vector3D.DotProduct(a, b)) < tol && Math.Abs(Vector3D.DotProduct(b, c)) < tol && Math.Abs(Vector3D.DotProduct(a, c)) < tol;
         }
         /// <summary>The normal of the plane the transform projects onto: its Z axis.</summary>
-        public static Vector3D GetProjectionPlaneNormal(Matrix4D ucs) => ucs.Row(2).Direction;
+        /// <summary>The normal of the UCS plane (its third row); no UCS gives Vector3D.Invalid.</summary>
+        public static Vector3D GetProjectionPlaneNormal(Matrix4D ucs) => ucs == null ? Vector3D.Invalid : ucs.Row(2).Direction;
         public static Matrix4D Inverse_Full(Matrix4D a) => Inverse(a);
         /// <summary>The inverse by Gauss-Jordan elimination; null when the matrix is singular.</summary>
         public static Matrix4D Inverse(Matrix4D a)

@@ -96,6 +96,17 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The limit slicers' view filters.</summary>
         Slicers = 120,
         /// <summary>The views' cameras.</summary>
-        Cameras = 121
+        Cameras = 121,
+        /// <summary>The world view under its container name.</summary>
+        WorldViewContainer = WorldView,
+        /// <summary>The project's plan sets.</summary>
+        PlanSets = 122,
+        /// <summary>The cracks live in the world view.</summary>
+        CrackElm = WorldView,
+        CrackContainer = WorldView,
+        WORLD_VIEW = WorldView,
+        LeadManifold = WorldView,
+        /// <summary>The building models and their groups.</summary>
+        BIM = 123
     }
 }

@@ -87,21 +87,33 @@ namespace Brimeto.Vce.UI.Controls
         }
     
 
-        public void SetEntityType(Type type, bool uniquelyOwned) => SetEntityType(new[] { type }, uniquelyOwned);
-
         public void SelectFirstEntity()
         {
             if (Items.Count > 0) SelectedIndex = 0;
         }
 
-        /// <summary>Run by the picker's "new" entry to make a new entity.</summary>
-        public Delegate NewCmdCallback { get; set; }
-
         /// <summary>The serial number of the entity picked; 0 where none is.</summary>
         public uint SelectedSerialNumber() => (SelectedEntity() as Brimeto.Vce.Interfaces.SnapIn.IUnique)?.SerialNumber ?? 0;
 
-        public bool AllowNone { get; set; }
         public bool SelectOnAdd { get; set; }
         public StatusProvider StatusProvider { get; set; }
-}
+
+        /// <summary>Whether the picker may be left with no member picked.</summary>
+        public bool AllowNone { get; set; }
+
+        /// <summary>Whether picking a member moves the focus to the next control.</summary>
+        public bool AutoTab { get; set; }
+
+        /// <summary>The command run to make a new member of the listed types.</summary>
+        public Action NewCmdCallback { get; set; }
+
+        /// <summary>Lists the current project's members of that type.</summary>
+        public void SetEntityType(Type type, bool uniquelyOwned) => SetEntityType(new[] { type }, uniquelyOwned);
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            base.OnSelectionChangeCommitted(e);
+            if (AutoTab) Parent?.SelectNextControl(this, true, true, true, true);
+        }
+    }
 }

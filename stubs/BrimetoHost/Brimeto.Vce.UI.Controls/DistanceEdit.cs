@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Brimeto.Vce.UI.Controls
 {
-    public class DistanceEdit : TextBox
+    public class DistanceEdit : ContainerControlDefault
     {
         /// <summary>The distance typed (current culture), NaN where the text is none or lies outside the limits.</summary>
         public double Distance
@@ -54,5 +54,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The kind of distance the edit takes (the UI SDK's DistanceType, an assembly above this one).</summary>
         public System.Enum DistanceType { get; set; }
-}
+
+        /// <summary>Empty while the distance typed is valid, else what is wrong with it.</summary>
+        public override string StatusMessage => double.IsNaN(Distance) ? "Enter a distance" : string.Empty;
+    }
 }

@@ -77,5 +77,18 @@ namespace Brimeto.Vce.UI.Controls
             }
         }
         public static void ShowWarning(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+        /// <summary>Shows the message (written to the console, as the other messages).</summary>
+        public static DialogResult Show(string text)
+        {
+            Show("information", text);
+            return DialogResult.OK;
+        }
+
+        /// <summary>A question yes or no over another owner (e.g. the host's main window); unattended the answer is No.</summary>
+        public static DialogResult ShowQuestionYesNo(object owner, string text, string caption) => Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+
+        /// <summary>Nobody answers an unattended question: it counts as cancelled.</summary>
+        public static DialogResult ShowQuestion(string text) => ShowQuestion(null, text);
     }
 }

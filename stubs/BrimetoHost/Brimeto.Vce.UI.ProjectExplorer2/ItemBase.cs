@@ -50,5 +50,18 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         public virtual void OnEntityDeleting()
         {
         }
+
+        /// <summary>The node's image.</summary>
+        public Brimeto.Sdk.UserInterfaces.IRasterBitmap Image { get; set; }
+
+        /// <summary>Adds the node's own items to its context menu (none unless the node adds some).</summary>
+        public virtual void AddContextMenuItems(System.Windows.Forms.Menu.MenuItemCollection menu)
+        {
+        }
+
+        ISnapIn IExplorerItem.Entity => entity as ISnapIn;
+
+        /// <summary>The serial number of the entity the node shows (0 for a folder node).</summary>
+        public uint SerialNumber => (entity as ISnapIn)?.SerialNumber ?? 0;
     }
 }

@@ -30,5 +30,33 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!value) Grid.Selected.Rows.Remove(this);
             }
         }
+
+        /// <summary>Whether a row filter hides the row (the stand-in filters nothing).</summary>
+        public bool IsFilteredOut => false;
+
+        /// <summary>Whether the row is hidden, by itself or its band.</summary>
+        public bool HiddenResolved => IsFilteredOut;
+
+        /// <summary>Deletes the row's data row and takes the row out of the grid (the stand-in asks no question, whatever
+        /// the prompt flag); false when the row is bound to no data row.</summary>
+        public bool Delete(bool displayPrompt)
+        {
+            if (!(ListObject is System.Data.DataRowView view))
+                return false;
+            view.Delete();
+            Selected = false;
+            if (Grid != null)
+            {
+                if (Grid.ActiveRow == this)
+                    Grid.ActiveRow = null;
+                Grid.Rows.Remove(this);
+            }
+            return true;
+        }
+
+        /// <summary>The keys of the columns whose cells are hidden in this row.</summary>
+        internal System.Collections.Generic.HashSet<string> HiddenCells { get; } = new System.Collections.Generic.HashSet<string>();
+
+        public Appearance Appearance { get; set; } = new Appearance();
     }
 }
