@@ -1,4 +1,4 @@
-/* Stand-in for the Windows KERNEL32 private-profile (INI file), locale, module-name and thread-id functions (and USER32 LoadString, VERSION GetFileVersionInfoSize), for running under Mono on Linux.
+/* Stand-in for the Windows KERNEL32 private-profile (INI file), locale, module-name and thread-id functions (and USER32 LoadString, VERSION GetFileVersionInfoSize, UXTHEME SetWindowTheme), for running under Mono on Linux.
    Mono maps "kernel32.dll" to this library through the calling assembly's .dll.config (dllmap).
    Sections and keys match without regard to case, as on Windows; values are trimmed and lose one pair of
    enclosing quotes. Text passes through as bytes (Mono marshals ANSI strings as UTF-8). */
@@ -326,4 +326,11 @@ void OutputDebugString(const char *text)
 unsigned int GetCurrentThreadId(void)
 {
     return (unsigned int)syscall(SYS_gettid);
+}
+
+/* UXTHEME's SetWindowTheme: windows here are drawn by Mono's own theme, which takes no per-window visual style,
+   so the window keeps its look and the call succeeds (S_OK). */
+int SetWindowTheme(void *window, const void *appName, const void *partList)
+{
+    return 0;
 }

@@ -176,19 +176,20 @@ namespace Evneto.Tests
         {
             OpenPage();
             var catalog = SystemManager.Instance.CatalogDBPath;
-            int parts = -1;
+            string[] products = null;
 
             var windows = Host.Run("EditCatalog", w =>
             {
-                parts = Host.Find<DataGridView>(w.Form, "gridParts").Rows.Count;
+                products = Host.Find<DataGridView>(w.Form, "gridMain").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["MAKER"].Value + " " + r.Cells["CATALOGNO"].Value).ToArray();
                 return DialogResult.Cancel;
             }, out var error);
 
             Assert.Null(error);
             Assert.Equal(new[] { "FormCatalog" }, windows.Select(w => w.Form.GetType().Name));
-            // The shipped catalogue holds no parts, and closing without saving writes none.
-            Assert.Equal(0, parts);
-            Assert.Empty(Host.Query(catalog, "SELECT name FROM sqlite_master WHERE type = 'table'"));
+            // The shipped catalogue's group holds two products, and closing without saving changes nothing.
+            Assert.Equal(new[] { "MakerA RY-2C", "MakerA MC-10" }, products);
+            Assert.Equal(2L, Host.Query(catalog, "SELECT COUNT(*) FROM JIS").Single()[0]);
         }
 
         [Fact]

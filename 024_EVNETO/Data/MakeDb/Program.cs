@@ -4,6 +4,9 @@
 // names (their pictures are not in the repo): plain blank 16x16 ones.
 // MakeDb --drawing <file>... writes the program's template drawings (the page template, the frame) as empty
 // drawings in the CAD stand-in's own file format (the DWG originals are not in the repo).
+// MakeDb --symbol <file.dwg> <SymbolClass> <Key=value>...: a symbol drawing in that format, in the layout the program reads
+// (the device attribute definitions, a frame, and its ELE_INFO/ELE_SYMBOL_DEF record: the class, then the keys with
+// their values, whole numbers as integers), and its thumbnail .png.
 using System;
 using System.Data.SQLite;
 using System.Drawing;
@@ -23,6 +26,7 @@ namespace EVNETO.MakeDb
             }
             if (args[0] == "--resources") return Resources(args);
             if (args[0] == "--drawing") return Drawings(args);
+            if (args[0] == "--symbol") return Symbol(args);
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(args[0])));
             if (File.Exists(args[0])) File.Delete(args[0]);
             SQLiteConnection.CreateFile(args[0]);
@@ -80,6 +84,69 @@ namespace EVNETO.MakeDb
                 using (var db = new Itjp.Ijcad.DatabaseServices.Database(true, true))
                     db.SaveAs(args[i], Itjp.Ijcad.DatabaseServices.DwgVersion.Current);
             }
+            return 0;
+        }
+
+        /// <summary>
+        /// A 10x10 square with the attributes the program gives devices (TAG shown, the others hidden), and the symbol
+        /// record: the class name, then key and value pairs (PageSymbolXDataIO's keys), under the file version.
+        /// </summary>
+        private static int Symbol(string[] args)
+        {
+            using (var db = new Itjp.Ijcad.DatabaseServices.Database(true, true))
+            {
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    var space = (Itjp.Ijcad.DatabaseServices.BlockTableRecord)tr.GetObject(db.CurrentSpaceId, Itjp.Ijcad.DatabaseServices.OpenMode.ForWrite);
+                    var frame = new Itjp.Ijcad.DatabaseServices.Polyline();
+                    frame.AddVertexAt(0, new Itjp.Ijcad.Geometry.Point2d(-5, -5), 0, 0, 0);
+                    frame.AddVertexAt(1, new Itjp.Ijcad.Geometry.Point2d(5, -5), 0, 0, 0);
+                    frame.AddVertexAt(2, new Itjp.Ijcad.Geometry.Point2d(5, 5), 0, 0, 0);
+                    frame.AddVertexAt(3, new Itjp.Ijcad.Geometry.Point2d(-5, 5), 0, 0, 0);
+                    frame.Closed = true;
+                    space.AppendEntity(frame);
+                    tr.AddNewlyCreatedDBObject(frame, true);
+                    double y = 7.5;
+                    foreach (var tag in new[] { "TAG", "LOCATION", "MAKER", "CATALOGNO" })
+                    {
+                        var att = new Itjp.Ijcad.DatabaseServices.AttributeDefinition(new Itjp.Ijcad.Geometry.Point3d(0, y, 0), "", tag, tag, db.Textstyle)
+                        {
+                            Height = 2.5,
+                            Invisible = tag != "TAG",
+                        };
+                        y += 2.5;
+                        space.AppendEntity(att);
+                        tr.AddNewlyCreatedDBObject(att, true);
+                    }
+                    var nod = (Itjp.Ijcad.DatabaseServices.DBDictionary)tr.GetObject(db.NamedObjectsDictionaryId, Itjp.Ijcad.DatabaseServices.OpenMode.ForWrite);
+                    void Record(string dictionary, string name, Itjp.Ijcad.DatabaseServices.ResultBuffer data)
+                    {
+                        var dict = new Itjp.Ijcad.DatabaseServices.DBDictionary();
+                        nod.SetAt(dictionary, dict);
+                        tr.AddNewlyCreatedDBObject(dict, true);
+                        var record = new Itjp.Ijcad.DatabaseServices.Xrecord { Data = data };
+                        dict.SetAt(name, record);
+                        tr.AddNewlyCreatedDBObject(record, true);
+                    }
+                    Record("ELE_FILE_INFO", "VERSION", new Itjp.Ijcad.DatabaseServices.ResultBuffer(
+                        new Itjp.Ijcad.DatabaseServices.TypedValue((int)Itjp.Ijcad.DatabaseServices.DxfCode.ExtendedDataAsciiString, "2015071701")));
+                    var symbol = new Itjp.Ijcad.DatabaseServices.ResultBuffer(
+                        new Itjp.Ijcad.DatabaseServices.TypedValue((int)Itjp.Ijcad.DatabaseServices.DxfCode.ExtendedDataRegAppName, args[2]));
+                    for (int i = 3; i < args.Length; i++)
+                    {
+                        var pair = args[i].Split(new[] { '=' }, 2);
+                        symbol.Add(new Itjp.Ijcad.DatabaseServices.TypedValue((int)Itjp.Ijcad.DatabaseServices.DxfCode.ExtendedDataAsciiString, pair[0]));
+                        symbol.Add(int.TryParse(pair[1], out var number)
+                            ? new Itjp.Ijcad.DatabaseServices.TypedValue((int)Itjp.Ijcad.DatabaseServices.DxfCode.ExtendedDataInteger32, number)
+                            : new Itjp.Ijcad.DatabaseServices.TypedValue((int)Itjp.Ijcad.DatabaseServices.DxfCode.ExtendedDataAsciiString, pair[1]));
+                    }
+                    Record("ELE_INFO", "ELE_SYMBOL_DEF", symbol);
+                    tr.Commit();
+                }
+                db.SaveAs(args[1], Itjp.Ijcad.DatabaseServices.DwgVersion.Current);
+            }
+            using (var thumbnail = new Bitmap(64, 48))
+                thumbnail.Save(Path.ChangeExtension(args[1], ".png"), System.Drawing.Imaging.ImageFormat.Png);
             return 0;
         }
 

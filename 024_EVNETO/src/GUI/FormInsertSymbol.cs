@@ -1325,7 +1325,8 @@ public class FormInsertSymbol : FormBase
         // 
         // imageIcon
         // 
-        imageIcon.ImageStream = (ImageListStreamer)resources.GetObject("imageIcon.ImageStream");
+        // The form's .resx (this list's two images) is not in the repo: the folder image comes from the program's resources.
+        imageIcon.Images.AddRange([Properties.Resources.NewFolder16, Properties.Resources.NewFolder16]);
         imageIcon.TransparentColor = Color.Transparent;
         imageIcon.Images.SetKeyName(0, "NewFolder16.ico");
         imageIcon.Images.SetKeyName(1, "");

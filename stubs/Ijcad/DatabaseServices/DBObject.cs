@@ -88,7 +88,7 @@ namespace Itjp.Ijcad.DatabaseServices
                     var app = (string)g[0].Value;
                     RemoveApp(app);
                     // A lone application name clears that application's data.
-                    if (g.Count > 1) _xdata.AddRange(g);
+                    if (g.Count > 1) _xdata.AddRange(g.Select(Stored));
                 }
             }
         }
@@ -167,5 +167,21 @@ namespace Itjp.Ijcad.DatabaseServices
         }
 
         public virtual void Dispose() { }
+
+        /// <summary>
+        /// A value as the drawing stores it: whole numbers under 1070 as 16-bit, under 1071 as 32-bit, and reals
+        /// (1040-1042) as doubles, whatever numeric type the caller gave.
+        /// </summary>
+        private static TypedValue Stored(TypedValue value)
+        {
+            if (value.Value == null || value.Value is string) return value;
+            switch (value.TypeCode)
+            {
+                case 1070: return new TypedValue(value.TypeCode, Convert.ToInt16(value.Value));
+                case 1071: return new TypedValue(value.TypeCode, Convert.ToInt32(value.Value));
+                case 1040: case 1041: case 1042: return new TypedValue(value.TypeCode, Convert.ToDouble(value.Value));
+                default: return value;
+            }
+        }
     }
 }

@@ -36,7 +36,8 @@ namespace EVNETO.DBManager
                 using (var tr = db.TransactionManager.StartTransaction())
                 {
                     var factory = new PageObjectFactory(tr, db, pageNodeId);
-                    var symbols = factory.GetAllSymbols<PageSymbol>(db);
+                    // Page symbols are stored under their own class names (DeviceSymbol, CircuitSymbol, ...), not PageSymbol.
+                    var symbols = factory.GetPageSymbols(EVNETO.Common.Utility.DwgInfoUtils.IterateModelSpace(tr, db, true).Select(e => e.ObjectId).ToList());
                     var wires = factory.GetAllWireElements(db);
                     var wireNos = factory.GetAllSymbols<WireNoSymbol>(db);
                     var cables = factory.GetAllSymbols<CableSymbol>(db);

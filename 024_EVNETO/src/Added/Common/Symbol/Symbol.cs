@@ -184,10 +184,13 @@ namespace EVNETO.Common.Symbol
             return obj != null && type.IsInstanceOfType(obj);
         }
 
-        /// <summary>True when the object is a block reference holding this class's extended data.</summary>
+        /// <summary>
+        /// True when the object is an entity holding this class's extended data (of any kind: the report form's
+        /// clone symbols are its attribute definitions, frames and lines; callers that need a kind pass it).
+        /// </summary>
         protected bool IsThisSymbol(DBObject obj)
         {
-            return IsThisSymbol(obj, typeof(BlockReference)) && obj.GetXDataForApplication(GetType().Name) != null;
+            return IsThisSymbol(obj, typeof(Entity)) && obj.GetXDataForApplication(GetType().Name) != null;
         }
 
         /// <summary>The attribute references of the symbol's block reference.</summary>

@@ -1,0 +1,155 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Itjp.Ijcad.DatabaseServices;
+using Itjp.Ijcad.Geometry;
+using Xunit;
+using Application = Itjp.Ijcad.ApplicationServices.Core.Application;
+
+namespace Evneto.Tests
+{
+    /// <summary>
+    /// A device from the shipped symbol library and catalogue placed on the page (InsertSymbol), and the parts list
+    /// that reports it (ReportOutput).
+    /// </summary>
+    public class DeviceTests
+    {
+        /// <summary>
+        /// Answers InsertSymbol's windows: the shipped relay symbol, linked to catalogue part catalogNo, tagged tag and
+        /// made a primary (the parts list lists primaries).
+        /// </summary>
+        private static DialogResult InsertRelay(Host.Window w, string tag, string catalogNo)
+        {
+            switch (w.Form.GetType().Name)
+            {
+                case "FormInsertSymbol":
+                    var tree = Host.Find<TreeView>(w.Form, "treeView");
+                    tree.SelectedNode = tree.Nodes[0];
+                    Host.Find<ListView>(w.Form, "lvSymbols").Items.Cast<ListViewItem>().Single(i => i.Text == "Relay").Selected = true;
+                    // The list's context menu: insert the selected symbol.
+                    ((ToolStripMenuItem)w.Form.GetType().GetField("menuFileOperationsInsertSymbol", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w.Form)).PerformClick();
+                    break;
+                case "FormEditPageSymbol":
+                    Host.Find<Button>(w.Form, "btnCatalog").PerformClick();
+                    foreach (DataGridViewRow row in Host.Find<DataGridView>(w.Form, "gridAtt").Rows)
+                        if ((string)row.Cells["ClmTag"].Value == "TAG") row.Cells["ClmTextString"].Value = tag;
+                    Host.Find<CheckBox>(w.Form, "cbPrimary").Checked = true;
+                    Host.Find<Button>(w.Form, "btnOK").PerformClick();
+                    break;
+                case "FormCatalog":
+                    var grid = Host.Find<DataGridView>(w.Form, "gridMain");
+                    var part = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["CATALOGNO"].Value == catalogNo);
+                    // Picking a part is a double click on its row.
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, part.Index) });
+                    break;
+                default:
+                    return DialogResult.Cancel;
+            }
+            return w.Form.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        private static BlockReference PlaceRelay(string tag, string catalogNo, Point3d at)
+        {
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            doc.Editor.ScriptedInput.Enqueue(at);
+            var windows = Host.Run("InsertSymbol", w => InsertRelay(w, tag, catalogNo), out var error);
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormInsertSymbol", "FormEditPageSymbol", "FormCatalog" }, windows.Select(w => w.Form.GetType().Name));
+            return doc.Database.Objects.OfType<BlockReference>().Last(b => !b.IsErased && b.Name == "Relay");
+        }
+
+        private static string Attribute(BlockReference block, string tag)
+        {
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            using (var tr = doc.Database.TransactionManager.StartTransaction())
+                return block.AttributeCollection.Cast<ObjectId>().Select(id => (AttributeReference)tr.GetObject(id, OpenMode.ForRead)).Single(a => a.Tag == tag).TextString;
+        }
+
+        [Fact]
+        public void ADeviceFromTheCatalogueIsPlacedWithItsAttributes()
+        {
+            PageTests.OpenPage();
+
+            var relay = PlaceRelay("CR1", "RY-2C", new Point3d(200, 200, 0));
+
+            // The symbol's block at the picked point; maker and model from the catalogue part, the location from the page.
+            Assert.Equal(new Point3d(200, 200, 0), relay.Position);
+            Assert.Equal(new[] { "CR1", "LOC01", "MakerA", "RY-2C" }, new[] { "TAG", "LOCATION", "MAKER", "CATALOGNO" }.Select(t => Attribute(relay, t)));
+        }
+
+        /// <summary>Asks for the parts list of the current page as CSV in file, its columns tag, maker and model.</summary>
+        private static DialogResult PartsList(Host.Window w, string file)
+        {
+            switch (w.Form.GetType().Name)
+            {
+                case "FormOutput":
+                    Host.Find<RadioButton>(w.Form, "rdbBuhin1").Checked = true;
+                    Host.Find<RadioButton>(w.Form, "rdbOutputCSV").Checked = true;
+                    Host.Find<TextBox>(w.Form, "txtCSV").Text = file;
+                    // OK stays disabled until the consistency check is confirmed.
+                    Host.Find<CheckBox>(w.Form, "chkConsis").Checked = true;
+                    Host.Find<Button>(w.Form, "btnOK").PerformClick();
+                    break;
+                case "FormCreateForm":
+                    foreach (DataGridViewRow row in Host.Find<DataGridView>(w.Form, "gridBefore").Rows)
+                        row.Selected = new[] { "TAG", "MAKER", "CATALOGNO" }.Contains(row.Cells[1].Value as string);
+                    Host.Find<Button>(w.Form, "btnAdd").PerformClick();
+                    Host.Find<Button>(w.Form, "btnInsert").PerformClick();
+                    break;
+                default:
+                    return DialogResult.OK;
+            }
+            return w.Form.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        private static void PageWithDeviceAndWire()
+        {
+            PageTests.OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            PlaceRelay("CR7", "MC-10", new Point3d(400, 200, 0));
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(350, 250, 0));
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(450, 250, 0));
+            Host.Run("InsertSegment", w => DialogResult.Cancel, out _);
+            // Saving the page stores its objects in the project's work database, which the reports read.
+            doc.Database.Save();
+        }
+
+        [Fact]
+        public void ThePartsListOfThePageListsItsDevice()
+        {
+            PageWithDeviceAndWire();
+            var file = Path.Combine(Host.Home, "parts-" + System.Guid.NewGuid().ToString("N") + ".csv");
+            // The simple palette's report button reports the current page.
+            EVNETO.GUI.UserCtrlSimple._isFromSimple = true;
+
+            var windows = Host.Run("ReportOutput", w => PartsList(w, file), out var error);
+
+            // (After writing, the command hands the file to the shell to open, which Mono can do only for programs:
+            // under Mono a message box then reports "Access denied".)
+            Assert.Null(error);
+            Assert.True(windows.Take(2).Select(w => w.Form.GetType().Name).SequenceEqual(new[] { "FormOutput", "FormCreateForm" }), string.Join(" / ", windows.Select(w => w.Form.GetType().Name + ": " + w.Title + ": " + w.Text)));
+            var lines = File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS"));
+            Assert.Equal("器具番号,製造元,型番", lines[0]);
+            Assert.Contains("CR7,MakerA,MC-10", lines);
+        }
+
+        [Fact]
+        public void APartsListIntoAMissingFolderIsRefused()
+        {
+            PageWithDeviceAndWire();
+            var file = Path.Combine(Host.Home, "no-such-folder", "parts.csv");
+            EVNETO.GUI.UserCtrlSimple._isFromSimple = true;
+
+            var windows = Host.Run("ReportOutput", w => w.Form.GetType().Name == "FormOutput" ? PartsList(w, file) : DialogResult.OK, out var error);
+
+            // The output window says so and stays open (the test closes it); nothing is written.
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormOutput", "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.StartsWith("出力先のフォルダが存在しません。", windows[1].Text);
+            Assert.False(Directory.Exists(Path.GetDirectoryName(file)));
+        }
+    }
+}
