@@ -80,6 +80,25 @@ namespace Evneto.Tests
             Assert.Equal(new[] { "CR1", "LOC01", "MakerA", "RY-2C" }, new[] { "TAG", "LOCATION", "MAKER", "CATALOGNO" }.Select(t => Attribute(relay, t)));
         }
 
+        [Fact]
+        public void InsertingWithNoSymbolChosenPlacesNothing()
+        {
+            PageTests.OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var before = doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased);
+
+            var windows = Host.Run("InsertSymbol", w =>
+            {
+                // Insert without picking a symbol from the list: the window stays open (the test then cancels it).
+                ((ToolStripMenuItem)w.Form.GetType().GetField("menuFileOperationsInsertSymbol", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w.Form)).PerformClick();
+                return w.Form.Visible ? DialogResult.Cancel : DialogResult.None;
+            }, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormInsertSymbol" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
+        }
+
         /// <summary>Asks for the parts list of the current page as CSV in file, its columns tag, maker and model.</summary>
         private static DialogResult PartsList(Host.Window w, string file)
         {
