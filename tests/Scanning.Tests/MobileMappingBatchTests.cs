@@ -7,7 +7,9 @@ using Brimeto.Vce.Data.MobileMapping.Batch;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.MobileMapping.BatchProcessor;
 using Brimeto.Vce.UI.MobileMappingCommands.BatchCommands;
+using Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.BatchProcessing;
 using Xunit;
 
 namespace Scanning.Tests
@@ -42,6 +44,24 @@ namespace Scanning.Tests
             {
                 throw e.InnerException;
             }
+        }
+
+        // The batch report goes in a folder named after the project the batch filled (the host's renderer is not here: the
+        // stand-in writes the report's text); an output that names no project gives none.
+        [Fact]
+        public void TheBatchReportIsWrittenBesideTheFilledProjectAndNoneWithoutAProject()
+        {
+            var helper = typeof(BatchRunExecutionCmd).Assembly.GetType("Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.BatchHelper");
+            string ReportPath(string output) => (string)helper.GetMethod("GetReportPathFromBatchOuput", BindingFlags.Static | BindingFlags.Public)
+                .Invoke(null, new object[] { BatchOutput.GetOuputFromJson(output), runner.Project.VceCoreProject });
+
+            Assert.Null(ReportPath(@"{ ""MM_OPEN_PROJECT"": { ""Status"": ""FAILED"" } }"));   // the mistake the helper checks for
+
+            var project = Path.Combine(folder, "Run1.vce");
+            var report = ReportPath(@"{ ""MM_OPEN_PROJECT"": { ""ProjectName"": """ + project.Replace("\\", "\\\\") + @""", ""Status"": ""SUCCEED"" } }");
+
+            Assert.Equal(Path.Combine(folder, "Run1", MobileMappingBatchExtension.BatchReportFileName), report);
+            Assert.Contains("MM_OPEN_PROJECT: SUCCEED", File.ReadAllText(report));
         }
 
         [Fact]
