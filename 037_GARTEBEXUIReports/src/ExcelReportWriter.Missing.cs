@@ -84,5 +84,21 @@ namespace GARTEBEX.UI.Reports
         cell.CellReference = column + row.RowIndex.Value;
       }
     }
+  
+    /// <summary>Writes a text into a single field; the style index is the default one for every caller (-1), which the text
+    /// form keeps.</summary>
+    public void SetSingleValue(int mapId, string value, int styleIndex)
+    {
+      SetSingleValue(mapId, value);
+    }
+  
+    /// <summary>Puts a picture in the image field whose first cell is named so; -1 when there is none.</summary>
+    public double SetSingleImage(string cellName, string filePath)
+    {
+      foreach (var field in this.mImageFields)
+        if (field.Value.Cell1 == cellName)
+          return SetSingleImage(field.Key, filePath);
+      return -1.0;
+    }
   }
 }

@@ -76,10 +76,17 @@ namespace Brimeto.Sdk.UI
         MapMouseInput,
         ProgrammaticInput,
         TypeInput,
+        ChangeDisplay,
+        // How a numeric edit takes its value (the finished-report settings dialogs set it).
+        Decimal,
+        Value,
         // Other names the command-line commands use.
         KeyedIn = Keyboard,
         PlainText = Text,
         Distance_And_Angle = Programmatically,
+        // Other names the scanning commands use.
+        ProgrammaticallyInput = Programmatically,
+        Gui = GuiInput,
     }
 
 }

@@ -735,7 +735,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
                     Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent.UpdateFeatureAndFeatureCode(nodeHost, featNode.FeatureCode);
 
-                    IEnumerable<Brimeto.Vce.Features.Feature> observedFeatures = project.Concordance.GetIsObservedBy(nodeHost.SerialNumber).OfType<Brimeto.Vce.Features.Feature>();
+                    IEnumerable<Brimeto.Vce.Core.Features.Feature> observedFeatures = project.Concordance.GetIsObservedBy(nodeHost.SerialNumber).OfType<Brimeto.Vce.Core.Features.Feature>();
                     foreach (var feature in observedFeatures)
                     {
                         Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent.FeatureCreationInfo fci = new Brimeto.Vce.Features.ReportData.FeatureCodeProcessingEvent.FeatureCreationInfo(((Brimeto.Vce.Core.Transactions.SnapInTransact)feature).SerialNumber, featNode.FeatureCode, stakeoutObsReferenceId);

@@ -50,9 +50,15 @@ namespace Brimeto.Vce.Core
         BasedOnMethodCalls,
         Element,
         ProjectLevel,
+        Undoable,
+        Member,
+        MultipleEdits,
         Bubble,
         NewEntities,
         /// <summary>The mark of a command the user ran (the command mark's other name).</summary>
         cgPrimary = Command,
+        CommandFrame,
+        ApplicationCommand,
+        Level1,
     }
 }

@@ -4,5 +4,12 @@ namespace Brimeto.Vce.Data.RawData
     public class RDPhotoStation : RDImageStation
     {
         public RDPhotoStation(uint serialNumber) : base(serialNumber) { }
-    }
+    
+
+        /// <summary>The kind of instrument that took the photos.</summary>
+        public InstrumentType InstrumentType { get; set; }
+
+        /// <summary>How the station was set up.</summary>
+        public Brimeto.Vce.Interfaces.RawData.RDTSPositionType SetupType { get; set; }
+}
 }

@@ -97,7 +97,16 @@ namespace Brimeto.Vce.Interfaces.Client
         Slicers = 120,
         /// <summary>The views' cameras.</summary>
         Cameras = 121,
+        /// <summary>The world view under its container name.</summary>
+        WorldViewContainer = WorldView,
         /// <summary>The project's plan sets.</summary>
-        PlanSets = 122
+        PlanSets = 122,
+        /// <summary>The cracks live in the world view.</summary>
+        CrackElm = WorldView,
+        CrackContainer = WorldView,
+        WORLD_VIEW = WorldView,
+        LeadManifold = WorldView,
+        /// <summary>The building models and their groups.</summary>
+        BIM = 123
     }
 }

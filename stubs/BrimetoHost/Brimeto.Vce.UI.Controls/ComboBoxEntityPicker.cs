@@ -85,6 +85,18 @@ namespace Brimeto.Vce.UI.Controls
                     foreach (var m in AllMembers(inner)) yield return m;
             }
         }
+    
+
+        public void SelectFirstEntity()
+        {
+            if (Items.Count > 0) SelectedIndex = 0;
+        }
+
+        /// <summary>The serial number of the entity picked; 0 where none is.</summary>
+        public uint SelectedSerialNumber() => (SelectedEntity() as Brimeto.Vce.Interfaces.SnapIn.IUnique)?.SerialNumber ?? 0;
+
+        public bool SelectOnAdd { get; set; }
+        public StatusProvider StatusProvider { get; set; }
 
         /// <summary>Whether the picker may be left with no member picked.</summary>
         public bool AllowNone { get; set; }

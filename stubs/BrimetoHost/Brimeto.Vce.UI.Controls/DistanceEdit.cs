@@ -50,6 +50,10 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The unit the distance is shown in.</summary>
         public Brimeto.Vce.Interfaces.Units.LinearType DisplayUnit { get; set; }
+    
+
+        /// <summary>The kind of distance the edit takes (the UI SDK's DistanceType, an assembly above this one).</summary>
+        public System.Enum DistanceType { get; set; }
 
         /// <summary>Empty while the distance typed is valid, else what is wrong with it.</summary>
         public override string StatusMessage => double.IsNaN(Distance) ? "Enter a distance" : string.Empty;

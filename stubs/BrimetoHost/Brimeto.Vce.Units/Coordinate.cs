@@ -11,7 +11,7 @@ using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Units
 {
-    public class Coordinate : IUnitBase
+    public class Coordinate : IUnitBase, IUnit<CoordinateOrder, Point3D>
     {
         private readonly LinearUnits linear;
         public Coordinate() : this(new LinearUnits()) { }
@@ -46,7 +46,8 @@ namespace Brimeto.Vce.Units
             double x = double.NaN, y = double.NaN, z = double.NaN;
             for (int i = 0; i < values.Length && i < order.Length; i++)
             {
-                string name = order[i].ToString();
+                // Northing and Easting also stand under short names (GridN, GridE): read them by value.
+                string name = order[i] == CoordinateType.Northing ? "Northing" : order[i] == CoordinateType.Easting ? "Easting" : order[i].ToString();
                 if (name.Contains("North") || name.EndsWith("Y") && !name.Contains("East")) y = values[i];
                 else if (name.Contains("East") || name.EndsWith("X")) x = values[i];
                 else z = values[i];
@@ -112,5 +113,11 @@ namespace Brimeto.Vce.Units
         /// <summary>Writes a point: its plane components in the display order, then its elevation.</summary>
         public string Format(Point3D point)
             => Format(CoordinateOrder, new[] { point.X, point.Y }) + ", " + Format(CoordinateType.Elevation, point.Z);
+
+        /// <summary>Writes a point as Format(point) does (the unit's own settings; the properties given are not read).</summary>
+        public string Format(Point3D point, FormatProperties properties) => Format(point);
+
+        /// <summary>Reads a point typed in the display order.</summary>
+        public Point3D Parse(string text) => Parse(text, null, Point3D.Undefined, null);
     }
 }

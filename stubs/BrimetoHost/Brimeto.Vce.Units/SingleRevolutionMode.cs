@@ -8,6 +8,8 @@ namespace Brimeto.Vce.Units
     public enum SingleRevolutionMode
     {
         Signed,
-        True
+        True,
+        Positive,
+        Normal
     }
 }

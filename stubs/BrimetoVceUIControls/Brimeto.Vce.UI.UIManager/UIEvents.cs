@@ -10,7 +10,12 @@ namespace Brimeto.Vce.UI.UIManager
 
         public static void RaiseProjectSettingsChanged(object sender) => ProjectSettingsChanged?.Invoke(sender, new UIEventArgs());
 
-        /// <summary>Raised before and after a command changes the project's data in bulk.</summary>
+        /// <summary>Raised before the current UI project is unloaded.</summary>
+        public static event UIEventHandler BeforeUIProjectUnloaded;
+
+        public static void RaiseBeforeUIProjectUnloaded(object sender) => BeforeUIProjectUnloaded?.Invoke(sender, new UIEventArgs());
+
+        /// <summary>Raised before and after a background data processing (views hold their updates meanwhile).</summary>
         public static event UIEventHandler BeforeDataProcessing;
         public static event UIEventHandler AfterDataProcessing;
 

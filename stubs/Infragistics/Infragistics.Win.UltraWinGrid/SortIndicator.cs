@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win.UltraWinGrid.SortIndicator of the Infragistics WinForms controls: how a column is sorted (or may be).
+// Stand-in for Infragistics.Win.UltraWinGrid.SortIndicator of the Infragistics WinForms controls: how a column is sorted.
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum SortIndicator

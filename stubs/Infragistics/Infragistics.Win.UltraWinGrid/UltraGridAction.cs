@@ -11,5 +11,6 @@ namespace Infragistics.Win.UltraWinGrid
         EnterEditMode,
         ExitEditMode,
         UndoRow,
+        UndoCell,
     }
 }

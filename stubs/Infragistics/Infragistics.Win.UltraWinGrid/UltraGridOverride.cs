@@ -14,6 +14,8 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance RowAppearance { get; set; }
         public int RowSelectorWidth { get; set; }
         public SelectType SelectTypeCell { get; set; }
+        public AllowRowSummaries AllowRowSummaries { get; set; }
+        public UIElementBorderStyle BorderStyleHeader { get; set; }
 
         public Appearance ActiveCellAppearance { get; set; }
         public Appearance ActiveRowAppearance { get; set; }
@@ -32,5 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance TemplateAddRowAppearance { get; set; }
 
         public Appearance DataErrorCellAppearance { get; set; } = new Appearance();
+        public SelectType SelectTypeCol { get; set; }
+        public SelectType SelectTypeRow { get; set; }
     }
 }
