@@ -434,7 +434,7 @@ namespace Takeoff.Reports
             {
                 count = count / this.oneXSection.Count;
             }
-            Brimeto.Vce.Interfaces.SnapIn.IProjectSite site = ((Brimeto.Vce.Alignment.ProfileView)this.xsectiongraph.Alignment).GetSite();
+            Brimeto.Vce.Interfaces.SnapIn.IProjectSite site = (Brimeto.Vce.Interfaces.SnapIn.IProjectSite)((Brimeto.Vce.Alignment.ProfileView)this.xsectiongraph.Alignment).GetSite();
             if (site == null)
             {
                 return;

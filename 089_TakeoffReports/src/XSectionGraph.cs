@@ -5,7 +5,7 @@ namespace Takeoff.Reports
     public class XSectionGraph
     {
         public ISnapIn Alignment;
-        public GType Type = GType.XY;
+        public ChartType Type = ChartType.PrintStrip;
         public uint Layer;
         public bool Make3DLines;
         public double LabelDistance;
@@ -13,13 +13,13 @@ namespace Takeoff.Reports
         public double VerticalScale;
         public double HorizontalScale;
 
-        /// <summary>The plane a cross-section graph is drawn in (FAA: the FAA layout).</summary>
-        public enum GType
+        /// <summary>The graph planes OneXSection and XChart compare Type with (FAA: the FAA layout), as chart types.</summary>
+        public static class GType
         {
-            XY = 0,
-            XZ,
-            YZ,
-            FAA
+            public const ChartType XY = ChartType.XY;
+            public const ChartType XZ = ChartType.XZ;
+            public const ChartType YZ = ChartType.YZ;
+            public const ChartType FAA = ChartType.FAA;
         }
     }
     
@@ -30,6 +30,11 @@ namespace Takeoff.Reports
         Text,
         Min,
         Max,
+        // The graph planes its callers also name (XSectionGraph.GType).
+        XY,
+        XZ,
+        YZ,
+        FAA,
     }
 
     public enum CountMethod
