@@ -6,3 +6,5 @@ global using TransformResult = Brimeto.Vce.Interfaces.SnapIn.ResultsOfTransform;
 global using GetCoordinateStatus = Brimeto.Sdk.UI.ResponseStatus;
 global using GetMemberStatus = Brimeto.Sdk.UI.ResponseStatus;
 global using PlatformResult = Brimeto.Sdk.UI.ResponseStatus;
+// ... and the outcome of coordinate and offset prompts PlatformResponseType.
+global using PlatformResponseType = Brimeto.Sdk.UI.ResponseStatus;

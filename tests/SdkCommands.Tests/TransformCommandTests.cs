@@ -222,5 +222,45 @@ namespace SdkCommands.Tests
             Assert.True(polyline.Closed);
             Assert.Same(polyline, view.ViewContainer.OfType<Brimeto.Vce.ForeignCad.PolyLine>().Single());
         }
+
+        [Fact]
+        public async Task CreateRectangleRefusesAFlatFirstCornerAndItsDiagonalCornersGiveTheRectangle()
+        {
+            var view = new Brimeto.Sdk.UI.Testing.ViewFake(project);
+            bool refused = false;
+            var platform = Platform(project, (name, args) =>
+            {
+                if (!name.StartsWith("GetCoordinate"))
+                    return null;
+                int configure = name == "GetCoordinate" ? 1 : 3;
+                var point = name == "GetCoordinate" ? new Point3D(4, 3, 0) : new Point3D(0, 0, 0);
+                var control = new Fake<ICoordinateEditControl>((n, a) => n == "get_Coordinate" ? (object)point : n == "get_ClickWindow" ? view : null).Object;
+                ((Action<ICoordinateEditControl>)args[configure])?.Invoke(control);
+                var validate = (Func<ICoordinateEditControl, bool>)args[configure + 1];
+                if (name != "GetCoordinate")
+                {
+                    // A first corner without an elevation is refused.
+                    var flat = new Fake<ICoordinateEditControl>((n, a) => n == "get_Coordinate" ? (object)new Point3D(0, 0) : null).Object;
+                    refused = !validate(flat);
+                }
+                Assert.True(validate(control));
+                return Task.FromResult<IPlatformResponse<Point3D, ICoordinateEditControl>>(new PlatformResponse<Point3D, ICoordinateEditControl>
+                    { Status = ResponseStatus.Accept, Value = point, Control = control });
+            });
+
+            // The corners the diagonal adds (the x of one end with the y of the other) have no elevation, and the command takes the
+            // input only when all four corners have one: it makes nothing.
+            Assert.Null(await new CreateRectangle().Execute(platform, RunsEachAction()));
+            Assert.Equal(new[] { "GetCoordinateOrKeyword", "WriteToConsole", "GetCoordinate" }, prompts);
+            Assert.True(refused);
+
+            // Its own helpers, handed the two corners, give the rectangle.
+            var data = new CreateRectangle.RectangleInputData { MemberManagement = view.ViewContainer };
+            CreateRectangle.SetCornerByDiagonalPoints(data, new Point3D(0, 0, 0), new Point3D(4, 3, 0));
+            var rectangle = CreateRectangle.Create(data);
+            Assert.Equal(new[] { (0.0, 0.0), (4.0, 0.0), (4.0, 3.0), (0.0, 3.0) }, rectangle.Nodes.Select(n => (n.X, n.Y)));
+            Assert.True(rectangle.Closed);
+            Assert.Same(rectangle, view.ViewContainer.OfType<Brimeto.Vce.ForeignCad.PolyLine>().Single());
+        }
     }
 }

@@ -21,6 +21,7 @@ using Brimeto.Vce.Units;
 using Brimeto.Sdk;
 using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UI.Commands;
+using Point = System.Drawing.Point;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {
