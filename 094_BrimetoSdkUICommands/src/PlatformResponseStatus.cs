@@ -2,9 +2,8 @@
 global using PlatformResponseStatus = Brimeto.Sdk.UI.ResponseStatus;
 // ... and the host's result of a transform TransformResult.
 global using TransformResult = Brimeto.Vce.Interfaces.SnapIn.ResultsOfTransform;
-// ... and the outcomes of coordinate and member prompts GetCoordinateStatus, GetMemberStatus and PlatformResult.
+// ... and the outcomes of coordinate and member prompts GetCoordinateStatus and GetMemberStatus.
 global using GetCoordinateStatus = Brimeto.Sdk.UI.ResponseStatus;
 global using GetMemberStatus = Brimeto.Sdk.UI.ResponseStatus;
-global using PlatformResult = Brimeto.Sdk.UI.ResponseStatus;
 // ... and the outcome of coordinate and offset prompts PlatformResponseType.
 global using PlatformResponseType = Brimeto.Sdk.UI.ResponseStatus;

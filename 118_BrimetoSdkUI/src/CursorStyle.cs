@@ -38,5 +38,7 @@ namespace Brimeto.Sdk.UI
         ViewRotate = 1048576,
         Globe = 2097152,
         Dynamic = 8388608,
+        MouseOnlyCursor = 16777216,
+        MouseAndKeyboardCursor = 33554432,
     }
 }

@@ -82,5 +82,13 @@ namespace Brimeto.Sdk.UI
         /// </summary>
         public static void SetSelection(this IGlobalSelection selection, uint serialToSelect)
             => selection.SetSelection(new[] { serialToSelect });
+
+        /// <summary>
+        /// Gets a coordinate or keyword; the control is set up by the first action and its input checked by the second.
+        /// </summary>
+        public static Task<IPlatformResponse<Point3D, ICoordinateEditControl>> GetCoordinateOrKeyword(
+            this ICommandLineCommandPlatform platform, string prompt, IKeywordGroup[] keywords,
+            Action<ICoordinateEditControl> validateAction, Func<ICoordinateEditControl, bool> validateMouseInputAction)
+            => platform.GetCoordinateOrKeyword(prompt, keywords, null, validateAction, validateMouseInputAction);
     }
 }

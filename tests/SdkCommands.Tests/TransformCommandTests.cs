@@ -262,5 +262,35 @@ namespace SdkCommands.Tests
             Assert.True(rectangle.Closed);
             Assert.Same(rectangle, view.ViewContainer.OfType<Brimeto.Vce.ForeignCad.PolyLine>().Single());
         }
+
+        [Fact]
+        public async Task CreateCircleRefusesAnEmptyCentreThenMakesTheCircleOfCentreAndRadius()
+        {
+            var view = new Brimeto.Sdk.UI.Testing.ViewFake(project);
+            bool refused = false;
+            var platform = Platform(project, (name, args) =>
+            {
+                if (name == "GetDistance")
+                    return Task.FromResult(CoordinateCommandTests.Answer<double, IDistanceEditControl>(args, 1, -1, 5.0));
+                if (name != "GetCoordinateOrKeyword")
+                    return null;
+                var centre = new Point3D(2, 3, 0);
+                var control = new Fake<ICoordinateEditControl>((n, a) => n == "get_Coordinate" ? (object)centre : n == "get_ClickWindow" ? view : null).Object;
+                ((Action<ICoordinateEditControl>)args[3])(control);
+                var validate = (Func<ICoordinateEditControl, bool>)args[4];
+                refused = !validate(new Fake<ICoordinateEditControl>((n, a) => n == "get_Coordinate" ? (object)Point3D.Undefined : null).Object);
+                Assert.True(validate(control));
+                return Task.FromResult<IPlatformResponse<Point3D, ICoordinateEditControl>>(new PlatformResponse<Point3D, ICoordinateEditControl>
+                    { Status = ResponseStatus.Accept, Value = centre, Control = control });
+            });
+
+            var circle = (Brimeto.Vce.ForeignCad.Circle)await new CreateCircle().Execute(platform, RunsEachAction());
+
+            Assert.True(refused);
+            Assert.Equal(new[] { "GetCoordinateOrKeyword", "WriteToConsole", "GetDistance" }, prompts);
+            Assert.Equal(new Point3D(2, 3, 0), circle.CenterPoint);
+            Assert.Equal(5, circle.Radius);
+            Assert.Same(circle, view.ViewContainer.OfType<Brimeto.Vce.ForeignCad.Circle>().Single());
+        }
     }
 }

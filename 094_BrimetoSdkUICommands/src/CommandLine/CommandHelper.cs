@@ -525,7 +525,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
         /// <param name="mouseInputProperties">The mouse input properties to set.</param>
         /// <param name="previousInput">The previous user defined mouse input.</param>
         public static void SetValidateMoustInputFuncByPrevious(
-            IMouseInputProperties mouseInputProperties, IAllowCoordinateMouseInput previousInput)
+            this IMouseInputProperties mouseInputProperties, IAllowCoordinateMouseInput previousInput)
         {
             mouseInputProperties.ValidateMouseInputFunc =
                 (Func<Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor, bool>)System.Delegate.Combine(
