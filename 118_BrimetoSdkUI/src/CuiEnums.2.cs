@@ -223,7 +223,7 @@ namespace Brimeto.Sdk.UI
         Escaped = Cancel, UserCanceled = Cancel, Cancelled = Cancel, Canceled = Cancel,
         Failed = Error,
         normal = Accept, cancel = Cancel, keyword = Keyword, TimedOut = InputCancelled, Ok = Accept,
-        GetCoordinate = Accept, GetKeyword = Keyword, SelectedObjects = Accept, Aborted = Cancel, Coordinate = Accept, Offset = Accept,
+        GetCoordinate = Accept, GetKeyword = Keyword, SelectedObjects = Accept, Aborted = Cancel, Coordinate = Accept, Offset = Accept, Handled = Cancel, Success_InputKeyword = Keyword,
     }
 
     public enum SnappingMenuSection

@@ -40,5 +40,6 @@ namespace Brimeto.Sdk.UI
         Dynamic = 8388608,
         MouseOnlyCursor = 16777216,
         MouseAndKeyboardCursor = 33554432,
+        Star = 67108864,
     }
 }

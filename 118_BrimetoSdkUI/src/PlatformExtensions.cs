@@ -90,5 +90,13 @@ namespace Brimeto.Sdk.UI
             this ICommandLineCommandPlatform platform, string prompt, IKeywordGroup[] keywords,
             Action<ICoordinateEditControl> validateAction, Func<ICoordinateEditControl, bool> validateMouseInputAction)
             => platform.GetCoordinateOrKeyword(prompt, keywords, null, validateAction, validateMouseInputAction);
+
+        /// <summary>
+        /// Gets a coordinate or keyword, with the keyword the prompt answers by default named the response.
+        /// </summary>
+        public static Task<IPlatformResponse<Point3D, ICoordinateEditControl>> GetCoordinateOrKeyword(
+            this ICommandLineCommandPlatform platform, string prompt, IKeywordGroup[] keywords, IKeyword response,
+            Action<ICoordinateEditControl> configureInputAction, Func<ICoordinateEditControl, bool> validateInputFunc)
+            => platform.GetCoordinateOrKeyword(prompt, keywords, response, configureInputAction, validateInputFunc);
     }
 }

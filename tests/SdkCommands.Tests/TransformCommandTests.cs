@@ -292,5 +292,32 @@ namespace SdkCommands.Tests
             Assert.Equal(5, circle.Radius);
             Assert.Same(circle, view.ViewContainer.OfType<Brimeto.Vce.ForeignCad.Circle>().Single());
         }
+
+        [Fact]
+        public async Task CreateArcThroughThreePointsFindsCentreAndRadiusAndRefusesThreePointsOnALine()
+        {
+            var view = new Brimeto.Sdk.UI.Testing.ViewFake(project);
+            var points = new Queue<Point3D>(new[] { new Point3D(10, 0, 0), new Point3D(0, 10, 0), new Point3D(-10, 0, 0) });
+            var platform = Platform(project, (name, args) =>
+            {
+                if (!name.StartsWith("GetCoordinate"))
+                    return null;
+                var point = points.Dequeue();
+                var control = new Fake<ICoordinateEditControl>((n, a) => n == "get_Coordinate" ? (object)point : n == "get_ClickWindow" ? view : null).Object;
+                ((Action<ICoordinateEditControl>)args[name == "GetCoordinate" ? 1 : 3])?.Invoke(control);
+                return Task.FromResult<IPlatformResponse<Point3D, ICoordinateEditControl>>(new PlatformResponse<Point3D, ICoordinateEditControl>
+                    { Status = ResponseStatus.Accept, Value = point, Control = control });
+            });
+
+            var arc = (Brimeto.Vce.ForeignCad.Arc)await new CreateArc().Execute(platform, RunsEachAction());
+
+            Assert.Equal(new[] { "GetCoordinateOrKeyword", "GetCoordinate", "GetCoordinate" }, prompts);
+            Assert.Equal(0, arc.CenterPoint.X, 9);
+            Assert.Equal(0, arc.CenterPoint.Y, 9);
+            Assert.Equal(10, arc.Radius, 9);
+            Assert.Same(arc, view.ViewContainer.OfType<Brimeto.Vce.ForeignCad.Arc>().Single());
+            Assert.True(CreateArc.ValidateStartMiddleEnd(new Point3D(10, 0), new Point3D(0, 10), new Point3D(-10, 0), null, null));
+            Assert.False(CreateArc.ValidateStartMiddleEnd(new Point3D(0, 0), new Point3D(5, 5), new Point3D(10, 10), null, null));
+        }
     }
 }

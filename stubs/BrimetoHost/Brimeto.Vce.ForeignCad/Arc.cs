@@ -50,5 +50,8 @@ namespace Brimeto.Vce.ForeignCad
                 return arc;
             }
         }
+
+        /// <summary>The centre, by its other name.</summary>
+        public Point3D CenterPoint { get => Center; set => Center = value; }
 }
 }

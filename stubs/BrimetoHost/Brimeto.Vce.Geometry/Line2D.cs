@@ -128,5 +128,20 @@ namespace Brimeto.Vce.Geometry
             double t = ((point.X - start.X) * dx + (point.Y - start.Y) * dy) / length2;
             return Math.Abs(t) * Math.Sqrt(length2) <= tolerance ? 0 : t;
         }
+
+        /// <summary>The plan distance from a to b, with the unit direction from a to b.</summary>
+        public static double Inverse(Point3D a, Point3D b, out Vector3D direction)
+        {
+            Inverse(ref a, ref b, out direction);
+            return Length(ref a, ref b);
+        }
+
+        /// <summary>The point the distance from the start along the unit direction (the start's height kept).</summary>
+        public static void Traverse(Point3D from, Vector3D direction, double distance, out Point3D to)
+            => to = new Point3D(from.X + direction.X * distance, from.Y + direction.Y * distance, from.Z);
+
+        /// <summary>Squared distance from the point to the line through the origin along the unit direction.</summary>
+        public static double Distance2ToPoint(Point3D origin, Vector3D unitDirection, Point3D point)
+            => Distance2ToPoint(ref origin, ref unitDirection, ref point);
 }
 }

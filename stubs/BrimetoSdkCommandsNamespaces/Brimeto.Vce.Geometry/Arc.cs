@@ -27,5 +27,29 @@ namespace Brimeto.Vce.Geometry
             double r = Point3D.Distance2D(centerPoint, startPoint);
             return new Point3D(centerPoint.X + r * System.Math.Cos(a), centerPoint.Y + r * System.Math.Sin(a), (startPoint.Z + endPoint.Z) / 2);
         }
+
+        /// <summary>The circle through three points (plan X and Y): its centre and radius, whether the arc from the start through the
+        /// middle to the end turns clockwise, whether it is more than half a circle, and its length. Points on one line give an
+        /// undefined centre and infinite radius and length.</summary>
+        public static void GetThreePointArcProperties(Point3D start, Point3D middle, Point3D end, out Point3D center, out double radius,
+            out bool isClockwise, out bool isLarge, out double length)
+        {
+            double ax = middle.X - start.X, ay = middle.Y - start.Y, bx = end.X - start.X, by = end.Y - start.Y;
+            double d = 2 * (ax * by - ay * bx);
+            isClockwise = d < 0;
+            if (System.Math.Abs(d) < 1e-12)
+            {
+                center = Point3D.Undefined;
+                radius = length = double.PositiveInfinity;
+                isLarge = false;
+                return;
+            }
+            double a2 = ax * ax + ay * ay, b2 = bx * bx + by * by;
+            center = new Point3D(start.X + (by * a2 - ay * b2) / d, start.Y + (ax * b2 - bx * a2) / d, start.Z);
+            radius = Point3D.Distance2D(center, start);
+            double sweep = Sweep(isClockwise ? Side.Right : Side.Left, start, center, end);
+            isLarge = sweep > System.Math.PI;
+            length = radius * sweep;
+        }
     }
 }
