@@ -77,7 +77,9 @@ namespace Brimeto.Vce.Interfaces.Units
         Cartesian_Z,
         LatitudeLongitude = Latitude,
         GridNorthing = Northing,
-        GridN = Northing,
-        GridE = Easting,
+        // The grid north and east a control is asked for by the point commands (values of their own: names given to a value
+        // already named would change the name Northing or Easting reads as).
+        GridN = 1000,
+        GridE,
     }
 }
