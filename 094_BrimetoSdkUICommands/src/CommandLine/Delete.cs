@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Brimeto.Sdk.Interfaces.UI;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.Results;
