@@ -6,7 +6,7 @@ namespace Brimeto.Sdk.UI
     /// Parts of the cursor to draw.
     /// </summary>
     [Flags]
-    public enum CursorStyle
+    public enum CursorStyle : long
     {
         /// <summary>
         /// Flags for the cursor parts to draw. They can be combined. For example, CrossHair |
@@ -44,5 +44,9 @@ namespace Brimeto.Sdk.UI
         PickEntityCursor = 33554432,
         SketchArrow = 67108864,
         Dynamic = 268435456,
+        // The command-line commands' cursor styles, on bits of their own (the enum is 64-bit to hold them).
+        MouseOnlyCursor = 536870912,
+        MouseAndKeyboardCursor = 1073741824,
+        Star = 2147483648,
     }
 }
