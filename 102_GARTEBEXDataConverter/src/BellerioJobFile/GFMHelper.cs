@@ -146,21 +146,21 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
                 DamageArea damageArea = (DamageArea)worldView.Add(worldViewDamageGuid);
                 switch(damage2D.Type)
                 {
-                    case DamageType.Efflorescence:
+                    case DamageType.Lime:
                         {
-                            damageArea.DamageTypeArea = DamageArea.DamageAreaType.Efflorescence;
+                            damageArea.DamageTypeArea = DamageArea.DamageAreaType.Lime;
                             damageArea.Layer = waterLeakLayer.SerialNumber;
                             break;
                         }
-                    case DamageType.Exposed:
+                    case DamageType.RebarExposure:
                         {
-                            damageArea.DamageTypeArea = DamageArea.DamageAreaType.Exposed;
+                            damageArea.DamageTypeArea = DamageArea.DamageAreaType.RebarExposure;
                             damageArea.Layer = rebarExposureLayer.SerialNumber;
                             break;
                         }
-                    case DamageType.Insufficient:
+                    case DamageType.Abrasion:
                         {
-                            damageArea.DamageTypeArea = DamageArea.DamageAreaType.Insufficient;
+                            damageArea.DamageTypeArea = DamageArea.DamageAreaType.Abrasion;
                             damageArea.Layer = abrasionLayer.SerialNumber;
                             break;
                         }

@@ -470,7 +470,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
       RDCoordinate rdPoint = (RDCoordinate)facepool.CreateRawDataCoordinate(codeName, typeof(RDCoordinate).GUID);
       rdPoint.PointID = codeName;
       rdPoint.TimeStampLocal = this.ReadTimeStamp(measurement);
-      rdPoint.Coordinate = this.DefineCoordinates(north, east, elevation, CoordQuality.Good);
+      rdPoint.Coordinate = (ResultCoordinate)this.DefineCoordinates(north, east, elevation, CoordQuality.Good);
 
       return rdPoint;
     }
@@ -630,7 +630,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             pointID);
           azimuth.PointID = pointID;
 
-          azimuth.SetAzimuth(0, AzimuthType.Grid, RawDataStatus.Normal);
+          azimuth.SetAzimuth(0, Brimeto.Vce.Interfaces.Units.AzimuthType.Grid, RawDataStatus.Normal);
 
           return azimuth;
         }
@@ -773,7 +773,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
       else
         image.StackingPriority = 0;
 
-      image.ImageType = ImageType.Ordinary;
+      image.ImageType = Brimeto.Vce.Interfaces.Imaging.ImageType.Ordinary;
       image.Transparency = null;
       image.PictureDownSampling = null;
       image.DisplayInGrayscale = null;
@@ -901,7 +901,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
       path = Path.GetFileName(((RDRelatedFile)variable).FileProperties.FilePath);
       pathDir = CracksFunction.GetProjectFolder(true);
       imagePath = Path.Combine(pathDir, path);
-      var newPath = Path.Combine(pathDir, CracksFunction.GetUniqueImageName(pro, path, "Ortho_", ".png", false));
+      var newPath = Path.Combine(pathDir, CracksFunction.GetUniqueImageName(pro, path, ".png", "Ortho_", false));
 
       return new OrthographicCorrectionParameters()
       {

@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Alignment.CrackModel
 {
     /// <summary>A damaged area outlined on an image.</summary>
     [System.Runtime.InteropServices.Guid("5B1C7C52-3F0E-4C0B-9C6C-2E7E3A1C1002")]
-    public class DamageArea : EntityBase
+    public class DamageArea : Brimeto.Vce.Alignment.Linestring.Linestring
     {
         public DamageArea(uint serialNumber) : base(serialNumber) { }
 
@@ -26,5 +26,8 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
         /// <summary>Has the views draw the area again (with the current display settings).</summary>
         public void MarkGraphicsDirty() => GraphicsDirtyCount++;
+
+        /// <summary>The kind of damage the area is marked with.</summary>
+        public DamageAreaType DamageTypeArea { get; set; }
     }
 }

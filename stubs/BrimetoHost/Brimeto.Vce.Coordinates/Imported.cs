@@ -22,5 +22,13 @@ namespace Brimeto.Vce.Coordinates
         /// <summary>A latitude/longitude pair and a height (the third part's kind is not kept).</summary>
         public Imported(CoordSystem system, double latitude, double longitude, CoordQuality horizontalQuality, double height, CoordQuality heightQuality, CoordComponentType thirdType)
             : base(system, longitude, latitude, horizontalQuality, height, heightQuality, double.NaN, CoordQuality.Unknown) { }
+
+        /// <summary>A north/east pair only (enabled).</summary>
+        public Imported(CoordSystem system, double northing, double easting, CoordQuality horizontalQuality)
+            : base(system, easting, northing, horizontalQuality, double.NaN, CoordQuality.Unknown, double.NaN, CoordQuality.Unknown) { }
+
+        /// <summary>An elevation only (enabled).</summary>
+        public Imported(CoordSystem system, double elevation, CoordQuality elevationQuality, CoordComponentType thirdType)
+            : base(system, double.NaN, double.NaN, CoordQuality.Unknown, elevation, elevationQuality, double.NaN, CoordQuality.Unknown) { }
     }
 }

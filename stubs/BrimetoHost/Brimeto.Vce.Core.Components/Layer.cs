@@ -32,5 +32,15 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>The serial number of the layer's line style.</summary>
         public uint LineStyle { get; set; }
         public int LineWeight { get; set; }
+
+        /// <summary>The name with the characters a drawing's layer names may not hold (&lt;&gt;/\":;?*|,=`) turned into '_'.</summary>
+        public static string GetValidAcadLayerName(string name)
+        {
+            var chars = (name ?? string.Empty).ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+                if ("<>/\\\":;?*|,=`".IndexOf(chars[i]) >= 0)
+                    chars[i] = '_';
+            return new string(chars);
+        }
     }
 }

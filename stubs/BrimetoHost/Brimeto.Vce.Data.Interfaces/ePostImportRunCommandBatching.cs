@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Data.Interfaces
     /// <summary>Whether the post-import command runs once per file or once per import.</summary>
     public enum ePostImportRunCommandBatching
     {
-        CombinableCommand
+        CombinableCommand,
+        ePerProject
     }
 }

@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Data.Interfaces
     /// <summary>When the post-import command runs.</summary>
     public enum ePostImportRunCommandStep
     {
-        MainWindowCreationEnded
+        MainWindowCreationEnded,
+        eStandardDetails
     }
 }

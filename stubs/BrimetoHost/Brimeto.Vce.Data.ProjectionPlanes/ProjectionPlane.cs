@@ -69,5 +69,8 @@ namespace Brimeto.Vce.Data.ProjectionPlanes
                 return ul > 1e-12 ? u / ul : Brimeto.Vce.Geometry.Vector3D.XAxis;
             }
         }
+
+        /// <summary>The plane itself: its unit normal through its origin.</summary>
+        public Brimeto.Vce.Geometry.Plane3D Plane => new Brimeto.Vce.Geometry.Plane3D(UnitNormal, Origin);
 }
 }

@@ -6,5 +6,6 @@ namespace Brimeto.Vce.Data.RawData
         ManualValue = 0,
         BottomOfNotch = 1,
         TrueHeight = 2,
+        InstrumentHeight = 3,
     }
 }

@@ -9,5 +9,17 @@ namespace Brimeto.Vce.Data.RawData
     public class RDAzimuth : RDGenericObs
     {
         public RDAzimuth(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The azimuth (radians), its kind and status.</summary>
+        public double Azimuth { get; private set; }
+        public Brimeto.Vce.Interfaces.Units.AzimuthType AzimuthType { get; private set; }
+        public RawDataStatus AzimuthStatus { get; private set; }
+
+        public void SetAzimuth(double azimuth, Brimeto.Vce.Interfaces.Units.AzimuthType type, RawDataStatus status)
+        {
+            Azimuth = azimuth;
+            AzimuthType = type;
+            AzimuthStatus = status;
+        }
     }
 }

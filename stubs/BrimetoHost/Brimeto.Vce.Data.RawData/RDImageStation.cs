@@ -9,5 +9,26 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The images taken from this station.</summary>
         public List<RDStation> Images { get; } = new List<RDStation>();
+
+        /// <summary>Where the instrument stood.</summary>
+        public Brimeto.Vce.Geometry.Vector3D Position { get; set; } = new Brimeto.Vce.Geometry.Vector3D(double.NaN, double.NaN, double.NaN);
+
+        /// <summary>Whether the earth's curvature and the refraction are corrected for.</summary>
+        public bool ApplyCurvature { get; set; } = true;
+        public bool ApplyRefraction { get; set; } = true;
+
+        /// <summary>The files (pictures, ...) taken at the station.</summary>
+        public List<RDRelatedFile> RelatedFiles { get; } = new List<RDRelatedFile>();
+
+        /// <summary>Relates a file to the station (a picture becomes one of its images, taken from it).</summary>
+        public void AddRelatedFile(RDRelatedFile file)
+        {
+            RelatedFiles.Add(file);
+            if (file is RDReferencedImage image)
+            {
+                image.Station = this;
+                Images.Add(image);
+            }
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace Brimeto.Vce.Data.RawData
         public DateTime TimeStampUTC { get; set; }
 
         /// <summary>The time stamp in local time; an unset time stamp stays unset.</summary>
-        public DateTime TimeStampLocal => TimeStampUTC == DateTime.MinValue ? DateTime.MinValue : TimeStampUTC.ToLocalTime();
+        public DateTime TimeStampLocal { get => TimeStampUTC == DateTime.MinValue ? DateTime.MinValue : TimeStampUTC.ToLocalTime(); set => TimeStampUTC = value == DateTime.MinValue ? DateTime.MinValue : value.ToUniversalTime(); }
 
         /// <summary>The feature codes recorded with the point.</summary>
         public Brimeto.Vce.Interfaces.FeatureCoding.IFeatureCode[] FeatureCodes { get; set; } = new Brimeto.Vce.Interfaces.FeatureCoding.IFeatureCode[0];

@@ -6,7 +6,7 @@ using System.Linq;
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>An image taken at a station, placed by its station and angles.</summary>
-    public class RDReferencedImage : RDStation
+    public class RDReferencedImage : RDMediaFile
     {
         public RDReferencedImage(uint serialNumber) : base(serialNumber) { }
 
@@ -27,5 +27,36 @@ namespace Brimeto.Vce.Data.RawData
     
         /// <summary>The file that holds the picture.</summary>
         public string FileName { get; set; }
+
+        /// <summary>The camera that took the image.</summary>
+        public Brimeto.Vce.Interfaces.Geodetic.Optical.ICamera Camera { get; set; }
+
+        /// <summary>The circle readings the image was taken at.</summary>
+        public double RawHzCircleReading { get; set; }
+        public double RawVtCircleReading { get; set; }
+
+        /// <summary>The picture's size and the part of the source picture it shows, in pixels.</summary>
+        public int WidthPixels { get; set; }
+        public int HeightPixels { get; set; }
+        public int SourceColumn { get; set; }
+        public int SourceRow { get; set; }
+        public int SourceWidth { get; set; }
+        public int SourceHeight { get; set; }
+
+        /// <summary>The angle one pixel spans: the camera's pixel size over its focal length (NaN without a camera).</summary>
+        public double ImagePixelSize => Camera is RDCamera camera && camera.CK != 0 ? camera.PixelSize / System.Math.Abs(camera.CK) : double.NaN;
+
+        /// <summary>Which of overlapping images is drawn on top.</summary>
+        public int StackingPriority { get; set; }
+        public Brimeto.Vce.Interfaces.Imaging.ImageType ImageType { get; set; }
+
+        /// <summary>Display settings of the image; null takes the project's.</summary>
+        public int? Transparency { get; set; }
+        public int? PictureDownSampling { get; set; }
+        public bool? DisplayInGrayscale { get; set; }
+
+        /// <summary>How many times the image's graphic was made again.</summary>
+        public int GraphicUpdates { get; private set; }
+        public void UpdateImageGraphic() => GraphicUpdates++;
     }
 }

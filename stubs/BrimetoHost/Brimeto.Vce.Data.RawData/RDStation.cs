@@ -8,5 +8,15 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>Where the instrument stood and how it was turned: instrument coordinates to world coordinates.</summary>
         public Brimeto.Vce.Geometry.Matrix4D InstrumentToWorld { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
+
+        /// <summary>The position and the rotations (about X, Y, Z) the station was set to.</summary>
+        public Brimeto.Vce.Geometry.Point3D SetupPosition { get; private set; }
+        public Brimeto.Vce.Geometry.BiVector3D SetupOrientation { get; private set; }
+
+        public void SetPositionAndOrientation(Brimeto.Vce.Geometry.Point3D position, Brimeto.Vce.Geometry.BiVector3D orientation)
+        {
+            SetupPosition = position;
+            SetupOrientation = orientation;
+        }
     }
 }

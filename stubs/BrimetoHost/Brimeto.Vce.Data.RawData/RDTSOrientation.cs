@@ -11,5 +11,12 @@ namespace Brimeto.Vce.Data.RawData
         public string TypeID { get; set; } = string.Empty;
         /// <summary>The point of the first backsight (empty when none).</summary>
         public string FirstBackSightPointID => BacksightObservations.Count > 0 ? BacksightObservations[0].PointID ?? string.Empty : string.Empty;
+
+        /// <summary>Adds a backsight observation to the orientation.</summary>
+        public void SetBacksightObservation(RDTSObservation observation)
+        {
+            observation.Orientation = this;
+            BacksightObservations.Add(observation);
+        }
     }
 }

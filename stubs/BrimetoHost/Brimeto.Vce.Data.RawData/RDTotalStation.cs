@@ -6,11 +6,11 @@ using Brimeto.Vce.Interfaces.RawData;
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>A total-station setup: where it stood, the instrument, the atmosphere and its orientations.</summary>
-    public class RDTotalStation : RDStation, IRDTotalStation
+    public class RDTotalStation : RDImageStation, IRDTotalStation
     {
         public RDTotalStation(uint serialNumber) : base(serialNumber) { }
 
-        public Vector3D Position { get; set; } = new Vector3D(double.NaN, double.NaN, double.NaN);
+        public new Vector3D Position { get => base.Position; set => base.Position = value; }
         public RDInstrument Instrument { get; set; } = new RDInstrument();
         public double InstrumentHeight { get; set; }
         /// <summary>Degrees Celsius.</summary>
@@ -25,5 +25,8 @@ namespace Brimeto.Vce.Data.RawData
         public HeightMeasurementMethod HeightMethod { get; set; }
         /// <summary>The instrument as the instrument library names it (the setup's instrument here).</summary>
         public RDInstrument TotalStationFromLibrary => Instrument;
+
+        /// <summary>Adds an orientation to the setup.</summary>
+        public void AddOrientation(RDTSOrientation orientation) => Orientations.Add(orientation);
     }
 }

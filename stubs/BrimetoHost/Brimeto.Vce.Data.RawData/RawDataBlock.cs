@@ -37,5 +37,31 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The block's raw data records.</summary>
         public IEnumerable<object> RawData => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(Members, m => (object)Concordance?.Lookup(m)), o => o != null));
+
+        /// <summary>Creates a raw data record of the type with the given GUID: a member of the block, or (for a record that is no member) a plain object.</summary>
+        public object CreateRawData(System.Guid type)
+        {
+            var recordType = System.Linq.Enumerable.FirstOrDefault(typeof(RawDataBlock).Assembly.GetTypes(), t => t.IsClass && !t.IsAbstract && t.GUID == type);
+            if (recordType == null)
+                throw new System.ArgumentException("No raw data record type has the GUID " + type);
+            if (!typeof(Brimeto.Vce.Interfaces.SnapIn.ISnapIn).IsAssignableFrom(recordType))
+                return System.Activator.CreateInstance(recordType);
+            var record = Add(recordType);
+            Members.Add(record.SerialNumber);
+            if (record is RDGenericObs obs)
+                obs.RawDataBlock = this;
+            return record;
+        }
+
+        /// <summary>Creates an observation of the type with the given GUID from the station to the named point.</summary>
+        public object CreateRawDataObs(RDStation station, System.Guid type, string pointId)
+        {
+            var obs = (RDGenericObs)CreateRawData(type);
+            obs.Station = station;
+            obs.PointID = pointId;
+            if (obs is RDTSObservation ts && station is RDTotalStation total)
+                ts.TSStation = total;
+            return obs;
+        }
     }
 }

@@ -6,6 +6,7 @@ namespace Brimeto.Vce.Interfaces.RawData
     {
         Normal,
         Reverse,
-        MeanTurnedAngle
+        MeanTurnedAngle,
+        Point
     }
 }

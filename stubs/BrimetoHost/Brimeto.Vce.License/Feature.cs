@@ -196,5 +196,6 @@ namespace Brimeto.Vce.License
         ZFieldWorkflows,
         vcEdit_or_PLES,
         location_model_HoopsCore,
+        eConversionTool,
     }
 }
