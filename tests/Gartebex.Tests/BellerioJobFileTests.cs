@@ -87,6 +87,19 @@ namespace Gartebex.Tests
         }
 
         [Fact]
+        public void SurveyFileIsRecognisedButStopsAtTheLicence()
+        {
+            string file = Path.Combine(folder, "survey.xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\"?>\n<GovernorFileLists><Stations/></GovernorFileLists>\n");
+            var project = new Project("Bridge");
+            var importer = new BellerioImport();
+
+            Assert.True(importer.CanImport(file, project));
+            var error = Assert.Throws<ImportException>(() => importer.Import(file, project, null, null, out _));
+            Assert.Contains("not licensed", error.Message);
+        }
+
+        [Fact]
         public void ImageNamedOutsideTheJobFolderIsRefused()
         {
             var project = new Project("Bridge");
