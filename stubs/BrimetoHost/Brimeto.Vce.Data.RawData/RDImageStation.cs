@@ -22,5 +22,26 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The station's record type, as the instrument's file names it.</summary>
         public string TypeID { get; set; } = string.Empty;
-}
+
+        /// <summary>Where the instrument stood.</summary>
+        public Brimeto.Vce.Geometry.Vector3D Position { get; set; } = new Brimeto.Vce.Geometry.Vector3D(double.NaN, double.NaN, double.NaN);
+
+        /// <summary>Whether the earth's curvature and the refraction are corrected for.</summary>
+        public bool ApplyCurvature { get; set; } = true;
+        public bool ApplyRefraction { get; set; } = true;
+
+        /// <summary>The files (pictures, ...) taken at the station.</summary>
+        public List<RDRelatedFile> RelatedFiles { get; } = new List<RDRelatedFile>();
+
+        /// <summary>Relates a file to the station (a picture becomes one of its images, taken from it).</summary>
+        public void AddRelatedFile(RDRelatedFile file)
+        {
+            RelatedFiles.Add(file);
+            if (file is RDReferencedImage image)
+            {
+                image.Station = this;
+                Images.Add(image);
+            }
+        }
+    }
 }

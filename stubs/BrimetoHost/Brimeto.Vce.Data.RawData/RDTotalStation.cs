@@ -10,7 +10,7 @@ namespace Brimeto.Vce.Data.RawData
     {
         public RDTotalStation(uint serialNumber) : base(serialNumber) { }
 
-        public Vector3D Position { get; set; } = new Vector3D(double.NaN, double.NaN, double.NaN);
+        public new Vector3D Position { get => base.Position; set => base.Position = value; }
         public RDInstrument Instrument { get; set; } = new RDInstrument();
         public double InstrumentHeight { get; set; }
         /// <summary>Degrees Celsius.</summary>
@@ -26,5 +26,8 @@ namespace Brimeto.Vce.Data.RawData
         public RDInstrument TotalStationFromLibrary => Instrument;
     
 
-}
+
+        /// <summary>Adds an orientation to the setup.</summary>
+        public void AddOrientation(RDTSOrientation orientation) => Orientations.Add(orientation);
+    }
 }

@@ -197,5 +197,6 @@ namespace Brimeto.Vce.License
         vcEdit_or_PLES,
         location_model_HoopsCore,
         Average,
+        eConversionTool,
     }
 }
