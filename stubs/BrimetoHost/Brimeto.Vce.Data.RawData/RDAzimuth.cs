@@ -13,9 +13,9 @@ namespace Brimeto.Vce.Data.RawData
         /// <summary>The azimuth (radians), its kind and status.</summary>
         public double Azimuth { get; private set; }
         public Brimeto.Vce.Interfaces.Units.AzimuthType AzimuthType { get; private set; }
-        public RawDataStatus AzimuthStatus { get; private set; }
+        public Brimeto.Vce.Interfaces.RawData.RawDataStatus AzimuthStatus { get; private set; }
 
-        public void SetAzimuth(double azimuth, Brimeto.Vce.Interfaces.Units.AzimuthType type, RawDataStatus status)
+        public void SetAzimuth(double azimuth, Brimeto.Vce.Interfaces.Units.AzimuthType type, Brimeto.Vce.Interfaces.RawData.RawDataStatus status)
         {
             Azimuth = azimuth;
             AzimuthType = type;

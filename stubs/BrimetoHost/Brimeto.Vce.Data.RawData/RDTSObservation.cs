@@ -34,12 +34,12 @@ namespace Brimeto.Vce.Data.RawData
         /// <summary>Whether the observation takes part in the reduction.</summary>
         public RDTSObservationUse ObservationUse { get; set; }
         /// <summary>The status the distance was set with.</summary>
-        public RawDataStatus EDMDistanceStatus { get; private set; }
+        public Brimeto.Vce.Interfaces.RawData.RawDataStatus EDMDistanceStatus { get; private set; }
 
         public void SetHzCircleReading(double reading) { RawHzCircleReading = reading; HzCircleReading = reading; }
         public void SetVCircleReading(double reading) { RawVtCircleReading = reading; VtCircleReading = reading; }
         public void SetObservationType(RDTSObservationType type) => ObservationType = type;
-        public void SetEDMDistance(double distance, RawDataStatus status) { EDMDistance = distance; SlopeDistance = distance; EDMDistanceStatus = status; }
+        public void SetEDMDistance(double distance, Brimeto.Vce.Interfaces.RawData.RawDataStatus status) { EDMDistance = distance; SlopeDistance = distance; EDMDistanceStatus = status; }
         public void SetHeightMeasurementMethod(HeightMeasurementMethod method) => HeightMethod = method;
         public void SetRawTargetHeight(double height) { RawTargetHeight = height; TargetHeight = height; }
         public void SetPrismType(int prismType) => PrismType = prismType;
