@@ -29,5 +29,25 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected virtual void LoadHighlightBag(ref Brimeto.Vce.GraphicsEngine.OverlayBag bag, Brimeto.Vce.UI.ViewWindowBase viewWindowBase, uint viewContainerSerialNumber)
         {
         }
+
+        /// <summary>The serial numbers the panel highlights (the same set as <see cref="Highlighted"/>).</summary>
+        protected HashSet<uint> SerialsToHighlight => highlighted;
+
+        /// <summary>The colour the views highlight in.</summary>
+        protected System.Drawing.Color HighlightColor => Brimeto.Vce.UI.Options.EnvironmentGeneral.HighlightColor;
+
+        /// <summary>Whether the views show this panel's highlights.</summary>
+        public bool HighlightsShown { get; private set; }
+
+        protected void ShowHighlights() => HighlightsShown = true;
+
+        protected void HideHighlights() => HighlightsShown = false;
+
+        /// <summary>What a view shows.</summary>
+        protected static class ViewHelper
+        {
+            /// <summary>The container the view shows; null where it was given none.</summary>
+            public static Brimeto.Vce.Interfaces.SnapIn.ISnapIn GetContainerForView(Brimeto.Vce.UI.ViewWindowBase view) => view?.ViewContainer;
+        }
     }
 }
