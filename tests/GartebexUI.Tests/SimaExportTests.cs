@@ -1,0 +1,72 @@
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using Brimeto.Host.Runner;
+using Brimeto.Vce.Coordinates;
+using Brimeto.Vce.Data.Interfaces;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.UI.UIManager;
+using GARTEBEX.Data.Converter.Sima;
+using GARTEBEX.UI.Commands;
+using Xunit;
+
+namespace GartebexUI.Tests
+{
+    /// <summary>The SIMA export: 084's export panel gives 102's SIMA exporter the members picked, and the exporter writes them.</summary>
+    public class SimaExportTests
+    {
+        private static (SimaExportData panel, Brimeto.Vce.Core.Components.Project project) Open()
+        {
+            new HostRunner(new StringWriter()).Start(typeof(CommandBaseJapan).Assembly.Location);
+            var project = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            return (new SimaExportData(), project);
+        }
+
+        private static void Pick(SimaExportData panel, Brimeto.Vce.Core.Components.Project project, uint serial)
+        {
+            var selection = (MemberSelection)typeof(SimaExportData).GetField("linestringSelection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+            selection.SetSelection(project, new[] { serial });
+        }
+
+        [Fact]
+        public void ThePickedPointCollectionIsWrittenAsCoordinateData()
+        {
+            var (panel, project) = Open();
+            var a = Point.CreatePoint(project, "BM1");
+            a.AddPosition(new Point3D(100.0, 200.0, 10.5));
+            var b = Point.CreatePoint(project, "BM2");
+            b.AddPosition(new Point3D(110.0, 205.0, 11.25));
+            Pick(panel, project, PointCollection.ProvidePointCollection(project).SerialNumber);
+
+            var data = panel.SubControlData;
+            var exporter = new ExportCmd();
+            Assert.Equal(ValidationResult.Success, exporter.ValidateData(project, data, out IDictionary errors, out string confirm));
+            var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sim");
+            try
+            {
+                exporter.Export(project, data, file);
+                var text = File.ReadAllText(file, System.Text.Encoding.Default);
+                Assert.StartsWith("#ART8", text);
+                Assert.Contains("BM1", text);
+                Assert.Contains("BM2", text);
+                Assert.Contains("205", text);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void APointPickedWithoutAnAlignmentIsRefused()
+        {
+            var (panel, project) = Open();
+            Pick(panel, project, Point.CreatePoint(project, "P1").SerialNumber);
+
+            var result = new ExportCmd().ValidateData(project, panel.SubControlData, out IDictionary errors, out string confirm);
+            Assert.Equal(ValidationResult.HardError, result);
+            Assert.True(errors.Contains(ExportCmd.SimaExportInputData.SelectionErrorKey));
+        }
+    }
+}
