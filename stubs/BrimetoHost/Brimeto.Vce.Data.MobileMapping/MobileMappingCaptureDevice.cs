@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Data.MobileMapping
         public MobileMappingMission ContainingMission => (GetSite() as MobileMappingFolder)?.ContainingMission ?? GetSite() as MobileMappingMission;
 
         public MobileMappingDeviceType DeviceType { get; set; }
+
+        /// <summary>The device's calibration as the calibration file gave it.</summary>
+        public string Calibration { get; set; }
     }
 }
