@@ -30,5 +30,28 @@ namespace Brimeto.Vce.UI.Controls
         public string DefaultExt { get; set; }
         /// <summary>The box the file name is typed in, with the recently used names as its items.</summary>
         public Infragistics.Win.UltraWinEditors.UltraComboEditor UltraComboEditor { get; } = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+
+        /// <summary>What the box edits: the file kinds it offers.</summary>
+        public class BrowseFileEditData
+        {
+            /// <summary>A file kind: its description and its patterns ("*.rms;*.txt").</summary>
+            public class FileFilter
+            {
+                public FileFilter(string description, string patterns)
+                {
+                    Description = description;
+                    Patterns = patterns;
+                }
+
+                public string Description { get; }
+                public string Patterns { get; }
+            }
+        }
+
+        public void AddFileFilter(BrowseFileEditData.FileFilter filter) => AddFileFilter(filter.Description + "|" + filter.Patterns.TrimEnd(';'));
+
+        /// <summary>The file kind the browse dialog shows first, and whether it lets several files be picked.</summary>
+        public int FilterIndex { get; set; }
+        public bool MultiSelect { get; set; }
     }
 }
