@@ -1,6 +1,7 @@
 using System.IO;
 using Brimeto.Host.Runner;
 using Brimeto.Vce.Data.MobileMapping;
+using Brimeto.Vce.Data.MobileMapping.Traceability;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands;
 using Xunit;
@@ -27,6 +28,23 @@ namespace Scanning.Tests
             Assert.Equal(HostRunner.Ok, runner.RunCommand(Toggle, new object[] { mission.SerialNumber, false, true, null, null, false }));
             Assert.False(mission.Visible);
             Assert.False(run.Visible);
+        }
+
+        // The trajectory version named by its serial number is shown or hidden; a serial number of another member changes nothing.
+        [Fact]
+        public void ViewingAVersionedTrajectoryTogglesOnlyATrajectoryVersion()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(ToggleMissionMemberVisibilityCmd).Assembly.Location);
+            var mission = (MobileMappingMission)runner.Project.GetMemberContainer(MandatoryContainers.Root).Add(typeof(MobileMappingMission));
+            var version = (TrajectoryVersion)mission.Add(typeof(TrajectoryVersion));
+            var shown = version.Visible;
+
+            Assert.Equal(HostRunner.Ok, runner.RunCommand("Traceability.ViewVersionedTrajectoryCmd", new object[] { mission.SerialNumber }));
+            Assert.Equal(shown, version.Visible);
+
+            Assert.Equal(HostRunner.Ok, runner.RunCommand("Traceability.ViewVersionedTrajectoryCmd", new object[] { version.SerialNumber }));
+            Assert.Equal(!shown, version.Visible);
         }
     }
 }

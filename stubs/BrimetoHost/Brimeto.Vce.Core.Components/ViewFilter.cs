@@ -17,5 +17,7 @@ namespace Brimeto.Vce.Core.Components
     
         /// <summary>Shown unless its layer is hidden by the filter.</summary>
         public bool IsVisible(IRepresentGraphically entity) => AllowPicking(entity);
+
+        public bool IsReadOnly { get; set; }
     }
 }

@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>Shown in the views.</summary>
         public bool Visible { get; set; } = true;
+
+        /// <summary>Whether the scan is one it made.</summary>
+        public bool ContainsPointCloudScan(Brimeto.Vce.Data.Scanning.PointCloudScan scan) => scan != null && PointCloudScanSerials.Contains(scan.SerialNumber);
     }
 }

@@ -37,5 +37,8 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The block's raw data records.</summary>
         public IEnumerable<object> RawData => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(Members, m => (object)Concordance?.Lookup(m)), o => o != null));
+
+        /// <summary>All the block holds: its records and the members it made.</summary>
+        public IEnumerable<object> AllObjects => System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Concat(RawData, System.Linq.Enumerable.Cast<object>(this)));
     }
 }

@@ -6,5 +6,8 @@ namespace Brimeto.Vce.Data.Scanning
     public class PointCloudScan : EntityBase
     {
         public PointCloudScan(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The member type of the scan's points (each scan a type of its own, so view filters can show or hide it).</summary>
+        public System.Guid ImitationTypeGuid { get; set; } = System.Guid.NewGuid();
     }
 }

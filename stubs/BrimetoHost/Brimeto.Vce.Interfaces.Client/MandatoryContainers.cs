@@ -109,6 +109,9 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The building models and their groups.</summary>
         BIM = 123,
         /// <summary>The mobile-mapping missions' traceability lives in the world view.</summary>
-        Traceability = WorldView
+        Traceability = WorldView,
+        /// <summary>The view filters and the member types under their item names.</summary>
+        IViewFilter = ViewFilters,
+        ImitationEntityType = ImitationEntityTypes
     }
 }

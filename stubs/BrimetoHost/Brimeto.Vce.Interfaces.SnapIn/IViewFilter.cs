@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 
         /// <summary>Which layers the filter shows.</summary>
         LayerOverrideCollection LayerOverrides { get; }
+
+        /// <summary>A filter the user can't change (the host's own).</summary>
+        bool IsReadOnly { get; }
     }
 }

@@ -12,9 +12,10 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         public ITypeBasedRendering this[uint imitationTypeSerial] => items.TryGetValue(imitationTypeSerial, out var r) ? r : null;
 
         /// <summary>Gives the type a setting of its own (shown).</summary>
-        public void Add(uint imitationTypeSerial)
+        public ITypeBasedRendering Add(uint imitationTypeSerial)
         {
             if (!items.ContainsKey(imitationTypeSerial)) items[imitationTypeSerial] = new TypeBasedRendering(imitationTypeSerial);
+            return items[imitationTypeSerial];
         }
 
         public bool Contains(uint imitationTypeSerial) => items.ContainsKey(imitationTypeSerial);

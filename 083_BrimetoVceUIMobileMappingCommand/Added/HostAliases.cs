@@ -1,0 +1,3 @@
+// Added: host SDK names the part's files write as another host version had them, given here once for the whole part
+// (118 does the same with a using alias): the coordinate system definition whose OutOfBoundsException they catch.
+global using CoordinateSystemDefinition = Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
