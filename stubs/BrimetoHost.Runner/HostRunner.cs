@@ -121,6 +121,7 @@ namespace Brimeto.Host.Runner
             Project = new UIProject(Path.GetFileNameWithoutExtension(fullPath));
             var office = new BrimetoOffice { CurrentProject = Project, MainWindow = new MainWindow() };
             BrimetoOffice.TheOffice = office;
+            office.CommandProcessor.Register(Brimeto.Vce.UI.Interfaces.SnapInGuid.MobileMapping_Reports_QuickReportCommand, () => new RunnerQuickReportCommand(output));
 
             var assembly = Assembly.LoadFrom(fullPath);
             Type[] types;
