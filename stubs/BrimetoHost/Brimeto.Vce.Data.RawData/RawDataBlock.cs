@@ -63,5 +63,8 @@ namespace Brimeto.Vce.Data.RawData
                 ts.TSStation = total;
             return obs;
         }
+
+        /// <summary>All the block holds: its records and the members it made.</summary>
+        public IEnumerable<object> AllObjects => System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Concat(RawData, System.Linq.Enumerable.Cast<object>(this)));
     }
 }
