@@ -1,4 +1,4 @@
-// Added: texts of the part's string table that the display settings and renaming panels read and the first commit's table does not
+// Added: texts of the part's string table that the display settings, renaming and image placing panels read and the first commit's table does not
 // declare; read as the table reads its others (under their own names), so they are not found while the table's resource
 // name stays hidden.
 namespace GARTEBEX.UI.CrackCommands
@@ -10,5 +10,7 @@ namespace GARTEBEX.UI.CrackCommands
         internal static string CracksDisplaySettings_ExportFileDescription => ResourceManager.GetString("CracksDisplaySettings_ExportFileDescription", resourceCulture);
 
         internal static string ExcludedSubCommands => ResourceManager.GetString("ExcludedSubCommands", resourceCulture);
+
+        internal static string PlaceCrackImages_RowLabel => ResourceManager.GetString("PlaceCrackImages_RowLabel", resourceCulture);
     }
 }

@@ -27,5 +27,7 @@ namespace Brimeto.Sdk.UI
         HorzVert,
         // The name the scanning commands' designer sets for no rubber-band angle.
         None = 0,
+        // The angle style 054's coordinate edits set, on a value of its own.
+        Controller = 32,
     }
 }

@@ -44,5 +44,7 @@ namespace Brimeto.Sdk.UI
         PickEntityCursor = 33554432,
         SketchArrow = 67108864,
         Dynamic = 268435456,
+        // The circle cursor 054's distance edits set takes a bit of its own.
+        Circle = 536870912,
     }
 }

@@ -15,7 +15,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 {
-    [global::Brimeto.Vce.UI.Interfaces.CommandAttribute]
+    [global::Brimeto.Vce.UI.UIManager.CommandAttribute]
     [System.Runtime.InteropServices.Guid("354F0D79-9E8A-44C1-91F7-3ECE1EEF0A27")]
     public class PlaceCrackImagesCmd : CrackCommandBaseJapan, global::Brimeto.Sdk.UI.ICommandIconExtension, ILicense, IPostProcessCommand
     {

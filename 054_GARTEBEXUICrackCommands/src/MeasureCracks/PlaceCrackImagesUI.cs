@@ -1307,7 +1307,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         {
             base.OnEnter(e);
 
-            this._MouseSelectionPolicy = new Brimeto.Sdk.UI.SelectWithMousePolicy(((Brimeto.Vce.Interfaces.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport);
+            this._MouseSelectionPolicy = new Brimeto.Sdk.UI.SelectWithMousePolicy(((Brimeto.Vce.Core.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) as Brimeto.Sdk.UI.IClientSupport);
             GestureDispatcher.PushActiveShowCursorHandler(new Brimeto.Sdk.UI.ShowCursorHandler(_MouseSelectionPolicy.ShowCursorHandler));
             GestureDispatcher.PushActiveMouseDownHandler(new Brimeto.Sdk.UI.ViewMouseEventHandler(this._MouseSelectionPolicy.MouseDownInView));
             GestureDispatcher.PushActiveMouseUpHandler(new Brimeto.Sdk.UI.ViewMouseEventHandler(this._MouseSelectionPolicy.MouseUpInView));

@@ -17,5 +17,12 @@ namespace Brimeto.Geodetic.Math
             get => values[index];
             set => values[index] = value;
         }
-    }
+    
+        public Vector(int count) { values = new double[count]; }
+
+        public void SetAllElementsTo(double value)
+        {
+            for (int i = 0; i < values.Length; i++) values[i] = value;
+        }
+}
 }

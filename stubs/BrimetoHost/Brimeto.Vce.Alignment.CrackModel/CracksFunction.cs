@@ -34,5 +34,17 @@ namespace Brimeto.Vce.Alignment.CrackModel
         /// <summary>The project's first crack of that name; null where none has it.</summary>
         public static CrackElm FindFirst(string name, IProject project)
             => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<CrackElm>(((Brimeto.Vce.Core.Components.Project)project).GetMemberContainer(MandatoryContainers.WorldView)), c => c.CrackName == name);
-    }
+    
+        /// <summary>The projection plane through the image's corners (its origin is the lower-left corner, its normal the
+        /// cross product of the image's width and height directions); null where the corners span no plane.</summary>
+        public static Brimeto.Vce.Geometry.Plane3D? CreateProjectionPlane(OrthoReferencedImage image, IProject project)
+        {
+            Brimeto.Vce.Geometry.Vector3D width = image.LowerRightGrid - image.LowerLeftGrid;
+            Brimeto.Vce.Geometry.Vector3D height = image.UpperLeftGrid - image.LowerLeftGrid;
+            Brimeto.Vce.Geometry.Vector3D normal = Brimeto.Vce.Geometry.Vector3D.CrossProduct(width, height);
+            if (normal.Length == 0)
+                return null;
+            return new Brimeto.Vce.Geometry.Plane3D(normal.Direction, image.LowerLeftGrid);
+        }
+}
 }

@@ -26,5 +26,20 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
         /// <summary>Has the views draw the area again (with the current display settings).</summary>
         public void MarkGraphicsDirty() => GraphicsDirtyCount++;
-    }
+    
+        private readonly List<Brimeto.Vce.Alignment.Linestring.IElement> elements = new List<Brimeto.Vce.Alignment.Linestring.IElement>();
+
+        /// <summary>The outline's elements (a line string), in order.</summary>
+        public IList<Brimeto.Vce.Alignment.Linestring.IElement> GetElements() => elements;
+
+        public int ElementCount => elements.Count;
+
+        public void AddElement(Brimeto.Vce.Alignment.Linestring.IElement element) => elements.Add(element);
+
+        public void ReplaceElementAt(Brimeto.Vce.Alignment.Linestring.IElement element, int index)
+        {
+            elements[index] = element;
+            MarkGraphicsDirty();
+        }
+}
 }

@@ -8,5 +8,8 @@ namespace Brimeto.Vce.Data.Interfaces
     /// <summary>An importer that asks the host to run a command once the files are in.</summary>
     public interface IPostImportRunCommand
     {
-    }
+            /// <summary>The serial numbers of what the import made, for the command to select.</summary>
+        uint[] ObjectsToSelect { get; }
+        void ClearObjectsToSelectList();
+}
 }

@@ -132,5 +132,8 @@ namespace Brimeto.Vce.Geometry
             double sin = DotProduct(CrossProduct(a, b), n), cos = DotProduct(a, b);
             return System.Math.Atan2(sin, cos) * 180.0 / System.Math.PI;
         }
+
+        /// <summary>The squared length.</summary>
+        public double Length2 => X * X + Y * Y + Z * Z;
 }
 }

@@ -30,5 +30,14 @@ namespace Brimeto.Vce.GraphicsEngine
 
         public void AddGridVolume(Brimeto.Vce.Graphics.GridVolumeColorMap colorMap, Brimeto.Vce.Graphics.GridVolumeRenderingType rendering, bool edges, Brimeto.Vce.Geometry.Point3D origin, Brimeto.Vce.Geometry.Vector3D xAxis, Brimeto.Vce.Geometry.Vector3D yAxis, Brimeto.Vce.Geometry.Vector3D zAxis, double gridSize, int width, int height, double[] values)
             => GridVolumes.Add((colorMap, rendering, edges, origin, xAxis, yAxis, zAxis, gridSize, width, height, values));
-    }
+    
+        /// <summary>The lines drawn (from, to, colour, thickness).</summary>
+        public System.Collections.Generic.List<(Brimeto.Vce.Geometry.Point3D From, Brimeto.Vce.Geometry.Point3D To, int Argb, double Thickness)> Lines { get; } = new System.Collections.Generic.List<(Brimeto.Vce.Geometry.Point3D, Brimeto.Vce.Geometry.Point3D, int, double)>();
+
+        public void AddLine(Brimeto.Vce.Geometry.Point3D from, Brimeto.Vce.Geometry.Point3D to, int argb, double thickness) => Lines.Add((from, to, argb, thickness));
+
+        /// <summary>A marker sized and lettered in points (the sizes are rounded to whole points).</summary>
+        public void AddMarker(Brimeto.Vce.Geometry.Point3D position, Brimeto.Vce.Graphics.GraphicMarkerTypes marker, int argb, string label, int labelArgb, double size, double fontSize)
+            => AddMarker(position, marker, argb, label, labelArgb, (int)System.Math.Round(size), (int)System.Math.Round(fontSize));
+}
 }

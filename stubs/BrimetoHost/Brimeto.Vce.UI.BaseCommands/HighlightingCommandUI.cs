@@ -29,5 +29,39 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected virtual void LoadHighlightBag(ref Brimeto.Vce.GraphicsEngine.OverlayBag bag, Brimeto.Vce.UI.ViewWindowBase viewWindowBase, uint viewContainerSerialNumber)
         {
         }
-    }
+    
+        private readonly Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag> bags = new Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag>();
+
+        /// <summary>The colour the panel highlights in.</summary>
+        protected System.Drawing.Color HighlightColor { get; set; } = System.Drawing.Color.Yellow;
+
+        /// <summary>Whether the views show the panel's highlights.</summary>
+        public bool HighlightsShown { get; private set; }
+
+        /// <summary>Shows the highlights: each view's bag is emptied and loaded again.</summary>
+        protected void ShowHighlights()
+        {
+            HighlightsShown = true;
+            foreach (Brimeto.Vce.UI.ViewWindowBase view in new List<Brimeto.Vce.UI.ViewWindowBase>(bags.Keys))
+            {
+                Brimeto.Vce.GraphicsEngine.OverlayBag bag = bags[view] = new Brimeto.Vce.GraphicsEngine.OverlayBag();
+                LoadHighlightBag(ref bag, view, 0);
+            }
+        }
+
+        protected void HideHighlights()
+        {
+            HighlightsShown = false;
+            foreach (Brimeto.Vce.UI.ViewWindowBase view in new List<Brimeto.Vce.UI.ViewWindowBase>(bags.Keys))
+                bags[view] = new Brimeto.Vce.GraphicsEngine.OverlayBag();
+        }
+
+        /// <summary>The panel's overlay bag of that view (made on first asking).</summary>
+        protected Brimeto.Vce.GraphicsEngine.OverlayBag GetOverlayBag(Brimeto.Vce.UI.ViewWindowBase view)
+        {
+            if (!bags.TryGetValue(view, out Brimeto.Vce.GraphicsEngine.OverlayBag bag))
+                bags[view] = bag = new Brimeto.Vce.GraphicsEngine.OverlayBag();
+            return bag;
+        }
+}
 }

@@ -67,5 +67,17 @@ namespace Brimeto.Vce.UI.Controls
         public bool AllowEnterAsInputKey { get; set; }
         /// <summary>The view the coordinate was last picked in; none in the stand-in, which has no views to pick in.</summary>
         public Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor ClickWindow { get; set; }
+
+        /// <summary>Whether the auto-tab extension skips this edit, and whether it shows.</summary>
+        public bool AutoTabExtSkip { get; set; }
+        public bool AutoTabExtVisible { get; set; }
+        /// <summary>The cursor the view shows while the edit is active (the UI SDK's CursorStyle value).</summary>
+        public System.Enum CursorStyle { get; set; }
+        /// <summary>How the coordinate was last given (the UI SDK's InputMethod value, set by whoever gives it; null until then).</summary>
+        public dynamic InputMethod { get; set; }
+        /// <summary>The point the rubber band was anchored at before the current one.</summary>
+        public Brimeto.Vce.Geometry.Point3D PreviousAnchorPoint { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
+        /// <summary>Where the rubber band is anchored (the UI SDK's MousePosition, an assembly above this one); null for none.</summary>
+        public object AnchorPoint { get; set; }
 }
 }

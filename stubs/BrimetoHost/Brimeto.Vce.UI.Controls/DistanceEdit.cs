@@ -57,5 +57,9 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Empty while the distance typed is valid, else what is wrong with it.</summary>
         public override string StatusMessage => double.IsNaN(Distance) ? "Enter a distance" : string.Empty;
-    }
+    
+        /// <summary>Whether the auto-tab extension skips this edit, and whether it shows.</summary>
+        public bool AutoTabExtSkip { get; set; }
+        public bool AutoTabExtVisible { get; set; }
+}
 }

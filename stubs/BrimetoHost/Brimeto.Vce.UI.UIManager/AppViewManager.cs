@@ -8,7 +8,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.UIManager
 {
-    public class AppViewManager : IViewWindowManager
+    public class AppViewManager : IViewWindowManager, IViewActivationManager
     {
         private readonly List<ViewWindowBase> views = new List<ViewWindowBase>();
 
@@ -85,5 +85,10 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>Takes the window off the open views.</summary>
         public void RemoveViewWindow(System.Windows.Forms.Form window) => views.RemoveAll(v => (object)v == window);
-    }
+    
+        /// <summary>Raised when another view becomes the active one.</summary>
+        public event EventHandler ViewActivated;
+
+        public void ActivateView(IViewWindow view) => ViewActivated?.Invoke(view, EventArgs.Empty);
+}
 }

@@ -6,5 +6,8 @@ namespace Infragistics.Win.UltraWinTabControl
     /// <summary>The panel of one tab.</summary>
     public class UltraTabPageControl : Panel
     {
-    }
+    
+        /// <summary>The tab that shows this page.</summary>
+        public UltraTab Tab { get; internal set; }
+}
 }

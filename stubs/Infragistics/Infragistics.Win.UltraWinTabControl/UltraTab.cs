@@ -1,0 +1,31 @@
+// Stand-in for Infragistics.Win.UltraWinTabControl.UltraTab of the Infragistics WinForms controls (not served): one tab of a
+// tab control, showing its page.
+namespace Infragistics.Win.UltraWinTabControl
+{
+    public class UltraTab
+    {
+        private UltraTabPageControl tabPage;
+
+        public string Key { get; set; }
+        public string Text { get; set; }
+        public Infragistics.Win.Appearance ClientAreaAppearance { get; set; }
+        /// <summary>Set by the designer so it applies the tab's resources.</summary>
+        public string ForceApplyResources { get; set; }
+
+        /// <summary>The tab control the tab was added to.</summary>
+        public UltraTabControl TabControl { get; internal set; }
+
+        public UltraTabPageControl TabPage
+        {
+            get => tabPage;
+            set { tabPage = value; if (value != null) value.Tab = this; }
+        }
+
+        /// <summary>Whether this is its control's active tab.</summary>
+        public bool Active
+        {
+            get => TabControl != null && TabControl.ActiveTab == this;
+            set { if (value && TabControl != null) TabControl.ActiveTab = this; }
+        }
+    }
+}
