@@ -46,5 +46,84 @@ namespace Brimeto.Vce.Alignment.CrackModel
                 return null;
             return new Brimeto.Vce.Geometry.Plane3D(normal.Direction, image.LowerLeftGrid);
         }
+
+        /// <summary>A new crack in the project's world view on that layer, starting at the point.</summary>
+        public static CrackElm CreateCrack(IProject project, Brimeto.Vce.Geometry.Point3D point, uint layer)
+        {
+            CrackElm crack = ((Brimeto.Vce.Core.Components.Project)project).GetMemberContainer(MandatoryContainers.WorldView).Add<CrackElm>();
+            crack.Layer = layer;
+            crack.CrackPoints.Add(new CrackElm.CrackPoint { Point = point, CreatedByUser = true });
+            return crack;
+        }
+
+        /// <summary>Adds the point at the crack's end.</summary>
+        public static void AddCrackPoint(ref CrackElm crack, CrackElm.CrackPoint point)
+        {
+            crack.CrackPoints.Add(point);
+            crack.MarkGraphicsDirty();
+        }
+
+        /// <summary>Puts the point before the crack's point of that index (at the end for the count).</summary>
+        public static void InsertCrackPoint(ref CrackElm crack, int index, CrackElm.CrackPoint point)
+        {
+            crack.CrackPoints.Insert(index, point);
+            crack.MarkGraphicsDirty();
+        }
+
+        /// <summary>Takes the points of those indices out, the rest of the crack staying joined; a crack left with fewer than
+        /// two points leaves the project (crack is then null).</summary>
+        public static void RemoveCrackPoint(ref CrackElm crack, System.Collections.Generic.List<int> indices, IProject project)
+        {
+            var kept = new System.Collections.Generic.List<CrackElm.CrackPoint>();
+            for (int i = 0; i < crack.CrackPoints.Count; i++)
+                if (!indices.Contains(i)) kept.Add(crack.CrackPoints[i]);
+            crack.CrackPoints = kept;
+            crack.MarkGraphicsDirty();
+            if (kept.Count < 2)
+            {
+                ((Brimeto.Vce.Core.Components.Project)project).GetMemberContainer(MandatoryContainers.WorldView).Remove(crack.SerialNumber);
+                crack = null;
+            }
+        }
+
+        /// <summary>Takes the points of those indices out and cuts the crack there: the first run of at least two points stays
+        /// in the crack, each further one becomes a new crack of the same name, layer, image and width; runs of one point go.
+        /// Where no run is left the crack leaves the project (crack is then null).</summary>
+        public static void CutCrackPoint(ref CrackElm crack, System.Collections.Generic.List<int> indices, IProject project)
+        {
+            var runs = new System.Collections.Generic.List<System.Collections.Generic.List<CrackElm.CrackPoint>>();
+            var run = new System.Collections.Generic.List<CrackElm.CrackPoint>();
+            for (int i = 0; i <= crack.CrackPoints.Count; i++)
+            {
+                if (i == crack.CrackPoints.Count || indices.Contains(i))
+                {
+                    if (run.Count >= 2) runs.Add(run);
+                    run = new System.Collections.Generic.List<CrackElm.CrackPoint>();
+                }
+                else
+                    run.Add(crack.CrackPoints[i]);
+            }
+            var worldView = ((Brimeto.Vce.Core.Components.Project)project).GetMemberContainer(MandatoryContainers.WorldView);
+            if (runs.Count == 0)
+            {
+                worldView.Remove(crack.SerialNumber);
+                crack = null;
+                return;
+            }
+            crack.CrackPoints = runs[0];
+            crack.MarkGraphicsDirty();
+            for (int r = 1; r < runs.Count; r++)
+            {
+                CrackElm piece = worldView.Add<CrackElm>();
+                piece.CrackName = crack.CrackName;
+                piece.Layer = crack.Layer;
+                piece.ImageNumber = crack.ImageNumber;
+                piece.ImageSerialNumber = crack.ImageSerialNumber;
+                piece.ImagestationSerialNumber = crack.ImagestationSerialNumber;
+                piece.DepthPlaneSerialNumber = crack.DepthPlaneSerialNumber;
+                piece.RepresentativeWidth = crack.RepresentativeWidth;
+                piece.CrackPoints = runs[r];
+            }
+        }
 }
 }
