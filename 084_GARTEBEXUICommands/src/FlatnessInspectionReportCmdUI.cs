@@ -40,6 +40,7 @@ using Segment = Brimeto.Vce.Geometry.PolySeg.Segment.Segment;
 using Side = Brimeto.Vce.Geometry.Side;
 using ValueChangedEventArgs = Brimeto.Sdk.UI.ValueChangedEventArgs;
 using WorldView = Brimeto.Vce.Core.Components.WorldView;
+using SelectionContextMenuHandler = Brimeto.Vce.UI.Client.SelectionContextMenuHandler;
 
 namespace GARTEBEX.UI.Commands
 {

@@ -87,6 +87,8 @@ namespace Brimeto.Sdk.UI
         // Other names the scanning commands use.
         ProgrammaticallyInput = Programmatically,
         Gui = GuiInput,
+        // A value dropped on the control (the corridor template's code edit tells it from typing).
+        DragDrop,
     }
 
 }

@@ -11,6 +11,7 @@ using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.UIManager;
 using Brimeto.Sdk.UserInterfaces;
 using GARTEBEX.ViewModel.Helpers;
+using SelectionContextMenuHandler = Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler;
 
 
 

@@ -50,5 +50,7 @@ namespace Brimeto.Vce.Core.UnitServices
 
         /// <summary>The confidence the project shows error values at.</summary>
         public ConfidenceLevel ConfidenceLevel { get; } = new ConfidenceLevel();
+
+        IStation IUnits.Station => Station;
     }
 }

@@ -60,5 +60,7 @@ namespace Brimeto.Vce.Core
         CommandFrame,
         ApplicationCommand,
         Level1,
+        /// <summary>The mark of a command run from a function key or panel button.</summary>
+        FunctionKey,
     }
 }

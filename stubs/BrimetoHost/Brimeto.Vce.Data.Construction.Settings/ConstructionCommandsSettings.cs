@@ -90,5 +90,8 @@ namespace Brimeto.Vce.Data.Construction.Settings
 
         /// <summary>The text stored under the key (null where none is).</summary>
         public string GetString(string key) => GetString(key, null);
+
+        /// <summary>The value stored under the key; 0 where none is.</summary>
+        public double GetDouble(string key) => GetDouble(key, 0.0);
     }
 }

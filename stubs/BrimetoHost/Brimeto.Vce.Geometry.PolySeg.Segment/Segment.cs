@@ -136,5 +136,16 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
 
         /// <summary>The node the segment starts at.</summary>
         public Brimeto.Vce.Geometry.PolySeg.Node.Node Node => Owner == null ? null : new Brimeto.Vce.Geometry.PolySeg.Node.Node(Owner, Index);
+
+        /// <summary>The segment's start and end and the points between, at even steps of its parameter: count + 1 points.</summary>
+        public virtual bool ComputePoints(int count, out Brimeto.Vce.Geometry.Point3D[] points)
+        {
+            count = System.Math.Max(1, count);
+            points = new Brimeto.Vce.Geometry.Point3D[count + 1];
+            for (int i = 0; i <= count; i++)
+                ComputePoint((double)i / count, out points[i]);
+            return true;
+        }
+
 }
 }

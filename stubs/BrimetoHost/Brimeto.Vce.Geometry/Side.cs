@@ -31,5 +31,9 @@ namespace Brimeto.Vce.Geometry
         LeftSide = Left,
         RightSide = Right,
         LEFT = Left
+        ,
+        /// <summary>The names the station/offset edits use for the sides of an alignment.</summary>
+        LeftHand = Left,
+        RightHand = Right
     }
 }

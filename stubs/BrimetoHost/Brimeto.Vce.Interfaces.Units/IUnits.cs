@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Interfaces.Units
 
         /// <summary>The project's angle units.</summary>
         Brimeto.Vce.Units.Angular Angular { get; }
+
+        /// <summary>The project's station units.</summary>
+        IStation Station { get; }
 }
 }

@@ -29,32 +29,28 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected virtual void LoadHighlightBag(ref Brimeto.Vce.GraphicsEngine.OverlayBag bag, Brimeto.Vce.UI.ViewWindowBase viewWindowBase, uint viewContainerSerialNumber)
         {
         }
-    
-        private readonly Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag> bags = new Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag>();
 
-        /// <summary>The colour the panel highlights in.</summary>
-        protected System.Drawing.Color HighlightColor { get; set; } = System.Drawing.Color.Yellow;
+        /// <summary>The serial numbers the panel highlights (the same set as <see cref="Highlighted"/>).</summary>
+        protected HashSet<uint> SerialsToHighlight => highlighted;
 
-        /// <summary>Whether the views show the panel's highlights.</summary>
+        /// <summary>The colour the views highlight in.</summary>
+        protected System.Drawing.Color HighlightColor => Brimeto.Vce.UI.Options.EnvironmentGeneral.HighlightColor;
+
+        /// <summary>Whether the views show this panel's highlights.</summary>
         public bool HighlightsShown { get; private set; }
 
-        /// <summary>Shows the highlights: each view's bag is emptied and loaded again.</summary>
-        protected void ShowHighlights()
+        protected void ShowHighlights() => HighlightsShown = true;
+
+        protected void HideHighlights() => HighlightsShown = false;
+
+        /// <summary>What a view shows.</summary>
+        protected static class ViewHelper
         {
-            HighlightsShown = true;
-            foreach (Brimeto.Vce.UI.ViewWindowBase view in new List<Brimeto.Vce.UI.ViewWindowBase>(bags.Keys))
-            {
-                Brimeto.Vce.GraphicsEngine.OverlayBag bag = bags[view] = new Brimeto.Vce.GraphicsEngine.OverlayBag();
-                LoadHighlightBag(ref bag, view, 0);
-            }
+            /// <summary>The container the view shows; null where it was given none.</summary>
+            public static Brimeto.Vce.Interfaces.SnapIn.ISnapIn GetContainerForView(Brimeto.Vce.UI.ViewWindowBase view) => view?.ViewContainer;
         }
 
-        protected void HideHighlights()
-        {
-            HighlightsShown = false;
-            foreach (Brimeto.Vce.UI.ViewWindowBase view in new List<Brimeto.Vce.UI.ViewWindowBase>(bags.Keys))
-                bags[view] = new Brimeto.Vce.GraphicsEngine.OverlayBag();
-        }
+        private readonly Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag> bags = new Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag>();
 
         /// <summary>The panel's overlay bag of that view (made on first asking).</summary>
         protected Brimeto.Vce.GraphicsEngine.OverlayBag GetOverlayBag(Brimeto.Vce.UI.ViewWindowBase view)
@@ -63,5 +59,5 @@ namespace Brimeto.Vce.UI.BaseCommands
                 bags[view] = bag = new Brimeto.Vce.GraphicsEngine.OverlayBag();
             return bag;
         }
-}
+    }
 }

@@ -115,5 +115,8 @@ namespace Brimeto.Vce.UI.Controls
             base.OnSelectionChangeCommitted(e);
             if (AutoTab) Parent?.SelectNextControl(this, true, true, true, true);
         }
+
+        /// <summary>Asked whether an entity may be offered (the UI SDK's ValidateSnapInDelegate, an assembly above this one).</summary>
+        public Func<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, bool> ValidateSnapInCallback { get; set; }
     }
 }

@@ -23,5 +23,8 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>The main window as the owner of a dialog: its form's handle.</summary>
         public IntPtr Handle => Form.Handle;
+
+        /// <summary>Runs work with the host's progress bar.</summary>
+        public HostProgressBar IProgressBar { get; } = new HostProgressBar();
     }
 }

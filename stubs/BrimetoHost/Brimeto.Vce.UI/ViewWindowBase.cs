@@ -39,5 +39,8 @@ namespace Brimeto.Vce.UI
 
         /// <summary>The help topic of the view.</summary>
         public virtual string HelpTopic => string.Empty;
+
+        /// <summary>The container the view shows (the world view for a plan view), set by whoever opens it.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.ISnapIn ViewContainer { get; set; }
     }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Interfaces.Units;
 namespace Brimeto.Vce.Units
 {
     /// <summary>Stations along a line: formatted and parsed in the project's units.</summary>
-    public class Station : IUnit<LinearType, double>
+    public class Station : IUnit<LinearType, double>, IStation
     {
         private readonly LinearUnits linear;
         public Station() : this(new LinearUnits()) { }
@@ -46,5 +46,12 @@ namespace Brimeto.Vce.Units
             return linear.ToMeters(text.StartsWith("-") ? -v : v);
         }
         public double Parse(string text, IStationComputation alignment, LinearType unit) => Parse(text);
+
+        /// <summary>Raised when the unit stations are shown in changes (the project's linear unit).</summary>
+        public event UnitChangeEventHandler UnitChangeEvent
+        {
+            add { linear.LinearUnitChangeEvent += value; }
+            remove { linear.LinearUnitChangeEvent -= value; }
+        }
     }
 }
