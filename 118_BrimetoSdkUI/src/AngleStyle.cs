@@ -29,5 +29,8 @@ namespace Brimeto.Sdk.UI
         None = 0,
         // The angle style 054's coordinate edits set, on a value of its own.
         Controller = 32,
+        // The crack editor's angle styles, on values of their own.
+        BottomRight = 64,
+        Straight = 128,
     }
 }

@@ -50,5 +50,9 @@ namespace Brimeto.Sdk.UI
         Star = 2147483648,
         // The circle cursor 054's distance edits set takes a bit of its own.
         Circle = 4294967296,
+        // The crack editor's cursor styles, on bits of their own.
+        Generic = 8589934592,
+        DistanceWithCircle = 17179869184,
+        Rubberband = 34359738368,
     }
 }

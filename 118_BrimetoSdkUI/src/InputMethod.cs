@@ -89,6 +89,9 @@ namespace Brimeto.Sdk.UI
         Gui = GuiInput,
         // A value dropped on the control (the corridor template's code edit tells it from typing).
         DragDrop,
+        // How the crack editor's point control tells a typed value from a click in a view.
+        Explicit,
+        MouseClick,
     }
 
 }

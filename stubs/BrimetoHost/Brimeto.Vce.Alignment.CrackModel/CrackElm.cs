@@ -25,6 +25,18 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
             /// <summary>Whether a user placed the point (false for points the crack measurement found).</summary>
             public bool CreatedByUser { get; set; }
+
+            public CrackPoint() { }
+
+            /// <param name="point">Where the point is.</param>
+            /// <param name="width">The width measured there (NaN for none).</param>
+            /// <param name="inputWidth">The width a user typed in (NaN for none).</param>
+            public CrackPoint(Brimeto.Vce.Geometry.Point3D point, double width, double inputWidth)
+            {
+                Point = point;
+                Width = width;
+                InputWidth = inputWidth;
+            }
         }
 
         public List<CrackPoint> CrackPoints { get; set; } = new List<CrackPoint>();
@@ -116,5 +128,43 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
         /// <summary>Has the views draw the crack again (with the current display settings).</summary>
         public void MarkGraphicsDirty() => GraphicsDirtyCount++;
-    }
+    
+        /// <summary>Set while a command edits cracks in several steps (the host then puts off redrawing them).</summary>
+        public static bool bBusy { get; set; }
+
+        /// <summary>How many of the crack's lines (segments) at the point of that index are shown: a segment is shown where
+        /// the width band of its first point is visible in the project's crack display settings.</summary>
+        public int GetNumberOfVisibleLines(int index)
+        {
+            var settings = CracksDisplaySettings.ProvideCollection(MyProject());
+            int count = 0;
+            if (index > 0 && index < CrackPoints.Count && settings.FindColorSetting(CrackPoints[index - 1].CrackPointWidth(RepresentativeWidth)).Visible)
+                count++;
+            if (index >= 0 && index < CrackPoints.Count - 1 && settings.FindColorSetting(CrackPoints[index].CrackPointWidth(RepresentativeWidth)).Visible)
+                count++;
+            return count;
+        }
+
+        /// <summary>The index of the segment (from point i to point i + 1) nearest the point in plan; -1 for fewer than two points.</summary>
+        public int FindNearestSegmentIndex(Brimeto.Vce.Geometry.Point3D point)
+        {
+            int nearest = -1;
+            double best = double.MaxValue;
+            for (int i = 0; i + 1 < CrackPoints.Count; i++)
+            {
+                var a = CrackPoints[i].Point;
+                var b = CrackPoints[i + 1].Point;
+                double dx = b.X - a.X, dy = b.Y - a.Y, length2 = dx * dx + dy * dy;
+                double t = length2 == 0 ? 0 : Math.Max(0, Math.Min(1, ((point.X - a.X) * dx + (point.Y - a.Y) * dy) / length2));
+                double ex = a.X + t * dx - point.X, ey = a.Y + t * dy - point.Y;
+                double distance = ex * ex + ey * ey;
+                if (distance < best)
+                {
+                    best = distance;
+                    nearest = i;
+                }
+            }
+            return nearest;
+        }
+}
 }

@@ -133,5 +133,15 @@ namespace Brimeto.Vce.Alignment.CrackModel
                 return false;
             }
         }
-    }
+    
+        /// <summary>Shows or hides every width band (each keeps its widths and colour).</summary>
+        public static void AllCracksVisible(IProject project, bool visible)
+        {
+            CracksDisplaySettings settings = ProvideCollection(project);
+            var bands = settings.ColorSettings.ToList();
+            settings.ClearColorSetting();
+            foreach (CracksColorSetting band in bands)
+                settings.AddColorSetting(new CracksColorSetting(band.WidthS, band.WidthE, band.Color, visible));
+        }
+}
 }

@@ -62,5 +62,7 @@ namespace Brimeto.Vce.Core
         Level1,
         /// <summary>The mark of a command run from a function key or panel button.</summary>
         FunctionKey,
+        /// <summary>The mark of one call that changes the model in several steps.</summary>
+        MethodCall,
     }
 }

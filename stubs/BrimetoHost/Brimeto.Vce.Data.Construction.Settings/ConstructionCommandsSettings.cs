@@ -93,5 +93,13 @@ namespace Brimeto.Vce.Data.Construction.Settings
 
         /// <summary>The value stored under the key; 0 where none is.</summary>
         public double GetDouble(string key) => GetDouble(key, 0.0);
-    }
+    
+        /// <summary>The other creating commands' settings: the layer they put new entities on (0 for the current layer).</summary>
+        public class MiscCommands
+        {
+            public uint CreateCmdsLayer { get; set; }
+        }
+
+        public MiscCommands MiscCommandsSettings { get; } = new MiscCommands();
+}
 }

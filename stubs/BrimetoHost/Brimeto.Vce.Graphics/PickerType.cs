@@ -10,6 +10,9 @@ namespace Brimeto.Vce.Graphics
         CornerPoint,
         Cross,
         LinePoint,
-        PointX
+        PointX,
+        // The crack editor's pickers: any kind, or the kind the view chooses.
+        Generic,
+        Auto
     }
 }

@@ -72,5 +72,8 @@ namespace Brimeto.Vce.UI.Controls
                 new CommandMenuItem("Properties", "Properties") { Enabled = any },
             };
         }
-    }
+    
+        /// <summary>The half size of the pick box around the cursor, in pixels.</summary>
+        public static int PickAperture { get; set; } = 5;
+}
 }

@@ -26,6 +26,7 @@ using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ConstructionCommands;
 using Brimeto.Vce.UI.HoopsControls;
+using UIManager = Brimeto.Vce.UI.UIManager;
 
 namespace GARTEBEX.UI.CrackCommands.MeasureCracks.Form
 {
