@@ -42,5 +42,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         SmartPick,
         Station,
         Undefined,
+        /// <summary>Snaps to where lines cross (a value of its own).</summary>
+        Intersecting = 128,
     }
 }

@@ -79,5 +79,26 @@ namespace Brimeto.Vce.UI.Controls
         public Brimeto.Vce.Geometry.Point3D PreviousAnchorPoint { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
         /// <summary>Where the rubber band is anchored (the UI SDK's MousePosition, an assembly above this one); null for none.</summary>
         public object AnchorPoint { get; set; }
+
+        /// <summary>The snap modes used while the edit is active instead of the running snaps; null for the running snaps.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.SnapMode[] RunningSnapsOverride { get; set; }
+        /// <summary>The pickers the edit offers (null for all) and the one it starts with.</summary>
+        public Brimeto.Vce.Graphics.PickerType[] AllowedPickerTypes { get; set; }
+        public Brimeto.Vce.Graphics.PickerType DefaultPickerType { get; set; }
+        /// <summary>The coordinate systems the edit takes coordinates in.</summary>
+        public System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.CoordinateSystemtype> AllowedCStypes { get; set; }
+        /// <summary>Raised when the view draws the edit's cursor (handlers of the UI SDK's ShowGdiCursorHandler, kept as the
+        /// value-changed handlers are).</summary>
+        public ControlValueChangedEvent ShowGdiCursor { get; set; } = new ControlValueChangedEvent();
+        /// <summary>Narrows the serial numbers of the entities the edit may snap to; null snaps to any.</summary>
+        public System.Func<System.Collections.ICollection, System.Collections.ICollection> SnappingFilterFunc { get; set; }
+
+        /// <summary>Sets the coordinate as given by that input method (the UI SDK's InputMethod) at the anchor given (null for none).</summary>
+        public void SetCoordinate(Brimeto.Vce.Geometry.Point3D value, Brimeto.Vce.Interfaces.Client.IProject project, System.Enum inputMethod, Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition coordinateSystem, object anchorPoint)
+        {
+            SetCoordinate(value, project, coordinateSystem);
+            InputMethod = inputMethod;
+            AnchorPoint = anchorPoint;
+        }
 }
 }

@@ -61,5 +61,15 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>Whether the auto-tab extension skips this edit, and whether it shows.</summary>
         public bool AutoTabExtSkip { get; set; }
         public bool AutoTabExtVisible { get; set; }
+
+        /// <summary>How the distance is shown (decimals, suffix).</summary>
+        public Brimeto.Vce.Interfaces.Units.LinearDesignerProperties FormatProperty { get; } = new Brimeto.Vce.Interfaces.Units.LinearDesignerProperties();
+
+        /// <summary>Whether the text is a distance inside the limits.</summary>
+        public bool IsValid => !double.IsNaN(Distance);
+
+        /// <summary>Raised when the view draws the edit's cursor (handlers of the UI SDK's ShowGdiCursorHandler, kept as the
+        /// value-changed handlers are).</summary>
+        public ControlValueChangedEvent ShowGdiCursor { get; set; } = new ControlValueChangedEvent();
 }
 }

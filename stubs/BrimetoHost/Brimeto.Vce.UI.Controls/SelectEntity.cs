@@ -50,5 +50,17 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The serial number of the entity picked; 0 where none is.</summary>
         public uint SerialNumber => (Entity as Brimeto.Vce.Interfaces.SnapIn.IUnique)?.SerialNumber ?? 0;
+
+        /// <summary>The view the entity was picked in and the point picked (undefined until then).</summary>
+        public object PickWindow { get; set; }
+        public Brimeto.Vce.Geometry.Point3D PickPointWorld { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        /// <summary>Clears the entity, as done by those input methods (the UI SDK's InputMethod flags).</summary>
+        public void Clear(System.Enum inputMethods)
+        {
+            Clear();
+            PickWindow = null;
+            PickPointWorld = Brimeto.Vce.Geometry.Point3D.Undefined;
+        }
 }
 }
