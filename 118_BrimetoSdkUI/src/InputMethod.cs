@@ -80,6 +80,11 @@ namespace Brimeto.Sdk.UI
         // How a numeric edit takes its value (the finished-report settings dialogs set it).
         Decimal,
         Value,
+        // A value dropped on the control (the corridor template's code edit tells it from typing).
+        DragDrop,
+        // How the crack editor's point control tells a typed value from a click in a view.
+        Explicit,
+        MouseClick,
         // Other names the command-line commands use.
         KeyedIn = Keyboard,
         PlainText = Text,
@@ -87,8 +92,6 @@ namespace Brimeto.Sdk.UI
         // Other names the scanning commands use.
         ProgrammaticallyInput = Programmatically,
         Gui = GuiInput,
-        // A value dropped on the control (the corridor template's code edit tells it from typing).
-        DragDrop,
     }
 
 }

@@ -49,5 +49,15 @@ namespace Brimeto.Vce.UI.BaseCommands
             /// <summary>The container the view shows; null where it was given none.</summary>
             public static Brimeto.Vce.Interfaces.SnapIn.ISnapIn GetContainerForView(Brimeto.Vce.UI.ViewWindowBase view) => view?.ViewContainer;
         }
+
+        private readonly Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag> bags = new Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag>();
+
+        /// <summary>The panel's overlay bag of that view (made on first asking).</summary>
+        protected Brimeto.Vce.GraphicsEngine.OverlayBag GetOverlayBag(Brimeto.Vce.UI.ViewWindowBase view)
+        {
+            if (!bags.TryGetValue(view, out Brimeto.Vce.GraphicsEngine.OverlayBag bag))
+                bags[view] = bag = new Brimeto.Vce.GraphicsEngine.OverlayBag();
+            return bag;
+        }
     }
 }
