@@ -29,20 +29,17 @@ namespace Brimeto.Vce.Alignment.CrackModel
 
         /// <summary>The kind of damage the area is marked with.</summary>
         public DamageAreaType DamageTypeArea { get; set; }
-    
-        private readonly List<Brimeto.Vce.Alignment.Linestring.IElement> elements = new List<Brimeto.Vce.Alignment.Linestring.IElement>();
 
         /// <summary>The outline's elements (a line string), in order.</summary>
-        public IList<Brimeto.Vce.Alignment.Linestring.IElement> GetElements() => elements;
+        public new IList<Brimeto.Vce.Alignment.Linestring.IElement> GetElements() => base.GetElements().ToList();
 
-        public int ElementCount => elements.Count;
+        public void AddElement(Brimeto.Vce.Alignment.Linestring.IElement element) => AppendElement(element);
 
-        public void AddElement(Brimeto.Vce.Alignment.Linestring.IElement element) => elements.Add(element);
-
-        public void ReplaceElementAt(Brimeto.Vce.Alignment.Linestring.IElement element, int index)
+        /// <summary>Puts the element in the place of the outline's element of that index and has the area drawn again.</summary>
+        public new void ReplaceElementAt(Brimeto.Vce.Alignment.Linestring.IElement element, int index)
         {
-            elements[index] = element;
+            base.ReplaceElementAt(element, index);
             MarkGraphicsDirty();
         }
-}
+    }
 }

@@ -281,6 +281,14 @@ namespace Brimeto.Vce.Alignment.Linestring
             copy.Layer = Layer;
             copy.LineStyle = LineStyle;
             copy.Name = Name;
+    }
+        /// <summary>Puts the element in the place of the line's element of that index (its point moves to the element's position).</summary>
+        public void ReplaceElementAt(IElement element, int index)
+        {
+            var points = line.ToPoint3DArray();
+            points[index] = element.GetPosition();
+            line = new PolySegLine(points);
+            appended[index] = element;
         }
 }
 }
