@@ -128,7 +128,7 @@ namespace GARTEBEX.UI.Commands
                 m_CreateSurfaceButtonTool = new ButtonTool(Command.Key + "_CreateSurface");
                 m_CreateSurfaceButtonTool.SharedProps.Caption = commandOfCreateSurface.CleanCaption();
                 m_CreateSurfaceButtonTool.SharedProps.AppearancesSmall.Appearance.Image =
-                    imageService.GetCommandImage(commandOfCreateSurface, IconSize.Small, BrimetoOffice.TheOffice.ToolsManager.IconSetName).ToBitmap();
+                    imageService.GetCommandImage(commandOfCreateSurface, IconSize.small, BrimetoOffice.TheOffice.ToolsManager.IconSetName).ToBitmap();
             }
 
             IUiCommand printCommand = BrimetoOffice.TheOffice.CommandProcessor.CreateCommand(JapaneseEarthworkReport.PrintCommandKey);
@@ -137,7 +137,7 @@ namespace GARTEBEX.UI.Commands
                 m_PrintButtonTool = new ButtonTool(Command.Key + "_Print");
                 m_PrintButtonTool.SharedProps.Caption = printCommand.CleanCaption();
                 m_PrintButtonTool.SharedProps.AppearancesSmall.Appearance.Image =
-                    imageService.GetCommandImage(printCommand, IconSize.Small, BrimetoOffice.TheOffice.ToolsManager.IconSetName).ToBitmap();
+                    imageService.GetCommandImage(printCommand, IconSize.small, BrimetoOffice.TheOffice.ToolsManager.IconSetName).ToBitmap();
             }
 
             List<ButtonTool> pTools = new List<ButtonTool>();
@@ -1039,7 +1039,7 @@ namespace GARTEBEX.UI.Commands
             this.edtObserverPos.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.edtObserverPos.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.NoPick;
             this.edtObserverPos.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.edtObserverPos.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.edtObserverPos.FormatProperty).SingleRevolutionMode = 2;
             this.edtObserverPos.KeyboardOnlyInput = false;
             this.edtObserverPos.Name = "edtObserverPos";
             this.edtObserverPos.RubberBoxCursorAngle = 0D;
@@ -1081,7 +1081,7 @@ namespace GARTEBEX.UI.Commands
             resources.ApplyResources(this.edtDatumElevation, "edtDatumElevation");
             this.edtDatumElevation.BackColor = System.Drawing.Color.Transparent;
             this.edtDatumElevation.CursorStyle = Brimeto.Sdk.UI.CursorStyle.Default;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.edtDatumElevation.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.edtDatumElevation.FormatProperty).SingleRevolutionMode = 2;
             this.edtDatumElevation.Name = "edtDatumElevation";
             this.edtDatumElevation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.datumElevation_Changed);
             // 

@@ -44,5 +44,8 @@ namespace Brimeto.Sdk.UI
         PickEntityCursor = 33554432,
         SketchArrow = 67108864,
         Dynamic = 268435456,
+        // The designer settings of 084's panels: bits of their own too.
+        Select = 536870912,
+        Default = 1073741824,
     }
 }

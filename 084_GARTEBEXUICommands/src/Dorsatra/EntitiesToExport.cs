@@ -1,4 +1,5 @@
 #nullable disable
+extern alias cad;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,6 +7,8 @@ using System.Linq;
 using GARTEBEX.UI.Commands.Dorsatra;
 using Brimeto.Core;
 using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Client;
+using Layer = Brimeto.Vce.Core.Components.Layer;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Interfaces.PointCloud;
 using Brimeto.Vce.Interfaces.PointCloudIntegration;
@@ -159,7 +162,7 @@ public class EntitiesToExport : List<ISnapIn>, IDisposable, ICollectionOfEntitie
 
     private bool IsValidPoint(ISnapIn snapIn)
     {
-        if (snapIn is Brimeto.Vce.ForeignCad.Point || snapIn is Brimeto.Vce.ForeignCad.BlockReference ||
+        if (snapIn is cad::Brimeto.Vce.ForeignCad.Point || snapIn is Brimeto.Vce.ForeignCad.BlockReference ||
             snapIn is Brimeto.Vce.Coordinates.Point)
         {
             return IsValidLayer(snapIn);
@@ -173,7 +176,7 @@ public class EntitiesToExport : List<ISnapIn>, IDisposable, ICollectionOfEntitie
         if (snapIn is Brimeto.Vce.ForeignCad.Line || snapIn is Brimeto.Vce.ForeignCad.Arc ||
             snapIn is Brimeto.Vce.ForeignCad.Circle || snapIn is Brimeto.Vce.ForeignCad.PolyLine ||
             snapIn is Brimeto.Vce.ForeignCad.Poly3D || snapIn is Brimeto.Vce.ForeignCad.Hatch ||
-            snapIn is Brimeto.Vce.Alignment.DrapedLine || snapIn is Brimeto.Vce.Alignment.Linestring.Linestring ||
+            snapIn is Brimeto.Vce.ForeignCad.DrapedLine || snapIn is Brimeto.Vce.Alignment.Linestring.Linestring ||
             snapIn is Model3DQuickContours)
         {
             return IsValidLayer(snapIn);

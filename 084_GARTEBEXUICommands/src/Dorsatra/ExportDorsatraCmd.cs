@@ -16,6 +16,7 @@ using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Sdk.UI;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
+using Layer = Brimeto.Vce.Core.Components.Layer;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Graphics;
@@ -167,18 +168,18 @@ namespace GARTEBEX.UI.Commands.Dorsatra
             //create input data
             var inputData = new ExportCmd.DorsatraExportInputData
                 (
-                    exportEntity: exportEntity,
-                    exportModel: existmodel,
-                    exportPolygon: isFullPolygon,
-                    exportLine: exportLine,
-                    exportMeshPolygon: exportMesh,
-                    exportPolyHedrons: exportPoint,
-                    exportMeshPolyhedron: exportXs,
+                    exportEntity,
+                    existmodel,
+                    isFullPolygon,
+                    exportLine,
+                    exportMesh,
+                    exportPoint,
+                    exportXs,
 
-                    timestatonrecord: setting.CrossSectionStationInterval,
-                    outputPointCloud: setting.OutputIndividualPointCloud,
-                    ImageFileInfo: imageDatas.ToArray(),
-                    layers: layerSerials.ToArray()
+                    setting.CrossSectionStationInterval,
+                    setting.OutputIndividualPointCloud,
+                    imageDatas.ToArray(),
+                    layerSerials.ToArray()
                 );
 
             IDictionary invalidData = null;
@@ -190,7 +191,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
                 {
                     if (HasValidPointCloudData(scanningWorkflowsAdapter.Provide(project), exportEntity, out Limits3D region) == false)
                     {
-                        cmd.GetBoundingBox(project, inputData, ref region);
+                        cmd.GetBoundingBox(project, inputData, out region);
                     }
                     if (IsValid(ref region))
                     {
@@ -201,18 +202,18 @@ namespace GARTEBEX.UI.Commands.Dorsatra
                         }
                         inputData = new ExportCmd.DorsatraExportInputData
                             (
-                                exportEntity: exportEntity,
-                                exportModel: existmodel,
-                                exportPolygon: isFullPolygon,
-                                exportLine: exportLine,
-                                exportMeshPolygon: exportMesh,
-                                exportPolyHedrons: exportPoint,
-                                exportMeshPolyhedron: exportXs,
+                                exportEntity,
+                                existmodel,
+                                isFullPolygon,
+                                exportLine,
+                                exportMesh,
+                                exportPoint,
+                                exportXs,
 
-                                timestatonrecord: setting.CrossSectionStationInterval,
-                                outputPointCloud: setting.OutputIndividualPointCloud,
-                                ImageFileInfo: imageDatas.ToArray(),
-                                layers: layerSerials.ToArray()
+                                setting.CrossSectionStationInterval,
+                                setting.OutputIndividualPointCloud,
+                                imageDatas.ToArray(),
+                                layerSerials.ToArray()
                             );
                     }
                 }
@@ -223,7 +224,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
                 using (PostWaitCursor postWaitCursor = new PostWaitCursor())
                 {
                     //validate input data
-                    ValidationResult result = cmd.ValidateData(project, inputData, ref invalidData, ref errorURL);
+                    ValidationResult result = cmd.ValidateData(project, inputData, out invalidData, out errorURL);
                     if (result != ValidationResult.Valid)
                     {
                         return false;
@@ -375,7 +376,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
                     {
                         try
                         {
-                            if (OrthophotoCmd.CreateOrthophoto(ref cloud, pixelSize, orthoType, imageFormat, minSize, maxSize, p, hor, curheight, outputPath, pointCloudName, ref fileName))
+                            if (OrthophotoCmd.CreateOrthophoto(ref cloud, pixelSize, orthoType, imageFormat, minSize, maxSize, p, hor, curheight, outputPath, pointCloudName, out fileName))
                             {
 
                                 Point3D[] bounds = new Point3D[] {

@@ -135,7 +135,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
             {
                 GlobalSelection.Clear();
                 worldView.PauseGraphicsCache(true);
-                GlobalSelection.Items(project).Set(selectedEntities.Select(x => x.SerialNumber), true);
+                GlobalSelection.Items(project).Set(selectedEntities.Select(x => x.SerialNumber).ToList(), true);
                 worldView.PauseGraphicsCache(false);
             }
             else
@@ -332,7 +332,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
                     return document;
                 }).ToArray();
             }
-            else if (!api.SelectImportFiles(windowHandle, ref isBinderSelection, ref binder, ref selected))
+            else if (!api.SelectImportFiles(windowHandle, out isBinderSelection, out binder, out selected))
                 return;
 
             isBinder = isBinderSelection;

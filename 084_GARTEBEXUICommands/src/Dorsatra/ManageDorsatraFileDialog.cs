@@ -138,7 +138,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
                 // 取得したファイル一覧のデータが存在するならば、最初の位置に先頭を合わせる
                 if (_api.TopData())
                 {
-                    while (_api.NextData(ref findPath))
+                    while (_api.NextData(out findPath))
                     {
                         // 最初に、授受データのパス名を取得して、必要な情報を格納した ExportedDorsatraData クラスインスタンスを生成しリストに格納する
                         if (_api.GetData(findPath))

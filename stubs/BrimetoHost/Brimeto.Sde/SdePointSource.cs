@@ -14,5 +14,7 @@ namespace Brimeto.Sde
         VALUE_4 = 4,
         /// <summary>The new points no class was given yet.</summary>
         ALL_NEW_UNCLASSIFIED = 5,
+        /// <summary>The points the view shows.</summary>
+        SdePointSource_Visible = 6,
     }
 }

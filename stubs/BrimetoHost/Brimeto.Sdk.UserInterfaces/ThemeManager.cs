@@ -41,5 +41,26 @@ namespace Brimeto.Sdk.UserInterfaces
                 return new System.Drawing.Bitmap(stream);
             }
         }
-    }
+    
+        /// <summary>The theme's named colours.</summary>
+        public enum ThemeColors
+        {
+            CaptionBackgroundTop,
+            CaptionForegroundTop,
+            OfficePropertyGridTopCategoryBackgroundColor,
+            OfficePropertyGridSubCategoryBackgroundColor,
+        }
+
+        /// <summary>The colour of that name in the stand-in's one theme (the system's caption and control colours).</summary>
+        public static System.Drawing.Color GetThemeColor(ThemeColors color)
+        {
+            switch (color)
+            {
+                case ThemeColors.CaptionBackgroundTop: return System.Drawing.SystemColors.ActiveCaption;
+                case ThemeColors.CaptionForegroundTop: return System.Drawing.SystemColors.ActiveCaptionText;
+                case ThemeColors.OfficePropertyGridTopCategoryBackgroundColor: return System.Drawing.SystemColors.ControlDark;
+                default: return System.Drawing.SystemColors.Control;
+            }
+        }
+}
 }

@@ -127,5 +127,8 @@ namespace Brimeto.Vce.Alignment
                 VerticalAlignments.Insert(0, main);
             }
         }
+
+        /// <summary>The ground's profile, for any surface that is a Model3D; null otherwise.</summary>
+        public SurfaceProfile GetSurfaceProfile(Brimeto.Vce.Gem.IModel3D ground) => GetSurfaceProfile(ground as Brimeto.Vce.Gem.Model3D);
 }
 }

@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Alignment
 
         /// <summary>A copy of the profile's line; null when it has none.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg GetPolySeg() => Line?.Clone();
-    }
+    
+        /// <summary>The serial number of the surface the profile follows.</summary>
+        public uint SurfaceSerialNumber { get; set; }
+}
 }

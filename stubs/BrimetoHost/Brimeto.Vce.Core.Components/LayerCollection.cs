@@ -12,5 +12,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The layer of that name, or null.</summary>
         public Brimeto.Vce.Interfaces.Components.ILayer GetLayer(string name) => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Layer>(this), l => l.Name == name);
-    }
+    
+        /// <summary>The container's members of that type (its layers, for Layer).</summary>
+        public System.Collections.Generic.IEnumerable<T> List<T>() => System.Linq.Enumerable.OfType<T>(this);
+}
 }

@@ -11,7 +11,7 @@ using Brimeto.Vce.Interfaces.Core;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>An in-memory project: a concordance, a transaction collector and the mandatory containers.</summary>
-    public class Project : IProject, IProjectInternals, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement
+    public class Project : IProject, IProjectInternals, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement, Brimeto.Vce.Core.IManageLifetimeScope
     {
         private readonly Concordance concordance = new Concordance();
         private readonly Dictionary<MandatoryContainers, EntityContainerBase> containers = new Dictionary<MandatoryContainers, EntityContainerBase>();
@@ -110,5 +110,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>A duplicator that copies members of this project.</summary>
         public IDuplicator CreateDuplicator() => new Duplicator(this);
-    }
+    
+        /// <summary>The project's services (Services), as the lifetime scope the services are resolved from.</summary>
+        IServiceProvider Brimeto.Vce.Core.IManageLifetimeScope.ServiceProvider => Services;
+}
 }

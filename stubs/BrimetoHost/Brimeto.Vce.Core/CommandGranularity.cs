@@ -60,5 +60,7 @@ namespace Brimeto.Vce.Core
         CommandFrame,
         ApplicationCommand,
         Level1,
+        /// <summary>A whole command, undone as one.</summary>
+        FullCommand,
     }
 }

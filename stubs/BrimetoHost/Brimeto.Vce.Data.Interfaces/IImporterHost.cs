@@ -4,5 +4,7 @@ namespace Brimeto.Vce.Data.Interfaces
     /// <summary>The importer that hands work to another one.</summary>
     public interface IImporterHost
     {
-    }
+            /// <summary>The importer that reads that file; null where none does.</summary>
+        IImporter FindImporter(string filePath);
+}
 }

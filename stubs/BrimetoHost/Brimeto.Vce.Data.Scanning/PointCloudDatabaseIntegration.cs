@@ -98,5 +98,17 @@ namespace Brimeto.Vce.Data.Scanning
         }
 
         public void RemoveCloud(Guid cloudId) => Database.RemoveCloudId(cloudId);
-    }
+    
+        public Brimeto.Vce.Interfaces.PointCloud.Rectangle3D GetBoundingBox(Guid cloudId)
+        {
+            System.Collections.Generic.IList<Brimeto.Sde.SdeXYZ> points;
+            try { points = Database.GetPoints(cloudId).ToList(); }
+            catch (SdeException) { points = new System.Collections.Generic.List<Brimeto.Sde.SdeXYZ>(); }
+            if (points.Count == 0)
+                return new Brimeto.Vce.Interfaces.PointCloud.Rectangle3D(new Brimeto.Vce.Geometry.Point3D(0, 0, 0), 0, 0, 0);
+            double minX = points.Min(p => p.X), minY = points.Min(p => p.Y), minZ = points.Min(p => p.Z);
+            return new Brimeto.Vce.Interfaces.PointCloud.Rectangle3D(new Brimeto.Vce.Geometry.Point3D(minX, minY, minZ),
+                points.Max(p => p.X) - minX, points.Max(p => p.Y) - minY, points.Max(p => p.Z) - minZ);
+        }
+}
 }

@@ -17,5 +17,7 @@ namespace Brimeto.Vce.EditLocking
         public bool IsEmpty => reasons.Count == 0;
         public IEnumerator<string> GetEnumerator() => reasons.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
+    
+        public IEnumerable GetReasons() => reasons;
+}
 }

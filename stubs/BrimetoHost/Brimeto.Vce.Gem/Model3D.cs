@@ -173,5 +173,12 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The points round the surface's outer edge.</summary>
         public IEnumerable<Point3D> ExtractOutlines() => GetBoundaryAsPointIndex().Select(i => Vertices[i]).ToList();
-    }
+    
+        /// <summary>Whether every point of the surface's outer edge lies inside the closed line or on it.</summary>
+        public bool IsInsidePolyseg(Brimeto.Vce.Geometry.PolySeg.PolySeg polyseg)
+        {
+            var outline = ExtractOutlines().ToList();
+            return polyseg != null && outline.Count > 0 && outline.All(p => polyseg.PointInPolyseg(p) != Primitive.None);
+        }
+}
 }

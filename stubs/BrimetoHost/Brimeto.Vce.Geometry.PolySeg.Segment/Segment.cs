@@ -136,5 +136,17 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
 
         /// <summary>The node the segment starts at.</summary>
         public Brimeto.Vce.Geometry.PolySeg.Node.Node Node => Owner == null ? null : new Brimeto.Vce.Geometry.PolySeg.Node.Node(Owner, Index);
+
+        /// <summary>Points spaced evenly along the segment, from its start to its end: the count of intervals asked (at least one), plus one.</summary>
+        public void ComputePoints(int count, out Brimeto.Vce.Geometry.Point3D[] points)
+        {
+            int n = System.Math.Max(1, count);
+            points = new Brimeto.Vce.Geometry.Point3D[n + 1];
+            for (int i = 0; i <= n; i++)
+            {
+                double t = (double)i / n;
+                points[i] = new Brimeto.Vce.Geometry.Point3D(StartPoint.X + t * (EndPoint.X - StartPoint.X), StartPoint.Y + t * (EndPoint.Y - StartPoint.Y), StartPoint.Z + t * (EndPoint.Z - StartPoint.Z));
+            }
+        }
 }
 }

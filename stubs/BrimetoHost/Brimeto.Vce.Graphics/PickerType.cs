@@ -10,6 +10,7 @@ namespace Brimeto.Vce.Graphics
         CornerPoint,
         Cross,
         LinePoint,
-        PointX
+        PointX,
+        NoPick
     }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.GraphicsEngine.Extensions
                 bitmap.MakeTransparent();
             return bitmap;
         }
-    }
+    
+        /// <summary>The raster as a bitmap, not made transparent.</summary>
+        public static Bitmap ToBitmap(this IRasterBitmap raster) => ToBitmap(raster, false);
+}
 }

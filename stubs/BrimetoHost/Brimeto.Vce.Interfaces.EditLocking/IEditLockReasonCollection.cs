@@ -6,5 +6,8 @@ namespace Brimeto.Vce.Interfaces.EditLocking
     public interface IEditLockReasonCollection : IEnumerable<string>
     {
         bool IsEmpty { get; }
-    }
+    
+        /// <summary>The reasons, one a line.</summary>
+        System.Collections.IEnumerable GetReasons();
+}
 }

@@ -6,7 +6,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Interfaces.PointCloud
 {
-    public interface IPointCloudRegion : IUnique
+    public interface IPointCloudRegion : IUnique, Brimeto.Vce.Interfaces.SnapIn.ISnapIn
     {
         IPointCloudRegionIntegration Integration { get; }
 

@@ -35,5 +35,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Drops a cloud from the database.</summary>
         void RemoveCloud(Guid cloudId);
-    }
+    
+        /// <summary>The box round the stored cloud's points (an empty box at the origin for an unknown or empty cloud).</summary>
+        Brimeto.Vce.Interfaces.PointCloud.Rectangle3D GetBoundingBox(Guid cloudId);
+}
 }

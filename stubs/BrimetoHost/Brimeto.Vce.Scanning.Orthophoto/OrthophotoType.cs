@@ -7,5 +7,9 @@ namespace Brimeto.Vce.Scanning.Orthophoto
         IntensityCoding,
         FalseIntensityCoding,
         Depth,
+        /// <summary>The points' intensity, elevation or class colours (the host's default orthophoto colour setting).</summary>
+        Intensity,
+        Elevation,
+        Classification,
     }
 }

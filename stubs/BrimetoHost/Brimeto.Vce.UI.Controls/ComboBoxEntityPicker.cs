@@ -104,8 +104,8 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>Whether picking a member moves the focus to the next control.</summary>
         public bool AutoTab { get; set; }
 
-        /// <summary>The command run to make a new member of the listed types.</summary>
-        public Action NewCmdCallback { get; set; }
+        /// <summary>The command run to make a new member of the listed types (an Action or the UI SDK's NewCmdDelegate).</summary>
+        public Delegate NewCmdCallback { get; set; }
 
         /// <summary>Lists the current project's members of that type.</summary>
         public void SetEntityType(Type type, bool uniquelyOwned) => SetEntityType(new[] { type }, uniquelyOwned);
@@ -115,5 +115,15 @@ namespace Brimeto.Vce.UI.Controls
             base.OnSelectionChangeCommitted(e);
             if (AutoTab) Parent?.SelectNextControl(this, true, true, true, true);
         }
-    }
+    
+        /// <summary>Whether the list follows members added to the project, and the other model events (changed, removed).</summary>
+        public bool RegisteredForEntityAdded { get; set; }
+        public bool RegisteredForModelEventsExceptAdded { get; set; }
+
+        /// <summary>Whether members inside the project's sub-containers are listed too (the stand-in always looks through them).</summary>
+        public bool SearchSubContainer { get; set; }
+
+        /// <summary>The members to list in place of the project's (the panels set none; the stand-in lists the project's).</summary>
+        public Func<IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>> GetEntities { get; set; }
+}
 }

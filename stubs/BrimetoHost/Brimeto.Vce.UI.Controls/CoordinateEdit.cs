@@ -67,5 +67,8 @@ namespace Brimeto.Vce.UI.Controls
         public bool AllowEnterAsInputKey { get; set; }
         /// <summary>The view the coordinate was last picked in; none in the stand-in, which has no views to pick in.</summary>
         public Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor ClickWindow { get; set; }
+        /// <summary>The pickers the edit offers (null: all) and the one it starts with.</summary>
+        public Brimeto.Vce.Graphics.PickerType[] AllowedPickerTypes { get; set; }
+        public Brimeto.Vce.Graphics.PickerType DefaultPickerType { get; set; }
 }
 }

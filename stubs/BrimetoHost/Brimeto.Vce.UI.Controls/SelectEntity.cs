@@ -47,5 +47,8 @@ namespace Brimeto.Vce.UI.Controls
             Entity = null;
             Text = string.Empty;
         }
+
+        /// <summary>The serial number of the entity picked; 0 where none is.</summary>
+        public uint SerialNumber => (Entity as Brimeto.Vce.Interfaces.SnapIn.IUnique)?.SerialNumber ?? 0;
 }
 }

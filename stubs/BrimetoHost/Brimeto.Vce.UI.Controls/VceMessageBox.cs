@@ -90,5 +90,11 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Nobody answers an unattended question: it counts as cancelled.</summary>
         public static DialogResult ShowQuestion(string text) => ShowQuestion(null, text);
-    }
+    
+        public static void ShowError(IWin32Window owner, string text, string caption) => ShowError(text, caption);
+
+        public static DialogResult ShowWarningOKCancel(IWin32Window owner, string text) => ShowWarningOKCancel(text);
+
+        public static DialogResult ShowQuestionOKCancel(IWin32Window owner, string text) => ShowQuestionOKCancel(owner, text, string.Empty);
+}
 }

@@ -32,5 +32,8 @@ namespace Brimeto.Vce.UI.UIManager
         public System.Windows.Forms.Form MainForm => MainWindow?.Form;
             /// <summary>The tag of the lifetime scope of the office's services.</summary>
         public static readonly object LifetimeScope = "BrimetoOffice";
-    }
+    
+        /// <summary>The running product's name and version.</summary>
+        public Brimeto.Sdk.Interfaces.UI.IProductInfoModel ProductInfo { get; set; } = new RunningProductInfo();
+}
 }

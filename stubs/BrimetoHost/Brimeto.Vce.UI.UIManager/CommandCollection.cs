@@ -1,5 +1,5 @@
 // Stand-in for the host's registered command list (Brimeto.Vce.UI.UIManager): enumerated, it gives the keys; indexed by a
-// key, the command registered under it (null when none is).
+// key, the command registered under it (null when none is), handed on as dynamic like CommandProcessor.CreateCommand.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,7 +17,7 @@ namespace Brimeto.Vce.UI.UIManager
             this.create = create;
         }
 
-        public object this[string key] => create(key);
+        public dynamic this[string key] => create(key);
 
         public IEnumerator<string> GetEnumerator() => keys.GetEnumerator();
 

@@ -14,7 +14,7 @@ using Infragistics.Win.UltraWinToolbars;
 namespace Brimeto.Vce.UI.BaseCommands
 {
     /// <summary>A host command: a key, captions, a licence and what it does.</summary>
-    public abstract class CommandBase : ILicense, Brimeto.Vce.UI.Interfaces.ICommand, IUiCommand
+    public abstract class CommandBase : ILicense, Brimeto.Vce.UI.Interfaces.ICommand, IUiCommand, IDisposable
     {
         public abstract string Key { get; }
         public virtual string CommandName => Key;
@@ -120,5 +120,8 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         /// <summary>The command's image: the image resource named by ImageName.</summary>
         public IRasterBitmap GetCommandImage() => GetCommandImage(ImageName);
-    }
+    
+        /// <summary>Lets go of the command's panel (commands are made in using blocks to ask them something).</summary>
+        public void Dispose() => CommandUI?.Dispose();
+}
 }

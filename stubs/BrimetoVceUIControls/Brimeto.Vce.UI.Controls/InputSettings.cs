@@ -72,5 +72,8 @@ namespace Brimeto.Vce.UI.Controls
                 new CommandMenuItem("Properties", "Properties") { Enabled = any },
             };
         }
-    }
+    
+        /// <summary>The application's colour theme (the stand-in runs with the default one).</summary>
+        public static Brimeto.Vce.UI.Client.CyrarexTheme CyrarexTheme { get; set; } = Brimeto.Vce.UI.Client.CyrarexTheme.Default;
+}
 }
