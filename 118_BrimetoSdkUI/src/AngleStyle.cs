@@ -27,5 +27,7 @@ namespace Brimeto.Sdk.UI
         HorzVert,
         // The name the scanning commands' designer sets for no rubber-band angle.
         None = 0,
+        // The designer setting of 084's target extraction dialog: a value of its own.
+        InDegreesMinutesSeconds = 4096,
     }
 }

@@ -342,7 +342,7 @@ namespace GARTEBEX.UI.Commands.SubDialogs
             this.coordCoordinateEdit.AngleCursorStyle = Brimeto.Sdk.UI.AngleStyle.InDegreesMinutesSeconds;
             this.coordCoordinateEdit.AutoTabInGrid = false;
             this.coordCoordinateEdit.BackColor = System.Drawing.Color.Transparent;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.coordCoordinateEdit.FormatProperty).SingleRevolutionMode = Brimeto.Vce.Interfaces.Units.AngleRevolutionMode.Positive;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.coordCoordinateEdit.FormatProperty).SingleRevolutionMode = (int)Brimeto.Vce.Interfaces.Units.AngleRevolutionMode.Positive;
             this.coordCoordinateEdit.KeyboardOnlyInput = false;
             this.coordCoordinateEdit.Name = "coordCoordinateEdit";
             this.coordCoordinateEdit.RubberBoxCursorAngle = 60F;

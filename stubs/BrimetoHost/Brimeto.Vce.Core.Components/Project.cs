@@ -113,5 +113,8 @@ namespace Brimeto.Vce.Core.Components
     
         /// <summary>The project's services (Services), as the lifetime scope the services are resolved from.</summary>
         IServiceProvider Brimeto.Vce.Core.IManageLifetimeScope.ServiceProvider => Services;
+
+        /// <summary>The members selected in the project.</summary>
+        public Brimeto.Vce.Core.SelectedEntities SelectedMembers() => Brimeto.Vce.Core.GlobalSelection.SelectedMembers(this);
 }
 }

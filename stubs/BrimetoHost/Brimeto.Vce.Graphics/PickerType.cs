@@ -11,6 +11,7 @@ namespace Brimeto.Vce.Graphics
         Cross,
         LinePoint,
         PointX,
-        NoPick
+        NoPick,
+        None
     }
 }

@@ -70,5 +70,7 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The pickers the edit offers (null: all) and the one it starts with.</summary>
         public Brimeto.Vce.Graphics.PickerType[] AllowedPickerTypes { get; set; }
         public Brimeto.Vce.Graphics.PickerType DefaultPickerType { get; set; }
+        /// <summary>Shows the coordinate in the project's own coordinates.</summary>
+        public void SetCoordinate(Brimeto.Vce.Geometry.Point3D value, Brimeto.Vce.Interfaces.Client.IProject project) => SetCoordinate(value, project, null);
 }
 }
