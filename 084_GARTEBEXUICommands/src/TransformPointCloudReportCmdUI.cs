@@ -3,6 +3,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 using GARTEBEX.UI.Commands.Controls;
 using GARTEBEX.UI.Commands.SubDialogs;
 using GARTEBEX.UI.Commands.TargetExtraction;
+using GARTEBEX.UI.Commands.TargetAssignment;
 using GARTEBEX.UI.Commands.Dorsatra;
 using GARTEBEX.UI.Reports;
 using GARTEBEX.ViewModel;
@@ -241,7 +242,7 @@ namespace GARTEBEX.UI.Commands
             // 表示情報のセット
             isLoading = true;
 
-            var contextMenuHandler = new SelectionContextMenuHandler();
+            var contextMenuHandler = new Brimeto.Vce.UI.Controls.Wpf.SelectionContextMenuHandler();
             msControlPoints.ButtonContextMenu = contextMenuHandler;
             msControlPoints.IsEntityValidCallback = IsValidateEntity;
             cbxPointCloud.ValidateSnapInCallback += PointCloudFeatureHelper.IsTargetPointCloudRegion;

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace GartebexUI.Tests
 {
-    /// <summary>084's Japanese earthwork report and Dorsatra export through the host runner (both stop at the licence the
+    /// <summary>084's Japanese earthwork report, Dorsatra export and transform point cloud report through the host runner (both stop at the licence the
     /// host stand-in never grants), and the natural order (NaturalSortText) the file lists sort by.</summary>
     public class JapaneseEarthworkTests
     {
@@ -36,6 +36,14 @@ namespace GartebexUI.Tests
         {
             var output = new StringWriter();
             Assert.Equal(HostRunner.NotLicensed, Run("DorsatraExport", output));
+        }
+
+        // The transform point cloud report asks for the GARTEBEX feature (GARTEBEXLicensing).
+        [Fact]
+        public void TheTransformPointCloudReportStopsAtTheLicence()
+        {
+            var output = new StringWriter();
+            Assert.Equal(HostRunner.NotLicensed, Run("TransformPointCloudReport", output));
         }
 
         private static IComparable Natural(string text)

@@ -41,7 +41,7 @@ namespace GARTEBEX.UI.Commands.Dorsatra
     // Add GUID to the command.
     [Command]
     [Guid("57D81EF6-63D8-4C22-84E7-F66252D4A04D")]
-    public class ExportDorsatraCmd : CommandBaseJapan, ICommandIconExtension, ILicense
+    public partial class ExportDorsatraCmd : CommandBaseJapan, ICommandIconExtension, ILicense
     {
 
         private IImportService importService;

@@ -30,5 +30,9 @@ namespace Brimeto.Vce.GraphicsEngine
 
         public void AddGridVolume(Brimeto.Vce.Graphics.GridVolumeColorMap colorMap, Brimeto.Vce.Graphics.GridVolumeRenderingType rendering, bool edges, Brimeto.Vce.Geometry.Point3D origin, Brimeto.Vce.Geometry.Vector3D xAxis, Brimeto.Vce.Geometry.Vector3D yAxis, Brimeto.Vce.Geometry.Vector3D zAxis, double gridSize, int width, int height, double[] values)
             => GridVolumes.Add((colorMap, rendering, edges, origin, xAxis, yAxis, zAxis, gridSize, width, height, values));
-    }
+    
+        /// <summary>A marker of a size and label font size given as numbers of any kind (rounded to whole ones).</summary>
+        public void AddMarker(Brimeto.Vce.Geometry.Point3D position, Brimeto.Vce.Graphics.GraphicMarkerTypes marker, int argb, string label, int labelArgb, double size, double fontSize)
+            => AddMarker(position, marker, argb, label, labelArgb, (int)System.Math.Round(size), (int)System.Math.Round(fontSize));
+}
 }

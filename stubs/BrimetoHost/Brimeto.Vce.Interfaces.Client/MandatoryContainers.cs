@@ -107,6 +107,8 @@ namespace Brimeto.Vce.Interfaces.Client
         WORLD_VIEW = WorldView,
         LeadManifold = WorldView,
         /// <summary>The building models and their groups.</summary>
-        BIM = 123
+        BIM = 123,
+        /// <summary>What the plan views show: the world view.</summary>
+        PlanViewWindows = WorldView,
     }
 }

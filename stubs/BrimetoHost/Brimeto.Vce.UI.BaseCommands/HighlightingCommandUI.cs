@@ -29,5 +29,12 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected virtual void LoadHighlightBag(ref Brimeto.Vce.GraphicsEngine.OverlayBag bag, Brimeto.Vce.UI.ViewWindowBase viewWindowBase, uint viewContainerSerialNumber)
         {
         }
-    }
+    
+        /// <summary>Whether the views draw this panel's highlights (they do once shown, until hidden).</summary>
+        public bool HighlightsShown { get; private set; }
+
+        protected virtual void ShowHighlights() => HighlightsShown = true;
+
+        protected virtual void HideHighlights() => HighlightsShown = false;
+}
 }

@@ -125,5 +125,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The members to list in place of the project's (the panels set none; the stand-in lists the project's).</summary>
         public Func<IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>> GetEntities { get; set; }
+
+        /// <summary>Whether a member may be listed (the stand-in lists by type only).</summary>
+        public Func<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, bool> ValidateSnapInCallback { get; set; }
 }
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Brimeto.Vce.UI.Controls
 {
     /// <summary>The list of entities a command works on, picked in the view or from a selection: a plain user control.</summary>
-    public class MemberSelection : UserControl
+    public class MemberSelection : UserControl, System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>
     {
         /// <summary>The members the command works on: those of the project selected in the host.</summary>
         public Brimeto.Vce.Core.SelectedEntities SelectedMembers(Brimeto.Vce.Interfaces.Client.IProject project)
@@ -40,5 +40,18 @@ namespace Brimeto.Vce.UI.Controls
 
         public void SetSelection(Brimeto.Vce.Interfaces.Client.IProject project, System.Collections.Generic.IEnumerable<uint> serialNumbers)
             => SetSelection(project, System.Linq.Enumerable.ToArray(serialNumbers));
-    }
+    
+        /// <summary>Empties the selection.</summary>
+        public void ResetSelection()
+        {
+            if (selectionProject != null)
+                SelectedMembers(selectionProject).Set(new uint[0], true);
+        }
+
+        /// <summary>The members the selection last set holds.</summary>
+        public System.Collections.Generic.IEnumerator<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> GetEnumerator()
+            => (selectionProject == null ? new System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>() : System.Linq.Enumerable.ToList(SelectedMembers(selectionProject))).GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+}
 }

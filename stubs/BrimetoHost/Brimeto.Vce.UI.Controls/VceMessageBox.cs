@@ -96,5 +96,11 @@ namespace Brimeto.Vce.UI.Controls
         public static DialogResult ShowWarningOKCancel(IWin32Window owner, string text) => ShowWarningOKCancel(text);
 
         public static DialogResult ShowQuestionOKCancel(IWin32Window owner, string text) => ShowQuestionOKCancel(owner, text, string.Empty);
+
+        public static DialogResult Show(IWin32Window owner, string text)
+        {
+            Show("message", text);
+            return DialogResult.OK;
+        }
 }
 }

@@ -119,5 +119,10 @@ namespace Brimeto.Vce.Units
 
         /// <summary>Reads a point typed in the display order.</summary>
         public Point3D Parse(string text) => Parse(text, null, Point3D.Undefined, null);
-    }
+    
+        /// <summary>Raised when the coordinate units or order change.</summary>
+        public event UnitChangeEventHandler UnitChangeEvent;
+
+        public void RaiseUnitChange() => UnitChangeEvent?.Invoke(this);
+}
 }

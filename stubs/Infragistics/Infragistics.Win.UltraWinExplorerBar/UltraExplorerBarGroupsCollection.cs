@@ -45,5 +45,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
             base.ClearItems();
             bar.LayoutGroups();
         }
-    }
+    
+        /// <summary>Whether a group of that key is in the collection.</summary>
+        public bool Exists(string key) => this[key] != null;
+}
 }
