@@ -32,5 +32,7 @@ namespace Brimeto.Sdk.UI
         // The crack editor's angle styles, on values of their own.
         BottomRight = 64,
         Straight = 128,
+        // The designer setting of 084's target extraction dialog: a value of its own.
+        InDegreesMinutesSeconds = 4096,
     }
 }

@@ -54,5 +54,8 @@ namespace Brimeto.Sdk.UI
         Generic = 8589934592,
         DistanceWithCircle = 17179869184,
         Rubberband = 34359738368,
+        // The designer settings of 084's panels: bits of their own too.
+        Select = 68719476736,
+        Default = 137438953472,
     }
 }

@@ -64,5 +64,7 @@ namespace Brimeto.Vce.Core
         FunctionKey,
         /// <summary>The mark of one call that changes the model in several steps.</summary>
         MethodCall,
+        /// <summary>A whole command, undone as one.</summary>
+        FullCommand,
     }
 }

@@ -13,6 +13,8 @@ namespace Brimeto.Vce.Graphics
         PointX,
         // The crack editor's pickers: any kind, or the kind the view chooses.
         Generic,
-        Auto
+        Auto,
+        NoPick,
+        None
     }
 }

@@ -112,6 +112,8 @@ namespace Brimeto.Vce.Interfaces.Client
         Traceability = WorldView,
         /// <summary>The view filters and the member types under their item names.</summary>
         IViewFilter = ViewFilters,
-        ImitationEntityType = ImitationEntityTypes
+        ImitationEntityType = ImitationEntityTypes,
+        /// <summary>What the plan views show: the world view.</summary>
+        PlanViewWindows = WorldView
     }
 }

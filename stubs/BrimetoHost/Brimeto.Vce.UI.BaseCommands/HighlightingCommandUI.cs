@@ -39,9 +39,9 @@ namespace Brimeto.Vce.UI.BaseCommands
         /// <summary>Whether the views show this panel's highlights.</summary>
         public bool HighlightsShown { get; private set; }
 
-        protected void ShowHighlights() => HighlightsShown = true;
+        protected virtual void ShowHighlights() => HighlightsShown = true;
 
-        protected void HideHighlights() => HighlightsShown = false;
+        protected virtual void HideHighlights() => HighlightsShown = false;
 
         /// <summary>What a view shows.</summary>
         protected static class ViewHelper

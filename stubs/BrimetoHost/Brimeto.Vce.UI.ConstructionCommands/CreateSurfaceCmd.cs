@@ -8,5 +8,7 @@ namespace Brimeto.Vce.UI.ConstructionCommands
 
         /// <summary>Runs the host's create-surface command.</summary>
         public static void RunThisCmd() => Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice?.CommandProcessor?.ExecuteCommand(Key);
+
+        public const string CommandKeySurface = "CreateSurface";
     }
 }

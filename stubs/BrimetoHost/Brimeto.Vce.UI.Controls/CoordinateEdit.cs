@@ -100,5 +100,7 @@ namespace Brimeto.Vce.UI.Controls
             InputMethod = inputMethod;
             AnchorPoint = anchorPoint;
         }
+        /// <summary>Shows the coordinate in the project's own coordinates.</summary>
+        public void SetCoordinate(Brimeto.Vce.Geometry.Point3D value, Brimeto.Vce.Interfaces.Client.IProject project) => SetCoordinate(value, project, null);
 }
 }

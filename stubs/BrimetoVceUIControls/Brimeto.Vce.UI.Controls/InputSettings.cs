@@ -75,5 +75,7 @@ namespace Brimeto.Vce.UI.Controls
     
         /// <summary>The half size of the pick box around the cursor, in pixels.</summary>
         public static int PickAperture { get; set; } = 5;
+        /// <summary>The application's colour theme (the stand-in runs with the default one).</summary>
+        public static Brimeto.Vce.UI.Client.CyrarexTheme CyrarexTheme { get; set; } = Brimeto.Vce.UI.Client.CyrarexTheme.Default;
 }
 }
