@@ -93,6 +93,38 @@ namespace Brimeto.Rw.Core.VectorMath
         for (int i = 0; i < m; i++)
           u[i][j] = norm > 0 ? a[i][j] / norm : 0.0;
       }
+      // Largest singular value first, so callers can treat the last column as the smallest.
+      int[] order = Enumerable.Range(0, n).OrderByDescending(j => sv[j]).ToArray();
+      sv = order.Select(j => sv[j]).ToArray();
+      u = u.Select(row => order.Select(j => row[j]).ToArray()).ToArray();
+      v = v.Select(row => order.Select(j => row[j]).ToArray()).ToArray();
+      // Columns of a rank-deficient matrix have no left vector of their own: complete U with unit
+      // vectors orthogonal to the columns before them, so U stays orthonormal.
+      double tiny = (sv.Length > 0 ? sv[0] : 0.0) * 1e-12;
+      for (int j = 0; j < n; j++)
+      {
+        if (sv[j] > tiny && sv[j] > 0)
+          continue;
+        for (int k = 0; k < m; k++)
+        {
+          double[] w = new double[m];
+          w[k] = 1.0;
+          for (int c = 0; c < j; c++)
+          {
+            double dot = 0;
+            for (int i = 0; i < m; i++)
+              dot += w[i] * u[i][c];
+            for (int i = 0; i < m; i++)
+              w[i] -= dot * u[i][c];
+          }
+          double len = Math.Sqrt(w.Sum(x => x * x));
+          if (len < 1e-6)
+            continue;
+          for (int i = 0; i < m; i++)
+            u[i][j] = w[i] / len;
+          break;
+        }
+      }
       U = u;
       S = sv;
       V = v;
