@@ -57,7 +57,8 @@ namespace Gartebex.Tests
             }
             string job = Path.Combine(folder, "job");
             Directory.CreateDirectory(job);
-            File.WriteAllBytes(Path.Combine(job, "img.png"), new byte[] { 1 });
+            using (var picture = new System.Drawing.Bitmap(10, 10))
+                picture.Save(Path.Combine(job, "img.png"), System.Drawing.Imaging.ImageFormat.Png);
             string file = Path.Combine(job, "Bridge.GFM");
             File.WriteAllBytes(file, data.ToArray());
             return file;
