@@ -20,7 +20,7 @@ using Brimeto.Vce.UI.Controls;
 namespace GARTEBEX.UI.Reports
 {
     [Report, Guid("73640565-E7CC-4A43-A970-A5DDAC39E516")]
-    public class PointCloudMeshReport : ReportBase
+    public partial class PointCloudMeshReport : ReportBase
     {
         IPointCloudRegion _pcRegion;
         Point3D _startPoint, _endPoint;
@@ -174,7 +174,7 @@ namespace GARTEBEX.UI.Reports
             int ex = 1;
             int ey = 1;
 
-            var bitmapPath = TemporalDirectory.GetTempFileName(string.Empty, ".xlsx");
+            var bitmapPath = TemporalDirectory.GetTempFileName(string.Empty, ".png");
             Bitmap bitmap = null;
 
             #region -- 表とグリッドポイントの画像用紙作成

@@ -23,6 +23,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 
 using GARTEBEX.UI.Commands.SubDialogs;
 using GARTEBEX.UI.Commands.Dorsatra;
+using GARTEBEX.UI.Commands.TargetAssignment;
 using GARTEBEX.UI.Reports;
 
 namespace GARTEBEX.UI.Commands

@@ -34,5 +34,7 @@ namespace Brimeto.Sdk.UI
         Straight = 128,
         // The designer setting of 084's target extraction dialog: a value of its own.
         InDegreesMinutesSeconds = 4096,
+        // The point-cloud mesh report panel's range edits: a value of its own.
+        RubberBox = 8192,
     }
 }

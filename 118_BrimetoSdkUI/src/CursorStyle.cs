@@ -57,5 +57,8 @@ namespace Brimeto.Sdk.UI
         // The designer settings of 084's panels: bits of their own too.
         Select = 68719476736,
         Default = 137438953472,
+        // The point-cloud mesh report panel's distance and coordinate edits: bits of their own.
+        Distance = 274877906944,
+        Coordinate = 549755813888,
     }
 }

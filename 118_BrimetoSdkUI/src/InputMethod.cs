@@ -92,6 +92,8 @@ namespace Brimeto.Sdk.UI
         // Other names the scanning commands use.
         ProgrammaticallyInput = Programmatically,
         Gui = GuiInput,
+        // The point-cloud mesh report panel's count edit: typed or stepped.
+        Incremental = 1000,
     }
 
 }

@@ -66,5 +66,7 @@ namespace Brimeto.Vce.Core
         MethodCall,
         /// <summary>A whole command, undone as one.</summary>
         FullCommand,
+        /// <summary>The mark of a panel's run of its command (the point-cloud mesh report's).</summary>
+        Standard = 1000,
     }
 }

@@ -69,6 +69,24 @@ namespace Brimeto.Vce.Data.Scanning
 
             public void GetPointInfos(Action<PointInfo> action)
                 => GetPoints(p => action(new PointInfo { Coordinates = p }));
+
+            /// <summary>The box around the region's points (an empty box at the origin when it has none).</summary>
+            public Brimeto.Vce.Interfaces.PointCloud.Rectangle3D BoundingBox
+            {
+                get
+                {
+                    double minX = double.MaxValue, minY = double.MaxValue, minZ = double.MaxValue;
+                    double maxX = double.MinValue, maxY = double.MinValue, maxZ = double.MinValue;
+                    GetPoints(p =>
+                    {
+                        minX = Math.Min(minX, p.X); minY = Math.Min(minY, p.Y); minZ = Math.Min(minZ, p.Z);
+                        maxX = Math.Max(maxX, p.X); maxY = Math.Max(maxY, p.Y); maxZ = Math.Max(maxZ, p.Z);
+                    });
+                    if (minX > maxX)
+                        return new Brimeto.Vce.Interfaces.PointCloud.Rectangle3D(new Brimeto.Vce.Geometry.Point3D(0, 0, 0), 0, 0, 0);
+                    return new Brimeto.Vce.Interfaces.PointCloud.Rectangle3D(new Brimeto.Vce.Geometry.Point3D(minX, minY, minZ), maxX - minX, maxY - minY, maxZ - minZ);
+                }
+            }
         }
 
         /// <summary>Whether the region is clipped (as last read from the segmentation service).</summary>

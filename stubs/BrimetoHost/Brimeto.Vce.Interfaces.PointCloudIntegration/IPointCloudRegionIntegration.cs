@@ -26,5 +26,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>Makes the region's cloud the points of all the scans of the project's scan database.</summary>
         void AddAllScans();
+
+        /// <summary>The box around the region's points.</summary>
+        Brimeto.Vce.Interfaces.PointCloud.Rectangle3D BoundingBox { get; }
     }
 }

@@ -102,5 +102,7 @@ namespace Brimeto.Vce.UI.Controls
         }
         /// <summary>Shows the coordinate in the project's own coordinates.</summary>
         public void SetCoordinate(Brimeto.Vce.Geometry.Point3D value, Brimeto.Vce.Interfaces.Client.IProject project) => SetCoordinate(value, project, null);
+        /// <summary>Whether the coordinate the edit gives is put through the view's projection plane.</summary>
+        public bool ProjectionPlaneTransform_Output { get; set; }
 }
 }

@@ -54,5 +54,7 @@ namespace Brimeto.Vce.UI.Controls
         }
         /// <summary>The message the box shows beside it (a validation error; empty: none).</summary>
         public string StatusMessage { get; set; }
+        /// <summary>Whether the box writes the unit after the number.</summary>
+        public bool AppendUnits { get; set; }
     }
 }

@@ -11,7 +11,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.UI.HoopsControls
 {
-    public class HoopsPlanView : Brimeto.Vce.UI.Controls.HoopsViewBase, IDisposable
+    public class HoopsPlanView : Brimeto.Vce.UI.Controls.HoopsViewBase, IDisposable, Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor
     {
         public HoopsPlanView(Form owner) { Owner = owner; }
 
@@ -117,5 +117,59 @@ namespace Brimeto.Vce.UI.HoopsControls
         public int DisplayUpdates { get; private set; }
 
         public void UpdateDisplay() => DisplayUpdates++;
+
+        // The view as the UI SDK's edits see it (IViewSupportsCursor): its transforms and the cursor it shows; the graphics
+        // engine is not here, so the view finds no snaps, keeps no selection of its own and hands out no drawing control.
+        public Brimeto.Vce.Geometry.Matrix4D WorldToUCS => UCSToWorld == null ? null : Brimeto.Vce.Geometry.Matrix4D.Inverse(UCSToWorld);
+
+        public Brimeto.Sdk.UserInterfaces.ViewCursorType HostCursor { get; set; }
+
+        public Brimeto.Sdk.Interfaces.UI.VceModifierKeys VceModifierKeys
+            => ((Control.ModifierKeys & Keys.Shift) != 0 ? Brimeto.Sdk.Interfaces.UI.VceModifierKeys.Shift : 0)
+             | ((Control.ModifierKeys & Keys.Control) != 0 ? Brimeto.Sdk.Interfaces.UI.VceModifierKeys.Control : 0)
+             | ((Control.ModifierKeys & Keys.Alt) != 0 ? Brimeto.Sdk.Interfaces.UI.VceModifierKeys.Alt : 0);
+
+        private Brimeto.Sdk.UserInterfaces.CursorDisplayControl cursorDisplayControl;
+
+        public Brimeto.Sdk.UserInterfaces.CursorDisplayControl CursorDisplayControl
+            => cursorDisplayControl ?? (cursorDisplayControl = new Brimeto.Sdk.UserInterfaces.CursorDisplayControl());
+
+        public IMemberManagement ViewContainer => Members;
+
+        public bool LeftRightButtonsDown => (Control.MouseButtons & (MouseButtons.Left | MouseButtons.Right)) == (MouseButtons.Left | MouseButtons.Right);
+
+        public System.Collections.Generic.IReadOnlyDictionary<uint, System.Collections.Generic.IDictionary<Guid, System.Collections.Generic.IReadOnlyList<int>>> SubSelectedTriangles { get; }
+            = new System.Collections.Generic.Dictionary<uint, System.Collections.Generic.IDictionary<Guid, System.Collections.Generic.IReadOnlyList<int>>>();
+
+        public System.Collections.Generic.IReadOnlyDictionary<uint, System.Collections.Generic.IReadOnlyList<uint>> SubSelectedSourcedSnapIns { get; }
+            = new System.Collections.Generic.Dictionary<uint, System.Collections.Generic.IReadOnlyList<uint>>();
+
+        public bool SupportsVisualSnaps() => false;
+
+        public Brimeto.Vce.Geometry.Point3D TransformScreenToWorld(Brimeto.Vce.Geometry.Point3D screenPoint)
+            => System.Linq.Enumerable.First(Brimeto.Vce.Geometry.Matrix4D.Inverse(WorldToScreen).TransformPoints(new[] { screenPoint }));
+
+        /// <summary>The point snaps are measured from.</summary>
+        public Brimeto.Vce.Geometry.Point3D SnapFromPoint { get; private set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        public void SetSnapFromPoint(Brimeto.Vce.Geometry.Point3D point) => SnapFromPoint = point;
+
+        public void InvalidateSelectionForVisualSnaps(bool invalidate) { }
+
+        public bool GetSnapPoint(out Brimeto.Vce.Geometry.Point3D snapPoint, out SnapMode snapMode, out uint snappedTo)
+        {
+            snapPoint = Brimeto.Vce.Geometry.Point3D.Undefined;
+            snapMode = default(SnapMode);
+            snappedTo = 0;
+            return false;
+        }
+
+        public void GetObjectSnapUnderCursor(Point screenPoint, SnapMode[] runningSnaps, Brimeto.Sdk.Interfaces.UI.SnappingFilterFuncDelegate snappingFilter) { }
+
+        public Brimeto.Sdk.Interfaces.UI.IViewNativeDrawingInstructions NewDrawingControl(int penWidth, Color penColor, Brimeto.Sdk.Interfaces.UI.ReasonToDraw reason) => null;
+
+        public void RemoveCadGrips() { }
+
+        public void RemoveSnapsAndSnapPoints() { }
     }
 }
