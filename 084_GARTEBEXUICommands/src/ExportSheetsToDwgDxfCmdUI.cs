@@ -30,6 +30,7 @@ using Brimeto.Vce.Interfaces.ProgressBar;
 using Brimeto.Vce.PlanSet;
 using Brimeto.Vce.UI.BaseCommands.ExportCmd;
 using Brimeto.Vce.UI.Controls;
+using WorldViewTransientGraphics = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.WorldViewTransientGraphics;
 
 namespace GARTEBEX.UI.Commands
 {

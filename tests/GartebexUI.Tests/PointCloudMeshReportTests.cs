@@ -31,6 +31,17 @@ namespace GartebexUI.Tests
             Assert.Contains("not licensed: PointCloudMeshReportCmd.Key", output.ToString());
         }
 
+        [Fact]
+        public void TheSheetExportStopsAtTheLicence()
+        {
+            var output = new StringWriter();
+            var runner = new HostRunner(output);
+            runner.Start(typeof(CommandBaseJapan).Assembly.Location);
+
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("ExportSheetsToDwgDxfCmd", new object[0]));
+            Assert.Contains("not licensed: ExportSheetsToDwgDxfCmd", output.ToString());
+        }
+
         private static (PointCloudMeshReport report, Mock<IPointCloudRegionIntegration> cloud) Report(bool withCloud)
         {
             // Nine points on a 3 x 3 grid of 1 m cells.

@@ -85,7 +85,8 @@ namespace Brimeto.Vce.Core.Components
                     : container == MandatoryContainers.BlockCollection ? (EntityContainerBase)root.Add<BlockCollection>()
                     : container == MandatoryContainers.LineStyles ? (EntityContainerBase)root.Add<LineStyleCollection>()
                     : container == MandatoryContainers.ViewFilters ? (EntityContainerBase)root.Add<ViewFilterCollection>()
-                    : container == MandatoryContainers.ImitationEntityTypes ? (EntityContainerBase)root.Add<ImitationEntityTypeCollection>() : root.Add<ProjectContainer>();
+                    : container == MandatoryContainers.ImitationEntityTypes ? (EntityContainerBase)root.Add<ImitationEntityTypeCollection>()
+                    : container == MandatoryContainers.PlanSets ? (EntityContainerBase)root.Add<Brimeto.Vce.PlanSet.PlanSetSheetViews>() : root.Add<ProjectContainer>();
                 containers[container] = c;
                 if (container != MandatoryContainers.WorldView && (uint)container < 100 && concordance.Lookup((uint)container) == null)
                     concordance.RegisterAs((uint)container, c);

@@ -68,5 +68,7 @@ namespace Brimeto.Vce.Core
         FullCommand,
         /// <summary>The mark of a panel's run of its command (the point-cloud mesh report's).</summary>
         Standard = 1000,
+        /// <summary>The mark of a panel's processing run (the sheet export's).</summary>
+        Process = 1001,
     }
 }

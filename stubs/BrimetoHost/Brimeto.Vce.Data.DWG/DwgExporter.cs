@@ -9,7 +9,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 namespace Brimeto.Vce.Data.DWG
 {
     /// <summary>The host's drawing exporter, plain: no drawing library is here, so it writes the list of members it was given.</summary>
-    public class DwgExporter
+    public class DwgExporter : ACadExporter
     {
         public class DwgExportSettings : IExporterSettings
         {
@@ -26,7 +26,7 @@ namespace Brimeto.Vce.Data.DWG
             public bool Export2DLinework { get; set; }
         }
 
-        public IExporterSettings Settings { get; set; } = new DwgExportSettings();
+        public override IExporterSettings Settings { get; set; } = new DwgExportSettings();
 
         public void Export(IProject project, ISnapIn[] members, string fileName, bool showProgress)
         {
@@ -35,5 +35,14 @@ namespace Brimeto.Vce.Data.DWG
 
         public void Export(IProject project, System.Collections.Generic.IEnumerable<ISnapIn> members, string fileName, bool showProgress)
             => Export(project, members.ToArray(), fileName, showProgress);
+
+        public override string DefaultFileExtension => ".dwg";
+
+        /// <summary>Writes the members chosen (their list, as above).</summary>
+        public override void Export(IProject project, IExportInputData inputData, string fileName)
+        {
+            Export(project, inputData.Selection.Cast<ISnapIn>(), fileName, false);
+            OnProgress(100, fileName);
+        }
     }
 }

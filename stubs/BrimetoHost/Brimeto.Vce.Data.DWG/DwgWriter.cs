@@ -29,7 +29,11 @@ namespace Brimeto.Vce.Data.DWG
             dwg_2007,
             dwg_2010,
             dwg_2013,
-            dwg_2018
+            dwg_2018,
+            // The drawing versions the sheet export names.
+            AutoCAD2004,
+            AutoCAD2007,
+            AutoCAD2010
         }
 
         public enum DxfVersions
@@ -42,7 +46,12 @@ namespace Brimeto.Vce.Data.DWG
             dxf_2007,
             dxf_2010,
             dxf_2013,
-            dxf_2018
+            dxf_2018,
+            // The drawing versions the sheet export names.
+            AutoCAD2004,
+            AutoCAD2007,
+            AutoCAD2010,
+            AutoCAD2013
         }
 
         /// <summary>The drawing version a DWG file is written in.</summary>

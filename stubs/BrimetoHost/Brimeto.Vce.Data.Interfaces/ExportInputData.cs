@@ -22,5 +22,8 @@ namespace Brimeto.Vce.Data.Interfaces
 
         /// <summary>The key under which an exporter's check puts its message about the input data in the error list.</summary>
         public const string InputDataError = "InputDataError";
+
+        /// <summary>The members chosen and the file they go to.</summary>
+        public ExportInputData(IEnumerable<ISnapIn> selection, string fileName) : this(selection) { FileName = fileName; }
     }
 }

@@ -52,5 +52,12 @@ namespace Brimeto.Vce.Interfaces.GE.PrimitiveProviders
         }
 
         public void EnsureRemoved(DirectRefresh drawer) => drawers.Remove(drawer);
+
+        /// <summary>Whether the views stop drawing the transient graphics (while a command works on the model).</summary>
+        public bool Paused { get; private set; }
+
+        public void Pause() => Paused = true;
+
+        public void Unpause() => Paused = false;
     }
 }

@@ -33,5 +33,14 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         /// <summary>The container the member lies in (null for one in none).</summary>
         public static void GetMemberManagement(ISnapIn snapIn, out IMemberManagement memberManagement)
             => memberManagement = (snapIn as SnapInTransact)?.GetSite() as IMemberManagement;
+
+        /// <summary>The view container the member lies in, however deep (null where there is none).</summary>
+        public static void GetViewSite(ISnapIn snapIn, out ISnapIn viewSite)
+        {
+            object site = null;
+            if (snapIn != null)
+                snapIn.GetViewSite(out site);
+            viewSite = site as ISnapIn;
+        }
     }
 }

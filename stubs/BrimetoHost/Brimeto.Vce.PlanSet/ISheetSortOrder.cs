@@ -8,5 +8,8 @@ namespace Brimeto.Vce.PlanSet
 
         /// <summary>The sheet's rank among the sheets.</summary>
         int SortRank { get; }
+
+        /// <summary>The sheet's name.</summary>
+        string Name { get; }
     }
 }

@@ -18,7 +18,7 @@ namespace Brimeto.Vce.PlanSet
         }
 
         /// <summary>The project's container of plan sets (their sheets and what they show).</summary>
-        public static Brimeto.Vce.Core.Components.EntityContainerBase GetPlanSetContainer(Brimeto.Vce.Core.Components.Project project)
-            => project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.PlanSets);
+        public static PlanSetSheetViews GetPlanSetContainer(Brimeto.Vce.Core.Components.Project project)
+            => (PlanSetSheetViews)project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.PlanSets);
     }
 }

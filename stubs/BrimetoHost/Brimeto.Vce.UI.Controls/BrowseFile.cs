@@ -53,5 +53,24 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The file kind the browse dialog shows first, and whether it lets several files be picked.</summary>
         public int FilterIndex { get; set; }
         public bool MultiSelect { get; set; }
+
+        /// <summary>What the name in the box must be: a file to open or save, or a folder.</summary>
+        public enum enumFileNamePathValidationType { None, OpenFile, SaveFile, BrowseFolder }
+        public enumFileNamePathValidationType FileNamePathValidation { get; set; }
+
+        /// <summary>The box the path is typed in (the field's dialog writes the path it picked there).</summary>
+        public Infragistics.Win.UltraWinEditors.UltraTextEditor UltraTextEditor { get; } = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+
+        /// <summary>Raised when the field's browse dialog has closed, with the button it closed with.</summary>
+        public delegate void AfterDialogClosed(object sender, DialogResultEventArgs e);
+        public event AfterDialogClosed AfterDialogClosedEvent;
+
+        /// <summary>The browse dialog closed: the path it picked (when OK) goes into the box, then the event is raised.</summary>
+        public void OnDialogClosed(DialogResult result, string path)
+        {
+            if (result == DialogResult.OK)
+                UltraTextEditor.Text = path;
+            AfterDialogClosedEvent?.Invoke(this, new DialogResultEventArgs(result));
+        }
     }
 }
