@@ -66,5 +66,9 @@ namespace Brimeto.Vce.Core
         MethodCall,
         /// <summary>A whole command, undone as one.</summary>
         FullCommand,
+        /// <summary>The mark of a panel's run of its command (the point-cloud mesh report's).</summary>
+        Standard = 1000,
+        /// <summary>The mark of a panel's processing run (the sheet export's).</summary>
+        Process = 1001,
     }
 }
