@@ -36,7 +36,7 @@ namespace Brimeto.Sdk.UI
         Tool4 = 262144,
         Values = 524288,
         ViewRotate = 1048576,
-        Globe = 2097152,
+        Globe = 1099511627776,
         // The cursor styles 027 names take bits of their own, so the style converter keeps writing the existing names.
         Empty = 134217728,
         SelectPoint = 8388608,
