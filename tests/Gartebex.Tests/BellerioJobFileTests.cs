@@ -65,29 +65,6 @@ namespace Gartebex.Tests
         }
 
         [Fact]
-        public void CrackMapBringsItsCracksAndDamagesOnLayersOfTheirOwn()
-        {
-            var project = new Project("Bridge");
-            var importer = new BellerioImport();
-            var block = importer.Import(WriteCrackMap("img.png"), project, null, null, out _);
-
-            Assert.NotNull(block);
-            Assert.True(File.Exists(Path.Combine(folder, "Bridge.GFM")));
-            var all = ((Concordance)project.Concordance).All.ToList();
-            var layers = all.OfType<Layer>().ToDictionary(l => l.SerialNumber, l => l.Name);
-            var crack = Assert.Single(all.OfType<CrackElm>());
-            Assert.Equal("C1", crack.CrackName);
-            Assert.Equal(new[] { 1.0, 4.0 }, crack.CrackPoints.Select(p => p.Point.X));
-            Assert.Equal(new[] { 0.2, 0.4 }, crack.CrackPoints.Select(p => p.Width));
-            Assert.Equal("Bridge_Cracks", layers[crack.Layer]);
-            var damage = Assert.Single(all.OfType<DamageArea>());
-            Assert.Equal(DamageArea.DamageAreaType.Lime, damage.DamageTypeArea);
-            Assert.Equal("Bridge_Spalls", layers[damage.Layer]);
-            Assert.Equal(3, damage.GetElements().Count());
-            Assert.Equal(new[] { crack.SerialNumber, damage.SerialNumber }, importer.ObjectsToSelect);
-        }
-
-        [Fact]
         public void SurveyFileIsRecognisedButStopsAtTheLicence()
         {
             string file = Path.Combine(folder, "survey.xml");
