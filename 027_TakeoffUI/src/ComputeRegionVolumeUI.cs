@@ -211,7 +211,7 @@ namespace Takeoff.UI
             this.radioButton_AddBuildingPadOnly = new System.Windows.Forms.RadioButton();
             this.radioButton_AddNone = new System.Windows.Forms.RadioButton();
             this.mExclusionContainer = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
-            this.ctrl_createLine = new Brimeto.Vce.UI.ConstructionCommands.CreateLinePanel();
+            this.ctrl_createLine = new Brimeto.Vce.UI.Controls.CreateLinePanel();
             this.mOutputContainer = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
             this.richTextBox_OutputTextBox = new System.Windows.Forms.RichTextBox();
             this.ultraExplorerBar_CreateLinePropertiesOrHelper = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();

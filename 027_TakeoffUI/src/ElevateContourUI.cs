@@ -357,7 +357,7 @@ namespace Takeoff.UI
 			resources.ApplyResources(this.eeElevation, "eeElevation");
 			this.eeElevation.BackColor = System.Drawing.Color.Transparent;
 			this.eeElevation.CursorStyle = Brimeto.Sdk.UI.CursorStyle.TextCursor;
-			((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.eeElevation.FormatProperty).SingleRevolutionMode = 2;
+			((AngularDesignerProperties)this.eeElevation.FormatProperty).SingleRevolutionMode = 2;
 			this.eeElevation.Name = "eeElevation";
 			this.eeElevation.TabsNeeded = 0;
 			this.eeElevation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.eeElevation_OnValueChanged);
@@ -650,7 +650,7 @@ namespace Takeoff.UI
 		private void eeElevation_OnValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
 		{
 			// If the value changed via keyboard entry, move forward.
-			if (e.Cause == Brimeto.Sdk.UI.ChangeCauses.KeyboardEntry)
+			if (e.Cause == Brimeto.Sdk.UI.InputMethod.Keyboard)
 			{
 				this.selectEntity.Focus();
 			}

@@ -66,5 +66,7 @@ namespace Brimeto.Vce.Core
         MethodCall,
         /// <summary>A whole command, undone as one.</summary>
         FullCommand,
+        /// <summary>A whole command under its short name.</summary>
+        Complete = CompleteCommand,
     }
 }

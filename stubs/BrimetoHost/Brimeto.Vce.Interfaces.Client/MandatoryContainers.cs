@@ -114,6 +114,8 @@ namespace Brimeto.Vce.Interfaces.Client
         IViewFilter = ViewFilters,
         ImitationEntityType = ImitationEntityTypes,
         /// <summary>What the plan views show: the world view.</summary>
-        PlanViewWindows = WorldView
+        PlanViewWindows = WorldView,
+        /// <summary>The plan layouts live in the world view.</summary>
+        PlanLayoutContainer = WorldView
     }
 }

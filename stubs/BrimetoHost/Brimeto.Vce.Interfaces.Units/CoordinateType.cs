@@ -81,5 +81,7 @@ namespace Brimeto.Vce.Interfaces.Units
         // already named would change the name Northing or Easting reads as).
         GridN = 1000,
         GridE,
+        /// <summary>An elevation read on a plan layout.</summary>
+        LayoutElevation,
     }
 }

@@ -71,5 +71,7 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>Raised when the view draws the edit's cursor (handlers of the UI SDK's ShowGdiCursorHandler, kept as the
         /// value-changed handlers are).</summary>
         public ControlValueChangedEvent ShowGdiCursor { get; set; } = new ControlValueChangedEvent();
-}
+
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
+    }
 }

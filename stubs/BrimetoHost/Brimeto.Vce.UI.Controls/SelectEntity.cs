@@ -36,7 +36,7 @@ namespace Brimeto.Vce.UI.Controls
         public void SetEntity(uint serialNumber, Brimeto.Vce.Interfaces.Client.IProject project)
         {
             var entity = (project as Brimeto.Vce.Core.Components.Project)?.Concordance?.Lookup(serialNumber);
-            if (entity == null || (typeFilters.Count > 0 && !typeFilters.Exists(t => t.IsInstanceOfType(entity)))) return;
+            if (entity == null || excludedSerials.Contains(serialNumber) || (typeFilters.Count > 0 && !typeFilters.Exists(t => t.IsInstanceOfType(entity)))) return;
             Entity = entity;
             Text = (entity as Brimeto.Vce.Interfaces.Point.IPoint)?.PointID ?? entity.ToString();
             ValueChanged?.Raise(this, System.EventArgs.Empty);
@@ -62,5 +62,10 @@ namespace Brimeto.Vce.UI.Controls
             PickWindow = null;
             PickPointWorld = Brimeto.Vce.Geometry.Point3D.Undefined;
         }
-}
+
+        private readonly System.Collections.Generic.HashSet<uint> excludedSerials = new System.Collections.Generic.HashSet<uint>();
+
+        /// <summary>The entity of that serial number can't be picked.</summary>
+        public void AddExcludedSerial(uint serialNumber) => excludedSerials.Add(serialNumber);
+    }
 }

@@ -48,5 +48,7 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Empty while the elevation typed is valid, else what is wrong with it.</summary>
         public override string StatusMessage => double.IsNaN(Elevation) ? "Enter an elevation" : string.Empty;
+
+        public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
     }
 }

@@ -213,5 +213,23 @@ namespace Infragistics.Win.UltraWinGrid
         public event System.ComponentModel.CancelEventHandler BeforeRowDeactivate;
 
         public bool IsInEditMode => (CurrentState & UltraGridState.InEdit) != 0;
+
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event EventHandler AfterRowsDeleted;
+
+        /// <summary>Deletes the selected rows (else the active row), asking the BeforeRowsDeleted handlers first; false when they cancel.</summary>
+        public bool DeleteSelectedRows(bool displayPrompt)
+        {
+            var rows = new System.Collections.Generic.List<UltraGridRow>();
+            foreach (UltraGridRow row in Rows) if (row.Selected) rows.Add(row);
+            if (rows.Count == 0 && ActiveRow != null) rows.Add(ActiveRow);
+            if (rows.Count == 0) return false;
+            var args = new BeforeRowsDeletedEventArgs(rows.ToArray(), displayPrompt);
+            BeforeRowsDeleted?.Invoke(this, args);
+            if (args.Cancel) return false;
+            foreach (UltraGridRow row in rows) row.Delete(false);
+            AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
     }
 }
