@@ -35,6 +35,8 @@ using Brimeto.Vce.Units;
 using Brimeto.Vce.Utils;
 using Takeoff.Reports;
 using Region = Brimeto.Vce.Geometry.Region.Region;
+using Model3DClassificationTypes = Brimeto.Vce.Gem.SurfaceClassification;
+using ValidateSnapInDelegate = System.Func<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, bool>;
 
 namespace Takeoff.UI
 {
@@ -1411,7 +1413,7 @@ namespace Takeoff.UI
                 regionsToUnite.Add(region);
             }
 
-            regions = Region.Union(regionsToUnite);
+            regions = Brimeto.Vce.Geometry.Region.Region.Union(regionsToUnite);
             int largestIndex = 0;
 
             if (regions.Count == 0)

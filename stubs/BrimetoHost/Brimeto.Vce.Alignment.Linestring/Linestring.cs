@@ -12,7 +12,7 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
     [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
-    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable
+    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget
     {
         private PolySegLine line = new PolySegLine();
 
@@ -289,6 +289,18 @@ namespace Brimeto.Vce.Alignment.Linestring
             points[index] = element.GetPosition();
             line = new PolySegLine(points);
             appended[index] = element;
+        }
+
+        /// <summary>Whether the last point joins back to the first; the fill drawn inside a closed line.</summary>
+        public bool Closed { get; set; }
+        public System.Drawing.Color FillColor { get; set; } = System.Drawing.Color.White;
+        public bool DrawSolidFill { get; set; }
+
+        /// <summary>Takes a line drawn in a plane seen from below (normal down) into the world plane: x runs the other way there.</summary>
+        public void ConvertToWCSfromNegativeZocs()
+        {
+            line = new PolySegLine(line.ToPoint3DArray().Select(p => new Point3D(-p.X, p.Y, p.Z)));
+            Normal = -Normal;
         }
 }
 }

@@ -16,5 +16,8 @@ namespace Brimeto.Vce.Alignment.Linestring
         public bool Closed { get; set; } = true;
         public bool ExtendVertical { get; set; }
         public System.Drawing.Color FillColor { get; set; } = System.Drawing.Color.White;
+
+        /// <summary>The fill new polygons are drawn with.</summary>
+        public static System.Drawing.Color DefaultFillColor => System.Drawing.Color.LightGreen;
     }
 }

@@ -116,5 +116,16 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The members selected in the project.</summary>
         public Brimeto.Vce.Core.SelectedEntities SelectedMembers() => Brimeto.Vce.Core.GlobalSelection.SelectedMembers(this);
+
+        public void ReplaceEntity(uint serialNumber, uint[] replacements)
+        {
+            var old = concordance.Lookup(serialNumber);
+            if (old == null) return;
+            foreach (uint replacement in replacements)
+                if (concordance.Lookup(replacement) is Brimeto.Vce.Interfaces.SnapIn.IViewMember member && old is Brimeto.Vce.Interfaces.SnapIn.IViewMember oldMember)
+                    member.Layer = oldMember.Layer;
+            foreach (var container in containers.Values.ToList())
+                if (container.Remove(old)) return;
+        }
 }
 }

@@ -18,6 +18,6 @@ namespace Brimeto.Vce.EditLocking
         public IEnumerator<string> GetEnumerator() => reasons.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     
-        public IEnumerable GetReasons() => reasons;
+        public IReadOnlyCollection<string> GetReasons() => reasons;
 }
 }

@@ -7,7 +7,8 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD polyline: a list of nodes.</summary>
-    public class PolyLine : ViewableEntity, Brimeto.Vce.Interfaces.SnapIn.IHaveUcs
+    public class PolyLine : ViewableEntity, Brimeto.Vce.Interfaces.SnapIn.IHaveUcs, Brimeto.Vce.Interfaces.SnapIn.IPolyseg,
+        Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember, Brimeto.Vce.Alignment.Linestring.ILinestringModifier
     {
         public PolyLine(uint serialNumber) : base(serialNumber) { }
 
@@ -37,5 +38,26 @@ namespace Brimeto.Vce.ForeignCad
         public Brimeto.Vce.Geometry.Vector3D Normal { get; set; } = new Brimeto.Vce.Geometry.Vector3D(0, 0, 1);
 
         public void RemoveNode(int index) => Nodes.RemoveAt(index);
+
+        /// <summary>The line as a polyseg: its nodes (a closed line ends on its first node again).</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg()
+        {
+            var polySeg = new Brimeto.Vce.Geometry.PolySeg.PolySeg(Nodes.Select(n => new Brimeto.Vce.Geometry.Point3D(n.X, n.Y, n.Z)));
+            if (Closed) polySeg.Close();
+            return polySeg;
+        }
+
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg(Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition csd) => ComputePolySeg();
+
+        /// <summary>The profile: station along the line against the heights of its nodes.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputeVerticalPolySeg()
+        {
+            var plan = ComputePolySeg();
+            plan.ComputeStationing();
+            return new Brimeto.Vce.Geometry.PolySeg.PolySeg(plan.Nodes().Select(n => new Brimeto.Vce.Geometry.Point3D(n.Station, n.Point.Z)));
+        }
+
+        /// <summary>Writes the polyline's nodes into the line string (closed where the polyline is).</summary>
+        public void ModifyLinestring(Brimeto.Vce.Alignment.Linestring.ILinestringTarget target) => target.Append(ComputePolySeg());
     }
 }

@@ -15,6 +15,8 @@ namespace Brimeto.Vce.Gem
         Dynamic,
         State,
         County,
-        f3DSurface
+        f3DSurface,
+        /// <summary>A cut/fill model: the difference between two surfaces.</summary>
+        CutFill
     }
 }

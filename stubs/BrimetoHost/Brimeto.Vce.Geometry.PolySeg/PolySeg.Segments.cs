@@ -66,19 +66,21 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>Lengthens the line at its start by the distance: along the first segment's direction (an arc's tangent, or
         /// round its circle with the arc flag).</summary>
-        public void ExtendStart(bool tangent, bool withArc = false, double distance = 10000, bool keepNodes = false)
+        public MergeRegion ExtendStart(bool tangent, bool withArc = false, double distance = 10000, bool keepNodes = false)
         {
-            if (Points.Count < 2 || IsClosed) return;
+            if (Points.Count < 2 || IsClosed || distance <= 1e-9) return MergeRegion.AlreadyThere;
             Reverse();
-            ExtendEnd(tangent, withArc, distance, keepNodes);
+            MergeRegion result = ExtendEnd(tangent, withArc, distance, keepNodes);
             Reverse();
+            return result;
         }
 
         /// <summary>Lengthens the line at its end by the distance: a straight end moves out along its direction, an arc end gets a
-        /// straight tangent (or, with the arc flag, runs on round its circle).</summary>
-        public void ExtendEnd(bool tangent, bool withArc = false, double distance = 10000, bool keepNodes = false)
+        /// straight tangent (or, with the arc flag, runs on round its circle). AlreadyThere where there is nothing to lengthen (no
+        /// distance, a closed or too short line), else Extended.</summary>
+        public MergeRegion ExtendEnd(bool tangent, bool withArc = false, double distance = 10000, bool keepNodes = false)
         {
-            if (Points.Count < 2 || IsClosed) return;
+            if (Points.Count < 2 || IsClosed || distance <= 1e-9) return MergeRegion.AlreadyThere;
             var last = LastSegment;
             if (last is Brimeto.Vce.Geometry.PolySeg.Segment.Arc arc)
             {
@@ -102,6 +104,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 else Points[Points.Count - 1] = EndPoint + direction * distance;
             }
             stations = null;
+            return MergeRegion.Extended;
         }
 
         /// <summary>Lengthens the line at both ends by the distance.</summary>

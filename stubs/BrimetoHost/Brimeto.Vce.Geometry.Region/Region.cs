@@ -107,5 +107,25 @@ namespace Brimeto.Vce.Geometry.Region
                     if (child.Outline.PointInPolyseg(point) == Primitive.Face) return false;
             return true;
         }
+
+        /// <summary>The union of the regions: a region lying wholly inside another (every node of its outline in or on it) is taken
+        /// into that one; the others stay as they are (the stand-in merges no partly overlapping outlines).</summary>
+        public static System.Collections.ObjectModel.ReadOnlyCollection<Region> Union(List<Region> regions)
+        {
+            var result = new List<Region>();
+            for (int i = 0; i < regions.Count; i++)
+            {
+                bool inside = false;
+                for (int j = 0; j < regions.Count && !inside; j++)
+                {
+                    if (i == j) continue;
+                    bool all = regions[i].Outline.ToPoint3DArray().All(p => regions[j].Outline.PointInPolyseg(p) != Primitive.None);
+                    // Of two equal outlines the first is kept.
+                    inside = all && (regions[i].Area() < regions[j].Area() || j < i);
+                }
+                if (!inside) result.Add(regions[i]);
+            }
+            return result.AsReadOnly();
+        }
     }
 }

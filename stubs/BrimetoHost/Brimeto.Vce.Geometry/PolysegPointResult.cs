@@ -24,5 +24,11 @@ namespace Brimeto.Vce.Geometry
             => obj is PolysegPointResult other ? other.value == value : obj is Primitive p ? p == value : obj is Side s && s == (Side)this;
         public override int GetHashCode() => value.GetHashCode();
         public override string ToString() => value.ToString();
+
+        /// <summary>Read as a merge result: Internal inside, OnBoundary on the line, External outside.</summary>
+        public static implicit operator MergeRegion(PolysegPointResult result)
+            => result.value == Primitive.Face ? MergeRegion.Internal : result.value == Primitive.Edge ? MergeRegion.OnBoundary : MergeRegion.External;
+        public static bool operator ==(PolysegPointResult result, MergeRegion value) => (MergeRegion)result == value;
+        public static bool operator !=(PolysegPointResult result, MergeRegion value) => (MergeRegion)result != value;
     }
 }

@@ -34,5 +34,8 @@ namespace Brimeto.Vce.Interfaces.Client
         bool UsingProjectFolder { get; }
         /// <summary>Whether the project was opened from the text-format project file of the OBDAVIO tools (its pins are not kept in a file).</summary>
         bool IsOBDAVIOTextProject { get; }
+
+        /// <summary>Puts the entities of the replacement serial numbers in the place of the entity of the first: they take its layer, it leaves the project.</summary>
+        void ReplaceEntity(uint serialNumber, uint[] replacements);
     }
 }

@@ -8,6 +8,6 @@ namespace Brimeto.Vce.Interfaces.EditLocking
         bool IsEmpty { get; }
     
         /// <summary>The reasons, one a line.</summary>
-        System.Collections.IEnumerable GetReasons();
+        System.Collections.Generic.IReadOnlyCollection<string> GetReasons();
 }
 }

@@ -10,20 +10,20 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The text of the last message shown.</summary>
         public static string LastMessage { get; private set; }
 
-        public static void ShowWarning(string text) => Show("warning", text);
+        public static void ShowWarning(string text) => Write("warning", text);
 
-        public static void ShowError(string text) => Show("error", text);
+        public static void ShowError(string text) => Write("error", text);
 
-        public static void ShowError(IWin32Window owner, string text) => Show("error", text);
+        public static void ShowError(IWin32Window owner, string text) => Write("error", text);
 
         /// <summary>Nobody answers an unattended question: it counts as cancelled.</summary>
         public static DialogResult ShowQuestion(IWin32Window owner, string text)
         {
-            Show("question", text);
+            Write("question", text);
             return DialogResult.Cancel;
         }
 
-        private static void Show(string kind, string text)
+        private static void Write(string kind, string text)
         {
             LastMessage = text;
             Console.Error.WriteLine(kind + ": " + text);
@@ -33,17 +33,17 @@ namespace Brimeto.Vce.UI.Controls
         /// goes no further (Cancel, No or Abort).</summary>
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            Show(icon.ToString().ToLowerInvariant(), caption + ": " + text);
+            Write(icon.ToString().ToLowerInvariant(), caption + ": " + text);
             return Unanswered(buttons);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Show(text, caption, buttons, MessageBoxIcon.None);
 
-        public static void ShowError(string text, string caption) => Show("error", caption + ": " + text);
+        public static void ShowError(string text, string caption) => Write("error", caption + ": " + text);
 
-        public static void ShowInformation(string text) => Show("information", text);
+        public static void ShowInformation(string text) => Write("information", text);
 
-        public static void ShowMessage(string text, string caption) => Show("message", caption + ": " + text);
+        public static void ShowMessage(string text, string caption) => Write("message", caption + ": " + text);
 
         public static DialogResult ShowQuestionOKCancel(IWin32Window owner, string text, string caption) => Show(text, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
@@ -59,7 +59,7 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>A message window that stays open while the caller works; the caller closes it.</summary>
         public static Form ShowModeless(IWin32Window owner, string text, string caption, MessageBoxIcon icon)
         {
-            Show(icon.ToString().ToLowerInvariant(), caption + ": " + text);
+            Write(icon.ToString().ToLowerInvariant(), caption + ": " + text);
             var form = new Form { Text = caption, ShowInTaskbar = false, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent };
             form.Controls.Add(new Label { Text = text, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
             form.Show(owner);
@@ -81,7 +81,7 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>Shows the message (written to the console, as the other messages).</summary>
         public static DialogResult Show(string text)
         {
-            Show("information", text);
+            Write("information", text);
             return DialogResult.OK;
         }
 
@@ -99,8 +99,10 @@ namespace Brimeto.Vce.UI.Controls
 
         public static DialogResult Show(IWin32Window owner, string text)
         {
-            Show("message", text);
+            Write("message", text);
             return DialogResult.OK;
         }
+
+        public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
 }
 }

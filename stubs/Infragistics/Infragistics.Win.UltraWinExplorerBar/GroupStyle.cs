@@ -15,6 +15,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         Light,
         OutlookNavigationPane,
         ExplorerBarNavigationPane,
-        FloatingOutlookGreen
+        FloatingOutlookGreen,
+        UltraOutlook
     }
 }
