@@ -21,7 +21,7 @@ namespace Brimeto.Vce.Core.UnitServices
         public Pressure Pressure { get; } = new Pressure();
         public LinearUnits Distance => Linear;
         public AreaUnits Area { get; } = new Area(CultureInfo.CurrentCulture);
-        public VolumeUnits Volume { get; } = new VolumeUnits();
+        public VolumeUnits Volume { get; } = new Brimeto.Vce.Units.Volume();
         /// <summary>The culture numbers are shown and read in.</summary>
         public CultureInfo Culture { get; set; } = CultureInfo.InvariantCulture;
         public Coordinate Coordinate { get; }
