@@ -17,6 +17,7 @@ namespace Takeoff.Tests
 {
     /// <summary>027's compute-region-volume command on the host runner's project: a cut/fill map between two surfaces and a
     /// boundary drawn over it.</summary>
+    [Collection("Host runner")]
     public class ComputeRegionVolumeTests
     {
         private readonly HostRunner runner = new HostRunner(new StringWriter());

@@ -16,6 +16,7 @@ using Xunit;
 namespace Takeoff.Tests
 {
     /// <summary>027's project cleanup on the host runner's project, filled with CAD lines.</summary>
+    [Collection("Host runner")]
     public class ProjectCleanupTests
     {
         private readonly HostRunner runner = new HostRunner(new StringWriter());
