@@ -35,6 +35,8 @@ using Brimeto.Vce.Units;
 using Brimeto.Vce.Utils;
 using Takeoff.Reports;
 using Region = Brimeto.Vce.Geometry.Region.Region;
+using Model3DClassificationTypes = Brimeto.Vce.Gem.SurfaceClassification;
+using ValidateSnapInDelegate = System.Func<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, bool>;
 
 namespace Takeoff.UI
 {
@@ -211,7 +213,7 @@ namespace Takeoff.UI
             this.radioButton_AddBuildingPadOnly = new System.Windows.Forms.RadioButton();
             this.radioButton_AddNone = new System.Windows.Forms.RadioButton();
             this.mExclusionContainer = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
-            this.ctrl_createLine = new Brimeto.Vce.UI.ConstructionCommands.CreateLinePanel();
+            this.ctrl_createLine = new Brimeto.Vce.UI.Controls.CreateLinePanel();
             this.mOutputContainer = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
             this.richTextBox_OutputTextBox = new System.Windows.Forms.RichTextBox();
             this.ultraExplorerBar_CreateLinePropertiesOrHelper = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
@@ -1411,7 +1413,7 @@ namespace Takeoff.UI
                 regionsToUnite.Add(region);
             }
 
-            regions = Region.Union(regionsToUnite);
+            regions = Brimeto.Vce.Geometry.Region.Region.Union(regionsToUnite);
             int largestIndex = 0;
 
             if (regions.Count == 0)

@@ -70,5 +70,7 @@ namespace Brimeto.Vce.Core
         Standard = 1000,
         /// <summary>The mark of a panel's processing run (the sheet export's).</summary>
         Process = 1001,
+        /// <summary>A whole command under its short name.</summary>
+        Complete = CompleteCommand,
     }
 }
