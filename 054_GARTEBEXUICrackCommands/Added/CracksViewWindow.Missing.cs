@@ -18,11 +18,5 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
 
             return string.Empty;
         }
-
-        /// <summary>The host's command processor raises BeforeCommand with its event arguments: the grid leaves edit mode as before any command.</summary>
-        private void ExitEditMode(object sender, CommandEventArgs e)
-        {
-            ExitEditMode((IUiCommand)null);
-        }
     }
 }

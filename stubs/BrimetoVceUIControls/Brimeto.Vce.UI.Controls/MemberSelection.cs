@@ -23,7 +23,7 @@ namespace Brimeto.Vce.UI.Controls
         public bool ProcessGlobalSelectionChanges { get; set; }
         public bool UseLocalSelection { get; set; }
         /// <summary>Whether an entity (by serial number) may be in the selection.</summary>
-        public System.Func<uint, bool> IsEntityValidCallback { get; set; }
+        public Brimeto.Sdk.Interfaces.UI.EntityValidationDelegate IsEntityValidCallback { get; set; }
 
         private Brimeto.Vce.Interfaces.Client.IProject selectionProject;
 

@@ -17,18 +17,26 @@ namespace Brimeto.Vce.UI.UIManager
             shown.Remove(command);
             shown.Add(command);
             ((dynamic)command).ShowCommand();
+            TopCommandChanged?.Invoke();
         }
 
         public void BringCommandToTop(ICommand command)
         {
             if (shown.Remove(command))
+            {
                 shown.Add(command);
+                TopCommandChanged?.Invoke();
+            }
         }
 
-        public void CloseCommand(ICommand command) => shown.Remove(command);
+        public void CloseCommand(ICommand command)
+        {
+            if (shown.Remove(command))
+                TopCommandChanged?.Invoke();
+        }
 
-        /// <summary>Raised when another command's panel comes on top.</summary>
-        public event TopCommandChanged_Event TopCommandChanged;
+        /// <summary>Raised when another command's panel comes on top (the UI SDK's handler).</summary>
+        public event Brimeto.Sdk.UI.TopCommandChanged_Event TopCommandChanged;
 
         /// <summary>Whether the command's panel is the top one.</summary>
         public bool IsTopCommand(ICommand command) => shown.Count > 0 && ReferenceEquals(shown[shown.Count - 1], command);
