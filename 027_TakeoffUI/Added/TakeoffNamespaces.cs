@@ -5,7 +5,6 @@ namespace Takeoff.Common.Helpers { }
 namespace Takeoff.Dtm.Common.Constants { }
 namespace Takeoff.Dtm.Common.Gem { }
 namespace Takeoff.Dtm.Common.UserInterfaces.ViewModels { }
-namespace Takeoff.Resources { }
 namespace Takeoff.Strings { }
 namespace Takeoff.UI.ListLayoutControls { }
 namespace Takeoff.UI.Properties { }

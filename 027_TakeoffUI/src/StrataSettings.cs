@@ -1,3 +1,4 @@
+using Brimeto.Vce.Interfaces.SnapIn;
 namespace Takeoff.UI
 {
     public class StrataSettings : System.Windows.Forms.Form
@@ -226,7 +227,7 @@ namespace Takeoff.UI
 			column.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Left;
 
 			//set the default non-specific layout properties
-			Brimeto.Vce.UI.GridHelper.SetDefaults(ug_Settings);
+			Brimeto.Vce.UI.Controls.GridHelper.SetDefaults(ug_Settings);
 			ug_Settings.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
 		}
 
@@ -428,7 +429,7 @@ namespace Takeoff.UI
                         CurrentProject.Concordance.Lookup(cutMaterial) as Brimeto.Vce.Data.Construction.Materials.EarthenMaterial;
                     if (null != mat)
                     {
-                        if (mat.ClassType == Brimeto.Vce.Interfaces.Construction.MaterialClassType.Topsoil)
+                        if (mat.ClassType == Brimeto.Vce.Data.Construction.Materials.MaterialClassType.Topsoil)
                         {
                             gemSettings.TopsoilRemovalMaterial = cutMaterial;
                         }
@@ -510,15 +511,15 @@ namespace Takeoff.UI
 				m_Layout = false;
 				return;
 			}
-			Brimeto.Vce.Interfaces.Client.ITransactionControl mgr =  CurrentProject.TransactionManager;
-			mgr.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Application, 
+			Brimeto.Vce.Core.ITransactionControl mgr =  CurrentProject.TransactionManager;
+			mgr.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Application, 
 				AssemblyContext.GetResourceString("STRATA", true));
             using (Brimeto.Vce.Core.TransactMethodCall call = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)mgr))
             {
                 BuildSettings();
                 call.Commit();
             }
-			mgr.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Application);
+			mgr.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Application);
 			m_Layout = true;
 		}
 		#endregion

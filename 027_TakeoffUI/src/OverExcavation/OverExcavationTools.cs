@@ -4,6 +4,7 @@ using Brimeto.Sdk.UI;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.GraphicsEngine;
+using Brimeto.Vce.GraphicsEngine.Extensions;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Controls;

@@ -72,5 +72,7 @@ namespace Brimeto.Vce.Core
         Process = 1001,
         /// <summary>A whole command under its short name.</summary>
         Complete = CompleteCommand,
+        /// <summary>A change the application makes as one step (a settings dialog's apply).</summary>
+        Application,
     }
 }

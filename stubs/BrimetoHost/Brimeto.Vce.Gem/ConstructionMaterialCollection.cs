@@ -6,7 +6,7 @@ using Brimeto.Vce.Interfaces.Client;
 namespace Brimeto.Vce.Gem
 {
     /// <summary>The project's construction materials.</summary>
-    public class ConstructionMaterialCollection : EntityContainerBase
+    public class ConstructionMaterialCollection : Brimeto.Vce.Core.DataFormat.ConstructionMaterialDataFormat
     {
         public ConstructionMaterialCollection(uint serialNumber) : base(serialNumber) { }
     }

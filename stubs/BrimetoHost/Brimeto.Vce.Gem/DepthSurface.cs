@@ -7,5 +7,8 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The serial number of the surface the depths are taken from (0: none).</summary>
         public uint ReferenceSurfaceSerialNumber { get; set; }
+
+        /// <summary>Whether the layer is added below or cut from the surface above.</summary>
+        public StrataModelingMethods StrataModelingMethod { get; set; }
     }
 }

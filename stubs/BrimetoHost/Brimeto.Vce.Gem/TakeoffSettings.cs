@@ -100,5 +100,10 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The serial number of the default fill material (beside DefaultMaterialCut); 0 when none is set.</summary>
         public uint DefaultMaterialFill { get; set; }
+
+        /// <summary>The over-excavation depths below existing ground and finish grade, and the deepest below existing ground.</summary>
+        public double OverExcavationDefaultDepthExisting { get; set; }
+        public double OverExcavationDefaultDepthFinish { get; set; }
+        public double OverExcavationDepthExistingMax { get; set; }
     }
 }

@@ -123,5 +123,8 @@ namespace Brimeto.Vce.UI.BaseCommands
     
         /// <summary>Lets go of the command's panel (commands are made in using blocks to ask them something).</summary>
         public void Dispose() => CommandUI?.Dispose();
+
+        /// <summary>The host's current project as the core project (null when none is open).</summary>
+        protected Brimeto.Vce.Core.Components.Project VCE_CurrentProject => BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
 }
 }

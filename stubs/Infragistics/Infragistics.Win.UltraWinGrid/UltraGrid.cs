@@ -231,5 +231,8 @@ namespace Infragistics.Win.UltraWinGrid
             AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
             return true;
         }
+
+        /// <summary>Raised before a row becomes active (the stand-in's grid, which activates rows only when told, never raises it).</summary>
+        public event RowEventHandler BeforeRowActivate;
     }
 }

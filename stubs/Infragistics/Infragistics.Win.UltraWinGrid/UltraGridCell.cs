@@ -31,8 +31,12 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The value the data row held before this edit.</summary>
         public object OriginalValue => Row.ListObject is DataRowView view && view.Row.HasVersion(DataRowVersion.Original) ? view.Row[Column.Key, DataRowVersion.Original] : Value;
 
-        /// <summary>Whether the cell can be edited: its column's activation.</summary>
-        public Activation Activation => Column.CellActivation;
+        /// <summary>Whether the cell can be edited: its own activation where one is set, else its column's.</summary>
+        public Activation Activation
+        {
+            get => Row.CellActivations.TryGetValue(Column.Key, out var activation) ? activation : Column.CellActivation;
+            set => Row.CellActivations[Column.Key] = value;
+        }
 
         public DefaultableBoolean TabStop { get; set; }
 

@@ -47,5 +47,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The band the column belongs to (set when the band takes it) and its place there.</summary>
         public UltraGridBand Band { get; internal set; }
         public int Index => Band == null ? -1 : Band.Columns.IndexOf(this);
+
+        /// <summary>The values the column's cells offer in their drop-down.</summary>
+        public ValueList ValueList { get; set; }
     }
 }

@@ -58,5 +58,11 @@ namespace Infragistics.Win.UltraWinGrid
         internal System.Collections.Generic.HashSet<string> HiddenCells { get; } = new System.Collections.Generic.HashSet<string>();
 
         public Appearance Appearance { get; set; } = new Appearance();
+
+        /// <summary>Deletes the row, prompting as the grid is set to (the stand-in asks no question).</summary>
+        public bool Delete() => Delete(true);
+
+        /// <summary>The activations set on single cells of this row, by column key.</summary>
+        internal System.Collections.Generic.Dictionary<string, Activation> CellActivations { get; } = new System.Collections.Generic.Dictionary<string, Activation>();
     }
 }

@@ -5,5 +5,8 @@ namespace Infragistics.Win
     public class ValueList
     {
         public ValueListItemsCollection ValueListItems { get; } = new ValueListItemsCollection();
+
+        /// <summary>How many items the drop-down shows at once.</summary>
+        public int MaxDropDownItems { get; set; } = 8;
     }
 }

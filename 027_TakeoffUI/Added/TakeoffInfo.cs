@@ -1,0 +1,9 @@
+// The takeoff commands' help topics (the help file pages their HelpTopic names), in no file: written from their callers.
+namespace Takeoff.UI
+{
+    internal static class TakeoffInfo
+    {
+        /// <summary>The help page of the strata command.</summary>
+        internal const string InfoAreaStrataCmd_CHM_Filename = "InfoAreaStrataCmd.htm";
+    }
+}
