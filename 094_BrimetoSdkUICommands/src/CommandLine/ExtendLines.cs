@@ -127,7 +127,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             {
                 while (cp.CommandRunning)
                 {
-                    trimExtendInputData = await TrimExtendCommandHelper.CreateTrimExtendInputDatas(cp, trimExtendInputData, true);
+                    trimExtendInputData = await TrimExtendCommandHelper.CreateTrimExtendInputDatas(cp, trimExtendInputData, false);
 
                     if (trimExtendInputData == null || !trimExtendInputData.Any())
                     {

@@ -12,6 +12,7 @@ using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Utils;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {

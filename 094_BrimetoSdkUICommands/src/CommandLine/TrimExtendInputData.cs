@@ -9,6 +9,8 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
    using Brimeto.Vce.Geometry.PolySeg;
    using Brimeto.Vce.Geometry.PolySeg.Segment;
    using Brimeto.Vce.Interfaces.SnapIn;
+   using Brimeto.Vce.Interfaces.Client;
+   using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 
    public class TrimExtendInputData : IEnumerable<TrimExtendInputData.TrimExtendData>
    {
@@ -689,6 +691,8 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
          Closed = 8,
          NoCrossedPoint = 9,
          BecomeCircle = 10,
+         // The names the command helper reads the same results by.
+         AlreadyIntersects = AlreadyDone, NotIntersect = DoesNotIntersect, EntityDoesNotSupportTrimExtend = NotSupport, LineIsClosed = Closed, EntityIsZeroLength = NoLengthToTrim,
       }
    }
 }

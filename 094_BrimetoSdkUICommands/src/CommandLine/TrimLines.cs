@@ -39,7 +39,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 			{
 				while (platform.CommandRunning)
 				{
-					trimExtendInputData = await TrimExtendCommandHelper.CreateTrimExtendInputDatas(platform, trimExtendInputData, usedInMultiVertexMode: false);
+					trimExtendInputData = await TrimExtendCommandHelper.CreateTrimExtendInputDatas(platform, trimExtendInputData, isTrim: true);
 					if (trimExtendInputData == null || !trimExtendInputData.Any())
 					{
 						break;

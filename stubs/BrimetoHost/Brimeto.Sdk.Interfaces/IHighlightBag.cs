@@ -15,5 +15,9 @@ namespace Brimeto.Sdk.Interfaces
 
         /// <summary>Shows what was added (the views redraw the bag).</summary>
         void Draw();
+
+        /// <summary>Adds an arc of the circle through the centre's axis points (x and y axis ends), from the start to the end fraction of the
+        /// full turn, in the color (RGB32) and width.</summary>
+        void AddArc(Point3D center, Point3D xAxisPoint, Point3D yAxisPoint, double startFraction, double endFraction, int color, double thickness);
 }
 }

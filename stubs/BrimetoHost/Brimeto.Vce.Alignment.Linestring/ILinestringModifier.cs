@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Alignment.Linestring
     {
         /// <summary>Writes the member's line into the target line string.</summary>
         void ModifyLinestring(ILinestringTarget target);
+
+        /// <summary>Whether the member's line can be written into a line string (not where it lies in a plane tilted to the world's).</summary>
+        LinestringModifyStatus CanModifyLinestring();
     }
 }

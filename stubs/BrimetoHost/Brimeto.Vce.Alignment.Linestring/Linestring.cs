@@ -302,5 +302,79 @@ namespace Brimeto.Vce.Alignment.Linestring
             line = new PolySegLine(line.ToPoint3DArray().Select(p => new Point3D(-p.X, p.Y, p.Z)));
             Normal = -Normal;
         }
+        /// <summary>Which end of the line a trim or an extension works on.</summary>
+        public enum TrimExtendSide
+        {
+            Start,
+            End
+        }
+
+        /// <summary>How a line is lengthened: straight on along its end's direction, or on round an end arc's circle.</summary>
+        public enum ExtendType
+        {
+            Tangent,
+            Arc
+        }
+
+        /// <summary>Whether the user may change the line.</summary>
+        public bool Editable { get; set; } = true;
+
+        /// <summary>Whether the line can only be closed (a plain line string can be opened).</summary>
+        public bool IsAlwaysClosed => false;
+
+        /// <summary>The element at the index (with its position).</summary>
+        public IElement ElementAt(int index, bool withPosition) => GetElements().ElementAt(index);
+
+        /// <summary>The plan length of the element at the index: of the segment ending at its point (0 for the first).</summary>
+        public double GetElementLength(int index) => index <= 0 || index >= line.Count ? 0.0 : line.Segments.ElementAt(index - 1).Length;
+
+        /// <summary>Takes the distance (along the line) off one end: Changed, Unchanged for no distance, Failed where the line is not
+        /// longer than the distance.</summary>
+        public TrimExtendResult Trim(double distance, TrimExtendSide side)
+        {
+            double length = line.ComputeStationing();
+            if (!(distance > 1e-9))
+                return TrimExtendResult.Unchanged;
+            if (distance >= length - 1e-9 || !line.FindPointFromStation(side == TrimExtendSide.Start ? distance : length - distance, out Point3D at))
+                return TrimExtendResult.Failed;
+            line.Break(at, true, out _, out PolySegLine rest);
+            if (side == TrimExtendSide.Start)
+                line = rest;
+            appended.Clear();
+            MarkGraphicsDirty();
+            return TrimExtendResult.Changed;
+        }
+
+        /// <summary>Lengthens one end by the distance (a straight end along its direction; an arc end by a tangent, or round its circle):
+        /// Changed, or Unchanged where there is nothing to lengthen.</summary>
+        public TrimExtendResult Extend(double distance, TrimExtendSide side, ExtendType type)
+        {
+            var result = side == TrimExtendSide.Start ? line.ExtendStart(true, type == ExtendType.Arc, distance) : line.ExtendEnd(true, type == ExtendType.Arc, distance);
+            if (result != Brimeto.Vce.Geometry.MergeRegion.Extended)
+                return TrimExtendResult.Unchanged;
+            appended.Clear();
+            MarkGraphicsDirty();
+            return TrimExtendResult.Changed;
+        }
+
+        /// <summary>Breaks the line at the station: it keeps the part before, and a new line string in the same container (its layer,
+        /// style and name) takes the part after; null where the station is not inside the line or the line is in no container.</summary>
+        public Linestring BreakAtStation(double station)
+        {
+            double length = line.ComputeStationing();
+            var container = GetSite() as Brimeto.Vce.Interfaces.SnapIn.IMemberManagement;
+            if (container == null || station <= 1e-9 || station >= length - 1e-9 || !line.FindPointFromStation(station, out Point3D at))
+                return null;
+            line.Break(at, true, out _, out PolySegLine rest);
+            appended.Clear();
+            var after = (Linestring)Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Add(container, typeof(Linestring));
+            after.line = rest;
+            after.Layer = Layer;
+            after.LineStyle = LineStyle;
+            after.Name = Name;
+            after.Color = Color;
+            MarkGraphicsDirty();
+            return after;
+        }
 }
 }

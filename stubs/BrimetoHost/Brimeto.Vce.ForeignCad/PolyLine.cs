@@ -59,5 +59,9 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>Writes the polyline's nodes into the line string (closed where the polyline is).</summary>
         public void ModifyLinestring(Brimeto.Vce.Alignment.Linestring.ILinestringTarget target) => target.Append(ComputePolySeg());
+
+        /// <summary>Allowed where the polyline lies in the world's plane (seen from above or below), else its plane is tilted.</summary>
+        public Brimeto.Vce.Alignment.Linestring.LinestringModifyStatus CanModifyLinestring()
+            => System.Math.Abs(System.Math.Abs(Normal.Z) - 1) < 1e-9 ? Brimeto.Vce.Alignment.Linestring.LinestringModifyStatus.Allowed : Brimeto.Vce.Alignment.Linestring.LinestringModifyStatus.TiltedUcs;
     }
 }

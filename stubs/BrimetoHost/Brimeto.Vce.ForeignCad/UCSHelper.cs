@@ -14,6 +14,7 @@ namespace Brimeto.Vce.ForeignCad
             None = Aligned,
             UcsTiltedDownwards = 1,
             Tilted = 2,
+            DifferentDirection = UcsTiltedDownwards,
         }
 
         private const double Tolerance = 1e-9;

@@ -107,11 +107,14 @@ namespace Brimeto.Vce.Geometry.PolySeg
             return MergeRegion.Extended;
         }
 
-        /// <summary>Lengthens the line at both ends by the distance.</summary>
+        /// <summary>Lengthens the line at both ends by the distance; the line's old start keeps its station (the part added before it
+        /// runs from minus the distance).</summary>
         public void Extend(double distance, bool keepNodes)
         {
-            ExtendStart(true, false, distance, keepNodes);
+            double begin = Points.Count > 0 ? StationAt(0) : 0.0;
+            bool atStart = ExtendStart(true, false, distance, keepNodes) == MergeRegion.Extended;
             ExtendEnd(true, false, distance, keepNodes);
+            if (Points.Count > 0) BeginStation = begin - (atStart ? distance : 0.0);
         }
 
         /// <summary>Cuts the line at the point (its nearest place on the line): the line keeps the part before it, the remainder is the

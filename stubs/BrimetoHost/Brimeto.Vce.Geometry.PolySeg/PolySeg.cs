@@ -314,6 +314,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
                         two.ComputePoint(t2, out Point3D onTwo);
                         var at = new Point3D(p.X, p.Y, onTwo.Z);
                         if (intersections.Points.Any(q => Point3D.Distance2D(q, at) < 1e-9)) continue;
+                        if (intersections.ComparisonFunc != null && !intersections.ComparisonFunc(new Brimeto.Vce.Interfaces.Client.Intersection(at), at, one, two)) continue;
                         intersections.AddPoint(at);
                         var crossing = intersections[intersections.Count - 1];
                         crossing.Segment1 = one; crossing.Segment2 = two; crossing.T1 = t1; crossing.T2 = t2;

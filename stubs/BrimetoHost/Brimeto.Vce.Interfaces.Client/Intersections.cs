@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Interfaces.Client
 
         /// <summary>How many crossings were found.</summary>
         public int Count => Points.Count;
+        /// <summary>Decides which crossings an Intersect call keeps (the crossing, its point, and the segments of this line and the other).</summary>
+        public Func<Intersection, Brimeto.Vce.Geometry.Point3D, Brimeto.Vce.Geometry.PolySeg.Segment.Segment, Brimeto.Vce.Geometry.PolySeg.Segment.Segment, bool> ComparisonFunc;
+
     }
 }
