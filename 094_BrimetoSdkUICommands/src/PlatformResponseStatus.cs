@@ -7,3 +7,5 @@ global using GetCoordinateStatus = Brimeto.Sdk.UI.ResponseStatus;
 global using GetMemberStatus = Brimeto.Sdk.UI.ResponseStatus;
 // ... and the outcome of coordinate and offset prompts PlatformResponseType.
 global using PlatformResponseType = Brimeto.Sdk.UI.ResponseStatus;
+// ... and the outcome of member prompts KeyCommandTaskResult.
+global using KeyCommandTaskResult = Brimeto.Sdk.UI.ResponseStatus;

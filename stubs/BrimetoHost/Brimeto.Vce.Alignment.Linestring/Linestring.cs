@@ -376,5 +376,90 @@ namespace Brimeto.Vce.Alignment.Linestring
             MarkGraphicsDirty();
             return after;
         }
+
+        // The ends of two lines to join: the end of the first nearest its pick (or the pair of ends nearest each other where no pick is
+        // given), then the end of the second nearest its pick (or nearest the first's end); the gap between them.
+        private static bool JoinEnds(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Point3D firstPick, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, Point3D secondPick, out bool firstAtStart, out bool secondAtStart, out double gap)
+        {
+            PolySegLine a = first?.ComputePolySeg(), b = second?.ComputePolySeg();
+            firstAtStart = secondAtStart = false;
+            gap = 0.0;
+            if (a == null || b == null || a.Count < 2 || b.Count < 2 || a.IsClosed || b.IsClosed)
+                return false;
+            var ends = new[] { (false, false), (false, true), (true, false), (true, true) };
+            Point3D End(PolySegLine line, bool atStart) => atStart ? line.BeginPoint : line.EndPoint;
+            var pairs = ends.Where(e => firstPick.IsUndefined || Point3D.Distance2D(End(a, e.Item1), firstPick) <= Point3D.Distance2D(End(a, !e.Item1), firstPick))
+                            .Where(e => secondPick.IsUndefined || Point3D.Distance2D(End(b, e.Item2), secondPick) <= Point3D.Distance2D(End(b, !e.Item2), secondPick));
+            var best = pairs.OrderBy(e => Point3D.Distance2D(End(a, e.Item1), End(b, e.Item2))).First();
+            (firstAtStart, secondAtStart) = best;
+            gap = Point3D.Distance2D(End(a, firstAtStart), End(b, secondAtStart));
+            return true;
+        }
+
+        /// <summary>Whether two lines can be joined at their nearest ends: Success where the ends meet, CreateSegmentFromBaseLine where a
+        /// straight segment of the given length bridges the gap; CannotDetermineEnds for a closed line or one of no segment.</summary>
+        public static CanJoinResult CanJoin(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, out double newSegmentLength)
+            => CanJoin(first, Point3D.Undefined, second, Point3D.Undefined, out newSegmentLength);
+
+        /// <summary>The same, at the ends nearest the picks.</summary>
+        public static CanJoinResult CanJoin(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Point3D firstPick, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, Point3D secondPick, out double newSegmentLength)
+        {
+            if (!JoinEnds(first, firstPick, second, secondPick, out _, out _, out newSegmentLength))
+                return CanJoinResult.CannotDetermineEnds;
+            if (newSegmentLength <= 1e-9)
+            {
+                newSegmentLength = 0.0;
+                return CanJoinResult.Success;
+            }
+            return CanJoinResult.CreateSegmentFromBaseLine;
+        }
+
+        /// <summary>Joins the second line onto the first line string at their nearest ends (a straight segment bridging a gap) and removes
+        /// the second; the first's serial number, or 0 where the first is no line string or the ends can't be told.</summary>
+        public static uint Join(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second) => Join(first, Point3D.Undefined, second, Point3D.Undefined);
+
+        /// <summary>The same, at the ends nearest the picks.</summary>
+        public static uint Join(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Point3D firstPick, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, Point3D secondPick)
+        {
+            var joined = first as Linestring;
+            if (joined == null || !JoinEnds(first, firstPick, second, secondPick, out bool firstAtStart, out bool secondAtStart, out _))
+                return 0;
+            var other = second.ComputePolySeg();
+            if (firstAtStart == secondAtStart)
+                other.Reverse();
+            var line = joined.line.Clone();
+            if (firstAtStart) { other.Add(line); line = other; } else line.Add(other);
+            line.DeleteZeroLengthSegments();
+            joined.line = line;
+            joined.appended.Clear();
+            if ((second as Brimeto.Vce.Interfaces.SnapIn.IProjectEntity)?.GetSite() is Brimeto.Vce.Interfaces.SnapIn.IMemberManagement site)
+                Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Remove(site, ((Brimeto.Vce.Interfaces.SnapIn.ISnapIn)second).SerialNumber);
+            joined.MarkGraphicsDirty();
+            return joined.SerialNumber;
+        }
+
+        /// <summary>Joins the lines of the selection that meet end to end into new line strings (the joined ones are removed): their serial
+        /// numbers, how many joins were made and how many lines went into them. The deflection limit is not looked at.</summary>
+        public static List<uint> Join(Brimeto.Vce.Core.Components.TransientSelection selection, out int joins, out int joinedLines, double maxDeflectionAngle)
+        {
+            var before = selection.OfType<Linestring>().ToList();
+            var made = Join(selection, out _, out _, 0.0, null);
+            joinedLines = before.Count(l => !selection.Contains(l.SerialNumber));
+            joins = joinedLines - made.Count;
+            foreach (var line in before.Where(l => !selection.Contains(l.SerialNumber)))
+                if (line.GetSite() is Brimeto.Vce.Interfaces.SnapIn.IMemberManagement site)
+                    Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Remove(site, line.SerialNumber);
+            return made;
+        }
+
+        /// <summary>Joins the lines of the selection that meet the primary line end to end into one; its serial number (0 where none was
+        /// joined), the joins made and the lines joined.</summary>
+        public static uint Join(Brimeto.Vce.Interfaces.SnapIn.IPolyseg primary, Brimeto.Vce.Core.Components.TransientSelection selection, double maxDeflectionAngle, out int joins, out int joinedLines)
+        {
+            if (primary is Linestring line)
+                selection.Add(line.SerialNumber);
+            var made = Join(selection, out joins, out joinedLines, maxDeflectionAngle);
+            return made.FirstOrDefault();
+        }
 }
 }

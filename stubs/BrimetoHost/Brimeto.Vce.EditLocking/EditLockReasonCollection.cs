@@ -19,5 +19,7 @@ namespace Brimeto.Vce.EditLocking
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     
         public IReadOnlyCollection<string> GetReasons() => reasons;
+
+        public void Add(IEditLockReasonCollection other) => reasons.AddRange(other);
 }
 }

@@ -61,5 +61,16 @@ namespace Brimeto.Vce.ForeignCad
             double length = normal.Length;
             return length > 0 ? Vector3D.DotProduct(ucsToWorld.Row(3), normal) / length : 0;
         }
+
+        /// <summary>The tilt values under the other name the callers use.</summary>
+        public static class UcsTilts
+        {
+            public const UcsTilt Aligned = UcsTilt.Aligned;
+            public const UcsTilt Tilted = UcsTilt.Tilted;
+        }
+
+        /// <summary>Compares the planes of two entities.</summary>
+        public static UcsTilt GetUcsTiltTo(Brimeto.Vce.Interfaces.SnapIn.IHaveUcs entity, Brimeto.Vce.Interfaces.SnapIn.IHaveUcs other)
+            => GetUcsTiltToEachOther(entity.Normal, other.Normal);
 }
 }

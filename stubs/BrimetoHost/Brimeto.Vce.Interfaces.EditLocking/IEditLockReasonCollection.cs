@@ -9,5 +9,8 @@ namespace Brimeto.Vce.Interfaces.EditLocking
     
         /// <summary>The reasons, one a line.</summary>
         System.Collections.Generic.IReadOnlyCollection<string> GetReasons();
+
+        /// <summary>Adds the reasons of another collection.</summary>
+        void Add(IEditLockReasonCollection other);
 }
 }

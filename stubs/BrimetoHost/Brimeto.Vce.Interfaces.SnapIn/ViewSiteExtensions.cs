@@ -13,5 +13,13 @@ namespace Brimeto.Vce.Interfaces.SnapIn
             viewSite = site;
             return Brimeto.Vce.Core.ViewType.PlanView;
         }
+
+        /// <summary>The same, the view site given as the type asked for (null where it is another).</summary>
+        public static Brimeto.Vce.Core.ViewType GetViewSite<T>(this ISnapIn member, out T viewSite) where T : class
+        {
+            var type = member.GetViewSite(out object site);
+            viewSite = site as T;
+            return type;
+        }
     }
 }

@@ -60,6 +60,9 @@ namespace Brimeto.Vce.Units
 
         /// <summary>The length in metres.</summary>
         public static implicit operator double(Linear linear) => linear.Convert(linear.Length, linear.LengthType, LinearType.Meter);
+
+        /// <summary>What formats lengths: the units themselves, with their format properties.</summary>
+        public Linear Formatter => this;
     }
 
 }

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Brimeto.Sdk.UI;
+using Brimeto.Sdk.UI.Commands.CommandLine;
+using Brimeto.Vce.Alignment.Linestring;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Xunit;
+using PolySeg = Brimeto.Vce.Geometry.PolySeg.PolySeg;
+
+namespace SdkCommands.Tests
+{
+    // 094's command-line commands on line strings (join, divide, offset, break), their prompts answered as a user would: a line is
+    // answered as (line, pick point), a number as itself, null cancels.
+    public class LineCommandTests
+    {
+        private readonly Project project = new Project();
+        private readonly List<string> prompts = new List<string>();
+
+        private Linestring Line(params Point3D[] points)
+        {
+            var line = project.GetMemberContainer(MandatoryContainers.WorldView).Add<Linestring>();
+            line.Append(new PolySeg(points), null, false, true);
+            return line;
+        }
+
+        private IEnumerable<Linestring> Lines => project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>();
+
+        private ICommandLineCommandPlatform Platform(params object[] answers)
+        {
+            int next = 0;
+            var settings = new Fake<Brimeto.Vce.Interfaces.ICommandSettings>((name, args) => name.StartsWith("Get") && args.Length > 1 ? args[1] : null).Object;
+            var inputSettings = new Fake<IInputSettings>((name, args) => name == "get_AssumedProject" ? project : null).Object;
+            var selection = new Fake<IGlobalSelection>((name, args) => name == "get_SelectedMembers" || name == "get_Items" ? new SelectedEntities(project) : null).Object;
+            var client = new Fake<IClientSupport>((name, args) =>
+                name == "get_InputSettings" ? inputSettings : name == "get_CommandSettings" ? settings : name == "get_GlobalSelection" ? (object)selection : null).Object;
+            return new Fake<ICommandLineCommandPlatform>((name, args) =>
+            {
+                if (name == "get_ClientSupport") return client;
+                if (name == "get_CommandRunning") return true;
+                if (name.StartsWith("get_") || name == "WriteToConsole") return null;
+                prompts.Add(name);
+                object answer = answers[next++];
+                var status = answer == null ? ResponseStatus.Cancel : ResponseStatus.Accept;
+                var (line, pick) = answer is ValueTuple<Linestring, Point3D> p ? p : (null, Point3D.Undefined);
+                var picks = new SelectedEntities(project);
+                if (line != null) picks.Add(line);
+                var crossings = line == null ? new List<(uint, Intersections)>() : new List<(uint, Intersections)> { (line.SerialNumber, new Intersections { new Intersection(pick) }) };
+                var configure = args.OfType<Delegate>().FirstOrDefault(d => d.GetType().IsGenericType && d.GetType().GetGenericTypeDefinition() == typeof(Action<>));
+                var validate = args.OfType<Delegate>().FirstOrDefault(d => d.GetType().IsGenericType && d.GetType().GetGenericTypeDefinition() == typeof(Func<,>));
+                object controlObject = null;
+                if (configure != null)
+                {
+                    var controlType = configure.GetType().GetGenericArguments()[0];
+                    controlObject = ((System.Runtime.Remoting.Proxies.RealProxy)Activator.CreateInstance(typeof(Fake<>).MakeGenericType(controlType),
+                        new Func<string, object[], object>((n, a) => n == "get_Entity" ? line : n == "get_PickPointWorld" || n == "get_PickPointEntityUcs" ? (object)pick
+                            : n == "get_MostRecentPickIntersections" ? crossings : n == "SelectedMembers" ? picks : n == "get_Value" || n == "get_Distance" ? answer : null))).GetTransparentProxy();
+                    configure.DynamicInvoke(controlObject);
+                    if (validate != null && status == ResponseStatus.Accept)
+                        Assert.True((bool)validate.DynamicInvoke(controlObject));
+                }
+                return Response(name, status, line != null ? (object)(name == "GetEntity" || name == "GetEntityOrKeyword" ? (object)line : picks) : answer, controlObject);
+            }).Object;
+        }
+
+        // A finished task of the response type the prompt gives.
+        private static object Response(string prompt, ResponseStatus status, object value, object control)
+        {
+            var method = typeof(ICommandLineCommandPlatform).GetMethods().First(m => m.Name == prompt);
+            var responseType = method.ReturnType.GetGenericArguments()[0];
+            var args = responseType.GetGenericArguments();
+            var response = Activator.CreateInstance(typeof(PlatformResponse<,>).MakeGenericType(args));
+            response.GetType().GetProperty("Status").SetValue(response, status);
+            if (value != null && args[0].IsInstanceOfType(value))
+                response.GetType().GetProperty("Value").SetValue(response, value);
+            response.GetType().GetProperty("Control").SetValue(response, control);
+            return typeof(Task).GetMethod("FromResult").MakeGenericMethod(responseType).Invoke(null, new[] { response });
+        }
+
+        private static IPlatformActionObserver RunsEachAction()
+            => new Fake<IPlatformActionObserver>((name, args) => { if (name == "OnNext") ((Action)args[0])(); return null; }).Object;
+
+        private static void AssertPoints(Linestring line, params double[] xy)
+        {
+            var points = line.Points;
+            Assert.Equal(xy.Length / 2, points.Length);
+            for (int i = 0; i < points.Length; i++)
+                Assert.Equal((xy[2 * i], xy[2 * i + 1]), (Math.Round(points[i].X, 9), Math.Round(points[i].Y, 9)));
+        }
+
+        [Fact]
+        public async Task JoinTwoLinesMeetingEndToEndMakesOne()
+        {
+            var first = Line(new Point3D(0, 0), new Point3D(10, 0));
+            var second = Line(new Point3D(10, 5), new Point3D(10, 0));
+
+            await new JoinLines().Execute(Platform((first, new Point3D(2, 0)), (second, new Point3D(10, 4)), null), RunsEachAction());
+
+            Assert.Equal(new[] { "GetEntityCollection", "GetEntity", "GetEntity" }, prompts);
+            AssertPoints(Lines.Single(), 0, 0, 10, 0, 10, 5);
+            Assert.Same(first, Lines.Single());
+        }
+    }
+}
