@@ -31,7 +31,10 @@ namespace SdkCommands.Tests
 
         private IEnumerable<Linestring> Lines => project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>();
 
-        private ICommandLineCommandPlatform Platform(params object[] answers)
+        private ICommandLineCommandPlatform Platform(params object[] answers) => Platform(ResponseStatus.Accept, answers);
+
+        // ... the platform answering a value with the status given.
+        private ICommandLineCommandPlatform Platform(ResponseStatus given, params object[] answers)
         {
             int next = 0;
             var settings = new Fake<Brimeto.Vce.Interfaces.ICommandSettings>((name, args) => name.StartsWith("Get") && args.Length > 1 ? args[1] : null).Object;
@@ -46,7 +49,7 @@ namespace SdkCommands.Tests
                 if (name.StartsWith("get_") || name == "WriteToConsole") return null;
                 prompts.Add(name);
                 object answer = answers[next++];
-                var status = answer == null ? ResponseStatus.Cancel : ResponseStatus.Accept;
+                var status = answer == null ? ResponseStatus.Cancel : given;
                 var (line, pick) = answer is ValueTuple<Linestring, Point3D> p ? p : (null, Point3D.Undefined);
                 var picks = new SelectedEntities(project);
                 if (line != null) picks.Add(line);
@@ -61,7 +64,7 @@ namespace SdkCommands.Tests
                         new Func<string, object[], object>((n, a) => n == "get_Entity" ? line : n == "get_PickPointWorld" || n == "get_PickPointEntityUcs" ? (object)pick
                             : n == "get_MostRecentPickIntersections" ? crossings : n == "SelectedMembers" ? picks : n == "get_Value" || n == "get_Distance" ? answer : null))).GetTransparentProxy();
                     configure.DynamicInvoke(controlObject);
-                    if (validate != null && status == ResponseStatus.Accept)
+                    if (validate != null && answer != null)
                         Assert.True((bool)validate.DynamicInvoke(controlObject));
                 }
                 return Response(name, status, line != null ? (object)(name == "GetEntity" || name == "GetEntityOrKeyword" ? (object)line : picks) : answer, controlObject);
@@ -104,6 +107,21 @@ namespace SdkCommands.Tests
             Assert.Equal(new[] { "GetEntityCollection", "GetEntity", "GetEntity" }, prompts);
             AssertPoints(Lines.Single(), 0, 0, 10, 0, 10, 5);
             Assert.Same(first, Lines.Single());
+        }
+    
+        [Fact]
+        public async Task DivideALineIntoFour()
+        {
+            var line = Line(new Point3D(0, 0), new Point3D(10, 0));
+
+            // The line, then 4 parts; the message about it formats a text of the hidden string table, after the divide.
+            await new DivideLine().Execute(Platform(ResponseStatus.Value, (line, new Point3D(3, 0)), 4), RunsEachAction());
+
+            Assert.Equal(new[] { "GetEntityOrKeyword", "GetIntegerOrKeyword" }, prompts);
+            var parts = Lines.OrderBy(l => l.Points[0].X).ToList();
+            Assert.Equal(4, parts.Count);
+            for (int i = 0; i < 4; i++)
+                AssertPoints(parts[i], 2.5 * i, 0, 2.5 * (i + 1), 0);
         }
     }
 }

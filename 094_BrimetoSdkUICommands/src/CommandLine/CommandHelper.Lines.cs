@@ -17,5 +17,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 return new List<ISnapIn>();
             return entities.Where(e => e is IHorizontalPolyseg && (validate == null || validate(e))).ToList();
         }
+
+        /// <summary>
+        /// Whether the entity belongs to the host's machine-control data (its types live in Brimeto.Vce.Data.MachineControl); such lines
+        /// are divided along their 3D length (written from its caller: no file of the part held it).
+        /// </summary>
+        public static bool IsMachineEntity(ISnapIn entity)
+            => entity != null && entity.GetType().Namespace == "Brimeto.Vce.Data.MachineControl";
     }
 }

@@ -191,7 +191,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 new Keyword(KEYWORD_TARGET_LINE, KEYWORD_TARGET_LINE, StringTable.CommandLine_DivideLine_KeywordCaption_TargetType_Line),
                 new Keyword(KEYWORD_TARGET_SEGMENT, KEYWORD_TARGET_SEGMENT, StringTable.CommandLine_DivideLine_KeywordCaption_TargetType_Segment)
             };
-            KeywordGroup targetTypes = new KeywordGroup(keywords, StringTable.CommandLine_DivideLine_KeywordGroupCaption_TargetType, selectOnlyOnce: true);
+            KeywordGroup targetTypes = new KeywordGroup(keywords, StringTable.CommandLine_DivideLine_KeywordGroupCaption_TargetType, isToggleGroup: true);
 
             string targetType = settings.GetString(CONSTANT_TARGET_TYPE, KEYWORD_TARGET_LINE);
             targetTypes.CurrentKeyword = targetTypes.Get(targetType);
@@ -205,7 +205,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 new Keyword(KEYWORD_DIVIDE_MODE_NUMBER, KEYWORD_DIVIDE_MODE_NUMBER, StringTable.CommandLine_DivideLine_KeywordCaption_DivideMode_Number),
                 new Keyword(KEYWORD_DIVIDE_MODE_LENGTH, KEYWORD_DIVIDE_MODE_LENGTH, StringTable.CommandLine_DivideLine_KeywordCaption_DivideMode_Length)
             };
-            KeywordGroup divideModes = new KeywordGroup(keywords, StringTable.CommandLine_DivideLine_KeywordGroupCaption_DivideMode, selectOnlyOnce: true);
+            KeywordGroup divideModes = new KeywordGroup(keywords, StringTable.CommandLine_DivideLine_KeywordGroupCaption_DivideMode, isToggleGroup: true);
 
             string divideMode = settings.GetString(CONSTANT_DIVIDED_MODE, KEYWORD_DIVIDE_MODE_NUMBER);
             divideModes.CurrentKeyword = divideModes.Get(divideMode);
@@ -219,7 +219,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 new Keyword(KEYWORD_LENGTH_TYPE_2D, KEYWORD_LENGTH_TYPE_2D, StringTable.CommandLine_DivideLine_KeywordCaption_LengthType_2D),
                 new Keyword(KEYWORD_LENGTH_TYPE_3D, KEYWORD_LENGTH_TYPE_3D, StringTable.CommandLine_DivideLine_KeywordCaption_LengthType_3D)
             };
-            KeywordGroup lengthTypes = new KeywordGroup(keywords, StringTable.CommandLine_DivideLine_KeywordGroupCaption_LengthType, selectOnlyOnce: true);
+            KeywordGroup lengthTypes = new KeywordGroup(keywords, StringTable.CommandLine_DivideLine_KeywordGroupCaption_LengthType, isToggleGroup: true);
 
             string lengthType = settings.GetString(CONSTANT_LENGTH_TYPE, KEYWORD_LENGTH_TYPE_2D);
             lengthTypes.CurrentKeyword = lengthTypes.Get(lengthType);
@@ -260,14 +260,14 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
                 IPlatformResponse<ISnapIn, ISelectEntityControl> editResponse = await platform.GetEntityOrKeyword(
                     targetPromptMessage,
-                    keywordGroups: new[] { targetTypes },
-                    configure: control =>
+                    keywords: new[] { targetTypes },
+                    configureInputaction: control =>
                     {
                         control.AddTypeFilter(typeof(Linestring));
                         control.AddTypeFilter(typeof(ILinestringModifier));
                         control.AddTypeFilter(typeof(Boundary));
                     },
-                    filter: control =>
+                    validateInputFunc: control =>
                     {
                         if (control.Entity == null)
                         {
@@ -349,6 +349,8 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
             }
 
+            if (numberOfDivide > 1)
+                divideLength = ((lineToDivide as IPolyseg)?.ComputePolySeg()?.Length() ?? double.NaN) / numberOfDivide;
             return (numberOfDivide, divideLength);
         }
 
@@ -394,18 +396,18 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 {
                     editResponse = await platform.GetIntegerOrDefaultIntegerOrKeyword(
                         prompt,
-                        keywordGroups: new[] { divideModes },
-                        defaultValue: defaultNumber,
-                        configure: null,
-                        filter: Filter);
+                        keywords: new[] { divideModes },
+                        defaultInteger: defaultNumber,
+                        configureInputAction: null,
+                        validateInputFunc: Filter);
                 }
                 else
                 {
                     editResponse = await platform.GetIntegerOrKeyword(
                        prompt,
                        keywordGroups: new[] { divideModes },
-                       configure: null,
-                       filter: Filter);
+                       configureInputAction: null,
+                       validateInputFunc: Filter);
                 }
 
                 if (editResponse.Status == PlatformResponseStatus.Cancelled)
@@ -500,18 +502,18 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 {
                     editResponse = await platform.GetDistanceOrDefaultDistanceOrKeyword(
                         prompt,
-                        keywordGroups: keywordGroups,
-                        defaultValue: defaultLength,
-                        configure: Configure,
-                        filter: Filter);
+                        keywords: keywordGroups,
+                        defaultDistance: defaultLength,
+                        configureInputAction: Configure,
+                        validateInputFunc: Filter);
                 }
                 else
                 {
                     editResponse = await platform.GetDistanceOrKeyword(
                         prompt,
-                        keywordGroups: keywordGroups,
-                        configure: Configure,
-                        filter: Filter);
+                        keywords: keywordGroups,
+                        configureInputAction: Configure,
+                        validateInputFunc: Filter);
                 }
 
 

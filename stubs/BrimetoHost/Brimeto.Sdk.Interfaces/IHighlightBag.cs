@@ -19,5 +19,8 @@ namespace Brimeto.Sdk.Interfaces
         /// <summary>Adds an arc of the circle through the centre's axis points (x and y axis ends), from the start to the end fraction of the
         /// full turn, in the color (RGB32) and width.</summary>
         void AddArc(Point3D center, Point3D xAxisPoint, Point3D yAxisPoint, double startFraction, double endFraction, int color, double thickness);
+
+        /// <summary>Adds a straight line in the color (RGB32) and width.</summary>
+        void AddLine(Point3D start, Point3D end, int color, double thickness);
 }
 }

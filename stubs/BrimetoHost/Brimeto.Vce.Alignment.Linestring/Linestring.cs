@@ -461,5 +461,35 @@ namespace Brimeto.Vce.Alignment.Linestring
             var made = Join(selection, out joins, out joinedLines, maxDeflectionAngle);
             return made.FirstOrDefault();
         }
+
+        /// <summary>Whether a distance along the line lies inside it (between its ends).</summary>
+        public bool IsValidDistance(double distance) => distance > 0.0 && distance < line.Length();
+
+        /// <summary>The index of the element (point) nearest the location, and its distance from it.</summary>
+        public double GetClosestElement(Point3D location, out int elementIndex)
+        {
+            var points = line.ToPoint3DArray();
+            elementIndex = -1;
+            double best = double.MaxValue;
+            for (int i = 0; i < points.Length; i++)
+            {
+                double distance = Point3D.Distance2D(points[i], location);
+                if (distance < best) { best = distance; elementIndex = i; }
+            }
+            return best;
+        }
+
+        /// <summary>A line made from another takes its place in the project's features: the stand-in's line strings carry no feature
+        /// code, so the new one takes the old one's layer, style, colour and name.</summary>
+        public static void ReplaceFeature(Brimeto.Vce.Interfaces.Client.IProject project, Brimeto.Vce.Interfaces.SnapIn.ISnapIn oldLine, Brimeto.Vce.Interfaces.SnapIn.ISnapIn newLine)
+        {
+            if (oldLine is Linestring from && newLine is Linestring to && !ReferenceEquals(from, to))
+            {
+                to.Layer = from.Layer;
+                to.LineStyle = from.LineStyle;
+                to.Color = from.Color;
+                to.Name = from.Name;
+            }
+        }
 }
 }

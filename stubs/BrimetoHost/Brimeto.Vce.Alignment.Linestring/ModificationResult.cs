@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Alignment.Linestring
     public static class ModificationResult
     {
         public const LinestringModifyStatus Success = LinestringModifyStatus.Allowed;
+
+        public const LinestringModifyStatus Yes = LinestringModifyStatus.Allowed;
+        public const LinestringModifyStatus Eligible = LinestringModifyStatus.Allowed;
     }
 }
