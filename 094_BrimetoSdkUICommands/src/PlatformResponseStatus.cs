@@ -9,3 +9,5 @@ global using GetMemberStatus = Brimeto.Sdk.UI.ResponseStatus;
 global using PlatformResponseType = Brimeto.Sdk.UI.ResponseStatus;
 // ... and the outcome of member prompts KeyCommandTaskResult.
 global using KeyCommandTaskResult = Brimeto.Sdk.UI.ResponseStatus;
+// ... and IPlatformResponseStatus.
+global using IPlatformResponseStatus = Brimeto.Sdk.UI.ResponseStatus;

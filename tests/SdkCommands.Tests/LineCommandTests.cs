@@ -123,5 +123,29 @@ namespace SdkCommands.Tests
             for (int i = 0; i < 4; i++)
                 AssertPoints(parts[i], 2.5 * i, 0, 2.5 * (i + 1), 0);
         }
+    
+        [Fact]
+        public async Task BreakALineFourFromItsStart()
+        {
+            var line = Line(new Point3D(0, 0), new Point3D(10, 0));
+
+            await new BreakLine().Execute(Platform((line, new Point3D(3, 0)), 4.0), RunsEachAction());
+
+            Assert.Equal(new[] { "GetEntity", "GetStation" }, prompts);
+            AssertPoints(line, 0, 0, 4, 0);
+            AssertPoints(Lines.Single(l => l != line), 4, 0, 10, 0);
+        }
+    
+        [Fact]
+        public void ABreakPastTheEndIsRefusedAndLeavesTheLine()
+        {
+            var line = Line(new Point3D(0, 0), new Point3D(10, 0));
+            var written = new List<string>();
+
+            Assert.Empty(BreakLine.DoBreak(project, line, 12, written.Add, null));
+
+            Assert.Single(written);
+            AssertPoints(Lines.Single(), 0, 0, 10, 0);
+        }
     }
 }
