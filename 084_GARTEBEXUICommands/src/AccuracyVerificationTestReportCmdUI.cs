@@ -4,9 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using GARTEBEX.UI.Commands.TargetAssignment;
 using Brimeto.Sdk.Construction;
 using Brimeto.Sdk.UI;
 using Brimeto.Vce.Data.Construction.Settings;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.GraphicsEngine;
 using Brimeto.Vce.Graphics;
@@ -41,6 +43,12 @@ namespace GARTEBEX.UI.Commands
             CoordianteByTSPoints,
             CenterOfSurface,
             CornerOfSurface,
+            // The names the panels give the methods.
+            ByTape = Tape,
+            ByTS = DistaceByTSPoints,
+            TS = DistaceByTSPoints,
+            Center = CenterOfSurface,
+            Corner = CornerOfSurface,
         }
 
         internal class MeasurementMethodItem
@@ -134,14 +142,14 @@ namespace GARTEBEX.UI.Commands
 
         private void InitializeToolButtons()
         {
-            var service = ((Brimeto.Vce.Interfaces.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IImageService)) as Brimeto.Sdk.UI.IImageService;
+            var service = ((Brimeto.Vce.Core.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).ServiceProvider.GetService(typeof(Brimeto.Sdk.UI.IImageService)) as Brimeto.Sdk.UI.IImageService;
             var cmd = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor.CommandList["LayoutElevationDisplayCmd"];
             if (cmd != null)
             {
                 _configDisplayButton = new InfragisticsTb::ButtonTool(Command.Key + "_ImageCommand");
                 _configDisplayButton.SharedProps.Caption = Brimeto.Sdk.UI.IUiCommandExtensions.CleanCaption(cmd);
                 _configDisplayButton.SharedProps.AppearancesSmall.Appearance.Image = service != null
-                        ? Brimeto.Vce.GraphicsEngine.Extensions.RasterBitmapExtensions.ToBitmap(Brimeto.Sdk.UI.IUiCommandExtensions.GetCommandImage(service, cmd, Brimeto.Sdk.UI.IconSize.Small, Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.ToolsManager.IconSetName), false)
+                        ? Brimeto.Vce.GraphicsEngine.Extensions.RasterBitmapExtensions.ToBitmap(Brimeto.Sdk.UI.IUiCommandExtensions.GetCommandImage(service, cmd, Brimeto.Sdk.UI.IconSize.small, Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.ToolsManager.IconSetName), false)
                         : null;
             }
             var cmd2 = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor.CreateCommand("LayoutCreateCmd");
@@ -150,7 +158,7 @@ namespace GARTEBEX.UI.Commands
                 _newReportButton = new InfragisticsTb::ButtonTool(Command.Key + "_ImageCommand2");
                 _newReportButton.SharedProps.Caption = Brimeto.Sdk.UI.IUiCommandExtensions.CleanCaption(cmd2);
                 _newReportButton.SharedProps.AppearancesSmall.Appearance.Image = service != null
-                    ? Brimeto.Vce.GraphicsEngine.Extensions.RasterBitmapExtensions.ToBitmap(Brimeto.Sdk.UI.IUiCommandExtensions.GetCommandImage(service, cmd2, Brimeto.Sdk.UI.IconSize.Small, Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.ToolsManager.IconSetName), false)
+                    ? Brimeto.Vce.GraphicsEngine.Extensions.RasterBitmapExtensions.ToBitmap(Brimeto.Sdk.UI.IUiCommandExtensions.GetCommandImage(service, cmd2, Brimeto.Sdk.UI.IconSize.small, Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.ToolsManager.IconSetName), false)
                     : null;
             }
 
@@ -160,7 +168,7 @@ namespace GARTEBEX.UI.Commands
                 _openConfigPropertyButton = new InfragisticsTb::ButtonTool(Command.Key + "_ImageCommand3");
                 _openConfigPropertyButton.SharedProps.Caption = Brimeto.Sdk.UI.IUiCommandExtensions.CleanCaption(cmd3);
                 _openConfigPropertyButton.SharedProps.AppearancesSmall.Appearance.Image = service != null
-                    ? Brimeto.Vce.GraphicsEngine.Extensions.RasterBitmapExtensions.ToBitmap(Brimeto.Sdk.UI.IUiCommandExtensions.GetCommandImage(service, cmd3, Brimeto.Sdk.UI.IconSize.Small, Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.ToolsManager.IconSetName), false)
+                    ? Brimeto.Vce.GraphicsEngine.Extensions.RasterBitmapExtensions.ToBitmap(Brimeto.Sdk.UI.IUiCommandExtensions.GetCommandImage(service, cmd3, Brimeto.Sdk.UI.IconSize.small, Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.ToolsManager.IconSetName), false)
                     : null;
             }
 
@@ -679,7 +687,7 @@ namespace GARTEBEX.UI.Commands
 
         private IEnumerable<Point3D> ExtractTargetByCoordinate(IEnumerable<Point3D> target)
         {
-            if (!((Brimeto.Vce.Interfaces.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).TryResolveService<IScanningWorkflowsAdapter>(out var scanningService))
+            if (!((Brimeto.Vce.Core.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).TryResolveService<IScanningWorkflowsAdapter>(out var scanningService))
             {
                 Brimeto.Vce.UI.Controls.VceMessageBox.ShowInformation(StrongTypedStringTable.CreateLinestringFromPointCloudCmd_Error_CannotFindPointCloud);
                 return null;

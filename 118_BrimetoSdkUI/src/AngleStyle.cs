@@ -36,5 +36,10 @@ namespace Brimeto.Sdk.UI
         InDegreesMinutesSeconds = 4096,
         // The point-cloud mesh report panel's range edits: a value of its own.
         RubberBox = 8192,
+        // The accuracy verification and TLS location panels' angle edits: values of their own.
+        North = 16384,
+        PlanCutFlat = 32768,
+        Line = 65536,
+        Zenith = 131072,
     }
 }

@@ -60,5 +60,10 @@ namespace Brimeto.Sdk.UI
         // The point-cloud mesh report panel's distance and coordinate edits: bits of their own.
         Distance = 274877906944,
         Coordinate = 549755813888,
+        // The accuracy verification panels' edits: bits of their own.
+        EntitySnap = 2199023255552,
+        Digital = 4398046511104,
+        Horizontal = 8796093022208,
+        SelectEntity = 17592186044416,
     }
 }

@@ -94,6 +94,13 @@ namespace Brimeto.Sdk.UI
         Gui = GuiInput,
         // The point-cloud mesh report panel's count edit: typed or stepped.
         Incremental = 1000,
+        // The accuracy verification and TLS location panels' edits: how they take their values.
+        FixedFormatClient,
+        AllowAll,
+        TypingWithCommas,
+        Number,
+        Normal,
+        Integer,
     }
 
 }

@@ -221,7 +221,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             }
 
             var selection = GlobalSelection.Items(VceCoreProject);
-            selection.Set(inspectionPoints.Select(x => x.SerialNumber), true);
+            selection.Set(inspectionPoints.Select(x => x.SerialNumber).ToArray(), true);
         }
 
         /// <summary>

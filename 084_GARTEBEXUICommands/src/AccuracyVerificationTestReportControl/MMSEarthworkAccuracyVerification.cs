@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using Globalization = GARTEBEX.UI.Commands;
 using VerificationData = GARTEBEX.UI.Reports.AccuracyVerificationTestReport.AccuracyVerificationTestReportMMSEarthwork.VerificationData;
 
 namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl

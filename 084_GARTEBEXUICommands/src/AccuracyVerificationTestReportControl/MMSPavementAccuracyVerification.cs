@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Core;
+using GARTEBEX.UI.Commands.TargetAssignment;
 using Brimeto.Sdk.UI;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Geometry;
@@ -443,7 +445,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             e = average = double.NaN;
             min = DEFAULT_MIND;
             max = DEFAULT_MIND * -1;
-            if (!((Brimeto.Vce.Interfaces.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).TryResolveService<IScanningWorkflowsAdapter>(out IScanningWorkflowsAdapter scanningWorkflowsAdapter))
+            if (!((Brimeto.Vce.Core.IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).TryResolveService<IScanningWorkflowsAdapter>(out IScanningWorkflowsAdapter scanningWorkflowsAdapter))
             {
                 return false;
             }
@@ -947,7 +949,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             // 
             resources.ApplyResources(this.vmeas_elevationEdit, "vmeas_elevationEdit");
             this.vmeas_elevationEdit.BackColor = System.Drawing.Color.Transparent;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.vmeas_elevationEdit.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.vmeas_elevationEdit.FormatProperty).SingleRevolutionMode = 2;
             this.vmeas_elevationEdit.Name = "vmeas_elevationEdit";
             this.vmeas_elevationEdit.ValueChanged += new ValueChangedEventHandler(this.ValueChanged_Elevation);
             // 
@@ -1038,7 +1040,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             this.tls_point.ClientAreaText = "";
             this.tls_point.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.tls_point.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.tls_point.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.tls_point.FormatProperty).SingleRevolutionMode = 2;
             this.tls_point.KeyboardOnlyInput = false;
             this.tls_point.Name = "tls_point";
             this.tls_point.RubberBoxCursorAngle = 0D;
@@ -1065,7 +1067,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             this.tls_startingCoordinateEdit.ClientAreaText = "";
             this.tls_startingCoordinateEdit.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.tls_startingCoordinateEdit.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.tls_startingCoordinateEdit.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.tls_startingCoordinateEdit.FormatProperty).SingleRevolutionMode = 2;
             this.tls_startingCoordinateEdit.KeyboardOnlyInput = false;
             this.tls_startingCoordinateEdit.Name = "tls_startingCoordinateEdit";
             this.tls_startingCoordinateEdit.RubberBoxCursorAngle = 0D;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Vce.Core;
+using GARTEBEX.UI.Commands.TargetAssignment;
 using System.Windows.Forms;
 
 namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
@@ -165,7 +167,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
        
         public bool SetDataToReport(GARTEBEX.UI.Reports.AccuracyVerificationTestReport.AccuracyVerificationTestReportBase report)
         {
-            GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestReportCmdUI.MeasurementMethodItem item = null;
+            GARTEBEX.UI.Commands.AccuracyVerificationTestReportCmdUI.MeasurementMethodItem item = null;
             var surfaceReport = report as GARTEBEX.UI.Reports.AccuracyVerificationTestReport.AccuracyVerificationTestReportPavement;
             if (surfaceReport == null)
                 return false;
@@ -173,7 +175,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             surfaceReport.Temperature = numericEditTemperature.Text;
             surfaceReport.MeasureDistance = distanceTLS.Distance;
             surfaceReport.Weather = textBoxWeather.Text;
-            item = comboBoxCoordinates.SelectedItem as GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestReportCmdUI.MeasurementMethodItem;
+            item = comboBoxCoordinates.SelectedItem as GARTEBEX.UI.Commands.AccuracyVerificationTestReportCmdUI.MeasurementMethodItem;
             surfaceReport.TestMethodVertical = item.Caption;
             surfaceReport.VerticalTolerance = comboBoxVerticalTolerance.Tolerance * 0.001;
             surfaceReport.Place = textBoxPlace.Text;
@@ -184,7 +186,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             surfaceReport.ClassificationName = textBoxClassificationName.Text;
             surfaceReport.MeasurementVertical = elevationEditWithDef.Elevation;
             surfaceReport.TLSVertical = vertical;
-            item = comboBoxMethod.SelectedItem as GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl.AccuracyVerificationTestReportCmdUI.MeasurementMethodItem;
+            item = comboBoxMethod.SelectedItem as GARTEBEX.UI.Commands.AccuracyVerificationTestReportCmdUI.MeasurementMethodItem;
             bool isMeasured = (item.Method == AccuracyVerificationTestReportCmdUI.MeasurementMethod.ByTape);
             surfaceReport.VerificationByTape = isMeasured;
             surfaceReport.Tolerance = comboBoxHoizontalTolerance.Tolerance * 0.001;
@@ -562,7 +564,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             }
             else
             {
-                List<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance>();
+                List<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestTolerance>();
                 defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementRoadbed, 7, c_testMeasureType_horizontal));
                 defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementLowerRoadbed, 7, c_testMeasureType_horizontal));
                 defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementUpperRoadbed, 7, c_testMeasureType_horizontal));
@@ -606,7 +608,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             }
             else
             {
-                List<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestReportControl.AccuracyVerificationTestTolerance>();
+                List<GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance> defaults = new List<AccuracyVerificationTestTolerance>();
                 defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementRoadbed, 7, c_testMeasureType_vertical));
                 defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementLowerRoadbed, 8, c_testMeasureType_vertical));
                 defaults.Add(new GARTEBEX.UI.Commands.AccuracyVerificationTestTolerance(rptGuid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_AsphaltPavementUpperRoadbed, 8, c_testMeasureType_vertical));
@@ -829,7 +831,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             resources.ApplyResources(this.elevationEditWithDef, "elevationEditWithDef");
             this.elevationEditWithDef.BackColor = System.Drawing.Color.Transparent;
             this.elevationEditWithDef.CursorStyle = Brimeto.Sdk.UI.CursorStyle.Crosshair;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.elevationEditWithDef.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.elevationEditWithDef.FormatProperty).SingleRevolutionMode = 2;
             this.elevationEditWithDef.Name = "elevationEditWithDef";
             this.elevationEditWithDef.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.elevationEdit_ValueChanged);
             // 
@@ -924,7 +926,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             this.controlCoordinateA.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.controlCoordinateA.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.None;
             this.controlCoordinateA.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.controlCoordinateA.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.controlCoordinateA.FormatProperty).SingleRevolutionMode = 2;
             this.controlCoordinateA.KeyboardOnlyInput = false;
             this.controlCoordinateA.Name = "controlCoordinateA";
             this.controlCoordinateA.RubberBoxCursorAngle = 0;
@@ -953,7 +955,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             this.controlCoordinateB.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.controlCoordinateB.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.None;
             this.controlCoordinateB.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.controlCoordinateB.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.controlCoordinateB.FormatProperty).SingleRevolutionMode = 2;
             this.controlCoordinateB.KeyboardOnlyInput = false;
             this.controlCoordinateB.Name = "controlCoordinateB";
             this.controlCoordinateB.RubberBoxCursorAngle = 0;
@@ -982,7 +984,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             this.controlCoordinateManualTo.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.controlCoordinateManualTo.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.None;
             this.controlCoordinateManualTo.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.controlCoordinateManualTo.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.controlCoordinateManualTo.FormatProperty).SingleRevolutionMode = 2;
             this.controlCoordinateManualTo.KeyboardOnlyInput = false;
             this.controlCoordinateManualTo.Name = "controlCoordinateManualTo";
             this.controlCoordinateManualTo.RubberBoxCursorAngle = 0;
@@ -1015,7 +1017,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             this.controlCoordinateManualFrom.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.controlCoordinateManualFrom.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.None;
             this.controlCoordinateManualFrom.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.controlCoordinateManualFrom.FormatProperty).SingleRevolutionMode = 2;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.controlCoordinateManualFrom.FormatProperty).SingleRevolutionMode = 2;
             this.controlCoordinateManualFrom.KeyboardOnlyInput = false;
             this.controlCoordinateManualFrom.Name = "controlCoordinateManualFrom";
             this.controlCoordinateManualFrom.RubberBoxCursorAngle = 0;

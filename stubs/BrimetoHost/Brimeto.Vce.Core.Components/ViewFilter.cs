@@ -19,5 +19,8 @@ namespace Brimeto.Vce.Core.Components
         public bool IsVisible(IRepresentGraphically entity) => AllowPicking(entity);
 
         public bool IsReadOnly { get; set; }
+
+        /// <summary>A point-cloud region is shown where it draws itself and the filter shows it (a region that draws nothing is shown).</summary>
+        public bool IsVisible(Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion region) => !(region is IRepresentGraphically drawn) || IsVisible(drawn);
     }
 }

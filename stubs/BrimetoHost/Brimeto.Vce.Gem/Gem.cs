@@ -113,6 +113,9 @@ namespace Brimeto.Vce.Gem
         {
             Surface,
             Gem3d,
+            // The kinds the accuracy verification panels build: a Delaunay triangle mesh over the points, a working surface.
+            Dsm_Trimesh_DelaunayTriangulation,
+            WorkSpace,
         }
 
         public Gem() { }
@@ -129,11 +132,12 @@ namespace Brimeto.Vce.Gem
 
         public int NumberOfVertices => Vertices.Count;
 
-        /// <summary>Adds a vertex; its index.</summary>
-        public int AddVertex(bool checkDuplicates, GemVertexType type, int flags, ref Brimeto.Vce.Geometry.Point3D point)
+        /// <summary>Adds a vertex; its index. With the first argument set, a vertex at the same plan position is found instead (the
+        /// accuracy verification panel names that argument 'add').</summary>
+        public int AddVertex(bool add, GemVertexType type, int flags, ref Brimeto.Vce.Geometry.Point3D point)
         {
             var p = point;
-            int found = checkDuplicates ? Vertices.FindIndex(v => v.X == p.X && v.Y == p.Y) : -1;
+            int found = add ? Vertices.FindIndex(v => v.X == p.X && v.Y == p.Y) : -1;
             if (found >= 0) return found;
             Vertices.Add(point);
             return Vertices.Count - 1;
@@ -171,5 +175,64 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The indices of the Vertices on the built surface's outline, in order.</summary>
         public System.Collections.Generic.List<int> GetOutlineAsListOfPointIndices() => new System.Collections.Generic.List<int>(outline);
+
+        public int NumberOfTriangles => Triangles.Count;
+
+        /// <summary>A corner (0 to 2) of a triangle: the vertex's index and position.</summary>
+        public void GetTriangleVertex(int triangleIndex, byte corner, out int vertexIndex, out Point3D position)
+        {
+            vertexIndex = Triangles[triangleIndex][corner];
+            position = Vertices[vertexIndex];
+        }
+
+        /// <summary>The point of the surface straight above or below a plan position (the height read on the triangle under it);
+        /// false where no triangle lies under the position.</summary>
+        public bool PickSurface(Point3D position, ref Point3D surfacePoint)
+        {
+            foreach (var t in Triangles)
+            {
+                Point3D a = Vertices[t[0]], b = Vertices[t[1]], c = Vertices[t[2]];
+                double det = (b.Y - c.Y) * (a.X - c.X) + (c.X - b.X) * (a.Y - c.Y);
+                if (det == 0) continue;
+                double l1 = ((b.Y - c.Y) * (position.X - c.X) + (c.X - b.X) * (position.Y - c.Y)) / det;
+                double l2 = ((c.Y - a.Y) * (position.X - c.X) + (a.X - c.X) * (position.Y - c.Y)) / det;
+                double l3 = 1 - l1 - l2;
+                const double eps = -1e-12;
+                if (l1 < eps || l2 < eps || l3 < eps) continue;
+                surfacePoint = new Point3D(position.X, position.Y, l1 * a.Z + l2 * b.Z + l3 * c.Z);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>The outline of the triangulated surface: the edges that belong to one triangle only, chained from the first one
+        /// into a loop (the first loop, where the surface has holes).</summary>
+        public Point3DArray ExtractOutlines()
+        {
+            var count = new Dictionary<long, int>();
+            var next = new Dictionary<int, int>();
+            long Key(int i, int j) => i < j ? ((long)i << 32) | (uint)j : ((long)j << 32) | (uint)i;
+            foreach (var t in Triangles)
+                for (int e = 0; e < 3; e++)
+                {
+                    long k = Key(t[e], t[(e + 1) % 3]);
+                    count[k] = count.TryGetValue(k, out var n) ? n + 1 : 1;
+                }
+            foreach (var t in Triangles)
+                for (int e = 0; e < 3; e++)
+                    if (count[Key(t[e], t[(e + 1) % 3])] == 1)
+                        next[t[e]] = t[(e + 1) % 3];
+            var result = new Point3DArray();
+            if (next.Count == 0)
+                return result;
+            int start = System.Linq.Enumerable.First(next.Keys), current = start;
+            do
+            {
+                result.Add(Vertices[current]);
+                if (!next.TryGetValue(current, out current))
+                    break;
+            } while (current != start && result.Count <= next.Count);
+            return result;
+        }
     }
 }

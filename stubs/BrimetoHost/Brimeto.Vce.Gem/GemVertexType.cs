@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Gem
     {
         Default,
         Regular,
+        // The kinds the accuracy verification panels give the points they triangulate.
+        Unclassified,
+        Snap,
     }
 }

@@ -22,5 +22,21 @@ namespace Brimeto.Vce.Geometry
             double t = TAtPoint(ref from, ref direction, ref point);
             foot = new Point3D(from.X + t * direction.X, from.Y + t * direction.Y, from.Z + t * direction.Z);
         }
+
+        /// <summary>The parameter t of the point's foot on the line from a to b (0 at a, 1 at b, not clamped) and the point's squared
+        /// distance from that foot.</summary>
+        public static void Distance2ToPoint(ref Point3D a, ref Point3D b, ref Point3D point, out double t, out double distance2)
+        {
+            var direction = new Vector3D(a, b);
+            t = TAtPoint(ref a, ref direction, ref point);
+            double dx = a.X + t * direction.X - point.X, dy = a.Y + t * direction.Y - point.Y, dz = a.Z + t * direction.Z - point.Z;
+            distance2 = dx * dx + dy * dy + dz * dz;
+        }
+
+        /// <summary>The point start + t * direction.</summary>
+        public static void Traverse(ref Point3D start, ref Vector3D direction, double t, out Point3D point)
+        {
+            point = new Point3D(start.X + t * direction.X, start.Y + t * direction.Y, start.Z + t * direction.Z);
+        }
     }
 }

@@ -15,6 +15,8 @@ namespace Brimeto.Vce.Graphics
         Generic,
         Auto,
         NoPick,
-        None
+        None,
+        // The accuracy verification panels' coordinate edits pick a point.
+        Point
     }
 }

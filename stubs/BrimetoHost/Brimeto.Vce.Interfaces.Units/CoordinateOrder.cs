@@ -63,5 +63,9 @@ namespace Brimeto.Vce.Interfaces.Units
         ES,
         WN,
         WS,
+        // The names the accuracy verification panel reads the project's coordinate order under.
+        EastingNorthing,
+        EastingNorthingZ,
+        NorthingEastingZ,
     }
 }

@@ -18,11 +18,11 @@ namespace Brimeto.Vce.UI.ConstructionCommands.Tunnel
         public static bool IsTargetPointCloudRegion(ISnapIn snapIn) => snapIn is IPointCloudRegion;
 
         /// <summary>The coordinates of the region's points (none for no region).</summary>
-        public static List<Point3D> GetPointCloudsCoords(IPointCloudRegion region)
+        public static Point3D[] GetPointCloudsCoords(IPointCloudRegion region)
         {
             var points = new List<Point3D>();
             region?.Integration?.GetPoints(points.Add);
-            return points;
+            return points.ToArray();
         }
 
         /// <summary>The clouds of the selected point cloud regions that hold more than the given number of points.</summary>
