@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Core.Query;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Components;
 using Brimeto.Vce.Interfaces.SnapIn;

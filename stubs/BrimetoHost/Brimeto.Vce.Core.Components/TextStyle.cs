@@ -14,5 +14,16 @@ namespace Brimeto.Vce.Core.Components
         public double ObliqueAngle { get; set; }
         public bool WhiteOut { get; set; }
         public string FontName { get; set; } = "Arial";
+
+        /// <summary>Bold, italic and underlined text, and the typeface (the font's name).</summary>
+        public bool Bold { get; set; }
+        public bool Italic { get; set; }
+        public bool Underline { get; set; }
+        public string Typeface { get => FontName; set => FontName = value; }
+        /// <summary>The text height on a sheet (paper units).</summary>
+        public double Height { get; set; } = 0.1;
+        /// <summary>The height on a sheet; in the world it is that height times the world view's plot scale.</summary>
+        public double GetSheetHeight(Project project) => Height;
+        public double GetWorldHeight(Project project) => Height * ((project?.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WorldViewContainer) as WorldView)?.PlotScale ?? 1.0);
     }
 }

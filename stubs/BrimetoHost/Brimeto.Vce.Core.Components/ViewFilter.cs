@@ -19,5 +19,9 @@ namespace Brimeto.Vce.Core.Components
         public bool IsVisible(IRepresentGraphically entity) => AllowPicking(entity);
 
         public bool IsReadOnly { get; set; }
+
+        /// <summary>A point cloud region is shown unless its layer is hidden by the filter (a region on no layer is shown).</summary>
+        public bool IsVisible(Brimeto.Vce.Interfaces.PointCloud.IExposedPointCloudRegion region)
+            => !(region is IRepresentGraphically drawn) || IsVisible(drawn);
     }
 }

@@ -27,5 +27,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The coordinate system the world view's coordinates are in (the project's grid).</summary>
         public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition CoordinateSystemDefinition => Brimeto.Vce.Core.GridCoordinateSystem.Instance;
+
+        /// <summary>The plot scale (world units per sheet unit).</summary>
+        public double PlotScale { get; set; } = 1.0;
     }
 }

@@ -15,6 +15,10 @@ namespace Brimeto.Vce.ForeignCad
         MiddleRight,
         BottomLeft,
         BottomCenter,
-        BottomRight
+        BottomRight,
+        /// <summary>The same points under their long names.</summary>
+        AttachmentPoint_BottomLeft = BottomLeft,
+        AttachmentPoint_BottomCenter = BottomCenter,
+        AttachmentPoint_MiddleLeft = MiddleLeft
     }
 }

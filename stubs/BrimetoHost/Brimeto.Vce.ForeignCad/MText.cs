@@ -33,5 +33,10 @@ namespace Brimeto.Vce.ForeignCad
             foreach (var (x, y) in new[] { (left, top), (left + width, top), (left + width, top - height), (left, top - height) })
                 yield return new Point3D(Point0.X + x * c - y * s, Point0.Y + x * s + y * c, Point0.Z);
         }
+
+        /// <summary>The normal of the text's plane.</summary>
+        public Vector3D Normal { get; set; } = new Vector3D(0, 0, 1);
+        /// <summary>The typeface of the text's style (empty when the style is not in its project).</summary>
+        public string MyTypeFaceName() => (MyProject()?.Concordance.Lookup(TextStyleSerial) as Brimeto.Vce.Core.Components.TextStyle)?.Typeface ?? string.Empty;
     }
 }

@@ -33,5 +33,7 @@ namespace Brimeto.Vce.Gem
         bool PickSurface(object locator, Brimeto.Vce.Geometry.Point3D position, ref Brimeto.Vce.Geometry.Primitive primitive, ref int triangleIndex, ref byte vertex, ref Brimeto.Vce.Geometry.Point3D surfacePoint);
         /// <summary>The corners of the box round the surface's vertices.</summary>
         void GetLimits(out Brimeto.Vce.Geometry.Point3D minimum, out Brimeto.Vce.Geometry.Point3D maximum);
+        /// <summary>The surface's profile under a plan line (its nodes at the surface's elevation).</summary>
+        Brimeto.Vce.Geometry.PolySeg.PolySeg Profile(Brimeto.Vce.Geometry.PolySeg.PolySeg line, bool flag);
 }
 }

@@ -195,5 +195,8 @@ namespace Brimeto.Vce.Geometry
                     t[r, c] = m[r * 4 + c];
             return t;
         }
+
+        /// <summary>The points transformed by the matrix.</summary>
+        public static IEnumerable<Point3D> TransformPoints(Matrix4D matrix, IEnumerable<Point3D> points) => matrix.TransformPoints(points);
     }
 }

@@ -9,5 +9,8 @@ namespace Brimeto.Vce.Graphics
     public interface IQueryTextMetrics
     {
         System.Drawing.SizeF Measure(string text, double height);
+
+        /// <summary>The length of a one-line text of that height, width factor, font and style.</summary>
+        double StringLength(double height, double widthFactor, bool bold, bool italic, bool underline, string typeface, string text, bool vertical);
     }
 }

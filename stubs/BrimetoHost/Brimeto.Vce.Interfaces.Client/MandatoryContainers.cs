@@ -116,6 +116,10 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>What the plan views show: the world view.</summary>
         PlanViewWindows = WorldView,
         /// <summary>The plan layouts live in the world view.</summary>
-        PlanLayoutContainer = WorldView
+        PlanLayoutContainer = WorldView,
+        /// <summary>The view filters, the layers and the project's root under their container names.</summary>
+        ViewFilterCollectionId = ViewFilters,
+        LayerContainer = Layers,
+        ProjectRoot = Root
     }
 }

@@ -16,5 +16,7 @@ namespace Brimeto.Vce.Interfaces.Components
         bool Locked { get; set; }
         uint LineStyle { get; set; }
         bool Frozen { get; set; }
+
+        uint SerialNumber { get; }
     }
 }

@@ -48,6 +48,9 @@ namespace Brimeto.Vce.UI.BaseCommands
         {
             /// <summary>The container the view shows; null where it was given none.</summary>
             public static Brimeto.Vce.Interfaces.SnapIn.ISnapIn GetContainerForView(Brimeto.Vce.UI.ViewWindowBase view) => view?.ViewContainer;
+
+            /// <summary>The container of the active view (see the namespace's ViewHelper).</summary>
+            public static Brimeto.Vce.Interfaces.SnapIn.IMemberManagement GetContainerForActiveView(bool worldViewIfNone) => Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(worldViewIfNone);
         }
 
         private readonly Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag> bags = new Dictionary<Brimeto.Vce.UI.ViewWindowBase, Brimeto.Vce.GraphicsEngine.OverlayBag>();

@@ -41,5 +41,15 @@ namespace Brimeto.Vce.UI.ConstructionCommands.Tunnel
             foreach (var region in picker.Items.OfType<IPointCloudRegion>().Where(r => r.Integration == null || !r.Integration.Connected).ToList())
                 picker.Items.Remove(region);
         }
+
+        /// <summary>The clouds of the selected point cloud regions, only that region's when one is named (0 names none).</summary>
+        public static List<Guid> GetSelectedCloudIds(Project project, uint regionSerialNumber)
+        {
+            return GlobalSelection.SelectedMembers(project).OfType<IPointCloudRegion>()
+                .Where(r => r.Integration != null && (regionSerialNumber == 0 || (r as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber == regionSerialNumber))
+                .Select(r => r.Integration.GetSelectedCloudId())
+                .Distinct()
+                .ToList();
+        }
     }
 }

@@ -4,5 +4,8 @@ namespace Brimeto.Vce.Units
     public class LinearFormatProperties : FormatProperties
     {
         public new LinearFormatProperties Copy() => (LinearFormatProperties)MemberwiseClone();
+
+        /// <summary>Whether zeros after the last significant decimal are written.</summary>
+        public bool ShowTrailingZeros { get; set; } = true;
     }
 }
