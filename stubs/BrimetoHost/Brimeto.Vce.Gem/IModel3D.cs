@@ -35,5 +35,7 @@ namespace Brimeto.Vce.Gem
         void GetLimits(out Brimeto.Vce.Geometry.Point3D minimum, out Brimeto.Vce.Geometry.Point3D maximum);
         /// <summary>The surface's triangles as a terrain model.</summary>
         Gem Gem { get; }
+        /// <summary>The surface's profile under a plan line (its nodes at the surface's elevation).</summary>
+        Brimeto.Vce.Geometry.PolySeg.PolySeg Profile(Brimeto.Vce.Geometry.PolySeg.PolySeg line, bool flag);
 }
 }

@@ -118,6 +118,10 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The plan layouts live in the world view.</summary>
         PlanLayoutContainer = WorldView,
         /// <summary>The view filters under the name the accuracy verification panel asks for.</summary>
-        ViewFilterContainer = ViewFilters
+        ViewFilterContainer = ViewFilters,
+        /// <summary>The view filters, the layers and the project's root under their container names.</summary>
+        ViewFilterCollectionId = ViewFilters,
+        LayerContainer = Layers,
+        ProjectRoot = Root
     }
 }
