@@ -37,7 +37,7 @@ namespace GARTEBEX.UI.Commands
         public static Line ConvertSegmentToLine(Segment segment)
         {
             // ﾗｲﾝｵﾌﾞｼﾞｪｸﾄ
-            if (segment.Type == Segment.SegmentType.Line)
+            if (segment.Type == SegmentType.Line)
             {
                 Line line = segment as Line;
                 if (!line.IsZeroLength2D())

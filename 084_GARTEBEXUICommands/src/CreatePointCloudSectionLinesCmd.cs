@@ -5,6 +5,7 @@ using Brimeto.Sdk.Interfaces.Analytics;
 using Brimeto.Sdk.UI;
 using Brimeto.Sdk.UserInterfaces;
 using Brimeto.Vce.Data.Construction.Settings;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.License;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ConstructionCommands;

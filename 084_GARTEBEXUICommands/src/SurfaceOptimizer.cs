@@ -12,6 +12,8 @@ namespace GARTEBEX.UI.Commands
 	using global::Brimeto.Vce.Gem;
 	using global::Brimeto.Vce.Geometry.PolySeg;
 	using global::Brimeto.Vce.Geometry.PolySeg.Segment;
+	using Line = global::Brimeto.Vce.Geometry.PolySeg.Segment.Line;
+	using DisplayMode = global::Brimeto.Vce.Graphics.DisplayMode;
 
 	public class SurfaceOptimizer
 	{

@@ -4,4 +4,5 @@
 internal static class a
 {
     internal static int daw(int index) => index;
+    internal static double daz(int index) => index;
 }

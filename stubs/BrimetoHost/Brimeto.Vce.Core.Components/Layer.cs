@@ -42,5 +42,8 @@ namespace Brimeto.Vce.Core.Components
                     chars[i] = '_';
             return new string(chars);
         }
+
+        /// <summary>The serial number of the layer group the layer is in, 0 for none.</summary>
+        public uint LayerGroupSerial { get; set; }
     }
 }

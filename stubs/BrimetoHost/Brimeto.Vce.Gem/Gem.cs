@@ -171,5 +171,19 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The indices of the Vertices on the built surface's outline, in order.</summary>
         public System.Collections.Generic.List<int> GetOutlineAsListOfPointIndices() => new System.Collections.Generic.List<int>(outline);
+
+        /// <summary>The breaklines added, as pairs of vertex indices (kept; the stand-in's triangulation does not hold to them).</summary>
+        public List<int[]> Breaklines { get; } = new List<int[]>();
+
+        public void AddBreakline(bool temporary, int flags, int vertex0, int vertex1) => Breaklines.Add(new[] { vertex0, vertex1 });
+
+        public int NumberOfTriangles => Triangles.Count;
+
+        /// <summary>A triangle's corner: the vertex index and its point.</summary>
+        public void GetTriangleVertex(int triangleIndex, int corner, out int vertexIndex, out Point3D point)
+        {
+            vertexIndex = Triangles[triangleIndex][corner];
+            point = Vertices[vertexIndex];
+        }
     }
 }

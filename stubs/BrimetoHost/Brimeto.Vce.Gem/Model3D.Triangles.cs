@@ -113,5 +113,20 @@ namespace Brimeto.Vce.Gem
             double ax = a.X - p.X, ay = a.Y - p.Y, bx = b.X - p.X, by = b.Y - p.Y, cx = c.X - p.X, cy = c.Y - p.Y;
             return (ax * ax + ay * ay) * (bx * cy - cx * by) - (bx * bx + by * by) * (ax * cy - cx * ay) + (cx * cx + cy * cy) * (ax * by - bx * ay) > 0;
         }
+
+        /// <summary>Whether a triangle's edge (from the corner edge to the next) lies on a break line, that line's index and whether
+        /// the edge is drawn: the stand-in keeps no lines in its surfaces, so none does.</summary>
+        public void GetTriangleBreakLine(int triangleIndex, int edge, out bool isBreak, out int breaklineIndex, out bool visible)
+        {
+            isBreak = false;
+            breaklineIndex = -1;
+            visible = true;
+        }
+
+        /// <summary>Sets how the surface is drawn.</summary>
+        public void SetAndTransactDisplayMode(Brimeto.Vce.Graphics.DisplayMode mode) => Mode = mode;
+
+        /// <summary>How far the surface's faces are drawn off its lines.</summary>
+        public int FaceDisplacement { get; set; }
     }
 }

@@ -28,5 +28,25 @@ namespace Brimeto.Vce.Gem
                 if (!useLineElevations && surface.PickSurface(nodes[i], out var onSurface)) nodes[i] = onSurface;
             gem.AddDrapelines(temporary, nodes, nodes.Length);
         }
+
+        /// <summary>Cuts a surface back to its boundaries: triangles whose plan centre lies outside every boundary line, or inside a
+        /// hole, are removed. Lines are looked up in the surface's project; a surface with no boundaries keeps all its triangles.</summary>
+        public static void ClipModelByBoundaries(Model3D surface)
+        {
+            var concordance = (surface?.GetSite() as IProject)?.Concordance;
+            if (concordance == null || surface.Boundaries.Count == 0) return;
+            Brimeto.Vce.Geometry.PolySeg.PolySeg Line(uint serial) => (concordance.Lookup(serial) as Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg)?.ComputePolySeg();
+            var outer = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(surface.Boundaries, Line), p => p != null));
+            var holes = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(surface.Holes, Line), p => p != null));
+            for (int i = surface.Triangles.Count - 1; i >= 0; i--)
+            {
+                var t = surface.Triangles[i];
+                Brimeto.Vce.Geometry.Point3D a = surface.Vertices[t[0]], b = surface.Vertices[t[1]], c = surface.Vertices[t[2]];
+                var centre = new Brimeto.Vce.Geometry.Point3D((a.X + b.X + c.X) / 3, (a.Y + b.Y + c.Y) / 3, (a.Z + b.Z + c.Z) / 3);
+                bool keep = outer.Exists(p => p.PointInPolyseg(centre) != Brimeto.Vce.Geometry.Primitive.None)
+                    && !holes.Exists(p => p.PointInPolyseg(centre) == Brimeto.Vce.Geometry.Primitive.Face);
+                if (!keep) surface.Triangles.RemoveAt(i);
+            }
+        }
     }
 }

@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
 
         /// <summary>The vector from the segment's start to its end.</summary>
         public Brimeto.Vce.Geometry.Vector3D Direction => new Brimeto.Vce.Geometry.Vector3D(EndPoint.X - StartPoint.X, EndPoint.Y - StartPoint.Y, EndPoint.Z - StartPoint.Z);
+
+        /// <summary>Whether the segment's ends meet in plan.</summary>
+        public bool IsZeroLength2D() => Length2D < 1e-9;
 }
 }

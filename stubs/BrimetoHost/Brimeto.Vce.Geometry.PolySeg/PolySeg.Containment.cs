@@ -32,5 +32,13 @@ namespace Brimeto.Vce.Geometry.PolySeg
 
         /// <summary>The values attached to the left side of the line's edges (Region.Edge.SetLeftProperty).</summary>
         public System.Collections.Generic.List<uint> LeftProperties { get; } = new System.Collections.Generic.List<uint>();
+
+        /// <summary>Containment results under the names the surface commands give them.</summary>
+        public static class InsideStatus
+        {
+            public const Primitive OUT = Primitive.None;
+            public const Primitive IN = Primitive.Face;
+            public const Primitive ON = Primitive.Edge;
+        }
     }
 }

@@ -143,5 +143,28 @@ namespace Brimeto.Vce.Geometry
         /// <summary>Squared distance from the point to the line through the origin along the unit direction.</summary>
         public static double Distance2ToPoint(Point3D origin, Vector3D unitDirection, Point3D point)
             => Distance2ToPoint(ref origin, ref unitDirection, ref point);
+
+        /// <summary>The names callers give the sides SideOfPoint answers.</summary>
+        public static class Loc
+        {
+            public const Side LEFT = Side.Left;
+            public const Side RIGHT = Side.Right;
+            public const Side ON = Side.None;
+        }
+
+        /// <summary>Whether the segments from start0 to end0 and from start1 to end1 cross in plan (ends included); the crossing
+        /// point goes into the intersections.</summary>
+        public static bool IntersectLine(ref Point3D start0, ref Point3D end0, ref Point3D start1, ref Point3D end1, Brimeto.Vce.Interfaces.Client.Intersections intersections)
+        {
+            double dx0 = end0.X - start0.X, dy0 = end0.Y - start0.Y, dx1 = end1.X - start1.X, dy1 = end1.Y - start1.Y;
+            double den = dx0 * dy1 - dy0 * dx1;
+            if (den == 0) return false;
+            double ex = start1.X - start0.X, ey = start1.Y - start0.Y;
+            double t = (ex * dy1 - ey * dx1) / den, u = (ex * dy0 - ey * dx0) / den;
+            const double eps = 1e-12;
+            if (t < -eps || t > 1 + eps || u < -eps || u > 1 + eps) return false;
+            intersections?.AddPoint(new Point3D(start0.X + t * dx0, start0.Y + t * dy0, start0.Z + t * (end0.Z - start0.Z)));
+            return true;
+        }
 }
 }

@@ -195,5 +195,13 @@ namespace Brimeto.Vce.Geometry
                     t[r, c] = m[r * 4 + c];
             return t;
         }
+
+        /// <summary>Makes this matrix a rotation about the Z axis by the angle (radians, counter-clockwise in plan).</summary>
+        public void UnitRotationZRad(double angle)
+        {
+            Array.Clear(m, 0, 16);
+            double c = Math.Cos(angle), s = Math.Sin(angle);
+            m[0] = c; m[1] = s; m[4] = -s; m[5] = c; m[10] = 1; m[15] = 1;
+        }
     }
 }

@@ -105,5 +105,12 @@ namespace Brimeto.Vce.Geometry
             Matrix4D m = GetTransformMatrix(normal);
             return new Matrix4D(m[0, 0], m[0, 1], m[0, 2], 0, m[1, 0], m[1, 1], m[1, 2], 0, m[2, 0], m[2, 1], m[2, 2], 0, origin.X, origin.Y, origin.Z, 1);
         }
+
+        /// <summary>The plane's height at the point's plan position (NaN for a vertical plane).</summary>
+        public double ElevationOfPoint(ref Point3D point)
+        {
+            if (Normal.Z == 0) return double.NaN;
+            return Origin.Z - (Normal.X * (point.X - Origin.X) + Normal.Y * (point.Y - Origin.Y)) / Normal.Z;
+        }
 }
 }

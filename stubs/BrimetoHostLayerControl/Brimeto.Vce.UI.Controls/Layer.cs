@@ -34,5 +34,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The serial number of the layer picked, 0 for none.</summary>
         public uint SelectedSerialNumber() => SelectedIndex >= 0 && SelectedIndex < serialNumbers.Length ? serialNumbers[SelectedIndex] : selected;
+
+        /// <summary>Set by pickers that offer only some layers; the stand-in's box lists every layer and does not ask it.</summary>
+        public event System.Func<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, bool> ValidateSnapInCallback;
     }
 }
