@@ -13,6 +13,8 @@ using System.Linq;
 using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.MobileMapping.CalibrationJson;
+// The host version these files were written for has the command attribute in Brimeto.Vce.UI.Interfaces.
+using CommandAttribute = Brimeto.Vce.UI.UIManager.CommandAttribute;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {

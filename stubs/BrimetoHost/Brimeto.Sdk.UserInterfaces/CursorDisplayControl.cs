@@ -17,5 +17,8 @@ namespace Brimeto.Sdk.UserInterfaces
             }
             menu.Show(this, pos);
         }
+    
+        /// <summary>The cursor shape the view shows over this control.</summary>
+        public new ViewCursorType Cursor { get; set; }
     }
 }

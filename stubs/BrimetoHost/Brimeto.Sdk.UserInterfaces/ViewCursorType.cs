@@ -18,6 +18,10 @@ namespace Brimeto.Sdk.UserInterfaces
         NotAllowed,
         GdiCursor,
         DisplayedByGDI,
-        kUserControlled
+        kUserControlled,
+        /// <summary>The cursor a command shows while it waits for a pick.</summary>
+        Cursor,
+        Hourglass,
+        Cross
     }
 }

@@ -17,5 +17,8 @@ namespace Brimeto.Vce.Data.MobileMapping
             var root = project.GetMemberContainer(MandatoryContainers.Root);
             return root.OfType<MobileMappingContainer>().FirstOrDefault() ?? root.Add<MobileMappingContainer>();
         }
+    
+        /// <summary>The file each mission was read from, by mission name.</summary>
+        public System.Collections.Generic.Dictionary<string, string> OriginalDataSources { get; } = new System.Collections.Generic.Dictionary<string, string>();
     }
 }

@@ -11,7 +11,7 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         public CommandUI(ICommand command) { Command = command; AddButtonPanel(); }
 
-        public ICommand Command { get; }
+        public ICommand Command { get; protected set; }
 
         /// <summary>Raised when the panel ends its command.</summary>
         public event System.EventHandler CommandClosed;

@@ -5,7 +5,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.UIManager
 {
-    public class CommandHost : CommandPaneFrame
+    public class CommandHost : CommandPaneFrame, Brimeto.Vce.UI.Interfaces.ICommandHost
     {
         private readonly List<ICommand> shown = new List<ICommand>();
 

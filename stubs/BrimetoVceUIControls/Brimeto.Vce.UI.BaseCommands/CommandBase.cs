@@ -123,5 +123,9 @@ namespace Brimeto.Vce.UI.BaseCommands
     
         /// <summary>Lets go of the command's panel (commands are made in using blocks to ask them something).</summary>
         public void Dispose() => CommandUI?.Dispose();
+
+        /// <summary>The endings of the keys of a command's name and caption among its assembly's strings.</summary>
+        protected const string COMMAND_NAME = "_Name";
+        protected const string CAPTION = "_Caption";
 }
 }

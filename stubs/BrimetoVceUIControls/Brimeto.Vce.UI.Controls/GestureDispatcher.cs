@@ -31,5 +31,13 @@ namespace Brimeto.Vce.UI.Controls
         public static void RemoveActiveContextVerbsHandler(GetContextVerbsHandler handler) => contextVerbsHandlers.Remove(handler);
 
         public static void RedisplayCursor() => CursorRedisplayRequested?.Invoke(null, System.EventArgs.Empty);
+    
+        /// <summary>Raised when the mouse moves or a button goes down over a view.</summary>
+        public static event ViewMouseEventHandler MouseMove;
+        public static event ViewMouseEventHandler MouseDown;
+
+        /// <summary>The host's views hand their mouse moves and presses here.</summary>
+        public static void OnMouseMove(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter e) => MouseMove?.Invoke(view, e);
+        public static void OnMouseDown(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter e) => MouseDown?.Invoke(view, e);
     }
 }
