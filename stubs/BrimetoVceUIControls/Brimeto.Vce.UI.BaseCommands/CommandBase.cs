@@ -126,5 +126,8 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         /// <summary>The host's current project as the core project (null when none is open).</summary>
         protected Brimeto.Vce.Core.Components.Project VCE_CurrentProject => BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
+        /// <summary>The endings of the keys of a command's name and caption among its assembly's strings.</summary>
+        protected const string COMMAND_NAME = "_Name";
+        protected const string CAPTION = "_Caption";
 }
 }
