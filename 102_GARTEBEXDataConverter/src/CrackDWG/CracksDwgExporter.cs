@@ -131,7 +131,7 @@ namespace GARTEBEX.Data.Converter.CrackDWG
             // Save as default
             public virtual void SaveDefaultValues()
             {
-                OptionsManager.SetValue(Resources.DwgGroupVersion, _dwgVersion);
+                OptionsManager.SetValue(Resources.DefaultExportDwgVersion, _dwgVersion);
                 // Save user defined export unit type.
                 OptionsManager.SetValue(Resources.DefaultDwgExportUnit, _exportUnit);
                 OptionsManager.SetValue(Resources.DefaultDwgExportNotation, _exportedNotation);

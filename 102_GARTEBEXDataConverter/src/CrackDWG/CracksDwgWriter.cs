@@ -141,6 +141,10 @@ namespace GARTEBEX.Data.Converter.CrackDWG {
 			dxf_2010 = 27,
 			dxf_2013 = 28,
 			dxf_2018 = 29,
+
+			// The newest drawing version, and where the DXF versions begin.
+			Newest = dwg_2018,
+			DxfStart = dxf_11,
 		}
 
 		/// <summary>

@@ -8,5 +8,10 @@ namespace Brimeto.Sdk.UserInterfaces
     /// <summary>A font as the user interface names it.</summary>
     public interface IFont
     {
+        /// <summary>The typeface's name.</summary>
+        string Typeface { get; }
+
+        /// <summary>The height of the letters (0 for the height of what is labelled).</summary>
+        double Height { get; }
     }
 }

@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Alignment.CrackModel
 {
     /// <summary>A crack measured on an image: its points and widths.</summary>
     [System.Runtime.InteropServices.Guid("5B1C7C52-3F0E-4C0B-9C6C-2E7E3A1C1001")]
-    public class CrackElm : EntityBase
+    public class CrackElm : EntityBase, Brimeto.Vce.Interfaces.Export.I3rdPartyExportSupport
     {
         public CrackElm(uint serialNumber) : base(serialNumber) { }
 
@@ -57,7 +57,7 @@ namespace Brimeto.Vce.Alignment.CrackModel
         /// <summary>One width chosen for the whole crack; NaN when each point shows its own.</summary>
         public double RepresentativeWidth { get; set; } = double.NaN;
 
-        public Brimeto.Vce.Interfaces.Client.IProject MyProject() => GetProject();
+        public Brimeto.Vce.Core.Components.Project MyProject() => GetProject() as Brimeto.Vce.Core.Components.Project;
 
         /// <summary>The length along the points in plan (heights left out).</summary>
         public double Length
@@ -166,5 +166,21 @@ namespace Brimeto.Vce.Alignment.CrackModel
             }
             return nearest;
         }
+
+        /// <summary>The width that stands for the whole crack in that mode (NaN in Measured mode: each point shows its own).</summary>
+        public double GetRepresentativeWidth(CrackWidthMode mode)
+        {
+            switch (mode)
+            {
+                case CrackWidthMode.Minimum: return MinimumWidth;
+                case CrackWidthMode.Maximum: return MaximumWidth;
+                case CrackWidthMode.Average: return AverageWidth;
+                default: return RepresentativeWidth;
+            }
+        }
+
+        /// <summary>The colour of the display band of the crack's representative width (its average width where it has none).</summary>
+        public System.Drawing.Color RepresentativeColor
+            => CracksDisplaySettings.ProvideCollection(MyProject()).FindColorSetting(double.IsNaN(RepresentativeWidth) ? AverageWidth : RepresentativeWidth).Color;
 }
 }

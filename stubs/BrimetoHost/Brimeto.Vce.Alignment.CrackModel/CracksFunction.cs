@@ -220,5 +220,8 @@ namespace Brimeto.Vce.Alignment.CrackModel
                 piece.CrackPoints = runs[r];
             }
         }
+
+        /// <summary>The step crack widths are rounded to when shown and written, in millimetres.</summary>
+        public static double WidthRounding { get; set; } = CRACK_WIDTH_DIGIT_PREC;
 }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Data.RawData;
 namespace Brimeto.Vce.Alignment.CrackModel
 {
     /// <summary>An ortho-rectified image placed in the project.</summary>
-    public class OrthoReferencedImage : RDReferencedImage
+    public class OrthoReferencedImage : RDReferencedImage, Brimeto.Vce.Interfaces.Export.I3rdPartyExportSupport
     {
         public OrthoReferencedImage(uint serialNumber) : base(serialNumber) { }
 

@@ -82,6 +82,7 @@ namespace Brimeto.Vce.Core.Components
                     : container == MandatoryContainers.ProjectVariables ? root.Add<ProjectVariableCollection>()
                     : container == MandatoryContainers.SelectionSetContainer ? (EntityContainerBase)root.Add<StaticSelectionCollection>()
                     : container == MandatoryContainers.Layers ? (EntityContainerBase)root.Add<LayerCollection>()
+                    : container == MandatoryContainers.TextStyles ? (EntityContainerBase)root.Add<TextStyleCollection>()
                     : container == MandatoryContainers.BlockCollection ? (EntityContainerBase)root.Add<BlockCollection>()
                     : container == MandatoryContainers.LineStyles ? (EntityContainerBase)root.Add<LineStyleCollection>()
                     : container == MandatoryContainers.ViewFilters ? (EntityContainerBase)root.Add<ViewFilterCollection>()

@@ -14,5 +14,12 @@ namespace Brimeto.Vce.Core.Components
         public double ObliqueAngle { get; set; }
         public bool WhiteOut { get; set; }
         public string FontName { get; set; } = "Arial";
-    }
+            /// <summary>The style's name, typeface, height (0 takes the height of what is written), slant, underline and weight.</summary>
+        public string StyleName { get; set; }
+        public string Typeface { get => FontName; set => FontName = value; }
+        public double Height { get; set; }
+        public bool Italic { get; set; }
+        public bool Underline { get; set; }
+        public int Weight { get; set; }
+}
 }

@@ -23,6 +23,8 @@ namespace Brimeto.Vce.Data.Interfaces
         Imagery,
         Tool,
         Alignments,
-        Misc
+        Misc,
+        /// <summary>The crack exports.</summary>
+        CracksGroup
     }
 }

@@ -59,5 +59,6 @@ namespace Brimeto.Vce.Interfaces.Units
         MillimetresW = Millimeter,
         /// <summary>Heights and height differences, in the display unit.</summary>
         Z = Display,
+        Millimetres = Millimeter,
     }
 }

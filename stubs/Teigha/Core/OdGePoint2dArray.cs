@@ -33,5 +33,7 @@ public class OdGePoint2dArray : DisposableWrapper {
   }
 
   public int Count { get { return items.Count; } }
+
+  public OdGePoint2d this[int index] { get { return items[index]; } }
 }
 }

@@ -26,5 +26,9 @@ public class OdGiRasterImage : OdRxObject {
   public enum Units {
     kMillimeter,
   }
+
+  // The image's size in pixels (the description made with a size answers it).
+  public virtual uint pixelWidth() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public virtual uint pixelHeight() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
 }
 }

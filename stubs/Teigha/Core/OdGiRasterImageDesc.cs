@@ -1,5 +1,6 @@
 // Stand-in for Teigha.Core.OdGiRasterImageDesc of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: the description keeps the size it was made with.
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,6 +24,13 @@ public class OdGiRasterImageDesc : OdGiRasterImage {
     }
   }
 
-  public static OdGiRasterImageDesc createObject(uint pixelWidth, uint pixelHeight, OdGiRasterImage.Units units) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public static OdGiRasterImageDesc createObject(uint pixelWidth, uint pixelHeight, OdGiRasterImage.Units units) { var desc = new OdGiRasterImageDesc(IntPtr.Zero, true); desc.standInWidth = pixelWidth; desc.standInHeight = pixelHeight; desc.standInUnits = units; return desc; }
+
+  // In memory: the image's size in pixels and its units.
+  private uint standInWidth, standInHeight;
+  private OdGiRasterImage.Units standInUnits;
+
+  public override uint pixelWidth() { return standInWidth; }
+  public override uint pixelHeight() { return standInHeight; }
 }
 }

@@ -27,6 +27,11 @@ public class ExHostAppServices : Teigha.Core.OdRxObject {
   }
 
   public void disableOutput(bool disable) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public OdDbDatabase createDatabase(bool setupDefaults) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbDatabase createDatabase(bool setupDefaults) { var db = new OdDbDatabase(IntPtr.Zero, true); if (setupDefaults) db.standInSetUp(); return db; }
+
+  // Reads a drawing written by the stand-in (OdDbDatabase.writeFile); other files are refused with OdError.
+  public OdDbDatabase readFile(string fileName) {
+    return OdDbDatabase.standInRead(fileName);
+  }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDb3dPolyline of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,8 +24,15 @@ public class OdDb3dPolyline : OdDbCurve {
     }
   }
 
-  public static OdDb3dPolyline createObject() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setPolyType(Poly3dType type) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public OdDbObjectId appendVertex(OdDb3dPolylineVertex vertex) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public static OdDb3dPolyline createObject() { return new OdDb3dPolyline(IntPtr.Zero, true); }
+  public void setPolyType(Poly3dType type) { standInSet("polytype", type.ToString()); }
+  public OdDbObjectId appendVertex(OdDb3dPolylineVertex vertex) { OdDbObjectId id = standInRequireDb().standInAdd(vertex, standInHandle); standInAppendToList("vertices", vertex.standInHandle); return id; }
+
+  // Walks the polyline's vertices in order.
+  public OdDbObjectIterator vertexIterator() {
+    var vertices = new System.Collections.Generic.List<OdDbEntity>();
+    foreach (long handle in standInGetList("vertices")) vertices.Add((OdDbEntity)standInRequireDb().standInLookup(handle));
+    return new OdDbObjectIterator(vertices);
+  }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDb3dPolylineVertex of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,7 +24,9 @@ public class OdDb3dPolylineVertex : OdDbEntity {
     }
   }
 
-  public static OdDb3dPolylineVertex createObject() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setPosition(Teigha.Core.OdGePoint3d position) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public static OdDb3dPolylineVertex createObject() { return new OdDb3dPolylineVertex(IntPtr.Zero, true); }
+  public void setPosition(Teigha.Core.OdGePoint3d position) { standInSet("position", standInPoint(position)); }
+
+  public Teigha.Core.OdGePoint3d position() { return standInGetPoint("position"); }
 }
 }

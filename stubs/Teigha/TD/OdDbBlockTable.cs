@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbBlockTable of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -27,6 +28,6 @@ public class OdDbBlockTable : OdDbObject {
     return (OdDbBlockTable)pObj;
   }
 
-  public OdDbObjectId getModelSpaceId() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId getModelSpaceId() { return standInRequireDb().getModelSpaceId(); }
 }
 }

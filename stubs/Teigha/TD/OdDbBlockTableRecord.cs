@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbBlockTableRecord of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -27,8 +28,18 @@ public class OdDbBlockTableRecord : OdDbObject {
     return (OdDbBlockTableRecord)pObj;
   }
 
-  public OdDbObjectId appendOdDbEntity(OdDbEntity pEntity) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId appendOdDbEntity(OdDbEntity pEntity) { OdDbObjectId id = standInRequireDb().standInAdd(pEntity, standInHandle); standInAppendToList("entities", pEntity.standInHandle); return id; }
 
-  public OdDbDatabase database() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbDatabase database() { return standInDb; }
+
+  public void setName(string name) { standInSet("name", name); }
+  public string getName() { return standInGet("name"); }
+
+  // Walks the block's entities in the order they were appended.
+  public OdDbObjectIterator newIterator() {
+    var entities = new System.Collections.Generic.List<OdDbEntity>();
+    foreach (long handle in standInGetList("entities")) entities.Add((OdDbEntity)standInRequireDb().standInLookup(handle));
+    return new OdDbObjectIterator(entities);
+  }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbDictionary of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,6 +24,9 @@ public class OdDbDictionary : OdDbObject {
     }
   }
 
-  public OdDbObjectId setAt(string key, OdDbObject newValue) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObjectId setAt(string key, OdDbObject newValue) { OdDbObjectId id = newValue.standInDb == standInRequireDb() && newValue.standInId != null ? newValue.standInId : standInDb.standInAdd(newValue, standInHandle); standInSetHandle("entry:" + key, id); return id; }
+
+  // The entry of that key, or the null id.
+  public OdDbObjectId getAt(string key) { OdDbObject value = standInGetObject("entry:" + key); return value == null ? OdDbObjectId.kNull : value.objectId(); }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbLayerTableRecord of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,8 +24,10 @@ public class OdDbLayerTableRecord : OdDbSymbolTableRecord {
     }
   }
 
-  public static OdDbLayerTableRecord createObject() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setColor(OdCmColor color) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setLinetypeObjectId(OdDbObjectId linetypeId) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public static OdDbLayerTableRecord createObject() { return new OdDbLayerTableRecord(IntPtr.Zero, true); }
+  public void setColor(OdCmColor color) { standInSet("color", color.standInText()); }
+  public void setLinetypeObjectId(OdDbObjectId linetypeId) { standInSetHandle("linetype", linetypeId); }
+
+  public OdCmColor color() { return OdCmColor.standInParse(standInGet("color")); }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbLinetypeTableRecord of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,7 +24,7 @@ public class OdDbLinetypeTableRecord : OdDbSymbolTableRecord {
     }
   }
 
-  public static OdDbLinetypeTableRecord createObject() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setComments(string comments) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public static OdDbLinetypeTableRecord createObject() { return new OdDbLinetypeTableRecord(IntPtr.Zero, true); }
+  public void setComments(string comments) { standInSet("comments", comments); }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbObjectId of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: an id names its object directly.
 using System;
 using System.Runtime.InteropServices;
 
@@ -28,17 +29,24 @@ public class OdDbObjectId : Teigha.Core.DisposableWrapper {
     return getCPtr(this).Handle == IntPtr.Zero;
   }
 
-  public OdDbObject safeOpenObject(OpenMode mode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObject safeOpenObject(OpenMode mode) { return safeOpenObject(mode, false); }
 
-  public OdDbObject openObject() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObject openObject() { return standInTarget; }
 
-  public OdDbObject openObject(OpenMode mode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObject openObject(OpenMode mode) { return standInTarget; }
 
-  public OdDbDatabase database() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbDatabase database() { return standInTarget == null ? null : standInTarget.standInDb; }
 
   // The id of no object.
   public static OdDbObjectId kNull { get { return new OdDbObjectId(IntPtr.Zero, false); } }
 
-  public OdDbObject safeOpenObject(OpenMode mode, bool openErasedOne) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public OdDbObject safeOpenObject(OpenMode mode, bool openErasedOne) { if (standInTarget == null) throw new Teigha.Core.OdError("eNullObjectId: the id names no object."); return standInTarget; }
+
+  // In memory: the object the id names (ids of objects in a drawing carry their handle as pointer).
+  internal OdDbObject standInTarget;
+
+  internal OdDbObjectId(OdDbObject target) : this(new IntPtr(target.standInHandle), false) {
+    standInTarget = target;
+  }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbObjectIterator of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,9 +24,19 @@ public class OdDbObjectIterator : Teigha.Core.OdRxObject {
     }
   }
 
-  public void start() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public bool done() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public OdDbEntity entity() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void step() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void start() { standInIndex = 0; }
+  public bool done() { return standInItems == null || standInIndex >= standInItems.Count; }
+  public OdDbEntity entity() { return done() ? null : standInItems[standInIndex]; }
+  public void step() { standInIndex++; }
+
+  // In memory: the entities walked and the place reached.
+  private readonly System.Collections.Generic.IList<OdDbEntity> standInItems;
+  private int standInIndex;
+
+  internal OdDbObjectIterator(System.Collections.Generic.IList<OdDbEntity> items) : this(IntPtr.Zero, true) {
+    standInItems = items;
+  }
+
+  public OdDbObjectId objectId() { return done() ? OdDbObjectId.kNull : standInItems[standInIndex].objectId(); }
 }
 }

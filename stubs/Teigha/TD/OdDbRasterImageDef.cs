@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbRasterImageDef of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,9 +24,11 @@ public class OdDbRasterImageDef : OdDbObject {
     }
   }
 
-  public static OdDbObjectId createImageDictionary(OdDbDatabase pDb) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public static OdDbRasterImageDef createObject() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setSourceFileName(string fileName) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setImage(Teigha.Core.OdGiRasterImage image) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public static OdDbObjectId createImageDictionary(OdDbDatabase pDb) { return pDb.standInNamedObject("ACAD_IMAGE_DICT", () => new OdDbDictionary(IntPtr.Zero, true)); }
+  public static OdDbRasterImageDef createObject() { return new OdDbRasterImageDef(IntPtr.Zero, true); }
+  public void setSourceFileName(string fileName) { standInSet("source", fileName); }
+  public void setImage(Teigha.Core.OdGiRasterImage image) { standInSet("size", standInFormat(image.pixelWidth(), image.pixelHeight())); }
+
+  public string sourceFileName() { return standInGet("source") ?? ""; }
 }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbRasterVariables of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -27,7 +28,7 @@ public class OdDbRasterVariables : OdDbObject {
     kImageFrameOff,
   }
 
-  public static OdDbRasterVariables openRasterVariables(OdDbDatabase pDb, OpenMode mode) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setImageFrame(FrameSettings value) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public static OdDbRasterVariables openRasterVariables(OdDbDatabase pDb, OpenMode mode) { return (OdDbRasterVariables)pDb.standInNamedObject("ACAD_IMAGE_VARS", () => new OdDbRasterVariables(IntPtr.Zero, true)).safeOpenObject(mode); }
+  public void setImageFrame(FrameSettings value) { standInSet("frame", value.ToString()); }
 }
 }

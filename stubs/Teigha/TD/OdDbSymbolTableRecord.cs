@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbSymbolTableRecord of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,6 +24,8 @@ public class OdDbSymbolTableRecord : OdDbObject {
     }
   }
 
-  public void setName(string name) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public void setName(string name) { standInSet("name", name); }
+
+  public string getName() { return standInGet("name"); }
 }
 }

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using Brimeto.Vce.Alignment.CrackModel;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data.DWG;
+using Brimeto.Vce.Data.Interfaces;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Interfaces.Units;
+using GARTEBEX.Data.Converter.CrackDWG;
+using Teigha.TD;
+using Xunit;
+
+namespace Gartebex.Tests
+{
+    /// <summary>102's crack drawing export (CracksDwgExporter): cracks made here are written into a drawing (the drawing
+    /// library's stand-in) that is read back. The exporter's licence (cracks) is refused by the host; these begin behind it.</summary>
+    public class CracksDwgExportTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "gx102b-" + Guid.NewGuid().ToString("N"));
+
+        public CracksDwgExportTests() => Directory.CreateDirectory(folder);
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        private class LabelFont : Brimeto.Sdk.UserInterfaces.IFont
+        {
+            public string Typeface => "Arial";
+            public double Height => 0.25;
+        }
+
+        private static CrackElm Crack(Project project, string name, uint layer, params (double x, double y, double width)[] points)
+        {
+            var crack = project.GetMemberContainer(MandatoryContainers.WorldView).Add<CrackElm>();
+            crack.CrackName = name;
+            crack.Layer = layer;
+            foreach (var p in points)
+                crack.CrackPoints.Add(new CrackElm.CrackPoint(new Point3D(p.x, p.y, 0), p.width, double.NaN));
+            return crack;
+        }
+
+        private static CracksDwgExporter Exporter(Matrix4D cuttingPlane)
+        {
+            var exporter = new CracksDwgExporter();
+            var settings = (CracksDwgExporter.CracksDwgExportSettings)exporter.Settings;
+            settings.CuttingPlaneUCS = cuttingPlane;
+            settings.ExportUnit = LinearType.Meters;
+            settings.ExportedNotation = NotationType.Name;
+            settings.LabelFont = new LabelFont();
+            return exporter;
+        }
+
+        private static List<OdDbEntity> ModelSpace(OdDbDatabase db)
+        {
+            var entities = new List<OdDbEntity>();
+            var block = (OdDbBlockTableRecord)db.getModelSpaceId().safeOpenObject(OpenMode.kForRead);
+            for (OdDbObjectIterator it = block.newIterator(); !it.done(); it.step())
+                entities.Add(it.entity());
+            return entities;
+        }
+
+        [Fact]
+        public void CracksGoOnTheirLayerAsPolylinesSplitByWidthBandWithTheirNames()
+        {
+            var project = new Project("Cracks");
+            var layer = project.GetMemberContainer(MandatoryContainers.Layers).Add<Layer>();
+            layer.Name = "Wall cracks";
+            // 0.1 mm is in the first width band (blue), 0.3 mm in the second (green): the crack is drawn in two pieces.
+            var crack = Crack(project, "C1", layer.SerialNumber, (0, 0, 0.1), (1, 0, 0.1), (2, 0, 0.3), (2, 1, 0.3));
+            var single = Crack(project, "C2", layer.SerialNumber, (5, 5, 0.1));
+            var exporter = Exporter(new Matrix4D());
+            var input = new ExportInputData(new ISnapIn[] { crack, single });
+            string file = Path.Combine(folder, "cracks" + exporter.DefaultFileExtension);
+
+            Assert.False(exporter.IsLicenseValid());
+            Assert.Equal(ValidationResult.Success, exporter.ValidateData(project, input, out var errors, out _));
+            Assert.Empty(errors);
+            exporter.Export(project, input, file);
+
+            OdDbDatabase db = new ExHostAppServices().readFile(file);
+            Assert.Equal(".dwg", Path.GetExtension(file));
+            Assert.Equal(Teigha.Core.DwgVersion.kAC1032, db.originalFileVersion());
+            List<OdDbEntity> entities = ModelSpace(db);
+            Assert.Equal(3, entities.Count);   // the one-point crack draws nothing (nor its name)
+
+            var pieces = new[] { (OdDb3dPolyline)entities[0], (OdDb3dPolyline)entities[1] };
+            var vertices = new List<List<(double, double)>>();
+            foreach (var piece in pieces)
+            {
+                Assert.Equal("Wall cracks", piece.layer());
+                var points = new List<(double, double)>();
+                for (OdDbObjectIterator it = piece.vertexIterator(); !it.done(); it.step())
+                {
+                    var p = ((OdDb3dPolylineVertex)it.entity()).position();
+                    points.Add((p.x, p.y));
+                }
+                vertices.Add(points);
+            }
+            Assert.Equal(new[] { (0.0, 0.0), (1.0, 0.0), (2.0, 0.0) }, vertices[0]);
+            Assert.Equal(new[] { (2.0, 0.0), (2.0, 1.0) }, vertices[1]);
+            Assert.Equal("Continuous", pieces[0].vertexIterator().entity().linetype());
+
+            var label = Assert.IsType<OdDbText>(entities[2]);
+            Assert.Equal("Crack C1", label.textString());
+            Assert.Equal(0.25, label.height());
+            Assert.Equal("Arial", ((OdDbTextStyleTableRecord)label.textStyle().safeOpenObject(OpenMode.kForRead)).getName());
+            Assert.True(((OdDbSymbolTable)db.getLayerTableId().safeOpenObject(OpenMode.kForRead)).has("Wall cracks"));
+        }
+
+        [Fact]
+        public void WithoutACuttingPlaneNothingIsWrittenAndAnOldFileIsGone()
+        {
+            var project = new Project("Cracks");
+            var crack = Crack(project, "C1", 0, (0, 0, 0.1), (1, 0, 0.1));
+            var exporter = Exporter(null);
+            string file = Path.Combine(folder, "cracks.dwg");
+            File.WriteAllText(file, "old");
+
+            exporter.Export(project, new ExportInputData(new ISnapIn[] { crack }), file);
+
+            Assert.False(File.Exists(file));
+        }
+    }
+}
