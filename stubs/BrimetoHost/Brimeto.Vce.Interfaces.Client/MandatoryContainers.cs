@@ -122,6 +122,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The view filters, the layers and the project's root under their container names.</summary>
         ViewFilterCollectionId = ViewFilters,
         LayerContainer = Layers,
-        ProjectRoot = Root
+        ProjectRoot = Root,
+        /// <summary>The text styles under their manager's name.</summary>
+        TextStyleManager = TextStyles
     }
 }
