@@ -19,6 +19,8 @@ using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.Data.SDE;
 using Brimeto.Vce.Interfaces.GE.TemporaryGraphics;
+using Brimeto.Vce.Interfaces.GE.PrimitiveProviders;
+using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.ProgressBar;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.UI.BaseCommands;
@@ -203,7 +205,7 @@ namespace GARTEBEX.UI.Commands
         {
             if (e.ColumnIndex == CheckedColumn.Index)
             {
-                PartitionsListCtrl.CommitEdit(DataGridViewDataErrorContexts.PreferredFormat);
+                PartitionsListCtrl.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
         }
 

@@ -35,6 +35,7 @@ using Brimeto.Vce.UI.Commands.Core.Settings;
 using Brimeto.Vce.UI.UIManagerCore;
 using Brimeto.Vce.ViewModel;
 using Brimeto.Vce.ViewModel.Construction;
+using DTMSharpness = Brimeto.Vce.Data.Construction.DTMSharpness;
 
 
 namespace GARTEBEX.UI.Commands

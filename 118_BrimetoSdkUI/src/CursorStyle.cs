@@ -60,5 +60,7 @@ namespace Brimeto.Sdk.UI
         // The point-cloud mesh report panel's distance and coordinate edits: bits of their own.
         Distance = 274877906944,
         Coordinate = 549755813888,
+        // The closed-linestrings panel's search distance edit: a bit of its own.
+        PrecisionCrossHair = 2199023255552,
     }
 }

@@ -94,6 +94,8 @@ namespace Brimeto.Sdk.UI
         Gui = GuiInput,
         // The point-cloud mesh report panel's count edit: typed or stepped.
         Incremental = 1000,
+        // The closed-linestrings panel's area edit: a measured number.
+        MeasuredInputNumeric,
     }
 
 }

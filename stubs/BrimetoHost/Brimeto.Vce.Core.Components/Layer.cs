@@ -45,5 +45,8 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>The serial number of the layer group the layer is in, 0 for none.</summary>
         public uint LayerGroupSerial { get; set; }
+
+        /// <summary>The serial number of the project's default layer.</summary>
+        public const uint DefaultLayerIndex = unchecked((uint)InvariantComponentIds.DefaultLayer);
     }
 }

@@ -17,6 +17,8 @@ namespace Brimeto.Vce.Data.Construction
         HardLines = MaximumValue,
         Normal = 50,
         Softest = MinimumValue,
-        Included = Normal
+        Included = Normal,
+        /// <summary>A line the surface breaks along, on a level of its own.</summary>
+        Sharpness_600 = 600
     }
 }

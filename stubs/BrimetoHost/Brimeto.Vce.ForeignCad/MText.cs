@@ -33,5 +33,8 @@ namespace Brimeto.Vce.ForeignCad
             foreach (var (x, y) in new[] { (left, top), (left + width, top), (left + width, top - height), (left, top - height) })
                 yield return new Point3D(Point0.X + x * c - y * s, Point0.Y + x * s + y * c, Point0.Z);
         }
+
+        /// <summary>The four corners of the text's box (see GetTextBoxBounds).</summary>
+        public Point3D[] GetFourCorners() => System.Linq.Enumerable.ToArray(GetTextBoxBounds());
     }
 }

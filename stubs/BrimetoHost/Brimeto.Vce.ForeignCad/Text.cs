@@ -14,14 +14,14 @@ namespace Brimeto.Vce.ForeignCad
         public string TextString { get; set; } = string.Empty;
 
         /// <summary>The outline of the text's box (its width guessed from its characters at its height), in its own axes.</summary>
-        public IEnumerable<Brimeto.Vce.Geometry.PolySeg.PolySeg> GetIntersectionPolysegs()
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg[] GetIntersectionPolysegs()
         {
             double width = (TextString ?? string.Empty).Length * Height;
             double c = System.Math.Cos(Rotation), s = System.Math.Sin(Rotation);
             var box = new Brimeto.Vce.Geometry.PolySeg.PolySeg();
             foreach (var (x, y) in new[] { (0.0, 0.0), (width, 0.0), (width, Height), (0.0, Height), (0.0, 0.0) })
                 box.Add(new Point3D(Point0.X + x * c - y * s, Point0.Y + x * s + y * c, Point0.Z));
-            yield return box;
+            return new[] { box };
         }
     }
 }

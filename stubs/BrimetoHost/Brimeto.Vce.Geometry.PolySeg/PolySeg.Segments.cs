@@ -139,5 +139,8 @@ namespace Brimeto.Vce.Geometry.PolySeg
             stations = null;
             return true;
         }
+
+        /// <summary>Whether the line has any arc, spiral or parabola segment (the flag its callers pass changes nothing here).</summary>
+        public bool HasCurves(bool flag) => ArcSegments.Count > 0 || SpiralSegments.Count > 0 || ParabolaSegments.Count > 0;
     }
 }

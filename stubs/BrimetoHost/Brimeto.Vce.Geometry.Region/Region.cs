@@ -127,5 +127,8 @@ namespace Brimeto.Vce.Geometry.Region
             }
             return result.AsReadOnly();
         }
+
+        /// <summary>The regions nested directly in this one (its holes).</summary>
+        public IEnumerable<Region> ChildRegions_Union() => children;
     }
 }

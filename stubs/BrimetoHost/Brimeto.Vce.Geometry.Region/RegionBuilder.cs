@@ -63,5 +63,8 @@ namespace Brimeto.Vce.Geometry.Region
         /// <summary>How closely lines are tested for touching (kept for the callers that set it; the closed lines this builder takes
         /// need no test).</summary>
         public ProximityLevel ProximityTestingLevel { get; set; }
+
+        /// <summary>The lines added, as they were added.</summary>
+        public List<PolySegLine> GetOriginalPolysegs => lines;
     }
 }

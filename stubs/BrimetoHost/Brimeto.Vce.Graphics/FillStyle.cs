@@ -6,6 +6,8 @@ namespace Brimeto.Vce.Graphics
         Off,
         Solid,
         Hollow,
-        FillStyle_Gouraud
+        FillStyle_Gouraud,
+        /// <summary>Filled, with its outline drawn.</summary>
+        FillAndOutline
     }
 }

@@ -59,5 +59,13 @@ namespace Brimeto.Vce.Interfaces.GE.PrimitiveProviders
         public void Pause() => Paused = true;
 
         public void Unpause() => Paused = false;
+
+        /// <summary>Adds the drawer; with direct access the views redraw at once (here: counted as asked to draw again).</summary>
+        public void EnsureAddedAndInvalidate(DirectRefresh drawer, bool directAccess, bool invalidate = true)
+            => EnsureAddedAndInvalidate(drawer, directAccess || invalidate);
+
+        /// <summary>Removes the drawer; the views redraw without it (no views here).</summary>
+        public void EnsureRemovedAndInvalidate(DirectRefresh drawer, bool directAccess, bool invalidate = true)
+            => EnsureRemovedAndInvalidate(drawer, directAccess || invalidate);
     }
 }

@@ -28,5 +28,6 @@ namespace Brimeto.Vce.Interfaces.Units
         SquareYard = Yard,
         Square_Yards = Yard,
         SquareInternationalYard = Yard,
+        SquareMeters = Meter,
     }
 }

@@ -37,5 +37,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Set by pickers that offer only some layers; the stand-in's box lists every layer and does not ask it.</summary>
         public event System.Func<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, bool> ValidateSnapInCallback;
+
+        /// <summary>Whether the focus moves on to the next control once a layer is picked.</summary>
+        public bool AutoTab { get; set; }
     }
 }
