@@ -61,6 +61,6 @@ namespace Brimeto.Sdk.UI
         Distance = 274877906944,
         Coordinate = 549755813888,
         // The closed-linestrings panel's search distance edit: a bit of its own.
-        PrecisionCrossHair = 2199023255552,
+        PrecisionCrossHair = 35184372088832,
     }
 }
