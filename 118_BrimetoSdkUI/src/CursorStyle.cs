@@ -65,5 +65,7 @@ namespace Brimeto.Sdk.UI
         Digital = 4398046511104,
         Horizontal = 8796093022208,
         SelectEntity = 17592186044416,
+        // The closed-linestrings panel's search distance edit: a bit of its own.
+        PrecisionCrossHair = 35184372088832,
     }
 }

@@ -101,6 +101,8 @@ namespace Brimeto.Sdk.UI
         Number,
         Normal,
         Integer,
+        // The closed-linestrings panel's area edit: a measured number.
+        MeasuredInputNumeric,
     }
 
 }

@@ -73,6 +73,7 @@ namespace Brimeto.Vce.Core
         /// <summary>A whole command under its short name.</summary>
         Complete = CompleteCommand,
         /// <summary>A change the application makes as one step (a settings dialog's apply).</summary>
-        Application,
+        Application = 1003,
+        File = 1002,
     }
 }

@@ -38,5 +38,7 @@ namespace Brimeto.Vce.ForeignCad
         public Vector3D Normal { get; set; } = new Vector3D(0, 0, 1);
         /// <summary>The typeface of the text's style (empty when the style is not in its project).</summary>
         public string MyTypeFaceName() => (MyProject()?.Concordance.Lookup(TextStyleSerial) as Brimeto.Vce.Core.Components.TextStyle)?.Typeface ?? string.Empty;
+        /// <summary>The four corners of the text's box (see GetTextBoxBounds).</summary>
+        public Point3D[] GetFourCorners() => System.Linq.Enumerable.ToArray(GetTextBoxBounds());
     }
 }
