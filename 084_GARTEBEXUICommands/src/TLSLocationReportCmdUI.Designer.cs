@@ -9,6 +9,7 @@ using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Sdk.UI;
 using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.UI.Controls;
+using ControlBoolean = Brimeto.Vce.Units.ControlBoolean;
 
 namespace GARTEBEX.UI.Commands
 {

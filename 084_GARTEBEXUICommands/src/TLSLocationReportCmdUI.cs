@@ -30,6 +30,7 @@ using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.UI.Client;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.Controls;
+using ControlBoolean = Brimeto.Vce.Units.ControlBoolean;
 using Brimeto.Vce.UI.Controls.Adapters;
 using Brimeto.Vce.UI.Hoops;
 using Brimeto.Vce.UI.HoopsControls;

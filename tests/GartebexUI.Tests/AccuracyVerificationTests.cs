@@ -8,8 +8,8 @@ using Xunit;
 
 namespace GartebexUI.Tests
 {
-    /// <summary>084's accuracy verification test reports: the commands through the host runner (the GARTEBEX licence stops
-    /// them), and the tolerances the verification is judged against, kept per report and kind in the user's settings file.</summary>
+    /// <summary>084's accuracy verification test reports and the TLS location report: the commands through the host runner
+    /// (the licence stops them), and the tolerances the verification is judged against, kept per report and kind in the user's settings file.</summary>
     public class AccuracyVerificationTests
     {
         [Fact]
@@ -23,6 +23,18 @@ namespace GartebexUI.Tests
 
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand(key, new object[0]));
             Assert.Contains("not licensed: " + key, output.ToString());
+        }
+
+        [Fact]
+        public void TheTlsLocationReportStopsAtTheLicence()
+        {
+            var output = new StringWriter();
+            var runner = new HostRunner(output);
+            runner.Start(typeof(CommandBaseJapan).Assembly.Location);
+
+            // The command names no key: it is registered under its class name.
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("TLSLocationReportCmd", new object[0]));
+            Assert.Contains("not licensed: TLSLocationReportCmd", output.ToString());
         }
 
         [Fact]

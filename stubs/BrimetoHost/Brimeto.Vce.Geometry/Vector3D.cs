@@ -135,5 +135,14 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The squared length.</summary>
         public double Length2 => X * X + Y * Y + Z * Z;
+
+        /// <summary>The angle between two vectors, from 0 to pi; NaN where one has no length.</summary>
+        public static double IncludedAngle(Vector3D a, Vector3D b)
+        {
+            double la = a.Length, lb = b.Length;
+            if (!(la > 0) || !(lb > 0)) return double.NaN;
+            double cos = (a.X * b.X + a.Y * b.Y + a.Z * b.Z) / (la * lb);
+            return System.Math.Acos(System.Math.Max(-1.0, System.Math.Min(1.0, cos)));
+        }
 }
 }

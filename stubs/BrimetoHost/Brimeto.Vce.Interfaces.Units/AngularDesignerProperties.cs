@@ -24,5 +24,11 @@ namespace Brimeto.Vce.Interfaces.Units
 
         /// <summary>How the angle's range is written (the number of a SingleRevolutionMode), as the designer sets it.</summary>
         public int SingleRevolutionMode { get; set; }
+
+        /// <summary>Whether the angle is written with its identifier, its prefix, and brought into one revolution (the designer's
+        /// settings; Default leaves them to the project's format).</summary>
+        public Brimeto.Vce.Units.ControlBoolean AddIdentifier { get; set; }
+        public Brimeto.Vce.Units.ControlBoolean AddPrefix { get; set; }
+        public Brimeto.Vce.Units.ControlBoolean SingleRevolution { get; set; }
     }
 }

@@ -24,5 +24,13 @@ namespace Brimeto.Vce.UI.HoopsControls
         public void ZoomExtents() => ZoomExtentsCount++;
 
         public void Dispose() => Disposed?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>The serial number of the view filter the view shows through (0 for none).</summary>
+        public uint ViewFilter { get; set; }
+
+        /// <summary>A project position as a point on the view's page. The plain view has no camera: its page is the project's
+        /// plan at one pixel a unit, with the page's y downwards.</summary>
+        public Brimeto.Vce.Geometry.Point3D ConvertProjectToPage(Brimeto.Vce.Geometry.Point3D position)
+            => new Brimeto.Vce.Geometry.Point3D(position.X, -position.Y, 0);
     }
 }

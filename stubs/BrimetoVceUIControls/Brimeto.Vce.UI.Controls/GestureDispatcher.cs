@@ -31,5 +31,16 @@ namespace Brimeto.Vce.UI.Controls
         public static void RemoveActiveContextVerbsHandler(GetContextVerbsHandler handler) => contextVerbsHandlers.Remove(handler);
 
         public static void RedisplayCursor() => CursorRedisplayRequested?.Invoke(null, System.EventArgs.Empty);
+
+        private static readonly List<ICursor> visibleCursors = new List<ICursor>();
+
+        /// <summary>The cursors made visible in the views, the last one on top.</summary>
+        public static IReadOnlyList<ICursor> VisibleCursors => visibleCursors;
+
+        /// <summary>Shows a cursor in the views (the host's views draw it; here it is kept on top of the visible ones).</summary>
+        public static void PushVisibleCursor(ICursor cursor)
+        {
+            if (cursor != null) visibleCursors.Add(cursor);
+        }
     }
 }
