@@ -64,8 +64,8 @@ namespace Brimeto.Vce.Interfaces.Units
         WN,
         WS,
         // The names the accuracy verification panel reads the project's coordinate order under.
-        EastingNorthing,
-        EastingNorthingZ,
-        NorthingEastingZ,
+        EastingNorthing = EastNorth,
+        EastingNorthingZ = ENZ,
+        NorthingEastingZ = NEZ,
     }
 }
