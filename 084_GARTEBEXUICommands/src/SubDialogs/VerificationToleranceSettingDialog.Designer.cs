@@ -72,7 +72,7 @@ namespace GARTEBEX.UI.Commands.SubDialogs
       // allowableDistanceColumn
       // 
       this.allowableDistanceColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
-      this.allowableDistanceColumn.DataPropertyName = "Value";
+      this.allowableDistanceColumn.DataPropertyName = "Tolerance";
       this.allowableDistanceColumn.FillWeight = 80F;
       resources.ApplyResources(this.allowableDistanceColumn, "allowableDistanceColumn");
       this.allowableDistanceColumn.Name = "allowableDistanceColumn";
