@@ -4,4 +4,6 @@
 internal static class a
 {
     internal static int daw(int index) => index;
+    /// <summary>The hidden doubles: daz gives back the index it is handed.</summary>
+    internal static double daz(int index) => index;
 }

@@ -30,6 +30,8 @@ using Brimeto.Vce.UI;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.UIManager;
+using Layer = Brimeto.Vce.UI.Controls.Layer;
+using TextStyle = Brimeto.Vce.UI.Controls.TextStyle;
 
 namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 {

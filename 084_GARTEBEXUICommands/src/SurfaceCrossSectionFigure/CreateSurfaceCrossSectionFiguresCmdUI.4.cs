@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Sdk.UI;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;

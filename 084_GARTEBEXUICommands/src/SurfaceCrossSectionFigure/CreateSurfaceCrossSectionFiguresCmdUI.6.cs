@@ -10,6 +10,7 @@ using Brimeto.Vce.Geometry.PolySeg.Node;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces.Core;
 using Brimeto.Vce.Interfaces.GE.TemporaryGraphics;
+using Brimeto.Vce.Interfaces.GE.PrimitiveProviders;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;

@@ -16,7 +16,7 @@ public partial class CreateSurfaceCrossSectionFiguresCmdUI : CommandUI
 		private List<Point> points;
 
 		public PolylineCursor(List<Point> points)
-			: base(new InputSettingsAdapter(), null)
+			: base(Brimeto.Vce.UI.Controls.InputSettings.Current, null)
 		{
 			this.points = points;
 		}

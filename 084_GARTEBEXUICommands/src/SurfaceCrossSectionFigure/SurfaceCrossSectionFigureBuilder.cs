@@ -11,6 +11,7 @@ using Brimeto.Vce.Units;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Project = Brimeto.Vce.Core.Components.Project;
+using TextStyle = Brimeto.Vce.Core.Components.TextStyle;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Client;

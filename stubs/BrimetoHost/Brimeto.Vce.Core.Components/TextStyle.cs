@@ -25,5 +25,7 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>The height on a sheet; in the world it is that height times the world view's plot scale.</summary>
         public double GetSheetHeight(Project project) => Height;
         public double GetWorldHeight(Project project) => Height * ((project?.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WorldViewContainer) as WorldView)?.PlotScale ?? 1.0);
+        /// <summary>The style's name.</summary>
+        public string Name { get; set; }
     }
 }

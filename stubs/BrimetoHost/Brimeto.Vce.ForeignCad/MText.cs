@@ -26,7 +26,7 @@ namespace Brimeto.Vce.ForeignCad
         {
             var lines = (TextString ?? string.Empty).Split('\n');
             double width = System.Linq.Enumerable.Max(lines, l => l.Length) * Height * WidthFactor, height = lines.Length * Height;
-            string name = AttachPoint.ToString();
+            string name = AttachPoint.ToString().Replace("AttachmentPoint_", "");   // the long names are aliases of the short ones
             double left = name.EndsWith("Right") ? -width : name.EndsWith("Center") ? -width / 2 : 0.0;
             double top = name.StartsWith("Bottom") ? height : name.StartsWith("Middle") ? height / 2 : 0.0;
             double c = System.Math.Cos(Rotation), s = System.Math.Sin(Rotation);

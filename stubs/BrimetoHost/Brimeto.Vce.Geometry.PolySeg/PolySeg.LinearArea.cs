@@ -18,5 +18,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, double minimumSegmentLength,
             PolySeg vertical, bool keepNodes, int options)
             => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
+
+        /// <summary>As above, the vertical line given last (whether the line's own elevations are used does not matter to straight segments).</summary>
+        public PolySeg Linearize(bool useVertical, double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength, double minimumSegmentLength, PolySeg vertical)
+            => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, vertical);
     }
 }

@@ -5,7 +5,7 @@ namespace Brimeto.Vce.UI.BaseCommands
     public static class ViewHelper
     {
         /// <summary>The container the view shows; null where it was given none.</summary>
-        public static Brimeto.Vce.Interfaces.SnapIn.IMemberManagement GetContainerForView(Brimeto.Vce.UI.Interfaces.IViewWindow view)
+        public static Brimeto.Vce.Interfaces.SnapIn.IMemberManagement GetContainerForView(object view)
             => (view as Brimeto.Vce.UI.ViewWindowBase)?.ViewContainer as Brimeto.Vce.Interfaces.SnapIn.IMemberManagement;
 
         /// <summary>The container of the active view; with worldViewIfNone, the current project's world view when the active

@@ -104,5 +104,8 @@ namespace Brimeto.Vce.UI.Controls
         public void SetCoordinate(Brimeto.Vce.Geometry.Point3D value, Brimeto.Vce.Interfaces.Client.IProject project) => SetCoordinate(value, project, null);
         /// <summary>Whether the coordinate the edit gives is put through the view's projection plane.</summary>
         public bool ProjectionPlaneTransform_Output { get; set; }
+
+        /// <summary>The coordinate system (as a matrix from the view's plane to the world) the coordinate was picked in; null for the world's.</summary>
+        public Brimeto.Vce.Geometry.Matrix4D ResultUCS { get; set; }
 }
 }

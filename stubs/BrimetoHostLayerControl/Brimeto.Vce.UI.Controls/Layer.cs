@@ -34,5 +34,16 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The serial number of the layer picked, 0 for none.</summary>
         public uint SelectedSerialNumber() => SelectedIndex >= 0 && SelectedIndex < serialNumbers.Length ? serialNumbers[SelectedIndex] : selected;
+
+        /// <summary>Whether the box offers to make a new layer (the stand-in's box lists the project's layers only).</summary>
+        public bool AllowAddNewLayer { get; set; }
+
+        /// <summary>The layer picked; null for none (or when the box has not listed the project's layers).</summary>
+        public Brimeto.Vce.Core.Components.Layer SelectedLayer()
+        {
+            uint serial = SelectedSerialNumber();
+            var project = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
+            return serial == 0 ? null : project?.Concordance.Lookup(serial) as Brimeto.Vce.Core.Components.Layer;
+        }
     }
 }

@@ -123,5 +123,8 @@ namespace Brimeto.Vce.UI.BaseCommands
     
         /// <summary>Lets go of the command's panel (commands are made in using blocks to ask them something).</summary>
         public void Dispose() => CommandUI?.Dispose();
+
+        /// <summary>The command image of that name at the given size (the stand-in keeps no image cache to bypass).</summary>
+        public IRasterBitmap GetCommandImage(string imageName, bool bypassCache, IconSize size = IconSize.small) => GetCommandImage(imageName);
 }
 }

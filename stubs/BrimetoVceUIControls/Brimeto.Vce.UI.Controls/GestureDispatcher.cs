@@ -31,5 +31,16 @@ namespace Brimeto.Vce.UI.Controls
         public static void RemoveActiveContextVerbsHandler(GetContextVerbsHandler handler) => contextVerbsHandlers.Remove(handler);
 
         public static void RedisplayCursor() => CursorRedisplayRequested?.Invoke(null, System.EventArgs.Empty);
+
+        private static readonly List<Brimeto.Sdk.UI.ICursor> visibleCursors = new List<Brimeto.Sdk.UI.ICursor>();
+
+        /// <summary>The cursor shown last (the views draw it); null when none is shown.</summary>
+        public static Brimeto.Sdk.UI.ICursor VisibleCursor => visibleCursors.LastOrDefault();
+
+        /// <summary>Shows a cursor the command made over the others.</summary>
+        public static void PushVisibleCursor(Brimeto.Sdk.UI.ICursor cursor)
+        {
+            if (cursor != null) visibleCursors.Add(cursor);
+        }
     }
 }

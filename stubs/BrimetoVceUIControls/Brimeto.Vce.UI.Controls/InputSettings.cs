@@ -77,5 +77,7 @@ namespace Brimeto.Vce.UI.Controls
         public static int PickAperture { get; set; } = 5;
         /// <summary>The application's colour theme (the stand-in runs with the default one).</summary>
         public static Brimeto.Vce.UI.Client.CyrarexTheme CyrarexTheme { get; set; } = Brimeto.Vce.UI.Client.CyrarexTheme.Default;
+        /// <summary>The colour highlighted items are drawn in: the current input settings' (yellow without them).</summary>
+        public static System.Drawing.Color HighlightColor => Current?.HighlightColor ?? System.Drawing.Color.Yellow;
 }
 }
