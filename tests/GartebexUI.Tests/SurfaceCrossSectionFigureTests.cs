@@ -84,6 +84,9 @@ namespace GartebexUI.Tests
                 VerticalRulerInterval = 1,
                 MyContainer = world,
             };
+            // The size the panel's cursor outlines: 16 up plus the rulers' 3.5 text heights (two for the labels, 1.5 for the gap).
+            Assert.True(builder.ComputeSize());
+            Assert.Equal(19.5, builder.SizeY, 9);
             Assert.True(builder.CreateFigure());
 
             // 80 along the line at 1:2 is 40 across; the 8 of rise at 2 / 4 (vertical exaggeration 4) is 16 up. The figure's
