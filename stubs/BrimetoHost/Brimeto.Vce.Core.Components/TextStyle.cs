@@ -28,5 +28,7 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>The style's name and weight.</summary>
         public string StyleName { get; set; }
         public int Weight { get; set; }
+        /// <summary>The style's name.</summary>
+        public string Name { get; set; }
     }
 }

@@ -19,12 +19,15 @@ namespace Brimeto.Vce.UI.Controls
         public StatusProvider StatusProvider { get; set; }
         public bool UseUndoMarkers { get; set; }
 
+        private Brimeto.Vce.Core.Components.Project listedProject;
+
         /// <summary>Lists the project's layers and picks the one of that serial number (none if it is no layer).</summary>
         public void SelectBySerialNumber(uint serialNumber, Brimeto.Vce.Core.Components.Project project)
         {
             var layers = project == null ? new Brimeto.Vce.Core.Components.Layer[0]
                 : project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.Layers).OfType<Brimeto.Vce.Core.Components.Layer>().ToArray();
             serialNumbers = layers.Select(l => l.SerialNumber).ToArray();
+            listedProject = project;
             Items.Clear();
             foreach (var l in layers) Items.Add(l.Name);
             int index = System.Array.IndexOf(serialNumbers, serialNumber);
@@ -40,5 +43,15 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Whether the focus moves on to the next control once a layer is picked.</summary>
         public bool AutoTab { get; set; }
+
+        /// <summary>Whether the box offers to make a new layer (the stand-in's box lists the project's layers only).</summary>
+        public bool AllowAddNewLayer { get; set; }
+
+        /// <summary>The layer picked; null for none (or when the box has not listed the project's layers).</summary>
+        public Brimeto.Vce.Core.Components.Layer SelectedLayer()
+        {
+            uint serial = SelectedSerialNumber();
+            return serial == 0 ? null : listedProject?.Concordance.Lookup(serial) as Brimeto.Vce.Core.Components.Layer;
+        }
     }
 }

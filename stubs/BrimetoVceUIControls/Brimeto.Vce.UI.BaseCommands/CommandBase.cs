@@ -129,5 +129,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         /// <summary>The endings of the keys of a command's name and caption among its assembly's strings.</summary>
         protected const string COMMAND_NAME = "_Name";
         protected const string CAPTION = "_Caption";
+        /// <summary>The command image of that name at the given size (the stand-in keeps no image cache to bypass).</summary>
+        public IRasterBitmap GetCommandImage(string imageName, bool bypassCache, IconSize size = IconSize.small) => GetCommandImage(imageName);
 }
 }
