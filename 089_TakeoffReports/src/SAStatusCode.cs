@@ -13,6 +13,10 @@ namespace Takeoff.Reports
         NoAreaSiteImprovements,
         // The names the shading check uses.
         Ok = OK,
-        NoLinings
+        NoLinings,
+        // The names the site-areas validation panel reads.
+        Success = OK,
+        SurfaceMissing = NoLinings,
+        SurfaceIncomplete
     }
 }

@@ -25,5 +25,7 @@ namespace Brimeto.DiskIO
         public static int SaveCount { get; private set; }
 
         public static void SaveOptions() => SaveCount++;
+    
+        public static uint GetUint(string name, uint defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToUInt32(v, CultureInfo.InvariantCulture) : defaultValue;
     }
 }

@@ -21,6 +21,10 @@ namespace Brimeto.Vce.Gem
         topsoil_replace,
         DesignBelow,
         Surface_3D,
+        // The categories the site-areas validation panel shades by.
+        Base,
+        Exposed,
+        Surface,
         SURFACE_CATEGORY_EXISTING = Existing,
         SURFACE_CATEGORY_DESIGN = Design,
         SiteImprove,

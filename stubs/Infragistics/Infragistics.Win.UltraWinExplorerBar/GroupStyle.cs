@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         OutlookNavigationPane,
         ExplorerBarNavigationPane,
         FloatingOutlookGreen,
-        UltraOutlook
+        UltraOutlook,
+        ExplorerBar
     }
 }
