@@ -302,5 +302,194 @@ namespace Brimeto.Vce.Alignment.Linestring
             line = new PolySegLine(line.ToPoint3DArray().Select(p => new Point3D(-p.X, p.Y, p.Z)));
             Normal = -Normal;
         }
+        /// <summary>Which end of the line a trim or an extension works on.</summary>
+        public enum TrimExtendSide
+        {
+            Start,
+            End
+        }
+
+        /// <summary>How a line is lengthened: straight on along its end's direction, or on round an end arc's circle.</summary>
+        public enum ExtendType
+        {
+            Tangent,
+            Arc
+        }
+
+        /// <summary>Whether the user may change the line.</summary>
+        public bool Editable { get; set; } = true;
+
+        /// <summary>Whether the line can only be closed (a plain line string can be opened).</summary>
+        public bool IsAlwaysClosed => false;
+
+        /// <summary>The element at the index (with its position).</summary>
+        public IElement ElementAt(int index, bool withPosition) => GetElements().ElementAt(index);
+
+        /// <summary>The plan length of the element at the index: of the segment ending at its point (0 for the first).</summary>
+        public double GetElementLength(int index) => index <= 0 || index >= line.Count ? 0.0 : line.Segments.ElementAt(index - 1).Length;
+
+        /// <summary>Takes the distance (along the line) off one end: Changed, Unchanged for no distance, Failed where the line is not
+        /// longer than the distance.</summary>
+        public TrimExtendResult Trim(double distance, TrimExtendSide side)
+        {
+            double length = line.ComputeStationing();
+            if (!(distance > 1e-9))
+                return TrimExtendResult.Unchanged;
+            if (distance >= length - 1e-9 || !line.FindPointFromStation(side == TrimExtendSide.Start ? distance : length - distance, out Point3D at))
+                return TrimExtendResult.Failed;
+            line.Break(at, true, out _, out PolySegLine rest);
+            if (side == TrimExtendSide.Start)
+                line = rest;
+            appended.Clear();
+            MarkGraphicsDirty();
+            return TrimExtendResult.Changed;
+        }
+
+        /// <summary>Lengthens one end by the distance (a straight end along its direction; an arc end by a tangent, or round its circle):
+        /// Changed, or Unchanged where there is nothing to lengthen.</summary>
+        public TrimExtendResult Extend(double distance, TrimExtendSide side, ExtendType type)
+        {
+            var result = side == TrimExtendSide.Start ? line.ExtendStart(true, type == ExtendType.Arc, distance) : line.ExtendEnd(true, type == ExtendType.Arc, distance);
+            if (result != Brimeto.Vce.Geometry.MergeRegion.Extended)
+                return TrimExtendResult.Unchanged;
+            appended.Clear();
+            MarkGraphicsDirty();
+            return TrimExtendResult.Changed;
+        }
+
+        /// <summary>Breaks the line at the station: it keeps the part before, and a new line string in the same container (its layer,
+        /// style and name) takes the part after; null where the station is not inside the line or the line is in no container.</summary>
+        public Linestring BreakAtStation(double station)
+        {
+            double length = line.ComputeStationing();
+            var container = GetSite() as Brimeto.Vce.Interfaces.SnapIn.IMemberManagement;
+            if (container == null || station <= 1e-9 || station >= length - 1e-9 || !line.FindPointFromStation(station, out Point3D at))
+                return null;
+            line.Break(at, true, out _, out PolySegLine rest);
+            appended.Clear();
+            var after = (Linestring)Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Add(container, typeof(Linestring));
+            after.line = rest;
+            after.Layer = Layer;
+            after.LineStyle = LineStyle;
+            after.Name = Name;
+            after.Color = Color;
+            MarkGraphicsDirty();
+            return after;
+        }
+
+        // The ends of two lines to join: the end of the first nearest its pick (or the pair of ends nearest each other where no pick is
+        // given), then the end of the second nearest its pick (or nearest the first's end); the gap between them.
+        private static bool JoinEnds(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Point3D firstPick, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, Point3D secondPick, out bool firstAtStart, out bool secondAtStart, out double gap)
+        {
+            PolySegLine a = first?.ComputePolySeg(), b = second?.ComputePolySeg();
+            firstAtStart = secondAtStart = false;
+            gap = 0.0;
+            if (a == null || b == null || a.Count < 2 || b.Count < 2 || a.IsClosed || b.IsClosed)
+                return false;
+            var ends = new[] { (false, false), (false, true), (true, false), (true, true) };
+            Point3D End(PolySegLine line, bool atStart) => atStart ? line.BeginPoint : line.EndPoint;
+            var pairs = ends.Where(e => firstPick.IsUndefined || Point3D.Distance2D(End(a, e.Item1), firstPick) <= Point3D.Distance2D(End(a, !e.Item1), firstPick))
+                            .Where(e => secondPick.IsUndefined || Point3D.Distance2D(End(b, e.Item2), secondPick) <= Point3D.Distance2D(End(b, !e.Item2), secondPick));
+            var best = pairs.OrderBy(e => Point3D.Distance2D(End(a, e.Item1), End(b, e.Item2))).First();
+            (firstAtStart, secondAtStart) = best;
+            gap = Point3D.Distance2D(End(a, firstAtStart), End(b, secondAtStart));
+            return true;
+        }
+
+        /// <summary>Whether two lines can be joined at their nearest ends: Success where the ends meet, CreateSegmentFromBaseLine where a
+        /// straight segment of the given length bridges the gap; CannotDetermineEnds for a closed line or one of no segment.</summary>
+        public static CanJoinResult CanJoin(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, out double newSegmentLength)
+            => CanJoin(first, Point3D.Undefined, second, Point3D.Undefined, out newSegmentLength);
+
+        /// <summary>The same, at the ends nearest the picks.</summary>
+        public static CanJoinResult CanJoin(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Point3D firstPick, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, Point3D secondPick, out double newSegmentLength)
+        {
+            if (!JoinEnds(first, firstPick, second, secondPick, out _, out _, out newSegmentLength))
+                return CanJoinResult.CannotDetermineEnds;
+            if (newSegmentLength <= 1e-9)
+            {
+                newSegmentLength = 0.0;
+                return CanJoinResult.Success;
+            }
+            return CanJoinResult.CreateSegmentFromBaseLine;
+        }
+
+        /// <summary>Joins the second line onto the first line string at their nearest ends (a straight segment bridging a gap) and removes
+        /// the second; the first's serial number, or 0 where the first is no line string or the ends can't be told.</summary>
+        public static uint Join(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second) => Join(first, Point3D.Undefined, second, Point3D.Undefined);
+
+        /// <summary>The same, at the ends nearest the picks.</summary>
+        public static uint Join(Brimeto.Vce.Interfaces.SnapIn.IPolyseg first, Point3D firstPick, Brimeto.Vce.Interfaces.SnapIn.IPolyseg second, Point3D secondPick)
+        {
+            var joined = first as Linestring;
+            if (joined == null || !JoinEnds(first, firstPick, second, secondPick, out bool firstAtStart, out bool secondAtStart, out _))
+                return 0;
+            var other = second.ComputePolySeg();
+            if (firstAtStart == secondAtStart)
+                other.Reverse();
+            var line = joined.line.Clone();
+            if (firstAtStart) { other.Add(line); line = other; } else line.Add(other);
+            line.DeleteZeroLengthSegments();
+            joined.line = line;
+            joined.appended.Clear();
+            if ((second as Brimeto.Vce.Interfaces.SnapIn.IProjectEntity)?.GetSite() is Brimeto.Vce.Interfaces.SnapIn.IMemberManagement site)
+                Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Remove(site, ((Brimeto.Vce.Interfaces.SnapIn.ISnapIn)second).SerialNumber);
+            joined.MarkGraphicsDirty();
+            return joined.SerialNumber;
+        }
+
+        /// <summary>Joins the lines of the selection that meet end to end into new line strings (the joined ones are removed): their serial
+        /// numbers, how many joins were made and how many lines went into them. The deflection limit is not looked at.</summary>
+        public static List<uint> Join(Brimeto.Vce.Core.Components.TransientSelection selection, out int joins, out int joinedLines, double maxDeflectionAngle)
+        {
+            var before = selection.OfType<Linestring>().ToList();
+            var made = Join(selection, out _, out _, 0.0, null);
+            joinedLines = before.Count(l => !selection.Contains(l.SerialNumber));
+            joins = joinedLines - made.Count;
+            foreach (var line in before.Where(l => !selection.Contains(l.SerialNumber)))
+                if (line.GetSite() is Brimeto.Vce.Interfaces.SnapIn.IMemberManagement site)
+                    Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Remove(site, line.SerialNumber);
+            return made;
+        }
+
+        /// <summary>Joins the lines of the selection that meet the primary line end to end into one; its serial number (0 where none was
+        /// joined), the joins made and the lines joined.</summary>
+        public static uint Join(Brimeto.Vce.Interfaces.SnapIn.IPolyseg primary, Brimeto.Vce.Core.Components.TransientSelection selection, double maxDeflectionAngle, out int joins, out int joinedLines)
+        {
+            if (primary is Linestring line)
+                selection.Add(line.SerialNumber);
+            var made = Join(selection, out joins, out joinedLines, maxDeflectionAngle);
+            return made.FirstOrDefault();
+        }
+
+        /// <summary>Whether a distance along the line lies inside it (between its ends).</summary>
+        public bool IsValidDistance(double distance) => distance > 0.0 && distance < line.Length();
+
+        /// <summary>The index of the element (point) nearest the location, and its distance from it.</summary>
+        public double GetClosestElement(Point3D location, out int elementIndex)
+        {
+            var points = line.ToPoint3DArray();
+            elementIndex = -1;
+            double best = double.MaxValue;
+            for (int i = 0; i < points.Length; i++)
+            {
+                double distance = Point3D.Distance2D(points[i], location);
+                if (distance < best) { best = distance; elementIndex = i; }
+            }
+            return best;
+        }
+
+        /// <summary>A line made from another takes its place in the project's features: the stand-in's line strings carry no feature
+        /// code, so the new one takes the old one's layer, style, colour and name.</summary>
+        public static void ReplaceFeature(Brimeto.Vce.Interfaces.Client.IProject project, Brimeto.Vce.Interfaces.SnapIn.ISnapIn oldLine, Brimeto.Vce.Interfaces.SnapIn.ISnapIn newLine)
+        {
+            if (oldLine is Linestring from && newLine is Linestring to && !ReferenceEquals(from, to))
+            {
+                to.Layer = from.Layer;
+                to.LineStyle = from.LineStyle;
+                to.Color = from.Color;
+                to.Name = from.Name;
+            }
+        }
 }
 }

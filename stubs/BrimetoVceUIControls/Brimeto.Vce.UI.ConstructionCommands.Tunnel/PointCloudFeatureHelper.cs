@@ -18,11 +18,11 @@ namespace Brimeto.Vce.UI.ConstructionCommands.Tunnel
         public static bool IsTargetPointCloudRegion(ISnapIn snapIn) => snapIn is IPointCloudRegion;
 
         /// <summary>The coordinates of the region's points (none for no region).</summary>
-        public static List<Point3D> GetPointCloudsCoords(IPointCloudRegion region)
+        public static Point3D[] GetPointCloudsCoords(IPointCloudRegion region)
         {
             var points = new List<Point3D>();
             region?.Integration?.GetPoints(points.Add);
-            return points;
+            return points.ToArray();
         }
 
         /// <summary>The clouds of the selected point cloud regions that hold more than the given number of points.</summary>
@@ -40,6 +40,16 @@ namespace Brimeto.Vce.UI.ConstructionCommands.Tunnel
         {
             foreach (var region in picker.Items.OfType<IPointCloudRegion>().Where(r => r.Integration == null || !r.Integration.Connected).ToList())
                 picker.Items.Remove(region);
+        }
+
+        /// <summary>The clouds of the selected point cloud regions, only that region's when one is named (0 names none).</summary>
+        public static List<Guid> GetSelectedCloudIds(Project project, uint regionSerialNumber)
+        {
+            return GlobalSelection.SelectedMembers(project).OfType<IPointCloudRegion>()
+                .Where(r => r.Integration != null && (regionSerialNumber == 0 || (r as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber == regionSerialNumber))
+                .Select(r => r.Integration.GetSelectedCloudId())
+                .Distinct()
+                .ToList();
         }
     }
 }
