@@ -27,5 +27,7 @@ namespace Brimeto.DiskIO
         public static void SaveOptions() => SaveCount++;
     
         public static uint GetUint(string name, uint defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToUInt32(v, CultureInfo.InvariantCulture) : defaultValue;
+
+        public static int GetInt(string name) => GetInt(name, default(int));
     }
 }

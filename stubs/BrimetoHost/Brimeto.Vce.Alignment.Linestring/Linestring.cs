@@ -12,7 +12,7 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
     [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
-    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget
+    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget, Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember
     {
         private PolySegLine line = new PolySegLine();
 
@@ -236,6 +236,9 @@ namespace Brimeto.Vce.Alignment.Linestring
     
         /// <summary>Adds the plan line an entity gives to the end of this one.</summary>
         public void Append(Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg polyseg, bool joinToEnd) => Append(polyseg.ComputePolySeg(), null, false, joinToEnd);
+
+        /// <summary>Adds the line an entity gives (plan and heights) to the end of this one.</summary>
+        public void Append(Brimeto.Vce.Interfaces.SnapIn.IPolyseg polyseg, bool includeEndPoint) => Append((Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg)polyseg, includeEndPoint);
 
         /// <summary>Whether one elevation can be set on the whole line: only where no element is curved.</summary>
         public enum CanSetConstantElevationResult

@@ -124,6 +124,8 @@ namespace Brimeto.Vce.Interfaces.Client
         LayerContainer = Layers,
         ProjectRoot = Root,
         /// <summary>The text styles under their manager's name.</summary>
-        TextStyleManager = TextStyles
+        TextStyleManager = TextStyles,
+        /// <summary>The world view under its short name.</summary>
+        WORLD = WorldView
     }
 }
