@@ -31,3 +31,4 @@ namespace Brimeto.Vce.Types.Common { }
 namespace Brimeto.Vce.UI.Reports { }
 namespace Brimeto.Vce.Gem.Sloped3DSurfaces { }
 namespace Brimeto.Vce.ViewModel.Object { }
+namespace Brimeto.Vce.Session { }

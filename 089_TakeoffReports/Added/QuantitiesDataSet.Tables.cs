@@ -235,7 +235,7 @@ namespace Takeoff.Reports {
                 this.columnAOIName = base.Columns["AOIName"];
             }
             private void InitClass() {
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
                 this.columnLength = new DataColumn("Length", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnLength);
@@ -243,7 +243,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnArea);
                 this.columnBoundaryCount = new DataColumn("BoundaryCount", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnBoundaryCount);
-                this.columnAOIName = new DataColumn("AOIName", typeof(int), null, MappingType.Element);
+                this.columnAOIName = new DataColumn("AOIName", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOIName);
             }
             public AOIsRow NewAOIsRow() => (AOIsRow)this.NewRow();
@@ -400,17 +400,17 @@ namespace Takeoff.Reports {
             private void InitClass() {
                 this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnValue = new DataColumn("Value", typeof(int), null, MappingType.Element);
+                this.columnValue = new DataColumn("Value", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnValue);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
-                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(int), null, MappingType.Element);
+                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
             }
             public BidPriceSummaryRow NewBidPriceSummaryRow() => (BidPriceSummaryRow)this.NewRow();
@@ -577,13 +577,13 @@ namespace Takeoff.Reports {
                 this.columnAOI = base.Columns["AOI"];
             }
             private void InitClass() {
-                this.columnBorrowUnitPrice = new DataColumn("BorrowUnitPrice", typeof(int), null, MappingType.Element);
+                this.columnBorrowUnitPrice = new DataColumn("BorrowUnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBorrowUnitPrice);
                 this.columnLooseWaste = new DataColumn("LooseWaste", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnLooseWaste);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
             }
             public BorrowCostPerAOIRow NewBorrowCostPerAOIRow() => (BorrowCostPerAOIRow)this.NewRow();
@@ -1118,19 +1118,19 @@ namespace Takeoff.Reports {
                 this.columnCount = base.Columns["Count"];
             }
             private void InitClass() {
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(int), null, MappingType.Element);
+                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
                 this.columnUnitPrice = new DataColumn("UnitPrice", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
-                this.columnValue = new DataColumn("Value", typeof(int), null, MappingType.Element);
+                this.columnValue = new DataColumn("Value", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnValue);
                 this.columnCount = new DataColumn("Count", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnCount);
@@ -1343,23 +1343,23 @@ namespace Takeoff.Reports {
                 this.columnSupplementalUnit = base.Columns["SupplementalUnit"];
             }
             private void InitClass() {
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
                 this.columnIsMaterial = new DataColumn("IsMaterial", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnIsMaterial);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(int), null, MappingType.Element);
+                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
-                this.columnDisplayLength = new DataColumn("DisplayLength", typeof(int), null, MappingType.Element);
+                this.columnDisplayLength = new DataColumn("DisplayLength", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayLength);
                 this.columnSlopeLengthFlag = new DataColumn("SlopeLengthFlag", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSlopeLengthFlag);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnLength = new DataColumn("Length", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnLength);
@@ -1367,11 +1367,11 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnLengthType);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
-                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(int), null, MappingType.Element);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupCFactor);
                 this.columnSupplementalAmount = new DataColumn("SupplementalAmount", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnSupplementalAmount);
-                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(int), null, MappingType.Element);
+                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupplementalUnit);
             }
             public DesignLengthQuantitiesRow NewDesignLengthQuantitiesRow() => (DesignLengthQuantitiesRow)this.NewRow();
@@ -1965,15 +1965,15 @@ namespace Takeoff.Reports {
                 this.columnType = base.Columns["Type"];
             }
             private void InitClass() {
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnShrinkage = new DataColumn("Shrinkage", typeof(int), null, MappingType.Element);
+                this.columnShrinkage = new DataColumn("Shrinkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnShrinkage);
-                this.columnBulkage = new DataColumn("Bulkage", typeof(int), null, MappingType.Element);
+                this.columnBulkage = new DataColumn("Bulkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBulkage);
-                this.columnCompaction = new DataColumn("Compaction", typeof(int), null, MappingType.Element);
+                this.columnCompaction = new DataColumn("Compaction", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCompaction);
-                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
             }
             public EarthenMaterialsRow NewEarthenMaterialsRow() => (EarthenMaterialsRow)this.NewRow();
@@ -2159,7 +2159,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnMaxFillHeightY);
                 this.columnMaxFillHeightZ = new DataColumn("MaxFillHeightZ", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnMaxFillHeightZ);
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
                 this.columnAvgCutDepth = new DataColumn("AvgCutDepth", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnAvgCutDepth);
@@ -2429,25 +2429,25 @@ namespace Takeoff.Reports {
                 this.columnLayerIndex = base.Columns["LayerIndex"];
             }
             private void InitClass() {
-                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(int), null, MappingType.Element);
+                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayThickness);
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
                 this.columnIsMaterial = new DataColumn("IsMaterial", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnIsMaterial);
-                this.columnMaterialLayer = new DataColumn("MaterialLayer", typeof(int), null, MappingType.Element);
+                this.columnMaterialLayer = new DataColumn("MaterialLayer", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterialLayer);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
                 this.columnSurfaceAreaFlag = new DataColumn("SurfaceAreaFlag", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSurfaceAreaFlag);
-                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(int), null, MappingType.Element);
+                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayArea);
                 this.columnArea = new DataColumn("Area", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnArea);
                 this.columnAreaType = new DataColumn("AreaType", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnAreaType);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
                 this.columnVolume = new DataColumn("Volume", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnVolume);
@@ -2893,17 +2893,17 @@ namespace Takeoff.Reports {
             private void InitClass() {
                 this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnValue = new DataColumn("Value", typeof(int), null, MappingType.Element);
+                this.columnValue = new DataColumn("Value", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnValue);
-                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(int), null, MappingType.Element);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupCFactor);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
@@ -3095,15 +3095,15 @@ namespace Takeoff.Reports {
             private void InitClass() {
                 this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnValue = new DataColumn("Value", typeof(int), null, MappingType.Element);
+                this.columnValue = new DataColumn("Value", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnValue);
-                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(int), null, MappingType.Element);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupCFactor);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
@@ -3281,13 +3281,13 @@ namespace Takeoff.Reports {
             private void InitClass() {
                 this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnValue = new DataColumn("Value", typeof(int), null, MappingType.Element);
+                this.columnValue = new DataColumn("Value", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnValue);
-                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(int), null, MappingType.Element);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupCFactor);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
@@ -3452,7 +3452,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnVolume);
                 this.columnArea = new DataColumn("Area", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnArea);
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
             }
             public OverexcavateRow NewOverexcavateRow() => (OverexcavateRow)this.NewRow();
@@ -3599,11 +3599,11 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnIsDash);
                 this.columnBankExcess = new DataColumn("BankExcess", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankExcess);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
                 this.columnLooseWaste = new DataColumn("LooseWaste", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnLooseWaste);
-                this.columnNote6 = new DataColumn("Note6", typeof(int), null, MappingType.Element);
+                this.columnNote6 = new DataColumn("Note6", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnNote6);
             }
             public StatisticsRow NewStatisticsRow() => (StatisticsRow)this.NewRow();
@@ -3754,9 +3754,9 @@ namespace Takeoff.Reports {
                 this.columnClassification = base.Columns["Classification"];
             }
             private void InitClass() {
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnClassification = new DataColumn("Classification", typeof(int), null, MappingType.Element);
+                this.columnClassification = new DataColumn("Classification", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnClassification);
             }
             public SurfacesRow NewSurfacesRow() => (SurfacesRow)this.NewRow();
@@ -3871,15 +3871,15 @@ namespace Takeoff.Reports {
                 this.columnCompaction = base.Columns["Compaction"];
             }
             private void InitClass() {
-                this.columnType = new DataColumn("Type", typeof(int), null, MappingType.Element);
+                this.columnType = new DataColumn("Type", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnType);
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnShrinkage = new DataColumn("Shrinkage", typeof(int), null, MappingType.Element);
+                this.columnShrinkage = new DataColumn("Shrinkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnShrinkage);
-                this.columnBulkage = new DataColumn("Bulkage", typeof(int), null, MappingType.Element);
+                this.columnBulkage = new DataColumn("Bulkage", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBulkage);
-                this.columnCompaction = new DataColumn("Compaction", typeof(int), null, MappingType.Element);
+                this.columnCompaction = new DataColumn("Compaction", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCompaction);
             }
             public TopsoilMaterialsRow NewTopsoilMaterialsRow() => (TopsoilMaterialsRow)this.NewRow();
@@ -4015,7 +4015,7 @@ namespace Takeoff.Reports {
                 this.columnNote = base.Columns["Note"];
             }
             private void InitClass() {
-                this.columnNote = new DataColumn("Note", typeof(int), null, MappingType.Element);
+                this.columnNote = new DataColumn("Note", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnNote);
             }
             public TopsoilNotesRow NewTopsoilNotesRow() => (TopsoilNotesRow)this.NewRow();
@@ -4121,9 +4121,9 @@ namespace Takeoff.Reports {
                 this.columnSerialNumber = base.Columns["SerialNumber"];
             }
             private void InitClass() {
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
                 this.columnArea = new DataColumn("Area", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnArea);
@@ -4133,7 +4133,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnPlanimetricArea);
                 this.columnThickness = new DataColumn("Thickness", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnThickness);
-                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(int), null, MappingType.Element);
+                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayThickness);
                 this.columnSerialNumber = new DataColumn("SerialNumber", typeof(uint), null, MappingType.Element);
                 base.Columns.Add(this.columnSerialNumber);
@@ -4312,7 +4312,7 @@ namespace Takeoff.Reports {
                 this.columnLooseWaste = base.Columns["LooseWaste"];
             }
             private void InitClass() {
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
                 this.columnBankExcess = new DataColumn("BankExcess", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankExcess);
@@ -4452,9 +4452,9 @@ namespace Takeoff.Reports {
                 this.columnSerialNumber = base.Columns["SerialNumber"];
             }
             private void InitClass() {
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
                 this.columnArea = new DataColumn("Area", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnArea);
@@ -4464,7 +4464,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnPlanimetricArea);
                 this.columnThickness = new DataColumn("Thickness", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnThickness);
-                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(int), null, MappingType.Element);
+                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayThickness);
                 this.columnSerialNumber = new DataColumn("SerialNumber", typeof(uint), null, MappingType.Element);
                 base.Columns.Add(this.columnSerialNumber);
@@ -4652,11 +4652,11 @@ namespace Takeoff.Reports {
                 this.columnLooseWasteBorrow = base.Columns["LooseWasteBorrow"];
             }
             private void InitClass() {
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnRichness = new DataColumn("Richness", typeof(int), null, MappingType.Element);
+                this.columnRichness = new DataColumn("Richness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnRichness);
                 this.columnBankRequired = new DataColumn("BankRequired", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankRequired);
@@ -4825,11 +4825,11 @@ namespace Takeoff.Reports {
                 this.columnLooseWasteBorrow = base.Columns["LooseWasteBorrow"];
             }
             private void InitClass() {
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnRichness = new DataColumn("Richness", typeof(int), null, MappingType.Element);
+                this.columnRichness = new DataColumn("Richness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnRichness);
                 this.columnBankRequired = new DataColumn("BankRequired", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankRequired);
@@ -5004,7 +5004,7 @@ namespace Takeoff.Reports {
                 this.columnIsDash = base.Columns["IsDash"];
             }
             private void InitClass() {
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
                 this.columnBankCut = new DataColumn("BankCut", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankCut);
@@ -5329,13 +5329,13 @@ namespace Takeoff.Reports {
                 this.columnWasted = base.Columns["Wasted"];
             }
             private void InitClass() {
-                this.columnName = new DataColumn("Name", typeof(int), null, MappingType.Element);
+                this.columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnName);
                 this.columnLooseDensity = new DataColumn("LooseDensity", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnLooseDensity);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnRichness = new DataColumn("Richness", typeof(int), null, MappingType.Element);
+                this.columnRichness = new DataColumn("Richness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnRichness);
                 this.columnStripped = new DataColumn("Stripped", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnStripped);
@@ -5569,33 +5569,33 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnPrice);
                 this.columnAreaType = new DataColumn("AreaType", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnAreaType);
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(int), null, MappingType.Element);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupCFactor);
-                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(int), null, MappingType.Element);
+                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
                 this.columnLayerIndex = new DataColumn("LayerIndex", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerIndex);
-                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(int), null, MappingType.Element);
+                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayArea);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
                 this.columnSurfaceAreaFlag = new DataColumn("SurfaceAreaFlag", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSurfaceAreaFlag);
                 this.columnIsMaterial = new DataColumn("IsMaterial", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnIsMaterial);
-                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(int), null, MappingType.Element);
+                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayThickness);
                 this.columnVolumeType = new DataColumn("VolumeType", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnVolumeType);
-                this.columnDisplayVolume = new DataColumn("DisplayVolume", typeof(int), null, MappingType.Element);
+                this.columnDisplayVolume = new DataColumn("DisplayVolume", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayVolume);
-                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(int), null, MappingType.Element);
+                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupplementalUnit);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
             }
             public TotalDesignAreaQuantitiesRow NewTotalDesignAreaQuantitiesRow() => (TotalDesignAreaQuantitiesRow)this.NewRow();
@@ -5912,11 +5912,11 @@ namespace Takeoff.Reports {
                 this.columnCount = base.Columns["Count"];
             }
             private void InitClass() {
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(int), null, MappingType.Element);
+                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
                 this.columnUnitPrice = new DataColumn("UnitPrice", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
@@ -6089,25 +6089,25 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnPrice);
                 this.columnSupplementalAmount = new DataColumn("SupplementalAmount", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnSupplementalAmount);
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(int), null, MappingType.Element);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupCFactor);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnLengthType = new DataColumn("LengthType", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnLengthType);
-                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(int), null, MappingType.Element);
+                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupplementalUnit);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
                 this.columnIsMaterial = new DataColumn("IsMaterial", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnIsMaterial);
-                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(int), null, MappingType.Element);
+                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
-                this.columnDisplayLength = new DataColumn("DisplayLength", typeof(int), null, MappingType.Element);
+                this.columnDisplayLength = new DataColumn("DisplayLength", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayLength);
                 this.columnSlopeLengthFlag = new DataColumn("SlopeLengthFlag", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSlopeLengthFlag);
@@ -6364,37 +6364,37 @@ namespace Takeoff.Reports {
             public int Count => this.Rows.Count;
             public TotalDesignLengthWithCrossSectionalAreaQuantitiesRow this[int index] => (TotalDesignLengthWithCrossSectionalAreaQuantitiesRow)this.Rows[index];
             private void InitClass() {
-                this.columnUserCategory = new DataColumn("UserCategory", typeof(int), null, MappingType.Element);
+                this.columnUserCategory = new DataColumn("UserCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUserCategory);
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
                 this.columnIsMaterial = new DataColumn("IsMaterial", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnIsMaterial);
-                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(int), null, MappingType.Element);
+                this.columnLayerCategory = new DataColumn("LayerCategory", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnLayerCategory);
                 this.columnSlopeLengthFlag = new DataColumn("SlopeLengthFlag", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnSlopeLengthFlag);
-                this.columnDisplayLength = new DataColumn("DisplayLength", typeof(int), null, MappingType.Element);
+                this.columnDisplayLength = new DataColumn("DisplayLength", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayLength);
-                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(int), null, MappingType.Element);
+                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayArea);
                 this.columnVolume = new DataColumn("Volume", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnVolume);
                 this.columnVolumeType = new DataColumn("VolumeType", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnVolumeType);
-                this.columnDisplayVolume = new DataColumn("DisplayVolume", typeof(int), null, MappingType.Element);
+                this.columnDisplayVolume = new DataColumn("DisplayVolume", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayVolume);
-                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(int), null, MappingType.Element);
+                this.columnUnitPrice = new DataColumn("UnitPrice", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnUnitPrice);
                 this.columnPrice = new DataColumn("Price", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnPrice);
                 this.columnSupplementalAmount = new DataColumn("SupplementalAmount", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnSupplementalAmount);
-                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(int), null, MappingType.Element);
+                this.columnSupCFactor = new DataColumn("SupCFactor", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupCFactor);
-                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(int), null, MappingType.Element);
+                this.columnSupplementalUnit = new DataColumn("SupplementalUnit", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnSupplementalUnit);
             }
             public TotalDesignLengthWithCrossSectionalAreaQuantitiesRow NewTotalDesignLengthWithCrossSectionalAreaQuantitiesRow() => (TotalDesignLengthWithCrossSectionalAreaQuantitiesRow)this.NewRow();
@@ -6667,15 +6667,15 @@ namespace Takeoff.Reports {
                 this.columnVolume = base.Columns["Volume"];
             }
             private void InitClass() {
-                this.columnImprovement = new DataColumn("Improvement", typeof(int), null, MappingType.Element);
+                this.columnImprovement = new DataColumn("Improvement", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnImprovement);
-                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(int), null, MappingType.Element);
+                this.columnDisplayArea = new DataColumn("DisplayArea", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayArea);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnMaterialLayer = new DataColumn("MaterialLayer", typeof(int), null, MappingType.Element);
+                this.columnMaterialLayer = new DataColumn("MaterialLayer", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterialLayer);
-                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(int), null, MappingType.Element);
+                this.columnDisplayThickness = new DataColumn("DisplayThickness", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnDisplayThickness);
                 this.columnVolume = new DataColumn("Volume", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnVolume);
@@ -6834,11 +6834,11 @@ namespace Takeoff.Reports {
                 this.columnArea = base.Columns["Area"];
             }
             private void InitClass() {
-                this.columnExistingLayer = new DataColumn("ExistingLayer", typeof(int), null, MappingType.Element);
+                this.columnExistingLayer = new DataColumn("ExistingLayer", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnExistingLayer);
                 this.columnThickness = new DataColumn("Thickness", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnThickness);
-                this.columnThicknessDisplayDetails = new DataColumn("ThicknessDisplayDetails", typeof(int), null, MappingType.Element);
+                this.columnThicknessDisplayDetails = new DataColumn("ThicknessDisplayDetails", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnThicknessDisplayDetails);
                 this.columnArea = new DataColumn("Area", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnArea);
@@ -6974,11 +6974,11 @@ namespace Takeoff.Reports {
                 this.columnArea = base.Columns["Area"];
             }
             private void InitClass() {
-                this.columnExistingLayer = new DataColumn("ExistingLayer", typeof(int), null, MappingType.Element);
+                this.columnExistingLayer = new DataColumn("ExistingLayer", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnExistingLayer);
                 this.columnThickness = new DataColumn("Thickness", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnThickness);
-                this.columnThicknessDisplayDetails = new DataColumn("ThicknessDisplayDetails", typeof(int), null, MappingType.Element);
+                this.columnThicknessDisplayDetails = new DataColumn("ThicknessDisplayDetails", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnThicknessDisplayDetails);
                 this.columnArea = new DataColumn("Area", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnArea);
@@ -7120,11 +7120,11 @@ namespace Takeoff.Reports {
                 this.columnBankFillContribution = base.Columns["BankFillContribution"];
             }
             private void InitClass() {
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
-                this.columnBaseName = new DataColumn("BaseName", typeof(int), null, MappingType.Element);
+                this.columnBaseName = new DataColumn("BaseName", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnBaseName);
                 this.columnBankCut = new DataColumn("BankCut", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankCut);
@@ -7314,7 +7314,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnIsDash);
                 this.columnLooseWaste = new DataColumn("LooseWaste", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnLooseWaste);
-                this.columnAOI = new DataColumn("AOI", typeof(int), null, MappingType.Element);
+                this.columnAOI = new DataColumn("AOI", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOI);
                 this.columnBankCut = new DataColumn("BankCut", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankCut);
@@ -7324,7 +7324,7 @@ namespace Takeoff.Reports {
                 base.Columns.Add(this.columnBankFillContribution);
                 this.columnArea = new DataColumn("Area", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnArea);
-                this.columnAOIName = new DataColumn("AOIName", typeof(int), null, MappingType.Element);
+                this.columnAOIName = new DataColumn("AOIName", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnAOIName);
             }
             public VolumesPerAOIRow NewVolumesPerAOIRow() => (VolumesPerAOIRow)this.NewRow();
@@ -7526,7 +7526,7 @@ namespace Takeoff.Reports {
             private void InitClass() {
                 this.columnBankCut = new DataColumn("BankCut", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnBankCut);
-                this.columnMaterial = new DataColumn("Material", typeof(int), null, MappingType.Element);
+                this.columnMaterial = new DataColumn("Material", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMaterial);
                 this.columnLooseHaulage = new DataColumn("LooseHaulage", typeof(double), null, MappingType.Element);
                 base.Columns.Add(this.columnLooseHaulage);
@@ -7656,7 +7656,7 @@ namespace Takeoff.Reports {
                 this.columnMessage = base.Columns["Message"];
             }
             private void InitClass() {
-                this.columnMessage = new DataColumn("Message", typeof(int), null, MappingType.Element);
+                this.columnMessage = new DataColumn("Message", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnMessage);
             }
             public WarningTableRow NewWarningTableRow() => (WarningTableRow)this.NewRow();

@@ -228,9 +228,9 @@ namespace Takeoff.Reports
                 double topsoilVolumeSum = 0.0;
                 double topsoilArea = 0.0;
                 List<EarthenMaterial> materials = null;
-                List<SiteImprovementLocation> siteImprovementLocations;
+                List<SiteImprovementLocation> siteImprovementLocations = null;
                 RegionBuilder regionBuilder = LayerSurface.BuildSiteImprovementRegions(Project,
-                    LayerSurfaceCategory.Topsoil, false, out siteImprovementLocations);
+                    LayerSurfaceCategory.Topsoil, false, ref siteImprovementLocations);
                 if (regionBuilder == null)
                 {
                     regionBuilder = new RegionBuilder(false)

@@ -44,6 +44,8 @@ namespace Takeoff.Reports
         /// The page layouts the custom report writer names.
         /// </summary>
         TakeoffReportStyle_Landscape, //7
-        TakeoffReportStyle_Portrait //8
+        TakeoffReportStyle_Portrait, //8
+        // The earthwork and topsoil report with its combined summary, as the report flow (ReportDataGenerator.2) names it.
+        Combined
     }
 }

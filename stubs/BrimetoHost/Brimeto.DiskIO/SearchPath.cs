@@ -34,19 +34,22 @@ namespace Brimeto.DiskIO
                 return LocalUserAppDataPath + path.Substring(placeholder.Length);
             return full;
         }
-    
+
         /// <summary>The data folder of a project that keeps its data beside its file: the file's folder and name without extension.</summary>
         public static string BuildProjectDataFolderPath(string projectPath)
             => System.IO.Path.Combine(System.IO.Path.GetDirectoryName(projectPath), System.IO.Path.GetFileNameWithoutExtension(projectPath));
 
         /// <summary>The folder the open project keeps its data in (a setting; the default project data folder).</summary>
         public static string ProjectDataFolder { get; set; } = DefaultProjectDataPath;
-    
+
         /// <summary>The user's roaming application-data folder of the host, where per-user settings files are kept.</summary>
         public static string UserAppDataPath => System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Brimeto");
-    
+
 
         /// <summary>The folder files made for the project (downloaded or created, e.g. orthophotos) are kept in before import.</summary>
         public static string DownloadedFileArchiveAppDataPath => System.IO.Path.Combine(LocalUserAppDataPath, "DownloadedFiles");
-}
+
+        /// <summary>The folder reports keep their intermediate files in (a setting).</summary>
+        public static string IntermediateReportFilePath { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Brimeto", "Reports");
+    }
 }

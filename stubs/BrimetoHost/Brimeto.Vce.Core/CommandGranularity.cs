@@ -74,5 +74,7 @@ namespace Brimeto.Vce.Core
         Complete = CompleteCommand,
         /// <summary>A change the application makes as one step (a settings dialog's apply).</summary>
         Application,
+        /// <summary>A change the user makes in a panel (picking a default material, for example).</summary>
+        UIAction,
     }
 }

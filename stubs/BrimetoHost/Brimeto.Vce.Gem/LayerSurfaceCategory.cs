@@ -25,5 +25,7 @@ namespace Brimeto.Vce.Gem
         SURFACE_CATEGORY_DESIGN = Design,
         SiteImprove,
         Undefined,
+        /// <summary>The topsoil layers (the other name of topsoil).</summary>
+        Topsoil = topsoil,
     }
 }

@@ -15,6 +15,11 @@ namespace Brimeto.Vce.Gem
         /// <summary>Statistics of a surface (or a region of it) that a volume computation gathers.</summary>
         public struct SurfaceStats
         {
+            /// <summary>The average depths of cut and fill and the deepest cut and highest fill points.</summary>
+            public double AvgCutDepth;
+            public double AvgFillDepth;
+            public Point3D MaxCut;
+            public Point3D MaxFill;
         }
 
         /// <summary>The surface's vertices.</summary>

@@ -65,7 +65,7 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The selections the takeoff strips topsoil in, replaces it in and over-excavates in (null: none);
         /// the serial numbers are theirs (0: none).</summary>
-        public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities TopsoilRemovalObjects { get; set; }
+        public Brimeto.Vce.Core.Components.UserSelection TopsoilRemovalObjects { get; set; }
         public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities TopsoilReplacementObjects { get; set; }
         public Brimeto.Vce.Interfaces.SnapIn.ISelectionOfEntities OverExcavationObjects { get; set; }
         public uint TopsoilRemovalObjectsSerial => (TopsoilRemovalObjects as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber ?? 0;
@@ -105,5 +105,8 @@ namespace Brimeto.Vce.Gem
         public double OverExcavationDefaultDepthExisting { get; set; }
         public double OverExcavationDefaultDepthFinish { get; set; }
         public double OverExcavationDepthExistingMax { get; set; }
-    }
+    
+        /// <summary>The settings' serial number: the stand-in's settings are no member of the project, so 0, which no member has.</summary>
+        public uint SerialNumber => 0;
+}
 }

@@ -63,5 +63,9 @@ namespace Brimeto.Vce.Geometry.Region
         /// <summary>How closely lines are tested for touching (kept for the callers that set it; the closed lines this builder takes
         /// need no test).</summary>
         public ProximityLevel ProximityTestingLevel { get; set; }
+
+        /// <summary>The tolerance and smallest region area a builder takes unless told otherwise (a choice of the stand-in).</summary>
+        public const double DefaultErrorTolerance = 0.001;
+        public const double DefaultMinimumAllowableArea = 0.0001;
     }
 }

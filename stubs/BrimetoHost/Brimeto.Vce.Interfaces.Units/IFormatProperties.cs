@@ -8,5 +8,8 @@ namespace Brimeto.Vce.Interfaces.Units
     public interface IFormatProperties
     {
         int NumberOfDecimals { get; set; }
-    }
+    
+        /// <summary>Whether numbers are written with group dividers (thousands separators).</summary>
+        bool ShowGroupDivider { get; set; }
+}
 }

@@ -128,5 +128,9 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The members to list in place of the project's (the panels set none; the stand-in lists the project's).</summary>
         public Func<IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>> GetEntities { get; set; }
+
+        /// <summary>The serial number of the container whose members are listed (the stand-in lists the members of the whole
+        /// project of the entity types, which holds that container's).</summary>
+        public uint SearchContainer { get; set; }
 }
 }
