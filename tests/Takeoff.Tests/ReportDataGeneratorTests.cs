@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Alignment.Linestring;
 using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data.Construction.Materials;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
@@ -74,6 +75,34 @@ namespace Takeoff.Tests
             Assert.Equal(8.0, rest.BankExcess, 6);
             Assert.Equal(2, data.Surfaces.Count);
             Assert.Equal(0.0, data.Statistics.Single().BankExcess, 6);
+        }
+
+        // A rock stratum 2 below the ground (z = -2): the site's cut, 125, splits at it. Above it the design cuts the soil where
+        // x < 5, a depth of min(5 - x, 2): 2 * 3 * 10 + (2 * 2 / 2) * 10 = 80; below it the rock where x < 3: (3 * 3 / 2) * 10 = 45.
+        [Fact]
+        public void TheCutIsSplitByStrataMaterials()
+        {
+            var settings = TakeoffSettings.ProvideObject(project);
+            settings.ExistingSurface = Surface(0).SerialNumber;
+            settings.DesignSurface = Surface(1).SerialNumber;
+            var materials = TakeoffSettings.ProvideConstructionMaterialCollection(project);
+            var soil = materials.Add<EarthenMaterial>();
+            soil.Name = "Soil";
+            var rock = materials.Add<EarthenMaterial>();
+            rock.Name = "Rock";
+            var stratum = world.Add<DepthSurface>();
+            foreach (var p in Surface(0).Vertices)
+                stratum.Vertices.Add(new Point3D(p.X, p.Y, -2));
+            stratum.Triangles.Add(new[] { 0, 1, 2 });
+            stratum.Triangles.Add(new[] { 0, 2, 3 });
+            settings.DefaultMaterialCut = soil.SerialNumber;
+            settings.StrataSurfaces = new[] { new TakeoffSettings.StrataSurfaceInfo { Surface = stratum.SerialNumber, Material = rock.SerialNumber } };
+
+            var data = Volumes(new List<UserSelection>());
+
+            Assert.Equal(80.0, data.Volumes.Single(r => r.Material == "Soil").BankCut, 6);
+            Assert.Equal(45.0, data.Volumes.Single(r => r.Material == "Rock").BankCut, 6);
+            Assert.Equal(125.0, data.VolumesPerAOI[0].BankCut, 6);
         }
 
         [Fact]
