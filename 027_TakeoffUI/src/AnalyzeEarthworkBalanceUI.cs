@@ -748,11 +748,11 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		results.ElevationAdjustment = 0.0;
 		foreach (DataRow item in quantitiesDataSet.VolumesPerAOI)
 		{
-			results.BankCut += (double)item["BankRemovalCut"];
-			results.LooseBorrow += (double)item["LooseVolumeRemovalCut"];
+			results.BankCut += (double)item["BankCut"];
+			results.LooseBorrow += (double)item["LooseHaulage"];
 			results.BankFillRequired += (double)item["BankFillRequired"];
-			results.BankFillContribution += (double)item["FillProcessed"];
-			results.BankDifference += (double)item["VolumeShortOverZone"];
+			results.BankFillContribution += (double)item["BankFillContribution"];
+			results.BankDifference += (double)item["BankExcess"];
 		}
 		if (settings.UseMaterials)
 		{
@@ -776,8 +776,8 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 			double num2 = 0.0;
 			foreach (DataRow item2 in quantitiesDataSet.EarthworkStatistics)
 			{
-				num += (double)item2["CutArea"];
-				num2 += (double)item2["FillArea"];
+				num += (double)item2["TotalCutArea"];
+				num2 += (double)item2["TotalFillArea"];
 			}
 			results.TotalArea = num + num2;
 		}
