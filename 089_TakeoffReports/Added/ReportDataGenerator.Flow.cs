@@ -368,7 +368,8 @@ namespace Takeoff.Reports
             TopsoilExtractionType type, bool wholeSite, RegionAOI regionAoi, ref IComputeVolume computeVolume)
         {
             UpdateProgress();
-            uint top = type == TopsoilExtractionType.RegionDifference ? ExistingSurfaceSerial : DesignSurfaceSerial;
+            TakeoffSettings settings = TakeoffSettings.ProvideObject(Project);
+            uint top = type == TopsoilExtractionType.RegionDifference ? settings.ExistingSurface : settings.DesignSurface;
             Model3D first = Surface(subPlusTopsoilSerial != 0 ? subPlusTopsoilSerial : settingsSurface), second = Surface(top);
             if (first == null || second == null)
                 return;
@@ -378,26 +379,28 @@ namespace Takeoff.Reports
         }
 
         /// <summary>
-        /// The topsoil of an area (null: the whole site): the stripped volume between the existing surface and its sub-plus-topsoil
-        /// surface, the replaced volume between the design surface and its one, and their plan areas.
+        /// The topsoil of an area (null: the whole site): the stripped volume between the existing ground (the settings' existing
+        /// surface) and its sub-plus-topsoil surface, the replaced volume between the design surface and its one, and their plan
+        /// areas.
         /// </summary>
         private TopsoilData AOITopsoilData(UserSelection aoi, uint existingSubPlusTopsoilSerial, uint designSubPlusTopsoilSerial,
             IComputeVolume existingTopsoilVolume, IComputeVolume designTopsoilVolume, bool keepIsopachs)
         {
             UpdateProgress();
             var data = new TopsoilData();
+            TakeoffSettings settings = TakeoffSettings.ProvideObject(Project);
             RegionBuilder regions = AoiRegions(aoi);
             if (aoi != null && regions == null)
                 return data;
             if (existingSubPlusTopsoilSerial != 0)
             {
-                var stripped = Compute(Surface(existingSubPlusTopsoilSerial), Surface(ExistingSurfaceSerial), regions, 0.0, null);
+                var stripped = Compute(Surface(existingSubPlusTopsoilSerial), Surface(settings.ExistingSurface), regions, 0.0, null);
                 data.TopsoilRemovalVolume = stripped.FillVolume;
                 data.TopsoilRemovalArea = stripped.FillArea;
             }
             if (designSubPlusTopsoilSerial != 0)
             {
-                var replaced = Compute(Surface(designSubPlusTopsoilSerial), Surface(DesignSurfaceSerial), regions, 0.0, null);
+                var replaced = Compute(Surface(designSubPlusTopsoilSerial), Surface(settings.DesignSurface), regions, 0.0, null);
                 data.TopsoilReplacementVolume = replaced.FillVolume;
                 data.TopsoilReplacementArea = replaced.FillArea;
             }

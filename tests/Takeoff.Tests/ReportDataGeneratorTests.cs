@@ -105,6 +105,25 @@ namespace Takeoff.Tests
             Assert.Equal(125.0, data.VolumesPerAOI[0].BankCut, 6);
         }
 
+        // Topsoil 0.3 deep under the ground (its sub-plus-topsoil surface at z = -0.3), stripped over the site: 0.3 * 100 = 30.
+        [Fact]
+        public void TheStrippedTopsoilIsTheVolumeBetweenTheGroundAndItsSubPlusTopsoilSurface()
+        {
+            var settings = TakeoffSettings.ProvideObject(project);
+            settings.ExistingSurface = Surface(0).SerialNumber;
+            settings.DesignSurface = Surface(1).SerialNumber;
+            var subgrade = Surface(0);
+            for (int i = 0; i < subgrade.Vertices.Count; i++)
+                subgrade.Vertices[i] = new Point3D(subgrade.Vertices[i].X, subgrade.Vertices[i].Y, -0.3);
+            settings.ExistingSubPlusTopsoilSurface = subgrade.SerialNumber;
+            settings.TopsoilRemovalObjects = AreaOfInterest("Strip", 0, 0, 10, 10);
+
+            var data = new ReportDataGenerator(project).GenerateReportData(true, false, false, false, true, false, true, false,
+                new List<UserSelection>(), TakeoffReportStyle.Concise, null, null, null, false, 0.0);
+
+            Assert.Equal(30.0, data.TopsoilVolumeStripping.Single().BankAvailable, 6);
+        }
+
         [Fact]
         public void AReportWithoutADesignSurfaceIsRefused()
         {
