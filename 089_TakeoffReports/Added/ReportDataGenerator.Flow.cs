@@ -83,9 +83,13 @@ namespace Takeoff.Reports
         /// <summary>Whether the density factors in use are percents.</summary>
         public bool DensityFactorsArePercent => sh;
 
-        /// <summary>Starts a section of the report anew: its area numbering, surface areas and site improvement regions.</summary>
+        /// <summary>Starts a section of the report anew: its area numbering, surface areas and site improvement regions; the density
+        /// factors are percents where the project's volumes are in feet or yards.</summary>
         private void Reset()
         {
+            var volume = Project?.Units.Volume.DisplayType;
+            sh = volume == Brimeto.Vce.Interfaces.Units.VolumeType.Foot || volume == Brimeto.Vce.Interfaces.Units.VolumeType.USFoot
+                || volume == Brimeto.Vce.Interfaces.Units.VolumeType.Yard;
             sn = 0;
             sp = null;
             sq = null;
@@ -407,15 +411,16 @@ namespace Takeoff.Reports
             return data;
         }
 
-        /// <summary>The topsoil notes of the report: the stripping and replacement the site improvements and areas ask for.</summary>
+        /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as src/ReportDataGenerator.9.cs,
+        /// left out, writes them under the name AddTopsoilReportData, in the layer categories the built TopsoilQuantity reads).</summary>
         private void PrepareTopsoilData(List<UserSelection> areasOfInterest, ITakeoffReportCommandViewModel customTakeoffReportViewModel)
         {
             if (sj == null)
                 return;
-            if (!IsTopsoilStrippingDefined(Project))
-                AddTopsoilNoteRow(AssemblyContext.GetResourceString("Topsoil_Note_NoStripping", true));
-            if (areasOfInterest != null && areasOfInterest.Count > 0)
-                AddTopsoilNoteRow(string.Join(", ", areasOfInterest.Select(a => a.Name)));
+            TakeoffSettings settings = TakeoffSettings.ProvideObject(Project);
+            TopsoilQuantity.AddTopsoilAreasToReport(sj, areasOfInterest, LayerSurfaceCategory.topsoil, settings, Project, customTakeoffReportViewModel);
+            TopsoilQuantity.AddTopsoilAreasToReport(sj, areasOfInterest, LayerSurfaceCategory.topsoil_replace, settings, Project, customTakeoffReportViewModel);
+            TopsoilQuantity.AddTotalsToReport(sj);
         }
 
         /// <summary>The combined report's summary: the topsoil stripped of the material, beside the earthwork statistics.</summary>
@@ -428,7 +433,9 @@ namespace Takeoff.Reports
                 GetMaterialDisplayName(topsoilMaterial), string.Empty, stripped, 0.0, 0.0);
         }
 
-        /// <summary>The site improvement quantities and demolition sections: the areas of the surfaces' site improvements.</summary>
+        /// <summary>The site improvement quantities and demolition sections: src/ReportDataGenerator.8.cs's GenerateSiteImprovementData
+        /// (the demolition section is its incremental report, the site improvement quantities its line-of-sight one, and the
+        /// volumes its basic surfaces), on the surface areas of the project computed once for the report.</summary>
         private void PrepareSiteImprovementQuantitiesAndDemolitionData(bool printDemolitionSection, bool printSiteImprovementQuantitiesSection,
             List<UserSelection> areasOfInterest, bool printVolumesSection)
         {
@@ -437,16 +444,13 @@ namespace Takeoff.Reports
             if (sp == null)
             {
                 sp = new SurfaceAreaCache(Project, sh);
-                sp.Initialize(2);
+                sp.Initialize(Project.Units.Area.Decimals);
             }
+            GenerateSiteImprovementData(printDemolitionSection, printSiteImprovementQuantitiesSection, areasOfInterest ?? new List<UserSelection>(), printVolumesSection);
         }
 
-        /// <summary>The data set is complete: its changes are accepted.</summary>
-        private void FinalizeQuantitiesDataSet(IQuantitiesDataSet dataSet, bool transactChanges)
-        {
-            if (dataSet == null)
-                return;
-            (dataSet as System.Data.DataSet)?.AcceptChanges();
-        }
+        /// <summary>The data set is complete: its warnings are written and kept on the takeoff settings (src/ReportDataGenerator.8.cs's
+        /// RenderWarnings).</summary>
+        private void FinalizeQuantitiesDataSet(IQuantitiesDataSet dataSet, bool transactChanges) => RenderWarnings(dataSet, transactChanges);
     }
 }

@@ -203,7 +203,7 @@ namespace Takeoff.Reports
     {
       List<SiteImprovementLocation> retSurfaceImprovements = (List<SiteImprovementLocation>) null;
       RegionBuilder regionBuilder = (RegionBuilder) null;
-      regionBuilder = LayerSurface.BuildSiteImprovementRegions(this.sf, category, false, out retSurfaceImprovements);
+      regionBuilder = LayerSurface.BuildSiteImprovementRegions(this.sf, category, false, ref retSurfaceImprovements);
 
       if (regionBuilder == null)
       {

@@ -105,8 +105,19 @@ namespace Brimeto.Vce.Gem
         public double OverExcavationDefaultDepthExisting { get; set; }
         public double OverExcavationDefaultDepthFinish { get; set; }
         public double OverExcavationDepthExistingMax { get; set; }
-    
+
         /// <summary>The settings' serial number: the stand-in's settings are no member of the project, so 0, which no member has.</summary>
         public uint SerialNumber => 0;
+
+        /// <summary>The warnings the last takeoff report met (areas it could not compute), kept for the takeoff's views.</summary>
+        public System.Collections.Generic.List<TakeoffFlags> WarningFlags { get; } = new System.Collections.Generic.List<TakeoffFlags>();
+
+        /// <summary>Keeps the warnings a report met in place of the ones before.</summary>
+        public void AddWarningFlags(TakeoffFlags[] flags)
+        {
+            WarningFlags.Clear();
+            if (flags != null)
+                WarningFlags.AddRange(flags);
+        }
 }
 }

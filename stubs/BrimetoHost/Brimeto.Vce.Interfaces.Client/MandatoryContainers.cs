@@ -116,6 +116,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>What the plan views show: the world view.</summary>
         PlanViewWindows = WorldView,
         /// <summary>The plan layouts live in the world view.</summary>
-        PlanLayoutContainer = WorldView
+        PlanLayoutContainer = WorldView,
+        /// <summary>The layers under the container's other name.</summary>
+        LayerContainer = Layers,
     }
 }

@@ -34,13 +34,15 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         public static void GetMemberManagement(ISnapIn snapIn, out IMemberManagement memberManagement)
             => memberManagement = (snapIn as SnapInTransact)?.GetSite() as IMemberManagement;
 
-        /// <summary>The view container the member lies in, however deep (null where there is none).</summary>
-        public static void GetViewSite(ISnapIn snapIn, out ISnapIn viewSite)
+        /// <summary>The view container the member lies in, however deep (null where there is none), and the kind of view.</summary>
+        public static Brimeto.Vce.Core.ViewType GetViewSite(ISnapIn snapIn, out ISnapIn viewSite)
         {
             object site = null;
+            var type = Brimeto.Vce.Core.ViewType.PlanView;
             if (snapIn != null)
-                snapIn.GetViewSite(out site);
+                type = snapIn.GetViewSite(out site);
             viewSite = site as ISnapIn;
+            return type;
         }
     }
 }

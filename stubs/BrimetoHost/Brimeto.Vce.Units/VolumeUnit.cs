@@ -26,5 +26,8 @@ namespace Brimeto.Vce.Units
         public int SuffixIndex { get; set; }
         public string Abbreviation => suffixes[0];
         public string GetSuffix(int index) => index >= 0 && index < suffixes.Length ? suffixes[index] : suffixes[0];
-    }
+
+        /// <summary>How many decimals the unit's volumes are written with.</summary>
+        public int NumberOfDecimals { get; set; } = 3;
+}
 }
