@@ -411,8 +411,9 @@ namespace Takeoff.Reports
             return data;
         }
 
-        /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as src/ReportDataGenerator.9.cs,
-        /// left out, writes them under the name AddTopsoilReportData, in the layer categories the built TopsoilQuantity reads).</summary>
+        /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as src/ReportDataGenerator.9.cs's
+        /// AddTopsoilReportData writes them, here in the layer categories the built TopsoilQuantity reads: topsoil for the
+        /// stripping, topsoil_replace for the replacement; that version names them Subsoil and Topsoil).</summary>
         private void PrepareTopsoilData(List<UserSelection> areasOfInterest, ITakeoffReportCommandViewModel customTakeoffReportViewModel)
         {
             if (sj == null)

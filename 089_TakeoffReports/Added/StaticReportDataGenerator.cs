@@ -5,12 +5,5 @@ namespace Takeoff.Reports
     public partial class ReportDataGenerator
     {
         internal const string c_emptyStr = "";
-
-        // The remaining-area text, as src/ReportDataGenerator.9.cs (left out) declares it.
-        public static string RemainingAreaAoiString
-        {
-            get { return sw; }
-            private set { sw = value; }
-        }
     }
 }

@@ -27,5 +27,7 @@ namespace Brimeto.Vce.Gem
         Undefined,
         /// <summary>The topsoil layers (the other name of topsoil).</summary>
         Topsoil = topsoil,
+        /// <summary>The subsoil layers.</summary>
+        Subsoil,
     }
 }

@@ -127,5 +127,8 @@ namespace Brimeto.Vce.Geometry.Region
             }
             return result.AsReadOnly();
         }
-    }
+
+        /// <summary>The child regions taken together (the stand-in's children do not overlap: they themselves).</summary>
+        public System.Collections.ObjectModel.ReadOnlyCollection<Region> ChildRegions_Union() => ChildRegions();
+}
 }
