@@ -29,5 +29,9 @@ namespace Brimeto.Vce.Gem
         SURFACE_CATEGORY_DESIGN = Design,
         SiteImprove,
         Undefined,
+        /// <summary>The topsoil layers (the other name of topsoil).</summary>
+        Topsoil = topsoil,
+        /// <summary>The subsoil layers.</summary>
+        Subsoil,
     }
 }
