@@ -147,5 +147,20 @@ namespace SdkCommands.Tests
             Assert.Single(written);
             AssertPoints(Lines.Single(), 0, 0, 10, 0);
         }
+    
+        [Fact]
+        public void OffsetByTwoToTheRightKeepsTheHeights()
+        {
+            var line = Line(new Point3D(0, 0, 5), new Point3D(10, 0, 5), new Point3D(10, 10, 5));
+            var container = (IMemberManagement)project.GetMemberContainer(MandatoryContainers.WorldView);
+
+            // Right of a line running east then north: 2 south of the first leg, 2 east of the second, meeting at (12, -2).
+            var offset = OffsetLineCalculator.ComputeOffsetPolyseg(line, 2, Side.Right, false, 0, 0, 0.01);
+            var made = (Linestring)OffsetLineCalculator.CreateOffsetLinestring(container, line, false, null, false, 0, false, System.Drawing.Color.Empty, false, 0, offset, 0, false, 0, 0, 0.01);
+
+            AssertPoints(made, 0, -2, 12, -2, 12, 10);
+            Assert.All(made.Points, p => Assert.Equal(5, p.Z, 9));
+            AssertPoints(line, 0, 0, 10, 0, 10, 10);
+        }
     }
 }

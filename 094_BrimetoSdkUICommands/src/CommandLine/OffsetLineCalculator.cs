@@ -3,6 +3,7 @@ using System.Drawing;
 using Brimeto.Vce.Alignment;
 using Brimeto.Vce.Alignment.Linestring;
 using Brimeto.Vce.Data.MobileMapping.Traceability;
+using Brimeto.Vce.Data.Construction;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;

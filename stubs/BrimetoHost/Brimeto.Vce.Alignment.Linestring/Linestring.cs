@@ -491,5 +491,50 @@ namespace Brimeto.Vce.Alignment.Linestring
                 to.Name = from.Name;
             }
         }
+
+        // A vertical appended with no plan line: it gives the heights of the plan line appended next.
+        private PolySegLine pendingVertical;
+
+        /// <summary>Adds what a member gives to the end of the line: its plan line (reversed where asked), its heights taken from its
+        /// profile (or from a profile appended before it on its own).</summary>
+        public void Append(Brimeto.Vce.Interfaces.SnapIn.IPolyseg polyseg, bool reverse, bool joinToEnd)
+        {
+            var horizontal = (polyseg as Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg)?.ComputePolySeg();
+            var vertical = (polyseg as Brimeto.Vce.Interfaces.SnapIn.IVerticalPolyseg)?.ComputeVerticalPolySeg();
+            if (horizontal == null || horizontal.Count == 0)
+            {
+                pendingVertical = vertical;
+                return;
+            }
+            vertical = vertical ?? pendingVertical;
+            pendingVertical = null;
+            horizontal = horizontal.Clone();
+            if (vertical != null && vertical.Count > 0)
+            {
+                horizontal.ComputeStationing();
+                foreach (var node in horizontal.Nodes().ToList())
+                    if (vertical.ComputeVerticalSlopeAndGrade(node.Station, out double elevation, out _))
+                        node.Point = new Point3D(node.Point.X, node.Point.Y, elevation);
+            }
+            Append(horizontal, null, reverse, joinToEnd);
+        }
+
+        /// <summary>The vertical element of that number (from 1): a point of the line with a height, at its station.</summary>
+        public IStationVerticalLocation VerticalElementAt(int number)
+        {
+            var profile = ComputeVerticalPolySeg().ToPoint3DArray().Where(p => !double.IsNaN(p.Y)).ToList();
+            return number >= 1 && number <= profile.Count ? new StationVerticalElement { Station = profile[number - 1].X, Elevation = profile[number - 1].Y } : null;
+        }
+
+        /// <summary>Removes the vertical element of that number (from 1): its point loses its height.</summary>
+        public void RemoveVerticalElementAt(int number)
+        {
+            var withHeight = Enumerable.Range(0, line.Count).Where(i => line.Points[i].Is3D).ToList();
+            if (number < 1 || number > withHeight.Count)
+                return;
+            int index = withHeight[number - 1];
+            line.Points[index] = new Point3D(line.Points[index].X, line.Points[index].Y);
+            line.Invalidate();
+        }
 }
 }

@@ -17,6 +17,8 @@ namespace Brimeto.Vce.Data.Construction
         HardLines = MaximumValue,
         Normal = 50,
         Softest = MinimumValue,
-        Included = Normal
+        Included = Normal,
+        /// <summary>The sharpness a line gets where nothing sets one: the default.</summary>
+        Rough = Normal
     }
 }

@@ -62,5 +62,11 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
 
         /// <summary>The node's kind: a break, an arc, a spiral, a parabola, or a plain point.</summary>
         public NodeType Type => BreakNode ? NodeType.Break : this is Arc ? NodeType.Arc : this is Brimeto.Vce.Geometry.Spiral ? NodeType.Spiral : this is Parabola ? NodeType.PARABOLA : NodeType.Line;
+
+        /// <summary>Moves the node by the vector.</summary>
+        public void Translate(Vector3D move) => Point = new Point3D(Point.X + move.X, Point.Y + move.Y, Point.Z + move.Z);
+
+        /// <summary>Works out the node's extent again (the stand-in keeps none).</summary>
+        public void UpdateMinmax() { }
     }
 }

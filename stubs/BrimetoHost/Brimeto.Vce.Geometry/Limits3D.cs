@@ -88,5 +88,8 @@ namespace Brimeto.Vce.Geometry
         /// <summary>Whether the other limits lie wholly inside these in plan (and in height when asked).</summary>
         public bool IsLimitsInside(ref Limits3D other, bool use3D)
             => LimitsInLimits(ref other, use3D) == IntersectXYEnum.inside && (!use3D || (other.ptMin.Z >= ptMin.Z && other.ptMax.Z <= ptMax.Z));
+
+        /// <summary>The box of two corners given by reference.</summary>
+        public Limits3D(ref Point3D min, ref Point3D max) { ptMin = min; ptMax = max; }
     }
 }

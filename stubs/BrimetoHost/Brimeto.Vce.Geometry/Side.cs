@@ -34,6 +34,9 @@ namespace Brimeto.Vce.Geometry
         ,
         /// <summary>The names the station/offset edits use for the sides of an alignment.</summary>
         LeftHand = Left,
-        RightHand = Right
+        RightHand = Right,
+        /// <summary>Before the start and after the end of a range (flags: a clip takes either or both).</summary>
+        Before = 8,
+        After = 16,
     }
 }
