@@ -11,3 +11,6 @@ global using PlatformResponseType = Brimeto.Sdk.UI.ResponseStatus;
 global using KeyCommandTaskResult = Brimeto.Sdk.UI.ResponseStatus;
 // ... and IPlatformResponseStatus.
 global using IPlatformResponseStatus = Brimeto.Sdk.UI.ResponseStatus;
+// ... the host's node kinds NodeType, and its plan view WorldView, by their short names.
+global using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
+global using WorldView = Brimeto.Vce.Core.Components.WorldView;

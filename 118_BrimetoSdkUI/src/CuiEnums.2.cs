@@ -224,6 +224,7 @@ namespace Brimeto.Sdk.UI
         Failed = Error,
         normal = Accept, cancel = Cancel, keyword = Keyword, TimedOut = InputCancelled, Ok = Accept,
         GetCoordinate = Accept, GetKeyword = Keyword, SelectedObjects = Accept, Aborted = Cancel, Coordinate = Accept, Offset = Accept, Handled = Cancel, Success_InputKeyword = Keyword,
+        UserExitCommand = Cancel, UserSelectedKeyword = Keyword,
         ControlCancelled = Cancel,
     }
 

@@ -162,5 +162,24 @@ namespace SdkCommands.Tests
             Assert.All(made.Points, p => Assert.Equal(5, p.Z, 9));
             AssertPoints(line, 0, 0, 10, 0, 10, 10);
         }
+    
+        [Fact]
+        public void ABoundaryByPolygonTakesItsPointsAndASecondProjectBoundaryIsRefused()
+        {
+            var container = (IMemberManagement)project.GetMemberContainer(MandatoryContainers.WorldView);
+            Assert.False(CreateBoubdary.ValidateBoundaryType(project, Brimeto.Vce.Data.Construction.BoundaryType.ProjectBoundary, null));
+
+            var boundary = CreateBoubdary.Create(project, container, "Site", 0, System.Drawing.Color.Red, 0, Brimeto.Vce.Data.Construction.BoundaryType.ProjectBoundary, b =>
+            {
+                CreateBoubdary.CreateBoubdaryByPolygon(b, new Point3D(0, 0), new Point3D(10, 0));
+                CreateBoubdary.AddPointToBoundary(b, new Point3D(10, 10));
+            });
+
+            Assert.Equal(new[] { (0.0, 0.0), (10.0, 0.0), (10.0, 10.0) }, boundary.ComputePolySeg().ToPoint3DArray().Take(3).Select(p => (p.X, p.Y)));
+            Assert.Equal(("Site", 31, true), (boundary.Name, boundary.Weight, boundary.Visible));
+            var written = new List<string>();
+            Assert.True(CreateBoubdary.ValidateBoundaryType(project, Brimeto.Vce.Data.Construction.BoundaryType.ProjectBoundary, written.Add));
+            Assert.Single(written);
+        }
     }
 }

@@ -543,7 +543,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
         private static bool IsViewInWorldCoordinates(IViewSupportsCursor view)
         {
-            return view.UCSToWorld == null || view.UCSToWorld.IsIdentity();
+            return view.UCSToWorld == null || view.UCSToWorld.IsIdentity;
         }
 
         private async Task<string> GetNameOrDefaultName(ICommandLineCommandPlatform platform, string prompt, bool allowEmpty, string defaultName)

@@ -89,5 +89,10 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             this._platform.ClientSupport.CommandSettings.SetUInt32(this._settingName + "Linestyle", this._platform.SelectedLinestyleSerialNumber);
             this._platform.ClientSupport.CommandSettings.SetInt32(this._settingName + "Color", this._platform.SelectedColor.ToArgb());
         }
+
+        // The scrambled constants the boundary command reads here (values chosen from their use): the factor a bulge is written with,
+        // and the smallest difference of two offsets or stations.
+        internal const double R = 1.0;
+        internal const double Epsilon = 0.001;
     }
 }

@@ -23,5 +23,8 @@ namespace Brimeto.Vce.Gem
         /// <summary>The name of the cut/fill map (isopach) the volume computations keep, and how its two surfaces are met.</summary>
         public string IsopachName { get; set; } = "Isopach";
         public SurfaceIntersectMethod DefaultIsopachCalculationMethod { get; set; } = SurfaceIntersectMethod.Vertical;
+
+        /// <summary>The horizontal proximity tolerance where a project has no settings.</summary>
+        public const double DefaultHorzProximityTolerance = 0.01;
     }
 }
