@@ -36,5 +36,9 @@ namespace Brimeto.Sdk.UI
         InDegreesMinutesSeconds = 4096,
         // The point-cloud mesh report panel's range edits: a value of its own.
         RubberBox = 8192,
+        // 094's circle, arc and rectangle panels: values of their own.
+        Direction = 16384,
+        Azimuth = 32768,
+        AzimuthNorth = 65536,
     }
 }

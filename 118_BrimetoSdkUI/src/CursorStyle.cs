@@ -60,5 +60,9 @@ namespace Brimeto.Sdk.UI
         // The point-cloud mesh report panel's distance and coordinate edits: bits of their own.
         Distance = 274877906944,
         Coordinate = 549755813888,
+        // 094's circle, arc and rectangle panels: bits of their own.
+        Floating = 1099511627776,
+        Normal = 2199023255552,
+        Elevation = 4398046511104,
     }
 }

@@ -12,5 +12,7 @@ namespace Brimeto.Sdk.UI
         Distance_2D,
         // The name the scanning commands use for a plain length.
         Linear,
+        // The length along an arc (094's arc panel).
+        Arc,
     }
 }

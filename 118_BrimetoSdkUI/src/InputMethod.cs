@@ -94,6 +94,10 @@ namespace Brimeto.Sdk.UI
         Gui = GuiInput,
         // The point-cloud mesh report panel's count edit: typed or stepped.
         Incremental = 1000,
+        // 094's designer commands: no input yet, and a value from the cursor.
+        NoInput,
+        Cursor,
+        Accepted,
     }
 
 }

@@ -17,6 +17,11 @@ namespace Brimeto.Sdk.UI
             _key = key;
         }
 
+        // 094's designer commands give their key as the command class's GUID.
+        public UiCommandBaseImplementation(Guid guid) : this(guid.ToString())
+        {
+        }
+
         public string Key => _key;
 
         public string Caption

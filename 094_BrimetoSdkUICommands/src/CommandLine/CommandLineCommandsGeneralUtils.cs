@@ -14,7 +14,7 @@ using Brimeto.Sdk.MobileMapping;
 using Brimeto.Sdk.Results;
 using Brimeto.Sdk.Units;
 using Brimeto.Sdk.UI.Commands.Localization;
-using Brimeto.Sdk.UI.Commands.Properties.Resources;
+using static Brimeto.Sdk.UI.Commands.Properties.Resources;
 using Brimeto.Sdk.UI.Commands.Types;
 using Brimeto.Vce.Alignment;
 using Brimeto.Vce.Commands;

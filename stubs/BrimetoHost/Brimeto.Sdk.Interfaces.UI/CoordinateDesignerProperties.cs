@@ -7,5 +7,8 @@ namespace Brimeto.Sdk.Interfaces.UI
 {
     public class CoordinateDesignerProperties : Brimeto.Vce.Interfaces.Units.GenericDesignerProperties
     {
+
+        /// <summary>Whether angles shown in the edit stay within one revolution.</summary>
+        public bool SingleRevolutionMode { get; set; }
     }
 }

@@ -72,5 +72,8 @@ namespace Brimeto.Vce.Core
         Process = 1001,
         /// <summary>A whole command under its short name.</summary>
         Complete = CompleteCommand,
+        /// <summary>The marks of 094's designer commands: a whole project change, and one transaction.</summary>
+        Project = 1002,
+        Transaction = 1003,
     }
 }

@@ -98,5 +98,8 @@ namespace Brimeto.Vce.Geometry
         /// <summary>The squared distance in space to the other point, and the plan distance to it.</summary>
         public double DistanceToSquared(Point3D other) => (other.X - X) * (other.X - X) + (other.Y - Y) * (other.Y - Y) + (double.IsNaN(Z) || double.IsNaN(other.Z) ? 0 : (other.Z - Z) * (other.Z - Z));
         public double DistanceXY(ref Point3D other) => Distance2D(this, other);
+
+        /// <summary>Whether no coordinate is set (the undefined point).</summary>
+        public bool IsNull() => IsUndefined;
 }
 }

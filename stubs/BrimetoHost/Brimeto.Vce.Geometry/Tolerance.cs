@@ -6,5 +6,8 @@ namespace Brimeto.Vce.Geometry
     {
         /// <summary>The smallest distance the geometry tells apart from none.</summary>
         public const double MinimumDistance = 1e-9;
+
+        /// <summary>The distance within which two points are taken as the same point.</summary>
+        public const double PointsResolve = 1e-6;
     }
 }

@@ -1,7 +1,0 @@
-// Stand-in for the namespace Brimeto.Sdk.UI.Commands.Properties.Resources of the host application's SDK: the parts import it; no member of it is called yet.
-namespace Brimeto.Sdk.UI.Commands.Properties.Resources
-{
-    internal static class NamespaceDoc
-    {
-    }
-}
