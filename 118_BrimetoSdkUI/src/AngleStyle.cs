@@ -41,5 +41,9 @@ namespace Brimeto.Sdk.UI
         PlanCutFlat = 32768,
         Line = 65536,
         Zenith = 131072,
+        // 094's circle, arc and rectangle panels: values of their own.
+        Direction = 262144,
+        Azimuth = 524288,
+        AzimuthNorth = 1048576,
     }
 }

@@ -67,5 +67,9 @@ namespace Brimeto.Sdk.UI
         SelectEntity = 17592186044416,
         // The closed-linestrings panel's search distance edit: a bit of its own.
         PrecisionCrossHair = 35184372088832,
+        // 094's circle, arc and rectangle panels: bits of their own.
+        Floating = 70368744177664,
+        Normal = 140737488355328,
+        Elevation = 281474976710656,
     }
 }

@@ -103,6 +103,10 @@ namespace Brimeto.Sdk.UI
         Integer,
         // The closed-linestrings panel's area edit: a measured number.
         MeasuredInputNumeric,
+        // 094's designer commands: no input yet, and a value from the cursor.
+        NoInput,
+        Cursor,
+        Accepted,
     }
 
 }
