@@ -27,7 +27,7 @@ using Brimeto.Sdk.Geometry;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
-    [Interfaces.Command]
+    [UIManager.Command] // that host version had the command attribute in Brimeto.Vce.UI.Interfaces
     [Guid("99D555FA-6C5B-46F1-9DB6-A80FEF6EA4CE")]
     public class MissionTrajectoryPlotsCmd
         : Brimeto.Vce.UI.BaseCommands.CommandBase,

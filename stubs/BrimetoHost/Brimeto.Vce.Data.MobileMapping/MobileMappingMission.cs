@@ -40,5 +40,8 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The navigation RMS file the mission's trajectory is coloured by.</summary>
         public string NavigationRmsFile { get; set; }
+    
+        /// <summary>The name of the mission's POSPac project (a folder of the project's folder).</summary>
+        public string PospacMissionProjName { get; set; }
     }
 }
