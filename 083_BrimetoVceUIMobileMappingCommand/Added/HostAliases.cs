@@ -3,3 +3,5 @@
 global using CoordinateSystemDefinition = Brimeto.Vce.Coordinates.CoordinateSystemDefinition;
 // The selection's members, which that host version calls project members (here: snap-ins).
 global using IProjectMember = Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
+// The kinds of capture devices, which that host version names apart from the kinds of systems.
+global using MobileMappingCaptureDeviceType = Brimeto.Vce.Data.MobileMapping.MobileMappingDeviceType;

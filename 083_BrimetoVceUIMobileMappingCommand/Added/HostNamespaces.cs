@@ -6,3 +6,5 @@ namespace Brimeto.Vce.UI.Utils { }
 namespace Brimeto.Vce.UI.Wrapper.TypeConverter.PropertyValueEditor { }
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Traceability { }
 namespace Brimeto.Vce.UI.Constants { }
+// The part's namespace of its string tables in the version its Oblerex-named files come from (the table is StrongTable here).
+namespace Brimeto.Oblerex.UI.MobileMappingCommands.Internationalization { }

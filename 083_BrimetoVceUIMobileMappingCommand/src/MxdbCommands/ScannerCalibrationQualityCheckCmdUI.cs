@@ -21,6 +21,9 @@ using ViewHelper = Brimeto.Vce.UI.MobileMappingCommands.Utils.ViewHelper;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
+    // That host version has the limit-slice window as a class (the stand-in keeps it apart, see stubs/BrimetoMobileMappingNames).
+    using ConstructionCommands = Brimeto.Vce.HostVersion.ConstructionCommands;
+
     /// <summary>
     /// UI of the ScannerCalibrationQualityCheck command.
     /// </summary>

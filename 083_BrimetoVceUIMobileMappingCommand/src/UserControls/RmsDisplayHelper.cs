@@ -23,10 +23,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.UserControls
 
             listView.Columns.AddRange(new ColumnHeader[]
             {
-                new ColumnHeader(StrongTable.RMS_Ortogonal),
-                new ColumnHeader(StrongTable.RMS_Timetsamp),
-                new ColumnHeader(StrongTable.RMS_Tangential),
-                new ColumnHeader(StrongTable.RMS_Vertical)
+                new ColumnHeader { Text = StrongTable.RMS_Ortogonal },
+                new ColumnHeader { Text = StrongTable.RMS_Timetsamp },
+                new ColumnHeader { Text = StrongTable.RMS_Tangential },
+                new ColumnHeader { Text = StrongTable.RMS_Vertical }
 
             });
             listView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);

@@ -72,5 +72,6 @@ namespace Brimeto.Vce.Core
         Process = 1001,
         /// <summary>A whole command under its short name.</summary>
         Complete = CompleteCommand,
+        High = 1002,
     }
 }

@@ -49,5 +49,23 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
         public bool GraphicsDirty { get; private set; }
 
         public void MarkGraphicsDirty() => GraphicsDirty = true;
+    
+        /// <summary>The trajectory's positions in time.</summary>
+        public TrajectoryData Trajectory { get; } = new TrajectoryData();
+
+        /// <summary>The mission of the trajectory's run.</summary>
+        public MobileMappingMission ContainingMission => Run?.ContainingMission;
+
+        /// <summary>The project the trajectory is in.</summary>
+        public Brimeto.Vce.Core.Components.Project GetHostProject() => Brimeto.Vce.Core.Helper.GetHostProject(this);
+    
+        /// <summary>Whether the views hold the trajectory's graphics.</summary>
+        public bool InGraphicsCache { get; private set; } = true;
+
+        /// <summary>The views drop the entity's graphics.</summary>
+        public void RemoveFromGraphicsCache(uint serialNumber) { if (serialNumber == SerialNumber) InGraphicsCache = false; }
+
+        /// <summary>The views make the entity's graphics again.</summary>
+        public void AddToGraphicsCache(uint serialNumber) { if (serialNumber == SerialNumber) { InGraphicsCache = true; MarkGraphicsDirty(); } }
     }
 }

@@ -43,5 +43,11 @@ namespace Brimeto.Vce.Data.MobileMapping
     
         /// <summary>The name of the mission's POSPac project (a folder of the project's folder).</summary>
         public string PospacMissionProjName { get; set; }
+    
+        /// <summary>The seconds GPS time is ahead of UTC in the mission's navigation data.</summary>
+        public double POSLeapSeconds { get; set; }
+    
+        /// <summary>The colours the mission's trajectory is drawn in by time (null: its own colour).</summary>
+        public System.Collections.Generic.List<SegmentColorWTimeInterval> SegmentColors { get; set; }
     }
 }

@@ -36,5 +36,8 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The trajectory version in use for the run.</summary>
         public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion ActiveTrajectoryVersion { get; set; }
+    
+        /// <summary>When the run began (UTC).</summary>
+        public System.DateTime StartTime { get; set; }
     }
 }

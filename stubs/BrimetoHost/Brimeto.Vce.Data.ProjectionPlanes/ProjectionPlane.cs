@@ -72,5 +72,21 @@ namespace Brimeto.Vce.Data.ProjectionPlanes
 
         /// <summary>The plane itself: its unit normal through its origin.</summary>
         public Brimeto.Vce.Geometry.Plane3D Plane => new Brimeto.Vce.Geometry.Plane3D(UnitNormal, Origin);
-}
+
+        /// <summary>The serial number of the line the plane slides along (0 for none).</summary>
+        public uint LinearEntitySerial { get; private set; }
+
+        /// <summary>Attaches the plane to a trajectory's line: it stands across the line at its start. False where the
+        /// trajectory has no line (fewer than two positions).</summary>
+        public bool AttachToLinearEntity(Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion trajectory)
+        {
+            var points = trajectory?.LineGeometry.ToPoint3DArray();
+            if (points == null || points.Length < 2)
+                return false;
+            LinearEntitySerial = trajectory.SerialNumber;
+            Origin = points[0];
+            Normal = new Brimeto.Vce.Geometry.Vector3D(points[1].X - points[0].X, points[1].Y - points[0].Y, 0);
+            return true;
+        }
+    }
 }

@@ -21,6 +21,7 @@ namespace Brimeto.Vce.Graphics
         MarkerSquareSolid,
         FlagPoleRight,
         eCrossHairMarker,
-        eTextMarker
+        eTextMarker,
+        CircleBorder
     }
 }

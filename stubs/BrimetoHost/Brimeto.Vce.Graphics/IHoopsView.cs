@@ -28,5 +28,8 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>Whether the view looks straight down (a plan view).</summary>
         bool IsPlanView();
+
+        /// <summary>Whether the view can centre on a point.</summary>
+        bool CanCenterView();
 }
 }

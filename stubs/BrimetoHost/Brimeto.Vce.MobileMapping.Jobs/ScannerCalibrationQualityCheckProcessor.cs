@@ -14,5 +14,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         {
             throw new NotSupportedException("ScannerCalibrationQualityCheckProcessor: The host's scanner calibration check is not here.");
         }
+    
+        /// <summary>What the check found (none until it has run).</summary>
+        public ScannerCalibrationQualityCheckResult Result { get; protected set; }
     }
 }

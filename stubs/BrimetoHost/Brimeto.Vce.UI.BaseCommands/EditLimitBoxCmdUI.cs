@@ -21,5 +21,10 @@ namespace Brimeto.Vce.UI.BaseCommands
                 view = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice?.MainWindow?.AppViewManager.ActiveView as IHoopsView;
             view?.ActivateLimitBox(true);
         }
+    
+        /// <summary>Sets the limit box of the view, shown for editing as the interaction definition says.</summary>
+        public static void SetLimitBox(IHoopsView view, bool activeView, Color? color, Point3D center, double width, double depth, double height,
+            LimitBoxViewInteractionDefinition interaction, bool? ScanUsageCommand = null, bool? MakePointCloudColorsCMD = null)
+            => SetLimitBox(view, activeView, color, center, width, depth, height, null, null, null, null, null, ScanUsageCommand, MakePointCloudColorsCMD);
     }
 }

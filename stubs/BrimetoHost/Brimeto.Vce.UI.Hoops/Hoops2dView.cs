@@ -54,5 +54,7 @@ namespace Brimeto.Vce.UI.Hoops
 
             public string cameraProjection;
         }
-    }
+    
+        public bool CanCenterView() => true;
+}
 }

@@ -49,5 +49,7 @@ namespace Brimeto.Vce.UI.Hoops
     
 
         public bool IsPlanView() => false;
+
+        public bool CanCenterView() => true;
 }
 }

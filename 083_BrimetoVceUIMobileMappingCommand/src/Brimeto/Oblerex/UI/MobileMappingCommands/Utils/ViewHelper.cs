@@ -11,9 +11,13 @@ using Brimeto.Vce.Graphics;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Oblerex.UI.MobileMappingCommands.Internationalization;
 using Brimeto.Vce.UI.UIManager;
+using Brimeto.Vce.Utils; // ToArrayCast (that host version had it in a namespace the file imports)
 
-namespace Brimeto.Oblerex.UI.MobileMappingCommands.Utils
+namespace Brimeto.Vce.UI.MobileMappingCommands.Utils // its callers name it here (the file named another version's namespace)
 {
+    // That host version has the limit-slice window as a class (the stand-in keeps it apart, see stubs/BrimetoMobileMappingNames).
+    using ConstructionCommands = Brimeto.Vce.HostVersion.ConstructionCommands;
+
     /// <summary>
     /// Helper methods for working with view or cuttingplanes.
     /// </summary>
@@ -76,14 +80,14 @@ namespace Brimeto.Oblerex.UI.MobileMappingCommands.Utils
             if (ProjectionPlaneCollection.CheckPlaneNameAvaibility(project, planeName))
             {
                 // create an MVML command with undo/redo-entry
-                project.TransactionManager.AddBeginMark(Client.CommandGranularity.High, undoCaption);
-                using (var transact = new Core.TransactMethodCall(project.TransactionCollector))
+                project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.High, undoCaption);
+                using (var transact = new Brimeto.Vce.Core.TransactMethodCall(project.TransactionCollector))
                 {
                     projectionPlane = ProjectionPlaneCollection.AddPlane((Brimeto.Vce.Interfaces.Client.IProject)Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject);
                     projectionPlane.Name = planeName;
                     transact.Commit();
                 }
-                project.TransactionManager.AddEndMark(Client.CommandGranularity.High);
+                project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.High);
             }
 
             projectionPlane = ProjectionPlaneCollection.ProvidePlaneCollection(project).OfType<ProjectionPlane>().First(a => a.Name.Equals(planeName, StringComparison.CurrentCultureIgnoreCase));
