@@ -5,3 +5,5 @@ global using CoordinateSystemDefinition = Brimeto.Vce.Coordinates.CoordinateSyst
 global using IProjectMember = Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
 // The kinds of capture devices, which that host version names apart from the kinds of systems.
 global using MobileMappingCaptureDeviceType = Brimeto.Vce.Data.MobileMapping.MobileMappingDeviceType;
+// The enum converter the colouring panel names its modes with (that host version gave it through a namespace the file imports).
+global using EnumConverter = System.ComponentModel.EnumConverter;

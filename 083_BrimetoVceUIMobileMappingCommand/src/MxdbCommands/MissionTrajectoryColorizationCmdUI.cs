@@ -110,7 +110,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     relationOperator = DistanceTypeDescriptor.RelationalOperators.GreaterEqual;
                     rmsValue = range.MinValue;
                 }
-                string labelText = relationOperator == null ? Strings.Miscellaneous.ObnofenRMS_NotDefined : string.Format(Strings.Visualization.ObnofenIntervalLabelTextTemplate, i++);
+                string labelText = relationOperator == null ? Brimeto.Properties.Strings.Miscellaneous.ObnofenRMS_NotDefined : string.Format(Brimeto.Properties.Strings.Visualization.ObnofenIntervalLabelTextTemplate, i++); // Brimeto.Properties. written where the stand-in's Brimeto.Vce.UI.Strings namespace hides Strings
 
                 var rmsEntryControl = new ObnofenRMSEntryControl(range.Color,
                                                                   rmsValue,

@@ -20,5 +20,20 @@ namespace Brimeto.Vce.Data.MobileMapping
     
         /// <summary>The file each mission was read from, by mission name.</summary>
         public System.Collections.Generic.Dictionary<string, string> OriginalDataSources { get; } = new System.Collections.Generic.Dictionary<string, string>();
+    
+        /// <summary>The colours of the missions' trajectories by RMS of the processed navigation.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Visualization.ColorRanges ObnofenRMSColorLine { get; set; } = new Brimeto.Vce.Data.MobileMapping.Visualization.ColorRanges(new Brimeto.Vce.Data.MobileMapping.Visualization.RmsColorRange[0]);
+
+        /// <summary>The colours of the processed and real-time parts of the trajectories.</summary>
+        public System.Drawing.Color ColorOfProcessedTrajectory { get; set; } = System.Drawing.Color.Green;
+        public System.Drawing.Color ColorOfRealTimeTrajectory { get; set; } = System.Drawing.Color.Orange;
+    
+        /// <summary>Puts the trajectory colours back as they are in a new project: no RMS colour line, the default colours.</summary>
+        public void RestoreMissionColorizationSettings()
+        {
+            ObnofenRMSColorLine = new Brimeto.Vce.Data.MobileMapping.Visualization.ColorRanges(new Brimeto.Vce.Data.MobileMapping.Visualization.RmsColorRange[0]);
+            ColorOfProcessedTrajectory = System.Drawing.Color.Green;
+            ColorOfRealTimeTrajectory = System.Drawing.Color.Orange;
+        }
     }
 }

@@ -49,5 +49,8 @@ namespace Brimeto.Vce.Data.MobileMapping
     
         /// <summary>The colours the mission's trajectory is drawn in by time (null: its own colour).</summary>
         public System.Collections.Generic.List<SegmentColorWTimeInterval> SegmentColors { get; set; }
+    
+        /// <summary>How the mission's trajectory is coloured.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Visualization.TrajectoryColorizationMode ColorizationMode { get; set; }
     }
 }

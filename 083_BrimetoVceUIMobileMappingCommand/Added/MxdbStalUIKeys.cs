@@ -1,0 +1,12 @@
+// Added: the endings of the string keys of the part's mission database command panels, which their callers name and no file
+// of the first commit holds.
+namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
+{
+    internal static class MxdbStalUIKeys
+    {
+        internal static class MissionTrajectoryColorization
+        {
+            public const string Caption = ".Caption";
+        }
+    }
+}
