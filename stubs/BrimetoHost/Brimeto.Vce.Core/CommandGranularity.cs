@@ -80,5 +80,6 @@ namespace Brimeto.Vce.Core
         /// <summary>The marks of 094's designer commands: a whole project change, and one transaction.</summary>
         Project = 1005,
         Transaction = 1006,
+        High = 1007,
     }
 }

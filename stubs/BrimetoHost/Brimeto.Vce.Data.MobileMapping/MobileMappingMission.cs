@@ -40,5 +40,17 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The navigation RMS file the mission's trajectory is coloured by.</summary>
         public string NavigationRmsFile { get; set; }
+    
+        /// <summary>The name of the mission's POSPac project (a folder of the project's folder).</summary>
+        public string PospacMissionProjName { get; set; }
+    
+        /// <summary>The seconds GPS time is ahead of UTC in the mission's navigation data.</summary>
+        public double POSLeapSeconds { get; set; }
+    
+        /// <summary>The colours the mission's trajectory is drawn in by time (null: its own colour).</summary>
+        public System.Collections.Generic.List<SegmentColorWTimeInterval> SegmentColors { get; set; }
+    
+        /// <summary>How the mission's trajectory is coloured.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Visualization.TrajectoryColorizationMode ColorizationMode { get; set; }
     }
 }

@@ -71,5 +71,7 @@ namespace Brimeto.Vce.UI.Hoops
             }
             return view.hostForm;
         }
+
+        public bool CanCenterView() => true;
     }
 }
