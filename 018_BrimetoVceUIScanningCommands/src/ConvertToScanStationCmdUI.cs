@@ -27,6 +27,7 @@ using Brimeto.Vce.UI.ProjectExplorer2;
 using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Project = Brimeto.Vce.Core.Components.Project;
 using Point = Brimeto.Vce.Coordinates.Point;
+using ImportInformation = Brimeto.Vce.Data.Interfaces.ImportInformation;
 #endregion
 
 namespace Brimeto.Vce.UI.ScanningCommands
@@ -379,9 +380,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
             List<string> allOriginalPointsIDs = new List<string>();
             foreach (var item in m_KeyedInBlock.Stations)
             {
-                if (item is RDStationBase)
+                if (item is RDStation)
                 {
-                    var oldObject = (RDStationBase)item;
+                    var oldObject = (RDStation)item;
                     if (oldObject is RDTotalStation)
                     {
                         var oldTotalStation = oldObject as RDTotalStation;
@@ -672,7 +673,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         private PointCloudStation TransferPointCloudStation(RDImageStation rdImageStationSource, RDImageStation rdImageStationTarget)
         {
-            PointCloudStation rdStationSource = rdImageStationSource.Scans.ElementAt(0).PointCloudStation;
+            PointCloudStation rdStationSource = ((PointCloudScan)rdImageStationSource.Scans.ElementAt(0)).PointCloudStation;
             PointCloudStation rdStationTarget = (PointCloudStation)((IMemberManagement)EnableScanningWorkflows(rdImageStationSource.RawDataBlock)).Add(typeof(PointCloudStation));
             rdStationTarget.ParentStation = rdImageStationTarget;
 
@@ -711,7 +712,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         private static IPointCloudDatabase EnableScanningWorkflows(RawDataBlock rdb)
         {
             return ScanningWorkflows.Enable(
-                ((Brimeto.Vce.Core.Components.EntityContainerBaseInternals)rdb).HostingProject as Project);
+                ((Brimeto.Vce.Core.Components.EntityContainerBase)rdb).HostingProject as Project);
         }
 
         /// <summary>

@@ -75,5 +75,7 @@ namespace Brimeto.Vce.Core
         /// <summary>A change the application makes as one step (a settings dialog's apply).</summary>
         Application = 1003,
         File = 1002,
+        /// <summary>A change that is undone as one step with all it holds.</summary>
+        Atomic = 1004
     }
 }

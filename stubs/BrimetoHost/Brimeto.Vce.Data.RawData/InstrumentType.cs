@@ -6,6 +6,8 @@ namespace Brimeto.Vce.Data.RawData
     {
         Unknown,
         PhotoCamera,
-        MobileMapping
+        MobileMapping,
+        /// <summary>An instrument of no particular make.</summary>
+        Generic
     }
 }

@@ -43,5 +43,27 @@ namespace Brimeto.Vce.Data.RawData
                 Images.Add(image);
             }
         }
+
+        /// <summary>How the station is turned (the rotations about X, Y, Z it was set to).</summary>
+        public Brimeto.Vce.Geometry.BiVector3D Orientation => SetupOrientation;
+
+        /// <summary>The raw data block that holds the station.</summary>
+        public RawDataBlock RawDataBlock => GetSite() as RawDataBlock;
+
+        /// <summary>The refraction coefficient, the import the station came with and the atmospheric correction of its distances (ppm).</summary>
+        public double RefractionCoefficient { get; set; }
+        public uint ImportID { get; set; }
+        public double SlopeDistanceAthmospericPPMCorrection { get; set; }
+
+        /// <summary>The notes recorded at the station (null while there are none).</summary>
+        public RDNote Note { get; private set; }
+
+        /// <summary>Adds notes to the station.</summary>
+        public void AddNote(params string[] notes)
+        {
+            if (Note == null)
+                Note = new RDNote(0);
+            Note.Notes.AddRange(notes);
+        }
     }
 }

@@ -11,5 +11,9 @@ namespace Brimeto.Vce.Data.RawData
         public string Name { get; set; } = string.Empty;
         public double HorizontalCircleReadingPrecision { get; set; }
         public double VerticalCircleReadingPrecision { get; set; }
+
+        /// <summary>The instrument's J and N constants.</summary>
+        public double JConstant { get; set; }
+        public double NConstant { get; set; }
     }
 }

@@ -18,5 +18,18 @@ namespace Brimeto.Vce.Data.RawData
             SetupPosition = position;
             SetupOrientation = orientation;
         }
+
+        /// <summary>The observations taken from this station in the order they were recorded.</summary>
+        public System.Collections.Generic.List<RDGenericObs> ObservationsSorted
+        {
+            get
+            {
+                var project = GetProject();
+                if (project == null) return new System.Collections.Generic.List<RDGenericObs>();
+                return System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(
+                    System.Linq.Enumerable.SelectMany(RawDataContainer.ProvideRawDataContainer(project).RawDataBlocks, b => System.Linq.Enumerable.OfType<RDGenericObs>(b.RawData)),
+                    o => o.Station == this), o => o.RawDataRank));
+            }
+        }
     }
 }

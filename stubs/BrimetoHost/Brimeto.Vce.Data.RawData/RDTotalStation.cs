@@ -6,7 +6,8 @@ using Brimeto.Vce.Interfaces.RawData;
 namespace Brimeto.Vce.Data.RawData
 {
     /// <summary>A total-station setup: where it stood, the instrument, the atmosphere and its orientations.</summary>
-    public class RDTotalStation : RDImageStation, IRDTotalStation
+    [System.Runtime.InteropServices.Guid("06C95702-CB9C-4130-802F-C1952301F8E0")]
+    public class RDTotalStation : RDImageStation, IRDTotalStation, System.IComparable
     {
         public RDTotalStation(uint serialNumber) : base(serialNumber) { }
 
@@ -29,5 +30,17 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>Adds an orientation to the setup.</summary>
         public void AddOrientation(RDTSOrientation orientation) => Orientations.Add(orientation);
+
+        /// <summary>Whether the atmospheric correction was applied to the distances already.</summary>
+        public bool AlreadyAppliedPPMToDistance { get; set; }
+
+        /// <summary>Setups sort in the order they were measured (by time, then as they were recorded).</summary>
+        public int CompareTo(object other)
+        {
+            var station = other as RDTotalStation;
+            if (station == null) return 1;
+            int byTime = TimeStampUTC.CompareTo(station.TimeStampUTC);
+            return byTime != 0 ? byTime : SerialNumber.CompareTo(station.SerialNumber);
+        }
     }
 }

@@ -9,5 +9,11 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>The member type of the scan's points (each scan a type of its own, so view filters can show or hide it).</summary>
         public System.Guid ImitationTypeGuid { get; set; } = System.Guid.NewGuid();
+
+        /// <summary>The point cloud station that holds the scan.</summary>
+        public PointCloudStation PointCloudStation { get; set; }
+
+        /// <summary>The engine side of the scan: the file it was read from.</summary>
+        public PointCloudScanIntegration Integration { get; } = new PointCloudScanIntegration();
     }
 }

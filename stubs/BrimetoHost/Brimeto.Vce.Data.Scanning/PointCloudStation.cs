@@ -31,5 +31,8 @@ namespace Brimeto.Vce.Data.Scanning
         {
             scans.Add(scan);
         }
+
+        /// <summary>The raw data station the scanner stood on.</summary>
+        public Brimeto.Vce.Data.RawData.RDImageStation ParentStation { get; set; }
     }
 }

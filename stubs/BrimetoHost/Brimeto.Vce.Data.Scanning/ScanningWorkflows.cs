@@ -29,5 +29,8 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>Whether the scanning workflows can run in the project: in any open project.</summary>
         public static bool Enabled(IProject project) => project != null;
+
+        /// <summary>Turns the scanning workflows on for the project: its point cloud database.</summary>
+        public static IPointCloudDatabase Enable(IProject project) => Provide(project);
     }
 }

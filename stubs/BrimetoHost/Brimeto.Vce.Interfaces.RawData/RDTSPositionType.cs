@@ -9,6 +9,8 @@ namespace Brimeto.Vce.Interfaces.RawData
         Resection,
         Helmert,
         Observed,
-        NonSevered
+        NonSevered,
+        /// <summary>Set up on a point whose position is controlled (known from elsewhere).</summary>
+        ControlledSetup
     }
 }

@@ -18,5 +18,8 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
         public void InvalidateUI(IExplorerItem item)
         {
         }
+
+        /// <summary>The top nodes of the tree (the stand-in shows no tree: none).</summary>
+        public ExplorerItemCollection Items { get; } = new ExplorerItemCollection();
     }
 }

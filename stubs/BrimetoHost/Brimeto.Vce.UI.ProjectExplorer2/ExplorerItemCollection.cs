@@ -18,5 +18,20 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
                 base.Sort(new ItemBaseDefaultComparer());
             }
         }
+
+        /// <summary>The nodes and all the nodes below them.</summary>
+        public System.Collections.Generic.IEnumerable<IExplorerItem> AllItems
+        {
+            get
+            {
+                foreach (var item in this)
+                {
+                    yield return item;
+                    if (item.Items != null)
+                        foreach (var child in item.Items.AllItems)
+                            yield return child;
+                }
+            }
+        }
     }
 }

@@ -26,5 +26,8 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>Runs work with the host's progress bar.</summary>
         public HostProgressBar IProgressBar { get; } = new HostProgressBar();
+
+        /// <summary>The project explorer pane.</summary>
+        public Brimeto.Vce.UI.ProjectExplorer2.ExplorerData ProjectExplorer => Brimeto.Vce.UI.ProjectExplorer2.ExplorerData.TheExplorer;
     }
 }
