@@ -81,5 +81,7 @@ namespace Brimeto.Vce.Core
         Project = 1005,
         Transaction = 1006,
         High = 1007,
+        /// <summary>A change that is undone as one step with all it holds.</summary>
+        Atomic = 1008,
     }
 }
