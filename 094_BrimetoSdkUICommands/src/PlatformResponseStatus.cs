@@ -14,6 +14,5 @@ global using IPlatformResponseStatus = Brimeto.Sdk.UI.ResponseStatus;
 // ... the host's node kinds NodeType, and its plan view WorldView, by their short names.
 global using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
 global using WorldView = Brimeto.Vce.Core.Components.WorldView;
-// ... and the UI SDK's input method mouseInputMethod and ValueChangedCause (the designer commands).
+// ... and the UI SDK's input method mouseInputMethod (the designer commands).
 global using mouseInputMethod = Brimeto.Sdk.UI.InputMethod;
-global using ValueChangedCause = Brimeto.Sdk.UI.InputMethod;

@@ -1,11 +1,13 @@
 namespace Brimeto.Sdk.UI
 {
     /// <summary>
-    /// The name under which the accuracy verification panel compares <see cref="ValueChangedEventArgs.Cause"/>: a value the
-    /// program set from its data (an <see cref="InputMethod"/>).
+    /// The names under which the accuracy verification panel and 094's designer commands compare
+    /// <see cref="ValueChangedEventArgs.Cause"/> (an <see cref="InputMethod"/>): a value the program set, one the user accepted.
     /// </summary>
     public static class ValueChangedCause
     {
         public const InputMethod Data = InputMethod.Programmatically;
+        public const InputMethod Programmatically = InputMethod.Programmatically;
+        public const InputMethod Accepted = InputMethod.Accepted;
     }
 }
