@@ -73,8 +73,9 @@ namespace Brimeto.Vce.Core
         /// <summary>A whole command under its short name.</summary>
         Complete = CompleteCommand,
         /// <summary>A change the application makes as one step (a settings dialog's apply).</summary>
-        Application,
+        Application = 1003,
+        File = 1002,
         /// <summary>A change the user makes in a panel (picking a default material, for example).</summary>
-        UIAction,
+        UIAction = 1004,
     }
 }
