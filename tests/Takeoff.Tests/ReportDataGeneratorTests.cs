@@ -124,6 +124,29 @@ namespace Takeoff.Tests
             Assert.Equal(30.0, data.TopsoilVolumeStripping.Single().BankAvailable, 6);
         }
 
+        // An area of interest whose boundary is not closed bounds nothing: it gets no volumes and is named among the errors,
+        // and the remaining area keeps the whole site.
+        [Fact]
+        public void AnAreaOfInterestWithoutAClosedBoundaryIsReportedAsAnError()
+        {
+            var settings = TakeoffSettings.ProvideObject(project);
+            settings.ExistingSurface = Surface(0).SerialNumber;
+            settings.DesignSurface = Surface(1).SerialNumber;
+            var open = world.Add<Linestring>();
+            open.Append(new PolySeg(new[] { new Point3D(1, 1, 0), new Point3D(4, 1, 0), new Point3D(4, 4, 0) }));
+            var aoi = world.Add<StaticSelection>();
+            aoi.Name = "Open";
+            aoi.Add(open.SerialNumber);
+            var generator = new ReportDataGenerator(project);
+
+            var data = generator.GenerateReportData(true, false, false, false, false, true, true, false, new List<UserSelection> { aoi },
+                TakeoffReportStyle.Concise, null, null, null, false, 0.0);
+
+            Assert.Equal(new[] { "Open" }, generator.AOIError);
+            Assert.DoesNotContain(data.VolumesPerAOI, r => r.AOI == "Open");
+            Assert.Equal(125.0, data.VolumesPerAOI.Single(r => r.AOI == ReportDataGenerator.UnassignedAreaFlag).BankCut, 6);
+        }
+
         [Fact]
         public void AReportWithoutADesignSurfaceIsRefused()
         {
