@@ -77,5 +77,11 @@ namespace Brimeto.Vce.Core
         File = 1002,
         /// <summary>A change the user makes in a panel (picking a default material, for example).</summary>
         UIAction = 1004,
+        /// <summary>The marks of 094's designer commands: a whole project change, and one transaction.</summary>
+        Project = 1005,
+        Transaction = 1006,
+        High = 1007,
+        /// <summary>A change that is undone as one step with all it holds.</summary>
+        Atomic = 1008,
     }
 }

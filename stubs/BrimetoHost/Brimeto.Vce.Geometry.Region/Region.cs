@@ -128,7 +128,7 @@ namespace Brimeto.Vce.Geometry.Region
             return result.AsReadOnly();
         }
 
-        /// <summary>The regions nested directly in this one (its holes).</summary>
-        public IEnumerable<Region> ChildRegions_Union() => children;
+        /// <summary>The child regions taken together (the stand-in's children do not overlap: they themselves).</summary>
+        public System.Collections.ObjectModel.ReadOnlyCollection<Region> ChildRegions_Union() => ChildRegions();
     }
 }

@@ -66,7 +66,6 @@ namespace Brimeto.Vce.Geometry.Region
 
         /// <summary>The lines added, as they were added.</summary>
         public List<PolySegLine> GetOriginalPolysegs => lines;
-
         /// <summary>The tolerance and smallest region area a builder takes unless told otherwise (a choice of the stand-in).</summary>
         public const double DefaultErrorTolerance = 0.001;
         public const double DefaultMinimumAllowableArea = 0.0001;
