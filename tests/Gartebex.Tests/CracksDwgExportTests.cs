@@ -74,8 +74,18 @@ namespace Gartebex.Tests
             // 0.1 mm is in the first width band (blue), 0.3 mm in the second (green): the crack is drawn in two pieces.
             var crack = Crack(project, "C1", layer.SerialNumber, (0, 0, 0.1), (1, 0, 0.1), (2, 0, 0.3), (2, 1, 0.3));
             var single = Crack(project, "C2", layer.SerialNumber, (5, 5, 0.1));
+            var image = (OrthoReferencedImage)Brimeto.Vce.Data.RawData.RawDataContainer.ProvideRawDataContainer(project).Add(typeof(OrthoReferencedImage));
+            image.Name = "wall";
+            image.FileProperties.FullName = Path.Combine(folder, "wall.jpg");
+            image.Filename = image.FileProperties.FullName;
+            image.WidthPixels = 400;
+            image.HeightPixels = 200;
+            image.UpperLeftGrid = new Point3D(0, 2, 0);
+            image.UpperRightGrid = new Point3D(4, 2, 0);
+            image.LowerLeftGrid = new Point3D(0, 0, 0);
+            image.LowerRightGrid = new Point3D(4, 0, 0);
             var exporter = Exporter(new Matrix4D());
-            var input = new ExportInputData(new ISnapIn[] { crack, single });
+            var input = new ExportInputData(new ISnapIn[] { crack, single, image });
             string file = Path.Combine(folder, "cracks" + exporter.DefaultFileExtension);
 
             Assert.False(exporter.IsLicenseValid());
@@ -87,7 +97,18 @@ namespace Gartebex.Tests
             Assert.Equal(".dwg", Path.GetExtension(file));
             Assert.Equal(Teigha.Core.DwgVersion.kAC1032, db.originalFileVersion());
             List<OdDbEntity> entities = ModelSpace(db);
-            Assert.Equal(3, entities.Count);   // the one-point crack draws nothing (nor its name)
+            Assert.Equal(4, entities.Count);   // the image first; the one-point crack draws nothing (nor its name)
+
+            // The image goes first, placed by its lower left corner with its width and height as axes, on its definition.
+            var raster = Assert.IsType<OdDbRasterImage>(entities[0]);
+            var def = (OdDbRasterImageDef)raster.imageDefId().safeOpenObject(OpenMode.kForRead);
+            Assert.Equal("wall.jpg", def.sourceFileName());
+            var origin = new Teigha.Core.OdGePoint3d(9, 9, 9);
+            var u = new Teigha.Core.OdGeVector3d(0, 0, 0);
+            var v = new Teigha.Core.OdGeVector3d(0, 0, 0);
+            raster.getOrientation(origin, u, v);
+            Assert.Equal((0.0, 0.0, 4.0, 0.0, 0.0, 2.0), (origin.x, origin.y, u.x, u.y, v.x, v.y));
+            entities.RemoveAt(0);
 
             var pieces = new[] { (OdDb3dPolyline)entities[0], (OdDb3dPolyline)entities[1] };
             var vertices = new List<List<(double, double)>>();

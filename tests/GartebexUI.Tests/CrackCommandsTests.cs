@@ -90,5 +90,21 @@ namespace GartebexUI.Tests
             // The command wants the host's analytics reporter.
             Assert.Throws<System.ArgumentNullException>(() => new RenameCracksCmd(null));
         }
-    }
+    
+        [Fact]
+        public void TheCrackExportStopsAtTheLicenceAndBehindItAtThePanelsMissingResources()
+        {
+            var runner = Start(new StringWriter());
+            AddCrack(runner.Project, "C-1", new Point3D(0, 0, 0), new Point3D(1, 0, 0));
+
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("Cracks.ExportCracks", new object[0]));
+
+            // Behind the licence the command makes its export panel, whose form resources (no .resx in the first commit) are
+            // not in the assembly: the panel stops there, so the export is only reached through 102's exporter.
+            var error = Assert.ThrowsAny<System.Exception>(() => new CracksExportCmd().Execute());
+            var missing = error as System.Resources.MissingManifestResourceException ?? error.InnerException as System.Resources.MissingManifestResourceException;
+            Assert.NotNull(missing);
+            Assert.Contains("CracksExportCmdUI", missing.Message);
+        }
+}
 }

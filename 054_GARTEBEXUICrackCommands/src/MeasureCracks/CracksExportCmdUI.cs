@@ -106,7 +106,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 
 		private string targetGroupCaption;
 
-		private ICommandSubControl subControl;
+		private Brimeto.Vce.UI.Interfaces.ICommandSubControl subControl;
 
 		private int selectionContainerHeight = -1;
 
@@ -125,7 +125,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 			}
 		}
 
-		internal ICommandSubControl CommandSubControl
+		internal Brimeto.Vce.UI.Interfaces.ICommandSubControl CommandSubControl
 		{
 			get
 			{
@@ -547,7 +547,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 			SelectedEntities.BackColor = Color.Transparent;
 			SelectedEntities.CausesValidation = false;
 			SelectedEntities.Name = TextDecoder.DecodeString("", 60228);
-			((ContainerControlDefault)SelectedEntities).StatusProvider = statusProvider;
+			SelectedEntities.StatusProvider = statusProvider;
 			SelectedEntities.Validating += OnValidating;
 			// statusProvider
 			statusProvider.ContainerControl = this;
@@ -940,7 +940,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 				}
 				progress.SetProgress(EmbeddedResources.ReadInt(32));
 			}
-			catch (ExternalServiceException ex)
+			catch (Brimeto.Vce.Services.BrimetoConnect.ExternalServiceException ex)
 			{
 				UseWaitCursor = false;
 				VceMessageBox.ShowError(ex.Message);
@@ -1061,7 +1061,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 				selectionContainer.Controls.Add(control);
 				control.Dock = DockStyle.Fill;
 				control.BringToFront();
-				subControl = (ICommandSubControl)control;
+				subControl = (Brimeto.Vce.UI.Interfaces.ICommandSubControl)control;
 				if (Application.RenderWithVisualStyles)
 				{
 					control.BackColor = Color.Transparent;
@@ -1262,7 +1262,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 			statusProvider.SetError(SelectedEntities, string.Empty);
 			List<uint> keptSerials = new List<uint>();
 			Brimeto.Vce.Core.Components.Project project = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-			System.Windows.Forms.Form activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+			object activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
 			ICollectionOfEntities entities = SelectedEntities.SelectedMembers((IProject)project);
 			int removedCount = 0;
 			Matrix4D worldToUcs = null;
@@ -1305,7 +1305,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 					}
 					else if (snapIn is OrthoReferencedImage)
 					{
-						GeoReferencedImageBase image = (OrthoReferencedImage)snapIn;
+						OrthoReferencedImage image = (OrthoReferencedImage)snapIn;
 						List<Point3D> corners = new List<Point3D>() { image.UpperLeftGrid, image.UpperRightGrid, image.LowerLeftGrid, image.LowerRightGrid };
 						foreach (Point3D corner in corners)
 						{
@@ -1343,7 +1343,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 							else
 							{
 								Leader leader = snapIn as Leader;
-								if (leader != null && ((EntityBase)leader).MyProject().Concordance.Lookup(leader.AnnotationSerial) is MText)
+								if (leader != null && ((Brimeto.Vce.Core.EntityBase)leader).MyProject().Concordance.Lookup(leader.AnnotationSerial) is MText)
 								{
 									Point3D origin = ((LinearEntity)leader).OriginOfUcs;
 									if (origin.Is3D && IsInsideSlice(worldToUcs, ((LinearEntity)leader).OriginOfUcs))
@@ -1401,7 +1401,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 					Leader leader = snapIn as Leader;
 					if (leader != null)
 					{
-						if (((EntityBase)leader).MyProject().Concordance.Lookup(leader.AnnotationSerial) is MText)
+						if (((Brimeto.Vce.Core.EntityBase)leader).MyProject().Concordance.Lookup(leader.AnnotationSerial) is MText)
 						{
 							Vector3D normal = ((LinearEntity)leader).Normal;
 							if (normal.X == EmbeddedResources.ReadDouble(3) && normal.Y == EmbeddedResources.ReadDouble(3) && normal.Z == EmbeddedResources.ReadDouble(2))

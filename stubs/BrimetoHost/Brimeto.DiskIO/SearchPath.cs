@@ -48,5 +48,8 @@ namespace Brimeto.DiskIO
 
         /// <summary>The folder files made for the project (downloaded or created, e.g. orthophotos) are kept in before import.</summary>
         public static string DownloadedFileArchiveAppDataPath => System.IO.Path.Combine(LocalUserAppDataPath, "DownloadedFiles");
+
+        /// <summary>The folder exports go to where the file name gives none.</summary>
+        public static string ExportAppDataPath { get; set; } = System.IO.Path.Combine(LocalUserAppDataPath, "Export");
 }
 }

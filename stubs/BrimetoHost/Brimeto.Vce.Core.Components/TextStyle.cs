@@ -6,7 +6,7 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.Core.Components
 {
-    public class TextStyle : EntityBase
+    public class TextStyle : EntityBase, Brimeto.Sdk.UserInterfaces.IFont
     {
         public TextStyle(uint serialNumber) : base(serialNumber) { }
         public bool AutoFlip { get; set; }

@@ -10,5 +10,8 @@ namespace Brimeto.Vce.Core
     public abstract class EntityBase : SnapInTransact
     {
         protected EntityBase(uint serialNumber) : base(serialNumber) { }
-    }
+    
+        /// <summary>The project the member is in (null outside one).</summary>
+        public Brimeto.Vce.Core.Components.Project MyProject() => GetProject() as Brimeto.Vce.Core.Components.Project;
+}
 }

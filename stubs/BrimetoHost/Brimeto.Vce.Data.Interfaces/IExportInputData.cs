@@ -10,6 +10,6 @@ namespace Brimeto.Vce.Data.Interfaces
     public interface IExportInputData
     {
         ICollectionOfEntities Selection { get; }
-        string FileName { get; }
+        string FileName { get; set; }
     }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A leader: an arrow line to an annotation.</summary>
-    public class Leader : EntityBase
+    public class Leader : LinearEntity
     {
         public Leader(uint serialNumber) : base(serialNumber) { }
 

@@ -10,7 +10,7 @@ namespace Brimeto.Vce.ForeignCad
     /// A CAD text: its string (lines split at '\n'), alignment point (the start of the first line's base line),
     /// height and rotation (radians, counter-clockwise from east). Each character is taken as wide as the text is high.
     /// </summary>
-    public class TextEntity : ViewableEntity
+    public class TextEntity : ViewEntityWithExtrusion
     {
         public TextEntity(uint serialNumber) : base(serialNumber) { }
 

@@ -15,5 +15,8 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>Takes a point from the entity's user coordinate system to the world; the stand-in's entities have none, so it stays.</summary>
         public void UCSTransform(ref Point3D position) { }
-    }
+    
+        /// <summary>The origin of the entity's user coordinate system (the world's origin: the stand-in's entities have none of their own).</summary>
+        public Point3D OriginOfUcs { get; set; } = new Point3D(0.0, 0.0, 0.0);
+}
 }

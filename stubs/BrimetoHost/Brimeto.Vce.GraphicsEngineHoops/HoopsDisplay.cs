@@ -28,5 +28,8 @@ namespace Brimeto.Vce.GraphicsEngineHoops
 
         /// <summary>Pauses the world view's graphics cache until the token is disposed.</summary>
         public static System.IDisposable GetWorldViewPauseGraphicsCacheToken(Brimeto.Vce.Interfaces.Client.IProject project) => new PauseToken();
-    }
+    
+        /// <summary>Holds (1) or lets go (0) the views' graphics cache updates while a long task runs.</summary>
+        public static void UpdateViewsForPauseCache(int pause) => PauseCount += pause > 0 ? 1 : (PauseCount > 0 ? -1 : 0);
+}
 }

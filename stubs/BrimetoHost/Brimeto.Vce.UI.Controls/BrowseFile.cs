@@ -34,6 +34,24 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>What the box edits: the file kinds it offers.</summary>
         public class BrowseFileEditData
         {
+            public BrowseFileEditData() { }
+
+            internal BrowseFileEditData(BrowseFile owner) => Owner = owner;
+
+            internal BrowseFile Owner { get; }
+
+            /// <summary>The file name being checked.</summary>
+            public string FileNameValue { get; set; }
+
+            /// <summary>Raised to check the file name.</summary>
+            public event System.EventHandler<ValidateFileEventArgs> ValidateFileEvent;
+
+            internal void RaiseValidateFile(string fileName)
+            {
+                FileNameValue = fileName;
+                ValidateFileEvent?.Invoke(this, new ValidateFileEventArgs(fileName));
+            }
+
             /// <summary>A file kind: its description and its patterns ("*.rms;*.txt").</summary>
             public class FileFilter
             {
@@ -72,5 +90,54 @@ namespace Brimeto.Vce.UI.Controls
                 UltraTextEditor.Text = path;
             AfterDialogClosedEvent?.Invoke(this, new DialogResultEventArgs(result));
         }
-    }
+    
+        /// <summary>Raised before the browse dialog opens.</summary>
+        public event System.EventHandler BeforeDialogShowEvent;
+
+        public void RaiseBeforeDialogShow() => BeforeDialogShowEvent?.Invoke(this, System.EventArgs.Empty);
+
+        private BrowseFileEditData editData;
+
+        /// <summary>What the box edits: the file name and its check.</summary>
+        public BrowseFileEditData GetBrowseFileEditData() => editData ?? (editData = new BrowseFileEditData(this));
+
+        public bool ShowBrowseButton { get; set; } = true;
+        public bool AllowEmptyString { get; set; }
+
+        /// <summary>What the box says about the file named (empty when it is fine), and of what kind (the UI SDK's
+        /// StatusMessageType value, as a number: 0 is an error).</summary>
+        public string StatusMessage { get; private set; } = string.Empty;
+        public int StatusMessageType { get; private set; }
+
+        public void ProvideStatusMessage(string message, System.Enum type)
+        {
+            StatusMessage = message ?? string.Empty;
+            StatusMessageType = System.Convert.ToInt32(type);
+            StatusProvider?.SetError(this, StatusMessage);
+        }
+
+        private void ProvideStatusMessage(string message, int type)
+        {
+            StatusMessage = message ?? string.Empty;
+            StatusMessageType = type;
+            StatusProvider?.SetError(this, StatusMessage);
+        }
+
+        public void ClearFileFilters() => FileFilter = string.Empty;
+
+        /// <summary>Checks the name in the box: an error when it is empty (unless that is allowed) or names a missing folder;
+        /// then the file check handlers run.</summary>
+        public void DoValidateInputAndFile()
+        {
+            string name = (Text ?? string.Empty).Trim();
+            string folder = name.Length == 0 ? string.Empty : System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(name));
+            if (name.Length == 0 && !AllowEmptyString)
+                ProvideStatusMessage("A file name is needed.", 0);
+            else if (folder.Length != 0 && !System.IO.Directory.Exists(folder))
+                ProvideStatusMessage("The folder " + folder + " does not exist.", 0);
+            else
+                ProvideStatusMessage(string.Empty, -1);
+            GetBrowseFileEditData().RaiseValidateFile(name);
+        }
+}
 }

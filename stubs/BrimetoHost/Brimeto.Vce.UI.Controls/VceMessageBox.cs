@@ -104,5 +104,9 @@ namespace Brimeto.Vce.UI.Controls
         }
 
         public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
+
+        /// <summary>The message with its buttons, icon and default button, answered as the four-argument Show answers.</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+            => Show(text, caption, buttons, icon);
 }
 }

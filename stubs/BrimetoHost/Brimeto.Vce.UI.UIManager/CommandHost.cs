@@ -32,5 +32,11 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>Whether the command's panel is the top one.</summary>
         public bool IsTopCommand(ICommand command) => shown.Count > 0 && ReferenceEquals(shown[shown.Count - 1], command);
-    }
+    
+        /// <summary>The command's tools changed: the panel shows them again (the plain host keeps no toolbar).</summary>
+        public void UpdateCommandTools(ICommand command) => UpdatedTools.Add(command);
+
+        /// <summary>The commands whose tools were updated, in order.</summary>
+        public List<ICommand> UpdatedTools { get; } = new List<ICommand>();
+}
 }

@@ -26,5 +26,8 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>Runs work with the host's progress bar.</summary>
         public HostProgressBar IProgressBar { get; } = new HostProgressBar();
-    }
+    
+        /// <summary>The pane of connected devices.</summary>
+        public DevicePane DevicePane { get; } = new DevicePane();
+}
 }

@@ -77,5 +77,8 @@ namespace Brimeto.Vce.UI.Controls
         public static int PickAperture { get; set; } = 5;
         /// <summary>The application's colour theme (the stand-in runs with the default one).</summary>
         public static Brimeto.Vce.UI.Client.CyrarexTheme CyrarexTheme { get; set; } = Brimeto.Vce.UI.Client.CyrarexTheme.Default;
+
+        /// <summary>Whether the limit slice (the cutting plane and its thickness) limits what is picked and exported.</summary>
+        public static bool ApplyCuttingPlane { get; set; }
 }
 }

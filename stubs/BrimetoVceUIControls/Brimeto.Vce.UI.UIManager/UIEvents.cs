@@ -22,5 +22,10 @@ namespace Brimeto.Vce.UI.UIManager
         public static void RaiseBeforeDataProcessing(object sender, UIEventArgs e) => BeforeDataProcessing?.Invoke(sender, e);
 
         public static void RaiseAfterDataProcessing(object sender, UIEventArgs e) => AfterDataProcessing?.Invoke(sender, e);
-    }
+    
+        /// <summary>Raised after a custom export definition was changed.</summary>
+        public static event UIEventHandler UIAfterCustomDefinitionChanged;
+
+        public static void RaiseUIAfterCustomDefinitionChanged(object sender) => UIAfterCustomDefinitionChanged?.Invoke(sender, new UIEventArgs());
+}
 }

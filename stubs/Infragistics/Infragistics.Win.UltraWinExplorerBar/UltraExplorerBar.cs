@@ -72,5 +72,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
         /// <summary>Layout is held while the designer code sets the bar up.</summary>
         public void BeginInit() => SuspendLayout();
         public void EndInit() => ResumeLayout();
-    }
+    
+        /// <summary>What may change the elements the bar makes (null: nothing).</summary>
+        public Infragistics.Win.IUIElementCreationFilter CreationFilter { get; set; }
+
+        public AnimationSpeed AnimationSpeed { get; set; }
+}
 }

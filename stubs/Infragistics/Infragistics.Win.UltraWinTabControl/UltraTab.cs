@@ -27,5 +27,14 @@ namespace Infragistics.Win.UltraWinTabControl
             get => TabControl != null && TabControl.ActiveTab == this;
             set { if (value && TabControl != null) TabControl.ActiveTab = this; }
         }
-    }
+    
+        public UltraTab() { }
+
+        /// <summary>A tab; the designer passes whether it is made for a tab strip.</summary>
+        public UltraTab(bool forTabStrip) { }
+
+        /// <summary>Whether the tab is shown, and its place among the shown ones.</summary>
+        public bool Visible { get; set; } = true;
+        public int VisibleIndex { get; set; }
+}
 }

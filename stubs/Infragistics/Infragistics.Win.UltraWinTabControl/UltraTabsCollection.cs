@@ -21,5 +21,8 @@ namespace Infragistics.Win.UltraWinTabControl
             item.TabControl = owner;
             if (owner.ActiveTab == null) owner.ActiveTab = item;
         }
-    }
+    
+        /// <summary>The tab of that key (null when none has it).</summary>
+        public UltraTab this[string key] => System.Linq.Enumerable.FirstOrDefault(this, t => t.Key == key);
+}
 }
