@@ -84,8 +84,18 @@ namespace Gartebex.Tests
             image.UpperRightGrid = new Point3D(4, 2, 0);
             image.LowerLeftGrid = new Point3D(0, 0, 0);
             image.LowerRightGrid = new Point3D(4, 0, 0);
+            var world = project.GetMemberContainer(MandatoryContainers.WorldView);
+            var outline = world.Add<Brimeto.Vce.ForeignCad.PolyLine>();
+            outline.Layer = layer.SerialNumber;
+            outline.Elevation = 5;
+            outline.Normal = new Vector3D(0, 0, -1);
+            foreach (var (x, y) in new[] { (0.0, 0.0), (1.0, 1.0), (2.0, 0.0) })
+                outline.AddNode(new Brimeto.Vce.ForeignCad.PolyLine.PolyLineNode { X = x, Y = y });
+            var note = world.Add<Brimeto.Vce.ForeignCad.MText>();
+            note.TextString = "see photo";
+            note.Point0 = new Point3D(3, 4, 7);
             var exporter = Exporter(new Matrix4D());
-            var input = new ExportInputData(new ISnapIn[] { crack, single, image });
+            var input = new ExportInputData(new ISnapIn[] { crack, single, outline, note, image });
             string file = Path.Combine(folder, "cracks" + exporter.DefaultFileExtension);
 
             Assert.False(exporter.IsLicenseValid());
@@ -97,7 +107,7 @@ namespace Gartebex.Tests
             Assert.Equal(".dwg", Path.GetExtension(file));
             Assert.Equal(Teigha.Core.DwgVersion.kAC1032, db.originalFileVersion());
             List<OdDbEntity> entities = ModelSpace(db);
-            Assert.Equal(4, entities.Count);   // the image first; the one-point crack draws nothing (nor its name)
+            Assert.Equal(6, entities.Count);   // the image first; the one-point crack draws nothing (nor its name)
 
             // The image goes first, placed by its lower left corner with its width and height as axes, on its definition.
             var raster = Assert.IsType<OdDbRasterImage>(entities[0]);
@@ -132,6 +142,12 @@ namespace Gartebex.Tests
             Assert.Equal(0.25, label.height());
             Assert.Equal("Arial", ((OdDbTextStyleTableRecord)label.textStyle().safeOpenObject(OpenMode.kForRead)).getName());
             Assert.True(((OdDbSymbolTable)db.getLayerTableId().safeOpenObject(OpenMode.kForRead)).has("Wall cracks"));
+
+            // CAD polylines and texts are laid flat, seen from above.
+            var polyline = Assert.IsType<OdDbPolyline>(entities[3]);
+            Assert.Equal(("Wall cracks", 3u, 0.0, 1.0), (polyline.layer(), polyline.numVerts(), polyline.elevation(), polyline.normal().z));
+            var text = Assert.IsType<OdDbMText>(entities[4]);
+            Assert.Equal(("see photo", 3.0, 4.0, 0.0), (text.contents(), text.location().x, text.location().y, text.location().z));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 // Stand-in for Brimeto.Vce.Data.DWG.DwgWriter of the host application's SDK: a plain in-memory version with only the members the parts call.
 // It writes through the drawing library's stand-in (stubs/Teigha), so the file is in that stand-in's own form, not DWG/DXF.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -99,10 +100,49 @@ namespace Brimeto.Vce.Data.DWG
             return Teigha.Core.DwgVersion.kAC1032;
         }
 
-        /// <summary>Writes one member into the drawing space; the plain writer has nothing to add for it.</summary>
+        /// <summary>Writes one member into the drawing space and gives the id of what it wrote: CAD polylines (as lightweight
+        /// polylines) and multi-line texts; the plain writer has nothing to add for other members (null).</summary>
         protected virtual object ExportEntity(IUxfRedirectable modelSpace, ISnapIn item)
         {
+            if (!(modelSpace is ModelSpace space))
+                return null;
+            switch (item)
+            {
+                case Brimeto.Vce.ForeignCad.PolyLine polyline:
+                    return WritePolyLine(space, polyline);
+                case Brimeto.Vce.ForeignCad.MText text:
+                    return WriteMText(space, text);
+            }
             return null;
+        }
+
+        private static Teigha.TD.OdDbObjectId WritePolyLine(ModelSpace space, Brimeto.Vce.ForeignCad.PolyLine polyline)
+        {
+            var entity = Teigha.TD.OdDbPolyline.createObject();
+            entity.setDatabaseDefaults(space.Database);
+            Teigha.TD.OdDbObjectId id = space.Block.appendOdDbEntity(entity);
+            Exporters.EntityExportHelper.SetEntityLayerAndColor(space.Database, entity, polyline.Layer, polyline.Color, space);
+            double factor = space.Writer.UnitsPerMetre;
+            for (int i = 0; i < polyline.Count; i++)
+                entity.addVertexAt((uint)i, new Teigha.Core.OdGePoint2d(polyline[i].X * factor, polyline[i].Y * factor), polyline[i].Bulge);
+            entity.setClosed(polyline.Closed);
+            entity.setElevation(polyline.Elevation * factor);
+            entity.setNormal(new Teigha.Core.OdGeVector3d(polyline.Normal.X, polyline.Normal.Y, polyline.Normal.Z));
+            return id;
+        }
+
+        private static Teigha.TD.OdDbObjectId WriteMText(ModelSpace space, Brimeto.Vce.ForeignCad.MText text)
+        {
+            var entity = Teigha.TD.OdDbMText.createObject();
+            entity.setDatabaseDefaults(space.Database);
+            Teigha.TD.OdDbObjectId id = space.Block.appendOdDbEntity(entity);
+            Exporters.EntityExportHelper.SetEntityLayerAndColor(space.Database, entity, text.Layer, text.Color, space);
+            entity.setContents(text.TextString);
+            entity.setTextHeight(text.Height * space.Writer.UnitsPerMetre);
+            entity.setLocation(space.ConvertPointImpl(text.Point0, true, false));
+            entity.setNormal(new Teigha.Core.OdGeVector3d(text.Normal.X, text.Normal.Y, text.Normal.Z));
+            entity.setDirection(new Teigha.Core.OdGeVector3d(Math.Cos(text.Rotation), Math.Sin(text.Rotation), 0.0));
+            return id;
         }
 
         /// <summary>Blocks are written as they are (not exploded), points as points; set while blocks are being exploded.</summary>

@@ -8,7 +8,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD multi-line text.</summary>
-    public class MText : TextEntity
+    public class MText : TextEntity, Brimeto.Vce.Interfaces.Export.I3rdPartyExportSupport
     {
         public MText(uint serialNumber) : base(serialNumber) { }
         public AttachmentPoint AttachPoint { get; set; } = AttachmentPoint.TopLeft;

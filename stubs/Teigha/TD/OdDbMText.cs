@@ -1,5 +1,6 @@
 // Stand-in for Teigha.TD.OdDbMText of the other vendor's .NET wrapper (not available here): plain managed code
 // written from what the Teigha parts call; it makes no native calls.
+// In memory: see OdDbObject (the properties it keeps) and OdDbDatabase (the drawing file).
 using System;
 using System.Runtime.InteropServices;
 
@@ -31,11 +32,17 @@ public class OdDbMText : OdDbEntity {
     return (OdDbMText)pObj;
   }
 
-  public Teigha.Core.OdGeVector3d normal() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setNormal(Teigha.Core.OdGeVector3d normal) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public Teigha.Core.OdGePoint3d location() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setLocation(Teigha.Core.OdGePoint3d location) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public Teigha.Core.OdGeVector3d direction() { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
-  public void setDirection(Teigha.Core.OdGeVector3d direction) { throw new NotSupportedException("The native kernel is not present in this stand-in."); }
+  public Teigha.Core.OdGeVector3d normal() { double[] n = standInGetNumbers("normal"); return n.Length < 3 ? new Teigha.Core.OdGeVector3d(0, 0, 1) : new Teigha.Core.OdGeVector3d(n[0], n[1], n[2]); }
+  public void setNormal(Teigha.Core.OdGeVector3d normal) { standInSet("normal", standInFormat(normal.x, normal.y, normal.z)); }
+  public Teigha.Core.OdGePoint3d location() { return standInGetPoint("location"); }
+  public void setLocation(Teigha.Core.OdGePoint3d location) { standInSet("location", standInPoint(location)); }
+  public Teigha.Core.OdGeVector3d direction() { double[] n = standInGetNumbers("direction"); return n.Length < 3 ? new Teigha.Core.OdGeVector3d(1, 0, 0) : new Teigha.Core.OdGeVector3d(n[0], n[1], n[2]); }
+  public void setDirection(Teigha.Core.OdGeVector3d direction) { standInSet("direction", standInFormat(direction.x, direction.y, direction.z)); }
+
+  public static OdDbMText createObject() { return new OdDbMText(IntPtr.Zero, true); }
+  public void setContents(string contents) { standInSet("contents", contents); }
+  public string contents() { return standInGet("contents") ?? ""; }
+  public void setTextHeight(double height) { standInSet("height", standInFormat(height)); }
+  public double textHeight() { double[] n = standInGetNumbers("height"); return n.Length == 0 ? 0.0 : n[0]; }
 }
 }
