@@ -94,8 +94,13 @@ namespace Gartebex.Tests
             var note = world.Add<Brimeto.Vce.ForeignCad.MText>();
             note.TextString = "see photo";
             note.Point0 = new Point3D(3, 4, 7);
+            var damage = world.Add<DamageArea>();
+            damage.Layer = layer.SerialNumber;
+            foreach (var (x, y) in new[] { (10.0, 0.0), (12.0, 0.0), (12.0, 1.0), (10.0, 1.0), (10.0, 0.0) })
+                damage.AddElement(new Brimeto.Vce.Alignment.Linestring.LinestringPoint(new Point3D(x, y, 0)));
             var exporter = Exporter(new Matrix4D());
-            var input = new ExportInputData(new ISnapIn[] { crack, single, outline, note, image });
+            ((CracksDwgExporter.CracksDwgExportSettings)exporter.Settings).ExportedDamageNotation = DamageNotationType.AreaAndPerimeter;
+            var input = new ExportInputData(new ISnapIn[] { crack, single, outline, note, damage, image });
             string file = Path.Combine(folder, "cracks" + exporter.DefaultFileExtension);
 
             Assert.False(exporter.IsLicenseValid());
@@ -107,7 +112,7 @@ namespace Gartebex.Tests
             Assert.Equal(".dwg", Path.GetExtension(file));
             Assert.Equal(Teigha.Core.DwgVersion.kAC1032, db.originalFileVersion());
             List<OdDbEntity> entities = ModelSpace(db);
-            Assert.Equal(6, entities.Count);   // the image first; the one-point crack draws nothing (nor its name)
+            Assert.Equal(8, entities.Count);   // the image first; the one-point crack draws nothing (nor its name)
 
             // The image goes first, placed by its lower left corner with its width and height as axes, on its definition.
             var raster = Assert.IsType<OdDbRasterImage>(entities[0]);
@@ -148,6 +153,10 @@ namespace Gartebex.Tests
             Assert.Equal(("Wall cracks", 3u, 0.0, 1.0), (polyline.layer(), polyline.numVerts(), polyline.elevation(), polyline.normal().z));
             var text = Assert.IsType<OdDbMText>(entities[4]);
             Assert.Equal(("see photo", 3.0, 4.0, 0.0), (text.contents(), text.location().x, text.location().y, text.location().z));
+
+            // A damage area is drawn round its outline and labelled with its area (at the part's area rate) and perimeter.
+            Assert.Equal("Wall cracks", Assert.IsType<OdDb3dPolyline>(entities[5]).layer());
+            Assert.Equal("A=0.46 L=6.00m", Assert.IsType<OdDbText>(entities[6]).textString());
         }
 
         [Fact]
