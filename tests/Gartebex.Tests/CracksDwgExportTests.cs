@@ -172,5 +172,18 @@ namespace Gartebex.Tests
 
             Assert.False(File.Exists(file));
         }
-    }
+    
+        [Fact]
+        public void TheDrawingVersionSavedAsDefaultIsTheOneANewExportStartsWith()
+        {
+            var saved = new CracksDwgExporter.CracksDwgExportSettings { Version = CracksDwgWriter.CrackDwgVersions.dxf_2000 };
+            saved.SaveDefaultValues();
+
+            var settings = new CracksDwgExporter.CracksDwgExportSettings();
+            settings.SetDefaultValues(new Project("Cracks"));
+
+            Assert.Equal(CracksDwgWriter.CrackDwgVersions.dxf_2000, settings.Version);
+            Assert.Equal(".dxf", Path.GetExtension(settings.FileName));
+        }
+}
 }
