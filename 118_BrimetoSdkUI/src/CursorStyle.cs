@@ -60,5 +60,16 @@ namespace Brimeto.Sdk.UI
         // The point-cloud mesh report panel's distance and coordinate edits: bits of their own.
         Distance = 274877906944,
         Coordinate = 549755813888,
+        // The accuracy verification panels' edits: bits of their own.
+        EntitySnap = 2199023255552,
+        Digital = 4398046511104,
+        Horizontal = 8796093022208,
+        SelectEntity = 17592186044416,
+        // The closed-linestrings panel's search distance edit: a bit of its own.
+        PrecisionCrossHair = 35184372088832,
+        // 094's circle, arc and rectangle panels: bits of their own.
+        Floating = 70368744177664,
+        Normal = 140737488355328,
+        Elevation = 281474976710656,
     }
 }

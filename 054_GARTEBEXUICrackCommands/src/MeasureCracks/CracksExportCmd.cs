@@ -145,10 +145,10 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 		private static IFont LabelFont(Project project)
 		{
 			var styles = (TextStyleCollection)project.GetMemberContainer(MandatoryContainers.TextStyleManager);
-			TextStyle style = styles.OfType<TextStyle>().FirstOrDefault();
+			Brimeto.Vce.Core.Components.TextStyle style = styles.OfType<Brimeto.Vce.Core.Components.TextStyle>().FirstOrDefault();
 			if (style == null)
 			{
-				style = (TextStyle)styles.Add(typeof(TextStyle));
+				style = (Brimeto.Vce.Core.Components.TextStyle)styles.Add(typeof(Brimeto.Vce.Core.Components.TextStyle));
 				style.StyleName = "Standard";
 			}
 			return style;

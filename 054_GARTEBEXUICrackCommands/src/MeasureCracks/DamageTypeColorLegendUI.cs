@@ -190,7 +190,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             {
                 CracksDisplaySettings settings = CracksDisplaySettings.ProvideCollection(projectCore);
                 transactionControl = projectCore.TransactionManager;
-                transactionControl.AddBeginMark(CommandGranularity.ApplicationCommand, commandUI.Caption);
+                transactionControl.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.ApplicationCommand, commandUI.Caption);
                 using (TransactMethodCall transactionMethodCall = new TransactMethodCall((ITransactionCollector)transactionControl))
                 {
                     settings.ClearDamageSetting();
@@ -203,7 +203,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                     }
                     transactionMethodCall.Commit();
                 }
-                transactionControl.AddEndMark(CommandGranularity.ApplicationCommand);
+                transactionControl.AddEndMark(Brimeto.Vce.Core.CommandGranularity.ApplicationCommand);
 
                 // Since the number of damage areas is usually small, forcing each to be re-drawn upon each color change
                 //  is acceptable and more convenient than trying to compare each setting individually (especially during ")Undo"

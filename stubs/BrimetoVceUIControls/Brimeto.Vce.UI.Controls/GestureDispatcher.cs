@@ -31,5 +31,24 @@ namespace Brimeto.Vce.UI.Controls
         public static void RemoveActiveContextVerbsHandler(GetContextVerbsHandler handler) => contextVerbsHandlers.Remove(handler);
 
         public static void RedisplayCursor() => CursorRedisplayRequested?.Invoke(null, System.EventArgs.Empty);
+    
+        /// <summary>Raised when the mouse moves or a button goes down over a view.</summary>
+        public static event ViewMouseEventHandler MouseMove;
+        public static event ViewMouseEventHandler MouseDown;
+
+        /// <summary>The host's views hand their mouse moves and presses here.</summary>
+        public static void OnMouseMove(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter e) => MouseMove?.Invoke(view, e);
+        public static void OnMouseDown(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter e) => MouseDown?.Invoke(view, e);
+
+        private static readonly List<ICursor> visibleCursors = new List<ICursor>();
+
+        /// <summary>The cursors made visible in the views, the last one on top.</summary>
+        public static IReadOnlyList<ICursor> VisibleCursors => visibleCursors;
+
+        /// <summary>Shows a cursor in the views (the host's views draw it; here it is kept on top of the visible ones).</summary>
+        public static void PushVisibleCursor(ICursor cursor)
+        {
+            if (cursor != null) visibleCursors.Add(cursor);
+        }
     }
 }
