@@ -49,6 +49,9 @@ namespace Brimeto.DiskIO
         /// <summary>The folder files made for the project (downloaded or created, e.g. orthophotos) are kept in before import.</summary>
         public static string DownloadedFileArchiveAppDataPath => System.IO.Path.Combine(LocalUserAppDataPath, "DownloadedFiles");
 
+        /// <summary>The folder exports go to where the file name gives none.</summary>
+        public static string ExportAppDataPath { get; set; } = System.IO.Path.Combine(LocalUserAppDataPath, "Export");
+
         /// <summary>The folder reports keep their intermediate files in (a setting).</summary>
         public static string IntermediateReportFilePath { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Brimeto", "Reports");
     }

@@ -79,5 +79,8 @@ namespace Brimeto.Vce.UI.Controls
         public static Brimeto.Vce.UI.Client.CyrarexTheme CyrarexTheme { get; set; } = Brimeto.Vce.UI.Client.CyrarexTheme.Default;
         /// <summary>The colour highlighted items are drawn in: the current input settings' (yellow without them).</summary>
         public static System.Drawing.Color HighlightColor => Current?.HighlightColor ?? System.Drawing.Color.Yellow;
+
+        /// <summary>Whether the limit slice (the cutting plane and its thickness) limits what is picked and exported.</summary>
+        public static bool ApplyCuttingPlane { get; set; }
 }
 }

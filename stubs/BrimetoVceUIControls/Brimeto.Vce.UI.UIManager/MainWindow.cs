@@ -29,5 +29,8 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>The project explorer pane.</summary>
         public Brimeto.Vce.UI.ProjectExplorer2.ExplorerData ProjectExplorer => Brimeto.Vce.UI.ProjectExplorer2.ExplorerData.TheExplorer;
+
+        /// <summary>The pane of connected devices.</summary>
+        public DevicePane DevicePane { get; } = new DevicePane();
     }
 }
