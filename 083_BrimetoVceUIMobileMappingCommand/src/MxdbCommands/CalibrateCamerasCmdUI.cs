@@ -262,7 +262,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 return;
             }
 
-            IRunView runView = Application.OpenForms.OfType<IRunView>().FirstOrDefault();
+            IRunView runView = System.Windows.Forms.Application.OpenForms.OfType<IRunView>().FirstOrDefault(); // System.Windows.Forms. written where the stand-in's Brimeto.Vce.Application namespace hides Application
             if (runView == null)
             {
                 VceMessageBox.ShowError(StrongTable.CalibrateCameras_RunViewError);

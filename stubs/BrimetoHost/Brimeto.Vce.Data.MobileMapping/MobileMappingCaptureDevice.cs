@@ -16,5 +16,37 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The device's calibration as the calibration file gave it.</summary>
         public string Calibration { get; set; }
+    
+        /// <summary>The device's id in the mission database.</summary>
+        public int DeviceId { get; set; }
+
+        /// <summary>Where an oblique camera looks.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Visualization.ObliqueCameraOrientation ObliqueCameraOrientation { get; set; }
+
+        /// <summary>When the device's calibration was last set.</summary>
+        public System.DateTime CalibrationTimestamp { get; set; }
+
+        /// <summary>The device's mounting on the vehicle and the calibration's refinement of it (rotations).</summary>
+        public Brimeto.Vce.Geometry.Matrix4D InstallationMatrix { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
+
+        private Brimeto.Vce.Geometry.Matrix4D refinementMatrix = new Brimeto.Vce.Geometry.Matrix4D();
+
+        /// <summary>Setting a refinement stamps the calibration's time.</summary>
+        public Brimeto.Vce.Geometry.Matrix4D RefinementMatrix
+        {
+            get => refinementMatrix;
+            set { refinementMatrix = value; CalibrationTimestamp = System.DateTime.Now; }
+        }
+
+        /// <summary>The photo stations taken with the device, which get its calibration.</summary>
+        public System.Collections.Generic.List<Brimeto.Vce.Data.RawData.RDPhotoStation> PhotoStations { get; } = new System.Collections.Generic.List<Brimeto.Vce.Data.RawData.RDPhotoStation>();
+
+        /// <summary>Hands the device's calibration to its photo stations: they are drawn again.</summary>
+        public void UpdateDeviceRdPhotoStationsCalibration()
+        {
+            foreach (var station in PhotoStations)
+                foreach (var image in System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDReferencedImage>(station.Images))
+                    image.UpdateImageGraphic();
+        }
     }
 }

@@ -52,5 +52,25 @@ namespace Brimeto.Vce.Data.MobileMapping
     
         /// <summary>How the mission's trajectory is coloured.</summary>
         public Brimeto.Vce.Data.MobileMapping.Visualization.TrajectoryColorizationMode ColorizationMode { get; set; }
+    
+        /// <summary>The mission's camera devices (every kind of sensor named is a camera system).</summary>
+        public System.Collections.Generic.IEnumerable<MobileMappingCaptureDevice> GetDevices(MobileMappingSensorType sensorType)
+        {
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(Devices(this), d => d.DeviceType == MobileMappingDeviceType.Camera));
+        }
+
+        private static System.Collections.Generic.IEnumerable<MobileMappingCaptureDevice> Devices(System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> container)
+        {
+            foreach (var member in container)
+            {
+                if (member is MobileMappingCaptureDevice device)
+                    yield return device;
+                if (member is MobileMappingCaptureDevice || member is MobileMappingRun2)
+                    continue;
+                if (member is System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> children)
+                    foreach (var child in Devices(children))
+                        yield return child;
+            }
+        }
     }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         {
             throw new NotSupportedException("CameraCalibrationProcessor: The host's camera calibration engine is not here.");
         }
+    
+        /// <summary>The refinement the calibration found (none until it has run).</summary>
+        public Brimeto.Vce.Geometry.Matrix4D Result { get; protected set; }
     }
 }

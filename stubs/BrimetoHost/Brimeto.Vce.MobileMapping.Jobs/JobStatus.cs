@@ -11,5 +11,7 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         Cancelled,
         Completed,
         Failed,
+        /// <summary>The name another version gives Completed.</summary>
+        JobCompleted = Completed,
     }
 }

@@ -13,5 +13,18 @@ namespace Brimeto.Vce.UI.Hoops
         public override bool IsStationView() => IsMobileMappingStationView;
 
         public override IViewState GetViewState() => new ViewState(this);
+    
+        /// <summary>Closes every run view the main window shows.</summary>
+        public static void CloseAllRunViews()
+        {
+            var manager = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice?.MainWindow?.AppViewManager;
+            if (manager == null)
+                return;
+            foreach (var view in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<HoopsRunView>(manager.Views)))
+            {
+                manager.CloseViewWindow(view);
+                view.Dispose();
+            }
+        }
     }
 }

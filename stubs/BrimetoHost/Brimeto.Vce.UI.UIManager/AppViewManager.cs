@@ -90,5 +90,8 @@ namespace Brimeto.Vce.UI.UIManager
         public event EventHandler ViewActivated;
 
         public void ActivateView(IViewWindow view) => ViewActivated?.Invoke(view, EventArgs.Empty);
-}
+
+        /// <summary>Closes the view window: it leaves the views.</summary>
+        public void CloseViewWindow(IViewWindow window) => views.RemoveAll(v => ReferenceEquals(v, window));
+    }
 }

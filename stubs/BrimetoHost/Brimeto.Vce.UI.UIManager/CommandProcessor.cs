@@ -37,5 +37,19 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>The key of the command whose panel is in use; none in the stand-in, which runs each command to its end.</summary>
         public string ActiveCommand { get; set; }
-}
+
+        /// <summary>Runs the command with its parameters once the application is next idle (a host command the stand-in
+        /// does not have, such as the run views' camera reset, is not run).</summary>
+        public void DelayCommand(string key, params object[] parameters)
+        {
+            System.EventHandler run = null;
+            run = (s, e) =>
+            {
+                System.Windows.Forms.Application.Idle -= run;
+                if (System.Linq.Enumerable.Contains(CommandList, key, System.StringComparer.OrdinalIgnoreCase))
+                    ExecuteCommand(key, parameters);
+            };
+            System.Windows.Forms.Application.Idle += run;
+        }
+    }
 }

@@ -3,12 +3,30 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinTabbedMdi
 {
-    public class UltraTabbedMdiManager : Component
+    public class UltraTabbedMdiManager : Component, System.ComponentModel.ISupportInitialize
     {
         /// <summary>The groups of tabs, side by side.</summary>
         public System.Collections.Generic.List<MdiTabGroup> TabGroups { get; } = new System.Collections.Generic.List<MdiTabGroup>();
 
         /// <summary>The tab of the active MDI child; null when none is open.</summary>
         public MdiTab ActiveTab { get; set; }
+    
+        public UltraTabbedMdiManager()
+        {
+        }
+
+        /// <summary>A manager the designer adds to the form's components.</summary>
+        public UltraTabbedMdiManager(System.ComponentModel.IContainer container)
+        {
+            container?.Add(this);
+        }
+    
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }
