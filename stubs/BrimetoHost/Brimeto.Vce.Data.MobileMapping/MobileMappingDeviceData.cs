@@ -9,5 +9,10 @@ namespace Brimeto.Vce.Data.MobileMapping
             : base(serialNumber)
         {
         }
+    
+        /// <summary>How the data is shown, the side its camera looks to, and the file of its raw data.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Visualization.MobileMappingRunVisualizationMode VisualizationMode { get; set; }
+        public Brimeto.Vce.Data.MobileMapping.Visualization.ObliqueCameraOrientation Orientation { get; set; }
+        public string RawFilePath { get; set; }
     }
 }

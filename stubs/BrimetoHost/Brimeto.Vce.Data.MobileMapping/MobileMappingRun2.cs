@@ -39,5 +39,10 @@ namespace Brimeto.Vce.Data.MobileMapping
     
         /// <summary>When the run began (UTC).</summary>
         public System.DateTime StartTime { get; set; }
+    
+        /// <summary>The run's device data shown that way from that side (null where the run has none).</summary>
+        public MobileMappingDeviceData GetDeviceData(Brimeto.Vce.Data.MobileMapping.Visualization.MobileMappingRunVisualizationMode mode,
+            Brimeto.Vce.Data.MobileMapping.Visualization.ObliqueCameraOrientation orientation)
+            => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<MobileMappingDeviceData>(this), d => d.VisualizationMode == mode && d.Orientation == orientation);
     }
 }
