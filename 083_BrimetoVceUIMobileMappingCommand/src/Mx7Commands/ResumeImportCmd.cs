@@ -271,7 +271,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.Mx7Commands
             try
             {
                 // Unfortunately, saving the project if something changed is the only way to ensure we didn't miss anything:
-                if (Results.ResultContainer.ProvideResultContainer(proj).LastComputationCancelledByUser)
+                if (Brimeto.Vce.Data.Results.ResultContainer.ProvideResultContainer(proj).LastComputationCancelledByUser) // Brimeto.Vce.Data. written: no enclosing namespace holds Results
                     BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(StrongTable.Com_SaveCmd);
 
 

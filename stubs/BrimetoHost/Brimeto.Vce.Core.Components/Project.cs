@@ -128,5 +128,11 @@ namespace Brimeto.Vce.Core.Components
             foreach (var container in containers.Values.ToList())
                 if (container.Remove(old)) return;
         }
-}
+
+        /// <summary>Whether the project is computing now (the stand-in computes at once).</summary>
+        public bool InCalculateLoop { get; private set; }
+
+        /// <summary>Computes the project and tells the UI.</summary>
+        public void Calculate() => Calculate(true);
+    }
 }

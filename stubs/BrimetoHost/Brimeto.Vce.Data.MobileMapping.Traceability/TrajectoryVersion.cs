@@ -67,5 +67,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The views make the entity's graphics again.</summary>
         public void AddToGraphicsCache(uint serialNumber) { if (serialNumber == SerialNumber) { InGraphicsCache = true; MarkGraphicsDirty(); } }
+    
+        /// <summary>What the UI does after a trajectory import to have the project computed again (set by the UI).</summary>
+        public static System.Action RefreshAction { get; set; }
     }
 }

@@ -72,5 +72,13 @@ namespace Brimeto.Vce.Data.MobileMapping
                         yield return child;
             }
         }
+    
+        /// <summary>Why the file can't be imported as a mission database (empty when it can: an existing .mxdb file).</summary>
+        public static string CanImportMxdb(string path)
+        {
+            if (!System.IO.File.Exists(path))
+                return "The file " + path + " does not exist.";
+            return string.Equals(System.IO.Path.GetExtension(path), ".mxdb", System.StringComparison.OrdinalIgnoreCase) ? string.Empty : "The file " + path + " is no mission database (.mxdb).";
+        }
     }
 }

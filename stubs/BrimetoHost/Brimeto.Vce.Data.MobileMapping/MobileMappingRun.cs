@@ -9,5 +9,9 @@ namespace Brimeto.Vce.Data.MobileMapping
             : base(serialNumber)
         {
         }
+    
+        /// <summary>The id of the run's mission and the file its trajectory was read from.</summary>
+        public string Mission { get; set; }
+        public string TrajectorySource { get; set; }
     }
 }

@@ -28,5 +28,8 @@ namespace Brimeto.Vce.Data.Results
 
         /// <summary>Whether the project's results are out of date (set when its data changes, cleared by a recompute).</summary>
         public bool ProjectNeedsRecompute { get; set; }
+    
+        /// <summary>Whether the user cancelled the project's last computation.</summary>
+        public bool LastComputationCancelledByUser { get; set; }
     }
 }

@@ -104,5 +104,7 @@ namespace Brimeto.Vce.UI.Controls
         }
 
         public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
-}
+
+        public static void ShowInformation(IWin32Window owner, string text) => Write("information", text);
+    }
 }

@@ -22,5 +22,10 @@ namespace Brimeto.Vce.UI.UIManager
         public static void RaiseBeforeDataProcessing(object sender, UIEventArgs e) => BeforeDataProcessing?.Invoke(sender, e);
 
         public static void RaiseAfterDataProcessing(object sender, UIEventArgs e) => AfterDataProcessing?.Invoke(sender, e);
+    
+        /// <summary>Raised before a new project is first saved; a handler can cancel the save.</summary>
+        public static event CancelUIEventHandler BeforeUIProjectInitialSave;
+
+        public static void RaiseBeforeUIProjectInitialSave(object sender, CancelUIEventArgs e) => BeforeUIProjectInitialSave?.Invoke(sender, e);
     }
 }
