@@ -27,5 +27,9 @@ namespace Brimeto.Vce.UI.UIManager
         public static event UIEventHandler UIAfterCustomDefinitionChanged;
 
         public static void RaiseUIAfterCustomDefinitionChanged(object sender) => UIAfterCustomDefinitionChanged?.Invoke(sender, new UIEventArgs());
-}
+        /// <summary>Raised before a new project is first saved; a handler can cancel the save.</summary>
+        public static event CancelUIEventHandler BeforeUIProjectInitialSave;
+
+        public static void RaiseBeforeUIProjectInitialSave(object sender, CancelUIEventArgs e) => BeforeUIProjectInitialSave?.Invoke(sender, e);
+    }
 }
