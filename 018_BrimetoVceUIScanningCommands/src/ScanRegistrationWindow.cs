@@ -26,7 +26,7 @@ using Brimeto.Vce.UI.UIManager;
 namespace Brimeto.Vce.UI.ScanningCommands
 {
 	[ViewWindow(true), Guid("16378547-B2E9-4E63-9B8C-B21F169394DB")]
-	public class ScanRegistrationWindow : Hoops3dView
+	public partial class ScanRegistrationWindow : Hoops3dView
 	{
 		private List<uint> _StationList = new List<uint>();
 		private ScanWindowType _RegistrationWindowType;
@@ -128,7 +128,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 				if (pcs != null)
 				{
 					_StationList.Add(serial);
-					using (IEnumerator<Brimeto.Vce.Interfaces.PointCloud.IPointCloudScan> eScan = pcs.Scans.GetEnumerator())
+					using (IEnumerator<Brimeto.Vce.Interfaces.PointCloud.IPointCloudScan> eScan = pcs.Scans.Cast<Brimeto.Vce.Interfaces.PointCloud.IPointCloudScan>().GetEnumerator())
 					{
 						while (eScan.MoveNext())
 						{
@@ -264,7 +264,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 							),
 							state.cameraUpVector, state.cameraWidth, state.cameraHeight, state.cameraProjection);
 
-						if (state.cameraProjection.StartsWith(Brimeto.Sdk.Constants.StringTable.InitialDisplayString))
+						if (state.cameraProjection.StartsWith(Brimeto.Sdk.Core.Constants.InitialDisplayString))
 							view.SetProjection(false);
 
 						view.SetAlternateRotationOrigin(state.AlternateRotationOrigin, state.RotationOrigin);

@@ -3,7 +3,7 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.Data.Scanning
 {
-    public class PointCloudScan : EntityBase
+    public class PointCloudScan : EntityBase, Brimeto.Vce.Interfaces.PointCloud.IPointCloudScan
     {
         public PointCloudScan(uint serialNumber) : base(serialNumber) { }
 

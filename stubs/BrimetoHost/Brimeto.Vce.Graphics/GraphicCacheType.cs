@@ -16,5 +16,7 @@ namespace Brimeto.Vce.Graphics
         public static readonly GraphicCacheType Screen = new GraphicCacheType();
         /// <summary>The cache of a map (plan picture) drawn for a report.</summary>
         public static readonly GraphicCacheType Map = new GraphicCacheType();
+        /// <summary>The cache of a 3-D space view (scan registration).</summary>
+        public static readonly GraphicCacheType Space3dCache = new GraphicCacheType();
     }
 }

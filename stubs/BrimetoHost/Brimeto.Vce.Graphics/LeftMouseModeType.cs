@@ -18,5 +18,9 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>The mode itself: the commands read a mode they hold as a nullable value through Value.</summary>
         public LeftMouseModeType Value => this;
+
+        /// <summary>The left mouse drags the frame to zoom to; zooming to the extents of what the view shows.</summary>
+        public static readonly LeftMouseModeType ZoomWindow = new LeftMouseModeType();
+        public static readonly LeftMouseModeType ZoomExtents = new LeftMouseModeType();
     }
 }

@@ -54,5 +54,8 @@ namespace Brimeto.Vce.GraphicsEngineHoops
 
         /// <summary>A copy of the points the view shows; null when it shows none.</summary>
         public Brimeto.Sde.Cloud CreateVisibleCloud() => CreateVisibleCloud(default(Brimeto.Sde.SdePointSource));
+
+        /// <summary>How the cache moves the model into view coordinates (its translation keeps big coordinates small).</summary>
+        public Brimeto.Vce.Geometry.Matrix4D Transform { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
 }
 }

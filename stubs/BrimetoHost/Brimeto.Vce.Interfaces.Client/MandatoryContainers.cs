@@ -126,6 +126,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The text styles under their manager's name.</summary>
         TextStyleManager = TextStyles,
         /// <summary>The world view under the name of its member container.</summary>
-        WorldViewMemberContainer = WorldView
+        WorldViewMemberContainer = WorldView,
+        /// <summary>The view filters under the name of their container.</summary>
+        ViewFilterContainerName = ViewFilters
     }
 }

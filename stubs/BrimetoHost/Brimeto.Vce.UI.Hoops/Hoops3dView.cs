@@ -49,5 +49,37 @@ namespace Brimeto.Vce.UI.Hoops
     
 
         public bool IsPlanView() => false;
+
+        public Hoops3dView()
+        {
+        }
+
+        /// <summary>A view window drawing from a cache of the given kind.</summary>
+        public Hoops3dView(GraphicCacheType cacheType)
+        {
+            CacheType = cacheType;
+        }
+
+        public GraphicCacheType CacheType { get; }
+
+        /// <summary>Whether the window shows its close box.</summary>
+        public bool ControlBox { get; set; } = true;
+
+        /// <summary>The serial number of the limit box the window cuts its view to (0: none).</summary>
+        public uint LimitBoxSerial { get; set; }
+
+        /// <summary>The serial number of the view filter the window shows through.</summary>
+        public uint ViewFilter
+        {
+            get => ((Brimeto.Vce.UI.HoopsControls.Hoops3dView)View).ViewFilter;
+            set => ((Brimeto.Vce.UI.HoopsControls.Hoops3dView)View).ViewFilter = value;
+        }
+
+        /// <summary>The saved state of a plain 3-D view window.</summary>
+        [System.Serializable]
+        public class Hoops3dViewState : ViewState
+        {
+            public Hoops3dViewState(IViewWindow view) : base(view) { }
+        }
 }
 }

@@ -7,5 +7,9 @@ namespace Brimeto.Vce.UI.HoopsControls
         public double ZoomLimit { get; set; } = 0.001;
 
         public double GetZoomLimit() => ZoomLimit;
+
+        /// <summary>Whether the view turns about its own rotation origin, and that origin (x, y, z).</summary>
+        public bool ShowRotationOrigin { get; set; }
+        public double[] RotationOrigin { get; set; }
     }
 }

@@ -165,5 +165,13 @@ namespace Brimeto.Vce.UI.UIManager
                 => Keys.Select(k => new KeyValuePair<string, IUiCommand>(k, this[k])).GetEnumerator();
             IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         }
+
+        /// <summary>Tells the command prompt what to do with the running command: the stand-in runs each command to its end,
+        /// so none is running to cancel and the active command is cleared.</summary>
+        public void ExecuteCommand(ExecuteCommandPromptType prompt)
+        {
+            if (prompt == ExecuteCommandPromptType.CancelCommand)
+                ActiveCommand = null;
+        }
 }
 }
