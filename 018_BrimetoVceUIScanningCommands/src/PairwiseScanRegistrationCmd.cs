@@ -309,7 +309,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                                     {
                                         if (m_CommandUI.MovingScansWindow.LimitBoxSerial != 1)
                                         {
-                                            Brimeto.Vce.Data.LimitBox tmpLimitBox = Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Concordance.Lookup(m_CommandUI.MovingScansWindow.LimitBoxSerial) as Brimeto.Vce.Data.LimitBox;
+                                            Brimeto.Vce.Core.Components.LimitBox tmpLimitBox = Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Concordance.Lookup(m_CommandUI.MovingScansWindow.LimitBoxSerial) as Brimeto.Vce.Core.Components.LimitBox;
                                             if (tmpLimitBox != null)
                                             {
                                                 if (tmpLimitBox.UsingProxy)
@@ -355,7 +355,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                                         {
                                             if (m_CommandUI.MovingScansWindow.LimitBoxSerial != 1)
                                             {
-                                                Brimeto.Vce.Data.LimitBox tmpLimitBox = Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Concordance.Lookup(m_CommandUI.MovingScansWindow.LimitBoxSerial) as Brimeto.Vce.Data.LimitBox;
+                                                Brimeto.Vce.Core.Components.LimitBox tmpLimitBox = Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Concordance.Lookup(m_CommandUI.MovingScansWindow.LimitBoxSerial) as Brimeto.Vce.Core.Components.LimitBox;
                                                 if (tmpLimitBox != null)
                                                 {
                                                     if (tmpLimitBox.UsingProxy)

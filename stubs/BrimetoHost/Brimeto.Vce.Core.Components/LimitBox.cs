@@ -9,5 +9,8 @@ namespace Brimeto.Vce.Core.Components
         public LimitBox(uint serialNumber) : base(serialNumber) { }
 
         public bool UsingProxy { get; set; }
+
+        /// <summary>The corner the box is placed from.</summary>
+        public Brimeto.Vce.Geometry.Point3D Origin { get; set; }
     }
 }

@@ -76,6 +76,8 @@ namespace Brimeto.Vce.Core
         Application = 1003,
         File = 1002,
         /// <summary>A change that is undone as one step with all it holds.</summary>
-        Atomic = 1004
+        Atomic = 1004,
+        /// <summary>A change kept in the project's history as one lasting step.</summary>
+        Permanent = 1005
     }
 }

@@ -56,6 +56,6 @@ namespace Brimeto.Vce.GraphicsEngineHoops
         public Brimeto.Sde.Cloud CreateVisibleCloud() => CreateVisibleCloud(default(Brimeto.Sde.SdePointSource));
 
         /// <summary>How the cache moves the model into view coordinates (its translation keeps big coordinates small).</summary>
-        public Brimeto.Vce.Geometry.Matrix4D Transform { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
+        public ViewTransform Transform { get; } = new ViewTransform();
 }
 }

@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>The frame that carries points back.</summary>
         IFrame Inverse { get; }
+
+        /// <summary>Composes this frame with another (this frame then the other).</summary>
+        void TransformByFrame(IFrame frame);
     }
 }

@@ -3,5 +3,7 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 {
     public interface IPointCloudScanIntegration
     {
+        /// <summary>The frame the scan's points are placed in.</summary>
+        IFrame Frame { get; }
     }
 }

@@ -45,7 +45,14 @@ namespace Brimeto.Vce.UI.Hoops
 
         public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
 
-        public void CenterView(Point3D point) => Center = point;
+        /// <summary>Centres the view on the point; gives back the translation the view now draws with (the point).</summary>
+        public double[] CenterView(Point3D point)
+        {
+            Center = point;
+            return new[] { point.X, point.Y, point.Z };
+        }
+
+        void IHoopsView.CenterView(Point3D point) => CenterView(point);
     
 
         public bool IsPlanView() => false;

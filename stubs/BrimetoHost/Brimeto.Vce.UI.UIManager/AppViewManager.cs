@@ -8,7 +8,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.UIManager
 {
-    public class AppViewManager : IViewWindowManager, IViewActivationManager
+    public class AppViewManager : IViewWindowManager, IViewActivationManager, IViewManager
     {
         private readonly List<ViewWindowBase> views = new List<ViewWindowBase>();
 
@@ -90,5 +90,12 @@ namespace Brimeto.Vce.UI.UIManager
         public event EventHandler ViewActivated;
 
         public void ActivateView(IViewWindow view) => ViewActivated?.Invoke(view, EventArgs.Empty);
+
+        /// <summary>Gives a view's tab its colours (the stand-in draws no tabs).</summary>
+        public void SetTabSettings(Infragistics.Win.UltraWinTabbedMdi.MdiTabSettings settings, System.Drawing.Color tabColor, System.Drawing.Color selectedTabColor, bool bold, bool update)
+        {
+            settings.TabColor = tabColor;
+            settings.SelectedTabColor = selectedTabColor;
+        }
 }
 }

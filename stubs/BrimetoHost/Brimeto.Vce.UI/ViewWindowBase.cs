@@ -42,5 +42,9 @@ namespace Brimeto.Vce.UI
 
         /// <summary>The container the view shows (the world view for a plan view), set by whoever opens it.</summary>
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn ViewContainer { get; set; }
+
+        /// <summary>The colours of the view's tab, and of the tab while it is selected.</summary>
+        public System.Drawing.Color TabColor { get; set; }
+        public System.Drawing.Color TabSelectedColor { get; set; }
     }
 }

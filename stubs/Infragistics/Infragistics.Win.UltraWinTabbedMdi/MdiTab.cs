@@ -28,5 +28,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             TabGroup = group;
             group.Tabs.Add(this);
         }
+
+        /// <summary>The MDI child the tab shows, and how the tab looks.</summary>
+        public Control Form { get; set; }
+        public MdiTabSettings Settings { get; } = new MdiTabSettings();
     }
 }

@@ -10,5 +10,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 
         /// <summary>The tab of the active MDI child; null when none is open.</summary>
         public MdiTab ActiveTab { get; set; }
+
+        /// <summary>The tab of the MDI child; null when it has none.</summary>
+        public MdiTab TabFromForm(System.Windows.Forms.Control form)
+            => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.SelectMany(TabGroups, g => g.Tabs), t => t.Form == form);
     }
 }
