@@ -50,7 +50,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
     private void OnScanSelectionChanged (object sender, System.EventArgs e)
     {
-      if (!_isUpdating)
+      if (!_isUpdating && !_isClosing)
         ForceViewsUpdate ();
     }
 
@@ -149,6 +149,43 @@ namespace Brimeto.Vce.UI.ScanningCommands
       _explorerBar.Dock = DockStyle.Fill;
       Controls.Add (_explorerBar);
       Name = "PairwiseScanRegistrationCmdUI";
+    }
+
+    /// <summary>Readies the panel to be taken off its host: its selection handlers stop answering.</summary>
+    public void PrepareDeletion ()
+    {
+      _isClosing = true;
+    }
+
+    /// <summary>Opens the reference, moving and overlaid scan windows and shows the chosen scans in them.</summary>
+    public void DisplayViews ()
+    {
+      if (_activeReferenceScanWindow == null)
+        _activeReferenceScanWindow = new ScanRegistrationWindow { Text = StrongTypedStringTable.ScanRegistration_Reference_Scans, RegistrationWindowType = ScanWindowType.Reference };
+      if (_activeMovingScanWindow == null)
+        _activeMovingScanWindow = new ScanRegistrationWindow { Text = StrongTypedStringTable.ScanRegistration_Moving_Scans, RegistrationWindowType = ScanWindowType.Moving };
+      if (_overlaidWindow == null)
+        _overlaidWindow = new ScanRegistrationWindow { RegistrationWindowType = ScanWindowType.Result };
+      CommandContainer?.UpdateRegistrationViews (true);
+    }
+
+    /// <summary>Closes the scan windows.</summary>
+    public void HideViews ()
+    {
+      foreach (ScanRegistrationWindow window in new[] { _activeReferenceScanWindow, _activeMovingScanWindow, _overlaidWindow })
+        window?.Dispose ();
+      _activeReferenceScanWindow = _activeMovingScanWindow = _overlaidWindow = null;
+    }
+
+    /// <summary>Adds the moving scans to the reference (links them into its registration set) and starts new point pairs.</summary>
+    public void AddToReference ()
+    {
+      if (_movingScanComboBox.Items.Count > 0)
+      {
+        CommandContainer.Validate ();
+        _referenceScanPickedPointList = new Brimeto.Vce.Scanning.CloudRegistration.PickedPointList ();
+        _movingScanPickedPointList = new Brimeto.Vce.Scanning.CloudRegistration.PickedPointList ();
+      }
     }
   }
 }

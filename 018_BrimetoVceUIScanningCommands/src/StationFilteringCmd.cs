@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Brimeto.Sdk.Interfaces.SelectionSet;
 using Brimeto.Sdk.UI;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Scanning;
 using Brimeto.Vce.Interfaces.Client;

@@ -78,6 +78,10 @@ namespace Brimeto.Vce.Core
         /// <summary>A change that is undone as one step with all it holds.</summary>
         Atomic = 1004,
         /// <summary>A change kept in the project's history as one lasting step.</summary>
-        Permanent = 1005
+        Permanent = 1005,
+        /// <summary>A transaction of its own, undone as one step.</summary>
+        GranularityTransaction = 1006,
+        /// <summary>A fine-grained step.</summary>
+        eCommandGranularityFine = 1007
     }
 }

@@ -110,5 +110,14 @@ namespace Brimeto.Vce.Data.Scanning
             return new Brimeto.Vce.Interfaces.PointCloud.Rectangle3D(new Brimeto.Vce.Geometry.Point3D(minX, minY, minZ),
                 points.Max(p => p.X) - minX, points.Max(p => p.Y) - minY, points.Max(p => p.Z) - minZ);
         }
+
+        /// <summary>The stations whose scans the regions hold points of: the stand-in's regions keep no record of the scans they
+        /// came from, so with any region every station that has scans.</summary>
+        public IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> GetStationListFromPreview(IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion> regions)
+        {
+            if (Project == null || regions == null || !regions.Any())
+                return Enumerable.Empty<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation>();
+            return ScanningWorkflows.Provide(Project).Stations.Where(s => s.Scans.Any()).ToList();
+        }
 }
 }

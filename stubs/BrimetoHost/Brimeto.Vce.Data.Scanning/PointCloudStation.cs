@@ -34,5 +34,9 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>The raw data station the scanner stood on.</summary>
         public Brimeto.Vce.Data.RawData.RDImageStation ParentStation { get; set; }
+
+        /// <summary>Whether applying the station's registration needs the advanced registration licence: a station tied to a
+        /// survey network does.</summary>
+        public bool CanApplyRegistrationWithAdvancedLicenseOnly => LinkedToZENTEVEL;
     }
 }

@@ -21,5 +21,8 @@ namespace Brimeto.Vce.Interfaces.PointCloud
         bool CanApplyRegistration { get; }
 
         IEnumerable<ISnapIn> Scans { get; }
+
+        /// <summary>Whether applying the station's registration needs the advanced registration licence.</summary>
+        bool CanApplyRegistrationWithAdvancedLicenseOnly { get; }
     }
 }

@@ -38,5 +38,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
     
         /// <summary>The box round the stored cloud's points (an empty box at the origin for an unknown or empty cloud).</summary>
         Brimeto.Vce.Interfaces.PointCloud.Rectangle3D GetBoundingBox(Guid cloudId);
+
+        /// <summary>The stations whose scans the given (previewed) regions hold points of.</summary>
+        System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> GetStationListFromPreview(System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion> regions);
 }
 }

@@ -50,5 +50,8 @@ namespace Brimeto.Vce.UI.BaseCommands
         /// <summary>Gives the target station the source station's images too.</summary>
         public static void DuplicateImages(RDImageStation target, RDImageStation source, object progress)
             => target.Images.AddRange(source.Images.Where(i => !target.Images.Contains(i)));
+
+        /// <summary>Computes the project again where its raw data changed since (the stand-in's points hold their coordinates already).</summary>
+        public static void RecomputeProjectIfNecessary(IProject project) => ComputeProject(project);
     }
 }
