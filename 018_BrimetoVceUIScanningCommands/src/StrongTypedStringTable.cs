@@ -2404,5 +2404,109 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 return ResourceManager.GetString("ResolveConflictsDlg_Tuple_Name", resourceCulture);
             }
         }
+
+        internal static string OverallRefinementCmd_ResolveConflicts
+        {
+            get
+            {
+                return ResourceManager.GetString("OverallRefinementCmd_ResolveConflicts", resourceCulture);
+            }
+        }
+
+        internal static string ScanRegistrationCmd_ResolveConflictButton
+        {
+            get
+            {
+                return ResourceManager.GetString("ScanRegistrationCmd_ResolveConflictButton", resourceCulture);
+            }
+        }
+
+        internal static string OverallRefinementCmd_Levelling_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("OverallRefinementCmd_Levelling_Text", resourceCulture);
+            }
+        }
+
+        internal static string OverallRefinementCmd_ResolveConflictsPushedState
+        {
+            get
+            {
+                return ResourceManager.GetString("OverallRefinementCmd_ResolveConflictsPushedState", resourceCulture);
+            }
+        }
+
+        internal static string OverallRefinementCmd_ButtonPanel
+        {
+            get
+            {
+                return ResourceManager.GetString("OverallRefinementCmd_ButtonPanel", resourceCulture);
+            }
+        }
+
+        internal static string VceUICmd_CancelButtonText
+        {
+            get
+            {
+                return ResourceManager.GetString("VceUICmd_CancelButtonText", resourceCulture);
+            }
+        }
+
+        internal static string RegistrationCmd_ViewToRefine_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("RegistrationCmd_ViewToRefine_Text", resourceCulture);
+            }
+        }
+
+        internal static string OverallRefinementCmd_List
+        {
+            get
+            {
+                return ResourceManager.GetString("OverallRefinementCmd_List", resourceCulture);
+            }
+        }
+
+        internal static string RegistrationCmd_Selection_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("RegistrationCmd_Selection_Text", resourceCulture);
+            }
+        }
+
+        internal static string RegistrationCmd_Settings_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("RegistrationCmd_Settings_Text", resourceCulture);
+            }
+        }
+
+        internal static string ScanOrientationCmd_Refine
+        {
+            get
+            {
+                return ResourceManager.GetString("ScanOrientationCmd_Refine", resourceCulture);
+            }
+        }
+
+        internal static string OverallRefinementCmd_WithoutLevelling
+        {
+            get
+            {
+                return ResourceManager.GetString("OverallRefinementCmd_WithoutLevelling", resourceCulture);
+            }
+        }
+
+        internal static string ScanOrientationCmd_Title
+        {
+            get
+            {
+                return ResourceManager.GetString("ScanOrientationCmd_Title", resourceCulture);
+            }
+        }
 }
 }
