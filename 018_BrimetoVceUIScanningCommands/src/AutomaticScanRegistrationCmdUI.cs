@@ -19,6 +19,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     using Brimeto.Vce.Interfaces.PointCloud;
     using Brimeto.Vce.UI.Controls;
     using Brimeto.Vce.UI.UIManager;
+    using ThemeManager = Brimeto.Sdk.UserInterfaces.ThemeManager;
 
     public class AutomaticScanRegistrationCmdUI : ScanningCommandUI
     {

@@ -70,5 +70,8 @@ namespace Brimeto.Vce.Core
                 Visit(serialNumber);
             return order;
         }
+
+        /// <summary>The member of that serial number (given as a long), or null.</summary>
+        public ISnapIn Lookup(long serialNumber) => serialNumber < 0 || serialNumber > uint.MaxValue ? null : Lookup((uint)serialNumber);
 }
 }

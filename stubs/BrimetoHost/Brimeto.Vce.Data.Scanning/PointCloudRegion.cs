@@ -103,5 +103,9 @@ namespace Brimeto.Vce.Data.Scanning
         public int GraphicsCacheAdds { get; private set; }
 
         public void AddToGraphicsCache() => GraphicsCacheAdds++;
+
+        /// <summary>The scan database id of the scan picked in the region, and the scans the region's points come from.</summary>
+        public Guid SelectedScanId { get; set; }
+        public System.Collections.Generic.List<PointCloudScan> Scans { get; } = new System.Collections.Generic.List<PointCloudScan>();
     }
 }

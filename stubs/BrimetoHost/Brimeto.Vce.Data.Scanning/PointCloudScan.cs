@@ -15,5 +15,8 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>The engine side of the scan: the file it was read from.</summary>
         public PointCloudScanIntegration Integration { get; } = new PointCloudScanIntegration();
+
+        /// <summary>The scan's data in the scan database.</summary>
+        public System.Guid ExternalObjectId { get; set; }
     }
 }

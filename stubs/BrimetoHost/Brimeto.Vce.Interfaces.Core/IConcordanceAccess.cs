@@ -20,5 +20,8 @@ namespace Brimeto.Vce.Interfaces.Core
         void Add(ISnapIn snapIn);
         /// <summary>The entities observing the entity (as GetIsObservedBy).</summary>
         IEnumerable<ISnapIn> GetObserversOf(uint observed);
+
+        /// <summary>The member of that serial number (given as a long), or null.</summary>
+        Brimeto.Vce.Interfaces.SnapIn.ISnapIn Lookup(long serialNumber);
     }
 }

@@ -67,5 +67,12 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The entity of that serial number can't be picked.</summary>
         public void AddExcludedSerial(uint serialNumber) => excludedSerials.Add(serialNumber);
+
+        /// <summary>How the entity was last given (the UI SDK's InputMethod value, set by whoever gives it; null until then).</summary>
+        public dynamic InputMethod { get; set; }
+
+        /// <summary>How large the entity's icon may be beside its text, and whether the text shows.</summary>
+        public double MaxIconRatio { get; set; } = 1.0;
+        public bool ShowText { get; set; } = true;
     }
 }
