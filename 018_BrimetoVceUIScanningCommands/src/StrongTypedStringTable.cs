@@ -2508,5 +2508,13 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 return ResourceManager.GetString("ScanOrientationCmd_Title", resourceCulture);
             }
         }
+
+        internal static string RegisterCommandHelpSelectMultipleEntityTypesCommandName
+        {
+            get
+            {
+                return ResourceManager.GetString("RegisterCommandHelpSelectMultipleEntityTypesCommandName", resourceCulture);
+            }
+        }
 }
 }

@@ -7,5 +7,8 @@ namespace Brimeto.Sdk.UI
     public static class ValueChangedCause
     {
         public const InputMethod Data = InputMethod.Programmatically;
+
+        /// <summary>The name the scan georeferencing panel compares with: a value the program set.</summary>
+        public const InputMethod Programmatic = InputMethod.Programmatic;
     }
 }

@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Data.RawData
     public class RDScanObservation : RDGenericObs
     {
         public RDScanObservation(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>How the observation was measured.</summary>
+        public RDPhotoObsType ObservationType { get; set; }
     }
 }

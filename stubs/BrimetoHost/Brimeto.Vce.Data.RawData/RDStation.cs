@@ -31,5 +31,18 @@ namespace Brimeto.Vce.Data.RawData
                     o => o.Station == this), o => o.RawDataRank));
             }
         }
+
+        /// <summary>The observations taken from this station, in the order the raw data holds them.</summary>
+        public System.Collections.Generic.List<RDGenericObs> ObservationsUnsorted
+        {
+            get
+            {
+                var project = GetProject();
+                if (project == null) return new System.Collections.Generic.List<RDGenericObs>();
+                return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(
+                    System.Linq.Enumerable.SelectMany(RawDataContainer.ProvideRawDataContainer(project).RawDataBlocks, b => System.Linq.Enumerable.OfType<RDGenericObs>(b.RawData)),
+                    o => o.Station == this));
+            }
+        }
     }
 }

@@ -52,5 +52,8 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>The project point the station stands on (of the station's point name); null where there is none.</summary>
         public Brimeto.Vce.Coordinates.Point FindPoint(RDImageStation station) => station == null ? null : PointManager.FindFirstPoint(station.PointID);
+
+        /// <summary>The project point a record names (of its point name); null where there is none.</summary>
+        public Brimeto.Vce.Coordinates.Point FindPoint(RDPoint record) => record == null ? null : PointManager.FindFirstPoint(record.PointID);
 }
 }

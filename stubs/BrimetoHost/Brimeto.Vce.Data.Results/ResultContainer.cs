@@ -28,5 +28,11 @@ namespace Brimeto.Vce.Data.Results
 
         /// <summary>Whether the project's results are out of date (set when its data changes, cleared by a recompute).</summary>
         public bool ProjectNeedsRecompute { get; set; }
+
+        /// <summary>Raised when the project's results need computing again.</summary>
+        public static event System.EventHandler ComputationNeeded;
+
+        /// <summary>Tells the listeners the results need computing again.</summary>
+        public static void RaiseComputationNeeded(object sender) => ComputationNeeded?.Invoke(sender, System.EventArgs.Empty);
     }
 }

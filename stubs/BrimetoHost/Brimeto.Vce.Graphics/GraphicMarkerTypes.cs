@@ -21,6 +21,8 @@ namespace Brimeto.Vce.Graphics
         MarkerSquareSolid,
         FlagPoleRight,
         eCrossHairMarker,
-        eTextMarker
+        eTextMarker,
+        /// <summary>A circle with a dot at its centre.</summary>
+        CircleWithCenterDot
     }
 }
