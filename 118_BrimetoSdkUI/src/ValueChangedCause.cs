@@ -9,5 +9,8 @@ namespace Brimeto.Sdk.UI
         public const InputMethod Data = InputMethod.Programmatically;
         public const InputMethod Programmatically = InputMethod.Programmatically;
         public const InputMethod Accepted = InputMethod.Accepted;
+
+        /// <summary>The name the scan georeferencing panel compares with: a value the program set.</summary>
+        public const InputMethod Programmatic = InputMethod.Programmatic;
     }
 }

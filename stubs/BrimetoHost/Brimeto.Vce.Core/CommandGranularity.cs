@@ -83,5 +83,11 @@ namespace Brimeto.Vce.Core
         High = 1007,
         /// <summary>A change that is undone as one step with all it holds.</summary>
         Atomic = 1008,
+        /// <summary>A change kept in the project's history as one lasting step.</summary>
+        Permanent = 1009,
+        /// <summary>A transaction of its own, undone as one step.</summary>
+        GranularityTransaction = 1010,
+        /// <summary>A fine-grained step.</summary>
+        eCommandGranularityFine = 1011
     }
 }

@@ -31,5 +31,11 @@ namespace Brimeto.Vce.Data.Results
     
         /// <summary>Whether the user cancelled the project's last computation.</summary>
         public bool LastComputationCancelledByUser { get; set; }
+
+        /// <summary>Raised when the project's results need computing again.</summary>
+        public static event System.EventHandler ComputationNeeded;
+
+        /// <summary>Tells the listeners the results need computing again.</summary>
+        public static void RaiseComputationNeeded(object sender) => ComputationNeeded?.Invoke(sender, System.EventArgs.Empty);
     }
 }

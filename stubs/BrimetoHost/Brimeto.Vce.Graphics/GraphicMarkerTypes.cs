@@ -22,6 +22,8 @@ namespace Brimeto.Vce.Graphics
         FlagPoleRight,
         eCrossHairMarker,
         eTextMarker,
-        CircleBorder
+        CircleBorder,
+        /// <summary>A circle with a dot at its centre.</summary>
+        CircleWithCenterDot
     }
 }

@@ -45,11 +45,49 @@ namespace Brimeto.Vce.UI.Hoops
 
         public void ActivateLimitBox(bool activate) => limitBoxActive = activate;
 
-        public void CenterView(Point3D point) => Center = point;
+        /// <summary>Centres the view on the point; gives back the translation the view now draws with (the point).</summary>
+        public double[] CenterView(Point3D point)
+        {
+            Center = point;
+            return new[] { point.X, point.Y, point.Z };
+        }
+
+        void IHoopsView.CenterView(Point3D point) => CenterView(point);
     
 
         public bool IsPlanView() => false;
 
         public bool CanCenterView() => true;
+        public Hoops3dView()
+        {
+        }
+
+        /// <summary>A view window drawing from a cache of the given kind.</summary>
+        public Hoops3dView(GraphicCacheType cacheType)
+        {
+            CacheType = cacheType;
+        }
+
+        public GraphicCacheType CacheType { get; }
+
+        /// <summary>Whether the window shows its close box.</summary>
+        public bool ControlBox { get; set; } = true;
+
+        /// <summary>The serial number of the limit box the window cuts its view to (0: none).</summary>
+        public uint LimitBoxSerial { get; set; }
+
+        /// <summary>The serial number of the view filter the window shows through.</summary>
+        public uint ViewFilter
+        {
+            get => ((Brimeto.Vce.UI.HoopsControls.Hoops3dView)View).ViewFilter;
+            set => ((Brimeto.Vce.UI.HoopsControls.Hoops3dView)View).ViewFilter = value;
+        }
+
+        /// <summary>The saved state of a plain 3-D view window.</summary>
+        [System.Serializable]
+        public class Hoops3dViewState : ViewState
+        {
+            public Hoops3dViewState(IViewWindow view) : base(view) { }
+        }
 }
 }

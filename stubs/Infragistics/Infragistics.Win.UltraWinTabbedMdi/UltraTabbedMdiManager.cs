@@ -28,5 +28,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public void EndInit()
         {
         }
+
+        /// <summary>The tab of the MDI child; null when it has none.</summary>
+        public MdiTab TabFromForm(System.Windows.Forms.Control form)
+            => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.SelectMany(TabGroups, g => g.Tabs), t => t.Form == form);
     }
 }
