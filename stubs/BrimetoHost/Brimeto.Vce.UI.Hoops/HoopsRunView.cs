@@ -17,7 +17,7 @@ namespace Brimeto.Vce.UI.Hoops
         /// <summary>Closes every run view the main window shows.</summary>
         public static void CloseAllRunViews()
         {
-            var manager = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice?.MainWindow?.AppViewManager;
+            var manager = Brimeto.Vce.UI.UIManager.AppViewManager.Current;
             if (manager == null)
                 return;
             foreach (var view in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<HoopsRunView>(manager.Views)))

@@ -68,9 +68,6 @@ namespace Brimeto.Vce.UI.HoopsControls
         /// <summary>The members the view shows apart from the project (null: the project's).</summary>
         public object UniqueDataForView { get; set; }
 
-        /// <summary>The serial number of the view filter the view shows through.</summary>
-        public uint ViewFilter { get; set; }
-
         private bool limitBoxActive;
 
         public void ActivateLimitBox(bool activate, bool update) => limitBoxActive = activate;

@@ -12,6 +12,11 @@ namespace Brimeto.Vce.UI.UIManager
     {
         private readonly List<ViewWindowBase> views = new List<ViewWindowBase>();
 
+        /// <summary>The view manager of the host's main window (the one made last: the host makes one with its main window).</summary>
+        public static AppViewManager Current { get; private set; }
+
+        public AppViewManager() => Current = this;
+
         public IViewWindow[] Views => views.ToArray<IViewWindow>();
 
         /// <summary>Creates the view window class of that Guid from the loaded assemblies; null when none has it.</summary>
