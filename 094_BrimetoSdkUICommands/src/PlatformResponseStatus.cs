@@ -7,3 +7,12 @@ global using GetCoordinateStatus = Brimeto.Sdk.UI.ResponseStatus;
 global using GetMemberStatus = Brimeto.Sdk.UI.ResponseStatus;
 // ... and the outcome of coordinate and offset prompts PlatformResponseType.
 global using PlatformResponseType = Brimeto.Sdk.UI.ResponseStatus;
+// ... and the outcome of member prompts KeyCommandTaskResult.
+global using KeyCommandTaskResult = Brimeto.Sdk.UI.ResponseStatus;
+// ... and IPlatformResponseStatus.
+global using IPlatformResponseStatus = Brimeto.Sdk.UI.ResponseStatus;
+// ... the host's node kinds NodeType, and its plan view WorldView, by their short names.
+global using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
+global using WorldView = Brimeto.Vce.Core.Components.WorldView;
+// ... and the UI SDK's input method mouseInputMethod (the designer commands).
+global using mouseInputMethod = Brimeto.Sdk.UI.InputMethod;

@@ -36,5 +36,14 @@ namespace Brimeto.Sdk.UI
         InDegreesMinutesSeconds = 4096,
         // The point-cloud mesh report panel's range edits: a value of its own.
         RubberBox = 8192,
+        // The accuracy verification and TLS location panels' angle edits: values of their own.
+        North = 16384,
+        PlanCutFlat = 32768,
+        Line = 65536,
+        Zenith = 131072,
+        // 094's circle, arc and rectangle panels: values of their own.
+        Direction = 262144,
+        Azimuth = 524288,
+        AzimuthNorth = 1048576,
     }
 }

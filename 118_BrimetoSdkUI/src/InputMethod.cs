@@ -94,6 +94,19 @@ namespace Brimeto.Sdk.UI
         Gui = GuiInput,
         // The point-cloud mesh report panel's count edit: typed or stepped.
         Incremental = 1000,
+        // The accuracy verification and TLS location panels' edits: how they take their values.
+        FixedFormatClient,
+        AllowAll,
+        TypingWithCommas,
+        Number,
+        Normal,
+        Integer,
+        // The closed-linestrings panel's area edit: a measured number.
+        MeasuredInputNumeric,
+        // 094's designer commands: no input yet, and a value from the cursor.
+        NoInput,
+        Cursor,
+        Accepted,
     }
 
 }

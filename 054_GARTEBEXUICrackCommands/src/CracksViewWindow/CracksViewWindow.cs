@@ -525,9 +525,9 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
             if (e.Cell.OriginalValue == e.Cell.Value)
                 return;
 
-            BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddBeginMark(CommandGranularity.Command, StrongTypedStringTable.CracksGrid_Caption);
+            BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Command, StrongTypedStringTable.CracksGrid_Caption);
             ResultContainer.ProvideResultContainer(BrimetoOffice.TheOffice.CurrentProject.VceCoreProject).ProjectNeedsRecompute = true;
-            BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddEndMark(CommandGranularity.Command);
+            BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Command);
         }
 
         private void GridInitializeRow(object sender, InitializeRowEventArgs e)
@@ -965,7 +965,7 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
             if (m_Project != null)
             {
                 ITransactionControl transactionManager = m_Project.TransactionManager;
-                transactionManager.AddBeginMark(CommandGranularity.Command, "CrackStatistics.Stuff");
+                transactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Command, "CrackStatistics.Stuff");
 
                 using (TransactMethodCall transaction = new TransactMethodCall((ITransactionCollector)m_Project.TransactionManager))
                     if (m_Settings != null)
@@ -984,7 +984,7 @@ namespace GARTEBEX.UI.CrackCommands.CracksViewWindow
                         m_Settings.SetBoolean(TotalLength, HasLengthSummary());
                         transaction.Commit();
                     }
-                transactionManager.AddEndMark(CommandGranularity.Command);
+                transactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Command);
             }
         }
 

@@ -116,6 +116,18 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>What the plan views show: the world view.</summary>
         PlanViewWindows = WorldView,
         /// <summary>The plan layouts live in the world view.</summary>
-        PlanLayoutContainer = WorldView
+        PlanLayoutContainer = WorldView,
+        /// <summary>The view filters under the name the accuracy verification panel asks for.</summary>
+        ViewFilterContainer = ViewFilters,
+        /// <summary>The view filters, the layers and the project's root under their container names.</summary>
+        ViewFilterCollectionId = ViewFilters,
+        LayerContainer = Layers,
+        ProjectRoot = Root,
+        /// <summary>The text styles under their manager's name.</summary>
+        TextStyleManager = TextStyles,
+        /// <summary>The world view under the name of its member container.</summary>
+        WorldViewMemberContainer = WorldView,
+        /// <summary>The world view under its short name.</summary>
+        WORLD = WorldView
     }
 }

@@ -93,5 +93,16 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>Closes the view window: it leaves the views.</summary>
         public void CloseViewWindow(IViewWindow window) => views.RemoveAll(v => ReferenceEquals(v, window));
+    
+        private static readonly List<WeakReference<AppViewManager>> managers = new List<WeakReference<AppViewManager>>();
+
+        public AppViewManager()
+        {
+            managers.Add(new WeakReference<AppViewManager>(this));
+        }
+
+        /// <summary>The view managers of the application's windows (the host has one, the main window's).</summary>
+        public static IEnumerable<AppViewManager> Managers
+            => managers.Select(w => w.TryGetTarget(out var manager) ? manager : null).Where(m => m != null).ToList();
     }
 }

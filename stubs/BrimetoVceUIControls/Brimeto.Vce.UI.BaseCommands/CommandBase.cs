@@ -124,8 +124,12 @@ namespace Brimeto.Vce.UI.BaseCommands
         /// <summary>Lets go of the command's panel (commands are made in using blocks to ask them something).</summary>
         public void Dispose() => CommandUI?.Dispose();
 
+        /// <summary>The host's current project as the core project (null when none is open).</summary>
+        protected Brimeto.Vce.Core.Components.Project VCE_CurrentProject => BrimetoOffice.TheOffice?.CurrentProject?.VceCoreProject;
         /// <summary>The endings of the keys of a command's name and caption among its assembly's strings.</summary>
         protected const string COMMAND_NAME = "_Name";
         protected const string CAPTION = "_Caption";
+        /// <summary>The command image of that name at the given size (the stand-in keeps no image cache to bypass).</summary>
+        public IRasterBitmap GetCommandImage(string imageName, bool bypassCache, IconSize size = IconSize.small) => GetCommandImage(imageName);
 }
 }

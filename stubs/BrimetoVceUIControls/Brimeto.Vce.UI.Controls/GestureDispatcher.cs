@@ -39,5 +39,16 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The host's views hand their mouse moves and presses here.</summary>
         public static void OnMouseMove(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter e) => MouseMove?.Invoke(view, e);
         public static void OnMouseDown(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor view, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter e) => MouseDown?.Invoke(view, e);
+
+        private static readonly List<ICursor> visibleCursors = new List<ICursor>();
+
+        /// <summary>The cursors made visible in the views, the last one on top.</summary>
+        public static IReadOnlyList<ICursor> VisibleCursors => visibleCursors;
+
+        /// <summary>Shows a cursor in the views (the host's views draw it; here it is kept on top of the visible ones).</summary>
+        public static void PushVisibleCursor(ICursor cursor)
+        {
+            if (cursor != null) visibleCursors.Add(cursor);
+        }
     }
 }

@@ -23,6 +23,10 @@ namespace Brimeto.Vce.UI.UIManager
 
         public static void RaiseAfterDataProcessing(object sender, UIEventArgs e) => AfterDataProcessing?.Invoke(sender, e);
     
+        /// <summary>Raised after a custom export definition was changed.</summary>
+        public static event UIEventHandler UIAfterCustomDefinitionChanged;
+
+        public static void RaiseUIAfterCustomDefinitionChanged(object sender) => UIAfterCustomDefinitionChanged?.Invoke(sender, new UIEventArgs());
         /// <summary>Raised before a new project is first saved; a handler can cancel the save.</summary>
         public static event CancelUIEventHandler BeforeUIProjectInitialSave;
 
