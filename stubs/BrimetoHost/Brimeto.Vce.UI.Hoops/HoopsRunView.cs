@@ -14,17 +14,15 @@ namespace Brimeto.Vce.UI.Hoops
 
         public override IViewState GetViewState() => new ViewState(this);
     
-        /// <summary>Closes every run view the main window shows.</summary>
+        /// <summary>Closes every run view the application's windows show.</summary>
         public static void CloseAllRunViews()
         {
-            var manager = Brimeto.Vce.UI.UIManager.AppViewManager.Current;
-            if (manager == null)
-                return;
-            foreach (var view in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<HoopsRunView>(manager.Views)))
-            {
-                manager.CloseViewWindow(view);
-                view.Dispose();
-            }
+            foreach (var manager in Brimeto.Vce.UI.UIManager.AppViewManager.Managers)
+                foreach (var view in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<HoopsRunView>(manager.Views)))
+                {
+                    manager.CloseViewWindow(view);
+                    view.Dispose();
+                }
         }
     }
 }

@@ -12,11 +12,6 @@ namespace Brimeto.Vce.UI.UIManager
     {
         private readonly List<ViewWindowBase> views = new List<ViewWindowBase>();
 
-        /// <summary>The view manager of the host's main window (the one made last: the host makes one with its main window).</summary>
-        public static AppViewManager Current { get; private set; }
-
-        public AppViewManager() => Current = this;
-
         public IViewWindow[] Views => views.ToArray<IViewWindow>();
 
         /// <summary>Creates the view window class of that Guid from the loaded assemblies; null when none has it.</summary>
@@ -105,5 +100,16 @@ namespace Brimeto.Vce.UI.UIManager
             settings.TabColor = tabColor;
             settings.SelectedTabColor = selectedTabColor;
         }
+    
+        private static readonly List<WeakReference<AppViewManager>> managers = new List<WeakReference<AppViewManager>>();
+
+        public AppViewManager()
+        {
+            managers.Add(new WeakReference<AppViewManager>(this));
+        }
+
+        /// <summary>The view managers of the application's windows (the host has one, the main window's).</summary>
+        public static IEnumerable<AppViewManager> Managers
+            => managers.Select(w => w.TryGetTarget(out var manager) ? manager : null).Where(m => m != null).ToList();
     }
 }
