@@ -5,7 +5,7 @@ using Brimeto.Vce.Geometry.PolySeg.Segment;
 
 namespace GARTEBEX.UI.Commands
 {
-    public static class AutoDetectionUtil
+    public static partial class AutoDetectionUtil
     {
         /// <summary>
         /// 線形は垂直か？

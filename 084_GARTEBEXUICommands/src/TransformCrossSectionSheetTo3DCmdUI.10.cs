@@ -8,6 +8,7 @@ using Brimeto.Vce.Interfaces.Configuration;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.LibraryInfo;
 using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Core;
 
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Geometry;

@@ -419,8 +419,8 @@ namespace GARTEBEX.UI.Commands
                 return false;
             }
 
-            Brimeto.Vce.Interfaces.Client.ITransactionControl trans = project.TransactionManager;
-            trans.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Simple, Command.Caption);
+            Brimeto.Vce.Core.ITransactionControl trans = project.TransactionManager;
+            trans.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Simple, Command.Caption);
             using (Brimeto.Vce.Core.TransactMethodCall tc = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)trans))
             {
                 int i = 0, j = 0;
@@ -455,7 +455,7 @@ namespace GARTEBEX.UI.Commands
                 ck();
                 tc.Commit();
             }
-            trans.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Simple);
+            trans.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Simple);
 
             ((ISelectionOfEntities)(Brimeto.Vce.Core.GlobalSelection.Items(project))).Clear();
             return true;

@@ -103,6 +103,10 @@ namespace Brimeto.Sdk.UI
         Integer,
         // The closed-linestrings panel's area edit: a measured number.
         MeasuredInputNumeric,
+        // The cross-section transform panel: values it sets from its data, and its edits' formats.
+        SetProgrammatically = Programmatically,
+        Code = Programmatically,
+        IntegerMinSec,
     }
 
 }

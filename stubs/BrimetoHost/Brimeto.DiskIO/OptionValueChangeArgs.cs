@@ -3,5 +3,7 @@ namespace Brimeto.DiskIO
 {
     public class OptionValueChangeArgs : System.EventArgs
     {
+        /// <summary>The name of the option that changed.</summary>
+        public string OptionName { get; set; }
     }
 }

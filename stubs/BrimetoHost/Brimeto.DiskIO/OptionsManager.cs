@@ -29,5 +29,8 @@ namespace Brimeto.DiskIO
         public static uint GetUint(string name, uint defaultValue) => values.TryGetValue(name ?? string.Empty, out var v) ? Convert.ToUInt32(v, CultureInfo.InvariantCulture) : defaultValue;
 
         public static int GetInt(string name) => GetInt(name, default(int));
+
+        /// <summary>Raised when an option's value changes.</summary>
+        public static event OptionsEventHandler OptionValueChanged;
     }
 }

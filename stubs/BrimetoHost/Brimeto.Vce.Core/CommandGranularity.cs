@@ -75,5 +75,7 @@ namespace Brimeto.Vce.Core
         /// <summary>A change the application makes as one step (a settings dialog's apply).</summary>
         Application = 1003,
         File = 1002,
+        /// <summary>A plain command mark (the cross-section transform's apply).</summary>
+        Simple = Command,
     }
 }

@@ -102,5 +102,8 @@ namespace Brimeto.Vce.Data.Construction.Settings
         }
 
         public MiscCommands MiscCommandsSettings { get; } = new MiscCommands();
+
+        /// <summary>The key of the command that places entities by a matrix (its caption names the results of the cross-section transform).</summary>
+        public const string Option_EntityMatrixXY_epic = "Option_EntityMatrixXY_epic";
 }
 }

@@ -20,5 +20,8 @@ namespace Brimeto.Vce.Data.Construction
         public Point3D this[int index] => vertices[index];
 
         public void Append(Point3D vertex) => vertices.Add(vertex);
+
+        /// <summary>The line through its vertices.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => new Brimeto.Vce.Geometry.PolySeg.PolySeg(vertices);
     }
 }

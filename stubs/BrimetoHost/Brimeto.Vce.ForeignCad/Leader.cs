@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A leader: an arrow line to an annotation.</summary>
-    public class Leader : EntityBase
+    public class Leader : LinearEntity
     {
         public Leader(uint serialNumber) : base(serialNumber) { }
 
@@ -20,5 +20,11 @@ namespace Brimeto.Vce.ForeignCad
             var concordance = (project as Brimeto.Vce.Core.Components.Project)?.Concordance as Brimeto.Vce.Core.Concordance;
             return concordance?.All.OfType<Leader>().FirstOrDefault(l => l.AnnotationSerial == annotationSerial);
         }
+
+        /// <summary>The leader's points, from its arrow head on.</summary>
+        public List<Brimeto.Vce.Geometry.Point3D> Vertices { get; } = new List<Brimeto.Vce.Geometry.Point3D>();
+
+        /// <summary>The leader as a line through its points.</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => new Brimeto.Vce.Geometry.PolySeg.PolySeg(Vertices);
     }
 }

@@ -7,7 +7,7 @@ using Brimeto.Vce.Geometry;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD line between two points.</summary>
-    public class Line : ViewableEntity, Brimeto.Vce.Interfaces.SnapIn.IPolyseg
+    public class Line : LinearEntity, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, LinearEntity2
     {
         public Line(uint serialNumber) : base(serialNumber) { }
         public Point3D StartPoint { get; set; }

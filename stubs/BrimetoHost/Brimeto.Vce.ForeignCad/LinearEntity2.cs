@@ -4,5 +4,8 @@ namespace Brimeto.Vce.ForeignCad
     public interface LinearEntity2
     {
         string Name { get; set; }
+
+        /// <summary>The entity as a line through its points.</summary>
+        Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg();
     }
 }

@@ -40,5 +40,47 @@ namespace Brimeto.Vce.ForeignCad
         public string MyTypeFaceName() => (MyProject()?.Concordance.Lookup(TextStyleSerial) as Brimeto.Vce.Core.Components.TextStyle)?.Typeface ?? string.Empty;
         /// <summary>The four corners of the text's box (see GetTextBoxBounds).</summary>
         public Point3D[] GetFourCorners() => System.Linq.Enumerable.ToArray(GetTextBoxBounds());
+
+        /// <summary>How the line spacing is kept (at least, or exactly the factor).</summary>
+        public int LineSpacingStyle { get; set; }
+        public double LineSpacingFactor { get; set; } = 1.0;
+        /// <summary>The direction the text runs in.</summary>
+        public int DrawDirection { get; set; }
+        /// <summary>The rotation, by its other name.</summary>
+        public double RotateAngle { get => Rotation; set => Rotation = value; }
+
+        /// <summary>What a multi-line text is made from.</summary>
+        public class MTextData
+        {
+            public Vector3D m_Normal = Vector3D.ZAxis;
+            public double m_EntityThickness;
+            public uint m_Layer;
+            public System.Drawing.Color m_Color = System.Drawing.Color.White;
+            public bool m_Visible = true;
+            public uint m_TextStyleSerial;
+            public double m_ObliqueAngle;
+            public int m_LineSpacingStyle;
+            public bool m_AddWhiteOut;
+            public double m_LineSpacingFactor = 1.0;
+            public int m_DrawDirection;
+            public string m_TextString = string.Empty;
+            public Point3D m_Point0;
+            public AttachmentPoint m_AttachPoint = AttachmentPoint.TopLeft;
+            public double m_Height = 1.0;
+            public double m_Rotation;
+            public double m_WidthFactor = 1.0;
+
+            /// <summary>Makes the text in the container.</summary>
+            public MText CreateEntity(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
+            {
+                var text = (MText)Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Add(container, typeof(MText));
+                text.Normal = m_Normal; text.Layer = m_Layer; text.Color = m_Color; text.Visible = m_Visible;
+                text.TextStyleSerial = m_TextStyleSerial; text.ObliqueAngle = m_ObliqueAngle; text.LineSpacingStyle = m_LineSpacingStyle;
+                text.AddWhiteOut = m_AddWhiteOut; text.LineSpacingFactor = m_LineSpacingFactor; text.DrawDirection = m_DrawDirection;
+                text.TextString = m_TextString; text.Point0 = m_Point0; text.AttachPoint = m_AttachPoint; text.Height = m_Height;
+                text.Rotation = m_Rotation; text.WidthFactor = m_WidthFactor;
+                return text;
+            }
+        }
     }
 }

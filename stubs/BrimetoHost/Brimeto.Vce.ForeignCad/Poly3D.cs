@@ -28,6 +28,7 @@ namespace Brimeto.Vce.ForeignCad
             public double m_LineTypeScale = 1;
             public int m_Weight;
             public Cad3DPolylineType m_Type;
+            public bool m_Closed;
 
             /// <summary>Makes the polyline in the container.</summary>
             public Poly3D CreateEntity(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)

@@ -7,7 +7,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.ForeignCad
 {
     /// <summary>A CAD polyline: a list of nodes.</summary>
-    public class PolyLine : ViewableEntity, Brimeto.Vce.Interfaces.SnapIn.IHaveUcs, Brimeto.Vce.Interfaces.SnapIn.IPolyseg,
+    public class PolyLine : LinearEntity, Brimeto.Vce.Interfaces.SnapIn.IHaveUcs, Brimeto.Vce.Interfaces.SnapIn.IPolyseg,
         Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember, Brimeto.Vce.Alignment.Linestring.ILinestringModifier
     {
         public PolyLine(uint serialNumber) : base(serialNumber) { }

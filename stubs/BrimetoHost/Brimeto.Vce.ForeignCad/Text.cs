@@ -23,5 +23,45 @@ namespace Brimeto.Vce.ForeignCad
                 box.Add(new Point3D(Point0.X + x * c - y * s, Point0.Y + x * s + y * c, Point0.Z));
             return new[] { box };
         }
+
+        public uint TextStyleSerial { get; set; }
+        public double ObliqueAngle { get; set; }
+        public double WidthFactor { get; set; } = 1.0;
+        /// <summary>How the text lies about its alignment point.</summary>
+        public AttachmentPoint Alignment { get; set; } = AttachmentPoint.BottomLeft;
+        /// <summary>The point the text is aligned on (its insertion point).</summary>
+        public Point3D AlignmentPoint { get => Point0; set => Point0 = value; }
+        /// <summary>The rotation, by its other name.</summary>
+        public double RotateAngle { get => Rotation; set => Rotation = value; }
+
+        /// <summary>What a text is made from.</summary>
+        public class TextData
+        {
+            public Vector3D m_Normal = Vector3D.ZAxis;
+            public double m_EntityThickness;
+            public uint m_Layer;
+            public System.Drawing.Color m_Color = System.Drawing.Color.White;
+            public bool m_Visible = true;
+            public uint m_TextStyleSerial;
+            public bool m_WhiteOut;
+            public double m_ObliqueAngle;
+            public string m_TextString = string.Empty;
+            public Point3D m_AlignmentPoint;
+            public AttachmentPoint m_Alignment = AttachmentPoint.BottomLeft;
+            public double m_Height = 1.0;
+            public double m_RotateAngle;
+            public double m_WidthFactor = 1.0;
+
+            /// <summary>Makes the text in the container.</summary>
+            public Text CreateEntity(Brimeto.Vce.Interfaces.SnapIn.IMemberManagement container)
+            {
+                var text = (Text)Brimeto.Vce.Interfaces.SnapIn.MemberManagementExtensions.Add(container, typeof(Text));
+                text.Normal = m_Normal; text.Layer = m_Layer; text.Color = m_Color; text.Visible = m_Visible;
+                text.TextStyleSerial = m_TextStyleSerial; text.ObliqueAngle = m_ObliqueAngle; text.TextString = m_TextString;
+                text.AlignmentPoint = m_AlignmentPoint; text.Alignment = m_Alignment; text.Height = m_Height;
+                text.RotateAngle = m_RotateAngle; text.WidthFactor = m_WidthFactor;
+                return text;
+            }
+        }
     }
 }

@@ -205,5 +205,8 @@ namespace Brimeto.Vce.Geometry
             double c = Math.Cos(angle), s = Math.Sin(angle);
             m[0] = c; m[1] = s; m[4] = -s; m[5] = c; m[10] = 1; m[15] = 1;
         }
+
+        /// <summary>Makes this matrix a rotation about the Z axis by the angle (radians), as UnitRotationZRad.</summary>
+        public void UnitRotationZ(double angle) => UnitRotationZRad(angle);
     }
 }

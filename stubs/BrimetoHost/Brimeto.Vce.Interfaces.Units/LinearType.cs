@@ -60,5 +60,6 @@ namespace Brimeto.Vce.Interfaces.Units
         /// <summary>Heights and height differences, in the display unit.</summary>
         Z = Display,
         Millimetres = Millimeter,
+        USFeet = U_S_Feet,
     }
 }

@@ -3,7 +3,7 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.PlanSet
 {
-    public class PlanSetSheetView : EntityBase, ISheetSortOrder
+    public class PlanSetSheetView : Brimeto.Vce.Core.Components.EntityContainerBase, ISheetSortOrder
     {
         public PlanSetSheetView(uint serialNumber) : base(serialNumber) { }
 

@@ -67,5 +67,9 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The entity of that serial number can't be picked.</summary>
         public void AddExcludedSerial(uint serialNumber) => excludedSerials.Add(serialNumber);
+
+        /// <summary>The picked point projected onto the picked entity (the world point where none was projected).</summary>
+        public Brimeto.Vce.Geometry.Point3D PickPointProjected { get => pickPointProjected ?? PickPointWorld; set => pickPointProjected = value; }
+        private Brimeto.Vce.Geometry.Point3D? pickPointProjected;
     }
 }

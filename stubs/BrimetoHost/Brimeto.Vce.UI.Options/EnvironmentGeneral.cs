@@ -12,5 +12,11 @@ namespace Brimeto.Vce.UI.Options
 
         /// <summary>The factor every overlay line's thickness is scaled by.</summary>
         public static double LineThicknessScale { get; set; } = 1.0;
+
+        /// <summary>Whether the changed option is the highlight colour.</summary>
+        public static bool HighlightColorChanged(Brimeto.DiskIO.OptionValueChangeArgs valueChange) => valueChange != null && valueChange.OptionName == nameof(HighlightColor);
+
+        /// <summary>Whether the changed option is the line thickness scale.</summary>
+        public static bool LineThicknessScaleChanged(Brimeto.DiskIO.OptionValueChangeArgs valueChange) => valueChange != null && valueChange.OptionName == nameof(LineThicknessScale);
     }
 }

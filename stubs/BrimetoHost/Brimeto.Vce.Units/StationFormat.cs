@@ -3,6 +3,9 @@ namespace Brimeto.Vce.Units
 {
     public enum StationFormat
     {
-        Full
+        Full,
+        Standard,
+        Feet,
+        USFeet,
     }
 }

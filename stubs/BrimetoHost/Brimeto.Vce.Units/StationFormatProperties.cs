@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Units
     {
         public new StationFormatProperties Copy() => (StationFormatProperties)MemberwiseClone();
         public StationFormat StationFormat { get; set; } = StationFormat.Full;
+
+        /// <summary>The step between generated stations (standard format).</summary>
+        public double StationInterval { get; set; } = 100.0;
     }
 }

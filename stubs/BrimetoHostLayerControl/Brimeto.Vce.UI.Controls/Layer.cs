@@ -53,5 +53,14 @@ namespace Brimeto.Vce.UI.Controls
             uint serial = SelectedSerialNumber();
             return serial == 0 ? null : listedProject?.Concordance.Lookup(serial) as Brimeto.Vce.Core.Components.Layer;
         }
+
+        /// <summary>Raised when another layer is chosen.</summary>
+        public event Brimeto.Sdk.UI.ValueChangedEventHandler ValueChanged;
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            ValueChanged?.Invoke(this, new Brimeto.Sdk.UI.ValueChangedEventArgs(Brimeto.Sdk.UI.InputMethod.DropList));
+        }
     }
 }

@@ -34,7 +34,8 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected HashSet<uint> SerialsToHighlight => highlighted;
 
         /// <summary>The colour the views highlight in.</summary>
-        protected System.Drawing.Color HighlightColor => Brimeto.Vce.UI.Options.EnvironmentGeneral.HighlightColor;
+        protected System.Drawing.Color HighlightColor { get => highlightColor ?? Brimeto.Vce.UI.Options.EnvironmentGeneral.HighlightColor; set => highlightColor = value; }
+        private System.Drawing.Color? highlightColor;
 
         /// <summary>Whether the views show this panel's highlights.</summary>
         public bool HighlightsShown { get; private set; }
@@ -62,5 +63,8 @@ namespace Brimeto.Vce.UI.BaseCommands
                 bags[view] = bag = new Brimeto.Vce.GraphicsEngine.OverlayBag();
             return bag;
         }
+
+        /// <summary>Whether each sheet view shows only what the panel highlights on that sheet.</summary>
+        protected bool DisplayHighlightForEachSheet { get; set; }
     }
 }

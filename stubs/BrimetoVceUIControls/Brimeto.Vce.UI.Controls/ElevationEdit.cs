@@ -50,5 +50,10 @@ namespace Brimeto.Vce.UI.Controls
         public override string StatusMessage => double.IsNaN(Elevation) ? "Enter an elevation" : string.Empty;
 
         public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
+
+        public bool AutoTab { get; set; }
+
+        /// <summary>Empties the edit (no elevation).</summary>
+        public void Clear() => SetElevation(double.NaN, null);
     }
 }

@@ -1,0 +1,9 @@
+// Written from its callers (TransformCrossSectionSheetTo3DCmdUI.9's sheet cell areas): the share of a negative sheet margin that is added to it.
+namespace GARTEBEX.UI.Commands
+{
+    public static partial class AutoDetectionUtil
+    {
+        /// <summary>Margins are taken as given (a negative margin is not widened).</summary>
+        public const double MarginFactor = 0.0;
+    }
+}

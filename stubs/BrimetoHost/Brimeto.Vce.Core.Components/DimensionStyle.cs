@@ -1,0 +1,13 @@
+// Stand-in for Brimeto.Vce.Core.Components.DimensionStyle of the host application's SDK: only its arrow kinds (a dimension's ends).
+namespace Brimeto.Vce.Core.Components
+{
+    public class DimensionStyle
+    {
+        /// <summary>How a dimension line ends: none, or an arrow head.</summary>
+        public enum ArrowType
+        {
+            None = 0,
+            ClosedFilled = 1,
+        }
+    }
+}
