@@ -107,6 +107,10 @@ namespace Brimeto.Sdk.UI
         NoInput,
         Cursor,
         Accepted,
+        // The cross-section transform panel: values it sets from its data, and its edits' formats.
+        IntegerMinSec,
+        SetProgrammatically = Programmatically,
+        Code = Programmatically,
     }
 
 }

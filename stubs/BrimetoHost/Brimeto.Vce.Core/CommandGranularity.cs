@@ -88,6 +88,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A transaction of its own, undone as one step.</summary>
         GranularityTransaction = 1010,
         /// <summary>A fine-grained step.</summary>
-        eCommandGranularityFine = 1011
+        eCommandGranularityFine = 1011,
+        /// <summary>A plain command mark (the cross-section transform's apply).</summary>
+        Simple = Command,
     }
 }

@@ -74,5 +74,8 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>How large the entity's icon may be beside its text, and whether the text shows.</summary>
         public double MaxIconRatio { get; set; } = 1.0;
         public bool ShowText { get; set; } = true;
+        /// <summary>The picked point projected onto the picked entity (the world point where none was projected).</summary>
+        public Brimeto.Vce.Geometry.Point3D PickPointProjected { get => pickPointProjected ?? PickPointWorld; set => pickPointProjected = value; }
+        private Brimeto.Vce.Geometry.Point3D? pickPointProjected;
     }
 }
