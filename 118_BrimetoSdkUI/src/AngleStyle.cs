@@ -41,5 +41,7 @@ namespace Brimeto.Sdk.UI
         PlanCutFlat = 32768,
         Line = 65536,
         Zenith = 131072,
+        // The vertical clearance panel's cursor: a plain point, no angle style.
+        ePointStyles = None,
     }
 }

@@ -103,6 +103,8 @@ namespace Brimeto.Sdk.UI
         Integer,
         // The closed-linestrings panel's area edit: a measured number.
         MeasuredInputNumeric,
+        // The vertical clearance panel's name for a typed value.
+        RawInput = TypeInput,
     }
 
 }

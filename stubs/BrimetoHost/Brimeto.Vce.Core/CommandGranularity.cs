@@ -82,6 +82,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A transaction of its own, undone as one step.</summary>
         GranularityTransaction = 1006,
         /// <summary>A fine-grained step.</summary>
-        eCommandGranularityFine = 1007
+        eCommandGranularityFine = 1007,
+        /// <summary>A step that makes one point or measure.</summary>
+        ePoint = 1008
     }
 }

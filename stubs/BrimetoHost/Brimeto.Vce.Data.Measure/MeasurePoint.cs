@@ -25,5 +25,16 @@ namespace Brimeto.Vce.Data.Measure
             Position = new Point3D(position.X, position.Y, position.Z);
             SourceSerialNumber = sourceSerialNumber;
         }
+
+        /// <summary>The offset from the picked member (by serial number) to the coordinate: none where nothing was picked or
+        /// the member is no point (the coordinate stands alone).</summary>
+        public static Vector3D CalculateOffset(Brimeto.Vce.Interfaces.Client.IProject project, Point3D coordinate, uint pickedSerial)
+        {
+            var point = pickedSerial == 0 ? null : project?.Concordance.Lookup(pickedSerial) as Brimeto.Vce.Coordinates.Point;
+            if (point == null || coordinate.IsUndefined)
+                return new Vector3D(0, 0, 0);
+            var position = point.Position;
+            return new Vector3D(coordinate.X - position.X, coordinate.Y - position.Y, coordinate.Z - position.Z);
+        }
     }
 }

@@ -119,5 +119,14 @@ namespace Brimeto.Vce.Data.Scanning
                 return Enumerable.Empty<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation>();
             return ScanningWorkflows.Provide(Project).Stations.Where(s => s.Scans.Any()).ToList();
         }
+
+        /// <summary>Splits the clouds' points into those of the given scans and the others: the stand-in's clouds keep no
+        /// record of their scans, so every point counts as one of the scans' and the other cloud is empty.</summary>
+        public ScanFilteredCloudPair CreateScanFilteredCloud(IEnumerable<Guid> cloudIds, IEnumerable<Guid> scanIds)
+            => new ScanFilteredCloudPair
+            {
+                IncludedByFilterCloudId = AddCloud(cloudIds),
+                ExcludedByFilterCloudId = Database.AddCloudId(new Cloud(new SdeXYZ[0])).Id
+            };
 }
 }

@@ -17,6 +17,8 @@ namespace Brimeto.Vce.Graphics
         NoPick,
         None,
         // The accuracy verification panels' coordinate edits pick a point.
-        Point
+        Point,
+        /// <summary>Picks the centre of what is under the cursor (a point).</summary>
+        ePickCenter = Point
     }
 }

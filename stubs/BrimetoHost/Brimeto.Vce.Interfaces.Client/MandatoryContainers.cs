@@ -128,6 +128,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The world view under the name of its member container.</summary>
         WorldViewMemberContainer = WorldView,
         /// <summary>The view filters under the name of their container.</summary>
-        ViewFilterContainerName = ViewFilters
+        ViewFilterContainerName = ViewFilters,
+        /// <summary>The world view under the other version's name.</summary>
+        eWorldView = WorldView
     }
 }

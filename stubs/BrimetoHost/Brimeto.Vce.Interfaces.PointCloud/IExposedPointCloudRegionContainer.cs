@@ -4,7 +4,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Interfaces.PointCloud
 {
-    public interface IExposedPointCloudRegionContainer : IEnumerable<ISnapIn>
+    public interface IExposedPointCloudRegionContainer : IEnumerable<ISnapIn>, ICollectionOfEntities
     {
         /// <summary>Adds a new, empty region.</summary>
         IExposedPointCloudRegion Add();

@@ -41,5 +41,8 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
 
         /// <summary>The stations whose scans the given (previewed) regions hold points of.</summary>
         System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> GetStationListFromPreview(System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion> regions);
+
+        /// <summary>Splits the clouds' points into those of the given scans and the others (two new clouds).</summary>
+        ScanFilteredCloudPair CreateScanFilteredCloud(System.Collections.Generic.IEnumerable<Guid> cloudIds, System.Collections.Generic.IEnumerable<Guid> scanIds);
 }
 }

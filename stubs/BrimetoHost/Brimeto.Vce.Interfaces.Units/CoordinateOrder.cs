@@ -67,5 +67,8 @@ namespace Brimeto.Vce.Interfaces.Units
         EastingNorthing,
         EastingNorthingZ,
         NorthingEastingZ,
+        /// <summary>The other version's names of the northing-first orders.</summary>
+        eNorthingEasting = NorthEast,
+        eNorthingEastingElevation = NEZ
     }
 }

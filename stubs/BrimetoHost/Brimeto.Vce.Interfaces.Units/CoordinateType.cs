@@ -83,5 +83,9 @@ namespace Brimeto.Vce.Interfaces.Units
         GridE,
         /// <summary>An elevation read on a plan layout.</summary>
         LayoutElevation,
+        /// <summary>The other version's names of the plane coordinates.</summary>
+        eCoordinateX = Easting,
+        eCoordinateY = Northing,
+        eCoordinateZ = Elevation
     }
 }

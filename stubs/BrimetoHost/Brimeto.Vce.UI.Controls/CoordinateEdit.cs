@@ -104,5 +104,8 @@ namespace Brimeto.Vce.UI.Controls
         public void SetCoordinate(Brimeto.Vce.Geometry.Point3D value, Brimeto.Vce.Interfaces.Client.IProject project) => SetCoordinate(value, project, null);
         /// <summary>Whether the coordinate the edit gives is put through the view's projection plane.</summary>
         public bool ProjectionPlaneTransform_Output { get; set; }
+
+        /// <summary>The serial numbers of the members the coordinate was picked on (null where it was typed).</summary>
+        public System.Collections.IList PickedSerials { get; set; }
 }
 }

@@ -145,5 +145,8 @@ namespace Brimeto.Vce.UI.HoopsControls
         public void SetLeftMouseModeOperater(Brimeto.Vce.Graphics.LeftMouseModeType mode) => leftMouseMode = mode;
 
         public Brimeto.Vce.Graphics.LeftMouseModeType GetLeftMouseModeOperater() => leftMouseMode;
+
+        /// <summary>The serial numbers of the scans the view shows.</summary>
+        public System.Collections.Generic.List<uint> GetVisibleScans() => ViewCache.GetVisibleScans();
     }
 }

@@ -171,5 +171,8 @@ namespace Brimeto.Vce.UI.HoopsControls
         public void RemoveCadGrips() { }
 
         public void RemoveSnapsAndSnapPoints() { }
+
+        /// <summary>The serial numbers of the scans the view shows.</summary>
+        public System.Collections.Generic.List<uint> GetVisibleScans() => ((Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache)ViewCache).GetVisibleScans();
     }
 }
