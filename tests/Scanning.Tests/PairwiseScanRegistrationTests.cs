@@ -59,7 +59,7 @@ namespace Scanning.Tests
         }
 
         // A station tied to a survey network cannot move: it is offered only as reference. Registering scans on themselves is
-        // refused with a warning.
+        // refused with a warning; otherwise the moving scans' window shows the moving stations and the engine is run.
         [Fact]
         public void TiedStationsDoNotMoveAndScansAreNotRegisteredOnThemselves()
         {
@@ -74,6 +74,16 @@ namespace Scanning.Tests
             command.UpdateViews(0, 0);
             Assert.Null(command.ApplyTransformation(new PickedPointList(), new PickedPointList()));
             Assert.Contains("Bad Input Selection", VceMessageBox.LastMessage);
+
+            // With the panel's views open and two different selections the host's registration engine runs; it is not here,
+            // so the transformation is reported failed.
+            var panel = (PairwiseScanRegistrationCmdUI)command.CommandUI;
+            panel.DisplayViews();
+            command.UpdateViews(0, 1);
+            Assert.Equal(new[] { command.MovingEntitySelection.PointCloudStations[0].SerialNumber }, panel.MovingScansWindow.StationList);
+            Assert.Null(command.ApplyTransformation(new PickedPointList(), new PickedPointList()));
+            Assert.Contains("Tranformation Failed", VceMessageBox.LastMessage);
+            panel.HideViews();
         }
     }
 }

@@ -3,7 +3,7 @@ using Brimeto.Vce.Core;
 
 namespace Brimeto.Vce.Data.Scanning
 {
-    public class PointCloudScan : EntityBase, Brimeto.Vce.Interfaces.PointCloud.IPointCloudScan
+    public class PointCloudScan : EntityBase, Brimeto.Vce.Interfaces.PointCloud.IPointCloudScan, Brimeto.Vce.Interfaces.ExternalObject.IPrimaryIntegratorHost<Brimeto.Vce.Interfaces.PointCloudIntegration.IPointCloudScanIntegration>
     {
         public PointCloudScan(uint serialNumber) : base(serialNumber) { }
 
@@ -18,5 +18,7 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>The scan's data in the scan database.</summary>
         public System.Guid ExternalObjectId { get; set; }
+
+        Brimeto.Vce.Interfaces.PointCloudIntegration.IPointCloudScanIntegration Brimeto.Vce.Interfaces.ExternalObject.IPrimaryIntegratorHost<Brimeto.Vce.Interfaces.PointCloudIntegration.IPointCloudScanIntegration>.Integration => Integration;
     }
 }

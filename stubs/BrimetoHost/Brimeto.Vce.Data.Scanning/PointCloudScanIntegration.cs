@@ -1,9 +1,15 @@
 // Stand-in for the engine side of Brimeto.Vce.Data.Scanning.PointCloudScan of the host application's SDK: the scan's file.
 namespace Brimeto.Vce.Data.Scanning
 {
-    public class PointCloudScanIntegration
+    public class PointCloudScanIntegration : Brimeto.Vce.Interfaces.PointCloudIntegration.IPointCloudScanIntegration
     {
         /// <summary>The scan file the scan was read from.</summary>
         public string ScanFilePath { get; set; }
+
+        /// <summary>Where the scan is placed: instrument coordinates to the project's.</summary>
+        public Brimeto.Vce.Geometry.Matrix4D Placement { get; set; } = new Brimeto.Vce.Geometry.Matrix4D();
+
+        /// <summary>The frame the scan's points are placed in (a copy of its placement).</summary>
+        public Brimeto.Vce.Interfaces.PointCloudIntegration.IFrame Frame => new ScanFrame(Placement.Clone());
     }
 }
