@@ -107,6 +107,36 @@ namespace Scanning.Tests
             Assert.Same(station, cloudStation.ParentStation);
         }
 
+        // Copying the scans reads each scan's file again for a new point cloud station of the new station; the setup keeps
+        // its own scans. A scan whose file is gone is not copied.
+        [Fact]
+        public void CopyingTheScansReadsTheirFilesAgainForTheNewStation()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "convert-scan-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, "2\n0 0 0\n1 1 1\n");
+            var scan = (PointCloudScan)scanned.Scans[0];
+            scan.Integration.ScanFilePath = file;
+            Field<RadioButton>("checkBoxMoveScans").Checked = false;
+            Field<RadioButton>("checkBoxCopyScans").Checked = true;
+            panel.GetType().GetField("m_KeyedInBlock", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, Call("GetOrAddKeyedInBlock"));
+            try
+            {
+                var station = (RDPhotoStation)Call("Convert_TotalStationToPhotoStation", scanned, "SC1");
+                var copy = Assert.IsType<PointCloudScan>(Assert.Single(station.Scans));
+                Assert.Equal(file, copy.Integration.ScanFilePath);
+                Assert.Same(station, copy.PointCloudStation.ParentStation);
+                Assert.Same(scan, Assert.Single(scanned.Scans));
+
+                File.Delete(file);
+                var second = (RDPhotoStation)Call("Convert_TotalStationToPhotoStation", scanned, "SC2");
+                Assert.Empty(second.Scans);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // Replacing names by a text without a number cannot name two stations apart: the panel says so and converts nothing;
         // moving the scans asks first, and unanswered (No) nothing is converted either.
         [Fact]

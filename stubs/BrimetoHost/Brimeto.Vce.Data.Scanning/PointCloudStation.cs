@@ -7,6 +7,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Data.Scanning
 {
+    [System.Runtime.InteropServices.Guid("D454E41C-E201-474D-A20B-7E5660064FEE")]
     public class PointCloudStation : EntityBase, IPointCloudStation
     {
         private readonly List<ISnapIn> scans = new List<ISnapIn>();
