@@ -45,5 +45,7 @@ namespace Brimeto.Sdk.UI
         Direction = 262144,
         Azimuth = 524288,
         AzimuthNorth = 1048576,
+        // The vertical clearance panel's cursor: a plain point, no angle style.
+        ePointStyles = None,
     }
 }

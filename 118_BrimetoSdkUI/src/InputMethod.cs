@@ -111,6 +111,8 @@ namespace Brimeto.Sdk.UI
         IntegerMinSec,
         SetProgrammatically = Programmatically,
         Code = Programmatically,
+        // The vertical clearance panel's name for a typed value.
+        RawInput = TypeInput,
     }
 
 }

@@ -91,5 +91,7 @@ namespace Brimeto.Vce.Core
         eCommandGranularityFine = 1011,
         /// <summary>A plain command mark (the cross-section transform's apply).</summary>
         Simple = Command,
+        /// <summary>A step that makes one point or measure.</summary>
+        ePoint = 1012
     }
 }

@@ -130,6 +130,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The world view under its short name.</summary>
         WORLD = WorldView,
         /// <summary>The view filters under the name of their container.</summary>
-        ViewFilterContainerName = ViewFilters
+        ViewFilterContainerName = ViewFilters,
+        /// <summary>The world view under the other version's name.</summary>
+        eWorldView = WorldView
     }
 }

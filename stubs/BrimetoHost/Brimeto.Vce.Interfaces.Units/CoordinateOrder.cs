@@ -67,5 +67,8 @@ namespace Brimeto.Vce.Interfaces.Units
         EastingNorthing = EastNorth,
         EastingNorthingZ = ENZ,
         NorthingEastingZ = NEZ,
+        /// <summary>The other version's names of the northing-first orders.</summary>
+        eNorthingEasting = NorthEast,
+        eNorthingEastingElevation = NEZ
     }
 }
