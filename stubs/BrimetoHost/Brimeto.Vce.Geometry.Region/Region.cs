@@ -130,5 +130,13 @@ namespace Brimeto.Vce.Geometry.Region
 
         /// <summary>The child regions taken together (the stand-in's children do not overlap: they themselves).</summary>
         public System.Collections.ObjectModel.ReadOnlyCollection<Region> ChildRegions_Union() => ChildRegions();
+
+        /// <summary>The containment test's results under the names the site-improvement support gives them.</summary>
+        public static class PointInPolysegResult
+        {
+            public const Primitive Outside = Primitive.None;
+            public const Primitive Inside = Primitive.Face;
+            public const Primitive InEdge = Primitive.Edge;
+        }
     }
 }

@@ -61,5 +61,10 @@ namespace Brimeto.Vce.Interfaces.Units
         Z = Display,
         Millimetres = Millimeter,
         USFeet = U_S_Feet,
+        /// <summary>A value held in the display unit, and the display unit written as a fraction or as a decimal (the stand-in
+        /// writes both with the format's decimals).</summary>
+        Automatic = Display,
+        Fractional = Display,
+        Decimal = Display,
     }
 }
