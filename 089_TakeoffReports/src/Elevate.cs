@@ -28,9 +28,9 @@ namespace Takeoff.Reports
             {
                 Matrix4D   TransformMatrix = new Matrix4D();
 
-                TransformMatrix[3,4] = dElevation;
+                TransformMatrix[3,2] = dElevation;
 
-                TransformMatrix[4,4] = 0.0;
+                TransformMatrix[2,2] = 0.0;
 
                 // Any result other than 6 counts as a failure. The MText leader step is then
                 // skipped.
