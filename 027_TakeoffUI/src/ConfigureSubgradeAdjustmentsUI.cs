@@ -162,7 +162,7 @@ namespace Takeoff.UI
             locationEdit.BackColor = Color.Transparent;
             locationEdit.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             locationEdit.DisplayPointID = false;
-            locationEdit.FormatProperty.SingleRevolutionMode = true;
+            locationEdit.FormatProperty.SingleRevolutionMode = System.Convert.ToInt32(true);
             locationEdit.Name = "AddressSelection";
             locationEdit.RubberBoxCursorAngle = 0.0;
             locationEdit.StatusProvider = statusProvider;

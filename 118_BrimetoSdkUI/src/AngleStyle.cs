@@ -47,5 +47,7 @@ namespace Brimeto.Sdk.UI
         AzimuthNorth = 1048576,
         // The vertical clearance panel's cursor: a plain point, no angle style.
         ePointStyles = None,
+        // The subgrade adjustment panel's location cursor: a value of its own.
+        TopLeft = 2097152,
     }
 }

@@ -113,6 +113,9 @@ namespace Brimeto.Sdk.UI
         Code = Programmatically,
         // The vertical clearance panel's name for a typed value.
         RawInput = TypeInput,
+        // The subgrade adjustment panel's location edit: picked in a view, or typed in the coordinate grid.
+        Pointing,
+        GridEntry,
     }
 
 }

@@ -63,5 +63,31 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>Builds the surface's triangles from its vertices.</summary>
         public void BuildSurface() => ConstructSurface();
+
+        /// <summary>The project's layers of the given surface category by serial number, each with the serial number of its takeoff
+        /// layer materials (0: none). (The flag the panels pass, always true, changes nothing in the stand-in.)</summary>
+        public static System.Collections.Generic.Dictionary<uint, uint> GetSurfaceLayers(Brimeto.Vce.Core.Components.Project project,
+            LayerSurfaceCategory category, bool allLayers)
+            => System.Linq.Enumerable.ToDictionary(GetSurfaceLayers(project, category), p => p.Key, p => p.Value);
+
+        /// <summary>Marks each region of the built regions with the site improvement of the category placed inside it (the innermost
+        /// region around its location), as the takeoff reads region ids: the second of four attributes of the region's outline.</summary>
+        public static void UpdateSiteImprovementRegions(Brimeto.Vce.Core.Components.Project project, Brimeto.Vce.Geometry.Region.RegionBuilder builder,
+            LayerSurfaceCategory category)
+        {
+            foreach (object member in project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.Concordance))
+            {
+                if (!(member is TakeoffSiteImprovement improvement) || improvement.SurfaceLayerCategory != category || improvement.Location.IsUndefined) continue;
+                Brimeto.Vce.Geometry.Region.Region inside = null;
+                for (var regions = builder.Regions(); ; regions = inside.ChildRegions())
+                {
+                    var next = System.Linq.Enumerable.FirstOrDefault(regions, r => r.Contains(improvement.Location));
+                    if (next == null) break;
+                    inside = next;
+                }
+                if (inside != null)
+                    inside.AreaPolyseg().UserDefinedAttributes = new System.Collections.Generic.List<object> { 0u, improvement.SerialNumber, 0u, 0u };
+            }
+        }
     }
 }

@@ -39,5 +39,13 @@ namespace Brimeto.Vce.GraphicsEngine
         /// <summary>A marker sized and lettered in points (the sizes are rounded to whole points).</summary>
         public void AddMarker(Brimeto.Vce.Geometry.Point3D position, Brimeto.Vce.Graphics.GraphicMarkerTypes marker, int argb, string label, int labelArgb, double size, double fontSize)
             => AddMarker(position, marker, argb, label, labelArgb, (int)System.Math.Round(size), (int)System.Math.Round(fontSize));
+
+        /// <summary>The filled polygons drawn (fill, edge and fill colours, corners, transparency).</summary>
+        public System.Collections.Generic.List<(Brimeto.Vce.Graphics.FillStyle Fill, int EdgeArgb, int FillArgb, Brimeto.Vce.Geometry.Point3D[] Points, byte Alpha)> Polygons { get; }
+            = new System.Collections.Generic.List<(Brimeto.Vce.Graphics.FillStyle, int, int, Brimeto.Vce.Geometry.Point3D[], byte)>();
+
+        /// <summary>A polygon of the first count corners.</summary>
+        public void AddPolygon(Brimeto.Vce.Graphics.FillStyle fill, int edgeArgb, int fillArgb, Brimeto.Vce.Geometry.Point3D[] points, int count, byte alpha)
+            => Polygons.Add((fill, edgeArgb, fillArgb, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(points, count)), alpha));
 }
 }

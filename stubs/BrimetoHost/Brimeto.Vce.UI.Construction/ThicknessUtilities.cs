@@ -13,5 +13,14 @@ namespace Brimeto.Vce.UI.Construction
             var linear = (Brimeto.Vce.Units.Linear)project.Units.Linear;
             return ((Brimeto.Vce.Units.LinearUnit)linear.Find(LinearType.Display)).Abbreviation;
         }
-    }
+    
+
+        /// <summary>Shows the edit's distance in the unit thicknesses are shown in and gives that unit's abbreviation.</summary>
+        public static string SetThicknessUnits(Brimeto.Vce.Interfaces.Client.IProject project, Brimeto.Vce.UI.Controls.DistanceEdit edit)
+        {
+            var linear = (Brimeto.Vce.Units.Linear)project.Units.Linear;
+            edit.DisplayUnit = linear.DisplayType;
+            return ((Brimeto.Vce.Units.LinearUnit)linear.Find(LinearType.Display)).Abbreviation;
+        }
+}
 }

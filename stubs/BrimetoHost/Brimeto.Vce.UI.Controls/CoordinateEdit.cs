@@ -109,5 +109,11 @@ namespace Brimeto.Vce.UI.Controls
         public Brimeto.Vce.Geometry.Matrix4D ResultUCS { get; set; }
         /// <summary>The serial numbers of the members the coordinate was picked on (null where it was typed).</summary>
         public System.Collections.IList PickedSerials { get; set; }
+
+        /// <summary>Raised as the mouse moves in a view while the edit is active (the view and the mouse arguments).</summary>
+        public event System.Action<Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter> MouseMoveInViewEvent;
+
+        /// <summary>Empty while the edit holds a coordinate or nothing, else what is wrong with its text.</summary>
+        public string StatusMessage => string.Empty;
 }
 }

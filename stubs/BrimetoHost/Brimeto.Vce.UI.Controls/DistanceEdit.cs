@@ -73,5 +73,9 @@ namespace Brimeto.Vce.UI.Controls
         public ControlValueChangedEvent ShowGdiCursor { get; set; } = new ControlValueChangedEvent();
 
         public Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition LockedCoordinateSystem { get; set; }
-    }
+    
+
+        /// <summary>Whether the focus moves on once a distance is entered.</summary>
+        public bool AutoTab { get; set; }
+}
 }

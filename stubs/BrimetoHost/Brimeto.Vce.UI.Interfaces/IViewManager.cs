@@ -8,5 +8,9 @@ namespace Brimeto.Vce.UI.Interfaces
     {
         /// <summary>Gives a view's tab its colours.</summary>
         void SetTabSettings(Infragistics.Win.UltraWinTabbedMdi.MdiTabSettings settings, Color tabColor, Color selectedTabColor, bool bold, bool update);
-    }
+    
+
+        /// <summary>Draws the bag's graphics over the views of those ids (until removed by the bag's id).</summary>
+        void AddOverlayGeometry(System.Guid[] viewIds, Brimeto.Vce.GraphicsEngine.OverlayBag bag);
+}
 }
