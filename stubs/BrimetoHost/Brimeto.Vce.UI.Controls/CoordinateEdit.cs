@@ -110,8 +110,9 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The serial numbers of the members the coordinate was picked on (null where it was typed).</summary>
         public System.Collections.IList PickedSerials { get; set; }
 
-        /// <summary>Raised as the mouse moves in a view while the edit is active (the view and the mouse arguments).</summary>
-        public event System.Action<Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor, Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter> MouseMoveInViewEvent;
+        /// <summary>Raised as the mouse moves in a view while the edit is active (handlers of the UI SDK's ViewMouseEventHandler, kept
+        /// as the value-changed handlers are; the stand-in has no views to move in).</summary>
+        public ControlValueChangedEvent MouseMoveInViewEvent { get; set; } = new ControlValueChangedEvent();
 
         /// <summary>Empty while the edit holds a coordinate or nothing, else what is wrong with its text.</summary>
         public string StatusMessage => string.Empty;
