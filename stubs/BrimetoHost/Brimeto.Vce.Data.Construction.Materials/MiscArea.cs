@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Data.Construction.Materials
         public bool OffsetIsVertical { get; set; }
         /// <summary>The layers the improvement is built of, top down.</summary>
         public MiscAreaMaterialLayer[] MaterialLayers { get; set; } = new MiscAreaMaterialLayer[0];
+        /// <summary>The improvement's own thickness (above its material layers); NaN while none is set.</summary>
+        public double Thickness { get; set; } = double.NaN;
+        public bool IsThicknessValid => !double.IsNaN(Thickness);
     }
 }
