@@ -558,7 +558,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             this.editAutoSkipCoordAutoSkipPage.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.editAutoSkipCoordAutoSkipPage.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.Generic;
             this.editAutoSkipCoordAutoSkipPage.DisplayPointID = false;
-            this.editAutoSkipCoordAutoSkipPage.FormatProperty.SingleRevolutionMode = false;
+            this.editAutoSkipCoordAutoSkipPage.FormatProperty.SingleRevolutionMode = 0;
             this.editAutoSkipCoordAutoSkipPage.KeyboardOnlyInput = false;
             this.editAutoSkipCoordAutoSkipPage.Name = "editAutoSkipCoordAutoSkipPage";
             this.editAutoSkipCoordAutoSkipPage.RubberBoxCursorAngle = 0D;
@@ -648,7 +648,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             this.coordinateCtrlCombineAreaModePage.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[1];
             this.coordinateCtrlCombineAreaModePage.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.Generic;
             this.coordinateCtrlCombineAreaModePage.DisplayPointID = false;
-            this.coordinateCtrlCombineAreaModePage.FormatProperty.SingleRevolutionMode = false;
+            this.coordinateCtrlCombineAreaModePage.FormatProperty.SingleRevolutionMode = 0;
             this.coordinateCtrlCombineAreaModePage.KeyboardOnlyInput = false;
             this.coordinateCtrlCombineAreaModePage.Name = "coordinateCtrlCombineAreaModePage";
             this.coordinateCtrlCombineAreaModePage.RubberBoxCursorAngle = 0D;

@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Alignment.CrackModel
 {
     /// <summary>A crack measured on an image: its points and widths.</summary>
     [System.Runtime.InteropServices.Guid("5B1C7C52-3F0E-4C0B-9C6C-2E7E3A1C1001")]
-    public class CrackElm : EntityBase, Brimeto.Vce.Interfaces.Export.I3rdPartyExportSupport
+    public class CrackElm : EntityBase, Brimeto.Vce.Interfaces.Export.I3rdPartyExportSupport, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically
     {
         public CrackElm(uint serialNumber) : base(serialNumber) { }
 
@@ -182,5 +182,33 @@ namespace Brimeto.Vce.Alignment.CrackModel
         /// <summary>The colour of the display band of the crack's representative width (its average width where it has none).</summary>
         public System.Drawing.Color RepresentativeColor
             => CracksDisplaySettings.ProvideCollection(MyProject()).FindColorSetting(double.IsNaN(RepresentativeWidth) ? AverageWidth : RepresentativeWidth).Color;
+
+        // The crack as the views draw it: the line through its points, on its layer.
+        public bool CanTransform => true;
+        public bool AllowPicking(Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter filter) => filter == null || filter.GetLayerOverride(Layer).Snappable;
+        public bool IsVisible(Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter filter) => filter == null || filter.GetLayerOverride(Layer).Visible;
+
+        public Brimeto.Vce.Interfaces.SnapIn.ResultsOfTransform Transform(Brimeto.Vce.Interfaces.SnapIn.TransformData transform)
+        {
+            foreach (var point in CrackPoints)
+                point.Point = transform.Apply(point.Point);
+            return Brimeto.Vce.Interfaces.SnapIn.ResultsOfTransform.Done;
+        }
+
+        public Brimeto.Vce.Geometry.Point3D[] GetSnapPoints(Brimeto.Vce.Interfaces.SnapIn.ICoordinateSystemDefinition csd, Brimeto.Vce.Interfaces.SnapIn.SnapMode mode, Brimeto.Vce.Geometry.Point3D pickPoint, Brimeto.Vce.Geometry.Point3D lastPoint)
+            => CrackPoints.Select(p => p.Point).ToArray();
+
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg[] GetIntersectionPolysegs()
+            => new[] { new Brimeto.Vce.Geometry.PolySeg.PolySeg(CrackPoints.Select(p => p.Point)) };
+
+        public void Refresh(Brimeto.Vce.Graphics.IBagControl bag, Brimeto.Vce.Interfaces.SnapIn.IRenderingFilter filter, Brimeto.Vce.Graphics.IBlockRenderingContext context)
+        {
+            var points = CrackPoints.Select(p => p.Point).ToArray();
+            bag.Begin();
+            bag.Polyline(0, RepresentativeColor.ToArgb(), points, points.Length, 0);
+            bag.End();
+        }
+
+        public void PopulateGraphicsCache(Brimeto.Vce.Interfaces.SnapIn.IGraphicsCacheFiller requestingCache) => requestingCache.AddToGraphicsCache(SerialNumber);
 }
 }

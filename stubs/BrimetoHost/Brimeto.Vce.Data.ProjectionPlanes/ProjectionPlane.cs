@@ -72,5 +72,8 @@ namespace Brimeto.Vce.Data.ProjectionPlanes
 
         /// <summary>The plane itself: its unit normal through its origin.</summary>
         public Brimeto.Vce.Geometry.Plane3D Plane => new Brimeto.Vce.Geometry.Plane3D(UnitNormal, Origin);
+
+        /// <summary>How thick a slab of the point cloud around the plane is shown on it.</summary>
+        public double PointCloudThickness { get; set; }
 }
 }

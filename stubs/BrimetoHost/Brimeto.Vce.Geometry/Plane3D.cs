@@ -112,5 +112,20 @@ namespace Brimeto.Vce.Geometry
             if (Normal.Z == 0) return double.NaN;
             return Origin.Z - (Normal.X * (point.X - Origin.X) + Normal.Y * (point.Y - Origin.Y)) / Normal.Z;
         }
+
+        /// <summary>The plane n . p + d = 0 (n made length one); no point of it where d is not a number.</summary>
+        public Plane3D(ref Vector3D normal, double d)
+        {
+            Normal = normal;
+            double length = normal.Length;
+            Origin = double.IsNaN(d) || !(length > 0) ? Point3D.Undefined : new Point3D(0, 0, 0) + normal * (-d / (length * length));
+        }
+
+        /// <summary>The plane through the point spanned by the two directions.</summary>
+        public Plane3D(ref Point3D origin, ref Vector3D first, ref Vector3D second)
+        {
+            Normal = Vector3D.CrossProduct(first, second).Direction;
+            Origin = origin;
+        }
 }
 }

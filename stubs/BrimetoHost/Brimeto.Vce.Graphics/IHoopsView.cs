@@ -28,5 +28,8 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>Whether the view looks straight down (a plan view).</summary>
         bool IsPlanView();
+
+        /// <summary>Raised when the view's camera changes.</summary>
+        event System.EventHandler WindowViewChanged;
 }
 }

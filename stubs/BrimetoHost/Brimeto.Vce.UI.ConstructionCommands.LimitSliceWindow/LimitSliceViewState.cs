@@ -12,5 +12,8 @@ namespace Brimeto.Vce.UI.ConstructionCommands.LimitSliceWindow
         }
 
         public string cameraProjection = "orthographic";
-    }
+    
+        /// <summary>The serial number of the projection plane the slice lies on.</summary>
+        public uint PlaneSerial;
+}
 }

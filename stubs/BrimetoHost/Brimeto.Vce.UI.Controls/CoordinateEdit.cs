@@ -69,8 +69,6 @@ namespace Brimeto.Vce.UI.Controls
         public Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor ClickWindow { get; set; }
 
         /// <summary>Whether the auto-tab extension skips this edit, and whether it shows.</summary>
-        public bool AutoTabExtSkip { get; set; }
-        public bool AutoTabExtVisible { get; set; }
         /// <summary>The cursor the view shows while the edit is active (the UI SDK's CursorStyle value).</summary>
         public System.Enum CursorStyle { get; set; }
         /// <summary>How the coordinate was last given (the UI SDK's InputMethod value, set by whoever gives it; null until then).</summary>

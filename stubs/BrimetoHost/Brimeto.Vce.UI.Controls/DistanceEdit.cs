@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Brimeto.Vce.UI.Controls
 {
-    public class DistanceEdit : ContainerControlDefault
+    public class DistanceEdit : AnchoredMouseInputContainerDefault
     {
         /// <summary>The distance typed (current culture), NaN where the text is none or lies outside the limits.</summary>
         public double Distance
@@ -58,9 +58,6 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>Empty while the distance typed is valid, else what is wrong with it.</summary>
         public override string StatusMessage => double.IsNaN(Distance) ? "Enter a distance" : string.Empty;
     
-        /// <summary>Whether the auto-tab extension skips this edit, and whether it shows.</summary>
-        public bool AutoTabExtSkip { get; set; }
-        public bool AutoTabExtVisible { get; set; }
 
         /// <summary>How the distance is shown (decimals, suffix).</summary>
         public Brimeto.Vce.Interfaces.Units.LinearDesignerProperties FormatProperty { get; } = new Brimeto.Vce.Interfaces.Units.LinearDesignerProperties();

@@ -71,5 +71,8 @@ namespace Brimeto.Vce.UI.Hoops
             }
             return view.hostForm;
         }
-    }
+    
+        /// <summary>Raised when the view's camera changes (the plain view has no camera of its own to change).</summary>
+        public event System.EventHandler WindowViewChanged;
+}
 }

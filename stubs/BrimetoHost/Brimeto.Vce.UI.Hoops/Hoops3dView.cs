@@ -49,5 +49,8 @@ namespace Brimeto.Vce.UI.Hoops
     
 
         public bool IsPlanView() => false;
+
+        /// <summary>Raised when the view's camera changes (the plain view has no camera of its own to change).</summary>
+        public event System.EventHandler WindowViewChanged;
 }
 }

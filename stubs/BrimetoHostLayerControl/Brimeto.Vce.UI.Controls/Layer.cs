@@ -53,5 +53,14 @@ namespace Brimeto.Vce.UI.Controls
             uint serial = SelectedSerialNumber();
             return serial == 0 ? null : listedProject?.Concordance.Lookup(serial) as Brimeto.Vce.Core.Components.Layer;
         }
-    }
+    
+        /// <summary>Raised when another layer is picked (handlers of the UI SDK's ValueChangedEventHandler, kept as the edits keep theirs).</summary>
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            ValueChanged?.Raise(this, e);
+        }
+}
 }

@@ -27,6 +27,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.ConstructionCommands;
 using Brimeto.Vce.UI.HoopsControls;
 using UIManager = Brimeto.Vce.UI.UIManager;
+using LimitSliceWindow = Brimeto.Vce.UI.Hoops.LimitSliceWindow;
 
 namespace GARTEBEX.UI.CrackCommands.MeasureCracks.Form
 {
@@ -642,7 +643,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks.Form
         {
             DetachViewEvents();
 
-            System.Windows.Forms.Form activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+            System.Windows.Forms.Form activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as System.Windows.Forms.Form;
 
             if (activeView is IHoopsView)
             {
@@ -699,7 +700,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks.Form
 
         private void MainWindow_MdiChildActivate(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Form activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+            System.Windows.Forms.Form activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as System.Windows.Forms.Form;
 
             if (!(hoopsView is null))
             {
@@ -1043,8 +1044,8 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks.Form
 
             if (!(sliceWindow is null))
             {
-                LimitSliceWindow.LimitSliceViewState viewState = ((ViewWindowBase)sliceWindow).GetViewState() as
-                    LimitSliceWindow.LimitSliceViewState;
+                Brimeto.Vce.UI.ConstructionCommands.LimitSliceWindow.LimitSliceViewState viewState = ((ViewWindowBase)sliceWindow).GetViewState() as
+                    Brimeto.Vce.UI.ConstructionCommands.LimitSliceWindow.LimitSliceViewState;
 
                 foreach (ISnapIn snapIn in (IEnumerable)container)
                 {
@@ -1298,7 +1299,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks.Form
             Point3D rayEnd = default;
             Point3D rayStart = default;
 
-            if (!((IGetImageAtPoint)view).GetImageAtPoint(point, ref imageSerial, ref imagePixel, ref rayEnd, ref rayStart))
+            if (!((IGetImageAtPoint)view).GetImageAtPoint(point, out imageSerial, out imagePixel, out rayEnd, out rayStart))
             {
                 return Point3D.Undefined;
             }
