@@ -12,5 +12,11 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>Whether the auto-tab extension skips this box, and whether it shows.</summary>
         public bool AutoTabExtSkip { get; set; }
         public bool AutoTabExtVisible { get; set; }
+
+        /// <summary>The panels lay the boxes on their background (a transparent back colour).</summary>
+        public AnchoredMouseInputContainerDefault()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
 }
 }
