@@ -41,5 +41,11 @@ namespace Brimeto.Sdk.UI
         PlanCutFlat = 32768,
         Line = 65536,
         Zenith = 131072,
+        // 094's circle, arc and rectangle panels: values of their own.
+        Direction = 262144,
+        Azimuth = 524288,
+        AzimuthNorth = 1048576,
+        // The vertical clearance panel's cursor: a plain point, no angle style.
+        ePointStyles = None,
     }
 }

@@ -103,6 +103,16 @@ namespace Brimeto.Sdk.UI
         Integer,
         // The closed-linestrings panel's area edit: a measured number.
         MeasuredInputNumeric,
+        // 094's designer commands: no input yet, and a value from the cursor.
+        NoInput,
+        Cursor,
+        Accepted,
+        // The cross-section transform panel: values it sets from its data, and its edits' formats.
+        IntegerMinSec,
+        SetProgrammatically = Programmatically,
+        Code = Programmatically,
+        // The vertical clearance panel's name for a typed value.
+        RawInput = TypeInput,
     }
 
 }

@@ -136,7 +136,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                 UnregisterEntityEditedEvent();
 
                 ITransactionControl transMgr = m_TheProject.TransactionManager;
-                transMgr.AddBeginMark(CommandGranularity.CommandFrame, Command.Caption);
+                transMgr.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandFrame, Command.Caption);
                 using (TransactMethodCall trans = new TransactMethodCall((ITransactionCollector)transMgr))
                 {
                     if (!CracksDisplaySettings.ProvideCollection(m_TheProject).LoadFromFile(expectedFileName))
@@ -144,7 +144,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                     else
                         trans.Commit();
                 }
-                transMgr.AddEndMark(CommandGranularity.CommandFrame);
+                transMgr.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandFrame);
 
                 // Force Crack and Damage rebuild by toggling Graphics Caching.
                 worldView.PauseGraphicsCache(true);
@@ -274,7 +274,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
             using PostWaitCursor waitCursor = new PostWaitCursor();
             UnregisterEntityEditedEvent();
             ITransactionControl transMgr = m_TheProject.TransactionManager;
-            transMgr.AddBeginMark(CommandGranularity.CommandFrame, Command.Caption);
+            transMgr.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandFrame, Command.Caption);
             using (TransactMethodCall trans = new TransactMethodCall((ITransactionCollector)transMgr))
             {
                 var crackDisplayChanges = CracksDisplaySettings.ProvideCollection(m_TheProject);
@@ -284,7 +284,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                 crackDisplayChanges.ShowDamagesName = m_ShowDamageNamesCheckbox.Checked;
                 trans.Commit();
             }
-            transMgr.AddEndMark(CommandGranularity.CommandFrame);
+            transMgr.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandFrame);
 
             UpdateCrackVisibility();
 

@@ -460,13 +460,13 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         private void EndTransacion()
         {
             TransactionControl = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
-            TransactionControl.AddEndMark(CommandGranularity.Command);
+            TransactionControl.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Command);
         }
 
         private void BeginTransaction()
         {
             TransactionControl = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
-            TransactionControl.AddBeginMark(CommandGranularity.Command, this.Command.Caption);
+            TransactionControl.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Command, this.Command.Caption);
         }
 
         private void CreateTable()

@@ -12,7 +12,7 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
     [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
-    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget
+    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget, Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember
     {
         private PolySegLine line = new PolySegLine();
 
@@ -236,6 +236,9 @@ namespace Brimeto.Vce.Alignment.Linestring
     
         /// <summary>Adds the plan line an entity gives to the end of this one.</summary>
         public void Append(Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg polyseg, bool joinToEnd) => Append(polyseg.ComputePolySeg(), null, false, joinToEnd);
+
+        /// <summary>Adds the line an entity gives (plan and heights) to the end of this one.</summary>
+        public void Append(Brimeto.Vce.Interfaces.SnapIn.IPolyseg polyseg, bool includeEndPoint) => Append((Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg)polyseg, includeEndPoint);
 
         /// <summary>Whether one elevation can be set on the whole line: only where no element is curved.</summary>
         public enum CanSetConstantElevationResult
@@ -490,6 +493,51 @@ namespace Brimeto.Vce.Alignment.Linestring
                 to.Color = from.Color;
                 to.Name = from.Name;
             }
+        }
+
+        // A vertical appended with no plan line: it gives the heights of the plan line appended next.
+        private PolySegLine pendingVertical;
+
+        /// <summary>Adds what a member gives to the end of the line: its plan line (reversed where asked), its heights taken from its
+        /// profile (or from a profile appended before it on its own).</summary>
+        public void Append(Brimeto.Vce.Interfaces.SnapIn.IPolyseg polyseg, bool reverse, bool joinToEnd)
+        {
+            var horizontal = (polyseg as Brimeto.Vce.Interfaces.SnapIn.IHorizontalPolyseg)?.ComputePolySeg();
+            var vertical = (polyseg as Brimeto.Vce.Interfaces.SnapIn.IVerticalPolyseg)?.ComputeVerticalPolySeg();
+            if (horizontal == null || horizontal.Count == 0)
+            {
+                pendingVertical = vertical;
+                return;
+            }
+            vertical = vertical ?? pendingVertical;
+            pendingVertical = null;
+            horizontal = horizontal.Clone();
+            if (vertical != null && vertical.Count > 0)
+            {
+                horizontal.ComputeStationing();
+                foreach (var node in horizontal.Nodes().ToList())
+                    if (vertical.ComputeVerticalSlopeAndGrade(node.Station, out double elevation, out _))
+                        node.Point = new Point3D(node.Point.X, node.Point.Y, elevation);
+            }
+            Append(horizontal, null, reverse, joinToEnd);
+        }
+
+        /// <summary>The vertical element of that number (from 1): a point of the line with a height, at its station.</summary>
+        public IStationVerticalLocation VerticalElementAt(int number)
+        {
+            var profile = ComputeVerticalPolySeg().ToPoint3DArray().Where(p => !double.IsNaN(p.Y)).ToList();
+            return number >= 1 && number <= profile.Count ? new StationVerticalElement { Station = profile[number - 1].X, Elevation = profile[number - 1].Y } : null;
+        }
+
+        /// <summary>Removes the vertical element of that number (from 1): its point loses its height.</summary>
+        public void RemoveVerticalElementAt(int number)
+        {
+            var withHeight = Enumerable.Range(0, line.Count).Where(i => line.Points[i].Is3D).ToList();
+            if (number < 1 || number > withHeight.Count)
+                return;
+            int index = withHeight[number - 1];
+            line.Points[index] = new Point3D(line.Points[index].X, line.Points[index].Y);
+            line.Invalidate();
         }
 }
 }

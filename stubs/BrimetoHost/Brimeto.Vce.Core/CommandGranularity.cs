@@ -75,5 +75,23 @@ namespace Brimeto.Vce.Core
         /// <summary>A change the application makes as one step (a settings dialog's apply).</summary>
         Application = 1003,
         File = 1002,
+        /// <summary>A change the user makes in a panel (picking a default material, for example).</summary>
+        UIAction = 1004,
+        /// <summary>The marks of 094's designer commands: a whole project change, and one transaction.</summary>
+        Project = 1005,
+        Transaction = 1006,
+        High = 1007,
+        /// <summary>A change that is undone as one step with all it holds.</summary>
+        Atomic = 1008,
+        /// <summary>A change kept in the project's history as one lasting step.</summary>
+        Permanent = 1009,
+        /// <summary>A transaction of its own, undone as one step.</summary>
+        GranularityTransaction = 1010,
+        /// <summary>A fine-grained step.</summary>
+        eCommandGranularityFine = 1011,
+        /// <summary>A plain command mark (the cross-section transform's apply).</summary>
+        Simple = Command,
+        /// <summary>A step that makes one point or measure.</summary>
+        ePoint = 1012
     }
 }

@@ -19,6 +19,8 @@ namespace Brimeto.Vce.Data.Construction
         Softest = MinimumValue,
         Included = Normal,
         /// <summary>A line the surface breaks along, on a level of its own.</summary>
-        Sharpness_600 = 600
+        Sharpness_600 = 600,
+        /// <summary>The sharpness a line gets where nothing sets one: the default.</summary>
+        Rough = Normal
     }
 }

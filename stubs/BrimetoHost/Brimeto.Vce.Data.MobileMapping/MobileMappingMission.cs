@@ -40,5 +40,45 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The navigation RMS file the mission's trajectory is coloured by.</summary>
         public string NavigationRmsFile { get; set; }
+    
+        /// <summary>The name of the mission's POSPac project (a folder of the project's folder).</summary>
+        public string PospacMissionProjName { get; set; }
+    
+        /// <summary>The seconds GPS time is ahead of UTC in the mission's navigation data.</summary>
+        public double POSLeapSeconds { get; set; }
+    
+        /// <summary>The colours the mission's trajectory is drawn in by time (null: its own colour).</summary>
+        public System.Collections.Generic.List<SegmentColorWTimeInterval> SegmentColors { get; set; }
+    
+        /// <summary>How the mission's trajectory is coloured.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Visualization.TrajectoryColorizationMode ColorizationMode { get; set; }
+    
+        /// <summary>The mission's camera devices (every kind of sensor named is a camera system).</summary>
+        public System.Collections.Generic.IEnumerable<MobileMappingCaptureDevice> GetDevices(MobileMappingSensorType sensorType)
+        {
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(Devices(this), d => d.DeviceType == MobileMappingDeviceType.Camera));
+        }
+
+        private static System.Collections.Generic.IEnumerable<MobileMappingCaptureDevice> Devices(System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> container)
+        {
+            foreach (var member in container)
+            {
+                if (member is MobileMappingCaptureDevice device)
+                    yield return device;
+                if (member is MobileMappingCaptureDevice || member is MobileMappingRun2)
+                    continue;
+                if (member is System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> children)
+                    foreach (var child in Devices(children))
+                        yield return child;
+            }
+        }
+    
+        /// <summary>Why the file can't be imported as a mission database (empty when it can: an existing .mxdb file).</summary>
+        public static string CanImportMxdb(string path)
+        {
+            if (!System.IO.File.Exists(path))
+                return "The file " + path + " does not exist.";
+            return string.Equals(System.IO.Path.GetExtension(path), ".mxdb", System.StringComparison.OrdinalIgnoreCase) ? string.Empty : "The file " + path + " is no mission database (.mxdb).";
+        }
     }
 }

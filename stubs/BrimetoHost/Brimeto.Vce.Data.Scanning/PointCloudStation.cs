@@ -7,6 +7,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Data.Scanning
 {
+    [System.Runtime.InteropServices.Guid("D454E41C-E201-474D-A20B-7E5660064FEE")]
     public class PointCloudStation : EntityBase, IPointCloudStation
     {
         private readonly List<ISnapIn> scans = new List<ISnapIn>();
@@ -31,5 +32,12 @@ namespace Brimeto.Vce.Data.Scanning
         {
             scans.Add(scan);
         }
+
+        /// <summary>The raw data station the scanner stood on.</summary>
+        public Brimeto.Vce.Data.RawData.RDImageStation ParentStation { get; set; }
+
+        /// <summary>Whether applying the station's registration needs the advanced registration licence: a station tied to a
+        /// survey network does.</summary>
+        public bool CanApplyRegistrationWithAdvancedLicenseOnly => LinkedToZENTEVEL;
     }
 }

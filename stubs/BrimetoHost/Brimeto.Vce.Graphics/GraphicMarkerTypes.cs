@@ -21,6 +21,9 @@ namespace Brimeto.Vce.Graphics
         MarkerSquareSolid,
         FlagPoleRight,
         eCrossHairMarker,
-        eTextMarker
+        eTextMarker,
+        CircleBorder,
+        /// <summary>A circle with a dot at its centre.</summary>
+        CircleWithCenterDot
     }
 }

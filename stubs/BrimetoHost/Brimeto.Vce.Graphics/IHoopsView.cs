@@ -29,6 +29,9 @@ namespace Brimeto.Vce.Graphics
         /// <summary>Whether the view looks straight down (a plan view).</summary>
         bool IsPlanView();
 
+        /// <summary>Whether the view can centre on a point.</summary>
+        bool CanCenterView();
+
         /// <summary>Raised when the view's camera changes.</summary>
         event System.EventHandler WindowViewChanged;
 }

@@ -38,5 +38,11 @@ namespace Brimeto.Vce.Interfaces.PointCloudIntegration
     
         /// <summary>The box round the stored cloud's points (an empty box at the origin for an unknown or empty cloud).</summary>
         Brimeto.Vce.Interfaces.PointCloud.Rectangle3D GetBoundingBox(Guid cloudId);
+
+        /// <summary>The stations whose scans the given (previewed) regions hold points of.</summary>
+        System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudStation> GetStationListFromPreview(System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.PointCloud.IPointCloudRegion> regions);
+
+        /// <summary>Splits the clouds' points into those of the given scans and the others (two new clouds).</summary>
+        ScanFilteredCloudPair CreateScanFilteredCloud(System.Collections.Generic.IEnumerable<Guid> cloudIds, System.Collections.Generic.IEnumerable<Guid> scanIds);
 }
 }

@@ -105,5 +105,7 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The coordinate system (as a matrix from the view's plane to the world) the coordinate was picked in; null for the world's.</summary>
         public Brimeto.Vce.Geometry.Matrix4D ResultUCS { get; set; }
+        /// <summary>The serial numbers of the members the coordinate was picked on (null where it was typed).</summary>
+        public System.Collections.IList PickedSerials { get; set; }
 }
 }

@@ -1,12 +1,12 @@
-// Stand-in for Brimeto.Vce.UI.Controls.ViewBase of the host application: the control its graphics views are drawn in; it turns
-// points of the view's page (its pixels) into project coordinates and back. The plain view has no drawing, so it finds neither.
+// Stand-in for Brimeto.Vce.UI.Controls.ViewBase of the host application: the base of the controls its view windows draw in; it
+// turns points of the view's page (its pixels) into project coordinates and back. The plain view has no drawing, so it finds neither.
 using System.Drawing;
 using System.Windows.Forms;
 using Brimeto.Vce.Geometry;
 
 namespace Brimeto.Vce.UI.Controls
 {
-    public class ViewBase : UserControl
+    public abstract class ViewBase : UserControl
     {
         /// <summary>The project point under the pixel; undefined where the view shows nothing there.</summary>
         public virtual Point3D PickLocation(Point point) => Point3D.Undefined;

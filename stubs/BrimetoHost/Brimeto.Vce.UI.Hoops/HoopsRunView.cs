@@ -13,5 +13,16 @@ namespace Brimeto.Vce.UI.Hoops
         public override bool IsStationView() => IsMobileMappingStationView;
 
         public override IViewState GetViewState() => new ViewState(this);
+    
+        /// <summary>Closes every run view the application's windows show.</summary>
+        public static void CloseAllRunViews()
+        {
+            foreach (var manager in Brimeto.Vce.UI.UIManager.AppViewManager.Managers)
+                foreach (var view in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<HoopsRunView>(manager.Views)))
+                {
+                    manager.CloseViewWindow(view);
+                    view.Dispose();
+                }
+        }
     }
 }

@@ -8,7 +8,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.UIManager
 {
-    public class AppViewManager : IViewWindowManager, IViewActivationManager
+    public class AppViewManager : IViewWindowManager, IViewActivationManager, IViewManager
     {
         private readonly List<ViewWindowBase> views = new List<ViewWindowBase>();
 
@@ -90,5 +90,26 @@ namespace Brimeto.Vce.UI.UIManager
         public event EventHandler ViewActivated;
 
         public void ActivateView(IViewWindow view) => ViewActivated?.Invoke(view, EventArgs.Empty);
-}
+
+        /// <summary>Closes the view window: it leaves the views.</summary>
+        public void CloseViewWindow(IViewWindow window) => views.RemoveAll(v => ReferenceEquals(v, window));
+
+        /// <summary>Gives a view's tab its colours (the stand-in draws no tabs).</summary>
+        public void SetTabSettings(Infragistics.Win.UltraWinTabbedMdi.MdiTabSettings settings, System.Drawing.Color tabColor, System.Drawing.Color selectedTabColor, bool bold, bool update)
+        {
+            settings.TabColor = tabColor;
+            settings.SelectedTabColor = selectedTabColor;
+        }
+    
+        private static readonly List<WeakReference<AppViewManager>> managers = new List<WeakReference<AppViewManager>>();
+
+        public AppViewManager()
+        {
+            managers.Add(new WeakReference<AppViewManager>(this));
+        }
+
+        /// <summary>The view managers of the application's windows (the host has one, the main window's).</summary>
+        public static IEnumerable<AppViewManager> Managers
+            => managers.Select(w => w.TryGetTarget(out var manager) ? manager : null).Where(m => m != null).ToList();
+    }
 }

@@ -100,11 +100,12 @@ namespace Brimeto.Vce.UI.UIManager
         private readonly List<KeyValuePair<string, object[]>> buffered = new List<KeyValuePair<string, object[]>>();
         private bool buffering;
 
-        /// <summary>While buffering, the command waits for <see cref="ExecutedBufferedCommands"/>; otherwise it runs now.</summary>
+        /// <summary>While buffering, the command waits for <see cref="ExecutedBufferedCommands"/>; otherwise it runs now (a host
+        /// command the stand-in does not have, such as the run views' camera reset, is not run).</summary>
         public void DelayCommand(string commandKey, params object[] @params)
         {
             if (buffering) buffered.Add(new KeyValuePair<string, object[]>(commandKey, @params));
-            else ExecuteCommand(commandKey, @params);
+            else if (factories.ContainsKey(commandKey)) ExecuteCommand(commandKey, @params);
         }
 
         public void BeginBuffering() => buffering = true;
@@ -164,6 +165,14 @@ namespace Brimeto.Vce.UI.UIManager
             public IEnumerator<KeyValuePair<string, IUiCommand>> GetEnumerator()
                 => Keys.Select(k => new KeyValuePair<string, IUiCommand>(k, this[k])).GetEnumerator();
             IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        }
+
+        /// <summary>Tells the command prompt what to do with the running command: the stand-in runs each command to its end,
+        /// so none is running to cancel and the active command is cleared.</summary>
+        public void ExecuteCommand(ExecuteCommandPromptType prompt)
+        {
+            if (prompt == ExecuteCommandPromptType.CancelCommand)
+                ActiveCommand = null;
         }
 }
 }
