@@ -88,5 +88,8 @@ namespace Brimeto.Vce.Data.ProjectionPlanes
             Normal = new Brimeto.Vce.Geometry.Vector3D(points[1].X - points[0].X, points[1].Y - points[0].Y, 0);
             return true;
         }
+
+        /// <summary>How thick a slab of the point cloud around the plane is shown on it.</summary>
+        public double PointCloudThickness { get; set; }
     }
 }

@@ -89,5 +89,8 @@ namespace Brimeto.Vce.UI.Hoops
         {
             public Hoops3dViewState(IViewWindow view) : base(view) { }
         }
+
+        /// <summary>Raised when the view's camera changes (the plain view has no camera of its own to change).</summary>
+        public event System.EventHandler WindowViewChanged;
 }
 }
