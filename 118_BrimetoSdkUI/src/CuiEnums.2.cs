@@ -226,6 +226,7 @@ namespace Brimeto.Sdk.UI
         GetCoordinate = Accept, GetKeyword = Keyword, SelectedObjects = Accept, Aborted = Cancel, Coordinate = Accept, Offset = Accept, Handled = Cancel, Success_InputKeyword = Keyword,
         UserExitCommand = Cancel, UserSelectedKeyword = Keyword,
         ControlCancelled = Cancel,
+        Abort = Cancel, Return = Accept, Next = None, NoResponse = InputCancelled, EmptyValue = Invalid, KeywordSelected = Keyword, Default = Accept,
     }
 
     public enum SnappingMenuSection

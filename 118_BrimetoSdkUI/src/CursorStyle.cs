@@ -71,5 +71,9 @@ namespace Brimeto.Sdk.UI
         Floating = 70368744177664,
         Normal = 140737488355328,
         Elevation = 281474976710656,
+        // The line-string helpers' cursors: bits of their own.
+        AntiAliasedCrosshairWithBox = 562949953421312,
+        PlusCursorNoBox = 1125899906842624,
+        MouseAndGdiCoordinateSnap = 2251799813685248,
     }
 }

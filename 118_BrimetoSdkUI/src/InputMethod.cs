@@ -113,6 +113,9 @@ namespace Brimeto.Sdk.UI
         Code = Programmatically,
         // The vertical clearance panel's name for a typed value.
         RawInput = TypeInput,
+        // The line-string commands' names: a value set from a command option, and a picker being shown.
+        CommandOption,
+        ShowingPicker,
     }
 
 }

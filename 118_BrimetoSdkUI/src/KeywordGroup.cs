@@ -22,6 +22,11 @@ namespace Brimeto.Sdk.UI
             _keywords = keywords;
         }
 
+        // The line-string helpers' form: a caption (the group's name) and whether one keyword is always selected.
+        public KeywordGroup(IKeyword[] keywords, bool withForcedSelection, string caption = null) : this(keywords, caption, false)
+        {
+        }
+
         public string GroupName
         {
             get { return _groupName; }

@@ -315,7 +315,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers
                     result = default(T);
                     break;
                 case ResponseStatus.Return:
-                    return (response.Value, true, false);
+                    return (response.Value, false, false);
                 case ResponseStatus.Error:
                     throw new Exception(StringTable.CommandLine_Common_Error_UnexpectedError);
                 case ResponseStatus.Next:

@@ -6,6 +6,7 @@ using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Node = Brimeto.Vce.Geometry.PolySeg.Node;
 
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers
 {

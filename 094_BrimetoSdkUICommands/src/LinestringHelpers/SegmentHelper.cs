@@ -88,28 +88,28 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers
 			{
 				switch (str)
 				{
-					case "STR":
+					case InputHelper.kwStraight:
 						return (new Straight(), new XYZLocation());
 
-					case "U":
+					case InputHelper.kwDeflectionAngle:
 						return (new DeflectionStraight(), new ComputedLocation());
 
-					case "u":
+					case InputHelper.kwTangentArc:
 					{
 						var tang = new ComputedXYZLocation();
 						return (new TangentArc(tang), tang);
 					}
 
-					case "ARC":
+					case InputHelper.kwArc:
 						return (new Arc(), new XYZLocation() { NeedSegmentValueToShwoGDICursor = true });
 
-					case "SMOCRV":
+					case InputHelper.kwSmoothCurve:
 						return (new SmoothCurve(), new XYZLocation());
 
-					case "BSTARC":
+					case InputHelper.kwBestFitArc:
 						return (new BestFitArc(), new XYZLocation());
 
-					case "PI":
+					case InputHelper.kwPIArc:
 						return (new PIArc(), new XYZLocation() { SkipElevation = true });
 				}
 			}

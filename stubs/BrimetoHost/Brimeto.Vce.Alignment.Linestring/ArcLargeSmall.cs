@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Alignment.Linestring
         Small = ArcSmaller,
         SMALL = ArcSmaller,
         /// <summary>The smaller or larger arc as the points give it.</summary>
-        Auto
+        Auto,
+        Large = ArcLarger
     }
 }

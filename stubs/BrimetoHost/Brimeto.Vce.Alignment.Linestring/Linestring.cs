@@ -12,7 +12,7 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
     [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
-    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget, Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember
+    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget, Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember, Brimeto.Vce.Interfaces.Client.IStationComputation
     {
         private PolySegLine line = new PolySegLine();
 
@@ -43,7 +43,7 @@ namespace Brimeto.Vce.Alignment.Linestring
             if (element is IPointIdLocation byId && element is IXYZLocation located && GetProject() is Brimeto.Vce.Core.Components.Project project && project[byId.LocationSerialNumber] is Brimeto.Vce.Coordinates.Point point)
                 located.Position = point.Position;
             appended[line.ToPoint3DArray().Length] = element;
-            line.Add(new[] { element.GetPosition() });
+            if (!AppendArc(element)) line.Add(new[] { element.GetPosition() });
         }
 
         /// <summary>How the line breaks a surface built through it.</summary>
@@ -539,5 +539,63 @@ namespace Brimeto.Vce.Alignment.Linestring
             line.Points[index] = new Point3D(line.Points[index].X, line.Points[index].Y);
             line.Invalidate();
         }
+
+        /// <summary>An arc element (with a radius) after the line's end: the arc from the end to the element's position, its centre on the
+        /// element's side of the chord, the smaller or the larger of the two arcs.</summary>
+        private bool AppendArc(IElement element)
+        {
+            if (!(element is IArcSegment arc) || line.Count == 0 || !(arc.Radius > 0)) return false;
+            Point3D a = line.EndPoint, b = element.GetPosition();
+            double dx = b.X - a.X, dy = b.Y - a.Y, c = Math.Sqrt(dx * dx + dy * dy);
+            if (c == 0 || c > 2 * arc.Radius + 1e-9) return false;
+            var side = arc.LeftRight == Brimeto.Vce.Alignment.Parameters.Direction.Right || arc.LeftRight == Brimeto.Vce.Alignment.Parameters.Direction.Clockwise ? Side.Right : Side.Left;
+            double h = Math.Sqrt(Math.Max(0, arc.Radius * arc.Radius - c * c / 4)) * (side == Side.Left ? 1 : -1) * (arc.LargeSmall == ArcLargeSmall.ArcLarger ? -1 : 1);
+            var centre = new Point3D((a.X + b.X) / 2 - dy / c * h, (a.Y + b.Y) / 2 + dx / c * h, a.Z);
+            line.Add(new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(a, centre, b, side));
+            return true;
+        }
+
+        /// <summary>The markers forced on while a command edits the line.</summary>
+        public LinestringLineMarking LineMarkingOverride { get; } = new LinestringLineMarking();
+
+        /// <summary>The element of that index, with its position.</summary>
+        public IElement ElementAt(int index) => ElementAt(index, true);
+
+        /// <summary>The element's part of the line: from the element before to the element of that index (the first element alone).</summary>
+        public PolySegLine GetElementPolysegAt(int index, bool withPosition)
+        {
+            if (index < 0 || index >= line.Count) return null;
+            var part = new PolySegLine();
+            if (index == 0) { part.Add(line.Points[0]); return part; }
+            part.Add(line.Segments.ElementAt(index - 1));
+            return part;
+        }
+
+        /// <summary>The line up to the element of that index, its last segment the element's.</summary>
+        public PolySegLine GetElementLastSegmentAt(int index, bool withPosition = true)
+        {
+            if (index < 0 || index >= line.Count) return null;
+            var part = new PolySegLine();
+            part.Add(line.Points[0]);
+            foreach (var segment in line.Segments.Take(index)) part.Add(segment);
+            return part;
+        }
+
+        /// <summary>Points of the line's own plane in world coordinates (the plane of its normal).</summary>
+        public IEnumerable<Point3D> ToWorld(IEnumerable<Point3D> points) => points.Select(p => Normal.Z < 0 ? new Point3D(-p.X, p.Y, double.IsNaN(p.Z) ? p.Z : -p.Z) : p).ToList();
+
+        /// <summary>The nearest point of the line to a point, with its station (from the begin station) and its offset (positive to the right).</summary>
+        public Point3D FindClosestPoint(Point3D point, out double station, out double offset)
+        {
+            station = double.NaN; offset = double.NaN;
+            if (line.Count < 2 || !line.FindPointFromPoint(point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment _, out double _, out Point3D onLine, out double distance, out Vector3D _, out double off, out Side side))
+                return Point3D.Undefined;
+            station = BeginStation + distance;
+            offset = side == Side.Left ? -off : off;
+            return onLine;
+        }
+
+        /// <summary>A line string's stations are written without station equations.</summary>
+        public bool AreEquationsAllowed => false;
 }
 }

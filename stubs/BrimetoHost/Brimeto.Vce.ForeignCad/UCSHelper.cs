@@ -72,5 +72,12 @@ namespace Brimeto.Vce.ForeignCad
         /// <summary>Compares the planes of two entities.</summary>
         public static UcsTilt GetUcsTiltTo(Brimeto.Vce.Interfaces.SnapIn.IHaveUcs entity, Brimeto.Vce.Interfaces.SnapIn.IHaveUcs other)
             => GetUcsTiltToEachOther(entity.Normal, other.Normal);
+
+        /// <summary>The line-string helpers' names for the tilt values: a plane seen edge-on (crossing the other) is "horizontal".</summary>
+        public static class UCSPositions
+        {
+            public const UcsTilt Aligned = UcsTilt.Aligned;
+            public const UcsTilt Horizontal = UcsTilt.Tilted;
+        }
 }
 }

@@ -50,6 +50,7 @@ namespace Brimeto.Vce.Interfaces.Units
         decimalMeters = Meter,
         millimeters = Millimeter,
         USSurvey = USFoot,
+        US = USFoot,
         Pixel = 200,
         DefaultDisplay = Display,
         Surface = 201,

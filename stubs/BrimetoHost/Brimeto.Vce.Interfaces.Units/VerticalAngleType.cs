@@ -21,6 +21,7 @@ namespace Brimeto.Vce.Interfaces.Units
         Grade,
         Percent,
         Chart,
-        FlatUnit
+        FlatUnit,
+        Radians
     }
 }

@@ -3,7 +3,7 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     public interface IPolysegContributor
     {
-        /// <summary>The line with the element's part added at its end.</summary>
-        Brimeto.Vce.Geometry.PolySeg.PolySeg AppendToPolyseg(Brimeto.Vce.Geometry.PolySeg.PolySeg polyseg, Brimeto.Vce.Interfaces.Core.IConcordanceAccess concordance);
+        /// <summary>Adds the element's part at the end of the line; answers the first node of the line as it then is.</summary>
+        Brimeto.Vce.Geometry.PolySeg.Node.Node AppendToPolyseg(Brimeto.Vce.Geometry.PolySeg.PolySeg polyseg, Brimeto.Vce.Interfaces.Core.IConcordanceAccess concordance);
     }
 }

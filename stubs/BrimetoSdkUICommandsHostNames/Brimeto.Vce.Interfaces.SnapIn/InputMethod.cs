@@ -5,5 +5,7 @@ namespace Brimeto.Vce.Interfaces.SnapIn
     public static class InputMethod
     {
         public const Brimeto.Sdk.UI.InputMethod ProgrammaticData = Brimeto.Sdk.UI.InputMethod.Programmatically;
+        public const Brimeto.Sdk.UI.InputMethod CommandOption = Brimeto.Sdk.UI.InputMethod.CommandOption;
+        public const Brimeto.Sdk.UI.InputMethod ShowingPicker = Brimeto.Sdk.UI.InputMethod.ShowingPicker;
     }
 }

@@ -15,6 +15,8 @@ using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UiCommon;
 using IContext = Brimeto.Vce.Alignment.Linestring.IContext;
 using ILocation = Brimeto.Vce.Alignment.Linestring.ILocation;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
+using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
 using IPolysegContributor = Brimeto.Vce.Alignment.Linestring.IPolysegContributor;
 
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations
@@ -115,7 +117,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations
             }
 
             bool reverseSegment = true;
-            if (linestringInfo.UCS != null && !linestringInfo.UCS.IsIdentity())
+            if (linestringInfo.UCS != null && !linestringInfo.UCS.IsIdentity)
             {
                 reverseSegment = UCSHelper.GetUcsTiltToEachOther(polyseg.Normal, viewSupportsCursor.UCSToWorld) == 0;
             }

@@ -12,6 +12,7 @@ using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
+using Brimeto.Vce.Units;
 using Brimeto.Vce.PlanSet;
 
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations
@@ -148,10 +149,10 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations
             }
 
             if (response.Status != PlatformResponseStatus.Success)
-                return (true, null);
+                return (false, null);
 
             coordinate = response.Value;
-            return (false, element => SetCoordinateValue(element, platform, coordinate,
+            return (true, element => SetCoordinateValue(element, platform, coordinate,
                 elevationInputMode.CurrentKeyword != null, elevationSkipped));
         }
 
@@ -161,7 +162,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations
         {
             var linestringInfo = inputHelper.LinestringInfo;
             var isSheetViewOrSection = CommandHelper.IsSheetViewEntity(linestringInfo.Linestring);
-            var hasTiltedUcs = linestringInfo.UCS != null && !linestringInfo.UCS.IsIdentity();
+            var hasTiltedUcs = linestringInfo.UCS != null && !linestringInfo.UCS.IsIdentity;
             var referenceLine = stationOffsetResponse.StationOffsetData.StationProvider;
             var horizontalCrossSlope = double.NaN;
             var elevation = double.NaN;

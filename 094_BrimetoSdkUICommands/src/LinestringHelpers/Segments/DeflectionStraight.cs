@@ -34,7 +34,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
             KeywordGroup autoElevation = LocationBase.GetAutoAdvancedElevationKeyword(platform.ClientSupport.CommandSettings);
             KeywordGroup angleFrom = GetAngleFromKeywords(platform.ClientSupport.CommandSettings);
             bool isSheetView = CommandHelper.IsSheetViewEntity(inputHelper.Linestring);
-            bool isLocalUcs = inputHelper.UCS != null && !inputHelper.UCS.IsIdentity();
+            bool isLocalUcs = inputHelper.UCS != null && !inputHelper.UCS.IsIdentity;
             double angle = double.NaN;
             double elevation = double.NaN;
             double length = double.NaN;

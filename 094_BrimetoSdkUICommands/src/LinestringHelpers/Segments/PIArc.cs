@@ -33,7 +33,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
                 keywords.Add(inputHelper.CloseKeyword.Keywords[0].Value);
             }
 
-            KeywordGroup[] keywordGroups = keywords.GetKeywords(inputHelper.SegmentType, inputHelper.CurrentTypeKeyword);
+            KeywordGroup[] keywordGroups = keywords.GetKeywords(new[] { inputHelper.SegmentType, inputHelper.CurrentTypeKeyword });
 
             bool verifyInput(IDistanceEditControl x)
             {
@@ -57,11 +57,11 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
             {
                 if (double.IsNaN(radius))
                 {
-                    response = await platform.GetDistanceOrKeyword(StringTable.CommandLine_LinestringHelpers_Prompt_EnterRadius, keywordGroups, verifyReference: verifyInput);
+                    response = await platform.GetDistanceOrKeyword(StringTable.CommandLine_LinestringHelpers_Prompt_EnterRadius, keywordGroups, validateInputFunc: verifyInput);
                 }
                 else
                 {
-                    response = await platform.GetDistanceOrDefaultDistanceOrKeyword(StringTable.CommandLine_LinestringHelpers_Prompt_EnterRadius, keywordGroups, radius, verifyReference: verifyInput);
+                    response = await platform.GetDistanceOrDefaultDistanceOrKeyword(StringTable.CommandLine_LinestringHelpers_Prompt_EnterRadius, keywordGroups, radius, validateInputFunc: verifyInput);
                 }
 
                 (radius2, bool isComplete, var shouldClose) = inputHelper.ProcessResponse<double, IDistanceEditControl>(platform, response, keywords);
@@ -72,7 +72,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
                 {
                     return (true, null);
                 }
-                else if (isComplete)
+                else if (!isComplete)
                 {
                     break;
                 }

@@ -130,7 +130,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
 
 			KeywordGroup								        autoElevation		             =  Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations.LocationBase.GetAutoAdvancedElevationKeyword(platform.ClientSupport.CommandSettings);
 			bool												        isSheetView			           =  Brimeto.Sdk.UI.Commands.CommandLine.CommandHelper.IsSheetViewEntity(inputHelper.Linestring);
-			bool												        isPlanarCS			         = (inputHelper.UCS == null) ? false : (inputHelper.UCS.IsIdentity() == false) ? true : false;
+			bool												        isPlanarCS			         = (inputHelper.UCS == null) ? false : (inputHelper.UCS.IsIdentity == false) ? true : false;
 			var arcLength                        = await this.GetArcLength(platform, inputHelper.LinestringInfo, (isSheetView || isPlanarCS) ? null : autoElevation, double.NaN);
 			if (double.IsNaN(arcLength))
 				return (false, null);
@@ -169,7 +169,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
 			
 			KeywordGroup								autoElevation		             =  Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations.LocationBase.GetAutoAdvancedElevationKeyword(platform.ClientSupport.CommandSettings);
 			bool												isSheetView			           =  Brimeto.Sdk.UI.Commands.CommandLine.CommandHelper.IsSheetViewEntity(inputHelper.Linestring);
-			bool												isPlanarCS			         = (inputHelper.UCS == null) ? false : (inputHelper.UCS.IsIdentity() == false) ? true : false;
+			bool												isPlanarCS			         = (inputHelper.UCS == null) ? false : (inputHelper.UCS.IsIdentity == false) ? true : false;
 			double											maxLength						 = radius * (System.Math.PI) * 2.0;
 			var arcLength                        = await this.GetArcLength(platform, inputHelper.LinestringInfo, (isSheetView || isPlanarCS) ? null : autoElevation, maxLength);
 			if (double.IsNaN(arcLength))
@@ -213,7 +213,7 @@ namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Segments
 			
 			KeywordGroup								autoElevation		             =  Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations.LocationBase.GetAutoAdvancedElevationKeyword(platform.ClientSupport.CommandSettings);
 			bool												isSheetView			           =  Brimeto.Sdk.UI.Commands.CommandLine.CommandHelper.IsSheetViewEntity(inputHelper.Linestring);
-			bool												isPlanarCS			         = (inputHelper.UCS == null) ? false : (inputHelper.UCS.IsIdentity() == false) ? true : false;
+			bool												isPlanarCS			         = (inputHelper.UCS == null) ? false : (inputHelper.UCS.IsIdentity == false) ? true : false;
 			var arcLength                        = await this.GetArcLength(platform, inputHelper.LinestringInfo, (isSheetView || isPlanarCS) ? null : autoElevation, double.NaN);
 			if (double.IsNaN(arcLength))
 				return (false, null);
