@@ -43,7 +43,7 @@ namespace Brimeto.Vce.Alignment.Linestring
             if (element is IPointIdLocation byId && element is IXYZLocation located && GetProject() is Brimeto.Vce.Core.Components.Project project && project[byId.LocationSerialNumber] is Brimeto.Vce.Coordinates.Point point)
                 located.Position = point.Position;
             appended[line.ToPoint3DArray().Length] = element;
-            if (!AppendArc(element)) line.Add(new[] { element.GetPosition() });
+            if (!AppendComputed(element) && !AppendArc(element)) line.Add(new[] { element.GetPosition() });
         }
 
         /// <summary>How the line breaks a surface built through it.</summary>
@@ -597,5 +597,55 @@ namespace Brimeto.Vce.Alignment.Linestring
 
         /// <summary>A line string's stations are written without station equations.</summary>
         public bool AreEquationsAllowed => false;
+
+        /// <summary>The direction the line leaves its end in (along its last segment; an arc's tangent), or null for a line of one point.</summary>
+        private Vector3D? EndDirection()
+        {
+            if (line.Count < 2) return null;
+            var last = line.LastSegment;
+            if (last is Brimeto.Vce.Geometry.PolySeg.Segment.Arc arc)
+            {
+                double rx = arc.EndPoint.X - arc.RadiusPoint.X, ry = arc.EndPoint.Y - arc.RadiusPoint.Y;
+                return arc.Side == Side.Left ? new Vector3D(-ry, rx, 0) : new Vector3D(ry, -rx, 0);
+            }
+            return new Vector3D(last.EndPoint.X - last.StartPoint.X, last.EndPoint.Y - last.StartPoint.Y, 0);
+        }
+
+        /// <summary>Elements whose end the line works out: a deflection straight (its length at its angle turned left from the last
+        /// direction, back along it for a backsight, or a bearing clockwise from north), and a tangent arc (leaving the end along the last
+        /// direction to its position: its centre on the normal there, as far from both ends).</summary>
+        private bool AppendComputed(IElement element)
+        {
+            if (element is DeflectionStraightElement straight && line.Count > 0)
+            {
+                Point3D a = line.EndPoint;
+                double heading;
+                if (straight.AngleType == DeflectionAngleType.Bearing)
+                    heading = Math.PI / 2 - straight.DeflectionAngle;
+                else
+                {
+                    var direction = EndDirection() ?? new Vector3D(1, 0, 0);
+                    heading = Math.Atan2(direction.Y, direction.X) + straight.DeflectionAngle + (straight.AngleType == DeflectionAngleType.Backsight ? Math.PI : 0);
+                }
+                straight.Position = new Point3D(a.X + straight.Length * Math.Cos(heading), a.Y + straight.Length * Math.Sin(heading), double.IsNaN(straight.Elevation) ? a.Z : straight.Elevation);
+                line.Add(straight.Position);
+                return true;
+            }
+            if (element is TangentArcElement tangent && tangent.TangentType != ArcTangentType.AtEnd && line.Count > 1)
+            {
+                Point3D a = line.EndPoint, b = tangent.Position;
+                var t = EndDirection().Value;
+                double tl = Math.Sqrt(t.X * t.X + t.Y * t.Y), nx = -t.Y / tl, ny = t.X / tl;
+                double dx = b.X - a.X, dy = b.Y - a.Y, along = dx * nx + dy * ny;
+                if (Math.Abs(along) < 1e-12) return false;
+                double k = (dx * dx + dy * dy) / (2 * along);
+                var centre = new Point3D(a.X + k * nx, a.Y + k * ny, a.Z);
+                tangent.Radius = Math.Abs(k);
+                tangent.LeftRight = k > 0 ? Brimeto.Vce.Alignment.Parameters.Direction.Left : Brimeto.Vce.Alignment.Parameters.Direction.Right;
+                line.Add(new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(a, centre, b, k > 0 ? Side.Left : Side.Right));
+                return true;
+            }
+            return false;
+        }
 }
 }
