@@ -12,7 +12,7 @@ namespace Brimeto.Vce.Alignment.Linestring
 {
     /// <summary>A line string member: a layer and a horizontal line (and heights on its points).</summary>
     [System.Runtime.InteropServices.Guid("A4C2E8F1-5B3D-4E7A-8C6F-1D9B0E2A7F35")]
-    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget, Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember
+    public class Linestring : Brimeto.Vce.Alignment.AlignmentBase, Brimeto.Vce.Interfaces.SnapIn.IRepresentGraphically, Brimeto.Vce.Interfaces.SnapIn.IPolyseg, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, ILinestringTarget, Brimeto.Vce.Interfaces.SnapIn.ILinearViewMember, Brimeto.Vce.Interfaces.Client.IStationComputation
     {
         private PolySegLine line = new PolySegLine();
 
@@ -43,7 +43,7 @@ namespace Brimeto.Vce.Alignment.Linestring
             if (element is IPointIdLocation byId && element is IXYZLocation located && GetProject() is Brimeto.Vce.Core.Components.Project project && project[byId.LocationSerialNumber] is Brimeto.Vce.Coordinates.Point point)
                 located.Position = point.Position;
             appended[line.ToPoint3DArray().Length] = element;
-            line.Add(new[] { element.GetPosition() });
+            if (!AppendComputed(element) && !AppendArc(element)) line.Add(new[] { element.GetPosition() });
         }
 
         /// <summary>How the line breaks a surface built through it.</summary>
@@ -538,6 +538,114 @@ namespace Brimeto.Vce.Alignment.Linestring
             int index = withHeight[number - 1];
             line.Points[index] = new Point3D(line.Points[index].X, line.Points[index].Y);
             line.Invalidate();
+        }
+
+        /// <summary>An arc element (with a radius) after the line's end: the arc from the end to the element's position, its centre on the
+        /// element's side of the chord, the smaller or the larger of the two arcs.</summary>
+        private bool AppendArc(IElement element)
+        {
+            if (!(element is IArcSegment arc) || line.Count == 0 || !(arc.Radius > 0)) return false;
+            Point3D a = line.EndPoint, b = element.GetPosition();
+            double dx = b.X - a.X, dy = b.Y - a.Y, c = Math.Sqrt(dx * dx + dy * dy);
+            if (c == 0 || c > 2 * arc.Radius + 1e-9) return false;
+            var side = arc.LeftRight == Brimeto.Vce.Alignment.Parameters.Direction.Right || arc.LeftRight == Brimeto.Vce.Alignment.Parameters.Direction.Clockwise ? Side.Right : Side.Left;
+            double h = Math.Sqrt(Math.Max(0, arc.Radius * arc.Radius - c * c / 4)) * (side == Side.Left ? 1 : -1) * (arc.LargeSmall == ArcLargeSmall.ArcLarger ? -1 : 1);
+            var centre = new Point3D((a.X + b.X) / 2 - dy / c * h, (a.Y + b.Y) / 2 + dx / c * h, a.Z);
+            line.Add(new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(a, centre, b, side));
+            return true;
+        }
+
+        /// <summary>The markers forced on while a command edits the line.</summary>
+        public LinestringLineMarking LineMarkingOverride { get; } = new LinestringLineMarking();
+
+        /// <summary>The element of that index, with its position.</summary>
+        public IElement ElementAt(int index) => ElementAt(index, true);
+
+        /// <summary>The element's part of the line: from the element before to the element of that index (the first element alone).</summary>
+        public PolySegLine GetElementPolysegAt(int index, bool withPosition)
+        {
+            if (index < 0 || index >= line.Count) return null;
+            var part = new PolySegLine();
+            if (index == 0) { part.Add(line.Points[0]); return part; }
+            part.Add(line.Segments.ElementAt(index - 1));
+            return part;
+        }
+
+        /// <summary>The line up to the element of that index, its last segment the element's.</summary>
+        public PolySegLine GetElementLastSegmentAt(int index, bool withPosition = true)
+        {
+            if (index < 0 || index >= line.Count) return null;
+            var part = new PolySegLine();
+            part.Add(line.Points[0]);
+            foreach (var segment in line.Segments.Take(index)) part.Add(segment);
+            return part;
+        }
+
+        /// <summary>Points of the line's own plane in world coordinates (the plane of its normal).</summary>
+        public IEnumerable<Point3D> ToWorld(IEnumerable<Point3D> points) => points.Select(p => Normal.Z < 0 ? new Point3D(-p.X, p.Y, double.IsNaN(p.Z) ? p.Z : -p.Z) : p).ToList();
+
+        /// <summary>The nearest point of the line to a point, with its station (from the begin station) and its offset (positive to the right).</summary>
+        public Point3D FindClosestPoint(Point3D point, out double station, out double offset)
+        {
+            station = double.NaN; offset = double.NaN;
+            if (line.Count < 2 || !line.FindPointFromPoint(point, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment _, out double _, out Point3D onLine, out double distance, out Vector3D _, out double off, out Side side))
+                return Point3D.Undefined;
+            station = BeginStation + distance;
+            offset = side == Side.Left ? -off : off;
+            return onLine;
+        }
+
+        /// <summary>A line string's stations are written without station equations.</summary>
+        public bool AreEquationsAllowed => false;
+
+        /// <summary>The direction the line leaves its end in (along its last segment; an arc's tangent), or null for a line of one point.</summary>
+        private Vector3D? EndDirection()
+        {
+            if (line.Count < 2) return null;
+            var last = line.LastSegment;
+            if (last is Brimeto.Vce.Geometry.PolySeg.Segment.Arc arc)
+            {
+                double rx = arc.EndPoint.X - arc.RadiusPoint.X, ry = arc.EndPoint.Y - arc.RadiusPoint.Y;
+                return arc.Side == Side.Left ? new Vector3D(-ry, rx, 0) : new Vector3D(ry, -rx, 0);
+            }
+            return new Vector3D(last.EndPoint.X - last.StartPoint.X, last.EndPoint.Y - last.StartPoint.Y, 0);
+        }
+
+        /// <summary>Elements whose end the line works out: a deflection straight (its length at its angle turned left from the last
+        /// direction, back along it for a backsight, or a bearing clockwise from north), and a tangent arc (leaving the end along the last
+        /// direction to its position: its centre on the normal there, as far from both ends).</summary>
+        private bool AppendComputed(IElement element)
+        {
+            if (element is DeflectionStraightElement straight && line.Count > 0)
+            {
+                Point3D a = line.EndPoint;
+                double heading;
+                if (straight.AngleType == DeflectionAngleType.Bearing)
+                    heading = Math.PI / 2 - straight.DeflectionAngle;
+                else
+                {
+                    var direction = EndDirection() ?? new Vector3D(1, 0, 0);
+                    heading = Math.Atan2(direction.Y, direction.X) + straight.DeflectionAngle + (straight.AngleType == DeflectionAngleType.Backsight ? Math.PI : 0);
+                }
+                straight.Position = new Point3D(a.X + straight.Length * Math.Cos(heading), a.Y + straight.Length * Math.Sin(heading), double.IsNaN(straight.Elevation) ? a.Z : straight.Elevation);
+                line.Add(straight.Position);
+                return true;
+            }
+            if (element is TangentArcElement tangent && tangent.TangentType != ArcTangentType.AtEnd && line.Count > 1)
+            {
+                Point3D a = line.EndPoint, b = tangent.Position;
+                var t = EndDirection().Value;
+                double tl = Math.Sqrt(t.X * t.X + t.Y * t.Y), nx = -t.Y / tl, ny = t.X / tl;
+                double dx = b.X - a.X, dy = b.Y - a.Y, along = dx * nx + dy * ny;
+                if (Math.Abs(along) < 1e-12) return false;
+                double k = (dx * dx + dy * dy) / (2 * along);
+                var centre = new Point3D(a.X + k * nx, a.Y + k * ny, a.Z);
+                tangent.Radius = Math.Abs(k);
+                tangent.LeftRight = k > 0 ? Brimeto.Vce.Alignment.Parameters.Direction.Left : Brimeto.Vce.Alignment.Parameters.Direction.Right;
+                line.Add(new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(a, centre, b, k > 0 ? Side.Left : Side.Right));
+                return true;
+            }
+            return false;
         }
 }
 }
