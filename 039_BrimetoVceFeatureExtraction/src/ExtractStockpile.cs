@@ -101,7 +101,7 @@ namespace Brimeto.Vce.FeatureExtraction
 
         public void Extract(Point3D point, double radiusOfInterest, double minHeightDifference, Cloud pointCloud = null, int? visiblePointsHash = null)
         {
-            Library.Execute("DrawingResult", "false");
+            Sde.Library.Execute("DrawingResult", "false");
             var disposableRenderingLocks = _eCogTool.GetAllSdePauseTokens();
             try
             {
@@ -109,7 +109,7 @@ namespace Brimeto.Vce.FeatureExtraction
                 if (_eCogTool.CurrentClouds == null || visiblePointsHash == null || _cachedCloudsHash != visiblePointsHash)
                 {
                     _eCogTool.ClearEcogPointClouds();
-                    _eCogTool.UpdateEcogPointCloud(EngineAndRuleset, _project, pointCloud, surfaces: null);
+                    _eCogTool.UpdateEcogPointCloud(EngineAndRuleset, _project, pointCloud, layer: null);
                     if (visiblePointsHash != null)
                         _cachedCloudsHash = visiblePointsHash.Value;
                 }
@@ -122,7 +122,7 @@ namespace Brimeto.Vce.FeatureExtraction
             }
             finally
             {
-                Library.Execute("DrawingResult", "true");
+                Sde.Library.Execute("DrawingResult", "true");
                 disposableRenderingLocks.ForEach(x => x.Dispose());
                 disposableRenderingLocks.Clear();
             }
@@ -326,7 +326,7 @@ namespace Brimeto.Vce.FeatureExtraction
         {
             if (_isRuleSetResetPending)
             {
-                EngineAndRuleset.Analyze(_project, "1", reset: true);
+                EngineAndRuleset.Analyze(_project, "1", true);
                 _isRuleSetResetPending = false;
             }
 
@@ -336,7 +336,7 @@ namespace Brimeto.Vce.FeatureExtraction
             EngineAndRuleset.SetRuleSetVariable("vertical_radius", point.Z);
             EngineAndRuleset.SetRuleSetVariable("view_center_y", point.Y);
 
-            EngineAndRuleset.Analyze(_project, "45", reset: true);
+            EngineAndRuleset.Analyze(_project, "45", true);
 
             ECognitionApi.VectorLayer layer;
             ECognitionApi.ECogPoint[] points;
@@ -351,7 +351,7 @@ namespace Brimeto.Vce.FeatureExtraction
 
             if (layer.GetVectorCount() == 0)
                 return null;
-            if (layer.LayerType != LayerType.Area)
+            if (layer.LayerType != ECognitionApi.VectorType.Polygon2D && layer.LayerType != ECognitionApi.VectorType.Polygon3D)
                 throw new ECognitionException("Retrieved a vector layer of unexpected layer run; was expecting an area layer");
 
             points = layer.GetVector(0).GetPoints();

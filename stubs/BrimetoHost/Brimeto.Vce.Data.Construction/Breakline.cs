@@ -23,5 +23,8 @@ namespace Brimeto.Vce.Data.Construction
 
         /// <summary>The line through its vertices.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => new Brimeto.Vce.Geometry.PolySeg.PolySeg(vertices);
+
+        /// <summary>The kind of a standard breakline a surface builder is given.</summary>
+        public const int BREAKLINE_STD = 0;
     }
 }

@@ -106,5 +106,20 @@ namespace Brimeto.Vce.Data.Construction
             GridValues = table;
             BaseElevation = baseElevation.ToArray();
         }
+
+        /// <summary>The volumes between the initial and the final surface as the settings ask (the surfaces' prisms, see
+        /// Model3D.ComputeVolumes), the cut/fill map (if given) rebuilt; the grid keeps the totals.</summary>
+        public DtmVolumes.Results ComputeVolumes(DtmVolumes.Settings settings, IModel3D initial, IModel3D final, Model3D map)
+        {
+            DtmVolumes.Results results = null;
+            Model3D.ComputeVolumes(settings, initial as Model3D, final as Model3D, map, ref results);
+            VolumesFill = results.FillVolume;
+            VolumesCut = results.CutVolume;
+            Volume = VolumesFill - VolumesCut;
+            AreaFill = results.areaFill;
+            AreaCut = results.areaCut;
+            AreaZero = results.areaZero;
+            return results;
+        }
     }
 }

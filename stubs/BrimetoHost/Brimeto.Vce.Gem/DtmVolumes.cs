@@ -12,6 +12,8 @@ namespace Brimeto.Vce.Gem
             FINITE_ELEMENT_FIXED_GRID,
             /// <summary>The volume between the two surfaces themselves (through the cut/fill map of their difference).</summary>
             Composite,
+            /// <summary>The cut and fill volumes between the two surfaces, as a summary.</summary>
+            Summary,
         }
 
         /// <summary>How much detail a computation's summary keeps.</summary>
@@ -21,6 +23,8 @@ namespace Brimeto.Vce.Gem
             Detail,
             AREA_BY_COMPUTATION,
             Recap2MultiPolyline,
+            /// <summary>The totals only (volumes and areas).</summary>
+            Statistics,
         }
 
         /// <summary>The settings of one computation.</summary>

@@ -25,7 +25,13 @@ namespace Brimeto.Vce.Gem
             return vertices.Count - 1;
         }
 
-        public void AddBreakline(int kind, int fromVertex, int toVertex) => Breaklines.Add(new[] { kind, fromVertex, toVertex });
+        /// <summary>Keeps a breakline between two vertices; false when either is not one of the builder's vertices.</summary>
+        public bool AddBreakline(int kind, int fromVertex, int toVertex)
+        {
+            if (fromVertex < 0 || toVertex < 0 || fromVertex >= vertices.Count || toVertex >= vertices.Count) return false;
+            Breaklines.Add(new[] { kind, fromVertex, toVertex });
+            return true;
+        }
 
         public void GetMaterialCurrent(out uint material, out GemMaterialMap map)
         {
@@ -39,13 +45,14 @@ namespace Brimeto.Vce.Gem
             materialMap = map ?? new GemMaterialMap();
         }
 
-        /// <summary>Triangulates the vertices into the surface (its earlier triangles are replaced).</summary>
-        public void Construction()
+        /// <summary>Triangulates the vertices into the surface (its earlier triangles are replaced); false when no triangle results.</summary>
+        public bool Construction()
         {
             model.Vertices.Clear();
             model.Vertices.AddRange(vertices);
             model.Triangles.Clear();
             model.ConstructSurface();
+            return model.Triangles.Count > 0;
         }
 
         public void CommitWarningFlags() { }
@@ -85,6 +92,16 @@ namespace Brimeto.Vce.Gem
         {
             if (model.Triangles.Count == 0)
                 Construction();
+        }
+
+        /// <summary>How many vertices the builder holds.</summary>
+        public int NumberOfVertices() => vertices.Count;
+
+        /// <summary>Keeps the built surface; false when it has no triangles.</summary>
+        public bool Commit()
+        {
+            CommitGem();
+            return model.Triangles.Count > 0;
         }
     }
 }

@@ -37,5 +37,7 @@ namespace Brimeto.Vce.Gem
         Gem Gem { get; }
         /// <summary>The surface's profile under a plan line (its nodes at the surface's elevation).</summary>
         Brimeto.Vce.Geometry.PolySeg.PolySeg Profile(Brimeto.Vce.Geometry.PolySeg.PolySeg line, bool flag);
+        /// <summary>The plan and surface areas of the triangles (inside a closed boundary, when given).</summary>
+        Model3D.SurfaceStats GetStatistics(Brimeto.Vce.Geometry.PolySeg.PolySeg boundary, double[] elevations);
 }
 }

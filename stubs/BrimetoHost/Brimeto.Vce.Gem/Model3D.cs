@@ -20,6 +20,9 @@ namespace Brimeto.Vce.Gem
             public double AvgFillDepth;
             public Point3D MaxCut;
             public Point3D MaxFill;
+            /// <summary>The plan area and the (sloped) surface area of the triangles.</summary>
+            public double AreaPlan;
+            public double AreaSurface;
         }
 
         /// <summary>The surface's vertices.</summary>
@@ -168,9 +171,20 @@ namespace Brimeto.Vce.Gem
             ElevationDisplayColors = colors ?? new System.Drawing.Color[0];
         }
 
-        /// <summary>Adds the members that shape the surface (its boundaries and break lines).</summary>
+        /// <summary>Adds the members that shape the surface (its boundaries and break lines); the points of a point cloud region
+        /// among them become vertices of the surface, triangulated anew.</summary>
         public void AddInfluences(IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> members)
-            => Boundaries.AddRange(members.Select(m => m.SerialNumber).Where(s => !Boundaries.Contains(s)).ToList());
+        {
+            var list = members.ToList();
+            Boundaries.AddRange(list.Select(m => m.SerialNumber).Where(s => !Boundaries.Contains(s)).ToList());
+            var clouds = list.OfType<Brimeto.Vce.Interfaces.PointCloud.IExposedPointCloudRegion>()
+                .Select(r => r.Integration.Provide<Brimeto.Sde.CloudId>()).Where(id => id != null).ToList();
+            if (clouds.Count == 0) return;
+            foreach (var id in clouds)
+                Vertices.AddRange(new Brimeto.Sde.Cloud(id).Points.Select(p => new Point3D(p.X, p.Y, p.Z)));
+            Triangles.Clear();
+            ConstructSurface();
+        }
 
         /// <summary>The surface in the container of the given name; null when there is none.</summary>
         public static Model3D FindName(IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> container, string name)

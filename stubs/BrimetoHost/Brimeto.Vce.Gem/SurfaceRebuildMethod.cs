@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Gem
         Manual,
         /// <summary>Rebuilt when a member it is made from changes.</summary>
         Lateral,
+        /// <summary>Never rebuilt from its members.</summary>
+        DoNotRebuild,
     }
 }

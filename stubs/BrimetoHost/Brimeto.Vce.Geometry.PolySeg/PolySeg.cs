@@ -404,5 +404,9 @@ namespace Brimeto.Vce.Geometry.PolySeg
             rightDirection = new Vector3D(d.Y, -d.X, 0);
             return true;
         }
+
+        /// <summary>The depth limits (from a camera looking at the line) of a fence made from the line: unlimited unless set.</summary>
+        public double nearPlane = 0.0;
+        public double farPlane = double.PositiveInfinity;
     }
 }

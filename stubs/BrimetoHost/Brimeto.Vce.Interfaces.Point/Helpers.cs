@@ -80,5 +80,27 @@ namespace Brimeto.Vce.Interfaces.Point
         {
             public int Compare(string x, string y) => CompareId(x, y);
         }
+
+        /// <summary>The name after the one given, counted up as Increment does, that none of the names uses (compared ignoring case
+        /// when asked).</summary>
+        public static string Increment(string id, System.Collections.Generic.IEnumerable<string> names, bool ignoreCase)
+        {
+            var used = new System.Collections.Generic.HashSet<string>(names ?? new string[0],
+                ignoreCase ? System.StringComparer.OrdinalIgnoreCase : System.StringComparer.Ordinal);
+            string next = id ?? string.Empty;
+            do
+            {
+                int digits = 0;
+                while (digits < next.Length && char.IsDigit(next[next.Length - 1 - digits])) digits++;
+                if (digits == 0)
+                {
+                    next += "1";
+                    continue;
+                }
+                next = next.Substring(0, next.Length - digits) + (ulong.Parse(next.Substring(next.Length - digits)) + 1).ToString().PadLeft(digits, '0');
+            }
+            while (used.Contains(next));
+            return next;
+        }
     }
 }
