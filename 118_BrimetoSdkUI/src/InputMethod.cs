@@ -116,6 +116,9 @@ namespace Brimeto.Sdk.UI
         // The subgrade adjustment panel's location edit: picked in a view, or typed in the coordinate grid.
         Pointing,
         GridEntry,
+        // The line-string commands' names: a value set from a command option, and a picker being shown.
+        CommandOption,
+        ShowingPicker,
     }
 
 }

@@ -31,5 +31,8 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>Whether the view can centre on a point.</summary>
         bool CanCenterView();
+
+        /// <summary>Raised when the view's camera changes.</summary>
+        event System.EventHandler WindowViewChanged;
 }
 }
