@@ -7,3 +7,5 @@ global using IProjectMember = Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
 global using MobileMappingCaptureDeviceType = Brimeto.Vce.Data.MobileMapping.MobileMappingDeviceType;
 // The enum converter the colouring panel names its modes with (that host version gave it through a namespace the file imports).
 global using EnumConverter = System.ComponentModel.EnumConverter;
+// The views that show members through a view filter (that host version gave the interface through a namespace the file imports).
+global using IUseViewFilter = Brimeto.Vce.Graphics.IUseViewFilter;

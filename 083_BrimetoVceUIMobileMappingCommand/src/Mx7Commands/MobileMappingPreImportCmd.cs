@@ -158,7 +158,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.Mx7Commands
           }
         }
         collection.DefaultViewFilter = (IViewFilter) viewFilter1;
-        Form form = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+        var form = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
         uint viewFilter = collection.DefaultViewFilterSerial;
         if (form != null && (object) form is IUseViewFilter)
           ((IUseViewFilter) (object) form).ViewFilter = viewFilter;

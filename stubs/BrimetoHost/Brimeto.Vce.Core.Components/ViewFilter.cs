@@ -25,5 +25,9 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>A point cloud region is shown unless its layer is hidden by the filter (a region on no layer is shown).</summary>
         public bool IsVisible(Brimeto.Vce.Interfaces.PointCloud.IExposedPointCloudRegion region)
             => !(region is IRepresentGraphically drawn) || IsVisible(drawn);
+    
+    
+        /// <summary>How the filter draws the members it shows.</summary>
+        public DisplayStyleCollection DisplayStyles { get; } = new DisplayStyleCollection();
     }
 }

@@ -20,5 +20,13 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>The filter of the given name; null when there is none.</summary>
         public Brimeto.Vce.Interfaces.SnapIn.ISnapIn Lookup(string name)
             => System.Linq.Enumerable.FirstOrDefault(this, m => (m as EntityBase)?.Name == name);
+    
+    
+        /// <summary>The filter views use unless told otherwise.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.IViewFilter DefaultViewFilter
+        {
+            get => Lookup(DefaultViewFilterSerial) as Brimeto.Vce.Interfaces.SnapIn.IViewFilter;
+            set => defaultSerial = ((Brimeto.Vce.Interfaces.SnapIn.ISnapIn)value).SerialNumber;
+        }
     }
 }

@@ -15,5 +15,10 @@ namespace Brimeto.Vce.MobileMapping
         public static void RaiseWarningsBeforeResume(string warning) => WarningsBeforeResumeEvent?.Invoke(warning, EventArgs.Empty);
 
         public static void RaiseConverterException(object sender, string message) => ConverterExceptionEvent?.Invoke(sender, new ExternalExceptionEventArgs(message));
+    
+    
+        /// <summary>The drive (root folder) the project's file is on; empty for a project not saved.</summary>
+        public static string GetProjectDrive(Brimeto.Vce.Core.Components.Project project)
+            => string.IsNullOrEmpty(project?.FileName) ? string.Empty : System.IO.Path.GetPathRoot(System.IO.Path.GetFullPath(project.FileName));
     }
 }

@@ -31,5 +31,11 @@ namespace Brimeto.Vce.UI.UIManager
         public static event CancelUIEventHandler BeforeUIProjectInitialSave;
 
         public static void RaiseBeforeUIProjectInitialSave(object sender, CancelUIEventArgs e) => BeforeUIProjectInitialSave?.Invoke(sender, e);
+    
+    
+        /// <summary>Raised after files were imported into the current project.</summary>
+        public static event UIAfterImportFilesHandler UIAfterImportFiles;
+
+        public static void RaiseUIAfterImportFiles(object sender, UIAfterImportFilesArgs e) => UIAfterImportFiles?.Invoke(sender, e);
     }
 }
