@@ -41,7 +41,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
 		public override string Caption
 		{
-			get { return global::AssemblyContext.GetResourceString(Key + StrongTable.CommandCaption); }
+			get { return AssemblyContext.GetResourceString(Key + StrongTable.CommandCaption); }
 		}
 
 		public override string Category
@@ -51,7 +51,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
 		public override string CommandName
 		{
-			get { return global::AssemblyContext.GetResourceString(Key + StrongTable.CommandNameSuffix); }
+			get { return AssemblyContext.GetResourceString(Key + StrongTable.CommandNameSuffix); }
 		}
 
 		public override Brimeto.Sdk.UserInterfaces.IRasterBitmap ImageSmall

@@ -602,7 +602,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 			resources.ApplyResources(browseFileOutputFile, "browseFileOutputFile");
 			browseFileOutputFile.BackColor = System.Drawing.Color.Transparent;
 			browseFileOutputFile.DisplayMultiFileNames = false;
-			browseFileOutputFile.FileDialogType = Brimeto.Sdk.UI.enumFileDialogType.BrowseForFolder;
+			browseFileOutputFile.FileDialogType = Brimeto.Sdk.UI.enumFileDialogType.FolderBrowserDialog;
 			browseFileOutputFile.MultiSelect = false;
 			browseFileOutputFile.Name = "browseFileOutputFile";
 			browseFileOutputFile.StatusProvider = null;
@@ -613,7 +613,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 			resources.ApplyResources(browseFileNavFile, "browseFileNavFile");
 			browseFileNavFile.BackColor = System.Drawing.Color.Transparent;
 			browseFileNavFile.DisplayMultiFileNames = false;
-			browseFileNavFile.FileDialogType = Brimeto.Sdk.UI.enumFileDialogType.BrowseForFolder;
+			browseFileNavFile.FileDialogType = Brimeto.Sdk.UI.enumFileDialogType.FolderBrowserDialog;
 			browseFileNavFile.MultiSelect = false;
 			browseFileNavFile.Name = "browseFileNavFile";
 			browseFileNavFile.StatusProvider = null;

@@ -33,5 +33,15 @@ namespace Brimeto.Vce.Data.MobileMapping.Time
     
         /// <summary>The GPS time of a UTC time (as FromDateTime).</summary>
         public static TimeStamp FromUtcDateTime(DateTime utcTime, double gpsUtcLeapSeconds) => FromDateTime(utcTime, gpsUtcLeapSeconds);
+    
+    
+        /// <summary>Seconds between two GPS times.</summary>
+        public static double operator -(TimeStamp a, TimeStamp b) => a.GpsSeconds - b.GpsSeconds;
+
+        /// <summary>The time as a date (the stand-in's time stamp keeps no leap seconds: the GPS time scale).</summary>
+        public DateTime UtcDateTime => GpsEpoch.AddSeconds(GpsSeconds);
+
+        /// <summary>Seconds since the start of the GPS week.</summary>
+        public double GpsWeekSeconds => GpsSeconds - Math.Floor(GpsSeconds / 604800.0) * 604800.0;
     }
 }

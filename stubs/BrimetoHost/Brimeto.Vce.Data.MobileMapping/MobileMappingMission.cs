@@ -80,5 +80,48 @@ namespace Brimeto.Vce.Data.MobileMapping
                 return "The file " + path + " does not exist.";
             return string.Equals(System.IO.Path.GetExtension(path), ".mxdb", System.StringComparison.OrdinalIgnoreCase) ? string.Empty : "The file " + path + " is no mission database (.mxdb).";
         }
+    
+    
+        private readonly System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.NavigationDevices.NavigationDevice> navigationDevices = new System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.NavigationDevices.NavigationDevice>();
+
+        /// <summary>The mission's aiding sensor of the kind; a new one not in use when the mission has none.</summary>
+        public T GetNavigationDevice<T>() where T : Brimeto.Vce.Data.MobileMapping.NavigationDevices.NavigationDevice, new()
+        {
+            var device = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<T>(navigationDevices));
+            if (device == null)
+                navigationDevices.Add(device = new T());
+            return device;
+        }
+
+        /// <summary>The GNSS antenna the mission recorded with.</summary>
+        public string GnssAntennaManufacturer { get; set; }
+
+        public string GnssAntennaType { get; set; }
+
+        public void GetGnssAntennaInfo(out string manufacturer, out string type)
+        {
+            manufacturer = GnssAntennaManufacturer;
+            type = GnssAntennaType;
+        }
+
+        /// <summary>The GPS time from the first run's start to the last run's end (not valid without runs).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Time.TimeRange TimeRangeOfRuns
+        {
+            get
+            {
+                var runs = System.Linq.Enumerable.ToList(Runs);
+                if (runs.Count == 0)
+                    return new Brimeto.Vce.Data.MobileMapping.Time.TimeRange();
+                return new Brimeto.Vce.Data.MobileMapping.Time.TimeRange(
+                    Brimeto.Vce.Data.MobileMapping.Time.TimeStamp.FromUtcDateTime(System.Linq.Enumerable.Min(runs, r => r.StartTime), POSLeapSeconds),
+                    Brimeto.Vce.Data.MobileMapping.Time.TimeStamp.FromUtcDateTime(System.Linq.Enumerable.Max(runs, r => r.EndTime), POSLeapSeconds));
+            }
+        }
+
+        /// <summary>The navigation file (SBET) the mission's trajectory comes from.</summary>
+        public string ActiveNavigationFile { get; set; }
+
+        /// <summary>The mission database the mission was imported from.</summary>
+        public string ImportSourceFile { get; set; }
     }
 }

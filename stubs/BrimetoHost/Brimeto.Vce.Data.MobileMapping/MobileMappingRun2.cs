@@ -44,5 +44,9 @@ namespace Brimeto.Vce.Data.MobileMapping
         public MobileMappingDeviceData GetDeviceData(Brimeto.Vce.Data.MobileMapping.Visualization.MobileMappingRunVisualizationMode mode,
             Brimeto.Vce.Data.MobileMapping.Visualization.ObliqueCameraOrientation orientation)
             => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<MobileMappingDeviceData>(this), d => d.VisualizationMode == mode && d.Orientation == orientation);
+    
+    
+        /// <summary>When the run ended (UTC).</summary>
+        public System.DateTime EndTime { get; set; }
     }
 }

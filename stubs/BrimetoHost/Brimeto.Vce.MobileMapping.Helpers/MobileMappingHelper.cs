@@ -15,5 +15,10 @@ namespace Brimeto.Vce.MobileMapping.Helpers
             return path.Split(Path.PathSeparator).Where(d => d.Length > 0)
                 .Select(d => Path.Combine(d, "posbat.exe")).FirstOrDefault(File.Exists);
         }
+    
+    
+        /// <summary>The file the mission of that serial number was imported from (null when it is no mission).</summary>
+        public static string ImportSource(Brimeto.Vce.Interfaces.Core.IConcordanceAccess concordance, uint missionSerialNumber)
+            => ((concordance as Brimeto.Vce.Core.Concordance)?.Lookup(missionSerialNumber) as Brimeto.Vce.Data.MobileMapping.MobileMappingMission)?.ImportSourceFile;
     }
 }

@@ -24,5 +24,20 @@ namespace Brimeto.Vce.MobileMapping.Jobs.POSPac
 
         /// <summary>Shows the POSPac project's plots in POSPac's viewer, which is not here.</summary>
         public void ShowPlots() => VceMessageBox.ShowError("POSPac's plot viewer is not here: the plots of " + PosPacProjectFolder + " can't be shown.");
+    
+    
+        /// <summary>Makes the computed trajectory the mission's (POSPac computed none here: nothing to apply).</summary>
+        public void ApplyTrajectory() => VceMessageBox.ShowError("POSPac is not here: no computed trajectory of " + PosPacProjectFolder + " to apply.");
+
+        /// <summary>Shows the computed trajectory (POSPac computed none here).</summary>
+        public void ShowTrajectory() => VceMessageBox.ShowError("POSPac is not here: no computed trajectory of " + PosPacProjectFolder + " to show.");
+
+        /// <summary>Opens POSPac's quality report, which is not here.</summary>
+        public void OpenPdfReport() => VceMessageBox.ShowError("POSPac's quality report of " + PosPacProjectFolder + " is not here.");
+
+        /// <summary>Forgets the computed trajectory (none is held).</summary>
+        public void DiscardTrajectory()
+        {
+        }
     }
 }

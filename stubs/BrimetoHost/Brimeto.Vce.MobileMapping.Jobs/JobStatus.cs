@@ -11,6 +11,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         Cancelled,
         Completed,
         Failed,
+        /// <summary>Stopped by the system (not by the user).</summary>
+        Aborted,
         /// <summary>The name another version gives Completed.</summary>
         JobCompleted = Completed,
     }

@@ -139,5 +139,8 @@ namespace Brimeto.Vce.UI.Controls
                 ProvideStatusMessage(string.Empty, -1);
             GetBrowseFileEditData().RaiseValidateFile(name);
         }
-}
+    
+        /// <summary>Whether the box shows every file picked (with MultiSelect) or the first.</summary>
+        public bool DisplayMultiFileNames { get; set; }
+    }
 }

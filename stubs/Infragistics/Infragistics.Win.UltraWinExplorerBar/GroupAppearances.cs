@@ -5,5 +5,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
     {
         public Appearance HeaderAppearance { get; set; }
         public Appearance ItemAreaAppearance { get; set; }
+    
+        public Appearance ActiveHeaderAppearance { get; set; }
     }
 }
