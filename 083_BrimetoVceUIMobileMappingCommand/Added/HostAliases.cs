@@ -9,3 +9,5 @@ global using MobileMappingCaptureDeviceType = Brimeto.Vce.Data.MobileMapping.Mob
 global using EnumConverter = System.ComponentModel.EnumConverter;
 // The views that show members through a view filter (that host version gave the interface through a namespace the file imports).
 global using IUseViewFilter = Brimeto.Vce.Graphics.IUseViewFilter;
+// The causes of a value change, which that host version names apart from the UI SDK's input methods.
+global using ValueChangedCause = Brimeto.Sdk.UI.InputMethod;

@@ -113,6 +113,8 @@ namespace Brimeto.Sdk.UI
         Code = Programmatically,
         // The vertical clearance panel's name for a typed value.
         RawInput = TypeInput,
+        // The mobile-mapping calibration editor's name for a value the user typed.
+        UserInput = Keyboard,
     }
 
 }
