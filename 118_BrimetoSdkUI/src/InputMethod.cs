@@ -115,6 +115,9 @@ namespace Brimeto.Sdk.UI
         RawInput = TypeInput,
         // The mobile-mapping calibration editor's name for a value the user typed.
         UserInput = Keyboard,
+        // The line-string commands' names: a value set from a command option, and a picker being shown.
+        CommandOption,
+        ShowingPicker,
     }
 
 }
