@@ -113,11 +113,11 @@ namespace Brimeto.Sdk.UI
         Code = Programmatically,
         // The vertical clearance panel's name for a typed value.
         RawInput = TypeInput,
-        // The mobile-mapping calibration editor's name for a value the user typed.
-        UserInput = Keyboard,
         // The line-string commands' names: a value set from a command option, and a picker being shown.
         CommandOption,
         ShowingPicker,
+        // The mobile-mapping calibration editor's name for a value the user typed.
+        UserInput = Keyboard,
     }
 
 }
