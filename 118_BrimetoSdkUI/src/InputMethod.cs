@@ -119,6 +119,8 @@ namespace Brimeto.Sdk.UI
         // The line-string commands' names: a value set from a command option, and a picker being shown.
         CommandOption,
         ShowingPicker,
+        // The mobile-mapping calibration editor's name for a value the user typed.
+        UserInput = Keyboard,
     }
 
 }
