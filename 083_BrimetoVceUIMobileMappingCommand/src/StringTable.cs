@@ -1,7 +1,7 @@
 namespace Brimeto.Vce.UI.MobileMappingCommands {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class StringTable {
+    internal partial class StringTable {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

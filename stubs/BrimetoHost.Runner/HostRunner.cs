@@ -122,6 +122,8 @@ namespace Brimeto.Host.Runner
             var office = new BrimetoOffice { CurrentProject = Project, MainWindow = new MainWindow() };
             BrimetoOffice.TheOffice = office;
             office.CommandProcessor.Register(Brimeto.Vce.UI.Interfaces.SnapInGuid.MobileMapping_Reports_QuickReportCommand, () => new RunnerQuickReportCommand(output));
+            office.CommandProcessor.Register("ClearSelection", () => new RunnerClearSelectionCommand());
+            foreach (var key in RunnerViewCommand.Keys) office.CommandProcessor.Register(key, () => new RunnerViewCommand(key, output));
 
             var assembly = Assembly.LoadFrom(fullPath);
             Type[] types;

@@ -17,6 +17,7 @@ using Brimeto.Vce.UI.MobileMappingCommands.UserControls;
 using Brimeto.Vce.UI.MobileMappingCommands.Utils;
 using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 using Brimeto.Vce.UI.Wrapper;
+using ViewHelper = Brimeto.Vce.UI.MobileMappingCommands.Utils.ViewHelper;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {

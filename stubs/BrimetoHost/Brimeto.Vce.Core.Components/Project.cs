@@ -135,5 +135,9 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>Computes the project and tells the UI.</summary>
         public void Calculate() => Calculate(true);
+
+        /// <summary>When the project was last saved: its file's time (DateTime.MinValue: never saved).</summary>
+        public System.DateTime LastSaved
+            => !string.IsNullOrEmpty(FileName) && System.IO.File.Exists(FileName) ? System.IO.File.GetLastWriteTime(FileName) : System.DateTime.MinValue;
     }
 }

@@ -21,5 +21,12 @@ namespace Brimeto.Vce.Data.ComputationEngine.Engine
         }
 
         public void Dispose() { }
+
+        /// <summary>Recalculates every member of the given project.</summary>
+        public static void ComputeProject(IProject project, bool notifyUI)
+        {
+            using (var engine = new CompEngine(project))
+                engine.ComputeProject(notifyUI);
+        }
     }
 }

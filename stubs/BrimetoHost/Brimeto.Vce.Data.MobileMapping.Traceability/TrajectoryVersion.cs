@@ -49,7 +49,7 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
         public bool GraphicsDirty { get; private set; }
 
         public void MarkGraphicsDirty() => GraphicsDirty = true;
-    
+
         /// <summary>The trajectory's positions in time.</summary>
         public TrajectoryData Trajectory { get; } = new TrajectoryData();
 
@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The project the trajectory is in.</summary>
         public Brimeto.Vce.Core.Components.Project GetHostProject() => Brimeto.Vce.Core.Helper.GetHostProject(this);
-    
+
         /// <summary>Whether the views hold the trajectory's graphics.</summary>
         public bool InGraphicsCache { get; private set; } = true;
 
@@ -67,8 +67,11 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The views make the entity's graphics again.</summary>
         public void AddToGraphicsCache(uint serialNumber) { if (serialNumber == SerialNumber) { InGraphicsCache = true; MarkGraphicsDirty(); } }
-    
+
         /// <summary>What the UI does after a trajectory import to have the project computed again (set by the UI).</summary>
         public static System.Action RefreshAction { get; set; }
+
+        /// <summary>Where the version comes from (the run's own, or a registration).</summary>
+        public TrajectoryVersionOrigin Origin { get; set; }
     }
 }

@@ -36,13 +36,19 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The trajectory version in use for the run.</summary>
         public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion ActiveTrajectoryVersion { get; set; }
-    
+
         /// <summary>When the run began (UTC).</summary>
         public System.DateTime StartTime { get; set; }
-    
+
         /// <summary>The run's device data shown that way from that side (null where the run has none).</summary>
         public MobileMappingDeviceData GetDeviceData(Brimeto.Vce.Data.MobileMapping.Visualization.MobileMappingRunVisualizationMode mode,
             Brimeto.Vce.Data.MobileMapping.Visualization.ObliqueCameraOrientation orientation)
             => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<MobileMappingDeviceData>(this), d => d.VisualizationMode == mode && d.Orientation == orientation);
+
+        /// <summary>The id of the run this one was split from (its own id when it was not split).</summary>
+        public uint OriginalRunId { get; set; }
+
+        /// <summary>The run's panoramic camera stream file.</summary>
+        public string LadybugPgrPath { get; set; }
     }
 }

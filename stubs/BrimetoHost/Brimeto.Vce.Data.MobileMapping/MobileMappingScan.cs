@@ -14,5 +14,8 @@ namespace Brimeto.Vce.Data.MobileMapping
         public uint CaptureDeviceSerialNumber { get; set; }
 
         public MobileMappingScanData[] PointCloudScans { get; set; } = new MobileMappingScanData[0];
+
+        /// <summary>The scan's generated file, relative to the project.</summary>
+        public string RelativeTmxPath { get; set; }
     }
 }

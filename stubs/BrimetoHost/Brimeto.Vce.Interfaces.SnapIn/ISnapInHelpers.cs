@@ -44,5 +44,9 @@ namespace Brimeto.Vce.Interfaces.SnapIn
             viewSite = site as ISnapIn;
             return type;
         }
+
+        /// <summary>The project's member of that serial number when it is a T, else null.</summary>
+        public static T FindEntity<T>(uint serialNumber, Brimeto.Vce.Core.Components.Project project) where T : class
+            => project?[serialNumber] as T;
     }
 }

@@ -20,5 +20,12 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 
         /// <summary>An angle (radians) as the project shows angles.</summary>
         public static string FormatAngularValue(double radians, Project project) => project.Units.Angular.Format(radians);
+
+        /// <summary>The heading, pitch and roll (radians) of the refinement seen from the installation's axes (as MxdbToTridbPlanarBoresight).</summary>
+        public static void LaserCalibrationToTridbRotation(Matrix4D installation, Matrix4D refinement, ref double heading, ref double pitch, ref double roll)
+            => MxdbToTridbPlanarBoresight(installation, refinement, ref pitch, ref roll, ref heading);
+
+        /// <summary>A length (meters) as the project shows lengths.</summary>
+        public static string FormatLinearValue(double meters, Project project) => project.Units.Linear.Format(meters);
     }
 }

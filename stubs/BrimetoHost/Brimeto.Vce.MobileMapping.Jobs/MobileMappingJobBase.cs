@@ -73,5 +73,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 
         /// <summary>The job's own work.</summary>
         protected abstract void Execute();
+
+        /// <summary>Asked whether to go on when the options' check gives a warning (the job stops on false).</summary>
+        public System.Func<JobOptionsValidationResult, bool> OptionsValidationWarningHandler { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         {
             throw new NotSupportedException("ScanProcessor: The host's scan generation engine is not here.");
         }
+
+        /// <summary>What the generation wrote to its log.</summary>
+        public ScanProcessorResult Result { get; } = new ScanProcessorResult();
     }
 }

@@ -4,5 +4,7 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 {
     public class ScanProcessorOptions
     {
+        /// <summary>The project the scans are generated in.</summary>
+        public Brimeto.Vce.Interfaces.Client.IProject Project { get; set; }
     }
 }

@@ -14,5 +14,17 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         {
             throw new NotSupportedException("ScannerCalibrationProcessor: The host's scanner calibration engine is not here.");
         }
+
+        /// <summary>The calibration's results (null until the engine gave some).</summary>
+        public ScannerCalibrationResult Result { get; protected set; }
+
+        /// <summary>Gives each calibrated scanner its computed refinement.</summary>
+        public void ApplyJobResults()
+        {
+            if (Result == null)
+                return;
+            foreach (var pair in Result.CalibrationResults)
+                pair.Key.RefinementMatrix = pair.Value.IncrementMatrix;
+        }
     }
 }

@@ -36,5 +36,6 @@ namespace Infragistics.Win.UltraWinTabControl
         /// <summary>Whether the tab is shown, and its place among the shown ones.</summary>
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
+        public object Tag { get; set; }
 }
 }

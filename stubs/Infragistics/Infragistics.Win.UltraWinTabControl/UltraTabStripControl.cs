@@ -32,5 +32,6 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTabStripEventManager EventManager { get; } = new UltraTabStripEventManager();
     
         public Infragistics.Win.Appearance ActiveTabAppearance { get; set; }
+        public Infragistics.Win.Appearance Appearance { get; set; }
 }
 }

@@ -1,0 +1,14 @@
+// Stand-in for Brimeto.Vce.Data.MobileMapping.FilterPreset of the host application's SDK: the kinds of noise filter presets of scan generation.
+namespace Brimeto.Vce.Data.MobileMapping
+{
+    public enum FilterPreset
+    {
+        Unknown,
+        Generated,
+        MatchedCandidate,
+        Contributor,
+        PassingFilterButUnmatched,
+        FailingFilter,
+        FailingFilterButMatched
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Brimeto.Vce.MobileMapping.Jobs.JobOptionsValidationStatus of the host application's SDK: how a mobile mapping job's options passed their check.
+
+namespace Brimeto.Vce.MobileMapping.Jobs
+{
+    public enum JobOptionsValidationStatus
+    {
+        ValidOptions,
+        Warning,
+        ERROR
+    }
+}
