@@ -1,4 +1,5 @@
-// Added: the fields of ProcessDataForm that ProcessDataForm.6.cs reads (its designer and field declarations are in no file).
+// Added: the names ProcessDataForm.6.cs reads the form's mission, options and offered runs by (its version's names for the
+// fields ProcessDataForm.cs declares): they read those fields.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Brimeto.Vce.Data.MobileMapping;
@@ -9,12 +10,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
     public partial class ProcessDataForm : Form
     {
         // the mission whose runs are processed
-        private MobileMappingMission aas;
+        private MobileMappingMission aas => mission;
 
         // the options of the scan generation
-        private ScanProcessorOptions aau = new ScanProcessorOptions();
+        private ScanProcessorOptions aau => scanProcessorOptions;
 
-        // the runs selected for processing
-        private List<MobileMappingRun2> aav = new List<MobileMappingRun2>();
+        // the runs offered for processing
+        private IEnumerable<MobileMappingRun2> aav => selectedRuns;
     }
 }

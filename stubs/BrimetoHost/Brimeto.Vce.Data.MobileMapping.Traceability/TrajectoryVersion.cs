@@ -72,6 +72,9 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
         public static System.Action RefreshAction { get; set; }
 
         /// <summary>Where the version comes from (the run's own, or a registration).</summary>
-        public TrajectoryVersionOrigin Origin { get; set; }
+        public TrajectoryOrigin Origin { get; set; }
+
+        /// <summary>The trajectory file the version was read from.</summary>
+        public string FileName { get; set; }
     }
 }

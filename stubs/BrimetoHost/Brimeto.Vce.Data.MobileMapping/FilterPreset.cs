@@ -9,6 +9,9 @@ namespace Brimeto.Vce.Data.MobileMapping
         Contributor,
         PassingFilterButUnmatched,
         FailingFilter,
-        FailingFilterButMatched
+        FailingFilterButMatched,
+        DefaultMx8,
+        DefaultMx50,
+        DefaultMx60
     }
 }

@@ -48,5 +48,8 @@ namespace Brimeto.Vce.Data.MobileMapping
                 foreach (var image in System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDReferencedImage>(station.Images))
                     image.UpdateImageGraphic();
         }
+
+        /// <summary>The device stands for one of no known system.</summary>
+        public bool IsGeneric { get; set; }
     }
 }

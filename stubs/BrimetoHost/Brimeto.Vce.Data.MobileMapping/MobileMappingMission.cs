@@ -80,5 +80,11 @@ namespace Brimeto.Vce.Data.MobileMapping
                 return "The file " + path + " does not exist.";
             return string.Equals(System.IO.Path.GetExtension(path), ".mxdb", System.StringComparison.OrdinalIgnoreCase) ? string.Empty : "The file " + path + " is no mission database (.mxdb).";
         }
+
+        /// <summary>The mission stands for data of no known system (its runs are not processed as scans).</summary>
+        public bool IsGeneric { get; set; }
+
+        /// <summary>The mapping system the mission was captured with.</summary>
+        public MobileMappingDeviceType DeviceType { get; set; }
     }
 }

@@ -50,5 +50,11 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The run's panoramic camera stream file.</summary>
         public string LadybugPgrPath { get; set; }
+
+        /// <summary>The run stands for data of no known system.</summary>
+        public bool IsGeneric { get; set; }
+
+        /// <summary>The run's trajectory: its active trajectory version.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion Trajectory => ActiveTrajectoryVersion;
     }
 }

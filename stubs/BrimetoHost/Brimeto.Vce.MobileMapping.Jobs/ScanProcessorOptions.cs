@@ -6,5 +6,17 @@ namespace Brimeto.Vce.MobileMapping.Jobs
     {
         /// <summary>The project the scans are generated in.</summary>
         public Brimeto.Vce.Interfaces.Client.IProject Project { get; set; }
+
+        /// <summary>How the scanner data are filtered when scans are generated.</summary>
+        public TmxProcessingOptions TmxProcessing { get; } = new TmxProcessingOptions();
+
+        /// <summary>The runs whose scans are processed.</summary>
+        public System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.MobileMappingRun2> Runs { get; set; }
+
+        /// <summary>The trajectory version the scans are placed on.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion TrajectoryVersion { get; set; }
+
+        /// <summary>What the processing does.</summary>
+        public Brimeto.Vce.Data.MobileMapping.ScanGenerationType ScanGenerationType { get; set; }
     }
 }

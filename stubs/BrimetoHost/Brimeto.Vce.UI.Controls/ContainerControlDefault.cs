@@ -10,5 +10,14 @@ namespace Brimeto.Vce.UI.Controls
         public StatusProvider StatusProvider { get; set; }
 
         public virtual string StatusMessage => string.Empty;
+
+        /// <summary>Raised when the control's value changes (as its text changes).</summary>
+        public event System.EventHandler ValueChanged;
+
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            ValueChanged?.Invoke(this, e);
+        }
     }
 }

@@ -32,5 +32,8 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>The pane of connected devices.</summary>
         public DevicePane DevicePane { get; } = new DevicePane();
+
+        /// <summary>The main window as the form it is.</summary>
+        public static explicit operator Form(MainWindow window) => window.Form;
     }
 }

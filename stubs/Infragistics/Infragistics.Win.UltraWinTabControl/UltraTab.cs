@@ -37,5 +37,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public object Tag { get; set; }
+        /// <summary>Whether the tab is its control's active tab.</summary>
+        public bool Selected => TabControl != null && TabControl.ActiveTab == this;
 }
 }

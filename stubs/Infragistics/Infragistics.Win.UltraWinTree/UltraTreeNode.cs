@@ -4,5 +4,13 @@ namespace Infragistics.Win.UltraWinTree
     public class UltraTreeNode
     {
         public object Tag { get; set; }
+
+        public string Text { get; set; }
+
+        /// <summary>The node's children.</summary>
+        public TreeNodesCollection Nodes { get; } = new TreeNodesCollection();
+
+        /// <summary>The state of the node's check box.</summary>
+        public System.Windows.Forms.CheckState CheckedState { get; set; }
     }
 }

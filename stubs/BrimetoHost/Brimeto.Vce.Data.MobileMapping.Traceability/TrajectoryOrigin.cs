@@ -1,0 +1,9 @@
+// Stand-in for Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryOrigin of the host application's SDK: where a run's trajectory version comes from.
+namespace Brimeto.Vce.Data.MobileMapping.Traceability
+{
+    public enum TrajectoryOrigin
+    {
+        Original,
+        Registration
+    }
+}
