@@ -1,5 +1,5 @@
 // Added: the rest of the part's strongly-typed resource class StringTable (src/StringTable.cs): the resources the scan
-// generation callbacks read that the first commit's class does not name (the table's resource name is a hidden string).
+// generation callbacks and the scan recovery command read that the first commit's class does not name (the table's resource name is a hidden string).
 namespace Brimeto.Vce.UI.MobileMappingCommands {
     
     internal partial class StringTable {
@@ -13,6 +13,30 @@ namespace Brimeto.Vce.UI.MobileMappingCommands {
         internal static string ThreadStateException {
             get {
                 return ResourceManager.GetString("ThreadStateException", resourceCulture);
+            }
+        }
+        
+        internal static string MobileMappingScanRecoveryCommandKeyName {
+            get {
+                return ResourceManager.GetString("MobileMappingScanRecoveryCommandKeyName", resourceCulture);
+            }
+        }
+        
+        internal static string MobileMappingScanRecoveryCommandName {
+            get {
+                return ResourceManager.GetString("MobileMappingScanRecoveryCommandName", resourceCulture);
+            }
+        }
+        
+        internal static string MobileMappingScanRecoveryCommandCaption {
+            get {
+                return ResourceManager.GetString("MobileMappingScanRecoveryCommandCaption", resourceCulture);
+            }
+        }
+        
+        internal static string MobileMappingScanRecoveryCommandHelpTopic {
+            get {
+                return ResourceManager.GetString("MobileMappingScanRecoveryCommandHelpTopic", resourceCulture);
             }
         }
     }

@@ -163,7 +163,7 @@ namespace Brimeto.Host.Runner
                     var command = (CommandBase)Create(type);
                     // A command that names no key of its own is registered under its class name.
                     if (command != null)
-                        office.CommandProcessor.Register(string.IsNullOrEmpty(command.Key) ? type.Name : command.Key, () => (CommandBase)Create(type));
+                        office.CommandProcessor.Register(KeyOf(command, type), () => (CommandBase)Create(type));
                 }
                 if (typeof(IImporter).IsAssignableFrom(type) && Create(type) is IImporter importer)
                     Importers.Add(importer);
@@ -273,6 +273,20 @@ namespace Brimeto.Host.Runner
                 // A host logs an extension it cannot create and goes on with the others.
                 output.WriteLine("skipped " + type.FullName + ": " + (e.InnerException ?? e).GetBaseException().Message);
                 return null;
+            }
+        }
+
+        /// <summary>The command's key; a command that names none, or whose key is a text it cannot read (a string table
+        /// whose resource name is hidden), goes by its class name.</summary>
+        private static string KeyOf(CommandBase command, Type type)
+        {
+            try
+            {
+                return string.IsNullOrEmpty(command.Key) ? type.Name : command.Key;
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                return type.Name;
             }
         }
     }

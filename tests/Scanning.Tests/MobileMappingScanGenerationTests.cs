@@ -22,10 +22,12 @@ namespace Scanning.Tests
             typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        // Both commands need the scan processing licence, which the host stand-in never grants.
+        // The commands need the scan processing (or recovery) licence, which the host stand-in never grants. The recovery
+        // command's key is a text of the part's hidden string table: the runner registers it by its class name.
         [Theory]
         [InlineData("generateScansCmd")]
         [InlineData("MM_UpdateScansCmd")]
+        [InlineData("ScansRecoveryCmd")]
         public void TheScanCommandsStopAtTheLicence(string key)
         {
             var runner = new HostRunner(new StringWriter());

@@ -29,5 +29,10 @@ namespace Brimeto.Vce.Core
         /// <summary>A project is about to be closed.</summary>
         public static event EventHandler<ProjectEventArgs> ProjectUnloading;
         public static void RaiseProjectUnloading(object sender, ProjectEventArgs e) => ProjectUnloading?.Invoke(sender, e);
+
+        /// <summary>Raised when a project was loaded.</summary>
+        public static event EventHandler<ProjectEventArgs> ProjectLoaded;
+
+        public static void RaiseProjectLoaded(object sender, ProjectEventArgs e) => ProjectLoaded?.Invoke(sender, e);
     }
 }

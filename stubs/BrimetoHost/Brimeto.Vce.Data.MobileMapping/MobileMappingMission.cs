@@ -86,5 +86,8 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The mapping system the mission was captured with.</summary>
         public MobileMappingDeviceType DeviceType { get; set; }
+
+        /// <summary>The trajectory version the mission's scans are placed on.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion ActiveTrajectoryVersion { get; set; }
     }
 }

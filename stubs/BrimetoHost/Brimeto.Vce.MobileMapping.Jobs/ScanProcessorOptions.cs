@@ -11,12 +11,18 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         public TmxProcessingOptions TmxProcessing { get; } = new TmxProcessingOptions();
 
         /// <summary>The runs whose scans are processed.</summary>
-        public System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.MobileMappingRun2> Runs { get; set; }
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.MobileMapping.MobileMappingRun2> Runs { get; set; }
 
         /// <summary>The trajectory version the scans are placed on.</summary>
         public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion TrajectoryVersion { get; set; }
 
         /// <summary>What the processing does.</summary>
         public Brimeto.Vce.Data.MobileMapping.ScanGenerationType ScanGenerationType { get; set; }
+
+        /// <summary>How the scans are coloured from the panoramic images.</summary>
+        public ScanColorizationOptions ColorizationOptions { get; } = new ScanColorizationOptions();
+
+        /// <summary>Whether the project is saved before the scans are written.</summary>
+        public bool DoProjectSave { get; set; }
     }
 }

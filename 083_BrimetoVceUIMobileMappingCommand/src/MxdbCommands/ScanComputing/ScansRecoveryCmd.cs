@@ -97,7 +97,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 
                 bool hasScansToRecover = false;
                 bool isRecover = false;
-                scanDatabase.CheckScansToRecover(ref hasScansToRecover, ref isRecover);
+                scanDatabase.CheckScansToRecover(out hasScansToRecover, out isRecover);
 
                 if (!hasScansToRecover)
                 {
