@@ -123,5 +123,14 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The mission database the mission was imported from.</summary>
         public string ImportSourceFile { get; set; }
+
+        /// <summary>The mission stands for data of no known system (its runs are not processed as scans).</summary>
+        public bool IsGeneric { get; set; }
+
+        /// <summary>The mapping system the mission was captured with.</summary>
+        public MobileMappingDeviceType DeviceType { get; set; }
+
+        /// <summary>The trajectory version the mission's scans are placed on.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion ActiveTrajectoryVersion { get; set; }
     }
 }

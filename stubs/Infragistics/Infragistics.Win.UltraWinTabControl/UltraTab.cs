@@ -36,5 +36,8 @@ namespace Infragistics.Win.UltraWinTabControl
         /// <summary>Whether the tab is shown, and its place among the shown ones.</summary>
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
+        public object Tag { get; set; }
+        /// <summary>Whether the tab is its control's active tab.</summary>
+        public bool Selected => TabControl != null && TabControl.ActiveTab == this;
 }
 }
