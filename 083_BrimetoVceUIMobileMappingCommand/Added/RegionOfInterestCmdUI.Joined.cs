@@ -1,0 +1,117 @@
+// The region-of-interest panel: its files name the same fields and methods under two sets of names (the readable ones of
+// RegionOfInterestCmdUI.cs, .4, .5, .7 and .8, the scrambled ones of the designer and .3 to .8). Here the scrambled names are
+// joined to the readable members they stand for. The fields are joined slot by slot: the scrambled names follow the order
+// RegionOfInterestCmdUI.cs declares them in, and every type matches (wt the components container, ww the coordinate edit,
+// xc the mouse policy the panel disposes, xh the Point3D location, xp the tolerance, xq/xr the mission and trajectory version,
+// xs the updating flag, xt/xu the view and the original view). Some readable names say less than the slot holds (xd to xg keep
+// the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
+// Work in progress (not built yet, see the project file): the designer's handlers and the event handlers .3 and .4 subscribe
+// and unsubscribe are joined below; the other methods .3 to .8 call under scrambled names (a, b, c, d, f, l, o, p, r, al, an,
+// ao, ak, ap, aq, ar, as, at, au, av, ay, h_) and the readable ones no file holds (UpdateSizesBoxes, CreateLimitBox,
+// AddOrChangeLimitBox, RefreshViews, ...) are not joined yet.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
+using Brimeto.Vce.Geometry;
+using Brimeto.Sdk.UI;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Data.MobileMapping;
+using Brimeto.Vce.Data.MobileMapping.Traceability;
+using Brimeto.Vce.Graphics;
+using Brimeto.Vce.UI.Controls;
+
+namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
+{
+    public partial class RegionOfInterestCmdUI
+    {
+        // The controls, in the order RegionOfInterestCmdUI.cs declares them.
+        private UltraExplorerBar we { get => ExplorerBarParameters; set => ExplorerBarParameters = value; }
+        private StatusProvider wf { get => StatusProviderParameters; set => StatusProviderParameters = value; }
+        private UltraExplorerBarContainerControl wg { get => ExplorerBarContainerControlParameters; set => ExplorerBarContainerControlParameters = value; }
+        private BrimetoColor wh { get => BrimetoColorParameters; set => BrimetoColorParameters = value; }
+        private Label wi { get => LocationLabel; set => LocationLabel = value; }
+        private Button wj { get => NavigatingStepBackButton; set => NavigatingStepBackButton = value; }       // starts and stops the navigation
+        private Button wk { get => NavigatingStepForwardButton; set => NavigatingStepForwardButton = value; } // applies the box
+        private Label wl { get => StepLabel; set => StepLabel = value; }
+        private DistanceEdit wm { get => LengthParameters; set => LengthParameters = value; }   // the navigation step
+        private DistanceEdit wn { get => WidthParameters; set => WidthParameters = value; }     // the box's height
+        private DistanceEdit wo { get => HeightParameters; set => HeightParameters = value; }   // the box's width
+        private Label wp { get => HeightLabel; set => HeightLabel = value; }
+        private DistanceEdit wq { get => StepParameters; set => StepParameters = value; }       // the box's length
+        private Label wr { get => LenghtLabel; set => LenghtLabel = value; }
+        private Label ws { get => WidthLabel; set => WidthLabel = value; }
+        private IContainer wt { get => components; set => components = value; }
+        private Label wu { get => RegionNameLabel; set => RegionNameLabel = value; }
+        private TextBox wv { get => NameValue; set => NameValue = value; }
+        private CoordinateEdit ww { get => CoordinateLocation; set => CoordinateLocation = value; }
+        private Label wx { get => XLabel; set => XLabel = value; }
+        private Label wy { get => YLabel; set => YLabel = value; }
+        private Label wz { get => ZLabel; set => ZLabel = value; }
+        private NumericEdit xa { get => Ycoordinate; set => Ycoordinate = value; }   // the station from the start
+        private NumericEdit xb { get => Xcoordinate; set => Xcoordinate = value; }   // the distance from the end
+        private SelectWithMousePolicy xc { get => selectWithMousePolicy; set => selectWithMousePolicy = value; }
+
+        // The state, in the same order.
+        private double xd { get => currentHeight; set => currentHeight = value; }               // rotation about X
+        private double xe { get => currentWidth; set => currentWidth = value; }                 // rotation about Y
+        private double xf { get => currentLength; set => currentLength = value; }               // rotation about Z
+        private double xg { get => currentNavigationStep; set => currentNavigationStep = value; } // the plan box's rotation
+        private Point3D xh { get => regionLocation; set => regionLocation = value; }
+        private double xi { get => rotationAngle; set => rotationAngle = value; }               // the station
+        private double xj { get => rotationStep; set => rotationStep = value; }                 // the navigation step
+        private bool xk { get => hotkeysEnabled; set => hotkeysEnabled = value; }               // navigation running
+        private bool xl { get => is2D; set => is2D = value; }
+        private bool xm { get => is3D; set => is3D = value; }
+        private bool xn { get => hotkeysInitialized; set => hotkeysInitialized = value; }
+        private int xo => decimalPlaces;
+        private double xp { get => tolerance; set => tolerance = value; }
+        private MobileMappingMission xq { get => currentMission; set => currentMission = value; }
+        private TrajectoryVersion xr { get => currentTrajectoryVersion; set => currentTrajectoryVersion = value; }
+        private bool xs { get => isUpdating; set => isUpdating = value; }
+        private IHoopsView xt { get => hoopsView; set => hoopsView = value; }
+        private IHoopsView xu { get => originalHoopsView; set => originalHoopsView = value; }
+
+        // The event handlers .4 subscribes under the readable name and .3 unsubscribes under the scrambled one: the scrambled
+        // name gives the readable method's delegate, so the handler added under one name is removed under the other.
+        private EventHandler j => LimitBoxProxy_Changed;                       // the view cache's limit-box proxy changed
+        private EventHandler k => limitBoxActivationChanged;                   // the view's limit box (de)activated
+        private EventHandler m => IViewActivationManager_ViewActivated;        // another view activated
+        // The handlers .3 and .4 subscribe and unsubscribe under the scrambled name only.
+        private void s(object sender, EventArgs e) => OnActiveViewChanged(sender, e);        // another MDI child activated
+        private void t(object sender, EntityEventArgs e) => OnEntityRemoved(sender, e);      // a model entity deleted
+        private void u(object sender, EntityEventArgs e) => OnEntityChanged(sender, e);      // a model entity edited
+
+        // The box's update, defined in .3 as i and called in .8 by name.
+        private static void UpdateLimitBox(IHoopsView view, RegionOfInterestCmdUI commandUI, bool createIfMissing, Color? color, Point3D? origin, double? length, double? width, double? height, double? rotateX, double? rotateY, double? rotateZ, bool? displayFrame)
+            => i(view, commandUI, createIfMissing, color, origin, length, width, height, rotateX, rotateY, rotateZ, displayFrame);
+
+        // The constructor's call that creates the controls.
+        private void e() => InitializeComponent();
+
+        // The designer's handlers (it names the controls as a hit-test region panel did: m_left, m_top, ...), joined by the
+        // control each handles in .6 and .7.
+        private void rotationAngle_ValueChanged(object sender, ValueChangedEventArgs e) => StationsChanged(sender, e);
+        private void rotationAngle_KeyUp(object sender, KeyEventArgs e) => ag(sender, e);
+        private void ah(object sender, ValueChangedEventArgs e) => StationsChanged(sender, e);
+        private void m_radius_ValueChanged(object sender, ValueChangedEventArgs e) => SecondStationChanged(sender, e);
+        private void m_radius_KeyUp(object sender, KeyEventArgs e) => OnPressHandler(sender, e);
+        private void m_top_ValueChanged(object sender, ValueChangedEventArgs e) => ac(sender, e);
+        private void m_bottom_ValueChanged(object sender, ValueChangedEventArgs e) => ad(sender, e);
+        private void m_right_ValueChanged(object sender, ValueChangedEventArgs e) => ae(sender, e);
+        private void m_left_ValueChanged(object sender, ValueChangedEventArgs e) => af(sender, e);
+        private void Button_DefinePolygon(object sender, EventArgs e) => z(sender, e);
+        private void Button_DefineRectangle(object sender, EventArgs e) => OnApplyLimitBox(sender, e);
+        private void ultraExplorerBar_GroupCollapsing(object sender, CancelableGroupEventArgs e) => OnGroupCollapsing(sender, e);
+
+        // The colour (aa) and the location (ab) have one handler in the designer.
+        private void OnUserModifiedValue(object sender, ValueChangedEventArgs e)
+        {
+            if (sender == wh)
+                aa(sender, e);
+            else
+                ab(sender, e);
+        }
+    }
+}
