@@ -6,9 +6,10 @@
 // xs the updating flag, xt/xu the view and the original view). Some readable names say less than the slot holds (xd to xg keep
 // the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
 // Work in progress (not built yet, see the project file): the designer's handlers and the event handlers .3 and .4 subscribe
-// and unsubscribe are joined below; the other methods .3 to .8 call under scrambled names (a, b, c, d, f, l, o, p, r, al, an,
+// and unsubscribe are joined below; the other methods .3 to .8 call under scrambled names (a, b, c, d, l, o, p, q, r, al, an,
 // ao, ak, ap, aq, ar, as, at, au, av, ay, h_) and the readable ones no file holds (UpdateSizesBoxes, CreateLimitBox,
-// AddOrChangeLimitBox, RefreshViews, ...) are not joined yet.
+// AddOrChangeLimitBox, RefreshViews, ...) are not joined yet, nor the designer's Button_DefineRectangle (wk, whose text
+// says activate or deactivate), OkButton_Clicked and Cancel_Clicked.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -17,6 +18,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Brimeto.Vce.Geometry;
 using Brimeto.Sdk.UI;
 using Brimeto.Vce.Core;
+using Brimeto.Vce.Data;
 using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Traceability;
 using Brimeto.Vce.Graphics;
@@ -83,6 +85,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private void t(object sender, EntityEventArgs e) => OnEntityRemoved(sender, e);      // a model entity deleted
         private void u(object sender, EntityEventArgs e) => OnEntityChanged(sender, e);      // a model entity edited
 
+        // The box getters .3 calls, which .2 defines under readable names.
+        private static LimitBox g() => GetLimitBox();
+        private static LimitBox2d f() => GetLimitBox2d();
+
         // The box's update, defined in .3 as i and called in .8 by name.
         private static void UpdateLimitBox(IHoopsView view, RegionOfInterestCmdUI commandUI, bool createIfMissing, Color? color, Point3D? origin, double? length, double? width, double? height, double? rotateX, double? rotateY, double? rotateZ, bool? displayFrame)
             => i(view, commandUI, createIfMissing, color, origin, length, width, height, rotateX, rotateY, rotateZ, displayFrame);
@@ -102,7 +108,6 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private void m_right_ValueChanged(object sender, ValueChangedEventArgs e) => ae(sender, e);
         private void m_left_ValueChanged(object sender, ValueChangedEventArgs e) => af(sender, e);
         private void Button_DefinePolygon(object sender, EventArgs e) => z(sender, e);
-        private void Button_DefineRectangle(object sender, EventArgs e) => OnApplyLimitBox(sender, e);
         private void ultraExplorerBar_GroupCollapsing(object sender, CancelableGroupEventArgs e) => OnGroupCollapsing(sender, e);
 
         // The colour (aa) and the location (ab) have one handler in the designer.
