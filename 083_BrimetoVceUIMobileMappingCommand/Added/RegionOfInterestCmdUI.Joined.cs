@@ -3,7 +3,7 @@
 // joined to the readable members they stand for. The fields are joined slot by slot: the scrambled names follow the order
 // RegionOfInterestCmdUI.cs declares them in, and every type matches (wt the components container, ww the coordinate edit,
 // xc the mouse policy the panel disposes, xh the Point3D location, xp the tolerance, xq/xr the mission and trajectory version,
-// xs the updating flag, xt/xu the view and the original view). Some readable names say less than the slot holds (xd to xg keep
+// xs the updating flag, xt/xu the view and the original view). Some readable names do not fit what the slot holds (xd to xg keep
 // the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
 // Work in progress (not built yet, see the project file): the designer's handlers and the event handlers .3 and .4 subscribe
 // and unsubscribe are joined below; the other methods .3 to .8 call under scrambled names (a, b, c, d, l, o, p, q, r, al, an,
