@@ -7,5 +7,7 @@ namespace Takeoff.UI
     {
         /// <summary>The strata command's image.</summary>
         internal static string SurfMatStrata32x32 => "SurfMatStrata32x32.png";
+        /// <summary>The define-area-of-interest command's image.</summary>
+        internal static string AreaOfInterest32x32 => "AreaOfInterest32x32.png";
     }
 }

@@ -5,5 +5,7 @@ namespace Takeoff.UI
     {
         /// <summary>The help page of the strata command.</summary>
         internal const string InfoAreaStrataCmd_CHM_Filename = "InfoAreaStrataCmd.htm";
+        /// <summary>The help page of the define-area-of-interest command.</summary>
+        internal const string InfoAreaDefAreaOfInterestCmd_CHM_Filename = "InfoAreaDefAreaOfInterestCmd.htm";
     }
 }

@@ -125,7 +125,7 @@ namespace Takeoff.UI
             ICommand takeoffEditSurfaceLayers = (ICommand)vceCommandProcessor.CommandList["FC2EEB60-79FF-4C31-9719-C07D7DDD86AC"];
             editSurfaceLayersTool.SharedProps.Caption = takeoffEditSurfaceLayers.CleanCaption();
             editSurfaceLayersTool.SharedProps.AppearancesSmall.Appearance.Image = takeoffEditSurfaceLayers.ImageSmall.ToBitmap(false);
-            BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged += new TopCommandChanged_Event(this.OnTopCommandChanged);
+            BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged += new Brimeto.Sdk.UI.TopCommandChanged_Event(this.OnTopCommandChanged);
             Command.InternalTools = new ToolBase[] { projectSettingsTool, addDtmTool, editSurfaceLayersTool };
             ModelEvents.EntityAdded += new EventHandler<EntityEventArgs>(this.OnEntityAdded);
             ModelEvents.EntityDeleted += new EventHandler<EntityEventArgs>(this.OnEntityDeleted);
@@ -149,7 +149,7 @@ namespace Takeoff.UI
         {
             if (disposing)
             {
-                BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged -= new TopCommandChanged_Event(this.OnTopCommandChanged);
+                BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged -= new Brimeto.Sdk.UI.TopCommandChanged_Event(this.OnTopCommandChanged);
                 UnhookAfterCommand();
                 RemoveAllOverlays();
                 ModelEvents.EntityEdited -= new EventHandler<EntityEventArgs>(this.OnEntityEdited);
@@ -998,14 +998,14 @@ namespace Takeoff.UI
                 this.SaveOptions();
                 suppressEvents = true;
                 targetProjectTransactionControl = VceProject.TransactionManager;
-                targetProjectTransactionControl.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Command, base.Command.Caption);
+                targetProjectTransactionControl.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Command, base.Command.Caption);
                 TransactMethodCall vceTransactMethodCall;
                 using (vceTransactMethodCall = new Brimeto.Vce.Core.TransactMethodCall((ITransactionCollector)targetProjectTransactionControl))
                 {
                     CreateOffsetLinestring();
                     vceTransactMethodCall.Commit();
                 }
-                targetProjectTransactionControl.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Command);
+                targetProjectTransactionControl.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Command);
                 suppressEvents = false;
             }
 

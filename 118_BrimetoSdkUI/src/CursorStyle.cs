@@ -75,5 +75,7 @@ namespace Brimeto.Sdk.UI
         AntiAliasedCrosshairWithBox = 562949953421312,
         PlusCursorNoBox = 1125899906842624,
         MouseAndGdiCoordinateSnap = 2251799813685248,
+        // 027's offset distance edit: a bit of its own.
+        FixedSlope = 4503599627370496,
     }
 }

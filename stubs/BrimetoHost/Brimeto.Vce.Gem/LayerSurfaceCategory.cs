@@ -33,5 +33,9 @@ namespace Brimeto.Vce.Gem
         Topsoil = topsoil,
         /// <summary>The subsoil layers.</summary>
         Subsoil,
+        // The area-of-interest panel's categories: the organic, escrow and influence surfaces.
+        Organic,
+        Escrow,
+        InfluenceDtm,
     }
 }

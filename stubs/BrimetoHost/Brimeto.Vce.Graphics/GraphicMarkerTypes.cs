@@ -24,6 +24,8 @@ namespace Brimeto.Vce.Graphics
         eTextMarker,
         CircleBorder,
         /// <summary>A circle with a dot at its centre.</summary>
-        CircleWithCenterDot
+        CircleWithCenterDot,
+        /// <summary>A rectangle.</summary>
+        Rectangle
     }
 }

@@ -1,0 +1,13 @@
+// The area-of-interest panel's region text, in no file: written from its callers (the location label and message show the
+// name of the area a region belongs to).
+namespace Takeoff.UI
+{
+    public partial class DefineAreasOfInterest2UI
+    {
+        private string GetRegionText(Brimeto.Vce.Geometry.Region.Region region)
+        {
+            string baseName;
+            return Takeoff.Reports.RegionAOI.GetName(VceProject, Takeoff.Reports.RegionAOI.GetID(region), out baseName);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// The takeoff project settings command, in no file: written from its callers, which only name its type when they open it
+// through the host's command processor by its key.
+namespace Takeoff.UI
+{
+    public class TakeoffProjectSettings
+    {
+    }
+}
