@@ -282,7 +282,7 @@ namespace Takeoff.UI
       this.m_universalBaseElevation.AutoTabInGrid = false;
       this.m_universalBaseElevation.BackColor = System.Drawing.Color.Transparent;
       this.m_universalBaseElevation.CursorStyle = Brimeto.Sdk.UI.CursorStyle.Elevation;
-      ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.m_universalBaseElevation.FormatProperty).SingleRevolutionMode = 2;
+      ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)this.m_universalBaseElevation.FormatProperty).SingleRevolutionMode = 2;
       this.m_universalBaseElevation.Name = "m_universalBaseElevation";
       this.m_universalBaseElevation.TabsNeeded = 0;
       // 

@@ -375,13 +375,13 @@ namespace Takeoff.UI
         private bool CreateTrackXSectionsWithUndo()
         {
             ITransactionControl tc = this.Project.TransactionManager;
-            tc.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Command, base.Command.Caption);
+            tc.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Command, base.Command.Caption);
             using (Brimeto.Vce.Core.TransactMethodCall call1 = new Brimeto.Vce.Core.TransactMethodCall((ITransactionCollector)(object)tc))
             {
                 this.CreateTrackXSections();
                 call1.Commit();
             }
-            tc.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Command);
+            tc.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Command);
             return true;
         }
 
