@@ -542,7 +542,7 @@ namespace Takeoff.UI
                     IPolyseg location = snapIn as IPolyseg;
                     if (location != null)
                     {
-                        elevatePoint.AddSpot(new Takeoff.Reports.Spot(SpotIndicator.Location, location));
+                        elevatePoint.AddSpot(new Takeoff.Reports.Spot(SpotIndicator.ClosedLinework, location));
                     }
                 }
             }
@@ -757,12 +757,12 @@ namespace Takeoff.UI
 
                     if (searchDistance > 0.001)
                     {
-                        if (targetPoly.ExtendStart(false, true, searchDistance, true) != Brimeto.Vce.Geometry.PolySeg.ExtendResult.None)
+                        if (targetPoly.ExtendStart(false, true, searchDistance, true) != MergeRegion.AlreadyThere)
                         {
                             continue;
                         }
 
-                        if (targetPoly.ExtendEnd(false, true, searchDistance, true) != Brimeto.Vce.Geometry.PolySeg.ExtendResult.None)
+                        if (targetPoly.ExtendEnd(false, true, searchDistance, true) != MergeRegion.AlreadyThere)
                         {
                             continue;
                         }
@@ -1287,10 +1287,10 @@ namespace Takeoff.UI
 
                             if (pzDistance > 0.001)
                             {
-                                if (polyH.ExtendStart(false, true, pzDistance, false) != Brimeto.Vce.Geometry.PolySeg.ExtendResult.None)
+                                if (polyH.ExtendStart(false, true, pzDistance, false) != MergeRegion.AlreadyThere)
                                     continue;
 
-                                if (polyH.ExtendEnd(false, true, pzDistance, false) != Brimeto.Vce.Geometry.PolySeg.ExtendResult.None)
+                                if (polyH.ExtendEnd(false, true, pzDistance, false) != MergeRegion.AlreadyThere)
                                     continue;
                             }
                         }
@@ -1403,6 +1403,59 @@ namespace Takeoff.UI
 
                 BeginTransaction(RunByTextOrLines);
             }
+        }
+
+        void Ok_Click(object sender, EventArgs e)
+        {
+            if (pointsRadioButton.Checked)
+            {
+                ElevateByPoints(sender, e);
+            }
+            else if (linesRadioButton.Checked)
+            {
+                ElevateByIntersections(sender, e);
+            }
+            else
+            {
+                ElevateByText(sender, e);
+            }
+        }
+
+        // Elevates the lines at the texts that lie within the search distance of them (the text's own position),
+        // each text used once; true where the run was cancelled.
+        private bool RunTextProximity(ISnapIn[] targets, Brimeto.Vce.Geometry.PolySeg.PolySeg[] targetPolysegs, out int proximityCount)
+        {
+            proximityCount = 0;
+            double searchDistance = searchDistanceEdit.Distance;
+            for (int index = 0; index < targets.Length; ++index)
+            {
+                if (CYRAREX_ProgressBar.SetProgress(index * 8 / Math.Max(1, targets.Length)))
+                {
+                    return true;
+                }
+
+                Brimeto.Vce.Geometry.PolySeg.PolySeg targetPoly = targetPolysegs[index];
+                if (targetPoly == null)
+                {
+                    continue;
+                }
+
+                foreach (Takeoff.Reports.Spot spot in elevatePoint.Spots)
+                {
+                    Takeoff.Reports.TextLine textLine = spot.Text == null ? null : elevatePoint.SelectedLine(spot.Text);
+                    if (spot.Used || textLine == null || !targetPoly.FindPointFromPoint(spot.Text.Text.AlignmentPoint, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment _, out double _,
+                            out Point3D _, out double station, out Vector3D _, out double offset, out Side _) || offset > searchDistance)
+                    {
+                        continue;
+                    }
+
+                    spot.Used = true;
+                    ++proximityCount;
+                    addLinestringPoint(targets[index] as Linestring, station, elevationEdit.Elevation + (double.IsNaN(textLine.Elevation) ? 0.0 : textLine.Elevation));
+                }
+            }
+
+            return false;
         }
 
         void Cancel_Click(object sender, EventArgs e)

@@ -77,5 +77,7 @@ namespace Brimeto.Sdk.UI
         MouseAndGdiCoordinateSnap = 2251799813685248,
         // 027's offset distance edit: a bit of its own.
         FixedSlope = 4503599627370496,
+        // 027's elevate-lines search distance edit: a bit of its own.
+        Design = 9007199254740992,
     }
 }

@@ -6,5 +6,7 @@ namespace Brimeto.Vce.Alignment.Linestring
     {
         double Station { get; set; }
         double Elevation { get; set; }
+        /// <summary>The station (distance along the line) the element is placed at.</summary>
+        double StationDistance { get; set; }
     }
 }

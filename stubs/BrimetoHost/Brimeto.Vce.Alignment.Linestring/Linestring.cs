@@ -647,5 +647,36 @@ namespace Brimeto.Vce.Alignment.Linestring
             }
             return false;
         }
+
+        /// <summary>Adds an element to the vertical (a height at a station, replacing one at the same station): the vertical is the
+        /// heights of the line's points, so each point takes the height of the vertical at its station, interpolated between the
+        /// elements around it (level before the first and after the last).</summary>
+        public void AddVerticalElement(IStationVerticalElement element)
+        {
+            var location = (IStationVerticalLocation)element;
+            var plan = line.Clone();
+            plan.ComputeStationing();
+            var stations = plan.Nodes().Select(n => n.Station).ToList();
+            var vertical = Enumerable.Range(0, line.Count).Where(i => line.Points[i].Is3D && Math.Abs(stations[i] - location.StationDistance) > 1e-9)
+                .Select(i => new { Station = stations[i], line.Points[i].Z }).Concat(new[] { new { Station = location.StationDistance, Z = location.Elevation } })
+                .OrderBy(v => v.Station).ToList();
+            for (int i = 0; i < line.Count; i++)
+            {
+                double s = stations[i];
+                var before = vertical.LastOrDefault(v => v.Station <= s) ?? vertical[0];
+                var after = vertical.FirstOrDefault(v => v.Station >= s) ?? vertical[vertical.Count - 1];
+                double z = after.Station - before.Station < 1e-9 ? before.Z : before.Z + (after.Z - before.Z) * (s - before.Station) / (after.Station - before.Station);
+                line.Points[i] = new Point3D(line.Points[i].X, line.Points[i].Y, z);
+            }
+            line.Invalidate();
+        }
+
+        /// <summary>The vertical's elements: the line's points with a height, each at its station.</summary>
+        public IList<IStationVerticalElement> GetVerticalElements()
+        {
+            var plan = line.Clone();
+            plan.ComputeStationing();
+            return plan.Nodes().Where(n => n.Point.Is3D).Select(n => (IStationVerticalElement)new VerticalNoCurveElement { Station = n.Station, Elevation = n.Point.Z }).ToList();
+        }
 }
 }

@@ -5,5 +5,6 @@ namespace Brimeto.Vce.Alignment.Linestring
     {
         public double Station { get; set; }
         public double Elevation { get; set; }
+        public double StationDistance { get => Station; set => Station = value; }
     }
 }

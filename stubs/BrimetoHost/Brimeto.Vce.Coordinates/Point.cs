@@ -67,7 +67,6 @@ namespace Brimeto.Vce.Coordinates
         public string Description1 { get; set; }
         public string Description2 { get; set; }
         public IFeatureCode[] FeatureCodes { get; set; } = new IFeatureCode[0];
-    
         /// <summary>How many coordinates the point holds: its position and those added.</summary>
         public int NumberOfCoordinates => (Position.IsUndefined ? 0 : 1) + Coordinates.Count;
 
@@ -122,5 +121,13 @@ namespace Brimeto.Vce.Coordinates
 
         /// <summary>The ID offered for a project's first point.</summary>
         public const string DefaultSuggestedPointId = "0";
+    
+
+        /// <summary>Moves the point by the transform.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.TransformReturnType Transform(Brimeto.Vce.Interfaces.SnapIn.TransformData transform)
+        {
+            Position = transform.Apply(Position);
+            return Brimeto.Vce.Interfaces.SnapIn.TransformReturnType.Success;
+        }
     }
 }

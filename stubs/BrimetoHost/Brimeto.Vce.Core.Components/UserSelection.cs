@@ -28,5 +28,9 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>Selecting or leaving out an entity: a selection of no particular kind holds none; a static selection keeps them.</summary>
         void ISelectionOfEntities.Add(uint serialNumber) { }
         void ISelectionOfEntities.Remove(uint serialNumber) { }
+
+        /// <summary>Empties the selection and adds to it, as the interface does (a static selection keeps its members).</summary>
+        public void Clear() => ((ISelectionOfEntities)this).Clear();
+        public void Add(uint serialNumber) => ((ISelectionOfEntities)this).Add(serialNumber);
     }
 }

@@ -92,6 +92,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A plain command mark (the cross-section transform's apply).</summary>
         Simple = Command,
         /// <summary>A step that makes one point or measure.</summary>
-        ePoint = 1012
+        ePoint = 1012,
+        /// <summary>A mark around a command's whole run (the elevate-lines panel's).</summary>
+        Macro = 1013
     }
 }

@@ -10,5 +10,8 @@ namespace Brimeto.Vce.ForeignCad
         public LwPolyLine(uint serialNumber) : base(serialNumber) { }
         public List<Point3D> Vertices { get; } = new List<Point3D>();
         public override int Count => Vertices.Count;
+
+        /// <summary>The height of the polyline's plane.</summary>
+        public double Elevation { get; set; }
     }
 }

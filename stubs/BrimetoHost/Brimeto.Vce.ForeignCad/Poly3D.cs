@@ -53,6 +53,6 @@ namespace Brimeto.Vce.ForeignCad
         public void Append(Point3D vertex) => Vertices.Add(vertex);
 
         /// <summary>The vertex at the index.</summary>
-        public Point3D this[int index] => Vertices[index];
+        public Point3D this[int index] { get => Vertices[index]; set => Vertices[index] = value; }
     }
 }

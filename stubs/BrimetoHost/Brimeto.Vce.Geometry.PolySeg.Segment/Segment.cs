@@ -147,5 +147,9 @@ namespace Brimeto.Vce.Geometry.PolySeg.Segment
             return true;
         }
 
+
+        /// <summary>The stations along the owning line where the segment begins and ends.</summary>
+        public double BeginStation => Station(0);
+        public double EndStation => Station(1);
 }
 }

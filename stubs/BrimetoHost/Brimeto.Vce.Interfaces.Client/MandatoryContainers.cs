@@ -132,6 +132,7 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The view filters under the name of their container.</summary>
         ViewFilterContainerName = ViewFilters,
         /// <summary>The world view under the other version's name.</summary>
-        eWorldView = WorldView
+        eWorldView = WorldView,
+        SpecialContainer = StaticSelections
     }
 }

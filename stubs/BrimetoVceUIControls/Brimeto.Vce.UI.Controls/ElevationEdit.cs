@@ -55,5 +55,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Empties the edit (no elevation).</summary>
         public void Clear() => SetElevation(double.NaN, null);
+
+        /// <summary>The text shown in the edit's client area.</summary>
+        public string ClientAreaText { get; set; }
     }
 }

@@ -53,5 +53,29 @@ namespace Brimeto.Vce.UI.Controls
             => (selectionProject == null ? new System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>() : System.Linq.Enumerable.ToList(SelectedMembers(selectionProject))).GetEnumerator();
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>Whether the control's text follows the selection as it changes.</summary>
+        public bool UpdateTextOnSelectionChange { get; set; } = true;
+
+        /// <summary>Whether the selection holds none, one or many members.</summary>
+        public Brimeto.Vce.Interfaces.SnapIn.MemberCount HasMembers
+            => Count == 0 ? Brimeto.Vce.Interfaces.SnapIn.MemberCount.Zero : Count == 1 ? Brimeto.Vce.Interfaces.SnapIn.MemberCount.One : Brimeto.Vce.Interfaces.SnapIn.MemberCount.Many;
+
+        /// <summary>Whether the entity is in the selection.</summary>
+        public bool Contains(uint serialNumber) => selectionProject != null && SelectedMembers(selectionProject).Contains(serialNumber);
+
+        /// <summary>Adds the entity to the selection.</summary>
+        public void Add(uint serialNumber)
+        {
+            if (selectionProject != null && !Contains(serialNumber))
+                SelectedMembers(selectionProject).Add(serialNumber);
+        }
+
+        /// <summary>Copies the selection's members into the array from the index.</summary>
+        public void CopyTo(Brimeto.Vce.Interfaces.SnapIn.ISnapIn[] array, int index)
+        {
+            foreach (var member in this)
+                array[index++] = member;
+        }
 }
 }

@@ -61,7 +61,7 @@ if (null!=line) {
  line.V2=v1;
  return true;
 }
-Arc arc = siEntity as Arc;
+Brimeto.Vce.ForeignCad.Arc arc = siEntity as Brimeto.Vce.ForeignCad.Arc;
 if (null!=arc) {
  Point3D v1=arc.CenterPoint;
  v1.Z=dElevation;
