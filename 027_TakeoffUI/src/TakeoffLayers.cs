@@ -38,7 +38,7 @@ namespace Takeoff.UI
 
 		public static void RunThisCmd()
 		{
-			((IExecuteCommandProcessor)UIManager.BrimetoOffice.TheOffice.CommandProcessor).ExecuteCommand(TakeoffLayers.key, new object[0]);
+			((IExecuteCommandProcessor)Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor).ExecuteCommand(TakeoffLayers.key, new object[0]);
 		}
 
 		public override void Execute(params object[] Parameters)

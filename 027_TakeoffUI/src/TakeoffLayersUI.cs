@@ -209,6 +209,22 @@ public partial class TakeoffLayersUI : CommandUI {
 		}
 	}
 
+	// The layer lists follow the layers added, changed and removed while the panel is the top command.
+	private void HookProjectEvents()
+	{
+		UnhookProjectEvents();
+		ModelEvents.EntityAdded += OnEntityAdded;
+		ModelEvents.EntityEdited += OnEntityChanged;
+		ModelEvents.EntityDeleting += OnEntityRemoved;
+	}
+
+	private void UnhookProjectEvents()
+	{
+		ModelEvents.EntityAdded -= OnEntityAdded;
+		ModelEvents.EntityEdited -= OnEntityChanged;
+		ModelEvents.EntityDeleting -= OnEntityRemoved;
+	}
+
 	private void OnCommandStartedEvent(object sender, UIEventArgs e)
 	{
 		m_Refresh = true;
@@ -942,7 +958,7 @@ public partial class TakeoffLayersUI : CommandUI {
 		bool isChanged = false;
 		foreach (Layer layer2 in memberContainer)
 		{
-			LayerSurfaceCategory surfaceCategory = MapLayers.GetSurfaceCategory(p_, layer2, ref isChanged);
+			LayerSurfaceCategory surfaceCategory = MapLayers.GetSurfaceCategory(p_, layer2, out isChanged);
 			if (isChanged && surfaceCategory == LayerSurfaceCategory.Other)
 			{
 				SetLayerCategory(layer2, (int)LayerTabIndex.Other);

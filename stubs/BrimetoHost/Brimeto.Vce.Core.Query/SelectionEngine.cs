@@ -34,5 +34,9 @@ namespace Brimeto.Vce.Core.Query
             }
             return selected.ToArray();
         }
+
+        /// <summary>The same over members given as a plain enumeration (those that are entities).</summary>
+        public static uint[] Select(IEnumerable members, IDictionary fieldGetters, RelationalOperator relationalOperator, bool invert)
+            => Select(System.Linq.Enumerable.OfType<ISnapIn>(members), fieldGetters, relationalOperator, invert);
     }
 }

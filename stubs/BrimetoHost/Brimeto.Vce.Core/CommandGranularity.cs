@@ -94,6 +94,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A step that makes one point or measure.</summary>
         ePoint = 1012,
         /// <summary>A mark around a command's whole run (the elevate-lines panel's).</summary>
-        Macro = 1013
+        Macro = 1013,
+        /// <summary>A mark around a panel's edit (the takeoff layers panel's).</summary>
+        Window = 1014
     }
 }

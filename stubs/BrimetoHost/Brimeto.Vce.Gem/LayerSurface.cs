@@ -89,5 +89,8 @@ namespace Brimeto.Vce.Gem
                     inside.AreaPolyseg().UserDefinedAttributes = new System.Collections.Generic.List<object> { 0u, improvement.SerialNumber, 0u, 0u };
             }
         }
+
+        /// <summary>The layer attribute that marks a layer's lines as the surface's boundary.</summary>
+        public const string LayerAttributeSurfaceBoundaryKey = "LayerSurfaceBoundary";
     }
 }

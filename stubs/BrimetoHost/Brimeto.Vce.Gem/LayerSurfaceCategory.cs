@@ -37,5 +37,11 @@ namespace Brimeto.Vce.Gem
         Organic,
         Escrow,
         InfluenceDtm,
+        // The takeoff layers panel's tabs: no category, the original ground (the existing surface), and the other, unused and utility layers.
+        Unknown = None,
+        Original = Existing,
+        Other = InfluenceDtm + 1,
+        Unused,
+        Utility,
     }
 }

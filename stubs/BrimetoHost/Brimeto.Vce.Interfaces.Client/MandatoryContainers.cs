@@ -133,6 +133,8 @@ namespace Brimeto.Vce.Interfaces.Client
         ViewFilterContainerName = ViewFilters,
         /// <summary>The world view under the other version's name.</summary>
         eWorldView = WorldView,
-        SpecialContainer = StaticSelections
+        SpecialContainer = StaticSelections,
+        LAYER = Layers,
+        ROOT = Root
     }
 }

@@ -7,5 +7,8 @@ namespace Brimeto.Vce.UI.UIManager
         public string HelpTopic { get; private set; }
 
         public void SetHelpTopic(string helpTopic) => HelpTopic = helpTopic;
+
+        /// <summary>The image list for the panel's scale: the stand-in's host draws at the designed size, so the list as it is.</summary>
+        public static System.Windows.Forms.ImageList GetImageListAdjustedForDPI(System.Windows.Forms.ImageList imageList, float fontHeight) => imageList;
     }
 }

@@ -6,5 +6,7 @@ namespace Infragistics.Win.UltraWinTabControl
     /// <summary>Another tab became the active one.</summary>
     public class ActiveTabChangedEventArgs : EventArgs
     {
+        /// <summary>The tab that became active.</summary>
+        public UltraTab Tab { get; set; }
     }
 }

@@ -39,5 +39,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public object Tag { get; set; }
         /// <summary>Whether the tab is its control's active tab.</summary>
         public bool Selected => TabControl != null && TabControl.ActiveTab == this;
+        /// <summary>The tab's place in its control's tabs (-1 where it is in none).</summary>
+        public int Index => TabControl == null ? -1 : TabControl.Tabs.IndexOf(this);
 }
 }

@@ -31,5 +31,22 @@ namespace Infragistics.Win.UltraWinTabControl
         /// <summary>The designer's batch of settings: nothing is put off in the stand-in.</summary>
         public void BeginInit() { }
         public void EndInit() { }
+
+        public Infragistics.Win.Appearance Appearance { get; set; }
+        public Infragistics.Win.UltraWinTabs.TabLayoutStyle TabLayoutStyle { get; set; }
+
+        /// <summary>Raised when another tab is selected.</summary>
+        public event System.EventHandler<ActiveTabChangedEventArgs> ActiveTabChanged;
+
+        /// <summary>The selected tab: selecting one makes it the active tab and tells the listeners.</summary>
+        public UltraTab SelectedTab
+        {
+            get => ActiveTab;
+            set
+            {
+                ActiveTab = value;
+                ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs { Tab = value });
+            }
+        }
 }
 }
