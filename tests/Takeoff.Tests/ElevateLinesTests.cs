@@ -1,4 +1,8 @@
+using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Brimeto.Vce.UI.Controls;
 using System.Linq;
 using Brimeto.Host.Runner;
 using Brimeto.Vce.Alignment.Linestring;
@@ -14,12 +18,43 @@ namespace Takeoff.Tests
     [Collection("Host runner")]
     public class ElevateLinesTests
     {
+        private readonly HostRunner runner = new HostRunner(new StringWriter());
+
+        public ElevateLinesTests()
+        {
+            runner.Start(typeof(ElevateLines).Assembly.Location);
+        }
+
+        /// <summary>The host's map info command the panel puts on its toolbar (it takes its caption and icon).</summary>
+        private class MapInfoCommand : Brimeto.Vce.UI.BaseCommands.CommandBase
+        {
+            public override string Key => "CmdMapInfo";
+            public override Brimeto.Sdk.UserInterfaces.IRasterBitmap ImageSmall => new Brimeto.Sdk.UserInterfaces.RasterBitmap(new System.Drawing.Bitmap(16, 16));
+        }
+
+        private static T Field<T>(Control panel, string name)
+            => (T)panel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+
         [Fact]
         public void TheRunnerStopsElevateLinesAtItsLicence()
         {
-            var runner = new HostRunner(new StringWriter());
-            runner.Start(typeof(ElevateLines).Assembly.Location);
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("ELEVATE_LINES", new object[0]));
+        }
+
+        // Behind the licence: OK with no points chosen to elevate from marks the points selection and elevates nothing.
+        [Fact]
+        public void ElevatingByPointsWithNothingChosenAsksForAMember()
+        {
+            Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor.Register("CmdMapInfo", () => new MapInfoCommand());
+            using (var panel = new ElevateLinesUI(new ElevateLines()))
+            {
+                Field<RadioButton>(panel, "pointsRadioButton").Checked = true;
+                Field<DistanceEdit>(panel, "searchDistanceEdit").SetDistance(5, runner.Project.VceCoreProject);
+                panel.GetType().GetMethod("Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+
+                var status = Field<StatusProvider>(panel, "statusProvider");
+                Assert.Contains("SelectAtLeastOneMember", status.GetError(Field<MemberSelection>(panel, "proximitiesSelection")));
+            }
         }
 
         // Behind the licence: a plan line string gets one vertical element, so each of its points takes the elevation.
