@@ -1122,11 +1122,11 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                     while (cpn != null)
                     {
                         PolyLineBase.PolyLineNode p = new PolyLineBase.PolyLineNode() { X = cpn.Point.X, Y = cpn.Point.Y, Bulge = 0 };
-                        ((PolyLineBase)pln).AddNode(p);
+                        pln.AddNode(p);
                         cpn = cpn.Next;
                     }
 
-                    ((PolyLineBase)pln).Elevation = ((PolyLineBase)pl).Elevation;
+                    pln.Elevation = pl.Elevation;
                     ((LinearEntity)pln).Normal = segment.Normal;
                 }
                 else

@@ -61,5 +61,8 @@ namespace Brimeto.Vce.Core.Components
             if (item is ISnapIn member && (member as IProjectEntity)?.GetSite() is IContainerInternals container)
                 Duplicate(container, member);
         }
+    
+        /// <summary>A member that is both a snap-in and duplicatable (the form the two overloads would share).</summary>
+        public void Duplicate<T>(IContainerInternals container, T member) where T : IDuplicatable, ISnapIn => Duplicate(container, (ISnapIn)member);
     }
 }

@@ -15,6 +15,7 @@ namespace Brimeto.Vce.ForeignCad
             UcsTiltedDownwards = 1,
             Tilted = 2,
             DifferentDirection = UcsTiltedDownwards,
+            AntiParallel = UcsTiltedDownwards,
         }
 
         private const double Tolerance = 1e-9;

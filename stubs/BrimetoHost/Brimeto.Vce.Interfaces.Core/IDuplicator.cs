@@ -7,5 +7,6 @@ namespace Brimeto.Vce.Interfaces.Core
         void Execute();
         uint this[uint originalSerialNumber] { get; }
         void Duplicate(Brimeto.Vce.Interfaces.Core.IContainerInternals container, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable member);
+        void Duplicate<T>(Brimeto.Vce.Interfaces.Core.IContainerInternals container, T member) where T : Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
     }
 }

@@ -198,5 +198,6 @@ namespace Brimeto.Vce.License
         location_model_HoopsCore,
         Average,
         eConversionTool,
+        _None,
     }
 }
