@@ -879,7 +879,7 @@ namespace Takeoff.UI
 							SIs.Add(SI.SerialNumber, SI);
 					}
 				}
-				foreach (var Grp in SIs.Values.Cast<ISnapIn>().GroupBy(qq => ISnapInHelpers.GetMemberManagement(qq, out originalSite)))
+				foreach (var Grp in SIs.Values.Cast<ISnapIn>().GroupBy(qq => qq.GetMemberManagement(out originalSite)))
 				{
 					XS.Reset();
 					XS.Graph.Type = (ChartType)graphTypeComboBox.SelectedIndex;

@@ -121,6 +121,8 @@ namespace Brimeto.Sdk.UI
         ShowingPicker,
         // The mobile-mapping calibration editor's name for a value the user typed.
         UserInput = Keyboard,
+        // The cross-section drawing panel's scale edits: a number.
+        Numeric,
     }
 
 }

@@ -25,7 +25,12 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// Custom: Will create Undefined<Your Custom Entity Name>, if no entity exists
         /// </summary>
-        Custom = 3
+        Custom = 3,
+
+        /// <summary>
+        /// NoneEntity: the cross-section drawing panel's name for a blank control
+        /// </summary>
+        NoneEntity = None
     }
 
 }

@@ -12,5 +12,8 @@ namespace Brimeto.Sdk.UI
 
         /// <summary>The name the scan georeferencing panel compares with: a value the program set.</summary>
         public const InputMethod Programmatic = InputMethod.Programmatic;
+
+        /// <summary>The name the cross-section drawing panel compares with: a value typed.</summary>
+        public const InputMethod ViaKeyboard = InputMethod.Keyboard;
     }
 }

@@ -27,5 +27,15 @@ namespace Brimeto.Vce.Alignment
         public void PauseGraphicsCache(bool pause) => GraphicsCachePaused = pause;
 
         public void RegenAll() => Regenerations++;
+    
+        /// <summary>Whether the cross sections are to be built again.</summary>
+        public bool CrossSectionsDirty { get; private set; }
+
+        /// <summary>Marks every cross section to be built again; regenerates the graphics now when asked.</summary>
+        public void MarkAllCrossSectionsDirty(object transaction, bool regenerate)
+        {
+            CrossSectionsDirty = true;
+            if (regenerate) RegenAll();
+        }
     }
 }

@@ -132,6 +132,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The view filters under the name of their container.</summary>
         ViewFilterContainerName = ViewFilters,
         /// <summary>The world view under the other version's name.</summary>
-        eWorldView = WorldView
+        eWorldView = WorldView,
+        /// <summary>The cross-section drawings live in the world view.</summary>
+        XSections = WorldView
     }
 }

@@ -6,5 +6,8 @@ namespace Brimeto.Vce.PlanSet
     public class PlanSetSheetViews : ViewContainerBase
     {
         public PlanSetSheetViews(uint serialNumber) : base(serialNumber) { }
+    
+        /// <summary>The kinds of member a plan set holds as sheets.</summary>
+        public static System.Type[] SheetTypes => new[] { typeof(PlanSetSheetView) };
     }
 }

@@ -21,5 +21,11 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
 
         /// <summary>The top nodes of the tree (the stand-in shows no tree: none).</summary>
         public ExplorerItemCollection Items { get; } = new ExplorerItemCollection();
+    
+        /// <summary>The member picked in the tree (the stand-in shows no tree: what the host sets).</summary>
+        public object ActiveEntity { get; set; }
+
+        /// <summary>The member picked in the tree when it is of that type, else null.</summary>
+        public object GetActiveEntity(System.Type type) => type != null && type.IsInstanceOfType(ActiveEntity) ? ActiveEntity : null;
     }
 }

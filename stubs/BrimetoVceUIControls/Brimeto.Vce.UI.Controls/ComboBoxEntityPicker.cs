@@ -132,5 +132,16 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The serial number of the container whose members are listed (the stand-in lists the members of the whole
         /// project of the entity types, which holds that container's).</summary>
         public uint SearchContainer { get; set; }
+
+        /// <summary>Picks the member at that place in the list; false where there is none.</summary>
+        public bool SelectIndex(int index)
+        {
+            if (index < 0 || index >= Items.Count) return false;
+            SelectedIndex = index;
+            return true;
+        }
+
+        /// <summary>What the picker shows when no member is picked.</summary>
+        public Brimeto.Sdk.UI.NoEntityText NoEntityTextString { get; set; }
 }
 }

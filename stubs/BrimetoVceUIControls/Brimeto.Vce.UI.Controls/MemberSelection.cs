@@ -53,5 +53,8 @@ namespace Brimeto.Vce.UI.Controls
             => (selectionProject == null ? new System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>() : System.Linq.Enumerable.ToList(SelectedMembers(selectionProject))).GetEnumerator();
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>Whether the control's text follows the selection as it changes.</summary>
+        public bool UpdateTextOnSelectionChange { get; set; } = true;
 }
 }
