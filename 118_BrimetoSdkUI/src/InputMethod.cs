@@ -122,7 +122,7 @@ namespace Brimeto.Sdk.UI
         // The mobile-mapping calibration editor's name for a value the user typed.
         UserInput = Keyboard,
         // The cross-section drawing panel's scale edits: a number.
-        Numeric,
+        Numeric = 2000,
     }
 
 }

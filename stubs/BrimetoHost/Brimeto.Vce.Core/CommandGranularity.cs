@@ -92,6 +92,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A plain command mark (the cross-section transform's apply).</summary>
         Simple = Command,
         /// <summary>A step that makes one point or measure.</summary>
-        ePoint = 1012
+        ePoint = 1012,
+        /// <summary>One step of a panel's work (the site-region naming panel's name and label changes).</summary>
+        Step = 1013
     }
 }

@@ -26,5 +26,17 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>The leader as a line through its points.</summary>
         public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg() => new Brimeto.Vce.Geometry.PolySeg.PolySeg(Vertices);
+    
+        /// <summary>The leader's points under their list name; setting them puts those points in place of its own.</summary>
+        public List<Brimeto.Vce.Geometry.Point3D> Points
+        {
+            get => Vertices;
+            set
+            {
+                if (ReferenceEquals(value, Vertices)) return;
+                Vertices.Clear();
+                if (value != null) Vertices.AddRange(value);
+            }
+        }
     }
 }

@@ -37,5 +37,7 @@ namespace Brimeto.Vce.Gem
         Organic,
         Escrow,
         InfluenceDtm,
+        /// <summary>The site improvements under the site-region naming panel's name.</summary>
+        SiteImprovement = SiteImprove,
     }
 }

@@ -30,5 +30,8 @@ namespace Brimeto.Vce.Gem
             topDepth = DepthAdjustment;
             skipMaterial = MaterialProperties == 0;
         }
+    
+        /// <summary>Where the improvement is placed, under the name the site-region naming panel gives it.</summary>
+        public Brimeto.Vce.Geometry.Point3D Point0 { get => Location; set => Location = value; }
     }
 }

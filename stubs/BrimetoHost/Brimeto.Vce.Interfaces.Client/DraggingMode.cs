@@ -5,6 +5,10 @@ namespace Brimeto.Vce.Interfaces.Client
     {
         Start,
         ShowCorrespondingObjects,
-        Stop
+        Stop,
+        /// <summary>The site-region naming panel's names: a drag begins, moves on, ends.</summary>
+        Drag = 3,
+        Begin = Start,
+        End = Stop
     }
 }

@@ -16,5 +16,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The project position of the page (pixel) point; undefined where the view cannot tell.</summary>
         public virtual Point3D ConvertPageToProject(Point3D point) => Point3D.Undefined;
+    
+        /// <summary>While set, the view's graphics cache is not rebuilt for each change (a drag sets it).</summary>
+        public bool CachePaused { get; set; }
     }
 }

@@ -33,5 +33,14 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The serial number of the text style picked, 0 for none.</summary>
         public uint SelectedSerialNumber() => SelectedStyle()?.SerialNumber ?? 0u;
+    
+        /// <summary>Raised when another text style is chosen.</summary>
+        public event Brimeto.Sdk.UI.ValueChangedEventHandler ValueChanged;
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            ValueChanged?.Invoke(this, new Brimeto.Sdk.UI.ValueChangedEventArgs(Brimeto.Sdk.UI.InputMethod.DropList));
+        }
     }
 }
