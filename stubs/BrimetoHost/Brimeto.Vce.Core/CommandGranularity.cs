@@ -94,6 +94,10 @@ namespace Brimeto.Vce.Core
         /// <summary>A step that makes one point or measure.</summary>
         ePoint = 1012,
         /// <summary>One step of a panel's work (the site-region naming panel's name and label changes).</summary>
-        Step = 1013
+        Step = 1013,
+        /// <summary>A mark around a command's whole run (the elevate-lines panel's).</summary>
+        Macro = 1014,
+        /// <summary>A mark around a panel's edit (the takeoff layers panel's).</summary>
+        Window = 1015
     }
 }

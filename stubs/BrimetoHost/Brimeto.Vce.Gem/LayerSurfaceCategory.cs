@@ -39,5 +39,11 @@ namespace Brimeto.Vce.Gem
         InfluenceDtm,
         /// <summary>The site improvements under the site-region naming panel's name.</summary>
         SiteImprovement = SiteImprove,
+        // The takeoff layers panel's tabs: no category, the original ground (the existing surface), and the other, unused and utility layers.
+        Unknown = None,
+        Original = Existing,
+        Other = InfluenceDtm + 1,
+        Unused,
+        Utility,
     }
 }

@@ -134,6 +134,9 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The world view under the other version's name.</summary>
         eWorldView = WorldView,
         /// <summary>The cross-section drawings live in the world view.</summary>
-        XSections = WorldView
+        XSections = WorldView,
+        SpecialContainer = StaticSelections,
+        LAYER = Layers,
+        ROOT = Root
     }
 }
