@@ -93,9 +93,11 @@ namespace Brimeto.Vce.Core
         Simple = Command,
         /// <summary>A step that makes one point or measure.</summary>
         ePoint = 1012,
+        /// <summary>One step of a panel's work (the site-region naming panel's name and label changes).</summary>
+        Step = 1013,
         /// <summary>A mark around a command's whole run (the elevate-lines panel's).</summary>
-        Macro = 1013,
+        Macro = 1014,
         /// <summary>A mark around a panel's edit (the takeoff layers panel's).</summary>
-        Window = 1014
+        Window = 1015
     }
 }
