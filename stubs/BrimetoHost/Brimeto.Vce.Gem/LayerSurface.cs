@@ -92,5 +92,8 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>The layer attribute that marks a layer's lines as the surface's boundary.</summary>
         public const string LayerAttributeSurfaceBoundaryKey = "LayerSurfaceBoundary";
+    
+        /// <summary>Whether the surface's edge is made from the boundary lines of its layers' categories.</summary>
+        public bool CategorizedBoundaryUsed { get; set; }
     }
 }

@@ -4,12 +4,12 @@ using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Vce.Gem
 {
-    public static class ModelBoundaries
+    public class ModelBoundaries : StaticSelection
     {
         /// <summary>The boundaries of the surface with this serial number (holes too, where asked): those its model lists.</summary>
-        public static StaticSelection GetModelBoundaries(IProject project, uint surfaceSerialNumber, bool includeHoles)
+        public static ModelBoundaries GetModelBoundaries(IProject project, uint surfaceSerialNumber, bool includeHoles)
         {
-            var selection = new StaticSelection(0);
+            var selection = new ModelBoundaries();
             if (project?.Concordance?.Lookup(surfaceSerialNumber) is Model3D surface)
             {
                 foreach (var serial in surface.Boundaries) selection.Add(serial);
@@ -48,5 +48,9 @@ namespace Brimeto.Vce.Gem
                 if (!keep) surface.Triangles.RemoveAt(i);
             }
         }
+    
+
+        /// <summary>A selection of a surface's boundaries, saved under no serial number.</summary>
+        public ModelBoundaries() : base(0) { }
     }
 }
