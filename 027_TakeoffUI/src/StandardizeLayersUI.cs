@@ -541,7 +541,7 @@ namespace Takeoff.UI
 			{
 				return;
 			}
-			using (ISelectionSetAlgebra selectionSetAlgebra = GlobalSelection.Items(VceProject))
+			using (var selectionSetAlgebra = GlobalSelection.Items(VceProject))
 			{
 				selectionSetAlgebra.Union(members, replace: true);
 			}

@@ -32,5 +32,8 @@ namespace Brimeto.DiskIO
 
         /// <summary>Raised when an option's value changes.</summary>
         public static event OptionsEventHandler OptionValueChanged;
+
+        /// <summary>The option's value as a flag (the default when it has none), called with the default named defValue.</summary>
+        public static bool GetBool(string name, bool? defValue) => GetBool(name, defValue ?? false);
     }
 }

@@ -98,6 +98,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A mark around a command's whole run (the elevate-lines panel's).</summary>
         Macro = 1014,
         /// <summary>A mark around a panel's edit (the takeoff layers panel's).</summary>
-        Window = 1015
+        Window = 1015,
+        /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
+        Normal = 1016
     }
 }

@@ -34,5 +34,10 @@ namespace Brimeto.Vce.Core
         public static event EventHandler<ProjectEventArgs> ProjectLoaded;
 
         public static void RaiseProjectLoaded(object sender, ProjectEventArgs e) => ProjectLoaded?.Invoke(sender, e);
+
+        /// <summary>Raised after a project was unloaded.</summary>
+        public static event EventHandler ProjectUnloaded;
+
+        public static void RaiseProjectUnloaded(object sender) => ProjectUnloaded?.Invoke(sender, EventArgs.Empty);
     }
 }

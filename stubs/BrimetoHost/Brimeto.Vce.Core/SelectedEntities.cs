@@ -8,7 +8,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.Core
 {
-    public class SelectedEntities : List<ISnapIn>, ICollectionOfEntities, ISelectionOfEntities, ISelectionSetAlgebra
+    public class SelectedEntities : List<ISnapIn>, ICollectionOfEntities, ISelectionOfEntities, ISelectionSetAlgebra, System.IDisposable
     {
         private readonly IProject project;
 
@@ -87,5 +87,16 @@ namespace Brimeto.Vce.Core
 
         /// <summary>How many entities are selected.</summary>
         public int GetMemberCount() => Count;
+
+        /// <summary>Adds the entities (the selection is first emptied where replace is set) and answers those that were added.</summary>
+        public uint[] Union(System.Collections.IEnumerable serialNumberCollection, bool? replace)
+        {
+            if (replace == true)
+                Clear();
+            return Union(serialNumberCollection);
+        }
+
+        /// <summary>Nothing to release: the selection stays the project's.</summary>
+        public void Dispose() { }
     }
 }

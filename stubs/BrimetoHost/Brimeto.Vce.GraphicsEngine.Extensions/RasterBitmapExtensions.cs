@@ -17,5 +17,14 @@ namespace Brimeto.Vce.GraphicsEngine.Extensions
     
         /// <summary>The raster as a bitmap, not made transparent.</summary>
         public static Bitmap ToBitmap(this IRasterBitmap raster) => ToBitmap(raster, false);
-}
+
+        /// <summary>The raster as a bitmap, its last row's colour made transparent when asked (called with the flag named transparentLastRow).</summary>
+        public static Bitmap ToBitmap(this IRasterBitmap raster, bool? transparentLastRow)
+        {
+            var bitmap = ToBitmap(raster, false);
+            if (transparentLastRow == true)
+                bitmap.MakeTransparent(bitmap.GetPixel(0, bitmap.Height - 1));
+            return bitmap;
+        }
+    }
 }

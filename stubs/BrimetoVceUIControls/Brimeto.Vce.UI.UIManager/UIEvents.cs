@@ -37,5 +37,10 @@ namespace Brimeto.Vce.UI.UIManager
         public static event UIAfterImportFilesHandler UIAfterImportFiles;
 
         public static void RaiseUIAfterImportFiles(object sender, UIAfterImportFilesArgs e) => UIAfterImportFiles?.Invoke(sender, e);
+
+        /// <summary>Raised after a UI project was loaded.</summary>
+        public static event UIProjectEventHandler UIProjectLoaded;
+
+        public static void RaiseUIProjectLoaded(Brimeto.Vce.Interfaces.Client.IProject project) => UIProjectLoaded?.Invoke(project, new UIEventArgs());
     }
 }

@@ -77,5 +77,12 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public Infragistics.Win.IUIElementCreationFilter CreationFilter { get; set; }
 
         public AnimationSpeed AnimationSpeed { get; set; }
-}
+
+        /// <summary>When the bar shows its scroll bars (Never turns its scrolling off).</summary>
+        public ScrollbarStyle Scrollbars
+        {
+            get => AutoScroll ? ScrollbarStyle.Automatic : ScrollbarStyle.Never;
+            set => AutoScroll = value != ScrollbarStyle.Never;
+        }
+    }
 }
