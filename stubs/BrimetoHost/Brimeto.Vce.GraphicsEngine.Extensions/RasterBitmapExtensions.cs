@@ -18,9 +18,12 @@ namespace Brimeto.Vce.GraphicsEngine.Extensions
         /// <summary>The raster as a bitmap, not made transparent.</summary>
         public static Bitmap ToBitmap(this IRasterBitmap raster) => ToBitmap(raster, false);
 
-        /// <summary>The raster as a bitmap, its last row's colour made transparent when asked (called with the flag named transparentLastRow).</summary>
+        /// <summary>The raster as a bitmap, its last row's colour made transparent when asked (called with the flag named transparentLastRow);
+        /// none for no raster (a command whose icon the stand-in's icon library lacks).</summary>
         public static Bitmap ToBitmap(this IRasterBitmap raster, bool? transparentLastRow)
         {
+            if (raster == null)
+                return null;
             var bitmap = ToBitmap(raster, false);
             if (transparentLastRow == true)
                 bitmap.MakeTransparent(bitmap.GetPixel(0, bitmap.Height - 1));
