@@ -79,5 +79,7 @@ namespace Brimeto.Sdk.UI
         FixedSlope = 4503599627370496,
         // 027's elevate-lines search distance edit: a bit of its own.
         Design = 9007199254740992,
+        // 027's topsoil stripping depth edit: a bit of its own.
+        Move = 18014398509481984,
     }
 }

@@ -30,7 +30,12 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// NoneEntity: the cross-section drawing panel's name for a blank control
         /// </summary>
-        NoneEntity = None
+        NoneEntity = None,
+
+        /// <summary>
+        /// CreateNewCommandAndText: the topsoil panel's layer option offers to create one
+        /// </summary>
+        CreateNewCommandAndText = 4
     }
 
 }

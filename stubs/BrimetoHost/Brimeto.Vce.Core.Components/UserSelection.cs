@@ -32,5 +32,9 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>Empties the selection and adds to it, as the interface does (a static selection keeps its members).</summary>
         public void Clear() => ((ISelectionOfEntities)this).Clear();
         public void Add(uint serialNumber) => ((ISelectionOfEntities)this).Add(serialNumber);
+
+        /// <summary>Whether the entity is in the selection; leaving one out, as the interface does.</summary>
+        public bool Contains(uint serialNumber) => this.Any(snapIn => snapIn.SerialNumber == serialNumber);
+        public void Remove(uint serialNumber) => ((ISelectionOfEntities)this).Remove(serialNumber);
     }
 }

@@ -61,6 +61,10 @@ namespace Brimeto.Vce.Data.Construction.Settings
             }
 
             public Modes Mode { get; set; }
+            public double StrippingThickness { get; set; } = double.NaN;
+            public string AreaName { get; set; } = string.Empty;
+            public bool SelectionCollapsed { get; set; }
+            public bool DigitizeCollapsed { get; set; }
         }
 
         /// <summary>The filter of streamed coordinates: a length and a width (NaN: no filter).</summary>

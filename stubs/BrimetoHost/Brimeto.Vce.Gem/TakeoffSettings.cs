@@ -119,5 +119,8 @@ namespace Brimeto.Vce.Gem
             if (flags != null)
                 WarningFlags.AddRange(flags);
         }
+
+        /// <summary>Whether the topsoil is removed by strata (else by a stripping depth).</summary>
+        public bool TopsoilRemovalByStrata { get; set; }
 }
 }

@@ -137,6 +137,10 @@ namespace Brimeto.Vce.Interfaces.Client
         XSections = WorldView,
         SpecialContainer = StaticSelections,
         LAYER = Layers,
-        ROOT = Root
+        ROOT = Root,
+        /// <summary>The selection sets and the GEM's selections under their container names; the layout (world view).</summary>
+        Selections = SelectionSetContainer,
+        GemSelects = SelectionSetContainer,
+        Layout = WorldView
     }
 }

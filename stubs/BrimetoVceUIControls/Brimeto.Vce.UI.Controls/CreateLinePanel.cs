@@ -13,6 +13,8 @@ namespace Brimeto.Vce.UI.Controls
         {
             None,
             Close,
+            /// <summary>The line is always closed (an area's boundary).</summary>
+            AlwaysClose = Close,
         }
 
         public event StreamingMouseUpEventHandler StreamingMouseUp;
@@ -57,12 +59,36 @@ namespace Brimeto.Vce.UI.Controls
             {
                 var points = new System.Collections.Generic.List<Brimeto.Vce.Geometry.Point3D>(Points);
                 if (CloseLineMode == CloseLineModes.Close) points.Add(points[0]);
+                if (ValidateCreationProperties?.Invoke() == true) { Points.Clear(); return null; }
                 line = (CreateLinePanelHelper ?? new PolylineCreateLinePanelHelper()).CreateLine(
                     Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject, points);
             }
             Points.Clear();
+            if (line != null) ApplyCreationProperties?.Invoke(line);
             LineEnded?.Invoke();
             return line;
+        }
+
+        /// <summary>Checks the caller's settings before a line is made: true where they are wrong (no line is made).</summary>
+        public delegate bool ValidateCreationPropertiesHandler();
+        /// <summary>Gives the caller the line just made.</summary>
+        public delegate void ApplyCreationPropertiesHandler(Brimeto.Vce.Interfaces.SnapIn.ISnapIn newEntity);
+
+        public event ValidateCreationPropertiesHandler ValidateCreationProperties;
+        public event ApplyCreationPropertiesHandler ApplyCreationProperties;
+
+        /// <summary>The note and prompt shown while the next points are picked.</summary>
+        public string NextPointsNote { get; set; }
+        public string NextPointsText { get; set; }
+        /// <summary>The edit that takes typed values while the line is picked.</summary>
+        public Control NumericControl { get; set; }
+        /// <summary>Whether the undo marks take the command's caption.</summary>
+        public bool UseCreationCaption { get; set; }
+
+        /// <summary>Makes the panel's new-line button the form's accept button (where the panel has one and sits on a form).</summary>
+        public void SetNewButtonAsAcceptButton(Control owner)
+        {
+            if (owner?.FindForm() is Form form && NewButtonControl is IButtonControl button) form.AcceptButton = button;
         }
     }
 }
