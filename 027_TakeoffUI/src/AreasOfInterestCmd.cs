@@ -36,7 +36,7 @@ namespace Takeoff.UI
         /// </summary>
         public override string CommandName 
         { 
-            get { return Brimeto.Vce.UI.UIManager.AssemblyContext.GetResourceString(Key + "Name",true); }
+            get { return AssemblyContext.GetResourceString(Key + "Name",true); }
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace Takeoff.UI
         /// </summary>
         public override string Caption 
         { 
-            get { return Brimeto.Vce.UI.UIManager.AssemblyContext.GetResourceString(Key + "Caption",true); }
+            get { return AssemblyContext.GetResourceString(Key + "Caption",true); }
         }
 
         /// <summary>

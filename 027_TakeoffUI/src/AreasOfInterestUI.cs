@@ -31,6 +31,11 @@ namespace Takeoff.UI
 	/// </summary>
 	public class AreasOfInterestUI : CommandUI
 		{
+		public AreasOfInterestUI(Brimeto.Vce.UI.Interfaces.ICommand command) : base(command)
+			{
+			InitializeComponent();
+			}
+
 		#region Events
 
 		#region OnLoad
@@ -545,7 +550,7 @@ namespace Takeoff.UI
 
 			using(PostWaitCursor temp = new PostWaitCursor())
 				{
-				Brimeto.Vce.Interfaces.Client.ITransactionControl oTrans = ActiveProject.TransactionManager;
+				ITransactionControl oTrans = ActiveProject.TransactionManager;
 
 				oTrans.AddBeginMark(CommandGranularity.Bubble, AssemblyContext.GetResourceString("TheGemServer:DefineAreasOfInterset:00100", true));
 
@@ -660,7 +665,7 @@ namespace Takeoff.UI
 			StaticSelectionCollection gemSelects = ActiveProject.GetMemberContainer(MandatoryContainers.GemSelects) as StaticSelectionCollection;
 			TakeoffSettings takeOffSettings = TakeoffSettings.ProvideObject(ActiveProject);
 
-			Brimeto.Vce.Interfaces.Client.ITransactionControl oTransMgr = ActiveProject.TransactionManager;
+			ITransactionControl oTransMgr = ActiveProject.TransactionManager;
 
 			oTransMgr.AddBeginMark(CommandGranularity.Bubble, AssemblyContext.GetResourceString("TheGemServer:DefineAreasOfInterset:00110", true));
 
@@ -690,7 +695,7 @@ namespace Takeoff.UI
 			StaticSelectionCollection	gemSelects	  = ActiveProject.GetMemberContainer(MandatoryContainers.GemSelects) as StaticSelectionCollection;
 			TakeoffSettings				takeOffSettings = TakeoffSettings.ProvideObject(ActiveProject);
 
-			Brimeto.Vce.Interfaces.Client.ITransactionControl transMan = ActiveProject.TransactionManager;
+			ITransactionControl transMan = ActiveProject.TransactionManager;
 
 			transMan.AddBeginMark(CommandGranularity.Bubble, AssemblyContext.GetResourceString("TheGemServer:DefineAreasOfInterset:00120", true));
 
@@ -717,7 +722,7 @@ namespace Takeoff.UI
 			{
 			ActiveProject.GetMemberContainer(MandatoryContainers.GemSelects);
 
-			Brimeto.Vce.Interfaces.Client.ITransactionControl transMan = ActiveProject.TransactionManager;
+			ITransactionControl transMan = ActiveProject.TransactionManager;
 
 			transMan.AddBeginMark(CommandGranularity.Bubble, AssemblyContext.GetResourceString("TheGemServer:DefineAreasOfInterset:00130", true));
 
@@ -1137,7 +1142,7 @@ namespace Takeoff.UI
 			this.ControlGroupExperimental = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
 			this.ButtonCreateFromLine = new System.Windows.Forms.Button();
 			this.ControlGroupVariableCreation = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
-			this.CreateLinePanel = new Brimeto.Vce.UI.ConstructionCommands.CreateLinePanel();
+			this.CreateLinePanel = new Brimeto.Vce.UI.Controls.CreateLinePanel();
 			this.StatusProvider = new Brimeto.Vce.UI.Controls.StatusProvider(this.components);
 			this.AoiListPanel = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
 			this.ButtonPanel.SuspendLayout();
@@ -1261,8 +1266,8 @@ namespace Takeoff.UI
 			this.CreateLinePanel.StatusProvider = this.StatusProvider;
 			this.CreateLinePanel.UseCreationCaption = true;
 			this.CreateLinePanel.UseElevation = false;
-			this.CreateLinePanel.ValidateCreationProperties += new Brimeto.Vce.UI.ConstructionCommands.CreateLinePanel.ValidateCreationPropertiesHandler(this.ValidateCreationPropertiesHandler);
-			this.CreateLinePanel.ApplyCreationProperties += new Brimeto.Vce.UI.ConstructionCommands.CreateLinePanel.ApplyCreationPropertiesHandler(this.ApplyCreationPropertiesHandler);
+			this.CreateLinePanel.ValidateCreationProperties += new Brimeto.Vce.UI.Controls.CreateLinePanel.ValidateCreationPropertiesHandler(this.ValidateCreationPropertiesHandler);
+			this.CreateLinePanel.ApplyCreationProperties += new Brimeto.Vce.UI.Controls.CreateLinePanel.ApplyCreationPropertiesHandler(this.ApplyCreationPropertiesHandler);
 			this.CreateLinePanel.SizeChanged += new System.EventHandler(this.CreateLinePanel_Resize);
 			// 
 			// AoiListPanel

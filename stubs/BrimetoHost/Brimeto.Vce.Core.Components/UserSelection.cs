@@ -8,7 +8,7 @@ namespace Brimeto.Vce.Core.Components
 {
     /// <summary>A user's selection of boundaries (an area of interest, an over-excavation or topsoil selection).</summary>
     [System.Runtime.InteropServices.Guid("0F3B7C2E-6A41-4D2B-9E85-2C7D1A4B5E93")]
-    public class UserSelection : Brimeto.Vce.Core.EntityBase, IEnumerable<ISnapIn>, ISelectionOfEntities
+    public class UserSelection : Brimeto.Vce.Core.EntityBase, IEnumerable<ISnapIn>, ISelectionOfEntities, ICollection
     {
         public UserSelection(uint serialNumber) : base(serialNumber) { }
 
@@ -36,5 +36,10 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>Whether the entity is in the selection; leaving one out, as the interface does.</summary>
         public bool Contains(uint serialNumber) => this.Any(snapIn => snapIn.SerialNumber == serialNumber);
         public void Remove(uint serialNumber) => ((ISelectionOfEntities)this).Remove(serialNumber);
+
+        /// <summary>A selection is a collection of its members (a selection of selections, for the areas of interest).</summary>
+        public void CopyTo(System.Array array, int index) { foreach (ISnapIn snapIn in this) array.SetValue(snapIn, index++); }
+        public bool IsSynchronized => false;
+        public object SyncRoot => this;
     }
 }

@@ -122,5 +122,8 @@ namespace Brimeto.Vce.Gem
 
         /// <summary>Whether the topsoil is removed by strata (else by a stripping depth).</summary>
         public bool TopsoilRemovalByStrata { get; set; }
+
+        /// <summary>The serial number of the areas-of-interest collection (0 where there is none).</summary>
+        public uint AOI_CollectionSerial => (AOI_Collections as Brimeto.Vce.Interfaces.SnapIn.ISnapIn)?.SerialNumber ?? 0;
 }
 }
