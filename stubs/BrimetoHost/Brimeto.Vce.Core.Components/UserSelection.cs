@@ -41,5 +41,7 @@ namespace Brimeto.Vce.Core.Components
         public void CopyTo(System.Array array, int index) { foreach (ISnapIn snapIn in this) array.SetValue(snapIn, index++); }
         public bool IsSynchronized => false;
         public object SyncRoot => this;
+        /// <summary>The collection's count, by enumerating the members (the public Count goes through it).</summary>
+        int ICollection.Count { get { int count = 0; foreach (ISnapIn snapIn in this) count++; return count; } }
     }
 }
