@@ -76,5 +76,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The trajectory file the version was read from.</summary>
         public string FileName { get; set; }
+
+        /// <summary>The point clouds generated along the mission's trajectory in this version.</summary>
+        public System.Collections.Generic.List<GeneratedScan> GeneratedMissionScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
     }
 }

@@ -10,5 +10,8 @@ namespace Brimeto.Vce.UI.Interfaces
         string CleanCaption();
         Infragistics.Win.UltraWinToolbars.ToolBase[] InternalTools { get; set; }
         Brimeto.Sdk.UserInterfaces.IRasterBitmap ImageSmall { get; }
+        /// <summary>Whether the command runs alone (others close when it starts).</summary>
+        bool IsExclusive { get; set; }
+        string CommandName { get; }
     }
 }
