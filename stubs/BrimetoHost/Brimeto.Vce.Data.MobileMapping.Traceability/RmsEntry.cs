@@ -37,5 +37,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
                 values.Add(SecondaryTimestamp?.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.CurrentCulture) ?? string.Empty);
             return values.ToArray();
         }
+
+        /// <summary>The residual's length (orthogonal, tangential and vertical together), rounded to the given decimals.</summary>
+        public double GetResidualDistance(int decimals) => Math.Round(Math.Sqrt(Orthogonal * Orthogonal + Tangential * Tangential + Vertical * Vertical), decimals);
     }
 }

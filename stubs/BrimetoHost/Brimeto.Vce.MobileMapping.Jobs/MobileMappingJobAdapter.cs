@@ -50,5 +50,14 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 
         /// <summary>Runs the job after those queued before it (the stand-in queues none: it runs it).</summary>
         public void EnqueueJob() => StartJob();
+
+        /// <summary>Runs the job after those queued before it (the stand-in runs it); false and the reason when it can't start.</summary>
+        public bool EnqueueJob(ref string errorMessage)
+        {
+            if (!PrepareJob(out errorMessage))
+                return false;
+            StartJob();
+            return true;
+        }
     }
 }

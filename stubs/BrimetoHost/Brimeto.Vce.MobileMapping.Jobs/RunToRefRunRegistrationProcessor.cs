@@ -14,5 +14,13 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         {
             throw new NotSupportedException("RunToRefRunRegistrationProcessor: The host's run registration engine is not here.");
         }
+
+        /// <summary>The RMS values the registration found along the adjusted run (none while the engine has not run).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.RegistrationResultWithRmsStatistics Result { get; } = new Brimeto.Vce.Data.MobileMapping.Traceability.RegistrationResultWithRmsStatistics();
+
+        /// <summary>Puts the registered trajectory in the project; the engine made none, so there is nothing to put.</summary>
+        public void ApplyResults()
+        {
+        }
     }
 }

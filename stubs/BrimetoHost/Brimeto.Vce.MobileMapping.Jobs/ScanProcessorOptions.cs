@@ -24,5 +24,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 
         /// <summary>Whether the project is saved before the scans are written.</summary>
         public bool DoProjectSave { get; set; }
+
+        /// <summary>What the client hands to itself when the job is completed.</summary>
+        public object CustomPayload { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 
         /// <summary>The noise filters' values used.</summary>
         public NoiseFilter FilterOptions { get; set; } = NoiseFilterPresets.GetFilterValueRanges();
+        /// <summary>Whether the scanner data are processed into scans.</summary>
+        public bool ProcessTmx { get; set; } = true;
     }
 }

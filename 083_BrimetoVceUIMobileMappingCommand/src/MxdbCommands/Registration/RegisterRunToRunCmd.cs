@@ -17,6 +17,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing;
 using Brimeto.Vce.UI.MobileMappingCommands.Utils;
 using Brimeto.Vce.UI.UIManager;
+using ViewHelper = Brimeto.Vce.UI.MobileMappingCommands.Utils.ViewHelper;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
 {

@@ -7,6 +7,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
     using System.Resources;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
+    using ViewHelper = Brimeto.Vce.UI.MobileMappingCommands.Utils.ViewHelper;
+    using Point3D = Brimeto.Vce.Geometry.Point3D;
 
     using Brimeto.DiskIO;
     using Brimeto.Vce.Core;
