@@ -27,7 +27,7 @@ namespace Takeoff.UI
   using Brimeto.Vce.UI.Interfaces;
   using Brimeto.Vce.UI.UIManager;
   using Takeoff.Reports;
-  using SISupport = Brimeto.Vce.Support;
+  using Support = Brimeto.Vce.Support;
 
   public class ElevateContoursByLabelUI : CommandUI
   {
@@ -48,10 +48,10 @@ namespace Takeoff.UI
     {
       InitializeComponent();
       SelectionContextMenuHandler menuHandler = new SelectionContextMenuHandler();
-      menuHandler.ExcludedCommands = SISupport.Decrypt("Emb?", 10339);
+      menuHandler.ExcludedCommands = Support.Decrypt("Emb?", 10339);
       this.memberSelection.ButtonContextMenu = (IProvideSelectionMenuItems) menuHandler;
-      this.levelButton = new ButtonTool(this.Command.Key + SISupport.Decrypt("Emb?", (-116)));
-      ICommand levelCommand = (ICommand) BrimetoOffice.TheOffice.CommandProcessor.CommandList[SISupport.Decrypt("Emb?", 3267)];
+      this.levelButton = new ButtonTool(this.Command.Key + Support.Decrypt("Emb?", (-116)));
+      ICommand levelCommand = (ICommand) BrimetoOffice.TheOffice.CommandProcessor.CommandList[Support.Decrypt("Emb?", 3267)];
       this.levelButton.SharedProps.Caption = levelCommand.CleanCaption();
       this.levelButton.SharedProps.AppearancesSmall.Appearance.Image = levelCommand.ImageSmall.ToBitmap(false);
       this.Command.InternalTools = new ToolBase[] { this.levelButton };
@@ -83,7 +83,7 @@ namespace Takeoff.UI
       if (!this.DesignMode)
         this.helpProvider.HelpNamespace = BrimetoOffice.TheOffice.HelpFile;
       this.helpProvider.SetHelpNavigator((System.Windows.Forms.Control) this, HelpNavigator.KeywordIndex);
-      this.helpProvider.SetHelpKeyword((System.Windows.Forms.Control) this, SISupport.Decrypt("Emb?", (-122)));
+      this.helpProvider.SetHelpKeyword((System.Windows.Forms.Control) this, Support.Decrypt("Emb?", (-122)));
     }
 
     protected override void Dispose(bool disposing)
@@ -105,7 +105,7 @@ namespace Takeoff.UI
     {
       if (e.Tool.Key != this.levelButton.Key)
         return;
-      BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(SISupport.Decrypt("Emb?", (-82)));
+      BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Support.Decrypt("Emb?", (-82)));
     }
 
     private void InitializeComponent()
@@ -127,42 +127,42 @@ namespace Takeoff.UI
       ((ISupportInitialize) this.explorerBar).BeginInit();
       this.explorerBar.SuspendLayout();
       this.SuspendLayout();
-      componentResourceManager.ApplyResources((object) this.ButtonPanel, SISupport.Decrypt("Emb?", 10013));
-      componentResourceManager.ApplyResources((object) this.Cancel, SISupport.Decrypt("Emb?", 10058));
+      componentResourceManager.ApplyResources((object) this.ButtonPanel, Support.Decrypt("Emb?", 10013));
+      componentResourceManager.ApplyResources((object) this.Cancel, Support.Decrypt("Emb?", 10058));
       this.Cancel.Click += new EventHandler(this.CancelCallback);
-      componentResourceManager.ApplyResources((object) this.Ok, SISupport.Decrypt("Emb?", 10252));
+      componentResourceManager.ApplyResources((object) this.Ok, Support.Decrypt("Emb?", 10252));
       this.Ok.Click += new EventHandler(this.OkCallback);
       this.container.Controls.Add((System.Windows.Forms.Control) this.joinCheckbox);
       this.container.Controls.Add((System.Windows.Forms.Control) this.messages);
       this.container.Controls.Add((System.Windows.Forms.Control) this.memberSelection);
       this.container.Controls.Add((System.Windows.Forms.Control) this.selectLabel);
-      componentResourceManager.ApplyResources((object) this.container, SISupport.Decrypt("Emb?", 10328));
-      this.container.Name = SISupport.Decrypt("Emb?", 10328);
-      componentResourceManager.ApplyResources((object) this.messages, SISupport.Decrypt("Emb?", 10692));
+      componentResourceManager.ApplyResources((object) this.container, Support.Decrypt("Emb?", 10328));
+      this.container.Name = Support.Decrypt("Emb?", 10328);
+      componentResourceManager.ApplyResources((object) this.messages, Support.Decrypt("Emb?", 10692));
       this.messages.BackColor = Color.Transparent;
       this.messages.ForeColor = SystemColors.ControlText;
-      this.messages.Name = SISupport.Decrypt("Emb?", 10692);
-      componentResourceManager.ApplyResources((object) this.memberSelection, SISupport.Decrypt("Emb?", 10606));
+      this.messages.Name = Support.Decrypt("Emb?", 10692);
+      componentResourceManager.ApplyResources((object) this.memberSelection, Support.Decrypt("Emb?", 10606));
       this.memberSelection.AssumeCtrlAtStart = false;
       this.memberSelection.BackColor = Color.Transparent;
-      this.memberSelection.Name = SISupport.Decrypt("Emb?", 10606);
-      componentResourceManager.ApplyResources((object) this.selectLabel, SISupport.Decrypt("Emb?", 10652));
+      this.memberSelection.Name = Support.Decrypt("Emb?", 10606);
+      componentResourceManager.ApplyResources((object) this.selectLabel, Support.Decrypt("Emb?", 10652));
       this.selectLabel.BackColor = Color.Transparent;
-      this.selectLabel.Name = SISupport.Decrypt("Emb?", 10652);
+      this.selectLabel.Name = Support.Decrypt("Emb?", 10652);
       this.explorerBar.AcceptsFocus = DefaultableBoolean.False;
       this.explorerBar.AnimationEnabled = false;
       appearance1.Cursor = Cursors.Default;
-      componentResourceManager.ApplyResources((object) appearance1.FontData, SISupport.Decrypt("Emb?", 62644));
-      componentResourceManager.ApplyResources((object) appearance1, SISupport.Decrypt("Emb?", 61573));
-      appearance1.ForceApplyResources = SISupport.Decrypt("Emb?", 63104);
+      componentResourceManager.ApplyResources((object) appearance1.FontData, Support.Decrypt("Emb?", 62644));
+      componentResourceManager.ApplyResources((object) appearance1, Support.Decrypt("Emb?", 61573));
+      appearance1.ForceApplyResources = Support.Decrypt("Emb?", 63104);
       this.explorerBar.Appearance = appearance1;
       this.explorerBar.BorderStyle = UIElementBorderStyle.None;
       this.explorerBar.Controls.Add((System.Windows.Forms.Control) this.container);
-      componentResourceManager.ApplyResources((object) this.explorerBar, SISupport.Decrypt("Emb?", 10262));
+      componentResourceManager.ApplyResources((object) this.explorerBar, Support.Decrypt("Emb?", 10262));
       ultraExplorerBarGroup.Container = this.container;
       ultraExplorerBarGroup.Settings.ContainerHeight = 65;
       ultraExplorerBarGroup.Settings.Style = GroupStyle.ControlContainer;
-      componentResourceManager.ApplyResources((object) ultraExplorerBarGroup, SISupport.Decrypt("Emb?", 10280));
+      componentResourceManager.ApplyResources((object) ultraExplorerBarGroup, Support.Decrypt("Emb?", 10280));
       ultraExplorerBarGroup.ForceApplyResources = "";
       this.explorerBar.Groups.AddRange(new UltraExplorerBarGroup[1]
       {
@@ -174,21 +174,21 @@ namespace Takeoff.UI
       this.explorerBar.Margins.Left = 6;
       this.explorerBar.Margins.Right = 6;
       this.explorerBar.Margins.Top = 6;
-      this.explorerBar.Name = SISupport.Decrypt("Emb?", 10262);
+      this.explorerBar.Name = Support.Decrypt("Emb?", 10262);
       this.explorerBar.ShowDefaultContextMenu = false;
       this.explorerBar.UseLargeGroupHeaderImages = DefaultableBoolean.False;
       this.explorerBar.GroupCollapsing += new GroupCollapsingEventHandler(this.ultraExplorerBar1_GroupCollapsing);
-      componentResourceManager.ApplyResources((object) this.helpProvider, SISupport.Decrypt("Emb?", 10506));
+      componentResourceManager.ApplyResources((object) this.helpProvider, Support.Decrypt("Emb?", 10506));
       this.helpProvider.Tag = (object) "";
-      componentResourceManager.ApplyResources((object) this.joinCheckbox, SISupport.Decrypt("Emb?", 4619));
+      componentResourceManager.ApplyResources((object) this.joinCheckbox, Support.Decrypt("Emb?", 4619));
       this.joinCheckbox.BackColor = Color.Transparent;
-      this.joinCheckbox.Name = SISupport.Decrypt("Emb?", 4619);
+      this.joinCheckbox.Name = Support.Decrypt("Emb?", 4619);
       this.joinCheckbox.UseVisualStyleBackColor = false;
       this.AcceptButton = (IButtonControl) this.Ok;
-      componentResourceManager.ApplyResources((object) this, SISupport.Decrypt("Emb?", 10199));
+      componentResourceManager.ApplyResources((object) this, Support.Decrypt("Emb?", 10199));
       this.CancelButton = (IButtonControl) this.Cancel;
       this.Controls.Add((System.Windows.Forms.Control) this.explorerBar);
-      this.Name = SISupport.Decrypt("Emb?", 10301);
+      this.Name = Support.Decrypt("Emb?", 10301);
       this.Controls.SetChildIndex((System.Windows.Forms.Control) this.ButtonPanel, 0);
       this.Controls.SetChildIndex((System.Windows.Forms.Control) this.explorerBar, 0);
       this.ButtonPanel.ResumeLayout(false);
@@ -206,7 +206,7 @@ namespace Takeoff.UI
       ICollectionOfEntities selection = this.memberSelection.SelectedMembers((IProject) this.CurrentProject);
       if (((ICollection) selection).Count <= 0)
       {
-        this.status.SetError((System.Windows.Forms.Control) this.memberSelection, AssemblyContext.GetResourceString(SISupport.Decrypt("Emb?", (-33)), true));
+        this.status.SetError((System.Windows.Forms.Control) this.memberSelection, AssemblyContext.GetResourceString(Support.Decrypt("Emb?", (-33)), true));
         this.messages.Text = "";
         this.messages.Refresh();
         return false;
@@ -230,7 +230,7 @@ namespace Takeoff.UI
       }
       if (this.joiner.TextCount <= 0)
       {
-        string messageLocked = AssemblyContext.GetResourceString(SISupport.Decrypt("Emb?", (-93)), true);
+        string messageLocked = AssemblyContext.GetResourceString(Support.Decrypt("Emb?", (-93)), true);
         if (lockReasonCollection != null && !lockReasonCollection.IsEmpty)
           messageLocked = messageLocked + System.Environment.NewLine + EditLockingHelper.GetMessage(lockReasonCollection);
         this.status.SetError((System.Windows.Forms.Control) this.memberSelection, messageLocked);
@@ -240,7 +240,7 @@ namespace Takeoff.UI
       }
       if (this.joiner.LineCount <= 0)
       {
-        string messageLocked = AssemblyContext.GetResourceString(SISupport.Decrypt("Emb?", (-6)), true);
+        string messageLocked = AssemblyContext.GetResourceString(Support.Decrypt("Emb?", (-6)), true);
         if (lockReasonCollection != null && !lockReasonCollection.IsEmpty)
           messageLocked = messageLocked + System.Environment.NewLine + EditLockingHelper.GetMessage(lockReasonCollection);
         this.status.SetError((System.Windows.Forms.Control) this.memberSelection, messageLocked);
@@ -261,11 +261,11 @@ namespace Takeoff.UI
       this.joiner.JoinFlag = this.joinCheckbox.Checked;
       this.joiner.Update();
       memberContainer.PauseGraphicsCache(false);
-      message = string.Format(AssemblyContext.GetResourceString(SISupport.Decrypt("Emb?", 3816), true), (object) this.joiner.Modified);
+      message = string.Format(AssemblyContext.GetResourceString(Support.Decrypt("Emb?", 3816), true), (object) this.joiner.Modified);
       if (this.joiner.LineCount > this.joiner.Modified)
-        message = message + SISupport.Decrypt("Emb?", 10693) + string.Format(AssemblyContext.GetResourceString(SISupport.Decrypt("Emb?", 10784), true), (object) (this.joiner.LineCount - this.joiner.Modified));
+        message = message + Support.Decrypt("Emb?", 10693) + string.Format(AssemblyContext.GetResourceString(Support.Decrypt("Emb?", 10784), true), (object) (this.joiner.LineCount - this.joiner.Modified));
       if (this.joiner.Joined > 0)
-        message = message + SISupport.Decrypt("Emb?", 10693) + string.Format(AssemblyContext.GetResourceString(SISupport.Decrypt("Emb?", 10781), true), (object) this.joiner.Joined);
+        message = message + Support.Decrypt("Emb?", 10693) + string.Format(AssemblyContext.GetResourceString(Support.Decrypt("Emb?", 10781), true), (object) this.joiner.Joined);
       this.messages.Text = message;
       this.messages.Refresh();
     }
@@ -290,7 +290,7 @@ namespace Takeoff.UI
       {
         if (!this.ValidateSelection())
           return;
-        string resourceString = AssemblyContext.GetResourceString(SISupport.Decrypt("Emb?", (-56)), true);
+        string resourceString = AssemblyContext.GetResourceString(Support.Decrypt("Emb?", (-56)), true);
         this.messages.Text = resourceString;
         this.messages.Refresh();
         this.ElevateInTransaction();

@@ -141,6 +141,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The selection sets and the GEM's selections under their container names; the layout (world view).</summary>
         Selections = SelectionSetContainer,
         GemSelects = SelectionSetContainer,
-        Layout = WorldView
+        Layout = WorldView,
+        /// <summary>The model members (the elevate-contours panels' lines and texts) live in the world view.</summary>
+        Model = WorldView
     }
 }
