@@ -31,6 +31,9 @@ using Appearance = Infragistics.Win.Appearance;
 using ICommand = Brimeto.Vce.UI.Interfaces.ICommand;
 using ToolTip = System.Windows.Forms.ToolTip;
 using ValueChangedEventArgs = Brimeto.Sdk.UI.ValueChangedEventArgs;
+using ComponentUpdateCause = Brimeto.Sdk.UI.InputMethod;
+using IUseViewFilter = Brimeto.Vce.Graphics.IUseViewFilter;
+using Layer = Brimeto.Vce.Core.Components.Layer;
 
 namespace Takeoff.UI
 {
@@ -125,7 +128,7 @@ namespace Takeoff.UI
             {
                 startPointEdit.LockedCoordinateSystem = ((ISpacialContainer)(object)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.TTL_Project)).CoordinateSystemDefinition;
                 endPointEdit.LockedCoordinateSystem = startPointEdit.LockedCoordinateSystem;
-                ((MouseInputBase)startElevationEdit).LockedCoordinateSystem = startPointEdit.LockedCoordinateSystem;
+                startElevationEdit.LockedCoordinateSystem = startPointEdit.LockedCoordinateSystem;
                 intervalEdit.LockedCoordinateSystem = startPointEdit.LockedCoordinateSystem;
             }
         }
@@ -247,7 +250,7 @@ namespace Takeoff.UI
             intervalEdit.ShowCircleCursor = false;
             ((ContainerControlDefault)intervalEdit).StatusProvider = statusProvider;
             intervalEdit.TabsNeeded = 0;
-            ((ContainerControlDefault)intervalEdit).ValueChanged += IntervalEdit_ValueChanged;
+            intervalEdit.ValueChanged += IntervalEdit_ValueChanged;
             componentResourceManager.ApplyResources(incrementIntervalButton, global::d.l("", 61916));
             incrementIntervalButton.Name = global::d.l("", 61916);
             incrementIntervalButton.UseVisualStyleBackColor = true;
@@ -265,13 +268,13 @@ namespace Takeoff.UI
             lowerElevationButton.UseVisualStyleBackColor = true;
             lowerElevationButton.Click += LowerElevationButton_Click;
             componentResourceManager.ApplyResources(startElevationEdit, global::d.l("", 59394));
-            ((AnchoredAtPointBase)startElevationEdit).AutoTabInGrid = false;
+            startElevationEdit.AutoTabInGrid = false;
             ((Control)startElevationEdit).BackColor = Color.Transparent;
             ((AnchoredMouseInputBase)startElevationEdit).CursorStyle = (CursorStyle)11;
             ((AngularDesignerProperties)startElevationEdit.FormatProperty).SingleRevolutionMode = 2;
             ((Control)startElevationEdit).Name = global::d.l("", 59394);
-            ((AnchoredAtPointBase)startElevationEdit).TabsNeeded = 0;
-            ((MouseInputBase)startElevationEdit).ValueChanged += StartElevationEdit_ValueChanged;
+            startElevationEdit.TabsNeeded = 0;
+            startElevationEdit.ValueChanged += StartElevationEdit_ValueChanged;
             componentResourceManager.ApplyResources(startElevationLabel, global::d.l("", 60544));
             startElevationLabel.BackColor = Color.Transparent;
             startElevationLabel.Name = global::d.l("", 60544);
@@ -310,7 +313,7 @@ namespace Takeoff.UI
             ((AngularDesignerProperties)endPointEdit.FormatProperty).SingleRevolutionMode = 2;
             ((Control)endPointEdit).Name = global::d.l("", 59421);
             endPointEdit.TabsNeeded = 3;
-            ((ContainerControlDefault)endPointEdit).ValueChanged += EndPointEdit_ValueChanged;
+            endPointEdit.ValueChanged += EndPointEdit_ValueChanged;
             componentResourceManager.ApplyResources(resultLabel, global::d.l("", 59781));
             resultLabel.BackColor = Color.Transparent;
             resultLabel.ForeColor = SystemColors.ControlText;
@@ -328,13 +331,13 @@ namespace Takeoff.UI
             ((AngularDesignerProperties)startPointEdit.FormatProperty).SingleRevolutionMode = 2;
             ((Control)startPointEdit).Name = global::d.l("", 57920);
             startPointEdit.TabsNeeded = 1;
-            ((ContainerControlDefault)startPointEdit).ValueChanged += StartPointEdit_ValueChanged;
+            startPointEdit.ValueChanged += StartPointEdit_ValueChanged;
             explorerBar.AcceptsFocus = DefaultableBoolean.False;
             explorerBar.AnimationEnabled = false;
             appearance.Cursor = Cursors.Default;
             componentResourceManager.ApplyResources(appearance.FontData, global::d.l("", 63682));
             componentResourceManager.ApplyResources(appearance, global::d.l("", 59840));
-            ((SubObjectBase)appearance).ForceApplyResources = global::d.l("", 63374);
+            appearance.ForceApplyResources = global::d.l("", 63374);
             explorerBar.Appearance = appearance;
             explorerBar.BorderStyle = UIElementBorderStyle.None;
             explorerBar.Controls.Add(settingsContainer);
@@ -412,7 +415,7 @@ namespace Takeoff.UI
                 I2DGraphicsForm graphicsForm = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as I2DGraphicsForm;
                 if (graphicsForm != null)
                 {
-                    viewing = graphicsForm.Viewing;
+                    viewing = graphicsForm.Viewing as I2DViewing;
                 }
             }
             else
@@ -536,7 +539,7 @@ namespace Takeoff.UI
 
         private ICollection GetVisibleEntities()
         {
-            Form activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+            Form activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Form;
             Project project = VceProject;
             if (project == null)
             {
@@ -775,7 +778,7 @@ namespace Takeoff.UI
             if (startPointEdit.ResultCoordinateSystem != null && !startPointEdit.Coordinate.IsUndefined)
             {
                 endPointEdit.AnchorPoint = new MousePosition(startPointEdit.ClickWindow, startPointEdit.Coordinate, startPointEdit.ResultCoordinateSystem);
-                endPointEdit.CursorStyle = endPointEdit.CursorStyle | ((CursorStyle)2);
+                endPointEdit.CursorStyle = (CursorStyle)endPointEdit.CursorStyle | ((CursorStyle)2);
                 return;
             }
             endPointEdit.AnchorPoint = null;

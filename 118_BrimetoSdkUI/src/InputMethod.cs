@@ -123,6 +123,8 @@ namespace Brimeto.Sdk.UI
         UserInput = Keyboard,
         // The cross-section drawing panel's scale edits: a number.
         Numeric = 2000,
+        // The elevate-contours-by-crossing panel: a value finished with a key or a mouse button (Enter, a pick).
+        KeyMouseButton,
     }
 
 }

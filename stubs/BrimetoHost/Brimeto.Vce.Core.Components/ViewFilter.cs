@@ -29,5 +29,11 @@ namespace Brimeto.Vce.Core.Components
     
         /// <summary>How the filter draws the members it shows.</summary>
         public DisplayStyleCollection DisplayStyles { get; } = new DisplayStyleCollection();
+
+        /// <summary>The layer the filter shows alone (0: none isolated, the layer overrides decide).</summary>
+        public uint IsolatedLayerSerial { get; set; }
+
+        /// <summary>Whether members on layers without an override are shown (0) or hidden (not 0).</summary>
+        public int UnlayeredEntityVisibility { get; set; }
     }
 }

@@ -143,6 +143,8 @@ namespace Brimeto.Vce.Interfaces.Client
         GemSelects = SelectionSetContainer,
         Layout = WorldView,
         /// <summary>The model members (the elevate-contours panels' lines and texts) live in the world view.</summary>
-        Model = WorldView
+        Model = WorldView,
+        /// <summary>The project's own container, whose coordinate system the elevate-contours-by-crossing panel's edits lock to: the world view.</summary>
+        TTL_Project = WorldView
     }
 }
