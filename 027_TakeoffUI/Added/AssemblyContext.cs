@@ -19,5 +19,9 @@ namespace Takeoff.UI
             }
             return value ?? (translate ? "Missing resource: " + key : null);
         }
+
+        /// <summary>The prefix the protected build gives its hidden resource names (the boring log panel adds an offset to
+        /// it). It stays hidden: empty here, so such a name is only its offset and is found in no table.</summary>
+        internal static readonly string m = string.Empty;
     }
 }

@@ -1,4 +1,5 @@
 using Layer = Brimeto.Vce.UI.Controls.Layer;
+using Appearance = Infragistics.Win.Appearance;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
@@ -146,18 +147,18 @@ namespace Takeoff.UI
             descriptionLabel.BackColor = Color.Transparent;
             descriptionLabel.Name = "n";
             resources.ApplyResources(elevationEdit, "elevationEdit");
-            ((AnchoredAtPointBase)elevationEdit).AutoTabInGrid = false;
+            elevationEdit.AutoTabInGrid = false;
             ((Control)elevationEdit).BackColor = Color.Transparent;
             ((AnchoredMouseInputBase)elevationEdit).CursorStyle = CursorStyle.MouseInputAngle;
             elevationEdit.FormatProperty.SingleRevolutionMode = 2;
             ((Control)elevationEdit).Name = "elevationEdit";
             ((MouseInputBase)elevationEdit).StatusProvider = statusProvider;
-            ((AnchoredAtPointBase)elevationEdit).TabsNeeded = 0;
+            elevationEdit.TabsNeeded = 0;
             resources.ApplyResources(layer, "layer1");
             ((Control)layer).BackColor = Color.Transparent;
             layerVisibilityProvider.SetLayerVisibilityProvider(layer, layerVisibilityProvider);
             ((Control)layer).Name = "layer1";
-            ((MouseInputBase)layer).StatusProvider = statusProvider;
+            layer.StatusProvider = statusProvider;
             resources.ApplyResources(label5, "label5");
             label5.BackColor = Color.Transparent;
             label5.Name = "label5";
@@ -176,7 +177,7 @@ namespace Takeoff.UI
             ((Control)coordinateEdit).Name = "coordinateEdit1";
             ((ContainerControlDefault)coordinateEdit).StatusProvider = statusProvider;
             coordinateEdit.TabsNeeded = 0;
-            ((ContainerControlDefault)coordinateEdit).ValueChanged += new ValueChangedEventHandler(CoordinateEdit_ValueChanged);
+            coordinateEdit.ValueChanged += new ValueChangedEventHandler(CoordinateEdit_ValueChanged);
             resources.ApplyResources(pointIDLabel, "pointIDLabel");
             pointIDLabel.BackColor = Color.Transparent;
             pointIDLabel.Name = "pointIDLabel";
@@ -187,8 +188,8 @@ namespace Takeoff.UI
             boringLogPointLayerLabel.Name = "boringLogPointLayerLabel";
             explorerBar.AcceptsFocus = DefaultableBoolean.False;
             explorerBar.AnimationEnabled = false;
-            ((AppearanceBase)appearance3).Cursor = Cursors.Default;
-            resources.ApplyResources(((AppearanceBase)appearance3).FontData, "FontData36");
+            appearance3.Cursor = Cursors.Default;
+            resources.ApplyResources(appearance3.FontData, "FontData36");
             resources.ApplyResources(appearance3, "appearance3");
             appearance3.ForceApplyResources = "FontData";
             explorerBar.Appearance = appearance3;

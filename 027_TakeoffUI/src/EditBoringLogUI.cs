@@ -1,4 +1,5 @@
 using Layer = Brimeto.Vce.UI.Controls.Layer;
+using UIManager = Brimeto.Vce.UI.UIManager;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -65,7 +66,7 @@ namespace Takeoff.UI
             selected = ViewUtilities.SelectedOneSnapIn() as BoreHole;
             if (selected != null)
             {
-                this.cboBoringLogs.SelectBySerialNumber(((Brimeto.Vce.ForeignCad.EntityBase)selected).SerialNumber);
+                this.cboBoringLogs.SelectBySerialNumber(selected.SerialNumber);
             }
             this.LoadSelectedBoreHole();
             lblError.Text = "";
@@ -252,12 +253,12 @@ namespace Takeoff.UI
                 }
                 TransientSelection selection;
                 selection = TransientSelection.NewSelection((IProjectInternals)CurrentProject);
-                selection.Add(((Brimeto.Vce.ForeignCad.EntityBase)boreHole).SerialNumber);
+                selection.Add(boreHole.SerialNumber);
                 for (int i = 0; i < strataSurfaces.Length; i++)
                 {
                     DepthSurface surface;
                     surface = (DepthSurface)entities[strataSurfaces[i].Surface];
-                    if (!((Model3D)surface).IsInfluencedBy(((Brimeto.Vce.ForeignCad.EntityBase)boreHole).SerialNumber))
+                    if (!((Model3D)surface).IsInfluencedBy(boreHole.SerialNumber))
                     {
                         ((Model3D)surface).AddInfluences((System.Collections.IEnumerable)selection);
                     }

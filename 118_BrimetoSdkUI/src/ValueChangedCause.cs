@@ -15,5 +15,8 @@ namespace Brimeto.Sdk.UI
 
         /// <summary>The name the cross-section drawing panel compares with: a value typed.</summary>
         public const InputMethod ViaKeyboard = InputMethod.Keyboard;
+
+        /// <summary>The name the boring log panel compares with: a value picked with the mouse.</summary>
+        public const InputMethod Mouse = InputMethod.Mouse;
     }
 }

@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Gem
     public interface IModel3DBasic
     {
         string Name { get; }
+
+        /// <summary>The point of the surface above or below a plan position; false where the position is off the surface.</summary>
+        bool PickSurface(Brimeto.Vce.Geometry.Point3D position, out Brimeto.Vce.Geometry.Point3D onSurface);
     }
 }

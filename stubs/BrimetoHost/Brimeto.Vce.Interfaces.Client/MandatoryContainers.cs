@@ -145,6 +145,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The model members (the elevate-contours panels' lines and texts) live in the world view.</summary>
         Model = WorldView,
         /// <summary>The project's own container, whose coordinate system the elevate-contours-by-crossing panel's edits lock to: the world view.</summary>
-        TTL_Project = WorldView
+        TTL_Project = WorldView,
+        /// <summary>The boring logs (bore holes) live in the world view.</summary>
+        Bore = WorldView
     }
 }

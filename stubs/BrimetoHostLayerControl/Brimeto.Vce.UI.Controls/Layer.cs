@@ -62,5 +62,9 @@ namespace Brimeto.Vce.UI.Controls
             base.OnSelectedIndexChanged(e);
             ValueChanged?.Invoke(this, new Brimeto.Sdk.UI.ValueChangedEventArgs(Brimeto.Sdk.UI.InputMethod.DropList));
         }
+
+        /// <summary>Lists the layers of the project (taken as the host's client project) and picks the one of that serial number.</summary>
+        public void SelectBySerialNumber(uint serialNumber, Brimeto.Vce.Interfaces.Client.IProject project)
+            => SelectBySerialNumber(serialNumber, project as Brimeto.Vce.Core.Components.Project);
     }
 }

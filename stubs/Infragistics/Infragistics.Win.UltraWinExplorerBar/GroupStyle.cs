@@ -17,6 +17,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         ExplorerBarNavigationPane,
         FloatingOutlookGreen,
         UltraOutlook,
-        ExplorerBar
+        ExplorerBar,
+        Office2007Outlook
     }
 }
