@@ -300,7 +300,7 @@ namespace Takeoff.UI
             this.coordinateEdit_SBRegionsAtMapXY.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[] {
         Brimeto.Vce.Interfaces.Units.CoordinateType.Northing};
             this.coordinateEdit_SBRegionsAtMapXY.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)(this.coordinateEdit_SBRegionsAtMapXY.FormatProperty)).SingleRevolutionMode = Brimeto.Sdk.Interfaces.UI.AngularMode.Revolution;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)(this.coordinateEdit_SBRegionsAtMapXY.FormatProperty)).SingleRevolutionMode = 2;
             this.coordinateEdit_SBRegionsAtMapXY.Name = "coordinateEdit_SBRegionsAtMapXY";
             this.coordinateEdit_SBRegionsAtMapXY.RubberBoxCursorAngle = 0D;
             this.coordinateEdit_SBRegionsAtMapXY.StatusProvider = this.statusProvider;
@@ -388,7 +388,7 @@ namespace Takeoff.UI
             this.coordinateEdit_editMapXY.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[] {
         Brimeto.Vce.Interfaces.Units.CoordinateType.Northing};
             this.coordinateEdit_editMapXY.DisplayPointID = false;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)(this.coordinateEdit_editMapXY.FormatProperty)).SingleRevolutionMode = Brimeto.Sdk.Interfaces.UI.AngularMode.Revolution;
+            ((Brimeto.Vce.Interfaces.Units.AngularDesignerProperties)(this.coordinateEdit_editMapXY.FormatProperty)).SingleRevolutionMode = 2;
             this.coordinateEdit_editMapXY.Name = "coordinateEdit_editMapXY";
             this.coordinateEdit_editMapXY.RubberBoxCursorAngle = 0D;
             this.coordinateEdit_editMapXY.StatusProvider = this.statusProvider;

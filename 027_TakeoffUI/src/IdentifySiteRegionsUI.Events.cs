@@ -8,6 +8,7 @@ using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Construction.Materials;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.Construction;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI;
 using Brimeto.Vce.UI.BaseCommands;

@@ -127,7 +127,7 @@ namespace Takeoff.UI
 
             this.layerSurfaceCategory = VceConstruction.LayerSurfaceCategory.Utilities;
             this.refreshOverlays = true;
-            this.InitComponent();
+            this.InitializeComponent();
 
 
             //Get Takeoff command button image from Command Manager

@@ -81,5 +81,7 @@ namespace Brimeto.Sdk.UI
         Design = 9007199254740992,
         // 027's topsoil stripping depth edit: a bit of its own.
         Move = 18014398509481984,
+        // 027's site-regions search radius edit: the rubber line under its short name.
+        Line = RubberLine,
     }
 }

@@ -100,6 +100,9 @@ namespace Brimeto.Vce.Core
         /// <summary>A mark around a panel's edit (the takeoff layers panel's).</summary>
         Window = 1015,
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
-        Normal = 1016
+        Normal = 1016,
+        /// <summary>The site-regions panel's marks: a document change (the document mark's other name) and one operation.</summary>
+        DOCUMENT = Document,
+        Operation = 1017
     }
 }

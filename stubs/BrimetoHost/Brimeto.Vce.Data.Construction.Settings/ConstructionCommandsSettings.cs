@@ -109,5 +109,8 @@ namespace Brimeto.Vce.Data.Construction.Settings
 
         /// <summary>The key of the command that places entities by a matrix (its caption names the results of the cross-section transform).</summary>
         public const string Option_EntityMatrixXY_epic = "Option_EntityMatrixXY_epic";
+
+        /// <summary>A flag setting (false when never set).</summary>
+        public bool GetBoolean(string key) => GetBoolean(key, false);
 }
 }

@@ -45,5 +45,18 @@ namespace Brimeto.Vce.Gem
         Other = InfluenceDtm + 1,
         Unused,
         Utility,
+        // The site-regions identifying panel's categories, under the names of its two versions for the same choice: the
+        // landscape/fill, finished-grade/cut, vegetative/topsoil and site-improvement/existing-landscape choices; removals (no
+        // choice), the bury-depth and existing-grade layers, and the utilities.
+        Removals,
+        Fill,
+        Cut,
+        BuryDepth,
+        TopSoilLandscape = Fill,
+        FinishedGrade = Cut,
+        Vegetative = Topsoil,
+        ExistingLandscape = SiteImprovement,
+        ExistingGrade = Existing,
+        Utilities = Utility,
     }
 }

@@ -33,5 +33,8 @@ namespace Brimeto.Vce.Gem
     
         /// <summary>Where the improvement is placed, under the name the site-region naming panel gives it.</summary>
         public Brimeto.Vce.Geometry.Point3D Point0 { get => Location; set => Location = value; }
+
+        /// <summary>The layer the improvement is placed on (its serial number).</summary>
+        public uint Layer { get; set; }
     }
 }

@@ -69,5 +69,8 @@ namespace Brimeto.Vce.Geometry.Region
         /// <summary>The tolerance and smallest region area a builder takes unless told otherwise (a choice of the stand-in).</summary>
         public const double DefaultErrorTolerance = 0.001;
         public const double DefaultMinimumAllowableArea = 0.0001;
+
+        /// <summary>The free ends: the lines added that are not closed and so close no region.</summary>
+        public List<PolySegLine> FreeEndList() => lines.Where(l => !l.IsClosed).ToList();
     }
 }

@@ -26,6 +26,9 @@ namespace Brimeto.Vce.Graphics
         /// <summary>A circle with a dot at its centre.</summary>
         CircleWithCenterDot,
         /// <summary>A rectangle.</summary>
-        Rectangle
+        Rectangle,
+        /// <summary>The site-regions panel's markers of places with and without a matching site improvement.</summary>
+        I,
+        J
     }
 }

@@ -141,6 +141,11 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The selection sets and the GEM's selections under their container names; the layout (world view).</summary>
         Selections = SelectionSetContainer,
         GemSelects = SelectionSetContainer,
-        Layout = WorldView
+        Layout = WorldView,
+        /// <summary>The site-regions panel's names: the plan view and the contextual members (the world view), the static user
+        /// selections (the selection sets).</summary>
+        PlanViewContainer = WorldView,
+        Contextual = WorldView,
+        UserSelectionStatic = SelectionSetContainer
     }
 }

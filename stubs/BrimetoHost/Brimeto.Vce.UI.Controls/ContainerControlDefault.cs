@@ -19,5 +19,12 @@ namespace Brimeto.Vce.UI.Controls
             base.OnTextChanged(e);
             ValueChanged?.Invoke(this, e);
         }
+
+        /// <summary>How a value was given (the site-regions panel acts at once on a value typed in).</summary>
+        public enum InputMethodCode
+        {
+            Keyboard,
+            Mouse
+        }
     }
 }

@@ -82,5 +82,8 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Whether the limit slice (the cutting plane and its thickness) limits what is picked and exported.</summary>
         public static bool ApplyCuttingPlane { get; set; }
+
+        /// <summary>Raised when the user changes the views' background colour (panels redraw their overlays in a colour that shows).</summary>
+        public static event System.EventHandler BackgroundColorChanged;
 }
 }

@@ -84,5 +84,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
             get => AutoScroll ? ScrollbarStyle.Automatic : ScrollbarStyle.Never;
             set => AutoScroll = value != ScrollbarStyle.Never;
         }
+
+        /// <summary>Raised before a group expands (a handler may stop it).</summary>
+        public event GroupExpandingEventHandler GroupExpanding;
     }
 }

@@ -1,0 +1,7 @@
+// Stands in for the string-hiding helper the protected build carries (named 'd' by it, with its reader 'l'), which the
+// string table and several reports call with an empty text and an offset into the hidden data. The hidden strings stay
+// hidden: l decodes nothing and gives back the text it is handed.
+internal static class d
+{
+    internal static string l(string text, int offset) => text;
+}
