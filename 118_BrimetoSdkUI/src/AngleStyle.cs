@@ -51,5 +51,7 @@ namespace Brimeto.Sdk.UI
         TopLeft = 2097152,
         // The boring log panel's location cursor: a value of its own.
         MouseInput = 4194304,
+        // The site-regions panel's location cursors: a value of its own.
+        Degrees = 8388608,
     }
 }

@@ -83,5 +83,7 @@ namespace Brimeto.Sdk.UI
         Move = 18014398509481984,
         // The boring log panel's elevation edit: a bit of its own.
         MouseInputAngle = 36028797018963968,
+        // 027's site-regions search radius edit: the rubber line under its short name.
+        Line = RubberLine,
     }
 }

@@ -102,6 +102,9 @@ namespace Brimeto.Vce.Core
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
         Normal = 1016,
         /// <summary>A single mark around a panel's one edit (the elevate-contours panels').</summary>
-        Single = 1017
+        Single = 1017,
+        /// <summary>The site-regions panel's marks: a document change (the document mark's other name) and one operation.</summary>
+        DOCUMENT = Document,
+        Operation = 1018
     }
 }

@@ -147,6 +147,11 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The project's own container, whose coordinate system the elevate-contours-by-crossing panel's edits lock to: the world view.</summary>
         TTL_Project = WorldView,
         /// <summary>The boring logs (bore holes) live in the world view.</summary>
-        Bore = WorldView
+        Bore = WorldView,
+        /// <summary>The site-regions panel's names: the plan view and the contextual members (the world view), the static user
+        /// selections (the selection sets).</summary>
+        PlanViewContainer = WorldView,
+        Contextual = WorldView,
+        UserSelectionStatic = SelectionSetContainer
     }
 }
