@@ -14,7 +14,7 @@ using Brimeto.Sdk.UI;
 namespace Takeoff.UI
 {
     [Guid("5815500b-2b48-11de-a882-001c231647e0"), Command()]
-    public class ClipLines : CommandBase, ILicense, ICommandIconExtension
+    public partial class ClipLines : CommandBase, ILicense, ICommandIconExtension
     {
         #region Override Method and Properties.
         public override string HelpTopic

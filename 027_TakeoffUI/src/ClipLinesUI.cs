@@ -30,6 +30,7 @@ using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
 
 using UIProject = Brimeto.Vce.UI.UIManager.UIProject;
+using PolySeg = Brimeto.Vce.Geometry.PolySeg;
 
 namespace Takeoff.UI
 {
@@ -530,8 +531,8 @@ namespace Takeoff.UI
 
 		void DoProcess()
 		{
-            Brimeto.Vce.Interfaces.Client.ITransactionControl tc = this.CurrentCoreProject.TransactionManager;
-            tc.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Transact, this.Command.Caption);
+            Brimeto.Vce.Core.ITransactionControl tc = this.CurrentCoreProject.TransactionManager;
+            tc.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Transact, this.Command.Caption);
             {
 
                 using (TransactMethodCall trans = new TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)tc))
@@ -542,7 +543,7 @@ namespace Takeoff.UI
             }
 
 
-            tc.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.Transact);
+            tc.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Transact);
 
             HideHighlights();
             m_ClippingPolysegs.ResetSelection();
@@ -626,7 +627,8 @@ namespace Takeoff.UI
             IEnumerable<ISnapIn> target = sel.Where(a => {
                 if (a is IPolyseg) {
                     ISnapIn temp;
-                    return viewContainerSerialnumber == Brimeto.Vce.Interfaces.SnapIn.ISnapInHelpers.GetViewSite(a, out temp);
+                    Brimeto.Vce.Interfaces.SnapIn.ISnapInHelpers.GetViewSite(a, out temp);
+                    return viewContainerSerialnumber == temp?.SerialNumber;
                 }
                 return false;
             });

@@ -100,6 +100,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A mark around a panel's edit (the takeoff layers panel's).</summary>
         Window = 1015,
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
-        Normal = 1016
+        Normal = 1016,
+        /// <summary>A mark around one transacted run of a panel (the clip-lines panel's).</summary>
+        Transact = 1017
     }
 }

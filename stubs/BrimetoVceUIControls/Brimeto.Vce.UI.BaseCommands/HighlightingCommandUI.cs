@@ -66,5 +66,16 @@ namespace Brimeto.Vce.UI.BaseCommands
 
         /// <summary>Whether each sheet view shows only what the panel highlights on that sheet.</summary>
         protected bool DisplayHighlightForEachSheet { get; set; }
+
+        /// <summary>Adds the lines' plan shapes to the bag in the highlight colour.</summary>
+        protected void AddEntitiesToBag(IEnumerable<Brimeto.Vce.Interfaces.SnapIn.IPolyseg> entities, Brimeto.Vce.GraphicsEngine.OverlayBag bag)
+        {
+            foreach (var entity in entities)
+            {
+                var shape = entity?.ComputePolySeg();
+                if (shape != null && shape.NumberOfNodes > 1)
+                    bag.AddPolyline(shape.ToPoint3DArray(), HighlightColor.ToArgb(), 2.0);
+            }
+        }
     }
 }
