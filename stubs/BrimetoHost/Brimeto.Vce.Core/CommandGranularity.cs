@@ -105,6 +105,8 @@ namespace Brimeto.Vce.Core
         Single = 1017,
         /// <summary>The site-regions panel's marks: a document change (the document mark's other name) and one operation.</summary>
         DOCUMENT = Document,
-        Operation = 1018
+        Operation = 1018,
+        /// <summary>A mark around one transacted run of a panel (the clip-lines panel's).</summary>
+        Transact = 1019
     }
 }
