@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Worksheet
+    public class Worksheet : _Worksheet
     {
         internal readonly Dictionary<Tuple<int, int>, object> CellValues = new Dictionary<Tuple<int, int>, object>();
 

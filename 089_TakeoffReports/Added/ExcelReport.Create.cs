@@ -1,0 +1,110 @@
+// 089's own missing part of ExcelReport: how the takeoff command makes the Excel report (the project, the report
+// definition, the run that writes the sheets and the error it reports), written from 027's TakeoffReportCmdUI.
+using System;
+using System.IO;
+using Microsoft.Office.Interop.Excel;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Interfaces.Report;
+
+namespace Takeoff.Reports
+{
+    public partial class ExcelReport
+    {
+        private IReportDefinition reportDefinition;
+
+        public ExcelReport(Project project)
+        {
+            gq = project;
+            gr = new Brimeto.Vce.ReportEngine.Units(project);
+        }
+
+        /// <summary>What went wrong in the last run (empty when nothing did).</summary>
+        public string ErrorMessage { get; private set; } = string.Empty;
+
+        /// <summary>The workbook file the last run saved.</summary>
+        public string FileName { get; private set; }
+
+        public void InitializeSettings(IReportDefinition definition)
+        {
+            reportDefinition = definition;
+        }
+
+        /// <summary>
+        /// Writes the report's sheets into a new workbook and saves it beside the project (the spreadsheet stand-in shows
+        /// no window). False when there is no data to write; true once the run ends, with ErrorMessage telling of a failure.
+        /// </summary>
+        public bool CreateExcelReport(TakeoffReportSettings settings, bool detailed)
+        {
+            ErrorMessage = string.Empty;
+            gt = settings?.ReportData as QuantitiesDataSet;
+            if (gt == null)
+            {
+                return false;
+            }
+            gv = settings.ReportTitle;
+            gw = settings.AOIApplicability;
+            gx = settings.SurfaceNames;
+            ha = settings.EarthworkStatistics;
+            gu = new Application();
+            try
+            {
+                Workbook workbook = gu.Workbooks.Add(Type.Missing);
+                int sheet = 1;
+                if (settings.PrintVolumesSection)
+                {
+                    ac(GetWorksheet(workbook, sheet++));
+                    if (settings.EarthworkStatistics && gt.EarthworkStatistics.Count > 0)
+                    {
+                        CreateEarthworkStatisticsWorksheet(GetWorksheet(workbook, sheet++));
+                    }
+                    if (settings.MaterialProperties && gt.EarthenMaterials.Count > 0)
+                    {
+                        if (detailed)
+                        {
+                            BuildEarthenMaterialsTableSheet(GetWorksheet(workbook, sheet++));
+                        }
+                        else
+                        {
+                            BuildEarthenMaterialsSheet(GetWorksheet(workbook, sheet++));
+                        }
+                    }
+                }
+                if (settings.PrintTopsoilSection && settings.TopsoilMaterialProperties && gt.TopsoilMaterials.Count > 0)
+                {
+                    SummariseTopsoilByMaterialTypes(GetWorksheet(workbook, sheet++));
+                }
+                if (settings.PrintSiteImprovementQuantitiesSection)
+                {
+                    sheet += AddDesignCountSheet(workbook, sheet);
+                    if (gt.ExistingAreaQuantities.Count > 0)
+                    {
+                        bv(GetWorksheet(workbook, sheet++));
+                    }
+                }
+                FileName = ReportFileName();
+                gu.DisplayAlerts = false;
+                workbook.SaveAs(FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                    XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            }
+            catch (Exception ex)
+            {
+                ErrorMessage = ex.Message;
+            }
+            finally
+            {
+                gu.Quit();
+            }
+            return true;
+        }
+
+        /// <summary>The project's file with the .xlsx extension, else the project's name in the temporary folder.</summary>
+        private string ReportFileName()
+        {
+            if (!string.IsNullOrEmpty(gq?.FileName))
+            {
+                return Path.ChangeExtension(gq.FileName, ".xlsx");
+            }
+            return Path.Combine(Path.GetTempPath(), (gq?.ProjectNiceName ?? "Takeoff") + ".xlsx");
+        }
+    }
+}
