@@ -141,6 +141,17 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The selection sets and the GEM's selections under their container names; the layout (world view).</summary>
         Selections = SelectionSetContainer,
         GemSelects = SelectionSetContainer,
-        Layout = WorldView
+        Layout = WorldView,
+        /// <summary>The model members (the elevate-contours panels' lines and texts) live in the world view.</summary>
+        Model = WorldView,
+        /// <summary>The project's own container, whose coordinate system the elevate-contours-by-crossing panel's edits lock to: the world view.</summary>
+        TTL_Project = WorldView,
+        /// <summary>The boring logs (bore holes) live in the world view.</summary>
+        Bore = WorldView,
+        /// <summary>The site-regions panel's names: the plan view and the contextual members (the world view), the static user
+        /// selections (the selection sets).</summary>
+        PlanViewContainer = WorldView,
+        Contextual = WorldView,
+        UserSelectionStatic = SelectionSetContainer
     }
 }
