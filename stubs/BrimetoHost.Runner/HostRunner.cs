@@ -124,6 +124,7 @@ namespace Brimeto.Host.Runner
             office.CommandProcessor.Register(Brimeto.Vce.UI.Interfaces.SnapInGuid.MobileMapping_Reports_QuickReportCommand, () => new RunnerQuickReportCommand(output));
             office.CommandProcessor.Register("ClearSelection", () => new RunnerClearSelectionCommand());
             foreach (var key in RunnerViewCommand.Keys) office.CommandProcessor.Register(key, () => new RunnerViewCommand(key, output));
+            office.CommandProcessor.Register(RunnerTogglePropagateCommand.Key, () => new RunnerTogglePropagateCommand());
 
             var assembly = Assembly.LoadFrom(fullPath);
             Type[] types;

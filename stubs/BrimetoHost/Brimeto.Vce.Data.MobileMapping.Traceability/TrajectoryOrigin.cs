@@ -4,6 +4,12 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
     public enum TrajectoryOrigin
     {
         Original,
-        Registration
+        Registration,
+
+        /// <summary>Generated in the project (by a registration).</summary>
+        GeneratedInProject = Registration,
+
+        /// <summary>Imported with the run's data.</summary>
+        Imported = Original,
     }
 }

@@ -76,5 +76,19 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The trajectory file the version was read from.</summary>
         public string FileName { get; set; }
+
+        /// <summary>A handler of the version's visibility change that takes the version (the form the project explorer's
+        /// trajectory node subscribes with): it becomes the VisibilityUpdated handler that calls it with the sender.</summary>
+        public sealed class OnVisiblityUpdateEventHandler
+        {
+            private readonly System.EventHandler handler;
+
+            public OnVisiblityUpdateEventHandler(System.Action<TrajectoryVersion> handler)
+            {
+                this.handler = (sender, e) => handler((TrajectoryVersion)sender);
+            }
+
+            public static implicit operator System.EventHandler(OnVisiblityUpdateEventHandler h) => h?.handler;
+        }
     }
 }

@@ -4,7 +4,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Vce.UI.ProjectExplorer2
 {
-    public abstract class ItemBase<T> : IExplorerItem where T : class
+    public abstract class ItemBase<T> : IExplorerItem, IItemBase where T : class
     {
         protected T entity;
 
@@ -63,5 +63,31 @@ namespace Brimeto.Vce.UI.ProjectExplorer2
 
         /// <summary>The serial number of the entity the node shows (0 for a folder node).</summary>
         public uint SerialNumber => (entity as ISnapIn)?.SerialNumber ?? 0;
+
+        /// <summary>The node the item sits under in the tree, whose children list holds it.</summary>
+        public IExplorerItem ExplorerBase => Parent;
+
+        /// <summary>The colour the node's text is drawn in.</summary>
+        public System.Drawing.Color ForeColor { get; set; } = System.Drawing.SystemColors.ControlText;
+
+        /// <summary>Sets the node's text colour from its state: a flagged node in red, others in the control text colour.</summary>
+        protected void SetForeColor()
+        {
+            ForeColor = Flagged ? System.Drawing.Color.Red : System.Drawing.SystemColors.ControlText;
+        }
+
+        /// <summary>Where the child goes among the node's other children by the sort comparer (the default order when
+        /// none is set): the number of other children ordered before it.</summary>
+        public bool ComputeInsertionIndex(IExplorerItem child, out int index)
+        {
+            var comparer = Items.SortComparer ?? new ItemBaseDefaultComparer();
+            index = 0;
+            foreach (var item in Items)
+            {
+                if (item != child && comparer.Compare(item, child) <= 0)
+                    index++;
+            }
+            return true;
+        }
     }
 }
