@@ -1,6 +1,10 @@
 using System.IO;
 using System.Linq;
 using Brimeto.Host.Runner;
+using Brimeto.Oblerex.UI.MobileMappingCommands.Utils;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data.RawData;
+using Brimeto.Vce.Data.Scanning;
 using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Traceability;
 using Brimeto.Vce.Interfaces.Client;
@@ -68,6 +72,36 @@ namespace Scanning.Tests
             node.Populate();
 
             Assert.Same(along, ((GeneratedScanNode)Assert.Single(node.Items)).Entity);
+        }
+
+        // Of the scans generated along the run's active trajectory, the newest point cloud stays shown in the view filters and
+        // the older one is hidden.
+        [Fact]
+        public void RetiringPointCloudsKeepsOnlyTheNewestScanAlongTheActiveTrajectoryShown()
+        {
+            var (runner, mission, run) = Run();
+            var project = runner.Project.VceCoreProject;
+            run.ActiveTrajectoryVersion = Version(mission, run, TrajectoryOrigin.Imported, "a.traj");
+            var block = RawDataContainer.ProvideRawDataContainer(project).AddRawDataBlock();
+            var station = (RDTotalStation)block.CreateRawData(typeof(RDTotalStation).GUID);
+            var types = (ImitationEntityTypeCollection)project.GetMemberContainer(MandatoryContainers.ImitationEntityTypes);
+            var generated = (GeneratedScan)run.Add(typeof(GeneratedScan));
+            generated.Trajectory = run.ActiveTrajectoryVersion;
+            var typeSerials = new uint[2];
+            for (int i = 0; i < 2; i++)
+            {
+                var scan = block.Add<PointCloudScan>();
+                station.Scans.Add(scan);
+                generated.PointCloudScanSerials.Add(scan.SerialNumber);
+                var type = (ImitationEntityType)types.Add(typeof(ImitationEntityType));
+                type.TypeHandle = scan.ImitationTypeGuid;
+                typeSerials[i] = type.SerialNumber;
+            }
+            var filter = (ViewFilter)project.GetMemberContainer(MandatoryContainers.ViewFilters).Add(typeof(ViewFilter));
+
+            Assert.True(RegistrationHelper.MakeRetiredPointCloudsInvisible(mission));
+            Assert.False(filter.ImitationTypeOverrides[typeSerials[0]].Visible);
+            Assert.True(filter.ImitationTypeOverrides[typeSerials[1]].Visible);
         }
     }
 }

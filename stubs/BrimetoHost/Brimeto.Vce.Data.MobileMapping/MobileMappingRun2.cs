@@ -60,5 +60,18 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The run's trajectory: its active trajectory version.</summary>
         public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion Trajectory => ActiveTrajectoryVersion;
+
+        /// <summary>The run's own trajectory version equivalent to the given one: the version itself when it is the run's,
+        /// else the run's version (one of the mission's versions of this run, or its active one) read from the same trajectory
+        /// file; null when the run has none.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion FindEquivalentTrajectory(Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion trajectory)
+        {
+            if (trajectory == null || trajectory.Run == this)
+                return trajectory;
+            var versions = System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion>(
+                (System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>)ContainingMission ?? new Brimeto.Vce.Interfaces.SnapIn.ISnapIn[0]), v => v.Run == this);
+            return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Concat(versions, new[] { ActiveTrajectoryVersion }),
+                v => v != null && v.FileName == trajectory.FileName);
+        }
     }
 }

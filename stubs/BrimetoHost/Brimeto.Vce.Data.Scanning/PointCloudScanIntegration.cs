@@ -11,5 +11,18 @@ namespace Brimeto.Vce.Data.Scanning
 
         /// <summary>The frame the scan's points are placed in (a copy of its placement).</summary>
         public Brimeto.Vce.Interfaces.PointCloudIntegration.IFrame Frame => new ScanFrame(Placement.Clone());
+
+        private Brimeto.Sde.ScanId scanId;
+
+        /// <summary>The scan's object in the scan data engine of that type: its scan id (the stand-in keeps no scan
+        /// database: an id made once for the scan); null for other types.</summary>
+        public T Provide<T>() where T : class
+        {
+            if (!typeof(T).IsAssignableFrom(typeof(Brimeto.Sde.ScanId)))
+                return null;
+            if (scanId == null)
+                scanId = new Brimeto.Sde.ScanId(new Brimeto.Sde.DbObject(null, System.Guid.NewGuid()));
+            return scanId as T;
+        }
     }
 }
