@@ -19,7 +19,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 {
   public class GeoreferencingPointPairManual : GeoreferencingPointPair
   {
-    private SelectEntity fromPoint_;
+    private SelectEntity fromPoint_ = new SelectEntity();
 
     protected override AnchoredMouseInputContainerDefault fromPoint
     {
@@ -32,7 +32,6 @@ namespace Brimeto.Vce.UI.ScanningCommands
     public GeoreferencingPointPairManual(
       Brimeto.Vce.Core.Components.Project project) : base(project)
     {
-      fromPoint_ = new SelectEntity();
       System.ComponentModel.ComponentResourceManager resources =
         new System.ComponentModel.ComponentResourceManager(
           typeof(GeoreferencingPointPair));

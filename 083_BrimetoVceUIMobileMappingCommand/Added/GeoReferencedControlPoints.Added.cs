@@ -160,7 +160,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
             {
                 return pairs;
             }
-            PointManager pointManager = RawDataContainer.ProvideRawDataContainer(_project).PointManager;
+            PointManager pointManager = RawDataContainer.ProvideRawDataContainer(_project ?? BrimetoOffice.TheOffice.CurrentProject.VceCoreProject).PointManager;
             foreach (RegistrationControlPoint controlPoint in controlPoints)
             {
                 GeoreferencingPointPair pair = _mapCPInstanceAndTarget.FirstOrDefault(kv => kv.Value == controlPoint).Key;

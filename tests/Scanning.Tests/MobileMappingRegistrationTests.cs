@@ -4,9 +4,14 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeto.Host.Runner;
+using Brimeto.Vce.Coordinates;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Data.MobileMapping;
+using Brimeto.Vce.Geometry;
 using Brimeto.Vce.MobileMapping.Jobs;
+using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.UI.ScanningCommands;
+using Brimeto.Vce.UI.MobileMappingCommands;
 using Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
@@ -90,6 +95,84 @@ namespace Scanning.Tests
             tool.SharedProps.Enabled = true;
             new RegisterRunToRunCmd().UpdateTool(tool, runner.Project);
             Assert.False(tool.SharedProps.Enabled);
+        }
+
+        // The position-fix generation (its key is a Guid) needs the mobile mapping manager licence.
+        [Fact]
+        public void PositionFixGenerationStopsAtTheLicence()
+        {
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("20B21E25-ADBA-43D7-921A-3DBAA2CFBBEB", new object[0]));
+        }
+
+        private GeoReferencedControlPoints OpenPositionFixGrid(out SelectedEntities selection)
+        {
+            var mission = MobileMappingContainer.GetUniqueInstance(runner.Project.VceCoreProject).Add<MobileMappingMission>();
+            mission.Name = "M1";
+            selection = GlobalSelection.SelectedMembers(runner.Project.VceCoreProject);
+            selection.Add(mission);
+            var command = new GeneratePfixCmd();
+            command.Execute();
+            var panel = command.CommandUI;
+            panel.GetType().GetMethod("GeneratePfixCmdUI_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+            selection.Clear();
+            return Field<GeoReferencedControlPoints>(panel, "m_grid");
+        }
+
+        private Point ControlPoint(string name, double x, double y, double z)
+        {
+            var point = Point.CreatePoint(runner.Project.VceCoreProject, name);
+            point.AddPosition(new Point3D(x, y, z));
+            return point;
+        }
+
+        // Behind it: the points selected in the project become the grid's control points, each with a pair row; while a
+        // pair has no target the panel's OK is off; a pair whose target was picked gives the job its control point with a
+        // new project point at the target, named after the mission's fix file and the control point; the other has none.
+        [Fact]
+        public void PickedTargetsBecomeNamedPointsOfThePositionFixes()
+        {
+            var grid = OpenPositionFixGrid(out var selection);
+            bool? allValid = null;
+            grid.TargetsValidated += (s, e) => allValid = e.AllTargetsValid;
+            selection.Add(ControlPoint("CP1", 100, 200, 10));
+            selection.Add(ControlPoint("CP2", 150, 260, 12));
+            Click(Field<Button>(grid, "_btnPrimary"));
+            Assert.False(allValid);
+
+            var pairs = Field<GeoreferencingPointPairFlowLayout>(grid, "_georeferencingPointPairFlowLayout").Controls.OfType<GeoreferencingPointPair>().ToList();
+            Assert.Equal(2, pairs.Count);
+            pairs[0].ToPoint.SetCoordinate(new Point3D(100.04, 199.97, 10.02), runner.Project.VceCoreProject);
+
+            var fixes = grid.GenerateControlPointList("M1.pfix");
+            Assert.Equal(new[] { "CP1", "CP2" }, fixes.Select(f => f.Name));
+            Assert.Equal("M1.pfix_CP1", fixes[0].TargetName);
+            Assert.Equal(new Point3D(100.04, 199.97, 10.02), fixes[0].TargetCoordinate.Position);
+            Assert.Equal(new Point3D(100.04, 199.97, 10.02), fixes[0].Target.Position);
+            Assert.Equal("M1.pfix_CP1", fixes[0].Target.Name);
+            Assert.Null(fixes[1].TargetCoordinate);
+        }
+
+        // A control point without an elevation can't register a target: it is refused with its reason.
+        [Fact]
+        public void AControlPointWithoutElevationIsRefused()
+        {
+            var grid = OpenPositionFixGrid(out var selection);
+            var flat = Point.CreatePoint(runner.Project.VceCoreProject, "CP3");
+            flat.AddPosition(new Point3D(100, 200, double.NaN));
+            selection.Add(flat);
+            var errors = new StringWriter();
+            var error = Console.Error;
+            Console.SetError(errors);
+            try
+            {
+                Click(Field<Button>(grid, "_btnPrimary"));
+            }
+            finally
+            {
+                Console.SetError(error);
+            }
+            Assert.Contains(StrongTable.GeoReferencedControlPoints_ControlPointError + ": " + StrongTable.GeoReferencedControlPoints_PointNot3D, errors.ToString());
+            Assert.Empty(grid.GenerateControlPointList("M1.pfix"));
         }
     }
 }

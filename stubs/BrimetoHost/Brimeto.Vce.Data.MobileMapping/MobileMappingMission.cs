@@ -3,7 +3,7 @@ using Brimeto.Vce.Core.Components;
 
 namespace Brimeto.Vce.Data.MobileMapping
 {
-    public class MobileMappingMission : EntityContainerBase, IMobileMappingMissionMember
+    public class MobileMappingMission : EntityContainerBase, IMobileMappingMissionMember, Brimeto.Vce.Data.MobileMapping.Registration.ICanBeRegistered
     {
         public MobileMappingMission(uint serialNumber)
             : base(serialNumber)
@@ -132,5 +132,9 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The trajectory version the mission's scans are placed on.</summary>
         public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion ActiveTrajectoryVersion { get; set; }
+
+        /// <summary>The point clouds generated along the mission's active trajectory version.</summary>
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan> ActiveRelatedScans
+            => ActiveTrajectoryVersion?.GeneratedMissionScans ?? new System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan>();
     }
 }
