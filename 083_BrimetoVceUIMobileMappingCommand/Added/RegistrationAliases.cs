@@ -4,3 +4,5 @@ global using MobileMappingJobStatus = Brimeto.Vce.MobileMapping.Jobs.JobStatus;
 // The registration helper, which the position-fix panel names in Brimeto.Vce.UI.MobileMappingCommands.Utils (its file
 // declares it in another version's namespace).
 global using RegistrationHelper = Brimeto.Oblerex.UI.MobileMappingCommands.Utils.RegistrationHelper;
+// The kind of a registration point, which the mission registration panel names as scan calibration results do.
+global using ScanCalibrationResultPointType = Brimeto.Vce.Data.MobileMapping.Registration.RegistrationPointType;

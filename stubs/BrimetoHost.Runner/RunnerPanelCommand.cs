@@ -16,6 +16,9 @@ namespace Brimeto.Host.Runner
             "MissionsAndTrajectoriesExplorer",
             "MM_GeoReferenceLocalCmd",
             "VCE_UC_Clear",
+            "MobileScanManager",
+            "SwitchToDetailsView",
+            "RefreshPointCloud",
         };
 
         private readonly string key;

@@ -174,5 +174,68 @@ namespace Scanning.Tests
             Assert.Contains(StrongTable.GeoReferencedControlPoints_ControlPointError + ": " + StrongTable.GeoReferencedControlPoints_PointNot3D, errors.ToString());
             Assert.Empty(grid.GenerateControlPointList("M1.pfix"));
         }
+
+        // The scan registration and the mission registration need their licences (the integration and the cloud service).
+        [Theory]
+        [InlineData("MX_RegisterRuns")]
+        [InlineData("VCE.Cmd.RegisterMissionToControlPoints")]
+        public void TheRegistrationsToControlPointsStopAtTheLicence(string key)
+        {
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand(key, new object[0]));
+        }
+
+        // Behind it, a scan registration needs a run or a trajectory version: with none selected it is refused.
+        [Fact]
+        public void AScanRegistrationWithoutARunIsRefused()
+        {
+            new RegisterScansCmd().Execute();
+            Assert.Equal(StrongTable.RegisterScans_ScanPointNotRelated, VceMessageBox.LastMessage);
+        }
+
+        // Behind it: the selected mission's active trajectory is registered; its panel proposes the first free temporary
+        // name; the control point picked with its target goes to the mission registration job, which fails with its reason
+        // (the engine is not here); the scan manager opens, and the job's pairs come back to the panel.
+        [Fact]
+        public void APickedControlPointGoesToTheMissionRegistrationJob()
+        {
+            var project = runner.Project.VceCoreProject;
+            var mission = MobileMappingContainer.GetUniqueInstance(project).Add<MobileMappingMission>();
+            var run = mission.Add<MobileMappingRun2>();
+            mission.ActiveTrajectoryVersion = new Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion(0) { Run = run };
+            var selection = GlobalSelection.SelectedMembers(project);
+            selection.Add(mission);
+            var command = new RegisterMissionToControlPointsCmd();
+            command.Execute();
+            var panel = (RegisterMissionToControlPointsCmdUI)command.CommandUI;
+            Assert.Equal("RegTemp_1.trg", Field<TextBox>(panel, "registrationNameTextBox").Text);
+
+            var grid = Field<GeoReferencedControlPoints>(panel, "fGeoReferencedControlPoints");
+            selection.Clear();
+            selection.Add(ControlPoint("CP1", 100, 200, 10));
+            Click(Field<Button>(grid, "_btnPrimary"));
+            var pair = Field<GeoreferencingPointPairFlowLayout>(grid, "_georeferencingPointPairFlowLayout").Controls.OfType<GeoreferencingPointPair>().Single();
+            pair.ToPoint.SetCoordinate(new Point3D(100.1, 200.2, 10.3), project);
+
+            var errors = new StringWriter();
+            var error = Console.Error;
+            Console.SetError(errors);
+            try
+            {
+                panel.GetType().GetMethod("Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+            }
+            finally
+            {
+                Console.SetError(error);
+            }
+            Assert.Contains("error: MissionRegistrationProcessor: The host's mission registration engine is not here.", errors.ToString());
+            Assert.Contains("panel: MobileScanManager", output.ToString());
+            var job = Field<MissionRegistrationProcessor>(panel, "_missionRegistrationJob");
+            Assert.Equal(JobStatus.Failed, job.Status);
+            Assert.Same(mission.ActiveTrajectoryVersion, job.Options.InputTrajectory);
+            var fix = job.Options.ControlPoints.Single();
+            Assert.Equal("RegTemp_1.trg_CP1", fix.TargetName);
+            Assert.Equal(new Point3D(100.1, 200.2, 10.3), fix.TargetCoordinate.Position);
+            Assert.Equal(new Point3D(100.1, 200.2, 10.3), Field<GeoreferencingPointPairFlowLayout>(grid, "_georeferencingPointPairFlowLayout").Controls.OfType<GeoreferencingPointPair>().Single().ToCoordinate);
+        }
     }
 }

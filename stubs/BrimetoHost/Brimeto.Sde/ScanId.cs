@@ -7,5 +7,14 @@ namespace Brimeto.Sde
             : base(obj)
         {
         }
+
+        /// <summary>Whether the scan is the one of this engine id.</summary>
+        public static bool operator ==(ScanId scanId, System.Guid id) => scanId is object && scanId.Id == id;
+
+        public static bool operator !=(ScanId scanId, System.Guid id) => !(scanId == id);
+
+        public override bool Equals(object obj) => base.Equals(obj);
+
+        public override int GetHashCode() => base.GetHashCode();
     }
 }

@@ -25,6 +25,10 @@ namespace Brimeto.Vce.Data.Interfaces
         /// <summary>Nothing the exporter can write: the export stops.</summary>
         ExportFatalErrors,
         /// <summary>The data holds errors that stop the export.</summary>
-        Errors
+        Errors,
+        /// <summary>A registration's input: not usable, usable with a question, usable.</summary>
+        NotValid,
+        PartiallyValid,
+        OK
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.Data.MobileMapping.Registration.RegistrationControlPoint of the host application's SDK: a control point of a registration and the target picked for it, ordered by the control point's name.
+// Stand-in for Brimeto.Vce.Data.MobileMapping.Registration.RegistrationControlPoint of the host application's SDK: a control point of a registration, the run and the target picked for it, how the pair is used, ordered by the control point's name.
 using System;
 using Brimeto.Sde;
 using Brimeto.Vce.Coordinates;
@@ -7,11 +7,21 @@ namespace Brimeto.Vce.Data.MobileMapping.Registration
 {
     public class RegistrationControlPoint : IComparable<RegistrationControlPoint>
     {
-        public RegistrationControlPoint(Point controlPoint, Point target)
+        public RegistrationControlPoint(Point controlPoint, MobileMappingRun2 run)
         {
             ControlPoint = controlPoint;
-            Target = target;
+            Run = run;
         }
+
+        /// <summary>The run the target is picked in (null when any).</summary>
+        public MobileMappingRun2 Run { get; }
+
+        /// <summary>Whether the pair constrains the position, the elevation, or only checks.</summary>
+        public bool UseXY { get; set; } = true;
+
+        public bool UseZ { get; set; } = true;
+
+        public bool AsCheck { get; set; }
 
         /// <summary>The surveyed control point.</summary>
         public Point ControlPoint { get; }

@@ -6,8 +6,12 @@ namespace Brimeto.Vce.Data.MobileMapping.Registration
     public class RegistrationPointPair : RegistrationControlPoint
     {
         public RegistrationPointPair(RegistrationControlPoint controlPoint, NEECoordinate targetCoordinate)
-            : base(controlPoint.ControlPoint, controlPoint.Target)
+            : base(controlPoint.ControlPoint, controlPoint.Run)
         {
+            Target = controlPoint.Target;
+            UseXY = controlPoint.UseXY;
+            UseZ = controlPoint.UseZ;
+            AsCheck = controlPoint.AsCheck;
             TargetCoordinate = targetCoordinate;
             RunName = controlPoint.RunName;
             AssociatedScanSection = controlPoint.AssociatedScanSection;

@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>Imported with the run's data.</summary>
         Imported = Original,
+        /// <summary>The user's own version (as imported), and one a registration made, under the registration panels' names.</summary>
+        User = Original,
+        System = Registration,
     }
 }

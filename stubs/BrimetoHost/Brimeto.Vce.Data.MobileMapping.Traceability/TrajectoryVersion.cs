@@ -4,7 +4,7 @@ using Brimeto.Vce.Geometry.PolySeg;
 
 namespace Brimeto.Vce.Data.MobileMapping.Traceability
 {
-    public class TrajectoryVersion : EntityBase
+    public class TrajectoryVersion : EntityBase, IMobileMappingMissionMember
     {
         public TrajectoryVersion(uint serialNumber)
             : base(serialNumber)
@@ -92,5 +92,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
             public static implicit operator System.EventHandler(OnVisiblityUpdateEventHandler h) => h?.handler;
         }
+
+        /// <summary>The registration that made this version (null for a version of the run's own).</summary>
+        public RegistrationBase CreatedByRegistration { get; set; }
     }
 }

@@ -136,5 +136,9 @@ namespace Brimeto.Vce.Data.MobileMapping
         /// <summary>The point clouds generated along the mission's active trajectory version.</summary>
         public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan> ActiveRelatedScans
             => ActiveTrajectoryVersion?.GeneratedMissionScans ?? new System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan>();
+
+        /// <summary>The point clouds generated from the mission's runs.</summary>
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan> RelatedScans
+            => System.Linq.Enumerable.SelectMany(System.Linq.Enumerable.OfType<MobileMappingRun2>(this), run => System.Linq.Enumerable.OfType<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan>(run));
     }
 }

@@ -14,5 +14,13 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         {
             throw new NotSupportedException("RegistrationProcessor: The host's scan registration engine is not here.");
         }
+
+        /// <summary>The targets as the registration adjusted them (none while the engine has not run).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Registration.IContainAdjustedTargets Result { get; private set; }
+
+        /// <summary>Keeps the registration's trajectory in the mission; the engine made none, so there is nothing to keep.</summary>
+        public void ApplyJob()
+        {
+        }
     }
 }

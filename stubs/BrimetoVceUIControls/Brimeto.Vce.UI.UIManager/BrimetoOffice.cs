@@ -35,5 +35,8 @@ namespace Brimeto.Vce.UI.UIManager
     
         /// <summary>The running product's name and version.</summary>
         public Brimeto.Sdk.Interfaces.UI.IProductInfoModel ProductInfo { get; set; } = new RunningProductInfo();
+
+        /// <summary>The key of the host's mobile mapping scan manager panel.</summary>
+        public const string cmdMobileScanManager = "MobileScanManager";
 }
 }

@@ -25,7 +25,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
 
   using GuidAttribute = System.Runtime.InteropServices.GuidAttribute;
 
-  [Interfaces.Command]
+  [UIManager.Command]
   [Guid("91D5DF8E-0BFF-4159-9701-8216216F4E31")]
   public class RegisterMissionToControlPointsCmd : CommandBase, ICommandIconExtension, ILicense
   {

@@ -29,7 +29,7 @@ using static Brimeto.Vce.UI.UIManager.BrimetoOffice;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
 {
-    public class RegisterScansCmdUI : CommandUI
+    public partial class RegisterScansCmdUI : CommandUI
     {
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
         private System.Windows.Forms.Panel panelRunName;
@@ -360,7 +360,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
                         continue;
                     }
 
-                    foreach (var k in rdTotalStation.Scans)
+                    foreach (Brimeto.Vce.Data.Scanning.PointCloudScan k in rdTotalStation.Scans)
                     {
                         var item = list.Contains(k.Integration.Provide<ScanId>());
                         list2.Add(new Tuple<Guid, bool>(k.ImitationTypeGuid, item));
