@@ -237,5 +237,16 @@ namespace Scanning.Tests
             Assert.Equal(new Point3D(100.1, 200.2, 10.3), fix.TargetCoordinate.Position);
             Assert.Equal(new Point3D(100.1, 200.2, 10.3), Field<GeoreferencingPointPairFlowLayout>(grid, "_georeferencingPointPairFlowLayout").Controls.OfType<GeoreferencingPointPair>().Single().ToCoordinate);
         }
+
+        // The batch registration of runs needs the product licence; behind it, a project never saved (no name) is refused.
+        [Fact]
+        public void TheBatchRegistrationStopsAtTheLicenceAndWantsASavedProject()
+        {
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("registerRunToRun", new object[0]));
+            MobileMappingContainer.GetUniqueInstance(runner.Project.VceCoreProject).Add<MobileMappingMission>();
+            runner.Project.Name = string.Empty;
+            new RegisterRunToRunBatchCmd { Tool = new ButtonTool("batch") }.Execute();
+            Assert.Equal(StrongTable.RegisterRunToRunBatchCmd_ProjectNotSaved, VceMessageBox.LastMessage);
+        }
     }
 }

@@ -73,5 +73,16 @@ namespace Brimeto.Vce.Data.MobileMapping
             return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Concat(versions, new[] { ActiveTrajectoryVersion }),
                 v => v != null && v.FileName == trajectory.FileName);
         }
+
+        /// <summary>The run's name as its mission shows it: the mission's name and the run's.</summary>
+        public string NameFromMission => ContainingMission == null ? Name : ContainingMission.Name + " " + Name;
+
+        /// <summary>The run's trajectory versions: the mission's versions of this run and its active one.</summary>
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion> AllTrajectoryVersions
+            => System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Where(System.Linq.Enumerable.Concat(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion>(
+                (System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>)ContainingMission ?? new Brimeto.Vce.Interfaces.SnapIn.ISnapIn[0]), v => v.Run == this), new[] { ActiveTrajectoryVersion }), v => v != null));
+
+        /// <summary>The colour the run's trajectory is drawn in for a while (Empty: its own).</summary>
+        public System.Drawing.Color TemporaryColor { get; set; } = System.Drawing.Color.Empty;
     }
 }

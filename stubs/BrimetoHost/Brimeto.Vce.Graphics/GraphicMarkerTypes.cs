@@ -29,6 +29,8 @@ namespace Brimeto.Vce.Graphics
         Rectangle,
         /// <summary>The site-regions panel's markers of places with and without a matching site improvement.</summary>
         I,
-        J
+        J,
+        /// <summary>A large glyph pointing the way.</summary>
+        LargeDirectionalGlyph,
     }
 }

@@ -12,5 +12,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
         void Run();
 
         void CancelJob();
+
+        /// <summary>What kind of job it is, as the batch panels show it.</summary>
+        string JobTypeDescription { get; }
     }
 }

@@ -6,6 +6,9 @@ namespace Brimeto.Vce.MobileMapping.Jobs
     {
         ValidOptions,
         Warning,
-        ERROR
+        ERROR,
+        /// <summary>The names another version gives the valid and the refused options.</summary>
+        Ok = ValidOptions,
+        Error = ERROR
     }
 }

@@ -76,5 +76,8 @@ namespace Brimeto.Vce.MobileMapping.Jobs
 
         /// <summary>Asked whether to go on when the options' check gives a warning (the job stops on false).</summary>
         public System.Func<JobOptionsValidationResult, bool> OptionsValidationWarningHandler { get; set; }
+
+        /// <summary>What kind of job it is: its name.</summary>
+        public virtual string JobTypeDescription => JobName;
     }
 }

@@ -29,6 +29,7 @@ using Brimeto.Vce.Interfaces.PointCloud;
 using Brimeto.Vce.Interfaces.PointCloudIntegration;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
+using ViewHelper = Brimeto.Vce.UI.MobileMappingCommands.Utils.ViewHelper;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
 {
@@ -614,7 +615,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
                     }
                     if (!station.Scans.Any()) { continue; }
 
-                    foreach (var scan in station.Scans)
+                    foreach (Brimeto.Vce.Data.Scanning.PointCloudScan scan in station.Scans)
                     {
                         var visible = list.Contains(((IExternalObjectProvider)((IPrimaryIntegratorHost<IPointCloudScanIntegration>)scan).Integration).Provide<ScanId>());
 
