@@ -258,7 +258,7 @@ namespace Takeoff.UI
 
 		private void ap(object sender, EventArgs e)
 		{
-			this.ak(this.rc.Groups[0].Expanded);
+			this.ak(this.rc.Groups[3].Expanded);
 		}
 
 		private void aq(object sender, EventArgs e)

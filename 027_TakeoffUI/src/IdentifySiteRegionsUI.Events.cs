@@ -272,7 +272,7 @@ namespace Takeoff.UI
 			this.sc.Enabled = sitePlacementControlsEnabled;
 			this.rm.Enabled = sitePlacementControlsEnabled;
 			this.so.Enabled = sitePlacementControlsEnabled;
-			if (this.rc.Groups[5].Expanded)
+			if (this.rc.Groups[3].Expanded)
 			{
 				this.FocusTopSoilEdit();
 			}
@@ -344,14 +344,14 @@ namespace Takeoff.UI
 			}
 			else
 			{
-				if (e.Group == this.rc.Groups[5])
+				if (e.Group == this.rc.Groups[3])
 				{
 					e.Cancel = true;
 
-					if (this.rc.Groups[4].Expanded == false)
+					if (this.rc.Groups[2].Expanded == false)
 					{
 						this.to = true;
-						this.rc.Groups[4].Expanded = true;
+						this.rc.Groups[2].Expanded = true;
 						this.to = false;
 					}
 				}
@@ -360,17 +360,17 @@ namespace Takeoff.UI
 
 		private void ToggleLinkedGroup(bool a, CancelableGroupEventArgs b)
 		{
-			if (b.Group == this.rc.Groups[5])
+			if (b.Group == this.rc.Groups[3])
 			{
 				this.to = true;
-				this.rc.Groups[4].Expanded = (a == false);
+				this.rc.Groups[2].Expanded = (a == false);
 				this.to = false;
 			}
 
-			if (b.Group == this.rc.Groups[4])
+			if (b.Group == this.rc.Groups[2])
 			{
 				this.to = true;
-				this.rc.Groups[5].Expanded = (a == false);
+				this.rc.Groups[3].Expanded = (a == false);
 				this.to = false;
 			}
 		}

@@ -2,6 +2,7 @@
 namespace Brimeto.Vce.Gem
 {
     /// <summary>A site improvement of the takeoff.</summary>
+    [System.Runtime.InteropServices.Guid("8432773D-8ED8-4335-AF3F-2D9DD8E4EADD")]
     public class TakeoffSiteImprovement : Brimeto.Vce.Core.EntityBase
     {
         public TakeoffSiteImprovement(uint serialNumber) : base(serialNumber) { }
