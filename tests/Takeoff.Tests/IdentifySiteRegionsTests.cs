@@ -72,9 +72,12 @@ namespace Takeoff.Tests
             Field<RadioButton>(panel, "showCreated").Checked = true;
             Field<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(panel, "explorerBar").Groups[3].Expanded = false;
             Field<CoordinateEdit>(panel, "ptOriginal").SetCoordinate(location, project, GridCoordinateSystem.Instance);
-            panel.GetType().GetMethod("Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+            PressOk(panel);
             return panel;
         }
+
+        private static void PressOk(Control panel)
+            => panel.GetType().GetMethod("Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
 
         [Fact]
         public void TheRunnerStopsSiteRegionIdentifyingAtItsLicence()
@@ -98,12 +101,19 @@ namespace Takeoff.Tests
             }
         }
 
+        // A location outside every region, and a region identified already, are refused on the location box.
         [Fact]
-        public void ALocationOutsideEveryRegionIdentifiesNothing()
+        public void ALocationOutsideEveryRegionOrInAnIdentifiedOneIsRefused()
         {
             using (var panel = Identify(new Point3D(20, 5, 0)))
             {
                 Assert.Empty(SiteImprovements());
+                Assert.NotEqual(string.Empty, Field<StatusProvider>(panel, "statusProvider").GetError(Field<CoordinateEdit>(panel, "ptOriginal")));
+            }
+            using (var panel = Identify(new Point3D(5, 5, 0)))
+            {
+                PressOk(panel);
+                Assert.Single(SiteImprovements());
                 Assert.NotEqual(string.Empty, Field<StatusProvider>(panel, "statusProvider").GetError(Field<CoordinateEdit>(panel, "ptOriginal")));
             }
         }
