@@ -131,5 +131,7 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected const string CAPTION = "_Caption";
         /// <summary>The command image of that name at the given size (the stand-in keeps no image cache to bypass).</summary>
         public IRasterBitmap GetCommandImage(string imageName, bool bypassCache, IconSize size = IconSize.small) => GetCommandImage(imageName);
+        /// <summary>The version of the command: that of the assembly it comes from.</summary>
+        public string Version => GetType().Assembly.GetName().Version.ToString();
 }
 }
