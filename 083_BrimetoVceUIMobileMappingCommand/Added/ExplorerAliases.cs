@@ -11,3 +11,5 @@ global using Data = Brimeto.Vce.Data;
 global using Client = Brimeto.Vce.Interfaces.Client;
 global using IViewFilter = Brimeto.Vce.Interfaces.SnapIn.IViewFilter;
 global using ITypeBasedRendering = Brimeto.Vce.Interfaces.SnapIn.ITypeBasedRendering;
+// The raster image service the batch nodes resolve without importing its namespace.
+global using IRasterBitmapService = Brimeto.Sdk.UserInterfaces.IRasterBitmapService;

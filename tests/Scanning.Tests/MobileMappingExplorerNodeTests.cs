@@ -9,6 +9,7 @@ using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Traceability;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.UI.Controls.ProjectExplorer;
+using Brimeto.Vce.UI.MobileMappingCommands;
 using Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands;
 using Brimeto.Vce.UI.MobileMappingCommands.ProjectExplorer;
 using Brimeto.Vce.UI.ProjectExplorer2;
@@ -102,6 +103,47 @@ namespace Scanning.Tests
             Assert.True(RegistrationHelper.MakeRetiredPointCloudsInvisible(mission));
             Assert.False(filter.ImitationTypeOverrides[typeSerials[0]].Visible);
             Assert.True(filter.ImitationTypeOverrides[typeSerials[1]].Visible);
+        }
+
+        // Unticking a batch mission's box hides the mission and its runs (the host's toggle); the run's box follows.
+        [Fact]
+        public void UntickingABatchMissionHidesItsRunsAndTheirBoxesFollow()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(ToggleMissionMemberVisibilityCmd).Assembly.Location);
+            var mission = (MobileMappingBatchMission)runner.Project.GetMemberContainer(MandatoryContainers.Root).Add(typeof(MobileMappingBatchMission));
+            var run = (MobileMappingBatchRun2)mission.Add(typeof(MobileMappingBatchRun2));
+            if (Brimeto.Vce.Core.Server.TheServer.Services.GetService(typeof(Brimeto.Sdk.UserInterfaces.IRasterBitmapService)) == null)
+                Brimeto.Vce.Core.Server.TheServer.Services.AddService(typeof(Brimeto.Sdk.UserInterfaces.IRasterBitmapService), new Brimeto.Sdk.UserInterfaces.RasterBitmapService());
+            var node = new MobileMappingBatchMissionNode(null, mission);
+            node.Populate();
+            var runNode = (MobileMappingBatchRun2Node)Assert.Single(node.Items);
+            Assert.False(runNode.HasChildren);
+
+            ((ExplorerUICheckBoxAdapter)node.ToggleSwitch.ControlAdapter).IsChecked = false;
+
+            Assert.False(mission.Visible);
+            Assert.False(run.Visible);
+            Assert.False(((ExplorerUICheckBoxAdapter)runNode.ToggleSwitch.ControlAdapter).IsChecked);
+        }
+
+        // A run's node takes a photo station added to the project only when the station is one of the run's.
+        [Fact]
+        public void RunNodeTakesOnlyItsOwnPhotoStations()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(ToggleMissionMemberVisibilityCmd).Assembly.Location);
+            var run = (MobileMappingRun)runner.Project.GetMemberContainer(MandatoryContainers.Root).Add(typeof(MobileMappingRun));
+            var block = RawDataContainer.ProvideRawDataContainer(runner.Project.VceCoreProject).AddRawDataBlock();
+            var own = (RDPhotoStation)block.CreateRawData(typeof(RDPhotoStation).GUID);
+            var other = (RDPhotoStation)block.CreateRawData(typeof(RDPhotoStation).GUID);
+            run.Stations.Add(own.SerialNumber);
+            var node = new MobileMappingRunNode(null, run);
+
+            node.OnEntityAdded(other);
+            Assert.Empty(node.Items);
+            node.OnEntityAdded(own);
+            Assert.Same(own, ((ImageStationNode)Assert.Single(node.Items)).Entity);
         }
     }
 }

@@ -5,5 +5,8 @@ namespace Brimeto.Sdk.UserInterfaces
     public interface IRasterBitmapService
     {
         IRasterBitmap CreateBitmap(int width, int height);
+
+        /// <summary>Reads an image from a stream (null when there is none), its background made transparent when asked.</summary>
+        IRasterBitmap LoadBitmapFromStream(System.IO.Stream stream, bool makeTransparent);
     }
 }

@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Data.MobileMapping
         /// <summary>The id of the run's mission and the file its trajectory was read from.</summary>
         public string Mission { get; set; }
         public string TrajectorySource { get; set; }
+
+        /// <summary>The run's stations (its image stations among them), as members or by serial number.</summary>
+        public Brimeto.Vce.Data.RawData.RelatedObjectList Stations { get; } = new Brimeto.Vce.Data.RawData.RelatedObjectList();
     }
 }
