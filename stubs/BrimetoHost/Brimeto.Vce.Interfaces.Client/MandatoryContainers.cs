@@ -152,6 +152,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// selections (the selection sets).</summary>
         PlanViewContainer = WorldView,
         Contextual = WorldView,
-        UserSelectionStatic = SelectionSetContainer
+        UserSelectionStatic = SelectionSetContainer,
+        /// <summary>The member types view filters show or hide, under the registration helper's name.</summary>
+        ImitationTypes = ImitationEntityTypes
     }
 }
