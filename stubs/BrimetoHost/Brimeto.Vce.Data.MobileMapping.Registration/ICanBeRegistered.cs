@@ -6,6 +6,6 @@ namespace Brimeto.Vce.Data.MobileMapping.Registration
     public interface ICanBeRegistered
     {
         /// <summary>The point clouds made from the entity's active trajectory.</summary>
-        IEnumerable<GeneratedScan> ActiveRelatedScans { get; }
+        IEnumerable<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan> ActiveRelatedScans { get; }
     }
 }

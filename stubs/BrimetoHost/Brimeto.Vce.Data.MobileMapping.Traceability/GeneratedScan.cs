@@ -1,7 +1,6 @@
 // Stand-in for Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan of the host application's SDK (the host version whose
 // explorer shows generated scans under a run): a point cloud generated from a run along one trajectory version, a project
-// member added to the run, naming the project's point cloud scans it made. The plain record other parts use is
-// Brimeto.Vce.Data.MobileMapping.GeneratedScan.
+// member added to the run, naming the project's point cloud scans it made.
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core;

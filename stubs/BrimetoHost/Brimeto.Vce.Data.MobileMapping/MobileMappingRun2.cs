@@ -10,7 +10,7 @@ namespace Brimeto.Vce.Data.MobileMapping
         {
         }
             /// <summary>The point clouds made from the run that are in use.</summary>
-        public System.Collections.Generic.List<GeneratedScan> ActiveRelatedScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
+        public System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan> ActiveRelatedScans { get; } = new System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan>();
 
         private bool visible = true;
 
