@@ -46,6 +46,14 @@ namespace Takeoff.Reports
         TakeoffReportStyle_Landscape, //7
         TakeoffReportStyle_Portrait, //8
         // The earthwork and topsoil report with its combined summary, as the report flow (ReportDataGenerator.2) names it.
-        Combined
+        Combined,
+        // The names 027's takeoff report panel gives the styles (its version of this list): aliases on the styles above;
+        // Summary has no counterpart here.
+        Standard = Concise,
+        Detailed = Explanatory,
+        ExcelStandard = Excel,
+        ExcelDetailed = ExcelConcise,
+        GenericExcel = CustomExcel,
+        Summary = Combined + 1
     }
 }

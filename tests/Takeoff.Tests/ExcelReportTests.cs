@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Brimeto.Host.Runner;
 using Brimeto.Vce.Core.Components;
 using Microsoft.Office.Interop.Excel;
 using Takeoff.Reports;
@@ -8,8 +9,17 @@ using Xunit;
 namespace Takeoff.Tests
 {
     /// <summary>089's Excel takeoff report (what 027's takeoff report command makes for the Excel styles).</summary>
+    [Collection("Host runner")]
     public class ExcelReportTests
     {
+        [Fact]
+        public void TheRunnerStopsTheTakeoffReportAtItsLicence()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(Takeoff.UI.TakeoffReportCmd).Assembly.Location);
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand(new Takeoff.UI.TakeoffReportCmd().Key, new object[0]));
+        }
+
         [Fact]
         public void TheBulkQuantitiesSheetShowsTheBalanceBorrowAndWaste()
         {

@@ -55,5 +55,8 @@ namespace Brimeto.Vce.ReportEngine
         /// <summary>The name and version of the program the reports run in (the entry assembly's).</summary>
         public static string ProductName => (Assembly.GetEntryAssembly() ?? typeof(ReportManager).Assembly).GetName().Name;
         public static Version ProductVersion => (Assembly.GetEntryAssembly() ?? typeof(ReportManager).Assembly).GetName().Version;
+
+        /// <summary>Makes the report for a project given as the client interface.</summary>
+        public static ReportBase CreateReport(Guid reportGuid, IProject project) => CreateReport(reportGuid, project as Project);
     }
 }

@@ -109,5 +109,9 @@ namespace Brimeto.Vce.UI.Controls
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
             => Show(text, caption, buttons, icon);
         public static void ShowInformation(IWin32Window owner, string text) => Write("information", text);
+
+        /// <summary>A message with its details, answered as the four-argument Show answers.</summary>
+        public static DialogResult Show(IWin32Window owner, string caption, string text, string details, bool showDetails, MessageBoxButtons buttons, MessageBoxIcon icon)
+            => Show(string.IsNullOrEmpty(details) ? text : text + "\n" + details, caption, buttons, icon);
     }
 }
