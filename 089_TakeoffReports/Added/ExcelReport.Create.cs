@@ -31,7 +31,8 @@ namespace Takeoff.Reports
 
         /// <summary>
         /// Writes the report's sheets into a new workbook and saves it beside the project (the spreadsheet stand-in shows
-        /// no window). False when there is no data to write; true once the run ends, with ErrorMessage telling of a failure.
+        /// no window), also when writing stopped. False when there is no data to write; true once the run ends, with
+        /// ErrorMessage telling of a failure.
         /// </summary>
         public bool CreateExcelReport(TakeoffReportSettings settings, bool detailed)
         {
@@ -46,9 +47,9 @@ namespace Takeoff.Reports
             gx = settings.SurfaceNames;
             ha = settings.EarthworkStatistics;
             gu = new Application();
+            Workbook workbook = gu.Workbooks.Add(Type.Missing);
             try
             {
-                Workbook workbook = gu.Workbooks.Add(Type.Missing);
                 int sheet = 1;
                 if (settings.PrintVolumesSection)
                 {
@@ -76,11 +77,20 @@ namespace Takeoff.Reports
                 if (settings.PrintSiteImprovementQuantitiesSection)
                 {
                     sheet += AddDesignCountSheet(workbook, sheet);
+                    sheet += bi(workbook, sheet);
                     if (gt.ExistingAreaQuantities.Count > 0)
                     {
                         bv(GetWorksheet(workbook, sheet++));
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                ErrorMessage = ex.Message;
+            }
+            // What was written is kept, as the spreadsheet window would show it beside the error.
+            try
+            {
                 FileName = ReportFileName();
                 gu.DisplayAlerts = false;
                 workbook.SaveAs(FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,

@@ -213,5 +213,90 @@ namespace Takeoff.Reports
         {
             return displayLength?.Trim() ?? string.Empty;
         }
+
+        /// <summary>A displayed quantity as its text reads (blanks around it dropped; empty for none).</summary>
+        private string au(string display)
+        {
+            return display?.Trim() ?? string.Empty;
+        }
+
+        /// <summary>Splits a displayed quantity at its blanks: gives back its number and puts the words after it in order
+        /// into the three others (empty where there are fewer).</summary>
+        private string av(string display, out string first, out string second, out string third)
+        {
+            string[] parts = (display ?? string.Empty).Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
+            first = parts.Length > 1 ? parts[1] : string.Empty;
+            second = parts.Length > 2 ? parts[2] : string.Empty;
+            third = parts.Length > 3 ? parts[3] : string.Empty;
+            return parts.Length > 0 ? parts[0] : string.Empty;
+        }
+
+        /// <summary>The number of a displayed quantity.</summary>
+        private string n(string display)
+        {
+            return av(display, out _, out _, out _);
+        }
+
+        /// <summary>The unit of a displayed quantity.</summary>
+        private string o(string display)
+        {
+            av(display, out string unit, out _, out _);
+            return unit;
+        }
+
+        /// <summary>Writes a displayed length: a number when the text reads as one, else the text.</summary>
+        private void m(Range range, string text, double width)
+        {
+            i(range, text, width);
+        }
+
+        /// <summary>Writes a displayed quantity of the given kind of unit: a number when the text reads as one, else the text.</summary>
+        private void m(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        {
+            i(range, text, 0.0);
+        }
+
+        private void i(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        {
+            i(range, text, 0.0);
+        }
+
+        private void j(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        {
+            i(range, text, 0.0);
+        }
+
+        /// <summary>The design lengths in the order the sheet lists them.</summary>
+        private QuantitiesDataSet.DesignLengthQuantitiesDataTable bj(QuantitiesDataSet.DesignLengthQuantitiesDataTable table)
+        {
+            return SortRows(table);
+        }
+
+        /// <summary>The design length totals in the order the sheet lists them.</summary>
+        private QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable bk(QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable table)
+        {
+            return SortRows(table);
+        }
+
+        /// <summary>Draws a thin frame around a range (the count sheet's name for w).</summary>
+        private void SetBorders(Range range)
+        {
+            w(range);
+        }
+
+        /// <summary>Writes a value, with its number format when one is given (the count sheet's name for h).</summary>
+        private void SetCell(Range range, object value, object format = null)
+        {
+            h(range, value, format);
+        }
+
+        /// <summary>A row's sort key (the count sheet's name for the table sorting's key).</summary>
+        private class DesignQtyRow : DataSorting
+        {
+            public DesignQtyRow(string key, int index)
+                : base(key, index)
+            {
+            }
+        }
     }
 }

@@ -264,7 +264,7 @@ namespace Takeoff.Reports
 			range.Merge();
 			range = worksheet.Range["H4", "I4"];
 			range.Merge();
-			gu.ActiveWindow.SplitRow = 3.0;
+			gu.ActiveWindow.SplitRow = 3;
 			gu.ActiveWindow.View = XlWindowView.xlNormalView;
 			try
 			{

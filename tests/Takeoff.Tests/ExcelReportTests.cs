@@ -58,5 +58,42 @@ namespace Takeoff.Tests
             Assert.False(report.CreateExcelReport(new TakeoffReportSettings { PrintVolumesSection = true }, true));
             Assert.Null(report.FileName);
         }
+
+        // The design lengths sheet lists the rows by category and splits each displayed length into its number and unit,
+        // a slope length going to the slope columns. Its totals check then reads the part's string table, which is hidden
+        // (not in the repo): the run reports that and keeps what it wrote.
+        [Fact]
+        public void DesignLengthsAreSortedAndSplitIntoNumberAndUnit()
+        {
+            var project = new Project("Lengths") { FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vce") };
+            var data = new QuantitiesDataSet();
+            foreach (var (category, length, slope) in new[] { ("Kerb", "12.5 m", false), ("Ditch", "3 m", true) })
+            {
+                var row = (QuantitiesDataSet.DesignLengthQuantitiesRow)data.DesignLengthQuantities.NewRow();
+                row.UserCategory = category;
+                row.AOI = "Site";
+                row.IsMaterial = false;
+                row.Improvement = category;
+                row.LayerCategory = "Lines";
+                row.DisplayLength = length;
+                row.SlopeLengthFlag = slope;
+                row.UnitPrice = "";
+                row.Price = 0.0;
+                data.DesignLengthQuantities.Rows.Add(row);
+            }
+            var report = new ExcelReport(project);
+            Assert.True(report.CreateExcelReport(new TakeoffReportSettings { ReportData = data, PrintSiteImprovementQuantitiesSection = true }, false));
+
+            Assert.Contains("resources", report.ErrorMessage);
+            var sheet = (Worksheet)new Application().Workbooks.Open(report.FileName).Sheets[1];
+            Assert.Equal("Ditch", sheet.Range["A4"].Value);
+            Assert.Equal("", sheet.Range["E4"].Value);
+            Assert.Equal(3.0, sheet.Range["G4"].Value);
+            Assert.Equal("m", sheet.Range["H4"].Value);
+            Assert.Equal("Kerb", sheet.Range["A5"].Value);
+            Assert.Equal(12.5, sheet.Range["E5"].Value);
+            Assert.Equal("m", sheet.Range["F5"].Value);
+            File.Delete(report.FileName);
+        }
     }
 }
