@@ -298,5 +298,79 @@ namespace Takeoff.Reports
             {
             }
         }
+
+        // The design areas sheet's names for the cell writers (ExcelReport.12).
+        private void putText(Range range, string key) => d(range, key);
+
+        private void drawBorders(Range range) => w(range);
+
+        private void formatCell(Range range, string text) => c(range, text);
+
+        private void formatCell2(Range range, string text, int decimals) => i(range, text, decimals);
+
+        private void formatCell3(Range range, string text, int decimals) => i(range, text, decimals);
+
+        private string fmtArea(string display) => au(display);
+
+        // The pay item sheet's names for the cell writers and the sort key (ExcelReport.16).
+        private void FormatHeaderRange(Range range) => w(range);
+
+        private void DrawCell(Range range, string key) => d(range, key);
+
+        private void SetCellValue(Range range, object value, object format) => h(range, value, format);
+
+        private string DisplayLengthWithUnitLabel(string display) => au(display);
+
+        private void DrawDisplayLength(Range range, string text, int width) => i(range, text, width);
+
+        private int CompareSortEntries(SortEntry first, SortEntry second) => compareLabels(first, second);
+
+        private class SortEntry : DataSorting
+        {
+            public SortEntry(string key, int index)
+                : base(key, index)
+            {
+            }
+        }
+
+        // The unit-price sheet's names for the fields and cell writers (ExcelReport.15).
+        private QuantitiesDataSet _Quantities => gt;
+
+        private Application m_excelApplication => gu;
+
+        private int _materialHighlightColor => gc;
+
+        private int _totalsHeadingColor => gg;
+
+        private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+
+        private string ToWorksheetName(string name) => bx(name);
+
+        private void FormatCell(Range range, string key) => d(range, key);
+
+        private void FormatTotalsRow(Range range) => w(range);
+
+        private string GetLengthUnitName(string display) => au(display);
+
+        private string GetValueInDifferentUnits(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+
+        /// <summary>Writes a displayed quantity as the given type when its text reads as a number, else the text.</summary>
+        private void SetLengthCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+
+        private void SetAreaCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+
+        private void SetVolumeCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+
+        private QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable GetFilteredDesignLengthWithCrossSectionalAreaQuantities(QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable table)
+            => SortDesignLengthWithCrossSectionalArea(table);
+
+        private QuantitiesDataSet.TotalDesignLengthWithCrossSectionalAreaQuantitiesDataTable GetFilteredTotalDesignLengthWithCrossSectionalAreaQuantities(QuantitiesDataSet.TotalDesignLengthWithCrossSectionalAreaQuantitiesDataTable table)
+            => SortTotalDesignLengthWithCrossSectionalArea(table);
+
+        /// <summary>The unit-price sheet's string table texts, looked up by their names.</summary>
+        private static class UiStrings
+        {
+            internal static string WorksheetHeadingTotals => AssemblyContext.GetResourceString("WorksheetHeadingTotals", true);
+        }
     }
 }
