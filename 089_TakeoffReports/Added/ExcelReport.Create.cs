@@ -78,6 +78,8 @@ namespace Takeoff.Reports
                 {
                     sheet += AddDesignCountSheet(workbook, sheet);
                     sheet += bi(workbook, sheet);
+                    sheet += GenerateDesignAreaWorksheet(workbook, sheet);
+                    sheet += WorksheetQuantitiesWithUnitPrices(workbook, sheet);
                     if (gt.ExistingAreaQuantities.Count > 0)
                     {
                         bv(GetWorksheet(workbook, sheet++));

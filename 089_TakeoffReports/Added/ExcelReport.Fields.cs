@@ -372,5 +372,68 @@ namespace Takeoff.Reports
         {
             internal static string WorksheetHeadingTotals => AssemblyContext.GetResourceString("WorksheetHeadingTotals", true);
         }
+
+        // The design area sheet's names for the fields and cell writers (ExcelReport.13).
+        private QuantitiesDataSet Quantities => gt;
+
+        private Application ExcelApplication => gu;
+
+        private int ReportHeaderBackgroundColor => gc;
+
+        private int AlternateReportHeaderBackgroundColor => gg;
+
+        private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+
+        private string GetCorrectedWorksheetName(string name) => bx(name);
+
+        private string GetThicknessUnit(string display) => o(display);
+
+        private string FormatThickness(string display) => n(display);
+
+        private string FormatArea(string display) => au(display);
+
+        private string SplitQuantity(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+
+        private QuantitiesDataSet.DesignAreaQuantitiesDataTable OrderedDesignAreaQuantities(QuantitiesDataSet.DesignAreaQuantitiesDataTable table)
+            => sortDesignAreaQuantitiesDataTable(table);
+
+        private QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable OrderedTotalDesignAreaQuantities(QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable table)
+            => sortDesignAreaTotalQuantitiesDataTable(table);
+
+        private void Write(Range range, object value, object format) => h(range, value, format);
+
+        private void WriteResource(Range range, string key) => d(range, key);
+
+        private void WriteUnit(Range range, string text, object format) => h(range, text, format);
+
+        private void WriteThickness(Range range, string text) => c(range, text);
+
+        /// <summary>Writes a displayed area or volume in the given number format: a number when the text reads as one, else the text.</summary>
+        private void WriteArea(Range range, string text, object format)
+        {
+            if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out double value))
+            {
+                h(range, value, format);
+            }
+            else
+            {
+                h(range, text);
+            }
+        }
+
+        private void WriteVolume(Range range, string text, object format) => WriteArea(range, text, format);
+
+        /// <summary>Draws a hairline under a range.</summary>
+        private void SetBorderBottomHairline(Range range)
+        {
+            range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlHairline;
+        }
+
+        /// <summary>The number formats of the design area sheet.</summary>
+        private static class ReportFormats
+        {
+            /// <summary>A number with thousands separators and the given count of decimals.</summary>
+            internal static string Get(int decimals) => decimals > 0 ? "#,##0." + new string('0', decimals) : "#,##0";
+        }
     }
 }
