@@ -85,6 +85,11 @@ namespace Takeoff.Reports
                         bv(GetWorksheet(workbook, sheet++));
                     }
                 }
+                // The detailed style's volumes by AOI and material (its units line reads the part's resources).
+                if (detailed && settings.PrintVolumesSection && gt.Volumes.Count > 0)
+                {
+                    Report_LayerTables(GetWorksheet(workbook, sheet++));
+                }
             }
             catch (Exception ex)
             {

@@ -435,5 +435,49 @@ namespace Takeoff.Reports
             /// <summary>A number with thousands separators and the given count of decimals.</summary>
             internal static string Get(int decimals) => decimals > 0 ? "#,##0." + new string('0', decimals) : "#,##0";
         }
+
+        // The details sheet's names for the fields and cell writers (ExcelReport.2).
+        private QuantitiesDataSet _quantities => gt;
+
+        private Application _application => gu;
+
+        private Brimeto.Vce.ReportEngine.Units _gridUnits => gr;
+
+        private bool SumArea => gw;
+
+        private bool SumMat => ha;
+
+        private bool IncludeSurfaces => gx;
+
+        private int _sumColor => gc;
+
+        private int _aoiColor => gh;
+
+        private int _cutColor => ge;
+
+        private int _cutFontColor => gj;
+
+        private int _haulColor => gf;
+
+        private int _fillColor => gg;
+
+        private int _fillFontColor => gi;
+
+        private string ValidSheetName(string name) => bx(name);
+
+        private void WriteHeader(Range range, string key) => d(range, key);
+
+        private void WriteText(Range range, object value, object format) => h(range, value, format);
+
+        private void WriteNumber(Range range, double volume) => f(range, volume);
+
+        private string LastHeaderColumn() => GetLastColumn();
+
+        private string GetNextColumnLetter(string column) => NextColumn(column);
+
+        private string GetNextRangeLetter(string column, int offset) => OffsetColumn(column, offset);
+
+        private void Report_AddEstTableTotalsHeaders(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string topSurface, string topOffset, string bottomSurface, string bottomOffset)
+            => WriteAoiRow(sheet, aoiName, dataSet, row, topSurface, topOffset, bottomSurface, bottomOffset);
     }
 }
