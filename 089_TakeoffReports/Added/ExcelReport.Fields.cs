@@ -317,7 +317,7 @@ namespace Takeoff.Reports
 
         private void DrawCell(Range range, string key) => d(range, key);
 
-        private void SetCellValue(Range range, object value, object format) => h(range, value, format);
+        private void SetCellValue(Range range, object value, object format = null) => h(range, value, format);
 
         private string DisplayLengthWithUnitLabel(string display) => au(display);
 
@@ -479,5 +479,42 @@ namespace Takeoff.Reports
 
         private void Report_AddEstTableTotalsHeaders(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string topSurface, string topOffset, string bottomSurface, string bottomOffset)
             => WriteAoiRow(sheet, aoiName, dataSet, row, topSurface, topOffset, bottomSurface, bottomOffset);
+
+        // The topsoil sheet's names for the fields, colours and writers (ExcelReport.10): its tables are the topsoil
+        // writers of ExcelReport.7 and .8.
+        private QuantitiesDataSet quantities => gt;
+
+        private Application excelApp => gu;
+
+        private Brimeto.Vce.ReportEngine.Units volumeUnits => gr;
+
+        private int grayColor => gc;
+
+        private int red = ColorTranslator.ToOle(Color.Red);
+
+        private int orange = ColorTranslator.ToOle(Color.Orange);
+
+        private int yellow = ColorTranslator.ToOle(Color.Yellow);
+
+        private int green = ColorTranslator.ToOle(Color.Green);
+
+        private int peach = ColorTranslator.ToOle(Color.PeachPuff);
+
+        private string ToSheetName(string name) => bx(name);
+
+        private void DrawCellBorders(Range range) => w(range);
+
+        private void SetCellText(Range range, object value, object format) => h(range, value, format);
+
+        private long WriteTopsoilTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+
+        private long WriteStrippingSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
+
+        private long WriteReplacementSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilReplacement(sheet, row, columnStart, columnEnd);
+
+        private long WriteThirdSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
+
+        private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
     }
 }
