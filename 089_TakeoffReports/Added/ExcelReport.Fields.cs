@@ -516,5 +516,54 @@ namespace Takeoff.Reports
         private long WriteThirdSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
 
         private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+
+        // The weather-days sheet's names for the fields, colours and writers (ExcelReport.9): another form of the topsoil
+        // sheet over the same table writers.
+        private QuantitiesDataSet _reportDataSet => gt;
+
+        private Brimeto.Vce.ReportEngine.Units _unitsFormatDictionary => gr;
+
+        /// <summary>Whether the report is of points only (no earth moving tables); nothing sets it.</summary>
+        private bool IsPoint;
+
+        private int AssumptionsColor => gc;
+
+        private int StrippingHeaderColor => ge;
+
+        private int StrippingHeaderFontColor => gj;
+
+        private int TopsoilHeaderColor => gg;
+
+        private int TopsoilHeaderFontColor => gi;
+
+        private int VolumeHeaderColor => gf;
+
+        private string GetValidWorksheetName(string name) => bx(name);
+
+        private void SetResourceTextToRange(Range range, string key) => d(range, key);
+
+        private void SetCurrentValueTextToRange(Range range, string text) => c(range, text);
+
+        /// <summary>Draws a thick frame around a range.</summary>
+        private void SetToBordersOutlineThick(Range range)
+        {
+            range.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThick;
+            range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThick;
+            range.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlThick;
+            range.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThick;
+        }
+
+        private long InsertEarthMovingSummaryTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+
+        private long InsertTopsoilStrippingVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
+
+        private long InsertTopsoilReplacementVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilReplacement(sheet, row, columnStart, columnEnd);
+
+        private long InsertTopsoilExcessVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
+
+        private long InsertTakeoffDetailedInputTable(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+
+        private void InsertFootnoteRow(Worksheet sheet, long row, char column) => AddColorLegend(sheet, row, column);
     }
 }
