@@ -76,6 +76,7 @@ namespace Takeoff.Reports
                 }
                 if (settings.PrintSiteImprovementQuantitiesSection)
                 {
+                    sheet += ExportBidPriceSummary(workbook, sheet);
                     sheet += AddDesignCountSheet(workbook, sheet);
                     sheet += bi(workbook, sheet);
                     sheet += GenerateDesignAreaWorksheet(workbook, sheet);

@@ -565,5 +565,13 @@ namespace Takeoff.Reports
         private long InsertTakeoffDetailedInputTable(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
 
         private void InsertFootnoteRow(Worksheet sheet, long row, char column) => AddColorLegend(sheet, row, column);
+
+        // The bid items sheet's names for the writers (ExcelReport.21).
+        private string GetReportBookWorksheetsLabel(string name) => bx(name);
+
+        private string FormattedValue(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+
+        /// <summary>The number format of a quantity cell.</summary>
+        private object DataCell() => gm;
     }
 }

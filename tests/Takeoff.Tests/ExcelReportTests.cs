@@ -95,5 +95,39 @@ namespace Takeoff.Tests
             Assert.Equal("m", sheet.Range["F5"].Value);
             File.Delete(report.FileName);
         }
+
+        // The bid items sheet puts a row's quantity in the columns of its kind (the site improvement kind the report data
+        // writes into the row's type): an area's number and unit in D and E, a count in H.
+        [Fact]
+        public void BidItemsGoToTheColumnsOfTheirKind()
+        {
+            var project = new Project("Bids") { FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vce") };
+            var data = new QuantitiesDataSet();
+            foreach (var (type, value) in new[] { (1, "120.5 m²"), (3, "4") })
+            {
+                var row = data.BidPriceSummary.NewBidPriceSummaryRow();
+                row.Type = type;
+                row.UserCategory = "Paving";
+                row.Improvement = "Asphalt";
+                row.LayerCategory = "Top";
+                row.Value = value;
+                row.UnitPrice = "2.50";
+                row.Price = 10.0;
+                data.BidPriceSummary.Rows.Add(row);
+            }
+            var report = new ExcelReport(project);
+            Assert.True(report.CreateExcelReport(new TakeoffReportSettings { ReportData = data, PrintSiteImprovementQuantitiesSection = true }, false));
+
+            Assert.Equal("", report.ErrorMessage);
+            var sheet = (Worksheet)new Application().Workbooks.Open(report.FileName).Sheets[1];
+            Assert.Equal("Asphalt", sheet.Range["B3"].Value);
+            Assert.Equal("120.5", sheet.Range["D3"].Value);
+            Assert.Equal("m²", sheet.Range["E3"].Value);
+            Assert.Null(sheet.Range["H3"].Value);
+            Assert.Null(sheet.Range["D4"].Value);
+            Assert.Equal(4.0, Convert.ToDouble(sheet.Range["H4"].Value));
+            Assert.Equal("2.50", sheet.Range["I4"].Value);
+            File.Delete(report.FileName);
+        }
     }
 }
