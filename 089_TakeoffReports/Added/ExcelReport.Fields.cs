@@ -1,5 +1,6 @@
 // 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share (under the names the
-// obfuscated build gave them), written from how the sheet writers use them.
+// obfuscated build gave them), written from how the sheet writers use them; below them, the names the other versions'
+// sheet writers give the same fields and writers, joined to them.
 using System;
 using System.Drawing;
 using System.Globalization;
