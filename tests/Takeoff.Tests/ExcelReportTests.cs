@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Brimeto.Host.Runner;
 using Brimeto.Vce.Core.Components;
 using Microsoft.Office.Interop.Excel;
 using Takeoff.Reports;
@@ -8,8 +9,17 @@ using Xunit;
 namespace Takeoff.Tests
 {
     /// <summary>089's Excel takeoff report (what 027's takeoff report command makes for the Excel styles).</summary>
+    [Collection("Host runner")]
     public class ExcelReportTests
     {
+        [Fact]
+        public void TheRunnerStopsTheTakeoffReportAtItsLicence()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(Takeoff.UI.TakeoffReportCmd).Assembly.Location);
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand(new Takeoff.UI.TakeoffReportCmd().Key, new object[0]));
+        }
+
         [Fact]
         public void TheBulkQuantitiesSheetShowsTheBalanceBorrowAndWaste()
         {
@@ -47,6 +57,77 @@ namespace Takeoff.Tests
             var report = new ExcelReport(new Project("Empty"));
             Assert.False(report.CreateExcelReport(new TakeoffReportSettings { PrintVolumesSection = true }, true));
             Assert.Null(report.FileName);
+        }
+
+        // The design lengths sheet lists the rows by category and splits each displayed length into its number and unit,
+        // a slope length going to the slope columns. Its totals check then reads the part's string table, which is hidden
+        // (not in the repo): the run reports that and keeps what it wrote.
+        [Fact]
+        public void DesignLengthsAreSortedAndSplitIntoNumberAndUnit()
+        {
+            var project = new Project("Lengths") { FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vce") };
+            var data = new QuantitiesDataSet();
+            foreach (var (category, length, slope) in new[] { ("Kerb", "12.5 m", false), ("Ditch", "3 m", true) })
+            {
+                var row = (QuantitiesDataSet.DesignLengthQuantitiesRow)data.DesignLengthQuantities.NewRow();
+                row.UserCategory = category;
+                row.AOI = "Site";
+                row.IsMaterial = false;
+                row.Improvement = category;
+                row.LayerCategory = "Lines";
+                row.DisplayLength = length;
+                row.SlopeLengthFlag = slope;
+                row.UnitPrice = "";
+                row.Price = 0.0;
+                data.DesignLengthQuantities.Rows.Add(row);
+            }
+            var report = new ExcelReport(project);
+            Assert.True(report.CreateExcelReport(new TakeoffReportSettings { ReportData = data, PrintSiteImprovementQuantitiesSection = true }, false));
+
+            Assert.Contains("resources", report.ErrorMessage);
+            var sheet = (Worksheet)new Application().Workbooks.Open(report.FileName).Sheets[1];
+            Assert.Equal("Ditch", sheet.Range["A4"].Value);
+            Assert.Equal("", sheet.Range["E4"].Value);
+            Assert.Equal(3.0, sheet.Range["G4"].Value);
+            Assert.Equal("m", sheet.Range["H4"].Value);
+            Assert.Equal("Kerb", sheet.Range["A5"].Value);
+            Assert.Equal(12.5, sheet.Range["E5"].Value);
+            Assert.Equal("m", sheet.Range["F5"].Value);
+            File.Delete(report.FileName);
+        }
+
+        // The bid items sheet puts a row's quantity in the columns of its kind (the site improvement kind the report data
+        // writes into the row's type): an area's number and unit in D and E, a count in H.
+        [Fact]
+        public void BidItemsGoToTheColumnsOfTheirKind()
+        {
+            var project = new Project("Bids") { FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vce") };
+            var data = new QuantitiesDataSet();
+            foreach (var (type, value) in new[] { (1, "120.5 m²"), (3, "4") })
+            {
+                var row = data.BidPriceSummary.NewBidPriceSummaryRow();
+                row.Type = type;
+                row.UserCategory = "Paving";
+                row.Improvement = "Asphalt";
+                row.LayerCategory = "Top";
+                row.Value = value;
+                row.UnitPrice = "2.50";
+                row.Price = 10.0;
+                data.BidPriceSummary.Rows.Add(row);
+            }
+            var report = new ExcelReport(project);
+            Assert.True(report.CreateExcelReport(new TakeoffReportSettings { ReportData = data, PrintSiteImprovementQuantitiesSection = true }, false));
+
+            Assert.Equal("", report.ErrorMessage);
+            var sheet = (Worksheet)new Application().Workbooks.Open(report.FileName).Sheets[1];
+            Assert.Equal("Asphalt", sheet.Range["B3"].Value);
+            Assert.Equal("120.5", sheet.Range["D3"].Value);
+            Assert.Equal("m²", sheet.Range["E3"].Value);
+            Assert.Null(sheet.Range["H3"].Value);
+            Assert.Null(sheet.Range["D4"].Value);
+            Assert.Equal(4.0, Convert.ToDouble(sheet.Range["H4"].Value));
+            Assert.Equal("2.50", sheet.Range["I4"].Value);
+            File.Delete(report.FileName);
         }
     }
 }

@@ -154,6 +154,7 @@ namespace Brimeto.Vce.Interfaces.Client
         Contextual = WorldView,
         UserSelectionStatic = SelectionSetContainer,
         /// <summary>The member types view filters show or hide, under the registration helper's name.</summary>
-        ImitationTypes = ImitationEntityTypes
+        ImitationTypes = ImitationEntityTypes,
+        kWorldView = WorldView
     }
 }
