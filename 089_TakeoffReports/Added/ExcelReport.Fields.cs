@@ -1,5 +1,6 @@
 // 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share (under the names the
-// obfuscated build gave them), written from how the sheet writers use them.
+// obfuscated build gave them), written from how the sheet writers use them; below them, the names the other versions'
+// sheet writers give the same fields and writers, joined to them.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -213,5 +214,365 @@ namespace Takeoff.Reports
         {
             return displayLength?.Trim() ?? string.Empty;
         }
+
+        /// <summary>A displayed quantity as its text reads (blanks around it dropped; empty for none).</summary>
+        private string au(string display)
+        {
+            return display?.Trim() ?? string.Empty;
+        }
+
+        /// <summary>Splits a displayed quantity at its blanks: gives back its number and puts the words after it in order
+        /// into the three others (empty where there are fewer).</summary>
+        private string av(string display, out string first, out string second, out string third)
+        {
+            string[] parts = (display ?? string.Empty).Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
+            first = parts.Length > 1 ? parts[1] : string.Empty;
+            second = parts.Length > 2 ? parts[2] : string.Empty;
+            third = parts.Length > 3 ? parts[3] : string.Empty;
+            return parts.Length > 0 ? parts[0] : string.Empty;
+        }
+
+        /// <summary>The number of a displayed quantity.</summary>
+        private string n(string display)
+        {
+            return av(display, out _, out _, out _);
+        }
+
+        /// <summary>The unit of a displayed quantity.</summary>
+        private string o(string display)
+        {
+            av(display, out string unit, out _, out _);
+            return unit;
+        }
+
+        /// <summary>Writes a displayed length: a number when the text reads as one, else the text.</summary>
+        private void m(Range range, string text, double width)
+        {
+            i(range, text, width);
+        }
+
+        /// <summary>Writes a displayed quantity of the given kind of unit: a number when the text reads as one, else the text.</summary>
+        private void m(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        {
+            i(range, text, 0.0);
+        }
+
+        private void i(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        {
+            i(range, text, 0.0);
+        }
+
+        private void j(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        {
+            i(range, text, 0.0);
+        }
+
+        /// <summary>The design lengths in the order the sheet lists them.</summary>
+        private QuantitiesDataSet.DesignLengthQuantitiesDataTable bj(QuantitiesDataSet.DesignLengthQuantitiesDataTable table)
+        {
+            return SortRows(table);
+        }
+
+        /// <summary>The design length totals in the order the sheet lists them.</summary>
+        private QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable bk(QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable table)
+        {
+            return SortRows(table);
+        }
+
+        /// <summary>Draws a thin frame around a range (the count sheet's name for w).</summary>
+        private void SetBorders(Range range)
+        {
+            w(range);
+        }
+
+        /// <summary>Writes a value, with its number format when one is given (the count sheet's name for h).</summary>
+        private void SetCell(Range range, object value, object format = null)
+        {
+            h(range, value, format);
+        }
+
+        /// <summary>A row's sort key (the count sheet's name for the table sorting's key).</summary>
+        private class DesignQtyRow : DataSorting
+        {
+            public DesignQtyRow(string key, int index)
+                : base(key, index)
+            {
+            }
+        }
+
+        // The design areas sheet's names for the cell writers (ExcelReport.12).
+        private void putText(Range range, string key) => d(range, key);
+
+        private void drawBorders(Range range) => w(range);
+
+        private void formatCell(Range range, string text) => c(range, text);
+
+        private void formatCell2(Range range, string text, int decimals) => i(range, text, decimals);
+
+        private void formatCell3(Range range, string text, int decimals) => i(range, text, decimals);
+
+        private string fmtArea(string display) => au(display);
+
+        // The pay item sheet's names for the cell writers and the sort key (ExcelReport.16).
+        private void FormatHeaderRange(Range range) => w(range);
+
+        private void DrawCell(Range range, string key) => d(range, key);
+
+        private void SetCellValue(Range range, object value, object format = null) => h(range, value, format);
+
+        private string DisplayLengthWithUnitLabel(string display) => au(display);
+
+        private void DrawDisplayLength(Range range, string text, int width) => i(range, text, width);
+
+        private int CompareSortEntries(SortEntry first, SortEntry second) => compareLabels(first, second);
+
+        private class SortEntry : DataSorting
+        {
+            public SortEntry(string key, int index)
+                : base(key, index)
+            {
+            }
+        }
+
+        // The unit-price sheet's names for the fields and cell writers (ExcelReport.15).
+        private QuantitiesDataSet _Quantities => gt;
+
+        private Application m_excelApplication => gu;
+
+        private int _materialHighlightColor => gc;
+
+        private int _totalsHeadingColor => gg;
+
+        private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+
+        private string ToWorksheetName(string name) => bx(name);
+
+        private void FormatCell(Range range, string key) => d(range, key);
+
+        private void FormatTotalsRow(Range range) => w(range);
+
+        private string GetLengthUnitName(string display) => au(display);
+
+        private string GetValueInDifferentUnits(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+
+        /// <summary>Writes a displayed quantity as the given type when its text reads as a number, else the text.</summary>
+        private void SetLengthCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+
+        private void SetAreaCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+
+        private void SetVolumeCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+
+        private QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable GetFilteredDesignLengthWithCrossSectionalAreaQuantities(QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable table)
+            => SortDesignLengthWithCrossSectionalArea(table);
+
+        private QuantitiesDataSet.TotalDesignLengthWithCrossSectionalAreaQuantitiesDataTable GetFilteredTotalDesignLengthWithCrossSectionalAreaQuantities(QuantitiesDataSet.TotalDesignLengthWithCrossSectionalAreaQuantitiesDataTable table)
+            => SortTotalDesignLengthWithCrossSectionalArea(table);
+
+        /// <summary>The unit-price sheet's string table texts, looked up by their names.</summary>
+        private static class UiStrings
+        {
+            internal static string WorksheetHeadingTotals => AssemblyContext.GetResourceString("WorksheetHeadingTotals", true);
+        }
+
+        // The design area sheet's names for the fields and cell writers (ExcelReport.13).
+        private QuantitiesDataSet Quantities => gt;
+
+        private Application ExcelApplication => gu;
+
+        private int ReportHeaderBackgroundColor => gc;
+
+        private int AlternateReportHeaderBackgroundColor => gg;
+
+        private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+
+        private string GetCorrectedWorksheetName(string name) => bx(name);
+
+        private string GetThicknessUnit(string display) => o(display);
+
+        private string FormatThickness(string display) => n(display);
+
+        private string FormatArea(string display) => au(display);
+
+        private string SplitQuantity(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+
+        private QuantitiesDataSet.DesignAreaQuantitiesDataTable OrderedDesignAreaQuantities(QuantitiesDataSet.DesignAreaQuantitiesDataTable table)
+            => sortDesignAreaQuantitiesDataTable(table);
+
+        private QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable OrderedTotalDesignAreaQuantities(QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable table)
+            => sortDesignAreaTotalQuantitiesDataTable(table);
+
+        private void Write(Range range, object value, object format) => h(range, value, format);
+
+        private void WriteResource(Range range, string key) => d(range, key);
+
+        private void WriteUnit(Range range, string text, object format) => h(range, text, format);
+
+        private void WriteThickness(Range range, string text) => c(range, text);
+
+        /// <summary>Writes a displayed area or volume in the given number format: a number when the text reads as one, else the text.</summary>
+        private void WriteArea(Range range, string text, object format)
+        {
+            if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out double value))
+            {
+                h(range, value, format);
+            }
+            else
+            {
+                h(range, text);
+            }
+        }
+
+        private void WriteVolume(Range range, string text, object format) => WriteArea(range, text, format);
+
+        /// <summary>Draws a hairline under a range.</summary>
+        private void SetBorderBottomHairline(Range range)
+        {
+            range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlHairline;
+        }
+
+        /// <summary>The number formats of the design area sheet.</summary>
+        private static class ReportFormats
+        {
+            /// <summary>A number with thousands separators and the given count of decimals.</summary>
+            internal static string Get(int decimals) => decimals > 0 ? "#,##0." + new string('0', decimals) : "#,##0";
+        }
+
+        // The details sheet's names for the fields and cell writers (ExcelReport.2).
+        private QuantitiesDataSet _quantities => gt;
+
+        private Application _application => gu;
+
+        private Brimeto.Vce.ReportEngine.Units _gridUnits => gr;
+
+        private bool SumArea => gw;
+
+        private bool SumMat => ha;
+
+        private bool IncludeSurfaces => gx;
+
+        private int _sumColor => gc;
+
+        private int _aoiColor => gh;
+
+        private int _cutColor => ge;
+
+        private int _cutFontColor => gj;
+
+        private int _haulColor => gf;
+
+        private int _fillColor => gg;
+
+        private int _fillFontColor => gi;
+
+        private string ValidSheetName(string name) => bx(name);
+
+        private void WriteHeader(Range range, string key) => d(range, key);
+
+        private void WriteText(Range range, object value, object format) => h(range, value, format);
+
+        private void WriteNumber(Range range, double volume) => f(range, volume);
+
+        private string LastHeaderColumn() => GetLastColumn();
+
+        private string GetNextColumnLetter(string column) => NextColumn(column);
+
+        private string GetNextRangeLetter(string column, int offset) => OffsetColumn(column, offset);
+
+        private void Report_AddEstTableTotalsHeaders(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string topSurface, string topOffset, string bottomSurface, string bottomOffset)
+            => WriteAoiRow(sheet, aoiName, dataSet, row, topSurface, topOffset, bottomSurface, bottomOffset);
+
+        // The topsoil sheet's names for the fields, colours and writers (ExcelReport.10): its tables are the topsoil
+        // writers of ExcelReport.7 and .8.
+        private QuantitiesDataSet quantities => gt;
+
+        private Application excelApp => gu;
+
+        private Brimeto.Vce.ReportEngine.Units volumeUnits => gr;
+
+        private int grayColor => gc;
+
+        private int red = ColorTranslator.ToOle(Color.Red);
+
+        private int orange = ColorTranslator.ToOle(Color.Orange);
+
+        private int yellow = ColorTranslator.ToOle(Color.Yellow);
+
+        private int green = ColorTranslator.ToOle(Color.Green);
+
+        private int peach = ColorTranslator.ToOle(Color.PeachPuff);
+
+        private string ToSheetName(string name) => bx(name);
+
+        private void DrawCellBorders(Range range) => w(range);
+
+        private void SetCellText(Range range, object value, object format) => h(range, value, format);
+
+        private long WriteTopsoilTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+
+        private long WriteStrippingSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
+
+        private long WriteReplacementSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilReplacement(sheet, row, columnStart, columnEnd);
+
+        private long WriteThirdSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
+
+        private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+
+        // The weather-days sheet's names for the fields, colours and writers (ExcelReport.9): another form of the topsoil
+        // sheet over the same table writers.
+        private QuantitiesDataSet _reportDataSet => gt;
+
+        private Brimeto.Vce.ReportEngine.Units _unitsFormatDictionary => gr;
+
+        /// <summary>Whether the report is of points only (no earth moving tables); nothing sets it.</summary>
+        private bool IsPoint;
+
+        private int AssumptionsColor => gc;
+
+        private int StrippingHeaderColor => ge;
+
+        private int StrippingHeaderFontColor => gj;
+
+        private int TopsoilHeaderColor => gg;
+
+        private int TopsoilHeaderFontColor => gi;
+
+        private int VolumeHeaderColor => gf;
+
+        private string GetValidWorksheetName(string name) => bx(name);
+
+        private void SetResourceTextToRange(Range range, string key) => d(range, key);
+
+        private void SetCurrentValueTextToRange(Range range, string text) => c(range, text);
+
+        /// <summary>Draws a thick frame around a range.</summary>
+        private void SetToBordersOutlineThick(Range range)
+        {
+            range.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThick;
+            range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThick;
+            range.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlThick;
+            range.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThick;
+        }
+
+        private long InsertEarthMovingSummaryTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+
+        private long InsertTopsoilStrippingVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
+
+        private long InsertTopsoilReplacementVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilReplacement(sheet, row, columnStart, columnEnd);
+
+        private long InsertTopsoilExcessVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
+
+        private long InsertTakeoffDetailedInputTable(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+
+        private void InsertFootnoteRow(Worksheet sheet, long row, char column) => AddColorLegend(sheet, row, column);
+
+        // The bid items sheet's names for the writers (ExcelReport.21).
+        private string GetReportBookWorksheetsLabel(string name) => bx(name);
+
+        private string FormattedValue(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+
+        /// <summary>The number format of a quantity cell.</summary>
+        private object DataCell() => gm;
     }
 }

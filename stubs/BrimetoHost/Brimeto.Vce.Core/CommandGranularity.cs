@@ -107,6 +107,7 @@ namespace Brimeto.Vce.Core
         DOCUMENT = Document,
         Operation = 1018,
         /// <summary>A mark around one transacted run of a panel (the clip-lines panel's).</summary>
-        Transact = 1019
+        Transact = 1019,
+        TransactionalCommand = Command
     }
 }
