@@ -88,7 +88,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands
             sortedSet.Remove(view.GenericDeviceName);
           }
         }
-        Form activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+        var activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
         uint viewFilter = ((ViewFilterCollection) BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.TlgViewFilters)).DefaultViewFilterSerial;
         IUseViewFilter useViewFilter;
         if (activeView != null && activeView is IUseViewFilter)

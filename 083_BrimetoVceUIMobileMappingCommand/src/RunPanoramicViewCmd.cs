@@ -432,11 +432,11 @@ namespace Brimeto.Vce.UI.MobileMappingCommands
         private IHoopsThreeDView CreateViewFromImageData(BrimetoImageStationForViewing imageStationForViewing)
         {
             #region Create new graphics view of Brimeto image stations
-            Form activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+            var activeView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
             uint stationSerial = ((ViewFilterCollection)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.View)).DefaultViewFilterSerial;
-            if (activeView is Brimeto.Vce.UI.Interfaces.IUseViewFilter)
+            if (activeView is Brimeto.Vce.Graphics.IUseViewFilter)
             {
-                stationSerial = ((Brimeto.Vce.UI.Interfaces.IUseViewFilter)activeView).ViewFilter;
+                stationSerial = ((Brimeto.Vce.Graphics.IUseViewFilter)activeView).ViewFilter;
             }
 
             IHoopsThreeDView result = null;
@@ -460,7 +460,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands
                     }
 
                     // Set the view filter to the current view filter
-                    Brimeto.Vce.UI.Interfaces.IUseViewFilter viewFilterUser = viewWindow as Brimeto.Vce.UI.Interfaces.IUseViewFilter;
+                    Brimeto.Vce.Graphics.IUseViewFilter viewFilterUser = viewWindow as Brimeto.Vce.Graphics.IUseViewFilter;
                     if (viewFilterUser != null)
                     {
                         viewFilterUser.ViewFilter = stationSerial;

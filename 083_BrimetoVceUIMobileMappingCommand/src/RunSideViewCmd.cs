@@ -31,7 +31,7 @@ using Brimeto.Vis.UI.Core;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands
 {
-    [Interfaces.Command]
+    [UIManager.Command] // that host version had the command attribute in Brimeto.Vce.UI.Interfaces
     [Guid("907CA0BA-30E1-4897-ABC9-02757C7D0582")]
     public class RunSideViewCmd : CommandBase, ILicense, ICommandIconExtension
     {

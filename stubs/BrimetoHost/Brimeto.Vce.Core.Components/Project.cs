@@ -11,7 +11,7 @@ using Brimeto.Vce.Interfaces.Core;
 namespace Brimeto.Vce.Core.Components
 {
     /// <summary>An in-memory project: a concordance, a transaction collector and the mandatory containers.</summary>
-    public class Project : IProject, IProjectInternals, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement, Brimeto.Vce.Core.IManageLifetimeScope
+    public class Project : IProject, IProjectInternals, Brimeto.Vce.Interfaces.SnapIn.IMemberManagement, Brimeto.Vce.Core.IManageLifetimeScope, Brimeto.Vce.Interfaces.Core.IGloballyUnique
     {
         private readonly Concordance concordance = new Concordance();
         private readonly Dictionary<MandatoryContainers, EntityContainerBase> containers = new Dictionary<MandatoryContainers, EntityContainerBase>();

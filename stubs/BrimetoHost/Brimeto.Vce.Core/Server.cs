@@ -7,7 +7,7 @@ using Brimeto.Vce.License;
 namespace Brimeto.Vce.Core
 {
     /// <summary>The host's server object: it gives the licence service.</summary>
-    public class Server : ILicenseServer, IManageLifetimeScope, IDisposable
+    public class Server : ILicenseServer, IManageLifetimeScope, IDisposable, IEnumerable<Brimeto.Vce.Core.Components.Project>
     {
         private readonly ILicenseServer license = new LicenseServer();
 
@@ -114,5 +114,17 @@ namespace Brimeto.Vce.Core
         }
 
         public ILicenseServer LicenseService => license;
-}
+
+        /// <summary>The project the user interface shows (the UI layer tells how to find it).</summary>
+        public static Func<Brimeto.Vce.Core.Components.Project> UIProject { get; set; }
+
+        /// <summary>The open projects: those the server opened and the one the user interface shows.</summary>
+        public IEnumerator<Brimeto.Vce.Core.Components.Project> GetEnumerator()
+        {
+            var shown = UIProject?.Invoke();
+            return (shown == null ? openProjects : openProjects.Concat(new[] { shown })).Distinct().ToList().GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
 }

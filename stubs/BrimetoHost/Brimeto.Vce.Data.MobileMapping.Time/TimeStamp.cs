@@ -43,5 +43,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Time
 
         /// <summary>Seconds since the start of the GPS week.</summary>
         public double GpsWeekSeconds => GpsSeconds - Math.Floor(GpsSeconds / 604800.0) * 604800.0;
+
+        /// <summary>The earliest valid time: the GPS epoch.</summary>
+        public static TimeStamp EarliestValidTimeStamp => new TimeStamp(0.0);
     }
 }

@@ -7,5 +7,16 @@ namespace Brimeto.Vce.Data.MobileMapping.Visualization
         int RunFrameCount { get; }
 
         int RunFrameId { get; }
+
+        /// <summary>How the view shows the run, and the side it looks to.</summary>
+        MobileMappingRunVisualizationMode VisualizationMode { get; set; }
+
+        ObliqueCameraOrientation Side { get; set; }
+
+        /// <summary>The run and time the view shows.</summary>
+        CarrierRun CarrierRun { get; }
+
+        /// <summary>Turns the view to the camera image of the time shown.</summary>
+        void CenterOnCameraImage();
     }
 }

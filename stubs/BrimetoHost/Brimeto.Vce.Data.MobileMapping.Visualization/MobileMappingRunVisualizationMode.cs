@@ -5,6 +5,9 @@ namespace Brimeto.Vce.Data.MobileMapping.Visualization
     public enum MobileMappingRunVisualizationMode
     {
         SingleStrip,
-        Panoramic
+        Panoramic,
+        Normal,
+        LidarPointCloud,
+        ObliqueCameraImage
     }
 }

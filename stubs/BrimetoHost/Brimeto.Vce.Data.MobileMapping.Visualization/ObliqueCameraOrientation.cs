@@ -9,6 +9,7 @@ namespace Brimeto.Vce.Data.MobileMapping.Visualization
         Back,
         SideLeft,
         SideRight,
-        Immersion
+        Immersion,
+        Rear = Back
     }
 }

@@ -26,5 +26,8 @@ namespace Brimeto.Vce.Data.MobileMapping
         public static event System.EventHandler OriginalBravibexDataSourceInvalidEvent;
 
         public void RaiseOriginalDataSourceInvalid() => OriginalBravibexDataSourceInvalidEvent?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>The kind of capture device that recorded the data.</summary>
+        public MobileMappingDeviceType DeviceType { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace Brimeto.Vce.Data.MobileMapping
         MX9,
         MX50,
         MX60,
+        MMS7,
+        MMS8
     }
 }

@@ -13,5 +13,8 @@ namespace Brimeto.Vce.Data.MobileMapping
         /// <summary>The id of the run's mission and the file its trajectory was read from.</summary>
         public string Mission { get; set; }
         public string TrajectorySource { get; set; }
+
+        /// <summary>The stations the run's devices recorded, in order.</summary>
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.RawData.RDStation> Stations => System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDStation>(this);
     }
 }

@@ -8,6 +8,7 @@ namespace Brimeto.Vce.Data.RawData
         PhotoCamera,
         MobileMapping,
         /// <summary>An instrument of no particular make.</summary>
-        Generic
+        Generic,
+        MMS7
     }
 }

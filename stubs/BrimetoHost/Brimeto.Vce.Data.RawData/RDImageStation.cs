@@ -65,5 +65,8 @@ namespace Brimeto.Vce.Data.RawData
                 Note = new RDNote(0);
             Note.Notes.AddRange(notes);
         }
+
+        /// <summary>Where the instrument turned about (undefined where not known).</summary>
+        public Brimeto.Vce.Geometry.Point3D PivotPosition { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
     }
 }

@@ -11,7 +11,7 @@ namespace Brimeto.Vce.Data.RawData
         public RDReferencedImage(uint serialNumber) : base(serialNumber) { }
 
         /// <summary>The station the image was taken from.</summary>
-        public RDStation Station { get; set; }
+        public RDImageStation Station { get; set; }
 
         /// <summary>The image's size in pixels, its focal length in pixels and the lens position in instrument coordinates.</summary>
         public int Width { get; set; }
@@ -62,5 +62,8 @@ namespace Brimeto.Vce.Data.RawData
         /// <summary>How many times the image's graphic was made again.</summary>
         public int GraphicUpdates { get; private set; }
         public void UpdateImageGraphic() => GraphicUpdates++;
+
+        /// <summary>Where the image's centre lies (undefined where not known).</summary>
+        public Brimeto.Vce.Geometry.Point3D ImageCenter { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
     }
 }

@@ -15,5 +15,16 @@ namespace Brimeto.Vce.UI.Controls
         public static readonly Guid HoopsSheetViewGUID = new Guid("6B0C3E0A-57C1-4F6E-9D43-2C1B7A0E5107");
         public static readonly Guid LimitSlicerViewGUID = new Guid("6B0C3E0A-57C1-4F6E-9D43-2C1B7A0E5108");
         public static readonly Guid ScanRegistrationViewGUID = new Guid("16378547-B2E9-4E63-9B8C-B21F169394DB");
+
+        /// <summary>The kinds of display the views run on.</summary>
+        public enum ArchitectureType
+        {
+            Win32,
+            Win64,
+            OpenGL
+        }
+
+        /// <summary>The display the views run on: the process's (32 or 64 bits).</summary>
+        public static ArchitectureType Architecture => System.Environment.Is64BitProcess ? ArchitectureType.Win64 : ArchitectureType.Win32;
     }
 }

@@ -12,5 +12,12 @@ namespace Brimeto.Vce.UI.Interfaces
 
         /// <summary>Draws the bag's graphics over the views of those ids (until removed by the bag's id).</summary>
         void AddOverlayGeometry(System.Guid[] viewIds, Brimeto.Vce.GraphicsEngine.OverlayBag bag);
-}
+
+        /// <summary>The open view windows, the one the user works in, and opening one by the Guid of its class.</summary>
+        IViewWindow[] Views { get; }
+
+        IViewWindow ActiveView { get; }
+
+        IViewWindow AddViewWindow(System.Guid viewWindowId);
+    }
 }

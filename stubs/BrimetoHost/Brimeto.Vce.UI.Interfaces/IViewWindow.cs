@@ -14,5 +14,8 @@ namespace Brimeto.Vce.UI.Interfaces
 
         /// <summary>Whether the user may close the window.</summary>
         bool CanClose { get; set; }
+
+        /// <summary>Closes the window.</summary>
+        void Close();
     }
 }

@@ -46,5 +46,13 @@ namespace Brimeto.Vce.UI
         /// <summary>The colours of the view's tab, and of the tab while it is selected.</summary>
         public System.Drawing.Color TabColor { get; set; }
         public System.Drawing.Color TabSelectedColor { get; set; }
+
+        /// <summary>Closes the view: it leaves the open views of the application's windows.</summary>
+        public void Close()
+        {
+            foreach (var manager in Brimeto.Vce.UI.UIManager.AppViewManager.Managers)
+                manager.CloseViewWindow(this);
+            Dispose();
+        }
     }
 }

@@ -35,5 +35,11 @@ namespace Brimeto.Vce.UI.UIManager
     
         /// <summary>The running product's name and version.</summary>
         public Brimeto.Sdk.Interfaces.UI.IProductInfoModel ProductInfo { get; set; } = new RunningProductInfo();
-}
+
+        /// <summary>The server counts the office's current project among its open projects.</summary>
+        static BrimetoOffice()
+        {
+            Brimeto.Vce.Core.Server.UIProject = () => TheOffice?.CurrentProject;
+        }
+    }
 }

@@ -46,5 +46,8 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>The commands whose tools were updated, in order.</summary>
         public List<ICommand> UpdatedTools { get; } = new List<ICommand>();
-}
+
+        /// <summary>The shown command of that key; null when none is shown.</summary>
+        public ICommand GetCommand(string key) => System.Linq.Enumerable.LastOrDefault(shown, c => c.Key == key);
+    }
 }

@@ -174,5 +174,8 @@ namespace Brimeto.Vce.UI.UIManager
             if (prompt == ExecuteCommandPromptType.CancelCommand)
                 ActiveCommand = null;
         }
-}
+
+        /// <summary>Runs the command (the stand-in runs every command to its end).</summary>
+        public void ExecuteCommand(string command, bool waitUntilFinished) => ExecuteCommand(command, new object[0]);
+    }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Brimeto.Vce.UI.UIManager
 {
     /// <summary>The host's main window: a plain form.</summary>
-    public class MainWindow : IWin32Window
+    public class MainWindow : IWin32Window, Brimeto.Vce.UI.Interfaces.IMainWindow
     {
         public MainWindow() { Form = new Form { Text = "Brimeto host stand-in", Width = 1024, Height = 768 }; }
         public Form Form { get; }
@@ -35,5 +35,26 @@ namespace Brimeto.Vce.UI.UIManager
 
         /// <summary>The main window as the form it is.</summary>
         public static explicit operator Form(MainWindow window) => window.Form;
+
+        Brimeto.Vce.UI.Interfaces.IViewManager Brimeto.Vce.UI.Interfaces.IMainWindow.AppViewManager => AppViewManager;
+
+        /// <summary>The tabs of the view windows, as the main window's MDI manager keeps them: each open view has a tab, a view
+        /// opened since last asked gets one in the last group, and the newest view's tab is the active one.</summary>
+        Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager Brimeto.Vce.UI.Interfaces.IMainWindow.AppMdiManager
+        {
+            get
+            {
+                foreach (Control view in AppViewManager.Views.OfType<Control>())
+                {
+                    if (AppMdiManager.TabFromForm(view) != null)
+                        continue;
+                    if (AppMdiManager.TabGroups.Count == 0)
+                        AppMdiManager.TabGroups.Add(new Infragistics.Win.UltraWinTabbedMdi.MdiTabGroup());
+                    var tab = new Infragistics.Win.UltraWinTabbedMdi.MdiTab(AppMdiManager, AppMdiManager.TabGroups.Last()) { Form = view };
+                    AppMdiManager.ActiveTab = tab;
+                }
+                return AppMdiManager;
+            }
+        }
     }
 }

@@ -16,8 +16,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public MdiTabGroup TabGroup { get; private set; }
         public string Text { get; set; }
 
-        /// <summary>Moves the tab into a new group placed before or after the given one.</summary>
-        public void MoveToNewGroup(MdiTabGroup relativeGroup, RelativePosition position, Orientation orientation)
+        /// <summary>Moves the tab into a new group placed before or after the given one; gives the new group.</summary>
+        public MdiTabGroup MoveToNewGroup(MdiTabGroup relativeGroup, RelativePosition position, Orientation orientation)
         {
             var group = new MdiTabGroup();
             var index = Manager.TabGroups.IndexOf(relativeGroup);
@@ -27,6 +27,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 Manager.TabGroups.Remove(TabGroup);
             TabGroup = group;
             group.Tabs.Add(this);
+            return group;
         }
 
         /// <summary>The MDI child the tab shows, and how the tab looks.</summary>

@@ -6,5 +6,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
     public class MdiTabGroup
     {
         public List<MdiTab> Tabs { get; } = new List<MdiTab>();
+
+        /// <summary>The group's size across the tab area, in pixels.</summary>
+        public int ClientExtent { get; set; }
     }
 }

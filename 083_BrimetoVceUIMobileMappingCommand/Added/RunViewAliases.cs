@@ -1,0 +1,9 @@
+// Added: host SDK names the run-view commands write as another host version had them (as Added/HostAliases.cs does for others):
+// the display kinds the generic run view checks (the stand-in's DisplayWindow.ArchitectureType) and the photo station's kinds
+// of instrument (the stand-in's InstrumentType).
+global using DisplayWindowArchitecture = Brimeto.Vce.UI.Controls.DisplayWindow.ArchitectureType;
+global using Instrument_EnumType = Brimeto.Vce.Data.RawData.InstrumentType;
+// The wrapper factory of the host UI (that host version gave it through a namespace the file imports).
+global using WrapperManager = Brimeto.Vce.UI.Core.WrapperManager;
+// The exception a refused argument raises (that host version gave it through a namespace the file imports).
+global using ValidationException = Brimeto.Sdk.UI.Snapin.Controllers.Validators.ValidationException;
