@@ -100,6 +100,7 @@ namespace Brimeto.Vce.Core
         /// <summary>A mark around a panel's edit (the takeoff layers panel's).</summary>
         Window = 1015,
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
-        Normal = 1016
+        Normal = 1016,
+        One = Command
     }
 }

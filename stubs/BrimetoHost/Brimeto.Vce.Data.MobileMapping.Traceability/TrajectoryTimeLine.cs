@@ -54,5 +54,40 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
                 length += Point3D.Distance(points[i - 1], points[i]);
             return length;
         }
+
+        /// <summary>The positions in time order.</summary>
+        public IEnumerable<KeyValuePair<TimeStamp, Point3D>> Positions => positions;
+
+        /// <summary>The point of the line nearest the given one in plan (its height and time interpolated along the line),
+        /// with its time; none where the line is empty.</summary>
+        public KeyValuePair<TimeStamp, Point3D>? NearestInPlan(Point3D point)
+        {
+            if (positions.Count == 0)
+                return null;
+            KeyValuePair<TimeStamp, Point3D>? best = null;
+            double bestDistance = double.PositiveInfinity;
+            for (int i = 0; i < positions.Count; i++)
+            {
+                var a = positions.Values[i];
+                var b = i + 1 < positions.Count ? positions.Values[i + 1] : a;
+                double dx = b.X - a.X, dy = b.Y - a.Y, length2 = dx * dx + dy * dy;
+                double f = length2 > 0 ? System.Math.Max(0, System.Math.Min(1, ((point.X - a.X) * dx + (point.Y - a.Y) * dy) / length2)) : 0;
+                var on = new Point3D(a.X + dx * f, a.Y + dy * f, a.Z + (b.Z - a.Z) * f);
+                double distance = System.Math.Sqrt((on.X - point.X) * (on.X - point.X) + (on.Y - point.Y) * (on.Y - point.Y));
+                if (distance >= bestDistance)
+                    continue;
+                bestDistance = distance;
+                double t0 = positions.Keys[i].GpsSeconds, t1 = i + 1 < positions.Count ? positions.Keys[i + 1].GpsSeconds : t0;
+                best = new KeyValuePair<TimeStamp, Point3D>(new TimeStamp(t0 + (t1 - t0) * f), on);
+            }
+            return best;
+        }
+
+        /// <summary>Drops the positions after the time.</summary>
+        public void RemoveAfter(TimeStamp time)
+        {
+            while (positions.Count > 0 && positions.Keys[positions.Count - 1].CompareTo(time) > 0)
+                positions.RemoveAt(positions.Count - 1);
+        }
     }
 }

@@ -76,5 +76,16 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The trajectory file the version was read from.</summary>
         public string FileName { get; set; }
+
+        /// <summary>The time marked on the trajectory (not valid while none is).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Time.TimeStamp MarkerTimestamp { get; set; } = new Brimeto.Vce.Data.MobileMapping.Time.TimeStamp();
+
+        /// <summary>The point of the trajectory nearest the given one in plan (undefined for an empty trajectory).</summary>
+        public Brimeto.Vce.Geometry.Point3D GetClosestPoint(Brimeto.Vce.Geometry.Point3D point)
+            => Trajectory.TrajectoryTimeLine.NearestInPlan(point)?.Value ?? Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        /// <summary>The time the vehicle passed the point of the trajectory nearest the given one (not valid for an empty trajectory).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Time.TimeStamp GetTimeStampFromTrajectoryPoint(Brimeto.Vce.Geometry.Point3D point)
+            => Trajectory.TrajectoryTimeLine.NearestInPlan(point)?.Key ?? new Brimeto.Vce.Data.MobileMapping.Time.TimeStamp();
     }
 }

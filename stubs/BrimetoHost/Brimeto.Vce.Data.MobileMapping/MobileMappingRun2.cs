@@ -60,5 +60,57 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The run's trajectory: its active trajectory version.</summary>
         public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion Trajectory => ActiveTrajectoryVersion;
+
+        /// <summary>When the run ended (as EndTime).</summary>
+        public System.DateTime StopTime => EndTime;
+
+        /// <summary>The time marked on the run (null while none is).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Time.TimeStamp MarkerGpsTime { get; set; }
+
+        /// <summary>The run's trajectory versions that came from a registration (in its mission, or the active one).</summary>
+        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion> RegisteredTrajectoryVersions
+            => System.Linq.Enumerable.Where(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Concat(
+                    System.Linq.Enumerable.OfType<Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion>((System.Collections.IEnumerable)GetSite() ?? new object[0]),
+                    new[] { ActiveTrajectoryVersion })),
+                v => v != null && v.Run == this && v.Origin == Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryOrigin.Registration);
+
+        /// <summary>Splits the run at the GPS time: the run ends there and a new run of its mission, split from it, goes on from
+        /// there to the run's end; each keeps the trajectory positions of its time (the split position in both). The run's
+        /// times are UTC: the mission's leap seconds are taken off the GPS time. A time outside the run is refused.</summary>
+        public static MobileMappingRun2 SplitRun(MobileMappingRun2 run, Brimeto.Vce.Data.MobileMapping.Time.TimeStamp splitTime)
+        {
+            var mission = run.ContainingMission;
+            var splitUtc = splitTime.UtcDateTime.AddSeconds(-(mission?.POSLeapSeconds ?? 0));
+            if (!splitTime.IsValid || splitUtc <= run.StartTime || splitUtc >= run.EndTime)
+                throw new Brimeto.Vce.Data.MobileMapping.Exceptions.MobileMappingArgumentException("The split time is not inside the run.");
+            var container = (EntityContainerBase)run.GetSite();
+            var second = container.Add<MobileMappingRun2>();
+            second.Name = run.Name;
+            second.StartTime = splitUtc;
+            second.EndTime = run.EndTime;
+            second.OriginalRunId = run.OriginalRunId != 0 ? run.OriginalRunId : run.SerialNumber;
+            second.IsGeneric = run.IsGeneric;
+            second.LadybugPgrPath = run.LadybugPgrPath;
+            run.EndTime = splitUtc;
+            var version = run.ActiveTrajectoryVersion;
+            if (version != null)
+            {
+                var timeLine = version.Trajectory.TrajectoryTimeLine;
+                var splitPosition = timeLine.PositionAt(splitTime);
+                var positions = System.Linq.Enumerable.ToList(timeLine.Positions);
+                var secondVersion = container.Add<Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion>();
+                secondVersion.Run = second;
+                secondVersion.Origin = version.Origin;
+                secondVersion.FileName = version.FileName;
+                second.ActiveTrajectoryVersion = secondVersion;
+                foreach (var position in positions)
+                    if (position.Key.CompareTo(splitTime) > 0)
+                        secondVersion.Trajectory.TrajectoryTimeLine.Add(position.Key, position.Value);
+                secondVersion.Trajectory.TrajectoryTimeLine.Add(splitTime, splitPosition);
+                timeLine.RemoveAfter(splitTime);
+                timeLine.Add(splitTime, splitPosition);
+            }
+            return second;
+        }
     }
 }

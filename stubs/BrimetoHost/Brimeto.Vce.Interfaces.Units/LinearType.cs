@@ -67,5 +67,6 @@ namespace Brimeto.Vce.Interfaces.Units
         Automatic = Display,
         Fractional = Display,
         Decimal = Display,
+        MetreBased = Meter
     }
 }

@@ -174,5 +174,8 @@ namespace Brimeto.Vce.UI.HoopsControls
 
         /// <summary>The serial numbers of the scans the view shows.</summary>
         public System.Collections.Generic.List<uint> GetVisibleScans() => ((Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache)ViewCache).GetVisibleScans();
+
+        /// <summary>The grid position of a page (screen) position: a plan view's project coordinates are grid coordinates.</summary>
+        public Brimeto.Vce.Geometry.Point3D ConvertPageToGrid(Brimeto.Vce.Geometry.Point3D point) => ConvertPageToProject(point);
     }
 }
