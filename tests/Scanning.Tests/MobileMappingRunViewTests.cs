@@ -8,6 +8,8 @@ using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Visualization;
 using Brimeto.Vce.Data.RawData;
 using Brimeto.Vce.Geometry;
+using Brimeto.Vce.MobileMapping.Exporters.Mxdb.DataCollectors;
+using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Hoops;
 using Brimeto.Vce.UI.MobileMappingCommands;
 using Brimeto.Vce.UI.UIManager;
@@ -135,6 +137,29 @@ namespace Scanning.Tests
             station.AddRelatedFile(new RDReferencedImage(9000));
             runner.RunCommand("RunPanoramicViewCmd", new object[0]);
             Assert.Equal(1, planView.Runs);
+        }
+
+        private class ExportDataCollector : IMxdbExportDataCollector
+        {
+            public bool CanExport { get; set; }
+        }
+
+        // Before a TMX export: with no panoramic station view open the export goes on; with one open the user is asked to
+        // close it, and unattended (cancelled) the export does not go on and the view stays.
+        [Fact]
+        public void TheTmxExportWaitsForOpenPanoramicViewsToClose()
+        {
+            var runner = Start();
+            var collector = new ExportDataCollector();
+            Assert.Equal(HostRunner.Ok, runner.RunCommand("BeforeExportTMX", new object[] { null, collector }));
+            Assert.True(collector.CanExport);
+
+            var view = (HoopsRunView)BrimetoOffice.TheOffice.MainWindow.AppViewManager.AddViewWindow(DisplayWindow.HoopsRunViewGUID);
+            view.VisualizationMode = MobileMappingRunVisualizationMode.Panoramic;
+            view.IsMobileMappingStationView = true;
+            runner.RunCommand("BeforeExportTMX", new object[] { null, collector });
+            Assert.False(collector.CanExport);
+            Assert.Equal(new[] { view }, RunViews);
         }
     }
 }
