@@ -7,3 +7,5 @@ global using Instrument_EnumType = Brimeto.Vce.Data.RawData.InstrumentType;
 global using WrapperManager = Brimeto.Vce.UI.Core.WrapperManager;
 // The exception a refused argument raises (that host version gave it through a namespace the file imports).
 global using ValidationException = Brimeto.Sdk.UI.Snapin.Controllers.Validators.ValidationException;
+// The kinds of sensors, which that host version gives capture devices as their kinds (see the stand-in's type).
+global using MobileMappingSensorType = Brimeto.Vce.HostVersion.MobileMapping.MobileMappingSensorType;

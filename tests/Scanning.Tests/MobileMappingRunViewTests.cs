@@ -12,6 +12,10 @@ using Brimeto.Vce.MobileMapping.Exporters.Mxdb.DataCollectors;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Hoops;
 using Brimeto.Vce.UI.MobileMappingCommands;
+using Brimeto.Vce.UI.MobileMappingCommands.UserControls;
+using Brimeto.Vce.Data.MobileMapping.Time;
+using Brimeto.Vce.Data.MobileMapping.Traceability;
+using Brimeto.Vce.UI.HoopsControls;
 using Brimeto.Vce.UI.UIManager;
 using Xunit;
 
@@ -160,6 +164,52 @@ namespace Scanning.Tests
             runner.RunCommand("BeforeExportTMX", new object[] { null, collector });
             Assert.False(collector.CanExport);
             Assert.Equal(new[] { view }, RunViews);
+        }
+
+        private class Click : Brimeto.Sdk.Interfaces.UI.IMouseEventArgsAdapter
+        {
+            public Click(int x, int y) { X = x; Y = y; }
+            public Brimeto.Sdk.Interfaces.UI.eMouseButtons Button => default(Brimeto.Sdk.Interfaces.UI.eMouseButtons);
+            public int Clicks => 1;
+            public int X { get; }
+            public int Y { get; }
+            public int Delta => 0;
+            public System.Drawing.Point Location => new System.Drawing.Point(X, Y);
+        }
+
+        // Going to a position with a 360 camera: a plan view pick near a run's trajectory opens the side view of the camera's
+        // side on that run and marks the picked time on the run; a pick far from every trajectory says so. A camera of
+        // another kind is refused.
+        [Fact]
+        public void GoingToAPositionOpensTheCamerasSideViewOfTheNearestRun()
+        {
+            var runner = Start();
+            var mission = MobileMappingContainer.GetUniqueInstance(runner.Project.VceCoreProject).Add<MobileMappingMission>();
+            var run = mission.Add<MobileMappingRun2>();
+            run.Name = "Run 1";
+            run.ActiveTrajectoryVersion = mission.Add<TrajectoryVersion>();
+            run.ActiveTrajectoryVersion.Run = run;
+            run.ActiveTrajectoryVersion.Trajectory.TrajectoryTimeLine.Add(new TimeStamp(1000), new Point3D(0, 0, 5));
+            run.ActiveTrajectoryVersion.Trajectory.TrajectoryTimeLine.Add(new TimeStamp(1020), new Point3D(20, 0, 5));
+            var camera = mission.Add<MobileMappingCaptureDevice>();
+            camera.ObliqueCameraOrientation = ObliqueCameraOrientation.SideLeft;
+            camera.DeviceType = MobileMappingDeviceType.MX50;
+            var control = new GoToPosition();
+            Assert.Throws<Brimeto.Vce.Data.MobileMapping.Exceptions.MobileMappingException>(() => control.Camera = camera);
+
+            camera.DeviceType = MobileMappingDeviceType.InSphere360;
+            control.Camera = camera;
+            control.EnableMouseTracking(true);
+            GestureDispatcher.OnMouseDown(new HoopsPlanView(), new Click(5, 500));
+            Assert.Empty(RunViews);
+            Assert.Equal(StrongTable.GotoRunPositionCmd_NotActiveTrajectory, control.Controls.Find("m_info_trajectory", true).Single().Text);
+
+            GestureDispatcher.OnMouseDown(new HoopsPlanView(), new Click(5, 2));
+            control.EnableMouseTracking(false);
+            Assert.Equal(ObliqueCameraOrientation.SideLeft, RunViews.Single().Side);
+            Assert.Equal(run.SerialNumber, RunViews.Single().CarrierRun.ContainerRunContext.Value.RunSerialNumber);
+            Assert.Equal(1005.0, run.MarkerGpsTime.GpsSeconds, 6);
+            Assert.Equal("Run 1", control.Controls.Find("m_info_runname", true).Single().Text);
         }
     }
 }

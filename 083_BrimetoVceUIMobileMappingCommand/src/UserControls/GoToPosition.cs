@@ -255,11 +255,11 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.UserControls
                 switch (m_camera?.DeviceType ?? MobileMappingSensorType.Mx9)
                 {
                     case MobileMappingSensorType.Mx9:
-                        BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Strings.RunSideViewCmdXML, false, closest.trajectory.Run.SerialNumber.ToString(), ForceFullView ? MobileMappingGraphicsEngine.Legacy : MobileMappingGraphicsEngine.VCE);
+                        BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Brimeto.Properties.Strings.RunSideViewCmdXML, false, closest.trajectory.Run.SerialNumber.ToString(), ForceFullView ? MobileMappingGraphicsEngine.Legacy : MobileMappingGraphicsEngine.VCE); // Brimeto.Properties. written where the stand-in's Brimeto.Vce.UI.Strings namespace hides Strings
                         break;
 
                     case MobileMappingSensorType.InSphere360:
-                        ((ICommand)BrimetoOffice.TheOffice.CommandProcessor.CreateCommand(Strings.RunSideViewCmd)).Execute(new RunSideViewCmd.RunSideViewCmdOptions() { Run = closest.trajectory.Run, Sides = new List<ObliqueCameraOrientation>() { m_camera.ObliqueCameraOrientation }, GraphicsEngine = ForceFullView ? MobileMappingGraphicsEngine.Legacy : MobileMappingGraphicsEngine.VCE });
+                        ((ICommand)BrimetoOffice.TheOffice.CommandProcessor.CreateCommand(Brimeto.Properties.Strings.RunSideViewCmd)).Execute(new RunSideViewCmd.RunSideViewCmdOptions() { Run = closest.trajectory.Run, Sides = new List<ObliqueCameraOrientation>() { m_camera.ObliqueCameraOrientation }, GraphicsEngine = ForceFullView ? MobileMappingGraphicsEngine.Legacy : MobileMappingGraphicsEngine.VCE });
                         break;
 
                     default:

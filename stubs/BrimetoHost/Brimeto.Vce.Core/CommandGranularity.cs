@@ -101,6 +101,7 @@ namespace Brimeto.Vce.Core
         Window = 1015,
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
         Normal = 1016,
-        One = Command
+        One = Command,
+        Coarse = Command
     }
 }

@@ -87,5 +87,10 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
         /// <summary>The time the vehicle passed the point of the trajectory nearest the given one (not valid for an empty trajectory).</summary>
         public Brimeto.Vce.Data.MobileMapping.Time.TimeStamp GetTimeStampFromTrajectoryPoint(Brimeto.Vce.Geometry.Point3D point)
             => Trajectory.TrajectoryTimeLine.NearestInPlan(point)?.Key ?? new Brimeto.Vce.Data.MobileMapping.Time.TimeStamp();
+
+        private TrajectoryLayer layer;
+
+        /// <summary>The layer the version is drawn on: showing or hiding it shows or hides the version.</summary>
+        public TrajectoryLayer Layer => layer ?? (layer = new TrajectoryLayer(this));
     }
 }

@@ -5,6 +5,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Visualization
     public enum MobileMappingGraphicsEngine
     {
         Classic,
-        Oview
+        Oview,
+        Legacy,
+        VCE
     }
 }

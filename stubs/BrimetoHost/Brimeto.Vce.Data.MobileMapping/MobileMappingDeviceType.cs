@@ -11,6 +11,7 @@ namespace Brimeto.Vce.Data.MobileMapping
         MX50,
         MX60,
         MMS7,
-        MMS8
+        MMS8,
+        InSphere360
     }
 }

@@ -132,5 +132,10 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The trajectory version the mission's scans are placed on.</summary>
         public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion ActiveTrajectoryVersion { get; set; }
+
+        private MissionTrajectory trajectory;
+
+        /// <summary>The trajectory data of the mission's runs.</summary>
+        public MissionTrajectory Trajectory => trajectory ?? (trajectory = new MissionTrajectory(this));
     }
 }

@@ -143,6 +143,7 @@ namespace Brimeto.Vce.Interfaces.Client
         GemSelects = SelectionSetContainer,
         Layout = WorldView,
         View = ViewFilters,
-        TlgViewFilters = ViewFilters
+        TlgViewFilters = ViewFilters,
+        ViewContainer = WorldView
     }
 }

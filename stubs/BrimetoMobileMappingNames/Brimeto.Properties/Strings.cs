@@ -15,5 +15,10 @@ namespace Brimeto.Properties
             /// <summary>The label of an RMS interval: its number.</summary>
             public const string ObnofenIntervalLabelTextTemplate = "Interval {0}";
         }
+
+        /// <summary>The side view command's key, and the same key as the host's XML command table names it.</summary>
+        public const string RunSideViewCmd = "MM - &Side Views ...";
+
+        public const string RunSideViewCmdXML = RunSideViewCmd;
     }
 }
