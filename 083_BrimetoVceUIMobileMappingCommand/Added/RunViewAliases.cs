@@ -9,3 +9,7 @@ global using WrapperManager = Brimeto.Vce.UI.Core.WrapperManager;
 global using ValidationException = Brimeto.Sdk.UI.Snapin.Controllers.Validators.ValidationException;
 // The kinds of sensors, which that host version gives capture devices as their kinds (see the stand-in's type).
 global using MobileMappingSensorType = Brimeto.Vce.HostVersion.MobileMapping.MobileMappingSensorType;
+// The toolbar tool a command updates (that host version gave it through a namespace the file imports).
+global using ToolBase = Infragistics.Win.UltraWinToolbars.ToolBase;
+// The kinds of capture devices under the name that host version gave them.
+global using MobilMappingDeviceTypeEn = Brimeto.Vce.Data.MobileMapping.MobileMappingDeviceType;

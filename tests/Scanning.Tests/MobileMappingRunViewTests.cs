@@ -197,7 +197,7 @@ namespace Scanning.Tests
             var control = new GoToPosition();
             Assert.Throws<Brimeto.Vce.Data.MobileMapping.Exceptions.MobileMappingException>(() => control.Camera = camera);
 
-            camera.DeviceType = MobileMappingDeviceType.InSphere360;
+            camera.DeviceType = MobileMappingDeviceType.PanoramicCamera;
             control.Camera = camera;
             control.EnableMouseTracking(true);
             GestureDispatcher.OnMouseDown(new HoopsPlanView(), new Click(5, 500));

@@ -12,6 +12,8 @@ namespace Brimeto.Vce.Data.MobileMapping
         MX60,
         MMS7,
         MMS8,
-        InSphere360
+        InSphere360,
+        MxTelescopicCamera,
+        PanoramicCamera
     }
 }
