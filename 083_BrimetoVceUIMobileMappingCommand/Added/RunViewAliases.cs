@@ -13,3 +13,5 @@ global using MobileMappingSensorType = Brimeto.Vce.HostVersion.MobileMapping.Mob
 global using ToolBase = Infragistics.Win.UltraWinToolbars.ToolBase;
 // The kinds of capture devices under the name that host version gave them.
 global using MobilMappingDeviceTypeEn = Brimeto.Vce.Data.MobileMapping.MobileMappingDeviceType;
+// The camera of a referenced image (that host version gave the interface through a namespace the file imports).
+global using ICamera = Brimeto.Vce.Interfaces.Geodetic.Optical.ICamera;

@@ -40,7 +40,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands
       if (ManualCameraCalibrationMxdbCmd.CanBeExecuted(project))
         ((IExecuteCommandProcessor) BrimetoOffice.TheOffice.CommandProcessor).ExecuteCommand("VCE_OFFICE_CMD_EXPORT_TO_CALIBRATIONDATA_ENGINE");
       else if (ManualCameraCalibrationMx7Cmd.CanBeExecuted(project))
-        ((IExecuteCommandProcessor) BrimetoOffice.TheOffice.CommandProcessor).ExecuteCommand("VCE_OFFICE_CMD_RUN_LAUNCH_MOBILE_CAL");
+        ((IExecuteCommandProcessor) BrimetoOffice.TheOffice.CommandProcessor).ExecuteCommand(ManualCameraCalibrationMx7Cmd.CommandKey);
     }
 
     public override Brimeto.Vce.License.Feature[] LicenseCodes => new Brimeto.Vce.License.Feature[1]

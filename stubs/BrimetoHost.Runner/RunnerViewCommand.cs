@@ -9,7 +9,7 @@ namespace Brimeto.Host.Runner
     public class RunnerViewCommand : ILicense
     {
         /// <summary>The keys of the host's view commands the runner answers.</summary>
-        public static readonly string[] Keys = { "RemoveCurrentPointCloudFromVce", "CreateAndAddConsolidatedPointCloud", "RenderProject", "DisableTools", "AI_OFFICE_CMD_NEW_AND_SWITCH_TO_PLANVIEW", "PlanView", "RunPanoramicViewCommand" };
+        public static readonly string[] Keys = { "RemoveCurrentPointCloudFromVce", "CreateAndAddConsolidatedPointCloud", "RenderProject", "DisableTools", "AI_OFFICE_CMD_NEW_AND_SWITCH_TO_PLANVIEW", "PlanView", "RunPanoramicViewCommand", "SetCurrentRun", "VCE_OFFICE_CMD_EXPORT_TO_CALIBRATIONDATA_ENGINE" };
 
         private readonly string key;
         private readonly TextWriter output;

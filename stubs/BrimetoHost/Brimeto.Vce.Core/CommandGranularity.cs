@@ -102,6 +102,7 @@ namespace Brimeto.Vce.Core
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
         Normal = 1016,
         One = Command,
-        Coarse = Command
+        Coarse = Command,
+        CmdSeq = Command
     }
 }

@@ -16,5 +16,9 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The stations the run's devices recorded, in order.</summary>
         public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.RawData.RDStation> Stations => System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDStation>(this);
+
+        /// <summary>The run's stations that hold images, in order.</summary>
+        public System.Collections.Generic.List<Brimeto.Vce.Data.RawData.RDImageStation> StationsWithImages
+            => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDImageStation>(this), s => s.ImagesDefined));
     }
 }

@@ -23,5 +23,16 @@ namespace Brimeto.Vce.Data.RawData
         public int MaxRows { get; set; }
         public double X0 { get; set; }
         public double Y0 { get; set; }
+
+        /// <summary>The camera's exterior calibration (rotations and offset), as last set.</summary>
+        public Brimeto.Vce.Geometry.BiVector3D BiVectorAngle { get; private set; }
+
+        public Brimeto.Vce.Geometry.Vector3D VectorOffset { get; private set; } = new Brimeto.Vce.Geometry.Vector3D(0, 0, 0);
+
+        public void SetExteriorCalibration(Brimeto.Vce.Geometry.BiVector3D angles, Brimeto.Vce.Geometry.Vector3D offset)
+        {
+            BiVectorAngle = angles;
+            VectorOffset = offset;
+        }
     }
 }

@@ -68,5 +68,12 @@ namespace Brimeto.Vce.Data.RawData
 
         /// <summary>Where the instrument turned about (undefined where not known).</summary>
         public Brimeto.Vce.Geometry.Point3D PivotPosition { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        /// <summary>Has the station's images placed again by their cameras (their graphics are made again).</summary>
+        public void ComputeImageProjections()
+        {
+            foreach (var image in System.Linq.Enumerable.OfType<RDReferencedImage>(Images))
+                image.UpdateImageGraphic();
+        }
     }
 }

@@ -43,5 +43,8 @@ namespace Brimeto.Vce.Data.RawData
             ExternalAdjustment = adjustment;
             ExternalQuality = quality;
         }
-}
+
+        /// <summary>The serial number of the layer the station is drawn on.</summary>
+        public uint Layer { get; set; }
+    }
 }

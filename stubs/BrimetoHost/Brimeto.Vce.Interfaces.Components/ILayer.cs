@@ -18,5 +18,8 @@ namespace Brimeto.Vce.Interfaces.Components
         bool Frozen { get; set; }
 
         uint SerialNumber { get; }
+
+        /// <summary>The serial numbers of the members drawn on the layer.</summary>
+        uint[] Members { get; }
     }
 }

@@ -152,5 +152,10 @@ namespace Brimeto.Vce.UI.HoopsControls
 
         /// <summary>The serial numbers of the scans the view shows.</summary>
         public System.Collections.Generic.List<uint> GetVisibleScans() => ViewCache.GetVisibleScans();
+
+        /// <summary>Raised when the view's camera changes (the view fires it when it is turned or moved).</summary>
+        public event System.EventHandler WindowViewChanged;
+
+        public void FireWindowViewChangedEvent() => WindowViewChanged?.Invoke(this, System.EventArgs.Empty);
     }
 }

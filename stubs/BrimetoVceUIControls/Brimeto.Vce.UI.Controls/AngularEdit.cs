@@ -65,5 +65,12 @@ namespace Brimeto.Vce.UI.Controls
 
         private void RaiseValueChanged(object sender, System.EventArgs e)
             => ValueChanged?.Invoke(this, new Brimeto.Sdk.UI.ValueChangedEventArgs(settingAngle ? Brimeto.Sdk.UI.InputMethod.Programmatically : Brimeto.Sdk.UI.InputMethod.Keyboard));
+
+        /// <summary>Designer settings of the edit box: tabbing in a grid, the text of its client area, the tabs it needs and
+        /// whether it snaps to the view (the plain box keeps them).</summary>
+        public bool AutoTabInGrid { get; set; }
+        public string ClientAreaText { get; set; }
+        public int TabsNeeded { get; set; }
+        public bool UseVisualSnaps { get; set; }
     }
 }
