@@ -92,6 +92,7 @@ namespace Scanning.Tests
             var run = MobileMappingContainer.GetUniqueInstance(runner.Project.VceCoreProject).Add<MobileMappingRun>();
             run.Name = "Run 7";
             var station = run.Add<RDPhotoStation>();
+            run.Stations.Add(station);
             var cameras = new[] { new RDPhotoCamera(9001), new RDPhotoCamera(9002) };
             cameras[0].SetExteriorCalibration(new BiVector3D(0, 0, 102 * Math.PI / 180), new Vector3D(0, 0, 0));
             cameras[1].SetExteriorCalibration(new BiVector3D(0, 0, 174 * Math.PI / 180), new Vector3D(0, 0, 0));

@@ -88,7 +88,7 @@ namespace Scanning.Tests
         public void ARunWithScansOrARegisteredTrajectoryIsNotSplit()
         {
             var command = SelectedRun(out var runner, out var run);
-            run.ActiveRelatedScans.Add(new GeneratedScan());
+            run.ActiveRelatedScans.Add(run.Add<GeneratedScan>());
             command.Execute();
             Assert.Null(command.CommandUI);
             Assert.Equal(Brimeto.Vce.UI.MobileMappingCommands.StrongTable.SplitRun_HasScans, VceMessageBox.LastMessage);

@@ -103,6 +103,13 @@ namespace Brimeto.Vce.Core
         Normal = 1016,
         One = Command,
         Coarse = Command,
-        CmdSeq = Command
+        CmdSeq = Command,
+        /// <summary>A single mark around a panel's one edit (the elevate-contours panels').</summary>
+        Single = 1017,
+        /// <summary>The site-regions panel's marks: a document change (the document mark's other name) and one operation.</summary>
+        DOCUMENT = Document,
+        Operation = 1018,
+        /// <summary>A mark around one transacted run of a panel (the clip-lines panel's).</summary>
+        Transact = 1019
     }
 }

@@ -92,5 +92,21 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The layer the version is drawn on: showing or hiding it shows or hides the version.</summary>
         public TrajectoryLayer Layer => layer ?? (layer = new TrajectoryLayer(this));
+
+        /// <summary>The point clouds generated along the mission's trajectory in this version.</summary>
+        public System.Collections.Generic.List<GeneratedScan> GeneratedMissionScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
+        /// <summary>A handler of the version's visibility change that takes the version (the form the project explorer's
+        /// trajectory node subscribes with): it becomes the VisibilityUpdated handler that calls it with the sender.</summary>
+        public sealed class OnVisiblityUpdateEventHandler
+        {
+            private readonly System.EventHandler handler;
+
+            public OnVisiblityUpdateEventHandler(System.Action<TrajectoryVersion> handler)
+            {
+                this.handler = (sender, e) => handler((TrajectoryVersion)sender);
+            }
+
+            public static implicit operator System.EventHandler(OnVisiblityUpdateEventHandler h) => h?.handler;
+        }
     }
 }

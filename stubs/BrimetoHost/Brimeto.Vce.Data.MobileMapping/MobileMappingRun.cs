@@ -14,11 +14,11 @@ namespace Brimeto.Vce.Data.MobileMapping
         public string Mission { get; set; }
         public string TrajectorySource { get; set; }
 
-        /// <summary>The stations the run's devices recorded, in order.</summary>
-        public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.RawData.RDStation> Stations => System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDStation>(this);
+        /// <summary>The run's stations (its image stations among them), as members or by serial number.</summary>
+        public Brimeto.Vce.Data.RawData.RelatedObjectList Stations { get; } = new Brimeto.Vce.Data.RawData.RelatedObjectList();
 
         /// <summary>The run's stations that hold images, in order.</summary>
         public System.Collections.Generic.List<Brimeto.Vce.Data.RawData.RDImageStation> StationsWithImages
-            => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDImageStation>(this), s => s.ImagesDefined));
+            => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<Brimeto.Vce.Data.RawData.RDImageStation>(Stations), s => s.ImagesDefined));
     }
 }

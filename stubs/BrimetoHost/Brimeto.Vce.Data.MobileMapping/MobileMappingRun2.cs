@@ -10,7 +10,7 @@ namespace Brimeto.Vce.Data.MobileMapping
         {
         }
             /// <summary>The point clouds made from the run that are in use.</summary>
-        public System.Collections.Generic.List<GeneratedScan> ActiveRelatedScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
+        public System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan> ActiveRelatedScans { get; } = new System.Collections.Generic.List<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan>();
 
         private bool visible = true;
 
@@ -111,6 +111,19 @@ namespace Brimeto.Vce.Data.MobileMapping
                 timeLine.Add(splitTime, splitPosition);
             }
             return second;
+        }
+
+        /// <summary>The run's own trajectory version equivalent to the given one: the version itself when it is the run's,
+        /// else the run's version (one of the mission's versions of this run, or its active one) read from the same trajectory
+        /// file; null when the run has none.</summary>
+        public Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion FindEquivalentTrajectory(Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion trajectory)
+        {
+            if (trajectory == null || trajectory.Run == this)
+                return trajectory;
+            var versions = System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion>(
+                (System.Collections.Generic.IEnumerable<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>)ContainingMission ?? new Brimeto.Vce.Interfaces.SnapIn.ISnapIn[0]), v => v.Run == this);
+            return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Concat(versions, new[] { ActiveTrajectoryVersion }),
+                v => v != null && v.FileName == trajectory.FileName);
         }
     }
 }
