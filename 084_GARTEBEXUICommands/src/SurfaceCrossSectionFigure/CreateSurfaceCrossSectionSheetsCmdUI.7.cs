@@ -9,8 +9,6 @@ using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;
-using Brimeto.Vce.Geometry.PolySeg.Node.Arc;
-using Brimeto.Vce.Geometry.PolySeg.Node.Line;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Interfaces.Client;

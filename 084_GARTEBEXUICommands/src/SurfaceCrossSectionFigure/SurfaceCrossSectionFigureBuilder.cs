@@ -63,6 +63,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         internal SurfaceCrossSectionFigureBuilder(SurfaceCrossSectionFigureBuilder other)
         {
             m_Project = other.m_Project;
+            m_qtm = other.m_qtm;
             this.Scale = other.Scale;
             this.VerticalExaggeration = other.VerticalExaggeration;
             this.ViewWorldNormal = other.ViewWorldNormal;

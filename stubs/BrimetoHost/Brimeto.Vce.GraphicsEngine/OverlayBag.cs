@@ -47,5 +47,8 @@ namespace Brimeto.Vce.GraphicsEngine
         /// <summary>A polygon of the first count corners.</summary>
         public void AddPolygon(Brimeto.Vce.Graphics.FillStyle fill, int edgeArgb, int fillArgb, Brimeto.Vce.Geometry.Point3D[] points, int count, byte alpha)
             => Polygons.Add((fill, edgeArgb, fillArgb, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(points, count)), alpha));
+
+        /// <summary>A polyline of the default thickness (1).</summary>
+        public void AddPolyline(Brimeto.Vce.Geometry.Point3D[] points, int argb) => AddPolyline(points, argb, 1.0);
 }
 }

@@ -3,7 +3,7 @@ using Brimeto.Vce.Core.Components;
 
 namespace Brimeto.Vce.PlanSet
 {
-    public class SheetSetBase : EntityContainerBase
+    public class SheetSetBase : Brimeto.Vce.Core.EntityContainerAsList
     {
         public SheetSetBase(uint serialNumber) : base(serialNumber) { }
 

@@ -174,5 +174,8 @@ namespace Brimeto.Vce.UI.HoopsControls
 
         /// <summary>The serial numbers of the scans the view shows.</summary>
         public System.Collections.Generic.List<uint> GetVisibleScans() => ((Brimeto.Vce.GraphicsEngineHoops.HoopsViewCache)ViewCache).GetVisibleScans();
+
+        /// <summary>Whether the view shows a sheet of a plan set (its members are a basic sheet).</summary>
+        public bool IsSheetView => Members is Brimeto.Vce.PlanSet.BasicSheet;
     }
 }

@@ -48,5 +48,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
     
         /// <summary>Whether a group of that key is in the collection.</summary>
         public bool Exists(string key) => this[key] != null;
+
+        /// <summary>Collapses every group.</summary>
+        public void CollapseAll() { foreach (var group in this) group.Expanded = false; }
 }
 }
