@@ -177,5 +177,7 @@ namespace Brimeto.Vce.UI.HoopsControls
 
         /// <summary>The grid position of a page (screen) position: a plan view's project coordinates are grid coordinates.</summary>
         public Brimeto.Vce.Geometry.Point3D ConvertPageToGrid(Brimeto.Vce.Geometry.Point3D point) => ConvertPageToProject(point);
+        /// <summary>Whether the view shows a sheet of a plan set (its members are a basic sheet).</summary>
+        public bool IsSheetView => Members is Brimeto.Vce.PlanSet.BasicSheet;
     }
 }
