@@ -101,6 +101,9 @@ namespace Brimeto.Vce.Core
         Window = 1015,
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
         Normal = 1016,
+        One = Command,
+        Coarse = Command,
+        CmdSeq = Command,
         /// <summary>A single mark around a panel's one edit (the elevate-contours panels').</summary>
         Single = 1017,
         /// <summary>The site-regions panel's marks: a document change (the document mark's other name) and one operation.</summary>

@@ -77,6 +77,22 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
         /// <summary>The trajectory file the version was read from.</summary>
         public string FileName { get; set; }
 
+        /// <summary>The time marked on the trajectory (not valid while none is).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Time.TimeStamp MarkerTimestamp { get; set; } = new Brimeto.Vce.Data.MobileMapping.Time.TimeStamp();
+
+        /// <summary>The point of the trajectory nearest the given one in plan (undefined for an empty trajectory).</summary>
+        public Brimeto.Vce.Geometry.Point3D GetClosestPoint(Brimeto.Vce.Geometry.Point3D point)
+            => Trajectory.TrajectoryTimeLine.NearestInPlan(point)?.Value ?? Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        /// <summary>The time the vehicle passed the point of the trajectory nearest the given one (not valid for an empty trajectory).</summary>
+        public Brimeto.Vce.Data.MobileMapping.Time.TimeStamp GetTimeStampFromTrajectoryPoint(Brimeto.Vce.Geometry.Point3D point)
+            => Trajectory.TrajectoryTimeLine.NearestInPlan(point)?.Key ?? new Brimeto.Vce.Data.MobileMapping.Time.TimeStamp();
+
+        private TrajectoryLayer layer;
+
+        /// <summary>The layer the version is drawn on: showing or hiding it shows or hides the version.</summary>
+        public TrajectoryLayer Layer => layer ?? (layer = new TrajectoryLayer(this));
+
         /// <summary>The point clouds generated along the mission's trajectory in this version.</summary>
         public System.Collections.Generic.List<GeneratedScan> GeneratedMissionScans { get; } = new System.Collections.Generic.List<GeneratedScan>();
         /// <summary>A handler of the version's visibility change that takes the version (the form the project explorer's

@@ -140,5 +140,10 @@ namespace Brimeto.Vce.Data.MobileMapping
         /// <summary>The point clouds generated from the mission's runs.</summary>
         public System.Collections.Generic.IEnumerable<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan> RelatedScans
             => System.Linq.Enumerable.SelectMany(System.Linq.Enumerable.OfType<MobileMappingRun2>(this), run => System.Linq.Enumerable.OfType<Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan>(run));
+
+        private MissionTrajectory trajectory;
+
+        /// <summary>The trajectory data of the mission's runs.</summary>
+        public MissionTrajectory Trajectory => trajectory ?? (trajectory = new MissionTrajectory(this));
     }
 }

@@ -142,6 +142,9 @@ namespace Brimeto.Vce.Interfaces.Client
         Selections = SelectionSetContainer,
         GemSelects = SelectionSetContainer,
         Layout = WorldView,
+        View = ViewFilters,
+        TlgViewFilters = ViewFilters,
+        ViewContainer = WorldView,
         /// <summary>The model members (the elevate-contours panels' lines and texts) live in the world view.</summary>
         Model = WorldView,
         /// <summary>The project's own container, whose coordinate system the elevate-contours-by-crossing panel's edits lock to: the world view.</summary>

@@ -36,7 +36,13 @@ namespace Brimeto.Vce.UI.UIManager
         /// <summary>The running product's name and version.</summary>
         public Brimeto.Sdk.Interfaces.UI.IProductInfoModel ProductInfo { get; set; } = new RunningProductInfo();
 
+        /// <summary>The server counts the office's current project among its open projects.</summary>
+        static BrimetoOffice()
+        {
+            Brimeto.Vce.Core.Server.UIProject = () => TheOffice?.CurrentProject;
+        }
+
         /// <summary>The key of the host's mobile mapping scan manager panel.</summary>
         public const string cmdMobileScanManager = "MobileScanManager";
-}
+    }
 }
