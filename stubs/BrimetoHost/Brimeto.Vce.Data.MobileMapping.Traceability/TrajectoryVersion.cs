@@ -111,8 +111,5 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The registration that made this version (null for a version of the run's own).</summary>
         public RegistrationBase CreatedByRegistration { get; set; }
-
-        /// <summary>The layer the trajectory is drawn on.</summary>
-        public Brimeto.Vce.Core.Components.Layer Layer { get; set; } = new Brimeto.Vce.Core.Components.Layer(0);
     }
 }
