@@ -248,5 +248,47 @@ namespace Scanning.Tests
             new RegisterRunToRunBatchCmd { Tool = new ButtonTool("batch") }.Execute();
             Assert.Equal(StrongTable.RegisterRunToRunBatchCmd_ProjectNotSaved, VceMessageBox.LastMessage);
         }
+
+        // Behind it: the selected run's scans are registered; the control point picked with its target goes to the scan
+        // registration job with the run and the panel's name and kind; the job fails with its reason (the engine is not here).
+        [Fact]
+        public void APickedControlPointGoesToTheScanRegistrationJob()
+        {
+            var project = runner.Project.VceCoreProject;
+            var mission = MobileMappingContainer.GetUniqueInstance(project).Add<MobileMappingMission>();
+            var run = mission.Add<MobileMappingRun2>();
+            run.Name = "Run 1";
+            run.ActiveTrajectoryVersion = new Brimeto.Vce.Data.MobileMapping.Traceability.TrajectoryVersion(0) { Run = run };
+            mission.ActiveTrajectoryVersion = run.ActiveTrajectoryVersion;
+            var selection = GlobalSelection.SelectedMembers(project);
+            selection.Add(run);
+            var command = new RegisterScansCmd();
+            command.Execute();
+            var panel = (RegisterScansCmdUI)command.CommandUI;
+
+            var grid = Field<GeoReferencedControlPoints>(panel, "geoReferencedControlPoints");
+            selection.Clear();
+            selection.Add(ControlPoint("CP1", 100, 200, 10));
+            Click(Field<Button>(grid, "_btnPrimary"));
+            Field<GeoreferencingPointPairFlowLayout>(grid, "_georeferencingPointPairFlowLayout").Controls.OfType<GeoreferencingPointPair>().Single()
+                .ToPoint.SetCoordinate(new Point3D(100.1, 200.2, 10.3), project);
+
+            var errors = new StringWriter();
+            var error = Console.Error;
+            Console.SetError(errors);
+            try
+            {
+                Click((Button)panel.Controls.Find("Ok", true)[0]);
+            }
+            finally
+            {
+                Console.SetError(error);
+            }
+            Assert.Contains("error: RegistrationProcessor: The host's scan registration engine is not here.", errors.ToString());
+            var job = Field<RegistrationProcessor>(panel, "registrationProcessor");
+            Assert.Same(run, job.Options.Run);
+            Assert.Equal(Field<TextBox>(panel, "tbRegName").Text, job.Options.RegistrationName);
+            Assert.Equal(new Point3D(100.1, 200.2, 10.3), job.Options.ControlPoints.Single().TargetCoordinate.Position);
+        }
     }
 }
