@@ -50,13 +50,6 @@ namespace Scanning.Tests
             return run;
         }
 
-        // The run-to-run registration (registered by its class name: its key is empty) needs the mobile mapping licence.
-        [Fact]
-        public void RunToRunRegistrationStopsAtTheLicence()
-        {
-            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("RegisterRunToRunCmd", new object[0]));
-        }
-
         // Behind it (its panel draws a chart, which Mono's WinForms lacks, so the command is called as the panel's OK does):
         // the runs go to the registration job, which fails with its reason (the engine is not here); the task manager opens.
         [Fact]
@@ -95,13 +88,6 @@ namespace Scanning.Tests
             tool.SharedProps.Enabled = true;
             new RegisterRunToRunCmd().UpdateTool(tool, runner.Project);
             Assert.False(tool.SharedProps.Enabled);
-        }
-
-        // The position-fix generation (its key is a Guid) needs the mobile mapping manager licence.
-        [Fact]
-        public void PositionFixGenerationStopsAtTheLicence()
-        {
-            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("20B21E25-ADBA-43D7-921A-3DBAA2CFBBEB", new object[0]));
         }
 
         private GeoReferencedControlPoints OpenPositionFixGrid(out SelectedEntities selection)
@@ -175,11 +161,15 @@ namespace Scanning.Tests
             Assert.Empty(grid.GenerateControlPointList("M1.pfix"));
         }
 
-        // The scan registration and the mission registration need their licences (the integration and the cloud service).
+        // The registrations and the position fixes need their licences (run to run: registered by its class name, its key
+        // is empty; the position fixes' key is a Guid; the batch needs the product).
         [Theory]
+        [InlineData("RegisterRunToRunCmd")]
+        [InlineData("registerRunToRun")]
         [InlineData("MX_RegisterRuns")]
         [InlineData("VCE.Cmd.RegisterMissionToControlPoints")]
-        public void TheRegistrationsToControlPointsStopAtTheLicence(string key)
+        [InlineData("20B21E25-ADBA-43D7-921A-3DBAA2CFBBEB")]
+        public void TheRegistrationCommandsStopAtTheLicence(string key)
         {
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand(key, new object[0]));
         }
@@ -238,11 +228,10 @@ namespace Scanning.Tests
             Assert.Equal(new Point3D(100.1, 200.2, 10.3), Field<GeoreferencingPointPairFlowLayout>(grid, "_georeferencingPointPairFlowLayout").Controls.OfType<GeoreferencingPointPair>().Single().ToCoordinate);
         }
 
-        // The batch registration of runs needs the product licence; behind it, a project never saved (no name) is refused.
+        // Behind the licence, the batch registration of runs refuses a project never saved (no name).
         [Fact]
-        public void TheBatchRegistrationStopsAtTheLicenceAndWantsASavedProject()
+        public void TheBatchRegistrationWantsASavedProject()
         {
-            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("registerRunToRun", new object[0]));
             MobileMappingContainer.GetUniqueInstance(runner.Project.VceCoreProject).Add<MobileMappingMission>();
             runner.Project.Name = string.Empty;
             new RegisterRunToRunBatchCmd { Tool = new ButtonTool("batch") }.Execute();
@@ -289,6 +278,21 @@ namespace Scanning.Tests
             Assert.Same(run, job.Options.Run);
             Assert.Equal(Field<TextBox>(panel, "tbRegName").Text, job.Options.RegistrationName);
             Assert.Equal(new Point3D(100.1, 200.2, 10.3), job.Options.ControlPoints.Single().TargetCoordinate.Position);
+        }
+
+        // OK names the undo step after the command, whose name is a text of the part's hidden string table (AssemblyContext
+        // loads an assembly it doesn't hold), so the position-fix job does not start.
+        [Fact]
+        public void PositionFixOkStopsAtTheHiddenStringTable()
+        {
+            var grid = OpenPositionFixGrid(out var selection);
+            selection.Add(ControlPoint("CP1", 100, 200, 10));
+            Click(Field<Button>(grid, "_btnPrimary"));
+            Field<GeoreferencingPointPairFlowLayout>(grid, "_georeferencingPointPairFlowLayout").Controls.OfType<GeoreferencingPointPair>().Single()
+                .ToPoint.SetCoordinate(new Point3D(100.1, 200.2, 10.3), runner.Project.VceCoreProject);
+            var panel = grid.Parent.Parent.Parent;
+            var stop = Assert.Throws<TargetInvocationException>(() => Click((Button)panel.Controls.Find("Ok", true)[0]));
+            Assert.Equal("Brimeto.Vce.UI.MobileMappingCommands.AssemblyContext", ((TypeInitializationException)stop.InnerException).TypeName);
         }
     }
 }
