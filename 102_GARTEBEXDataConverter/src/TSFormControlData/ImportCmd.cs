@@ -25,6 +25,8 @@ using DlgProgress =
     GARTEBEX.Data.Converter.TSFormControlData.Schemer.Schemer.DlgProgress;
 using LogReportMessageType = Brimeto.Sdk.UserInterfaces.LogReportMessageType;
 using System.Xml.Linq;
+using Pnt = GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4.Pnt;
+using XSections = GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4.XSections;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData
 {

@@ -18,5 +18,8 @@ namespace Brimeto.Vce.Alignment
         public void Insert(int index, SuperelevationParameters item) => parameters.Insert(System.Math.Min(index, parameters.Count), item);
 
         public SuperelevationParameters GetParameters(int index) => parameters[index];
+
+        /// <summary>The first parameters (the list must not be empty).</summary>
+        public SuperelevationParameters First() => parameters[0];
     }
 }

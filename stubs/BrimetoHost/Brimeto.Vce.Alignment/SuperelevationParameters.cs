@@ -21,5 +21,8 @@ namespace Brimeto.Vce.Alignment
 
         public void SetBeginSuperTransitionStationDistance(double distance) => BeginSuperTransitionStationDistance = distance;
         public void SetEndSuperTransitionStationDistance(double distance) => EndSuperTransitionStationDistance = distance;
+
+        /// <summary>The station distance of the approach runout's start.</summary>
+        public double ApproachRunoutStationDistance { get; set; }
     }
 }

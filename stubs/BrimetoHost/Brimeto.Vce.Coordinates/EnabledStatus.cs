@@ -8,5 +8,7 @@ namespace Brimeto.Vce.Coordinates
         FullyEnabled,
         Free,
         Check,
+        /// <summary>Horizontal and vertical parts both enabled.</summary>
+        BOTH_ENABLED,
     }
 }

@@ -139,5 +139,8 @@ namespace Brimeto.Vce.Core.Components
         /// <summary>When the project was last saved: its file's time (DateTime.MinValue: never saved).</summary>
         public System.DateTime LastSaved
             => !string.IsNullOrEmpty(FileName) && System.IO.File.Exists(FileName) ? System.IO.File.GetLastWriteTime(FileName) : System.DateTime.MinValue;
+
+        /// <summary>A container by the host's number for it, as some callers give it (0: the world view; 9: the layers).</summary>
+        public EntityContainerBase GetMemberContainer(int container) => GetMemberContainer(container == 9 ? MandatoryContainers.Layers : (MandatoryContainers)container);
     }
 }

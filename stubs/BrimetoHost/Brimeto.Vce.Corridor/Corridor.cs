@@ -49,5 +49,18 @@ namespace Brimeto.Vce.Corridor
 
         /// <summary>The surfaces the corridor's templates refer to.</summary>
         public System.Collections.Generic.List<uint> ReferenceSurfaces { get; } = new System.Collections.Generic.List<uint>();
+
+        /// <summary>Applies the template of the serial number (one of the corridor's) again from the station on.</summary>
+        public void AddDependentTemplate(double station, uint templateSerialNumber)
+        {
+            var template = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<TemplateBase>(Members), t => t.SerialNumber == templateSerialNumber);
+            if (template != null) Templates[station] = template.Name;
+        }
+
+        /// <summary>Takes the template of the serial number out of the corridor (the stations it applies from stay).</summary>
+        public void Remove(uint templateSerialNumber) => Members.RemoveAll(m => m is TemplateBase t && t.SerialNumber == templateSerialNumber);
+
+        /// <summary>The largest value the selector gives of the corridor's templates.</summary>
+        public double Max(System.Func<TemplateBase, double> selector) => System.Linq.Enumerable.Max(System.Linq.Enumerable.OfType<TemplateBase>(Members), selector);
     }
 }

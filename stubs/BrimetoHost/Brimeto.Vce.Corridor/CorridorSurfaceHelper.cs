@@ -16,5 +16,12 @@ namespace Brimeto.Vce.Corridor
             corridor.Members.Add(surface);
             return surface;
         }
+
+        /// <summary>The corridor's surface for one of its levels, made in the project of the site (the view the corridor's alignment is in).</summary>
+        public static Brimeto.Vce.Gem.Model3D CreateCorridorSurface(object site, Corridor corridor, uint levelSerialNumber)
+        {
+            var project = (site as Brimeto.Vce.Core.EntityBase)?.GetProject() ?? corridor.GetProject();
+            return CreateCorridorSurface(project, corridor);
+        }
     }
 }

@@ -19,5 +19,8 @@ namespace Brimeto.Vce.Corridor
         }
 
         IEnumerator<Level> IEnumerable<Level>.GetEnumerator() => this.OfType<Level>().ToList().GetEnumerator();
+
+        /// <summary>The first of the project's levels the predicate takes (null: none).</summary>
+        public Level FirstOrDefault(System.Func<Level, bool> predicate) => this.OfType<Level>().FirstOrDefault(predicate);
     }
 }

@@ -16,5 +16,24 @@ namespace Brimeto.Vce.Corridor
 
         public string Name { get; set; }
         public double StationDistance { get; set; }
+
+        /// <summary>The template's nodes (instructions) in the order they were added.</summary>
+        public List<IVirtualTemplateNode> Nodes { get; } = new List<IVirtualTemplateNode>();
+
+        public void Add(IVirtualTemplateNode node) => Nodes.Add(node);
+
+        public int Count => Nodes.Count;
+
+        /// <summary>The node that stands for the alignment (by its serial number) the template hangs on.</summary>
+        public IVirtualTemplateNode GetNode(uint alignmentSerialNumber) => new AlignmentTemplateNode(alignmentSerialNumber);
+
+        public uint SerialNumber { get; set; }
+
+        static TemplateBase()
+        {
+            AvailableInstructions[typeof(OffsetElevationInstruction)] = typeof(OffsetElevationInstruction);
+            AvailableInstructions[typeof(OffsetSlopeInstruction)] = typeof(OffsetSlopeInstruction);
+            AvailableInstructions[typeof(SlopeElevationInstruction)] = typeof(SlopeElevationInstruction);
+        }
     }
 }

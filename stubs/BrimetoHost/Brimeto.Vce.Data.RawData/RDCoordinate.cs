@@ -26,5 +26,9 @@ namespace Brimeto.Vce.Data.RawData
         }
 
         private Brimeto.Vce.Coordinates.ResultCoordinate coordinate;
+
+        /// <summary>The record's two descriptions.</summary>
+        public string Description1 { get; set; }
+        public string Description2 { get; set; }
     }
 }

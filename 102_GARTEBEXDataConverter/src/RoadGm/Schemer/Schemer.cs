@@ -6,7 +6,7 @@ namespace GARTEBEX.Data.Converter.RoadGm.Schemer
 	/// <summary>
 	/// スキーマを実装したデータ型の抽象クラス
 	/// </summary>
-	public abstract class Schemer
+	public abstract partial class Schemer
 	{
 		/// <summary>
 		/// 進捗状況表示用のデリゲーターの定義

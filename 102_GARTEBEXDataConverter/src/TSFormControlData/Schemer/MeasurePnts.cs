@@ -116,7 +116,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer
         /// </summary>
         /// <param name="version"></param>
         /// <returns></returns>
-        public static Schemer GetSchemer(Schemers schemers, string version, object[] args = null)
+        public static Schemer GetSchemer(Schemers schemers, string version, params object[] args)
         {
             // version 指定から スキーマクラスを取得する
 

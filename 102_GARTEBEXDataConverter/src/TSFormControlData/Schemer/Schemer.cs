@@ -7,7 +7,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer
     /// <summary>
     /// スキーマインターフェース
     /// </summary>
-    public abstract class Schemer
+    public abstract partial class Schemer
     {
 
         #region delegate

@@ -69,7 +69,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer
             return returnValue;
         }
 
-        public static Schemer GetSchemer(Schemers schemers, string version, object[] args = null)
+        public static Schemer GetSchemer(Schemers schemers, string version, params object[] args)
         {
             if (version != null)
             {

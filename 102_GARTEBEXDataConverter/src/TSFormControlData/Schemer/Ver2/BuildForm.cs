@@ -214,7 +214,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver2
                 }
             }
 
-            Brimeto.Vce.Interfaces.Client.ITransactionControl transactionControl = (project as Brimeto.Vce.Core.Components.Project).TransactionManager;
+            Brimeto.Vce.Core.ITransactionControl transactionControl = (project as Brimeto.Vce.Core.Components.Project).TransactionManager;
 
             Brimeto.Vce.Corridor.Code code = null;
             using (Brimeto.Vce.Core.TransactMethodCall tmc = new Brimeto.Vce.Core.TransactMethodCall(transactionControl))

@@ -12,7 +12,13 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver2
         {
             Center = 0,
             Left = 1,
-            Right = 2
+            Right = 2,
+            // The names the Ver2 form builder uses (another version's locations); none is read from a file.
+            LEFT = Left,
+            RIGHT = Right,
+            MaxStation = 3,
+            Point_LOCATION_ALIGNMENT = 4,
+            DesignLevel = 5
         }
 
         public string Version
@@ -31,7 +37,10 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver2
             Slope_Cut = 3,
             Berm_Fill = 4,
             Berm_Cut = 5,
-            Other = 6
+            Other = 6,
+            // The centre-line kinds the Ver2 cross sections look for (another version's); none is read from a file.
+            CL = 7,
+            MC = 8
         }
 
         private static readonly Dictionary<string, eLocationType> _locationTable_ = new Dictionary<string, eLocationType> {
@@ -53,7 +62,10 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver2
         public enum eSlopeTypeType
         {
             Percent = 0,
-            Rate = 1
+            Rate = 1,
+            // The slope kinds the Ver2 form builder uses (another version's); none is read from a file.
+            Distance_Slope = 2,
+            Elevation_difference_Slope = 3
         }
 
         private static readonly Dictionary<string, eSlopeTypeType> _slopeTypeTypeTable_ = new Dictionary<string, eSlopeTypeType> {

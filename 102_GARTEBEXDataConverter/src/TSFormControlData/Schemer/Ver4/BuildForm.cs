@@ -8,6 +8,8 @@ using Brimeto.Vce.Interfaces.Units;
 using Brimeto.Vce.Corridor;
 using Brimeto.Vce.Core;
 using Brimeto.Vce.Core.Components;
+using eLocationType = GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4.ComposedPnt.eLocationType;
+using ecLocationType = GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4.ComposedPnt.eDataTypeType;
 
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {

@@ -115,7 +115,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 
             // 親要素から条件に一致する座標を取得する。
             ComposedPnt result = null;
-            foreach (var xSect in this.Parent.Parent.Parent.XSectionsList)
+            foreach (var xSect in this.Parent.Parent.Parent.GetXSectionsList<XSections>())
             {
                 var xSectList = xSect.XSectionList.Where(a => EqualDouble(a.CumulativeDist, this.CumulativeDist));
                 foreach (var xSection in xSectList)
@@ -154,7 +154,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 
             Func<double, double, bool> EqualDouble = (x, y) => Math.Abs(x - y) < (1.0 / 1000.0);
 
-            foreach (var xSect in this.Parent.Parent.Parent.XSectionsList)
+            foreach (var xSect in this.Parent.Parent.Parent.GetXSectionsList<XSections>())
             {
                 foreach (var xSection in xSect.XSectionList.Where(a => EqualDouble(a.CumulativeDist, this.CumulativeDist)))
                 {
@@ -172,7 +172,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
                 throw new InvalidOperationException("親要素がありません。");
             }
 
-            foreach (var xSect in this.Parent.Parent.Parent.XSectionsList)
+            foreach (var xSect in this.Parent.Parent.Parent.GetXSectionsList<XSections>())
             {
                 foreach (var xSection in xSect.XSectionList)
                 {
@@ -193,7 +193,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
                 throw new InvalidOperationException("親要素がありません。");
             }
 
-            foreach (var xSect in this.Parent.Parent.Parent.XSectionsList)
+            foreach (var xSect in this.Parent.Parent.Parent.GetXSectionsList<XSections>())
             {
                 foreach (var xSection in xSect.XSectionList)
                 {

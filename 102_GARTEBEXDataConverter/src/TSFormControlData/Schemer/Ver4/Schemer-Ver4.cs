@@ -35,14 +35,21 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
             Roadbed,
             Slope,
             Berm,
-            Other
+            Other,
+            // The kind the Ver4 cross sections look for (another version's); none is read from a file.
+            SuperElevAndWidening
         }
 
         public enum eDataTypeType
         {
             WidthHeight,
             Percent,
-            Rate
+            Rate,
+            // The names the Ver4 form builder compares the data type with: the centre's offset and rise, an offset and a
+            // slope, a slope and a rise.
+            Center = WidthHeight,
+            Offset = Percent,
+            Slope = Rate
         }
 
         #endregion Enumerations
@@ -158,7 +165,7 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 
                 SeriesPnt = XmlAccesser.GetAttributeValBool(element,
                                                             Property.SERIES_PNT,
-                                                            defaultValue: true);
+                                                            defaultVal: true);
 
                 var valStrList = element.Value.Split(IOHelper.WhiteSpace);
 

@@ -56,8 +56,8 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
             try
             {
                 //属性の読み込み
-                this.PntName = Schemer.XmlAccesser.GetAttributeValStr(sender, "PntName");
-                this.SetHeight = Schemer.XmlAccesser.GetAttributeValDbl(sender, "avDevHeight");
+                this.PntName = XmlAccesser.GetAttributeValStr(sender, "PntName");
+                this.SetHeight = XmlAccesser.GetAttributeValDbl(sender, "avDevHeight");
                 //点の値
                 string[] pntElmStrs;
                 pntElmStrs = sender.Value.Split(new char[] { ' ' });

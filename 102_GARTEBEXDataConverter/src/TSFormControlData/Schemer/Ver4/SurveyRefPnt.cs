@@ -61,9 +61,9 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
             try
             {
                 //属性の取得
-                this.RefType = Schemer.XmlAccesser.GetAttributeValStr(sender, "RefType");
-                this.TargetHeight = Schemer.XmlAccesser.GetAttributeValDbl(sender, "avTargetHeight");
-                this.PntName = Schemer.XmlAccesser.GetAttributeValStr(sender, "pntName");
+                this.RefType = XmlAccesser.GetAttributeValStr(sender, "RefType");
+                this.TargetHeight = XmlAccesser.GetAttributeValDbl(sender, "avTargetHeight");
+                this.PntName = XmlAccesser.GetAttributeValStr(sender, "pntName");
                 return true;
             }
             catch (System.Exception e)

@@ -1,0 +1,9 @@
+// Written from its callers (not in the first commit): the empty text and the separator of the values an element holds.
+namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
+{
+    internal static class IOHelper
+    {
+        internal const string EMPTY = "";
+        internal static readonly char[] WhiteSpace = { ' ' };
+    }
+}
