@@ -14,10 +14,10 @@ namespace GARTEBEX.Data.Converter
         {
         }
 
-        public static string GetResourceString(string key, bool returnErrorMsg = true) => (string)AssemblyContext.resourceMethod.Invoke((object)AssemblyContext.providerInstance, new object[2]
+        public static string GetResourceString(string key, bool english = true) => (string)AssemblyContext.resourceMethod.Invoke((object)AssemblyContext.providerInstance, new object[2]
         {
       (object) key,
-      (object) returnErrorMsg
+      (object) english
         });
     }
 }

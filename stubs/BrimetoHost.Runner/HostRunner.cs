@@ -39,6 +39,8 @@ namespace Brimeto.Host.Runner
             Services[typeof(Brimeto.Sdk.Interfaces.Analytics.IAnalyticsReporter)] = new ConsoleAnalyticsReporter(output);
             Services[typeof(Brimeto.Vce.UI.BaseCommands.Import.IImportService)] = new RunnerImportService(this);
             Services[typeof(Brimeto.Vce.UI.UIManager.Services.Repositories.IUIProjectReadRepository)] = new RunnerProjectRepository(this);
+            // The host's text measuring, for importers that draw texts (102's SXF and Dorsatra importers ask for it).
+            Services[typeof(Brimeto.Vce.Graphics.IQueryTextMetrics)] = new Brimeto.Vce.Graphics.FixedWidthTextMetrics();
         }
 
         public UIProject Project { get; private set; }

@@ -185,7 +185,7 @@ namespace GARTEBEX.Data.Converter.Dorsatra
             var BrateVikCallApi = new BrateVikCallApi();
             IntPtr hWnd = System.Diagnostics.Process.GetCurrentProcess().MainWindowHandle;
 
-            return BrateVikCallApi.GetConnectVersion(hWnd) >= 4;
+            return BrateVikCallApi.GetConnectVersion(hWnd) >= (BrateVikCallLib.Versions)4;
         }
         /// <summary>
         /// Gets the description found after calling CanImport.

@@ -15,6 +15,9 @@ using Brimeto.Vce.SurveyCAD;
 
 using GARTEBEX.Data.Converter.Sxf.SxfAttributeXml30;
 using GARTEBEX.Data.Converter.Sxf.SxfAttributeXml31;
+using BlockInfo = GARTEBEX.Data.Converter.Sxf.SxfImporter.LineColorTable;
+using TextInfo = GARTEBEX.Data.Converter.Sxf.SxfImporter.SfigFlag;
+using PointMarkerStruct = GARTEBEX.Data.Converter.Sxf.SxfImporter.SxfObjectNode;
 
 
 namespace GARTEBEX.Data.Converter.Sxf

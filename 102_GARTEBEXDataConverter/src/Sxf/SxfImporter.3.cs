@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.ForeignCad;
-using Brimeto.Vce.ForeignCad.EntityBase;
-using Brimeto.Vce.ForeignCad.MText;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.GE.Base;
 using Brimeto.Vce.Interfaces.Client;

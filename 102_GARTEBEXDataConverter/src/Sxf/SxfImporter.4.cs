@@ -1,9 +1,6 @@
 using System;
-using Brimeto.Vce.Core.Components.DimensionStyle;
 using Brimeto.Vce.Data.Interfaces;
-using Brimeto.Vce.ForeignCad.DimensionEntity;
-using Brimeto.Vce.ForeignCad.EntityBase;
-using Brimeto.Vce.ForeignCad.LinearDimension;
+using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.SnapIn;
 

@@ -1,7 +1,4 @@
-using GARTEBEX.Data.Converter.Common.Log;
-using GARTEBEX.Data.Converter.Sxf.Configuration;
 using System;
-using Brimeto.Vce.Core.Components.DimensionStyle;
 using Brimeto.Vce.Core.Enumerations.Library;
 using Brimeto.Vce.Data.Exceptions;
 using Brimeto.Vce.Data.Import;
@@ -11,17 +8,8 @@ using Brimeto.Vce.Diagnostics;
 using Brimeto.Vce.Enumerations.Materials;
 using Brimeto.Vce.Extensions;
 using Brimeto.Vce.ForeignCad;
-using Brimeto.Vce.ForeignCad.AngularDimension;
-using Brimeto.Vce.ForeignCad.DimensionEntity;
-using Brimeto.Vce.ForeignCad.DimensionLeader;
-using Brimeto.Vce.ForeignCad.EntityBase;
-using Brimeto.Vce.ForeignCad.LinearDimension;
-using Brimeto.Vce.ForeignCad.LinearEntity;
-using Brimeto.Vce.ForeignCad.LinearEntity2;
-using Brimeto.Vce.ForeignCad.Triangle;
-using Brimeto.Vce.ForeignCad.ViewableEntity;
 using Brimeto.Vce.Geometry;
-using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Arc = Brimeto.Vce.Geometry.PolySeg.Segment.Arc;
 using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace GARTEBEX.Data.Converter.Sxf

@@ -8,19 +8,19 @@ using Brimeto.Vce.ForeignCad;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.Interfaces.Core;
+using BlockSrc = GARTEBEX.Data.Converter.Sxf.SxfImporter.LineColorTable;
 
 namespace GARTEBEX.Data.Converter.Sxf
 {
     /// <summary>
     /// SXFファイルのインポート
     /// </summary>
-    [Import]
-    [Guid("3FE37D07-DC67-4993-930F-4A00935C45EF")]
     public partial class SxfImporter : IImporter
     {
         #region プライベートメソッド
 
-        private UInt32 CreateEntity(EntityBase.ImportTransactionData _importTransactionData, int _grpCode, IMemberManagement _memberManagement)
+        private UInt32 CreateEntity(ImportTransactionData _importTransactionData, int _grpCode, IMemberManagement _memberManagement)
         {
 
             if (_importTransactionData.IsDefined())
@@ -30,6 +30,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     TransMatrix(_memberManagement, pf, new[] { ((IUnique)snapin).SerialNumber });
                 }
+                if (snapin != null) return ((IUnique)snapin).SerialNumber;
             }
             return default(UInt32);
         }
@@ -80,7 +81,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                     foreach (UInt32 _serial in dupr.DuplicateSerials)
                     {
                         if (!mm.Contains(_serial)) continue;
-                        SetObjProperty(mm, _serial, rsrc.lineFlag != 0, LayerId, GetColor(rsrc.lineColor), GetLineType(rsrc.lineType), GetLineWeight(rsrc.lineWidth));
+                        SetObjProperty(mm, _serial, rsrc.lineFlag != 0, LayerId, GetColor0(rsrc.lineColor), GetLineType(rsrc.lineType), GetLineWeight(rsrc.lineWidth));
                         src.Add(_serial);
                     }
                 }
@@ -129,7 +130,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                 }
                 else if (ent is PolyLine)
                 {
-                    ((PolyLineBase)(ent as PolyLine)).Elevation = sea;
+                    (ent as PolyLine).Elevation = sea;
                 }
                 else if (ent is Circle)
                 {
@@ -225,7 +226,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                         Hatch _h = _is as Hatch;
                         if (_h.PatternType != HatchPatternType.Predefined) continue;
                         if (_h.PatternName != "") continue;
-                        for (Int32 i = 0; i < _h.Pattern.Lines.Count; i++)
+                        for (Int32 i = 0; i < _h.Pattern.Lines.Length; i++)
                         {
                             HatchEntity.PatternDefinition.PatternLine _lp = _h.Pattern.Lines[i];
                             for (Int32 j = 0; j < _lp.dashes.Length; j++)

@@ -10,6 +10,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.PlanSet;
+using df = GARTEBEX.Data.Converter.Sxf.SxfImporter.SfigFlag;
 
 namespace GARTEBEX.Data.Converter.Sxf
 {
@@ -71,7 +72,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                     }
 
                     string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(pFileName);
-                    string text = !string.IsNullOrEmpty(Settings.Default.ImportASCustomSheetName) ? Settings.Default.ImportASCustomSheetName : pSheet.name;
+                    string text = !string.IsNullOrEmpty(Properties.Settings.Default.ImportASCustomSheetName) ? Properties.Settings.Default.ImportASCustomSheetName : pSheet.name;
                     text = string.Format("{0}_{1}x{2}", text, landscape ? height : width, landscape ? width : height);
 
                     SheetSetBase sheetSetContainer = null;
@@ -163,7 +164,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                         this.pa += 1;
                         if (sfigorg.flag == 1 || sfigorg.flag == 2)
                         {
-                            this.pn.Add(sfigorg.name, new SxfImporter.df(sfigorg.flag, 0u));
+                            this.pn.Add(sfigorg.name, new df(sfigorg.flag, 0u));
                         }
                         bool endOfFeatures = false;
                         while (!endOfFeatures)
@@ -209,7 +210,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                             {
                                 continue;
                             }
-                            SxfImporter.df sfig = this.pn[sfigloc.name];
+                            df sfig = this.pn[sfigloc.name];
                             if ((sfig.sfigFlag == 1 || sfig.sfigFlag == 2) && this.pd.Length == 0)
                             {
                                 this.pd = sfigloc.name;

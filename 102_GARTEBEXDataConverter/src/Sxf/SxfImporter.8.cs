@@ -1,4 +1,3 @@
-using GARTEBEX.Data.Converter.Sxf.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,6 +8,9 @@ using System.Windows.Media.Media3D;
 using Action = System.Action;
 using Color = System.Windows.Media.Color;
 using Point3D = Brimeto.Vce.Geometry.Point3D;
+using NodeData = GARTEBEX.Data.Converter.Sxf.SxfImporter.SxfObjectNode;
+using FeatureTableData = GARTEBEX.Data.Converter.Sxf.SxfImporter.LineColorTable;
+using BlockTableData = GARTEBEX.Data.Converter.Sxf.SxfImporter.SfigFlag;
 
 namespace GARTEBEX.Data.Converter.Sxf
 {

@@ -279,7 +279,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             return RawDataBlock;
         }
 
-        private class LineColorTable
+        internal class LineColorTable
         {
             public int lineColor;
 
@@ -301,7 +301,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
         }
 
-        private class SfigFlag
+        internal class SfigFlag
         {
             public int sfigFlag;
 
@@ -314,7 +314,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
         }
 
-        private class SxfObjectNode
+        internal class SxfObjectNode
         {
             public enum ObjectType
             {

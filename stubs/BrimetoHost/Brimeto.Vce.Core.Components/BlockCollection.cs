@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Core.Components
     public class BlockCollection : EntityContainerBase
     {
         public BlockCollection(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>Whether a block has the name.</summary>
+        public bool Contains(string name) => System.Linq.Enumerable.Any(System.Linq.Enumerable.OfType<BlockView>(this), b => b.Name == name);
     }
 }

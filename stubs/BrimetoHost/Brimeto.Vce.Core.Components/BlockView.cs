@@ -6,5 +6,8 @@ namespace Brimeto.Vce.Core.Components
     public class BlockView : EntityContainerBase
     {
         public BlockView(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The block's base point.</summary>
+        public Brimeto.Vce.Geometry.Point3D Origin { get; set; }
     }
 }

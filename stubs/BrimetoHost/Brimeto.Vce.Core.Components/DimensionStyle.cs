@@ -8,6 +8,16 @@ namespace Brimeto.Vce.Core.Components
         {
             None = 0,
             ClosedFilled = 1,
+            Open = 2,
+            Dot = 3,
+            DotBlank = 4,
+            DotSmall = 5,
+            Small = 6,
+            ArchitecturalTick = 7,
+            ClosedBlank = 8,
+            Oblique = 9,
+            BoxFilled = 10,
+            OriginIndicator2 = 11,
         }
     }
 }

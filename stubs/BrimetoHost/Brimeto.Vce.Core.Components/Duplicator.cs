@@ -64,5 +64,8 @@ namespace Brimeto.Vce.Core.Components
     
         /// <summary>A member that is both a snap-in and duplicatable (the form the two overloads would share).</summary>
         public void Duplicate<T>(IContainerInternals container, T member) where T : IDuplicatable, ISnapIn => Duplicate(container, (ISnapIn)member);
+
+        /// <summary>The serial numbers of the copies made.</summary>
+        public System.Collections.Generic.IEnumerable<uint> DuplicateSerials => copies.Values;
     }
 }

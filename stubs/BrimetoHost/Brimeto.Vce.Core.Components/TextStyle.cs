@@ -30,5 +30,27 @@ namespace Brimeto.Vce.Core.Components
         public int Weight { get; set; }
         /// <summary>The style's name.</summary>
         public string Name { get; set; }
+
+        /// <summary>Where a text sits on its insertion point.</summary>
+        public enum TextJustification
+        {
+            LowerLeft,
+            LowerCenter,
+            LowerRight,
+            CenterLeft,
+            CenterCenter,
+            CenterRight,
+            UpperLeft,
+            UpperCenter,
+            UpperRight,
+        }
+
+        /// <summary>How the style's text height is set.</summary>
+        public TextHeightMode HeightMode { get; set; }
+
+        public enum TextHeightMode
+        {
+            FixedHeight,
+        }
     }
 }

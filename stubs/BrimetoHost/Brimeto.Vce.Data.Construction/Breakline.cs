@@ -26,5 +26,10 @@ namespace Brimeto.Vce.Data.Construction
 
         /// <summary>The kind of a standard breakline a surface builder is given.</summary>
         public const int BREAKLINE_STD = 0;
+
+        /// <summary>The breakline's line style, weight, and whether it is an annotation.</summary>
+        public uint LineStyle { get; set; }
+        public int Weight { get; set; }
+        public bool Annotation { get; set; }
     }
 }

@@ -19,6 +19,17 @@ namespace Brimeto.Vce.ForeignCad
         /// <summary>The same points under their long names.</summary>
         AttachmentPoint_BottomLeft = BottomLeft,
         AttachmentPoint_BottomCenter = BottomCenter,
-        AttachmentPoint_MiddleLeft = MiddleLeft
+        AttachmentPoint_MiddleLeft = MiddleLeft,
+        /// <summary>The names the SXF importer uses (lower, centre and upper rows), values of their own so that the names
+        /// above keep their text.</summary>
+        LowerLeft = 101,
+        LowerCenter,
+        LowerRight,
+        CenterLeft,
+        CenterCenter,
+        CenterRight,
+        UpperLeft,
+        UpperCenter,
+        UpperRight
     }
 }

@@ -5,6 +5,8 @@ namespace Brimeto.Vce.ForeignCad
     {
         HatchPatternType_UserDefined = 0,
         HatchPatternType_Predefined = 1,
-        HatchPatternType_CustomDefined = 2
+        HatchPatternType_CustomDefined = 2,
+        /// <summary>A predefined pattern as the SXF importer names it (a value of its own).</summary>
+        Predefined = 3
     }
 }

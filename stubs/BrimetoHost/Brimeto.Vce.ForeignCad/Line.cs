@@ -51,10 +51,16 @@ namespace Brimeto.Vce.ForeignCad
                 line.Weight = m_Weight; line.Visible = m_Visible;
                 return line;
             }
+
+            /// <summary>The line's data handed on as import data.</summary>
+            public static implicit operator ImportTransactionData(LineData data) => new ImportTransactionData(data.IsDefined, data.CreateEntity);
         }
 
         /// <summary>The line's ends (the host's other names for them).</summary>
         public Point3D V1 { get => StartPoint; set => StartPoint = value; }
         public Point3D V2 { get => EndPoint; set => EndPoint = value; }
+
+        /// <summary>Whether the line is an annotation.</summary>
+        public bool Annotation { get; set; }
     }
 }

@@ -7,5 +7,10 @@ namespace Brimeto.Vce.ForeignCad
 
         /// <summary>The entity as a line through its points.</summary>
         Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg();
+
+        /// <summary>The entity's line style, weight, and whether it is an annotation.</summary>
+        uint LineStyle { get; set; }
+        int Weight { get; set; }
+        bool Annotation { get; set; }
     }
 }

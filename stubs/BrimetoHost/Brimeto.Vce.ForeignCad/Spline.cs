@@ -5,5 +5,8 @@ namespace Brimeto.Vce.ForeignCad
     public class Spline : ViewableEntity
     {
         public Spline(uint serialNumber) : base(serialNumber) { }
+
+        /// <summary>The spline's NURBS definition.</summary>
+        public NurbsData NurbsData { get; set; }
     }
 }

@@ -166,5 +166,13 @@ namespace Brimeto.Vce.Geometry
             intersections?.AddPoint(new Point3D(start0.X + t * dx0, start0.Y + t * dy0, start0.Z + t * (end0.Z - start0.Z)));
             return true;
         }
+        /// <summary>The square of the point's offset from the line through a and b, times the factor (0 when a and b coincide).</summary>
+        public static double Offset2ToPoint(ref Point3D a, ref Point3D b, ref Point3D point, double factor)
+        {
+            double dx = b.X - a.X, dy = b.Y - a.Y, length2 = dx * dx + dy * dy;
+            if (length2 == 0) return 0;
+            double cross = (point.X - a.X) * dy - (point.Y - a.Y) * dx;
+            return cross * cross / length2 * factor;
+        }
 }
 }

@@ -208,5 +208,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>Makes this matrix a rotation about the Z axis by the angle (radians), as UnitRotationZRad.</summary>
         public void UnitRotationZ(double angle) => UnitRotationZRad(angle);
+
+        /// <summary>The turn about Z of the matrix's X axis (its first row), in radians.</summary>
+        public double RotationAboutZ => System.Math.Atan2(this[0, 1], this[0, 0]);
     }
 }

@@ -141,6 +141,10 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The selection sets and the GEM's selections under their container names; the layout (world view).</summary>
         Selections = SelectionSetContainer,
         GemSelects = SelectionSetContainer,
-        Layout = WorldView
+        Layout = WorldView,
+        /// <summary>The block definitions (two spellings) and the world container, as the SXF importer names them.</summary>
+        BlockContainer = BlockCollection,
+        BlocksContainer = BlockCollection,
+        Container_World = WorldView
     }
 }

@@ -8,5 +8,8 @@ namespace Brimeto.Vce.Interfaces.Core
         uint this[uint originalSerialNumber] { get; }
         void Duplicate(Brimeto.Vce.Interfaces.Core.IContainerInternals container, Brimeto.Vce.Interfaces.SnapIn.IDuplicatable member);
         void Duplicate<T>(Brimeto.Vce.Interfaces.Core.IContainerInternals container, T member) where T : Brimeto.Vce.Interfaces.SnapIn.IDuplicatable, Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
+
+        /// <summary>The serial numbers of the copies made.</summary>
+        System.Collections.Generic.IEnumerable<uint> DuplicateSerials { get; }
     }
 }

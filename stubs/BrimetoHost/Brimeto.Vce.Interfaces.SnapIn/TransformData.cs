@@ -37,5 +37,8 @@ namespace Brimeto.Vce.Interfaces.SnapIn
 
         /// <summary>Whether the transform mirrors (turns the entities over).</summary>
         public bool IsMirrored { get; set; }
+
+        /// <summary>A transform given by a matrix alone.</summary>
+        public TransformData(Matrix4D matrix) : this(matrix, null) { }
 }
 }

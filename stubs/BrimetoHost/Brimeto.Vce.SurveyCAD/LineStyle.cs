@@ -14,5 +14,8 @@ namespace Brimeto.Vce.SurveyCAD
         public void AddPattern(LSPattern pattern) => Patterns.Add(pattern);
 
         public void AddLSSegment(LSPoint from, LSPoint to) => Segments.Add(new[] { from, to });
+
+        public int NumberOfPatterns => Patterns.Count;
+        public LSPattern GetPattern(int index) => Patterns[index];
     }
 }

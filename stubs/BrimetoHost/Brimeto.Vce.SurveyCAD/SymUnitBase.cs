@@ -6,6 +6,8 @@ namespace Brimeto.Vce.SurveyCAD
     {
         Paper = 0,
         Device = 1,
-        World = 2
+        World = 2,
+        /// <summary>One pattern repeated along the line.</summary>
+        PatternUnitRepeatSinglePattern = 3
     }
 }
