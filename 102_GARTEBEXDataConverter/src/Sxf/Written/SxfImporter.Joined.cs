@@ -130,8 +130,10 @@ namespace GARTEBEX.Data.Converter.Sxf
         {
         }
 
-        /// <summary>A composite curve's block was added: the progress moves on.</summary>
-        private void OnBlockAdded() => ReportProgress();
+        /// <summary>A composite curve's block was added to the feature table: what follows from it is in no file.</summary>
+        private void OnBlockAdded()
+        {
+        }
 
         /// <summary>A composite curve's block is complete: what it is given beyond its features is in no file.</summary>
         private void AppendBlock(BlockView block)
