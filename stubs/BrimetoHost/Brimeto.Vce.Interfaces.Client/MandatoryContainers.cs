@@ -158,6 +158,10 @@ namespace Brimeto.Vce.Interfaces.Client
         UserSelectionStatic = SelectionSetContainer,
         /// <summary>The member types view filters show or hide, under the registration helper's name.</summary>
         ImitationTypes = ImitationEntityTypes,
-        kWorldView = WorldView
+        kWorldView = WorldView,
+        /// <summary>The block definitions (two spellings) and the world container, as the SXF importer names them.</summary>
+        BlockContainer = BlockCollection,
+        BlocksContainer = BlockCollection,
+        Container_World = WorldView
     }
 }
