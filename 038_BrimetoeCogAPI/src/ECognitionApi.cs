@@ -228,7 +228,9 @@ namespace Brimeto.eCog.API
             UInt32 = 8,
             Int32 = 16,
             Float32 = 32,
-            Float64 = 128
+            Float64 = 128,
+            // Another version's name (raw unsigned bytes).
+            UnsignedByteRaw = Byte
         }
 
         public struct MemoryImage
@@ -243,7 +245,9 @@ namespace Brimeto.eCog.API
         public enum CameraCoordinateSystem
         {
             TopoDOT = 0,
-            TMX = 1
+            TMX = 1,
+            // Another version's name for the maker's mobile mapping system.
+            Brimeto = TMX
         }
 
         public enum CameraRotationOrder
@@ -255,7 +259,9 @@ namespace Brimeto.eCog.API
             /// roll-pitch-heading.
             RPH = 3,
             /// pitch-roll-heading.
-            PRH = 4
+            PRH = 4,
+            /// omega-phi-kappa (rotations about x, y, z: roll, pitch, heading); another version's name.
+            Omega_Phi_Kappa = RPH
         }
 
         public struct CameraFrameInformation
@@ -316,7 +322,12 @@ namespace Brimeto.eCog.API
             Polygon2D = 3,
             Point3D = 5,
             Line3D = 6,
-            Polygon3D = 7
+            Polygon3D = 7,
+            // Another version's names.
+            POINT = Point2D,
+            Polyline = Line2D,
+            LINE_3D = Line3D,
+            POLYGON = Polygon2D
         }
 
         public enum AttributeType

@@ -8,5 +8,12 @@ namespace Brimeto.Vce.FeatureExtraction
 
         /// <summary>The graphics memory (MB) one inference batch may take.</summary>
         public const int LIMIT_MEMORY_SCALE_DIVISOR = 1024;
+
+        /// <summary>The keys of the clouds handed to the rule sets.</summary>
+        public static class Filters
+        {
+            /// <summary>The processed (visible) point cloud.</summary>
+            public const string ProcessedPointCloud = "ProcessedPointCloud";
+        }
     }
 }

@@ -8,5 +8,9 @@ namespace Brimeto.Vce.FeatureExtraction
         internal static string ClassifierMsgBoxTitel => ResourceManager.GetString("ClassifierMsgBoxTitel", resourceCulture);
 
         internal static string ClassifyModel_Inference => ResourceManager.GetString("ClassifyModel_Inference", resourceCulture);
+
+        internal static string ConsoleLog_PciAnalysis_PciGeometry => ResourceManager.GetString("ConsoleLog_PciAnalysis_PciGeometry", resourceCulture);
+
+        internal static string Error_ForwardCameraRequired => ResourceManager.GetString("Error_ForwardCameraRequired", resourceCulture);
     }
 }

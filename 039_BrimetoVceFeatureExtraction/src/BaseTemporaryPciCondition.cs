@@ -6,7 +6,7 @@ using Color = System.Drawing.Color;
 
 namespace Brimeto.Vce.FeatureExtraction;
 
-public abstract class BaseTemporaryPciCondition
+public abstract partial class BaseTemporaryPciCondition
 {
     protected BaseTemporaryPciCondition(int sampleUnitID, int blockID, List<Point3D> shapePointList)
     {

@@ -236,5 +236,10 @@ namespace Brimeto.Vce.FeatureExtraction
     {
         AnalysisResults,
         Lanes,
+        // The pavement condition inspection's names: its analysis, result and PCI layers are the analysis results.
+        Analysis = AnalysisResults,
+        Result = AnalysisResults,
+        Pci = AnalysisResults,
+        Lane = Lanes,
     }
 }

@@ -155,7 +155,7 @@ namespace Brimeto.Vce.FeatureExtraction
                 return result;
 
             IDictionary<string, int> fieldIndexes = SafelyGetNamesAndIndexes(vectorLayer, new[] { BlockStartRow, BlockEndRow, BlockLength });
-            if (vectorLayer.LayerType != ECognitionApi.LayerType.Polygon)
+            if (vectorLayer.LayerType != ECognitionApi.VectorType.Polygon2D)
                 throw new ECognitionException($"{vectorLayer.LayerName} isn't a polygon layer. It can't have sample units.");
 
             for (int i = 0; i < blockCount; i++)
@@ -209,7 +209,7 @@ namespace Brimeto.Vce.FeatureExtraction
 			else
 				convertedCollideableGeometry = allCollideableGeometry;
 
-            if (vectorLayer.LayerType != ECognitionApi.LayerType.Polygon)
+            if (vectorLayer.LayerType != ECognitionApi.VectorType.Polygon2D)
                 throw new ECognitionException($"{vectorLayer.LayerName} isn't a polygon layer. It can't have a block.");
 
             // Each sample unit is a polygon with some attribute data.
@@ -247,7 +247,7 @@ namespace Brimeto.Vce.FeatureExtraction
 
             IDictionary<string, int> fieldIndexes = SafelyGetNamesAndIndexes(vectorLayer, new[] { Area, Deduct, Perimeter, Classification, ClassificationUnitIndex,
                 OrientationDegs, SeverityType });
-            if (vectorLayer.LayerType != ECognitionApi.LayerType.Polygon)
+            if (vectorLayer.LayerType != ECognitionApi.VectorType.Polygon2D)
                 throw new ECognitionException($"{vectorLayer.LayerName} isn't a polygon layer. It can't have deterioration.");
 
             for (int i = 0; i < blockCount; i++)

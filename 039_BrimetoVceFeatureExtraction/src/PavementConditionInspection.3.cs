@@ -27,6 +27,7 @@ using Brimeto.Vce.Services.Scanning;
 using Newtonsoft.Json.Linq;
 
 using IWindow = Brimeto.Vce.Application.Interfaces.IWindow;
+using Brimeto.eCog.API;
 using Brimeto.Sde;
 using Newtonsoft.Json;
 

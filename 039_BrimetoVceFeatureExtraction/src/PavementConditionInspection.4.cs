@@ -8,6 +8,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Geometry.PolySeg.Node;
 using Brimeto.Vce.Geometry.PolySeg.Segment;
+using Line = Brimeto.Vce.Geometry.PolySeg.Node.Line;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.ExternalObject;

@@ -429,7 +429,7 @@ namespace Brimeto.Vce.FeatureExtraction
             }
             // analysisResult being null means nothing is loaded, so the filter is skipped and the drawn layers
             // stay as they are.
-            this.temporaryConditions = this.analysisResult.Conditions.Where(condition => condition.IsEnabled(filterValues)).ToList();
+            this.temporaryConditions = this.analysisResult.Conditions.Where(condition => condition.ConditionPassesVisibilityFilter(filterValues)).ToList();
             this.UpdateAllLayer();
 
         }

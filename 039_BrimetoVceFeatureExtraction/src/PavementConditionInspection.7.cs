@@ -58,14 +58,14 @@ namespace Brimeto.Vce.FeatureExtraction
     {
         public async Task Analyze(PavementConditionInspectionOptions options, CancellationToken ct)
         {
-            Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = Brimeto.Vce.Migration.StringTables.StringTable.PCI_Analysis_ProgressBar_Preparing_Data;
+            Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = StringTable.PCI_Analysis_ProgressBar_Preparing_Data;
             Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
             Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Enabled = true;
             DateTime start = System.DateTime.Now;
 
             FillInOptions(options);
             DateTime end = System.DateTime.Now;
-            options.PciDebugLogger.LogMessage(string.Format(Brimeto.Vce.Migration.StringTables.StringTable.ConsoleLog_PciAnalysis_PciGeometry,
+            options.PciDebugLogger.LogMessage(string.Format(StringTable.ConsoleLog_PciAnalysis_PciGeometry,
                 options.PciDebugLogger.GetLogTimeFormat(end - start),
                 System.Diagnostics.Process.GetCurrentProcess().PrivateMemorySize64/(1024*1024)));
 
@@ -79,12 +79,12 @@ namespace Brimeto.Vce.FeatureExtraction
             float percentChange = 1f * NUMBER_OF_ATTRIBUTES_CALCULATIONS / numOfIterations;
             bool hasSnapshotImages = false;
             //Initialize Pci tasks
-            Task<PciData> prepareNextRunTask = null;
-            PciData stepPciData = null;
+            Task<ECognitionCameraInfo> prepareNextRunTask = null;
+            ECognitionCameraInfo stepPciData = null;
             if (options.DetectCracks)
             {
                 var stepSuList = pciGeometriesBySu.GetRange(0, Math.Min(options.AnalysisBatchSize, pciGeometriesBySu.Count)).SelectMany(list => list).ToList();
-                prepareNextRunTask = Task<PciData>.Run(async () => await PrepareDataBatch(options, ct, stepSuList));
+                prepareNextRunTask = Task<ECognitionCameraInfo>.Run(async () => await PrepareDataBatch(options, ct, stepSuList));
             }
 
             analysisResult = new PavementConditionInspectionResult();
@@ -96,7 +96,7 @@ namespace Brimeto.Vce.FeatureExtraction
             {
                 //Steps take time to finish, progress bar increment range needs to be limited to the step's portion out of the whole progress.
                 DateTime stepStart = System.DateTime.Now;
-                Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = string.Format(Brimeto.Vce.Migration.StringTables.StringTable.PCI_Analysis_ProgressBar_Analysis_Step + " ({0}/{1})", step + 1, numOfIterations);
+                Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = string.Format(StringTable.PCI_Analysis_ProgressBar_Analysis_Step + " ({0}/{1})", step + 1, numOfIterations);
                 Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.SetProgress((int)(step * percentChange * NUMBER_OF_ATTRIBUTES_CALCULATIONS + NUMBER_OF_ATTRIBUTES_CALCULATIONS));
                 
                 //Get current geometries for the step
@@ -138,7 +138,7 @@ namespace Brimeto.Vce.FeatureExtraction
                         if (nextStepStart < pciGeometriesBySu.Count)
                         {
                             var nextStepSuList = pciGeometriesBySu.GetRange(nextStepStart, nextStepEnd - nextStepStart).SelectMany(list => list).ToList();
-                            prepareNextRunTask = Task<PciData>.Run(async () => await PrepareDataBatch(options, ct, nextStepSuList));
+                            prepareNextRunTask = Task<ECognitionCameraInfo>.Run(async () => await PrepareDataBatch(options, ct, nextStepSuList));
                         }
                         else
                         {
@@ -172,7 +172,7 @@ namespace Brimeto.Vce.FeatureExtraction
                     Engine.SetRuleSetVariable(Brimeto.Vce.Types.StrConstants.RuleSetResolution, 50);
                     DateTime additionalDataEnd = DateTime.Now;
 
-                    var executeAnalysisTask = Task.Run(Engine.ExecuteAnalysis);
+                    var executeAnalysisTask = Task.Run(() => Engine.Analyze(project, TiledAnalysisRuleSetName, false));
                     while (!executeAnalysisTask.IsCompleted)
                     {
                         //Try to increase the progress bar to correct dynamic range
@@ -200,7 +200,7 @@ namespace Brimeto.Vce.FeatureExtraction
                         catch { }
                         if (exceptionStage == 1)
                         {
-                            throw new Exception(Brimeto.Vce.Migration.StringTables.StringTable.PavementConditionInspection_Analysis_ErrorMessage_1);
+                            throw new Exception(StringTable.PavementConditionInspection_Analysis_ErrorMessage_1);
                         }
 
                         throw e.InnerException;

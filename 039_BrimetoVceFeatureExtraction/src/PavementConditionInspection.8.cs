@@ -11,6 +11,7 @@ using Brimeto.Vce.FeatureExtraction.PCI;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.Interfaces;
 using Brimeto.Vce.Interfaces.Core;
+using Brimeto.Vce.Core;
 using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Time;
 using Brimeto.Vce.Utilities;
@@ -21,7 +22,7 @@ namespace Brimeto.Vce.FeatureExtraction;
 
 public partial class PavementConditionInspection : IDisposable
 {
-    private async Task<ImagePath> ConvertCameraPathAsync(
+    private async Task<ECognitionCameraInfo> ConvertCameraPathAsync(
             MobileMappingRun2 run
           , List<PolySeg> roadLanes
           , CancellationToken ct)
@@ -33,7 +34,7 @@ public partial class PavementConditionInspection : IDisposable
 
         if (backwardCamera is null)
         {
-            throw new InvalidOperationException(Resources.Error_ForwardCameraRequired);
+            throw new InvalidOperationException(StringTable.Error_ForwardCameraRequired);
         }
 
         var cameraData = backwardCamera;
@@ -83,7 +84,7 @@ public partial class PavementConditionInspection : IDisposable
             });
         }
 
-        return new ImagePath()
+        return new ECognitionCameraInfo()
         {
               CameraInformation = GetCameraInformation(captureDevice)
             , Images = images

@@ -288,7 +288,7 @@ namespace Brimeto.Vce.FeatureExtraction
 
             var unionRegions = Region.Union(builder.Regions().ToList()).ToList();
 
-            var timeStamps = run.ActiveTrajectoryVersion.Trajectory.TrajectoryData.Where(pos => pos.Value != null).Where(pos => unionRegions.Any(unionRegion => unionRegion.Contains(pos.Value))).Select(pos => pos.Key).ToList();
+            var timeStamps = run.ActiveTrajectoryVersion.Trajectory.TrajectoryTimeLine.Positions.Where(pos => pos.Value != null).Where(pos => unionRegions.Any(unionRegion => unionRegion.Contains(pos.Value))).Select(pos => pos.Key).ToList();
 
             var unionRegionTimeStamps = new List<(TimeStamp, TimeStamp)>();
 

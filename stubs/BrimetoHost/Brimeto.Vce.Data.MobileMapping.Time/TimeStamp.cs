@@ -43,5 +43,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Time
 
         /// <summary>Seconds since the start of the GPS week.</summary>
         public double GpsWeekSeconds => GpsSeconds - Math.Floor(GpsSeconds / 604800.0) * 604800.0;
+
+        public static bool operator >=(TimeStamp a, TimeStamp b) => a.GpsSeconds >= b.GpsSeconds;
+        public static bool operator <=(TimeStamp a, TimeStamp b) => a.GpsSeconds <= b.GpsSeconds;
     }
 }

@@ -54,5 +54,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
                 length += Point3D.Distance(points[i - 1], points[i]);
             return length;
         }
+
+        /// <summary>The positions in time order.</summary>
+        public IEnumerable<KeyValuePair<TimeStamp, Point3D>> Positions => positions;
     }
 }

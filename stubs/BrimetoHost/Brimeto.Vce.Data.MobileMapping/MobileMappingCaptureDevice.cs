@@ -51,5 +51,15 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The device stands for one of no known system.</summary>
         public bool IsGeneric { get; set; }
+
+        /// <summary>The device's internal camera calibration values (set by whoever reads its calibration).</summary>
+        public System.Collections.Generic.Dictionary<InternalCameraCalibrationValue, double> InternalCalibration { get; } = new System.Collections.Generic.Dictionary<InternalCameraCalibrationValue, double>();
+
+        /// <summary>One internal calibration value (NaN where the device has none).</summary>
+        public double GetInternalCalibrationValue(InternalCameraCalibrationValue value)
+            => InternalCalibration.TryGetValue(value, out var v) ? v : double.NaN;
+
+        /// <summary>How the device's data were collected (its device name).</summary>
+        public DataCollectionDescription DataCollectionDescription { get; set; } = new DataCollectionDescription();
     }
 }

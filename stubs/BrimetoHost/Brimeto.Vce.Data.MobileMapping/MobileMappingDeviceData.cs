@@ -26,5 +26,14 @@ namespace Brimeto.Vce.Data.MobileMapping
         public static event System.EventHandler OriginalBravibexDataSourceInvalidEvent;
 
         public void RaiseOriginalDataSourceInvalid() => OriginalBravibexDataSourceInvalidEvent?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>The capture device whose data these are.</summary>
+        public MobileMappingCaptureDevice MobileMappingCaptureDevice { get; set; }
+
+        /// <summary>The device's synchronisation records (its captures), by index.</summary>
+        public System.Collections.Generic.Dictionary<int, MobileMappingSyncData> SyncData { get; } = new System.Collections.Generic.Dictionary<int, MobileMappingSyncData>();
+
+        /// <summary>The serial number of the capture device whose data these are.</summary>
+        public uint CaptureDeviceSerialNumber { get; set; }
     }
 }

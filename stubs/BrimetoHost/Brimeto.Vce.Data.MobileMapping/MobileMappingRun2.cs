@@ -73,5 +73,16 @@ namespace Brimeto.Vce.Data.MobileMapping
             return System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Concat(versions, new[] { ActiveTrajectoryVersion }),
                 v => v != null && v.FileName == trajectory.FileName);
         }
+
+        /// <summary>The run's route: its active trajectory's positions in time order as a line (null without a trajectory).</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg()
+        {
+            var positions = ActiveTrajectoryVersion?.Trajectory?.TrajectoryTimeLine.Positions;
+            if (positions == null)
+                return null;
+            var line = new Brimeto.Vce.Geometry.PolySeg.PolySeg();
+            line.Add(System.Linq.Enumerable.Select(positions, p => p.Value));
+            return line;
+        }
     }
 }

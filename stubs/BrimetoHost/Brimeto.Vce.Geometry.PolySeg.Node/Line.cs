@@ -16,5 +16,10 @@ namespace Brimeto.Vce.Geometry.PolySeg.Node
                 return next == null ? new Brimeto.Vce.Geometry.Vector3D(0.0, 0.0, 0.0) : new Brimeto.Vce.Geometry.Vector3D(next.Point.X - Point.X, next.Point.Y - Point.Y, next.Point.Z - Point.Z);
             }
         }
+
+        /// <summary>A node of its own at the point, to be inserted into a line (the line takes a copy of its point).</summary>
+        public Line(Brimeto.Vce.Geometry.Point3D point) : base(new Brimeto.Vce.Geometry.PolySeg.PolySeg(new[] { point }), 0)
+        {
+        }
     }
 }

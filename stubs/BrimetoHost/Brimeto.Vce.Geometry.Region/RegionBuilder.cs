@@ -72,5 +72,7 @@ namespace Brimeto.Vce.Geometry.Region
 
         /// <summary>The free ends: the lines added that are not closed and so close no region.</summary>
         public List<PolySegLine> FreeEndList() => lines.Where(l => !l.IsClosed).ToList();
+
+        public void AddRange(IEnumerable<PolySegLine> lines) => this.lines.AddRange(lines);
     }
 }

@@ -91,5 +91,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>The box of two corners given by reference.</summary>
         public Limits3D(ref Point3D min, ref Point3D max) { ptMin = min; ptMax = max; }
+
+        /// <summary>The lower corner.</summary>
+        public Point3D Min => ptMin;
     }
 }

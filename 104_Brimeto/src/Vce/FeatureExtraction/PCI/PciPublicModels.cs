@@ -27,14 +27,22 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 		AsphaltCracking = 9,
 		ConcreteCracking = 10,
 		RuttingOrDepressions = 11,
-		EdgeSmoothness = 12
+		EdgeSmoothness = 12,
+		// The pavement condition engine's classes, numbered as their kinds among all classification types (sealant damage has none there).
+		AlligatorCrack = 6,
+		LinearCrack = 7,
+		Patch = 13,
+		SealantDamage = 19
 	}
 
 	public enum PciLinearCrackClassificationType
 	{
 		Undefined,
 		TransverseLongitudinal = 7,
-		Other = 8
+		Other = 8,
+		// The engine's longitudinal and transverse cracks: both transverse/longitudinal cracking.
+		LongitudinalCrack = TransverseLongitudinal,
+		TransverseCrack = TransverseLongitudinal
 	}
 
 	public enum PciAgCrackClassificationType

@@ -1,0 +1,8 @@
+// Stand-in for the namespace Brimeto.Vce.Data.JobManagement of the host application's SDK: 039's pavement condition inspection imports it. Compiled into 039 only
+// (linked by its project).
+namespace Brimeto.Vce.Data.JobManagement
+{
+    internal static class NamespaceDoc
+    {
+    }
+}

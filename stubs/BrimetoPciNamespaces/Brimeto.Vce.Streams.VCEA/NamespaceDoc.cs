@@ -1,0 +1,8 @@
+// Stand-in for the namespace Brimeto.Vce.Streams.VCEA of the host application's SDK: 039's pavement condition inspection imports it. Compiled into 039 only
+// (linked by its project).
+namespace Brimeto.Vce.Streams.VCEA
+{
+    internal static class NamespaceDoc
+    {
+    }
+}
