@@ -46,5 +46,7 @@ namespace Brimeto.Vce.Data.MobileMapping.Time
 
         /// <summary>The earliest valid time: the GPS epoch.</summary>
         public static TimeStamp EarliestValidTimeStamp => new TimeStamp(0.0);
+        public static bool operator >=(TimeStamp a, TimeStamp b) => a.GpsSeconds >= b.GpsSeconds;
+        public static bool operator <=(TimeStamp a, TimeStamp b) => a.GpsSeconds <= b.GpsSeconds;
     }
 }

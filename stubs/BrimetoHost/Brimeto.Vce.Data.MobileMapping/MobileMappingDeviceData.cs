@@ -29,5 +29,13 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The kind of capture device that recorded the data.</summary>
         public MobileMappingDeviceType DeviceType { get; set; }
+        /// <summary>The capture device whose data these are.</summary>
+        public MobileMappingCaptureDevice MobileMappingCaptureDevice { get; set; }
+
+        /// <summary>The device's synchronisation records (its captures), by index.</summary>
+        public System.Collections.Generic.Dictionary<int, MobileMappingSyncData> SyncData { get; } = new System.Collections.Generic.Dictionary<int, MobileMappingSyncData>();
+
+        /// <summary>The serial number of the capture device whose data these are.</summary>
+        public uint CaptureDeviceSerialNumber { get; set; }
     }
 }

@@ -136,5 +136,15 @@ namespace Brimeto.Vce.Data.MobileMapping
 
         /// <summary>The colour the run's trajectory is drawn in for a while (Empty: its own).</summary>
         public System.Drawing.Color TemporaryColor { get; set; } = System.Drawing.Color.Empty;
+        /// <summary>The run's route: its active trajectory's positions in time order as a line (null without a trajectory).</summary>
+        public Brimeto.Vce.Geometry.PolySeg.PolySeg ComputePolySeg()
+        {
+            var positions = ActiveTrajectoryVersion?.Trajectory?.TrajectoryTimeLine.Positions;
+            if (positions == null)
+                return null;
+            var line = new Brimeto.Vce.Geometry.PolySeg.PolySeg();
+            line.Add(System.Linq.Enumerable.Select(positions, p => p.Value));
+            return line;
+        }
     }
 }
