@@ -25,6 +25,10 @@ namespace GARTEBEX.UI.Reports
             Altitude = 1,
             /// <summary>Along the design surface (the calculator and the report name it; written from them).</summary>
             AlongDesign = 2,
+            /// <summary>The finished-pavement panel's names: the made product (the offset box is off), and the extraction from
+            /// the point cloud (it turns the height offset on, which the calculator applies along the design).</summary>
+            EditProduct = Thickness,
+            PCLExtraction = AlongDesign,
         }
         /// <summary>
         /// 判定
@@ -49,6 +53,8 @@ namespace GARTEBEX.UI.Reports
             GridAverage = 4,
             BottomPoint = 5,
             ThicknessDifference = 6,
+            /// <summary>The panel's name for the average error (it shows the average error's text for it).</summary>
+            StandardDeviation = AverageError,
         }
         /// <summary>
         /// 出力テキスト項目

@@ -264,11 +264,11 @@ namespace GARTEBEX.UI.Commands
 			{
 				xj();
 			}
-			if (xb.EntitySerialNumbers.Contains(e.EntitySerialNumber))
+			if (xb.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
 			{
 				PointCloudFeatureHelper.RemoveNonExposedPointCloud(an, xb);
 			}
-			if (xa.EntitySerialNumbers.Contains(e.EntitySerialNumber))
+			if (xa.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
 			{
 				PointCloudFeatureHelper.RemoveNonExposedPointCloud(an, xa);
 			}
@@ -335,7 +335,7 @@ namespace GARTEBEX.UI.Commands
 			xa.SetFirstSerial();
 			xa.Selecting = false;
 			wq.AddTypeFilter(typeof(ProfileView));
-			Brimeto.Vce.UI.BaseCommands.SelectionContextMenuHandler contextMenu = new Brimeto.Vce.UI.BaseCommands.SelectionContextMenuHandler();
+			Brimeto.Vce.UI.Client.SelectionContextMenuHandler contextMenu = new Brimeto.Vce.UI.Client.SelectionContextMenuHandler();
 			contextMenu.ExcludedCommands = "SelectEntity";
 			wb.ButtonContextMenu = contextMenu;
 			wb.LockedCoordinateSystem = ((WorldView)an.GetMemberContainer(MandatoryContainers.World)).CoordinateSystemDefinition;

@@ -109,7 +109,7 @@ namespace GARTEBEX.UI.Commands
                 return;
             }
 
-            ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.wb).StatusMessage = string.Empty;
+            this.wb.StatusMessage = string.Empty;
             this.wb.ResetSelection();
         }
 
@@ -121,7 +121,7 @@ namespace GARTEBEX.UI.Commands
         private void UpdateLimitRestrictionStatus()
         {
             this.xf.Enabled = this.xe.Checked;
-            ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.xf).StatusMessage = string.Empty;
+            this.xf.StatusMessage = string.Empty;
             this.xf.ResetSelection();
         }
 
@@ -162,17 +162,17 @@ namespace GARTEBEX.UI.Commands
                             // The command mark wraps the group mark, and they are closed in
                             // reverse order. The settings reload is committed inside them so it
                             // forms one undoable step.
-                            Brimeto.Vce.Interfaces.Client.ITransactionControl obj = this.an.TransactionManager;
-                            obj.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CGCommand, base.Command.CleanCaption());
-                            obj.AddBeginMark(global::Brimeto.Vce.Interfaces.Client.CommandGranularity.CGGroup, base.Command.CleanCaption());
+                            Brimeto.Vce.Core.ITransactionControl obj = this.an.TransactionManager;
+                            obj.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CGCommand, base.Command.CleanCaption());
+                            obj.AddBeginMark(global::Brimeto.Vce.Core.CommandGranularity.CGGroup, base.Command.CleanCaption());
                             using (Brimeto.Vce.Core.TransactMethodCall transactMethodCall = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)obj))
                             {
                                 this.PopulateDefaultSettingsFromCSV();
 
                                 transactMethodCall.Commit();
                             }
-                            obj.AddEndMark(global::Brimeto.Vce.Interfaces.Client.CommandGranularity.CGGroup);
-                            obj.AddEndMark(global::Brimeto.Vce.Interfaces.Client.CommandGranularity.CGCommand);
+                            obj.AddEndMark(global::Brimeto.Vce.Core.CommandGranularity.CGGroup);
+                            obj.AddEndMark(global::Brimeto.Vce.Core.CommandGranularity.CGCommand);
                         }
                     }
                 }
@@ -421,9 +421,9 @@ namespace GARTEBEX.UI.Commands
                 bool m_successed = false;
                 try
                 {
-                    VCE.Interfaces.Client.ITransactionControl porjTran = this.an.TransactionManager;
-                    porjTran.AddBeginMark(VCE.Interfaces.Client.CommandGranularity.CGCommand, this.Command.Caption);
-                    VCE.Interfaces.Client.ITransactionControl obj = this.an.TransactionManager;
+                    VCE.Core.ITransactionControl porjTran = this.an.TransactionManager;
+                    porjTran.AddBeginMark(VCE.Core.CommandGranularity.CGCommand, this.Command.Caption);
+                    VCE.Core.ITransactionControl obj = this.an.TransactionManager;
                     using (Brimeto.Vce.UI.Controls.PostWaitCursor postWaitCursor = new Brimeto.Vce.UI.Controls.PostWaitCursor())
                     {
                         using (VCE.Core.TransactMethodCall transactMethodCall = new VCE.Core.TransactMethodCall((VCE.Interfaces.Core.ITransactionCollector)obj))
@@ -482,7 +482,7 @@ namespace GARTEBEX.UI.Commands
                         }
                     }
 
-                    porjTran.AddEndMark(VCE.Interfaces.Client.CommandGranularity.CGCommand);
+                    porjTran.AddEndMark(VCE.Core.CommandGranularity.CGCommand);
                 }
                 finally
                 {

@@ -60,7 +60,7 @@ namespace GARTEBEX.UI.Commands
 
         void CancelHandler(object sender, EventArgs e)
         {
-            IGlobalSelection gs = GlobalSelection.Items(_project);
+            ISelectionOfEntities gs = GlobalSelection.Items(_project);
             (gs as ISelectionOfEntities).Clear();
             CloseCommand();
         }

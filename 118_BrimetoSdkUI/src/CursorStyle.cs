@@ -85,5 +85,7 @@ namespace Brimeto.Sdk.UI
         MouseInputAngle = 36028797018963968,
         // 027's site-regions search radius edit: the rubber line under its short name.
         Line = RubberLine,
+        // The finished-pavement panel's alignment picker: a bit of its own.
+        Task = 72057594037927936,
     }
 }

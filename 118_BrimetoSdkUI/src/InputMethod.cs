@@ -125,6 +125,8 @@ namespace Brimeto.Sdk.UI
         Numeric = 2000,
         // The elevate-contours-by-crossing panel: a value finished with a key or a mouse button (Enter, a pick).
         KeyMouseButton,
+        // The finished-report panels' distance edits: a distance.
+        Distance = 3000,
     }
 
 }

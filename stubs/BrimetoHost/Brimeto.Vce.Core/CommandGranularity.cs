@@ -108,6 +108,9 @@ namespace Brimeto.Vce.Core
         Operation = 1018,
         /// <summary>A mark around one transacted run of a panel (the clip-lines panel's).</summary>
         Transact = 1019,
-        TransactionalCommand = Command
+        TransactionalCommand = Command,
+        /// <summary>The finished-pavement panel's marks: a command, and a group of changes inside it.</summary>
+        CGCommand = Command,
+        CGGroup = 1084
     }
 }

@@ -76,5 +76,9 @@ namespace Brimeto.Vce.UI.Hoops
 
         /// <summary>Raised when the view's camera changes (the plain view has no camera of its own to change).</summary>
         public event System.EventHandler WindowViewChanged;
+
+        /// <summary>The direction the view looks along: the plain plan view is never turned, so the one the reports take as from
+        /// straight above.</summary>
+        public Brimeto.Vce.Geometry.Vector3D GetCameraViewDirection() => new Brimeto.Vce.Geometry.Vector3D(0.0, 0.0, 1.0);
     }
 }

@@ -143,5 +143,15 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>What the picker shows when no member is picked.</summary>
         public Brimeto.Sdk.UI.NoEntityText NoEntityTextString { get; set; }
+
+        /// <summary>The serial numbers left out of the list.</summary>
+        public IEnumerable<uint> ExcludedSerials => excluded.ToArray();
+
+        /// <summary>Lists the current project's members of those types; with addNullChoice the picker may be left empty.</summary>
+        public void SetEntityType(Type[] types, bool addNullChoice, bool uniquelyOwned = false)
+        {
+            AllowNone = addNullChoice;
+            SetEntityType(types, uniquelyOwned);
+        }
 }
 }

@@ -77,5 +77,13 @@ namespace Brimeto.Vce.UI.Controls
             foreach (var member in this)
                 array[index++] = member;
         }
+
+        /// <summary>The message shown beside the selection (through its status provider, where it has one).</summary>
+        public string StatusMessage
+        {
+            get => statusMessage;
+            set { statusMessage = value; StatusProvider?.SetError(this, value); }
+        }
+        private string statusMessage = string.Empty;
 }
 }

@@ -1,0 +1,234 @@
+// The finished-pavement panel: its files name the same controls and methods under several sets of names. The designer
+// (.2.designer.cs) creates the controls under readable names and gives each the scrambled name the other files use (its
+// Name property: inputNumericEdit is "wk", fourthEntityPicker "vw", ...); .cs declares a readable field set of another
+// version, of which the fields of the same kind and use are these controls (the settings keys .cs lists run in the order
+// .Designer.cs saves the scrambled controls). Here the scrambled names and the other files' readable names are joined to
+// those members, the designer's handlers to the readable handlers of .4 and .5 (each works the control it is wired to),
+// and the members no file holds are written from their callers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinToolbars;
+using Brimeto.Sdk.UI;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Data.Construction.Settings;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.UI.UIManager;
+using GARTEBEX.UI.Reports;
+using static GARTEBEX.UI.Reports.FinishedPavementReport;
+
+namespace GARTEBEX.UI.Commands
+{
+    public partial class FinishedPavementReportCmdUI
+    {
+        // The designer's controls that are .cs's fields.
+        private UltraExplorerBar explorerBar { get => ultraExplorerBar; set => ultraExplorerBar = value; }
+        private UltraExplorerBarContainerControl inputContainer { get => ultraExplorerBarContainerControl1; set => ultraExplorerBarContainerControl1 = value; }
+        private UltraExplorerBarContainerControl optionsContainer { get => ultraExplorerBarContainerControl2; set => ultraExplorerBarContainerControl2 = value; }
+        private UltraExplorerBarContainerControl stationContainer { get => ultraExplorerBarContainerControl3; set => ultraExplorerBarContainerControl3 = value; }
+        private CustomComboBoxEntityPicker fourthEntityPicker { get => comboInitialSurface; set => comboInitialSurface = value; }
+        private CustomComboBoxEntityPicker secondEntityPicker { get => comboBoxInspectionSurface; set => comboBoxInspectionSurface = value; }
+        private CheckBox inputCheckBox { get => checkBoxUseUnderInspectionData; set => checkBoxUseUnderInspectionData = value; }
+        private NumericEdit inputNumericEdit { get => numericEditOffsetHeight; set => numericEditOffsetHeight = value; }
+        private NumericEdit optionsNumericEdit1 { get => numericEditPartitionSize; set => numericEditPartitionSize = value; }
+        private ComboBox optionsComboBox { get => comboBoxInspectionValue; set => comboBoxInspectionValue = value; }
+        private CheckBox optionsCheckBox1 { get => checkBoxDoNotShowGrid; set => checkBoxDoNotShowGrid = value; }
+        private CheckBox stationCheckBox1 { get => checkBoxSpecifyRemoveArea; set => checkBoxSpecifyRemoveArea = value; }
+        private MemberSelection firstMemberSelection { get => memberSelectionRemoveArea; set => memberSelectionRemoveArea = value; }
+        private MemberSelection secondMemberSelection { get => memberSelectionRange; set => memberSelectionRange = value; }
+        private StationEdit stationEdit1 { get => stationEditEndStation; set => stationEditEndStation = value; }
+        private StationEdit stationEdit2 { get => stationEditStartStation; set => stationEditStartStation = value; }
+        private CheckBox stationCheckBox2 { get => checkBoxUseCenterAlignment; set => checkBoxUseCenterAlignment = value; }
+        private CheckBox stationCheckBox3 { get => checkBoxUseBoundary; set => checkBoxUseBoundary = value; }
+        private TextBox stationTextBox { get => textBoxRouteName; set => textBoxRouteName = value; }
+        private CheckBox stationCheckBox4 { get => checkBoxReview; set => checkBoxReview = value; }
+
+        // The designer's controls no file declares.
+        private Label inputLabel1, inputLabel2, inputLabel3, inputLabel4, inputLabel5, inputLabel6;
+        private Label optionsLabel1, optionsLabel2, optionsLabel3, optionsLabel4;
+        private Label stationLabel1, stationLabel2, stationLabel3, stationLabel4;
+        private CustomComboBoxEntityPicker firstEntityPicker, thirdEntityPicker;
+        private ComboBox inputComboBox;
+        private Button optionsButton;
+        private RadioButton optionsRadioButton1, optionsRadioButton2;
+        private NumericEdit optionsNumericEdit2;
+        private CheckBox optionsCheckBox2;
+        private SelectEntity stationSelectEntity;
+
+        // The scrambled names (the designer's Name of each control).
+        private IContainer f { get => components; set => components = value; }
+        private StatusProvider g { get => statusProvider; set => statusProvider = value; }
+        private UltraExplorerBar vu => explorerBar;
+        private NumericEdit wk => inputNumericEdit;
+        private CheckBox wn => inputCheckBox;
+        private CustomComboBoxEntityPicker xa => firstEntityPicker;
+        private CustomComboBoxEntityPicker xb => secondEntityPicker;
+        private ComboBox wt => inputComboBox;
+        private CustomComboBoxEntityPicker wa => thirdEntityPicker;
+        private CustomComboBoxEntityPicker vw => fourthEntityPicker;
+        private CheckBox xh => optionsCheckBox1;
+        private Button xg => optionsButton;
+        private ComboBox xd => optionsComboBox;
+        private RadioButton wh => optionsRadioButton1;
+        private RadioButton wg => optionsRadioButton2;
+        private NumericEdit wl => optionsNumericEdit1;
+        private NumericEdit wm => optionsNumericEdit2;
+        private CheckBox wc => optionsCheckBox2;
+        private CheckBox xe => stationCheckBox1;
+        private MemberSelection xf => firstMemberSelection;
+        private StationEdit wz => stationEdit1;
+        private StationEdit wx => stationEdit2;
+        private CheckBox wv => stationCheckBox2;
+        private CheckBox wr => stationCheckBox3;
+        private MemberSelection wb => secondMemberSelection;
+        private TextBox wi => stationTextBox;
+        private CheckBox vy => stationCheckBox4;
+        private SelectEntity wq => stationSelectEntity;
+
+        // The panel's state under its other names.
+        private Project an { get => project; set => project = value; }
+        private Project _project => project;
+        private List<PavementToleranceSetting> vp { get => toleranceSettings; set => toleranceSettings = value; }
+        private ButtonTool aq { get => buttonTool; set => buttonTool = value; }
+        private ButtonTool _goButton => buttonTool;
+        private CustomComboBoxEntityPicker _offsetCombox => wa;
+        private CustomComboBoxEntityPicker _stationCombox => vw;
+        /// <summary>Whether the panel listens to the model's and the options' events (.3's OnHook).</summary>
+        private bool vt;
+        /// <summary>Whether the preview was accepted: set while .5's preview re-enters the OK button, read there (.4).</summary>
+        private bool _previewOk;
+        private bool vq => _previewOk;
+        /// <summary>The text of the tolerance setting chosen before the list was opened (.4).</summary>
+        private string vs;
+        /// <summary>The stationing length of the chosen profile (.4; none until one is chosen).</summary>
+        private double vr = double.NaN;
+
+        /// <summary>Limits of the grid size and height offset edits (.4 clamps to them). Choices: the report rounds both to
+        /// 0.1, so 0.1 is the smallest size; at most 100 for the grid and +/-100 for the offset.</summary>
+        private const double MinimumGridSize = 0.1;
+        private const double NegativeMinimumGridSize = -MinimumGridSize;
+        private const double MaximumPartitionSize = 100.0;
+        private const double MaximumOffset = 100.0;
+        private const double MinimumOffset = -100.0;
+
+        // Methods under their other names.
+        private bool yt(NumericEdit edit, bool allowAnyValue) => IsInvalidNumericValue(edit, allowAnyValue);
+        private bool yu() => ValidateTransverseGridFollowsPartitionLength();
+        private bool xk(bool askUser) => FilterSurfaceSelection(askUser);
+        private bool xl(bool askUser) => FilterRemoveAreaSelection(askUser);
+        private InspectionValue xp(object item) => GetInspectionValue(item);
+        private bool HasInputErrors(bool showErrors) => HasInputErrors();
+        private bool xu(bool showErrors) => HasInputErrors(showErrors);
+        private bool HasMemberSelectionErrors() => HasBoundaryErrors();
+        private bool HasEdgeSelectionErrors() => HasExcludeBoundaryErrors();
+        private void SetReportSettings(FinishedPavementReport report) => ApplySettingsToReport(report);
+        private void ApplyReportSettings(FinishedPavementReport report) => ApplySettingsToReport(report);
+        private void PopulateDefaultSettingsFromCSV() => SaveToleranceSettings();
+        private void PopulateTolerancesComboBox() => FillToleranceSettings();
+        private void SetToleranceSettingIndex(int index) => SelectToleranceSetting(index);
+        /// <summary>.5's preview step: it shows the preview and, once accepted, presses OK again with the preview accepted.</summary>
+        private void ShowValidationMessage() => OkHandler();
+        private void CloseHandler(object sender, EventArgs e) => Click_OkButton(sender, e);
+
+        // What the panel does on load, in the order .3 calls it: the tolerance settings and the inspection kinds are
+        // filled, the last used values restored, the highlights shown and the option controls brought in line with their boxes.
+        private void xj() => RefreshToleranceSettings();
+        private void xm() => FillInspectionValues();
+        private void xn() => LoadSettings();
+        private void cj() => ShowHighlight();
+        private void yh() => CheckTransverseGridStatus();
+        private void yj() => CheckOffsetRestrictionStatus();
+        private void ym() => UpdateToleranceSettingsStatus();
+        private void yn() => UpdateLimitRestrictionStatus();
+
+        /// <summary>Reads the tolerance settings again and refills their list (also when the settings object is edited).</summary>
+        private void RefreshToleranceSettings()
+        {
+            LoadToleranceSettings();
+            FillToleranceSettings();
+        }
+
+        /// <summary>Puts back the values SaveSettings keeps in the project's settings, under the same keys.</summary>
+        private void LoadSettings()
+        {
+            ConstructionCommandsSettings s = ConstructionCommandsSettings.ProvideObject(an);
+            SelectToleranceSetting(s.GetInt32(d.daw("2F7F01005F6557695E6B046D5B700978556A0D79B7DEA851D0A833FF0FA251DEA268CC71CD56C41DC2DD4BC3481F37DC5432F5081F4D5D79", 62534), wt.SelectedIndex));
+            wi.Text = s.GetString(d.daw("6FC90100A73061005113853C593E3FD483455A515A135745CE04794A000F5A52", 58553), wi.Text);
+            wn.Checked = s.GetBoolean(d.daw("0C70010062DF81BC77E8250A1AE68863EB243EAFD669B381F43BBF8EEF86856C", 60817), wn.Checked);
+            wm.Value = s.GetDouble(d.daw("E312010073881A9C763BBF4F742399C3F0BE657355E1480948F7D749652F2910", 61285), wm.Value);
+            wg.Checked = s.GetBoolean(d.daw("DE9E010031F17C4FF91E1C1DEB6BA01DC174552F992B52629FCD016B447B79F1", 59381), wg.Checked);
+            wh.Checked = !wg.Checked;
+            SelectInspectionValue(s.GetInt32(d.daw("255E0100BC1094A65933B275B13D7C7182D8F711C323A8B436DCB31E8D0F75B0", 59019), 0));
+            wk.Value = s.GetDouble(d.daw("9BF801004C8D30DE8065C1DE0AC168F078ADCE930B2DF95346DFCB6860A4DC85", 62115), wk.Value);
+            wc.Checked = s.GetBoolean(d.daw("03DF0100BDFF953F6659E4B132E61F52EC2AB8748A055E686DC5CA0B7FC7D410", 60219), wc.Checked);
+            wl.Value = s.GetDouble(d.daw("E71901004E92B45900CFD1DAE89A46620CC973D53399F664AD8C89D6971FD845", 57579), wl.Value);
+            wv.Checked = s.GetBoolean(d.daw("57EC0100B2BBF1DDCC3DD9CA9B1A09A800F8FFE6B3ADC03B3EAFA5A81DBDA8D4", 60998), wv.Checked);
+            wr.Checked = s.GetBoolean(d.daw("7AC8010032AAA0B028378F199056AF7F73E258E62773FD27557D53BFD230C9C9", 60026), wr.Checked);
+            xe.Checked = s.GetBoolean(d.daw("D396010002B0ACD420796833FBA4C8EC91693C4BB28A7563975D1B37677CE4AF", 62830), xe.Checked);
+            vy.Checked = s.GetBoolean(d.daw("88F00100FA52F80C46D48882FA9EC4A6415101E547E30102BD6171DB22879879", 61890), vy.Checked);
+            xh.Checked = s.GetBoolean(d.daw("7779010060DAF374ADE31C8B9DFDAB133D63ACC82BCF38DAECA49E6DBEC91AFC", 60511), xh.Checked);
+        }
+
+        /// <summary>The design and inspection data the report needs: a built initial surface and an inspection source.</summary>
+        private bool HasCriteriaErrors()
+        {
+            if (!OnValidateSurfaceEntity(vw, GetInitialSurface()))
+                return true;
+            return IsEntityMissing(xb, xb.SelectedEntity() as ISnapIn);
+        }
+
+        /// <summary>After a report is made: the report's page, as the panel's go button opens it (.5's ToolClick).</summary>
+        private void DisplayReportPage()
+        {
+            BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Message.Command_ReportCaption, false, typeof(FinishedPavementReport).GUID);
+        }
+
+        // The designer's handlers (.2.designer.cs) under the names .4 and .5 give them.
+        private void OnCancelClick(object sender, EventArgs e) => CancelHandler(sender, e);
+        private void OnOkClick(object sender, EventArgs e) => Click_OkButton(sender, e);
+        private void OnInputNumericEditValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_StationOffset(sender, e);
+        private void OnInputCheckBoxCheckedChanged(object sender, EventArgs e) => CheckedChanged_StationRestriction(sender, e);
+        private void OnInputComboBoxDropDown(object sender, EventArgs e) => SelectedIndexChanged_COMBO_TOLERANCE_SETTING_NAME(sender, e);
+        private void OnInputComboBoxDropDownClosed(object sender, EventArgs e) => SelectedIndexChanged_TOLERANCE_SETTING_NAME(sender, e);
+        private void OnThirdEntityPickerEnter(object sender, EventArgs e) => OffsetChangedHandler(sender, e);
+        private void OnFourthEntityPickerEnter(object sender, EventArgs e) => StationChanged(sender, e);
+        private void OnOptionsButtonClick(object sender, EventArgs e) => EditColorCatClickHandler(sender, e);
+        private void OnOptionsRadioButton1CheckedChanged(object sender, EventArgs e) => CheckedChanged_EndingStationButton(sender, e);
+        private void OnOptionsRadioButton2CheckedChanged(object sender, EventArgs e) => CheckedChanged_BeginningStationButton(sender, e);
+        private void OnOptionsNumericEdit1ValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_TransverseGridLength(sender, e);
+        private void OnOptionsNumericEdit2ValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_PartitionSize(sender, e);
+        private void OnOptionsCheckBox2CheckedChanged(object sender, EventArgs e) => CheckedChanged_TransverseGrid(sender, e);
+        private void OnStationCheckBox1CheckedChanged(object sender, EventArgs e) => CheckedChanged_LimitRestriction(sender, e);
+        private void OnStationEditValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_PLACEMENT_STATION(sender, e);
+        private void OnStationCheckBox2CheckedChanged(object sender, EventArgs e) => CheckedChanged_OffsetRestriction(sender, e);
+        private void OnStationCheckBox3CheckedChanged(object sender, EventArgs e) => CheckedChanged_ToleranceSettingsCheckbox(sender, e);
+        private void OnStationSelectEntityValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_SURFACE_ELEMENT(sender, e);
+        private void OnExplorerBarGroupCollapsing(object sender, CancelableGroupEventArgs e) => GroupCollapsing_ExplorerBar(sender, e);
+
+        /// <summary>A data picker's choice changed: the error shown on it is cleared.</summary>
+        private void OnEntityPickerValueChanged(object sender, ValueChangedEventArgs e)
+        {
+            if (sender is Control control)
+                g.SetError(control, string.Empty);
+        }
+    }
+
+    /// <summary>The texts the panel's go button reads (a string table like the panel's own): the report command's name.</summary>
+    internal static class Message
+    {
+        public static string Command_ReportCaption => StrongTypedStringTable.ResourceManager.GetString("Command_ReportCaption", System.Globalization.CultureInfo.CurrentUICulture);
+    }
+}
+
+namespace GARTEBEX.UI.Commands
+{
+    /// <summary>The common texts the panel's tolerance settings read (a string table like the panel's own): the key of the
+    /// standard settings' "use the defaults" property.</summary>
+    internal static class CommonMessageStrings
+    {
+        public static string StandardSettings_PropertyUseDefaults => StrongTypedStringTable.ResourceManager.GetString("StandardSettings_PropertyUseDefaults", System.Globalization.CultureInfo.CurrentUICulture);
+    }
+}
