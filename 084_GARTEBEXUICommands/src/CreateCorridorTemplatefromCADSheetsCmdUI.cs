@@ -25,6 +25,7 @@ using Brimeto.Vce.GraphicsEngine.Extensions;
 using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.Interfaces.Units;
+using Brimeto.Vce.PlanSet;
 using Brimeto.Vce.UI;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.ConstructionCommands.Corridor;

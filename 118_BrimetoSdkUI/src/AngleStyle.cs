@@ -53,5 +53,7 @@ namespace Brimeto.Sdk.UI
         MouseInput = 4194304,
         // The site-regions panel's location cursors: a value of its own.
         Degrees = 8388608,
+        // 084's coordinate control: the angle cursor as the designer settings say, a value of its own.
+        UseAngleDesignerSettings = 16777216,
     }
 }

@@ -85,5 +85,8 @@ namespace Brimeto.Sdk.UI
         MouseInputAngle = 36028797018963968,
         // 027's site-regions search radius edit: the rubber line under its short name.
         Line = RubberLine,
+        // 084's coordinate control: its line picker's plain cursor and its coordinate edit's cursor, bits of their own.
+        Cursor = 72057594037927936,
+        CoordSysDependentAngle = 144115188075855872,
     }
 }

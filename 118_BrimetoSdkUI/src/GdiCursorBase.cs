@@ -103,5 +103,17 @@ namespace Brimeto.Sdk.UI
 			m_DrawingInstructions.PushInstruction(instruction);
 		}
 		#endregion Methods
+
+        /// <summary>A rubber-box cursor angle as 084's coordinate control's designer gives it: a number cast to this type.</summary>
+        public struct a
+        {
+            private readonly double value;
+
+            private a(double value) { this.value = value; }
+
+            public static explicit operator a(int value) => new a(value);
+
+            public static implicit operator double(a angle) => angle.value;
+        }
 	}
 }

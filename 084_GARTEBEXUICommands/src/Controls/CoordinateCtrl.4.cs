@@ -220,7 +220,7 @@ namespace GARTEBEX.UI.Commands.Controls
                     System.Drawing.Point pickMin = new System.Drawing.Point((int)pickLimits.ptMin.X, (int)pickLimits.ptMin.Y);
                     System.Drawing.Point pickMax = new System.Drawing.Point((int)pickLimits.ptMax.X, (int)pickLimits.ptMax.Y);
 
-                    Brimeto.Sdk.UI.PickAperature pickAperatureCache = new Brimeto.Sdk.UI.PickAperature(planView, pickMin, pickMax);
+                    Brimeto.Sdk.UI.PickAperature pickAperatureCache = new Brimeto.Sdk.UI.PickAperature(planView as Brimeto.Sdk.UI.IViewBase, pickMin, pickMax);
                     pickAperatureCache.IsPick = true;
                     ICollection pickPolysegs = planView.ViewCache.Pick(pickAperatureCache);
 

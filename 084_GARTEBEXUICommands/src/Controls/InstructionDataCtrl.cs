@@ -1175,7 +1175,7 @@ namespace GARTEBEX.UI.Commands.Controls
             this.eleElevation.BackColor = System.Drawing.Color.Transparent;
             this.eleElevation.ClientAreaText = "";
             this.eleElevation.CursorStyle = Brimeto.Sdk.UI.CursorStyle.CrossHair;
-            ((Brimeto.Sdk.Interfaces.UI.AngularDesignerProperties)this.eleElevation.FormatProperty).SingleRevolutionMode = 2;
+            this.eleElevation.FormatProperty.SingleRevolutionMode = 2;
             this.eleElevation.Name = "eleElevation";
             this.eleElevation.TabsNeeded = 0;
             this.eleElevation.UseVisualSnaps = true;

@@ -5,5 +5,8 @@ namespace Brimeto.Vce.Alignment
     {
         /// <summary>Removes the vertical alignment of that serial number; false where the view holds none.</summary>
         public bool Remove(uint serialNumber) => VerticalAlignments.RemoveAll(v => v.SerialNumber == serialNumber) > 0;
+
+        /// <summary>The vertical alignment of that serial number, or null.</summary>
+        public VerticalAlignment Lookup(uint serialNumber) => VerticalAlignments.Find(v => v.SerialNumber == serialNumber);
     }
 }

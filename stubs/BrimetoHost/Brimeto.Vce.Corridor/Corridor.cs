@@ -4,7 +4,7 @@ using Brimeto.Vce.Core;
 namespace Brimeto.Vce.Corridor
 {
     /// <summary>A road corridor along an alignment.</summary>
-    public class Corridor : EntityBase, System.Collections.IEnumerable
+    public class Corridor : EntityBase, System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<TemplateBase>
     {
         public Corridor(uint serialNumber) : base(serialNumber) { }
 
@@ -49,5 +49,12 @@ namespace Brimeto.Vce.Corridor
 
         /// <summary>The surfaces the corridor's templates refer to.</summary>
         public System.Collections.Generic.List<uint> ReferenceSurfaces { get; } = new System.Collections.Generic.List<uint>();
+
+        /// <summary>The corridor's templates.</summary>
+        System.Collections.Generic.IEnumerator<TemplateBase> System.Collections.Generic.IEnumerable<TemplateBase>.GetEnumerator()
+            => System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<TemplateBase>(Members)).GetEnumerator();
+
+        /// <summary>How many templates the corridor holds.</summary>
+        public int TemplateCount => System.Linq.Enumerable.Count(System.Linq.Enumerable.OfType<TemplateBase>(Members));
     }
 }

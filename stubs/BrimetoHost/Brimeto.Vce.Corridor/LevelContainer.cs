@@ -19,5 +19,11 @@ namespace Brimeto.Vce.Corridor
         }
 
         IEnumerator<Level> IEnumerable<Level>.GetEnumerator() => this.OfType<Level>().ToList().GetEnumerator();
+
+        /// <summary>Whether a level matches (the container's levels only).</summary>
+        public bool Any(System.Func<Level, bool> predicate) => this.OfType<Level>().Any(predicate);
+
+        /// <summary>The first level that matches, or null.</summary>
+        public Level FirstOrDefault(System.Func<Level, bool> predicate) => this.OfType<Level>().FirstOrDefault(predicate);
     }
 }

@@ -6,15 +6,98 @@ using System.Linq;
 namespace Brimeto.Vce.Corridor
 {
     /// <summary>A corridor template: the nodes of a road's cross section.</summary>
-    public class TemplateBase
+    public class TemplateBase : IEnumerable<InstructionBase>
     {
         /// <summary>The kinds of instruction a template can hold, by their type.</summary>
         public static System.Collections.Generic.Dictionary<System.Type, System.Type> AvailableInstructions { get; } = new System.Collections.Generic.Dictionary<System.Type, System.Type> { { typeof(SurfaceInstruction), typeof(SurfaceInstruction) } };
 
         /// <summary>A new instruction of the kind for the template.</summary>
-        public static object CreateInstruction(TemplateBase template, System.Type kind) => System.Activator.CreateInstance(kind);
+        public static dynamic CreateInstruction(TemplateBase template, System.Type kind) => System.Activator.CreateInstance(kind);
 
         public string Name { get; set; }
         public double StationDistance { get; set; }
+
+        static TemplateBase()
+        {
+            AvailableInstructions[typeof(OffsetSlopeInstruction)] = typeof(OffsetSlopeInstruction);
+            AvailableInstructions[typeof(OffsetElevationInstruction)] = typeof(OffsetElevationInstruction);
+            AvailableInstructions[typeof(SideSlopeInstruction)] = typeof(SideSlopeInstruction);
+        }
+
+        private readonly List<InstructionBase> instructions = new List<InstructionBase>();
+
+        /// <summary>Adds the instruction as the template's last node.</summary>
+        public void Add(InstructionBase instruction)
+        {
+            instruction.Template = this;
+            instructions.Add(instruction);
+        }
+
+        public void Remove(InstructionBase instruction) => instructions.Remove(instruction);
+
+        /// <summary>The template's nodes in the order they were added.</summary>
+        public IVirtualTemplateNode[] GetNodes() => instructions.Cast<IVirtualTemplateNode>().ToArray();
+
+        /// <summary>The node that stands for the alignment (the template's centre line) of the given serial number.</summary>
+        public IVirtualTemplateNode GetNode(uint alignmentSerialNumber)
+        {
+            CenterlineNode node;
+            if (!centerlines.TryGetValue(alignmentSerialNumber, out node))
+                centerlines[alignmentSerialNumber] = node = new CenterlineNode(alignmentSerialNumber);
+            return node;
+        }
+
+        private readonly Dictionary<uint, CenterlineNode> centerlines = new Dictionary<uint, CenterlineNode>();
+
+        private sealed class CenterlineNode : IVirtualTemplateNode
+        {
+            public CenterlineNode(uint alignmentSerialNumber) { AlignmentSerialNumber = alignmentSerialNumber; }
+            public uint AlignmentSerialNumber { get; }
+        }
+
+        /// <summary>The codes the template's instructions name (set by who makes the template).</summary>
+        public Dictionary<uint, Code> Codes { get; } = new Dictionary<uint, Code>();
+
+        /// <summary>The code of the serial number (null if the template knows none).</summary>
+        public Code LookupCode(uint serialNumber)
+        {
+            Code code;
+            return Codes.TryGetValue(serialNumber, out code) ? code : null;
+        }
+
+        public IEnumerator<InstructionBase> GetEnumerator() => instructions.ToList().GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>A kind of instruction as the user picks it: its type and the name shown.</summary>
+        public class InstructionInfo
+        {
+            private static readonly Dictionary<Type, InstructionInfo> infos = new Dictionary<Type, InstructionInfo>();
+
+            private InstructionInfo(Type type)
+            {
+                Type = type;
+                UIName = type == typeof(OffsetSlopeInstruction) ? "Offset and slope"
+                    : type == typeof(OffsetElevationInstruction) ? "Offset and elevation"
+                    : type == typeof(SideSlopeInstruction) ? "Side slope" : type.Name;
+            }
+
+            public Type Type { get; }
+            public string UIName { get; }
+
+            public override string ToString() => UIName;
+
+            /// <summary>The one description of the instruction kind.</summary>
+            public static explicit operator InstructionInfo(Type type)
+            {
+                lock (infos)
+                {
+                    InstructionInfo info;
+                    if (!infos.TryGetValue(type, out info))
+                        infos[type] = info = new InstructionInfo(type);
+                    return info;
+                }
+            }
+        }
     }
 }

@@ -408,5 +408,25 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>The depth limits (from a camera looking at the line) of a fence made from the line: unlimited unless set.</summary>
         public double nearPlane = 0.0;
         public double farPlane = double.PositiveInfinity;
+
+        /// <summary>Adds a crossing for each two segments that are not neighbours and cross or touch (the closing segment counted
+        /// when closed is true), up to the given number of crossings (0: all); true where there is one.</summary>
+        public bool SelfIntersect(bool closed, Brimeto.Vce.Interfaces.Client.Intersections intersections, int maximum)
+        {
+            var segments = new List<Brimeto.Vce.Geometry.PolySeg.Segment.Segment>();
+            for (var s = FirstSegment; s != null; s = Next(s)) segments.Add(s);
+            if (closed && Points.Count > 2 && !Point3D.IsDuplicate(Points[0], Points[Points.Count - 1]))
+                segments.Add(new PolySeg(new[] { Points[Points.Count - 1], Points[0] }).FirstSegment);
+            int found = 0;
+            for (int i = 0; i < segments.Count; i++)
+                for (int j = i + 2; j < segments.Count; j++)
+                {
+                    if (closed && i == 0 && j == segments.Count - 1) continue;
+                    if (!SegmentsCross(segments[i].BeginPoint, segments[i].EndPoint, segments[j].BeginPoint, segments[j].EndPoint)) continue;
+                    intersections.Add(new Brimeto.Vce.Interfaces.Client.Intersection(segments[j].BeginPoint) { Segment1 = segments[i], Segment2 = segments[j] });
+                    if (maximum > 0 && ++found >= maximum) return true;
+                }
+            return intersections.Count > 0;
+        }
     }
 }

@@ -38,5 +38,7 @@ namespace Brimeto.Vce.Geometry
         /// <summary>Before the start and after the end of a range (flags: a clip takes either or both).</summary>
         Before = 8,
         After = 16,
+        /// <summary>Left of the station line (the coordinate control's name).</summary>
+        Left_STA = Left,
     }
 }

@@ -22,6 +22,8 @@ namespace Brimeto.Vce.Interfaces.Units
         Percent,
         Chart,
         FlatUnit,
-        Radians
+        Radians,
+        PerMillage,
+        HorToVert1
     }
 }

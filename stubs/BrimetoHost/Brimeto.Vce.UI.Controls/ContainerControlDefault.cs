@@ -9,7 +9,10 @@ namespace Brimeto.Vce.UI.Controls
     {
         public StatusProvider StatusProvider { get; set; }
 
-        public virtual string StatusMessage => string.Empty;
+        private string statusMessage = string.Empty;
+
+        /// <summary>The message the box shows (through its status provider); the value boxes read their own.</summary>
+        public virtual string StatusMessage { get => statusMessage; set { statusMessage = value ?? string.Empty; StatusProvider?.SetError(this, statusMessage); } }
 
         /// <summary>Raised when the control's value changes (as its text changes).</summary>
         public event System.EventHandler ValueChanged;

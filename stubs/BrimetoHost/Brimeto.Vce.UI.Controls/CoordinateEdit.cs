@@ -113,6 +113,9 @@ namespace Brimeto.Vce.UI.Controls
         public ControlValueChangedEvent MouseMoveInViewEvent { get; set; } = new ControlValueChangedEvent();
 
         /// <summary>Empty while the edit holds a coordinate or nothing, else what is wrong with its text.</summary>
-        public string StatusMessage => string.Empty;
+        public new string StatusMessage { get => base.StatusMessage; set => base.StatusMessage = value; }
+
+        /// <summary>A transform the edit applies to the coordinates it gives instead of the coordinate system's (null: none).</summary>
+        public System.Delegate TransformOverrideFunc { get; set; }
 }
 }

@@ -74,5 +74,26 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Whether the focus moves on once a distance is entered.</summary>
         public bool AutoTab { get; set; }
+
+        private object anchorPoint;
+
+        /// <summary>The point picked in a view the distance is measured from (the UI SDK's MousePosition, an assembly above this
+        /// one: read through its Position), or null.</summary>
+        public dynamic AnchorPoint
+        {
+            get { return anchorPoint; }
+            set { anchorPoint = value; AnchorPointChanged?.Invoke(this, System.EventArgs.Empty); }
+        }
+
+        /// <summary>Raised when a point picked in a view becomes the anchor point.</summary>
+        public event System.EventHandler AnchorPointChanged;
+
+        /// <summary>Forgets the anchor point (without raising AnchorPointChanged).</summary>
+        public void ClearAnchorPoint() => anchorPoint = null;
+
+        /// <summary>Whether the box shows its icon.</summary>
+        public bool ControlIconShown { get; private set; } = true;
+
+        public void ShowControlIcon(bool show) => ControlIconShown = show;
 }
 }

@@ -77,5 +77,9 @@ namespace Brimeto.Vce.UI.Controls
         /// <summary>The picked point projected onto the picked entity (the world point where none was projected).</summary>
         public Brimeto.Vce.Geometry.Point3D PickPointProjected { get => pickPointProjected ?? PickPointWorld; set => pickPointProjected = value; }
         private Brimeto.Vce.Geometry.Point3D? pickPointProjected;
+
+        /// <summary>Raised when the view draws the picker's cursor (handlers of the UI SDK's ShowGdiCursorHandler, kept as the
+        /// value-changed handlers are).</summary>
+        public ControlValueChangedEvent ShowGdiCursor { get; set; } = new ControlValueChangedEvent();
     }
 }

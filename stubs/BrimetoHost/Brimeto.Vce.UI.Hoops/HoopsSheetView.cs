@@ -20,5 +20,11 @@ namespace Brimeto.Vce.UI.Hoops
             SheetSerial = sheetSerial;
             VisibleSheetChanged?.Invoke(this, new VisibleSheetChangedEventArgs(sheetSerial));
         }
+
+        /// <summary>The plan view that draws the sheet.</summary>
+        public Brimeto.Vce.UI.HoopsControls.HoopsPlanView View { get; set; }
+
+        /// <summary>The same plan view, under the name the corridor template panel reads.</summary>
+        public Brimeto.Vce.UI.HoopsControls.HoopsPlanView Viewing => View;
     }
 }

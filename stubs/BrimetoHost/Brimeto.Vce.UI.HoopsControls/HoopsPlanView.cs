@@ -88,6 +88,12 @@ namespace Brimeto.Vce.UI.HoopsControls
 
             /// <summary>The panel the view draws in.</summary>
             public HoopsPanel HoopsPanel { get; } = new HoopsPanel();
+
+            /// <summary>The view's drawn members under a pick box: the stand-in draws nothing, so a pick finds none.</summary>
+            public System.Collections.ICollection Pick(object pickAperture) => new System.Collections.ArrayList();
+
+            /// <summary>What the view shows (a sheet's data for a sheet view; null for a plain plan view).</summary>
+            public object UniqueDataForView { get; set; }
         }
 
         /// <summary>The direction the top of the view points to.</summary>

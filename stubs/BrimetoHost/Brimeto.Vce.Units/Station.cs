@@ -53,5 +53,16 @@ namespace Brimeto.Vce.Units
             add { linear.LinearUnitChangeEvent += value; }
             remove { linear.LinearUnitChangeEvent -= value; }
         }
+
+        /// <summary>A handler of the station unit's change, under the name the corridor template panel gives it: it hands the
+        /// method on as the unit's change handler.</summary>
+        public sealed class OnUnitChangeEventHandler
+        {
+            private readonly UnitChangeEventHandler handler;
+
+            public OnUnitChangeEventHandler(UnitChangeEventHandler handler) { this.handler = handler; }
+
+            public static implicit operator UnitChangeEventHandler(OnUnitChangeEventHandler h) => h?.handler;
+        }
     }
 }

@@ -143,5 +143,14 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>What the picker shows when no member is picked.</summary>
         public Brimeto.Sdk.UI.NoEntityText NoEntityTextString { get; set; }
+
+        private string statusMessage = string.Empty;
+
+        /// <summary>The message shown for the picker (through its status provider).</summary>
+        public string StatusMessage
+        {
+            get { return statusMessage; }
+            set { statusMessage = value ?? string.Empty; StatusProvider?.SetError(this, statusMessage); }
+        }
 }
 }

@@ -58,5 +58,10 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>The text shown in the edit's client area.</summary>
         public string ClientAreaText { get; set; }
+
+        /// <summary>Whether the box shows its icon.</summary>
+        public bool ControlIconShown { get; private set; } = true;
+
+        public void ShowControlIcon(bool show) => ControlIconShown = show;
     }
 }

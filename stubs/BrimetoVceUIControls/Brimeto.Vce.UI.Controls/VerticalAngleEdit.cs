@@ -68,5 +68,44 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Asks for the cursor to show over a view (the view calls it while the control is active).</summary>
         public void OnShowGdiCursor(GdiCursorEventArgs e) => ShowGdiCursor?.Invoke(this, e);
+
+        public bool AutoTabInGrid { get; set; }
+        public string ClientAreaText { get; set; }
+        public CursorStyle CursorStyle { get; set; }
+        public int TabsNeeded { get; set; }
+        public bool UseVisualSnaps { get; set; }
+        public StatusProvider StatusProvider { get; set; }
+
+        private ValueChangedEventHandler valueChanged;
+        private bool textHooked;
+
+        /// <summary>Raised when the angle typed changes.</summary>
+        public event ValueChangedEventHandler ValueChanged
+        {
+            add
+            {
+                if (!textHooked)
+                {
+                    textBox.TextChanged += (s, e) => valueChanged?.Invoke(this, new ValueChangedEventArgs(InputMethod.Keyboard));
+                    textHooked = true;
+                }
+                valueChanged += value;
+            }
+            remove { valueChanged -= value; }
+        }
+
+        private string statusMessage = string.Empty;
+
+        /// <summary>The message shown for the box (through its status provider).</summary>
+        public string StatusMessage
+        {
+            get { return statusMessage; }
+            set { statusMessage = value ?? string.Empty; StatusProvider?.SetError(this, statusMessage); }
+        }
+
+        /// <summary>Whether the box shows its icon.</summary>
+        public bool ControlIconShown { get; private set; } = true;
+
+        public void ShowControlIcon(bool show) => ControlIconShown = show;
     }
 }

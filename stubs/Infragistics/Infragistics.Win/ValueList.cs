@@ -8,5 +8,7 @@ namespace Infragistics.Win
 
         /// <summary>How many items the drop-down shows at once.</summary>
         public int MaxDropDownItems { get; set; } = 8;
+
+        public DropDownResizeHandleStyle DropDownResizeHandleStyle { get; set; }
     }
 }

@@ -19,5 +19,7 @@ namespace Infragistics.Win
 
         /// <summary>How the item is drawn.</summary>
         public Appearance Appearance { get; set; }
+
+        public string ForceApplyResources { get; set; }
     }
 }
