@@ -28,6 +28,17 @@ namespace GartebexUI.Tests
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand(nameof(CreateCorridorTemplatefromCADSheetsCmd), new object[0]));
         }
 
+        [Fact]
+        public void BehindTheLicenceThePanelsPointControlsStopAtTheHiddenResources()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(CommandBaseJapan).Assembly.Location);
+            var panel = new CreateCorridorTemplatefromCADSheetsCmdUI(new CreateCorridorTemplatefromCADSheetsCmd());
+            var load = typeof(CreateCorridorTemplatefromCADSheetsCmdUI).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance);
+            var e = Assert.Throws<TargetInvocationException>(() => load.Invoke(panel, new object[] { EventArgs.Empty }));
+            Assert.IsType<System.Resources.MissingManifestResourceException>(e.InnerException);
+        }
+
         // Behind the licence the panel stops at the part's hidden resources (its coordinate controls' images, its texts): the template
         // making is reached on a panel whose constructor has not run, given the fields it reads (the corridor, the level picked).
         private static (CreateCorridorTemplatefromCADSheetsCmdUI panel, Corridor corridor, Level level, Brimeto.Vce.Units.VerticalAngle units) Panel()

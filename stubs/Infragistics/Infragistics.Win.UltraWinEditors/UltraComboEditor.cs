@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraComboEditor : Control
+    public class UltraComboEditor : Control, System.ComponentModel.ISupportInitialize
     {
         public ValueListItemsCollection Items { get; } = new ValueListItemsCollection();
 
@@ -52,5 +52,10 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The editor's list of values (its items).</summary>
         public ValueList ValueList => valueList ?? (valueList = new ValueList());
         private ValueList valueList;
+
+        /// <summary>The designer's batch of settings (nothing waits for its end here).</summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
     }
 }
