@@ -1,4 +1,4 @@
-// Stand-in for Brimeto.Vce.Corridor.CodeContainer of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Corridor.CodeContainer of the host application's SDK: the project's template node codes.
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Vce.Core.Components;
@@ -6,7 +6,6 @@ using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Vce.Corridor
 {
-    /// <summary>The project's template codes.</summary>
     public class CodeContainer : EntityContainerBase, IEnumerable<ICode>
     {
         public CodeContainer(uint serialNumber) : base(serialNumber) { }
@@ -17,6 +16,9 @@ namespace Brimeto.Vce.Corridor
             var root = project.GetMemberContainer(MandatoryContainers.Root);
             return root.OfType<CodeContainer>().FirstOrDefault() ?? root.Add<CodeContainer>();
         }
+
+        /// <summary>Whether a code has the label.</summary>
+        public bool Contains(string templateLabel) => this.OfType<Code>().Any(c => c.TemplateLabel == templateLabel);
 
         IEnumerator<ICode> IEnumerable<ICode>.GetEnumerator() => this.OfType<ICode>().ToList().GetEnumerator();
     }

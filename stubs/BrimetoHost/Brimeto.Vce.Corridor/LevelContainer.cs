@@ -23,7 +23,7 @@ namespace Brimeto.Vce.Corridor
         /// <summary>Whether a level matches (the container's levels only).</summary>
         public bool Any(System.Func<Level, bool> predicate) => this.OfType<Level>().Any(predicate);
 
-        /// <summary>The first level that matches, or null.</summary>
+        /// <summary>The first of the project's levels the predicate takes (null: none).</summary>
         public Level FirstOrDefault(System.Func<Level, bool> predicate) => this.OfType<Level>().FirstOrDefault(predicate);
     }
 }

@@ -1,13 +1,15 @@
-// Stand-in for Brimeto.Vce.Corridor.NumericDeltaElevation of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Corridor.NumericDeltaElevation of the host application's SDK: a template node's rise or fall given as a number.
 namespace Brimeto.Vce.Corridor
 {
-    /// <summary>A height above the reference node given as a number.</summary>
     public class NumericDeltaElevation
     {
-        public NumericDeltaElevation(double deltaElevation) { DeltaElevation = deltaElevation; }
+        public NumericDeltaElevation(double value) { Value = value; }
 
-        public double DeltaElevation { get; }
+        public double Value { get; }
 
-        public static explicit operator NumericDeltaElevation(double deltaElevation) => new NumericDeltaElevation(deltaElevation);
+        /// <summary>The same rise, under the name the corridor template panel reads.</summary>
+        public double DeltaElevation => Value;
+
+        public static explicit operator NumericDeltaElevation(double value) => new NumericDeltaElevation(value);
     }
 }

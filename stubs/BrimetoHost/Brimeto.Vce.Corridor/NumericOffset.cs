@@ -1,13 +1,17 @@
-// Stand-in for Brimeto.Vce.Corridor.NumericOffset of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Corridor.NumericOffset of the host application's SDK: a template node's horizontal offset given as a number.
 namespace Brimeto.Vce.Corridor
 {
-    /// <summary>An offset given as a number.</summary>
     public class NumericOffset
     {
-        public NumericOffset(double offset) { Offset = offset; }
+        public NumericOffset(double value) { Value = value; }
 
-        public double Offset { get; }
+        public double Value { get; }
 
-        public static explicit operator NumericOffset(double offset) => new NumericOffset(offset);
+        /// <summary>The same offset, under the name the corridor template panel reads.</summary>
+        public double Offset => Value;
+
+        public static explicit operator NumericOffset(double value) => new NumericOffset(value);
+
+        public static explicit operator double(NumericOffset offset) => offset.Value;
     }
 }

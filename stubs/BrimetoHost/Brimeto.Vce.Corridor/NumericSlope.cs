@@ -1,18 +1,19 @@
-// Stand-in for Brimeto.Vce.Corridor.NumericSlope of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Corridor.NumericSlope of the host application's SDK: a template node's slope given as a number of a kind (the corridor template panel hands an angle in degrees and the unit it is shown in).
 using Brimeto.Vce.Interfaces.Units;
 
 namespace Brimeto.Vce.Corridor
 {
-    /// <summary>A slope given as a number (an angle in degrees, as the template panels hand it) and the unit it is shown in.</summary>
     public class NumericSlope
     {
-        public NumericSlope(double slope, VerticalAngleType type)
-        {
-            Slope = slope;
-            DisplayType = type == VerticalAngleType.Percent ? NumericSlopeType.Percent : type == VerticalAngleType.PerMillage ? NumericSlopeType.PerMillage : NumericSlopeType.Other;
-        }
+        public NumericSlope(double value, VerticalAngleType kind) { Value = value; Kind = kind; }
 
-        public double Slope { get; }
-        public NumericSlopeType DisplayType { get; }
+        public double Value { get; }
+        public VerticalAngleType Kind { get; }
+
+        /// <summary>The same value, under the name the corridor template panel reads.</summary>
+        public double Slope => Value;
+
+        /// <summary>How the slope is shown (percent, per mille, other).</summary>
+        public NumericSlopeType DisplayType => Kind == VerticalAngleType.Percent ? NumericSlopeType.Percent : Kind == VerticalAngleType.PerMillage ? NumericSlopeType.PerMillage : NumericSlopeType.Other;
     }
 }

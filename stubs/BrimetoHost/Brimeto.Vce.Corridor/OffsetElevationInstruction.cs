@@ -1,9 +1,10 @@
-// Stand-in for Brimeto.Vce.Corridor.OffsetElevationInstruction of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Corridor.OffsetElevationInstruction of the host application's SDK: a template node placed by an offset and an elevation (NumericElevation) or a rise (NumericDeltaElevation) from other nodes.
 namespace Brimeto.Vce.Corridor
 {
-    /// <summary>A node at an offset and an elevation (NumericElevation) or a height above its reference node (NumericDeltaElevation).</summary>
     public class OffsetElevationInstruction : OffsetInstructionBase
     {
+        public IVirtualTemplateNode OffsetFromNode { get; set; }
+        public IVirtualTemplateNode ElevationFromNode { get; set; }
         public object Elevation { get; set; }
     }
 }

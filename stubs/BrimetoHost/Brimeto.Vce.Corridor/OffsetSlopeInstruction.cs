@@ -1,9 +1,10 @@
-// Stand-in for Brimeto.Vce.Corridor.OffsetSlopeInstruction of the host application's SDK: a plain in-memory version with only the members the parts call.
+// Stand-in for Brimeto.Vce.Corridor.OffsetSlopeInstruction of the host application's SDK: a template node placed by an offset and a slope from other nodes.
 namespace Brimeto.Vce.Corridor
 {
-    /// <summary>A node at an offset and a slope from its reference node.</summary>
     public class OffsetSlopeInstruction : OffsetInstructionBase
     {
+        public IVirtualTemplateNode OffsetFromNode { get; set; }
+        public IVirtualTemplateNode SlopeFromNode { get; set; }
         public object Slope { get; set; }
     }
 }

@@ -17,43 +17,45 @@ namespace Brimeto.Vce.Corridor
         public string Name { get; set; }
         public double StationDistance { get; set; }
 
-        static TemplateBase()
+        /// <summary>The template's nodes (instructions) in the order they were added.</summary>
+        public List<IVirtualTemplateNode> Nodes { get; } = new List<IVirtualTemplateNode>();
+
+        public void Add(IVirtualTemplateNode node) => Nodes.Add(node);
+
+        public int Count => Nodes.Count;
+
+        /// <summary>The node that stands for the alignment (by its serial number) the template hangs on (one node for each alignment).</summary>
+        public IVirtualTemplateNode GetNode(uint alignmentSerialNumber)
         {
-            AvailableInstructions[typeof(OffsetSlopeInstruction)] = typeof(OffsetSlopeInstruction);
-            AvailableInstructions[typeof(OffsetElevationInstruction)] = typeof(OffsetElevationInstruction);
-            AvailableInstructions[typeof(SideSlopeInstruction)] = typeof(SideSlopeInstruction);
+            AlignmentTemplateNode node;
+            if (!alignmentNodes.TryGetValue(alignmentSerialNumber, out node))
+                alignmentNodes[alignmentSerialNumber] = node = new AlignmentTemplateNode(alignmentSerialNumber);
+            return node;
         }
 
-        private readonly List<InstructionBase> instructions = new List<InstructionBase>();
+        private readonly Dictionary<uint, AlignmentTemplateNode> alignmentNodes = new Dictionary<uint, AlignmentTemplateNode>();
+
+        public uint SerialNumber { get; set; }
+
+        static TemplateBase()
+        {
+            AvailableInstructions[typeof(OffsetElevationInstruction)] = typeof(OffsetElevationInstruction);
+            AvailableInstructions[typeof(OffsetSlopeInstruction)] = typeof(OffsetSlopeInstruction);
+            AvailableInstructions[typeof(SlopeElevationInstruction)] = typeof(SlopeElevationInstruction);
+            AvailableInstructions[typeof(SideSlopeInstruction)] = typeof(SideSlopeInstruction);
+        }
 
         /// <summary>Adds the instruction as the template's last node.</summary>
         public void Add(InstructionBase instruction)
         {
             instruction.Template = this;
-            instructions.Add(instruction);
+            Nodes.Add(instruction);
         }
 
-        public void Remove(InstructionBase instruction) => instructions.Remove(instruction);
+        public void Remove(InstructionBase instruction) => Nodes.Remove(instruction);
 
         /// <summary>The template's nodes in the order they were added.</summary>
-        public IVirtualTemplateNode[] GetNodes() => instructions.Cast<IVirtualTemplateNode>().ToArray();
-
-        /// <summary>The node that stands for the alignment (the template's centre line) of the given serial number.</summary>
-        public IVirtualTemplateNode GetNode(uint alignmentSerialNumber)
-        {
-            CenterlineNode node;
-            if (!centerlines.TryGetValue(alignmentSerialNumber, out node))
-                centerlines[alignmentSerialNumber] = node = new CenterlineNode(alignmentSerialNumber);
-            return node;
-        }
-
-        private readonly Dictionary<uint, CenterlineNode> centerlines = new Dictionary<uint, CenterlineNode>();
-
-        private sealed class CenterlineNode : IVirtualTemplateNode
-        {
-            public CenterlineNode(uint alignmentSerialNumber) { AlignmentSerialNumber = alignmentSerialNumber; }
-            public uint AlignmentSerialNumber { get; }
-        }
+        public IVirtualTemplateNode[] GetNodes() => Nodes.ToArray();
 
         /// <summary>The codes the template's instructions name (set by who makes the template).</summary>
         public Dictionary<uint, Code> Codes { get; } = new Dictionary<uint, Code>();
@@ -65,7 +67,8 @@ namespace Brimeto.Vce.Corridor
             return Codes.TryGetValue(serialNumber, out code) ? code : null;
         }
 
-        public IEnumerator<InstructionBase> GetEnumerator() => instructions.ToList().GetEnumerator();
+        /// <summary>The template's instructions in the order they were added.</summary>
+        public IEnumerator<InstructionBase> GetEnumerator() => Nodes.OfType<InstructionBase>().ToList().GetEnumerator();
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 

@@ -65,5 +65,15 @@ namespace Brimeto.Vce.Data.RawData
                 Note = new RDNote(0);
             Note.Notes.AddRange(notes);
         }
+
+        /// <summary>Where the instrument turned about (undefined where not known).</summary>
+        public Brimeto.Vce.Geometry.Point3D PivotPosition { get; set; } = Brimeto.Vce.Geometry.Point3D.Undefined;
+
+        /// <summary>Has the station's images placed again by their cameras (their graphics are made again).</summary>
+        public void ComputeImageProjections()
+        {
+            foreach (var image in System.Linq.Enumerable.OfType<RDReferencedImage>(Images))
+                image.UpdateImageGraphic();
+        }
     }
 }

@@ -40,5 +40,7 @@ namespace Brimeto.Vce.Geometry
         After = 16,
         /// <summary>Left of the station line (the coordinate control's name).</summary>
         Left_STA = Left,
+        /// <summary>The side the SXF importer builds its measured arcs with (a value of its own).</summary>
+        TopRight = 32,
     }
 }

@@ -142,6 +142,9 @@ namespace Brimeto.Vce.Interfaces.Client
         Selections = SelectionSetContainer,
         GemSelects = SelectionSetContainer,
         Layout = WorldView,
+        View = ViewFilters,
+        TlgViewFilters = ViewFilters,
+        ViewContainer = WorldView,
         /// <summary>The model members (the elevate-contours panels' lines and texts) live in the world view.</summary>
         Model = WorldView,
         /// <summary>The project's own container, whose coordinate system the elevate-contours-by-crossing panel's edits lock to: the world view.</summary>
@@ -152,6 +155,13 @@ namespace Brimeto.Vce.Interfaces.Client
         /// selections (the selection sets).</summary>
         PlanViewContainer = WorldView,
         Contextual = WorldView,
-        UserSelectionStatic = SelectionSetContainer
+        UserSelectionStatic = SelectionSetContainer,
+        /// <summary>The member types view filters show or hide, under the registration helper's name.</summary>
+        ImitationTypes = ImitationEntityTypes,
+        kWorldView = WorldView,
+        /// <summary>The block definitions (two spellings) and the world container, as the SXF importer names them.</summary>
+        BlockContainer = BlockCollection,
+        BlocksContainer = BlockCollection,
+        Container_World = WorldView
     }
 }
