@@ -87,5 +87,8 @@ namespace Brimeto.Sdk.UI
         Line = RubberLine,
         // The finished-pavement panel's alignment picker: a bit of its own.
         Task = 72057594037927936,
+        // 084's coordinate control: its line picker's plain cursor and its coordinate edit's cursor, bits of their own.
+        Cursor = 288230376151711744,
+        CoordSysDependentAngle = 576460752303423488,
     }
 }

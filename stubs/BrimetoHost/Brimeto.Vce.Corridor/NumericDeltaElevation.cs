@@ -7,6 +7,9 @@ namespace Brimeto.Vce.Corridor
 
         public double Value { get; }
 
+        /// <summary>The same rise, under the name the corridor template panel reads.</summary>
+        public double DeltaElevation => Value;
+
         public static explicit operator NumericDeltaElevation(double value) => new NumericDeltaElevation(value);
     }
 }

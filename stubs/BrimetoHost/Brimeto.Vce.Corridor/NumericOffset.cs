@@ -7,6 +7,9 @@ namespace Brimeto.Vce.Corridor
 
         public double Value { get; }
 
+        /// <summary>The same offset, under the name the corridor template panel reads.</summary>
+        public double Offset => Value;
+
         public static explicit operator NumericOffset(double value) => new NumericOffset(value);
 
         public static explicit operator double(NumericOffset offset) => offset.Value;

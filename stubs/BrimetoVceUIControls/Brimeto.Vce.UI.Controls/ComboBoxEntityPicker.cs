@@ -153,5 +153,14 @@ namespace Brimeto.Vce.UI.Controls
             AllowNone = addNullChoice;
             SetEntityType(types, uniquelyOwned);
         }
+
+        private string statusMessage = string.Empty;
+
+        /// <summary>The message shown for the picker (through its status provider).</summary>
+        public string StatusMessage
+        {
+            get { return statusMessage; }
+            set { statusMessage = value ?? string.Empty; StatusProvider?.SetError(this, statusMessage); }
+        }
 }
 }
