@@ -188,7 +188,7 @@ namespace Takeoff.UI
             this.layerVisibilityProvider1.SetLayerVisibilityProvider(this.goPt, this.layerVisibilityProvider1);
             ((System.Windows.Forms.Control)this.goPt).Name = "goPt";
             this.helpProvider1.SetShowHelp((System.Windows.Forms.Control)this.goPt, (bool)componentResourceManager.GetObject("goPt.ShowHelp"));
-            ((Brimeto.Vce.UI.Controls.MouseInputBase)this.goPt).StatusProvider = this.sProvider;
+            this.goPt.StatusProvider = this.sProvider;
             this.goPt.UseUndoMarkers = true;
             componentResourceManager.ApplyResources((object)this.label1, "label1");
             ((System.Windows.Forms.Control)this.label1).BackColor = System.Drawing.Color.Transparent;
@@ -329,7 +329,7 @@ namespace Takeoff.UI
             IMemberManagement originalSite = null;
             IEnumerable<IGrouping<uint, ISnapIn>> groups = ((IEnumerable)this.featureSelectionControl1.SelectedMembers((IProject)this.Project))
                 .Cast<ISnapIn>()
-                .GroupBy(snapIn => ISnapInHelpers.GetMemberManagement(snapIn, out originalSite));
+                .GroupBy(snapIn => snapIn.GetMemberManagement(out originalSite));
 
             foreach (IGrouping<uint, ISnapIn> group in groups)
             {
@@ -374,7 +374,7 @@ namespace Takeoff.UI
 
         private bool CreateTrackXSectionsWithUndo()
         {
-            ITransactionControl tc = this.Project.TransactionManager;
+            Brimeto.Vce.Core.ITransactionControl tc = this.Project.TransactionManager;
             tc.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Command, base.Command.Caption);
             using (Brimeto.Vce.Core.TransactMethodCall call1 = new Brimeto.Vce.Core.TransactMethodCall((ITransactionCollector)(object)tc))
             {

@@ -62,5 +62,9 @@ namespace Brimeto.Vce.UI.Controls
             base.OnSelectedIndexChanged(e);
             ValueChanged?.Invoke(this, new Brimeto.Sdk.UI.ValueChangedEventArgs(Brimeto.Sdk.UI.InputMethod.DropList));
         }
+
+        /// <summary>The same, for the project as the host's client interface.</summary>
+        public void SelectBySerialNumber(uint serialNumber, Brimeto.Vce.Interfaces.Client.IProject project)
+            => SelectBySerialNumber(serialNumber, project as Brimeto.Vce.Core.Components.Project);
     }
 }
