@@ -48,7 +48,7 @@ using CoordinateEdit = Brimeto.Vce.UI.Controls.CoordinateEdit;
 
 namespace Takeoff.UI
 {
-	public class UseExcessTopsoilUI : CommandUI
+	public partial class UseExcessTopsoilUI : CommandUI
 	{
 		private StatusProvider m_statusProvider;
 
@@ -903,7 +903,7 @@ namespace Takeoff.UI
 		{
 			TakeoffSiteImprovement item = (TakeoffSiteImprovement)CurrentProject.GetMemberContainer(MandatoryContainers.ProjectSettings).Add(typeof(TakeoffSiteImprovement).GUID);
 			Point3D location = m_coordinate.Coordinate;
-			((Brimeto.Vce.ForeignCad.Point)item).Point0 = location;
+			item.Point0 = location;
 			item.SurfaceLayerCategory = GetSurfaceLayerCategory();
 			item.Name = "";
 			int stampColor;
@@ -1024,7 +1024,7 @@ namespace Takeoff.UI
 				m_statusProvider.SetError(m_coordinate, AssemblyContext.GetResourceString("WPEUTST3", true));
 				return;
 			}
-			Region siteRegion = SISupport.FindSurroundingRegion(m_regions.Regions(), ((Brimeto.Vce.ForeignCad.Point)m_siteImprovement).Point0);
+			Region siteRegion = SISupport.FindSurroundingRegion(m_regions.Regions(), m_siteImprovement.Point0);
 			if (region != siteRegion)
 			{
 				m_statusProvider.SetError(m_coordinate, AssemblyContext.GetResourceString("WPEUTM004", true));

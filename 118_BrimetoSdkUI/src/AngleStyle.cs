@@ -49,5 +49,7 @@ namespace Brimeto.Sdk.UI
         ePointStyles = None,
         // The subgrade adjustment panel's location cursor: a value of its own.
         TopLeft = 2097152,
+        // The use-excess-topsoil panel's location cursor: a value of its own.
+        NoneCross = 4194304,
     }
 }

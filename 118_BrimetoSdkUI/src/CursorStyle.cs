@@ -81,5 +81,7 @@ namespace Brimeto.Sdk.UI
         Design = 9007199254740992,
         // 027's topsoil stripping depth edit: a bit of its own.
         Move = 18014398509481984,
+        // 027's use-excess-topsoil distance and elevation edits: a bit of its own.
+        NoneRubberbandLine = 36028797018963968,
     }
 }

@@ -45,5 +45,7 @@ namespace Brimeto.Vce.Gem
         Other = InfluenceDtm + 1,
         Unused,
         Utility,
+        // The use-excess-topsoil panel's category: a value of its own.
+        Roadway,
     }
 }

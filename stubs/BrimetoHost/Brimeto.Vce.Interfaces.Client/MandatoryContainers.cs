@@ -141,6 +141,8 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The selection sets and the GEM's selections under their container names; the layout (world view).</summary>
         Selections = SelectionSetContainer,
         GemSelects = SelectionSetContainer,
-        Layout = WorldView
+        Layout = WorldView,
+        /// <summary>The project settings container: the takeoff's site improvements are kept there.</summary>
+        ProjectSettings = SiteImprovements
     }
 }

@@ -131,5 +131,9 @@ namespace Brimeto.Vce.UI.BaseCommands
         protected const string CAPTION = "_Caption";
         /// <summary>The command image of that name at the given size (the stand-in keeps no image cache to bypass).</summary>
         public IRasterBitmap GetCommandImage(string imageName, bool bypassCache, IconSize size = IconSize.small) => GetCommandImage(imageName);
+
+        /// <summary>The command's own string resources (null for a name they do not hold).</summary>
+        protected System.Resources.ResourceManager CommandResourceManager => commandResourceManager ?? (commandResourceManager = new CommandResourceStrings(GetType()));
+        private System.Resources.ResourceManager commandResourceManager;
 }
 }
