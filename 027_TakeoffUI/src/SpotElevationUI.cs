@@ -661,7 +661,7 @@ namespace Takeoff.UI
           {
             double z = 0;
 
-            TextLine textLine = m_ep.SelectedLine(info, ref z);
+            TextLine textLine = m_ep.SelectedLine(info, out z);
 
             if (textLine == null)
             {

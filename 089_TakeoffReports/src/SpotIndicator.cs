@@ -14,6 +14,13 @@ namespace Takeoff.Reports
         ClosedLinework = 5,
         Origin = 6,
         // The north arrow marker the point elevator names.
-        eNorthArrow = 7
+        eNorthArrow = 7,
+        // The spot elevation panel's (027) names for the kinds, by what each picks: texts with an 'x' or a '*', CAD points, a
+        // line's first point where it crosses nothing, and lines crossing.
+        Cross = TextX,
+        Arrow = TextPlusSign,
+        Text = CADPoint,
+        FirstPoint = LineworkLeader,
+        Intersect = LineworkCross
     }
 }

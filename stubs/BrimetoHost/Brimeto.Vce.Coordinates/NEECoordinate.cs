@@ -11,5 +11,8 @@ namespace Brimeto.Vce.Coordinates
     {
         public NEECoordinate(Point3D position) { Position = position; }
         public Point3D Position { get; }
+
+        /// <summary>A coordinate from its northing, easting and elevation.</summary>
+        public NEECoordinate(double northing, double easting, double elevation) : this(new Point3D(easting, northing, elevation)) { }
     }
 }

@@ -129,5 +129,9 @@ namespace Brimeto.Vce.Coordinates
             Position = transform.Apply(Position);
             return Brimeto.Vce.Interfaces.SnapIn.TransformReturnType.Success;
         }
+
+        /// <summary>Adds a grid coordinate given as north, east and elevation.</summary>
+        public void AddCoordinate(NEECoordinate coordinate)
+            => AddCoordinate(new ResultCoordinate(CoordSystem.Grid, coordinate.Position.Y, coordinate.Position.X, CoordQuality.Control, coordinate.Position.Z, CoordQuality.Control, CoordComponentType.GRID));
     }
 }

@@ -143,6 +143,7 @@ namespace Brimeto.Vce.Interfaces.Client
         GemSelects = SelectionSetContainer,
         Layout = WorldView,
         /// <summary>The project settings container: the takeoff's site improvements are kept there.</summary>
-        ProjectSettings = SiteImprovements
+        ProjectSettings = SiteImprovements,
+        Blocks = BlockCollection
     }
 }

@@ -55,5 +55,11 @@ namespace Brimeto.Vce.UI.Controls.Feature
         public System.Func<Brimeto.Sdk.UI.MenuItemController> ContextMenuFunc { get; set; }
         public System.Func<Brimeto.Sdk.UI.ICommandControlsService, Brimeto.Sdk.UI.IUIElementAdapter> ToolTipFunc { get; set; }
         public System.Action<(double newWidth, double newHeight)> OnSizeChangedAction { get; set; }
+
+        /// <summary>The status provider the edit shows its errors through (none: it shows none).</summary>
+        public StatusProvider StatusProvider { get; set; }
+
+        /// <summary>The edit lies on its panel's background (panels set it transparent).</summary>
+        public FeatureCodesEdit() => SetStyle(ControlStyles.SupportsTransparentBackColor, true);
     }
 }

@@ -17,6 +17,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         ExplorerBarNavigationPane,
         FloatingOutlookGreen,
         UltraOutlook,
-        ExplorerBar
+        ExplorerBar,
+        /// <summary>A plain group with its items listed (the spot elevation panel's).</summary>
+        Standard
     }
 }

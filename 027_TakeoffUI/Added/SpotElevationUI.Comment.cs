@@ -1,0 +1,31 @@
+// 027's own missing member of the spot elevation panel (AddComment), written from its one caller: after each picked entity the
+// panel notes what the spot made from it came from, the entity, or for a block reference its block definition in the
+// project's blocks. Nothing in the first commit reads the notes.
+using System.Collections.Generic;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.ForeignCad;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Takeoff.Reports;
+
+namespace Takeoff.UI
+{
+  public partial class SpotElevationUI
+  {
+    private readonly List<KeyValuePair<Spot, uint>> m_spotSources = new List<KeyValuePair<Spot, uint>>();
+
+    private void AddComment(BlockCollection blocks, Spot spot, ISnapIn snapin)
+    {
+      if (spot == null || snapin == null)
+      {
+        return;
+      }
+      uint source = snapin.SerialNumber;
+      BlockReference reference = snapin as BlockReference;
+      if (reference != null && blocks != null && blocks.Contains(reference.BlockDefinition))
+      {
+        source = reference.BlockDefinition;
+      }
+      m_spotSources.Add(new KeyValuePair<Spot, uint>(spot, source));
+    }
+  }
+}
