@@ -38,6 +38,7 @@ using Brimeto.Vce.EditLocking;
 using Brimeto.Vce.License;
 using static Brimeto.Vce.UIKeys.BaseKeys;
 using TkLayer = Brimeto.Vce.Core.Components.Layer;
+using IUseViewFilter = Brimeto.Vce.Graphics.IUseViewFilter;
 
 namespace Takeoff.UI;
 
@@ -145,7 +146,7 @@ public class MapLayersCmdUI : CommandUI
 		Brimeto.Vce.Core.GlobalSelection.Clear();
 		new TakeoffSurface(cProject).CreateSurfaces();
 		LoadSettings();
-		m_layerSelect.ValidateSnapInCallback = ValidateSnapIn;
+		m_layerSelect.ValidateSnapInCallback += ValidateSnapIn;
 		PopulateLayers();
 
 		if (((ILicenseServer)Server.TheServer).CanUseFeature(Feature.Takeoff))
@@ -952,7 +953,7 @@ public class MapLayersCmdUI : CommandUI
 		lib = new MapLayers(cProject, filepath);
 
 		if (null != cProject)
-			projectUnits = cProject.Units.Linear;
+			projectUnits = (Linear)cProject.Units.Linear;
 
 		((MSILibrary)lib).CreateBlank(projectUnits);
 		lib.AddAllLayers();
@@ -1082,7 +1083,7 @@ public class MapLayersCmdUI : CommandUI
 		if (prevFirstOne)
 			return true;
 
-		Form currentView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
+		Form currentView = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Form;
 
 		Project currentProject = this.cProject;
 		if (currentProject == null)
@@ -1228,7 +1229,7 @@ public class MapLayersCmdUI : CommandUI
 		{
 			return;
 		}
-		using (ISelectionSetAlgebra items = Brimeto.Vce.Core.GlobalSelection.Items(cProject))
+		using (var items = Brimeto.Vce.Core.GlobalSelection.Items(cProject))
 		{
 			items.Union(members, true);
 		}

@@ -29,5 +29,9 @@ namespace Brimeto.Vce.Core.Components
     
         /// <summary>How the filter draws the members it shows.</summary>
         public DisplayStyleCollection DisplayStyles { get; } = new DisplayStyleCollection();
+
+        /// <summary>Whether the filter must be copied before it is changed (a shared one); the stand-in's filters are the
+        /// project's own and are changed in place.</summary>
+        public bool ShouldCopyBeforeWrite => false;
     }
 }

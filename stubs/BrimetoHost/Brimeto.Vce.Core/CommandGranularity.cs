@@ -102,6 +102,8 @@ namespace Brimeto.Vce.Core
         /// <summary>A plain mark around a panel's edit (the layer standardizing panel's).</summary>
         Normal = 1016,
         /// <summary>A mark around one transacted run of a panel (the clip-lines panel's).</summary>
-        Transact = 1017
+        Transact = 1017,
+        /// <summary>A mark around a panel's local change (the map layers panel's view filter change).</summary>
+        Local = 1018
     }
 }

@@ -21,7 +21,7 @@ namespace Brimeto.Vce.Data.Construction.Takeoff
         /// <summary>The attribute a takeoff layer's site improvement category is kept in.</summary>
         protected const string MSSSAttr_UCat = MSIConst.TakeoffLayerMaterialType;
 
-        private readonly string fileName;
+        private string fileName;
 
         public MSILibrary(string fileName) { this.fileName = fileName; }
 
@@ -290,5 +290,8 @@ namespace Brimeto.Vce.Data.Construction.Takeoff
                 default: return string.Empty;
             }
         }
+
+        /// <summary>The library's file (loading and saving use it).</summary>
+        public string FileName { get => fileName; set => fileName = value; }
     }
 }

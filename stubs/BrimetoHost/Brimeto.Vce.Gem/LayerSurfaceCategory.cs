@@ -47,5 +47,10 @@ namespace Brimeto.Vce.Gem
         Utility,
         // The use-excess-topsoil panel's category: a value of its own.
         Roadway,
+        // The map layers panel's categories: values of their own.
+        Crusher,
+        Curb,
+        Grind,
+        Split,
     }
 }

@@ -16,5 +16,8 @@ namespace Brimeto.Vce.UI.BaseCommands
                     break;
                 }
         }
+
+        /// <summary>The layer manager's command key.</summary>
+        public const string Key = "LayerManagerCmd";
     }
 }
