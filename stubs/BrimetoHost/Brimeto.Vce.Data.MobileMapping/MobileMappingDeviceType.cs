@@ -10,5 +10,10 @@ namespace Brimeto.Vce.Data.MobileMapping
         MX9,
         MX50,
         MX60,
+        MMS7,
+        MMS8,
+        InSphere360,
+        MxTelescopicCamera,
+        PanoramicCamera
     }
 }

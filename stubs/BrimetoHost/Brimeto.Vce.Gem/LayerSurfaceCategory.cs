@@ -45,6 +45,19 @@ namespace Brimeto.Vce.Gem
         Other = InfluenceDtm + 1,
         Unused,
         Utility,
+        // The site-regions identifying panel's categories, under the names of its two versions for the same choice: the
+        // landscape/fill, finished-grade/cut, vegetative/topsoil and site-improvement/existing-landscape choices; removals (no
+        // choice), the bury-depth and existing-grade layers, and the utilities.
+        Removals,
+        Fill,
+        Cut,
+        BuryDepth,
+        TopSoilLandscape = Fill,
+        FinishedGrade = Cut,
+        Vegetative = Topsoil,
+        ExistingLandscape = SiteImprovement,
+        ExistingGrade = Existing,
+        Utilities = Utility,
         // The use-excess-topsoil panel's category: a value of its own.
         Roadway,
         // The map layers panel's categories: values of their own.

@@ -2,6 +2,7 @@
 namespace Brimeto.Vce.Gem
 {
     /// <summary>A site improvement of the takeoff.</summary>
+    [System.Runtime.InteropServices.Guid("8432773D-8ED8-4335-AF3F-2D9DD8E4EADD")]
     public class TakeoffSiteImprovement : Brimeto.Vce.Core.EntityBase
     {
         public TakeoffSiteImprovement(uint serialNumber) : base(serialNumber) { }
@@ -33,5 +34,8 @@ namespace Brimeto.Vce.Gem
     
         /// <summary>Where the improvement is placed, under the name the site-region naming panel gives it.</summary>
         public Brimeto.Vce.Geometry.Point3D Point0 { get => Location; set => Location = value; }
+
+        /// <summary>The layer the improvement is placed on (its serial number).</summary>
+        public uint Layer { get; set; }
     }
 }

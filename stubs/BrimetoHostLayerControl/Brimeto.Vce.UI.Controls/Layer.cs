@@ -63,7 +63,7 @@ namespace Brimeto.Vce.UI.Controls
             ValueChanged?.Invoke(this, new Brimeto.Sdk.UI.ValueChangedEventArgs(Brimeto.Sdk.UI.InputMethod.DropList));
         }
 
-        /// <summary>The same, for the project as the host's client interface.</summary>
+        /// <summary>Lists the layers of the project (taken as the host's client project) and picks the one of that serial number.</summary>
         public void SelectBySerialNumber(uint serialNumber, Brimeto.Vce.Interfaces.Client.IProject project)
             => SelectBySerialNumber(serialNumber, project as Brimeto.Vce.Core.Components.Project);
     }

@@ -18,6 +18,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         FloatingOutlookGreen,
         UltraOutlook,
         ExplorerBar,
+        Office2007Outlook,
         /// <summary>A plain group with its items listed (the spot elevation panel's).</summary>
         Standard
     }
