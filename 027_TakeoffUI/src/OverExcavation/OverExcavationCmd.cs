@@ -50,7 +50,7 @@ using Brimeto.Vce.UI.Commands;
 using Brimeto.Vce.UI.UiCommands;
 using Brimeto.Vce.UI.UIManager.Commands;
 using Brimeto.Vce.UI.UIManager.Pallets;
-using AssemblyContext = Brimeto.Vce.Core.AssemblyContext;
+using AssemblyContext = Takeoff.UI.AssemblyContext;
 using Brimeto.Vce.MeasurementSystem.Converters;
 
 namespace Takeoff.UI.OverExcavation
@@ -60,7 +60,7 @@ namespace Takeoff.UI.OverExcavation
   /// </summary>
   [CommandAttribute]
   [GuidAttribute("58155010-2b48-11de-a882-001c231647e0")]
-  public class OverExcavationCmd : CommandBase, ILicense, ICommandIconExtension
+  public partial class OverExcavationCmd : CommandBase, ILicense, ICommandIconExtension
   {
     private static readonly string commandKey = "Takeoff.UI.OverExcavation";
 
@@ -427,7 +427,7 @@ namespace Takeoff.UI.OverExcavation
           }
           else if (instance is uint)
           {
-            var serialNumber = (uint)instance;
+            var serialNumber = (uint)(object)instance;
             allBoundaries.Add(serialNumber);
           }
         }
@@ -508,7 +508,7 @@ namespace Takeoff.UI.OverExcavation
     /// </summary>
     public override Feature[] LicenseCodes => new Feature[] { Feature.Takeoff };
 
-    public class RelatedEntities : ISelectionOfEntities, ICollectionOfEntities, ICollection, IEnumerable
+    public partial class RelatedEntities : ISelectionOfEntities, ICollectionOfEntities, ICollection, IEnumerable
     {
       private readonly List<uint> boundarySerialNumbers = new List<uint>();
 

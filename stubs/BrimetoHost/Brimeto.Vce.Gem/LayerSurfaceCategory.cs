@@ -65,5 +65,7 @@ namespace Brimeto.Vce.Gem
         Curb,
         Grind,
         Split,
+        // The over-excavation command's name for the existing ground.
+        ExistingGround = Existing,
     }
 }

@@ -56,6 +56,8 @@ namespace Brimeto.Vce.Interfaces.SnapIn
         DeleteSnapIn,
         SnapInMemberDeleted,
         /// <summary>Asks a member to compute itself anew.</summary>
-        Update
+        Update,
+        /// <summary>Tells an over-excavation surface its settings changed and it must be computed anew.</summary>
+        OverExcavatedSurfaceNeedsRecalc
     }
 }

@@ -56,5 +56,12 @@ namespace Brimeto.Vce.UI.UIManager
                 return AppMdiManager;
             }
         }
+
+        /// <summary>The help topic F1 opens while a command shows its panel (null: the main window's own).</summary>
+        public string HelpTopic { get; private set; }
+
+        public void SetHelpTopic(string topic) => HelpTopic = topic;
+
+        public void ResetHelpTopic() => HelpTopic = null;
     }
 }
