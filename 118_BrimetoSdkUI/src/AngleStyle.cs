@@ -55,5 +55,7 @@ namespace Brimeto.Sdk.UI
         Degrees = 8388608,
         // 084's coordinate control: the angle cursor as the designer settings say, a value of its own.
         UseAngleDesignerSettings = 16777216,
+        // The use-excess-topsoil panel's location cursor: a value of its own.
+        NoneCross = 33554432,
     }
 }

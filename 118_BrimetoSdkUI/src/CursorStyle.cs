@@ -90,5 +90,7 @@ namespace Brimeto.Sdk.UI
         // 084's coordinate control: its line picker's plain cursor and its coordinate edit's cursor, bits of their own.
         Cursor = 288230376151711744,
         CoordSysDependentAngle = 576460752303423488,
+        // 027's use-excess-topsoil distance and elevation edits: a bit of its own.
+        NoneRubberbandLine = 144115188075855872,
     }
 }

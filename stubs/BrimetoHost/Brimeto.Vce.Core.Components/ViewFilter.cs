@@ -35,5 +35,9 @@ namespace Brimeto.Vce.Core.Components
 
         /// <summary>Whether members on layers without an override are shown (0) or hidden (not 0).</summary>
         public int UnlayeredEntityVisibility { get; set; }
+
+        /// <summary>Whether the filter must be copied before it is changed (a shared one); the stand-in's filters are the
+        /// project's own and are changed in place.</summary>
+        public bool ShouldCopyBeforeWrite => false;
     }
 }

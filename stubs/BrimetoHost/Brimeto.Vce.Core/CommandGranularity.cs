@@ -114,6 +114,8 @@ namespace Brimeto.Vce.Core
         TransactionalCommand = Command,
         /// <summary>The finished-pavement panel's marks: a command, and a group of changes inside it.</summary>
         CGCommand = Command,
-        CGGroup = 1084
+        CGGroup = 1084,
+        /// <summary>A mark around a panel's local change (the map layers panel's view filter change).</summary>
+        Local = 1020
     }
 }

@@ -58,5 +58,14 @@ namespace Brimeto.Vce.Gem
         ExistingLandscape = SiteImprovement,
         ExistingGrade = Existing,
         Utilities = Utility,
+        // The use-excess-topsoil panel's category: a value of its own.
+        Roadway,
+        // The map layers panel's categories: values of their own.
+        Crusher,
+        Curb,
+        Grind,
+        Split,
+        // The over-excavation command's name for the existing ground.
+        ExistingGround = Existing,
     }
 }

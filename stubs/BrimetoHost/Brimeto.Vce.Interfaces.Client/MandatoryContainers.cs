@@ -162,6 +162,9 @@ namespace Brimeto.Vce.Interfaces.Client
         /// <summary>The block definitions (two spellings) and the world container, as the SXF importer names them.</summary>
         BlockContainer = BlockCollection,
         BlocksContainer = BlockCollection,
-        Container_World = WorldView
+        Container_World = WorldView,
+        /// <summary>The project settings container: the takeoff's site improvements are kept there.</summary>
+        ProjectSettings = SiteImprovements,
+        Blocks = BlockCollection
     }
 }

@@ -133,5 +133,9 @@ namespace Brimeto.Vce.UI.BaseCommands
         public IRasterBitmap GetCommandImage(string imageName, bool bypassCache, IconSize size = IconSize.small) => GetCommandImage(imageName);
         /// <summary>The version of the command: that of the assembly it comes from.</summary>
         public string Version => GetType().Assembly.GetName().Version.ToString();
+
+        /// <summary>The command's own string resources (null for a name they do not hold).</summary>
+        protected System.Resources.ResourceManager CommandResourceManager => commandResourceManager ?? (commandResourceManager = new CommandResourceStrings(GetType()));
+        private System.Resources.ResourceManager commandResourceManager;
 }
 }

@@ -18,6 +18,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
         FloatingOutlookGreen,
         UltraOutlook,
         ExplorerBar,
-        Office2007Outlook
+        Office2007Outlook,
+        /// <summary>A plain group with its items listed (the spot elevation panel's).</summary>
+        Standard
     }
 }
