@@ -8,3 +8,5 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Traceability { }
 namespace Brimeto.Vce.UI.Constants { }
 // The part's namespace of its string tables in the version its Oblerex-named files come from (the table is StrongTable here).
 namespace Brimeto.Oblerex.UI.MobileMappingCommands.Internationalization { }
+// The part's namespace of its traceability list items, which the run node imports (no file of the first commit holds one).
+namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Traceability.ListItem { }

@@ -17,5 +17,8 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>A copy of the registration's points, to edit without changing it.</summary>
         public System.Collections.Generic.List<RelatedRegistrationPoints> Clone() => new System.Collections.Generic.List<RelatedRegistrationPoints>(System.Linq.Enumerable.OfType<RelatedRegistrationPoints>(this));
+
+        /// <summary>The trajectory version the registration made (null while it has made none).</summary>
+        public TrajectoryVersion RegisteredTrajectory { get; set; }
     }
 }
