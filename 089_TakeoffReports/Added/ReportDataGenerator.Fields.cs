@@ -31,6 +31,10 @@ namespace Takeoff.Reports
         /// <summary>The site improvement regions, built once per report.</summary>
         private List<dx> sq;
 
+        /// <summary>The volume surfaces of the topsoil removal and replacement (the isopach versions of the generator keep them).</summary>
+        private IComputeVolume su;
+        private IComputeVolume sv;
+
         /// <summary>The text of the remaining (unassigned) area.</summary>
         private static string sw;
     }

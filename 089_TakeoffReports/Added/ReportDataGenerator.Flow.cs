@@ -80,9 +80,6 @@ namespace Takeoff.Reports
         private IComputeVolume siteVolumeReportSurface;
         private IComputeVolume siteVolumeReportSurface2;
 
-        /// <summary>Whether the density factors in use are percents.</summary>
-        public bool DensityFactorsArePercent => sh;
-
         /// <summary>Starts a section of the report anew: its area numbering, surface areas and site improvement regions; the density
         /// factors are percents where the project's volumes are in feet or yards.</summary>
         private void Reset()
@@ -146,18 +143,6 @@ namespace Takeoff.Reports
         /// <summary>The topsoil statistics row of the report.</summary>
         private void CreateTopsoilStatisticsRow(string material, double bankExcess, double looseWaste)
             => AddTopsoilStatistics(material, bankExcess, looseWaste);
-
-        /// <summary>Adds a row to the TopsoilStatistics table (as src/ReportDataGenerator.3.cs, left out, holds it).</summary>
-        private void AddTopsoilStatistics(string material, double bankExcess, double looseWaste)
-        {
-            if (sj == null)
-                return;
-            QuantitiesDataSet.TopsoilStatisticsRow row = sj.TopsoilStatistics.NewTopsoilStatisticsRow();
-            row.Material = material;
-            row.BankExcess = bankExcess;
-            row.LooseWaste = looseWaste;
-            sj.TopsoilStatistics.Rows.Add(row);
-        }
 
         /// <summary>The settings' existing (design) sub-plus-topsoil surface when the project holds it, else 0.</summary>
         private uint GetExistingSubPlusTopsoilSerial() => ExistingSurfaceOrZero(TakeoffSettings.ProvideObject(Project).ExistingSubPlusTopsoilSurface);

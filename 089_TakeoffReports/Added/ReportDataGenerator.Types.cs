@@ -5,12 +5,40 @@ using System.Collections;
 using System.Collections.Generic;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.Construction.Materials;
+using Brimeto.Vce.Geometry.Region;
 
 namespace Takeoff.Reports
 {
     public partial class ReportDataGenerator
     {
-        private class dx { }
+        /// <summary>A site region of the report (one region the site improvement layers close, its child regions as holes): its
+        /// regions builder and name.</summary>
+        private class dx
+        {
+            private readonly Project project;
+
+            public dx(Project project) => this.project = project;
+
+            public string Name { get; set; }
+            public RegionBuilder RegionBuilder { get; private set; }
+
+            /// <summary>Builds the regions of one region (its outline, its children's outlines as holes); false when they close no
+            /// area.</summary>
+            public bool BuildRegionBuilder(Region region)
+            {
+                if (region?.Outline == null || !region.Outline.IsClosed)
+                    return false;
+                var builder = new RegionBuilder { LinearErrorTolerance = RegionBuilder.DefaultErrorTolerance, MinimumAllowableArea = RegionBuilder.DefaultMinimumAllowableArea };
+                builder.Add(region.Outline);
+                foreach (Region child in region.ChildRegions())
+                    builder.Add(child.Outline);
+                builder.Build();
+                if (builder.Regions().Count == 0)
+                    return false;
+                RegionBuilder = builder;
+                return true;
+            }
+        }
         private class dw { }
         private class PointCache { }
         private class SiteRegionVolume { }

@@ -325,8 +325,8 @@ namespace Takeoff.Reports
 			if (sq == null)
 			{
 				RegionBuilder builder;
-				List<SiteImprovementLocation> locations;
-				builder = LayerSurface.BuildSiteImprovementRegions(sf, LayerSurfaceCategory.Surface_3D, true, out locations);
+				List<SiteImprovementLocation> locations = null;
+				builder = LayerSurface.BuildSiteImprovementRegions(sf, LayerSurfaceCategory.Surface_3D, true, ref locations);
 				if (builder == null || builder.Regions().Count == 0)
 				{
 					return null;

@@ -183,7 +183,7 @@ namespace Takeoff.Reports
 			TopsoilData topsoilData = new TopsoilData();
 			if (takeoffSettings.ExistingSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results = aa(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, dt.TopsoilRemoval, changedVerticalAdjustment: false, removalSurface, ref su);
+				DtmVolumes.Results results = aa(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, dt.TopsoilRemoval, false, removalSurface, ref su);
 				topsoilData.TopsoilRemovalVolume = results.volumesCut[0];
 				topsoilData.TopsoilRemovalArea = results.areaCut;
 			}
@@ -194,7 +194,7 @@ namespace Takeoff.Reports
 			}
 			if (takeoffSettings.DesignSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results2 = aa(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, dt.TopsoilReplacement, changedVerticalAdjustment: false, replacementSurface, ref sv);
+				DtmVolumes.Results results2 = aa(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, dt.TopsoilReplacement, false, replacementSurface, ref sv);
 				topsoilData.TopsoilReplacementArea = results2.areaCut;
 				topsoilData.TopsoilReplacementVolume = results2.volumesCut[0];
 			}
@@ -215,7 +215,7 @@ namespace Takeoff.Reports
 			{
 				num = verticalAdjustment;
 			}
-			DtmVolumes.Results results = aa(selection, null, firstSurface, secondSurface, num, dt.Base, changedVerticalAdjustment: false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = aa(selection, null, firstSurface, secondSurface, num, dt.Base, false, volumeSurface, ref resultSurface);
 			VolumeData result = new VolumeData
 			{
 				CutVolume = results.volumesCut[0],
@@ -245,7 +245,7 @@ namespace Takeoff.Reports
 					{
 						computeVolume2 = strataVolumeSurfaces[num3];
 					}
-					results = aa(selection, null, strataSurfaceInfo.Surface, secondSurface, num, dt.OverExcavate, changedVerticalAdjustment: false, computeVolume2, ref computeVolume);
+					results = aa(selection, null, strataSurfaceInfo.Surface, secondSurface, num, dt.OverExcavate, false, computeVolume2, ref computeVolume);
 					h(ref computeVolume, cleanUp);
 					if (num3 == 0)
 					{
@@ -303,7 +303,7 @@ namespace Takeoff.Reports
 			{
 				num = verticalAdjustment;
 			}
-			DtmVolumes.Results results = ac(regionBuilder, firstSurface, secondSurface, num, dt.Base, changedVerticalAdjustment: false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = ac(regionBuilder, firstSurface, secondSurface, num, dt.Base, false, volumeSurface, ref resultSurface);
 			Model3D model3D = (Model3D)sg[firstSurface];
 			VolumeData result = new VolumeData
 			{
@@ -334,7 +334,7 @@ namespace Takeoff.Reports
 					{
 						computeVolume2 = strataVolumeSurfaces[num3];
 					}
-					results = ac(regionBuilder, strataSurfaceInfo.Surface, secondSurface, num, dt.OverExcavate, changedVerticalAdjustment: false, computeVolume2, ref computeVolume);
+					results = ac(regionBuilder, strataSurfaceInfo.Surface, secondSurface, num, dt.OverExcavate, false, computeVolume2, ref computeVolume);
 					h(ref computeVolume, cleanUp);
 					if (num3 == 0)
 					{

@@ -14,7 +14,7 @@ using Brimeto.Vce.Scanning;
 namespace Brimeto.Vce.Data.Construction
 {
     [System.Runtime.InteropServices.Guid("8E6C1F2A-4B3D-4E7F-9A1C-2D5B7E9F0A63")]
-    public class SurfaceVolumeGrid : EntityBase
+    public class SurfaceVolumeGrid : EntityBase, IComputeVolume
     {
         public SurfaceVolumeGrid(uint serialNumber) : base(serialNumber) { }
 
@@ -119,6 +119,101 @@ namespace Brimeto.Vce.Data.Construction
             AreaFill = results.areaFill;
             AreaCut = results.areaCut;
             AreaZero = results.areaZero;
+            return results;
+        }
+
+        /// <summary>The grid's classification.</summary>
+        public SurfaceClassification Classification { get; set; }
+
+        /// <summary>The grid in the container of the given name; null when there is none.</summary>
+        public static SurfaceVolumeGrid FindName(IEnumerable<ISnapIn> container, string name)
+            => container?.OfType<SurfaceVolumeGrid>().FirstOrDefault(g => g.Name == name);
+
+        /// <summary>The name itself when no other grid of the view has it, else the name followed by the first free number.</summary>
+        public static string GetUniqueName(string name, SurfaceVolumeGrid grid, IEnumerable<ISnapIn> view)
+        {
+            var taken = new HashSet<string>(view?.OfType<SurfaceVolumeGrid>().Where(g => !ReferenceEquals(g, grid) && g.Name != null).Select(g => g.Name)
+                ?? Enumerable.Empty<string>());
+            if (!taken.Contains(name))
+                return name;
+            int n = 2;
+            while (taken.Contains(name + " " + n))
+                n++;
+            return name + " " + n;
+        }
+
+        /// <summary>The cut (negative cells, the final surface raised by the adjustment) and fill of the grid's cells whose centres lie
+        /// inside the regions (null: all of them).</summary>
+        private DtmVolumes.Results CellVolumes(Brimeto.Vce.Geometry.Region.RegionBuilder regions, double adjustment)
+        {
+            var results = new DtmVolumes.Results { CutVolume = 0.0, FillVolume = 0.0 };
+            if (GridValues == null) return results;
+            double cell = Resolution * Resolution, cut = 0.0, fill = 0.0;
+            int columns = Math.Max(1, GridValues.Width);
+            for (int i = 0; i < GridValues.Values.Count; i++)
+            {
+                double d = GridValues.Values[i];
+                if (double.IsNaN(d)) continue;
+                var centre = new Point3D(Position.X + (i % columns + 0.5) * Resolution, Position.Y + (i / columns + 0.5) * Resolution, 0);
+                if (regions != null && !Model3D.InsideRegions(regions.Regions(), centre.X, centre.Y)) continue;
+                d += adjustment;
+                if (d > 0) { fill += d * cell; results.areaFill += cell; }
+                else if (d < 0) { cut -= d * cell; results.areaCut += cell; }
+                else results.areaZero += cell;
+            }
+            results.CutVolume = cut;
+            results.FillVolume = fill;
+            return results;
+        }
+
+        /// <summary>The grid over the two surfaces' overlap (from its lower left corner), computed anew.</summary>
+        DtmVolumes.Results IComputeVolume.ComputeVolumes(DtmVolumes.Settings settings, IModel3D first, IModel3D second, Brimeto.Vce.Core.Components.UserSelection selection)
+        {
+            var initial = first as Model3D;
+            var final = second as Model3D;
+            if (initial == null || final == null || initial.Vertices.Count == 0 || final.Vertices.Count == 0) return new DtmVolumes.Results();
+            InitialSurfaceSerialNumber = initial.SerialNumber;
+            FinalSurfaceSerialNumber = final.SerialNumber;
+            initial.GetLimits(out Point3D minA, out Point3D maxA);
+            final.GetLimits(out Point3D minB, out Point3D maxB);
+            Position = new Point3D(Math.Max(minA.X, minB.X), Math.Max(minA.Y, minB.Y), 0);
+            Compute();
+            var regions = selection == null ? null : new Brimeto.Vce.Geometry.Region.RegionBuilder();
+            if (regions != null)
+            {
+                foreach (var member in selection)
+                    if ((member as IPolyseg)?.ComputePolySeg() is Brimeto.Vce.Geometry.PolySeg.PolySeg outline && outline.IsClosed) regions.Add(outline);
+                regions.Build();
+            }
+            return CellVolumes(regions, settings?.verticalAdjustment ?? 0.0);
+        }
+
+        DtmVolumes.Results IComputeVolume.ComputeVolumesFromIsopach(DtmVolumes.Settings settings, Model3D baseSurface, IComputeVolume isopach, Brimeto.Vce.Core.Components.UserSelection selection)
+        {
+            var regions = new Brimeto.Vce.Geometry.Region.RegionBuilder();
+            foreach (var member in (IEnumerable<ISnapIn>)selection ?? Enumerable.Empty<ISnapIn>())
+                if ((member as IPolyseg)?.ComputePolySeg() is Brimeto.Vce.Geometry.PolySeg.PolySeg outline && outline.IsClosed) regions.Add(outline);
+            regions.Build();
+            return ((IComputeVolume)this).ComputeVolumesFromIsopachRegion(settings, baseSurface, isopach, selection == null ? null : regions);
+        }
+
+        /// <summary>The cells of a grid isopach (null: this grid) inside the regions; a surface isopach computes its own.</summary>
+        DtmVolumes.Results IComputeVolume.ComputeVolumesFromIsopachRegion(DtmVolumes.Settings settings, Model3D baseSurface, IComputeVolume isopach,
+            Brimeto.Vce.Geometry.Region.RegionBuilder regions)
+        {
+            if (isopach != null && !(isopach is SurfaceVolumeGrid))
+                return isopach.ComputeVolumesFromIsopachRegion(settings, baseSurface, isopach, regions);
+            return ((SurfaceVolumeGrid)isopach ?? this).CellVolumes(regions, settings?.verticalAdjustment ?? 0.0);
+        }
+
+        DtmVolumes.Results IComputeVolume.ComputeVolumesFromIsopachRegion(DtmVolumes.Settings settings, IModel3D model, Brimeto.Vce.Geometry.Region.RegionBuilder regions,
+            int regionIndex, short[] triangleFlags, ref Model3D.SurfaceStats stats, ref double appliedAdjustment)
+        {
+            appliedAdjustment = settings?.verticalAdjustment ?? 0.0;
+            var results = CellVolumes(regions, appliedAdjustment);
+            stats.AreaPlan = results.areaCut + results.areaFill + results.areaZero;
+            stats.AvgCutDepth = results.areaCut > 0 ? results.CutVolume / results.areaCut : 0.0;
+            stats.AvgFillDepth = results.areaFill > 0 ? results.FillVolume / results.areaFill : 0.0;
             return results;
         }
     }

@@ -14,6 +14,8 @@ namespace Brimeto.Vce.Gem
             Composite,
             /// <summary>The cut and fill volumes between the two surfaces, as a summary.</summary>
             Summary,
+            /// <summary>The report's name for the computation between the two surfaces themselves.</summary>
+            MM_COMPLETE = Composite,
         }
 
         /// <summary>How much detail a computation's summary keeps.</summary>
@@ -25,6 +27,8 @@ namespace Brimeto.Vce.Gem
             Recap2MultiPolyline,
             /// <summary>The totals only (volumes and areas).</summary>
             Statistics,
+            /// <summary>The report's name for the totals only.</summary>
+            MS_VOLUME_ONLY = Statistics,
         }
 
         /// <summary>The settings of one computation.</summary>

@@ -8,5 +8,10 @@ namespace Brimeto.Vce.Gem
         double HorzProximityTolerance { get; }
         double VertProximityTolerance { get; }
         double MaximumSegmentLength { get; }
+        /// <summary>The name of the isopach the volume computations keep, how its two surfaces are met, and the plan area under
+        /// which a triangle counts as none.</summary>
+        string IsopachName { get; }
+        SurfaceIntersectMethod DefaultIsopachCalculationMethod { get; }
+        double ZeroAreaTolerance { get; }
     }
 }

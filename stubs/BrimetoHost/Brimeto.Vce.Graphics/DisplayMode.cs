@@ -15,6 +15,11 @@ namespace Brimeto.Vce.Graphics
         UseArrows = 128,
         // The combinations the takeoff names: the shaded surface with its perimeter, and every part drawn.
         Full = Shaded | DisplayPerimeter,
-        All = WireFrame | Solid | Shaded | DisplayPerimeter
+        All = WireFrame | Solid | Shaded | DisplayPerimeter,
+        // The volume surfaces' modes: the base surface's texture shown, the volume drawn, cut and fill coloured.
+        ShowModel3DBaseTexture = 1 << 25,
+        VOLUME = 1 << 26,
+        Cut2 = 1 << 27,
+        Fill2 = 1 << 28
     }
 }

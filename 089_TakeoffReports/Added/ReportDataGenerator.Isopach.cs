@@ -1,0 +1,51 @@
+// 089's own ReportDataGenerator: the scrambled helpers the isopach volume versions of the generator (src/ReportDataGenerator.3.cs,
+// .6.cs, .7.cs) call, joined to the readable members that do the same, and the area-of-interest check of the surface area cache,
+// written from its call site.
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.Geometry.Region;
+
+namespace Takeoff.Reports
+{
+    public partial class ReportDataGenerator
+    {
+        /// <summary>The report is given up (its progress bar was cancelled).</summary>
+        private void a() => CancelGeneration();
+
+        /// <summary>A volume was computed: the progress goes on a step.</summary>
+        private void b() => UpdateProgress();
+
+        /// <summary>An intermediate volume surface goes when cleaning up (see DisposeLayer).</summary>
+        private void h(ref IComputeVolume layer, bool cleanUp) => DisposeLayer(ref layer, !cleanUp);
+
+        /// <summary>The name of a volume surface (as .6 names it).</summary>
+        private static string ab(dt quantityType, Model3D baseSurface, string isopachName, string typeName, string selectionName)
+            => BuildVolumeSurfaceName(quantityType, baseSurface, isopachName, typeName, selectionName);
+
+        private partial class SurfaceAreaCache
+        {
+            /// <summary>An area of interest whose closed boundaries take in no part of the volume surface is listed in AOIError.</summary>
+            public void ComputeAOI(UserSelection selection, Model3D volumeSurface)
+            {
+                if (selection == null || volumeSurface == null)
+                    return;
+                var regions = new RegionBuilder { LinearErrorTolerance = RegionBuilder.DefaultErrorTolerance, MinimumAllowableArea = RegionBuilder.DefaultMinimumAllowableArea };
+                foreach (var member in selection)
+                {
+                    var outline = (member as Brimeto.Vce.Interfaces.SnapIn.IPolyseg)?.ComputePolySeg();
+                    if (outline != null && outline.IsClosed)
+                        regions.Add(outline);
+                }
+                regions.Build();
+                Model3D.SurfaceStats stats = default(Model3D.SurfaceStats);
+                double adjustment = 0.0;
+                if (regions.Regions().Count == 0
+                    || ((IComputeVolume)volumeSurface).ComputeVolumesFromIsopachRegion(null, volumeSurface, regions, 0, null, ref stats, ref adjustment) != null && stats.AreaPlan <= 0.0)
+                {
+                    if (!aoiErrors.Contains(selection.Name))
+                        aoiErrors.Add(selection.Name);
+                }
+            }
+        }
+    }
+}
