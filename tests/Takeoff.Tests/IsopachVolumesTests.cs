@@ -90,6 +90,20 @@ namespace Takeoff.Tests
             Assert.True(world.Contains(isopach.SerialNumber));
         }
 
+        // Computed on a grid of 1 m cells (a volume grid instead of a surface), the area's 100 cells give the same 100 m³.
+        [Fact]
+        public void OnAGridTheIsopachVolumeIsTheSame()
+        {
+            generator.ComputeUsingGrids = true;
+            generator.GridResolution = 1.0;
+
+            var data = AreaVolumes(out var isopach);
+
+            Assert.IsType<Brimeto.Vce.Data.Construction.SurfaceVolumeGrid>(isopach);
+            Assert.Equal(100.0, data.CutVolume, 6);
+            Assert.Equal(100.0, data.CutArea, 6);
+        }
+
         // Stray spaces round the isopach name the settings give are trimmed from the volume surface's name; the volume is the same.
         [Fact]
         public void StraySpacesInTheIsopachNameAreTrimmed()
