@@ -133,6 +133,27 @@ namespace Takeoff.Tests
             Assert.Equal(25.0, data.CutVolume, 6);
         }
 
+        // A site region's volumes come from the isopach, profiled along the region's outline first: (2,2)-(7,7) holds 25 m³.
+        [Fact]
+        public void ASiteRegionsVolumeComesFromTheProfiledIsopach()
+        {
+            AreaVolumes(out var isopach);
+            var regions = new RegionBuilder();
+            regions.Add(Square(2, 2, 7, 7));
+            regions.Build();
+            var siteRegion = Activator.CreateInstance(typeof(ReportDataGenerator).GetNestedType("dx", BindingFlags.NonPublic), project);
+            siteRegion.GetType().GetMethod("BuildRegionBuilder").Invoke(siteRegion, new object[] { regions.Regions()[0] });
+            var first = world.OfType<Model3D>().First();
+            var second = world.OfType<Model3D>().Skip(1).First();
+            int triangles = ((Model3D)isopach).Triangles.Count;
+
+            var results = (DtmVolumes.Results[])Call("ComputeSurfaceVolumes", 9,
+                new object[] { siteRegion, null, first.SerialNumber, second.SerialNumber, 0.0, 5, false, isopach, null });
+
+            Assert.Equal(25.0, results[0].CutVolume, 6);
+            Assert.True(((Model3D)isopach).Triangles.Count > triangles);
+        }
+
         // The computation needs the second surface: without it, it stops.
         [Fact]
         public void WithoutTheSecondSurfaceTheComputationStops()
