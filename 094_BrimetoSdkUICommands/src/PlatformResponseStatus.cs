@@ -16,3 +16,5 @@ global using NodeType = Brimeto.Vce.Geometry.PolySeg.Node.Node.NodeType;
 global using WorldView = Brimeto.Vce.Core.Components.WorldView;
 // ... and the UI SDK's input method mouseInputMethod (the designer commands).
 global using mouseInputMethod = Brimeto.Sdk.UI.InputMethod;
+// ... and the outcome of a command CommandStatus (the offset-line command).
+global using CommandStatus = Brimeto.Sdk.UI.ResponseStatus;

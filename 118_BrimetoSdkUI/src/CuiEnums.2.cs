@@ -227,6 +227,8 @@ namespace Brimeto.Sdk.UI
         UserExitCommand = Cancel, UserSelectedKeyword = Keyword,
         ControlCancelled = Cancel,
         Abort = Cancel, Return = Accept, Next = None, NoResponse = InputCancelled, EmptyValue = Invalid, KeywordSelected = Keyword, Default = Accept,
+        // The offset-line command's names: a prompt given up (cancelled, e.g. when its line was deleted) starts the command over.
+        Restart = Cancel, RestartCommand = Cancel,
     }
 
     public enum SnappingMenuSection

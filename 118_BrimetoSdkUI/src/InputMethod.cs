@@ -127,6 +127,9 @@ namespace Brimeto.Sdk.UI
         KeyMouseButton,
         // The finished-report panels' distance edits: a distance.
         Distance = 3000,
+        // The offset-line command's names: a value from the view (a pick or a snap), and the default taken as it was (nothing typed).
+        Interactive = PointProvidedUCSSnap,
+        Default = EmptyValue,
     }
 
 }

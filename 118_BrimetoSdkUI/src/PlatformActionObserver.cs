@@ -53,5 +53,32 @@ namespace Brimeto.Sdk.UI
         {
             _observer.OnNext((action, additionalInformation));
         }
+
+        /// <summary>
+        /// An entity was deleted while observing.
+        /// </summary>
+        public event EventHandler<Brimeto.Vce.Core.EntityEventArgs> OnEntityDeleted;
+
+        /// <summary>
+        /// Starts handing the model's entity deletions on to <see cref="OnEntityDeleted"/>.
+        /// </summary>
+        public void BeginObserving()
+        {
+            Brimeto.Vce.Core.ModelEvents.EntityDeleted -= ModelEntityDeleted;
+            Brimeto.Vce.Core.ModelEvents.EntityDeleted += ModelEntityDeleted;
+        }
+
+        /// <summary>
+        /// Stops handing the model's entity deletions on.
+        /// </summary>
+        public void EndObserving()
+        {
+            Brimeto.Vce.Core.ModelEvents.EntityDeleted -= ModelEntityDeleted;
+        }
+
+        private void ModelEntityDeleted(object sender, Brimeto.Vce.Core.EntityEventArgs e)
+        {
+            OnEntityDeleted?.Invoke(sender, e);
+        }
     }
 }

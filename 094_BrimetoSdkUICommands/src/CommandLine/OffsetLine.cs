@@ -169,11 +169,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 							if (!await SelectionHelper.SelectEntity(
 								platform, StringTable.CommandLine_OffsetLine_Prompt_SelectLine,
 								offsetAcrossEntities, true, MouseCursors.OffsetLine, false,
-								entity => CheckLinestring(entity, CommandHelper.GetEntityContainer(platform, entity), null))
+								entity => CheckLinestring(entity, CommandHelper.GetEntityContainer(platform, entity), null) && (inputData.CandidateLineToOffset = entity) != null)
 							)
 							{
 								return CommandStatus.RestartCommand;
 							}
+							EvaluateLine(platform.ClientSupport.InputSettings.AssumedProject, inputData, inputData.CandidateLineToOffset, Point3D.Undefined, platform.WriteToConsole);
 
 							// select offset distance
 							if (!await GetOffsetDistance(platform, inputData))
@@ -695,8 +696,8 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 		private class OffsetAcrossInput
 		{
 			private KeywordGroup _offsetLastKeywords;
-			private KeywordGroup _offsetModeKeywords;
-			private KeywordGroup _sideKeywords;
+			private KeywordGroup _offsetModeKeywords = new KeywordGroup(_classifiedKeywords[KeyEntire], _classifiedKeywords[KeySegment]) { CurrentKeyword = _classifiedKeywords[KeyEntire] };
+			private KeywordGroup _sideKeywords = new KeywordGroup(_classifiedKeywords[KeyLeft], _classifiedKeywords[KeyRight]) { CurrentKeyword = _classifiedKeywords[KeyRight] };
 			private double _offsetDistance = double.NaN;
 			private double _verticalOffset;
 			private double _startingStation = double.NaN;

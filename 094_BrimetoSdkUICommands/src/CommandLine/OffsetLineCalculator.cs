@@ -305,5 +305,8 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 return verticalPolyseg;
             }
         }
+
+        // The offset-line command's proximity tolerance where the project has no computation settings (the settings' own default).
+        public const double TargetPointProximityTolerance = Brimeto.Vce.Gem.Model3DCompSettings.DefaultHorzProximityTolerance;
     }
 }

@@ -94,5 +94,17 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
         // and the smallest difference of two offsets or stations.
         internal const double R = 1.0;
         internal const double Epsilon = 0.001;
+
+        // The offset-line command's form: the application settings are kept at once, and the last ones taken by SetSettings.
+        public PlatformSettingsController(ICommandLineCommandPlatform platform)
+        {
+            _platform = platform;
+            SaveOldAppSettings();
+        }
+
+        public void SetSettings()
+        {
+            RestoreLastSettings();
+        }
     }
 }

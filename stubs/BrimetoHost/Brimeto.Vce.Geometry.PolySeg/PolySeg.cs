@@ -428,5 +428,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
                 }
             return intersections.Count > 0;
         }
+
+        /// <summary>The segment a station lies on (the first of two at a shared node); false for a station off the line.</summary>
+        public bool FindStation(double station, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment)
+        {
+            segment = Segments.FirstOrDefault(s => station >= s.BeginStation && station <= s.EndStation);
+            return segment != null;
+        }
     }
 }
