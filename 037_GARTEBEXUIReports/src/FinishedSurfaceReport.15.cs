@@ -120,6 +120,8 @@ namespace GARTEBEX.UI.Reports
             IDW = 8,
             NearestNeighbor = 9,
             TIN = 10,
+            /// <summary>The thickness between the final surface and the initial one (the finished-surface panel offers it for grids on a surface).</summary>
+            Thickness = 1400,
         }
 
         /// <summary>

@@ -57,6 +57,8 @@ using Brimeto.Vce.Civil.Components;
 using Brimeto.Vce.ViewModel.Agent.ReportEngine;
 using Microsoft.Win32;
 
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.DisposingUltraGrid;
+using IndexArea = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleDataList; using AreaModel = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleData;
 namespace GARTEBEX.UI.Commands
 {
     public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
@@ -253,7 +255,7 @@ namespace GARTEBEX.UI.Commands
                         bool clockwise = polyseg.IsClockWise();
                         if (clockwise2 == clockwise)
                         {
-                            points2.AddRange((IEnumerable<Point3D>)polyseg.ToPoint3DArray().Reverse());
+                            points2.AddRange((IEnumerable<Point3D>)polyseg.ToPoint3DArray().AsEnumerable().Reverse());
                         }
                         else
                         {

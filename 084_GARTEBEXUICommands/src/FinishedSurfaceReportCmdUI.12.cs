@@ -80,7 +80,7 @@ namespace GARTEBEX.UI.Commands
 
         #region Structures
 
-        private struct StandardSettingAndMergedAreaIndex
+        internal struct StandardSettingAndMergedAreaIndex
         {
             public int SettingIndex;
             public int MergedAreaIndex;
@@ -226,7 +226,7 @@ namespace GARTEBEX.UI.Commands
             public void SetFirstSerial() => _firstSerial = SelectedSerialNumber();
         }
 
-        private class Triangle
+        internal class Triangle
         {
             /// <summary>
             /// -1 means the triangle has not yet been given an area.
@@ -440,11 +440,11 @@ namespace GARTEBEX.UI.Commands
             }
         }
 
-        private class TriangleList : List<Triangle>
+        internal class TriangleList : List<Triangle>
         {
         }
 
-        private struct LineKey
+        internal struct LineKey
         {
             public int VertexIndex0;
             public int VertexIndex1;
@@ -483,11 +483,11 @@ namespace GARTEBEX.UI.Commands
         /// Maps each edge to the triangles that contain it; an edge with a single triangle lies on
         /// a surface boundary.
         /// </summary>
-        private class TrianglesMap : Dictionary<LineKey, TriangleList>
+        internal class TrianglesMap : Dictionary<LineKey, TriangleList>
         {
         }
 
-        private partial class VertexList : List<int>
+        internal partial class TriangleDataList : List<int>
         {
             /// <summary>
             /// Vertices are added in list order, so the boundary follows the order in which the

@@ -49,11 +49,12 @@ using Brimeto.Vce.UI.Interfaces.Controls;
 using Brimeto.Vce.UI.Interfaces.UIManager;
 using Brimeto.Vce.UI.UIManager;
 
+using HoleTriangleData = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.Triangle; using HoleTriangleDateList = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleList; using VertexIndexTable = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TrianglesMap; using Line = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.LineKey;
 namespace GARTEBEX.UI.Commands
 {
 	public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
 	{
-		private partial class TriangleDataList : List<int>
+		internal partial class TriangleDataList : List<int>
 		{
 			/// <summary>
 			/// Create a list of closed PolySegs that are the boundaries of this TriangleDataList, minus
@@ -232,7 +233,7 @@ namespace GARTEBEX.UI.Commands
 			}
 		}
 
-		private class TriangleData
+		internal class TriangleData
 		{
 			private bool                     is_Slope;
 			private HoleTriangleDateList     Triangle_Data;
@@ -315,7 +316,7 @@ namespace GARTEBEX.UI.Commands
 			}
 		}
 
-		private class TriangleAreas : List<TriangleData>
+		internal class TriangleAreas : List<TriangleData>
 		{
 			private int index;
 
@@ -330,7 +331,7 @@ namespace GARTEBEX.UI.Commands
 			public int AreaIndex => this.index++;
 		}
 
-		private partial class TriangleProcessor
+		internal partial class TriangleProcessor
 		{
 			private Project                      project;
 			private uint                         surfaceSerial;

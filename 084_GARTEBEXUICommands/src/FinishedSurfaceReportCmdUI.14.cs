@@ -11,9 +11,10 @@ using ProgressBar = Brimeto.Vce.Interfaces.ProgressBar;
 
 namespace GARTEBEX.UI.Commands
 {
+	using d = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.Triangle; using e = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleList; using f = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.LineKey; using h = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleDataList; using i = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleData; using j = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleAreas;
     public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
     {
-        private partial class k
+        internal partial class TriangleProcessor
         {
             private bool AnalyzeTriangles()
             {

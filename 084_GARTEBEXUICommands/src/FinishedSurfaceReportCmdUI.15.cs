@@ -3,13 +3,14 @@ using System.Linq;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.UI.BaseCommands;
 
+using SlopeLine = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.LineKey;
 namespace GARTEBEX.UI.Commands
 {
     public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
     {
         #region Internal Classes
 
-        private partial class InternalHelper
+        internal partial class TriangleProcessor
         {
             private void CollectBoundaryEdges(Triangle triangleData, TriangleList triangles, List<SlopeLine> boundaryEdges)
             {
@@ -115,7 +116,7 @@ namespace GARTEBEX.UI.Commands
                 agb[edge] = new TriangleList { triangleData };
             }
         }
-        private class VertexHashFinishedSurfaceObject
+        internal class VertexHashFinishedSurfaceObject
         {
             private bool priv_ApplyStation;
 

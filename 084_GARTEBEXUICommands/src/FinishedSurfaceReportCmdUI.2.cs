@@ -15,6 +15,7 @@ using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Controls.PropertyGrid;
 
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.DisposingUltraGrid;
 namespace GARTEBEX.UI.Commands
 {
 	public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
@@ -75,7 +76,7 @@ namespace GARTEBEX.UI.Commands
 			this.an.TransactionManager.AddEndMark(CommandGranularity.Command);
 		}
 
-		private void LoadSettings()
+		private void LoadStandards()
 		{
 			FinishedSurfaceReportSettings settings = FinishedSurfaceReportSettings.LoadSettings(ConstructionCommandsSettings.ProvideObject(this.an));
 			this.vp = settings.Settings;

@@ -14,6 +14,8 @@ using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 
+using k = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleProcessor; using l = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.VertexHashFinishedSurfaceObject;
+using Layer = Brimeto.Vce.Core.Components.Layer; using WrapperManager = Brimeto.Vce.UI.Core.WrapperManager;
 namespace GARTEBEX.UI.Commands
 {
     public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI

@@ -11,6 +11,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
+using l = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.VertexHashFinishedSurfaceObject;
+using Intersections = Brimeto.Vce.Interfaces.Client.Intersections; using RowEnumerator = System.Collections.Generic.List<Infragistics.Win.UltraWinGrid.UltraGridRow>.Enumerator;
 namespace GARTEBEX.UI.Commands
 {
   public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
@@ -198,7 +200,7 @@ namespace GARTEBEX.UI.Commands
       else
         polySeg.FirstNode.BreakNode = true;
       polySeg.TrimAtBreaks();
-      return reversed ? polySeg.ToPoint3DArray().Reverse().ToArray() : polySeg.ToPoint3DArray();
+      return reversed ? polySeg.ToPoint3DArray().AsEnumerable().Reverse().ToArray() : polySeg.ToPoint3DArray();
     }
 
     private static void RemoveDuplicateAdjunctPoints(List<Point3D> points)

@@ -4,6 +4,7 @@ using Brimeto.Vce.Geometry;
 using Brimeto.Vce.Geometry.PolySeg;
 using Brimeto.Vce.UI.BaseCommands;
 
+using Segment = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.IntersectionInfo; using IntersectionStation = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.IntersectionStat; using Intersections = Brimeto.Vce.Interfaces.Client.Intersections;
 namespace GARTEBEX.UI.Commands
 {
     public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI

@@ -6,6 +6,8 @@ using Brimeto.Sdk.Interfaces.UI;
 using Brimeto.Vce.Geometry;
 using Brimeto.Vce.UI.BaseCommands;
 
+using SelectedArea = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.StandardSettingAndMergedAreaIndex; using PolygonGroup = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleAreas; using Polygon = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleData; using BridgeEdge = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.LineKey;
+using Intersections = Brimeto.Vce.Interfaces.Client.Intersections;
 namespace GARTEBEX.UI.Commands
 {
 	public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI

@@ -25,6 +25,8 @@ using Brimeto.Vce.UI.Hoops;
 using Brimeto.Vce.UI.Options;
 using Brimeto.Vce.UI.UIManager;
 
+using SlopeEdge = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.LineKey; using VertexHoleMapper = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleData; using VertexHoleMapperList = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleAreas;
+using HoleIndices = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleDataList; using PointInPolysegResult = Brimeto.Vce.Geometry.PolySeg.PolySeg.PointInPolysegResults;
 namespace GARTEBEX.UI.Commands
 {
 	public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
@@ -212,7 +214,7 @@ namespace GARTEBEX.UI.Commands
                 this.ReloadSettings();
                 this.EnableExplorerbarAndUpdateSubGradeHashTable();
             }
-            if (this.aaq.EntitySerialNumbers.Contains(e.EntitySerialNumber))
+            if (this.aaq.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
                 PointCloudFeatureHelper.RemoveNonExposedPointCloud(this.an, this.aaq);
         }
 

@@ -26,6 +26,7 @@ using Brimeto.Vce.UI.Controls.PropertyGrid;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
 
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.DisposingUltraGrid;
 namespace GARTEBEX.UI.Commands
 {
 	[ToolboxItem(false)]

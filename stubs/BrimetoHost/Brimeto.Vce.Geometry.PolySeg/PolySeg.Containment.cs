@@ -40,5 +40,11 @@ namespace Brimeto.Vce.Geometry.PolySeg
             public const Primitive IN = Primitive.Face;
             public const Primitive ON = Primitive.Edge;
         }
+
+        /// <summary>Containment results under the names the finished-surface panel gives them.</summary>
+        public static class ePolyPosition
+        {
+            public const Primitive INSIDE = Primitive.Face;
+        }
     }
 }

@@ -199,7 +199,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
             }
             return result;
         }
-    
+
         /// <summary>Whether two segments that are not neighbours cross or touch (the closing segment counted when closed is true).</summary>
         public bool SelfIntersect(bool closed)
         {
@@ -389,7 +389,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         /// <summary>The line as straight segments within the offsets and length given (its own plan line).</summary>
         public PolySeg Linearize(double maximumHorizontalOffset, double maximumVerticalOffset, double maximumSegmentLength)
             => Linearize(maximumHorizontalOffset, maximumVerticalOffset, maximumSegmentLength, null);
-    
+
         /// <summary>The point at a station along the line, with the segment it lies on, the distance into that segment and the
         /// horizontal unit direction to the right of the line there.</summary>
         public bool FindPointFromStation(double station, out Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment, out double distanceOnSegment, out Point3D point, out Vector3D rightDirection)
@@ -427,6 +427,13 @@ namespace Brimeto.Vce.Geometry.PolySeg
                     if (maximum > 0 && ++found >= maximum) return true;
                 }
             return intersections.Count > 0;
+        }
+
+        /// <summary>Whether the line runs clockwise in plan (its shoelace area is negative).</summary>
+        public bool IsClockWise()
+        {
+            Area(out double area, out Point3D centroid, out Side side);
+            return side == Side.Right;
         }
     }
 }

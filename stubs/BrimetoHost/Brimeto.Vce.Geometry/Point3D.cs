@@ -101,5 +101,8 @@ namespace Brimeto.Vce.Geometry
 
         /// <summary>Whether no coordinate is set (the undefined point).</summary>
         public bool IsNull() => IsUndefined;
+
+        /// <summary>A surface vertex's point as a plain point (the stand-in's vertices are points already).</summary>
+        public Point3D GetMathematic() => this;
 }
 }

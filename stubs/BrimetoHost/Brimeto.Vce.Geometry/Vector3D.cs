@@ -144,5 +144,9 @@ namespace Brimeto.Vce.Geometry
             double cos = (a.X * b.X + a.Y * b.Y + a.Z * b.Z) / (la * lb);
             return System.Math.Acos(System.Math.Max(-1.0, System.Math.Min(1.0, cos)));
         }
+
+        /// <summary>The components under their lower-case names.</summary>
+        public double x => X;
+        public double y => Y;
 }
 }

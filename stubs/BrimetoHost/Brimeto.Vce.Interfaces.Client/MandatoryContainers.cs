@@ -165,6 +165,8 @@ namespace Brimeto.Vce.Interfaces.Client
         Container_World = WorldView,
         /// <summary>The project settings container: the takeoff's site improvements are kept there.</summary>
         ProjectSettings = SiteImprovements,
-        Blocks = BlockCollection
+        Blocks = BlockCollection,
+        /// <summary>The project's objects container (the finished-surface panel adds its boundaries there).</summary>
+        ProjectObjects = WorldView
     }
 }

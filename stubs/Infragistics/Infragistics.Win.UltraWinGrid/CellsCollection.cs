@@ -21,5 +21,8 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridColumn column in row.Band.Columns)
                 yield return new UltraGridCell(row, column);
         }
+
+        /// <summary>The cell of the column at this position in the band.</summary>
+        public UltraGridCell this[int index] => new UltraGridCell(row, row.Band.Columns[index]);
     }
 }

@@ -1,0 +1,534 @@
+// The finished-surface panel: its files name the same controls, state and helper types under three sets of names. .cs
+// declares the readable fields (its settings keys run in the order .2's SaveSettings saves the scrambled controls:
+// earthwork item, name, initial surface, final entity, the expanded group, the tab, thinning out and its size, measured or
+// design, the inspection value, grid output, station range, alignment, start and end station, prefix, the slope edges,
+// preview, grid hiding); .2-.8 and .10 read the scrambled names, joined here to those fields. The nested helper types of
+// .12/.13 stand under other names in .7, .8, .13-.15 (file aliases there); the triangle processor is one class under three
+// names (.13 TriangleProcessor, .14 k, .15 InternalHelper). Members no file holds are written from their callers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Data;
+using System.Windows.Forms;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.Geometry.PolySeg;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinDataSource;
+using Brimeto.Sdk.UI;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.UI.Controls;
+using GARTEBEX.ViewModel.Helpers;
+using GARTEBEX.UI.Reports;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinToolbars;
+using Brimeto.Vce.Interfaces.Client;
+using Brimeto.Vce.Interfaces.ProgressBar;
+using Brimeto.Vce.Interfaces.SnapIn;
+using Brimeto.Vce.UI.Client;
+using Brimeto.Vce.UI.UIManager;
+using Brimeto.Vce.ReportEngine;
+using DisposingUltraGrid = Brimeto.Vce.UI.Controls.DisposingUltraGrid;
+
+namespace GARTEBEX.UI.Commands
+{
+    public partial class FinishedSurfaceReportCmdUI
+    {
+        // The scrambled names of .cs's fields.
+        private Project an => project;
+        private List<StandardSetting> vp { get => standardSettings; set => standardSettings = value; }
+        private List<EarthworkItem> aac { get => earthworkItems; set => earthworkItems = value; }
+        private string aab => editStandardName;
+        private bool aae => hasFeatureLicense;
+        private ComboBox aan => standardComboBox;
+        private TextBox aao => nameTextBox;
+        private CustomComboBoxEntityPicker aap => initialSurfacePicker;
+        private CustomComboBoxEntityPicker aaq => finalEntityPicker;
+        private UltraExplorerBar vu => explorerBar;
+        private UltraTabControl aax => reportTabControl;
+        private CheckBox abu => thinningOutCheckBox;
+        private NumericEdit abv => thinningSizeEdit;
+        private RadioButton abq => measuredRadioButton;
+        private RadioButton abr => designRadioButton;
+        private ComboBox xd => inspectionValueComboBox;
+        private CheckBox abt => gridOutputCheckBox;
+        private CheckBox abg => stationRangeCheckBox;
+        private ComboBoxEntityPicker abm => alignmentPicker;
+        private StationEdit abe => startStationEdit;
+        private StationEdit abc => endStationEdit;
+        private TextBox abh => prefixTextBox;
+        private CheckBox vy => previewCheckBox;
+        private CheckBox xh => hideGridCheckBox;
+        private MemberSelection wb => memberSelection;
+        private StatusProvider dhx => statusProvider;
+        private IContainer dhw => components;
+        private DisposingUltraGrid abl => grid;
+        private DisposingUltraGrid abo => secondGrid;
+        private Button abj => gridButton;
+        private DataTable aak => resultTable;
+        private CustomComboBoxEntityPicker aah => initialSurfacePicker;
+        private CustomComboBoxEntityPicker aai => finalEntityPicker;
+        /// <summary>The triangle processor of the chosen surface (.4 makes it when the boundaries are built).</summary>
+        private TriangleProcessor aad;
+        /// <summary>The station range the boundaries were built for (.4).</summary>
+        private VertexHashFinishedSurfaceObject aag;
+        /// <summary>Whether the panel listens to the model's and the options' events (.8).</summary>
+        private bool vt;
+        /// <summary>Whether the preview was accepted (.8 reads it before the preview step).</summary>
+        private bool vq;
+        /// <summary>The check box that excludes slope edges from the areas (.cs's ExcludeSlopeEdge setting; .7 and .8 read it).</summary>
+        private CheckBox abb;
+        private bool aaf => abb.Checked;
+
+        // Steps under the names other files give them.
+        private bool xk(bool checkAreaBeds) => CheckSelectedSurfaceIdsForClosedPolylines(checkAreaBeds);
+        private Model3D GetModel() => SelectedReferenceMesh();
+        private Model3D GetbridgeModel() => SelectedReferenceMesh();
+        private uint AddPolygon(string name, PolySeg polySeg) => AddClosedLinestring(name, polySeg);
+        private int CompareSelectedStandardSettings(StandardSetting x, StandardSetting y) => SortStandardSettings(x, y);
+        private int CompareBoundaryStandardSettings(StandardSetting x, StandardSetting y) => SortStandardSettings_LengthSortSlopeTringlesfirst(x, y);
+        private HashSet<LineKey> GetBridge(Dictionary<int, TriangleAreas> groups, List<StandardSetting> standards) => GetSlopeEdgesHashSet(groups, standards);
+        private void RemoveUnwantedEdges(List<PolySeg> outlines, List<PolySeg> holes) => ClearInterferingPolylines(outlines, holes);
+        private double GetHorizontalAreaTimeDepth(Model3D model, TriangleData area) => ExpectedUsedCutSuperelevationArea(model, area);
+        private bool MergePolysegs(PolySeg polyLine1, PolySeg polyLine2, ref PolySeg[] polyLines) => SubtractInverseIntersectingPolyLines(polyLine1, polyLine2, ref polyLines);
+        private static Point3D[] AddInSegmentPoints(PolySeg boundary, double fromStation, double toStation) => GetRegionPoints(boundary, fromStation, toStation);
+        private static void AddCenterSegments(List<Point3D> points) => RemoveDuplicateAdjunctPoints(points);
+        private static void OrderIntersectionListByStation(List<IntersectionStat> stats) => SortIntersections(stats);
+        private static void ModifySideEdgeBasedOnSide(Side side, double dist, ref Point3D p1, ref Point3D p2) => Traverse(side, dist, ref p1, ref p2);
+        private static PolySeg[] ModifyPolySegs(bool clockWise, PolySeg boundary) => ExtractPolySegments(clockWise, boundary);
+        private string GetStringValue(DisposingUltraGrid grid, string label, string defaultValue = "") => GetStringValueFromGridRow(grid, label, defaultValue);
+        private int GetIntValue(DisposingUltraGrid grid, string label, int defaultValue = 0) => GetInt32ValueFromGridRow(grid, label, defaultValue);
+        private uint GetUIntValue(DisposingUltraGrid grid, string label, uint defaultValue = 0U) => GetUInt32ValueFromGridRow(grid, label, defaultValue);
+        private void SetStringValue(DisposingUltraGrid grid, string label, string value) => SetStringValueInGridRow(grid, label, value);
+        private void UpdateEarthworkComboBox(IEnumerable<GARTEBEX.ViewModel.Interfaces.IEarthworkItem> items) => FillAvailableEarthworkItems(items);
+        private void LoadEarthworkItems() => FillAvailableEarthworkItems(aac);
+        private void ApplyFeatureAvailability() => CheckForEnableState();
+    
+        // .cs declares these two controls; no file creates or uses them.
+        private class StandardControl : UserControl { }
+        private class EarthworkItemControl : UserControl { }
+
+        // .5's and .6's names of .12's intersection structures: a station on a boundary with the index of the crossing there
+        // (-1 for the boundary's ends), and the stretch between two such stations.
+        internal struct IntersectionStat
+        {
+            public double Station;
+            public int IntersectionIndex;
+            public IntersectionStat(double station, int intersectionIndex) { Station = station; IntersectionIndex = intersectionIndex; }
+            public void CopyFrom(IntersectionStat other) { Station = other.Station; IntersectionIndex = other.IntersectionIndex; }
+        }
+
+        internal struct IntersectionInfo
+        {
+            public IntersectionStat From;
+            public IntersectionStat To;
+            public IntersectionInfo(IntersectionStat from, IntersectionStat to) { From = from; To = to; }
+        }
+    
+        // The triangle processor's scrambled names (.14 and .15) for .13's members.
+        internal partial class TriangleProcessor
+        {
+            private Project an => project;
+            private uint afw => surfaceSerial;
+            private double afy => startStation;
+            private double afz => endStation;
+            private TriangleList aga => Hole_Triangle_Data;
+            private TrianglesMap agb => IndexLists;
+            private TriangleAreas agc => Ta;
+            private PolySeg agg() => GetAlignmentPoints();
+            private bool agj(Model3D surface, PolySeg baseLine) => GetTriangleDatas(surface, baseLine);
+            private bool ago() => AnalyzeTriangles();
+            private TriangleData agk(Triangle triangle) => CheckForSlopes(triangle);
+            private TriangleData agl(Triangle triangle) => NewAreaIndex(triangle);
+            private void agm(TriangleData area, Triangle triangle) => SetAreaIndex(area, triangle);
+            private bool agn(TriangleData other, TriangleData result) => MergeAreaIndex(other, result);
+            private void agr(Triangle triangle, TriangleList triangles, List<LineKey> boundaryEdges) => CollectBoundaryEdges(triangle, triangles, boundaryEdges);
+            private void AddIndexToTable(int vertexIndex1, int vertexIndex2, Triangle triangle) => AddEdgeTriangle(vertexIndex1, vertexIndex2, triangle);
+        }
+    
+        // The grid column keys .7 reads: the tick, the standard setting's name and the area's number.
+        private static class Resources
+        {
+            public const string Selection = "DoSelect";
+            public const string ToleranceName = "Estimate";
+            public const string Value = "Nr";
+        }
+
+        // The match helpers .5 builds for its searches.
+        private sealed class OutputToleranceMatch
+        {
+            public string tolerance;
+            public bool IsMatch(StandardSetting setting) => setting.Name == tolerance;
+        }
+
+        private sealed class DetectionToleranceMatch
+        {
+            public string tolerance;
+            public bool IsMatch(StandardSetting setting) => setting.Name == tolerance;
+        }
+
+        /// <summary>Finds a station already listed (stations closer than 1e-5 are one, as in IntersectionPoint).</summary>
+        private sealed class StationMatch
+        {
+            public double sta1;
+            public double sta2;
+            public bool MatchesStation1(IntersectionStat stat) => Math.Abs(stat.Station - sta1) < 1.0E-05;
+            public bool MatchesStation2(IntersectionStat stat) => Math.Abs(stat.Station - sta2) < 1.0E-05;
+        }
+
+        /// <summary>Finds the stretch that begins at the crossing where the last one ended.</summary>
+        private sealed class IntersectionIndexMatch
+        {
+            public int findIndex;
+            public bool IsMatch(IntersectionInfo info) => info.From.IntersectionIndex == findIndex;
+        }
+
+        /// <summary>Lays out the panel's controls (.cs's fields) in its three groups: input, report and options.</summary>
+        private void InitializeComponent()
+        {
+            components = new Container();
+            statusProvider = new StatusProvider(components);
+            explorerBar = new UltraExplorerBar();
+            inputContainer = new UltraExplorerBarContainerControl();
+            settingsContainer = new UltraExplorerBarContainerControl();
+            outputContainer = new UltraExplorerBarContainerControl();
+            optionsContainer = new UltraExplorerBarContainerControl();
+            standardLabel = new Label();
+            standardComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            nameLabel = new Label();
+            nameTextBox = new TextBox();
+            initialSurfaceLabel = new Label();
+            initialSurfacePicker = new CustomComboBoxEntityPicker();
+            initialSurfaceInfoLabel = new Label();
+            finalEntityLabel = new Label();
+            finalEntityPicker = new CustomComboBoxEntityPicker();
+            finalEntityInfoLabel = new Label();
+            memberSelectionLabel = new Label();
+            memberSelection = new MemberSelection();
+            reportTabControl = new UltraTabControl();
+            sharedControlsPage = new UltraTabSharedControlsPage();
+            firstTabPage = new UltraTabPageControl();
+            secondTabPage = new UltraTabPageControl();
+            extractionLabel = new Label();
+            measuredRadioButton = new RadioButton();
+            designRadioButton = new RadioButton();
+            inspectionValueLabel = new Label();
+            inspectionValueComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            inspectionValueButton = new Button();
+            gridOutputCheckBox = new CheckBox();
+            hideGridCheckBox = new CheckBox();
+            gridButton = new Button();
+            grid = new DisposingUltraGrid();
+            gridDataSource = new UltraDataSource();
+            secondGrid = new DisposingUltraGrid();
+            secondGridDataSource = new UltraDataSource();
+            abb = new CheckBox();
+            thinningOutCheckBox = new CheckBox();
+            thinningSizeLabel = new Label();
+            thinningSizeEdit = new NumericEdit();
+            stationRangeCheckBox = new CheckBox();
+            alignmentCheckBox = new CheckBox();
+            alignmentLabel = new Label();
+            alignmentPicker = new ComboBoxEntityPicker();
+            startStationLabel = new Label();
+            startStationEdit = new StationEdit();
+            endStationLabel = new Label();
+            endStationEdit = new StationEdit();
+            prefixLabel = new Label();
+            prefixTextBox = new TextBox();
+            previewCheckBox = new CheckBox();
+            runButton = new Button();
+            editButton = new Button();
+
+            Control[] input = { standardLabel, standardComboBox, nameLabel, nameTextBox, initialSurfaceLabel, initialSurfacePicker,
+                initialSurfaceInfoLabel, finalEntityLabel, finalEntityPicker, finalEntityInfoLabel, memberSelectionLabel, memberSelection };
+            Control[] settings = { extractionLabel, measuredRadioButton, designRadioButton, inspectionValueLabel, inspectionValueComboBox,
+                inspectionValueButton, thinningOutCheckBox, thinningSizeLabel, thinningSizeEdit, gridOutputCheckBox, hideGridCheckBox };
+            Control[] output = { reportTabControl };
+            Control[] options = { abb, stationRangeCheckBox, alignmentCheckBox, alignmentLabel, alignmentPicker, startStationLabel, startStationEdit,
+                endStationLabel, endStationEdit, prefixLabel, prefixTextBox, previewCheckBox, runButton, editButton };
+            PlaceControls(inputContainer, input);
+            PlaceControls(settingsContainer, settings);
+            PlaceControls(outputContainer, output);
+            PlaceControls(optionsContainer, options);
+            firstTabPage.Controls.Add(gridButton);
+            firstTabPage.Controls.Add(grid);
+            secondTabPage.Controls.Add(secondGrid);
+            grid.Dock = DockStyle.Fill;
+            secondGrid.Dock = DockStyle.Fill;
+            gridButton.Dock = DockStyle.Top;
+            reportTabControl.Controls.Add(sharedControlsPage);
+            reportTabControl.Controls.Add(firstTabPage);
+            reportTabControl.Controls.Add(secondTabPage);
+            reportTabControl.Tabs.AddRange(new[] { new UltraTab { Key = "Boundaries", TabPage = firstTabPage }, new UltraTab { Key = "Areas", TabPage = secondTabPage } });
+            reportTabControl.Height = 200;
+
+            explorerBar.Dock = DockStyle.Fill;
+            explorerBar.Controls.Add(inputContainer);
+            explorerBar.Controls.Add(settingsContainer);
+            explorerBar.Controls.Add(outputContainer);
+            explorerBar.Controls.Add(optionsContainer);
+            explorerBar.Groups.Add(new UltraExplorerBarGroup("Input") { Container = inputContainer });
+            explorerBar.Groups.Add(new UltraExplorerBarGroup("Settings") { Container = settingsContainer });
+            explorerBar.Groups.Add(new UltraExplorerBarGroup("Output") { Container = outputContainer });
+            explorerBar.Groups.Add(new UltraExplorerBarGroup("SelectTins") { Container = optionsContainer });
+            explorerBar.GroupCollapsing += OnChangedBeforeOrAfterCellActivate;
+
+            initialSurfacePicker.ValueChanged += OnEntitySelectionChanged;
+            finalEntityPicker.ValueChanged += OnEntitySelectionChanged;
+            alignmentPicker.ValueChanged += OnSettingsValueChanged;
+            startStationEdit.ValueChanged += OnSettingsValueChanged;
+            endStationEdit.ValueChanged += OnSettingsValueChanged;
+            thinningSizeEdit.ValueChanged += OnSettingsValueChanged;
+            measuredRadioButton.CheckedChanged += OnMeasuredCheckedChanged;
+            designRadioButton.CheckedChanged += OnMeasuredCheckedChanged;
+            gridOutputCheckBox.CheckedChanged += m_InFillsAreaCheckBox_CheckedChanged;
+            gridOutputCheckBox.CheckedChanged += OnGridCheckedChanged;
+            thinningOutCheckBox.CheckedChanged += (sender, e) => UpdateMinBetweenMaxControls();
+            alignmentCheckBox.CheckedChanged += AlignmentCheckBox_CheckedChanged;
+            stationRangeCheckBox.CheckedChanged += (sender, e) => UpdateStationControls();
+            standardComboBox.SelectedIndexChanged += (sender, e) => ApplyStandard();
+            inspectionValueButton.Click += OnEditColorsClick;
+            editButton.Click += OnEditColorsClick;
+            gridButton.Click += (sender, e) => CreateBoundaries();
+            runButton.Click += OnOk;
+            Ok.Click += OnOk;
+            Cancel.Click += (sender, e) => CloseCommand();
+            grid.AfterCellUpdate += (sender, e) => GridSingleClickmpertiesGrid(grid, e);
+            secondGrid.AfterCellUpdate += (sender, e) => GridSingleClickmpertiesGrid(secondGrid, e);
+            Controls.Add(explorerBar);
+        }
+
+        /// <summary>Stacks a group's controls one under the other.</summary>
+        private static void PlaceControls(Control container, Control[] controls)
+        {
+            int top = 4;
+            foreach (Control control in controls)
+            {
+                control.Top = top;
+                control.Left = 4;
+                container.Controls.Add(control);
+                top += control.Height + 4;
+            }
+            container.Height = top;
+        }
+    
+        // Steps .cs, .4, .8 and .10 call that no file holds, written from their callers.
+
+        /// <summary>The command's tool: the report list, opened on the finished-surface report (as the report button does).</summary>
+        internal void ToolClick(ToolClickEventArgs e)
+        {
+            if (buttonTool != null && e.Tool.Key.Equals(buttonTool.Key))
+            {
+                BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Message.Command_ReportCaption, false, typeof(FinishedSurfaceReport).GUID);
+            }
+        }
+
+        /// <summary>The grids: the detected areas (.4's result table: tick, number, name, slope, standard setting) and the output boundaries.</summary>
+        private void SetupGrids()
+        {
+            resultTable = new DataTable();
+            resultTable.Columns.Add("DoSelect", typeof(bool));
+            resultTable.Columns.Add("Nr", typeof(int));
+            resultTable.Columns.Add("Name", typeof(string));
+            resultTable.Columns.Add("IsSlope", typeof(bool));
+            resultTable.Columns.Add("Estimate", typeof(string));
+            grid.DataSource = resultTable;
+            summaryTable = new DataTable();
+            summaryTable.Columns.Add("DoSelect", typeof(bool));
+            summaryTable.Columns.Add("Nr", typeof(int));
+            summaryTable.Columns.Add("Name", typeof(string));
+            summaryTable.Columns.Add("IsSlope", typeof(bool));
+            summaryTable.Columns.Add("Estimate", typeof(string));
+            secondGrid.DataSource = summaryTable;
+            UpdateStandardSettingsValueLists();
+        }
+
+        /// <summary>The standard settings a grid row can take: the slope and the flat ones, each list ending with the edit entry.</summary>
+        private void UpdateStandardSettingsValueLists()
+        {
+            primaryValueList.ValueListItems.Clear();
+            secondaryValueList.ValueListItems.Clear();
+            foreach (StandardSetting setting in vp ?? new List<StandardSetting>())
+            {
+                (setting.IsSlope ? secondaryValueList : primaryValueList).ValueListItems.Add(new ValueListItem(setting.Name, setting.Name));
+            }
+            AddUnknown(primaryValueList);
+            AddUnknown(secondaryValueList);
+        }
+
+        /// <summary>Selects the earthwork item saved under this name.</summary>
+        private void SelectStandardByName(string name) => SelectNamedEarthworkItemByName(name);
+
+        /// <summary>The inspection values the chosen extraction offers.</summary>
+        private void LoadInspectionValues() => FillInspectionValues();
+
+        /// <summary>After another earthwork item is chosen: the standard settings' estimates of the grids follow it.</summary>
+        private void ApplyStandard()
+        {
+            if (initializing)
+                return;
+            CompareSlope();
+            UpdateControlStates();
+        }
+
+        /// <summary>Shows a picked entity's surface classification beside its picker.</summary>
+        private void UpdateEntityLabel(ISnapIn entity, Label label) => SetSurfaceClassificationColumnText(entity, label);
+
+        /// <summary>The controls that depend on the picked surfaces: their labels and the inspection values.</summary>
+        private void UpdateEntityDependentControls()
+        {
+            UpdateEntityLabel(initialSurfacePicker.SelectedEntity(), initialSurfaceInfoLabel);
+            UpdateEntityLabel(finalEntityPicker.SelectedEntity(), finalEntityInfoLabel);
+            FillInspectionValues();
+            UpdateControlStates();
+        }
+
+        /// <summary>Brings the option controls in line with their boxes and the licence.</summary>
+        private void UpdateControlStates()
+        {
+            if (initializing)
+                return;
+            CheckForEnableState();
+            UpdateMinBetweenMaxControls();
+            UpdateStationControls();
+        }
+
+        /// <summary>The inspection value box follows the thinning-out box (.4 calls it with the other thinning controls).</summary>
+        private void aea() => inspectionValueButton.Enabled = abu.Checked;
+
+        /// <summary>The alignment box turns the alignment picker on and off; the station range needs an alignment.</summary>
+        private void AlignmentCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            alignmentPicker.Enabled = alignmentCheckBox.Checked;
+            if (!alignmentCheckBox.Checked)
+                stationRangeCheckBox.Checked = false;
+            stationRangeCheckBox.Enabled = alignmentCheckBox.Checked;
+            UpdateStationControls();
+        }
+
+        /// <summary>The station edits and the prefix are used only with a station range.</summary>
+        private void UpdateStationControls()
+        {
+            bool range = stationRangeCheckBox.Checked;
+            startStationEdit.Enabled = range;
+            endStationEdit.Enabled = range;
+            prefixTextBox.Enabled = range;
+        }
+
+        /// <summary>The panel's status line: the error shown on the first control that has one.</summary>
+        private new void UpdateStatus()
+        {
+            HasInvalidSettings();
+        }
+
+        /// <summary>Writes the standard settings and earthwork items to the settings file.</summary>
+        private void SaveToFile() => FinishedSurfaceReportSettingsOrCreate();
+
+        /// <summary>The panel reads its settings again (the settings entity was edited).</summary>
+        private void ReloadSettings()
+        {
+            LoadStandards();
+            UpdateStandardSettingsValueLists();
+        }
+
+        /// <summary>After the settings are read again: the groups are usable again and the grids' estimates follow the settings.</summary>
+        private void EnableExplorerbarAndUpdateSubGradeHashTable()
+        {
+            explorerBar.Enabled = true;
+            SetGridEstimates(grid);
+            SetGridEstimates(secondGrid);
+            CompareSlope();
+        }
+
+        /// <summary>The panel becomes the top command (true) or gives way (false): it listens to the model's and the options' events while shown.</summary>
+        private void OnToolCommandReplace(bool replaced)
+        {
+            if (replaced)
+                DeinitEvents();
+            else
+                AfterToolCommandReplace();
+        }
+
+        private bool HasInvalidSurface() => ValidateReferenceSurface();
+        private bool HasInvalidDesign() => ValidateDesignSurface();
+        private bool HasInvalidSettings() => UpdateStationDistanceText() || CheckAlignment() || CheckReportSettings();
+        private bool HasInvalidGridSpacing() => CheckDetectionSettings();
+        private bool HasInvalidGridExtents() => CheckOutputBoundary();
+        private bool HasInvalidGridTolerance() => false;
+        private bool HasInvalidMeasuredPoints() => ValidateMemberSelectionBoundary();
+
+        /// <summary>The panel's choices handed to the report (.7).</summary>
+        private void InitializeReport(FinishedSurfaceReport report)
+        {
+            SelectedSurfaceBoundaries();
+            UpdateFinishedSurfaceReport(report);
+        }
+
+        /// <summary>After a report is made: the choices are kept.</summary>
+        private void OnReportCompleted()
+        {
+            SaveSettings();
+            AddGemDataSettingsToTransaction();
+        }
+
+        /// <summary>The preview step: the report is made once and its preview shown; accepting it presses OK again with the preview accepted.</summary>
+        private void ProcessTopLayer()
+        {
+            FinishedSurfaceReport report = ReportManager.CreateReport(typeof(FinishedSurfaceReport).GUID, (IProject)an) as FinishedSurfaceReport;
+            if (report == null)
+                return;
+            InitializeReport(report);
+            BrimetoOffice.TheOffice.MainWindow.IProgressBar.RunWithProgressBar(new ProgressBarProcessFunction(report.CreatePreview), true);
+            if (report.CreatedPreviewData == null)
+            {
+                if (!string.IsNullOrEmpty(report.ErrorMessage))
+                    VceMessageBox.ShowInformation(report.ErrorMessage);
+                return;
+            }
+            vq = true;
+            try
+            {
+                OnOk(Ok, EventArgs.Empty);
+            }
+            finally
+            {
+                vq = false;
+            }
+        }
+
+        /// <summary>The text of an inspection value (the string table's FinishedSurfaceReport_InspectionValue_ entries).</summary>
+        private string GetInspectionValueText(FinishedSurfaceReport.InspectionValue value)
+            => StrongTypedStringTable.ResourceManager.GetString("FinishedSurfaceReport_InspectionValue_" + value, System.Globalization.CultureInfo.CurrentUICulture);
+
+        /// <summary>The inspection value of a measured-points item of the inspection value box.</summary>
+        private FinishedSurfaceReport.InspectionValue CleanUpCutString(object item)
+            => FinishedSurfaceReport.MeasuredInspectionValueType.FirstOrDefault(v => Equals(GetInspectionValueText(v), item));
+
+        /// <summary>The inspection value of a design (grid) item of the inspection value box.</summary>
+        private FinishedSurfaceReport.InspectionValue CleanUpFillString(object item)
+            => FinishedSurfaceReport.GridInspectionValueType.Concat(new[] { FinishedSurfaceReport.InspectionValue.Thickness }).FirstOrDefault(v => Equals(GetInspectionValueText(v), item));
+
+        /// <summary>Two crossing outlines joined into one (.6's union of the parts of each outside the other).</summary>
+        private bool PolySegIsConsecutive(PolySeg polyLine1, PolySeg polyLine2, ref PolySeg joined) => SubtractIntersectingPolyLines(polyLine1, polyLine2, ref joined);
+
+        /// <summary>Which way a surface's outlines run in plan: clockwise where its first present triangle's corners run
+        /// clockwise seen from above (the outlines are traced from the triangles' corners). Passed on as the orientation of
+        /// the loops to keep when an offset outline crosses itself.</summary>
+        private static bool IsPlanSurface(Model3D surface)
+        {
+            for (int i = 0; i < surface.NumberOfTriangles; i++)
+            {
+                if (!surface.IsTrianglePresent(i))
+                    continue;
+                Point3D a = surface.GetVertexPoint(surface.GetTriangleIVertex(i, 0));
+                Point3D b = surface.GetVertexPoint(surface.GetTriangleIVertex(i, 1));
+                Point3D c = surface.GetVertexPoint(surface.GetTriangleIVertex(i, 2));
+                return (b.X - a.X) * (c.Y - a.Y) - (b.Y - a.Y) * (c.X - a.X) < 0;
+            }
+            return false;
+        }
+    }
+}
