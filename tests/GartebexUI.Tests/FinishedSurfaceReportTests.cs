@@ -1,0 +1,54 @@
+using System.IO;
+using System.Reflection;
+using Brimeto.Host.Runner;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Geometry.PolySeg;
+using GARTEBEX.UI.Commands;
+using Xunit;
+
+namespace GartebexUI.Tests
+{
+    /// <summary>084's finished-surface command and panel. The panel's constructor reads the part's hidden string table (its
+    /// edit entry's text), so the panel itself is never made; its outline geometry is reached through its own steps.</summary>
+    public class FinishedSurfaceReportTests
+    {
+        [Fact]
+        public void TheFinishedSurfaceCommandStopsAtTheLicence()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(CommandBaseJapan).Assembly.Location);
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("FinishedSurfaceReportCmd", new object[0]));
+        }
+
+        private static PolySeg Square(double x, double y, double size)
+        {
+            var square = new PolySeg();
+            square.Add(new[] { new Point3D(x, y, 0), new Point3D(x + size, y, 0), new Point3D(x + size, y + size, 0), new Point3D(x, y + size, 0), new Point3D(x, y, 0) });
+            return square;
+        }
+
+        /// <summary>Two crossing outlines of the areas are joined into one (the panel's PolySegIsConsecutive, .6's chaining).</summary>
+        private static bool Join(PolySeg first, PolySeg second, out PolySeg joined)
+        {
+            var args = new object[] { first, second, null };
+            bool done = (bool)typeof(FinishedSurfaceReportCmdUI).GetMethod("SubtractIntersectingPolyLines", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+            joined = (PolySeg)args[2];
+            return done;
+        }
+
+        [Fact]
+        public void TwoCrossingAreaOutlinesAreJoinedIntoTheirUnion()
+        {
+            Assert.True(Join(Square(0, 0, 10), Square(5, 5, 10), out PolySeg joined));
+            joined.Area(out double area, out Point3D centroid, out Side side);
+            Assert.Equal(175.0, area, 6);
+        }
+
+        [Fact]
+        public void OutlinesThatDoNotCrossAreNotJoined()
+        {
+            Assert.False(Join(Square(0, 0, 10), Square(20, 0, 10), out PolySeg joined));
+            Assert.Null(joined);
+        }
+    }
+}
