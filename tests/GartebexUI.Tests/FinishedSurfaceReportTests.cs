@@ -1,4 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using Brimeto.Vce.Core;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.Interfaces.Client;
 using System.Reflection;
 using Brimeto.Host.Runner;
 using Brimeto.Vce.Geometry;
@@ -49,6 +55,32 @@ namespace GartebexUI.Tests
         {
             Assert.False(Join(Square(0, 0, 10), Square(20, 0, 10), out PolySeg joined));
             Assert.Null(joined);
+        }
+    
+        [Fact]
+        public void ASlopeEdgeIsLeftOutOfTheAreaOutline()
+        {
+            var project = new Project("Finished");
+            var surface = ((WorldView)project.GetMemberContainer(MandatoryContainers.WorldView)).Add<Model3D>();
+            foreach (var (x, y) in new[] { (0.0, 0.0), (100.0, 0.0), (100.0, 100.0), (0.0, 100.0) })
+                surface.Vertices.Add(new Point3D(x, y, 10));
+            surface.Triangles.Add(new[] { 0, 1, 2 });
+            surface.Triangles.Add(new[] { 0, 2, 3 });
+            var outline = new FinishedSurfaceReportCmdUI.TriangleDataList { 0, 1, 2, 3, 0 };
+
+            // No slope edge: the outline is the area's own.
+            PolySeg[] plain = outline.CreateExcludeSlopeEdgeBoundaryPolysegs(surface, true, new HashSet<FinishedSurfaceReportCmdUI.LineKey>());
+            Assert.Single(plain);
+            plain[0].Area(out double area, out Point3D centroid, out Side side);
+            Assert.Equal(10000.0, area, 6);
+
+            // The edge along y = 0 is a slope edge: the area's outer outline (as .7 asks for it) keeps 0.01 inside it.
+            var slopeEdges = new HashSet<FinishedSurfaceReportCmdUI.LineKey> { new FinishedSurfaceReportCmdUI.LineKey(0, 1) };
+            PolySeg[] cut = outline.CreateExcludeSlopeEdgeBoundaryPolysegs(surface, true, slopeEdges);
+            Assert.Single(cut);
+            cut[0].Area(out area, out centroid, out side);
+            Assert.Equal(100.0 * 99.99, area, 6);
+            Assert.Equal(0.01, cut[0].ToPoint3DArray().Min(p => p.Y), 9);
         }
     }
 }
