@@ -452,12 +452,14 @@ namespace GARTEBEX.UI.Commands
                 AfterToolCommandReplace();
         }
 
+        // The checks before a report (.8's OnOk): the surfaces and settings; on the detected-areas tab the detected and the
+        // output areas and whether the detection settings changed since (.5's question); else the measured points' boundary.
         private bool HasInvalidSurface() => ValidateReferenceSurface();
         private bool HasInvalidDesign() => ValidateDesignSurface();
-        private bool HasInvalidSettings() => UpdateStationDistanceText() || CheckAlignment() || CheckReportSettings();
+        private bool HasInvalidSettings() => UpdateStationDistanceText() || CheckAlignment();
         private bool HasInvalidGridSpacing() => CheckDetectionSettings();
         private bool HasInvalidGridExtents() => CheckOutputBoundary();
-        private bool HasInvalidGridTolerance() => false;
+        private bool HasInvalidGridTolerance() => CheckReportSettings();
         private bool HasInvalidMeasuredPoints() => ValidateMemberSelectionBoundary();
 
         /// <summary>The panel's choices handed to the report (.7).</summary>
