@@ -23,6 +23,7 @@ using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Traceability;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.UI.Controls;
+using Brimeto.Vce.Core.Components;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {

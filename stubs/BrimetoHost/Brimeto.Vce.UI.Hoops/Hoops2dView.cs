@@ -55,22 +55,6 @@ namespace Brimeto.Vce.UI.Hoops
             public string cameraProjection;
         }
 
-        private System.Windows.Forms.Form hostForm;
-
-        /// <summary>The view window as the form it is in the host (a report draws into it): the form holding the view, or one made
-        /// to hold it.</summary>
-        public static implicit operator System.Windows.Forms.Form(Hoops2dView view)
-        {
-            if (view == null) return null;
-            var form = view.FindForm();
-            if (form != null) return form;
-            if (view.hostForm == null || view.hostForm.IsDisposed)
-            {
-                view.hostForm = new System.Windows.Forms.Form();
-                view.hostForm.Controls.Add(view);
-            }
-            return view.hostForm;
-        }
 
         public bool CanCenterView() => true;
 

@@ -79,21 +79,5 @@ namespace Brimeto.Vce.UI.Hoops
 
         public void CenterOnCameraImage() => CameraImageCenterings++;
 
-        private System.Windows.Forms.Form form;
-
-        /// <summary>The form the view is shown in (the host's views are forms; the stand-in's view is a control on one).</summary>
-        public static explicit operator System.Windows.Forms.Form(HoopsRunView view)
-        {
-            if (view.form == null)
-            {
-                view.form = view.FindForm() ?? new System.Windows.Forms.Form { Text = view.ViewTitle };
-                if (view.Parent == null)
-                {
-                    view.Dock = System.Windows.Forms.DockStyle.Fill;
-                    view.form.Controls.Add(view);
-                }
-            }
-            return view.form;
-        }
     }
 }

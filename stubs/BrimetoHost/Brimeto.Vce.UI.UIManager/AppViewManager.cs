@@ -58,7 +58,9 @@ namespace Brimeto.Vce.UI.UIManager
         }
 
         /// <summary>The view the user works in: the one opened last.</summary>
-        public IViewWindow ActiveView => views.LastOrDefault();
+        public ViewWindowBase ActiveView => views.LastOrDefault();
+
+        IViewWindow IViewManager.ActiveView => ActiveView;
 
         private readonly Dictionary<Guid, Tuple<Guid[], Brimeto.Vce.GraphicsEngine.OverlayBag>> overlays = new Dictionary<Guid, Tuple<Guid[], Brimeto.Vce.GraphicsEngine.OverlayBag>>();
 

@@ -1,11 +1,16 @@
-// Stand-in for Brimeto.Vce.UI.ViewWindowBase of the host application's SDK: a window of the host's view area (a plain WinForms user control), with only the members the parts call.
+// Stand-in for Brimeto.Vce.UI.ViewWindowBase of the host application's SDK: a window of the host's view area (a WinForms form that is no top-level window, so it is placed as a child control), with only the members the parts call.
 using System.Windows.Forms;
 using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI
 {
-    public abstract class ViewWindowBase : UserControl, IViewWindow
+    public abstract class ViewWindowBase : Form, IViewWindow
     {
+        protected ViewWindowBase()
+        {
+            TopLevel = false;
+        }
+
         /// <summary>The title the view's tab shows.</summary>
         public string ViewTitle { get; private set; }
 
