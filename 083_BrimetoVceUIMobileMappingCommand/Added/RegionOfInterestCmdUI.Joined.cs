@@ -5,11 +5,8 @@
 // xc the mouse policy the panel disposes, xh the Point3D location, xp the tolerance, xq/xr the mission and trajectory version,
 // xs the updating flag, xt/xu the view and the original view). Some readable names do not fit what the slot holds (xd to xg keep
 // the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
-// Work in progress (not built yet, see the project file): the designer's handlers and the event handlers .3 and .4 subscribe
-// and unsubscribe are joined below; the other methods .3 to .8 call under scrambled names (a, b, c, d, l, o, p, q, r, al, an,
-// ao, ak, ap, aq, ar, as, at, au, av, ay, h_) and the readable ones no file holds (UpdateSizesBoxes, CreateLimitBox,
-// AddOrChangeLimitBox, RefreshViews, ...) are not joined yet, nor the designer's Button_DefineRectangle (wk, whose text
-// says activate or deactivate), OkButton_Clicked and Cancel_Clicked.
+// The designer's handlers and the event handlers .3 and .4 subscribe and unsubscribe are joined below; the other methods .3 to
+// .8 call under scrambled names, and the readable ones no file holds, are in RegionOfInterestCmdUI.Methods.cs.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -62,7 +59,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private double xf { get => currentLength; set => currentLength = value; }               // rotation about Z
         private double xg { get => currentNavigationStep; set => currentNavigationStep = value; } // the plan box's rotation
         private Point3D xh { get => regionLocation; set => regionLocation = value; }
-        private double xi { get => rotationAngle; set => rotationAngle = value; }               // the station
+        private ref double xi => ref rotationAngle;                                             // the station (a variable: .7 reads it out)
         private double xj { get => rotationStep; set => rotationStep = value; }                 // the navigation step
         private bool xk { get => hotkeysEnabled; set => hotkeysEnabled = value; }               // navigation running
         private bool xl { get => is2D; set => is2D = value; }

@@ -350,5 +350,23 @@ namespace Brimeto.Vce.UI.MobileMappingCommands {
                 return ResourceManager.GetString("VceStringSeparator", resourceCulture);
             }
         }
+        
+        public static string EditLimitBox_LimitBox_Name {
+            get {
+                return ResourceManager.GetString("EditLimitBox_LimitBox_Name", resourceCulture);
+            }
+        }
+        
+        public static string EditLimitBox_LimitBox2d_Name {
+            get {
+                return ResourceManager.GetString("EditLimitBox_LimitBox2d_Name", resourceCulture);
+            }
+        }
+        
+        public static string EditLimitBox_Remove {
+            get {
+                return ResourceManager.GetString("EditLimitBox_Remove", resourceCulture);
+            }
+        }
     }
 }

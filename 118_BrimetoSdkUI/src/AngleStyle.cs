@@ -57,5 +57,7 @@ namespace Brimeto.Sdk.UI
         UseAngleDesignerSettings = 16777216,
         // The use-excess-topsoil panel's location cursor: a value of its own.
         NoneCross = 33554432,
+        // The region-of-interest panel's location cursor: a value of its own.
+        NorthAxisClockwise = 67108864
     }
 }

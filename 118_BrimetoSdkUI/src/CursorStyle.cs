@@ -92,5 +92,7 @@ namespace Brimeto.Sdk.UI
         CoordSysDependentAngle = 576460752303423488,
         // 027's use-excess-topsoil distance and elevation edits: a bit of its own.
         NoneRubberbandLine = 144115188075855872,
+        // The region-of-interest panel's size edits: no cursor, a bit of its own.
+        NoCursor = 1152921504606846976
     }
 }

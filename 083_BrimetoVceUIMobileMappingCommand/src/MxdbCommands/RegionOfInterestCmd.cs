@@ -248,22 +248,22 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     {
       this.RegionOfInterestCmdUI.UseDefaultValues = true;
       Form activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
-      this.RegionOfInterestCmdUI.DefaultNavigationStep = new float?(65f);
-      this.RegionOfInterestCmdUI.DefaultWidth = new float?(65f);
-      this.RegionOfInterestCmdUI.DefaultLength = new float?(168f);
+      this.RegionOfInterestCmdUI.DefaultNavigationStep = 65f;
+      this.RegionOfInterestCmdUI.DefaultWidth = 65f;
+      this.RegionOfInterestCmdUI.DefaultLength = 168f;
       if (activeView is IHoopsView)
       {
         IHoopsView hoopsView = activeView as IHoopsView;
         if (hoopsView.IsPlanView())
         {
-          this.RegionOfInterestCmdUI.DefaultHeight = new float?(10f);
+          this.RegionOfInterestCmdUI.DefaultHeight = 10f;
           this.RegionOfInterestCmdUI.Is2D = true;
         }
         else
         {
           if (!hoopsView.Is3dView())
             return;
-          this.RegionOfInterestCmdUI.DefaultHeight = new float?(10f);
+          this.RegionOfInterestCmdUI.DefaultHeight = 10f;
           this.RegionOfInterestCmdUI.Is3D = true;
         }
       }

@@ -32,7 +32,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
             Func<LimitBox2d> CreateLimitBox2d = () =>
             {
-                var theBox = new Brimeto.Vce.Data.LimitBox2d(project);
+                var theBox = wview.Add<LimitBox2d>();
 
                 return theBox;
             };
@@ -49,7 +49,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             else
             {
-                limitBox = wview.OfType<Brimeto.Vce.Data.LimitBox2d>().FirstOrDefault();
+                limitBox = wview.OfType<LimitBox2d>().FirstOrDefault();
                 if (limitBox == null)
                 {
                     limitBox = CreateLimitBox2d();
@@ -72,7 +72,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
             Func<LimitBox> CreateLimitBox = () =>
             {
-                var theBox = new Brimeto.Vce.Data.LimitBox(project);
+                var theBox = wview.Add<LimitBox>();
 
                 return theBox;
             };
@@ -89,7 +89,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             else
             {
-                limitBox = wview.OfType<Brimeto.Vce.Data.LimitBox>().FirstOrDefault();
+                limitBox = wview.OfType<LimitBox>().FirstOrDefault();
                 if (limitBox == null)
                 {
                     limitBox = CreateLimitBox();

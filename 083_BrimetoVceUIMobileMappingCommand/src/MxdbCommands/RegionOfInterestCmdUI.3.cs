@@ -183,7 +183,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     view.EditLimitBox(true);
                 }
 
-                CoordinateSystemDefinition coordinateSystemDefinition = worldView.CoordinateSystemDefinition;
+                var coordinateSystemDefinition = worldView.CoordinateSystemDefinition;
                 if (commandUI != null && loadFields)
                 {
                     commandUI.l();
@@ -228,7 +228,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     view.EditLimitBox(true);
                 }
 
-                CoordinateSystemDefinition coordinateSystemDefinition2 = worldView.CoordinateSystemDefinition;
+                var coordinateSystemDefinition2 = worldView.CoordinateSystemDefinition;
                 if (commandUI != null && loadFields)
                 {
                     commandUI.l();

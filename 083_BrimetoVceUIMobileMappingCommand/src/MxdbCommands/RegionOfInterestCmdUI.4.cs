@@ -95,7 +95,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             double fieldWidth = 0.0;
             double fieldHeight = 0.0;
             string projection = null;
-            view3d.GetCamera(ref cameraPosition, ref cameraTarget, ref cameraUp, ref fieldWidth, ref fieldHeight, ref projection);
+            view3d.GetCamera(out cameraPosition, out cameraTarget, out cameraUp, out fieldWidth, out fieldHeight, out projection);
 
             Point3D center = view3d.ComputeCenterPoint(true);
             double length = 0.0;

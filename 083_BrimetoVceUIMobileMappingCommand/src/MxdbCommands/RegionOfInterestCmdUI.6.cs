@@ -81,9 +81,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // resumed after it.
             WorldView worldView = (WorldView)UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.MODEL);
             worldView.PauseGraphicsCache(true);
-            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
             transactionControl = project.TransactionManager;
-            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
                 if (this.xt.Is3dView())
                 {
@@ -103,7 +103,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             worldView.PauseGraphicsCache(false);
             // The end mark closes the mark opened before the transaction. Every early return in
             // this method comes before that begin mark, so marks always stay paired.
-            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
         private void ab(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
@@ -180,10 +180,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // Here the begin mark is added before the graphics cache is paused. The other handlers
             // use a different order, so keep each begin mark paired with its end mark.
             WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
-            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
             transactionControl = project.TransactionManager;
             worldView.PauseGraphicsCache(true);
-            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
                 if (this.xt.Is3dView())
                 {
@@ -208,7 +208,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // ay(false) runs before the graphics cache is resumed.
             this.ay(false);
             worldView.PauseGraphicsCache(false);
-            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
         private void ac(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
@@ -238,9 +238,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 return;
             WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
             worldView.PauseGraphicsCache(true);
-            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
             transactionControl = project.TransactionManager;
-            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
                 if (this.xt.Is3dView())
                 {
@@ -250,7 +250,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 transaction.Commit();
             }
             worldView.PauseGraphicsCache(false);
-            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
         private void ad(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
@@ -286,10 +286,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 }
             }
             WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
-            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
             transactionControl = project.TransactionManager;
             worldView.PauseGraphicsCache(true);
-            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
                 if (this.xt.Is3dView())
                 {
@@ -304,7 +304,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 transaction.Commit();
             }
             worldView.PauseGraphicsCache(false);
-            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
         private void ae(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
@@ -341,8 +341,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.MODEL);
             worldView.PauseGraphicsCache(true);
             transactionControl = project.TransactionManager;
-            project.TransactionManager.AddBeginMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
-            using (Core.TransactMethodCall transaction = new Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
+            project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
+            using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
                 if (this.xt.Is3dView())
                 {
@@ -357,7 +357,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 transaction.Commit();
             }
             worldView.PauseGraphicsCache(false);
-            project.TransactionManager.AddEndMark(Brimeto.Vce.Interfaces.Client.CommandGranularity.CommandGranularity_Command_Command);
+            project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
         private void af(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)

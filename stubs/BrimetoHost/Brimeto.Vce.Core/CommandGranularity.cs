@@ -116,6 +116,8 @@ namespace Brimeto.Vce.Core
         CGCommand = Command,
         CGGroup = 1084,
         /// <summary>A mark around a panel's local change (the map layers panel's view filter change).</summary>
-        Local = 1020
+        Local = 1020,
+        /// <summary>A command's mark under the region-of-interest panel's name.</summary>
+        CommandGranularity_Command_Command = Command
     }
 }

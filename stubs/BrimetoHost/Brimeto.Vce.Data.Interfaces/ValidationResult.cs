@@ -29,6 +29,9 @@ namespace Brimeto.Vce.Data.Interfaces
         /// <summary>A registration's input: not usable, usable with a question, usable.</summary>
         NotValid,
         PartiallyValid,
-        OK
+        OK,
+        /// <summary>A command's check: it can't run; it may run once the user agrees.</summary>
+        ERROR = 1800,
+        CANCEL = 1801
     }
 }

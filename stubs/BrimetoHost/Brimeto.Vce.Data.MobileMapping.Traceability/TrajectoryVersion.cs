@@ -111,5 +111,10 @@ namespace Brimeto.Vce.Data.MobileMapping.Traceability
 
         /// <summary>The registration that made this version (null for a version of the run's own).</summary>
         public RegistrationBase CreatedByRegistration { get; set; }
+        /// <summary>The trajectory's line in plan.</summary>
+        public PolySeg ComputePolySeg() => LineGeometry;
+
+        /// <summary>The version's name with its run's.</summary>
+        public string FullName => Run == null ? "Version " + Version : Run.Name + " - Version " + Version;
     }
 }

@@ -40,5 +40,12 @@ namespace Brimeto.Vce.Geometry.PolySeg
             public const Primitive IN = Primitive.Face;
             public const Primitive ON = Primitive.Edge;
         }
+        /// <summary>Containment results under the region-of-interest panel's names.</summary>
+        public static class PolySegLocation
+        {
+            public const Primitive OutSideThePolyseg = Primitive.None;
+            public const Primitive InSideThePolyseg = Primitive.Face;
+            public const Primitive OnThePolyseg = Primitive.Edge;
+        }
     }
 }

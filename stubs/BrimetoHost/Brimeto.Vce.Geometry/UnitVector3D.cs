@@ -16,5 +16,7 @@ namespace Brimeto.Vce.Geometry
         public double Z { get; }
 
         public static Vector3D operator *(UnitVector3D u, double f) => new Vector3D(u.X * f, u.Y * f, u.Z * f);
+        /// <summary>The direction as a vector of length one.</summary>
+        public Vector3D ToVector3D() => new Vector3D(X, Y, Z);
     }
 }

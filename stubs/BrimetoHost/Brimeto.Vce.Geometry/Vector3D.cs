@@ -144,5 +144,13 @@ namespace Brimeto.Vce.Geometry
             double cos = (a.X * b.X + a.Y * b.Y + a.Z * b.Z) / (la * lb);
             return System.Math.Acos(System.Math.Max(-1.0, System.Math.Min(1.0, cos)));
         }
+
+        /// <summary>Turns the vector round.</summary>
+        public void Negate()
+        {
+            X = -X;
+            Y = -Y;
+            Z = -Z;
+        }
 }
 }

@@ -34,5 +34,26 @@ namespace Brimeto.Vce.Graphics
 
         /// <summary>Raised when the view's camera changes.</summary>
         event System.EventHandler WindowViewChanged;
+
+        /// <summary>The serial number of the limit box the view is cut to (0: none; 1: one is to be made).</summary>
+        uint LimitBoxSerial { get; set; }
+
+        /// <summary>What kind of view it is: a 3-D view, a plan sheet view, a surface slicer's view.</summary>
+        bool Is3dView();
+        bool IsSheetView();
+        bool IsSurfaceSlicerView();
+
+        /// <summary>Whether the view is being closed.</summary>
+        bool IsBeingDisposed { get; }
+
+        /// <summary>Whether the view's limit box is being edited with its grips; starts or ends that editing.</summary>
+        bool LimitBoxEditing();
+        void EditLimitBox(bool edit);
+
+        /// <summary>Shows the grips of the entity of that serial number.</summary>
+        void GetGrips(uint serialNumber);
+
+        /// <summary>Raised when the view's limit box is switched on or off.</summary>
+        event System.EventHandler LimitBoxActivationChanged;
 }
 }

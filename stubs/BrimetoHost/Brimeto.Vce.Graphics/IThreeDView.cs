@@ -4,5 +4,8 @@ namespace Brimeto.Vce.Graphics
     public interface IThreeDView
     {
         Brimeto.Vce.Geometry.Vector3D ViewDirection { get; set; }
+
+        /// <summary>Raised when the view's camera changes.</summary>
+        event System.EventHandler WindowViewChanged;
     }
 }

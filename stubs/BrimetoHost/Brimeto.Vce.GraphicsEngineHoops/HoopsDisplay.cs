@@ -31,5 +31,8 @@ namespace Brimeto.Vce.GraphicsEngineHoops
     
         /// <summary>Holds (1) or lets go (0) the views' graphics cache updates while a long task runs.</summary>
         public static void UpdateViewsForPauseCache(int pause) => PauseCount += pause > 0 ? 1 : (PauseCount > 0 ? -1 : 0);
+
+        /// <summary>Whether graphics errors are shown to the user.</summary>
+        public static bool ShowHoopsError { get; set; } = true;
 }
 }

@@ -57,5 +57,22 @@ namespace Brimeto.Vce.GraphicsEngineHoops
 
         /// <summary>How the cache moves the model into view coordinates (its translation keeps big coordinates small).</summary>
         public ViewTransform Transform { get; } = new ViewTransform();
+
+        /// <summary>The project the view shows.</summary>
+        public Brimeto.Vce.Interfaces.Client.IProject Project { get; set; }
+
+        /// <summary>Raised when the limit box standing in for the view's own changes.</summary>
+        public event System.EventHandler LimitBoxProxyChanged;
+
+        public void OnLimitBoxProxyChanged() => LimitBoxProxyChanged?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>The entities the view shows alone (when it is given any).</summary>
+        public System.Collections.Generic.List<uint> SpecificSerials { get; } = new System.Collections.Generic.List<uint>();
+
+        public bool UseSpecificSerials => SpecificSerials.Count > 0;
+
+        public void AddSpecificSerialForView(uint serialNumber) { if (!SpecificSerials.Contains(serialNumber)) SpecificSerials.Add(serialNumber); }
+
+        public void RemoveSpecificSerialForView(uint serialNumber) => SpecificSerials.Remove(serialNumber);
 }
 }

@@ -165,6 +165,11 @@ namespace Brimeto.Vce.Interfaces.Client
         Container_World = WorldView,
         /// <summary>The project settings container: the takeoff's site improvements are kept there.</summary>
         ProjectSettings = SiteImprovements,
-        Blocks = BlockCollection
+        Blocks = BlockCollection,
+        /// <summary>The model (the world view) under the region-of-interest panel's names; the hidden members (view limit boxes standing in for others) have a container of their own.</summary>
+        MODEL = WorldView,
+        MODEL_ID = WorldView,
+        WORLDVIEW = WorldView,
+        HIDDEN_ENTITIES_MEMBERS = 1800
     }
 }

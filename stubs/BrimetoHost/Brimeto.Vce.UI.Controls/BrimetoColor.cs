@@ -46,5 +46,14 @@ namespace Brimeto.Vce.UI.Controls
         {
             IncludeNotApplicableColor = includeNotApplicableColor;
         }
+        /// <summary>Whether the colour list offers the layer's and the block's colour.</summary>
+        public bool IncludeByLayerColor { get; set; }
+        public bool IncludeByBlockColor { get; set; }
+
+        /// <summary>Where the edit shows its errors.</summary>
+        public StatusProvider StatusProvider { get; set; }
+
+        /// <summary>Raised when the user picks another colour.</summary>
+        public ControlValueChangedEvent ValueChanged { get; set; } = new ControlValueChangedEvent();
     }
 }

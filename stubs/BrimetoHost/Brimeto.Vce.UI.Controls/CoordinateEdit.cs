@@ -117,5 +117,31 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>A transform the edit applies to the coordinates it gives instead of the coordinate system's (null: none).</summary>
         public System.Delegate TransformOverrideFunc { get; set; }
+
+        /// <summary>The value of one coordinate of the result coordinate system (its first, second or third axis); NaN for another.</summary>
+        public double GetCoordinateValue(Brimeto.Vce.Interfaces.Units.CoordinateType type)
+        {
+            if (ResultCoordinateSystem == null || coordinate.IsUndefined) return double.NaN;
+            if (Equals(type, ResultCoordinateSystem.X)) return coordinate.X;
+            if (Equals(type, ResultCoordinateSystem.Y)) return coordinate.Y;
+            if (Equals(type, ResultCoordinateSystem.Z)) return coordinate.Z;
+            return double.NaN;
+        }
+
+        /// <summary>Sets the coordinates of the given axes of the result coordinate system and tells the handlers.</summary>
+        public void SetCoordinateValues(double[] values, Brimeto.Vce.Interfaces.Units.CoordinateType[] types)
+        {
+            var point = coordinate.IsUndefined ? new Brimeto.Vce.Geometry.Point3D(0.0, 0.0, 0.0) : coordinate;
+            for (int i = 0; i < values.Length && i < types.Length; i++)
+            {
+                int axis = ResultCoordinateSystem == null ? i
+                    : Equals(types[i], ResultCoordinateSystem.X) ? 0 : Equals(types[i], ResultCoordinateSystem.Y) ? 1 : Equals(types[i], ResultCoordinateSystem.Z) ? 2 : -1;
+                if (axis == 0) point.X = values[i];
+                else if (axis == 1) point.Y = values[i];
+                else if (axis == 2) point.Z = values[i];
+            }
+            SetCoordinate(point, null, ResultCoordinateSystem);
+            ValueChanged?.Raise(this, System.EventArgs.Empty);
+        }
 }
 }

@@ -6,7 +6,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.Hoops
 {
-    public class Hoops2dView : ViewWindowBase, Brimeto.Vce.Graphics.IHoopsView
+    public class Hoops2dView : ViewWindowBase, Brimeto.Vce.Graphics.IHoopsView, Brimeto.Vce.Graphics.IThreeDView
     {
         /// <summary>The view the window shows.</summary>
         public HoopsViewBase View { get; set; } = new HoopsPlanView();
@@ -64,5 +64,33 @@ namespace Brimeto.Vce.UI.Hoops
         /// <summary>The direction the view looks along: the plain plan view is never turned, so the one the reports take as from
         /// straight above.</summary>
         public Brimeto.Vce.Geometry.Vector3D GetCameraViewDirection() => new Brimeto.Vce.Geometry.Vector3D(0.0, 0.0, 1.0);
+        /// <summary>The serial number of the limit box the window cuts its view to (0: none).</summary>
+        public uint LimitBoxSerial { get; set; }
+
+        public bool Is3dView() => false;
+
+        public bool IsSheetView() => false;
+
+        public bool IsSurfaceSlicerView() => false;
+
+        /// <summary>Whether the window is being closed (it is disposing).</summary>
+        public bool IsBeingDisposed => Disposing || IsDisposed;
+
+        private bool limitBoxEditing;
+
+        public bool LimitBoxEditing() => limitBoxEditing;
+
+        public void EditLimitBox(bool edit) => limitBoxEditing = edit;
+
+        /// <summary>The serial number of the entity whose grips the view shows last (0: none).</summary>
+        public uint GripsShownFor { get; private set; }
+
+        public void GetGrips(uint serialNumber) => GripsShownFor = serialNumber;
+
+        /// <summary>Raised when the view's limit box is switched on or off (the stand-in's views switch it without telling).</summary>
+        public event System.EventHandler LimitBoxActivationChanged;
+
+        /// <summary>The direction the view looks along.</summary>
+        public Brimeto.Vce.Geometry.Vector3D ViewDirection { get; set; } = new Brimeto.Vce.Geometry.Vector3D(0.0, 0.0, -1.0);
     }
 }

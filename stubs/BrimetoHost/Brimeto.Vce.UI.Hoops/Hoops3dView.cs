@@ -7,7 +7,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.Hoops
 {
-    public class Hoops3dView : ViewWindowBase, IHoopsView
+    public class Hoops3dView : ViewWindowBase, IHoopsView, IThreeDView
     {
         private bool limitBoxActive;
         private bool dynamicPixelPickCursor;
@@ -92,5 +92,31 @@ namespace Brimeto.Vce.UI.Hoops
 
         /// <summary>Raised when the view's camera changes (the plain view has no camera of its own to change).</summary>
         public event System.EventHandler WindowViewChanged;
+
+        public bool Is3dView() => true;
+
+        public bool IsSheetView() => false;
+
+        public bool IsSurfaceSlicerView() => false;
+
+        /// <summary>Whether the window is being closed (it is disposing).</summary>
+        public bool IsBeingDisposed => Disposing || IsDisposed;
+
+        private bool limitBoxEditing;
+
+        public bool LimitBoxEditing() => limitBoxEditing;
+
+        public void EditLimitBox(bool edit) => limitBoxEditing = edit;
+
+        /// <summary>The serial number of the entity whose grips the view shows last (0: none).</summary>
+        public uint GripsShownFor { get; private set; }
+
+        public void GetGrips(uint serialNumber) => GripsShownFor = serialNumber;
+
+        /// <summary>Raised when the view's limit box is switched on or off (the stand-in's views switch it without telling).</summary>
+        public event System.EventHandler LimitBoxActivationChanged;
+
+        /// <summary>The direction the view looks along.</summary>
+        public Brimeto.Vce.Geometry.Vector3D ViewDirection { get; set; } = new Brimeto.Vce.Geometry.Vector3D(0.0, 0.0, -1.0);
 }
 }

@@ -157,5 +157,34 @@ namespace Brimeto.Vce.UI.HoopsControls
         public event System.EventHandler WindowViewChanged;
 
         public void FireWindowViewChangedEvent() => WindowViewChanged?.Invoke(this, System.EventArgs.Empty);
+        /// <summary>Whether the view's redraws are held back.</summary>
+        public bool GetSuppressHoopsUpdate() => HoopsUpdateSuppressed;
+
+        /// <summary>The width and height the camera sees.</summary>
+        public double[] GetCameraField()
+        {
+            GetCamera(out _, out _, out _, out double width, out double height, out _);
+            return new[] { width, height };
+        }
+
+        /// <summary>Looks straight down (top) or along the Y axis (front) at the point, keeping the camera's distance and field.</summary>
+        public void SetTopView(Brimeto.Vce.Geometry.Point3D center)
+        {
+            GetCamera(out var position, out var target, out _, out double width, out double height, out string projection);
+            double distance = System.Math.Sqrt((position.X - target.X) * (position.X - target.X) + (position.Y - target.Y) * (position.Y - target.Y) + (position.Z - target.Z) * (position.Z - target.Z));
+            if (distance <= 0.0 || double.IsNaN(distance)) distance = 1.0;
+            SetCamera(new Brimeto.Vce.Geometry.Point3D(center.X, center.Y, center.Z + distance), center, new Brimeto.Vce.Geometry.Point3D(0.0, 1.0, 0.0), width, height, projection);
+        }
+
+        public void SetFrontView(Brimeto.Vce.Geometry.Point3D center)
+        {
+            GetCamera(out var position, out var target, out _, out double width, out double height, out string projection);
+            double distance = System.Math.Sqrt((position.X - target.X) * (position.X - target.X) + (position.Y - target.Y) * (position.Y - target.Y) + (position.Z - target.Z) * (position.Z - target.Z));
+            if (distance <= 0.0 || double.IsNaN(distance)) distance = 1.0;
+            SetCamera(new Brimeto.Vce.Geometry.Point3D(center.X, center.Y - distance, center.Z), center, new Brimeto.Vce.Geometry.Point3D(0.0, 0.0, 1.0), width, height, projection);
+        }
+
+        /// <summary>Adds an entity to those the view shows alone.</summary>
+        public void AddSpecificSerialForView(uint serialNumber) { if (System.Array.IndexOf(SpecificSerials, serialNumber) < 0) SpecificSerials = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Append(SpecificSerials, serialNumber)); }
     }
 }

@@ -94,6 +94,26 @@ namespace Brimeto.Vce.UI.HoopsControls
 
             /// <summary>What the view shows (a sheet's data for a sheet view; null for a plain plan view).</summary>
             public object UniqueDataForView { get; set; }
+
+            /// <summary>The project the view shows.</summary>
+            public Brimeto.Vce.Interfaces.Client.IProject Project { get; set; }
+
+            /// <summary>Raised when the limit box standing in for the view's own changes.</summary>
+            public event System.EventHandler LimitBoxProxyChanged;
+
+            public void OnLimitBoxProxyChanged() => LimitBoxProxyChanged?.Invoke(this, System.EventArgs.Empty);
+
+            /// <summary>The entities the view shows alone (when it is given any).</summary>
+            public System.Collections.Generic.List<uint> SpecificSerials { get; } = new System.Collections.Generic.List<uint>();
+
+            public bool UseSpecificSerials => SpecificSerials.Count > 0;
+
+            public void AddSpecificSerialForView(uint serialNumber) { if (!SpecificSerials.Contains(serialNumber)) SpecificSerials.Add(serialNumber); }
+
+            public void RemoveSpecificSerialForView(uint serialNumber) => SpecificSerials.Remove(serialNumber);
+
+            /// <summary>The camera the view was last set to.</summary>
+            public Brimeto.Vce.GraphicsEngineHoops.CameraCache CameraCache { get; } = new Brimeto.Vce.GraphicsEngineHoops.CameraCache();
         }
 
         /// <summary>The direction the top of the view points to.</summary>
@@ -117,6 +137,7 @@ namespace Brimeto.Vce.UI.HoopsControls
             CameraUpVector = new Brimeto.Vce.Geometry.Vector3D(up.X, up.Y, up.Z);
             CameraProjection = projection;
             SetCameraToArea(target.X - width / 2, target.Y - height / 2, target.X + width / 2, target.Y + height / 2);
+            ViewCache.CameraCache.CameraInfoWorld = new Brimeto.Vce.GraphicsEngineHoops.CameraInfo(target, new Brimeto.Vce.Geometry.UnitVector3D(up.X, up.Y, up.Z));
         }
 
         /// <summary>How many times the view was redrawn.</summary>
@@ -185,5 +206,14 @@ namespace Brimeto.Vce.UI.HoopsControls
         public Brimeto.Vce.Geometry.Point3D ConvertPageToGrid(Brimeto.Vce.Geometry.Point3D point) => ConvertPageToProject(point);
         /// <summary>Whether the view shows a sheet of a plan set (its members are a basic sheet).</summary>
         public bool IsSheetView => Members is Brimeto.Vce.PlanSet.BasicSheet;
+        private bool suppressHoopsUpdate;
+
+        /// <summary>Whether the view's redraws are held back; holds or releases them.</summary>
+        public bool GetSuppressHoopsUpdate() => suppressHoopsUpdate;
+
+        public void SuppressHoopsUpdate(bool suppress) => suppressHoopsUpdate = suppress;
+
+        /// <summary>The width and height the camera sees.</summary>
+        public double[] GetCameraField() => new double[] { CameraArea.Width, CameraArea.Height };
     }
 }

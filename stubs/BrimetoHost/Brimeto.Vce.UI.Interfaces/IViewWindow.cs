@@ -1,7 +1,7 @@
 // Stand-in for Brimeto.Vce.UI.Interfaces.IViewWindow of the host application's SDK: a window of the host's view area, with only the members the parts call.
 namespace Brimeto.Vce.UI.Interfaces
 {
-    public interface IViewWindow
+    public interface IViewWindow : IView
     {
         IViewState GetViewState();
             /// <summary>Whether the window is a mobile-mapping station view.</summary>

@@ -85,5 +85,11 @@ namespace Brimeto.Vce.UI.Controls
 
         /// <summary>Raised when the user changes the views' background colour (panels redraw their overlays in a colour that shows).</summary>
         public static event System.EventHandler BackgroundColorChanged;
+
+        /// <summary>Whether 3-D views keep their rotation limited; whether a limit box shows its vertex, planar and axis grips.</summary>
+        public static bool Limit3dRotation { get; set; } = true;
+        public static bool ShowLimitBoxVertexGrips { get; set; }
+        public static bool ShowLimitBoxPlanarGrips { get; set; }
+        public static bool ShowLimitBoxAxisGrips { get; set; }
 }
 }

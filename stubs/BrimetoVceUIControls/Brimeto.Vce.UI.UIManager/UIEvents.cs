@@ -42,5 +42,9 @@ namespace Brimeto.Vce.UI.UIManager
         public static event UIProjectEventHandler UIProjectLoaded;
 
         public static void RaiseUIProjectLoaded(Brimeto.Vce.Interfaces.Client.IProject project) => UIProjectLoaded?.Invoke(project, new UIEventArgs());
+        /// <summary>Raised when the application becomes the active one again.</summary>
+        public static event UIEventHandler ActivateApp;
+
+        public static void RaiseActivateApp(object sender, UIEventArgs e) => ActivateApp?.Invoke(sender, e);
     }
 }

@@ -18,5 +18,6 @@ namespace Infragistics.Win
         Etched,
         TwoColor,
         WindowsVista,
+        Rounded3
     }
 }

@@ -1,0 +1,158 @@
+// Added: the region-of-interest panel's methods its files call and no file holds, written from their callers. The scrambled
+// names of .3, .4 and .6 are joined to the readable methods of .5, .7 and .8 they stand for (by what each caller needs: the
+// result type, the arguments, what runs before and after); the readable names .5 and .8 call (another version of the panel)
+// are written here on the panel's fields.
+using System;
+using System.Linq;
+using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Graphics;
+
+namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
+{
+    public partial class RegionOfInterestCmdUI
+    {
+        // The project the panel works in (two names).
+        private Project h_ => UIManager.BrimetoOffice.TheOffice.CurrentProject?.VceCoreProject;
+        private Project m_project => h_;
+
+        // The scrambled names joined to the readable methods.
+        private bool al(System.Windows.Forms.Keys keyData) => SdMovement(keyData);     // Ctrl+S/D move the box along the trajectory
+        private bool an(Geometry.Point3D point) => GetSegmentFromPoint(point);          // the point lies on a visible trajectory
+        private bool ao() => ComputeFrame();                                            // the box's rotations from the trajectory
+        private void ak() => UpdateUI();                                                // the station edits from the point
+        private bool ap() => LimitBoxActive();                                          // the view's box is on
+        private bool aq() => AnyActiveStatus();                                         // the navigation step is usable
+        private void ar() => SetButtonStatus();                                         // the navigation button's caption
+        private void @as() => RefreshUI();                                              // the navigation button's state
+        private void at() => ApplyLimits();                                             // switch the box on where the point is
+        private void au(bool removeOthers, bool synchronize) => DeleteLimitBox(removeOthers, synchronize);
+        private void av() => UpdateActivationText();                                   // the activate/deactivate caption
+        private void ay(bool supressRendering) => CenterRegionOfInterestOnViewTarget(supressRendering);
+        private void l() => UpdateFieldsFromActiveView();                               // a new box's fields from the view
+        private void o() => EnableUiForOpenedLimitBox();                                // the view has its box
+        private void p() => EnableUiForNewLimitBox();                                   // the view has no box yet
+        private void q(object sender, EventArgs e) => OnLimitBoxSizeChanged(sender, e); // the view's camera changed
+        private void r() => UpdateLimitBoxUI();                                         // another command came on top (or left)
+        private void d(object sender, Brimeto.Sdk.UI.UIEventArgs e) => OnActiveViewChanged(sender, e); // the application is active again
+
+        // Navigation: while it runs the panel holds the keyboard, so that Ctrl+S/D reach ProcessCmdKey; stopping gives the
+        // keyboard back to the active view.
+        private void b()
+        {
+            if (CanFocus)
+                Focus();
+        }
+
+        private void c()
+        {
+            var view = UIManager.BrimetoOffice.TheOffice.MainWindow?.AppViewManager.ActiveView;
+            if (ContainsFocus && view != null && view.CanFocus)
+                view.Focus();
+        }
+
+        // The readable names of the other version.
+        private bool IsLimitActive() => LimitBoxActive();
+
+        private bool IsOkToEditLimits() => xr != null && AnyActiveStatus();
+
+        /// <summary>The active view is none the panel works in: a 3-D view that is no limit slicer's, or a plan view that is no
+        /// sheet, surface slicer or limit slicer view (as the command's tool state asks).</summary>
+        private bool IsUnsupportedView()
+        {
+            var view = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as IHoopsView;
+            return view == null || !(view.Is3dView() && !view.IsLimitSlicerView()
+                || view.IsPlanView() && !view.IsSheetView() && !view.IsSurfaceSlicerView() && !view.IsLimitSlicerView());
+        }
+
+        /// <summary>The view's box is one the project holds (not the "to be made" mark 1).</summary>
+        private bool HasSavedLimitBox()
+        {
+            if (xt == null || xt.LimitBoxSerial <= 1 || h_ == null)
+                return false;
+            var box = h_.Concordance.Lookup(xt.LimitBoxSerial);
+            return xt.Is3dView() ? box is LimitBox : box is LimitBox2d;
+        }
+
+        /// <summary>The fields from the view's box (as when the box standing in for it changes).</summary>
+        private void LoadSavedLimitBox() => LimitBoxProxy_Changed(this, EventArgs.Empty);
+
+        private void UpdateSizesBoxes() => LoadSavedLimitBox();
+
+        /// <summary>Shows the grips of the view's box.</summary>
+        private void SpecifyGeometry()
+        {
+            if (xt != null && xt.LimitBoxSerial > 1)
+                xt.GetGrips(xt.LimitBoxSerial);
+        }
+
+        private void btnCenter() => CenterRegionOfInterestOnViewTarget();
+
+        /// <summary>The panel follows the view's box after it changed outside the panel.</summary>
+        private void SynchCmdUIWithLimitUI()
+        {
+            UpdateActivationText();
+            RefreshUI();
+            SetButtonStatus();
+        }
+
+        private void UpdateButtonStates()
+        {
+            RefreshUI();
+            SetButtonStatus();
+        }
+
+        /// <summary>The box's rotations follow the trajectory at the panel's point.</summary>
+        private void UpdateRotationUI()
+        {
+            if (xr != null && !xh.IsUndefined)
+                ComputeFrame();
+        }
+
+        private void RefreshViews() => UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.RefreshViewWindows();
+
+        /// <summary>Makes the view's box from the panel (a new one when the view has none) and switches it on.</summary>
+        private void CreateLimitBox()
+        {
+            if (xt == null)
+                return;
+            if (xt.LimitBoxSerial == 0)
+                xt.LimitBoxSerial = 1;
+            AddOrChangeLimitBox(true, true);
+        }
+
+        private void AddOrChangeLimitBox(bool createIfMissing, bool activate)
+        {
+            if (xt == null)
+                return;
+            if (activate && !xt.LimitBoxActive())
+                xt.ActivateLimitBox(true);
+            UpdateLimitBox(xt, this, createIfMissing, wh.SelectedColor, xh.IsUndefined ? (Geometry.Point3D?)null : xh,
+                NumberOrNull(wq.Distance), NumberOrNull(wo.Distance), Is3D ? NumberOrNull(wn.Distance) : null,
+                Is3D ? xd : (double?)null, Is3D ? xe : (double?)null, Is3D ? xf : xg, null);
+        }
+
+        private static double? NumberOrNull(double value) => double.IsNaN(value) ? (double?)null : value;
+
+        // The designer's buttons: OK applies the box and closes, Cancel closes, the box button switches the box on or off.
+        private void OkButton_Clicked(object sender, EventArgs e) => OnLimitBoxEditorClosed(sender, e);
+
+        private void Cancel_Clicked(object sender, EventArgs e) => CloseCommand();
+
+        private void Button_DefineRectangle(object sender, EventArgs e)
+        {
+            if (xt == null)
+                return;
+            if (IsLimitActive())
+                xt.ActivateLimitBox(false);
+            else
+                ApplyLimits();
+            UpdateActivationText();
+            RefreshUI();
+        }
+
+        /// <summary>The view's context menu while the panel is up: the selection's own verbs.</summary>
+        private Brimeto.Sdk.UserInterfaces.IMenuItemController[] ViewContextVerbs(Brimeto.Sdk.Interfaces.UI.IViewSupportsCursor sendingView, System.Drawing.Point clickPosition, Brimeto.Vce.Interfaces.SnapIn.ICollectionOfEntities selection)
+            => Brimeto.Vce.UI.Controls.InputSettings.Current?.GetSelectionDependentContextVerbs(sendingView, clickPosition, selection)?.ToArray()
+               ?? new Brimeto.Sdk.UserInterfaces.IMenuItemController[0];
+    }
+}
