@@ -148,5 +148,13 @@ namespace Brimeto.Vce.Geometry
         /// <summary>The components under their lower-case names.</summary>
         public double x => X;
         public double y => Y;
+
+        /// <summary>Turns the vector round.</summary>
+        public void Negate()
+        {
+            X = -X;
+            Y = -Y;
+            Z = -Z;
+        }
 }
 }

@@ -167,6 +167,11 @@ namespace Brimeto.Vce.Interfaces.Client
         ProjectSettings = SiteImprovements,
         Blocks = BlockCollection,
         /// <summary>The project's objects container (the finished-surface panel adds its boundaries there).</summary>
-        ProjectObjects = WorldView
+        ProjectObjects = WorldView,
+        /// <summary>The model (the world view) under the region-of-interest panel's names; the hidden members (view limit boxes standing in for others) have a container of their own.</summary>
+        MODEL = WorldView,
+        MODEL_ID = WorldView,
+        WORLDVIEW = WorldView,
+        HIDDEN_ENTITIES_MEMBERS = 1800
     }
 }

@@ -6,7 +6,7 @@ using Brimeto.Vce.UI.Interfaces;
 
 namespace Brimeto.Vce.UI.Hoops
 {
-    public class Hoops2dView : ViewWindowBase, Brimeto.Vce.Graphics.IHoopsView
+    public class Hoops2dView : ViewWindowBase, Brimeto.Vce.Graphics.IHoopsView, Brimeto.Vce.Graphics.IThreeDView
     {
         /// <summary>The view the window shows.</summary>
         public HoopsViewBase View { get; set; } = new HoopsPlanView();
@@ -55,22 +55,6 @@ namespace Brimeto.Vce.UI.Hoops
             public string cameraProjection;
         }
 
-        private System.Windows.Forms.Form hostForm;
-
-        /// <summary>The view window as the form it is in the host (a report draws into it): the form holding the view, or one made
-        /// to hold it.</summary>
-        public static implicit operator System.Windows.Forms.Form(Hoops2dView view)
-        {
-            if (view == null) return null;
-            var form = view.FindForm();
-            if (form != null) return form;
-            if (view.hostForm == null || view.hostForm.IsDisposed)
-            {
-                view.hostForm = new System.Windows.Forms.Form();
-                view.hostForm.Controls.Add(view);
-            }
-            return view.hostForm;
-        }
 
         public bool CanCenterView() => true;
 
@@ -80,5 +64,33 @@ namespace Brimeto.Vce.UI.Hoops
         /// <summary>The direction the view looks along: the plain plan view is never turned, so the one the reports take as from
         /// straight above.</summary>
         public Brimeto.Vce.Geometry.Vector3D GetCameraViewDirection() => new Brimeto.Vce.Geometry.Vector3D(0.0, 0.0, 1.0);
+        /// <summary>The serial number of the limit box the window cuts its view to (0: none).</summary>
+        public uint LimitBoxSerial { get; set; }
+
+        public bool Is3dView() => false;
+
+        public bool IsSheetView() => false;
+
+        public bool IsSurfaceSlicerView() => false;
+
+        /// <summary>Whether the window is being closed (it is disposing).</summary>
+        public bool IsBeingDisposed => Disposing || IsDisposed;
+
+        private bool limitBoxEditing;
+
+        public bool LimitBoxEditing() => limitBoxEditing;
+
+        public void EditLimitBox(bool edit) => limitBoxEditing = edit;
+
+        /// <summary>The serial number of the entity whose grips the view shows last (0: none).</summary>
+        public uint GripsShownFor { get; private set; }
+
+        public void GetGrips(uint serialNumber) => GripsShownFor = serialNumber;
+
+        /// <summary>Raised when the view's limit box is switched on or off (the stand-in's views switch it without telling).</summary>
+        public event System.EventHandler LimitBoxActivationChanged;
+
+        /// <summary>The direction the view looks along.</summary>
+        public Brimeto.Vce.Geometry.Vector3D ViewDirection { get; set; } = new Brimeto.Vce.Geometry.Vector3D(0.0, 0.0, -1.0);
     }
 }
