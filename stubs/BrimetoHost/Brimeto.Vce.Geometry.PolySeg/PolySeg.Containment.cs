@@ -46,6 +46,7 @@ namespace Brimeto.Vce.Geometry.PolySeg
         {
             public const Primitive INSIDE = Primitive.Face;
         }
+
         /// <summary>Containment results under the region-of-interest panel's names.</summary>
         public static class PolySegLocation
         {
