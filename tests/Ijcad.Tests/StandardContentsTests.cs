@@ -43,6 +43,30 @@ namespace Ijcad.Tests
         }
 
         [Fact]
+        public void ShippedSizesFillTheSizeListsAndAPickedHBeamIsPlacedWithItsSizes()
+        {
+            Drawing.New();
+            // The dialog's panels list the names of their kind's rows from the shipped StandardContents.db
+            // (HBeamsSteel: the rows whose IsExternal matches the outside-size check box).
+            var data = new ShapedSteelDataList();
+            foreach (ShapedSteelType t in Enum.GetValues(typeof(ShapedSteelType))) data.LoadDatabase(t);
+            Assert.All(data.DataList.Where(d => d.Key != ShapedSteelType.TSteel && d.Key != ShapedSteelType.BulbFlats), d => Assert.NotEmpty(d.Value));
+            var hbeams = data.DataList[ShapedSteelType.HBeams].Cast<HBeamsData>().ToList();
+            Assert.Equal(new[] { "H100x100x6x8", "H150x150x7x10", "H200x100x5.5x8", "H200x200x8x12", "H300x150x6.5x9", "H300x300x10x15", "H400x200x8x13" },
+                hbeams.Where(h => !h.IsExternal).Select(h => h.Name));
+
+            // A picked size fills the size boxes, and OK hands them on as HBeamsSteel.GetSteelParameter does.
+            var row = hbeams.Single(h => h.Name == "H200x100x5.5x8");
+            var p = new HBeamsParameter("H形鋼", $"{row.StandardsName} - {row.Name}", row.H, row.B, row.T1, row.T2, row.R, false);
+            Assert.Equal(CreateStandardContentsBlock.InsertResult.OK, Place(p, new Point3d(500, 0, 0), out var blockId, out var ids));
+
+            Assert.Equal("H形鋼_JIS - H200x100x5.5x8", ((BlockTableRecord)blockId.GetObject(OpenMode.ForRead)).Name);
+            var ext = ((BlockReference)ids[0].GetObject(OpenMode.ForRead)).GeometricExtents;
+            Assert.Equal(100, ext.MaxPoint.X - ext.MinPoint.X, 9);
+            Assert.Equal(200, ext.MaxPoint.Y - ext.MinPoint.Y, 9);
+        }
+
+        [Fact]
         public void EqualAngleBlockIsDefinedOnceAndPlacedScaledAtThePickedPoint()
         {
             var doc = Drawing.New();
