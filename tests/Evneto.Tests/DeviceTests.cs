@@ -99,6 +99,21 @@ namespace Evneto.Tests
             Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
         }
 
+        [Fact]
+        public void TheDeviceLinkerNotesTheParentSymbolsOfTheGivenPagesOnly()
+        {
+            var workDb = Path.Combine(Host.Home, "linker-" + System.Guid.NewGuid().ToString("N") + ".sqlite3");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(DeviceTests).Assembly.Location), "Template", "EVNETO_work.sqlite3"), workDb);
+            Host.Query(workDb, "INSERT INTO DWG_PageSymbol (Handle, PageNodeId, Tag, LocationNo, IsParent) VALUES" +
+                               " ('A1', 1, 'CR1', 'L1', 1), ('A2', 1, 'CR2', 'L1', 0), ('B1', 2, 'CR3', 'L1', 1), ('C1', 3, 'CR4', 'L2', 1)");
+
+            // What the symbol-editing commands make before an edit: the parents whose devices follow them.
+            var linker = new EVNETO.Command.Helper.DeviceAttributeLinker(workDb, new long[] { 1, 3 });
+
+            var parents = ((System.Collections.IEnumerable)linker.GetType().GetField("_parents", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(linker)).Cast<object>();
+            Assert.Equal(new[] { "A1:CR1", "C1:CR4" }, parents.Select(p => p.GetType().GetField("Handle").GetValue(p) + ":" + p.GetType().GetField("Tag").GetValue(p)).OrderBy(x => x));
+        }
+
         /// <summary>Asks for the parts list of the current page as CSV in file, its columns tag, maker and model.</summary>
         private static DialogResult PartsList(Host.Window w, string file)
         {

@@ -5,6 +5,7 @@ using EVNETO.PageObject;
 using Itjp.Ijcad.DatabaseServices;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 
 namespace EVNETO.Command.Helper
@@ -39,22 +40,33 @@ namespace EVNETO.Command.Helper
             _workDbPath = workDbPath;
             var ids = pageNodeIds.ToList();
             if (!ids.Any()) { return; }
-            var sql = $"SELECT {ProjectDBDef.DWG_PageSymbol.PageNodeId}, {ProjectDBDef.DWG_PageSymbol.Handle}, {ProjectDBDef.DWG_PageSymbol.Tag}, {ProjectDBDef.DWG_PageSymbol.LocationNo}" +
-                      $" FROM {ProjectDBDef.TableNames.DWG_PageSymbol}" +
-                      $" WHERE {ProjectDBDef.DWG_PageSymbol.IsParent} = 1" +
-                      $" AND {ProjectDBDef.DWG_PageSymbol.PageNodeId} IN ({string.Join(",", ids)})";
+            var names = ids.Select((id, i) => "@page" + i).ToList();
+            var table = new DataTable();
             using (var conn = new DBConnection(workDbPath, true))
+            using (var cmd = conn.Connection.CreateCommand())
             {
-                foreach (DataRow row in conn.Execute(sql).Rows)
+                cmd.CommandText = $"SELECT {ProjectDBDef.DWG_PageSymbol.PageNodeId}, {ProjectDBDef.DWG_PageSymbol.Handle}, {ProjectDBDef.DWG_PageSymbol.Tag}, {ProjectDBDef.DWG_PageSymbol.LocationNo}" +
+                                  $" FROM {ProjectDBDef.TableNames.DWG_PageSymbol}" +
+                                  $" WHERE {ProjectDBDef.DWG_PageSymbol.IsParent} = 1" +
+                                  $" AND {ProjectDBDef.DWG_PageSymbol.PageNodeId} IN ({string.Join(",", names)})";
+                for (int i = 0; i < ids.Count; i++)
                 {
-                    _parents.Add(new Snapshot
-                    {
-                        PageNodeId = System.Convert.ToInt64(row[0]),
-                        Handle = row[1] as string,
-                        Tag = row[2] as string ?? string.Empty,
-                        Location = row[3] as string ?? string.Empty,
-                    });
+                    cmd.Parameters.AddWithValue(names[i], ids[i]);
                 }
+                using (var adapter = new SQLiteDataAdapter(cmd))
+                {
+                    adapter.Fill(table);
+                }
+            }
+            foreach (DataRow row in table.Rows)
+            {
+                _parents.Add(new Snapshot
+                {
+                    PageNodeId = System.Convert.ToInt64(row[0]),
+                    Handle = row[1] as string,
+                    Tag = row[2] as string ?? string.Empty,
+                    Location = row[3] as string ?? string.Empty,
+                });
             }
         }
 
