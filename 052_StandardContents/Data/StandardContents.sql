@@ -1,7 +1,7 @@
 -- Contents database (StandardContents.db beside StandardContents.dll): one table per shaped-steel kind, named as
 -- ShapedSteelType names it, with the columns ShapedSteelDataList reads (Name, Standards, StandardsName and the sizes of
--- the kind's data class, in mm; IsExternal and IsSquare are 0 or 1). The rows are a few standard sizes of each kind;
--- rows are listed in table order. BulbFlats has no data class and no table; T steel ships no sizes (sizes are typed).
+-- the kind's data class, in mm; IsExternal and IsSquare are 0 or 1). The rows are a few standard sizes of each kind,
+-- listed in the order written. BulbFlats has no data class and no table; T steel ships no sizes (they are typed).
 CREATE TABLE EqualAngel (Name TEXT, Standards TEXT, StandardsName TEXT, AB REAL, T REAL, R1 REAL, R2 REAL);
 INSERT INTO EqualAngel VALUES ('L40x40x3', 'JIS G 3192', 'JIS', 40, 3, 4.5, 2);
 INSERT INTO EqualAngel VALUES ('L40x40x5', 'JIS G 3192', 'JIS', 40, 5, 4.5, 3);
@@ -38,8 +38,8 @@ INSERT INTO HBeams VALUES ('H200x200x8x12', 'JIS G 3192', 'JIS', 0, 200, 200, 8,
 INSERT INTO HBeams VALUES ('H300x150x6.5x9', 'JIS G 3192', 'JIS', 0, 300, 150, 6.5, 9, 13);
 INSERT INTO HBeams VALUES ('H300x300x10x15', 'JIS G 3192', 'JIS', 0, 300, 300, 10, 15, 13);
 INSERT INTO HBeams VALUES ('H400x200x8x13', 'JIS G 3192', 'JIS', 0, 400, 200, 8, 13, 13);
-INSERT INTO HBeams VALUES ('H400x200x9x12', '外法一定', '外法', 1, 400, 200, 9, 12, 13);
-INSERT INTO HBeams VALUES ('H500x200x9x16', '外法一定', '外法', 1, 500, 200, 9, 16, 13);
+INSERT INTO HBeams VALUES ('H400x200x9x12', '外法一定H形鋼', '外法一定', 1, 400, 200, 9, 12, 13);
+INSERT INTO HBeams VALUES ('H500x200x9x16', '外法一定H形鋼', '外法一定', 1, 500, 200, 9, 16, 13);
 
 CREATE TABLE IBeams (Name TEXT, Standards TEXT, StandardsName TEXT, H REAL, B REAL, T1 REAL, T2 REAL, R1 REAL, R2 REAL);
 INSERT INTO IBeams VALUES ('I100x75x5x8', 'JIS G 3192', 'JIS', 100, 75, 5, 8, 7, 3.5);
@@ -51,7 +51,7 @@ CREATE TABLE CTSteel (Name TEXT, Standards TEXT, StandardsName TEXT, IsExternal 
 INSERT INTO CTSteel VALUES ('CT100x100x5.5x8', 'JIS G 3192', 'JIS', 0, 100, 100, 5.5, 8, 8);
 INSERT INTO CTSteel VALUES ('CT100x200x8x12', 'JIS G 3192', 'JIS', 0, 100, 200, 8, 12, 13);
 INSERT INTO CTSteel VALUES ('CT150x150x6.5x9', 'JIS G 3192', 'JIS', 0, 150, 150, 6.5, 9, 13);
-INSERT INTO CTSteel VALUES ('CT200x200x9x12', '外法一定', '外法', 1, 200, 200, 9, 12, 13);
+INSERT INTO CTSteel VALUES ('CT200x200x9x12', '外法一定H形鋼', '外法一定', 1, 200, 200, 9, 12, 13);
 
 CREATE TABLE TSteel (Name TEXT, Standards TEXT, StandardsName TEXT, H REAL, B REAL, T1 REAL, T2 REAL, R1 REAL, R2 REAL);
 
