@@ -1,7 +1,8 @@
 // Stand-in for the host application's start: it does the host's part and no more. It creates the project and the
-// main window, loads a part's assembly, creates its snap-in initializers, registers the classes it marks as commands
-// ([Command] or CommandBase), importers (IImporter) and exporters (IExporter), and runs one command by key, one
-// import of a file or one export to a file.
+// main window, loads the parts' assemblies, creates their snap-in initializers, registers the classes they mark as
+// commands ([Command] or CommandBase), importers (IImporter), exporters (IExporter), UI wrappers ([UIWrapper]) and
+// connected-service settings panels, and runs the actions it is given in order: commands by key, imports of files,
+// exports to files, sign-in profiles added.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +22,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Host.Runner
 {
-    public class HostRunner
+    public partial class HostRunner
     {
         public const int Ok = 0;
         public const int Failed = 1;
@@ -52,13 +53,15 @@ namespace Brimeto.Host.Runner
         public Dictionary<Type, object> Services { get; } = new Dictionary<Type, object>();
 
         public static string UsageText =>
-            "usage: BrimetoHost.Runner <part.dll> [--no-window] (--list | --command <key> [args...] | --import <file> | --export <file>)";
+            "usage: BrimetoHost.Runner <part.dll> [<part.dll>...] [--no-window] action... where an action is --list | --command <key> [args...] | --import <file> | --export <file> | --add-profile <name> [values...]";
 
         public int Run(string[] args)
         {
             var rest = args.Where(a => a != "--no-window").ToList();
             bool window = rest.Count == args.Length;
-            if (rest.Count < 2)
+            var parts = rest.TakeWhile(a => !a.StartsWith("--", StringComparison.Ordinal)).ToArray();
+            var actions = Actions(rest.Skip(parts.Length).ToList());
+            if (parts.Length == 0 || actions == null)
             {
                 output.WriteLine(UsageText);
                 return Usage;
@@ -67,7 +70,7 @@ namespace Brimeto.Host.Runner
             Form mainForm = null;
             try
             {
-                Start(rest[0]);
+                Start(parts);
                 if (window)
                 {
                     mainForm = BrimetoOffice.TheOffice.MainWindow.Form;
@@ -75,26 +78,14 @@ namespace Brimeto.Host.Runner
                     Application.DoEvents();
                 }
 
-                switch (rest[1])
+                // The actions run in order, on the one project; the first that does not succeed ends the run.
+                foreach (var action in actions)
                 {
-                    case "--list":
-                        foreach (var key in BrimetoOffice.TheOffice.CommandProcessor.CommandList.OrderBy(k => k))
-                            output.WriteLine("command  " + key);
-                        foreach (var importer in Importers)
-                            output.WriteLine("importer " + importer.GetType().FullName);
-                        foreach (var exporter in Exporters)
-                            output.WriteLine("exporter " + exporter.GetType().FullName);
-                        return Ok;
-                    case "--command" when rest.Count >= 3:
-                        return RunCommand(rest[2], rest.Skip(3).Cast<object>().ToArray());
-                    case "--import" when rest.Count >= 3:
-                        return Import(rest[2]);
-                    case "--export" when rest.Count >= 3:
-                        return Export(rest[2]);
-                    default:
-                        output.WriteLine(UsageText);
-                        return Usage;
+                    int result = RunAction(action[0], action.Skip(1).ToArray());
+                    if (result != Ok)
+                        return result;
                 }
+                return Ok;
             }
             catch (Exception e)
             {
@@ -109,15 +100,15 @@ namespace Brimeto.Host.Runner
             }
         }
 
-        /// <summary>Creates the project and main window, loads the part and registers what it offers.</summary>
-        public void Start(string assemblyPath)
+        /// <summary>Creates the project (named after the first part) and main window, loads the parts and registers what they offer.</summary>
+        public void Start(params string[] assemblyPaths)
         {
-            var fullPath = Path.GetFullPath(assemblyPath);
-            var directory = Path.GetDirectoryName(fullPath);
+            var fullPath = Path.GetFullPath(assemblyPaths[0]);
+            var directories = assemblyPaths.Select(p => Path.GetDirectoryName(Path.GetFullPath(p))).Distinct().ToList();
             AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
             {
-                var candidate = Path.Combine(directory, new AssemblyName(e.Name).Name + ".dll");
-                return File.Exists(candidate) ? Assembly.LoadFrom(candidate) : null;
+                var candidate = directories.Select(d => Path.Combine(d, new AssemblyName(e.Name).Name + ".dll")).FirstOrDefault(File.Exists);
+                return candidate != null ? Assembly.LoadFrom(candidate) : null;
             };
 
             Project = new UIProject(Path.GetFileNameWithoutExtension(fullPath));
@@ -129,16 +120,7 @@ namespace Brimeto.Host.Runner
             foreach (var key in RunnerPanelCommand.Keys) office.CommandProcessor.Register(key, () => new RunnerPanelCommand(key, output));
             office.CommandProcessor.Register(RunnerTogglePropagateCommand.Key, () => new RunnerTogglePropagateCommand());
 
-            var assembly = Assembly.LoadFrom(fullPath);
-            Type[] types;
-            try
-            {
-                types = assembly.GetTypes();
-            }
-            catch (ReflectionTypeLoadException e)
-            {
-                types = e.Types.Where(t => t != null).ToArray();
-            }
+            var types = assemblyPaths.SelectMany(p => TypesOf(Assembly.LoadFrom(Path.GetFullPath(p)))).ToArray();
 
             foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && t.Name.EndsWith("SnapInInitializer", StringComparison.Ordinal)))
             {
@@ -165,15 +147,18 @@ namespace Brimeto.Host.Runner
                 if (isCommand && typeof(CommandBase).IsAssignableFrom(type))
                 {
                     var command = (CommandBase)Create(type);
-                    // A command that names no key of its own is registered under its class name.
+                    // A command that names no key of its own is registered under its class name once the named keys are in.
                     if (command != null)
-                        office.CommandProcessor.Register(KeyOf(command, type), () => (CommandBase)Create(type));
+                        Register(office.CommandProcessor, KeyOf(command, type), type);
                 }
+                RegisterByAttribute(type);
                 if (typeof(IImporter).IsAssignableFrom(type) && Create(type) is IImporter importer)
                     Importers.Add(importer);
                 if (typeof(IExporter).IsAssignableFrom(type) && Create(type) is IExporter exporter)
                     Exporters.Add(exporter);
             }
+
+            RegisterKeyless(office.CommandProcessor);
 
             // The project is new: snap-ins that watch for new projects set up their containers now.
             MonitorModelLoading.OnProjectAdded(Project);
@@ -199,11 +184,12 @@ namespace Brimeto.Host.Runner
         public int Import(string file)
         {
             var importer = Importers.Where(i => i.CanImport(file, Project)).OrderByDescending(i => i.Rank).FirstOrDefault();
-            if (importer == null)
-            {
-                output.WriteLine("error: no importer reads " + file);
-                return Failed;
-            }
+            // No importer reads the file alone: the archive importers are offered its file set.
+            return importer == null ? ImportArchive(file) : Import(importer, file);
+        }
+
+        private int Import(IImporter importer, string file)
+        {
             if (importer is ILicense licensed && !licensed.IsLicenseValid())
             {
                 output.WriteLine("not licensed: " + importer.GetType().Name);
@@ -235,7 +221,10 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("not licensed: " + exporter.GetType().Name);
                 return NotLicensed;
             }
-            exporter.Export(Project, new ExportInputData(Members(Project.GetMemberContainer(MandatoryContainers.Root))) { FileName = file }, file);
+            var input = ExportInput(exporter, file, out var panel);
+            if (Refused(exporter, input, panel))
+                return Failed;
+            exporter.Export(Project, input, file);
             output.WriteLine("exported " + file + " with " + exporter.GetType().Name);
             return Ok;
         }

@@ -40,8 +40,8 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             }
             this.CopyOriginalFileToProjectLocation(projectvCE, gfmFile, ref importedFileRawDataBlock);
             ObjectToSelect = new List<uint>();
-            string imageFolderName = CracksFunction.GetUniqueFolderName(CracksFunction.GetProjectFolder(true) + @"\" +
-                System.IO.Path.GetFileNameWithoutExtension(gfmFile), true, false, true);
+            string imageFolderName = CracksFunction.GetUniqueFolderName(Path.Combine(CracksFunction.GetProjectFolder(true),
+                System.IO.Path.GetFileNameWithoutExtension(gfmFile)), true, false, true);
             Directory.CreateDirectory(imageFolderName);
             DataHelper.CopyCalibrationFiles(System.IO.Path.GetDirectoryName(gfmFile), imageFolderName);
             LayerCollection layerCollection = ((LayerCollection)projectvCE.GetMemberContainer(MandatoryContainers.Layers));
@@ -189,13 +189,13 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             foreach (OrthographicImage orthoImage in SplitGFMImage(gfmOriginalFile, destdir, orthographicImagingModel.StitchingLayout, orthographicImagingModel.OrthographicImages))
             {
                 String filename = orthoImage.FileName;
-                String sourceImagePath = destdir + @"\" + filename;
+                String sourceImagePath = Path.Combine(destdir, filename);
                 if (!File.Exists(sourceImagePath))
                 {
                     continue;
                 }
                 String orthoName = CracksFunction.GetUniqueImageName(projectvCE, System.IO.Path.GetFileNameWithoutExtension(filename), tifImageExt, "", false);
-                String destinationImagePath = destdir + @"\" + jpgName + @"\" + orthoName;
+                String destinationImagePath = Path.Combine(destdir, jpgName, orthoName);
                 GARTEBEX.Imaging.Processor.ImageUtility.ConvertToPng(sourceImagePath, destinationImagePath, 3);
 
                 OrthoReferencedImage orthoReferencedImage = (OrthoReferencedImage)fileContainer.Add(typeof(OrthoReferencedImage));
@@ -236,7 +236,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             // Limit the number of tasks we concurrently process.
             var blocker = new SemaphoreSlim(System.Environment.ProcessorCount);
             List<Task> tasks = new List<Task>();
-            Directory.CreateDirectory(destinationDirectory + @"\" + jpgName);
+            Directory.CreateDirectory(Path.Combine(destinationDirectory, jpgName));
             if (orthographicImages.Count == 1)
             {
                 File.Copy(ResolvePathInFolder(dataDirectory, orthographicImages[0].FileName), ResolvePathInFolder(destinationDirectory, orthographicImages[0].FileName));
@@ -258,7 +258,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             int numBlockWidth = layout.BlockWidth / this.orthographicBlockSize;
             int numBlockHeight = layout.BlockHeight / this.orthographicBlockSize;
 
-            if (!Directory.Exists(dataDirectory + @"\" + jpgName))
+            if (!Directory.Exists(Path.Combine(dataDirectory, jpgName)))
             {
                 throw new Brimeto.Vce.Data.Import.ImportException(string.Format("{0}", StrongTypeStringTable.GARTEBEX_Data_Converter_BellerioJobFile_DataErrorMessage));
             }
@@ -487,7 +487,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
         {
             String[] filesToImportArray = new String[1];
             filesToImportArray[0] = (String)filesToImport
-                        .Where(x => (System.IO.Path.GetExtension(x).ToUpper()) == (".JPV"))
+                        .Where(x => (System.IO.Path.GetExtension(x).ToUpper()) == (ImportCmd.GFMExtension))
                          .FirstOrDefault();
             return filesToImportArray;
         }

@@ -5,8 +5,11 @@ using System.Linq;
 
 namespace Brimeto.Vce.Data.Interfaces
 {
-    /// <summary>An importer of archives holding several files.</summary>
+    /// <summary>An importer of archives holding several files: the host offers it the set of files and imports those it names.</summary>
     public interface IArchiveImporter
     {
+        bool CanImportArchiveFiles(string[] filePaths, Brimeto.Vce.Interfaces.Client.IProject iProject);
+
+        string[] HandleFilesToImport(string[] filePaths, Brimeto.Vce.Interfaces.Client.IProject iProject);
     }
 }
