@@ -1,6 +1,7 @@
 // Stand-in for the host application's SDK: the connected file service, its address and its requests. The address is a
 // setting: the environment variable BRIMETO_TCC_ADDRESS, else the appSettings key "TccServerAddress", else
-// http://127.0.0.1:8085/tcc (the replacement service in stubs/TccServer); the code names no fixed address.
+// http://127.0.0.1:8085/tcc (the replacement service in stubs/TccServer); the code names no fixed address. Its class id
+// is the service id its settings panel names ([ExternalServiceSettingsPanel]).
 using System;
 using System.Configuration;
 using System.Net;
@@ -8,6 +9,7 @@ using Brimeto.Vce.Interfaces.Services;
 
 namespace Brimeto.Vce.Services.Tcc
 {
+    [System.Runtime.InteropServices.Guid("DC7A122C-90CA-40B5-8182-92C428866C01")]
     public class TccService
     {
         public const string AddressVariable = "BRIMETO_TCC_ADDRESS";

@@ -24,7 +24,7 @@ namespace GARTEBEX.Data.Converter.Sima
     /// Summary description for SimaExportData.
     /// </summary>
     [CommandSubControl]
-    [System.Runtime.InteropServices.GuidAttribute("4C1216E9-B56C-4B29-8C0D-F9FA32E9772C")]
+    [System.Runtime.InteropServices.GuidAttribute("AB4C7883-AC9E-4621-9BA2-B42EAE8B3C4A")]
     [ToolboxItem(false)]
     public partial class SimaExportData : System.Windows.Forms.UserControl, Brimeto.Vce.UI.Interfaces.ICommandSubControl
     {
