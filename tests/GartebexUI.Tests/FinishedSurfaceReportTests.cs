@@ -18,12 +18,17 @@ namespace GartebexUI.Tests
     /// edit entry's text), so the panel itself is never made; its outline geometry is reached through its own steps.</summary>
     public class FinishedSurfaceReportTests
     {
+        // The command names no key; its class name is the Japanese earthwork report's key, so it goes by its class id.
         [Fact]
-        public void TheFinishedSurfaceCommandStopsAtTheLicence()
+        public void TheFinishedSurfaceCommandGoesByItsClassIdAndStopsAtTheLicence()
         {
             var runner = new HostRunner(new StringWriter());
             runner.Start(typeof(CommandBaseJapan).Assembly.Location);
-            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("FinishedSurfaceReportCmd", new object[0]));
+            const string key = "25B4FC20-4025-48FF-88EB-0AEA939BA5A8";
+            var processor = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor;
+            Assert.IsType<FinishedSurfaceReportCmd>(processor.CreateCommand(key));
+            Assert.IsType<JapaneseEarthworkReportCmd>(processor.CreateCommand("FinishedSurfaceReportCmd"));
+            Assert.Equal(HostRunner.NotLicensed, runner.RunCommand(key, new object[0]));
         }
 
         private static PolySeg Square(double x, double y, double size)
