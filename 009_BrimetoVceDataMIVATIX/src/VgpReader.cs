@@ -101,7 +101,7 @@ namespace Brimeto.Vce.Data.MIVATIX {
                             double X_From = 0, Y_From = 0, R_From = 0, A_To = 0, X_To = 0, Y_To = 0,
                                 R_To = 0, Station_To = 0, Angle = 0, Clothoid_Param=0;
                             var moreData = false;
-                            while (line.Substring(0, 4) == "|H|C") {
+                            while (line.Substring(0, 2) == "|H") {
                                 strs = line.Split(chr, StringSplitOptions.RemoveEmptyEntries);
                                 if (strs.Length != 0) {
                                     s1 = strs[0].Trim();
@@ -148,7 +148,7 @@ namespace Brimeto.Vce.Data.MIVATIX {
                             while (!sr.EndOfStream) {
                                 line = sr.ReadLine();
                                 m_CurrentLine += 1;
-                                if (line.Substring(0, 4) == "|H|C") {
+                                if (line.Substring(0, 2) == "|G") {
                                     strs = line.Split(chr, StringSplitOptions.RemoveEmptyEntries);
                                     if (strs.Length != 0) {
                                         s1 = strs[0].Trim();
