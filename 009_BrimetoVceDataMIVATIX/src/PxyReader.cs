@@ -129,7 +129,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             newCode = 0;
             newFlag = 0;
             code1 = line.Substring(0, 12);
-            code2 = line.Substring(30, 2);
+            code2 = line.Substring(30, 1);
 
             if (code1.Contains((char)29))
             {
