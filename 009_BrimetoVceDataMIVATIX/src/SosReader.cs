@@ -108,9 +108,9 @@ namespace Brimeto.Vce.Data.MIVATIX
                             {
                                 if (values.Length > 0)
                                 {
-                                    recordType = values[0].Trim();
-                                    fileType = recordType.Substring(0, 1).Trim();
-                                    versionR = recordType.Substring(1, 1).Trim();
+                                    recordType = values[0].Trim().TrimStart('.');
+                                    fileType = values[0].Trim().Substring(0, 1).Trim();
+                                    versionR = values[0].Trim().Substring(1, 1).Trim();
                                     if (recordType == "VER01" || recordType == "VER02" || recordType == "VER03")
                                     {
                                         checkedFileType = true;
