@@ -382,7 +382,7 @@ namespace Brimeto.Vce.Data.KOF
         /// </summary>
         public class T03
         {
-            public static Tag HEADER = new Tag("T03", 1, 3);
+            public static Tag HEADER = new Tag("T03", 3, 3);
             public static Tag NAME = new Tag(12, HEADER.EndLoacation + 3);
             public static Tag FEATURE_CODE = new Tag(5, NAME.EndLoacation + 3);
             public static Tag HA = new Tag(14, FEATURE_CODE.EndLoacation + 3);
@@ -407,7 +407,7 @@ namespace Brimeto.Vce.Data.KOF
         /// </summary>
         public class T05
         {
-            public static Tag HEADER = new Tag("T05", 1, 3);
+            public static Tag HEADER = new Tag("T05", 3, 3);
             public static Tag NAME = new Tag(12, HEADER.EndLoacation+3);
             public static Tag FEATURE_CODE = new Tag(5, NAME.EndLoacation + 3);
             public static Tag X = new Tag(14, FEATURE_CODE.EndLoacation + 3);
@@ -431,7 +431,7 @@ namespace Brimeto.Vce.Data.KOF
         public class T08
         {
 
-            public static Tag HEADER = new Tag("T08", 1, 3);
+            public static Tag HEADER = new Tag("T08", 3, 3);
             public static Tag PROPERTY_CODE = new Tag(2, HEADER.EndLoacation + 3);
             public static Tag VAL = new Tag(16, PROPERTY_CODE.EndLoacation+3);
 
@@ -461,7 +461,7 @@ namespace Brimeto.Vce.Data.KOF
             /// <returns>True if T09 feature contains this line, false - otherwise.</returns>
             public static bool Supports(string line)
             {
-                return line.Substring(3, HEADER.TagStringStartLocation).Replace("T09", "T03").Equals(HEADER.TagString);
+                return line.Substring(3, HEADER.TagStringStartLocation).Replace("T03", "T09").Equals(HEADER.TagString);
             }
         }
 
@@ -480,7 +480,7 @@ namespace Brimeto.Vce.Data.KOF
             /// <returns>True if T09 feature contains this line, false - otherwise.</returns>
             public static bool Supports(string line)
             {
-                return line.Substring(3, HEADER.TagStringStartLocation).Replace("T09", "T05").Equals(HEADER.TagString);
+                return line.Substring(3, HEADER.TagStringStartLocation).Replace("T05", "T09").Equals(HEADER.TagString);
             }
         }
 
@@ -498,7 +498,7 @@ namespace Brimeto.Vce.Data.KOF
             /// <returns>True if T09 feature contains this line, false - otherwise.</returns>
             public static bool Supports(string line)
             {
-                return line.Substring(3, HEADER.TagStringStartLocation).Replace("T09", "T08").Equals(HEADER.TagString);
+                return line.Substring(3, HEADER.TagStringStartLocation).Replace("T08", "T09").Equals(HEADER.TagString);
             }
         }
     }
