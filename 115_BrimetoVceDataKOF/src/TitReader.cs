@@ -138,9 +138,9 @@ namespace Brimeto.Vce.Data.KOF
         {
             double.TryParse(str.Substring(1, 13), NumberStyles.Float, nfi, out C);
 
-            double.TryParse(str.Substring(24, 13), NumberStyles.Float, nfi, out D);
-            double.TryParse(str.Substring(26, 13), NumberStyles.Float, nfi, out O);
-            double.TryParse(str.Substring(25, 13), NumberStyles.Float, nfi, out R);
+            double.TryParse(str.Substring(35, 13), NumberStyles.Float, nfi, out D);
+            double.TryParse(str.Substring(69, 13), NumberStyles.Float, nfi, out O);
+            double.TryParse(str.Substring(52, 13), NumberStyles.Float, nfi, out R);
             double.TryParse(str.Substring(18, 13), NumberStyles.Float, nfi, out E);
         }
 
