@@ -226,7 +226,7 @@ namespace GARTEBEX.Data.Converter.Sima
 					}
 				}
 			}
-			else if (entity.GetType().Name == "Point3D" && entity is Point point)
+			else if (entity.GetType().Name == "Point" && entity is Point point)
 			{
 				points.Add(point.SerialNumber, point);
 			}
