@@ -19,6 +19,7 @@ namespace Mxdb.Tests
             {
                 Assert.True(helper.GenerateDatabase(configFolder, "MxDB.sql"));
             }
+            Assert.True(System.IO.File.Exists(Path.Combine(folder, "mission.mxdb")));
             return (folder, "mission");
         }
 

@@ -34,12 +34,12 @@ namespace BRAVIBEX.Database.MxDB
         }
 
         /// <summary>
-        /// Builds the path as folder, backslash, name plus the ".mxdb" extension. Unlike the other
+        /// Builds the path as the folder joined with name plus the ".mxdb" extension. Unlike the other
         /// constructor, change detection stays on.
         /// </summary>
         public MxDBContext(string dbFolder, string dbName)
             : base(new System.Data.SQLite.SQLiteConnection(
-                    string.Concat(@"Data Source=", FixDBFilePathName(dbFolder), @"\", dbName, @".mxdb;Version=3;BinaryGUID=False")), true)
+                    string.Concat(@"Data Source=", System.IO.Path.Combine(FixDBFilePathName(dbFolder), dbName + @".mxdb"), @";Version=3;BinaryGUID=False")), true)
         {
             System.Data.Entity.Database.SetInitializer<MxDBContext>(null);
         }

@@ -10,7 +10,7 @@ namespace BRAVIBEX.Database.MxDB
     {
         public MxDBCreationContext(string dbFolder, string dbName)
             : base(new System.Data.SQLite.SQLiteConnection(
-                    string.Concat(@"Data Source=", dbFolder, @"\", dbName, @".mxdb;Version=3;BinaryGUID=False")), true)
+                    string.Concat(@"Data Source=", System.IO.Path.Combine(dbFolder, dbName + @".mxdb"), @";Version=3;BinaryGUID=False")), true)
         {
             System.Data.Entity.Database.SetInitializer<MxDBCreationContext>(null);
         }
