@@ -376,9 +376,7 @@ namespace FenraLor.Interoperability
             {
                 // Set the search folder to the current one.
                 string asmPath = Assembly.GetExecutingAssembly().Location;
-                // Assumes a backslash separator. A path containing none makes LastIndexOf return
-                // -1, and Substring then throws.
-                ProviderSearchFolder = asmPath.Substring(0, asmPath.LastIndexOf('\\'));
+                ProviderSearchFolder = System.IO.Path.GetDirectoryName(asmPath);
             }
             TraceLog.Log("Loading data providers from [{0}]", ProviderSearchFolder);
         }
