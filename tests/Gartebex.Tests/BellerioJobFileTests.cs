@@ -78,6 +78,25 @@ namespace Gartebex.Tests
         }
 
         [Fact]
+        public void ACrackMapBringsItsOrthoImageAndCalibrationIntoTheProjectFolder()
+        {
+            if (System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture != System.Runtime.InteropServices.Architecture.X64)
+                return; // the image is converted through OpenCV, whose native runtime is served for linux-x64 only
+            string map = WriteCrackMap("img.png");
+            Directory.CreateDirectory(Path.Combine(folder, "job", "Calibration"));
+            File.WriteAllText(Path.Combine(folder, "job", "Calibration", "004.cal"), "calibration");
+            var project = new Project("Bridge");
+
+            new BellerioImport().Import(map, project, null, null, out _);
+
+            var image = ((Concordance)project.Concordance).All.OfType<OrthoReferencedImage>().Single();
+            Assert.Equal(Path.Combine("Bridge", "crop.jpg", image.Filename), image.FileProperties.FullName);
+            Assert.True(File.Exists(Path.Combine(folder, image.FileProperties.FullName)));
+            Assert.Equal("calibration", File.ReadAllText(Path.Combine(folder, "Bridge", "Calibration", "004.cal")));
+            Assert.Single(((Concordance)project.Concordance).All.OfType<CrackElm>());
+        }
+
+        [Fact]
         public void ImageNamedOutsideTheJobFolderIsRefused()
         {
             var project = new Project("Bridge");

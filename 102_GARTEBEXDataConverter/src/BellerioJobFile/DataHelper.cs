@@ -24,11 +24,11 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
 
         public static void CopyCalibrationFiles(string sourcePath, string destinationPath)
         {
-            if (Directory.Exists(sourcePath + "\\" + GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory) == false)
+            if (Directory.Exists(Path.Combine(sourcePath, GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory)) == false)
                 return;
-            Directory.CreateDirectory(destinationPath + "\\" + GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory);
-            foreach (string file in Directory.GetFiles(sourcePath + "\\" + GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory))
-                File.Copy(file, destinationPath + "\\" + GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory + "\\" + Path.GetFileName(file));
+            Directory.CreateDirectory(Path.Combine(destinationPath, GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory));
+            foreach (string file in Directory.GetFiles(Path.Combine(sourcePath, GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory)))
+                File.Copy(file, Path.Combine(destinationPath, GARTEBEX.Data.Converter.BellerioJobFile.DataHelper.CalibrationDirectory, Path.GetFileName(file)));
         }
     }
 }

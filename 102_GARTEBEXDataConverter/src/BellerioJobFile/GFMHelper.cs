@@ -40,8 +40,8 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             }
             this.CopyOriginalFileToProjectLocation(projectvCE, gfmFile, ref importedFileRawDataBlock);
             ObjectToSelect = new List<uint>();
-            string imageFolderName = CracksFunction.GetUniqueFolderName(CracksFunction.GetProjectFolder(true) + @"\" +
-                System.IO.Path.GetFileNameWithoutExtension(gfmFile), true, false, true);
+            string imageFolderName = CracksFunction.GetUniqueFolderName(System.IO.Path.Combine(CracksFunction.GetProjectFolder(true),
+                System.IO.Path.GetFileNameWithoutExtension(gfmFile)), true, false, true);
             Directory.CreateDirectory(imageFolderName);
             DataHelper.CopyCalibrationFiles(System.IO.Path.GetDirectoryName(gfmFile), imageFolderName);
             LayerCollection layerCollection = ((LayerCollection)projectvCE.GetMemberContainer(MandatoryContainers.Layers));
@@ -189,20 +189,20 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             foreach (OrthographicImage orthoImage in SplitGFMImage(gfmOriginalFile, destdir, orthographicImagingModel.StitchingLayout, orthographicImagingModel.OrthographicImages))
             {
                 String filename = orthoImage.FileName;
-                String sourceImagePath = destdir + @"\" + filename;
+                String sourceImagePath = Path.Combine(destdir, filename);
                 if (!File.Exists(sourceImagePath))
                 {
                     continue;
                 }
                 String orthoName = CracksFunction.GetUniqueImageName(projectvCE, System.IO.Path.GetFileNameWithoutExtension(filename), tifImageExt, "", false);
-                String destinationImagePath = destdir + @"\" + jpgName + @"\" + orthoName;
+                String destinationImagePath = Path.Combine(destdir, jpgName, orthoName);
                 GARTEBEX.Imaging.Processor.ImageUtility.ConvertToPng(sourceImagePath, destinationImagePath, 3);
 
                 OrthoReferencedImage orthoReferencedImage = (OrthoReferencedImage)fileContainer.Add(typeof(OrthoReferencedImage));
                 orthoReferencedImage.Name = Path.GetFileNameWithoutExtension(orthoName);
                 IFileProperties fileProperties = orthoReferencedImage.FileProperties;
-                fileProperties.FullName = "" + System.IO.Path.GetFileName(destdir) + @"\" +
-                                                                jpgName + @"\" + orthoName;
+                fileProperties.FullName = Path.Combine(System.IO.Path.GetFileName(destdir),
+                                                                jpgName, orthoName);
                 fileProperties.AutoRefresh = true;
                 orthoReferencedImage.Filename = orthoName;
                 orthoReferencedImage.WidthPixels = orthoImage.WidthPixels;
@@ -220,8 +220,8 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
                                                                     orthoImage.LowerRightGrid.Y,
                                                                     orthoImage.LowerRightGrid.Z) + importOffsetToProcessImport;
 
-                orthoReferencedImage.InitializeCalibrationFiles("" + System.IO.Path.GetFileName(destdir) + @"\" +
-                                                                calibrationFileName);
+                orthoReferencedImage.InitializeCalibrationFiles(Path.Combine(System.IO.Path.GetFileName(destdir),
+                                                                calibrationFileName));
                 ObjectToSelect.Add(orthoReferencedImage.SerialNumber);
             }
             this.updateProgress(orthographicImagingModel.OrthographicImages.Count, orthographicImagingModel.OrthographicImages.Count);
@@ -236,7 +236,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             // Limit the number of tasks we concurrently process.
             var blocker = new SemaphoreSlim(System.Environment.ProcessorCount);
             List<Task> tasks = new List<Task>();
-            Directory.CreateDirectory(destinationDirectory + @"\" + jpgName);
+            Directory.CreateDirectory(Path.Combine(destinationDirectory, jpgName));
             if (orthographicImages.Count == 1)
             {
                 File.Copy(ResolvePathInFolder(dataDirectory, orthographicImages[0].FileName), ResolvePathInFolder(destinationDirectory, orthographicImages[0].FileName));
@@ -258,7 +258,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             int numBlockWidth = layout.BlockWidth / this.orthographicBlockSize;
             int numBlockHeight = layout.BlockHeight / this.orthographicBlockSize;
 
-            if (!Directory.Exists(dataDirectory + @"\" + jpgName))
+            if (!Directory.Exists(Path.Combine(dataDirectory, jpgName)))
             {
                 throw new Brimeto.Vce.Data.Import.ImportException(string.Format("{0}", StrongTypeStringTable.GARTEBEX_Data_Converter_BellerioJobFile_DataErrorMessage));
             }
