@@ -40,7 +40,7 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
             }
             this.CopyOriginalFileToProjectLocation(projectvCE, gfmFile, ref importedFileRawDataBlock);
             ObjectToSelect = new List<uint>();
-            string imageFolderName = CracksFunction.GetUniqueFolderName(Path.Combine(CracksFunction.GetProjectFolder(true),
+            string imageFolderName = CracksFunction.GetUniqueFolderName(System.IO.Path.Combine(CracksFunction.GetProjectFolder(true),
                 System.IO.Path.GetFileNameWithoutExtension(gfmFile)), true, false, true);
             Directory.CreateDirectory(imageFolderName);
             DataHelper.CopyCalibrationFiles(System.IO.Path.GetDirectoryName(gfmFile), imageFolderName);
@@ -201,8 +201,8 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
                 OrthoReferencedImage orthoReferencedImage = (OrthoReferencedImage)fileContainer.Add(typeof(OrthoReferencedImage));
                 orthoReferencedImage.Name = Path.GetFileNameWithoutExtension(orthoName);
                 IFileProperties fileProperties = orthoReferencedImage.FileProperties;
-                fileProperties.FullName = "" + System.IO.Path.GetFileName(destdir) + @"\" +
-                                                                jpgName + @"\" + orthoName;
+                fileProperties.FullName = Path.Combine(System.IO.Path.GetFileName(destdir),
+                                                                jpgName, orthoName);
                 fileProperties.AutoRefresh = true;
                 orthoReferencedImage.Filename = orthoName;
                 orthoReferencedImage.WidthPixels = orthoImage.WidthPixels;
@@ -220,8 +220,8 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
                                                                     orthoImage.LowerRightGrid.Y,
                                                                     orthoImage.LowerRightGrid.Z) + importOffsetToProcessImport;
 
-                orthoReferencedImage.InitializeCalibrationFiles("" + System.IO.Path.GetFileName(destdir) + @"\" +
-                                                                calibrationFileName);
+                orthoReferencedImage.InitializeCalibrationFiles(Path.Combine(System.IO.Path.GetFileName(destdir),
+                                                                calibrationFileName));
                 ObjectToSelect.Add(orthoReferencedImage.SerialNumber);
             }
             this.updateProgress(orthographicImagingModel.OrthographicImages.Count, orthographicImagingModel.OrthographicImages.Count);
