@@ -229,15 +229,17 @@ namespace Brimeto.Host.Runner
             return Ok;
         }
 
-        /// <summary>The members under a container, depth first: what the user selects with "select all".</summary>
+        /// <summary>The entities under a container, depth first: what the user selects with "select all" (the entities, not
+        /// the collections that hold them, so no entity is selected twice).</summary>
         private static IEnumerable<ISnapIn> Members(EntityContainerBase container)
         {
             foreach (var member in container)
             {
-                yield return member;
                 if (member is EntityContainerBase inner)
                     foreach (var m in Members(inner))
                         yield return m;
+                else
+                    yield return member;
             }
         }
 
