@@ -3,9 +3,6 @@ namespace Brimeto.Sdk.UI
     // The command line string the window's prompts read and no StringTable file holds.
     internal partial class StringTable
     {
-        /// <summary>
-        ///   Looks up a localized string similar to {0}.
-        /// </summary>
         // The text a prompt shows in its box when the user has given up a parameter ({0}: the parameter's text).
         internal static string UI_CommandLine_AbandonedParameterAction {
             get {
