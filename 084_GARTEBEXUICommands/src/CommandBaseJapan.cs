@@ -1,49 +1,88 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using Brimeto.Sdk.UI;
-using Brimeto.Sdk.UserInterfaces;
-using Brimeto.Vce.UI.BaseCommands;
-
 namespace GARTEBEX.UI.Commands
 {
-	/// <summary>
-	/// The base of the part's commands (the commands and their panels name it; no first-commit file holds it): a host command
-	/// with the part's help file and the icon lookup of ICommandIconExtension over the images the command's assembly carries.
-	/// </summary>
-	public abstract class CommandBaseJapan : CommandBase
-	{
-		private readonly Dictionary<string, IRasterBitmap> icons = new Dictionary<string, IRasterBitmap>(StringComparer.OrdinalIgnoreCase);
+    using System.CodeDom.Compiler;
+    using Infragistics.Win.UltraWinToolbars;
+    using Microsoft.CSharp;
+    using Brimeto.DiskIO;
+    using Brimeto.Sdk;
+    using Brimeto.Sdk.UserInterfaces;
+    using Brimeto.Vce.UI.BaseCommands;
+    using Brimeto.Vce.UI.Controls;
+    using Brimeto.Vce.UI.Interfaces;
+    using Brimeto.Vce.UI.UIManager;
+    using Brimeto.Vce;
 
-		/// <summary>The PDF help file the command's help opens at its named destination.</summary>
-		protected virtual string PdfFileName => string.Empty;
+    public abstract class CommandBaseJapan : CommandBase, ICustomizedShowHelp
+    {
+        private VCEPDFHelp m_VceHtmlHelp;
+        private string m_helpFileName = null;
+        private readonly int m_PageNumber = -1;
+        private readonly string m_NamedDestinationStr;
 
-		/// <summary>Loads the command's icons: the images named after its class among the assembly's resources.</summary>
-		protected void InitializeIcons()
-		{
-			icons.Clear();
-			var assembly = GetType().Assembly;
-			foreach (var name in assembly.GetManifestResourceNames().Where(n => n.IndexOf(GetType().Name, StringComparison.OrdinalIgnoreCase) >= 0))
-			{
-				using (var stream = assembly.GetManifestResourceStream(name))
-				{
-					try { icons[name] = new RasterBitmap(new System.Drawing.Bitmap(stream)); }
-					catch (ArgumentException) { }
-				}
-			}
-		}
+        public override abstract string Caption { get; }
+        public override abstract string Category { get; }
+        public override abstract string CommandName { get; }
+        public override abstract IRasterBitmap ImageSmall { get; }
+        public override abstract string Key { get; }
+        public override abstract void Execute(params object[] Parameters);
+        public override abstract void UpdateTool(ToolBase Tool, UIProject CurrentProject);
 
-		/// <summary>The loaded icon of this set and size (the first loaded one when none names them; null without icons).</summary>
-		public IRasterBitmap GetImage(string iconSetName, IconSize size)
-		{
-			var match = icons.FirstOrDefault(i => i.Key.IndexOf(iconSetName ?? string.Empty, StringComparison.OrdinalIgnoreCase) >= 0
-				&& i.Key.IndexOf(size.ToString(), StringComparison.OrdinalIgnoreCase) >= 0);
-			return match.Value ?? icons.Values.FirstOrDefault();
-		}
+        public CommandBaseJapan() 
+            : base()
+        {
+            m_VceHtmlHelp = new VCEPDFHelp();
+            m_VceHtmlHelp.FilePath = this.PdfFilePath;
+            m_VceHtmlHelp.PageNumber = this.PageNumber;
+            m_VceHtmlHelp.NamedDestination = this.NamedDestination;
+        }
 
-		private VCEPDFHelp customHelpShower;
+        protected virtual string PdfFileName
+        {
+            get
+            {
+                return "";
+            }
+        }
 
-		/// <summary>The command's help for its panels' help providers: its PDF help file.</summary>
-		public Brimeto.Vce.UI.Controls.IShowHelp CustomHelpShower => customHelpShower ?? (customHelpShower = new VCEPDFHelp { FilePath = PdfFileName });
-	}
+        protected virtual string PdfFilePath
+        {
+            get
+            {
+                if (m_helpFileName == null)
+                {
+                    string PdfFileName = this.PdfFileName;
+                    if (!string.IsNullOrEmpty(PdfFileName))
+                    {
+                        m_helpFileName = SearchPath.FindFile(PdfFileName);
+                    }
+                    else
+                    {
+                        return null;
+                    }
+                }
+                return m_helpFileName;
+            }
+        }
+
+        protected virtual string NamedDestination
+        {
+            get
+            {
+                return m_NamedDestinationStr;
+            }
+        }
+        protected virtual int PageNumber
+        {
+            get
+            {
+                return m_PageNumber;
+            }
+        }
+
+        /// 「追加コマンドのヘルプ対応」への対応で追加したプロパティ
+        public IShowHelp CustomHelpShower
+        {
+            get { return this.m_VceHtmlHelp; }
+        }
+    }
 }

@@ -14,6 +14,18 @@ namespace Brimeto.DiskIO
         public static string ApplicationBasePath { get; set; } = System.AppDomain.CurrentDomain.BaseDirectory;
         public static string GetApplicationBasePath() => ApplicationBasePath;
 
+        /// <summary>A file of this name in the host's folders (the folder it runs from, then the user's application-data
+        /// folder); null when neither holds it.</summary>
+        public static string FindFile(string fileName)
+        {
+            foreach (var folder in new[] { ApplicationBasePath, LocalUserAppDataPath })
+            {
+                var path = System.IO.Path.Combine(folder, fileName);
+                if (System.IO.File.Exists(path)) return path;
+            }
+            return null;
+        }
+
         /// <summary>The folder of the user's import scripts (a setting).</summary>
         public static string PythonImportScriptFilePath { get; set; } = System.IO.Path.Combine(LocalUserAppDataPath, "ImportScripts");
 
