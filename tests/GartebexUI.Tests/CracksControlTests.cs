@@ -35,6 +35,8 @@ namespace GartebexUI.Tests
 
             Assert.Equal("C-1", ((TypeConverterTextBoxEdit.TypeConverterTextBoxEditData)name).Value);
             Assert.Equal(5.0, ((DistanceEditData)length).Distance, 9);
+            var lengthCreator = new PDCrackElmLengthPropertyDescriptorCreator(Guid.NewGuid(), "Crack", project, null);
+            Assert.Equal("Length", lengthCreator.CreatePropertyDescriptor(crack, length).DisplayName);
             Assert.Equal(7u, ((LayerEditData)layer).Layer);
             var width = (UnitEditData<Brimeto.Vce.Interfaces.Units.NumericType>)maximum;
             Assert.Equal(0.4, width.Value, 9);
