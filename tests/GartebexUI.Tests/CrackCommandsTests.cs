@@ -61,15 +61,33 @@ namespace GartebexUI.Tests
         }
 
         [Fact]
-        public void TheCrackDisplaySettingsOpenTheirPanelWhichStopsAtItsLegendsMissingResources()
+        public void TheCrackDisplaySettingsMakeTheirPanelWhichStopsAtTheHiddenStringTable()
         {
             var output = new StringWriter();
             var runner = Start(output);
             Assert.Contains("CrackDisplaySettings", BrimetoOffice.TheOffice.CommandProcessor.CommandList);
 
-            // No licence guards the command: its panel is made, and its width legend's form resources are not in the assembly.
+            // No licence guards the command: its panel and both legends are laid out from their form resources, then the
+            // panel reads its texts from the string table, whose resource name is hidden.
             var error = Assert.Throws<System.Resources.MissingManifestResourceException>(() => runner.RunCommand("CrackDisplaySettings", new object[0]));
-            Assert.Contains("WidthColorLegendUICtrl", error.Message);
+            Assert.Contains("StrongTypedStringTable.get_CracksDisplaySettings_", error.StackTrace);
+
+            // Behind it the width legend lists the project's width colours and paints its move buttons' images.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var legend = new WidthColorLegendUICtrl(new CracksDisplaySettingsCmd());
+                form.Controls.Add(legend);
+                form.Show();
+                Assert.NotEmpty(legend.dataGridView.Rows);
+                var onPaint = typeof(System.Windows.Forms.Control).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                foreach (var name in new[] { "UpButton", "DownButton" })
+                {
+                    var button = legend.Controls.Find(name, true)[0];
+                    using (var bitmap = new System.Drawing.Bitmap(button.Width, button.Height))
+                    using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                        onPaint.Invoke(button, new object[] { new System.Windows.Forms.PaintEventArgs(graphics, button.ClientRectangle) });
+                }
+            }
         }
 
         [Fact]
@@ -82,10 +100,11 @@ namespace GartebexUI.Tests
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("Cracks.RenameMeasuredCracks", new object[0]));
             Assert.Contains("not licensed: Cracks.RenameMeasuredCracks", output.ToString());
 
-            // Behind the licence the command makes its panel, whose form resources are not in the assembly.
+            // Behind the licence the command lays out its panel from its form resources and makes 051's renaming report; the
+            // panel then reads the string table, whose resource name is hidden.
             RenameCracksCmd command = BrimetoOffice.TheOffice.CommandProcessor.CreateCommand("Cracks.RenameMeasuredCracks");
             var error = Assert.Throws<System.Resources.MissingManifestResourceException>(() => command.Execute());
-            Assert.Contains("RenameCracksUI", error.Message);
+            Assert.Contains("StrongTypedStringTable.get_ExcludedSubCommands", error.StackTrace);
 
             // The command wants the host's analytics reporter.
             Assert.Throws<System.ArgumentNullException>(() => new RenameCracksCmd(null));
