@@ -24,6 +24,33 @@ namespace Scanning.Tests
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("Orthophoto", new object[0]));
         }
 
+        [Fact]
+        public void BehindTheLicenceTheCommandOpensItsPanelWithThePlaneDefinition()
+        {
+            var runner = new HostRunner(new StringWriter());
+            if (Brimeto.Vce.Core.Server.TheServer.Services.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) == null)
+                Brimeto.Vce.Core.Server.TheServer.Services.AddService(typeof(Brimeto.Sdk.UI.IClientSupport), new Brimeto.Sdk.UI.Testing.ClientSupportFake(null));
+            runner.Start(typeof(OrthophotoCmd).Assembly.Location);
+            var form = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.Form;
+            form.Show();
+            try
+            {
+                var command = new OrthophotoCmd();
+                command.Execute();
+
+                // The panel and its plane definition are laid out and loaded: the image kinds listed, the image named.
+                var panel = command.CommandUI;
+                Assert.False(panel.IsDisposed);
+                var types = (System.Windows.Forms.ComboBox)panel.Controls.Find("ComboBoxOrthophotoType", true)[0];
+                Assert.Equal(4, types.Items.Count);
+                Assert.NotEmpty(panel.Controls.Find("textBoxImageName", true)[0].Text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         private bool Create(Cloud cloud, out string file)
         {
             // A wall facing -Y at Y = 1, 2 m wide from X = 0 and 1 m high from Z = 0, half-metre pixels.
