@@ -127,6 +127,7 @@ namespace Brimeto.Host.Runner
             office.CommandProcessor.Register("ClearSelection", () => new RunnerClearSelectionCommand());
             foreach (var key in RunnerViewCommand.Keys) office.CommandProcessor.Register(key, () => new RunnerViewCommand(key, output));
             foreach (var key in RunnerPanelCommand.Keys) office.CommandProcessor.Register(key, () => new RunnerPanelCommand(key, output));
+            foreach (var key in RunnerReportToolCommand.Keys) office.CommandProcessor.Register(key, () => new RunnerReportToolCommand(key, output));
             office.CommandProcessor.Register(RunnerTogglePropagateCommand.Key, () => new RunnerTogglePropagateCommand());
 
             var assembly = Assembly.LoadFrom(fullPath);

@@ -21,6 +21,33 @@ namespace Takeoff.Tests
         }
 
         [Fact]
+        public void BehindTheLicenceTheTakeoffReportOpensItsPanel()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(Takeoff.UI.TakeoffReportCmd).Assembly.Location);
+            var settings = Brimeto.Vce.Gem.TakeoffSettings.ProvideObject(runner.Project.VceCoreProject);
+            settings.ExistingSurface = 1;
+            settings.DesignSurface = 2;
+            var selections = runner.Project.VceCoreProject.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.SelectionSetContainer);
+            settings.AOI_Collections = (Brimeto.Vce.Core.Components.StaticSelection)selections.Add(typeof(Brimeto.Vce.Core.Components.StaticSelection).GUID);
+            var command = new Takeoff.UI.TakeoffReportCmd();
+            var form = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.Form;
+            form.Show();
+            try
+            {
+                command.Execute();
+
+                // The panel is laid out from its form resources, shown, and puts the host's five report tools on the toolbar.
+                Assert.True(command.CommandUI.Visible);
+                Assert.Equal(5, command.InternalTools.Length);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void TheBulkQuantitiesSheetShowsTheBalanceBorrowAndWaste()
         {
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
