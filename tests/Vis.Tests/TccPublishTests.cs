@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Brimeto.TccServer;
 using Brimeto.Vce.Services.Tcc;
 using Brimeto.Vce.UI.Services;
@@ -69,6 +70,40 @@ namespace Vis.Tests
             Assert.Equal("image bytes", File.ReadAllText(Path.Combine(published, "Snapshots", "north.jpg")));
             Assert.Equal(File.GetLastWriteTime(project.FileName).ToString("yyyy-MM-dd HH:mm:ss"),
                 File.GetLastWriteTime(Path.Combine(published, "Site.vce")).ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        // With no profile, signing in shows the service's settings panel (with its logo) in the host's sign-in dialog; what
+        // is typed there becomes the profile that signs in.
+        [Fact]
+        public void WithoutAProfileTheSignInAsksForOneInTheSettingsPanel()
+        {
+            var logoShown = false;
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<ExternalServiceSignInDialog>().ToList())
+                {
+                    var panel = (TccServiceSettingsPanel)dialog.Panel;
+                    logoShown = panel.Controls.Find("m_pbBrimetoConnectLogo", true).OfType<System.Windows.Forms.PictureBox>().Single().Image != null;
+                    panel.Controls.Find("m_tbUserName", true)[0].Text = "ann";
+                    panel.Controls.Find("m_tbOrganization", true)[0].Text = "survey";
+                    panel.Controls.Find("m_tbPassword", true)[0].Text = "secret";
+                    dialog.AcceptButton.PerformClick();
+                }
+            };
+            answer.Start();
+            try
+            {
+                profile = CTccConnection.Get().LoginIfNecessary(null);
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+
+            Assert.True(logoShown);
+            Assert.NotEqual(Guid.Empty, profile);
+            Assert.Equal("ann", ((TccSettings)ExternalServiceProfileManager.GetProfile(profile).Settings).UserName);
         }
 
         [Fact]

@@ -8,6 +8,8 @@ using Brimeto.Vce.Interfaces.Services;
 
 namespace Brimeto.Vce.Services.Tcc
 {
+    /// <summary>The service; its id is the one its settings panel names.</summary>
+    [System.Runtime.InteropServices.Guid("DC7A122C-90CA-40B5-8182-92C428866C01")]
     public class TccService
     {
         public const string AddressVariable = "BRIMETO_TCC_ADDRESS";

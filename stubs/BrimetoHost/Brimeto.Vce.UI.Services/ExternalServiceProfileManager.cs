@@ -1,6 +1,7 @@
 // Stand-in for the host application's sign-in to connected services: a plain profile list held in memory. The host's
-// profile editor adds profiles (AddProfile); signing in picks the suggested or the most recent profile of the service,
-// with no dialog, and gives Guid.Empty where the service has none (as a cancelled sign-in does).
+// profile editor adds profiles (AddProfile); signing in picks the suggested or the most recent profile of the service.
+// Where the service has none, a sign-in that allows a new profile shows the sign-in dialog with the service's settings
+// panel, and its OK adds the profile; otherwise, or cancelled, it gives Guid.Empty.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,7 +44,24 @@ namespace Brimeto.Vce.UI.Services
 
         public static Guid SignIn(IWin32Window owner, TccService service, bool useLatest, bool allowNew, bool allowEdit, bool remember)
         {
-            return SignIn(service, LatestProfile(typeof(TccService)));
+            var profile = LatestProfile(typeof(TccService));
+            if (profile == null && allowNew)
+                profile = NewProfile(owner, typeof(TccService));
+            return SignIn(service, profile);
+        }
+
+        /// <summary>The profile the user enters in the sign-in dialog (null when cancelled or the service has no settings panel).</summary>
+        private static ExternalServiceProfile NewProfile(IWin32Window owner, Type serviceType)
+        {
+            var panel = ExternalServiceSignInDialog.CreatePanel(serviceType);
+            if (panel == null)
+                return null;
+            using (var dialog = new ExternalServiceSignInDialog(panel))
+            {
+                if (dialog.ShowDialog(owner) != DialogResult.OK)
+                    return null;
+                return GetProfile(AddProfile(serviceType, serviceType.Name, panel.Settings));
+            }
         }
 
         public static Guid SignIn(IWin32Window owner, TccService service, Guid suggested)
