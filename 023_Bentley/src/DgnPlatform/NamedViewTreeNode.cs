@@ -9,7 +9,7 @@ using Bentley.DgnPlatform.Elements;
 
 namespace Bentley.DgnPlatform
     {
-    class NamedViewTreeNode : UIPanelTreeNode
+    partial class NamedViewTreeNode : UIPanelTreeNode
         {
         /// <summary>
         /// This is a native pointer field, so the declaration must sit in an unsafe context.

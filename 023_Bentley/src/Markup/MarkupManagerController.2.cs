@@ -92,17 +92,6 @@ namespace Bentley.Markup
         Comment = 1
         }
 
-    /// <summary> How list view sub items enter edit mode. </summary>
-    public enum ListViewEditMode
-        {
-        /// <summary>
-        /// InstantClick is 0 and is therefore the default mode.
-        /// </summary>
-        InstantClick = 0,
-        DelayedClick = 1,
-        DoubleClick = 2
-        }
-
     /// <summary> Markup list filters. </summary>
     public enum MarkupFilters
         {
