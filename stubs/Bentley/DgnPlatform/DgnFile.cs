@@ -1,9 +1,10 @@
 // Stand-in for Bentley.DgnPlatform.DgnFile of the design application (not available here): a design file in memory
-// holding its models, named views and view groups. The native object lives in unmanaged memory (callers take its
+// holding its models, named views, view groups and markups (each a markup data instance with its comments). The native object lives in unmanaged memory (callers take its
 // address); its contents are kept on the managed side.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using Bentley.ECObjects.Instance;
 
 namespace Bentley.DgnPlatform
 {
@@ -18,6 +19,9 @@ namespace Bentley.DgnPlatform
             public readonly List<IntPtr> Models = new List<IntPtr>();
             public readonly List<IntPtr> NamedViews = new List<IntPtr>();
             public readonly ViewGroupCollection ViewGroups = new ViewGroupCollection();
+            public readonly ECInstanceList Markups = new ECInstanceList();
+            public readonly Dictionary<string, ECInstanceList> Comments = new Dictionary<string, ECInstanceList>();
+            public bool Changed;
         }
 
         private State S
@@ -70,6 +74,53 @@ namespace Bentley.DgnPlatform
         public ViewGroupCollection GetViewGroups()
         {
             return S.ViewGroups;
+        }
+
+        public ECInstanceList GetMarkups()
+        {
+            return S.Markups;
+        }
+
+        // Adds a markup: a change to commit.
+        public void AddMarkup(IECInstance markupData)
+        {
+            S.Markups.Add(markupData);
+            S.Changed = true;
+        }
+
+        public ECInstanceList GetMarkupComments(string markupName)
+        {
+            ECInstanceList comments;
+            if (!S.Comments.TryGetValue(markupName, out comments))
+                S.Comments.Add(markupName, comments = new ECInstanceList());
+            return comments;
+        }
+
+        public void AddMarkupComment(string markupName, IECInstance comment)
+        {
+            GetMarkupComments(markupName).Add(comment);
+            S.Changed = true;
+        }
+
+        public bool DeleteMarkup(string markupName)
+        {
+            IECInstance markup = S.Markups.Find(m => m["Name"].StringValue == markupName);
+            if (null == markup)
+                return false;
+            S.Markups.Remove(markup);
+            S.Comments.Remove(markupName);
+            S.Changed = true;
+            return true;
+        }
+
+        public bool HasUncommittedChanges()
+        {
+            return S.Changed;
+        }
+
+        public void CommitChanges()
+        {
+            S.Changed = false;
         }
     }
 }
