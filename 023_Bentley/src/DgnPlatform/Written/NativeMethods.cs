@@ -11,5 +11,21 @@ namespace Bentley.DgnPlatform
 
         [DllImport("DgnDisplayUI", CharSet = CharSet.Unicode)]
         public static extern void ShowMessage(string summary, string details, OutputMessagePriority priority);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern void* GetFontName(DgnFont* font);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern char* GetStringChars(void* nativeString);
+
+        [DllImport("DgnDisplayUI")]
+        [return: MarshalAs(UnmanagedType.I1)]
+        public static extern bool AreNamesEqual(void* lhs, void* rhs);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern DgnFontType GetFontType(DgnFont* font);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern uint GetRscFontNumber(DgnRscFont* font);
     }
 }

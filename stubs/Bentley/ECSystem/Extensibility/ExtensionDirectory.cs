@@ -23,7 +23,7 @@ namespace Bentley.ECSystem.Extensibility
                 catch (ReflectionTypeLoadException e) { types = e.Types; }
                 foreach (Type t in types)
                 {
-                    if (t == null || t.IsAbstract || !type.IsAssignableFrom(t) || !t.IsDefined(typeof(ECExtensionAttribute), false))
+                    if (t == null || t.IsAbstract || !t.IsDefined(typeof(ECExtensionAttribute), false) || !type.IsAssignableFrom(t))
                         continue;
                     if (t.GetConstructor(Type.EmptyTypes) == null)
                         continue;
