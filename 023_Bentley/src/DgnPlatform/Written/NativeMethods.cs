@@ -1,0 +1,31 @@
+// P/Invoke glue written from its callers (in no file of the first commit): the design application's native display
+// library, which is not here, so a call fails at run time.
+using System.Runtime.InteropServices;
+
+namespace Bentley.DgnPlatform
+{
+    internal static unsafe class NativeMethods
+    {
+        [DllImport("DgnDisplayUI")]
+        public static extern void* GetDgnViewIcon(sbyte* iconName, int width, int height);
+
+        [DllImport("DgnDisplayUI", CharSet = CharSet.Unicode)]
+        public static extern void ShowMessage(string summary, string details, OutputMessagePriority priority);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern void* GetFontName(DgnFont* font);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern char* GetStringChars(void* nativeString);
+
+        [DllImport("DgnDisplayUI")]
+        [return: MarshalAs(UnmanagedType.I1)]
+        public static extern bool AreNamesEqual(void* lhs, void* rhs);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern DgnFontType GetFontType(DgnFont* font);
+
+        [DllImport("DgnDisplayUI")]
+        public static extern uint GetRscFontNumber(DgnRscFont* font);
+    }
+}
