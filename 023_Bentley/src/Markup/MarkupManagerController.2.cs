@@ -92,6 +92,19 @@ namespace Bentley.Markup
         Comment = 1
         }
 
+#if LISTVIEWEDITMODE_REPEAT // the same enum stands in ListViewEdit.cs, which is built
+    /// <summary> How list view sub items enter edit mode. </summary>
+    public enum ListViewEditMode
+        {
+        /// <summary>
+        /// InstantClick is 0 and is therefore the default mode.
+        /// </summary>
+        InstantClick = 0,
+        DelayedClick = 1,
+        DoubleClick = 2
+        }
+#endif
+
     /// <summary> Markup list filters. </summary>
     public enum MarkupFilters
         {
