@@ -25,7 +25,9 @@ namespace MonitoringServer
             }
             server.Start(url);
             Console.WriteLine($"Monitoring service stand-in on {server.BaseUrl}; Enter stops it.");
-            Console.ReadLine();
+            // Without a console (input at its end, as with < /dev/null) it runs until the process is stopped.
+            if (Console.ReadLine() == null)
+                System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             server.Dispose();
         }
     }

@@ -17,7 +17,9 @@ namespace Brimeto.TccServer
                 if (Directory.GetDirectories(service.Root).Length == 0)
                     service.AddFileSpace("Projects");
                 Console.WriteLine("serving " + service.Root + " at " + service.Address + "; Enter stops");
-                Console.ReadLine();
+                // Without a console (input at its end, as with < /dev/null) it runs until the process is stopped.
+                if (Console.ReadLine() == null)
+                    System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             }
             return 0;
         }
