@@ -74,13 +74,13 @@ namespace Monitoring.Tests
         public void AFileForAProjectWithoutMonitoringProjectIsRefusedWhenNoneIsAssigned()
         {
             _server.ClientLibVersions[ClientLibVersion] = "OK";
-            _commands.Setup(c => c.ExecutePreProcessCommand("ProjSel", false, null)).Returns(eCommandResult.Canceled);
+            _commands.Setup(c => c.ExecutePreProcessCommand("AssignMonitoringProjectForImporterCmd", false, null)).Returns(eCommandResult.Canceled);
 
             var imported = _importer.Import(_file, new Project("site"), null, null, out var recompute);
 
             Assert.Null(imported);
             Assert.False(recompute);
-            _commands.Verify(c => c.ExecutePreProcessCommand("ProjSel", false, null), Times.Once);
+            _commands.Verify(c => c.ExecutePreProcessCommand("AssignMonitoringProjectForImporterCmd", false, null), Times.Once);
             Assert.False(EpochsSent);
         }
 
@@ -89,7 +89,7 @@ namespace Monitoring.Tests
         {
             _server.ClientLibVersions[ClientLibVersion] = "OK";
             var project = new Project("site");
-            _commands.Setup(c => c.ExecutePreProcessCommand("ProjSel", false, null))
+            _commands.Setup(c => c.ExecutePreProcessCommand("AssignMonitoringProjectForImporterCmd", false, null))
                 .Callback(() => new MonitoringProjectService().FindOrCreateMonitoringProject(project).BrimetoConnectProjectId = "tc-42")
                 .Returns(eCommandResult.OK);
             _sync.Setup(s => s.FetchMonitoringDataFromCloudAsync(project, It.IsAny<CancellationToken>(), It.IsAny<Action<int, string>>()))

@@ -110,7 +110,7 @@ namespace Brimeto.Vce.Monitoring.Importers
             {
                 m_progress?.Invoke(this, new ProgressEventArgs { ProgressPercentage = 1, ProgressDescription = StronglyTypedStringTable.MonitoringEpochsImporter_Progress_AssigningMonitoringProject });
 
-                if (commandProcessor.ExecutePreProcessCommand("ProjSel", false, null) != eCommandResult.OK)
+                if (commandProcessor.ExecutePreProcessCommand("AssignMonitoringProjectForImporterCmd", false, null) != eCommandResult.OK)
                 {
                     return null;
                 }
