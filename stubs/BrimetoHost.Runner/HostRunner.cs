@@ -21,7 +21,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Host.Runner
 {
-    public class HostRunner
+    public partial class HostRunner
     {
         public const int Ok = 0;
         public const int Failed = 1;
@@ -109,10 +109,11 @@ namespace Brimeto.Host.Runner
             }
         }
 
-        /// <summary>Creates the project and main window, loads the part and registers what it offers.</summary>
+        /// <summary>Creates the project and main window, loads the part (or the parts of a path list, loaded together as the
+        /// host loads its snap-ins; the first names the project) and registers what it offers.</summary>
         public void Start(string assemblyPath)
         {
-            var fullPath = Path.GetFullPath(assemblyPath);
+            var fullPath = Path.GetFullPath(assemblyPath.Split(Path.PathSeparator)[0]);
             var directory = Path.GetDirectoryName(fullPath);
             AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
             {
@@ -130,6 +131,8 @@ namespace Brimeto.Host.Runner
             office.CommandProcessor.Register(RunnerTogglePropagateCommand.Key, () => new RunnerTogglePropagateCommand());
 
             var assembly = Assembly.LoadFrom(fullPath);
+            var otherParts = LoadOtherParts(assemblyPath);
+            BuildContainer(new[] { assembly }.Concat(otherParts));
             Type[] types;
             try
             {
@@ -139,6 +142,7 @@ namespace Brimeto.Host.Runner
             {
                 types = e.Types.Where(t => t != null).ToArray();
             }
+            types = types.Concat(otherParts.SelectMany(LoadableTypes)).ToArray();
 
             foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && t.Name.EndsWith("SnapInInitializer", StringComparison.Ordinal)))
             {
@@ -252,27 +256,26 @@ namespace Brimeto.Host.Runner
             }
         }
 
-        /// <summary>Creates a part's class through its parameterless constructor (public or not); classes that need services are skipped.</summary>
+        /// <summary>Creates a part's class through its parameterless constructor (public or not), else through a constructor whose
+        /// services the host has; other classes are skipped.</summary>
         private object Create(Type type)
         {
             var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-            object[] arguments = null;
             if (ctor == null)
             {
                 // The host hands its services to the constructors that ask for them.
-                ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => Services.ContainsKey(p.ParameterType)));
-                arguments = ctor?.GetParameters().Select(p => Services[p.ParameterType]).ToArray();
+                ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => HasService(p.ParameterType)));
             }
             if (ctor == null)
             {
-                output.WriteLine("skipped " + type.FullName + ": it has no parameterless constructor");
+                output.WriteLine("skipped " + type.FullName + ": the host has no service its constructor asks for");
                 return null;
             }
             try
             {
-                return ctor.Invoke(arguments);
+                return ctor.Invoke(ctor.GetParameters().Select(p => GetService(p.ParameterType)).ToArray());
             }
-            catch (TargetInvocationException e)
+            catch (Exception e) when (e is TargetInvocationException || e is Autofac.Core.DependencyResolutionException)
             {
                 // A host logs an extension it cannot create and goes on with the others.
                 output.WriteLine("skipped " + type.FullName + ": " + (e.InnerException ?? e).GetBaseException().Message);

@@ -1,6 +1,7 @@
 // Stand-in for the monitoring cloud service that 047's client talks to: a small HTTP server on
 // 127.0.0.1 that keeps projects, points (sensors) and coordinate observations in memory.
-// Usage: MonitoringServer [URL] [--project CONNECTID=TENANT:ID ...]   (default URL http://127.0.0.1:5090/)
+// Usage: MonitoringServer [URL] [--project CONNECTID=TENANT:ID ...] [--clientlib VERSION=STATUS ...]
+// (default URL http://127.0.0.1:5090/; the client library versions it lists, e.g. 1.0.0=OK)
 using System;
 
 namespace MonitoringServer
@@ -17,6 +18,11 @@ namespace MonitoringServer
                 {
                     var parts = args[++i].Split('=', ':');
                     server.AddProject(parts[0], parts[1], int.Parse(parts[2]));
+                }
+                else if (args[i] == "--clientlib" && i + 1 < args.Length)
+                {
+                    var parts = args[++i].Split('=');
+                    server.ClientLibVersions[parts[0]] = parts[1];
                 }
                 else
                 {

@@ -113,8 +113,6 @@ namespace Scanning.Tests
             runner.Start(typeof(ToggleMissionMemberVisibilityCmd).Assembly.Location);
             var mission = (MobileMappingBatchMission)runner.Project.GetMemberContainer(MandatoryContainers.Root).Add(typeof(MobileMappingBatchMission));
             var run = (MobileMappingBatchRun2)mission.Add(typeof(MobileMappingBatchRun2));
-            if (Brimeto.Vce.Core.Server.TheServer.Services.GetService(typeof(Brimeto.Sdk.UserInterfaces.IRasterBitmapService)) == null)
-                Brimeto.Vce.Core.Server.TheServer.Services.AddService(typeof(Brimeto.Sdk.UserInterfaces.IRasterBitmapService), new Brimeto.Sdk.UserInterfaces.RasterBitmapService());
             var node = new MobileMappingBatchMissionNode(null, mission);
             node.Populate();
             var runNode = (MobileMappingBatchRun2Node)Assert.Single(node.Items);

@@ -14,24 +14,15 @@ namespace Scanning.Tests
     /// <summary>083's side and backward planar views through the host runner.</summary>
     public class MobileMappingPlanarViewTests
     {
-        // Stands for the host's camera operator command: keeps the camera slot it is given.
-        private class CameraOperator : Brimeto.Vce.UI.BaseCommands.CommandBase
-        {
-            public object Slot;
-            public override string Key => "Brimeto.Vce.Navigation.SetCameraOperator";
-            public override void Execute(params object[] parameters) => Slot = parameters[0];
-        }
-
-        // The side view hands the host's camera operator the right side camera slot.
+        // The side view hands the host's camera operator (the runner's view command) the right side camera slot.
         [Fact]
         public void TheSideViewSetsTheRightSideCamera()
         {
-            var runner = new HostRunner(new StringWriter());
+            var output = new StringWriter();
+            var runner = new HostRunner(output);
             runner.Start(typeof(MobileMappingSidePlanarView).Assembly.Location);
-            var cameraOperator = new CameraOperator();
-            BrimetoOffice.TheOffice.CommandProcessor.Register("Brimeto.Vce.Navigation.SetCameraOperator", () => cameraOperator);
             Assert.Equal(HostRunner.Ok, runner.RunCommand("MobileMappingSidePlanarView", new object[0]));
-            Assert.Equal("SideRight", cameraOperator.Slot);
+            Assert.Contains("view: Brimeto.Vce.Navigation.SetCameraOperator SideRight", output.ToString());
         }
 
         // The backward view is offered for a selected run only while its left side strip's raw file is there.

@@ -28,8 +28,6 @@ namespace Scanning.Tests
         private static Brimeto.Vce.UI.Hoops.Hoops3dView ProjectWithTrajectory(out HostRunner runner, out TrajectoryVersion version)
         {
             runner = new HostRunner(new StringWriter());
-            if (Brimeto.Vce.Core.Server.TheServer.Services.GetService(typeof(Brimeto.Sdk.UI.IClientSupport)) == null)
-                Brimeto.Vce.Core.Server.TheServer.Services.AddService(typeof(Brimeto.Sdk.UI.IClientSupport), new Brimeto.Sdk.UI.Testing.ClientSupportFake(null));
             runner.Start(typeof(RegionOfInterestCmd).Assembly.Location);
             var mission = MobileMappingContainer.GetUniqueInstance(runner.Project.VceCoreProject).Add<MobileMappingMission>();
             var run = mission.Add<MobileMappingRun2>();

@@ -44,8 +44,6 @@ namespace Scanning.Tests
             ((RelatedRegistrationTrajectoryAndRun)registration.Add(typeof(RelatedRegistrationTrajectoryAndRun))).RegisteredTrajectory =
                 Version(mission, other, TrajectoryOrigin.Registration, 2);
 
-            if (Brimeto.Vce.Core.Server.TheServer.Services.GetService(typeof(Brimeto.Sdk.UserInterfaces.IRasterBitmapService)) == null)
-                Brimeto.Vce.Core.Server.TheServer.Services.AddService(typeof(Brimeto.Sdk.UserInterfaces.IRasterBitmapService), new Brimeto.Sdk.UserInterfaces.RasterBitmapService());
             var missionNode = new MobileMappingMissionNode(null, mission);
             missionNode.Populate();
             var runNode = missionNode.Items.OfType<MobileMappingRun2Node>().Single(n => n.Entity == run);

@@ -7,5 +7,7 @@ namespace Brimeto.Vce.Interfaces.ExternalObject
 {
     public interface IDependencyInjector
     {
+        /// <summary>Registers the part's services in the host's container, for the running product.</summary>
+        void Inject(Autofac.ContainerBuilder containerBuilder, Brimeto.Sdk.Interfaces.UI.IProductInfoModel productInfo);
     }
 }
