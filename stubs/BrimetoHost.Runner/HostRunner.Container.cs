@@ -74,7 +74,10 @@ namespace Brimeto.Host.Runner
             var seen = new HashSet<string>();
             foreach (var part in parts)
                 LoadReferences(part, seen);
-            foreach (var type in AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetReferencedAssemblies().Any(r => r.Name == typeof(IDependencyInjector).Assembly.GetName().Name)).SelectMany(LoadableTypes))
+            // The loaded assemblies built on the host's SDK are the ones that can hold injectors.
+            var sdk = typeof(IDependencyInjector).Assembly.GetName().Name;
+            var loaded = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == sdk));
+            foreach (var type in loaded.SelectMany(LoadableTypes))
             {
                 bool isInjector;
                 try

@@ -54,6 +54,15 @@ namespace Monitoring.Tests
             Assert.Contains("not licensed: AssignMonitoringProjectForImporterCmd", _output.ToString());
         }
 
+        // Behind the points spreadsheet's licence, its panel takes the monitoring services from the project (the runner's
+        // project scope) and gives the project its spreadsheet settings; it then stops at its form resources (no file has them).
+        [Fact]
+        public void ThePointsSpreadsheetTakesItsServicesFromTheProject()
+        {
+            Assert.Throws<System.Resources.MissingManifestResourceException>(() => new Brimeto.Vce.UI.MonitoringCommands.Views.MonitoringPointsSpreadsheetCmdUi());
+            Assert.NotNull(new MonitoringSettingsService(new MonitoringProjectService()).FindMonitoringPointsSpreadsheetSettings(_runner.Project));
+        }
+
         // From the runner's start, the importer made from the container checks the client library with the service, then
         // asks the assignment command for a monitoring project, which stops at its licence: nothing is imported.
         [Fact]

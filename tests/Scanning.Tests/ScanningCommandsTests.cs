@@ -19,22 +19,16 @@ namespace Scanning.Tests
     public class ScanningCommandsTests : IDisposable
     {
         private readonly HostRunner runner = new HostRunner(new StringWriter());
-        private readonly SegmentationManager segmentation = new SegmentationManager();
+        private readonly SegmentationManager segmentation;
 
         public ScanningCommandsTests()
         {
             runner.Start(typeof(AddToRegionCmd).Assembly.Location);
-            runner.Project.Services = new Provider(segmentation);
+            // The project's segmentation service, from the runner's container.
+            segmentation = (SegmentationManager)runner.Project.ResolveService<ISegmentationManager>();
         }
 
         public void Dispose() => GlobalSelection.SelectedMembers(runner.Project).Clear();
-
-        private sealed class Provider : IServiceProvider
-        {
-            private readonly object service;
-            public Provider(object service) { this.service = service; }
-            public object GetService(Type type) => type.IsInstanceOfType(service) ? service : null;
-        }
 
         private IExposedPointCloudRegion Region(string name, params double[] xs)
         {

@@ -28,14 +28,6 @@ namespace Scanning.Tests
             runner.Start(typeof(StationFilteringCmd).Assembly.Location);
         }
 
-        // The host's service of the project that previews segmentations.
-        private sealed class SegmentationService : IServiceProvider
-        {
-            private readonly Brimeto.Vce.Interfaces.Client.IProject project;
-            public SegmentationService(Brimeto.Vce.Interfaces.Client.IProject project) { this.project = project; }
-            public object GetService(Type type) => type == typeof(ISegmentationManager) ? SegmentationManagerProvider.Provide(project) : null;
-        }
-
         public void Dispose() => GlobalSelection.SelectedMembers(runner.Project.VceCoreProject).Clear();
 
         [Fact]
@@ -50,7 +42,6 @@ namespace Scanning.Tests
         public void TheSelectedRegionsStationsAreGroupedBySetAndFilteredAround()
         {
             var project = runner.Project.VceCoreProject;
-            project.Services = new SegmentationService(project);
             var block = RawDataContainer.ProvideRawDataContainer(project).AddRawDataBlock();
             var database = (PointCloudDatabase)ScanningWorkflows.Provide(project);
             var set = Guid.NewGuid();
