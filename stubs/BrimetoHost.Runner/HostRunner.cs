@@ -121,7 +121,9 @@ namespace Brimeto.Host.Runner
             foreach (var key in RunnerReportToolCommand.Keys) office.CommandProcessor.Register(key, () => new RunnerReportToolCommand(key, output));
             office.CommandProcessor.Register(RunnerTogglePropagateCommand.Key, () => new RunnerTogglePropagateCommand());
 
-            var types = assemblyPaths.SelectMany(p => TypesOf(Assembly.LoadFrom(Path.GetFullPath(p)))).ToArray();
+            var assemblies = assemblyPaths.Select(p => Assembly.LoadFrom(Path.GetFullPath(p))).ToList();
+            BuildContainer(assemblies);
+            var types = assemblies.SelectMany(TypesOf).ToArray();
 
             foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && t.Name.EndsWith("SnapInInitializer", StringComparison.Ordinal)))
             {
@@ -244,27 +246,26 @@ namespace Brimeto.Host.Runner
             }
         }
 
-        /// <summary>Creates a part's class through its parameterless constructor (public or not); classes that need services are skipped.</summary>
+        /// <summary>Creates a part's class through its parameterless constructor (public or not), else through a constructor whose
+        /// services the host has; other classes are skipped.</summary>
         private object Create(Type type)
         {
             var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-            object[] arguments = null;
             if (ctor == null)
             {
                 // The host hands its services to the constructors that ask for them.
-                ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => Services.ContainsKey(p.ParameterType)));
-                arguments = ctor?.GetParameters().Select(p => Services[p.ParameterType]).ToArray();
+                ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().All(p => HasService(p.ParameterType)));
             }
             if (ctor == null)
             {
-                output.WriteLine("skipped " + type.FullName + ": it has no parameterless constructor");
+                output.WriteLine("skipped " + type.FullName + ": the host has no service its constructor asks for");
                 return null;
             }
             try
             {
-                return ctor.Invoke(arguments);
+                return ctor.Invoke(ctor.GetParameters().Select(p => GetService(p.ParameterType)).ToArray());
             }
-            catch (TargetInvocationException e)
+            catch (Exception e) when (e is TargetInvocationException || e is Autofac.Core.DependencyResolutionException)
             {
                 // A host logs an extension it cannot create and goes on with the others.
                 output.WriteLine("skipped " + type.FullName + ": " + (e.InnerException ?? e).GetBaseException().Message);
