@@ -122,7 +122,7 @@ namespace Brimeto.Sdk.UI
                         }))
                     .Where(response =>
                         response.Status == ResponseStatus.Keyword
-                        || response.Status == ResponseStatus.Normal
+                        || response.Status == ResponseStatus.Normal && validateAndSelectAllFunc(commandLineControl.Control)
                         || response.Status == ResponseStatus.Transparent)
                     .Select(response =>
                         response.Status == ResponseStatus.Keyword

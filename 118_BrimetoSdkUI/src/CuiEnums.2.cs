@@ -213,12 +213,13 @@ namespace Brimeto.Sdk.UI
         /// An error occurred
         /// </summary>
         Error,
-        Accept,
         Cancel,
         Invalid,
         Normal,
         Transparent,
-        // Other names the command-line commands use for the same outcomes.
+        // Other names the command-line commands use for the same outcomes: Accept (a value given, as the default's answer
+        // IsItDefault gives) is this version's Value.
+        Accept = Value,
         OK = Accept, Success = Accept, Succeeded = Accept, Completed = Accept, SUCCESS = Accept,
         Escaped = Cancel, UserCanceled = Cancel, Cancelled = Cancel, Canceled = Cancel,
         Failed = Error,

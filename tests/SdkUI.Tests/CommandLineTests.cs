@@ -121,6 +121,29 @@ namespace SdkUI.Tests
         }
 
         [Fact]
+        public void PromptKeepsWaitingWhileTheCommandsCheckRefusesTheValue()
+        {
+            var number = new NumberLine();
+            IPlatformResponse<double, INumericEditControl> width = null;
+            var measure = new RecordingCommand("M", "Measure", null);
+            measure.Result = async () =>
+            {
+                width = await measure.Platform.GetDouble("Width", null, control => control.Value > 0);
+                return null;
+            };
+            var window = CreateWindow(new LineService(number), measure);
+
+            window.CurrentInputString = "m ";
+            number.Type(-1);
+            Assert.False(System.Threading.SpinWait.SpinUntil(() => width != null, 200));
+            Assert.Equal("Width", window.CurrentCommandLine.Prompt);
+
+            number.Type(3);
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => width != null, 5000));
+            Assert.Equal(3.0, width.Value);
+        }
+
+        [Fact]
         public void CommandLineSplitsIntoItsCommandAndParameters_QuotedParametersStayWhole()
         {
             Assert.Equal("MOVE", UiCommandProcessor.ParseCommand("MOVE 1 \"two  words\"   3", out var parameters));
