@@ -7,6 +7,8 @@ namespace Brimeto.Vce.Interfaces.Units
 {
     public enum CoordinateType
     {
+        // First, so the default: the UI SDK's coordinate edits ask for no type (new CoordinateType[1]) and read that as Unknown.
+        Unknown,
         Bearing,
         Easting,
         Elevation,
@@ -58,7 +60,6 @@ namespace Brimeto.Vce.Interfaces.Units
         StationOffset,
         StationOffsetElevation,
         TotalStationSerial,
-        Unknown,
         VerticalOffset,
         VerticalScaleFactor,
         WorkingHorizontal,

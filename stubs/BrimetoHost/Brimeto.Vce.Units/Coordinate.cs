@@ -41,7 +41,8 @@ namespace Brimeto.Vce.Units
             bool relative = text.StartsWith("@");
             var values = Regex.Split(relative ? text.Substring(1) : text, @"[,;\s]+").Where(x => x.Length > 0).Select(x => linear.ToMeters(UnitText.ParseNumber(x))).ToArray();
             if (values.Length == 0) throw new UnitsException("No coordinate in '" + text + "'.");
-            var order = types ?? new[] { CoordinateOrder == CoordinateOrder.NorthEast ? CoordinateType.Northing : CoordinateType.Easting,
+            // An edit that asks for no coordinate type (Unknown) reads in the project's order.
+            var order = types != null && types.Any(t => t != CoordinateType.Unknown) ? types : new[] { CoordinateOrder == CoordinateOrder.NorthEast ? CoordinateType.Northing : CoordinateType.Easting,
                                          CoordinateOrder == CoordinateOrder.NorthEast ? CoordinateType.Easting : CoordinateType.Northing, CoordinateType.Elevation };
             double x = double.NaN, y = double.NaN, z = double.NaN;
             for (int i = 0; i < values.Length && i < order.Length; i++)
