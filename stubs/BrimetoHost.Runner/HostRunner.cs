@@ -21,7 +21,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Host.Runner
 {
-    public class HostRunner
+    public partial class HostRunner
     {
         public const int Ok = 0;
         public const int Failed = 1;
@@ -52,7 +52,7 @@ namespace Brimeto.Host.Runner
         public Dictionary<Type, object> Services { get; } = new Dictionary<Type, object>();
 
         public static string UsageText =>
-            "usage: BrimetoHost.Runner <part.dll> [--no-window] (--list | --command <key> [args...] | --import <file> | --export <file>)";
+            "usage: BrimetoHost.Runner <part.dll> [--no-window] (--list | --command <key> [args...] | --import <file> | --export <file> | --type <command> [answers...])";
 
         public int Run(string[] args)
         {
@@ -84,6 +84,7 @@ namespace Brimeto.Host.Runner
                             output.WriteLine("importer " + importer.GetType().FullName);
                         foreach (var exporter in Exporters)
                             output.WriteLine("exporter " + exporter.GetType().FullName);
+                        ListCommandLine();
                         return Ok;
                     case "--command" when rest.Count >= 3:
                         return RunCommand(rest[2], rest.Skip(3).Cast<object>().ToArray());
@@ -91,6 +92,8 @@ namespace Brimeto.Host.Runner
                         return Import(rest[2]);
                     case "--export" when rest.Count >= 3:
                         return Export(rest[2]);
+                    case "--type" when rest.Count >= 3:
+                        return TypeIn(rest.Skip(2).ToList());
                     default:
                         output.WriteLine(UsageText);
                         return Usage;
@@ -174,6 +177,8 @@ namespace Brimeto.Host.Runner
                 if (typeof(IExporter).IsAssignableFrom(type) && Create(type) is IExporter exporter)
                     Exporters.Add(exporter);
             }
+
+            StartCommandLine(assembly, types);
 
             // The project is new: snap-ins that watch for new projects set up their containers now.
             MonitorModelLoading.OnProjectAdded(Project);
