@@ -28,7 +28,7 @@ namespace Brimeto.Host.Runner
         private static readonly TimeSpan CommandWait = TimeSpan.FromSeconds(30);
 
         /// <summary>How long an answer may take to be taken before the runner counts it as refused.</summary>
-        private static readonly TimeSpan AnswerWait = TimeSpan.FromMilliseconds(500);
+        private static readonly TimeSpan AnswerWait = TimeSpan.FromSeconds(2);
 
         private CommandLineControlService commandLineControls;
 
@@ -179,7 +179,9 @@ namespace Brimeto.Host.Runner
                 ICommandLine answered = null;
                 foreach (var text in typed)
                 {
-                    if (!WaitForPrompt(() => waiting, answered) && CommandLine.CurrentCommandLine != answered)
+                    // A prompt that refused its answer still waits: the next word answers it again.
+                    bool refusedBefore = answered != null && CommandLine.CurrentCommandLine == answered;
+                    if (!refusedBefore && !WaitForPrompt(() => waiting, answered) && CommandLine.CurrentCommandLine != answered)
                     {
                         output.WriteLine("error: the command did not come back within " + CommandWait.TotalSeconds + " s");
                         return Failed;
@@ -203,7 +205,8 @@ namespace Brimeto.Host.Runner
                         output.WriteLine("refused: " + text);
                 }
 
-                WaitForPrompt(() => waiting, answered);
+                if (answered == null || CommandLine.CurrentCommandLine != answered)
+                    WaitForPrompt(() => waiting, answered);
                 if (CommandLine.CommandRunning)
                 {
                     output.WriteLine("stopped at: " + CommandLine.CurrentCommandLine?.Prompt);
