@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Brimeto.Host.Runner;
 using Brimeto.Sdk.UI.Commands.CommandLine;
 using Brimeto.Vce.Alignment.Linestring;
@@ -27,10 +28,9 @@ namespace Host.Tests
             Assert.Contains("'ZZ' is not a valid command", output.ToString());
         }
 
-        [Fact]
-        public void MoveOfTwoSelectedLinesRefusesTextThatIsNoPointAndTakesATypedPoint()
+        /// <summary>The runner started on the part, with two lines the user drew and selected.</summary>
+        private static HostRunner StartWithTwoSelectedLines(StringWriter output)
         {
-            var output = new StringWriter();
             var runner = new HostRunner(output);
             runner.Start(PartPath);
             var view = runner.Project.GetMemberContainer(MandatoryContainers.WorldView);
@@ -39,6 +39,25 @@ namespace Host.Tests
             var upper = view.Add<Linestring>();
             upper.Append(new PolySeg(new[] { new Point3D(0, 5, 0), new Point3D(10, 5, 0) }), null, false, true);
             Brimeto.Vce.Core.GlobalSelection.Items(runner.Project).Set(new[] { lower.SerialNumber, upper.SerialNumber }, false);
+            return runner;
+        }
+
+        [Fact]
+        public void DeleteRemovesTheTwoSelectedLines()
+        {
+            var output = new StringWriter();
+            var runner = StartWithTwoSelectedLines(output);
+
+            Assert.Equal(HostRunner.Ok, runner.TypeIn(new[] { "Geomatics.Edit.Delete" }));
+
+            Assert.Empty(runner.Project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>());
+        }
+
+        [Fact]
+        public void MoveOfTwoSelectedLinesRefusesTextThatIsNoPointAndTakesATypedPoint()
+        {
+            var output = new StringWriter();
+            var runner = StartWithTwoSelectedLines(output);
 
             runner.TypeIn(new[] { "movo", "north", "0,0" });
 
