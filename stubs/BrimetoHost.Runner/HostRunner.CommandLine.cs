@@ -35,20 +35,21 @@ namespace Brimeto.Host.Runner
         /// <summary>What the command line's view lacks, told when the command line is used.</summary>
         private readonly List<string> commandLineGaps = new List<string>();
 
-        /// <summary>The host's command line.</summary>
+        /// <summary>The host's command line (once it is used).</summary>
         public CommandLineWindowViewModel CommandLine { get; private set; }
 
         /// <summary>The host's client support, which the command line and the UI commands are given.</summary>
         public IClientSupport ClientSupport { get; private set; }
 
-        /// <summary>Registers the part's UI commands and opens the command line with the command-line commands.</summary>
+        /// <summary>The part's assembly, whose command-line commands the command line offers.</summary>
+        private Assembly partAssembly;
+
+        /// <summary>Registers the part's UI commands; the command line is opened when it is used.</summary>
         private void StartCommandLine(Assembly assembly, Type[] types)
         {
-            // The view the user works in: the host's plan view of the project's world view, here 086's view, which draws
-            // nothing (the graphics engine is not here); typed coordinates are read in its coordinate system.
-            var planView = new ViewFake(Project) { ViewContainer = Project.GetMemberContainer(MandatoryContainers.WorldView) };
+            partAssembly = assembly;
             if (!Services.ContainsKey(typeof(IClientSupport)))
-                Services[typeof(IClientSupport)] = new RunnerClientSupport((Brimeto.Sdk.UserInterfaces.IMessageBoxService)Services[typeof(Brimeto.Sdk.UserInterfaces.IMessageBoxService)], planView);
+                Services[typeof(IClientSupport)] = new RunnerClientSupport((Brimeto.Sdk.UserInterfaces.IMessageBoxService)Services[typeof(Brimeto.Sdk.UserInterfaces.IMessageBoxService)]);
             ClientSupport = (IClientSupport)Services[typeof(IClientSupport)];
 
             var processor = BrimetoOffice.TheOffice.CommandProcessor;
@@ -60,6 +61,19 @@ namespace Brimeto.Host.Runner
                         output.WriteLine("skipped " + type.FullName + ": a command has its key " + command.Key);
                 }
             }
+        }
+
+        /// <summary>Opens the command line with the command-line commands of the UI SDK and the part; false when it can't.</summary>
+        private bool OpenCommandLine()
+        {
+            if (CommandLine != null)
+                return true;
+            var assembly = partAssembly;
+
+            // The view the user works in: the host's plan view of the project's world view, here 086's view, which draws
+            // nothing (the graphics engine is not here); typed coordinates are read in its coordinate system.
+            if (ClientSupport.InputSettings is Brimeto.Vce.UI.Controls.Adapters.InputSettingsAdapter settings && settings.AssumedCursorSupportingView == null)
+                settings.AssumedCursorSupportingView = new ViewFake(null) { ViewContainer = Project.GetMemberContainer(MandatoryContainers.WorldView) };
 
             ICommandLineCommandService commandService;
             try
@@ -99,12 +113,13 @@ namespace Brimeto.Host.Runner
             try
             {
                 OpenCommandLine(commandService, loggers);
+                return true;
             }
             catch (Exception e)
             {
-                // The part's other commands, importers and exporters don't need the command line.
                 output.WriteLine("the runner has no command line: " + e.GetBaseException().Message);
                 CommandLine = null;
+                return false;
             }
         }
 
@@ -149,7 +164,7 @@ namespace Brimeto.Host.Runner
         /// <summary>Lists the command line's commands: key, then the name the user types.</summary>
         private void ListCommandLine()
         {
-            if (CommandLine == null)
+            if (!OpenCommandLine())
                 return;
             foreach (var command in CommandLine.Commands.OrderBy(c => c.Key))
                 output.WriteLine("typed    " + command.Value.Key + (string.IsNullOrEmpty(command.Value.CommandName) ? "" : " (" + command.Value.CommandName + ")"));
@@ -162,7 +177,7 @@ namespace Brimeto.Host.Runner
         /// </summary>
         public int TypeIn(IList<string> typed)
         {
-            if (CommandLine == null)
+            if (!OpenCommandLine())
                 return Failed;
             foreach (var gap in commandLineGaps)
                 output.WriteLine(gap);

@@ -23,10 +23,10 @@ namespace Brimeto.Host.Runner
 {
     public class RunnerClientSupport : IClientSupport
     {
-        public RunnerClientSupport(IMessageBoxService messageBoxService, IViewSupportsCursor view)
+        public RunnerClientSupport(IMessageBoxService messageBoxService)
         {
             MessageBoxService = messageBoxService;
-            InputSettings = new Brimeto.Vce.UI.Controls.Adapters.InputSettingsAdapter { AssumedCursorSupportingView = view };
+            InputSettings = new Brimeto.Vce.UI.Controls.Adapters.InputSettingsAdapter();
             GlobalSelection = new RunnerGlobalSelection(InputSettings);
             Highlighting = new HighlightingService(new RunnerHighlightBags(), InputSettings);
             SchedulerProvider = new SchedulerProvider(() => CurrentThreadScheduler.Instance);

@@ -1,5 +1,6 @@
 // Stand-in for the host's global selection service (the UI SDK's IGlobalSelection): the members the user selected in a
-// project, kept by the host stand-in's GlobalSelection; the project is the one the input settings assume.
+// project, kept by the host stand-in's GlobalSelection; the project is the one the input settings assume. Its edited
+// event tells the selections made through it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +24,6 @@ namespace Brimeto.Host.Runner
                 handler => (sender, args) => handler(args),
                 handler => SelectionEdited += handler,
                 handler => SelectionEdited -= handler);
-            GlobalSelection.SelectionEdited += (sender, args) => SelectionEdited?.Invoke(this, args);
         }
 
         public event ProjectEventHandler SelectionEdited;
@@ -38,7 +38,11 @@ namespace Brimeto.Host.Runner
 
         public ICollectionOfEntities GetSelectedMembers(IProject project) => GlobalSelection.SelectedMembers(project);
 
-        public void SetSelection(uint[] serialsToSelect) => Items.Set(serialsToSelect, true);
+        public void SetSelection(uint[] serialsToSelect)
+        {
+            Items.Set(serialsToSelect, true);
+            SelectionEdited?.Invoke(this, new ProjectEventArgs(inputSettings.AssumedProject));
+        }
 
         /// <summary>The host keeps no selection of sub-entities: the serial numbers are selected whole.</summary>
         public void SetSelection(uint[] serialsToSelect, IDictionary<uint, ISelectionRelatedData> subSelection) => SetSelection(serialsToSelect);
@@ -47,6 +51,7 @@ namespace Brimeto.Host.Runner
         {
             Items.Clear();
             GlobalSelection.RaiseSelectionEdited(inputSettings.AssumedProject);
+            SelectionEdited?.Invoke(this, new ProjectEventArgs(inputSettings.AssumedProject));
         }
 
         /// <summary>The stand-in keeps no earlier selections, so there is none to go back to.</summary>
