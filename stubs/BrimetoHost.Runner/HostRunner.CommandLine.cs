@@ -1,6 +1,6 @@
 // Stand-in for the host application's start (continued): what the host builds besides the commands, importers and
 // exporters. It registers the part's [UiCommand] classes with the command processor, and opens the host's command line
-// (the UI SDK's CommandLineWindowViewModel) with the command-line commands of the UI SDK and the part; --type types a
+// (the UI SDK's CommandLineWindowViewModel) with the command-line commands of the UI SDK and the parts; --type types a
 // command name and its answers into it, one after the other, as the user does.
 using System;
 using System.Collections.Generic;
@@ -41,13 +41,13 @@ namespace Brimeto.Host.Runner
         /// <summary>The host's client support, which the command line and the UI commands are given.</summary>
         public IClientSupport ClientSupport { get; private set; }
 
-        /// <summary>The part's assembly, whose command-line commands the command line offers.</summary>
-        private Assembly partAssembly;
+        /// <summary>The parts' assemblies, whose command-line commands the command line offers.</summary>
+        private Assembly[] partAssemblies;
 
-        /// <summary>Registers the part's UI commands; the command line is opened when it is used.</summary>
-        private void StartCommandLine(Assembly assembly, Type[] types)
+        /// <summary>Registers the parts' UI commands; the command line is opened when it is used.</summary>
+        private void StartCommandLine(Assembly[] assemblies, Type[] types)
         {
-            partAssembly = assembly;
+            partAssemblies = assemblies;
             if (!Services.ContainsKey(typeof(IClientSupport)))
                 Services[typeof(IClientSupport)] = new RunnerClientSupport((Brimeto.Sdk.UserInterfaces.IMessageBoxService)Services[typeof(Brimeto.Sdk.UserInterfaces.IMessageBoxService)]);
             ClientSupport = (IClientSupport)Services[typeof(IClientSupport)];
@@ -68,7 +68,6 @@ namespace Brimeto.Host.Runner
         {
             if (CommandLine != null)
                 return true;
-            var assembly = partAssembly;
 
             // The view the user works in: the host's plan view of the project's world view, here 086's view, which draws
             // nothing (the graphics engine is not here); typed coordinates are read in its coordinate system.
@@ -78,13 +77,13 @@ namespace Brimeto.Host.Runner
             ICommandLineCommandService commandService;
             try
             {
-                commandService = new CommandLineCommandService(new[] { assembly });
+                commandService = new CommandLineCommandService(partAssemblies);
             }
             catch (Exception e) when (e is TypeLoadException || e is ReflectionTypeLoadException)
             {
                 // MEF reads every type of the UI SDK's assembly, which holds WPF types Mono can't load: the host finds the
                 // command-line and point commands of the UI SDK and the part itself.
-                var found = new[] { typeof(CommandLineCommandService).Assembly, assembly }.Distinct().SelectMany(TypesOf)
+                var found = new[] { typeof(CommandLineCommandService).Assembly }.Concat(partAssemblies).Distinct().SelectMany(TypesOf)
                     .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters).ToList();
                 var commands = new List<ICommandLineCommand>();
                 foreach (var command in CreateAll<ICommandLineCommand>(found).Where(c => c.Key != null))
@@ -316,17 +315,6 @@ namespace Brimeto.Host.Runner
             }
         }
 
-        private static IEnumerable<Type> TypesOf(Assembly assembly)
-        {
-            try
-            {
-                return assembly.GetTypes();
-            }
-            catch (ReflectionTypeLoadException e)
-            {
-                return e.Types.Where(t => t != null);
-            }
-        }
 
         /// <summary>Creates each class that implements T (skipping those Mono can't load).</summary>
         private List<T> CreateAll<T>(IEnumerable<Type> types) where T : class

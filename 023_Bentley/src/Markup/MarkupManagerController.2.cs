@@ -92,6 +92,7 @@ namespace Bentley.Markup
         Comment = 1
         }
 
+#if LISTVIEWEDITMODE_REPEAT // the same enum stands in ListViewEdit.cs, which is built
     /// <summary> How list view sub items enter edit mode. </summary>
     public enum ListViewEditMode
         {
@@ -102,6 +103,7 @@ namespace Bentley.Markup
         DelayedClick = 1,
         DoubleClick = 2
         }
+#endif
 
     /// <summary> Markup list filters. </summary>
     public enum MarkupFilters
