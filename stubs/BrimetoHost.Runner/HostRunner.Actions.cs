@@ -26,7 +26,7 @@ namespace Brimeto.Host.Runner
     {
         private static readonly Dictionary<string, int> ActionArguments = new Dictionary<string, int>
         {
-            ["--list"] = 0, ["--command"] = 1, ["--import"] = 1, ["--export"] = 1, ["--add-profile"] = 1,
+            ["--list"] = 0, ["--command"] = 1, ["--import"] = 1, ["--export"] = 1, ["--add-profile"] = 1, ["--type"] = 1,
         };
 
         private readonly List<Type> keyless = new List<Type>();
@@ -69,6 +69,8 @@ namespace Brimeto.Host.Runner
                     return result;
                 case "--export":
                     return Export(arguments[0]);
+                case "--type":
+                    return TypeIn(arguments);
                 default:
                     return AddProfile(arguments[0], arguments.Skip(1).ToArray());
             }
@@ -88,6 +90,7 @@ namespace Brimeto.Host.Runner
                 output.WriteLine("settings " + panel.FullName);
             foreach (var control in SubControls)
                 output.WriteLine("input    " + control.Value.FullName + " {" + control.Key.ToString().ToUpperInvariant() + "}");
+            ListCommandLine();
             return Ok;
         }
 

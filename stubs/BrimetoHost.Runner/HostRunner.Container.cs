@@ -109,6 +109,7 @@ namespace Brimeto.Host.Runner
         {
             var office = BrimetoOffice.TheOffice;
             var selection = new RunnerGlobalSelection();
+            initializers.Add(selection);
             var images = new RunnerImageService();
             var hostServices = new Dictionary<Type, object>
             {

@@ -22,7 +22,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Host.Runner
 {
-    public partial class HostRunner
+    public partial class HostRunner : IDisposable
     {
         public const int Ok = 0;
         public const int Failed = 1;
@@ -53,7 +53,7 @@ namespace Brimeto.Host.Runner
         public Dictionary<Type, object> Services { get; } = new Dictionary<Type, object>();
 
         public static string UsageText =>
-            "usage: BrimetoHost.Runner <part.dll> [<part.dll>...] [--no-window] action... where an action is --list | --command <key> [args...] | --import <file> | --export <file> | --add-profile <name> [values...]";
+            "usage: BrimetoHost.Runner <part.dll> [<part.dll>...] [--no-window] action... where an action is --list | --command <key> [args...] | --import <file> | --export <file> | --add-profile <name> [values...] | --type <command> [answers...]";
 
         public int Run(string[] args)
         {
@@ -94,10 +94,17 @@ namespace Brimeto.Host.Runner
             }
             finally
             {
-                foreach (var initializer in initializers)
-                    initializer.Dispose();
+                Dispose();
                 mainForm?.Close();
             }
+        }
+
+        /// <summary>Ends what the run started: the snap-ins, the container and the services that watch the host.</summary>
+        public void Dispose()
+        {
+            foreach (var initializer in initializers)
+                initializer.Dispose();
+            initializers.Clear();
         }
 
         /// <summary>Creates the project (named after the first part) and main window, loads the parts and registers what they offer.</summary>
@@ -162,6 +169,7 @@ namespace Brimeto.Host.Runner
             }
 
             RegisterKeyless(office.CommandProcessor);
+            StartCommandLine(assemblies.ToArray(), types);
 
             // The project is new: snap-ins that watch for new projects set up their containers now.
             MonitorModelLoading.OnProjectAdded(Project);

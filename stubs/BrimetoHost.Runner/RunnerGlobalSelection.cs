@@ -14,9 +14,20 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Host.Runner
 {
-    public class RunnerGlobalSelection : IGlobalSelection
+    public class RunnerGlobalSelection : IGlobalSelection, IDisposable
     {
         private readonly Dictionary<IProject, uint[]> previous = new Dictionary<IProject, uint[]>();
+
+        /// <summary>Passes on the host stand-in's selection changes until the runner ends (the host's own selection
+        /// service lives as long as the host).</summary>
+        public RunnerGlobalSelection()
+        {
+            GlobalSelection.SelectionEdited += OnSelectionEdited;
+        }
+
+        public void Dispose() => GlobalSelection.SelectionEdited -= OnSelectionEdited;
+
+        private void OnSelectionEdited(object sender, ProjectEventArgs e) => SelectionEdited?.Invoke(sender, e);
 
         private static IProject Current => BrimetoOffice.TheOffice.CurrentProject;
 
@@ -35,11 +46,7 @@ namespace Brimeto.Host.Runner
 
         public void ClearSelection() => SetSelection(new uint[0]);
 
-        public event ProjectEventHandler SelectionEdited
-        {
-            add => GlobalSelection.SelectionEdited += value;
-            remove => GlobalSelection.SelectionEdited -= value;
-        }
+        public event ProjectEventHandler SelectionEdited;
 
         public IObservable<ProjectEventArgs> SelectionEditedObservable =>
             Observable.FromEvent<ProjectEventHandler, ProjectEventArgs>(h => (s, e) => h(e), h => SelectionEdited += h, h => SelectionEdited -= h);

@@ -66,7 +66,7 @@ namespace Host.Tests
             Write("road.hzm", "004\n" + Row(1, 0, 0, 0, 0) + "\n" + Row(2, 0, 100, 100, 100) + "\n" + Row(3, -100, 200, 100 + 50 * Math.PI, 0) + "\n");
             var sim = Path.Combine(folder, "site.sim");
 
-            Assert.Equal(HostRunner.Ok, Run("--import", lin, "--import", Points(), "--export", sim));
+            Assert.True(Run("--import", lin, "--import", Points(), "--export", sim) == HostRunner.Ok, output.ToString());
 
             var text = output.ToString();
             int first = text.IndexOf("road.lin with LinImporter", StringComparison.Ordinal);
