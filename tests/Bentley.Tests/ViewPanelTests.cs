@@ -63,5 +63,40 @@ namespace Bentley.Tests
             Assert.True(m_north == m_viewport->GetViewInfo());
             Assert.True(m_north.IsViewOpen());
         }
+
+        [Fact]
+        public void View_monitor_hands_a_level_hidden_elsewhere_to_the_model_panel_until_it_leaves()
+        {
+            ModelPanel panel = SubPanel<ModelPanel>();
+            TreeNode root = panel.Controls.OfType<TreeView>().Single().Nodes[0];
+            root.Expand();
+            Viewport* viewport = (Viewport*)m_viewport;
+
+            NativeDgnViewMonitor.Get().AddListener(panel);
+            viewport->SetLevelDisplay("Walls", false);
+            Assert.False(root.Nodes[0].Checked);
+
+            NativeDgnViewMonitor.Get().RemoveListener(panel);
+            viewport->SetLevelDisplay("Walls", true);
+            Assert.False(root.Nodes[0].Checked);
+        }
+
+        [Fact]
+        public void View_explorer_opens_a_form_of_the_views_root_model_holding_its_panels()
+        {
+            new DgnDisplayUIInterop().OpenViewExplorer(*m_viewport);
+            ModelForm form = Application.OpenForms.OfType<ModelForm>().Single();
+            try
+            {
+                Assert.Equal("Design", form.Text);
+                DgnViewExplorePanel panel = form.Controls.OfType<DgnViewExplorePanel>().Single();
+                TabControl tabs = (TabControl)panel.Controls[0];
+                Assert.Equal(2, tabs.TabPages.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

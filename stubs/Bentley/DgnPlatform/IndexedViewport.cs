@@ -19,7 +19,7 @@ namespace Bentley.DgnPlatform
             return (IndexedViewport*)Viewport.Create(viewInfo);
         }
 
-        public static implicit operator IndexedViewport*(IndexedViewport viewport)
+        public static explicit operator IndexedViewport*(IndexedViewport viewport)
         {
             return (IndexedViewport*)viewport.S.Address;
         }

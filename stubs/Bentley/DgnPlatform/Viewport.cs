@@ -1,5 +1,5 @@
 // Stand-in for Bentley.DgnPlatform.Viewport of the design application (not available here): a view window showing a
-// view info, with the levels it hides. An IndexedViewport is the same native object.
+// view info, with the levels it hides. An IndexedViewport is the same native object; a value converts to its address.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -27,6 +27,11 @@ namespace Bentley.DgnPlatform
             Viewport* viewport = (Viewport*)Marshal.AllocHGlobal(sizeof(Viewport));
             viewport->m_state = GCHandle.ToIntPtr(GCHandle.Alloc(new State { ViewInfo = viewInfo, Address = (IntPtr)viewport }));
             return (IntPtr)viewport;
+        }
+
+        public static explicit operator Viewport*(Viewport viewport)
+        {
+            return (Viewport*)viewport.S.Address;
         }
 
         public DgnModel* GetRootModel()

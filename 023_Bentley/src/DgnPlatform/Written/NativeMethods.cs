@@ -1,5 +1,6 @@
 // P/Invoke glue written from its callers (in no file of the first commit): the design application's native display
-// library, which is not here, so a call fails at run time.
+// library, which is not here, so a call fails at run time; the window metrics and foreground window are the system's
+// (user32, Windows only).
 using System.Runtime.InteropServices;
 
 namespace Bentley.DgnPlatform
@@ -27,5 +28,12 @@ namespace Bentley.DgnPlatform
 
         [DllImport("DgnDisplayUI")]
         public static extern uint GetRscFontNumber(DgnRscFont* font);
+
+        [DllImport("user32")]
+        public static extern int GetSystemMetrics(int index);
+
+        [DllImport("user32")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        public static extern bool SetForegroundWindow(HWND__* window);
     }
 }
