@@ -248,9 +248,9 @@ namespace EVNETO.PageObject
             var _angleV = isHorizontal ? 0 : style.AngleV;
             switch (_angleV)
             {
-                case 90:            return @"DWG\LineNumber_90.dwg";
-                case 270:           return @"DWG\LineNumber_270.dwg";
-                default:            return @"DWG\LineNumber_0.dwg";
+                case 90:            return System.IO.Path.Combine("DWG", "LineNumber_90.dwg");
+                case 270:           return System.IO.Path.Combine("DWG", "LineNumber_270.dwg");
+                default:            return System.IO.Path.Combine("DWG", "LineNumber_0.dwg");
             }
         }
 
