@@ -14,6 +14,7 @@ namespace Evneto.Tests
     {
         private static string _pageDwg;
         private static string _workDb;
+        internal static System.Collections.Generic.List<Host.Window> WizardWindows;
 
         /// <summary>Walks the project wizard: a new project holding one circuit page on the shipped frame.</summary>
         private static DialogResult PageWizard(Host.Window w, string name, string folder, string page)
@@ -47,7 +48,7 @@ namespace Evneto.Tests
                 var projects = Path.Combine(Host.Home, "pages");
                 Directory.CreateDirectory(projects);
                 Host.Run("ProjectTreeManager", w => DialogResult.OK, out _);
-                var windows = Host.Run("EvnetoShowProjectWizard", w => PageWizard(w, "PG", projects, "A01"), out var error);
+                WizardWindows = Host.Run("EvnetoShowProjectWizard", w => PageWizard(w, "PG", projects, "A01"), out var error);
                 Assert.Null(error);
                 _pageDwg = Path.Combine(projects, "PG", "A01.dwg");
                 _workDb = Path.Combine(projects, "PG", "EVNETO_PG.sqlite3");
@@ -65,6 +66,39 @@ namespace Evneto.Tests
             // The page is registered with the drawing kind the wizard gives (1) and is the current page.
             Assert.Equal(new[] { "A01.dwg:1" }, Host.Query(_workDb, "SELECT SavePath, KindID FROM CONF_StylePage").Select(r => r[0] + ":" + r[1]));
             Assert.Equal("A01", SystemManager.Instance.ProjectTreeManager.CurrentPage().Name);
+            // The print layout of the page is set up without complaint: the wizard opened no other window.
+            Assert.Equal(new[] { "FormWizardProject" }, WizardWindows.Select(w => w.Form.GetType().Name));
+        }
+
+        [Fact]
+        public void PrintingThePageStopsAtItsPrinterWhichTheHostLacks()
+        {
+            OpenPage();
+            // Finding the current page selects its project in the tree; printing takes the project's pages.
+            SystemManager.Instance.ProjectTreeManager.CurrentPage();
+
+            var windows = Host.Run("PrintLayout", w => DialogResult.OK, out var error);
+
+            // The page's layout names no printer the host offers (the stand-in offers none), so it is listed as not printed.
+            Assert.Null(error);
+            Assert.Equal(new[] { "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal("次のページの印刷に失敗しました：\n「A01.dwg」", windows[0].Text.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void TheSpecHolderPanelOpensBesideTheDrawing()
+        {
+            OpenPage();
+
+            var windows = Host.Run("SpecHolder", w => DialogResult.Cancel, out var error);
+
+            // A modeless panel: the command ends and leaves it open, owned by the drawing's window.
+            Assert.Null(error);
+            Assert.Empty(windows);
+            var panel = System.Windows.Forms.Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FormSpecHolder");
+            Assert.True(panel.Visible);
+            Assert.NotNull(panel.Owner);
+            panel.Close();
         }
 
         private static DialogResult Cabinet(Host.Window w, string name)

@@ -42,8 +42,8 @@ namespace Itjp.Ijcad.DatabaseServices
         }
 
         /// <summary>
-        /// The layout of a model or paper space block ("Model" / "Layout1"), made when first asked
-        /// for and kept in the layout dictionary; null for other blocks.
+        /// The layout of a model or paper space block ("Model" / "Layout1"), kept in the layout
+        /// dictionary; a new drawing makes both, other drawings when first asked for. Null for other blocks.
         /// </summary>
         public ObjectId LayoutId
         {

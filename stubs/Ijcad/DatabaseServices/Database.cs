@@ -40,6 +40,9 @@ namespace Itjp.Ijcad.DatabaseServices
             bt.AddInternal(ms);
             bt.AddInternal(ps);
             CurrentSpaceId = ms.ObjectId;
+            // A new drawing has its "Model" and "Layout1" layouts.
+            _ = ms.LayoutId;
+            _ = ps.LayoutId;
 
             var layer0 = new LayerTableRecord { Name = "0" };
             ((LayerTable)LayerTableId.Target).AddInternal(layer0);
@@ -236,8 +239,12 @@ namespace Itjp.Ijcad.DatabaseServices
                 if (_viewportTableId.IsNull)
                 {
                     var table = new ViewportTable();
+                    var active = new ViewportTableRecord { Name = "*Active" };
                     _viewportTableId = AddObject(table, ObjectId.Null);
-                    table.AddInternal(new ViewportTableRecord { Name = "*Active" });
+                    table.AddInternal(active);
+                    // Part of the drawing, not of the transaction that first asked: an abort keeps it.
+                    TransactionManager.Forget(table);
+                    TransactionManager.Forget(active);
                 }
                 return _viewportTableId;
             }

@@ -66,6 +66,7 @@ namespace Itjp.Ijcad.DatabaseServices
         }
 
         internal void NoteAdded(DBObject o) => TopTransaction?.Added.Add(o);
+        internal void Forget(DBObject o) => TopTransaction?.Added.Remove(o);
         internal void NoteOpenedForWrite(DBObject o) { if (TopTransaction != null && !TopTransaction.Written.Contains(o)) TopTransaction.Written.Add(o); }
         internal void NoteErased(DBObject o) => TopTransaction?.Erased.Add(o);
     }
