@@ -61,7 +61,7 @@ namespace Evneto.Tests
             return doc.Database.Objects.OfType<BlockReference>().Last(b => !b.IsErased && b.Name == "Relay");
         }
 
-        private static string Attribute(BlockReference block, string tag)
+        internal static string Attribute(BlockReference block, string tag)
         {
             var doc = Application.DocumentManager.MdiActiveDocument;
             using (var tr = doc.Database.TransactionManager.StartTransaction())

@@ -3,7 +3,9 @@
 // MakeDb --resources <file.resources> <Name:Bitmap|Icon>... writes the images Properties/Resources.Designer.cs
 // names (their pictures are not in the repo): plain blank 16x16 ones.
 // MakeDb --drawing <file>... writes the program's template drawings (the page template, the frame) as empty
-// drawings in the CAD stand-in's own file format (the DWG originals are not in the repo).
+// drawings in the CAD stand-in's own file format (the DWG originals are not in the repo). A file named
+// LineNumber_<angle>.dwg is a wire-number label: the attribute definitions the program reads and writes by tag (the
+// number SENBAN shown, its style and wire-definition fields hidden), their text turned by the angle.
 // MakeDb --symbol <file.dwg> <SymbolClass> <Key=value>...: a symbol drawing in that format, in the layout the program reads
 // (the device attribute definitions, a frame, and its ELE_INFO/ELE_SYMBOL_DEF record: the class, then the keys with
 // their values, whole numbers as integers), and its thumbnail .png.
@@ -82,9 +84,39 @@ namespace EVNETO.MakeDb
             for (int i = 1; i < args.Length; i++)
             {
                 using (var db = new Itjp.Ijcad.DatabaseServices.Database(true, true))
+                {
+                    var name = Path.GetFileNameWithoutExtension(args[i]);
+                    if (name.StartsWith("LineNumber_")) WireNumberLabel(db, double.Parse(name.Substring("LineNumber_".Length)));
                     db.SaveAs(args[i], Itjp.Ijcad.DatabaseServices.DwgVersion.Current);
+                }
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The tags WireNoSymbol and WireNoCloneSymbol write and read back (WireNoBaseSymbol's SetAttribute and
+        /// GetAttribute), at the origin, turned by angle degrees; only the number is shown.
+        /// </summary>
+        private static void WireNumberLabel(Itjp.Ijcad.DatabaseServices.Database db, double angle)
+        {
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var space = (Itjp.Ijcad.DatabaseServices.BlockTableRecord)tr.GetObject(db.CurrentSpaceId, Itjp.Ijcad.DatabaseServices.OpenMode.ForWrite);
+                foreach (var tag in new[] { "SENBAN", "PREFIX", "NUMBER", "SUFFIX", "COUNTUP", "DIGITS", "WIRECOLOR", "WIRECOLORNAME",
+                    "ROTATE", "POSITION", "DEPLOYMENT", "OFFSET", "ANGLEV", "KAKUTEI",
+                    "WIREDEFNAME", "WIREDEFCOLOR", "WIREDEFKIND", "WIREDEFWIDTH", "WIREDEFDESC" })
+                {
+                    var att = new Itjp.Ijcad.DatabaseServices.AttributeDefinition(Itjp.Ijcad.Geometry.Point3d.Origin, "", tag, tag, db.Textstyle)
+                    {
+                        Height = 2.5,
+                        Rotation = angle * Math.PI / 180,
+                        Invisible = tag != "SENBAN",
+                    };
+                    space.AppendEntity(att);
+                    tr.AddNewlyCreatedDBObject(att, true);
+                }
+                tr.Commit();
+            }
         }
 
         /// <summary>
