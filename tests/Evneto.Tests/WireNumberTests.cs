@@ -72,5 +72,41 @@ namespace Evneto.Tests
             Assert.StartsWith("この番号は既に使用されています。", windows[1].Text);
             Assert.Equal(labels.Count, Labels().Count);
         }
+
+        [Fact]
+        public void WireNumbersAreGivenToEveryChosenWireAtOnce()
+        {
+            PageTests.OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var a = Wire(new Point3d(200, 600, 0), new Point3d(300, 600, 0));
+            var b = Wire(new Point3d(200, 620, 0), new Point3d(300, 620, 0));
+            doc.Editor.ScriptedInput.Enqueue(new[] { a.ObjectId, b.ObjectId });
+            // The window offers the page's first number; the next free one is asked for.
+            var start = Labels().Values.Select(int.Parse).DefaultIfEmpty(0).Max() + 1;
+
+            var windows = Host.Run("SenbanAutoSet", w => Number(w, start), out var error);
+
+            // Both wires numbered at their middles, in page order (top down).
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormSenban" }, windows.Select(w => w.Form.GetType().Name));
+            var labels = Labels();
+            Assert.Equal(new[] { start.ToString(), (start + 1).ToString() }, new[] { labels[new Point3d(250, 620.5, 0)], labels[new Point3d(250, 600.5, 0)] });
+
+            // Choosing something that is no wire (a note on the page) numbers nothing.
+            ObjectId note;
+            using (var tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(doc.Database.CurrentSpaceId, OpenMode.ForWrite);
+                note = space.AppendEntity(new DBText { Position = new Point3d(200, 640, 0), TextString = "NOTE" });
+                tr.AddNewlyCreatedDBObject(note.GetObject(OpenMode.ForRead), true);
+                tr.Commit();
+            }
+            doc.Editor.ScriptedInput.Enqueue(new[] { note });
+            windows = Host.Run("SenbanAutoSet", w => Number(w, start + 2), out error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormSenban" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(labels.Count, Labels().Count);
+        }
     }
 }

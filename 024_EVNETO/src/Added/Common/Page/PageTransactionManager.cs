@@ -49,8 +49,10 @@ namespace EVNETO.Common.Page
             return GetForCurrentPage(doc, EVNETOApp.SystemManager.Instance.ProjectTreeManager.GetPageNode(doc), true);
         }
 
+        /// <summary>The page open in the document; without a page given, the document's own.</summary>
         public static PageTransactionManager GetForCurrentPage(Document doc, PageNode page, bool lockDocument = true)
         {
+            page = page ?? EVNETOApp.SystemManager.Instance.ProjectTreeManager.GetPageNode(doc);
             return new PageTransactionManager(page, page?.Id.Id ?? -1, doc, null, lockDocument);
         }
 
