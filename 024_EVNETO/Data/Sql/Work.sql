@@ -18,3 +18,4 @@ INSERT INTO CONF_Common (Key, Value) VALUES ('Standard', 'JIS');
 CREATE TABLE DWG_Location (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, LocationNo TEXT, PRIMARY KEY (Handle, PageNodeId));
 CREATE TABLE DWG_WatariSymbol (Handle TEXT NOT NULL, PageNodeId INTEGER NOT NULL, SignalCode TEXT, IsDeparture INTEGER, Description TEXT, X REAL, Y REAL, PRIMARY KEY (Handle, PageNodeId));
 CREATE TABLE DWG_ZuwakuAddress (PageNodeId INTEGER NOT NULL, AddressCol TEXT, AddressRow TEXT, PointMinX REAL, PointMinY REAL, PointMaxX REAL, PointMaxY REAL);
+CREATE TABLE DWG_Cable (PageNodeId INTEGER NOT NULL, Handle TEXT NOT NULL, SymbolGroupType INTEGER, Attribute TEXT, Terminal TEXT, Segment TEXT, PRIMARY KEY (PageNodeId, Handle));

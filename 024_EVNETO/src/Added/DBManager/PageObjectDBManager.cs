@@ -39,7 +39,10 @@ namespace EVNETO.DBManager
                     // Page symbols are stored under their own class names (DeviceSymbol, CircuitSymbol, ...), not PageSymbol.
                     var symbols = factory.GetPageSymbols(EVNETO.Common.Utility.DwgInfoUtils.IterateModelSpace(tr, db, true).Select(e => e.ObjectId).ToList());
                     var wires = factory.GetAllWireElements(db);
-                    var wireNos = factory.GetAllSymbols<WireNoSymbol>(db);
+                    // Wire numbers have no (id, page) constructor for the factory: they are read as the commands read them.
+                    var wireNos = EVNETO.Common.Utility.DwgInfoUtils.IterateModelSpace(tr, db, true).OfType<BlockReference>()
+                        .Where(b => b.GetXDataForApplication(typeof(WireNoSymbol).Name) != null)
+                        .Select(b => WireNoBaseSymbol.GetSymbol(tr, db, b.ObjectId) as WireNoSymbol).Where(s => s != null).ToList();
                     var cables = factory.GetAllSymbols<CableSymbol>(db);
 
                     conn.BeginTransaction();
