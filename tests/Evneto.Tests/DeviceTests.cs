@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -51,7 +52,7 @@ namespace Evneto.Tests
             return w.Form.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Cancel;
         }
 
-        private static BlockReference PlaceRelay(string tag, string catalogNo, Point3d at)
+        internal static BlockReference PlaceRelay(string tag, string catalogNo, Point3d at)
         {
             var doc = Application.DocumentManager.MdiActiveDocument;
             doc.Editor.ScriptedInput.Enqueue(at);
@@ -169,6 +170,80 @@ namespace Evneto.Tests
             Assert.Equal(new[] { "FormOutput", "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
             Assert.StartsWith("出力先のフォルダが存在しません。", windows[1].Text);
             Assert.False(Directory.Exists(Path.GetDirectoryName(file)));
+        }
+
+        [Fact]
+        public void SavingThePageStoresItsDevices()
+        {
+            PageTests.OpenPage();
+            var a = PlaceRelay("S1", "RY-2C", new Point3d(600, 300, 0));
+            var b = PlaceRelay("S2", "MC-10", new Point3d(640, 300, 0));
+
+            var windows = Host.Run("EvnetoSave", w => DialogResult.OK, out var error);
+
+            // Both devices are rows of the project's work database.
+            Assert.Null(error);
+            Assert.Empty(windows);
+            var workDb = EVNETO.Common.EVNETOApp.SystemManager.Instance.ProjectTreeManager.CurrentWorkDB.Path;
+            var rows = Host.Query(workDb, "SELECT Handle, Tag, CatalogNo FROM DWG_PageSymbol").Select(r => string.Join(" ", r)).ToList();
+            Assert.Contains(a.Handle + " S1 RY-2C", rows);
+            Assert.Contains(b.Handle + " S2 MC-10", rows);
+        }
+
+        [Fact]
+        public void TheCircuitWindowListsTheBoardsDevicesAndWantsOneChosen()
+        {
+            PageTests.OpenPage();
+
+            var windows = Host.Run("InsertCircuitOfDevice", w =>
+            {
+                if (w.Form.GetType().Name != "FormCircuitShape") return DialogResult.OK;
+                Host.Find<Button>(w.Form, "btnOK").PerformClick();
+                return w.Form.Visible ? DialogResult.Cancel : DialogResult.None;
+            }, out var error);
+
+            // No device sits on a cabinet board (the stand-in cannot finish InsertDevice), so the list is empty and OK asks
+            // for a choice; the window stays open (the test cancels it).
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormCircuitShape", "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal("回路図シンボルを１つ選択してください。", windows[1].Text);
+        }
+
+        /// <summary>Runs the consistency check's palette with only the given check ticked; its result and the symbols listed.</summary>
+        private static (string Result, string[] Listed, List<Host.Window> Windows) Check(string table)
+        {
+            var grid = Host.Find<DataGridView>((Form)EVNETO.Command.CmdCheckConsistency.check.TopLevelControl, "gridCheck");
+            foreach (DataGridViewRow row in grid.Rows) row.Cells["ClmCheck"].Value = (string)row.Cells["ClmTable"].Value == table;
+            var run = Host.Find<Button>((Form)grid.TopLevelControl, "btnRun");
+            var windows = Host.Answering(() => run.PerformClick(), w => DialogResult.OK);
+            var result = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["ClmTable"].Value == table)?.Cells["ClmResult"].Value as string;
+            var listed = Host.Find<DataGridView>((Form)grid.TopLevelControl, "gridResult").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["Handle"].Value + " " + r.Cells["Label"].Value).ToArray();
+            return (result, listed, windows);
+        }
+
+        [Fact]
+        public void TheConsistencyCheckFindsTwoDevicesWithOneTag()
+        {
+            PageTests.OpenPage();
+            var a = PlaceRelay("K9", "RY-2C", new Point3d(600, 100, 0));
+            var b = PlaceRelay("K9", "RY-2C", new Point3d(640, 100, 0));
+
+            // The command saves the open pages (after asking) and opens the check palette.
+            var windows = Host.Run("CheckConsistency", w => DialogResult.Yes, out var error);
+            Assert.Null(error);
+            Assert.Equal(new[] { "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
+            var check = Check("CHK_TagOverlap");
+
+            Assert.Equal(new[] { "チェック完了しました。" }, check.Windows.Select(w => w.Text));
+            Assert.Equal("適合箇所あり", check.Result);
+            Assert.Equal(new[] { a.Handle + " K9", b.Handle + " K9" }, check.Listed);
+
+            // With no check ticked there is nothing to run: the run button is disabled.
+            var panel = EVNETO.Command.CmdCheckConsistency.check;
+            foreach (DataGridViewRow row in Host.Find<DataGridView>((Form)panel.TopLevelControl, "gridCheck").Rows) row.Cells["ClmCheck"].Value = false;
+            panel.changeButtonStatus();
+            Assert.False(Host.Find<Button>((Form)panel.TopLevelControl, "btnRun").Enabled);
         }
     }
 }

@@ -46,6 +46,19 @@ namespace Evneto.Tests
         /// </summary>
         public static List<Window> Run(string command, Func<Window, DialogResult> answer, out Exception error)
         {
+            Exception escaped = null;
+            var seen = Answering(() =>
+            {
+                CommandRunner.ActiveDocument();
+                escaped = CommandRunner.Run(Part, command);
+            }, answer);
+            error = escaped;
+            return seen;
+        }
+
+        /// <summary>Does the action (e.g. a click on a palette the command left open), answering the modal windows it opens.</summary>
+        public static List<Window> Answering(Action action, Func<Window, DialogResult> answer)
+        {
             var seen = new List<Window>();
             var timer = new Timer { Interval = 100 };
             // The answer runs from the window's message queue, not inside the tick (a timer does not
@@ -68,8 +81,7 @@ namespace Evneto.Tests
             timer.Start();
             try
             {
-                CommandRunner.ActiveDocument();
-                error = CommandRunner.Run(Part, command);
+                action();
             }
             finally
             {

@@ -62,14 +62,13 @@ namespace Evneto.Tests
             var first = int.Parse(labels[new Point3d(20, 500.5, 0)]);
             Assert.Equal((first + 1).ToString(), labels[new Point3d(20, 520.5, 0)]);
 
-            // A number in use is refused: the window says so and stays open (the test cancels it); nothing is placed.
-            var c = Wire(new Point3d(20, 540, 0), new Point3d(120, 540, 0));
-            doc.Editor.ScriptedInput.Enqueue(c.ObjectId);
-            windows = Host.Run("InsertSenban", w => Number(w, first), out error);
+            // A wire that has its number already is refused, and the command asks again (here: cancelled); nothing is placed.
+            doc.Editor.ScriptedInput.Enqueue(a.ObjectId);
+            var before = Host.Transcript.Length;
+            windows = Host.Run("InsertSenban", w => Number(w), out error);
 
             Assert.Null(error);
-            Assert.Equal(new[] { "FormSenban", "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
-            Assert.StartsWith("この番号は既に使用されています。", windows[1].Text);
+            Assert.Contains("線番が設定していない配線を選択して下さい。", Host.Transcript.Substring(before));
             Assert.Equal(labels.Count, Labels().Count);
         }
 
@@ -106,6 +105,47 @@ namespace Evneto.Tests
 
             Assert.Null(error);
             Assert.Equal(new[] { "FormSenban" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(labels.Count, Labels().Count);
+        }
+
+        /// <summary>Answers SenbanSelectPageSet: the project's page ticked (or none), yes to saving, the offered number.</summary>
+        private static DialogResult SelectedPages(Host.Window w, bool tick)
+        {
+            switch (w.Form.GetType().Name)
+            {
+                case "FormPageSelect":
+                    Host.AllControls(w.Form).OfType<CheckedListBox>().Single().SetItemChecked(0, tick);
+                    return DialogResult.OK;
+                case "FormSenban":
+                    return Number(w);
+                default:
+                    return DialogResult.Yes;
+            }
+        }
+
+        [Fact]
+        public void WireNumbersAreGivenToTheWiresOfTheChosenPages()
+        {
+            PageTests.OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            Wire(new Point3d(400, 700, 0), new Point3d(500, 700, 0));
+            Wire(new Point3d(400, 720, 0), new Point3d(500, 720, 0));
+
+            var windows = Host.Run("SenbanSelectPageSet", w => SelectedPages(w, true), out var error);
+
+            // The page's wires without a number get one each at their middles, in page order (top down).
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormPageSelect", "MessageBoxForm", "FormSenban" }, windows.Select(w => w.Form.GetType().Name));
+            var labels = Labels();
+            var upper = int.Parse(labels[new Point3d(450, 720.5, 0)]);
+            Assert.Equal((upper + 1).ToString(), labels[new Point3d(450, 700.5, 0)]);
+
+            // With no page ticked nothing is numbered.
+            Wire(new Point3d(400, 740, 0), new Point3d(500, 740, 0));
+            windows = Host.Run("SenbanSelectPageSet", w => SelectedPages(w, false), out error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormPageSelect" }, windows.Select(w => w.Form.GetType().Name));
             Assert.Equal(labels.Count, Labels().Count);
         }
     }

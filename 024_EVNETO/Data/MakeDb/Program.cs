@@ -5,7 +5,8 @@
 // MakeDb --drawing <file>... writes the program's template drawings (the page template, the frame) as empty
 // drawings in the CAD stand-in's own file format (the DWG originals are not in the repo). A file named
 // LineNumber_<angle>.dwg is a wire-number label: the attribute definitions the program reads and writes by tag (the
-// number SENBAN shown, its style and wire-definition fields hidden), their text turned by the angle.
+// number SENBAN shown, its style and wire-definition fields hidden), their text turned by the angle; CheckResultLeader.dwg
+// is the consistency check's marker (a circle).
 // MakeDb --symbol <file.dwg> <SymbolClass> <Key=value>...: a symbol drawing in that format, in the layout the program reads
 // (the device attribute definitions, a frame, and its ELE_INFO/ELE_SYMBOL_DEF record: the class, then the keys with
 // their values, whole numbers as integers), and its thumbnail .png.
@@ -87,10 +88,24 @@ namespace EVNETO.MakeDb
                 {
                     var name = Path.GetFileNameWithoutExtension(args[i]);
                     if (name.StartsWith("LineNumber_")) WireNumberLabel(db, double.Parse(name.Substring("LineNumber_".Length)));
+                    if (name == "CheckResultLeader") CheckResultMarker(db);
                     db.SaveAs(args[i], Itjp.Ijcad.DatabaseServices.DwgVersion.Current);
                 }
             }
             return 0;
+        }
+
+        /// <summary>The consistency check's marker, placed centred on each symbol found: a circle round the origin.</summary>
+        private static void CheckResultMarker(Itjp.Ijcad.DatabaseServices.Database db)
+        {
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var space = (Itjp.Ijcad.DatabaseServices.BlockTableRecord)tr.GetObject(db.CurrentSpaceId, Itjp.Ijcad.DatabaseServices.OpenMode.ForWrite);
+                var circle = new Itjp.Ijcad.DatabaseServices.Circle(Itjp.Ijcad.Geometry.Point3d.Origin, Itjp.Ijcad.Geometry.Vector3d.ZAxis, 10);
+                space.AppendEntity(circle);
+                tr.AddNewlyCreatedDBObject(circle, true);
+                tr.Commit();
+            }
         }
 
         /// <summary>

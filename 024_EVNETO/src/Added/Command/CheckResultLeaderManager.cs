@@ -57,7 +57,7 @@ namespace EVNETO.Command
         {
             var tableData = new CheckResultTableData();
             var tables = CheckResultTableData.AllTables.Where(t => con.ExistTable(t)).ToList();
-            var template = Path.Combine(SystemManager.Instance.ProjectTreeManager.GetTemplateDir(), AppConstants.CheckResult.SymbolDwgPath);
+            var template = Path.Combine(SystemManager.Instance.ProjectTreeManager.GetTemplateDir(), AppConstants.CheckResult.SymbolDwgPath.Replace('\\', Path.DirectorySeparatorChar));
             var failed = new List<long>();
 
             foreach (var mgr in PageTransactionManager.GetForAllPages(workDbPath))

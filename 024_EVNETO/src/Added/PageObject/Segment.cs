@@ -397,9 +397,10 @@ namespace EVNETO.PageObject
             return this;
         }
 
+        /// <summary>Null for a wire without a code, as other wire elements give (wires with one code are one line).</summary>
         public string GetSignalCode()
         {
-            return _signalCode;
+            return string.IsNullOrEmpty(_signalCode) ? null : _signalCode;
         }
 
         public int GetLinkCount()

@@ -76,6 +76,8 @@ namespace EVNETO.ProjectObject
                 {
                     nodes.TryGetValue(id.Parent, out var parent);
                     nodes[id] = _tree.AddNodeId(parent, id);
+                    // A project node comes with the placeholder that stands for its unread nodes; this project's are read here.
+                    if (parent == null) nodes[id].Nodes.Clear();
                 }
             }
             foreach (var project in _manager.GetProjectIdList())
@@ -101,9 +103,11 @@ namespace EVNETO.ProjectObject
             }
         }
 
+        /// <summary>Selects the project of the current page and opens it, so its pages are read in place of the placeholder.</summary>
         public void SetSelectProjectNode(NodeId projectId)
         {
             SetSelectNode(projectId);
+            _tree.SelectedNode?.Expand();
         }
 
         /// <summary>Colours the pages of the project that need attention and clears the others.</summary>

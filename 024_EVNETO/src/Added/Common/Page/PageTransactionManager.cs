@@ -94,9 +94,12 @@ namespace EVNETO.Common.Page
         private static IEnumerable<PageTransactionManager> GetPages(string workDbPath, bool lockDocument)
         {
             IDictionary<long, string> pages;
+            var nodes = new Dictionary<long, PageNode>();
             using (var db = new DBConnection(workDbPath, true))
             {
                 pages = WorkDbTool.GetAllPagePaths(db);
+                // Each page with its settings (its style, numbering order, ...), as the work done on it reads them.
+                foreach (var id in pages.Keys) nodes[id] = db.GetNode(id) as PageNode;
             }
             var dir = System.IO.Path.GetDirectoryName(workDbPath);
             foreach (var page in pages.OrderBy(p => p.Key))
@@ -104,7 +107,7 @@ namespace EVNETO.Common.Page
                 var dwgPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(dir, page.Value ?? string.Empty));
                 var doc = IJCApp.DocumentManager.Cast<Document>().FirstOrDefault(d =>
                     string.Equals(System.IO.Path.GetFullPath(d.Name), dwgPath, StringComparison.OrdinalIgnoreCase));
-                yield return new PageTransactionManager(null, page.Key, doc, doc == null ? dwgPath : null, lockDocument);
+                yield return new PageTransactionManager(nodes[page.Key], page.Key, doc, doc == null ? dwgPath : null, lockDocument);
             }
         }
 
