@@ -101,7 +101,7 @@ namespace Evneto.Tests
             panel.Close();
         }
 
-        private static DialogResult Cabinet(Host.Window w, string name)
+        internal static DialogResult Cabinet(Host.Window w, string name)
         {
             if (w.Form.GetType().Name != "FormCabinet") return DialogResult.OK;
             Host.Find<TextBox>(w.Form, "textBoxName").Text = name;
@@ -140,6 +140,51 @@ namespace Evneto.Tests
             Assert.Null(error);
             Assert.Single(windows);
             Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
+        }
+
+        /// <summary>Fills the board window (name, front face, a 50 by 50 board) and presses OK.</summary>
+        private static DialogResult Board(Host.Window w, string name)
+        {
+            if (w.Form.GetType().Name != "FormBoard") return DialogResult.OK;
+            T Field<T>(string field) => (T)w.Form.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(w.Form);
+            Field<TextBox>("_name").Text = name;
+            foreach (var (field, value) in new[] { ("_w", "50"), ("_h", "50"), ("_t", "2"), ("_posX", "10"), ("_posY", "10") })
+                Field<TextBox>(field).Text = value;
+            Field<ComboBox>("_face").SelectedIndex = 0;
+            Host.AllControls(w.Form).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            return w.Form.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        [Fact]
+        public void ABoardIsAddedToACabinetAndNeedsAName()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(800, 500, 0));
+            Host.Run("AddCabinet", w => Cabinet(w, "BOXB"), out _);
+            var cabinet = doc.Database.Objects.OfType<BlockReference>().Last(b => !b.IsErased && b.Position == new Point3d(800, 500, 0));
+
+            // Pick the cabinet, fill the board window, then the insertion point.
+            doc.Editor.ScriptedInput.Enqueue(cabinet.ObjectId);
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(810, 510, 0));
+            var windows = Host.Run("AddBoard", w => Board(w, "B1"), out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormBoard" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Contains(doc.Database.Objects.OfType<BlockReference>(), b => !b.IsErased && b.Name == "Board-BOXB-B1-eFront" && b.Position == new Point3d(810, 510, 0));
+
+            // Without a name the window stays open (the test closes it): nothing is placed and the page's wires stay.
+            var blocks = doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased);
+            var wires = doc.Database.Objects.OfType<Line>().Count(l => !l.IsErased);
+            doc.Editor.ScriptedInput.Enqueue(cabinet.ObjectId);
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(810, 560, 0));
+            windows = Host.Run("AddBoard", w => Board(w, ""), out error);
+            doc.Editor.ScriptedInput.Clear();
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormBoard" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(blocks, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
+            Assert.Equal(wires, doc.Database.Objects.OfType<Line>().Count(l => !l.IsErased));
         }
 
         [Fact]

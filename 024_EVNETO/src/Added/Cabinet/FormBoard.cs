@@ -9,7 +9,8 @@ namespace EVNETO.Cabinet
     /// <summary>
     /// Edits an inner board of a cabinet: name, face, size (W, H, thickness), position on the
     /// face, location, maker, catalog number and, when given, the catalog accessories. OK writes
-    /// the values into the board; a size or position that is not a number keeps the dialog open.
+    /// the values into the board; an empty name (marked, as the cabinet form marks it) or a size or
+    /// position that is not a number keeps the dialog open.
     /// </summary>
     public class FormBoard : Form
     {
@@ -19,6 +20,7 @@ namespace EVNETO.Cabinet
         private readonly ComboBox _face = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly TextBox _w = new TextBox(), _h = new TextBox(), _t = new TextBox(), _posX = new TextBox(), _posY = new TextBox();
         private readonly TextBox _location = new TextBox(), _maker = new TextBox(), _catalogNo = new TextBox();
+        private readonly ErrorProvider _errors = new ErrorProvider();
 
         public FormBoard(InnerBoard board) : this(board, null)
         {
@@ -84,7 +86,9 @@ namespace EVNETO.Cabinet
         private bool Store()
         {
             var numbers = new[] { _w, _h, _t, _posX, _posY }.Select(b => (ok: double.TryParse(b.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out var v), value: v)).ToList();
-            if (numbers.Any(n => !n.ok))
+            var noName = string.IsNullOrWhiteSpace(_name.Text);
+            _errors.SetError(_name, noName ? "入力してください。" : null);
+            if (noName || numbers.Any(n => !n.ok))
             {
                 return false;
             }
