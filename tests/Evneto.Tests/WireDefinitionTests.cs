@@ -52,5 +52,48 @@ namespace Evneto.Tests
             Assert.Contains(windows, w => w.Text.StartsWith("同じ名称が入力されています。") && w.Text.Contains("行目"));
             Assert.Equal(before, WireTypes());
         }
+
+        /// <summary>Adds the comments on the database window's comment tab and registers them (or turns to another tab).</summary>
+        private static DialogResult Comments(Host.Window w, bool register, params string[] comments)
+        {
+            if (w.Form.GetType().Name != "FormEditDataBase") return DialogResult.Yes;
+            Host.Find<RadioButton>(w.Form, "rdbComment").Checked = true;
+            var grid = Host.Find<DataGridView>(w.Form, "gridDatabase");
+            var table = (System.Data.DataTable)((BindingSource)grid.DataSource).DataSource;
+            if (register)
+            {
+                foreach (var comment in comments) table.Rows.Add(comment);
+                Host.Find<Button>(w.Form, "btnRegist").PerformClick();
+            }
+            else
+            {
+                // An edit in the grid, then a click on another tab.
+                grid.Rows[0].Cells["Comment"].Value = comments[0];
+                Host.Find<RadioButton>(w.Form, "rdbStandard").Checked = true;
+            }
+            return DialogResult.Cancel;
+        }
+
+        private static string[] CommentList() => Host.Query(MasterDB, "SELECT Comment FROM M_CommentList ORDER BY Comment").Select(r => (string)r[0]).ToArray();
+
+        [Fact]
+        public void CommentsAreRegisteredInTheMasterDatabase()
+        {
+            Host.Query(MasterDB, "DELETE FROM M_CommentList");
+
+            var windows = Host.Run("EditDataBase", w => Comments(w, true, "盤内配線", "端子台"), out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormEditDataBase" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(new[] { "盤内配線", "端子台" }.OrderBy(c => c, System.StringComparer.Ordinal), CommentList());
+
+            // Turning to another tab before registering an edit asks first; going on drops the edit.
+            windows = Host.Run("EditDataBase", w => Comments(w, false, "予備"), out error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormEditDataBase", "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.StartsWith("登録が未実行です。", windows[1].Text);
+            Assert.Equal(new[] { "盤内配線", "端子台" }.OrderBy(c => c, System.StringComparer.Ordinal), CommentList());
+        }
     }
 }

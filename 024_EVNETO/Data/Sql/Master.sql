@@ -7,3 +7,4 @@ CREATE TABLE M_FamilyList (Standard TEXT NOT NULL, Family TEXT NOT NULL, FamilyN
 CREATE TABLE M_DrawingKindList (KindID INTEGER NOT NULL, DrawingKind TEXT NOT NULL, PRIMARY KEY (KindID));
 INSERT INTO M_DrawingKindList (KindID, DrawingKind) VALUES (1, '回路図');
 CREATE TABLE IF NOT EXISTS M_WireStyleList (WireName     TEXT     NOT NULL,Color        TEXT,Kind         TEXT,Width        TEXT,Desc         TEXT,PRIMARY KEY (WireName));
+CREATE TABLE M_CommentList (Comment TEXT NOT NULL, PRIMARY KEY (Comment));
