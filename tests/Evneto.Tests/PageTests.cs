@@ -54,7 +54,12 @@ namespace Evneto.Tests
                 _workDb = Path.Combine(projects, "PG", "EVNETO_PG.sqlite3");
             }
             if (Application.DocumentManager.MdiActiveDocument?.Database.Filename != _pageDwg)
+            {
+                // Reopened from its file: the copy left open behind another drawing is closed first (one window a page).
+                foreach (var stale in Application.DocumentManager.Cast<Itjp.Ijcad.ApplicationServices.Document>().Where(d => d.Database.Filename == _pageDwg).ToList())
+                    stale.CloseAndDiscard();
                 Application.DocumentManager.Open(_pageDwg);
+            }
         }
 
         [Fact]

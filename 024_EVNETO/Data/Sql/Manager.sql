@@ -1,7 +1,10 @@
 -- Manager database (EVNETO_Manager.sqlite3 in AppData): the symbol attributes offered to report sheets: the attributes
--- the program gives a device (CmdInsertDevice.CreateDeviceAttributes: tag and prompt), in that order.
-CREATE TABLE M_Symbol (Tag TEXT NOT NULL, Prompt TEXT, SortOrder INTEGER, PRIMARY KEY (Tag));
-INSERT INTO M_Symbol (Tag, Prompt, SortOrder) VALUES ('TAG', '器具番号', 1);
-INSERT INTO M_Symbol (Tag, Prompt, SortOrder) VALUES ('LOCATION', 'ロケーション', 2);
-INSERT INTO M_Symbol (Tag, Prompt, SortOrder) VALUES ('MAKER', '製造元', 3);
-INSERT INTO M_Symbol (Tag, Prompt, SortOrder) VALUES ('CATALOGNO', '型番', 4);
+-- the program gives a device (CmdInsertDevice.CreateDeviceAttributes: tag and prompt), in that order; and the attributes
+-- the symbol window (FormCreateSymbol) offers, with the layer and text style each is put on: per kind of symbol a column
+-- named after the kind (PageSymbolXDataIO.SymbolKind) says System (always inserted), OptionCheck (offered ticked) or
+-- Option. Every kind is offered the device attributes, the tag always, on the layers CreateDeviceAttributes uses.
+CREATE TABLE M_Symbol (Tag TEXT NOT NULL, Prompt TEXT, SortOrder INTEGER, Layer TEXT, Style TEXT, Circuit TEXT, Coil TEXT, Setten TEXT, MS TEXT, Tanshi TEXT, Connector TEXT, Watari TEXT, Twist TEXT, Shield TEXT, Device TEXT, Duct TEXT, Rail TEXT, CableShape TEXT, PRIMARY KEY (Tag));
+INSERT INTO M_Symbol (Tag, Prompt, SortOrder, Layer, Style, Circuit, Coil, Setten, MS, Tanshi, Connector, Watari, Twist, Shield, Device, Duct, Rail, CableShape) VALUES ('TAG', '器具番号', 1, 'ATT_TAG', 'Standard', 'System', 'System', 'System', 'System', 'System', 'System', 'System', 'System', 'System', 'System', 'System', 'System', 'System');
+INSERT INTO M_Symbol (Tag, Prompt, SortOrder, Layer, Style, Circuit, Coil, Setten, MS, Tanshi, Connector, Watari, Twist, Shield, Device, Duct, Rail, CableShape) VALUES ('LOCATION', 'ロケーション', 2, 'ATT_LOCATION', 'Standard', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck');
+INSERT INTO M_Symbol (Tag, Prompt, SortOrder, Layer, Style, Circuit, Coil, Setten, MS, Tanshi, Connector, Watari, Twist, Shield, Device, Duct, Rail, CableShape) VALUES ('MAKER', '製造元', 3, 'ATT_MAKER', 'Standard', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck');
+INSERT INTO M_Symbol (Tag, Prompt, SortOrder, Layer, Style, Circuit, Coil, Setten, MS, Tanshi, Connector, Watari, Twist, Shield, Device, Duct, Rail, CableShape) VALUES ('CATALOGNO', '型番', 4, 'ATT_CATALOGNO', 'Standard', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck', 'OptionCheck');
