@@ -14,6 +14,7 @@ namespace Evneto.Tests
     {
         private static string _pageDwg;
         private static string _workDb;
+        internal static System.Collections.Generic.List<Host.Window> WizardWindows;
 
         /// <summary>Walks the project wizard: a new project holding one circuit page on the shipped frame.</summary>
         private static DialogResult PageWizard(Host.Window w, string name, string folder, string page)
@@ -47,13 +48,18 @@ namespace Evneto.Tests
                 var projects = Path.Combine(Host.Home, "pages");
                 Directory.CreateDirectory(projects);
                 Host.Run("ProjectTreeManager", w => DialogResult.OK, out _);
-                var windows = Host.Run("EvnetoShowProjectWizard", w => PageWizard(w, "PG", projects, "A01"), out var error);
+                WizardWindows = Host.Run("EvnetoShowProjectWizard", w => PageWizard(w, "PG", projects, "A01"), out var error);
                 Assert.Null(error);
                 _pageDwg = Path.Combine(projects, "PG", "A01.dwg");
                 _workDb = Path.Combine(projects, "PG", "EVNETO_PG.sqlite3");
             }
             if (Application.DocumentManager.MdiActiveDocument?.Database.Filename != _pageDwg)
+            {
+                // Reopened from its file: the copy left open behind another drawing is closed first (one window a page).
+                foreach (var stale in Application.DocumentManager.Cast<Itjp.Ijcad.ApplicationServices.Document>().Where(d => d.Database.Filename == _pageDwg).ToList())
+                    stale.CloseAndDiscard();
                 Application.DocumentManager.Open(_pageDwg);
+            }
         }
 
         [Fact]
@@ -65,9 +71,42 @@ namespace Evneto.Tests
             // The page is registered with the drawing kind the wizard gives (1) and is the current page.
             Assert.Equal(new[] { "A01.dwg:1" }, Host.Query(_workDb, "SELECT SavePath, KindID FROM CONF_StylePage").Select(r => r[0] + ":" + r[1]));
             Assert.Equal("A01", SystemManager.Instance.ProjectTreeManager.CurrentPage().Name);
+            // The print layout of the page is set up without complaint: the wizard opened no other window.
+            Assert.Equal(new[] { "FormWizardProject" }, WizardWindows.Select(w => w.Form.GetType().Name));
         }
 
-        private static DialogResult Cabinet(Host.Window w, string name)
+        [Fact]
+        public void PrintingThePageStopsAtItsPrinterWhichTheHostLacks()
+        {
+            OpenPage();
+            // Finding the current page selects its project in the tree; printing takes the project's pages.
+            SystemManager.Instance.ProjectTreeManager.CurrentPage();
+
+            var windows = Host.Run("PrintLayout", w => DialogResult.OK, out var error);
+
+            // The page's layout names no printer the host offers (the stand-in offers none), so it is listed as not printed.
+            Assert.Null(error);
+            Assert.Equal(new[] { "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal("次のページの印刷に失敗しました：\n「A01.dwg」", windows[0].Text.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void TheSpecHolderPanelOpensBesideTheDrawing()
+        {
+            OpenPage();
+
+            var windows = Host.Run("SpecHolder", w => DialogResult.Cancel, out var error);
+
+            // A modeless panel: the command ends and leaves it open, owned by the drawing's window.
+            Assert.Null(error);
+            Assert.Empty(windows);
+            var panel = System.Windows.Forms.Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FormSpecHolder");
+            Assert.True(panel.Visible);
+            Assert.NotNull(panel.Owner);
+            panel.Close();
+        }
+
+        internal static DialogResult Cabinet(Host.Window w, string name)
         {
             if (w.Form.GetType().Name != "FormCabinet") return DialogResult.OK;
             Host.Find<TextBox>(w.Form, "textBoxName").Text = name;
@@ -106,6 +145,51 @@ namespace Evneto.Tests
             Assert.Null(error);
             Assert.Single(windows);
             Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
+        }
+
+        /// <summary>Fills the board window (name, front face, a 50 by 50 board) and presses OK.</summary>
+        private static DialogResult Board(Host.Window w, string name)
+        {
+            if (w.Form.GetType().Name != "FormBoard") return DialogResult.OK;
+            T Field<T>(string field) => (T)w.Form.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(w.Form);
+            Field<TextBox>("_name").Text = name;
+            foreach (var (field, value) in new[] { ("_w", "50"), ("_h", "50"), ("_t", "2"), ("_posX", "10"), ("_posY", "10") })
+                Field<TextBox>(field).Text = value;
+            Field<ComboBox>("_face").SelectedIndex = 0;
+            Host.AllControls(w.Form).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            return w.Form.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Cancel;
+        }
+
+        [Fact]
+        public void ABoardIsAddedToACabinetAndNeedsAName()
+        {
+            OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(800, 500, 0));
+            Host.Run("AddCabinet", w => Cabinet(w, "BOXB"), out _);
+            var cabinet = doc.Database.Objects.OfType<BlockReference>().Last(b => !b.IsErased && b.Position == new Point3d(800, 500, 0));
+
+            // Pick the cabinet, fill the board window, then the insertion point.
+            doc.Editor.ScriptedInput.Enqueue(cabinet.ObjectId);
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(810, 510, 0));
+            var windows = Host.Run("AddBoard", w => Board(w, "B1"), out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormBoard" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Contains(doc.Database.Objects.OfType<BlockReference>(), b => !b.IsErased && b.Name == "Board-BOXB-B1-eFront" && b.Position == new Point3d(810, 510, 0));
+
+            // Without a name the window stays open (the test closes it): nothing is placed and the page's wires stay.
+            var blocks = doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased);
+            var wires = doc.Database.Objects.OfType<Line>().Count(l => !l.IsErased);
+            doc.Editor.ScriptedInput.Enqueue(cabinet.ObjectId);
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(810, 560, 0));
+            windows = Host.Run("AddBoard", w => Board(w, ""), out error);
+            doc.Editor.ScriptedInput.Clear();
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormBoard" }, windows.Select(w => w.Form.GetType().Name));
+            Assert.Equal(blocks, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
+            Assert.Equal(wires, doc.Database.Objects.OfType<Line>().Count(l => !l.IsErased));
         }
 
         [Fact]
