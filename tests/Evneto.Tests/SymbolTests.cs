@@ -65,6 +65,33 @@ namespace Evneto.Tests
         }
 
         [Fact]
+        public void AFreeSymbolIsMadeFromAnOutlineClosedWithEnter()
+        {
+            PageTests.OpenPage();
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            // Four vertices, Enter closes the outline, then the base point and where the attributes go.
+            foreach (var p in new object[] { new Point3d(900, 100, 0), new Point3d(940, 100, 0), new Point3d(940, 130, 0), new Point3d(905, 130, 0), "",
+                new Point3d(900, 100, 0), new Point3d(920, 140, 0) })
+                doc.Editor.ScriptedInput.Enqueue(p);
+
+            var windows = Host.Run("FreeSymbol", InsertAttributes, out var error);
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormCreateSymbol", "FormEditPageSymbol" }, windows.Select(w => w.Form.GetType().Name));
+            var symbol = doc.Database.Objects.OfType<BlockReference>().Last(b => !b.IsErased);
+            Assert.Equal(new Point3d(900, 100, 0), symbol.Position);
+            Assert.Contains("TAG=FS1", Attributes(symbol));
+            // The outline's temporary lines are gone from the page; the closing side runs straight down from the last vertex.
+            Assert.DoesNotContain(doc.Database.Objects.OfType<Line>(), l => !l.IsErased && l.StartPoint == new Point3d(905, 130, 0));
+
+            using (var tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                tr.GetObject(symbol.ObjectId, OpenMode.ForWrite).Erase();
+                tr.Commit();
+            }
+        }
+
+        [Fact]
         public void ASymbolDrawingGetsItsAttributesAndNotAPage()
         {
             // A new drawing becomes a symbol drawing.

@@ -283,7 +283,7 @@ namespace EVNETO.Command.FreeSymbol
 
             while (true)
             {
-                var ptOption1 = new AcCoreEd.PromptPointOptions("\n頂点を指示:");
+                var ptOption1 = new AcCoreEd.PromptPointOptions("\n頂点を指示:") { AllowNone = true };
                 ed.PointMonitor += pointMonitor;
                 var result = UsePickOrPromptSelector.GetPointWithoutObjectSnap(ed, ptOption1);
                 ed.PointMonitor -= pointMonitor;
