@@ -16,7 +16,7 @@ using Brimeto.Vce.UI.Controls;
 using Brimeto.Vce.UI.Interfaces;
 using Brimeto.Vce.UI.UIManager;
 
-using CommandAttribute = Brimeto.Vce.UI.UIManager.CommandAttribute;
+using CommandAttribute = Brimeto.Vce.UI.Interfaces.CommandAttribute;
 using GARTEBEX.UI.Reports.AccuracyVerificationTestReport;
 using System.IO;
 using System.Xml.Serialization;

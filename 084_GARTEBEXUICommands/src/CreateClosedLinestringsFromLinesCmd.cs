@@ -21,7 +21,7 @@ using Brimeto.Vce.License;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command]
+    [Brimeto.Vce.UI.Interfaces.Command]
     [Guid("C62CE103-EEA8-4F2B-B238-521B81E8687D")]
     public class CreateClosedLinestringsFromLinesCmd : CommandBaseJapan, ICommandIconExtension, ILicense
     {

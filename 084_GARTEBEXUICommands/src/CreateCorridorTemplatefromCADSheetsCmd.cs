@@ -6,7 +6,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command]
+    [Brimeto.Vce.UI.Interfaces.Command]
     [Guid("94E4A68D-94E0-4A1C-984D-F4293F1D2271")]
     public class CreateCorridorTemplatefromCADSheetsCmd :
           CommandBaseJapan, Brimeto.Sdk.UI.ICommandIconExtension, Brimeto.Vce.License.ILicense

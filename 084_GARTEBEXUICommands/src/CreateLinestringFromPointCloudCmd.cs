@@ -11,9 +11,9 @@ using GARTEBEX.Support;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command]
+    [Vce.UI.Interfaces.Command]
     [Guid("11B7E3A6-4762-4405-9368-1331CE8492FF")]
-    public class CreateLinestringFromPointCloudCmd : CommandBaseJapan, ICommandIconExtension, Brimeto.Vce.License.ILicense
+    public class CreateLinestringFromPointCloudCmd : CommandBaseJapan, ICommandIconExtension, Vce.License.ILicense
     {
         public CreateLinestringFromPointCloudCmd()
         {

@@ -18,9 +18,9 @@ using GARTEBEX.Support;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command]
+    [Vce.UI.Interfaces.Command]
     [Guid("2390D292-5817-4E6B-8DE9-66293E43EE92")]
-    public class CreatePointCloudSectionLinesCmd : CommandBaseJapan, ICommandIconExtension, Brimeto.Vce.License.ILicense
+    public class CreatePointCloudSectionLinesCmd : CommandBaseJapan, ICommandIconExtension, Vce.License.ILicense
     {
         private readonly IAnalyticsReporter analytics;
 

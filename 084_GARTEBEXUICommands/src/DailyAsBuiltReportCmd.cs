@@ -19,7 +19,7 @@ using GARTEBEX.ViewModel.Interfaces;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command]
+    [Vce.UI.Interfaces.Command]
     [Guid("C711EC0D-0534-4A1E-87A1-C3D6FDDD9C71")]
     internal class DailyAsBuiltReportCmd : CommandBaseJapan, ILicense, ICommandIconExtension
     {
@@ -42,7 +42,7 @@ namespace GARTEBEX.UI.Commands
                 return this.control;
             }
         }
-        public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.small);
+        public override IRasterBitmap ImageSmall => GetImage(BrimetoOffice.TheOffice.ToolsManager.IconSetName, IconSize.Size16);
 
         public override string HelpTopic => "Daily_AsBuilt_Excavation_Report";
         private void CleanupVM()

@@ -10,9 +10,9 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command()]
+    [Vce.UI.Interfaces.Command()]
     [Guid("B08A9821-890C-458C-988B-C344A8F73ECB")]
-    public class EditFinishedReportColorsCmd : CommandBaseJapan, ILicense, ICommandIconExtension
+    public class EditFinishedReportColorsCmd : Support.CommandBaseJapan, ILicense, ICommandIconExtension
     {
         protected override string NamedDestination => "Summary_HelpUtilities";
 

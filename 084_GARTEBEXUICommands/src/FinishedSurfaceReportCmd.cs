@@ -12,7 +12,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command]
+    [Brimeto.Vce.UI.Interfaces.Command]
     [Guid("25B4FC20-4025-48FF-88EB-0AEA939BA5A8")]
     public class FinishedSurfaceReportCmd : CommandBaseJapan,
         Brimeto.Vce.License.ILicense, ICommandIconExtension

@@ -14,7 +14,7 @@ namespace GARTEBEX.UI.Commands
     using Brimeto.Vce.Scanning;
     using GARTEBEX.ViewModel;
 
-    [Brimeto.Vce.UI.UIManager.CommandAttribute()]
+    [Brimeto.Vce.UI.Interfaces.CommandAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("5106C7AC-AF28-4B77-8224-7443EBAF4001")]
     public class OptimizeSurfaceReportCmd : CommandBaseJapan, ICommandIconExtension, ILicense
     {

@@ -6,7 +6,7 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace GARTEBEX.UI.Commands
 {
-    [Brimeto.Vce.UI.UIManager.Command]
+    [Brimeto.Vce.UI.Interfaces.Command]
     [System.Runtime.InteropServices.Guid("20903C51-067E-43FC-81B5-EAD5170A529A")]
     public class TransformCrossSectionSheetTo3DCmd : CommandBaseJapan, ICommandIconExtension, ILicense
     {

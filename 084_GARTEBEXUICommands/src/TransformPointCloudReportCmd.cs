@@ -13,7 +13,7 @@ namespace GARTEBEX.UI.Commands
     /// <summary>
     /// Command that shows the point cloud transformation report.
     /// </summary>
-    [Brimeto.Vce.UI.UIManager.Command()]
+    [Brimeto.Vce.UI.Interfaces.Command()]
     [System.Runtime.InteropServices.Guid("4A2874CE-9B08-4E40-87FB-A45D6D97D106")]
     public class TransformPointCloudReportCmd : GARTEBEX.UI.Commands.CommandBaseJapan, Brimeto.Sdk.UI.ICommandIconExtension, ILicense
     {

@@ -31,6 +31,7 @@ namespace Brimeto.Sdk.UI
         large = 1,
         gallery = 2,
         Auto,
+        Size16 = small,
     }
     /// <summary>
     /// This enum refers to the context of the icon. It is used in the Registration XML file.
