@@ -205,23 +205,89 @@ namespace Evneto.Tests
             Assert.Contains(b.Handle + " S2 MC-10", rows);
         }
 
+        /// <summary>
+        /// Puts the device of the primary symbol tagged tag on the board B1 of cabinet BOXC at the point, with InsertDevice: its
+        /// window's choice goes to the command line as InsertToBoardBlock and its answers, which the test types. The
+        /// CAD system would first open the board's block for in-place editing (-REFEDIT, through a native call the
+        /// stand-in lacks); here the user has it open already (REFEDITNAME names it, which InsertToBoardBlock takes
+        /// without opening it again) and closes it after the command.
+        /// </summary>
+        private static void PutOnBoard(string tag, Point3d at)
+        {
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            var windows = Host.Run("InsertDevice", w =>
+            {
+                w.Form.Controls.OfType<ComboBox>().Single().SelectedItem = "BOXC / B1";
+                w.Form.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Single(i => i.Text == tag).Selected = true;
+                w.Form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                return DialogResult.None;
+            }, out var error);
+            Assert.Null(error);
+            Assert.Equal(new[] { "FormInsertDevice" }, windows.Select(w => w.Form.GetType().Name));
+            foreach (var answer in Host.Transcript.Split('\n').Last(l => l.StartsWith("Command: InsertToBoardBlock ")).Split(' ').Skip(2))
+                doc.Editor.ScriptedInput.Enqueue(answer);
+            doc.Editor.ScriptedInput.Enqueue(at);
+            Application.SetSystemVariable("REFEDITNAME", "Board-BOXC-B1-eFront");
+            try
+            {
+                windows = Host.Run("InsertToBoardBlock", w => DialogResult.Cancel, out error);
+            }
+            finally
+            {
+                Application.SetSystemVariable("REFEDITNAME", "");
+            }
+            Assert.Null(error);
+            Assert.Empty(windows);
+        }
+
         [Fact]
-        public void TheCircuitWindowListsTheBoardsDevicesAndWantsOneChosen()
+        public void TheCircuitOfADeviceOnABoardIsPlacedFromTheBoardsList()
         {
             PageTests.OpenPage();
-
-            var windows = Host.Run("InsertCircuitOfDevice", w =>
+            var doc = Application.DocumentManager.MdiActiveDocument;
+            PlaceRelay("S1", "RY-2C", new Point3d(600, 300, 0));
+            PlaceRelay("S2", "MC-10", new Point3d(640, 300, 0));
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(800, 500, 0));
+            Host.Run("AddCabinet", w => PageTests.Cabinet(w, "BOXC"), out _);
+            doc.Editor.ScriptedInput.Enqueue(doc.Database.Objects.OfType<BlockReference>().Last(b => !b.IsErased && b.Name == "__CABI_BOXC__").ObjectId);
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(810, 510, 0));
+            Host.Run("AddBoard", w => PageTests.Board(w, "B1", "LOC01"), out _);
+            PutOnBoard("S1", new Point3d(820, 520, 0));
+            PutOnBoard("S2", new Point3d(840, 520, 0));
+            // The user gives both catalogue parts their circuit drawing: the shipped relay symbol.
+            var catalog = EVNETO.Common.EVNETOApp.SystemManager.Instance.CatalogDBPath;
+            Host.Query(catalog, $"UPDATE JIS SET Circuit = '{Path.Combine(Path.GetDirectoryName(typeof(DeviceTests).Assembly.Location), "Symbol", "Relay.dwg")}'");
+            string[] listed = null;
+            doc.Editor.ScriptedInput.Enqueue(new Point3d(300, 150, 0));
+            try
             {
-                if (w.Form.GetType().Name != "FormCircuitShape") return DialogResult.OK;
-                Host.Find<Button>(w.Form, "btnOK").PerformClick();
-                return w.Form.Visible ? DialogResult.Cancel : DialogResult.None;
-            }, out var error);
+                var windows = Host.Run("InsertCircuitOfDevice", w =>
+                {
+                    if (w.Form.GetType().Name != "FormCircuitShape") return DialogResult.OK;
+                    var grid = Host.Find<DataGridView>(w.Form, "dgvCircuitShapes");
+                    listed = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", new[] { 4, 5, 7, 9 }.Select(i => r.Cells[i].Value))).ToArray();
+                    // OK with no device chosen asks for one (the message box), then the second is chosen.
+                    grid.ClearSelection();
+                    Host.Find<Button>(w.Form, "btnOK").PerformClick();
+                    grid.Rows[System.Array.IndexOf(listed, "BOXC B1 S2 MC-10")].Selected = true;
+                    Host.Find<Button>(w.Form, "btnOK").PerformClick();
+                    return DialogResult.None;
+                }, out var error);
 
-            // No device sits on a cabinet board (the stand-in cannot finish InsertDevice), so the list is empty and OK asks
-            // for a choice; the window stays open (the test cancels it).
-            Assert.Null(error);
-            Assert.Equal(new[] { "FormCircuitShape", "MessageBoxForm" }, windows.Select(w => w.Form.GetType().Name));
-            Assert.Equal("回路図シンボルを１つ選択してください。", windows[1].Text);
+                // The board's two devices are listed (other tests' boards on the page may list theirs too); the chosen one's circuit symbol goes on the page with its location and
+                // part (the attribute window, answered OK, counts the tag on as it is set to).
+                Assert.Null(error);
+                Assert.Equal(new[] { "BOXC B1 S1 RY-2C", "BOXC B1 S2 MC-10" }, listed.Where(l => l.StartsWith("BOXC ")));
+                Assert.Equal(new[] { "FormCircuitShape", "MessageBoxForm", "FormEditPageSymbol" }, windows.Select(w => w.Form.GetType().Name));
+                Assert.Equal("回路図シンボルを１つ選択してください。", windows[1].Text);
+                var circuit = doc.Database.Objects.OfType<BlockReference>().Last(b => !b.IsErased && b.Name == "Relay");
+                Assert.Equal(new Point3d(300, 150, 0), circuit.Position);
+                Assert.Equal(new[] { "LOC01", "MakerA", "MC-10" }, new[] { "LOCATION", "MAKER", "CATALOGNO" }.Select(t => Attribute(circuit, t)));
+            }
+            finally
+            {
+                Host.Query(catalog, "UPDATE JIS SET Circuit = NULL");
+            }
         }
 
         /// <summary>Runs the consistency check's palette with only the given check ticked; its result and the symbols listed.</summary>

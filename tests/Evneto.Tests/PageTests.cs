@@ -147,8 +147,8 @@ namespace Evneto.Tests
             Assert.Equal(before, doc.Database.Objects.OfType<BlockReference>().Count(b => !b.IsErased));
         }
 
-        /// <summary>Fills the board window (name, front face, a 50 by 50 board) and presses OK.</summary>
-        private static DialogResult Board(Host.Window w, string name)
+        /// <summary>Fills the board window (name, front face, a 50 by 50 board, the location if given) and presses OK.</summary>
+        internal static DialogResult Board(Host.Window w, string name, string location = null)
         {
             if (w.Form.GetType().Name != "FormBoard") return DialogResult.OK;
             T Field<T>(string field) => (T)w.Form.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(w.Form);
@@ -156,6 +156,7 @@ namespace Evneto.Tests
             foreach (var (field, value) in new[] { ("_w", "50"), ("_h", "50"), ("_t", "2"), ("_posX", "10"), ("_posY", "10") })
                 Field<TextBox>(field).Text = value;
             Field<ComboBox>("_face").SelectedIndex = 0;
+            if (location != null) Field<TextBox>("_location").Text = location;
             Host.AllControls(w.Form).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
             return w.Form.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Cancel;
         }

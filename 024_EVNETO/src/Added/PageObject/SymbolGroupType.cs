@@ -2,7 +2,8 @@ namespace EVNETO.PageObject
 {
     /// <summary>
     /// 記号種別. Normal, Primary, Group and Device are the kinds stored in the drawing (see
-    /// SymbolGroupTypeExt); the others only classify catalogue and cabinet records.
+    /// SymbolGroupTypeExt); Secondary, what the code makes of a symbol that is not primary, is
+    /// stored as Normal; the others only classify catalogue and cabinet records.
     /// </summary>
     public enum SymbolGroupType
     {
@@ -10,9 +11,9 @@ namespace EVNETO.PageObject
         Primary,
         Group,
         Device,
-        Secondary,
         CatalogShape,
         BOARD_TOP,
         NULL,
+        Secondary = Normal,
     }
 }

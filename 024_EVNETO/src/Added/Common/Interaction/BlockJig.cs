@@ -5,15 +5,15 @@ using Itjp.Ijcad.Geometry;
 namespace EVNETO.Common.Interaction
 {
     /// <summary>
-    /// Drags a block reference to its insertion point. With addBlock the reference is added to
-    /// the current space when the point is taken; otherwise the caller adds it.
+    /// Drags a block reference to its insertion point. The caller adds it to a space afterwards (as
+    /// every caller does); only with addBlock does the jig add it to the current space itself.
     /// </summary>
     public class BlockJig : EntityJig
     {
         private readonly bool _addBlock;
         private Point3d _position;
 
-        public BlockJig(BlockReference blockRef, bool addBlock = true) : base(blockRef)
+        public BlockJig(BlockReference blockRef, bool addBlock = false) : base(blockRef)
         {
             _addBlock = addBlock;
             _position = blockRef.Position;
