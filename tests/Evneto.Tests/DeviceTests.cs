@@ -206,8 +206,8 @@ namespace Evneto.Tests
         }
 
         /// <summary>
-        /// Puts the device of the primary symbol tagged tag on the board B1 of cabinet BOXC at the point, with InsertDevice: its
-        /// window's choice goes to the command line as InsertToBoardBlock and its answers, which the test types. The
+        /// Puts the device of the primary symbol tagged tag on board B1 of cabinet BOXC at the point, with InsertDevice:
+        /// its window's choice goes to the command line as InsertToBoardBlock and its answers, which the test types. The
         /// CAD system would first open the board's block for in-place editing (-REFEDIT, through a native call the
         /// stand-in lacks); here the user has it open already (REFEDITNAME names it, which InsertToBoardBlock takes
         /// without opening it again) and closes it after the command.
@@ -266,7 +266,7 @@ namespace Evneto.Tests
                     if (w.Form.GetType().Name != "FormCircuitShape") return DialogResult.OK;
                     var grid = Host.Find<DataGridView>(w.Form, "dgvCircuitShapes");
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", new[] { 4, 5, 7, 9 }.Select(i => r.Cells[i].Value))).ToArray();
-                    // OK with no device chosen asks for one (the message box), then the second is chosen.
+                    // OK with no device chosen asks for one (the message box), then S2's is chosen.
                     grid.ClearSelection();
                     Host.Find<Button>(w.Form, "btnOK").PerformClick();
                     grid.Rows[System.Array.IndexOf(listed, "BOXC B1 S2 MC-10")].Selected = true;
@@ -274,8 +274,9 @@ namespace Evneto.Tests
                     return DialogResult.None;
                 }, out var error);
 
-                // The board's two devices are listed (other tests' boards on the page may list theirs too); the chosen one's circuit symbol goes on the page with its location and
-                // part (the attribute window, answered OK, counts the tag on as it is set to).
+                // The board's two devices are listed (other tests' boards on the page may list them too); the chosen one's
+                // circuit symbol goes on the page with its location and part (the attribute window, answered OK, counts
+                // the tag on as it is set to).
                 Assert.Null(error);
                 Assert.Equal(new[] { "BOXC B1 S1 RY-2C", "BOXC B1 S2 MC-10" }, listed.Where(l => l.StartsWith("BOXC ")));
                 Assert.Equal(new[] { "FormCircuitShape", "MessageBoxForm", "FormEditPageSymbol" }, windows.Select(w => w.Form.GetType().Name));
