@@ -315,7 +315,10 @@ namespace Brimeto.Vce.Data.KOF
         {
             List<Point3D> points = new List<Point3D>();
 
-            Point3D center = AlignmentCalculator.CalculateCircleCenter(this.endPoint, this.startPoint, this.Radius);
+            // the centre lies beyond the chord only for an arc longer than half its circle
+            Point3D center = this.stationEnd - this.stationStart > Math.PI * Math.Abs(this.Radius)
+                ? AlignmentCalculator.CalculateCircleCenter(this.endPoint, this.startPoint, this.Radius)
+                : AlignmentCalculator.CalculateCircleCenter(this.startPoint, this.endPoint, this.Radius);
             if (Math.Sqrt(Math.Pow(this.startPoint.Y - this.endPoint.Y, 2) + Math.Pow(this.startPoint.X - this.endPoint.X, 2)) < 1)
             {
                 this.SplitElementLengt = (this.stationEnd - this.stationStart)/5;
