@@ -199,10 +199,12 @@ namespace GppProxyEx
                         && int.TryParse(InputFileName.Substring(4, 2), out year)
                         && int.TryParse(InputFileName.Substring(6, 2), out month)
                         && int.TryParse(InputFileName.Substring(8, 2), out day)
+                        && 1 <= month && month <= 12
+                        && 1 <= day && day <= DateTime.DaysInMonth(FullYear(year), month)
                         )
                     {
-                        // A month or day outside the calendar makes the DateTime constructor
-                        // throw.
+                        // A month or day outside the calendar would make the DateTime constructor
+                        // throw, so such names keep the placeholder fields.
                         DateTime date = new DateTime(FullYear(year), month, day);
                         yy = string.Format("{0:00}", date.Year % 100);
                         mm = string.Format("{0:MM}", date);
@@ -586,6 +588,7 @@ namespace GppProxyEx
             }
             if (InputFormat == OutputFormat) //形式変換を行わずファイルをコピーする場合
             {
+                converter = null;
                 foreach (string path in outputFileList)
                 {
                     // Each output path is mapped back to a source path by replacing the output
