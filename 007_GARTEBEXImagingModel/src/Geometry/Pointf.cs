@@ -28,7 +28,8 @@ namespace GARTEBEX.Imaging.Model.Geometry
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Zero is normalised so that 0 and -0, which compare equal, share a hash code.
+            unchecked { return ((X == 0f ? 0f : X).GetHashCode() * 397) ^ (Y == 0f ? 0f : Y).GetHashCode(); }
         }
 
         /// <summary>
