@@ -113,6 +113,7 @@ namespace GARTEBEX.Imaging.Model
 				UpperRightGrid = other.UpperRightGrid;
 				UpperLeftGrid = other.UpperLeftGrid;
 				UseMaskToMeasure = other.UseMaskToMeasure;
+				Mask = other.Mask == null ? null : other.Mask.Select(r => r == null ? null : (bool[])r.Clone()).ToArray();
 				CrackMaskFileName = other.CrackMaskFileName;
 			}
 		}
