@@ -465,10 +465,10 @@ namespace GARTEBEX.Imaging.Processor.Helpers
                     var bt = OdDbBlockTable.cast(tr.getBlockTableId().openObject());
                     var btr = OdDbBlockTableRecord.cast(bt.getModelSpaceId().openObject(OpenMode.kForWrite));
                     var pe = OdDb3dPolyline.createObject();
-                    pe.setLayer(_qualenixLayerCracksId);
-                    // Layer is set before setDatabaseDefaults, which may reset it to the current
+                    // Layer is set after setDatabaseDefaults, which may reset it to the current
                     // layer.
                     pe.setDatabaseDefaults(tr);
+                    pe.setLayer(_qualenixLayerCracksId);
 
                     btr.appendOdDbEntity(pe);
 
@@ -632,12 +632,13 @@ namespace GARTEBEX.Imaging.Processor.Helpers
             {
                 // write into file
                 _pDb.writeFile(_filename, _SaveType, _OutVer, true);
-                // An SDK write error is only logged, so callers are not told that the save failed.
+                // An SDK write error is logged and then passed on, so callers are told that the save failed.
                 Console.WriteLine("Database has been saved as {0}", _pDb.getFilename());
             }
             catch (Teigha.Core.OdError ex)
             {
                 Console.WriteLine(string.Format("Error: {0}", ex.description()));
+                throw;
             }
             catch (Exception)
             {
