@@ -82,9 +82,11 @@ namespace GARTEBEX.ViewModel.Helpers
             // 比較していく
             if (!string.Equals(Title, setting.Title)) return false;
             // Items are matched by Name only. Two items with the same Name but different Worktype
-            // or Type count as the same setting here. Both settings need a non-null EarthworkItem
-            // to reach the comparison.
-            if (!EarthworkItem.Name.Equals(setting.EarthworkItem.Name)) return false;
+            // or Type count as the same setting here. Two settings without an EarthworkItem are equal
+            // here, and a setting with one differs from a setting without one.
+            if (!ReferenceEquals(EarthworkItem, setting.EarthworkItem)
+                && (ReferenceEquals(EarthworkItem, null) || ReferenceEquals(setting.EarthworkItem, null)
+                    || !string.Equals(EarthworkItem.Name, setting.EarthworkItem.Name))) return false;
             // Title and item are checked before these flags, so a differing flag only matters once
             // those already match.
             if (IsSlope != setting.IsSlope) return false;
