@@ -117,6 +117,8 @@ namespace ExportLayout
                         record.DowngradeOpen();
                     }
                 }
+
+                trans.Commit();
             }
         }
     }
