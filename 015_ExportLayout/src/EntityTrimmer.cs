@@ -87,7 +87,7 @@ namespace ExportLayout
                         }
                         crv.DowngradeOpen();
                     }
-                    else
+                    else if (!IsInside(crv.StartPoint) || !IsInside(crv.EndPoint))
                     {
                         crv.UpgradeOpen();
                         crv.Erase(true);
@@ -250,7 +250,7 @@ namespace ExportLayout
                             }
                         }
                     }
-                    else
+                    else if (!IsInside(crv.Center + crv.Radius * Vector3d.XAxis))
                     {
                         crv.UpgradeOpen();
                         crv.Erase();
@@ -512,7 +512,8 @@ namespace ExportLayout
                             // three.
                             for (short i = 0; i < 4; i++)
                             {
-                                var p = solid.GetPointAt(i);
+                                // Corners are stored in the order 0, 1, 3, 2 around the perimeter.
+                                var p = solid.GetPointAt((short)(i < 2 ? i : 5 - i));
                                 AddPoint(ptsCandidate, p);
                             }
 
@@ -561,21 +562,47 @@ namespace ExportLayout
                             {
                                 if (updated)
                                 {
+                                    if (pts.Count > 3 && pts[pts.Count - 1].IsEqualTo(pts[0]))
+                                    {
+                                        pts.RemoveAt(pts.Count - 1);
+                                    }
                                     solid.UpgradeOpen();
                                     solid.SetPointAt(0, pts[0]);
                                     solid.SetPointAt(1, pts[1]);
-                                    solid.SetPointAt(2, pts[2]);
                                     if (pts.Count > 3)
                                     {
-                                        solid.SetPointAt(3, pts[3]);
+                                        solid.SetPointAt(2, pts[3]);
+                                        solid.SetPointAt(3, pts[2]);
                                     }
                                     else
                                     {
                                         // With three points, the last one is repeated into slot 3,
                                         // which is how a triangular Solid is stored.
+                                        solid.SetPointAt(2, pts[2]);
                                         solid.SetPointAt(3, pts[2]);
                                     }
                                     solid.DowngradeOpen();
+
+                                    // Points beyond the fourth go into further solids fanned from
+                                    // the first point.
+                                    for (int k = 3; k < pts.Count - 1; k += 2)
+                                    {
+                                        var p3 = k + 2 < pts.Count ? pts[k + 2] : pts[k + 1];
+                                        using (var newSolid = new Solid(pts[0], pts[k], p3, pts[k + 1]))
+                                        {
+                                            newSolid.Normal = solid.Normal;
+                                            newSolid.Thickness = solid.Thickness;
+                                            newSolid.Color = solid.Color;
+                                            newSolid.LinetypeId = solid.LinetypeId;
+                                            newSolid.LinetypeScale = solid.LinetypeScale;
+                                            newSolid.LayerId = solid.LayerId;
+                                            newSolid.LineWeight = solid.LineWeight;
+                                            newSolid.Transparency = solid.Transparency;
+
+                                            btr.AppendEntity(newSolid);
+                                            trans.AddNewlyCreatedDBObject(newSolid, true);
+                                        }
+                                    }
                                 }
                             }
                             else

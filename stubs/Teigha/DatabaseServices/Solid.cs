@@ -14,6 +14,7 @@ namespace Teigha.DatabaseServices
 
         public Point3d GetPointAt(short index) => _p[index];
         public void SetPointAt(short index, Point3d value) => _p[index] = value;
+        public Vector3d Normal { get; set; } = Vector3d.ZAxis;
 
         public override Extents3d GeometricExtents
         {
