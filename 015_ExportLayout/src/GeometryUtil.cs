@@ -69,7 +69,7 @@ namespace ExportLayout
                 };
                 foreach (var interPoints in allInterPoints)
                 {
-                    foreach (Point2d interPoint in interPoints)
+                    foreach (Point2d interPoint in interPoints ?? new Point2d[0])
                     {
                         // A line through a corner meets two edges at the same point, so a point is
                         // added only if no == match has already been collected.
@@ -144,6 +144,7 @@ namespace ExportLayout
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.Message + "\r\n" + ex.StackTrace);
+                return false;
             }
             finally
             {
