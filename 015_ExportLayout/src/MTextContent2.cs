@@ -50,7 +50,7 @@ namespace ExportLayout
                         if (escaping)
                         {
                             chars.Add('\\');
-                            escaping = true;
+                            escaping = false;
                         }
                         else
                         {
@@ -70,7 +70,7 @@ namespace ExportLayout
                             chars.Clear();
                             escaping = false;
                         }
-                        else
+                        else if (!fHTAQCW)
                         {
                             chars.Add(c);
                         }
