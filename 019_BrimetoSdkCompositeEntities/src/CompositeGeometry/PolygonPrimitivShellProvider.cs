@@ -140,6 +140,7 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
 
             double minDistance = double.MaxValue;
             Point3D nearestPoint = default;
+            var mergeLock = new object();
 
             // Each worker keeps its own nearest point, and the per-worker results are merged into
             // minDistance and nearestPoint.
@@ -161,10 +162,13 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
                     return state;
                 }, state =>
                 {
-                    if (state.minDistance < minDistance)
+                    lock (mergeLock)
                     {
-                        minDistance = state.minDistance;
-                        nearestPoint = state.nearestPoint;
+                        if (state.minDistance < minDistance)
+                        {
+                            minDistance = state.minDistance;
+                            nearestPoint = state.nearestPoint;
+                        }
                     }
                 });
 
@@ -243,9 +247,6 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
             var elevation = default(double);
             var point = node.Point;
 
-            //Vertical exaggeration is applied here
-            point.Y *= verticalExaggerationFactor;
-
             //Snap to the point, we need only 2D search here
             elevation = SnapToElevation(point);
 
@@ -254,6 +255,9 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
             {
                 point.Z = elevation;
             }
+
+            //Vertical exaggeration is applied here
+            point.Z *= verticalExaggerationFactor;
 
             return point;
         }
