@@ -338,10 +338,17 @@ internal sealed class InflateHelper {
       ///      */
       internal void ReadRawBytes(byte[] target, int offset, int count) {
          // Reads straight from the stream, bypassing the bit buffer, so it is only correct right
-         // after AlignToByte; a short read still advances bitPosition by only the bytes actually
-         // read.
-         int read = this.stream.Read(target, offset, count);
-         this.bitPosition += read << 3;
+         // after AlignToByte; short reads are repeated until count bytes have come, and input
+         // that ends first throws.
+         while (count > 0) {
+            int read = this.stream.Read(target, offset, count);
+            if (read <= 0) {
+               throw new EndOfStreamException();
+            }
+            this.bitPosition += read << 3;
+            offset += read;
+            count -= read;
+         }
       }
    }
    /// <summary>
