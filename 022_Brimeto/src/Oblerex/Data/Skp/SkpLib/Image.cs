@@ -74,7 +74,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 
         private bool GetData()
         {
-            return GetDataSize() && ImageAPI.GetImageData(m_Handle, ref m_DataLength, ref m_Buffer) == SKPResult.SU_ERROR_NONE;
+            return GetDataSize() && ImageAPI.GetImageData(m_Handle, ref m_DataLength, m_Buffer) == SKPResult.SU_ERROR_NONE;
         }
 
         public bool SaveFile(string path)

@@ -43,7 +43,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         /// The buffer must be at least dataSize bytes long.
         /// </summary>
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUImageRepGetData", CallingConvention = CallingConvention.Cdecl)]
-        public static extern SkpResult GetImageData(IntPtr imagePtr, ref UInt32 dataSize, ref byte[] data);
+        public static extern SkpResult GetImageData(IntPtr imagePtr, ref UInt32 dataSize, byte[] data);
 
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUImageRepGetRowPadding", CallingConvention = CallingConvention.Cdecl)]
         public static extern SkpResult GetRowPadding(IntPtr imagePtr, out uint rowPadding);
