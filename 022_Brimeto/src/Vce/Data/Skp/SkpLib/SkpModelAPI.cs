@@ -81,8 +81,12 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         /// <summary>
         /// Typed values made by CreateTypedValue must be released here once no longer needed.
         /// </summary>
+        public static SkpResult ReleaseTypedValue(IntPtr value)
+        {
+            return ReleaseTypedValueNative(ref value);
+        }
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUTypedValueRelease", CallingConvention = CallingConvention.Cdecl)]
-        public static extern SkpResult ReleaseTypedValue(IntPtr value);
+        private static extern SkpResult ReleaseTypedValueNative(ref IntPtr value);
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUTypedValueGetType", CallingConvention = CallingConvention.Cdecl)]
         public static extern SkpResult GetTypeTypedValue(IntPtr value, out SkpTypedValueType type);
         /// <summary>
