@@ -16,7 +16,11 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         public static extern SkpResult CreateFromFile(out IntPtr tmp, byte[] filename, double s_scale, double t_scale);
         // create from Image Data
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUTextureCreateFromImageData", CallingConvention = CallingConvention.Cdecl)]
-        public static extern SkpResult CreateFromData(out IntPtr tmp, uint width, uint height, uint stride, ref byte[] rgbData);
+        private static extern SkpResult CreateFromDataNative(out IntPtr tmp, uint width, uint height, uint stride, byte[] rgbData);
+        public static SkpResult CreateFromData(out IntPtr tmp, uint width, uint height, uint stride, ref byte[] rgbData)
+        {
+            return CreateFromDataNative(out tmp, width, height, stride, rgbData);
+        }
         // Get Image Data
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUTextureGetImageData", CallingConvention = CallingConvention.Cdecl)]
         public static extern SkpResult GetTextureImageData(IntPtr tmp, uint size, byte[] rgbData);
