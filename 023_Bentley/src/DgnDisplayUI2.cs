@@ -401,7 +401,7 @@ internal unsafe partial class Module1 {
     }
     
     internal static short dyf(short val) {
-        return (short)(dyf((ushort)((uint)val >> 16)) | dyf((ushort)val) << 16);
+        return (short)dyf((ushort)val);
     }
     
     internal static uint dyf(uint val) {
