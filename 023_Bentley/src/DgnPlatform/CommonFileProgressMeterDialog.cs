@@ -316,8 +316,8 @@ namespace Bentley.DgnPlatform
 
         private unsafe void OnTaskIndicatorUpdateTimerTick (object sender, EventArgs e)
         {
-            // The animation advances only when the progress value is at least the last stored tick
-            // count.
+            // The animation advances only when the progress value is at least the last stored
+            // progress value.
             uint nowTurningProgress = (uint) (m_progressState->m_progress);
 
             // no reason to update the animation unless the underlying task progressing
@@ -331,9 +331,8 @@ namespace Bentley.DgnPlatform
                 m_taskIndicatorUpdateCount++;
             }
 
-            // This stores the tick count, not the progress value, and the next tick compares
-            // progress against it.
-            m_lastTaskIndicatorUpdate = (uint) System.Environment.TickCount;
+            // This stores the progress value, and the next tick compares progress against it.
+            m_lastTaskIndicatorUpdate = nowTurningProgress;
         }
     }
 }
