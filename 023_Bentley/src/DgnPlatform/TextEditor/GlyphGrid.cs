@@ -46,8 +46,12 @@ namespace Bentley.DgnPlatform.TextEditor
         {
             GlyphGrid thisGrid = (GlyphGrid) sender;
             
-            // GlyphFont is not null-checked before this cast, so clearing GlyphFont (NewValue
-            // null) throws here.
+            // Clearing GlyphFont (NewValue null) leaves the grid with an empty list.
+            if (null == args.NewValue)
+            {
+                thisGrid.ItemsSource = new List<UInt32>();
+                return;
+            }
             DgnFont* newFont = ((DgnFontHolder) args.NewValue).GetFont();
             
             List<UInt32> glyphCodes = new List<UInt32>();
