@@ -58,14 +58,14 @@ namespace Bentley.DgnPlatform.TextEditor
 			}
 
 		/// <summary>
-		///  Returns True if the fraction type or alignment matches an 'Auto Stack'.
+		///  Returns True if the fraction type and alignment match an 'Auto Stack'.
 		/// </summary>
 		public bool IsForAutoStack()
 			{
-			// The test uses OR, so a fraction with either the default type or center alignment
-			// alone counts as auto-stack. For example, Default type with any alignment returns
-			// true.
-			return (StackedFractionType.Default == m_fractionType || StackedFractionAlignment.Center == m_fractionAlignment);
+			// The test uses AND, so only a fraction with both the default type and center alignment
+			// counts as auto-stack. For example, Default type with another alignment returns
+			// false.
+			return (StackedFractionType.Default == m_fractionType && StackedFractionAlignment.Center == m_fractionAlignment);
 			}
         #endregion Methods
         }
