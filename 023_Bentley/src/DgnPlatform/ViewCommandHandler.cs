@@ -41,10 +41,11 @@ namespace Bentley.DgnPlatform
 
       //  No view of the group had the flag set, so it is set on the first view.
       ViewGeomInfo geomInfo = viewGroup.GetViewInfo (0).GetViewGeomInfo ();
-      // With no view flagged, the first view is flagged and the group saved, but nothing is put
+      // With no view flagged, the first view is flagged, the group saved, and that view is put
       // into the viewport.
       geomInfo.Flags |= 128;
       file.GetViewGroups ().UpdateViewGroup (viewGroup, false);
+      AddView (viewGroup.GetViewInfo (0), vp, updateView);
       }
   }
 }
