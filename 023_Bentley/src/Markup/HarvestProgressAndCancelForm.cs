@@ -15,7 +15,7 @@ namespace Bentley.Markup
         /// Set by OnLoad. CloseForm waits on this flag before it closes the form, so it must stay
         /// true once loading has finished.
         /// </summary>
-        public bool IsLoaded;
+        public volatile bool IsLoaded;
 
         /// <summary>
         /// The harvest operation has been cancelled.
@@ -120,6 +120,11 @@ namespace Bentley.Markup
             // the window manager.
             while (!this.IsLoaded)
                 System.Threading.Thread.Sleep (100);
+            if (true == this.InvokeRequired)
+                {
+                this.BeginInvoke (new CloseFormDelegate (this.CloseForm));
+                return;
+                }
             this.Close();
             }
 
