@@ -220,7 +220,7 @@ namespace Bentley.Markup
                 ColumnInfo ciSource = colInfoMgr.GetColumnInfo (ix);
 
                 ColumnInfo ciCopy = (ColumnInfo) ciSource.Clone ();
-                int columnId = -1;
+                int columnId = Convert.ToInt32 (ciCopy.Id);
                 if (-1 == columnId)
                     {
                     hiddenList.Add (ciCopy);
