@@ -501,6 +501,7 @@ namespace Bentley.Markup
             // Acts as a one-shot. The timer is stopped before editing so it does not fire again.
             m_clickTimer.Enabled = false;
             this.EditSubitemAt (m_cursorPosition);
+            GetCurrentItemId ();
             }
 
         //---------------------------------------------------------------------------------------------
