@@ -196,8 +196,13 @@ namespace Bentley.Markup
 
             if ((null == values) || (0 == values.Length))
             {
-                // With no value list the combo keeps its designer state and gets no items.
-                // SetUpUserDefinedControls then shows the text box instead.
+                // With no value list the combo keeps its designer state and holds only the stored
+                // value, if any. SetUpUserDefinedControls then shows the text box instead.
+                if (!string.IsNullOrEmpty(currentValue))
+                {
+                    comboBox.Items.Add(currentValue);
+                    comboBox.Text = currentValue;
+                }
                 return;
             }
 
