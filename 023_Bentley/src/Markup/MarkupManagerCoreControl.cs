@@ -772,7 +772,6 @@ namespace Bentley.Markup
             this.markupOpenMenuItem.Visible = m_controller.IsMarkupOpeningAllowed();
             Bitmap iconMarkupDialogBitmap = m_controller.GetIconBitmapByName(MarkupManagerIconBitmapNames.MarkupDialog, new Size(24, 24));
             this.markupOpenMenuItem.Click += new System.EventHandler(this.markupOpenMenuItem_Click);
-            this.markupOpenMenuItem.Visible = true;
             resources.ApplyResources(this.markupOpenMenuItem, "markupOpenMenuItem");
             if (null != iconMarkupDialogBitmap)
                 this.markupOpenMenuItem.Image = iconMarkupDialogBitmap;
@@ -1578,9 +1577,8 @@ namespace Bentley.Markup
             String currentMarkup = itemToStartEdit.Tag.ToString();
             GetFileNameFromTag(out fileName, currentMarkup);
 
-            // itemToStartEdit.Name is passed here, while other callers pass the displayed name
-            // from column 0.
-            if (!m_controller.IsMarkupEditable(fileName, itemToStartEdit.Name))
+            // The displayed name from column 0 is passed here, as other callers do.
+            if (!m_controller.IsMarkupEditable(fileName, itemToStartEdit.SubItems[0].Text))
                 return;
 
             // The old name is saved so the end-edit handler can detect "no change" and pass the
