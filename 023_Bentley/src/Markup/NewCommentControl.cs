@@ -63,7 +63,11 @@ namespace Bentley.Markup
                 m_comment = commentTextBox.Text;
                 }
             // Raised on every key or mouse release, even when the text has not changed.
-            m_commentTextChangedEvent(this, commentTextBox.Text);
+            CommentTextChangedEventHandler handler = m_commentTextChangedEvent;
+            if (handler != null)
+                {
+                handler(this, commentTextBox.Text);
+                }
             }
 
 
