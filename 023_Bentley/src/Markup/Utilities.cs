@@ -45,10 +45,17 @@ namespace Bentley.Markup
                     // skipped, so spaces inside the quotes do not split the item.
                     quoteSkipPos = str.IndexOf("\"", 1, str.Length - 1);
                     //an escaped quote does not close the item; need to look for next one
-                    while ('\\' == str[quoteSkipPos - 1])
+                    while (quoteSkipPos > 0 && '\\' == str[quoteSkipPos - 1])
                         {
-                        quoteSkipPos = str.IndexOf("\"", quoteSkipPos + 1, str.Length - quoteSkipPos - 1);
+                        int nextQuotePos = str.IndexOf("\"", quoteSkipPos + 1, str.Length - quoteSkipPos - 1);
+                        //with no later quote, a quote after a trailing backslash closes the item
+                        if (nextQuotePos == -1)
+                            break;
+                        quoteSkipPos = nextQuotePos;
                         }
+                    //an unclosed quote runs to the end of the string
+                    if (quoteSkipPos == -1)
+                        quoteSkipPos = str.Length - 1;
                     // The cut falls just past the closing quote. For "a b" c, quoteSkipPos is 4
                     // and fileEnd is 5, giving the items a b and c.
                     fileEnd = (quoteSkipPos + 1);
