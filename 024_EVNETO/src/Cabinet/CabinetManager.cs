@@ -195,7 +195,7 @@ namespace EVNETO.Cabinet
             {
                 columnNameList.Add(name.ToString());
                 // 値を取得するとき、TEXTデータを取る。たとえば、ValueToRepairText列のnameを使うとき、ValueToRepairtextとなる。
-                if (name.Equals(ProjectDBDef.DWG_Board.Location) || name.Equals(ProjectDBDef.DWG_Board.Maker) || name.Equals(ProjectDBDef.DWG_Board.CatalogNo) || name.Equals(ProjectDBDef.DWG_Board.Option))
+                if ((name.Equals(ProjectDBDef.DWG_Board.Location) && locTxtExists) || (name.Equals(ProjectDBDef.DWG_Board.Maker) && makerTxtExists) || (name.Equals(ProjectDBDef.DWG_Board.CatalogNo) && catalogNoTxtExists) || (name.Equals(ProjectDBDef.DWG_Board.Option) && optTxtExists))
                 {
                     ValueNameList.Add(name.ToString() + "TEXT");
                 }
@@ -346,10 +346,10 @@ namespace EVNETO.Cabinet
             if (cabiHasUpdate || boardHasUpdate)
             {
                 List<long> nodeIdList = new List<long>();
-                // The board ids come only from boards left in the dummy. Boards already placed on
-                // a cabinet are covered through their cabinet's page.
+                // The board ids come from every board, both those placed on a cabinet and those
+                // left in the dummy.
                 if (cabiHasUpdate) nodeIdList.AddRange(_cabinetShapes.Select(x => x.PageNodeId));
-                if (boardHasUpdate) nodeIdList.AddRange(bois.Select(x => x.PageNodeId));
+                if (boardHasUpdate) nodeIdList.AddRange(_cabinetShapes.SelectMany(x => x).Select(x => x.PageNodeId));
                 UpdateItems(nodeIdList.Distinct());
             }
         }
@@ -503,7 +503,7 @@ namespace EVNETO.Cabinet
                     if (item == null) continue;
                     //PowerLabからとれない情報もあるが、間に合わせで使用。
                     if (item.LocationNo == null) continue;
-                    if (!item.LocationNo.StartsWith(board.Location)) continue;
+                    if (!item.LocationNo.StartsWith(board.Location ?? string.Empty)) continue;
                     //配電盤配線用いプリミティブの場合、親ハンドルをチェック
                     if (item.SymbolGroupType == SymbolGroupType.Primary)
                     {
