@@ -1247,7 +1247,7 @@ namespace EVNETO.Cabinet
             if (cabi != null)
             {
                 cabi.Remove(board);
-                RegenCabinet(cabi, db);
+                if (!cabi.IsDummy) RegenCabinet(cabi, db);
             }
 
             return bret;
