@@ -153,6 +153,7 @@ namespace EVNETO.Cabinet
             }
             else
             {
+                doc = Application.DocumentManager.MdiActiveDocument;
                 // With page node id -1 and an empty symbol handle, GetCircuitSymbolRecord returns
                 // null. InsertToBoardBlock then starts the in-place edit and stops at its
                 // empty-shape check.
