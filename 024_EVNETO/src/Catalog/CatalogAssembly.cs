@@ -129,7 +129,7 @@ namespace EVNETO.Catalog
                 setIfExists(row, CatalogManager.CatalogAssemblyFields.IsOption.ToString(), parts.IsOption);
                 setIfExists(row, CatalogManager.CatalogAssemblyFields.ItemNumber.ToString(), parts.SeqNumber);
                 setIfExists(row, CatalogManager.CatalogAssemblyFields.Count.ToString(), parts.Count);
-                setIfExists(row, CatalogManager.CatalogAssemblyFields.Comment.ToString(), parts.Comment);
+                setIfExists(row, CatalogManager.CatalogAssemblyFields.Comment.ToString(), (object)parts.Comment ?? DBNull.Value);
                 tbl.Rows.Add(row);
             }
         }
