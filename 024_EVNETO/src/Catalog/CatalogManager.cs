@@ -496,11 +496,11 @@ namespace EVNETO.Catalog
 
                 foreach (string group in groupTable)
                 {
-                    // Backups are sorted in descending order, so when several Old_ tables end with
-                    // this group name, the one that sorts last is chosen. Restoring it over the
+                    // Only the backup named Old_ followed by exactly this group name is chosen.
+                    // Restoring it over the
                     // current table recovers a group whose earlier migration stopped after the
                     // rename below but before the old table was dropped.
-                    string backupGroup = backUpGroups.Where(g => g.EndsWith(group)).ToList().FirstOrDefault();
+                    string backupGroup = backUpGroups.Where(g => g == $"Old_{group}").ToList().FirstOrDefault();
                     if (!string.IsNullOrEmpty(backupGroup))
                     {
                         connection.Execute(this.DropTableSQL(group));
@@ -517,7 +517,9 @@ namespace EVNETO.Catalog
                         // Old_<group>_Options and Old_<group>_Shape, because the renames further
                         // down move tables to exactly those names and a rename fails when the name
                         // is taken.
-                        if (tName.StartsWith("Old_") && tName.Contains(group))
+                        string oldName = $"Old_{group}";
+                        if (tName == oldName || tName == oldName + OptionTableNameSuffix || tName == oldName + ShapeTableNameSuffix
+                            || tName == oldName + OptionTableNameSuffix + ShapeTableNameSuffix)
                         {
                             connection.Execute(this.DropTableSQL(tName));
                         }
@@ -594,6 +596,12 @@ namespace EVNETO.Catalog
                         connection.Execute(CreateCatalogSQL(group));
                         List<string> selFields = new List<string>();
                         selFields.AddRange(fields);
+                        if (tblAllNames.Contains(shapeTblName))
+                        {
+                            var shapeFields = connection.Execute(SQLCreater.GetTableInfo(shapeTblName)).AsEnumerable().Select(r => r.Field<string>(SQLCreater.TableInfoFields.name.ToString()))
+                                .Where(f => Enum.IsDefined(typeof(CatalogFields), f) && !selFields.Contains(f)).ToList();
+                            selFields.AddRange(shapeFields);
+                        }
                         // Obsolete is never copied, so every migrated row takes the column default
                         // 0.
                         selFields.Remove(CatalogFields.Obsolete.ToString());
@@ -601,16 +609,16 @@ namespace EVNETO.Catalog
                         // SEQNUMBER exists both in the old table and in the joined shape table, so
                         // on the SELECT side it is qualified with the old table name to keep it
                         // unambiguous. The INSERT column list keeps the plain name. For example,
-                        // "SEQNUMBER,MAKER" becomes "Old_X.SEQNUMBER,MAKER" in the SELECT.
+                        // "SEQNUMBER,MAKER" becomes "[Old_X].SEQNUMBER,MAKER" in the SELECT.
                         for (int i = 0; i < selFields.Count; i++)
                         {
                             if (selFields[i] == CatalogFields.SEQNUMBER.ToString())
                             {
-                                selFields[i] = $"{oldGroup}." + CatalogFields.SEQNUMBER;
+                                selFields[i] = $"[{oldGroup}]." + CatalogFields.SEQNUMBER;
                             }
                         }
                         string strAllFieldsOld = string.Join(",", selFields);
-                        string sqlStr = $"INSERT INTO {group}({strAllFields}) SELECT {strAllFieldsOld} FROM {oldGroup}";
+                        string sqlStr = $"INSERT INTO [{group}]({strAllFields}) SELECT {strAllFieldsOld} FROM [{oldGroup}]";
                         bool existShapeTbl = tblAllNames.Contains(shapeTblName);
                         if (existShapeTbl)
                         {
@@ -618,7 +626,7 @@ namespace EVNETO.Catalog
                             connection.Execute(this.RenameTableSQL(shapeTblName, oldGroupShape));
                             // The LEFT JOIN keeps every old catalog row, even one with no shape
                             // row.
-                            sqlStr += " LEFT JOIN " + oldGroupShape + " ON " + oldGroup + "." + CatalogFields.SEQNUMBER + " = " + oldGroupShape + "." + CatalogFields.SEQNUMBER;
+                            sqlStr += " LEFT JOIN [" + oldGroupShape + "] ON [" + oldGroup + "]." + CatalogFields.SEQNUMBER + " = [" + oldGroupShape + "]." + CatalogFields.SEQNUMBER;
                         }
                         connection.Execute(sqlStr);
                         connection.Execute(this.DropTableSQL(oldGroup));
@@ -649,23 +657,23 @@ namespace EVNETO.Catalog
                             {
                                 if (optOld[i] == CatalogOptionFields.SEQNUMBER.ToString())
                                 {
-                                    optOld[i] = $"{oldGroupOpt}." + CatalogFields.SEQNUMBER;
+                                    optOld[i] = $"[{oldGroupOpt}]." + CatalogFields.SEQNUMBER;
                                 }
                             }
                             var allOptOld = string.Join(",", optOld);
-                            string sqlOptStr = $"INSERT INTO {optionsTblName}({allOpt}) SELECT {allOptOld} FROM {oldGroupOpt}";
+                            string sqlOptStr = $"INSERT INTO [{optionsTblName}]({allOpt}) SELECT {allOptOld} FROM [{oldGroupOpt}]";
                             if (existOptionsShapeTbl)
                             {
                                 // シェイプ管理テーブルを再定義してINSERT文追加
                                 connection.Execute(this.RenameTableSQL(optionsShapeTblName, oldGroupOptShape));
-                                sqlOptStr += " LEFT JOIN " + oldGroupOptShape + " ON " + oldGroupOpt + "." + CatalogFields.SEQNUMBER + " = " + oldGroupOptShape + "." + CatalogFields.SEQNUMBER;
+                                sqlOptStr += " LEFT JOIN [" + oldGroupOptShape + "] ON [" + oldGroupOpt + "]." + CatalogFields.SEQNUMBER + " = [" + oldGroupOptShape + "]." + CatalogFields.SEQNUMBER;
                             }
                             connection.Execute(sqlOptStr);
 
                             // PARENT links each old option row to the SEQNUMBER of its main row.
                             // It is read here because the old table is dropped next and the new
                             // options table has no such column.
-                            resultTableOpt = connection.Execute($"SELECT PARENT,{CatalogFields.SEQNUMBER} FROM {oldGroupOpt}");
+                            resultTableOpt = connection.Execute($"SELECT PARENT,{CatalogFields.SEQNUMBER} FROM [{oldGroupOpt}]");
 
                             connection.Execute(this.DropTableSQL(oldGroupOpt));
                             if (existOptionsShapeTbl)
@@ -711,7 +719,7 @@ namespace EVNETO.Catalog
                                     // string literal.
                                     string asmNameSql = (asmNameCal ?? string.Empty).Replace("'", "''");
 
-                                    string sqlAsm = "INSERT INTO " + ToAssemblyTableName(group)
+                                    string sqlAsm = "INSERT INTO [" + ToAssemblyTableName(group) + "]"
                                         + " (" + CatalogAssemblyFields.Name
                                         + ", " + CatalogAssemblyFields.ItemNumber
                                         + ", " + CatalogAssemblyFields.IsOption
@@ -756,7 +764,7 @@ namespace EVNETO.Catalog
 
         private string CopyTableSQL(IEnumerable<string> fields, string srcGroup, string dstGruop)
         {
-            return $"INSERT INTO [{dstGruop}] SELECT {string.Join(",", fields)} FROM [{srcGroup}];";
+            return $"INSERT INTO [{dstGruop}]({string.Join(",", fields)}) SELECT {string.Join(",", fields)} FROM [{srcGroup}];";
         }
 
         private string RenameTableSQL(string nameFrom, string nameTo)
@@ -1428,7 +1436,7 @@ namespace EVNETO.Catalog
                 var tableNames = connection.Execute(SQLCreater.GetTableNameList()).AsEnumerable().Select(r => r.Field<string>(0)).ToList();
                 foreach (string name in tableNames)
                 {
-                    DataTable dt = connection.Execute($@"SELECT * FROM {name}");
+                    DataTable dt = connection.Execute($@"SELECT * FROM [{name}]");
                     dt.TableName = name;
                     set.Tables.Add(dt);
                 }
@@ -1513,7 +1521,7 @@ namespace EVNETO.Catalog
                 if ((tblInfo != null) && (tblInfo.Rows.Count > 0))
                 {
                     string assmSql = assm.Replace("'", "''");
-                    var sql = $"SELECT {CatalogAssemblyFields.Count} FROM {group}{AssemblyTableNameSuffix} " 
+                    var sql = $"SELECT {CatalogAssemblyFields.Count} FROM [{group}{AssemblyTableNameSuffix}] " 
                         + $"WHERE {CatalogAssemblyFields.Name} = '{assmSql}'"
                         + $" AND {CatalogAssemblyFields.IsOption} = {(isOption ? 1 : 0)} AND {CatalogAssemblyFields.ItemNumber} = {seqNum}";
                     var dt = connection.Execute(sql);
