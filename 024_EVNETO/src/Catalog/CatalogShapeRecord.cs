@@ -126,7 +126,7 @@ namespace EVNETO.Catalog
                 }
             }
 
-            return file;
+            return file ?? string.Empty;
         }
 
         private CatalogShapeRecord()
