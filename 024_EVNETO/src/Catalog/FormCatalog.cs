@@ -55,6 +55,11 @@ namespace EVNETO.Catalog
         /// </summary>
         private DataTable _assemblyTable;
 
+        /// <summary>
+        /// _assemblyTable を読み込んだグループ名称
+        /// </summary>
+        private string _assemblyGroup;
+
         private string DBFilePath
         {
             get
@@ -305,7 +310,7 @@ namespace EVNETO.Catalog
         private void GridCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Only right-clicks on a column header open the menu.
-            if (e.RowIndex != -1 || e.Button != MouseButtons.Right) { return; }
+            if (e.RowIndex != -1 || e.ColumnIndex < 0 || e.Button != MouseButtons.Right) { return; }
 
             var grid = sender as DataGridView;
 
@@ -1146,6 +1151,7 @@ namespace EVNETO.Catalog
 
             if (manager.RenameGroup(groupName, text))
             {
+                _assemblyGroup = text;
                 comboBoxGroup.Items.Remove(groupName);
                 comboBoxGroup.Items.Add(text);
                 // The renamed group moves to the end of the list. Selecting it reloads the group
@@ -1506,6 +1512,7 @@ namespace EVNETO.Catalog
             gridMain.DataSource = new BindingSource(mainTable, null);
             gridOption.DataSource = new BindingSource(optionTable, null);
             _assemblyTable = assemTable;
+            _assemblyGroup = group;
 
             // Columns are generated when the grid is bound, so header text can only be set after
             // binding.
@@ -1597,11 +1604,13 @@ namespace EVNETO.Catalog
                 grid.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
                 grid.AllowUserToDeleteRows = isEditMode;
                 // SEQNUMBER is assigned by NewCatalogRow and is never typed by the user.
-                grid.Columns[ProjectDBDef.Catalog.SEQNUMBER.ToString()].ReadOnly = true;
+                var seqColumn = grid.Columns[ProjectDBDef.Catalog.SEQNUMBER.ToString()];
+                if (seqColumn != null) { seqColumn.ReadOnly = true; }
                 // Handlers are removed before being added conditionally, so repeated mode switches
                 // never attach them twice.
                 grid.CellValidating -= ControlUtility.CancelEditIfError;
-                var dtbl = (grid.DataSource as BindingSource).DataSource as DataTable;
+                var dtbl = (grid.DataSource as BindingSource)?.DataSource as DataTable;
+                if (dtbl == null) { return; }
                 dtbl.TableNewRow -= NewCatalogRow;
 
                 if (isEditMode)
@@ -2364,6 +2373,8 @@ namespace EVNETO.Catalog
             
             }
 
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) { return; }
+
             var columnName = grid.Columns[e.ColumnIndex].Name;
 
             // 図面ファイル
@@ -2433,7 +2444,7 @@ namespace EVNETO.Catalog
             {
                 // _assemblies is copied into _assemblyTable before the table is rewritten.
                 CatalogAssembly.UpdateAssemblyTable(_assemblyTable, _assemblies);
-                var activeGrp = ActiveGroup;
+                var activeGrp = _assemblyGroup;
                 SaveAssemblyTable(activeGrp);
 
             }
