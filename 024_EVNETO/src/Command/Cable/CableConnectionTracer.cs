@@ -413,7 +413,7 @@ namespace EVNETO.Command.Cable
 							pts.Add(pt2);
 							pts.Add(intersect);
 							newIdsLine.Add(DrawMultiLine(pts, database, lw, btr));
-							if (!drawedCables.Contains(foundCable))
+							if (foundCable != null && !drawedCables.Contains(foundCable))
 							{
 								drawedCables.Add(foundCable);
 
@@ -441,7 +441,7 @@ namespace EVNETO.Command.Cable
 							pts.Add(pt2);
 							pts.Add(pt1);
 							newIdsLine.Add(DrawMultiLine(pts, database, lw, btr));
-							if (!drawedCables.Contains(foundCable))
+							if (foundCable != null && !drawedCables.Contains(foundCable))
 							{
 								drawedCables.Add(foundCable);
 
