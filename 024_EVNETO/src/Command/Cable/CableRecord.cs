@@ -212,7 +212,9 @@ namespace EVNETO.Command.Cable
 
             // A JSON "null" deserializes to null, so these fallbacks keep the collections non-null
             // for later Contains, Sort and Serialize calls.
-            if (this.Attributes == null) this.Attributes = new Dictionary<string, string>();
+            this.Attributes = this.Attributes == null
+                ? new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+                : new Dictionary<string, string>(this.Attributes, StringComparer.OrdinalIgnoreCase);
             if (this.TerminalHandles == null) this.TerminalHandles = new List<string>();
             if (this.SegmentHandles == null) this.SegmentHandles = new List<string>();
 
@@ -267,6 +269,7 @@ namespace EVNETO.Command.Cable
                     string segObj = JsonConvert.SerializeObject(rcd.SegmentHandles, Newtonsoft.Json.Formatting.None);
                     SystemManager.Instance.LOGGER.Info("属性をJSON形式に変換完了");
 
+                    cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue($"@{EVNETO.Common.EVNETOApp.ProjectDBDef.DWG_Cable.Handle}", rcd.Handle);
                     cmd.Parameters.AddWithValue($"@{EVNETO.Common.EVNETOApp.ProjectDBDef.DWG_Cable.PageNodeId}", pageNodeId);
                     // Stored as an integer. The DataRow constructor maps it back by comparing
