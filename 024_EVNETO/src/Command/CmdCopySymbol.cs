@@ -167,9 +167,9 @@ namespace EVNETO.Command
 
                         if (executor.IsWatari())
                         {
-                            CurrentPageTransaction.ExecuteThrowOnError((tran, db, pageId) =>
+                            CurrentPageTransaction.ExecuteThrowOnError((pageTran, db, pageId) =>
                             {
-                                var symbolFactory = new PageObject.PageObjectFactory(tran, db, pageId);
+                                var symbolFactory = new PageObject.PageObjectFactory(pageTran, db, pageId);
 
                                 watari = symbolFactory.GetPageSymbol(
                                     DwgInfoUtils.ToObjectId(db, result.InsertedSymbolHandle)) as WatariSymbol;
@@ -186,7 +186,7 @@ namespace EVNETO.Command
                                 {
                                     foreach (var seg in result.ModifiedSegments)
                                     {
-                                        wireNo = seg.GetWireNoSymbol(tran, db);
+                                        wireNo = seg.GetWireNoSymbol(pageTran, db);
                                         if (wireNo != null)
                                         {
                                             break;
@@ -196,12 +196,12 @@ namespace EVNETO.Command
 
                                 if (wireNo != null)
                                 {
-                                    watari.SetWireNoSymbol(tran, db, wireNo);
-                                    watari.AppSave(tran, db);
+                                    watari.SetWireNoSymbol(pageTran, db, wireNo);
+                                    watari.AppSave(pageTran, db);
                                 }
                                 // A non-empty message makes the outer transaction abort below.
                                 // This undoes both this update and the insertion.
-                                errorMessage = WireNoUtils.UpdateWatariSymbolWireNo(tran, db, 
+                                errorMessage = WireNoUtils.UpdateWatariSymbolWireNo(pageTran, db, 
                                                                                     pageId,
                                                                                     editor,
                                                                                     watari);
