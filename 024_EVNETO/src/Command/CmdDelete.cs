@@ -384,9 +384,13 @@ namespace EVNETO.Command
                     {
                         var executor = new DeviceSymbolDeleteExecutor(deviceSymbol, trimer);
                         aryExecutor.Add(executor);
+                        continue;
                     }
-                    // Page symbols that are neither circuit nor device symbols are neither
-                    // executed nor erased.
+                    // Page symbols that are neither circuit nor device symbols are not executed
+                    // and are erased with the other shapes.
+                    var symEntity = tr.GetObject(objectId, OpenMode.ForRead) as Entity;
+                    if (symEntity != null)
+                        aryEntity.Add(symEntity);
                     continue;
                 }
 
