@@ -265,7 +265,7 @@ namespace EVNETO.Command
                 if(symbol == null) {
                     errorRows.Add(row);
                     EVNETOApp.SystemManager.Instance.LOGGER.WarnFormat("オブジェクトが取得できない（対象シンボルが図面に存在しない？） : handle={0}, pageNodeId={1}, tag={2}, location={3}, maker={4}, catalogNo={5}",
-                        handle, (string)row["PAGENODEID"], (string)row["TAG"], (string)row["LOCATION"], (string)row["MAKER"], (string)row["CATALOGNO"]);
+                        handle, (string)row["PAGENODEID"], (string)row["TAG"], row["LOCATION"] as string, row["MAKER"] as string, row["CATALOGNO"] as string);
                     continue;
                 }
                 
