@@ -108,12 +108,14 @@ namespace EVNETO.Command
         // Hidden records are added only when at least one turned variant was created.
         if (null != subSymNames && subSymNames.Any())
         {
-          Database addDatabase = GetAdditionalSymbolsAsDatabase(doc, subSymNames);
-          if (null != addDatabase)
+          using (Database addDatabase = GetAdditionalSymbolsAsDatabase(doc, subSymNames))
           {
-            SystemManager.Instance.LOGGER.Debug("向きを変更したシンボルの格納実行");
-            dwgClipboard.InsertHiddenEntityRecords(addDatabase);
-            addClipHidden = true;
+            if (null != addDatabase)
+            {
+              SystemManager.Instance.LOGGER.Debug("向きを変更したシンボルの格納実行");
+              dwgClipboard.InsertHiddenEntityRecords(addDatabase);
+              addClipHidden = true;
+            }
           }
         }
         if (!addClipHidden)
