@@ -182,7 +182,7 @@ namespace EVNETO.Command
                     if (wireNo != null)
                     {
                         // 線番に対応する配線を取り出す
-                        targetSegment = getAllWire.FirstOrDefault(x => x.GetWireNoSymbolHandle() == wireNo.Handle).GetSymbol(tran, db) as Segment;
+                        targetSegment = getAllWire.FirstOrDefault(x => x.GetWireNoSymbolHandle() == wireNo.Handle)?.GetSymbol(tran, db) as Segment;
 
                         if (targetSegment != null && !sortTargets.Contains(targetSegment))
                         {
