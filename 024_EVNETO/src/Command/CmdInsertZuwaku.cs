@@ -167,12 +167,17 @@ namespace EVNETO.Command
                 var plotDic = tr.GetObject(db.PlotSettingsDictionaryId, Itjp.Ijcad.DatabaseServices.OpenMode.ForWrite) as Itjp.Ijcad.DatabaseServices.DBDictionary;
                 if (plotDic != null)
                 {
+                    List<string> delKeys = new List<string>();
                     foreach (var item in plotDic)
                     {
                         if (dwgPlotNames.Contains(item.Key))
                         {
-                            plotDic.Remove(item.Key);
+                            delKeys.Add(item.Key);
                         }
+                    }
+                    foreach (var key in delKeys)
+                    {
+                        plotDic.Remove(key);
                     }
                 }
 
