@@ -296,8 +296,8 @@ public class CmdReplaceSymbol : PageCommand
             });
         }
 
-        // Runs even when InsertSymbol returned false, so the old symbol is also removed in that
-        // case.
+        // Runs only when a new symbol was placed, so the old symbol is kept otherwise.
+        if (!string.IsNullOrEmpty(handle))
         CurrentPageTransaction.ExecuteThrowOnError(delegate(Transaction tran, Database db, long pageId)
         {
             symbol.Delete();
