@@ -653,7 +653,7 @@ namespace EVNETO.Command
 
                             double marginofTenpu = rowHeight * 2;
                             //何個入るか
-                            retu = (int)((pageSize - marginofTenpu * 2) / rowHeight) - 1;
+                            retu = Math.Max(1, (int)((pageSize - marginofTenpu * 2) / rowHeight) - 1);
                             if (info.TableDivideSetting.FixedRowCount > 0)
                             {
                                 // A fixed row count overrides the computed page capacity.
