@@ -386,6 +386,7 @@ namespace EVNETO.Command
         protected PromptStatus GetSelectedSegment()
         {
             selectedSegment = null;
+            isSelectImplied = false;
             ObjectId objId = ObjectId.Null;
 
             SystemManager.Instance.LOGGER.Info("配線の選択開始");
@@ -475,6 +476,7 @@ namespace EVNETO.Command
         protected PromptStatus SelectSegmentOrSenban(ref EVNETO.PageObject.WireNoBaseSymbol refWireNoSymbol,bool allowNone, string promptMessage = null,bool allowWireNoCloneSymbol = false)
         {
             selectedSegment = null;
+            isSelectImplied = false;
 
             // Resolves an id to a symbol. A wire is stored in selectedSegment as a side effect and
             // yields null, so callers must check selectedSegment before the returned symbol. A
