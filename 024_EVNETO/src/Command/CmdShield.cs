@@ -184,6 +184,11 @@ namespace EVNETO.Command
                     max = lines.Max(l => l.StartPoint.Y);
                     min = lines.Min(l => l.StartPoint.Y);
                 }
+                else
+                {
+                    editor.WriteMessage("\n縦方向または横方向の配線のみ選択できます。");
+                    return;
+                }
 
                 var centerCoord = (max + min) / 2;
 
