@@ -897,8 +897,8 @@ namespace EVNETO.Command.FreeSymbol
                             {
                                 string terminalNoStr = mc.Value;
                                 attDef.UpgradeOpen();
-                                // The old tag is mapped to the new one so this insertion's
-                                // references can be renamed to match.
+                                // The old tag is mapped to the new one so the references of every
+                                // insertion of this definition can be renamed to match.
                                 keyValues[attDef.Tag] = "TERMINAL" + terminalNoStr;
                                 attDef.Tag = "TERMINAL" + terminalNoStr;
                                 attDef.Prompt = "端子番号" + terminalNoStr;
@@ -907,13 +907,25 @@ namespace EVNETO.Command.FreeSymbol
                     }
                 }
 
-                foreach (Itjp.Ijcad.DatabaseServices.ObjectId item in blkRef.AttributeCollection)
+                if (keyValues.Count > 0)
                 {
-                    var attRef = tr.GetObject(item, Itjp.Ijcad.DatabaseServices.OpenMode.ForRead) as Itjp.Ijcad.DatabaseServices.AttributeReference;
-                    if (keyValues.ContainsKey(attRef.Tag))
+                    foreach (Itjp.Ijcad.DatabaseServices.ObjectId idRef in blkDef.GetBlockReferenceIds(true, false))
                     {
-                        attRef.UpgradeOpen();
-                        attRef.Tag = keyValues[attRef.Tag];
+                        var oneRef = tr.GetObject(idRef, Itjp.Ijcad.DatabaseServices.OpenMode.ForRead, false, true) as Itjp.Ijcad.DatabaseServices.BlockReference;
+                        if (oneRef == null)
+                        {
+                            continue;
+                        }
+
+                        foreach (Itjp.Ijcad.DatabaseServices.ObjectId item in oneRef.AttributeCollection)
+                        {
+                            var attRef = tr.GetObject(item, Itjp.Ijcad.DatabaseServices.OpenMode.ForRead) as Itjp.Ijcad.DatabaseServices.AttributeReference;
+                            if (keyValues.ContainsKey(attRef.Tag))
+                            {
+                                attRef.UpgradeOpen();
+                                attRef.Tag = keyValues[attRef.Tag];
+                            }
+                        }
                     }
                 }
             }
