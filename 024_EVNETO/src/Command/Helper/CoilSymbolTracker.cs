@@ -250,6 +250,7 @@ namespace EVNETO.Command.Helper
 
                     // Tag変更
                     string tag = null;
+                    bool changed = false;
                     // String != compares values, so a null tag and an empty tag count as
                     // different.
                     if (markedStatus.OriginalTag != currentDatum.CoilStatus.OriginalTag)
@@ -258,6 +259,7 @@ namespace EVNETO.Command.Helper
                             markedStatus.OriginalTag, currentDatum.CoilStatus.OriginalTag, currentDatum.Handle);
 
                         tag = currentDatum.CoilStatus.OriginalTag;
+                        changed = true;
                     }
 
                     // Location変更
@@ -268,10 +270,11 @@ namespace EVNETO.Command.Helper
                             markedStatus.OriginalLocation, currentDatum.CoilStatus.OriginalLocation, currentDatum.Handle);
 
                         location = currentDatum.CoilStatus.OriginalLocation;
+                        changed = true;
                     }
 
                     // 1つでも変更項目があるなら、結果リストに追加
-                    if (tag != null || location != null)
+                    if (changed)
                     {
                         // Original values come from the snapshot and New values from the current
                         // read; a field that did not change stays null. Example: tag K1 changes to
