@@ -790,7 +790,7 @@ namespace EVNETO.Command.Helper
             else if (subKey.StartsWith("T"))
             {
                 // E.g. "T03" reads TERMINAL03.
-                var tkey = subKey.Replace("T", "TERMINAL");
+                var tkey = Regex.IsMatch(subKey, "^T[0-9]+$") ? "TERMINAL" + subKey.Substring(1) : subKey;
                 return child.GetAttributeRow(tkey);
             }
 
