@@ -229,8 +229,8 @@ namespace EVNETO.Command.Helper
 		public Dictionary<Symbol, Tuple<LocationSymbol, LocationSymbol>> getDicSymbolLocation(Transaction tr, Database db, long pageId, PageSymbol[] symbols = null)
 		{
 			// Item1 is the narrowest box containing the symbol's centre, or its position when no
-			// centre is available. Item2 is the box that Item1 replaced, or null when none was
-			// replaced. Both are null outside every box. Passing the same symbol twice makes Add
+			// centre is available. Item2 is the next narrowest box containing that point, or null
+			// when there is none. Both are null outside every box. Passing the same symbol twice makes Add
 			// throw.
 			Dictionary<Symbol, Tuple<LocationSymbol, LocationSymbol>> dicSymbolLocation = new Dictionary<Symbol, Tuple<LocationSymbol, LocationSymbol>>();
 
@@ -266,6 +266,10 @@ namespace EVNETO.Command.Helper
 					if ((dicSymbolLocation[symbol].Item1 == null || locationSymbol.ExtentsWidth < dicSymbolLocation[symbol].Item1.ExtentsWidth))
 					{
 						dicSymbolLocation[symbol] = new System.Tuple<LocationSymbol, LocationSymbol>(locationSymbol, dicSymbolLocation[symbol].Item1);
+					}
+					else if (dicSymbolLocation[symbol].Item2 == null || locationSymbol.ExtentsWidth < dicSymbolLocation[symbol].Item2.ExtentsWidth)
+					{
+						dicSymbolLocation[symbol] = new System.Tuple<LocationSymbol, LocationSymbol>(dicSymbolLocation[symbol].Item1, locationSymbol);
 					}
 				}
 
@@ -322,7 +326,7 @@ namespace EVNETO.Command.Helper
 				// runs, or no symbol maps to it.
 				if (symbolLocation.Value.Item1.Equals(loc) && symbol.Location == loc.Location)
 				{
-					// Falls back to the box that Item1 replaced, otherwise to the page location.
+					// Falls back to the next narrowest enclosing box, otherwise to the page location.
 					string changeName = symbolLocation.Value.Item2 != null ? symbolLocation.Value.Item2.Location : pageLocation;
 
 					symbol.SetLocation(tr, db, changeName);
