@@ -188,7 +188,7 @@ namespace EVNETO.Command.Helper
                 throw new Exception("Mark(..)を先に実行する必要有り");
             }
 
-            var latestWatariSymbols = LoadLatestWatariSymbols(tran, db, pageNodeId);
+            var latestWatariSymbols = LoadLatestWatariSymbols(tran, db, pageNodeId, true);
 
             // Except gives distinct handles that are no longer on the page.
             var ret = _handleToStatusMap.Keys.Except(latestWatariSymbols.Select(sym => sym.Handle)).ToList();
