@@ -958,15 +958,15 @@ public class WireInfoUpdater
 			return mainWireUnit;
 		}
 
-		// This clears the shared visited set, so elements claimed by earlier starting points can
-		// be searched again. The retried unit starts at the segment that carries the link symbol's
-		// number, but the walk itself starts from the link symbol.
-		closed.Clear();
+		// This releases only the elements of the first walk from the shared visited set, so they
+		// can be searched again. The retried unit and its walk start at the segment that carries
+		// the link symbol's number.
+		closed.ExceptWith(mainWireUnit.Wire.Select(elem => elem.Handle));
 		var nextWireUnit = new WireUnit(new WireElementInfo(tran, db, nextStart));
 		// The fill/clear searcher is used here in update mode too, so the retry walk is not
 		// stopped by wire numbers.
 		var searcher = GetFillOrClearSearcher(nextWireUnit, null, closed);
-		wireCreator.SearchWire(start.Element, searcher);
+		wireCreator.SearchWire(nextStart, searcher);
 
 		if (!nextWireUnit.IsValid())
 		{
