@@ -453,7 +453,8 @@ public class WireNoUtils
         WireNoSymbol? fromWireNo, WireNoSymbol? toWireNo, string? primarySegmentHandle = null)
     {
         // Returns -1 only when both numbers are null. Elements are matched by the handle of
-        // fromWireNo. When toWireNo is null, fromWireNo is set again on them.
+        // fromWireNo, or of toWireNo when fromWireNo is null. When toWireNo is null, fromWireNo is
+        // set again on them.
         if (fromWireNo == null && toWireNo == null)
         {
             SystemManager.Instance.LOGGER.WarnFormat("付け替え前後の線番シンボルが空 : from={0}, to={1}", fromWireNo!, toWireNo!);
@@ -465,7 +466,7 @@ public class WireNoUtils
 
         Segment? prevPrimary = null;
         bool hasNewPrimary = false;
-        string handle = fromWireNo!.Handle;
+        string handle = (fromWireNo ?? toWireNo)!.Handle;
         int cnt = 0;
         // Among the matched segments, only the one named by primarySegmentHandle ends up primary.
         // When that handle is blank, the primary flags are left alone.
