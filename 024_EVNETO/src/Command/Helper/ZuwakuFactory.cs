@@ -84,6 +84,7 @@ namespace EVNETO.Command.Helper
                 DwgInfoUtils.CreateLayer(tr, db, "Zuwaku");
 
                 // 図枠を作図する。
+                _aryRect.Clear();
                 _aryRect.Add(new Point3d(_zuwaku.MarginLeft, _zuwaku.MarginBottom, 0));
                 _aryRect.Add(new Point3d(_zuwaku.PaperWidth - _zuwaku.MarginRight, _zuwaku.MarginBottom, 0));
                 _aryRect.Add(new Point3d(_zuwaku.PaperWidth - _zuwaku.MarginRight, _zuwaku.PaperHeight - _zuwaku.MarginTop, 0));
@@ -1115,6 +1116,7 @@ namespace EVNETO.Command.Helper
             }
 
             TitleBlockFactory factory = new TitleBlockFactory();
+            _dicTitleBlock.Clear();
             // Project values go in before page values so that page values win per tag.
             SetProjectValue(factory, project);
             SetPageValue(factory, _page);
