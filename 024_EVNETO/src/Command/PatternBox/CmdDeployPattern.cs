@@ -156,7 +156,7 @@ namespace EVNETO.Command.PatternBox
         {
             ObjectId id = ObjectId.Null;
 
-            var database = CreateDatabase(dwgPath);
+            using var database = CreateDatabase(dwgPath);
             if (database == null)
             {
                 return id;
@@ -180,7 +180,7 @@ namespace EVNETO.Command.PatternBox
             Database dstDb = ApplicationExt.DocumentManager.MdiActiveDocument.Database;
             // The pattern file is read again here; the placed entities are clones from this copy,
             // not from the jig block.
-            var srcDb = EVNETO.Command.PatternBox.CmdDeployPattern.CreateDatabase(patternFile);
+            using var srcDb = EVNETO.Command.PatternBox.CmdDeployPattern.CreateDatabase(patternFile);
 
             // 複製用のObjectIdCollectionを作る
             var objectIds = new ObjectIdCollection();
