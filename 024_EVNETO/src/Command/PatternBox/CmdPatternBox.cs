@@ -134,7 +134,7 @@ namespace EVNETO.Command.PatternBox
 
                                         // Boxes may overlap, so an object already taken by an
                                         // earlier box is added only once.
-                                        if (!patternObjectIds.Contains(objId))
+                                        if (!patternObjectIds.Contains(objId) && !patternFrameIds.Contains(objId))
                                         {
                                             patternObjectIds.Add(objId);
                                         }
@@ -559,11 +559,11 @@ namespace EVNETO.Command.PatternBox
                 {
                     ResultBuffer rb = new ResultBuffer();
                     TypedValue[] data = ent.GetXData(typeof(WireNoCloneSymbol).Name).AsArray();
-                    // Stopping one short of the end keeps data[ii + 1] in range. Only the handle
+                    // The bounds check keeps data[ii + 1] in range. Only the handle
                     // after a "SourceWireNoHandle" or "TargetSegmentHandle" key is swapped. For
                     // example, the key followed by "1A3", with 1A3 cloned as 2F0, becomes the key
                     // followed by "2F0".
-                    for (int ii = 0; ii < data.Count() - 1; ii++)
+                    for (int ii = 0; ii < data.Count(); ii++)
                     {
                         rb.Add(data[ii]);
                         if (data[ii].TypeCode == (int)DxfCode.ExtendedDataAsciiString)
@@ -571,7 +571,8 @@ namespace EVNETO.Command.PatternBox
                             if (data[ii].Value.ToString() == "SourceWireNoHandle" ||
                                 data[ii].Value.ToString() == "TargetSegmentHandle")
                             {
-                                if (data[ii + 1].TypeCode == (int)DxfCode.ExtendedDataAsciiString &&
+                                if (ii + 1 < data.Count() &&
+                                    data[ii + 1].TypeCode == (int)DxfCode.ExtendedDataAsciiString &&
                                     copyIdDict.Keys.Contains(data[ii + 1].Value.ToString()))
                                 {
                                     rb.Add(DxfCode.ExtendedDataAsciiString, copyIdDict[data[ii + 1].Value.ToString()]);
