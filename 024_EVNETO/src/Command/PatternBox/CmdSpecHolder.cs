@@ -115,7 +115,8 @@ namespace EVNETO.Command.PatternBox
             {
                 // Exact string match. Both paths must arrive in the same lowercased full-path form
                 // for the reuse branch to be taken.
-                if (patternFile == prvPatternFile)
+                if (patternFile == prvPatternFile
+                    && Application.DocumentManager.Cast<Document>().Any(d => System.IO.Path.GetFullPath(d.Name.ToLower()).ToLower() == prvPatternFile))
                 {
                     foreach (Document doc in Application.DocumentManager)
                     {
@@ -152,7 +153,10 @@ namespace EVNETO.Command.PatternBox
                         return false;
                     }
                     Application.DocumentManager.MdiActiveDocument = ndoc;
-                    ndoc.Database.TileMode = true;
+                    using (ndoc.LockDocument())
+                    {
+                        ndoc.Database.TileMode = true;
+                    }
                     // Forces model space. The zoom is queued and runs after this method returns,
                     // not immediately.
                     ndoc.SendStringToExecute("ZOOM\nE\n", true, false, false);
@@ -497,6 +501,7 @@ namespace EVNETO.Command.PatternBox
             // carry pattern box member XData.
             if (pair.Key.IsValid)
             {
+                using (acDoc.LockDocument())
                 using (Transaction tx = acDoc.TransactionManager.StartTransaction())
                 {
                     Group? group = tx.GetObject(pair.Key, OpenMode.ForRead) as Group;
