@@ -257,10 +257,10 @@ namespace EVNETO.Command.PatternBox
                             return;
                         }
                     }
-                    else if (this.FormType!=FORM_TYPE.FORM_TYPE_PROP_EDIT)
+                    else
                     { 
-                        // Reached only in copy and symbol/wire-number modes; the name is looked up
-                        // within the current pattern box.
+                        // Reached in property rename, copy and symbol/wire-number modes; the name is
+                        // looked up within the current pattern box.
                         if (EVNETO.Common.EVNETOApp.ExtendApplication.SpecHolderManager[this.PatternBox][this.tbPropertyName2.Text] != null)
                         {
                             EVNETO.Common.Interaction.Message.Warning(string.Format(MB_MESSAGE_02, this.tbPropertyName2.Text));
