@@ -448,7 +448,10 @@ namespace EVNETO.Command.PatternBox
 						{
 							string platternBoxName = XDataUtility.GetXDataValue(resultBuffer.AsArray()[1], "");
 							hasPatternBox = ExtendApplication.SpecHolderManager[platternBoxName] != null;
-							group.UpgradeOpen(); // Writeモードに変更
+							if (!group.IsWriteEnabled)
+							{
+								group.UpgradeOpen(); // Writeモードに変更
+							}
 							ResultBuffer rbuffer = CmdPatternBox.CreateGroupXData(platternBoxName);
 							XDataUtility.SetXData(group, rbuffer);
 						}
