@@ -55,13 +55,16 @@ namespace EVNETO.Common
                     command = doc.CommandInProgress;
                 }
 
-                return true;
+                if (string.IsNullOrEmpty(command))
+                {
+                    return true;
+                }
             }
             catch (Exception)
             {
             }
 
-            // Reached only when an exception was caught. The caller's message, or the default one,
+            // Reached when an exception was caught or the command is still running. The caller's message, or the default one,
             // is written and false is returned.
             if (doc != null)
             {
