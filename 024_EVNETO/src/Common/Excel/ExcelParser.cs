@@ -189,7 +189,12 @@ namespace EVNETO.Common.Excel
                                         // object[,].
                                         object excelTableHeaderRangeValue = excelTableHeaderRange.Value;
                                         // 컬럼 부분(=Header 부분) get
-                                        List<object> headerObjectList = ((object[,])excelTableHeaderRangeValue).Cast<object>().ToList();
+                                        List<object> headerObjectList = excelTableHeaderRangeValue is object[,]
+                                            ? ((object[,])excelTableHeaderRangeValue).Cast<object>().ToList()
+                                            : new List<object> { excelTableHeaderRangeValue };
+
+                                        // Table column index for each sheet column, in sheet order.
+                                        List<int> columnIndexList = new List<int>();
 
                                         int nullHeaderCount = 1;
                                         foreach (object headerObject in headerObjectList)
@@ -199,7 +204,11 @@ namespace EVNETO.Common.Excel
                                             // Name, NULL2.
                                             if (headerObject == null || string.IsNullOrEmpty(headerObject.ToString()))
                                             {
-                                                _table.Columns.Add("NULL" + nullHeaderCount.ToString());
+                                                if (_table.Columns.Contains("NULL" + nullHeaderCount.ToString()) == false)
+                                                {
+                                                    _table.Columns.Add("NULL" + nullHeaderCount.ToString());
+                                                }
+                                                columnIndexList.Add(_table.Columns.IndexOf("NULL" + nullHeaderCount.ToString()));
                                                 ++nullHeaderCount;
                                                 continue;
                                             }
@@ -209,6 +218,7 @@ namespace EVNETO.Common.Excel
                                             {
                                                 _table.Columns.Add(headerObject.ToString());
                                             }
+                                            columnIndexList.Add(_table.Columns.IndexOf(headerObject.ToString()));
                                         }
 
                                         #endregion // Get Header Literal
@@ -225,7 +235,8 @@ namespace EVNETO.Common.Excel
                                         // walks row by row, so cutting the flat stream every
                                         // column-count items rebuilds the rows. Three columns over
                                         // A2:C3 give six values and two rows.
-                                        object[,] values = (object[,])excelTableHeaderRange.Value;
+                                        object dataRangeValue = excelTableHeaderRange.Value;
+                                        object[,] values = dataRangeValue as object[,] ?? new object[,] { { dataRangeValue } };
                                         foreach (object item in values)
                                         {
                                             // Value -> String Value 설정
@@ -239,9 +250,14 @@ namespace EVNETO.Common.Excel
                                             objectList.Add(itemValue);
 
                                             // 한 줄(table에서 Row) 완성시 row에 넣어줌
-                                            if (objectList.Count >= _table.Columns.Count)
+                                            if (objectList.Count >= usedColCount)
                                             {
-                                                _table.Rows.Add(objectList.ToArray());
+                                                object[] rowValues = new object[_table.Columns.Count];
+                                                for (int c = 0; c < objectList.Count; ++c)
+                                                {
+                                                    rowValues[columnIndexList[c]] = objectList[c];
+                                                }
+                                                _table.Rows.Add(rowValues);
                                                 objectList = new List<object>();
                                             }
                                         }
