@@ -626,11 +626,12 @@ namespace EVNETO.Common.Ini
                 }
                 set
                 {
-                    // The section is deleted before value is enumerated, so a lazy sequence over
-                    // this same section, such as this getter, yields nothing by then.
+                    // value is read in full before the section is deleted, so a lazy sequence
+                    // over this same section, such as this getter, keeps its entries.
+                    var values = value.ToList();
                     SysIni.DeleteSection(Section);
                     int idx = 1;
-                    foreach (var val in value)
+                    foreach (var val in values)
                     {
                         // Each entry needs at least three comma-separated fields, or indexing
                         // throws with the section already deleted. Extra fields are dropped:
