@@ -449,7 +449,7 @@ namespace EVNETO.Common.Page
             {
                 foreach (var oldWireNo in oldWireNos)
                 {
-                    oldWireNoClones = allOldWireNoClones.Where(clone => clone.SourceWireNoHandle == oldWireNo.Handle);
+                    oldWireNoClones = oldWireNoClones.Concat(allOldWireNoClones.Where(clone => clone.SourceWireNoHandle == oldWireNo.Handle).ToList());
                     SystemManager.Instance.LOGGER.InfoFormat("旧線番コピーシンボル : count={0}", oldWireNoClones.Count());
                 }
             }
