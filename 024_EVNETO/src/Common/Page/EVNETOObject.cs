@@ -81,6 +81,7 @@ namespace EVNETO.Common.Page
         protected bool Equals(EVNETOObjId other)
         {
             // The handles are compared ordinally, so case matters.
+            if (ReferenceEquals(other, null)) return false;
             return PageNodeId == other.PageNodeId && string.Equals(Handle, other.Handle);
         }
 
