@@ -246,6 +246,7 @@ namespace EVNETO.Common.SQLite
                 }
             }
 
+            RemoveLackingColumns(ModifiedData, mergeData);
             return true;
         }
 
@@ -420,6 +421,7 @@ namespace EVNETO.Common.SQLite
                 }
             }
 
+            RemoveLackingColumns(ModifiedData, mergeTable);
             return true;
         }
 
@@ -839,6 +841,22 @@ namespace EVNETO.Common.SQLite
             }
 
             return true;
+        }
+
+        private static void RemoveLackingColumns(DataTable table, DataTable sourceTable)
+        {
+            if (table == null || sourceTable == null)
+            {
+                return;
+            }
+
+            var lacking = table.Columns.Cast<DataColumn>()
+                                       .Where(col => !sourceTable.Columns.Contains(col.ColumnName))
+                                       .ToList();
+            foreach (var col in lacking)
+            {
+                table.Columns.Remove(col);
+            }
         }
 
         private static bool CheckColumns(DataTable targetTable, DataTable mergeTable, ref string errmsg)
