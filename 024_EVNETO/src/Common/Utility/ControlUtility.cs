@@ -221,7 +221,7 @@ namespace EVNETO.Common.Utility
                     // as if it had that many fields.
                     var larray = lines[ichr].Split('\t');
                     var col = GetColumnByDisplayIndex(dgv, startColIndex + irow);
-                    if (col != null && !col.ReadOnly)
+                    if (col != null && !col.ReadOnly && ich < larray.Length)
                     {
                         var s = larray[ich];
                         dgv[col.Index, startRowIndex + ilin].Value = ParseCellValue(col, s);
@@ -493,7 +493,7 @@ namespace EVNETO.Common.Utility
                 string nextPath = nodeName.Remove(0, nodeName.IndexOf(pathSeparator) + 1);
 
                 //見つからなかったら指定したルートに作成
-                var node = parentNode.Nodes.Find(path[0], true);
+                var node = parentNode.Nodes.Find(path[0], false);
                 if (node.Count() == 0)
                 {
                     //指定階層ノード挿入処理
