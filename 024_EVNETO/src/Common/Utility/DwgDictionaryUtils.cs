@@ -269,7 +269,7 @@ namespace EVNETO.Common.Utility
             string version = DwgDictionaryUtils.LoadFileInfoDictionary(db);
             // Built before the version is checked, so with an unknown version the object is
             // created but null is returned.
-            var data = new PageSymbolXDataIO(version);
+            var data = new PageSymbolXDataIO(version == "2015060624" ? "2015060501" : version);
 
             Func<Xrecord, bool> readBuffer = xrec =>
             {
@@ -281,9 +281,9 @@ namespace EVNETO.Common.Utility
                 return true;
             };
 
-            // Accepted versions only pass through; the same ReadBuffer runs for all three, with
-            // the version already handed to the PageSymbolXDataIO constructor. Any other value,
-            // including 2015060624 from SaveZuwakuDictionary, returns null.
+            // Accepted versions only pass through; the same ReadBuffer runs for all four, with
+            // the version already handed to the PageSymbolXDataIO constructor, 2015060624 from
+            // SaveZuwakuDictionary being handed over as 2015060501. Any other value returns null.
             switch (version)
             {
                 case "":
@@ -293,6 +293,7 @@ namespace EVNETO.Common.Utility
                     break;
 
                 case "2015071701":
+                case "2015060624":
                     break;
 
                 default:
@@ -346,17 +347,17 @@ namespace EVNETO.Common.Utility
                 // One entry at index 17, which the reader unboxes as Point3d.
                 XDataUtility.Add(buffer, DxfCode.ExtendedDataWorldXCoordinate, zuwaku.BasePoint);
 
-                // Indices 18 and 19 exist only in format 2015060624 and are read back through
-                // getBoolValue.
+                // Indices 18 and 19 are read back whenever present, through getBoolValue for
+                // format 2015060624.
                 XDataUtility.Add(buffer, DxfCode.ExtendedDataInteger16, zuwaku.SelectCountTypeCol);
                 XDataUtility.Add(buffer, DxfCode.ExtendedDataInteger16, zuwaku.SelectCountTypeRow);
 
                 return true;
             };
 
-            // This store writes 2015060624 while the others write 2015060501. If a file's last
-            // save was this one, LoadPageSymbolDictionary, LoadReportFormDictionary and
-            // LoadSettenFormDictionary log an invalid version and return null or false.
+            // This store writes 2015060624 while the others write 2015060501.
+            // LoadPageSymbolDictionary, LoadReportFormDictionary and LoadSettenFormDictionary
+            // accept either value.
             if (!DwgDictionaryUtils.SaveFileInfoDictionary(tran, db, "2015060624"))
             {
                 SystemManager.Instance.LOGGER.Fatal("Dictionaryのバージョン保存に失敗。");
@@ -375,8 +376,9 @@ namespace EVNETO.Common.Utility
         public static ZuwakuInfo LoadZuwakuDictionary(Database db)
         {
             var zuwaku = new ZuwakuInfo();
-            // Layout for 2015060501 and for files with no version: only the first 18 values, so
-            // SelectCountTypeCol and SelectCountTypeRow keep the ZuwakuInfo defaults. Each cast
+            // Layout for 2015060501 and for files with no version: the first 18 values, plus the
+            // two select-count flags when 20 values are present; otherwise SelectCountTypeCol and
+            // SelectCountTypeRow keep the ZuwakuInfo defaults. Each cast
             // unboxes, so a value of another type throws InvalidCastException instead of returning
             // false.
             Func<Xrecord, bool> readBuffer_V2015060501 = xrec =>
@@ -409,6 +411,12 @@ namespace EVNETO.Common.Utility
                 zuwaku.AddressRowNames = (string)array[16].Value;
 
                 zuwaku.BasePoint = (Point3d)array[17].Value;
+
+                if (array.Count() >= 20)
+                {
+                    zuwaku.SelectCountTypeCol = (short)array[18].Value == 1;
+                    zuwaku.SelectCountTypeRow = (short)array[19].Value == 1;
+                }
 
                 return true; // T
             };
@@ -517,8 +525,8 @@ namespace EVNETO.Common.Utility
         }
 
         /// <summary>
-        /// The reader named V2015070601 serves both files without a version and 2015060501; any
-        /// other version, including 2015060624, returns null.
+        /// The reader named V2015070601 serves files without a version, 2015060501 and 2015060624;
+        /// any other version returns null.
         /// </summary>
         public static ReportFormInfo LoadReportFormDictionary(Database db)
         {
@@ -556,6 +564,7 @@ namespace EVNETO.Common.Utility
                         break;
                     }
 
+                case "2015060624": // V2015060624
                 case "2015060501": // V2015060501
                     {
                         if (!DwgDictionaryUtils.LoadDictionary(db,
@@ -687,6 +696,7 @@ namespace EVNETO.Common.Utility
             {
                 case "": // バージョン情報なし
                 case "2015060501": // V2015060501
+                case "2015060624": // V2015060624
                     if (!DwgDictionaryUtils.LoadDictionary(db, DictionaryNameSettenForm, DictionaryNameSettenForm, readBuffer_V2015060501))
                     {
                         SystemManager.Instance.LOGGER.FatalFormat("Dictionaryの読込に失敗。{0}/{1}", DictionaryNameSettenForm, DictionaryNameSettenForm);
