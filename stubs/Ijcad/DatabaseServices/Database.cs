@@ -191,6 +191,14 @@ namespace Itjp.Ijcad.DatabaseServices
             Filename = Path.GetFullPath(fileName);
         }
 
+        /// <summary>Reads a DXF file into this database. The stand-in reads no DXF, so an existing file fails
+        /// with NotImplementedYet (and a missing one with FileNotFound).</summary>
+        public void DxfIn(string fileName, string logFilename)
+        {
+            if (!File.Exists(fileName)) throw new Exception(ErrorStatus.FileNotFound);
+            throw new Exception(ErrorStatus.NotImplementedYet, "The stand-in cannot read DXF files: " + fileName);
+        }
+
         public void SaveAs(string fileName, DwgVersion version)
         {
             BeginSave?.Invoke(this, new DatabaseIOEventArgs(fileName));

@@ -1029,10 +1029,17 @@ namespace EVNETO.Common.Utility
                 }
                 using (var db2 = new Database(false, true))
                 {
-                    db2.ReadDwgFile(blockPath, System.IO.FileShare.Read, false, "");
-                    // CloseInput(true) reads every object into memory and releases the file before
-                    // the insert.
-                    db2.CloseInput(true);
+                    if (string.Compare(ext, ".DXF", true) == 0)
+                    {
+                        db2.DxfIn(blockPath, null);
+                    }
+                    else
+                    {
+                        db2.ReadDwgFile(blockPath, System.IO.FileShare.Read, false, "");
+                        // CloseInput(true) reads every object into memory and releases the file before
+                        // the insert.
+                        db2.CloseInput(true);
+                    }
                     var translatedIdDict = new Dictionary<ObjectId, ObjectId>();
                     var translatedAttrIdDict = new Dictionary<ObjectId, ObjectId>();
                     IdMappingEventHandler func = (object sender, IdMappingEventArgs e) =>
@@ -1268,7 +1275,7 @@ namespace EVNETO.Common.Utility
                     printAreaHeight -= layout.PlotPaperMargins.MinPoint.Y + layout.PlotPaperMargins.MaxPoint.Y;
                 }
 
-                PlotRotation dummyRotation = PlotRotation.Degrees090;
+                PlotRotation dummyRotation = PlotRotation.Degrees000;
                 // If rotating the paper is needed
                 if (printAreaWidth < pageWidth || printAreaHeight < pageHeight)
                 {
