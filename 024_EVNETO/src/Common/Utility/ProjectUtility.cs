@@ -40,7 +40,8 @@ public static class ProjectUtility
         {
             // This substring pre-filter skips the database query for projects whose folder does
             // not appear anywhere in the drawing path.
-            if (dwgPath.Contains(GetProjectFolderPath(name)) is false)
+            var projFolder = GetProjectFolderPath(name);
+            if (projFolder is null || dwgPath.Contains(projFolder) is false)
             {
                 continue;
             }
@@ -198,7 +199,8 @@ public static class ProjectUtility
         var projNames = GetProjectNames();
         foreach (var name in projNames)
         {
-            if (dbPath.Contains(GetProjectFolderPath(name)))
+            var projFolder = GetProjectFolderPath(name);
+            if (projFolder is not null && dbPath.Contains(projFolder))
             {
                 var projFile = userIO.GetValue("ProjectList", name, "");
                 // The stored path must equal dbPath as a whole, ignoring case. A database merely
