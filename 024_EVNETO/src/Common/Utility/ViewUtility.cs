@@ -101,6 +101,11 @@ namespace EVNETO.Common.Utility
             // objects.
             db.UpdateExt(true);
 
+            if (db.Extmin.X > db.Extmax.X || db.Extmin.Y > db.Extmax.Y)
+            {
+                return false;
+            }
+
             return ZoomExt(db, db.Extmin, db.Extmax);
         }
 
