@@ -289,6 +289,12 @@ namespace EVNETO.Common.Utility
                 return false;
             }
 
+            // A name missing from the RegApp table cannot carry data on the object, so nothing to clear.
+            if (!IsResisteredAppName(obj.Database, appName))
+            {
+                return true;
+            }
+
             obj.XData = new Ijcad.DatabaseServices.ResultBuffer(new Ijcad.DatabaseServices.TypedValue(1001, appName));
 
             return true;
