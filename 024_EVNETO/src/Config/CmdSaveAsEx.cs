@@ -139,6 +139,7 @@ namespace EVNETO.Config
                 {
                     if (lineWeightId !=null)
                     {
+                        using (doc.LockDocument())
                         using (var tr = doc.Database.TransactionManager.StartTransaction())
                         {
                             foreach(var kv in lineWeightId)
