@@ -110,6 +110,10 @@ namespace EVNETO.Config
                         this.SetLineWidth(tran, ids, 200);
                         isOut = true;
                     }
+                    else
+                    {
+                        this.VisibleAttribute(tran, doc.Database, false);
+                    }
                     // Committed before plotting so the plot sees the frozen layers and thickened
                     // lines.
                     tran.Commit();
