@@ -379,7 +379,7 @@ namespace EVNETO.DBManager
             {
                 var locations = records.Select(x => x.LocationNo).ToList();
                 var cabiMgr = CabinetManager.GetManager(conn.Path, true);
-                locations = cabiMgr.CabinetShapes.Select(x => x.Location).ToList();
+                locations.AddRange(cabiMgr.CabinetShapes.Select(x => x.Location));
                 locations.RemoveAll(l => l == null);
 
                 foreach (var cabis in cabiMgr.CabinetShapes)
@@ -2570,7 +2570,7 @@ namespace EVNETO.DBManager
                     var isAllLostInRange = true;
                     for (var pageIndex = lostMinPageIndex + 1; pageIndex < lostMaxPageIndex; pageIndex++)
                     {
-                        if (grp.Any(x => x.PageIndex != pageIndex))
+                        if (!grp.Any(x => x.PageIndex == pageIndex))
                         {
                             isAllLostInRange = false;
                             break;
