@@ -1044,7 +1044,7 @@ namespace EVNETO.DBManager
                     // side has the same terminal index.
                     if (fromTo.From == null)
                     {
-                        var update = sym.FromToList.FirstOrDefault(ft => ft.To.Index == fromTo.To.Index);
+                        var update = sym.FromToList.FirstOrDefault(ft => ft.To != null && ft.To.Index == fromTo.To.Index);
                         if (update != null)
                         {
                             fromTo.SetFrom(update.From);
@@ -1052,7 +1052,7 @@ namespace EVNETO.DBManager
                     }
                     else if (fromTo.To == null)
                     {
-                        var update = sym.FromToList.FirstOrDefault(ft => ft.From.Index == fromTo.From.Index);
+                        var update = sym.FromToList.FirstOrDefault(ft => ft.From != null && ft.From.Index == fromTo.From.Index);
                         if (update != null)
                         {
                             fromTo.SetTo(update.To);
@@ -1069,14 +1069,14 @@ namespace EVNETO.DBManager
                     {
                         if (fromTo.From != null)
                         {
-                            if (!foundSym.FromToList.Any(x => x.From.Index == fromTo.From.Index))
+                            if (!foundSym.FromToList.Any(x => x.From != null && x.From.Index == fromTo.From.Index))
                             {
                                 foundSym.FromToList.Add(new TerminalFromTo(fromTo));
                             }
                         }
                         else if (fromTo.To != null)
                         {
-                            if (!foundSym.FromToList.Any(x => x.To.Index == fromTo.To.Index))
+                            if (!foundSym.FromToList.Any(x => x.To != null && x.To.Index == fromTo.To.Index))
                             {
                                 foundSym.FromToList.Add(new TerminalFromTo(fromTo));
                             }
@@ -1120,7 +1120,7 @@ namespace EVNETO.DBManager
             }
 
             // Report links whose report no longer exists in the project are dropped.
-            var repHandles = reportDatas.Select(rep => rep.ReportHandle);
+            var repHandles = reportDatas.Where(rep => rep != null).Select(rep => rep.ReportHandle);
             saveSymbols.ForEach(sym =>
             {
                 // 図面文書が削除された結果
