@@ -29,6 +29,8 @@ namespace EVNETO.DBManager
                 docLock = doc.LockDocument(DocumentLockMode.Write, "UpdateReport", "UpdateReport", false);
             }
 
+            try
+            {
             foreach (var projectGroup in symbols.GroupBy(x => x.DBPath))
             {
                 SystemManager.Instance.LOGGER.Debug("ProjectDB " + projectGroup.Key);
@@ -47,7 +49,10 @@ namespace EVNETO.DBManager
                 // Regen runs before the lock is released so the active drawing shows the rewritten
                 // tables.
                 doc.Editor.Regen();
-
+            }
+            }
+            finally
+            {
                 if (docLock != null)
                     docLock.Dispose();
             }
@@ -136,15 +141,18 @@ namespace EVNETO.DBManager
                     ReportSetUtility reportSetUtility = new ReportSetUtility(conn);
                     var rows = reportSetUtility.GetMambers(report.Handle, report.PageNodeId);
                     // More than one member row means this report is part of a multi-page linked
-                    // set. The single-page editor is closed without saving first, so
-                    // UpdateReportSet can open the same drawing itself. With dwgEdit null, the
-                    // save at the end of this method is skipped.
+                    // set. The single-page editor is saved and closed first, so
+                    // UpdateReportSet can open the same drawing itself. The editor is reopened
+                    // if a later single-page report on this page needs it.
                     if (rows.Count > 1)
                     {
                         //セット解除
                         if (dwgEdit != null)
                         {
-                            dwgEdit.Close(false);
+                            using (new DBMonitorDisabler())
+                            {
+                                dwgEdit.Close(true);
+                            }
                             dwgEdit.Dispose();
                             dwgEdit = null;
                         }
@@ -153,12 +161,18 @@ namespace EVNETO.DBManager
                     }
 
                     //単一部分図
+                    if (dwgEdit == null)
+                    {
+                        dwgEdit = new EVNETO.Common.Utility.DWGFileEditor(dwgPath);
+                        dwgEdit.Open(true);
+                        db = dwgEdit.Db;
+                    }
                     ObjectId reportId = db.ToObjectId(report.Handle);
                     //XData取得
                     ReportXData xData = ReportXData.FromObjectId(reportId);
                     if (xData == null) 
                     {
-                        return;
+                        continue;
                     }
                     var reportEditor = new EVNETOReportEditor(xData, reportId, conn) { AddressTable = addressAreaTableData };
                     //文字列を蓄積
