@@ -260,6 +260,11 @@ namespace EVNETO.GUI.Control
 
                         this.expandProject.Add(expandNode);
                     }
+                    else
+                    {
+                        e.Node.Nodes.Add(DummyNodeText);
+                        e.Cancel = true;
+                    }
                 }
                 else if (!this.expandProject.Contains(expandNode))
                 {
