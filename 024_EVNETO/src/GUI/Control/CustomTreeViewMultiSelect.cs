@@ -144,11 +144,11 @@ namespace EVNETO.GUI.Control
                 {
                     // 選択の前後にあたるノードを抜き取る
                     var addingNodes = new Queue<TreeNode>();
-                    var firstNode = this._firstNode;
+                    var firstNode = this._firstNode ?? e.Node;
                     var lastNode = e.Node;
                     // isParent is true for the same node, so Shift on the anchor itself takes the
                     // ancestor path with one node.
-                    bool hasParent = this.isParent(this._firstNode, e.Node);      // 前者が親かどうか
+                    bool hasParent = this.isParent(firstNode, e.Node);      // 前者が親かどうか
                     if (!hasParent)
                     {
                         hasParent = this.isParent(lastNode, firstNode);           // 後者が親かどうか
