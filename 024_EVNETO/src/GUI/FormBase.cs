@@ -273,9 +273,9 @@ namespace EVNETO.GUI
         /// <returns></returns>
         public bool IsCheckOn(DataGridViewRow row, string column)
         {
-            if (row.Cells[column].Value != null)
+            if (row.Cells[column].Value != null && !(row.Cells[column].Value is DBNull))
             {
-                // Only "True" or "False" in any case parse. A DBNull, 1 or "Y" throws
+                // Only "True" or "False" in any case parse. A 1 or "Y" throws
                 // FormatException.
                 return bool.Parse(row.Cells[column].Value.ToString());
             }
@@ -290,7 +290,7 @@ namespace EVNETO.GUI
         /// <returns></returns>
         public bool IsCheckOn(DataGridViewRow row, int column)
         {
-            if (row.Cells[column].Value != null)
+            if (row.Cells[column].Value != null && !(row.Cells[column].Value is DBNull))
             {
                 return bool.Parse(row.Cells[column].Value.ToString());
             }
