@@ -180,7 +180,7 @@ namespace EVNETO.GUI
                 using (var ddb = new DBConnection(EVNETOApp.SystemManager.Instance.MasterDBPath, true))
                 {
                     // 基本属性リストに登録済みか
-                    var existsMasterData = ddb.Execute($"SELECT InfoName FROM M_Attribute WHERE InfoName = '{StringUtils.EscapeSql(txtBaseName.Text)}';");
+                    var existsMasterData = ddb.Execute($"SELECT InfoName FROM M_Attribute WHERE InfoName = '{StringUtils.EscapeSql(txtBaseName.Text)}' AND Category = 'Tag';");
                     // One slot per Info_1..Info_50 column. With 3 attributes, RowCount is 4: slots
                     // 0-2 take the grid values and slots 3-49 are set to empty.
                     var ary = new string[50];
@@ -210,7 +210,7 @@ namespace EVNETO.GUI
                             ary2[ix] = $"Info_{ix + 1}=''";
                         }
                         // The BaseID of the first row with this name is used.
-                        var exists_baseID = ddb.Execute($"SELECT BaseID FROM M_Attribute WHERE InfoName = '{StringUtils.EscapeSql(txtBaseName.Text)}';").Rows[0][0];
+                        var exists_baseID = ddb.Execute($"SELECT BaseID FROM M_Attribute WHERE InfoName = '{StringUtils.EscapeSql(txtBaseName.Text)}' AND Category = 'Tag';").Rows[0][0];
                         // Only the Tag and Prompt rows are rewritten. Project and page rows built
                         // on this base keep their old Info values, which is what the red warning
                         // on the tab refers to.
