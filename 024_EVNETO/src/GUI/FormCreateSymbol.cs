@@ -307,7 +307,7 @@ namespace EVNETO.GUI
             {
                 // The column named after the kind holds System, OptionCheck or Option. Any other
                 // value leaves the attribute out of the grid.
-                switch (sym[kind.ToString()].ToString())
+                switch (sym[table.Columns.Contains(kind.ToString()) ? kind.ToString() : PageSymbolXDataIO.SymbolKind.Device.ToString()].ToString())
                 {
                     case "System":
                         int added = addRow(sym, 2);
@@ -955,9 +955,11 @@ namespace EVNETO.GUI
         //全選択変更したら挿入変更する
         private void chkAllInsert_CheckedChanged(object sender, EventArgs e)
         {
-            // ReadOnly only blocks user edits, so this also changes the locked System rows.
+            // ReadOnly only blocks user edits, so the locked System rows are skipped here.
             foreach (DataGridViewRow tableRow in gridAtt.Rows)
             {
+                if (tableRow.Cells[ClmInsert.Name].ReadOnly)
+                    continue;
                 SetCell(tableRow, ClmInsert.Name, chkAllInsert.Checked);
             }
             // Unchecking all inserts also clears all visible, which keeps shown attributes
