@@ -157,6 +157,7 @@ namespace EVNETO.GUI
 
 				using (var master = new DBConnection(SystemManager.Instance.MasterDBPath, true))
 				{
+					var leftWireNames = _existWireNames.ToList();
 					foreach (var wirAtt in wirAtts)
 					{
 						string query = string.Empty;
@@ -174,9 +175,9 @@ namespace EVNETO.GUI
 								wirAtt.Desc.EscapeSql(),
 								wirAtt.WireName.EscapeSql());
 
-							// Removing the name marks it as kept; names left in the list
-							// afterwards have no grid row.
-							_existWireNames.Remove(wirAtt.WireName);
+							// Removing the name from the local copy marks it as kept; names
+							// left in that copy afterwards have no grid row.
+							leftWireNames.Remove(wirAtt.WireName);
 						}
 						else
 						{
@@ -193,13 +194,17 @@ namespace EVNETO.GUI
 						SystemManager.Instance.LOGGER.Debug(query);
 
 						master.Execute(query);
+						if (!_existWireNames.Contains(wirAtt.WireName))
+						{
+							_existWireNames.Add(wirAtt.WireName);
+						}
 					}
 
 					// gridに存在しなかったrecordを削除
-					foreach (var wireName in _existWireNames.ToList())
+					foreach (var wireName in leftWireNames)
 					{
-						// The loop runs over a copy because this call removes the name from
-						// _existWireNames, and changing a list while enumerating it throws.
+						// The loop runs over the local copy, so this call removing the name
+						// from _existWireNames does not change the list being enumerated.
 						DeleteFromDatabase(master, wireName);
 					}
 
