@@ -24,6 +24,7 @@ namespace EVNETO.GUI
         /// successful update.
         /// </summary>
         private bool _kindIdChanged;                        // 図面種別KindIDに手を入れたかどうか保持フラグ
+        private RadioButton _currentRdb;                    // グリッドに表示中のテーブルのボタン
 
         private IContainer components;
         private Button btnCancel;
@@ -77,6 +78,12 @@ namespace EVNETO.GUI
                 // The register button's Enabled state serves as the unsaved-edits flag.
                 if (btnRegist.Enabled && MessageBox.Show("登録が未実行です。\n編集がキャンセルされますが、よろしいですか？", "確認", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
+                    if (_currentRdb != null)
+                    {
+                        _currentRdb.CheckedChanged -= rdb_CheckedChanged;
+                        _currentRdb.Checked = true;
+                        _currentRdb.CheckedChanged += rdb_CheckedChanged;
+                    }
                     return;
                 }
 
@@ -89,6 +96,7 @@ namespace EVNETO.GUI
 
                 var bindingSource = new BindingSource { DataSource = _table };
                 gridDatabase.DataSource = bindingSource;
+                _currentRdb = rdb;
                 FilterAppend(gridDatabase, null);
 
                 // Binding fills the grid and raises RowsAdded, which can enable the button, so it
