@@ -939,8 +939,8 @@ namespace EVNETO.GUI
                         // DBNull or null becomes an empty unquoted field. Every other value is
                         // quoted, and @ columns get the @ that ImportFile strips again.
                         vals[ci] = val == null || val is DBNull ? null
-                                : hiddenColumnKeys.Contains(col.Key) ? $"\"@{val}\""
-                                : $"\"{val}\"";
+                                : hiddenColumnKeys.Contains(col.Key) ? "\"@" + val.ToString().Replace("\"", "\"\"") + "\""
+                                : "\"" + val.ToString().Replace("\"", "\"\"") + "\"";
                         ci++;
                     }
                     writer.WriteLine(string.Join(delimiter, vals));
