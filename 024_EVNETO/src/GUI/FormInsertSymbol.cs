@@ -490,7 +490,15 @@ public class FormInsertSymbol : FormBase
         }
 
         // Any file whose full path contains "recover" is skipped; the match is case-sensitive.
-        string[] getFilePathStrings = Directory.GetFiles(node.FullPath, "*.dwg").Where(f=>!f.Contains("recover")).ToArray();
+        string[] getFilePathStrings;
+        try
+        {
+            getFilePathStrings = Directory.GetFiles(node.FullPath, "*.dwg").Where(f=>!f.Contains("recover")).ToArray();
+        }
+        catch (Exception ex) when (ex is UnauthorizedAccessException or IOException)
+        {
+            return;
+        }
 
         if (getFilePathStrings.Length == 0)
         {
@@ -553,8 +561,8 @@ public class FormInsertSymbol : FormBase
     /// </summary>
     private void InsertSymbol()
     {
-        // List items exist only after ViewThumbnail ran for a selected node, so SelectedNode is
-        // expected to be set below.
+        // List items exist only after ViewThumbnail ran for a selected node, but the tree
+        // selection may have been cleared since, so SelectedNode can be null below.
         ListView.SelectedListViewItemCollection item = lvSymbols.SelectedItems;
         if (item.Count <= 0)
         {
@@ -562,7 +570,7 @@ public class FormInsertSymbol : FormBase
         }
 
         //階層文字列を生成する。（再帰ローカル関数）
-        string hierarTree = treeView.SelectedNode.Text;
+        string hierarTree = treeView.SelectedNode?.Text ?? string.Empty;
         void createHieral(TreeNode node)
         {
             if (node == null)
@@ -576,7 +584,7 @@ public class FormInsertSymbol : FormBase
             createHieral(node.Parent);
         }
 
-        createHieral(treeView.SelectedNode.Parent);
+        createHieral(treeView.SelectedNode?.Parent);
 
         //ユーザプロファイルにツリーの情報を保存しておく
         var userIO = new Common.Ini.UserIO();
