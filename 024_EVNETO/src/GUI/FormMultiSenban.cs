@@ -352,7 +352,9 @@ namespace EVNETO.GUI
             // An enabled rotation is stored only as a nonzero angle, so the check box is rebuilt
             // from the restored value.
             chkIsRotate.Checked = numRotate.Value != 0;
-            rdbSelectSize.Checked = numSize.Value != 0;
+            bool selectSize = io.GetDoubleValue(this.Name, this.numSize.Name, 50) != 0;
+            rdbSelectSize.Checked = selectSize;
+            rdbNoChange.Checked = !selectSize;
 
             this.textHeader.Text = io.GetValue(this.Name, this.textHeader.Name, string.Empty);
             this.textFooter.Text = io.GetValue(this.Name, this.textFooter.Name, string.Empty);
