@@ -193,8 +193,9 @@ namespace EVNETO.GUI
             }
             catch (Exception ex)
             {
-                // A failure leaves the dialog open with whatever was filled in up to that point.
+                // A failure closes the dialog, since it cannot be used half-initialized.
                 EVNETO.Common.Interaction.Message.Error("画面の初期値取得に失敗しました。", ex);
+                Close();
             }
         }
 
@@ -313,7 +314,7 @@ namespace EVNETO.GUI
             else
             {
                 // The root node's text, which is stripped from each path below.
-                var topNodeName = treeLocation.TopNode.Text;
+                var topNodeName = treeLocation.Nodes[0].Text;
 
                 // Every checked node at any depth is collected, parents included, with the root
                 // prefix cut off. Example: root "ロケーション" with child "A" and grandchild "B", all
