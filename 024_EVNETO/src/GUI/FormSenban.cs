@@ -224,8 +224,8 @@ namespace EVNETO.GUI
             
             var prjNode = (pageInfo?.Id?.GetParentProjectId()?.GetObject() as ProjectNode);
             // 属性値置き換えリストの作成
-            var lstPrompt = GetAttributePrompts(pageInfo.Info, "PAGE").ToArray();
-            var projPrompt = GetAttributePrompts(prjNode.Info, "PROJECT").ToArray();
+            var lstPrompt = GetAttributePrompts(pageInfo?.Info, "PAGE").ToArray();
+            var projPrompt = GetAttributePrompts(prjNode?.Info, "PROJECT").ToArray();
             // 属性値
             ConvertItems(ref lstPrompt, false);
             ConvertItems(ref projPrompt, true);
