@@ -103,9 +103,14 @@ namespace EVNETO.GUI
                 {
                     this.textBoxTag.Text = t.Tag;
                     this.textBoxLocation.Text = t.Location;
-                    // NextNumber must lie within nudStart's range, 0 to 100 by default, or the
-                    // Value setter throws.
-                    this.nudStart.Value = Convert.ToDecimal(t.NextNumber);
+                    // nudStart's maximum is raised to fit NextNumber. NextNumber must not be below
+                    // the minimum, 0 by default, or the Value setter throws.
+                    decimal next = Convert.ToDecimal(t.NextNumber);
+                    if (next > this.nudStart.Maximum)
+                    {
+                        this.nudStart.Maximum = next;
+                    }
+                    this.nudStart.Value = next;
                     this.textBoxMaker.Text = t.Maker;
                     this.textBoxCatalogNo.Text = t.CatalogNo;
                 }
