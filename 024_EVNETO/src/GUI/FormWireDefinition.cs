@@ -263,7 +263,7 @@ namespace EVNETO.GUI
          restoreCheckBox(chkWidth);
          restoreCheckBox(chkDesc);
 
-         rdbByLayer.Checked = ini.GetIntValue(Name, rdbByLayer.Name, 0) == 1;
+         rdbByLayer.Checked = ini.GetIntValue(Name, rdbByLayer.Name, 1) == 1;
          rdbColor.Checked = ini.GetIntValue(Name, rdbColor.Name, 0) == 1;
          rdbColor.BackColor = System.Drawing.Color.FromArgb(ini.GetIntValue(Name, rdbColor.Name + "_Color", 0));
          rdbColor.Tag = ini.GetValue(Name, rdbColor.Name + "_ColorName", "");
