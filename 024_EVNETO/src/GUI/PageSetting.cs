@@ -100,6 +100,7 @@ namespace EVNETO.GUI
                 // Empty database that is filled by ReadDwgFile below, unless the active document's
                 // database replaces it.
                 Itjp.Ijcad.DatabaseServices.Database db = new Itjp.Ijcad.DatabaseServices.Database(false, true);
+                bool ownDb = true;
 
                 // モード判定
                 if (File.Exists(pageNode.copyPath)) {
@@ -122,7 +123,9 @@ namespace EVNETO.GUI
                     } else {
                         // The target is the drawing being edited, so its live database is used and
                         // unsaved changes are included.
+                        db.Dispose();
                         db = tgtDoc.Database;
+                        ownDb = false;
                     }
                 }
                 // --- END コピー取得対象DWGを確定
@@ -133,6 +136,10 @@ namespace EVNETO.GUI
                     // The auto-scale setting is the inverse of IsActualScale.
                     form.SetAutoScaleValue(!DwgInfoUtils.IsActualScale(tr, db));
                     tr.Commit();
+                }
+
+                if (ownDb) {
+                    db.Dispose();
                 }
             }
 
@@ -239,13 +246,14 @@ namespace EVNETO.GUI
         public override bool GetFormSetting(FormSetting form)
         {
             //①入力チェック
+            string pageName = form.txtPageName.Text;
             if (!this.tail.Equals(string.Empty)) {
-                form.txtPageName.Text = form.txtPageName.Text + this.tail;
+                pageName = pageName + this.tail;
             }
 
             // On failure the node is left unchanged, because every assignment comes after the
             // checks.
-            if (!StringUtils.CheckInputPage(form.txtPageName.Text, execMode, pageNode.Id.Parent, null, false, false)) {
+            if (!StringUtils.CheckInputPage(pageName, execMode, pageNode.Id.Parent, null, false, false)) {
                 return false;
             }
 
@@ -265,7 +273,7 @@ namespace EVNETO.GUI
             // ②データ代入
 
             // ページ名
-            pageNode.Name = form.txtPageName.Text;
+            pageNode.Name = pageName;
 
             // スケール値
             pageNode.ScaleNumerator = (double)form.numScale1.Value;
