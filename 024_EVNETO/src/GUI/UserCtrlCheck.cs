@@ -58,8 +58,8 @@ namespace EVNETO.GUI
         {
             try
             {
-                // The grid is rebuilt only when the work DB path changes, so calling again for the
-                // same DB keeps the user's check states and results.
+                // The grid is rebuilt only when the work DB path changes or the DB had no page at
+                // the last call, so calling again for the same DB keeps the user's check states and results.
                 if (prevDbPath.Equals(SystemManager.Instance.ProjectTreeManager.CurrentWorkDB.Path))
                 {
                     return;
@@ -69,7 +69,11 @@ namespace EVNETO.GUI
                 gridCheck.Rows.Clear();
 
                 bool hasPage = SystemManager.Instance.ProjectTreeManager.GetPageNodeIdsFromCurrentWorkDB().Where(n => n.Type == NodeId.NodeObjectType.Page).Any();
-                if (!hasPage) return;
+                if (!hasPage)
+                {
+                    prevDbPath = "";
+                    return;
+                }
 
                 // 整合性base.dbの結果取得
                 var summary = CmdCheckConsistency.QuerySummary();
