@@ -140,7 +140,7 @@ namespace EVNETO.GUI
                 ArrayList rowIndex = GetSelectedRowIndex();
                 // With the new-row placeholder last, RowCount - 2 is the last data row: 5 rows
                 // plus placeholder give RowCount 6, limit 4.
-                if((int)rowIndex[rowIndex.Count - 1] == gridTo.RowCount - 2)
+                if((int)rowIndex[rowIndex.Count - 1] == gridTo.RowCount - (gridTo.AllowUserToAddRows ? 2 : 1))
                     return;
 
                 // Bottom to top so a row is moved out before the one above takes its place; rows
