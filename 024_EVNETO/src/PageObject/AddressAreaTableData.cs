@@ -284,8 +284,8 @@ namespace EVNETO.PageObject
             // LINQ ordering is stable, so the SQL ORDER BY on SignalCode still decides between
             // rows that have the same page, column and row.
             return list.OrderBy(rec => rec.PageNodeId)
-                       .ThenBy(rec => AddressComparison(rec.AddressColumn))
-                       .ThenBy(rec => AddressComparison(rec.AddressRow)).ToList();
+                       .ThenBy(rec => AddressComparison(rec.AddressColumn), Comparer<object>.Create(CompareAddressKey))
+                       .ThenBy(rec => AddressComparison(rec.AddressRow), Comparer<object>.Create(CompareAddressKey)).ToList();
         }
 
         /// <summary>
@@ -300,6 +300,17 @@ namespace EVNETO.PageObject
                 return num;
             }
             return value;
+        }
+
+        /// <summary>
+        /// Numeric keys come before string keys.
+        /// </summary>
+        private static int CompareAddressKey(object x, object y)
+        {
+            if (x is int && y is int) return ((int)x).CompareTo((int)y);
+            if (x is int) return -1;
+            if (y is int) return 1;
+            return Comparer<object>.Default.Compare(x, y);
         }
 
         /// <summary>
