@@ -239,10 +239,13 @@ namespace EVNETO.PageObject
                 return null;
             }
 
-            // The result of AppLoad is not checked, so a symbol is returned even when its handle
-            // no longer loads.
+            // A symbol whose handle no longer loads is treated as having no reference.
             var wireNoSymbol = new WireNoSymbol(this._wireNoSymbolHandle);
-            wireNoSymbol.AppLoad(tr, db);
+            if (!wireNoSymbol.AppLoad(tr, db))
+            {
+                SystemManager.Instance.LOGGER.Info("配線から参照先の配線番号シンボルを取得完了");
+                return null;
+            }
 
             SystemManager.Instance.LOGGER.Info("配線から参照先の配線番号シンボルを取得完了");
             return wireNoSymbol;
