@@ -414,7 +414,7 @@ namespace EVNETO.PageObject
             var symIds = new List<ObjectId>();
             var targetNames = targetTypes.Select(x => x.Name);
             using (var tr = db.TransactionManager.StartTransaction())
-                foreach (var symParaSpace in DwgInfoUtils.IterateModelSpace(tr, _db, true))
+                foreach (var symParaSpace in DwgInfoUtils.IterateModelSpace(tr, db, true))
                 {
                     //対象クラスのシンボルかチェック（IDで）
                     if (XDataUtility.HasAnyRegAppName(symParaSpace, targetNames))
