@@ -100,7 +100,7 @@ namespace EVNETO.PageObject
         {
             // First element in the current order whose symbol is a Segment, or null when there is
             // none.
-            return _elements.FirstOrDefault(elem => elem.GetSymbol(tran, db) is Segment) as Segment;
+            return _elements.Select(elem => elem.GetSymbol(tran, db) as Segment).FirstOrDefault(seg => seg != null);
         }
 
         public Segment GetPrimarySegment(Transaction tran, Database db)
