@@ -76,7 +76,7 @@ namespace EVNETO.PageObject
                 return false;
             }
 
-            var polyLine = tran.GetObject(objId, OpenMode.ForRead) as Polyline;
+            var polyLine = tran.GetObject(objId, OpenMode.ForWrite) as Polyline;
             if (polyLine == null)
             {
                 return false;
