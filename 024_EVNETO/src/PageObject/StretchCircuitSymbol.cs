@@ -72,18 +72,20 @@ namespace EVNETO.PageObject
             var a1 = (baseMin + baseMax) / 2;
             var a2 = (baseMax - baseMin) + buffer * 2;
 
-            // The displacement moves the reference by this vector, not to it, so the result
-            // depends on the current position.
-            var offset = IsHorizontal ? new ITJVector3d(basePos, a1, 0) : new ITJVector3d(a1, basePos, 0);
+            // The displacement moves the reference from its current position to the target, so
+            // the result does not depend on where it starts.
+            var position = blockReference.Position;
+            var offset = IsHorizontal ? new ITJVector3d(basePos - position.X, a1 - position.Y, 0) : new ITJVector3d(a1 - position.X, basePos - position.Y, 0);
             blockReference.UpgradeOpen();
             blockReference.TransformBy(Matrix3d.Displacement(offset));
             var extents = blockReference.Bounds;
             if (extents.HasValue)
             {
                 var diffVec = extents.Value.MaxPoint - extents.Value.MinPoint;
-                // Bounds are read after the move. The cross-axis factor is the target length over
-                // the current extent, so an extent of 12 with a2 of 24 gives 2.
-                blockReference.ScaleFactors = IsHorizontal ? new ITJScale3d(1, a2 / diffVec.Y, 1) : new ITJScale3d(a2 / diffVec.X, 1, 1);
+                // Bounds are read after the move. The cross-axis scale is multiplied by the target
+                // length over the current extent, so an extent of 12 with a2 of 24 doubles it.
+                var scale = blockReference.ScaleFactors;
+                blockReference.ScaleFactors = IsHorizontal ? new ITJScale3d(scale.X, scale.Y * a2 / diffVec.Y, 1) : new ITJScale3d(scale.X * a2 / diffVec.X, scale.Y, 1);
             }
 
             return true;
