@@ -138,46 +138,57 @@ namespace EVNETO.PageObject
             }
 
             // Rows are grouped by Handle, the first column, so all rows with one Handle become one
-            // element. Only the first group seeds the search.
-            IGrouping<string, DataRow> firstRowGroup = wireTable.AsEnumerable().GroupBy(row => row.Field<string>(0)).First();
+            // element. Each group not yet absorbed into an earlier wire seeds a search.
+            var rowGroups = wireTable.AsEnumerable().GroupBy(row => row.Field<string>(0));
 
             int count = 0;
             var creator = new DBWireCreator();
-            var element = new DBWireElement(firstRowGroup);
-            Wire wire = new Wire();
-            
-            // The callback puts each element it receives into the wire and also into
-            // closedElements.
-            Func<WireElement, bool> nextElementFunc = (elem) => 
+
+            foreach (var rowGroup in rowGroups)
             {
-                wire.AddElement(elem);
-                closedElements.Add(elem as DBWireElement);
+                var element = new DBWireElement(rowGroup);
+
+                if (closedElements.Contains(element))
+                {
+                    SystemManager.Instance.LOGGER.DebugFormat("既にチェック済み : key=({0},{1})", element.PageNodeId, element.Handle);
+                    continue;
+                }
+
+                Wire wire = new Wire();
                 
-                return true;
-            };
+                // The callback puts each element it receives into the wire and also into
+                // closedElements.
+                Func<WireElement, bool> nextElementFunc = (elem) => 
+                {
+                    wire.AddElement(elem);
+                    closedElements.Add(elem as DBWireElement);
+                    
+                    return true;
+                };
 
-            creator.SearchWire(conn, element, nextElementFunc);
-            
-            bool isContinued = true;
-            
-            try
-            {
-                // If func throws, the error is logged and isContinued stays true, so the wire is
-                // counted and the run goes on.
-                isContinued = func(wire);
-                SystemManager.Instance.LOGGER.DebugFormat("Wire処理適用 : count={0}", count);
-            }
-            catch(Exception e)
-            {
-                SystemManager.Instance.LOGGER.Error(string.Format("Wireに対する処理適用エラー：処理続行, count={0}", count), e);
-            }
+                creator.SearchWire(conn, element, nextElementFunc);
+                
+                bool isContinued = true;
+                
+                try
+                {
+                    // If func throws, the error is logged and isContinued stays true, so the wire is
+                    // counted and the run goes on.
+                    isContinued = func(wire);
+                    SystemManager.Instance.LOGGER.DebugFormat("Wire処理適用 : count={0}", count);
+                }
+                catch(Exception e)
+                {
+                    SystemManager.Instance.LOGGER.Error(string.Format("Wireに対する処理適用エラー：処理続行, count={0}", count), e);
+                }
 
-            count++;
-            
-            if(!isContinued)
-            {
-                SystemManager.Instance.LOGGER.InfoFormat("処理中断 : 処理配線件数={0}", count);
-                return false;
+                count++;
+                
+                if(!isContinued)
+                {
+                    SystemManager.Instance.LOGGER.InfoFormat("処理中断 : 処理配線件数={0}", count);
+                    return false;
+                }
             }
 
             SystemManager.Instance.LOGGER.InfoFormat("ページ単位Wire取得処理 - END : 処理配線件数={0}", count);
