@@ -362,6 +362,7 @@ namespace EVNETO.ProjectObject
             var iniFile = new Common.Ini.UserIO();
             // The INI key is renamed from the folder names, not from Name.
             iniFile.UpdateKeyValue("ProjectList", previousFolderName, nextFolderName, nextWorkPath);
+            DBPath = nextWorkPath;
             
             // The tree table is updated only after reconnecting to the renamed file.
             db.Connect(nextWorkPath, true);
