@@ -294,7 +294,7 @@ namespace EVNETO.ProjectObject
         }
 
         /// <summary>
-        /// The empty checks come before int.Parse, which still throws on non-numeric text. Values
+        /// The empty checks come before the numeric checks, which reject non-numeric text. Values
         /// below 1 are rejected, so 1/50 passes and 0/50 fails. Focus moves only when a form is
         /// given.
         /// </summary>
@@ -330,7 +330,7 @@ namespace EVNETO.ProjectObject
             }
 
             // 尺度の値チェック
-            if (int.Parse(numerator) < 1)
+            if (!int.TryParse(numerator, out int numeratorValue) || numeratorValue < 1)
             {
                 if (isWithoutErrorDialog)
                 {
@@ -345,7 +345,7 @@ namespace EVNETO.ProjectObject
             }
 
             // 尺度の値チェック
-            if (int.Parse(denominator) < 1)
+            if (!int.TryParse(denominator, out int denominatorValue) || denominatorValue < 1)
             {
                 if (isWithoutErrorDialog)
                 {
