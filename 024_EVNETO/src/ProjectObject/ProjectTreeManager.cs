@@ -686,7 +686,7 @@ namespace EVNETO.ProjectObject
             {
                 using (SQLiteTransaction transaction = _workDB.Connection.BeginTransaction())
                 {
-                    nodeParent.Children.Add(node.Id);
+                    nodeParent?.Children.Add(node.Id);
 
                     node.Save(_workDB);
 
