@@ -97,7 +97,7 @@ namespace EVNETO.ProjectObject
             this.CurrentVersion = "2015060501";
 
             ObjectId obid = GetObjectID(db);
-            AttributeDefinition attdef = tran.GetObject(obid, OpenMode.ForRead) as AttributeDefinition;
+            AttributeDefinition attdef = tran.GetObject(obid, OpenMode.ForWrite) as AttributeDefinition;
             if (attdef == null)
             {
                 return false;
