@@ -61,6 +61,8 @@ namespace EVNETO.Reactor
 
         public void Dispose()
         {
+            Application.DocumentManager.DocumentCreated -= OnDocumentCreated;
+            Application.DocumentManager.DocumentToBeDestroyed -= OnDocumentToBeDestroyed;
             _reactors.ForEach(x => x.Dispose());
             _reactors.Clear();
         }
