@@ -351,6 +351,7 @@ namespace EVNETO.Report
             record.Category = thisRecord.Category;
             record.Spec = thisRecord.Spec;
             record.IsNeed = thisRecord.IsNeed;
+            record.Count = thisRecord.Count;
 
             foreach (var pair in thisRecord._userDef)
             {
