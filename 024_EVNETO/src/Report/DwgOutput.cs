@@ -165,6 +165,7 @@ namespace EVNETO.Report
 
 					// The definition is erased once it is recorded, so it lands in neither the
 					// clone list nor the frame list.
+					ad.UpgradeOpen();
 					ad.Erase(true);
 				}
 				else
