@@ -354,7 +354,7 @@ namespace EVNETO.Report.Editor
                 for (int i = 0; i < num; i++)
                 {
                     var newRow = this.Report.NewRow();
-                    this.Report.Rows.InsertAt(newRow, maxRow + i);
+                    this.Report.Rows.InsertAt(newRow, maxRow + 1 + i);
                     rows.Add(newRow);
                     // New rows carry the item's handle so that GetSymbolRows finds them on the
                     // next change.
@@ -513,7 +513,7 @@ namespace EVNETO.Report.Editor
             const string TBL_COUNT = "COUNT";
             if (r.Table.Columns.Contains(TBL_COUNT))
             {
-                if (r[TBL_COUNT] == DBNull.Value || r[TBL_COUNT] == null)
+                if (r[TBL_COUNT] == DBNull.Value || r[TBL_COUNT] == null || string.IsNullOrEmpty(r[TBL_COUNT].ToString()))
                     return 0;
 
                 // An empty cell counts as 0. Text that is not an integer makes Convert.ToInt32
@@ -555,7 +555,7 @@ namespace EVNETO.Report.Editor
                         continue;
 
                     var trec = GetPageSymbolRecord(handle.PageNodeId, handle.Handle, this._conn);
-                    if (trec.LocationNo != rec.LocationNo)
+                    if (trec == null || trec.LocationNo != rec.LocationNo)
                         continue;
 
                     if (trec.CatalogNo != rec.CatalogNo)
@@ -720,7 +720,7 @@ namespace EVNETO.Report.Editor
 
                         foreach (DataColumn col in this.Report.Columns)
                         {
-                            if (col.AutoIncrement) continue;
+                            if (col.AutoIncrement || string.Compare(col.ColumnName, "Handles", true) == 0) continue;
 
                             string value = opt.GetValue(col.ColumnName);
                             if (string.Compare(col.ColumnName, "COUNT", true) == 0)
@@ -728,7 +728,8 @@ namespace EVNETO.Report.Editor
                             if (string.IsNullOrEmpty(value))
                                 value = GetCellValue(rec, col.ColumnName);
 
-                            row[col] = value;
+                            if (value != null)
+                                row[col] = value;
                         }
                     }
                 }
