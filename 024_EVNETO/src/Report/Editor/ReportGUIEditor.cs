@@ -101,6 +101,7 @@ namespace EVNETO.Report.Editor
 
                     if (reportSetRow.Any())
                     {
+                        reportSetRow = reportSetRow.OrderBy(row => ReportSetRecord.FromRow(row).PageIndex).ToList();
                         foreach (var reportRow in reportSetRow)
                         {
                             var reportRecord = ReportSetRecord.FromRow(reportRow);
@@ -208,6 +209,7 @@ namespace EVNETO.Report.Editor
 
                         // 帳票編集時追加された行数
                         int addRowCount = dataSrc.Rows.Count - rowSum;
+                        addPageCount = 0;
                         // Overflow check example: 3 parts of 20 rows hold 60, and 65 edited rows
                         // give addRowCount 5. Ceiling(5 / 20) then needs 1 new page.
                         if (addRowCount > 0)
