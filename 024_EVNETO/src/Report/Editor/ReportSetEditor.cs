@@ -68,7 +68,7 @@ namespace EVNETO.Report.Editor
         /// <returns></returns>
         public virtual DataTable Parse()
         {
-            // The first page's table is copied whole. Rows of later pages are appended, except
+            // The first page's table structure is copied. Rows of every page are appended, except
             // deleted ones.
             foreach (IReportEditor report in _reports)
             {
@@ -77,8 +77,7 @@ namespace EVNETO.Report.Editor
                     dt = report.Parse();
 
                 if (this.Report == null)
-                    this.Report = dt.Copy();
-                else
+                    this.Report = dt.Clone();
                 {
                     foreach (DataRow row in dt.AsEnumerable())
                     {
