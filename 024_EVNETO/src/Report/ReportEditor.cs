@@ -149,7 +149,7 @@ namespace EVNETO.Report
                         {
                             Direction = eDirection.eToBottom;
                         }
-                        lst.OrderBy(en => en.GeometricExtents.MinPoint.Y);
+                        lst = lst.OrderBy(en => en.GeometricExtents.MinPoint.Y).ToList();
                         var curItem = lst.FirstOrDefault();
                         if (Direction == eDirection.eToUpper)
                         {
@@ -515,7 +515,7 @@ namespace EVNETO.Report
                     }
                 }
 
-                atts.OrderBy(a => ReportGenerator.GetNumberFromTag(a.Tag, "_"));
+                atts = atts.OrderBy(a => ReportGenerator.GetNumberFromTag(a.Tag, "_")).ToList();
                 var atts2 = atts.GroupBy(a => ReportGenerator.GetNumberFromTag(a.Tag, "_"));
                 var index = start;
                 var changeDic = new Dictionary<string, string>();
@@ -622,7 +622,7 @@ namespace EVNETO.Report
                 // Only numbered attributes are row cells; unnumbered ones are not read.
                 atts.RemoveAll(x => ReportGenerator.GetNumberFromTag(x.Tag, "_") <= 0);
                 var atts2 = atts.GroupBy(x => ReportGenerator.GetNumberFromTag(x.Tag, "_"));
-                atts2.OrderBy(r => r.Key);
+                atts2 = atts2.OrderBy(r => r.Key);
 
                 var fieldNoIndex = -1;
                 var colNames = new List<string>();
