@@ -74,9 +74,7 @@ namespace EVNETO.Report
             // For example, "Maker_2" gives 2, and a tag without the separator gives -1.
             int lastIndex = tagName.LastIndexOf(separator);
             int result = -1;
-            int.TryParse(tagName.Substring(lastIndex + 1), out result);
-
-            return result;
+            return int.TryParse(tagName.Substring(lastIndex + 1), out result) ? result : -1;
         }
         #endregion // テーブルデータ生成系の処理の仮想関数
 
