@@ -427,10 +427,10 @@ namespace RalnoVo
                 }
 
                 var scale=GetImageScale(OriginalDataPath);
-                converter = new ConverterProcess(dataFrom, dataTo, OriginalDataPath,ConvertedDataPath,scale.ToString(), TargetDataVersion);
+                converter = new ConverterProcess(dataFrom, dataTo, OriginalDataPath,ConvertedDataPath,scale.ToString(), targetDataVersion);
 
             }
-            if (dataTo.IsDwg())
+            else if (dataTo.IsDwg())
             {
                 if (targetDataVersion.IsEmpty())
                 {
