@@ -257,6 +257,7 @@ namespace RalnoVo.ConverterConfig
       {
         ExtractTemplateDataFromJww(fileName);
         txtJwwTemplatePath.Text = fileName;
+        RefreshLineTypeMap();
       }
     }
 
