@@ -217,6 +217,8 @@ namespace RalnoVo.Export
                 Trace.Write("output directory not exist");
                 return false;
             }
+            CleanUpBatch();
+            this._dataList.Clear();
             // Outputs reserved in this batch do not exist on disk yet, so they must be checked as
             // well as existing files. Example: a.dxf and a.jww to ".dwg" with a.dwg already
             // present give a_1.dwg and a_2.dwg.
@@ -250,7 +252,7 @@ namespace RalnoVo.Export
                         jwwWorkDataPath = FileUtil.PrepareJwwTemplate();
                     }
                     var origDataPath = tempDataPath.IsEmpty() ? path : tempDataPath;
-                    // Entries accumulate across calls. Nothing in this class clears the list.
+                    // Each Configure call starts a new list of entries.
                     this._dataList.Add(new ExportModelItem()
                     {
                         OriginalDataPath = origDataPath,
@@ -288,6 +290,8 @@ namespace RalnoVo.Export
                     return false;
                 }
             }
+            CleanUp();
+            this._tempDataPath = string.Empty;
             if (FileUtil.IsJwwFile(_convertedDataPath) || FileUtil.IsSxfFile(_convertedDataPath))
             {
                 this._tempDataPath = ConverterUtil.PrepareWorkingFile(orgFilePath);
