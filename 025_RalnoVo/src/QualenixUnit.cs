@@ -202,8 +202,9 @@ namespace RalnoVo
             _dwgFile = null;
 
             // _dwgFile is cleared first so Comparator no longer matches the released file.
-            _db?.Dispose();
             _device?.Dispose();
+            _device = null;
+            _db?.Dispose();
 
             // A failed delete is only logged, and _tmpFile then keeps its path.
             try
