@@ -12,7 +12,7 @@ namespace Brimeto.MonSol.HttpApiClient.Extensions
             var sb = new StringBuilder(Environment.NewLine);
 
             foreach (var header in headers)
-                sb.AppendLine($"{header.Key}: {header.Value}");
+                sb.AppendLine($"{header.Key}: {string.Join(", ", header.Value)}");
 
             return sb.ToString();
         }
