@@ -371,7 +371,7 @@ namespace Brimeto.MonSol.HttpApiClient
         }
         public Task HttpDeleteAsync(string url, string token, IHttpCallOptions options, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return HttpDeleteAsync(url, new HttpCallBearerTokenProvider(token), options, cancellationToken);
+            return HttpDeleteAsync(url, (IHttpCallTokenProvider)new HttpCallBearerTokenProvider(token), options, cancellationToken);
         }
         public Task HttpDeleteAsync<T>(string url, T obj, string token, IHttpCallOptions options, CancellationToken cancellationToken = default(CancellationToken))
         {
