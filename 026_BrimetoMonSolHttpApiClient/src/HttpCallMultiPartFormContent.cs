@@ -28,7 +28,9 @@ namespace Brimeto.MonSol.HttpApiClient
 
         System.Net.Http.HttpContent IHttpCallContentProvider.GetContent()
         {
-            var result = new System.Net.Http.MultipartFormDataContent(Boundary);
+            var result = Boundary == null
+                ? new System.Net.Http.MultipartFormDataContent()
+                : new System.Net.Http.MultipartFormDataContent(Boundary);
 
             foreach(var item in _ProviderItems)
             {
