@@ -18,7 +18,7 @@ namespace Brimeto.MonSol.HttpApiClient
 
         public string GetContentDescription()
         {
-            return $"[Stream({ Stream?.Length ?? 0})]";
+            return $"[Stream({ (Stream == null ? "0" : Stream.CanSeek ? Stream.Length.ToString() : "?")})]";
         }
     }
 }
