@@ -591,6 +591,11 @@ namespace GppProxy_3_1_32_1
         /// </summary>
         private unsafe GpsMeasData* gpsMeasData;
 
+        /// <summary>
+        /// True when the pointer lies inside memory owned by another object.
+        /// </summary>
+        internal bool borrowed;
+
         internal unsafe MGpsMeasData(GpsMeasData* gpsMeasData)
         {
             this.gpsMeasData = gpsMeasData;
@@ -604,7 +609,8 @@ namespace GppProxy_3_1_32_1
             GpsMeasData* ptr = this.gpsMeasData;
             if (ptr != (GpsMeasData*)((void*)0))
             {
-                Module1.delete(ptr);
+                if (!this.borrowed)
+                    Module1.delete(ptr);
                 this.gpsMeasData = null;
             }
             GC.KeepAlive(this);
@@ -888,6 +894,11 @@ namespace GppProxy_3_1_32_1
     {
         private unsafe GpsSatData* satData;
 
+        /// <summary>
+        /// True when the pointer lies inside memory owned by another object.
+        /// </summary>
+        internal bool borrowed;
+
         internal unsafe MGpsSatData(GpsSatData* satData)
         {
             this.satData = satData;
@@ -898,15 +909,16 @@ namespace GppProxy_3_1_32_1
         /// </summary>
         public unsafe MGpsSatData()
         {
-			// Instead of calling a native constructor, this allocates 1496 bytes and writes only
-			// the first int, the system field, as 7. The other fields, including the slot count at
-			// offset 124, stay as the allocator left them.
+			// Instead of calling a native constructor, this allocates 1496 bytes, zeroes them and
+			// writes the first int, the system field, as 7. The other fields, including the slot
+			// count at offset 124, start at zero.
 			GpsSatData* ptr = (GpsSatData*)Module1.@new(1496u);
 			bool flag = false;
 			GpsSatData* satData;
 			try { 
             if (ptr != null)
             {
+                    for (int k = 0; k < 1496; k++) ((byte*)ptr)[k] = 0;
                     *(int*)(void*)ptr = 7;
                     satData = ptr;
 					flag = true;
@@ -936,7 +948,8 @@ namespace GppProxy_3_1_32_1
             GpsSatData* ptr = this.satData;
             if (ptr != (GpsSatData*)((void*)0))
             {
-                Module1.delete(ptr);
+                if (!this.borrowed)
+                    Module1.delete(ptr);
                 this.satData = null;
             }
             GC.KeepAlive(this);
@@ -1122,7 +1135,7 @@ namespace GppProxy_3_1_32_1
                     GC.KeepAlive(this);
                     // The returned proxy points into this satellite's native memory, so it is only
                     // usable while this satellite object still holds that memory.
-                    return new MGpsMeasData(ptr);
+                    return new MGpsMeasData(ptr) { borrowed = true };
                 }
             }
             GC.KeepAlive(this);
@@ -1143,7 +1156,7 @@ namespace GppProxy_3_1_32_1
             if (ptr != null)
             {
                 GC.KeepAlive(this);
-                return new MGpsMeasData(ptr);
+                return new MGpsMeasData(ptr) { borrowed = true };
             }
             GC.KeepAlive(this);
             return null;
@@ -1162,7 +1175,7 @@ namespace GppProxy_3_1_32_1
             // AddSlot goes through a different native call than GetSlot's find and is described as
             // creating the slot when it is absent. The returned proxy points into this satellite's
             // memory.
-            MGpsMeasData result = new MGpsMeasData(Module1.get(this.satData, type));
+            MGpsMeasData result = new MGpsMeasData(Module1.get(this.satData, type)) { borrowed = true };
             GC.KeepAlive(this);
             return result;
         }
@@ -1782,7 +1795,7 @@ namespace GppProxy_3_1_32_1
 				// Satellite records are 1496 bytes each and start 304 bytes into the epoch record,
 				// so index 3 reads from 3 * 1496 + 304 = 4792. The index is not checked against
 				// numSats, so callers should stay below it.
-				return new MGpsSatData((GpsSatData*)((byte*)this.rawData + index * 1496 + 304));
+				return new MGpsSatData((GpsSatData*)((byte*)this.rawData + index * 1496 + 304)) { borrowed = true };
 			}
 		}
 
