@@ -549,7 +549,7 @@ namespace  Brimeto.Solvarix.StringExtension
                 case displayangleunittype.PRETTYDMS:
                     
                     bool neg = false;
-                    SolvarixUnits.DegreesToDegreeParts(value, ref deg, ref min, ref sec, ref neg);
+                    SolvarixUnits.DegreesToDegreeParts(angle, ref deg, ref min, ref sec, ref neg);
 
                     int ideg = (int)deg;
                     int imin = (int)min;
@@ -583,7 +583,7 @@ namespace  Brimeto.Solvarix.StringExtension
                 case displayangleunittype.SPACEDDMS:
 
                     bool neg2 = false;
-                    SolvarixUnits.DegreesToDegreeParts(value, ref deg, ref min, ref sec, ref neg2);
+                    SolvarixUnits.DegreesToDegreeParts(angle, ref deg, ref min, ref sec, ref neg2);
 
                     int ideg2 = (int)deg;
                     int imin2 = (int)min;
@@ -631,7 +631,7 @@ namespace  Brimeto.Solvarix.StringExtension
                 case displayangleunittype.DMS_HIGH:
                     
                     bool neg3 = false;
-                    SolvarixUnits.DegreesToDegreeParts(value, ref deg, ref min, ref sec, ref neg3);
+                    SolvarixUnits.DegreesToDegreeParts(angle, ref deg, ref min, ref sec, ref neg3);
 
                     int ideg3 = (int)deg;
                     int imin3 = (int)min;
