@@ -411,9 +411,18 @@ internal sealed partial class Inflater
 
 		internal void ReadBytes(byte[] target, int offset, int count)
 		{
-			int read = stream.Read(target, offset, count);
-			// position counts bits, so the number of bytes read is shifted left by 3.
-			position += read << 3;
+			while (count > 0)
+			{
+				int read = stream.Read(target, offset, count);
+				if (read <= 0)
+				{
+					throw new EndOfStreamException();
+				}
+				// position counts bits, so the number of bytes read is shifted left by 3.
+				position += read << 3;
+				offset += read;
+				count -= read;
+			}
 		}
 	}
 
@@ -446,11 +455,11 @@ internal sealed partial class Inflater
 		internal void Write(byte[] data, int offset, int count)
 		{
 			total += count;
-			// An input at least as large as the window replaces the whole buffer, starting from
-			// offset.
+			// An input at least as large as the window replaces the whole buffer with its last
+			// size bytes.
 			if (count >= size)
 			{
-				Array.Copy(data, offset, buffer, 0, size);
+				Array.Copy(data, offset + count - size, buffer, 0, size);
 				index = 0;
 				return;
 			}
