@@ -351,8 +351,8 @@ namespace Bentley.EC.ClassEditor
 			string fileNameTemplate = GetFileNameTemplate (schema.Name, schema.VersionMajor, schema.VersionMinor, SchemaMatchType.Exact);
 			string[] fileNames = GetFiles (fileNameTemplate, null, context);
 
-			// When a context is given but does not name an existing directory, path stays null.
-			// Creating the FileStream then throws, so the method never returns false.
+			// When no existing directory or existing file is found, path stays null and the
+			// method returns false.
 			string path = null;
 			if (null != context)
 				{
@@ -367,6 +367,9 @@ namespace Bentley.EC.ClassEditor
 				SortFiles (fileNames, SchemaMatchType.Exact);
 				path = fileNames[0];
 				}
+
+			if (null == path)
+				return false;
 
 			FileStream stream = null;
 			ECSchemaXmlStreamWriter writer = null;
@@ -709,6 +712,7 @@ namespace Bentley.EC.ClassEditor
                 // Each cache is keyed by its own template form, so each removal must rebuild the
                 // matching template for that cache.
                 OverallCache.Remove(GetFileNameTemplate(schema.Name, schema.VersionMajor, schema.VersionMinor, SchemaMatchType.Exact));
+                OverallCache.Remove(schema.FullName);
                 }
 			if (null != m_latestCompatibleCache)
 				{
