@@ -491,9 +491,13 @@ namespace Bentley.EC.ClassEditor
                         success = true;
                         break;
 
-                    // Long values go through IntValue, so a long outside the Int32 range cannot be
-                    // carried across intact.
+                    // Long values go through NativeValue, so the full 64-bit value is carried across.
                     case "ECLongType":
+                        if (!srcValue.IsNull)
+                            dstValue.NativeValue = srcValue.NativeValue;
+                        success = true;
+                        break;
+
                     case "ECIntegerType":
                         if (!srcValue.IsNull)
                             dstValue.IntValue = srcValue.IntValue;
