@@ -565,6 +565,7 @@ namespace Bentley.EC.ClassEditor
                 }
                 supplementalEntries.AddRange(cvEntry.SupplementalSchemasEntries);
                 cvEntry.SupplementalSchemasEntries = supplementalEntries.ToArray();
+                RebuildClassBackReferenceMap();
             }
         }
 
