@@ -72,12 +72,14 @@ namespace Bentley.EC.ClassEditor
                             }
 
                         Dictionary<string, object> locaterContext = context as Dictionary<string, object>;
+                        object sessionObject;
                         ECSession session;
                         ECClassEditorWorkspace workspace;
                         // The context must be a Dictionary<string, object> holding an ECSession
                         // under "session". Any other context ends in null.
                         if (null != locaterContext &&
-                            null != (session = locaterContext["session"] as ECSession))
+                            locaterContext.TryGetValue("session", out sessionObject) &&
+                            null != (session = sessionObject as ECSession))
                             {
                             workspace = null;
                             // First see if the item is in the context of the session
