@@ -441,7 +441,7 @@ namespace GARTEBEX.UI.Reports
                 {
                     Point3D ptOnDesign;
                     // Points with no design surface below them are skipped. If none lands on the
-                    // surface, the dictionary stays empty and Max throws.
+                    // surface, the dictionary stays empty and NaN is returned.
                     if(model3D.PickSurface(inspectionPoint.Position,out ptOnDesign))
                     {
                         double dError = inspectionPoint.Z - ptOnDesign.Z;
@@ -459,6 +459,10 @@ namespace GARTEBEX.UI.Reports
                             dicFrequency.Add(dKeyError, 1);
                         }
                     }
+                }
+                if(dicFrequency.Count == 0)
+                {
+                    return double.NaN;
                 }
                 int iMaxFrequency = dicFrequency.Max(x=>x.Value);
                 double dErrorTemp = 0.0;
