@@ -151,7 +151,7 @@ public partial class FinishedPavementReport : ReportBase
 				{
 					// Linear types are hidden unless the na condition applies. Every other known
 					// type is shown, and serials not found in the concordance are hidden.
-					if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle && (!na || imitationEntityType.TypeHandle != ImitationTypeAdministrator.TextTypeHandle))
+					if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle && !na)
 					{
 						viewFilter.ImitationTypeOverrides[item].Visible = false;
 					}
