@@ -354,8 +354,13 @@ namespace GARTEBEX.UI.Reports
         {
             bool exceedsLimit = false;
             // This is the number of cells that fits in one interval. Example: interval 100 and
-            // cell length 3 gives 33. If the result is 0, the divisions below would throw.
+            // cell length 3 gives 33. A result of 0 is raised to 1, so each block holds at least one cell.
             int maxGridCount = (int)Math.Floor(dInterval / dGridLinearLength);
+
+            if (maxGridCount == 0)
+            {
+                maxGridCount = 1;
+            }
 
             // Only when the grid's larger side exceeds one interval is it broken into square
             // blocks of maxGridCount cells and passed to the callback.
