@@ -468,6 +468,9 @@ namespace GARTEBEX.UI.Reports
                 }
             }
 
+            if (errorCounts.Count == 0)
+                return 0.0;
+
             int maxCount = errorCounts.Max(a => a.Value);
 
             double modeError = 0.0;
