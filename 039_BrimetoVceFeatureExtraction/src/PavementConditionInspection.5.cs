@@ -248,16 +248,16 @@ namespace Brimeto.Vce.FeatureExtraction
                 }
             }
 
-            // Indices refer to the input list, not the clones. The lanes below are built from the
-            // caller's LineSeg objects, and Reverse, Add and Close change them in place.
-            IEnumerable<(LaneLine line1, LaneLine line2)> linePairs = _pairs.Select(index => (laneLineList[index.Item1].Item1, laneLineList[index.Item2].Item1));
+            // Indices refer to the clones. Each lane below is built from its own copies of the
+            // LineSeg objects, so Reverse, Add and Close change only those copies.
+            IEnumerable<(LaneLine line1, LaneLine line2)> linePairs = _pairs.Select(index => (cloneLineList[index.Item1].Item1, cloneLineList[index.Item2].Item1));
 
             // 生成車道
             List<Lane> laneResults = new List<Lane>();
             foreach ((LaneLine line1, LaneLine line2) in linePairs)
             {
-                PolySeg toLine = line1.LineSeg;
-                PolySeg formLine = line2.LineSeg;
+                PolySeg toLine = ((LaneLine)line1.Clone()).LineSeg;
+                PolySeg formLine = ((LaneLine)line2.Clone()).LineSeg;
                 // Only pairs running the same way become lanes. The second line is reversed so
                 // that, once appended, the outline goes out along one line and back along the
                 // other before it is closed.
