@@ -74,9 +74,13 @@ namespace GARTEBEX
         }
 
         [SpecialName]
-        public StitchingLayoutWrapper op_Assign(StitchingLayoutWrapper rhs)
+        public unsafe StitchingLayoutWrapper op_Assign(StitchingLayoutWrapper rhs)
         {
-            return new StitchingLayoutWrapper(rhs);
+            StitchingLayoutWrapper copy = new StitchingLayoutWrapper(rhs);
+            Native = copy._nativeObj;
+            copy._nativeObj = null;
+            copy._nativeSet = false;
+            return this;
         }
 
         /// <summary>
