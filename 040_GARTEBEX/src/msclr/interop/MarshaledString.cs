@@ -36,6 +36,7 @@ namespace msclr.interop
             if (_ip != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(_ip);
+                _ip = IntPtr.Zero;
             }
             GC.KeepAlive(obj: this);
         }
