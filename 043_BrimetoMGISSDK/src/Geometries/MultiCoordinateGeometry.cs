@@ -24,7 +24,11 @@ namespace Brimeto.MGISSDK.Geometries
         public CoordinateCollection Coordinates
         {
             get { return _coordinates; }
-            set { _coordinates = value; }
+            set
+            {
+                _coordinates.CoordinateList = value.CoordinateList;
+                SetBoundingBox();
+            }
         }
 
         public override WorldRectangle BoundingBox
