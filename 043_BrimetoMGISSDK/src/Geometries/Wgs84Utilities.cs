@@ -191,9 +191,9 @@ namespace Brimeto.MGISSDK.Geometries
             {
                 semiMinorAxis = 0;
             }
-            // If the two variances differ by no more than 1e-10, the orientation is reported as 0
-            // whatever the cross term.
-            if (Math.Abs(b) > 1.0E-10)
+            // If the two variances differ by no more than 1e-10 and the cross term is zero, the
+            // orientation is reported as 0.
+            if (Math.Abs(b) > 1.0E-10 || covNEU[0, 1] != 0)
             {
                 orientation = -0.5 * Math.Atan2(2.0 * covNEU[0, 1], b);
                 // Orientation is kept in [0, π).
