@@ -324,6 +324,7 @@ namespace Brimeto.MGISSDK.Utilities
             {
                 _actualAntennaType = antennaType;
                 _actualMeasurementMethod = measurementMethod;
+                _adjustedHeight = null;
                 AntennaSettingsChanged.Raise(this);
             }
         }
