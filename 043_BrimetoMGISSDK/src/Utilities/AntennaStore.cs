@@ -442,12 +442,11 @@ namespace Brimeto.MGISSDK.Utilities
             {
                 bool found = false;
                 string line;
-                // Contains, not StartsWith, so "Type=1" also matches "Type=12" or a key ending in
-                // "Type". The first hit wins.
+                // The trimmed line must equal "Type=N" exactly. The first hit wins.
                 string start = String.Format("Type={0}", antennaID);
                 while ((line = file.ReadLine()) != null)
                 {
-                    if (line.Contains(start))
+                    if (line.Trim() == start)
                     {
                         found = true;
                         break;
@@ -620,13 +619,14 @@ namespace Brimeto.MGISSDK.Utilities
                 return names;
             }
 
-            while ((line = file.ReadLine()) != null)
+            while (file.Peek() > -1)
             {
-                if (line.StartsWith("["))
+                if (file.Peek() == '[')
                 {
                     break;
                 }
 
+                line = file.ReadLine();
                 // This removes only the default attribute. A line like "Ant1=Foo,default=1"
                 // becomes "Foo".
                 int defaultIndex = line.IndexOf(",default=");
