@@ -31,9 +31,9 @@ namespace Brimeto.MGISSDK.Utilities
 		/// <returns><see cref="System.Byte"/>[] containing the requested bytes.</returns>
 		public Byte[] ReadBytes(UInt32 size)
 		{
-			// The bytes the stream returns are not checked; short reads leave zeros in the tail.
+			// Short reads are repeated; only the end of the stream leaves zeros in the tail.
 			var data = new Byte[size];
-			_data.Read(data, 0, (Int32)size);
+			ReadFully(data, (Int32)size);
 			return data;
 		}
 
@@ -51,7 +51,7 @@ namespace Brimeto.MGISSDK.Utilities
 				return null;
 
 			var data = new Byte[size];
-			_data.Read(data, 0, (Int32)size);
+			ReadFully(data, (Int32)size);
 			return data;
 		}
 
@@ -62,7 +62,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public Boolean ReadBool()
 		{
 			var temp = new Byte[1];
-			_data.Read(temp, 0, 1);
+			ReadFully(temp, 1);
 			// Only the byte value 1 counts as true.
 			return (1 == temp[0]);
 		}
@@ -74,7 +74,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public Char ReadChar()
 		{
 			var temp = new Byte[2];
-			_data.Read(temp, 0, 2);
+			ReadFully(temp, 2);
 			// Byte order follows BitConverter, i.e. the machine's endianness, as on the write
 			// side.
 			return BitConverter.ToChar(temp, 0);
@@ -98,7 +98,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public System.Guid ReadGuid()
 		{
 			var data = new Byte[16];
-			_data.Read(data, 0, 16);
+			ReadFully(data, 16);
 			return new Guid(data);
 		}
 
@@ -109,7 +109,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public UInt16 ReadUInt16()
 		{
 			var data = new Byte[2];
-			_data.Read(data, 0, 2);
+			ReadFully(data, 2);
 			return BitConverter.ToUInt16(data, 0);
 		}
 
@@ -120,7 +120,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public UInt32 ReadUInt32()
 		{
 			var data = new Byte[4];
-			_data.Read(data, 0, 4);
+			ReadFully(data, 4);
 			return BitConverter.ToUInt32(data, 0);
 		}
 
@@ -131,7 +131,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public Int16 ReadInt16()
 		{
 			var data = new Byte[2];
-			_data.Read(data, 0, 2);
+			ReadFully(data, 2);
 			return BitConverter.ToInt16(data, 0);
 		}
 
@@ -142,7 +142,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public Int32 ReadInt32()
 		{
 			var data = new Byte[4];
-			_data.Read(data, 0, 4);
+			ReadFully(data, 4);
 			return BitConverter.ToInt32(data, 0);
 		}
 
@@ -153,7 +153,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public Int64 ReadInt64()
 		{
 			var data = new Byte[8];
-			_data.Read(data, 0, 8);
+			ReadFully(data, 8);
 			return BitConverter.ToInt64(data, 0);
 		}
 
@@ -164,7 +164,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public Double ReadDouble()
 		{
 			var data = new Byte[8];
-			_data.Read(data, 0, 8);
+			ReadFully(data, 8);
 			return BitConverter.ToDouble(data, 0);
 		}
 
@@ -175,7 +175,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public Single ReadSingle()
 		{
 			var data = new Byte[4];
-			_data.Read(data, 0, 4);
+			ReadFully(data, 4);
 			return BitConverter.ToSingle(data, 0);
 		}
 
@@ -196,7 +196,7 @@ namespace Brimeto.MGISSDK.Utilities
 		public String ReadString()
 		{
 			var countA = new Byte[4];
-			_data.Read(countA, 0, 4);
+			ReadFully(countA, 4);
 			var count = BitConverter.ToUInt32(countA, 0);
 			// UInt32.MaxValue marks a null string; 0 means an empty one.
 			if (UInt32.MaxValue == count)
@@ -205,7 +205,7 @@ namespace Brimeto.MGISSDK.Utilities
 			// Two bytes per UTF-16 code unit, matching WriteString.
 			var numBytes = (Int32)(count * 2);
 			var theBytes = new Byte[numBytes];
-			_data.Read(theBytes, 0, numBytes);
+			ReadFully(theBytes, numBytes);
 
 			var builder = new StringBuilder((Int32)count);        // set initial capacity
 			for (UInt32 i = 0; i < count; i++)
@@ -291,7 +291,7 @@ namespace Brimeto.MGISSDK.Utilities
 					{
 						Byte[] data = null;
 						data = new Byte[16];
-						_data.Read(data, 0, 16);
+						ReadFully(data, 16);
 						newValue = new Guid(data);
 					}
 					else if (100 == structId)
@@ -340,6 +340,22 @@ namespace Brimeto.MGISSDK.Utilities
 		}
 
 		#region Members
+		/// <summary>
+		/// Reads until count bytes have come or the stream ends, as a stream may return fewer bytes
+		/// than asked.
+		/// </summary>
+		private void ReadFully(Byte[] buffer, Int32 count)
+		{
+			var totalRead = 0;
+			while (totalRead < count)
+			{
+				var n = _data.Read(buffer, totalRead, count - totalRead);
+				if (0 == n)
+					break;
+				totalRead += n;
+			}
+		}
+
 		/// <summary>
 		/// The <see cref="System.IO.Stream"/> containing the data.
 		/// </summary>
