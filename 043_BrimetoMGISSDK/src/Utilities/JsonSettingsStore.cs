@@ -15,8 +15,8 @@ namespace Brimeto.MGISSDK.Utilities
         public JsonSettingsStore(string settingsFilePath)
         {
             _settingsFilePath = settingsFilePath;
-            // This starts empty and is not loaded in the constructor. A Save before any Load
-            // replaces the file with only the keys saved since construction.
+            // This starts empty and is not loaded in the constructor. Each Save reads the file
+            // first, so keys already stored on disk are kept.
             _settings = new JObject();
         }
 
@@ -37,6 +37,7 @@ namespace Brimeto.MGISSDK.Utilities
 
         public override void Save(string name, int value)
         {
+            ReadFile();
             _settings[name] = value;
 
             WriteSettingsFile();
@@ -44,12 +45,14 @@ namespace Brimeto.MGISSDK.Utilities
 
         public override void Save(string name, string value)
         {
+            ReadFile();
             _settings[name] = value;
             WriteSettingsFile();
         }
 
         public override void Save(string name, bool value)
         {
+            ReadFile();
             _settings[name] = value;
             WriteSettingsFile();
         }
