@@ -214,16 +214,31 @@ namespace Brimeto.MGISSDK.Utilities
 
 		public T GetXmlSerializedValue<T>(string name, string rootElementName, T defaultValue = null) where T : class, new()
 		{
-			var xmlRoot = new XmlRootAttribute(rootElementName);
-			var serializer = new XmlSerializer(typeof(T), xmlRoot);
+			var serializer = GetRootSerializer(typeof(T), rootElementName);
 			return GetXmlSerializedValue(name, serializer, () => defaultValue ?? new T());
 		}
 
 		public void SetXmlSerializedValue<T>(string name, string rootElementName, T value) where T : class
 		{
-			var xmlRoot = new XmlRootAttribute(rootElementName);
-			var serializer = new XmlSerializer(typeof(T), xmlRoot);
+			var serializer = GetRootSerializer(typeof(T), rootElementName);
 			SetXmlSerializedValue(name, serializer, value);
+		}
+
+		private static readonly Dictionary<string, XmlSerializer> _rootSerializers = new Dictionary<string, XmlSerializer>();
+
+		private static XmlSerializer GetRootSerializer(Type type, string rootElementName)
+		{
+			var key = type.AssemblyQualifiedName + "|" + rootElementName;
+			lock (_rootSerializers)
+			{
+				XmlSerializer serializer;
+				if (!_rootSerializers.TryGetValue(key, out serializer))
+				{
+					serializer = new XmlSerializer(type, new XmlRootAttribute(rootElementName));
+					_rootSerializers[key] = serializer;
+				}
+				return serializer;
+			}
 		}
 
 		private T GetXmlSerializedValue<T>(string name, XmlSerializer serializer, Func<T> getDefault) where T : class, new()
@@ -270,15 +285,13 @@ namespace Brimeto.MGISSDK.Utilities
 
 		public T GetXmlNullableSerializedValue<T>(string name, string rootElementName, T defaultValue = null) where T : class, new()
 		{
-			var xmlRoot = new XmlRootAttribute(rootElementName);
-			var serializer = new XmlSerializer(typeof(T), xmlRoot);
+			var serializer = GetRootSerializer(typeof(T), rootElementName);
 			return GetXmlSerializedValue(name, serializer, () => defaultValue);
 		}
 
 		public void SetXmlNullableSerializedValue<T>(string name, string rootElementName, T value) where T : class
 		{
-			var xmlRoot = new XmlRootAttribute(rootElementName);
-			var serializer = new XmlSerializer(typeof(T), xmlRoot);
+			var serializer = GetRootSerializer(typeof(T), rootElementName);
 			SetXmlSerializedValue(name, serializer, value);
 		}
 		#endregion
@@ -352,7 +365,7 @@ namespace Brimeto.MGISSDK.Utilities
 			{
 				// Compared before the cache is overwritten; the store is written even when the
 				// value is unchanged.
-				var saveValueToStore = (!_valueCache.ContainsKey(name) || !_valueCache[name].Equals(value));
+				var saveValueToStore = (!_valueCache.ContainsKey(name) || !Equals(_valueCache[name], value));
 				_valueCache[name] = value;
 				saveValue(name, value);
 				if (saveValueToStore)
@@ -371,9 +384,8 @@ namespace Brimeto.MGISSDK.Utilities
 					var stringValue = _store.Load(name, defaultValue);
 					if (string.IsNullOrEmpty(stringValue))
 					{
-						// The default text is cached as is, not parsed, so the later cast to T
-						// must match its type.
-						_valueCache[name] = defaultValue;
+						// The default text is parsed and the parsed value is cached.
+						_valueCache[name] = parse(defaultValue);
 					}
 					else
 					{
