@@ -25,7 +25,7 @@ namespace ZensaRix.src.model
         /// </summary>
         public override Dictionary<string, string> GetParams()
         {
-            return new Dictionary<string, string>
+            var parameters = new Dictionary<string, string>
             {
                 { "v", "1" },
                 { "t", "event" },
@@ -35,6 +35,9 @@ namespace ZensaRix.src.model
                 { "ea", EventAction },
                 { "el", EventLabel },
             };
+            // "ev" must be an integer, so it is sent only when a value is set.
+            if (!string.IsNullOrEmpty(EventValue)) parameters.Add("ev", EventValue);
+            return parameters;
         }
     }
 }
