@@ -174,9 +174,10 @@ namespace Teigha.Arc {
     /// the same length.
     /// </summary>
     public void SetToIntersection(Teigha.Core.OdUInt32Array aIndices, Teigha.Core.OdGeDoubleArray aParams) {
-      // The index array goes through its raw IntPtr, not its HandleRef, so nothing keeps aIndices
-      // alive during the call; the caller must keep it referenced until the call returns.
+      // The index array goes through its raw IntPtr, not its HandleRef, so aIndices is kept
+      // alive explicitly until the call returns.
       CyneNix.AECCustomGridNode_SetToIntersection__SWIG_1(swigCPtr, Teigha.Core.OdUInt32Array.getCPtr(aIndices).Handle, Teigha.Core.OdGeDoubleArray.getCPtr(aParams));
+      System.GC.KeepAlive(aIndices);
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     }
 
