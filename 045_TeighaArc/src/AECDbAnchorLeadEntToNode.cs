@@ -182,9 +182,10 @@ public class AECDbAnchorLeadEntToNode : AECDbAnchorEntToLayoutNode {
   }
 
   public void SetPathOffsetByIndex(uint iIndex, Teigha.Core.OdGeVector2d vOffset) {
-    // Only the raw handle of the vector is passed, so the caller must keep vOffset alive until
-    // this call returns.
+    // Only the raw handle of the vector is passed, so vOffset is kept alive until this call
+    // returns.
     CyneNix.AECDbAnchorLeadEntToNode_SetPathOffsetByIndex(swigCPtr, iIndex, Teigha.Core.OdGeVector2d.getCPtr(vOffset).Handle);
+    GC.KeepAlive(vOffset);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
   }
 
