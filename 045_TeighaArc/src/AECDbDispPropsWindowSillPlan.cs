@@ -36,6 +36,7 @@ namespace Teigha.Arc {
             // The ownership flag is dropped before the handle is cleared. After that, this wrapper
             // no longer claims the native object.
             swigCMemOwn = false;
+            CyneNix.delete_AECDbDispPropsWindowSillPlan(swigCPtr);
           }
           swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
