@@ -532,7 +532,7 @@ new_retval = (Teigha.Arc.AECDbDwgFiler)Teigha.Core.Helpers.odrxCreateObjectInter
   }
 
   public override void wrVector2d(Teigha.Core.OdGeVector2d value) {
-    CyneNix.AECDbDwgFiler_wrVector2d(swigCPtr, Teigha.Core.OdGeVector2d.getCPtr(value).Handle); if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
+    CyneNix.AECDbDwgFiler_wrVector2d(swigCPtr, Teigha.Core.OdGeVector2d.getCPtr(value)); if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
   }
 
   public override void wrVector3d(Teigha.Core.OdGeVector3d value) {
