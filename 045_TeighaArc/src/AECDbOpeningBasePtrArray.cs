@@ -348,9 +348,9 @@ public class AECDbOpeningBasePtrArray : IDisposable, IList<AECDbOpeningBase>
 
   public AECDbOpeningBasePtrArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.AECDbOpeningBasePtrArray_GetRange(swigCPtr, index, count);
-    // The range wrapper is created with no ownership and is not registered with any transaction,
-    // so its native memory is never released from this side.
-    AECDbOpeningBasePtrArray ret = (cPtr == IntPtr.Zero) ? null : new AECDbOpeningBasePtrArray(cPtr, false);
+    // The range wrapper owns its new native array and is not registered with any transaction,
+    // so its native memory is released on Dispose or finalization.
+    AECDbOpeningBasePtrArray ret = (cPtr == IntPtr.Zero) ? null : new AECDbOpeningBasePtrArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
