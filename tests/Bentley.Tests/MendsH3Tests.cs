@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -106,6 +107,16 @@ namespace Bentley.Tests
 
                 IECSchema reloaded = reader.LocateSchema("Plant", 1, 0, SchemaMatchType.Exact, null, f.Folder);
                 Assert.Equal(new[] { "Valve" }, Array.ConvertAll(reloaded.GetClasses(), c => c.Name));
+            }
+        }
+
+        [Fact]
+        public void Write_compatible_lookup_with_a_context_holding_no_session_finds_nothing()
+        {
+            using (new ClassEditorFixture())
+            {
+                Assert.Null(new WorkspaceSchemaLocater().LocateSchema("Plant", 1, 0, SchemaMatchType.LatestWriteCompatible, null,
+                    new Dictionary<string, object> { { "location", "." } }));
             }
         }
     }
