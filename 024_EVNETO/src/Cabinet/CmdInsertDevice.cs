@@ -268,7 +268,10 @@ namespace EVNETO.Cabinet
 
                     // The shape file is read only to get its symbol dictionary. The geometry is
                     // imported separately below.
-                    inDb.ReadDwgFile(shapefilepath, System.IO.FileShare.Read, true, "");
+                    if (string.Compare(System.IO.Path.GetExtension(shapefilepath), ".DXF", true) == 0)
+                        inDb.DxfIn(shapefilepath, null);
+                    else
+                        inDb.ReadDwgFile(shapefilepath, System.IO.FileShare.Read, true, "");
 
                     PageObject.PageSymbolXDataIO xd = Common.Utility.DwgDictionaryUtils.LoadPageSymbolDictionary(inDb);
                     // A shape file without device-symbol data gets a default device record at
