@@ -40,7 +40,8 @@ namespace EVNETO.Catalog
                         if (string.IsNullOrEmpty(file)) { continue; }
                         using (var source = new Database(false, true))
                         {
-                            source.ReadDwgFile(file, FileShare.Read, true, "");
+                            if (string.Compare(Path.GetExtension(file), ".DXF", true) == 0) source.DxfIn(file, null);
+                            else source.ReadDwgFile(file, FileShare.Read, true, "");
                             db.Insert(device.GetBlockName(tr, db), source, true);
                         }
                         SystemManager.Instance.LOGGER.InfoFormat("機器外形更新 : page={0}, handle={1}", pageId, device.Handle);
