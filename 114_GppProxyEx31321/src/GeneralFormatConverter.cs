@@ -113,10 +113,12 @@ namespace GppProxyEx_3_1_32_1
                     if (InputFileName.Length >= 12
                         && int.TryParse(InputFileName.Substring(4, 2), out year)  // yy
                         && int.TryParse(InputFileName.Substring(6, 2), out month) // mm
-                        && int.TryParse(InputFileName.Substring(8, 2), out day))  // dd
+                        && int.TryParse(InputFileName.Substring(8, 2), out day)   // dd
+                        && 1 <= month && month <= 12
+                        && 1 <= day && day <= DateTime.DaysInMonth(FullYear(year), month))
                     {
-                        // An invalid month or day, such as 13, throws ArgumentOutOfRangeException
-                        // even though TryParse succeeded.
+                        // An invalid month or day, such as 13, would throw in the DateTime
+                        // constructor, so such names keep the placeholder fields.
                         var dt = new DateTime(FullYear(year), month, day);
                         yy = string.Format("{0:00}", dt.Year % 100);
                         mm = string.Format("{0:MM}", dt);
@@ -485,10 +487,11 @@ namespace GppProxyEx_3_1_32_1
             }
 
             // Same format means a plain copy of each file that exists, swapping the input folder
-            // for the output folder. Outputs with no input match are skipped silently, and
-            // converter stays as it was.
+            // for the output folder. Outputs with no input match are skipped silently. With
+            // converter null, progress reads 100 and the completion code reads 0.
             if (InputFormat == OutputFormat)
             {
+                converter = null;
                 foreach (var outFile in outputFileList)
                 {
                     var inFile = outFile.Replace(OutputFolder, InputFolder);
