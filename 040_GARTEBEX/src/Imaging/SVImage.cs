@@ -109,9 +109,14 @@ namespace GARTEBEX.Imaging
         }
 
         [SpecialName]
-        public SVImage op_Assign(SVImage rhs)
+        public unsafe SVImage op_Assign(SVImage rhs)
         {
-            return new SVImage(rhs);
+            SVImage copy = new SVImage(rhs);
+            ReleaseNative();
+            m_pImpl = copy.m_pImpl;
+            m_bSetNative = false;
+            copy.m_pImpl = null;
+            return this;
         }
 
         public unsafe int Width
