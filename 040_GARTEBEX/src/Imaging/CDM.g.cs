@@ -184,8 +184,13 @@ public partial class CDMCrackListStorageWrapper : System.IDisposable {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public CDMCrackListStorageWrapper op_Assign(CDMCrackListStorageWrapper rhs) {
-        return new CDMCrackListStorageWrapper(rhs);
+    public unsafe CDMCrackListStorageWrapper op_Assign(CDMCrackListStorageWrapper rhs) {
+        CDMCrackListStorageWrapper copy = new CDMCrackListStorageWrapper(rhs);
+        Free();
+        m_pImpl = copy.m_pImpl;
+        m_bSetNative = false;
+        copy.m_pImpl = null;
+        return this;
     }
 
     public unsafe void* Native
@@ -699,8 +704,13 @@ public partial class CDMTrainableCrackFilterResultWrapper : System.IDisposable {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public CDMTrainableCrackFilterResultWrapper op_Assign(CDMTrainableCrackFilterResultWrapper other) {
-        return new CDMTrainableCrackFilterResultWrapper(other);
+    public unsafe CDMTrainableCrackFilterResultWrapper op_Assign(CDMTrainableCrackFilterResultWrapper other) {
+        CDMTrainableCrackFilterResultWrapper copy = new CDMTrainableCrackFilterResultWrapper(other);
+        Free();
+        m_pImpl = copy.m_pImpl;
+        m_bSetNative = false;
+        copy.m_pImpl = null;
+        return this;
     }
 
     public unsafe void* Native
@@ -1209,7 +1219,12 @@ public class ImageBGRWrapper : System.IDisposable {
 
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe ImageBGRWrapper op_Assign(ImageBGRWrapper other) {
-        return new ImageBGRWrapper(other);
+        ImageBGRWrapper copy = new ImageBGRWrapper(other);
+        Free();
+        m_pImpl = copy.m_pImpl;
+        m_bSetNative = false;
+        copy.m_pImpl = null;
+        return this;
     }
 
     public unsafe void Resize(int width, int height) {
