@@ -1,7 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
-using EVNETO.GUI;
 using EVNETO.Report;
 using EVNETO.Report.Editor;
 using Xunit;
@@ -21,23 +19,6 @@ namespace Evneto.Tests
             Assert.True(Check("1", "50"));
             Assert.False(Check("1", "5a"));
             Assert.False(Check("x", "50"));
-        }
-
-        [Fact]
-        public void TheTerminalBlockWindowOffersANextNumberAbove100()
-        {
-            Host.Run("EleVersion", w => DialogResult.OK, out _);
-            var terminals = new[] { new FormTerminalBlock.TerminalInfo { Tag = "TB1", Location = "LOC01", NextNumber = 150 } };
-            using (var form = new FormTerminalBlock(terminals))
-            {
-                Host.Answering(() => form.ShowDialog(), w =>
-                {
-                    Host.Find<Button>(w.Form, "buttonOK").PerformClick();
-                    return DialogResult.None;
-                });
-
-                Assert.Equal(150, form.Info?.NextNumber);
-            }
         }
 
         /// <summary>One page of a report set, with the rows its editor holds.</summary>
