@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Bentley.EC.ClassEditor;
 using Bentley.ECObjects;
+using Bentley.ECObjects.Instance;
 using Bentley.ECObjects.Schema;
 using Xunit;
 
@@ -98,6 +100,62 @@ namespace Bentley.Tests
                 Assert.Equal("Plant.01.03", new CESchemaFileLocater(new ECClassEditorSchemaFactory()).LocateSchema("Plant", 1, 0, SchemaMatchType.LatestCompatible, null, f.Folder).FullName);
                 Assert.Equal("Plant.02.00", new CESchemaFileLocater(new ECClassEditorSchemaFactory()).LocateSchema("Plant", 1, 0, SchemaMatchType.Latest, null, f.Folder).FullName);
                 Assert.Null(new CESchemaFileLocater(new ECClassEditorSchemaFactory()).LocateSchema("Plant", 3, 0, SchemaMatchType.Exact, null, f.Folder));
+            }
+        }
+
+        [Fact]
+        public void Copying_a_long_value_beyond_the_32_bit_range_keeps_it()
+        {
+            ECClass meter = new ECClass("Meter");
+            meter.Add(new ECProperty("Reading", ECObjects.ECObjects.LongType));
+            IECInstance source = meter.CreateInstance();
+            IECInstance copy = meter.CreateInstance();
+            source["Reading"].NativeValue = 5000000000L;
+
+            Assert.True(ECClassEditorSchemaFactory.SetPropValue(copy["Reading"], source["Reading"]));
+            Assert.Equal(5000000000L, copy["Reading"].NativeValue);
+        }
+
+        [Fact]
+        public void Saving_a_new_schema_with_no_folder_and_no_file_returns_false()
+        {
+            using (ClassEditorFixture f = new ClassEditorFixture())
+            {
+                IECSchema schema = f.NewSchema("Plant" + Guid.NewGuid().ToString("N"), "pl");
+                Assert.False(f.Locater.SaveSchema(schema, null));
+            }
+        }
+
+        [Fact]
+        public void Schema_removed_from_the_cache_is_read_from_its_file_again()
+        {
+            using (ClassEditorFixture f = new ClassEditorFixture())
+            {
+                ECClassEditorSchemaFactory factory = f.Workspace.SchemaFactory;
+                IECSchema first = factory.CreateSchema("Plant", 1, 0, "pl");
+                first.AddClass(factory.CreateClass(first, "Pipe", null, false));
+                Assert.True(f.Locater.SaveSchema(first, f.Folder));
+                CESchemaFileLocater reader = new CESchemaFileLocater(new ECClassEditorSchemaFactory());
+                IECSchema loaded = reader.LocateSchema("Plant", 1, 0, SchemaMatchType.Exact, null, f.Folder);
+                Assert.Equal(new[] { "Pipe" }, Array.ConvertAll(loaded.GetClasses(), c => c.Name));
+
+                IECSchema second = factory.CreateSchema("Plant", 1, 0, "pl");
+                second.AddClass(factory.CreateClass(second, "Valve", null, false));
+                Assert.True(f.Locater.SaveSchema(second, f.Folder));
+                reader.RemoveSchemaFromCache(loaded);
+
+                IECSchema reloaded = reader.LocateSchema("Plant", 1, 0, SchemaMatchType.Exact, null, f.Folder);
+                Assert.Equal(new[] { "Valve" }, Array.ConvertAll(reloaded.GetClasses(), c => c.Name));
+            }
+        }
+
+        [Fact]
+        public void Write_compatible_lookup_with_a_context_holding_no_session_finds_nothing()
+        {
+            using (new ClassEditorFixture())
+            {
+                Assert.Null(new WorkspaceSchemaLocater().LocateSchema("Plant", 1, 0, SchemaMatchType.LatestWriteCompatible, null,
+                    new Dictionary<string, object> { { "location", "." } }));
             }
         }
     }

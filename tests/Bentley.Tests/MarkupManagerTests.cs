@@ -1,8 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Bentley.DgnPlatform;
+using Bentley.ECObjects.Instance;
 using Bentley.Markup;
 using Xunit;
 
@@ -105,6 +107,41 @@ namespace Bentley.Tests
                 m.Host.OnAddMarkupComment(m.Host.CommentForm, "Raise the gully", m.Host.MasterFileName, "Drain");
                 Assert.Equal(new[] { "Raise the gully" }, m.Listed(m.Comments));
             }
+        }
+
+        /// <summary>The markup host with the edit form's part: the form holds the control.</summary>
+        private sealed class EditHost : MarkupHost, IMarkupEditFormController
+        {
+            public EditHost(DgnFile* file) : base(file) { }
+            public void ShowMarkupEditForm(MarkupEditControl markupEditControl) { }
+            public void SetAcceptButton(IButtonControl button) { }
+            public void SetCancelButton(IButtonControl button) { }
+            public void CloseDialog() { }
+            public void OnClosing() { }
+            public event CancelEventHandler Closing { add { } remove { } }
+        }
+
+        [Fact]
+        public void Markup_edit_ok_keeps_the_stored_status_when_the_configuration_lists_no_values()
+        {
+            DgnFile* file = DgnFile.Create("site.dgn");
+            IECInstance kerb = MarkupHost.NewMarkup("Kerb", "Open");
+            file->AddMarkup(kerb);
+            using (Form form = new Form())
+            {
+                MarkupEditControl control = new MarkupEditControl("site.dgn", "Kerb", true, false, new EditHost(file));
+                form.Controls.Add(control);
+                form.Show();
+                ((Button)control.Controls.Find("okButton", true).Single()).PerformClick();
+            }
+            Assert.Equal("Open", kerb["Status"].StringValue);
+        }
+
+        [Fact]
+        public void Command_line_with_a_quoted_folder_ending_in_a_backslash_or_an_unclosed_quote_is_split()
+        {
+            Assert.Equal(new[] { @"C:\markups\", "site.dgn" }, Utilities.ParseCmdLine("\"C:\\markups\\\" site.dgn"));
+            Assert.Equal(new[] { "site.dgn", "C:\\my markups" }, Utilities.ParseCmdLine("site.dgn \"C:\\my markups"));
         }
     }
 }

@@ -98,5 +98,19 @@ namespace Bentley.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void Adding_a_view_group_with_no_active_view_puts_its_first_view_into_the_viewport()
+        {
+            DgnFile* file = DgnFile.Create("site.dgn");
+            DgnModel* design = file->CreateNewModel("Design");
+            IndexedViewport* viewport = IndexedViewport.Create(ViewInfo.Create(design));
+            ViewGroup group = ViewGroup.Create(design);
+
+            ViewCommandHandler.AddView(*file, group, *viewport, true);
+
+            Assert.True(group.GetViewInfo(0) == viewport->GetViewInfo());
+            Assert.True(group.GetViewInfo(0).IsViewOpen());
+        }
     }
 }
