@@ -1,9 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using EVNETO.Common.EVNETOApp;
+using EVNETO.Common.SQLite;
+using EVNETO.Report;
+using EVNETO.Report.Editor;
 using Itjp.Ijcad.DatabaseServices;
 using Itjp.Ijcad.Geometry;
 using Xunit;
@@ -326,6 +332,112 @@ namespace Evneto.Tests
             foreach (DataGridViewRow row in Host.Find<DataGridView>((Form)panel.TopLevelControl, "gridCheck").Rows) row.Cells["ClmCheck"].Value = false;
             panel.changeButtonStatus();
             Assert.False(Host.Find<Button>((Form)panel.TopLevelControl, "btnRun").Enabled);
+        }
+
+        // The catalogue's groups: copying, importing and merging.
+
+        /// <summary>A copy of the shipped catalogue (group JIS), so the other tests see it unchanged.</summary>
+        private static string CatalogueCopy()
+        {
+            Host.Run("EleVersion", w => DialogResult.OK, out _);
+            var path = Path.Combine(Host.Home, "catalog-" + Guid.NewGuid().ToString("N") + ".sqlite3");
+            File.Copy(SystemManager.Instance.CatalogDBPath, path);
+            return path;
+        }
+
+        /// <summary>The catalogue's classes are internal: they are reached by name.</summary>
+        private static Type Catalog(string name) => Host.Part.GetType("EVNETO.Catalog." + name, true);
+
+        private static object Call(Type type, object target, string method, params object[] args) =>
+            type.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public).Invoke(target, args);
+
+        [Fact]
+        public void ACopiedGroupKeepsEachValueInItsColumn()
+        {
+            var catalog = CatalogueCopy();
+            Host.Query(catalog, "UPDATE JIS SET HEIGHT = 10, DEPTH = 20, HOLEX = 30, SPEC = 'S', Circuit = 'C.dwg'");
+
+            var manager = Catalog("CatalogManager");
+            Assert.True((bool)Call(manager, Activator.CreateInstance(manager, catalog), "CopyGroup", "JIS", "JIS2"));
+
+            const string columns = "SEQNUMBER, MAKER, CATALOGNO, HEIGHT, DEPTH, HOLEX, SPEC, Circuit";
+            var copied = Host.Query(catalog, $"SELECT {columns} FROM JIS2 ORDER BY SEQNUMBER").Select(r => string.Join(" ", r)).ToList();
+            Assert.Equal(2, copied.Count);
+            Assert.Equal(Host.Query(catalog, $"SELECT {columns} FROM JIS ORDER BY SEQNUMBER").Select(r => string.Join(" ", r)), copied);
+        }
+
+        [Fact]
+        public void AGroupWithAHyphenInItsNameIsImported()
+        {
+            var file = Path.Combine(Host.Home, "import-" + Guid.NewGuid().ToString("N") + ".sqlite3");
+            Host.Query(file, "CREATE TABLE [AB-1] (SEQNUMBER INTEGER, MAKER TEXT, CATALOGNO TEXT)");
+            Host.Query(file, "INSERT INTO [AB-1] VALUES (1, 'MakerB', 'TB-4')");
+            var main = new DataTable();
+            main.Columns.Add("SEQNUMBER", typeof(long));
+            main.Columns.Add("MAKER", typeof(string));
+            main.Columns.Add("CATALOGNO", typeof(string));
+
+            Assert.True((bool)Call(Catalog("CatalogManager"), null, "ImportFromSQLite", file, main, new DataTable(), new DataTable()));
+
+            Assert.Equal(new[] { "MakerB TB-4" }, main.Rows.Cast<DataRow>().Select(r => r["MAKER"] + " " + r["CATALOGNO"]));
+        }
+
+        private static void Exec(string database, string sql)
+        {
+            using (var connection = DataTableMerger.CreateConnection(database))
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                command.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void AMergedCatalogueKeepsTheColumnsItsSourceLacks()
+        {
+            var folder = Path.Combine(Host.Home, "merge-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var target = Path.Combine(folder, "target.sqlite3");
+            var source = Path.Combine(folder, "source.sqlite3");
+            Exec(target, "CREATE TABLE Parts (MAKER TEXT, CATALOGNO TEXT, HEIGHT REAL, NOTE TEXT); INSERT INTO Parts VALUES ('MakerA', 'RY-2C', 10, 'keep');");
+            Exec(source, "CREATE TABLE Parts (MAKER TEXT, CATALOGNO TEXT, HEIGHT REAL); INSERT INTO Parts VALUES ('MakerA', 'RY-2C', 20);");
+
+            var merger = new DataTableMerger(target, "Parts");
+            string error = null;
+            Assert.True(merger.LoadCurrentData(ref error), error);
+            Assert.True(merger.MergeData(source, false, ref error), error);
+            merger.Update();
+
+            var row = Host.Query(target, "SELECT HEIGHT, NOTE FROM Parts WHERE CATALOGNO = 'RY-2C'").Single();
+            Assert.Equal(20.0, Convert.ToDouble(row[0]));
+            Assert.Equal("keep", row[1]);
+        }
+
+        /// <summary>One page of a report set, with the rows its editor holds.</summary>
+        private class Page : IReportEditor
+        {
+            public DataTable Report { get; }
+            public Page(params string[] names)
+            {
+                Report = new DataTable();
+                Report.Columns.Add("NO");
+                Report.Columns.Add("NAME");
+                foreach (var name in names) Report.Rows.Add(null, name);
+                Report.AcceptChanges();
+            }
+            public DataTable Parse() => Report;
+        }
+
+        [Fact]
+        public void AReportSetJoinsItsPagesWithoutTheRowsDeletedOnTheFirst()
+        {
+            var first = new Page("K1", "K2", "K3");
+            first.Report.Rows[1].Delete();
+            var set = new ReportSetEditor(new[] { first, new Page("K4") });
+
+            var table = set.Parse();
+
+            Assert.Equal(new[] { "1:K1", "2:K3", "3:K4" }, table.Rows.Cast<DataRow>().Select(r => r["NO"] + ":" + r["NAME"]));
         }
     }
 }

@@ -302,5 +302,27 @@ namespace Evneto.Tests
             Assert.Equal(new[] { new Point3d(20, 340, 0), new Point3d(120, 340, 0) }, new[] { wire.StartPoint, wire.EndPoint });
             Assert.Equal(new[] { new Point3d(120, 340, 0), new Point3d(120, 400, 0) }, new[] { riser.StartPoint, riser.EndPoint });
         }
+
+        [Fact]
+        public void AReportFormIsReadBackAfterAFrameIsSavedInItsDrawing()
+        {
+            var utils = Host.Part.GetType("EVNETO.Common.Utility.DwgDictionaryUtils");
+            object Call(string name, params object[] args) => utils.GetMethod(name).Invoke(null, args);
+            var db = new Itjp.Ijcad.DatabaseServices.Database(true, true);
+            void Save(string name, object info)
+            {
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    Assert.True((bool)Call(name, tr, db, info));
+                    tr.Commit();
+                }
+            }
+            var report = new EVNETO.PageObject.ReportFormInfo { CategoryType = EVNETO.ProjectObject.SheetAttribute.Category.Buhin };
+
+            // The frame saved last (its own version mark): the report form is still read.
+            Save("SaveReportFormDictionary", report);
+            Save("SaveZuwakuDictionary", new EVNETO.PageObject.ZuwakuInfo());
+            Assert.Equal(report.CategoryType, ((EVNETO.PageObject.ReportFormInfo)Call("LoadReportFormDictionary", db))?.CategoryType);
+        }
     }
 }

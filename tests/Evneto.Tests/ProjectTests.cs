@@ -61,5 +61,46 @@ namespace Evneto.Tests
             var tree = Host.Query(workDb, "SELECT NodeName, Kind FROM CONF_ProjectTree WHERE JogaiFlg = 0 ORDER BY NodeId");
             Assert.Equal(new[] { "P1:0", "Panel:1" }, tree.Select(r => r[0] + ":" + r[1]));
         }
+
+        [Fact]
+        public void ALocationFolderGoesUnderItsOwnParentNotADeeperNamesake()
+        {
+            // Location folders sort as "A_B", "B_C": the second makes B at the top, not under A.
+            var root = new TreeNode("P1");
+            ControlUtility.CreateNodeByPath(root, "A_B", "_");
+            ControlUtility.CreateNodeByPath(root, "B_C", "_");
+
+            Assert.Equal(new[] { "A", "B" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Empty(root.Nodes["A"].Nodes["B"].Nodes);
+            Assert.Equal(new[] { "C" }, root.Nodes["B"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void ADrawingsOwnerIsLookedUpPastAProjectWhoseDatabaseIsGone()
+        {
+            Host.Run("EleVersion", w => DialogResult.OK, out _);
+            var userIni = new IniFile(Path.Combine(Host.AppData, "Properties", "User.ini"));
+            userIni.SetValue("ProjectList", "Gone", Path.Combine(Host.Home, "gone", "EVNETO_Gone.sqlite3"));
+            try
+            {
+                Assert.Null(ProjectUtility.GetDWGOwnerProject(Path.Combine(Host.Home, "elsewhere", "Page1.dwg")));
+            }
+            finally
+            {
+                userIni.DeleteKey("ProjectList", "Gone");
+            }
+        }
+
+        [Fact]
+        public void TheScaleCheckRefusesTextThatIsNoNumber()
+        {
+            // The wizard checks the scale boxes on every keystroke (the check is internal to the part).
+            var check = Host.Part.GetType("EVNETO.ProjectObject.ProjectSimpleCreator").GetMethod("CheckInputScale");
+            bool Check(string numerator, string denominator) => (bool)check.Invoke(null, new object[] { null, numerator, denominator, true });
+
+            Assert.True(Check("1", "50"));
+            Assert.False(Check("1", "5a"));
+            Assert.False(Check("x", "50"));
+        }
     }
 }
