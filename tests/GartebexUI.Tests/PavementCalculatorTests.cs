@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -21,6 +22,7 @@ namespace GartebexUI.Tests
         private static readonly Type CalculatorType = typeof(FinishedPavementReport).Assembly.GetType("GARTEBEX.UI.Reports.FinishedPavementCalculator", true);
         private static readonly Type CellType = CalculatorType.GetNestedType("CreatingGridManager");
         private static readonly Type RoleType = CellType.GetNestedType("DataRole");
+        private static readonly Assembly Reports = typeof(FinishedPavementReport).Assembly;
 
         private static object Cell(double designTop, double designBottom, double[] top, double[] bottom)
         {
@@ -106,6 +108,41 @@ namespace GartebexUI.Tests
             Assert.Equal(2, result.NumberOfPoint);
             Assert.Equal(1, result.RejectedDataCount);
             Assert.Equal(0.030, result.HighestZ, 9);
+        }
+
+        // 037's bottom-point (mode) errors of cells whose points all lie beyond the design surface's edge.
+        [Fact]
+        public void ABottomPointCellBeyondTheDesignSurfaceHasNoHeightInsteadOfAborting()
+        {
+            var calculatorType = Reports.GetType("GARTEBEX.UI.Reports.FinishedPavementCalculator", true);
+            var cellType = calculatorType.GetNestedType("CreatingGridManager");
+            var calculator = FormatterServices.GetUninitializedObject(calculatorType);
+            calculatorType.GetField("m_insUnderInspection", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(calculator, new Model3D(7));
+            var cell = Activator.CreateInstance(cellType, calculator);
+            var roleType = cellType.GetNestedType("DataRole");
+            Action<double, string> set = (z, role) => cellType.GetMethod("SetPointToRole").Invoke(cell, new object[] { new Point3D(5, 5, z), Enum.Parse(roleType, role) });
+            set(10.30, "Design");
+            set(10.00, "UnderDesign");
+            set(10.33, "Inspection");
+            set(10.01, "UnderInspection");
+            cellType.GetProperty("InspectionValue").SetValue(cell, FinishedPavementReport.InspectionValue.BottomPoint);
+            cellType.GetProperty("DesignSurface").SetValue(cell, new Model3D(8));
+            cellType.GetProperty("UnderDesignSurface").SetValue(cell, new Model3D(9));
+
+            Assert.True(double.IsNaN((double)cellType.GetMethod("GetAltitudeError").Invoke(cell, new object[] { 0.0 })));
+        }
+
+        [Fact]
+        public void TheModeErrorOfPointsOffTheSurfaceIsZeroLikeTheirAverage()
+        {
+            var pointType = Reports.GetType("GARTEBEX.UI.Reports.Point", true);
+            var points = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(pointType));
+            points.Add(Activator.CreateInstance(pointType, new Point3D(5, 5, 10.3)));
+            var calculatorType = Reports.GetType("GARTEBEX.UI.Reports.FinishedReportCalculator", true);
+            Func<string, double> error = name => (double)calculatorType.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { points, new Model3D(8) });
+
+            Assert.Equal(0.0, error("GetAverageError"));
+            Assert.Equal(0.0, error("GetModeError"));
         }
     }
 }
