@@ -1,18 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Brimeto.Host.Runner;
 using Brimeto.Sdk.CompositeEntities.CompositeGeometry;
 using Brimeto.Sdk.CompositeEntities.Interfaces;
 using Brimeto.Vce.Alignment.Linestring;
+using Brimeto.Vce.GE.Base.Primitives;
 using Brimeto.Vce.Geometry;
+using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces.Client;
 using Xunit;
 using PolySeg = Brimeto.Vce.Geometry.PolySeg.PolySeg;
+using Region = Brimeto.Vce.Geometry.Region.Region;
 
 namespace Host.Tests
 {
-    // 019's composite geometry: line strings of a project joined into one composite polyline.
+    // 019's composite geometry: line strings of a project joined into one composite polyline, and the shell drawn over a
+    // polygon region.
     public class CompositeGeometryTests : IDisposable
     {
         private readonly HostRunner runner = new HostRunner(new StringWriter());
@@ -62,6 +67,20 @@ namespace Host.Tests
         {
             var container = CompositeGeometryContainer.GetUniqueInstance(runner.Project);
             Assert.Null(container.CreateCompositeGeometryType<CompositePolyLine>(new ICompositeGeometryEntity[0]));
+        }
+
+        [Fact]
+        public void VerticalExaggerationRaisesTheSnappedHeightsAndKeepsThePlanShape()
+        {
+            var outline = new PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(4, 0, 0), new Point3D(4, 3, 0), new Point3D(0, 3, 0) });
+            var heights = new List<Point3D> { new Point3D(0, 0, 10), new Point3D(4, 0, 11), new Point3D(4, 3, 12) };
+            var bag = new RecordingBag();
+
+            new PolygonPrimitivShellProvider(new[] { new Region(outline, 1) }, heights, 2.0, true).AddPrimitiveShellProviderToBag(bag, System.Drawing.Color.Green, 255);
+
+            var shell = (PrimitiveShell)bag.Providers.Single().Provide().Single();
+            Assert.Equal(new[] { (0.0, 0.0, 20.0), (4.0, 0.0, 22.0), (4.0, 3.0, 24.0), (0.0, 3.0, 20.0) },
+                shell.Geometry.Vertices.Select(p => (p.X, p.Y, p.Z)));
         }
     }
 }
