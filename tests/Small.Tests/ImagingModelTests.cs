@@ -53,5 +53,19 @@ namespace Small.Tests
             result.TotalStationImageResults.Add(new TotalStationImageResult { ErrorCode = ErrorCodes.FileLoadFailed });
             Assert.True(result.ResultedInError);
         }
+
+        [Fact]
+        public void ModelCloneKeepsTheImageMask()
+        {
+            var image = new OrthographicImage { UseMaskToMeasure = true, Mask = new[] { new[] { true, false }, new[] { false, true } } };
+            var model = new OrthographicImagingModel();
+            model.OrthographicImages.Add(image);
+
+            var clone = new OrthographicImagingModel(model, false).OrthographicImages[0];
+
+            Assert.True(clone.UseMaskToMeasure);
+            Assert.Equal(image.Mask, clone.Mask);
+            Assert.NotSame(image.Mask[0], clone.Mask[0]);
+        }
     }
 }
