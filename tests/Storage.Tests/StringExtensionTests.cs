@@ -37,5 +37,17 @@ namespace Storage.Tests
             Assert.True(SolvarixStringExtension.ConvertToAngle(ref parsed, latitude, displayangleunittype.LATITUDE));
             Assert.Equal(-33.8568, parsed, 9);
         }
+
+        [Fact]
+        public void ANegativeAngleKeepsItsSignInTheDmsStyles()
+        {
+            SolvarixStringExtension.DisplayAngle(-12.5125, out string dms, displayangleunittype.DMS);
+            SolvarixStringExtension.DisplayAngle(-12.5125, out string pretty, displayangleunittype.PRETTYDMS);
+            SolvarixStringExtension.DisplayAngle(-12.5125, out string spaced, displayangleunittype.SPACEDDMS);
+
+            Assert.Equal("-12°30'45.000\"", dms);
+            Assert.Equal("-12° 30' 45\"", pretty);
+            Assert.Equal("-12 30 45", spaced);
+        }
     }
 }
