@@ -87,6 +87,11 @@ namespace Evneto.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+                // The SQLite objects the command left to the collector are finalized here, while no
+                // query runs (under mono, a finalizer in SQLite beside a running test once crashed
+                // the test host).
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
             return seen;
         }
