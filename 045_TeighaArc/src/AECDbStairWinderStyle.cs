@@ -449,6 +449,7 @@ public class AECDbStairWinderStyle : AECDbDictRecord {
   public void setInitialTurnPointOffset(Core.OdGeVector2d offset) {
     // Only the raw handle is passed, so the offset object must stay alive until this call returns.
     CyneNix.AECDbStairWinderStyle_setInitialTurnPointOffset(swigCPtr, Core.OdGeVector2d.getCPtr(offset).Handle);
+    GC.KeepAlive(offset);
 
     global::System.Exception pendingException = CyneNix.SWIGPendingException.Retrieve();
     if (pendingException != null) throw pendingException;
