@@ -324,11 +324,11 @@ public AECDimPointArray() : this(CyneNix.new_AECDimPointArray__SWIG_0(), Teigha.
   }
 
   /// <summary>
-  /// Wrapped without ownership, unlike Repeat, whose new array is owned by the returned wrapper.
+  /// Wrapped with ownership, like Repeat, whose new array is owned by the returned wrapper.
   /// </summary>
   public AECDimPointArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.AECDimPointArray_GetRange(swigCPtr, index, count);
-    AECDimPointArray ret = (cPtr == IntPtr.Zero) ? null : new AECDimPointArray(cPtr, false);
+    AECDimPointArray ret = (cPtr == IntPtr.Zero) ? null : new AECDimPointArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
