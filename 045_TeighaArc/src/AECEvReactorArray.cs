@@ -337,9 +337,9 @@ namespace Teigha.Arc
 
     public AECEvReactorArray GetRange(int index, int count) {
       IntPtr cPtr = CyneNix.AECEvReactorArray_GetRange(swigCPtr, index, count);
-      // The returned array wraps native memory without owning it, unlike Repeat, whose result owns
-      // its array.
-      AECEvReactorArray ret = (cPtr == IntPtr.Zero) ? null : new AECEvReactorArray(cPtr, false);
+      // The returned array owns its native memory, as Repeat's result does, and is freed when it
+      // is disposed or finalized.
+      AECEvReactorArray ret = (cPtr == IntPtr.Zero) ? null : new AECEvReactorArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
