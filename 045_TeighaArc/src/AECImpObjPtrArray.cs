@@ -334,9 +334,8 @@ public class AECImpObjPtrArray : IDisposable, IEnumerable, IList<AECImpObj> {
   public AECImpObjPtrArray GetRange(int index, int count) {
     AECImpObjPtrArray ret;
     IntPtr ref_res = CyneNix.AECImpObjPtrArray_GetRange(swigCPtr, index, count);
-    // The result does not own its native memory, unlike Repeat, so disposing it does not free the
-    // range.
-    ret = (ref_res == IntPtr.Zero) ? null : new AECImpObjPtrArray(ref_res, false);
+    // The result owns its native memory, like Repeat, so disposing it frees the range.
+    ret = (ref_res == IntPtr.Zero) ? null : new AECImpObjPtrArray(ref_res, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
