@@ -179,6 +179,7 @@ public class AECImpSpaceModifier : AECImpDictRecord {
       // Runs in finally, so a name supplied by native code is copied back even when a pending
       // exception is thrown. An unchanged pointer leaves the caller's string as it was.
       if (ip_strParamName != strParamName_MarshalInputOutput) strParamName = Marshal.PtrToStringUni(ip_strParamName);
+      Marshal.FreeCoTaskMem(strParamName_MarshalInputOutput);
     }
   }
 
