@@ -170,8 +170,9 @@ public class AECOverrideHatchAlignment : Teigha.Arc.AECOverride {
 
   public void SetOffset(Teigha.Core.OdGeVector2d vOffset) {
     // Only the raw handle is passed, so the HandleRef does not keep vOffset alive during the call;
-    // the caller must keep the argument referenced.
+    // GC.KeepAlive keeps the argument referenced until the native call returns.
     CyneNix.AECOverrideHatchAlignment_SetOffset(swigCPtr, Teigha.Core.OdGeVector2d.getCPtr(vOffset).Handle);
+    GC.KeepAlive(vOffset);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
   }
 
