@@ -215,8 +215,8 @@ public class AECSMemberComponent : AECImpObj {
   }
 
   public Teigha.TD.OdDbObjectId GetMaterial() {
-    // The id is wrapped with ownership false, so disposing it does not free native memory.
-    Teigha.TD.OdDbObjectId ret = new Teigha.TD.OdDbObjectId(CyneNix.AECSMemberComponent_GetMaterial(swigCPtr), false);
+    // The id is wrapped with ownership true, so disposing it frees the native copy.
+    Teigha.TD.OdDbObjectId ret = new Teigha.TD.OdDbObjectId(CyneNix.AECSMemberComponent_GetMaterial(swigCPtr), true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
