@@ -200,8 +200,9 @@ namespace Teigha.Arc {
 
       public void SetOffset(Teigha.Core.OdGeVector2d vOffset) {
           // Only the raw handle is passed, so the managed vector gets no keep-alive from the
-          // HandleRef; the caller must keep vOffset referenced until the call returns.
+          // HandleRef; vOffset is kept referenced explicitly until the call returns.
           CyneNix.AECSMemberNodeComponent_SetOffset(swigCPtr, Teigha.Core.OdGeVector2d.getCPtr(vOffset).Handle);
+          GC.KeepAlive(vOffset);
           if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       }
 
