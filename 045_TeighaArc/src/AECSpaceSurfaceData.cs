@@ -136,11 +136,11 @@ public class AECSpaceSurfaceData : AECImpObj {
   }
 
   /// <summary>
-  /// The id is wrapped without ownership and without any transaction, unlike the component's
-  /// GetStyle, so it is never freed from this side.
+  /// The id is a copy owned by the returned wrapper, without any transaction, and is freed
+  /// when that wrapper is disposed.
   /// </summary>
   public Teigha.TD.OdDbObjectId GetStyle() {
-    Teigha.TD.OdDbObjectId ret = new Teigha.TD.OdDbObjectId(CyneNix.AECSpaceSurfaceData_GetStyle(swigCPtr), false);
+    Teigha.TD.OdDbObjectId ret = new Teigha.TD.OdDbObjectId(CyneNix.AECSpaceSurfaceData_GetStyle(swigCPtr), true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -162,7 +162,7 @@ public class AECSpaceSurfaceData : AECImpObj {
   }
 
   /// <summary>
-  /// Wrapped without ownership, the same as GetStyle in this class.
+  /// Wrapped without ownership.
   /// </summary>
   public Teigha.TD.OdDbObjectId GetProperties() {
     Teigha.TD.OdDbObjectId ret = new Teigha.TD.OdDbObjectId(CyneNix.AECSpaceSurfaceData_GetProperties(swigCPtr), false);
