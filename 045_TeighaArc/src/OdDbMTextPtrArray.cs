@@ -246,10 +246,12 @@ public class OdDbMTextPtrArray : IDisposable, IEnumerable, IList<Teigha.TD.OdDbM
 
   public OdDbMTextPtrArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.OdDbMTextPtrArray_GetRange(swigCPtr, index, count);
+    Teigha.Core.MemoryTransaction trans = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
     OdDbMTextPtrArray ret;
-    // The range wrapper is created non-owning and is not registered with any transaction, so this
-    // wrapper never frees the returned native list.
-    ret = (cPtr == IntPtr.Zero) ? null : new OdDbMTextPtrArray(cPtr, false);
+    // Inside a transaction an owning wrapper goes to the transaction and the caller gets a
+    // non-owning one; with no transaction the returned wrapper owns the native list.
+    ret = (cPtr == IntPtr.Zero) ? null : new OdDbMTextPtrArray(cPtr, trans == null);
+    if (ret != null && trans != null) trans.AddObject(new OdDbMTextPtrArray(cPtr, true));
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
