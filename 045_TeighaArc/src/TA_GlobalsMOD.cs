@@ -310,9 +310,9 @@ if (tr != null)
 
 	public OdGePlaneArray GetRange(int index, int count) {
 	  global::System.IntPtr cPtr = CyneNix.OdGePlaneArray_GetRange(swigCPtr, index, count);
-	  // The range wrapper is created without ownership, so disposing it never frees the native
-	  // result. A zero pointer yields null.
-	  OdGePlaneArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new OdGePlaneArray(cPtr, false);
+	  // The range array is owned by the returned wrapper and freed when that wrapper is
+	  // disposed. A zero pointer yields null.
+	  OdGePlaneArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new OdGePlaneArray(cPtr, true);
 	  if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
 	  return ret;
 	}
