@@ -345,9 +345,9 @@ public class AECVariantArray : IDisposable, System.Collections.IEnumerable, Syst
 
   public AECVariantArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.AECVariantArray_GetRange(swigCPtr, index, count);
-    // The returned wrapper does not own its pointer, so disposing it never frees the native range.
+    // The returned wrapper owns its pointer, so disposing it frees the native range.
     // A zero pointer yields null.
-    AECVariantArray ret = (cPtr == IntPtr.Zero) ? null : new AECVariantArray(cPtr, false);
+    AECVariantArray ret = (cPtr == IntPtr.Zero) ? null : new AECVariantArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -374,7 +374,7 @@ public class AECVariantArray : IDisposable, System.Collections.IEnumerable, Syst
 
   public static AECVariantArray Repeat(AECVariant value, int count) {
     IntPtr cPtr = CyneNix.AECVariantArray_Repeat(AECVariant.getCPtr(value), count);
-    // Unlike GetRange, the result owns its native array and frees it on Dispose. A zero pointer
+    // Like GetRange, the result owns its native array and frees it on Dispose. A zero pointer
     // yields null.
     AECVariantArray ret = (cPtr == IntPtr.Zero) ? null : new AECVariantArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -725,8 +725,8 @@ public class AECVariantArrayArray : IDisposable, System.Collections.IEnumerable,
 
   public AECVariantArrayArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.AECVariantArrayArray_GetRange(swigCPtr, index, count);
-    // Non-owning result. A zero pointer gives null.
-    AECVariantArrayArray ret = (cPtr == IntPtr.Zero) ? null : new AECVariantArrayArray(cPtr, false);
+    // Owning result. A zero pointer gives null.
+    AECVariantArrayArray ret = (cPtr == IntPtr.Zero) ? null : new AECVariantArrayArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
