@@ -401,9 +401,9 @@ public class AECSectionSegmentPtrArray : global::System.IDisposable, global::Sys
   /// </summary>
   public AECSectionSegmentPtrArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.AECSectionSegmentPtrArray_GetRange(swigCPtr, index, count);
-    // A zero pointer becomes null. Otherwise the result is created without ownership, so disposing
-    // it never deletes the native range.
-    AECSectionSegmentPtrArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new AECSectionSegmentPtrArray(cPtr, false);
+    // A zero pointer becomes null. Otherwise the result owns the native range, which is deleted
+    // when it is disposed or finalized.
+    AECSectionSegmentPtrArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new AECSectionSegmentPtrArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -445,7 +445,7 @@ public class AECSectionSegmentPtrArray : global::System.IDisposable, global::Sys
   /// </summary>
   public static AECSectionSegmentPtrArray Repeat(AECSectionSegment value, int count) {
     IntPtr cPtr = CyneNix.AECSectionSegmentPtrArray_Repeat(AECSectionSegment.getCPtr(value), count);
-    // Unlike GetRange, the result owns its native list, which is deleted when it is disposed or
+    // Like GetRange, the result owns its native list, which is deleted when it is disposed or
     // finalized.
     AECSectionSegmentPtrArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new AECSectionSegmentPtrArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
