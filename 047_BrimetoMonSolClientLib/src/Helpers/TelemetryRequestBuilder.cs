@@ -186,11 +186,12 @@ namespace Brimeto.MonSol.ClientLib.Helpers
 
         /// <summary>
         /// Empty collections become null rather than empty lists, and entries are sorted by name so
-        /// the output order is the same each time. The dictionaries are read here without taking
+        /// the output order is the same each time. The dictionaries are read here while holding
         /// the lock.
         /// </summary>
         public TelemetryRequestDto Create()
         {
+            lock (_PropertiesLock)
             return new TelemetryRequestDto()
             {
                 OperationName = _OperationName,
