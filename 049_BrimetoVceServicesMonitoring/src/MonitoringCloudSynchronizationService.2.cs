@@ -390,7 +390,7 @@ namespace Brimeto.Vce.Services.Monitoring
             // The modified DTOs are collected as tasks, and deletions may append more tasks to
             // this same list.
             List<Task<IEnumerable<MonitoringObjectLinkedPointDto>>> taskQuery = ModifyContextOperations.GetModifiedDtos(cancellationToken);
-            PerformDeletionAndUpdating(taskQuery, updateProgressCallback);
+            await PerformDeletionAndUpdating(taskQuery, updateProgressCallback);
             // ToArray takes a snapshot of the task list, and ContinueWhenAll reads each Result
             // only after every task in that snapshot has finished.
             IEnumerable<MonitoringObjectLinkedPointDto>[] namedPoints = await Task.Factory.ContinueWhenAll(taskQuery.ToArray(), tasks => tasks.Select(task => task.Result).ToArray());
@@ -400,9 +400,9 @@ namespace Brimeto.Vce.Services.Monitoring
             builder.AddPoints(monitoringObjectLinkedPointDtos);
 
             // The progress percentages 30, 60, 70, 80 and 90 mark the stages of the push in order.
-            WithProgress(updateProgressCallback, 60, () => monitoringCloudClient.PushTunnelsToTheCloudAsync(builder, cancellationToken));
+            await WithProgress(updateProgressCallback, 60, () => monitoringCloudClient.PushTunnelsToTheCloudAsync(builder, cancellationToken));
 
-            WithProgress(updateProgressCallback, 70, () => monitoringCloudClient.PushStationsToTheCloudAsync(builder, cancellationToken));
+            await WithProgress(updateProgressCallback, 70, () => monitoringCloudClient.PushStationsToTheCloudAsync(builder, cancellationToken));
 
             await WithProgress(updateProgressCallback, 80, async () =>
             {
@@ -418,7 +418,7 @@ namespace Brimeto.Vce.Services.Monitoring
                 }
             });
 
-            WithProgress(updateProgressCallback, 90, () => PushDataAvailableForDeletion(cancellationToken));
+            await WithProgress(updateProgressCallback, 90, () => PushDataAvailableForDeletion(cancellationToken));
         }
 
         private async Task PushDataAvailableForDeletion(CancellationToken cancellationToken) => await monitoringCloudClient.UpdateMonitoringObjectsIsDeletedFlag(ModifyContextOperations.GetRemovedFromCloudDtos(cancellationToken));
