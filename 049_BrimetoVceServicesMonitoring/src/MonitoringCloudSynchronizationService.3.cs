@@ -28,9 +28,11 @@ namespace Brimeto.Vce.Services.Monitoring
 		{
 			// Only tunnels still without a cloud id are linked; a tunnel that has one is never
 			// relinked here.
-			var linkTasks = monitoringProject.MonitoringObjects
+			var objectsToLink = monitoringProject.MonitoringObjects
 				.OfType<ITunnelMonitoringObject>()
 				.Where(o => !o.MonitoringCloudObjectId.HasValue)
+				.ToArray();
+			var linkTasks = objectsToLink
 				.Select(o =>
 					_objectManager.LinkAsync(
 						o.Id.Value,
@@ -57,7 +59,7 @@ namespace Brimeto.Vce.Services.Monitoring
 			var allLinks = linksResults.SelectMany(l => l);
 			if (allLinks != null)
 			{
-				var monitoringObjects = linkTasks.Select(l => l.AsyncState).Cast<ITunnelMonitoringObject>().ToArray();
+				var monitoringObjects = objectsToLink;
 
 				for (var i = 0; i < monitoringObjects.Length; i++)
 				{
@@ -125,7 +127,7 @@ namespace Brimeto.Vce.Services.Monitoring
 			{
 				// A point conflicts when any cloud station of a linked tunnel already holds a
 				// point with the same PointId; the match here is case-sensitive.
-				var stationWithTheSamePointId = tunnelStationsFromCloud
+				var stationWithTheSamePointId = tunnelStationsFromCloud?
 					.FirstOrDefault(s => s.MonitoringPoints.Any(p => p.PointId == monitoringPoint.PointId));
 
 				if (stationWithTheSamePointId != null)
@@ -173,14 +175,13 @@ namespace Brimeto.Vce.Services.Monitoring
 
 			var monitoringPointsCollection = new MonitoringPointsCollection(monitoringProject.MonitoringObjects.OfType<IStationMonitoringObject>().SelectMany(s => s.MonitoringPoints));
 
-			// Every station is processed, and its link and unlink calls run side by side; both are
-			// awaited before the returned cloud ids are copied back.
-			await Task.WhenAll(monitoringProject.MonitoringObjects.OfType<IStationMonitoringObject>().Select(async station =>
+			// Every station with a cloud id is processed, and its link and unlink calls run side by
+			// side; both are awaited before the returned cloud ids are copied back.
+			await Task.WhenAll(monitoringProject.MonitoringObjects.OfType<IStationMonitoringObject>().Where(s => s.MonitoringCloudObjectId.HasValue).Select(async station =>
 			{
 				var monitoringPointsCloudIdsToUnlink = station.MonitoringPointsCloudIdsToUnlink?.ToArray();
 
-				// This reads MonitoringCloudObjectId.Value for every station, so each station must
-				// be linked by this point.
+				// Only stations with a cloud id get here, so MonitoringCloudObjectId.Value is set.
 				var linkTask = _pointManager.LinkPointsAsync(
 					station.MonitoringCloudObjectId.Value,
 					station.MonitoringPoints.Select(mp => mp.PointId).ToArray(),
@@ -515,13 +516,19 @@ namespace Brimeto.Vce.Services.Monitoring
 							if (dto.Delete2D && dto.Delete3D && dto.DeleteEasting && dto.DeleteElevation && dto.DeleteNorthing)
 							{
 								// The two lists are filled from parallel tasks.
-								thresholdsToDelete.Add(dto);
+								lock (thresholdsToDelete)
+								{
+									thresholdsToDelete.Add(dto);
+								}
 							}
 
 							// A set with no kind present is not sent as an update.
 							if (!mpt.IsEmpty())
 							{
-								thresholdsToCreateOrUpdate.Add(mpt);
+								lock (thresholdsToCreateOrUpdate)
+								{
+									thresholdsToCreateOrUpdate.Add(mpt);
+								}
 							}
 						}
 					}
