@@ -38,8 +38,12 @@ namespace Brimeto.Vce.Services.Monitoring
                 // One thresholds request per station across all tunnels, run in parallel. All
                 // requests share one progressEvents, so the callback may get reports from
                 // concurrent requests interleaved.
+                if (allExistingTunnelsFromCloud == null)
+                {
+                    return Enumerable.Empty<StationPointThresholdsDto>();
+                }
                 var thresholds = await
-                    allExistingTunnelsFromCloud?.SelectMany(t => t.Stations).Select(s => s.MonitoringCloudObjectId)
+                    allExistingTunnelsFromCloud.SelectMany(t => t.Stations).Select(s => s.MonitoringCloudObjectId)
                     .ParallelForEachAsync(monitoringCloudObjectId =>
                         monitoringCloudClient.GetThresholdsForMonitoringObject(monitoringCloudObjectId,
                             monitoringProject.BrimetoConnectProjectId, cancellationToken, progressEvents));
