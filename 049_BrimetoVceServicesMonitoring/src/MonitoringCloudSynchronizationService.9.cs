@@ -85,7 +85,7 @@ namespace Brimeto.Vce.Services.Monitoring
                                 if ((thresoldDto.Warnings == null || thresoldDto.Warnings.Length == 0) &&
                                     (thresoldDto.Errors == null || thresoldDto.Errors.Length == 0))
                                 {
-                                    thresholdsToDelete.Add(new DeleteStationPointThresholdsDto(ts.Id, point.MonitoringCloudPointId.GetValueOrDefault()));
+                                    thresholdsToDelete.Add(new DeleteStationPointThresholdsDto(station.MonitoringCloudStationId.GetValueOrDefault(), point.MonitoringCloudPointId.GetValueOrDefault()));
                                 }
                                 else
                                 {
