@@ -1009,6 +1009,8 @@ namespace StandardContents.CreateContents.ShapedSteel
                     new Line(new Point3d(0, -(param.D / 2.0 + 3), 0), new Point3d(0.0, param.D / 2.0 + 3.0, 0.0)),
                     new Line(new Point3d(-(param.D / 2.0 + 3), 0, 0), new Point3d(param.D / 2.0 + 3, 0, 0)),
                     new Entity[] { circle });
+
+                Name += CenterLine;
             }
             else
             {
