@@ -116,19 +116,19 @@ namespace StandardContents.UserControls.ShapedSteel
         {
             try
             {
-                // SelectData is null until a standard has been chosen. The exception that follows
-                // is caught below, and the method returns null.
-                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData.H,
+                // SelectData is null until a standard has been chosen. No standard value exists
+                // then, so NaN is passed, which matches no typed value.
+                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData?.H ?? double.NaN,
                                         ItemSourceList.ItemSourceH);
-                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData.B,
+                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData?.B ?? double.NaN,
                                         ItemSourceList.ItemSourceB);
-                ComboBoxTextCheckAndAdd(ComboBox_T1.IsInputComboBox, ComboBox_T1.Text, SelectData.T1,
+                ComboBoxTextCheckAndAdd(ComboBox_T1.IsInputComboBox, ComboBox_T1.Text, SelectData?.T1 ?? double.NaN,
                                         ItemSourceList.ItemSourceT1);
-                ComboBoxTextCheckAndAdd(ComboBox_T2.IsInputComboBox, ComboBox_T2.Text, SelectData.T2,
+                ComboBoxTextCheckAndAdd(ComboBox_T2.IsInputComboBox, ComboBox_T2.Text, SelectData?.T2 ?? double.NaN,
                                         ItemSourceList.ItemSourceT2);
-                ComboBoxTextCheckAndAdd(ComboBox_R1.IsInputComboBox, ComboBox_R1.Text, SelectData.R1,
+                ComboBoxTextCheckAndAdd(ComboBox_R1.IsInputComboBox, ComboBox_R1.Text, SelectData?.R1 ?? double.NaN,
                                         ItemSourceList.ItemSourceR1);
-                ComboBoxTextCheckAndAdd(ComboBox_R2.IsInputComboBox, ComboBox_R2.Text, SelectData.R2,
+                ComboBoxTextCheckAndAdd(ComboBox_R2.IsInputComboBox, ComboBox_R2.Text, SelectData?.R2 ?? double.NaN,
                                         ItemSourceList.ItemSourceR2);
 
                 // The result wraps the same collections the boxes are bound to, now holding any
