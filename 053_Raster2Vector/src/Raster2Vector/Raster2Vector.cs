@@ -130,8 +130,8 @@ namespace Raster2Vector
                                 {
                                     polyline.Closed = p.IsClosed;
                                 }
-                                transaction.AddNewlyCreatedDBObject(polyline, true);
                                 blockTableRecord.AppendEntity(polyline);
+                                transaction.AddNewlyCreatedDBObject(polyline, true);
                             }
                         }
                     }
@@ -148,8 +148,8 @@ namespace Raster2Vector
                             polyline.AddVertexAt(2, new Teigha.Geometry.Point2d(drawX + rectWidth, drawY + rectHeight), 0.0, 0.0, 0.0);
                             polyline.AddVertexAt(3, new Teigha.Geometry.Point2d(drawX, drawY + rectHeight), 0.0, 0.0, 0.0);
                             polyline.Closed = true;
-                            transaction.AddNewlyCreatedDBObject(polyline, true);
                             blockTableRecord.AppendEntity(polyline);
+                            transaction.AddNewlyCreatedDBObject(polyline, true);
                         }
                     }
 
@@ -399,7 +399,7 @@ namespace Raster2Vector
                                     var v0 = p.X - prevP.X + 0.47 * (prevP.X - prevPrevP.X);
                                     var v1 = p.Y - prevP.Y + 0.47 * (prevP.Y - prevPrevP.Y);
                                     var norm = Math.Sqrt(v0 * v0 + v1 * v1);
-                                    var unitVector = new OpenCvSharp.Point(v0 / norm, v1 / norm);
+                                    var unitVector = new OpenCvSharp.Point2d(v0 / norm, v1 / norm);
 
                                     foreach (var t in nextTerminals.OrderBy(q => GetCost(q, p, unitVector)))
                                     {
@@ -450,7 +450,7 @@ namespace Raster2Vector
                                 var v0 = p.X - prevP.X + 0.47 * (prevP.X - prevPrevP.X);
                                 var v1 = p.Y - prevP.Y + 0.47 * (prevP.Y - prevPrevP.Y);
                                 var norm = Math.Sqrt(v0 * v0 + v1 * v1);
-                                var unitVector = new OpenCvSharp.Point(v0 / norm, v1 / norm);
+                                var unitVector = new OpenCvSharp.Point2d(v0 / norm, v1 / norm);
 
                                 // コストが最も低い次の点を探す
                                 nextPoint = nextPoints.OrderBy(q => GetCost(q, p, unitVector)).First();
@@ -543,14 +543,14 @@ namespace Raster2Vector
         /// Lower cost means nearer and more along the direction. With lineEnd at the origin and
         /// unitVector (1,0), (3,0) costs 9 - 2.97 = 6.03 and (-3,0) costs 11.97.
         /// </summary>
-        private static double GetCost(Point p, Point lineEnd, Point unitVector)
+        private static double GetCost(Point p, Point lineEnd, OpenCvSharp.Point2d unitVector)
         {
             int parallelBaseX = p.X - lineEnd.X;
             int parallelBaseY = p.Y - lineEnd.Y;
 
             var distanceSquared = parallelBaseX * parallelBaseX + parallelBaseY * parallelBaseY;
 
-            var parallelAxisLength = (double)(parallelBaseX * unitVector.X + parallelBaseY * unitVector.Y);
+            var parallelAxisLength = parallelBaseX * unitVector.X + parallelBaseY * unitVector.Y;
             return distanceSquared - 0.99 * parallelAxisLength;
         }
 
