@@ -3,6 +3,7 @@ namespace Raster2Vector
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -246,8 +247,8 @@ namespace Raster2Vector
                                     if (points.Length < 2)
                                         throw new Exception("illegal point coordinate format: " + item);
 
-                                    if (double.TryParse(points[0], out double x)
-                                        && double.TryParse(points[1], out double y))
+                                    if (double.TryParse(points[0], NumberStyles.Float, CultureInfo.InvariantCulture, out double x)
+                                        && double.TryParse(points[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double y))
                                     {
                                         line.AddPoint(new OpenCvSharp.Point(x, y));
                                     }
