@@ -823,7 +823,7 @@ class DrawDefline : IDisposable
                 if (blkRef.AttributeCollection.Count == 0)
                 {
                     using var btr = tr.GetObject(blkRef.BlockTableRecord, OpenMode.ForRead) as BlockTableRecord;
-                    if (!btr!.HasAttributeDefinitions) return;
+                    if (!btr!.HasAttributeDefinitions) continue;
 
                     // 属性を複製
                     foreach (var id in btr)
@@ -1220,6 +1220,7 @@ class DrawDefline : IDisposable
                 if (values.TryGetValue(attDef.Tag, out var value))
                 {
                     attRef.TextString = value.Item1;
+                    attDef.UpgradeOpen();
                     attDef.Prompt = value.Item2;
                     attRef.WidthFactor = GetWidthFactor(attRef);
                 }
