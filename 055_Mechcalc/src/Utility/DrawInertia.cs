@@ -603,7 +603,6 @@ namespace Mechcalc.Utility
 
                         using (var attRef = new AttributeReference())
                         {
-                            tr.AddNewlyCreatedDBObject(attRef, true);
                             attRef.SetAttributeFromBlock(attDef, blkRef.BlockTransform);
                             attRef.Position = attDef.Position.TransformBy(blkRef.BlockTransform);
                             // Tags missing from the table still receive an attribute, with the
@@ -612,10 +611,12 @@ namespace Mechcalc.Utility
                             {
                                 var str = att[attDef.Tag];
                                 attRef.TextString = str.Item1;
+                                attDef.UpgradeOpen();
                                 attDef.Prompt = str.Item2;
                             }
 
                             blkRef.AttributeCollection.AppendAttribute(attRef);
+                            tr.AddNewlyCreatedDBObject(attRef, true);
                         }
                     }
                 }
