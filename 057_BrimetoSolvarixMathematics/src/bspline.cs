@@ -91,7 +91,7 @@ namespace Brimeto.Solvarix.Mathematics
             if (k == 1)
             {
                 int n;
-                if (t(i, k) <= u && u < t(i + 1, k))
+                if (t(i, K) <= u && u < t(i + 1, K))
                 {
                     n = 1;
                 }
@@ -103,7 +103,11 @@ namespace Brimeto.Solvarix.Mathematics
             }
             else
             {
-                return ((u - t(i, k)) * blend(i, k - 1, u)) / (t(i + k - 1, k) - t(i, k)) - ((t(i + k, k) - u) * blend(i + 1, k - 1, u)) / (t(i + k, k) - t(i + 1, k));
+                double d1 = t(i + k - 1, K) - t(i, K);
+                double d2 = t(i + k, K) - t(i + 1, K);
+                double a = d1 == 0 ? 0 : ((u - t(i, K)) * blend(i, k - 1, u)) / d1;
+                double b = d2 == 0 ? 0 : ((t(i + k, K) - u) * blend(i + 1, k - 1, u)) / d2;
+                return a + b;
             }
         }
 
