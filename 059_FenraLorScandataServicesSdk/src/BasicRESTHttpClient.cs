@@ -73,11 +73,10 @@ namespace FenraLor.ScandataServices.Sdk
             }
 
 
-            // The user agent is sent as a product token without a version.
+            // The user agent is sent as given.
             if (!string.IsNullOrEmpty(options.UserAgent))
             {
-                httpClient.DefaultRequestHeaders.UserAgent.Add(
-                    new ProductInfoHeaderValue(new ProductHeaderValue(options.UserAgent)));
+                httpClient.DefaultRequestHeaders.TryAddWithoutValidation("User-Agent", options.UserAgent);
             }
 
             return httpClient;
