@@ -15,16 +15,16 @@ namespace FenraLor.ScandataServices.Sdk.Model
         /// <summary>
         /// Gets or sets the type of the preview image (horizontal/vertical).
         /// </summary>
-        private string Type { get; set; }
+        public string Type { get; set; }
 
         /// <summary>
         /// Gets or sets the preview image format (png/jpeg).
         /// </summary>
-        private string Format { get; set; }
+        public string Format { get; set; }
 
         /// <summary>
         /// Gets or sets the preview image download URL.
         /// </summary>
-        private Uri DownloadUrl { get; set; }
+        public Uri DownloadUrl { get; set; }
     }
 }
