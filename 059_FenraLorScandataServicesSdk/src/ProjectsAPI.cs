@@ -84,10 +84,10 @@ namespace FenraLor.ScandataServices.Sdk
 
         public async Task<bool> RemoveAsync(string projectId)
         {
-            // A null result, which comes back when the global lookup finds no project, makes the
-            // StatusCode read throw.
+            // A null result, which comes back when the global lookup finds no project, counts as
+            // a failed delete.
             var result = await projectsClient.RunUsingRegionByProjectId((region) => projectsClient.DeleteItemResult(new Uri($"projects/{projectId}", UriKind.Relative), region.SdsBaseUrl), projectId);
-            if (result.StatusCode == HttpStatusCode.OK)
+            if (result?.StatusCode == HttpStatusCode.OK)
             {
                 // Drops the cached region only after a successful delete, so a failed delete keeps
                 // routing to the same server.
