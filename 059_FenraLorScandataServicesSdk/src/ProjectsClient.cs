@@ -18,8 +18,8 @@ namespace FenraLor.ScandataServices.Sdk
         /// </summary>
         private const string ALL_REGIONS_LIST = "ALL_REGIONS_LIST";
         /// <summary>
-        /// Static but reassigned by each constructor, so every instance shares whichever semaphore
-        /// was created last.
+        /// Static and created once by the first constructor, so every instance shares the same
+        /// semaphore.
         /// </summary>
         private static SemaphoreSlim _semaphore;
 
@@ -36,7 +36,7 @@ namespace FenraLor.ScandataServices.Sdk
         internal ProjectsClient(ITokenProvider tokenProvider, ClientOptions options)
             : base(tokenProvider, options)
         {
-            _semaphore = new SemaphoreSlim(1);
+            Interlocked.CompareExchange(ref _semaphore, new SemaphoreSlim(1), null);
             _memoryCache = new MemoryCache("cache_ProjectsClient");
         }
 
@@ -86,6 +86,7 @@ namespace FenraLor.ScandataServices.Sdk
             var allRegions = await GetOrAddProjectRegionsAsync(() => GetItem<System.Collections.Generic.IEnumerable<ScanDataProjectRegion>>(new Uri("global/regions", UriKind.Relative)));
 
             // Update cache
+            ClearRegionByProjectId(projectId);
             var project = await GetOrAddAsync(projectId, () => Task.FromResult(allRegions.FirstOrDefault(t => t.ConnectRegion == connectRegion)), offset: null);
         }
 
@@ -112,9 +113,9 @@ namespace FenraLor.ScandataServices.Sdk
             ScanDataProjectRegion result = default;
             try
             {
-                // Blocking wait, held across the awaited extractor, so one slow lookup stalls all
+                // Asynchronous wait, held across the awaited extractor, so one slow lookup stalls all
                 // cache users and the semaphore must never be re-entered inside the extractor.
-                _semaphore.Wait();
+                await _semaphore.WaitAsync();
                 var cache = _memoryCache.Get(Id);
                 if (cache != null)
                 {
@@ -146,7 +147,7 @@ namespace FenraLor.ScandataServices.Sdk
 
             try
             {
-                _semaphore.Wait();
+                await _semaphore.WaitAsync();
                 var cache = _memoryCache.Get(ALL_REGIONS_LIST);
                 if (cache != null)
                 {
