@@ -302,6 +302,7 @@ namespace PdfViewer
             // ページをレンダリング
             var image = RenderPage(pageIndex, width, height);
             pdfImage1.Source = BitmapToImageSource(image);
+            image.Dispose();
             pdfImage1.Visibility = Visibility.Visible;
             pdfImage2.Source = null;
             pdfImage2.Visibility = Visibility.Collapsed;
@@ -364,6 +365,7 @@ namespace PdfViewer
             {
                 var rightImage = RenderPage(leftPageIndex + 1, width, height);
                 pdfImage2.Source = BitmapToImageSource(rightImage);
+                rightImage.Dispose();
                 pdfImage2.Width = width;
                 pdfImage2.Height = height;
                 pdfImage2.Visibility = Visibility.Visible;
@@ -378,6 +380,7 @@ namespace PdfViewer
                 // stays on the left of the centred pair.
                 pdfImage2.Visibility = Visibility.Hidden;
             }
+            leftImage.Dispose();
 
             // ページ番号を更新
             pageNumberTextBox.Text = (pageIndex + 1).ToString();
@@ -413,6 +416,7 @@ namespace PdfViewer
             pdfImage1.Visibility = Visibility.Hidden;
 
             pdfImage2.Source = BitmapToImageSource(image);
+            image.Dispose();
             pdfImage2.Width = width;
             pdfImage2.Height = height;
             pdfImage2.Visibility = Visibility.Visible;
@@ -459,6 +463,10 @@ namespace PdfViewer
         // ページナンバーテキストボックスの値が変更された時に発生するイベント
         private void PageNumberTextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
+            if (_pdfDocument == null)
+            {
+                return;
+            }
             // 入力された値を数値に変換
             if (int.TryParse(pageNumberTextBox.Text, out int page) && page > 0 && page <= _pdfDocument.PageCount)
             {
@@ -486,7 +494,7 @@ namespace PdfViewer
         private void pageNumberTextBox_PreviewTextInput(object sender, TextCompositionEventArgs e)
         {
             // 正規表現を用いて0～9までの値を判定して入力可能な値を制限する
-            var res = new Regex("[0-9]").IsMatch(e.Text);
+            var res = new Regex("^[0-9]+$").IsMatch(e.Text);
             if (!res)
             {
                 e.Handled = true; // 数字のみ
@@ -494,7 +502,7 @@ namespace PdfViewer
             }
 
             // 最大ページ数より入力された値が大きい場合値の入力を無効にする
-            if (int.Parse(e.Text) > _pdfDocument.PageCount)
+            if (_pdfDocument == null || !int.TryParse(e.Text, out int typed) || typed > _pdfDocument.PageCount)
             {
                 // e.Text holds only the newly typed characters, so this compares one digit against
                 // PageCount, not the whole number. Larger totals are clamped in TextChanged.
@@ -598,6 +606,10 @@ namespace PdfViewer
         // 後ろページ送りボタンを押した時に発生するイベント
         private void NextPageImage_MouseDown(object sender, MouseButtonEventArgs e)
         {
+            if (_pdfDocument == null)
+            {
+                return;
+            }
             if (_isTwoPageView)
             {
                 // With 10 pages (indices 0 to 9) repeated presses go 0, 1, 3, 5, 7, 9 and then
