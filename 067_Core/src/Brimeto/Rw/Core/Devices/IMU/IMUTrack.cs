@@ -388,6 +388,7 @@ namespace Brimeto.Rw.Core.Devices.IMU {
 					}
 				}
 
+				prev = odo;
 				i++;
 			}
 
