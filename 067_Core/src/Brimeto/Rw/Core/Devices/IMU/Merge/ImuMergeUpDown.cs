@@ -144,7 +144,7 @@ namespace Brimeto.Rw.Core.Devices.IMU.Merge
                 // sigma2 is zero at both ends (ddx = 0 and ddx = beginOdo - endOdo) and peaks
                 // mid-run, e.g. nominalSpeed 2 over a 100 span gives 0 at both ends and 25 at ddx
                 // = -50.
-                var sigma2 = nominalSpeed / 2 * (1 / (endOdo - beginOdo) * ddx * ddx - ddx);
+                var sigma2 = nominalSpeed / 2 * (1 / (beginOdo - endOdo) * ddx * ddx - ddx);
                 var sigma = nominalSpeed / (endOdo - beginOdo) * ddx + nominalSpeed / 2;
 
                 var finalSigma = 
@@ -153,10 +153,19 @@ namespace Brimeto.Rw.Core.Devices.IMU.Merge
                         projectResult.Gauge * trolleyData.Gauge * sigma * sigma +
                         projectResult.DirectionRight.SquaredLength() * 2.5e-07);
 
-                // w1 is infinite where sigma2 is zero, so at the run ends the blend yields NaN
-                // instead of the trolley position.
+                // w1 is infinite where sigma2 is zero, so at the run ends the trolley position
+                // is used directly.
                 double w1 = 1.0 / (sigma2 * sigma2);
                 double w2 = 1.0 / (finalSigma * finalSigma);
+
+                if (double.IsInfinity(w1))
+                {
+                    yield return trolleyData.Position;
+
+                    previousOdo = trolleyData.ModifiedOdometer;
+
+                    continue;
+                }
 
                 // Inverse-variance weighted mean of this run's position and the opposite track's
                 // right rail point.
