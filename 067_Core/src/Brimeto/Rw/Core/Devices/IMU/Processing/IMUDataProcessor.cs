@@ -275,7 +275,7 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
             IMUTrack = CreateIMUTrack(out rawImuDataProcessInfo);
             // This throws if no statistics entry starts at or before the earliest new reference
             // point.
-            IMUStatistics imuStatistics = Statistics.First(a => a.StartPoint.TimestampMs <= measurements[0].TimestampMs);
+            IMUStatistics imuStatistics = Statistics.Last(a => a.StartPoint.TimestampMs <= measurements[0].TimestampMs);
             imuStatistics.LineStatistics.Clear();
             List<IMULineStatistics> imuLineStatistics = rawImuDataProcessInfo.LineStatistics.FindAll(
                 a =>
