@@ -122,7 +122,7 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
 
         /// <summary>
         /// StartPoint and EndPoint throw when MeasuredPoints is empty, and so does anything that
-        /// uses them, such as the leveling age and the pause-region filter.
+        /// uses them, such as the pause-region filter.
         /// </summary>
         public MeasuredImuPoint StartPoint => MeasuredPoints.First();
         public MeasuredImuPoint EndPoint => MeasuredPoints.Last();
@@ -210,13 +210,13 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
                 LevelingGyroStdX = leveling.StdGyroX;
                 LevelingGyroStdY = leveling.StdGyroY;
                 LevelingGyroStdZ = leveling.StdGyroZ;
-                // Uses the StartPoint of the measured points, not the first IMU sample, so a
-                // leveling with no measured points throws here.
+                // Uses the StartPoint of the measured points, not the first IMU sample; with no
+                // measured points the leveling age is NaN.
                 RefPointLevelingRotation = leveling.GetTrueAcceleration().Angle(Vector3D.ZAxis);
 
                 // Example: a start at 700000 ms with the last leveling at 100000 ms gives 600 s. A
                 // leveling later than the start is clamped to 0.
-                LevelingAgeSeconds = (StartPoint.TimestampMs - leveling.LastTimestampMs) / 1000.0;
+                LevelingAgeSeconds = MeasuredPoints.Count > 0 ? (StartPoint.TimestampMs - leveling.LastTimestampMs) / 1000.0 : double.NaN;
                 LevelingAgeSeconds = LevelingAgeSeconds < 0 ? 0 : LevelingAgeSeconds;
             }
             else            
