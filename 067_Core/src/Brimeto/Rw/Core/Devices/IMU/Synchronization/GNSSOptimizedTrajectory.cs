@@ -166,6 +166,9 @@ namespace Brimeto.Rw.Core.Devices.IMU.Synchronization
             // An interval still open at the end of the track is closed at the last GNSS time.
             if (isLastPointBad)
                 intervalsWithoutGnss.Last()[1] = gnssTrack.Last().Time;
+            // If the last segment recovered but never closed, its interval ends at that segment's opening point.
+            else if (intervalsWithoutGnss.Any() && intervalsWithoutGnss.Last()[1] == DateTime.MaxValue)
+                intervalsWithoutGnss.Last()[1] = stationaryPoints[m - 1].Measurement.Time;
 
             // The first and last stationary points are always kept, so reference points cover both
             // ends.
