@@ -792,11 +792,11 @@ namespace Brimeto.Rw.Core.Devices.Scanners
             {
                 if (this.Configurations == null)
                 {
-                    this.Configurations = new[] { toUpdate };
+                    this.Configurations = new[] { (ScanGeometryDevice)toUpdate.Clone() };
                 }
                 else
                 {
-                    this.Configurations = this.Configurations.Append(toUpdate).ToArray();
+                    this.Configurations = this.Configurations.Append((ScanGeometryDevice)toUpdate.Clone()).ToArray();
                 }
             }
         }
@@ -903,12 +903,12 @@ namespace Brimeto.Rw.Core.Devices.Scanners
                 return;
             }
 
-            this.Devices = other.Devices;
+            this.Devices = other.Devices.Select(d => (ScanGeometryDevice)d.Clone());
             // After the copy, any device whose config name is not yet in Configurations is added
-            // there. These shared references leave Configurations holding each name at least once.
+            // there. These copies leave Configurations holding each name at least once.
             foreach (var config in this.Devices.Where(this.IsNotInConfigurations))
             {
-                this.Configurations = (this.Configurations ?? new ScanGeometryDevice[0]).Append(config).ToArray();
+                this.Configurations = (this.Configurations ?? new ScanGeometryDevice[0]).Append((ScanGeometryDevice)config.Clone()).ToArray();
             }
         }
 
