@@ -216,9 +216,8 @@ namespace Brimeto.Rw.Core.IMU.Models
 		/// </summary>
 		/// <returns><c>true</c> if initializing, <c>false</c> otherwise.</returns>
 		public bool IsInitializing() {
-			// Returns true when the no-go flag is clear. It overlaps HasError, which returns true
-			// when that flag is set.
-			return (MechanicalStatus & IMUMechanizationStatus.MechanicalNoGo) == 0;
+			// Returns true while the data valid flag is not yet set.
+			return (MechanicalStatus & IMUMechanizationStatus.DataValid) == 0;
 
 		}
 
