@@ -575,7 +575,7 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 			Angle angle2 = EstimateDriftAnglePitch();
 			Vector3D trueAcceleration = GetTrueAcceleration();
 			Vector3D vector3D = EstimateConfidenceInterval();
-			return string.Format(NumberFormatInfo.InvariantInfo, "Accel(<{0:F3}, {1:F3}, {2:F3}>), 95% CI(<{3:F3}, {4:F3}, {5:F3}>), Start({6:D2} hr {7:D2} min)", angle.Deg, angle2.Deg, trueAcceleration, vector3D, timeSpan.Hours, timeSpan.Minutes);
+			return string.Format(NumberFormatInfo.InvariantInfo, "Accel(<{0:F3}, {1:F3}, {2:F3}>), 95% CI(<{3:F3}, {4:F3}, {5:F3}>), Start({6:D2} hr {7:D2} min)", trueAcceleration.X, trueAcceleration.Y, trueAcceleration.Z, vector3D.X, vector3D.Y, vector3D.Z, timeSpan.Hours, timeSpan.Minutes);
 		}
 
 		/// <summary>
