@@ -219,9 +219,10 @@ namespace Brimeto.Rw.Core.IMU.MotionDetection
 			int sampleCount = statistics.Count;
 			// This assumes one sample per IMU period. The event carries the remaining seconds,
 			// e.g. (1000-300)/100 = 7, and it goes negative once the count passes the threshold.
-			// It is invoked without a null check, so it throws if nobody has subscribed.
-			if (sampleCount % imuFrequency == 0) { //this will fire on every second
-				secondElapsed(this, new TimeElapsedEventArgs((samplesThreshold - sampleCount) / imuFrequency));
+			// It is skipped when nobody has subscribed.
+			EventHandler<TimeElapsedEventArgs> secondHandler = secondElapsed;
+			if (sampleCount % imuFrequency == 0 && secondHandler != null) { //this will fire on every second
+				secondHandler(this, new TimeElapsedEventArgs((samplesThreshold - sampleCount) / imuFrequency));
 			}
 
 			// The stability checks run only on every reportFrequency-th sample, and other samples
