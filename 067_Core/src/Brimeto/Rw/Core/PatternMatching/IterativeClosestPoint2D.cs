@@ -395,7 +395,7 @@ namespace Brimeto.Rw.Core.PatternMatching
 
 			// Alter the current rotation and translation (R and T)
 			Rotation *= deltaRotation;
-			Translation += deltaTranslation;
+			Translation = (Vector2D)(deltaRotation * (new Point2D() + Translation)) + deltaTranslation;
 			IterationCount++;
 
 			// Mean weight over all pairs, including pairs whose weight is zero. For example,
