@@ -396,8 +396,8 @@ namespace Brimeto.Rw.Core.PatternMatching
             Vector3D deltaTranslation = (Vector3D)(centerOfMassReference - deltaRotation * centerOfMassSource);
 
             // Alter the current rotation and translation (R and T)
-            Rotation *= deltaRotation;
-            Translation += deltaTranslation;
+            Rotation = deltaRotation * Rotation;
+            Translation = (Vector3D)(deltaRotation * (new Point3D() + Translation)) + deltaTranslation;
 			IterationCount++;
 
 			// The mean weight per pair, counting zero-weight pairs. For example, a sum of 1.5 over
