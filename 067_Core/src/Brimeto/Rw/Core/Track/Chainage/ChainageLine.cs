@@ -410,6 +410,7 @@ namespace Brimeto.Rw.Core.Track.Chainage
             }
 
             var delta = startChainage - this.chainageLineCoordinateDescriptor.PlainStart;
+            ArrayUtils.AddOffset(this.internalStations, delta);
             this.chainageLineCoordinateDescriptor.OffsetBoundaries(delta);
         }
 
