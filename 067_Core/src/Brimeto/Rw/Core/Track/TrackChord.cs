@@ -193,8 +193,8 @@ namespace Brimeto.Rw.Core.Track
       });
       double[] d = new Vector3D(this.chordTarget, this.TrackTarget).ToArray();
       double[] e = p.Solve(d);
-      // e[0] is stored as the horizontal versine and e[1] as the vertical one, in that order.
-      return new TrackChordVersines(this.Position, perpendicularToCant, e[0], e[1]);
+      // e[1] is stored as the horizontal versine and e[0] as the vertical one, in that order.
+      return new TrackChordVersines(this.Position, perpendicularToCant, e[1], e[0]);
     }
 
     /// <summary>
