@@ -164,15 +164,14 @@ namespace Brimeto.Rw.Core.VectorMath
     }
 
     /// <summary>
-    /// The translation is added to vectors as well as points, so both overloads give the same
-    /// result.
+    /// Vectors are free, so only the linear part M is applied and the translation is not added.
     /// </summary>
     public static Vector3D operator *(AffineTransform3D a, Vector3D x)
     {
       double num1 = x.X;
       double num2 = x.Y;
       double num3 = x.Z;
-      return new Vector3D(num1 * a.m11 + num2 * a.m12 + num3 * a.m13 + a.t1, num1 * a.m21 + num2 * a.m22 + num3 * a.m23 + a.t2, num1 * a.m31 + num2 * a.m32 + num3 * a.m33 + a.t3);
+      return new Vector3D(num1 * a.m11 + num2 * a.m12 + num3 * a.m13, num1 * a.m21 + num2 * a.m22 + num3 * a.m23, num1 * a.m31 + num2 * a.m32 + num3 * a.m33);
     }
 
     /// <summary>
