@@ -50,11 +50,15 @@ namespace Brimeto.Rw.Core.VectorMath
     }
 
     /// <summary>
-    /// Compares only magnitudes, so 3+4i equals 5 and equals −5.
+    /// Compares real and imaginary parts; a null argument is not equal.
     /// </summary>
     public bool Equals(Complex other)
     {
-      return Complex.Abs(this).Equals(Complex.Abs(other));
+      if (object.ReferenceEquals(other, null))
+      {
+        return false;
+      }
+      return this.Real.Equals(other.Real) && this.Imaginary.Equals(other.Imaginary);
     }
 
     /// <summary>
