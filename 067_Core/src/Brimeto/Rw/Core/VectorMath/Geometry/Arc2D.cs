@@ -108,8 +108,12 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 				throw new ArgumentException("startPoint and endPoint too close together");
 			}
 			// Distance from the chord midpoint to the centre; a radius shorter than half the chord
-			// makes the root NaN, and no exception is thrown.
-			double num2 = Math.Sqrt(radius * radius - num * num);
+			// is rejected, and one equal to it up to rounding gives a half circle.
+			if (num - radius > tolerance)
+			{
+				throw new ArgumentException("Radius too small for the chord: " + radius + " m");
+			}
+			double num2 = Math.Sqrt(Math.Max(0.0, radius * radius - num * num));
 			if (rotationDirection == RotationDirection.CounterClockwise)
 			{
 				// The centre is placed on the side of the chord that makes the arc run in the
