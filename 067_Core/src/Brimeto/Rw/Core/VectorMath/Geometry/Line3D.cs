@@ -36,8 +36,8 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 
 		public bool Contains(Point3D point)
 		{
-			// With a zero limit and a strict < comparison, this overload always returns false.
-			return Contains(point, 0.0);
+			// Without a limit, only points at exactly zero distance count as lying on the line.
+			return Distance(point) <= 0.0;
 		}
 
 		public bool Contains(Point3D point, double accuracyLimit)
