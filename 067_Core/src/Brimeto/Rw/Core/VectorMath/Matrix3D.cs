@@ -339,7 +339,7 @@ namespace Brimeto.Rw.Core.VectorMath
 
             // Entries are the adjugate, the transposed cofactor matrix, scaled by 1 over the
             // determinant.
-            return new Matrix3D((M22 * M33 - M32 * M23) * overDet, (M13 * M32 - M12 * M33) * overDet, (M12 * M31 - M13 * M22) * overDet,
+            return new Matrix3D((M22 * M33 - M32 * M23) * overDet, (M13 * M32 - M12 * M33) * overDet, (M12 * M23 - M13 * M22) * overDet,
                 (M23 * M31 - M21 * M33) * overDet, (M11 * M33 - M13 * M31) * overDet, (M21 * M13 - M11 * M23) * overDet,
                 (M21 * M32 - M31 * M22) * overDet, (M31 * M12 - M11 * M32) * overDet, (M11 * M22 - M21 * M12) * overDet);
         }
