@@ -190,9 +190,9 @@ namespace Brimeto.Rw.Core.VectorMath {
                 return ( "{undefined}" );
             } else {
                 // The braces are doubled so the first Format builds a second format string.
-                // Example: with decimalPlaces 2 it builds "{{0:0.2}, {1:0.5}}". The number is
-                // placed literally after "0.", so it does not set the decimal count.
-                string str = string.Format( "{{{{0:0.{0}}}, {{1:0.{0}}}}}", decimalPlaces, decimalPlaces + 3 );
+                // Example: with decimalPlaces 2 it builds "{{{0:0.00}, {1:0.00}}}". One zero is
+                // placed after "0." per decimal place, so it sets the decimal count.
+                string str = string.Format( "{{{{{{0:0.{0}}}, {{1:0.{0}}}}}}}", new string( '0', decimalPlaces ) );
                 return ( string.Format( CultureInfo.InvariantCulture, str, this.X, this.Y ) );
             }
         }
