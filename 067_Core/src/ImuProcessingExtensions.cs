@@ -28,8 +28,8 @@ internal static class ImuProcessingExtensions
         var innerPoints = sensorDataList.GetPointsOfInterestByTime(innerImuPoints.Select(imuPoint => imuPoint.TimestampMs / 1000.0).ToArray()).ToList();
 
         //Calculate the frequency
-        var frequency = sensorDataList.Count / (gnssPoints[gnssPoints.Count - 1].TimeStamp -
-                                                gnssPoints[0].TimeStamp);
+        var frequency = sensorDataList.Count / (gnssPoints.Max(point => point.TimeStamp) -
+                                                gnssPoints.Min(point => point.TimeStamp));
 
         // Leveling values of all lines merged into one list ordered by time, which
         // ApplyLevelingCorrections needs in order to walk it alongside the samples.
@@ -283,6 +283,7 @@ internal static class ImuProcessingExtensions
         foreach (var refPointInfo in imuReferencePointsInfoList)
         {
             //do we find a starttimestamp in the imu point list?
+            index = 0;
             while (refPointInfo.TimeStampMs != gnssImuPoints[index].TimestampMs)
             {
                 index++;
