@@ -381,7 +381,7 @@ namespace Borland.Vcl.Units
 			if (((global::ShellNativeMethods.SHGetMalloc(ref shellMalloc) == 0) && ((object) shellMalloc != null)))
 			{
 				int initResult;
-				IntPtr displayName = Marshal.AllocHGlobal(260);
+				IntPtr displayName = Marshal.AllocHGlobal(260 * sizeof(char));
 				try
 				{
 				IntPtr rootItemIdList = IntPtr.Zero;
@@ -616,7 +616,7 @@ namespace MbcsUtils.Units
 		}
 		public static unsafe void AnsiStrToShortString([In()] string s, ref ShortString fs)
 		{
-			int maxLength = sizeof(void*) - 1;
+			int maxLength = 255;
 			ref byte[] target = ref fs.Data;
 			byte[] buffer = new byte[256];
 			Borland.Delphi.Units.System.__nf957b88e6f47dace8bdf982e(ref buffer, 255, AnsiClipRight(s, maxLength));
