@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 using Borland.Delphi;
 using Borland.Vcl;
@@ -107,6 +108,9 @@ namespace ControlDisplayedDetecter
             windowHandle = WinUtils.AllocateHWnd(new TWndMethod(HandleMessage));
         }
 
+        [DllImport("user32.dll", EntryPoint = "DefWindowProcW")]
+        private static extern IntPtr DefWindowProc(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
+
         private static bool HasState(Component component, TComponentState state)
         {
             return (TComponentHelper.get_ComponentState(component) & state) != 0;
@@ -121,7 +125,7 @@ namespace ControlDisplayedDetecter
         private void HandleMessage(ref TMessage message)
         {
             // Reports the message as handled by default; anything not posted by this component
-            // falls through to a zero result.
+            // is passed to the default window procedure.
             message.Result = new IntPtr(1);
             switch (message.Msg)
             {
@@ -132,7 +136,7 @@ namespace ControlDisplayedDetecter
                     RebuildChains();
                     break;
                 default:
-                    message.Result = IntPtr.Zero;
+                    message.Result = DefWindowProc(windowHandle, (uint)message.Msg, (IntPtr)message.WParam, (IntPtr)message.LParam);
                     break;
             }
         }
