@@ -533,7 +533,7 @@ namespace DQMlayer
 			Int32 id = 0;
 			id = get_layer_id(layer_name);
 			// Only an existing name is converted; an unknown name changes nothing.
-			if (id >= 0)
+			if (id >= 0 && LayersByID[id] != null)
 			{
 				LyrPtr = LayersByID[id];
 				// An existing CAD layer keeps its CAD_selected state.
@@ -823,7 +823,7 @@ namespace DQMlayer
 			Int32 i = 0;
 			i = get_layer_id(layer_name);
 			// InRange rejects the negated ids returned for unknown names.
-			if (Borland.Vcl.Units.Math.InRange(i, 0, layerIdTable.Count - 1) && layerIdTable[i].LayerIsEmpty())
+			if (Borland.Vcl.Units.Math.InRange(i, 0, layerIdTable.Count - 1) && layerIdTable[i] != null && layerIdTable[i].LayerIsEmpty())
 			{
 				// Removing a layer clears the selected flag 4 on every layer.
 				zero_set_layers(4);
