@@ -558,9 +558,9 @@ namespace DQMtype {
         public TDQMPointEty(object AOwner)
             : base(AOwner)
         {
-            // This constructor does not create AttachedEntityList, so that list is null unless the
-            // base constructor supplies one.
+            // This constructor creates AttachedEntityList after the base constructor has run.
             this.CodeData.Data = new byte[17];
+            this.AttachedEntityList = new TDQMEntityListBase();
         }
     }
 }
