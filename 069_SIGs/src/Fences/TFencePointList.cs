@@ -649,7 +649,7 @@ public class TFencePointList : XMLUtils.TXMLObjectList
 		{
 			result = false;
 		}
-		if (!result)
+		if (!result && (Count() > 0))
 		{
 			// Both ends are outside, but the line can still cut through the fence, so each fence
 			// edge, including the closing edge, is tested for intersection.
@@ -805,8 +805,10 @@ public class TFencePointList : XMLUtils.TXMLObjectList
 	
 	public override void Clear()
 	{
+		bool WasLoading = IsLoading;
 		base.Clear();
 		InitialiseDefaults();
+		IsLoading = WasLoading;
 	}
 	
 	public  void SetExtents(double MinX, double MinY, double MaxX, double MaxY)
@@ -1064,6 +1066,7 @@ public class TFencePointList : XMLUtils.TXMLObjectList
 	
 	public TFencePointList(bool AOwnsObjects) : base(AOwnsObjects)
 	{
+		InitialiseDefaults();
 	}
 
 
