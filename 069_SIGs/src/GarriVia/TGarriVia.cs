@@ -195,7 +195,7 @@ namespace GarriVia
 
             if (result == TxTELLANIAExportDesignErrorCode.expOK)
             {
-                if (fAccumulatedSVDNFFFile != null && fAccumulatedSVDNFFFile.HasData())
+                if (designFileType == TCTCTFileTypeToGenerate.fttgSVDFile && fAccumulatedSVDNFFFile != null && fAccumulatedSVDNFFFile.HasData())
                 {
                     // The memory-check data must be written into the file objects before
                     // SaveToFile, so that the saved files carry the sizes measured by
@@ -245,10 +245,9 @@ namespace GarriVia
                     // at the target is removed near the end.
                     exportCoordinateSystem = !isSpecialZone && GarriVia.Units.GarriVia.IsMemoryCheckRequired(machineSystemType, machineSystemVersion, csRecord, extendedGridSupport);
                     if (exportCoordinateSystem)
-                    {
                         result = GarriVia.Units.GarriVia.ValidateCoordinateSystemForExport(csRecord, extendedCSSupport, supportsExtendedGrids);
-                        if (result != TxTELLANIAExportDesignErrorCode.expOK)
-                            return result;
+                    if (exportCoordinateSystem && result == TxTELLANIAExportDesignErrorCode.expOK)
+                    {
 
                         TCSIBVersion csibVersion = TCSIBVersion.csib1p0;
                         double csibVersionNumber = CoordinateSystemUtils.Units.CoordinateSystemUtils.Version1_0;
