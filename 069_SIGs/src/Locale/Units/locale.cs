@@ -106,7 +106,7 @@ namespace Locale.Units
                 // cannot be changed in place.
                 mset = System.Globalization.CultureInfo.InvariantCulture.NumberFormat.Clone() as NumberFormatInfo;
                 mset.NumberDecimalDigits = DP;
-                NoLocaleFloatToStrFResult = Borland.Vcl.Units.SysUtils.FloatToStr(F, mset);
+                NoLocaleFloatToStrFResult = Borland.Vcl.Units.SysUtils.FloatToStrF(F, Borland.Vcl.TFloatFormat.ffFixed, 18, DP, mset);
             }
             return NoLocaleFloatToStrFResult;
         }

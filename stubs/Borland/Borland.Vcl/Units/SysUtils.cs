@@ -286,6 +286,24 @@ namespace Borland.Vcl.Units
             }
         }
 
+        /// <summary>FloatToStrF with the provider's decimal separator.</summary>
+        public static string FloatToStrF(double value, TFloatFormat format, int precision, int digits, IFormatProvider provider)
+        {
+            NumberFormatInfo nf = NumberFormatInfo.GetInstance(provider);
+            string savedDecimal = DecimalSeparator, savedThousand = ThousandSeparator;
+            try
+            {
+                DecimalSeparator = nf.NumberDecimalSeparator;
+                ThousandSeparator = nf.NumberGroupSeparator;
+                return FloatToStrF(value, format, precision, digits);
+            }
+            finally
+            {
+                DecimalSeparator = savedDecimal;
+                ThousandSeparator = savedThousand;
+            }
+        }
+
         public static string FloatToStr(double value)
         {
             return FloatToStrF(value, TFloatFormat.ffGeneral, 15, 0);
