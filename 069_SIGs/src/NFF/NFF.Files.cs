@@ -145,7 +145,7 @@ namespace NFF {
 						if (U32_bytesRead < 2) {
 							throw new EStreamError(SysUtils.Format("%d too few bytes read from stream",new object[] {(2 - U32_bytesRead)}));
 						}
-						Surface.ReferenceSurfaceID = U16;
+						Surface.ReferenceSurfaceID = (U16 == ushort.MaxValue) ? -1 : U16;
 					}
 					Surface.Name = StreamUtils.Units.StreamUtils.ReadWideStringFromStream(Stream);
 				}
