@@ -180,6 +180,7 @@ namespace NFF
                 throw;
             } catch (System.Exception)
             {
+                throw;
             }
         }
         
@@ -339,8 +340,15 @@ namespace NFF
         public TNFFGridSurfaceFile(Object AOwner)
             : base(AOwner)
         {
+            tinModel = new global::TTM.TBrimetoTINModel();
+            triangles = new Borland.Vcl.TObjectList();
+            triangles.OwnsObjects = false;
+            triangles.Capacity = 100;
+            surfaceIndex = 0;
+            cellFileName = "";
         }
         public TNFFGridSurfaceFile()
+            : this((Object)null)
         {
         }
 
