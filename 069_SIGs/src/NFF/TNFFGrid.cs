@@ -461,7 +461,7 @@ namespace NFF
 						// along the arc gets z1 = 12.5.
 						if (arc.Z1 != Pas_DECL.Units.Pas_DECL.nullreal && arc.Z2 != Pas_DECL.Units.Pas_DECL.nullreal)
 						{
-							double startDistance = ArcSweep(startAngle, sections[i].StartAngle, arc.Clockwise) * radius;
+							double startDistance = sections[i].StartAngle == startAngle ? 0.0 : ArcSweep(startAngle, sections[i].StartAngle, arc.Clockwise) * radius;
 							double endDistance = ArcSweep(startAngle, sections[i].EndAngle, arc.Clockwise) * radius;
 							// With zero length both distances are also zero, so this branch yields
 							// Z1 and avoids division by zero.
