@@ -180,6 +180,13 @@ namespace NFFGuidanceAlignmentAccumulator
 					return false;
 				}
 				
+				// A smoothed polyline still open is closed into the alignment first; if that
+				// fails the alignment has already been discarded.
+				if (CurrentPolyLine != null && !EndSmoothedPolyline())
+				{
+					return false;
+				}
+				
 				// An alignment with no entities has no stations to copy, so it is rejected and
 				// discarded.
 				if (((TList)CurrentAlignment.Entities).Count == 0)
