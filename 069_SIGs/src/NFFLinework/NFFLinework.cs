@@ -440,9 +440,9 @@ namespace NFFLinework
                         }
                         else
                         {
-                            // Any other character here is appended after the fixed text "%03d",
-                            // which is not run through Format.
-                            Result = (Result + "%03d" + Borland.Delphi.Units.System.CharToString(((char)(C))));
+                            // Any other character here is written as "%%" followed by its
+                            // three-digit character code.
+                            Result = (Result + "%%" + C.ToString("000"));
                         }
                     }
                     else
