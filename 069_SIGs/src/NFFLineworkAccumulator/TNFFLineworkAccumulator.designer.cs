@@ -322,6 +322,7 @@ namespace NFFLineworkAccumulator
         public bool Add2DPolylinePoint(double x1, double y1)
         {
             bool result = false;
+            bool tooShort = false;
             try
             {
                 if (currentPolyline != null && !polylineIs3D)
@@ -333,11 +334,15 @@ namespace NFFLineworkAccumulator
                         currentPolyline.Entities.Add(new DXFFileClass.TDXFLineEntity("0", currentPolyline.Colour, ((DXFFileClass.TDXFLineEntity)(currentPolyline.Entities.Last())).X2, ((DXFFileClass.TDXFLineEntity)(currentPolyline.Entities.Last())).Y2, Pas_DECL.Units.Pas_DECL.nullreal, x1, y1, Pas_DECL.Units.Pas_DECL.nullreal));
                         result = true;
                     }
+                    else
+                    {
+                        tooShort = true;
+                    }
                 }
             }
             finally
             {
-                if (!result)
+                if (!result && !tooShort)
                 {
                     object polyline = currentPolyline;
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref polyline);
@@ -351,6 +356,7 @@ namespace NFFLineworkAccumulator
         public bool Add3DPolylinePoint(double x1, double y1, double z1)
         {
             bool result = false;
+            bool tooShort = false;
             try
             {
                 if (z1 != Pas_DECL.Units.Pas_DECL.nullreal && currentPolyline != null && polylineIs3D)
@@ -363,11 +369,15 @@ namespace NFFLineworkAccumulator
                         boundingExtents.Include(x1, y1, z1);
                         result = true;
                     }
+                    else
+                    {
+                        tooShort = true;
+                    }
                 }
             }
             finally
             {
-                if (!result)
+                if (!result && !tooShort)
                 {
                     object polyline = currentPolyline;
                     Borland.Vcl.Units.SysUtils.FreeAndNil(ref polyline);
