@@ -68,6 +68,9 @@ namespace PAS_Ba.Units {
                     // 11 pages.
                     int numpages = ((size + 1) / (*local_array).ElementsPerPage) + 1;
                     (*local_array).Data.Capacity = (size + 1);
+                    if ((*local_array).Data.Count < (size + 1)) {
+                        (*local_array).Data.Count = (size + 1);
+                    }
                     (*local_array).NumPages = (ushort)numpages;
                     (*local_array).MaxIndex = size;
                     
