@@ -147,8 +147,8 @@ namespace PAS_Str.Units
             int _with1 = T == null ? 0 : T.Length;
             if (_with1 < N)
             {
-                // Calls T.ToString(), so a null T with N above 0 throws here.
-                Result = new string(' ', (N - (T == null ? 0 : T.Length)) / 2).ToString() + T.ToString() + new string(' ', (N - (T == null ? 0 : T.Length)) / 2).ToString();
+                // A null T concatenates as an empty string, so only the padding is returned.
+                Result = new string(' ', (N - (T == null ? 0 : T.Length)) / 2).ToString() + T + new string(' ', (N - (T == null ? 0 : T.Length)) / 2).ToString();
             }
             else
             {
