@@ -194,9 +194,9 @@ namespace Pas_lang.Units
                         Borland.Delphi.Units.System.Insert("\r\n", ref MsgTextTemp, i);
                         Borland.Delphi.Units.System.Delete(ref MsgTextTemp, i + 2, 2);
                     }
-                // Steps over both bytes of a DBCS pair so that a trail byte is never read as a
-                // backslash.
-                if (NativeApi.IsDBCSLeadByte((byte)MsgTextTemp[i - 1]) != Borland.Delphi.LongBool.False)
+                // Steps over both halves of a UTF-16 surrogate pair; every other char is one
+                // whole character.
+                if (char.IsSurrogatePair(MsgTextTemp, i - 1))
                     i += 2;
                 else
                     i++;
