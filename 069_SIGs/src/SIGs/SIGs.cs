@@ -540,7 +540,7 @@ namespace SIGs
         }
         public void SynchronizedPublish()
         {
-            // This runs on the main thread from the queued call and goes to the base publish,
+            // This runs on the main thread from the synchronised call and goes to the base publish,
             // skipping the lock and thread checks in the new Publish below. Sender here is the
             // base class member, not a parameter.
             base.Publish(Sender);
@@ -590,7 +590,7 @@ namespace SIGs
             // Publishing goes straight to subscribers when synchronisation is handled externally,
             // when the subclass does not need the main thread, when an external mutex is set, or
             // when the caller already is the main thread. Only a worker thread publishing through
-            // the internal mutex is marshalled through TThread.Queue.
+            // the internal mutex is marshalled through TThread.Synchronize.
             if (FThreadSynchronisationHandledExternally || (!RequiresMainThreadSynchronisation()) || (externalMutex != null) || (threadId == Units.SIGs.MainThreadId))
                 base.Publish(Sender);
             else
@@ -598,7 +598,7 @@ namespace SIGs
                 TWin32Thread Thread = null;
                 // A worker thread must have been registered with RegisterThread first. The loop
                 // finds the TWin32Thread whose ThreadID matches the calling thread, and that
-                // thread object is what the queued call is bound to.
+                // thread object is what the synchronised call is bound to.
                 for (var ThreadIndex = 0;ThreadIndex <= threadList.Count - 1;ThreadIndex ++ )
                 {
                     if (((TWin32Thread)threadList[ThreadIndex]).ThreadID == threadId)
@@ -611,8 +611,7 @@ namespace SIGs
                 if (Thread == null)
                     Borland.Delphi.Units.System.__na9e2653a6652c9751c5e0669("Unknown Thread caller in threaded SIG publish", "C:\\Dev v7.6-CYRAREX\\libraries\\common\\SIGs.pas", 1404);
                 else
-                    TThread.Queue((TThread.__n91075248e8f09c5a3bfe1d5a)(object)(Borland.Delphi.Units.System.__nef0726f7190bd53527b35cfc(Thread) as TWin32Thread.__n060c5f18fe994ff83c1f55fa), Thread, 
-                        new TThreadMethod(SynchronizedPublish));
+                    TThread.Synchronize(new TThreadMethod(SynchronizedPublish));
             }
         }
     } // TMultiThreadedSIGBase
