@@ -696,7 +696,7 @@ public sealed class SVOUtils
       }
       Locations.Notes = new TStringList();
       try {
-        if (SubfoldersHaveTagFiles(ref Locations, ".Production-Data") || FolderHasTagFile(ref Locations, ".Production-Data (Archived)") || FolderHasTagFile(ref Locations, "Production-Data (Archived)") || SubfoldersHaveTagFiles(ref Locations, ".Production-Archive") || SubfoldersHaveTagFiles(ref Locations, ".TCCSync-Archive")) {
+        if (SubfoldersHaveTagFiles(ref Locations, ".Production-Data") || SubfoldersHaveTagFiles(ref Locations, ".Production-Data (Archived)") || SubfoldersHaveTagFiles(ref Locations, "Production-Data (Archived)") || SubfoldersHaveTagFiles(ref Locations, ".Production-Archive") || SubfoldersHaveTagFiles(ref Locations, ".TCCSync-Archive")) {
           return result;
         }
       } finally {
@@ -1111,11 +1111,8 @@ public sealed class SVOUtils
           }
           while (j != n1);
         }
-        // This stops early when a pass makes no swap, meaning none of the later elements compared
-        // greater at position I.
-        if (!swapped) {
-          break;
-        }
+        // A pass with no swap only shows that position I already holds the smallest element, so
+        // every position is still visited.
         I++;
       }
       while (I != n);
