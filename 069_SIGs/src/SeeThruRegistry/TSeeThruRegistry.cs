@@ -83,8 +83,15 @@ namespace SeeThruRegistry
         public new int ReadInteger([In] string Name)
         {
             PrepareValueRedirect(Name);
-            int ReadInteger = base.ReadInteger(Name);
-            RestoreSavedKey();
+            int ReadInteger;
+            try
+            {
+                ReadInteger = base.ReadInteger(Name);
+            }
+            finally
+            {
+                RestoreSavedKey();
+            }
             return ReadInteger;
         }
 
