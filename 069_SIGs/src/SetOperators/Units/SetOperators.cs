@@ -12,11 +12,10 @@ namespace SetOperators.Units {
             int lastIndex, index;
             byte count = 0;
             int firstIndex = 0;
-            // Bit indices run from 0 to ASetSize*8 inclusive, so one bit past the last byte is
-            // tested as well.
-            lastIndex = ASetSize << 3;
+            // Bit indices run from 0 to ASetSize*8 - 1, covering each bit of every byte.
+            lastIndex = (ASetSize << 3) - 1;
             index = firstIndex;
-            // A size of zero still tests index 0; the count is a byte, so more than 255 members
+            // A size of zero tests no index; the count is a byte, so more than 255 members
             // wraps around.
             if (lastIndex >= index) {
                 lastIndex++;
