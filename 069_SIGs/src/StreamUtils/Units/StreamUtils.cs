@@ -357,7 +357,7 @@ namespace StreamUtils.Units
         {
             int iBytesRead;
 
-            byte[] iBytes = null;
+            byte[] iBytes = new byte[16];
             Guid ReadGUIDFromStreamResult;
 
             var iGUID = new Guid();
