@@ -221,7 +221,7 @@ namespace TTM
 				{
 					// Writes the Tag set by the last NumberTriangles call. It is stale if the
 					// triangle list changed since.
-					Units.TTM.WriteInteger(S, this[Index].Tag, (Int16)Header.TriangleNumberSize);
+					Units.TTM.WriteInteger(S, (this[Index] == null) ? 0 : this[Index].Tag, (Int16)Header.TriangleNumberSize);
 					Index++;
 				} 
 				while (Index != LastIndex);
