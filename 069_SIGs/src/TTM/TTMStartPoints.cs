@@ -65,7 +65,7 @@ namespace TTM
 				throw new OverflowException();
 			}
 			TTM.Units.TTM.WriteReal(S, num2, (short)Header.VertexCoordinateSize);
-			TTM.Units.TTM.WriteInteger(S, this.Triangle.Tag, (short)Header.TriangleNumberSize);
+			TTM.Units.TTM.WriteInteger(S, (this.Triangle != null) ? this.Triangle.Tag : 0, (short)Header.TriangleNumberSize);
 		}
 
 		public void LoadFromStream(TStream S, [In] TTTMHeaderRecord Header, TTriangles Triangles)
