@@ -460,7 +460,7 @@ namespace Utils.Units
 			string text = PathName;
 			// A trailing delimiter is removed except after a drive colon, so "C:\" keeps its root
 			// form.
-			if (SysUtils.IsPathDelimiter(text, (text != null) ? text.Length : 0) && Utils.AnsiCharAt(text, ((text != null) ? text.Length : 0) - 1) != ":")
+			if (SysUtils.IsPathDelimiter(text, (text != null) ? text.Length : 0) && ((text != null) ? text.Length : 0) > 1 && Utils.AnsiCharAt(text, ((text != null) ? text.Length : 0) - 1) != ":")
 			{
 				text = text.Substring(0, (((text != null) ? text.Length : 0) - 1 >= 1) ? (((text != null) ? text.Length : 0) - 1) : 0);
 			}
@@ -493,6 +493,10 @@ namespace Utils.Units
 		}
 		public static bool CanCreateFile([In] string Filename)
 		{
+			if (SysUtils.FileExists(Filename))
+			{
+				return !SysUtils.FileIsReadOnly(Filename);
+			}
 			Borland.Delphi.Text file = default(Borland.Delphi.Text);
 			Borland.Delphi.Units.System.AssignFile(ref file, Filename);
 			int ioResult = Borland.Delphi.Units.System.IOResult();

@@ -620,6 +620,12 @@ namespace Borland.Vcl.Units
             catch (IOException) { return -1; }
         }
 
+        /// <summary>True when the file has the read-only attribute (or its attributes can't be read).</summary>
+        public static bool FileIsReadOnly(string fileName)
+        {
+            return (FileGetAttr(fileName) & faReadOnly) != 0;
+        }
+
         /// <summary>Sets the read-only/hidden/archive attributes; returns 0 or an error code.</summary>
         public static int FileSetAttr(string fileName, int attr)
         {
