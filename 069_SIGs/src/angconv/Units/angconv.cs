@@ -108,12 +108,12 @@ namespace angconv.Units
             {
                 if (units == Pas_DECL.angle_units_type.gons)
                 {
-                    // Only the first "G" is removed; AnsiUpperCase turns the lowercase "g" into
-                    // "G", so the search matches an uppercase G rather than the lowercase suffix
-                    // that FormatAngleInUnits appends.
-                    if (SysUtils.AnsiPos(SysUtils.AnsiUpperCase("g"), source) > 0)
+                    // Only the first "g" or "G" is removed; both the letter and the source are
+                    // upper-cased for the search, so the lowercase suffix that FormatAngleInUnits
+                    // appends is matched.
+                    if (SysUtils.AnsiPos(SysUtils.AnsiUpperCase("g"), SysUtils.AnsiUpperCase(source)) > 0)
                     {
-                        Delete(ref source, SysUtils.AnsiPos(SysUtils.AnsiUpperCase("g"), source), 1);
+                        Delete(ref source, SysUtils.AnsiPos(SysUtils.AnsiUpperCase("g"), SysUtils.AnsiUpperCase(source)), 1);
                         source = PAS_Str.Units.PAS_Str.strip_blanks(source);
                     }
 
@@ -478,8 +478,13 @@ namespace angconv.Units
 
                     // The sign is read from the first character, because the degree part alone
                     // would lose it for "-0°30'". The minutes and seconds are subtracted from the
-                    // magnitude, so "-12°30'" gives -12.5 and not -11.5. An empty source throws
-                    // IndexOutOfRangeException at this point.
+                    // magnitude, so "-12°30'" gives -12.5 and not -11.5. An empty source is
+                    // rejected at this point.
+                    if (Length(source) == 0)
+                    {
+                        return result;
+                    }
+
                     if (source[0] == '-')
                     {
                         angle = EnsureFinite(-EnsureFinite(System.Math.Abs(angle)) - minutes / 60d - seconds / 3600d);
