@@ -197,6 +197,10 @@ namespace execute.Units
             System.IntPtr stdErrWrite;
             uint numBytesRead;
             byte[] Buffer = new byte[256];
+            System.Threading.Thread OutReader = null;
+            System.Threading.Thread ErrReader = null;
+            System.IO.MemoryStream OutData = new System.IO.MemoryStream();
+            System.IO.MemoryStream ErrData = new System.IO.MemoryStream();
             securityAttributes.nLength = (uint)(System.Runtime.InteropServices.Marshal.SizeOf(securityAttributes));
             // Inheritable pipe handles let the child write to stdout and stderr.
             securityAttributes.bInheritHandle = unchecked((Borland.Delphi.LongBool)(-1));
@@ -213,6 +217,11 @@ namespace execute.Units
             // 48 is CREATE_NEW_PROCESS_GROUP plus DETACHED_PROCESS. The child inherits handles so
             // it receives the pipe write ends.
             NoErrors = NativeApi.CreateProcess(null, new System.Text.StringBuilder(ExeName + " " + Arguments), System.IntPtr.Zero, System.IntPtr.Zero, unchecked((Borland.Delphi.LongBool)(-1)), 48u, null, null, ref startupInfo, out ProcessInfo) != (Borland.Delphi.LongBool)0;
+            if (NoErrors)
+            {
+                OutReader = StartPipeReader(stdOutRead, OutData);
+                ErrReader = StartPipeReader(stdErrRead, ErrData);
+            }
             TerminateRequested = false;
             if (NoErrors && Block)
             {
@@ -277,8 +286,10 @@ namespace execute.Units
                     AStream = new Borland.Vcl.TMemoryStream();
                     try
                     {
-                        // Stdout is drained fully before stderr. A child that fills the stderr
-                        // pipe buffer before exiting can therefore stall the read of stdout.
+                        // Stdout and stderr are drained by background readers while the child
+                        // runs, so neither pipe buffer can fill and stall the child.
+                        OutReader.Join();
+                        AStream.Write(OutData.ToArray(), (int)OutData.Length);
                         while (true)
                         {
                             NoErrors = NativeApi.ReadFile(stdOutRead, Buffer, (uint)(Buffer != null ? Buffer.Length : 0), out numBytesRead, System.IntPtr.Zero) != (Borland.Delphi.LongBool)0;
@@ -300,6 +311,8 @@ namespace execute.Units
                     AStream = new Borland.Vcl.TMemoryStream();
                     try
                     {
+                        ErrReader.Join();
+                        AStream.Write(ErrData.ToArray(), (int)ErrData.Length);
                         while (true)
                         {
                             NoErrors = NativeApi.ReadFile(stdErrRead, Buffer, (uint)(Buffer != null ? Buffer.Length : 0), out numBytesRead, System.IntPtr.Zero) != (Borland.Delphi.LongBool)0;
@@ -327,6 +340,21 @@ namespace execute.Units
                 NativeApi.CloseHandle(ProcessInfo.hProcess);
                 NativeApi.CloseHandle(ProcessInfo.hThread);
             }
+        }
+        private static System.Threading.Thread StartPipeReader(System.IntPtr ReadHandle, System.IO.MemoryStream Data)
+        {
+            System.Threading.Thread Reader = new System.Threading.Thread(new System.Threading.ThreadStart(delegate()
+            {
+                byte[] Chunk = new byte[256];
+                uint Count;
+                while (NativeApi.ReadFile(ReadHandle, Chunk, (uint)Chunk.Length, out Count, System.IntPtr.Zero) != (Borland.Delphi.LongBool)0)
+                {
+                    Data.Write(Chunk, 0, (int)Count);
+                }
+            }));
+            Reader.IsBackground = true;
+            Reader.Start();
+            return Reader;
         }
         public static void InitializeExecute()
         {
