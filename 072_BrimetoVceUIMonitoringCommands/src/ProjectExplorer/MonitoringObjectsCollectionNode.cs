@@ -45,7 +45,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.ProjectExplorer
         {
             var ret = false;
 
-            // Additions are only handled once the node has been expanded; before that, Populate
+            // Child nodes are only added once the node has been expanded; before that, Populate
             // builds the children later.
             if (Expanded) {
                 if (addedEntity is ITunnelMonitoringObject tmo) {
@@ -66,9 +66,13 @@ namespace Brimeto.Vce.UI.MonitoringCommands.ProjectExplorer
 
                 }
             }
+            else if (addedEntity is ITunnelMonitoringObject) {
+                Flagged = IsFlagged(entity);
+                Visible = HasChildren;
+            }
 
-            // Sorting, re-flagging and showing the node happen only when a child accepted the
-            // entity, which avoids extra work for entities that belong elsewhere.
+            // When expanded, sorting, re-flagging and showing the node happen only when a child
+            // accepted the entity, which avoids extra work for entities that belong elsewhere.
             if (ret == true) {
                 Items.Sort();
                 Flagged = IsFlagged(entity);
