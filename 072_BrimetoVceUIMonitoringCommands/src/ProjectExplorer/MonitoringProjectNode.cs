@@ -56,6 +56,9 @@ namespace Brimeto.Vce.UI.MonitoringCommands.ProjectExplorer
             if ((monitoringProject != null))
             {
                 this.entity = monitoringProject;
+                this.Text = Wrapper?.Description ?? string.Empty;
+                this.Visible = Show;
+                this.Flagged = Flag;
             }
             else if (addedEntity is IMonitoringPointsCollection monitoringPointsCollection)
             {
