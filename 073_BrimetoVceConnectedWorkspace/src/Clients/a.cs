@@ -88,8 +88,10 @@ namespace Brimeto.Vce.ConnectedWorkspace.Clients
 		/// </summary>
 		public async Task<DataCollectionWorkspaceResponse<string>> DownloadData(string downloadPath, string relativePath, Action<long> progressUpdate, CancellationToken? cancellationToken = default(CancellationToken?))
 		{
-			// The token is not passed here, so cancellation only takes effect once saving starts.
-			Stream downloadStream = await this.httpClient.GetStreamAsync(downloadPath);
+			// The token is passed here too, so a download can be cancelled while waiting for the response.
+			HttpResponseMessage downloadResponse = await this.httpClient.GetAsync(downloadPath, HttpCompletionOption.ResponseHeadersRead, cancellationToken ?? CancellationToken.None);
+			downloadResponse.EnsureSuccessStatusCode();
+			Stream downloadStream = await downloadResponse.Content.ReadAsStreamAsync();
 			// The folder must exist before the stream is saved into it.
 			this.downloadRepository.GetOrCreateDownloadFolder();
 			// A missing token becomes CancellationToken.None, so the repository always gets a
