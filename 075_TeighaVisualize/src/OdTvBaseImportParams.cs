@@ -72,6 +72,8 @@ public class OdTvBaseImportParams : IDisposable {
             // The class name must match a wrapper type in TV_SwigDbMgd that has an (IntPtr, bool)
             // constructor.
             Type t = Type.GetType("Teigha.Visualize." + className + ",TV_SwigDbMgd");
+            if (t == null)
+                return null;
             var constructorInfo = t.GetConstructor(new Type[]{typeof(IntPtr), typeof(bool)});
 
             // Emits new T(ptr, own) once, so later wrappers are built without reflection.
