@@ -74,8 +74,10 @@ public class OdTvCustomBaseImportParams : OdTvBaseImportParams {
     lock (constructorMap) {
       if(constructorMap.TryGetValue(className, out ret))
         return ret;
-      // An unknown name yields null here, and the constructor lookup below then throws.
+      // An unknown name yields null here, and the caller then falls back to the base wrapper.
       Type classType = Type.GetType("Teigha.Visualize." + className + ",TV_SwigDbMgd");
+      if (classType == null)
+        return null;
 
       System.Reflection.ConstructorInfo constructor = classType.GetConstructor(
         new[] { typeof(IntPtr), typeof(bool) }
