@@ -348,9 +348,9 @@ public class OdTvEntityIdsArray : IDisposable, System.Collections.IEnumerable, g
 
   public OdTvEntityIdsArray GetRange(int index, int count) {
     IntPtr cPtr = TV_GlobalsPINVOKE.OdTvEntityIdsArray_GetRange(swigCPtr, index, count);
-    // The returned range is wrapped without ownership and is not freed by its wrapper. A zero
+    // The returned range is owned by its wrapper and freed when it is disposed. A zero
     // pointer yields null.
-    OdTvEntityIdsArray ret = (cPtr == IntPtr.Zero) ? null : new OdTvEntityIdsArray(cPtr, false);
+    OdTvEntityIdsArray ret = (cPtr == IntPtr.Zero) ? null : new OdTvEntityIdsArray(cPtr, true);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -377,7 +377,7 @@ public class OdTvEntityIdsArray : IDisposable, System.Collections.IEnumerable, g
 
   public static OdTvEntityIdsArray Repeat(OdTvEntityId value, int count) {
     IntPtr cPtr = TV_GlobalsPINVOKE.OdTvEntityIdsArray_Repeat(OdTvEntityId.getCPtr(value), count);
-    // Unlike GetRange, the repeated list is owned by the returned wrapper.
+    // As with GetRange, the repeated list is owned by the returned wrapper.
     OdTvEntityIdsArray ret = (cPtr == IntPtr.Zero) ? null : new OdTvEntityIdsArray(cPtr, true);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
