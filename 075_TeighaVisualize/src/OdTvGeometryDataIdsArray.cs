@@ -335,9 +335,9 @@ public class OdTvGeometryDataIdsArray : IDisposable, IEnumerable, System.Collect
 
   public OdTvGeometryDataIdsArray GetRange(int index, int count) {
     IntPtr cPtr = TV_GlobalsPINVOKE.OdTvGeometryDataIdsArray_GetRange(swigCPtr, index, count);
-    // The result is non-owning, so disposing it never frees its native array. A zero pointer gives
+    // The result owns its native array, so disposing it frees that array. A zero pointer gives
     // null.
-    OdTvGeometryDataIdsArray ret = (cPtr == IntPtr.Zero) ? null : new OdTvGeometryDataIdsArray(cPtr, false);
+    OdTvGeometryDataIdsArray ret = (cPtr == IntPtr.Zero) ? null : new OdTvGeometryDataIdsArray(cPtr, true);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
