@@ -66,6 +66,10 @@ public class OdTvHandledIObject : OdTvIObjectWithXdata {
       }
       // The wrapper must be named like the native class and live in the TV_SwigDbMgd assembly.
       Type type = Type.GetType("Teigha.Visualize." + className + ",TV_SwigDbMgd");
+      if (type == null)
+      {
+        return null;
+      }
       ConstructorInfo noArgConstructor = type.GetConstructor(new Type[] { typeof(System.IntPtr), typeof(bool) });
       DynamicMethod methodBuilder = new DynamicMethod("CreateObject_" + className, type, new Type[] { typeof(System.IntPtr), typeof(bool) });
       ILGenerator ilgen = methodBuilder.GetILGenerator();
