@@ -70,6 +70,8 @@ public class OdTvIObject : IDisposable {
       // The class name must match a wrapper type in this namespace and assembly. For example,
       // "OdTvId" resolves to Teigha.Visualize.OdTvId in TV_SwigDbMgd.
       type = Type.GetType("Teigha.Visualize" + "." + className + "," + "TV_SwigDbMgd");
+      if (type == null)
+        return null;
       // The target type must expose the (IntPtr, bool) constructor that the emitted code calls.
       var cinfo = type.GetConstructor(new Type[] { typeof(System.IntPtr), typeof(bool) });
       var dynamic = new System.Reflection.Emit.DynamicMethod("CreateObject_" + className, type,
