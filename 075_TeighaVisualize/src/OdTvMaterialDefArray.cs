@@ -314,9 +314,9 @@ public class OdTvMaterialDefArray : IDisposable, System.Collections.IEnumerable
 
   public OdTvMaterialDefArray GetRange(int index, int count) {
     global::System.IntPtr cPtr = TV_GlobalsPINVOKE.OdTvMaterialDefArray_GetRange(swigCPtr, index, count);
-    // The returned array is wrapped without ownership and without a transaction entry. A zero
+    // The returned array is owned by the wrapper and freed on Dispose. A zero
     // pointer gives null.
-    OdTvMaterialDefArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new OdTvMaterialDefArray(cPtr, false);
+    OdTvMaterialDefArray ret = (cPtr == global::System.IntPtr.Zero) ? null : new OdTvMaterialDefArray(cPtr, true);
     if (TV_GlobalsPINVOKE.SWIGPendingException.Pending) throw TV_GlobalsPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
