@@ -82,6 +82,7 @@ public class OdTvTextStyle : OdTvHandledIObject {
 		if (string_ptrtypeface != string_ptrtypeface_save) { 
 			typeface = Marshal.PtrToStringUni(string_ptrtypeface);
 		}
+		Marshal.FreeCoTaskMem(string_ptrtypeface_save);
 	}
   }
 
