@@ -62,7 +62,7 @@ namespace BRAVIBEX.Database
         /// <typeparam name="T">the object type of the objects to be saved</typeparam>
         /// <param name="objects">the objects to save</param>
         /// <returns>whether the operation was successful</returns>
-        bool SaveAll<T>(IEnumerable<T> objects) where T : DBTableObject<long>;
+        bool SaveAll<T>(IEnumerable<T> objects) where T : DBTableObject<TIdType>;
 
         /// <summary>
         /// Saves multiple objects to the database

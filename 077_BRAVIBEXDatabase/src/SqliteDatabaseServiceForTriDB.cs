@@ -187,9 +187,9 @@ namespace BRAVIBEX.Database
 		}
 
 		/// <summary>
-		/// TriDB tables are keyed by Guid, so no table here takes objects keyed by long.
+		/// TriDB tables are keyed by Guid; bulk saving is not supported here.
 		/// </summary>
-		public bool SaveAll<T>(IEnumerable<T> objects) where T : DBTableObject<long>
+		public bool SaveAll<T>(IEnumerable<T> objects) where T : DBTableObject<Guid>
 		{
 			return false;
 		}
