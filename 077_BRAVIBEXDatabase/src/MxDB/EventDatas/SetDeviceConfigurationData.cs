@@ -50,9 +50,8 @@ namespace BRAVIBEX.Database.MxDB.EventDatas
                   {
                      // This Set Configuration is proper for this device
                      ev.Timestamp -= missionOffset;
-                     // The shifted ticks are treated as local time before conversion. With a 2 h
-                     // positive UTC offset, 10:00 becomes 08:00 UTC.
-                     newCfg.TimeStamp = new DateTime( ev.Timestamp.Ticks, DateTimeKind.Local ).ToUniversalTime();
+                     // The shifted ticks are already UTC and are kept as they are.
+                     newCfg.TimeStamp = new DateTime( ev.Timestamp.Ticks, DateTimeKind.Utc );
 
                      configurations.Add( newCfg );
                   }
