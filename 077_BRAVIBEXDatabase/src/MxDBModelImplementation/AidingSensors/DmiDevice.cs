@@ -24,8 +24,7 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.AidingSensors
         /// </summary>
         private bool m_Enabled = false;
         /// <summary>
-        /// Set only by the database constructor; the parameter constructor leaves it false, so
-        /// IsValid is false for that path.
+        /// Set by the database constructor from parsing; the parameter constructor sets it true.
         /// </summary>
         private bool m_Valid = false;
 
@@ -194,8 +193,9 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.AidingSensors
             this.m_DMIPosition = parameter.DMIPosition;
             // Wheel diameter is copied straight from the parameter set.
             this.m_DMIWheelDiameter = parameter.DMIWheelDiameter;
-            // This constructor never sets m_Valid, so IsValid stays false.
+            // Values come straight from the parameter set, so the sensor is valid.
             this.m_SystemMountHeightAboveGround = parameter.SystemMountHeightAboveGround;
+            this.m_Valid = true;
         }
         /// <summary>
         /// DMI LeverArm
