@@ -44,7 +44,7 @@ namespace BRAVIBEX.Database.MxDBModelImplementation
         /// </summary>
         public IEnumerable<ICaptureFile> GetDeviceRelatedFiles()
         {
-            return m_CaptureFiles;
+            return m_CaptureFiles ?? (m_CaptureFiles = new List<ICaptureFile>());
         }
 
     }
