@@ -51,7 +51,7 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.Ladybug
 
                 // A null AdditionalInfo gives a null JObject and the name falls back to the Device
                 // row; a present object without DeviceName still throws on ToString.
-                JObject jsonObject =
+                JObject jsonObject = sensorInformation.AdditionalInfo == null ? null :
                     JsonConvert.DeserializeObject<JObject>(sensorInformation.AdditionalInfo);
                 if (jsonObject !=null)
                     deviceName = jsonObject["DeviceName"].ToString();
@@ -66,6 +66,7 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.Ladybug
             Id = cameraId;
             // Prefers the name from sensor information over the Device table name.
             Name = deviceName?? ladybugCameraDevice.Name;
+            Brand = sensorInformation.Brand;
             Version = ladybugCameraDevice.Version;
             Properties = new Dictionary<string, string>()
             {
