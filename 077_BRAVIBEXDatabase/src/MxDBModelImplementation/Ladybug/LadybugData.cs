@@ -89,6 +89,8 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.Ladybug
             // The camera is built first because its constructor throws on a missing device or
             // sensor event, stopping construction before any files are read.
             CaptureDevice = new LadybugCamera(dbContext, cameraId);
+            Id = cameraId;
+            Name = CaptureDevice.Name;
             CaptureFileSet = new CaptureDataFileSet<ICaptureDevice>();
 
             // Must exist before ReadLadybugClips, which adds to it and then wraps it in one file
