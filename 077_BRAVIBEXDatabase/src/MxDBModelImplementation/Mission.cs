@@ -117,9 +117,9 @@ namespace BRAVIBEX.Database.MxDBModelImplementation
             ((List<ICaptureData>)retValue.CaptureDatas).AddRange(obliqueCameraDatas);
 
             SetDeviceConfigurationData.LoadDeviceConfigurationData(dbContext, retValue);
-            // Replaces the list filled by GetMissionInformation, so the missing-key errors are
-            // dropped and only invalid events remain.
-            retValue.Errors = new List<Tuple<string, long>>();
+            // Keeps the missing-key errors gathered by GetMissionInformation and appends the
+            // invalid events after them.
+            retValue.Errors = new List<Tuple<string, long>>(retValue.Errors);
             // Runs after the run and stop events were read, since reading them can set IsValid to
             // false on the tracked entities.
             var allEvents = dbContext.Set<Event>().ToList();
