@@ -158,6 +158,10 @@ namespace BRAVIBEX.Database
 				{
 					return _ctxt.Set<SystemInfo>().ToList();
 				}
+				if (realType == typeof(Laser))
+				{
+					return _ctxt.Set<Laser>().ToList();
+				}
 				return null;
 			}
 			catch (Exception ex)
