@@ -27,9 +27,9 @@ namespace BRAVIBEX.Database.TriDB.Tables
             set
             {
                 _deviceId = value;
-                // After Math.Max the counter equals the highest id seen, not one past it. A device
-                // constructed next gets that same id, then the counter moves on.
-                _deviceIdCounter = Math.Max(_deviceId, _deviceIdCounter);
+                // After Math.Max the counter is one past the highest id seen. A device
+                // constructed next gets a fresh id, then the counter moves on.
+                _deviceIdCounter = Math.Max(_deviceId + 1, _deviceIdCounter);
             }
         }
 
