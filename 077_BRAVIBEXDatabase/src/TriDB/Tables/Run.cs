@@ -40,9 +40,9 @@ namespace BRAVIBEX.Database.TriDB.Tables
             set
             {
                 _runId = value;
-                // Setting the id makes the counter equal the highest seen id, so the next new run
-                // can repeat it once.
-                _runIdCounter = Math.Max(_runId, _runIdCounter);
+                // Setting the id moves the counter past the highest seen id, so the next new run
+                // gets a higher one.
+                _runIdCounter = Math.Max(_runId + 1, _runIdCounter);
             }
         }
 
