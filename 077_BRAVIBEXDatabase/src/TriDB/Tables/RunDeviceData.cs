@@ -38,8 +38,8 @@ namespace BRAVIBEX.Database.TriDB.Tables
             set
             {
                 _rddId = value;
-                // The counter becomes the highest loaded id, not one past it.
-                _rddIdCounter = Math.Max(_rddId, _rddIdCounter);
+                // The counter moves one past the highest loaded id.
+                _rddIdCounter = Math.Max(_rddId + 1, _rddIdCounter);
             }
         }
 
