@@ -415,14 +415,14 @@ namespace BelreRel.Net
         {
             int width = image.Width;
             int height = image.Height;
-            // The bytes include any per-row stride padding, so their length can exceed
+            // The bytes hold tightly packed rows with no stride padding, so their length is
             // width*height*3. The native call receives only width and height.
             byte[] bgrData = BitmapToByte(image);
             ulong bufferSize = (ulong)bgrData.Length;
             Byte[] outputBuffer = new byte[bufferSize];
 
-            // Pixel layout follows the bitmap's own PixelFormat, which the native side reads as
-            // 3-channel. A 32bpp bitmap has 4 bytes per pixel.
+            // Pixel layout is 24bpp BGR, which the native side reads as 3-channel, whatever
+            // the bitmap's own PixelFormat.
             var res = (BrarerixResult)brarerix_classifier_Blurring(_brarerixObject, bgrData, width, height, preprocessing, code, outputBuffer);
             if (res != BrarerixResult.Ok) throw BrarerixException.Get(res);
 
@@ -447,17 +447,18 @@ namespace BelreRel.Net
         private static byte[] BitmapToByte(Bitmap bmp)
         {
             Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
-            // The bitmap is locked in its own pixel format, so no format conversion happens and
-            // the rows are copied as stored.
-            BitmapData bmpData = bmp.LockBits(rect, ImageLockMode.ReadOnly, bmp.PixelFormat);
+            // The bitmap is locked as 24bpp, so GDI+ converts other formats to 3 bytes per pixel.
+            BitmapData bmpData = bmp.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             IntPtr ptr = bmpData.Scan0;
-            // Stride is negative for bottom-up bitmaps, so its absolute value gives the true byte
-            // count. For example, a 641-pixel 24bpp row has stride 1924 after 4-byte padding.
-            int bytes = Math.Abs(bmpData.Stride) * bmp.Height;
+            // Rows are copied one by one without padding. For example, a 641-pixel 24bpp row has
+            // stride 1924 after 4-byte padding, but only 1923 bytes are kept.
+            int rowBytes = bmp.Width * 3;
+            int bytes = rowBytes * bmp.Height;
             byte[] byteData = new byte[bytes];
 
             // convert BGR Bitmap to byte=[]
-            Marshal.Copy(ptr, byteData, 0, bytes);
+            for (int y = 0; y < bmp.Height; y++)
+                Marshal.Copy(IntPtr.Add(ptr, y * bmpData.Stride), byteData, y * rowBytes, rowBytes);
             // free resources
             bmp.UnlockBits(bmpData);
             return byteData;
