@@ -318,7 +318,7 @@ namespace Brimeto.Vce.ISTRAM.importer
                             // km is the sixth column from the end, m the last and dist the second
                             // to last. The 0.001 margin lets m - km equal dist within rounding.
                             // Example: km 100, m 120, dist 20 passes, since 20 < 20.001.
-                            if ((m - km) < (dist + 0.001))
+                            if (Math.Abs((m - km) - dist) < 0.001)
                             {
                                 return tipoFicheroTXT.PERFILES_INROADS;
                             }
