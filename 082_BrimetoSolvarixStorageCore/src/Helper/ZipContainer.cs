@@ -79,6 +79,9 @@ namespace Brimeto.Solvarix.Storage.Core.Helper {
                 foreach (ZipArchiveEntry entry in archive.Entries) {
                     // Only the entry name is used, so archive folders are flattened into the
                     // target directory.
+                    if (string.IsNullOrEmpty(entry.Name)) {
+                        continue;
+                    }
                     string destination = Path.Combine(location, entry.Name);
 
                     var extract = true;
@@ -126,7 +129,7 @@ namespace Brimeto.Solvarix.Storage.Core.Helper {
                     // Read file entries
                     foreach (var file in zipArchive.Entries) {
                         // No path etc: only filename
-                        if (!Path.HasExtension(file.Name)) {
+                        if (!string.IsNullOrEmpty(file.Name)) {
                             fileList.Add(file.Name);
                         }
                     }
