@@ -144,9 +144,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 {
                     xt.EditLimitBox(false);
                     EnableUiForOpenedLimitBox();
-                    // The editor values are reloaded only while the view is being disposed;
+                    // The editor values are reloaded only while the view is not being disposed;
                     // otherwise just the enabled state changes.
-                    if (xt.IsBeingDisposed)
+                    if (!xt.IsBeingDisposed)
                     {
                         UpdateLimitBoxUI();
                     }
@@ -155,7 +155,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 {
                     xt.EditLimitBox(false);
                     EnableUiForOpenedLimitBox();
-                    if (xt.IsBeingDisposed)
+                    if (!xt.IsBeingDisposed)
                     {
                         UpdateLimitBoxUI();
                     }
