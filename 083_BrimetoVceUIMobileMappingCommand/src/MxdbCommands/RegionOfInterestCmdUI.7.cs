@@ -130,19 +130,19 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
      
             Point3D pointAtStation;
 
-            // A negative station means the entry is longer than the path. Within the tolerance xp
-            // it is clamped to 0, otherwise it is rejected.
-            if (currTotalStation < 0 &&
-                    Math.Abs(currTotalStation) > xp)
+            // A station below the begin station means the entry is longer than the path. Within
+            // the tolerance xp it is clamped to the begin station, otherwise it is rejected.
+            if (currTotalStation < polySeg.BeginStation &&
+                    Math.Abs(currTotalStation - polySeg.BeginStation) > xp)
             {
                 wf.SetError(xb, StrongTable.RegionOfInterest_IncompatibleDistance);
                 return;
             }
-            if (currTotalStation < 0 &&
-                    Math.Abs(currTotalStation) <=
+            if (currTotalStation < polySeg.BeginStation &&
+                    Math.Abs(currTotalStation - polySeg.BeginStation) <=
                      xp)
             {
-                currTotalStation = 0;
+                currTotalStation = polySeg.BeginStation;
             }
             if (xi == currTotalStation)
             {
