@@ -130,16 +130,16 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             Hoops3dView view3d = xt.View as Hoops3dView;
             if (view3d != null && view3d.ViewCache.UseSpecificSerials)
             {
-                // LimitBoxSerial was already set to 0, so this passes 0 rather than the removed
-                // serial.
-                view3d.ViewCache.RemoveSpecificSerialForView(xt.LimitBoxSerial);
+                // LimitBoxSerial was already set to 0, so this passes the captured serial of the
+                // removed box.
+                view3d.ViewCache.RemoveSpecificSerialForView(serial);
             }
             else
             {
                 HoopsPlanView planView = xt.View as HoopsPlanView;
                 if (planView != null && planView.ViewCache.UseSpecificSerials)
                 {
-                    planView.ViewCache.RemoveSpecificSerialForView(xt.LimitBoxSerial);
+                    planView.ViewCache.RemoveSpecificSerialForView(serial);
                 }
             }
 
