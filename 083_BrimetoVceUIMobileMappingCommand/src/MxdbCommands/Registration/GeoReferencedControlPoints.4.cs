@@ -97,6 +97,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
       pair.ToPoint.Controller.HidePickingParameters();
       pair.SelectedSdeScanGuid = Guid.Empty;
       int num = this.aic.Controls.Count;
+      bool keepRow = num == 1 && pair.HasAnyData;
       if (num > 1)
       {
         // Only runs when more than one row exists; the last row stays in the panel.
@@ -109,7 +110,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
         if (this.agx == pair)
           this.agx = (GeoreferencingPointPair) null;
       }
-      else if (num == 1 && pair.HasAnyData)
+      else if (keepRow)
         pair.Clear();
       // The result is read once so that both blocks below act on the same value, even after the
       // calls in between.
@@ -125,7 +126,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
       }
       // The same condition as the clear branch: a kept and cleared last row must not be disposed.
       // Every other row is disposed unless that has already started.
-      if (!(num == 1 && pair.HasAnyData) && !pair.IsDisposed && !pair.Disposing)
+      if (!keepRow && !pair.IsDisposed && !pair.Disposing)
         pair.Dispose();
     }
 
