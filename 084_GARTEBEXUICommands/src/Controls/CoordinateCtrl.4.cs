@@ -128,7 +128,7 @@ namespace GARTEBEX.UI.Commands.Controls
             InstructionData targetInstruction = null;
             if (this.cnp)
             {
-                targetInstruction = this.InstructionDataList.Last<InstructionData>();
+                targetInstruction = this.InstructionDataList.LastOrDefault<InstructionData>();
             }
             else
             {
