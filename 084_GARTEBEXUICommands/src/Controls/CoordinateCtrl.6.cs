@@ -118,7 +118,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 }
 
                 if (nodes != null && nodes.Count() > index)
-                    referenceNode = nodes[index - 1];
+                    referenceNode = index > 0 ? nodes[index - 1] : null;
             }
 
             return referenceNode;
