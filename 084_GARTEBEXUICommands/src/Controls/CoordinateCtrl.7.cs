@@ -225,7 +225,7 @@ namespace GARTEBEX.UI.Commands.Controls
         /// </summary>
         public InputSetting Setting(int index)
         {
-            if (Settings.Count > index)
+            if (Settings != null && Settings.Count > index)
                 return Settings[index];
             return null;
         }
