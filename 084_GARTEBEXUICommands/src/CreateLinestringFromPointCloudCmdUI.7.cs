@@ -88,7 +88,7 @@ namespace GARTEBEX.UI.Commands
                 linestring = an.Concordance.Lookup(ld) as Brimeto.Vce.Alignment.Linestring.Linestring;
             return linestring?.ComputePolySeg()?
                 .LastNode
-                ?.Point ?? Point3D.Undefined;
+                ?.EndPoint ?? Point3D.Undefined;
         }
 
         /// <summary>
