@@ -157,8 +157,8 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
 				}
 				double diff = sorted[i].ComputeDiff();
 				// Keeps only a local peak: strictly above the right neighbour and at least equal
-				// to the left. Neighbours not yet computed read as 0 through ColorDiff.
-				if (diff < sorted[i - 1].ColorDiff || diff <= sorted[i + 1].ColorDiff)
+				// to the left. Both neighbours are computed here before the comparison.
+				if (diff < sorted[i - 1].ComputeDiff() || diff <= sorted[i + 1].ComputeDiff())
 				{
 					continue;
 				}
@@ -191,6 +191,7 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
 						break;
 					}
 					refined.RemoveAt(i);
+					i--;
 					break;
 				}
 			}
@@ -304,6 +305,7 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
 					// width of the centre.
 					if (Math.Abs(targetPoint.TPoint.X) > gutterWidth * 0.1)
 					{
+						targetPoint = null;
 						return null;
 					}
 				}
@@ -325,6 +327,7 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
 					// from the neighbouring section's point.
 					if (Math.Abs(targetPoint.TPoint.X - otherPoint.TPoint.X) > gutterWidth / 1.2)
 					{
+						targetPoint = null;
 						return null;
 					}
 				}
