@@ -177,7 +177,7 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
                     i--;
                     before[0] = before[2];
                     list.RemoveAt(list.Count - 1);
-                    chooseExtractor = extractors[list.Last().Index];
+                    chooseExtractor = extractors[list.Last(x => x.Index >= 0).Index];
                     // The count of real points (Index 0 or more) is used as an extractor index
                     // here, which matches a column only when no columns were skipped.
                     before[1] = list.Count(x => x.Index >= 0) > 2 ? extractors[list.Count(x => x.Index >= 0) - 3] : null;
@@ -252,7 +252,7 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
                     var v2 = p3 - p2;
                     // Azimuth difference is folded into 0 to 180; corners turning less than 32 are
                     // left as they are.
-                    var delta = Math.Abs(v1.Azimuth - v2.Azimuth);
+                    var delta = Math.Abs(v1.Azimuth - v2.Azimuth) * 180 / Math.PI;
                     while (delta > 180) { delta = 360 - delta; }
                     if (delta < 32) { continue; }
                     var v = p3 - p1;
