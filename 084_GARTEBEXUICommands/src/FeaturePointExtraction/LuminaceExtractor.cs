@@ -106,8 +106,8 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
                 // Running means: for i = 1 of 4 points with luminances 10, 20, 30, 40, the right
                 // side is 90/3 = 30 and the left side is 10/1 = 10.
                 point.RightLuminance = (total - temp) / (amount - i);
-                temp += point.Luminance;
                 point.LeftLuminance = temp / i;
+                temp += point.Luminance;
             }
             var points_limited = new List<TransformPoint>();
             double x_pos = lPoints[0].TPoint.X;
