@@ -217,8 +217,8 @@ namespace GARTEBEX.UI.Commands
             }
             else
             {
-                // With no profile view selected, vr is set to -1 rather than NaN.
-                this.vr = -1;
+                // With no profile view selected, vr is set to NaN so no upper bound applies.
+                this.vr = double.NaN;
             }
         }
 
