@@ -429,12 +429,18 @@ namespace GARTEBEX.UI.Commands
                 if (VertexIndex0 == triangle.VertexIndex0
                     && (VertexIndex1 == triangle.VertexIndex1
                         || VertexIndex1 == triangle.VertexIndex2
+                        || VertexIndex2 == triangle.VertexIndex1
                         || VertexIndex2 == triangle.VertexIndex2))
                 {
                     return true;
                 }
+                if (VertexIndex0 == triangle.VertexIndex1
+                    && (VertexIndex1 == triangle.VertexIndex2 || VertexIndex2 == triangle.VertexIndex2))
+                {
+                    return true;
+                }
 
-                return VertexIndex1 == triangle.VertexIndex0 && VertexIndex2 == triangle.VertexIndex2
+                return VertexIndex1 == triangle.VertexIndex0 && (VertexIndex2 == triangle.VertexIndex1 || VertexIndex2 == triangle.VertexIndex2)
                     ? true
                     : VertexIndex1 == triangle.VertexIndex1 && VertexIndex2 == triangle.VertexIndex2;
             }
