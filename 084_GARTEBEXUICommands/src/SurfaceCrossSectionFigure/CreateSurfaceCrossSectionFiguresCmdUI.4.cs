@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     // ProjectionPlaneTransform_Output is switched on only while the coordinate is
                     // read for the anchor and is then switched back off.
                     aou.ProjectionPlaneTransform_Output = true;
-                    brg.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(aou.ClickWindow, aou.Coordinate);
+                    brg.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(clickWindow, aou.Coordinate);
                     aou.ProjectionPlaneTransform_Output = false;
                     brg.CursorStyle = CursorStyle.RubberBand;
                 }
