@@ -118,7 +118,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // The transform comes from the path's own normal, so every point of a tilted path is
             // rotated into a flat plane; only points are copied, so the new path holds line
             // segments only.
-            Matrix4D vchange = Plane3D.GetTransformMatrix(polySeg.Normal);
+            Matrix4D vchange = Matrix4D.Inverse(Plane3D.GetTransformMatrix(polySeg.Normal));
 
             PolySeg polylinevchange = new PolySeg();
             foreach (Point3D i in polySeg.Point3Ds())
