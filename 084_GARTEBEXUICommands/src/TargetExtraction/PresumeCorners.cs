@@ -65,15 +65,15 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
 
             //get the non-corners
             var NonCorners = new System.Collections.Generic.HashSet<int>();
-            // A point whose deflection exceeds the threshold is skipped without becoming the new
-            // predecessor, so the next point is measured against the last accepted one.
+            // A point whose deflection lies within the threshold of a straight line is skipped without
+            // becoming the new predecessor, so the next point is measured against the last accepted one.
             var p = points[cnt - 1];
             for (int i = 0; i < cnt; i++)
             {
                 var vec1 = p - points[i];
                 var vec2 = (i + 1 == cnt) ? points[0] - points[i] : points[i + 1] - points[i];
 
-                if (Math.Abs(Vector3D.DeflectionAngle(vec1, vec2)) > 9.092e-2)
+                if (Math.PI - Math.Abs(Vector3D.DeflectionAngle(vec1, vec2)) < 9.092e-2)
                 {
                     NonCorners.Add(i);
                     continue;
