@@ -68,7 +68,7 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
             {
                 return false;
             }
-            // A point is dropped when its bend from the last kept point to the next point exceeds
+            // A point is dropped when its bend from the last kept point to the next point stays within
             // 0.02*pi, 3.6 degrees. Comparing against the last kept point rather than the previous
             // raw point lets runs of collinear points collapse onto their end points.
             HashSet<int> drops = new HashSet<int>();
@@ -79,7 +79,7 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
                 Point3D next = ((i + 1) == numOfPoints) ? points[0] : points[i + 1];
                 Vector3D v1 = latestRemainedPoiont - pt;
                 Vector3D v2 = next - pt;
-                if (Math.Abs(Vector3D.DeflectionAngle(v1, v2)) > Math.PI * 0.02)
+                if (Math.PI - Math.Abs(Vector3D.DeflectionAngle(v1, v2)) <= Math.PI * 0.02)
                 {
                     drops.Add(i);
                 }
@@ -113,9 +113,9 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
                 Vector3D v1 = latestRemainedPoiont - pt;
                 Vector3D v2 = next - pt;
                 double angle = Math.Abs(Vector3D.DeflectionAngle(v1, v2));
-                // Only bends under 0.05*pi, 9 degrees, are recorded. The stored value is their
+                // Only bends over 0.05*pi, 9 degrees, are recorded. The stored value is their
                 // absolute distance from 90 degrees, and the sort below ranks candidates by it.
-                if (angle < (Math.PI * 0.05))
+                if (Math.PI - angle > (Math.PI * 0.05))
                 {
                     angle = Math.Abs(angle - (0.5 * Math.PI));
                     bendAngles.Add((i, pt, angle));
@@ -230,11 +230,11 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
             ValueTuple<LineParam, PresumedAccuracyInfo> trustedLine = linesFromHoughLine.First();
             Func<Vector3D, Vector3D, int> get90DeflectionAngle = (v1, v2) =>
             {
-                // Rounds the absolute deflection to the nearest 10 degrees, shifts it by 90
-                // degrees and folds it into 0..90, so parallel and perpendicular lines land on
-                // fixed keys. Example: 3 degrees rounds to 0, gives 90; 88 degrees rounds to 90,
-                // gives 180, folds to 0.
-                int deg = (int)(Math.Round(Math.Abs(Vector3D.DeflectionAngle(v1, v2)) * 180 / Math.PI / 10, MidpointRounding.AwayFromZero) + 9) * 10;
+                // Rounds the absolute deflection to the nearest 10 degrees and folds it into
+                // 0..90, so parallel and perpendicular lines land on fixed keys. Example: 3 degrees
+                // rounds to 0, gives 0; 88 degrees rounds to 90, gives 90; 178 degrees rounds to
+                // 180, folds to 0.
+                int deg = (int)Math.Round(Math.Abs(Vector3D.DeflectionAngle(v1, v2)) * 180 / Math.PI / 10, MidpointRounding.AwayFromZero) * 10;
                 if (deg > 90)
                 {
                     deg -= 180;
