@@ -199,7 +199,7 @@ namespace GARTEBEX.UI.Commands.TargetExtraction
 					new Random(94 * points.Count())
 					, points
 					, numberOfPointsContained
-					, 31
+					, Math.Min(31, points.Count())
 					, MinNumberOfPointsContained
 					, ref sphere
 					, ref accuracy
