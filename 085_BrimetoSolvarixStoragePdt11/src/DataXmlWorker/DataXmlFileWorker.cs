@@ -186,7 +186,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.DataXmlWorker
                     {
                         // Numbers are read in the invariant culture, matching the writer, so
                         // "1,234.5" reads as 1234.5 whatever the machine locale.
-                        double.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out var parsedValue);
+                        double.TryParse(elementValue, NumberStyles.Number | NumberStyles.AllowExponent, CultureInfo.InvariantCulture, out var parsedValue);
                         value = parsedValue;
                     }
                     gisDataModel.GisRecordValueList.Add(new GisRecordValueDoubleModel { Name = gisDefinitionElement.Name, Value = value }); 
