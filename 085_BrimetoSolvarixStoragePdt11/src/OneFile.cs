@@ -146,9 +146,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11
                 return null;
             }
 
-            // The temp file is checked even when SavedOk is false, so a partly written temp file
-            // from a failed attempt can still be moved over the destination.
-            if (!File.Exists(destinationTempFilePath))
+            // A failed save leaves the destination untouched, so a partly written temp file is
+            // never moved over it.
+            if (!m2OneResult.SavedOk || !File.Exists(destinationTempFilePath))
             {
                 this._diagnostics.SaveProjectDiagnostics(new Dictionary<string, string> {
                             ["FileType"] = ".pdt",
@@ -723,11 +723,11 @@ namespace Brimeto.Solvarix.Storage.Pdt11
                     ushort header = br.ReadUInt16();
                     ushort filesCount = 0;
                     // A first ushort from 1 to 6 is taken as a container without header;
-                    // filesCount then stays 0, so the loop below extracts nothing from such a
-                    // file.
+                    // that value is then the file count.
                     if ((header != 0x7FFF) && (header < 7) && (header > 0))
                     {
                         // Case 1 => No header, backward compatible
+                        filesCount = header;
                         headerMod = 0x7FFF;
                         headerVersion = 0x4D50;
                     }
