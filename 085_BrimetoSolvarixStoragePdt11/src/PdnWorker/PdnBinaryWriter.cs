@@ -122,7 +122,10 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         {
             if (list == null)
             {
-                Write(0);
+                if (writeCount)
+                    Write(0);
+                if (writeBasicType)
+                    Write(7);//BT_FLOAT8
                 return;
             }
             if (writeCount)
