@@ -86,8 +86,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 return blockModel;
             }
             // Only blocks with no recognised type reach this point. Their bytes are skipped using
-            // the stored length, and null tells the caller to leave them out.
-            readStream.DropBytes(lenght);
+            // the stored length less the 12 header bytes already read, and null tells the caller
+            // to leave them out.
+            readStream.DropBytes(lenght - 12);
             return null;
         }
 
