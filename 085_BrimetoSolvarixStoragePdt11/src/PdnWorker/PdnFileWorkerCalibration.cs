@@ -300,6 +300,17 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 			writeStream.WriteCoordinateXyz(calibrationObsRecordModel.Residual);
 			writeStream.Write(calibrationObsRecordModel.Wgs84Ell);
 			writeStream.WriteCoordinateXyz(calibrationObsRecordModel.Wgs84Geo);
+
+			if (calibrationObsRecordModel.Wgs84Quality == null)
+			{
+				calibrationObsRecordModel.Wgs84Quality = new List<double>();
+			}
+
+			while (calibrationObsRecordModel.Wgs84Quality.Count < 5)
+			{
+				calibrationObsRecordModel.Wgs84Quality.Add(0);
+			}
+
 			writeStream.Write(calibrationObsRecordModel.Wgs84Quality, false, false);
 			writeStream.Write(calibrationObsRecordModel.Wt);
 			writeStream.Write(calibrationObsRecordModel.MeasuredCoordinateIndex);
