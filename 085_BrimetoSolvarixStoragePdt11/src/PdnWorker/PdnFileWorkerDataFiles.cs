@@ -115,6 +115,12 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
                 writeStream.Write(model.FileName);
                 writeStream.Write((int)model.CapsuleType);
 
+                // Undefined or None entries carry no length or data, as the reader expects.
+                if (model.FileName.ToLower().Equals("[undefined]") || model.CapsuleType == CapsuleType.none)
+                {
+                    continue;
+                }
+
                 // A missing or rejected file is still written with a length of zero, so the entry
                 // stays in the stream and the count still matches.
                 var bytes = new byte[0];
