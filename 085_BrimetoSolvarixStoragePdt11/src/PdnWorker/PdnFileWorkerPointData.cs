@@ -444,7 +444,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 		/// </summary>
 		private void WriteDataFormatModel(PdnBinaryWriter writeStream, PointDataFormatModel pointDataFormat)
 		{
-			writeStream.Write((int)pointDataFormat.Format);
+			PtnoFormat format = pointDataFormat.UpdateFromLegacy == true ? pointDataFormat.ReplacedFormat : pointDataFormat.Format;
+			writeStream.Write((int)format);
 		}
 		#endregion
 		#region obsolete
