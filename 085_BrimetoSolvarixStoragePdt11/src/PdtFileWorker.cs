@@ -213,8 +213,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 		public bool WriteAll() => WriteAll(false);
 
 		/// <summary>
-		/// With cleanupFiles true, the loose part files are deleted after packing so only the .pdt
-		/// is left, even if packing failed.
+		/// With cleanupFiles true, the loose part files are deleted after packing succeeds so only
+		/// the .pdt is left.
 		/// </summary>
 		public bool WriteAll(bool cleanupFiles)
 		{
@@ -284,7 +284,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11
 			var filesToPackage = new List<string> { infoXmlPath, pngPath, pdnPath, dataXmlPath, schemaXmlPath, codPath, lsgPath, xsdPath, sdnPath, temPath };
 			var packedOk = WriteFilesToPdt(filesToPackage);
 
-			if (cleanupFiles)
+			if (cleanupFiles && packedOk)
 			{
 				// Cleanup all files, so only Pdt present
 				foreach (var pdnFile in filesToPackage.Where(f => !f.EndsWith(".pdt")).ToList())
