@@ -214,8 +214,16 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
         private void WriteGisDefinitionBoolElementModel(DataColumn dataColumn, GisDefinitionBoolElementModel gisDefinitionBoolElementModel)
         {
-            // Writing User input elements
-            WriteExtendedProperties(dataColumn, "DEFAULT TO", gisDefinitionBoolElementModel.DefaultTo);
+            if (gisDefinitionBoolElementModel.DefaultToPrevious)
+            {
+                // Writing User input elements
+                WriteExtendedProperties(dataColumn, "DEFAULT TO", "PREVIOUS");
+            }
+            else
+            {
+                // Writing User input elements
+                WriteExtendedProperties(dataColumn, "DEFAULT TO", gisDefinitionBoolElementModel.DefaultTo);
+            }
         }
 
         /// <summary>
@@ -1037,7 +1045,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             if (value != null)
             {
-                WriteExtendedProperties(dataColumn, key, value.Value.ToString("yyyy-MM-ddTHH:mm:ssZ"));
+                WriteExtendedProperties(dataColumn, key, value.Value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ"));
             }
         }
 
