@@ -94,7 +94,10 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 Sof = GetTemplateFileIfExists(rootPath, projectName, ".sof"),
                 Rules = GetTemplateFileIfExists(rootPath, projectName, ".rul"),
                 GisSearch = GetTemplateFileIfExists(rootPath, projectName, ".gsl"),
-                GisDisplay = GetTemplateFileIfExists(rootPath, projectName, ".gdl")
+                GisDisplay = GetTemplateFileIfExists(rootPath, projectName, ".gdl"),
+                Layer = GetTemplateFileIfExists(rootPath, projectName, ".lay"),
+                Point = GetTemplateFileIfExists(rootPath, projectName, ".ps"),
+                Line = GetTemplateFileIfExists(rootPath, projectName, ".ls")
             };
 
             if (!ValidateTemplate(templateLookupModel))
