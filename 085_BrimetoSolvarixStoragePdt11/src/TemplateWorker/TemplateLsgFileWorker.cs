@@ -78,9 +78,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                             : t).ToList();
 
                 // Record types are told apart by their first three characters, upper-cased. A line
-                // shorter than three characters throws, so a blank line in the file stops the
-                // whole read.
-                switch (line.ToUpper().Substring(0, 3))
+                // shorter than three characters matches no case and is ignored.
+                switch (line.Length < 3 ? string.Empty : line.ToUpper().Substring(0, 3))
                 {
                     // The comma is part of the key, so "PS," and "LS," do not match names such as
                     // "PSX". "GRO", "LAY" and "STY" only check the prefix; the per-record readers
@@ -1141,6 +1140,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 }
 
                 var csvListLine = fileLine.Split(',')
+                    .Select(t => t.Trim())
                     .Select(t => // If the current string begins with a quote, remove all
                         // characters up to and including the closing quote mark.
                         t.StartsWith("\"")
@@ -1275,7 +1275,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 // Values are formatted with the current culture, so on cultures that use a decimal
                 // comma, doubles would break the field split.
                 result.Add(
-                    $"\"{layer10Model.Name}\" ,{layer10Model.ColorLine},\"%{layer10Model.LineStyle}\",{layer10Model.PenLength},{layer10Model.Frozen},{layer10Model.Contour},{layer10Model.ColorText},TRUE,N,{layer10Model.PenWidth},{layer10Model.PenThickness},0,{layer10Model.FillColor},0,");
+                    $"\"{layer10Model.Name}\" ,{DecodeColour(layer10Model.ColorLine)},\"%{layer10Model.LineStyle}\",{layer10Model.PenLength},{layer10Model.Frozen},{layer10Model.Contour},{DecodeColour(layer10Model.ColorText)},TRUE,N,{layer10Model.PenWidth * 100},{layer10Model.PenThickness},0,{DecodeColour(layer10Model.FillColor)},0,");
             }
 
             File.WriteAllLines(layerFilePath, result);
@@ -1816,7 +1816,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 return;
             }
 
-            var allLines = File.ReadAllLines(lineStylesPath).Where(s => !s.StartsWith("*") && !string.IsNullOrEmpty(s)).ToList();
+            var allLines = File.ReadAllLines(lineStylesPath).Where(s => !s.StartsWith("*") && !string.IsNullOrWhiteSpace(s)).ToList();
 
             StyleLineDrawModel styleLineDrawModel = null;
 
@@ -1849,7 +1849,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     continue;
                 }
 
-                // A line made only of spaces leaves trl empty, so trl[0] throws here.
+                // Lines made only of white space are filtered out above, so trl is never empty.
                 if (string.Equals(trl[0], "("))
                 {
                     inside = true;
