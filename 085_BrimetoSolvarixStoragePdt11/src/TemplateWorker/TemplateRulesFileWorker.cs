@@ -322,8 +322,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
         /// <summary>
         /// Layout: root, attribute, operator, value1, and for "&gt;=&lt;" also value2. An unknown
-        /// operator makes the whole rule null. The count check only covers the operator field, so a
-        /// row that has an operator but no value field runs past the end of the list.
+        /// operator makes the whole rule null. The count check covers the operator and value1
+        /// fields, so a row that has an operator but no value field gives null.
         /// </summary>
         private RuleCompareAndAttributeDataModel ReadRuleCompareAndAttributeDataModel(List<string> csvValueList)
         {
@@ -331,7 +331,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             result.Attribute = csvValueList[3];
 
-            if (csvValueList.Count < 5)
+            if (csvValueList.Count < 6)
             {
                 return null;
             }
@@ -360,7 +360,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         {
             var result = ReadRootRuleDataModel<RuleCompareDataModel>(csvValueList);
 
-            if (csvValueList.Count < 4)
+            if (csvValueList.Count < 5)
             {
                 return null;
             }
