@@ -8,7 +8,7 @@ namespace Brimeto.Sdk.UI.Testing
   public class ComboBoxFake : FocusableUIElementAdapterFake, IComboBoxAdapter, IDisplayStatus
   {
     private Object m_SelectedItem;
-    private int m_SelectedIndex;
+    private int m_SelectedIndex = -1;
 
     private string m_TextThatShowsUpWhenTheComboBoxIsClosed;
 
