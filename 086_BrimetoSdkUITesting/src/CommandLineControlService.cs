@@ -60,7 +60,7 @@ namespace Brimeto.Sdk.UI.Testing
             // Focus calls target only the most recently created text box. Each call to GetControl
             // replaces the previous focus target.
             m_Focusable = CurrentTextBoxAdapter;
-            var commandLine = new CommandLineControlController<TControlTypeRequested>(null, CurrentTextBoxAdapter, loadedAndUnloadedFake, iconAdapter, m_Focusable, displayStatusAdapter, Mock.Of<IPictureBoxAdapter>(), validate, nextControlAction: () => { }, m_Support);
+            var commandLine = new CommandLineControlController<TControlTypeRequested>(null, CurrentTextBoxAdapter, loadedAndUnloadedFake, iconAdapter, m_Focusable, displayStatusAdapter, Mock.Of<IPictureBoxAdapter>(), validate, nextControlAction: nextControlAction ?? (() => { }), m_Support);
 
 			// Loading is simulated immediately. The unload handler is then collected so that
 			// Dispose can run it for every control created.
