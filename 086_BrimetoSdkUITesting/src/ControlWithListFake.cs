@@ -9,7 +9,7 @@ namespace Brimeto.Sdk.UI.Testing
     /// </summary>
     public class ControlWithListFake : FocusableUIElementAdapterFake, IControlWithListAdapter
     {
-        private int m_SelectedIndex;
+        private int m_SelectedIndex = -1;
         private List<object> m_List = new List<object>();
         public ControlWithListFake(UiElementFocusManager focusManager) : base(focusManager) { }
         public Action OnDropDownAction { get; set; }
