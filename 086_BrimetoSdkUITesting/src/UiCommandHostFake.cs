@@ -92,6 +92,7 @@ namespace Brimeto.Sdk.UI.Testing
             if (command1 != null || commandView != null)
             {
                 m_Commands.Remove((command1, commandView));
+                InvokeTopCommandChanged();
             }
         }
 
@@ -107,6 +108,7 @@ namespace Brimeto.Sdk.UI.Testing
                 // Added before OnLoadAction runs, so load handlers already see this command as
                 // top. Showing it twice adds two entries.
                 m_Commands.Add((command, view));
+                InvokeTopCommandChanged();
                 view.OnLoadAction?.Invoke();
             };
 
@@ -114,6 +116,7 @@ namespace Brimeto.Sdk.UI.Testing
             {
                 // Removes one entry matching this exact command and view pair, then unloads.
                 m_Commands.Remove((command, view));
+                InvokeTopCommandChanged();
                 view.OnUnloadAction?.Invoke();
             };
 
@@ -122,6 +125,7 @@ namespace Brimeto.Sdk.UI.Testing
                 // Records whether the last dialog shown was modal.
                 IsModalDialogOpen = modal;
                 m_Commands.Add((command, view));
+                InvokeTopCommandChanged();
                 view.OnLoadAction?.Invoke();
             };
             return view;
