@@ -50,6 +50,8 @@ namespace Brimeto.Sdk.UI.Testing
                 Where(x => x.Visibility == CuiVisibility.Visible && x.IsEnabled).Cast<IFocusable>().
                 ToList();
 
+            if (visibleAndEnabled.Count == 0) return;
+
             var index = visibleAndEnabled.IndexOf(control);
             // Wraps to the first element after the last. A control not in the list gives an index
             // of -1, so focus also goes to the first.
