@@ -292,15 +292,15 @@ namespace Bentley.EC.ClassEditor.Persistence
             // create a where statement to limit search within schemas
             WhereCriteria limitWhereStatement = new WhereCriteria();
             // The criteria object is added first and filled afterwards. One PropertyExpression per
-            // schema name is added to it, so how the schema names combine depends on
-            // WhereCriteria. Each query gets its own new criteria object.
+            // schema name is added to it, and the expressions are joined by OR. Each query gets
+            // its own new criteria object.
             query.WhereClause.Add(limitWhereStatement);
             foreach (string schemaName in schemaNames)
             {
                 IECClass searchClassDef = metaSchema["ECClassDef"];
                 IECProperty schemaProp = searchClassDef["Schema"];
                 PropertyExpression propExp = new PropertyExpression(RelationalOperator.EQ, schemaProp, schemaName);
-                limitWhereStatement.Add(propExp);
+                limitWhereStatement.Add(LogicalOperator.OR, propExp);
 
             }
 
