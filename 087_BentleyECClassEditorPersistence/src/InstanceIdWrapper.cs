@@ -326,7 +326,7 @@ namespace Bentley.EC.ClassEditor.Persistence
 					strAttributeClassSchema = strarrInstanceIDs[3];
 					strAttributeClass = strarrInstanceIDs[4];
 				}
-				else if (strarrInstanceIDs[4].StartsWith("||", StringComparison.Ordinal) && strarrInstanceIDs.Length == 6)
+				else if (strarrInstanceIDs.Length == 6 && strarrInstanceIDs[4].StartsWith("||", StringComparison.Ordinal))
 				{
 					//container property, class and schema found
 					strClassName = strarrInstanceIDs[2];
