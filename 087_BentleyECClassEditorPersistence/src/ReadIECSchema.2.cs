@@ -35,10 +35,11 @@ namespace Bentley.EC.ClassEditor.Persistence
             foreach (RelatedCriterion criterion in propertyCriteria)
             {
                 // Holds the result of one expression only. It is reset for each RelatedCriterion,
-                // and it is never reset inside the expression loop.
+                // and again for each expression inside the expression loop.
                 thisPropCriteriaMatched = false;
                 for (int i = 0; i < criterion.RelatedWhereCriteria.Count; i++)
                 {
+                    thisPropCriteriaMatched = false;
                     PropertyExpression propertyCriterion = criterion.RelatedWhereCriteria[i] as PropertyExpression;
                     if (propertyCriterion == null)
                     {
