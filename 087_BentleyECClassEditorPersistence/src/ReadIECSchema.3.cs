@@ -668,8 +668,8 @@ namespace Bentley.EC.ClassEditor.Persistence
                 return queryResults;
 
             // Forward gives one record per schema referenced by this schema. Any other direction
-            // gives a single record with the looked-up schema as the source and the given instance
-            // as the target.
+            // gives one record per schema that references the looked-up schema, with the given
+            // instance as the target.
             if (RelatedInstanceDirection.Forward == relationshipDirection)
                 {
                 foreach (IECSchema referencedSchemaDef in specifiedSchema.GetReferencedSchemas ())
@@ -679,7 +679,17 @@ namespace Bentley.EC.ClassEditor.Persistence
                 }
             else
                 {
-                queryResults.Add (FillSchemaHasSchemaReferenceQueryResult (specifiedSchema, instance, consolidated));
+                foreach (IECSchema referencingSchemaDef in (consolidated ? Workspace.SupplementedSchemas : Workspace.Schemas))
+                    {
+                    foreach (IECSchema referencedSchemaDef in referencingSchemaDef.GetReferencedSchemas ())
+                        {
+                        if (referencedSchemaDef.FullName == specifiedSchema.FullName)
+                            {
+                            queryResults.Add (FillSchemaHasSchemaReferenceQueryResult (referencingSchemaDef, instance, consolidated));
+                            break;
+                            }
+                        }
+                    }
                 }
 
             return queryResults;
