@@ -69,7 +69,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                     // itself, which is what separates this query from the all-properties query.
                     IEnumerator<IECProperty> propEnumerator = ecClass.GetEnumerator(false);
                     while (propEnumerator.MoveNext())
-                        queryResults.Add(FillClassHasPropertyQueryResult(ecClass, propEnumerator.Current, false));
+                        queryResults.Add(FillClassHasLocalPropertyQueryResult(ecClass, propEnumerator.Current, false));
                 }
             }
             foreach (IECSchema ecSchema in Workspace.SupplementedSchemas)
@@ -497,8 +497,8 @@ namespace Bentley.EC.ClassEditor.Persistence
                     IECRelationshipClass relClass = ecClass as IECRelationshipClass;
                     if (null != relClass)
                     {
-                        queryResults.Add(FillRelationshipConstraintQueryResult(relClass, MetaSchema.Schema[@"ECRelationshipSourceDef"], false));
-                        queryResults.Add(FillRelationshipConstraintQueryResult(relClass, MetaSchema.Schema[@"ECRelationshipTargetDef"], false));
+                        queryResults.Add(FillRelationshipClassHasSourceTargetQueryResult(relClass, MetaSchema.Schema[@"ECRelationshipSourceDef"], false));
+                        queryResults.Add(FillRelationshipClassHasSourceTargetQueryResult(relClass, MetaSchema.Schema[@"ECRelationshipTargetDef"], false));
                     }
                 }
             }
@@ -553,12 +553,12 @@ namespace Bentley.EC.ClassEditor.Persistence
 
             if (RelatedInstanceDirection.Forward == relationshipDirection)
                 {
-                queryResults.Add (FillRelationshipClassHasSourceTargetQueryResult (instance, relClass, MetaSchema.Schema[@"ECRelationshipSourceDef"], true));
-                queryResults.Add (FillRelationshipClassHasSourceTargetQueryResult (instance, relClass, MetaSchema.Schema[@"ECRelationshipTargetDef"], true));
+                queryResults.Add (FillRelationshipClassHasSourceTargetQueryResult (instance, relClass, MetaSchema.Schema[@"ECRelationshipSourceDef"], consolidated));
+                queryResults.Add (FillRelationshipClassHasSourceTargetQueryResult (instance, relClass, MetaSchema.Schema[@"ECRelationshipTargetDef"], consolidated));
                 }
             else
                 {
-                queryResults.Add (FillRelationshipClassHasSourceTargetQueryResult (relClass, instance, true));
+                queryResults.Add (FillRelationshipClassHasSourceTargetQueryResult (relClass, instance, consolidated));
                 }
             return (queryResults);
             }
@@ -690,7 +690,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                     // relationship end that the direction starts from.
                     if (!relatedInstanceSelectCriteria.RelatedClassSpecifier.RelationshipClass.Source.SupportsClass (ecInstance.ClassDefinition))
                         {
-                        break;
+                        continue;
                         }
                     relatedInstances = SelectRelationshipInstances(
                         relatedInstanceSelectCriteria.RelatedClassSpecifier.RelationshipClass,
@@ -721,7 +721,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                     {
                     if (!relatedInstanceSelectCriteria.RelatedClassSpecifier.RelationshipClass.Target.SupportsClass (ecInstance.ClassDefinition))
                         {
-                        break;
+                        continue;
                     }
                     relatedInstances2 = SelectRelationshipInstances(
                         relatedInstanceSelectCriteria.RelatedClassSpecifier.RelationshipClass,
