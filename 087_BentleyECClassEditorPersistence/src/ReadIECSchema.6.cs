@@ -31,7 +31,8 @@ namespace Bentley.EC.ClassEditor.Persistence
         {
             // A transient property on a non-supplemented query is looked up by name in the base
             // classes only, skipping transient properties there, so the origin reported is the
-            // base class that declares a real property of that name.
+            // base class that declares a real property of that name; when none does, the class
+            // holding the property itself is reported.
             bool isTransientProperty = Bentley.ECObjects.Schema.TransientPropertyAccessor.IsTransient(ecProp);
             bool skipTransientProperty = !isSupplemented && isTransientProperty;
             IECClass ownerClass = null;
@@ -45,7 +46,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                         break;
                 }
             }
-            else
+            if (null == ownerClass)
                 ownerClass = GetOriginClass(ecClass, ecProp, false, false);
 
             IECInstance retVal = MetaSchema.Schema["ECPropertyDef"].CreateInstance();
@@ -56,9 +57,8 @@ namespace Bentley.EC.ClassEditor.Persistence
             retVal.SetAsString("DisplayLabel", ecProp.DisplayLabel);
             retVal.SetAsString("Description", ecProp.Description == null ? "" : ecProp.Description);
             retVal.SetAsString("readOnly", ecProp.IsReadOnly.ToString());
-            // ownerClass is null when no class in the hierarchy holds the property, for example a
-            // transient property with no same-named non-transient base property; the dereference
-            // here then throws.
+            // ownerClass is null only when no class in the hierarchy holds the property; the
+            // dereference here then throws.
             retVal.SetAsString("OriginClass", ECSchemaManager.FormatClassName(ownerClass.Schema.NamespacePrefix, ownerClass.Name));
             retVal.SetAsString("OriginClassName", ECSchemaManager.FormatClassName(ownerClass.Schema.NamespacePrefix, ownerClass.Name));
 
@@ -674,7 +674,7 @@ namespace Bentley.EC.ClassEditor.Persistence
             // With a polymorphic search, any attribute class accepted by Is counts; otherwise
             // classes must be equal.
             if (doPolyMorphicTest)
-                return customAttributeClass.Is(classToTest);
+                return classToTest.Is(customAttributeClass);
 
             return ECClassHelper.AreEqual(customAttributeClass, classToTest);
         }
