@@ -239,10 +239,10 @@ namespace Bentley.EC.ClassEditor.Persistence
                             if (string.IsNullOrEmpty(propertyName) && !string.IsNullOrEmpty(className))
                                 {
                                 // matchingClass.Name names the base class that holds the
-                                // attribute, not the requested class. A null matchingClass makes
-                                // this line throw.
+                                // attribute, not the requested class. A null matchingClass falls
+                                // back to the requested className.
                                 instance.InstanceId = InstanceIdWrapper.CreateCustomAttributeInstanceID(customAttributeClassContainerName,
-                                    matchingClass.Name, propertyName, instance.ClassDefinition.Schema.FullName,
+                                    null != matchingClass ? matchingClass.Name : className, propertyName, instance.ClassDefinition.Schema.FullName,
                                     instance.ClassDefinition.Name);
                                 if (customAttributeClassContainerName == schema.FullName)
                                     {
@@ -253,7 +253,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                             && propertyName != "ECRelationshipSourceDef" && propertyName != "ECRelationshipTargetDef")
                                 {
                                 instance.InstanceId = InstanceIdWrapper.CreateCustomAttributeInstanceID(customAttributeClassContainerName,
-                                    matchingClass.Name, propertyName, instance.ClassDefinition.Schema.FullName,
+                                    null != matchingClass ? matchingClass.Name : className, propertyName, instance.ClassDefinition.Schema.FullName,
                                     instance.ClassDefinition.Name);
                                 if (customAttributeClassContainerName == schema.FullName)
                                     {
