@@ -553,7 +553,7 @@ namespace DQMlayer
 				zero_set_layers(4);
 			// Out-of-range ids, including negative ones, are ignored, but the clearing for first
 			// has already happened.
-			if (Borland.Vcl.Units.Math.InRange((Int32) layer_id, 0, layerIdTable.Count - 1))
+			if (Borland.Vcl.Units.Math.InRange((Int32) layer_id, 0, layerIdTable.Count - 1) && LayersByID[(Int32) layer_id] != null)
 				LayersByID[(Int32) layer_id].SetLayer(4, 255, false);
 		}
 		
@@ -715,11 +715,11 @@ namespace DQMlayer
 			else
 			{
 				from_id = get_layer_id(from_name);
-				if (from_id >= 0)
+				if (from_id >= 0 && LayersByID[(Int32) from_id] != null)
 				{
 					// The target name must not already exist. Both lookups may add a null slot to
 					// LayersByID.
-					if (get_layer_id(to_name) < 0)
+					if (FindLayer(AnsiToString(to_name)) == null)
 					{
 						LayersByID[(Int32) from_id].Name = AnsiToString(to_name);
 						Result = 0;
