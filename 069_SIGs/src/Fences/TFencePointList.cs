@@ -709,9 +709,9 @@ public class TFencePointList : XMLUtils.TXMLObjectList
 		result = Found;
 		double IntersectX = 0.0, IntersectY = 0.0;
 		bool Collinear = false;
-		if (!result)
+		if (!result && (Count() > 0))
 		{
-			// Throws on an empty fence, the same as in IncludesLine.
+			// An empty fence holds no triangle, the same as in IncludesLine.
 			P = this[Count() - 1];
 			int FirstIndex = 0;
 			LastIndex = Count() - 1;
