@@ -75,8 +75,15 @@ namespace SeeThruRegistry
         public new double ReadFloat([In] string Name)
         {
             PrepareValueRedirect(Name);
-            double ReadFloat = base.ReadFloat(Name);
-            RestoreSavedKey();
+            double ReadFloat;
+            try
+            {
+                ReadFloat = base.ReadFloat(Name);
+            }
+            finally
+            {
+                RestoreSavedKey();
+            }
             return ReadFloat;
         }
 
@@ -98,8 +105,15 @@ namespace SeeThruRegistry
         public new string ReadString([In] string Name)
         {
             PrepareValueRedirect(Name);
-            string ReadString = base.ReadString(Name);
-            RestoreSavedKey();
+            string ReadString;
+            try
+            {
+                ReadString = base.ReadString(Name);
+            }
+            finally
+            {
+                RestoreSavedKey();
+            }
             return ReadString;
         }
 
