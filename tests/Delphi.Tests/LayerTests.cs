@@ -43,6 +43,18 @@ namespace Delphi.Tests
             Assert.True(manager.layer_selected(rivers));
         }
 
+        // An unknown name looked up while id slot 0 is free (a fresh manager) changes nothing.
+        [Fact]
+        public void UnknownNamesChangeNothing()
+        {
+            TLayerManager manager = new TLayerManager();
+            manager.define_as_CAD(A("Nowhere"));
+            manager.remove_layer_entry(A("Nowhere"));
+            manager.select_layer(A("Nowhere"), false);
+            Assert.Equal(3, manager.rename_layer(A("Nowhere"), A("Somewhere")));
+            Assert.Equal(0, manager.Layers.Count);
+        }
+
         [Fact]
         public void LayersSurviveAStreamRoundTrip()
         {
