@@ -25,6 +25,12 @@ namespace Delphi.Tests
             foreach (int n in new[] { 5, 1, 4, 2, 3 }) list.Add(n);
             Svo.BubbleSort(list, (i, j) => ((int)list[i]).CompareTo((int)list[j]));
             Assert.Equal(new object[] { 1, 2, 3, 4, 5 }, new object[] { list[0], list[1], list[2], list[3], list[4] });
+
+            // The smallest item first does not make the rest sorted.
+            TList rest = new TList();
+            foreach (int n in new[] { 1, 3, 2 }) rest.Add(n);
+            Svo.BubbleSort(rest, (i, j) => ((int)rest[i]).CompareTo((int)rest[j]));
+            Assert.Equal(new object[] { 1, 2, 3 }, new object[] { rest[0], rest[1], rest[2] });
         }
 
         [Fact]
