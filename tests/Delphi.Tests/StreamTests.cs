@@ -44,6 +44,16 @@ namespace Delphi.Tests
             }
         }
 
+        [Fact]
+        public void AGuidRoundTrips()
+        {
+            Guid id = Guid.NewGuid();
+            TMemoryStream stream = new TMemoryStream();
+            StreamUtils.Units.StreamUtils.WriteGUIDToStream(stream, id);
+            stream.Position = 0;
+            Assert.Equal(id, StreamUtils.Units.StreamUtils.ReadGUIDFromStream(stream));
+        }
+
         // A truncated file raises EStreamError naming the missing byte count.
         [Fact]
         public void ShortReadRaisesStreamError()
