@@ -38,5 +38,22 @@ namespace Delphi.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // Job: Utils.CanCreateFile checks a path; an existing file keeps its content.
+        [Fact]
+        public void CanCreateFileLeavesAnExistingFileAlone()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "delphi-cancreate-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(path, "keep");
+            try
+            {
+                Assert.True(Utils.Units.Utils.CanCreateFile(path));
+                Assert.Equal("keep", File.ReadAllText(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
