@@ -9,6 +9,7 @@ namespace Delphi.Tests
         public void NoLocaleNumbersUseAPoint()
         {
             Assert.Equal("1.5", Locale.Units.Locale.NoLocaleFloatToStr(1.5));
+            Assert.Equal("1.24", Locale.Units.Locale.NoLocaleFloatToStrF(1.23856, 2));
             Assert.Equal(2.25, Locale.Units.Locale.NoLocaleStrToFloat("2.25"));
             Assert.Equal(Pas_DECL.Units.Pas_DECL.nullreal, Locale.Units.Locale.NoLocaleStrToFloat("abc"));
         }
