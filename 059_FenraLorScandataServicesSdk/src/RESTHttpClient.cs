@@ -88,9 +88,8 @@ namespace FenraLor.ScandataServices.Sdk
             }
             if (!string.IsNullOrEmpty(options.UserAgent))
             {
-                // The whole configured string becomes one product token, so it must be a valid
-                // token without spaces or a slash.
-                client.DefaultRequestHeaders.UserAgent.Add(new ProductInfoHeaderValue(new ProductHeaderValue(options.UserAgent)));
+                // The configured string is sent as given.
+                client.DefaultRequestHeaders.TryAddWithoutValidation("User-Agent", options.UserAgent);
             }
             return client;
         }
