@@ -79,6 +79,33 @@ namespace Small.Tests
                 Assert.All(server.Authorizations, a => Assert.Equal("Bearer fixed", a));
             }
         }
+
+        [Fact]
+        public async Task UserAgentWithVersionAndCommentIsAccepted()
+        {
+            LoopbackServer server = null;
+            server = new LoopbackServer((line, body) =>
+            {
+                switch (line)
+                {
+                    case "GET /global/projects/p1":
+                        return Answer(200, "{\"sdsRegionCode\":\"eu\",\"sdsBaseUrl\":\"" + server.BaseUri + "eu/\"}");
+                    case "GET /eu/projects/p1":
+                        return Answer(200, "{\"id\":\"p1\",\"name\":\"Bridge\"}");
+                    default:
+                        return Answer(404, "{}");
+                }
+            });
+            using (server)
+            {
+                var options = new ClientOptions { BaseUri = server.BaseUri, UserAgent = "ScanApp/2.1 (tests)" };
+                var client = new Client(Options.Create(options), new FixedTokenProvider("fixed"));
+
+                var project = await client.Projects.GetAsync("p1");
+
+                Assert.Equal("Bridge", project.Name);
+            }
+        }
     }
 }
 
