@@ -66,8 +66,9 @@ namespace FenraLor.ScandataServices.Sdk
 		public async Task<bool> RemoveAsync(string projectId, string pointcloudId)
 		{
 			var result = await projectsClient.RunUsingRegionByProjectId(regionInfo => projectsClient.DeleteItemResult(new Uri($"projects/{projectId}/pointclouds/{pointcloudId}", UriKind.Relative), regionInfo.SdsBaseUrl), projectId);
-			// Only 200 counts as removed; any other status returns false.
-			return result.StatusCode == HttpStatusCode.OK;
+			// Only 200 counts as removed; any other status, or no result for an unknown project,
+			// returns false.
+			return result?.StatusCode == HttpStatusCode.OK;
 		}
 
 		public Task<IEnumerable<Preview>> ListPreviewsAsync(string projectId, string pointcloudId)
