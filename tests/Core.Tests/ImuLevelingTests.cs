@@ -64,6 +64,23 @@ namespace Core.Tests
             Assert.Equal(MotionDetectorStatus.InstableOdometer, status);
         }
 
+        // Job: detection runs with no countdown listener, and the leveling it gives can be printed.
+        [Fact]
+        public void DetectorWithoutSecondListener_GivesAPrintableLeveling()
+        {
+            var detector = new MotionDetector(100);
+            var levelings = new List<LevelingData>();
+            detector.LevelingAvailable += (s, e) => levelings.Add(e.Leveling);
+
+            for (int i = 1; i <= 1000; i++)
+            {
+                detector.Update(Sample(i * 10, 500), false);
+            }
+
+            Assert.Single(levelings);
+            Assert.StartsWith("Accel(<", levelings[0].ToString());
+        }
+
         // Job: IMU calibration in two positions turned 180 degrees gives the mechanical offsets,
         // which the leveling then takes off its roll and pitch.
         [Fact]
