@@ -144,6 +144,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             if (list == null)
             {
                 Write(0);
+                if (writeBasicType)
+                    Write(9);//BT_NPSTRING
                 return;
             }
             Write(list.Count);
@@ -160,6 +162,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             if (list == null)
             {
                 Write(0);
+                if (writeBasicType)
+                    Write(3);//BT_INT32
                 return;
             }
             Write(list.Count);
@@ -176,6 +180,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
             if (list == null)
             {
                 Write(0);
+                if (writeBasicType)
+                    Write(0);//BT_BOOL
                 return;
             }
             Write(list.Count);
