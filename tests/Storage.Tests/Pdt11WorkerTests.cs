@@ -200,5 +200,115 @@ namespace Storage.Tests
                 Assert.Equal(45.0, feature.RotationOrRadius);
             }
         }
+
+        [Fact]
+        public void DataXmlKeepsVerySmallAndVeryLargeDecimals()
+        {
+            var diagnostics = new TestDiagnostics();
+            using (var folders = new TestFolderProvider())
+            {
+                var definitions = new List<GisDefinitionModel>
+                {
+                    new GisDefinitionModel
+                    {
+                        Name = "Gauge",
+                        DefinitionElementModelList = new List<GisDefinitionElementModel>
+                        {
+                            new GisDefinitionDecimalElementModel { Name = "Small" },
+                            new GisDefinitionDecimalElementModel { Name = "Large" },
+                        }
+                    }
+                };
+                var records = new List<GisRecordModel>
+                {
+                    new GisRecordModel
+                    {
+                        TableName = "Gauge",
+                        SolvarixId = 1,
+                        SolvarixGraphicIdList = new List<int>(),
+                        SolvarixGuid = "0b5e2f1c-3d4a-4f6b-8c7d-9e0f1a2b3c4d",
+                        GisRecordValueList = new List<GisRecordValueModel>
+                        {
+                            new GisRecordValueDoubleModel { Name = "Small", Value = 0.00001 },
+                            new GisRecordValueDoubleModel { Name = "Large", Value = 2.5e20 },
+                        }
+                    }
+                };
+                string path = Path.Combine(folders.Root, "Job_DATA.xml");
+
+                new DataXmlFileWorker(diagnostics, path, definitions).WriteGisDataModelList(records);
+                GisRecordModel record = Assert.Single(new DataXmlFileWorker(diagnostics, path, definitions).ReadGisDataModelList());
+
+                Assert.Equal(0.00001, ((GisRecordValueDoubleModel)record.GisRecordValueList[0]).Value);
+                Assert.Equal(2.5e20, ((GisRecordValueDoubleModel)record.GisRecordValueList[1]).Value);
+            }
+        }
+
+        [Fact]
+        public void PdnTypedListsAndMediaEntriesWithoutDataKeepTheFollowingFieldsInPlace()
+        {
+            var diagnostics = new TestDiagnostics();
+            using (var folders = new TestFolderProvider())
+            {
+                string path = Path.Combine(folders.Root, "Job.pdn");
+                File.WriteAllBytes(Path.Combine(folders.GetProjectMediaFolder("Job"), "a.jpg"), new byte[] { 9, 8 });
+                var media = new List<MediaFileModel>
+                {
+                    new MediaFileModel { FileName = "[undefined]", CapsuleType = CapsuleType.photo },
+                    new MediaFileModel { FileName = "b.jpg", CapsuleType = CapsuleType.none },
+                    new MediaFileModel { FileName = "a.jpg", CapsuleType = CapsuleType.photo },
+                };
+                var worker = new PdnFileWorkerDataFiles(diagnostics, folders);
+                using (var writer = new PdnBinaryWriter(path))
+                {
+                    writer.Write((List<double>)null, true, true);
+                    writer.Write((List<int>)null, true);
+                    writer.Write((List<string>)null, true);
+                    writer.Write((List<bool>)null, true);
+                    worker.WriteDataFiles(writer, media);
+                    writer.Write(42);
+                }
+                File.Delete(Path.Combine(folders.GetProjectMediaFolder("Job"), "a.jpg"));
+
+                using (var reader = new PdnBinaryReader(path))
+                {
+                    Assert.Empty(reader.ReadDataWithStartingLengthAndTypeDouble());
+                    Assert.Empty(reader.ReadDataWithStartingLengthAndTypeInt());
+                    Assert.Empty(reader.ReadDataWithStartingLengthAndTypeString());
+                    Assert.Empty(reader.ReadDataWithStartingLengthAndTypeBool());
+                    List<MediaFileModel> read = worker.ReadDataFiles(reader, System.Threading.CancellationToken.None);
+                    Assert.Equal(new[] { "[undefined]", "b.jpg", "a.jpg" }, read.Select(m => m.FileName));
+                    Assert.Equal(42, reader.ReadInt32());
+                }
+                Assert.Equal(new byte[] { 9, 8 }, File.ReadAllBytes(Path.Combine(folders.GetProjectMediaFolder("Job"), "a.jpg")));
+            }
+        }
+
+        [Fact]
+        public void OneFileExtractsAnOldContainerWithoutHeader()
+        {
+            var diagnostics = new TestDiagnostics();
+            using (var folders = new TestFolderProvider())
+            {
+                string path = Path.Combine(folders.Root, "Old.pdt");
+                using (var writer = new BinaryWriter(File.Create(path)))
+                {
+                    // No header: the first value is the file count.
+                    writer.Write((ushort)1);
+                    writer.Write((ushort)"Old.cod".Length);
+                    foreach (char c in "Old.cod")
+                        writer.Write((ushort)c);
+                    writer.Write(3L);
+                    writer.Write(new byte[] { 1, 2, 3 });
+                }
+                string destination = Path.Combine(folders.Root, "out");
+                Directory.CreateDirectory(destination);
+
+                List<string> files = new OneFile(diagnostics).One2Many(path, null, destination);
+
+                Assert.Equal(Path.Combine(destination, "Old.cod"), Assert.Single(files));
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(destination, "Old.cod")));
+            }
+        }
     }
 }
