@@ -111,5 +111,54 @@ namespace SdkCommands.Tests
                 ui.Dispose();
             }
         }
+
+        [Fact]
+        public void AFreshListSelectsNothingUntilAnEntryIsChosen()
+        {
+            var focus = new UiElementFocusManager();
+            var combo = new ComboBoxFake(focus);
+            var list = new ControlWithListFake(focus);
+            int comboChanges = 0, listChanges = 0;
+            combo.OnSelectedIndexChangedAction = () => comboChanges++;
+            list.OnSelectedIndexChangedAction = () => listChanges++;
+
+            combo.Items.Add("a");
+            list.Items.Add("a");
+            Assert.Equal(-1, combo.SelectedIndex);
+            Assert.Null(list.SelectedItem);
+            Assert.Equal(0, comboChanges);
+
+            combo.SelectedIndex = 0;
+            list.SelectedIndex = 0;
+            Assert.Equal("a", combo.SelectedItem);
+            Assert.Equal("a", list.SelectedItem);
+            Assert.Equal(1, comboChanges);
+            Assert.Equal(1, listChanges);
+        }
+
+        [Fact]
+        public void ShowingAndClosingACommandViewTellsWhoWatchesTheTopCommand()
+        {
+            var client = new ClientSupportFake(null);
+            try
+            {
+                var host = new UiCommandHostFake(client);
+                int changes = 0;
+                host.TopCommandChanged += () => changes++;
+                var command = Mock.Of<IUiCommand>(c => c.Key == "A");
+                var view = (CommandViewFake)host.CreateCommandViewWithTools(command, s => s.CreateTextBlock("a"), s => new IButtonAdapter[0]);
+
+                view.ShowInStack();
+                Assert.Equal(1, changes);
+                Assert.True(host.IsTopCommand(command));
+                view.Close();
+                Assert.Equal(2, changes);
+                Assert.Equal(0, host.CommandStackCount);
+            }
+            finally
+            {
+                client.Dispose();
+            }
+        }
     }
 }
