@@ -338,9 +338,9 @@ Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryM
 
   public AEC2dSectionSegmentGroupPtrArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.AEC2dSectionSegmentGroupPtrArray_GetRange(swigCPtr, index, count);
-    // A zero pointer yields null. The returned wrapper does not own its native array, so disposing
-    // it deletes nothing.
-    AEC2dSectionSegmentGroupPtrArray ret = (cPtr == IntPtr.Zero) ? null : new AEC2dSectionSegmentGroupPtrArray(cPtr, false);
+    // A zero pointer yields null. The returned wrapper owns its native array, so disposing it
+    // deletes the range.
+    AEC2dSectionSegmentGroupPtrArray ret = (cPtr == IntPtr.Zero) ? null : new AEC2dSectionSegmentGroupPtrArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -367,7 +367,7 @@ Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryM
 
   public static AEC2dSectionSegmentGroupPtrArray Repeat(AEC2dSectionSegmentGroup value, int count) {
     IntPtr cPtr = CyneNix.AEC2dSectionSegmentGroupPtrArray_Repeat(AEC2dSectionSegmentGroup.getCPtr(value), count);
-    // Unlike GetRange, the result owns its native array, and it is not registered with any
+    // Like GetRange, the result owns its native array, and it is not registered with any
     // transaction.
     AEC2dSectionSegmentGroupPtrArray ret = (cPtr == IntPtr.Zero) ? null : new AEC2dSectionSegmentGroupPtrArray(cPtr, true/*Managed*/);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();

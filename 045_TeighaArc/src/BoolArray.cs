@@ -328,11 +328,11 @@ public BoolArray(ICollection c) : this() {
   }
 
   /// <summary>
-  /// The returned range is not owned. It refers to native memory that this array manages.
+  /// The returned range is a new native array owned by the caller. Dispose frees it.
   /// </summary>
   public Teigha.Core.OdBoolValuesArray GetRange(int index, int count) {
     IntPtr cPtr = CyneNix.BoolArray_GetRange(swigCPtr, index, count);
-    Teigha.Core.OdBoolValuesArray ret = (cPtr == IntPtr.Zero) ? null : new Teigha.Core.OdBoolValuesArray(cPtr, false);
+    Teigha.Core.OdBoolValuesArray ret = (cPtr == IntPtr.Zero) ? null : new Teigha.Core.OdBoolValuesArray(cPtr, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -358,7 +358,7 @@ public BoolArray(ICollection c) : this() {
   }
 
   /// <summary>
-  /// The result is owned by the caller, unlike GetRange. Dispose frees it.
+  /// The result is owned by the caller, like GetRange. Dispose frees it.
   /// </summary>
   public static Teigha.Core.OdBoolValuesArray Repeat(bool value, int count) {
     IntPtr cPtr = CyneNix.BoolArray_Repeat(value, count);
