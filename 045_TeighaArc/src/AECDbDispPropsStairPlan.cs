@@ -986,6 +986,7 @@ namespace Teigha.Arc {
       // Passes the raw handle of the argument. The native side reads the vector during this call,
       // so vVector must not be disposed before the call returns.
       CyneNix.AECDbDispPropsStairPlan_SetTextOffset(swigCPtr, OdGeVector2d.getCPtr(vVector).Handle);
+      System.GC.KeepAlive(vVector);
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     }
 

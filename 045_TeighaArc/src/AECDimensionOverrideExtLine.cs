@@ -141,6 +141,7 @@ public class AECDimensionOverrideExtLine : AECDimensionOverride {
   public static AECDimensionOverrideExtLine CreateOffsetOverride(Teigha.Core.OdGeVector2d vOffset) {
     Teigha.Core.MemoryTransaction memoryTr = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr cPtr = CyneNix.AECDimensionOverrideExtLine_CreateOffsetOverride(Teigha.Core.OdGeVector2d.getCPtr(vOffset).Handle);
+    GC.KeepAlive(vOffset);
     AECDimensionOverrideExtLine ret = null;
     if(memoryTr != null)
     {

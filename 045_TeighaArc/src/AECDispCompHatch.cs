@@ -278,6 +278,7 @@ public class AECDispCompHatch : AECDispCompEnt {
     // Only the raw handle is passed. A null vector gives a zero pointer here, and the native side
     // decides what that means.
     CyneNix.AECDispCompHatch_SetOffset(swigCPtr, OdGeVector2d.getCPtr(vOffset).Handle);
+    GC.KeepAlive(vOffset);
     if (CyneNix.SWIGPendingException.Pending) {
       throw CyneNix.SWIGPendingException.Retrieve();
     }

@@ -171,9 +171,10 @@ public class AECGaCleanupMitreDouble : AECGaCleanup {
   }
 
   public void SetMiddlePointOffset(Teigha.Core.OdGeVector2d vMPOffset) {
-    // The raw Handle is passed without the HandleRef, so vMPOffset must stay reachable until this
+    // The raw Handle is passed without the HandleRef, so vMPOffset is kept reachable until this
     // call returns.
     CyneNix.AECGaCleanupMitreDouble_SetMiddlePointOffset(swigCPtr, Teigha.Core.OdGeVector2d.getCPtr(vMPOffset).Handle);
+    GC.KeepAlive(vMPOffset);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
   }
 
