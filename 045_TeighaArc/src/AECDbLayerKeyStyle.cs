@@ -484,6 +484,8 @@ public class AECDbLayerKeyStyle : AECDbDictRecord {
       {
         strNewName = Marshal.PtrToStringUni(pStringPointerstrNewName);
       }
+      Marshal.FreeCoTaskMem(pOriginalstrName);
+      Marshal.FreeCoTaskMem(pOriginalstrNewName);
     }
   }
 

@@ -342,7 +342,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
 
   public double GetParamByIndex(uint iIndex, ref string strParamName) {
     // The name is copied into COM task memory so native code can read it and may replace the
-    // pointer; this buffer is not freed here.
+    // pointer; this buffer is freed once the call returns.
     IntPtr pinvoke_para_strParamName = Marshal.StringToCoTaskMemUni(strParamName);
     IntPtr oldpinvoke_para_strParamName = pinvoke_para_strParamName;
     try {
@@ -355,6 +355,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
       if (pinvoke_para_strParamName != oldpinvoke_para_strParamName) {
         strParamName = Marshal.PtrToStringUni(pinvoke_para_strParamName);
       }
+      Marshal.FreeCoTaskMem(oldpinvoke_para_strParamName);
     }
   }
 
