@@ -78,12 +78,12 @@ namespace StandardContents.UserControls.ShapedSteel
         {
             try
             {
-                // SelectData is null until a name is chosen, so this read throws and the catch
-                // makes the whole call return null.
-                ComboBoxTextCheckAndAdd(ComboBox_AB.IsInputComboBox, ComboBox_AB.Text, SelectData.AB, ItemSourceList.ItemSourceAB);
-                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData.T, ItemSourceList.ItemSourceT);
-                ComboBoxTextCheckAndAdd(ComboBox_R1.IsInputComboBox, ComboBox_R1.Text, SelectData.R1, ItemSourceList.ItemSourceR1);
-                ComboBoxTextCheckAndAdd(ComboBox_R2.IsInputComboBox, ComboBox_R2.Text, SelectData.R2, ItemSourceList.ItemSourceR2);
+                // SelectData is null until a name is chosen; NaN then stands for the missing
+                // standard value.
+                ComboBoxTextCheckAndAdd(ComboBox_AB.IsInputComboBox, ComboBox_AB.Text, SelectData?.AB ?? double.NaN, ItemSourceList.ItemSourceAB);
+                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData?.T ?? double.NaN, ItemSourceList.ItemSourceT);
+                ComboBoxTextCheckAndAdd(ComboBox_R1.IsInputComboBox, ComboBox_R1.Text, SelectData?.R1 ?? double.NaN, ItemSourceList.ItemSourceR1);
+                ComboBoxTextCheckAndAdd(ComboBox_R2.IsInputComboBox, ComboBox_R2.Text, SelectData?.R2 ?? double.NaN, ItemSourceList.ItemSourceR2);
 
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }

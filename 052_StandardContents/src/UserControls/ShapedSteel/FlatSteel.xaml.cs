@@ -79,10 +79,10 @@ namespace StandardContents.UserControls.ShapedSteel
         {
             try
             {
-                // Before a name is selected SelectData is null. The exception is caught and null
-                // is returned.
-                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData.A, ItemSourceList.ItemSourceA);
-                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData.B, ItemSourceList.ItemSourceB);
+                // Before a name is selected SelectData is null; NaN then stands for the missing
+                // standard value.
+                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData?.A ?? double.NaN, ItemSourceList.ItemSourceA);
+                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData?.B ?? double.NaN, ItemSourceList.ItemSourceB);
 
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }

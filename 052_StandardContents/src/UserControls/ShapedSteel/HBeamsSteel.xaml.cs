@@ -106,13 +106,13 @@ namespace StandardContents.UserControls.ShapedSteel
         {
             try
             {
-                // SelectData stays null until a name is picked, and the resulting exception makes
-                // this method return null.
-                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData.H, ItemSourceList.ItemSourceH);
-                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData.B, ItemSourceList.ItemSourceB);
-                ComboBoxTextCheckAndAdd(ComboBox_T1.IsInputComboBox, ComboBox_T1.Text, SelectData.T1, ItemSourceList.ItemSourceT1);
-                ComboBoxTextCheckAndAdd(ComboBox_T2.IsInputComboBox, ComboBox_T2.Text, SelectData.T2, ItemSourceList.ItemSourceT2);
-                ComboBoxTextCheckAndAdd(ComboBox_R.IsInputComboBox, ComboBox_R.Text, SelectData.R, ItemSourceList.ItemSourceR);
+                // SelectData stays null until a name is picked; NaN then stands for the missing
+                // standard value.
+                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData?.H ?? double.NaN, ItemSourceList.ItemSourceH);
+                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData?.B ?? double.NaN, ItemSourceList.ItemSourceB);
+                ComboBoxTextCheckAndAdd(ComboBox_T1.IsInputComboBox, ComboBox_T1.Text, SelectData?.T1 ?? double.NaN, ItemSourceList.ItemSourceT1);
+                ComboBoxTextCheckAndAdd(ComboBox_T2.IsInputComboBox, ComboBox_T2.Text, SelectData?.T2 ?? double.NaN, ItemSourceList.ItemSourceT2);
+                ComboBoxTextCheckAndAdd(ComboBox_R.IsInputComboBox, ComboBox_R.Text, SelectData?.R ?? double.NaN, ItemSourceList.ItemSourceR);
 
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }

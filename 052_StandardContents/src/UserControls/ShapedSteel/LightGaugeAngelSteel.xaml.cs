@@ -95,13 +95,13 @@ namespace StandardContents.UserControls.ShapedSteel
         {
             try
             {
-                // With no standard chosen, SelectData is null; the catch below then turns the
-                // result into null.
-                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData.A,
+                // With no standard chosen, SelectData is null; NaN then stands for the missing
+                // standard value.
+                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData?.A ?? double.NaN,
                                         ItemSourceList.ItemSourceA);
-                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData.B,
+                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData?.B ?? double.NaN,
                                         ItemSourceList.ItemSourceB);
-                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData.T,
+                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData?.T ?? double.NaN,
                                         ItemSourceList.ItemSourceT);
 
                 return new InputedValues(ShapedSteelType, ItemSourceList);

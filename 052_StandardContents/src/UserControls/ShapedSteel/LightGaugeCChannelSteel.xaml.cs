@@ -96,15 +96,15 @@ namespace StandardContents.UserControls.ShapedSteel
         {
             try
             {
-                // SelectData is null before any standard is chosen, and the resulting exception
-                // makes this method return null.
-                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData.H,
+                // SelectData is null before any standard is chosen; NaN then stands for the
+                // missing standard value.
+                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData?.H ?? double.NaN,
                                         ItemSourceList.ItemSourceH);
-                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData.A,
+                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData?.A ?? double.NaN,
                                         ItemSourceList.ItemSourceA);
-                ComboBoxTextCheckAndAdd(ComboBox_C.IsInputComboBox, ComboBox_C.Text, SelectData.C,
+                ComboBoxTextCheckAndAdd(ComboBox_C.IsInputComboBox, ComboBox_C.Text, SelectData?.C ?? double.NaN,
                                         ItemSourceList.ItemSourceC);
-                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData.T,
+                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData?.T ?? double.NaN,
                                         ItemSourceList.ItemSourceT);
 
                 return new InputedValues(ShapedSteelType, ItemSourceList);

@@ -83,17 +83,17 @@ namespace StandardContents.UserControls.ShapedSteel
         }
 
         /// <summary>
-        /// Returns null when no name has been chosen yet (SelectData is null) or when
-        /// ItemSourceList was never set. If a later call fails, the earlier calls are not undone.
+        /// Returns null when ItemSourceList was never set; with no name chosen yet (SelectData
+        /// null) NaN stands for the missing standard value. If a later call fails, the earlier calls are not undone.
         /// </summary>
         public override InputedValues GetInputedValues()
         {
             try
             {
-                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData.H,  ItemSourceList.ItemSourceH);
-                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData.A,  ItemSourceList.ItemSourceA);
-                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData.B,  ItemSourceList.ItemSourceB);
-                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData.T,  ItemSourceList.ItemSourceT);
+                ComboBoxTextCheckAndAdd(ComboBox_H.IsInputComboBox, ComboBox_H.Text, SelectData?.H ?? double.NaN,  ItemSourceList.ItemSourceH);
+                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData?.A ?? double.NaN,  ItemSourceList.ItemSourceA);
+                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData?.B ?? double.NaN,  ItemSourceList.ItemSourceB);
+                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData?.T ?? double.NaN,  ItemSourceList.ItemSourceT);
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }
             catch

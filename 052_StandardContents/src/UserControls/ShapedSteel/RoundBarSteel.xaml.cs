@@ -98,11 +98,11 @@ namespace StandardContents.UserControls.ShapedSteel
         }
         public override InputedValues GetInputedValues()
         {
-            // Any exception, such as no standard selected yet, returns null.
+            // Any exception returns null; with no standard selected yet, NaN stands for its value.
             try
             {
                 // コンボボックスの値チェック
-                ComboBoxTextCheckAndAdd(ComboBox_D.IsInputComboBox, ComboBox_D.Text, SelectData.D, ItemSourceList.ItemSourceD);
+                ComboBoxTextCheckAndAdd(ComboBox_D.IsInputComboBox, ComboBox_D.Text, SelectData?.D ?? double.NaN, ItemSourceList.ItemSourceD);
 
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }

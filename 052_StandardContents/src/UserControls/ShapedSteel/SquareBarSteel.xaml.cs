@@ -98,11 +98,11 @@ namespace StandardContents.UserControls.ShapedSteel
         }
         public override InputedValues GetInputedValues()
         {
-            // Any exception, such as no standard selected yet, returns null.
+            // Any exception returns null; with no standard selected yet, NaN stands for its value.
             try
             {
                 // コンボボックスの値チェック
-                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData.A, ItemSourceList.ItemSourceA);
+                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData?.A ?? double.NaN, ItemSourceList.ItemSourceA);
 
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }

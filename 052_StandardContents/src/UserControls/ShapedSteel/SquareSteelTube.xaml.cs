@@ -107,16 +107,16 @@ namespace StandardContents.UserControls.ShapedSteel
         }
 
         /// <summary>
-        /// Returns null whenever anything throws, including when no standard size has been picked
-        /// and SelectData is still null.
+        /// Returns null whenever anything throws. While no standard size has been picked,
+        /// SelectData is null and NaN stands for the missing standard value.
         /// </summary>
         public override InputedValues GetInputedValues()
         {
             try
             {
-                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData.A, ItemSourceList.ItemSourceA);
-                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData.B, ItemSourceList.ItemSourceB);
-                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData.T, ItemSourceList.ItemSourceT);
+                ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text, SelectData?.A ?? double.NaN, ItemSourceList.ItemSourceA);
+                ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text, SelectData?.B ?? double.NaN, ItemSourceList.ItemSourceB);
+                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData?.T ?? double.NaN, ItemSourceList.ItemSourceT);
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }
             catch { return null; }

@@ -77,14 +77,14 @@ namespace StandardContents.UserControls.ShapedSteel
         }
 
         /// <summary>
-        /// Returns null on any exception, including when no standard size has been picked yet.
+        /// Returns null on any exception; with no standard size picked yet, NaN stands for its value.
         /// </summary>
         public override InputedValues GetInputedValues()
         {
             try
             {
-                ComboBoxTextCheckAndAdd(ComboBox_D.IsInputComboBox, ComboBox_D.Text, SelectData.D, ItemSourceList.ItemSourceD);
-                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData.T, ItemSourceList.ItemSourceT);
+                ComboBoxTextCheckAndAdd(ComboBox_D.IsInputComboBox, ComboBox_D.Text, SelectData?.D ?? double.NaN, ItemSourceList.ItemSourceD);
+                ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text, SelectData?.T ?? double.NaN, ItemSourceList.ItemSourceT);
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }
             catch { return null; }

@@ -135,19 +135,19 @@ namespace StandardContents.UserControls.ShapedSteel
                 // T2 are separate thicknesses, so their values and lists must not be swapped, nor
                 // those of A, B, R1 or R2.
                 ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text,
-                                        SelectData.A, ItemSourceList.ItemSourceA);
+                                        SelectData?.A ?? double.NaN, ItemSourceList.ItemSourceA);
                 ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text,
-                                        SelectData.B, ItemSourceList.ItemSourceB);
+                                        SelectData?.B ?? double.NaN, ItemSourceList.ItemSourceB);
                 ComboBoxTextCheckAndAdd(ComboBox_T1.IsInputComboBox, ComboBox_T1.Text,
-                                        SelectData.T1, ItemSourceList.ItemSourceT1);
+                                        SelectData?.T1 ?? double.NaN, ItemSourceList.ItemSourceT1);
                 ComboBoxTextCheckAndAdd(ComboBox_T2.IsInputComboBox, ComboBox_T2.Text,
-                                        SelectData.T2, ItemSourceList.ItemSourceT2);
+                                        SelectData?.T2 ?? double.NaN, ItemSourceList.ItemSourceT2);
                 ComboBoxTextCheckAndAdd(ComboBox_R1.IsInputComboBox, ComboBox_R1.Text,
-                                        SelectData.R1, ItemSourceList.ItemSourceR1);
+                                        SelectData?.R1 ?? double.NaN, ItemSourceList.ItemSourceR1);
                 ComboBoxTextCheckAndAdd(ComboBox_R2.IsInputComboBox, ComboBox_R2.Text,
-                                        SelectData.R2, ItemSourceList.ItemSourceR2);
-                // Any failure, such as no catalogue row picked yet, gives null instead of an
-                // exception.
+                                        SelectData?.R2 ?? double.NaN, ItemSourceList.ItemSourceR2);
+                // Any failure gives null instead of an exception; with no catalogue row picked
+                // yet, NaN stands for the missing catalogue value.
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }
             catch { return null; }

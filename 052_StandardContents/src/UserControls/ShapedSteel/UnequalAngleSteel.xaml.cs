@@ -132,17 +132,17 @@ namespace StandardContents.UserControls.ShapedSteel
                 // typed value is checked against that size only. A, B, T, R1 and R2 must not be
                 // crossed.
                 ComboBoxTextCheckAndAdd(ComboBox_A.IsInputComboBox, ComboBox_A.Text,
-                                        SelectData.A, ItemSourceList.ItemSourceA);
+                                        SelectData?.A ?? double.NaN, ItemSourceList.ItemSourceA);
                 ComboBoxTextCheckAndAdd(ComboBox_B.IsInputComboBox, ComboBox_B.Text,
-                                        SelectData.B, ItemSourceList.ItemSourceB);
+                                        SelectData?.B ?? double.NaN, ItemSourceList.ItemSourceB);
                 ComboBoxTextCheckAndAdd(ComboBox_T.IsInputComboBox, ComboBox_T.Text,
-                                        SelectData.T, ItemSourceList.ItemSourceT);
+                                        SelectData?.T ?? double.NaN, ItemSourceList.ItemSourceT);
                 ComboBoxTextCheckAndAdd(ComboBox_R1.IsInputComboBox, ComboBox_R1.Text,
-                                        SelectData.R1, ItemSourceList.ItemSourceR1);
+                                        SelectData?.R1 ?? double.NaN, ItemSourceList.ItemSourceR1);
                 ComboBoxTextCheckAndAdd(ComboBox_R2.IsInputComboBox, ComboBox_R2.Text,
-                                        SelectData.R2, ItemSourceList.ItemSourceR2);
-                // Any failure, such as no catalogue row picked yet, gives null instead of an
-                // exception.
+                                        SelectData?.R2 ?? double.NaN, ItemSourceList.ItemSourceR2);
+                // Any failure gives null instead of an exception; with no catalogue row picked
+                // yet, NaN stands for the missing catalogue value.
                 return new InputedValues(ShapedSteelType, ItemSourceList);
             }
             catch { return null; }
