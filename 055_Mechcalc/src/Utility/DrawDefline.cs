@@ -766,7 +766,6 @@ class DrawDefline : IDisposable
                 if (dbObj as AttributeDefinition is not { } attDef) continue;
                 if (attDef.Constant) continue;
                 using var attRef = new AttributeReference();
-                tr.AddNewlyCreatedDBObject(attRef, true);
                 attRef.SetAttributeFromBlock(attDef, blkRef.BlockTransform);
                 attRef.Position = attDef.Position.TransformBy(blkRef.BlockTransform);
                 // Rotation 0 keeps the attribute text unrotated even when the block itself is
@@ -777,6 +776,7 @@ class DrawDefline : IDisposable
                     attRef.TextString = value;
                 }
                 blkRef.AttributeCollection.AppendAttribute(attRef);
+                tr.AddNewlyCreatedDBObject(attRef, true);
             }
             return;
         }
@@ -832,7 +832,6 @@ class DrawDefline : IDisposable
                         if (dbObj as AttributeDefinition is not { } attDef) continue;
                         if (attDef.Constant) continue;
                         using var attRef = new AttributeReference();
-                        tr.AddNewlyCreatedDBObject(attRef, true);
                         attRef.SetAttributeFromBlock(attDef, blkRef.BlockTransform);
                         attRef.Position = attDef.Position.TransformBy(blkRef.BlockTransform);
                         if (values.ContainsKey(attDef.Tag))
@@ -840,6 +839,7 @@ class DrawDefline : IDisposable
                             attRef.TextString = values[attDef.Tag];
                         }
                         blkRef.AttributeCollection.AppendAttribute(attRef);
+                        tr.AddNewlyCreatedDBObject(attRef, true);
                     }
                     continue;
                 }
@@ -1214,7 +1214,6 @@ class DrawDefline : IDisposable
                 if (dbObj as AttributeDefinition is not { } attDef) continue;
                 if (attDef.Constant) continue;
                 using var attRef = new AttributeReference();
-                tr.AddNewlyCreatedDBObject(attRef, true);
                 attRef.SetAttributeFromBlock(attDef, blkRef.BlockTransform);
                 attRef.Position = attDef.Position.TransformBy(blkRef.BlockTransform);
                 if (values.TryGetValue(attDef.Tag, out var value))
@@ -1225,6 +1224,7 @@ class DrawDefline : IDisposable
                     attRef.WidthFactor = GetWidthFactor(attRef);
                 }
                 blkRef.AttributeCollection.AppendAttribute(attRef);
+                tr.AddNewlyCreatedDBObject(attRef, true);
             }
             return;
         }
