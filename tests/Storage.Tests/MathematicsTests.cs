@@ -63,5 +63,24 @@ namespace Storage.Tests
             Assert.Equal(0.0, nodes[0].X);
             Assert.Equal(0.0, nodes[0].Y);
         }
+
+        [Fact]
+        public void SplineThroughPointsOnALineStartsAtTheFirstPointAndStaysOnTheLine()
+        {
+            var spline = new bspline(0.5);
+            for (int i = 0; i < 5; i++) spline.add(new CoordinateModel { X = i, Y = 2 * i });
+
+            var curve = new List<CoordinateModel>();
+            Assert.True(spline.regenerate(false, ref curve));
+
+            Assert.Equal(0.0, curve[0].X, 9);
+            Assert.Equal(0.0, curve[0].Y, 9);
+            for (int i = 0; i < curve.Count; i++)
+            {
+                Assert.InRange(curve[i].X, 0.0, 4.0);
+                Assert.Equal(2 * curve[i].X, curve[i].Y, 9);
+                if (i > 0) Assert.True(curve[i].X > curve[i - 1].X, "the curve turns back at point " + i);
+            }
+        }
     }
 }
