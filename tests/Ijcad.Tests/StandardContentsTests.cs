@@ -109,6 +109,19 @@ namespace Ijcad.Tests
         }
 
         [Fact]
+        public void RoundBarWithCenterLineGetsItsOwnBlockBesideThePlainOne()
+        {
+            Drawing.New();
+            Assert.Equal(CreateStandardContentsBlock.InsertResult.OK, Place(new RoundBarParameter("丸鋼", "φ20", 20, false), new Point3d(0, 0, 0), out var plainId, out _));
+            Assert.Equal(CreateStandardContentsBlock.InsertResult.OK, Place(new RoundBarParameter("丸鋼", "φ20", 20, true), new Point3d(50, 0, 0), out var centreId, out _));
+
+            Assert.NotEqual(plainId, centreId);
+            var centre = (BlockTableRecord)centreId.GetObject(OpenMode.ForRead);
+            Assert.EndsWith(StandardContentsBlock.CenterLine, centre.Name);
+            Assert.Equal(3, centre.Cast<ObjectId>().Count());
+        }
+
+        [Fact]
         public void CancelledInsertionLeavesNoBlockBehind()
         {
             var doc = Drawing.New();
