@@ -23,8 +23,7 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.AidingSensors
         /// </summary>
         private bool m_Enabled = false;
         /// <summary>
-        /// Set only by the database constructor; objects built from a parameter set report IsValid
-        /// false.
+        /// Set by the database constructor from parsing; the parameter constructor sets it true.
         /// </summary>
         private bool m_Valid = false;
 
@@ -141,8 +140,9 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.AidingSensors
             this.m_GAMSVectorY = parameter.GAMSBaselineVector.Y;
             // Copied from the baseline vector.
             this.m_GAMSVectorZ = parameter.GAMSBaselineVector.Z;
-            // m_Valid is not set here, so IsValid stays false for this path.
+            // Values come straight from the parameter set, so the sensor is valid.
             m_Vector = new Vector3D(m_GAMSVectorX, m_GAMSVectorY, m_GAMSVectorZ);
+            m_Valid = true;
         }
  
         /// <summary>
