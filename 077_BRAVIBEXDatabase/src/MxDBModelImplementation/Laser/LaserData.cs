@@ -32,6 +32,8 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.Laser
             this.CaptureFileSet = new CaptureDataFileSet<ICaptureDevice>();
 
             this.ReadLaserData(dbContext, laserId);
+            this.Id = laserId;
+            this.Name = this.CaptureDevice?.Name;
             this.ReadCalibrationData(dbContext, laserId);
         }
 

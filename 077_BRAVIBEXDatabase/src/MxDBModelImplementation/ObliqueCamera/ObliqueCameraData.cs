@@ -37,6 +37,8 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.ObliqueCamera
         {
 
             this.CaptureDevice = new ObliqueCamera(dbContext, cameraId);
+            this.Id = cameraId;
+            this.Name = this.CaptureDevice.Name;
 
             this.CaptureFileSet =
                 new CaptureDataFileSet<ICaptureDevice>();
