@@ -51,13 +51,16 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.Laser
                     JsonConvert.DeserializeObject<SensorInformationData>(
                         dbContext.Set<MxDB.Tables.Event>().First(e => e.Device.Id == laserId && e.Type.Id == (int)EventTypes.SensorInformation).Data);
 
-            // AdditionalInfo must be a JSON object with a DeviceName entry; a missing key makes
-            // the indexer return null and ToString throws.
-            var jsonObject = JsonConvert.DeserializeObject<JObject>(sensorInformation.AdditionalInfo);
-            Name = jsonObject["DeviceName"].ToString();
+            // A null AdditionalInfo keeps the Device row's name; otherwise it must be a JSON object
+            // with a DeviceName entry, as a missing key makes the indexer return null and ToString throws.
+            var jsonObject = sensorInformation.AdditionalInfo == null ? null :
+                JsonConvert.DeserializeObject<JObject>(sensorInformation.AdditionalInfo);
+            if (jsonObject != null)
+                Name = jsonObject["DeviceName"].ToString();
+            Brand = sensorInformation.Brand;
 
             // Property keys are fixed names that callers look up; Brand here comes from the sensor
-            // information, not from the Brand property, which stays unset.
+            // information, as the Brand property does.
             Properties = new Dictionary<string, string>()
             {
                                 { "Signature", laserDevice.Signature},

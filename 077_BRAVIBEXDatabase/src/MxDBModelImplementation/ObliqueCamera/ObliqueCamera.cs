@@ -32,10 +32,13 @@ namespace BRAVIBEX.Database.MxDBModelImplementation.ObliqueCamera
             // construction.
             var sensorData = JsonConvert.DeserializeObject<SensorInformationData>(dbContext.Set<MxDB.Tables.Event>()
                 .First(e => e.Device.Id == cameraId && e.Type.Id == (long) ComponentType.SensorInformation).Data);
-            var json = JsonConvert.DeserializeObject<JObject>(sensorData.AdditionalInfo);
+            var json = sensorData.AdditionalInfo == null ? null :
+                JsonConvert.DeserializeObject<JObject>(sensorData.AdditionalInfo);
             // Overwrites the Name taken from the Devices row with DeviceName from the sensor JSON.
             // A missing key makes the indexer return null, and ToString then throws.
-            this.Name = json["DeviceName"].ToString();
+            if (json != null)
+                this.Name = json["DeviceName"].ToString();
+            this.Brand = sensorData.Brand;
             this.Properties = new Dictionary<string, string>
             {
                 {"Signature", data.Signature},
