@@ -62,6 +62,8 @@ public class OdTvIObjectWithXdata : OdTvIObject {
       if (constructorMap.TryGetValue(className, out dynamicCreator))
         return dynamicCreator;
       type = Type.GetType("Teigha.Visualize" + "." + className + "," + "TV_SwigDbMgd");
+      if (type == null)
+        return null;
       var cinfo = type.GetConstructor(new Type[] { typeof(System.IntPtr), typeof(bool) });
       var dynamic = new System.Reflection.Emit.DynamicMethod("CreateObject_" + className, type,
               new Type[] { typeof(System.IntPtr), typeof(bool) });
