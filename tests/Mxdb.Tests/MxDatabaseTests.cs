@@ -5,6 +5,7 @@ using BRAVIBEX.Database;
 using BRAVIBEX.Database.MxDB;
 using BRAVIBEX.Database.MxDB.Tables;
 using Xunit;
+using TriDB = BRAVIBEX.Database.TriDB.Tables;
 
 namespace Mxdb.Tests
 {
@@ -55,6 +56,17 @@ namespace Mxdb.Tests
                 Assert.False(service.SaveAll(new[] { new DeviceGroup { Id = 2, Name = "Camera" } }));
                 Assert.False(service.Delete(new Device { Id = 99 }));
             }
+        }
+
+        [Fact]
+        public void NewTriDBRowsGetAnIdPastTheHighestLoadedOne()
+        {
+            new TriDB.Device { Device_ID = 500 };
+            Assert.Equal(501, new TriDB.Device().Device_ID);
+            new TriDB.Run(false) { Run_ID = 500 };
+            Assert.Equal(501, new TriDB.Run(true).Run_ID);
+            new TriDB.RunDeviceData(false) { RDD_ID = 500 };
+            Assert.Equal(501, new TriDB.RunDeviceData(true).RDD_ID);
         }
     }
 }
