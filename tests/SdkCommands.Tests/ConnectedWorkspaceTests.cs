@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
 using System.Threading;
 using Brimeto.DiskIO;
 using Brimeto.Sdk.Interfaces.Analytics;
@@ -131,6 +133,29 @@ namespace SdkCommands.Tests
                 Assert.Equal(8, reported);
             }
             Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ADownloadWaitingForAStalledServerCanBeCancelled()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "sdkcmd-download-" + Guid.NewGuid().ToString("N"));
+            var stalled = new TcpListener(IPAddress.Loopback, 0);
+            stalled.Start();
+            try
+            {
+                var client = new FileDownloadClient(folder, new HttpClient(), location => new ProjectJobDownloadRepository(location));
+                using (var cancel = new CancellationTokenSource(200))
+                {
+                    var download = client.DownloadData($"http://127.0.0.1:{((IPEndPoint)stalled.LocalEndpoint).Port}/files/job.txt", "job.txt", n => { }, cancel.Token);
+
+                    Assert.True(((IAsyncResult)download).AsyncWaitHandle.WaitOne(5000));
+                    Assert.ThrowsAny<OperationCanceledException>(() => download.GetAwaiter().GetResult());
+                }
+            }
+            finally
+            {
+                stalled.Stop();
+            }
         }
     
         [Fact]
