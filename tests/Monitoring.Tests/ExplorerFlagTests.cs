@@ -1,8 +1,12 @@
 using System.Collections.Generic;
+using Brimeto.Vce.Data.Monitoring;
 using Brimeto.Vce.Data.Monitoring.Interfaces;
+using Brimeto.Vce.Interfaces.Client;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringObject;
 using Brimeto.Vce.Interfaces.Monitoring.MonitoringPoint;
+using Brimeto.Vce.Services.Monitoring.Interfaces;
 using Brimeto.Vce.UI.MonitoringCommands.ProjectExplorer;
+using Brimeto.Vce.UI.ProjectExplorer2;
 using Moq;
 using Xunit;
 
@@ -58,6 +62,41 @@ namespace Monitoring.Tests
             Assert.True(MonitoringPointsCollectionNode.IsFlagged(Collection(new List<int> { 3 }, new List<string>(), synced)));
             Assert.True(MonitoringPointsCollectionNode.IsFlagged(Collection(new List<int>(), new List<string> { "P1" }, synced)));
             Assert.False(MonitoringPointsCollectionNode.IsFlagged(null));
+        }
+    
+
+        [Fact]
+        public void NodesShowWhatIsAddedAfterTheyWereBuilt()
+        {
+            var members = new List<IMonitoringObject>();
+            var collection = Mock.Of<IMonitoringObjectsCollection>(c => c.Members == members && c.ObjectCloudIdsToDelete == new long[0]);
+            var project = new Mock<IProject>();
+            project.Setup(p => p.ResolveService<IMonitoringObjectsCollectionService>()).Returns(Mock.Of<IMonitoringObjectsCollectionService>(s => s.Find(It.IsAny<IProject>()) == collection));
+            project.Setup(p => p.ResolveService<IMonitoringProjectService>()).Returns(Mock.Of<IMonitoringProjectService>());
+            project.Setup(p => p.ResolveService<IMonitoringPointsCollectionService>()).Returns(Mock.Of<IMonitoringPointsCollectionService>());
+            var shownProject = ExplorerData.TheExplorer.Project;
+            ExplorerData.TheExplorer.Project = project.Object;
+            try
+            {
+                // The first tunnel of an empty, collapsed objects group shows the group.
+                var objectsNode = new MonitoringObjectsCollectionNode(null);
+                Assert.False(objectsNode.Visible);
+                var tunnel = Mock.Of<ITunnelMonitoringObject>(t => t.IsSync == true && t.ChildrenObjects == new IMonitoringObject[0]);
+                members.Add(tunnel);
+                objectsNode.OnEntityAdded(tunnel);
+                Assert.True(objectsNode.Visible);
+
+                // A monitoring project added to a node built without one gives its caption and flag.
+                var projectNode = new MonitoringProjectNode(null);
+                Assert.True(projectNode.Flagged);
+                projectNode.OnEntityAdded(Mock.Of<IMonitoringProject>(m => m.IsSync == false));
+                Assert.False(projectNode.Flagged);
+                Assert.NotEqual(string.Empty, projectNode.Text);
+            }
+            finally
+            {
+                ExplorerData.TheExplorer.Project = shownProject;
+            }
         }
     }
 }
