@@ -313,10 +313,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             double newL = isLeft ? xi + decrementDistance
                                         : xi - decrementDistance;
 
-            // A result below the begin station is clamped to 0, not to the begin station itself.
+            // A result below the begin station is clamped to the begin station.
             if (newL < polySeg.BeginStation)
             {
-                newL = 0;
+                newL = polySeg.BeginStation;
             }
             else if (newL > polySeg.Length())
             {
