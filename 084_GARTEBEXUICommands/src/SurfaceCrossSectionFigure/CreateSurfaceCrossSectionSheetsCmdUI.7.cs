@@ -348,7 +348,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 return polySeg;
             }
 
-            var matrix  = Plane3D.GetTransformMatrix(polySeg.Normal);
+            var matrix  = Matrix4D.Inverse(Plane3D.GetTransformMatrix(polySeg.Normal));
             var result  = new PolySeg();
 
             foreach (var point in polySeg.Point3Ds())
