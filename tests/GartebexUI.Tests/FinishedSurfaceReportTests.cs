@@ -87,5 +87,19 @@ namespace GartebexUI.Tests
             Assert.Equal(100.0 * 99.99, area, 6);
             Assert.Equal(0.01, cut[0].ToPoint3DArray().Min(p => p.Y), 9);
         }
+
+        private static FinishedSurfaceReportCmdUI.Triangle Triangle(int a, int b, int c)
+            => new FinishedSurfaceReportCmdUI.Triangle(0, a, b, c, false, false, false, 0, 0);
+
+        [Fact]
+        public void TrianglesSharingAnEdgeInAnyPairingAreAdjacent()
+        {
+            // The shared edge may be either pair of either triangle; one shared vertex is no edge.
+            Assert.True(Triangle(0, 1, 2).HasSharedLine(Triangle(1, 2, 3)));
+            Assert.True(Triangle(1, 2, 3).HasSharedLine(Triangle(0, 1, 2)));
+            Assert.True(Triangle(0, 2, 5).HasSharedLine(Triangle(0, 1, 2)));
+            Assert.True(Triangle(1, 3, 4).HasSharedLine(Triangle(0, 1, 3)));
+            Assert.False(Triangle(0, 1, 2).HasSharedLine(Triangle(2, 3, 4)));
+        }
     }
 }
