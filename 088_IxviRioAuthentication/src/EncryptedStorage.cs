@@ -7,8 +7,8 @@ namespace IxviRio.Authentication
     public class EncryptedStorage:IPersistantStorage
     {
         /// <summary>
-        /// Fixed entropy bytes mixed into every protect and unprotect call; changing them makes
-        /// values already stored unreadable.
+        /// Fixed entropy bytes used to read values stored without the supplied secret; changing them
+        /// makes those values unreadable.
         /// </summary>
         private static byte[] _additionalEntropy = Encoding.UTF8.GetBytes("ADDITIONAL_ENTROPY_PLACEHOLDER");
         
@@ -25,14 +25,22 @@ namespace IxviRio.Authentication
         {
             // Encrypted for the current Windows user and stored as Base64; another user or another
             // machine cannot read it back.
-            _storage.SetItem(key, Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), _additionalEntropy, DataProtectionScope.CurrentUser)));
+            _storage.SetItem(key, Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), _secret, DataProtectionScope.CurrentUser)));
         }
 
         public string GetItem(string key)
         {
             // A missing item throws here rather than returning null, and tampered data fails to
             // decrypt with a CryptographicException.
-            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(_storage.GetItem(key)), _additionalEntropy, DataProtectionScope.CurrentUser));
+            var data = Convert.FromBase64String(_storage.GetItem(key));
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(data, _secret, DataProtectionScope.CurrentUser));
+            }
+            catch (CryptographicException)
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(data, _additionalEntropy, DataProtectionScope.CurrentUser));
+            }
         }
 
         public void RemoveItem(string key)
