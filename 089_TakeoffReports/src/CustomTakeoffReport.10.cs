@@ -61,6 +61,7 @@ namespace Takeoff.Reports
                     m_ExportImport = another.m_ExportImport;
 
                     VolumePerOneTenth = another.VolumePerOneTenth;
+                    AreaOnGrade = another.AreaOnGrade;
                     AreaFill = another.AreaFill;
                     AreaCut = another.AreaCut;
                     AreaTotal = another.AreaTotal;
