@@ -298,7 +298,7 @@ namespace Takeoff.Reports
                 NativeLabelEnabled = aTakeoffReportSettings.CustomTakeoffReportViewModel.NativeLabelEnabled;
 
                 ReportTopsoilStrippingAreasAndVolumes =
-                    aTakeoffReportSettings.CustomTakeoffReportViewModel.ReportSummaryTopsoilStrippingAndVolumes;
+                    aTakeoffReportSettings.CustomTakeoffReportViewModel.ReportTopsoilStrippingAreasAndVolumes;
                 ReportTopsoilReplacement = aTakeoffReportSettings.CustomTakeoffReportViewModel.ReportTopsoilReplacement;
                 ShouldOutputExcelReport = aTakeoffReportSettings.CustomTakeoffReportViewModel.ShouldOutputExcelReport;
                 ShouldOutputDocxReport = aTakeoffReportSettings.CustomTakeoffReportViewModel.ShouldOutputDocxReport;

@@ -32,6 +32,7 @@ namespace Brimeto.Vce.ViewModel.Construction.CommandViewModels
         bool ReportSummaryOfAreasAndVolumes { get; }
         bool ReportSummaryTopsoilStrippingAndVolumes { get; }
         bool ReportTopsoilMaterialProperties { get; }
+        bool ReportTopsoilStrippingAreasAndVolumes { get; }
         bool ReportTopsoilReplacement { get; }
         bool ReportVolumesPerMaterialShowingAdjustedVolumes { get; }
         bool ShouldAccountForShrinkageAndBulkage { get; }
