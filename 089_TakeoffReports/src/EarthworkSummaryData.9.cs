@@ -156,6 +156,10 @@ namespace Takeoff.Reports
                 VolumePerOneTenth = other.VolumePerOneTenth;
 
                 ShortLengthUnitsToUse = other.ShortLengthUnitsToUse;
+                isMaterial = other.isMaterial;
+                isSubTotal = other.isSubTotal;
+                isTotal = other.isTotal;
+                MaterialName = other.MaterialName;
                 // The text is formatted again from the copied numbers in the copied units, so the
                 // copied strings are replaced.
                 Update();
