@@ -75,11 +75,11 @@ namespace Takeoff.Reports
                 return null;
             }
 
-            // With one group or none, the first line is taken without checking that it is a valid
-            // number. This path needs at least one line in the text.
+            // With one group or none, the first valid numeric line is taken, or null when the text
+            // has none.
             if(m_PrefixSuffix.Count <= 1)
             {
-                return text.TextLines[0]; 
+                return GetLine(text); 
             }
 
             int   iCount = -1;
