@@ -112,7 +112,7 @@ namespace Takeoff.Reports
         {
             this.project = project;
             Count = 0;
-            Status = SAStatusCode.Ok;
+            Status = SAStatusCode.OK;
         }
 
         public bool Create(bool bDelete = true)
