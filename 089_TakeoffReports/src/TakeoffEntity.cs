@@ -198,9 +198,9 @@ namespace Takeoff.Reports
 				{
 					// Samples the point at the midpoint of the stationing range and tests that
 					// single point, so an open or closed line counts as inside when that point is
-					// inside or on the boundary. The division by 1000000.0 scales the stationing
-					// value before the lookup.
-					double stationing = (m_PolySeg.ComputeStationing() - m_PolySeg.BeginStation) / 1000000.0;
+					// inside or on the boundary. The midpoint is offset from the begin station
+					// before the lookup.
+					double stationing = m_PolySeg.BeginStation + (m_PolySeg.ComputeStationing() - m_PolySeg.BeginStation) / 2.0;
 					m_PolySeg.FindPointFromStation(stationing, out var _, out var _, out var positionAdjustment2, out var _, out var _);
 					Side checkSide2 = ps.PointInPolyseg(positionAdjustment2);
 					if (checkSide2 == Side.Inside || checkSide2 == Side.OnTop)
