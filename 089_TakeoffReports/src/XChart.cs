@@ -99,7 +99,7 @@ namespace Takeoff.Reports
 
                 if (m_XSectionGraph.BelowAbove)
                 {
-                    ptMin.Y = prevSection != null ? prevSection.StationPoint.Y : m_Limits.ptMax.Y;
+                    ptMin.Y = prevSection != null ? prevSection.StationPoint.Y : m_Limits.ptMin.Y;
                     ptMax.Y = section.StationPoint.Y;
                 }
                 else
@@ -395,13 +395,7 @@ namespace Takeoff.Reports
                 return double.IsNaN(power) == false;
             }
 
-            // Adjacent valued grids are rejected. So the step is only computed across at least one
-            // unvalued grid in between.
-            if (index3 < 0 || index3 - index2 <= 1)
-            {
-                return false;
-            }
-
+            // The step is the value change per grid between the two valued grids, adjacent or not.
             power = (pos2 - pos1) / (index3 - index2);
 
             if (index != index2)
