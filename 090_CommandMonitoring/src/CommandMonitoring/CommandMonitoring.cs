@@ -279,10 +279,8 @@ namespace CommandMonitoring {
 
       // This checks the active document's editor, not binded_doc. A pickfirst selection sets
       // implied, which the next EvalPreviousResult consumes.
-      if(Application.DocumentManager
-             .MdiActiveDocument.Editor.SelectImplied().Status == PromptStatus.OK) {
-        implied = true;
-      }
+      implied = Application.DocumentManager
+             .MdiActiveDocument.Editor.SelectImplied().Status == PromptStatus.OK;
 
       atv_prompts = new Stack<PromptInfo>();
       // With null, EvalPreviousResult does nothing until the new command shows its first prompt.
