@@ -53,11 +53,11 @@ namespace ScriptGeneratorWPF
         }
 
         // Converts the mouse point from TextView-local coordinates to document visual coordinates
-        // by adding the vertical scroll offset before asking the TextView for a position.
+        // by adding the scroll offset before asking the TextView for a position.
         private TextViewPosition? GetPosition(MouseEventArgs e)
         {
             Point pointInTextView = e.GetPosition(textArea.TextView);
-            Point pointInTextArea = pointInTextView + new Vector(0, textArea.TextView.ScrollOffset.Y);
+            Point pointInTextArea = pointInTextView + textArea.TextView.ScrollOffset;
             return textArea.TextView.GetPosition(pointInTextArea);
         }
 
