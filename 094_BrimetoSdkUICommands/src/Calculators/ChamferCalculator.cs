@@ -570,8 +570,8 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 			vpoly2 = vpoly2?.Clone() as PolySeg;
 
 			Intersections intersections = new Intersections();
-			// These polyseg-wide intersections get no Segment1/Segment2 set by this lambda. Later,
-			// the nearest-pick choice can return segments from them as well.
+			// These polyseg-wide intersections get no Segment1/Segment2 set by this lambda. When the
+			// nearest-pick choice returns one of them, the segments are looked up from the cross point.
 			hpoly1.Intersect(hpoly2, true, intersections);
 
 			Action<Segment, Segment, Func<double, double, bool>> selectedIntersects = (seg1, seg2, isValid) =>
@@ -654,6 +654,16 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 			{
 				crossPoint = GetCrossPoint(intersections, pickedPoint1, pickedPoint2, hpoly1, hpoly2,
 					out selectedSegment1, out selectedSegment2);
+				if (selectedSegment1 == null)
+				{
+					FilletChamferCommonCalculator.GetClosestSegment(hpoly1, crossPoint, out selectedSegment1);
+				}
+
+				if (selectedSegment2 == null)
+				{
+					FilletChamferCommonCalculator.GetClosestSegment(hpoly2, crossPoint, out selectedSegment2);
+				}
+
 				ProjectPickedPoints(selectedSegment1, selectedSegment2, ref pickedPoint1, ref pickedPoint2);
 				return true;
 			}
@@ -777,9 +787,9 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 				int extendMode;
 				if (node == hpoly2.FirstNode)
 				{
-					extendMode = 1;
+					extendMode = node.Next == hpoly2.LastNode ? 3 : 1;
 				}
-				else if (node == hpoly2.LastNode)
+				else if (node.Next == hpoly2.LastNode)
 				{
 					extendMode = 2;
 				}
@@ -796,9 +806,10 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 
 			if (endPoints.Count > 0)
 			{
-				// Reverses the caller's hpoly2 in place before the final station comparison.
-				hpoly2.Reverse();
-				endPoint = endPoints.OrderBy(p => Math.Abs(GetStationDiff(hpoly2, crossPoint, p, false,
+				// Reverses a copy of hpoly2 before the final station comparison.
+				PolySeg reversedHpoly2 = hpoly2.Clone() as PolySeg;
+				reversedHpoly2.Reverse();
+				endPoint = endPoints.OrderBy(p => Math.Abs(GetStationDiff(reversedHpoly2, crossPoint, p, false,
 					FilletChamferCommonCalculator.CrossLinesDetectToleranceDeg))).First();
 				return true;
 			}
@@ -1664,8 +1675,8 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 			}
 
 			double targetStationWOLinestyl = firstStation;
-			// Compares a station with a segment parameter, not two stations. The step goes forward
-			// only when secStation exceeds firstParameter, which is in [0,1] in the usual case.
+			// secStation is secondPoint's parameter on sgoss (GetClosestSegment's fourth out), so two
+			// parameters on that segment are compared: the step goes forward toward secondPoint.
 			if (secStation > firstParameter)
 			{
 				targetStationWOLinestyl += distance;
