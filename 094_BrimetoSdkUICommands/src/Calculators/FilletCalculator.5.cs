@@ -63,7 +63,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             // Every coordinate is shifted so that a begins at the origin. The arc formula at line
             // 102 squares raw coordinates, and large survey values would lose precision when those
             // squares cancel.
-            var offsetVector = new Vector3D(-a.BeginPoint.X, -a.BeginPoint.Y);
+            var offsetVector = new Vector3D(a.BeginPoint.X, a.BeginPoint.Y);
             Func<Segment, Segment> moveByOffset = segment =>
             {
                 // Working on clones keeps the caller's segments where they are.
@@ -73,7 +73,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             };
             a = moveByOffset(a);
             b = moveByOffset(b);
-            p += offsetVector;
+            p -= offsetVector;
 
             FilletChamferCommonCalculator.GetPerpendicularPoint(a, p, out Point3D n1, out double n1T);
             FilletChamferCommonCalculator.GetPerpendicularPoint(b, p, out Point3D n3, out double n3T);
