@@ -67,9 +67,8 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
                 Line2D.SideOfPoint(ref firstRadiusPoint, ref secondRadiusPoint, ref secondArcPnt);
 
             transverseVector = secondArcPnt - firstRadiusPoint;
-            // When the picks sit on the same side of the line joining the two centers, this flag
-            // is forced true even if the second pick lies outside the first arc's circle.
-            bool secondPntInsideFirstArc = transverseVector.Length2D < firstArc.Radius | sameSide;
+            // This flag is true only when the second pick lies inside the first arc's circle.
+            bool secondPntInsideFirstArc = transverseVector.Length2D < firstArc.Radius;
 
             // Non-short-circuit & and | evaluate both flags on purpose; both are plain bools, so
             // the result matches && and ||.
@@ -125,7 +124,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 
                 // Swapping makes the arc whose pick sits inside the other circle become the second
                 // arc, so the parametric lookup below runs against the right curve.
-                if (secondPntInsideFirstArc)
+                if (firstPntInsideSecondArc)
                 {
                     Arc temp = movedSecondArc;
                     movedSecondArc = movedFirstArc;
