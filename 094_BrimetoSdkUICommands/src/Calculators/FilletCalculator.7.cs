@@ -346,10 +346,10 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 
                     // Keeps the matching segment whose parameter lies closest to its range; the
                     // chosen point is then clamped inside that segment.
-                    if (Math.Min(Math.Abs(param), param - 1) < closestLineDist)
+                    if (Math.Max(-param, param - 1) < closestLineDist)
                     {
                         closestLineT = param;
-                        closestLineDist = Math.Min(Math.Abs(param), param - 1);
+                        closestLineDist = Math.Max(-param, param - 1);
                         closestLineSegment = eligibleSegments;
                     }
                 }
