@@ -188,9 +188,13 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
             }
 
             //Limits for fillet arcs
-            if (closestSegment2.Type == SegmentType.Line)
+            if (closestSegment1.Type == SegmentType.Line && closestSegment2.Type == SegmentType.Line)
             {
                 (minRadius, maxRadius) = ComputeRadiiBetweenTwoLines(closestSegment1 as Line, closestSegment2 as Line, pickedPoint1, pickedPoint2);
+            }
+            else if (closestSegment2.Type == SegmentType.Line)
+            {
+                (minRadius, maxRadius) = ComputeRadiiBetweenOneLineAndOneArc(closestSegment2 as Line, closestSegment1 as Arc, pickedPoint2, pickedPoint1, FilletChamferCommonCalculator.IsCirclePolyseg(polySeg1));
             }
             else if (closestSegment1.Type == SegmentType.Line)
             {
