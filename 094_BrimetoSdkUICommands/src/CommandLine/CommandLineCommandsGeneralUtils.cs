@@ -172,8 +172,8 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine {
         }
 
         /// <summary>
-        /// Both values are read with the source's type, so the target's getter is the one built for
-        /// the source type; a target of another type may yield null.
+        /// Each value is read with the getter built for its own object's type, so source and
+        /// target may be of different types.
         /// </summary>
         public static bool EqualProperty(Guid guid, object source, object target) {
             var type = source.GetType();
@@ -182,11 +182,11 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine {
             // Two nulls compare equal, which includes a field that neither type exposes.
             if (sourceValue == null)
             {
-                var targetVaue = GetProperty(guid, target, type);
+                var targetVaue = GetProperty(guid, target, target.GetType());
                 return targetVaue == null;
             }
 
-            var targetValue = GetProperty(guid, target, type);
+            var targetValue = GetProperty(guid, target, target.GetType());
             if (sourceValue == null || targetValue == null)
             {
                 return false;
