@@ -63,7 +63,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             }
 
             var response = await _platform.GetEntity(StringTable.CoordinateFromStationOffset_GetValue_Pick_station_provider,
-                SetupEntityEditControl, selectEntityControl => selectEntityControl.Entity is IPolyseg linestring && linestring.ComputePolySeg().Length() > 0, _cursor);
+                SetupEntityEditControl, selectEntityControl => selectEntityControl.Entity is IStationComputation && selectEntityControl.Entity is IPolyseg linestring && linestring.ComputePolySeg().Length() > 0, _cursor);
             _configuredStationOffsetData.Status = response.Status;
             if (response.Status != PlatformResponse.Ok)
             {
@@ -171,7 +171,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
 
             // The entity is looked up through the project concordance, and either interface is
             // enough to pass this callback. The final pick filter is stricter and demands a
-            // polyseg.
+            // polyseg that computes stations.
             selectEntityControl.IsEntityValidCallback = a =>
                 ((IProjectInternals)selectEntityControl.InputProject).Concordance.Lookup(a) is IStationComputation ||
                 ((IProjectInternals)selectEntityControl.InputProject).Concordance.Lookup(a) is IPolyseg;
