@@ -7,12 +7,13 @@ namespace FenraLor.Interoperability
     public struct Coordinate
     {
         /// <summary>
-        /// A Z value of NaN means no Z. All three fields are zero only in default(Coordinate),
+        /// A Z value of NaN means no Z. _initialized is false only in default(Coordinate),
         /// which is how the setters detect a fresh value.
         /// </summary>
         private double _x;
         private double _y;
         private double _z;
+        private bool _initialized;
 
         /// <summary>
         /// The X value of the coordinate.
@@ -20,13 +21,13 @@ namespace FenraLor.Interoperability
         public double X
         {
             get { return _x; }
-            // The first assignment on a default coordinate turns it 2D before setting X. This also
-            // fires for a genuine 3D point at (0,0,0), whose Z is then dropped.
+            // The first assignment on a default coordinate turns it 2D before setting X.
             set
             {
                 // A default coordinate has no Z component.
-                if (_x == 0.0 && _y == 0.0 && _z == 0.0)
+                if (!_initialized)
                     _z = double.NaN;
+                _initialized = true;
                 _x = value;
             }
         }
@@ -40,8 +41,9 @@ namespace FenraLor.Interoperability
             set
             {
                 // A default coordinate has no Z component.
-                if (_x == 0.0 && _y == 0.0 && _z == 0.0)
+                if (!_initialized)
                     _z = double.NaN;
+                _initialized = true;
                 _y = value;
             }
         }
@@ -59,7 +61,7 @@ namespace FenraLor.Interoperability
                     throw new DataInteroperabilityException("Coordinate does not have a valid Z value");
                 return _z;
             }
-            set { _z = value; }
+            set { _z = value; _initialized = true; }
         }
 
         /// <summary>
@@ -75,6 +77,7 @@ namespace FenraLor.Interoperability
                     // Switching Z on keeps an existing Z and only fills in 0 when there was none.
                     if (double.IsNaN(_z))
                         _z = 0.0;
+                    _initialized = true;
                 }
                 else
                     _z = double.NaN;
@@ -89,6 +92,7 @@ namespace FenraLor.Interoperability
             _x = x;
             _y = y;
             _z = z;
+            _initialized = true;
         }
 
         /// <summary>
@@ -99,6 +103,7 @@ namespace FenraLor.Interoperability
             _x = x;
             _y = y;
             _z = double.NaN;
+            _initialized = true;
         }
 
         /// <summary>
