@@ -289,7 +289,7 @@ namespace FenraLor.Interoperability
             // e1 provider does not exist in the [DLTools5]\Provider. 
             // In this case, we load it directly from the [Esri.Mobile.Data]\Provider
             // So we need to treat it as a special case here
-            if ( (_providerData == null) && (_providerType2FileName==null))
+            if ((_providerData == null) && ((_providerType2FileName == null) || (providerType != esriProviderID)))
                 LoadDataProviders();
 
             // The listed provider ID is never served from the started list. It is always created
