@@ -129,7 +129,7 @@ namespace FenraLor.Interoperability
                 return true;
 
             // Test the closing line segment.
-            if (IsLineIntersectingRectangle(x[vertexCount - 2], y[vertexCount - 2], x[vertexCount - 1], y[vertexCount - 1], x0, y0, x1, y1))
+            if (IsLineIntersectingRectangle(x[vertexCount - 1], y[vertexCount - 1], x[0], y[0], x0, y0, x1, y1))
                 return true;
 
 
