@@ -168,10 +168,10 @@ namespace FenraLor.Interoperability
                 else if (eas != null)
                 {
                     // An arc whose start and end are equal is treated as a full circle and
-                    // reported as clockwise, whatever its IsCounterClockwise flag says.
+                    // its direction is taken from its IsCounterClockwise flag.
                     if (eas.StartPoint == eas.EndPoint) // Is a circle
                     {
-                        return true;
+                        return !eas.IsCounterClockwise;
                     }
                     coords.Add(eas.StartPoint);
                     coords.Add(eas.EndPoint);
