@@ -70,13 +70,13 @@ namespace FenraLor.Interoperability
                     binaryWriter.Write((uint)wkbPorperties);
 
                     int[] parentIndexes = geometry.GetParentIndexes();
-                    // The polygon count written here is the number of top-level parts, which must
-                    // match the number of polygons emitted below.
-                    binaryWriter.Write((uint)parentIndexes.Where(pi => pi == PolygonGeometry.TopLevelParentIndex).Count());
+                    // The polygon count written here is the number of parts at an even nesting depth,
+                    // which must match the number of polygons emitted below.
+                    binaryWriter.Write((uint)Enumerable.Range(0, geometry.PartCount).Count(i => PartDepth(parentIndexes, i) % 2 == 0));
 
                     for (int partIndex = 0; partIndex < geometry.PartCount; ++partIndex)
                     {
-                        if (parentIndexes[partIndex] == PolygonGeometry.TopLevelParentIndex)
+                        if (PartDepth(parentIndexes, partIndex) % 2 == 0)
                         {
                             binaryWriter.Write((byte)1);  // Little endian
 
@@ -84,8 +84,9 @@ namespace FenraLor.Interoperability
                             binaryWriter.Write((uint)wkbPorperties2);
 
                             int[] childParts = geometry.GetChildParts(partIndex);
-                            // The top-level part is written as the first ring, followed by its
-                            // direct children in index order. Deeper levels are not walked.
+                            // The part is written as the first ring, followed by its direct
+                            // children in index order. Rings nested inside those children are
+                            // written as polygons of their own.
                             int numberOfRings = 1 + childParts.Count();
                             binaryWriter.Write((uint)numberOfRings);
 
@@ -155,6 +156,16 @@ namespace FenraLor.Interoperability
                         }
                 }
             }
+        }
+        private static int PartDepth(int[] parentIndexes, int partIndex)
+        {
+            int depth = 0;
+            while (parentIndexes[partIndex] != PolygonGeometry.TopLevelParentIndex)
+            {
+                partIndex = parentIndexes[partIndex];
+                ++depth;
+            }
+            return depth;
         }
         private static Part ReadPart(BinaryReader br, bool hasZ, bool hasM)
         {
@@ -331,11 +342,12 @@ namespace FenraLor.Interoperability
                             wkbBinaryReader.ReadUInt32();
                         }
                         uint childCount = wkbBinaryReader.ReadUInt32();
+                        int outerPartIndex = geometry.PartCount;
                         for (uint childIndex = 0; (childIndex < childCount); childIndex++)
                         {
-                            // Every ring is given parent index 0, so the outer/inner nesting
-                            // written by Geometry2Wkb is not restored.
-                            geometry.AddPart(ReadPart(wkbBinaryReader, hasZ, hasM), 0);
+                            // The first ring of each polygon is top level; the following rings
+                            // are its children.
+                            geometry.AddPart(ReadPart(wkbBinaryReader, hasZ, hasM), childIndex == 0 ? PolygonGeometry.TopLevelParentIndex : outerPartIndex);
                         }
                     }
                     return geometry;
