@@ -306,12 +306,11 @@ namespace GARTEBEX.WordReportEngine
         }
 
         /// <summary>
-        /// Only restores when a manager was recreated for this XPath since the store; otherwise the
-        /// stack is left untouched.
+        /// Restores the latest stored manager for this XPath; does nothing when none was stored.
         /// </summary>
         public void RestoreCurrentElementIndex(string repeatData)
         {
-            if (!m_RepeatDataManagers.ContainsKey(repeatData))
+            if (!m_RepeatDataManagers.ContainsKey(repeatData) && !m_StoredDataManagers.ContainsKey(repeatData))
             {
                 return;
             }
