@@ -389,7 +389,7 @@ namespace GARTEBEX.WordReportEngine
             int offsetIndex = 0;
             foreach (var control in sortedControls)
             {
-                var controlRepeatData = GetSetOrderTableRepeatDataXPath(m_TransformationManager.FieldMappingManager, control.Element);
+                var controlRepeatData = m_TransformationManager.FieldMappingManager.FieldIDToXPath(control.CCI.RepeatFieldID);
                 // Only controls bound to the same repeat path as this table get an offset. The
                 // comparison ignores case.
                 if (string.Compare(repeatData, controlRepeatData, true) == 0)
@@ -450,7 +450,7 @@ namespace GARTEBEX.WordReportEngine
                     // This sequence is lazy, so it is evaluated again on each pass of the outer
                     // loop. Each record yields one copy of every repeated row, in document order,
                     // and each copy is transformed against that record's element.
-                    var retNodesCopy = content.Nodes().Where(n => ContainsIncreaseRowRepeatData(m_TransformationManager.FieldMappingManager, n));
+                    var retNodesCopy = content.Nodes().Where(n => !preNodes.Contains(n) && !postNodes.Contains(n));
                     var retRes = new List<object>();
                     foreach (var element in elements)
                     {
@@ -541,10 +541,8 @@ namespace GARTEBEX.WordReportEngine
                                     {
                                         m_TransformationManager.RepeatElementManager.NextRepeatElement(repeatData);
                                     }
-                                    // Order is computed from the content passed to this call,
-                                    // which is the last table of the group, not from the table
-                                    // currently being emitted.
-                                    SetRepeatElementsOrder(document, content, repeatData);
+                                    // Order is computed from the table currently being emitted.
+                                    SetRepeatElementsOrder(document, table, repeatData);
                                 }
                                 var e = m_TransformationManager.RepeatElementManager.GetCurrentRepeatElement(document, repeatData);
                                 var res = (XElement)base.Transform(table, e);
