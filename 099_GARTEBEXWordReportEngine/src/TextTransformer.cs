@@ -70,7 +70,7 @@ namespace GARTEBEX.WordReportEngine
                     // when the recursion reaches their w:tcPr.
                     if (tc.Element(w + "tcPr") == null)
                     {
-                        tc.Add(new XElement(w + "tcPr", new XElement(w + "shd", new XAttribute(w + "fill", cellColor))));
+                        tc.AddFirst(new XElement(w + "tcPr", new XElement(w + "shd", new XAttribute(w + "fill", cellColor))));
                     }
                     return tc;
                 }
@@ -114,8 +114,8 @@ namespace GARTEBEX.WordReportEngine
         }
 
         /// <summary>
-        /// Returns null for missing content, a single w:r when the content holds runs, and
-        /// otherwise a lazy sequence of transformed children.
+        /// Returns null for missing content, the other children and a single w:r beside them when
+        /// the content holds runs, and otherwise a lazy sequence of transformed children.
         /// </summary>
         public object Transform(XElement sdtContent, string text, string textColor, string cellColor)
         {
@@ -124,9 +124,9 @@ namespace GARTEBEX.WordReportEngine
             // Only the first run is transformed, so text spread over several runs collapses into
             // one run that keeps the first run's formatting.
             if (sdtContent.Elements(w + "r").Count() > 0)
-                return new XElement(w + "r", 
+                return new object[] {
                     sdtContent.Elements().Where(e => e.Name != w + "r"),
-                    TransformContent(sdtContent.Elements(w + "r").FirstOrDefault(), text, textColor, cellColor));
+                    TransformContent(sdtContent.Elements(w + "r").FirstOrDefault(), text, textColor, cellColor) };
             else
                 return sdtContent.Elements().Select(e => TransformContent(e, text, textColor, cellColor));
         }
