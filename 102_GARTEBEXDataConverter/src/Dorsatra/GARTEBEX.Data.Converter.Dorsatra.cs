@@ -369,60 +369,61 @@ namespace GARTEBEX.Data.Converter.Dorsatra
         public static extern long NTBridge_RemoveData(IntPtr acsMgr, string dataPath);
 
         /// <summary>
-        /// [Out] copies the native values back into the managed object after the call. The object
-        /// must be freshly constructed so that cbSize is already set when the native side reads it.
+        /// [In, Out] copies the managed values in before the call and the native values back after
+        /// it. The object must be freshly constructed so that cbSize is already set when the native
+        /// side reads it.
         /// </summary>
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_GetGenericData(IntPtr acsMgr, [Out] CooperationGenericData genericData);
+        public static extern long NTBridge_GetGenericData(IntPtr acsMgr, [In, Out] CooperationGenericData genericData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_GetProjectData(IntPtr acsMgr, [Out] CooperationProjectData projectData);
+        public static extern long NTBridge_GetProjectData(IntPtr acsMgr, [In, Out] CooperationProjectData projectData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
         public static extern long NTBridge_TopCadData(IntPtr acsMgr);
 
         /// <summary>
-        /// The same [Out] and cbSize rules apply to every Next...Data function below. Reuse of one
+        /// The same [In, Out] and cbSize rules apply to every Next...Data function below. Reuse of one
         /// object overwrites its fields on each call.
         /// </summary>
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_NextCadData(IntPtr acsMgr, [Out] CooperationCadData cadData);
+        public static extern long NTBridge_NextCadData(IntPtr acsMgr, [In, Out] CooperationCadData cadData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
         public static extern long NTBridge_TopRoadData(IntPtr acsMgr);
  
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_NextRoadData(IntPtr acsMgr, [Out] CooperationRoadData roadData);
+        public static extern long NTBridge_NextRoadData(IntPtr acsMgr, [In, Out] CooperationRoadData roadData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
         public static extern long NTBridge_TopSurfaceData(IntPtr acsMgr);
  
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_NextSurfaceData(IntPtr acsMgr, [Out] CooperationSurfaceData surfaceData);
+        public static extern long NTBridge_NextSurfaceData(IntPtr acsMgr, [In, Out] CooperationSurfaceData surfaceData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
         public static extern long NTBridge_TopPointData(IntPtr acsMgr);
  
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_NextPointData(IntPtr acsMgr, [Out] CooperationPointData pointData);
+        public static extern long NTBridge_NextPointData(IntPtr acsMgr, [In, Out] CooperationPointData pointData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
         public static extern long NTBridge_TopPointCloudData(IntPtr acsMgr);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_NextPointCloudData(IntPtr acsMgr, [Out] CooperationPointCloudData pointCloudData);
+        public static extern long NTBridge_NextPointCloudData(IntPtr acsMgr, [In, Out] CooperationPointCloudData pointCloudData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
         public static extern long NTBridge_TopImageData(IntPtr acsMgr);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_NextImageData(IntPtr acsMgr, [Out] CooperationImageData imageData);
+        public static extern long NTBridge_NextImageData(IntPtr acsMgr, [In, Out] CooperationImageData imageData);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
         public static extern long NTBridge_TopCommonFileData(IntPtr acsMgr);
 
         [DllImport("NTBridgeLib.dll", CharSet = CharSet.Unicode)]
-        public static extern long NTBridge_NextCommonFileData(IntPtr acsMgr, [Out] CooperationCommonFileData commonFileData);
+        public static extern long NTBridge_NextCommonFileData(IntPtr acsMgr, [In, Out] CooperationCommonFileData commonFileData);
 
         /// <summary>
         /// There is no [Out] here, so any change the native side makes to the block is not copied
