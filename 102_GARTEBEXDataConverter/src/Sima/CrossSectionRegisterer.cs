@@ -26,7 +26,7 @@ namespace GARTEBEX.Data.Converter.Sima
         {
             // The pending section is committed before the list is cleared, so each call finishes
             // the previous station before starting the next. Points added after a rejected station
-            // are stored at station 0.
+            // are not stored.
             CommitCrossSection ();
             m_crossSectionDataList.Clear ();
 
@@ -36,7 +36,7 @@ namespace GARTEBEX.Data.Converter.Sima
                 return true;
             }
 
-            m_xs_station = 0.0;
+            m_xs_station = double.NaN;
             return false;
         }
 
@@ -49,7 +49,7 @@ namespace GARTEBEX.Data.Converter.Sima
         {
             // A section needs at least two points. With zero or one point, nothing is stored or
             // linked and the points are dropped.
-            if (m_crossSectionDataList.Count > 1)
+            if (m_crossSectionDataList.Count > 1 && !double.IsNaN (m_xs_station))
             {
                 StoredCrossSection storedCrossSection = null;
                 foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn entity in m_crossSectionView)
