@@ -12,8 +12,8 @@ namespace R2VCli
         {
             // Both paths reach the native library as UTF-8 byte arrays rather than marshaled
             // strings.
-            var inputBuffer = Encoding.UTF8.GetBytes(input);
-            var outputBuffer = Encoding.UTF8.GetBytes(output);
+            var inputBuffer = Encoding.UTF8.GetBytes(input + "\0");
+            var outputBuffer = Encoding.UTF8.GetBytes(output + "\0");
             Convert(inputBuffer, outputBuffer);
         }
     }
