@@ -51,7 +51,7 @@ public class Draw_DC_Edge : IDisposable {
     return HICSPINVOKE.Draw_DC_Edge_GetName(swigCPtr);
   }
 
-  public delegate void SwigDelegateDraw_DC_Edge_0(IntPtr nr, int count, HIC_DC_Point[] points);
+  public delegate void SwigDelegateDraw_DC_Edge_0(IntPtr nr, int count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] HIC_DC_Point[] points);
 
   private SwigDelegateDraw_DC_Edge_0 swigDelegate0;
 
