@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 public class Draw_DC_Polytriangle : IDisposable {
-  public delegate void SwigDelegateDraw_DC_Polytriangle_0(IntPtr nr, int count, HIC_DC_Point[] points);
+  public delegate void SwigDelegateDraw_DC_Polytriangle_0(IntPtr nr, int count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] HIC_DC_Point[] points);
 
   internal Draw_DC_Polytriangle(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
