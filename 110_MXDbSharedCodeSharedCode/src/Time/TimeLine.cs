@@ -92,7 +92,7 @@ namespace MXDbSharedCode.SharedCode.Time
 
 			// Needs index-2 and index+1 in range. With stamps 0..5 a needle of 2.5 gives index 3
 			// and returns samples 1 to 4.
-			if (index < 2 || Count - 2 <= index)
+			if (index < 2 || Count - 1 <= index)
 				return new TimeLine<T>();
 
 			return new TimeLine<T>
