@@ -19,6 +19,7 @@ namespace IfcExportSDK.CLI
                 // native side may use it.
                 NativeRecord063* instance = pset.GetInstance();
                 result = Module1.AddElementTypePropertySet(*(long*)m_Instance, instance);
+                GC.KeepAlive(pset);
             }
             GC.KeepAlive(this);
             return result;
