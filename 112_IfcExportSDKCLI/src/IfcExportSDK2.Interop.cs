@@ -635,7 +635,7 @@ namespace IfcExportSDK.CLI
       // the first 64-bit field of the item's native record is non-zero; in every other case
       // nothing is sent to the engine and false is returned.
       if ((IntPtr)local != IntPtr.Zero && item != null) {
-          if (*(Int64*)item.GetInstance() == 0) {
+          if ((IntPtr)item.GetInstance() == IntPtr.Zero || *(Int64*)item.GetInstance() == 0) {
             condVal = 0;
           }
           else {
