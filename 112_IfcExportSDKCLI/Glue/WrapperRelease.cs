@@ -1,7 +1,8 @@
 // The rest of the wrapper classes: the two release routines each Dispose(bool) calls. The explicit
 // Dispose path runs the finalizer path, which detaches the native record and frees its block with the
 // same sized delete the wrappers allocate with, so a record is freed once whichever path runs first.
-// Classes whose paths are named ReleaseManaged/ReleaseNative free the record on the finalizer path only.
+// Classes whose paths are named ReleaseManaged/ReleaseNative free the record on the finalizer path only
+// (NativeElementTypeBase on explicit disposal too).
 
 namespace IfcExportSDK.CLI
 {
@@ -1503,7 +1504,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()

@@ -31,11 +31,12 @@ namespace IfcExportSDK.CLI
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Explicit disposal releases managed state; only the finalizer releases the native
-            // object.
+            // Explicit disposal releases managed state and the native object; the finalizer
+            // releases the native object.
             if (disposing)
             {
                 this.ReleaseManaged();
+                this.ReleaseNative();
             }
             else
             {
