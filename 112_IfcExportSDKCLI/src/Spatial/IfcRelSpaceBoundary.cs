@@ -30,7 +30,7 @@ namespace IfcExportSDK.CLI.Spatial
                 {
                     isValid = true;
                 }
-                if (isValid)
+                if (isValid && this.m_Instance != null)
                 {
                     // Passes the space's pointer itself rather than its handle, so the space
                     // wrapper must stay alive while the native side may use it.
@@ -44,7 +44,10 @@ namespace IfcExportSDK.CLI.Spatial
         /// </summary>
         public unsafe void SetInternalOrExternalBoundary(IfcRelSpaceBoundary.IfcInternalOrExternalEnum InternalOrExternalEnum)
         {
-            Module1.SetSpaceBoundaryInternalOrExternal(*(long*)this.m_Instance, (IfcExportSDK.Spatial.IfcRelSpaceBoundary.IfcInternalOrExternalEnum)InternalOrExternalEnum);
+            if (this.m_Instance != null)
+            {
+                Module1.SetSpaceBoundaryInternalOrExternal(*(long*)this.m_Instance, (IfcExportSDK.Spatial.IfcRelSpaceBoundary.IfcInternalOrExternalEnum)InternalOrExternalEnum);
+            }
             GC.KeepAlive(this);
         }
 
