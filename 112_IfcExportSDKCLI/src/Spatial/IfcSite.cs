@@ -42,7 +42,7 @@ namespace IfcExportSDK.CLI.Spatial
             LongBlock49* instance = this.m_Instance;
             if (instance != null)
             {
-                Module1.SetSiteLandTitle(*(long*)instance, elevation);
+                Module1.SetSiteRefElevation(*(long*)instance, elevation);
             }
             GC.KeepAlive(this);
         }
@@ -54,7 +54,9 @@ namespace IfcExportSDK.CLI.Spatial
             LongBlock49* instance = this.m_Instance;
             if (instance != null)
             {
-                Module1.SetSiteRefElevation(*(long*)instance, angle);
+                int degrees, minutes, seconds, millionthSeconds;
+                ToCompoundAngle(angle, out degrees, out minutes, out seconds, out millionthSeconds);
+                Module1.SetSiteRefLatLong(*(long*)instance, degrees, minutes, seconds, millionthSeconds);
             }
             GC.KeepAlive(this);
         }
@@ -89,7 +91,9 @@ namespace IfcExportSDK.CLI.Spatial
             LongBlock49* instance = this.m_Instance;
             if (instance != null)
             {
-                Module1.SetSiteElevation(*(long*)instance, angle);
+                int degrees, minutes, seconds, millionthSeconds;
+                ToCompoundAngle(angle, out degrees, out minutes, out seconds, out millionthSeconds);
+                Module1.SetSiteLatLong(*(long*)instance, degrees, minutes, seconds, millionthSeconds);
             }
             GC.KeepAlive(this);
         }
@@ -122,6 +126,18 @@ namespace IfcExportSDK.CLI.Spatial
         public unsafe LongBlock49* GetInstance()
         {
             return this.m_Instance;
+        }
+
+        private static void ToCompoundAngle(double angle, out int degrees, out int minutes, out int seconds, out int millionthSeconds)
+        {
+            double rest = angle;
+            degrees = (int)rest;
+            rest = (rest - degrees) * 60.0;
+            minutes = (int)rest;
+            rest = (rest - minutes) * 60.0;
+            seconds = (int)rest;
+            rest = (rest - seconds) * 1000000.0;
+            millionthSeconds = (int)rest;
         }
 
         [HandleProcessCorruptedStateExceptions]
