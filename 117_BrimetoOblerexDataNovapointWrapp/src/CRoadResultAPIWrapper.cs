@@ -50,14 +50,19 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         }
 
         /// <summary>
-        /// Moves on from the current section and returns its chainage. Unlike FirstSection and
-        /// PrevSection, it makes no -11111 check, so the returned value is read directly from the
-        /// section that was found.
+        /// Moves on from the current section and returns its chainage, or -11111 under the same
+        /// check as FirstSection and PrevSection; the current section is replaced before the check.
         /// </summary>
         public unsafe double NextSection()
         {
             NpDesignModel.CRResultSection* section = Module1.agj(Module1.ahq(_aDesignModel), _currentSection);
             _currentSection = section;
+            if (Module1.agc((NpDesignModel.CDataRetention*)section))
+            {
+                GC.KeepAlive(this);
+                return -11111;
+            }
+
             var result = Module1.ahk(section);
             GC.KeepAlive(this);
             return result;
