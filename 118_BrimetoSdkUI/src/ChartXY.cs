@@ -45,10 +45,9 @@ namespace Brimeto.Sdk.UI
 			double maxY = 1;
 			// With no series the range stays at 0 to 1 on both axes, and the tick sizes are not
 			// read at all.
-			if(series.Any())
+			if(series.SelectMany(x => x.Points).Any())
 			{
-				// If every added series has an empty points array, Any() is still true but Min and
-				// Max throw InvalidOperationException, so at least one point must exist overall.
+				// The range is only computed when at least one point exists across all series.
 				minX = series.SelectMany(x => x.Points).Min(x => x.X);
 				maxX = series.SelectMany(x => x.Points).Max(x => x.X);
 				minY = series.SelectMany(x => x.Points).Min(x => x.Y);
@@ -57,8 +56,8 @@ namespace Brimeto.Sdk.UI
 				// With a tick of 5, a minimum of 7 becomes 5 and a maximum of 12 becomes 12 + (5 -
 				// 2) = 15, while 10 stays 10. A tick size of zero makes the remainder NaN, so the
 				// bounds become NaN.
-				minX = (minX % XAxisMajorTicks) == 0 ? minX : minX - (minX % XAxisMajorTicks);
-				minY = (minY % YAxisMajorTicks) == 0 ? minY : minY - (minY % YAxisMajorTicks);
+				minX = (minX % XAxisMajorTicks) == 0 ? minX : Math.Floor(minX / XAxisMajorTicks) * XAxisMajorTicks;
+				minY = (minY % YAxisMajorTicks) == 0 ? minY : Math.Floor(minY / YAxisMajorTicks) * YAxisMajorTicks;
 				maxX = (maxX % XAxisMajorTicks) == 0 ? maxX : maxX + (XAxisMajorTicks - (maxX % XAxisMajorTicks));
 				maxY = (maxY % YAxisMajorTicks) == 0 ? maxY : maxY + (YAxisMajorTicks - (maxY % YAxisMajorTicks));
 			}
