@@ -369,7 +369,7 @@ namespace Brimeto.Sdk.UI
             {
                 // An anchor point requires a spatial container, because the next check compares
                 // container serials with the anchor's system.
-                if (iSpacialContainer == null)
+                if (iSpacialContainer == null || coordinateSystemDefinition == null)
                 {
                     return false;
                 }
