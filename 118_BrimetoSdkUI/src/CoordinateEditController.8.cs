@@ -433,7 +433,7 @@ namespace Brimeto.Sdk.UI
                         {
                             n = GeoMatrix4D.Inverse(ucs).TransformPoint(n);
                         }
-                        if (position2.HasElevation)
+                        if (position2.HasEllipsHeight)
                         {
                             m_CoordValues.Add(UnitsCoordinateType.GeodeticEllipsoidalHeight, n.Z);
                         }
