@@ -145,8 +145,8 @@ namespace Brimeto.Sdk.UI
         {
             get
             {
-                // This reads the error message, not the warning.
-                return statusDisplay?.ErrorMessage;
+                // This reads the warning message.
+                return statusDisplay?.WarningMessage;
             }
             set
             {
