@@ -30,7 +30,7 @@ namespace Brimeto.Sdk.UI
 
             directDraggingActions = new Subject<Action<IViewSupportsCursor, IMouseEventArgsAdapter>>();
 
-            projectObservable.Subscribe(a =>
+            var projectSubscription = projectObservable.Subscribe(a =>
             {
                 // Any project change, including to or from null, pushes null so a drag in progress
                 // is stopped.
@@ -45,7 +45,7 @@ namespace Brimeto.Sdk.UI
             // Three sources decide the current action: explicit set or clear calls, the
             // waiting-for-input flag, and control focus. Gaining input or focus re-emits the
             // field's action, and losing either emits null.
-            Observable.Merge(
+            var actionSubscription = Observable.Merge(
                     directDraggingActions,
                     isWaitingForinput.DistinctUntilChanged().Select(a => a ? this.draggingAction : null),
                     controlObservable
@@ -76,14 +76,15 @@ namespace Brimeto.Sdk.UI
                     draggingAction = a;
                 });
 
-            controlObservable.OfType<IAllowMouseInput>()
+            var controlSubscription = controlObservable.OfType<IAllowMouseInput>()
                 .Subscribe(control =>
                 {
                     lastControl = control;
-                    // Each pushed control gets its own handler, and the handler is never detached.
+                    // Each pushed control gets its own handler, and the handler stays attached until Dispose.
                     // Only the most recent control (lastControl) drives dragging, but every
                     // handler still updates lastView.
                     control.MouseMoveInViewAction += OnMouseMoveInView;
+                    disposeAction += () => control.MouseMoveInViewAction -= OnMouseMoveInView;
 
                     void OnMouseMoveInView(IViewSupportsCursor a, IMouseEventArgsAdapter b)
                     {
@@ -113,6 +114,13 @@ namespace Brimeto.Sdk.UI
                         }
                     }
                 });
+
+            disposeAction += () =>
+            {
+                projectSubscription.Dispose();
+                actionSubscription.Dispose();
+                controlSubscription.Dispose();
+            };
         }
 
         public void SetDraggingAction(Action<IViewSupportsCursor, IMouseEventArgsAdapter> action)
