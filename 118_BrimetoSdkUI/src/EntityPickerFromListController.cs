@@ -456,7 +456,7 @@ namespace Brimeto.Sdk.UI
 				m_EditData.ExcludedSerials = new List<uint>(ExcludedSerials);
 				m_EditData.NewEntityCommandText = m_CustomNewEntityText;
 				m_EditData.NewEntityCommandDelegate = m_NewCmdCallback;
-				m_EditData.Filter = new List<Type>(EntityType);
+				m_EditData.Filter = (EntityType == null) ? new List<Type>() : new List<Type>(EntityType);
 				// A clone is returned, so callers cannot change the state this controller keeps.
 				return (IEmbeddableControlEditData) m_EditData.Clone();
 			}
