@@ -101,13 +101,13 @@ public static class CommandHostExtensions
     public static (int, int, int, int, int, int) SetSizeAndCenterFunc(this (int x, int y, int w, int h) arg, int windowWidth, int windowHeight)
     {
         // The result is (x, y, w, h, half w, half h) centred on the parent. For parent (0, 0, 800,
-        // 600) with width 200 and height 100 this gives (350, 200, 100, 200, 50, 100). Note that
-        // windowHeight is placed in the x and w slots and windowWidth in the y and h slots.
+        // 600) with width 200 and height 100 this gives (300, 250, 200, 100, 100, 50). Note that
+        // windowWidth is placed in the x and w slots and windowHeight in the y and h slots.
         return (
-            arg.x + arg.w / 2 - windowHeight / 2,
-            arg.y + arg.h / 2 - windowWidth / 2,
-            windowHeight, windowWidth,
-            windowHeight / 2, windowWidth / 2);
+            arg.x + arg.w / 2 - windowWidth / 2,
+            arg.y + arg.h / 2 - windowHeight / 2,
+            windowWidth, windowHeight,
+            windowWidth / 2, windowHeight / 2);
     }
 
     /// <inheritdoc cref="UIExtensions.CreateCommandView(IUiCommandHost, IUiCommand, Func{ICommandControlsService, IButtonAdapter})"/>
