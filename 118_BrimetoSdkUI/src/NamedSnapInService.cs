@@ -168,9 +168,9 @@ namespace Brimeto.Sdk.UI
         private IEnumerable<INamedSnapIn> UpdateSnapIn(IEnumerable<INamedSnapIn> a, Unit b)
         {
             filteredList.Clear();
-            // Items that are null are removed after sorting, so the Name key selector must cope
-            // with a null element.
-            return a.Where(ValidateNamedSnapIn).OrderBy(snapin => snapin.Name, Comparer<string>.Create((s, s1) => Brimeto.Vce.Interfaces.Point.Helpers.CompareId(s, s1))).Where(x => x != null);
+            // Items that are null are removed before sorting, so the Name key selector never sees
+            // a null element.
+            return a.Where(x => x != null).Where(ValidateNamedSnapIn).OrderBy(snapin => snapin.Name, Comparer<string>.Create((s, s1) => Brimeto.Vce.Interfaces.Point.Helpers.CompareId(s, s1)));
         }
 
         private bool ValidateNamedSnapIn(INamedSnapIn snapin)
