@@ -221,7 +221,9 @@ namespace Brimeto.Sdk.UI
     {
       // The stock items format their values on demand, so rebuilding the list is enough to show
       // them in the new units. The stored value itself is not converted.
+      var selected = this.m_comboBoxAdapter.SelectedItem;
       this.UpdateComboBoxData();
+      this.m_comboBoxAdapter.SelectedItem = selected;
       this.m_comboBoxAdapter.TextThatShowsUpWhenTheComboBoxIsClosed =
         string.Format(ControllerStrings.ResolutionEdit_Resolution_Custom,
         this.Project.Units.Linear.Format(this.Value));
