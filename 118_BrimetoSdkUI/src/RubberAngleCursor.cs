@@ -334,11 +334,11 @@ namespace Brimeto.Sdk.UI
                 double first_angle = Math.Atan2(anchor.Y - p1.Y, p1.X - anchor.X);
                 double second_angle = Math.Atan2(anchor.Y - p2.Y, p2.X - anchor.X);
                 // The included angle is measured in the chosen rotation direction. A negative
-                // value is lifted by π before it is range-checked against MinAngle and MaxAngle in
+                // value is lifted by 2π before it is range-checked against MinAngle and MaxAngle in
                 // radians.
                 double include_angle = FixArcDirectionToCounterClockwise ? second_angle - first_angle : first_angle - second_angle;
                 if (include_angle < (double)0)
-                    include_angle = include_angle + Math.PI;
+                    include_angle = include_angle + (double)2 * Math.PI;
                 if ((include_angle < MinAngle) || (include_angle > MaxAngle))
                     second_angle = FixArcDirectionToCounterClockwise ? first_angle + Math.PI / 2.0 : first_angle - Math.PI / 2.0;
                 // The mouse arm is rebuilt from the possibly snapped angle, keeping the mouse
