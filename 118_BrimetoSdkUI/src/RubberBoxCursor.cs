@@ -105,22 +105,22 @@ namespace Brimeto.Sdk.UI
                     // from projecting it onto the rotated axes.
                     double lineLength = Line2D.Length(ref pt1, ref pt2);
                     double dir = Line2D.Direction(pt1, pt2);
-                    double angle = rotation - dir;
+                    double angle = rotation * Math.PI / 180 - dir;
                     double cosValue = Math.Cos(angle) * lineLength;
                     double sinValue = Math.Sin(angle) * lineLength;
 
                     points = new Point[5];
                     points[0] = new Point(m_Anchor.X, m_Anchor.Y);
-                    points[1] = new Point(m_Anchor.X + (int)(Math.Sin(rotation) * cosValue),
-                        m_Anchor.Y + (int)(Math.Cos(rotation) * cosValue));
+                    points[1] = new Point(m_Anchor.X + (int)(Math.Sin(rotation * Math.PI / 180) * cosValue),
+                        m_Anchor.Y + (int)(Math.Cos(rotation * Math.PI / 180) * cosValue));
                     // The end point is always the corner opposite the anchor, so the diagonal
                     // follows the mouse at any rotation.
                     points[2] = new Point(m_End.X, m_End.Y);
                     // The second side is taken at right angles to the first, so the two adjacent
                     // corners form a rectangle.
                     rotation -= 90;
-                    points[3] = new Point(m_Anchor.X + (int)(Math.Sin(rotation) * sinValue),
-                        m_Anchor.Y + (int)(Math.Cos(rotation) * sinValue));
+                    points[3] = new Point(m_Anchor.X + (int)(Math.Sin(rotation * Math.PI / 180) * sinValue),
+                        m_Anchor.Y + (int)(Math.Cos(rotation * Math.PI / 180) * sinValue));
                     points[4] = new Point(m_Anchor.X, m_Anchor.Y);
                 }
 
