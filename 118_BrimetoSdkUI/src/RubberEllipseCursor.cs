@@ -26,14 +26,14 @@ namespace Brimeto.Sdk.UI
 
 		protected override void DrawAnchored(IViewSupportsCursor view, Point anchor, Point end)
 		{
-            // The view is not checked for null here; the view passed in is expected to be an
-            // IViewBase.
+            // The view may not be an IViewBase; in that case no vertical exaggeration
+            // is applied.
             IViewBase baseView = view as IViewBase;
             int xdelts = Math.Abs(anchor.X - end.X);
 		    int ydelts = Math.Abs(anchor.Y - end.Y);
 
             // if view is vertically exaggerated, compensate
-            int vert = (int)baseView.VerticalExaggeration;
+            int vert = baseView != null ? (int)baseView.VerticalExaggeration : 1;
             // With an exaggeration of 3, a vertical drag of 90 pixels becomes a y-radius of 30.
             if (vert > 1)
             {
