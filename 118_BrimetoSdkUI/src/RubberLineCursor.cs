@@ -37,8 +37,8 @@ namespace Brimeto.Sdk.UI
 			: base(anchorPoint, inputSettings)
 		{
 			_drawUnanchoredMouseCursor = true;
-			// This overload leaves the pick-box size at zero, so when enabled the marker collapses
-			// onto the mouse point.
+			// The pick aperture is used as given here, as in the other overload.
+			_pickBoxPixelSize = m_InputSettings.PickAperture;
 			_drawUnanchoredMouseCursor = drawUnanchoredCursor;
 		}
 
