@@ -66,10 +66,12 @@ namespace Brimeto.Sdk.UI
         public override object Data {
             get => DataValue;
             set {
-                // The setter accepts a different element type than the getter returns: a cast to
-                // StaticSelection tuples, projected to names. Passing back what Data returned
-                // fails the cast with InvalidCastException.
-                DataValue = ((IEnumerable<(Vce.Core.Components.StaticSelection, bool?)>)value).Select(x => (x.Item1.Name, x.Item2));
+                // The setter accepts either name tuples, as the getter returns, or StaticSelection
+                // tuples, which are projected to names.
+                if (value is IEnumerable<(string SelectionSetName, bool? Checked)> names)
+                    DataValue = names;
+                else
+                    DataValue = ((IEnumerable<(Vce.Core.Components.StaticSelection, bool?)>)value).Select(x => (x.Item1.Name, x.Item2));
             }
         }
 
