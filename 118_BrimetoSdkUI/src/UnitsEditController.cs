@@ -409,6 +409,9 @@ namespace Brimeto.Sdk.UI
 			{
 				errorMessage = ex.Message;
 
+				// Keep the typed text so the display does not overwrite it.
+				m_editData.InvalidText = Text;
+
 				// Set the value to unset
 				m_editData.Value = Double.NaN;
 			}
