@@ -187,11 +187,11 @@ namespace Brimeto.Sdk.UI
             }
 
             // ToList copies the entries so they can be removed while looping. A property is
-            // cleared when no new result names it; on a single-property validation every other
-            // property is cleared too, since its results only name that property.
+            // cleared when no new result names it; on a single-property validation only that
+            // property is considered, so other properties keep their errors.
             foreach (var kv in this.m_PropertyErrors.ToList())
             {
-                if (results.All(a => a.MemberNames.All(s => s != kv.Key)))
+                if ((string.IsNullOrEmpty(propertyName) || kv.Key == propertyName) && results.All(a => a.MemberNames.All(s => s != kv.Key)))
                 {
                     this.m_PropertyErrors.Remove(kv.Key);
                     this.OnErrorsChanged(kv.Key);
@@ -283,8 +283,8 @@ namespace Brimeto.Sdk.UI
         /// <param name="errorMessage">The error message.</param>
         protected void AddError(string propertyName, string errorMessage)
         {
-            // Dictionary.Add throws if the property already has errors; a call to Validate naming
-            // other members will also clear this entry.
+            // Dictionary.Add throws if the property already has errors; a call to Validate for this
+            // property or the whole object whose results don't name it will also clear this entry.
             this.m_PropertyErrors.Add(propertyName, new List<string> { errorMessage });
             this.OnErrorsChanged(propertyName);
         }
