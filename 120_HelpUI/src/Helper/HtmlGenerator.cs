@@ -106,14 +106,14 @@ namespace HelpUI.Helper
                 if (part.StartsWith("**") && part.EndsWith("**"))
                 {
                     string boldContent = part.Substring(2, part.Length - 4);
-                    sb.Append($"<strong>{WebUtility.HtmlEncode(boldContent)}</strong>");
+                    sb.Append($"<strong>{WebUtility.HtmlEncode(NormalizeExcludingCircledNumbers(boldContent))}</strong>");
                 }
                 else
                 {
-                    sb.Append(WebUtility.HtmlEncode(part));
+                    sb.Append(WebUtility.HtmlEncode(NormalizeExcludingCircledNumbers(part)));
                 }
             }
-            return NormalizeExcludingCircledNumbers(sb.ToString());
+            return sb.ToString();
         }
         private static string NormalizeExcludingCircledNumbers(string text)
         {
@@ -181,7 +181,7 @@ namespace HelpUI.Helper
                     {
                         textWithoutCheckbox = rawText;
                     }
-                    var check_String = System.Net.WebUtility.HtmlDecode(ProcessAndHighlightText(textWithoutCheckbox, keyword));
+                    var check_String = ProcessAndHighlightText(textWithoutCheckbox, keyword);
                     bool AllTodo = false;
                     foreach (var child in children)
                     {
