@@ -96,7 +96,7 @@ namespace HelpUI.Services
             // Returns the children of each root that has children; roots themselves are dropped,
             // so roots A(B, C) and D() give B, C. Root order follows the input, since only
             // children are sorted.
-            if (realRoots != null)
+            if (realRoots.Any())
                 // 本当のルートの配下を取り出して返却
                 return new ObservableCollection<TreeItemViewModel>(
                            realRoots.SelectMany(root => root.Children).ToList());
