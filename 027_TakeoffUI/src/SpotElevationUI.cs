@@ -507,7 +507,7 @@ namespace Takeoff.UI
             {
               m_ep.AddText(info); 
             }
-            else
+            else if(info.TextLines.Count > 0)
             {
               string s  = TextInfo.StripMTextCodes(info.TextLines[0].Line); 
 
