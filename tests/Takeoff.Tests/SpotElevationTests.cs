@@ -84,6 +84,23 @@ namespace Takeoff.Tests
             Assert.Equal((6.0, 4.0, 13.0), (point.Position.X, point.Position.Y, point.Position.Z));
         }
 
+        // A label whose first line is a note takes its height from the line below that holds the number.
+        [Fact]
+        public void ALabelTakesItsHeightFromItsNumberLine()
+        {
+            var first = Label("EL 12.5", 3, 4);
+            var text = ((WorldView)project.GetMemberContainer(MandatoryContainers.WorldView)).Add<MText>();
+            text.TextString = "SPOT\nEL 13.0";
+            text.AlignmentPoint = new Point3D(6, 4, 0);
+            using (var panel = Panel())
+            {
+                Field<MemberSelection>(panel, "m_memberSelection").SetSelection(project, new[] { first.SerialNumber, text.SerialNumber });
+                Call(panel, "m_ok_Click", panel, EventArgs.Empty);
+            }
+            var point = Assert.Single(Brimeto.Vce.Coordinates.PointCollection.ProvidePointCollection(project).OfType<Brimeto.Vce.Coordinates.Point>());
+            Assert.Equal(13.0, point.Position.Z);
+        }
+
         // With nothing picked the panel marks the selection and makes no point.
         [Fact]
         public void NothingPickedIsRefused()
