@@ -147,6 +147,20 @@ namespace Takeoff.Tests
             Assert.Equal(125.0, data.VolumesPerAOI.Single(r => r.AOI == ReportDataGenerator.UnassignedAreaFlag).BankCut, 6);
         }
 
+        // A site improvement line is counted in an area of interest by its midpoint: a line from (-5,5) to (15,5) through (5,5) lies
+        // in the area (0,0)-(10,10) though it starts outside it.
+        [Fact]
+        public void ALineIsCountedInTheAreaItsMidpointLiesIn()
+        {
+            var line = world.Add<Linestring>();
+            line.Append(new PolySeg(new[] { new Point3D(-5, 5, 0), new Point3D(5, 5, 0), new Point3D(15, 5, 0) }));
+            var area = new PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(10, 0, 0), new Point3D(10, 10, 0), new Point3D(0, 10, 0), new Point3D(0, 0, 0) });
+            var type = typeof(ReportDataGenerator).Assembly.GetType("Takeoff.Reports.TakeoffEntity");
+            var entity = Activator.CreateInstance(type, line);
+
+            Assert.True((bool)type.GetMethod("ContainedByPolyseg").Invoke(entity, new object[] { area }));
+        }
+
         [Fact]
         public void AReportWithoutADesignSurfaceIsRefused()
         {
