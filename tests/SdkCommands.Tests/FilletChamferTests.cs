@@ -112,6 +112,22 @@ namespace SdkCommands.Tests
         }
 
         [Fact]
+        public void FilletRadiusRangeIsTheSameWithTheArcPickedFirst()
+        {
+            var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
+            var arcLine = project.GetMemberContainer(MandatoryContainers.WorldView).Add<Linestring>();
+            var arc = new PolySeg();
+            arc.Add(new Brimeto.Vce.Geometry.PolySeg.Segment.Arc(new Point3D(30, 35, 0), new Point3D(50, 35, 0), new Point3D(70, 35, 0), Side.Left));
+            arcLine.Append(arc, null, false, true);
+
+            var lineFirst = FilletCalculator.ComputeMinMaxRadius(alongX, arcLine, new Point3D(20, 0, 0), new Point3D(50, 15, 0));
+            var arcFirst = FilletCalculator.ComputeMinMaxRadius(arcLine, alongX, new Point3D(50, 15, 0), new Point3D(20, 0, 0));
+
+            Assert.False(double.IsNaN(arcFirst.maxRadius));
+            Assert.Equal(lineFirst, arcFirst);
+        }
+
+        [Fact]
         public void AChamferDistanceThatIsNotANumberIsRefused()
         {
             var alongX = Line(new Point3D(0, 0, 0), new Point3D(100, 0, 0));
