@@ -65,6 +65,28 @@ namespace SdkCommands.Tests
             Assert.Equal(ResponseStatus.Error, response.Status);
         }
 
+        [Fact]
+        public async Task StationOffsetRefusesACadLineThatGivesNoStations()
+        {
+            // A user picks a CAD line (a polyseg without stations), then escapes when the pick is refused.
+            var cadLine = new Brimeto.Vce.ForeignCad.Line(1) { StartPoint = new Point3D(0, 0, 0), EndPoint = new Point3D(10, 0, 0) };
+            var platform = new Fake<ICommandLineCommandPlatform>((name, args) =>
+            {
+                prompts.Add(name);
+                if (name != "GetEntity") return null;
+                var control = new Fake<ISelectEntityControl>((n, a) => n == "get_Entity" ? cadLine : null).Object;
+                bool accepted = ((Func<ISelectEntityControl, bool>)args[2])(control);
+                return Task.FromResult<IPlatformResponse<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, ISelectEntityControl>>(new PlatformResponse<Brimeto.Vce.Interfaces.SnapIn.ISnapIn, ISelectEntityControl>
+                    { Status = accepted ? ResponseStatus.Accept : ResponseStatus.Cancel, Value = cadLine, Control = control });
+            }).Object;
+            var configured = new Fake<ICoordinateEditControl>((name, args) => null).Object;
+
+            var data = await new StationOffsetDataGetter(platform).Get(configured, null);
+
+            Assert.Equal(new[] { "GetEntity" }, prompts);
+            Assert.NotEqual(ResponseStatus.Accept, data.Status);
+        }
+
         private class Fake<T> : RealProxy where T : class
         {
             private readonly Func<string, object[], object> answer;
