@@ -38,5 +38,40 @@ namespace Small.Tests
                 File.Delete(provider);
             }
         }
+
+        private static Part Square(double from, double to)
+        {
+            return new Part(new LineSegment(new[] { new Coordinate(from, from), new Coordinate(to, from), new Coordinate(to, to), new Coordinate(from, to), new Coordinate(from, from) }));
+        }
+
+        [Fact]
+        public void PolygonWithAHoleAndAnIslandInItKeepsEveryRingThroughWkb()
+        {
+            var polygon = new PolygonGeometry();
+            polygon.AddPart(Square(0, 10), PolygonGeometry.TopLevelParentIndex);
+            polygon.AddPart(Square(2, 8), 0);
+            polygon.AddPart(Square(4, 6), 1);
+
+            var read = (PolygonGeometry)new Entity { GeometryAsWkb = new Entity { Geometry = polygon }.GeometryAsWkb }.Geometry;
+
+            Assert.Equal(3, read.PartCount);
+            Assert.Equal(new[] { -1, 0, -1 }, read.GetParentIndexes());
+        }
+
+        [Fact]
+        public void SettingXOrYKeepsTheZOfAPointAtTheOrigin()
+        {
+            var origin = new Coordinate(0, 0, 0);
+            origin.X = 1;
+            var zeroZ = new Coordinate();
+            zeroZ.Z = 0;
+            zeroZ.Y = 2;
+            var fresh = new Coordinate();
+            fresh.X = 1;
+
+            Assert.Equal(0, origin.Z);
+            Assert.True(zeroZ.HasZ);
+            Assert.False(fresh.HasZ);
+        }
     }
 }
