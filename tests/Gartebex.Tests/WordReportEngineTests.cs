@@ -229,6 +229,48 @@ namespace Gartebex.Tests
         }
 
         [Fact]
+        public void PlainRowBetweenRepeatedRowsIsRepeatedWithThem()
+        {
+            string template = WriteTemplate("items.docx",
+                MappingBlock("2=/Items/Item", "3=/Items/Item/Name", "4=/Items/Item/Qty"),
+                new Table(
+                    new TableRow(Cell(Field("3!Name", "Rep=2!Item Opt=3"))),
+                    new TableRow(Cell(new Run(new Text("-")))),
+                    new TableRow(Cell(Field("4!Qty", "Rep=2!Item Opt=3")))));
+            string data = WriteData(new XElement("Report", new XElement("Items",
+                new XElement("Item", new XElement("Name", "Cut"), new XElement("Qty", "12.5")),
+                new XElement("Item", new XElement("Name", "Fill"), new XElement("Qty", "7")))));
+            string output = Path.Combine(m_Dir, "out.docx");
+
+            Run(new TransformationManager(data, template, output));
+
+            using (var doc = WordprocessingDocument.Open(output, false))
+            {
+                var rows = doc.MainDocumentPart.Document.Body.Descendants<TableRow>().Select(r => r.InnerText).ToArray();
+                Assert.Equal(new[] { "Cut", "-", "12.5", "Fill", "-", "7" }, rows);
+            }
+        }
+
+        [Fact]
+        public void CellColouredByItsFieldGetsItsPropertiesFirst()
+        {
+            var field = new SdtCell(new SdtProperties(new SdtAlias { Val = "1!Status" }),
+                new SdtContentCell(new TableCell(new Paragraph(new Run(new Text("placeholder"))))));
+            string template = WriteTemplate("status.docx", MappingBlock("1=/Status"), new Table(new TableRow(field)));
+            string data = WriteData(new XElement("Report", new XElement("Status", new XAttribute("label", "FF0000"), "Bad")));
+            string output = Path.Combine(m_Dir, "out.docx");
+
+            Run(new TransformationManager(data, template, output));
+
+            using (var doc = WordprocessingDocument.Open(output, false))
+            {
+                var cell = doc.MainDocumentPart.Document.Body.Descendants<TableCell>().Single();
+                Assert.Equal("FF0000", Assert.IsType<TableCellProperties>(cell.FirstChild).Shading.Fill.Value);
+                Assert.Equal("Bad", cell.InnerText);
+            }
+        }
+
+        [Fact]
         public void TemplateWithoutFieldMappingIsRefused()
         {
             string template = WriteTemplate("plain.docx", new Paragraph(new Run(new Text("no mapping"))));
