@@ -29,6 +29,21 @@ namespace Desktop.Tests
         }
 
         [Fact]
+        public void FlatListWithoutChildrenStillGivesItsItems()
+        {
+            var items = new System.Collections.Generic.List<HelpItem>
+            {
+                new HelpItem { Id = 1, NotionId = "db", Title = "Root" },
+                new HelpItem { Id = 2, NotionId = "var", Title = "Variables" },
+                new HelpItem { Id = 3, NotionId = "cmd", Title = "Commands" }
+            };
+
+            var tree = new TreeBuilder(items).Build();
+
+            Assert.Equal(new[] { "Commands", "Variables" }, tree.Select(n => n.Title).OrderBy(t => t));
+        }
+
+        [Fact]
         public void ArticlePageShowsTitleBlocksAndMarksKeyword()
         {
             var path = HelpDatabase.CreateSample();
@@ -44,6 +59,21 @@ namespace Desktop.Tests
                 Assert.Contains("Pick the <strong>start</strong> point, then the end point of the <mark>line</mark>.", html);
                 Assert.Null(service.GetHelpByIdAsync(99).Result);
             }
+        }
+
+        [Fact]
+        public void FullwidthBracketsAndBracketsInToDoBlocksAreShownAsText()
+        {
+            var page = new HelpItem
+            {
+                Title = "＜Note＞ Layers ＆ colours",
+                Blocks = { new HelpBlock { Id = "t1", Type = "to_do", Content = "[] Keep the width < 10 mm", Order = 1 } }
+            };
+
+            var html = HtmlGenerator.FromPage(page, null);
+
+            Assert.Contains("&lt;Note&gt; Layers &amp; colours</h1>", html);
+            Assert.Contains("<h3>Keep the width &lt; 10 mm</h3>", html);
         }
 
         [Fact]
