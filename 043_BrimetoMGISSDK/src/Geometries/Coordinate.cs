@@ -9,12 +9,14 @@ namespace Brimeto.MGISSDK.Geometries
         private double _x;
         private double _y;
         private double _z;
+        private bool _initialized;
 
         public Coordinate(double x, double y)
         {
             _x = x;
             _y = y;
             _z = double.NaN;
+            _initialized = true;
         }
 
         public Coordinate(double x, double y, double z)
@@ -22,6 +24,7 @@ namespace Brimeto.MGISSDK.Geometries
             _x = x;
             _y = y;
             _z = z;
+            _initialized = true;
         }
 
         public double X
@@ -29,8 +32,9 @@ namespace Brimeto.MGISSDK.Geometries
             get { return _x; }
             set
             {
-                if (_x == 0.0 && _y == 0.0 && _z == 0.0)
+                if (!_initialized)
                     _z = double.NaN;
+                _initialized = true;
                 _x = value;
             }
         }
@@ -40,8 +44,9 @@ namespace Brimeto.MGISSDK.Geometries
             get { return _y; }
             set
             {
-                if (_x == 0.0 && _y == 0.0 && _z == 0.0)
+                if (!_initialized)
                     _z = double.NaN;
+                _initialized = true;
                 _y = value;
             }
         }
@@ -49,7 +54,7 @@ namespace Brimeto.MGISSDK.Geometries
         public double Z
         {
             get { return _z; }
-            set { _z = value; }
+            set { _z = value; _initialized = true; }
         }
 
         public bool HasZ
