@@ -1,8 +1,8 @@
 // The rest of the wrapper classes: the two release routines each Dispose(bool) calls. The explicit
 // Dispose path runs the finalizer path, which detaches the native record and frees its block with the
 // same sized delete the wrappers allocate with, so a record is freed once whichever path runs first.
-// Classes whose paths are named ReleaseManaged/ReleaseNative free the record on the finalizer path only
-// (NativeElementTypeBase on explicit disposal too).
+// Classes whose paths are named ReleaseManaged/ReleaseNative free the record through ReleaseNative on
+// both paths.
 
 namespace IfcExportSDK.CLI
 {
@@ -100,7 +100,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -190,7 +190,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -802,7 +802,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -838,7 +838,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1072,7 +1072,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1216,7 +1216,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1432,7 +1432,7 @@ namespace IfcExportSDK.CLI
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1543,7 +1543,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1561,7 +1561,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1579,7 +1579,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1597,7 +1597,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1615,7 +1615,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1633,7 +1633,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()
@@ -1651,7 +1651,7 @@ namespace IfcExportSDK.CLI.Spatial
     {
         private void ReleaseManaged()
         {
-            // The wrapper keeps no managed state beside the record; the record goes on the finalizer path.
+            // The wrapper keeps no managed state beside the record; Dispose(bool) frees the record through ReleaseNative.
         }
 
         private unsafe void ReleaseNative()

@@ -33,11 +33,12 @@ namespace IfcExportSDK.CLI
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Explicit disposal releases managed state; only the finalizer path releases the
-            // native object.
+            // Explicit disposal releases managed state and the native object; the finalizer path
+            // releases the native object.
             if (disposing)
             {
 				this.ReleaseManaged();
+				this.ReleaseNative();
             }
             else
             {

@@ -35,6 +35,7 @@ namespace IfcExportSDK.CLI
             if (disposing)
             {
 				this.ReleaseManaged();
+				this.ReleaseNative();
             }
             else
             {

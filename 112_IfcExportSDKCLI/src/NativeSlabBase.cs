@@ -32,10 +32,11 @@ namespace IfcExportSDK.CLI
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // The flag decides whether managed state or the native object is released.
+            // Both paths release the native object; explicit disposal also releases managed state.
             if (disposing)
             {
 				this.ReleaseManaged();
+				this.ReleaseNative();
             }
             else
             {

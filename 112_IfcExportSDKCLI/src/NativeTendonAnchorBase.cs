@@ -33,11 +33,12 @@ namespace IfcExportSDK.CLI
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Explicit disposal and finalization release different sides of the wrapper, chosen by
-            // this flag.
+            // Explicit disposal releases managed state and the native object; finalization only the
+            // native object.
             if (disposing)
             {
 				this.ReleaseManaged();
+				this.ReleaseNative();
             }
             else
             {

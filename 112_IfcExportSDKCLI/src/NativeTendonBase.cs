@@ -36,6 +36,7 @@ namespace IfcExportSDK.CLI
             if (disposing)
             {
 				this.ReleaseManaged();
+				this.ReleaseNative();
             }
             else
             {

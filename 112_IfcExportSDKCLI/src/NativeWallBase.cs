@@ -32,10 +32,12 @@ namespace IfcExportSDK.CLI
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // The flag selects managed or native release.
+            // Explicit disposal releases managed state and the native object; the finalizer the
+            // native object.
             if (disposing)
             {
 				this.ReleaseManaged();
+				this.ReleaseNative();
             }
             else
             {

@@ -32,10 +32,11 @@ namespace IfcExportSDK.CLI
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Managed state on explicit disposal; native object from the finalizer.
+            // Managed state and native object on explicit disposal; native object from the finalizer.
             if (disposing)
             {
 				this.ReleaseManaged();
+				this.ReleaseNative();
             }
             else
             {

@@ -69,7 +69,6 @@ namespace Ifc.Tests
             finally
             {
                 wall.Dispose();
-                Marshal.FreeHGlobal(record);
             }
         }
 
@@ -92,15 +91,13 @@ namespace Ifc.Tests
         }
 
         [Fact]
-        public void A_wall_leaves_its_record_to_the_finalizer_path_on_Dispose()
+        public void A_wall_frees_its_record_on_Dispose()
         {
-            IntPtr record = NewRecord();
-            var wall = new AttachedWall(record);
+            var wall = new AttachedWall(NewRecord());
 
             wall.Dispose();
 
-            Assert.Equal(record, wall.Record);
-            Marshal.FreeHGlobal(record);
+            Assert.Equal(IntPtr.Zero, wall.Record);
         }
 
         [Fact]

@@ -73,10 +73,11 @@ namespace IfcExportSDK.CLI.Spatial
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // The disposing flag separates managed release from native release.
+            // Both paths release the native object; only explicit disposal releases managed state.
             if (disposing)
             {
                 this.ReleaseManaged();
+                this.ReleaseNative();
             }
             else
             {

@@ -44,10 +44,11 @@ namespace IfcExportSDK.CLI.Spatial
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Managed release on Dispose, native release from the finalizer.
+            // Managed and native release on Dispose, native release from the finalizer.
             if (disposing)
             {
                 this.ReleaseManaged();
+                this.ReleaseNative();
             }
             else
             {

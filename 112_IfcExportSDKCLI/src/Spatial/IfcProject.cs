@@ -41,10 +41,11 @@ namespace IfcExportSDK.CLI.Spatial
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // The flag picks managed release on Dispose and native release from the finalizer.
+            // Dispose releases managed state and the native object; the finalizer the native object.
             if (disposing)
             {
                 this.ReleaseManaged();
+                this.ReleaseNative();
             }
             else
             {

@@ -74,10 +74,11 @@ namespace IfcExportSDK.CLI.Spatial
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Managed state on explicit disposal; the native object only from the finalizer.
+            // Managed state and the native object on explicit disposal; the native object from the finalizer.
             if (disposing)
             {
                 this.ReleaseManaged();
+                this.ReleaseNative();
             }
             else
             {

@@ -143,10 +143,12 @@ namespace IfcExportSDK.CLI.Spatial
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Explicit disposal releases managed state; the finalizer releases the native object.
+            // Explicit disposal releases managed state and the native object; the finalizer
+            // releases the native object.
             if (disposing)
             {
                 this.ReleaseManaged();
+                this.ReleaseNative();
             }
             else
             {

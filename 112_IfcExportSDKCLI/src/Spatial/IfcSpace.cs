@@ -80,6 +80,7 @@ namespace IfcExportSDK.CLI.Spatial
                 try
                 {
                     this.ReleaseManaged();
+                    this.ReleaseNative();
                 }
                 finally
                 {
@@ -90,7 +91,7 @@ namespace IfcExportSDK.CLI.Spatial
             {
                 try
                 {
-                    // Only the finalizer path frees the native object of this space.
+                    // The finalizer path frees the native object of this space too.
                     this.ReleaseNative();
                 }
                 finally

@@ -64,6 +64,7 @@ namespace IfcExportSDK.CLI.Spatial
                 try
                 {
                     this.ReleaseManaged();
+                    this.ReleaseNative();
                 }
                 finally
                 {
@@ -74,7 +75,7 @@ namespace IfcExportSDK.CLI.Spatial
             {
                 try
                 {
-                    // The native object is released only on the finalizer path.
+                    // The native object is released on this path too.
                     this.ReleaseNative();
                 }
                 finally
