@@ -35,6 +35,7 @@ namespace IfcExportSDK.CLI.Spatial
                     // Passes the space's pointer itself rather than its handle, so the space
                     // wrapper must stay alive while the native side may use it.
                     Module1.SetSpaceBoundaryRelatingSpace(*(long*)this.m_Instance, instance);
+                    GC.KeepAlive(space);
                 }
             }
             GC.KeepAlive(this);
