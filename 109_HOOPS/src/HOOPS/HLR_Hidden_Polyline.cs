@@ -61,7 +61,7 @@ public class HLR_Hidden_Polyline : IDisposable {
     return HICSPINVOKE.HLR_Hidden_Polyline_GetName(swigCPtr);
   }
 
-  public delegate void SwigDelegateHLR_Hidden_Polyline_0(IntPtr nr, int count, HIC_DC_Point[] points);
+  public delegate void SwigDelegateHLR_Hidden_Polyline_0(IntPtr nr, int count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] HIC_DC_Point[] points);
 
   /// <summary>
   /// This field keeps the delegate alive as long as the wrapper, while native code may still call

@@ -62,7 +62,7 @@ public class HLR_Polyline : IDisposable {
     return HICSPINVOKE.HLR_Polyline_GetName(swigCPtr);
   }
 
-  public delegate void SwigDelegateHLR_Polyline_0(IntPtr nr, int count, HIC_DC_Point[] points);
+  public delegate void SwigDelegateHLR_Polyline_0(IntPtr nr, int count, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] HIC_DC_Point[] points);
 
   /// <summary>
   /// Held so the delegate outlives any native call made through it. It is null if hlr_polyline is
