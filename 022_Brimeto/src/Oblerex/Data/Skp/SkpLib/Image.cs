@@ -34,7 +34,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
             if (!string.IsNullOrEmpty(filePath))
             {
                 FilePath = filePath;
-                ImageAPI.LoadFile(m_Handle, Encoding.UTF8.GetBytes(FilePath));
+                ImageAPI.LoadFile(m_Handle, Encoding.UTF8.GetBytes(FilePath + "\0"));
             }
         }
 
@@ -81,7 +81,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         {
             path = Path.ChangeExtension(path, ".png");
             FilePath = path;
-            if (ImageAPI.SaveFile(m_Handle, Encoding.UTF8.GetBytes(FilePath)) == SKPResult.SU_ERROR_NONE)
+            if (ImageAPI.SaveFile(m_Handle, Encoding.UTF8.GetBytes(FilePath + "\0")) == SKPResult.SU_ERROR_NONE)
             {
                 m_Bitmap = new Bitmap(FilePath);
                 return true;

@@ -48,7 +48,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 		}
 		public Texture(string file, double width, double height)
 		{
-			SkpLib.TextureAPI.CreateFromFile(out m_Handle, Encoding.UTF8.GetBytes(file), width, height);
+			SkpLib.TextureAPI.CreateFromFile(out m_Handle, Encoding.UTF8.GetBytes(file + "\0"), width, height);
 		}
 		public Image Image
 		{
