@@ -100,6 +100,22 @@ namespace Ifc.Tests
             Assert.Equal(IntPtr.Zero, wall.Record);
         }
 
+        private sealed class AttachedType : IfcElementType
+        {
+            public unsafe AttachedType(IntPtr record) { m_Instance = (NativeLayouts.NativeRecord033*)record; }
+            public unsafe IntPtr Record { get { return (IntPtr)m_Instance; } }
+        }
+
+        [Fact]
+        public void An_element_type_frees_its_record_on_Dispose()
+        {
+            var type = new AttachedType(NewRecord());
+
+            type.Dispose();
+
+            Assert.Equal(IntPtr.Zero, type.Record);
+        }
+
         [Fact]
         public void Dimensional_exponents_are_built_by_the_native_SDK()
         {
