@@ -117,6 +117,16 @@ namespace Ifc.Tests
         }
 
         [Fact]
+        public void A_space_boundary_without_a_native_record_takes_its_kind()
+        {
+            var boundary = new IfcRelSpaceBoundary();
+
+            boundary.SetInternalOrExternalBoundary(IfcRelSpaceBoundary.IfcInternalOrExternalEnum.EXTERNAL);
+
+            Assert.Equal(0u, boundary.Freeze());
+        }
+
+        [Fact]
         public void Dimensional_exponents_are_built_by_the_native_SDK()
         {
             Assert.Throws<DllNotFoundException>(() => new IfcExportSDK.CLI.IfcUnit.DimensionalExponents(1, 0, -1, 0, 0, 0, 0));
