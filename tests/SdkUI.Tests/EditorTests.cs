@@ -108,6 +108,13 @@ namespace SdkUI.Tests
             Assert.True(postData.IsEqualTo(new SelectionSetsData(gate, project)));
         }
 
+        [Fact]
+        public void ChartTakesASeriesWithoutPoints()
+        {
+            var service = new Fake<ICommandControlsService>().With("CreateBorder", new Fake<IBorderAdapter>().Object);
+            new ChartXY(service.Object, "Chart", "Axes", 5, 5).AddChartSeries("Empty", new (double, double)[0]);
+        }
+
         private static AnchoredAtAlignmentMouseInputComponent NewAlignmentInput(ISupportAnchoredAtAlignmentInput alignment)
         {
             var mouseInput = new Fake<IAllowMouseInput>().With("AllowMouseInputFuncs", new List<Func<IViewSupportsCursor, bool>>());
