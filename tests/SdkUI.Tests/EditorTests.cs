@@ -115,6 +115,13 @@ namespace SdkUI.Tests
             new ChartXY(service.Object, "Chart", "Axes", 5, 5).AddChartSeries("Empty", new (double, double)[0]);
         }
 
+        [Fact]
+        public void InputWindowIsCentredWithItsWidthAndHeight()
+        {
+            // A 200 x 100 window on an 800 x 600 parent.
+            Assert.Equal((300, 250, 200, 100, 100, 50), (0, 0, 800, 600).SetSizeAndCenterFunc(200, 100));
+        }
+
         private static AnchoredAtAlignmentMouseInputComponent NewAlignmentInput(ISupportAnchoredAtAlignmentInput alignment)
         {
             var mouseInput = new Fake<IAllowMouseInput>().With("AllowMouseInputFuncs", new List<Func<IViewSupportsCursor, bool>>());
