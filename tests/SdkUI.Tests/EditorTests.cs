@@ -2,6 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Reactive.Linq;
+using System.Reactive.Subjects;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -120,6 +123,19 @@ namespace SdkUI.Tests
         {
             // A 200 x 100 window on an 800 x 600 parent.
             Assert.Equal((300, 250, 200, 100, 100, 50), (0, 0, 800, 600).SetSizeAndCenterFunc(200, 100));
+        }
+
+        [Fact]
+        public void NamedSnapInListSkipsANullMemberAndKeepsUpdating()
+        {
+            var members = new Subject<IEnumerable<INamedSnapIn>>();
+            var service = new NamedSnapInService(members, Observable.Never<IList<INamedSnapIn>>(),
+                Observable.Never<IList<INamedSnapIn>>(), Observable.Never<INamedSnapIn>()) { ListenForChanges = true };
+
+            members.OnNext(new[] { new Fake<INamedSnapIn>().With("Name", "P2").Object, null, new Fake<INamedSnapIn>().With("Name", "P1").Object });
+            Assert.Equal(new[] { "P1", "P2" }, service.Select(x => x.Name));
+            members.OnNext(new[] { new Fake<INamedSnapIn>().With("Name", "P3").Object });
+            Assert.Equal(new[] { "P3" }, service.Select(x => x.Name));
         }
 
         private static AnchoredAtAlignmentMouseInputComponent NewAlignmentInput(ISupportAnchoredAtAlignmentInput alignment)
