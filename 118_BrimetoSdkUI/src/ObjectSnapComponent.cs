@@ -384,7 +384,7 @@ namespace Brimeto.Sdk.UI
             if (AnchorPoint != null)
             {
                 Vce.Interfaces.SnapIn.ISpacialContainer pSC = pMI as Vce.Interfaces.SnapIn.ISpacialContainer;
-                if (pSC != null)
+                if (pSC != null && pSC.CoordinateSystemDefinition != null)
                 {
                     // Serial numbers are compared so that an anchor from another container's
                     // coordinate system is never subtracted from this container's points.
