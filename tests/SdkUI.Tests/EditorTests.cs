@@ -45,6 +45,24 @@ namespace SdkUI.Tests
         }
 
         [Fact]
+        public void UnitsEditKeepsATypedValueOutsideItsRangeAndReportsIt()
+        {
+            var textBox = new Fake<ITextBoxAdapter>();
+            var status = new StatusLine();
+            var controller = new UnitsEditController<NumericType>(null, NumericType.Double, new NumericUnit(), textBox.Object, null,
+                new Fake<IFocusable>().Object, status, "Number", "A number", new Fake<IInputSettings>().Object);
+            controller.MaxValue = 10;
+
+            textBox.Object.Text = "5";
+            textBox.Raise("OnTextChangedAction");
+            textBox.Object.Text = "12.5";
+            textBox.Raise("OnTextChangedAction");
+            Assert.True(double.IsNaN(controller.Value));
+            Assert.False(string.IsNullOrEmpty(status.ErrorMessage));
+            Assert.Equal("12.5", textBox.Object.Text);
+        }
+
+        [Fact]
         public void AlignmentInputMeasuresStationAndOffsetOnTheBaseLineAndRefusesPicksBeyondItsEnds()
         {
             var baseLine = new Fake<IPolyseg>().With("ComputePolySeg", new PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(100, 0, 0) }));
