@@ -63,6 +63,24 @@ namespace SdkUI.Tests
         }
 
         [Fact]
+        public void ResolutionEditKeepsThePickedPresetWhenTheUnitsChange()
+        {
+            var project = new Brimeto.Vce.Core.Components.Project();
+            var inputSettings = new Fake<IInputSettings>().With("AssumedProject", project)
+                .With("AssumedProjectObservable", System.Reactive.Linq.Observable.Return<Brimeto.Vce.Interfaces.Client.IProject>(project));
+            var clientSupport = new Fake<IClientSupport>().With("InputSettings", inputSettings.Object);
+            var comboBox = new ComboBox();
+            var controller = new ResolutionEditController(null, comboBox, clientSupport.Object, comboBox, comboBox);
+            controller.SetValues(0.1, 0.2, 0.5, 0, 1);
+
+            controller.SelectValue(ResolutionType.High);
+            comboBox.ComboBoxDropDownClosedAction();
+            project.Units.Linear.OnUnitChanged();
+            Assert.True(controller.VerifyResolution());
+            Assert.Equal(0.5, controller.Value);
+        }
+
+        [Fact]
         public void AlignmentInputMeasuresStationAndOffsetOnTheBaseLineAndRefusesPicksBeyondItsEnds()
         {
             var baseLine = new Fake<IPolyseg>().With("ComputePolySeg", new PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(100, 0, 0) }));
@@ -166,6 +184,16 @@ namespace SdkUI.Tests
                 new Fake<IMouseInputProperties>().Object, new Fake<IAllowCoordinateMouseInput>().Object, alignment,
                 new Fake<ISupportCoordinateMouseInput>().Object, new Fake<IUseVisualSnaps>().Object, new Fake<IHandleLoadedAndUnloaded>().Object,
                 clientSupport.Object, null);
+        }
+
+        /// <summary>The UI SDK's combo box adapter, whose items are the ones added.</summary>
+        private class ComboBox : ComboboxToSelectionAdapter, IComboBoxAdapter
+        {
+            void IComboBoxAdapter.AddRange(object[] items)
+            {
+                foreach (var item in items)
+                    Items.Add(item);
+            }
         }
 
         /// <summary>
