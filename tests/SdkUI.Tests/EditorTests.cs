@@ -81,6 +81,18 @@ namespace SdkUI.Tests
         }
 
         [Fact]
+        public void ValidatingOnePropertyKeepsTheErrorsOfAnother()
+        {
+            var model = new TwoNumbers { A = 20 };
+            Assert.True(model.HasErrors);
+            model.B = 5;
+            Assert.True(model.HasErrors);
+            Assert.NotEmpty(model.GetErrors(nameof(TwoNumbers.A)));
+            model.A = 5;
+            Assert.False(model.HasErrors);
+        }
+
+        [Fact]
         public void AlignmentInputMeasuresStationAndOffsetOnTheBaseLineAndRefusesPicksBeyondItsEnds()
         {
             var baseLine = new Fake<IPolyseg>().With("ComputePolySeg", new PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(100, 0, 0) }));
@@ -184,6 +196,18 @@ namespace SdkUI.Tests
                 new Fake<IMouseInputProperties>().Object, new Fake<IAllowCoordinateMouseInput>().Object, alignment,
                 new Fake<ISupportCoordinateMouseInput>().Object, new Fake<IUseVisualSnaps>().Object, new Fake<IHandleLoadedAndUnloaded>().Object,
                 clientSupport.Object, null);
+        }
+
+        /// <summary>A view model with two numbers from 1 to 10.</summary>
+        private class TwoNumbers : ViewModelBase
+        {
+            private int a = 1, b = 1;
+
+            [System.ComponentModel.DataAnnotations.Range(1, 10)]
+            public int A { get => a; set => OnPropertyChanged(ref a, ref value); }
+
+            [System.ComponentModel.DataAnnotations.Range(1, 10)]
+            public int B { get => b; set => OnPropertyChanged(ref b, ref value); }
         }
 
         /// <summary>The UI SDK's combo box adapter, whose items are the ones added.</summary>
