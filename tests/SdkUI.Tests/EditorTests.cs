@@ -93,6 +93,15 @@ namespace SdkUI.Tests
         }
 
         [Fact]
+        public void SelectionSetsDataTakesBackWhatItGave()
+        {
+            var data = new SelectionSetsData(new[] { ("Fence", (bool?)true) }, null, false, false, string.Empty, StatusMessageType.Information, string.Empty, false);
+            var copy = new SelectionSetsData();
+            copy.Data = data.Data;
+            Assert.Equal("Fence", copy.ToString());
+        }
+
+        [Fact]
         public void AlignmentInputMeasuresStationAndOffsetOnTheBaseLineAndRefusesPicksBeyondItsEnds()
         {
             var baseLine = new Fake<IPolyseg>().With("ComputePolySeg", new PolySeg(new[] { new Point3D(0, 0, 0), new Point3D(100, 0, 0) }));
