@@ -195,6 +195,15 @@ namespace SdkUI.Tests
             Assert.Equal(new[] { "P3" }, service.Select(x => x.Name));
         }
 
+        [Fact]
+        public void RubberBoxTurnedByNinetyDegreesDrawsTheRectangleOfAnchorAndMouse()
+        {
+            var lines = new DrawnLines();
+            var view = new Fake<IViewSupportsCursor>().With("NewDrawingControl", lines.GetTransparentProxy());
+            new BoxFromOrigin(90, new Fake<IInputSettings>().Object).Show(null, view.Object, new Point(30, 40));
+            Assert.Equal(new[] { new Point(0, 0), new Point(30, 0), new Point(30, 40), new Point(0, 40), new Point(0, 0) }, lines.Points);
+        }
+
         private static AnchoredAtAlignmentMouseInputComponent NewAlignmentInput(ISupportAnchoredAtAlignmentInput alignment)
         {
             var mouseInput = new Fake<IAllowMouseInput>().With("AllowMouseInputFuncs", new List<Func<IViewSupportsCursor, bool>>());
@@ -226,6 +235,35 @@ namespace SdkUI.Tests
             {
                 foreach (var item in items)
                     Items.Add(item);
+            }
+        }
+
+        /// <summary>A box cursor anchored at the page origin.</summary>
+        private class BoxFromOrigin : RubberBoxCursor
+        {
+            public BoxFromOrigin(double rotation, IInputSettings inputSettings) : base(null, inputSettings, rotation)
+            {
+            }
+
+            protected override void GenerateDrawingInstructions(ICollection viewCollection, IViewSupportsCursor messagingView, Point mousePosition)
+                => DrawAnchored(messagingView, new Point(0, 0), mousePosition);
+        }
+
+        /// <summary>A drawing surface that keeps the last polyline drawn on it.</summary>
+        private class DrawnLines : RealProxy
+        {
+            public DrawnLines() : base(typeof(IViewNativeDrawingInstructions))
+            {
+            }
+
+            public Point[] Points { get; private set; }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                if (call.MethodName == "DrawLine" && call.Args[0] is Point[] points)
+                    Points = points;
+                return new ReturnMessage(null, null, 0, call.LogicalCallContext, call);
             }
         }
 
