@@ -33,8 +33,7 @@ namespace EVNETO.Command
 					SystemManager.Instance.LOGGER.Info("対象の図面の取得開始");
 					IEnumerable<NodeId> selectedPages = SystemManager.Instance.ProjectTreeManager.GetSelectedPages(IsBatch, null);
 					// With nothing selected the command ends here, and Exit in finally still runs.
-					bool flag = selectedPages == null || !selectedPages.Any<NodeId>();
-					if (flag)
+					if (selectedPages == null || !selectedPages.Any<NodeId>())
 					{
 						Message.Error("対象の図面を選択してください。");
 						SystemManager.Instance.LOGGER.Info("対象の図面の取得完了");
@@ -44,14 +43,12 @@ namespace EVNETO.Command
 						List<long> targetPageNodeIds = (from id in selectedPages
 						select id.Id).ToList<long>();
 						SystemManager.Instance.LOGGER.Info("対象の図面の取得完了");
-						bool isBatch = IsBatch;
-						if (!isBatch)
+						if (!IsBatch)
 						{
 							SystemManager.Instance.LOGGER.Info("保存の確認ダイアログ出現処理開始");
 							// Cancelling the save prompt aborts the command before any page is
 							// touched.
-							bool flag2 = !ProjectMenuCommandUtils.ConfirmFileOpened(targetPageNodeIds);
-							if (flag2)
+							if (!ProjectMenuCommandUtils.ConfirmFileOpened(targetPageNodeIds))
 							{
 								SystemManager.Instance.LOGGER.Info("キャンセルボタン押下、一括線番削除処理中断");
 								return;
@@ -60,8 +57,7 @@ namespace EVNETO.Command
 						}
 						SystemManager.Instance.LOGGER.Info("線番削除ダイアログ表示開始");
 						FormDeleteSenban formDeleteSenban = new FormDeleteSenban();
-						bool flag3 = formDeleteSenban.ShowDialog() != DialogResult.OK;
-						if (flag3)
+						if (formDeleteSenban.ShowDialog() != DialogResult.OK)
 						{
 							SystemManager.Instance.LOGGER.Info("一括線番削除ダイアログ ⇒ キャンセル");
 						}
@@ -75,8 +71,7 @@ namespace EVNETO.Command
 							this.InternalExecute(!formDeleteSenban.IsDeleteKakutei(), targetPageNodeIds, out failedPageNodeIds);
 							// Failures are reported together after all pages have run, so one
 							// failing page does not stop the rest.
-							bool flag4 = failedPageNodeIds != null && failedPageNodeIds.Any<long>();
-							if (flag4)
+							if (failedPageNodeIds != null && failedPageNodeIds.Any<long>())
 							{
 								ProjectMenuCommandUtils.ShowErrorDialogForPages("次のページの一括線番削除に失敗しました", failedPageNodeIds);
 							}
@@ -113,8 +108,7 @@ namespace EVNETO.Command
 			foreach (PageTransactionManager pageTransactionManager in forAllPages)
 			{
 				long pageNodeId = pageTransactionManager.PageNodeId;
-				bool flag = !targetPageNodeIds.Contains(pageNodeId);
-				if (flag)
+				if (!targetPageNodeIds.Contains(pageNodeId))
 				{
 					SystemManager.Instance.LOGGER.InfoFormat("削除対象外のページため処理不要、スキップ : pageNodeId={0}", pageNodeId);
 				}

@@ -45,8 +45,7 @@ namespace EVNETO.Command
 		private void InternalExecute()
 		{
 			FormDeleteSenban formDeleteSenban = new FormDeleteSenban();
-			bool flag = formDeleteSenban.ShowDialog() != DialogResult.OK;
-			if (flag)
+			if (formDeleteSenban.ShowDialog() != DialogResult.OK)
 			{
 				SystemManager.Instance.LOGGER.Info("一括線番削除ダイアログ ⇒ キャンセル");
 			}

@@ -126,8 +126,7 @@ public class FolderNode : BaseNode
     {
         SystemManager.Instance.LOGGER.InfoFormat("名称の更新 [{0}] → [{1}]", Name, newName);
         // Refused while any drawing under this folder is open.
-        bool flag = isOpened();
-        if (flag)
+        if (isOpened())
         {
             SystemManager.Instance.LOGGER.Error("フォルダ配下に開いている図面があるため、更新できない");
             throw new InvalidOperationException(string.Format("{0}フォルダ配下の図面を閉じてください。", Name));
