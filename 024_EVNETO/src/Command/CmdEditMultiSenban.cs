@@ -37,21 +37,18 @@ namespace EVNETO.Command
 				{
 					SystemManager.Instance.LOGGER.Info("選択ページの取得開始");
 					List<NodeId> list = SystemManager.Instance.ProjectTreeManager.GetSelectedPages(IsBatch, null).ToList<NodeId>();
-					bool flag = list == null || !list.Any<NodeId>();
-					if (flag)
+					if (list == null || !list.Any<NodeId>())
 					{
 						Message.Error("対象の図面を選択してください。");
 					}
 					else
 					{
 						SystemManager.Instance.LOGGER.Info("選択ページの取得完了");
-						bool flag2 = !IsBatch;
-						if (flag2)
+						if (!IsBatch)
 						{
 							// Cancelling here stops before any drawing is saved or edited.
 							// Otherwise all opened drawings of the project are saved first.
-							bool flag3 = !ProjectMenuCommandUtils.ConfirmFileOpened();
-							if (flag3)
+							if (!ProjectMenuCommandUtils.ConfirmFileOpened())
 							{
 								SystemManager.Instance.LOGGER.Info("キャンセルボタン押下、一括属性編集処理中断");
 								return;
@@ -59,9 +56,9 @@ namespace EVNETO.Command
 							else
 							{
 								SystemManager.Instance.LOGGER.Info("すべての図面の保存開始");
-								int num = BatchSaveUtils.SaveOpenedPagesInCurrentProject();
+								int savedCount = BatchSaveUtils.SaveOpenedPagesInCurrentProject();
 								SystemManager.Instance.LOGGER.Info("すべての図面の保存完了");
-								SystemManager.Instance.LOGGER.InfoFormat("オープン中図面保存 : count={0}", num);
+								SystemManager.Instance.LOGGER.InfoFormat("オープン中図面保存 : count={0}", savedCount);
 							}
 						}
 						CmdEditMultiSenban.InternalExecuteCommand(from a in list
@@ -95,8 +92,7 @@ namespace EVNETO.Command
 			{
 				formEditMultiSenban.InputTable = CmdEditMultiSenban.CreateSourceDataTable(ids);
 				SystemManager.Instance.LOGGER.Info("一括線番編集画面を表示開始");
-				bool flag = formEditMultiSenban.ShowDialog() != DialogResult.OK || formEditMultiSenban.ChangedDataTable == null;
-				if (flag)
+				if (formEditMultiSenban.ShowDialog() != DialogResult.OK || formEditMultiSenban.ChangedDataTable == null)
 				{
 					SystemManager.Instance.LOGGER.Info("一括線番編集画面を表示完了");
 					result = false;
@@ -123,29 +119,25 @@ namespace EVNETO.Command
 			SystemManager.Instance.LOGGER.Info("データをブロック化完了");
 			foreach (IGrouping<object, DataRow> grouping in lookup)
 			{
-				long num;
+				long pageNodeId;
 				// A group whose key does not parse is skipped without a log entry.
-				bool flag = long.TryParse((string)grouping.Key, out num);
-				if (flag)
+				if (long.TryParse((string)grouping.Key, out pageNodeId))
 				{
 					SystemManager.Instance.LOGGER.Info("ページの取得開始");
 					ProjectTreeManager projectTreeManager = SystemManager.Instance.ProjectTreeManager;
-					PageNode pageNode = projectTreeManager.CurrentWorkDB.GetNode(num) as PageNode;
-					bool flag2 = pageNode == null;
-					if (flag2)
+					PageNode pageNode = projectTreeManager.CurrentWorkDB.GetNode(pageNodeId) as PageNode;
+					if (pageNode == null)
 					{
-						SystemManager.Instance.LOGGER.ErrorFormat("ページが開けません（PageNodeが取得できない） : pageId={0}", num);
+						SystemManager.Instance.LOGGER.ErrorFormat("ページが開けません（PageNodeが取得できない） : pageId={0}", pageNodeId);
 					}
 					else
 					{
 						// An opened drawing is edited through its document under a document lock.
 						// A closed drawing is read from its DWG file into a separate database.
-						bool flag3 = pageNode.isOpened();
-						if (flag3)
+						if (pageNode.isOpened())
 						{
 							Document document = pageNode.GetDocument();
-							bool flag4 = document == null;
-							if (flag4)
+							if (document == null)
 							{
 								// An opened page that returns no document is skipped.
 								SystemManager.Instance.LOGGER.Info("ページの取得完了");
@@ -225,8 +217,7 @@ namespace EVNETO.Command
 				SystemManager.Instance.LOGGER.Info("線番のプロパティ変更開始");
 				string handle = (string)dataRow[DWG_SenbanSymbol.Handle.ToString()];
 				WireNoSymbol wireNoSymbol = list.FirstOrDefault((WireNoSymbol x) => x.Handle == handle);
-				bool flag = wireNoSymbol == null;
-				if (flag)
+				if (wireNoSymbol == null)
 				{
 					SystemManager.Instance.LOGGER.Info("線番のプロパティ変更完了");
 				}
@@ -235,8 +226,7 @@ namespace EVNETO.Command
 					int number = 0;
 					// An unparsable number keeps the current value, while prefix and suffix are
 					// always overwritten.
-					bool flag2 = !int.TryParse(dataRow[DWG_SenbanSymbol.Number.ToString()].ToString(), out number);
-					if (flag2)
+					if (!int.TryParse(dataRow[DWG_SenbanSymbol.Number.ToString()].ToString(), out number))
 					{
 						number = wireNoSymbol.Number;
 					}
@@ -246,16 +236,13 @@ namespace EVNETO.Command
 					string countUpTypeStr = dataRow[CmdEditMultiSenban.CountUpStr].ToString();
 					// The count-up cell holds a display string, which is mapped back to its
 					// dictionary key. An unknown string leaves Countup unchanged.
-					bool flag3 = FormEditMultiSenban.CountUpDictionary.Values.Contains(countUpTypeStr);
-					if (flag3)
+					if (FormEditMultiSenban.CountUpDictionary.Values.Contains(countUpTypeStr))
 					{
-						int num = int.Parse(FormEditMultiSenban.CountUpDictionary.FirstOrDefault((KeyValuePair<long, string> x) => x.Value == countUpTypeStr).Key.ToString());
-						wireNoSymbol.Countup = num;
+						wireNoSymbol.Countup = int.Parse(FormEditMultiSenban.CountUpDictionary.FirstOrDefault((KeyValuePair<long, string> x) => x.Value == countUpTypeStr).Key.ToString());
 					}
 					bool kakutei = false;
 					// Cells hold bool text such as "True"; any other text leaves Kakutei as it is.
-					bool flag4 = bool.TryParse(dataRow[DWG_SenbanSymbol.Kakutei.ToString()].ToString(), out kakutei);
-					if (flag4)
+					if (bool.TryParse(dataRow[DWG_SenbanSymbol.Kakutei.ToString()].ToString(), out kakutei))
 					{
 						wireNoSymbol.Kakutei = kakutei;
 					}
@@ -265,31 +252,28 @@ namespace EVNETO.Command
 					SystemManager.Instance.LOGGER.Info("線番のプロパティ変更完了");
 					wireNoSymbol.AppSave(tr, db);
 					SystemManager.Instance.LOGGER.Info("文字サイズ変更開始");
-					double num2 = 0.0;
+					double requestedSize = 0.0;
 					BlockReference blockReference = wireNoSymbol.GetBlockReference(tr, db);
-					bool flag5 = double.TryParse(dataRow["Size"].ToString(), out num2) && blockReference != null;
-					if (flag5)
+					if (double.TryParse(dataRow["Size"].ToString(), out requestedSize) && blockReference != null)
 					{
 						IEnumerable<WireElement> wireElements = from x in allWireElements
 						where x.GetWireNoSymbolHandle() == wireNoSymbol.Handle
 						select x;
-						double num3 = CmdEditMultiSenban.CalculateSize(blockReference, wireNoSymbol, wireElements);
+						double currentSize = CmdEditMultiSenban.CalculateSize(blockReference, wireNoSymbol, wireElements);
 						// A zero requested or measured size leaves the block unscaled, which also
 						// avoids dividing by zero.
-						bool flag6 = MathUtility.IsEqualReal(num2, 0.0, 0.0001) || MathUtility.IsEqualReal(num3, 0.0, 0.0001);
-						if (flag6)
+						if (MathUtility.IsEqualReal(requestedSize, 0.0, 0.0001) || MathUtility.IsEqualReal(currentSize, 0.0, 0.0001))
 						{
 							SystemManager.Instance.LOGGER.Info("文字サイズ変更完了");
 							continue;
 						}
 						else
 						{
-							bool flag7 = !MathUtility.IsEqualReal(num2, num3, 0.0001);
-							if (flag7)
+							if (!MathUtility.IsEqualReal(requestedSize, currentSize, 0.0001))
 							{
 								// Scales about the insertion point by requested height over
 								// measured height, e.g. 3.0 / 2.5 = 1.2.
-								Matrix3d matrix3d = Matrix3d.Scaling(num2 / num3, blockReference.Position);
+								Matrix3d matrix3d = Matrix3d.Scaling(requestedSize / currentSize, blockReference.Position);
 								blockReference.UpgradeOpen();
 								blockReference.TransformBy(matrix3d);
 								blockReference.DowngradeOpen();
@@ -317,20 +301,18 @@ namespace EVNETO.Command
 				dataTable.Columns.Add(columnName);
 			}
 			SystemManager.Instance.LOGGER.Info("表に列名の追加完了");
-			foreach (long num in ids)
+			foreach (long pageNodeId in ids)
 			{
 				SystemManager.Instance.LOGGER.Info("ページノードの読み込み開始");
-				PageNode pageNode = SystemManager.Instance.ProjectTreeManager.CurrentWorkDB.GetNode(num) as PageNode;
-				bool flag = pageNode == null;
-				if (flag)
+				PageNode pageNode = SystemManager.Instance.ProjectTreeManager.CurrentWorkDB.GetNode(pageNodeId) as PageNode;
+				if (pageNode == null)
 				{
-					SystemManager.Instance.LOGGER.ErrorFormat("ページが開けません（PageNodeが取得できない） : pageId={0}", num);
+					SystemManager.Instance.LOGGER.ErrorFormat("ページが開けません（PageNodeが取得できない） : pageId={0}", pageNodeId);
 				}
 				else
 				{
 					SystemManager.Instance.LOGGER.Info("ページノードの読み込み完了");
-					bool flag2 = pageNode.isOpened();
-					if (flag2)
+					if (pageNode.isOpened())
 					{
 						Document document = pageNode.GetDocument();
 						bool flag3 = document == null;
@@ -342,7 +324,7 @@ namespace EVNETO.Command
 								{
 									try
 									{
-										CmdEditMultiSenban.SetTableData(transaction, document.Database, num, dataTable);
+										CmdEditMultiSenban.SetTableData(transaction, document.Database, pageNodeId, dataTable);
 									}
 									catch (Exception ex)
 									{
@@ -365,7 +347,7 @@ namespace EVNETO.Command
 							{
 								try
 								{
-									CmdEditMultiSenban.SetTableData(transaction2, cadDatabase.Database, num, dataTable);
+									CmdEditMultiSenban.SetTableData(transaction2, cadDatabase.Database, pageNodeId, dataTable);
 								}
 								catch (Exception ex2)
 								{
@@ -404,18 +386,17 @@ namespace EVNETO.Command
 					SystemManager.Instance.LOGGER.Info("その線番を持つ配線の取得完了");
 					double value = CmdEditMultiSenban.CalculateSize(blockReference, wireNoSymbol, wireElements);
 					string empty = string.Empty;
-					int num = wireNoSymbol.Countup;
-					int num2 = num;
+					int countUp = wireNoSymbol.Countup;
 					// Display text follows Countup: 0 is octal, 1 decimal, 2 upper-case hex, and 3
 					// letters via ConvertAlphabet. For Number 10 the first three give "12", "10"
 					// and "A".
-					if (num2 != 0)
+					if (countUp != 0)
 					{
-						if (num2 != 1)
+						if (countUp != 1)
 						{
-							if (num2 != 2)
+							if (countUp != 2)
 							{
-								if (num2 == 3)
+								if (countUp == 3)
 								{
 									empty = WireNoUtils.ConvertAlphabet((long)wireNoSymbol.Number, true);
 								}
@@ -462,9 +443,8 @@ namespace EVNETO.Command
 			SystemManager.Instance.LOGGER.Info("サイズの変更開始");
 			Extents3d geometricExtents = noRef.GeometricExtents;
 			StyleLineNumber style = no.GetStyle();
-			bool flag = true;
-			bool flag2 = elements != null && elements.Any<WireElement>();
-			if (flag2)
+			bool isVertical = true;
+			if (elements != null && elements.Any<WireElement>())
 			{
 				Segment segment = null;
 				foreach (WireElement wireElement in elements)
@@ -472,26 +452,24 @@ namespace EVNETO.Command
 					Segment segment2 = wireElement as Segment;
 					// The first primary segment decides orientation. With no primary segment, the
 					// symbol counts as vertical.
-					bool flag3 = segment2 != null && segment2.IsWireNoPrimary;
-					if (flag3)
+					if (segment2 != null && segment2.IsWireNoPrimary)
 					{
 						segment = segment2;
 						break;
 					}
 				}
-				bool flag4 = segment != null;
-				if (flag4)
+				if (segment != null)
 				{
-					flag = segment.IsVertical();
+					isVertical = segment.IsVertical();
 				}
 			}
 			// A style rotation of 0 on a vertical wire adds a further -90° so that the text height
 			// lies along Y.
-			double num = (no.StyleRotate == 0 && flag) ? -MathUtility.DegreeToRadian(90.0) : 0.0;
-			geometricExtents.TransformBy(Matrix3d.Rotation(num - style.Radian, new Vector3d(0.0, 0.0, 1.0), no.GetPosition()));
-			double num2 = Math.Round((geometricExtents.MaxPoint.Y - geometricExtents.MinPoint.Y) / 0.0001) * 0.0001;
+			double extraRotation = (no.StyleRotate == 0 && isVertical) ? -MathUtility.DegreeToRadian(90.0) : 0.0;
+			geometricExtents.TransformBy(Matrix3d.Rotation(extraRotation - style.Radian, new Vector3d(0.0, 0.0, 1.0), no.GetPosition()));
+			double height = Math.Round((geometricExtents.MaxPoint.Y - geometricExtents.MinPoint.Y) / 0.0001) * 0.0001;
 			SystemManager.Instance.LOGGER.Info("サイズの変更完了");
-			return num2;
+			return height;
 		}
 
 		public const string SizeStr = "Size";
