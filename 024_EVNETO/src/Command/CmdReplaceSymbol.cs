@@ -88,14 +88,14 @@ public class CmdReplaceSymbol : PageCommand
                     _turnedBlockId = GetBaseBlockRecord(tran, db, _turnedBlockPath);
                 return true;
             });
-            bool flag;
+            bool continueCommand;
             // Repeats until the user selects nothing or EditSymbol returns false. A pick that is
             // not a symbol keeps the prompt going.
             do
             {
-                flag = InternalExecuteCommand(document);
-                SystemManager.Instance.LOGGER.InfoFormat("シンボル属性編集コマンド実行 : 継続有無={0}", flag);
-            } while (flag);
+                continueCommand = InternalExecuteCommand(document);
+                SystemManager.Instance.LOGGER.InfoFormat("シンボル属性編集コマンド実行 : 継続有無={0}", continueCommand);
+            } while (continueCommand);
 
             // Null means no linked pages need updating.
             IEnumerable<string> enumerable = watariSymbolTracker.Evaluate();
@@ -214,7 +214,7 @@ public class CmdReplaceSymbol : PageCommand
     public bool EditSymbol(Document doc, PageSymbol symbol, bool isHrizontal)
     {
         Editor editor = doc.Editor;
-        string text = null;
+        string errorMessage = null;
         if (symbol == null)
             return true;
         CurrentPageTransaction.ReadThrowOnError(delegate(Transaction tran, Database db, long pageId)
@@ -304,9 +304,9 @@ public class CmdReplaceSymbol : PageCommand
             symbol.AppSave(tran, db);
             return true;
         });
-        if (!string.IsNullOrWhiteSpace(text))
-            Message.Error(text);
-        return string.IsNullOrWhiteSpace(text);
+        if (!string.IsNullOrWhiteSpace(errorMessage))
+            Message.Error(errorMessage);
+        return string.IsNullOrWhiteSpace(errorMessage);
     }
 
     /// <summary>
@@ -351,9 +351,9 @@ public class CmdReplaceSymbol : PageCommand
                             {
                                 // Device symbols get the page's scale ratio, numerator divided by
                                 // denominator. Circuit symbols keep theirs.
-                                double num = CurrentPage.ScaleNumerator / CurrentPage.ScaleDenominator;
-                                (pageSymbol as DeviceSymbol)?.UpdatePageScale(tran, db, num);
-                                SystemManager.Instance.LOGGER.DebugFormat("機器シンボル縮尺設定 : ページ縮尺={0}", num);
+                                double pageScale = CurrentPage.ScaleNumerator / CurrentPage.ScaleDenominator;
+                                (pageSymbol as DeviceSymbol)?.UpdatePageScale(tran, db, pageScale);
+                                SystemManager.Instance.LOGGER.DebugFormat("機器シンボル縮尺設定 : ページ縮尺={0}", pageScale);
                             }
 
                             Point3d? point3d = position;
@@ -402,8 +402,8 @@ public class CmdReplaceSymbol : PageCommand
 
     /// <summary>
     /// Finds wire lines touching the old symbol's terminals and moves their matching endpoints onto
-    /// the new symbol's terminals. list3 holds segments already moved, so each segment is moved at
-    /// most once. list4 holds terminals already handled.
+    /// the new symbol's terminals. movedSegments holds segments already moved, so each segment is moved at
+    /// most once. handledTerminals holds terminals already handled.
     /// </summary>
     private void ExtendWire(Transaction tran, Database db, Editor ed, PageObjectFactory factory, PageSymbol preSimbol,
         PageSymbol symbol)
@@ -422,39 +422,39 @@ public class CmdReplaceSymbol : PageCommand
         {
             new TypedValue(0, "LINE")
         });
-        List<WireElement> list = new List<WireElement>();
-        foreach (Point3d item in connectionPoints)
+        List<WireElement> nearbyWires = new List<WireElement>();
+        foreach (Point3d oldTerminal in connectionPoints)
         {
             PromptSelectionResult promptSelectionResult =
-                ed.SelectCrossingWindow(item - vector3d, item + vector3d, filter);
+                ed.SelectCrossingWindow(oldTerminal - vector3d, oldTerminal + vector3d, filter);
             if (promptSelectionResult.Status == PromptStatus.OK && promptSelectionResult.Value.Count != 0)
                 foreach (ObjectId value in promptSelectionResult.Value.GetObjectIds())
-                    list.Add(factory.GetSymbol<Segment>(value));
+                    nearbyWires.Add(factory.GetSymbol<Segment>(value));
         }
 
-        List<Point3d> list2 = BlockUtility.GetConnectionPoints(tran, symbol.GetObjectID(db), null).ToList();
-        if (!list2.Any())
+        List<Point3d> newTerminals = BlockUtility.GetConnectionPoints(tran, symbol.GetObjectID(db), null).ToList();
+        if (!newTerminals.Any())
             return;
-        list2.Sort(PointComparer);
-        List<Segment> list3 = new List<Segment>();
-        List<Point3d> list4 = new List<Point3d>();
-        foreach (Point3d pt in list2)
+        newTerminals.Sort(PointComparer);
+        List<Segment> movedSegments = new List<Segment>();
+        List<Point3d> handledTerminals = new List<Point3d>();
+        foreach (Point3d pt in newTerminals)
         {
-            if (list4.Contains(pt))
+            if (handledTerminals.Contains(pt))
                 continue;
             Dictionary<Point3d, Segment> dictionary = new Dictionary<Point3d, Segment>();
-            foreach (WireElement item2 in list)
+            foreach (WireElement wireElement in nearbyWires)
             {
                 // Only horizontal or vertical segments are considered.
-                if (!(item2 is Segment segment) || segment.IsOblique())
+                if (!(wireElement is Segment segment) || segment.IsOblique())
                     continue;
                 Point3d fromPoint = segment.GetFromPoint();
                 Point3d toPoint = segment.GetToPoint();
-                double num3 = pt.DistanceTo(fromPoint);
-                double num4 = pt.DistanceTo(toPoint);
+                double fromDistance = pt.DistanceTo(fromPoint);
+                double toDistance = pt.DistanceTo(toPoint);
                 // The vector from the segment's farther endpoint to the terminal is parallel to
                 // the segment only when the terminal lies on the segment's line.
-                Point3d pt_base = ((num3 > num4) ? fromPoint : toPoint);
+                Point3d pt_base = ((fromDistance > toDistance) ? fromPoint : toPoint);
                 Vector3d other = pt - pt_base;
                 if (!other.IsParallelTo(fromPoint - toPoint))
                     continue;
@@ -468,83 +468,83 @@ public class CmdReplaceSymbol : PageCommand
 
             if (!dictionary.Any())
                 continue;
-            List<Point3d> list5 = dictionary.Keys.ToList();
+            List<Point3d> candidates = dictionary.Keys.ToList();
             KeyValuePair<Point3d, Segment> keyValuePair = dictionary.FirstOrDefault();
             LineSegment3d lineSegment3d = keyValuePair.Value.GetAsLineSegment3d();
             Vector3d v = lineSegment3d.StartPoint - lineSegment3d.EndPoint;
             // A terminal that is already a wire endpoint is already connected, so every endpoint
             // of that wire is removed from the candidates.
-            if (list5.Contains(pt))
+            if (candidates.Contains(pt))
             {
-                List<Point3d> list6 = new List<Point3d>();
+                List<Point3d> connectedEnds = new List<Point3d>();
                 if (dictionary.ContainsKey(pt))
                 {
                     Segment s = dictionary[pt];
-                    foreach (KeyValuePair<Point3d, Segment> item3 in dictionary.Where((KeyValuePair<Point3d, Segment> x) =>
+                    foreach (KeyValuePair<Point3d, Segment> endpointEntry in dictionary.Where((KeyValuePair<Point3d, Segment> x) =>
                                  x.Value == s))
-                        list6.Add(item3.Key);
-                    foreach (Point3d item4 in list6)
-                        dictionary.Remove(item4);
-                    list5 = dictionary.Keys.ToList();
+                        connectedEnds.Add(endpointEntry.Key);
+                    foreach (Point3d wireEnd in connectedEnds)
+                        dictionary.Remove(wireEnd);
+                    candidates = dictionary.Keys.ToList();
                 }
             }
             else
             {
-                list5.Add(pt);
-                list4.Add(pt);
+                candidates.Add(pt);
+                handledTerminals.Add(pt);
             }
 
             // Other new terminals on the same line as v, or not already wire endpoints, join the
             // candidate list and are marked as handled.
-            foreach (Point3d item5 in list2.Where((Point3d x) => x != pt))
+            foreach (Point3d otherTerminal in newTerminals.Where((Point3d x) => x != pt))
             {
-                if (!list4.Contains(item5) && ((item5 - pt).IsParallelTo(v) || !list5.Contains(item5)))
+                if (!handledTerminals.Contains(otherTerminal) && ((otherTerminal - pt).IsParallelTo(v) || !candidates.Contains(otherTerminal)))
                 {
-                    list5.Add(item5);
-                    list4.Add(item5);
+                    candidates.Add(otherTerminal);
+                    handledTerminals.Add(otherTerminal);
                 }
             }
 
-            list5.Sort(PointComparer);
-            bool flag = true;
+            candidates.Sort(PointComparer);
+            bool isEvenTerminal = true;
             Segment segment2 = null;
-            foreach (Point3d item6 in list5)
+            foreach (Point3d candidate in candidates)
             {
-                if (!list2.Contains(item6))
+                if (!newTerminals.Contains(candidate))
                     continue;
-                int num5 = list5.IndexOf(item6);
-                if (num5 < 0)
+                int candidateIndex = candidates.IndexOf(candidate);
+                if (candidateIndex < 0)
                     continue;
-                // flag is true when the terminal's 0-based index in the sorted terminal list is
+                // isEvenTerminal is true when the terminal's 0-based index in the sorted terminal list is
                 // even. For example, index 0 gives true and index 1 gives false.
-                flag = (list2.IndexOf(item6) + 1) % 2 == 1;
+                isEvenTerminal = (newTerminals.IndexOf(candidate) + 1) % 2 == 1;
                 Point3d? point3d = null;
                 // The position modulo 3 picks which neighbouring point the wire end is taken from.
                 // Index 3 acts like 0 (next point), 4 like 1, and 5 like 2 (previous point).
-                switch (num5 % 3)
+                switch (candidateIndex % 3)
                 {
                     case 0:
-                        if (num5 < list5.Count() - 1)
-                            point3d = list5[num5 + 1];
+                        if (candidateIndex < candidates.Count() - 1)
+                            point3d = candidates[candidateIndex + 1];
                         break;
                     case 1:
                     {
-                        int index = (flag ? num5 : (num5 - 1));
-                        point3d = list5[index];
+                        int index = (isEvenTerminal ? candidateIndex : (candidateIndex - 1));
+                        point3d = candidates[index];
                         break;
                     }
                     case 2:
-                        point3d = list5[num5 - 1];
+                        point3d = candidates[candidateIndex - 1];
                         break;
                 }
 
                 segment2 = point3d.HasValue && dictionary.ContainsKey(point3d.Value)
                     ? dictionary[point3d.Value]
                     : null;
-                if (!point3d.HasValue || segment2 == null || list3.Contains(segment2))
+                if (!point3d.HasValue || segment2 == null || movedSegments.Contains(segment2))
                     continue;
                 Vector3d vector3d2 = segment2.GetFromPoint() - segment2.GetToPoint();
-                Vector3d vector3d3 = point3d.Value - item6;
+                Vector3d vector3d3 = point3d.Value - candidate;
                 // A zero-length vector or a non-parallel direction would not move the wire along
                 // its own line.
                 if (!vector3d2.IsParallelTo(vector3d3) || vector3d2.IsZeroLength() || vector3d3.IsZeroLength())
@@ -553,13 +553,13 @@ public class CmdReplaceSymbol : PageCommand
                 // SetPoints takes the from point first and the to point second.
                 if (segment2.GetFromPoint() == point3d)
                 {
-                    segment2.SetPoints(tran, db, item6);
-                    list3.Add(segment2);
+                    segment2.SetPoints(tran, db, candidate);
+                    movedSegments.Add(segment2);
                 }
                 else if (segment2.GetToPoint() == point3d)
                 {
-                    segment2.SetPoints(tran, db, null, item6);
-                    list3.Add(segment2);
+                    segment2.SetPoints(tran, db, null, candidate);
+                    movedSegments.Add(segment2);
                 }
             }
         }
@@ -596,7 +596,7 @@ public class CmdReplaceSymbol : PageCommand
             }
         }
 
-        string text = string.Empty;
+        string handle = string.Empty;
         BlockTableRecord blockTableRecord =
             tran.GetObject(db.CurrentSpaceId, OpenMode.ForWrite) as BlockTableRecord;
         // Clones the hidden template, makes it visible and moves it from template coordinates into
@@ -607,13 +607,13 @@ public class CmdReplaceSymbol : PageCommand
             blockReference.TransformBy(cs);
             blockTableRecord.AppendEntity(blockReference);
             tran.AddNewlyCreatedDBObject(blockReference, true);
-            text = blockReference.ObjectId.Handle.ToString();
+            handle = blockReference.ObjectId.Handle.ToString();
         }
 
         if (pageSymbol == null)
-            pageSymbol = new DeviceSymbol(text, CurrentPageTransaction.PageNodeId);
+            pageSymbol = new DeviceSymbol(handle, CurrentPageTransaction.PageNodeId);
         else
-            pageSymbol.Handle = text.ToString();
+            pageSymbol.Handle = handle.ToString();
         pageSymbol.AppSave(tran, db);
         pageSymbol.AppLoad(tran, db);
         return pageSymbol;
