@@ -200,8 +200,8 @@ namespace Bentley.EC.ClassEditor.Persistence
             for (int i = 0; i < wc.Count; i++)
             {
                 WhereCriterion where = wc[i];
-                String str2 = ((PropertyExpression)(object)where).RightSideString;
-                schemaNamesList.Add(str2);
+                String schemaName = ((PropertyExpression)(object)where).RightSideString;
+                schemaNamesList.Add(schemaName);
             }
 
             GetBaseClassDefsForClass(preFilteredQueriedInstances, relatedCriteria,
