@@ -196,11 +196,11 @@ namespace Bentley.EC.ClassEditor.Persistence
 
             // The criterion is cast to WhereCriteria and each entry to PropertyExpression. An
             // entry of any other type throws InvalidCastException.
-            WhereCriteria wc = (WhereCriteria)(object)whereCriterion2;
+            WhereCriteria wc = (WhereCriteria)whereCriterion2;
             for (int i = 0; i < wc.Count; i++)
             {
                 WhereCriterion where = wc[i];
-                String schemaName = ((PropertyExpression)(object)where).RightSideString;
+                String schemaName = ((PropertyExpression)where).RightSideString;
                 schemaNamesList.Add(schemaName);
             }
 
@@ -286,7 +286,7 @@ namespace Bentley.EC.ClassEditor.Persistence
 
             if (whereCriteria.Count == 1)
             {
-                WhereCriterion criteria0 = (WhereCriterion)whereCriteria[0];
+                WhereCriterion criteria0 = whereCriteria[0];
                 if (criteria0 is ECInstanceIdExpression)
                 {
                     ECInstanceIdExpression ecInstanceIdExpression2;
@@ -555,8 +555,8 @@ namespace Bentley.EC.ClassEditor.Persistence
             }
             else if (whereCriteria.Count == 2)
             {
-                WhereCriterion criteria0 = (WhereCriterion)whereCriteria[0];
-                WhereCriterion criteria1 = (WhereCriterion)whereCriteria[1];
+                WhereCriterion criteria0 = whereCriteria[0];
+                WhereCriterion criteria1 = whereCriteria[1];
                 if (criteria0 is RelatedCriterion)
                 {
                     RelatedCriterion relatedCriteria0;
@@ -570,7 +570,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                     {
                         // superClassSKeyValue is read from the second criterion and is not used
                         // afterwards.
-                        String superClassSKeyValue = ((Expression)(object)criteria1).RightSideString;
+                        String superClassSKeyValue = ((Expression)criteria1).RightSideString;
 
                         // Return all the classes derived from the base class
                         IList<IECInstance> classDeriveList = GetClassChildClasses((Bentley.EC.Persistence.Query.RelatedCriterion) whereCriteria[0],
@@ -596,7 +596,7 @@ namespace Bentley.EC.ClassEditor.Persistence
                         // with the base class's schema full name.
                         String baseClassStr = (criteria1 is PropertyExpression)
                             ? ((PropertyExpression)criteria1).RightSideString // "Name='SStudents'"
-                            : ((Expression)(object)((WhereCriteria)(object)criteria1)[0]).RightSideString;
+                            : ((Expression)((WhereCriteria)criteria1)[0]).RightSideString;
 
                         foreach (string instanceId in (relatedCriteria0.RelatedWhereCriteria[0] as Bentley.EC.Persistence.Query.ECInstanceIdExpression).InstanceIdSet)
                         {
