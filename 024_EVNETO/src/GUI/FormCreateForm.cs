@@ -784,7 +784,7 @@ namespace EVNETO.GUI {
             // 
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.Format = "N0";
-            dataGridViewCellStyle3.NullValue = (object)"10";
+            dataGridViewCellStyle3.NullValue = "10";
             ClmAftWidth.DefaultCellStyle = dataGridViewCellStyle3;
             ClmAftWidth.HeaderText = "列幅";
             ClmAftWidth.Name = "ClmAftWidth";

@@ -217,7 +217,7 @@ public abstract class NodeCreator
 	{
 		if (!IsValid())
 		{
-			SystemManager.Instance.LOGGER.Fatal((object)"実行条件を満たしていない");
+			SystemManager.Instance.LOGGER.Fatal("実行条件を満たしていない");
 			return false;
 		}
 		return Create(tail);
@@ -299,18 +299,18 @@ public class ProjectCreator : NodeCreator
 
 	protected override bool Create(string tail)
 	{
-		SystemManager.Instance.LOGGER.Info((object)"Start");
+		SystemManager.Instance.LOGGER.Info("Start");
 
 		// Any open work database is closed, and a dummy one is opened only for the duration of the
 		// dialog. It is closed again whatever the dialog result.
 		if (_manager.CurrentWorkDB != null)
 		{
-			SystemManager.Instance.LOGGER.Debug((object)"カレントDBを閉じる");
+			SystemManager.Instance.LOGGER.Debug("カレントDBを閉じる");
 			_manager.CloseWorkDb();
 		}
 		if (!_manager.OpenDummyDB())
 		{
-			SystemManager.Instance.LOGGER.Error((object)"DBが開けない");
+			SystemManager.Instance.LOGGER.Error("DBが開けない");
 			return false;
 		}
 		ProjectNode projectNode = new ProjectNode();
@@ -330,7 +330,7 @@ public class ProjectCreator : NodeCreator
             }
 			else
 			{
-                SystemManager.Instance.LOGGER.Error((object)"プロジェクト作成失敗");
+                SystemManager.Instance.LOGGER.Error("プロジェクト作成失敗");
 				Message.Error("プロジェクトの作成に失敗しました。");
 			}
 		}
