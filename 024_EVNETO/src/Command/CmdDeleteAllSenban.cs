@@ -119,9 +119,9 @@ namespace EVNETO.Command
 						SystemManager.Instance.LOGGER.DebugFormat("一括線番削除処理実行 : pageNodeId={0}", pageNodeId);
 						pageTransactionManager.ExecuteThrowOnError(delegate(Transaction tran, Database db, long pageId)
 						{
-							int num = WireNoUtils.DeleteAndResetAllWireNo(tran, db, pageId, skipKakutei);
+							int deletedCount = WireNoUtils.DeleteAndResetAllWireNo(tran, db, pageId, skipKakutei);
 							// Reports whether any wire number was removed on this page.
-							return 0 < num;
+							return 0 < deletedCount;
 						});
 						count++;
 					}

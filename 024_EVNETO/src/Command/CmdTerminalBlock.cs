@@ -126,9 +126,9 @@ namespace EVNETO.Command
                                 // Only tags of the form TERMINAL followed by an integer are
                                 // numbered, e.g. TERMINAL1. A bare TERMINAL leaves an empty
                                 // string, fails to parse and is left unchanged.
-                                string str = tag.Substring("TERMINAL".Length);
-                                int num = 0;
-                                if (int.TryParse(str, out num))
+                                string numberText = tag.Substring("TERMINAL".Length);
+                                int terminalNumber = 0;
+                                if (int.TryParse(numberText, out terminalNumber))
                                 {
                                     at.TextString = editInfo.NextNumber.ToString();
 

@@ -32,7 +32,7 @@ public class FolderNode : BaseNode
 		get
 		{
 			Stack<string> stack = new Stack<string>();
-			bool flag = false;
+			bool foundProject = false;
 			for (NodeId nodeId = base.Id; nodeId != null; nodeId = nodeId.Parent)
 			{
 				switch (nodeId.Type)
@@ -43,7 +43,7 @@ public class FolderNode : BaseNode
 					string name = projectNode.Folder;
 					stack.Push(name);
 
-					flag = true;
+					foundProject = true;
 
 					break;
 				}
@@ -56,7 +56,7 @@ public class FolderNode : BaseNode
 				}
 				}
 			}
-			if (flag)
+			if (foundProject)
 			{
 				return string.Join("\\",stack);
 			}
@@ -74,13 +74,13 @@ public class FolderNode : BaseNode
 		get
 		{
 			Stack<string> stack = new Stack<string>();
-			bool flag = false;
+			bool foundProject = false;
 			for (NodeId nodeId = base.Id; nodeId != null; nodeId = nodeId.Parent)
 			{
 				switch (nodeId.Type)
 				{
 				case NodeId.NodeObjectType.Project:
-					flag = true;
+					foundProject = true;
 					break;
 				case NodeId.NodeObjectType.Folder:
 				{
@@ -92,7 +92,7 @@ public class FolderNode : BaseNode
 				}
 				}
 			}
-			if (flag)
+			if (foundProject)
 			{
 				return string.Join("\\",stack);
 			}

@@ -659,19 +659,19 @@ namespace EVNETO.Command.Helper
 
                 // Counts segments resolving to the same address on this page. The third one gets
                 // "-3" appended to the keyword.
-                int num = 1;
+                int seqNumber = 1;
                 if (seqNumberDict.ContainsKey(addressStr))
                 {
                     // 値がある場合、連番を加算して付与
-                    num = seqNumberDict[addressStr];
-                    num++;
+                    seqNumber = seqNumberDict[addressStr];
+                    seqNumber++;
                 }
 
                 // 辞書を更新
-                seqNumberDict[addressStr] = num;
+                seqNumberDict[addressStr] = seqNumber;
 
                 // 連番を付与
-                formatStr = formatStr.Replace(strMain, $"{strMain}-{num}");
+                formatStr = formatStr.Replace(strMain, $"{strMain}-{seqNumber}");
             }
 
 
@@ -765,7 +765,7 @@ namespace EVNETO.Command.Helper
             EVNETOApp.SystemManager.Instance.LOGGER.DebugFormat("Element Count={0}", pageWires.Count());
 
             //使用されているか判別が付くようにnull
-            int num = -1;
+            int number = -1;
             string prefix = "";
             string suffix = "";
             int digits = -1;
@@ -782,7 +782,7 @@ namespace EVNETO.Command.Helper
                 {
                     EVNETOApp.SystemManager.Instance.LOGGER.DebugFormat("対象線番 {0}[{1}]", segInfo.Handle, wire.GetType().Name);
                     //DBから連番の際に使用する情報を取得
-                    if (!GetWorkDbWireNo(workDb, segInfo.PageNodeId, segInfo.GetWireNoSymbolHandle(), ref num, ref prefix, ref suffix, ref digits, ref countup))
+                    if (!GetWorkDbWireNo(workDb, segInfo.PageNodeId, segInfo.GetWireNoSymbolHandle(), ref number, ref prefix, ref suffix, ref digits, ref countup))
                     {
                         EVNETOApp.SystemManager.Instance.LOGGER.FatalFormat("DBからの情報取得に失敗。PageNoId={0}:Handle={1}", segInfo.PageNodeId, segInfo.Handle);
                     }
@@ -809,13 +809,13 @@ namespace EVNETO.Command.Helper
 
                     PageWireNo pageNo = dictNoWire[elem.PageNodeId];
                     PageWireNoElement eleNo = null;
-                    if (num >= 0)
+                    if (number >= 0)
                     {
                         //既に線番が設定されているためその値を利用
                         EVNETOApp.SystemManager.Instance.LOGGER.Info("既存情報から線番作成開始");
 
-                        string numberString = prefix + CmdSenbanBase.ConvertNumberToDisplay(countup, num) + suffix;
-                        eleNo = this.CreateWireNoElement(pageNo, elem, num, numberString);
+                        string numberString = prefix + CmdSenbanBase.ConvertNumberToDisplay(countup, number) + suffix;
+                        eleNo = this.CreateWireNoElement(pageNo, elem, number, numberString);
                         eleNo.Prefix = prefix;
                         eleNo.Suffix = suffix;
                         eleNo.Digits = digits;
@@ -847,7 +847,7 @@ namespace EVNETO.Command.Helper
             }
 
             // 既に線番が付与されていない場合
-            if (num < 0 & useWorkNum)
+            if (number < 0 & useWorkNum)
             {
                 // 次回の付与に使用する線番を更新
                 wireNumber++;
