@@ -529,8 +529,7 @@ namespace EVNETO.Cabinet
             // returned name changes, e.g. "tmpAB12.tmp" becomes "tmpAB12.dwg".
             string tmpFile = System.IO.Path.GetTempFileName();
             string ext = System.IO.Path.GetExtension(tmpFile);
-            string retFile = tmpFile.Replace(ext, ".dwg");
-            return retFile;
+            return tmpFile.Replace(ext, ".dwg");
         }
 
         /// <summary>

@@ -847,22 +847,19 @@ namespace EVNETO.Catalog
         public static string SQLSelectCatalog(string groupName)
         {
             var fields = Misc.EnumToStrings(typeof(CatalogFields)).ToArray();
-            string sql = $"SELECT {string.Join(",", fields)} FROM [{groupName}]";
-            return sql;
+            return $"SELECT {string.Join(",", fields)} FROM [{groupName}]";
         }
 
         public static string SQLSelectOption(string groupName)
         {
             var fields = Misc.EnumToStrings(typeof(CatalogOptionFields)).ToArray();
-            string sql = $"SELECT {string.Join(",", fields)} FROM [{ToOptionTableName(groupName)}]";
-            return sql;
+            return $"SELECT {string.Join(",", fields)} FROM [{ToOptionTableName(groupName)}]";
         }
 
         public static string SQLSelectAssembly(string groupName)
         {
             var fields = Misc.EnumToStrings(typeof(CatalogAssemblyFields)).ToArray();
-            string sql = $"SELECT {string.Join(",", fields)} FROM [{ToAssemblyTableName(groupName)}]";
-            return sql;
+            return $"SELECT {string.Join(",", fields)} FROM [{ToAssemblyTableName(groupName)}]";
         }
 
         /// <summary>

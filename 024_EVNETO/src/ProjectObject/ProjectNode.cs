@@ -51,8 +51,7 @@ namespace EVNETO.ProjectObject
 
         public string GetBaseDwgPath()
         {
-            string pathBase = Path.Combine( SystemManager.Instance.AppDir,"Template", "DWG", "Template.dwg");
-            return pathBase;
+            return Path.Combine( SystemManager.Instance.AppDir,"Template", "DWG", "Template.dwg");
         }
 
         #endregion 静的メソッド

@@ -459,8 +459,7 @@ namespace EVNETO.Command.Helper
                 return null;
             }
             // プライマリの回路シンボル
-            var primary = primaries.First();
-            return primary;
+            return primaries.First();
         }
 
         public IEnumerable<PageSymbolRecord> GetSymbolFamily(
@@ -694,8 +693,7 @@ namespace EVNETO.Command.Helper
                 ConditionColumn.IsParent, new object[] { 1 });
 
             // Only records flagged as parents (IsParent = 1) on the given pages are returned.
-            var queryResult = _pageSymboleDataSource.GetDeviceGroups(condition);
-            return queryResult;
+            return _pageSymboleDataSource.GetDeviceGroups(condition);
         }
 
 

@@ -214,8 +214,7 @@ namespace EVNETO.Command.Helper
             var styleType = WorkDbTool.GetStyleType(_dbConn, pageNodeId);
             // With no matching record this returns an empty string, whereas UpdateXRefLinks leaves
             // the value null. Two matches give both addresses joined as "first, second".
-            var xRefLink = string.Join(", ", xrefDatas.Select(w => (w.GetAddress(styleType.XrefStyle == 1))));
-            return xRefLink;
+            return string.Join(", ", xrefDatas.Select(w => (w.GetAddress(styleType.XrefStyle == 1))));
         }
     }
 }

@@ -81,8 +81,7 @@ namespace EVNETO.Command.Scoot
             PreviewStartPoint = resultFrom.Value;
 
             var selectionSet = SelectionSet.FromObjectIds(_singleExecuter.Select(x => x.symbol.GetObjectID(db)).ToArray());
-            var result = IJC_INTER.UsePickOrPromptSelector.DragWithoutObjectSnap(ed, selectionSet, "\n移動先を指定:", MovePreview) as PromptPointResult;
-            return result;
+            return IJC_INTER.UsePickOrPromptSelector.DragWithoutObjectSnap(ed, selectionSet, "\n移動先を指定:", MovePreview) as PromptPointResult;
         }
 
         public override SamplerStatus MovePreview(Point3d pt, ref Matrix3d mat)

@@ -91,8 +91,7 @@ namespace EVNETO.Common.Ini
 
         public int GetValue(string section, string key, int defaultValue)
         {
-            int r = (int)GetPrivateProfileInt(section, key, defaultValue, filePath);
-            return r;
+            return (int)GetPrivateProfileInt(section, key, defaultValue, filePath);
         }
 
         public double GetValue(string section, string key, double defaultValue)

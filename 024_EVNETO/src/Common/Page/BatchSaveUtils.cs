@@ -123,8 +123,7 @@ namespace EVNETO.Common.Page
             var project = WorkDbTool.GetProjectNode(workDB);
             // The stored save paths are turned into full paths against the project node.
             var pageFullPaths = pageSavePathDic.Select(entry => entry.Value).Select(savePath => project.GetFileFullPath(savePath));
-            var savedCount = SavePages(pageFullPaths);
-            return savedCount;
+            return SavePages(pageFullPaths);
         }
     }
 }

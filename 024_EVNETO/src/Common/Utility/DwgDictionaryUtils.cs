@@ -65,8 +65,7 @@ namespace EVNETO.Common.Utility
             data.SetCategory(category);
             data.SetScaleDenominator(scaleDenominator);
             data.SetScaleNumerator(scaleNumerator);
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         /// <summary>
@@ -86,8 +85,7 @@ namespace EVNETO.Common.Utility
             data.SetParent(isPrimary);
             data.SetTableHandle("");
             data.SetCategory("");
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         /// <summary>
@@ -107,8 +105,7 @@ namespace EVNETO.Common.Utility
             data.SetPrimaryConfigurable(true); // 一次配置可否
             data.SetTableHandle("");
             data.SetCategory("");
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         /// <summary>
@@ -126,8 +123,7 @@ namespace EVNETO.Common.Utility
             data.SetParent(false);
             data.SetContact(contact); // a接点, b接点, c接点
             data.SetCategory("");
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         public static bool RegisterAsTerminalCircuitSymbol(Transaction tran, Database db, bool isWireElement)
@@ -140,8 +136,7 @@ namespace EVNETO.Common.Utility
             data.SetTerminal(true); // IsTerminal
             data.SetWireNoSymbolHandle("");
             data.SetCategory(""); // 未分類固定
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         public static bool RegisterAsWatariCircuitSymbol(Transaction tran, Database db, bool isDepartute)
@@ -152,8 +147,7 @@ namespace EVNETO.Common.Utility
             data.SetDeparture(isDepartute); // isDepartute
             data.SetWireNoSymbolHandle("");
             data.SetCategory(""); // 未分類固定
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         public static bool RegisterAsShieldCircuitSymbol(Transaction tran, Database db)
@@ -162,8 +156,7 @@ namespace EVNETO.Common.Utility
             data.SetAppName(typeof(StretchCircuitSymbol)); // 図記号
             data.SetSymbolGroupType(SymbolGroupType.Normal); // Symbolグループ種別
             data.SetCategory(""); // 未分類固定
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         public static bool RegisterAsSimpleTwistCircuitSymbol(Transaction tran, Database db)
@@ -172,8 +165,7 @@ namespace EVNETO.Common.Utility
             data.SetAppName(typeof(SimpleTwistSymbol)); // 図記号
             data.SetSymbolGroupType(SymbolGroupType.Normal); // Symbolグループ種別
             data.SetCategory(""); // 未分類固定
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         public static bool RegisterAsDuctDeviceSymbol(Transaction tran, Database db)
@@ -182,8 +174,7 @@ namespace EVNETO.Common.Utility
             data.SetAppName(typeof(DuctDeviceSymbol)); // 図記号
             data.SetSymbolGroupType(SymbolGroupType.Device); // Symbolグループ種別
             data.SetCategory(""); // 未分類固定
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         public static bool RegisterAsRailDeviceSymbol(Transaction tran, Database db)
@@ -192,8 +183,7 @@ namespace EVNETO.Common.Utility
             data.SetAppName(typeof(RailDeviceSymbol)); // 図記号
             data.SetSymbolGroupType(SymbolGroupType.Device); // Symbolグループ種別
             data.SetCategory(""); // 未分類固定
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         /// <summary>
@@ -208,8 +198,7 @@ namespace EVNETO.Common.Utility
             data.SetAppName(typeof(CircuitWireSymbol)); // 図記号
             data.SetSymbolGroupType(SymbolGroupType.Normal); // Symbolグループ種別
             data.SetCategory(""); // 未分類固定
-            var result = SavePageSymbolDictionary(tran, db, data);
-            return result;
+            return SavePageSymbolDictionary(tran, db, data);
         }
 
         /// <summary>
