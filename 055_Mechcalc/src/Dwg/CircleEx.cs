@@ -103,8 +103,7 @@ namespace Mechcalc.Dwg
         public override List<Vector3d> GetScStCandidates(Point3d ofs, double ang) {
             Matrix3d rt = Matrix3d.Rotation(ang, Vector3d.ZAxis, Point3d.Origin);
             Vector3d v = R * Vector3d.XAxis.TransformBy(rt);
-            List<Vector3d> res = new List<Vector3d>() { C - ofs + v, C - ofs - v };
-            return res;
+            return new List<Vector3d>() { C - ofs + v, C - ofs - v };
         }
     }
 }

@@ -103,8 +103,7 @@ namespace Mechcalc.Dwg
 
         public override List<Vector3d> GetScStCandidates(Point3d ofs, double ang) {
             // Only the endpoints relative to ofs are returned. ang plays no part for a line.
-            List<Vector3d> res = new List<Vector3d>() { Sp - ofs, Ep - ofs };
-            return res;
+            return new List<Vector3d>() { Sp - ofs, Ep - ofs };
         }
 
     }

@@ -42,8 +42,7 @@ class DrawDefline : IDisposable
         }
         public List<ObjectId> ToIdsExceptKyokuti()
         {
-            var ids = new List<ObjectId>(){PolylineId, TextId};
-            return ids;
+            return new List<ObjectId>(){PolylineId, TextId};
         }
     }
 
@@ -1407,8 +1406,7 @@ class DrawDefline : IDisposable
             get
             {
                 var pos1 = _computedPoint.TransformBy(_ucsInv);
-                var m = Matrix3d.Displacement(new Vector3d(pos1.X < 0 ? 0 : pos1.X > _len ? _len : pos1.X,0,0)).PreMultiplyBy(_ucs);
-                return m;
+                return Matrix3d.Displacement(new Vector3d(pos1.X < 0 ? 0 : pos1.X > _len ? _len : pos1.X,0,0)).PreMultiplyBy(_ucs);
             }
         }
 
