@@ -3284,8 +3284,7 @@ namespace Bentley.EC.ClassEditor.Persistence
 
         private Type GetTypeEditor(IECClass ecClass, IECProperty ecProp)
         {
-            Type editorType = null;
-            return editorType;
+            return null;
         }
 
 
