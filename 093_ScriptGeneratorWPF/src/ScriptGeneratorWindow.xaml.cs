@@ -221,11 +221,11 @@ namespace ScriptGeneratorWPF
         #endregion
 
         //ウィンドウタイトルを設定
-        private void setWindowTitle(bool flag)
+        private void setWindowTitle(bool isNewTemplate)
         {
             // true shows the bare title, for a template with no file yet. false adds the
             // template's file name without its extension.
-            this.Title = (flag ? TitleBegin : string.Format("{0} - {1}", TitleBegin, Path.GetFileNameWithoutExtension(TemplateName)));
+            this.Title = (isNewTemplate ? TitleBegin : string.Format("{0} - {1}", TitleBegin, Path.GetFileNameWithoutExtension(TemplateName)));
         }
 
         #region プロパティ
