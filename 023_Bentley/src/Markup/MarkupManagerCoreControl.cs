@@ -2644,15 +2644,15 @@ namespace Bentley.Markup
                 newItem.SubItems.Add(strDate);      // date
             }
             newItem.Tag = strCommentId;
-            ListViewItem blah = commentListView.Items.Add(newItem);
+            ListViewItem addedItem = commentListView.Items.Add(newItem);
 
             // The remembered comment is reselected as the rows are rebuilt.
             if (strCommentId.Equals(m_lastSelectedCommentId))
             {
-                blah.Selected = true;
+                addedItem.Selected = true;
             }
 
-            return blah;
+            return addedItem;
         }   // AddCommentToList
 
         /// <summary>
@@ -2732,10 +2732,10 @@ namespace Bentley.Markup
             // Looks for the item within the markup list view control
             foreach (ListViewItem itemListView in markupListView.Items)
             {
-                String blah = itemListView.Tag.ToString();
+                String itemTag = itemListView.Tag.ToString();
                 // Tags are compared case-insensitively in the current culture, and only the first
                 // match is selected.
-                if (markupTag.Equals(blah, StringComparison.CurrentCultureIgnoreCase))
+                if (markupTag.Equals(itemTag, StringComparison.CurrentCultureIgnoreCase))
                 {
                     itemListView.Selected = true;
                     markupListView.FocusedItem = itemListView;
