@@ -143,10 +143,10 @@ namespace RalnoVo
                     }
                     var fontDir3 = new DirectoryInfo(
                         Path.Combine(Environment.GetEnvironmentVariable("SystemRoot"), "Fonts"));
-                    var temp3 = Path.Combine(fontDir3.FullName, path);
-                    if (File.Exists(temp3))
+                    var fontMapPath = Path.Combine(fontDir3.FullName, path);
+                    if (File.Exists(fontMapPath))
                     {
-                        return temp3;
+                        return fontMapPath;
                     }
                     break;
             }
