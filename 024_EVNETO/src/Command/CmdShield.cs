@@ -232,11 +232,11 @@ namespace EVNETO.Command
 
                     e.Context.DrawContext.SubEntityTraits.Color = (short)DrawColor.White;
 
-                    using (var dummy0 = CreateOffsetLine(endPt - startPt, offsetVec1))
-                    using (var dummy1 = CreateOffsetLine(endPt - startPt, offsetVec2))
+                    using (var previewLine1 = CreateOffsetLine(endPt - startPt, offsetVec1))
+                    using (var previewLine2 = CreateOffsetLine(endPt - startPt, offsetVec2))
                     {
-                        e.Context.DrawContext.Geometry.Draw(dummy0);
-                        e.Context.DrawContext.Geometry.Draw(dummy1);
+                        e.Context.DrawContext.Geometry.Draw(previewLine1);
+                        e.Context.DrawContext.Geometry.Draw(previewLine2);
                     }
                 };
 
