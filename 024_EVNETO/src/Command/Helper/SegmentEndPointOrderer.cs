@@ -74,7 +74,7 @@ namespace EVNETO.Command.Helper
                 // X 座標
 
                 // 先頭はメインセグメント
-                _order.Add((0, (int)0));
+                _order.Add((0, 0));
 
                 for (int i = 0; i < firstSegBundle.SubSegFromPointOffset.Count(); i++)
                 {
@@ -97,7 +97,7 @@ namespace EVNETO.Command.Helper
                 // Y 座標
 
                 // 先頭はメインセグメント
-                _order.Add((0, (int)0));
+                _order.Add((0, 0));
 
                 // Any StartFlg other than Horizontal, including null, sorts by the Y offsets.
                 for (int i = 0; i < firstSegBundle.SubSegFromPointOffset.Count(); i++)
