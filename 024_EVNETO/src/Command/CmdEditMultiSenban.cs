@@ -315,8 +315,7 @@ namespace EVNETO.Command
 					if (pageNode.isOpened())
 					{
 						Document document = pageNode.GetDocument();
-						bool flag3 = document == null;
-						if (!flag3)
+						if (document != null)
 						{
 							using (document.LockDocument())
 							{
@@ -376,8 +375,7 @@ namespace EVNETO.Command
 			{
 				// Symbols without a block reference get no row.
 				BlockReference blockReference = wireNoSymbol.GetBlockReference(tr, db);
-				bool flag = blockReference == null;
-				if (!flag)
+				if (blockReference != null)
 				{
 					SystemManager.Instance.LOGGER.Info("その線番を持つ配線の取得開始");
 					IEnumerable<WireElement> wireElements = from x in allWireElements
