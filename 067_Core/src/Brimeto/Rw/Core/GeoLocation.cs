@@ -119,12 +119,12 @@ namespace Brimeto.Rw.Core
         throw new ArgumentOutOfRangeException(nameof (arcSeconds), "Angle is expected to be positive. Actual value is " + arcSeconds.ToString() + ".");
       // Rounding to a tenth of an arc second before splitting keeps seconds from showing as 60;
       // 1.5 degrees gives 5400.0 and prints 1°30'0".
-      double num1 = Math.Round(arcSeconds * 3600.0, 1);
-      int num2 = (int) Math.Floor(num1 / 3600.0);
-      double num3 = num1 - (double) (num2 * 3600);
-      int num4 = (int) Math.Floor(num3 / 60.0);
-      double num5 = num3 - (double) (num4 * 60);
-      return string.Format(formatProvider, "{0}°{1}'{2}\"", (object) num2, (object) num4, (object) num5);
+      double totalSeconds = Math.Round(arcSeconds * 3600.0, 1);
+      int wholeDegrees = (int) Math.Floor(totalSeconds / 3600.0);
+      double remainingSeconds = totalSeconds - (double) (wholeDegrees * 3600);
+      int wholeMinutes = (int) Math.Floor(remainingSeconds / 60.0);
+      double restSeconds = remainingSeconds - (double) (wholeMinutes * 60);
+      return string.Format(formatProvider, "{0}°{1}'{2}\"", (object) wholeDegrees, (object) wholeMinutes, (object) restSeconds);
     }
 
     public static readonly GeoLocation Undefined = new GeoLocation(true);

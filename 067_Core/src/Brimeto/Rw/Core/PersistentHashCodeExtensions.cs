@@ -11,18 +11,18 @@ namespace Brimeto.Rw.Core
     {
       if (str == null)
         return 0;
-      int num1 = 5381;
-      int num2 = num1;
+      int evenHash = 5381;
+      int oddHash = evenHash;
       // Even and odd positions feed two separate accumulators, and hashing stops at the first NUL
       // character.
       for (int index = 0; index < str.Length && (int) str[index] != 0; index += 2)
       {
-        num1 = (num1 << 5) + num1 ^ (int) str[index];
+        evenHash = (evenHash << 5) + evenHash ^ (int) str[index];
         if (index == str.Length - 1 || (int) str[index + 1] == 0)
           break;
-        num2 = (num2 << 5) + num2 ^ (int) str[index + 1];
+        oddHash = (oddHash << 5) + oddHash ^ (int) str[index + 1];
       }
-      return num1 + num2 * 1566083941;
+      return evenHash + oddHash * 1566083941;
     }
 
     public static int GetPersistentHashCode(this DateTime dt)

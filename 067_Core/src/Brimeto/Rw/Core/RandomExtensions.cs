@@ -10,9 +10,9 @@ namespace Brimeto.Rw.Core
     /// </summary>
     public static double NextGaussian(this Random rnd)
     {
-      double num1 = rnd.NextDouble();
-      double num2 = rnd.NextDouble();
-      return Math.Sqrt(-2.0 * Math.Log(num1)) * Math.Sin(2.0 * Math.PI * num2);
+      double u1 = rnd.NextDouble();
+      double u2 = rnd.NextDouble();
+      return Math.Sqrt(-2.0 * Math.Log(u1)) * Math.Sin(2.0 * Math.PI * u2);
     }
 
     public static double NextGaussian(this Random rnd, double µ, double sigma)
@@ -38,9 +38,9 @@ namespace Brimeto.Rw.Core
         throw new ArgumentNullException("list");
       for (int index = list.Count - 1; index > 0; --index)
       {
-        int index1 = rnd.Next(index + 1);
-        T obj = list[index1];
-        list[index1] = list[index];
+        int swapIndex = rnd.Next(index + 1);
+        T obj = list[swapIndex];
+        list[swapIndex] = list[index];
         list[index] = obj;
       }
     }

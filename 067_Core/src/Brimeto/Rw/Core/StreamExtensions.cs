@@ -10,14 +10,14 @@ namespace Brimeto.Rw.Core
     {
       if (stream == null)
         throw new ArgumentNullException();
-      int num1 = 0;
-      while (num1 < count)
+      int totalRead = 0;
+      while (totalRead < count)
       {
-        int num2 = stream.Read(buffer, offset + num1, count - num1);
+        int bytesRead = stream.Read(buffer, offset + totalRead, count - totalRead);
         // A zero read means end of stream; throws rather than returning a partly filled buffer.
-        if (num2 <= 0)
-          throw new EndOfStreamException(string.Format("Stream ended before the requested number of bytes could be read. EOF was reached after only {0} bytes were read, the method was requested to read {1} bytes in total.", (object) num1, (object) count));
-        num1 += num2;
+        if (bytesRead <= 0)
+          throw new EndOfStreamException(string.Format("Stream ended before the requested number of bytes could be read. EOF was reached after only {0} bytes were read, the method was requested to read {1} bytes in total.", (object) totalRead, (object) count));
+        totalRead += bytesRead;
       }
     }
   }

@@ -30,18 +30,18 @@ namespace Brimeto.Rw.Core.Track
       // Projecting the track target onto the start-end line splits the chord into two partial
       // lengths. The two parts always add up to the straight start-end distance.
       Line3D line3D = new Line3D(start, end);
-      double j = Point3D.Distance(start, end);
-      double num1 = line3D.ProjectedDistance(trackTarget);
-      double num2 = j - num1;
+      double chordLength = Point3D.Distance(start, end);
+      double lengthFromStart = line3D.ProjectedDistance(trackTarget);
+      double lengthToEnd = chordLength - lengthFromStart;
       // The target must project strictly between the chord ends. A target that falls on or outside
       // an end cannot yield a versine, so it throws.
-      if (num1 <= 0.0 || num2 <= 0.0)
+      if (lengthFromStart <= 0.0 || lengthToEnd <= 0.0)
         throw new ArgumentException(LocalizedStrings.GetString(30135));
-      this.partialLengthFromStart = num1;
-      this.partialLengthToEnd = num2;
+      this.partialLengthFromStart = lengthFromStart;
+      this.partialLengthToEnd = lengthToEnd;
       // The chord target is the foot of the projection. For example, a 20 m chord with a 5 m
       // partial length puts it at a fraction of 0.25 from the start.
-      this.chordTarget = Point3D.Lerp(start, end, num1/j);
+      this.chordTarget = Point3D.Lerp(start, end, lengthFromStart/chordLength);
     }
 
     /// <summary>
@@ -165,11 +165,11 @@ namespace Brimeto.Rw.Core.Track
     {
       // The axes are built from the chord direction and the track inclination. When
       // perpendicularToCant is false the inclination does not tilt them.
-      Vector3D j = new Vector3D(this.Start, this.End);
+      Vector3D chordLength = new Vector3D(this.Start, this.End);
       bool k = true;
       bool m = perpendicularToCant;
       double n = this.TargetInfo.Inclination;
-      CoordinateAxesCalculator.ComputeAxes(j, k, m, n, out Vector3D normalizedHeight, out Vector3D unitVector1, out Vector3D unitVector2);
+      CoordinateAxesCalculator.ComputeAxes(chordLength, k, m, n, out Vector3D normalizedHeight, out Vector3D unitVector1, out Vector3D unitVector2);
       // This 3x2 system is solved by least squares. It expresses the offset from the chord target
       // to the track target as a height part plus a lateral part. The lateral axis is negated so
       // the horizontal sign points toward the center of curvature.

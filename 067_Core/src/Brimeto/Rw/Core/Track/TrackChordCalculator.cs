@@ -228,15 +228,15 @@ namespace Brimeto.Rw.Core.Track
         // The constructor throws when the target does not project strictly inside the chord. That
         // exception is not caught here.
         chord = new TrackChord(position, projection, trackTarget, start, end);
-        double num1 = chord.PartialLengthFromStart - this.ChordLengthBackwards;
-        double num2 = chord.PartialLengthToEnd - this.ChordLengthForward;
-        if (Math.Abs(num1) < ChordLengthPrecision && Math.Abs(num2) < ChordLengthPrecision)
+        double residualBackward = chord.PartialLengthFromStart - this.ChordLengthBackwards;
+        double residualForward = chord.PartialLengthToEnd - this.ChordLengthForward;
+        if (Math.Abs(residualBackward) < ChordLengthPrecision && Math.Abs(residualForward) < ChordLengthPrecision)
           return true;
         // Each end moves by its own residual. A half that is too long pulls its end inward, and
         // one that is too short pushes it outward. For example, a backward half measuring 9.98 m
         // against a 10 m target moves backwardStation back by 0.02.
-        backwardStation += num1;
-        forwardStation -= num2;
+        backwardStation += residualBackward;
+        forwardStation -= residualForward;
       }
       chord = null;
       return false;

@@ -21,20 +21,20 @@ namespace Brimeto.Rw.Core.Track
       {
         // A cant measured against a different height-reference rail than C's is negated, so all
         // cants share C's sign convention.
-        double num1 = seA*(heightReferenceA == heightReferenceC ? 1 : -1);
-        double num2 = seB*(heightReferenceB == heightReferenceC ? 1 : -1);
-        double num3 = Math.Abs(stationB - stationA);
-        double num4 = Math.Abs(stationC - stationA);
+        double signedCantA = seA*(heightReferenceA == heightReferenceC ? 1 : -1);
+        double signedCantB = seB*(heightReferenceB == heightReferenceC ? 1 : -1);
+        double distanceAB = Math.Abs(stationB - stationA);
+        double distanceAC = Math.Abs(stationC - stationA);
         // For example, A = 0 m with cant 10, B = 10 m with cant 20, C = 15 m with cant 30 and
         // twistBase 3 give 30 - (10 + 1*(15-3)) = 8. cantBase is not used in this method.
-        return seC - (num1 + (num2 - num1)/num3*(num4 - twistBase));
+        return seC - (signedCantA + (signedCantB - signedCantA)/distanceAB*(distanceAC - twistBase));
       }
 
       seA *= heightReferenceA == heightReferenceC ? 1 : -1;
-      double num5 = Math.Abs(stationC - stationA);
+      double distanceToC = Math.Abs(stationC - stationA);
       // Without B, the line is drawn from A to C itself. This reduces to (seC -
       // seA)*twistBase/|C-A|. It divides by zero when A and C coincide.
-      return seC - (seA + (seC - seA)/num5*(num5 - twistBase));
+      return seC - (seA + (seC - seA)/distanceToC*(distanceToC - twistBase));
     }
 
     /// <summary>

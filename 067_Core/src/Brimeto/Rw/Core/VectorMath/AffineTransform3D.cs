@@ -157,10 +157,10 @@ namespace Brimeto.Rw.Core.VectorMath
 
     public static Point3D operator *(AffineTransform3D a, Point3D x)
     {
-      double num1 = x.X;
-      double num2 = x.Y;
-      double num3 = x.Z;
-      return new Point3D(num1 * a.m11 + num2 * a.m12 + num3 * a.m13 + a.t1, num1 * a.m21 + num2 * a.m22 + num3 * a.m23 + a.t2, num1 * a.m31 + num2 * a.m32 + num3 * a.m33 + a.t3);
+      double px = x.X;
+      double py = x.Y;
+      double pz = x.Z;
+      return new Point3D(px * a.m11 + py * a.m12 + pz * a.m13 + a.t1, px * a.m21 + py * a.m22 + pz * a.m23 + a.t2, px * a.m31 + py * a.m32 + pz * a.m33 + a.t3);
     }
 
     /// <summary>
@@ -168,10 +168,10 @@ namespace Brimeto.Rw.Core.VectorMath
     /// </summary>
     public static Vector3D operator *(AffineTransform3D a, Vector3D x)
     {
-      double num1 = x.X;
-      double num2 = x.Y;
-      double num3 = x.Z;
-      return new Vector3D(num1 * a.m11 + num2 * a.m12 + num3 * a.m13, num1 * a.m21 + num2 * a.m22 + num3 * a.m23, num1 * a.m31 + num2 * a.m32 + num3 * a.m33);
+      double px = x.X;
+      double py = x.Y;
+      double pz = x.Z;
+      return new Vector3D(px * a.m11 + py * a.m12 + pz * a.m13, px * a.m21 + py * a.m22 + pz * a.m23, px * a.m31 + py * a.m32 + pz * a.m33);
     }
 
     /// <summary>

@@ -52,8 +52,8 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 		{
 			get
 			{
-				double num = Math.Abs(SweepingAngle);
-				return Radius * num;
+				double sweep = Math.Abs(SweepingAngle);
+				return Radius * sweep;
 			}
 		}
 
@@ -102,26 +102,26 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 				throw new ArgumentException("Radius too small: " + radius + " m");
 			}
 			Point2D point2D = 0.5 * startPoint + 0.5 * endPoint;
-			double num = Point2D.Distance(point2D, endPoint);
-			if (num < 1E-10)
+			double halfChord = Point2D.Distance(point2D, endPoint);
+			if (halfChord < 1E-10)
 			{
 				throw new ArgumentException("startPoint and endPoint too close together");
 			}
 			// Distance from the chord midpoint to the centre; a radius shorter than half the chord
 			// is rejected, and one equal to it up to rounding gives a half circle.
-			if (num - radius > tolerance)
+			if (halfChord - radius > tolerance)
 			{
 				throw new ArgumentException("Radius too small for the chord: " + radius + " m");
 			}
-			double num2 = Math.Sqrt(Math.Max(0.0, radius * radius - num * num));
+			double centerOffset = Math.Sqrt(Math.Max(0.0, radius * radius - halfChord * halfChord));
 			if (rotationDirection == RotationDirection.CounterClockwise)
 			{
 				// The centre is placed on the side of the chord that makes the arc run in the
 				// requested direction, which always gives the shorter of the two possible arcs.
-				num2 = 0.0 - num2;
+				centerOffset = 0.0 - centerOffset;
 			}
 			Vector2D vector2D = new Vector2D(startPoint, endPoint).Normalize();
-			Vector2D vector2D2 = new Vector2D(num2 * vector2D.Y, (0.0 - num2) * vector2D.X);
+			Vector2D vector2D2 = new Vector2D(centerOffset * vector2D.Y, (0.0 - centerOffset) * vector2D.X);
 			Point2D point2D2 = point2D + vector2D2;
 			this.radius = radius;
 			this.center = point2D2;
@@ -137,26 +137,26 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 				throw new ArgumentException("Bulge too small: " + bulge + " must be larger than 1E-10");
 			}
 			Vector2D vector2D = new Vector2D(startPoint, endPoint);
-			double num = vector2D.Length();
-			if (num <= double.Epsilon)
+			double chordLength = vector2D.Length();
+			if (chordLength <= double.Epsilon)
 			{
 				throw new ArgumentException("Chord of the arc cannot be 0");
 			}
 			// Included angle is 4·atan(bulge); the radius is half the chord over |sin(angle/2)|.
 			// Example: chord 2 and bulge 1 give angle π and radius 1.
-			double num2 = 4.0 * Math.Atan(bulge);
-			double num3 = num / (2.0 * Math.Abs(Math.Sin(num2 * 0.5)));
+			double includedAngle = 4.0 * Math.Atan(bulge);
+			double arcRadius = chordLength / (2.0 * Math.Abs(Math.Sin(includedAngle * 0.5)));
 			Vector2D vector2D2 = vector2D.Normalize();
-			int num4 = Math.Sign(bulge);
+			int side = Math.Sign(bulge);
 			// Left normal of the chord, flipped for negative bulge, so the centre lies on the side
 			// the arc bends toward; cos(angle/2) turns negative past a half circle and moves the
 			// centre across the chord.
-			Vector2D vector2D3 = new Vector2D(0.0 - vector2D2.Y, vector2D2.X) * (double)num4;
-			Point2D point2D = (startPoint + endPoint) * 0.5 + vector2D3 * Math.Cos(num2 * 0.5) * num3;
+			Vector2D vector2D3 = new Vector2D(0.0 - vector2D2.Y, vector2D2.X) * (double)side;
+			Point2D point2D = (startPoint + endPoint) * 0.5 + vector2D3 * Math.Cos(includedAngle * 0.5) * arcRadius;
 			// Positive bulge means counter-clockwise, and negative or zero bulge means clockwise,
 			// matching the sign of SweepingAngle.
 			RotationDirection rotationDirection = ((!(bulge > 0.0)) ? RotationDirection.Clockwise : RotationDirection.CounterClockwise);
-			this.radius = num3;
+			this.radius = arcRadius;
 			this.center = point2D;
 			startAngle = GetPointAngle(startPoint, point2D);
 			endAngle = GetPointAngle(endPoint, point2D);
@@ -177,8 +177,8 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 			}
 			// A sweep smaller than one step gives n below 3, so only the two end points are
 			// returned.
-			int num = (int)Math.Ceiling(Math.Abs(SweepingAngle) / deltaAngle);
-			return GetPoints(num);
+			int n = (int)Math.Ceiling(Math.Abs(SweepingAngle) / deltaAngle);
+			return GetPoints(n);
 		}
 
 		public Point2D[] GetPoints(int n)
@@ -205,17 +205,17 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 			Point2D endPoint = EndPoint;
 			double x = Math.Min(startPoint.X, endPoint.X);
 			double y = Math.Min(startPoint.Y, endPoint.Y);
-			double num = Math.Max(startPoint.X, endPoint.X);
-			double num2 = Math.Max(startPoint.Y, endPoint.Y);
+			double maxX = Math.Max(startPoint.X, endPoint.X);
+			double maxY = Math.Max(startPoint.Y, endPoint.Y);
 			// Besides the end points, the extreme can only lie at an axis direction the arc passes
 			// through; each such direction widens only that one side of the box.
 			if (ContainsAngle(0.0))
 			{
-				num = Center.X + Radius;
+				maxX = Center.X + Radius;
 			}
 			if (ContainsAngle(Math.PI / 2.0))
 			{
-				num2 = Center.Y + Radius;
+				maxY = Center.Y + Radius;
 			}
 			if (ContainsAngle(Math.PI))
 			{
@@ -225,7 +225,7 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 			{
 				y = Center.Y - Radius;
 			}
-			return new Bounds2D(x, y, num, num2);
+			return new Bounds2D(x, y, maxX, maxY);
 		}
 
 		public Arc2D[] SplitHorizontally(double y)
@@ -278,10 +278,10 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 		public override string ToString()
 		{
 			Point2D startPoint = StartPoint;
-			double num = StartAngle * 180.0 / Math.PI;
-			double num2 = SweepingAngle * 180.0 / Math.PI;
-			string text = num2.ToString("F2");
-			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[starting=[{0:F3},{1:F3}], angle={3:F3}, sweeping={4}, radius={2:F2} length={5:F2}", new object[6] { startPoint.X, startPoint.Y, Radius, num, text, Length });
+			double startDegrees = StartAngle * 180.0 / Math.PI;
+			double sweepDegrees = SweepingAngle * 180.0 / Math.PI;
+			string text = sweepDegrees.ToString("F2");
+			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "[starting=[{0:F3},{1:F3}], angle={3:F3}, sweeping={4}, radius={2:F2} length={5:F2}", new object[6] { startPoint.X, startPoint.Y, Radius, startDegrees, text, Length });
 		}
 
 		internal bool ContainsAngle(double alpha)
@@ -308,27 +308,27 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 			}
 			// Result lies in [0, 2π) for counter-clockwise arcs and in (-2π, 0] for clockwise
 			// ones.
-			double num = angle - StartAngle;
+			double relative = angle - StartAngle;
 			if (RotationDirection == RotationDirection.CounterClockwise)
 			{
-				if (num < 0.0)
+				if (relative < 0.0)
 				{
-					num += Math.PI * 2.0;
+					relative += Math.PI * 2.0;
 				}
 			}
-			else if (num > 0.0)
+			else if (relative > 0.0)
 			{
-				num -= Math.PI * 2.0;
+				relative -= Math.PI * 2.0;
 			}
-			return num;
+			return relative;
 		}
 
 		private static Point2D PointOnArc(Point2D center, double angle, double radius)
 		{
 			// Angle 0 points along +X and increases toward +Y.
-			double num = radius * Math.Sin(angle);
-			double num2 = radius * Math.Cos(angle);
-			return new Point2D(center.X + num2, center.Y + num);
+			double dy = radius * Math.Sin(angle);
+			double dx = radius * Math.Cos(angle);
+			return new Point2D(center.X + dx, center.Y + dy);
 		}
 
 		private static double GetPointAngle(Point2D pt, Point2D center)
@@ -352,19 +352,19 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 		{
 			double x = Center.X;
 			double y = Center.Y;
-			double num = Radius * Radius;
-			double num2 = -2.0 * x;
+			double radiusSquared = Radius * Radius;
+			double b = -2.0 * x;
 			// Substituting y = y0 into the circle equation gives x² + b·x + c = 0; a tangent line
 			// with zero discriminant counts as no intersection.
-			double num3 = x * x + y * y - num + y0 * y0 - 2.0 * y0 * y;
-			double num4 = num2 * num2 - 4.0 * num3;
-			if (num4 <= 0.0)
+			double c = x * x + y * y - radiusSquared + y0 * y0 - 2.0 * y0 * y;
+			double discriminant = b * b - 4.0 * c;
+			if (discriminant <= 0.0)
 			{
 				return null;
 			}
-			double num5 = Math.Sqrt(num4);
-			Point2D p = new Point2D((0.0 - num2 + num5) / 2.0, y0);
-			Point2D q = new Point2D((0.0 - num2 - num5) / 2.0, y0);
+			double root = Math.Sqrt(discriminant);
+			Point2D p = new Point2D((0.0 - b + root) / 2.0, y0);
+			Point2D q = new Point2D((0.0 - b - root) / 2.0, y0);
 			return SortIntersectionPoints(p, q);
 		}
 
@@ -372,17 +372,17 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 		{
 			double x = Center.X;
 			double y = Center.Y;
-			double num = Radius * Radius;
-			double num2 = -2.0 * y;
-			double num3 = x * x + y * y - num + x0 * x0 - 2.0 * x0 * x;
-			double num4 = num2 * num2 - 4.0 * num3;
-			if (num4 <= 0.0)
+			double radiusSquared = Radius * Radius;
+			double b = -2.0 * y;
+			double c = x * x + y * y - radiusSquared + x0 * x0 - 2.0 * x0 * x;
+			double discriminant = b * b - 4.0 * c;
+			if (discriminant <= 0.0)
 			{
 				return null;
 			}
-			double num5 = Math.Sqrt(num4);
-			Point2D p = new Point2D(x0, (0.0 - num2 + num5) / 2.0);
-			Point2D p2 = new Point2D(x0, (0.0 - num2 - num5) / 2.0);
+			double root = Math.Sqrt(discriminant);
+			Point2D p = new Point2D(x0, (0.0 - b + root) / 2.0);
+			Point2D p2 = new Point2D(x0, (0.0 - b - root) / 2.0);
 			return SortIntersectionPoints(p, p2);
 		}
 
@@ -394,28 +394,28 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 			// travel order.
 			if (Math.Abs(GetRelativeAngle(angle2)) < Math.Abs(GetRelativeAngle(angle)))
 			{
-				double num = angle;
+				double swap = angle;
 				angle = angle2;
-				angle2 = num;
+				angle2 = swap;
 			}
 			return new double[2] { angle, angle2 };
 		}
 
 		private Arc2D[] SplitBy(double alpha1, double alpha2)
 		{
-			bool flag = ContainsAngle(alpha1);
-			bool flag2 = ContainsAngle(alpha2);
+			bool containsAlpha1 = ContainsAngle(alpha1);
+			bool containsAlpha2 = ContainsAngle(alpha2);
 			// Tries three pieces first, then two; pieces shorter than 1e-10 rad are refused, so a
 			// cut at an end point is skipped.
-			if (flag && flag2 && SplitIntoTwo(alpha1, alpha2, out var arcs))
+			if (containsAlpha1 && containsAlpha2 && SplitIntoTwo(alpha1, alpha2, out var arcs))
 			{
 				return arcs;
 			}
-			if (flag && SplitIntoOne(alpha1, out arcs))
+			if (containsAlpha1 && SplitIntoOne(alpha1, out arcs))
 			{
 				return arcs;
 			}
-			if (flag2 && SplitIntoOne(alpha2, out arcs))
+			if (containsAlpha2 && SplitIntoOne(alpha2, out arcs))
 			{
 				return arcs;
 			}

@@ -145,18 +145,18 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 			{
 				return this;
 			}
-			double num = MinX;
-			double num2 = MinY;
-			double num3 = MaxX;
-			double num4 = MaxY;
+			double minX = MinX;
+			double minY = MinY;
+			double maxX = MaxX;
+			double maxY = MaxY;
 			foreach (Point2D point in points)
 			{
-				num = Math.Min(num, point.X);
-				num2 = Math.Min(num2, point.Y);
-				num3 = Math.Max(num3, point.X);
-				num4 = Math.Max(num4, point.Y);
+				minX = Math.Min(minX, point.X);
+				minY = Math.Min(minY, point.Y);
+				maxX = Math.Max(maxX, point.X);
+				maxY = Math.Max(maxY, point.Y);
 			}
-			return new Bounds2D(num, num2, num3, num4);
+			return new Bounds2D(minX, minY, maxX, maxY);
 		}
 
 		public override string ToString()

@@ -69,11 +69,11 @@ namespace Brimeto.Rw.Core.VectorMath.Geometry
 
 		public Point3D ClosestPoint(Point3D point)
 		{
-			double num = Direction.DotProduct(Direction);
+			double squaredLength = Direction.DotProduct(Direction);
 			// Line parameter of the foot of the perpendicular; dividing by the squared length
 			// allows non-unit directions.
-			double num2 = Direction.DotProduct(new Vector3D(Point, point)) / num;
-			return Point + num2 * Direction;
+			double footParameter = Direction.DotProduct(new Vector3D(Point, point)) / squaredLength;
+			return Point + footParameter * Direction;
 		}
 
 		public bool IsUndefined

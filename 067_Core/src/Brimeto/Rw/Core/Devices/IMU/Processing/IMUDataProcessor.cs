@@ -512,11 +512,11 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
                     dataProcessInfo.measuredPoints);
             }
 
-            int num1 = IndexOf(dataProcessInfo.referencePoints[index]);
-            int num2 = IndexOf(dataProcessInfo.referencePoints[index + 1]);
+            int firstSample = IndexOf(dataProcessInfo.referencePoints[index]);
+            int lastSample = IndexOf(dataProcessInfo.referencePoints[index + 1]);
             // The range includes both end samples. This assumes the second reference point maps to
             // an index at or after the first; IndexOf returns -1 when the sample is not found.
-            List<TrolleyIMUDataPoint> range = imuData.GetRange(num1, num2 + 1 - num1);
+            List<TrolleyIMUDataPoint> range = imuData.GetRange(firstSample, lastSample + 1 - firstSample);
             List<MeasuredImuPoint> measuredCurves = dataProcessInfo.measuredPoints;
             Matrix3D rotation = Matrix3D.Identity;
             double omometerScale = 1.0;
