@@ -59,11 +59,9 @@ namespace Brimeto.Rw.Core.Track
     {
       if (track == null)
         throw new ArgumentNullException();
-      double num1 = chordLengthFwd;
-      if (double.IsNaN(num1) || double.IsInfinity(num1) || chordLengthFwd <= 0.001)
+      if (double.IsNaN(chordLengthFwd) || double.IsInfinity(chordLengthFwd) || chordLengthFwd <= 0.001)
         throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(30175), LocalizedStrings.GetString(29742) + chordLengthFwd.ToString());
-      double num2 = chordLengthBwd;
-      if (double.IsNaN(num2) || double.IsInfinity(num2) || chordLengthBwd <= 0.001)
+      if (double.IsNaN(chordLengthBwd) || double.IsInfinity(chordLengthBwd) || chordLengthBwd <= 0.001)
         throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(29758), LocalizedStrings.GetString(29709) + chordLengthBwd.ToString());
       this.track = track;
       this.chordLengthForward = chordLengthFwd;
