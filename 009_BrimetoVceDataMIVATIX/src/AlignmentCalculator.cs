@@ -19,18 +19,18 @@ namespace Brimeto.Vce.Data.MIVATIX
 		public static AlignmentCalculator.Quadrant FindQuadrant(double deltaX, double deltaY)
 		{
 			AlignmentCalculator.Quadrant result = default(AlignmentCalculator.Quadrant);
-			int num = AlignmentCalculator.GetQuadrantNumber(deltaX, deltaY);
+			int quadrantNumber = AlignmentCalculator.GetQuadrantNumber(deltaX, deltaY);
 			// This default covers any quadrant number not matched below, including zero input.
 			result = (AlignmentCalculator.Quadrant)global::a.gw(0);
-			if (num == global::a.gw(1))
+			if (quadrantNumber == global::a.gw(1))
 			{
 				result = (AlignmentCalculator.Quadrant)global::a.gw(1);
 			}
-			else if (num == global::a.gw(2))
+			else if (quadrantNumber == global::a.gw(2))
 			{
 				result = (AlignmentCalculator.Quadrant)global::a.gw(3);
 			}
-			else if (num == global::a.gw(4))
+			else if (quadrantNumber == global::a.gw(4))
 			{
 				result = (AlignmentCalculator.Quadrant)global::a.gw(2);
 			}
@@ -39,12 +39,12 @@ namespace Brimeto.Vce.Data.MIVATIX
 		public static Direction GetDirection(double deltaX, double deltaY)
 		{
 			Direction result = (Direction)global::a.gw(0);
-			int num = AlignmentCalculator.GetQuadrantNumber(deltaX, deltaY);
-			if (num == global::a.gw(1) || num == global::a.gw(4))
+			int quadrantNumber = AlignmentCalculator.GetQuadrantNumber(deltaX, deltaY);
+			if (quadrantNumber == global::a.gw(1) || quadrantNumber == global::a.gw(4))
 			{
 				result = (Direction)global::a.gw(1);
 			}
-			else if (num == global::a.gw(3) || num == global::a.gw(2))
+			else if (quadrantNumber == global::a.gw(3) || quadrantNumber == global::a.gw(2))
 			{
 				result = (Direction)global::a.gw(3);
 			}
@@ -55,12 +55,12 @@ namespace Brimeto.Vce.Data.MIVATIX
 		/// </summary>
 		public static double Atan2PI(double a, double b)
 		{
-			double num = Math.Atan2(a, b);
-			if (num < global::a.d(0))
+			double angle = Math.Atan2(a, b);
+			if (angle < global::a.d(0))
 			{
-				num += global::a.d(1);
+				angle += global::a.d(1);
 			}
-			return num;
+			return angle;
 		}
 		/// <summary>
 		/// This is not wrapped, so the result may be negative. That is acceptable where it only
@@ -170,46 +170,46 @@ namespace Brimeto.Vce.Data.MIVATIX
 		/// </summary>
 		private static int GetQuadrantNumber(double x, double y)
 		{
-			int num = global::a.gw(0);
+			int quadrantNumber = global::a.gw(0);
 			if (x < global::a.d(0) && y < global::a.d(0))
 			{
 				if (x < y)
 				{
-					num = global::a.gw(3);
+					quadrantNumber = global::a.gw(3);
 				}
 				else if (x > y)
 				{
-					num = global::a.gw(2);
+					quadrantNumber = global::a.gw(2);
 				}
 			}
 			else if (x == global::a.d(0) && y < global::a.d(0))
 			{
-				num = global::a.gw(3);
+				quadrantNumber = global::a.gw(3);
 			}
 			else if (x < global::a.d(0) && y == global::a.d(0))
 			{
-				num = global::a.gw(2);
+				quadrantNumber = global::a.gw(2);
 			}
 			else if (x > global::a.d(0) && y > global::a.d(0))
 			{
 				if (x > y)
 				{
-					num = global::a.gw(1);
+					quadrantNumber = global::a.gw(1);
 				}
 				else if (x < y)
 				{
-					num = global::a.gw(4);
+					quadrantNumber = global::a.gw(4);
 				}
 			}
 			else if (x == global::a.d(0) && y > global::a.d(0))
 			{
-				num = global::a.gw(1);
+				quadrantNumber = global::a.gw(1);
 			}
 			else if (x > global::a.d(0) && y == global::a.d(0))
 			{
-				num = global::a.gw(4);
+				quadrantNumber = global::a.gw(4);
 			}
-			return num;
+			return quadrantNumber;
 		}
 		public static Point3D CalculateCircleCenter(Point3D startPoint, Point3D endPoint, double radius)
 		{
@@ -239,13 +239,13 @@ namespace Brimeto.Vce.Data.MIVATIX
 		}
 		public static double Cos3Sides(double a, double b, double c)
 		{
-			double num = global::a.d(0);
+			double angle = global::a.d(0);
 			// A zero b or c returns the initial value instead of dividing by zero.
 			if (Math.Abs(b) > global::a.d(0) && Math.Abs(c) > global::a.d(0))
 			{
-				num = AlignmentCalculator.ArcCos((Math.Pow(b, global::a.d(2)) + Math.Pow(c, global::a.d(2)) - Math.Pow(a, global::a.d(2))) / (global::a.d(2) * Math.Abs(b) * Math.Abs(c)));
+				angle = AlignmentCalculator.ArcCos((Math.Pow(b, global::a.d(2)) + Math.Pow(c, global::a.d(2)) - Math.Pow(a, global::a.d(2))) / (global::a.d(2) * Math.Abs(b) * Math.Abs(c)));
 			}
-			return num;
+			return angle;
 		}
 		private static double ArcCos(double value)
 		{
@@ -268,21 +268,21 @@ namespace Brimeto.Vce.Data.MIVATIX
 		/// </summary>
 		public static double LengthOfClothoid(double startRadius, double endRadius, double clothoidParameter)
 		{
-			double num = global::a.d(0);
-			double num2 = Math.Pow(clothoidParameter, global::a.d(2));
+			double length = global::a.d(0);
+			double parameterSquared = Math.Pow(clothoidParameter, global::a.d(2));
 			if (startRadius != global::a.d(0) && endRadius != global::a.d(0))
 			{
-				num = Math.Abs(num2 / startRadius - num2 / endRadius);
+				length = Math.Abs(parameterSquared / startRadius - parameterSquared / endRadius);
 			}
 			else if (startRadius == global::a.d(0))
 			{
-				num = Math.Abs(num2 / endRadius);
+				length = Math.Abs(parameterSquared / endRadius);
 			}
 			else if (endRadius == global::a.d(0))
 			{
-				num = Math.Abs(num2 / startRadius);
+				length = Math.Abs(parameterSquared / startRadius);
 			}
-			return num;
+			return length;
 		}
 	}
 }

@@ -218,7 +218,7 @@ namespace Brimeto.Vce.Data.MIVATIX
         {
             var valign = (VerticalAlignment)pProfileView.Add(typeof(VerticalAlignment));
             var index = 0;
-            var num = 0.0;
+            var lastStation = 0.0;
             valign.Color = Color.LightYellow;
             pblock.RelatedObjects.Add(valign.SerialNumber);
             valign.Name = pProfileView.HorizontalAlignment.Name + @"_LmdpData_";
@@ -228,9 +228,9 @@ namespace Brimeto.Vce.Data.MIVATIX
                 {
                     valign.BeginningStation = vertialAlignment.Section;
                     valign.BeginningElevation = new Elevation(vertialAlignment.Elevation);
-                    num = vertialAlignment.Section;
+                    lastStation = vertialAlignment.Section;
                 }
-                else if (vertialAlignment.Section >= num)
+                else if (vertialAlignment.Section >= lastStation)
                 {
                     if (!(vertialAlignment.Radius != 0.0))
                     {
@@ -242,15 +242,15 @@ namespace Brimeto.Vce.Data.MIVATIX
                         valign.AppendPIVPT(new HorizontalDistance(vertialAlignment.Section), new Elevation(vertialAlignment.Elevation),
                             new Distance(vertialAlignment.Radius));
                     }
-                    num = vertialAlignment.Section;
+                    lastStation = vertialAlignment.Section;
                 }
                 ++index;
             }
         }
         private static void AppendArcToHorizontalAlignment(double pRadius, Point3D pBegin, Point3D pEnd, Distance pLength, HorizontalAlignment pHAlign)
         {
-            var num1 = Math.Abs(pRadius);
-            var angle = Math.Asin(pLength.Value / 2.0 / num1);
+            var absRadius = Math.Abs(pRadius);
+            var angle = Math.Asin(pLength.Value / 2.0 / absRadius);
             var delta = new ArcDelta(angle * 2.0);
             var direction = Direction.Counterclockwise;
             var bearing = Bearing.FromNorthAzimuth(Line2D.Direction(pBegin, pEnd));
@@ -261,7 +261,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             }
             else
                 bearing = new Bearing(bearing.CartesianAngle - angle);
-            var radius = new ArcRadius(num1);
+            var radius = new ArcRadius(absRadius);
             pHAlign.AppendArc(bearing, radius, delta, direction);
         }
 

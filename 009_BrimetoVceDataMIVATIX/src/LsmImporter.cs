@@ -318,7 +318,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             verticalAlignment2.Name = value;
             Node node = verticalBestPolySeg.FirstNode;
             int i = 0;
-            double num = 0.0;
+            double lastStation = 0.0;
             while ((i < (verticalBestPolySeg.NumberOfNodes - 1)))
             {
                 Point3D startPoint = verticalBestPolySeg[i].Point;
@@ -337,9 +337,9 @@ namespace Brimeto.Vce.Data.MIVATIX
                 {
                     verticalAlignment.BeginningStation = startPoint.X;
                     verticalAlignment.BeginningElevation = startPoint.Y;
-                    num = startPoint.X;
+                    lastStation = startPoint.X;
                 }
-                if (endPoint.X >= num)
+                if (endPoint.X >= lastStation)
                 {
                     if (radius != 0.0)
                     {
@@ -349,7 +349,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                     {
                         verticalAlignment.AppendVPI(new HorizontalDistance(endPoint.X), new Elevation(endPoint.Y));
                     }
-                    num = endPoint.X;
+                    lastStation = endPoint.X;
                 }
                 node = verticalBestPolySeg[i].Next;
                 i++;
@@ -363,20 +363,20 @@ namespace Brimeto.Vce.Data.MIVATIX
             Distance distance,
             HorizontalAlignment horizontalAlignment)
         {
-            double num = Math.Abs(radiusSigned);
-            double num2 = Math.Asin(distance.Value / 2.0 / num);
-            ArcRadius radiusArc = new ArcRadius(num);
-            ArcDelta radiusDelta = new ArcDelta(num2 * 2.0);
+            double absRadius = Math.Abs(radiusSigned);
+            double halfAngle = Math.Asin(distance.Value / 2.0 / absRadius);
+            ArcRadius radiusArc = new ArcRadius(absRadius);
+            ArcDelta radiusDelta = new ArcDelta(halfAngle * 2.0);
             Direction arcDirection = Direction.Left;
             Bearing bearing = Bearing.FromNorthAzimuth(Line2D.Direction(startPoint, endPoint));
             if (radiusSigned > 0.0)
             {
-                bearing = new Bearing(bearing.CartesianAngle + num2);
+                bearing = new Bearing(bearing.CartesianAngle + halfAngle);
                 arcDirection = Direction.Right;
             }
             else
             {
-                bearing = new Bearing(bearing.CartesianAngle - num2);
+                bearing = new Bearing(bearing.CartesianAngle - halfAngle);
             }
             horizontalAlignment.AppendArc(bearing, radiusArc, radiusDelta, arcDirection);
         }

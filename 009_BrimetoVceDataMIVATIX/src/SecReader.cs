@@ -204,10 +204,10 @@ namespace Brimeto.Vce.Data.MIVATIX
 
         private void CreateTemplateSurface(string strTemplate, IProject prj, RawDataBlock rdmBlock, ProfileView pv, SecImporter owner, double stop, IImportInformation importInfo)
         {
-            MivatixSurfacePoint[] array = null;
-            MivatixSurfacePoint[] array2 = null;
-            double num = 0.0;
-            double num2 = 0.0;
+            MivatixSurfacePoint[] positivePoints = null;
+            MivatixSurfacePoint[] negativePoints = null;
+            double lastDistance = 0.0;
+            double lastElevDiff = 0.0;
             List<ISnapIn> list = new List<ISnapIn>();
             CrossSectionView crossSectionView = pv.Create_XS_View();
             rdmBlock.RelatedObjects.Add(crossSectionView.SerialNumber);
@@ -218,45 +218,45 @@ namespace Brimeto.Vce.Data.MIVATIX
             {
                 MivatixSectionTerrain section = terrainSections[i];
                 owner.OnSetProgress((int)(90.0 + 10.0 * (stop - section.Section / (stop - referenceStation))));
-                array = section.GetSurfacePos(strTemplate);
-                array2 = section.GetSurfaceNeg(strTemplate);
-                if (array2.Length < 1 && array.Length < 1)
+                positivePoints = section.GetSurfacePos(strTemplate);
+                negativePoints = section.GetSurfaceNeg(strTemplate);
+                if (negativePoints.Length < 1 && positivePoints.Length < 1)
                 { continue;}
                 Brimeto.Vce.Alignment.StoredCrossSection storedCrossSection = (Brimeto.Vce.Alignment.StoredCrossSection)crossSectionView.Add(typeof(Brimeto.Vce.Alignment.StoredCrossSection));
                 storedCrossSection.Station = section.Section;
                 storedCrossSection.Name = section.ToString();
                 storedCrossSection.ElevationType = (Brimeto.Vce.Alignment.StoredCrossSection.TypeOfElevation)0;
                 list.Add(storedCrossSection);
-                num = double.MaxValue;
-                num2 = double.MaxValue;
+                lastDistance = double.MaxValue;
+                lastElevDiff = double.MaxValue;
                 storedCrossSection.Layer = this.g(defaultLayer, prj as Brimeto.Vce.Core.Components.Project);
                 rdmBlock.RelatedObjects.Add(storedCrossSection.SerialNumber);
                 storedCrossSection.Color = Color.White;
-                for (int numb1 = array2.Length - 1; numb1 >= 0; numb1--)
+                for (int numb1 = negativePoints.Length - 1; numb1 >= 0; numb1--)
                 {
-                    MivatixSurfacePoint sbgsurfacePoint = array2[numb1];
+                    MivatixSurfacePoint sbgsurfacePoint = negativePoints[numb1];
                     Brimeto.Vce.Alignment.StoredCrossSection.CrossSectionNode crossSectionNode = new Brimeto.Vce.Alignment.StoredCrossSection.CrossSectionNode();
-                    if (num != sbgsurfacePoint.DDistance || num2 != sbgsurfacePoint.DElevDiff)
+                    if (lastDistance != sbgsurfacePoint.DDistance || lastElevDiff != sbgsurfacePoint.DElevDiff)
                     {
                         crossSectionNode.X = sbgsurfacePoint.DDistance;
                         crossSectionNode.Y = sbgsurfacePoint.DElevDiff;
                         crossSectionNode.Name = sbgsurfacePoint.DName;
                         storedCrossSection.AddNode(crossSectionNode);
-                        num = sbgsurfacePoint.DDistance;
-                        num2 = sbgsurfacePoint.DElevDiff;
+                        lastDistance = sbgsurfacePoint.DDistance;
+                        lastElevDiff = sbgsurfacePoint.DElevDiff;
                     }
                 }
-                foreach (MivatixSurfacePoint sbgsurfacePoint2 in array)
+                foreach (MivatixSurfacePoint sbgsurfacePoint2 in positivePoints)
                 {
                     Brimeto.Vce.Alignment.StoredCrossSection.CrossSectionNode crossSectionNode2 = new Brimeto.Vce.Alignment.StoredCrossSection.CrossSectionNode();
-                    if (num != sbgsurfacePoint2.DDistance || num2 != sbgsurfacePoint2.DElevDiff)
+                    if (lastDistance != sbgsurfacePoint2.DDistance || lastElevDiff != sbgsurfacePoint2.DElevDiff)
                     {
                         crossSectionNode2.X = sbgsurfacePoint2.DDistance;
                         crossSectionNode2.Y = sbgsurfacePoint2.DElevDiff;
                         crossSectionNode2.Name = sbgsurfacePoint2.DName;
                         storedCrossSection.AddNode(crossSectionNode2);
-                        num = sbgsurfacePoint2.DDistance;
-                        num2 = sbgsurfacePoint2.DElevDiff;
+                        lastDistance = sbgsurfacePoint2.DDistance;
+                        lastElevDiff = sbgsurfacePoint2.DElevDiff;
                     }
                 }
             }
@@ -280,8 +280,8 @@ namespace Brimeto.Vce.Data.MIVATIX
 		private static void CreateVerticalAlignment(RawDataBlock rdmBlock, MivatixInputLine mivatixRDM, ProfileView pv)
         {
             VerticalAlignment verticalAlignment = (VerticalAlignment)pv.Add(typeof(VerticalAlignment));
-            string text = pv.HorizontalAlignment.Name + " Elev";
-            double num = 0.0;
+            string alignmentName = pv.HorizontalAlignment.Name + " Elev";
+            double lastStation = 0.0;
             int i = 0;
             while (i < mivatixRDM.VerticalAlignments.Length)
             {
@@ -290,9 +290,9 @@ namespace Brimeto.Vce.Data.MIVATIX
                 {
                     verticalAlignment.BeginningStation = mivatixVerticalAlignment.Section;
                     verticalAlignment.BeginningElevation = new Elevation(mivatixVerticalAlignment.Elevation);
-                    num = mivatixVerticalAlignment.Section;
+                    lastStation = mivatixVerticalAlignment.Section;
                 }
-                else if (mivatixVerticalAlignment.Section >= num)
+                else if (mivatixVerticalAlignment.Section >= lastStation)
                 {
                     if (mivatixVerticalAlignment.Radius != 0.0)
                     {
@@ -302,34 +302,34 @@ namespace Brimeto.Vce.Data.MIVATIX
                     {
                         verticalAlignment.AppendVPI(new HorizontalDistance(mivatixVerticalAlignment.Section), new Elevation(mivatixVerticalAlignment.Elevation));
                     }
-                    num = mivatixVerticalAlignment.Section;
+                    lastStation = mivatixVerticalAlignment.Section;
                 }
                 i++;
             }
             rdmBlock.RelatedObjects.Add(verticalAlignment.SerialNumber);
-            verticalAlignment.Name = text;
+            verticalAlignment.Name = alignmentName;
         }
 
 		private static void AppendCurve(double radius, Point3D pointFrom, Point3D pointTo, Distance lengthTrans, HorizontalAlignment pvHorizAlign)
         {
-            double num = Math.Abs(radius);
-            double num2 = Math.Asin(lengthTrans.Value / 2.0 / num);
+            double absRadius = Math.Abs(radius);
+            double halfAngle = Math.Asin(lengthTrans.Value / 2.0 / absRadius);
             Bearing bearing = Bearing.FromNorthAzimuth(Line2D.Direction(pointFrom, pointTo));
             Direction direction;
             ArcRadius arcRadius;
             ArcDelta arcDelta;
             if (radius > 0.0)
             {
-                bearing = new Bearing(bearing.CartesianAngle + num2);
+                bearing = new Bearing(bearing.CartesianAngle + halfAngle);
                 direction = (Direction)2;
-                arcRadius = new ArcRadius(num);
-                arcDelta = new ArcDelta(num2 * 2.0);
+                arcRadius = new ArcRadius(absRadius);
+                arcDelta = new ArcDelta(halfAngle * 2.0);
             }
             else
             {
-                bearing = new Bearing(bearing.CartesianAngle - num2);
-                arcRadius = new ArcRadius(num);
-                arcDelta = new ArcDelta(num2 * 2.0);
+                bearing = new Bearing(bearing.CartesianAngle - halfAngle);
+                arcRadius = new ArcRadius(absRadius);
+                arcDelta = new ArcDelta(halfAngle * 2.0);
                 direction = (Direction)1;
             }
             pvHorizAlign.AppendArc(bearing, arcRadius, arcDelta, direction);
@@ -339,23 +339,23 @@ namespace Brimeto.Vce.Data.MIVATIX
         {
             double radiusFrom = rdmHLine.RadiusFrom;
             double radiusTo = rdmHLine.RadiusTo;
-            double num = Math.Abs(rdmHLine.RadiusFrom);
-            double num2 = Math.Abs(rdmHLine.RadiusTo);
+            double absRadiusFrom = Math.Abs(rdmHLine.RadiusFrom);
+            double absRadiusTo = Math.Abs(rdmHLine.RadiusTo);
             double clotoidParam = rdmHLine.ClotoidParam;
             double dfrom = rdmHLine.Dfrom;
-            double num3 = rdmHLine.DTo - dfrom;
+            double spiralLength = rdmHLine.DTo - dfrom;
             AlignmentCalculator.ClothoidStartEndBearing(pointFrom, pointTo, radiusFrom, radiusTo, clotoidParam, out double startAzimuth, out double endAzimuth);
             Bearing bearing2 = Bearing.FromNorthAzimuth(startAzimuth);
             Direction direction = AlignmentCalculator.GetDirection(radiusFrom, radiusTo);
-            if (Math.Abs(num) < 99999.0)
+            if (Math.Abs(absRadiusFrom) < 99999.0)
             {
-                num = 99999999.0;
+                absRadiusFrom = 99999999.0;
             }
-            if (Math.Abs(num2) < 99999.0)
+            if (Math.Abs(absRadiusTo) < 99999.0)
             {
-                num2 = 99999999.0;
+                absRadiusTo = 99999999.0;
             }
-            pvHorizAlign.AppendSpiral(bearing2, new Distance(num3), new ArcRadius(num), new ArcRadius(num2), direction);
+            pvHorizAlign.AppendSpiral(bearing2, new Distance(spiralLength), new ArcRadius(absRadiusFrom), new ArcRadius(absRadiusTo), direction);
         }
 
 		public void AddLine(MivatixInputLine rdmLine)
