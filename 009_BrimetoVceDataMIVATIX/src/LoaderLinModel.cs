@@ -94,14 +94,14 @@ namespace Brimeto.Vce.Data.MIVATIX
 				double value4 = 0.0;
 				double value6 = 0.0;
 				double value11 = 0.0;
-				if (double.TryParse(columns[1], NumberStyles.Float, LoaderLinModel.ej, out x)
-					&& double.TryParse(columns[2], NumberStyles.Float, LoaderLinModel.ej, out y)
-					&& double.TryParse(columns[3], NumberStyles.Float, LoaderLinModel.ej, out z)
-					&& double.TryParse(columns[4], NumberStyles.Float, LoaderLinModel.ej, out value4)
-					&& double.TryParse(columns[6], NumberStyles.Float, LoaderLinModel.ej, out value6)
-					&& double.TryParse(columns[11], NumberStyles.Float, LoaderLinModel.ej, out value11))
+				if (double.TryParse(columns[1], NumberStyles.Float, LoaderLinModel.numberFormat, out x)
+					&& double.TryParse(columns[2], NumberStyles.Float, LoaderLinModel.numberFormat, out y)
+					&& double.TryParse(columns[3], NumberStyles.Float, LoaderLinModel.numberFormat, out z)
+					&& double.TryParse(columns[4], NumberStyles.Float, LoaderLinModel.numberFormat, out value4)
+					&& double.TryParse(columns[6], NumberStyles.Float, LoaderLinModel.numberFormat, out value6)
+					&& double.TryParse(columns[11], NumberStyles.Float, LoaderLinModel.numberFormat, out value11))
 				{
-					double.TryParse(columns[0], NumberStyles.Float, LoaderLinModel.ej, out this.station);
+					double.TryParse(columns[0], NumberStyles.Float, LoaderLinModel.numberFormat, out this.station);
 					this.startY = x;
 					this.startX = y;
 					this.startValue = z;
@@ -122,9 +122,9 @@ namespace Brimeto.Vce.Data.MIVATIX
 							lineNumber += 1;
 							string[] nextColumns = line.Split(new char[] { '\t' });
 							if (nextColumns.Length <= 11
-								|| !double.TryParse(nextColumns[1], NumberStyles.Float, LoaderLinModel.ej, out x)
-								|| !double.TryParse(nextColumns[2], NumberStyles.Float, LoaderLinModel.ej, out y)
-								|| !double.TryParse(nextColumns[3], NumberStyles.Float, LoaderLinModel.ej, out z))
+								|| !double.TryParse(nextColumns[1], NumberStyles.Float, LoaderLinModel.numberFormat, out x)
+								|| !double.TryParse(nextColumns[2], NumberStyles.Float, LoaderLinModel.numberFormat, out y)
+								|| !double.TryParse(nextColumns[3], NumberStyles.Float, LoaderLinModel.numberFormat, out z))
 							{
 								streamReader.Close();
 								streamReader.Dispose();
@@ -138,11 +138,11 @@ namespace Brimeto.Vce.Data.MIVATIX
 							MivatixHorizontalAlignment element = new MivatixHorizontalAlignment(this.station, this.startValue, this.column4Value, this.column11Value, this.column6Value, new Point3D(this.startX, this.startY, 0.0), new Point3D(this.endX, this.endY, 0.0), 0.0, 0.0, this.endValue);
 							mivatixInputLine.Add(element);
 							columns = nextColumns;
-							if (double.TryParse(columns[4], NumberStyles.Float, LoaderLinModel.ej, out value4)
-								&& double.TryParse(columns[6], NumberStyles.Float, LoaderLinModel.ej, out value6)
-								&& double.TryParse(columns[11], NumberStyles.Float, LoaderLinModel.ej, out value11))
+							if (double.TryParse(columns[4], NumberStyles.Float, LoaderLinModel.numberFormat, out value4)
+								&& double.TryParse(columns[6], NumberStyles.Float, LoaderLinModel.numberFormat, out value6)
+								&& double.TryParse(columns[11], NumberStyles.Float, LoaderLinModel.numberFormat, out value11))
 							{
-								double.TryParse(columns[0], NumberStyles.Float, LoaderLinModel.ej, out this.station);
+								double.TryParse(columns[0], NumberStyles.Float, LoaderLinModel.numberFormat, out this.station);
 								this.startY = this.endY;
 								this.startX = this.endX;
 								this.startValue = this.endValue;
@@ -198,9 +198,9 @@ namespace Brimeto.Vce.Data.MIVATIX
 							double stationValue;
 							double heightValue;
 							double nextValue;
-							if (!double.TryParse(array[1], NumberStyles.Float, LoaderLinModel.ej, out stationValue)
-								|| !double.TryParse(array[2], NumberStyles.Float, LoaderLinModel.ej, out heightValue)
-								|| !double.TryParse(array[4], NumberStyles.Float, LoaderLinModel.ej, out nextValue))
+							if (!double.TryParse(array[1], NumberStyles.Float, LoaderLinModel.numberFormat, out stationValue)
+								|| !double.TryParse(array[2], NumberStyles.Float, LoaderLinModel.numberFormat, out heightValue)
+								|| !double.TryParse(array[4], NumberStyles.Float, LoaderLinModel.numberFormat, out nextValue))
 							{
 								string notHandled = string.Format(StrongTypedStringTable.LineWasNotHandledCorrectly, lineNumber);
 								this.AddWarning(".hzm " + fileInfo.Name.ToLower() + " " + notHandled);
@@ -254,7 +254,7 @@ namespace Brimeto.Vce.Data.MIVATIX
 
 		public List<string> warningmessages = new List<string>();
 
-		private static NumberFormatInfo ej = new NumberFormatInfo
+		private static NumberFormatInfo numberFormat = new NumberFormatInfo
 		{
 			NumberDecimalSeparator = "."
 		};

@@ -16,7 +16,7 @@ namespace Brimeto.Vce.Data.MIVATIX
     {
         #region Fields
 
-        private static NumberFormatInfo en = new NumberFormatInfo() { NumberDecimalSeparator = "." };
+        private static NumberFormatInfo numberFormat = new NumberFormatInfo() { NumberDecimalSeparator = "." };
         private double pointNorthing;
         private double pointEasting;
         private double pointElevation;
@@ -142,8 +142,8 @@ namespace Brimeto.Vce.Data.MIVATIX
                                                 string strLayerCom = strLayer;
                                                 double dNorthing;
                                                 double dEasting;
-                                                if (double.TryParse(strWords[1], NumberStyles.Float, en, out dNorthing) == true
-                                                    && double.TryParse(strWords[2], NumberStyles.Float, en, out dEasting) == true)
+                                                if (double.TryParse(strWords[1], NumberStyles.Float, numberFormat, out dNorthing) == true
+                                                    && double.TryParse(strWords[2], NumberStyles.Float, numberFormat, out dEasting) == true)
                                                 {
                                                     this.pointNorthing = dNorthing;
                                                     this.pointEasting = dEasting;
@@ -151,7 +151,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                                                     if (strWords.Length > 3)
                                                     {
                                                         double dElevation;
-                                                        if (double.TryParse(strWords[3], NumberStyles.Float, en, out dElevation) == true)
+                                                        if (double.TryParse(strWords[3], NumberStyles.Float, numberFormat, out dElevation) == true)
                                                         {
                                                             this.pointElevation = dElevation;
                                                         }
@@ -172,7 +172,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                                                         {
                                                             if (lineWords[7] != string.Empty)
                                                             {
-                                                                double.TryParse(lineWords[7], NumberStyles.Float, en, out dNextArc);
+                                                                double.TryParse(lineWords[7], NumberStyles.Float, numberFormat, out dNextArc);
                                                             }
                                                         }
                                                     }
@@ -382,12 +382,12 @@ namespace Brimeto.Vce.Data.MIVATIX
                 double dParameterA;
                 double dParameterB;
                 double dParameterC;
-                if (double.TryParse(words[1], NumberStyles.Float, en, out dNorthing) == false
-                    || double.TryParse(words[2], NumberStyles.Float, en, out dEasting) == false
-                    || double.TryParse(words[3], NumberStyles.Float, en, out dStation) == false
-                    || double.TryParse(words[4], NumberStyles.Float, en, out dParameterA) == false
-                    || double.TryParse(words[6], NumberStyles.Float, en, out dParameterB) == false
-                    || double.TryParse(words[7], NumberStyles.Float, en, out dParameterC) == false)
+                if (double.TryParse(words[1], NumberStyles.Float, numberFormat, out dNorthing) == false
+                    || double.TryParse(words[2], NumberStyles.Float, numberFormat, out dEasting) == false
+                    || double.TryParse(words[3], NumberStyles.Float, numberFormat, out dStation) == false
+                    || double.TryParse(words[4], NumberStyles.Float, numberFormat, out dParameterA) == false
+                    || double.TryParse(words[6], NumberStyles.Float, numberFormat, out dParameterB) == false
+                    || double.TryParse(words[7], NumberStyles.Float, numberFormat, out dParameterC) == false)
                 {
                     srRead.Close();
                     srRead.Dispose();
@@ -396,7 +396,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                     return;
                 }
 
-                double.TryParse(words[0], NumberStyles.Float, en, out this.horElementCode);
+                double.TryParse(words[0], NumberStyles.Float, numberFormat, out this.horElementCode);
                 this.horStartNorthing = dNorthing;
                 this.horStartEasting = dEasting;
                 this.horStartStation = dStation;
@@ -418,9 +418,9 @@ namespace Brimeto.Vce.Data.MIVATIX
                             string[] nextWords = line.Split(new char[] { ',' });
                             if (nextWords.Length > 7)
                             {
-                                if (double.TryParse(nextWords[1], NumberStyles.Float, en, out dNorthing) == false
-                                    || double.TryParse(nextWords[2], NumberStyles.Float, en, out dEasting) == false
-                                    || double.TryParse(nextWords[3], NumberStyles.Float, en, out dStation) == false)
+                                if (double.TryParse(nextWords[1], NumberStyles.Float, numberFormat, out dNorthing) == false
+                                    || double.TryParse(nextWords[2], NumberStyles.Float, numberFormat, out dEasting) == false
+                                    || double.TryParse(nextWords[3], NumberStyles.Float, numberFormat, out dStation) == false)
                                 {
                                     srRead.Close();
                                     srRead.Dispose();
@@ -447,11 +447,11 @@ namespace Brimeto.Vce.Data.MIVATIX
 
                                 line1.Add(newRecHorAli);
                                 words = nextWords;
-                                if (double.TryParse(words[4], NumberStyles.Float, en, out dParameterA) == true
-                                    && double.TryParse(words[6], NumberStyles.Float, en, out dParameterB) == true
-                                    && double.TryParse(words[7], NumberStyles.Float, en, out dParameterC) == true)
+                                if (double.TryParse(words[4], NumberStyles.Float, numberFormat, out dParameterA) == true
+                                    && double.TryParse(words[6], NumberStyles.Float, numberFormat, out dParameterB) == true
+                                    && double.TryParse(words[7], NumberStyles.Float, numberFormat, out dParameterC) == true)
                                 {
-                                    double.TryParse(words[0], NumberStyles.Float, en, out this.horElementCode);
+                                    double.TryParse(words[0], NumberStyles.Float, numberFormat, out this.horElementCode);
                                     this.horStartNorthing = this.horEndNorthing;
                                     this.horStartEasting = this.horEndEasting;
                                     this.horStartStation = this.horEndStation;
@@ -513,9 +513,9 @@ namespace Brimeto.Vce.Data.MIVATIX
                                 double dVertStation;
                                 double dVertElevation;
                                 double dNextSection;
-                                if (double.TryParse(sWords[1], NumberStyles.Float, en, out dVertStation) == true
-                                    && double.TryParse(sWords[2], NumberStyles.Float, en, out dVertElevation) == true
-                                    && double.TryParse(sWords[4], NumberStyles.Float, en, out dNextSection) == true)
+                                if (double.TryParse(sWords[1], NumberStyles.Float, numberFormat, out dVertStation) == true
+                                    && double.TryParse(sWords[2], NumberStyles.Float, numberFormat, out dVertElevation) == true
+                                    && double.TryParse(sWords[4], NumberStyles.Float, numberFormat, out dNextSection) == true)
                                 {
                                     line1.Add(new MivatixVerticalAlignment(dVertStation, dVertElevation, dMSect));
                                     dMSect = dNextSection;
@@ -797,11 +797,11 @@ namespace Brimeto.Vce.Data.MIVATIX
                 double dStatVC;
                 double dElevTOp;
                 double dAngleSkew;
-                if (double.TryParse(vertChaiStation, NumberStyles.Float, en, out dStatVC))
+                if (double.TryParse(vertChaiStation, NumberStyles.Float, numberFormat, out dStatVC))
                 {
-                    if (double.TryParse(vertElevationAtChainage, NumberStyles.Float, en, out dElevTOp))
+                    if (double.TryParse(vertElevationAtChainage, NumberStyles.Float, numberFormat, out dElevTOp))
                     {
-                        if (double.TryParse(skewAngle, NumberStyles.Float, en, out dAngleSkew))
+                        if (double.TryParse(skewAngle, NumberStyles.Float, numberFormat, out dAngleSkew))
                         {
                             //// only adds the station values to the list that are not already in there!
                             if (stationList.Contains(dStatVC) == false)
@@ -880,7 +880,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             foreach (XmlElement xmlVertAlig in xmlDoc.DocumentElement.GetElementsByTagName(Resources.v150004))
             {
                 double section;
-                double.TryParse(xmlVertAlig.GetAttribute(Resources.v150002), NumberStyles.Float, en, out section);
+                double.TryParse(xmlVertAlig.GetAttribute(Resources.v150002), NumberStyles.Float, numberFormat, out section);
                 var strSurvey = xmlVertAlig.GetAttribute(Resources.a100019);
                 var strSurvey2 = xmlVertAlig.GetAttribute(Resources.v150020);
                 var strSurvey3 = xmlVertAlig.GetAttribute(Resources.v150019);
@@ -892,7 +892,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                 foreach (XmlElement xmlDepths in xmlVertAlig.GetElementsByTagName(Resources.v150021))
                 {
                     double dDepth;
-                    double.TryParse(xmlDepths.GetAttribute(Resources.v150022), NumberStyles.Float, en, out dDepth);
+                    double.TryParse(xmlDepths.GetAttribute(Resources.v150022), NumberStyles.Float, numberFormat, out dDepth);
                     iLayer += 1;
                     string strDepth = this.GetLayerName(layerNames, iLayer);
                     newBuildup.Add(dDepth, strDepth);
