@@ -9,77 +9,77 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 {
 	public sealed partial class LevelingData : IEquatable<LevelingData>
 	{
-		private int cgu;
+		private int odometerRaw;
 
-		private int cgv;
+		private int firstTimestampMs;
 
-		private int cgw;
+		private int lastTimestampMs;
 
-		private int cgx;
+		private int dataCount;
 
-		private double cgy;
+		private double accelX;
 
-		private double cgz;
+		private double accelY;
 
-		private double cha;
+		private double accelZ;
 
-		private double chb;
+		private double roll;
 
-		private double chc;
+		private double pitch;
 
-		private double chd;
+		private double yaw;
 
-		private double che;
+		private double gyroX;
 
-		private double chf;
+		private double gyroY;
 
-		private double chg;
+		private double gyroZ;
 
-		private double chh;
+		private double deltaAccelX;
 
-		private double chi;
+		private double deltaAccelY;
 
-		private double chj;
+		private double deltaAccelZ;
 
-		private double chk;
+		private double deltaRoll;
 
-		private double chl;
+		private double deltaPitch;
 
-		private double chm;
+		private double deltaYaw;
 
-		private double chn;
+		private double deltaGyroX;
 
-		private double cho;
+		private double deltaGyroY;
 
-		private double chp;
+		private double deltaGyroZ;
 
-		private double chq;
+		private double stdAccelX;
 
-		private double chr;
+		private double stdAccelY;
 
-		private double chs;
+		private double stdAccelZ;
 
-		private double cht;
+		private double stdRoll;
 
-		private double chu;
+		private double stdPitch;
 
-		private double chv;
+		private double stdYaw;
 
-		private double chw;
+		private double stdGyroX;
 
-		private double chx;
+		private double stdGyroY;
 
-		private double chy;
+		private double stdGyroZ;
 
 		public int OdometerRaw
 		{
 			get
 			{
-				return cgu;
+				return odometerRaw;
 			}
 			set
 			{
-				cgu = value;
+				odometerRaw = value;
 			}
 		}
 
@@ -87,11 +87,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cgv;
+				return firstTimestampMs;
 			}
 			set
 			{
-				cgv = value;
+				firstTimestampMs = value;
 			}
 		}
 
@@ -99,11 +99,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cgw;
+				return lastTimestampMs;
 			}
 			set
 			{
-				cgw = value;
+				lastTimestampMs = value;
 			}
 		}
 
@@ -111,11 +111,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cgx;
+				return dataCount;
 			}
 			set
 			{
-				cgx = value;
+				dataCount = value;
 			}
 		}
 
@@ -123,11 +123,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cgy;
+				return accelX;
 			}
 			set
 			{
-				cgy = value;
+				accelX = value;
 			}
 		}
 
@@ -135,11 +135,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cgz;
+				return accelY;
 			}
 			set
 			{
-				cgz = value;
+				accelY = value;
 			}
 		}
 
@@ -147,11 +147,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cha;
+				return accelZ;
 			}
 			set
 			{
-				cha = value;
+				accelZ = value;
 			}
 		}
 
@@ -159,11 +159,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chb;
+				return roll;
 			}
 			set
 			{
-				chb = value;
+				roll = value;
 			}
 		}
 
@@ -171,11 +171,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chc;
+				return pitch;
 			}
 			set
 			{
-				chc = value;
+				pitch = value;
 			}
 		}
 
@@ -183,11 +183,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chd;
+				return yaw;
 			}
 			set
 			{
-				chd = value;
+				yaw = value;
 			}
 		}
 
@@ -195,11 +195,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return che;
+				return gyroX;
 			}
 			set
 			{
-				che = value;
+				gyroX = value;
 			}
 		}
 
@@ -207,11 +207,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chf;
+				return gyroY;
 			}
 			set
 			{
-				chf = value;
+				gyroY = value;
 			}
 		}
 
@@ -219,11 +219,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chg;
+				return gyroZ;
 			}
 			set
 			{
-				chg = value;
+				gyroZ = value;
 			}
 		}
 
@@ -231,11 +231,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chh;
+				return deltaAccelX;
 			}
 			set
 			{
-				chh = value;
+				deltaAccelX = value;
 			}
 		}
 
@@ -243,11 +243,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chi;
+				return deltaAccelY;
 			}
 			set
 			{
-				chi = value;
+				deltaAccelY = value;
 			}
 		}
 
@@ -255,11 +255,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chj;
+				return deltaAccelZ;
 			}
 			set
 			{
-				chj = value;
+				deltaAccelZ = value;
 			}
 		}
 
@@ -267,11 +267,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chk;
+				return deltaRoll;
 			}
 			set
 			{
-				chk = value;
+				deltaRoll = value;
 			}
 		}
 
@@ -279,11 +279,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chl;
+				return deltaPitch;
 			}
 			set
 			{
-				chl = value;
+				deltaPitch = value;
 			}
 		}
 
@@ -291,11 +291,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chm;
+				return deltaYaw;
 			}
 			set
 			{
-				chm = value;
+				deltaYaw = value;
 			}
 		}
 
@@ -303,11 +303,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chn;
+				return deltaGyroX;
 			}
 			set
 			{
-				chn = value;
+				deltaGyroX = value;
 			}
 		}
 
@@ -315,11 +315,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cho;
+				return deltaGyroY;
 			}
 			set
 			{
-				cho = value;
+				deltaGyroY = value;
 			}
 		}
 
@@ -327,11 +327,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chp;
+				return deltaGyroZ;
 			}
 			set
 			{
-				chp = value;
+				deltaGyroZ = value;
 			}
 		}
 
@@ -339,11 +339,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chq;
+				return stdAccelX;
 			}
 			set
 			{
-				chq = value;
+				stdAccelX = value;
 			}
 		}
 
@@ -351,11 +351,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chr;
+				return stdAccelY;
 			}
 			set
 			{
-				chr = value;
+				stdAccelY = value;
 			}
 		}
 
@@ -363,11 +363,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chs;
+				return stdAccelZ;
 			}
 			set
 			{
-				chs = value;
+				stdAccelZ = value;
 			}
 		}
 
@@ -375,11 +375,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cht;
+				return stdRoll;
 			}
 			set
 			{
-				cht = value;
+				stdRoll = value;
 			}
 		}
 
@@ -387,11 +387,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chu;
+				return stdPitch;
 			}
 			set
 			{
-				chu = value;
+				stdPitch = value;
 			}
 		}
 
@@ -399,11 +399,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chv;
+				return stdYaw;
 			}
 			set
 			{
-				chv = value;
+				stdYaw = value;
 			}
 		}
 
@@ -411,11 +411,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chw;
+				return stdGyroX;
 			}
 			set
 			{
-				chw = value;
+				stdGyroX = value;
 			}
 		}
 
@@ -423,11 +423,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chx;
+				return stdGyroY;
 			}
 			set
 			{
-				chx = value;
+				stdGyroY = value;
 			}
 		}
 
@@ -435,11 +435,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return chy;
+				return stdGyroZ;
 			}
 			set
 			{
-				chy = value;
+				stdGyroZ = value;
 			}
 		}
 

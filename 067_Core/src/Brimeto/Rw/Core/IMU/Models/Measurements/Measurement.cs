@@ -9,19 +9,19 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 	/// </summary>
 	public sealed class Measurement : IEquatable<Measurement>
 	{
-		private string cia;
+		private string name;
 
-		private MeasurementLine[] cib;
+		private MeasurementLine[] lines;
 
 		public string Name
 		{
 			get
 			{
-				return cia;
+				return name;
 			}
 			set
 			{
-				cia = value;
+				name = value;
 			}
 		}
 
@@ -29,11 +29,11 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		{
 			get
 			{
-				return cib;
+				return lines;
 			}
 			set
 			{
-				cib = value;
+				lines = value;
 			}
 		}
 
