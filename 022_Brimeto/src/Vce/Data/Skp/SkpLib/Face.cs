@@ -74,7 +74,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 
         public bool SetFrontMaterial(Material material, Brimeto.Vce.Geometry.Point3D[] vertices, Brimeto.Vce.Geometry.Vector3D[] textureCoordinates)
         {
-            List<SkpPoint3D> list = new List<SkpPoint3D>();
+            List<SkpPoint3D> vertexList = new List<SkpPoint3D>();
             for (int i = 0; i < vertices.Length; i++)
             {
                 Brimeto.Vce.Geometry.Point3D point3D = vertices[i];
@@ -82,16 +82,16 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
                 item.X = point3D.X;
                 item.Y = point3D.Y;
                 item.Z = point3D.Z;
-                list.Add(item);
+                vertexList.Add(item);
             }
-            List<SkpPoint2D> list2 = new List<SkpPoint2D>();
+            List<SkpPoint2D> textureList = new List<SkpPoint2D>();
             for (int i = 0; i < textureCoordinates.Length; i++)
             {
                 Brimeto.Vce.Geometry.Vector3D vector3D = textureCoordinates[i];
                 SkpPoint2D item2 = default(SkpPoint2D);
                 item2.X = vector3D.X;
                 item2.Y = vector3D.Y;
-                list2.Add(item2);
+                textureList.Add(item2);
             }
             return FaceAPI.SetFrontMaterial(m_Handle, material.Handle) == SKPResult.SU_ERROR_NONE;
         }
@@ -107,7 +107,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 
         public bool SetBackMaterial(Material material, Brimeto.Vce.Geometry.Point3D[] vertices, Brimeto.Vce.Geometry.Vector3D[] textureCoordinates)
         {
-            List<SkpPoint3D> list = new List<SkpPoint3D>();
+            List<SkpPoint3D> vertexList = new List<SkpPoint3D>();
             for (int i = 0; i < vertices.Length; i++)
             {
                 Brimeto.Vce.Geometry.Point3D point3D = vertices[i];
@@ -115,16 +115,16 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
                 item.X = point3D.X;
                 item.Y = point3D.Y;
                 item.Z = point3D.Z;
-                list.Add(item);
+                vertexList.Add(item);
             }
-            List<SkpPoint2D> list2 = new List<SkpPoint2D>();
+            List<SkpPoint2D> textureList = new List<SkpPoint2D>();
             for (int i = 0; i < textureCoordinates.Length; i++)
             {
                 Brimeto.Vce.Geometry.Vector3D vector3D = textureCoordinates[i];
                 SkpPoint2D item2 = default(SkpPoint2D);
                 item2.X = vector3D.X;
                 item2.Y = vector3D.Y;
-                list2.Add(item2);
+                textureList.Add(item2);
             }
             return FaceAPI.SetBackMaterial(m_Handle, material.Handle) == SKPResult.SU_ERROR_NONE;
         }

@@ -5,12 +5,12 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     internal class Material : SKPObject
     {
-        private Texture tm;
+        private Texture m_Texture;
 
         internal Material(IntPtr handle)
         {
             m_Handle = handle;
-            tm = Texture;
+            m_Texture = Texture;
         }
 
         public Material(string name)
@@ -90,20 +90,20 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         {
             set
             {
-                tm = value;
+                m_Texture = value;
                 MaterialAPI.SetTexture(m_Handle, value.Handle);
             }
             get
             {
-                if (tm == null)
+                if (m_Texture == null)
                 {
                     IntPtr pValue = IntPtr.Zero;
                     if (MaterialAPI.GetTexture(m_Handle, out pValue) == SKPResult.SU_ERROR_NONE)
                     {
-                        tm = new Texture(pValue);
+                        m_Texture = new Texture(pValue);
                     }
                 }
-                return tm;
+                return m_Texture;
             }
         }
 
