@@ -45,11 +45,10 @@ internal class Curve : SKPObject
 			if (CurveAPI.GetEdges(m_Handle, num, array, out num) == SkpResult.SU_ERROR_NONE)
 			{
 				global::System.Collections.Generic.List<Edge> list = new global::System.Collections.Generic.List<Edge>();
-				IntPtr[] array2 = array;
 				// Loops over the whole buffer, not the count returned by GetEdges.
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < array.Length; i++)
 				{
-					IntPtr ptr = array2[i];
+					IntPtr ptr = array[i];
 					list.Add(new Edge(ptr));
 				}
 				return list.ToArray();

@@ -170,10 +170,9 @@ internal class Edge : SKPEntity
 			if (EdgeAPI.GetFaces(m_Handle, num, array, out num) == SkpResult.SU_ERROR_NONE)
 			{
 				global::System.Collections.Generic.List<Face> list = new global::System.Collections.Generic.List<Face>();
-				IntPtr[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < array.Length; i++)
 				{
-					IntPtr ptr = array2[i];
+					IntPtr ptr = array[i];
 					list.Add(new Face(ptr));
 				}
 				return list.ToArray();
