@@ -44,7 +44,7 @@ public sealed class BSplineExtensionReader : GenericMetadata
     /// <summary>
     /// Reads the payload written by WriteCustomData.
     /// </summary>
-    internal static int ave(int version, byte[] buffer, int offset, out GenericMetadata instance)
+    internal static int ReadPayload(int version, byte[] buffer, int offset, out GenericMetadata instance)
     {
         if (version != 1)
         {

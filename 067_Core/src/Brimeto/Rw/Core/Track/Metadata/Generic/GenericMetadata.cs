@@ -84,17 +84,17 @@ public abstract class GenericMetadata : IEquatable<GenericMetadata>
             offset = type switch
             {
                 GenericMetadataType.TrackHeightOffsetMetadata =>
-                    HeightOffset.TrackHeightOffsetMetadata.auc(typeVersion, buffer, offset, out instance),
+                    HeightOffset.TrackHeightOffsetMetadata.ReadPayload(typeVersion, buffer, offset, out instance),
                 GenericMetadataType.AlignmentFilesMetadata =>
                     AlignmentFiles.AlignmentFilesMetadata.ReadFrom(typeVersion, buffer, offset, out instance),
                 GenericMetadataType.TrackSpeed =>
                     TrackSpeed.TrackSpeedMetadata.ReadPayload(typeVersion, buffer, offset, out instance),
                 GenericMetadataType.ParallelOffsetTrack =>
-                    ParallelOffset.ParallelOffsetTrackMetadata.atx(typeVersion, buffer, offset, out instance),
+                    ParallelOffset.ParallelOffsetTrackMetadata.ReadPayload(typeVersion, buffer, offset, out instance),
                 GenericMetadataType.Annotations =>
                     Annotations.TrackAnnotationMetadata.ReadFrom(typeVersion, buffer, offset, out instance),
                 GenericMetadataType.BSplineTrackExtensionDataV1 =>
-                    BSplineExtensionReader.ave(typeVersion, buffer, offset, out instance),
+                    BSplineExtensionReader.ReadPayload(typeVersion, buffer, offset, out instance),
                 _ => RawGenericMetadata.ReadRaw(size, type, typeVersion, buffer, offset, out instance),
             };
         }

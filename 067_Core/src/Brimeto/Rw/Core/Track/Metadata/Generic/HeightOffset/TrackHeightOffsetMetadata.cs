@@ -47,7 +47,7 @@ public sealed class TrackHeightOffsetMetadata : GenericMetadata
     /// <summary>
     /// Reads the payload written by WriteCustomData.
     /// </summary>
-    internal static int auc(int version, byte[] buffer, int offset, out GenericMetadata instance)
+    internal static int ReadPayload(int version, byte[] buffer, int offset, out GenericMetadata instance)
     {
         if (version != 1)
         {

@@ -67,7 +67,7 @@ public sealed class ParallelOffsetTrackMetadata : GenericMetadata
     /// <summary>
     /// Reads the payload written by WriteCustomData.
     /// </summary>
-    internal static int atx(int version, byte[] buffer, int offset, out GenericMetadata instance)
+    internal static int ReadPayload(int version, byte[] buffer, int offset, out GenericMetadata instance)
     {
         if (version != 1)
         {
