@@ -30,7 +30,7 @@ namespace Brimeto.Rw.Core.Devices.IMU.Merge
         /// Rates a connection: valid where its lateral and height offsets and the angle between the
         /// two lines' directions stay within the limits.
         /// </summary>
-        internal ImuDataConnectionQuality eje(ImuDataConnection connection)
+        internal ImuDataConnectionQuality RateConnection(ImuDataConnection connection)
         {
             bool offsetsFit = Math.Abs(connection.Offset.Lateral) <= MaxLateralOffset && Math.Abs(connection.Offset.Height) <= MaxHeightOffset;
             bool directionFits = Math.Abs(connection.DirectionDotProduct) >= Math.Cos(MaxDirectionAngle);

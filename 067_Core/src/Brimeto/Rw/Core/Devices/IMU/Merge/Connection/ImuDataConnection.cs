@@ -65,7 +65,7 @@ namespace Brimeto.Rw.Core.Devices.IMU.Merge.Connection
                 true);
 
             // Estimate quality of connection
-            connection.Quality = settings.eje(connection);
+            connection.Quality = settings.RateConnection(connection);
 
             // return final connection
             return connection;
@@ -94,7 +94,7 @@ namespace Brimeto.Rw.Core.Devices.IMU.Merge.Connection
                 false);
 
             // Estimate quality of connection
-            connection.Quality = settings.eje(connection);
+            connection.Quality = settings.RateConnection(connection);
 
             return connection;
         }
