@@ -24,7 +24,7 @@ internal sealed class LocalizedStrings
 
         private StringTable()
         {
-            MemoryStream memoryStream = ResourceStreams.fil(typeof(StringTable).GetTypeInfo().Assembly.GetManifestResourceStream(decoder.Invoke(0)));
+            MemoryStream memoryStream = ResourceStreams.ReadToMemory(typeof(StringTable).GetTypeInfo().Assembly.GetManifestResourceStream(decoder.Invoke(0)));
             strings = new Dictionary<int, string>();
             BinaryReader binaryReader = new BinaryReader(memoryStream);
             long length = memoryStream.Length;

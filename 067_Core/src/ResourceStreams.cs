@@ -5,7 +5,7 @@ using System.IO;
 /// </summary>
 internal static class ResourceStreams
 {
-    internal static MemoryStream fil(Stream stream)
+    internal static MemoryStream ReadToMemory(Stream stream)
     {
         MemoryStream memoryStream = new MemoryStream();
         stream.CopyTo(memoryStream);
