@@ -229,7 +229,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                 list.Add(storedCrossSection);
                 lastDistance = double.MaxValue;
                 lastElevDiff = double.MaxValue;
-                storedCrossSection.Layer = this.g(defaultLayer, prj as Brimeto.Vce.Core.Components.Project);
+                storedCrossSection.Layer = this.DetermineLayer(defaultLayer, prj as Brimeto.Vce.Core.Components.Project);
                 rdmBlock.RelatedObjects.Add(storedCrossSection.SerialNumber);
                 storedCrossSection.Color = Color.White;
                 for (int numb1 = negativePoints.Length - 1; numb1 >= 0; numb1--)
