@@ -823,26 +823,26 @@ namespace Brimeto.Vce.Data.SSF
                 binaryReader.ReadByte();
                 float corrRMS = binaryReader.ReadSingle();
                 SsfFeatureStatus quality = SsfFeatureStatus.Unknown;
-                byte num1 = binaryReader.ReadByte();
-                if ((num1 & 8) == 8)
+                byte statusFlags = binaryReader.ReadByte();
+                if ((statusFlags & 8) == 8)
                 {
                     quality = SsfFeatureStatus.Brimeto;
                 }
                 else
                 {
-                    if ((num1 & 14) == 6)
+                    if ((statusFlags & 14) == 6)
                     {
                         quality = SsfFeatureStatus.Login;
                     }
                     else
                     {
-                        if ((num1 & 14) == 2)
+                        if ((statusFlags & 14) == 2)
                         {
                             quality = SsfFeatureStatus.SmallLength;
                         }
                         else
                         {
-                            if ((num1 & 14) == 0)
+                            if ((statusFlags & 14) == 0)
                             {
                                 quality = SsfFeatureStatus.Unknown;
                             }
@@ -850,11 +850,11 @@ namespace Brimeto.Vce.Data.SSF
                     }
                 }
                 binaryReader.ReadByte();
-                byte num2 = binaryReader.ReadByte();
+                byte flaggedValue = binaryReader.ReadByte();
                 binaryReader.ReadByte();
 
                 _stationNumber += 1;
-                ProcessBeginFeature(quality, geometryType, isCollection, (num2 > 0), corrRMS);
+                ProcessBeginFeature(quality, geometryType, isCollection, (flaggedValue > 0), corrRMS);
             }
         }
 
@@ -941,24 +941,24 @@ namespace Brimeto.Vce.Data.SSF
             {
                 var binaryReader = new BinaryReader(memory);
 
-                float[] numArray1 = new float[3];
-                float[] singleArray = new float[3];
-                ushort[] numArray2 = new ushort[3];
+                float[] azimuthOffsetX = new float[3];
+                float[] attributeValue2Y = new float[3];
+                ushort[] tagType = new ushort[3];
                 uint[] numArray3 = new uint[3];
-                numArray1[0] = binaryReader.ReadSingle();
-                numArray1[1] = binaryReader.ReadSingle();
-                numArray1[2] = binaryReader.ReadSingle();
-                singleArray[0] = binaryReader.ReadSingle();
-                singleArray[1] = binaryReader.ReadSingle();
-                singleArray[2] = binaryReader.ReadSingle();
-                numArray2[0] = binaryReader.ReadUInt16();
-                numArray2[1] = binaryReader.ReadUInt16();
-                numArray2[2] = binaryReader.ReadUInt16();
-                ushort num2 = binaryReader.ReadUInt16();
+                azimuthOffsetX[0] = binaryReader.ReadSingle();
+                azimuthOffsetX[1] = binaryReader.ReadSingle();
+                azimuthOffsetX[2] = binaryReader.ReadSingle();
+                attributeValue2Y[0] = binaryReader.ReadSingle();
+                attributeValue2Y[1] = binaryReader.ReadSingle();
+                attributeValue2Y[2] = binaryReader.ReadSingle();
+                tagType[0] = binaryReader.ReadUInt16();
+                tagType[1] = binaryReader.ReadUInt16();
+                tagType[2] = binaryReader.ReadUInt16();
+                ushort flags = binaryReader.ReadUInt16();
                 numArray3[0] = binaryReader.ReadUInt32();
                 numArray3[1] = binaryReader.ReadUInt32();
                 numArray3[2] = binaryReader.ReadUInt32();
-                ProcessComplexOffset(num2, numArray2, numArray1, singleArray);
+                ProcessComplexOffset(flags, tagType, azimuthOffsetX, attributeValue2Y);
             }
         }
 
