@@ -122,11 +122,11 @@ namespace Brimeto.Vce.Data.RTXSolution
 
 		private bool FileIsAlreadyImported(string fileName, IProject iProject)
 		{
-			string text = SearchPath.ModifyDataFilePath(fileName, true);
+			string newPath = SearchPath.ModifyDataFilePath(fileName, true);
 			foreach (RawDataBlock item in RawDataContainer.ProvideRawDataContainer(iProject))
 			{
-				string text2 = SearchPath.ModifyDataFilePath(item.FileProperties.FullName, true);
-				if (text.ToLower() == text2.ToLower())
+				string importedPath = SearchPath.ModifyDataFilePath(item.FileProperties.FullName, true);
+				if (newPath.ToLower() == importedPath.ToLower())
 				{
 					return true;
 				}
