@@ -170,14 +170,14 @@ namespace Brimeto.Vce.ISTRAM.importer
                     else if (Path.GetExtension(fichero).ToLower() == ".ras")
                     {
                         new EjeVertical();
-                        Utilidades.tipoFicheroRAS str2 = Utilidades.compruebaFicheroRAS(fichero);
-                        if (str2 == Utilidades.tipoFicheroRAS.bien)
+                        Utilidades.tipoFicheroRAS tipoFichero = Utilidades.compruebaFicheroRAS(fichero);
+                        if (tipoFichero == Utilidades.tipoFicheroRAS.bien)
                         {
                             EjeVertical vertRAS = new EjeVertical();
                             vertRAS.leerFicheroRAS(fichero, iProject);
                             vertRAS.creaEjeAlzado(iProject, importInformation, block2, fichero, pv);
                         }
-                        else if (str2 == Utilidades.tipoFicheroRAS.bienSinTRA)
+                        else if (tipoFichero == Utilidades.tipoFicheroRAS.bienSinTRA)
                         {
                             EjeVertical vertRASMDT = new EjeVertical();
                             vertRASMDT.leerFicheroRASMDT(fichero, iProject);
