@@ -668,21 +668,21 @@ namespace DQMtype
 		public int NonNilEntries()
 		{
 			int Result = 0;
-			int num = Count() - 1;
-			int num2 = 0;
-			if (num >= num2)
+			int limit = Count() - 1;
+			int index = 0;
+			if (limit >= index)
 			{
 				// The loop bound is changed to Count so the do-while visits indexes 0 to Count-1
 				// and runs only when the list has items.
-				num++;
+				limit++;
 				do
 				{
-					if (this[num2] != null)
+					if (this[index] != null)
 					{
 						Result++;
 					}
-					num2++;
-				} while (num2 != num);
+					index++;
+				} while (index != limit);
 			}
 			return Result;
 		}
@@ -692,10 +692,10 @@ namespace DQMtype
 		/// </summary>
 		public bool AnyNonNilEntries()
 		{
-			int num = Count();
-			for (int num2 = 0; num2 < num; num2++)
+			int limit = Count();
+			for (int index = 0; index < limit; index++)
 			{
-				if (this[num2] != null)
+				if (this[index] != null)
 				{
 					return true;
 				}

@@ -53,41 +53,41 @@ namespace TTM
 		{
 			// Offsets are subtracted on save and added on load. Each value is checked before it is
 			// written.
-			double num = this.Y - Header.NorthingOffsetValue;
-			if (double.IsInfinity(num) || double.IsNaN(num))
+			double northing = this.Y - Header.NorthingOffsetValue;
+			if (double.IsInfinity(northing) || double.IsNaN(northing))
 			{
 				throw new OverflowException();
 			}
-			TTM.Units.TTM.WriteReal(S, num, (short)Header.VertexCoordinateSize);
-			double num2 = this.X - Header.EastingOffsetValue;
-			if (double.IsInfinity(num2) || double.IsNaN(num2))
+			TTM.Units.TTM.WriteReal(S, northing, (short)Header.VertexCoordinateSize);
+			double easting = this.X - Header.EastingOffsetValue;
+			if (double.IsInfinity(easting) || double.IsNaN(easting))
 			{
 				throw new OverflowException();
 			}
-			TTM.Units.TTM.WriteReal(S, num2, (short)Header.VertexCoordinateSize);
+			TTM.Units.TTM.WriteReal(S, easting, (short)Header.VertexCoordinateSize);
 			TTM.Units.TTM.WriteInteger(S, (this.Triangle != null) ? this.Triangle.Tag : 0, (short)Header.TriangleNumberSize);
 		}
 
 		public void LoadFromStream(TStream S, [In] TTTMHeaderRecord Header, TTriangles Triangles)
 		{
-			double num = TTM.Units.TTM.ReadReal(S, (short)Header.VertexCoordinateSize) + Header.NorthingOffsetValue;
-			if (double.IsInfinity(num) || double.IsNaN(num))
+			double northing = TTM.Units.TTM.ReadReal(S, (short)Header.VertexCoordinateSize) + Header.NorthingOffsetValue;
+			if (double.IsInfinity(northing) || double.IsNaN(northing))
 			{
 				throw new OverflowException();
 			}
-			this.Northing = num;
-			double num2 = TTM.Units.TTM.ReadReal(S, (short)Header.VertexCoordinateSize) + Header.EastingOffsetValue;
-			if (double.IsInfinity(num2) || double.IsNaN(num2))
+			this.Northing = northing;
+			double easting = TTM.Units.TTM.ReadReal(S, (short)Header.VertexCoordinateSize) + Header.EastingOffsetValue;
+			if (double.IsInfinity(easting) || double.IsNaN(easting))
 			{
 				throw new OverflowException();
 			}
-			this.Easting = num2;
-			int num3 = TTM.Units.TTM.ReadInteger(S, (short)Header.TriangleNumberSize);
+			this.Easting = easting;
+			int triangleNumber = TTM.Units.TTM.ReadInteger(S, (short)Header.TriangleNumberSize);
 			// Triangle numbers in the file start at 1, so 1 maps to Triangles[0]. Zero or any
 			// number past the end leaves the point with no triangle.
-			if (num3 > 0 && num3 <= Triangles.Count)
+			if (triangleNumber > 0 && triangleNumber <= Triangles.Count)
 			{
-				this.assignedTriangle = Triangles[num3 - 1];
+				this.assignedTriangle = Triangles[triangleNumber - 1];
 			}
 			else
 			{
