@@ -7,7 +7,7 @@ namespace ChainedWindowProcMgr
             /// <summary>
             /// The one class reference of TChainedWindowProcMgr, made by the static constructor.
             /// </summary>
-            public static ChainedWindowProcMgrClass afh;
+            public static ChainedWindowProcMgrClass ChainedWindowProcMgrInstance;
         }
     }
 }

@@ -581,7 +581,7 @@ namespace ChainedWindowProcMgr
 
 			static ChainedWindowProcMgrClass()
 			{
-				afh = new ChainedWindowProcMgrClass();
+				ChainedWindowProcMgrInstance = new ChainedWindowProcMgrClass();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TChainedWindowProcMgr).TypeHandle);
 			}
 

@@ -646,7 +646,7 @@ namespace DQMtype
 		/// </summary>
 		protected internal override ClassReference GetExpectedObjectType()
 		{
-			ClassReference Result = TDQMEntityBase.EntityClassRef.aex;
+			ClassReference Result = TDQMEntityBase.EntityClassRef.EntityInstance;
 			return Result;
 		}
 		

@@ -17,7 +17,7 @@ namespace DQMtype
 			public ArcEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMArcEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

@@ -17,7 +17,7 @@ namespace DQMtype
 			public CurveEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMCurveEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

@@ -14,7 +14,7 @@ namespace DQMtype
 		[ComVisible(false), CLSCompliant(false)]
 		public class EntityClassRef : ClassReference
 		{
-			public static EntityClassRef aex = new EntityClassRef();
+			public static EntityClassRef EntityInstance = new EntityClassRef();
 
 			public EntityClassRef()
 			{

@@ -17,7 +17,7 @@ namespace DQMtype
 			public LineEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMLineEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

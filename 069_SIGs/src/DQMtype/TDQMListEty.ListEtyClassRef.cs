@@ -26,7 +26,7 @@ namespace DQMtype
 			public ListEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMListEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

@@ -22,7 +22,7 @@ namespace DQMtype
 			public PointEtyRegistry()
 			{
 				FInstanceTypeHandle = typeof(TDQMPointEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

@@ -26,7 +26,7 @@ namespace DQMtype
 			public RayEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMRayEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

@@ -17,7 +17,7 @@ namespace DQMtype
 			public SpiralEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMSpiralEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

@@ -17,7 +17,7 @@ namespace DQMtype
 			public TextEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMTextEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

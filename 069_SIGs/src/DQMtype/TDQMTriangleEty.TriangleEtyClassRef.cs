@@ -26,7 +26,7 @@ namespace DQMtype
 			public TriangleEtyClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDQMTriangleEty).TypeHandle;
-				FClassParent = TDQMEntityBase.EntityClassRef.aex;
+				FClassParent = TDQMEntityBase.EntityClassRef.EntityInstance;
 			}
 		}
 	}

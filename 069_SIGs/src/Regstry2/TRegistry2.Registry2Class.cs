@@ -7,7 +7,7 @@ namespace Regstry2
             /// <summary>
             /// The one class reference of TRegistry2, made by the static constructor.
             /// </summary>
-            public static Registry2Class adm;
+            public static Registry2Class Registry2Instance;
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Regstry2
                 FInstanceTypeHandle = typeof(TRegistry2).TypeHandle;
                 // Reads the parent's static singleton, so the parent class reference must already
                 // be initialised when this constructor runs.
-                FClassParent = SeeThruRegistry.TSeeThruRegistry.SeeThruRegistryClass.adn;
+                FClassParent = SeeThruRegistry.TSeeThruRegistry.SeeThruRegistryClass.SeeThruRegistryInstance;
             }
 
             /// <summary>
@@ -28,7 +28,7 @@ namespace Regstry2
             /// </summary>
             static Registry2Class()
             {
-                adm = new Registry2Class();
+                Registry2Instance = new Registry2Class();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TRegistry2).TypeHandle);
             }
 

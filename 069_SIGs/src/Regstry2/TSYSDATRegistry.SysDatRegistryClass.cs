@@ -7,7 +7,7 @@ namespace Regstry2
             /// <summary>
             /// The one class reference of TSYSDATRegistry, made by the static constructor.
             /// </summary>
-            public static SysDatRegistryClass ado;
+            public static SysDatRegistryClass SysDatRegistryInstance;
         }
     }
 }

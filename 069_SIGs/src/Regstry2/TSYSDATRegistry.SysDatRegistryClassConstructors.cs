@@ -17,7 +17,7 @@ namespace Regstry2
             public SysDatRegistryClass()
             {
                 FInstanceTypeHandle = typeof(TSYSDATRegistry).TypeHandle;
-                FClassParent = TRegistry2.Registry2Class.adm;
+                FClassParent = TRegistry2.Registry2Class.Registry2Instance;
             }
 
             /// <summary>
@@ -26,7 +26,7 @@ namespace Regstry2
             /// </summary>
             static SysDatRegistryClass()
             {
-                ado = new SysDatRegistryClass();
+                SysDatRegistryInstance = new SysDatRegistryClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSYSDATRegistry).TypeHandle);
             }
 

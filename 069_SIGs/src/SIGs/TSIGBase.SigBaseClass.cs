@@ -7,7 +7,7 @@ namespace SIGs
             /// <summary>
             /// The one class reference of TSIGBase, made by the static constructor.
             /// </summary>
-            public static SigBaseClass adr;
+            public static SigBaseClass SigBaseInstance;
         }
     }
 }

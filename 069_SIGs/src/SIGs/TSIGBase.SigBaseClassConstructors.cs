@@ -27,7 +27,7 @@ namespace SIGs
             /// </summary>
             static SigBaseClass()
             {
-                adr = new SigBaseClass();
+                SigBaseInstance = new SigBaseClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSIGBase).TypeHandle);
             }
 

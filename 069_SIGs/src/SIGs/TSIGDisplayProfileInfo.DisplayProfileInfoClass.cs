@@ -7,7 +7,7 @@ namespace SIGs
             /// <summary>
             /// The one class reference of TSIGDisplayProfileInfo, made by the static constructor.
             /// </summary>
-            public static DisplayProfileInfoClass adv;
+            public static DisplayProfileInfoClass DisplayProfileInfoInstance;
         }
     }
 }

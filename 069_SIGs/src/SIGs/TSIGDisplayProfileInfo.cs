@@ -19,7 +19,7 @@ namespace SIGs
             public DisplayProfileInfoClass()
             {
                 FInstanceTypeHandle = typeof(TSIGDisplayProfileInfo).TypeHandle;
-                FClassParent = TSIGBase.SigBaseClass.adr;
+                FClassParent = TSIGBase.SigBaseClass.SigBaseInstance;
             }
 
             /// <summary>
@@ -28,7 +28,7 @@ namespace SIGs
             /// </summary>
             static DisplayProfileInfoClass()
             {
-                adv = new DisplayProfileInfoClass();
+                DisplayProfileInfoInstance = new DisplayProfileInfoClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSIGDisplayProfileInfo).TypeHandle);
             }
 

@@ -7,7 +7,7 @@ namespace SIGs
             /// <summary>
             /// The one class reference of TSIGList, made by the static constructor.
             /// </summary>
-            public static SigListClass adt;
+            public static SigListClass SigListInstance;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace SIGs
             /// </summary>
             static SigListClass()
             {
-                adt = new SigListClass();
+                SigListInstance = new SigListClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSIGList).TypeHandle);
             }
 

@@ -7,7 +7,7 @@ namespace SIGs
             /// <summary>
             /// The one class reference of TSIGMapViewMouseButtonChange, made by the static constructor.
             /// </summary>
-            public static MapViewMouseButtonChangeClass adu;
+            public static MapViewMouseButtonChangeClass MapViewMouseButtonChangeInstance;
         }
     }
 }

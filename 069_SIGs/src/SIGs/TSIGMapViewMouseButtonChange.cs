@@ -18,7 +18,7 @@ namespace SIGs
             public MapViewMouseButtonChangeClass()
             {
                 FInstanceTypeHandle = typeof(TSIGMapViewMouseButtonChange).TypeHandle;
-                FClassParent = TSIGBase.SigBaseClass.adr;
+                FClassParent = TSIGBase.SigBaseClass.SigBaseInstance;
             }
 
             /// <summary>
@@ -27,7 +27,7 @@ namespace SIGs
             /// </summary>
             static MapViewMouseButtonChangeClass()
             {
-                adu = new MapViewMouseButtonChangeClass();
+                MapViewMouseButtonChangeInstance = new MapViewMouseButtonChangeClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSIGMapViewMouseButtonChange).TypeHandle);
             }
 

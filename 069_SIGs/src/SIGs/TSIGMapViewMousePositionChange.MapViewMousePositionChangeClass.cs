@@ -7,7 +7,7 @@ namespace SIGs
             /// <summary>
             /// The one class reference of TSIGMapViewMousePositionChange, made by the static constructor.
             /// </summary>
-            public static MapViewMousePositionChangeClass adp;
+            public static MapViewMousePositionChangeClass MapViewMousePositionChangeInstance;
         }
     }
 }

@@ -19,7 +19,7 @@ namespace SIGs
             public MapViewMousePositionChangeClass()
             {
                 FInstanceTypeHandle = typeof(TSIGMapViewMousePositionChange).TypeHandle;
-                FClassParent = TSIGPositionChange.PositionChangeClass.adq;
+                FClassParent = TSIGPositionChange.PositionChangeClass.PositionChangeInstance;
             }
 
             /// <summary>
@@ -27,7 +27,7 @@ namespace SIGs
             /// </summary>
             static MapViewMousePositionChangeClass()
             {
-                adp = new MapViewMousePositionChangeClass();
+                MapViewMousePositionChangeInstance = new MapViewMousePositionChangeClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSIGMapViewMousePositionChange).TypeHandle);
             }
 

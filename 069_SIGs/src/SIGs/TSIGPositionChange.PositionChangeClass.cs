@@ -7,7 +7,7 @@ namespace SIGs
             /// <summary>
             /// The one class reference of TSIGPositionChange, made by the static constructor.
             /// </summary>
-            public static PositionChangeClass adq;
+            public static PositionChangeClass PositionChangeInstance;
         }
     }
 }

@@ -19,7 +19,7 @@ namespace SIGs
             public PositionChangeClass()
             {
                 FInstanceTypeHandle = typeof(TSIGPositionChange).TypeHandle;
-                FClassParent = TSIGBase.SigBaseClass.adr;
+                FClassParent = TSIGBase.SigBaseClass.SigBaseInstance;
             }
 
             /// <summary>
@@ -27,7 +27,7 @@ namespace SIGs
             /// </summary>
             static PositionChangeClass()
             {
-                adq = new PositionChangeClass();
+                PositionChangeInstance = new PositionChangeClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSIGPositionChange).TypeHandle);
             }
 

@@ -7,7 +7,7 @@ namespace SIGs
             /// <summary>
             /// The one class reference of TSIGs, made by the static constructor.
             /// </summary>
-            public static SigsClass ads;
+            public static SigsClass SigsInstance;
         }
     }
 }

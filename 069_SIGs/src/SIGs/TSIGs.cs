@@ -26,7 +26,7 @@ namespace SIGs
             /// </summary>
             static SigsClass()
             {
-                ads = new SigsClass();
+                SigsInstance = new SigsClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSIGs).TypeHandle);
             }
 

@@ -7,7 +7,7 @@ namespace SeeThruRegistry
             /// <summary>
             /// The one class reference of TSeeThruRegistry, made by the static constructor.
             /// </summary>
-            public static SeeThruRegistryClass adn;
+            public static SeeThruRegistryClass SeeThruRegistryInstance;
         }
     }
 }

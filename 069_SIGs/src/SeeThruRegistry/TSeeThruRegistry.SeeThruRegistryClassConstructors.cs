@@ -27,7 +27,7 @@ namespace SeeThruRegistry
             /// </summary>
             static SeeThruRegistryClass()
             {
-                adn = new SeeThruRegistryClass();
+                SeeThruRegistryInstance = new SeeThruRegistryClass();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TSeeThruRegistry).TypeHandle);
             }
 
