@@ -12,13 +12,13 @@ namespace Borland.Vcl.Units
 	internal sealed class DirectoryDialog : TForm
 	{
 		/// <summary>The label showing the chosen directory.</summary>
-		internal readonly TLabel vv = new TLabel();
+		internal readonly TLabel dirLabel = new TLabel();
 		/// <summary>The Help button.</summary>
-		internal readonly Button vt = new Button();
+		internal readonly Button helpButton = new Button();
 		/// <summary>The OK button.</summary>
-		internal readonly Button vr = new Button();
+		internal readonly Button okButton = new Button();
 		/// <summary>The Cancel button.</summary>
-		internal readonly Button vs = new Button();
+		internal readonly Button cancelButton = new Button();
 
 		private readonly TextBox path = new TextBox();
 		private bool allowCreate;
@@ -30,41 +30,41 @@ namespace Borland.Vcl.Units
 			BorderStyle = TFormBorderStyle.bsDialog;
 			ClientSize = new System.Drawing.Size(360, 110);
 			path.SetBounds(8, 8, 344, 20);
-			vv.SetBounds(8, 36, 344, 20);
-			vr.Text = "OK";
-			vr.SetBounds(112, 76, 75, 25);
-			vs.Text = "Cancel";
-			vs.SetBounds(194, 76, 75, 25);
-			vs.DialogResult = DialogResult.Cancel;
-			vt.Text = "&Help";
-			vt.SetBounds(276, 76, 75, 25);
-			vr.Click += (s, e) => Accept();
-			path.TextChanged += (s, e) => vv.Text = path.Text;
-			Controls.AddRange(new Control[] { path, vv, vr, vs, vt });
-			AcceptButton = vr;
-			CancelButton = vs;
+			dirLabel.SetBounds(8, 36, 344, 20);
+			okButton.Text = "OK";
+			okButton.SetBounds(112, 76, 75, 25);
+			cancelButton.Text = "Cancel";
+			cancelButton.SetBounds(194, 76, 75, 25);
+			cancelButton.DialogResult = DialogResult.Cancel;
+			helpButton.Text = "&Help";
+			helpButton.SetBounds(276, 76, 75, 25);
+			okButton.Click += (s, e) => Accept();
+			path.TextChanged += (s, e) => dirLabel.Text = path.Text;
+			Controls.AddRange(new Control[] { path, dirLabel, okButton, cancelButton, helpButton });
+			AcceptButton = okButton;
+			CancelButton = cancelButton;
 		}
 
 		/// <summary>Sets the starting directory.</summary>
-		internal void b(string Directory)
+		internal void SetDirectory(string Directory)
 		{
 			path.Text = Directory;
 		}
 
 		/// <summary>The directory chosen.</summary>
-		internal string b()
+		internal string GetDirectory()
 		{
 			return path.Text;
 		}
 
 		/// <summary>Whether a directory that does not exist may be chosen.</summary>
-		internal void b(bool AllowCreate)
+		internal void SetAllowCreate(bool AllowCreate)
 		{
 			allowCreate = AllowCreate;
 		}
 
 		/// <summary>Whether to ask before accepting a directory that does not exist.</summary>
-		internal void c(bool Prompt)
+		internal void SetPrompt(bool Prompt)
 		{
 			prompt = Prompt;
 		}

@@ -313,25 +313,25 @@ namespace Borland.Vcl.Units
 			bool selected = default(bool);
 			try
 			{
-			dialog.b(Directory);
-			dialog.b(((Options & TSelectDirOpts.sdAllowCreate) != 0));
-			dialog.c(((Options & TSelectDirOpts.sdPrompt) != 0));
+			dialog.SetDirectory(Directory);
+			dialog.SetAllowCreate(((Options & TSelectDirOpts.sdAllowCreate) != 0));
+			dialog.SetPrompt(((Options & TSelectDirOpts.sdPrompt) != 0));
 			// The dialog layout is designed at 96 DPI. On other settings it is scaled and
 			// re-centred on the screen.
 			if ((Forms.Screen.PixelsPerInch != 96))
 			{
 				dialog.ScaleBy(Forms.Screen.PixelsPerInch, 96);
-				dialog.vv.ParentFont = true;
+				dialog.dirLabel.ParentFont = true;
 				dialog.Left = ((Forms.Screen.Width / 2) - (dialog.Width / 2));
 				dialog.Top = ((Forms.Screen.Height / 2) - (dialog.Height / 2));
-				dialog.vv.Font.Color = Graphics.clGrayText;
+				dialog.dirLabel.Font.Color = Graphics.clGrayText;
 			}
 		
 			if ((HelpCtx == 0))
 			{
-				dialog.vt.Visible = false;
-				dialog.vr.Left = dialog.vs.Left;
-				dialog.vs.Left = dialog.vt.Left;
+				dialog.helpButton.Visible = false;
+				dialog.okButton.Left = dialog.cancelButton.Left;
+				dialog.cancelButton.Left = dialog.helpButton.Left;
 			}
 			else
 			{
@@ -343,7 +343,7 @@ namespace Borland.Vcl.Units
 			selected = (dialog.ShowModal() == 1);
 			if (selected)
 			{
-				Directory = dialog.b();
+				Directory = dialog.GetDirectory();
 				// Folders are created only after a confirmed selection, never on cancel.
 				if ((Options & TSelectDirOpts.sdPerformCreate) != 0)
 				{
