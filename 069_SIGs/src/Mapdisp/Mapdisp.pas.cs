@@ -51,18 +51,18 @@ namespace Mapdisp
 			Units.Mapdisp.RefreshCount = X; Units.Mapdisp.pendingCount = Y;
 			PrepareMousePos();
 			if (OnMouseDown != null) 
-				OnMouseDown((mapctrls.TMapSurface)Sender, Button, Shift, pv, pw);
+				OnMouseDown((mapctrls.TMapSurface)Sender, Button, Shift, FMouseX, FMouseY);
 			if (SIGMapViewMouseButtonChange != null) 
-				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseDown, Button, pv, pw, Shift);
+				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseDown, Button, FMouseX, FMouseY, Shift);
 		}
 
 		protected internal void MouseUp(System.Object Sender, Borland.Vcl.TMouseButton Button, Borland.Vcl.TShiftState Shift, System.Int32 X, System.Int32 Y)
 		{
 			PrepareMousePos();
 			if (OnMouseUp != null) 
-				OnMouseUp((mapctrls.TMapSurface)Sender, Button, Shift, pv, pw);
+				OnMouseUp((mapctrls.TMapSurface)Sender, Button, Shift, FMouseX, FMouseY);
 			if (SIGMapViewMouseButtonChange != null) 
-				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseUp, Button, pv, pw, Shift);
+				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseUp, Button, FMouseX, FMouseY, Shift);
 		}
 
 		protected internal void MouseWheelUp(System.Object Sender, Borland.Vcl.TShiftState Shift, Borland.Vcl.TPoint MousePos, ref System.Boolean Result)
@@ -94,29 +94,29 @@ namespace Mapdisp
 			// Order of delivery is the direct position handler first, then the shared hub, then
 			// the mouse-move handler.
 			if (OnPositionChange != null) 
-				OnPositionChange((mapctrls.TMapSurface)Sender, pv, pw);
+				OnPositionChange((mapctrls.TMapSurface)Sender, FMouseX, FMouseY);
 			if (SIGMapViewMousePositionChange != null) 
-				SIGMapViewMousePositionChange.Publish(Sender, pv, pw, Shift);
+				SIGMapViewMousePositionChange.Publish(Sender, FMouseX, FMouseY, Shift);
 			if (OnMouseMove != null) 
-				OnMouseMove((mapctrls.TMapSurface)Sender, Shift, pv, pw);
+				OnMouseMove((mapctrls.TMapSurface)Sender, Shift, FMouseX, FMouseY);
 		}
 
 		protected internal void ClickOnMap(System.Object Sender)
 		{
 			PrepareMousePos();
 			if (OnMouseClick != null) 
-				OnMouseClick((mapctrls.TMapSurface)Sender, pv, pw);
+				OnMouseClick((mapctrls.TMapSurface)Sender, FMouseX, FMouseY);
 			if (SIGMapViewMouseButtonChange != null) 
-				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseClick, TMouseButton.mbLeft, pv, pw, default(TShiftState));
+				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseClick, TMouseButton.mbLeft, FMouseX, FMouseY, default(TShiftState));
 		}
 
 		protected internal void DblClickOnMap(System.Object Sender)
 		{
 			PrepareMousePos();
 			if (OnMouseDblClick != null) 
-				OnMouseDblClick((mapctrls.TMapSurface)Sender, pv, pw);
+				OnMouseDblClick((mapctrls.TMapSurface)Sender, FMouseX, FMouseY);
 			if (SIGMapViewMouseButtonChange != null) 
-				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseDblClick, TMouseButton.mbLeft, pv, pw, default(TShiftState));
+				SIGMapViewMouseButtonChange.Publish(Sender, TSIGMouseButtonChangeEvent.sig_mbcMouseDblClick, TMouseButton.mbLeft, FMouseX, FMouseY, default(TShiftState));
 		}
 
 		protected internal void PrepareMousePos()
@@ -127,17 +127,17 @@ namespace Mapdisp
 			// click and wheel handlers that carry no coordinates still get a map position.
 			NativeApi.GetCursorPos(out xy);
 			xy = ((Borland.Vcl.TControl)MapView).ScreenToClient(xy);
-			MapView.TransformFromDisplay(xy.X, xy.Y, ref pv, ref pw);
-			this.c = true;
-			if (! this.c)
+			MapView.TransformFromDisplay(xy.X, xy.Y, ref FMouseX, ref FMouseY);
+			this.FMousePosAvailable = true;
+			if (! this.FMousePosAvailable)
 			{
-				pv = MapView.GetOriginX() - 1;
-				pw = MapView.GetOriginY() - 1;
+				FMouseX = MapView.GetOriginX() - 1;
+				FMouseY = MapView.GetOriginY() - 1;
 			}
-			// The offsets from the map origin are kept as well. For example, pv 105 with origin X
-			// 100 gives px 5.
-			px = pv - MapView.GetOriginX();
-			this.d = pw - MapView.GetOriginY();
+			// The offsets from the map origin are kept as well. For example, FMouseX 105 with origin X
+			// 100 gives FMouseOffsetX 5.
+			FMouseOffsetX = FMouseX - MapView.GetOriginX();
+			this.FMouseOffsetY = FMouseY - MapView.GetOriginY();
 		}
 
 		protected internal override void SetMapView(mapctrls.TMapSurface AView)
@@ -166,12 +166,12 @@ namespace Mapdisp
 			t = 0;
 			// An EListError means the list changed during the loop. The loop stops there instead
 			// of failing the whole notification.
-			var _0_to1 = this.a.Count - 1;
+			var _0_to1 = this.FMapDisplayers.Count - 1;
 			for (var i = t; i <= _0_to1; i++)
 			{
 				try
 				{
-					NotifySiblingMapSurfaceDisplayed((mapctrls.TMapDisplayBase)this.a[i]);
+					NotifySiblingMapSurfaceDisplayed((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]);
 				}
 				catch (EListError)
 				{
@@ -186,12 +186,12 @@ namespace Mapdisp
 
 			base.NotifyMapSurfaceHidden();
 			t = 0;
-			var _0_to1 = this.a.Count - 1;
+			var _0_to1 = this.FMapDisplayers.Count - 1;
 			for (var i = t; i <= _0_to1; i++)
 			{
 				try
 				{
-					NotifySiblingMapSurfaceHidden((mapctrls.TMapDisplayBase)this.a[i]);
+					NotifySiblingMapSurfaceHidden((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]);
 				}
 				catch (EListError)
 				{
@@ -208,7 +208,7 @@ namespace Mapdisp
 			{
 				TMapDisplayerList by;
 
-				by = this.a;
+				by = this.FMapDisplayers;
 				return by;
 			}
 		}
@@ -216,11 +216,11 @@ namespace Mapdisp
 		public TMapDisplay(System.ComponentModel.Component AOwner): base(AOwner)
 		{
 			OnPositionChange = null;
-			this.a = new TMapDisplayerList();
-			this.c = false;
-			this.ps = false;
-			this.b = false;
-			this.pu = "";
+			this.FMapDisplayers = new TMapDisplayerList();
+			this.FMousePosAvailable = false;
+			this.FDrawScale = false;
+			this.FDrawWaterMark = false;
+			this.FWaterMark = "";
 		}
 
 		public TMapDisplay()
@@ -266,19 +266,19 @@ namespace Mapdisp
 					Int32 t;
 
 					t = 0;
-					var _0_to1 = this.a.Count - 1;
+					var _0_to1 = this.FMapDisplayers.Count - 1;
 					for (var i = t; i <= _0_to1; i++)
 					{
 						try
 						{
-							if (((mapctrls.TMapDisplayBase)this.a[i]).DisplayPlane == L) 
+							if (((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]).DisplayPlane == L) 
 							{
 								// Once display_in_progress is false, the rest of this plane's
 								// layers are skipped.
 								if (display_in_progress) 
 								{
-									((mapctrls.TMapDisplayBase)this.a[i]).MapView = (mapctrls.TMapSurface)FMapView;
-									((mapctrls.TMapDisplayBase)this.a[i]).Paint();
+									((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]).MapView = (mapctrls.TMapSurface)FMapView;
+									((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]).Paint();
 								}
 								else
 								 break;
@@ -306,15 +306,15 @@ namespace Mapdisp
 
 			base.RefreshForegroundPlane();
 			t = 0;
-			var _0_to1 = this.a.Count - 1;
+			var _0_to1 = this.FMapDisplayers.Count - 1;
 			for (var i = t; i <= _0_to1; i++)
 			{
 				try
 				{
-					if (((mapctrls.TMapDisplayBase)this.a[i]).DisplayPlane == TMapControlDisplayPlane.mcdpForegroundPlane) 
+					if (((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]).DisplayPlane == TMapControlDisplayPlane.mcdpForegroundPlane) 
 					{
-						((mapctrls.TMapDisplayBase)this.a[i]).MapView = (mapctrls.TMapSurface)FMapView;
-						((mapctrls.TMapDisplayBase)this.a[i]).Paint();
+						((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]).MapView = (mapctrls.TMapSurface)FMapView;
+						((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]).Paint();
 					}
 				}
 				catch (EListError)
@@ -330,12 +330,12 @@ namespace Mapdisp
 
 			base.Abort();
 			t = 0;
-			var _0_to1 = this.a.Count - 1;
+			var _0_to1 = this.FMapDisplayers.Count - 1;
 			for (var i = t; i <= _0_to1; i++)
 			{
 				try
 				{
-					((mapctrls.TMapDisplayBase)this.a[i]).Abort();
+					((mapctrls.TMapDisplayBase)this.FMapDisplayers[i]).Abort();
 				}
 				catch (EListError)
 				{
@@ -348,7 +348,7 @@ namespace Mapdisp
 		{
 			System.Boolean by;
 
-			by = this.c;
+			by = this.FMousePosAvailable;
 			return by;
 		}
 
@@ -360,7 +360,7 @@ namespace Mapdisp
 			// Pass false to reuse the last computed position without reading the cursor again.
 			if (ReCheckMousePosition) 
 				PrepareMousePos();
-			MouseX = pv; MouseY = pw;
+			MouseX = FMouseX; MouseY = FMouseY;
 		}
 
 		public override System.String GetTimingString()
@@ -374,13 +374,13 @@ namespace Mapdisp
 		public override void AddDisplayer(mapctrls.TMapDisplayBase AMapDisplayer)
 		{
 			// Adding a layer that is already listed does nothing, so each layer appears once.
-			if (this.a.IndexOf(AMapDisplayer) == -1) 
-				this.a.Add(AMapDisplayer);
+			if (this.FMapDisplayers.IndexOf(AMapDisplayer) == -1) 
+				this.FMapDisplayers.Add(AMapDisplayer);
 		}
 
 		public override void RemoveDisplayer(mapctrls.TMapDisplayBase AMapDisplayer)
 		{
-			this.a.Remove(AMapDisplayer);
+			this.FMapDisplayers.Remove(AMapDisplayer);
 		}
 
 		public override void ReplaceDisplayer(mapctrls.TMapDisplayBase AMapDisplayer, mapctrls.TMapDisplayBase AWithMapDisplayer)
@@ -389,20 +389,20 @@ namespace Mapdisp
 
 			// The old index is taken before removal, so the replacement can go back into the same
 			// slot. If the old layer was not listed, the new one stays at the end.
-			i = this.a.IndexOf(AMapDisplayer);
+			i = this.FMapDisplayers.IndexOf(AMapDisplayer);
 			RemoveDisplayer(AMapDisplayer);
 			AddDisplayer(AWithMapDisplayer);
-			if ((this.a.Count > 0 && i != -1))
-				this.a.Move(this.a.Count - 1, i);
+			if ((this.FMapDisplayers.Count > 0 && i != -1))
+				this.FMapDisplayers.Move(this.FMapDisplayers.Count - 1, i);
 		}
 
 		public override void BringDisplayerToFront(mapctrls.TMapDisplayBase AMapDisplayer)
 		{
 			Int32 i;
 
-			i = this.a.IndexOf(AMapDisplayer);
+			i = this.FMapDisplayers.IndexOf(AMapDisplayer);
 			if (i != -1) 
-				this.a.Move(i, this.a.Count - 1);
+				this.FMapDisplayers.Move(i, this.FMapDisplayers.Count - 1);
 		}
 
 		public TMapSurface MapView
@@ -423,11 +423,11 @@ namespace Mapdisp
 		{
 			get
 			{
-				return this.ps;
+				return this.FDrawScale;
 			}
 			set
 			{
-				this.ps = value;
+				this.FDrawScale = value;
 			}
 		}
 
@@ -437,11 +437,11 @@ namespace Mapdisp
 		{
 			get
 			{
-				return this.pu;
+				return this.FWaterMark;
 			}
 			set
 			{
-				this.pu = value;
+				this.FWaterMark = value;
 			}
 		}
 
@@ -452,11 +452,11 @@ namespace Mapdisp
 		{
 			get
 			{
-				return this.b;
+				return this.FDrawWaterMark;
 			}
 			set
 			{
-				this.b = value;
+				this.FDrawWaterMark = value;
 			}
 		}
 
@@ -478,7 +478,7 @@ namespace Mapdisp
 
 			static TMapDisplayFactory()
 			{
-				afc = new TMapDisplay.TMapDisplayFactory();
+				FactoryInstance = new TMapDisplay.TMapDisplayFactory();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TMapDisplay).TypeHandle);
 			}
 

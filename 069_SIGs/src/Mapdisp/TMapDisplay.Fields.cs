@@ -8,34 +8,34 @@ namespace Mapdisp
 	public partial class TMapDisplay
 	{
 		/// <summary>The displayers drawn on this display's surface.</summary>
-		internal TMapDisplayerList a;
+		internal TMapDisplayerList FMapDisplayers;
 
 		/// <summary>The DrawWaterMark setting.</summary>
-		internal bool b;
+		internal bool FDrawWaterMark;
 
 		/// <summary>True once the mouse position has been turned into map coordinates.</summary>
-		internal bool c;
+		internal bool FMousePosAvailable;
 
 		/// <summary>The mouse's offset from the map origin along Y.</summary>
-		internal double d;
+		internal double FMouseOffsetY;
 
 		/// <summary>The DrawScale setting.</summary>
-		internal bool ps;
+		internal bool FDrawScale;
 
 		/// <summary>The watermark text.</summary>
-		internal string pu;
+		internal string FWaterMark;
 
 		/// <summary>The mouse position on the map.</summary>
-		internal double pv;
+		internal double FMouseX;
 
-		internal double pw;
+		internal double FMouseY;
 
 		/// <summary>The mouse's offset from the map origin along X.</summary>
-		internal double px;
+		internal double FMouseOffsetX;
 
 		protected internal bool Disposed_;
 
-		internal static TMapDisplayFactory afc;
+		internal static TMapDisplayFactory FactoryInstance;
 
 		public SurfacePositionHandler OnPositionChange;
 
@@ -55,7 +55,7 @@ namespace Mapdisp
 
 		public partial class TMapDisplayFactory
 		{
-			public static TMapDisplayFactory instance { get { return afc; } }
+			public static TMapDisplayFactory instance { get { return FactoryInstance; } }
 		}
 	}
 }
