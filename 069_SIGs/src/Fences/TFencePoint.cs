@@ -15,10 +15,10 @@ namespace Fences
 		internal double x, y, z;
 
 		/// <summary>The fence the point belongs to, set by the list.</summary>
-		internal TFencePointList oo;
+		internal TFencePointList fenceList;
 
 		/// <summary>Set when the point moves; the list clears it through its Changed.</summary>
-		internal bool os;
+		internal bool changed;
 
 		public TFencePoint()
 		{
@@ -33,11 +33,11 @@ namespace Fences
 
 		private void Moved()
 		{
-			os = true;
-			if (oo != null) oo.NotifyFencePointChanged(this);
+			changed = true;
+			if (fenceList != null) fenceList.NotifyFencePointChanged(this);
 		}
 
-		public bool Changed { get { return os; } }
+		public bool Changed { get { return changed; } }
 
 		public double X { get { return x; } set { x = value; Moved(); } }
 
@@ -69,11 +69,11 @@ namespace Fences
 		/// Class reference of TFencePoint.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class cv : ClassReference
+		public class FencePointClassRef : ClassReference
 		{
-			public static cv aen = new cv();
+			public static FencePointClassRef Instance = new FencePointClassRef();
 
-			public cv()
+			public FencePointClassRef()
 			{
 				FInstanceTypeHandle = typeof(TFencePoint).TypeHandle;
 			}

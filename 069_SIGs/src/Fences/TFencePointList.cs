@@ -79,7 +79,7 @@ public class TFencePointList : XMLUtils.TXMLObjectList
 			{
 				// Pushes the flag down to every point, so clearing Changed also clears each
 				// point's state and GetChanged then returns false.
-				this[Index].os = Value;
+				this[Index].changed = Value;
 				Index ++;
 			}
 			while (!(Index == LastIndex + 1));
@@ -145,7 +145,7 @@ public class TFencePointList : XMLUtils.TXMLObjectList
 	
 	protected internal override ClassReference GetExpectedObjectType()
 	{
-		ClassReference result = TFencePoint.cv.aen;
+		ClassReference result = TFencePoint.FencePointClassRef.Instance;
 		return result;
 	}
 	
@@ -161,19 +161,19 @@ public class TFencePointList : XMLUtils.TXMLObjectList
 	/// </summary>
 	protected internal override void DoItemAdded(object AObject)
 	{
-		((TFencePoint) AObject).oo = this;
+		((TFencePoint) AObject).fenceList = this;
 		Changed = true;
 	}
 	
 	protected internal override void DoItemRemoved(object AObject)
 	{
-		((TFencePoint) AObject).oo = null;
+		((TFencePoint) AObject).fenceList = null;
 		Changed = true;
 	}
 	
 	protected internal override void DoItemExtracted(object AObject)
 	{
-		((TFencePoint) AObject).oo = null;
+		((TFencePoint) AObject).fenceList = null;
 		Changed = true;
 	}
 	
