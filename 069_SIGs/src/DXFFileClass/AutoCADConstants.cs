@@ -164,7 +164,7 @@ namespace DXFFileClass
     protected internal override Borland.Delphi.ClassReference GetExpectedObjectType() {
       Borland.Delphi.ClassReference result;
       
-      result = DXFFileClass.TDXFEntity.ih.aji;
+      result = DXFFileClass.TDXFEntity.DXFEntityClassRef.Instance;
       return result;
     }
     protected internal DXFFileClass.TDXFEntity Get(System.Int32 Index) {
@@ -199,9 +199,9 @@ namespace DXFFileClass
   public class TDXFPolyLineEntityList: TDXFEntityList {
     internal TDXFPolyLineEntity PolyLine;
     protected internal override void DoItemAdded(System.Object AObject) { base.DoItemAdded(AObject);
-      // Only line entities, and arc entities whose zc is false, get past this assertion.
+      // Only line entities, and arc entities whose Is3DArc is false, get past this assertion.
       if (!(AObject is TDXFLineEntity))
-        if (!(AObject is TDXFArcEntity) || ((TDXFArcEntity)AObject).zc)
+        if (!(AObject is TDXFArcEntity) || ((TDXFArcEntity)AObject).Is3DArc)
           Borland.Delphi.Units.System.Assert("Assertion failure", "C:\\Dev v7.6-CYRAREX\\libraries\\dxfio\\DXFFileClass.pas", 1212);
       // Each added item must match the owning polyline's 2-D or 3-D state. The check is skipped
       // while Count() is zero.

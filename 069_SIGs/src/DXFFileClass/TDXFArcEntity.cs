@@ -6,7 +6,7 @@ namespace DXFFileClass
 {
 	/// <summary>
 	/// A DXF ARC about (CX, CY) from its start point to its end point, turning clockwise or not;
-	/// with a single edge point it is a full CIRCLE. zc marks a 3-D arc, one that carries heights.
+	/// with a single edge point it is a full CIRCLE. Is3DArc marks a 3-D arc, one that carries heights.
 	/// </summary>
 	[TUnitName("DXFFileClass")]
 	public class TDXFArcEntity : TDXFEntity
@@ -15,7 +15,7 @@ namespace DXFFileClass
 
 		public bool Clockwise;
 
-		internal bool zc;
+		internal bool Is3DArc;
 
 		public bool SingleArcEdgePoint;
 
@@ -25,7 +25,7 @@ namespace DXFFileClass
 			X2 = AX2; Y2 = AY2; Z2 = AZ2;
 			CX = ACX; CY = ACY; CZ = ACZ;
 			Clockwise = AClockwise;
-			zc = AIs3D;
+			Is3DArc = AIs3D;
 			SingleArcEdgePoint = ASingleArcEdgePoint;
 		}
 
@@ -44,7 +44,7 @@ namespace DXFFileClass
 			GetStartEndAnglesRadius(ref start, ref end, ref radius);
 			Units.DXFFileClass.WriteIntAndText(ref F, 0, SingleArcEdgePoint ? "CIRCLE" : "ARC");
 			base.SaveToFile(ref F, OutputUnits);
-			Units.DXFFileClass.WriteCoordinates(ref F, 0, CX, CY, zc ? CZ : Pas_DECL.Units.Pas_DECL.nullreal, OutputUnits);
+			Units.DXFFileClass.WriteCoordinates(ref F, 0, CX, CY, Is3DArc ? CZ : Pas_DECL.Units.Pas_DECL.nullreal, OutputUnits);
 			Units.DXFFileClass.WriteIntAndText(ref F, 40, Locale.Units.Locale.NoLocaleFloatToStrF(Units.DXFFileClass.ConvertToMetres(radius, OutputUnits), 6));
 			if (!SingleArcEdgePoint)
 			{
@@ -80,11 +80,11 @@ namespace DXFFileClass
 
 		public override void ConvertTo2D()
 		{
-			zc = false;
+			Is3DArc = false;
 			Z1 = Z2 = CZ = Pas_DECL.Units.Pas_DECL.nullreal;
 		}
 
-		public override bool Is3D() { return zc; }
+		public override bool Is3D() { return Is3DArc; }
 
 		public override double GetInitialHeight() { return Z1; }
 	}

@@ -49,11 +49,11 @@ namespace DXFFileClass
 		/// Class reference of TDXFEntity.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class ih : ClassReference
+		public class DXFEntityClassRef : ClassReference
 		{
-			public static ih aji = new ih();
+			public static DXFEntityClassRef Instance = new DXFEntityClassRef();
 
-			public ih()
+			public DXFEntityClassRef()
 			{
 				FInstanceTypeHandle = typeof(TDXFEntity).TypeHandle;
 			}
