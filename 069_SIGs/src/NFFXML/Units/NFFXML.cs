@@ -32,8 +32,8 @@ namespace NFFXML.Units {
             NFFXMLDataIslandManager = new TNFFXMLDataIslandManager();
             // Both data-section classes must be registered before any file is read or written, or
             // their sections cannot be recognised.
-            NFFXMLDataIslandManager.RegisterDataIslandClass(TNFFGestaltDataIsland.gh.ahn);
-            NFFXMLDataIslandManager.RegisterDataIslandClass(TNFFInstructionsDataIsland.gi.aho);
+            NFFXMLDataIslandManager.RegisterDataIslandClass(TNFFGestaltDataIsland.GestaltDataIslandClassRef.GestaltInstance);
+            NFFXMLDataIslandManager.RegisterDataIslandClass(TNFFInstructionsDataIsland.InstructionsDataIslandClassRef.InstructionsInstance);
         }
 
         /// <summary>

@@ -9,11 +9,11 @@ namespace NFFXML
 		/// Class reference of TNFFInstructionsDataIsland, registered with the data island manager.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class gi : TNFFXMLDataIsland.DataIslandClassRef
+		public class InstructionsDataIslandClassRef : TNFFXMLDataIsland.DataIslandClassRef
 		{
-			public static gi aho = new gi();
+			public static InstructionsDataIslandClassRef InstructionsInstance = new InstructionsDataIslandClassRef();
 
-			public gi()
+			public InstructionsDataIslandClassRef()
 			{
 				FInstanceTypeHandle = typeof(TNFFInstructionsDataIsland).TypeHandle;
 				FClassParent = TNFFXMLDataIsland.DataIslandClassRef.Instance;

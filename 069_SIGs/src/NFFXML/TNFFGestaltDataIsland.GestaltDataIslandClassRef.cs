@@ -9,11 +9,11 @@ namespace NFFXML
 		/// Class reference of TNFFGestaltDataIsland, registered with the data island manager.
 		/// </summary>
 		[ComVisible(false), CLSCompliant(false)]
-		public class gh : TNFFXMLDataIsland.DataIslandClassRef
+		public class GestaltDataIslandClassRef : TNFFXMLDataIsland.DataIslandClassRef
 		{
-			public static gh ahn = new gh();
+			public static GestaltDataIslandClassRef GestaltInstance = new GestaltDataIslandClassRef();
 
-			public gh()
+			public GestaltDataIslandClassRef()
 			{
 				FInstanceTypeHandle = typeof(TNFFGestaltDataIsland).TypeHandle;
 				FClassParent = TNFFXMLDataIsland.DataIslandClassRef.Instance;
