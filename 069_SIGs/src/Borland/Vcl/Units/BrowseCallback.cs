@@ -26,11 +26,11 @@ namespace Borland.Vcl.Units
 		/// <summary>
 		/// Called once the dialog has closed; the callback holds nothing that needs releasing.
 		/// </summary>
-		public void a()
+		public void Release()
 		{
 		}
 
-		public int a(IntPtr Wnd, uint uMsg, IntPtr lParam, IntPtr lpData)
+		public int Callback(IntPtr Wnd, uint uMsg, IntPtr lParam, IntPtr lpData)
 		{
 			if (uMsg == BFFM_INITIALIZED && !string.IsNullOrEmpty(initialDirectory))
 				SendMessage(Wnd, BFFM_SETSELECTIONW, new IntPtr(1), initialDirectory);

@@ -443,7 +443,7 @@ namespace Borland.Vcl.Units
 				IntPtr itemIdList;
 				try
 				{
-				browseInfo.lpfn = new BFFCALLBACK(callback.a);
+				browseInfo.lpfn = new BFFCALLBACK(callback.Callback);
 				browseInfo.lParam = IntPtr.Zero;
 				// The new-style dialog needs an apartment-threaded thread. If this thread is
 				// already multithreaded, CoInitializeEx returns RPC_E_CHANGED_MODE. The new-UI bit
@@ -490,7 +490,7 @@ namespace Borland.Vcl.Units
 				}
 				finally
 				{
-				callback.a();
+				callback.Release();
 				}
 				selected = (itemIdList != IntPtr.Zero);
 				if (selected)
