@@ -14,7 +14,7 @@ namespace LanguageDLL.Units
         /// Picks the language module. No separate language module ships with this part, so the
         /// program's own module set by InitResourceDll stays in use.
         /// </summary>
-        internal static void a()
+        internal static void SelectLanguageModule()
         {
         }
 
@@ -22,7 +22,7 @@ namespace LanguageDLL.Units
         /// Releases the language module at exit: the handle goes back to zero. The program's own
         /// module is never freed.
         /// </summary>
-        internal static void b()
+        internal static void FreeLanguageModule()
         {
             LanguageDLLHandle = System.IntPtr.Zero;
         }

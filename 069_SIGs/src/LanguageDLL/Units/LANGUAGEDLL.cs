@@ -36,16 +36,16 @@ namespace LanguageDLL.Units
 
         public static void Finalization()
         {
-            b();
+            FreeLanguageModule();
         }
 
         /// <summary>
-        /// The resource handle is set to this module's own instance before a() runs.
+        /// The resource handle is set to this module's own instance before SelectLanguageModule runs.
         /// </summary>
         public static void InitResourceDll()
         {
             SetResourceDLLHandle(Borland.Vcl.Units.WinUtils.HInstance());
-            a();
+            SelectLanguageModule();
         }
     }
 }
