@@ -230,10 +230,10 @@ namespace LibUtils
             /// </summary>
             public static string TextToHTMLTokens([In] string s)
             {
-                string result = Borland.Vcl.Units.SysUtils.StringReplace(s, "&", "&amp;", (TReplaceFlags)1);
-                result = Borland.Vcl.Units.SysUtils.StringReplace(result, ">", "&gt;", (TReplaceFlags)1);
-                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "<", "&lt;", (TReplaceFlags)1);
-                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "\"", "&quot;", (TReplaceFlags)1);
+                string result = Borland.Vcl.Units.SysUtils.StringReplace(s, "&", "&amp;", TReplaceFlags.rfReplaceAll);
+                result = Borland.Vcl.Units.SysUtils.StringReplace(result, ">", "&gt;", TReplaceFlags.rfReplaceAll);
+                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "<", "&lt;", TReplaceFlags.rfReplaceAll);
+                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "\"", "&quot;", TReplaceFlags.rfReplaceAll);
                 result = Borland.Vcl.Units.SysUtils.StringReplace(result, "\r\n", "<BR>", (TReplaceFlags)3);
                 result = Borland.Vcl.Units.SysUtils.StringReplace(result, "\n", "<BR>", (TReplaceFlags)3);
                 return result;
@@ -246,10 +246,10 @@ namespace LibUtils
             public static string HTMLTokensToText([In] string s)
             {
                 string result = Borland.Vcl.Units.SysUtils.StringReplace(s, "<BR>", "\r\n", (TReplaceFlags)3);
-                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&amp;", "&", (TReplaceFlags)1);
-                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&gt;", ">", (TReplaceFlags)1);
-                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&lt;", "<", (TReplaceFlags)1);
-                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&quot;", "\"", (TReplaceFlags)1);
+                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&amp;", "&", TReplaceFlags.rfReplaceAll);
+                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&gt;", ">", TReplaceFlags.rfReplaceAll);
+                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&lt;", "<", TReplaceFlags.rfReplaceAll);
+                result = Borland.Vcl.Units.SysUtils.StringReplace(result, "&quot;", "\"", TReplaceFlags.rfReplaceAll);
                 return result;
             }
 
