@@ -204,8 +204,7 @@ internal sealed class NativeApi
     /// </summary>
     internal static uint PackRgb(byte r, byte g, byte b)
     {
-        uint retval = ((uint) r) | (((uint) g) << ((int) 8)) | (((uint) b) << ((int) 16));
-        return retval;
+        return ((uint) r) | (((uint) g) << 8) | (((uint) b) << 16);
     }
     
     /// <summary>
@@ -214,8 +213,7 @@ internal sealed class NativeApi
     /// </summary>
     internal static byte GetRedComponent(uint cr)
     {
-        byte retval = (byte) cr;
-        return retval;
+        return (byte) cr;
     }
     
     /// <summary>
@@ -223,8 +221,7 @@ internal sealed class NativeApi
     /// </summary>
     internal static byte GetGreenComponent(uint cr)
     {
-        byte retval = (byte) (((uint) (cr & ((long) 65280L))) >> ((int) 8));
-        return retval;
+        return (byte) (((uint) (cr & 65280L)) >> 8);
     }
     
     /// <summary>
@@ -233,8 +230,7 @@ internal sealed class NativeApi
     /// </summary>
     internal static byte GetBlueComponent(uint cr)
     {
-        byte retval = (byte) (((uint) (cr & ((long) 16711680L))) >> ((int) 16));
-        return retval;
+        return (byte) (((uint) (cr & 16711680L)) >> 16);
     }
     
     /// <summary>

@@ -43,7 +43,7 @@ namespace NFFTypes.Units
 		/// <summary>
 		/// Default tolerance, clamped at load to 0.001..10.
 		/// </summary>
-		public static double kNFFSVLArcDecompositionTolerance = (double)0.002;
+		public static double kNFFSVLArcDecompositionTolerance = 0.002;
 		public static Borland.Delphi.AnsiString kNFFSurfaceFileMajicNumber;
 		public static Borland.Delphi.AnsiString kNFFLineworkFileMajicNumber;
 		public static Borland.Delphi.AnsiString kNFFIndexFileMajicNumber;
