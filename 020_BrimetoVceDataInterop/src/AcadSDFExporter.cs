@@ -9,7 +9,7 @@ namespace Brimeto.Vce.Data.Interop
   [Guid("AF4DA6C0-D42A-495A-9738-A82682A20E11")]
   public class AcadSDFExporter : AcadExporterBase, IExporter
   {
-    #region STEP13
+    #region Exporter Properties
 
     string prollemDescription;
     public string DefaultFileExtension
@@ -53,7 +53,7 @@ namespace Brimeto.Vce.Data.Interop
     }
     #endregion
 
-    #region STEP28
+    #region Progress
     ProgressEventHandler ProgressRaiser;
     public event ProgressEventHandler Progress
     {
@@ -68,7 +68,7 @@ namespace Brimeto.Vce.Data.Interop
 
     #endregion
 
-    #region STEP37
+    #region Export
     /// <summary>
     /// Implementation of IExporter.Export.
     /// </summary>
