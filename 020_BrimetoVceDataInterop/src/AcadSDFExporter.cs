@@ -11,7 +11,7 @@ namespace Brimeto.Vce.Data.Interop
   {
     #region Exporter Properties
 
-    string prollemDescription;
+    string problemDescription;
     public string DefaultFileExtension
     {
       get { return ".SDF"; }
@@ -35,8 +35,8 @@ namespace Brimeto.Vce.Data.Interop
     public string ProblemDescription
     {
 
-      set { this.prollemDescription = value; }
-      get { return prollemDescription; }
+      set { this.problemDescription = value; }
+      get { return problemDescription; }
 
     }
 
