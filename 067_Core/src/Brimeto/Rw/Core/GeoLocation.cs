@@ -18,9 +18,9 @@ namespace Brimeto.Rw.Core
     {
       // Bounds are in radians, so a value in degrees such as 49 is rejected.
       if (latitude < -Math.PI / 2.0 || latitude > Math.PI / 2.0)
-        throw new ArgumentOutOfRangeException(nameof (latitude), string.Format((IFormatProvider) NumberFormatInfo.InvariantInfo, "Latitude must be less than 90 (pi / 2)degrees North and more than -90 (-pi / 2) degrees North. Value provided was {0}.", (object) latitude));
+        throw new ArgumentOutOfRangeException(nameof (latitude), string.Format(NumberFormatInfo.InvariantInfo, "Latitude must be less than 90 (pi / 2)degrees North and more than -90 (-pi / 2) degrees North. Value provided was {0}.", latitude));
       if (longitude < -Math.PI || longitude > Math.PI)
-        throw new ArgumentOutOfRangeException(nameof (longitude), string.Format((IFormatProvider) NumberFormatInfo.InvariantInfo, "Longitude must be less than 180 (pi) degrees East and more than -180 (-pi) degrees East. Value provided was {0}.", (object) longitude));
+        throw new ArgumentOutOfRangeException(nameof (longitude), string.Format(NumberFormatInfo.InvariantInfo, "Longitude must be less than 180 (pi) degrees East and more than -180 (-pi) degrees East. Value provided was {0}.", longitude));
       this.Latitude = latitude;
       this.Longitude = longitude;
     }
@@ -66,7 +66,7 @@ namespace Brimeto.Rw.Core
       get
       {
         NumberFormatInfo info = NumberFormatInfo.InvariantInfo;
-        return new Uri(string.Format((IFormatProvider) info, "https://www.google.com/maps/place/{0}+{1}/@{0},{1},19z/", (object) this.LatitudeDms(info), (object) this.LongitudeDms(info)));
+        return new Uri(string.Format(info, "https://www.google.com/maps/place/{0}+{1}/@{0},{1},19z/", this.LatitudeDms(info), this.LongitudeDms(info)));
       }
     }
 
@@ -101,7 +101,7 @@ namespace Brimeto.Rw.Core
     public string ToString(IFormatProvider fmt)
     {
       if (!this.IsUndefined)
-        return string.Format("{0} {1}", (object) this.LatitudeDms(fmt), (object) this.LongitudeDms(fmt));
+        return string.Format("{0} {1}", this.LatitudeDms(fmt), this.LongitudeDms(fmt));
       return "Undefined";
     }
 
@@ -124,7 +124,7 @@ namespace Brimeto.Rw.Core
       double remainingSeconds = totalSeconds - (double) (wholeDegrees * 3600);
       int wholeMinutes = (int) Math.Floor(remainingSeconds / 60.0);
       double restSeconds = remainingSeconds - (double) (wholeMinutes * 60);
-      return string.Format(formatProvider, "{0}°{1}'{2}\"", (object) wholeDegrees, (object) wholeMinutes, (object) restSeconds);
+      return string.Format(formatProvider, "{0}°{1}'{2}\"", wholeDegrees, wholeMinutes, restSeconds);
     }
 
     public static readonly GeoLocation Undefined = new GeoLocation(true);

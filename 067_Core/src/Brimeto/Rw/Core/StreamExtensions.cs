@@ -16,7 +16,7 @@ namespace Brimeto.Rw.Core
         int bytesRead = stream.Read(buffer, offset + totalRead, count - totalRead);
         // A zero read means end of stream; throws rather than returning a partly filled buffer.
         if (bytesRead <= 0)
-          throw new EndOfStreamException(string.Format("Stream ended before the requested number of bytes could be read. EOF was reached after only {0} bytes were read, the method was requested to read {1} bytes in total.", (object) totalRead, (object) count));
+          throw new EndOfStreamException(string.Format("Stream ended before the requested number of bytes could be read. EOF was reached after only {0} bytes were read, the method was requested to read {1} bytes in total.", totalRead, count));
         totalRead += bytesRead;
       }
     }

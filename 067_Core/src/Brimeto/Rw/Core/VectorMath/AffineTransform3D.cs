@@ -134,7 +134,7 @@ namespace Brimeto.Rw.Core.VectorMath
 
     public override string ToString()
     {
-      return string.Format((IFormatProvider) CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11}", new object[12]{ (object) this.m11, (object) this.m12, (object) this.m13, (object) this.m21, (object) this.m22, (object) this.m23, (object) this.m31, (object) this.m32, (object) this.m33, (object) this.t1, (object) this.t2, (object) this.t3 });
+      return string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11}", new object[12]{ this.m11, this.m12, this.m13, this.m21, this.m22, this.m23, this.m31, this.m32, this.m33, this.t1, this.t2, this.t3 });
     }
 
     public static readonly AffineTransform3D Identity = new AffineTransform3D(Matrix3D.Identity);

@@ -87,7 +87,7 @@ namespace Brimeto.Rw.Core.VectorMath
 
     public override string ToString()
     {
-      return string.Format((IFormatProvider) CultureInfo.InvariantCulture, "{0} {1} {2}", (object) this.Axis1, (object) this.Axis2, (object) this.Axis3);
+      return string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", this.Axis1, this.Axis2, this.Axis3);
     }
 
     public static double GetInclination(Vector3D right, Vector3D forward)

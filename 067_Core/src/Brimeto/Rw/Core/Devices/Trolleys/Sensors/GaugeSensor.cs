@@ -48,6 +48,6 @@ namespace Brimeto.Rw.Core.Devices.Trolleys.Sensors
       return (int) Math.Round((value - Offset) / Factor * 1000.0);
     }
 
-    public override string ToString() => string.Format((IFormatProvider) NumberFormatInfo.InvariantInfo, LocalizedStrings.GetString(2215), (object) Offset, (object) Factor);
+    public override string ToString() => string.Format(NumberFormatInfo.InvariantInfo, LocalizedStrings.GetString(2215), Offset, Factor);
   }
 }

@@ -101,7 +101,7 @@ namespace Brimeto.Rw.Core.Devices.Trolleys.Sensors
     {
       NumberFormatInfo invariantInfo = NumberFormatInfo.InvariantInfo;
       // Only the first three table points are listed, keeping the text short for large tables.
-      return string.Format((IFormatProvider) invariantInfo, LocalizedStrings.GetString(2190), (object) Offset.Rad, (object) Table.Count, (object) string.Join(LocalizedStrings.GetString(2276), Table.Take(3).Select(a => string.Format((IFormatProvider) invariantInfo, LocalizedStrings.GetString(2279), (object) a.Value, (object) a.Angle.Deg)).ToArray()));
+      return string.Format(invariantInfo, LocalizedStrings.GetString(2190), Offset.Rad, Table.Count, string.Join(LocalizedStrings.GetString(2276), Table.Take(3).Select(a => string.Format(invariantInfo, LocalizedStrings.GetString(2279), a.Value, a.Angle.Deg)).ToArray()));
     }
   }
 }

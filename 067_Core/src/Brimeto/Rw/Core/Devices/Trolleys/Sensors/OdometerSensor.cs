@@ -46,6 +46,6 @@ namespace Brimeto.Rw.Core.Devices.Trolleys.Sensors
       return (int) Math.Round(value / (Factor / TPM));
     }
 
-    public override string ToString() => string.Format((IFormatProvider) NumberFormatInfo.InvariantInfo, LocalizedStrings.GetString(2298), (object) TPM, (object) Factor);
+    public override string ToString() => string.Format(NumberFormatInfo.InvariantInfo, LocalizedStrings.GetString(2298), TPM, Factor);
   }
 }
