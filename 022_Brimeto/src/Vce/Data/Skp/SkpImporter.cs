@@ -51,21 +51,21 @@ namespace Brimeto.Vce.Data.Skp
     private void PrintSummary()
     {
       if (totalPoint > 0)
-        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} points were imported.", true), (object) totalPoint), 0U);
+        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} points were imported.", true), totalPoint), 0U);
       if (totalLine > 0)
-        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} lines were imported.", true), (object) totalLine), 0U);
+        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} lines were imported.", true), totalLine), 0U);
       if (totalSurface > 0)
-        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} surfaces were imported.", true), (object) totalSurface), 0U);
+        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} surfaces were imported.", true), totalSurface), 0U);
       if (totalBlock > 0)
-        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} blocks were imported.", true), (object) totalBlock), 0U);
+        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} blocks were imported.", true), totalBlock), 0U);
       if (totalGroup > 0)
-        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} groups were imported.", true), (object) totalGroup), 0U);
-      m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("Successfully imported {0} entities.", true), (object) _processedEntity), 0U);
+        m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("{0} groups were imported.", true), totalGroup), 0U);
+      m_ImportInformation.AddMessage(Brimeto.Sdk.UserInterfaces.LogReportMessageType.Info, string.Format(AssemblyContext.GetResourceString("Successfully imported {0} entities.", true), _processedEntity), 0U);
     }
 
     public object Settings
     {
-      get => (object) m_Settings;
+      get => m_Settings;
       set => m_Settings = (SkpImporterSettings) value;
     }
 
@@ -110,7 +110,7 @@ namespace Brimeto.Vce.Data.Skp
       m_containerBlock = (BlockCollection) iProject.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.BlockCollection);
       needRecomputeProject = false;
       if (!File.Exists(fileName))
-        throw new FileNotFoundException(string.Format(AssemblyContext.GetResourceString("The file is not found: {0}", true), (object) fileName));
+        throw new FileNotFoundException(string.Format(AssemblyContext.GetResourceString("The file is not found: {0}", true), fileName));
       string currentDirectory = Directory.GetCurrentDirectory();
       try
       {
@@ -566,7 +566,7 @@ namespace Brimeto.Vce.Data.Skp
       ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return;
-      progress((object) this, this.progressEventArgs);
+      progress(this, this.progressEventArgs);
     }
 
     internal void SetProgressBar(long count, long total, int refreshRate, string format)
