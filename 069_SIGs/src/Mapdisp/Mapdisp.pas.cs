@@ -166,8 +166,8 @@ namespace Mapdisp
 			t = 0;
 			// An EListError means the list changed during the loop. The loop stops there instead
 			// of failing the whole notification.
-			var _0_to1 = this.FMapDisplayers.Count - 1;
-			for (var i = t; i <= _0_to1; i++)
+			var lastIndex = this.FMapDisplayers.Count - 1;
+			for (var i = t; i <= lastIndex; i++)
 			{
 				try
 				{
@@ -186,8 +186,8 @@ namespace Mapdisp
 
 			base.NotifyMapSurfaceHidden();
 			t = 0;
-			var _0_to1 = this.FMapDisplayers.Count - 1;
-			for (var i = t; i <= _0_to1; i++)
+			var lastIndex = this.FMapDisplayers.Count - 1;
+			for (var i = t; i <= lastIndex; i++)
 			{
 				try
 				{
@@ -266,8 +266,8 @@ namespace Mapdisp
 					Int32 t;
 
 					t = 0;
-					var _0_to1 = this.FMapDisplayers.Count - 1;
-					for (var i = t; i <= _0_to1; i++)
+					var lastIndex = this.FMapDisplayers.Count - 1;
+					for (var i = t; i <= lastIndex; i++)
 					{
 						try
 						{
@@ -306,8 +306,8 @@ namespace Mapdisp
 
 			base.RefreshForegroundPlane();
 			t = 0;
-			var _0_to1 = this.FMapDisplayers.Count - 1;
-			for (var i = t; i <= _0_to1; i++)
+			var lastIndex = this.FMapDisplayers.Count - 1;
+			for (var i = t; i <= lastIndex; i++)
 			{
 				try
 				{
@@ -330,8 +330,8 @@ namespace Mapdisp
 
 			base.Abort();
 			t = 0;
-			var _0_to1 = this.FMapDisplayers.Count - 1;
-			for (var i = t; i <= _0_to1; i++)
+			var lastIndex = this.FMapDisplayers.Count - 1;
+			for (var i = t; i <= lastIndex; i++)
 			{
 				try
 				{
