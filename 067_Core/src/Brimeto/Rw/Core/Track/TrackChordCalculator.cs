@@ -142,16 +142,16 @@ namespace Brimeto.Rw.Core.Track
     {
       if (positions == null)
         throw new ArgumentNullException(LocalizedStrings.GetString(29725));
-      int num = positions.Length;
-      if (num == 0)
-        throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(29725), LocalizedStrings.GetString(29719) + num.ToString());
+      int count = positions.Length;
+      if (count == 0)
+        throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(29725), LocalizedStrings.GetString(29719) + count.ToString());
       // The array is allocated before projection is tried. On failure the caller gets a partly
       // filled array, and entries after the failing position stay default.
-      versines = new TrackChordVersines[num];
+      versines = new TrackChordVersines[count];
       ITrackProjectionResult projection;
       if (!this.track.TryProject(true, point, true, out projection))
         return false;
-      for (int i = 0; i < num; ++i)
+      for (int i = 0; i < count; ++i)
       {
         TrackChord chord;
         if (!this.TryBuildChord(projection, positions[i], out chord))

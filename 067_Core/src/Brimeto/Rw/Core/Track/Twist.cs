@@ -115,14 +115,14 @@ namespace Brimeto.Rw.Core.Track
       if (next == null)
         throw new ArgumentNullException();
       Station globalStation = next.GlobalStation;
-      double num = globalStation.GetSumInMeters();
+      double nextMeters = globalStation.GetSumInMeters();
       globalStation = current.GlobalStation;
-      double a = num - globalStation.GetSumInMeters();
+      double stationDistance = nextMeters - globalStation.GetSumInMeters();
       // Next must lie more than 1 mm beyond current, which keeps the sign meaningful and avoids
       // division by zero.
-      if (a <= 0.001)
-        throw new ArithmeticException(string.Format(NumberFormatInfo.InvariantInfo, LocalizedStrings.GetString(29466), a));
-      return (next.GetSignedCant() - current.GetSignedCant())/a;
+      if (stationDistance <= 0.001)
+        throw new ArithmeticException(string.Format(NumberFormatInfo.InvariantInfo, LocalizedStrings.GetString(29466), stationDistance));
+      return (next.GetSignedCant() - current.GetSignedCant())/stationDistance;
     }
   }
 }

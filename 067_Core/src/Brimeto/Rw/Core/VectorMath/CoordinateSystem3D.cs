@@ -20,15 +20,15 @@ namespace Brimeto.Rw.Core.VectorMath
       this.Axis1 = axis1.Normalize();
       this.Axis2 = axis2.Normalize();
       this.Axis3 = axis3.Normalize();
-      double num = this.Axis1.DotProduct(this.Axis2);
-      if (Math.Abs(num) > 1E-10)
-        throw new ArgumentException("Axis are not mutually orthogonal. First and second axis not orthogonal, dot product is " + num.ToString());
-      num = this.Axis1.DotProduct(this.Axis3);
-      if (Math.Abs(num) > 1E-10)
-        throw new ArgumentException("Axis are not mutually orthogonal. First and third axis not orthogonal, dot product is " + num.ToString());
-      num = this.Axis2.DotProduct(this.Axis3);
-      if (Math.Abs(num) > 1E-10)
-        throw new ArgumentException("Axis are not mutually orthogonal. Second and third axis not orthogonal, dot product is " + num.ToString());
+      double dotProduct = this.Axis1.DotProduct(this.Axis2);
+      if (Math.Abs(dotProduct) > 1E-10)
+        throw new ArgumentException("Axis are not mutually orthogonal. First and second axis not orthogonal, dot product is " + dotProduct.ToString());
+      dotProduct = this.Axis1.DotProduct(this.Axis3);
+      if (Math.Abs(dotProduct) > 1E-10)
+        throw new ArgumentException("Axis are not mutually orthogonal. First and third axis not orthogonal, dot product is " + dotProduct.ToString());
+      dotProduct = this.Axis2.DotProduct(this.Axis3);
+      if (Math.Abs(dotProduct) > 1E-10)
+        throw new ArgumentException("Axis are not mutually orthogonal. Second and third axis not orthogonal, dot product is " + dotProduct.ToString());
     }
 
     /// <summary>

@@ -144,12 +144,12 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
             Brimeto.Rw.Core.IMU.Models.Measurements.LevelingData[] pauseLevelingData = list.SelectMany(item => item.dataProcessInfo.levelingData).ToArray();
             // The odometer scale is the plain mean of the per-line scales, not weighted by line
             // length.
-            double num = list.Sum(item => item.dataProcessInfo.odometerScale) / list.Count;
+            double meanOdometerScale = list.Sum(item => item.dataProcessInfo.odometerScale) / list.Count;
             var processInfo = new ProcessingInput(oriented,
                 measurementPointsInfo,
                 null,
                 pauseLevelingData,
-                num,
+                meanOdometerScale,
                 new List<DistantReferencePoint>());
             var taskList2 = new ProcessingTaskList
             {
@@ -242,11 +242,11 @@ namespace Brimeto.Rw.Core.Devices.IMU.Processing
                 // The reference point time is converted from seconds to whole milliseconds,
                 // truncating. A start and an end marker with the same timestamp are added, so the
                 // point acts as a zero-length segment boundary.
-                var num = (int) (distantReferencePoint.IMUData.TimeStamp * 1000.0);
+                var timestampMs = (int) (distantReferencePoint.IMUData.TimeStamp * 1000.0);
                 var measuredImuPoint = new MeasuredImuPoint(MeasurementPointType.MeasurementStart,
-                    distantReferencePoint.Id, num, 0, distantReferencePoint.IMUData);
+                    distantReferencePoint.Id, timestampMs, 0, distantReferencePoint.IMUData);
                 var measuredImuPoint2 = new MeasuredImuPoint(MeasurementPointType.MeasurementEnd,
-                    distantReferencePoint.Id, num, 0, distantReferencePoint.IMUData);
+                    distantReferencePoint.Id, timestampMs, 0, distantReferencePoint.IMUData);
                 measurements.Add(measuredImuPoint);
                 measurements.Add(measuredImuPoint2);
             }
