@@ -616,8 +616,7 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 		public Angle EstimateDriftAngle()
 		{
 			Vector3D trueAcceleration = GetTrueAcceleration();
-			double num = trueAcceleration.Angle(Vector3D.ZAxis);
-			return Angle.FromRad(num);
+			return Angle.FromRad(trueAcceleration.Angle(Vector3D.ZAxis));
 		}
 
 		public Angle EstimateDriftAngleRoll()
@@ -625,8 +624,7 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 			Vector3D trueAcceleration = GetTrueAcceleration();
 			// The X component is negated so that roll takes the opposite sign to X. For example, X
 			// = 0.1 with Z = 1 gives about -5.7 degrees.
-			double num = Math.Atan2(-trueAcceleration.X, trueAcceleration.Z);
-			return Angle.FromRad(num);
+			return Angle.FromRad(Math.Atan2(-trueAcceleration.X, trueAcceleration.Z));
 		}
 
 		public Angle EstimateDriftAnglePitch()
@@ -634,8 +632,7 @@ namespace Brimeto.Rw.Core.IMU.Models.Measurements
 			Vector3D trueAcceleration = GetTrueAcceleration();
 			// Uses Y against Z without negation, so positive Y gives positive pitch. For example,
 			// Y = 0.1 with Z = 1 gives about +5.7 degrees.
-			double num = Math.Atan2(trueAcceleration.Y, trueAcceleration.Z);
-			return Angle.FromRad(num);
+			return Angle.FromRad(Math.Atan2(trueAcceleration.Y, trueAcceleration.Z));
 		}
 
 		/// <summary>
