@@ -59,11 +59,9 @@ namespace Brimeto.Rw.Core.Track
     {
       if (track == null)
         throw new ArgumentNullException();
-      double num1 = chordLengthFwd;
-      if (double.IsNaN(num1) || double.IsInfinity(num1) || chordLengthFwd <= 0.001)
+      if (double.IsNaN(chordLengthFwd) || double.IsInfinity(chordLengthFwd) || chordLengthFwd <= 0.001)
         throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(30175), LocalizedStrings.GetString(29742) + chordLengthFwd.ToString());
-      double num2 = chordLengthBwd;
-      if (double.IsNaN(num2) || double.IsInfinity(num2) || chordLengthBwd <= 0.001)
+      if (double.IsNaN(chordLengthBwd) || double.IsInfinity(chordLengthBwd) || chordLengthBwd <= 0.001)
         throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(29758), LocalizedStrings.GetString(29709) + chordLengthBwd.ToString());
       this.track = track;
       this.chordLengthForward = chordLengthFwd;
@@ -144,16 +142,16 @@ namespace Brimeto.Rw.Core.Track
     {
       if (positions == null)
         throw new ArgumentNullException(LocalizedStrings.GetString(29725));
-      int num = positions.Length;
-      if (num == 0)
-        throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(29725), LocalizedStrings.GetString(29719) + num.ToString());
+      int count = positions.Length;
+      if (count == 0)
+        throw new ArgumentOutOfRangeException(LocalizedStrings.GetString(29725), LocalizedStrings.GetString(29719) + count.ToString());
       // The array is allocated before projection is tried. On failure the caller gets a partly
       // filled array, and entries after the failing position stay default.
-      versines = new TrackChordVersines[num];
+      versines = new TrackChordVersines[count];
       ITrackProjectionResult projection;
       if (!this.track.TryProject(true, point, true, out projection))
         return false;
-      for (int i = 0; i < num; ++i)
+      for (int i = 0; i < count; ++i)
       {
         TrackChord chord;
         if (!this.TryBuildChord(projection, positions[i], out chord))
@@ -228,15 +226,15 @@ namespace Brimeto.Rw.Core.Track
         // The constructor throws when the target does not project strictly inside the chord. That
         // exception is not caught here.
         chord = new TrackChord(position, projection, trackTarget, start, end);
-        double num1 = chord.PartialLengthFromStart - this.ChordLengthBackwards;
-        double num2 = chord.PartialLengthToEnd - this.ChordLengthForward;
-        if (Math.Abs(num1) < ChordLengthPrecision && Math.Abs(num2) < ChordLengthPrecision)
+        double residualBackward = chord.PartialLengthFromStart - this.ChordLengthBackwards;
+        double residualForward = chord.PartialLengthToEnd - this.ChordLengthForward;
+        if (Math.Abs(residualBackward) < ChordLengthPrecision && Math.Abs(residualForward) < ChordLengthPrecision)
           return true;
         // Each end moves by its own residual. A half that is too long pulls its end inward, and
         // one that is too short pushes it outward. For example, a backward half measuring 9.98 m
         // against a 10 m target moves backwardStation back by 0.02.
-        backwardStation += num1;
-        forwardStation -= num2;
+        backwardStation += residualBackward;
+        forwardStation -= residualForward;
       }
       chord = null;
       return false;

@@ -134,7 +134,7 @@ namespace Brimeto.Rw.Core.VectorMath
 
     public override string ToString()
     {
-      return string.Format((IFormatProvider) CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11}", new object[12]{ (object) this.m11, (object) this.m12, (object) this.m13, (object) this.m21, (object) this.m22, (object) this.m23, (object) this.m31, (object) this.m32, (object) this.m33, (object) this.t1, (object) this.t2, (object) this.t3 });
+      return string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11}", new object[12]{ this.m11, this.m12, this.m13, this.m21, this.m22, this.m23, this.m31, this.m32, this.m33, this.t1, this.t2, this.t3 });
     }
 
     public static readonly AffineTransform3D Identity = new AffineTransform3D(Matrix3D.Identity);
@@ -157,10 +157,10 @@ namespace Brimeto.Rw.Core.VectorMath
 
     public static Point3D operator *(AffineTransform3D a, Point3D x)
     {
-      double num1 = x.X;
-      double num2 = x.Y;
-      double num3 = x.Z;
-      return new Point3D(num1 * a.m11 + num2 * a.m12 + num3 * a.m13 + a.t1, num1 * a.m21 + num2 * a.m22 + num3 * a.m23 + a.t2, num1 * a.m31 + num2 * a.m32 + num3 * a.m33 + a.t3);
+      double px = x.X;
+      double py = x.Y;
+      double pz = x.Z;
+      return new Point3D(px * a.m11 + py * a.m12 + pz * a.m13 + a.t1, px * a.m21 + py * a.m22 + pz * a.m23 + a.t2, px * a.m31 + py * a.m32 + pz * a.m33 + a.t3);
     }
 
     /// <summary>
@@ -168,10 +168,10 @@ namespace Brimeto.Rw.Core.VectorMath
     /// </summary>
     public static Vector3D operator *(AffineTransform3D a, Vector3D x)
     {
-      double num1 = x.X;
-      double num2 = x.Y;
-      double num3 = x.Z;
-      return new Vector3D(num1 * a.m11 + num2 * a.m12 + num3 * a.m13, num1 * a.m21 + num2 * a.m22 + num3 * a.m23, num1 * a.m31 + num2 * a.m32 + num3 * a.m33);
+      double px = x.X;
+      double py = x.Y;
+      double pz = x.Z;
+      return new Vector3D(px * a.m11 + py * a.m12 + pz * a.m13, px * a.m21 + py * a.m22 + pz * a.m23, px * a.m31 + py * a.m32 + pz * a.m33);
     }
 
     /// <summary>
