@@ -1,8 +1,8 @@
 // 027's site-regions panel is given in three forms of one class: IdentifySiteRegionsUI.cs declares its fields, constructor
-// and clean-up under descriptive names; the designer builds its controls under a third set of names; .2/.4/.5 hold its
-// methods under the protected build's short names (fields b.. and r.. in the order IdentifySiteRegionsUI.cs declares them,
-// methods in file order), and .3/.Events hold some of those methods again under descriptive names (.3 is q..z, .Events
-// at..bn). This file joins the names: each short or designer name stands for the one member it names, and the designer's
+// and clean-up under descriptive names; the designer builds its controls under a third set of names; .CommandEventsAndOptions,
+// .RegionBuilding and .ApplyAndValidate hold its methods under the protected build's short names (fields b.. and r.. in the
+// order IdentifySiteRegionsUI.cs declares them, methods in file order), and .RegionsAndLayers/.Events hold some of those
+// methods again under descriptive names (.RegionsAndLayers is q..z, .Events at..bn). This file joins the names: each short or designer name stands for the one member it names, and the designer's
 // handlers are the methods of the same role. What no file holds is written from its callers below the joins.
 using System;
 using System.Collections.Generic;
@@ -123,7 +123,7 @@ namespace Takeoff.UI
         private ref Brimeto.Vce.UI.BaseCommands.LayerVisibilityProvider layerVisibilityProvider => ref layerProvider;
         private ref ToolTip tooltip => ref toolTip;
 
-        // The short names of the methods .3 and .Events hold under descriptive names.
+        // The short names of the methods .RegionsAndLayers and .Events hold under descriptive names.
         private void q(LayerSurfaceCategory category) => CreateRegions(category);
         private void r() => CreatePolylinesOnFace();
         private void s() => CreatePolylinesOnReference();
