@@ -1,7 +1,8 @@
 // Joins the SXF importer's pieces (not in the first commit). SxfImporter.cs names the class's fields and its first helpers
-// readably; SxfImporter.2-.9 use the protected build's names for the same fields and helpers (ou, pf, x, y, ...: the
-// obfuscator named them in declaration order, a, b, c, ... for the helpers of SxfImporter.cs and on through .2-.7), and
-// .4, .6 and .8 give some of them a third, readable name. Each field stands once (the scrambled name reads and writes the
+// readably; the other pieces use the protected build's names for the same fields and helpers (ou, pf, x, y, ...: the
+// obfuscator named them in declaration order, a, b, c, ... for the helpers of SxfImporter.cs and on through the pieces from
+// .SetupAndTableLookups to .SheetAndFileReading), and .LinearDimension, .EntityCreation and .RoadCenterLines give some of
+// them a third, readable name. Each field stands once (the scrambled name reads and writes the
 // readable one) and each helper once (the other names call it). The steps no file holds are written at the end from their
 // callers.
 using System;
@@ -50,7 +51,7 @@ namespace GARTEBEX.Data.Converter.Sxf
         private List<SxfObjectNode> pq { get => sfcHatchCompositeCurvesOfGenTableDefinitions; set => sfcHatchCompositeCurvesOfGenTableDefinitions = value; }
         private ProgressEventHandler pr { get => exEvProgress; set => exEvProgress = value; }
         private ProgressEventArgs pu { get => m_progressEventArgs; set => m_progressEventArgs = value; }
-        // The two ends of the line being gathered (.6): no readable field holds them.
+        // The two ends of the line being gathered (.EntityCreation): no readable field holds them.
         private Point3D pw = Point3D.Undefined;
         private Point3D px = Point3D.Undefined;
         private Line.LineData py { get => line; set => line = value; }
@@ -69,7 +70,7 @@ namespace GARTEBEX.Data.Converter.Sxf
         private static bool l(double distance) => IsZeroLine(distance);
         private static double n(double sx, double sy, double ex, double ey) => Line2DLength(sx, sy, ex, ey);
 
-        // SxfImporter.2's helpers under the protected build's names.
+        // The helpers of SxfImporter.SetupAndTableLookups under the protected build's names.
         private void s() => ImportFailed();
         private void t(Project project) => InitVariables(project);
         private void u(Project project) => CloseDataBase(project);
@@ -81,13 +82,13 @@ namespace GARTEBEX.Data.Converter.Sxf
         private uint ab(int iLtyp) => GetLineStyle(iLtyp);
         private double ac(double length) => GetAdjustLength(length);
 
-        // SxfImporter.3, .6 and .8 under the protected build's names.
+        // SxfImporter.DashPatternsAndText, .EntityCreation and .RoadCenterLines under the protected build's names.
         private ImportTransactionData[] ak(int layer, int color, int textStyle, string text, double posX, double posY, double height, double width, double spacing, double angle, double slant, int basePoint, int direction)
             => CreateMText(layer, color, textStyle, text, posX, posY, height, width, spacing, angle, slant, basePoint, direction);
         private uint ao(ImportTransactionData data, int grpCode, IMemberManagement memberManagement) => CreateEntity(data, grpCode, memberManagement);
         private void ba(IntPtr pSxf, IMemberManagement rawData) => FindHAL(pSxf, rawData);
 
-        // The readable names SxfImporter.4 gives the same helpers.
+        // The readable names SxfImporter.LinearDimension gives the same helpers.
         private uint LayerFromCadValue(int value) => x(value);
         private Color ColorFromCadValue(int value) => y(value);
         private uint LineStyleFromCadValue(int value) => z(value);
@@ -108,7 +109,7 @@ namespace GARTEBEX.Data.Converter.Sxf
         private static void ComputeTextLine(double x, double y, double height, double width, double angle, int alignment, int direction, out Point3D start, out Point3D end)
             => GetPickPoint(x, y, height, width, angle, alignment, direction, out start, out end);
 
-        // The readable names SxfImporter.6 and .8 give them.
+        // The readable names SxfImporter.EntityCreation and .RoadCenterLines give them.
         private uint GetLineType(int value) => z(value);
         private int GetLineWeight(int value) => aa(value);
         private void ReportProgress() => AddProgressValue();
