@@ -83,22 +83,22 @@ namespace GARTEBEX.Imaging.Model.Geometry
 		/// </summary>
 		public static bool GetDistanceSquared(ref Point3D point1, ref Point3D point2, out double distance)
 		{
-			double num = point2._x - point1._x;
-			double num2 = point2._y - point1._y;
-			double num3 = point2._z - point1._z;
+			double dx = point2._x - point1._x;
+			double dy = point2._y - point1._y;
+			double dz = point2._z - point1._z;
 
 			// If the z value is NaN, then only consider the X & Y
-			if (double.IsNaN(num3))
+			if (double.IsNaN(dz))
 			{
 				if (double.IsNaN(point1._z) && double.IsNaN(point2._z))
 				{
-					distance = num * num + num2 * num2;
+					distance = dx * dx + dy * dy;
 					return !double.IsNaN(distance);
 				}
 			}
 			else
 			{
-				distance = num * num + num2 * num2 + num3 * num3;
+				distance = dx * dx + dy * dy + dz * dz;
 				return !double.IsNaN(distance);
 			}
 
@@ -108,30 +108,30 @@ namespace GARTEBEX.Imaging.Model.Geometry
 
 		public static double Distance(ref Point3D point1, ref Point3D point2)
 		{
-			double num = point2._x - point1._x;
-			double num2 = point2._y - point1._y;
-			double num3 = point2._z - point1._z;
+			double dx = point2._x - point1._x;
+			double dy = point2._y - point1._y;
+			double dz = point2._z - point1._z;
 
 			// If any of the deltas are NaN, make sure we correct that
-			if (double.IsNaN(num))
+			if (double.IsNaN(dx))
 			{
 				double point1X = double.IsNaN(point1.X) ? 0 : point1.X;
-				num = (double.IsNaN(point2.X) ? 0 : point2.X) - point1X;
+				dx = (double.IsNaN(point2.X) ? 0 : point2.X) - point1X;
 			}
 
-			if (double.IsNaN(num2))
+			if (double.IsNaN(dy))
 			{
 				double point1Y = double.IsNaN(point1.Y) ? 0 : point1.Y;
-				num2 = (double.IsNaN(point2.Y) ? 0 : point2.Y) - point1Y;
+				dy = (double.IsNaN(point2.Y) ? 0 : point2.Y) - point1Y;
 			}
 
-			if (double.IsNaN(num3))
+			if (double.IsNaN(dz))
 			{
 				double point1Z = double.IsNaN(point1.Z) ? 0 : point1.Z;
-				num3 = (double.IsNaN(point2.Z) ? 0 : point2.Z) - point1Z;
+				dz = (double.IsNaN(point2.Z) ? 0 : point2.Z) - point1Z;
 			}
 
-			return Math.Sqrt(num * num + num2 * num2 + num3 * num3);
+			return Math.Sqrt(dx * dx + dy * dy + dz * dz);
 		}
 
 		public void Offset(double dX, double dY, double dZ)
