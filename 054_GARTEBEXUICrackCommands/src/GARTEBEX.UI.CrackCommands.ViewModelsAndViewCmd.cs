@@ -28,8 +28,7 @@ namespace GARTEBEX.UI.CrackCommands
 				}
 				set
 				{
-					bool visibility = value != this.m_Visibility;
-					if (visibility)
+					if (value != this.m_Visibility)
 					{
 						this.m_Visibility = value;
 						EventHandler viewModelChanged = this.ViewModelChanged;
@@ -59,8 +58,7 @@ namespace GARTEBEX.UI.CrackCommands
 				}
 				set
 				{
-					bool flag = value != this.m_Color;
-					if (flag)
+					if (value != this.m_Color)
 					{
 						this.m_Color = value;
 						EventHandler viewModelChanged = this.ViewModelChanged;
@@ -148,8 +146,7 @@ namespace GARTEBEX.UI.CrackCommands.TotalStationViewer
 				}
 				set
 				{
-					bool crackVisible = value != this.m_CrackVisible;
-					if (crackVisible)
+					if (value != this.m_CrackVisible)
 					{
 						this.m_CrackVisible = value;
 						EventHandler viewModelChanged = this.ViewModelChanged;
@@ -170,8 +167,7 @@ namespace GARTEBEX.UI.CrackCommands.TotalStationViewer
 				}
 				set
 				{
-					bool widthS = value != this.m_WidthS;
-					if (widthS)
+					if (value != this.m_WidthS)
 					{
 						this.m_WidthS = value;
 						EventHandler viewModelChanged = this.ViewModelChanged;
@@ -192,8 +188,7 @@ namespace GARTEBEX.UI.CrackCommands.TotalStationViewer
 				}
 				set
 				{
-					bool widthE = value != this.m_WidthE;
-					if (widthE)
+					if (value != this.m_WidthE)
 					{
 						this.m_WidthE = value;
 						EventHandler viewModelChanged = this.ViewModelChanged;
@@ -214,8 +209,7 @@ namespace GARTEBEX.UI.CrackCommands.TotalStationViewer
 				}
 				set
 				{
-					bool widthColor = value != this.m_WidthColor;
-					if (widthColor)
+					if (value != this.m_WidthColor)
 					{
 						this.m_WidthColor = value;
 						EventHandler viewModelChanged = this.ViewModelChanged;
@@ -286,8 +280,7 @@ namespace GARTEBEX.UI.CrackCommands.TotalStationViewer
 				
 			protected virtual void OnPropertyChanged(params string[] propertyNames)
 			{
-				bool flag = propertyNames == null || propertyNames.Length == 0;
-				if (flag)
+				if (propertyNames == null || propertyNames.Length == 0)
 				{
 					this.RaisePropertyChangedIfEnabled("");
 				}
@@ -304,11 +297,9 @@ namespace GARTEBEX.UI.CrackCommands.TotalStationViewer
 			protected void RaisePropertyChangedIfEnabled(string propertyName)
 			{
 				PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-				bool flag = propertyChanged != null;
-				if (flag)
+				if (propertyChanged != null)
 				{
-					bool flag2 = this.PropertyChangedEnabled;
-					if (flag2)
+					if (this.PropertyChangedEnabled)
 					{
 						propertyChanged(this, new PropertyChangedEventArgs(propertyName));
 					}
@@ -387,8 +378,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 
 		public override void Execute(params object[] parameters)
 		{
-			bool flag = BrimetoOffice.TheOffice.CurrentProject != null;
-			if (flag)
+			if (BrimetoOffice.TheOffice.CurrentProject != null)
 			{
 				IViewWindowManager appViewManager = BrimetoOffice.TheOffice.MainWindow.AppViewManager;
 				appViewManager.AddViewWindow(typeof(CracksViewWindow.CracksViewWindow).GUID);
