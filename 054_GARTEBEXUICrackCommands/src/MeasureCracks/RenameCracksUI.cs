@@ -514,8 +514,8 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
         private void FillGridOriginal (int numberOfRowsToFill)
         {
             DataRow row;
-            string cn;
-            string cix;
+            string crackId;
+            string newCrackId;
 
             deselectGridItems();
             bool unchangedOnly = false;
@@ -543,35 +543,35 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                 row = _dt.NewRow();
                 (row["SerialNo"]) = selcf.SerialNumber;
 
-                cn = selcf.CrackID;
+                crackId = selcf.CrackID;
 
                 // perform the renaming to get the new name
-                cix = fillGridOriginal (cn);
+                newCrackId = fillGridOriginal (crackId);
 
-                if (cn.Length == 0)
+                if (crackId.Length == 0)
                 {
                     row["CrackID"] = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Units.UndefinedValue;
                 }
                 else
                 {
-                    row["CrackID"] = cn;
+                    row["CrackID"] = crackId;
                 }
 
-                if ((cix.Length == 0))
+                if ((newCrackId.Length == 0))
                 {
                     row["NewCrackID"] = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.Units.UndefinedValue;
                 }
                 else
                 {
-                    row["NewCrackID"] = cix;
+                    row["NewCrackID"] = newCrackId;
                 }
 
                 // find if the old and the new name are the same or not
-                bool flag = (cn == cix);
+                bool nameUnchanged = (crackId == newCrackId);
 
                 if (unchangedOnly)
                 {
-                    if( flag )
+                    if( nameUnchanged )
                     {
                         _arrColor.Add(false);
                         row["$ForeColor"] = false;
@@ -581,7 +581,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
                 }
                 else
                 {
-                    if (flag)
+                    if (nameUnchanged)
                     {
                         _arrColor.Add (false);
                         row["$ForeColor"] = false;
