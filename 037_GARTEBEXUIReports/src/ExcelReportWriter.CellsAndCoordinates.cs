@@ -16,12 +16,10 @@ namespace GARTEBEX.UI.Reports
 		{
 			this.mMaxDigitWidth = (int)((double)96f * 1.0 / 72.0);
 			WorkbookStylesPart workbookStylesPart = this.mSpreadsheetDocument.WorkbookPart.GetPartsOfType<WorkbookStylesPart>().FirstOrDefault<WorkbookStylesPart>();
-			bool flag = workbookStylesPart != null;
-			if (flag)
+			if (workbookStylesPart != null)
 			{
 				DocumentFormat.OpenXml.Spreadsheet.Font font = workbookStylesPart.Stylesheet.Fonts.Elements().OfType<DocumentFormat.OpenXml.Spreadsheet.Font>().First<DocumentFormat.OpenXml.Spreadsheet.Font>();
-				bool flag2 = font != null;
-				if (flag2)
+				if (font != null)
 				{
 					string family = font.FontName.Val;
 					double emSize = font.FontSize.Val;
@@ -35,13 +33,11 @@ namespace GARTEBEX.UI.Reports
 						{
 							Size size = TextRenderer.MeasureText(graphics, i.ToString(), font2, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
 							int num4 = size.Width;
-							bool flag3 = graphics.DpiX != 96f;
-							if (flag3)
+							if (graphics.DpiX != 96f)
 							{
 								num4 = (int)((double)num4 * 96.0 / (double)graphics.DpiX);
 							}
-							bool flag4 = num4 > this.mMaxDigitWidth;
-							if (flag4)
+							if (num4 > this.mMaxDigitWidth)
 							{
 								this.mMaxDigitWidth = num4;
 							}
@@ -49,8 +45,7 @@ namespace GARTEBEX.UI.Reports
 					}
 					finally
 					{
-						bool flag5 = graphics != null;
-						if (flag5)
+						if (graphics != null)
 						{
 							((IDisposable)graphics).Dispose();
 						}
@@ -86,14 +81,12 @@ namespace GARTEBEX.UI.Reports
 			{
 				SheetData sheetData = this.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
 				Row row = sheetData.Elements<Row>().FirstOrDefault((Row r) => r.RowIndex.Value == num);
-				bool flag2 = row == null;
-				if (flag2)
+				if (row == null)
 				{
 					Row row2 = null;
 					foreach (Row row3 in sheetData.Elements<Row>())
 					{
-						bool flag3 = row3.RowIndex.Value > num;
-						if (flag3)
+						if (row3.RowIndex.Value > num)
 						{
 							row2 = row3;
 							break;
@@ -108,8 +101,7 @@ namespace GARTEBEX.UI.Reports
 				Cell cell = null;
 				foreach (Cell cell2 in row.Elements<Cell>())
 				{
-					bool flag4 = string.Compare(cell2.CellReference.Value, celname, true) > 0;
-					if (flag4)
+					if (string.Compare(cell2.CellReference.Value, celname, true) > 0)
 					{
 						cell = cell2;
 						break;
@@ -136,16 +128,14 @@ namespace GARTEBEX.UI.Reports
 			else
 			{
 				SheetData firstChild = this.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
-				bool flag2 = text == "" || lastr == null;
-				if (flag2)
+				if (text == "" || lastr == null)
 				{
 					lastr = this.xlsGetOrAddRow(firstChild, lastr, num);
 				}
 				Cell cell = null;
 				foreach (Cell cell2 in lastr.Elements<Cell>())
 				{
-					bool flag3 = string.Compare(cell2.CellReference.Value, coords, true) > 0;
-					if (flag3)
+					if (string.Compare(cell2.CellReference.Value, coords, true) > 0)
 					{
 						cell = cell2;
 						break;
@@ -176,8 +166,7 @@ namespace GARTEBEX.UI.Reports
 			{
 				foreach (Row row2 in sheetData.Elements<Row>())
 				{
-					bool flag2 = row2.RowIndex.Value > nreq;
-					if (flag2)
+					if (row2.RowIndex.Value > nreq)
 					{
 						prevr = row2;
 						break;
@@ -191,8 +180,7 @@ namespace GARTEBEX.UI.Reports
 		private void xlsMa(int r1, int r2, out double resy, out double resh)
 		{
 			double num4 = 0.0;
-			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
-			if (flag)
+			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null)
 			{
 				num4 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
 			}
@@ -204,13 +192,11 @@ namespace GARTEBEX.UI.Reports
 			{
 				double num11 = num4;
 				Row row = source.Where((Row r) => r.RowIndex.Value == ridx).FirstOrDefault<Row>();
-				bool flag3 = row != null && row.Height != null;
-				if (flag3)
+				if (row != null && row.Height != null)
 				{
 					num11 = row.Height.Value;
 				}
-				bool flag4 = ridx < r1;
-				if (flag4)
+				if (ridx < r1)
 				{
 					num += num11;
 				}
@@ -223,8 +209,7 @@ namespace GARTEBEX.UI.Reports
 		private void xlsMx(int c1, int c2, out double resx, out double resw)
 		{
 			double num3 = 0.0;
-			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
-			if (flag)
+			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null)
 			{
 				num3 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
 			}
@@ -236,13 +221,11 @@ namespace GARTEBEX.UI.Reports
 			{
 				double num6 = num3;
 				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c) => c.Min.Value == cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
-				bool flag2 = column != null;
-				if (flag2)
+				if (column != null)
 				{
 					num6 = column.Width.Value;
 				}
-				bool flag3 = cidx < c1;
-				if (flag3)
+				if (cidx < c1)
 				{
 					num += num6;
 				}
@@ -257,8 +240,7 @@ namespace GARTEBEX.UI.Reports
 			r = 1;
 			ry = 0.0;
 			double num2 = 0.0;
-			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null;
-			if (flag)
+			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null)
 			{
 				num2 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
 			}
@@ -269,8 +251,7 @@ namespace GARTEBEX.UI.Reports
 			{
 				double num3 = num2;
 				Row row = source.Where((Row r2) => r2.RowIndex.Value == ridx).FirstOrDefault<Row>();
-				bool flag2 = row != null && row.Height != null;
-				if (flag2)
+				if (row != null && row.Height != null)
 				{
 					num3 = row.Height.Value;
 				}
@@ -289,8 +270,7 @@ namespace GARTEBEX.UI.Reports
 			c = 1;
 			rx = 0.0;
 			double num2 = 0.0;
-			bool flag = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null;
-			if (flag)
+			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null)
 			{
 				num2 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
 			}
@@ -301,8 +281,7 @@ namespace GARTEBEX.UI.Reports
 			{
 				double num3 = num2;
 				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c2) => c2.Min.Value <= cidx && c2.Max.Value >= cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
-				bool flag2 = column != null;
-				if (flag2)
+				if (column != null)
 				{
 					num3 = column.Width.Value;
 				}
