@@ -26,20 +26,20 @@ namespace GARTEBEX.UI.Reports
 					Graphics graphics = Graphics.FromHwnd(Process.GetCurrentProcess().MainWindowHandle);
 					try
 					{
-						System.Drawing.Font font2 = new System.Drawing.Font(family, (float)emSize);
+						System.Drawing.Font digitFont = new System.Drawing.Font(family, (float)emSize);
 						this.mMaxDigitWidth = 0;
-						int num3 = 10;
-						for (int i = 0; i < num3; i++)
+						int digitCount = 10;
+						for (int i = 0; i < digitCount; i++)
 						{
-							Size size = TextRenderer.MeasureText(graphics, i.ToString(), font2, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
-							int num4 = size.Width;
+							Size size = TextRenderer.MeasureText(graphics, i.ToString(), digitFont, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
+							int digitWidth = size.Width;
 							if (graphics.DpiX != 96f)
 							{
-								num4 = (int)((double)num4 * 96.0 / (double)graphics.DpiX);
+								digitWidth = (int)((double)digitWidth * 96.0 / (double)graphics.DpiX);
 							}
-							if (num4 > this.mMaxDigitWidth)
+							if (digitWidth > this.mMaxDigitWidth)
 							{
-								this.mMaxDigitWidth = num4;
+								this.mMaxDigitWidth = digitWidth;
 							}
 						}
 					}
@@ -69,9 +69,9 @@ namespace GARTEBEX.UI.Reports
 		}
 		private Cell xlsGetCell(string celname)
 		{
-			string text = default(string);
-			int num = default(int);
-			bool flag = !ExcelReportWriter.SplitCellReference(celname, out text, out num);
+			string column = default(string);
+			int rowIndex = default(int);
+			bool flag = !ExcelReportWriter.SplitCellReference(celname, out column, out rowIndex);
 			Cell result;
 			if (flag)
 			{
@@ -80,13 +80,13 @@ namespace GARTEBEX.UI.Reports
 			else
 			{
 				SheetData sheetData = this.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
-				Row row = sheetData.Elements<Row>().FirstOrDefault((Row r) => r.RowIndex.Value == num);
+				Row row = sheetData.Elements<Row>().FirstOrDefault((Row r) => r.RowIndex.Value == rowIndex);
 				if (row == null)
 				{
 					Row row2 = null;
 					foreach (Row row3 in sheetData.Elements<Row>())
 					{
-						if (row3.RowIndex.Value > num)
+						if (row3.RowIndex.Value > rowIndex)
 						{
 							row2 = row3;
 							break;
@@ -94,7 +94,7 @@ namespace GARTEBEX.UI.Reports
 					}
 					row = new Row
 					{
-						RowIndex = (uint)num
+						RowIndex = (uint)rowIndex
 					};
 					sheetData.InsertBefore(row, row2);
 				}
@@ -117,9 +117,9 @@ namespace GARTEBEX.UI.Reports
 		}
 		private Cell xlsGetCell(ref Row lastr, string coords)
 		{
-			string text = default(string);
-			int num = default(int);
-			bool flag = !ExcelReportWriter.SplitCellReference(coords, out text, out num);
+			string column = default(string);
+			int rowIndex = default(int);
+			bool flag = !ExcelReportWriter.SplitCellReference(coords, out column, out rowIndex);
 			Cell result;
 			if (flag)
 			{
@@ -128,9 +128,9 @@ namespace GARTEBEX.UI.Reports
 			else
 			{
 				SheetData firstChild = this.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
-				if (text == "" || lastr == null)
+				if (column == "" || lastr == null)
 				{
-					lastr = this.xlsGetOrAddRow(firstChild, lastr, num);
+					lastr = this.xlsGetOrAddRow(firstChild, lastr, rowIndex);
 				}
 				Cell cell = null;
 				foreach (Cell cell2 in lastr.Elements<Cell>())
@@ -179,89 +179,89 @@ namespace GARTEBEX.UI.Reports
 		}
 		private void xlsMa(int r1, int r2, out double resy, out double resh)
 		{
-			double num4 = 0.0;
+			double defaultRowHeight = 0.0;
 			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null)
 			{
-				num4 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
+				defaultRowHeight = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
 			}
 			IEnumerable<Row> source = this.mCurReportWsp.Worksheet.Descendants<Row>();
-			double num9 = 0.0;
-			double num = 0.0;
+			double totalHeight = 0.0;
+			double heightAbove = 0.0;
 			int ridx = 1;
 			while (ridx <= r2)
 			{
-				double num11 = num4;
+				double rowHeight = defaultRowHeight;
 				Row row = source.Where((Row r) => r.RowIndex.Value == ridx).FirstOrDefault<Row>();
 				if (row != null && row.Height != null)
 				{
-					num11 = row.Height.Value;
+					rowHeight = row.Height.Value;
 				}
 				if (ridx < r1)
 				{
-					num += num11;
+					heightAbove += rowHeight;
 				}
-				num9 += num11;
+				totalHeight += rowHeight;
 				ridx++;
 			}
-			resy = num;
-			resh = num9 - num;
+			resy = heightAbove;
+			resh = totalHeight - heightAbove;
 		}
 		private void xlsMx(int c1, int c2, out double resx, out double resw)
 		{
-			double num3 = 0.0;
+			double defaultColumnWidth = 0.0;
 			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null)
 			{
-				num3 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
+				defaultColumnWidth = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
 			}
 			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.mCurReportWsp.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
-			double num4 = 0.0;
-			double num = 0.0;
+			double totalWidth = 0.0;
+			double widthBefore = 0.0;
 			int cidx = 1;
 			while (cidx <= c2)
 			{
-				double num6 = num3;
+				double columnWidth = defaultColumnWidth;
 				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c) => c.Min.Value == cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
 				if (column != null)
 				{
-					num6 = column.Width.Value;
+					columnWidth = column.Width.Value;
 				}
 				if (cidx < c1)
 				{
-					num += num6;
+					widthBefore += columnWidth;
 				}
-				num4 += num6;
+				totalWidth += columnWidth;
 				cidx++;
 			}
-			resx = ExcelReportWriter.xlsWidthToPixels(num, this.mMaxDigitWidth);
-			resw = ExcelReportWriter.xlsWidthToPixels(num4 - num, this.mMaxDigitWidth);
+			resx = ExcelReportWriter.xlsWidthToPixels(widthBefore, this.mMaxDigitWidth);
+			resw = ExcelReportWriter.xlsWidthToPixels(totalWidth - widthBefore, this.mMaxDigitWidth);
 		}
 		private void xlsCoordToPixel(double y, out int r, out double ry)
 		{
 			r = 1;
 			ry = 0.0;
-			double num2 = 0.0;
+			double defaultRowHeight = 0.0;
 			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight != null)
 			{
-				num2 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
+				defaultRowHeight = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultRowHeight.Value;
 			}
 			IEnumerable<Row> source = this.mCurReportWsp.Worksheet.Descendants<Row>();
-			double num = 0.0;
+			double top = 0.0;
 			int ridx = 1;
 			for (;;)
 			{
-				double num3 = num2;
+				double rowHeight = defaultRowHeight;
 				Row row = source.Where((Row r2) => r2.RowIndex.Value == ridx).FirstOrDefault<Row>();
 				if (row != null && row.Height != null)
 				{
-					num3 = row.Height.Value;
+					rowHeight = row.Height.Value;
 				}
-				if (y < num + num3)
+				if (y < top + rowHeight)
 				{
 					r = ridx;
-					ry = y - num;
+					ry = y - top;
 					return;
 				}
-				num += num3;
+				top += rowHeight;
 				ridx++;
 			}
 		}
@@ -269,29 +269,29 @@ namespace GARTEBEX.UI.Reports
 		{
 			c = 1;
 			rx = 0.0;
-			double num2 = 0.0;
+			double defaultColumnWidth = 0.0;
 			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null)
 			{
-				num2 = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
+				defaultColumnWidth = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
 			}
 			DocumentFormat.OpenXml.Spreadsheet.Columns firstChild = this.mCurReportWsp.Worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Columns>();
-			double num = 0.0;
+			double left = 0.0;
 			int cidx = 1;
 			for (;;)
 			{
-				double num3 = num2;
+				double columnWidth = defaultColumnWidth;
 				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c2) => c2.Min.Value <= cidx && c2.Max.Value >= cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
 				if (column != null)
 				{
-					num3 = column.Width.Value;
+					columnWidth = column.Width.Value;
 				}
-				if (x < ExcelReportWriter.xlsWidthToPixels(num + num3, this.mMaxDigitWidth))
+				if (x < ExcelReportWriter.xlsWidthToPixels(left + columnWidth, this.mMaxDigitWidth))
 				{
 					c = cidx;
-					rx = x - ExcelReportWriter.xlsWidthToPixels(num, this.mMaxDigitWidth);
+					rx = x - ExcelReportWriter.xlsWidthToPixels(left, this.mMaxDigitWidth);
 					return;
 				}
-				num += num3;
+				left += columnWidth;
 				cidx++;
 			}
 		}
