@@ -124,8 +124,7 @@ namespace GARTEBEX.Data.Converter.Sxf
 		{
 			get
 			{
-				bool flag = this.rawDataBlockForCad == null;
-				if (flag)
+				if (this.rawDataBlockForCad == null)
 				{
 					RawDataContainer orCreateRawDataBlock = RawDataContainer.ProvideRawDataContainer(this.project);
 					this.rawDataBlockForCad = (RawDataBlock)orCreateRawDataBlock.Add(typeof(CadImportDataBlock));
@@ -450,8 +449,7 @@ namespace GARTEBEX.Data.Converter.Sxf
 			{
 				angle -= num;
 			}
-			bool flag = angle < 0.0;
-			if (flag)
+			if (angle < 0.0)
 			{
 				angle = 0.0;
 			}
