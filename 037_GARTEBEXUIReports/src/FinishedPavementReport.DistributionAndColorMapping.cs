@@ -203,8 +203,8 @@ namespace GARTEBEX.UI.Reports
 			bool bOverMax = false;
 			bool bLessMin = false;
 
-			double MinimumTolerance = nf.MinimumTolerance;
-			double MaximumTolerance = nf.MaximumTolerance;
+			double MinimumTolerance = tolerance_setting.MinimumTolerance;
+			double MaximumTolerance = tolerance_setting.MaximumTolerance;
 
 
 			if (!double.IsNaN(MinimumTolerance))

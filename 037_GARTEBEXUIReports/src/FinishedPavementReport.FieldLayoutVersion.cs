@@ -158,7 +158,7 @@ namespace GARTEBEX.UI.Reports
 
                 bool isEleCreation = false;
                 bool isPassFilterCreation;
-                ReportResult reportGrids = this.CreateResult(nf, gridsize, calculator.GridDataList, out isPassFilterCreation);
+                ReportResult reportGrids = this.CreateResult(tolerance_setting, gridsize, calculator.GridDataList, out isPassFilterCreation);
 
                 if (progress.Cancelled == false)
                 {
@@ -234,7 +234,7 @@ namespace GARTEBEX.UI.Reports
 
                 if (mx || my)
                 {
-                    var toleranceResults = GetToleranceResults(nf, calculator);
+                    var toleranceResults = GetToleranceResults(tolerance_setting, calculator);
 
                     if (mx)
                     {

@@ -34,9 +34,9 @@ public partial class FinishedPavementReport : ReportBase
 		double minX = gridArea.Min((GridData y) => y.UpperLeft.X);
 		double minY = gridArea.Min((GridData y) => y.BottomRight.Y);
 		Brimeto.Vce.Geometry.Matrix4D transformMatrix = default(Brimeto.Vce.Geometry.Matrix4D);
-		// Under k() the cells are turned about the centre of their extent, and the bounds are
+		// Under IsViewDirectionChanged() the cells are turned about the centre of their extent, and the bounds are
 		// measured again in that turned frame so the camera window fits the rotated area.
-		if (k())
+		if (IsViewDirectionChanged())
 		{
 			Point3D point = default(Point3D);
 			point.X = (minX + maxX) * 0.5;
@@ -91,9 +91,9 @@ public partial class FinishedPavementReport : ReportBase
 			{
 				return false;
 			}
-			// The filter from av() is edited below and removed from the collection on every exit
+			// The filter from CreateCopyOfViewFilter() is edited below and removed from the collection on every exit
 			// path after capture, so the default filter is left unchanged.
-			IViewFilter viewFilter = av((IViewFilter)renderingFilterProvider);
+			IViewFilter viewFilter = CreateCopyOfViewFilter((IViewFilter)renderingFilterProvider);
 			if (viewFilter == null)
 			{
 				return false;
@@ -149,9 +149,9 @@ public partial class FinishedPavementReport : ReportBase
 				ImitationEntityType imitationEntityType = project.Concordance.Lookup(item) as ImitationEntityType;
 				if (imitationEntityType != null)
 				{
-					// Linear types are hidden unless the na condition applies. Every other known
+					// Linear types are hidden unless show_linear_types is set. Every other known
 					// type is shown, and serials not found in the concordance are hidden.
-					if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle && !na)
+					if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle && !show_linear_types)
 					{
 						viewFilter.ImitationTypeOverrides[item].Visible = false;
 					}
@@ -168,7 +168,7 @@ public partial class FinishedPavementReport : ReportBase
 			hoopsView.ViewFilter = viewFilter.SerialNumber;
 			hoopsView.SetTransformationMatrix(limits3D.ptMin.X, limits3D.ptMin.Y, limits3D.ptMax.X, limits3D.ptMax.Y);
 			hoopsView.SetCameraToArea(limits3D.ptMin.X, limits3D.ptMin.Y, limits3D.ptMax.X, limits3D.ptMax.Y);
-			if (k())
+			if (IsViewDirectionChanged())
 			{
 				hoopsView.SetCameraUpVector(view_direction);
 			}
@@ -222,7 +222,7 @@ public partial class FinishedPavementReport : ReportBase
 						point3.Y = (double)size.Height * 0.5;
 						point3.Z = 0.0;
 						Brimeto.Vce.Geometry.Matrix4D transformMatrix2;
-						if (k())
+						if (IsViewDirectionChanged())
 						{
 							// The negative Y scale flips world Y, which grows upward, into image
 							// Y, which grows downward. The rotation is the inverse of the turn
@@ -303,9 +303,9 @@ public partial class FinishedPavementReport : ReportBase
 		{
 			num2 = 1.0;
 		}
-		// Outlines are dropped when a cell would be narrower than 14 px, or when ob is set. This
+		// Outlines are dropped when a cell would be narrower than 14 px, or when donot_show_grid is set. This
 		// keeps small cells from turning solid grey.
-		if (num < 14.0 || ob)
+		if (num < 14.0 || donot_show_grid)
 		{
 			num2 = 0.0;
 		}
@@ -333,13 +333,13 @@ public partial class FinishedPavementReport : ReportBase
 		// shrunk by the ratio and centred, so all pictures share one scale. For example, a
 		// reference of 10 and a current scale of 20 give 0.5, and a 1000 px wide image becomes 500
 		// px wide with its left edge at 250.
-		if (double.IsNaN(oa))
+		if (double.IsNaN(first_picture_scale))
 		{
-			oa = num;
+			first_picture_scale = num;
 		}
 		else
 		{
-			double num3 = oa / num;
+			double num3 = first_picture_scale / num;
 			// Pictures at the same or a smaller scale are kept as saved.
 			if (num3 < 1.0)
 			{

@@ -30,12 +30,8 @@ namespace GARTEBEX.UI.Reports
         private bool mCheakLableElevation;
         private ReportContentStyles mContentStyle;
 
-        /// <summary>The report's settings under the scrambled names other versions of its files read them by: the tolerance,
-        /// the height offset, the inspection kind and the bottom inspection source.</summary>
-        private PavementToleranceSetting nf { get => tolerance_setting; set => tolerance_setting = value; }
-        private double ny => height_offset;
-        private InspectionValue nh => inspection_value;
-        private uint no => under_inspection_entity_serial_number;
+        /// <summary>The report's settings under the names other versions of its files read them by: the tolerance, the
+        /// calculation method and the heat map colours.</summary>
         private PavementToleranceSetting m_setting => tolerance_setting;
         private CalculationMethodType m_calculationMethod => calculation_method;
         private HeatmapColorSetting m_colors => heatmap_colorsetting;
@@ -52,19 +48,16 @@ namespace GARTEBEX.UI.Reports
         private const double _UnitScale = 0.001;
         private const double _Tolerance = 0.0;
 
-        /// <summary>Whether the plan is turned to the view direction (the other versions' name for it), whether text entities
-        /// show in the captured plan (nothing sets it), whether the cell outlines are left out, and the scale of the first
-        /// picture drawn (the later ones are brought to it).</summary>
-        private bool k() => IsViewDirectionChanged();
-        private bool na;
-        private bool ob => donot_show_grid;
-        private double oa = double.NaN;
+        /// <summary>Whether linear member types show in the captured plan (nothing sets it) and the scale of the first picture
+        /// drawn (the later ones are brought to it).</summary>
+        private bool show_linear_types;
+        private double first_picture_scale = double.NaN;
 
         /// <summary>
         /// A working copy of the view filter, with its member type and layer settings, kept in the project's view filters
         /// while the view is captured: the caller changes the copy and removes it afterwards.
         /// </summary>
-        private IViewFilter av(IViewFilter filter)
+        private IViewFilter CreateCopyOfViewFilter(IViewFilter filter)
         {
             var filters = (ViewFilterCollection)base.Project.GetMemberContainer(MandatoryContainers.ViewFilters);
             var copy = filters.Add<ViewFilter>();
@@ -173,7 +166,7 @@ namespace GARTEBEX.UI.Reports
 
             public void ComputePerSheetSummary(List<GridData> sheet)
             {
-                previewData.AddResult(report.CreateResult(report.nf, report.gridsize, sheet, out _));
+                previewData.AddResult(report.CreateResult(report.tolerance_setting, report.gridsize, sheet, out _));
                 previewData.NumberOfSheets = ++sheets;
             }
 
@@ -212,16 +205,16 @@ namespace GARTEBEX.UI.Reports
         {
             bool hasError = false;
             bool failed;
-            var result = CreateResult(nf, gridsize, calculator.GridDataList, out failed);
-            preview = new PreviewData(nf, calculation_method, range_text, show_distribution_table, result);
+            var result = CreateResult(tolerance_setting, gridsize, calculator.GridDataList, out failed);
+            preview = new PreviewData(tolerance_setting, calculation_method, range_text, show_distribution_table, result);
             using (var writer = new ExcelReportWriter(layoutFile))
             {
                 progress.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile;
                 writer.PrepareNewSheet(false, true);
                 WriteSumary(writer, result, ref hasError);
                 var rejected = calculator.GridDataList.Where(g => !double.IsNaN(g.InspectionData)
-                    && ((!double.IsNaN(nf.MinimumTolerance) && g.InspectionData < nf.MinimumTolerance * _UnitScale)
-                        || (!double.IsNaN(nf.MaximumTolerance) && g.InspectionData > nf.MaximumTolerance * _UnitScale))).ToList();
+                    && ((!double.IsNaN(tolerance_setting.MinimumTolerance) && g.InspectionData < tolerance_setting.MinimumTolerance * _UnitScale)
+                        || (!double.IsNaN(tolerance_setting.MaximumTolerance) && g.InspectionData > tolerance_setting.MaximumTolerance * _UnitScale))).ToList();
                 WriteGridDataToSheet(writer, calculator.GridDataList, rejected);
                 WriteTrianglePavementHeatMap(writer, calculator.GridDataList);
                 if (show_distribution_table)

@@ -154,7 +154,7 @@ namespace GARTEBEX.UI.Reports
                         excelController.AddReportFieldLayout(layoutCellCount++, new ExcelReportWriter.FieldData("" + startingNo.ToString(), false));
                         excelController.AddReportFieldLayout(layoutCellCount++, new ExcelReportWriter.FieldData("" + startingNo.ToString(), false));
 
-                        if (no != 0)
+                        if (under_inspection_entity_serial_number != 0)
                         {
                             excelController.AddReportFieldLayout(layoutCellCount++, new ExcelReportWriter.FieldData(StrongTypedStringTable.FinishedReport_OriginalData_ErrorCodeLabel + startingNo.ToString()));
                         }
@@ -175,7 +175,7 @@ namespace GARTEBEX.UI.Reports
 
                         excelController.SetReportValueWithNewCell(valueCellIndex++, Math.Round(originalData.InspectionHeight, 14, MidpointRounding.AwayFromZero), ref row);
 
-                        if (no != 0)
+                        if (under_inspection_entity_serial_number != 0)
                         {
                             excelController.SetReportValueWithNewCell(valueCellIndex++, Math.Round(originalData.UnderInspectionHeight, 14, MidpointRounding.AwayFromZero), ref row);
                         }

@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Reports
 			writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column));
 			writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column));
 			writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column));
-			if (no != 0)
+			if (under_inspection_entity_serial_number != 0)
 			{
 				writer.AddSingleFieldLayout(row++, new ExcelReportWriter.FieldData(string.Empty + column));
 			}
@@ -59,40 +59,40 @@ namespace GARTEBEX.UI.Reports
 			int rowOffset = 0;
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedPavementReport_Title);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedPavementReport_ConstructionType);
-			writer.SetSingleValue(rowOffset++, nf.ConstructionName);
+			writer.SetSingleValue(rowOffset++, tolerance_setting.ConstructionName);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_TypeLabel);
-			writer.SetSingleValue(rowOffset++, nf.ClassificationName);
+			writer.SetSingleValue(rowOffset++, tolerance_setting.ClassificationName);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_ResultLabel);
 			writer.SetSingleValue(rowOffset++, label);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_StandardLabel);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_AverageElevationLabel);
 			string value = "";
-			if (!double.IsNaN(nf.MaxAverageTolerance) && !double.IsNaN(nf.MinAverageTolerance) && Math.Abs(nf.MaxAverageTolerance) == Math.Abs(nf.MinAverageTolerance))
+			if (!double.IsNaN(tolerance_setting.MaxAverageTolerance) && !double.IsNaN(tolerance_setting.MinAverageTolerance) && Math.Abs(tolerance_setting.MaxAverageTolerance) == Math.Abs(tolerance_setting.MinAverageTolerance))
 			{
-				value = FinishedSurfaceReport.ToStandardEleavtionToleranceString(nf.MaxAverageTolerance);
+				value = FinishedSurfaceReport.ToStandardEleavtionToleranceString(tolerance_setting.MaxAverageTolerance);
 			}
-			else if (!double.IsNaN(nf.MaxAverageTolerance) && !double.IsNaN(nf.MinAverageTolerance))
+			else if (!double.IsNaN(tolerance_setting.MaxAverageTolerance) && !double.IsNaN(tolerance_setting.MinAverageTolerance))
 			{
-				value = FinishedSurfaceReport.ToElevationString(nf.MaxAverageTolerance) + FinishedSurfaceReport.ToElevationString(nf.MinAverageTolerance);
+				value = FinishedSurfaceReport.ToElevationString(tolerance_setting.MaxAverageTolerance) + FinishedSurfaceReport.ToElevationString(tolerance_setting.MinAverageTolerance);
 			}
-			else if (!double.IsNaN(nf.MaxAverageTolerance))
+			else if (!double.IsNaN(tolerance_setting.MaxAverageTolerance))
 			{
-				value = FinishedSurfaceReport.ToElevationString(nf.MaxAverageTolerance);
+				value = FinishedSurfaceReport.ToElevationString(tolerance_setting.MaxAverageTolerance);
 			}
-			else if (!double.IsNaN(nf.MinAverageTolerance))
+			else if (!double.IsNaN(tolerance_setting.MinAverageTolerance))
 			{
-				value = FinishedSurfaceReport.ToElevationString(nf.MinAverageTolerance);
+				value = FinishedSurfaceReport.ToElevationString(tolerance_setting.MinAverageTolerance);
 			}
 			writer.SetSingleValue(rowOffset++, value);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_MaximumElevationLabel);
-			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(nf.MaximumTolerance));
+			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(tolerance_setting.MaximumTolerance));
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_MinimumElevationLabel);
-			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(nf.MinimumTolerance));
+			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(tolerance_setting.MinimumTolerance));
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_AreaLabel);
 			double area = gridsize * gridsize * grouping.Count();
 			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToAreaString(area));
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedSurfaceReport_RejectedDataCountLabel);
-			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToStandardRejectableDataPercentString(100.0 * nf.MaxRejectableDataRatio, nf.ComputeRejectableCount(grouping.Count())));
+			writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToStandardRejectableDataPercentString(100.0 * tolerance_setting.MaxRejectableDataRatio, tolerance_setting.ComputeRejectableCount(grouping.Count())));
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_CalculationMethod);
 			writer.SetSingleValue(rowOffset++, GetCalculationMethodLabel(calculation_method));
 			if (calculation_method == CalculationMethodType.Altitude)
@@ -101,10 +101,10 @@ namespace GARTEBEX.UI.Reports
 				FinishedPavementCalculator.OriginalDataOfCalculation originalDataOfCalculation = grouping.First();
 				writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(originalDataOfCalculation.UnderAverageError * 1000.0));
 				writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_HeightOffset);
-				writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(ny * 1000.0));
+				writer.SetSingleValue(rowOffset++, FinishedSurfaceReport.ToElevationString(height_offset * 1000.0));
 			}
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_InspectionValue);
-			writer.SetSingleValue(rowOffset++, GetInspectionValueString(nh));
+			writer.SetSingleValue(rowOffset++, GetInspectionValueString(inspection_value));
 			if (isVerticalPosition)
 			{
 				writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_HorizontalPosition);
@@ -118,7 +118,7 @@ namespace GARTEBEX.UI.Reports
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_DesignHeight);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_HeightUnderDesignSurface);
 			writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_InspectionHeight);
-			if (no != 0)
+			if (under_inspection_entity_serial_number != 0)
 			{
 				writer.SetSingleValue(rowOffset++, StrongTypedStringTable.FinishedReport_OriginalData_HeightUnderInspectionData);
 			}
@@ -147,9 +147,9 @@ namespace GARTEBEX.UI.Reports
 			writer.SetSingleValue(1, StrongTypedStringTable.FinishedPavementReport_Title);
 			writer.SetSingleValue(2, StrongTypedStringTable.FinishedPavementReport_SpecificationVersion);
 			writer.SetSingleValue(3, StrongTypedStringTable.FinishedPavementReport_ConstructionType);
-			writer.SetSingleValue(4, nf.ConstructionName);
+			writer.SetSingleValue(4, tolerance_setting.ConstructionName);
 			writer.SetSingleValue(5, StrongTypedStringTable.FinishedSurfaceReport_TypeLabel);
-			writer.SetSingleValue(6, nf.ClassificationName);
+			writer.SetSingleValue(6, tolerance_setting.ClassificationName);
 			writer.SetSingleValue(7, StrongTypedStringTable.FinishedSurfaceReport_StationRangeLabel);
 			writer.SetSingleValue(8, range_text);
 			writer.SetSingleValue(9, StrongTypedStringTable.FinishedSurfaceReport_ResultLabel);

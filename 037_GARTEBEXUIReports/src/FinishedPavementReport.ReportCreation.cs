@@ -61,7 +61,7 @@ namespace GARTEBEX.UI.Reports
 
 		public void SetToleranceSetting(FinishedPavementReport.PavementToleranceSetting toleranceSetting)
 		{
-			this.nf = toleranceSetting;
+			this.tolerance_setting = toleranceSetting;
 		}
 
 		public void RemoveAllBoundaries()
@@ -192,8 +192,8 @@ namespace GARTEBEX.UI.Reports
 			this.progress.Title = StrongTypedStringTable.FinishedSurfaceReport_CreatingPreview;
 			this.progress.ShowPercentage = global::a.akv(0) != 0;
 			bool resultFlag;
-			FinishedPavementReport.ReportResult reportResult = this.CreateResult(this.nf, this.gridsize, calculator.GridDataList, out resultFlag);
-			previewComputation.previewData = new FinishedPavementReport.PreviewData(this.nf, this.calculation_method, this.range_text, this.show_distribution_table, reportResult);
+			FinishedPavementReport.ReportResult reportResult = this.CreateResult(this.tolerance_setting, this.gridsize, calculator.GridDataList, out resultFlag);
+			previewComputation.previewData = new FinishedPavementReport.PreviewData(this.tolerance_setting, this.calculation_method, this.range_text, this.show_distribution_table, reportResult);
 			if (calculator.GridDataList.Count > 0)
 			{
 				bool flag = global::a.akv(0) != 0;

@@ -18,7 +18,7 @@ namespace GARTEBEX.UI.Reports
         {
             writer.SetReportValue(0, ToCalculationMethodString(calculation_method));
 
-            int minCount = nf.ComputeMinRequiredDataCount(reportResult.Area);
+            int minCount = tolerance_setting.ComputeMinRequiredDataCount(reportResult.Area);
             double averageZ = reportResult.AverageZ;
             double highestZ = reportResult.HighestZ;
             double lowestZ = reportResult.LowestZ;
@@ -34,41 +34,41 @@ namespace GARTEBEX.UI.Reports
             writer.SetReportValue(600, FinishedSurfaceReport.ToPointNumberString(reportResult.RejectedDataCount));
             writer.SetReportValue(700, FinishedSurfaceReport.ToElevationString(lowestZ));
             writer.SetReportValue(800, StrongTypedStringTable.FinishedSurfaceReport_MinimumElevationLabel);
-            if (!double.IsNaN(nf.MaxAverageTolerance) && !double.IsNaN(nf.MinAverageTolerance) && Math.Abs(nf.MaxAverageTolerance) == Math.Abs(nf.MinAverageTolerance))
+            if (!double.IsNaN(tolerance_setting.MaxAverageTolerance) && !double.IsNaN(tolerance_setting.MinAverageTolerance) && Math.Abs(tolerance_setting.MaxAverageTolerance) == Math.Abs(tolerance_setting.MinAverageTolerance))
             {
-                writer.SetReportValue(4000, FinishedSurfaceReport.ToStandardEleavtionToleranceString(nf.MaxAverageTolerance));
+                writer.SetReportValue(4000, FinishedSurfaceReport.ToStandardEleavtionToleranceString(tolerance_setting.MaxAverageTolerance));
             }
-            else if (!double.IsNaN(nf.MaxAverageTolerance) && !double.IsNaN(nf.MinAverageTolerance))
+            else if (!double.IsNaN(tolerance_setting.MaxAverageTolerance) && !double.IsNaN(tolerance_setting.MinAverageTolerance))
             {
-                writer.SetReportValue(4000, FinishedSurfaceReport.ToElevationString(nf.MaxAverageTolerance) + Environment.NewLine + FinishedSurfaceReport.ToElevationString(nf.MinAverageTolerance));
+                writer.SetReportValue(4000, FinishedSurfaceReport.ToElevationString(tolerance_setting.MaxAverageTolerance) + Environment.NewLine + FinishedSurfaceReport.ToElevationString(tolerance_setting.MinAverageTolerance));
             }
-            else if (!double.IsNaN(nf.MaxAverageTolerance))
+            else if (!double.IsNaN(tolerance_setting.MaxAverageTolerance))
             {
-                writer.SetReportValue(4000, FinishedSurfaceReport.ToElevationString(nf.MaxAverageTolerance));
+                writer.SetReportValue(4000, FinishedSurfaceReport.ToElevationString(tolerance_setting.MaxAverageTolerance));
             }
-            else if (!double.IsNaN(nf.MinAverageTolerance))
+            else if (!double.IsNaN(tolerance_setting.MinAverageTolerance))
             {
-                writer.SetReportValue(4000, FinishedSurfaceReport.ToElevationString(nf.MinAverageTolerance));
-            }
-
-            if (!double.IsNaN(nf.MaximumTolerance))
-            {
-                writer.SetReportValue(1300, FinishedSurfaceReport.ToElevationString(nf.MaximumTolerance));
+                writer.SetReportValue(4000, FinishedSurfaceReport.ToElevationString(tolerance_setting.MinAverageTolerance));
             }
 
-            if (!double.IsNaN(nf.MinimumTolerance))
+            if (!double.IsNaN(tolerance_setting.MaximumTolerance))
             {
-                writer.SetReportValue(4300, FinishedSurfaceReport.ToElevationString(nf.MinimumTolerance));
+                writer.SetReportValue(1300, FinishedSurfaceReport.ToElevationString(tolerance_setting.MaximumTolerance));
             }
 
-            writer.SetReportValue(1600, FinishedSurfaceReport.ToStandardRequiredDataCountString(nf.MinRequiredDataCount, minCount));
-            int rejectableCount = nf.ComputeRejectableCount(reportResult.NumberOfPoint + reportResult.RejectedDataCount);
-            writer.SetReportValue(1900, FinishedSurfaceReport.ToStandardRejectableDataPercentString(nf.MaxRejectableDataRatio * 100, rejectableCount));
+            if (!double.IsNaN(tolerance_setting.MinimumTolerance))
+            {
+                writer.SetReportValue(4300, FinishedSurfaceReport.ToElevationString(tolerance_setting.MinimumTolerance));
+            }
+
+            writer.SetReportValue(1600, FinishedSurfaceReport.ToStandardRequiredDataCountString(tolerance_setting.MinRequiredDataCount, minCount));
+            int rejectableCount = tolerance_setting.ComputeRejectableCount(reportResult.NumberOfPoint + reportResult.RejectedDataCount);
+            writer.SetReportValue(1900, FinishedSurfaceReport.ToStandardRejectableDataPercentString(tolerance_setting.MaxRejectableDataRatio * 100, rejectableCount));
             writer.SetReportValue(4700, "");
 
             if (averageZ < 0)
             {
-                if (double.IsNaN(nf.MinAverageTolerance) || averageZ >= nf.MinAverageTolerance)
+                if (double.IsNaN(tolerance_setting.MinAverageTolerance) || averageZ >= tolerance_setting.MinAverageTolerance)
                 {
                 }
                 else
@@ -79,20 +79,20 @@ namespace GARTEBEX.UI.Reports
             }
             else
             {
-                if (!double.IsNaN(nf.MaxAverageTolerance) && averageZ > nf.MaxAverageTolerance)
+                if (!double.IsNaN(tolerance_setting.MaxAverageTolerance) && averageZ > tolerance_setting.MaxAverageTolerance)
                 {
                     writer.SetReportValue(5000, StrongTypedStringTable.FinishedSurfaceReport_HasErrorText);
                     hasError = true;
                 }
             }
 
-            if (!double.IsNaN(nf.MaximumTolerance) && highestZ > nf.MaximumTolerance)
+            if (!double.IsNaN(tolerance_setting.MaximumTolerance) && highestZ > tolerance_setting.MaximumTolerance)
             {
                 writer.SetReportValue(5100, StrongTypedStringTable.FinishedSurfaceReport_HasErrorText);
                 hasError = true;
             }
 
-            if (!double.IsNaN(nf.MinimumTolerance) && lowestZ < nf.MinimumTolerance)
+            if (!double.IsNaN(tolerance_setting.MinimumTolerance) && lowestZ < tolerance_setting.MinimumTolerance)
             {
                 writer.SetReportValue(5200, StrongTypedStringTable.FinishedSurfaceReport_HasErrorText);
                 hasError = true;
