@@ -301,21 +301,21 @@ namespace GARTEBEX.UI.Reports
 
         private partial class ReportProperties
         {
-            private readonly PGObjectData ow, ox, oy, oz, pa, pb, pc, ov;
+            private readonly PGObjectData stationLabel, elevationLabel, averageElevationLabel, areaLabel, triangleLabel, otherLabel, areaSheet, contentStyle;
 
             public ReportProperties(ReportBase report) : base(report)
             {
                 var owner = (FinishedPavementReport)report;
-                ov = new PGObjectData(owner.mContentStyle, "Content style", "How the report is written.", string.Empty,
+                contentStyle = new PGObjectData(owner.mContentStyle, "Content style", "How the report is written.", string.Empty,
                     new List<System.Attribute> { new System.ComponentModel.TypeConverterAttribute(typeof(ReportContentStyleTypeConverter)) }, true);
-                ow = new PGObjectData(owner.mCheakStation, "Station", "Label the stations.", string.Empty);
-                ox = new PGObjectData(owner.mCheakLableElevation, "Elevation", "Label the elevations.", string.Empty);
-                oy = new PGObjectData(owner.mCheakLableAvgElevation, "Average elevation", "Label the average elevations.", string.Empty);
-                oz = new PGObjectData(owner.mCheakLableArea, "Area", "Label the areas.", string.Empty);
-                pa = new PGObjectData(owner.mCheakLabelTri, "Triangle labels", "Label the triangles.", string.Empty);
-                pb = new PGObjectData(owner.mCheakLabelNotTri, "Other labels", "Label what is not a triangle.", string.Empty);
-                pc = new PGObjectData(owner.mCheakSheetArea, "Area sheet", "Write the areas on their own sheet.", string.Empty);
-                AddPropertyObjects(new List<PGObjectData> { ov, ow, ox, oy, oz, pa, pb, pc });
+                stationLabel = new PGObjectData(owner.mCheakStation, "Station", "Label the stations.", string.Empty);
+                elevationLabel = new PGObjectData(owner.mCheakLableElevation, "Elevation", "Label the elevations.", string.Empty);
+                averageElevationLabel = new PGObjectData(owner.mCheakLableAvgElevation, "Average elevation", "Label the average elevations.", string.Empty);
+                areaLabel = new PGObjectData(owner.mCheakLableArea, "Area", "Label the areas.", string.Empty);
+                triangleLabel = new PGObjectData(owner.mCheakLabelTri, "Triangle labels", "Label the triangles.", string.Empty);
+                otherLabel = new PGObjectData(owner.mCheakLabelNotTri, "Other labels", "Label what is not a triangle.", string.Empty);
+                areaSheet = new PGObjectData(owner.mCheakSheetArea, "Area sheet", "Write the areas on their own sheet.", string.Empty);
+                AddPropertyObjects(new List<PGObjectData> { contentStyle, stationLabel, elevationLabel, averageElevationLabel, areaLabel, triangleLabel, otherLabel, areaSheet });
             }
         }
     }

@@ -24,21 +24,21 @@ namespace GARTEBEX.UI.Reports {
             /// <returns></returns>
             protected override bool Save() {
 
-                ((FinishedPavementReport)m_Report).mCheakStation = (bool)ow.Value;
+                ((FinishedPavementReport)m_Report).mCheakStation = (bool)stationLabel.Value;
 
-                ((FinishedPavementReport)m_Report).mCheakLabelTri = (bool)pa.Value;
+                ((FinishedPavementReport)m_Report).mCheakLabelTri = (bool)triangleLabel.Value;
 
-                ((FinishedPavementReport)m_Report).mCheakLabelNotTri = (bool)pb.Value;
+                ((FinishedPavementReport)m_Report).mCheakLabelNotTri = (bool)otherLabel.Value;
 
-                ((FinishedPavementReport)m_Report).mCheakLableArea = (bool)oz.Value;
+                ((FinishedPavementReport)m_Report).mCheakLableArea = (bool)areaLabel.Value;
 
-                ((FinishedPavementReport)m_Report).mCheakSheetArea = (bool)pc.Value;
+                ((FinishedPavementReport)m_Report).mCheakSheetArea = (bool)areaSheet.Value;
 
-                ((FinishedPavementReport)m_Report).mCheakLableAvgElevation = (bool)oy.Value;
+                ((FinishedPavementReport)m_Report).mCheakLableAvgElevation = (bool)averageElevationLabel.Value;
 
-                ((FinishedPavementReport)m_Report).mCheakLableElevation = (bool)ox.Value;
+                ((FinishedPavementReport)m_Report).mCheakLableElevation = (bool)elevationLabel.Value;
 
-                ((FinishedPavementReport)m_Report).mContentStyle = (ReportContentStyles)ov.Value;
+                ((FinishedPavementReport)m_Report).mContentStyle = (ReportContentStyles)contentStyle.Value;
 
                 // All report option values are copied back to the owning report before the base
                 // save runs. Each cast assumes the option holds a value of that exact type.
