@@ -74,8 +74,8 @@ public partial class FinishedPavementReport : ReportBase
 			Point3D pt2 = new Point3D(minX, minY, double.NaN);
 			limits3D.ExpandToPoint(pt2);
 		}
-		double num2 = limits3D.ptMax.X - limits3D.ptMin.X;
-		double num3 = limits3D.ptMax.Y - limits3D.ptMin.Y;
+		double extentWidth = limits3D.ptMax.X - limits3D.ptMin.X;
+		double extentHeight = limits3D.ptMax.Y - limits3D.ptMin.Y;
 		IMemberManagement memberManagement = project.GetMemberContainer(MandatoryContainers.Layers);
 		if (form == null)
 		{
@@ -210,9 +210,9 @@ public partial class FinishedPavementReport : ReportBase
 						// The smaller of the two pixel-per-unit ratios is used so the whole area
 						// fits. For example, 1000 px over 200 units gives 5 and 800 px over 100
 						// units gives 8, so 5 is used.
-						double num4 = (double)size.Width / num2;
-						double num5 = (double)size.Height / num3;
-						double num6 = ((num4 > num5) ? num5 : num4);
+						double scaleX = (double)size.Width / extentWidth;
+						double scaleY = (double)size.Height / extentHeight;
+						double pixelsPerUnit = ((scaleX > scaleY) ? scaleY : scaleX);
 						Point3D point2 = default(Point3D);
 						point2.X = (minX + maxX) * 0.5;
 						point2.Y = (minY + maxY) * 0.5;
@@ -227,7 +227,7 @@ public partial class FinishedPavementReport : ReportBase
 							// The negative Y scale flips world Y, which grows upward, into image
 							// Y, which grows downward. The rotation is the inverse of the turn
 							// applied to the bounds above.
-							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point2, point3, Math.PI / 2.0 - view_direction.Angle, num6, 0.0 - num6, 1.0);
+							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point2, point3, Math.PI / 2.0 - view_direction.Angle, pixelsPerUnit, 0.0 - pixelsPerUnit, 1.0);
 						}
 						else
 						{
@@ -235,7 +235,7 @@ public partial class FinishedPavementReport : ReportBase
 							pos.X = point2.X;
 							pos.Y = point2.Y;
 							pos.Z = 0.0;
-							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(pos, point3, 0.0, num6, 0.0 - num6, 1.0);
+							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(pos, point3, 0.0, pixelsPerUnit, 0.0 - pixelsPerUnit, 1.0);
 						}
 						CompleteImage(imagePath, gridArea, transformMatrix2);
 					}
@@ -287,8 +287,8 @@ public partial class FinishedPavementReport : ReportBase
 		imageAttr.SetThreshold(0.1f, ColorAdjustType.Bitmap);
 		graphics.DrawImage(image2, destRect, 0, 0, image2.Width, image2.Height, GraphicsUnit.Pixel, imageAttr);
 		image2.Dispose();
-		double num;
-		double num2;
+		double cellSize;
+		double outlineWidth;
 		Point3D[] pointArray = new Point3D[2]
 		{
 			new Point3D(0.0, 0.0, 0.0),
@@ -297,17 +297,17 @@ public partial class FinishedPavementReport : ReportBase
 		Brimeto.Vce.Geometry.Matrix4D.TransformPoints(transformMatrix, ref pointArray);
 		// This is the pixel length of one world unit, scaled by gridsize. The outline width is 3.5 times
 		// that value, and never less than 1 px.
-		num = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize;
-		num2 = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize * 3.5;
-		if (num2 < 1.0)
+		cellSize = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize;
+		outlineWidth = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize * 3.5;
+		if (outlineWidth < 1.0)
 		{
-			num2 = 1.0;
+			outlineWidth = 1.0;
 		}
 		// Outlines are dropped when a cell would be narrower than 14 px, or when donot_show_grid is set. This
 		// keeps small cells from turning solid grey.
-		if (num < 14.0 || donot_show_grid)
+		if (cellSize < 14.0 || donot_show_grid)
 		{
-			num2 = 0.0;
+			outlineWidth = 0.0;
 		}
 		// All cells are filled first, and all outlines are drawn afterwards, so no fill covers a
 		// neighbour's border.
@@ -318,9 +318,9 @@ public partial class FinishedPavementReport : ReportBase
 			Brush brush = new SolidBrush(item.Color);
 			graphics.FillPolygon(brush, array.Select((Point3D x) => new PointF((float)x.X, (float)x.Y)).ToArray());
 		}
-		if (num2 >= 1.0)
+		if (outlineWidth >= 1.0)
 		{
-			using Pen pen = new Pen(Color.DimGray, (float)num2);
+			using Pen pen = new Pen(Color.DimGray, (float)outlineWidth);
 			foreach (GridData item2 in gridArea)
 			{
 				Point3D[] points = new Point3D[4] { item2.UpperLeft, item2.UpperRight, item2.BottomRight, item2.BottomLeft };
@@ -335,20 +335,20 @@ public partial class FinishedPavementReport : ReportBase
 		// px wide with its left edge at 250.
 		if (double.IsNaN(first_picture_scale))
 		{
-			first_picture_scale = num;
+			first_picture_scale = cellSize;
 		}
 		else
 		{
-			double num3 = first_picture_scale / num;
+			double shrinkRatio = first_picture_scale / cellSize;
 			// Pictures at the same or a smaller scale are kept as saved.
-			if (num3 < 1.0)
+			if (shrinkRatio < 1.0)
 			{
 				Bitmap bitmap2 = new Bitmap(bitmap.Width, bitmap.Height);
 				imageAttr.ClearThreshold();
 				graphics = Graphics.FromImage(bitmap2);
-				int left = (int)(((double)bitmap2.Width - (double)bitmap2.Width * num3) / 2.0);
-				int top = (int)(((double)bitmap2.Height - (double)bitmap2.Height * num3) / 2.0);
-				destRect = new Rectangle(left, top, (int)((double)bitmap2.Width * num3), (int)((double)bitmap2.Height * num3));
+				int left = (int)(((double)bitmap2.Width - (double)bitmap2.Width * shrinkRatio) / 2.0);
+				int top = (int)(((double)bitmap2.Height - (double)bitmap2.Height * shrinkRatio) / 2.0);
+				destRect = new Rectangle(left, top, (int)((double)bitmap2.Width * shrinkRatio), (int)((double)bitmap2.Height * shrinkRatio));
 				graphics.DrawImage(bitmap, destRect, 0, 0, bitmap2.Width, bitmap2.Height, GraphicsUnit.Pixel);
 				bitmap2.Save(image);
 			}
