@@ -21,22 +21,22 @@ namespace GARTEBEX.UI.Reports
             var datas = new List<DistributionLabelSet>();
             foreach (var selection in settingsToInclude)
             {
-                var settingMatch = new ev();
+                var settingMatch = new SettingMatch();
                 settingMatch.targetSetting = selection;
-                var index = _standardSettings.FindIndex(new Predicate<StandardSetting>(settingMatch.afy));
+                var index = _standardSettings.FindIndex(new Predicate<StandardSetting>(settingMatch.MatchesSetting));
                 if (index >= 0)
                 {
                     var in80Count = 0;
                     var in50Count = 0;
                     var totalCount = 0;
-                    var entries = _boundaryList.FindAll(new Predicate<KeyValuePair<uint, BoundaryData>>(settingMatch.afz));
+                    var entries = _boundaryList.FindAll(new Predicate<KeyValuePair<uint, BoundaryData>>(settingMatch.MatchesBoundary));
                     if (entries.Count > 0)
                     {
                         foreach (var entry in entries)
                         {
-                            var serialMatch = new ew();
+                            var serialMatch = new BoundarySerialMatch();
                             serialMatch.serialNumber = entry.Key;
-                            var infoIndex = Array.FindIndex(isopachInformation, new Predicate<FinishedSurfaceCalculator.IsopachInformation>(serialMatch.aga));
+                            var infoIndex = Array.FindIndex(isopachInformation, new Predicate<FinishedSurfaceCalculator.IsopachInformation>(serialMatch.MatchesBoundarySerial));
                             if (infoIndex >= 0)
                             {
                                 in80Count += isopachInformation[infoIndex].NumberIn80percentage;

@@ -85,15 +85,15 @@ namespace GARTEBEX.UI.Reports
 
 					int[] counts = new int[10];
 					counts[0] = group.Count(x => global::a.d(17) < x.ToleranceRatio);
-					counts[1] = group.Count(adr);
-					counts[2] = group.Count(ads);
-					counts[3] = group.Count(adt);
-					counts[4] = group.Count(adu);
-					counts[5] = group.Count(adv);
-					counts[6] = group.Count(adw);
-					counts[7] = group.Count(adx);
-					counts[8] = group.Count(ady);
-					counts[9] = group.Count(adz);
+					counts[1] = group.Count(InFrequencyBin1);
+					counts[2] = group.Count(InFrequencyBin2);
+					counts[3] = group.Count(InFrequencyBin3);
+					counts[4] = group.Count(InFrequencyBin4);
+					counts[5] = group.Count(InFrequencyBin5);
+					counts[6] = group.Count(InFrequencyBin6);
+					counts[7] = group.Count(InFrequencyBin7);
+					counts[8] = group.Count(InFrequencyBin8);
+					counts[9] = group.Count(InFrequencyBin9);
 
 					StandardSetting setting = _standardSettings.Find(x => x.Title == group.Key);
 

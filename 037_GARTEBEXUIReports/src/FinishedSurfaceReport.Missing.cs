@@ -77,32 +77,32 @@ namespace GARTEBEX.UI.Reports
 
         /// <summary>The counting bins of the frequency table (the lifted predicates of the table's writer): each counts the
         /// points whose tolerance ratio lies between two of the report's hidden bin edges.</summary>
-        private static bool adr(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 18);
-        private static bool ads(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 19);
-        private static bool adt(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 20);
-        private static bool adu(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 21);
-        private static bool adv(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 22);
-        private static bool adw(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 23);
-        private static bool adx(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 24);
-        private static bool ady(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 25);
-        private static bool adz(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => x.ToleranceRatio <= global::a.d(25);
+        private static bool InFrequencyBin1(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 18);
+        private static bool InFrequencyBin2(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 19);
+        private static bool InFrequencyBin3(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 20);
+        private static bool InFrequencyBin4(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 21);
+        private static bool InFrequencyBin5(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 22);
+        private static bool InFrequencyBin6(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 23);
+        private static bool InFrequencyBin7(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 24);
+        private static bool InFrequencyBin8(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => InBin(x, 25);
+        private static bool InFrequencyBin9(FinishedSurfaceCalculator.OriginalDataOfCalculation x) => x.ToleranceRatio <= global::a.d(25);
 
         private static bool InBin(FinishedSurfaceCalculator.OriginalDataOfCalculation x, int lowerEdge)
             => global::a.d(lowerEdge) < x.ToleranceRatio && x.ToleranceRatio <= global::a.d(lowerEdge - 1);
 
         /// <summary>Finds the standard setting a distribution-table row is for, and the boundaries entered for it.</summary>
-        private sealed class ev
+        private sealed class SettingMatch
         {
             public StandardSetting targetSetting;
-            public bool afy(StandardSetting setting) => setting.Name == targetSetting.Name;
-            public bool afz(KeyValuePair<uint, BoundaryData> boundary) => boundary.Value.SettingName == targetSetting.Name;
+            public bool MatchesSetting(StandardSetting setting) => setting.Name == targetSetting.Name;
+            public bool MatchesBoundary(KeyValuePair<uint, BoundaryData> boundary) => boundary.Value.SettingName == targetSetting.Name;
         }
 
         /// <summary>Finds a boundary's isopach information by the boundary's serial number.</summary>
-        private sealed class ew
+        private sealed class BoundarySerialMatch
         {
             public uint serialNumber;
-            public bool aga(FinishedSurfaceCalculator.IsopachInformation information) => information.BoundarySerialNumber == serialNumber;
+            public bool MatchesBoundarySerial(FinishedSurfaceCalculator.IsopachInformation information) => information.BoundarySerialNumber == serialNumber;
         }
 
         public partial class PerBoundaryData
