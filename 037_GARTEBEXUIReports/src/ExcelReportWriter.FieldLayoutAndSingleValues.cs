@@ -76,16 +76,16 @@ internal partial class ExcelReportWriter : IDisposable
     {
       foreach (int index in this.mSingleValueFieldIds)
       {
-        ExcelReportWriter.cb cbVar = new ExcelReportWriter.cb();
-        cbVar.fieldData = this.mTextFields[index];
-        if (cbVar.fieldData.ShouldCopyToNewSheet)
+        ExcelReportWriter.FieldCellMatch fieldMatch = new ExcelReportWriter.FieldCellMatch();
+        fieldMatch.fieldData = this.mTextFields[index];
+        if (fieldMatch.fieldData.ShouldCopyToNewSheet)
         {
-          Cell cell1 = partById.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cbVar.ju));
-          Cell val2 = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cbVar.jv));
-          if (cell1 != null && val2 != null)
+          Cell previousSheetCell = partById.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(fieldMatch.IsFieldCellOnPreviousSheet));
+          Cell newSheetCell = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(fieldMatch.IsFieldCellOnNewSheet));
+          if (previousSheetCell != null && newSheetCell != null)
           {
-            val2.CellValue = new CellValue(cell1.InnerText);
-            val2.DataType = (EnumValue<CellValues>) CellValues.String;
+            newSheetCell.CellValue = new CellValue(previousSheetCell.InnerText);
+            newSheetCell.DataType = (EnumValue<CellValues>) CellValues.String;
           }
         }
       }
@@ -102,11 +102,11 @@ internal partial class ExcelReportWriter : IDisposable
   {
     if (!this.mTextFields.ContainsKey(mapId))
             return;
-    ExcelReportWriter.cc cc = new ExcelReportWriter.cc();
-    cc.fieldData = this.mTextFields[mapId];
-    Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cc.jw));
+    ExcelReportWriter.TextFieldCellMatch textFieldMatch = new ExcelReportWriter.TextFieldCellMatch();
+    textFieldMatch.fieldData = this.mTextFields[mapId];
+    Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(textFieldMatch.IsFieldCell));
     if (indexedCellInWorkBook == null)
-      indexedCellInWorkBook = this.xlsGetCell(cc.fieldData.Cell);
+      indexedCellInWorkBook = this.xlsGetCell(textFieldMatch.fieldData.Cell);
     if (indexedCellInWorkBook != null)
     {
       indexedCellInWorkBook.CellValue = new CellValue(value);
@@ -120,11 +120,11 @@ internal partial class ExcelReportWriter : IDisposable
   {
     if (!this.mTextFields.ContainsKey(mapId))
       return;
-    ExcelReportWriter.cd cd = new ExcelReportWriter.cd();
-    cd.fieldData = this.mTextFields[mapId];
-    Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(cd.jx));
+    ExcelReportWriter.NumberFieldCellMatch numberFieldMatch = new ExcelReportWriter.NumberFieldCellMatch();
+    numberFieldMatch.fieldData = this.mTextFields[mapId];
+    Cell indexedCellInWorkBook = this.mCurReportWsp.Worksheet.Descendants<Cell>().FirstOrDefault<Cell>(new Func<Cell, bool>(numberFieldMatch.IsFieldCell));
     if (indexedCellInWorkBook == null)
-      indexedCellInWorkBook = this.xlsGetCell(cd.fieldData.Cell);
+      indexedCellInWorkBook = this.xlsGetCell(numberFieldMatch.fieldData.Cell);
     if (indexedCellInWorkBook != null)
     {
       indexedCellInWorkBook.CellValue = new CellValue(value.ToString(CultureInfo.InvariantCulture));
@@ -194,10 +194,10 @@ internal partial class ExcelReportWriter : IDisposable
 
   public void PostProcessReplaceSheetName(string fromName, string toName)
   {
-    ExcelReportWriter.ce ce = new ExcelReportWriter.ce();
-    ce.toName = toName;
-    ce.checkText = fromName + "!";
-    Action<DocumentFormat.OpenXml.Drawing.Charts.Formula> action = new Action<DocumentFormat.OpenXml.Drawing.Charts.Formula>(ce.jy);
+    ExcelReportWriter.ChartFormulaSheetRename formulaRename = new ExcelReportWriter.ChartFormulaSheetRename();
+    formulaRename.toName = toName;
+    formulaRename.checkText = fromName + "!";
+    Action<DocumentFormat.OpenXml.Drawing.Charts.Formula> action = new Action<DocumentFormat.OpenXml.Drawing.Charts.Formula>(formulaRename.RenameSheet);
     foreach (OpenXmlElement element in Enumerable.SelectMany<ChartPart, OpenXmlElement>(this.mCurReportWsp.DrawingsPart.ChartParts, (Func<ChartPart, IEnumerable<OpenXmlElement>>) (x => x.ChartSpace)))
       this.VisitChartFormulas(element, action);
   }

@@ -7,7 +7,7 @@ namespace GARTEBEX.UI.Reports
 {
   /// <summary>
   /// What the other partial files of the writer call and no first-commit file holds: the lifted lambdas of the
-  /// decompiled files (their small classes, named as the callers name them) and a few helpers, written from the callers.
+  /// decompiled files (their small classes) and a few helpers, written from the callers.
   /// </summary>
   internal partial class ExcelReportWriter
   {
@@ -31,33 +31,33 @@ namespace GARTEBEX.UI.Reports
     }
 
     /// <summary>Finds a field's cell on the previous sheet and on the new one.</summary>
-    private class cb
+    private class FieldCellMatch
     {
       public ExcelReportWriter.FieldData fieldData;
-      public bool ju(Cell cell) => cell.CellReference == fieldData.Cell;
-      public bool jv(Cell cell) => cell.CellReference == fieldData.Cell;
+      public bool IsFieldCellOnPreviousSheet(Cell cell) => cell.CellReference == fieldData.Cell;
+      public bool IsFieldCellOnNewSheet(Cell cell) => cell.CellReference == fieldData.Cell;
     }
 
     /// <summary>Finds a text field's cell.</summary>
-    private class cc
+    private class TextFieldCellMatch
     {
       public ExcelReportWriter.FieldData fieldData;
-      public bool jw(Cell cell) => cell.CellReference == fieldData.Cell;
+      public bool IsFieldCell(Cell cell) => cell.CellReference == fieldData.Cell;
     }
 
     /// <summary>Finds a number field's cell.</summary>
-    private class cd
+    private class NumberFieldCellMatch
     {
       public ExcelReportWriter.FieldData fieldData;
-      public bool jx(Cell cell) => cell.CellReference == fieldData.Cell;
+      public bool IsFieldCell(Cell cell) => cell.CellReference == fieldData.Cell;
     }
 
     /// <summary>Points a chart formula that names one sheet at another.</summary>
-    private class ce
+    private class ChartFormulaSheetRename
     {
       public string toName;
       public string checkText;
-      public void jy(DocumentFormat.OpenXml.Drawing.Charts.Formula formula)
+      public void RenameSheet(DocumentFormat.OpenXml.Drawing.Charts.Formula formula)
       {
         if (formula.Text != null && formula.Text.Contains(checkText))
           formula.Text = formula.Text.Replace(checkText, toName + "!");
@@ -65,19 +65,19 @@ namespace GARTEBEX.UI.Reports
     }
 
     /// <summary>Finds the reference row and the rows a new row shifts down.</summary>
-    private class bn
+    private class RowShiftMatch
     {
       public uint refferenceRowIndex;
       public Row cloned;
-      public bool jd(Row row) => row.RowIndex.Value == refferenceRowIndex;
-      public bool je(Row row) => row.RowIndex.Value >= cloned.RowIndex.Value;
+      public bool IsReferenceRow(Row row) => row.RowIndex.Value == refferenceRowIndex;
+      public bool IsShiftedRow(Row row) => row.RowIndex.Value >= cloned.RowIndex.Value;
     }
 
     /// <summary>Moves a row's cell references to the row's index.</summary>
-    private class bo
+    private class RowCellReferenceUpdate
     {
       public Row row;
-      public void jf(Cell cell)
+      public void MoveCellReference(Cell cell)
       {
         if (cell.CellReference == null) return;
         string column = Regex.Match(cell.CellReference.Value, "^[A-Z]+").Value;

@@ -65,13 +65,13 @@ namespace GARTEBEX.UI.Reports
       Row referenceRow = null;
       uint firstRowIndex = default(uint);
 
-      bn closure = new bn();
+      RowShiftMatch closure = new RowShiftMatch();
 
       closure.refferenceRowIndex = referenceRowIndex;
 
       sheetData = writer.mCurReportWsp.Worksheet.GetFirstChild<SheetData>();
 
-      referenceRow = sheetData.Elements<Row>().FirstOrDefault(closure.jd);
+      referenceRow = sheetData.Elements<Row>().FirstOrDefault(closure.IsReferenceRow);
 
       if (referenceRow == null)
       {
@@ -83,7 +83,7 @@ namespace GARTEBEX.UI.Reports
       closure.cloned.RowIndex = rowIndex;
       UpdateCells(closure.cloned);
 
-      IEnumerable<Row> rowsToShift = sheetData.Elements<Row>().Where(closure.je);
+      IEnumerable<Row> rowsToShift = sheetData.Elements<Row>().Where(closure.IsShiftedRow);
       Row firstRow = rowsToShift.FirstOrDefault();
       rowsToShift.ForEach((Row r) => {
                   r.RowIndex.Value++;
@@ -102,10 +102,10 @@ namespace GARTEBEX.UI.Reports
 
     private static void UpdateCells(Row row)
     {
-      bo closure = new bo();
+      RowCellReferenceUpdate closure = new RowCellReferenceUpdate();
 
       closure.row = row;
-      closure.row.Elements<Cell>().ForEach(closure.jf);
+      closure.row.Elements<Cell>().ForEach(closure.MoveCellReference);
     }
   }
 }
