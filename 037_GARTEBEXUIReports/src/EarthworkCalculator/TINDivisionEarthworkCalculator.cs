@@ -85,28 +85,28 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
 			m_FinalSurfaceCutFillMap.IgnoreOneCalculateMessage = true;
 			m_FinalSurfaceCutFillMap.ExistingSurfaceSerialNumber = m_InitialSurface.SerialNumber;
 			m_FinalSurfaceCutFillMap.SurfaceIntersectMethod = settings.intersectMethod;
-			Results output = default(Results);
-			Results output2 = default(Results);
+			Results initialResults = default(Results);
+			Results finalResults = default(Results);
 			settings.zDatum = DatumElevation;
 			settings.zIndex = 0.0;
 			settings.zIncrement = 0.0;
 			Model3D alignment = null;
-			Model3D.ComputeVolumes(settings, alignment, m_InitialSurface, m_InitialSurfaceCutFillMap, ref output);
-			Model3D.ComputeVolumes(settings, alignment, m_FinalSurface, m_FinalSurfaceCutFillMap, ref output2);
-			m_InitialArea = output.areaCut + output.areaFill + output.areaZero;
-			m_EarthworkResult.EvaluatedArea = output2.areaCut + output2.areaFill + output2.areaZero;
+			Model3D.ComputeVolumes(settings, alignment, m_InitialSurface, m_InitialSurfaceCutFillMap, ref initialResults);
+			Model3D.ComputeVolumes(settings, alignment, m_FinalSurface, m_FinalSurfaceCutFillMap, ref finalResults);
+			m_InitialArea = initialResults.areaCut + initialResults.areaFill + initialResults.areaZero;
+			m_EarthworkResult.EvaluatedArea = finalResults.areaCut + finalResults.areaFill + finalResults.areaZero;
 			double cutVolume = 0.0;
 			double fillVolume = 0.0;
-			double num2 = output2.volumesFill.Sum() - output.volumesFill.Sum();
-			double num3 = output2.volumesCut.Sum() - output.volumesCut.Sum();
-			double num4 = num2 - num3;
-			if (num4 >= 0.0)
+			double fillDifference = finalResults.volumesFill.Sum() - initialResults.volumesFill.Sum();
+			double cutDifference = finalResults.volumesCut.Sum() - initialResults.volumesCut.Sum();
+			double netVolume = fillDifference - cutDifference;
+			if (netVolume >= 0.0)
 			{
-				fillVolume = num4;
+				fillVolume = netVolume;
 			}
 			else
 			{
-				cutVolume = 0.0 - num4;
+				cutVolume = 0.0 - netVolume;
 			}
 			m_EarthworkResult.CutVolume = cutVolume;
 			m_EarthworkResult.FillVolume = fillVolume;
@@ -248,16 +248,16 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
 			}
 			Row row = null;
 			int numberOfTriangles = models.NumberOfTriangles;
-			int num = numberOfTriangles / 30;
-			int num2 = num;
-			int num3 = 0;
-			while (num3 < numberOfTriangles)
+			int progressStep = numberOfTriangles / 30;
+			int nextProgressAt = progressStep;
+			int triangleIndex = 0;
+			while (triangleIndex < numberOfTriangles)
 			{
-				models.GetTriangleVertex(num3, 0, out var vertexConstraint, out var vertex);
-				models.GetTriangleVertex(num3, 1, out var vertexConstraint2, out var vertex2);
-				models.GetTriangleVertex(num3, 2, out var vertexConstraint3, out var vertex3);
+				models.GetTriangleVertex(triangleIndex, 0, out var vertexConstraint, out var vertex);
+				models.GetTriangleVertex(triangleIndex, 1, out var vertexConstraint2, out var vertex2);
+				models.GetTriangleVertex(triangleIndex, 2, out var vertexConstraint3, out var vertex3);
 				writer.OneReportRowCount++;
-				ExcelReportWriter.SetValueWithNewRow(writer, ref processRow, "セルNO", beginRow, num3 + 1.0, ref row);
+				ExcelReportWriter.SetValueWithNewRow(writer, ref processRow, "セルNO", beginRow, triangleIndex + 1.0, ref row);
 				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, east1, beginRow, converter.ToCoordinateValue(vertex.X, CoordinateType.Easting, 0), ref row);
 				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, north1, beginRow, converter.ToCoordinateValue(vertex.Y, CoordinateType.Northing, 0), ref row);
 				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルIU", beginRow, converter.ToCoordinateValue(vertex.Z, CoordinateType.Elevation, 0), ref row);
@@ -267,16 +267,16 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
 				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, east3, beginRow, converter.ToCoordinateValue(vertex3.X, CoordinateType.Easting, 0), ref row);
 				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, north3, beginRow, converter.ToCoordinateValue(vertex3.Y, CoordinateType.Northing, 0), ref row);
 				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルIW", beginRow, converter.ToCoordinateValue(vertex3.Z, CoordinateType.Elevation, 0), ref row);
-				double num4 = (vertex.Z + vertex2.Z + vertex3.Z) / 3.0;
-				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルIY", beginRow, converter.ToLinearValue(num4, LinearType.Meter, 0), ref row);
-				double num5 = Math.Abs(((vertex.X - vertex3.X) * (vertex2.Y - vertex3.Y) - (vertex2.X - vertex3.X) * (vertex.Y - vertex3.Y)) / 2.0);
-				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルGS", beginRow, converter.ToAreaValue(num5), ref row);
-				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルGR", beginRow, converter.ToVolumeValue(num5 * num4), ref row);
-				if (num4 > ErrorTolerance)
+				double averageHeight = (vertex.Z + vertex2.Z + vertex3.Z) / 3.0;
+				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルIY", beginRow, converter.ToLinearValue(averageHeight, LinearType.Meter, 0), ref row);
+				double triangleArea = Math.Abs(((vertex.X - vertex3.X) * (vertex2.Y - vertex3.Y) - (vertex2.X - vertex3.X) * (vertex.Y - vertex3.Y)) / 2.0);
+				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルGS", beginRow, converter.ToAreaValue(triangleArea), ref row);
+				ExcelReportWriter.SetNumberValueWithNewRow(writer, ref processRow, "セルGR", beginRow, converter.ToVolumeValue(triangleArea * averageHeight), ref row);
+				if (averageHeight > ErrorTolerance)
 				{
 					ExcelReportWriter.SetValueWithNewRow(writer, ref processRow, "セルGX", beginRow, StrongTypedStringTable.JapaneseEarthworkReport_VolumeTypeFill, ref row);
 				}
-				else if (num4 < 0.0 - ErrorTolerance)
+				else if (averageHeight < 0.0 - ErrorTolerance)
 				{
 					ExcelReportWriter.SetValueWithNewRow(writer, ref processRow, "セルGX", beginRow, StrongTypedStringTable.JapaneseEarthworkReport_VolumeTypeCut, ref row);
 				}
@@ -285,12 +285,12 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
 					ExcelReportWriter.SetValueWithNewRow(writer, ref processRow, "セルGX", beginRow, StrongTypedStringTable.JapaneseEarthworkReport_VolumeTypeZero, ref row);
 				}
 				beginRow++;
-				if (num3 > num2)
+				if (triangleIndex > nextProgressAt)
 				{
-					num2 += num;
-					Progress = 30 * num3 / numberOfTriangles;
+					nextProgressAt += progressStep;
+					Progress = 30 * triangleIndex / numberOfTriangles;
 				}
-				num3++;
+				triangleIndex++;
 			}
 		}
 
