@@ -55,36 +55,36 @@ public partial class FinishedSurfaceReport : ReportBase
 		intPtr = graphics.GetHdc();
 		metafile = new Metafile(reportFile, intPtr, EmfType.EmfOnly);
 		graphics.ReleaseHdc(intPtr);
-		bool flag = TryStandardLegend(metafile, localizedLegend);
+		bool drawn = TryStandardLegend(metafile, localizedLegend);
 		metafile.Dispose();
 		graphics.Dispose();
 		bitmap.Dispose();
-		return flag;
+		return drawn;
 	}
 
 	private bool TryStandardLegend(Metafile metafile, StandardSetting[] localizedLegend)
 	{
-		bool flag = false;
-		bool flag2 = false;
+		bool noMinimumTolerance = false;
+		bool noMaximumTolerance = false;
 		foreach (StandardSetting standardSetting in localizedLegend)
 		{
 			double minimumTolerance = standardSetting.MinimumTolerance;
 			double maximumTolerance = standardSetting.MaximumTolerance;
 			if (double.IsNaN(minimumTolerance))
 			{
-				flag = true;
+				noMinimumTolerance = true;
 			}
 			if (double.IsNaN(maximumTolerance))
 			{
-				flag2 = true;
+				noMaximumTolerance = true;
 			}
-			if (flag && flag2)
+			if (noMinimumTolerance && noMaximumTolerance)
 			{
 				break;
 			}
 		}
 		using Graphics graphics = Graphics.FromImage(metafile);
-		string[] array = new string[16]
+		string[] legendTexts = new string[16]
 		{
 			StrongTypedStringTable.FinishedSurfaceReport_LegendHeaderGlyphs,
 			StrongTypedStringTable.FinishedSurfaceReport_LegendHeaderFill,
@@ -104,67 +104,67 @@ public partial class FinishedSurfaceReport : ReportBase
 			StrongTypedStringTable.FinishedSurfaceReport_LegendStateComputedInvalid
 		};
 		Font font = new Font(StrongTypedStringTable.FinishedSurfaceReport_LegendFontName, 10f);
-		float num = 11f;
-		float num2 = 11f;
-		string[] array2 = array;
+		float textWidth = 11f;
+		float textHeight = 11f;
+		string[] array2 = legendTexts;
 		foreach (string text in array2)
 		{
-			if (text == array[0] && flag)
+			if (text == legendTexts[0] && noMinimumTolerance)
 			{
 				continue;
 			}
-			if (text == array[array.Length - 1] && flag2)
+			if (text == legendTexts[legendTexts.Length - 1] && noMaximumTolerance)
 			{
 				continue;
 			}
 			SizeF sizeF = graphics.MeasureString(text, font);
-			if (sizeF.Width > num)
+			if (sizeF.Width > textWidth)
 			{
-				num = sizeF.Width;
+				textWidth = sizeF.Width;
 			}
-			if (sizeF.Height > num2)
+			if (sizeF.Height > textHeight)
 			{
-				num2 = sizeF.Height;
+				textHeight = sizeF.Height;
 			}
 		}
-		Color[] array3 = HeatmapColorsetting.Colors.ToArray();
-		float num3 = num2 / 5f;
-		float num4 = num2 * 1.2f;
-		float x = num3;
-		float y = num3 + num4 - num2 / 3f;
+		Color[] colors = HeatmapColorsetting.Colors.ToArray();
+		float margin = textHeight / 5f;
+		float rowHeight = textHeight * 1.2f;
+		float x = margin;
+		float y = margin + rowHeight - textHeight / 3f;
 		StringFormat stringFormat = new StringFormat();
 		stringFormat.Alignment = StringAlignment.Near;
 		stringFormat.LineAlignment = StringAlignment.Center;
-		array2 = array;
+		array2 = legendTexts;
 		foreach (string s in array2)
 		{
-			if (s == array[0] && flag)
+			if (s == legendTexts[0] && noMinimumTolerance)
 			{
 				continue;
 			}
-			if (s == array[array.Length - 1] && flag2)
+			if (s == legendTexts[legendTexts.Length - 1] && noMaximumTolerance)
 			{
 				continue;
 			}
-			RectangleF layoutRectangle = new RectangleF(x, y, num, num2);
+			RectangleF layoutRectangle = new RectangleF(x, y, textWidth, textHeight);
 			graphics.DrawString(s, font, Brushes.Black, layoutRectangle, stringFormat);
-			y += num4;
+			y += rowHeight;
 		}
-		x = num3 + num + num3;
-		y = num3;
-		for (int j = 0; j < array3.Length; j++)
+		x = margin + textWidth + margin;
+		y = margin;
+		for (int j = 0; j < colors.Length; j++)
 		{
-			Color color = array3[j];
-			if (j == 0 && flag)
+			Color color = colors[j];
+			if (j == 0 && noMinimumTolerance)
 			{
 				continue;
 			}
-			if (j == array3.Length - 1 && flag2)
+			if (j == colors.Length - 1 && noMaximumTolerance)
 			{
 				continue;
 			}
-			graphics.FillRectangle(new SolidBrush(color), x, y, num4, num4);
-			y += num4;
+			graphics.FillRectangle(new SolidBrush(color), x, y, rowHeight, rowHeight);
+			y += rowHeight;
 		}
 		graphics.Dispose();
 		return true;
