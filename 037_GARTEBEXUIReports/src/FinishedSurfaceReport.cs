@@ -444,8 +444,8 @@ namespace GARTEBEX.UI.Reports
             List<double> lists = new List<double>();
 
             //最小と最大ともに入力されているかどうか。そうでなければ、NaN
-            bool flag1 = double.IsNaN(MinimumTolerance) == false;
-            bool flag2 = double.IsNaN(MaximumTolerance) == false;
+            bool hasMinimumTolerance = double.IsNaN(MinimumTolerance) == false;
+            bool hasMaximumTolerance = double.IsNaN(MaximumTolerance) == false;
 
             //片方だけ規格値の場合は、他方は絶対値の符号違いの値を取る。
 
@@ -476,12 +476,12 @@ namespace GARTEBEX.UI.Reports
                 MaximumTolerance *= 1000.0;
             }
 
-            if (flag1)
+            if (hasMinimumTolerance)
             {
                 lists.Add(MinimumTolerance * 1000.0 * 9.0);
             }
 
-            if (!flag1)
+            if (!hasMinimumTolerance)
             {
                 Colors.RemoveAt(0);
             }
@@ -502,12 +502,12 @@ namespace GARTEBEX.UI.Reports
 
             lists.Add(MaximumTolerance * 0.75);
 
-            if (flag2)
+            if (hasMaximumTolerance)
             {
                 lists.Add(MaximumTolerance);
             }
 
-            if (!flag2)
+            if (!hasMaximumTolerance)
             {
                 Colors.RemoveAt(Colors.Count - 1);
             }
