@@ -112,25 +112,25 @@ namespace GARTEBEX.UI.Reports
 				return;
 			}
 			FinishedPavementCalculator finishedPavementCalculator = new FinishedPavementCalculator(project, this, this.progress);
-			string text2 = finishedPavementCalculator.CreateGridData();
+			string gridError = finishedPavementCalculator.CreateGridData();
 			if (this.progress.Cancelled)
 			{
 				return;
 			}
-			if (text2 != string.Empty)
+			if (gridError != string.Empty)
 			{
-				this.error_message = text2;
+				this.error_message = gridError;
 				return;
 			}
 			this.output_status_message = finishedPavementCalculator.CheckInsufficientData();
-			string text3 = finishedPavementCalculator.CheckReverseCondition();
+			string reverseConditionMessage = finishedPavementCalculator.CheckReverseCondition();
 			if (string.IsNullOrEmpty(this.output_status_message))
 			{
-				this.output_status_message = text3;
+				this.output_status_message = reverseConditionMessage;
 			}
 			else
 			{
-				this.output_status_message = this.output_status_message + Environment.NewLine + text3;
+				this.output_status_message = this.output_status_message + Environment.NewLine + reverseConditionMessage;
 			}
 			if (this.RemoveArea != null && this.RemoveArea.Any() && finishedPavementCalculator.ComputeRemovedAreaPercentage() > global::a.d(40))
 			{
