@@ -151,14 +151,14 @@ namespace GARTEBEX.UI.Reports
 
     private static int ColumnReferenceStringToInt(string cref)
     {
-      int num1 = 0;
+      int columnNumber = 0;
       string str = cref.ToUpper();
       for (int index = Enumerable.Count<char>(str) - 1; index >= 0; --index)
       {
-        int num2 = str[index] - 64;
-        num1 = num1 * 26 + num2;
+        int letterValue = str[index] - 64;
+        columnNumber = columnNumber * 26 + letterValue;
       }
-      return num1 + 1;
+      return columnNumber + 1;
     }
 
     private static void GetJpegImageSize(string imagePath, out int width, out int height)
