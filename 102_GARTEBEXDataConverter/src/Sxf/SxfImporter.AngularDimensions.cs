@@ -19,9 +19,9 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// <summary>
         /// Builds one bent, rotated linear dimension from an SXF angular dimension and always
         /// returns exactly one element. The angles are in degrees and are turned into radians
-        /// through i. file and unitString are not read here.
+        /// through RadianToAngle. file and unitString are not read here.
         /// </summary>
-        private ImportTransactionData[] am(IntPtr file, int primitiveSerial, string unitString, IMemberManagement memberManagement, int layerSerial, int colorSerial, int lineTypeSerial, int thicknessSerial, double centerX, double centerY, double radius, double startAngle, double endAngle, int extensionLine1Mode, double extension1X1, double extension1Y1, double extension1X2, double extension1Y2, double extension1X3, double extension1Y3, int extensionLine2Mode, double extension2X1, double extension2Y1, double extension2X2, double extension2Y2, double extension2X3, double extension2Y3, int arrow1Code1, int arrow1Code2, double arrow1X, double arrow1Y, double arrow1Scale, int arrow2Code1, int arrow2Code2, double arrow2X, double arrow2Y, double arrow2Scale, int textMode, int fontSerial, string text, double textX, double textY, double textHeight, double textWidth, double textSpacing, double textAngle, double textSlant, int textBasePoint, int textDirection)
+        private ImportTransactionData[] ImportAngularDimensionAsLinear(IntPtr file, int primitiveSerial, string unitString, IMemberManagement memberManagement, int layerSerial, int colorSerial, int lineTypeSerial, int thicknessSerial, double centerX, double centerY, double radius, double startAngle, double endAngle, int extensionLine1Mode, double extension1X1, double extension1Y1, double extension1X2, double extension1Y2, double extension1X3, double extension1Y3, int extensionLine2Mode, double extension2X1, double extension2Y1, double extension2X2, double extension2Y2, double extension2X3, double extension2Y3, int arrow1Code1, int arrow1Code2, double arrow1X, double arrow1Y, double arrow1Scale, int arrow2Code1, int arrow2Code2, double arrow2X, double arrow2Y, double arrow2Scale, int textMode, int fontSerial, string text, double textX, double textY, double textHeight, double textWidth, double textSpacing, double textAngle, double textSlant, int textBasePoint, int textDirection)
         {
             LinearDimensionData linearDimensionData = new LinearDimensionData();
             // The direction is taken from arrow 1's second code, falling back to arrow 2's when
@@ -41,17 +41,17 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
             linearDimensionData.m_DrawExtensionLine1 = (extensionLine1Mode == 1);
             linearDimensionData.m_DrawExtensionLine2 = (extensionLine2Mode == 1);
-            linearDimensionData.m_Arrow2Size = this.ac(SxfImporter.f(arrow2Code1, arrow2Scale));
-            linearDimensionData.m_Arrow1Size = this.ac(SxfImporter.f(arrow1Code1, arrow1Scale));
-            linearDimensionData.m_Arrow1Type = SxfImporter.e(arrow1Code1, arrow1Code2);
-            linearDimensionData.m_Arrow2Type = SxfImporter.e(arrow2Code1, arrow2Code2);
+            linearDimensionData.m_Arrow2Size = this.GetAdjustLength(SxfImporter.PccArrowTypeToArrowSize(arrow2Code1, arrow2Scale));
+            linearDimensionData.m_Arrow1Size = this.GetAdjustLength(SxfImporter.PccArrowTypeToArrowSize(arrow1Code1, arrow1Scale));
+            linearDimensionData.m_Arrow1Type = SxfImporter.PccArrowTypeToSsArrowType(arrow1Code1, arrow1Code2);
+            linearDimensionData.m_Arrow2Type = SxfImporter.PccArrowTypeToSsArrowType(arrow2Code1, arrow2Code2);
             linearDimensionData.m_DimensionStyleSerial = 51U;
-            linearDimensionData.m_Color = this.y(colorSerial);
-            linearDimensionData.m_Layer = this.x(layerSerial);
+            linearDimensionData.m_Color = this.GetColor0(colorSerial);
+            linearDimensionData.m_Layer = this.GetColor(layerSerial);
             linearDimensionData.m_Visible = (1 == 1);
-            linearDimensionData.m_LineStyle = this.z(lineTypeSerial);
+            linearDimensionData.m_LineStyle = this.GetLayer(lineTypeSerial);
             linearDimensionData.m_LineTypeScale = 2.0;
-            linearDimensionData.m_Weight = this.aa(thicknessSerial);
+            linearDimensionData.m_Weight = this.GetLinetype(thicknessSerial);
             linearDimensionData.m_Normal = new Vector3D(0.0, 0.0, 2.0);
             linearDimensionData.m_EntityThickness = 0.0;
             Point3D point8 = new Point3D(centerX, centerY, 0.0);
@@ -76,7 +76,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                 middleAngle = (startAngle + endAngle) * 0.5;
             }
             Vector3D vector3D = default(Vector3D);
-            vector3D.Angle = SxfImporter.i(middleAngle);
+            vector3D.Angle = SxfImporter.RadianToAngle(middleAngle);
             vector3D.Length = radius;
             // The location point sits on the arc at its mid-angle, at the given radius from the
             // centre.
@@ -87,11 +87,11 @@ namespace GARTEBEX.Data.Converter.Sxf
             double num2 = radius;
             if (extensionLine1Mode == 1)
             {
-                num2 = SxfImporter.n(point8.X, point8.Y, extension1Point1.X, extension1Point1.Y);
+                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point1.X, extension1Point1.Y);
             }
             if (num2 < 8.0 && extensionLine2Mode == 1)
             {
-                num2 = SxfImporter.n(point8.X, point8.Y, extension2Point1.X, extension2Point1.Y);
+                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point1.X, extension2Point1.Y);
             }
             if (num2 < 8.0)
             {
@@ -112,7 +112,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             {
                 // vector3D still carries the radius length from the location step, so only its
                 // angle needs setting here.
-                vector3D.Angle = SxfImporter.i(startAngle);
+                vector3D.Angle = SxfImporter.RadianToAngle(startAngle);
             }
             vector3D.Length = num2;
             Point3D point9 = point8 + vector3D;
@@ -128,7 +128,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
             else
             {
-                vector3D.Angle = SxfImporter.i(endAngle);
+                vector3D.Angle = SxfImporter.RadianToAngle(endAngle);
             }
             vector3D.Length = num2;
             Point3D point10 = point8 + vector3D;
@@ -137,14 +137,14 @@ namespace GARTEBEX.Data.Converter.Sxf
             // the arc no longer passes through the arrow or extension points.
             linearDimensionData.m_MeasurementTarget = new DimensionMeasurementTarget(new Arc(point9, point8, point10, Side.TopRight));
             linearDimensionData.m_AnnotationSerial = 0U;
-            // A text element is only attached when ak yields exactly one element. In every other
+            // A text element is only attached when CreateMText yields exactly one element. In every other
             // case the annotation serial stays 0.
             if (textMode == 1)
             {
-                ImportTransactionData[] elements = this.ak(layerSerial, colorSerial, fontSerial, text, textX, textY, textHeight, textWidth, textSpacing, textAngle, textSlant, textBasePoint, textDirection);
+                ImportTransactionData[] elements = this.CreateMText(layerSerial, colorSerial, fontSerial, text, textX, textY, textHeight, textWidth, textSpacing, textAngle, textSlant, textBasePoint, textDirection);
                 if (elements.Length == 1)
                 {
-                    linearDimensionData.m_AnnotationSerial = this.ao(elements[0], primitiveSerial, memberManagement);
+                    linearDimensionData.m_AnnotationSerial = this.CreateEntity(elements[0], primitiveSerial, memberManagement);
                 }
             }
             linearDimensionData.m_TextPosition = TextPositionMode.Centre;
@@ -165,13 +165,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (SxfImporter.i(startAngle) >= vector3D3.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= vector3D3.Angle)
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D3.Angle + Math.PI * 2.0 - SxfImporter.i(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (vector3D3.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D3.Angle - SxfImporter.i(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (vector3D3.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (extensionLine2Mode == 1)
@@ -180,13 +180,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (vector3D4.Angle >= SxfImporter.i(endAngle))
+                if (vector3D4.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) + Math.PI * 2.0 - vector3D4.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D4.Angle) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) - vector3D4.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D4.Angle) * radius;
                 }
             }
             else if (arrow1Code2 != 0)
@@ -195,13 +195,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (SxfImporter.i(startAngle) >= vector3D5.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= vector3D5.Angle)
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D5.Angle + Math.PI * 2.0 - SxfImporter.i(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (vector3D5.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D5.Angle - SxfImporter.i(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (vector3D5.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (arrow2Code2 != 0)
@@ -210,13 +210,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (vector3D6.Angle >= SxfImporter.i(endAngle))
+                if (vector3D6.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) + Math.PI * 2.0 - vector3D6.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D6.Angle) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) - vector3D6.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D6.Angle) * radius;
                 }
             }
             else
@@ -232,13 +232,13 @@ namespace GARTEBEX.Data.Converter.Sxf
             // point lies inside the arc.
             if (extensionLine1Mode == 1)
             {
-                linearDimensionData.m_ExtensionLineOffset = SxfImporter.n(extension1Point1.X, extension1Point1.Y, extension1Point2.X, extension1Point2.Y);
-                linearDimensionData.m_ExtensionLineStretch = SxfImporter.n(point8.X, point8.Y, extension1Point3.X, extension1Point3.Y) - radius;
+                linearDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension1Point1.X, extension1Point1.Y, extension1Point2.X, extension1Point2.Y);
+                linearDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point3.X, extension1Point3.Y) - radius;
             }
             else if (extensionLine2Mode == 1)
             {
-                linearDimensionData.m_ExtensionLineOffset = SxfImporter.n(extension2Point1.X, extension2Point1.Y, extension2Point2.X, extension2Point2.Y);
-                linearDimensionData.m_ExtensionLineStretch = SxfImporter.n(point8.X, point8.Y, extension2Point3.X, extension2Point3.Y) - radius;
+                linearDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension2Point1.X, extension2Point1.Y, extension2Point2.X, extension2Point2.Y);
+                linearDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point3.X, extension2Point3.Y) - radius;
             }
             else
             {
@@ -253,22 +253,22 @@ namespace GARTEBEX.Data.Converter.Sxf
         }
 
         /// <summary>
-        /// This builds the same geometry as am, but as an angular bent dimension with a single arc
+        /// This builds the same geometry as ImportAngularDimensionAsLinear, but as an angular bent dimension with a single arc
         /// target and an empty second target. The two methods must be kept in step: the arrow
         /// mapping, the 8-unit radius threshold and the length formulas are repeated here.
         /// </summary>
-        private ImportTransactionData[] an(IntPtr file, int primitiveSerial, string unitString, IMemberManagement memberManagement, int layerSerial, int colorSerial, int lineTypeSerial, int thicknessSerial, double centerX, double centerY, double radius, double startAngle, double endAngle, int extensionLine1Mode, double extension1X1, double extension1Y1, double extension1X2, double extension1Y2, double extension1X3, double extension1Y3, int extensionLine2Mode, double extension2X1, double extension2Y1, double extension2X2, double extension2Y2, double extension2X3, double extension2Y3, int arrow1Code1, int arrow1Code2, double arrow1X, double arrow1Y, double arrow1Scale, int arrow2Code1, int arrow2Code2, double arrow2X, double arrow2Y, double arrow2Scale, int textMode, int fontSerial, string text, double textX, double textY, double textHeight, double textWidth, double textSpacing, double textAngle, double textSlant, int textBasePoint, int textDirection)
+        private ImportTransactionData[] ImportAngularDimension(IntPtr file, int primitiveSerial, string unitString, IMemberManagement memberManagement, int layerSerial, int colorSerial, int lineTypeSerial, int thicknessSerial, double centerX, double centerY, double radius, double startAngle, double endAngle, int extensionLine1Mode, double extension1X1, double extension1Y1, double extension1X2, double extension1Y2, double extension1X3, double extension1Y3, int extensionLine2Mode, double extension2X1, double extension2Y1, double extension2X2, double extension2Y2, double extension2X3, double extension2Y3, int arrow1Code1, int arrow1Code2, double arrow1X, double arrow1Y, double arrow1Scale, int arrow2Code1, int arrow2Code2, double arrow2X, double arrow2Y, double arrow2Scale, int textMode, int fontSerial, string text, double textX, double textY, double textHeight, double textWidth, double textSpacing, double textAngle, double textSlant, int textBasePoint, int textDirection)
         {
             AngularDimensionData angularDimensionData = new AngularDimensionData();
             angularDimensionData.m_LineTypeScale = 2.0;
             angularDimensionData.m_DimensionStyleSerial = 51U;
-            angularDimensionData.m_Layer = this.x(layerSerial);
-            angularDimensionData.m_LineStyle = this.z(lineTypeSerial);
-            angularDimensionData.m_Weight = this.aa(thicknessSerial);
+            angularDimensionData.m_Layer = this.GetColor(layerSerial);
+            angularDimensionData.m_LineStyle = this.GetLayer(lineTypeSerial);
+            angularDimensionData.m_Weight = this.GetLinetype(thicknessSerial);
             angularDimensionData.m_EntityThickness = 0.0;
             angularDimensionData.m_Normal = new Vector3D(0.0, 0.0, 2.0);
             angularDimensionData.m_Visible = (1 == 1);
-            angularDimensionData.m_Color = this.y(colorSerial);
+            angularDimensionData.m_Color = this.GetColor0(colorSerial);
             // Arrow 1's second code takes precedence, and arrow 2's is used only when arrow 1's is
             // 0. Code 1 gives a measure-dependent direction, 4 points inward, and any other value
             // points outward.
@@ -286,10 +286,10 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
             angularDimensionData.m_DrawExtensionLine1 = (extensionLine1Mode == 1);
             angularDimensionData.m_DrawExtensionLine2 = (extensionLine2Mode == 1);
-            angularDimensionData.m_Arrow2Size = this.ac(SxfImporter.f(arrow2Code1, arrow2Scale));
-            angularDimensionData.m_Arrow1Size = this.ac(SxfImporter.f(arrow1Code1, arrow1Scale));
-            angularDimensionData.m_Arrow2Type = SxfImporter.e(arrow2Code1, arrow2Code2);
-            angularDimensionData.m_Arrow1Type = SxfImporter.e(arrow1Code1, arrow1Code2);
+            angularDimensionData.m_Arrow2Size = this.GetAdjustLength(SxfImporter.PccArrowTypeToArrowSize(arrow2Code1, arrow2Scale));
+            angularDimensionData.m_Arrow1Size = this.GetAdjustLength(SxfImporter.PccArrowTypeToArrowSize(arrow1Code1, arrow1Scale));
+            angularDimensionData.m_Arrow2Type = SxfImporter.PccArrowTypeToSsArrowType(arrow2Code1, arrow2Code2);
+            angularDimensionData.m_Arrow1Type = SxfImporter.PccArrowTypeToSsArrowType(arrow1Code1, arrow1Code2);
             Point3D point8 = new Point3D(centerX, centerY, 0.0);
             Point3D extension1Point1 = new Point3D(extension1X1, extension1Y1, 0.0);
             Point3D extension1Point2 = new Point3D(extension1X2, extension1Y2, 0.0);
@@ -310,19 +310,19 @@ namespace GARTEBEX.Data.Converter.Sxf
                 middleAngle = (startAngle + endAngle) * 0.5;
             }
             Vector3D vector3D = default(Vector3D);
-            vector3D.Angle = SxfImporter.i(middleAngle);
+            vector3D.Angle = SxfImporter.RadianToAngle(middleAngle);
             vector3D.Length = radius;
             angularDimensionData.m_LocationPoint = point8 + vector3D;
             // The end radius falls back through extension line 1, then extension line 2, then the
-            // arc radius, using the same under-8 rule as in am.
+            // arc radius, using the same under-8 rule as in ImportAngularDimensionAsLinear.
             double num2 = radius;
             if (extensionLine1Mode == 1)
             {
-                num2 = SxfImporter.n(point8.X, point8.Y, extension1Point1.X, extension1Point1.Y);
+                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point1.X, extension1Point1.Y);
             }
             if (num2 < 8.0 && extensionLine2Mode == 1)
             {
-                num2 = SxfImporter.n(point8.X, point8.Y, extension2Point1.X, extension2Point1.Y);
+                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point1.X, extension2Point1.Y);
             }
             if (num2 < 8.0)
             {
@@ -340,7 +340,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
             else
             {
-                vector3D.Angle = SxfImporter.i(startAngle);
+                vector3D.Angle = SxfImporter.RadianToAngle(startAngle);
             }
             vector3D.Length = num2;
             Point3D point9 = point8 + vector3D;
@@ -354,7 +354,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
             else
             {
-                vector3D.Angle = SxfImporter.i(endAngle);
+                vector3D.Angle = SxfImporter.RadianToAngle(endAngle);
             }
             vector3D.Length = num2;
             Point3D point10 = point8 + vector3D;
@@ -368,10 +368,10 @@ namespace GARTEBEX.Data.Converter.Sxf
             // it is otherwise left as serial 0.
             if (textMode == 1)
             {
-                ImportTransactionData[] elements = this.ak(layerSerial, colorSerial, fontSerial, text, textX, textY, textHeight, textWidth, textSpacing, textAngle, textSlant, textBasePoint, textDirection);
+                ImportTransactionData[] elements = this.CreateMText(layerSerial, colorSerial, fontSerial, text, textX, textY, textHeight, textWidth, textSpacing, textAngle, textSlant, textBasePoint, textDirection);
                 if (elements.Length == 1)
                 {
-                    angularDimensionData.m_AnnotationSerial = this.ao(elements[0], primitiveSerial, memberManagement);
+                    angularDimensionData.m_AnnotationSerial = this.CreateEntity(elements[0], primitiveSerial, memberManagement);
                 }
             }
             angularDimensionData.m_TextPosition = TextPositionMode.Centre;
@@ -387,13 +387,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (SxfImporter.i(startAngle) >= vector3D3.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= vector3D3.Angle)
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D3.Angle + Math.PI * 2.0 - SxfImporter.i(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (vector3D3.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D3.Angle - SxfImporter.i(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (vector3D3.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (extensionLine2Mode == 1)
@@ -402,13 +402,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (vector3D4.Angle >= SxfImporter.i(endAngle))
+                if (vector3D4.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) + Math.PI * 2.0 - vector3D4.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D4.Angle) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) - vector3D4.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D4.Angle) * radius;
                 }
             }
             else if (arrow1Code2 != 0)
@@ -417,13 +417,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (SxfImporter.i(startAngle) >= vector3D5.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= vector3D5.Angle)
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D5.Angle + Math.PI * 2.0 - SxfImporter.i(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (vector3D5.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D5.Angle - SxfImporter.i(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (vector3D5.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (arrow2Code2 != 0)
@@ -432,13 +432,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                 {
                     Length = radius
                 };
-                if (vector3D6.Angle >= SxfImporter.i(endAngle))
+                if (vector3D6.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) + Math.PI * 2.0 - vector3D6.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D6.Angle) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.i(endAngle) - vector3D6.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D6.Angle) * radius;
                 }
             }
             else
@@ -451,13 +451,13 @@ namespace GARTEBEX.Data.Converter.Sxf
             // when neither line is drawn.
             if (extensionLine1Mode == 1)
             {
-                angularDimensionData.m_ExtensionLineOffset = SxfImporter.n(extension1Point1.X, extension1Point1.Y, extension1Point2.X, extension1Point2.Y);
-                angularDimensionData.m_ExtensionLineStretch = SxfImporter.n(point8.X, point8.Y, extension1Point3.X, extension1Point3.Y) - radius;
+                angularDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension1Point1.X, extension1Point1.Y, extension1Point2.X, extension1Point2.Y);
+                angularDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point3.X, extension1Point3.Y) - radius;
             }
             else if (extensionLine2Mode == 1)
             {
-                angularDimensionData.m_ExtensionLineOffset = SxfImporter.n(extension2Point1.X, extension2Point1.Y, extension2Point2.X, extension2Point2.Y);
-                angularDimensionData.m_ExtensionLineStretch = SxfImporter.n(point8.X, point8.Y, extension2Point3.X, extension2Point3.Y) - radius;
+                angularDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension2Point1.X, extension2Point1.Y, extension2Point2.X, extension2Point2.Y);
+                angularDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point3.X, extension2Point3.Y) - radius;
             }
             else
             {

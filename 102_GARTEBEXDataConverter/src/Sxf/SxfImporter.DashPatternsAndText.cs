@@ -14,7 +14,7 @@ namespace GARTEBEX.Data.Converter.Sxf
     {
         private double[] GetDashPattern(uint lineStyleSerial)
         {
-            LineStyleCollection lineStyles = (LineStyleCollection)ou.GetMemberContainer((MandatoryContainers)global::a.xl(4));
+            LineStyleCollection lineStyles = (LineStyleCollection)project.GetMemberContainer((MandatoryContainers)global::a.xl(4));
             List<double> list = new List<double>();
             ProjectLineStyle lineStyle = ((EntityContainerBase)lineStyles).Lookup(lineStyleSerial) as ProjectLineStyle;
             if (lineStyle != null && (int)lineStyle.SerialNumber != global::a.xl(7) && lineStyle.LineStyle.NumberOfPatterns == 1)
@@ -65,14 +65,14 @@ namespace GARTEBEX.Data.Converter.Sxf
 
         private bool TryGetStringLength(uint textStyleSerial, string text, double height, ref double length)
         {
-            TextStyle textStyle = (TextStyle)((EntityContainerBase)(TextStyleCollection)ou.GetMemberContainer((MandatoryContainers)global::a.xl(1))).Lookup(textStyleSerial);
+            TextStyle textStyle = (TextStyle)((EntityContainerBase)(TextStyleCollection)project.GetMemberContainer((MandatoryContainers)global::a.xl(1))).Lookup(textStyleSerial);
             if (textStyle == null)
             {
                 return false;
             }
             // The length is measured at width factor 1.0, so the ratio to the target width becomes
             // the factor itself.
-            length = pz.StringLength(height, 1.0, false, false, false, textStyle.Typeface, text, true);
+            length = imetrics.StringLength(height, 1.0, false, false, false, textStyle.Typeface, text, true);
             return true;
         }
 
@@ -80,13 +80,13 @@ namespace GARTEBEX.Data.Converter.Sxf
         {
             MTextData val = new MTextData();
             val.m_Visible = true;
-            val.m_Layer = x(layer);
-            val.m_Color = y(color);
+            val.m_Layer = GetColor(layer);
+            val.m_Color = GetColor0(color);
             val.m_DrawDirection = default(FlowDirection);
             val.m_Normal = new Vector3D(0.0, 0.0, 1.0);
             val.m_EntityThickness = 0.0;
-            val.m_ObliqueAngle = i(slant);
-            val.m_TextStyleSerial = ab(textStyle);
+            val.m_ObliqueAngle = RadianToAngle(slant);
+            val.m_TextStyleSerial = GetLineStyle(textStyle);
             val.m_LineSpacingStyle = (LineSpacingStyle)global::a.xl(4);
             val.m_LineSpacingFactor = 1.0;
             val.m_AddWhiteOut = false;
@@ -97,9 +97,9 @@ namespace GARTEBEX.Data.Converter.Sxf
             if (direction == global::a.xl(4))
             {
                 val.m_Height = width;
-                val.m_Rotation = j(i(angle + global::a.d(26)));
-                val.m_AttachPoint = d(basePoint, true);
-                if (!h(spacing) && text.Length > 1)
+                val.m_Rotation = UnnormalizedAngleToNormalized(RadianToAngle(angle + global::a.d(26)));
+                val.m_AttachPoint = PccTextPositionToDimAttachment(basePoint, true);
+                if (!IsSmallValue(spacing) && text.Length > 1)
                 {
                     // Spacing sits between characters, so n characters add n - 1 gaps to remove
                     // before fitting.
@@ -121,9 +121,9 @@ namespace GARTEBEX.Data.Converter.Sxf
             else
             {
                 val.m_Height = height;
-                val.m_Rotation = i(angle);
-                val.m_AttachPoint = d(basePoint, false);
-                if (!h(spacing) && text.Length > 1)
+                val.m_Rotation = RadianToAngle(angle);
+                val.m_AttachPoint = PccTextPositionToDimAttachment(basePoint, false);
+                if (!IsSmallValue(spacing) && text.Length > 1)
                 {
                     // Example: width 10, spacing 0.5 and 5 characters leave 8. A measured length
                     // of 4 gives a width factor of 2.

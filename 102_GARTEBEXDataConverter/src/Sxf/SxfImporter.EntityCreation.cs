@@ -28,7 +28,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                 ISnapIn snapin = _importTransactionData.CreateEntity(_memberManagement);
                 if (snapin != null && _grpCode == 1)
                 {
-                    TransMatrix(_memberManagement, pf, new[] { ((IUnique)snapin).SerialNumber });
+                    TransMatrix(_memberManagement, pcaTransformMatrix, new[] { ((IUnique)snapin).SerialNumber });
                 }
                 if (snapin != null) return ((IUnique)snapin).SerialNumber;
             }
@@ -61,23 +61,23 @@ namespace GARTEBEX.Data.Converter.Sxf
         {
             List<UInt32> src = new List<UInt32>();
             IContainerInternals icin = mm as IContainerInternals;
-            BlockSrc rsrc = pm[_id];
+            BlockSrc rsrc = sheetDicTableForRead[_id];
 
             if (icin != null)
             {
-                BlockView tempBlockView = (BlockView)((EntityContainerBase)(BlockCollection)ou.GetMemberContainer(MandatoryContainers.BlocksContainer)).Lookup(rsrc.blockSerial);
+                BlockView tempBlockView = (BlockView)((EntityContainerBase)(BlockCollection)project.GetMemberContainer(MandatoryContainers.BlocksContainer)).Lookup(rsrc.blockSerial);
                 if (tempBlockView != null)
                 {
-                    IDuplicator dupr = ou.CreateDuplicator();
+                    IDuplicator dupr = project.CreateDuplicator();
                     foreach (ISnapIn _is in tempBlockView)
                     {
                         if (_is is IDuplicatable)
                             dupr.Duplicate(icin, (IDuplicatable)_is);
                     }
                     dupr.Execute();
-                    pb += dupr.DuplicateSerials.Count();
+                    importedSfcLayerGroupId += dupr.DuplicateSerials.Count();
                     if (_grp_code == 1)
-                        TransMatrix(mm, pf, dupr.DuplicateSerials.ToArray());
+                        TransMatrix(mm, pcaTransformMatrix, dupr.DuplicateSerials.ToArray());
                     foreach (UInt32 _serial in dupr.DuplicateSerials)
                     {
                         if (!mm.Contains(_serial)) continue;
@@ -91,18 +91,18 @@ namespace GARTEBEX.Data.Converter.Sxf
 
         private void CreateLine()
         {
-            pw = Point3D.Undefined;
-            px = Point3D.Undefined;
-            py = new Line.LineData();
+            lineStart = Point3D.Undefined;
+            lineEnd = Point3D.Undefined;
+            line = new Line.LineData();
         }
 
         private void AddLine(IMemberManagement mm)
         {
-            if (!pw.IsUndefined && !px.IsUndefined && !Point3D.IsDuplicate2D(ref pw, ref px))
+            if (!lineStart.IsUndefined && !lineEnd.IsUndefined && !Point3D.IsDuplicate2D(ref lineStart, ref lineEnd))
             {
-                py.m_V1 = px;
-                py.m_V2 = pw;
-                CreateEntity(py, 1, mm);
+                line.m_V1 = lineEnd;
+                line.m_V2 = lineStart;
+                CreateEntity(line, 1, mm);
             }
         }
 

@@ -38,13 +38,13 @@ namespace GARTEBEX.Data.Converter.Sxf
 
         public SxfImporter(IProject prj, IQueryTextMetrics queryTextMetrics)
         {
-            pz = queryTextMetrics;
-            oy = new SxfImportSettings(prj);
+            imetrics = queryTextMetrics;
+            settings = new SxfImportSettings(prj);
         }
 
         public bool CanImport(string FileName, IProject iProject)
         {
-            ot = AssemblyContext.GetResourceString("Brimeto.RoadBuilding.SxfImporter.Description", english: true);
+            extension = AssemblyContext.GetResourceString("Brimeto.RoadBuilding.SxfImporter.Description", english: true);
             if (!(Path.GetExtension(FileName).ToLower() == ".sxf"))
             {
                 return Path.GetExtension(FileName).ToLower() == ".xml";
@@ -95,15 +95,15 @@ namespace GARTEBEX.Data.Converter.Sxf
 
         private bool LoadSxfExAttribFile(string strFileName)
         {
-            if (pc == "3.1")
+            if (exportedSfcSheetDescription == "3.1")
             {
                 try
                 {
                     using (FileStream stream = new FileStream(strFileName, FileMode.Open))
                     {
                         XmlSerializer xmlSerializer = new XmlSerializer(typeof(SxfAttributeXml31.SxfAttributeXML));
-                        pp = (SxfAttributeXml31.SxfAttributeXML)xmlSerializer.Deserialize(stream);
-                        if (pp.version == "3.1")
+                        sfaAttributeInfoForRead31 = (SxfAttributeXml31.SxfAttributeXML)xmlSerializer.Deserialize(stream);
+                        if (sfaAttributeInfoForRead31.version == "3.1")
                         {
                             return true;
                         }
@@ -118,14 +118,14 @@ namespace GARTEBEX.Data.Converter.Sxf
                 catch (XmlSchemaValidationException)
                 {
                 }
-                pp = null;
+                sfaAttributeInfoForRead31 = null;
                 try
                 {
                     using (FileStream stream2 = new FileStream(strFileName, FileMode.Open))
                     {
                         XmlSerializer xmlSerializer2 = new XmlSerializer(typeof(SxfAttributeXml30.SxfAttributeXML));
-                        po = (SxfAttributeXml30.SxfAttributeXML)xmlSerializer2.Deserialize(stream2);
-                        if (po.version == "3.0")
+                        sfaAttributeInfoForRead30 = (SxfAttributeXml30.SxfAttributeXML)xmlSerializer2.Deserialize(stream2);
+                        if (sfaAttributeInfoForRead30.version == "3.0")
                         {
                             return true;
                         }
@@ -140,7 +140,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                 catch (XmlSchemaValidationException)
                 {
                 }
-                po = null;
+                sfaAttributeInfoForRead30 = null;
                 return false;
             }
             try
@@ -148,8 +148,8 @@ namespace GARTEBEX.Data.Converter.Sxf
                 using (FileStream stream3 = new FileStream(strFileName, FileMode.Open))
                 {
                     XmlSerializer xmlSerializer3 = new XmlSerializer(typeof(SxfAttributeXml30.SxfAttributeXML));
-                    po = (SxfAttributeXml30.SxfAttributeXML)xmlSerializer3.Deserialize(stream3);
-                    if (po.version == "3.0")
+                    sfaAttributeInfoForRead30 = (SxfAttributeXml30.SxfAttributeXML)xmlSerializer3.Deserialize(stream3);
+                    if (sfaAttributeInfoForRead30.version == "3.0")
                     {
                         return true;
                     }
@@ -164,14 +164,14 @@ namespace GARTEBEX.Data.Converter.Sxf
             catch (XmlSchemaValidationException)
             {
             }
-            po = null;
+            sfaAttributeInfoForRead30 = null;
             try
             {
                 using (FileStream stream4 = new FileStream(strFileName, FileMode.Open))
                 {
                     XmlSerializer xmlSerializer4 = new XmlSerializer(typeof(SxfAttributeXml31.SxfAttributeXML));
-                    pp = (SxfAttributeXml31.SxfAttributeXML)xmlSerializer4.Deserialize(stream4);
-                    if (pp.version == "3.1")
+                    sfaAttributeInfoForRead31 = (SxfAttributeXml31.SxfAttributeXML)xmlSerializer4.Deserialize(stream4);
+                    if (sfaAttributeInfoForRead31.version == "3.1")
                     {
                         return true;
                     }
@@ -186,40 +186,40 @@ namespace GARTEBEX.Data.Converter.Sxf
             catch (XmlSchemaValidationException)
             {
             }
-            pp = null;
+            sfaAttributeInfoForRead31 = null;
             return false;
         }
 
         public IImportedFile Import(string fileName, IProject iProject, Brimeto.Sdk.UserInterfaces.IImportInformation importInformation, ICoordinateSystemUI iImportDlgs, out bool needRecomputeProject)
         {
             needRecomputeProject = false;
-            ov = importInformation;
-            ow = iImportDlgs;
-            ov.AddFile(fileName);
-            if (oy == null)
+            importInfo = importInformation;
+            projectSystem = iImportDlgs;
+            importInfo.AddFile(fileName);
+            if (settings == null)
             {
-                oy = new SxfImportSettings(iProject);
+                settings = new SxfImportSettings(iProject);
             }
             if (!File.Exists(fileName))
             {
                 throw new FileNotFoundException(string.Format(AssemblyContext.GetResourceString("Error.ReadFIle.Import", english: true), fileName));
             }
-            t((Project)iProject);
+            InitVariables((Project)iProject);
             try
             {
                 IntPtr ptr = SxfAccessLib.SxfAccess_Initialize();
                 try
                 {
-                    int coordSysType = a(fileName);
+                    int coordSysType = SxfExtnNo(fileName);
                     if (coordSysType != 1 && coordSysType != 4)
                     {
                         throw new ImportException(string.Format(AssemblyContext.GetResourceString("Error.NotSupportCoordSys.Import", english: true), fileName));
                     }
-                    if (!ax(ptr, fileName))
+                    if (!ReadSxfFile(ptr, fileName))
                     {
                         return null;
                     }
-                    v(AssemblyContext.GetResourceString("AlignmentView.Command.Import", english: true), 100, 0);
+                    UpdateProgress(AssemblyContext.GetResourceString("AlignmentView.Command.Import", english: true), 100, 0);
                     StringBuilder projectName = new StringBuilder(256);
                     StringBuilder createDate = new StringBuilder(256);
                     StringBuilder catalogFileName = new StringBuilder(256);
@@ -228,13 +228,13 @@ namespace GARTEBEX.Data.Converter.Sxf
                     {
                         throw new ImportException(string.Format(AssemblyContext.GetResourceString("ImportFile.ERROR.ImExport", english: true), fileName));
                     }
-                    if (oy.ConvertToHALByLayer)
+                    if (settings.ConvertToHALByLayer)
                     {
-                        Brimeto.Vce.Geometry.Vector3D vector3D = pf.Row(0);
+                        Brimeto.Vce.Geometry.Vector3D vector3D = pcaTransformMatrix.Row(0);
                         double length2D = vector3D.Length2D;
-                        vector3D = pf.Row(1);
+                        vector3D = pcaTransformMatrix.Row(1);
                         double length2D2 = vector3D.Length2D;
-                        if (!l(length2D - length2D2))
+                        if (!IsZeroLine(length2D - length2D2))
                         {
                             throw new ImportException(string.Format(AssemblyContext.GetResourceString("ImportFile.ERROR.ImExport", english: true), fileName));
                         }
@@ -246,15 +246,15 @@ namespace GARTEBEX.Data.Converter.Sxf
                         {
                             throw new ImportException(string.Format(AssemblyContext.GetResourceString("GetFileVersion.ERROR.SxfWrapper", english: true), fileName));
                         }
-                        pc = str.ToString();
-                        string strXmlFilePath = b(fileName);
+                        exportedSfcSheetDescription = str.ToString();
+                        string strXmlFilePath = SxfExtnString(fileName);
                         if (File.Exists(strXmlFilePath))
                         {
                             LoadSxfExAttribFile(strXmlFilePath);
                         }
-                        ay(ptr);
-                        ba(ptr, pg);
-                        v(AssemblyContext.GetResourceString("Sxf.ANNOTATIONS", english: true), 100, 100);
+                        ReadDefinitionTables(ptr);
+                        FindHAL(ptr, memberManagement);
+                        UpdateProgress(AssemblyContext.GetResourceString("Sxf.ANNOTATIONS", english: true), 100, 100);
                     }
                     finally
                     {
@@ -270,8 +270,8 @@ namespace GARTEBEX.Data.Converter.Sxf
             {
                 throw new ImportException(ex.Message);
             }
-            u((Project)iProject);
-            s();
+            CloseDataBase((Project)iProject);
+            ImportFailed();
             if (RawDataBlock != null)
             {
                 RawDataBlock.FileProperties.FullName = fileName;

@@ -29,7 +29,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             string tname;
             bool eof;
 
-            var block_container = (Brimeto.Vce.Core.Components.BlockCollection)ou.GetMemberContainer(
+            var block_container = (Brimeto.Vce.Core.Components.BlockCollection)project.GetMemberContainer(
                     Brimeto.Vce.Interfaces.Client.MandatoryContainers.BlockContainer);
 
             var result = false;
@@ -52,7 +52,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                     var rDBlock = (Brimeto.Vce.Core.Components.BlockView)block_container.Add(typeof(Brimeto.Vce.Core.Components.BlockView).GUID);
                     rDBlock.Name = tname;
                     rDBlock.Origin = new Brimeto.Vce.Geometry.Point3D(0, 0, 0);
-                    pm.Add(
+                    sheetDicTableForRead.Add(
                         assembly_id,
                         new FeatureTableData(
                             org.color,
@@ -67,12 +67,12 @@ namespace GARTEBEX.Data.Converter.Sxf
                     {
                         var feature_name = new StringBuilder(256);
                         if (SxfAccessLib.SxfAccess_ReadNextFeature(
-                                pSxf_, feature_name, out IntPtr pp, out eof
+                                pSxf_, feature_name, out IntPtr sfaAttributeInfoForRead31, out eof
                             ) >= 0)
                         {
                             ReportProgress();
                             FindHAL_Assemble(pSxf_,
-                                             SxfAccessLib.ST_CurveOrg, feature_name.ToString(), pp,
+                                             SxfAccessLib.ST_CurveOrg, feature_name.ToString(), sfaAttributeInfoForRead31,
                                              rDBlock,
                                              false);
                         }
@@ -103,19 +103,19 @@ namespace GARTEBEX.Data.Converter.Sxf
                         var rDBlock = (Brimeto.Vce.Core.Components.BlockView)block_container.Add(typeof(Brimeto.Vce.Core.Components.BlockView).GUID);
                         rDBlock.Name = tname;
                         rDBlock.Origin = new Brimeto.Vce.Geometry.Point3D(0, 0, 0);
-                        pn.Add(org.name, new BlockTableData(org.flag, rDBlock.SerialNumber));
+                        hatchStyleDicTableForRead.Add(org.name, new BlockTableData(org.flag, rDBlock.SerialNumber));
                         do
                         {
                             var feature_name = new StringBuilder(256);
                             if (SxfAccessLib.SxfAccess_ReadNextFeature(
-                                    pSxf_, feature_name, out IntPtr pp, out eof
+                                    pSxf_, feature_name, out IntPtr sfaAttributeInfoForRead31, out eof
                                 ) >= 0)
                             {
                                 ReportProgress();
                                 FindHAL_Assemble(pSxf_,
-                                                 SxfAccessLib.ST_SfigOrg, feature_name.ToString(), pp,
+                                                 SxfAccessLib.ST_SfigOrg, feature_name.ToString(), sfaAttributeInfoForRead31,
                                                  rDBlock,
-                                                 oy.ConvertToHALByLayer);
+                                                 settings.ConvertToHALByLayer);
                             }
                         }
                         while (!eof);
@@ -139,46 +139,46 @@ namespace GARTEBEX.Data.Converter.Sxf
                     {
                         var feature_name = new StringBuilder(256);
                         if (SxfAccessLib.SxfAccess_ReadNextFeature(
-                                pSxf_, feature_name, out IntPtr pp, out eof
+                                pSxf_, feature_name, out IntPtr sfaAttributeInfoForRead31, out eof
                             ) >= 0)
                         {
                             ReportProgress();
                             FindHAL_Assemble(pSxf_,
-                                             SxfAccessLib.ST_SheetOrg, feature_name.ToString(), pp,
+                                             SxfAccessLib.ST_SheetOrg, feature_name.ToString(), sfaAttributeInfoForRead31,
                                              raw_data,
-                                             oy.ConvertToHALByLayer);
+                                             settings.ConvertToHALByLayer);
                         }
                     }
                     while (!eof);
                 }
             }
             while (!result);
-            if (oy.ConvertToHALByLayer && pq.Count > 0)
+            if (settings.ConvertToHALByLayer && sfcHatchCompositeCurvesOfGenTableDefinitions.Count > 0)
                 ArrangeRoadCenterByLayer();
         }
         private List<uint> GetLayerUniqueIdBySettings()
         {
             var serial_list = new List<uint>();
-            var target_layer = oy.LayerPrefix + oy.AlignmentLayerName;
+            var target_layer = settings.LayerPrefix + settings.AlignmentLayerName;
             if (target_layer.Contains("*") || target_layer.Contains(".*"))
             {
                 var pattern = Regex.Replace(target_layer, @"[*]", @".*");
                 pattern = String.Format(@"^{0}$", pattern);
                 pattern = Regex.Replace(pattern, "", "");
                 pattern = Regex.Replace(pattern, "", "");
-                foreach (Brimeto.Vce.Core.Components.Layer layer in ((Brimeto.Vce.Core.Components.EntityContainerBase)(ou.GetMemberContainer(
+                foreach (Brimeto.Vce.Core.Components.Layer layer in ((Brimeto.Vce.Core.Components.EntityContainerBase)(project.GetMemberContainer(
                         Brimeto.Vce.Interfaces.Client.MandatoryContainers.LayerContainer) as Brimeto.Vce.Core.Components.LayerCollection)))
                 {
                     if (Regex.IsMatch(layer.Name, pattern))
                     {
-                        var serial = GettingLayerSerialNumber(layer.Name, ou);
+                        var serial = GettingLayerSerialNumber(layer.Name, project);
                         serial_list.Add(serial);
                     }
                 }
             }
             else
             {
-                var serial = GettingLayerSerialNumber(target_layer, ou);
+                var serial = GettingLayerSerialNumber(target_layer, project);
                 if (serial != 0)
                     serial_list.Add(serial);
             }
@@ -188,28 +188,28 @@ namespace GARTEBEX.Data.Converter.Sxf
         {
             NodeData root;
             var _groups = new List<List<NodeData>>();
-            while (pq.Count > 0)
+            while (sfcHatchCompositeCurvesOfGenTableDefinitions.Count > 0)
             {
-                root = pq.ElementAt(0);
+                root = sfcHatchCompositeCurvesOfGenTableDefinitions.ElementAt(0);
                 var _connections = new List<NodeData>() { root };
-                pq.Remove(root);
+                sfcHatchCompositeCurvesOfGenTableDefinitions.Remove(root);
 
                 NodeData _conn;
                 NodeData _current = root;
                 int _pos_idx;
-                while ((_conn = Next(_current, pq, true)) != null)
+                while ((_conn = Next(_current, sfcHatchCompositeCurvesOfGenTableDefinitions, true)) != null)
                 {
                     _pos_idx = _connections.IndexOf(_current);
                     _current = _conn;
-                    pq.Remove(_conn);
+                    sfcHatchCompositeCurvesOfGenTableDefinitions.Remove(_conn);
                     _connections.Insert(_pos_idx, _conn);
                 }
                 _current = root;
-                while ((_conn = Next(_current, pq, false)) != null)
+                while ((_conn = Next(_current, sfcHatchCompositeCurvesOfGenTableDefinitions, false)) != null)
                 {
                     _pos_idx = _connections.IndexOf(_current);
                     _current = _conn;
-                    pq.Remove(_conn);
+                    sfcHatchCompositeCurvesOfGenTableDefinitions.Remove(_conn);
                     _connections.Insert(_pos_idx + 1, _conn);
                 }
                 _groups.Add(_connections);
@@ -222,7 +222,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                     if (registerer == null)
                     {
                         registerer = new AlignmentRegisterer();
-                        registerer.CreateProfileView(ou, RawDataBlock);
+                        registerer.CreateProfileView(project, RawDataBlock);
                         registerer.AddStartPoint(0, node.StartPoint);
                     }
                     switch (node.ObjType)

@@ -78,32 +78,32 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// </summary>
         private void ImportFailed()
         {
-            ov.AddMessage( Brimeto.Sdk.UserInterfaces.LogReportMessageType.Error, string.Format( AssemblyContext.GetResourceString( "VCE.Import.Error.ImportFailed", false ), "SXF" ), 0 );
+            importInfo.AddMessage( Brimeto.Sdk.UserInterfaces.LogReportMessageType.Error, string.Format( AssemblyContext.GetResourceString( "VCE.Import.Error.ImportFailed", false ), "SXF" ), 0 );
         }
 
         private void InitVariables( Project project)
         {
-            ou  = project;
-            oz       = 0;
-            pa = 0;
-            pd = "";
-            pb = 0;
-            ox      = null;
-            pe = false;
+            this.project  = project;
+            importedSfcSheetNo       = 0;
+            importedSfcLayerId = 0;
+            exportedSfcLayerDescription = "";
+            importedSfcLayerGroupId = 0;
+            rawDataBlockForCad      = null;
+            enabledHatchFill = false;
 
-            pq    = new List<PointMarkerStruct>();
-            pg = null;
-            pf           = new Matrix4D( new Vector3D( 2.0, 2.0, 2.0 ) );
-            ph     = new Dictionary<int, uint>();
-            pi    = new Dictionary<int, System.Drawing.Color>();
-            pj     = new Dictionary<int, uint>();
-            pk      = new Dictionary<int, int>();
-            pl = new Dictionary<int, uint>();
-            pm     = new Dictionary<int, BlockInfo>();
-            pn      = new Dictionary<string, TextInfo>();
+            sfcHatchCompositeCurvesOfGenTableDefinitions    = new List<PointMarkerStruct>();
+            memberManagement = null;
+            pcaTransformMatrix           = new Matrix4D( new Vector3D( 2.0, 2.0, 2.0 ) );
+            pointCodeTable     = new Dictionary<int, uint>();
+            lineColorTable    = new Dictionary<int, System.Drawing.Color>();
+            lineTypeTable     = new Dictionary<int, uint>();
+            lineWidthTable      = new Dictionary<int, int>();
+            fillColorTable = new Dictionary<int, uint>();
+            sheetDicTableForRead     = new Dictionary<int, BlockInfo>();
+            hatchStyleDicTableForRead      = new Dictionary<string, TextInfo>();
 
-            po = null;
-            pp = null;
+            sfaAttributeInfoForRead30 = null;
+            sfaAttributeInfoForRead31 = null;
         }
 
         /// <summary>
@@ -111,49 +111,49 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// </summary>
         private void CloseDataBase( Project project)
         {
-            Brimeto.Vce.Core.Components.BlockCollection blockCollection = (Brimeto.Vce.Core.Components.BlockCollection)ou.GetMemberContainer( MandatoryContainers.BlockContainer);
+            Brimeto.Vce.Core.Components.BlockCollection blockCollection = (Brimeto.Vce.Core.Components.BlockCollection)this.project.GetMemberContainer( MandatoryContainers.BlockContainer);
 
             // 기존에 Import한 Block요소 삭제
-            foreach( KeyValuePair< int, BlockInfo> kv in pm)
+            foreach( KeyValuePair< int, BlockInfo> kv in sheetDicTableForRead)
             {
                 BlockInfo bInfo = kv.Value;
                 blockCollection.Remove( bInfo.blockSerial);
             }
 
             // 문자 타입이 다양하면 여러개의 블록자료가 생성되는 것에 대한 조치
-            foreach( KeyValuePair< string, TextInfo> kv in pn)
+            foreach( KeyValuePair< string, TextInfo> kv in hatchStyleDicTableForRead)
             {
                 TextInfo tInfo = kv.Value;
                 if( tInfo.sfigFlag != 1) continue;
                 blockCollection.Remove( tInfo.blockSerial);
             }
-            ph.Clear();
-            pi.Clear();
-            pq.Clear();
-            pj.Clear();
-            pk.Clear();
-            pl.Clear();
-            pm.Clear();
-            pn.Clear();
+            pointCodeTable.Clear();
+            lineColorTable.Clear();
+            sfcHatchCompositeCurvesOfGenTableDefinitions.Clear();
+            lineTypeTable.Clear();
+            lineWidthTable.Clear();
+            fillColorTable.Clear();
+            sheetDicTableForRead.Clear();
+            hatchStyleDicTableForRead.Clear();
         }
 
         private void UpdateProgress( string text, int total, int completed)
         {
-            if( pr != null)
+            if( exEvProgress != null)
             {
-                pu.ProgressPercentage = (int) Math.Round( (double) completed / (double) total * 100.0 );
-                pr( this, pu);
+                m_progressEventArgs.ProgressPercentage = (int) Math.Round( (double) completed / (double) total * 100.0 );
+                exEvProgress( this, m_progressEventArgs);
             }
         }
 
         private void AddProgressValue() 
         {
-            oz++;
-            if( oz > pa) 
-                oz = pa;
+            importedSfcSheetNo++;
+            if( importedSfcSheetNo > importedSfcLayerId) 
+                importedSfcSheetNo = importedSfcLayerId;
 
-            string s1 = string.Format( AssemblyContext.GetResourceString( "VCE.Import.Reading.Block", false ), oz, pa);
-            UpdateProgress( s1, pa, oz);
+            string s1 = string.Format( AssemblyContext.GetResourceString( "VCE.Import.Reading.Block", false ), importedSfcSheetNo, importedSfcLayerId);
+            UpdateProgress( s1, importedSfcLayerId, importedSfcSheetNo);
         }
 
         #region -> RawData Select <-
@@ -163,8 +163,8 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// </summary>
         private uint GetColor(int iCol)
         {
-            if( ph.ContainsKey( iCol))
-                return ph[iCol];
+            if( pointCodeTable.ContainsKey( iCol))
+                return pointCodeTable[iCol];
             
             return (uint)System.Drawing.Color.Black.ToArgb();
         }
@@ -174,8 +174,8 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// </summary>
         private System.Drawing.Color GetColor0(int iCol)
         {
-            if( pi.ContainsKey( iCol))
-                return pi[iCol];
+            if( lineColorTable.ContainsKey( iCol))
+                return lineColorTable[iCol];
             
             return System.Drawing.Color.Black;
         }
@@ -185,8 +185,8 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// </summary>
         private uint GetLayer( int iLay)
         {
-            if( pj.ContainsKey( iLay))
-                return pj[iLay];
+            if( lineTypeTable.ContainsKey( iLay))
+                return lineTypeTable[iLay];
                 
             return (uint)System.Drawing.Color.White.ToArgb();
         }
@@ -196,16 +196,16 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// </summary>
         private int GetLinetype( int iLtyp)
         {
-            if( pk.ContainsKey( iLtyp))
-                return pk[iLtyp];
+            if( lineWidthTable.ContainsKey( iLtyp))
+                return lineWidthTable[iLtyp];
             
             return -1;
         }
 
         private uint GetLineStyle(int iLtyp)
         {
-            if( pl.ContainsKey( iLtyp))
-                return pl[iLtyp];
+            if( fillColorTable.ContainsKey( iLtyp))
+                return fillColorTable[iLtyp];
             
             return (uint)System.Drawing.Color.White.ToArgb();
         }
@@ -218,7 +218,7 @@ namespace GARTEBEX.Data.Converter.Sxf
         /// </summary>
         private double GetAdjustLength( double length)
         {
-            return length * pf.Row(0).Length2D;
+            return length * pcaTransformMatrix.Row(0).Length2D;
         }
 
         /// <summary>
@@ -302,9 +302,9 @@ namespace GARTEBEX.Data.Converter.Sxf
                 int dotIdx0 = text.IndexOf('.');
                 string figureId = dotIdx0 >= 0 ? text.Substring(0, dotIdx0) : text;
 
-                if (po != null)
+                if (sfaAttributeInfoForRead30 != null)
                 {
-                    FigureType[] figures = po.Figure;
+                    FigureType[] figures = sfaAttributeInfoForRead30.Figure;
                     for (int j = 0; j < figures.Length; ++j)
                     {
                         FigureType figure = figures[j];
@@ -327,9 +327,9 @@ namespace GARTEBEX.Data.Converter.Sxf
                         }
                     }
                 }
-                else if( pp != null)
+                else if( sfaAttributeInfoForRead31 != null)
                 {
-                    object[] objs = pp.Items;
+                    object[] objs = sfaAttributeInfoForRead31.Items;
                     for( int i = 0; i < objs.Length; ++i)
                     {
                         object obj = objs[i];

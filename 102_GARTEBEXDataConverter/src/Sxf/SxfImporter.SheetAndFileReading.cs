@@ -16,18 +16,18 @@ namespace GARTEBEX.Data.Converter.Sxf
 {
     public partial class SxfImporter
     {
-        private void aw(string pFileName, SxfAccessLib.SheetStruct pSheet)
+        private void ImportSheet(string pFileName, SxfAccessLib.SheetStruct pSheet)
         {
-            IMemberManagement memberManagement = this.ou.GetMemberContainer(MandatoryContainers.Container_World);
-            if (this.oy.ImportAsSheet && !string.IsNullOrEmpty(this.oy.ImportDestinationPlanSetName))
+            IMemberManagement memberManagement = this.project.GetMemberContainer(MandatoryContainers.Container_World);
+            if (this.settings.ImportAsSheet && !string.IsNullOrEmpty(this.settings.ImportDestinationPlanSetName))
             {
-                PlanSetSheetViews planSets = PlanSetSheetView.GetPlanSetContainer(this.ou);
+                PlanSetSheetViews planSets = PlanSetSheetView.GetPlanSetContainer(this.project);
                 if (planSets != null)
                 {
                     PlanSetSheetView planSet = null;
                     foreach (PlanSetSheetView view in planSets)
                     {
-                        if (view != null && string.Compare(view.Name, this.oy.ImportDestinationPlanSetName, true) == 0)
+                        if (view != null && string.Compare(view.Name, this.settings.ImportDestinationPlanSetName, true) == 0)
                         {
                             planSet = view;
                             break;
@@ -36,7 +36,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                     if (planSet == null)
                     {
                         planSet = (PlanSetSheetView)planSets.Add(typeof(PlanSetSheetView));
-                        planSet.Name = this.oy.ImportDestinationPlanSetName;
+                        planSet.Name = this.settings.ImportDestinationPlanSetName;
                     }
 
                     bool landscape = pSheet.orient == 1;
@@ -102,25 +102,25 @@ namespace GARTEBEX.Data.Converter.Sxf
                 }
             }
 
-            this.pe = memberManagement is WorldView;
-            this.pg = memberManagement;
-            if (this.pe)
+            this.enabledHatchFill = memberManagement is WorldView;
+            this.memberManagement = memberManagement;
+            if (this.enabledHatchFill)
             {
                 double scale = (memberManagement as WorldView).PlotScale * 0.001;
-                this.pf = new Matrix4D(scale, scale, 1.0);
+                this.pcaTransformMatrix = new Matrix4D(scale, scale, 1.0);
                 return;
             }
-            this.pf = new Matrix4D(0.001, 0.001, 1.0);
+            this.pcaTransformMatrix = new Matrix4D(0.001, 0.001, 1.0);
         }
 
-        private bool ax(IntPtr pFile, string pFileName)
+        private bool ReadSxfFile(IntPtr pFile, string pFileName)
         {
-            int fileType = SxfImporter.a(pFileName);
+            int fileType = SxfImporter.SxfExtnNo(pFileName);
             if (fileType != 1 && fileType != 2)
             {
                 throw new ImportException(string.Format(AssemblyContext.GetResourceString("SxfUnsupportedFile", true), pFileName));
             }
-            this.v(AssemblyContext.GetResourceString("SxfReadingFile", true), 13, 0);
+            this.UpdateProgress(AssemblyContext.GetResourceString("SxfReadingFile", true), 13, 0);
 
             StringBuilder stringBuilder = new StringBuilder(10000);
             StringBuilder stringBuilder2 = new StringBuilder(10000);
@@ -140,7 +140,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                     IntPtr assembly;
                     if (SxfAccessLib.SxfAccess_ReadAssemblyName(pFile, 3, out assembly, out endOfAssemblies) >= 0)
                     {
-                        this.pa += 1;
+                        this.importedSfcLayerId += 1;
                         bool endOfFeatures = false;
                         while (!endOfFeatures)
                         {
@@ -148,7 +148,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                             IntPtr feature;
                             if (SxfAccessLib.SxfAccess_ReadNextFeature(pFile, featureName, out feature, out endOfFeatures) >= 0)
                             {
-                                this.pa += 1;
+                                this.importedSfcLayerId += 1;
                             }
                         }
                     }
@@ -161,10 +161,10 @@ namespace GARTEBEX.Data.Converter.Sxf
                     if (SxfAccessLib.SxfAccess_ReadAssemblyName(pFile, 2, out assembly, out endOfAssemblies) >= 0)
                     {
                         SxfAccessLib.SfigorgStruct sfigorg = (SxfAccessLib.SfigorgStruct)Marshal.PtrToStructure(assembly, typeof(SxfAccessLib.SfigorgStruct));
-                        this.pa += 1;
+                        this.importedSfcLayerId += 1;
                         if (sfigorg.flag == 1 || sfigorg.flag == 2)
                         {
-                            this.pn.Add(sfigorg.name, new df(sfigorg.flag, 0u));
+                            this.hatchStyleDicTableForRead.Add(sfigorg.name, new df(sfigorg.flag, 0u));
                         }
                         bool endOfFeatures = false;
                         while (!endOfFeatures)
@@ -173,7 +173,7 @@ namespace GARTEBEX.Data.Converter.Sxf
                             IntPtr feature;
                             if (SxfAccessLib.SxfAccess_ReadNextFeature(pFile, featureName, out feature, out endOfFeatures) >= 0)
                             {
-                                this.pa += 1;
+                                this.importedSfcLayerId += 1;
                             }
                         }
                     }
@@ -185,11 +185,11 @@ namespace GARTEBEX.Data.Converter.Sxf
                     IntPtr assembly;
                     if (SxfAccessLib.SxfAccess_ReadAssemblyName(pFile, 1, out assembly, out endOfAssemblies) >= 0)
                     {
-                        this.pa += 1;
-                        if (this.pg == null)
+                        this.importedSfcLayerId += 1;
+                        if (this.memberManagement == null)
                         {
                             SxfAccessLib.SheetStruct sheet = (SxfAccessLib.SheetStruct)Marshal.PtrToStructure(assembly, typeof(SxfAccessLib.SheetStruct));
-                            this.aw(pFileName, sheet);
+                            this.ImportSheet(pFileName, sheet);
                         }
                         bool endOfFeatures = false;
                         while (!endOfFeatures)
@@ -200,27 +200,27 @@ namespace GARTEBEX.Data.Converter.Sxf
                             {
                                 continue;
                             }
-                            this.pa += 1;
-                            if (!this.pe || string.Compare(featureName.ToString(), "sfig_locate_feature") != 0)
+                            this.importedSfcLayerId += 1;
+                            if (!this.enabledHatchFill || string.Compare(featureName.ToString(), "sfig_locate_feature") != 0)
                             {
                                 continue;
                             }
                             SxfAccessLib.SfiglocStruct sfigloc = (SxfAccessLib.SfiglocStruct)Marshal.PtrToStructure(feature, typeof(SxfAccessLib.SfiglocStruct));
-                            if (!this.pn.ContainsKey(sfigloc.name))
+                            if (!this.hatchStyleDicTableForRead.ContainsKey(sfigloc.name))
                             {
                                 continue;
                             }
-                            df sfig = this.pn[sfigloc.name];
-                            if ((sfig.sfigFlag == 1 || sfig.sfigFlag == 2) && this.pd.Length == 0)
+                            df sfig = this.hatchStyleDicTableForRead[sfigloc.name];
+                            if ((sfig.sfigFlag == 1 || sfig.sfigFlag == 2) && this.exportedSfcLayerDescription.Length == 0)
                             {
-                                this.pd = sfigloc.name;
+                                this.exportedSfcLayerDescription = sfigloc.name;
                                 Matrix4D translation = new Matrix4D(new Vector3D(-sfigloc.x, -sfigloc.y, 0.0));
                                 Matrix4D rotation = new Matrix4D();
                                 rotation.UnitRotationZ(-sfigloc.angle);
                                 Matrix4D ratio = new Matrix4D(1.0 / sfigloc.ratio_x, 1.0 / sfigloc.ratio_y, 1.0);
                                 Matrix4D units = new Matrix4D(0.001, 0.001, 1.0);
                                 Matrix4D placement = Matrix4D.Multiply(Matrix4D.Multiply(translation, rotation), ratio);
-                                this.pf = Matrix4D.Multiply(placement, units);
+                                this.pcaTransformMatrix = Matrix4D.Multiply(placement, units);
                             }
                         }
                     }
@@ -229,7 +229,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             }
             finally
             {
-                this.pn.Clear();
+                this.hatchStyleDicTableForRead.Clear();
                 SxfAccessLib.SxfAccess_CloseFile(pFile);
             }
             return result;
