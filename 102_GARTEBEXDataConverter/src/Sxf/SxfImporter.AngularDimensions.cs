@@ -54,7 +54,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             linearDimensionData.m_Weight = this.GetLinetype(thicknessSerial);
             linearDimensionData.m_Normal = new Vector3D(0.0, 0.0, 2.0);
             linearDimensionData.m_EntityThickness = 0.0;
-            Point3D point8 = new Point3D(centerX, centerY, 0.0);
+            Point3D center = new Point3D(centerX, centerY, 0.0);
             Point3D extension1Point1 = new Point3D(extension1X1, extension1Y1, 0.0);
             Point3D extension1Point2 = new Point3D(extension1X2, extension1Y2, 0.0);
             Point3D extension1Point3 = new Point3D(extension1X3, extension1Y3, 0.0);
@@ -80,33 +80,33 @@ namespace GARTEBEX.Data.Converter.Sxf
             vector3D.Length = radius;
             // The location point sits on the arc at its mid-angle, at the given radius from the
             // centre.
-            linearDimensionData.m_LocationPoint = point8 + vector3D;
+            linearDimensionData.m_LocationPoint = center + vector3D;
             // This is the radius the arc's end points are placed on. It starts from the first
             // extension line's base distance, then the second's if the first is under 8, and falls
             // back to the arc radius if both are under 8 or neither line is drawn.
-            double num2 = radius;
+            double endRadius = radius;
             if (extensionLine1Mode == 1)
             {
-                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point1.X, extension1Point1.Y);
+                endRadius = SxfImporter.Line2DLength(center.X, center.Y, extension1Point1.X, extension1Point1.Y);
             }
-            if (num2 < 8.0 && extensionLine2Mode == 1)
+            if (endRadius < 8.0 && extensionLine2Mode == 1)
             {
-                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point1.X, extension2Point1.Y);
+                endRadius = SxfImporter.Line2DLength(center.X, center.Y, extension2Point1.X, extension2Point1.Y);
             }
-            if (num2 < 8.0)
+            if (endRadius < 8.0)
             {
-                num2 = radius;
+                endRadius = radius;
             }
             // The direction of the first arc end prefers the arrow 1 point, then the far point of
             // extension line 1, then the start angle. Only the direction is kept because the
-            // length is overwritten with num2 below.
+            // length is overwritten with endRadius below.
             if (arrow1Code2 != 0)
             {
-                vector3D = arrow1Point - point8;
+                vector3D = arrow1Point - center;
             }
             else if (extensionLine1Mode == 1)
             {
-                vector3D = extension1Point3 - point8;
+                vector3D = extension1Point3 - center;
             }
             else
             {
@@ -114,28 +114,28 @@ namespace GARTEBEX.Data.Converter.Sxf
                 // angle needs setting here.
                 vector3D.Angle = SxfImporter.RadianToAngle(startAngle);
             }
-            vector3D.Length = num2;
-            Point3D point9 = point8 + vector3D;
+            vector3D.Length = endRadius;
+            Point3D arcStart = center + vector3D;
             // The second end mirrors the first, using arrow 2, then extension line 2, then the end
             // angle.
             if (arrow2Code2 != 0)
             {
-                vector3D = arrow2Point - point8;
+                vector3D = arrow2Point - center;
             }
             else if (extensionLine2Mode == 1)
             {
-                vector3D = extension2Point3 - point8;
+                vector3D = extension2Point3 - center;
             }
             else
             {
                 vector3D.Angle = SxfImporter.RadianToAngle(endAngle);
             }
-            vector3D.Length = num2;
-            Point3D point10 = point8 + vector3D;
+            vector3D.Length = endRadius;
+            Point3D arcEnd = center + vector3D;
             linearDimensionData.m_DimensionType = LinearDimensionType.BentRotateDimension;
             // The arc is built through start, centre and end. If the centre or the radius changes,
             // the arc no longer passes through the arrow or extension points.
-            linearDimensionData.m_MeasurementTarget = new DimensionMeasurementTarget(new Arc(point9, point8, point10, Side.TopRight));
+            linearDimensionData.m_MeasurementTarget = new DimensionMeasurementTarget(new Arc(arcStart, center, arcEnd, Side.TopRight));
             linearDimensionData.m_AnnotationSerial = 0U;
             // A text element is only attached when CreateMText yields exactly one element. In every other
             // case the annotation serial stays 0.
@@ -161,62 +161,62 @@ namespace GARTEBEX.Data.Converter.Sxf
             // for the arc ends, except that extension lines come before arrows here.
             if (extensionLine1Mode == 1)
             {
-                Vector3D vector3D3 = new Vector3D(point8, extension1Point3)
+                Vector3D extension1Direction = new Vector3D(center, extension1Point3)
                 {
                     Length = radius
                 };
-                if (SxfImporter.RadianToAngle(startAngle) >= vector3D3.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= extension1Direction.Angle)
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D3.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (extension1Direction.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D3.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (extension1Direction.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (extensionLine2Mode == 1)
             {
-                Vector3D vector3D4 = new Vector3D(point8, extension2Point3)
+                Vector3D extension2Direction = new Vector3D(center, extension2Point3)
                 {
                     Length = radius
                 };
-                if (vector3D4.Angle >= SxfImporter.RadianToAngle(endAngle))
+                if (extension2Direction.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D4.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - extension2Direction.Angle) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D4.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - extension2Direction.Angle) * radius;
                 }
             }
             else if (arrow1Code2 != 0)
             {
-                Vector3D vector3D5 = new Vector3D(point8, arrow1Point)
+                Vector3D arrow1Direction = new Vector3D(center, arrow1Point)
                 {
                     Length = radius
                 };
-                if (SxfImporter.RadianToAngle(startAngle) >= vector3D5.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= arrow1Direction.Angle)
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D5.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (arrow1Direction.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (vector3D5.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    linearDimensionData.m_DimensionLineLength = (arrow1Direction.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (arrow2Code2 != 0)
             {
-                Vector3D vector3D6 = new Vector3D(point8, arrow2Point)
+                Vector3D arrow2Direction = new Vector3D(center, arrow2Point)
                 {
                     Length = radius
                 };
-                if (vector3D6.Angle >= SxfImporter.RadianToAngle(endAngle))
+                if (arrow2Direction.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D6.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - arrow2Direction.Angle) * radius;
                 }
                 else
                 {
-                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D6.Angle) * radius;
+                    linearDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - arrow2Direction.Angle) * radius;
                 }
             }
             else
@@ -233,12 +233,12 @@ namespace GARTEBEX.Data.Converter.Sxf
             if (extensionLine1Mode == 1)
             {
                 linearDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension1Point1.X, extension1Point1.Y, extension1Point2.X, extension1Point2.Y);
-                linearDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point3.X, extension1Point3.Y) - radius;
+                linearDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(center.X, center.Y, extension1Point3.X, extension1Point3.Y) - radius;
             }
             else if (extensionLine2Mode == 1)
             {
                 linearDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension2Point1.X, extension2Point1.Y, extension2Point2.X, extension2Point2.Y);
-                linearDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point3.X, extension2Point3.Y) - radius;
+                linearDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(center.X, center.Y, extension2Point3.X, extension2Point3.Y) - radius;
             }
             else
             {
@@ -290,7 +290,7 @@ namespace GARTEBEX.Data.Converter.Sxf
             angularDimensionData.m_Arrow1Size = this.GetAdjustLength(SxfImporter.PccArrowTypeToArrowSize(arrow1Code1, arrow1Scale));
             angularDimensionData.m_Arrow2Type = SxfImporter.PccArrowTypeToSsArrowType(arrow2Code1, arrow2Code2);
             angularDimensionData.m_Arrow1Type = SxfImporter.PccArrowTypeToSsArrowType(arrow1Code1, arrow1Code2);
-            Point3D point8 = new Point3D(centerX, centerY, 0.0);
+            Point3D center = new Point3D(centerX, centerY, 0.0);
             Point3D extension1Point1 = new Point3D(extension1X1, extension1Y1, 0.0);
             Point3D extension1Point2 = new Point3D(extension1X2, extension1Y2, 0.0);
             Point3D extension1Point3 = new Point3D(extension1X3, extension1Y3, 0.0);
@@ -312,54 +312,54 @@ namespace GARTEBEX.Data.Converter.Sxf
             Vector3D vector3D = default(Vector3D);
             vector3D.Angle = SxfImporter.RadianToAngle(middleAngle);
             vector3D.Length = radius;
-            angularDimensionData.m_LocationPoint = point8 + vector3D;
+            angularDimensionData.m_LocationPoint = center + vector3D;
             // The end radius falls back through extension line 1, then extension line 2, then the
             // arc radius, using the same under-8 rule as in ImportAngularDimensionAsLinear.
-            double num2 = radius;
+            double endRadius = radius;
             if (extensionLine1Mode == 1)
             {
-                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point1.X, extension1Point1.Y);
+                endRadius = SxfImporter.Line2DLength(center.X, center.Y, extension1Point1.X, extension1Point1.Y);
             }
-            if (num2 < 8.0 && extensionLine2Mode == 1)
+            if (endRadius < 8.0 && extensionLine2Mode == 1)
             {
-                num2 = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point1.X, extension2Point1.Y);
+                endRadius = SxfImporter.Line2DLength(center.X, center.Y, extension2Point1.X, extension2Point1.Y);
             }
-            if (num2 < 8.0)
+            if (endRadius < 8.0)
             {
-                num2 = radius;
+                endRadius = radius;
             }
             // These end directions come from the arrow, then the extension far point, then the
-            // angle. Their lengths are then forced to num2.
+            // angle. Their lengths are then forced to endRadius.
             if (arrow1Code2 != 0)
             {
-                vector3D = arrow1Point - point8;
+                vector3D = arrow1Point - center;
             }
             else if (extensionLine1Mode == 1)
             {
-                vector3D = extension1Point3 - point8;
+                vector3D = extension1Point3 - center;
             }
             else
             {
                 vector3D.Angle = SxfImporter.RadianToAngle(startAngle);
             }
-            vector3D.Length = num2;
-            Point3D point9 = point8 + vector3D;
+            vector3D.Length = endRadius;
+            Point3D arcStart = center + vector3D;
             if (arrow2Code2 != 0)
             {
-                vector3D = arrow2Point - point8;
+                vector3D = arrow2Point - center;
             }
             else if (extensionLine2Mode == 1)
             {
-                vector3D = extension2Point3 - point8;
+                vector3D = extension2Point3 - center;
             }
             else
             {
                 vector3D.Angle = SxfImporter.RadianToAngle(endAngle);
             }
-            vector3D.Length = num2;
-            Point3D point10 = point8 + vector3D;
+            vector3D.Length = endRadius;
+            Point3D arcEnd = center + vector3D;
             angularDimensionData.m_DimensionType = AngularDimensionType.BentDimension;
-            angularDimensionData.m_MeasurementTarget1 = new DimensionMeasurementTarget(new Arc(point9, point8, point10, Side.TopRight));
+            angularDimensionData.m_MeasurementTarget1 = new DimensionMeasurementTarget(new Arc(arcStart, center, arcEnd, Side.TopRight));
             // The second target is left empty because the arc alone carries both rays and the
             // centre.
             angularDimensionData.m_MeasurementTarget2 = new DimensionMeasurementTarget();
@@ -383,62 +383,62 @@ namespace GARTEBEX.Data.Converter.Sxf
             // arrow direction, with 2π added when it would wrap.
             if (extensionLine1Mode == 1)
             {
-                Vector3D vector3D3 = new Vector3D(point8, extension1Point3)
+                Vector3D extension1Direction = new Vector3D(center, extension1Point3)
                 {
                     Length = radius
                 };
-                if (SxfImporter.RadianToAngle(startAngle) >= vector3D3.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= extension1Direction.Angle)
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D3.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (extension1Direction.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D3.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (extension1Direction.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (extensionLine2Mode == 1)
             {
-                Vector3D vector3D4 = new Vector3D(point8, extension2Point3)
+                Vector3D extension2Direction = new Vector3D(center, extension2Point3)
                 {
                     Length = radius
                 };
-                if (vector3D4.Angle >= SxfImporter.RadianToAngle(endAngle))
+                if (extension2Direction.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D4.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - extension2Direction.Angle) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D4.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - extension2Direction.Angle) * radius;
                 }
             }
             else if (arrow1Code2 != 0)
             {
-                Vector3D vector3D5 = new Vector3D(point8, arrow1Point)
+                Vector3D arrow1Direction = new Vector3D(center, arrow1Point)
                 {
                     Length = radius
                 };
-                if (SxfImporter.RadianToAngle(startAngle) >= vector3D5.Angle)
+                if (SxfImporter.RadianToAngle(startAngle) >= arrow1Direction.Angle)
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D5.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (arrow1Direction.Angle + Math.PI * 2.0 - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (vector3D5.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
+                    angularDimensionData.m_DimensionLineLength = (arrow1Direction.Angle - SxfImporter.RadianToAngle(startAngle)) * radius;
                 }
             }
             else if (arrow2Code2 != 0)
             {
-                Vector3D vector3D6 = new Vector3D(point8, arrow2Point)
+                Vector3D arrow2Direction = new Vector3D(center, arrow2Point)
                 {
                     Length = radius
                 };
-                if (vector3D6.Angle >= SxfImporter.RadianToAngle(endAngle))
+                if (arrow2Direction.Angle >= SxfImporter.RadianToAngle(endAngle))
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - vector3D6.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) + Math.PI * 2.0 - arrow2Direction.Angle) * radius;
                 }
                 else
                 {
-                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - vector3D6.Angle) * radius;
+                    angularDimensionData.m_DimensionLineLength = (SxfImporter.RadianToAngle(endAngle) - arrow2Direction.Angle) * radius;
                 }
             }
             else
@@ -452,12 +452,12 @@ namespace GARTEBEX.Data.Converter.Sxf
             if (extensionLine1Mode == 1)
             {
                 angularDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension1Point1.X, extension1Point1.Y, extension1Point2.X, extension1Point2.Y);
-                angularDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension1Point3.X, extension1Point3.Y) - radius;
+                angularDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(center.X, center.Y, extension1Point3.X, extension1Point3.Y) - radius;
             }
             else if (extensionLine2Mode == 1)
             {
                 angularDimensionData.m_ExtensionLineOffset = SxfImporter.Line2DLength(extension2Point1.X, extension2Point1.Y, extension2Point2.X, extension2Point2.Y);
-                angularDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(point8.X, point8.Y, extension2Point3.X, extension2Point3.Y) - radius;
+                angularDimensionData.m_ExtensionLineStretch = SxfImporter.Line2DLength(center.X, center.Y, extension2Point3.X, extension2Point3.Y) - radius;
             }
             else
             {
