@@ -221,10 +221,8 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static TextStyle.TextJustification PccTextPositionToScTextJust(int txPos)
 		{
-			int num = txPos;
-			int num2 = num;
 			TextStyle.TextJustification result;
-			switch (num2)
+			switch (txPos)
 			{
 			case 1:
 				result = TextStyle.TextJustification.LowerLeft;
@@ -262,13 +260,10 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static AttachmentPoint PccTextPositionToDimAttachment(int txPos, bool isLeft)
 		{
-			bool flag = isLeft;
 			AttachmentPoint result;
-			if (flag)
+			if (isLeft)
 			{
-				int num = txPos;
-				int num2 = num;
-				switch (num2)
+				switch (txPos)
 				{
 				case 1:
 					result = AttachmentPoint.LowerRight;
@@ -304,9 +299,7 @@ namespace GARTEBEX.Data.Converter.Sxf
 			}
 			else
 			{
-				int num3 = txPos;
-				int num4 = num3;
-				switch (num4)
+				switch (txPos)
 				{
 				case 1:
 					result = AttachmentPoint.LowerLeft;
@@ -345,17 +338,14 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static DimensionStyle.ArrowType PccArrowTypeToSsArrowType(int aType, int arrowExist)
 		{
-			bool flag = arrowExist == 0;
 			DimensionStyle.ArrowType result;
-			if (flag)
+			if (arrowExist == 0)
 			{
 				result = DimensionStyle.ArrowType.None;
 			}
 			else
 			{
-				int num = aType;
-				int num2 = num;
-				switch (num2)
+				switch (aType)
 				{
 				case 1:
 					result = DimensionStyle.ArrowType.Open;
@@ -400,9 +390,8 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static double PccArrowTypeToArrowSize(int aType, double arrowSize)
 		{
-			bool flag = aType == 1 || aType == 9 || aType == 6 || aType == 11;
 			double result;
-			if (flag)
+			if (aType == 1 || aType == 9 || aType == 6 || aType == 11)
 			{
 				result = arrowSize * 0.4;
 			}
@@ -415,9 +404,8 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static bool HatchFillAngleIsAdvanced(string strHatchStyleName)
 		{
-			bool flag = strHatchStyleName.StartsWith("sxf_hatch_style_8_symbol");
 			bool result;
-			if (flag && strHatchStyleName.IndexOf("_Advance_") > 0)
+			if (strHatchStyleName.StartsWith("sxf_hatch_style_8_symbol") && strHatchStyleName.IndexOf("_Advance_") > 0)
 			{
 				result = true;
 			}
