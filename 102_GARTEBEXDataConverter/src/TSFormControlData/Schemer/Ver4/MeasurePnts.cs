@@ -18,22 +18,22 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
                 return Strings.Version_4_0_0_0;
             }
         }
-        private string bg;
+        private string _operator;
         public string Operator
         {
-            get { return bg; }
-            set { bg = value; }
+            get { return _operator; }
+            set { _operator = value; }
         }
-        private List<MeasurePnt> bh;
+        private List<MeasurePnt> _measurePntList;
         public List<MeasurePnt> MeasurePntList
         {
             get
             {
-                return bh;
+                return _measurePntList;
             }
             set
             {
-                bh = value;
+                _measurePntList = value;
             }
         }
 

@@ -18,36 +18,36 @@ namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
             }
         }
 
-        private string bi;
+        private string _group;
 
         public string Group
         {
-            get { return bi; }
-            set { bi = value; }
+            get { return _group; }
+            set { _group = value; }
         }
-        private string av;
+        private string _pntName;
         public string PntName
         {
-            get { return av; }
-            set { av = value; }
+            get { return _pntName; }
+            set { _pntName = value; }
         }
-        private DateTime az;
+        private DateTime _timeStamp;
         public DateTime TimeStamp
         {
-            get { return az; }
-            set { az = value; }
+            get { return _timeStamp; }
+            set { _timeStamp = value; }
         }
-        private string q;
+        private string _desc;
         public new string Desc
         {
-            get { return q; }
-            set { q = value; }
+            get { return _desc; }
+            set { _desc = value; }
         }
-        private Point3D bf;
+        private Point3D _value;
         public new Point3D Value
         {
-            get { return bf; }
-            set { bf = value; }
+            get { return _value; }
+            set { _value = value; }
         }
 
         public Pnt()
