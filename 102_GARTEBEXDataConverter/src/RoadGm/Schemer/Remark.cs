@@ -5,16 +5,16 @@ namespace GARTEBEX.Data.Converter.RoadGm.Schemer
 {
    public class Remark : Schemer
     {
-        private string v = string.Empty;
+        private string elementValue = string.Empty;
         public string Value
         {
             get
             {
-                return this.v;
+                return this.elementValue;
             }
             set
             {
-                this.v = value;
+                this.elementValue = value;
             }
         }
 
