@@ -16,7 +16,7 @@ namespace GARTEBEX.Data.Converter.Apa
 {
     public class Control : IDisposable
     {
-        private FileReader xc;
+        private FileReader fileReader;
         internal string m_sFileName;
         private StreamReader streamReader;
         private int totalLinesRead;
@@ -35,10 +35,10 @@ namespace GARTEBEX.Data.Converter.Apa
 
         public Control(FileReader oFileReader, string sFileName)
         {
-            xc = oFileReader;
+            fileReader = oFileReader;
             columnList = new List<string>();
             InitializeBuffer();
-            _pointManager = RawDataContainer.ProvideRawDataContainer(xc.TheProject).PointManager;
+            _pointManager = RawDataContainer.ProvideRawDataContainer(fileReader.TheProject).PointManager;
             totalBytesRead = 0;
             totalLinesRead = 0;
             m_sFileName = sFileName;
@@ -61,7 +61,7 @@ namespace GARTEBEX.Data.Converter.Apa
             streamReader = new StreamReader(m_sFileName, System.Text.Encoding.Default);
             if (streamReader == null)
             {
-                xc.AddReportMessage(LogReportMessageType.Error,
+                fileReader.AddReportMessage(LogReportMessageType.Error,
                     string.Format(AssemblyContext.GetResourceString("ErrorFileNotFound", true), m_sFileName), 0);
             }
             return streamReader != null;
@@ -213,9 +213,9 @@ namespace GARTEBEX.Data.Converter.Apa
         }
         public void AddReportMessage(LogReportMessageType mType, string sMsg)
         {
-            if (xc == null)
+            if (fileReader == null)
                 return; // No object has been set
-            xc.AddReportMessage(mType, sMsg, 0);
+            fileReader.AddReportMessage(mType, sMsg, 0);
         }
         public void CreatePoint(string name)
         {
@@ -241,7 +241,7 @@ namespace GARTEBEX.Data.Converter.Apa
 
         public void NewPoint(string name, Point3D pos)
         {
-            if (xc == null)
+            if (fileReader == null)
                 return; // No object has been set
             Brimeto.Vce.Coordinates.Point oPoint = _pointManager.FindFirstPoint(name, RawDataBlock);
             if (pos.IsUndefined)
@@ -304,14 +304,14 @@ namespace GARTEBEX.Data.Converter.Apa
             {
                 if (rawDataBlock == null)
                 {
-                    RawDataContainer rawDataContainer = RawDataContainer.ProvideRawDataContainer(xc.TheProject);
+                    RawDataContainer rawDataContainer = RawDataContainer.ProvideRawDataContainer(fileReader.TheProject);
                     rawDataBlock = (RawDataBlock)rawDataContainer.Add(typeof(GenIODataBlock));
                     rawDataBlock.FileProperties.FullName = m_sFileName;
                 }
                 return rawDataBlock;
             }
         }
-        public Brimeto.Vce.Core.Components.Project TheProject => xc.TheProject;
+        public Brimeto.Vce.Core.Components.Project TheProject => fileReader.TheProject;
 
         public void Dispose()
         {
