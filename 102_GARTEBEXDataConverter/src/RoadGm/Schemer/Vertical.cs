@@ -305,18 +305,18 @@ namespace GARTEBEX.Data.Converter.RoadGm.Schemer
             try
             {
                 this.Name = XmlAccesser.GetAttributeValStr(xElement, KeyCode.YXE + ("Gnkth,?atlOsh" + "GIJr"));
-                int num = XmlAccesser.MoveElements(xElement, KeyCode.YXE + ("Gnkth@Lgq}?~lsolh" + "Mktu]kh@}lg~xJ"), nSpaceList).Count<System.Xml.Linq.XElement>();
-                int num2 = 0;
+                int pviCount = XmlAccesser.MoveElements(xElement, KeyCode.YXE + ("Gnkth@Lgq}?~lsolh" + "Mktu]kh@}lg~xJ"), nSpaceList).Count<System.Xml.Linq.XElement>();
+                int pviIndex = 0;
                 this.StartStationNO = XmlAccesser.GetAttributeValInt(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gn?atyjSs" + "GgidxiJr"));
                 this.CumulativeDist = XmlAccesser.GetAttributeValDbl(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnqlq@zfpsalJr" + "G"));
                 this.RefHorizontalName = XmlAccesser.GetAttributeValStr(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnimk}wt_Gxkjf" + "GIJr"));
                 foreach (System.Xml.Linq.XElement xElement2 in XmlAccesser.MoveElements(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnkth@Lgq}?~lsolh" + "Mktu]kh@}lg~xJ"), nSpaceList))
                 {
-                    this.xmlProgress?.Invoke(null, num2, num);
+                    this.xmlProgress?.Invoke(null, pviIndex, pviCount);
                     Converter.RoadGm.Schemer.PVI item = new Converter.RoadGm.Schemer.PVI(xElement2);
                     item.SetXElement(XmlAccesser.MoveElement(xElement2, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnmatzf]" + "Gn}katLkxuzG"), nSpaceList), nSpaceList);
                     this.PVIList.Add(item);
-                    num2++;
+                    pviIndex++;
                 }
                 this.Note = XmlAccesser.GetAttributeValStr(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gncgrh" + "G"));
                 this.Length = XmlAccesser.GetAttributeValDbl(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gn}lhxh" + "GxiqauRhIJr"));
