@@ -20,15 +20,15 @@ namespace Takeoff.UI
 {
 	public partial class IdentifySiteRegionsUI : CommandUI
 	{
-		private void ai()
+		private void ClearTopsoilReplacement()
 		{
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(this.bu);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(this.CurrentProject);
 			UserSelection topsoilReplacementObjects = (UserSelection)takeoffSettings.TopsoilReplacementObjects;
 			if (topsoilReplacementObjects == null)
 			{
 				return;
 			}
-			StaticSelectionCollection staticSelectionCollection = this.bu.GetMemberContainer(MandatoryContainers.UserSelectionStatic) as StaticSelectionCollection;
+			StaticSelectionCollection staticSelectionCollection = this.CurrentProject.GetMemberContainer(MandatoryContainers.UserSelectionStatic) as StaticSelectionCollection;
 			if (!staticSelectionCollection.Contains(topsoilReplacementObjects.SerialNumber))
 			{
 				return;
@@ -49,39 +49,39 @@ namespace Takeoff.UI
 			takeoffSettings.TopsoilReplacementObjects = null;
 		}
 
-		private void aj(CoordinateEdit coordinateEdit)
+		private void RemoveSiteImprovementAt(CoordinateEdit coordinateEdit)
 		{
-			if (this.bu == null)
+			if (this.CurrentProject == null)
 			{
 				return;
 			}
 			Point3D coordinate = coordinateEdit.Coordinate;
-			if (this.sv == null)
+			if (this.builder == null)
 			{
 				return;
 			}
-			LayerSurfaceCategory layerSurfaceCategory = this.n();
-			this.v(layerSurfaceCategory);
-			SISupport sISupport = new SISupport(this.bu);
-			sISupport.BuildRegionList(this.sv);
-			Brimeto.Vce.Geometry.Region.Region region = SISupport.FindSurroundingRegion(this.sv.Regions(), coordinate);
+			LayerSurfaceCategory layerSurfaceCategory = this.GetSelectedCategory();
+			this.GetSurfaceMember(layerSurfaceCategory);
+			SISupport sISupport = new SISupport(this.CurrentProject);
+			sISupport.BuildRegionList(this.builder);
+			Brimeto.Vce.Geometry.Region.Region region = SISupport.FindSurroundingRegion(this.builder.Regions(), coordinate);
 			TakeoffSiteImprovement siteImprovement = sISupport.FindSiteI(region);
 			if (siteImprovement == null)
 			{
 				if (region == null)
 				{
-					this.ra.SetError(coordinateEdit, AssemblyContext.GetResourceString("msgError9033", true));
+					this.statusProvider.SetError(coordinateEdit, AssemblyContext.GetResourceString("msgError9033", true));
 					return;
 				}
 				if (!base.DesignMode)
 				{
 					if (RegionAOI.GetID(region) != 0U)
 					{
-						this.ra.SetError(coordinateEdit, AssemblyContext.GetResourceString("msgError9033", true));
+						this.statusProvider.SetError(coordinateEdit, AssemblyContext.GetResourceString("msgError9033", true));
 					}
 					else
 					{
-						this.ra.SetError(coordinateEdit, AssemblyContext.GetResourceString("msgError7606", true));
+						this.statusProvider.SetError(coordinateEdit, AssemblyContext.GetResourceString("msgError7606", true));
 					}
 				}
 				return;
@@ -89,84 +89,84 @@ namespace Takeoff.UI
 			string text = siteImprovement.Name;
 			if (text.Length <= 0)
 			{
-				ISiteImprovementMaterial topsoilMaterial = this.ag(siteImprovement, out int materialIndex, out bool isStripped);
+				ISiteImprovementMaterial topsoilMaterial = this.GetSiteImprovementMaterial(siteImprovement, out int materialIndex, out bool isStripped);
 				if (topsoilMaterial != null && topsoilMaterial.Name.Length > 0)
 				{
 					text = topsoilMaterial.Name;
 				}
 			}
 			string text2 = string.Format(AssemblyContext.GetResourceString("msgPlanarStripMessageFormat", true), text);
-			this.rp.Text = text2;
-			this.sw = true;
-			IMemberManagement memberContainer = this.bu.GetMemberContainer(0);
+			this.label1.Text = text2;
+			this.ranIdentifyUntilUnanimous = true;
+			IMemberManagement memberContainer = this.CurrentProject.GetMemberContainer(0);
 			if (memberContainer.Contains(siteImprovement.SerialNumber))
 			{
-				this.sv = null;
+				this.builder = null;
 				memberContainer.Remove(siteImprovement.SerialNumber);
-				this.o(this.sx);
+				this.RefreshRegions(this.layerSurfaceCategory);
 			}
 		}
 
-		private void ak(bool groupExpanded)
+		private void ApplyIdentification(bool groupExpanded)
 		{
 			ITransactionControl currentTransactionControl;
 			using (new PostWaitCursor())
 			{
-				this.rp.ForeColor = SystemColors.ControlText;
-				this.rp.Text = "";
-				if (!this.ao(groupExpanded))
+				this.label1.ForeColor = SystemColors.ControlText;
+				this.label1.Text = "";
+				if (!this.ValidateInput(groupExpanded))
 				{
 					return;
 				}
-				this.to = true;
-				currentTransactionControl = this.bu.TransactionManager;
+				this.overlaysDrawn = true;
+				currentTransactionControl = this.CurrentProject.TransactionManager;
 				currentTransactionControl.AddBeginMark(CommandGranularity.Operation, base.Command.Caption);
 				using (TransactMethodCall transactMethodCall = new TransactMethodCall((ITransactionCollector)currentTransactionControl))
 				{
-					this.m();
-					if (this.ry.Checked)
+					this.SaveOptions();
+					if (this.showCreated.Checked)
 					{
-						this.ah(groupExpanded);
+						this.AddSiteImprovement(groupExpanded);
 						if (groupExpanded)
 						{
-							this.bd();
+							this.FocusTopSoilEdit();
 						}
 					}
 					else
 					{
-						this.aj(groupExpanded ? this.sf : this.rg);
+						this.RemoveSiteImprovementAt(groupExpanded ? this.ptBroadSurface : this.ptOriginal);
 					}
 					transactMethodCall.Commit();
 				}
 				currentTransactionControl.AddEndMark(CommandGranularity.Operation);
-				if (this.ry.Checked)
+				if (this.showCreated.Checked)
 				{
-					this.al(true, groupExpanded);
+					this.IncrementNames(true, groupExpanded);
 				}
-				this.to = false;
+				this.overlaysDrawn = false;
 			}
 		}
 
-		private void al(bool incrementNames, bool groupExpanded)
+		private void IncrementNames(bool incrementNames, bool groupExpanded)
 		{
 			if (incrementNames)
 			{
-				if (groupExpanded && this.sm.Text.Length > 0)
+				if (groupExpanded && this.surfaceName.Text.Length > 0)
 				{
-					this.sm.Text = Brimeto.Vce.Interfaces.Point.Helpers.Increment(this.sm.Text, null);
+					this.surfaceName.Text = Brimeto.Vce.Interfaces.Point.Helpers.Increment(this.surfaceName.Text, null);
 				}
-				else if (this.sk.Text.Length > 0)
+				else if (this.designSurfaceName.Text.Length > 0)
 				{
-					this.sk.Text = Brimeto.Vce.Interfaces.Point.Helpers.Increment(this.sk.Text, null);
+					this.designSurfaceName.Text = Brimeto.Vce.Interfaces.Point.Helpers.Increment(this.designSurfaceName.Text, null);
 				}
 			}
-			if (groupExpanded && !this.so.AutoTabExtSkip)
+			if (groupExpanded && !this.predominantSlopeHeight.AutoTabExtSkip)
 			{
-				this.so.Focus();
+				this.predominantSlopeHeight.Focus();
 			}
 		}
 
-		private bool am(CoordinateEdit coordinateEdit, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+		private bool HasCoordinate(CoordinateEdit coordinateEdit, Brimeto.Sdk.UI.ValueChangedEventArgs e)
 		{
 			Point3D coordinate;
 			if (coordinateEdit.PointID.Length == 0 && coordinateEdit.ResultCoordinateSystem == null)
@@ -188,112 +188,112 @@ namespace Takeoff.UI
 			return true;
 		}
 
-		private void an()
+		private void ClearErrors()
 		{
-			this.ra.SetError(this.rm, string.Empty);
-			this.ra.SetError(this.sf, string.Empty);
-			this.ra.SetError(this.rg, string.Empty);
+			this.statusProvider.SetError(this.originalSurface, string.Empty);
+			this.statusProvider.SetError(this.ptBroadSurface, string.Empty);
+			this.statusProvider.SetError(this.ptOriginal, string.Empty);
 		}
 
-		private bool ao(bool groupExpanded)
+		private bool ValidateInput(bool groupExpanded)
 		{
-			this.an();
-			if (!this.rj.Checked && !this.ri.Checked && !this.rh.Checked && !this.rk.Checked)
+			this.ClearErrors();
+			if (!this.other.Checked && !this.design.Checked && !this.original.Checked && !this.noUtilities.Checked)
 			{
-				this.ra.SetError(groupExpanded ? this.sf : this.rg, AssemblyContext.GetResourceString("msgError1248", true));
+				this.statusProvider.SetError(groupExpanded ? this.ptBroadSurface : this.ptOriginal, AssemblyContext.GetResourceString("msgError1248", true));
 				return false;
 			}
-			if (this.ry.Checked)
+			if (this.showCreated.Checked)
 			{
 				if (groupExpanded)
 				{
-					ValueListItem valueListItem = (ValueListItem)this.sd.SelectedItem;
+					ValueListItem valueListItem = (ValueListItem)this.selectMakeLabelByCombo.SelectedItem;
 					if (valueListItem == null || (uint)valueListItem.DataValue == 0U)
 					{
-						this.ra.SetError(this.sd, AssemblyContext.GetResourceString("msgError1928", true));
+						this.statusProvider.SetError(this.selectMakeLabelByCombo, AssemblyContext.GetResourceString("msgError1928", true));
 						return false;
 					}
-					if (double.IsNaN(this.so.Distance))
+					if (double.IsNaN(this.predominantSlopeHeight.Distance))
 					{
-						this.ra.SetError(this.so, AssemblyContext.GetResourceString("msgError3502", true));
+						this.statusProvider.SetError(this.predominantSlopeHeight, AssemblyContext.GetResourceString("msgError3502", true));
 						return false;
 					}
-					if (this.so.Distance < 0.0)
+					if (this.predominantSlopeHeight.Distance < 0.0)
 					{
-						this.ra.SetError(this.so, AssemblyContext.GetResourceString("msgError6486", true));
+						this.statusProvider.SetError(this.predominantSlopeHeight, AssemblyContext.GetResourceString("msgError6486", true));
 						return false;
 					}
 				}
 				else
 				{
-					ValueListItem valueListItem2 = (ValueListItem)((ComboBox)this.rm).SelectedItem;
+					ValueListItem valueListItem2 = (ValueListItem)((ComboBox)this.originalSurface).SelectedItem;
 					if (valueListItem2 == null || (uint)valueListItem2.DataValue == 0U)
 					{
-						this.ra.SetError(this.rm, AssemblyContext.GetResourceString("msgError1928", true));
+						this.statusProvider.SetError(this.originalSurface, AssemblyContext.GetResourceString("msgError1928", true));
 						return false;
 					}
 				}
 			}
-			if (groupExpanded && this.sf.StatusMessage != string.Empty)
+			if (groupExpanded && this.ptBroadSurface.StatusMessage != string.Empty)
 			{
-				this.sf.Focus();
+				this.ptBroadSurface.Focus();
 				return false;
 			}
-			if (!groupExpanded && this.rg.StatusMessage != string.Empty)
+			if (!groupExpanded && this.ptOriginal.StatusMessage != string.Empty)
 			{
-				this.rg.Focus();
+				this.ptOriginal.Focus();
 				return false;
 			}
-			if (!this.am(groupExpanded ? this.sf : this.rg, null))
+			if (!this.HasCoordinate(groupExpanded ? this.ptBroadSurface : this.ptOriginal, null))
 			{
-				this.ra.SetError(groupExpanded ? this.sf : this.rg, AssemblyContext.GetResourceString("msgError2875", true));
+				this.statusProvider.SetError(groupExpanded ? this.ptBroadSurface : this.ptOriginal, AssemblyContext.GetResourceString("msgError2875", true));
 				return false;
 			}
-			if (!this.aa(groupExpanded))
+			if (!this.ValidateRegionAtCoordinate(groupExpanded))
 			{
 				return false;
 			}
 			return true;
 		}
 
-		private void ap(object sender, EventArgs e)
+		private void Ok_Click(object sender, EventArgs e)
 		{
-			this.ak(this.rc.Groups[3].Expanded);
+			this.ApplyIdentification(this.explorerBar.Groups[3].Expanded);
 		}
 
-		private void aq(object sender, EventArgs e)
+		private void Cancel_Click(object sender, EventArgs e)
 		{
 			this.CloseCommand();
 		}
 
-		private ValueListItem ar(uint value)
+		private ValueListItem FindOriginalSurfaceItem(uint value)
 		{
-			foreach (ValueListItem valueListItem in ((ComboBox)this.rm).Items)
+			foreach (ValueListItem valueListItem in ((ComboBox)this.originalSurface).Items)
 			{
 				if ((uint)valueListItem.DataValue == value)
 				{
 					return valueListItem;
 				}
 			}
-			if (((ComboBox)this.rm).Items.Count > 0)
+			if (((ComboBox)this.originalSurface).Items.Count > 0)
 			{
-				return (ValueListItem)((ComboBox)this.rm).Items[0];
+				return (ValueListItem)((ComboBox)this.originalSurface).Items[0];
 			}
 			return null;
 		}
 
-		private ValueListItem @as(uint value)
+		private ValueListItem FindMakeLabelByItem(uint value)
 		{
-			foreach (ValueListItem valueListItem in this.sd.Items)
+			foreach (ValueListItem valueListItem in this.selectMakeLabelByCombo.Items)
 			{
 				if ((uint)valueListItem.DataValue == value)
 				{
 					return valueListItem;
 				}
 			}
-			if (this.sd.Items.Count > 0)
+			if (this.selectMakeLabelByCombo.Items.Count > 0)
 			{
-				return (ValueListItem)this.sd.Items[0];
+				return (ValueListItem)this.selectMakeLabelByCombo.Items[0];
 			}
 			return null;
 		}

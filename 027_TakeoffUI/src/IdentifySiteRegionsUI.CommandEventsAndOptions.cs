@@ -19,100 +19,100 @@ namespace Takeoff.UI
 {
 	public partial class IdentifySiteRegionsUI : CommandUI
 	{
-		private void b()
+		private void TopCommandChanged()
 		{
 			if (BrimetoOffice.TheOffice.MainWindow.CommandHost.IsTopCommand(Command))
 			{
-				c();
-				if (tm)
+				AttachAfterCommand();
+				if (refreshOverlays)
 				{
-					tm = false;
+					refreshOverlays = false;
 					return;
 				}
-				if (bp)
+				if (surfacesChanged)
 				{
-					sv = null;
+					builder = null;
 				}
-				ba(sx);
-				o(sx);
+				CountBoundaryLines(layerSurfaceCategory);
+				RefreshRegions(layerSurfaceCategory);
 				return;
 			}
-			d();
-			aw();
-			bp = false;
+			ReleaseControls();
+			ClearRegions();
+			surfacesChanged = false;
 		}
 
-		private void c()
+		private void AttachAfterCommand()
 		{
-			if (!tn)
+			if (!identifyInProgress)
 			{
-				BrimetoOffice.TheOffice.CommandProcessor.AfterCommand += new CommandUiEventHandler(e);
-				tn = true;
+				BrimetoOffice.TheOffice.CommandProcessor.AfterCommand += new CommandUiEventHandler(CommandProcessor_AfterCommand);
+				identifyInProgress = true;
 			}
 		}
 
-		private void d()
+		private void ReleaseControls()
 		{
-			if (tn)
+			if (identifyInProgress)
 			{
-				BrimetoOffice.TheOffice.CommandProcessor.AfterCommand -= new CommandUiEventHandler(e);
-				tn = false;
+				BrimetoOffice.TheOffice.CommandProcessor.AfterCommand -= new CommandUiEventHandler(CommandProcessor_AfterCommand);
+				identifyInProgress = false;
 			}
 		}
 
-		private void e(IUiCommand command)
+		private void CommandProcessor_AfterCommand(IUiCommand command)
 		{
 			if (ReferenceEquals(command, Command))
 			{
 				return;
 			}
-			if (bu == null)
+			if (CurrentProject == null)
 			{
 				return;
 			}
-			if (!to)
+			if (!overlaysDrawn)
 			{
-				sv = null;
-				o(sx);
-				if (bp)
+				builder = null;
+				RefreshRegions(layerSurfaceCategory);
+				if (surfacesChanged)
 				{
-					x();
-					y();
+					LoadLayers();
+					UpdateLocationControls();
 				}
 			}
-			to = false;
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(bu);
-			if (sy == takeoffSettings.RegionBuilderGapTolerance)
+			overlaysDrawn = false;
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(CurrentProject);
+			if (predominantSlopeHeight_original == takeoffSettings.RegionBuilderGapTolerance)
 			{
 				return;
 			}
-			sy = takeoffSettings.RegionBuilderGapTolerance;
-			j(sy);
+			predominantSlopeHeight_original = takeoffSettings.RegionBuilderGapTolerance;
+			ShowGapTolerance(predominantSlopeHeight_original);
 		}
 
-		private void f(object sender, EntityEventArgs e)
+		private void ModelEvents_EntityAdded(object sender, EntityEventArgs e)
 		{
-			bp = true;
+			surfacesChanged = true;
 		}
 
-		private void g(object sender, EntityEventArgs e)
+		private void ModelEvents_EntityEdited(object sender, EntityEventArgs e)
 		{
-			bp = true;
+			surfacesChanged = true;
 		}
 
-		private void h(object sender, EntityEventArgs e)
+		private void ModelEvents_EntityDeleted(object sender, EntityEventArgs e)
 		{
-			bp = true;
+			surfacesChanged = true;
 		}
 
-		private void i(object sender, EventArgs e)
+		private void InputSettings_BackgroundColorChanged(object sender, EventArgs e)
 		{
-			ba(sx);
+			CountBoundaryLines(layerSurfaceCategory);
 		}
 
-		private void j(double value)
+		private void ShowGapTolerance(double value)
 		{
-			Project project = bu;
+			Project project = CurrentProject;
 			if (project == null)
 			{
 				return;
@@ -121,140 +121,140 @@ namespace Takeoff.UI
 			LinearFormatProperties linearFormatProperties = ((LinearFormatProperties)((IUnitBase)project.Units.Linear).Properties).Copy();
 			linearFormatProperties.NumberOfDecimals = 6;
 			string text = linear.Format(value, linearFormatProperties);
-			rt.Text = text;
+			textAlignmentFeatures.Text = text;
 		}
 
 		internal void ToolClick(ToolClickEventArgs e)
 		{
-			if (e.Tool.Key == tf.Key)
+			if (e.Tool.Key == tlbIdentifySiteRegions.Key)
 			{
 				BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(global::d.l("", 60659), typeof(TakeoffProjectSettings));
 			}
-			else if (e.Tool.Key == tg.Key)
+			else if (e.Tool.Key == tlbHighlightEntities.Key)
 			{
 				BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(global::d.l("", 59325));
 			}
-			else if (e.Tool.Key == th.Key)
+			else if (e.Tool.Key == tlbReportCalculations.Key)
 			{
 				BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(global::d.l("", 60736));
 			}
-			else if (e.Tool.Key == ti.Key)
+			else if (e.Tool.Key == tlbCoordinateGeometry.Key)
 			{
 				BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(global::d.l("", 58898));
 			}
-			else if (e.Tool.Key == tj.Key)
+			else if (e.Tool.Key == tlbSelectEntity.Key)
 			{
 				BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(global::d.l("", 61046));
 			}
-			else if (e.Tool.Key == tl.Key)
+			else if (e.Tool.Key == tlbEsc.Key)
 			{
 				BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(global::d.l("", 61327));
 			}
 		}
 
-		private void k()
+		private void LoadOptions()
 		{
-			rs.Checked = OptionsManager.GetBool(global::d.l("", 59935), false);
+			checkAlignmentFeatures.Checked = OptionsManager.GetBool(global::d.l("", 59935), false);
 			uint serialNumber = OptionsManager.GetUint(global::d.l("", 63724), 0u);
 			if (serialNumber > 0)
 			{
-				rx.SelectBySerialNumber(serialNumber, bu);
+				ptLayerIdentified.SelectBySerialNumber(serialNumber, CurrentProject);
 			}
-			ry.Checked = true;
+			showCreated.Checked = true;
 			uint index = OptionsManager.GetUint(global::d.l("", 62104), 0u);
-			((ComboBox)rm).SelectedItem = ar(index);
+			((ComboBox)originalSurface).SelectedItem = FindOriginalSurfaceItem(index);
 			index = OptionsManager.GetUint(global::d.l("", 59807), 0u);
-			sd.SelectedItem = @as(index);
-			rs.Checked = te.GetBoolean(global::d.l("", 59742));
-			string text = base.DesignMode ? global::d.l("", 57771) : ThicknessUtilities.SetThicknessUnits(bu, so);
+			selectMakeLabelByCombo.SelectedItem = FindMakeLabelByItem(index);
+			checkAlignmentFeatures.Checked = constructionCommandsSettings.GetBoolean(global::d.l("", 59742));
+			string text = base.DesignMode ? global::d.l("", 57771) : ThicknessUtilities.SetThicknessUnits(CurrentProject, predominantSlopeHeight);
 			string resourceString = AssemblyContext.GetResourceString(global::d.l("", 61490), true);
 			resourceString = resourceString + global::d.l("", 59924) + text + global::d.l("", 57567);
-			sn.Text = resourceString;
-			((AnchoredMouseInputContainerDefault)so).AutoTabExtSkip = OptionsManager.GetBool(global::d.l("", 59488), false);
+			labelStationingAligmentsWarning.Text = resourceString;
+			((AnchoredMouseInputContainerDefault)predominantSlopeHeight).AutoTabExtSkip = OptionsManager.GetBool(global::d.l("", 59488), false);
 		}
 
-		private void l()
+		private void ClearCategoryChoice()
 		{
-			bq = true;
-			ra.SetError((Control)rj, string.Empty);
-			ra.SetError((Control)ri, string.Empty);
-			ra.SetError((Control)rh, string.Empty);
-			ra.SetError((Control)rk, string.Empty);
-			rj.Checked = false;
-			ri.Checked = false;
-			rh.Checked = false;
-			rk.Checked = false;
-			Font font = sg.Font;
-			sg.Font = new Font(font, FontStyle.Bold);
-			sg.Text = AssemblyContext.GetResourceString(global::d.l("", 60642), true);
-			bq = false;
+			closing = true;
+			statusProvider.SetError((Control)other, string.Empty);
+			statusProvider.SetError((Control)design, string.Empty);
+			statusProvider.SetError((Control)original, string.Empty);
+			statusProvider.SetError((Control)noUtilities, string.Empty);
+			other.Checked = false;
+			design.Checked = false;
+			original.Checked = false;
+			noUtilities.Checked = false;
+			Font font = broadSurfaceXYLabel.Font;
+			broadSurfaceXYLabel.Font = new Font(font, FontStyle.Bold);
+			broadSurfaceXYLabel.Text = AssemblyContext.GetResourceString(global::d.l("", 60642), true);
+			closing = false;
 		}
 
-		private void m()
+		private void SaveOptions()
 		{
 			int category = 0;
-			if (ri.Checked)
+			if (design.Checked)
 			{
 				category = 1;
 			}
-			else if (rh.Checked)
+			else if (original.Checked)
 			{
 				category = 4;
 			}
-			else if (rk.Checked)
+			else if (noUtilities.Checked)
 			{
 				category = 5;
 			}
 			OptionsManager.SetValue(global::d.l("", 63447), category);
-			OptionsManager.SetValue(global::d.l("", 58040), rs.Checked);
-			OptionsManager.SetValue(global::d.l("", 61811), rx.SelectedSerialNumber());
-			ValueListItem valueListItem = ((ComboBox)rm).SelectedItem as ValueListItem;
+			OptionsManager.SetValue(global::d.l("", 58040), checkAlignmentFeatures.Checked);
+			OptionsManager.SetValue(global::d.l("", 61811), ptLayerIdentified.SelectedSerialNumber());
+			ValueListItem valueListItem = ((ComboBox)originalSurface).SelectedItem as ValueListItem;
 			if (valueListItem != null)
 			{
 				OptionsManager.SetValue(global::d.l("", 58606), valueListItem.DataValue);
 			}
-			valueListItem = sd.SelectedItem as ValueListItem;
+			valueListItem = selectMakeLabelByCombo.SelectedItem as ValueListItem;
 			if (valueListItem != null)
 			{
 				OptionsManager.SetValue(global::d.l("", 59305), valueListItem.DataValue);
 			}
-			OptionsManager.SetValue(global::d.l("", 62541), ((AnchoredMouseInputContainerDefault)so).AutoTabExtSkip);
-			az(sx, LayerSurfaceCategory.Removals);
-			te.SetBoolean(global::d.l("", 63125), rs.Checked);
+			OptionsManager.SetValue(global::d.l("", 62541), ((AnchoredMouseInputContainerDefault)predominantSlopeHeight).AutoTabExtSkip);
+			SwapSurfaceLayer(layerSurfaceCategory, LayerSurfaceCategory.Removals);
+			constructionCommandsSettings.SetBoolean(global::d.l("", 63125), checkAlignmentFeatures.Checked);
 		}
 
-		private LayerSurfaceCategory n()
+		private LayerSurfaceCategory GetSelectedCategory()
 		{
 			LayerSurfaceCategory result = LayerSurfaceCategory.Removals;
-			if (rj.Checked)
+			if (other.Checked)
 			{
 				result = LayerSurfaceCategory.Fill;
 			}
-			else if (ri.Checked)
+			else if (design.Checked)
 			{
 				result = LayerSurfaceCategory.Cut;
 			}
-			else if (rh.Checked)
+			else if (original.Checked)
 			{
 				result = LayerSurfaceCategory.Topsoil;
 			}
-			else if (rk.Checked)
+			else if (noUtilities.Checked)
 			{
 				result = LayerSurfaceCategory.ExistingLandscape;
 			}
 			return result;
 		}
 
-		private void o(LayerSurfaceCategory category)
+		private void RefreshRegions(LayerSurfaceCategory category)
 		{
 			using (new PostWaitCursor())
 			{
-				an();
-				q(category);
+				ClearErrors();
+				CreateRegions(category);
 			}
 		}
 
-		private void p(Guid id)
+		private void RemoveOverlay(Guid id)
 		{
 			BrimetoOffice.TheOffice.MainWindow.AppViewManager.RemoveOverlayGeometry(id);
 		}

@@ -24,10 +24,10 @@ namespace Takeoff.UI
 		{
 			uint siteImprovementId = 0;
 			Brimeto.Vce.Data.Construction.Materials.MaterialBase siteImprovement = null;
-			ValueListItem valueListItem = (ValueListItem)this.rm.SelectedItem;
+			ValueListItem valueListItem = (ValueListItem)this.originalSurface.SelectedItem;
 			if (valueListItem != null)
 			{
-				Brimeto.Vce.Gem.SiteImprovementMaterialCollection siMaterialCollection = Brimeto.Vce.Gem.TakeoffSettings.ProvideSiteImprovementMaterialCollection(this.bu);
+				Brimeto.Vce.Gem.SiteImprovementMaterialCollection siMaterialCollection = Brimeto.Vce.Gem.TakeoffSettings.ProvideSiteImprovementMaterialCollection(this.CurrentProject);
 				siteImprovementId = (uint)valueListItem.DataValue;
 				if (siteImprovementId > 0)
 				{
@@ -36,107 +36,107 @@ namespace Takeoff.UI
 			}
 			MaterialSiteManagerDlg materialSiteManagerDlg = new MaterialSiteManagerDlg(siteImprovement);
 			materialSiteManagerDlg.ShowDialog((IWin32Window)BrimetoOffice.TheOffice.MainWindow);
-			this.rm.SelectedItem = ar(materialSiteManagerDlg.SiteImprovement);
-			x();
-			y();
+			this.originalSurface.SelectedItem = FindOriginalSurfaceItem(materialSiteManagerDlg.SiteImprovement);
+			LoadLayers();
+			UpdateLocationControls();
 		}
 
 		private void LandscapeOptionButton_CheckedChanged(object sender, EventArgs e)
 		{
-			an();
-			if (!rj.Checked) return;
-			SwapSurfaceLayer(this.sx, Brimeto.Vce.Gem.LayerSurfaceCategory.TopSoilLandscape);
-			this.sx = Brimeto.Vce.Gem.LayerSurfaceCategory.TopSoilLandscape;
-			if(!this.bq)
+			ClearErrors();
+			if (!other.Checked) return;
+			SwapSurfaceLayer(this.layerSurfaceCategory, Brimeto.Vce.Gem.LayerSurfaceCategory.TopSoilLandscape);
+			this.layerSurfaceCategory = Brimeto.Vce.Gem.LayerSurfaceCategory.TopSoilLandscape;
+			if(!this.closing)
 			{
-				this.sv = null;
-				if (CountBoundaryLines(this.sx) <= 0)
+				this.builder = null;
+				if (CountBoundaryLines(this.layerSurfaceCategory) <= 0)
 				{
 					ClearRegions();
 				}
 				else
 				{
-					o(this.sx);
+					RefreshRegions(this.layerSurfaceCategory);
 				}
-				bo();
-				x();
-				y();
+				AddLayerNonSubgradeIfNotExist();
+				LoadLayers();
+				UpdateLocationControls();
 			}
 		}
 
 		private void FinishedGradeOptionButton_CheckedChanged(object sender, EventArgs e)
 		{
-			an();
-			if (!ri.Checked) return;
-			SwapSurfaceLayer(this.sx, Brimeto.Vce.Gem.LayerSurfaceCategory.FinishedGrade);
-			this.sx = Brimeto.Vce.Gem.LayerSurfaceCategory.FinishedGrade;
-			if(!this.bq)
+			ClearErrors();
+			if (!design.Checked) return;
+			SwapSurfaceLayer(this.layerSurfaceCategory, Brimeto.Vce.Gem.LayerSurfaceCategory.FinishedGrade);
+			this.layerSurfaceCategory = Brimeto.Vce.Gem.LayerSurfaceCategory.FinishedGrade;
+			if(!this.closing)
 			{
-				this.sv = null;
-				if (CountBoundaryLines(this.sx) <= 0)
+				this.builder = null;
+				if (CountBoundaryLines(this.layerSurfaceCategory) <= 0)
 				{
 					ClearRegions();
 				}
 				else
 				{
-					o(this.sx);
+					RefreshRegions(this.layerSurfaceCategory);
 				}
-				bo();
-				x();
-				y();
+				AddLayerNonSubgradeIfNotExist();
+				LoadLayers();
+				UpdateLocationControls();
 			}
 		}
 
 		private void ClearRegions()
 		{
-			p(this.sp);
-			p(this.sq);
-			p(this.sr);
+			RemoveOverlay(this.ConstructionCommands_OverlayBag_IDforSelectedEntities);
+			RemoveOverlay(this.ConstructionCommands_OverlayBag_IDforHighlightingMousePosition);
+			RemoveOverlay(this.ConstructionCommands_OverlayBag_IDforTextAlongMouseMove);
 		}
 
 		private void VegetativeOptionButton_CheckedChanged(object sender, EventArgs e)
 		{
-			an();
-			if (!rh.Checked) return;
-			SwapSurfaceLayer(this.sx, Brimeto.Vce.Gem.LayerSurfaceCategory.Vegetative);
-			this.sx = Brimeto.Vce.Gem.LayerSurfaceCategory.Vegetative;
-			if(!this.bq)
+			ClearErrors();
+			if (!original.Checked) return;
+			SwapSurfaceLayer(this.layerSurfaceCategory, Brimeto.Vce.Gem.LayerSurfaceCategory.Vegetative);
+			this.layerSurfaceCategory = Brimeto.Vce.Gem.LayerSurfaceCategory.Vegetative;
+			if(!this.closing)
 			{
-				this.sv = null;
-				if (CountBoundaryLines(this.sx) <= 0)
+				this.builder = null;
+				if (CountBoundaryLines(this.layerSurfaceCategory) <= 0)
 				{
 					ClearRegions();
 				}
 				else
 				{
-					o(this.sx);
+					RefreshRegions(this.layerSurfaceCategory);
 				}
-				bo();
-				x();
-				y();
+				AddLayerNonSubgradeIfNotExist();
+				LoadLayers();
+				UpdateLocationControls();
 			}
 		}
 
 		private void SiteImprovementOptionButton_CheckedChanged(object sender, EventArgs e)
 		{
-			an();
-			if (!rk.Checked) return;
-			SwapSurfaceLayer(this.sx, Brimeto.Vce.Gem.LayerSurfaceCategory.SiteImprovement);
-			this.sx = Brimeto.Vce.Gem.LayerSurfaceCategory.SiteImprovement;
-			if(!this.bq)
+			ClearErrors();
+			if (!noUtilities.Checked) return;
+			SwapSurfaceLayer(this.layerSurfaceCategory, Brimeto.Vce.Gem.LayerSurfaceCategory.SiteImprovement);
+			this.layerSurfaceCategory = Brimeto.Vce.Gem.LayerSurfaceCategory.SiteImprovement;
+			if(!this.closing)
 			{
-				this.sv = null;
-				if (CountBoundaryLines(this.sx) <= 0)
+				this.builder = null;
+				if (CountBoundaryLines(this.layerSurfaceCategory) <= 0)
 				{
 					ClearRegions();
 				}
 				else
 				{
-					o(this.sx);
+					RefreshRegions(this.layerSurfaceCategory);
 				}
-				bo();
-				x();
-				y();
+				AddLayerNonSubgradeIfNotExist();
+				LoadLayers();
+				UpdateLocationControls();
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace Takeoff.UI
 			}
 			if( serialNumber.Length > 0 )
 			{
-				this.te.SetUInt32( serialNumber, this.rx.SelectedSerialNumber() );
+				this.constructionCommandsSettings.SetUInt32( serialNumber, this.ptLayerIdentified.SelectedSerialNumber() );
 			}
 			serialNumber = string.Empty;
 			switch (b)
@@ -179,14 +179,14 @@ namespace Takeoff.UI
 					break;
 			}
 			if( serialNumber.Length > 0 ) {
-				this.rx.SelectBySerialNumber( this.te.GetUInt32( serialNumber ), this.bu );
+				this.ptLayerIdentified.SelectBySerialNumber( this.constructionCommandsSettings.GetUInt32( serialNumber ), this.CurrentProject );
 			}
 		}
 
 		private int CountBoundaryLines(Brimeto.Vce.Gem.LayerSurfaceCategory a)
 		{
 			int lineCount = 0;
-			Brimeto.Vce.Core.Components.Project project = this.bu;
+			Brimeto.Vce.Core.Components.Project project = this.CurrentProject;
 			IMemberManagement contextualMembers = project.GetMemberContainer( Brimeto.Vce.Interfaces.Client.MandatoryContainers.Contextual );
 			Dictionary<uint, uint> surfaceLayers = Brimeto.Vce.Gem.LayerSurface.GetSurfaceLayers(project, a, true);
 			foreach (ISnapIn snapIn in contextualMembers)
@@ -199,104 +199,104 @@ namespace Takeoff.UI
 				lineCount++;
 			}
 			string text = string.Format(AssemblyContext.GetResourceString("IDSR_LINECOUNT", true), lineCount);
-			System.Drawing.Font font = this.sg.Font;
+			System.Drawing.Font font = this.broadSurfaceXYLabel.Font;
 			if (font.Style == System.Drawing.FontStyle.Bold)
 			{
-				sg.Font = new System.Drawing.Font(font, System.Drawing.FontStyle.Regular);
+				broadSurfaceXYLabel.Font = new System.Drawing.Font(font, System.Drawing.FontStyle.Regular);
 			}
 			if (lineCount > 51)
 			{
-				sg.ForeColor = System.Drawing.Color.Red;
+				broadSurfaceXYLabel.ForeColor = System.Drawing.Color.Red;
 				text = text + StringUtilities.NEWLINE_STRING + AssemblyContext.GetResourceString("IDSR_NOTEVALID", true);
 			}
 			else
 			{
-				sg.ForeColor = System.Drawing.SystemColors.ControlText;
+				broadSurfaceXYLabel.ForeColor = System.Drawing.SystemColors.ControlText;
 			}
-			sg.Text = text;
-			this.sg.Refresh();
-			this.sw = true;
+			broadSurfaceXYLabel.Text = text;
+			this.broadSurfaceXYLabel.Refresh();
+			this.ranIdentifyUntilUnanimous = true;
 			return lineCount;
 		}
 
 		private void DepthEdit_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
 		{
-			if (!am(this.rg, e))
+			if (!HasCoordinate(this.ptOriginal, e))
 			{
-				this.ra.SetError(this.rg, AssemblyContext.GetResourceString("IDSR_INVALIDDEPTH", true));
+				this.statusProvider.SetError(this.ptOriginal, AssemblyContext.GetResourceString("IDSR_INVALIDDEPTH", true));
 				return;
 			}
-			if (sender == this.rg)
+			if (sender == this.ptOriginal)
 			{
-				if (this.rg.InputMethod == ContainerControlDefault.InputMethodCode.Keyboard)
+				if (this.ptOriginal.InputMethod == ContainerControlDefault.InputMethodCode.Keyboard)
 				{
-					this.ak(false);
+					this.ApplyIdentification(false);
 				}
 			}
 		}
 
 		private void TopSoilEdit_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
 		{
-			if (!am(this.sf, e))
+			if (!HasCoordinate(this.ptBroadSurface, e))
 			{
-				this.ra.SetError(this.sf, AssemblyContext.GetResourceString("IDSR_INVALIDTOPSOIL", true));
+				this.statusProvider.SetError(this.ptBroadSurface, AssemblyContext.GetResourceString("IDSR_INVALIDTOPSOIL", true));
 				return;
 			}
-			if (sender == this.sf)
+			if (sender == this.ptBroadSurface)
 			{
-				if (this.sf.InputMethod == ContainerControlDefault.InputMethodCode.Keyboard)
+				if (this.ptBroadSurface.InputMethod == ContainerControlDefault.InputMethodCode.Keyboard)
 				{
-					this.ak(true);
+					this.ApplyIdentification(true);
 				}
 			}
 		}
 
 		private void FocusTopSoilEdit()
 		{
-			this.sf.Focus();
+			this.ptBroadSurface.Focus();
 		}
 
 		private void UpdateSitePlacementControls()
 		{
-			bool sitePlacementControlsEnabled = this.ry.Checked;
-			this.sm.Enabled = sitePlacementControlsEnabled;
-			this.rl.Enabled = sitePlacementControlsEnabled;
-			this.rn.Enabled = sitePlacementControlsEnabled;
-			this.rx.Enabled = sitePlacementControlsEnabled;
-			this.sj.Enabled = sitePlacementControlsEnabled;
-			this.sn.Enabled = sitePlacementControlsEnabled;
-			this.sk.Enabled = sitePlacementControlsEnabled;
-			this.sd.Enabled = sitePlacementControlsEnabled;
-			this.rz.Enabled = sitePlacementControlsEnabled;
-			this.sl.Enabled = sitePlacementControlsEnabled;
-			this.sc.Enabled = sitePlacementControlsEnabled;
-			this.rm.Enabled = sitePlacementControlsEnabled;
-			this.so.Enabled = sitePlacementControlsEnabled;
-			if (this.rc.Groups[3].Expanded)
+			bool sitePlacementControlsEnabled = this.showCreated.Checked;
+			this.surfaceName.Enabled = sitePlacementControlsEnabled;
+			this.makeOthers.Enabled = sitePlacementControlsEnabled;
+			this.labelExisting.Enabled = sitePlacementControlsEnabled;
+			this.ptLayerIdentified.Enabled = sitePlacementControlsEnabled;
+			this.label3.Enabled = sitePlacementControlsEnabled;
+			this.labelStationingAligmentsWarning.Enabled = sitePlacementControlsEnabled;
+			this.designSurfaceName.Enabled = sitePlacementControlsEnabled;
+			this.selectMakeLabelByCombo.Enabled = sitePlacementControlsEnabled;
+			this.labelExistingWarning.Enabled = sitePlacementControlsEnabled;
+			this.label4.Enabled = sitePlacementControlsEnabled;
+			this.xyCoordLabel.Enabled = sitePlacementControlsEnabled;
+			this.originalSurface.Enabled = sitePlacementControlsEnabled;
+			this.predominantSlopeHeight.Enabled = sitePlacementControlsEnabled;
+			if (this.explorerBar.Groups[3].Expanded)
 			{
 				this.FocusTopSoilEdit();
 			}
 			else
 			{
-				this.rg.Focus();
+				this.ptOriginal.Focus();
 			}
 		}
 
 		private void SitePlacementOptionButton_CheckedChanged(object sender, EventArgs e)
 		{
-			this.an();
+			this.ClearErrors();
 			this.UpdateSitePlacementControls();
 		}
 
 		private void NoSitePlacementOptionButton_CheckedChanged(object sender, EventArgs e)
 		{
-			this.an();
+			this.ClearErrors();
 			this.UpdateSitePlacementControls();
 		}
 
 		private void DepthEdit_FocusRequested(object sender, EventArgs e)
 		{
-			this.rg.Focus();
+			this.ptOriginal.Focus();
 		}
 
 		private void TopSoilEdit_FocusRequested(object sender, EventArgs e)
@@ -306,24 +306,24 @@ namespace Takeoff.UI
 
 		private void FirstActionButton_Click(object sender, EventArgs e)
 		{
-			this.r();
+			this.CreatePolylinesOnFace();
 		}
 
 		private void SecondActionButton_Click(object sender, EventArgs e)
 		{
-			this.s();
+			this.CreatePolylinesOnReference();
 		}
 
 		private void ExplorerBar_GroupCollapsing(object sender, CancelableGroupEventArgs e)
 		{
-			if (this.to) return;
+			if (this.overlaysDrawn) return;
 			if (!e.Group.SettingsResolved.ShowExpansionIndicator)
 			{
 				e.Cancel = true;
 				return;
 			}
 
-			if (ri.Checked)
+			if (design.Checked)
 			{
 				this.ToggleLinkedGroup(false, e);
 			}
@@ -331,28 +331,28 @@ namespace Takeoff.UI
 
 		private void ExplorerBar_GroupExpanding(object sender, CancelableGroupEventArgs e)
 		{
-			if (this.to) return;
-			if (rj.Checked == false && ri.Checked == false && rh.Checked == false && rk.Checked == false)
+			if (this.overlaysDrawn) return;
+			if (other.Checked == false && design.Checked == false && original.Checked == false && noUtilities.Checked == false)
 			{
 				e.Cancel = true;
 				return;
 			}
 
-			if (ri.Checked)
+			if (design.Checked)
 			{
 				this.ToggleLinkedGroup(true, e);
 			}
 			else
 			{
-				if (e.Group == this.rc.Groups[3])
+				if (e.Group == this.explorerBar.Groups[3])
 				{
 					e.Cancel = true;
 
-					if (this.rc.Groups[2].Expanded == false)
+					if (this.explorerBar.Groups[2].Expanded == false)
 					{
-						this.to = true;
-						this.rc.Groups[2].Expanded = true;
-						this.to = false;
+						this.overlaysDrawn = true;
+						this.explorerBar.Groups[2].Expanded = true;
+						this.overlaysDrawn = false;
 					}
 				}
 			}
@@ -360,18 +360,18 @@ namespace Takeoff.UI
 
 		private void ToggleLinkedGroup(bool a, CancelableGroupEventArgs b)
 		{
-			if (b.Group == this.rc.Groups[3])
+			if (b.Group == this.explorerBar.Groups[3])
 			{
-				this.to = true;
-				this.rc.Groups[2].Expanded = (a == false);
-				this.to = false;
+				this.overlaysDrawn = true;
+				this.explorerBar.Groups[2].Expanded = (a == false);
+				this.overlaysDrawn = false;
 			}
 
-			if (b.Group == this.rc.Groups[2])
+			if (b.Group == this.explorerBar.Groups[2])
 			{
-				this.to = true;
-				this.rc.Groups[3].Expanded = (a == false);
-				this.to = false;
+				this.overlaysDrawn = true;
+				this.explorerBar.Groups[3].Expanded = (a == false);
+				this.overlaysDrawn = false;
 			}
 		}
 	}

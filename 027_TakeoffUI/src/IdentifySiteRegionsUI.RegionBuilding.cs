@@ -33,30 +33,30 @@ using Region = Brimeto.Vce.Geometry.Region.Region;
 
 public partial class IdentifySiteRegionsUI : CommandUI
 {
-    private bool aa(bool useNewCoordinate)
+    private bool ValidateRegionAtCoordinate(bool useNewCoordinate)
     {
-        CoordinateEdit edit = useNewCoordinate ? sf : rg;
+        CoordinateEdit edit = useNewCoordinate ? ptBroadSurface : ptOriginal;
         Point3D point = edit.Coordinate;
-        LayerSurfaceCategory category = n();
-        if (sv == null)
+        LayerSurfaceCategory category = GetSelectedCategory();
+        if (builder == null)
         {
-            sv = ae(category, out bool _);
+            builder = BuildRegionsAndMarkers(category, out bool _);
         }
 
-        if (sv == null)
+        if (builder == null)
         {
-            ra.SetError(edit, AssemblyContext.GetResourceString("@E#colon Cannot_identify_region_at_coordinate;", true));
+            statusProvider.SetError(edit, AssemblyContext.GetResourceString("@E#colon Cannot_identify_region_at_coordinate;", true));
             return false;
         }
 
-        Region region = z(sv.Regions(), point);
+        Region region = GetInteriorRegionFromPoint(builder.Regions(), point);
         if (region == null)
         {
-            ra.SetError(edit, AssemblyContext.GetResourceString("@E#colon Cannot_identify_region_at_coordinate;", true));
+            statusProvider.SetError(edit, AssemblyContext.GetResourceString("@E#colon Cannot_identify_region_at_coordinate;", true));
             return false;
         }
 
-        if (rw.Checked)
+        if (showIdentified.Checked)
         {
             return true;
         }
@@ -66,16 +66,16 @@ public partial class IdentifySiteRegionsUI : CommandUI
             uint regionId = RegionAOI.GetID(region);
             if (regionId != 0)
             {
-                ISnapIn snapIn = bu.Concordance.Lookup(regionId);
+                ISnapIn snapIn = CurrentProject.Concordance.Lookup(regionId);
                 bool isSubgrade = false;
                 TakeoffSiteImprovement takeoffSiteImprovement = snapIn as TakeoffSiteImprovement;
-                if (takeoffSiteImprovement != null && ag(takeoffSiteImprovement, out int _, out bool _) is NonspecificSubgrade)
+                if (takeoffSiteImprovement != null && GetSiteImprovementMaterial(takeoffSiteImprovement, out int _, out bool _) is NonspecificSubgrade)
                 {
                     isSubgrade = true;
                 }
 
                 string resourceString = AssemblyContext.GetResourceString(isSubgrade ? "@IDENTIFY_SUBGRADE_REGION;" : "@IDENTIFY_EXISTING_SITE_IMPROVEMENT_REGION;", true);
-                ra.SetError(edit, resourceString);
+                statusProvider.SetError(edit, resourceString);
                 return false;
             }
         }
@@ -83,7 +83,7 @@ public partial class IdentifySiteRegionsUI : CommandUI
         return true;
     }
 
-    private uint ab(PolySeg polySeg)
+    private uint GetRegionId(PolySeg polySeg)
     {
         if (polySeg.UserDefinedAttributes != null && polySeg.UserDefinedAttributes.Count == 2)
         {
@@ -93,21 +93,21 @@ public partial class IdentifySiteRegionsUI : CommandUI
         return 0u;
     }
 
-    private void ac()
+    private void BuildRegions()
     {
-        br = LayerSurface.BuildSiteImprovementRegions(bu, bs, true, ref bt);
+        overlayRegionBuilder = LayerSurface.BuildSiteImprovementRegions(CurrentProject, selectedSurfaceCategory, true, ref surfaceExtentList);
     }
 
-    private RegionBuilder ad(Project project, LayerSurfaceCategory category, out bool cancelled)
+    private RegionBuilder BuildRegionsWithProgress(Project project, LayerSurfaceCategory category, out bool cancelled)
     {
         cancelled = false;
         CYRAREX_ProgressBar.Cancelled = false;
         CYRAREX_ProgressBar.Title = AssemblyContext.GetResourceString("@Building_Site_Improvement_Regions;", true);
         CYRAREX_ProgressBar.Description = AssemblyContext.GetResourceString("@Search_progress;", true);
-        br = null;
-        bt = null;
-        bs = category;
-        Thread thread = new Thread(ac);
+        overlayRegionBuilder = null;
+        surfaceExtentList = null;
+        selectedSurfaceCategory = category;
+        Thread thread = new Thread(BuildRegions);
         thread.Start();
         int startTries = 33;
         while (!thread.IsAlive)
@@ -130,12 +130,12 @@ public partial class IdentifySiteRegionsUI : CommandUI
             {
                 thread.Abort();
                 thread.Join();
-                br = null;
-                bt = null;
+                overlayRegionBuilder = null;
+                surfaceExtentList = null;
                 cancelled = true;
-                l();
-                sg.Text = "";
-                sg.Refresh();
+                ClearCategoryChoice();
+                broadSurfaceXYLabel.Text = "";
+                broadSurfaceXYLabel.Refresh();
                 break;
             }
 
@@ -161,39 +161,39 @@ public partial class IdentifySiteRegionsUI : CommandUI
             }
         }
 
-        RegionBuilder result = br;
+        RegionBuilder result = overlayRegionBuilder;
         CYRAREX_ProgressBar.Title = string.Empty;
         return result;
     }
 
-    private RegionBuilder ae(LayerSurfaceCategory category, out bool cancelled)
+    private RegionBuilder BuildRegionsAndMarkers(LayerSurfaceCategory category, out bool cancelled)
     {
-        Project project = bu;
-        RegionBuilder regionBuilder = ad(project, category, out cancelled);
+        Project project = CurrentProject;
+        RegionBuilder regionBuilder = BuildRegionsWithProgress(project, category, out cancelled);
         if (regionBuilder == null)
         {
             return null;
         }
 
-        p(sr);
+        RemoveOverlay(ConstructionCommands_OverlayBag_IDforTextAlongMouseMove);
         int unmatchedCount = 0;
         int matchedCount = 0;
-        st = new OverlayBag(sr);
-        foreach (SiteImprovementLocation site in bt)
+        _constructionCommandsOverlayBagDesign = new OverlayBag(ConstructionCommands_OverlayBag_IDforTextAlongMouseMove);
+        foreach (SiteImprovementLocation site in surfaceExtentList)
         {
             if (site.Status == ESiteImprovementLocationStatus.ConcordanceMatch)
             {
                 matchedCount++;
-                st.AddMarker(site.Point, GraphicMarkerTypes.I, System.Drawing.Color.Red.ToArgb(), string.Empty, System.Drawing.Color.Red.ToArgb(), 0.0, 1.0);
+                _constructionCommandsOverlayBagDesign.AddMarker(site.Point, GraphicMarkerTypes.I, System.Drawing.Color.Red.ToArgb(), string.Empty, System.Drawing.Color.Red.ToArgb(), 0.0, 1.0);
             }
             else if (site.Status == ESiteImprovementLocationStatus.Identified)
             {
                 unmatchedCount++;
-                st.AddMarker(site.Point, GraphicMarkerTypes.J, System.Drawing.Color.Blue.ToArgb(), string.Empty, System.Drawing.Color.Blue.ToArgb(), 0.0, 1.0);
+                _constructionCommandsOverlayBagDesign.AddMarker(site.Point, GraphicMarkerTypes.J, System.Drawing.Color.Blue.ToArgb(), string.Empty, System.Drawing.Color.Blue.ToArgb(), 0.0, 1.0);
             }
         }
 
-        BrimetoOffice.TheOffice.MainWindow.AppViewManager.AddOverlayGeometry(new Guid[1] { DisplayWindow.HoopsPlanViewGUID }, st);
+        BrimetoOffice.TheOffice.MainWindow.AppViewManager.AddOverlayGeometry(new Guid[1] { DisplayWindow.HoopsPlanViewGUID }, _constructionCommandsOverlayBagDesign);
 
         if (matchedCount <= 0 && unmatchedCount <= 0)
         {
@@ -217,25 +217,25 @@ public partial class IdentifySiteRegionsUI : CommandUI
             message += text;
         }
 
-        if (sw)
+        if (ranIdentifyUntilUnanimous)
         {
-            string text2 = sg.Text;
+            string text2 = broadSurfaceXYLabel.Text;
             if (text2.Length > 0)
             {
                 text2 = text2 + ", " + message;
-                sg.Text = text2;
+                broadSurfaceXYLabel.Text = text2;
             }
         }
         else
         {
-            sg.Text = message;
+            broadSurfaceXYLabel.Text = message;
         }
 
-        sw = false;
+        ranIdentifyUntilUnanimous = false;
         return regionBuilder;
     }
 
-    private void af(ReadOnlyCollection<Region> regions, byte transparency, IModel3DCompSettings settings)
+    private void DrawRegions(ReadOnlyCollection<Region> regions, byte transparency, IModel3DCompSettings settings)
     {
         if (regions == null || regions.Count <= 0)
         {
@@ -249,7 +249,7 @@ public partial class IdentifySiteRegionsUI : CommandUI
             PolySeg polySeg = RegionFlattener.Flatten(item);
             if (polySeg != null)
             {
-                uint regionId = ab(polySeg);
+                uint regionId = GetRegionId(polySeg);
                 if (regionId != 0)
                 {
                     PolySeg polySeg2 = polySeg.Linearize(settings.HorzProximityTolerance, settings.VertProximityTolerance, settings.MaximumSegmentLength, angle, null, false, 0);
@@ -265,23 +265,23 @@ public partial class IdentifySiteRegionsUI : CommandUI
                         percentage = 255;
                     }
 
-                    Color color = SISupport.GetColor(bu, regionId);
+                    Color color = SISupport.GetColor(CurrentProject, regionId);
                     int argb = color.ToArgb();
-                    su.AddPolygon(FillStyle.Solid, argb, argb, list.ToArray(), list.Count, Convert.ToByte(percentage));
+                    _constructionCommandsOverlayBagText.AddPolygon(FillStyle.Solid, argb, argb, list.ToArray(), list.Count, Convert.ToByte(percentage));
                 }
             }
 
-            af(item.ChildRegions(), transparency, settings);
+            DrawRegions(item.ChildRegions(), transparency, settings);
         }
     }
 
-    private ISiteImprovementMaterial ag(TakeoffSiteImprovement siteImprovement, out int colorArgb, out bool isTopsoil)
+    private ISiteImprovementMaterial GetSiteImprovementMaterial(TakeoffSiteImprovement siteImprovement, out int colorArgb, out bool isTopsoil)
     {
         Color materialColor = Color.Orange;
         colorArgb = materialColor.ToArgb();
         isTopsoil = false;
         ISiteImprovementMaterial iSiteImprovementMaterial = null;
-        Project project = bu;
+        Project project = CurrentProject;
         if (project == null)
         {
             return iSiteImprovementMaterial;
@@ -325,46 +325,46 @@ public partial class IdentifySiteRegionsUI : CommandUI
         return iSiteImprovementMaterial;
     }
 
-    private void ah(bool isNew)
+    private void AddSiteImprovement(bool isNew)
     {
-        TakeoffSiteImprovement takeoffSiteImprovement = (TakeoffSiteImprovement)bu.GetMemberContainer(MandatoryContainers.PlanViewContainer).Add(typeof(TakeoffSiteImprovement).GUID);
-        takeoffSiteImprovement.Layer = rx.SelectedSerialNumber();
-        takeoffSiteImprovement.SurfaceLayerCategory = n();
+        TakeoffSiteImprovement takeoffSiteImprovement = (TakeoffSiteImprovement)CurrentProject.GetMemberContainer(MandatoryContainers.PlanViewContainer).Add(typeof(TakeoffSiteImprovement).GUID);
+        takeoffSiteImprovement.Layer = ptLayerIdentified.SelectedSerialNumber();
+        takeoffSiteImprovement.SurfaceLayerCategory = GetSelectedCategory();
         Point3D point;
         if (isNew)
         {
-            point = sf.Coordinate;
+            point = ptBroadSurface.Coordinate;
         }
         else
         {
-            point = rg.Coordinate;
+            point = ptOriginal.Coordinate;
         }
 
         takeoffSiteImprovement.Point0 = point;
         if (isNew)
         {
-            ValueListItem valueListItem = (ValueListItem)sd.SelectedItem;
+            ValueListItem valueListItem = (ValueListItem)selectMakeLabelByCombo.SelectedItem;
             takeoffSiteImprovement.MaterialProperties = (uint)valueListItem.DataValue;
-            double depth = so.Distance;
+            double depth = predominantSlopeHeight.Distance;
             if (!double.IsNaN(depth) && Math.Abs(depth) > 1E-07)
             {
                 takeoffSiteImprovement.DepthAdjustment = depth;
                 takeoffSiteImprovement.DepthAdjustmentMethod = TopsoilLandscapeDepthAdjustmentMethod.MEASURED;
             }
 
-            takeoffSiteImprovement.Name = sm.Text;
+            takeoffSiteImprovement.Name = surfaceName.Text;
         }
         else
         {
-            ValueListItem valueListItem2 = (ValueListItem)rm.SelectedItem;
+            ValueListItem valueListItem2 = (ValueListItem)originalSurface.SelectedItem;
             takeoffSiteImprovement.MaterialProperties = (uint)valueListItem2.DataValue;
-            takeoffSiteImprovement.Name = sk.Text;
+            takeoffSiteImprovement.Name = designSurfaceName.Text;
         }
 
-        ISiteImprovementMaterial iSiteImprovementMaterial = ag(takeoffSiteImprovement, out int _, out bool isTopsoil);
+        ISiteImprovementMaterial iSiteImprovementMaterial = GetSiteImprovementMaterial(takeoffSiteImprovement, out int _, out bool isTopsoil);
         if (isTopsoil)
         {
-            ai();
+            ClearTopsoilReplacement();
         }
 
         string text = ((IMaterial)iSiteImprovementMaterial).Name;
@@ -374,8 +374,8 @@ public partial class IdentifySiteRegionsUI : CommandUI
         }
 
         string text2 = string.Format(AssemblyContext.GetResourceString(isNew ? "@D_site_improvement_has_been_added;" : "@D_site_improvement_has_been_updated;", true), text);
-        rp.Text = text2;
-        sw = true;
-        o(sx);
+        label1.Text = text2;
+        ranIdentifyUntilUnanimous = true;
+        RefreshRegions(layerSurfaceCategory);
     }
 }

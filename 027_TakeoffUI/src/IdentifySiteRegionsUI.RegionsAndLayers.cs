@@ -37,33 +37,33 @@ namespace Takeoff.UI
     {
         private void CreateRegions(LayerSurfaceCategory layerSurfaceCategory)
         {
-            if (bu == null)
+            if (CurrentProject == null)
                 return;
 
             bool infinityDetected = false;
 
-            if (sv == null)
+            if (builder == null)
             {
-                sv = ae(layerSurfaceCategory, out infinityDetected);
+                builder = BuildRegionsAndMarkers(layerSurfaceCategory, out infinityDetected);
                 CreatePolylinesOnReference();
             }
-            else if (sv.Regions().Count > 0)
+            else if (builder.Regions().Count > 0)
             {
-                LayerSurface.UpdateSiteImprovementRegions(bu, sv, layerSurfaceCategory);
+                LayerSurface.UpdateSiteImprovementRegions(CurrentProject, builder, layerSurfaceCategory);
                 CreatePolylinesOnReference();
             }
 
-            if (sv == null)
+            if (builder == null)
             {
                 if (infinityDetected)
                 {
-                    an();
+                    ClearErrors();
                     return;
                 }
                 else
                 {
-                    aw();
-                    ra.SetError((Control)(rc.Groups[1].Expanded ? (Control)sf : (Control)rg),
+                    ClearRegions();
+                    statusProvider.SetError((Control)(explorerBar.Groups[1].Expanded ? (Control)ptBroadSurface : (Control)ptOriginal),
                         AssemblyContext.GetResourceString("InconsistencyBetweenViews", true));
                     return;
                 }
@@ -75,53 +75,53 @@ namespace Takeoff.UI
         private void CreatePolylinesOnFace()
         {
             // This clears any previous graphics --
-            p(sq);
+            RemoveOverlay(ConstructionCommands_OverlayBag_IDforHighlightingMousePosition);
 
-            Project project = bu;
-            if (project == null || sv == null)
+            Project project = CurrentProject;
+            if (project == null || builder == null)
                 return;
 
             // We're going to create a sub-layer graphics on which to display our polylines.
-            ss = new OverlayBag(sq);
+            _constructionCommandsOverlayBagExist = new OverlayBag(ConstructionCommands_OverlayBag_IDforHighlightingMousePosition);
 
             int argbPolygonColor = Color.Orange.ToArgb();
             if (EnvironmentGeneral.HighlightColor.ToArgb() == argbPolygonColor)
                 argbPolygonColor = Color.Red.ToArgb();
 
-            TraceRegion(project, argbPolygonColor, sv.Regions());
+            TraceRegion(project, argbPolygonColor, builder.Regions());
 
-            if (rs.Checked)
+            if (checkAlignmentFeatures.Checked)
             {
                 CreateFreeEndPolyline(project);
             }
 
             IViewManager viewManager = BrimetoOffice.TheOffice.MainWindow.AppViewManager;
-            viewManager.AddOverlayGeometry(new Guid[] { DisplayWindow.HoopsPlanViewGUID }, ss);
+            viewManager.AddOverlayGeometry(new Guid[] { DisplayWindow.HoopsPlanViewGUID }, _constructionCommandsOverlayBagExist);
         }
 
         private void CreatePolylinesOnReference()
         {
-            Project project = bu;
+            Project project = CurrentProject;
 
-            p(sp);
-            if (sv == null || project == null)
+            RemoveOverlay(ConstructionCommands_OverlayBag_IDforSelectedEntities);
+            if (builder == null || project == null)
                 return;
 
-            su = new OverlayBag(sp);
+            _constructionCommandsOverlayBagText = new OverlayBag(ConstructionCommands_OverlayBag_IDforSelectedEntities);
             byte argbColor = 0;
             IModel3DCompSettings settings = Model3DCompSettings.ProvideSettingsObject((IProject)project);
 
-            af(sv.Regions(), argbColor, settings);
+            DrawRegions(builder.Regions(), argbColor, settings);
 
             Brimeto.Vce.UI.Interfaces.IViewManager viewManager = BrimetoOffice.TheOffice.MainWindow.AppViewManager;
-            viewManager.AddOverlayGeometry(new Guid[] { DisplayWindow.HoopsPlanViewGUID }, su);
+            viewManager.AddOverlayGeometry(new Guid[] { DisplayWindow.HoopsPlanViewGUID }, _constructionCommandsOverlayBagText);
         }
 
         // Loads freeend PolySeg lists into displayWindow graphices
         private void CreateFreeEndPolyline(Project project)
         {
             int argbColor = Color.Magenta.ToArgb();
-            foreach (PolySeg freeEndPolyseg in sv.FreeEndList())
+            foreach (PolySeg freeEndPolyseg in builder.FreeEndList())
             {
                 IModel3DCompSettings settings = Model3DCompSettings.ProvideSettingsObject((IProject)project);
                 var linearizedFree = freeEndPolyseg.Linearize(settings.HorzProximityTolerance, settings.VertProximityTolerance, settings.MaximumSegmentLength, 10000, null, false, 0);
@@ -134,7 +134,7 @@ namespace Takeoff.UI
 
                 if (retnCoordinatesFree.Count > 0)
                 {
-                    ss.AddPolyline(retnCoordinatesFree.ToArray(), argbColor, EnvironmentGeneral.LineThicknessScale);
+                    _constructionCommandsOverlayBagExist.AddPolyline(retnCoordinatesFree.ToArray(), argbColor, EnvironmentGeneral.LineThicknessScale);
                 }
             }
         }
@@ -156,7 +156,7 @@ namespace Takeoff.UI
 
                 if (retnCoordinates.Count > 0)
                 {
-                    ss.AddPolyline(retnCoordinates.ToArray(), argbColor, EnvironmentGeneral.LineThicknessScale);
+                    _constructionCommandsOverlayBagExist.AddPolyline(retnCoordinates.ToArray(), argbColor, EnvironmentGeneral.LineThicknessScale);
                 }
 
                 var childRegions = region.ChildRegions();
@@ -171,7 +171,7 @@ namespace Takeoff.UI
         {
             var surfaces = new List<TakeoffSiteImprovement>();
 
-            var members = bu.GetMemberContainer(0);
+            var members = CurrentProject.GetMemberContainer(0);
 
             foreach (var snapInBase in members)
             {
@@ -190,7 +190,7 @@ namespace Takeoff.UI
         }
         private void AddLayerNonSubgradeIfNotExist()
         {
-            var materials = TakeoffSettings.ProvideSiteImprovementMaterialCollection(bu);
+            var materials = TakeoffSettings.ProvideSiteImprovementMaterialCollection(CurrentProject);
 
             foreach (object baseMaterial in materials)
             {
@@ -198,7 +198,7 @@ namespace Takeoff.UI
                     return;
             }
 
-            ITransactionControl iTransactionControl = bu.TransactionManager;
+            ITransactionControl iTransactionControl = CurrentProject.TransactionManager;
             iTransactionControl.AddBeginMark(CommandGranularity.DOCUMENT, Command.Caption);
             using (TransactMethodCall transactMethodCall = new TransactMethodCall((ITransactionCollector)iTransactionControl))
             {
@@ -232,19 +232,19 @@ namespace Takeoff.UI
             if (!DesignMode)
             {
                 ValueListItem materialSelectedItem = null;
-                if (rm.Items.Count > 0)
+                if (originalSurface.Items.Count > 0)
                 {
-                    materialSelectedItem = (ValueListItem)rm.SelectedItem;
+                    materialSelectedItem = (ValueListItem)originalSurface.SelectedItem;
                 }
                 ValueListItem inMaterialSelectedItem = null;
-                if (sd.Items.Count > 0)
+                if (selectMakeLabelByCombo.Items.Count > 0)
                 {
-                    inMaterialSelectedItem = (ValueListItem)sd.SelectedItem;
+                    inMaterialSelectedItem = (ValueListItem)selectMakeLabelByCombo.SelectedItem;
                 }
-                (rm).Items.Clear();
-                sd.Items.Clear();
+                (originalSurface).Items.Clear();
+                selectMakeLabelByCombo.Items.Clear();
 
-                var materials = TakeoffSettings.ProvideSiteImprovementMaterialCollection(bu);
+                var materials = TakeoffSettings.ProvideSiteImprovementMaterialCollection(CurrentProject);
 
                 var strSite = AssemblyContext.GetResourceString("Selectsitetobeidentifiedexcavation", true);
 
@@ -258,13 +258,13 @@ namespace Takeoff.UI
                         string innerName = MapLayers.GetMaterialName(baseMaterial as IMaterial);
 
                         ValueListItem innerItem = new ValueListItem(((IUnique)baseMaterial).SerialNumber, innerName);
-                        sd.Items.Add(innerItem);
+                        selectMakeLabelByCombo.Items.Add(innerItem);
                         continue;
                     }
 
                     if (baseMaterial is TopsoilLandscape)
                     {
-                        if (!ri.Checked)
+                        if (!design.Checked)
                             continue;
 
                     }
@@ -273,36 +273,36 @@ namespace Takeoff.UI
 
                     ValueListItem valueListItem = new ValueListItem(((IUnique)baseMaterial).SerialNumber, name);
 
-                    (rm).Items.Add(valueListItem);
+                    (originalSurface).Items.Add(valueListItem);
 
                 }
 
                 if (materialSelectedItem != null)
                 {
-                    materialSelectedItem = ar((uint)materialSelectedItem.DataValue);
+                    materialSelectedItem = FindOriginalSurfaceItem((uint)materialSelectedItem.DataValue);
                     if (materialSelectedItem != null)
                     {
-                        (rm).SelectedItem = materialSelectedItem;
+                        (originalSurface).SelectedItem = materialSelectedItem;
                     }
                 }
 
-                if (materialSelectedItem == null && (rm).Items.Count > 0)
+                if (materialSelectedItem == null && (originalSurface).Items.Count > 0)
                 {
-                    (rm).SelectedIndex = 0;
+                    (originalSurface).SelectedIndex = 0;
                 }
 
                 if (inMaterialSelectedItem != null)
                 {
-                    inMaterialSelectedItem = @as((uint)inMaterialSelectedItem.DataValue);
+                    inMaterialSelectedItem = FindMakeLabelByItem((uint)inMaterialSelectedItem.DataValue);
                     if (inMaterialSelectedItem != null)
                     {
-                        sd.SelectedItem = inMaterialSelectedItem;
+                        selectMakeLabelByCombo.SelectedItem = inMaterialSelectedItem;
                     }
                 }
 
-                if (inMaterialSelectedItem == null && sd.Items.Count > 0)
+                if (inMaterialSelectedItem == null && selectMakeLabelByCombo.Items.Count > 0)
                 {
-                    sd.SelectedIndex = 0;
+                    selectMakeLabelByCombo.SelectedIndex = 0;
                 }
 
             }
@@ -312,18 +312,18 @@ namespace Takeoff.UI
         {
             bool enable = true;
 
-            if (rm.Items == null || rm.Items.Count == 0)
+            if (originalSurface.Items == null || originalSurface.Items.Count == 0)
             {
                 enable = false;
             }
-            si.Visible = !enable;
-            rl.Visible = enable;
-            sj.Visible = enable;
-            ro.Visible = enable;
-            rg.Visible = enable;
-            rn.Visible = enable;
-            rm.Visible = enable;
-            sk.Visible = enable;
+            labelDesign.Visible = !enable;
+            makeOthers.Visible = enable;
+            label3.Visible = enable;
+            highlightedLabel.Visible = enable;
+            ptOriginal.Visible = enable;
+            labelExisting.Visible = enable;
+            originalSurface.Visible = enable;
+            designSurfaceName.Visible = enable;
         }
 
         /// <summary>
