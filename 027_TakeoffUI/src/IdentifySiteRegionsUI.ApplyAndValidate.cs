@@ -86,17 +86,17 @@ namespace Takeoff.UI
 				}
 				return;
 			}
-			string text = siteImprovement.Name;
-			if (text.Length <= 0)
+			string name = siteImprovement.Name;
+			if (name.Length <= 0)
 			{
 				ISiteImprovementMaterial topsoilMaterial = this.GetSiteImprovementMaterial(siteImprovement, out int materialIndex, out bool isStripped);
 				if (topsoilMaterial != null && topsoilMaterial.Name.Length > 0)
 				{
-					text = topsoilMaterial.Name;
+					name = topsoilMaterial.Name;
 				}
 			}
-			string text2 = string.Format(AssemblyContext.GetResourceString("msgPlanarStripMessageFormat", true), text);
-			this.label1.Text = text2;
+			string message = string.Format(AssemblyContext.GetResourceString("msgPlanarStripMessageFormat", true), name);
+			this.label1.Text = message;
 			this.ranIdentifyUntilUnanimous = true;
 			IMemberManagement memberContainer = this.CurrentProject.GetMemberContainer(0);
 			if (memberContainer.Contains(siteImprovement.SerialNumber))

@@ -219,11 +219,11 @@ public partial class IdentifySiteRegionsUI : CommandUI
 
         if (ranIdentifyUntilUnanimous)
         {
-            string text2 = broadSurfaceXYLabel.Text;
-            if (text2.Length > 0)
+            string labelText = broadSurfaceXYLabel.Text;
+            if (labelText.Length > 0)
             {
-                text2 = text2 + ", " + message;
-                broadSurfaceXYLabel.Text = text2;
+                labelText = labelText + ", " + message;
+                broadSurfaceXYLabel.Text = labelText;
             }
         }
         else
@@ -367,14 +367,14 @@ public partial class IdentifySiteRegionsUI : CommandUI
             ClearTopsoilReplacement();
         }
 
-        string text = ((IMaterial)iSiteImprovementMaterial).Name;
+        string name = ((IMaterial)iSiteImprovementMaterial).Name;
         if (takeoffSiteImprovement.Name.Length > 0)
         {
-            text = takeoffSiteImprovement.Name;
+            name = takeoffSiteImprovement.Name;
         }
 
-        string text2 = string.Format(AssemblyContext.GetResourceString(isNew ? "@D_site_improvement_has_been_added;" : "@D_site_improvement_has_been_updated;", true), text);
-        label1.Text = text2;
+        string message = string.Format(AssemblyContext.GetResourceString(isNew ? "@D_site_improvement_has_been_added;" : "@D_site_improvement_has_been_updated;", true), name);
+        label1.Text = message;
         ranIdentifyUntilUnanimous = true;
         RefreshRegions(layerSurfaceCategory);
     }
