@@ -426,7 +426,7 @@ namespace Takeoff.UI
 			}
 			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(this.project);
 			List<uint> list = new List<uint>();
-			bool flag3 = false;
+			bool topsoilRemovalMaterialFound = false;
 			foreach (ISnapIn snapIn in constructionMaterialCollection)
 			{
 				if (snapIn is MaterialSet)
@@ -442,18 +442,18 @@ namespace Takeoff.UI
 					}
 					else if (takeoffSettings.TopsoilRemovalMaterial == earthenMaterial2.SerialNumber)
 					{
-						flag3 = true;
+						topsoilRemovalMaterialFound = true;
 					}
 				}
 			}
-			this.LayerOption.AllowNone = !flag3;
+			this.LayerOption.AllowNone = !topsoilRemovalMaterialFound;
 			this.LayerOption.SearchContainer = constructionMaterialCollection.SerialNumber;
 			this.LayerOption.NoEntityTextString = NoEntityText.CreateNewCommandAndText;
 			this.LayerOption.SetEntityType(typeof(EarthenMaterial), false);
 			this.LayerOption.SetExcludedEntities(list);
 			this.LayerOption.NewCmdCallback = MaterialSiteManagerCmd.RunThisCmd;
 			this.LayerOption.AutoTab = true;
-			if (flag3)
+			if (topsoilRemovalMaterialFound)
 			{
 				this.LayerOption.SelectBySerialNumber(takeoffSettings.TopsoilRemovalMaterial);
 				this.m_materialChanged = false;
@@ -647,24 +647,24 @@ namespace Takeoff.UI
 
 		private void AddToCollectionOfPolysegs(ICollectionOfEntities aes, bool byStrata)
 		{
-			int num = 0;
-			int num2 = 0;
+			int addedCount = 0;
+			int invalidCount = 0;
 			int openCount = 0;
-			int num3 = 0;
-			int num4 = 0;
+			int overriddenCount = 0;
+			int alreadySelectedCount = 0;
 			foreach (ISnapIn snapIn in aes)
 			{
 				IPolyseg polyseg = snapIn as IPolyseg;
 				if (polyseg == null)
 				{
-					num2++;
+					invalidCount++;
 				}
 				else
 				{
 					PolySeg polySeg = ((IHorizontalPolyseg)polyseg).ComputePolySeg();
 					if (polySeg == null)
 					{
-						num2++;
+						invalidCount++;
 					}
 					else
 					{
@@ -672,7 +672,7 @@ namespace Takeoff.UI
 						{
 							if (polySeg.NumberOfNodes == 0U)
 							{
-								num2++;
+								invalidCount++;
 								continue;
 							}
 							if (!polySeg.IsClosed)
@@ -682,7 +682,7 @@ namespace Takeoff.UI
 							}
 						}
 						IDictionary<string, object> dictionary = snapIn.UserAttributes();
-						bool flag = false;
+						bool depthOverridden = false;
 						string topsoilStripDepthAttributeKey = TopsoilSurface.TopsoilStripDepthAttributeKey;
 						if (!dictionary.ContainsKey(topsoilStripDepthAttributeKey))
 						{
@@ -690,50 +690,50 @@ namespace Takeoff.UI
 						}
 						else if (Math.Abs((double)dictionary[topsoilStripDepthAttributeKey] - this.m_cbDistanceEdit.Distance) > 0.0001)
 						{
-							flag = true;
+							depthOverridden = true;
 							dictionary[topsoilStripDepthAttributeKey] = this.m_cbDistanceEdit.Distance;
 						}
 						if (dictionary.ContainsKey(TopsoilSurface.TopsoilDepthAttributeKey))
 						{
-							flag = true;
+							depthOverridden = true;
 							dictionary.Remove(TopsoilSurface.TopsoilDepthAttributeKey);
 						}
-						if (flag)
+						if (depthOverridden)
 						{
-							num3++;
+							overriddenCount++;
 						}
 						if (this.m_topsoilSelection.Contains(((IUnique)snapIn).SerialNumber))
 						{
-							num4++;
+							alreadySelectedCount++;
 						}
 						else
 						{
-							num++;
+							addedCount++;
 							this.m_topsoilSelection.Add(((IUnique)snapIn).SerialNumber);
 						}
 					}
 				}
 			}
-			string text = string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionMesgNOverride", true), num, this.m_topsoilSelection.Count);
-			if (num2 > 0 || openCount > 0 || num3 > 0 || num4 > 0)
+			string text = string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionMesgNOverride", true), addedCount, this.m_topsoilSelection.Count);
+			if (invalidCount > 0 || openCount > 0 || overriddenCount > 0 || alreadySelectedCount > 0)
 			{
 				text += "AddPolysegsToSelectionClosed";
-				if (num2 > 0)
+				if (invalidCount > 0)
 				{
-					text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionMesgInvalid", true), num2);
+					text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionMesgInvalid", true), invalidCount);
 				}
 				if (openCount > 0)
 				{
 					text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionMesgOpen", true), openCount);
 				}
-				if (num3 > 0)
+				if (overriddenCount > 0)
 				{
-					text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionMesgOverride", true), num3);
+					text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionMesgOverride", true), overriddenCount);
 				}
-				num4 -= num3;
-				if (num4 > 0)
+				alreadySelectedCount -= overriddenCount;
+				if (alreadySelectedCount > 0)
 				{
-					text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionDupMessage", true), num4);
+					text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionDupMessage", true), alreadySelectedCount);
 				}
 				text += "AddPolysegsToSelectionMesg2";
 			}
@@ -743,8 +743,8 @@ namespace Takeoff.UI
 
 		private void RemoveFromCollection(ICollectionOfEntities aes)
 		{
-			int num = 0;
-			int num2 = 0;
+			int removedCount = 0;
+			int notSelectedCount = 0;
 			foreach (ISnapIn snapIn in aes)
 			{
 				if (this.m_topsoilSelection.Contains(((IUnique)snapIn).SerialNumber))
@@ -759,19 +759,19 @@ namespace Takeoff.UI
 					{
 						dictionary.Remove(TopsoilSurface.TopsoilDepthAttributeKey);
 					}
-					num++;
+					removedCount++;
 					this.m_topsoilSelection.Remove(((IUnique)snapIn).SerialNumber);
 				}
 				else
 				{
-					num2++;
+					notSelectedCount++;
 				}
 			}
-			string text = string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("RemovePolysegsFromSelectionMesg", true), num, this.m_topsoilSelection.Count);
-			if (num2 > 0)
+			string text = string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("RemovePolysegsFromSelectionMesg", true), removedCount, this.m_topsoilSelection.Count);
+			if (notSelectedCount > 0)
 			{
 				text += "RemovePolysegsFromSelectionMesg2";
-				text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionDupMessage", true), num2);
+				text += string.Format(CultureInfo.InvariantCulture, AssemblyContext.GetResourceString("AddPolysegsToSelectionDupMessage", true), notSelectedCount);
 				text += "AddPolysegsToSelectionMesg2";
 			}
 			this.m_lblTotalInfo.Text = text;
