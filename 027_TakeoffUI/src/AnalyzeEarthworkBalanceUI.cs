@@ -301,10 +301,10 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 
 	private void SaveOptions()
 	{
-		double num = ((!double.IsNaN(txbBorrow.Value)) ? txbBorrow.Value : 0.0);
-		Brimeto.DiskIO.OptionsManager.SetValue("AEBU.TopsoilStripping", num);
-		double num2 = ((!double.IsNaN(txbWaste.Value)) ? txbWaste.Value : 0.0);
-		Brimeto.DiskIO.OptionsManager.SetValue("AEBU.CuttingDepth", num2);
+		double borrowValue = ((!double.IsNaN(txbBorrow.Value)) ? txbBorrow.Value : 0.0);
+		Brimeto.DiskIO.OptionsManager.SetValue("AEBU.TopsoilStripping", borrowValue);
+		double wasteValue = ((!double.IsNaN(txbWaste.Value)) ? txbWaste.Value : 0.0);
+		Brimeto.DiskIO.OptionsManager.SetValue("AEBU.CuttingDepth", wasteValue);
 		Brimeto.DiskIO.OptionsManager.SetValue("AEBU.CutToElevations", rdbToElevation.Checked);
 		Brimeto.DiskIO.OptionsManager.SetValue("AEBU.UseMaterials", chxUseMaterials.Checked);
 		StoreDefaultMaterials();
@@ -402,8 +402,8 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 
 	private void SelectDefaultMaterials()
 	{
-		uint num = 0u;
-		uint num2 = 0u;
+		uint cutMaterial = 0u;
+		uint fillMaterial = 0u;
 		if (CurrentProject == null)
 		{
 			return;
@@ -411,11 +411,11 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(CurrentProject);
 		if (takeoffSettings != null)
 		{
-			num = takeoffSettings.DefaultMaterialCut;
-			num2 = takeoffSettings.DefaultMaterialFill;
+			cutMaterial = takeoffSettings.DefaultMaterialCut;
+			fillMaterial = takeoffSettings.DefaultMaterialFill;
 		}
-		cmbNativeMaterial.SelectBySerialNumber(num);
-		cmbBorrowMaterial.SelectBySerialNumber(num2);
+		cmbNativeMaterial.SelectBySerialNumber(cutMaterial);
+		cmbBorrowMaterial.SelectBySerialNumber(fillMaterial);
 	}
 
 	private void StoreDefaultMaterials()
@@ -429,11 +429,11 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		{
 			return;
 		}
-		uint num = cmbNativeMaterial.SelectedSerialNumber();
-		uint num2 = cmbBorrowMaterial.SelectedSerialNumber();
-		if (num2 == takeoffSettings.DefaultMaterialFill)
+		uint cutMaterial = cmbNativeMaterial.SelectedSerialNumber();
+		uint fillMaterial = cmbBorrowMaterial.SelectedSerialNumber();
+		if (fillMaterial == takeoffSettings.DefaultMaterialFill)
 		{
-			if (num == takeoffSettings.DefaultMaterialCut)
+			if (cutMaterial == takeoffSettings.DefaultMaterialCut)
 			{
 				return;
 			}
@@ -443,8 +443,8 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		try
 		{
 			using TransactMethodCall transactMethodCall = new TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionManager);
-			takeoffSettings.DefaultMaterialCut = num;
-			takeoffSettings.DefaultMaterialFill = num2;
+			takeoffSettings.DefaultMaterialCut = cutMaterial;
+			takeoffSettings.DefaultMaterialFill = fillMaterial;
 			transactMethodCall.Commit();
 		}
 		finally
@@ -570,18 +570,18 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		}
 		if (results.IntendedBorrow > 0.0 && results.IntendedWaste > 0.0)
 		{
-			double num = results.OffsiteBankBorrow - results.OffsiteBankWaste;
-			if (num > 0.0)
+			double netBorrow = results.OffsiteBankBorrow - results.OffsiteBankWaste;
+			if (netBorrow > 0.0)
 			{
 				string resourceString2 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_20", true);
-				results.Message += string.Format(resourceString2, results.VolumeUnit.Format(results.BankDifference + num)) + "\r\n";
+				results.Message += string.Format(resourceString2, results.VolumeUnit.Format(results.BankDifference + netBorrow)) + "\r\n";
 				return;
 			}
-			num = Math.Abs(num);
-			if (num < results.BankDifference)
+			netBorrow = Math.Abs(netBorrow);
+			if (netBorrow < results.BankDifference)
 			{
 				string resourceString4 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_29", true);
-				results.Message += string.Format(resourceString4, results.VolumeUnit.Format(num), results.VolumeUnit.Format(results.BankDifference - num)) + "\r\n";
+				results.Message += string.Format(resourceString4, results.VolumeUnit.Format(netBorrow), results.VolumeUnit.Format(results.BankDifference - netBorrow)) + "\r\n";
 			}
 			else
 			{
@@ -612,51 +612,51 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 	private void ReportDeficit(TakeoffReportSettings settings)
 	{
 		string text = null;
-		double num = 0.0 - results.BankDifference;
+		double deficit = 0.0 - results.BankDifference;
 		results.Message += AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_24", true);
-		results.Message = results.Message + "\r\n" + results.VolumeUnit.Format(num) + "\r\n";
+		results.Message = results.Message + "\r\n" + results.VolumeUnit.Format(deficit) + "\r\n";
 		if (chxShowReport.Checked)
 		{
 			return;
 		}
 		if (results.IntendedBorrow > 0.0 && results.IntendedWaste > 0.0)
 		{
-			double num2 = results.OffsiteBankWaste - results.OffsiteBankBorrow;
-			if (num2 > 0.0)
+			double netWaste = results.OffsiteBankWaste - results.OffsiteBankBorrow;
+			if (netWaste > 0.0)
 			{
 				string resourceString = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_26", true);
-				results.Message += string.Format(resourceString, results.VolumeUnit.Format(num + num2)) + "\r\n";
+				results.Message += string.Format(resourceString, results.VolumeUnit.Format(deficit + netWaste)) + "\r\n";
 				return;
 			}
-			num2 = Math.Abs(num2);
-			if (num2 < num)
+			netWaste = Math.Abs(netWaste);
+			if (netWaste < deficit)
 			{
 				string resourceString3 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_30", true);
-				results.Message += string.Format(resourceString3, results.VolumeUnit.Format(num2), results.VolumeUnit.Format(num - num2)) + "\r\n";
+				results.Message += string.Format(resourceString3, results.VolumeUnit.Format(netWaste), results.VolumeUnit.Format(deficit - netWaste)) + "\r\n";
 			}
 			else
 			{
 				results.Message = results.Message + AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_27", true) + "\r\n";
-				SetBorrowVolume(settings, num - results.OffsiteBankWaste);
+				SetBorrowVolume(settings, deficit - results.OffsiteBankWaste);
 			}
 		}
 		else if (results.IntendedBorrow > 0.0)
 		{
-			if (results.OffsiteBankBorrow < num)
+			if (results.OffsiteBankBorrow < deficit)
 			{
-				string text2 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_31", true);
-				results.Message += string.Format(text2, results.VolumeUnit.Format(results.OffsiteBankBorrow), results.VolumeUnit.Format(num - results.OffsiteBankBorrow)) + "\r\n";
+				string borrowMessageFormat = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_31", true);
+				results.Message += string.Format(borrowMessageFormat, results.VolumeUnit.Format(results.OffsiteBankBorrow), results.VolumeUnit.Format(deficit - results.OffsiteBankBorrow)) + "\r\n";
 			}
 			else
 			{
 				results.Message = results.Message + AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_27", true) + "\r\n";
-				SetBorrowVolume(settings, num);
+				SetBorrowVolume(settings, deficit);
 			}
 		}
 		else if (results.IntendedWaste > 0.0)
 		{
 			text = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_25", true);
-			results.Message += string.Format(text, results.VolumeUnit.Format(num + results.OffsiteBankWaste)) + "\r\n";
+			results.Message += string.Format(text, results.VolumeUnit.Format(deficit + results.OffsiteBankWaste)) + "\r\n";
 		}
 	}
 
@@ -772,43 +772,43 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		}
 		if (rdbToElevation.Checked)
 		{
-			double num = 0.0;
-			double num2 = 0.0;
+			double cutArea = 0.0;
+			double fillArea = 0.0;
 			foreach (DataRow item2 in quantitiesDataSet.EarthworkStatistics)
 			{
-				num += (double)item2["TotalCutArea"];
-				num2 += (double)item2["TotalFillArea"];
+				cutArea += (double)item2["TotalCutArea"];
+				fillArea += (double)item2["TotalFillArea"];
 			}
-			results.TotalArea = num + num2;
+			results.TotalArea = cutArea + fillArea;
 		}
 		else
 		{
 			results.TotalArea = results.BoundaryArea;
 		}
-		double num3 = 0.0;
+		double volumeToBalance = 0.0;
 		if (results.Mode == BalanceMode.Unknown)
 		{
-			double num4 = results.OffsiteBankBorrow - results.OffsiteBankWaste;
+			double netOffsiteBorrow = results.OffsiteBankBorrow - results.OffsiteBankWaste;
 			if (results.BankDifference < 0.0)
 			{
-				if (results.BankDifference + num4 < 0.0)
+				if (results.BankDifference + netOffsiteBorrow < 0.0)
 				{
-					num3 = results.BankDifference + num4;
+					volumeToBalance = results.BankDifference + netOffsiteBorrow;
 				}
 			}
-			else if (results.BankDifference + num4 > 0.0)
+			else if (results.BankDifference + netOffsiteBorrow > 0.0)
 			{
-				num3 = results.BankDifference + num4;
+				volumeToBalance = results.BankDifference + netOffsiteBorrow;
 			}
 			results.Mode = ((!(results.BankDifference < 0.0)) ? BalanceMode.Excess : BalanceMode.Deficit);
 		}
 		else
 		{
-			num3 = results.BankDifference + results.OffsiteBankBorrow - results.OffsiteBankWaste;
+			volumeToBalance = results.BankDifference + results.OffsiteBankBorrow - results.OffsiteBankWaste;
 		}
 		if (results.TotalArea > 0.001)
 		{
-			results.ElevationAdjustment = num3 / results.TotalArea;
+			results.ElevationAdjustment = volumeToBalance / results.TotalArea;
 		}
 		return false;
 	}
