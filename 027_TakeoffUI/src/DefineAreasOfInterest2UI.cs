@@ -768,16 +768,16 @@ namespace Takeoff.UI
             CYRAREX_ProgressBar.Description = AssemblyContext.GetResourceString("SDK_Takeoff_AreOfInterest_progress_description", true);
             Thread thread1 = new Thread(BuildRegionsWorker);
             thread1.Start();
-            int num = 50;
+            int startTries = 50;
             while ((thread1.IsAlive == false))
             {
                 Thread.Sleep(10);
-                if (num-- < 0)
+                if (startTries-- < 0)
                 {
                     break;
                 }
             }
-            double num2 = 0;
+            double progress = 0;
             Thread.Sleep(10);
             while ((thread1.IsAlive == true))
             {
@@ -794,24 +794,24 @@ namespace Takeoff.UI
                     cancelled = true;
                     break;
                 }
-                CYRAREX_ProgressBar.SetProgress((int)num2);
-                if (!(num2 > 95))
+                CYRAREX_ProgressBar.SetProgress((int)progress);
+                if (!(progress > 95))
                 {
-                    if (num2 > 80)
+                    if (progress > 80)
                     {
-                        num2 = num2 + 6;
+                        progress = progress + 6;
                     }
-                    else if (num2 > 85)
+                    else if (progress > 85)
                     {
-                        num2 = num2 + 11;
+                        progress = progress + 11;
                     }
-                    else if (num2 > 90)
+                    else if (progress > 90)
                     {
-                        num2 = num2 + 13;
+                        progress = progress + 13;
                     }
                     else
                     {
-                        num2 = num2 + 5;
+                        progress = progress + 5;
                     }
                 }
             }
@@ -830,18 +830,18 @@ namespace Takeoff.UI
 
             RemoveOverlay(markerOverlayId);
             markerOverlay = new OverlayBag(markerOverlayId);
-            int num = 0;
-            int num2 = 0;
+            int clearedCount = 0;
+            int advisoryCount = 0;
             foreach (SiteImprovementLocation location1 in siteImprovementLocations)
             {
                 if ((location1.Status == SiteImprovementLocationStatus.Cleared))
                 {
-                    num = (num + 1);
+                    clearedCount = (clearedCount + 1);
                     markerOverlay.AddMarker(location1.Point, GraphicMarkerTypes.Rectangle, System.Drawing.Color.Red.ToArgb(), "", System.Drawing.Color.Red.ToArgb(), 0, 5);
                 }
                 else if ((location1.Status == SiteImprovementLocationStatus.Advisory))
                 {
-                    num2 = (num2 + 1);
+                    advisoryCount = (advisoryCount + 1);
                     markerOverlay.AddMarker(location1.Point, GraphicMarkerTypes.Cross, System.Drawing.Color.Blue.ToArgb(), "", System.Drawing.Color.Blue.ToArgb(), 0, 5);
                 }
             }
@@ -849,21 +849,21 @@ namespace Takeoff.UI
 
             string str = "";
 
-            if (num > 0 || num2 > 0)
+            if (clearedCount > 0 || advisoryCount > 0)
             {
-                string str2 = "";
-                if (num > 0)
+                string advisoryMessage = "";
+                if (clearedCount > 0)
                 {
-                    str = string.Format(AssemblyContext.GetResourceString("SDK_Takeoff_err_ml6", true), num);
+                    str = string.Format(AssemblyContext.GetResourceString("SDK_Takeoff_err_ml6", true), clearedCount);
                 }
-                if (num2 > 0)
+                if (advisoryCount > 0)
                 {
                     if ((str.Length > 0))
                     {
                         str = (str + "\n");
                     }
-                    str2 = string.Format(AssemblyContext.GetResourceString("SDK_Takeoff_err_ml7", true), num2);
-                    str = (str + str2);
+                    advisoryMessage = string.Format(AssemblyContext.GetResourceString("SDK_Takeoff_err_ml7", true), advisoryCount);
+                    str = (str + advisoryMessage);
                 }
                 if ((appendMessages == true))
                 {
@@ -913,8 +913,8 @@ namespace Takeoff.UI
                         }
                         Color color = SISupport.GetColor(VceProject, serial);
 
-                        int num3 = color.ToArgb();
-                        regionOverlay.AddPolygon(FillStyle.Hollow, num3, num3, track.ToArray(), track.Count, Convert.ToByte(alpha));
+                        int argb = color.ToArgb();
+                        regionOverlay.AddPolygon(FillStyle.Hollow, argb, argb, track.ToArray(), track.Count, Convert.ToByte(alpha));
                     }
                 }
                 AddRegionPolygons(region.ChildRegions(), transparency, settings);
@@ -980,10 +980,10 @@ namespace Takeoff.UI
                 selectedRegion = null;
                 return;
             }
-            string str = GetRegionText(selectedRegion);
-            string str2 = "";
-            str2 = string.Format(AssemblyContext.GetResourceString("SDK_Takeoff_AreOfInterest_l_i5", true), str);
-            messageLabel.Text = str2;
+            string regionText = GetRegionText(selectedRegion);
+            string message = "";
+            message = string.Format(AssemblyContext.GetResourceString("SDK_Takeoff_AreOfInterest_l_i5", true), regionText);
+            messageLabel.Text = message;
             appendMessages = true;
         }
         private void Apply()
@@ -1057,8 +1057,8 @@ namespace Takeoff.UI
             vceLinestring.Name = (namePrefix + " " + AssemblyContext.GetResourceString("SDK_Takeoff_layer", true));
             PadPolyseg track = new PadPolyseg(vceDstPolyseg, null);
             vceLinestring.Append(track, true);
-            string str2 = AssemblyContext.GetResourceString("SDK_Takeoff_AreOfInterest_l_i4", true);
-            messageLabel.Text = str2;
+            string message = AssemblyContext.GetResourceString("SDK_Takeoff_AreOfInterest_l_i4", true);
+            messageLabel.Text = message;
             messageLabel.Refresh();
             ISelectionOfEntities vceSelection = ((ISelectionOfEntities)GlobalSelection.Items(VceProject));
             vceSelection.Add(vceLinestring.SerialNumber);
@@ -1163,8 +1163,8 @@ namespace Takeoff.UI
                     if ((resettingCategories == false))
                     {
                         regionBuilder = null;
-                        int num1 = CountSurfaceLayerMembers(currentCategory);
-                        if ((num1 > 0))
+                        int memberCount = CountSurfaceLayerMembers(currentCategory);
+                        if ((memberCount > 0))
                         {
                             RefreshRegions(currentCategory);
                         }
@@ -1193,8 +1193,8 @@ namespace Takeoff.UI
                     if ((resettingCategories == false))
                     {
                         regionBuilder = null;
-                        int num2 = CountSurfaceLayerMembers(currentCategory);
-                        if ((num2 > 0))
+                        int memberCount = CountSurfaceLayerMembers(currentCategory);
+                        if ((memberCount > 0))
                         {
                             RefreshRegions(currentCategory);
                         }
@@ -1229,8 +1229,8 @@ namespace Takeoff.UI
                     if ((resettingCategories == false))
                     {
                         regionBuilder = null;
-                        int num3 = CountSurfaceLayerMembers(currentCategory);
-                        if ((num3 > 0))
+                        int memberCount = CountSurfaceLayerMembers(currentCategory);
+                        if ((memberCount > 0))
                         {
                             RefreshRegions(currentCategory);
                         }
@@ -1259,8 +1259,8 @@ namespace Takeoff.UI
                     if ((resettingCategories == false))
                     {
                         regionBuilder = null;
-                        int num4 = CountSurfaceLayerMembers(currentCategory);
-                        if ((num4 > 0))
+                        int memberCount = CountSurfaceLayerMembers(currentCategory);
+                        if ((memberCount > 0))
                         {
                             RefreshRegions(currentCategory);
                         }
