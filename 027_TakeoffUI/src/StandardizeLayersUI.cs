@@ -388,7 +388,7 @@ namespace Takeoff.UI
 				return;
 			}
 			int nameIndex = replaceItemStyle ? 1 : 0;
-			int num2 = layer1.Members.Length;
+			int layer1MemberCount = layer1.Members.Length;
 			IEnumerator enumerator = ((IEnumerable)GlobalSelection.SelectedMembers(project)).GetEnumerator();
 			try
 			{
@@ -407,7 +407,7 @@ namespace Takeoff.UI
 							editLockReasonCollection.Add(allLocks);
 						}
 					}
-					else if (ChangeMemberLayer(layer1, layer2, snapIn, num2, ref nameIndex))
+					else if (ChangeMemberLayer(layer1, layer2, snapIn, layer1MemberCount, ref nameIndex))
 					{
 						num++;
 					}
