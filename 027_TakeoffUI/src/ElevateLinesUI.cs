@@ -801,9 +801,9 @@ namespace Takeoff.UI
                         if (a.Segment1 == null || a.Segment2 == null)
                             continue;
 
-                        bool flag3 = a.Segment1.Visible;
-                        bool flag4 = a.Segment2.Visible;
-                        if (flag3 && flag4)
+                        bool segment1Visible = a.Segment1.Visible;
+                        bool segment2Visible = a.Segment2.Visible;
+                        if (segment1Visible && segment2Visible)
                         {
                             continue;
                         }
@@ -812,7 +812,7 @@ namespace Takeoff.UI
                         {
                             if (a.Segment1.Node != null && a.Segment1.Node.Next != null && a.Segment1.Node.Next != targetPoly.LastNode && a.Segment1.Node.Next.Visible)
                             {
-                                flag3 = true;
+                                segment1Visible = true;
                             }
                         }
 
@@ -820,7 +820,7 @@ namespace Takeoff.UI
                         {
                             if (a.Segment1.Node != null && a.Segment1.Node.Previous != null && a.Segment1.Node.Previous != targetPoly.FirstNode && a.Segment1.Node.Previous.Visible)
                             {
-                                flag3 = true;
+                                segment1Visible = true;
                             }
                         }
 
@@ -828,7 +828,7 @@ namespace Takeoff.UI
                         {
                             if (a.Segment2.Node != null && a.Segment2.Node.Next != null && a.Segment2.Node.Next != sourcePoly.LastNode && a.Segment2.Node.Next.Visible)
                             {
-                                flag4 = true;
+                                segment2Visible = true;
                             }
                         }
 
@@ -836,11 +836,11 @@ namespace Takeoff.UI
                         {
                             if (a.Segment2.Node != null && a.Segment2.Node.Previous != null && a.Segment2.Node.Previous != sourcePoly.FirstNode && a.Segment2.Node.Previous.Visible)
                             {
-                                flag4 = true;
+                                segment2Visible = true;
                             }
                         }
 
-                        if (flag3 && flag4)
+                        if (segment1Visible && segment2Visible)
                         {
                             continue;
                         }
@@ -1167,31 +1167,31 @@ namespace Takeoff.UI
                 }
             }
 
-            string str1;
+            string resultText;
             if (proximityCount > 0)
             {
-                str1 = string.Format(AssemblyContext.GetResourceString("TheNumberWasUsed", true), proximityCount) + "And";
+                resultText = string.Format(AssemblyContext.GetResourceString("TheNumberWasUsed", true), proximityCount) + "And";
             }
             else
             {
-                str1 = string.Empty;
+                resultText = string.Empty;
             }
 
-            str1 += string.Format(AssemblyContext.GetResourceString("TheNumberWasNotUsed", true), targetsAdjusted);
+            resultText += string.Format(AssemblyContext.GetResourceString("TheNumberWasNotUsed", true), targetsAdjusted);
 
             string resourceName = "Select" + (textAndLocationsRadioButton.Checked ? "AndLocation" : "AndText");
-            str1 += string.Format(AssemblyContext.GetResourceString(resourceName, true), usedCount, unusedCount);
+            resultText += string.Format(AssemblyContext.GetResourceString(resourceName, true), usedCount, unusedCount);
 
-            resultLabel.Text = str1;
+            resultLabel.Text = resultText;
             resultLabel.Refresh();
 
             StaticSelectionCollection selectionCollection = VceProject.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.SpecialContainer) as StaticSelectionCollection;
-            string str2 = "Dollar" + AssemblyContext.GetResourceString("LineClipping", true);
+            string selectionName = "Dollar" + AssemblyContext.GetResourceString("LineClipping", true);
             UserSelection userSelection = null;
 
             foreach (StaticSelection staticSelection in (EntityContainerBase)selectionCollection)
             {
-                if (!(staticSelection is UserSelection) || !(staticSelection.Name == str2))
+                if (!(staticSelection is UserSelection) || !(staticSelection.Name == selectionName))
                 {
                     continue;
                 }
@@ -1203,7 +1203,7 @@ namespace Takeoff.UI
             if (userSelection == null)
             {
                 userSelection = selectionCollection.Add(typeof(UserSelection).GUID) as UserSelection;
-                userSelection.Name = str2;
+                userSelection.Name = selectionName;
             }
 
             userSelection.Clear();
