@@ -1083,8 +1083,8 @@ namespace Takeoff.UI
         }
         else
         {
-          string str1 = string.Format(AssemblyContext.GetResourceString("strNoEntitiesInAOI", true), (object) stringList[0]) + "\n\n" + AssemblyContext.GetResourceString("strPleaseMakeSure", true);
-          VceMessageBox.ShowError(str1);
+          string message = string.Format(AssemblyContext.GetResourceString("strNoEntitiesInAOI", true), (object) stringList[0]) + "\n\n" + AssemblyContext.GetResourceString("strPleaseMakeSure", true);
+          VceMessageBox.ShowError(message);
         }
         return false;
       }
