@@ -176,7 +176,7 @@ namespace Takeoff.UI
     {
       if (ValidateInput())
       {
-        if (!ah())
+        if (!CanMoveLabel())
           return;
         BeginDragging();
       }
