@@ -136,10 +136,8 @@ namespace GARTEBEX.UI.Reports
             return true;
         }
 
-        /// <summary>The station range under the obfuscated version's names, and the index of the metafile kind its location
-        /// picture is written with (a choice: 3, the EMF-only kind the front view uses).</summary>
-        private double nr { get => m_bgnSta; set => m_bgnSta = value; }
-        private double ns { get => m_endSta; set => m_endSta = value; }
+        /// <summary>The index of the metafile kind the location picture is written with (a choice: 3, the EMF-only kind the
+        /// front view uses).</summary>
         private const int bb = 3;
 
         /// <summary>Draws lines of the location picture through its transform.</summary>

@@ -80,8 +80,8 @@ namespace GARTEBEX.UI.Reports
 			{
 				return global::a.akv(0) != 0;
 			}
-			this.nr = start;
-			this.ns = end;
+			this.m_bgnSta = start;
+			this.m_endSta = end;
 			return global::a.akv(1) != 0;
 		}
 
