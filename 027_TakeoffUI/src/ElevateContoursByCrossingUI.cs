@@ -120,13 +120,13 @@ namespace Takeoff.UI
             toolTip.SetToolTip(lowerElevationButton, AssemblyContext.GetResourceString(global::d.l("", 57801), true));
             IUiCommandProcessor commandProcessor = BrimetoOffice.TheOffice.CommandProcessor;
             optionsTool = new ButtonTool(string.Concat(((IBaseCommand)Command).Key, global::d.l("", 60588)));
-            ICommand command = (ICommand)(object)commandProcessor.CommandList[global::d.l("", 61224)];
+            ICommand command = (ICommand)commandProcessor.CommandList[global::d.l("", 61224)];
             optionsTool.SharedProps.Caption = command.CleanCaption();
             optionsTool.SharedProps.AppearancesSmall.Appearance.Image = command.ImageSmall.ToBitmap(false);
             Command.InternalTools = new ToolBase[1] { optionsTool };
             if (!base.DesignMode)
             {
-                startPointEdit.LockedCoordinateSystem = ((ISpacialContainer)(object)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.TTL_Project)).CoordinateSystemDefinition;
+                startPointEdit.LockedCoordinateSystem = ((ISpacialContainer)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.TTL_Project)).CoordinateSystemDefinition;
                 endPointEdit.LockedCoordinateSystem = startPointEdit.LockedCoordinateSystem;
                 startElevationEdit.LockedCoordinateSystem = startPointEdit.LockedCoordinateSystem;
                 intervalEdit.LockedCoordinateSystem = startPointEdit.LockedCoordinateSystem;
@@ -545,7 +545,7 @@ namespace Takeoff.UI
             {
                 return null;
             }
-            ViewFilterCollection viewFilters = (ViewFilterCollection)(object)project.GetMemberContainer((MandatoryContainers)7);
+            ViewFilterCollection viewFilters = (ViewFilterCollection)project.GetMemberContainer((MandatoryContainers)7);
             uint viewFilterSerial = viewFilters.DefaultViewFilterSerial;
             if (activeView != null)
             {
@@ -564,7 +564,7 @@ namespace Takeoff.UI
             {
                 return null;
             }
-            LayerCollection layers = (LayerCollection)(object)project.GetMemberContainer((MandatoryContainers)4);
+            LayerCollection layers = (LayerCollection)project.GetMemberContainer((MandatoryContainers)4);
             List<uint> serials = new List<uint>();
             uint isolatedLayerSerial = viewFilter.IsolatedLayerSerial;
             if (isolatedLayerSerial != 0u)
@@ -722,7 +722,7 @@ namespace Takeoff.UI
         {
             ITransactionControl transactionManager = VceProject.TransactionManager;
             transactionManager.AddBeginMark((CommandGranularity)0, base.Command.Caption);
-            using (TransactMethodCall methodCall = new TransactMethodCall((ITransactionCollector)(object)transactionManager))
+            using (TransactMethodCall methodCall = new TransactMethodCall((ITransactionCollector)transactionManager))
             {
                 ApplyElevations();
                 methodCall.Commit();
@@ -803,7 +803,7 @@ namespace Takeoff.UI
 
         private void DecrementIntervalButton_Click(object sender, EventArgs e)
         {
-            Linear linear = (Linear)(object)VceProject.Units.Linear;
+            Linear linear = (Linear)VceProject.Units.Linear;
             double num = (double.IsNaN(intervalEdit.Distance) ? 0.0 : intervalEdit.Distance);
             num -= linear.Convert(linear.DisplayType, global::a.d(5), (LinearType)2);
             if (num >= 0.0)
@@ -814,7 +814,7 @@ namespace Takeoff.UI
 
         private void IncrementIntervalButton_Click(object sender, EventArgs e)
         {
-            Linear linear = (Linear)(object)VceProject.Units.Linear;
+            Linear linear = (Linear)VceProject.Units.Linear;
             double num = (double.IsNaN(intervalEdit.Distance) ? 0.0 : intervalEdit.Distance);
             num += linear.Convert(linear.DisplayType, global::a.d(5), (LinearType)2);
             intervalEdit.SetDistance(num, (IProject)VceProject);

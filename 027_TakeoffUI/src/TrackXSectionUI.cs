@@ -48,7 +48,7 @@ namespace Takeoff.UI
 
             IUiCommandProcessor commandProcessor = BrimetoOffice.TheOffice.CommandProcessor;
             this.cmdHelp = new Infragistics.Win.UltraWinToolbars.ButtonTool(((IBaseCommand)this.Command).Key + "Help");
-            Brimeto.Vce.UI.Interfaces.ICommand helpCommand = (Brimeto.Vce.UI.Interfaces.ICommand)(object)commandProcessor.CommandList["Help"];
+            Brimeto.Vce.UI.Interfaces.ICommand helpCommand = (Brimeto.Vce.UI.Interfaces.ICommand)commandProcessor.CommandList["Help"];
             this.cmdHelp.SharedProps.Caption = helpCommand.CleanCaption();
             this.cmdHelp.SharedProps.AppearancesSmall.Appearance.Image = helpCommand.ImageSmall.ToBitmap(false);
             this.Command.InternalTools = new Infragistics.Win.UltraWinToolbars.ToolBase[] { this.cmdHelp };
@@ -376,7 +376,7 @@ namespace Takeoff.UI
         {
             Brimeto.Vce.Core.ITransactionControl tc = this.Project.TransactionManager;
             tc.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.Command, base.Command.Caption);
-            using (Brimeto.Vce.Core.TransactMethodCall call1 = new Brimeto.Vce.Core.TransactMethodCall((ITransactionCollector)(object)tc))
+            using (Brimeto.Vce.Core.TransactMethodCall call1 = new Brimeto.Vce.Core.TransactMethodCall((ITransactionCollector)tc))
             {
                 this.CreateTrackXSections();
                 call1.Commit();
