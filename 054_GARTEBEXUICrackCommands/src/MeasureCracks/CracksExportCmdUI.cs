@@ -239,7 +239,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 				}
 				if (((FormatListItem)FormatList.SelectedItem).Exporter.Settings != null)
 				{
-					propertyGrid.CommonPropertyGridCollection = (CommonPropertyGridCollection)(object)((FormatListItem)FormatList.SelectedItem).Exporter.Settings;
+					propertyGrid.CommonPropertyGridCollection = (CommonPropertyGridCollection)((FormatListItem)FormatList.SelectedItem).Exporter.Settings;
 					return;
 				}
 				propertyGrid.CommonPropertyGridCollection = null;
@@ -972,7 +972,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 					Cursor = cursor;
 					using (NoHardwareKeyErrorForm errorForm = new NoHardwareKeyErrorForm(Command.Caption))
 					{
-						errorForm.ShowDialog((System.Windows.Forms.Form)(object)BrimetoOffice.TheOffice.MainWindow);
+						errorForm.ShowDialog((System.Windows.Forms.Form)BrimetoOffice.TheOffice.MainWindow);
 					}
 				}
 				catch (CommunicationException ex)
@@ -1124,7 +1124,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 					}
 				}
 				item.SettingsChanged = true;
-				propertyGrid.CommonPropertyGridCollection = (CommonPropertyGridCollection)(object)item.Exporter.Settings;
+				propertyGrid.CommonPropertyGridCollection = (CommonPropertyGridCollection)item.Exporter.Settings;
 				explorerBar.Groups[TextDecoder.DecodeString("", 60280)].Expanded = true;
 				explorerBar.Groups[TextDecoder.DecodeString("", 60280)].Container.Height = propertyGrid.CurrentGridHeight;
 			}
@@ -1232,7 +1232,7 @@ namespace GARTEBEX.UI.CrackCommands.MeasureCracks
 				{
 					using (NoHardwareKeyErrorForm errorForm = new NoHardwareKeyErrorForm(((IExporter)license).Description))
 					{
-						errorForm.ShowDialog((System.Windows.Forms.Form)(object)BrimetoOffice.TheOffice.MainWindow);
+						errorForm.ShowDialog((System.Windows.Forms.Form)BrimetoOffice.TheOffice.MainWindow);
 					}
 					valid = false;
 				}
