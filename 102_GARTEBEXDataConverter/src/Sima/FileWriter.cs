@@ -659,13 +659,13 @@ namespace GARTEBEX.Data.Converter.Sima
 						{
 						case "FixedVerticalPoint":
 						{
-							VerticalPoint verticalPoint = (VerticalPoint)(object)segment;
+							VerticalPoint verticalPoint = (VerticalPoint)segment;
 							undefined = new Point3D(verticalPoint.Distance, verticalPoint.VerticalPointElevation);
 							break;
 						}
 						case "SymmetricalVerticalCurve":
 						{
-							SymmetricalVerticalCurve symmetricalVerticalCurve2 = (SymmetricalVerticalCurve)(object)segment;
+							SymmetricalVerticalCurve symmetricalVerticalCurve2 = (SymmetricalVerticalCurve)segment;
 							if (symmetricalVerticalCurve2.HPT != null)
 							{
 								action(SimaDataType.Vertex, symmetricalVerticalCurve2.HPT.Distance);
@@ -679,7 +679,7 @@ namespace GARTEBEX.Data.Converter.Sima
 						}
 						case "AsymmetricalVerticalCurve":
 						{
-							AsymmetricalVerticalCurve asymmetricalVerticalCurve = (AsymmetricalVerticalCurve)(object)segment;
+							AsymmetricalVerticalCurve asymmetricalVerticalCurve = (AsymmetricalVerticalCurve)segment;
 							if (asymmetricalVerticalCurve.HPT != null)
 							{
 								action(SimaDataType.Vertex, asymmetricalVerticalCurve.HPT.Distance);
@@ -693,7 +693,7 @@ namespace GARTEBEX.Data.Converter.Sima
 						}
 						case "VerticalArc":
 						{
-							VerticalArc verticalArc = (VerticalArc)(object)segment;
+							VerticalArc verticalArc = (VerticalArc)segment;
 							if (verticalArc.HPT != null)
 							{
 								action(SimaDataType.Vertex, verticalArc.HPT.Distance);
@@ -706,7 +706,7 @@ namespace GARTEBEX.Data.Converter.Sima
 							break;
 						}
 						case nameof(VerticalPT):
-							undefined = (Point3D)((VerticalPT)(object)segment).PIVC;
+							undefined = (Point3D)((VerticalPT)segment).PIVC;
 							break;
 						}
 						if (!undefined.Equals(Point3D.Undefined))
