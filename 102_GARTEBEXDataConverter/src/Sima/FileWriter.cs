@@ -452,12 +452,12 @@ namespace GARTEBEX.Data.Converter.Sima
 			{
 				return;
 			}
-			foreach (var (_, num) in stations)
+			foreach (var (_, station) in stations)
 			{
 				Point point = null;
-				PolySeg polySeg3 = alignment.ComputePolySeg();
-				string empty = string.Empty;
-				if (polySeg3.FindPointFromStation(num, out var pt))
+				PolySeg alignmentPolySeg = alignment.ComputePolySeg();
+				string pointName = string.Empty;
+				if (alignmentPolySeg.FindPointFromStation(station, out var pt))
 				{
 					foreach (Point value in points.Values)
 					{
@@ -470,102 +470,102 @@ namespace GARTEBEX.Data.Converter.Sima
 					}
 					if (point != null)
 					{
-						empty = point.Name;
+						pointName = point.Name;
 					}
 				}
-				PolySeg polySeg4 = surface.GetPolyseg(maxDist, new double[] { num });
-				if (polySeg4 == null)
+				PolySeg groundProfile = surface.GetPolyseg(maxDist, new double[] { station });
+				if (groundProfile == null)
 				{
 					continue;
 				}
-				Point3D undefined = new Point3D(double.MinValue, 0.0);
-				Point3D undefined2 = new Point3D(double.MaxValue, 0.0);
+				Point3D nearestLeft = new Point3D(double.MinValue, 0.0);
+				Point3D nearestRight = new Point3D(double.MaxValue, 0.0);
 				IData01 crossSection = new IData01();
-				bool flag = false;
-				bool flag2 = false;
-				List<Point3D> list = new List<Point3D>(polySeg4.Point3Ds());
+				bool hasLeftEdge = false;
+				bool hasRightEdge = false;
+				List<Point3D> list = new List<Point3D>(groundProfile.Point3Ds());
 				if (insertIntermediatePoints && pointInsertionInterval > 0.0 && list.Count > 1)
 				{
-					Point3D point3D2 = list[0];
+					Point3D previousPoint = list[0];
 					for (int i = 1; i < list.Count; i++)
 					{
-						if (Math.Abs(list[i].X - point3D2.X) > pointInsertionInterval)
+						if (Math.Abs(list[i].X - previousPoint.X) > pointInsertionInterval)
 						{
-							double offset = point3D2.X + pointInsertionInterval;
-							if (polySeg4.ComputeVerticalSlopeAndGrade(offset, out var elevation, out var _))
+							double offset = previousPoint.X + pointInsertionInterval;
+							if (groundProfile.ComputeVerticalSlopeAndGrade(offset, out var elevation, out var _))
 							{
 								list.Insert(i, new Point3D(offset, elevation));
-								point3D2 = list[i];
+								previousPoint = list[i];
 								i--;
 							}
 						}
 						else
 						{
-							point3D2 = list[i];
+							previousPoint = list[i];
 						}
 					}
 				}
-				foreach (Point3D item2 in list)
+				foreach (Point3D profilePoint in list)
 				{
-					if (item2.X >= 0.0 - clOffset && item2.X <= clOffset)
+					if (profilePoint.X >= 0.0 - clOffset && profilePoint.X <= clOffset)
 					{
-						if (Math.Abs(item2.X - (0.0 - clOffset)) < 0.001)
+						if (Math.Abs(profilePoint.X - (0.0 - clOffset)) < 0.001)
 						{
-							flag = true;
+							hasLeftEdge = true;
 						}
-						if (Math.Abs(item2.X - clOffset) < 0.001)
+						if (Math.Abs(profilePoint.X - clOffset) < 0.001)
 						{
-							flag2 = true;
+							hasRightEdge = true;
 						}
-						if (!flag)
+						if (!hasLeftEdge)
 						{
-							Point3D point3D3 = ComputePoint3DFromStationOffset(polySeg4, 0.0 - clOffset);
-							if (!point3D3.Equals(Point3D.Undefined))
+							Point3D leftEdge = ComputePoint3DFromStationOffset(groundProfile, 0.0 - clOffset);
+							if (!leftEdge.Equals(Point3D.Undefined))
 							{
-								crossSection.Add_I02(new IData02(string.Empty, new RealBuffer(!double.IsNaN(point3D3.X), point3D3.X), new RealBuffer(!double.IsNaN(point3D3.Y), point3D3.Y)));
-								flag = true;
+								crossSection.Add_I02(new IData02(string.Empty, new RealBuffer(!double.IsNaN(leftEdge.X), leftEdge.X), new RealBuffer(!double.IsNaN(leftEdge.Y), leftEdge.Y)));
+								hasLeftEdge = true;
 							}
 						}
-						crossSection.Add_I02(new IData02(string.Empty, new RealBuffer(!double.IsNaN(item2.X), item2.X), new RealBuffer(!double.IsNaN(item2.Y), item2.Y)));
+						crossSection.Add_I02(new IData02(string.Empty, new RealBuffer(!double.IsNaN(profilePoint.X), profilePoint.X), new RealBuffer(!double.IsNaN(profilePoint.Y), profilePoint.Y)));
 					}
-					if (item2.X <= 0.0 && item2.X > undefined.X)
+					if (profilePoint.X <= 0.0 && profilePoint.X > nearestLeft.X)
 					{
-						undefined = item2;
+						nearestLeft = profilePoint;
 					}
-					if (item2.X >= 0.0 && item2.X < undefined2.X)
+					if (profilePoint.X >= 0.0 && profilePoint.X < nearestRight.X)
 					{
-						undefined2 = item2;
+						nearestRight = profilePoint;
 					}
 				}
-				if (!flag2)
+				if (!hasRightEdge)
 				{
-					Point3D point3D4 = ComputePoint3DFromStationOffset(polySeg4, clOffset);
-					if (!point3D4.Equals(Point3D.Undefined))
+					Point3D rightEdge = ComputePoint3DFromStationOffset(groundProfile, clOffset);
+					if (!rightEdge.Equals(Point3D.Undefined))
 					{
-						crossSection.Add_I02(new IData02(string.Empty, new RealBuffer(!double.IsNaN(point3D4.X), point3D4.X), new RealBuffer(!double.IsNaN(point3D4.Y), point3D4.Y)));
+						crossSection.Add_I02(new IData02(string.Empty, new RealBuffer(!double.IsNaN(rightEdge.X), rightEdge.X), new RealBuffer(!double.IsNaN(rightEdge.Y), rightEdge.Y)));
 					}
 				}
 				Point3D center;
-				if (undefined.X == 0.0)
+				if (nearestLeft.X == 0.0)
 				{
-					center = undefined;
+					center = nearestLeft;
 				}
-				else if (undefined2.X == 0.0)
+				else if (nearestRight.X == 0.0)
 				{
-					center = undefined2;
+					center = nearestRight;
 				}
 				else
 				{
-					if (undefined.X == double.MinValue || undefined2.X == double.MaxValue)
+					if (nearestLeft.X == double.MinValue || nearestRight.X == double.MaxValue)
 					{
 						continue;
 					}
-					center = new Point3D(0.0, (undefined.Y * undefined2.X + undefined2.Y * -undefined.X) / (0.0 - undefined.X + undefined2.X));
+					center = new Point3D(0.0, (nearestLeft.Y * nearestRight.X + nearestRight.Y * -nearestLeft.X) / (0.0 - nearestLeft.X + nearestRight.X));
 				}
 				double centerElevation = center.Y;
-				crossSection.PointName = empty;
+				crossSection.PointName = pointName;
 				crossSection.H = new RealBuffer(!double.IsNaN(centerElevation), centerElevation);
-				crossSection.AddDistance = new RealBuffer(!double.IsNaN(num), num);
+				crossSection.AddDistance = new RealBuffer(!double.IsNaN(station), station);
 				exportBuffer.Append_I01(((AlignmentBase)alignment).Name, crossSection);
 			}
 		}
