@@ -369,26 +369,26 @@ namespace GARTEBEX.Data.Converter.Sxf
                 double bAngle = BAngle;
                 BAngle = EAngle + Math.PI;
                 EAngle = bAngle + Math.PI;
-                double num = Math.Atan(1.0) * 8.0;
-                while (BAngle > num)
+                double fullTurn = Math.Atan(1.0) * 8.0;
+                while (BAngle > fullTurn)
                 {
-                    BAngle -= num;
+                    BAngle -= fullTurn;
                 }
-                while (EAngle > num)
+                while (EAngle > fullTurn)
                 {
-                    EAngle -= num;
+                    EAngle -= fullTurn;
                 }
                 if (nodes == null)
                 {
                     return;
                 }
-                int num2 = 0;
-                while (num2 < nodes.Count)
+                int index = 0;
+                while (index < nodes.Count)
                 {
-                    startPoint = nodes[num2].StartPoint;
-                    nodes[num2].StartPoint = nodes[num2].EndPoint;
-                    nodes[num2].EndPoint = startPoint;
-                    num2++;
+                    startPoint = nodes[index].StartPoint;
+                    nodes[index].StartPoint = nodes[index].EndPoint;
+                    nodes[index].EndPoint = startPoint;
+                    index++;
                 }
             }
 
