@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Reports
 					{
 						if (graphics != null)
 						{
-							((IDisposable)graphics).Dispose();
+							graphics.Dispose();
 						}
 					}
 				}
