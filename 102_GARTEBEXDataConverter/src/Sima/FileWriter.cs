@@ -243,7 +243,7 @@ namespace GARTEBEX.Data.Converter.Sima
 			{
 				if (streamWriter != null)
 				{
-					((IDisposable)streamWriter).Dispose();
+					streamWriter.Dispose();
 				}
 			}
 		}
