@@ -42,7 +42,7 @@ public partial class FinishedPavementReport : ReportBase
 			point.X = (minX + maxX) * 0.5;
 			point.Y = (minY + maxY) * 0.5;
 			point.Z = 0.0;
-			transformMatrix = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point, point, 0.0 - (view_direction.Angle - (double)Math.PI / 2.0), 1.0, 1.0, 1.0);
+			transformMatrix = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point, point, 0.0 - (view_direction.Angle - Math.PI / 2.0), 1.0, 1.0, 1.0);
 			// The bounds are reset to NaN. Every comparison with NaN is false, so the first
 			// transformed corner replaces each bound, and later corners only widen them.
 			maxX = maxY = minX = minY = double.NaN;
