@@ -100,7 +100,7 @@ namespace Takeoff.UI
 				break;
 			}
 
-			transparencyEdit.Value = OptionsManager.GetInt("Validate3D.AutogenTransparancy", (int)0);
+			transparencyEdit.Value = OptionsManager.GetInt("Validate3D.AutogenTransparancy", 0);
 
 			uint uint_ = OptionsManager.GetUint("Validate3D.LayerSerial", 0);
 			if (uint_ > 0)
