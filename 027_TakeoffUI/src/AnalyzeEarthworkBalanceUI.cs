@@ -285,18 +285,13 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 
 	private void LoadOptions()
 	{
-		double value = Brimeto.DiskIO.OptionsManager.GetDouble("AEBU.TopsoilStripping", 0.0);
-		txbBorrow.Value = value;
-		double value2 = Brimeto.DiskIO.OptionsManager.GetDouble("AEBU.CuttingDepth", 0.0);
-		txbWaste.Value = value2;
-		bool value3 = Brimeto.DiskIO.OptionsManager.GetBool("AEBU.CutToElevations", true);
-		rdbToElevation.Checked = value3;
+		txbBorrow.Value = Brimeto.DiskIO.OptionsManager.GetDouble("AEBU.TopsoilStripping", 0.0);
+		txbWaste.Value = Brimeto.DiskIO.OptionsManager.GetDouble("AEBU.CuttingDepth", 0.0);
+		rdbToElevation.Checked = Brimeto.DiskIO.OptionsManager.GetBool("AEBU.CutToElevations", true);
 		rdbByDepth.Checked = !rdbToElevation.Checked;
-		bool value4 = Brimeto.DiskIO.OptionsManager.GetBool("AEBU.UseMaterials", true);
-		chxUseMaterials.Checked = value4;
+		chxUseMaterials.Checked = Brimeto.DiskIO.OptionsManager.GetBool("AEBU.UseMaterials", true);
 		SelectDefaultMaterials();
-		bool value5 = Brimeto.DiskIO.OptionsManager.GetBool("AEBU.ShowReport", false);
-		chxShowReport.Checked = value5;
+		chxShowReport.Checked = Brimeto.DiskIO.OptionsManager.GetBool("AEBU.ShowReport", false);
 	}
 
 	private void SaveOptions()
