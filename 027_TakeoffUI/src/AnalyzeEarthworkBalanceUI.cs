@@ -568,15 +568,15 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 			double netBorrow = results.OffsiteBankBorrow - results.OffsiteBankWaste;
 			if (netBorrow > 0.0)
 			{
-				string resourceString2 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_20", true);
-				results.Message += string.Format(resourceString2, results.VolumeUnit.Format(results.BankDifference + netBorrow)) + "\r\n";
+				string messageFormat = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_20", true);
+				results.Message += string.Format(messageFormat, results.VolumeUnit.Format(results.BankDifference + netBorrow)) + "\r\n";
 				return;
 			}
 			netBorrow = Math.Abs(netBorrow);
 			if (netBorrow < results.BankDifference)
 			{
-				string resourceString4 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_29", true);
-				results.Message += string.Format(resourceString4, results.VolumeUnit.Format(netBorrow), results.VolumeUnit.Format(results.BankDifference - netBorrow)) + "\r\n";
+				string messageFormat = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_29", true);
+				results.Message += string.Format(messageFormat, results.VolumeUnit.Format(netBorrow), results.VolumeUnit.Format(results.BankDifference - netBorrow)) + "\r\n";
 			}
 			else
 			{
@@ -588,8 +588,8 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		{
 			if (results.OffsiteBankWaste < results.BankDifference)
 			{
-				string resourceString5 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_40", true);
-				results.Message += string.Format(resourceString5, results.VolumeUnit.Format(results.OffsiteBankWaste), results.VolumeUnit.Format(results.BankDifference - results.OffsiteBankWaste)) + "\r\n";
+				string messageFormat = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_40", true);
+				results.Message += string.Format(messageFormat, results.VolumeUnit.Format(results.OffsiteBankWaste), results.VolumeUnit.Format(results.BankDifference - results.OffsiteBankWaste)) + "\r\n";
 			}
 			else
 			{
@@ -599,8 +599,8 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 		}
 		else if (results.IntendedBorrow > 0.0)
 		{
-			string resourceString6 = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_16", true);
-			results.Message += string.Format(resourceString6, results.VolumeUnit.Format(results.BankDifference + results.OffsiteBankBorrow)) + "\r\n";
+			string messageFormat = AssemblyContext.GetResourceString("TKOF.EarthworkBalanceUI_16", true);
+			results.Message += string.Format(messageFormat, results.VolumeUnit.Format(results.BankDifference + results.OffsiteBankBorrow)) + "\r\n";
 		}
 	}
 
