@@ -47,27 +47,27 @@ namespace GARTEBEX.Data.Converter.BellerioJobFile
         {
             add
             {
-                ProgressEventHandler num;
-                ProgressEventHandler progressEventHandler = this.progressDelegate;
+                ProgressEventHandler original;
+                ProgressEventHandler current = this.progressDelegate;
                 do
                 {
-                    num = progressEventHandler;
-                    ProgressEventHandler value2 = (ProgressEventHandler)Delegate.Combine(num, value);
-                    progressEventHandler = System.Threading.Interlocked.CompareExchange<ProgressEventHandler>(ref this.progressDelegate, value2, num);
+                    original = current;
+                    ProgressEventHandler updated = (ProgressEventHandler)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<ProgressEventHandler>(ref this.progressDelegate, updated, original);
                 }
-                while ((object)progressEventHandler != num);
+                while ((object)current != original);
             }
             remove
             {
-                ProgressEventHandler num;
-                ProgressEventHandler progressEventHandler = this.progressDelegate;
+                ProgressEventHandler original;
+                ProgressEventHandler current = this.progressDelegate;
                 do
                 {
-                    num = progressEventHandler;
-                    ProgressEventHandler value2 = (ProgressEventHandler)Delegate.Remove(num, value);
-                    progressEventHandler = System.Threading.Interlocked.CompareExchange<ProgressEventHandler>(ref this.progressDelegate, value2, num);
+                    original = current;
+                    ProgressEventHandler updated = (ProgressEventHandler)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<ProgressEventHandler>(ref this.progressDelegate, updated, original);
                 }
-                while ((object)progressEventHandler != num);
+                while ((object)current != original);
             }
         }
 

@@ -96,27 +96,27 @@ namespace GARTEBEX.Data.Converter.Sxf
 		{
 			add
 			{
-				ProgressEventHandler progressEventHandler = this.exEvProgress;
-				ProgressEventHandler progressEventHandler2;
+				ProgressEventHandler current = this.exEvProgress;
+				ProgressEventHandler original;
 				do
 				{
-					progressEventHandler2 = progressEventHandler;
-					ProgressEventHandler value2 = (ProgressEventHandler)Delegate.Combine(progressEventHandler2, value);
-					progressEventHandler = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, value2, progressEventHandler2);
+					original = current;
+					ProgressEventHandler updated = (ProgressEventHandler)Delegate.Combine(original, value);
+					current = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, updated, original);
 				}
-				while (progressEventHandler != progressEventHandler2);
+				while (current != original);
 			}
 			remove
 			{
-				ProgressEventHandler progressEventHandler = this.exEvProgress;
-				ProgressEventHandler progressEventHandler2;
+				ProgressEventHandler current = this.exEvProgress;
+				ProgressEventHandler original;
 				do
 				{
-					progressEventHandler2 = progressEventHandler;
-					ProgressEventHandler value2 = (ProgressEventHandler)Delegate.Remove(progressEventHandler2, value);
-					progressEventHandler = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, value2, progressEventHandler2);
+					original = current;
+					ProgressEventHandler updated = (ProgressEventHandler)Delegate.Remove(original, value);
+					current = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, updated, original);
 				}
-				while (progressEventHandler != progressEventHandler2);
+				while (current != original);
 			}
 		}
 

@@ -31,27 +31,27 @@ namespace GARTEBEX.Data.Converter.TrendPoint
         {
             add
             {
-                ProgressEventHandler handler2;
-                ProgressEventHandler m_Progress = this.m_Progress;
+                ProgressEventHandler original;
+                ProgressEventHandler current = this.m_Progress;
                 do
                 {
-                    handler2 = m_Progress;
-                    ProgressEventHandler handler3 = (ProgressEventHandler)Delegate.Combine(handler2, value);
-                    m_Progress = (ProgressEventHandler)Interlocked.CompareExchange<ProgressEventHandler>(ref this.m_Progress, handler3, handler2);
+                    original = current;
+                    ProgressEventHandler updated = (ProgressEventHandler)Delegate.Combine(original, value);
+                    current = (ProgressEventHandler)Interlocked.CompareExchange<ProgressEventHandler>(ref this.m_Progress, updated, original);
                 }
-                while (m_Progress != handler2);
+                while (current != original);
             }
             remove
             {
-                ProgressEventHandler handler2;
-                ProgressEventHandler m_Progress = this.m_Progress;
+                ProgressEventHandler original;
+                ProgressEventHandler current = this.m_Progress;
                 do
                 {
-                    handler2 = m_Progress;
-                    ProgressEventHandler handler3 = (ProgressEventHandler)Delegate.Remove(handler2, value);
-                    m_Progress = (ProgressEventHandler)Interlocked.CompareExchange<ProgressEventHandler>(ref this.m_Progress, handler3, handler2);
+                    original = current;
+                    ProgressEventHandler updated = (ProgressEventHandler)Delegate.Remove(original, value);
+                    current = (ProgressEventHandler)Interlocked.CompareExchange<ProgressEventHandler>(ref this.m_Progress, updated, original);
                 }
-                while (m_Progress != handler2);
+                while (current != original);
             }
         }
 

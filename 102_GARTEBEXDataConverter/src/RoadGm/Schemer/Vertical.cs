@@ -203,58 +203,58 @@ namespace GARTEBEX.Data.Converter.RoadGm.Schemer
         {
             add
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.xmlProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.xmlProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
             remove
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.xmlProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.xmlProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
         }
         public event Converter.RoadGm.Schemer.Schemer.DlgProgress CalcProgressEvent
         {
             add
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.calcProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.calcProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
             remove
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.calcProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.calcProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
         }
         #endregion
