@@ -131,25 +131,25 @@ namespace GARTEBEX.Data.Converter.Apa
         {
             add
             {
-                Brimeto.Vce.Data.Interfaces.ProgressEventHandler progressEventHandler = m_Progress;
-                Brimeto.Vce.Data.Interfaces.ProgressEventHandler progressEventHandler2;
+                Brimeto.Vce.Data.Interfaces.ProgressEventHandler current = m_Progress;
+                Brimeto.Vce.Data.Interfaces.ProgressEventHandler original;
                 do
                 {
-                    progressEventHandler2 = progressEventHandler;
-                    progressEventHandler = Interlocked.CompareExchange(ref m_Progress, (Brimeto.Vce.Data.Interfaces.ProgressEventHandler)Delegate.Combine(progressEventHandler2, value), progressEventHandler2);
+                    original = current;
+                    current = Interlocked.CompareExchange(ref m_Progress, (Brimeto.Vce.Data.Interfaces.ProgressEventHandler)Delegate.Combine(original, value), original);
                 }
-                while (progressEventHandler != progressEventHandler2);
+                while (current != original);
             }
             remove
             {
-                Brimeto.Vce.Data.Interfaces.ProgressEventHandler progressEventHandler = m_Progress;
-                Brimeto.Vce.Data.Interfaces.ProgressEventHandler progressEventHandler2;
+                Brimeto.Vce.Data.Interfaces.ProgressEventHandler current = m_Progress;
+                Brimeto.Vce.Data.Interfaces.ProgressEventHandler original;
                 do
                 {
-                    progressEventHandler2 = progressEventHandler;
-                    progressEventHandler = Interlocked.CompareExchange(ref m_Progress, (Brimeto.Vce.Data.Interfaces.ProgressEventHandler)Delegate.Remove(progressEventHandler2, value), progressEventHandler2);
+                    original = current;
+                    current = Interlocked.CompareExchange(ref m_Progress, (Brimeto.Vce.Data.Interfaces.ProgressEventHandler)Delegate.Remove(original, value), original);
                 }
-                while (progressEventHandler != progressEventHandler2);
+                while (current != original);
             }
         }
 

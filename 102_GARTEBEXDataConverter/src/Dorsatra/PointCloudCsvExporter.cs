@@ -63,25 +63,25 @@ namespace GARTEBEX.Data.Converter.Dorsatra
         {
             add
             {
-                var progressEvent = this.ExportProgress;
-                ProgressEventHandler progressEvent2;
+                var current = this.ExportProgress;
+                ProgressEventHandler original;
                 do
                 {
-                    progressEvent2 = progressEvent;
-                    progressEvent = Interlocked.CompareExchange<ProgressEventHandler>(ref this.ExportProgress, (ProgressEventHandler)Delegate.Combine(progressEvent2, value), progressEvent);
+                    original = current;
+                    current = Interlocked.CompareExchange<ProgressEventHandler>(ref this.ExportProgress, (ProgressEventHandler)Delegate.Combine(original, value), current);
                 }
-                while (progressEvent != progressEvent2);
+                while (current != original);
             }
             remove
             {
-                var progressEvent = this.ExportProgress;
-                ProgressEventHandler progressEvent2;
+                var current = this.ExportProgress;
+                ProgressEventHandler original;
                 do
                 {
-                    progressEvent2 = progressEvent;
-                    progressEvent = Interlocked.CompareExchange<ProgressEventHandler>(ref this.ExportProgress, (ProgressEventHandler)Delegate.Remove(progressEvent2, value), progressEvent);
+                    original = current;
+                    current = Interlocked.CompareExchange<ProgressEventHandler>(ref this.ExportProgress, (ProgressEventHandler)Delegate.Remove(original, value), current);
                 }
-                while (progressEvent != progressEvent2);
+                while (current != original);
             }
         }
 
