@@ -30,12 +30,8 @@ namespace GARTEBEX.UI.Reports
         private bool mCheakLableElevation;
         private ReportContentStyles mContentStyle;
 
-        /// <summary>The report's settings under the scrambled names other versions of its files read them by: the tolerance,
-        /// the height offset, the inspection kind and the bottom inspection source.</summary>
-        private PavementToleranceSetting nf { get => tolerance_setting; set => tolerance_setting = value; }
-        private double ny => height_offset;
-        private InspectionValue nh => inspection_value;
-        private uint no => under_inspection_entity_serial_number;
+        /// <summary>The report's settings under the names other versions of its files read them by: the tolerance, the
+        /// calculation method and the heat map colours.</summary>
         private PavementToleranceSetting m_setting => tolerance_setting;
         private CalculationMethodType m_calculationMethod => calculation_method;
         private HeatmapColorSetting m_colors => heatmap_colorsetting;
@@ -52,19 +48,16 @@ namespace GARTEBEX.UI.Reports
         private const double _UnitScale = 0.001;
         private const double _Tolerance = 0.0;
 
-        /// <summary>Whether the plan is turned to the view direction (the other versions' name for it), whether text entities
-        /// show in the captured plan (nothing sets it), whether the cell outlines are left out, and the scale of the first
-        /// picture drawn (the later ones are brought to it).</summary>
-        private bool k() => IsViewDirectionChanged();
-        private bool na;
-        private bool ob => donot_show_grid;
-        private double oa = double.NaN;
+        /// <summary>Whether linear member types show in the captured plan (nothing sets it) and the scale of the first picture
+        /// drawn (the later ones are brought to it).</summary>
+        private bool show_linear_types;
+        private double first_picture_scale = double.NaN;
 
         /// <summary>
         /// A working copy of the view filter, with its member type and layer settings, kept in the project's view filters
         /// while the view is captured: the caller changes the copy and removes it afterwards.
         /// </summary>
-        private IViewFilter av(IViewFilter filter)
+        private IViewFilter CreateCopyOfViewFilter(IViewFilter filter)
         {
             var filters = (ViewFilterCollection)base.Project.GetMemberContainer(MandatoryContainers.ViewFilters);
             var copy = filters.Add<ViewFilter>();
@@ -143,10 +136,8 @@ namespace GARTEBEX.UI.Reports
             return true;
         }
 
-        /// <summary>The station range under the obfuscated version's names, and the index of the metafile kind its location
-        /// picture is written with (a choice: 3, the EMF-only kind the front view uses).</summary>
-        private double nr { get => m_bgnSta; set => m_bgnSta = value; }
-        private double ns { get => m_endSta; set => m_endSta = value; }
+        /// <summary>The index of the metafile kind the location picture is written with (a choice: 3, the EMF-only kind the
+        /// front view uses).</summary>
         private const int bb = 3;
 
         /// <summary>Draws lines of the location picture through its transform.</summary>
@@ -173,7 +164,7 @@ namespace GARTEBEX.UI.Reports
 
             public void ComputePerSheetSummary(List<GridData> sheet)
             {
-                previewData.AddResult(report.CreateResult(report.nf, report.gridsize, sheet, out _));
+                previewData.AddResult(report.CreateResult(report.tolerance_setting, report.gridsize, sheet, out _));
                 previewData.NumberOfSheets = ++sheets;
             }
 
@@ -212,16 +203,16 @@ namespace GARTEBEX.UI.Reports
         {
             bool hasError = false;
             bool failed;
-            var result = CreateResult(nf, gridsize, calculator.GridDataList, out failed);
-            preview = new PreviewData(nf, calculation_method, range_text, show_distribution_table, result);
+            var result = CreateResult(tolerance_setting, gridsize, calculator.GridDataList, out failed);
+            preview = new PreviewData(tolerance_setting, calculation_method, range_text, show_distribution_table, result);
             using (var writer = new ExcelReportWriter(layoutFile))
             {
                 progress.Description = StrongTypedStringTable.FinishedSurfaceReport_CreatingOutpuFile;
                 writer.PrepareNewSheet(false, true);
                 WriteSumary(writer, result, ref hasError);
                 var rejected = calculator.GridDataList.Where(g => !double.IsNaN(g.InspectionData)
-                    && ((!double.IsNaN(nf.MinimumTolerance) && g.InspectionData < nf.MinimumTolerance * _UnitScale)
-                        || (!double.IsNaN(nf.MaximumTolerance) && g.InspectionData > nf.MaximumTolerance * _UnitScale))).ToList();
+                    && ((!double.IsNaN(tolerance_setting.MinimumTolerance) && g.InspectionData < tolerance_setting.MinimumTolerance * _UnitScale)
+                        || (!double.IsNaN(tolerance_setting.MaximumTolerance) && g.InspectionData > tolerance_setting.MaximumTolerance * _UnitScale))).ToList();
                 WriteGridDataToSheet(writer, calculator.GridDataList, rejected);
                 WriteTrianglePavementHeatMap(writer, calculator.GridDataList);
                 if (show_distribution_table)
@@ -308,21 +299,21 @@ namespace GARTEBEX.UI.Reports
 
         private partial class ReportProperties
         {
-            private readonly PGObjectData ow, ox, oy, oz, pa, pb, pc, ov;
+            private readonly PGObjectData stationLabel, elevationLabel, averageElevationLabel, areaLabel, triangleLabel, otherLabel, areaSheet, contentStyle;
 
             public ReportProperties(ReportBase report) : base(report)
             {
                 var owner = (FinishedPavementReport)report;
-                ov = new PGObjectData(owner.mContentStyle, "Content style", "How the report is written.", string.Empty,
+                contentStyle = new PGObjectData(owner.mContentStyle, "Content style", "How the report is written.", string.Empty,
                     new List<System.Attribute> { new System.ComponentModel.TypeConverterAttribute(typeof(ReportContentStyleTypeConverter)) }, true);
-                ow = new PGObjectData(owner.mCheakStation, "Station", "Label the stations.", string.Empty);
-                ox = new PGObjectData(owner.mCheakLableElevation, "Elevation", "Label the elevations.", string.Empty);
-                oy = new PGObjectData(owner.mCheakLableAvgElevation, "Average elevation", "Label the average elevations.", string.Empty);
-                oz = new PGObjectData(owner.mCheakLableArea, "Area", "Label the areas.", string.Empty);
-                pa = new PGObjectData(owner.mCheakLabelTri, "Triangle labels", "Label the triangles.", string.Empty);
-                pb = new PGObjectData(owner.mCheakLabelNotTri, "Other labels", "Label what is not a triangle.", string.Empty);
-                pc = new PGObjectData(owner.mCheakSheetArea, "Area sheet", "Write the areas on their own sheet.", string.Empty);
-                AddPropertyObjects(new List<PGObjectData> { ov, ow, ox, oy, oz, pa, pb, pc });
+                stationLabel = new PGObjectData(owner.mCheakStation, "Station", "Label the stations.", string.Empty);
+                elevationLabel = new PGObjectData(owner.mCheakLableElevation, "Elevation", "Label the elevations.", string.Empty);
+                averageElevationLabel = new PGObjectData(owner.mCheakLableAvgElevation, "Average elevation", "Label the average elevations.", string.Empty);
+                areaLabel = new PGObjectData(owner.mCheakLableArea, "Area", "Label the areas.", string.Empty);
+                triangleLabel = new PGObjectData(owner.mCheakLabelTri, "Triangle labels", "Label the triangles.", string.Empty);
+                otherLabel = new PGObjectData(owner.mCheakLabelNotTri, "Other labels", "Label what is not a triangle.", string.Empty);
+                areaSheet = new PGObjectData(owner.mCheakSheetArea, "Area sheet", "Write the areas on their own sheet.", string.Empty);
+                AddPropertyObjects(new List<PGObjectData> { contentStyle, stationLabel, elevationLabel, averageElevationLabel, areaLabel, triangleLabel, otherLabel, areaSheet });
             }
         }
     }

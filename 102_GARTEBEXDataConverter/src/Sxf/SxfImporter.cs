@@ -96,27 +96,27 @@ namespace GARTEBEX.Data.Converter.Sxf
 		{
 			add
 			{
-				ProgressEventHandler progressEventHandler = this.exEvProgress;
-				ProgressEventHandler progressEventHandler2;
+				ProgressEventHandler current = this.exEvProgress;
+				ProgressEventHandler original;
 				do
 				{
-					progressEventHandler2 = progressEventHandler;
-					ProgressEventHandler value2 = (ProgressEventHandler)Delegate.Combine(progressEventHandler2, value);
-					progressEventHandler = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, value2, progressEventHandler2);
+					original = current;
+					ProgressEventHandler updated = (ProgressEventHandler)Delegate.Combine(original, value);
+					current = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, updated, original);
 				}
-				while (progressEventHandler != progressEventHandler2);
+				while (current != original);
 			}
 			remove
 			{
-				ProgressEventHandler progressEventHandler = this.exEvProgress;
-				ProgressEventHandler progressEventHandler2;
+				ProgressEventHandler current = this.exEvProgress;
+				ProgressEventHandler original;
 				do
 				{
-					progressEventHandler2 = progressEventHandler;
-					ProgressEventHandler value2 = (ProgressEventHandler)Delegate.Remove(progressEventHandler2, value);
-					progressEventHandler = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, value2, progressEventHandler2);
+					original = current;
+					ProgressEventHandler updated = (ProgressEventHandler)Delegate.Remove(original, value);
+					current = Interlocked.CompareExchange<ProgressEventHandler>(ref this.exEvProgress, updated, original);
 				}
-				while (progressEventHandler != progressEventHandler2);
+				while (current != original);
 			}
 		}
 
@@ -124,8 +124,7 @@ namespace GARTEBEX.Data.Converter.Sxf
 		{
 			get
 			{
-				bool flag = this.rawDataBlockForCad == null;
-				if (flag)
+				if (this.rawDataBlockForCad == null)
 				{
 					RawDataContainer orCreateRawDataBlock = RawDataContainer.ProvideRawDataContainer(this.project);
 					this.rawDataBlockForCad = (RawDataBlock)orCreateRawDataBlock.Add(typeof(CadImportDataBlock));
@@ -222,10 +221,8 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static TextStyle.TextJustification PccTextPositionToScTextJust(int txPos)
 		{
-			int num = txPos;
-			int num2 = num;
 			TextStyle.TextJustification result;
-			switch (num2)
+			switch (txPos)
 			{
 			case 1:
 				result = TextStyle.TextJustification.LowerLeft;
@@ -263,13 +260,10 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static AttachmentPoint PccTextPositionToDimAttachment(int txPos, bool isLeft)
 		{
-			bool flag = isLeft;
 			AttachmentPoint result;
-			if (flag)
+			if (isLeft)
 			{
-				int num = txPos;
-				int num2 = num;
-				switch (num2)
+				switch (txPos)
 				{
 				case 1:
 					result = AttachmentPoint.LowerRight;
@@ -305,9 +299,7 @@ namespace GARTEBEX.Data.Converter.Sxf
 			}
 			else
 			{
-				int num3 = txPos;
-				int num4 = num3;
-				switch (num4)
+				switch (txPos)
 				{
 				case 1:
 					result = AttachmentPoint.LowerLeft;
@@ -346,17 +338,14 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static DimensionStyle.ArrowType PccArrowTypeToSsArrowType(int aType, int arrowExist)
 		{
-			bool flag = arrowExist == 0;
 			DimensionStyle.ArrowType result;
-			if (flag)
+			if (arrowExist == 0)
 			{
 				result = DimensionStyle.ArrowType.None;
 			}
 			else
 			{
-				int num = aType;
-				int num2 = num;
-				switch (num2)
+				switch (aType)
 				{
 				case 1:
 					result = DimensionStyle.ArrowType.Open;
@@ -401,9 +390,8 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static double PccArrowTypeToArrowSize(int aType, double arrowSize)
 		{
-			bool flag = aType == 1 || aType == 9 || aType == 6 || aType == 11;
 			double result;
-			if (flag)
+			if (aType == 1 || aType == 9 || aType == 6 || aType == 11)
 			{
 				result = arrowSize * 0.4;
 			}
@@ -416,9 +404,8 @@ namespace GARTEBEX.Data.Converter.Sxf
 
 		private static bool HatchFillAngleIsAdvanced(string strHatchStyleName)
 		{
-			bool flag = strHatchStyleName.StartsWith("sxf_hatch_style_8_symbol");
 			bool result;
-			if (flag && strHatchStyleName.IndexOf("_Advance_") > 0)
+			if (strHatchStyleName.StartsWith("sxf_hatch_style_8_symbol") && strHatchStyleName.IndexOf("_Advance_") > 0)
 			{
 				result = true;
 			}
@@ -450,8 +437,7 @@ namespace GARTEBEX.Data.Converter.Sxf
 			{
 				angle -= num;
 			}
-			bool flag = angle < 0.0;
-			if (flag)
+			if (angle < 0.0)
 			{
 				angle = 0.0;
 			}

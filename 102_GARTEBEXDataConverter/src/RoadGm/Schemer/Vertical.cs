@@ -203,58 +203,58 @@ namespace GARTEBEX.Data.Converter.RoadGm.Schemer
         {
             add
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.xmlProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.xmlProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
             remove
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.xmlProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.xmlProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.xmlProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
         }
         public event Converter.RoadGm.Schemer.Schemer.DlgProgress CalcProgressEvent
         {
             add
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.calcProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.calcProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
             remove
             {
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress = null;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress2 = this.calcProgress;
-                Converter.RoadGm.Schemer.Schemer.DlgProgress dlgProgress3;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress updated = null;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress current = this.calcProgress;
+                Converter.RoadGm.Schemer.Schemer.DlgProgress original;
                 do
                 {
-                    dlgProgress3 = dlgProgress2;
-                    dlgProgress = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(dlgProgress3, value);
-                    dlgProgress2 = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, dlgProgress, dlgProgress3);
+                    original = current;
+                    updated = (Converter.RoadGm.Schemer.Schemer.DlgProgress)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange<Converter.RoadGm.Schemer.Schemer.DlgProgress>(ref this.calcProgress, updated, original);
                 }
-                while (dlgProgress2 != dlgProgress3);
+                while (current != original);
             }
         }
         #endregion
@@ -305,18 +305,18 @@ namespace GARTEBEX.Data.Converter.RoadGm.Schemer
             try
             {
                 this.Name = XmlAccesser.GetAttributeValStr(xElement, KeyCode.YXE + ("Gnkth,?atlOsh" + "GIJr"));
-                int num = XmlAccesser.MoveElements(xElement, KeyCode.YXE + ("Gnkth@Lgq}?~lsolh" + "Mktu]kh@}lg~xJ"), nSpaceList).Count<System.Xml.Linq.XElement>();
-                int num2 = 0;
+                int pviCount = XmlAccesser.MoveElements(xElement, KeyCode.YXE + ("Gnkth@Lgq}?~lsolh" + "Mktu]kh@}lg~xJ"), nSpaceList).Count<System.Xml.Linq.XElement>();
+                int pviIndex = 0;
                 this.StartStationNO = XmlAccesser.GetAttributeValInt(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gn?atyjSs" + "GgidxiJr"));
                 this.CumulativeDist = XmlAccesser.GetAttributeValDbl(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnqlq@zfpsalJr" + "G"));
                 this.RefHorizontalName = XmlAccesser.GetAttributeValStr(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnimk}wt_Gxkjf" + "GIJr"));
                 foreach (System.Xml.Linq.XElement xElement2 in XmlAccesser.MoveElements(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnkth@Lgq}?~lsolh" + "Mktu]kh@}lg~xJ"), nSpaceList))
                 {
-                    this.xmlProgress?.Invoke(null, num2, num);
+                    this.xmlProgress?.Invoke(null, pviIndex, pviCount);
                     Converter.RoadGm.Schemer.PVI item = new Converter.RoadGm.Schemer.PVI(xElement2);
                     item.SetXElement(XmlAccesser.MoveElement(xElement2, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gnmatzf]" + "Gn}katLkxuzG"), nSpaceList), nSpaceList);
                     this.PVIList.Add(item);
-                    num2++;
+                    pviIndex++;
                 }
                 this.Note = XmlAccesser.GetAttributeValStr(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gncgrh" + "G"));
                 this.Length = XmlAccesser.GetAttributeValDbl(xElement, global::GARTEBEX.Data.Converter.RoadGm.Schemer.KeyCode.YXE + ("Gn}lhxh" + "GxiqauRhIJr"));

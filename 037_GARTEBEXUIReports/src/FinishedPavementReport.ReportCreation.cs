@@ -61,7 +61,7 @@ namespace GARTEBEX.UI.Reports
 
 		public void SetToleranceSetting(FinishedPavementReport.PavementToleranceSetting toleranceSetting)
 		{
-			this.nf = toleranceSetting;
+			this.tolerance_setting = toleranceSetting;
 		}
 
 		public void RemoveAllBoundaries()
@@ -80,8 +80,8 @@ namespace GARTEBEX.UI.Reports
 			{
 				return global::a.akv(0) != 0;
 			}
-			this.nr = start;
-			this.ns = end;
+			this.m_bgnSta = start;
+			this.m_endSta = end;
 			return global::a.akv(1) != 0;
 		}
 
@@ -112,25 +112,25 @@ namespace GARTEBEX.UI.Reports
 				return;
 			}
 			FinishedPavementCalculator finishedPavementCalculator = new FinishedPavementCalculator(project, this, this.progress);
-			string text2 = finishedPavementCalculator.CreateGridData();
+			string gridError = finishedPavementCalculator.CreateGridData();
 			if (this.progress.Cancelled)
 			{
 				return;
 			}
-			if (text2 != string.Empty)
+			if (gridError != string.Empty)
 			{
-				this.error_message = text2;
+				this.error_message = gridError;
 				return;
 			}
 			this.output_status_message = finishedPavementCalculator.CheckInsufficientData();
-			string text3 = finishedPavementCalculator.CheckReverseCondition();
+			string reverseConditionMessage = finishedPavementCalculator.CheckReverseCondition();
 			if (string.IsNullOrEmpty(this.output_status_message))
 			{
-				this.output_status_message = text3;
+				this.output_status_message = reverseConditionMessage;
 			}
 			else
 			{
-				this.output_status_message = this.output_status_message + Environment.NewLine + text3;
+				this.output_status_message = this.output_status_message + Environment.NewLine + reverseConditionMessage;
 			}
 			if (this.RemoveArea != null && this.RemoveArea.Any() && finishedPavementCalculator.ComputeRemovedAreaPercentage() > global::a.d(40))
 			{
@@ -192,8 +192,8 @@ namespace GARTEBEX.UI.Reports
 			this.progress.Title = StrongTypedStringTable.FinishedSurfaceReport_CreatingPreview;
 			this.progress.ShowPercentage = global::a.akv(0) != 0;
 			bool resultFlag;
-			FinishedPavementReport.ReportResult reportResult = this.CreateResult(this.nf, this.gridsize, calculator.GridDataList, out resultFlag);
-			previewComputation.previewData = new FinishedPavementReport.PreviewData(this.nf, this.calculation_method, this.range_text, this.show_distribution_table, reportResult);
+			FinishedPavementReport.ReportResult reportResult = this.CreateResult(this.tolerance_setting, this.gridsize, calculator.GridDataList, out resultFlag);
+			previewComputation.previewData = new FinishedPavementReport.PreviewData(this.tolerance_setting, this.calculation_method, this.range_text, this.show_distribution_table, reportResult);
 			if (calculator.GridDataList.Count > 0)
 			{
 				bool flag = global::a.akv(0) != 0;

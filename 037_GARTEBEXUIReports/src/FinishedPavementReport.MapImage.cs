@@ -34,15 +34,15 @@ public partial class FinishedPavementReport : ReportBase
 		double minX = gridArea.Min((GridData y) => y.UpperLeft.X);
 		double minY = gridArea.Min((GridData y) => y.BottomRight.Y);
 		Brimeto.Vce.Geometry.Matrix4D transformMatrix = default(Brimeto.Vce.Geometry.Matrix4D);
-		// Under k() the cells are turned about the centre of their extent, and the bounds are
+		// Under IsViewDirectionChanged() the cells are turned about the centre of their extent, and the bounds are
 		// measured again in that turned frame so the camera window fits the rotated area.
-		if (k())
+		if (IsViewDirectionChanged())
 		{
 			Point3D point = default(Point3D);
 			point.X = (minX + maxX) * 0.5;
 			point.Y = (minY + maxY) * 0.5;
 			point.Z = 0.0;
-			transformMatrix = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point, point, 0.0 - (view_direction.Angle - (double)Math.PI / 2.0), 1.0, 1.0, 1.0);
+			transformMatrix = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point, point, 0.0 - (view_direction.Angle - Math.PI / 2.0), 1.0, 1.0, 1.0);
 			// The bounds are reset to NaN. Every comparison with NaN is false, so the first
 			// transformed corner replaces each bound, and later corners only widen them.
 			maxX = maxY = minX = minY = double.NaN;
@@ -74,8 +74,8 @@ public partial class FinishedPavementReport : ReportBase
 			Point3D pt2 = new Point3D(minX, minY, double.NaN);
 			limits3D.ExpandToPoint(pt2);
 		}
-		double num2 = limits3D.ptMax.X - limits3D.ptMin.X;
-		double num3 = limits3D.ptMax.Y - limits3D.ptMin.Y;
+		double extentWidth = limits3D.ptMax.X - limits3D.ptMin.X;
+		double extentHeight = limits3D.ptMax.Y - limits3D.ptMin.Y;
 		IMemberManagement memberManagement = project.GetMemberContainer(MandatoryContainers.Layers);
 		if (form == null)
 		{
@@ -91,9 +91,9 @@ public partial class FinishedPavementReport : ReportBase
 			{
 				return false;
 			}
-			// The filter from av() is edited below and removed from the collection on every exit
+			// The filter from CreateCopyOfViewFilter() is edited below and removed from the collection on every exit
 			// path after capture, so the default filter is left unchanged.
-			IViewFilter viewFilter = av((IViewFilter)renderingFilterProvider);
+			IViewFilter viewFilter = CreateCopyOfViewFilter((IViewFilter)renderingFilterProvider);
 			if (viewFilter == null)
 			{
 				return false;
@@ -149,9 +149,9 @@ public partial class FinishedPavementReport : ReportBase
 				ImitationEntityType imitationEntityType = project.Concordance.Lookup(item) as ImitationEntityType;
 				if (imitationEntityType != null)
 				{
-					// Linear types are hidden unless the na condition applies. Every other known
+					// Linear types are hidden unless show_linear_types is set. Every other known
 					// type is shown, and serials not found in the concordance are hidden.
-					if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle && !na)
+					if (imitationEntityType.TypeHandle == ImitationTypeAdministrator.LinearTypeHandle && !show_linear_types)
 					{
 						viewFilter.ImitationTypeOverrides[item].Visible = false;
 					}
@@ -168,7 +168,7 @@ public partial class FinishedPavementReport : ReportBase
 			hoopsView.ViewFilter = viewFilter.SerialNumber;
 			hoopsView.SetTransformationMatrix(limits3D.ptMin.X, limits3D.ptMin.Y, limits3D.ptMax.X, limits3D.ptMax.Y);
 			hoopsView.SetCameraToArea(limits3D.ptMin.X, limits3D.ptMin.Y, limits3D.ptMax.X, limits3D.ptMax.Y);
-			if (k())
+			if (IsViewDirectionChanged())
 			{
 				hoopsView.SetCameraUpVector(view_direction);
 			}
@@ -210,9 +210,9 @@ public partial class FinishedPavementReport : ReportBase
 						// The smaller of the two pixel-per-unit ratios is used so the whole area
 						// fits. For example, 1000 px over 200 units gives 5 and 800 px over 100
 						// units gives 8, so 5 is used.
-						double num4 = (double)size.Width / num2;
-						double num5 = (double)size.Height / num3;
-						double num6 = ((num4 > num5) ? num5 : num4);
+						double scaleX = (double)size.Width / extentWidth;
+						double scaleY = (double)size.Height / extentHeight;
+						double pixelsPerUnit = ((scaleX > scaleY) ? scaleY : scaleX);
 						Point3D point2 = default(Point3D);
 						point2.X = (minX + maxX) * 0.5;
 						point2.Y = (minY + maxY) * 0.5;
@@ -222,12 +222,12 @@ public partial class FinishedPavementReport : ReportBase
 						point3.Y = (double)size.Height * 0.5;
 						point3.Z = 0.0;
 						Brimeto.Vce.Geometry.Matrix4D transformMatrix2;
-						if (k())
+						if (IsViewDirectionChanged())
 						{
 							// The negative Y scale flips world Y, which grows upward, into image
 							// Y, which grows downward. The rotation is the inverse of the turn
 							// applied to the bounds above.
-							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point2, point3, Math.PI / 2.0 - view_direction.Angle, num6, 0.0 - num6, 1.0);
+							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(point2, point3, Math.PI / 2.0 - view_direction.Angle, pixelsPerUnit, 0.0 - pixelsPerUnit, 1.0);
 						}
 						else
 						{
@@ -235,7 +235,7 @@ public partial class FinishedPavementReport : ReportBase
 							pos.X = point2.X;
 							pos.Y = point2.Y;
 							pos.Z = 0.0;
-							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(pos, point3, 0.0, num6, 0.0 - num6, 1.0);
+							transformMatrix2 = Brimeto.Vce.Geometry.Matrix4D.BuildTransformMatrix(pos, point3, 0.0, pixelsPerUnit, 0.0 - pixelsPerUnit, 1.0);
 						}
 						CompleteImage(imagePath, gridArea, transformMatrix2);
 					}
@@ -287,8 +287,8 @@ public partial class FinishedPavementReport : ReportBase
 		imageAttr.SetThreshold(0.1f, ColorAdjustType.Bitmap);
 		graphics.DrawImage(image2, destRect, 0, 0, image2.Width, image2.Height, GraphicsUnit.Pixel, imageAttr);
 		image2.Dispose();
-		double num;
-		double num2;
+		double cellSize;
+		double outlineWidth;
 		Point3D[] pointArray = new Point3D[2]
 		{
 			new Point3D(0.0, 0.0, 0.0),
@@ -297,17 +297,17 @@ public partial class FinishedPavementReport : ReportBase
 		Brimeto.Vce.Geometry.Matrix4D.TransformPoints(transformMatrix, ref pointArray);
 		// This is the pixel length of one world unit, scaled by gridsize. The outline width is 3.5 times
 		// that value, and never less than 1 px.
-		num = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize;
-		num2 = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize * 3.5;
-		if (num2 < 1.0)
+		cellSize = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize;
+		outlineWidth = Point3D.Distance2D(ref pointArray[0], ref pointArray[1]) * gridsize * 3.5;
+		if (outlineWidth < 1.0)
 		{
-			num2 = 1.0;
+			outlineWidth = 1.0;
 		}
-		// Outlines are dropped when a cell would be narrower than 14 px, or when ob is set. This
+		// Outlines are dropped when a cell would be narrower than 14 px, or when donot_show_grid is set. This
 		// keeps small cells from turning solid grey.
-		if (num < 14.0 || ob)
+		if (cellSize < 14.0 || donot_show_grid)
 		{
-			num2 = 0.0;
+			outlineWidth = 0.0;
 		}
 		// All cells are filled first, and all outlines are drawn afterwards, so no fill covers a
 		// neighbour's border.
@@ -318,9 +318,9 @@ public partial class FinishedPavementReport : ReportBase
 			Brush brush = new SolidBrush(item.Color);
 			graphics.FillPolygon(brush, array.Select((Point3D x) => new PointF((float)x.X, (float)x.Y)).ToArray());
 		}
-		if (num2 >= 1.0)
+		if (outlineWidth >= 1.0)
 		{
-			using Pen pen = new Pen(Color.DimGray, (float)num2);
+			using Pen pen = new Pen(Color.DimGray, (float)outlineWidth);
 			foreach (GridData item2 in gridArea)
 			{
 				Point3D[] points = new Point3D[4] { item2.UpperLeft, item2.UpperRight, item2.BottomRight, item2.BottomLeft };
@@ -333,22 +333,22 @@ public partial class FinishedPavementReport : ReportBase
 		// shrunk by the ratio and centred, so all pictures share one scale. For example, a
 		// reference of 10 and a current scale of 20 give 0.5, and a 1000 px wide image becomes 500
 		// px wide with its left edge at 250.
-		if (double.IsNaN(oa))
+		if (double.IsNaN(first_picture_scale))
 		{
-			oa = num;
+			first_picture_scale = cellSize;
 		}
 		else
 		{
-			double num3 = oa / num;
+			double shrinkRatio = first_picture_scale / cellSize;
 			// Pictures at the same or a smaller scale are kept as saved.
-			if (num3 < 1.0)
+			if (shrinkRatio < 1.0)
 			{
 				Bitmap bitmap2 = new Bitmap(bitmap.Width, bitmap.Height);
 				imageAttr.ClearThreshold();
 				graphics = Graphics.FromImage(bitmap2);
-				int left = (int)(((double)bitmap2.Width - (double)bitmap2.Width * num3) / 2.0);
-				int top = (int)(((double)bitmap2.Height - (double)bitmap2.Height * num3) / 2.0);
-				destRect = new Rectangle(left, top, (int)((double)bitmap2.Width * num3), (int)((double)bitmap2.Height * num3));
+				int left = (int)(((double)bitmap2.Width - (double)bitmap2.Width * shrinkRatio) / 2.0);
+				int top = (int)(((double)bitmap2.Height - (double)bitmap2.Height * shrinkRatio) / 2.0);
+				destRect = new Rectangle(left, top, (int)((double)bitmap2.Width * shrinkRatio), (int)((double)bitmap2.Height * shrinkRatio));
 				graphics.DrawImage(bitmap, destRect, 0, 0, bitmap2.Width, bitmap2.Height, GraphicsUnit.Pixel);
 				bitmap2.Save(image);
 			}
