@@ -33,11 +33,11 @@ namespace IfcExportSDK.CLI
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose call and false means finalizer cleanup. Each path
             // calls a different native release.
-            if (A_0)
+            if (disposing)
             {
                 EXP_ProductHandle_Delete_0();
                 return;

@@ -30,11 +30,11 @@ namespace IfcExportSDK.CLI
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose and false means the finalizer. Each uses a separate
             // native release.
-            if (A_0)
+            if (disposing)
             {
                 EXP_ProductSocket_Delete_0();
                 return;
