@@ -27,8 +27,7 @@ public partial class IfcGrid : global::IfcExportSDK.CLI.IfcProduct, IDisposable
 		{
 			uint result;
 			global::NativeLayouts.NativeRecord037* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				result = Module1.GetEntityId(*(long*)instance);
 			}
@@ -57,8 +56,7 @@ public partial class IfcGrid : global::IfcExportSDK.CLI.IfcProduct, IDisposable
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord037* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agva(*(long*)instance, (global::IfcExportSDK.IfcGridTypeEnum)type);
 			}
@@ -83,8 +81,7 @@ public partial class IfcGrid : global::IfcExportSDK.CLI.IfcProduct, IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahlq();
 		}

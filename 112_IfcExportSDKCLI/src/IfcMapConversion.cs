@@ -25,8 +25,7 @@ public partial class IfcMapConversion : IDisposable
 		{
 			uint result;
 			global::NativeLayouts.NativeRecord043* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				result = Module1.GetEntityId(*(long*)instance);
 			}
@@ -50,8 +49,7 @@ public partial class IfcMapConversion : IDisposable
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord043* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agvj(*(long*)instance, eastings);
 			}
@@ -68,8 +66,7 @@ public partial class IfcMapConversion : IDisposable
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord043* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agvi(*(long*)instance, northings);
 			}
@@ -86,8 +83,7 @@ public partial class IfcMapConversion : IDisposable
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord043* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agvh(*(long*)instance, orthogonalHeight);
 			}
@@ -104,8 +100,7 @@ public partial class IfcMapConversion : IDisposable
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord043* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agvg(*(long*)instance, xAxisAbscissa);
 			}
@@ -121,8 +116,7 @@ public partial class IfcMapConversion : IDisposable
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord043* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agvf(*(long*)instance, xAxisOrdinate);
 			}
@@ -138,8 +132,7 @@ public partial class IfcMapConversion : IDisposable
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord043* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agve(*(long*)instance, scale);
 			}
@@ -164,8 +157,7 @@ public partial class IfcMapConversion : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahme();
 		}

@@ -26,8 +26,7 @@ public partial class IfcProjectedCRS : IDisposable
 		{
 			uint result;
 			global::NativeLayouts.NativeRecord059* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				result = Module1.GetEntityId(*(long*)instance);
 			}
@@ -62,8 +61,7 @@ public partial class IfcProjectedCRS : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahmc();
 		}

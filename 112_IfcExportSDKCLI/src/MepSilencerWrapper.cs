@@ -25,8 +25,7 @@ public partial class MepSilencerWrapper : global::IfcExportSDK.CLI.IfcProduct, I
 		{
 			uint result;
 			global::NativeLayouts.NativeRecord116* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				result = Module1.GetEntityId(*(long*)instance);
 			}
@@ -52,8 +51,7 @@ public partial class MepSilencerWrapper : global::IfcExportSDK.CLI.IfcProduct, I
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahlc();
 		}

@@ -21,8 +21,7 @@ public partial class NativeCrsHandle : IDisposable
 		{
 			uint result;
 			global::NativeLayouts.NativeRecord051* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				result = Module1.GetEntityId(*(long*)instance);
 			}
@@ -48,8 +47,7 @@ public partial class NativeCrsHandle : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahmg();
 		}

@@ -22,8 +22,7 @@ public partial class NativeUnitHandle : IDisposable
 		{
 			uint result;
 			global::NativeLayouts.NativeRecord013* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				result = Module1.GetEntityId(*(long*)instance);
 			}
@@ -49,8 +48,7 @@ public partial class NativeUnitHandle : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahlu();
 		}

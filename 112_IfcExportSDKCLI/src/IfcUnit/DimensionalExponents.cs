@@ -22,8 +22,7 @@ public partial class DimensionalExponents : IDisposable
 		global::IfcExportSDK.IfcUnit.DimensionalExponents* exponents;
 		try
 		{
-			bool flag2 = memory != null;
-			if (flag2)
+			if (memory != null)
 			{
 				exponents = Module1.SetDimensionalExponents(memory, LengthExponent, MassExponent, TimeExponent, ElectricCurrentExponent, ThermodynamicTemperatureExponent, AmountOfSubstanceExponent, LuminousIntensityExponent);
 				flag = true;
@@ -40,8 +39,7 @@ public partial class DimensionalExponents : IDisposable
 		{
 			// The flag stays false only when the native setter threw, and the block is then freed
 			// so it does not leak.
-			bool flag3 = !flag;
-			if (flag3)
+			if (!flag)
 			{
 				Module1.delete((void*)memory, 40UL);
 			}
@@ -68,8 +66,7 @@ public partial class DimensionalExponents : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahls();
 		}

@@ -11,8 +11,7 @@ namespace IfcExportSDK.CLI.MEP
 		public unsafe void SetPredefinedType(IfcBoilerTypeEnum type)
 		{
 			NativeLayouts.NativeRecord098* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.IfcExportSDK_ExportWriteEsx_SetIfcBoiler_PredefinedType_0(*(long*)instance, (IfcExportSDK.MEP.IfcBoilerTypeEnum)type);
 			}

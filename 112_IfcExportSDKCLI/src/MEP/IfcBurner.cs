@@ -11,8 +11,7 @@ namespace IfcExportSDK.CLI.MEP
 		public unsafe void SetPredefinedType(IfcBurnerTypeEnum type)
 		{
 			NativeLayouts.NativeRecord099* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.IfcExportSDK_ExportWriteEsx_SetIfcBurner_PredefinedType_0(*(long*)instance, (IfcExportSDK.MEP.IfcBurnerTypeEnum)type);
 			}

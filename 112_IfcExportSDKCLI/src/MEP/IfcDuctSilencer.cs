@@ -14,8 +14,7 @@ public class IfcDuctSilencer : global::IfcExportSDK.CLI.MepSilencerWrapper
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord116* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.aguy(*(long*)instance, (global::IfcExportSDK.MEP.IfcDuctSilencerTypeEnum)type);
 			}

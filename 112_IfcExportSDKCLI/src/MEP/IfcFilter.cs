@@ -14,8 +14,7 @@ public class IfcFilter : global::IfcExportSDK.CLI.MepFilterWrapper
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord127* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agux(*(long*)instance, (global::IfcExportSDK.MEP.IfcFilterTypeEnum)type);
 			}

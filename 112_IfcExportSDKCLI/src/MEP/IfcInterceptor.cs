@@ -14,8 +14,7 @@ public class IfcInterceptor : global::IfcExportSDK.CLI.MepInterceptorWrapper
 		unsafe
 		{
 			global::NativeLayouts.NativeRecord133* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.aguw(*(long*)instance, (global::IfcExportSDK.MEP.IfcInterceptorTypeEnum)type);
 			}

@@ -14,8 +14,7 @@ public class IfcLightFixture : global::IfcExportSDK.CLI.MepFixtureWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock02* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agup(*(long*)instance, (global::IfcExportSDK.MEP.IfcLightFixtureTypeEnum)type);
 			}

@@ -14,8 +14,7 @@ public class IfcMedicalDevice : global::IfcExportSDK.CLI.MepDeviceWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock03* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.aguo(*(long*)instance, (global::IfcExportSDK.MEP.IfcMedicalDeviceTypeEnum)type);
 			}

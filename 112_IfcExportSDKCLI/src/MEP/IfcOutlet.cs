@@ -14,8 +14,7 @@ public class IfcOutlet : global::IfcExportSDK.CLI.MepOutletWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock05* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agun(*(long*)instance, (global::IfcExportSDK.MEP.IfcOutletTypeEnum)type);
 			}

@@ -14,8 +14,7 @@ public class IfcSanitaryTerminal : global::IfcExportSDK.CLI.MepSanitaryWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock11* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agum(*(long*)instance, (global::IfcExportSDK.MEP.IfcSanitaryTerminalTypeEnum)type);
 			}

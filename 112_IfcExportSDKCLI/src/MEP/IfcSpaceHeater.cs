@@ -14,8 +14,7 @@ public class IfcSpaceHeater : global::IfcExportSDK.CLI.MepHeaterWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock14* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agul(*(long*)instance, (global::IfcExportSDK.MEP.IfcSpaceHeaterTypeEnum)type);
 			}

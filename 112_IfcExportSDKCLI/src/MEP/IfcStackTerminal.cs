@@ -14,8 +14,7 @@ public class IfcStackTerminal : global::IfcExportSDK.CLI.MepStackWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock15* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.aguk(*(long*)instance, (global::IfcExportSDK.MEP.IfcStackTerminalTypeEnum)type);
 			}

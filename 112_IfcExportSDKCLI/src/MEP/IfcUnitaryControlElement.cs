@@ -11,8 +11,7 @@ namespace IfcExportSDK.CLI.MEP
 		public unsafe void SetPredefinedType(IfcUnitaryControlElementTypeEnum type)
 		{
 			NativeLayouts.LongBlock20* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.IfcExportSDK_ExportWriteEsx_SetIfcUnitaryControlElement_PredefinedType_0(*(long*)instance, (IfcExportSDK.MEP.IfcUnitaryControlElementTypeEnum)type);
 			}

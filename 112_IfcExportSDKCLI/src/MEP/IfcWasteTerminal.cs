@@ -14,8 +14,7 @@ public class IfcWasteTerminal : global::IfcExportSDK.CLI.MepWasteWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock23* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.aguj(*(long*)instance, (global::IfcExportSDK.MEP.IfcWasteTerminalTypeEnum)type);
 			}

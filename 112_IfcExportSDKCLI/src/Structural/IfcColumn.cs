@@ -11,8 +11,7 @@ namespace IfcExportSDK.CLI.Structural
 		public unsafe void SetPredefinedType(IfcColumnTypeEnum type)
 		{
 			NativeLayouts.LongBlock54* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.SetColumnType(*(long*)instance, (IfcExportSDK.Structural.IfcColumnTypeEnum)type);
 			}

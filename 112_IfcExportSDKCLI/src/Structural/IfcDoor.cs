@@ -11,8 +11,7 @@ namespace IfcExportSDK.CLI.Structural
 		public unsafe void SetPredefinedType(IfcDoorTypeEnum type)
 		{
 			NativeLayouts.LongBlock56* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.SetDoorType(*(long*)instance, (IfcExportSDK.Structural.IfcDoorTypeEnum)type);
 			}
@@ -25,8 +24,7 @@ namespace IfcExportSDK.CLI.Structural
 		public unsafe void SetOverallHeight(double overallHeight)
 		{
 			NativeLayouts.LongBlock56* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.SetDoorHeight(*(long*)instance, overallHeight);
 			}
@@ -39,8 +37,7 @@ namespace IfcExportSDK.CLI.Structural
 		public unsafe void SetOverallWidth(double overallWidth)
 		{
 			NativeLayouts.LongBlock56* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.SetDoorWidth(*(long*)instance, overallWidth);
 			}
@@ -50,8 +47,7 @@ namespace IfcExportSDK.CLI.Structural
 		public unsafe void SetOperationType(IfcDoorTypeOperationEnum operationType)
 		{
 			NativeLayouts.LongBlock56* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.SetDoorOperationType(*(long*)instance, (IfcExportSDK.Structural.IfcDoorTypeOperationEnum)operationType);
 			}

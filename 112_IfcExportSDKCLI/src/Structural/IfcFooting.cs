@@ -14,8 +14,7 @@ public class IfcFooting : global::IfcExportSDK.CLI.StructuralFootingWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock59* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.aguz(*(long*)instance, (global::IfcExportSDK.Structural.IfcFootingTypeEnum)type);
 			}

@@ -14,8 +14,7 @@ public class IfcPile : global::IfcExportSDK.CLI.StructuralPileWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock61* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agvs(*(long*)instance, (global::IfcExportSDK.Structural.IfcPileTypeEnum)type);
 			}

@@ -14,8 +14,7 @@ public class IfcPlate : global::IfcExportSDK.CLI.StructuralPlateWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock62* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agvt(*(long*)instance, (global::IfcExportSDK.Structural.IfcPlateTypeEnum)type);
 			}

@@ -14,8 +14,7 @@ public class IfcReinforcingBar : global::IfcExportSDK.CLI.StructuralRebarWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock63* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agwh(*(long*)instance, (global::IfcExportSDK.Structural.IfcReinforcingBarTypeEnum)type);
 			}
@@ -32,8 +31,7 @@ public class IfcReinforcingBar : global::IfcExportSDK.CLI.StructuralRebarWrapper
 		unsafe
 		{
 			global::NativeLayouts.LongBlock63* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				Module1.agwf(*(long*)instance, diameter);
 			}
@@ -51,8 +49,7 @@ public class IfcReinforcingBar : global::IfcExportSDK.CLI.StructuralRebarWrapper
 		{
 			double result;
 			global::NativeLayouts.LongBlock63* instance = this.m_Instance;
-			bool flag = instance != null;
-			if (flag)
+			if (instance != null)
 			{
 				result = Module1.agwg(*(long*)instance);
 			}
