@@ -17,14 +17,14 @@ namespace IfcExportSDK.CLI
         /// </summary>
         public override unsafe uint Freeze()
         {
-            int num = 0;
+            int entityId = 0;
             NativeLayouts.NativeRecord030* instance = m_Instance;
             if (instance != null)
             {
-                num = (int)Module1.GetEntityId(*(long*)instance);
+                entityId = (int)Module1.GetEntityId(*(long*)instance);
             }
             GC.KeepAlive(this);
-            return (uint)num;
+            return (uint)entityId;
         }
 
         /// <summary>

@@ -18,28 +18,28 @@ public partial class DimensionalExponents : IDisposable
 		this.m_pPtr = null;
 		// Reserves a 40-byte native block for the exponent record.
 		global::IfcExportSDK.IfcUnit.DimensionalExponents* memory = (global::IfcExportSDK.IfcUnit.DimensionalExponents*)Module1.AllocateMemory(40UL);
-		bool flag = false;
+		bool completed = false;
 		global::IfcExportSDK.IfcUnit.DimensionalExponents* exponents;
 		try
 		{
 			if (memory != null)
 			{
 				exponents = Module1.SetDimensionalExponents(memory, LengthExponent, MassExponent, TimeExponent, ElectricCurrentExponent, ThermodynamicTemperatureExponent, AmountOfSubstanceExponent, LuminousIntensityExponent);
-				flag = true;
+				completed = true;
 			}
 			else
 			{
 				exponents = null;
 				// A failed allocation leaves the pointer null, and no exception is raised, so
 				// GetReference can return null.
-				flag = true;
+				completed = true;
 			}
 		}
 		finally
 		{
 			// The flag stays false only when the native setter threw, and the block is then freed
 			// so it does not leak.
-			if (!flag)
+			if (!completed)
 			{
 				Module1.delete((void*)memory, 40UL);
 			}
