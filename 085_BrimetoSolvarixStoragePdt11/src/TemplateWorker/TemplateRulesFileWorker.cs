@@ -240,9 +240,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 // Entries that do not parse are dropped, so the list can be shorter than its
                 // count. The position still advances by the full count.
-                if (int.TryParse(csvValueList[i], out var num))
+                if (int.TryParse(csvValueList[i], out var sourceCodeType))
                 {
-                    result.SourceCodeTypeList.Add(num);
+                    result.SourceCodeTypeList.Add(sourceCodeType);
                 }
             }
 
@@ -256,9 +256,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             for (int i = 0; i < countOfCompTypeCodeList; i++)
             {
-                if (int.TryParse(csvValueList[i], out var num2))
+                if (int.TryParse(csvValueList[i], out var compTypeCode))
                 {
-                    result.CompTypeCodeList.Add(num2);
+                    result.CompTypeCodeList.Add(compTypeCode);
                 }
             }
             csvValueList = csvValueList.Skip(countOfCompTypeCodeList).ToList();
@@ -275,9 +275,9 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
 
             for (int i = 0; i < countOfCompareTypeCodeList; i++)
             {
-                if (int.TryParse(csvValueList[i], out var num3))
+                if (int.TryParse(csvValueList[i], out var compareTypeCode))
                 {
-                    result.CompareTypeCodeList.Add(num3);
+                    result.CompareTypeCodeList.Add(compareTypeCode);
                 }
             }
 

@@ -116,21 +116,21 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
         /// </summary>
         private void ReadTreeStore(string forfilename)
         {
-            var text1 = string.Empty;
-            var text2 = string.Empty;
+            var directory = string.Empty;
+            var storeName = string.Empty;
             if (!string.IsNullOrEmpty(forfilename))
             {
-                text1 = System.IO.Path.GetDirectoryName(forfilename);
-                text2 = System.IO.Path.GetFileNameWithoutExtension(forfilename);
+                directory = System.IO.Path.GetDirectoryName(forfilename);
+                storeName = System.IO.Path.GetFileNameWithoutExtension(forfilename);
             }
 
-            var fullFileName = System.IO.Path.Combine(text1, text2 + ".xtt");
+            var fullFileName = System.IO.Path.Combine(directory, storeName + ".xtt");
             if (System.IO.File.Exists(fullFileName))
             {
                 if (_treeStore == null)
                 {
                     // note that this constructor is loading and parsing the xtt file
-                    _treeStore = new GIStreestore(_diagnostics, text1, text2);
+                    _treeStore = new GIStreestore(_diagnostics, directory, storeName);
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             {
                 // When the file is missing, a store loaded earlier is kept as it is. Its trees may
                 // belong to a different store.
-                EnsureTreeStore(text2);
+                EnsureTreeStore(storeName);
             }
         }
 
@@ -266,7 +266,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 var tablename = "";
                 var prefix = "";
                 var data = "";
-                var num = 0;
+                var itemCount = 0;
                 var i = 0;
 
                 while (i < stringList.Count)
@@ -287,17 +287,17 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     var gistreelist = new GIStreelist(line1, tablename);
                     try
                     {
-                        num = int.Parse(line3);
+                        itemCount = int.Parse(line3);
                     }
                     catch (Exception ex)
                     {
                         _diagnostics.CommonDiagnostics(ex, "", DiagnosticsLevel.Debug);
                         // An unparsable count gives a tree with no items. Parsing then goes on
                         // with the next line as a new header.
-                        num = 0;
+                        itemCount = 0;
                     }
 
-                    for (var j = 0; j < num; j++)
+                    for (var j = 0; j < itemCount; j++)
                     {
                         if (i >= stringList.Count)
                         {
@@ -308,16 +308,16 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                         // Items are "hierarchy@@name". A line without "@@", or one that starts
                         // with it, still uses up a slot of the count. So does a line with a
                         // hierarchy of one character or a blank name.
-                        var num2 = data.IndexOf("@@");
-                        if (num2 <= 0)
+                        var separatorIndex = data.IndexOf("@@");
+                        if (separatorIndex <= 0)
                         {
                             continue;
                         }
 
-                        prefix = data.Substring(0, num2);
-                        if (data.Length > num2 + 2)
+                        prefix = data.Substring(0, separatorIndex);
+                        if (data.Length > separatorIndex + 2)
                         {
-                            data = data.Substring(num2 + 2);
+                            data = data.Substring(separatorIndex + 2);
                         }
                         else
                         {
@@ -423,8 +423,8 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
             public List<int> GetHeirarchyInts()
             {
                 var intList = new List<int>(Depth);
-                var s = "";
-                var num = 0;
+                var partText = "";
+                var part = 0;
                 var heirarchy = Heirarchy;
 
                 for (var i = 0; i < heirarchy.Length; i++) // Attempt to Parse ints
@@ -432,29 +432,29 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                     var c = heirarchy[i];
                     if (c == '>')
                     {
-                        if (s.Length > 0)
+                        if (partText.Length > 0)
                         {
-                            num = s.getint(-1);
-                            if (num >= 0)
+                            part = partText.getint(-1);
+                            if (part >= 0)
                             {
-                                intList.Add(num);
+                                intList.Add(part);
                             }
                         }
 
-                        s = "";
+                        partText = "";
                     }
                     else
                     {
-                        s += c;
+                        partText += c;
                     }
                 }
 
-                if (s.Length > 0)
+                if (partText.Length > 0)
                 {
-                    num = s.getint(-1);
-                    if (num >= 0)
+                    part = partText.getint(-1);
+                    if (part >= 0)
                     {
-                        intList.Add(num);
+                        intList.Add(part);
                     }
                 }
 
@@ -474,22 +474,22 @@ namespace Brimeto.Solvarix.Storage.Pdt11.TemplateWorker
                 }
 
                 var heirarchyInts = GetHeirarchyInts();
-                var heirarchyInts2 = gistreeinfo.GetHeirarchyInts();
-                var num = heirarchyInts.Count;
-                if (heirarchyInts2.Count < heirarchyInts.Count)
+                var otherHeirarchyInts = gistreeinfo.GetHeirarchyInts();
+                var commonCount = heirarchyInts.Count;
+                if (otherHeirarchyInts.Count < heirarchyInts.Count)
                 {
-                    num = heirarchyInts2.Count;
+                    commonCount = otherHeirarchyInts.Count;
                 }
 
-                for (var i = 0; i < num; i++)
+                for (var i = 0; i < commonCount; i++)
                 {
-                    if (heirarchyInts[i] != heirarchyInts2[i])
+                    if (heirarchyInts[i] != otherHeirarchyInts[i])
                     {
-                        return heirarchyInts[i].CompareTo(heirarchyInts2[i]);
+                        return heirarchyInts[i].CompareTo(otherHeirarchyInts[i]);
                     }
                 }
 
-                return heirarchyInts.Count.CompareTo(heirarchyInts2.Count);
+                return heirarchyInts.Count.CompareTo(otherHeirarchyInts.Count);
             }
         }
         #endregion
