@@ -24,10 +24,10 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
         {
             // Name length counts chars, not bytes; each char is written as two bytes, so a 5-char
             // name takes 10 bytes.
-            char[] bn = sRelativePath.ToCharArray();
-            int length = bn.Length;
+            char[] nameChars = sRelativePath.ToCharArray();
+            int length = nameChars.Length;
             zipStream.Write(BitConverter.GetBytes(length), 0, sizeof(int));
-            foreach (char c in bn)
+            foreach (char c in nameChars)
             {
                 zipStream.Write(BitConverter.GetBytes(c), 0, sizeof(char));
             }
@@ -36,11 +36,11 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
             {
                 // File length is stored as an int, so the reader trusts this count to know where
                 // the next record starts.
-                int ii = (int)fi.Length;
-                zipStream.Write(BitConverter.GetBytes(ii), 0, sizeof(int));
+                int iFileLength = (int)fi.Length;
+                zipStream.Write(BitConverter.GetBytes(iFileLength), 0, sizeof(int));
                 // Ticks are saved so unpacking can restore and compare the modification time.
-                long lw = fi.LastWriteTime.Ticks;
-                zipStream.Write(BitConverter.GetBytes(lw), 0, sizeof(long));
+                long lLastWriteTicks = fi.LastWriteTime.Ticks;
+                zipStream.Write(BitConverter.GetBytes(lLastWriteTicks), 0, sizeof(long));
 
                 byte[] bytes = new byte[4096];
                 int byteStreamed;
@@ -66,21 +66,21 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
             fileName = string.Empty;
             lastWriteTime = DateTime.Now;
 
-            byte[] bb = new byte[sizeof(int)];
+            byte[] buffer = new byte[sizeof(int)];
             // A short read of the name length marks the end of the archive and stops the caller's
             // loop.
-            if (zipStream.Read(bb, 0, sizeof(int)) < sizeof(int))
+            if (zipStream.Read(buffer, 0, sizeof(int)) < sizeof(int))
             {
                 return false;
             }
-            int il = BitConverter.ToInt32(bb, 0);
-            bb = new byte[sizeof(char)];
+            int iNameLength = BitConverter.ToInt32(buffer, 0);
+            buffer = new byte[sizeof(char)];
             StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < il; ++i)
+            for (int i = 0; i < iNameLength; ++i)
             {
                 // Each name char is read as two bytes, matching the writer.
-                zipStream.Read(bb, 0, sizeof(char));
-                char c = BitConverter.ToChar(bb, 0);
+                zipStream.Read(buffer, 0, sizeof(char));
+                char c = BitConverter.ToChar(buffer, 0);
                 sb.Append(c);
             }
             string sFileName = sb.ToString();
@@ -90,9 +90,9 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
             // record.
             try
             {
-                bb = new byte[sizeof(int)];
-                zipStream.Read(bb, 0, sizeof(int));
-                iRemaining = BitConverter.ToInt32(bb, 0);
+                buffer = new byte[sizeof(int)];
+                zipStream.Read(buffer, 0, sizeof(int));
+                iRemaining = BitConverter.ToInt32(buffer, 0);
             }
             catch (Exception ex)
             {
@@ -101,12 +101,12 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
 
             try
             {
-                bb = new byte[sizeof(long)];
-                zipStream.Read(bb, 0, sizeof(long));
+                buffer = new byte[sizeof(long)];
+                zipStream.Read(buffer, 0, sizeof(long));
                 // Ticks read here must be within DateTime's range; otherwise the current time is
                 // used.
-                long ll = BitConverter.ToInt64(bb, 0);
-                lastWriteTime = new DateTime(ll);
+                long lTicks = BitConverter.ToInt64(buffer, 0);
+                lastWriteTime = new DateTime(lTicks);
             }
             catch
             {
@@ -143,7 +143,7 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
             int iToRead;
             int iReded;
 
-            bb = new byte[4096];
+            buffer = new byte[4096];
             // Reads at most 4096 bytes at a time until the stored length is used up; 10000 bytes
             // takes 4096, 4096 and 1808.
             while (iRded > 0)
@@ -156,7 +156,7 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
                 {
                     iToRead = 4096;
                 }
-                iReded = zipStream.Read(bb, 0, iToRead);
+                iReded = zipStream.Read(buffer, 0, iToRead);
                 // A short read is treated as a truncated archive and ends unpacking.
                 if (iReded != iToRead)
                 {
@@ -168,7 +168,7 @@ namespace Brimeto.Solvarix.Storage.Core.Helper
                 }
                 if (bShouldWrite && fos != null)
                 {
-                    fos.Write(bb, 0, iReded);
+                    fos.Write(buffer, 0, iReded);
                 }
                 iRded = iRded - iReded;
             }
