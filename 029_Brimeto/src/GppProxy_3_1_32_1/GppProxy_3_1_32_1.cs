@@ -92,31 +92,31 @@ namespace GppProxy_3_1_32_1
 			// both branches, so the finally block only frees the memory if the native constructor
 			// throws.
 			GpsTime* ptr = (GpsTime*)Module1.@new(16u);
-			bool flag = false;
-			GpsTime* satData;
+			bool constructed = false;
+			GpsTime* nativeTime;
 			try
 			{
 				if (ptr != null)
 				{
-					satData = Module1.GpsTime_ctor(ptr, wn, sec);
-					flag = true;
+					nativeTime = Module1.GpsTime_ctor(ptr, wn, sec);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeTime = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// This runs only when the native constructor threw partway through, so the raw
 				// allocation is not leaked. On success, ownership passes to this.time.
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.time = satData;
+            this.time = nativeTime;
             GC.KeepAlive(this);
         }
 
@@ -126,29 +126,29 @@ namespace GppProxy_3_1_32_1
         public unsafe MGpsTime()
         {
 			GpsTime* ptr = (GpsTime*)Module1.@new(16u);
-			bool flag = false;
-			GpsTime* satData;
+			bool constructed = false;
+			GpsTime* nativeTime;
 			try
 			{
 				if (ptr != null)
 				{
-					satData = Module1.GpsTime_ctor(ptr);
-					flag = true;
+					nativeTime = Module1.GpsTime_ctor(ptr);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeTime = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.time = satData;
+            this.time = nativeTime;
             GC.KeepAlive(this);
         }
 
@@ -275,31 +275,31 @@ namespace GppProxy_3_1_32_1
 			// The native object is 248 bytes. Its copy constructor copies from ai's native object,
 			// which must still be alive, since ai is not checked for null.
 			DGPSAntInfo* ptr = (DGPSAntInfo*)Module1.@new(248u);
-			bool flag = false;
-			DGPSAntInfo* satData;
+			bool constructed = false;
+			DGPSAntInfo* nativeAntInfo;
 			try
 			{
 				if (ptr != null)
 				{
 
                     DGPSAntInfo* ptr2 = ai.antInfo;
-                    satData = Module1.DGPSAntInfo_ctor(ptr, ptr2);
-					flag = true;
+                    nativeAntInfo = Module1.DGPSAntInfo_ctor(ptr, ptr2);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeAntInfo = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.antInfo = satData;
+            this.antInfo = nativeAntInfo;
             GC.KeepAlive(this);
         }
 
@@ -310,29 +310,29 @@ namespace GppProxy_3_1_32_1
         public unsafe MDGPSAntInfo()
         {
 			DGPSAntInfo* ptr = (DGPSAntInfo*)Module1.@new(248u);
-			bool flag = false;
-			DGPSAntInfo* satData;
+			bool constructed = false;
+			DGPSAntInfo* nativeAntInfo;
 			try
 			{
 				if (ptr != null)
 				{
-					satData = Module1.DGPSAntInfo_ctor(ptr);
-					flag = true;
+					nativeAntInfo = Module1.DGPSAntInfo_ctor(ptr);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeAntInfo = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.antInfo = satData;
+            this.antInfo = nativeAntInfo;
             GC.KeepAlive(this);
         }
 
@@ -913,7 +913,7 @@ namespace GppProxy_3_1_32_1
 			// writes the first int, the system field, as 7. The other fields, including the slot
 			// count at offset 124, start at zero.
 			GpsSatData* ptr = (GpsSatData*)Module1.@new(1496u);
-			bool flag = false;
+			bool constructed = false;
 			GpsSatData* satData;
 			try { 
             if (ptr != null)
@@ -921,17 +921,17 @@ namespace GppProxy_3_1_32_1
                     for (int k = 0; k < 1496; k++) ((byte*)ptr)[k] = 0;
                     *(int*)(void*)ptr = 7;
                     satData = ptr;
-					flag = true;
+					constructed = true;
 				}
                 else
                 {
                     satData = null;
-					flag = true;
+					constructed = true;
 				}
             }
             finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
