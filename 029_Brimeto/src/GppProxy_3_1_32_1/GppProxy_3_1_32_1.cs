@@ -160,7 +160,7 @@ namespace GppProxy_3_1_32_1
             // The pointer is cleared after delete, so calling Dispose twice does not free the same
             // memory twice.
             GpsTime* ptr = this.time;
-            if (ptr != (GpsTime*)((void*)0))
+            if (ptr != null)
             {
                 Module1.delete(ptr);
                 this.time = null;
@@ -282,8 +282,7 @@ namespace GppProxy_3_1_32_1
 				if (ptr != null)
 				{
 
-                    DGPSAntInfo* ptr2 = ai.antInfo;
-                    nativeAntInfo = Module1.DGPSAntInfo_ctor(ptr, ptr2);
+                    nativeAntInfo = Module1.DGPSAntInfo_ctor(ptr, ai.antInfo);
 					constructed = true;
 				}
 				else
@@ -342,7 +341,7 @@ namespace GppProxy_3_1_32_1
         private unsafe void __dtor_impl()
         {
             DGPSAntInfo* ptr = this.antInfo;
-            if (ptr != (DGPSAntInfo*)((void*)0))
+            if (ptr != null)
             {
 
                 DGPSAntInfo* ptr2 = ptr;
@@ -607,7 +606,7 @@ namespace GppProxy_3_1_32_1
         private unsafe void __dtor_impl()
         {
             GpsMeasData* ptr = this.gpsMeasData;
-            if (ptr != (GpsMeasData*)((void*)0))
+            if (ptr != null)
             {
                 if (!this.borrowed)
                     Module1.delete(ptr);
@@ -946,7 +945,7 @@ namespace GppProxy_3_1_32_1
         private unsafe void __dtor_impl()
         {
             GpsSatData* ptr = this.satData;
-            if (ptr != (GpsSatData*)((void*)0))
+            if (ptr != null)
             {
                 if (!this.borrowed)
                     Module1.delete(ptr);
@@ -1335,7 +1334,7 @@ namespace GppProxy_3_1_32_1
             // Proxies that the indexer creates point inside this record, so disposing the record
             // leaves them pointing at freed memory.
             GpsRawData* ptr = this.rawData;
-            if (ptr != (GpsRawData*)((void*)0))
+            if (ptr != null)
             {
                 Module1.delete(ptr);
                 this.rawData = null;
