@@ -12,14 +12,14 @@ using Teigha.Arc;
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public Contour2DTraversingReactor(nint cPtr, bool cMemoryOwn) {
             swigCMemOwn = cMemoryOwn;
-            swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+            swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public static System.Runtime.InteropServices.HandleRef getCPtr(Contour2DTraversingReactor obj) {
             if (obj != null) {
                 return obj.swigCPtr;
             }
-            return new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+            return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         }
         /// <summary>
         /// Runs only if Dispose was never called, because Dispose suppresses finalization.
@@ -49,9 +49,9 @@ using Teigha.Arc;
                 }
                 // The handle is zeroed for non-owning wrappers as well, so any method called after
                 // Dispose passes a null pointer to native code.
-                swigCPtr = new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+                swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
         public virtual bool onLineSeg(int nSegment) {
             bool ret = CyneNix.Contour2DTraversingReactor_onLineSeg(swigCPtr, nSegment);
@@ -112,14 +112,14 @@ using Teigha.Arc;
         private object locker = new object();
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public Contour3D(nint cPtr, bool cMemoryOwn) : base(CyneNix.Contour3D_SWIGUpcast(cPtr), cMemoryOwn) {
-            swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+            swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public static System.Runtime.InteropServices.HandleRef getCPtr(Contour3D obj) {
             if (obj != null) {
                 return obj.swigCPtr;
             }
-            return new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+            return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         }
         ~Contour3D() {
             Dispose();
@@ -139,9 +139,9 @@ using Teigha.Arc;
                     }
                     swigCMemOwn = false;
                 }
-                swigCPtr = new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+                swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
             // Called even when this level's handle was already zero, so the base level always gets
             // its own Dispose pass.
             base.Dispose();
@@ -249,14 +249,14 @@ using Teigha.Arc;
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public ContourIntersector(nint cPtr, bool cMemoryOwn) {
             swigCMemOwn = cMemoryOwn;
-            swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+            swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         public static System.Runtime.InteropServices.HandleRef getCPtr(ContourIntersector obj) {
             if (obj != null) {
                 return obj.swigCPtr;
             }
-            return new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+            return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         }
         ~ContourIntersector() {
             Dispose();
@@ -272,9 +272,9 @@ using Teigha.Arc;
                     }
                     swigCMemOwn = false;
                 }
-                swigCPtr = new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+                swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
         public ContourIntersector(Teigha.Core.OdGeTol gTol) : this(CyneNix.new_ContourIntersector__SWIG_0(Teigha.Core.OdGeTol.getCPtr(gTol)), true) {
             if (CyneNix.SWIGPendingException.Pending) {
@@ -446,14 +446,14 @@ using Teigha.Arc;
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             public SegmentUID(nint cPtr, bool cMemoryOwn) {
                 swigCMemOwn = cMemoryOwn;
-                swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+                swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
             }
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             public static System.Runtime.InteropServices.HandleRef getCPtr(ContourIntersector.SegmentUID obj) {
                 if (obj != null) {
                     return obj.swigCPtr;
                 }
-                return new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+                return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
             ~SegmentUID() {
                 Dispose();
@@ -469,9 +469,9 @@ using Teigha.Arc;
                         }
                         swigCMemOwn = false;
                     }
-                    swigCPtr = new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+                    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
                 }
-                System.GC.SuppressFinalize((object)this);
+                System.GC.SuppressFinalize(this);
             }
             public SegmentUID() : this(CyneNix.new_ContourIntersector_SegmentUID__SWIG_0(), true) {
                 if (CyneNix.SWIGPendingException.Pending) {
@@ -540,14 +540,14 @@ using Teigha.Arc;
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             public SegmentBound1D(nint cPtr, bool cMemoryOwn) {
                 swigCMemOwn = cMemoryOwn;
-                swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+                swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
             }
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             public static System.Runtime.InteropServices.HandleRef getCPtr(ContourIntersector.SegmentBound1D obj) {
                 if (obj != null) {
                     return obj.swigCPtr;
                 }
-                return new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+                return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
             ~SegmentBound1D() {
                 Dispose();
@@ -563,9 +563,9 @@ using Teigha.Arc;
                         }
                         swigCMemOwn = false;
                     }
-                    swigCPtr = new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
+                    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
                 }
-                System.GC.SuppressFinalize((object)this);
+                System.GC.SuppressFinalize(this);
             }
             public SegmentBound1D() : this(CyneNix.new_ContourIntersector_SegmentBound1D__SWIG_0(), true) {
                 if (CyneNix.SWIGPendingException.Pending) {
