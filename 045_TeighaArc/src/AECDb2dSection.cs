@@ -311,10 +311,10 @@ namespace Teigha.Arc
       IntPtr ret = CyneNix.AECDb2dSection_GetBoundaryByIndex(swigCPtr, iIndex);
       AEC2dSectionHatchRegion obj = null;
       if (mt != null) {
-        mt.AddObject((AEC2dSectionHatchRegion)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
-        obj = (AEC2dSectionHatchRegion)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
+        mt.AddObject((AEC2dSectionHatchRegion)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+        obj = (AEC2dSectionHatchRegion)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
       } else {
-        obj = (AEC2dSectionHatchRegion)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
+        obj = (AEC2dSectionHatchRegion)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
       }
 
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -330,10 +330,10 @@ namespace Teigha.Arc
       IntPtr ret = CyneNix.AECDb2dSection_GetBoundaries(swigCPtr);
       AECImpArray obj = null;
       if (mt != null) {
-        mt.AddObject((AECImpArray)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
-        obj = (AECImpArray)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
+        mt.AddObject((AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+        obj = (AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
       } else {
-        obj = (AECImpArray)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
+        obj = (AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
       }
 
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -349,10 +349,10 @@ namespace Teigha.Arc
       IntPtr ret = CyneNix.AECDb2dSection_GetShrinkwrapProfile(swigCPtr);
       AECGeProfile obj = null;
       if (mt != null) {
-        mt.AddObject((AECGeProfile)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
-        obj = (AECGeProfile)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
+        mt.AddObject((AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+        obj = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
       } else {
-        obj = (AECGeProfile)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
+        obj = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
       }
 
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -364,10 +364,10 @@ namespace Teigha.Arc
       IntPtr ret = CyneNix.AECDb2dSection_GetShrinkwrapSegmentGroup(swigCPtr);
       AEC2dSectionSegmentGroup obj = null;
       if (mt != null) {
-        mt.AddObject((AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
-        obj = (AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
+        mt.AddObject((AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+        obj = (AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
       } else {
-        obj = (AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
+        obj = (AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
       }
 
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -388,10 +388,10 @@ namespace Teigha.Arc
       IntPtr ret = CyneNix.AECDb2dSection_GetSegmentGroupByIndex(swigCPtr, iIndex);
       AEC2dSectionSegmentGroup obj = null;
       if (mt != null) {
-        mt.AddObject((AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
-        obj = (AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
+        mt.AddObject((AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+        obj = (AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
       } else {
-        obj = (AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
+        obj = (AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
       }
 
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -407,10 +407,10 @@ namespace Teigha.Arc
       IntPtr ret = CyneNix.AECDb2dSection_GetSegmentGroupByMaterial(swigCPtr, Teigha.TD.OdDbObjectId.getCPtr(idMaterialDef));
       AEC2dSectionSegmentGroup obj = null;
       if (mt != null) {
-        mt.AddObject((AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
-        obj = (AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
+        mt.AddObject((AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+        obj = (AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
       } else {
-        obj = (AEC2dSectionSegmentGroup)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
+        obj = (AEC2dSectionSegmentGroup)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
       }
 
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -425,10 +425,10 @@ namespace Teigha.Arc
       IntPtr ret = CyneNix.AECDb2dSection_GetDisplayComponentForLinework(swigCPtr, iLineworkDisplayComponentId);
       AECDispCompEnt obj = null;
       if (mt != null) {
-        mt.AddObject((AECDispCompEnt)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
-        obj = (AECDispCompEnt)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
+        mt.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+        obj = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
       } else {
-        obj = (AECDispCompEnt)(object)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
+        obj = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true);
       }
 
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
