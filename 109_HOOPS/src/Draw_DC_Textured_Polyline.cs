@@ -14,11 +14,11 @@ public class Draw_DC_Textured_Polyline : System.IDisposable {
         swigCMemOwn = cMemoryOwn;
         // Passing this into the HandleRef keeps the wrapper alive during each native call, so the
         // finalizer cannot delete the object mid-call.
-        swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
     }
 
     internal static System.Runtime.InteropServices.HandleRef getCPtr(Draw_DC_Textured_Polyline obj) {
-        return ((obj == null) ? new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero) : obj.swigCPtr);
+        return ((obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr);
     }
 
     ~Draw_DC_Textured_Polyline() {

@@ -10,11 +10,11 @@ public class Draw_DC_Triangle : System.IDisposable {
     private SwigDelegateDraw_DC_Triangle_0 swigDelegate0;
     internal Draw_DC_Triangle(nint cPtr, bool cMemoryOwn) {
         swigCMemOwn = cMemoryOwn;
-        swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
     }
 
     internal static System.Runtime.InteropServices.HandleRef getCPtr(Draw_DC_Triangle obj) {
-        return ((obj == null) ? new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero) : obj.swigCPtr);
+        return ((obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr);
     }
 
     ~Draw_DC_Triangle() {

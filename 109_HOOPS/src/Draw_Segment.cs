@@ -13,11 +13,11 @@ public class Draw_Segment : System.IDisposable {
     /// </summary>
     internal Draw_Segment(nint cPtr, bool cMemoryOwn) {
         swigCMemOwn = cMemoryOwn;
-        swigCPtr = new System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
     }
 
     internal static System.Runtime.InteropServices.HandleRef getCPtr(Draw_Segment obj) {
-        return ((obj == null) ? new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero) : obj.swigCPtr);
+        return ((obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr);
     }
 
     ~Draw_Segment() {
