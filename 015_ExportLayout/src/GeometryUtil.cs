@@ -258,7 +258,7 @@ namespace ExportLayout
                         // and the points read so far are kept.
                         for (short i = 0; i < 4; i++)
                         {
-                            boudingPoints.Add(face.GetVertexAt((short)i));
+                            boudingPoints.Add(face.GetVertexAt(i));
                         }
                     }
                     catch (Exception ex)
