@@ -229,8 +229,8 @@ namespace Brimeto.Solvarix.Mathematics
             // Each axis is tested separately and strictly against c_tol, read at every call, so
             // this is a square test, not a distance. Offsets of 0.0009 on both axes, about 0.00127
             // apart, still count as coincident.
-            if ((Math.Abs(a.X - b.X) < (double)SolvarixUnits.c_tol) &&
-                (Math.Abs(a.Y - b.Y) < (double)SolvarixUnits.c_tol))
+            if ((Math.Abs(a.X - b.X) < SolvarixUnits.c_tol) &&
+                (Math.Abs(a.Y - b.Y) < SolvarixUnits.c_tol))
                 return true;
             return false;
         }
@@ -244,9 +244,9 @@ namespace Brimeto.Solvarix.Mathematics
         {
             // Same square test as coincidentxy with Z added; all three differences must be under
             // c_tol.
-            if ((Math.Abs(a.X - b.X) < (double)SolvarixUnits.c_tol) &&
-                (Math.Abs(a.Y - b.Y) < (double)SolvarixUnits.c_tol) &&
-                (Math.Abs(a.Z - b.Z) < (double)SolvarixUnits.c_tol))
+            if ((Math.Abs(a.X - b.X) < SolvarixUnits.c_tol) &&
+                (Math.Abs(a.Y - b.Y) < SolvarixUnits.c_tol) &&
+                (Math.Abs(a.Z - b.Z) < SolvarixUnits.c_tol))
                 return true;
             return (false);
         }

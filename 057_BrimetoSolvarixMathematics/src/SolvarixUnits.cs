@@ -195,7 +195,7 @@ namespace Brimeto.Solvarix.Mathematics
             // Rational form: whole degrees and minutes over 1, and seconds in hundredths over 100,
             // for example "12/1,30/1,3600/100". The sign is dropped, so the hemisphere must be
             // carried separately.
-            return (string.Format("{0}/1,{1}/1,{2}/100", (int)D, (int)M, Math.Round(S * 100, 0)));
+            return (string.Format("{0}/1,{1}/1,{2}/100", D, M, Math.Round(S * 100, 0)));
         }
 
         /// <summary>
