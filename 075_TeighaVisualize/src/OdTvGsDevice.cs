@@ -189,7 +189,7 @@ public class OdTvGsDevice : OdTvHandledIObject {
     // release it.
     if(mt != null)
     {
-       mt.AddObject((IDisposable)(Teigha.Core.OdGiRasterImage)Teigha.Core.Helpers.odrxCreateObjectInternal(vectPtr, true));
+       mt.AddObject((Teigha.Core.OdGiRasterImage)Teigha.Core.Helpers.odrxCreateObjectInternal(vectPtr, true));
        ret = (Teigha.Core.OdGiRasterImage)Teigha.Core.Helpers.odrxCreateObjectInternal(vectPtr, false);
     }
     else
@@ -205,7 +205,7 @@ public class OdTvGsDevice : OdTvHandledIObject {
     Teigha.Core.OdGiRasterImage   ret      = null;
     if(mt != null)
     {
-       mt.AddObject((IDisposable)(Teigha.Core.OdGiRasterImage)Teigha.Core.Helpers.odrxCreateObjectInternal(vectPtr, true));
+       mt.AddObject((Teigha.Core.OdGiRasterImage)Teigha.Core.Helpers.odrxCreateObjectInternal(vectPtr, true));
        ret = (Teigha.Core.OdGiRasterImage)Teigha.Core.Helpers.odrxCreateObjectInternal(vectPtr, false);
     }
     else
