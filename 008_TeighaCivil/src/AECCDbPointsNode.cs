@@ -110,7 +110,7 @@ public class AECCDbPointsNode : AECCDbTreeNode {
   public override OdRxObject queryX(OdRxClass protocolClass) {
     // The returned protocol object is wrapped without ownership. Disposing the wrapper leaves the
     // native object alive.
-    OdRxObject ret = (OdRxObject)Helpers.odrxCreateObjectInternal(CyneNix.AECCDbPointsNode_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
+    OdRxObject ret = Helpers.odrxCreateObjectInternal(CyneNix.AECCDbPointsNode_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
