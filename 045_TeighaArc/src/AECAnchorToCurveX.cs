@@ -69,7 +69,7 @@ namespace Teigha.Arc {
       IntPtr cPtr = CyneNix.AECAnchorToCurveX_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
       AECAnchorToCurveX ret = null;
       if (mt != null) {
-        mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, true));
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, true));
         ret = (AECAnchorToCurveX)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, false);
       } else {
         ret = (AECAnchorToCurveX)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, true);
@@ -109,7 +109,7 @@ namespace Teigha.Arc {
       IntPtr cPtr = CyneNix.AECAnchorToCurveX_createObject();
       AECAnchorToCurveX ret = null;
       if (mt != null) {
-        mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, true));
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, true));
         ret = (AECAnchorToCurveX)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, false);
       } else {
         ret = (AECAnchorToCurveX)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveX), cPtr, true);

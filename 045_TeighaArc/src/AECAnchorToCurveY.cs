@@ -58,7 +58,7 @@ namespace Teigha.Arc {
       IntPtr cPtr = CyneNix.AECAnchorToCurveY_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
       AECAnchorToCurveY ret = null;
       if (mt != null) {
-        mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, true));
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, true));
         ret = (AECAnchorToCurveY)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, false);
       } else {
         ret = (AECAnchorToCurveY)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, true);
@@ -94,7 +94,7 @@ namespace Teigha.Arc {
       IntPtr cPtr = CyneNix.AECAnchorToCurveY_createObject();
       AECAnchorToCurveY ret = null;
       if (mt != null) {
-        mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, true));
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, true));
         ret = (AECAnchorToCurveY)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, false);
       } else {
         ret = (AECAnchorToCurveY)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAnchorToCurveY), cPtr, true);

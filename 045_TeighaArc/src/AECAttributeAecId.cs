@@ -53,7 +53,7 @@ public class AECAttributeAecId : AECAttribute {
     IntPtr ret = CyneNix.AECAttributeAecId_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECAttributeAecId rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)(AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, true));
+      txn.AddObject((AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, true));
       rtValue = (AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, false);
     } else {
       rtValue = (AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, true);
@@ -96,7 +96,7 @@ public class AECAttributeAecId : AECAttribute {
     IntPtr ret = CyneNix.AECAttributeAecId_createObject();
     AECAttributeAecId rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)(AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, true));
+      txn.AddObject((AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, true));
       rtValue = (AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, false);
     } else {
       rtValue = (AECAttributeAecId) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeAecId), ret, true);

@@ -49,7 +49,7 @@ public class AECAttributeUnknown1 : AECAttribute {
     IntPtr ret = CyneNix.AECAttributeUnknown1_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECAttributeUnknown1 rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)(AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, true));
+      txn.AddObject((AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, true));
       rtValue = (AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, false);
     } else {
       rtValue = (AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, true);
@@ -89,7 +89,7 @@ public class AECAttributeUnknown1 : AECAttribute {
     IntPtr ret = CyneNix.AECAttributeUnknown1_createObject();
     AECAttributeUnknown1 rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)(AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, true));
+      txn.AddObject((AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, true));
       rtValue = (AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, false);
     } else {
       rtValue = (AECAttributeUnknown1) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECAttributeUnknown1), ret, true);

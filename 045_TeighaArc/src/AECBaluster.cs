@@ -49,7 +49,7 @@ public class AECBaluster : AECRailingVerticalComponent {
     IntPtr ret = CyneNix.AECBaluster_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECBaluster rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)(AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, true));
+      txn.AddObject((AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, true));
       rtValue = (AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, false);
     } else {
       rtValue = (AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, true);
@@ -86,7 +86,7 @@ public class AECBaluster : AECRailingVerticalComponent {
     IntPtr ret = CyneNix.AECBaluster_createObject();
     AECBaluster rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)(AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, true));
+      txn.AddObject((AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, true));
       rtValue = (AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, false);
     } else {
       rtValue = (AECBaluster) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECBaluster), ret, true);

@@ -74,7 +74,7 @@ public class AECBaseDatabase : IDisposable {
     IntPtr ret = CyneNix.AECBaseDatabase_GetAECBaseSettings__SWIG_0(swigCPtr, bInitIfNotExists);
     Teigha.TD.OdDbObjectId rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(ret, true));
+      txn.AddObject(new Teigha.TD.OdDbObjectId(ret, true));
       rtValue = new Teigha.TD.OdDbObjectId(ret, false);
     } else {
       rtValue = new Teigha.TD.OdDbObjectId(ret, true);
@@ -89,7 +89,7 @@ public class AECBaseDatabase : IDisposable {
     IntPtr ret = CyneNix.AECBaseDatabase_GetAECBaseSettings__SWIG_1(swigCPtr);
     Teigha.TD.OdDbObjectId rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(ret, true));
+      txn.AddObject(new Teigha.TD.OdDbObjectId(ret, true));
       rtValue = new Teigha.TD.OdDbObjectId(ret, false);
     } else {
       rtValue = new Teigha.TD.OdDbObjectId(ret, true);
@@ -105,7 +105,7 @@ public class AECBaseDatabase : IDisposable {
     IntPtr ret = CyneNix.AECBaseDatabase_SetAECBaseSettings(swigCPtr, Teigha.TD.OdDbObjectId.getCPtr(id));
     Teigha.TD.OdDbObjectId rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(ret, true));
+      txn.AddObject(new Teigha.TD.OdDbObjectId(ret, true));
       rtValue = new Teigha.TD.OdDbObjectId(ret, false);
     } else {
       rtValue = new Teigha.TD.OdDbObjectId(ret, true);
@@ -121,7 +121,7 @@ public class AECBaseDatabase : IDisposable {
     IntPtr ret = CyneNix.AECBaseDatabase_GetLayerByKey(swigCPtr, strKey);
     Teigha.TD.OdDbObjectId rtValue = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(ret, true));
+      txn.AddObject(new Teigha.TD.OdDbObjectId(ret, true));
       rtValue = new Teigha.TD.OdDbObjectId(ret, false);
     } else {
       rtValue = new Teigha.TD.OdDbObjectId(ret, true);

@@ -62,7 +62,7 @@ public class AECCleanupEventReactor : AECEvReactor {
     AECCleanupEventReactor ret = null;
     if(tr != null)
     {
-      tr.AddObject((IDisposable)((AECCleanupEventReactor)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      tr.AddObject(((AECCleanupEventReactor)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = (AECCleanupEventReactor)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -103,7 +103,7 @@ public class AECCleanupEventReactor : AECEvReactor {
     AECCleanupEventReactor ret = null;
     if(tr != null)
     {
-      tr.AddObject((IDisposable)((AECCleanupEventReactor)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      tr.AddObject(((AECCleanupEventReactor)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = (AECCleanupEventReactor)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else

@@ -61,7 +61,7 @@ public class AECCustomMemberBlock : AECDispCompEnt {
     // transaction and the caller gets a non-owning one, so the object lives until the transaction
     // ends.
     if (tr != null) {
-      tr.AddObject((global::System.IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomMemberBlock), cPtr, true));
+      tr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomMemberBlock), cPtr, true));
       ret = (AECCustomMemberBlock)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomMemberBlock), cPtr, false);
     }
     else {
@@ -113,7 +113,7 @@ public class AECCustomMemberBlock : AECDispCompEnt {
   
     AECCustomMemberBlock ret;
     if (tr != null) {
-      tr.AddObject((global::System.IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomMemberBlock), cPtr, true));
+      tr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomMemberBlock), cPtr, true));
       ret = (AECCustomMemberBlock)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomMemberBlock), cPtr, false);
     }
     else {

@@ -53,7 +53,7 @@ public class AECCustomOpenFillerBlock : AECCustomOpeningBlock {
   
     AECCustomOpenFillerBlock ret;
     if (tr != null) {
-      tr.AddObject((global::System.IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomOpenFillerBlock), cPtr, true));
+      tr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomOpenFillerBlock), cPtr, true));
       ret = (AECCustomOpenFillerBlock)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomOpenFillerBlock), cPtr, false);
     }
     else {
@@ -100,7 +100,7 @@ public class AECCustomOpenFillerBlock : AECCustomOpeningBlock {
   
     AECCustomOpenFillerBlock ret;
     if (tr != null) {
-      tr.AddObject((global::System.IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomOpenFillerBlock), cPtr, true));
+      tr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomOpenFillerBlock), cPtr, true));
       ret = (AECCustomOpenFillerBlock)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomOpenFillerBlock), cPtr, false);
     }
     else {

@@ -67,7 +67,7 @@ public class AECCustomRailingProfile : AECCustomRailingRepresentation {
       // handed to the transaction owns the native memory and frees it when the transaction ends,
       // while the copy returned to the caller does not own it and must not be used after that
       // point.
-      txn.AddObject((IDisposable)(AECCustomRailingProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomRailingProfile), ret, true));
+      txn.AddObject((AECCustomRailingProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomRailingProfile), ret, true));
       obj = (AECCustomRailingProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomRailingProfile), ret, false);
     } else {
       // With no active transaction the returned wrapper owns the native object and deletes it when
@@ -134,7 +134,7 @@ public class AECCustomRailingProfile : AECCustomRailingRepresentation {
     IntPtr ret = CyneNix.AECCustomRailingProfile_createObject();
     AECCustomRailingProfile obj = null;
     if (txn != null) {
-      txn.AddObject((IDisposable)(AECCustomRailingProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomRailingProfile), ret, true));
+      txn.AddObject((AECCustomRailingProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomRailingProfile), ret, true));
       obj = (AECCustomRailingProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomRailingProfile), ret, false);
     } else {
       obj = (AECCustomRailingProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECCustomRailingProfile), ret, true);

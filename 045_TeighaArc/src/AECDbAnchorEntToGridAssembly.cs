@@ -58,7 +58,7 @@ public class AECDbAnchorEntToGridAssembly : AECDbAnchorToRef {
     // Without a transaction the returned wrapper owns the native object, and the caller must
     // dispose it.
     if(mtr != null) {
-      mtr.AddObject((global::System.IDisposable)(AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, true));
+      mtr.AddObject((AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, true));
       ret = (AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, false);
     } else {
       ret = (AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, true);
@@ -100,7 +100,7 @@ public class AECDbAnchorEntToGridAssembly : AECDbAnchorToRef {
     IntPtr SwigCPtr = CyneNix.AECDbAnchorEntToGridAssembly_createObject();
     AECDbAnchorEntToGridAssembly ret = null;
     if(mtr != null) {
-      mtr.AddObject((global::System.IDisposable)(AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, true));
+      mtr.AddObject((AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, true));
       ret = (AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, false);
     } else {
       ret = (AECDbAnchorEntToGridAssembly)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToGridAssembly), SwigCPtr, true);

@@ -50,7 +50,7 @@ public class AECDbAnchorEntToLayoutCell : AECDbAnchorEntToLayoutNode {
     IntPtr SwigCPtr = CyneNix.AECDbAnchorEntToLayoutCell_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDbAnchorEntToLayoutCell ret = null;
     if(mtr != null) {
-      mtr.AddObject((global::System.IDisposable)(AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, true));
+      mtr.AddObject((AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, true));
       ret = (AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, false);
     } else {
       ret = (AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, true);
@@ -86,7 +86,7 @@ public class AECDbAnchorEntToLayoutCell : AECDbAnchorEntToLayoutNode {
     IntPtr SwigCPtr = CyneNix.AECDbAnchorEntToLayoutCell_createObject();
     AECDbAnchorEntToLayoutCell ret = null;
     if(mtr != null) {
-      mtr.AddObject((global::System.IDisposable)(AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, true));
+      mtr.AddObject((AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, true));
       ret = (AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, false);
     } else {
       ret = (AECDbAnchorEntToLayoutCell)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbAnchorEntToLayoutCell), SwigCPtr, true);

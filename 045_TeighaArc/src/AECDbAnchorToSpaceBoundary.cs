@@ -56,7 +56,7 @@ public class AECDbAnchorToSpaceBoundary : AECDbAnchorEntToCurve {
     AECDbAnchorToSpaceBoundary ret = null;
     if(tr != null)
     {
-      tr.AddObject((IDisposable)((AECDbAnchorToSpaceBoundary)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      tr.AddObject(((AECDbAnchorToSpaceBoundary)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = (AECDbAnchorToSpaceBoundary)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -93,7 +93,7 @@ public class AECDbAnchorToSpaceBoundary : AECDbAnchorEntToCurve {
     AECDbAnchorToSpaceBoundary ret = null;
     if(tr != null)
     {
-      tr.AddObject((IDisposable)((AECDbAnchorToSpaceBoundary)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      tr.AddObject(((AECDbAnchorToSpaceBoundary)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = (AECDbAnchorToSpaceBoundary)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else

@@ -53,7 +53,7 @@ namespace Teigha.Arc {
         // true) and the caller gets a second, non-owning wrapper over the same native pointer. The
         // native object is then released when the transaction ends, not when the returned object
         // is disposed, so the result must not be used after the transaction closes.
-        transaction.AddObject((global::System.IDisposable)(Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, true));
+        transaction.AddObject((Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, true));
         returnTypeVar = (Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, false);
       } else {
         returnTypeVar = (Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, true);
@@ -94,7 +94,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.Arc.AECDbDispPropsDimGroup returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)(Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, true));
+        transaction.AddObject((Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, true));
         returnTypeVar = (Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, false);
       } else {
         returnTypeVar = (Teigha.Arc.AECDbDispPropsDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbDispPropsDimGroup), managedPointer, true);
@@ -138,7 +138,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -153,7 +153,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -173,7 +173,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -187,7 +187,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -201,7 +201,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -217,7 +217,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -231,7 +231,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -245,7 +245,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -261,7 +261,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -275,7 +275,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -289,7 +289,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -303,7 +303,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);
@@ -325,7 +325,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.Arc.AECDispCompEnt returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)(Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
+        transaction.AddObject((Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, false);
       } else {
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true);
@@ -339,7 +339,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.Arc.AECDispCompEnt returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)(Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
+        transaction.AddObject((Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, false);
       } else {
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true);
@@ -353,7 +353,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.Arc.AECDispCompEnt returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)(Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
+        transaction.AddObject((Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, false);
       } else {
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true);
@@ -367,7 +367,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.Arc.AECDispCompEnt returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)(Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
+        transaction.AddObject((Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true));
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, false);
       } else {
         returnTypeVar = (Teigha.Arc.AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(managedPointer, true);
@@ -385,7 +385,7 @@ namespace Teigha.Arc {
       Teigha.Core.MemoryTransaction transaction = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
       Teigha.TD.OdDbObjectId returnTypeVar = null;
       if (transaction != null) {
-        transaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(managedPointer, true));
+        transaction.AddObject(new Teigha.TD.OdDbObjectId(managedPointer, true));
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, false);
       } else {
         returnTypeVar = new Teigha.TD.OdDbObjectId(managedPointer, true);

@@ -25,7 +25,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     // The two wrappers share one pointer, and only one of them may own it. If both owned it, the
     // native object would be deleted twice.
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDbDispPropsDoorNominal)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorNominal), cPtr, true)));
+      memoryTransaction.AddObject(((AECDbDispPropsDoorNominal)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorNominal), cPtr, true)));
       ret = ((AECDbDispPropsDoorNominal)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorNominal), cPtr, false));
     } else {
       	// No transaction is active, so the caller's wrapper takes ownership.
@@ -75,7 +75,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_createObject();
     AECDbDispPropsDoorNominal ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDbDispPropsDoorNominal)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorNominal), cPtr, true)));
+      memoryTransaction.AddObject(((AECDbDispPropsDoorNominal)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorNominal), cPtr, true)));
       ret = ((AECDbDispPropsDoorNominal)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorNominal), cPtr, false));
     } else {
       	ret = ((AECDbDispPropsDoorNominal)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorNominal), cPtr, true));
@@ -126,7 +126,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -144,7 +144,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -161,7 +161,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -178,7 +178,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -196,7 +196,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -214,7 +214,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -232,7 +232,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -249,7 +249,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -267,7 +267,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -284,7 +284,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -301,7 +301,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -318,7 +318,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      memoryTransaction.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = (new Teigha.TD.OdDbObjectId(cPtr, false));
     } else {
       	ret = (new Teigha.TD.OdDbObjectId(cPtr, true));
@@ -337,7 +337,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetPanelComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -351,7 +351,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetFrameComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -365,7 +365,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetStopComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -379,7 +379,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetSwingComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -393,7 +393,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetGlassComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -407,7 +407,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetDirectionComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -421,7 +421,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetPanelAboveComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -435,7 +435,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetFrameAboveComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -449,7 +449,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetSwingAboveComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -463,7 +463,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetPanelBelowComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -477,7 +477,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetFrameBelowComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
@@ -491,7 +491,7 @@ public class AECDbDispPropsDoorNominal : AECDbDispPropsOpeningBase {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorNominal_GetSwingBelowComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+      memoryTransaction.AddObject(((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false));
     } else {
       	ret = ((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));

@@ -63,7 +63,7 @@ namespace Teigha.Arc {
           // object and the caller must dispose it.
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorPlan100), cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorPlan100), cPtr, true));
             ret = (AECDbDispPropsDoorPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorPlan100), cPtr, false);
           }
           else
@@ -114,7 +114,7 @@ namespace Teigha.Arc {
           AECDbDispPropsDoorPlan100 ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorPlan100), cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorPlan100), cPtr, true));
             ret = (AECDbDispPropsDoorPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorPlan100), cPtr, false);
           }
           else
@@ -401,7 +401,7 @@ namespace Teigha.Arc {
           {
             // Inside a transaction the caller's component is non-owning and must not be used after
             // the transaction ends.
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -418,7 +418,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -435,7 +435,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -452,7 +452,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -469,7 +469,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -486,7 +486,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -507,7 +507,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -524,7 +524,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -541,7 +541,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -558,7 +558,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -575,7 +575,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -592,7 +592,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -609,7 +609,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else
@@ -626,7 +626,7 @@ namespace Teigha.Arc {
           AECDispCompEnt ret;
           if(mt1 != null)
           {
-            mt1.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+            mt1.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
             ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
           }
           else

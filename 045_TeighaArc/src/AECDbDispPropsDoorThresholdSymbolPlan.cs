@@ -55,7 +55,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
     // one is handed to the transaction, which frees the native object when it ends. The caller
     // gets a non-owning one, so it must not be used after the transaction closes.
     if (mt != null) {
-        mt.AddObject((IDisposable)(AECDbDispPropsDoorThresholdSymbolPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorThresholdSymbolPlan), cPtr, true));
+        mt.AddObject((AECDbDispPropsDoorThresholdSymbolPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorThresholdSymbolPlan), cPtr, true));
         ret = (AECDbDispPropsDoorThresholdSymbolPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorThresholdSymbolPlan), cPtr, false);
     }
     else
@@ -99,7 +99,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_createObject();
     AECDbDispPropsDoorThresholdSymbolPlan ret = null;
     if (mt != null) {
-        mt.AddObject((IDisposable)(AECDbDispPropsDoorThresholdSymbolPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorThresholdSymbolPlan), cPtr, true));
+        mt.AddObject((AECDbDispPropsDoorThresholdSymbolPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorThresholdSymbolPlan), cPtr, true));
         ret = (AECDbDispPropsDoorThresholdSymbolPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsDoorThresholdSymbolPlan), cPtr, false);
     }
     else
@@ -143,7 +143,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -160,7 +160,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -174,7 +174,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -188,7 +188,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -202,7 +202,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -219,7 +219,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -233,7 +233,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -247,7 +247,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -264,7 +264,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -278,7 +278,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -292,7 +292,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -306,7 +306,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
       IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
       Teigha.TD.OdDbObjectId ret = null;
       if (mt != null) {
-          mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+          mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else
@@ -324,7 +324,7 @@ public class AECDbDispPropsDoorThresholdSymbolPlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsDoorThresholdSymbolPlan_GetThresholdSymbolComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null) {
-        mt.AddObject((IDisposable)(AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+        mt.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
         ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else

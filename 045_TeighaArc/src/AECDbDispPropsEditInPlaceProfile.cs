@@ -87,7 +87,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsEditInPlaceProfile), cPtr, true));
+      onTop.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsEditInPlaceProfile), cPtr, true));
       ret = (AECDbDispPropsEditInPlaceProfile) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsEditInPlaceProfile), cPtr, false);
     }
     else
@@ -179,7 +179,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -206,7 +206,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -234,7 +234,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -261,7 +261,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -288,7 +288,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -318,7 +318,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -345,7 +345,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -373,7 +373,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -403,7 +403,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -430,7 +430,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -458,7 +458,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -485,7 +485,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) new OdDbObjectId(cPtr, true));
+      onTop.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else
@@ -524,7 +524,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) Helpers.odrxCreateObjectInternal(cPtr, true));
+      onTop.AddObject(Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -550,7 +550,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) Helpers.odrxCreateObjectInternal(cPtr, true));
+      onTop.AddObject(Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch) Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -576,7 +576,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) Helpers.odrxCreateObjectInternal(cPtr, true));
+      onTop.AddObject(Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -602,7 +602,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
     if (onTop != null)
     {
       /// On top, call twice. 
-      onTop.AddObject((IDisposable) Helpers.odrxCreateObjectInternal(cPtr, true));
+      onTop.AddObject(Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -650,7 +650,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
       if (onTop != null)
       {
         /// On top, call twice. 
-        onTop.AddObject((IDisposable) (AECDbDispPropsEditInPlaceProfile) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsEditInPlaceProfile), cPtr, true));
+        onTop.AddObject((AECDbDispPropsEditInPlaceProfile) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsEditInPlaceProfile), cPtr, true));
         ret = (AECDbDispPropsEditInPlaceProfile) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsEditInPlaceProfile), cPtr, false);
       }
       else

@@ -55,7 +55,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
       // Inside a memory transaction two wrappers share one pointer: the owning one is handed to
       // the transaction, which releases the native object when it ends, and the non-owning one is
       // returned, so disposing the result never frees it early.
-      memoryTransaction.AddObject((global::System.IDisposable) (AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, true)); ret = (AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, false);
+      memoryTransaction.AddObject((AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, true)); ret = (AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, false);
     } else {
       // With no current transaction the returned wrapper owns the native object, and the caller
       // must dispose it.
@@ -100,7 +100,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_createObject();
     AECDbDispPropsMassElem ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) (AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, true)); ret = (AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, false);
+      memoryTransaction.AddObject((AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, true)); ret = (AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, false);
     } else {
       ret = (AECDbDispPropsMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassElem), cPtr, true);
     }
@@ -144,7 +144,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     if (memoryTransaction != null) {
       // OdDbObjectId wrappers follow the same split: the transaction owns one copy and the caller
       // gets a non-owning one.
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -160,7 +160,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -176,7 +176,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -189,7 +189,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -205,7 +205,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -221,7 +221,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -237,7 +237,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -250,7 +250,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -266,7 +266,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -279,7 +279,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -295,7 +295,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -308,7 +308,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true)); ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
     }
@@ -341,7 +341,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetEntityComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)); ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
+      memoryTransaction.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)); ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
     }
@@ -358,7 +358,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetBoundingBoxComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)); ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
+      memoryTransaction.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)); ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
     }
@@ -374,7 +374,7 @@ public class AECDbDispPropsMassElem : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassElem_GetHatchComp(swigCPtr);
     AECDispCompHatch ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable) (AECDispCompHatch)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)); ret = (AECDispCompHatch)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
+      memoryTransaction.AddObject((AECDispCompHatch)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)); ret = (AECDispCompHatch)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompHatch)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
     }

@@ -54,7 +54,7 @@ public class AECDbDispPropsMassGroup : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassGroup_cast(OdRxObject.getCPtr(pObj));
     AECDbDispPropsMassGroup ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, true));
       ret = (AECDbDispPropsMassGroup)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, false);
     }
     else ret = (AECDbDispPropsMassGroup)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, true);
@@ -96,7 +96,7 @@ public class AECDbDispPropsMassGroup : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassGroup_createObject();
     AECDbDispPropsMassGroup ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, true));
       ret = (AECDbDispPropsMassGroup)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, false);
     }
     else ret = (AECDbDispPropsMassGroup)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMassGroup), cPtr, true);
@@ -322,7 +322,7 @@ public class AECDbDispPropsMassGroup : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassGroup_GetEntityComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternal(cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -338,7 +338,7 @@ public class AECDbDispPropsMassGroup : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsMassGroup_GetMarkerComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternal(cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true);

@@ -62,7 +62,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
       // gets a non-owning one over the same native pointer. The native object is then released
       // when the transaction ends, not when the returned wrapper is disposed. Keeping the caller's
       // wrapper non-owning prevents a second release of that pointer.
-      mt.AddObject((IDisposable)(AECDbDispPropsMaterial)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMaterial), ret, true));
+      mt.AddObject((AECDbDispPropsMaterial)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMaterial), ret, true));
       obj = (AECDbDispPropsMaterial)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMaterial), ret, false);
     } else {
       // With no active transaction, the returned wrapper owns the native object, and the caller
@@ -114,7 +114,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_createObject();
     AECDbDispPropsMaterial obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDbDispPropsMaterial)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMaterial), ret, true));
+      mt.AddObject((AECDbDispPropsMaterial)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMaterial), ret, true));
       obj = (AECDbDispPropsMaterial)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMaterial), ret, false);
     } else {
       obj = (AECDbDispPropsMaterial)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsMaterial), ret, true);
@@ -382,7 +382,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     if (mt != null) {
       // Because the concrete wrapper type is resolved from the native object, the cast to
       // AECDispCompEnt fails if the native side returns a different class.
-      mt.AddObject((IDisposable)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true);
@@ -397,7 +397,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_Get2DSectElevLineworkComp(swigCPtr);
     AECDispCompEnt obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true);
@@ -412,7 +412,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_Get3DBodyComp(swigCPtr);
     AECDispCompEnt obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true);
@@ -427,7 +427,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_GetSectionedBodyComp(swigCPtr);
     AECDispCompEnt obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true);
@@ -442,7 +442,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_GetSectionedBoundaryComp(swigCPtr);
     AECDispCompEnt obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true);
@@ -460,7 +460,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_GetSectionHatch(swigCPtr);
     AECDispCompHatch obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true);
@@ -475,7 +475,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_GetSurfaceHatch(swigCPtr);
     AECDispCompHatch obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true);
@@ -490,7 +490,7 @@ public class AECDbDispPropsMaterial : AECDbDispProps {
     IntPtr ret = CyneNix.AECDbDispPropsMaterial_GetPlanHatch(swigCPtr);
     AECDispCompHatch obj = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)(AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, false);
     } else {
       obj = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(ret, true);

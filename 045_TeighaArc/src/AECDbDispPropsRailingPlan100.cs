@@ -52,7 +52,7 @@ namespace Teigha.Arc {
             if (mt != null) {
                 // This wrapper takes ownership (true) so that the transaction is the single party
                 // responsible for deleting the native object.
-                mt.AddObject((System.IDisposable)(AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true));
+                mt.AddObject((AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true));
                 // The caller's wrapper is created non-owning (false). It must not be used after
                 // the transaction that holds the owner has been disposed.
                 ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, false);
@@ -101,7 +101,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_createObject();
             AECDbDispPropsRailingPlan100 ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true));
+                mt.AddObject((AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true));
                 ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, false);
             }
             else {
@@ -156,7 +156,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -171,7 +171,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -189,7 +189,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -204,7 +204,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -222,7 +222,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -241,7 +241,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -256,7 +256,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -275,7 +275,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -294,7 +294,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -309,7 +309,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -327,7 +327,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {
@@ -342,7 +342,7 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((System.IDisposable)(Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
+                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
                 ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
             }
             else {

@@ -53,7 +53,7 @@ public class AECDbDispPropsRailingPlan50 : AECDbDispPropsRailingPlanCommon {
       // owning wrapper is handed to the transaction, which disposes it and frees the native
       // object. The returned wrapper does not own it, so the caller must not use it after the
       // transaction ends.
-      curTransaction.AddObject((IDisposable)((AECDbDispPropsRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan50), cPtr, true)));
+      curTransaction.AddObject(((AECDbDispPropsRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan50), cPtr, true)));
       // This second wrapper is created with ownership false, so disposing it never deletes the
       // native object. Giving it ownership too would delete the object twice.
       ret = (AECDbDispPropsRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan50), cPtr, false);
@@ -100,7 +100,7 @@ public class AECDbDispPropsRailingPlan50 : AECDbDispPropsRailingPlanCommon {
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_createObject();
     AECDbDispPropsRailingPlan50 ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)((AECDbDispPropsRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan50), cPtr, true)));
+      curTransaction.AddObject(((AECDbDispPropsRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan50), cPtr, true)));
       ret = (AECDbDispPropsRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan50), cPtr, false);
     }
     else
@@ -142,7 +142,7 @@ public class AECDbDispPropsRailingPlan50 : AECDbDispPropsRailingPlanCommon {
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -160,7 +160,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -178,7 +178,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -192,7 +192,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -206,7 +206,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -224,7 +224,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -238,7 +238,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -252,7 +252,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -270,7 +270,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -284,7 +284,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -298,7 +298,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -312,7 +312,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
     IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan50_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-      curTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      curTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else

@@ -56,7 +56,7 @@ namespace Teigha.Arc {
         // pointer. The first owns the native reference and is handed to the transaction, so the
         // transaction releases it when it ends. The second wrapper does not own it, so it is only
         // valid until that transaction is disposed.
-        odrxCreateObjectInternal.AddObject( (IDisposable) (global::Teigha.Arc.AECDbDispPropsSpaceModel) global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsSpaceModel), cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+        odrxCreateObjectInternal.AddObject( (global::Teigha.Arc.AECDbDispPropsSpaceModel) global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsSpaceModel), cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
         ret = (global::Teigha.Arc.AECDbDispPropsSpaceModel) global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsSpaceModel), cPtr, false); /* NOTE: We set the bDpsose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
       }
       else
@@ -105,7 +105,7 @@ namespace Teigha.Arc {
 
       if (odrxCreateObjectInternal != null)
       {
-        odrxCreateObjectInternal.AddObject( (IDisposable) (global::Teigha.Arc.AECDbDispPropsSpaceModel) global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsSpaceModel), cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+        odrxCreateObjectInternal.AddObject( (global::Teigha.Arc.AECDbDispPropsSpaceModel) global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsSpaceModel), cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
         ret = (global::Teigha.Arc.AECDbDispPropsSpaceModel) global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsSpaceModel), cPtr, false); /* NOTE: We set the bDpsose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
       }
       else
@@ -157,7 +157,7 @@ namespace Teigha.Arc {
         {
           // The same ownership split is applied to the returned id: the owning copy goes to the
           // transaction, and the caller gets a non-owning view.
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -181,7 +181,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -205,7 +205,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -225,7 +225,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -248,7 +248,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -272,7 +272,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -292,7 +292,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -315,7 +315,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -339,7 +339,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -359,7 +359,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -379,7 +379,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -399,7 +399,7 @@ namespace Teigha.Arc {
 
         if (odRxCreateObjectInternalMemoryTransaction != null)
         {
-          odRxCreateObjectInternalMemoryTransaction.AddObject( (IDisposable) new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odRxCreateObjectInternalMemoryTransaction.AddObject( new global::Teigha.TD.OdDbObjectId(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = new global::Teigha.TD.OdDbObjectId(cPtr, false); /* NOTE: We set the bOwnose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -424,7 +424,7 @@ namespace Teigha.Arc {
 
         if (odrxCreateObjectInternal != null)
         {
-          odrxCreateObjectInternal.AddObject( (IDisposable) (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odrxCreateObjectInternal.AddObject( (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false); /* NOTE: We set the bDpsose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -448,7 +448,7 @@ namespace Teigha.Arc {
 
         if (odrxCreateObjectInternal != null)
         {
-          odrxCreateObjectInternal.AddObject( (IDisposable) (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odrxCreateObjectInternal.AddObject( (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false); /* NOTE: We set the bDpsose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -472,7 +472,7 @@ namespace Teigha.Arc {
 
         if (odrxCreateObjectInternal != null)
         {
-          odrxCreateObjectInternal.AddObject( (IDisposable) (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odrxCreateObjectInternal.AddObject( (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false); /* NOTE: We set the bDpsose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -496,7 +496,7 @@ namespace Teigha.Arc {
 
         if (odrxCreateObjectInternal != null)
         {
-          odrxCreateObjectInternal.AddObject( (IDisposable) (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odrxCreateObjectInternal.AddObject( (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false); /* NOTE: We set the bDpsose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else
@@ -520,7 +520,7 @@ namespace Teigha.Arc {
 
         if (odrxCreateObjectInternal != null)
         {
-          odrxCreateObjectInternal.AddObject( (IDisposable) (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
+          odrxCreateObjectInternal.AddObject( (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true /* NOTE: This looks like a bug, but it's actually not.  For efficiency, we know the RefCount was not decremented, so m_pOwnerTransaction will be NULL, so no new memory transaction will be added when the temp object is deleted. */) );
           ret = (global::Teigha.Arc.AECDispCompEnt) global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false); /* NOTE: We set the bDpsose flag to false to avoid excessive RefCount overhead of returning a new OdRxObject, and instead set m_pOwnerTransaction to the current transaction.  This way, the RefCount remains the same the whole time, and the MemoryTransaction.delete method will do the necessary clean up. */
         }
         else

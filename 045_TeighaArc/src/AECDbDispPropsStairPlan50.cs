@@ -52,7 +52,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
     // non-owning one. Disposing the returned wrapper therefore never frees the object, and the
     // wrapper must not be used after the transaction is gone.
     if (mtx != null) {
-      mtx.AddObject((IDisposable)(AECDbDispPropsStairPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan50), cPtr, true));
+      mtx.AddObject((AECDbDispPropsStairPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan50), cPtr, true));
       retVal = (AECDbDispPropsStairPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan50), cPtr, false);
     }
     else {
@@ -100,7 +100,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
     IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_createObject();
     AECDbDispPropsStairPlan50 retVal = null;
     if (mtx != null) {
-      mtx.AddObject((IDisposable)(AECDbDispPropsStairPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan50), cPtr, true));
+      mtx.AddObject((AECDbDispPropsStairPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan50), cPtr, true));
       retVal = (AECDbDispPropsStairPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan50), cPtr, false);
     }
     else {
@@ -148,7 +148,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -166,7 +166,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -184,7 +184,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -199,7 +199,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -217,7 +217,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -235,7 +235,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -250,7 +250,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -265,7 +265,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -284,7 +284,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -299,7 +299,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -314,7 +314,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {
@@ -329,7 +329,7 @@ public class AECDbDispPropsStairPlan50 : AECDbDispPropsStairPlanCommon {
       IntPtr cPtr = CyneNix.AECDbDispPropsStairPlan50_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
       Teigha.TD.OdDbObjectId retVal = null;
       if (mtx != null) {
-        mtx.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+        mtx.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
         retVal = new Teigha.TD.OdDbObjectId(cPtr, false);
       }
       else {

@@ -46,7 +46,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
       // native object is released when the transaction ends, not when the caller disposes the
       // returned wrapper. Disposing the returned wrapper early frees nothing, and it must not be
       // used after the transaction has ended.
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDbDispPropsXSectionCmn) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsXSectionCmn), cPtr, true));
+      memoryTransaction.AddObject((AECDbDispPropsXSectionCmn) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsXSectionCmn), cPtr, true));
       ret = (AECDbDispPropsXSectionCmn) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsXSectionCmn), cPtr, false);
     } else {
       // With no transaction, the returned wrapper owns the native object, so the caller is
@@ -90,7 +90,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_createObject();
     AECDbDispPropsXSectionCmn ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDbDispPropsXSectionCmn) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsXSectionCmn), cPtr, true));
+      memoryTransaction.AddObject((AECDbDispPropsXSectionCmn) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsXSectionCmn), cPtr, true));
       ret = (AECDbDispPropsXSectionCmn) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsXSectionCmn), cPtr, false);
     } else {
       ret = (AECDbDispPropsXSectionCmn) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsXSectionCmn), cPtr, true);
@@ -131,7 +131,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -147,7 +147,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -163,7 +163,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -177,7 +177,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -191,7 +191,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -207,7 +207,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -221,7 +221,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -235,7 +235,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -251,7 +251,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -265,7 +265,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -279,7 +279,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -293,7 +293,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -316,7 +316,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetBoundaryComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
+      memoryTransaction.AddObject((AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -332,7 +332,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetHatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDispCompHatch) Helpers.odrxCreateObjectInternal(cPtr, true));
+      memoryTransaction.AddObject((AECDispCompHatch) Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch) Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompHatch) Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -346,7 +346,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetInsideCuttingBody(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
+      memoryTransaction.AddObject((AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -360,7 +360,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetInsideFullBody(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
+      memoryTransaction.AddObject((AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -374,7 +374,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetOutsideCuttingBody(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
+      memoryTransaction.AddObject((AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -388,7 +388,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsXSectionCmn_GetOutsideFullBody(swigCPtr);
     AECDispCompEnt ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((global::System.IDisposable)(AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
+      memoryTransaction.AddObject((AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(cPtr, true);

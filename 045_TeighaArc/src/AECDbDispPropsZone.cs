@@ -61,7 +61,7 @@ namespace Teigha.Arc {
         // transaction ends, while the copy returned to the caller is built with ownership false so
         // it never releases it. Returning the owning copy instead would release the native object
         // twice.
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDbDispPropsZone)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsZone), cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDbDispPropsZone)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsZone), cPtr, true)));
         ret = (global::Teigha.Arc.AECDbDispPropsZone)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsZone), cPtr, false);
     } else {
         // With no transaction open, the returned wrapper owns the native object itself, so the
@@ -110,7 +110,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_createObject();
     AECDbDispPropsZone ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDbDispPropsZone)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsZone), cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDbDispPropsZone)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsZone), cPtr, true)));
         ret = (global::Teigha.Arc.AECDbDispPropsZone)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsZone), cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDbDispPropsZone)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbDispPropsZone), cPtr, true);
@@ -156,7 +156,7 @@ namespace Teigha.Arc {
     if (curTransaction != null) {
         // Both wrappers here share a single native id. Only the copy held by the transaction
         // releases it, so the returned id is good only while that transaction is alive.
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -174,7 +174,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetAECDictionary__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -189,7 +189,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetAECDictionaryExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -204,7 +204,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetAECDictionaryExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -219,7 +219,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetStandardAECObject(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -234,7 +234,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -249,7 +249,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -264,7 +264,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetAECObjectExt(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -279,7 +279,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_CreateAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -294,7 +294,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_CreateAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -309,7 +309,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_CreateAECObjectExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -324,7 +324,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_CreateAECObjectExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);
@@ -346,7 +346,7 @@ namespace Teigha.Arc {
     if (curTransaction != null) {
         // This owning copy is released by the transaction; the copy returned next does not own the
         // component, so the caller must not use it after the transaction ends.
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -365,7 +365,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetHatch(swigCPtr);
     global::Teigha.Arc.AECDispCompHatch ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDispCompHatch)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDispCompHatch)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
         ret = (global::Teigha.Arc.AECDispCompHatch)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDispCompHatch)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -380,7 +380,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetNameComp(swigCPtr);
     global::Teigha.Arc.AECDispCompEnt ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -395,7 +395,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetMarkerComp(swigCPtr);
     global::Teigha.Arc.AECDispCompEnt ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -410,7 +410,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetSpaceConnectionLineComp(swigCPtr);
     global::Teigha.Arc.AECDispCompEnt ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -425,7 +425,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetZoneConnectionLineComp(swigCPtr);
     global::Teigha.Arc.AECDispCompEnt ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -440,7 +440,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetZoneConnectionErrorComp(swigCPtr);
     global::Teigha.Arc.AECDispCompEnt ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
+        curTransaction.AddObject(((global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true)));
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
         ret = (global::Teigha.Arc.AECDispCompEnt)global::Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
@@ -499,7 +499,7 @@ namespace Teigha.Arc {
     global::System.IntPtr cPtr = CyneNix.AECDbDispPropsZone_GetNameTextStyle(swigCPtr);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (curTransaction != null) {
-        curTransaction.AddObject((IDisposable)new global::Teigha.TD.OdDbObjectId(cPtr, true));
+        curTransaction.AddObject(new global::Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
         ret = new global::Teigha.TD.OdDbObjectId(cPtr, true);

@@ -56,7 +56,7 @@ public class AECDbDispRepDimGroup : AECDbDispRep {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroup), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroup), cPtr, true));
       ret = (AECDbDispRepDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroup), cPtr, false);
     }
     else
@@ -101,7 +101,7 @@ public class AECDbDispRepDimGroup : AECDbDispRep {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroup), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroup), cPtr, true));
       ret = (AECDbDispRepDimGroup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroup), cPtr, false);
     }
     else

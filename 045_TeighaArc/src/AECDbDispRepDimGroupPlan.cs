@@ -53,7 +53,7 @@ public class AECDbDispRepDimGroupPlan : AECDbDispRepDimGroup {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroupPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroupPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan), cPtr, true));
       ret = (AECDbDispRepDimGroupPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan), cPtr, false);
     }
     else
@@ -95,7 +95,7 @@ public class AECDbDispRepDimGroupPlan : AECDbDispRepDimGroup {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroupPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroupPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan), cPtr, true));
       ret = (AECDbDispRepDimGroupPlan)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan), cPtr, false);
     }
     else

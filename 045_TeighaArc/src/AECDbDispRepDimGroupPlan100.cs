@@ -52,7 +52,7 @@ public class AECDbDispRepDimGroupPlan100 : AECDbDispRepDimGroup {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroupPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan100), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroupPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan100), cPtr, true));
       ret = (AECDbDispRepDimGroupPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan100), cPtr, false);
     }
     else
@@ -94,7 +94,7 @@ public class AECDbDispRepDimGroupPlan100 : AECDbDispRepDimGroup {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroupPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan100), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroupPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan100), cPtr, true));
       ret = (AECDbDispRepDimGroupPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan100), cPtr, false);
     }
     else

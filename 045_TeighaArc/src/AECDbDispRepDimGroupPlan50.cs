@@ -52,7 +52,7 @@ public class AECDbDispRepDimGroupPlan50 : AECDbDispRepDimGroup {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroupPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan50), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroupPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan50), cPtr, true));
       ret = (AECDbDispRepDimGroupPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan50), cPtr, false);
     }
     else
@@ -94,7 +94,7 @@ public class AECDbDispRepDimGroupPlan50 : AECDbDispRepDimGroup {
     
     if(mt != null)
     {
-      mt.AddObject((System.IDisposable)(AECDbDispRepDimGroupPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan50), cPtr, true));
+      mt.AddObject((AECDbDispRepDimGroupPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan50), cPtr, true));
       ret = (AECDbDispRepDimGroupPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDimGroupPlan50), cPtr, false);
     }
     else

@@ -52,7 +52,7 @@ public class AECDbDispRepDisplayTheme : AECDbDispRep {
     IntPtr ret = CyneNix.AECDbDispRepDisplayTheme_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDbDispRepDisplayTheme retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, true));
+      memoryTr.AddObject((AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, true));
       retObj = (AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, false);
     } else {
       retObj = (AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, true);
@@ -94,7 +94,7 @@ public class AECDbDispRepDisplayTheme : AECDbDispRep {
     IntPtr ret = CyneNix.AECDbDispRepDisplayTheme_createObject();
     AECDbDispRepDisplayTheme retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, true));
+      memoryTr.AddObject((AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, true));
       retObj = (AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, false);
     } else {
       retObj = (AECDbDispRepDisplayTheme)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDisplayTheme), ret, true);

@@ -47,7 +47,7 @@ public class AECDbDispRepDoor : AECDbDispRepOpeningBase {
     IntPtr ret = CyneNix.AECDbDispRepDoor_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDbDispRepDoor retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, true));
+      memoryTr.AddObject((AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, true));
       retObj = (AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, false);
     } else {
       retObj = (AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, true);
@@ -86,7 +86,7 @@ public class AECDbDispRepDoor : AECDbDispRepOpeningBase {
     IntPtr ret = CyneNix.AECDbDispRepDoor_createObject();
     AECDbDispRepDoor retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, true));
+      memoryTr.AddObject((AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, true));
       retObj = (AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, false);
     } else {
       retObj = (AECDbDispRepDoor)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoor), ret, true);

@@ -47,7 +47,7 @@ public class AECDbDispRepDoorElev : AECDbDispRepDoorModel {
     IntPtr ret = CyneNix.AECDbDispRepDoorElev_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDbDispRepDoorElev retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, true));
+      memoryTr.AddObject((AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, true));
       retObj = (AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, false);
     } else {
       retObj = (AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, true);
@@ -86,7 +86,7 @@ public class AECDbDispRepDoorElev : AECDbDispRepDoorModel {
     IntPtr ret = CyneNix.AECDbDispRepDoorElev_createObject();
     AECDbDispRepDoorElev retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, true));
+      memoryTr.AddObject((AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, true));
       retObj = (AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, false);
     } else {
       retObj = (AECDbDispRepDoorElev)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorElev), ret, true);

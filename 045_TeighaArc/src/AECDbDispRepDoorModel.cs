@@ -47,7 +47,7 @@ public class AECDbDispRepDoorModel : AECDbDispRepDoor {
     IntPtr ret = CyneNix.AECDbDispRepDoorModel_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDbDispRepDoorModel retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, true));
+      memoryTr.AddObject((AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, true));
       retObj = (AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, false);
     } else {
       retObj = (AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, true);
@@ -85,7 +85,7 @@ public class AECDbDispRepDoorModel : AECDbDispRepDoor {
     IntPtr ret = CyneNix.AECDbDispRepDoorModel_createObject();
     AECDbDispRepDoorModel retObj = null;
     if (memoryTr != null) {
-      memoryTr.AddObject((System.IDisposable)(AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, true));
+      memoryTr.AddObject((AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, true));
       retObj = (AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, false);
     } else {
       retObj = (AECDbDispRepDoorModel)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorModel), ret, true);

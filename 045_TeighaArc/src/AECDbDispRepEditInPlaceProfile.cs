@@ -55,7 +55,7 @@ public class AECDbDispRepEditInPlaceProfile : AECDbDispRep {
     // deletes the object.
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEditInPlaceProfile), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEditInPlaceProfile), cPtr, true));
       ret = (AECDbDispRepEditInPlaceProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEditInPlaceProfile), cPtr, false);
     }
     else
@@ -98,7 +98,7 @@ public class AECDbDispRepEditInPlaceProfile : AECDbDispRep {
     
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEditInPlaceProfile), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEditInPlaceProfile), cPtr, true));
       ret = (AECDbDispRepEditInPlaceProfile)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEditInPlaceProfile), cPtr, false);
     }
     else

@@ -51,7 +51,7 @@ public class AECDbDispRepEntRef : AECDbDispRep {
     // non-owning one. Without a transaction, the caller owns the result.
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEntRef), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEntRef), cPtr, true));
       ret = (AECDbDispRepEntRef)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEntRef), cPtr, false);
     }
     else
@@ -91,7 +91,7 @@ public class AECDbDispRepEntRef : AECDbDispRep {
     
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEntRef), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEntRef), cPtr, true));
       ret = (AECDbDispRepEntRef)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepEntRef), cPtr, false);
     }
     else

@@ -50,7 +50,7 @@ public class AECDbDispRepGridAssembly : AECDbDispRep {
     // free.
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepGridAssembly), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepGridAssembly), cPtr, true));
       ret = (AECDbDispRepGridAssembly)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepGridAssembly), cPtr, false);
     }
     else
@@ -91,7 +91,7 @@ public class AECDbDispRepGridAssembly : AECDbDispRep {
     
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepGridAssembly), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepGridAssembly), cPtr, true));
       ret = (AECDbDispRepGridAssembly)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepGridAssembly), cPtr, false);
     }
     else

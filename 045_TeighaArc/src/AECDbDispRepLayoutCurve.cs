@@ -49,7 +49,7 @@ public class AECDbDispRepLayoutCurve : AECDbDispRep {
     // Otherwise the returned wrapper owns it and must be disposed.
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepLayoutCurve), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepLayoutCurve), cPtr, true));
       ret = (AECDbDispRepLayoutCurve)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepLayoutCurve), cPtr, false);
     }
     else
@@ -89,7 +89,7 @@ public class AECDbDispRepLayoutCurve : AECDbDispRep {
     
     if(mt != null)
     {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepLayoutCurve), cPtr, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepLayoutCurve), cPtr, true));
       ret = (AECDbDispRepLayoutCurve)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepLayoutCurve), cPtr, false);
     }
     else

@@ -65,7 +65,7 @@ public class AECDbDispRepRailingPlan50 : AECDbDispRepRailingPlanCommon {
     // Inside a memory transaction, the owning wrapper goes to the transaction, which frees the
     // native object later, and the caller gets a second, non-owning wrapper for the same pointer.
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlan50), pRet, true));
+    mt.AddObject((AECDbDispRepRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlan50), pRet, true));
     ret = (AECDbDispRepRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlan50), pRet, false);
     }
     else
@@ -115,7 +115,7 @@ public class AECDbDispRepRailingPlan50 : AECDbDispRepRailingPlanCommon {
     IntPtr pRet = CyneNix.AECDbDispRepRailingPlan50_createObject();
     AECDbDispRepRailingPlan50 ret = null;
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlan50), pRet, true));
+    mt.AddObject((AECDbDispRepRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlan50), pRet, true));
     ret = (AECDbDispRepRailingPlan50)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlan50), pRet, false);
     }
     else

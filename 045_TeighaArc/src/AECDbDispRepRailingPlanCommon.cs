@@ -63,7 +63,7 @@ public class AECDbDispRepRailingPlanCommon : AECDbDispRepRailingPlan {
     // When a memory transaction is current, it takes the owning wrapper and the caller receives a
     // non-owning one for the same pointer, so the native object lives until the transaction ends.
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRailingPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlanCommon), pRet, true));
+    mt.AddObject((AECDbDispRepRailingPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlanCommon), pRet, true));
     ret = (AECDbDispRepRailingPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlanCommon), pRet, false);
     }
     else
@@ -112,7 +112,7 @@ public class AECDbDispRepRailingPlanCommon : AECDbDispRepRailingPlan {
     IntPtr pRet = CyneNix.AECDbDispRepRailingPlanCommon_createObject();
     AECDbDispRepRailingPlanCommon ret = null;
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRailingPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlanCommon), pRet, true));
+    mt.AddObject((AECDbDispRepRailingPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlanCommon), pRet, true));
     ret = (AECDbDispRepRailingPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingPlanCommon), pRet, false);
     }
     else

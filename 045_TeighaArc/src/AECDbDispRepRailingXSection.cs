@@ -60,7 +60,7 @@ public class AECDbDispRepRailingXSection : AECDbDispRepRailing {
     // An active memory transaction keeps the owning wrapper and frees it when it ends; the
     // caller's wrapper does not own the pointer.
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRailingXSection)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingXSection), pRet, true));
+    mt.AddObject((AECDbDispRepRailingXSection)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingXSection), pRet, true));
     ret = (AECDbDispRepRailingXSection)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingXSection), pRet, false);
     }
     else
@@ -108,7 +108,7 @@ public class AECDbDispRepRailingXSection : AECDbDispRepRailing {
     IntPtr pRet = CyneNix.AECDbDispRepRailingXSection_createObject();
     AECDbDispRepRailingXSection ret = null;
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRailingXSection)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingXSection), pRet, true));
+    mt.AddObject((AECDbDispRepRailingXSection)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingXSection), pRet, true));
     ret = (AECDbDispRepRailingXSection)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRailingXSection), pRet, false);
     }
     else

@@ -58,7 +58,7 @@ public class AECDbDispRepRoof : AECDbDispRep {
     // Inside a memory transaction, the transaction owns the native object and the returned wrapper
     // only refers to it.
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRoof)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoof), pRet, true));
+    mt.AddObject((AECDbDispRepRoof)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoof), pRet, true));
     ret = (AECDbDispRepRoof)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoof), pRet, false);
     }
     else
@@ -105,7 +105,7 @@ public class AECDbDispRepRoof : AECDbDispRep {
     IntPtr pRet = CyneNix.AECDbDispRepRoof_createObject();
     AECDbDispRepRoof ret = null;
     if (mt != null) {
-    mt.AddObject((IDisposable)(AECDbDispRepRoof)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoof), pRet, true));
+    mt.AddObject((AECDbDispRepRoof)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoof), pRet, true));
     ret = (AECDbDispRepRoof)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoof), pRet, false);
     }
     else

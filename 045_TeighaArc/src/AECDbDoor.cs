@@ -65,7 +65,7 @@ namespace Teigha.Arc {
             {
                 // Build and register the owning wrapper before creating the non-owning one that is
                 // returned, so the pointer always has exactly one owner.
-                transaction.AddObject((IDisposable)(AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, true));
+                transaction.AddObject((AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, true));
                 ret = (AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, false);
             }
             else
@@ -120,7 +120,7 @@ namespace Teigha.Arc {
             AECDbDoor ret = null;
             if (transaction != null)
             {
-                transaction.AddObject((IDisposable)(AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, true));
+                transaction.AddObject((AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, true));
                 ret = (AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, false);
             }
             else
@@ -186,7 +186,7 @@ namespace Teigha.Arc {
             AECDbDoor ret = null;
             if (transaction != null)
             {
-                transaction.AddObject((IDisposable)(AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, true));
+                transaction.AddObject((AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, true));
                 ret = (AECDbDoor)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDoor), objRef, false);
             }
             else
@@ -211,7 +211,7 @@ namespace Teigha.Arc {
             OdDbObjectId ret = null;
             if (transaction != null)
             {
-                transaction.AddObject((IDisposable)new OdDbObjectId(objRef, true));
+                transaction.AddObject(new OdDbObjectId(objRef, true));
                 ret = new OdDbObjectId(objRef, false);
             }
             else

@@ -64,7 +64,7 @@ public class AECDbListItem : AECDbDictRecord {
     // Without a transaction the caller's proxy owns it. Exactly one proxy owns the pointer in
     // either case, so it is deleted once.
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, true));
+      memoryTransaction.AddObject((AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, true));
       ret = (AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, false);
     } else {
       ret = (AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, true);
@@ -110,7 +110,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_createObject();
     AECDbListItem ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, true));
+      memoryTransaction.AddObject((AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, true));
       ret = (AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, false);
     } else {
       ret = (AECDbListItem)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbListItem), cPtr, true);
@@ -161,7 +161,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetAECDictionary__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -178,7 +178,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetAECDictionary__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -195,7 +195,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetAECDictionaryExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -209,7 +209,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetAECDictionaryExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -223,7 +223,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetStandardAECObject(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -240,7 +240,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -254,7 +254,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -268,7 +268,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_GetAECObjectExt(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -286,7 +286,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_CreateAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -300,7 +300,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_CreateAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -314,7 +314,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_CreateAECObjectExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -328,7 +328,7 @@ public class AECDbListItem : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbListItem_CreateAECObjectExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);

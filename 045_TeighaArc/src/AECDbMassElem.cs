@@ -55,7 +55,7 @@ namespace Teigha.Arc {
     if (mt != null) {
       // The owning wrapper is registered before the pending-exception check below. If the native
       // call failed, the transaction still holds and later releases that wrapper.
-      mt.AddObject((IDisposable)((AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true)));
+      mt.AddObject(((AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true)));
       // This wrapper is created with ownership false, so disposing it never deletes the native
       // object. The transaction's copy is the one that does.
       ret = (AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, false);
@@ -108,7 +108,7 @@ namespace Teigha.Arc {
     IntPtr ptr = CyneNix.AECDbMassElem_createObject();
     AECDbMassElem ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)((AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true)));
+      mt.AddObject(((AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true)));
       ret = (AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, false);
     } else {
       ret = (AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true);
@@ -346,7 +346,7 @@ namespace Teigha.Arc {
     if (mt != null) {
       // The owning id wrapper is handed to the transaction, which frees the native id when it
       // ends.
-      mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(ptr, true));
+      mt.AddObject(new Teigha.TD.OdDbObjectId(ptr, true));
       ret = new Teigha.TD.OdDbObjectId(ptr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(ptr, true);
@@ -369,7 +369,7 @@ namespace Teigha.Arc {
     IntPtr ptr = CyneNix.AECDbMassElem_GetEmbeddedProfile(swigCPtr);
     AECGeProfile ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)((AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true)));
+      mt.AddObject(((AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true)));
       ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, false);
     } else {
       ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true);
@@ -413,7 +413,7 @@ namespace Teigha.Arc {
     IntPtr ptr = CyneNix.AECDbMassElem_GetOwnerGroup(swigCPtr);
     Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(ptr, true));
+      mt.AddObject(new Teigha.TD.OdDbObjectId(ptr, true));
       ret = new Teigha.TD.OdDbObjectId(ptr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(ptr, true);
@@ -431,7 +431,7 @@ namespace Teigha.Arc {
     IntPtr ptr = CyneNix.AECDbMassElem_CreateAECObject(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idMassElemStyle));
     AECDbMassElem ret = null;
     if (mt != null) {
-      mt.AddObject((IDisposable)((AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true)));
+      mt.AddObject(((AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true)));
       ret = (AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, false);
     } else {
       ret = (AECDbMassElem)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbMassElem), ptr, true);

@@ -49,7 +49,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
       // Two wrappers are built over the same pointer: the owning one goes to the transaction and
       // the non-owning one to the caller. Disposing the returned object therefore never frees the
       // native object.
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)(AECDbProfileDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbProfileDef), cPtr, true));
+      _smartpointerTransactionDotnet.AddObject((AECDbProfileDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbProfileDef), cPtr, true));
       ret = (AECDbProfileDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbProfileDef), cPtr, false);
     } else {
       // Without a transaction the caller's wrapper owns the native object and must be disposed to
@@ -91,7 +91,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_createObject();
     AECDbProfileDef ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)(AECDbProfileDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbProfileDef), cPtr, true));
+      _smartpointerTransactionDotnet.AddObject((AECDbProfileDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbProfileDef), cPtr, true));
       ret = (AECDbProfileDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbProfileDef), cPtr, false);
     } else {
       ret = (AECDbProfileDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbProfileDef), cPtr, true);
@@ -140,7 +140,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     if(_smartpointerTransactionDotnet != null) {
       // Object ids follow the same ownership split: the transaction owns one wrapper and the
       // caller gets a non-owning one.
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -157,7 +157,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -175,7 +175,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -189,7 +189,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -206,7 +206,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -223,7 +223,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -237,7 +237,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -251,7 +251,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -269,7 +269,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -283,7 +283,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -300,7 +300,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -314,7 +314,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -332,7 +332,7 @@ public partial class AECDbProfileDef : AECDbDictRecord {
     global::System.IntPtr cPtr = CyneNix.AECDbProfileDef_GetProfile(swigCPtr);
     AECGeProfile ret = null;
     if(_smartpointerTransactionDotnet != null) {
-      _smartpointerTransactionDotnet.AddObject((global::System.IDisposable)(AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      _smartpointerTransactionDotnet.AddObject((AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     } else {
       ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);

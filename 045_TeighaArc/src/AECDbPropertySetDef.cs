@@ -50,7 +50,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
       // releases the native object when the transaction ends. The returned wrapper does not own
       // it, so disposing it frees nothing. With no transaction, the returned wrapper owns the
       // native object and the caller must dispose it.
-      odg.AddObject((IDisposable)((AECDbPropertySetDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPropertySetDef), cPtr, true)));
+      odg.AddObject(((AECDbPropertySetDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPropertySetDef), cPtr, true)));
       ret = (AECDbPropertySetDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPropertySetDef), cPtr, false);
     }
     else
@@ -93,7 +93,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     if (odg != null) {
       // This uses the same ownership split as cast. The native object lives until the transaction
       // ends, or until the caller disposes the result when no transaction is active.
-      odg.AddObject((IDisposable)((AECDbPropertySetDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPropertySetDef), cPtr, true)));
+      odg.AddObject(((AECDbPropertySetDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPropertySetDef), cPtr, true)));
       ret = (AECDbPropertySetDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPropertySetDef), cPtr, false);
     }
     else
@@ -161,7 +161,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
       // The object id follows the same transaction rule as cast. It is registered with the active
       // transaction and handed back as non-owning, or it is owned by the caller when no
       // transaction exists.
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -178,7 +178,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -195,7 +195,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -211,7 +211,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -230,7 +230,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -247,7 +247,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -263,7 +263,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -280,7 +280,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -297,7 +297,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -313,7 +313,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -329,7 +329,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -345,7 +345,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(cPtr, true)));
+      odg.AddObject((new Teigha.TD.OdDbObjectId(cPtr, true)));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else
@@ -432,7 +432,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetPropertyDefByPosition(swigCPtr, iPosition);
     AECPropertyDef ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      odg.AddObject((AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -452,7 +452,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetPropertyDefByIndex(swigCPtr, iIndex);
     AECPropertyDef ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      odg.AddObject((AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -471,7 +471,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetPropertyDefByName(swigCPtr, strName);
     AECPropertyDef ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      odg.AddObject((AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -490,7 +490,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_GetPropertyDefs(swigCPtr);
     AECImpArray ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      odg.AddObject((AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -509,7 +509,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_AddAutomatic(swigCPtr, strPropertyName);
     AECPropertyDef ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      odg.AddObject((AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else
@@ -528,7 +528,7 @@ public class AECDbPropertySetDef : AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbPropertySetDef_AddManual(swigCPtr, strPropertyName);
     AECPropertyDef ret = null;
     if (odg != null) {
-      odg.AddObject((IDisposable)(AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      odg.AddObject((AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECPropertyDef)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else

@@ -53,7 +53,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     // to the transaction, which releases it later, and the caller gets a non-owning one, so
     // disposing the returned object never frees the native object.
     if( mtr != null) {
-      mtr.AddObject((IDisposable)(AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
+      mtr.AddObject((AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
       rt = (AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, false);
     }
     else
@@ -90,7 +90,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_createObject();
     AECDbRoofSlabStyle rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)(AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
+      mtr.AddObject((AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
       rt = (AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, false);
     }
     else
@@ -139,7 +139,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     // The transaction takes the owning id wrapper and the caller receives a non-owning view, so
     // the id stays valid until the transaction ends, not until the caller drops it.
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -153,7 +153,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECDictionary__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null ) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -170,7 +170,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECDictionaryExt__SWIG_0(OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -184,7 +184,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECDictionaryExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -201,7 +201,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetStandardAECObject(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -218,7 +218,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -232,7 +232,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null ) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -246,7 +246,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECObjectExt(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -264,7 +264,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -278,7 +278,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -292,7 +292,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObjectExt__SWIG_0(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else
@@ -306,7 +306,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObjectExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mtr.AddObject(new OdDbObjectId(ret, true));
       rt = (OdDbObjectId)new OdDbObjectId(ret, false);
     }
     else

@@ -58,7 +58,7 @@ public class AECDbSlab : AECDbSlabBase {
 				    // and frees the object when it ends. The caller gets a non-owning wrapper, so
 				    // the object is freed only once.
 				    if (trans != null) {
-				      trans.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true));
+				      trans.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true));
 				      result = (AECDbSlab)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, false);
 				    } else {
 				      // With no transaction open, the caller's wrapper owns the object and must be
@@ -109,7 +109,7 @@ public class AECDbSlab : AECDbSlabBase {
 				    IntPtr objPtr = CyneNix.AECDbSlab_createObject();
 				    AECDbSlab result = null;
 				    if (trans != null) {
-				      trans.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true));
+				      trans.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true));
 				      result = (AECDbSlab)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, false);
 				    } else {
 				      result = (AECDbSlab)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true);
@@ -162,7 +162,7 @@ public class AECDbSlab : AECDbSlabBase {
 				    IntPtr objPtr = CyneNix.AECDbSlab_CreateAECObject(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idSlabStyle));
 				    AECDbSlab result = null;
 				    if (trans != null) {
-				      trans.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true));
+				      trans.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true));
 				      result = (AECDbSlab)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, false);
 				    } else {
 				      result = (AECDbSlab)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlab), objPtr, true);

@@ -62,7 +62,7 @@ public class AECDbStair : AECDbGeo {
     // then released when the transaction ends, so the returned wrapper must not be used after
     // that.
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -106,7 +106,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_createObject();
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -512,7 +512,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetWinderStyle(swigCPtr);
     Teigha.TD.OdDbObjectId ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable) new Teigha.TD.OdDbObjectId(cPtr, true));
+          autoTransac.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
           ret = new Teigha.TD.OdDbObjectId(cPtr, false);
         }
         else
@@ -557,7 +557,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetCalculatorData(swigCPtr);
     AECStairCalculatorData ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECStairCalculatorData)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+          autoTransac.AddObject((AECStairCalculatorData)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
           ret = (AECStairCalculatorData)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
         }
         else
@@ -575,7 +575,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetStairCreator(swigCPtr);
     AECStairCreator ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECStairCreator)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+          autoTransac.AddObject((AECStairCreator)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
           ret = (AECStairCreator)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
         }
         else
@@ -603,7 +603,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetComponentByIndex(swigCPtr, iIndex);
     AECStairComponent ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECStairComponent)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+          autoTransac.AddObject((AECStairComponent)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
           ret = (AECStairComponent)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
         }
         else
@@ -621,7 +621,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetComponents(swigCPtr);
     AECImpArray ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+          autoTransac.AddObject((AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
           ret = (AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
         }
         else
@@ -645,7 +645,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetSpanByIndex(swigCPtr, iIndex);
     AECStairFlightSpan ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECStairFlightSpan)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+          autoTransac.AddObject((AECStairFlightSpan)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
           ret = (AECStairFlightSpan)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
         }
         else
@@ -663,7 +663,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetInterferences(swigCPtr);
     AECImpArray ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+          autoTransac.AddObject((AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
           ret = (AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
         }
         else
@@ -678,7 +678,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_GetBodyModifiers(swigCPtr);
     AECImpArray ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+          autoTransac.AddObject((AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
           ret = (AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
         }
         else
@@ -789,7 +789,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_CreateAECObject(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idStairStyle));
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -808,7 +808,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_CreateStraight(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idStairStyle), dHeight, dWidth);
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -826,7 +826,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_CreateMulti(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idStairStyle), dHeight, dWidth, (int)eType, Teigha.FacetModeler.Contour2D.getCPtr(rBaseline));
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -843,7 +843,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_CreateSpiral__SWIG_0(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idStairStyle), dHeight, dWidth, Teigha.Core.OdGeVector2d.getCPtr(vRefVector).Handle, dRadius, bClockwise);
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -861,7 +861,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_CreateSpiral__SWIG_1(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idStairStyle), dHeight, dWidth, Teigha.Core.OdGeVector2d.getCPtr(vRefVector).Handle, dRadius);
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -878,7 +878,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_CreateUShaped__SWIG_0(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idStairStyle), dHeight, dWidth, Teigha.Core.OdGePoint2d.getCPtr(ptStart), Teigha.Core.OdGePoint2d.getCPtr(ptEnd), (int)eType, bClockwise);
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else
@@ -896,7 +896,7 @@ public class AECDbStair : AECDbGeo {
     IntPtr cPtr = CyneNix.AECDbStair_CreateUShaped__SWIG_1(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idStairStyle), dHeight, dWidth, Teigha.Core.OdGePoint2d.getCPtr(ptStart), Teigha.Core.OdGePoint2d.getCPtr(ptEnd), (int)eType);
     AECDbStair ret = null;
     if (autoTransac != null) {
-          autoTransac.AddObject((IDisposable)(AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
+          autoTransac.AddObject((AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, true));
           ret = (AECDbStair)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStair), cPtr, false);
         }
         else

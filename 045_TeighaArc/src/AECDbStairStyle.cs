@@ -60,7 +60,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     // to the transaction, which disposes it when the transaction ends, and the non-owning one is
     // returned, so the caller must not use it afterwards.
     if(mt != null) {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairStyle), ret, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairStyle), ret, true));
       obj = (AECDbStairStyle) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairStyle), ret, false);
     }
     else {
@@ -102,7 +102,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_createObject();
     AECDbStairStyle obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairStyle), ret, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairStyle), ret, true));
       obj = (AECDbStairStyle) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairStyle), ret, false);
     }
     else {
@@ -150,7 +150,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetAECDictionary__SWIG_0(OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -169,7 +169,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetAECDictionary__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -187,7 +187,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetAECDictionaryExt__SWIG_0(OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -202,7 +202,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetAECDictionaryExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -217,7 +217,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetStandardAECObject(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -236,7 +236,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -251,7 +251,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -266,7 +266,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetAECObjectExt(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -284,7 +284,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_CreateAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -302,7 +302,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_CreateAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -317,7 +317,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_CreateAECObjectExt__SWIG_0(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -332,7 +332,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_CreateAECObjectExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)new OdDbObjectId(ret, true));
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else {
@@ -565,7 +565,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     if(mt != null) {
       // The component is wrapped with the type its runtime class reports; the cast to
       // AECStairCompDef throws InvalidCastException if that type is not compatible.
-      mt.AddObject((IDisposable) Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECStairCompDef) Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {
@@ -584,7 +584,7 @@ public class AECDbStairStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbStairStyle_GetComponents(swigCPtr);
     AECImpArray obj = null;
     if(mt != null) {
-      mt.AddObject((IDisposable) Helpers.odrxCreateObjectInternal(ret, true));
+      mt.AddObject(Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECImpArray) Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {

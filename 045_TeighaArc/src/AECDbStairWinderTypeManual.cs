@@ -52,7 +52,7 @@ namespace Teigha.Arc {
         // owns it goes to the transaction, which frees it later, and the caller gets one that does
         // not own it. Disposing the returned wrapper therefore never frees the object while the
         // transaction still holds it.
-        t.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairWinderTypeManual), ptr, true));
+        t.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairWinderTypeManual), ptr, true));
         ret = (AECDbStairWinderTypeManual)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairWinderTypeManual), ptr, false);
       }
       else {
@@ -97,7 +97,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_createObject();
       AECDbStairWinderTypeManual ret = null;
       if(t != null) {
-        t.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairWinderTypeManual), ptr, true));
+        t.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairWinderTypeManual), ptr, true));
         ret = (AECDbStairWinderTypeManual)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbStairWinderTypeManual), ptr, false);
       }
       else {
@@ -142,7 +142,7 @@ namespace Teigha.Arc {
       if(t != null) {
         // Object ids follow the same rule: the transaction holds the owning copy and the caller
         // gets a non-owning one sharing the pointer.
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -162,7 +162,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_GetAECDictionary__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -181,7 +181,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_GetAECDictionaryExt__SWIG_0(OdDbObject.getCPtr(pObject), bCreateIfNotFound);
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -196,7 +196,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_GetAECDictionaryExt__SWIG_1(OdDbObject.getCPtr(pObject));
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -214,7 +214,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_GetStandardAECObject(OdDbDatabase.getCPtr(pDatabase));
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -233,7 +233,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_GetAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -251,7 +251,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_GetAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -266,7 +266,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_GetAECObjectExt(OdDbObject.getCPtr(pObject), strName);
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -285,7 +285,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_CreateAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -303,7 +303,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_CreateAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -321,7 +321,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_CreateAECObjectExt__SWIG_0(OdDbObject.getCPtr(pObject), strName);
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {
@@ -336,7 +336,7 @@ namespace Teigha.Arc {
       global::System.IntPtr ptr = CyneNix.AECDbStairWinderTypeManual_CreateAECObjectExt__SWIG_1(OdDbObject.getCPtr(pObject));
       OdDbObjectId ret = null;
       if(t != null) {
-        t.AddObject((IDisposable) new OdDbObjectId(ptr, true));
+        t.AddObject(new OdDbObjectId(ptr, true));
         ret = new OdDbObjectId(ptr, false);
       }
       else {

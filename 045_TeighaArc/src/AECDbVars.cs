@@ -49,7 +49,7 @@ AECDbVars ret = null;
 if (tr != null) {
 // Under a memory transaction two wrappers share the native pointer: the owning one goes to the
 // transaction, which frees it, and the caller gets a non-owning one.
-tr.AddObject((System.IDisposable)(AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, true));
+tr.AddObject((AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, true));
   ret = (AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, false);
 } else
   ret = (AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, true);
@@ -88,7 +88,7 @@ return ret;
         {
 			// Same split as in cast: the transaction keeps the owning wrapper and the returned
 			// wrapper does not own the native object.
-			tr.AddObject((System.IDisposable)(AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, true));
+			tr.AddObject((AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, true));
             ret = (AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, false);
         }
 		else ret = (AECDbVars)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVars), ptr, true);

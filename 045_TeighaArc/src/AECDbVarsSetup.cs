@@ -60,7 +60,7 @@ public class AECDbVarsSetup : AECDbVars {
     // non-owning one. The object is freed when the transaction ends, and disposing the returned
     // wrapper does not free it. Keep the returned wrapper only as long as the transaction lives.
     if(m0 != null){
-        m0.AddObject((IDisposable)(AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, true));
+        m0.AddObject((AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, true));
       ret = (AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, false);
       }
     // A native exception is recorded rather than thrown across the boundary. It is rethrown here,
@@ -101,7 +101,7 @@ public class AECDbVarsSetup : AECDbVars {
     AECDbVarsSetup ret = (m0 == null) ? (AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, true) : (AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, false);
 
     if(m0 != null){
-        m0.AddObject((IDisposable)(AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, true));
+        m0.AddObject((AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, true));
       ret = (AECDbVarsSetup)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbVarsSetup), smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -161,7 +161,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -178,7 +178,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -195,7 +195,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -208,7 +208,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -221,7 +221,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -238,7 +238,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -251,7 +251,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -264,7 +264,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -281,7 +281,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -294,7 +294,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -307,7 +307,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -320,7 +320,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObjectId ret = (m0 == null) ? new Teigha.TD.OdDbObjectId(smartPtrVal, true): new Teigha.TD.OdDbObjectId(smartPtrVal, false);
 
     if(m0 != null) {
-        m0.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(smartPtrVal, true));
+        m0.AddObject(new Teigha.TD.OdDbObjectId(smartPtrVal, true));
         ret = new Teigha.TD.OdDbObjectId(smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -704,7 +704,7 @@ public enum HistoryFlags {
     Teigha.TD.OdDbObject ret = (m0 == null) ? (Teigha.TD.OdDbObject)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.TD.OdDbObject), smartPtrVal, true) : (Teigha.TD.OdDbObject)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.TD.OdDbObject), smartPtrVal, false);
 
     if(m0 != null){
-        m0.AddObject((IDisposable)(Teigha.TD.OdDbObject)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.TD.OdDbObject), smartPtrVal, true));
+        m0.AddObject((Teigha.TD.OdDbObject)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.TD.OdDbObject), smartPtrVal, true));
       ret = (Teigha.TD.OdDbObject)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.TD.OdDbObject), smartPtrVal, false);
       }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();

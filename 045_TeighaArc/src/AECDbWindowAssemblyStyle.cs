@@ -55,7 +55,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
       // registered with the transaction, which frees the object when it ends, and the caller gets
       // a non-owning wrapper. Disposing the returned object therefore never frees native memory
       // while the transaction is active.
-      transaction.AddObject((IDisposable)(AECDbWindowAssemblyStyle)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbWindowAssemblyStyle), ptrToReturn, true));
+      transaction.AddObject((AECDbWindowAssemblyStyle)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbWindowAssemblyStyle), ptrToReturn, true));
       returnObj = (AECDbWindowAssemblyStyle)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbWindowAssemblyStyle), ptrToReturn, false);
     }
     else {
@@ -99,7 +99,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_createObject();
     AECDbWindowAssemblyStyle returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(AECDbWindowAssemblyStyle)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbWindowAssemblyStyle), ptrToReturn, true));
+      transaction.AddObject((AECDbWindowAssemblyStyle)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbWindowAssemblyStyle), ptrToReturn, true));
       returnObj = (AECDbWindowAssemblyStyle)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbWindowAssemblyStyle), ptrToReturn, false);
     }
     else {
@@ -145,7 +145,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -164,7 +164,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -182,7 +182,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -197,7 +197,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -216,7 +216,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -235,7 +235,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -250,7 +250,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -265,7 +265,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -284,7 +284,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -299,7 +299,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -314,7 +314,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -329,7 +329,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {
@@ -384,7 +384,7 @@ public class AECDbWindowAssemblyStyle : AECDbGridAssemblyStyle {
     IntPtr ptrToReturn = CyneNix.AECDbWindowAssemblyStyle_GetProfile(swigCPtr);
     Teigha.TD.OdDbObjectId returnObj = null;
     if (transaction != null) {
-      transaction.AddObject((IDisposable)(new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
+      transaction.AddObject((new Teigha.TD.OdDbObjectId(ptrToReturn, true)));
       returnObj = new Teigha.TD.OdDbObjectId(ptrToReturn, false);
     }
     else {

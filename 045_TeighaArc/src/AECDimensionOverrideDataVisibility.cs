@@ -53,7 +53,7 @@ public class AECDimensionOverrideDataVisibility : AECDimensionOverrideData {
     // disposing it never frees the object early.
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideDataVisibility)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDataVisibility), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideDataVisibility)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDataVisibility), cPtr, true ));
       ret = (AECDimensionOverrideDataVisibility)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDataVisibility), cPtr, false);
     }
     else
@@ -92,7 +92,7 @@ public class AECDimensionOverrideDataVisibility : AECDimensionOverrideData {
     AECDimensionOverrideDataVisibility ret = null;
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideDataVisibility)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDataVisibility), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideDataVisibility)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDataVisibility), cPtr, true ));
       ret = (AECDimensionOverrideDataVisibility)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDataVisibility), cPtr, false);
     }
     else

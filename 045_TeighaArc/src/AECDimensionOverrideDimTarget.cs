@@ -47,7 +47,7 @@ public class AECDimensionOverrideDimTarget : AECDimensionOverride {
     // ends.
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideDimTarget)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDimTarget), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideDimTarget)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDimTarget), cPtr, true ));
       ret = (AECDimensionOverrideDimTarget)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDimTarget), cPtr, false);
     }
     else
@@ -87,7 +87,7 @@ public class AECDimensionOverrideDimTarget : AECDimensionOverride {
     AECDimensionOverrideDimTarget ret = null;
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideDimTarget)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDimTarget), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideDimTarget)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDimTarget), cPtr, true ));
       ret = (AECDimensionOverrideDimTarget)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideDimTarget), cPtr, false);
     }
     else

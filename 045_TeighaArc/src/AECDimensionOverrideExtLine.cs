@@ -46,7 +46,7 @@ public class AECDimensionOverrideExtLine : AECDimensionOverride {
     // returned to the caller does not own it.
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
       ret = (AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, false);
     }
     else
@@ -81,7 +81,7 @@ public class AECDimensionOverrideExtLine : AECDimensionOverride {
     AECDimensionOverrideExtLine ret = null;
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
       ret = (AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, false);
     }
     else
@@ -123,7 +123,7 @@ public class AECDimensionOverrideExtLine : AECDimensionOverride {
     AECDimensionOverrideExtLine ret = null;
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
       ret = (AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, false);
     }
     else
@@ -145,7 +145,7 @@ public class AECDimensionOverrideExtLine : AECDimensionOverride {
     AECDimensionOverrideExtLine ret = null;
     if(memoryTr != null)
     {
-      memoryTr.AddObject((System.IDisposable)(AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
+      memoryTr.AddObject((AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, true ));
       ret = (AECDimensionOverrideExtLine)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideExtLine), cPtr, false);
     }
     else

@@ -57,7 +57,7 @@ public static AECDimensionOverrideKeyLogical cast(Teigha.Core.OdRxObject pObj) {
     // and the returned wrapper does not own the object. The transaction therefore releases the
     // object exactly once, and disposing the returned wrapper does not delete it.
     if (tr != null) {
-      tr.AddObject((IDisposable)(AECDimensionOverrideKeyLogical)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeyLogical), res, true));
+      tr.AddObject((AECDimensionOverrideKeyLogical)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeyLogical), res, true));
       ret = (AECDimensionOverrideKeyLogical)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeyLogical), res, false);
     } else {
       // With no transaction, the caller's wrapper owns the native object and must be disposed to
@@ -99,7 +99,7 @@ public static AECDimensionOverrideKeyLogical cast(Teigha.Core.OdRxObject pObj) {
     IntPtr res = CyneNix.AECDimensionOverrideKeyLogical_createObject();
     AECDimensionOverrideKeyLogical ret = null;
     if (tr != null) {
-      tr.AddObject((IDisposable)(AECDimensionOverrideKeyLogical)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeyLogical), res, true));
+      tr.AddObject((AECDimensionOverrideKeyLogical)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeyLogical), res, true));
       ret = (AECDimensionOverrideKeyLogical)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeyLogical), res, false);
     } else {
       ret = (AECDimensionOverrideKeyLogical)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeyLogical), res, true);

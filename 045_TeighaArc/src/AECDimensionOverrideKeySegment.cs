@@ -46,7 +46,7 @@ public static new AECDimensionOverrideKeySegment cast(Teigha.Core.OdRxObject pOb
     AECDimensionOverrideKeySegment ret = null;
     // A transaction-registered copy owns the object, and the returned wrapper is non-owning.
     if (tr != null) {
-      tr.AddObject((IDisposable)(AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, true));
+      tr.AddObject((AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, true));
       ret = (AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, false);
     } else {
       ret = (AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, true);
@@ -81,7 +81,7 @@ public static new AECDimensionOverrideKeySegment cast(Teigha.Core.OdRxObject pOb
     IntPtr res = CyneNix.AECDimensionOverrideKeySegment_createObject();
     AECDimensionOverrideKeySegment ret = null;
     if (tr != null) {
-      tr.AddObject((IDisposable)(AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, true));
+      tr.AddObject((AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, true));
       ret = (AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, false);
     } else {
       ret = (AECDimensionOverrideKeySegment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegment), res, true);

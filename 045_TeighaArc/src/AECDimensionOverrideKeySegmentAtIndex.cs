@@ -46,7 +46,7 @@ public static new AECDimensionOverrideKeySegmentAtIndex cast(Teigha.Core.OdRxObj
     IntPtr res = CyneNix.AECDimensionOverrideKeySegmentAtIndex_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDimensionOverrideKeySegmentAtIndex ret = null;
     if (tr != null) {
-      tr.AddObject((IDisposable)(AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, true));
+      tr.AddObject((AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, true));
       ret = (AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, false);
     } else {
       ret = (AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, true);
@@ -81,7 +81,7 @@ public static new AECDimensionOverrideKeySegmentAtIndex cast(Teigha.Core.OdRxObj
     IntPtr res = CyneNix.AECDimensionOverrideKeySegmentAtIndex_createObject();
     AECDimensionOverrideKeySegmentAtIndex ret = null;
     if (tr != null) {
-      tr.AddObject((IDisposable)(AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, true));
+      tr.AddObject((AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, true));
       ret = (AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, false);
     } else {
       ret = (AECDimensionOverrideKeySegmentAtIndex)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDimensionOverrideKeySegmentAtIndex), res, true);

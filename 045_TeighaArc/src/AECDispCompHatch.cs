@@ -23,7 +23,7 @@ public class AECDispCompHatch : AECDispCompEnt {
     // Without an open transaction the returned wrapper owns the native object itself and frees it
     // on dispose or finalization.
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret , true ) );
+      mt.AddObject( ( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret , true ) );
       rxobj = ( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret, false );
     } else {
       rxobj = ( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret, true );
@@ -106,7 +106,7 @@ public class AECDispCompHatch : AECDispCompEnt {
     IntPtr ret = CyneNix.AECDispCompHatch_createObject();
     AECDispCompHatch rxobj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret , true ) );
+      mt.AddObject( ( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret , true ) );
       rxobj = ( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret, false );
     } else {
       rxobj = ( AECDispCompHatch )Helpers.odrxCreateObjectInternalUniversal( typeof( AECDispCompHatch ), ret, true );

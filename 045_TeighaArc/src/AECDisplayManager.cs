@@ -83,7 +83,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplayConfigurationDictionaryId__SWIG_0(swigCPtr, bCreateIfNotFound);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -102,7 +102,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplayConfigurationDictionaryId__SWIG_1(swigCPtr);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -121,7 +121,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplaySetDictionaryId__SWIG_0(swigCPtr, bCreateIfNotFound);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -137,7 +137,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplaySetDictionaryId__SWIG_1(swigCPtr);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -156,7 +156,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplayRepresentationDictionaryId__SWIG_0(swigCPtr, bCreateIfNotFound);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -172,7 +172,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplayRepresentationDictionaryId__SWIG_1(swigCPtr);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -192,7 +192,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetCurrentDisplayConfiguration__SWIG_0(swigCPtr);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -208,7 +208,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetCurrentDisplayConfiguration__SWIG_1(swigCPtr, OdDbObjectId.getCPtr(idViewport));
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -228,7 +228,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplayRepresentation__SWIG_0(swigCPtr, OdRxClass.getCPtr(pDesc), strExtendedName);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -244,7 +244,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_GetDisplayRepresentation__SWIG_1(swigCPtr, OdRxClass.getCPtr(pDesc));
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -264,7 +264,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_UpdateDisplayRepresentation__SWIG_0(swigCPtr, OdRxClass.getCPtr(pDesc), strExtendedName);
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );
@@ -280,7 +280,7 @@ public class AECDisplayManager : IDisposable {
     IntPtr ret = CyneNix.AECDisplayManager_UpdateDisplayRepresentation__SWIG_1(swigCPtr, OdRxClass.getCPtr(pDesc));
     OdDbObjectId obj = null;
     if ( mt != null ) {
-      mt.AddObject( ( IDisposable )new OdDbObjectId( ret, true ) );
+      mt.AddObject( new OdDbObjectId( ret, true ) );
       obj = new OdDbObjectId( ret, false );
     } else {
       obj = new OdDbObjectId( ret, true );

@@ -60,7 +60,7 @@ public class AECGaCustomBlock : AECImpObj {
     AECGaCustomBlock ret = null;
     if(mt != null) {
       // Both wrappers share the same native pointer; only this owning one deletes it.
-      mt.AddObject((Teigha.Core.DisposableWrapper) (AECGaCustomBlock) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaCustomBlock), ptr, true));
+      mt.AddObject((AECGaCustomBlock) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaCustomBlock), ptr, true));
       ret = (AECGaCustomBlock) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaCustomBlock), ptr, false);
     }
     else {
@@ -101,7 +101,7 @@ public class AECGaCustomBlock : AECImpObj {
     IntPtr ptr = CyneNix.AECGaCustomBlock_createObject();
     AECGaCustomBlock ret = null;
     if(mt != null) {
-      mt.AddObject((Teigha.Core.DisposableWrapper) (AECGaCustomBlock) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaCustomBlock), ptr, true));
+      mt.AddObject((AECGaCustomBlock) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaCustomBlock), ptr, true));
       ret = (AECGaCustomBlock) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaCustomBlock), ptr, false);
     }
     else {

@@ -54,7 +54,7 @@ public class AECGaInterference : AECImpObj {
     IntPtr ptr = CyneNix.AECGaInterference_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECGaInterference ret = null;
     if(mt != null) {
-      mt.AddObject((Teigha.Core.DisposableWrapper) (AECGaInterference) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaInterference), ptr, true));
+      mt.AddObject((AECGaInterference) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaInterference), ptr, true));
       ret = (AECGaInterference) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaInterference), ptr, false);
     }
     else {
@@ -92,7 +92,7 @@ public class AECGaInterference : AECImpObj {
     IntPtr ptr = CyneNix.AECGaInterference_createObject();
     AECGaInterference ret = null;
     if(mt != null) {
-      mt.AddObject((Teigha.Core.DisposableWrapper) (AECGaInterference) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaInterference), ptr, true));
+      mt.AddObject((AECGaInterference) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaInterference), ptr, true));
       ret = (AECGaInterference) Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGaInterference), ptr, false);
     }
     else {

@@ -55,7 +55,7 @@ public class AECGeSlabEdge : AECGeSegment2d {
     if (odrxMemoryTransaction__ != null) {
       // Both wrappers wrap the same pointer; only the one in the transaction deletes it, so
       // disposing the returned one frees nothing.
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)(AECGeSlabEdge)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabEdge), cPtr, true));
+      odrxMemoryTransaction__.AddObject((AECGeSlabEdge)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabEdge), cPtr, true));
       ret = (AECGeSlabEdge)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabEdge), cPtr, false);
     }
     else {
@@ -96,7 +96,7 @@ public class AECGeSlabEdge : AECGeSegment2d {
     IntPtr cPtr = CyneNix.AECGeSlabEdge_createObject();
     AECGeSlabEdge ret;
     if (odrxMemoryTransaction__ != null) {
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)(AECGeSlabEdge)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabEdge), cPtr, true));
+      odrxMemoryTransaction__.AddObject((AECGeSlabEdge)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabEdge), cPtr, true));
       ret = (AECGeSlabEdge)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabEdge), cPtr, false);
     }
     else {
@@ -150,7 +150,7 @@ public class AECGeSlabEdge : AECGeSegment2d {
     IntPtr cPtr = CyneNix.AECGeSlabEdge_GetSlabEdgeStyle(swigCPtr);
     Teigha.TD.OdDbObjectId ret;
     if (odrxMemoryTransaction__ != null) {
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      odrxMemoryTransaction__.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {

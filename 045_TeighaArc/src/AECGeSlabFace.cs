@@ -48,7 +48,7 @@ public class AECGeSlabFace : AECImpObj {
     IntPtr cPtr = CyneNix.AECGeSlabFace_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECGeSlabFace ret;
     if (odrxMemoryTransaction__ != null) {
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)(AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
+      odrxMemoryTransaction__.AddObject((AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
       ret = (AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, false);
     }
     else {
@@ -83,7 +83,7 @@ public class AECGeSlabFace : AECImpObj {
     IntPtr cPtr = CyneNix.AECGeSlabFace_createObject();
     AECGeSlabFace ret;
     if (odrxMemoryTransaction__ != null) {
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)(AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
+      odrxMemoryTransaction__.AddObject((AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
       ret = (AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, false);
     }
     else {
@@ -128,7 +128,7 @@ public class AECGeSlabFace : AECImpObj {
     if (odrxMemoryTransaction__ != null) {
       // Inside a transaction the owning profile wrapper goes to the transaction; the returned one
       // does not free the profile.
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)(AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+      odrxMemoryTransaction__.AddObject((AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -147,7 +147,7 @@ public class AECGeSlabFace : AECImpObj {
     IntPtr cPtr = CyneNix.AECGeSlabFace_Create__SWIG_0(Teigha.Core.OdGeSegmentChain2d.getCPtr(rPolyline));
     AECGeSlabFace ret;
     if (odrxMemoryTransaction__ != null) {
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)(AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
+      odrxMemoryTransaction__.AddObject((AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
       ret = (AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, false);
     }
     else {
@@ -166,7 +166,7 @@ public class AECGeSlabFace : AECImpObj {
     IntPtr cPtr = CyneNix.AECGeSlabFace_Create__SWIG_1(Teigha.FacetModeler.Profile2D.getCPtr(rContour));
     AECGeSlabFace ret;
     if (odrxMemoryTransaction__ != null) {
-      odrxMemoryTransaction__.AddObject((global::System.IDisposable)(AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
+      odrxMemoryTransaction__.AddObject((AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, true));
       ret = (AECGeSlabFace)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECGeSlabFace), cPtr, false);
     }
     else {

@@ -56,7 +56,7 @@ namespace Teigha.Arc {
             // caller gets a non-owning wrapper for the same pointer. Disposing the result
             // therefore leaves the native object alive.
             if (mt != null) {
-                mt.AddObject((IDisposable)((AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
+                mt.AddObject(((AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
                 result = (AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, false);
             } else {
                 result = (AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true);
@@ -90,7 +90,7 @@ namespace Teigha.Arc {
             IntPtr _ret = CyneNix.AECImpAnchorTagToEnt_createObject();
             AECImpAnchorTagToEnt result = null;
             if (mt != null) {
-                mt.AddObject((IDisposable)((AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
+                mt.AddObject(((AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
                 result = (AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, false);
             } else {
                 result = (AECImpAnchorTagToEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true);

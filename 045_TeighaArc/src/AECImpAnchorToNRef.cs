@@ -60,7 +60,7 @@ namespace Teigha.Arc {
             // the owner, and the caller gets the non-owner. Without a transaction, the caller owns
             // the result and must dispose it, or leave that to the finalizer.
             if (mt != null) {
-                mt.AddObject((IDisposable)((AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
+                mt.AddObject(((AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
                 result = (AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, false);
             } else {
                 result = (AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true);
@@ -93,7 +93,7 @@ namespace Teigha.Arc {
             IntPtr _ret = CyneNix.AECImpAnchorToNRef_createObject();
             AECImpAnchorToNRef result = null;
             if (mt != null) {
-                mt.AddObject((IDisposable)((AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
+                mt.AddObject(((AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
                 result = (AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, false);
             } else {
                 result = (AECImpAnchorToNRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true);

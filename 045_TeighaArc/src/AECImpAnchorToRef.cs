@@ -58,7 +58,7 @@ namespace Teigha.Arc {
             // Inside a transaction the owning wrapper is handed to it, and the returned wrapper
             // does not own the object. Outside one, the returned wrapper owns it.
             if (mt != null) {
-                mt.AddObject((IDisposable)((AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
+                mt.AddObject(((AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
                 result = (AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, false);
             } else {
                 result = (AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true);
@@ -93,7 +93,7 @@ namespace Teigha.Arc {
             IntPtr _ret = CyneNix.AECImpAnchorToRef_createObject();
             AECImpAnchorToRef result = null;
             if (mt != null) {
-                mt.AddObject((IDisposable)((AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
+                mt.AddObject(((AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true)));
                 result = (AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, false);
             } else {
                 result = (AECImpAnchorToRef)Teigha.Core.Helpers.odrxCreateObjectInternal(_ret, true);

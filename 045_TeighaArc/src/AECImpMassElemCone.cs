@@ -58,7 +58,7 @@ public class AECImpMassElemCone : AECImpMassElem {
     // when the transaction ends. The caller gets a non-owning wrapper, so disposing it deletes
     // nothing.
     if(mt != null) {
-      mt.AddObject((IDisposable)((AECImpMassElemCone)Helpers.odrxCreateObjectInternal(cPtr, true)));
+      mt.AddObject(((AECImpMassElemCone)Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECImpMassElemCone)Helpers.odrxCreateObjectInternal(cPtr, false));
     }
     else
@@ -92,7 +92,7 @@ public class AECImpMassElemCone : AECImpMassElem {
     IntPtr cPtr = CyneNix.AECImpMassElemCone_createObject();
     AECImpMassElemCone ret = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)((AECImpMassElemCone)Helpers.odrxCreateObjectInternal(cPtr, true)));
+      mt.AddObject(((AECImpMassElemCone)Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECImpMassElemCone)Helpers.odrxCreateObjectInternal(cPtr, false));
     }
     else

@@ -60,7 +60,7 @@ public class AECImpMassElemCylinder : AECImpMassElem {
     // when the transaction ends. The returned one does not own it and must not outlive the
     // transaction.
     if(mt != null) {
-      mt.AddObject((IDisposable)((AECImpMassElemCylinder)Helpers.odrxCreateObjectInternal(cPtr, true)));
+      mt.AddObject(((AECImpMassElemCylinder)Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECImpMassElemCylinder)Helpers.odrxCreateObjectInternal(cPtr, false));
     }
     else
@@ -95,7 +95,7 @@ public class AECImpMassElemCylinder : AECImpMassElem {
     IntPtr cPtr = CyneNix.AECImpMassElemCylinder_createObject();
     AECImpMassElemCylinder ret = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)((AECImpMassElemCylinder)Helpers.odrxCreateObjectInternal(cPtr, true)));
+      mt.AddObject(((AECImpMassElemCylinder)Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECImpMassElemCylinder)Helpers.odrxCreateObjectInternal(cPtr, false));
     }
     else

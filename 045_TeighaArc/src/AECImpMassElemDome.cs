@@ -56,7 +56,7 @@ public class AECImpMassElemDome : AECImpMassElem {
     // With a transaction, the transaction owns and frees the object when it ends. The returned
     // wrapper is non-owning and must not be used after that point.
     if(mt != null) {
-      mt.AddObject((IDisposable)((AECImpMassElemDome)Helpers.odrxCreateObjectInternal(cPtr, true)));
+      mt.AddObject(((AECImpMassElemDome)Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECImpMassElemDome)Helpers.odrxCreateObjectInternal(cPtr, false));
     }
     else
@@ -90,7 +90,7 @@ public class AECImpMassElemDome : AECImpMassElem {
     IntPtr cPtr = CyneNix.AECImpMassElemDome_createObject();
     AECImpMassElemDome ret = null;
     if(mt != null) {
-      mt.AddObject((IDisposable)((AECImpMassElemDome)Helpers.odrxCreateObjectInternal(cPtr, true)));
+      mt.AddObject(((AECImpMassElemDome)Helpers.odrxCreateObjectInternal(cPtr, true)));
       ret = ((AECImpMassElemDome)Helpers.odrxCreateObjectInternal(cPtr, false));
     }
     else

@@ -66,7 +66,7 @@ public class AECImpMassElemGable : AECImpMassElem {
     // caller gets a second, non-owning wrapper over the same pointer, so disposing it leaves the
     // native object alive. With no transaction, the returned wrapper owns the object.
     if(temp != null) {
-      temp.AddObject((global::System.IDisposable)(__result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
+      temp.AddObject((__result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
       __result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     } else {
       __result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true);
@@ -109,7 +109,7 @@ public class AECImpMassElemGable : AECImpMassElem {
     // Ownership is split as in cast: under an open transaction, the caller's wrapper does not own
     // the new object.
     if(temp != null) {
-      temp.AddObject((global::System.IDisposable)(__result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
+      temp.AddObject((__result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
       __result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     } else {
       __result = (AECImpMassElemGable)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true);

@@ -64,7 +64,7 @@ public class AECImpMassElemIsoc : AECImpMassElem {
     // receives a non-owning one over the same pointer. Outside a transaction, the caller's wrapper
     // owns the object.
     if(temp != null) {
-      temp.AddObject((global::System.IDisposable)(__result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
+      temp.AddObject((__result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
       __result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     } else {
       __result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true);
@@ -108,7 +108,7 @@ public class AECImpMassElemIsoc : AECImpMassElem {
     // Ownership is split as in cast: inside a transaction, the returned wrapper does not own the
     // newly created object.
     if(temp != null) {
-      temp.AddObject((global::System.IDisposable)(__result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
+      temp.AddObject((__result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true)));
       __result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     } else {
       __result = (AECImpMassElemIsoc)global::Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true);

@@ -72,7 +72,7 @@ public class AECImpOpeningBase : AECImpGeo {
     // to the transaction, which disposes it, and the caller gets a non-owning one. Without a
     // transaction, the caller gets the only wrapper and owns it.
     if(trans != null) {
-      trans.AddObject((IDisposable)(AECImpOpeningBase)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+      trans.AddObject((AECImpOpeningBase)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       retObject = (AECImpOpeningBase)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
     }
     else
@@ -116,7 +116,7 @@ public class AECImpOpeningBase : AECImpGeo {
     AECImpOpeningBase retObject = null;
 
     if(trans != null) {
-      trans.AddObject((IDisposable)(AECImpOpeningBase)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+      trans.AddObject((AECImpOpeningBase)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       retObject = (AECImpOpeningBase)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
     }
     else

@@ -67,7 +67,7 @@ public class AECImpOpeningEndcapStyle : AECImpDictRecord {
     AECImpOpeningEndcapStyle retObject = null;
 
     if(trans != null) {
-      trans.AddObject((IDisposable)(AECImpOpeningEndcapStyle)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+      trans.AddObject((AECImpOpeningEndcapStyle)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       retObject = (AECImpOpeningEndcapStyle)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
     }
     else
@@ -107,7 +107,7 @@ public class AECImpOpeningEndcapStyle : AECImpDictRecord {
     AECImpOpeningEndcapStyle retObject = null;
 
     if(trans != null) {
-      trans.AddObject((IDisposable)(AECImpOpeningEndcapStyle)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
+      trans.AddObject((AECImpOpeningEndcapStyle)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       retObject = (AECImpOpeningEndcapStyle)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
     }
     else

@@ -52,7 +52,7 @@ public class AECLayoutVolume : AECImpObj {
     // object when it ends, and the caller gets a non-owning one. Disposing the returned object
     // therefore does not free it early.
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, true));
+      memoryTransaction.AddObject((AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, true));
       ret = (AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, false);
     } else {
       ret = (AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, true) ;
@@ -87,7 +87,7 @@ public class AECLayoutVolume : AECImpObj {
     IntPtr cPtr = CyneNix.AECLayoutVolume_createObject();
     AECLayoutVolume ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, true));
+      memoryTransaction.AddObject((AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, true));
       ret = (AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, false);
     } else {
       ret = (AECLayoutVolume)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLayoutVolume), cPtr, true) ;

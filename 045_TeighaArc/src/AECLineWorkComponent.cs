@@ -46,7 +46,7 @@ public class AECLineWorkComponent : AECImpObj {
     // With an active memory transaction, ownership goes to the transaction's wrapper and the
     // returned wrapper only borrows. Without one, the caller owns the object and must dispose it.
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, true));
+      memoryTransaction.AddObject((AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, true));
       ret = (AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, false);
     } else {
       ret = (AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, true) ;
@@ -83,7 +83,7 @@ public class AECLineWorkComponent : AECImpObj {
     // Same ownership split as in cast: the transaction frees the new object, and the caller's
     // reference is non-owning.
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, true));
+      memoryTransaction.AddObject((AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, true));
       ret = (AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, false);
     } else {
       ret = (AECLineWorkComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkComponent), cPtr, true) ;

@@ -65,7 +65,7 @@ public class AECLineWorkRule : AECImpObj {
     // In a transaction, the transaction owns the created wrapper and frees it when it ends. Do not
     // rely on the returned object outliving the transaction.
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, true));
+      memoryTransaction.AddObject((AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, true));
       ret = (AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, false);
     } else {
       ret = (AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, true) ;
@@ -97,7 +97,7 @@ public class AECLineWorkRule : AECImpObj {
     IntPtr cPtr = CyneNix.AECLineWorkRule_createObject();
     AECLineWorkRule ret = null;
     if (memoryTransaction != null) {
-      memoryTransaction.AddObject((IDisposable)(AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, true));
+      memoryTransaction.AddObject((AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, true));
       ret = (AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, false);
     } else {
       ret = (AECLineWorkRule)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECLineWorkRule), cPtr, true) ;

@@ -48,7 +48,7 @@ public class AECOverrideDispProps : Teigha.Arc.AECOverride {
     IntPtr _ret_swig = CyneNix.AECOverrideDispProps_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECOverrideDispProps _ret = null;
     if (_tmpc != null) {
-      _tmpc.AddObject((IDisposable)(AECOverrideDispProps)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideDispProps), _ret_swig, true));
+      _tmpc.AddObject((AECOverrideDispProps)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideDispProps), _ret_swig, true));
       _ret = (AECOverrideDispProps)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideDispProps), _ret_swig, false);
     }
     else
@@ -87,7 +87,7 @@ public class AECOverrideDispProps : Teigha.Arc.AECOverride {
     IntPtr _ret_swig = CyneNix.AECOverrideDispProps_createObject();
     AECOverrideDispProps _ret = null;
     if (_tmpc != null) {
-      _tmpc.AddObject((IDisposable)(AECOverrideDispProps)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideDispProps), _ret_swig, true));
+      _tmpc.AddObject((AECOverrideDispProps)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideDispProps), _ret_swig, true));
       _ret = (AECOverrideDispProps)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideDispProps), _ret_swig, false);
     }
     else

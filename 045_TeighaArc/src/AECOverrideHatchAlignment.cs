@@ -48,7 +48,7 @@ public class AECOverrideHatchAlignment : Teigha.Arc.AECOverride {
     IntPtr _ret_swig = CyneNix.AECOverrideHatchAlignment_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECOverrideHatchAlignment _ret = null;
     if (_tmpc != null) {
-      _tmpc.AddObject((IDisposable)(AECOverrideHatchAlignment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideHatchAlignment), _ret_swig, true));
+      _tmpc.AddObject((AECOverrideHatchAlignment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideHatchAlignment), _ret_swig, true));
       _ret = (AECOverrideHatchAlignment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideHatchAlignment), _ret_swig, false);
     }
     else
@@ -83,7 +83,7 @@ public class AECOverrideHatchAlignment : Teigha.Arc.AECOverride {
     IntPtr _ret_swig = CyneNix.AECOverrideHatchAlignment_createObject();
     AECOverrideHatchAlignment _ret = null;
     if (_tmpc != null) {
-      _tmpc.AddObject((IDisposable)(AECOverrideHatchAlignment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideHatchAlignment), _ret_swig, true));
+      _tmpc.AddObject((AECOverrideHatchAlignment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideHatchAlignment), _ret_swig, true));
       _ret = (AECOverrideHatchAlignment)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECOverrideHatchAlignment), _ret_swig, false);
     }
     else

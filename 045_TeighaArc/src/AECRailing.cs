@@ -51,7 +51,7 @@ namespace Teigha.Arc {
 	  // therefore touches released memory.
 	  if (mt != null)
 	  {
-	    mt.AddObject((IDisposable)((global::Teigha.Arc.AECRailing)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailing), tmpRet, true)));
+	    mt.AddObject(((global::Teigha.Arc.AECRailing)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailing), tmpRet, true)));
 	    ret = (global::Teigha.Arc.AECRailing)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailing), tmpRet, false);
 	  }
 	  else
@@ -97,7 +97,7 @@ namespace Teigha.Arc {
 	  global::Teigha.Arc.AECRailing ret = null;
 	  if (mt != null)
 	  {
-	    mt.AddObject((IDisposable)((global::Teigha.Arc.AECRailing)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailing), tmpRet, true)));
+	    mt.AddObject(((global::Teigha.Arc.AECRailing)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailing), tmpRet, true)));
 	    ret = (global::Teigha.Arc.AECRailing)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailing), tmpRet, false);
 	  }
 	  else

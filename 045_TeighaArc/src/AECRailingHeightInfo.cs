@@ -47,7 +47,7 @@ namespace Teigha.Arc {
 	  global::Teigha.Arc.AECRailingHeightInfo ret = null;
 	  if (mt != null)
 	  {
-	    mt.AddObject((IDisposable)((global::Teigha.Arc.AECRailingHeightInfo)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailingHeightInfo), tmpRet, true)));
+	    mt.AddObject(((global::Teigha.Arc.AECRailingHeightInfo)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailingHeightInfo), tmpRet, true)));
 	    ret = (global::Teigha.Arc.AECRailingHeightInfo)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailingHeightInfo), tmpRet, false);
 	  }
 	  else
@@ -87,7 +87,7 @@ namespace Teigha.Arc {
 	  global::Teigha.Arc.AECRailingHeightInfo ret = null;
 	  if (mt != null)
 	  {
-	    mt.AddObject((IDisposable)((global::Teigha.Arc.AECRailingHeightInfo)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailingHeightInfo), tmpRet, true)));
+	    mt.AddObject(((global::Teigha.Arc.AECRailingHeightInfo)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailingHeightInfo), tmpRet, true)));
 	    ret = (global::Teigha.Arc.AECRailingHeightInfo)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECRailingHeightInfo), tmpRet, false);
 	  }
 	  else

@@ -57,7 +57,7 @@ public class AECSDbDispPropsMemberPlanSketch : AECSDbDispPropsMemberPlan {
     // the object, and the caller receives a second wrapper that does not own it and must not
     // outlive the transaction. With no transaction, the caller's wrapper owns the object.
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECSDbDispPropsMemberPlanSketch)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberPlanSketch), __ret, true));
+      __mtrans.AddObject((AECSDbDispPropsMemberPlanSketch)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberPlanSketch), __ret, true));
       __wrapperRet = (AECSDbDispPropsMemberPlanSketch)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberPlanSketch), __ret, false);
     }
     else {
@@ -100,7 +100,7 @@ public class AECSDbDispPropsMemberPlanSketch : AECSDbDispPropsMemberPlan {
     IntPtr __ret = CyneNix.AECSDbDispPropsMemberPlanSketch_createObject();
     AECSDbDispPropsMemberPlanSketch __wrapperRet = null;
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECSDbDispPropsMemberPlanSketch)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberPlanSketch), __ret, true));
+      __mtrans.AddObject((AECSDbDispPropsMemberPlanSketch)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberPlanSketch), __ret, true));
       __wrapperRet = (AECSDbDispPropsMemberPlanSketch)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberPlanSketch), __ret, false);
     }
     else {
@@ -141,7 +141,7 @@ public class AECSDbDispPropsMemberPlanSketch : AECSDbDispPropsMemberPlan {
     IntPtr __ret = CyneNix.AECSDbDispPropsMemberPlanSketch_GetBeamComp(swigCPtr);
     AECDispCompEnt __wrapperRet = null;
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
+      __mtrans.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
       __wrapperRet = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     }
     else {
@@ -156,7 +156,7 @@ public class AECSDbDispPropsMemberPlanSketch : AECSDbDispPropsMemberPlan {
     IntPtr __ret = CyneNix.AECSDbDispPropsMemberPlanSketch_GetBraceComp(swigCPtr);
     AECDispCompEnt __wrapperRet = null;
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
+      __mtrans.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
       __wrapperRet = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     }
     else {

@@ -47,7 +47,7 @@ public class AECSDbDispPropsMemberProjected : AECSDbDispPropsMember {
     // With a transaction, that transaction owns and frees the object, and the returned wrapper is
     // a non-owning view valid only while the transaction lives.
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECSDbDispPropsMemberProjected)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberProjected), __ret, true));
+      __mtrans.AddObject((AECSDbDispPropsMemberProjected)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberProjected), __ret, true));
       __wrapperRet = (AECSDbDispPropsMemberProjected)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberProjected), __ret, false);
     }
     else {
@@ -84,7 +84,7 @@ public class AECSDbDispPropsMemberProjected : AECSDbDispPropsMember {
     IntPtr __ret = CyneNix.AECSDbDispPropsMemberProjected_createObject();
     AECSDbDispPropsMemberProjected __wrapperRet = null;
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECSDbDispPropsMemberProjected)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberProjected), __ret, true));
+      __mtrans.AddObject((AECSDbDispPropsMemberProjected)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberProjected), __ret, true));
       __wrapperRet = (AECSDbDispPropsMemberProjected)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispPropsMemberProjected), __ret, false);
     }
     else {
@@ -125,7 +125,7 @@ public class AECSDbDispPropsMemberProjected : AECSDbDispPropsMember {
     IntPtr __ret = CyneNix.AECSDbDispPropsMemberProjected_GetVisibleComponentByIndex(swigCPtr, iIndex);
     AECDispCompEnt __wrapperRet = null;
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
+      __mtrans.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
       __wrapperRet = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     }
     else {
@@ -143,7 +143,7 @@ public class AECSDbDispPropsMemberProjected : AECSDbDispPropsMember {
     IntPtr __ret = CyneNix.AECSDbDispPropsMemberProjected_GetHiddenVisibleComponentByIndex(swigCPtr, iIndex);
     AECDispCompEnt __wrapperRet = null;
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
+      __mtrans.AddObject((AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, true));
       __wrapperRet = (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(__ret, false);
     }
     else {

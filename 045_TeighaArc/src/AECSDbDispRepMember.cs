@@ -46,7 +46,7 @@ public class AECSDbDispRepMember : AECDbDispRep {
     // An active transaction takes the owning wrapper, and the caller receives a non-owning wrapper
     // tied to that transaction's lifetime.
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECSDbDispRepMember)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispRepMember), __ret, true));
+      __mtrans.AddObject((AECSDbDispRepMember)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispRepMember), __ret, true));
       __wrapperRet = (AECSDbDispRepMember)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispRepMember), __ret, false);
     }
     else {
@@ -83,7 +83,7 @@ public class AECSDbDispRepMember : AECDbDispRep {
     IntPtr __ret = CyneNix.AECSDbDispRepMember_createObject();
     AECSDbDispRepMember __wrapperRet = null;
     if (__mtrans != null) {
-      __mtrans.AddObject((global::System.IDisposable)(AECSDbDispRepMember)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispRepMember), __ret, true));
+      __mtrans.AddObject((AECSDbDispRepMember)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispRepMember), __ret, true));
       __wrapperRet = (AECSDbDispRepMember)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSDbDispRepMember), __ret, false);
     }
     else {

@@ -51,7 +51,7 @@ namespace Teigha.Arc {
           // non-owning view. That view must not be used after the transaction is disposed.
           if (mt != null)
           {
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeComponent), ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeComponent), ptr, true));
               ret = (AECSMemberNodeComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeComponent), ptr, false);
           }
           else
@@ -95,7 +95,7 @@ namespace Teigha.Arc {
           AECSMemberNodeComponent ret = null;
           if (mt != null)
           {
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeComponent), ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeComponent), ptr, true));
               ret = (AECSMemberNodeComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeComponent), ptr, false);
           }
           else
@@ -137,7 +137,7 @@ namespace Teigha.Arc {
           {
               // The node id is handed out under the same rule: the transaction owns it when one is
               // active, and otherwise the caller does.
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true));
               ret = (AECSMemberNodeId)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, false);
           }
           else

@@ -42,7 +42,7 @@ namespace Teigha.Arc {
           // invalid once the transaction is disposed.
           if (mt != null)
           {
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeId), ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeId), ptr, true));
               ret = (AECSMemberNodeId)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeId), ptr, false);
           }
           else
@@ -78,7 +78,7 @@ namespace Teigha.Arc {
           AECSMemberNodeId ret = null;
           if (mt != null)
           {
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeId), ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeId), ptr, true));
               ret = (AECSMemberNodeId)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeId), ptr, false);
           }
           else

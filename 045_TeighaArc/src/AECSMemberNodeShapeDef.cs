@@ -42,7 +42,7 @@ namespace Teigha.Arc {
           // wrap the same pointer.
           if (mt != null)
           {
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeShapeDef), ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeShapeDef), ptr, true));
               ret = (AECSMemberNodeShapeDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeShapeDef), ptr, false);
           }
           else
@@ -76,7 +76,7 @@ namespace Teigha.Arc {
           AECSMemberNodeShapeDef ret = null;
           if (mt != null)
           {
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeShapeDef), ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeShapeDef), ptr, true));
               ret = (AECSMemberNodeShapeDef)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSMemberNodeShapeDef), ptr, false);
           }
           else
@@ -115,7 +115,7 @@ namespace Teigha.Arc {
           {
               // With an active transaction, the profile wrapper returned to the caller does not
               // own the native profile and is valid only until the transaction ends.
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true));
               ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, false);
           }
           else
@@ -134,7 +134,7 @@ namespace Teigha.Arc {
           AECGeProfile ret = null;
           if (mt != null)
           {
-              mt.AddObject((System.IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true));
+              mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, true));
               ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(ptr, false);
           }
           else

@@ -150,7 +150,7 @@ public class AECScheduleTableCellFormat : AECImpObj {
     Teigha.Core.MemoryTransaction mt = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
     if (mt != null) {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
-      mt.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, true));
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, true));
       ret = (AECScheduleTableCellFormat)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, false);
     } else {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
@@ -193,7 +193,7 @@ public class AECScheduleTableCellFormat : AECImpObj {
     Teigha.Core.MemoryTransaction mt = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
     if (mt != null) {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_createObject();
-      mt.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, true));
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, true));
       ret = (AECScheduleTableCellFormat)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, false);
     } else {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_createObject();
@@ -274,7 +274,7 @@ public class AECScheduleTableCellFormat : AECImpObj {
     Teigha.Core.MemoryTransaction mt = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
     if (mt != null) {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_GetTextStyle(swigCPtr);
-      mt.AddObject((IDisposable)new Teigha.TD.OdDbObjectId(cPtr, true));
+      mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new global::Teigha.TD.OdDbObjectId(cPtr, false);
     } else {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_GetTextStyle(swigCPtr);
@@ -385,7 +385,7 @@ public class AECScheduleTableCellFormat : AECImpObj {
     Teigha.Core.MemoryTransaction mt = Teigha.Core.MemoryManager.GetMemoryManager().GetCurrentTransaction();
     if (mt != null) {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_GetOverridden(swigCPtr, AECScheduleTableCellFormatOverride.getCPtr(pCellFormatOverride));
-      mt.AddObject((IDisposable)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, true));
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, true));
       ret = (AECScheduleTableCellFormat)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECScheduleTableCellFormat), cPtr, false);
     } else {
       global::System.IntPtr cPtr = CyneNix.AECScheduleTableCellFormat_GetOverridden(swigCPtr, AECScheduleTableCellFormatOverride.getCPtr(pCellFormatOverride));
