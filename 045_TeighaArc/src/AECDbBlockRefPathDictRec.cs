@@ -116,7 +116,7 @@ public class AECDbBlockRefPathDictRec : AECDbDictRecord {
   public override OdRxObject queryX(OdRxClass protocolClass) {
     // The result is wrapped without ownership, and its managed type is resolved from the native
     // object instead of being fixed to this class.
-    OdRxObject ret = (OdRxObject)Helpers.odrxCreateObjectInternal(CyneNix.AECDbBlockRefPathDictRec_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
+    OdRxObject ret = Helpers.odrxCreateObjectInternal(CyneNix.AECDbBlockRefPathDictRec_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

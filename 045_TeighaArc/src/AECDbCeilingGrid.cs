@@ -97,7 +97,7 @@ public class AECDbCeilingGrid : AECDbLayoutGrid2d {
   /// <param name="protocolClass">The native pointer of OdRxClass</param>
   /// <returns>The OdRxObject</returns>
   public override OdRxObject queryX(OdRxClass protocolClass) {
-    OdRxObject ret = (OdRxObject)Helpers.odrxCreateObjectInternal(CyneNix.AECDbCeilingGrid_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
+    OdRxObject ret = Helpers.odrxCreateObjectInternal(CyneNix.AECDbCeilingGrid_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

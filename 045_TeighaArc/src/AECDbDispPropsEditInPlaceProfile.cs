@@ -120,7 +120,7 @@ public class AECDbDispPropsEditInPlaceProfile : AECDbDispProps {
   public override ushort GetAECType() {
     // The native value is narrowed to ushort; the bit-flag constants in the remarks all fit in 16
     // bits, with 0xFFFF meaning every state.
-    ushort ret = (ushort) CyneNix.AECDbDispPropsEditInPlaceProfile_GetAECType(swigCPtr);
+    ushort ret = CyneNix.AECDbDispPropsEditInPlaceProfile_GetAECType(swigCPtr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -269,7 +269,7 @@ namespace Teigha.Arc {
       // fails if that object is not an AECDispCompEnt.
       AECDispCompEnt ret = (mt != null) ? (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false) : (AECDispCompEnt)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true);
       if (mt != null) {
-        mt.AddObject((Teigha.Core.OdRxObject)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true));
       }
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
@@ -287,7 +287,7 @@ namespace Teigha.Arc {
     public virtual Teigha.Core.OdGiDrawable.DrawableType vb_drawableType() {
       // Forwards to the drawable interface so the drawable type can be overridden or queried
       // through a plain virtual method.
-      return (Teigha.Core.OdGiDrawable.DrawableType)((Teigha.Core.OdGiDrawable)this).drawableType();
+      return ((Teigha.Core.OdGiDrawable)this).drawableType();
     }
     private global::System.Runtime.InteropServices.HandleRef swigCPtr;
   }

@@ -58,7 +58,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static AECDbDispPropsOpeningSillPlan cast(OdRxObject pObj) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_cast(OdRxObject.getCPtr(pObj));
-    AECDbDispPropsOpeningSillPlan ret = (AECDbDispPropsOpeningSillPlan)null;
+    AECDbDispPropsOpeningSillPlan ret = null;
     if (mt != null) {
       // This owning wrapper is what releases the native object when the transaction is finished.
       mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsOpeningSillPlan), ptr, true));
@@ -106,7 +106,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static AECDbDispPropsOpeningSillPlan createObject() {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_createObject();
-    AECDbDispPropsOpeningSillPlan ret = (AECDbDispPropsOpeningSillPlan)null;
+    AECDbDispPropsOpeningSillPlan ret = null;
     if (mt != null) {
       mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsOpeningSillPlan), ptr, true));
       ret = (AECDbDispPropsOpeningSillPlan)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsOpeningSillPlan), ptr, false);
@@ -149,7 +149,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetAECDictionary(OdDbDatabase pDatabase, bool bCreateIfNotFound) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetAECDictionary__SWIG_0(OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -167,7 +167,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetAECDictionary(OdDbDatabase pDatabase) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetAECDictionary__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -185,7 +185,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetAECDictionaryExt(OdDbObject pObject, bool bCreateIfNotFound) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetAECDictionaryExt__SWIG_0(OdDbObject.getCPtr(pObject), bCreateIfNotFound);
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -199,7 +199,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetAECDictionaryExt(OdDbObject pObject) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetAECDictionaryExt__SWIG_1(OdDbObject.getCPtr(pObject));
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -216,7 +216,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetStandardAECObject(OdDbDatabase pDatabase) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetStandardAECObject(OdDbDatabase.getCPtr(pDatabase));
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -234,7 +234,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetAECObject(OdDbDatabase pDatabase, string strName) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -248,7 +248,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetAECObject(OdDbDatabase pDatabase) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -262,7 +262,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId GetAECObjectExt(OdDbObject pObject, string strName) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetAECObjectExt(OdDbObject.getCPtr(pObject), strName);
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -280,7 +280,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId CreateAECObject(OdDbDatabase pDatabase, string strName) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_CreateAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -294,7 +294,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId CreateAECObject(OdDbDatabase pDatabase) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_CreateAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -308,7 +308,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId CreateAECObjectExt(OdDbObject pObject, string strName) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_CreateAECObjectExt__SWIG_0(OdDbObject.getCPtr(pObject), strName);
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -322,7 +322,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public static OdDbObjectId CreateAECObjectExt(OdDbObject pObject) {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_CreateAECObjectExt__SWIG_1(OdDbObject.getCPtr(pObject));
-    OdDbObjectId ret = (OdDbObjectId)null;
+    OdDbObjectId ret = null;
     if (mt != null) {
       mt.AddObject(new OdDbObjectId(ptr, true));
       ret = new OdDbObjectId(ptr, false);
@@ -345,7 +345,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public AECDispCompEnt GetSillAComp() {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetSillAComp(swigCPtr);
-    AECDispCompEnt ret = (AECDispCompEnt)null;
+    AECDispCompEnt ret = null;
     if (mt != null) {
       // The wrapper type is chosen from the native object's runtime class, and the cast below
       // requires it to be an AECDispCompEnt.
@@ -364,7 +364,7 @@ public class AECDbDispPropsOpeningSillPlan : AECDbDispProps {
   public AECDispCompEnt GetSillBComp() {
     MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
     IntPtr ptr = CyneNix.AECDbDispPropsOpeningSillPlan_GetSillBComp(swigCPtr);
-    AECDispCompEnt ret = (AECDispCompEnt)null;
+    AECDispCompEnt ret = null;
     if (mt != null) {
       mt.AddObject(Helpers.odrxCreateObjectInternal(ptr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ptr, false);

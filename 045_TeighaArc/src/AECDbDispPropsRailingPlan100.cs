@@ -52,15 +52,15 @@ namespace Teigha.Arc {
             if (mt != null) {
                 // This wrapper takes ownership (true) so that the transaction is the single party
                 // responsible for deleting the native object.
-                mt.AddObject((AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true));
+                mt.AddObject((AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), cPtr, true));
                 // The caller's wrapper is created non-owning (false). It must not be used after
                 // the transaction that holds the owner has been disposed.
-                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, false);
+                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), cPtr, false);
             }
             else {
                 // With no transaction active, the caller's wrapper owns the native object and
                 // deletes it on Dispose or finalization.
-                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true);
+                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), cPtr, true);
             }
             // The pending native error is checked only after the wrapper exists. If it throws, the
             // wrapper just built is not returned, and an owning wrapper is left for finalization.
@@ -71,7 +71,7 @@ namespace Teigha.Arc {
         public static Teigha.Core.OdRxClass desc() {
             // The class descriptor is wrapped non-owning (false) because the native runtime keeps
             // it alive; disposing the wrapper does not delete it.
-            Teigha.Core.OdRxClass ret = (Teigha.Core.OdRxClass)(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Core.OdRxClass), (IntPtr)CyneNix.AECDbDispPropsRailingPlan100_desc(), false));
+            Teigha.Core.OdRxClass ret = (Teigha.Core.OdRxClass)(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Core.OdRxClass), CyneNix.AECDbDispPropsRailingPlan100_desc(), false));
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
         }
@@ -79,7 +79,7 @@ namespace Teigha.Arc {
         public override Teigha.Core.OdRxClass isA() {
             // The descriptor of the object's actual runtime class is likewise wrapped without
             // ownership.
-            Teigha.Core.OdRxClass ret = (Teigha.Core.OdRxClass)(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Core.OdRxClass), (IntPtr)CyneNix.AECDbDispPropsRailingPlan100_isA(swigCPtr), false));
+            Teigha.Core.OdRxClass ret = (Teigha.Core.OdRxClass)(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Core.OdRxClass), CyneNix.AECDbDispPropsRailingPlan100_isA(swigCPtr), false));
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
         }
@@ -87,7 +87,7 @@ namespace Teigha.Arc {
         public override Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
             // The returned protocol extension is wrapped without ownership and may be null if the
             // class does not provide the protocol.
-            Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal((IntPtr)CyneNix.AECDbDispPropsRailingPlan100_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
+            Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispPropsRailingPlan100_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
         }
@@ -101,11 +101,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_createObject();
             AECDbDispPropsRailingPlan100 ret = null;
             if (mt != null) {
-                mt.AddObject((AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true));
-                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, false);
+                mt.AddObject((AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), cPtr, true));
+                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), cPtr, false);
             }
             else {
-                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), (IntPtr)cPtr, true);
+                ret = (AECDbDispPropsRailingPlan100)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsRailingPlan100), cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -156,11 +156,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -171,11 +171,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -189,11 +189,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -204,11 +204,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -222,11 +222,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -241,11 +241,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -256,11 +256,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -275,11 +275,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -294,11 +294,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -309,11 +309,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -327,11 +327,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;
@@ -342,11 +342,11 @@ namespace Teigha.Arc {
             IntPtr cPtr = CyneNix.AECDbDispPropsRailingPlan100_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
             Teigha.TD.OdDbObjectId ret = null;
             if (mt != null) {
-                mt.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true));
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, false);
+                mt.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
+                ret = new Teigha.TD.OdDbObjectId(cPtr, false);
             }
             else {
-                ret = (Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId((IntPtr)cPtr, true);
+                ret = new Teigha.TD.OdDbObjectId(cPtr, true);
             }
             if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
             return ret;

@@ -83,7 +83,7 @@ namespace Teigha.Arc {
     public static AECDbDispPropsStairPlan cast(OdRxObject pObj) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_cast(OdRxObject.getCPtr(pObj));
-      AECDbDispPropsStairPlan ret = (AECDbDispPropsStairPlan)null;
+      AECDbDispPropsStairPlan ret = null;
       if(mt != null) {
         // With a memory transaction open, two wrappers are built over the same native pointer. The
         // one given to the transaction owns it and releases it when the transaction ends. The one
@@ -131,7 +131,7 @@ namespace Teigha.Arc {
     public static AECDbDispPropsStairPlan createObject() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_createObject();
-      AECDbDispPropsStairPlan ret = (AECDbDispPropsStairPlan)null;
+      AECDbDispPropsStairPlan ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDbDispPropsStairPlan) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan), tmp, true));
         ret = (AECDbDispPropsStairPlan) Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlan), tmp, false);
@@ -182,7 +182,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetAECDictionary(OdDbDatabase pDatabase, bool bCreateIfNotFound) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetAECDictionary__SWIG_0(OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -201,7 +201,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetAECDictionary(OdDbDatabase pDatabase) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetAECDictionary__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -217,7 +217,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetAECDictionaryExt(OdDbObject pObject, bool bCreateIfNotFound) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetAECDictionaryExt__SWIG_0(OdDbObject.getCPtr(pObject), bCreateIfNotFound);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -233,7 +233,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetAECDictionaryExt(OdDbObject pObject) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetAECDictionaryExt__SWIG_1(OdDbObject.getCPtr(pObject));
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -249,7 +249,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetStandardAECObject(OdDbDatabase pDatabase) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetStandardAECObject(OdDbDatabase.getCPtr(pDatabase));
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -269,7 +269,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetAECObject(OdDbDatabase pDatabase, string strName) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -285,7 +285,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetAECObject(OdDbDatabase pDatabase) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -301,7 +301,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId GetAECObjectExt(OdDbObject pObject, string strName) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetAECObjectExt(OdDbObject.getCPtr(pObject), strName);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -321,7 +321,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId CreateAECObject(OdDbDatabase pDatabase, string strName) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_CreateAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -337,7 +337,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId CreateAECObject(OdDbDatabase pDatabase) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_CreateAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -353,7 +353,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId CreateAECObjectExt(OdDbObject pObject, string strName) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_CreateAECObjectExt__SWIG_0(OdDbObject.getCPtr(pObject), strName);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -369,7 +369,7 @@ namespace Teigha.Arc {
     public static OdDbObjectId CreateAECObjectExt(OdDbObject pObject) {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_CreateAECObjectExt__SWIG_1(OdDbObject.getCPtr(pObject));
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -390,7 +390,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetRiserUpComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetRiserUpComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         // Inside a transaction, the transaction owns this component wrapper. The returned one is a
         // non-owning view that must not be used after the transaction ends.
@@ -408,7 +408,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetNosingUpComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetNosingUpComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -424,7 +424,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetPathUpComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetPathUpComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -440,7 +440,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetOutlineUpComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetOutlineUpComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -456,7 +456,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetRiserNumbersUpComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetRiserNumbersUpComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -472,7 +472,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetStringerUpComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetStringerUpComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -488,7 +488,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetStringerFacetsUpComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetStringerFacetsUpComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -508,7 +508,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetRiserDownComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetRiserDownComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -524,7 +524,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetNosingDownComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetNosingDownComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -540,7 +540,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetPathDownComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetPathDownComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -556,7 +556,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetOutlineDownComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetOutlineDownComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -572,7 +572,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetRiserNumbersDownComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetRiserNumbersDownComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -588,7 +588,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetStringerDownComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetStringerDownComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -604,7 +604,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetStringerFacetsDownComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetStringerFacetsDownComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -624,7 +624,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetRiserAboveCutPlaneComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetRiserAboveCutPlaneComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -640,7 +640,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetNosingAboveCutPlaneComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetNosingAboveCutPlaneComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -656,7 +656,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetPathAboveCutPlaneComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetPathAboveCutPlaneComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -672,7 +672,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetOutlineAboveCutPlaneComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetOutlineAboveCutPlaneComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -688,7 +688,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetRiserNumbersAboveCutPlaneComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetRiserNumbersAboveCutPlaneComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -704,7 +704,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetStringerAboveCutPlaneComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetStringerAboveCutPlaneComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -720,7 +720,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetStringerFacetsAboveCutPlaneComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetStringerFacetsAboveCutPlaneComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -736,7 +736,7 @@ namespace Teigha.Arc {
     public AECDispCompEnt GetWarningComp() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetWarningComp(swigCPtr);
-      AECDispCompEnt ret = (AECDispCompEnt)null;
+      AECDispCompEnt ret = null;
       if(mt != null) {
         mt.AddObject(ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, true));
         ret = (AECDispCompEnt) Helpers.odrxCreateObjectInternal(tmp, false);
@@ -856,7 +856,7 @@ namespace Teigha.Arc {
     public OdDbObjectId GetBreakMarkBlock() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetBreakMarkBlock(swigCPtr);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -925,7 +925,7 @@ namespace Teigha.Arc {
     public OdDbObjectId GetArrowDimStyle() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetArrowDimStyle(swigCPtr);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);
@@ -946,7 +946,7 @@ namespace Teigha.Arc {
     public OdDbObjectId GetTextStyle() {
       MemoryTransaction mt = MemoryManager.GetMemoryManager().GetCurrentTransaction();
       global::System.IntPtr tmp = CyneNix.AECDbDispPropsStairPlan_GetTextStyle(swigCPtr);
-      OdDbObjectId ret = (OdDbObjectId)null;
+      OdDbObjectId ret = null;
       if(mt != null) {
         mt.AddObject(ret = new OdDbObjectId(tmp, true));
         ret = new OdDbObjectId(tmp, false);

@@ -61,7 +61,7 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
       // object when the transaction ends, and the caller gets a non-owning wrapper over the same
       // pointer. Disposing the returned object therefore does not delete the native object; it
       // stays valid only until the transaction ends.
-      tr.AddObject((Teigha.Core.OdRxObject)(AECDbDispPropsWindowPlan50)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsWindowPlan50), ret, true));
+      tr.AddObject((AECDbDispPropsWindowPlan50)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsWindowPlan50), ret, true));
       res = (AECDbDispPropsWindowPlan50)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsWindowPlan50), ret, false);
     }
     else {
@@ -109,7 +109,7 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     AECDbDispPropsWindowPlan50 res = null;
 
     if (tr != null) {
-      tr.AddObject((Teigha.Core.OdRxObject)(AECDbDispPropsWindowPlan50)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsWindowPlan50), ret, true));
+      tr.AddObject((AECDbDispPropsWindowPlan50)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsWindowPlan50), ret, true));
       res = (AECDbDispPropsWindowPlan50)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsWindowPlan50), ret, false);
     }
     else {
@@ -162,11 +162,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     if (tr != null) {
       // The transaction holds the owning copy of the id, and the returned copy shares the same
       // native id without freeing it.
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -186,11 +186,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -210,11 +210,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -231,11 +231,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -252,11 +252,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -273,11 +273,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -294,11 +294,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -315,11 +315,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -340,11 +340,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -361,11 +361,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -382,11 +382,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -403,11 +403,11 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     OdDbObjectId res = null;
 
     if (tr != null) {
-      tr.AddObject((OdDbObjectId)(new OdDbObjectId(ret, true)));
-      res = (OdDbObjectId)(new OdDbObjectId(ret, false));
+      tr.AddObject((new OdDbObjectId(ret, true)));
+      res = (new OdDbObjectId(ret, false));
     }
     else {
-      res = (OdDbObjectId)(new OdDbObjectId(ret, true));
+      res = (new OdDbObjectId(ret, true));
     }
 
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -430,7 +430,7 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     if (tr != null) {
       // Parts are built through odrxCreateObjectInternal, which gives the most-derived wrapper the
       // native class reports, not simply AECDispCompEnt.
-      tr.AddObject((OdRxObject)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      tr.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       res = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {
@@ -451,7 +451,7 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     AECDispCompEnt res = null;
 
     if (tr != null) {
-      tr.AddObject((OdRxObject)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      tr.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       res = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {
@@ -472,7 +472,7 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     AECDispCompEnt res = null;
 
     if (tr != null) {
-      tr.AddObject((OdRxObject)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      tr.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       res = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {
@@ -493,7 +493,7 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     AECDispCompEnt res = null;
 
     if (tr != null) {
-      tr.AddObject((OdRxObject)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      tr.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       res = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {
@@ -514,7 +514,7 @@ public class AECDbDispPropsWindowPlan50 : AECDbDispPropsWindow {
     AECDispCompEnt res = null;
 
     if (tr != null) {
-      tr.AddObject((OdRxObject)(AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
+      tr.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, true));
       res = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {

@@ -78,7 +78,7 @@ public class AECDbDispPropsXSectionCmn : AECDbDispProps {
   public override OdRxObject queryX(OdRxClass protocolClass) {
     // The result's managed type is picked from the native object, and the wrapper does not own it.
     // It may be null when the protocol is not supported.
-    OdRxObject ret = (OdRxObject) Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispPropsXSectionCmn_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
+    OdRxObject ret = Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispPropsXSectionCmn_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

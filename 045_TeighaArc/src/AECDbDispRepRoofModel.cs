@@ -84,7 +84,7 @@ namespace Teigha.Arc {
       public override Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
         // The extension object is wrapped without ownership, so disposing it never frees the
         // native object.
-        Teigha.Core.OdRxObject ret = (Teigha.Core.OdRxObject)(Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispRepRoofModel_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false));
+        Teigha.Core.OdRxObject ret = (Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispRepRoofModel_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false));
         if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
         return ret;
       }

@@ -76,7 +76,7 @@ namespace Teigha.Arc {
 
       public override Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
         // The extension result is wrapped without ownership.
-        Teigha.Core.OdRxObject ret = (Teigha.Core.OdRxObject)(Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispRepRoofPlan100_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false));
+        Teigha.Core.OdRxObject ret = (Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispRepRoofPlan100_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false));
         if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
         return ret;
       }

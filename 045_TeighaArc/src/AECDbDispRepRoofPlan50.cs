@@ -75,7 +75,7 @@ namespace Teigha.Arc {
 
       public override Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
         // The extension result is non-owning.
-        Teigha.Core.OdRxObject ret = (Teigha.Core.OdRxObject)(Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispRepRoofPlan50_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false));
+        Teigha.Core.OdRxObject ret = (Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECDbDispRepRoofPlan50_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false));
         if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
         return ret;
       }

@@ -58,11 +58,11 @@ namespace Teigha.Arc {
       // the returned wrapper is disposed.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , intPtr, true ) );
       // Native errors are queued rather than thrown across the interop boundary; they are rethrown
       // here after the wrapper exists.
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -72,13 +72,13 @@ namespace Teigha.Arc {
     public static OdRxClass desc() {
       // The class descriptor is wrapped without ownership because the native class registry keeps
       // it.
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowElev_desc(), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowElev_desc(), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
 
     public override OdRxClass isA() {
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowElev_isA(swigCPtr), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowElev_isA(swigCPtr), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -97,11 +97,11 @@ namespace Teigha.Arc {
       // the only owner.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowElev) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowElev) , intPtr, true ) );
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }

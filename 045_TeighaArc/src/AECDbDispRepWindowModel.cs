@@ -52,11 +52,11 @@ namespace Teigha.Arc {
       // the native object; the returned one borrows it and must not outlive the transaction.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , intPtr, true ) );
       // Any exception recorded during the native call is rethrown only after wrapping, so the
       // wrapper may already exist when the throw happens.
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -66,13 +66,13 @@ namespace Teigha.Arc {
     public static OdRxClass desc() {
       // The descriptor is borrowed from the native class registry and is never deleted through
       // this wrapper.
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowModel_desc(), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowModel_desc(), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
 
     public override OdRxClass isA() {
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowModel_isA(swigCPtr), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowModel_isA(swigCPtr), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -93,11 +93,11 @@ namespace Teigha.Arc {
       // when one is open.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowModel) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowModel) , intPtr, true ) );
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }

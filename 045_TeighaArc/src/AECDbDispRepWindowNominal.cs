@@ -54,11 +54,11 @@ namespace Teigha.Arc {
       // transaction and the borrowing one goes to the caller.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , intPtr, true ) );
       // Errors raised on the native side are queued and surface here as a managed exception.
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
@@ -66,13 +66,13 @@ namespace Teigha.Arc {
 
     public static OdRxClass desc() {
       // The class descriptor belongs to the native registry, so it is wrapped without ownership.
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowNominal_desc(), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowNominal_desc(), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
 
     public override OdRxClass isA() {
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowNominal_isA(swigCPtr), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowNominal_isA(swigCPtr), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -91,11 +91,11 @@ namespace Teigha.Arc {
       // the caller only borrows it.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowNominal) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowNominal) , intPtr, true ) );
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -52,11 +52,11 @@ namespace Teigha.Arc {
       // frees it, so the wrapper must not be used afterwards.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , intPtr, true ) );
       // Pending native exceptions are rethrown only after the wrapper objects have been created.
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
@@ -64,13 +64,13 @@ namespace Teigha.Arc {
 
     public static OdRxClass desc() {
       // The descriptor is wrapped as borrowed because the native class registry owns it.
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowPlan_desc(), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowPlan_desc(), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
 
     public override OdRxClass isA() {
-      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , (IntPtr)CyneNix.AECDbDispRepWindowPlan_isA(swigCPtr), false ));
+      OdRxClass ret = ((OdRxClass) Helpers.odrxCreateObjectInternalUniversal( typeof(OdRxClass) , CyneNix.AECDbDispRepWindowPlan_isA(swigCPtr), false ));
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -89,11 +89,11 @@ namespace Teigha.Arc {
       // owner.
       if ( mt != null )
       {
-        mt.AddObject(((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , (IntPtr)intPtr, true ) ));
-        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , (IntPtr)intPtr, false ) );
+        mt.AddObject(((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , intPtr, true ) ));
+        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , intPtr, false ) );
       }
       else
-        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , (IntPtr)intPtr, true ) );
+        ret = ((AECDbDispRepWindowPlan) Helpers.odrxCreateObjectInternalUniversal( typeof(AECDbDispRepWindowPlan) , intPtr, true ) );
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }

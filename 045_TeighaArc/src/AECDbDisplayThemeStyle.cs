@@ -129,7 +129,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     if (mt != null) {
       // The object id is a value wrapper. It is still allocated natively, so under a transaction
       // one owning copy is registered and a non-owning copy is returned.
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -143,7 +143,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECDictionary__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -161,7 +161,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECDictionaryExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -175,7 +175,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECDictionaryExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -192,7 +192,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetStandardAECObject(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -210,7 +210,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -227,7 +227,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -241,7 +241,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECObjectExt(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -259,7 +259,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -273,7 +273,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -290,7 +290,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObjectExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -304,7 +304,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObjectExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));

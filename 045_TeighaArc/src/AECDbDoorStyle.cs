@@ -136,7 +136,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetAECDictionary__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -152,7 +152,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -166,7 +166,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -180,7 +180,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -194,7 +194,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -211,7 +211,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -225,7 +225,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -239,7 +239,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -256,7 +256,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -270,7 +270,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -284,7 +284,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -298,7 +298,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);
@@ -409,7 +409,7 @@ public class AECDbDoorStyle : AECDbDictRecord {
     IntPtr ret = CyneNix.AECDbDoorStyle_GetProfile(swigCPtr);
 	Teigha.TD.OdDbObjectId retObject = null;
 	if (mt != null) {
-      mt.AddObject(((global::Teigha.TD.OdDbObjectId)new global::Teigha.TD.OdDbObjectId(ret, true)));
+      mt.AddObject((new global::Teigha.TD.OdDbObjectId(ret, true)));
 	  retObject = new global::Teigha.TD.OdDbObjectId(ret, false);
 	} else {
 		retObject = new global::Teigha.TD.OdDbObjectId(ret, true);

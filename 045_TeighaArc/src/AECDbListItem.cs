@@ -16,7 +16,7 @@ public class AECDbListItem : AECDbDictRecord {
   private object locker = new object();
 
   [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-  public AECDbListItem(IntPtr cPtr, bool cMemoryOwn) : base((IntPtr)CyneNix.AECDbListItem_SWIGUpcast(cPtr), cMemoryOwn) {
+  public AECDbListItem(IntPtr cPtr, bool cMemoryOwn) : base(CyneNix.AECDbListItem_SWIGUpcast(cPtr), cMemoryOwn) {
     // The HandleRef keeps this proxy reachable for the length of each native call that passes
     // swigCPtr, so the finalizer cannot release the native object halfway through a call.
     swigCPtr = new HandleRef(this, cPtr);

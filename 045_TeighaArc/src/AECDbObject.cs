@@ -88,7 +88,7 @@ public class AECDbObject : global::Teigha.TD.OdDbObject {
   /// Returns a non-owning wrapper, so the protocol object is not freed when it is disposed.
   /// </summary>
   public override global::Teigha.Core.OdRxObject queryX(global::Teigha.Core.OdRxClass protocolClass) {
-    global::Teigha.Core.OdRxObject ret_val = (global::Teigha.Core.OdRxObject)Helpers.odrxCreateObjectInternal(CyneNix.AECDbObject_queryX(swigCPtr, global::Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
+    global::Teigha.Core.OdRxObject ret_val = Helpers.odrxCreateObjectInternal(CyneNix.AECDbObject_queryX(swigCPtr, global::Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret_val;
   }

@@ -71,7 +71,7 @@ public class AECDbObjectGeometryVersionContainer : AECDbObject {
   }
 
   public override global::Teigha.Core.OdRxObject queryX(global::Teigha.Core.OdRxClass protocolClass) {
-    global::Teigha.Core.OdRxObject ret_val = (global::Teigha.Core.OdRxObject)Helpers.odrxCreateObjectInternal(CyneNix.AECDbObjectGeometryVersionContainer_queryX(swigCPtr, global::Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
+    global::Teigha.Core.OdRxObject ret_val = Helpers.odrxCreateObjectInternal(CyneNix.AECDbObjectGeometryVersionContainer_queryX(swigCPtr, global::Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret_val;
   }

@@ -53,8 +53,8 @@ public class AECDbPoint : AECDbGeo {
     // transaction, which frees it later, and the caller gets a non-owning one. Without a
     // transaction, the caller's wrapper owns the object.
     if ( trans != null ){ trans.AddObject(
-      (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), (IntPtr)cPtr, true) ); ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), (IntPtr)cPtr, false); } else {
-      ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), (IntPtr)cPtr, true); }
+      (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), cPtr, true) ); ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), cPtr, false); } else {
+      ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), cPtr, true); }
     // Errors raised on the native side are queued and only surface here. This check must follow
     // the native call in every method.
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -86,8 +86,8 @@ public class AECDbPoint : AECDbGeo {
     global::System.IntPtr cPtr = CyneNix.AECDbPoint_createObject();
     AECDbPoint ret = null;
     if ( trans != null ){ trans.AddObject(
-      (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), (IntPtr)cPtr, true) ); ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), (IntPtr)cPtr, false); } else {
-      ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), (IntPtr)cPtr, true); }
+      (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), cPtr, true) ); ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), cPtr, false); } else {
+      ret = (AECDbPoint)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPoint), cPtr, true); }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -54,8 +54,8 @@ public class AECDbPolygon : AECDbCellLayoutTool {
     // the caller does with the view. Outside a transaction, the caller owns the object and must
     // dispose it.
     if ( trans != null ){ trans.AddObject(
-      (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, true) ); ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, false); } else {
-      ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, true); }
+      (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, true) ); ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, false); } else {
+      ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, true); }
     // Native failures are recorded during the call and rethrown here as managed exceptions.
     // Removing this check would let errors pass silently.
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
@@ -90,8 +90,8 @@ public class AECDbPolygon : AECDbCellLayoutTool {
     // Same ownership split as in cast: the transaction frees the new object, or else the caller's
     // wrapper does.
     if ( trans != null ){ trans.AddObject(
-      (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, true) ); ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, false); } else {
-      ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, true); }
+      (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, true) ); ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, false); } else {
+      ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, true); }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -237,8 +237,8 @@ public class AECDbPolygon : AECDbCellLayoutTool {
     // When a transaction is open, it holds the owning profile wrapper, and the caller gets a
     // non-owning one.
     if ( trans != null ){ trans.AddObject(
-      (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal((IntPtr)cPtr, true) ); ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal((IntPtr)cPtr, false); } else {
-      ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal((IntPtr)cPtr, true); }
+      (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true) ); ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, false); } else {
+      ret = (AECGeProfile)Teigha.Core.Helpers.odrxCreateObjectInternal(cPtr, true); }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -250,8 +250,8 @@ public class AECDbPolygon : AECDbCellLayoutTool {
     global::System.IntPtr cPtr = CyneNix.AECDbPolygon_CreateAECObject(Teigha.TD.OdDbObjectId.getCPtr(idBlock), Teigha.TD.OdDbObjectId.getCPtr(idPolygonStyle));
     AECDbPolygon ret = null;
     if ( trans != null ){ trans.AddObject(
-      (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, true) ); ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, false); } else {
-      ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), (IntPtr)cPtr, true); }
+      (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, true) ); ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, false); } else {
+      ret = (AECDbPolygon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbPolygon), cPtr, true); }
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

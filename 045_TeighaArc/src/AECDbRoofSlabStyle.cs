@@ -140,10 +140,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     // the id stays valid until the transaction ends, not until the caller drops it.
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -154,10 +154,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null ) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -171,10 +171,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -185,10 +185,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -202,10 +202,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -219,10 +219,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -233,10 +233,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null ) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -247,10 +247,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -265,10 +265,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -279,10 +279,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -293,10 +293,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -307,10 +307,10 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     OdDbObjectId rt = null;
     if( mtr != null) {
       mtr.AddObject(new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }

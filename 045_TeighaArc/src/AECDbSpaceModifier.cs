@@ -139,7 +139,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     if(memoryTransaction != null) {
       // The object id follows the same ownership split: the transaction keeps the owning id and
       // the caller gets a non-owning one that stays valid only while the transaction is alive.
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -154,7 +154,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -169,7 +169,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -184,7 +184,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -199,7 +199,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -214,7 +214,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -229,7 +229,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -244,7 +244,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -259,7 +259,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -274,7 +274,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -289,7 +289,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {
@@ -304,7 +304,7 @@ public class AECDbSpaceModifier : Teigha.Arc.AECDbDictRecord {
     IntPtr cPtr = CyneNix.AECDbSpaceModifier_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if(memoryTransaction != null) {
-      memoryTransaction.AddObject((Teigha.TD.OdDbObjectId)new Teigha.TD.OdDbObjectId(cPtr, true));
+      memoryTransaction.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
       ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     }
     else {

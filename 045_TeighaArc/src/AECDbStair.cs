@@ -118,7 +118,7 @@ public class AECDbStair : AECDbGeo {
 
   public override ushort GetAECType() {
     // The native value is narrowed to ushort to match the base class signature.
-    ushort ret = (ushort)CyneNix.AECDbStair_GetAECType(swigCPtr);
+    ushort ret = CyneNix.AECDbStair_GetAECType(swigCPtr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -394,7 +394,7 @@ public class AECDbStair : AECDbGeo {
 
   public ushort GetMinFlightLimit() {
     // The count is narrowed to ushort, so a native value above 65535 would wrap.
-    ushort ret = (ushort)CyneNix.AECDbStair_GetMinFlightLimit(swigCPtr);
+    ushort ret = CyneNix.AECDbStair_GetMinFlightLimit(swigCPtr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -427,7 +427,7 @@ public class AECDbStair : AECDbGeo {
   }
 
   public ushort GetMaxFlightLimit() {
-    ushort ret = (ushort)CyneNix.AECDbStair_GetMaxFlightLimit(swigCPtr);
+    ushort ret = CyneNix.AECDbStair_GetMaxFlightLimit(swigCPtr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -765,7 +765,7 @@ public class AECDbWallStyle : AECDbDictRecord {
   /// Forwards drawableType through an explicit cast so the result is exposed as the managed enum.
   /// </summary>
   public new virtual Teigha.Core.OdGiDrawable.DrawableType vb_drawableType() {
-    return (DrawableType)drawableType();
+    return drawableType();
   }
 
 }

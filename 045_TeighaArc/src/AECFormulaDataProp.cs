@@ -207,7 +207,7 @@ public class AECFormulaDataProp : AECFormulaData {
   /// managed type.
   /// </summary>
   protected static string getRealClassName(IntPtr ptr) {
-    string ret = CyneNix.AECFormulaDataProp_getRealClassName((IntPtr)ptr);
+    string ret = CyneNix.AECFormulaDataProp_getRealClassName(ptr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -124,7 +124,7 @@ public class AECFormulaDataQuantity : AECFormulaData {
   /// Used by the wrapper factory to pick the most derived managed type for a native pointer.
   /// </summary>
   protected static string getRealClassName(IntPtr ptr) {
-    string ret = CyneNix.AECFormulaDataQuantity_getRealClassName((IntPtr)ptr);
+    string ret = CyneNix.AECFormulaDataQuantity_getRealClassName(ptr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

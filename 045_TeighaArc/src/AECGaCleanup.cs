@@ -140,7 +140,7 @@ public class AECGaCleanup : AECImpObj {
   /// Lets the wrapper factory choose the most derived managed type for a native pointer.
   /// </summary>
   protected static string getRealClassName(IntPtr ptr) {
-    string ret = CyneNix.AECGaCleanup_getRealClassName((IntPtr)ptr);
+    string ret = CyneNix.AECGaCleanup_getRealClassName(ptr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -33,7 +33,7 @@ namespace Teigha.Arc {
     }
 
     public override Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass pClass) {
-      Teigha.Core.OdRxObject ret = (Teigha.Core.OdRxObject)Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGiDrawStandaloneImpl_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(pClass)), false);
+      Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGiDrawStandaloneImpl_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(pClass)), false);
       if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
       return ret;
     }

@@ -20,7 +20,7 @@ public class AECImpCurtainWallLayout : AECImpGridAssembly {
   /// sit at a different address.
   /// </summary>
   [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-  public AECImpCurtainWallLayout(IntPtr cPtr, bool cMemoryOwn) : base(CyneNix.AECImpCurtainWallLayout_SWIGUpcast(cPtr), (bool) cMemoryOwn) {
+  public AECImpCurtainWallLayout(IntPtr cPtr, bool cMemoryOwn) : base(CyneNix.AECImpCurtainWallLayout_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 

@@ -18,7 +18,7 @@ public class AECImpCurtainWallLayoutStyle : AECImpGridAssemblyStyle {
   /// native calls.
   /// </summary>
   [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-  public AECImpCurtainWallLayoutStyle(IntPtr cPtr, bool cMemoryOwn) : base(CyneNix.AECImpCurtainWallLayoutStyle_SWIGUpcast(cPtr), (bool) cMemoryOwn) {
+  public AECImpCurtainWallLayoutStyle(IntPtr cPtr, bool cMemoryOwn) : base(CyneNix.AECImpCurtainWallLayoutStyle_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 

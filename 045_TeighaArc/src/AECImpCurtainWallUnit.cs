@@ -144,13 +144,13 @@ namespace Teigha.Arc {
   /// methods return nothing, so only the pending-exception check reports their failures.
   /// </summary>
   public override OdResult dwgInFieldsEx(AECDbDwgFiler pFiler) {
-    int ret = CyneNix.AECImpCurtainWallUnit_dwgInFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr((AECDbDwgFiler)pFiler));
+    int ret = CyneNix.AECImpCurtainWallUnit_dwgInFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr(pFiler));
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return (OdResult)ret;
   }
 
   public override void dwgOutFieldsEx(AECDbDwgFiler pFiler) {
-    CyneNix.AECImpCurtainWallUnit_dwgOutFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr((AECDbDwgFiler)pFiler));
+    CyneNix.AECImpCurtainWallUnit_dwgOutFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr(pFiler));
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
   }
 

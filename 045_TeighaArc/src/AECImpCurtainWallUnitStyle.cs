@@ -138,13 +138,13 @@ namespace Teigha.Arc {
   /// check.
   /// </summary>
   public override OdResult dwgInFieldsEx(AECDbDwgFiler pFiler) {
-    int ret = CyneNix.AECImpCurtainWallUnitStyle_dwgInFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr((AECDbDwgFiler)pFiler));
+    int ret = CyneNix.AECImpCurtainWallUnitStyle_dwgInFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr(pFiler));
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return (OdResult)ret;
   }
 
   public override void dwgOutFieldsEx(AECDbDwgFiler pFiler) {
-    CyneNix.AECImpCurtainWallUnitStyle_dwgOutFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr((AECDbDwgFiler)pFiler));
+    CyneNix.AECImpCurtainWallUnitStyle_dwgOutFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr(pFiler));
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
   }
 

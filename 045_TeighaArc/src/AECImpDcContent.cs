@@ -137,13 +137,13 @@ namespace Teigha.Arc {
   /// exception.
   /// </summary>
   public override OdResult dwgInFieldsEx(AECDbDwgFiler pFiler) {
-    int ret = CyneNix.AECImpDcContent_dwgInFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr((AECDbDwgFiler)pFiler));
+    int ret = CyneNix.AECImpDcContent_dwgInFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr(pFiler));
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return (OdResult)ret;
   }
 
   public override void dwgOutFieldsEx(AECDbDwgFiler pFiler) {
-    CyneNix.AECImpDcContent_dwgOutFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr((AECDbDwgFiler)pFiler));
+    CyneNix.AECImpDcContent_dwgOutFieldsEx(swigCPtr, AECDbDwgFiler.getCPtr(pFiler));
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
   }
 

@@ -141,7 +141,7 @@ public class AECSDbDispRepMemberPlan50 : AECSDbDispRepMemberPlan {
   }
   public new virtual OdGiDrawable.DrawableType vb_drawableType() 
   { 
-     return (OdGiDrawable.DrawableType)drawableType();
+     return drawableType();
   }
 }
 

@@ -137,7 +137,7 @@ public class AECSDbDispRepMemberPlanDesign : AECSDbDispRepMemberPlan {
   }
   public new virtual OdGiDrawable.DrawableType vb_drawableType() 
   { 
-     return (OdGiDrawable.DrawableType)drawableType();
+     return drawableType();
   }
 }
 

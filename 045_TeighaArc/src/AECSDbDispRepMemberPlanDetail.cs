@@ -134,7 +134,7 @@ public class AECSDbDispRepMemberPlanDetail : AECSDbDispRepMemberPlan {
   }
   public new virtual OdGiDrawable.DrawableType vb_drawableType() 
   { 
-     return (OdGiDrawable.DrawableType)drawableType();
+     return drawableType();
   }
 }
 

@@ -81,7 +81,7 @@ public class AECSectionSegment : AECImpObj {
   }
 
   public virtual OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
-    OdRxObject ret = (OdRxObject)Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECSectionSegment_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
+    OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECSectionSegment_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -137,7 +137,7 @@ public class AECSpaceCalculator : IDisposable {
   IntPtr destroy_vptrSpace = vptrSpace;
   // A null pRuleFunc passes a zero function pointer to the native side, and no managed callback is
   // made.
-  TA_Globals.RULES_FUNCTIONDelegateNative local_pRuleFunc = ((TA_Globals.RULES_FUNCTIONDelegateNative)(null));
+  TA_Globals.RULES_FUNCTIONDelegateNative local_pRuleFunc = ((null));
   // The native side calls this adapter with raw pointers. Each pointer is wrapped as a managed
   // object before the user's rule delegate runs.
   if (pRuleFunc != null) local_pRuleFunc = (be, isAdjacentToOtherSpace, curSeg, ptrSpaceNative, ptrAdjacentSpace) => {
@@ -191,7 +191,7 @@ public class AECSpaceCalculator : IDisposable {
 {
   IntPtr vptrSpace = ((ptrSpace == null) ? IntPtr.Zero : AECDbSpace.getCPtr(ptrSpace).Handle);
   IntPtr destroy_vptrSpace = vptrSpace;
-  TA_Globals.RULES_FUNCTIONDelegateNative local_pRuleFunc = ((TA_Globals.RULES_FUNCTIONDelegateNative)(null));
+  TA_Globals.RULES_FUNCTIONDelegateNative local_pRuleFunc = ((null));
   if (pRuleFunc != null) local_pRuleFunc = (be, isAdjacentToOtherSpace, curSeg, ptrSpaceNative, ptrAdjacentSpace) => {
     pRuleFunc(Teigha.Core.OdMarshalHelper.PtrToObject<BoundingEnt>(be), isAdjacentToOtherSpace, Teigha.Core.OdMarshalHelper.PtrToObject<Teigha.FacetModeler.Segment2D>(curSeg), Teigha.Core.OdMarshalHelper.PtrToObject<AECDbSpace>(ptrSpaceNative), Teigha.Core.OdMarshalHelper.PtrToObject<AECDbSpace>(ptrAdjacentSpace));;
   };

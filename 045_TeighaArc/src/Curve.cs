@@ -60,7 +60,7 @@ public class Curve : IDisposable {
   public virtual CurveType GetType() {
     // This hides Object.GetType. Through a reference typed as object, the runtime System.Type is
     // returned instead.
-    int ret = (int)CyneNix.Curve_GetType(swigCPtr);
+    int ret = CyneNix.Curve_GetType(swigCPtr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return (CurveType)ret;
   }

@@ -70,7 +70,7 @@ public class Cylinder : Revolution {
   * Get the type of this surface.
   */ 
   public virtual SurfaceType type() {
-    int ret = (int)CyneNix.Cylinder_type(swigCPtr);
+    int ret = CyneNix.Cylinder_type(swigCPtr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return (SurfaceType)ret;
   }

@@ -133,7 +133,7 @@ public class CylinderSurface : RevolutionSurface {
   public override SurfaceType GetType() {
     // Overrides the base's SurfaceType GetType and hides Object.GetType. Through an object
     // reference, the runtime type is returned.
-    int ret = (int)CyneNix.CylinderSurface_GetType(swigCPtr);
+    int ret = CyneNix.CylinderSurface_GetType(swigCPtr);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return (SurfaceType)ret;
   }

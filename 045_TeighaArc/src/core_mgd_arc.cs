@@ -686,7 +686,7 @@ public class AECSectionVertex : AECImpObj {
     // descriptor.
     OdRxClass ret = (OdRxClass)Helpers.odrxCreateObjectInternalUniversal(typeof(OdRxClass), CyneNix.AECSectionVertex_desc(), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
-    return (OdRxClass)ret;
+    return ret;
   }
 
   /// <summary>
@@ -695,7 +695,7 @@ public class AECSectionVertex : AECImpObj {
   public new virtual OdRxClass isA() {
     OdRxClass ret = (OdRxClass)Helpers.odrxCreateObjectInternalUniversal(typeof(OdRxClass), CyneNix.AECSectionVertex_isA(swigCPtr), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
-    return (OdRxClass)ret;
+    return ret;
   }
 
   /// <summary>
