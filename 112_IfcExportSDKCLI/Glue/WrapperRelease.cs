@@ -19,7 +19,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock59));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock59));
             }
         }
     }
@@ -37,7 +37,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord099));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord099));
             }
         }
     }
@@ -55,7 +55,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord043));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord043));
             }
         }
     }
@@ -73,7 +73,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord067));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord067));
             }
         }
     }
@@ -91,7 +91,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock20));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock20));
             }
         }
     }
@@ -109,7 +109,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock68));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock68));
             }
         }
     }
@@ -127,7 +127,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord095));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord095));
             }
         }
     }
@@ -145,7 +145,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock02));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock02));
             }
         }
     }
@@ -163,7 +163,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord113));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord113));
             }
         }
     }
@@ -181,7 +181,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord116));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord116));
             }
         }
     }
@@ -199,7 +199,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord079));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord079));
             }
         }
     }
@@ -217,7 +217,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock12));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock12));
             }
         }
     }
@@ -235,7 +235,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord066));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord066));
             }
         }
     }
@@ -253,7 +253,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord013));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord013));
             }
         }
     }
@@ -271,7 +271,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord092));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord092));
             }
         }
     }
@@ -289,7 +289,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock11));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock11));
             }
         }
     }
@@ -307,7 +307,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord011));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord011));
             }
         }
     }
@@ -325,7 +325,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord012));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord012));
             }
         }
     }
@@ -343,7 +343,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord042));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord042));
             }
         }
     }
@@ -361,7 +361,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord060));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord060));
             }
         }
     }
@@ -379,7 +379,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord054));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord054));
             }
         }
     }
@@ -397,7 +397,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord063));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord063));
             }
         }
     }
@@ -415,7 +415,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord032));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord032));
             }
         }
     }
@@ -433,7 +433,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord058));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord058));
             }
         }
     }
@@ -451,7 +451,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord090));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord090));
             }
         }
     }
@@ -469,7 +469,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock36));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock36));
             }
         }
     }
@@ -487,7 +487,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord074));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord074));
             }
         }
     }
@@ -505,7 +505,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord080));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord080));
             }
         }
     }
@@ -523,7 +523,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord084));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord084));
             }
         }
     }
@@ -541,7 +541,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord083));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord083));
             }
         }
     }
@@ -559,7 +559,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord075));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord075));
             }
         }
     }
@@ -577,7 +577,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord020));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord020));
             }
         }
     }
@@ -595,7 +595,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord056));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord056));
             }
         }
     }
@@ -613,7 +613,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord007));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord007));
             }
         }
     }
@@ -631,7 +631,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord009));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord009));
             }
         }
     }
@@ -649,7 +649,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord053));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord053));
             }
         }
     }
@@ -667,7 +667,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord052));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord052));
             }
         }
     }
@@ -685,7 +685,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord050));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord050));
             }
         }
     }
@@ -703,7 +703,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord036));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord036));
             }
         }
     }
@@ -721,7 +721,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock52));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock52));
             }
         }
     }
@@ -739,7 +739,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock53));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock53));
             }
         }
     }
@@ -757,7 +757,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord015));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord015));
             }
         }
     }
@@ -775,7 +775,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord051));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord051));
             }
         }
     }
@@ -793,7 +793,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord016));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord016));
             }
         }
     }
@@ -811,7 +811,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock64));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock64));
             }
         }
     }
@@ -829,7 +829,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock05));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock05));
             }
         }
     }
@@ -847,7 +847,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock65));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock65));
             }
         }
     }
@@ -865,7 +865,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord030));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord030));
             }
         }
     }
@@ -883,7 +883,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord028));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord028));
             }
         }
     }
@@ -901,7 +901,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock09));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock09));
             }
         }
     }
@@ -919,7 +919,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock57));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock57));
             }
         }
     }
@@ -937,7 +937,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord031));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord031));
             }
         }
     }
@@ -955,7 +955,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord038));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord038));
             }
         }
     }
@@ -973,7 +973,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord059));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord059));
             }
         }
     }
@@ -991,7 +991,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord098));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord098));
             }
         }
     }
@@ -1009,7 +1009,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord022));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord022));
             }
         }
     }
@@ -1027,7 +1027,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock56));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock56));
             }
         }
     }
@@ -1045,7 +1045,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock55));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock55));
             }
         }
     }
@@ -1063,7 +1063,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord039));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord039));
             }
         }
     }
@@ -1081,7 +1081,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock66));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock66));
             }
         }
     }
@@ -1099,7 +1099,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock23));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock23));
             }
         }
     }
@@ -1117,7 +1117,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock54));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock54));
             }
         }
     }
@@ -1135,7 +1135,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock61));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock61));
             }
         }
     }
@@ -1153,7 +1153,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock63));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock63));
             }
         }
     }
@@ -1171,7 +1171,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord109));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord109));
             }
         }
     }
@@ -1189,7 +1189,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock15));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock15));
             }
         }
     }
@@ -1207,7 +1207,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord037));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord037));
             }
         }
     }
@@ -1225,7 +1225,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock67));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock67));
             }
         }
     }
@@ -1243,7 +1243,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord087));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord087));
             }
         }
     }
@@ -1261,7 +1261,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock03));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock03));
             }
         }
     }
@@ -1279,7 +1279,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord127));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord127));
             }
         }
     }
@@ -1297,7 +1297,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord129));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord129));
             }
         }
     }
@@ -1315,7 +1315,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord024));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord024));
             }
         }
     }
@@ -1333,7 +1333,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock14));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock14));
             }
         }
     }
@@ -1351,7 +1351,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock62));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock62));
             }
         }
     }
@@ -1369,7 +1369,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord017));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord017));
             }
         }
     }
@@ -1387,7 +1387,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord029));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord029));
             }
         }
     }
@@ -1405,7 +1405,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord010));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord010));
             }
         }
     }
@@ -1423,7 +1423,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord088));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord088));
             }
         }
     }
@@ -1441,7 +1441,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock69));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock69));
             }
         }
     }
@@ -1459,7 +1459,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord133));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord133));
             }
         }
     }
@@ -1477,7 +1477,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord096));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord096));
             }
         }
     }
@@ -1495,7 +1495,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord104));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord104));
             }
         }
     }
@@ -1513,7 +1513,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord033));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord033));
             }
         }
     }
@@ -1531,7 +1531,7 @@ namespace IfcExportSDK.CLI
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.NativeRecord091));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.NativeRecord091));
             }
         }
     }
@@ -1552,7 +1552,7 @@ namespace IfcExportSDK.CLI.Spatial
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock46));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock46));
             }
         }
     }
@@ -1570,7 +1570,7 @@ namespace IfcExportSDK.CLI.Spatial
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock50));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock50));
             }
         }
     }
@@ -1588,7 +1588,7 @@ namespace IfcExportSDK.CLI.Spatial
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock48));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock48));
             }
         }
     }
@@ -1606,7 +1606,7 @@ namespace IfcExportSDK.CLI.Spatial
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock45));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock45));
             }
         }
     }
@@ -1624,7 +1624,7 @@ namespace IfcExportSDK.CLI.Spatial
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock51));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock51));
             }
         }
     }
@@ -1642,7 +1642,7 @@ namespace IfcExportSDK.CLI.Spatial
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock49));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock49));
             }
         }
     }
@@ -1660,7 +1660,7 @@ namespace IfcExportSDK.CLI.Spatial
             if (instance != null)
             {
                 this.m_Instance = null;
-                Module1.delete((void*)instance, (ulong)sizeof(global::NativeLayouts.LongBlock44));
+                Module1.delete(instance, (ulong)sizeof(global::NativeLayouts.LongBlock44));
             }
         }
     }
@@ -1681,7 +1681,7 @@ namespace IfcExportSDK.CLI.IfcUnit
             if (instance != null)
             {
                 this.m_pPtr = null;
-                Module1.delete((void*)instance, 40UL);
+                Module1.delete(instance, 40UL);
             }
         }
     }

@@ -167,7 +167,7 @@ internal unsafe partial class Module1
         {
             // The size passed to the sized delete is 24 bytes, so s must come from an allocation
             // of exactly that size.
-            delete((void*)s, 24UL);
+            delete(s, 24UL);
         }
         return s;
     }
@@ -181,7 +181,7 @@ internal unsafe partial class Module1
         if (_Dealloc)
         {
             // Released as a 16-byte block, so s must come from an allocation of that size.
-            delete((void*)s, 16UL);
+            delete(s, 16UL);
         }
     }
 
@@ -409,7 +409,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block56*)((void*)memory);
+        return (Block56*)(memory);
     }
 
     /// <summary>
@@ -440,7 +440,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block144*)((void*)memory);
+        return (Block144*)(memory);
     }
 
     /// <summary>
@@ -471,7 +471,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block40*)((void*)memory);
+        return (Block40*)(memory);
     }
 
     internal static asw* PassThroughAsw(asw* s)
@@ -507,7 +507,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block200*)((void*)memory);
+        return (Block200*)(memory);
     }
 
     /// <summary>
@@ -538,7 +538,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block232*)((void*)memory);
+        return (Block232*)(memory);
     }
 
     /// <summary>
@@ -569,7 +569,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block216*)((void*)memory);
+        return (Block216*)(memory);
     }
 
     /// <summary>
@@ -600,7 +600,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block136*)((void*)memory);
+        return (Block136*)(memory);
     }
 
     /// <summary>
@@ -631,7 +631,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (Block472*)((void*)memory);
+        return (Block472*)(memory);
     }
 
     /// <summary>
@@ -662,7 +662,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (axt*)((void*)memory);
+        return (axt*)(memory);
     }
 
     /// <summary>
@@ -693,7 +693,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (axu*)((void*)memory);
+        return (axu*)(memory);
     }
 
     /// <summary>
@@ -724,7 +724,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (axv*)((void*)memory);
+        return (axv*)(memory);
     }
 
     /// <summary>
@@ -755,7 +755,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (axw*)((void*)memory);
+        return (axw*)(memory);
     }
 
     /// <summary>
@@ -786,7 +786,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (axx*)((void*)memory);
+        return (axx*)(memory);
     }
 
     /// <summary>
@@ -817,7 +817,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (axy*)((void*)memory);
+        return (axy*)(memory);
     }
 
     /// <summary>
@@ -848,7 +848,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (axz*)((void*)memory);
+        return (axz*)(memory);
     }
 
     /// <summary>
@@ -879,7 +879,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (aya*)((void*)memory);
+        return (aya*)(memory);
     }
 
     /// <summary>
@@ -910,7 +910,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayb*)((void*)memory);
+        return (ayb*)(memory);
     }
 
     /// <summary>
@@ -941,7 +941,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayc*)((void*)memory);
+        return (ayc*)(memory);
     }
 
     /// <summary>
@@ -972,7 +972,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayd*)((void*)memory);
+        return (ayd*)(memory);
     }
 
     /// <summary>
@@ -1003,7 +1003,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (aye*)((void*)memory);
+        return (aye*)(memory);
     }
 
     /// <summary>
@@ -1034,7 +1034,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayf*)((void*)memory);
+        return (ayf*)(memory);
     }
 
     /// <summary>
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayg*)((void*)memory);
+        return (ayg*)(memory);
     }
 
     /// <summary>
@@ -1096,7 +1096,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayh*)((void*)memory);
+        return (ayh*)(memory);
     }
 
     /// <summary>
@@ -1127,7 +1127,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayi*)((void*)memory);
+        return (ayi*)(memory);
     }
 
     /// <summary>
@@ -1158,7 +1158,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayj*)((void*)memory);
+        return (ayj*)(memory);
     }
 
     /// <summary>
@@ -1189,7 +1189,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayk*)((void*)memory);
+        return (ayk*)(memory);
     }
 
     /// <summary>
@@ -1220,7 +1220,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayl*)((void*)memory);
+        return (ayl*)(memory);
     }
 
     /// <summary>
@@ -1251,7 +1251,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (aym*)((void*)memory);
+        return (aym*)(memory);
     }
 
     /// <summary>
@@ -1281,7 +1281,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayn*)((void*)memory);
+        return (ayn*)(memory);
     }
 
     /// <summary>
@@ -1311,7 +1311,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayo*)((void*)memory);
+        return (ayo*)(memory);
     }
 
     /// <summary>
@@ -1341,7 +1341,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayp*)((void*)memory);
+        return (ayp*)(memory);
     }
 
     /// <summary>
@@ -1371,7 +1371,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayq*)((void*)memory);
+        return (ayq*)(memory);
     }
 
     /// <summary>
@@ -1402,7 +1402,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayr*)((void*)memory);
+        return (ayr*)(memory);
     }
 
     /// <summary>
@@ -1433,7 +1433,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ays*)((void*)memory);
+        return (ays*)(memory);
     }
 
     /// <summary>
@@ -1463,7 +1463,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayt*)((void*)memory);
+        return (ayt*)(memory);
     }
 
     /// <summary>
@@ -1493,7 +1493,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayu*)((void*)memory);
+        return (ayu*)(memory);
     }
 
     /// <summary>
@@ -1523,7 +1523,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayv*)((void*)memory);
+        return (ayv*)(memory);
     }
 
     /// <summary>
@@ -1553,7 +1553,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayw*)((void*)memory);
+        return (ayw*)(memory);
     }
 
     /// <summary>
@@ -1584,7 +1584,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayx*)((void*)memory);
+        return (ayx*)(memory);
     }
 
     /// <summary>
@@ -1614,7 +1614,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayy*)((void*)memory);
+        return (ayy*)(memory);
     }
 
     /// <summary>
@@ -1644,7 +1644,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (ayz*)((void*)memory);
+        return (ayz*)(memory);
     }
 
     /// <summary>
@@ -1674,7 +1674,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (aza*)((void*)memory);
+        return (aza*)(memory);
     }
 
     /// <summary>
@@ -1704,7 +1704,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azb*)((void*)memory);
+        return (azb*)(memory);
     }
 
     /// <summary>
@@ -1734,7 +1734,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azc*)((void*)memory);
+        return (azc*)(memory);
     }
 
     /// <summary>
@@ -1764,7 +1764,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azd*)((void*)memory);
+        return (azd*)(memory);
     }
 
     /// <summary>
@@ -1794,7 +1794,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (aze*)((void*)memory);
+        return (aze*)(memory);
     }
 
     /// <summary>
@@ -1824,7 +1824,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azf*)((void*)memory);
+        return (azf*)(memory);
     }
 
     /// <summary>
@@ -1854,7 +1854,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azg*)((void*)memory);
+        return (azg*)(memory);
     }
 
     /// <summary>
@@ -1884,7 +1884,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azh*)((void*)memory);
+        return (azh*)(memory);
     }
 
     /// <summary>
@@ -1914,7 +1914,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azi*)((void*)memory);
+        return (azi*)(memory);
     }
 
     /// <summary>
@@ -1944,7 +1944,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azj*)((void*)memory);
+        return (azj*)(memory);
     }
 
     /// <summary>
@@ -1974,7 +1974,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azk*)((void*)memory);
+        return (azk*)(memory);
     }
 
     /// <summary>
@@ -2004,7 +2004,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azl*)((void*)memory);
+        return (azl*)(memory);
     }
 
     /// <summary>
@@ -2034,7 +2034,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (azm*)((void*)memory);
+        return (azm*)(memory);
     }
 
     /// <summary>
@@ -2074,7 +2074,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (NativeIteratorResult*)((void*)memory);
+        return (NativeIteratorResult*)(memory);
     }
 
     /// <summary>
@@ -2114,7 +2114,7 @@ internal unsafe partial class Module1
             memory = null;
         }
 
-        return (NativeIteratorResultAlt*)((void*)memory);
+        return (NativeIteratorResultAlt*)(memory);
     }
 
     /// <summary>

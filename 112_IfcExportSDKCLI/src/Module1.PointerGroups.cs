@@ -25,7 +25,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* PointerGroup02ToVoid(NativeLayouts.axt** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* PointerGroup03ToVoid(NativeLayouts.axu** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.axu** PassThroughPointerGroup03Arg(NativeLayouts.axu** _Arg)
@@ -65,7 +65,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* PointerGroup04ToVoid(NativeLayouts.axv** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.axv** PassThroughPointerGroup04Arg(NativeLayouts.axv** _Arg)
@@ -80,7 +80,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup05ToVoid(NativeLayouts.axw** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.axw** PassThroughPointerGroup05Arg(NativeLayouts.axw** _Arg)
@@ -95,7 +95,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup06ToVoid(NativeLayouts.axx** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.axx** PassThroughPointerGroup06Arg(NativeLayouts.axx** _Arg)
@@ -110,7 +110,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup07ToVoid(NativeLayouts.axy** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.axy** PassThroughPointerGroup07Arg(NativeLayouts.axy** _Arg)
@@ -125,7 +125,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup08ToVoid(NativeLayouts.axz** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.axz** PassThroughPointerGroup08Arg(NativeLayouts.axz** _Arg)
@@ -140,7 +140,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup09ToVoid(NativeLayouts.aya** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.aya** PassThroughPointerGroup09Arg(NativeLayouts.aya** _Arg)
@@ -155,7 +155,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup10ToVoid(NativeLayouts.ayb** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayb** PassThroughPointerGroup10Arg(NativeLayouts.ayb** _Arg)
@@ -170,7 +170,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup11ToVoid(NativeLayouts.ayc** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayc** PassThroughPointerGroup11Arg(NativeLayouts.ayc** _Arg)
@@ -185,7 +185,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup12ToVoid(NativeLayouts.ayd** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayd** PassThroughPointerGroup12Arg(NativeLayouts.ayd** _Arg)
@@ -200,7 +200,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup13ToVoid(NativeLayouts.aye** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.aye** PassThroughPointerGroup13Arg(NativeLayouts.aye** _Arg)
@@ -215,7 +215,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup14ToVoid(NativeLayouts.ayf** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayf** PassThroughPointerGroup14Arg(NativeLayouts.ayf** _Arg)
@@ -230,7 +230,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup15ToVoid(NativeLayouts.ayg** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayg** PassThroughPointerGroup15Arg(NativeLayouts.ayg** _Arg)
@@ -245,7 +245,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup16ToVoid(NativeLayouts.ayh** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayh** PassThroughPointerGroup16Arg(NativeLayouts.ayh** _Arg)
@@ -260,7 +260,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup17ToVoid(NativeLayouts.ayi** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayi** PassThroughPointerGroup17Arg(NativeLayouts.ayi** _Arg)
@@ -275,7 +275,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup18ToVoid(NativeLayouts.ayj** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayj** PassThroughPointerGroup18Arg(NativeLayouts.ayj** _Arg)
@@ -290,7 +290,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup19ToVoid(NativeLayouts.ayk** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayk** PassThroughPointerGroup19Arg(NativeLayouts.ayk** _Arg)
@@ -305,7 +305,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup20ToVoid(NativeLayouts.ayl** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayl** PassThroughPointerGroup20Arg(NativeLayouts.ayl** _Arg)
@@ -320,7 +320,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup21ToVoid(NativeLayouts.aym** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.aym** PassThroughPointerGroup21Arg(NativeLayouts.aym** _Arg)
@@ -335,7 +335,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup22ToVoid(NativeLayouts.ayn** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayn** PassThroughPointerGroup22Arg(NativeLayouts.ayn** _Arg)
@@ -350,7 +350,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup23ToVoid(NativeLayouts.ayo** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayo** PassThroughPointerGroup23Arg(NativeLayouts.ayo** _Arg)
@@ -365,7 +365,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup24ToVoid(NativeLayouts.ayp** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayp** PassThroughPointerGroup24Arg(NativeLayouts.ayp** _Arg)
@@ -380,7 +380,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup25ToVoid(NativeLayouts.ayq** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayq** PassThroughPointerGroup25Arg(NativeLayouts.ayq** _Arg)
@@ -395,7 +395,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup26ToVoid(NativeLayouts.ayr** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayr** PassThroughPointerGroup26Arg(NativeLayouts.ayr** _Arg)
@@ -410,7 +410,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup27ToVoid(NativeLayouts.ays** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ays** PassThroughPointerGroup27Arg(NativeLayouts.ays** _Arg)
@@ -425,7 +425,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup28ToVoid(NativeLayouts.ayt** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayt** PassThroughPointerGroup28Arg(NativeLayouts.ayt** _Arg)
@@ -440,7 +440,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup29ToVoid(NativeLayouts.ayu** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayu** PassThroughPointerGroup29Arg(NativeLayouts.ayu** _Arg)
@@ -455,7 +455,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup30ToVoid(NativeLayouts.ayv** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayv** PassThroughPointerGroup30Arg(NativeLayouts.ayv** _Arg)
@@ -470,7 +470,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup31ToVoid(NativeLayouts.ayw** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayw** PassThroughPointerGroup31Arg(NativeLayouts.ayw** _Arg)
@@ -485,7 +485,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup32ToVoid(NativeLayouts.ayx** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayx** PassThroughPointerGroup32Arg(NativeLayouts.ayx** _Arg)
@@ -500,7 +500,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup33ToVoid(NativeLayouts.ayy** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayy** PassThroughPointerGroup33Arg(NativeLayouts.ayy** _Arg)
@@ -515,7 +515,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup34ToVoid(NativeLayouts.ayz** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.ayz** PassThroughPointerGroup34Arg(NativeLayouts.ayz** _Arg)
@@ -530,7 +530,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup35ToVoid(NativeLayouts.aza** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.aza** PassThroughPointerGroup35Arg(NativeLayouts.aza** _Arg)
@@ -545,7 +545,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup36ToVoid(NativeLayouts.azb** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azb** PassThroughPointerGroup36Arg(NativeLayouts.azb** _Arg)
@@ -560,7 +560,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup37ToVoid(NativeLayouts.azc** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azc** PassThroughPointerGroup37Arg(NativeLayouts.azc** _Arg)
@@ -575,7 +575,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup38ToVoid(NativeLayouts.azd** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azd** PassThroughPointerGroup38Arg(NativeLayouts.azd** _Arg)
@@ -590,7 +590,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup39ToVoid(NativeLayouts.aze** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.aze** PassThroughPointerGroup39Arg(NativeLayouts.aze** _Arg)
@@ -605,7 +605,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup40ToVoid(NativeLayouts.azf** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azf** PassThroughPointerGroup40Arg(NativeLayouts.azf** _Arg)
@@ -620,7 +620,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup41ToVoid(NativeLayouts.azg** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azg** PassThroughPointerGroup41Arg(NativeLayouts.azg** _Arg)
@@ -635,7 +635,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup42ToVoid(NativeLayouts.azh** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azh** PassThroughPointerGroup42Arg(NativeLayouts.azh** _Arg)
@@ -650,7 +650,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup43ToVoid(NativeLayouts.azi** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azi** PassThroughPointerGroup43Arg(NativeLayouts.azi** _Arg)
@@ -665,7 +665,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup44ToVoid(NativeLayouts.azj** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azj** PassThroughPointerGroup44Arg(NativeLayouts.azj** _Arg)
@@ -680,7 +680,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup45ToVoid(NativeLayouts.azk** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azk** PassThroughPointerGroup45Arg(NativeLayouts.azk** _Arg)
@@ -695,7 +695,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup46ToVoid(NativeLayouts.azl** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     internal static unsafe NativeLayouts.azl** PassThroughPointerGroup46Arg(NativeLayouts.azl** _Arg)
@@ -710,7 +710,7 @@ internal partial class Module1
 
     internal static unsafe void* PointerGroup47ToVoid(NativeLayouts.azm** _It)
     {
-        return (void*)_It;
+        return _It;
     }
 
     /// <summary>
@@ -847,47 +847,47 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* CastIfcActorRoleToVoid( IfcExportSDK.IfcActorRole* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAxis1PlacementToVoid( IfcExportSDK.IfcAxis1Placement* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAxis2Placement2DToVoid( IfcExportSDK.IfcAxis2Placement2D* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAxis2Placement3DToVoid( IfcExportSDK.IfcAxis2Placement3D* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcOwnerHistoryToVoid( IfcExportSDK.IfcOwnerHistory* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcApplicationToVoid( IfcExportSDK.IfcApplication* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcLocalPlacementToVoid( IfcExportSDK.IfcLocalPlacement* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElementTypeToVoid( IfcExportSDK.IfcElementType* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPersonAndOrganizationToVoid( IfcExportSDK.IfcPersonAndOrganization* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     /// <summary>
@@ -896,322 +896,322 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* CastIfcArbitraryClosedProfileDefToVoid( IfcExportSDK.Profile.IfcArbitraryClosedProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcArbitraryProfileDefWithVoidsToVoid( IfcExportSDK.Profile.IfcArbitraryProfileDefWithVoids* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcArbitraryOpenProfileDefToVoid( IfcExportSDK.Profile.IfcArbitraryOpenProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAsymmetricIShapeProfileDefToVoid( IfcExportSDK.Profile.IfcAsymmetricIShapeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCircleHollowProfileDefToVoid( IfcExportSDK.Profile.IfcCircleHollowProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCircleProfileDefToVoid( IfcExportSDK.Profile.IfcCircleProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcIShapeProfileDefToVoid( IfcExportSDK.Profile.IfcIShapeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcLShapeProfileDefToVoid( IfcExportSDK.Profile.IfcLShapeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcTShapeProfileDefToVoid( IfcExportSDK.Profile.IfcTShapeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcTrapeziumProfileDefToVoid( IfcExportSDK.Profile.IfcTrapeziumProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcUShapeProfileDefToVoid( IfcExportSDK.Profile.IfcUShapeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcZShapeProfileDefToVoid( IfcExportSDK.Profile.IfcZShapeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCShapeProfileDefToVoid( IfcExportSDK.Profile.IfcCShapeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcRectangleProfileDefToVoid( IfcExportSDK.Profile.IfcRectangleProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcEllipseProfileDefToVoid( IfcExportSDK.Profile.IfcEllipseProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCompositeProfileDefToVoid( IfcExportSDK.Profile.IfcCompositeProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcRectangleHollowProfileDefToVoid( IfcExportSDK.Profile.IfcRectangleHollowProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcRoundedRectangleProfileDefToVoid( IfcExportSDK.Profile.IfcRoundedRectangleProfileDef* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcSIUnitToVoid( IfcExportSDK.IfcSIUnit* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDerivedUnitToVoid( IfcExportSDK.IfcDerivedUnit* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDerivedUnitElementToVoid( IfcExportSDK.IfcDerivedUnitElement* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcSurfaceStyleToVoid( IfcExportSDK.IfcSurfaceStyle* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcSurfaceStyleRenderingToVoid( IfcExportSDK.IfcSurfaceStyleRendering* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCurveToVoid( IfcExportSDK.IfcCurve* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPlaneToVoid( IfcExportSDK.IfcPlane* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcVectorToVoid( IfcExportSDK.IfcVector* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcLineToVoid( IfcExportSDK.IfcLine* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCurveBoundedPlaneToVoid( IfcExportSDK.IfcCurveBoundedPlane* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcSurfaceOfLinearExtrusionToVoid( IfcExportSDK.IfcSurfaceOfLinearExtrusion* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcSweptDiskSolidToVoid( IfcExportSDK.IfcSweptDiskSolid* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcProductDefinitionShapeToVoid( IfcExportSDK.IfcProductDefinitionShape* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcMappedItemToVoid( IfcExportSDK.IfcMappedItem* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCartesianTransformationOperator3DToVoid( IfcExportSDK.IfcCartesianTransformationOperator3D* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCartesianTransformationOperator3DnonUniformToVoid( IfcExportSDK.IfcCartesianTransformationOperator3DnonUniform* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcGridAxisToVoid( IfcExportSDK.IfcGridAxis* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPropertyBoundedValueToVoid( IfcExportSDK.IfcPropertyBoundedValue* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPropertyListValueToVoid( IfcExportSDK.IfcPropertyListValue* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPropertySingleValueToVoid( IfcExportSDK.IfcPropertySingleValue* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPropertyTableValueToVoid( IfcExportSDK.IfcPropertyTableValue* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPropertySetToVoid( IfcExportSDK.IfcPropertySet* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcQuantityAreaToVoid( IfcExportSDK.IfcQuantityArea* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcQuantityVolumeToVoid( IfcExportSDK.IfcQuantityVolume* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcQuantityCountToVoid( IfcExportSDK.IfcQuantityCount* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcQuantityLengthToVoid( IfcExportSDK.IfcQuantityLength* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcQuantityTimeToVoid( IfcExportSDK.IfcQuantityTime* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcQuantityWeightToVoid( IfcExportSDK.IfcQuantityWeight* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElementQuantityToVoid( IfcExportSDK.IfcElementQuantity* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcRepresentationMapToVoid( IfcExportSDK.IfcRepresentationMap* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcGeometricCurveSetToVoid( IfcExportSDK.IfcGeometricCurveSet* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcOpenShellToVoid( IfcExportSDK.IfcOpenShell* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcClosedShellToVoid( IfcExportSDK.IfcClosedShell* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcExtrudedAreaSolidToVoid( IfcExportSDK.IfcExtrudedAreaSolid* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcHalfSpaceSolidToVoid( IfcExportSDK.IfcHalfSpaceSolid* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcRevolvedAreaSolidToVoid( IfcExportSDK.IfcRevolvedAreaSolid* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcConversionBasedUnitToVoid( IfcExportSDK.IfcConversionBasedUnit* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcUnitAssignmentToVoid( IfcExportSDK.IfcUnitAssignment* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCartesianPointToVoid( IfcExportSDK.IfcCartesianPoint* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDirectionToVoid( IfcExportSDK.IfcDirection* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDistributionPortToVoid( IfcExportSDK.IfcDistributionPort* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcBuildingElementProxyToVoid( IfcExportSDK.IfcBuildingElementProxy* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcBuildingSystemToVoid( IfcExportSDK.IfcBuildingSystem* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCoveringToVoid( IfcExportSDK.IfcCovering* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDistributionSystemToVoid( IfcExportSDK.IfcDistributionSystem* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcGridToVoid( IfcExportSDK.IfcGrid* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     /// <summary>
@@ -1220,157 +1220,157 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* CastIfcBeamToVoid( IfcExportSDK.Structural.IfcBeam* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCaissonFoundationToVoid( IfcExportSDK.Structural.IfcCaissonFoundation* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcColumnToVoid( IfcExportSDK.Structural.IfcColumn* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDiscreteAccessoryToVoid( IfcExportSDK.Structural.IfcDiscreteAccessory* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDoorToVoid( IfcExportSDK.Structural.IfcDoor* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElementAssemblyToVoid( IfcExportSDK.Structural.IfcElementAssembly* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcFastenerToVoid( IfcExportSDK.Structural.IfcFastener* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcFootingToVoid( IfcExportSDK.Structural.IfcFooting* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcMechanicalFastenerToVoid( IfcExportSDK.Structural.IfcMechanicalFastener* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPileToVoid( IfcExportSDK.Structural.IfcPile* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPlateToVoid( IfcExportSDK.Structural.IfcPlate* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcReinforcingBarToVoid( IfcExportSDK.Structural.IfcReinforcingBar* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcReinforcingMeshToVoid( IfcExportSDK.Structural.IfcReinforcingMesh* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcSlabToVoid( IfcExportSDK.Structural.IfcSlab* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcTendonAnchorToVoid( IfcExportSDK.Structural.IfcTendonAnchor* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcTendonToVoid( IfcExportSDK.Structural.IfcTendon* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcWallToVoid( IfcExportSDK.Structural.IfcWall* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcWindowToVoid( IfcExportSDK.Structural.IfcWindow* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcGeometricRepresentationContextToVoid( IfcExportSDK.IfcGeometricRepresentationContext* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcGroupToVoid( IfcExportSDK.IfcGroup* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcMapConversionToVoid( IfcExportSDK.IfcMapConversion* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcOpeningElementToVoid( IfcExportSDK.IfcOpeningElement* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcOrganizationToVoid( IfcExportSDK.IfcOrganization* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPostalAddressToVoid( IfcExportSDK.IfcPostalAddress* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcPersonToVoid( IfcExportSDK.IfcPerson* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcProjectedCRSToVoid( IfcExportSDK.IfcProjectedCRS* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcProvisionForSpaceToVoid( IfcExportSDK.IfcProvisionForSpace* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcProvisionForVoidToVoid( IfcExportSDK.IfcProvisionForVoid* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcShadingDeviceToVoid( IfcExportSDK.IfcShadingDevice* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcVirtualElementToVoid( IfcExportSDK.IfcVirtualElement* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcZoneToVoid( IfcExportSDK.IfcZone* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     /// <summary>
@@ -1379,176 +1379,176 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* CastIfcActuatorToVoid( IfcExportSDK.MEP.IfcActuator* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAlarmToVoid( IfcExportSDK.MEP.IfcAlarm* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAirTerminalToVoid( IfcExportSDK.MEP.IfcAirTerminal* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAirTerminalBoxToVoid( IfcExportSDK.MEP.IfcAirTerminalBox* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAirToAirHeatRecoveryToVoid( IfcExportSDK.MEP.IfcAirToAirHeatRecovery* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcAudioVisualApplianceToVoid( IfcExportSDK.MEP.IfcAudioVisualAppliance* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcBoilerToVoid( IfcExportSDK.MEP.IfcBoiler* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcBurnerToVoid( IfcExportSDK.MEP.IfcBurner* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCableCarrierFittingToVoid( IfcExportSDK.MEP.IfcCableCarrierFitting* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCableCarrierSegmentToVoid( IfcExportSDK.MEP.IfcCableCarrierSegment* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCableSegmentToVoid( IfcExportSDK.MEP.IfcCableSegment* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCableFittingToVoid( IfcExportSDK.MEP.IfcCableFitting* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcChillerToVoid( IfcExportSDK.MEP.IfcChiller* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCoilToVoid( IfcExportSDK.MEP.IfcCoil* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCommunicationsApplianceToVoid( IfcExportSDK.MEP.IfcCommunicationsAppliance* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCompressorToVoid( IfcExportSDK.MEP.IfcCompressor* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCondenserToVoid( IfcExportSDK.MEP.IfcCondenser* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcControllerToVoid( IfcExportSDK.MEP.IfcController* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCooledBeamToVoid( IfcExportSDK.MEP.IfcCooledBeam* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcCoolingTowerToVoid( IfcExportSDK.MEP.IfcCoolingTower* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDamperToVoid( IfcExportSDK.MEP.IfcDamper* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDistributionChamberElementToVoid( IfcExportSDK.MEP.IfcDistributionChamberElement* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDuctFittingToVoid( IfcExportSDK.MEP.IfcDuctFitting* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDuctSegmentToVoid( IfcExportSDK.MEP.IfcDuctSegment* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcDuctSilencerToVoid( IfcExportSDK.MEP.IfcDuctSilencer* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElectricApplianceToVoid( IfcExportSDK.MEP.IfcElectricAppliance* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElectricDistributionBoardToVoid( IfcExportSDK.MEP.IfcElectricDistributionBoard* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElectricFlowStorageDeviceToVoid( IfcExportSDK.MEP.IfcElectricFlowStorageDevice* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElectricGeneratorToVoid( IfcExportSDK.MEP.IfcElectricGenerator* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElectricMotorToVoid( IfcExportSDK.MEP.IfcElectricMotor* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcElectricTimeControlToVoid( IfcExportSDK.MEP.IfcElectricTimeControl* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcEngineToVoid( IfcExportSDK.MEP.IfcEngine* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcEvaporativeCoolerToVoid( IfcExportSDK.MEP.IfcEvaporativeCooler* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcEvaporatorToVoid( IfcExportSDK.MEP.IfcEvaporator* _It)
     {
-       return (void*) _It;
+       return _It;
     }
     
     internal static unsafe void* CastIfcFanToVoid( IfcExportSDK.MEP.IfcFan* _It)
     {
-       return (void*) _It;
+       return _It;
     }
 }

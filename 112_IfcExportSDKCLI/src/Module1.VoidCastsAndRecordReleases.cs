@@ -10,197 +10,197 @@ internal partial class Module1
 {
 	internal unsafe static void* AsVoidFilter(IfcFilter* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidFireSuppressionTerminal(IfcFireSuppressionTerminal* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidFlowInstrument(IfcFlowInstrument* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidFlowMeter(IfcFlowMeter* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidJunctionBox(IfcJunctionBox* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidHeatExchanger(IfcHeatExchanger* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidHumidifier(IfcHumidifier* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidInterceptor(IfcInterceptor* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidLamp(IfcLamp* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidLightFixture(IfcLightFixture* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidMedicalDevice(IfcMedicalDevice* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidMotorConnection(IfcMotorConnection* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidOutlet(IfcOutlet* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidPipeFitting(IfcPipeFitting* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidPipeSegment(IfcPipeSegment* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidProtectiveDevice(IfcProtectiveDevice* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidTrippingUnit(IfcProtectiveDeviceTrippingUnit* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidPump(IfcPump* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSanitaryTerminal(IfcSanitaryTerminal* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSensor(IfcSensor* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSolarDevice(IfcSolarDevice* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSpaceHeater(IfcSpaceHeater* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidStackTerminal(IfcStackTerminal* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSwitchingDevice(IfcSwitchingDevice* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidTank(IfcTank* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidTransformer(IfcTransformer* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidTubeBundle(IfcTubeBundle* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidUnitaryControlElement(IfcUnitaryControlElement* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidUnitaryEquipment(IfcUnitaryEquipment* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidValve(IfcValve* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidWasteTerminal(IfcWasteTerminal* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidShapeRepresentation(IfcShapeRepresentation* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidBuilding(IfcBuilding* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidBuildingStorey(IfcBuildingStorey* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidProject(IfcProject* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSpaceBoundary(IfcRelSpaceBoundary1stLevel* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSite(IfcSite* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSpace(IfcSpace* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static void* AsVoidSpatialZone(IfcSpatialZone* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static NativeRecord084* ReturnSameListHandle(NativeRecord084* _Arg)
@@ -220,7 +220,7 @@ internal partial class Module1
 
 	internal unsafe static void* AsVoidSelectType(IfcSelectType* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static bqf* ReturnSameRecordF(bqf* _Val)
@@ -1239,7 +1239,7 @@ internal partial class Module1
 
 	internal unsafe static void* AsVoidListHandle(NativeRecord084* _It)
 	{
-		return (void*)_It;
+		return _It;
 	}
 
 	internal unsafe static IfcEnumID* ReturnSameEnumId(IfcEnumID* _Arg)

@@ -41,7 +41,7 @@ public partial class DimensionalExponents : IDisposable
 			// so it does not leak.
 			if (!completed)
 			{
-				Module1.delete((void*)memory, 40UL);
+				Module1.delete(memory, 40UL);
 			}
 		}
 		this.m_pPtr = exponents;
