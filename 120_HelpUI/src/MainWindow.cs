@@ -169,9 +169,9 @@ namespace HelpUI
                 foreach (HelpItem item in helpItems)
                 {
                     //个别节点 直接展开
-                    if ((int)item.Category == 0)
+                    if (item.Category == HelpItem.ArticleCategory.Root)
                     {
-                            // Only Category 0 items are listed on the home page. Their children
+                            // Only Root items are listed on the home page. Their children
                             // are sorted by SortId, and under a civil target one child with a
                             // fixed id is left out.
                             var children = item.Children.OrderBy(list => list.SortId).Where(child =>
