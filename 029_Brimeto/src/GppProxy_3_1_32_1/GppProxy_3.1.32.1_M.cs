@@ -258,7 +258,7 @@ namespace GppProxy_3_1_32_1 {
             // than freeing the object twice.
             if (_pThis != null) {
                 tmpType = gppType;
-                Module1.GppDeleteObject(tmpType, (void*)_pThis);
+                Module1.GppDeleteObject(tmpType, _pThis);
                 rawFile = null;
             }
             GC.KeepAlive(this);
@@ -327,7 +327,7 @@ namespace GppProxy_3_1_32_1 {
             fileInfo = this.fileInfo;
 
             if (fileInfo != null) {
-                Module1.delete((void*)fileInfo);
+                Module1.delete(fileInfo);
                 this.fileInfo = null;
             }
             GC.KeepAlive(this);
@@ -571,7 +571,7 @@ namespace GppProxy_3_1_32_1 {
 
             if (_pThis != null) {
                 tmpType = (Int32)MGPP_OBJECT_TYPE.GPP_OBJECT_PRE_PROC;
-                Module1.GppDeleteObject(tmpType, (void*)_pThis);
+                Module1.GppDeleteObject(tmpType, _pThis);
                 preProc = null;
             }
             GC.KeepAlive(this);
@@ -646,7 +646,7 @@ namespace GppProxy_3_1_32_1 {
 
             // The native object type depends on the flag. The two kinds share this wrapper and its
             // thread procedure.
-            process = (DGPSProcess*)Module1.GppCreateObject((int) objectType);
+            process = (DGPSProcess*)Module1.GppCreateObject(objectType);
             completCode = -0x1;
             GC.KeepAlive(this);
         }
@@ -661,7 +661,7 @@ namespace GppProxy_3_1_32_1 {
             System.Threading.Thread thread;
             thread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(Gpp.MDGPSProcessThreadProc));
             thread.Priority = System.Threading.ThreadPriority.Highest;
-            thread.Start((Object)this);
+            thread.Start(this);
         }
 
         public Int32 GetCompletCode() {
@@ -698,7 +698,7 @@ namespace GppProxy_3_1_32_1 {
 
             if (_pThis != null) {
                 tmpType = (Int32)MGPP_OBJECT_TYPE.GPP_OBJECT_FORMAT_CONVERTOR;
-                Module1.GppDeleteObject(tmpType, (void*)_pThis);
+                Module1.GppDeleteObject(tmpType, _pThis);
                 converter = null;
             }
             GC.KeepAlive(this);
@@ -763,7 +763,7 @@ namespace GppProxy_3_1_32_1 {
             Int32 completCode = 0;
             // The native procedure returns 0 on success. This maps that to a completion code of 1,
             // so 0 means failure and -1 means still running.
-            if (Module1.DGPSPreProcThreadProc((void*)tmp.GetWrappedObject()) == 0x0) {
+            if (Module1.DGPSPreProcThreadProc(tmp.GetWrappedObject()) == 0x0) {
                 completCode = 0x1;
             }
             else {
@@ -778,7 +778,7 @@ namespace GppProxy_3_1_32_1 {
         public static unsafe void MDGPSProcessThreadProc(Object param) {
             MDGPSProcess tmp = (MDGPSProcess)param;
             Int32 completCode = 0;
-            if (Module1.DGPSProcessThreadProc((void*)tmp.GetWrappedObject()) == 0x0) {
+            if (Module1.DGPSProcessThreadProc(tmp.GetWrappedObject()) == 0x0) {
                 completCode = 0x1;
             }
             else {
@@ -789,7 +789,7 @@ namespace GppProxy_3_1_32_1 {
         }
 
         public static unsafe void MFormatConverterThreadProc(Object param) {
-            Module1.FormatConverterThreadProc((void*)((MGeneralFormatConverter)param).GetWrappedObject());
+            Module1.FormatConverterThreadProc(((MGeneralFormatConverter)param).GetWrappedObject());
         }
 
         public static void MAddToLeapSecondHistory(Int32 year, Int32 month, Int32 day, Int32 leapSecond) { 

@@ -443,7 +443,7 @@ namespace GppProxy_3_1_32_1
         {
             // The returned string is copied into managed memory at once, so the result stays valid
             // after this object is disposed.
-            IntPtr ptr = new IntPtr((void*)Module1.MDGPSAntinfo_getAntModel(this.antInfo));
+            IntPtr ptr = new IntPtr(Module1.MDGPSAntinfo_getAntModel(this.antInfo));
             string result = Marshal.PtrToStringAnsi(ptr);
             GC.KeepAlive(this);
             return result;
@@ -644,7 +644,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 24);
+				return *((byte*)this.gpsMeasData + 24);
 			}
 		}
 
@@ -655,7 +655,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 25);
+				return *((byte*)this.gpsMeasData + 25);
 			}
 		}
 
@@ -677,7 +677,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 40);
+				return *((byte*)this.gpsMeasData + 40);
 			}
 		}
 
@@ -688,7 +688,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 41);
+				return *((byte*)this.gpsMeasData + 41);
 			}
 		}
 
@@ -721,7 +721,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 58);
+				return *((byte*)this.gpsMeasData + 58);
 			}
 		}
 
@@ -732,7 +732,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 59);
+				return *((byte*)this.gpsMeasData + 59);
 			}
 		}
 

@@ -20,7 +20,7 @@ namespace GppProxy_3_1_32_1
             DGPSProcess* _pThis = process;
             if (_pThis != null)
             {
-                Module1.GppDeleteObject(objectType, (void*)_pThis);
+                Module1.GppDeleteObject(objectType, _pThis);
                 process = null;
             }
             GC.KeepAlive(this);

@@ -19,7 +19,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 			pointOccupDef.mPointIdent = (uint)def->mPointIdent;
 			// mPointNumber is an inline char buffer, so its address is taken and read up to the
 			// first NUL.
-			pointOccupDef.mPointNumber = new string((sbyte*)&(def->mPointNumber));
+			pointOccupDef.mPointNumber = new string(&(def->mPointNumber));
 			pointOccupDef.mGPSWeekStart = def->mGPSWeekStart;
 			pointOccupDef.mGPSSecondsStart = def->mGPSSecondsStart;
 			pointOccupDef.mGPSWeekEnd = def->mGPSWeekEnd;
@@ -31,7 +31,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 		public static unsafe PointOccupationResult CreatePointOccupationResult(nsBaselineProcessor.cPointOccupationResult* result)
 		{
 			var resultDef = new PointOccupationResult();
-			resultDef.mProcPhaseKey = new string((sbyte*)result->mProcPhaseKey);
+			resultDef.mProcPhaseKey = new string(result->mProcPhaseKey);
 			// Depiction of the status
 			{
 				int status = result->mPointOccupationStatus;
@@ -142,7 +142,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 			// The cast assumes the definition sits at the start of cPointOccupationInfo, so the
 			// info pointer can be read as a definition pointer.
 			occupInfo.m_PointOccupationDefinition = CreatePointOccupationDefinition((nsBaselineProcessor.cPointOccupationDefinition*)(info));
-			occupInfo.m_PointOccupationResult = CreatePointOccupationResult((nsBaselineProcessor.cPointOccupationResult*)(&(info->m_PointOccupationResult)));
+			occupInfo.m_PointOccupationResult = CreatePointOccupationResult(&(info->m_PointOccupationResult));
 			return occupInfo;
 		}
 
@@ -151,7 +151,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 			// Same layout rule as CreatePointOccupationInfo: the definition is written at the
 			// start of the native info and the result at its m_PointOccupationResult field.
 			PopulatePointOccupationDefinition(info.m_PointOccupationDefinition, (nsBaselineProcessor.cPointOccupationDefinition*)(info1));
-			PopulatePointOccupationResult(info.m_PointOccupationResult, (nsBaselineProcessor.cPointOccupationResult*)(&(info1->m_PointOccupationResult)));
+			PopulatePointOccupationResult(info.m_PointOccupationResult, &(info1->m_PointOccupationResult));
 		}
 
 		public static ProcessSolutionType ConvertSolutionType(int solType)
@@ -320,7 +320,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 
 		public static unsafe string FromCharArray(sbyte* array)
 		{
-			string s = new string((sbyte*)array);
+			string s = new string(array);
 			return s;
 		}
 
@@ -395,9 +395,9 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 			{
 				// Delete the individual items
 				for (int i = 0; i < m_Count; ++i)
-					NativeHeap.DeleteArray((void*)(*(m_charArray + i)));
+					NativeHeap.DeleteArray(*(m_charArray + i));
 				// delete the array.
-				NativeHeap.DeleteArray((void*)m_charArray);
+				NativeHeap.DeleteArray(m_charArray);
 				// Keeps this object reachable until the native memory is freed, so no finalization
 				// runs during the frees.
 				GC.KeepAlive(this);
@@ -471,7 +471,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
             private unsafe void FreeNativeParam()
 			{
 				// Delete the cProcessParameters structure.
-				NativeHeap.Delete((void*)m_Param);
+				NativeHeap.Delete(m_Param);
 				GC.KeepAlive(this);
 			}
 
@@ -676,7 +676,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 
 			private unsafe void FreeNativeParam()
 			{
-				NativeHeap.Delete((void*)m_Param);
+				NativeHeap.Delete(m_Param);
 				GC.KeepAlive(this);
 			}
 
