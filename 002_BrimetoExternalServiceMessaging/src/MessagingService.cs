@@ -162,7 +162,7 @@ namespace Brimeto.ExternalService.Messaging
                     switch (localEvent.EventType)
                     {
                         case EventTypes.Status:
-                            var statusContent = ((JToken)localEvent.Content).ToObject<StatusContent>();
+                            var statusContent = localEvent.Content.ToObject<StatusContent>();
                             if (statusContent != null)
                             {
                                 if (execution.Status.CanOverride())
@@ -175,7 +175,7 @@ namespace Brimeto.ExternalService.Messaging
 
                             break;
                         case EventTypes.Progress:
-                            var progressContent = ((JToken)localEvent.Content).ToObject<ProgressContent>();
+                            var progressContent = localEvent.Content.ToObject<ProgressContent>();
                             if (progressContent != null)
                             {
                                 execution.Progress = progressContent.Progress;
@@ -187,7 +187,7 @@ namespace Brimeto.ExternalService.Messaging
 
                             break;
                         case EventTypes.Output:
-                            var outputContent = ((JToken)localEvent.Content).ToObject<OutputContent>();
+                            var outputContent = localEvent.Content.ToObject<OutputContent>();
                             if (outputContent != null)
                             {
                                 execution.Output = outputContent.Output;
