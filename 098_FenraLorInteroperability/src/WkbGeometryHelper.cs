@@ -310,7 +310,7 @@ namespace FenraLor.Interoperability
 			int csIndex = wkbBinaryReader.ReadInt32();
 			// Bits 1 to 3 select how many extra bytes to skip from the table below. For example,
 			// flags 0b101 give addInfo 2, so 48 bytes are skipped.
-			int addInfo = (int)((gaB4 >> 1) & 7); // info regarding the extra data
+			int addInfo = (gaB4 >> 1) & 7; // info regarding the extra data
 			int[] extraBytes = { 0, 32, 48, 48, 64 }; // extra bytes to skip
 			if (addInfo > 0)
 			{
