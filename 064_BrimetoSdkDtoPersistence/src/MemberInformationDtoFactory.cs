@@ -126,7 +126,7 @@ namespace Brimeto.Sdk.Dto.Persistence
                     return Create(name, (bool) value);
                 case DataType.ComponentReference:
                     // There is no way to signify whether its a reference or referenceIfValid, so just make a best guess based on input types.
-                    return value is ComponentReferenceDto ? Create(name, (ComponentReferenceDto) value) : (MemberInformationDto) Create(name, (ComponentReferenceIfValidDto) value);
+                    return value is ComponentReferenceDto ? Create(name, (ComponentReferenceDto) value) : Create(name, (ComponentReferenceIfValidDto) value);
                 case DataType.Double:
                     return Create(name, (double) value);
                 case DataType.Int:
