@@ -37,8 +37,7 @@ namespace Brimeto.Solvarix.Storage.Core.Model
         /// </summary>
         public LayerModel GetLayerModel(string id)
         {
-            var layerModel = LayerModelList.FirstOrDefault(l => l.ExternalId == id);
-            return layerModel;
+            return LayerModelList.FirstOrDefault(l => l.ExternalId == id);
         }
         /// <summary>
         /// Returns -1 when the layer is not in the list. Matching uses the layer's Equals, which is
@@ -46,8 +45,7 @@ namespace Brimeto.Solvarix.Storage.Core.Model
         /// </summary>
         public int GetLayerModelIndex(LayerModel layerModel)
         {
-            int layerIndex = LayerModelList.IndexOf(layerModel);
-            return layerIndex;
+            return LayerModelList.IndexOf(layerModel);
         }
         /// <summary>
         /// Finds a style by name, ignoring case, so "Road" and "ROAD" find the same style. Returns
@@ -71,8 +69,7 @@ namespace Brimeto.Solvarix.Storage.Core.Model
             {
                 StyleModelList.Add(styleModel);
             }
-            int j = StyleModelList.IndexOf(styleModel);
-            return j;
+            return StyleModelList.IndexOf(styleModel);
         }
         /// <summary>
         /// Appends the entries from value that this container does not already hold; entries
