@@ -343,8 +343,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.DataXmlWorker
             var value = GetIntValue(element, elementName);            
             try
             {
-                var gisStatusMode = (GisStatusModes)value;
-                return gisStatusMode;
+                return (GisStatusModes)value;
             }
             catch
             {

@@ -257,8 +257,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
         private Rect3GraphicModel ReadRect3GraphicModel(PdnBinaryReader readStream)
         {
-            Rect3GraphicModel rect3GraphicModel = ReadBaseGraphicModel<Rect3GraphicModel>(readStream);
-            return rect3GraphicModel;
+            return ReadBaseGraphicModel<Rect3GraphicModel>(readStream);
         }
 
         private void WriteRect3GraphicModel(PdnBinaryWriter writeStream, Rect3GraphicModel rect3GraphicModel)
@@ -384,8 +383,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
         private Circle2GraphicModel ReadCircle2GraphicModel(PdnBinaryReader readStream)
         {
-            Circle2GraphicModel circle2GraphicModel = ReadBaseGraphicModel<Circle2GraphicModel>(readStream);
-            return circle2GraphicModel;
+            return ReadBaseGraphicModel<Circle2GraphicModel>(readStream);
         }
 
         private void WriteCircle2GraphicModel(PdnBinaryWriter writeStream, Circle2GraphicModel circle2GraphicModel)
@@ -395,8 +393,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
 
         private Circle3GraphicModel ReadCircle3GraphicModel(PdnBinaryReader readStream)
         {
-            Circle3GraphicModel circle3GraphicModel = ReadBaseGraphicModel<Circle3GraphicModel>(readStream);
-            return circle3GraphicModel;
+            return ReadBaseGraphicModel<Circle3GraphicModel>(readStream);
         }
 
         private void WriteCircle3GraphicModel(PdnBinaryWriter writeStream, Circle3GraphicModel circle3GraphicModel)
@@ -446,8 +443,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         #region Line
         private LineGraphicModel ReadLineGraphicModel(PdnBinaryReader readStream)
         {
-            LineGraphicModel lineGraphicModel = ReadBaseGraphicModel<LineGraphicModel>(readStream);
-            return lineGraphicModel;
+            return ReadBaseGraphicModel<LineGraphicModel>(readStream);
         }
 
         private void WriteLineGraphicModel(PdnBinaryWriter writeStream, LineGraphicModel lineGraphicModel)

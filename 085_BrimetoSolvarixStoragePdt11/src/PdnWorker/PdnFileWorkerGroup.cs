@@ -63,8 +63,7 @@ namespace Brimeto.Solvarix.Storage.Pdt11.PdnWorker
         public List<GroupModel> GenerateGroupModelList()
         {
             // Always yields one group with empty name and id, visible.
-            var groupList = new List<GroupModel>() { GenerateDefaultGroupModel() };
-            return groupList;
+            return new List<GroupModel>() { GenerateDefaultGroupModel() };
         }
 
         GroupModel GenerateDefaultGroupModel()
