@@ -320,8 +320,7 @@ namespace Brimeto.MGISSDK.Correct.BladeManagedCppProcessorWrapper
 
 		public static unsafe string FromCharArray(sbyte* array)
 		{
-			string s = new string(array);
-			return s;
+			return new string(array);
 		}
 
 		/// <summary>
