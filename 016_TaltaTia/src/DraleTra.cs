@@ -51,10 +51,10 @@ namespace TaltaTia
             }
 
             var proxy = new WebProxy(storedProxy);
-            var c = GetCredential(url);
-            if (c != null)
+            var credential = GetCredential(url);
+            if (credential != null)
             {
-                proxy.Credentials = c;
+                proxy.Credentials = credential;
             }
             return proxy;
         }
