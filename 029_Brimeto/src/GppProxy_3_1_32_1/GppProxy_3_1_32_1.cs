@@ -227,10 +227,10 @@ namespace GppProxy_3_1_32_1
 			// 604800 is the number of seconds in a week (7 * 86400). Week differences are turned
 			// into seconds before the seconds-of-week difference is added, so week 2001 at 10 s
 			// minus week 2000 at 604790 s gives 604800 + (10 - 604790) = 20 s.
-			double num = (Module1.get(ftime) - Module1.get(stime)) * 604800;
+			double weekSeconds = (Module1.get(ftime) - Module1.get(stime)) * 604800;
 			// A positive result means mtime1 is later than mtime2. Neither operand is checked for
 			// null or for a disposed wrapper.
-			return Module1.get2(ftime) - Module1.get2(stime) + num;
+			return Module1.get2(ftime) - Module1.get2(stime) + weekSeconds;
         }
 
 		[HandleProcessCorruptedStateExceptions]
@@ -566,16 +566,16 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public bool op_Equality(MObservationCode moc)
         {
-			int obj;
+			int equal;
 			if (this.n == moc.n && this.a == moc.a)
             {
-				obj = 1;
+				equal = 1;
 			}
 			else
 			{
-				obj = 0;
+				equal = 0;
 			}
-			return (byte)obj != 0;
+			return (byte)equal != 0;
         }
     }
 	
@@ -754,19 +754,19 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsRangeValid()
         {
-			int obj;
+			int valid;
 			// Validity is shown only by the stored value being nonzero. A measured value of
 			// exactly 0.0 cannot be told apart from an absent one.
 			if (*(double*)((byte*)this.gpsMeasData + 8) != 0.0)
             {
-				obj = 1;
+				valid = 1;
 			}
 			else
 			{
-				obj = 0;
+				valid = 0;
 			}
 			GC.KeepAlive(this);
-			return (byte)obj != 0;
+			return (byte)valid != 0;
         }
 
         /// <summary>
@@ -775,17 +775,17 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsPhaseValid()
         {
-			int obj;
+			int valid;
 			if (*(double*)((byte*)this.gpsMeasData + 16) != 0.0)
             {
-				obj = 1;
+				valid = 1;
 			}
 			else
 			{
-				obj = 0;
+				valid = 0;
 			}
 			GC.KeepAlive(this);
-			return (byte)obj != 0;
+			return (byte)valid != 0;
         }
 
         /// <summary>
@@ -853,19 +853,19 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsPolarityKnown()
         {
-			int obj;
+			int known;
 			// Only the low four bits of the polarity byte count. Any nonzero value there means the
 			// polarity is known.
 			if ((byte)(*((byte*)this.gpsMeasData + 24) & 15) == 0)
             {
-				obj = 0;
+				known = 0;
 			}
 			else
 			{
-				obj = 1;
+				known = 1;
 			}
 			GC.KeepAlive(this);
-			return (byte)obj != 0;
+			return (byte)known != 0;
         }
 
 		[HandleProcessCorruptedStateExceptions]
