@@ -15,8 +15,7 @@ namespace GppProxy_3_1_32_1
 			Free();
 			// Any earlier buffer is released before a new one is allocated. A null input gives a
 			// null pointer, which Free then skips.
-			IntPtr intPtr = Marshal.StringToCoTaskMemAnsi(str);
-			ptr = intPtr;
+			ptr = Marshal.StringToCoTaskMemAnsi(str);
 		}
 
 		public StringToAnsiPtr()
@@ -27,8 +26,7 @@ namespace GppProxy_3_1_32_1
 		public unsafe void SetString(string str)
 		{
 			Free();
-			IntPtr intPtr = Marshal.StringToCoTaskMemAnsi(str);
-			ptr = intPtr;
+			ptr = Marshal.StringToCoTaskMemAnsi(str);
 		}
 
 		public unsafe void Free()
