@@ -442,12 +442,12 @@ namespace ExportLayout
             sw.Restart();
 
             // 通常は、ここがほぼ95%の時間を費やす
-            bool b = Intersects(trans, obj, msMin, msMax);
+            bool intersects = Intersects(trans, obj, msMin, msMax);
 
             sw.Stop();
             elapsed["check"] += sw.Elapsed.TotalSeconds;
 
-            if (!b) { continue; }
+            if (!intersects) { continue; }
 
             using (var cloneobj = obj.Clone() as Entity)
             {
