@@ -55,7 +55,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
       // While a transaction is active, two wrappers share one native pointer. The owning wrapper
       // goes to the transaction, which frees the object when it ends. The caller gets a non-owning
       // wrapper, so it must not be used after the transaction is finished.
-      mt.AddObject(((AECDbDispPropsSpacePlan)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsSpacePlan), cPtr, true) as IDisposable));
+      mt.AddObject((AECDbDispPropsSpacePlan)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsSpacePlan), cPtr, true));
       // The returned wrapper does not own the pointer. Disposing it never deletes the native
       // object, which prevents a double delete alongside the transaction's copy.
       ret = (AECDbDispPropsSpacePlan)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsSpacePlan), cPtr, false);
@@ -106,7 +106,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_createObject();
     AECDbDispPropsSpacePlan ret = null;
     if (mt != null){
-      mt.AddObject(((AECDbDispPropsSpacePlan)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsSpacePlan), cPtr, true) as IDisposable));
+      mt.AddObject((AECDbDispPropsSpacePlan)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsSpacePlan), cPtr, true));
       ret = (AECDbDispPropsSpacePlan)Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsSpacePlan), cPtr, false);
     }
     else {
@@ -152,7 +152,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAECDictionary__SWIG_0(OdDbDatabase.getCPtr(pDatabase), bCreateIfNotFound);
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -170,7 +170,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAECDictionary__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -189,7 +189,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAECDictionaryExt__SWIG_0(OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -204,7 +204,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAECDictionaryExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -222,7 +222,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetStandardAECObject(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -241,7 +241,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -256,7 +256,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -274,7 +274,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAECObjectExt(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -293,7 +293,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_CreateAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -311,7 +311,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_CreateAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -329,7 +329,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_CreateAECObjectExt__SWIG_0(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -344,7 +344,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_CreateAECObjectExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId ret = null;
     if (mt != null){
-      mt.AddObject((new OdDbObjectId(cPtr, true) as IDisposable));
+      mt.AddObject(new OdDbObjectId(cPtr, true));
       ret = new OdDbObjectId(cPtr, false);
     }
     else {
@@ -366,7 +366,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     if (mt != null){
       // The owning copy goes to the transaction, and the caller's copy is non-owning. A part
       // fetched inside a transaction must not be used after it ends.
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -387,7 +387,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetBaseHatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -402,7 +402,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetNetBoundaryComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -417,7 +417,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetNetHatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -432,7 +432,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetUsableBoundaryComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -447,7 +447,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetUsableHatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -462,7 +462,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetGrossBoundaryComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -477,7 +477,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetGrossHatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -495,7 +495,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetCutPlaneComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -510,7 +510,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetCutPlaneHatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -528,7 +528,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetAboveCutPlaneComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -543,7 +543,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetBelowCutPlaneComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -558,7 +558,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetDefectMarkerComp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -577,7 +577,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetCalcPlane1Comp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -592,7 +592,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetCalcPlane1Hatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -607,7 +607,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetCalcPlane2Comp(swigCPtr);
     AECDispCompEnt ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompEnt)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {
@@ -622,7 +622,7 @@ public class AECDbDispPropsSpacePlan : AECDbDispProps {
     IntPtr cPtr = CyneNix.AECDbDispPropsSpacePlan_GetCalcPlane2Hatch(swigCPtr);
     AECDispCompHatch ret = null;
     if (mt != null){
-      mt.AddObject(((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true) as IDisposable));
+      mt.AddObject((AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, true));
       ret = (AECDispCompHatch)Helpers.odrxCreateObjectInternal(cPtr, false);
     }
     else {

@@ -51,7 +51,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
         // Under an active memory transaction, an owning wrapper is registered so the transaction
         // frees the native object, while the wrapper returned to the caller does not own it; the
         // pointer is therefore released once, by the transaction.
-        tr.AddObject((AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, true) as IDisposable);
+        tr.AddObject((AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, true));
         ret = (AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, false);
     } else 
         ret = (AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, true);
@@ -93,7 +93,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
     if(tr != null) {
         // Same ownership split as in cast: the transaction holds the owning wrapper and the caller
         // gets a non-owning one, so the caller must not use the result after the transaction ends.
-        tr.AddObject((AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, true) as IDisposable);
+        tr.AddObject((AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, true));
         ret = (AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, false);
     } else 
         ret = (AECDbDispPropsStairPlanCommon)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispPropsStairPlanCommon), cPtr, true);
@@ -138,7 +138,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
         // The transaction receives an owning object id wrapper and the caller gets a non-owning
         // one over the same pointer. Without a transaction the caller's id owns the pointer and
         // must be disposed.
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -154,7 +154,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_GetAECDictionary__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -171,7 +171,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_GetAECDictionaryExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -184,7 +184,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_GetAECDictionaryExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -197,7 +197,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_GetStandardAECObject(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -213,7 +213,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_GetAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -226,7 +226,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_GetAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -239,7 +239,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_GetAECObjectExt(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -256,7 +256,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_CreateAECObject__SWIG_0(Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -269,7 +269,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_CreateAECObject__SWIG_1(Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -282,7 +282,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_CreateAECObjectExt__SWIG_0(Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);
@@ -295,7 +295,7 @@ public class AECDbDispPropsStairPlanCommon : Teigha.Arc.AECDbDispPropsStairPlan 
   	IntPtr cPtr = CyneNix.AECDbDispPropsStairPlanCommon_CreateAECObjectExt__SWIG_1(Teigha.TD.OdDbObject.getCPtr(pObject));
     Teigha.TD.OdDbObjectId ret = null;
     if(tr != null) {
-        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true) as IDisposable);
+        tr.AddObject(new Teigha.TD.OdDbObjectId(cPtr, true));
         ret = new Teigha.TD.OdDbObjectId(cPtr, false);
     } else 
         ret = new Teigha.TD.OdDbObjectId(cPtr, true);

@@ -69,7 +69,7 @@ public class AECDbDispRepBdgElevLinePlan50 : AECDbDispRepBdgElevLinePlan {
       // Inside a transaction, an owning wrapper is handed to the transaction and the caller gets a
       // non-owning one, so the native object is freed when the transaction ends, not when the
       // returned wrapper is disposed.
-      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLinePlan50), ret, true) as IDisposable);
+      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLinePlan50), ret, true));
       retVal = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLinePlan50), ret, false) as AECDbDispRepBdgElevLinePlan50;
     }
     else  {
@@ -111,7 +111,7 @@ public class AECDbDispRepBdgElevLinePlan50 : AECDbDispRepBdgElevLinePlan {
     AECDbDispRepBdgElevLinePlan50 retVal;
     if (ret == IntPtr.Zero) retVal = null;
     else if (currentTr != null)  {
-      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLinePlan50), ret, true) as IDisposable);
+      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLinePlan50), ret, true));
       retVal = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLinePlan50), ret, false) as AECDbDispRepBdgElevLinePlan50;
     }
     else  {

@@ -64,7 +64,7 @@ public class AECDbDispRepBdgElevLineRcp : AECDbDispRepBdgElevLinePlan {
     else if (currentTr != null)  {
       // In a transaction, two wrappers share the pointer: the owning one is tracked by the
       // transaction and frees the object when it ends; the returned one does not own it.
-      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLineRcp), ret, true) as IDisposable);
+      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLineRcp), ret, true));
       retVal = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLineRcp), ret, false) as AECDbDispRepBdgElevLineRcp;
     }
     else  {
@@ -105,7 +105,7 @@ public class AECDbDispRepBdgElevLineRcp : AECDbDispRepBdgElevLinePlan {
     AECDbDispRepBdgElevLineRcp retVal;
     if (ret == IntPtr.Zero) retVal = null;
     else if (currentTr != null)  {
-      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLineRcp), ret, true) as IDisposable);
+      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLineRcp), ret, true));
       retVal = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgElevLineRcp), ret, false) as AECDbDispRepBdgElevLineRcp;
     }
     else  {

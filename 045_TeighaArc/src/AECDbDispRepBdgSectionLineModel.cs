@@ -65,7 +65,7 @@ public class AECDbDispRepBdgSectionLineModel : AECDbDispRepClipVolModel {
     else if (currentTr != null)  {
       // The transaction gets the owning wrapper and the caller a non-owning one, so the native
       // object lives until the transaction ends.
-      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgSectionLineModel), ret, true) as IDisposable);
+      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgSectionLineModel), ret, true));
       retVal = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgSectionLineModel), ret, false) as AECDbDispRepBdgSectionLineModel;
     }
     else  {
@@ -104,7 +104,7 @@ public class AECDbDispRepBdgSectionLineModel : AECDbDispRepClipVolModel {
     AECDbDispRepBdgSectionLineModel retVal;
     if (ret == IntPtr.Zero) retVal = null;
     else if (currentTr != null)  {
-      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgSectionLineModel), ret, true) as IDisposable);
+      currentTr.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgSectionLineModel), ret, true));
       retVal = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepBdgSectionLineModel), ret, false) as AECDbDispRepBdgSectionLineModel;
     }
     else  {

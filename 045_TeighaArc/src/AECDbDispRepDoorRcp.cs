@@ -44,7 +44,7 @@ public class AECDbDispRepDoorRcp : AECDbDispRepDoorPlan {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorRcp_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorRcp), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorRcp), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorRcp), stub, false) as AECDbDispRepDoorRcp;
     }
     else
@@ -90,7 +90,7 @@ public class AECDbDispRepDoorRcp : AECDbDispRepDoorPlan {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorRcp_createObject();
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorRcp), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorRcp), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorRcp), stub, false) as AECDbDispRepDoorRcp;
     }
     else

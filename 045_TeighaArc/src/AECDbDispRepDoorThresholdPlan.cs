@@ -43,7 +43,7 @@ public class AECDbDispRepDoorThresholdPlan : AECDbDispRepOpeningBase {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorThresholdPlan_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdPlan), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdPlan), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdPlan), stub, false) as AECDbDispRepDoorThresholdPlan;
     }
     else
@@ -87,7 +87,7 @@ public class AECDbDispRepDoorThresholdPlan : AECDbDispRepOpeningBase {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorThresholdPlan_createObject();
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdPlan), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdPlan), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdPlan), stub, false) as AECDbDispRepDoorThresholdPlan;
     }
     else

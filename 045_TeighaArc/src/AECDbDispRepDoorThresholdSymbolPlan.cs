@@ -43,7 +43,7 @@ public class AECDbDispRepDoorThresholdSymbolPlan : AECDbDispRepOpeningBase {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorThresholdSymbolPlan_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdSymbolPlan), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdSymbolPlan), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdSymbolPlan), stub, false) as AECDbDispRepDoorThresholdSymbolPlan;
     }
     else
@@ -87,7 +87,7 @@ public class AECDbDispRepDoorThresholdSymbolPlan : AECDbDispRepOpeningBase {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorThresholdSymbolPlan_createObject();
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdSymbolPlan), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdSymbolPlan), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorThresholdSymbolPlan), stub, false) as AECDbDispRepDoorThresholdSymbolPlan;
     }
     else

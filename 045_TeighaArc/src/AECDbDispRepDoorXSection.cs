@@ -40,7 +40,7 @@ public class AECDbDispRepDoorXSection : AECDbDispRepDoor {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorXSection_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorXSection), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorXSection), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorXSection), stub, false) as AECDbDispRepDoorXSection;
     }
     else
@@ -82,7 +82,7 @@ public class AECDbDispRepDoorXSection : AECDbDispRepDoor {
     if(mt != null)
     {
       IntPtr stub = CyneNix.AECDbDispRepDoorXSection_createObject();
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorXSection), stub, true) as IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorXSection), stub, true));
       ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepDoorXSection), stub, false) as AECDbDispRepDoorXSection;
     }
     else

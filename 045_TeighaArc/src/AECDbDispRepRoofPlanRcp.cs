@@ -55,7 +55,7 @@ public class AECDbDispRepRoofPlanRcp : AECDbDispRepRoofPlan {
 		// Inside a transaction, the transaction receives an owning wrapper and disposes of it
 		// later. The caller gets a non-owning wrapper over the same pointer, so the native object
 		// is freed exactly once, when the transaction ends.
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofPlanRcp), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofPlanRcp), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofPlanRcp), cPtr, false) as AECDbDispRepRoofPlanRcp;
 	}
@@ -101,7 +101,7 @@ public class AECDbDispRepRoofPlanRcp : AECDbDispRepRoofPlan {
 
 	if (txn != null)
 	{
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofPlanRcp), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofPlanRcp), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofPlanRcp), cPtr, false) as AECDbDispRepRoofPlanRcp;
 	}

@@ -50,7 +50,7 @@ public class AECDbDispRepRoofRcp : AECDbDispRepRoofPlan {
 	{
 		// Under a transaction, the owning wrapper goes to the transaction and a non-owning one
 		// goes to the caller, so the native object is deleted once, when the transaction ends.
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofRcp), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofRcp), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofRcp), cPtr, false) as AECDbDispRepRoofRcp;
 	}
@@ -95,7 +95,7 @@ public class AECDbDispRepRoofRcp : AECDbDispRepRoofPlan {
 
 	if (txn != null)
 	{
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofRcp), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofRcp), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofRcp), cPtr, false) as AECDbDispRepRoofRcp;
 	}

@@ -52,7 +52,7 @@ public class AECDbDispRepRoofSlab : AECDbDispRepSlab {
 		// With an open transaction, the transaction keeps the owning wrapper and disposes of it at
 		// its end. The returned wrapper does not own the object and must not outlive the
 		// transaction.
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlab), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlab), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlab), cPtr, false) as AECDbDispRepRoofSlab;
 	}
@@ -95,7 +95,7 @@ public class AECDbDispRepRoofSlab : AECDbDispRepSlab {
 
 	if (txn != null)
 	{
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlab), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlab), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlab), cPtr, false) as AECDbDispRepRoofSlab;
 	}

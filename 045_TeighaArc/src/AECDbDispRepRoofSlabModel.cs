@@ -51,7 +51,7 @@ public class AECDbDispRepRoofSlabModel : AECDbDispRepSlabModel {
 	{
 		// Two wrappers share one pointer here. Only the transaction's wrapper owns it, so only the
 		// transaction's cleanup deletes the native object.
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlabModel), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlabModel), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlabModel), cPtr, false) as AECDbDispRepRoofSlabModel;
 	}
@@ -94,7 +94,7 @@ public class AECDbDispRepRoofSlabModel : AECDbDispRepSlabModel {
 
 	if (txn != null)
 	{
-		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlabModel), cPtr, true) as IDisposable);
+		txn.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlabModel), cPtr, true));
 
 		ret = Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepRoofSlabModel), cPtr, false) as AECDbDispRepRoofSlabModel;
 	}

@@ -66,7 +66,7 @@ declared in the file <source OdArcAECDbDispRepStairXSection.h></source>
     AECDbDispRepStairXSection ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, false) as AECDbDispRepStairXSection;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, true) as AECDbDispRepStairXSection;
@@ -135,7 +135,7 @@ declared in the file <source OdArcAECDbDispRepStairXSection.h></source>
     AECDbDispRepStairXSection ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, false) as AECDbDispRepStairXSection;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepStairXSection), cPtr, true) as AECDbDispRepStairXSection;

@@ -63,7 +63,7 @@ declared in the file <source OdArcAECDbDispRepWall.h></source>
     AECDbDispRepWall ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, false) as AECDbDispRepWall;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, true) as AECDbDispRepWall;
@@ -131,7 +131,7 @@ declared in the file <source OdArcAECDbDispRepWall.h></source>
     AECDbDispRepWall ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, false) as AECDbDispRepWall;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWall), cPtr, true) as AECDbDispRepWall;

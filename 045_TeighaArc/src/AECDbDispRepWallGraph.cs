@@ -63,7 +63,7 @@ declared in the file <source OdArcAECDbDispRepWallGraph.h></source>
     AECDbDispRepWallGraph ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, false) as AECDbDispRepWallGraph;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, true) as AECDbDispRepWallGraph;
@@ -131,7 +131,7 @@ declared in the file <source OdArcAECDbDispRepWallGraph.h></source>
     AECDbDispRepWallGraph ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, false) as AECDbDispRepWallGraph;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallGraph), cPtr, true) as AECDbDispRepWallGraph;

@@ -63,7 +63,7 @@ declared in the file <source OdArcAECDbDispRepWallModel.h></source>
     AECDbDispRepWallModel ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, false) as AECDbDispRepWallModel;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, true) as AECDbDispRepWallModel;
@@ -131,7 +131,7 @@ declared in the file <source OdArcAECDbDispRepWallModel.h></source>
     AECDbDispRepWallModel ret = null;
     if (mt != null)
     {
-	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, true) as IDisposable);
+	    mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, true));
 	    ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, false) as AECDbDispRepWallModel;
     }
     else ret = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWallModel), cPtr, true) as AECDbDispRepWallModel;

@@ -59,7 +59,7 @@ public class AECDbDispRepWindowAssemblyPlan50 : AECDbDispRepWindowAssemblyPlan {
     IntPtr retval_ptr = CyneNix.AECDbDispRepWindowAssemblyPlan50_cast(Core.OdRxObject.getCPtr(pObj));
     AECDbDispRepWindowAssemblyPlan50 retval = null;
     if(mtr != null) {
-      mtr.AddObject(((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, true)) as global::System.IDisposable);
+      mtr.AddObject((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, true));
       retval = ((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, false));
     } else {
       retval = ((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, true));
@@ -99,7 +99,7 @@ public class AECDbDispRepWindowAssemblyPlan50 : AECDbDispRepWindowAssemblyPlan {
     IntPtr retval_ptr = CyneNix.AECDbDispRepWindowAssemblyPlan50_createObject();
     AECDbDispRepWindowAssemblyPlan50 retval = null;
     if(mtr != null) {
-      mtr.AddObject(((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, true)) as global::System.IDisposable);
+      mtr.AddObject((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, true));
       retval = ((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, false));
     } else {
       retval = ((AECDbDispRepWindowAssemblyPlan50)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyPlan50), retval_ptr, true));

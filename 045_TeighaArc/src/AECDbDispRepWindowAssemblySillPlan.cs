@@ -57,7 +57,7 @@ public class AECDbDispRepWindowAssemblySillPlan : AECDbDispRepWindowAssembly {
     IntPtr retval_ptr = CyneNix.AECDbDispRepWindowAssemblySillPlan_cast(Core.OdRxObject.getCPtr(pObj));
     AECDbDispRepWindowAssemblySillPlan retval = null;
     if(mtr != null) {
-      mtr.AddObject(((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, true)) as global::System.IDisposable);
+      mtr.AddObject((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, true));
       retval = ((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, false));
     } else {
       retval = ((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, true));
@@ -97,7 +97,7 @@ public class AECDbDispRepWindowAssemblySillPlan : AECDbDispRepWindowAssembly {
     IntPtr retval_ptr = CyneNix.AECDbDispRepWindowAssemblySillPlan_createObject();
     AECDbDispRepWindowAssemblySillPlan retval = null;
     if(mtr != null) {
-      mtr.AddObject(((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, true)) as global::System.IDisposable);
+      mtr.AddObject((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, true));
       retval = ((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, false));
     } else {
       retval = ((AECDbDispRepWindowAssemblySillPlan)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblySillPlan), retval_ptr, true));

@@ -58,7 +58,7 @@ public class AECDbDispRepWindowAssemblyXSection : AECDbDispRepWindowAssembly {
     IntPtr retval_ptr = CyneNix.AECDbDispRepWindowAssemblyXSection_cast(Core.OdRxObject.getCPtr(pObj));
     AECDbDispRepWindowAssemblyXSection retval = null;
     if(mtr != null) {
-      mtr.AddObject(((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, true)) as global::System.IDisposable);
+      mtr.AddObject((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, true));
       retval = ((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, false));
     } else {
       retval = ((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, true));
@@ -98,7 +98,7 @@ public class AECDbDispRepWindowAssemblyXSection : AECDbDispRepWindowAssembly {
     IntPtr retval_ptr = CyneNix.AECDbDispRepWindowAssemblyXSection_createObject();
     AECDbDispRepWindowAssemblyXSection retval = null;
     if(mtr != null) {
-      mtr.AddObject(((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, true)) as global::System.IDisposable);
+      mtr.AddObject((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, true));
       retval = ((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, false));
     } else {
       retval = ((AECDbDispRepWindowAssemblyXSection)Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDispRepWindowAssemblyXSection), retval_ptr, true));

@@ -53,7 +53,7 @@ public class AECDbDisplayTheme : AECDbGeo {
     IntPtr p = CyneNix.AECDbDisplayTheme_cast(global::Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDbDisplayTheme ret = null;
     if (mt != null) {
-      mt.AddObject(((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, true)) as System.IDisposable);
+      mt.AddObject((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, true));
       ret = ((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, false));
     } else {
       ret = ((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, true));
@@ -93,7 +93,7 @@ public class AECDbDisplayTheme : AECDbGeo {
     IntPtr p = CyneNix.AECDbDisplayTheme_createObject();
     AECDbDisplayTheme ret = null;
     if (mt != null) {
-      mt.AddObject(((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, true)) as System.IDisposable);
+      mt.AddObject((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, true));
       ret = ((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, false));
     } else {
       ret = ((AECDbDisplayTheme)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayTheme), p, true));

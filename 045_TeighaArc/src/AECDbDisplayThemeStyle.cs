@@ -48,7 +48,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_cast(global::Teigha.Core.OdRxObject.getCPtr(pObj));
     AECDbDisplayThemeStyle ret = null;
     if (mt != null) {
-      mt.AddObject(((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, true)) as System.IDisposable);
+      mt.AddObject((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, true));
       ret = ((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, false));
     } else {
       ret = ((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, true));
@@ -86,7 +86,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_createObject();
     AECDbDisplayThemeStyle ret = null;
     if (mt != null) {
-      mt.AddObject(((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, true)) as System.IDisposable);
+      mt.AddObject((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, true));
       ret = ((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, false));
     } else {
       ret = ((AECDbDisplayThemeStyle)global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbDisplayThemeStyle), p, true));
@@ -129,7 +129,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     if (mt != null) {
       // The object id is a value wrapper. It is still allocated natively, so under a transaction
       // one owning copy is registered and a non-owning copy is returned.
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -143,7 +143,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECDictionary__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -161,7 +161,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECDictionaryExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -175,7 +175,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECDictionaryExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -192,7 +192,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetStandardAECObject(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -210,7 +210,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -227,7 +227,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -241,7 +241,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetAECObjectExt(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -259,7 +259,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObject__SWIG_0(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -273,7 +273,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObject__SWIG_1(global::Teigha.TD.OdDbDatabase.getCPtr(pDatabase));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -290,7 +290,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObjectExt__SWIG_0(global::Teigha.TD.OdDbObject.getCPtr(pObject), strName);
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -304,7 +304,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_CreateAECObjectExt__SWIG_1(global::Teigha.TD.OdDbObject.getCPtr(pObject));
     global::Teigha.TD.OdDbObjectId ret = null;
     if (mt != null) {
-      mt.AddObject((new global::Teigha.TD.OdDbObjectId(p, true)) as System.IDisposable);
+      mt.AddObject(new global::Teigha.TD.OdDbObjectId(p, true));
       ret = (new global::Teigha.TD.OdDbObjectId(p, false));
     } else {
       ret = (new global::Teigha.TD.OdDbObjectId(p, true));
@@ -334,7 +334,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     if (mt != null) {
       // The wrapper type is chosen by native class name. If the native type does not derive from
       // AECDisplayThemeComponentBase, the cast throws InvalidCastException.
-      mt.AddObject(((AECDisplayThemeComponentBase)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true)) as System.IDisposable);
+      mt.AddObject((AECDisplayThemeComponentBase)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true));
       ret = ((AECDisplayThemeComponentBase)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, false));
     } else {
       ret = ((AECDisplayThemeComponentBase)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true));
@@ -352,7 +352,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetComponents(swigCPtr);
     AECImpArray ret = null;
     if (mt != null) {
-      mt.AddObject(((AECImpArray)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true)) as System.IDisposable);
+      mt.AddObject((AECImpArray)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true));
       ret = ((AECImpArray)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, false));
     } else {
       ret = ((AECImpArray)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true));
@@ -370,7 +370,7 @@ public class AECDbDisplayThemeStyle : AECDbDictRecord {
     IntPtr p = CyneNix.AECDbDisplayThemeStyle_GetCellFormat(swigCPtr);
     AECDisplayThemeCellFormat ret = null;
     if (mt != null) {
-      mt.AddObject(((AECDisplayThemeCellFormat)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true)) as System.IDisposable);
+      mt.AddObject((AECDisplayThemeCellFormat)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true));
       ret = ((AECDisplayThemeCellFormat)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, false));
     } else {
       ret = ((AECDisplayThemeCellFormat)global::Teigha.Core.Helpers.odrxCreateObjectInternal(p, true));

@@ -48,7 +48,7 @@ public class AECDbLayoutGrid2d : AECDbCellLayoutTool {
 // the returned object never deletes the grid.
 if (txn != null)
 {
-  txn.AddObject(((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, true)) as System.IDisposable);
+  txn.AddObject((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, true));
   ret = ((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, false));
 }
 else
@@ -92,7 +92,7 @@ else
     AECDbLayoutGrid2d ret = null;
 if (txn != null)
 {
-  txn.AddObject(((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, true)) as System.IDisposable);
+  txn.AddObject((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, true));
   ret = ((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, false));
 }
 else
@@ -294,7 +294,7 @@ else
     AECDbLayoutGrid2d ret = null;
 if (txn != null)
 {
-  txn.AddObject(((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, true)) as System.IDisposable);
+  txn.AddObject((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, true));
   ret = ((AECDbLayoutGrid2d)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbLayoutGrid2d), ptr, false));
 }
 else

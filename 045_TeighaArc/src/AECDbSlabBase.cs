@@ -58,7 +58,7 @@ public class AECDbSlabBase : AECDbGeo {
     // over the same pointer, so the object is freed exactly once. Without a transaction, the
     // returned wrapper owns the object and must be disposed by the caller.
     if(mt != null){
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, true) as System.IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, true));
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, false) as AECDbSlabBase;
     } else {
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, true) as AECDbSlabBase;
@@ -101,7 +101,7 @@ public class AECDbSlabBase : AECDbGeo {
     IntPtr ret = CyneNix.AECDbSlabBase_createObject();
     AECDbSlabBase rtn=null;
     if(mt != null){
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, true) as System.IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, true));
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, false) as AECDbSlabBase;
     } else {
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbSlabBase), ret, true) as AECDbSlabBase;
@@ -250,7 +250,7 @@ public class AECDbSlabBase : AECDbGeo {
     IntPtr ret = CyneNix.AECDbSlabBase_GetSlabFace(swigCPtr);
     AECGeSlabFace rtn=null;
     if(mt != null){
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as System.IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false) as AECGeSlabFace;
     } else {
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as AECGeSlabFace;
@@ -323,7 +323,7 @@ public class AECDbSlabBase : AECDbGeo {
     IntPtr ret = CyneNix.AECDbSlabBase_GetInterferenceByIndex(swigCPtr, iIndex);
     AECSlabInterference rtn=null;
     if(mt != null){
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as System.IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false) as AECSlabInterference;
     } else {
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as AECSlabInterference;
@@ -337,7 +337,7 @@ public class AECDbSlabBase : AECDbGeo {
     IntPtr ret = CyneNix.AECDbSlabBase_GetInterferences(swigCPtr);
     AECImpArray rtn=null;
     if(mt != null){
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as System.IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false) as AECImpArray;
     } else {
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as AECImpArray;
@@ -355,7 +355,7 @@ public class AECDbSlabBase : AECDbGeo {
     IntPtr ret = CyneNix.AECDbSlabBase_GetCustomGeometries(swigCPtr);
     AECImpArray rtn=null;
     if(mt != null){
-      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpArray), ret, true) as System.IDisposable);
+      mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpArray), ret, true));
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpArray), ret, false) as AECImpArray;
     } else {
       rtn=Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpArray), ret, true) as AECImpArray;

@@ -59,7 +59,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
       // Both wrappers are requested with this exact type instead of resolving the runtime class.
       // The "as" cast can yield null if the helper produces something else, for example when the
       // cast fails natively.
-      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbSlabStyle), ret, true) as global::System.IDisposable);
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbSlabStyle), ret, true));
       obj = Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbSlabStyle), ret, false) as AECDbSlabStyle;
     }
     else
@@ -104,7 +104,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     AECDbSlabStyle obj = null;
     if (mt != null)
     {
-      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbSlabStyle), ret, true) as global::System.IDisposable);
+      mt.AddObject(Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbSlabStyle), ret, true));
       obj = Helpers.odrxCreateObjectInternalUniversal(typeof(global::Teigha.Arc.AECDbSlabStyle), ret, false) as AECDbSlabStyle;
     }
     else
@@ -147,7 +147,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -167,7 +167,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -188,7 +188,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -205,7 +205,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -226,7 +226,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -247,7 +247,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -267,7 +267,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -284,7 +284,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -304,7 +304,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -321,7 +321,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -341,7 +341,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -358,7 +358,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     OdDbObjectId obj = null;
     if (mt != null)
     {
-      mt.AddObject(new OdDbObjectId(ret, true) as global::System.IDisposable);
+      mt.AddObject(new OdDbObjectId(ret, true));
       obj = new OdDbObjectId(ret, false);
     }
     else
@@ -513,7 +513,7 @@ public class AECDbSlabStyle : AECDbDictRecord {
     AECImpArray obj = null;
     if (mt != null)
     {
-      mt.AddObject(Helpers.odrxCreateObjectInternal(ret, true) as global::System.IDisposable);
+      mt.AddObject(Helpers.odrxCreateObjectInternal(ret, true));
       obj = Helpers.odrxCreateObjectInternal(ret, false) as AECImpArray;
     }
     else

@@ -57,7 +57,7 @@ public class AECDbZone : AECDbGeo {
         // With an open memory transaction, ownership of the native object goes to a second wrapper
         // held by the transaction, so it is freed when the transaction ends; the returned wrapper
         // does not own it. Creating both as owners would free the native object twice.
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbZone), ret, true) as IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbZone), ret, true));
         retObj = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbZone), ret, false) as AECDbZone;
     }
     else
@@ -105,7 +105,7 @@ public class AECDbZone : AECDbGeo {
     AECDbZone retObj = null;
     if (mt != null)
     {
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbZone), ret, true) as IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbZone), ret, true));
         retObj = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECDbZone), ret, false) as AECDbZone;
     }
     else
@@ -307,7 +307,7 @@ public class AECDbZone : AECDbGeo {
     AECImpArray retObj = null;
     if (mt != null)
     {
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
         retObj = Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false) as AECImpArray;
     }
     else
@@ -327,7 +327,7 @@ public class AECDbZone : AECDbGeo {
     AECImpArray retObj = null;
     if (mt != null)
     {
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
         retObj = Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false) as AECImpArray;
     }
     else

@@ -81,7 +81,7 @@ public class AECGaComponentSet : AECImpObj {
   public virtual Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
     // The result is built from the pointer alone, without a fixed managed type, so the wrapper
     // type follows the native object's real class; it is not owned here.
-    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGaComponentSet_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false) as Teigha.Core.OdRxObject;
+    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGaComponentSet_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

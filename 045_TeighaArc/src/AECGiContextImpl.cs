@@ -102,7 +102,7 @@ public class AECGiContextImpl : AECGiContext {
   }
 
   public override Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
-    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGiContextImpl_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false) as Teigha.Core.OdRxObject;
+    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGiContextImpl_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

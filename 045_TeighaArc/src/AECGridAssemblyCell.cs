@@ -82,7 +82,7 @@ public class AECGridAssemblyCell : AECLayoutCell {
   public override Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
     // The extension object is wrapped without ownership, so its lifetime stays with the native
     // side.
-    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGridAssemblyCell_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false) as Teigha.Core.OdRxObject;
+    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECGridAssemblyCell_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -61,7 +61,7 @@ public class AECGridAssemblyEdge : AECImpObj {
     // with it.
     if (mt != null) 
     {
-       mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGridAssemblyEdge), ret, true) as global::System.IDisposable);
+       mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGridAssemblyEdge), ret, true));
 	   result = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGridAssemblyEdge), ret, false) as Teigha.Arc.AECGridAssemblyEdge;
     } 
     else 
@@ -108,7 +108,7 @@ public class AECGridAssemblyEdge : AECImpObj {
     AECGridAssemblyEdge result = null;
      if (mt != null) 
      {
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGridAssemblyEdge), ret, true) as global::System.IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGridAssemblyEdge), ret, true));
 	    result = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGridAssemblyEdge), ret, false) as Teigha.Arc.AECGridAssemblyEdge;
      } 
      else 
@@ -250,7 +250,7 @@ public class AECGridAssemblyEdge : AECImpObj {
     AECGaCleanup result = null;
      if (mt != null) 
      {
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as global::System.IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
 	    result = Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false) as AECGaCleanup;
      } 
      else 
@@ -276,7 +276,7 @@ public class AECGridAssemblyEdge : AECImpObj {
     AECGaCleanup result = null;
      if (mt != null) 
      {
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as global::System.IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
 	    result = Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false) as AECGaCleanup;
      } 
      else 

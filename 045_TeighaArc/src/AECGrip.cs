@@ -47,7 +47,7 @@ public class AECGrip : Teigha.Core.OdRxObject {
     // not, so it is only valid while the transaction lasts.
     if (mt != null) 
     {
-       mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGrip), ret, true) as global::System.IDisposable);
+       mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGrip), ret, true));
 	   result = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGrip), ret, false) as Teigha.Arc.AECGrip;
     } 
     else 
@@ -91,7 +91,7 @@ public class AECGrip : Teigha.Core.OdRxObject {
     AECGrip result = null;
      if (mt != null) 
      {
-        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGrip), ret, true) as global::System.IDisposable);
+        mt.AddObject(Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGrip), ret, true));
 	    result = Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECGrip), ret, false) as Teigha.Arc.AECGrip;
      } 
      else 

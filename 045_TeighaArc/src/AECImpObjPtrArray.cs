@@ -293,7 +293,7 @@ public class AECImpObjPtrArray : IDisposable, IEnumerable, IList<AECImpObj> {
     IntPtr ref_res = CyneNix.AECImpObjPtrArray_getitemcopy(swigCPtr, index);
     if(tr!=null)
     {
-      tr.AddObject((AECImpObj)Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpObj), ref_res, true) as IDisposable);
+      tr.AddObject((AECImpObj)Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpObj), ref_res, true));
       ret = (AECImpObj)Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpObj), ref_res, false);
     }
     else
@@ -312,7 +312,7 @@ public class AECImpObjPtrArray : IDisposable, IEnumerable, IList<AECImpObj> {
     IntPtr ref_res = CyneNix.AECImpObjPtrArray_getitem(swigCPtr, index);
     if(tr!=null)
     {
-      tr.AddObject((AECImpObj)Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpObj), ref_res, true) as IDisposable);
+      tr.AddObject((AECImpObj)Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpObj), ref_res, true));
       ret = (AECImpObj)Helpers.odrxCreateObjectInternalUniversal(typeof(AECImpObj), ref_res, false);
     }
     else

@@ -58,7 +58,7 @@ public class AECSpaceSurfaceComponent : AECImpObj {
     // receives a non-owning one, so the native object is freed when the transaction ends. The
     // returned wrapper must not be used after that.
     if (mt != null) {
-      mt.AddObject((AECSpaceSurfaceComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceComponent), ret, true) as IDisposable);
+      mt.AddObject((AECSpaceSurfaceComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceComponent), ret, true));
       obj = (AECSpaceSurfaceComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceComponent), ret, false);
     }
     else {
@@ -98,7 +98,7 @@ public class AECSpaceSurfaceComponent : AECImpObj {
     global::System.IntPtr ret = CyneNix.AECSpaceSurfaceComponent_createObject();
     AECSpaceSurfaceComponent obj = null;
     if (mt != null) {
-      mt.AddObject((AECSpaceSurfaceComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceComponent), ret, true) as IDisposable);
+      mt.AddObject((AECSpaceSurfaceComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceComponent), ret, true));
       obj = (AECSpaceSurfaceComponent)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceComponent), ret, false);
     }
     else {
@@ -204,7 +204,7 @@ public class AECSpaceSurfaceComponent : AECImpObj {
     global::System.IntPtr ret = CyneNix.AECSpaceSurfaceComponent_GetStyle(swigCPtr);
     Teigha.TD.OdDbObjectId obj = null;
     if (mt != null) {
-      mt.AddObject(new Teigha.TD.OdDbObjectId(ret, true) as IDisposable);
+      mt.AddObject(new Teigha.TD.OdDbObjectId(ret, true));
       obj = new Teigha.TD.OdDbObjectId(ret, false);
     }
     else {
@@ -238,7 +238,7 @@ public class AECSpaceSurfaceComponent : AECImpObj {
     global::System.IntPtr ret = CyneNix.AECSpaceSurfaceComponent_GetProperties(swigCPtr);
     Teigha.TD.OdDbObjectId obj = null;
     if (mt != null) {
-      mt.AddObject(new Teigha.TD.OdDbObjectId(ret, true) as IDisposable);
+      mt.AddObject(new Teigha.TD.OdDbObjectId(ret, true));
       obj = new Teigha.TD.OdDbObjectId(ret, false);
     }
     else {

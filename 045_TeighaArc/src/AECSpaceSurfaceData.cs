@@ -45,7 +45,7 @@ public class AECSpaceSurfaceData : AECImpObj {
     // Inside a memory transaction, the transaction holds the owning wrapper and the caller gets a
     // non-owning view. Outside one, the caller owns the result and must dispose it.
     if (mt != null) {
-      mt.AddObject((AECSpaceSurfaceData)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceData), ret, true) as IDisposable);
+      mt.AddObject((AECSpaceSurfaceData)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceData), ret, true));
       obj = (AECSpaceSurfaceData)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceData), ret, false);
     }
     else {
@@ -80,7 +80,7 @@ public class AECSpaceSurfaceData : AECImpObj {
     global::System.IntPtr ret = CyneNix.AECSpaceSurfaceData_createObject();
     AECSpaceSurfaceData obj = null;
     if (mt != null) {
-      mt.AddObject((AECSpaceSurfaceData)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceData), ret, true) as IDisposable);
+      mt.AddObject((AECSpaceSurfaceData)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceData), ret, true));
       obj = (AECSpaceSurfaceData)Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECSpaceSurfaceData), ret, false);
     }
     else {
@@ -189,7 +189,7 @@ public class AECSpaceSurfaceData : AECImpObj {
     global::System.IntPtr ret = CyneNix.AECSpaceSurfaceData_Components(swigCPtr);
     AECImpArray obj = null;
     if (mt != null) {
-      mt.AddObject((AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true) as IDisposable);
+      mt.AddObject((AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, true));
       obj = (AECImpArray)Teigha.Core.Helpers.odrxCreateObjectInternal(ret, false);
     }
     else {

@@ -50,7 +50,7 @@ public class AECStairFlight : AECStairComponent {
     IntPtr ret = CyneNix.AECStairFlight_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECStairFlight result = null;
     if(mt != null) {
-      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlight), ret, true) as IDisposable);
+      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlight), ret, true));
       result = global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlight), ret, false) as AECStairFlight;
     } else {
       // With no transaction, the returned wrapper owns the native object, and the caller has to
@@ -97,7 +97,7 @@ public class AECStairFlight : AECStairComponent {
     IntPtr ret = CyneNix.AECStairFlight_createObject();
     AECStairFlight result = null;
     if(mt != null) {
-      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlight), ret, true) as IDisposable);
+      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlight), ret, true));
       result = global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlight), ret, false) as AECStairFlight;
     } else {
       result = global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlight), ret, true) as AECStairFlight;

@@ -47,7 +47,7 @@ public class AECStairFlightSpan : AECImpObj {
     IntPtr ret = CyneNix.AECStairFlightSpan_cast(Teigha.Core.OdRxObject.getCPtr(pObj));
     AECStairFlightSpan result = null;
     if(mt != null) {
-      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, true) as IDisposable);
+      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, true));
       result = global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, false) as AECStairFlightSpan;
     } else {
       result = global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, true) as AECStairFlightSpan;
@@ -92,7 +92,7 @@ public class AECStairFlightSpan : AECImpObj {
     IntPtr ret = CyneNix.AECStairFlightSpan_createObject();
     AECStairFlightSpan result = null;
     if(mt != null) {
-      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, true) as IDisposable);
+      mt.AddObject(global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, true));
       result = global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, false) as AECStairFlightSpan;
     } else {
       result = global::Teigha.Core.Helpers.odrxCreateObjectInternalUniversal(typeof(AECStairFlightSpan), ret, true) as AECStairFlightSpan;

@@ -117,7 +117,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
   public virtual Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
     // The result is created through the untyped factory and cast with "as", so it is null when the
     // native object is not an OdRxObject.
-    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECWallCutLine_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false) as Teigha.Core.OdRxObject;
+    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECWallCutLine_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
 if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

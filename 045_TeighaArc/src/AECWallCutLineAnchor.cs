@@ -95,7 +95,7 @@ if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Ret
 
   public virtual Teigha.Core.OdRxObject queryX(Teigha.Core.OdRxClass protocolClass) {
     // The result is null if the native object cannot be wrapped as an OdRxObject.
-    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECWallCutLineAnchor_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false) as Teigha.Core.OdRxObject;
+    Teigha.Core.OdRxObject ret = Teigha.Core.Helpers.odrxCreateObjectInternal(CyneNix.AECWallCutLineAnchor_queryX(swigCPtr, Teigha.Core.OdRxClass.getCPtr(protocolClass)), false);
 if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return ret;
   }

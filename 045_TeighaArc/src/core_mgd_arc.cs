@@ -705,7 +705,7 @@ public class AECSectionVertex : AECImpObj {
     // The result is wrapped without ownership and returned as OdRxObject.
     OdRxObject ret = Helpers.odrxCreateObjectInternal(CyneNix.AECSectionVertex_queryX(swigCPtr, OdRxClass.getCPtr(protocolClass)), false);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
-    return ret as OdRxObject;
+    return ret;
   }
 
   /// <summary>
