@@ -705,14 +705,14 @@ namespace  Brimeto.Solvarix.StringExtension
                 
                 case displayangleunittype.PRETTYLON:
 
-                    bool lonseconds;
+                    bool west;
 
                     // These cases pass the signed angle, so the E/W or N/S letter comes from the
                     // conversion's flag and not from a minus sign.
-                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out lonseconds, angle);
+                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out west, angle);
 
 
-                    string _ew = "E"; if (lonseconds) _ew = "W";
+                    string _ew = "E"; if (west) _ew = "W";
                     string _d = ideg.ToString();
                     string _m = imin.ToString("D2");
                     string _s = sec.ToString("F4", NumberFormatInfo.InvariantInfo);
@@ -723,11 +723,11 @@ namespace  Brimeto.Solvarix.StringExtension
 
                 case displayangleunittype.PRETTYLAT:
 
-                    bool latseconds;
+                    bool south;
 
-                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out latseconds, angle);
+                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out south, angle);
 
-                    string _ns = "N"; if (latseconds) _ns = "S";
+                    string _ns = "N"; if (south) _ns = "S";
                     string _d2 = ideg.ToString();
                     string _m2 = imin.ToString("D2");
                     string _s2 = sec.ToString("F4", NumberFormatInfo.InvariantInfo);
@@ -739,12 +739,12 @@ namespace  Brimeto.Solvarix.StringExtension
                 case displayangleunittype.LONGITUDE:
 
 
-                    bool lonseconds2;
+                    bool west2;
 
-                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out lonseconds2, angle);
+                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out west2, angle);
 
 
-                    string _ew2 = "E"; if (lonseconds2) _ew2 = "W";
+                    string _ew2 = "E"; if (west2) _ew2 = "W";
                     string _d3 = ideg.ToString();
                     // Minutes are not zero-padded here, unlike the PRETTY styles.
                     string _m3 = imin.ToString();
@@ -756,11 +756,11 @@ namespace  Brimeto.Solvarix.StringExtension
 
                 case displayangleunittype.LATITUDE:
 
-                    bool latseconds2;
+                    bool south2;
 
-                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out latseconds2, angle);
+                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out south2, angle);
 
-                    string _ns2 = "N"; if (latseconds2) _ns2 = "S";
+                    string _ns2 = "N"; if (south2) _ns2 = "S";
                     string _d4 = ideg.ToString();
                     string _m4 = imin.ToString();
                     string _s4 = sec.ToString("F5", NumberFormatInfo.InvariantInfo);
@@ -771,12 +771,12 @@ namespace  Brimeto.Solvarix.StringExtension
                 case displayangleunittype.LONGITUDExp:
 
 
-                    bool lonseconds3;
+                    bool west3;
 
-                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out lonseconds3, angle);
+                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out west3, angle);
 
 
-                    string _ew3 = "E"; if (lonseconds3) _ew3 = "W";
+                    string _ew3 = "E"; if (west3) _ew3 = "W";
                     string _d5 = ideg.ToString();
                     string _m5 = imin.ToString();
                     string _s5 = sec.ToString("F6", NumberFormatInfo.InvariantInfo);
@@ -787,11 +787,11 @@ namespace  Brimeto.Solvarix.StringExtension
 
                 case displayangleunittype.LATITUDExp:
 
-                    bool latseconds3;
+                    bool south3;
 
-                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out latseconds3, angle);
+                    SolvarixUnits.ConvertToDMS(out ideg, out imin, out sec, out south3, angle);
 
-                    string _ns3 = "N"; if (latseconds3) _ns3 = "S";
+                    string _ns3 = "N"; if (south3) _ns3 = "S";
                     string _d6 = ideg.ToString();
                     string _m6 = imin.ToString();
                     string _s6 = sec.ToString("F6", NumberFormatInfo.InvariantInfo);
