@@ -23,7 +23,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsOpen()
         {
-            var result = Module1.ahp(_aDesignModel);
+            var result = Module1.IsOpen(_aDesignModel);
             GC.KeepAlive(this);
             return result;
         }
@@ -36,7 +36,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe double FirstSection()
         {
-            NpDesignModel.CRResultSection* section = Module1.agi(Module1.ahq(_aDesignModel));
+            NpDesignModel.CRResultSection* section = Module1.FirstSection(Module1.GetRoadResult(_aDesignModel));
             _currentSection = section;
             if (Module1.agc((NpDesignModel.CDataRetention*)section))
             {
@@ -44,7 +44,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
                 return -11111;
             }
 
-            var result = Module1.ahk(_currentSection);
+            var result = Module1.GetChainage(_currentSection);
             GC.KeepAlive(this);
             return result;
         }
@@ -55,7 +55,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe double NextSection()
         {
-            NpDesignModel.CRResultSection* section = Module1.agj(Module1.ahq(_aDesignModel), _currentSection);
+            NpDesignModel.CRResultSection* section = Module1.NextSection(Module1.GetRoadResult(_aDesignModel), _currentSection);
             _currentSection = section;
             if (Module1.agc((NpDesignModel.CDataRetention*)section))
             {
@@ -63,7 +63,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
                 return -11111;
             }
 
-            var result = Module1.ahk(section);
+            var result = Module1.GetChainage(section);
             GC.KeepAlive(this);
             return result;
         }
@@ -75,7 +75,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe double PrevSection()
         {
-            NpDesignModel.CRResultSection* section = Module1.agl(Module1.ahq(_aDesignModel), _currentSection);
+            NpDesignModel.CRResultSection* section = Module1.PrevSection(Module1.GetRoadResult(_aDesignModel), _currentSection);
             _currentSection = section;
             if (Module1.agc((NpDesignModel.CDataRetention*)section))
             {
@@ -83,7 +83,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
                 return -11111;
             }
 
-            var result = Module1.ahk(_currentSection);
+            var result = Module1.GetChainage(_currentSection);
             GC.KeepAlive(this);
             return result;
         }
@@ -93,7 +93,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe double LastChainage()
         {
-            var result = Module1.ahk(Module1.agk(Module1.ahq(_aDesignModel)));
+            var result = Module1.GetChainage(Module1.LastSection(Module1.GetRoadResult(_aDesignModel)));
             GC.KeepAlive(this);
             return result;
         }
@@ -113,28 +113,28 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe double GetRefElevation()
         {
-            var result = Module1.agq(Module1.aho(_currentSection));
+            var result = Module1.GetRefElevation(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe double GetCenterLineNorth()
         {
-            var result = Module1.ahl(_currentSection);
+            var result = Module1.GetCenterLineNorth(_currentSection);
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe double GetCenterLineEast()
         {
-            var result = Module1.ahm(_currentSection);
+            var result = Module1.GetCenterLineEast(_currentSection);
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe double GetCenterLineGridBearing()
         {
-            var result = Module1.ahn(_currentSection);
+            var result = Module1.GetCenterLineGridBearing(_currentSection);
             GC.KeepAlive(this);
             return result;
         }
@@ -142,21 +142,21 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
 
         public unsafe double GetHorizontalRadius()
         {
-            var result = Module1.agr(Module1.aho(_currentSection));
+            var result = Module1.GetHorizontalRadius(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe double GetVerticalRadius()
         {
-            var result = Module1.agv(Module1.aho(_currentSection));
+            var result = Module1.GetVerticalRadius(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe double GetGradient()
         {
-            var result = Module1.ags(Module1.aho(_currentSection));
+            var result = Module1.GetGradient(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return result;
         }
@@ -166,21 +166,21 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe int GetRoundingIndication()
         {
-            var result = Module1.ahh(Module1.aho(_currentSection));
+            var result = Module1.ahh(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return (int)result;
         }
 
         public unsafe int GetTopSoilRemoval()
         {
-            var result = Module1.ahi(Module1.aho(_currentSection));
+            var result = Module1.GetTopSoilRemoval(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return (int)result;
         }
 
         public unsafe int GetSoftSpotRemoval()
         {
-            var result = Module1.ahj(Module1.aho(_currentSection));
+            var result = Module1.GetSoftSpotRemoval(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return (int)result;
         }
@@ -191,14 +191,14 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe int GetSlopeWedgeCalculated()
         {
-            var result = Module1.ahh(Module1.aho(_currentSection));
+            var result = Module1.ahh(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return (int)result;
         }
 
         public unsafe int GetRoadPavementMaterial()
         {
-            var result = Module1.ahe(Module1.aho(_currentSection));
+            var result = Module1.GetRoadPavementMaterial(Module1.GetSectionData(_currentSection));
             GC.KeepAlive(this);
             return result;
         }
@@ -209,21 +209,21 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe long GetDesignModelApiVersionDate()
         {
-            var result = Module1.aht(_aDesignModel);
+            var result = Module1.GetDesignModelApiVersionDate(_aDesignModel);
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe int GetDesignModelVersion()
         {
-            var result = Module1.ahr(_aDesignModel);
+            var result = Module1.GetDesignModelVersion(_aDesignModel);
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe long GetDesignModelVersionDate()
         {
-            var result = Module1.ahs(_aDesignModel);
+            var result = Module1.GetDesignModelVersionDate(_aDesignModel);
             GC.KeepAlive(this);
             return result;
         }

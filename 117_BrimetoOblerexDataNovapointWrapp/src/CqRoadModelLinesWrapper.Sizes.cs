@@ -9,7 +9,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe int SizeHorizontal()
         {
-            var result = Module1.HorizontalElementCount(Module1.aez(Module1.aga(aDesignModel)));
+            var result = Module1.HorizontalElementCount(Module1.GetLines(Module1.GetRoadModel(aDesignModel)));
             GC.KeepAlive(this);
             return result;
         }
@@ -19,7 +19,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         /// </summary>
         public unsafe int SizeVertical()
         {
-            var result = Module1.VerticalElementCount(Module1.aez(Module1.aga(aDesignModel)));
+            var result = Module1.VerticalElementCount(Module1.GetLines(Module1.GetRoadModel(aDesignModel)));
             GC.KeepAlive(this);
             return result;
         }

@@ -163,7 +163,7 @@ namespace Brimeto.Oblerex.Data.Novapoint.Wrapper
         {
             unsafe
             {
-                var _returnValue = Module1.afs(Module1.aez(Module1.aga(aDesignModel)));
+                var _returnValue = Module1.GetAdjustment(Module1.GetLines(Module1.GetRoadModel(aDesignModel)));
                 // Keeps this wrapper reachable until the native call has returned, so the
                 // collector cannot release it while the pointer is in use.
                 GC.KeepAlive(this);
