@@ -108,10 +108,10 @@ internal static unsafe class Module1
     internal static extern bool IsValid(GpsTime* time);
 
     [DllImport(GppLibrary, EntryPoint = "GpsTime_getWeek", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern int get(GpsTime* time);
+    internal static extern int GpsTime_getWeek(GpsTime* time);
 
     [DllImport(GppLibrary, EntryPoint = "GpsTime_getSeconds", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern double get2(GpsTime* time);
+    internal static extern double GpsTime_getSeconds(GpsTime* time);
 
     [DllImport(GppLibrary, EntryPoint = "DGPSAntInfo_copy", CallingConvention = CallingConvention.Cdecl)]
     internal static extern DGPSAntInfo* DGPSAntInfo_ctor(DGPSAntInfo* antInfo, DGPSAntInfo* other);
@@ -154,10 +154,10 @@ internal static unsafe class Module1
     internal static extern bool MDGPSAntinfo_isAzimuth(DGPSAntInfo* antInfo);
 
     [DllImport(GppLibrary, EntryPoint = "GpsSatData_find", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern GpsMeasData* find(GpsSatData* satData, int type);
+    internal static extern GpsMeasData* GpsSatData_find(GpsSatData* satData, int type);
 
     [DllImport(GppLibrary, EntryPoint = "GpsSatData_findConst", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern GpsMeasData* find2(GpsSatData* satData, int type);
+    internal static extern GpsMeasData* GpsSatData_findConst(GpsSatData* satData, int type);
 
     [DllImport(GppLibrary, EntryPoint = "GpsSatData_get", CallingConvention = CallingConvention.Cdecl)]
     internal static extern GpsMeasData* get(GpsSatData* satData, int type);

@@ -192,7 +192,7 @@ namespace GppProxy_3_1_32_1
         {
             get
             {
-                int result = Module1.get(this.time);
+                int result = Module1.GpsTime_getWeek(this.time);
                 GC.KeepAlive(this);
                 return result;
             }
@@ -205,7 +205,7 @@ namespace GppProxy_3_1_32_1
         {
             get
             {
-                double result = Module1.get2(this.time);
+                double result = Module1.GpsTime_getSeconds(this.time);
                 GC.KeepAlive(this);
                 return result;
             }
@@ -225,10 +225,10 @@ namespace GppProxy_3_1_32_1
 			// 604800 is the number of seconds in a week (7 * 86400). Week differences are turned
 			// into seconds before the seconds-of-week difference is added, so week 2001 at 10 s
 			// minus week 2000 at 604790 s gives 604800 + (10 - 604790) = 20 s.
-			double weekSeconds = (Module1.get(ftime) - Module1.get(stime)) * 604800;
+			double weekSeconds = (Module1.GpsTime_getWeek(ftime) - Module1.GpsTime_getWeek(stime)) * 604800;
 			// A positive result means mtime1 is later than mtime2. Neither operand is checked for
 			// null or for a disposed wrapper.
-			return Module1.get2(ftime) - Module1.get2(stime) + weekSeconds;
+			return Module1.GpsTime_getSeconds(ftime) - Module1.GpsTime_getSeconds(stime) + weekSeconds;
         }
 
 		[HandleProcessCorruptedStateExceptions]
@@ -1149,7 +1149,7 @@ namespace GppProxy_3_1_32_1
         /// <returns>MGpsMeasData object proxy</returns> 
         public unsafe MGpsMeasData GetSlot(int type)
         {
-            GpsMeasData* ptr = Module1.find(this.satData, type);
+            GpsMeasData* ptr = Module1.GpsSatData_find(this.satData, type);
             if (ptr != null)
             {
                 GC.KeepAlive(this);
@@ -1184,7 +1184,7 @@ namespace GppProxy_3_1_32_1
         public unsafe bool IsRangeValid(int type)
         {
             // Returns false when no slot of this type exists, instead of failing.
-            GpsMeasData* ptr = Module1.find2(this.satData, type);
+            GpsMeasData* ptr = Module1.GpsSatData_findConst(this.satData, type);
             bool result;
             if (ptr != null)
             {
@@ -1214,7 +1214,7 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsPhaseValid(int type)
         {
-            GpsMeasData* ptr = Module1.find2(this.satData, type);
+            GpsMeasData* ptr = Module1.GpsSatData_findConst(this.satData, type);
             bool result;
             if (ptr != null)
             {
@@ -1349,7 +1349,7 @@ namespace GppProxy_3_1_32_1
 			{
                 // Each read makes a new MGpsTime with its own native copy. Changes to the returned
                 // object do not reach this record, and the caller owns and should dispose it.
-                MGpsTime result = new MGpsTime(Module1.get((GpsTime*)this.rawData), Module1.get2((GpsTime*)this.rawData));
+                MGpsTime result = new MGpsTime(Module1.GpsTime_getWeek((GpsTime*)this.rawData), Module1.GpsTime_getSeconds((GpsTime*)this.rawData));
                 GC.KeepAlive(this);
                 return result;
             }
