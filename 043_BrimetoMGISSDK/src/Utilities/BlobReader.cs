@@ -86,9 +86,9 @@ namespace Brimeto.MGISSDK.Utilities
 		/// <returns><see cref="System.String"/>.</returns>
 		public String ReadMark()
 		{
-			var val1 = ReadChar();
-			var val2 = ReadChar();
-			return (val1.ToString() + val2.ToString());
+			var firstChar = ReadChar();
+			var secondChar = ReadChar();
+			return (firstChar.ToString() + secondChar.ToString());
 		}
 
 		/// <summary>

@@ -43,10 +43,10 @@ namespace Brimeto.MGISSDK.Utilities
 			UInt32 n = 0;
 			_data.Write(BitConverter.GetBytes(n), 0, 4);
 
-			var val1 = mark[0];
-			var val2 = mark[1];
-			_data.Write(BitConverter.GetBytes(val1), 0, 2);
-			_data.Write(BitConverter.GetBytes(val2), 0, 2);
+			var firstChar = mark[0];
+			var secondChar = mark[1];
+			_data.Write(BitConverter.GetBytes(firstChar), 0, 2);
+			_data.Write(BitConverter.GetBytes(secondChar), 0, 2);
 		}
 
 		/// <summary>
