@@ -394,16 +394,16 @@ namespace FenraLor.Interoperability
         /// </summary>
         internal static string MakeUniqueID(string start, List<string> otherIDs)
         {
-            string s1 = start;
-            if (!otherIDs.Contains(s1, StringComparer.OrdinalIgnoreCase)) return s1;
+            string candidate = start;
+            if (!otherIDs.Contains(candidate, StringComparer.OrdinalIgnoreCase)) return candidate;
 
             int i = 2;
             do
             {
-                s1 = string.Format("{0}_{1}", start, i++);
+                candidate = string.Format("{0}_{1}", start, i++);
             }
-            while (otherIDs.Contains(s1, StringComparer.OrdinalIgnoreCase));
-            return s1;
+            while (otherIDs.Contains(candidate, StringComparer.OrdinalIgnoreCase));
+            return candidate;
         }
     }
 }
