@@ -53,7 +53,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     // to the transaction, which releases it later, and the caller gets a non-owning one, so
     // disposing the returned object never frees the native object.
     if( mtr != null) {
-      mtr.AddObject((IDisposable)(AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
+      mtr.AddObject((AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
       rt = (AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, false);
     }
     else
@@ -90,7 +90,7 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_createObject();
     AECDbRoofSlabStyle rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)(AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
+      mtr.AddObject((AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, true));
       rt = (AECDbRoofSlabStyle)Helpers.odrxCreateObjectInternalUniversal(typeof(Teigha.Arc.AECDbRoofSlabStyle), ret, false);
     }
     else
@@ -139,11 +139,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     // The transaction takes the owning id wrapper and the caller receives a non-owning view, so
     // the id stays valid until the transaction ends, not until the caller drops it.
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -153,11 +153,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECDictionary__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null ) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -170,11 +170,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECDictionaryExt__SWIG_0(OdDbObject.getCPtr(pObject), bCreateIfNotFound);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -184,11 +184,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECDictionaryExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -201,11 +201,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetStandardAECObject(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -218,11 +218,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -232,11 +232,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null ) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -246,11 +246,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_GetAECObjectExt(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -264,11 +264,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObject__SWIG_0(OdDbDatabase.getCPtr(pDatabase), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -278,11 +278,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObject__SWIG_1(OdDbDatabase.getCPtr(pDatabase));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -292,11 +292,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObjectExt__SWIG_0(OdDbObject.getCPtr(pObject), strName);
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }
@@ -306,11 +306,11 @@ public class AECDbRoofSlabStyle : AECDbSlabStyle {
     IntPtr ret = CyneNix.AECDbRoofSlabStyle_CreateAECObjectExt__SWIG_1(OdDbObject.getCPtr(pObject));
     OdDbObjectId rt = null;
     if( mtr != null) {
-      mtr.AddObject((IDisposable)new OdDbObjectId(ret, true));
-      rt = (OdDbObjectId)new OdDbObjectId(ret, false);
+      mtr.AddObject(new OdDbObjectId(ret, true));
+      rt = new OdDbObjectId(ret, false);
     }
     else
-      rt = (OdDbObjectId)new OdDbObjectId(ret, true);
+      rt = new OdDbObjectId(ret, true);
     if (CyneNix.SWIGPendingException.Pending) throw CyneNix.SWIGPendingException.Retrieve();
     return rt;
   }

@@ -17,14 +17,14 @@ namespace IfcExportSDK.CLI
         /// </summary>
         public override unsafe uint Freeze()
         {
-            int num = 0;
+            int entityId = 0;
             NativeLayouts.NativeRecord030* instance = m_Instance;
             if (instance != null)
             {
-                num = (int)Module1.GetEntityId(*(long*)instance);
+                entityId = (int)Module1.GetEntityId(*(long*)instance);
             }
             GC.KeepAlive(this);
-            return (uint)num;
+            return (uint)entityId;
         }
 
         /// <summary>
@@ -64,11 +64,11 @@ namespace IfcExportSDK.CLI
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose and false means the finalizer. Each path calls its
             // own native release.
-            if (A_0)
+            if (disposing)
             {
                 EXP_IfcDistributionPort_Delete_0();
                 return;

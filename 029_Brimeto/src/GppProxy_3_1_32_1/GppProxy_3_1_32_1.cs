@@ -15,8 +15,7 @@ namespace GppProxy_3_1_32_1
 			Free();
 			// Any earlier buffer is released before a new one is allocated. A null input gives a
 			// null pointer, which Free then skips.
-			IntPtr intPtr = Marshal.StringToCoTaskMemAnsi(str);
-			ptr = intPtr;
+			ptr = Marshal.StringToCoTaskMemAnsi(str);
 		}
 
 		public StringToAnsiPtr()
@@ -27,8 +26,7 @@ namespace GppProxy_3_1_32_1
 		public unsafe void SetString(string str)
 		{
 			Free();
-			IntPtr intPtr = Marshal.StringToCoTaskMemAnsi(str);
-			ptr = intPtr;
+			ptr = Marshal.StringToCoTaskMemAnsi(str);
 		}
 
 		public unsafe void Free()
@@ -49,9 +47,9 @@ namespace GppProxy_3_1_32_1
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				Free();
 				return;
@@ -92,31 +90,31 @@ namespace GppProxy_3_1_32_1
 			// both branches, so the finally block only frees the memory if the native constructor
 			// throws.
 			GpsTime* ptr = (GpsTime*)Module1.@new(16u);
-			bool flag = false;
-			GpsTime* satData;
+			bool constructed = false;
+			GpsTime* nativeTime;
 			try
 			{
 				if (ptr != null)
 				{
-					satData = Module1.GpsTime_ctor(ptr, wn, sec);
-					flag = true;
+					nativeTime = Module1.GpsTime_ctor(ptr, wn, sec);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeTime = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
 				// This runs only when the native constructor threw partway through, so the raw
 				// allocation is not leaked. On success, ownership passes to this.time.
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.time = satData;
+            this.time = nativeTime;
             GC.KeepAlive(this);
         }
 
@@ -126,29 +124,29 @@ namespace GppProxy_3_1_32_1
         public unsafe MGpsTime()
         {
 			GpsTime* ptr = (GpsTime*)Module1.@new(16u);
-			bool flag = false;
-			GpsTime* satData;
+			bool constructed = false;
+			GpsTime* nativeTime;
 			try
 			{
 				if (ptr != null)
 				{
-					satData = Module1.GpsTime_ctor(ptr);
-					flag = true;
+					nativeTime = Module1.GpsTime_ctor(ptr);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeTime = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.time = satData;
+            this.time = nativeTime;
             GC.KeepAlive(this);
         }
 
@@ -160,7 +158,7 @@ namespace GppProxy_3_1_32_1
             // The pointer is cleared after delete, so calling Dispose twice does not free the same
             // memory twice.
             GpsTime* ptr = this.time;
-            if (ptr != (GpsTime*)((void*)0))
+            if (ptr != null)
             {
                 Module1.delete(ptr);
                 this.time = null;
@@ -194,7 +192,7 @@ namespace GppProxy_3_1_32_1
         {
             get
             {
-                int result = Module1.get(this.time);
+                int result = Module1.GpsTime_getWeek(this.time);
                 GC.KeepAlive(this);
                 return result;
             }
@@ -207,7 +205,7 @@ namespace GppProxy_3_1_32_1
         {
             get
             {
-                double result = Module1.get2(this.time);
+                double result = Module1.GpsTime_getSeconds(this.time);
                 GC.KeepAlive(this);
                 return result;
             }
@@ -227,16 +225,16 @@ namespace GppProxy_3_1_32_1
 			// 604800 is the number of seconds in a week (7 * 86400). Week differences are turned
 			// into seconds before the seconds-of-week difference is added, so week 2001 at 10 s
 			// minus week 2000 at 604790 s gives 604800 + (10 - 604790) = 20 s.
-			double num = (Module1.get(ftime) - Module1.get(stime)) * 604800;
+			double weekSeconds = (Module1.GpsTime_getWeek(ftime) - Module1.GpsTime_getWeek(stime)) * 604800;
 			// A positive result means mtime1 is later than mtime2. Neither operand is checked for
 			// null or for a disposed wrapper.
-			return Module1.get2(ftime) - Module1.get2(stime) + num;
+			return Module1.GpsTime_getSeconds(ftime) - Module1.GpsTime_getSeconds(stime) + weekSeconds;
         }
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
                 this.__dtor_impl();
 				return;
@@ -275,31 +273,30 @@ namespace GppProxy_3_1_32_1
 			// The native object is 248 bytes. Its copy constructor copies from ai's native object,
 			// which must still be alive, since ai is not checked for null.
 			DGPSAntInfo* ptr = (DGPSAntInfo*)Module1.@new(248u);
-			bool flag = false;
-			DGPSAntInfo* satData;
+			bool constructed = false;
+			DGPSAntInfo* nativeAntInfo;
 			try
 			{
 				if (ptr != null)
 				{
 
-                    DGPSAntInfo* ptr2 = ai.antInfo;
-                    satData = Module1.DGPSAntInfo_ctor(ptr, ptr2);
-					flag = true;
+                    nativeAntInfo = Module1.DGPSAntInfo_ctor(ptr, ai.antInfo);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeAntInfo = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.antInfo = satData;
+            this.antInfo = nativeAntInfo;
             GC.KeepAlive(this);
         }
 
@@ -310,29 +307,29 @@ namespace GppProxy_3_1_32_1
         public unsafe MDGPSAntInfo()
         {
 			DGPSAntInfo* ptr = (DGPSAntInfo*)Module1.@new(248u);
-			bool flag = false;
-			DGPSAntInfo* satData;
+			bool constructed = false;
+			DGPSAntInfo* nativeAntInfo;
 			try
 			{
 				if (ptr != null)
 				{
-					satData = Module1.DGPSAntInfo_ctor(ptr);
-					flag = true;
+					nativeAntInfo = Module1.DGPSAntInfo_ctor(ptr);
+					constructed = true;
 				}
 				else
 				{
-					satData = null;
-					flag = true;
+					nativeAntInfo = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
 			}
-            this.antInfo = satData;
+            this.antInfo = nativeAntInfo;
             GC.KeepAlive(this);
         }
 
@@ -342,7 +339,7 @@ namespace GppProxy_3_1_32_1
         private unsafe void __dtor_impl()
         {
             DGPSAntInfo* ptr = this.antInfo;
-            if (ptr != (DGPSAntInfo*)((void*)0))
+            if (ptr != null)
             {
 
                 DGPSAntInfo* ptr2 = ptr;
@@ -444,7 +441,7 @@ namespace GppProxy_3_1_32_1
         {
             // The returned string is copied into managed memory at once, so the result stays valid
             // after this object is disposed.
-            IntPtr ptr = new IntPtr((void*)Module1.MDGPSAntinfo_getAntModel(this.antInfo));
+            IntPtr ptr = new IntPtr(Module1.MDGPSAntinfo_getAntModel(this.antInfo));
             string result = Marshal.PtrToStringAnsi(ptr);
             GC.KeepAlive(this);
             return result;
@@ -482,9 +479,9 @@ namespace GppProxy_3_1_32_1
         }
 
         [HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
                 this.__dtor_impl();
 				return;
@@ -567,16 +564,16 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public bool op_Equality(MObservationCode moc)
         {
-			int obj;
+			int equal;
 			if (this.n == moc.n && this.a == moc.a)
             {
-				obj = 1;
+				equal = 1;
 			}
 			else
 			{
-				obj = 0;
+				equal = 0;
 			}
-			return (byte)obj != 0;
+			return (byte)equal != 0;
         }
     }
 	
@@ -607,7 +604,7 @@ namespace GppProxy_3_1_32_1
         private unsafe void __dtor_impl()
         {
             GpsMeasData* ptr = this.gpsMeasData;
-            if (ptr != (GpsMeasData*)((void*)0))
+            if (ptr != null)
             {
                 if (!this.borrowed)
                     Module1.delete(ptr);
@@ -645,7 +642,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 24);
+				return *((byte*)this.gpsMeasData + 24);
 			}
 		}
 
@@ -656,7 +653,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 25);
+				return *((byte*)this.gpsMeasData + 25);
 			}
 		}
 
@@ -678,7 +675,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 40);
+				return *((byte*)this.gpsMeasData + 40);
 			}
 		}
 
@@ -689,7 +686,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 41);
+				return *((byte*)this.gpsMeasData + 41);
 			}
 		}
 
@@ -722,7 +719,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 58);
+				return *((byte*)this.gpsMeasData + 58);
 			}
 		}
 
@@ -733,7 +730,7 @@ namespace GppProxy_3_1_32_1
 		{
 			get
 			{
-				return *(byte*)((byte*)this.gpsMeasData + 59);
+				return *((byte*)this.gpsMeasData + 59);
 			}
 		}
 
@@ -755,19 +752,19 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsRangeValid()
         {
-			int obj;
+			int valid;
 			// Validity is shown only by the stored value being nonzero. A measured value of
 			// exactly 0.0 cannot be told apart from an absent one.
 			if (*(double*)((byte*)this.gpsMeasData + 8) != 0.0)
             {
-				obj = 1;
+				valid = 1;
 			}
 			else
 			{
-				obj = 0;
+				valid = 0;
 			}
 			GC.KeepAlive(this);
-			return (byte)obj != 0;
+			return (byte)valid != 0;
         }
 
         /// <summary>
@@ -776,17 +773,17 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsPhaseValid()
         {
-			int obj;
+			int valid;
 			if (*(double*)((byte*)this.gpsMeasData + 16) != 0.0)
             {
-				obj = 1;
+				valid = 1;
 			}
 			else
 			{
-				obj = 0;
+				valid = 0;
 			}
 			GC.KeepAlive(this);
-			return (byte)obj != 0;
+			return (byte)valid != 0;
         }
 
         /// <summary>
@@ -854,25 +851,25 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsPolarityKnown()
         {
-			int obj;
+			int known;
 			// Only the low four bits of the polarity byte count. Any nonzero value there means the
 			// polarity is known.
 			if ((byte)(*((byte*)this.gpsMeasData + 24) & 15) == 0)
             {
-				obj = 0;
+				known = 0;
 			}
 			else
 			{
-				obj = 1;
+				known = 1;
 			}
 			GC.KeepAlive(this);
-			return (byte)obj != 0;
+			return (byte)known != 0;
         }
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
                 this.__dtor_impl();
 				return;
@@ -913,7 +910,7 @@ namespace GppProxy_3_1_32_1
 			// writes the first int, the system field, as 7. The other fields, including the slot
 			// count at offset 124, start at zero.
 			GpsSatData* ptr = (GpsSatData*)Module1.@new(1496u);
-			bool flag = false;
+			bool constructed = false;
 			GpsSatData* satData;
 			try { 
             if (ptr != null)
@@ -921,17 +918,17 @@ namespace GppProxy_3_1_32_1
                     for (int k = 0; k < 1496; k++) ((byte*)ptr)[k] = 0;
                     *(int*)(void*)ptr = 7;
                     satData = ptr;
-					flag = true;
+					constructed = true;
 				}
                 else
                 {
                     satData = null;
-					flag = true;
+					constructed = true;
 				}
             }
             finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					Module1.delete(ptr);
 				}
@@ -946,7 +943,7 @@ namespace GppProxy_3_1_32_1
         private unsafe void __dtor_impl()
         {
             GpsSatData* ptr = this.satData;
-            if (ptr != (GpsSatData*)((void*)0))
+            if (ptr != null)
             {
                 if (!this.borrowed)
                     Module1.delete(ptr);
@@ -1152,7 +1149,7 @@ namespace GppProxy_3_1_32_1
         /// <returns>MGpsMeasData object proxy</returns> 
         public unsafe MGpsMeasData GetSlot(int type)
         {
-            GpsMeasData* ptr = Module1.find(this.satData, type);
+            GpsMeasData* ptr = Module1.GpsSatData_find(this.satData, type);
             if (ptr != null)
             {
                 GC.KeepAlive(this);
@@ -1187,7 +1184,7 @@ namespace GppProxy_3_1_32_1
         public unsafe bool IsRangeValid(int type)
         {
             // Returns false when no slot of this type exists, instead of failing.
-            GpsMeasData* ptr = Module1.find2(this.satData, type);
+            GpsMeasData* ptr = Module1.GpsSatData_findConst(this.satData, type);
             bool result;
             if (ptr != null)
             {
@@ -1217,7 +1214,7 @@ namespace GppProxy_3_1_32_1
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsPhaseValid(int type)
         {
-            GpsMeasData* ptr = Module1.find2(this.satData, type);
+            GpsMeasData* ptr = Module1.GpsSatData_findConst(this.satData, type);
             bool result;
             if (ptr != null)
             {
@@ -1303,9 +1300,9 @@ namespace GppProxy_3_1_32_1
         }
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
                 this.__dtor_impl();
 				return;
@@ -1335,7 +1332,7 @@ namespace GppProxy_3_1_32_1
             // Proxies that the indexer creates point inside this record, so disposing the record
             // leaves them pointing at freed memory.
             GpsRawData* ptr = this.rawData;
-            if (ptr != (GpsRawData*)((void*)0))
+            if (ptr != null)
             {
                 Module1.delete(ptr);
                 this.rawData = null;
@@ -1352,7 +1349,7 @@ namespace GppProxy_3_1_32_1
 			{
                 // Each read makes a new MGpsTime with its own native copy. Changes to the returned
                 // object do not reach this record, and the caller owns and should dispose it.
-                MGpsTime result = new MGpsTime(Module1.get((GpsTime*)this.rawData), Module1.get2((GpsTime*)this.rawData));
+                MGpsTime result = new MGpsTime(Module1.GpsTime_getWeek((GpsTime*)this.rawData), Module1.GpsTime_getSeconds((GpsTime*)this.rawData));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -1800,9 +1797,9 @@ namespace GppProxy_3_1_32_1
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
                 this.__dtor_impl();
 				return;

@@ -18,32 +18,30 @@ public partial class DimensionalExponents : IDisposable
 		this.m_pPtr = null;
 		// Reserves a 40-byte native block for the exponent record.
 		global::IfcExportSDK.IfcUnit.DimensionalExponents* memory = (global::IfcExportSDK.IfcUnit.DimensionalExponents*)Module1.AllocateMemory(40UL);
-		bool flag = false;
+		bool completed = false;
 		global::IfcExportSDK.IfcUnit.DimensionalExponents* exponents;
 		try
 		{
-			bool flag2 = memory != null;
-			if (flag2)
+			if (memory != null)
 			{
 				exponents = Module1.SetDimensionalExponents(memory, LengthExponent, MassExponent, TimeExponent, ElectricCurrentExponent, ThermodynamicTemperatureExponent, AmountOfSubstanceExponent, LuminousIntensityExponent);
-				flag = true;
+				completed = true;
 			}
 			else
 			{
 				exponents = null;
 				// A failed allocation leaves the pointer null, and no exception is raised, so
 				// GetReference can return null.
-				flag = true;
+				completed = true;
 			}
 		}
 		finally
 		{
 			// The flag stays false only when the native setter threw, and the block is then freed
 			// so it does not leak.
-			bool flag3 = !flag;
-			if (flag3)
+			if (!completed)
 			{
-				Module1.delete((void*)memory, 40UL);
+				Module1.delete(memory, 40UL);
 			}
 		}
 		this.m_pPtr = exponents;
@@ -68,8 +66,7 @@ public partial class DimensionalExponents : IDisposable
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		bool flag = disposing;
-		if (flag)
+		if (disposing)
 		{
 			this.ahls();
 		}
