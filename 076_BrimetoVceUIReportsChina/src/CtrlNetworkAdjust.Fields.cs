@@ -2,7 +2,7 @@ namespace Brimeto.Vce.UI.ReportsChina
 {
     public partial class CtrlNetworkAdjust
     {
-        // Members the class's files read and no file declares: its property page, and the values LoadData (CtrlNetworkAdjust.2.cs)
+        // Members the class's files read and no file declares: its property page, and the values LoadData (CtrlNetworkAdjust.LoadData.cs)
         // keeps besides its tables (the instrument constants, the reliability totals and means, the point with the largest
         // position error, the weakest baseline and the count of control point lines), with the multiple of a baseline's sigma
         // its residual tolerance is taken at.
