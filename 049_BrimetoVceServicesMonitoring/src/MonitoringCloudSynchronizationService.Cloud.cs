@@ -16,8 +16,8 @@ using Brimeto.Vce.Services.Monitoring.DTO;
 namespace Brimeto.Vce.Services.Monitoring
 {
     /// <summary>
-    /// The service's members whose only earlier copy (.2) called members nothing holds, written on the
-    /// cloud client the rest of the service uses; the signatures are those of .2.
+    /// The service's members whose only earlier copy (CloudWithRequestBuilder) called members nothing holds, written on the
+    /// cloud client the rest of the service uses; the signatures are those of that copy.
     /// </summary>
     public partial class MonitoringCloudSynchronizationService
     {
