@@ -37,7 +37,7 @@ namespace Brimeto.Vce.FeatureExtraction
         private const string OrientationDegs = "OrientationDegs";
         private const string SeverityType = "SeverityType";
 
-        // The engine's start, rule set and end (.cs) are the first analysis's (.2).
+        // The engine's start, rule set and end (.cs) are the first analysis's (EcognitionAnalysis).
         private ECognitionApi InitializeEngine() => GetECognitionApi();
 
         private void LoadRulesetAndCollectionFunctions() => LoadRuleSet();
@@ -48,13 +48,13 @@ namespace Brimeto.Vce.FeatureExtraction
         private PciCollection InitializePciCollection()
             => FeatureExtractionContainer.GetUniqueInstance(project).InitializeFxCollection<PciCollection>();
 
-        // Lane pairing (.cs) is .5's: lines grouped side by side, then each group's nearest lines paired into lanes.
+        // Lane pairing (.cs) is LanesAndTemporaryGraphics's: lines grouped side by side, then each group's nearest lines paired into lanes.
         private static List<List<(LaneLine lineSeg, bool isStart)>> CheckAdjacentLaneLines(List<LaneLine> lines, PolySeg trajectory)
             => FindPair(lines, trajectory);
 
         private static List<Lane> CreateLane(List<(LaneLine, bool)> lines) => FindLaneByDisTwoLineSeg(lines);
 
-        // .5's line tests are .4's: a line side by side with none of the group, the shortest gap between two lines, lines turned one way.
+        // LanesAndTemporaryGraphics's line tests are PolySegMatching's: a line side by side with none of the group, the shortest gap between two lines, lines turned one way.
         private static bool TPointFind(IEnumerable<PolySeg> lines, PolySeg line, PolySeg centerLine) => IsLayerMostCenter(lines, line, centerLine);
 
         private static double DisLinestringToLinestring(PolySeg first, PolySeg second) => FindShortestMatchingPolyseg(first, second);
@@ -65,7 +65,7 @@ namespace Brimeto.Vce.FeatureExtraction
         private static bool PolyDirIsEqual(PolySeg first, PolySeg second)
             => HorizontalDirectionNormalisedPolySeg(first).DotProduct(HorizontalDirectionNormalisedPolySeg(second)) > 0.0;
 
-        // The readers (.2, .3) under the names other files call them.
+        // The readers (EcognitionAnalysis, TemporaryLayers) under the names other files call them.
         private Dictionary<string, int> GetAttributeIndexes(ECognitionApi.VectorLayer vectorLayer, IEnumerable<string> requiredNames)
             => SafelyGetNamesAndIndexes(vectorLayer, requiredNames);
 
@@ -91,7 +91,7 @@ namespace Brimeto.Vce.FeatureExtraction
         private static bool IsWithinNeighbourSampleUnits(Point3D point, List<PolySeg> neighbourSUs)
             => neighbourSUs.Any(su => su.PointInPolyseg(point) != Primitive.None);
 
-        // The batched analysis (.6, .7, .8) over the first analysis's members.
+        // The batched analysis (Execute, Analyze, CameraPath) over the first analysis's members.
 
         /// <summary>How many steps of the tiled rule set one batch's progress is split into (the bar ends at 9 * 9 + 9 = 90).</summary>
         private const int NUMBER_OF_ATTRIBUTES_CALCULATIONS = 9;
