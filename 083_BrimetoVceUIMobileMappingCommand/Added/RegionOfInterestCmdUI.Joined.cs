@@ -1,12 +1,13 @@
 // The region-of-interest panel: its files name the same fields and methods under two sets of names (the readable ones of
-// RegionOfInterestCmdUI.cs, .4, .5, .7 and .8, the scrambled ones of the designer and .3 to .8). Here the scrambled names are
+// RegionOfInterestCmdUI.cs and its pieces LoadAndViewActivation, UiStateAndEntityEvents, StationsAndKeyboardMovement and
+// ApplyAndDeleteLimits, the scrambled ones of the designer and of every piece but LimitBoxes). Here the scrambled names are
 // joined to the readable members they stand for. The fields are joined slot by slot: the scrambled names follow the order
 // RegionOfInterestCmdUI.cs declares them in, and every type matches (wt the components container, ww the coordinate edit,
 // xc the mouse policy the panel disposes, xh the Point3D location, xp the tolerance, xq/xr the mission and trajectory version,
 // xs the updating flag, xt/xu the view and the original view). Some readable names do not fit what the slot holds (xd to xg keep
 // the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
-// The designer's handlers and the event handlers .3 and .4 subscribe and unsubscribe are joined below; the other methods .3 to
-// .8 call under scrambled names, and the readable ones no file holds, are in RegionOfInterestCmdUI.Methods.cs.
+// The designer's handlers and the event handlers ViewLimitBoxAndKeys and LoadAndViewActivation subscribe and unsubscribe are
+// joined below; the other methods the pieces call under scrambled names, and the readable ones no file holds, are in RegionOfInterestCmdUI.Methods.cs.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -59,7 +60,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private double xf { get => currentLength; set => currentLength = value; }               // rotation about Z
         private double xg { get => currentNavigationStep; set => currentNavigationStep = value; } // the plan box's rotation
         private Point3D xh { get => regionLocation; set => regionLocation = value; }
-        private ref double xi => ref rotationAngle;                                             // the station (a variable: .7 reads it out)
+        private ref double xi => ref rotationAngle;                                             // the station (a variable: StationsAndKeyboardMovement reads it out)
         private double xj { get => rotationStep; set => rotationStep = value; }                 // the navigation step
         private bool xk { get => hotkeysEnabled; set => hotkeysEnabled = value; }               // navigation running
         private bool xl { get => is2D; set => is2D = value; }
@@ -73,21 +74,21 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private IHoopsView xt { get => hoopsView; set => hoopsView = value; }
         private IHoopsView xu { get => originalHoopsView; set => originalHoopsView = value; }
 
-        // The event handlers .4 subscribes under the readable name and .3 unsubscribes under the scrambled one: the scrambled
+        // The event handlers LoadAndViewActivation subscribes under the readable name and ViewLimitBoxAndKeys unsubscribes under the scrambled one: the scrambled
         // name gives the readable method's delegate, so the handler added under one name is removed under the other.
         private EventHandler j => LimitBoxProxy_Changed;                       // the view cache's limit-box proxy changed
         private EventHandler k => limitBoxActivationChanged;                   // the view's limit box (de)activated
         private EventHandler m => IViewActivationManager_ViewActivated;        // another view activated
-        // The handlers .3 and .4 subscribe and unsubscribe under the scrambled name only.
+        // The handlers ViewLimitBoxAndKeys and LoadAndViewActivation subscribe and unsubscribe under the scrambled name only.
         private void s(object sender, EventArgs e) => OnActiveViewChanged(sender, e);        // another MDI child activated
         private void t(object sender, EntityEventArgs e) => OnEntityRemoved(sender, e);      // a model entity deleted
         private void u(object sender, EntityEventArgs e) => OnEntityChanged(sender, e);      // a model entity edited
 
-        // The box getters .3 calls, which .2 defines under readable names.
+        // The box getters ViewLimitBoxAndKeys calls, which LimitBoxes defines under readable names.
         private static LimitBox g() => GetLimitBox();
         private static LimitBox2d f() => GetLimitBox2d();
 
-        // The box's update, defined in .3 as i and called in .8 by name.
+        // The box's update, defined in ViewLimitBoxAndKeys as i and called in ApplyAndDeleteLimits by name.
         private static void UpdateLimitBox(IHoopsView view, RegionOfInterestCmdUI commandUI, bool createIfMissing, Color? color, Point3D? origin, double? length, double? width, double? height, double? rotateX, double? rotateY, double? rotateZ, bool? displayFrame)
             => i(view, commandUI, createIfMissing, color, origin, length, width, height, rotateX, rotateY, rotateZ, displayFrame);
 
@@ -95,7 +96,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private void e() => InitializeComponent();
 
         // The designer's handlers (it names the controls as a hit-test region panel did: m_left, m_top, ...), joined by the
-        // control each handles in .6 and .7.
+        // control each handles in ValueChangedHandlers and StationsAndKeyboardMovement.
         private void rotationAngle_ValueChanged(object sender, ValueChangedEventArgs e) => StationsChanged(sender, e);
         private void rotationAngle_KeyUp(object sender, KeyEventArgs e) => ag(sender, e);
         private void ah(object sender, ValueChangedEventArgs e) => StationsChanged(sender, e);

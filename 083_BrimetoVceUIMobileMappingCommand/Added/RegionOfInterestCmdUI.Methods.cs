@@ -1,7 +1,8 @@
 // Added: the region-of-interest panel's methods its files call and no file holds, written from their callers. The scrambled
-// names of .3, .4 and .6 are joined to the readable methods of .5, .7 and .8 they stand for (by what each caller needs: the
-// result type, the arguments, what runs before and after); the readable names .5 and .8 call (another version of the panel)
-// are written here on the panel's fields.
+// names of the pieces ViewLimitBoxAndKeys, LoadAndViewActivation and ValueChangedHandlers are joined to the readable methods
+// of UiStateAndEntityEvents, StationsAndKeyboardMovement and ApplyAndDeleteLimits they stand for (by what each caller needs: the
+// result type, the arguments, what runs before and after); the readable names UiStateAndEntityEvents and ApplyAndDeleteLimits
+// call (another version of the panel) are written here on the panel's fields.
 using System;
 using System.Linq;
 using Brimeto.Vce.Core.Components;
