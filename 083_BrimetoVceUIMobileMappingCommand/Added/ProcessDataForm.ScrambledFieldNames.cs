@@ -1,4 +1,4 @@
-// Added: the names ProcessDataForm.6.cs reads the form's mission, options and offered runs by (its version's names for the
+// Added: the names ProcessDataForm.HelperClassesAndResultsForm.cs reads the form's mission, options and offered runs by (its version's names for the
 // fields ProcessDataForm.cs declares): they read those fields.
 using System.Collections.Generic;
 using System.Windows.Forms;
