@@ -71,18 +71,17 @@ namespace Brimeto.Vis.UI.PdfCommands
 		{
 			try
 			{
-				string[] array = oDataObject.GetData(DataFormats.FileDrop, true) as string[];
+				string[] oFilenames = oDataObject.GetData(DataFormats.FileDrop, true) as string[];
 				List<string> list = new List<string>();
-				string[] array2 = array;
-				foreach (string text in array2)
+				foreach (string sFilename in oFilenames)
 				{
-					if (_IsSupportedFileType(text))
+					if (_IsSupportedFileType(sFilename))
 					{
-						switch (Path.GetExtension(text).ToUpper().TrimStart('.'))
+						switch (Path.GetExtension(sFilename).ToUpper().TrimStart('.'))
 						{
 						case "PDF":
 						{
-							CResult val = _ShowPdfPageSelectAndImport(text);
+							CResult val = _ShowPdfPageSelectAndImport(sFilename);
 							if (val.Failed())
 							{
 								return val;
@@ -90,7 +89,7 @@ namespace Brimeto.Vis.UI.PdfCommands
 							break;
 						}
 						default:
-							list.Add(text);
+							list.Add(sFilename);
 							break;
 						}
 					}
@@ -120,9 +119,8 @@ namespace Brimeto.Vis.UI.PdfCommands
 				{
 					return false;
 				}
-				string[] array = oDataObject.GetData(DataFormats.FileDrop, true) as string[];
-				string[] array2 = array;
-				foreach (string sFilename in array2)
+				string[] oFilenames = oDataObject.GetData(DataFormats.FileDrop, true) as string[];
+				foreach (string sFilename in oFilenames)
 				{
 					if (_IsSupportedFileType(sFilename))
 					{
@@ -141,8 +139,8 @@ namespace Brimeto.Vis.UI.PdfCommands
 		{
 			try
 			{
-				string text = Path.GetExtension(sFilename).ToUpper().TrimStart('.');
-				if (text == "PDF" || text == "BMP" || text == "JPG" || text == "JPEG" || text == "PNG" || text == "TIF")
+				string sExtension = Path.GetExtension(sFilename).ToUpper().TrimStart('.');
+				if (sExtension == "PDF" || sExtension == "BMP" || sExtension == "JPG" || sExtension == "JPEG" || sExtension == "PNG" || sExtension == "TIF")
 				{
 					return true;
 				}
@@ -191,8 +189,7 @@ namespace Brimeto.Vis.UI.PdfCommands
 				openFileDialog.FilterIndex = 1;
 				openFileDialog.Title = StrongTypedStringTable.CSourceSheetGallery_SelectPdfFilesTitle;
 				openFileDialog.Filter = StrongTypedStringTable.CSourceSheetGallery_SelectPdfFilesFilter;
-				bool? flag = openFileDialog.ShowDialog();
-				if (flag == false)
+				if (openFileDialog.ShowDialog() == false)
 				{
 					return;
 				}
@@ -248,52 +245,52 @@ namespace Brimeto.Vis.UI.PdfCommands
 			try
 			{
 				oPages = new List<int>();
-				string[] array = sPageList.Split(new char[1]
+				string[] oRanges = sPageList.Split(new char[1]
 				{
 					','
 				}, StringSplitOptions.RemoveEmptyEntries);
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < oRanges.Length; i++)
 				{
-					string[] array2 = array[i].Split(new char[1]
+					string[] oRangeBounds = oRanges[i].Split(new char[1]
 					{
 						'-'
 					}, StringSplitOptions.RemoveEmptyEntries);
-					if (array2.Length != 1 && array2.Length != 2)
+					if (oRangeBounds.Length != 1 && oRangeBounds.Length != 2)
 					{
 						oPages = null;
 						return new CResult(WINERROR.INVALID_PARAMETER, StrongTypedStringTable.CSourceSheetGallery_InvalidPageRange);
 					}
-					int num4 = int.Parse(array2[0]);
-					if (num4 < 1)
+					int nStartPage = int.Parse(oRangeBounds[0]);
+					if (nStartPage < 1)
 					{
 						return new CResult(WINERROR.INVALID_PARAMETER, StrongTypedStringTable.CSourceSheetGallery_PageNumberCannotBeNegative);
 					}
-					if (num4 > nDocumentPageCount)
+					if (nStartPage > nDocumentPageCount)
 					{
 						return new CResult(WINERROR.INVALID_PARAMETER, StrongTypedStringTable.CSourceSheetGallery_PageNumberExceedsDocumentPages);
 					}
-					if (array2.Length == 1)
+					if (oRangeBounds.Length == 1)
 					{
-						if (!oPages.Contains(num4))
+						if (!oPages.Contains(nStartPage))
 						{
-							oPages.Add(num4);
+							oPages.Add(nStartPage);
 						}
 						continue;
 					}
-					int num5 = int.Parse(array2[1]);
-					if (num5 < 1)
+					int nEndPage = int.Parse(oRangeBounds[1]);
+					if (nEndPage < 1)
 					{
 						return new CResult(WINERROR.INVALID_PARAMETER, StrongTypedStringTable.CSourceSheetGallery_PageNumberCannotBeNegative);
 					}
-					if (num5 < num4)
+					if (nEndPage < nStartPage)
 					{
 						return new CResult(WINERROR.INVALID_PARAMETER, StrongTypedStringTable.CSourceSheetGallery_EndPageCannotBeLessThanStartPage);
 					}
-					if (num5 > nDocumentPageCount)
+					if (nEndPage > nDocumentPageCount)
 					{
 						return new CResult(WINERROR.INVALID_PARAMETER, StrongTypedStringTable.CSourceSheetGallery_PageNumberExceedsDocumentPages);
 					}
-					for (int j = num4; j <= num5; j++)
+					for (int j = nStartPage; j <= nEndPage; j++)
 					{
 						if (!oPages.Contains(j))
 						{
@@ -316,9 +313,9 @@ namespace Brimeto.Vis.UI.PdfCommands
 			{
 				Converter converter = null;
 				CDlgProgress cDlgProgress = null;
-				string text = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString().Trim('{', '}'));
-				Directory.CreateDirectory(text);
-				string sFilenamePrefix = Path.Combine(text, Path.GetFileNameWithoutExtension(sFilename));
+				string sTempFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString().Trim('{', '}'));
+				Directory.CreateDirectory(sTempFolder);
+				string sFilenamePrefix = Path.Combine(sTempFolder, Path.GetFileNameWithoutExtension(sFilename));
 				Converter.SetLicenseKey(PdfToolsLicenseKeys.ConverterKey);
 				converter = new Converter();
 				if (!converter.Open(sFilename, ""))
@@ -343,8 +340,8 @@ namespace Brimeto.Vis.UI.PdfCommands
 							return new CResult(WINERROR.CANCELLED, StrongTypedStringTable.OperationCancelled);
 						}
 						oProgress.SetProgressText(string.Format(StrongTypedStringTable.CSourceSheetGallery_ImportProgress, oPages[i - 1], i, oPages.Count));
-						string text2 = $"{sFilenamePrefix}_pg{oPages[i - 1]}.jpg";
-						if (!converter.CreateImage(text2))
+						string sImageFilename = $"{sFilenamePrefix}_pg{oPages[i - 1]}.jpg";
+						if (!converter.CreateImage(sImageFilename))
 						{
 							converter.Close();
 							return new CResult(WINERROR.NOT_SUPPORTED, StrongTypedStringTable.CSourceSheetGallery_FailedToCreateImage);
@@ -360,7 +357,7 @@ namespace Brimeto.Vis.UI.PdfCommands
 							return new CResult(WINERROR.CANCELLED, StrongTypedStringTable.OperationCancelled);
 						}
 						CImageInfo oImageInfo = null;
-						oResult = CImageCache.Get().ImportSingleImage(text2, out oImageInfo);
+						oResult = CImageCache.Get().ImportSingleImage(sImageFilename, out oImageInfo);
 						if (oResult.Failed())
 						{
 							return oResult;
@@ -416,10 +413,10 @@ namespace Brimeto.Vis.UI.PdfCommands
 				pdfPage.DeleteHorizontalLines();
 				pdfPage.DeleteVerticalLines();
 				pdfPage.DeleteShortElements(CDefaultProfile.fMinimumLineLength.Value);
-				string text = Path.ChangeExtension(oImageInfo.GetImagePath(), "asl");
+				string sAslFilename = Path.ChangeExtension(oImageInfo.GetImagePath(), "asl");
 				if (pdfPage.m_oLinework.Count > 0)
 				{
-					pdfPage.Export(text);
+					pdfPage.Export(sAslFilename);
 				}
 				return CResult.Success;
 			}
@@ -534,8 +531,7 @@ namespace Brimeto.Vis.UI.PdfCommands
 				openFileDialog.FilterIndex = 1;
 				openFileDialog.Title = StrongTypedStringTable.CSourceSheetGallery_SelecImagesTitle;
 				openFileDialog.Filter = StrongTypedStringTable.CSourceSheetGallery_ImportImageFilter;
-				bool? flag = openFileDialog.ShowDialog();
-				if (flag == false)
+				if (openFileDialog.ShowDialog() == false)
 				{
 					return;
 				}
