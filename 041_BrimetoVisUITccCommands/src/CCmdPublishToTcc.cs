@@ -52,19 +52,19 @@ namespace Brimeto.Vis.UI.TccCommands
       }
       else
       {
-        Guid accessToken = CTccConnection.Get().LoginIfNecessary((IWin32Window) BrimetoOffice.TheOffice.MainWindow.Form);
+        Guid accessToken = CTccConnection.Get().LoginIfNecessary(BrimetoOffice.TheOffice.MainWindow.Form);
         if (accessToken == Guid.Empty)
           return;
-        new CDlgPublishToTcc(this._loggerFactory, accessToken, this.CleanCaption()).ShowDialog((IWin32Window) BrimetoOffice.TheOffice.MainWindow.Form);
+        new CDlgPublishToTcc(this._loggerFactory, accessToken, this.CleanCaption()).ShowDialog(BrimetoOffice.TheOffice.MainWindow.Form);
       }
     }
 
     public override void UpdateTool(ToolBase Tool, UIProject CurrentProject)
     {
-      bool flag = BrimetoOffice.TheOffice.CurrentProject != null;
-      if (flag == Tool.SharedProps.Enabled)
+      bool hasProject = BrimetoOffice.TheOffice.CurrentProject != null;
+      if (hasProject == Tool.SharedProps.Enabled)
         return;
-      Tool.SharedProps.Enabled = flag;
+      Tool.SharedProps.Enabled = hasProject;
     }
 
     public override Feature[] LicenseCodes => new Feature[2]
