@@ -158,48 +158,46 @@ namespace Brimeto.Vce.InSphere.Reports
                         }).ToArray<uint>().Contains<uint>(cp.GRIDPointSerial));
                     }))
                     {
-                        ReportHelper Instance = reportHelper;
                         string gpsPointName = (calibrationPointPair.GPSPoint.Name ?? string.Empty).Replace("'", "''");
-                        object[] validationProGPSPointName = new object[] { gpsPointName };
-                        string format = string.Format("STORE 2 FROM 113, 117 WHERE POINT_NAME = '{0}'", validationProGPSPointName);
-                        string[] strArrays = new string[] { "NORTHING", "EASTING", "ELLIPSOID_HEIGHT" };
-                        string[] strArrays1 = Instance.QueryReductionPointData(format, strArrays);
-                        if (!string.IsNullOrEmpty(strArrays1[0]))
+                        object[] queryArguments = new object[] { gpsPointName };
+                        string reductionQuery = string.Format("STORE 2 FROM 113, 117 WHERE POINT_NAME = '{0}'", queryArguments);
+                        string[] reductionColumns = new string[] { "NORTHING", "EASTING", "ELLIPSOID_HEIGHT" };
+                        string[] reductionValues = reportHelper.QueryReductionPointData(reductionQuery, reductionColumns);
+                        if (!string.IsNullOrEmpty(reductionValues[0]))
                         {
-                            double num = 0;
-                            if (double.TryParse(strArrays1[0], out num))
+                            double northing = 0;
+                            if (double.TryParse(reductionValues[0], out northing))
                             {
-                                if (!string.IsNullOrEmpty(strArrays1[1]))
+                                if (!string.IsNullOrEmpty(reductionValues[1]))
                                 {
-                                    double num1 = 0;
-                                    if (double.TryParse(strArrays1[1], out num1))
+                                    double easting = 0;
+                                    if (double.TryParse(reductionValues[1], out easting))
                                     {
-                                        if (!string.IsNullOrEmpty(strArrays1[2]))
+                                        if (!string.IsNullOrEmpty(reductionValues[2]))
                                         {
-                                            double num2 = 0;
-                                            if (double.TryParse(strArrays1[2], out num2))
+                                            double ellipsoidHeight = 0;
+                                            if (double.TryParse(reductionValues[2], out ellipsoidHeight))
                                             {
-                                                ReportHelper Instance1 = reportHelper;
-                                                validationProGPSPointName = new object[] { (calibrationPointPair.GRIDPoint.Name ?? string.Empty).Replace("'", "''"), gpsPointName };
-                                                string str1 = string.Format("SELECT POINT_1E, POINT_1N, POINT_1Z FROM FIELDBOOK WHERE POINT_NAME = '{0}' AND TARGET_POINT = '{1}'", validationProGPSPointName);
-                                                string[] strArrays2 = new string[] { "POINT_1E", "POINT_1N", "POINT_1Z" };
-                                                string[] strArrays3 = Instance1.QueryFieldBookData(str1, strArrays2);
-                                                double num3 = 0;
-                                                double num4 = 0;
-                                                double num5 = 0;
-                                                if (!string.IsNullOrEmpty(strArrays3[0]))
+                                                queryArguments = new object[] { (calibrationPointPair.GRIDPoint.Name ?? string.Empty).Replace("'", "''"), gpsPointName };
+                                                string fieldBookQuery = string.Format("SELECT POINT_1E, POINT_1N, POINT_1Z FROM FIELDBOOK WHERE POINT_NAME = '{0}' AND TARGET_POINT = '{1}'", queryArguments);
+                                                string[] fieldBookColumns = new string[] { "POINT_1E", "POINT_1N", "POINT_1Z" };
+                                                string[] fieldBookValues = reportHelper.QueryFieldBookData(fieldBookQuery, fieldBookColumns);
+                                                double point1E = 0;
+                                                double point1N = 0;
+                                                double point1Z = 0;
+                                                if (!string.IsNullOrEmpty(fieldBookValues[0]))
                                                 {
-                                                    double.TryParse(strArrays3[0], out num3);
+                                                    double.TryParse(fieldBookValues[0], out point1E);
                                                 }
-                                                if (!string.IsNullOrEmpty(strArrays3[1]))
+                                                if (!string.IsNullOrEmpty(fieldBookValues[1]))
                                                 {
-                                                    double.TryParse(strArrays3[1], out num4);
+                                                    double.TryParse(fieldBookValues[1], out point1N);
                                                 }
-                                                if (!string.IsNullOrEmpty(strArrays3[2]))
+                                                if (!string.IsNullOrEmpty(fieldBookValues[2]))
                                                 {
-                                                    double.TryParse(strArrays3[2], out num5);
+                                                    double.TryParse(fieldBookValues[2], out point1Z);
                                                 }
-                                                this.ValuesById.Add(calibrationPointPair.GPSPointSerial, new double[] { num, num1, num2, num3, num4, num5 });
+                                                this.ValuesById.Add(calibrationPointPair.GPSPointSerial, new double[] { northing, easting, ellipsoidHeight, point1E, point1N, point1Z });
                                             }
                                         }
                                     }
@@ -395,7 +393,7 @@ namespace Brimeto.Vce.InSphere.Reports
             ReportRenderingBeginArgs reportRenderingBeginArg = new ReportRenderingBeginArgs(new XSLTReportRenderingContext(project, TransientSelection.NewSelection(project1, (
                 from sn in snapIns
                 select sn.SerialNumber).Distinct<uint>().ToArray<uint>()), null));
-            int num8 = 0;
+            int subReportsBegun = 0;
             foreach (KeyValuePair<Guid, ReportBase> keyValuePair in this.SubReports)
             {
                 if (keyValuePair.Key == typeof(Brimeto.Vce.UI.Reports.PointListingReport).GUID)
@@ -403,14 +401,14 @@ namespace Brimeto.Vce.InSphere.Reports
                     ((Brimeto.Vce.UI.Reports.PointListingReport)keyValuePair.Value).GetPointSource = new Func<Project, uint, string>(this.CollectPointNames);
                 }
                 keyValuePair.Value.ReportRenderingBegin(reportRenderingBeginArg);
-                num8++;
+                subReportsBegun++;
                 if (progressBar != null)
                 {
                     if (progressBar.Cancelled)
                     {
                         return;
                     }
-                    progressBar.SetProgress(ResourceData.GetInt(9) + num8 * ResourceData.GetInt(10) / this.SubReports.Count);
+                    progressBar.SetProgress(ResourceData.GetInt(9) + subReportsBegun * ResourceData.GetInt(10) / this.SubReports.Count);
                 }
             }
         }
