@@ -84,8 +84,8 @@ namespace Brimeto.Vce.Data.KOF
 						else
 						{
 							FileInfo fileInfo = new FileInfo(fileName);
-							string text3 = string.Format(StringTable.LineWasNotHandledCorrectly, currentLine) + "\t" + fileInfo.Name.ToLower() + "\t" + StringTable.LineNotHandledClassFirstIdentification;
-							AddErrorMessage(text3);
+							string errorMessage = string.Format(StringTable.LineWasNotHandledCorrectly, currentLine) + "\t" + fileInfo.Name.ToLower() + "\t" + StringTable.LineNotHandledClassFirstIdentification;
+							AddErrorMessage(errorMessage);
 							return;
 						}
 					}
