@@ -146,39 +146,39 @@ namespace Brimeto.Vce.FeatureExtraction
 
         private static bool Merge(PolySeg first, PolySeg second, bool atStart)
         {
-	        var firstNode = atStart ? first.FirstNode.Point : first.LastNode.Point;
-	        var firstNode1 = atStart ? second.FirstNode.Point : second.LastNode.Point;
-	        bool flag1;
-	        var point3D1 = new Point3D();
-	        bool flag2;
-	        var point3D2 = new Point3D();
+	        var firstEnd = atStart ? first.FirstNode.Point : first.LastNode.Point;
+	        var secondEnd = atStart ? second.FirstNode.Point : second.LastNode.Point;
+	        bool foundOnSecond;
+	        var pointOnSecond = new Point3D();
+	        bool foundOnFirst;
+	        var pointOnFirst = new Point3D();
 
-	        flag2 = first.FindPointFromPoint(firstNode1, out point3D2, out var distance);
-	        flag1 = second.FindPointFromPoint(firstNode, out point3D1, out distance);
+	        foundOnFirst = first.FindPointFromPoint(secondEnd, out pointOnFirst, out var distance);
+	        foundOnSecond = second.FindPointFromPoint(firstEnd, out pointOnSecond, out distance);
 
-	        if (!flag2 && !flag1)
+	        if (!foundOnFirst && !foundOnSecond)
 	        {
 		        Segment segment = null;
 		        double parameter1 = 0.0, parameter2 = 0.0;
-		        var flag = false;
-		        flag2 = first.FindPointFromPoint(firstNode1, null, null, ref point3D2, ref segment, ref distance, ref parameter1, ref parameter2, ref flag, 0.001);
+		        var offTheEnd = false;
+		        foundOnFirst = first.FindPointFromPoint(secondEnd, null, null, ref pointOnFirst, ref segment, ref distance, ref parameter1, ref parameter2, ref offTheEnd, 0.001);
 	        }
 
-	        if (flag2 & flag1 && firstNode.Distance2D(point3D1) > firstNode1.Distance2D(point3D2))
+	        if (foundOnFirst & foundOnSecond && firstEnd.Distance2D(pointOnSecond) > secondEnd.Distance2D(pointOnFirst))
 	        {
-		        return AddPoint(first, point3D2, atStart);
+		        return AddPoint(first, pointOnFirst, atStart);
 	        }
-	        else if (flag2 & flag1)
+	        else if (foundOnFirst & foundOnSecond)
 	        {
-		        return AddPoint(second, point3D1, atStart);
+		        return AddPoint(second, pointOnSecond, atStart);
 	        }
-	        else if (flag2)
+	        else if (foundOnFirst)
 	        {
-		        return AddPoint(first, point3D2, atStart);
+		        return AddPoint(first, pointOnFirst, atStart);
 	        }
-	        else if (flag1)
+	        else if (foundOnSecond)
 	        {
-		        return AddPoint(second, point3D1, atStart);
+		        return AddPoint(second, pointOnSecond, atStart);
 	        }
 
 	        return false;
@@ -229,33 +229,33 @@ namespace Brimeto.Vce.FeatureExtraction
 
         private static double FindMatchingPolyseg(PolySeg first, PolySeg second, bool atStart)
         {
-	        var point = atStart ? first.FirstNode.Point : first.LastNode.Point;
-	        var firstNode = atStart ? second.FirstNode.Point : second.LastNode.Point;
-	        var num1 = 1E+16;
-	        var num2 = 1E+16;
+	        var firstEnd = atStart ? first.FirstNode.Point : first.LastNode.Point;
+	        var secondEnd = atStart ? second.FirstNode.Point : second.LastNode.Point;
+	        var secondEndToFirst = 1E+16;
+	        var firstEndToSecond = 1E+16;
 	        Point3D closest;
-	        if (first.FindPointFromPoint(firstNode, out closest, out var distance))
+	        if (first.FindPointFromPoint(secondEnd, out closest, out var distance))
 	        {
-		        num1 = firstNode.Distance2D(closest);
+		        secondEndToFirst = secondEnd.Distance2D(closest);
 	        }
 
-	        if (second.FindPointFromPoint(point, out var parameterizedPointResult, out distance))
+	        if (second.FindPointFromPoint(firstEnd, out var parameterizedPointResult, out distance))
 	        {
-		        num2 = point.Distance2D(parameterizedPointResult);
+		        firstEndToSecond = firstEnd.Distance2D(parameterizedPointResult);
 	        }
 
-	        if (num1 == 1E+16 && num2 == 1E+16)
+	        if (secondEndToFirst == 1E+16 && firstEndToSecond == 1E+16)
 	        {
 		        Segment segment = null;
 		        double parameter1 = 0.0, parameter2 = 0.0;
-		        var flag = false;
-		        if (first.FindPointFromPoint(firstNode, null, null, ref closest, ref segment, ref distance, ref parameter1, ref parameter2, ref flag, 0.001))
+		        var offTheEnd = false;
+		        if (first.FindPointFromPoint(secondEnd, null, null, ref closest, ref segment, ref distance, ref parameter1, ref parameter2, ref offTheEnd, 0.001))
 		        {
-			        num1 = firstNode.Distance2D(closest);
+			        secondEndToFirst = secondEnd.Distance2D(closest);
 		        }
 	        }
 
-	        return Math.Min(num1, num2);
+	        return Math.Min(secondEndToFirst, firstEndToSecond);
         }
 
         private static bool AreMatching(PolySeg first, PolySeg second)
@@ -286,24 +286,24 @@ namespace Brimeto.Vce.FeatureExtraction
 	        var point4 = default(Point3D);
 	        Segment segment = null;
 	        double parameter1 = 0.0, parameter2 = 0.0, parameter3 = 0.0;
-	        var flag = false;
+	        var offTheEnd = false;
 
-	        if (!reference.FindPointFromPoint(first.FirstNode.Point, null, null, ref point1, ref segment, ref parameter1, ref parameter2, ref parameter3, ref flag, 1E-08))
+	        if (!reference.FindPointFromPoint(first.FirstNode.Point, null, null, ref point1, ref segment, ref parameter1, ref parameter2, ref parameter3, ref offTheEnd, 1E-08))
 	        {
 		        return false;
 	        }
 
-	        if (!reference.FindPointFromPoint(first.LastNode.Point, null, null, ref point2, ref segment, ref parameter3, ref parameter2, ref parameter1, ref flag, 1E-08))
+	        if (!reference.FindPointFromPoint(first.LastNode.Point, null, null, ref point2, ref segment, ref parameter3, ref parameter2, ref parameter1, ref offTheEnd, 1E-08))
 	        {
 		        return false;
 	        }
 
-	        if (!reference.FindPointFromPoint(second.FirstNode.Point, null, null, ref point3, ref segment, ref parameter1, ref parameter2, ref parameter3, ref flag, 1E-08))
+	        if (!reference.FindPointFromPoint(second.FirstNode.Point, null, null, ref point3, ref segment, ref parameter1, ref parameter2, ref parameter3, ref offTheEnd, 1E-08))
 	        {
 		        return false;
 	        }
 
-	        if (!reference.FindPointFromPoint(second.LastNode.Point, null, null, ref point4, ref segment, ref parameter3, ref parameter2, ref parameter1, ref flag, 1E-08))
+	        if (!reference.FindPointFromPoint(second.LastNode.Point, null, null, ref point4, ref segment, ref parameter3, ref parameter2, ref parameter1, ref offTheEnd, 1E-08))
 	        {
 		        return false;
 	        }
