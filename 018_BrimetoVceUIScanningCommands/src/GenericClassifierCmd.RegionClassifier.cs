@@ -46,8 +46,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// <param name="mergeRegionsPerClass">A flag, if true the regions will be merged per class</param>
         public void Classify(IEnumerable<IPointCloudRegion> selectedPointCloudRegions, IClassificationFactory factory, bool mergeRegionsPerClass)
         {
-            Brimeto.Vce.Core.Components.Project o = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-            if (!ScanningWorkflows.Enabled(o))
+            Brimeto.Vce.Core.Components.Project project = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            if (!ScanningWorkflows.Enabled(project))
             {
                 return;
             }
@@ -56,7 +56,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             {
                 using PostWaitCursor cursor = new PostWaitCursor();
 
-                o.TransactionManager.AddBeginMark(CommandGranularity.Element,
+                project.TransactionManager.AddBeginMark(CommandGranularity.Element,
                     Caption);
 
                 using (var progressBarManager = new CYRAREX_ProgressBarManager(AssemblyContext.GetResourceString(Key + ".Caption", true),
@@ -67,16 +67,14 @@ namespace Brimeto.Vce.UI.ScanningCommands
                         progressAdapter.AddExternallyUpdatedIntegralProgressTask("progress", 0, string.Empty);
                     progressAdapter.TryProvideTarget(CYRAREX_ProgressBar.ProgressBar);
 
-                    if (!o.ResolveService<IPointCloudRegionClassifier>().Classify(selectedPointCloudRegions, factory,
+                    if (!project.ResolveService<IPointCloudRegionClassifier>().Classify(selectedPointCloudRegions, factory,
                             mergeRegionsPerClass, progressRegister))
                     {
-                        string s = StrongTypedStringTable.GenericClassifierCmdUI_Message_Failed;
-                        string text = StrongTypedStringTable.GenericClassifierCmdUI_Caption_Failed;
-                        MessageBox.Show(s, text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(StrongTypedStringTable.GenericClassifierCmdUI_Message_Failed, StrongTypedStringTable.GenericClassifierCmdUI_Caption_Failed, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
 
-                o.TransactionManager.AddEndMark(CommandGranularity.Element);
+                project.TransactionManager.AddEndMark(CommandGranularity.Element);
             }
             finally
             {

@@ -78,9 +78,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		/// </summary>
 		public void DisplayWhatShouldBeModify()
 		{
-			string text = StrongTypedStringTable.StationFilteringCmd_Error_Wrong_Input;
-			string text2 = StrongTypedStringTable.StationFilteringCmd_Error_Failed;
-			VceMessageBox.Show(text, text2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			VceMessageBox.Show(StrongTypedStringTable.StationFilteringCmd_Error_Wrong_Input, StrongTypedStringTable.StationFilteringCmd_Error_Failed, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 
 		/// <summary>
@@ -149,9 +147,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 				}
 				catch
 				{
-					string text = StrongTypedStringTable.StationFilteringCmd_Error_ComputationImpossible;
-					string text2 = StrongTypedStringTable.StationFilteringCmd_Error_Failed;
-					VceMessageBox.Show(text, text2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					VceMessageBox.Show(StrongTypedStringTable.StationFilteringCmd_Error_ComputationImpossible, StrongTypedStringTable.StationFilteringCmd_Error_Failed, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 				finally
 				{
