@@ -263,9 +263,9 @@ private static uint last_added_region;
             List<IExposedPointCloudRegion> list = (from pcr in GlobalSelection.SelectedMembers(theProject).OfType<IExposedPointCloudRegion>()
                                                    where ((IPrimaryIntegratorHost<IPointCloudRegionIntegration>)pcr).Integration.PointCount > 0
                                                    select pcr).ToList();
-            foreach (UInt32 num2 in managerPcr.GetPreviewedRegions())
+            foreach (UInt32 serialNumber in managerPcr.GetPreviewedRegions())
             {
-                IExposedPointCloudRegion item = theProject.Concordance.Lookup(num2) as IExposedPointCloudRegion;
+                IExposedPointCloudRegion item = theProject.Concordance.Lookup(serialNumber) as IExposedPointCloudRegion;
                 if (item != null && !list.Contains(item) && ((IPrimaryIntegratorHost<IPointCloudRegionIntegration>)item).Integration.PointCount > 0)
                 {
                     list.Add(item);

@@ -932,22 +932,22 @@ namespace Brimeto.Vce.UI.ScanningCommands
             FocusView(plane.Origin);
         }
         
-        private void FocusView(Point3D a)
+        private void FocusView(Point3D position)
         {
-            bool flag = false;
+            bool anyViewOffScreen = false;
             foreach (IViewWindow windowView in TheOffice.MainWindow.AppViewManager.Views)
             {
                 IHoopsView iHoops3DView = windowView as IHoopsView;
-                if (iHoops3DView != null && !iHoops3DView.IsLimitSlicerView() && PointIsOffScreen(iHoops3DView, a))
+                if (iHoops3DView != null && !iHoops3DView.IsLimitSlicerView() && PointIsOffScreen(iHoops3DView, position))
                 {
-                    flag = true;
+                    anyViewOffScreen = true;
                     break;
                 }
             }
-            if (flag)
-                CenterAllViews(a);
+            if (anyViewOffScreen)
+                CenterAllViews(position);
             else
-                CenterView(GetSliceView(), a);
+                CenterView(GetSliceView(), position);
         }
 
         /// <inheritdoc />

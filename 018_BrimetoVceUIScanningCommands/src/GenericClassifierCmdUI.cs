@@ -183,18 +183,18 @@ namespace Brimeto.Vce.UI.ScanningCommands
         private void MemberSelection_ValueChanged(object sender, ValueChangedEventArgs e)
         {
             this.statusProvider.SetError(this.memberSelection, "");
-            bool flag = true;
+            bool noPointCloudRegion = true;
             Project proj = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             var selection = this.memberSelection.SelectedMembers(proj);
             foreach (var item in selection)
             {
                 if (item is PointCloudRegion)
                 {
-                    flag = false;
+                    noPointCloudRegion = false;
                     break;
                 }
             }
-            if (!flag && selection.Count > 1)
+            if (!noPointCloudRegion && selection.Count > 1)
             {
                 this.statusProvider.SetError(this.memberSelection, StrongTypedStringTable.GenericClassifierCmdUI_Error_InvalidSelection);
                 this.memberSelection.Focus();

@@ -93,14 +93,14 @@ public class VisibilitySwitchCmd : CommandBase, ICommandIconExtension, ILicense
 		}
 		else
 		{
-			int num = Enum.GetNames(typeof(VisibilityMode)).Length;
-			int num2 = (int)sdeVisibility;
-			num2++;
-			if (num2 >= num)
+			int modeCount = Enum.GetNames(typeof(VisibilityMode)).Length;
+			int nextMode = (int)sdeVisibility;
+			nextMode++;
+			if (nextMode >= modeCount)
 			{
-				num2 = 1;
+				nextMode = 1;
 			}
-			sdeVisibility = (VisibilityMode)num2;
+			sdeVisibility = (VisibilityMode)nextMode;
 		}
 		InputSettings.SdeVisibility = sdeVisibility;
 		this.SwitchTool(sdeVisibility);
