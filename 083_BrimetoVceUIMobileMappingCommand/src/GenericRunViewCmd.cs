@@ -106,10 +106,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands
 
     public override void UpdateTool(ToolBase Tool, UIProject CurrentProject)
     {
-      bool flag = this.TryGetGenericRun(CurrentProject, out MobileMappingRun2 _);
-      if (Tool.SharedProps.Enabled == flag)
+      bool hasGenericRun = this.TryGetGenericRun(CurrentProject, out MobileMappingRun2 _);
+      if (Tool.SharedProps.Enabled == hasGenericRun)
         return;
-      Tool.SharedProps.Enabled = flag;
+      Tool.SharedProps.Enabled = hasGenericRun;
     }
 
     private bool UpdateRunView(

@@ -109,8 +109,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 throw new ArgumentException("Incorrect Parameters. Two parameters required.");
             }
             int mode;
-            bool flag = int.TryParse(Parameters[1] as string, out mode);
-            if (!flag)
+            if (!int.TryParse(Parameters[1] as string, out mode))
             {
                 throw new ArgumentException(
                     "Incorrect Parameters. Second Parameter is expected to be of type int except string.");

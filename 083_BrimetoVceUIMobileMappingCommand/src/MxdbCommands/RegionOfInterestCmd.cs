@@ -234,13 +234,13 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
           Tool.SharedProps.Enabled = false;
         return;
       }
-      bool flag = false;
+      bool viewSupportsLimitBox = false;
       Form activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
       if (activeView != null && activeView.Visible && activeView is IHoopsView hoopsView && (hoopsView.Is3dView() && !hoopsView.IsLimitSlicerView() || hoopsView.IsPlanView() && !hoopsView.IsSheetView() && !hoopsView.IsSurfaceSlicerView() && !hoopsView.IsLimitSlicerView()))
-        flag = true;
-      if (flag == Tool.SharedProps.Enabled)
+        viewSupportsLimitBox = true;
+      if (viewSupportsLimitBox == Tool.SharedProps.Enabled)
         return;
-      Tool.SharedProps.Enabled = flag;
+      Tool.SharedProps.Enabled = viewSupportsLimitBox;
     }
 
     /// <summary>Method handling the resetting of the defaults to their respective values.</summary>

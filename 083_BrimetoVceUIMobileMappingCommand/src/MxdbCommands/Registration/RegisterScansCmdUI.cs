@@ -379,23 +379,23 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
                     continue;
                 }
 
-                foreach (var obj2 in viewFilters)
+                foreach (var viewFilter in viewFilters)
                 {
-                    if (obj2 == null)
+                    if (viewFilter == null)
                     {
                         continue;
                     }
 
-                    if (((IViewFilter)obj2).IsReadOnly)
+                    if (((IViewFilter)viewFilter).IsReadOnly)
                     {
                         continue;
                     }
 
-                    var typeBasedRendering = ((IViewFilter)obj2).ImitationTypeOverrides[imitationType.SerialNumber];
+                    var typeBasedRendering = ((IViewFilter)viewFilter).ImitationTypeOverrides[imitationType.SerialNumber];
                     if (typeBasedRendering == null)
                     {
                         typeBasedRendering =
-                            ((IViewFilter)obj2).ImitationTypeOverrides.Add(imitationType.SerialNumber);
+                            ((IViewFilter)viewFilter).ImitationTypeOverrides.Add(imitationType.SerialNumber);
                     }
 
                     typeBasedRendering.Visible = i.Item2;

@@ -159,7 +159,7 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
         }
         var prj = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
         var list = new List<Guid>();
-        bool flag = false;
+        bool visibilityChanged = false;
         foreach (var item in RawDataContainer.ProvideRawDataContainer(prj).RawDataBlocks)
         {
             foreach (var o in item.AllObjects)
@@ -195,12 +195,12 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
                     if (iTypeBasedRendering.Visible != visible)
                     {
                         iTypeBasedRendering.Visible = visible;
-                        flag = true;
+                        visibilityChanged = true;
                     }
                 }
             }
         }
-        if (!flag)
+        if (!visibilityChanged)
         {
             return;
         }
