@@ -17,18 +17,6 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private Project m_project => h_;
 
         // The scrambled names joined to the readable methods.
-        private bool al(System.Windows.Forms.Keys keyData) => SdMovement(keyData);     // Ctrl+S/D move the box along the trajectory
-        private bool an(Geometry.Point3D point) => GetSegmentFromPoint(point);          // the point lies on a visible trajectory
-        private bool ao() => ComputeFrame();                                            // the box's rotations from the trajectory
-        private void ak() => UpdateUI();                                                // the station edits from the point
-        private bool ap() => LimitBoxActive();                                          // the view's box is on
-        private bool aq() => AnyActiveStatus();                                         // the navigation step is usable
-        private void ar() => SetButtonStatus();                                         // the navigation button's caption
-        private void @as() => RefreshUI();                                              // the navigation button's state
-        private void at() => ApplyLimits();                                             // switch the box on where the point is
-        private void au(bool removeOthers, bool synchronize) => DeleteLimitBox(removeOthers, synchronize);
-        private void av() => UpdateActivationText();                                   // the activate/deactivate caption
-        private void ay(bool supressRendering) => CenterRegionOfInterestOnViewTarget(supressRendering);
         private void l() => UpdateFieldsFromActiveView();                               // a new box's fields from the view
         private void o() => EnableUiForOpenedLimitBox();                                // the view has its box
         private void p() => EnableUiForNewLimitBox();                                   // the view has no box yet

@@ -33,9 +33,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
       {
         xk = false;
       }
-      av();
-      ar();
-      @as();
+      UpdateActivationText();
+      SetButtonStatus();
+      RefreshUI();
     }
 
     /// <summary>
@@ -291,7 +291,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
           }
 
         }
-        this.au(false, false);
+        this.DeleteLimitBox(false, false);
 
         if (this.xc != null)
         {

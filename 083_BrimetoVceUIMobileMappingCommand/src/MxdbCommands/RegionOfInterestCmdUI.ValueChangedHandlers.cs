@@ -14,9 +14,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     {
         private void z(object sender, EventArgs e)
         {
-            // Toggling only happens when aq() passes. Otherwise navigation is forced off and the
+            // Toggling only happens when AnyActiveStatus() passes. Otherwise navigation is forced off and the
             // error is shown against wm using wm's own status message.
-            if (this.aq())
+            if (this.AnyActiveStatus())
             {
                 // xk is true while navigation runs. The button caption is set to the action the
                 // next click will do, so it reads the opposite of the new state.
@@ -53,7 +53,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // A serial of 0 means no region box is attached yet, so there is nothing to edit.
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             if (this.xt.Is3dView())
@@ -127,26 +127,26 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             this.xh = new Point3D(x, y, z);
             // The point must lie on the trajectory. If it does not, it is cleared and the user is
             // warned, and the box is not moved.
-            if (!this.an(this.xh))
+            if (!this.GetSegmentFromPoint(this.xh))
             {
                 this.xh = Point3D.Undefined;
                 this.wf.SetWarning(this.ww, StrongTable.RegionOfInterest_SelectPointOnTrajectory);
                 return;
             }
 
-            // ao() runs before the fields are written back. The box below reads xh and the
+            // ComputeFrame() runs before the fields are written back. The box below reads xh and the
             // rotations xd, xe, xf and xg, not the raw field values.
-            ao();
+            ComputeFrame();
             // xs guards the write-back, so SetCoordinateValues does not call this handler again.
             this.xs = true;
             this.ww.SetCoordinateValues(new double[] { this.xh.X, this.xh.Y, this.xh.Z }, new Brimeto.Vce.Interfaces.Units.CoordinateType[] { this.ww.ResultCoordinateSystem.X, this.ww.ResultCoordinateSystem.Y, this.ww.ResultCoordinateSystem.Z });
-            ak();
+            UpdateUI();
             this.xs = false;
 
-            // Unlike the size and colour handlers, moving the point does not stop when ap() fails.
-            // at() is called and the box is still moved.
-            if (!ap())
-                at();
+            // Unlike the size and colour handlers, moving the point does not stop when LimitBoxActive() fails.
+            // ApplyLimits() is called and the box is still moved.
+            if (!LimitBoxActive())
+                ApplyLimits();
             Project project = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -161,8 +161,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     limitBox.RotateX = xd;
                     limitBox.RotateY = xe;
                     limitBox.RotateZ = xf;
-                    // ay is passed true on the direct path and false after a transactional edit.
-                    ay(true);
+                    // CenterRegionOfInterestOnViewTarget is passed true on the direct path and false after a transactional edit.
+                    CenterRegionOfInterestOnViewTarget(true);
                     return;
                 }
             }
@@ -173,7 +173,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 {
                     limitBox2d.Origin = xh;
                     limitBox2d.RotationZ = xg;
-                    this.ay(true);
+                    this.CenterRegionOfInterestOnViewTarget(true);
                     return;
                 }
             }
@@ -205,8 +205,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 }
                 transaction.Commit();
             }
-            // ay(false) runs before the graphics cache is resumed.
-            this.ay(false);
+            // CenterRegionOfInterestOnViewTarget(false) runs before the graphics cache is resumed.
+            this.CenterRegionOfInterestOnViewTarget(false);
             worldView.PauseGraphicsCache(false);
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
@@ -218,7 +218,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 return;
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             LimitBox limitBox = null;
@@ -262,7 +262,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 return;
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             if (this.xt.Is3dView())
@@ -316,7 +316,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 return;
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             if (this.xt.Is3dView())
@@ -372,7 +372,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             if (!double.IsNaN(distance))
             {
-                // If the distance has not changed, the method returns before b() and ar(), so
+                // If the distance has not changed, the method returns before b() and SetButtonStatus(), so
                 // navigation is not restarted for nothing.
                 if (this.xj == distance)
                     return;
@@ -391,9 +391,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 this.wj.Enabled = false;
                 this.c();
             }
-            // ar() runs after both the valid and the NaN branches, but not after the early returns
+            // SetButtonStatus() runs after both the valid and the NaN branches, but not after the early returns
             // above.
-            this.ar();
+            this.SetButtonStatus();
         }
 
         private void ag(object sender, KeyEventArgs e)

@@ -350,7 +350,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((keyData == Keys.OemQuestion || keyData == (Keys.LControlKey | Keys.OemQuestion)) && al(keyData))
+            if ((keyData == Keys.OemQuestion || keyData == (Keys.LControlKey | Keys.OemQuestion)) && SdMovement(keyData))
             {
                 return true;
             }
@@ -371,7 +371,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             InputSettings.ShowLimitBoxVertexGrips = true;
             InputSettings.ShowLimitBoxPlanarGrips = true;
             InputSettings.ShowLimitBoxAxisGrips = true;
-            au(false, false);
+            DeleteLimitBox(false, false);
             IView activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
             if (activeView is IHoopsView)
             {
