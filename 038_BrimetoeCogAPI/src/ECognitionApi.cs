@@ -852,20 +852,18 @@ namespace Brimeto.eCog.API
             int size = getArraySize(variableName);
             string[] result = new string[size];
             IntPtr s;
-            string ss;
             for (int i = 0; i < size; i++)
             {
                 error(eCog_GetArrayValueText(variableName, i, out s));
-                ss = Marshal.PtrToStringAnsi(s);
-                result[i] = ss;
+                result[i] = Marshal.PtrToStringAnsi(s);
             }
             return result;
         }
 
-        private int getArraySize(string a)
+        private int getArraySize(string variableName)
         {
             int size;
-            error(eCog_GetArraySize(a, out size));
+            error(eCog_GetArraySize(variableName, out size));
             return size;
         }
 
@@ -920,9 +918,9 @@ namespace Brimeto.eCog.API
             throw new ECognitionException(Marshal.PtrToStringAnsi(eCog_LastGetErrorText()));
         }
 
-        private static void error(int a)
+        private static void error(int returnCode)
         {
-            if (a != 0)
+            if (returnCode != 0)
                 throwError();
         }
 
