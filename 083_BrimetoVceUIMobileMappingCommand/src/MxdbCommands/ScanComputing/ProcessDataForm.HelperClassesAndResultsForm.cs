@@ -40,15 +40,15 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing {
     // Private Methods	(3) 
 
     private bool BelongsToMission(MobileMappingRun2 run) {
-      return (object) run.ContainingMission == aas;
+      return (object) run.ContainingMission == mission;
     }
 
     private bool IsSelectedRun(MobileMappingRun2 run) {
-      return aav.Contains(run);
+      return selectedRuns.Contains(run);
     }
 
     private bool IsAmongRuns(MobileMappingRun2 run) {
-      return aav.Contains(run);
+      return selectedRuns.Contains(run);
     }
 
     #endregion Methods 
@@ -208,7 +208,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing {
         }
 
         internal void Compute(object a) {
-          CompEngine.ComputeProject(form.aau.Project, false);
+          CompEngine.ComputeProject(form.scanProcessorOptions.Project, false);
           TheOffice.CommandProcessor.ExecuteCommand(Digest.Helpers.LAXFPLPGLC(6));
         }
       }

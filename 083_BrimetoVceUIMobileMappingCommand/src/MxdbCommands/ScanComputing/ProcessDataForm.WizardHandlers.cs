@@ -114,8 +114,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				aau.ColorizationOptions.ValidateVehicleMask = true;
-				jobOptionsValidationResult = aau.ColorizationOptions.Validate();
+				scanProcessorOptions.ColorizationOptions.ValidateVehicleMask = true;
+				jobOptionsValidationResult = scanProcessorOptions.ColorizationOptions.Validate();
 				if (jobOptionsValidationResult.Status != JobOptionsValidationStatus.ValidOptions)
 				{
 					VceMessageBox.ShowError(jobOptionsValidationResult.Message);
@@ -123,12 +123,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 				}
 				else
 				{
-					ScanProcessor scanProcessor = new ScanProcessor(aau);
+					ScanProcessor scanProcessor = new ScanProcessor(scanProcessorOptions);
 					scanProcessor.DisplayError = ScanGenerationCallbacks.ProcessingError;
 					if (scanProcessor.GenerateVehicleMask(out var message))
 					{
 						SetMaskPath(acl.Text);
-						Process.Start(aau.ColorizationOptions.MaskPath);
+						Process.Start(scanProcessorOptions.ColorizationOptions.MaskPath);
 					}
 					else if (message != null)
 					{
@@ -152,7 +152,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 			}
 			finally
 			{
-				aau.ColorizationOptions.ValidateVehicleMask = false;
+				scanProcessorOptions.ColorizationOptions.ValidateVehicleMask = false;
 				Cursor.Current = Cursors.Default;
 			}
 		}
@@ -166,10 +166,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 		{
 			CheckBox checkBox = (CheckBox)sender;
 			acq.Enabled = checkBox.Checked;
-			aau.ColorizationOptions.Colorize = checkBox.Checked;
+			scanProcessorOptions.ColorizationOptions.Colorize = checkBox.Checked;
 			if (acq.Enabled)
 			{
-				aau.ColorizationOptions.LadybugColorProcessing = GetComputeLadybugColors();
+				scanProcessorOptions.ColorizationOptions.LadybugColorProcessing = GetComputeLadybugColors();
 			}
 			if (!checkBox.Checked)
 			{
@@ -186,7 +186,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 			acm.Items.Clear();
 			acm.Items.AddRange(ScanProcessorOptions.PanoramicColorizationFrameItem.FrameTypeList);
 			acm.SelectedIndex = 0;
-			Project project = Helper.GetHostProject(aas);
+			Project project = Helper.GetHostProject(mission);
 			if (!string.IsNullOrEmpty(project?.ProjectName))
 			{
 				string directoryName = Path.GetDirectoryName(project.ProjectName);
@@ -211,7 +211,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 
 		private void SaveSelectedNoiseFilterPresets()
 		{
-			MobileMappingDeviceType deviceType = aas.DeviceType;
+			MobileMappingDeviceType deviceType = mission.DeviceType;
 			ComboBox comboBox;
 			switch (deviceType)
 			{
@@ -229,7 +229,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 			if (aat == ScanGenerationType.ScanExport && comboBox.SelectedItem != null)
 			{
 				KeyValuePair<LocalizedFilterPreset, object> keyValuePair = (KeyValuePair<LocalizedFilterPreset, object>)comboBox.SelectedItem;
-				NoiseFilterSerializer.SaveNoiseFilter(keyValuePair.Key.FilterPreset, aau.TmxProcessing.FilterOptions);
+				NoiseFilterSerializer.SaveNoiseFilter(keyValuePair.Key.FilterPreset, scanProcessorOptions.TmxProcessing.FilterOptions);
 			}
 		}
 
@@ -259,7 +259,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 		private void DistanceEditNoiseRange_ValueChanged(object sender, EventArgs e)
 		{
 			NoiseFilter filterValueRanges = NoiseFilterPresets.GetFilterValueRanges();
-			IProject hostProject = Helper.GetHostProject(aas);
+			IProject hostProject = Helper.GetHostProject(mission);
 			double distance = adf.Distance;
 			if (distance < filterValueRanges.GetFilter<IFilterRange>().RangeMin || double.IsNaN(distance))
 			{
@@ -274,7 +274,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.ScanComputing
 		private void DistanceEditOutlierRange_ValueChanged(object sender, EventArgs e)
 		{
 			NoiseFilter filterValueRanges = NoiseFilterPresets.GetFilterValueRanges();
-			IProject hostProject = Helper.GetHostProject(aas);
+			IProject hostProject = Helper.GetHostProject(mission);
 			if (bx.Distance < filterValueRanges.GetFilter<IFilterRange>().RangeMin)
 			{
 				bx.SetDistance(filterValueRanges.GetFilter<IFilterRange>().RangeMin, hostProject);
