@@ -11,11 +11,11 @@ namespace Brimeto.Vce.UI.ScanningCommands
 {
   // Added: the pairwise registration panel is built from PairwiseScanRegistrationCmdUI.cs, one of its seven copies; the members
   // that copy and the command call but it does not hold are written here from their callers (the other copies hold them under
-  // scrambled names over other fields: cv is the panel's project, kw its cloud rectification switch, which this copy lacks).
+  // scrambled names over other fields: kw is its cloud rectification switch, which this copy lacks).
   public partial class PairwiseScanRegistrationCmdUI
   {
     /// <summary>The project the panel works in.</summary>
-    private Brimeto.Vce.Core.Components.Project cv => BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+    private Brimeto.Vce.Core.Components.Project CoreProject => BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
 
     /// <summary>The windows showing the reference scans, the moving scans and the two overlaid (null while not open).</summary>
     public ScanRegistrationWindow ReferenceScansWindow => _activeReferenceScanWindow;

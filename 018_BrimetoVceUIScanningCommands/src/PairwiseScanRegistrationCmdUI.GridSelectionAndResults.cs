@@ -225,7 +225,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 			double v = 0.0;
 			if (this.ly != null && !double.IsNaN(this.ly.ResidualError))
 			{
-				err += " " + this.cv.Units.Linear.Format(this.ly.ResidualError);
+				err += " " + this.CoreProject.Units.Linear.Format(this.ly.ResidualError);
 				v = this.ly.ResidualError;
 			}
 			else
@@ -237,9 +237,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
 			double v2 = 0.0;
 			if (this.ly != null && !double.IsNaN(this.ly.Overlap) &&  (this.IsCloudRectification() || this.lx))
 			{
-				FormatProperties properties = (this.cv.Units.Numeric.Properties as FormatProperties).Copy() as FormatProperties;
+				FormatProperties properties = (this.CoreProject.Units.Numeric.Properties as FormatProperties).Copy() as FormatProperties;
 				properties.NumberOfDecimals = 1;
-				overlap += " " + this.cv.Units.Numeric.Format(this.ly.Overlap, properties) + "%";
+				overlap += " " + this.CoreProject.Units.Numeric.Format(this.ly.Overlap, properties) + "%";
 				v2 = this.ly.Overlap;
 			}
 			else

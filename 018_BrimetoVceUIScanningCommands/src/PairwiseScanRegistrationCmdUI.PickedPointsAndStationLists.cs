@@ -209,7 +209,7 @@ namespace Brimeto.Vce.UI.ScanningCommands {
         ScanRegistrationStationInfo station = e1.DataBoundItem as ScanRegistrationStationInfo;
         Brimeto.Vce.Data.Scanning.PointCloudStation pcs = null;
         try {
-          pcs = cv.Concordance[station.GetSerialNumber()] as Brimeto.Vce.Data.Scanning.PointCloudStation;
+          pcs = CoreProject.Concordance[station.GetSerialNumber()] as Brimeto.Vce.Data.Scanning.PointCloudStation;
         } catch {
           pcs = null;
         }
@@ -230,7 +230,7 @@ namespace Brimeto.Vce.UI.ScanningCommands {
         ScanRegistrationStationInfo station = e1.DataBoundItem as ScanRegistrationStationInfo;
         Brimeto.Vce.Data.Scanning.PointCloudStation pcs = null;
         try {
-          pcs = cv.Concordance[station.GetSerialNumber()] as Brimeto.Vce.Data.Scanning.PointCloudStation;
+          pcs = CoreProject.Concordance[station.GetSerialNumber()] as Brimeto.Vce.Data.Scanning.PointCloudStation;
         } catch {
           pcs = null;
         }

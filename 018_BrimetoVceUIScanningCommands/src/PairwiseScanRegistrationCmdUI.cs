@@ -139,8 +139,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
     {
       _referenceSelectEntity.AddTypeFilter (typeof (PointCloudRegion));
       _movingSelectEntity.AddTypeFilter (typeof (PointCloudRegion));
-      _referenceSelectEntity.SetEntity (1, cv);
-      _movingSelectEntity.SetEntity (1, cv);
+      _referenceSelectEntity.SetEntity (1, CoreProject);
+      _movingSelectEntity.SetEntity (1, CoreProject);
       _overlaidWindowLayerId = Guid.NewGuid ();
       _reportIdentifier = Guid.NewGuid ();
       InputSettings.ScanColorChanged += UpdateScanColors;
