@@ -92,7 +92,7 @@ namespace Brimeto.Vce.Data.IModel
             return false;
           }
           if (!BuildAlignmentGeometry(horizontalAlignment, modelGeometry))
-            importInformation.AddMessage(LogReportMessageType.Error, string.Format(AssemblyContext.GetResourceString("AssemblyName", true), (object) alignment.instance["Name"].StringValue), horizontalAlignment.SerialNumber);
+            importInformation.AddMessage(LogReportMessageType.Error, string.Format(AssemblyContext.GetResourceString("AssemblyName", true), alignment.instance["Name"].StringValue), horizontalAlignment.SerialNumber);
           if (importSettings.EnableDebuggingLayers())
           {
             try

@@ -23,7 +23,7 @@ namespace Brimeto.Vce.Data.IModel
             Vector3D vector3D = startLocation - endLocation;
             if (outAlignment.StationTable.Count <= 0)
             {
-                this.importInformation.AddMessage(LogReportMessageType.Warning, string.Format(AssemblyContext.GetResourceString("MissingStationTableDetail", true), (object)outAlignment.Name), outAlignment.SerialNumber);
+                this.importInformation.AddMessage(LogReportMessageType.Warning, string.Format(AssemblyContext.GetResourceString("MissingStationTableDetail", true), outAlignment.Name), outAlignment.SerialNumber);
             }
             else
             {
@@ -32,7 +32,7 @@ namespace Brimeto.Vce.Data.IModel
                 if (inAlignment.SnapIns.Count == 1)
                 {
                     this.importInformation.AddMessage(LogReportMessageType.Warning, AssemblyContext.GetResourceString("MissingVerticalAlignment", true), outAlignment.SerialNumber);
-                    this.importInformation.AddMessage(LogReportMessageType.Warning, string.Format(AssemblyContext.GetResourceString("MissingStationTableDetail", true), (object)outAlignment.Name), outAlignment.SerialNumber);
+                    this.importInformation.AddMessage(LogReportMessageType.Warning, string.Format(AssemblyContext.GetResourceString("MissingStationTableDetail", true), outAlignment.Name), outAlignment.SerialNumber);
                 }
             }
             if (this.importSettings.EnableDebuggingLayers())
@@ -66,7 +66,7 @@ namespace Brimeto.Vce.Data.IModel
         {
             if (profile.Alignment == null || profile.Alignment.SnapIns.Count == 0)
             {
-                this.importInformation.AddMessage(LogReportMessageType.Warning, string.Format(AssemblyContext.GetResourceString("MissingHorizontalAlignment", true), (object)profile.instance["AlignmentName"].StringValue), 0U);
+                this.importInformation.AddMessage(LogReportMessageType.Warning, string.Format(AssemblyContext.GetResourceString("MissingHorizontalAlignment", true), profile.instance["AlignmentName"].StringValue), 0U);
                 return false;
             }
             if (profile.Alignment.instance.ClassDefinition.Name != "Alignment")
