@@ -61,7 +61,7 @@ public class SdeConfigCmdUI : CommandUI
     this.Cancel.Click += new EventHandler(this.OnCancelClick);
     this.Ok.Click += new EventHandler(this.OnOkClick);
     this.AcceptButton = (IButtonControl) this.Ok;
-    resources.ApplyResources((object) this, Strings.SdeConfigCmdUI_cUlxNH);
+    resources.ApplyResources(this, Strings.SdeConfigCmdUI_cUlxNH);
     this.CancelButton = (IButtonControl) this.Cancel;
     this.Name = nameof (SdeConfigCmdUI);
     this.Controls.SetChildIndex((Control) this.ButtonPanel, 1);
