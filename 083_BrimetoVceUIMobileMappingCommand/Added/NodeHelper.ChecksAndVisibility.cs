@@ -43,7 +43,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.ProjectExplorer
           }
           break;
       }
-      if ((object) member is TrajectoryVersion trajectory)
+      if (member is TrajectoryVersion trajectory)
       {
         ToggleTrajectoryChildren(trajectory, visible, propagateForChildren);
         if (visible && propagateForParent && trajectory.Run != null)
@@ -54,7 +54,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.ProjectExplorer
     /// <summary>Shows or hides a batch mission or run (with its children when asked); a shown run shows its mission when asked.</summary>
     internal static void ToggleMissionMemberVisibility(IMobileMappingBatchMissionMember member, bool visible, bool propagateForChildren, bool propagateForParent)
     {
-      if ((object) member is MobileMappingBatchMission mission)
+      if (member is MobileMappingBatchMission mission)
         ToggleMissionAndChildren(mission, visible, propagateForChildren);
       if (!(member is MobileMappingBatchRun2 run))
         return;

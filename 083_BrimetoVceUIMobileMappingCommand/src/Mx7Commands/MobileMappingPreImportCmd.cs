@@ -103,7 +103,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.Mx7Commands
       {
         case MobileMappingImportWarningsEnum.CorruptedClips:
           message = ImportExportHelper.GetProjectDrive(BrimetoOffice.TheOffice.CurrentProject.VceCoreProject);
-          message = string.Format(StringTable.ResourceManager.GetString(d.l("", 58358)), (object) message);
+          message = string.Format(StringTable.ResourceManager.GetString(d.l("", 58358)), message);
           caption = StringTable.ResourceManager.GetString(d.l("", 62041));
           VceMessageBox.ShowError(message, caption);
           e.Cancel = true;
@@ -160,10 +160,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.Mx7Commands
         collection.DefaultViewFilter = (IViewFilter) viewFilter1;
         var form = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
         uint viewFilter = collection.DefaultViewFilterSerial;
-        if (form != null && (object) form is IUseViewFilter)
-          ((IUseViewFilter) (object) form).ViewFilter = viewFilter;
+        if (form != null && form is IUseViewFilter)
+          ((IUseViewFilter) form).ViewFilter = viewFilter;
       }
-      ((System.Windows.Input.ICommand) BrimetoOffice.TheOffice.CommandProcessor.CreateCommand(d.l("", 57953))).Execute((object) false);
+      ((System.Windows.Input.ICommand) BrimetoOffice.TheOffice.CommandProcessor.CreateCommand(d.l("", 57953))).Execute(false);
     }
 
     public override void UpdateTool(ToolBase Tool, UIProject CurrentProject)
