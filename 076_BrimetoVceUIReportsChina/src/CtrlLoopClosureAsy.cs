@@ -1153,7 +1153,7 @@ namespace Brimeto.Vce.UI.ReportsChina
                 }
                 else if (m_pfCrit == PassFailCriteria.XYZ)
                 {
-                    double toler = path.Tolerance * System.Math.Sqrt((double)6.0);
+                    double toler = path.Tolerance * System.Math.Sqrt(6.0);
 
                     if ( System.Math.Abs(path.DeltaY) >= path.Tolerance || System.Math.Abs(path.DeltaX) >= path.Tolerance
                         || System.Math.Abs(path.DeltaZ) >= path.Tolerance || System.Math.Abs(path.Delta3D) >= toler
@@ -1274,7 +1274,7 @@ namespace Brimeto.Vce.UI.ReportsChina
                         data.Delta3D = currentLoop.m_Paths[i].Delta3D;
                         data.Status = currentLoop.m_Paths[i].Status;
                         data.DeltaX = currentLoop.m_Paths[i].DeltaX;
-                        data.ToleranceLength = data.Tolerance * System.Math.Sqrt((double)6.0);
+                        data.ToleranceLength = data.Tolerance * System.Math.Sqrt(6.0);
                         data.Name = currentLoop.m_Paths[i].PathName;
 
                         populateDataBySigPath(data, tableArray);   // set all of the common fields
