@@ -6,8 +6,7 @@
 // xc the mouse policy the panel disposes, xh the Point3D location, xp the tolerance, xq/xr the mission and trajectory version,
 // xs the updating flag, xt/xu the view and the original view). Some readable names do not fit what the slot holds (xd to xg keep
 // the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
-// The designer's handlers and the event handlers ViewLimitBoxAndKeys and LoadAndViewActivation subscribe and unsubscribe are
-// joined below; the other methods the pieces call under scrambled names, and the readable ones no file holds, are in RegionOfInterestCmdUI.Methods.cs.
+// The designer's handlers are joined below; the methods the pieces call that no file holds are in RegionOfInterestCmdUI.Methods.cs.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -73,27 +72,6 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private bool xs { get => isUpdating; set => isUpdating = value; }
         private IHoopsView xt { get => hoopsView; set => hoopsView = value; }
         private IHoopsView xu { get => originalHoopsView; set => originalHoopsView = value; }
-
-        // The event handlers LoadAndViewActivation subscribes under the readable name and ViewLimitBoxAndKeys unsubscribes under the scrambled one: the scrambled
-        // name gives the readable method's delegate, so the handler added under one name is removed under the other.
-        private EventHandler j => LimitBoxProxy_Changed;                       // the view cache's limit-box proxy changed
-        private EventHandler k => limitBoxActivationChanged;                   // the view's limit box (de)activated
-        private EventHandler m => IViewActivationManager_ViewActivated;        // another view activated
-        // The handlers ViewLimitBoxAndKeys and LoadAndViewActivation subscribe and unsubscribe under the scrambled name only.
-        private void s(object sender, EventArgs e) => OnActiveViewChanged(sender, e);        // another MDI child activated
-        private void t(object sender, EntityEventArgs e) => OnEntityRemoved(sender, e);      // a model entity deleted
-        private void u(object sender, EntityEventArgs e) => OnEntityChanged(sender, e);      // a model entity edited
-
-        // The box getters ViewLimitBoxAndKeys calls, which LimitBoxes defines under readable names.
-        private static LimitBox g() => GetLimitBox();
-        private static LimitBox2d f() => GetLimitBox2d();
-
-        // The box's update, defined in ViewLimitBoxAndKeys as i and called in ApplyAndDeleteLimits by name.
-        private static void UpdateLimitBox(IHoopsView view, RegionOfInterestCmdUI commandUI, bool createIfMissing, Color? color, Point3D? origin, double? length, double? width, double? height, double? rotateX, double? rotateY, double? rotateZ, bool? displayFrame)
-            => i(view, commandUI, createIfMissing, color, origin, length, width, height, rotateX, rotateY, rotateZ, displayFrame);
-
-        // The constructor's call that creates the controls.
-        private void e() => InitializeComponent();
 
         // The designer's handlers (it names the controls as a hit-test region panel did: m_left, m_top, ...), joined by the
         // control each handles in ValueChangedHandlers and StationsAndKeyboardMovement.

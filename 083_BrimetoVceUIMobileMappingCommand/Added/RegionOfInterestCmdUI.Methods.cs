@@ -1,8 +1,5 @@
-// Added: the region-of-interest panel's methods its files call and no file holds, written from their callers. The scrambled
-// names of the pieces ViewLimitBoxAndKeys, LoadAndViewActivation and ValueChangedHandlers are joined to the readable methods
-// of UiStateAndEntityEvents, StationsAndKeyboardMovement and ApplyAndDeleteLimits they stand for (by what each caller needs: the
-// result type, the arguments, what runs before and after); the readable names UiStateAndEntityEvents and ApplyAndDeleteLimits
-// call (another version of the panel) are written here on the panel's fields.
+// Added: the region-of-interest panel's methods its files call and no file holds, written from their callers; the readable
+// names UiStateAndEntityEvents and ApplyAndDeleteLimits call (another version of the panel) are written here on the panel's fields.
 using System;
 using System.Linq;
 using Brimeto.Vce.Core.Components;
@@ -12,27 +9,18 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
     public partial class RegionOfInterestCmdUI
     {
-        // The project the panel works in (two names).
-        private Project h_ => UIManager.BrimetoOffice.TheOffice.CurrentProject?.VceCoreProject;
-        private Project m_project => h_;
-
-        // The scrambled names joined to the readable methods.
-        private void l() => UpdateFieldsFromActiveView();                               // a new box's fields from the view
-        private void o() => EnableUiForOpenedLimitBox();                                // the view has its box
-        private void p() => EnableUiForNewLimitBox();                                   // the view has no box yet
-        private void q(object sender, EventArgs e) => OnLimitBoxSizeChanged(sender, e); // the view's camera changed
-        private void r() => UpdateLimitBoxUI();                                         // another command came on top (or left)
-        private void d(object sender, Brimeto.Sdk.UI.UIEventArgs e) => OnActiveViewChanged(sender, e); // the application is active again
+        // The project the panel works in.
+        private Project m_project => UIManager.BrimetoOffice.TheOffice.CurrentProject?.VceCoreProject;
 
         // Navigation: while it runs the panel holds the keyboard, so that Ctrl+S/D reach ProcessCmdKey; stopping gives the
         // keyboard back to the active view.
-        private void b()
+        private void TakeKeyboardFocus()
         {
             if (CanFocus)
                 Focus();
         }
 
-        private void c()
+        private void ReturnKeyboardFocus()
         {
             var view = UIManager.BrimetoOffice.TheOffice.MainWindow?.AppViewManager.ActiveView;
             if (ContainsFocus && view != null && view.CanFocus)
@@ -56,9 +44,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// <summary>The view's box is one the project holds (not the "to be made" mark 1).</summary>
         private bool HasSavedLimitBox()
         {
-            if (xt == null || xt.LimitBoxSerial <= 1 || h_ == null)
+            if (xt == null || xt.LimitBoxSerial <= 1 || m_project == null)
                 return false;
-            var box = h_.Concordance.Lookup(xt.LimitBoxSerial);
+            var box = m_project.Concordance.Lookup(xt.LimitBoxSerial);
             return xt.Is3dView() ? box is LimitBox : box is LimitBox2d;
         }
 

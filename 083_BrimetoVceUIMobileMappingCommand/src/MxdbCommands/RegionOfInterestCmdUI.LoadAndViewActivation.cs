@@ -232,27 +232,27 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         }
 
         this.xt.LimitBoxActivationChanged += new System.EventHandler(this.limitBoxActivationChanged);
-        (xt as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged += new System.EventHandler(q);
+        (xt as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged += new System.EventHandler(OnLimitBoxSizeChanged);
       }
       else
       {
         this.CloseCommand();
       }
 
-      Brimeto.Vce.Core.ModelEvents.EntityEdited += new EventHandler<EntityEventArgs>(u);
-      Brimeto.Vce.Core.ModelEvents.EntityDeleted += new EventHandler<EntityEventArgs>(t);
-      UIManager.BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged += new Brimeto.Sdk.UI.TopCommandChanged_Event(this.r);
-      UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate += new System.EventHandler(this.s);
+      Brimeto.Vce.Core.ModelEvents.EntityEdited += new EventHandler<EntityEventArgs>(OnEntityChanged);
+      Brimeto.Vce.Core.ModelEvents.EntityDeleted += new EventHandler<EntityEventArgs>(OnEntityRemoved);
+      UIManager.BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged += new Brimeto.Sdk.UI.TopCommandChanged_Event(this.UpdateLimitBoxUI);
+      UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate += new System.EventHandler(this.OnActiveViewChanged);
 
       IViewActivationManager activationManager = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager as IViewActivationManager;
       activationManager.ViewActivated += new EventHandler(IViewActivationManager_ViewActivated);
 
-      UIManager.UIEvents.ActivateApp += new Brimeto.Sdk.UI.UIEventHandler(this.d);
+      UIManager.UIEvents.ActivateApp += new Brimeto.Sdk.UI.UIEventHandler(this.OnActiveViewChanged);
     }
 
     private void IViewActivationManager_ViewActivated(object sender, EventArgs e)
     {
-      s(null, new EventArgs());
+      OnActiveViewChanged(null, new EventArgs());
     }
     #region Dispose
     /// <summary>
@@ -262,19 +262,19 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     {
       if (disposing)
       {
-        UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate -= new System.EventHandler(this.s);
-        Brimeto.Vce.Core.ModelEvents.EntityEdited -= new EventHandler<EntityEventArgs>(u);
-        Brimeto.Vce.Core.ModelEvents.EntityDeleted -= new EventHandler<EntityEventArgs>(t);
-        UIManager.BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged -= new Brimeto.Sdk.UI.TopCommandChanged_Event(this.r);
+        UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate -= new System.EventHandler(this.OnActiveViewChanged);
+        Brimeto.Vce.Core.ModelEvents.EntityEdited -= new EventHandler<EntityEventArgs>(OnEntityChanged);
+        Brimeto.Vce.Core.ModelEvents.EntityDeleted -= new EventHandler<EntityEventArgs>(OnEntityRemoved);
+        UIManager.BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged -= new Brimeto.Sdk.UI.TopCommandChanged_Event(this.UpdateLimitBoxUI);
         IViewActivationManager activationManager = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager as IViewActivationManager;
         activationManager.ViewActivated -= new EventHandler(IViewActivationManager_ViewActivated);
-        UIManager.UIEvents.ActivateApp -= new Brimeto.Sdk.UI.UIEventHandler(this.d);
+        UIManager.UIEvents.ActivateApp -= new Brimeto.Sdk.UI.UIEventHandler(this.OnActiveViewChanged);
 
         if (this.xt != null)
         {
           this.xt.EditLimitBox(false);
           this.xt.LimitBoxActivationChanged -= new System.EventHandler(this.limitBoxActivationChanged);
-          (xt as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged -= new System.EventHandler(q);
+          (xt as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged -= new System.EventHandler(OnLimitBoxSizeChanged);
 
 
           if (this.xt.IsPlanView())
@@ -327,7 +327,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         }
       }
-      this.c();
+      this.ReturnKeyboardFocus();
       base.Dispose(disposing);
     }
 

@@ -199,7 +199,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             IEnumerable<MobileMappingMission> missions =
                 MobileMappingHelper.GetMobileMappingMissions(
-                    this.h_);
+                    this.m_project);
             if (Is2D)
             {
                 foreach (MobileMappingMission mobileMapping in missions)

@@ -23,14 +23,14 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 if (this.xk)
                 {
                     this.wj.Text = StrongTable.RegionOfInterest_StartNavigation_Text;
-                    this.c();
+                    this.ReturnKeyboardFocus();
                 }
                 else
                 {
                     this.wj.Text = StrongTable.RegionOfInterest_StopNavigation_Text;
-                    this.b();
+                    this.TakeKeyboardFocus();
                 }
-                // The flag flips only after c() or b() has run, so both calls see the state from
+                // The flag flips only after ReturnKeyboardFocus() or TakeKeyboardFocus() has run, so both calls see the state from
                 // before the click.
                 this.xk = !this.xk;
             }
@@ -372,13 +372,13 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             if (!double.IsNaN(distance))
             {
-                // If the distance has not changed, the method returns before b() and SetButtonStatus(), so
+                // If the distance has not changed, the method returns before TakeKeyboardFocus() and SetButtonStatus(), so
                 // navigation is not restarted for nothing.
                 if (this.xj == distance)
                     return;
                 this.xj = distance;
                 // A valid distance starts navigation and enables the navigation button.
-                this.b();
+                this.TakeKeyboardFocus();
                 this.xk = true;
                 this.wj.Enabled = true;
             }
@@ -389,7 +389,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 this.xj = double.NaN;
                 this.xk = false;
                 this.wj.Enabled = false;
-                this.c();
+                this.ReturnKeyboardFocus();
             }
             // SetButtonStatus() runs after both the valid and the NaN branches, but not after the early returns
             // above.

@@ -31,7 +31,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     /// </summary>
     public partial class RegionOfInterestCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
     {
-        private static void i(Brimeto.Vce.Graphics.IHoopsView view, RegionOfInterestCmdUI commandUI, bool createIfMissing, Nullable<Color> color, Nullable<Point3D> origin, Nullable<double> length, Nullable<double> width, Nullable<double> height, Nullable<double> rotateX, Nullable<double> rotateY, Nullable<double> rotateZ, Nullable<bool> displayFrame)
+        private static void UpdateLimitBox(Brimeto.Vce.Graphics.IHoopsView view, RegionOfInterestCmdUI commandUI, bool createIfMissing, Nullable<Color> color, Nullable<Point3D> origin, Nullable<double> length, Nullable<double> width, Nullable<double> height, Nullable<double> rotateX, Nullable<double> rotateY, Nullable<double> rotateZ, Nullable<bool> displayFrame)
         {
             if (view == null)
             {
@@ -95,7 +95,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             {
                 if (commandUI != null)
                 {
-                    commandUI.p();
+                    commandUI.EnableUiForNewLimitBox();
                 }
 
                 return;
@@ -103,7 +103,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
             if (commandUI != null)
             {
-                commandUI.o();
+                commandUI.EnableUiForOpenedLimitBox();
             }
 
             bool wasSuppressed = false;
@@ -131,7 +131,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     loadFields = true;
                 }
 
-                limitBox = g();
+                limitBox = GetLimitBox();
                 limitBox.Name = StrongTypedStringTable.EditLimitBox_LimitBox_Name;
                 limitBox.MarkGraphicsDirty();
                 if (hoops3dView.UseSpecificSerials)
@@ -159,7 +159,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     loadFields = true;
                 }
 
-                limitBox2d = f();
+                limitBox2d = GetLimitBox2d();
                 limitBox2d.Name = StrongTypedStringTable.EditLimitBox_LimitBox2d_Name;
                 limitBox2d.MarkGraphicsDirty();
             }
@@ -186,7 +186,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 var coordinateSystemDefinition = worldView.CoordinateSystemDefinition;
                 if (commandUI != null && loadFields)
                 {
-                    commandUI.l();
+                    commandUI.UpdateFieldsFromActiveView();
                 }
 
                 if (isEditing)
@@ -231,7 +231,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 var coordinateSystemDefinition2 = worldView.CoordinateSystemDefinition;
                 if (commandUI != null && loadFields)
                 {
-                    commandUI.l();
+                    commandUI.UpdateFieldsFromActiveView();
                 }
 
                 limitBox2d.MarkGraphicsDirty();
@@ -376,25 +376,25 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             if (activeView is IHoopsView)
             {
                 xt = activeView as IHoopsView;
-                ((IThreeDView)xt).WindowViewChanged -= q;
-                xt.LimitBoxActivationChanged -= k;
+                ((IThreeDView)xt).WindowViewChanged -= OnLimitBoxSizeChanged;
+                xt.LimitBoxActivationChanged -= limitBoxActivationChanged;
                 if (xt.IsPlanView())
                 {
-                    ((HoopsPlanView)xt.View).ViewCache.LimitBoxProxyChanged -= j;
+                    ((HoopsPlanView)xt.View).ViewCache.LimitBoxProxyChanged -= LimitBoxProxy_Changed;
                 }
                 else if (xt.Is3dView())
                 {
-                    ((Hoops3dView)xt.View).ViewCache.LimitBoxProxyChanged -= j;
+                    ((Hoops3dView)xt.View).ViewCache.LimitBoxProxyChanged -= LimitBoxProxy_Changed;
                 }
             }
 
-            ModelEvents.EntityEdited -= u;
-            ModelEvents.EntityDeleted -= t;
-            ((IViewActivationManager)UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager).ViewActivated -= m;
-            UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate -= s;
-            UIManager.BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged -= r;
-            UIManager.UIEvents.ActivateApp -= d;
-            c();
+            ModelEvents.EntityEdited -= OnEntityChanged;
+            ModelEvents.EntityDeleted -= OnEntityRemoved;
+            ((IViewActivationManager)UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager).ViewActivated -= IViewActivationManager_ViewActivated;
+            UIManager.BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate -= OnActiveViewChanged;
+            UIManager.BrimetoOffice.TheOffice.MainWindow.CommandHost.TopCommandChanged -= UpdateLimitBoxUI;
+            UIManager.UIEvents.ActivateApp -= OnActiveViewChanged;
+            ReturnKeyboardFocus();
             base.CloseCommand();
         }
     }

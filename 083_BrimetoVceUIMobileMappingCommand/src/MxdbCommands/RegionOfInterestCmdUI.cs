@@ -101,7 +101,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             this.currentTrajectoryVersion = CommandObject.CurrentTrajectoryVersion;
             // Controls are created here, so CoordinateLocation and NameValue can be used only
             // after this call.
-            this.e();
+            this.InitializeComponent();
             this.CoordinateLocation.AllowedCStypes = new List<CoordinateSystemtype> { CoordinateSystemtype.Geographic, CoordinateSystemtype.Projection };
             // IsMobileMappingProject stays null when there is no mission, which is distinct from
             // false.
