@@ -76,24 +76,23 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         // The designer's handlers (it names the controls as a hit-test region panel did: m_left, m_top, ...), joined by the
         // control each handles in ValueChangedHandlers and StationsAndKeyboardMovement.
         private void rotationAngle_ValueChanged(object sender, ValueChangedEventArgs e) => StationsChanged(sender, e);
-        private void rotationAngle_KeyUp(object sender, KeyEventArgs e) => ag(sender, e);
-        private void ah(object sender, ValueChangedEventArgs e) => StationsChanged(sender, e);
+        private void rotationAngle_KeyUp(object sender, KeyEventArgs e) => OnStationKeyUp(sender, e);
         private void m_radius_ValueChanged(object sender, ValueChangedEventArgs e) => SecondStationChanged(sender, e);
         private void m_radius_KeyUp(object sender, KeyEventArgs e) => OnPressHandler(sender, e);
-        private void m_top_ValueChanged(object sender, ValueChangedEventArgs e) => ac(sender, e);
-        private void m_bottom_ValueChanged(object sender, ValueChangedEventArgs e) => ad(sender, e);
-        private void m_right_ValueChanged(object sender, ValueChangedEventArgs e) => ae(sender, e);
-        private void m_left_ValueChanged(object sender, ValueChangedEventArgs e) => af(sender, e);
-        private void Button_DefinePolygon(object sender, EventArgs e) => z(sender, e);
+        private void m_top_ValueChanged(object sender, ValueChangedEventArgs e) => OnHeightChanged(sender, e);
+        private void m_bottom_ValueChanged(object sender, ValueChangedEventArgs e) => OnWidthChanged(sender, e);
+        private void m_right_ValueChanged(object sender, ValueChangedEventArgs e) => OnLengthChanged(sender, e);
+        private void m_left_ValueChanged(object sender, ValueChangedEventArgs e) => OnNavigationStepChanged(sender, e);
+        private void Button_DefinePolygon(object sender, EventArgs e) => OnNavigationButtonClick(sender, e);
         private void ultraExplorerBar_GroupCollapsing(object sender, CancelableGroupEventArgs e) => OnGroupCollapsing(sender, e);
 
-        // The colour (aa) and the location (ab) have one handler in the designer.
+        // The colour and the location have one handler in the designer.
         private void OnUserModifiedValue(object sender, ValueChangedEventArgs e)
         {
             if (sender == wh)
-                aa(sender, e);
+                OnColorChanged(sender, e);
             else
-                ab(sender, e);
+                OnLocationChanged(sender, e);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
     public partial class RegionOfInterestCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
     {
-        private void z(object sender, EventArgs e)
+        private void OnNavigationButtonClick(object sender, EventArgs e)
         {
             // Toggling only happens when AnyActiveStatus() passes. Otherwise navigation is forced off and the
             // error is shown against wm using wm's own status message.
@@ -41,7 +41,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
         }
 
-        private void aa(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnColorChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -106,7 +106,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ab(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnLocationChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             double x, y, z;
             ITransactionControl transactionControl;
@@ -211,7 +211,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ac(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnHeightChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             ITransactionControl transactionControl;
             if (this.xs)
@@ -253,7 +253,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ad(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnWidthChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -307,7 +307,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ae(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnLengthChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -360,7 +360,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void af(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnNavigationStepChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             // While the panel writes its own values, the distance is only recorded in xj.
             // Navigation is neither restarted nor stopped.
@@ -396,12 +396,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             this.SetButtonStatus();
         }
 
-        private void ag(object sender, KeyEventArgs e)
+        private void OnStationKeyUp(object sender, KeyEventArgs e)
         {
-            // Enter acts like the matching button click. ah gets null for both sender and args, so
+            // Enter acts like the matching button click. StationsChanged gets null for both sender and args, so
             // it must not use them.
             if (e.KeyData == Keys.Enter)
-                this.ah(null, null);
+                this.StationsChanged(null, null);
         }
     }
 }
