@@ -1530,23 +1530,23 @@ namespace Brimeto.Vce.UI.ScanningCommands
             // Change the observation types only when the user changed the checkbox
             if (false == this.updatingAutoGeoreferenceCheckbox)
             {
-                bool js = false;
-                foreach (var fw in this.GetAutoGeoreferenceObservations())
+                bool observationsChanged = false;
+                foreach (var observation in this.GetAutoGeoreferenceObservations())
                 {    
-                    RDPhotoObsType fwp = fw.ObservationType;
-                    RDPhotoObsType obt = this.autoGeoreferenceCheckBox.Checked == true ?
+                    RDPhotoObsType currentType = observation.ObservationType;
+                    RDPhotoObsType newType = this.autoGeoreferenceCheckBox.Checked == true ?
                         RDPhotoObsType.Autoclaw : RDPhotoObsType.Manual;
-                    if (obt == fwp)
+                    if (newType == currentType)
                     {
                         continue;
                     }
 
-                    fw.ObservationType = obt;
-                    js = true;
+                    observation.ObservationType = newType;
+                    observationsChanged = true;
                 }
 
                 // Recompute is needed, since observations have changed
-                if (js == true)
+                if (observationsChanged == true)
                 {
                     ResultContainer.ProvideResultContainer((IProject)this.CoreProject).ProjectNeedsRecompute = true;
                     BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(CommandStrings.Registration, false, new object[] { false });
