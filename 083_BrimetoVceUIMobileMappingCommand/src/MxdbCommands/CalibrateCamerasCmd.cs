@@ -24,7 +24,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             IsExclusive = true;
         }
 
-        public override ContainerControl CommandUI => this.pm;
+        public override ContainerControl CommandUI => this.commandUI;
 
         public override bool Hidden => true;
 
@@ -47,9 +47,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         internal void CalibrationJobCompleted(IMobileMappingJob job)
         {
-            if (this.pm.InvokeRequired)
+            if (this.commandUI.InvokeRequired)
             {
-                this.pm.Invoke(new Action(delegate ()
+                this.commandUI.Invoke(new Action(delegate ()
                 {
                     this.CalibrationJobCompleted(job);
                 }));
@@ -59,11 +59,11 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             CameraCalibrationProcessor cameraCalibrationProcessor = job as CameraCalibrationProcessor;
             if (cameraCalibrationProcessor != null)
             {
-                if (this.pm == null || this.pm.IsDisposed)
+                if (this.commandUI == null || this.commandUI.IsDisposed)
                 {
-                    this.pm = new CalibrateCamerasCmdUI(this);
+                    this.commandUI = new CalibrateCamerasCmdUI(this);
                 }
-                if (job != this.pm.CurrentJob || !this.pm.Visible)
+                if (job != this.commandUI.CurrentJob || !this.commandUI.Visible)
                 {
                     if (VceMessageBox.ShowQuestionYesNo(UIManager.BrimetoOffice.TheOffice.MainWindow, string.Format(StrongTable.CalibrateCameras_AnotherJobHasFinished, job.JobName), StrongTable.MobileMapping_JobFinished) == DialogResult.No)
                     {
@@ -71,16 +71,16 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                         return;
                     }
                 }
-                this.pm.LoadFinishedJobResults(cameraCalibrationProcessor);
+                this.commandUI.LoadFinishedJobResults(cameraCalibrationProcessor);
                 base.ShowCommand();
             }
         }
 
         public override void Execute(params object[] Parameters)
         {
-            if (this.pm == null)
+            if (this.commandUI == null)
             {
-                this.pm = new CalibrateCamerasCmdUI(this);
+                this.commandUI = new CalibrateCamerasCmdUI(this);
             }
             base.ShowCommand();
         }
@@ -90,6 +90,6 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             this.Tool.SharedProps.Enabled = (currentProject != null);
         }
 
-        private CalibrateCamerasCmdUI pm;
+        private CalibrateCamerasCmdUI commandUI;
     }
 }

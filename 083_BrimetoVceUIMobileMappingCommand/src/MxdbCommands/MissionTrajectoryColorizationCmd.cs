@@ -30,7 +30,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         : CommandBase,
           ICommandIconExtension
     {
-        private MissionTrajectoryColorizationCmdUI tp;
+        private MissionTrajectoryColorizationCmdUI commandUI;
         private MobileMappingContainer mobileMappingContainer;
         private Project coreProject;
 
@@ -39,7 +39,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// </summary>
         public override ContainerControl CommandUI
         {
-            get { return this.tp; }
+            get { return this.commandUI; }
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// <param name="Parameters">The command parameters.</param>
         public override void Execute(params object[] Parameters)
         {
-            this.tp = new MissionTrajectoryColorizationCmdUI(this);
+            this.commandUI = new MissionTrajectoryColorizationCmdUI(this);
             this.coreProject = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             this.mobileMappingContainer = MobileMappingContainer.GetUniqueInstance(this.coreProject);
             if (!this.HasMissions(this.coreProject))
@@ -147,8 +147,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             {
                 return;
             }
-            this.mobileMappingContainer.ColorOfProcessedTrajectory = this.tp.ColorOfProcessedTrajectory;
-            this.mobileMappingContainer.ColorOfRealTimeTrajectory = this.tp.ColorOfRealTimeTrajectory;
+            this.mobileMappingContainer.ColorOfProcessedTrajectory = this.commandUI.ColorOfProcessedTrajectory;
+            this.mobileMappingContainer.ColorOfRealTimeTrajectory = this.commandUI.ColorOfRealTimeTrajectory;
         }
 
         public void ColorizeAllMissions(int mode, EntityContainerBase mmContainer)

@@ -18,7 +18,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 	public class PosPacComputationCmd : CommandBase, ICommandIconExtension
 	{
 		#region Private Members
-		private PosPacComputationCmdUI vw;
+		private PosPacComputationCmdUI commandUI;
 
 		private MobileMappingMission GetMission()
 		{
@@ -36,7 +36,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
 		public override ContainerControl CommandUI
 		{
-			get { return vw; }
+			get { return commandUI; }
 		}
 
 		public override string Caption
@@ -71,7 +71,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
 		public override void Execute(params object[] Parameters)
 		{
-			vw = new PosPacComputationCmdUI(this, GetMission());
+			commandUI = new PosPacComputationCmdUI(this, GetMission());
 			ShowCommand();
 		}
 
@@ -92,12 +92,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 			var posPcqJob = job as PosPacProcessor;
 			if (posPcqJob != null)
 			{
-				if (vw == null || vw.IsDisposed)
+				if (commandUI == null || commandUI.IsDisposed)
 				{
-					vw = new PosPacComputationCmdUI(this, posPcqJob.Options.Mission);
+					commandUI = new PosPacComputationCmdUI(this, posPcqJob.Options.Mission);
 				}
 
-				if (!vw.Visible || vw.Job != posPcqJob)
+				if (!commandUI.Visible || commandUI.Job != posPcqJob)
 				{
 					if (VceMessageBox.ShowQuestionYesNo(BrimetoOffice.TheOffice.MainWindow, StrongTable.PosPacProcessing_JobHasFinished, StrongTable.MobileMapping_JobFinished) == DialogResult.No)
 					{
@@ -107,7 +107,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
 					ShowCommand();
 				}
-				vw.LoadJobResults(posPcqJob);
+				commandUI.LoadJobResults(posPcqJob);
 			}
 		}
 
@@ -123,10 +123,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 				|| job.Status == JobStatus.Cancelled
 				|| job.Status == JobStatus.Aborted)
 			{
-				if (vw != null)
-					if (!vw.IsDisposed)
-						if (vw.Job == job)
-							vw.EnableControlsAfterFailure();
+				if (commandUI != null)
+					if (!commandUI.IsDisposed)
+						if (commandUI.Job == job)
+							commandUI.EnableControlsAfterFailure();
 			}
 		}
 	}

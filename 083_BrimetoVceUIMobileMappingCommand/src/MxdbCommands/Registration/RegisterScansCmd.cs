@@ -98,19 +98,19 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
 
         internal void RegistrationJobCompleted(IMobileMappingJob job)
         {
-            if (arm.InvokeRequired)
+            if (commandUI.InvokeRequired)
             {
-                arm.Invoke(new Action(() => RegistrationJobCompleted(job)));
+                commandUI.Invoke(new Action(() => RegistrationJobCompleted(job)));
                 return;
             }
 
             if (job is RegistrationProcessor jobCompleted)
             {
-                if (arm == null || arm.IsDisposed) //did the UI get shut down?
+                if (commandUI == null || commandUI.IsDisposed) //did the UI get shut down?
                 {
-                    arm = new RegisterScansCmdUI(this);
+                    commandUI = new RegisterScansCmdUI(this);
                 }
-                if ((job != arm.CurrentJob) || (!arm.Visible))
+                if ((job != commandUI.CurrentJob) || (!commandUI.Visible))
                 {
                     if (VceMessageBox.ShowQuestionYesNo(BrimetoOffice.TheOffice.MainWindow, string.Format(StrongTable.RegisterScans_AnotherJobHasFinished, job.JobName), StrongTable.MobileMapping_JobFinished) == DialogResult.No)
                     {
@@ -119,7 +119,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
                     }
                 }
                 BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(RegisterScansCmdUI.Key);
-                arm.LoadFinishedJobResults(jobCompleted);
+                commandUI.LoadFinishedJobResults(jobCompleted);
                 ShowCommand();
             }
         }
@@ -129,11 +129,11 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
             IsExclusive = true;
         }
 
-        private RegisterScansCmdUI arm; // the UI manager for this command
+        private RegisterScansCmdUI commandUI; // the UI manager for this command
 
         public override System.Windows.Forms.ContainerControl CommandUI
         {
-            get { return arm; }
+            get { return commandUI; }
         }
 
         public override bool Hidden
@@ -216,9 +216,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
                     throw new ArgumentOutOfRangeException();
             }
 
-            if (arm == null)
+            if (commandUI == null)
             {
-                arm = new RegisterScansCmdUI(this);
+                commandUI = new RegisterScansCmdUI(this);
             }
 
             ShowCommand();
