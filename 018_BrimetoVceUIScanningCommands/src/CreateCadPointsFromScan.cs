@@ -15,7 +15,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     [Guid("FAE5B530-8570-404D-A57D-76CC325A3DAD")]
     public class CreateCadPointsFromScan : CommandBase, ILicense, Brimeto.Sdk.UI.ICommandIconExtension
     {
-        CreateCadPointsFromScanUI fw = null;
+        CreateCadPointsFromScanUI commandUI = null;
 
         public override string Key
         {
@@ -62,7 +62,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             get
             {
                 // Return the ui (can be null if the command does not have a UI).
-                return fw;
+                return commandUI;
             }
         }
 
@@ -83,9 +83,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
         public override void Execute(params object[] parameters)
         {
-            if (fw == null)
+            if (commandUI == null)
             {
-                fw = new CreateCadPointsFromScanUI(this);
+                commandUI = new CreateCadPointsFromScanUI(this);
             }
             ShowCommand();
 

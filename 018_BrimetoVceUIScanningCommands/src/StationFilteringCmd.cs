@@ -52,14 +52,14 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		/// <summary>
 		/// Command ui
 		/// </summary>
-		public override ContainerControl CommandUI => fw;
+		public override ContainerControl CommandUI => commandUI;
 
 		/// <summary>
 		/// Help topic of the tool
 		/// </summary>
 		public override string HelpTopic => FeatureExtraction_HelpTopicConstants.UI;
 
-		private StationFilteringCmdUI fw;
+		private StationFilteringCmdUI commandUI;
 
         public StationFilteringCmd()
 		{
@@ -173,9 +173,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		/// <param name="parameters">Input variables</param>
 		public override void Execute(params object[] parameters)
 		{
-			if (fw == null)
+			if (commandUI == null)
 			{
-				fw = new StationFilteringCmdUI(this);
+				commandUI = new StationFilteringCmdUI(this);
 			}
 			ShowCommand();
 		}
