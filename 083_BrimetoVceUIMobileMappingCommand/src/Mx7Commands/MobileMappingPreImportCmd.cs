@@ -33,16 +33,16 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.Mx7Commands
 
     public static void SuggestToSaveProjectIfNotSaved()
     {
-      int num;
+      int projectHasFile;
       if (!string.IsNullOrEmpty(BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.FileName))
-        num = 1;
+        projectHasFile = 1;
       else
-        num = 0;
-      if (num != 0)
+        projectHasFile = 0;
+      if (projectHasFile != 0)
         return;
-      string resourceString1 = StringTable.ResourceManager.GetString(d.l("", 57975));
-      string resourceString2 = StringTable.ResourceManager.GetString(d.l("", 58216));
-      VceMessageBox.Show(resourceString1, resourceString2, MessageBoxButtons.OK);
+      string message = StringTable.ResourceManager.GetString(d.l("", 57975));
+      string caption = StringTable.ResourceManager.GetString(d.l("", 58216));
+      VceMessageBox.Show(message, caption, MessageBoxButtons.OK);
       new FileSaveAs().Execute();
     }
 

@@ -86,9 +86,9 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
                 return;
             }
 
-            uint num = (Parameters == null || Parameters.Length == 0) ? 0u : (uint)Parameters[0];
+            uint trajectoryVersionSerial = (Parameters == null || Parameters.Length == 0) ? 0u : (uint)Parameters[0];
 
-            trajectoryVersion = (num > 0u) ? project.Concordance[num] as TrajectoryVersion : null;
+            trajectoryVersion = (trajectoryVersionSerial > 0u) ? project.Concordance[trajectoryVersionSerial] as TrajectoryVersion : null;
 
             var anyMissionsAreVisible = MobileMappingContainer.GetUniqueInstance(project).OfType<MobileMappingMission>()
                 .Any(mission => mission.OfType<MobileMappingRun2>().Any(run => run.Visible));
