@@ -68,7 +68,7 @@ private static uint last_added_region;
 
         private void InitializePicker()
         {
-            uint num = (theExisitingRegionPicker.SelectedEntity() != null) ? ((IUnique)theExisitingRegionPicker.SelectedEntity()).SerialNumber : 0;
+            uint selectedRegionSerial = (theExisitingRegionPicker.SelectedEntity() != null) ? ((IUnique)theExisitingRegionPicker.SelectedEntity()).SerialNumber : 0;
             Project theProject = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             theExisitingRegionPicker.SetEntityType(new Type[2]
             {
@@ -88,9 +88,9 @@ private static uint last_added_region;
                 }
             }
             theExisitingRegionPicker.SetExcludedEntities(list);
-            if (num > 0 && theExisitingRegionPicker.EntitySerialNumbers.ContainsValue(num))
+            if (selectedRegionSerial > 0 && theExisitingRegionPicker.EntitySerialNumbers.ContainsValue(selectedRegionSerial))
             {
-                theExisitingRegionPicker.SelectBySerialNumber(num);
+                theExisitingRegionPicker.SelectBySerialNumber(selectedRegionSerial);
             }
         }
 
@@ -253,10 +253,10 @@ private static uint last_added_region;
             {
                 return;
             }
-            uint num = ((IUnique)theExisitingRegionPicker.SelectedEntity()).SerialNumber;
-            if (num > 0)
+            uint selectedRegionSerial = ((IUnique)theExisitingRegionPicker.SelectedEntity()).SerialNumber;
+            if (selectedRegionSerial > 0)
             {
-                last_added_region = num;
+                last_added_region = selectedRegionSerial;
             }
             IExposedPointCloudRegion hostRegion = theExisitingRegionPicker.SelectedEntity() as IExposedPointCloudRegion;
             var managerPcr = theProject.ResolveService<ISegmentationManager>();

@@ -357,11 +357,11 @@ namespace Brimeto.Vce.UI.ScanningCommands
                         distance = vector.Length;
 
                 }
-                ICoordinateSystemDefinition svx = ((WorldView)CurrentProject.GetMemberContainer(MandatoryContainers.eWorldView)).CoordinateSystemDefinition;
-                String note1 = svx.FormatDistanceWithAlternate(verticalClearance);
-                String note2 = svx.FormatDistanceWithAlternate(distance);
-                String note3 = svx.FormatDistanceWithAlternate(vector.Z);
-                if (svx.Isotropic)
+                ICoordinateSystemDefinition coordinateSystem = ((WorldView)CurrentProject.GetMemberContainer(MandatoryContainers.eWorldView)).CoordinateSystemDefinition;
+                String note1 = coordinateSystem.FormatDistanceWithAlternate(verticalClearance);
+                String note2 = coordinateSystem.FormatDistanceWithAlternate(distance);
+                String note3 = coordinateSystem.FormatDistanceWithAlternate(vector.Z);
+                if (coordinateSystem.Isotropic)
                 {
                     AddSymbologyClearance(note1, note2, note3);
                 }

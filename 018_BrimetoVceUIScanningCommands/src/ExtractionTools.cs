@@ -301,9 +301,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         {
             if (_rulesetView == null)
             {
-                var uik = TheOffice.MainWindow.AppViewManager;
-
-                _rulesetView = ((IViewWindowManager)uik).AddViewWindow(DisplayWindow.Hoops3DViewGUID);
+                _rulesetView = ((IViewWindowManager)TheOffice.MainWindow.AppViewManager).AddViewWindow(DisplayWindow.Hoops3DViewGUID);
                 ((Hoops3dView)((IHoopsView)_rulesetView).View).Disposed += (a, b) =>
                 {
                     onViewClose?.Invoke();
@@ -1023,12 +1021,11 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
             IEnumerable<(IEngineHost, IEnumerable<CloudId>)> ExternalHostPointClouds
                 = clientSupport.GetEngineHosts()
-                               .Select(a =>
+                               .Select(engineHost =>
                                {
-                                   IEngineHost eh = a;
-                                   var regions = a.GetVisibleRegions();
+                                   var regions = engineHost.GetVisibleRegions();
                                    var cloudIds = regions.Select(p => sdb.GetCloudId(p.Item2));
-                                   return (eh, cloudIds);
+                                   return (engineHost, cloudIds);
                                })
                                .Where(itm => itm.Item2.Any());
 
