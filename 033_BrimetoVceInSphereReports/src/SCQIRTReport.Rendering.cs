@@ -76,8 +76,8 @@ namespace Brimeto.Vce.InSphere.Reports
                 double proximityCheckTolerance = this.ScqirtSettings.ProximityCheckTolerance;
                 for (int i = 0; i < points.Count - 1; i++)
                 {
-                    Point item1 = points[i];
-                    Brimeto.Vce.Geometry.Point3D position = item1.Position;
+                    Point firstPoint = points[i];
+                    Brimeto.Vce.Geometry.Point3D position = firstPoint.Position;
                     List<uint> nums = new List<uint>();
                     for (int j = i + 1; j < points.Count; j++)
                     {
@@ -104,7 +104,7 @@ namespace Brimeto.Vce.InSphere.Reports
                     {
                         continue;
                     }
-                    this.ChildIdsById.Add(item1.SerialNumber, nums);
+                    this.ChildIdsById.Add(firstPoint.SerialNumber, nums);
                 }
                 if (progressBar != null)
                 {
@@ -124,24 +124,24 @@ namespace Brimeto.Vce.InSphere.Reports
                     {
                         continue;
                     }
-                    string item2 = string.Empty;
+                    string classification = string.Empty;
                     RDGenericObs rDGenericOb = rawDataContainer.GetObservationsTo(point2.SerialNumber).OfType<RDGenericObs>().FirstOrDefault<RDGenericObs>();
                     if (rDGenericOb != null && this.LabelsById.ContainsKey(rDGenericOb.SerialNumber))
                     {
-                        item2 = this.ParseXmlValues(this.LabelsById[rDGenericOb.SerialNumber])[2];
+                        classification = this.ParseXmlValues(this.LabelsById[rDGenericOb.SerialNumber])[2];
                     }
-                    string str = string.Empty;
+                    string observationType = string.Empty;
                     RDTSObservation rDTSObservation = rawDataContainer.GetObservationsTo(point1.SerialNumber).OfType<RDTSObservation>().FirstOrDefault<RDTSObservation>();
                     if (rDTSObservation != null)
                     {
-                        str = rDTSObservation.ObservationType.ToString();
+                        observationType = rDTSObservation.ObservationType.ToString();
                     }
                     this.Items.Add(new ClassifiedPoint()
                     {
                         OriginalPoint = point2,
                         TiePoint = point1,
-                        Classification = item2,
-                        ObservationType = str
+                        Classification = classification,
+                        ObservationType = observationType
                     });
                 }
                 if (progressBar != null && progressBar.Cancelled)
