@@ -79,17 +79,17 @@ namespace Brimeto.Vce.Data.KOF
 			{
 				return true;
 			}
-			string[] array = text.Split('T');
-			string[] array2;
-			if (array.Length == 2)
+			string[] dateAndTime = text.Split('T');
+			string[] dateParts;
+			if (dateAndTime.Length == 2)
 			{
-				array2 = array[0].Split('-');
-				if (array2.Length == 3 && int.TryParse(array2[0], out var result) && int.TryParse(array2[1], out var result2) && int.TryParse(array2[2], out var result6) && result6 > 0)
+				dateParts = dateAndTime[0].Split('-');
+				if (dateParts.Length == 3 && int.TryParse(dateParts[0], out var day) && int.TryParse(dateParts[1], out var month) && int.TryParse(dateParts[2], out var year) && year > 0)
 				{
-					string[] array3 = array[1].Split(':');
-					if (array3.Length == 3 && int.TryParse(array3[0], out var result3) && int.TryParse(array3[1], out var result4) && int.TryParse(array3[2], out var result5))
+					string[] timeParts = dateAndTime[1].Split(':');
+					if (timeParts.Length == 3 && int.TryParse(timeParts[0], out var hour) && int.TryParse(timeParts[1], out var minute) && int.TryParse(timeParts[2], out var second))
 					{
-						value = new DateTime(result6, result2, result, result3, result4, result5);
+						value = new DateTime(year, month, day, hour, minute, second);
 						return true;
 					}
 				}
