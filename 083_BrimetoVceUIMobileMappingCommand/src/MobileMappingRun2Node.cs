@@ -73,20 +73,20 @@ namespace Brimeto.Vce.UI.MobileMappingCommands
 			{
 				base.Items.Add(new MobileMappingTrajectoryVersionNode(this, item));
 			}
-			foreach (RegistrationBase item2 in from e in base.Entity
+			foreach (RegistrationBase registration in from e in base.Entity
 				where e is RegistrationBase
 				select (RegistrationBase)e)
 			{
-				if (item2.RegisteredTrajectory != null)
+				if (registration.RegisteredTrajectory != null)
 				{
-					base.Items.Add(new MobileMappingTrajectoryVersionNode(this, item2.RegisteredTrajectory));
+					base.Items.Add(new MobileMappingTrajectoryVersionNode(this, registration.RegisteredTrajectory));
 				}
 			}
-			foreach (MissionRegistration item3 in from m in entity.ContainingMission
+			foreach (MissionRegistration missionRegistration in from m in entity.ContainingMission
 				where m is MissionRegistration
 				select (MissionRegistration)m)
 			{
-				foreach (RelatedRegistrationTrajectoryAndRun relatedRntR in from p in item3
+				foreach (RelatedRegistrationTrajectoryAndRun relatedRntR in from p in missionRegistration
 					where p is RelatedRegistrationTrajectoryAndRun
 					select (RelatedRegistrationTrajectoryAndRun)p)
 				{

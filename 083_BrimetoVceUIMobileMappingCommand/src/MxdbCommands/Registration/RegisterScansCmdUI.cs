@@ -348,7 +348,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
                 }
             }
 
-            var list2 = new List<Tuple<Guid, bool>>();
+            var scanImitationTypes = new List<Tuple<Guid, bool>>();
             foreach (var rawDataBlock in RawDataContainer.ProvideRawDataContainer(TheOffice.CurrentProject.VceCoreProject)
                 .RawDataBlocks)
             {
@@ -360,10 +360,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
                         continue;
                     }
 
-                    foreach (Brimeto.Vce.Data.Scanning.PointCloudScan k in rdTotalStation.Scans)
+                    foreach (Brimeto.Vce.Data.Scanning.PointCloudScan scan in rdTotalStation.Scans)
                     {
-                        var item = list.Contains(k.Integration.Provide<ScanId>());
-                        list2.Add(new Tuple<Guid, bool>(k.ImitationTypeGuid, item));
+                        var isGeneratedScan = list.Contains(scan.Integration.Provide<ScanId>());
+                        scanImitationTypes.Add(new Tuple<Guid, bool>(scan.ImitationTypeGuid, isGeneratedScan));
                     }
                 }
             }
@@ -371,7 +371,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
             var project2 = TheOffice.CurrentProject.VceCoreProject;
             var viewFilters = (EntityContainerBase)project2.GetMemberContainer(MandatoryContainers.ViewFilters);
             var imitationTypes = (ImitationEntityTypeCollection)project2.GetMemberContainer(MandatoryContainers.ImitationEntityTypes);
-            foreach (var i in list2)
+            foreach (var i in scanImitationTypes)
             {
                 var imitationType = imitationTypes.Lookup(i.Item1);
                 if (imitationType == null)

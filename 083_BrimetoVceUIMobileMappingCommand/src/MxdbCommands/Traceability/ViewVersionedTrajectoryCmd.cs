@@ -167,9 +167,9 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
                 var rDTotalStation = o as RDTotalStation;
                 if (rDTotalStation != null && rDTotalStation.Scans.Count() != 0)
                 {
-                    foreach (var item2 in rDTotalStation.Scans)
+                    foreach (var scan in rDTotalStation.Scans)
                     {
-                        var stationPp = item2 as PointCloudScan;
+                        var stationPp = scan as PointCloudScan;
                         if (stationPp != null && trajectory.GeneratedScans.Any(generatedScan => generatedScan.ContainsPointCloudScan(stationPp)))
                         {
                             list.Add(stationPp.ImitationTypeGuid);
@@ -180,9 +180,9 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
         }
         var viewFilterCollection = (ViewFilterCollection)prj.GetMemberContainer(MandatoryContainers.IViewFilter);
         var imitationEntityTypeCollection = (ImitationEntityTypeCollection)prj.GetMemberContainer(MandatoryContainers.ImitationEntityType);
-        foreach (var item3 in list)
+        foreach (var imitationTypeGuid in list)
         {
-            var imitationEntityType = imitationEntityTypeCollection.Lookup(item3);
+            var imitationEntityType = imitationEntityTypeCollection.Lookup(imitationTypeGuid);
             if (imitationEntityType == null)
             {
                 continue;
