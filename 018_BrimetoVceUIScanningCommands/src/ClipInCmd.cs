@@ -73,9 +73,9 @@ public class ClipInCmd : ScanningCommandDisplay, ICommandIconExtension, ILicense
 			using (TransactMethodCall transactMethodCall = new TransactMethodCall(vceCoreProject.TransactionCollector)) {
 				segmentationManager.InvertAllPreview();
 				segmentationManager.StartSegmentation();
-				foreach (PointCloudRegion item2 in list) {
-					item2.OnSegmentationStarted();
-					item2.UpdateSegmentationState();
+				foreach (PointCloudRegion region in list) {
+					region.OnSegmentationStarted();
+					region.UpdateSegmentationState();
 				}
 				transactMethodCall.Commit();
 			}

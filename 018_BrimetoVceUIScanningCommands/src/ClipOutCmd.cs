@@ -72,9 +72,9 @@ public class ClipOutCmd : ScanningCommandDisplay, ICommandIconExtension, ILicens
 			vceCoreProject.TransactionManager.AddBeginMark(CommandGranularity.DataActionCommand, Caption);
 			using (TransactMethodCall transactMethodCall = new TransactMethodCall(vceCoreProject.TransactionCollector)) {
 				segmentationManager.StartSegmentation();
-				foreach (PointCloudRegion item2 in list) {
-					item2.OnSegmentationStarted();
-					item2.UpdateSegmentationState();
+				foreach (PointCloudRegion region in list) {
+					region.OnSegmentationStarted();
+					region.UpdateSegmentationState();
 				}
 				transactMethodCall.Commit();
 			}

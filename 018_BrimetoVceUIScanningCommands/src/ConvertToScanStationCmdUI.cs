@@ -388,11 +388,11 @@ namespace Brimeto.Vce.UI.ScanningCommands
                         var oldTotalStation = oldObject as RDTotalStation;
                         if (!allOriginalPointsIDs.Contains(oldTotalStation.PointID))
                             allOriginalPointsIDs.Add(oldTotalStation.PointID);
-                        foreach (var item2 in oldObject.ObservationsSorted)
+                        foreach (var observation in oldObject.ObservationsSorted)
                         {
-                            var temp = (RDGenericObs)item2;
-                            if (!allOriginalPointsIDs.Contains(temp.PointID))
-                                allOriginalPointsIDs.Add(temp.PointID);
+                            var genericObservation = (RDGenericObs)observation;
+                            if (!allOriginalPointsIDs.Contains(genericObservation.PointID))
+                                allOriginalPointsIDs.Add(genericObservation.PointID);
                         }
                     }
                 }
