@@ -81,10 +81,10 @@ namespace Brimeto.Vis.UI.PdfCommands
 						{
 						case "PDF":
 						{
-							CResult val = _ShowPdfPageSelectAndImport(sFilename);
-							if (val.Failed())
+							CResult oPdfResult = _ShowPdfPageSelectAndImport(sFilename);
+							if (oPdfResult.Failed())
 							{
-								return val;
+								return oPdfResult;
 							}
 							break;
 						}
@@ -94,16 +94,16 @@ namespace Brimeto.Vis.UI.PdfCommands
 						}
 					}
 				}
-				CResult val2 = _ImportImages(list);
-				if (!val2.Failed())
+				CResult oImportResult = _ImportImages(list);
+				if (!oImportResult.Failed())
 				{
 					return CResult.Success;
 				}
-				if (val2.m_nError != WINERROR.CANCELLED)
+				if (oImportResult.m_nError != WINERROR.CANCELLED)
 				{
-					CMessageBox.ShowError(this, val2.m_sError);
+					CMessageBox.ShowError(this, oImportResult.m_sError);
 				}
-				return val2;
+				return oImportResult;
 			}
 			catch (Exception ex)
 			{
