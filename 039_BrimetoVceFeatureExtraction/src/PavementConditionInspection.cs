@@ -190,36 +190,36 @@ namespace Brimeto.Vce.FeatureExtraction
         /// <summary>
         /// Parses eCognition cognitive type value from extracted string into discrete enum.
         /// </summary>
-        /// <param name="a"></param>
+        /// <param name="cognitiveType"></param>
         /// <returns></returns>
-        private static PciClassificationType ParseCognitiveType(string a)
+        private static PciClassificationType ParseCognitiveType(string cognitiveType)
         {
             return
-                a == "SEALANT_DAMAGE" ? PciClassificationType.SealantDamage :
-                a == "LINEAR_CRACK" ? PciClassificationType.LinearCrack :
-                a == "PATCH" ? PciClassificationType.Patch :
-                a == "POTHOLE" ? PciClassificationType.Pothole :
-                a == "ALLIGATOR_CRACK" ? PciClassificationType.AlligatorCrack :
-                throw new ECognitionException("The extracted type is not valid. | " + a);
+                cognitiveType == "SEALANT_DAMAGE" ? PciClassificationType.SealantDamage :
+                cognitiveType == "LINEAR_CRACK" ? PciClassificationType.LinearCrack :
+                cognitiveType == "PATCH" ? PciClassificationType.Patch :
+                cognitiveType == "POTHOLE" ? PciClassificationType.Pothole :
+                cognitiveType == "ALLIGATOR_CRACK" ? PciClassificationType.AlligatorCrack :
+                throw new ECognitionException("The extracted type is not valid. | " + cognitiveType);
         }
 
         /// <summary>
         /// Parses eCognition cognitive linear crack type value from extracted string into discrete enum.
         /// </summary>
-        /// <param name="a"></param>
+        /// <param name="cognitiveType"></param>
         /// <returns></returns>
-        private static PciLinearCrackClassificationType ParseCognitiveLinearCrackType(string a)
+        private static PciLinearCrackClassificationType ParseCognitiveLinearCrackType(string cognitiveType)
         {
-            if (a == "LNGTDL" || a == "EDGC")
+            if (cognitiveType == "LNGTDL" || cognitiveType == "EDGC")
             {
                 return PciLinearCrackClassificationType.LongitudinalCrack;
             }
-            else if (a == "TRNSC")
+            else if (cognitiveType == "TRNSC")
             {
                 return PciLinearCrackClassificationType.TransverseCrack;
             }
 
-            throw new ECognitionException("The extracted type is not valid. | " + a);
+            throw new ECognitionException("The extracted type is not valid. | " + cognitiveType);
         }
 
         /// <summary>
