@@ -1578,12 +1578,12 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// This method sets the state of the point pairs to reflect the level of user control specified via the
         /// "Auto-georeference" checkbox.
         /// </summary>
-        /// <param name="a"> If True, the point pairs are enabled for editing. </param>
-        private void SetAutoGeoreferenceMode(bool a)
+        /// <param name="editable"> If True, the point pairs are enabled for editing. </param>
+        private void SetAutoGeoreferenceMode(bool editable)
         {
-            this.Ok.Enabled = a;
+            this.Ok.Enabled = editable;
             this.RemoveAllPairs();
-            if (a == false)
+            if (editable == false)
             {
                 this.pointPairLayout.Controls.Clear();
             }
@@ -1592,7 +1592,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 this.AddPointPair(true, false);
             }
 
-            this.pointPairLayout.Enabled = a;
+            this.pointPairLayout.Enabled = editable;
         }
 
         /// <summary>
