@@ -321,15 +321,15 @@ namespace Brimeto.Vce.UI.ReportsChina
             }
 
 
-            public ReportProperties(ReportBase a)
-                : base(a)
+            public ReportProperties(ReportBase report)
+                : base(report)
             {
                 Remove(m_PGOAutomaticDisplayOptions);
                 List<PGObjectData> selected = new List<PGObjectData>();
                 List<System.Attribute> attributes = new List<System.Attribute>();
                 attributes.Add(new TypeConverterAttribute(typeof(SimpleExpandableObjectConverter)));
 
-                ((CtrlLoopClosureAsy)m_Report).m_reportSettings.CreatePropertyList(this, (Project)a.Project);
+                ((CtrlLoopClosureAsy)m_Report).m_reportSettings.CreatePropertyList(this, (Project)report.Project);
                 this._reportSettings = new PGObjectData(((CtrlLoopClosureAsy)m_Report).m_reportSettings,
                     AssemblyContext.GetResourceString("Text.Select.Criteria", !DEBUG_RESOURCE),
                     AssemblyContext.GetResourceString("Text.Select.ConstraintsSound", !DEBUG_RESOURCE),
