@@ -1530,23 +1530,23 @@ namespace Brimeto.Vce.UI.ScanningCommands
             // Change the observation types only when the user changed the checkbox
             if (false == this.updatingAutoGeoreferenceCheckbox)
             {
-                bool js = false;
-                foreach (var fw in this.GetAutoGeoreferenceObservations())
+                bool observationsChanged = false;
+                foreach (var observation in this.GetAutoGeoreferenceObservations())
                 {    
-                    RDPhotoObsType fwp = fw.ObservationType;
-                    RDPhotoObsType obt = this.autoGeoreferenceCheckBox.Checked == true ?
+                    RDPhotoObsType currentType = observation.ObservationType;
+                    RDPhotoObsType newType = this.autoGeoreferenceCheckBox.Checked == true ?
                         RDPhotoObsType.Autoclaw : RDPhotoObsType.Manual;
-                    if (obt == fwp)
+                    if (newType == currentType)
                     {
                         continue;
                     }
 
-                    fw.ObservationType = obt;
-                    js = true;
+                    observation.ObservationType = newType;
+                    observationsChanged = true;
                 }
 
                 // Recompute is needed, since observations have changed
-                if (js == true)
+                if (observationsChanged == true)
                 {
                     ResultContainer.ProvideResultContainer((IProject)this.CoreProject).ProjectNeedsRecompute = true;
                     BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(CommandStrings.Registration, false, new object[] { false });
@@ -1578,12 +1578,12 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// This method sets the state of the point pairs to reflect the level of user control specified via the
         /// "Auto-georeference" checkbox.
         /// </summary>
-        /// <param name="a"> If True, the point pairs are enabled for editing. </param>
-        private void SetAutoGeoreferenceMode(bool a)
+        /// <param name="editable"> If True, the point pairs are enabled for editing. </param>
+        private void SetAutoGeoreferenceMode(bool editable)
         {
-            this.Ok.Enabled = a;
+            this.Ok.Enabled = editable;
             this.RemoveAllPairs();
-            if (a == false)
+            if (editable == false)
             {
                 this.pointPairLayout.Controls.Clear();
             }
@@ -1592,7 +1592,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 this.AddPointPair(true, false);
             }
 
-            this.pointPairLayout.Enabled = a;
+            this.pointPairLayout.Enabled = editable;
         }
 
         /// <summary>

@@ -52,14 +52,14 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		/// <summary>
 		/// Command ui
 		/// </summary>
-		public override ContainerControl CommandUI => fw;
+		public override ContainerControl CommandUI => commandUI;
 
 		/// <summary>
 		/// Help topic of the tool
 		/// </summary>
 		public override string HelpTopic => FeatureExtraction_HelpTopicConstants.UI;
 
-		private StationFilteringCmdUI fw;
+		private StationFilteringCmdUI commandUI;
 
         public StationFilteringCmd()
 		{
@@ -78,9 +78,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		/// </summary>
 		public void DisplayWhatShouldBeModify()
 		{
-			string text = StrongTypedStringTable.StationFilteringCmd_Error_Wrong_Input;
-			string text2 = StrongTypedStringTable.StationFilteringCmd_Error_Failed;
-			VceMessageBox.Show(text, text2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			VceMessageBox.Show(StrongTypedStringTable.StationFilteringCmd_Error_Wrong_Input, StrongTypedStringTable.StationFilteringCmd_Error_Failed, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 
 		/// <summary>
@@ -149,9 +147,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 				}
 				catch
 				{
-					string text = StrongTypedStringTable.StationFilteringCmd_Error_ComputationImpossible;
-					string text2 = StrongTypedStringTable.StationFilteringCmd_Error_Failed;
-					VceMessageBox.Show(text, text2, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					VceMessageBox.Show(StrongTypedStringTable.StationFilteringCmd_Error_ComputationImpossible, StrongTypedStringTable.StationFilteringCmd_Error_Failed, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 				finally
 				{
@@ -177,9 +173,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		/// <param name="parameters">Input variables</param>
 		public override void Execute(params object[] parameters)
 		{
-			if (fw == null)
+			if (commandUI == null)
 			{
-				fw = new StationFilteringCmdUI(this);
+				commandUI = new StationFilteringCmdUI(this);
 			}
 			ShowCommand();
 		}

@@ -1,7 +1,5 @@
-// Added: the region-of-interest panel's methods its files call and no file holds, written from their callers. The scrambled
-// names of .3, .4 and .6 are joined to the readable methods of .5, .7 and .8 they stand for (by what each caller needs: the
-// result type, the arguments, what runs before and after); the readable names .5 and .8 call (another version of the panel)
-// are written here on the panel's fields.
+// Added: the region-of-interest panel's methods its files call and no file holds, written from their callers; the readable
+// names UiStateAndEntityEvents and ApplyAndDeleteLimits call (another version of the panel) are written here on the panel's fields.
 using System;
 using System.Linq;
 using Brimeto.Vce.Core.Components;
@@ -11,39 +9,18 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
     public partial class RegionOfInterestCmdUI
     {
-        // The project the panel works in (two names).
-        private Project h_ => UIManager.BrimetoOffice.TheOffice.CurrentProject?.VceCoreProject;
-        private Project m_project => h_;
-
-        // The scrambled names joined to the readable methods.
-        private bool al(System.Windows.Forms.Keys keyData) => SdMovement(keyData);     // Ctrl+S/D move the box along the trajectory
-        private bool an(Geometry.Point3D point) => GetSegmentFromPoint(point);          // the point lies on a visible trajectory
-        private bool ao() => ComputeFrame();                                            // the box's rotations from the trajectory
-        private void ak() => UpdateUI();                                                // the station edits from the point
-        private bool ap() => LimitBoxActive();                                          // the view's box is on
-        private bool aq() => AnyActiveStatus();                                         // the navigation step is usable
-        private void ar() => SetButtonStatus();                                         // the navigation button's caption
-        private void @as() => RefreshUI();                                              // the navigation button's state
-        private void at() => ApplyLimits();                                             // switch the box on where the point is
-        private void au(bool removeOthers, bool synchronize) => DeleteLimitBox(removeOthers, synchronize);
-        private void av() => UpdateActivationText();                                   // the activate/deactivate caption
-        private void ay(bool supressRendering) => CenterRegionOfInterestOnViewTarget(supressRendering);
-        private void l() => UpdateFieldsFromActiveView();                               // a new box's fields from the view
-        private void o() => EnableUiForOpenedLimitBox();                                // the view has its box
-        private void p() => EnableUiForNewLimitBox();                                   // the view has no box yet
-        private void q(object sender, EventArgs e) => OnLimitBoxSizeChanged(sender, e); // the view's camera changed
-        private void r() => UpdateLimitBoxUI();                                         // another command came on top (or left)
-        private void d(object sender, Brimeto.Sdk.UI.UIEventArgs e) => OnActiveViewChanged(sender, e); // the application is active again
+        // The project the panel works in.
+        private Project m_project => UIManager.BrimetoOffice.TheOffice.CurrentProject?.VceCoreProject;
 
         // Navigation: while it runs the panel holds the keyboard, so that Ctrl+S/D reach ProcessCmdKey; stopping gives the
         // keyboard back to the active view.
-        private void b()
+        private void TakeKeyboardFocus()
         {
             if (CanFocus)
                 Focus();
         }
 
-        private void c()
+        private void ReturnKeyboardFocus()
         {
             var view = UIManager.BrimetoOffice.TheOffice.MainWindow?.AppViewManager.ActiveView;
             if (ContainsFocus && view != null && view.CanFocus)
@@ -67,9 +44,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// <summary>The view's box is one the project holds (not the "to be made" mark 1).</summary>
         private bool HasSavedLimitBox()
         {
-            if (xt == null || xt.LimitBoxSerial <= 1 || h_ == null)
+            if (xt == null || xt.LimitBoxSerial <= 1 || m_project == null)
                 return false;
-            var box = h_.Concordance.Lookup(xt.LimitBoxSerial);
+            var box = m_project.Concordance.Lookup(xt.LimitBoxSerial);
             return xt.Is3dView() ? box is LimitBox : box is LimitBox2d;
         }
 

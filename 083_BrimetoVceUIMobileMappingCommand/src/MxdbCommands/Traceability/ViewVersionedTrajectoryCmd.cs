@@ -86,9 +86,9 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
                 return;
             }
 
-            uint num = (Parameters == null || Parameters.Length == 0) ? 0u : (uint)Parameters[0];
+            uint trajectoryVersionSerial = (Parameters == null || Parameters.Length == 0) ? 0u : (uint)Parameters[0];
 
-            trajectoryVersion = (num > 0u) ? project.Concordance[num] as TrajectoryVersion : null;
+            trajectoryVersion = (trajectoryVersionSerial > 0u) ? project.Concordance[trajectoryVersionSerial] as TrajectoryVersion : null;
 
             var anyMissionsAreVisible = MobileMappingContainer.GetUniqueInstance(project).OfType<MobileMappingMission>()
                 .Any(mission => mission.OfType<MobileMappingRun2>().Any(run => run.Visible));
@@ -159,7 +159,7 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
         }
         var prj = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
         var list = new List<Guid>();
-        bool flag = false;
+        bool visibilityChanged = false;
         foreach (var item in RawDataContainer.ProvideRawDataContainer(prj).RawDataBlocks)
         {
             foreach (var o in item.AllObjects)
@@ -167,9 +167,9 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
                 var rDTotalStation = o as RDTotalStation;
                 if (rDTotalStation != null && rDTotalStation.Scans.Count() != 0)
                 {
-                    foreach (var item2 in rDTotalStation.Scans)
+                    foreach (var scan in rDTotalStation.Scans)
                     {
-                        var stationPp = item2 as PointCloudScan;
+                        var stationPp = scan as PointCloudScan;
                         if (stationPp != null && trajectory.GeneratedScans.Any(generatedScan => generatedScan.ContainsPointCloudScan(stationPp)))
                         {
                             list.Add(stationPp.ImitationTypeGuid);
@@ -180,9 +180,9 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
         }
         var viewFilterCollection = (ViewFilterCollection)prj.GetMemberContainer(MandatoryContainers.IViewFilter);
         var imitationEntityTypeCollection = (ImitationEntityTypeCollection)prj.GetMemberContainer(MandatoryContainers.ImitationEntityType);
-        foreach (var item3 in list)
+        foreach (var imitationTypeGuid in list)
         {
-            var imitationEntityType = imitationEntityTypeCollection.Lookup(item3);
+            var imitationEntityType = imitationEntityTypeCollection.Lookup(imitationTypeGuid);
             if (imitationEntityType == null)
             {
                 continue;
@@ -195,12 +195,12 @@ public class ViewVersionedTrajectoryCmd : CommandBase, ICommandIconExtension
                     if (iTypeBasedRendering.Visible != visible)
                     {
                         iTypeBasedRendering.Visible = visible;
-                        flag = true;
+                        visibilityChanged = true;
                     }
                 }
             }
         }
-        if (!flag)
+        if (!visibilityChanged)
         {
             return;
         }

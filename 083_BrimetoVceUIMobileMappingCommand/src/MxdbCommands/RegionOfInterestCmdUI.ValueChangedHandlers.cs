@@ -12,25 +12,25 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
     public partial class RegionOfInterestCmdUI : Brimeto.Vce.UI.BaseCommands.CommandUI
     {
-        private void z(object sender, EventArgs e)
+        private void OnNavigationButtonClick(object sender, EventArgs e)
         {
-            // Toggling only happens when aq() passes. Otherwise navigation is forced off and the
+            // Toggling only happens when AnyActiveStatus() passes. Otherwise navigation is forced off and the
             // error is shown against wm using wm's own status message.
-            if (this.aq())
+            if (this.AnyActiveStatus())
             {
                 // xk is true while navigation runs. The button caption is set to the action the
                 // next click will do, so it reads the opposite of the new state.
                 if (this.xk)
                 {
                     this.wj.Text = StrongTable.RegionOfInterest_StartNavigation_Text;
-                    this.c();
+                    this.ReturnKeyboardFocus();
                 }
                 else
                 {
                     this.wj.Text = StrongTable.RegionOfInterest_StopNavigation_Text;
-                    this.b();
+                    this.TakeKeyboardFocus();
                 }
-                // The flag flips only after c() or b() has run, so both calls see the state from
+                // The flag flips only after ReturnKeyboardFocus() or TakeKeyboardFocus() has run, so both calls see the state from
                 // before the click.
                 this.xk = !this.xk;
             }
@@ -41,7 +41,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
         }
 
-        private void aa(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnColorChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -53,7 +53,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // A serial of 0 means no region box is attached yet, so there is nothing to edit.
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             if (this.xt.Is3dView())
@@ -106,7 +106,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ab(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnLocationChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             double x, y, z;
             ITransactionControl transactionControl;
@@ -127,26 +127,26 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             this.xh = new Point3D(x, y, z);
             // The point must lie on the trajectory. If it does not, it is cleared and the user is
             // warned, and the box is not moved.
-            if (!this.an(this.xh))
+            if (!this.GetSegmentFromPoint(this.xh))
             {
                 this.xh = Point3D.Undefined;
                 this.wf.SetWarning(this.ww, StrongTable.RegionOfInterest_SelectPointOnTrajectory);
                 return;
             }
 
-            // ao() runs before the fields are written back. The box below reads xh and the
+            // ComputeFrame() runs before the fields are written back. The box below reads xh and the
             // rotations xd, xe, xf and xg, not the raw field values.
-            ao();
+            ComputeFrame();
             // xs guards the write-back, so SetCoordinateValues does not call this handler again.
             this.xs = true;
             this.ww.SetCoordinateValues(new double[] { this.xh.X, this.xh.Y, this.xh.Z }, new Brimeto.Vce.Interfaces.Units.CoordinateType[] { this.ww.ResultCoordinateSystem.X, this.ww.ResultCoordinateSystem.Y, this.ww.ResultCoordinateSystem.Z });
-            ak();
+            UpdateUI();
             this.xs = false;
 
-            // Unlike the size and colour handlers, moving the point does not stop when ap() fails.
-            // at() is called and the box is still moved.
-            if (!ap())
-                at();
+            // Unlike the size and colour handlers, moving the point does not stop when LimitBoxActive() fails.
+            // ApplyLimits() is called and the box is still moved.
+            if (!LimitBoxActive())
+                ApplyLimits();
             Project project = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -161,8 +161,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     limitBox.RotateX = xd;
                     limitBox.RotateY = xe;
                     limitBox.RotateZ = xf;
-                    // ay is passed true on the direct path and false after a transactional edit.
-                    ay(true);
+                    // CenterRegionOfInterestOnViewTarget is passed true on the direct path and false after a transactional edit.
+                    CenterRegionOfInterestOnViewTarget(true);
                     return;
                 }
             }
@@ -173,7 +173,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 {
                     limitBox2d.Origin = xh;
                     limitBox2d.RotationZ = xg;
-                    this.ay(true);
+                    this.CenterRegionOfInterestOnViewTarget(true);
                     return;
                 }
             }
@@ -205,20 +205,20 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 }
                 transaction.Commit();
             }
-            // ay(false) runs before the graphics cache is resumed.
-            this.ay(false);
+            // CenterRegionOfInterestOnViewTarget(false) runs before the graphics cache is resumed.
+            this.CenterRegionOfInterestOnViewTarget(false);
             worldView.PauseGraphicsCache(false);
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ac(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnHeightChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             ITransactionControl transactionControl;
             if (this.xs)
                 return;
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             LimitBox limitBox = null;
@@ -253,7 +253,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ad(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnWidthChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -262,7 +262,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 return;
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             if (this.xt.Is3dView())
@@ -307,7 +307,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void ae(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnLengthChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
@@ -316,7 +316,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 return;
             if (this.xt == null || this.xt.LimitBoxSerial == 0)
                 return;
-            if (!this.ap())
+            if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             if (this.xt.Is3dView())
@@ -360,7 +360,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command);
         }
 
-        private void af(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
+        private void OnNavigationStepChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             // While the panel writes its own values, the distance is only recorded in xj.
             // Navigation is neither restarted nor stopped.
@@ -372,13 +372,13 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             if (!double.IsNaN(distance))
             {
-                // If the distance has not changed, the method returns before b() and ar(), so
+                // If the distance has not changed, the method returns before TakeKeyboardFocus() and SetButtonStatus(), so
                 // navigation is not restarted for nothing.
                 if (this.xj == distance)
                     return;
                 this.xj = distance;
                 // A valid distance starts navigation and enables the navigation button.
-                this.b();
+                this.TakeKeyboardFocus();
                 this.xk = true;
                 this.wj.Enabled = true;
             }
@@ -389,19 +389,19 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 this.xj = double.NaN;
                 this.xk = false;
                 this.wj.Enabled = false;
-                this.c();
+                this.ReturnKeyboardFocus();
             }
-            // ar() runs after both the valid and the NaN branches, but not after the early returns
+            // SetButtonStatus() runs after both the valid and the NaN branches, but not after the early returns
             // above.
-            this.ar();
+            this.SetButtonStatus();
         }
 
-        private void ag(object sender, KeyEventArgs e)
+        private void OnStationKeyUp(object sender, KeyEventArgs e)
         {
-            // Enter acts like the matching button click. ah gets null for both sender and args, so
+            // Enter acts like the matching button click. StationsChanged gets null for both sender and args, so
             // it must not use them.
             if (e.KeyData == Keys.Enter)
-                this.ah(null, null);
+                this.StationsChanged(null, null);
         }
     }
 }
