@@ -5,9 +5,9 @@ internal class AssemblyRef
     /// lookups fail at runtime.
     /// </summary>
     public const string BaseResourceName = "Infragistics.Olap.Core.strings";
-    internal const string AssemblyPrefix = "Fensarix";
-    internal const string AssemblyName = "Fensarix.Olap.DataSource.v22.2";
-    internal const string AssemblyProduct = "Fensarix.Olap.DataSource";
+    internal const string AssemblyPrefix = "Infragistics";
+    internal const string AssemblyName = "Infragistics.Olap.DataSource.v22.2";
+    internal const string AssemblyProduct = "Infragistics.Olap.DataSource";
     internal const string AssemblyDescriptionBase = "Infragistics OLAP DataSource class library";
     internal const string Configuration = "Release";
     internal const string ProductTitleSuffix = "";

@@ -28,7 +28,7 @@ namespace Infragistics.Win.AppStyling.RunTime
 		internal const string BaseResourceName = "Infragistics.Win.AppStyling.RunTime.strings";
 
 
-		private const string AssemblyPrefix = "Fensarix";
+		private const string AssemblyPrefix = "Infragistics";
 
 		/// <summary>
 		/// Full assembly-qualified name, so version, culture and public key token must match the
@@ -36,8 +36,8 @@ namespace Infragistics.Win.AppStyling.RunTime
 		/// </summary>
 		public const string Design = AssemblyPrefix + ".Win.v22.2" + ".Design, Version=" + "22.2.20222.16, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
 
-		internal const string AssemblyName = "Fensarix.Win.AppStylistSupport.v22.2";
-        internal const string AssemblyProduct = "Fensarix.Win.AppStylistSupport";
+		internal const string AssemblyName = "Infragistics.Win.AppStylistSupport.v22.2";
+        internal const string AssemblyProduct = "Infragistics.Win.AppStylistSupport";
         internal const string AssemblyDescriptionBase = "Infragistics AppStylistSupport Control class library";
         internal const string Configuration = "Release";
         internal const string ProductTitleSuffix = "";
