@@ -5,17 +5,17 @@ using Brimeto.Vce.Interfaces.Client;
 
 namespace Brimeto.Sdk.UI
 {
-	// The state the name-mangled parts of this class keep under their own names, which no part declares, and the
-	// transform its parts call that no part holds.
+	// The state behind properties whose fields no other part declares, and the transform its parts call that no part
+	// holds.
 	public partial class CoordinateEditController
 	{
-		private bool aol;                       // DisplayPointID
-		private bool aom;                       // ShowElevationIf3D
-		private bool @as;                       // UseVisualSnaps
-		private Point3D at = Point3D.Undefined; // SnappedPoint
-		private bool au;                        // OnlyAllowCursorInAnchorPointView
-		private bool av;                        // AutoTabInGrid
-		private MouseInViewEventHandler an;     // MouseInViewDown
+		private bool m_DisplayPointID;
+		private bool m_ShowElevationIf3D;
+		private bool m_UseVisualSnaps;
+		private Point3D m_SnappedPoint = Point3D.Undefined;
+		private bool m_OnlyAllowCursorInAnchorPointView;
+		private bool m_AutoTabInGrid;
+		private MouseInViewEventHandler m_MouseInViewDown;
 
 		/// <summary>
 		/// The transform a snapped or set point goes through before its values are stored: the point mapped by the UCS
@@ -30,6 +30,6 @@ namespace Brimeto.Sdk.UI
 			}
 			return point => transform.TransformPoint(point);
 		}
-		private MouseInViewEventHandler ao;     // MouseInViewUp
+		private MouseInViewEventHandler m_MouseInViewUp;
 	}
 }

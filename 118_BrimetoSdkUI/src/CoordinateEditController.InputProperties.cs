@@ -160,14 +160,14 @@ namespace Brimeto.Sdk.UI
 
         public bool UseVisualSnaps
         {
-            get { return @as; }
-            set { @as = value; }
+            get { return m_UseVisualSnaps; }
+            set { m_UseVisualSnaps = value; }
         }
 
         public Point3D SnappedPoint
         {
-            get { return at; }
-            set { at = value; }
+            get { return m_SnappedPoint; }
+            set { m_SnappedPoint = value; }
         }
 
         public string IconToolTip
@@ -419,8 +419,8 @@ namespace Brimeto.Sdk.UI
 
         public bool OnlyAllowCursorInAnchorPointView
         {
-            get { return au; }
-            set { au = value; }
+            get { return m_OnlyAllowCursorInAnchorPointView; }
+            set { m_OnlyAllowCursorInAnchorPointView = value; }
         }
 
         public IObservable<ISimpleCursor[]> CursorComponentsObservable
@@ -474,8 +474,8 @@ namespace Brimeto.Sdk.UI
 
         public bool AutoTabInGrid
         {
-            get { return av; }
-            set { av = value; }
+            get { return m_AutoTabInGrid; }
+            set { m_AutoTabInGrid = value; }
         }
 
         /// <summary>

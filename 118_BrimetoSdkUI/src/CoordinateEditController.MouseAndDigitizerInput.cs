@@ -32,30 +32,30 @@ namespace Brimeto.Sdk.UI
     {
         public event MouseInViewEventHandler MouseInViewUp {
             add {
-                MouseInViewEventHandler MouseInViewEventHandler = this.ao;
-                MouseInViewEventHandler MouseInViewEventHandler_;
+                MouseInViewEventHandler current = this.m_MouseInViewUp;
+                MouseInViewEventHandler original;
                 // Lock-free subscribe: the delegate is combined with a snapshot and then swapped
                 // in with CompareExchange. The loop retries if another thread changed the field in
                 // between, so no concurrent add is lost.
                 do
                 {
-                    MouseInViewEventHandler_ = MouseInViewEventHandler;
-                    MouseInViewEventHandler MouseInViewEventHandler2 = (MouseInViewEventHandler) Delegate.Combine((Delegate) MouseInViewEventHandler_, (Delegate) value);
-                    MouseInViewEventHandler = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.ao, MouseInViewEventHandler2, MouseInViewEventHandler_);
+                    original = current;
+                    MouseInViewEventHandler combined = (MouseInViewEventHandler) Delegate.Combine(original, value);
+                    current = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.m_MouseInViewUp, combined, original);
                 }
-                while (MouseInViewEventHandler != MouseInViewEventHandler_);
+                while (current != original);
             }
             remove {
-                MouseInViewEventHandler MouseInViewEventHandler = this.ao;
-                MouseInViewEventHandler MouseInViewEventHandler_;
+                MouseInViewEventHandler current = this.m_MouseInViewUp;
+                MouseInViewEventHandler original;
                 // Lock-free unsubscribe, using the same retry-on-race pattern as add.
                 do
                 {
-                    MouseInViewEventHandler_ = MouseInViewEventHandler;
-                    MouseInViewEventHandler MouseInViewEventHandler2 = (MouseInViewEventHandler) Delegate.Remove((Delegate) MouseInViewEventHandler_, (Delegate) value);
-                    MouseInViewEventHandler = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.ao, MouseInViewEventHandler2, MouseInViewEventHandler_);
+                    original = current;
+                    MouseInViewEventHandler reduced = (MouseInViewEventHandler) Delegate.Remove(original, value);
+                    current = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.m_MouseInViewUp, reduced, original);
                 }
-                while (MouseInViewEventHandler != MouseInViewEventHandler_);
+                while (current != original);
             }
         }
 
@@ -65,9 +65,9 @@ namespace Brimeto.Sdk.UI
         /// </summary>
         private void RaiseMouseInView(IViewSupportsCursor view, IMouseEventArgsAdapter args)
         {
-            // This reads the handler field an, whereas the MouseInViewUp accessors and
-            // MouseUpInView use ao.
-            MouseInViewEventHandler mouseInViewEventHandler = this.an;
+            // This reads the handler field m_MouseInViewDown, whereas the MouseInViewUp accessors and
+            // MouseUpInView use m_MouseInViewUp.
+            MouseInViewEventHandler mouseInViewEventHandler = this.m_MouseInViewDown;
             if (mouseInViewEventHandler == null)
             {
                 return;
@@ -77,10 +77,10 @@ namespace Brimeto.Sdk.UI
 
         public void MouseUpInView(IViewSupportsCursor sendingView, IMouseEventArgsAdapter e)
         {
-            MouseInViewEventHandler MouseInViewEventHandler = this.ao;
-            if (MouseInViewEventHandler != null)
+            MouseInViewEventHandler mouseInViewEventHandler = this.m_MouseInViewUp;
+            if (mouseInViewEventHandler != null)
             {
-                MouseInViewEventHandler(sendingView, e);
+                mouseInViewEventHandler(sendingView, e);
             }
             // Observers receive every mouse-up first. Input continues only when no button flag is
             // set and Control is not the sole modifier.
@@ -114,12 +114,12 @@ namespace Brimeto.Sdk.UI
                 {
                     hoopsViewBase.PixelPicked(this.m_VectorGraphicsLibraryHelper.SerialNumber, pixel);
                 }
-                Brimeto.Vce.Coordinates.Point obj = this.m_SinglePointCalculator.ComputedPoint as Brimeto.Vce.Coordinates.Point;
-                if (obj == null || obj.NumberOfCoordinates <= 0)
+                Brimeto.Vce.Coordinates.Point computedPoint = this.m_SinglePointCalculator.ComputedPoint as Brimeto.Vce.Coordinates.Point;
+                if (computedPoint == null || computedPoint.NumberOfCoordinates <= 0)
                 {
                     return;
                 }
-                Point3D position = obj.Position;
+                Point3D position = computedPoint.Position;
                 FormatResultsAndLeaveControl(viewContainer, position, InputMethod.Graphical);
                 return;
             }
@@ -133,12 +133,12 @@ namespace Brimeto.Sdk.UI
                 // Cleared before every pick so that a miss never lets ComputeScanPointFromPixel
                 // project onto the pixel key from an earlier click.
                 this.m_SelectPixelReturnPoint = Point3D.Undefined;
-                Point3D pixelKey2;
-                Point3D pixel2 = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out pixelKey2);
-                if (!pixel2.IsUndefined)
+                Point3D pixelKey;
+                Point3D pixel = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out pixelKey);
+                if (!pixel.IsUndefined)
                 {
-                    this.m_SelectPixelReturnPoint = pixelKey2;
-                    this.ComputeScanPointFromPixel(pixel2, this.m_VectorGraphicsLibraryHelper.SerialNumber, out point3D);
+                    this.m_SelectPixelReturnPoint = pixelKey;
+                    this.ComputeScanPointFromPixel(pixel, this.m_VectorGraphicsLibraryHelper.SerialNumber, out point3D);
                     if (!point3D.IsUndefined)
                     {
                         this.FormatResultsAndLeaveControl(viewContainer, point3D, InputMethod.Graphical);
@@ -184,13 +184,13 @@ namespace Brimeto.Sdk.UI
                 {
                     return;
                 }
-                // The unsnapped position is kept so that w receives both the raw and the snapped
+                // The unsnapped position is kept so that SetSnapData receives both the raw and the snapped
                 // point.
-                Point3D point3D3 = point3D;
-                Point3D point3D4;
-                SnapMode snapMode2;
-                uint num2;
-                if (!this.m_SnapData(point3D, sendingView, point, out point3D4, out snapMode2, out num2) || point3D4.IsUndefined)
+                Point3D unsnappedPoint = point3D;
+                Point3D snappedPoint;
+                SnapMode snapMode;
+                uint snappedEntity;
+                if (!this.SnapData(point3D, sendingView, point, out snappedPoint, out snapMode, out snappedEntity) || snappedPoint.IsUndefined)
                 {
                     return;
                 }
@@ -198,15 +198,15 @@ namespace Brimeto.Sdk.UI
                 // the snapped position.
                 if (this.AdjustByAnchorPoint && this.AnchorPoint != null)
                 {
-                    AdjustedPointMode adjustedPointMode2;
-                    this.m_ClientSupport.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref point3D4, out adjustedPointMode2);
+                    AdjustedPointMode adjustedPointMode;
+                    this.m_ClientSupport.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref snappedPoint, out adjustedPointMode);
                 }
-                IRenderedModel iRenderedModel3 = sendingView as IRenderedModel;
-                if (iRenderedModel3 != null)
+                IRenderedModel renderedModel = sendingView as IRenderedModel;
+                if (renderedModel != null)
                 {
-                    this.m_ID = iRenderedModel3.UniqueId;
+                    this.m_ID = renderedModel.UniqueId;
                 }
-                this.SetSnapData(viewContainer, point3D3, sendingView, point3D4, snapMode2, num2, InputMethod.Graphical);
+                this.SetSnapData(viewContainer, unsnappedPoint, sendingView, snappedPoint, snapMode, snappedEntity, InputMethod.Graphical);
             }
         }
 
@@ -293,7 +293,7 @@ namespace Brimeto.Sdk.UI
         public void DigitizerUp(IViewSupportsCursor digitizerActiveView, DigitizerLocationEventArgs e)
         {
             SnapMode snapMode = SnapMode.Never;
-            uint num = 0;
+            uint snappedEntity = 0;
             // Only releases that include Button1 are treated as point input.
             if ((e.Buttons & DigitizerButtons.Pick) == 0)
             {
@@ -303,13 +303,13 @@ namespace Brimeto.Sdk.UI
             // overridden or configured, is set to AlwaysExecute.
             if (digitizerActiveView == null)
             {
-                bool flag = false;
+                bool alwaysExecuteSnapSet = false;
                 SnapMode[] runningSnapsOverride = this.RunningSnapsOverride;
                 for (int i = 0; i < runningSnapsOverride.Length; i++)
                 {
                     if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)
                     {
-                        flag = true;
+                        alwaysExecuteSnapSet = true;
                         break;
                     }
                 }
@@ -318,11 +318,11 @@ namespace Brimeto.Sdk.UI
                 {
                     if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)
                     {
-                        flag = true;
+                        alwaysExecuteSnapSet = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!alwaysExecuteSnapSet)
                 {
                     return;
                 }
@@ -336,7 +336,7 @@ namespace Brimeto.Sdk.UI
             // Digitizer input is passed on unsnapped: the raw and final positions are identical,
             // snap mode is Never and the index is 0.
             Point3D point3D = locationInView;
-            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, num, InputMethod.Graphical);
+            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, snappedEntity, InputMethod.Graphical);
         }
 
         /// <summary>

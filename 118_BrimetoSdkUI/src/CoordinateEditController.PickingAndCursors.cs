@@ -186,11 +186,11 @@ namespace Brimeto.Sdk.UI
 		{
 			get
 			{
-				return aol;
+				return m_DisplayPointID;
 			}
 			set
 			{
-				aol = value;
+				m_DisplayPointID = value;
 				SetupController();
 				UpdateDisplay();
 			}
@@ -200,11 +200,11 @@ namespace Brimeto.Sdk.UI
 		{
 			get
 			{
-				return aom;
+				return m_ShowElevationIf3D;
 			}
 			set
 			{
-				aom = value;
+				m_ShowElevationIf3D = value;
 			}
 		}
 
@@ -470,7 +470,7 @@ namespace Brimeto.Sdk.UI
 		{
 			add
 			{
-				MouseInViewEventHandler current = an;
+				MouseInViewEventHandler current = m_MouseInViewDown;
 				MouseInViewEventHandler original;
 				do
 				{
@@ -479,13 +479,13 @@ namespace Brimeto.Sdk.UI
 					// field still holds that list; if another thread swapped it meanwhile, retry
 					// against the newer list so no subscription is lost.
 					MouseInViewEventHandler combined = (MouseInViewEventHandler)Delegate.Combine(original, value);
-					current = Interlocked.CompareExchange(ref an, combined, original);
+					current = Interlocked.CompareExchange(ref m_MouseInViewDown, combined, original);
 				}
 				while (current != original);
 			}
 			remove
 			{
-				MouseInViewEventHandler current = an;
+				MouseInViewEventHandler current = m_MouseInViewDown;
 				MouseInViewEventHandler original;
 				do
 				{
@@ -493,7 +493,7 @@ namespace Brimeto.Sdk.UI
 					// Same compare-and-retry loop as add; removing a handler that was never added
 					// leaves the list unchanged, so the exchange succeeds and the loop ends.
 					MouseInViewEventHandler reduced = (MouseInViewEventHandler)Delegate.Remove(original, value);
-					current = Interlocked.CompareExchange(ref an, reduced, original);
+					current = Interlocked.CompareExchange(ref m_MouseInViewDown, reduced, original);
 				}
 				while (current != original);
 			}

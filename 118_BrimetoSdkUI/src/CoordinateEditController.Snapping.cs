@@ -38,7 +38,7 @@ namespace Brimeto.Sdk.UI
         /// picking for the point picker types, then running snaps over the picked entities. A false
         /// return with SnapMode.SmartPick means no point was produced yet.
         /// </summary>
-        private bool m_SnapData(Point3D relatedPoint, IViewSupportsCursor relatedView, Point screenPoint, out Point3D snapPoint, out SnapMode snappingType, out uint entitySerial)
+        private bool SnapData(Point3D relatedPoint, IViewSupportsCursor relatedView, Point screenPoint, out Point3D snapPoint, out SnapMode snappingType, out uint entitySerial)
         {
             bool snappingFound = false;
             // Clears the candidate list so no serials from an earlier click remain if every snap
@@ -113,7 +113,7 @@ namespace Brimeto.Sdk.UI
 			// When several entities overlap under the cursor and choosing among them is enabled, a
 			// selection list is shown instead of snapping. The result arrives later through
 			// SnapCursor_OnItemClicked, so false is returned here with an empty point.
-			if (aol && m_SnappedGraphics.Count > 1)
+			if (m_DisplayPointID && m_SnappedGraphics.Count > 1)
 			{
 				var localEntitySelection = new LocalEntitySelection(relatedView,SnapCursor_OnItemClicked, m_ClientSupport.EntityWrapperFactory);
 				localEntitySelection.ListEntities((uint[])m_SnappedGraphics, screenPoint);
@@ -373,7 +373,7 @@ namespace Brimeto.Sdk.UI
             return modifier(result, CSD, project);
         }
 
-        private bool m_CheckPointIsUDU(IViewSupportsCursor relatedView)
+        private bool CheckPointIsUDU(IViewSupportsCursor relatedView)
 		{
 			return m_CoordinateEditData.CoordinateSystem == CoordSystem.UDU;
 		}
