@@ -40,8 +40,8 @@ namespace Brimeto.Sdk.UI
         private readonly IShowHideMyIcon iconHandler;
         private readonly IClientSupport clientSupport;
         private readonly Subject<ISimpleCursor[]> cursorComponents;
-        private VerticalAngleData k;
-        private DesignerProperties l;
+        private VerticalAngleData verticalAngleData;
+        private DesignerProperties formatProperty;
         private VerticalAngleType displayUnit;
         private bool showPickAperture;
         private bool showCrossHair;
@@ -89,8 +89,8 @@ namespace Brimeto.Sdk.UI
             textBox.OnEnterAction += OnEnterTextBox;
             textBox.OnLeaveAction += OnLeaveTextBox;
 
-            k = new VerticalAngleData(double.NaN);
-            l = new DesignerProperties();
+            verticalAngleData = new VerticalAngleData(double.NaN);
+            formatProperty = new DesignerProperties();
             displayUnit = VerticalAngleType.Unspecified;
             showPickAperture = false;
             showCrossHair = false;
@@ -183,17 +183,17 @@ namespace Brimeto.Sdk.UI
         {
             get
             {
-                return l;
+                return formatProperty;
             }
             set
             {
-                l = value;
+                formatProperty = value;
             }
         }
 
         private void ResetFormatProperty()
         {
-            l = new DesignerProperties();
+            formatProperty = new DesignerProperties();
         }
 
         private Brimeto.Vce.Units.VerticalAngleFormatProperties Format
@@ -202,7 +202,7 @@ namespace Brimeto.Sdk.UI
             {
                 var x = InputProject == null ? new Brimeto.Vce.Units.VerticalAngleFormatProperties() : ((Brimeto.Vce.Units.VerticalAngleFormatProperties)InputProject.Units.VerticalAngle.Properties).Copy();
 
-                l.MergeFormatProperty(x);
+                formatProperty.MergeFormatProperty(x);
 
                 return x;
             }
@@ -350,9 +350,9 @@ namespace Brimeto.Sdk.UI
                                 if (parameter < 0.5)
                                     angle = -angle;
 
-                                k.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Elevation, angle, VerticalAngleType.Zenith);
-                                k.ShowAlternativeText = false;
-                                k.StatusMessage = string.Empty;
+                                verticalAngleData.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Elevation, angle, VerticalAngleType.Zenith);
+                                verticalAngleData.ShowAlternativeText = false;
+                                verticalAngleData.StatusMessage = string.Empty;
                                 UpdateDisplay();
                                 OnValueChanged(new ValueChangedEventArgs(InputMethod.Graphic));
                                 DoAutomaticTab();
@@ -385,9 +385,9 @@ namespace Brimeto.Sdk.UI
 
                 var vec = snappedPosition - AnchorPoint.Position;
 
-                k.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Elevation, vec.Horizon, VerticalAngleType.Zenith);
-                k.ShowAlternativeText = false;
-                k.StatusMessage = string.Empty;
+                verticalAngleData.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Elevation, vec.Horizon, VerticalAngleType.Zenith);
+                verticalAngleData.ShowAlternativeText = false;
+                verticalAngleData.StatusMessage = string.Empty;
                 AutoAnchorPoint = null;
                 UpdateDisplay();
                 OnValueChanged(new ValueChangedEventArgs(InputMethod.Graphic));
@@ -404,9 +404,9 @@ namespace Brimeto.Sdk.UI
 
                 InputMethod = InputMethod.Graphic;
 
-                k.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Elevation, snapDirection.Angle, VerticalAngleType.Zenith);
-                k.ShowAlternativeText = false;
-                k.StatusMessage = string.Empty;
+                verticalAngleData.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Elevation, snapDirection.Angle, VerticalAngleType.Zenith);
+                verticalAngleData.ShowAlternativeText = false;
+                verticalAngleData.StatusMessage = string.Empty;
 
                 AutoAnchorPoint = null;
                 UpdateDisplay();
@@ -463,9 +463,9 @@ namespace Brimeto.Sdk.UI
 
                 if (!double.IsNaN(yValue))
                 {
-                    k.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Percentage, yValue, VerticalAngleType.Zenith);
-                    k.ShowAlternativeText = false;
-                    k.StatusMessage = string.Empty;
+                    verticalAngleData.VerticalAngle = ((Brimeto.Vce.Units.VerticalAngle)InputProject.Units.VerticalAngle).Convert(VerticalAngleType.Percentage, yValue, VerticalAngleType.Zenith);
+                    verticalAngleData.ShowAlternativeText = false;
+                    verticalAngleData.StatusMessage = string.Empty;
 
                     AutoAnchorPoint = null;
                     UpdateDisplay();
@@ -729,7 +729,7 @@ namespace Brimeto.Sdk.UI
                 {
                     SetAngle(snapInfo.VerticalAngle, InputMethod.ContextMenu, snapInfo.Project, cmdUI.ClickWindow);
 
-                    var feedback = new ValueChangedBySnapFeedbackEventArgs(k);
+                    var feedback = new ValueChangedBySnapFeedbackEventArgs(verticalAngleData);
                     OnValueChangedBySnapFeedback(feedback);
 
                     DoAutomaticTab();
@@ -743,7 +743,7 @@ namespace Brimeto.Sdk.UI
             {
                 TextNeedsParsing = true;
                 StatusMessage = string.Empty;
-                k.StatusMessage = string.Empty;
+                verticalAngleData.StatusMessage = string.Empty;
             }
         }
 
@@ -773,11 +773,11 @@ namespace Brimeto.Sdk.UI
         {
             get
             {
-                return k.Reference;
+                return verticalAngleData.Reference;
             }
             set
             {
-                k.Reference = value < 0 ? 360 + value : value;
+                verticalAngleData.Reference = value < 0 ? 360 + value : value;
             }
         }
 
@@ -787,7 +787,7 @@ namespace Brimeto.Sdk.UI
         {
             get
             {
-                var value = k.VerticalAngle - k.Reference;
+                var value = verticalAngleData.VerticalAngle - verticalAngleData.Reference;
                 return value > 180 ? value - 360 : value;
             }
         }
@@ -799,14 +799,14 @@ namespace Brimeto.Sdk.UI
             get
             {
                 SynchronizeTextBox();
-                return k.VerticalAngle;
+                return verticalAngleData.VerticalAngle;
             }
         }
 
         public void Clear()
         {
-            k.VerticalAngle = double.NaN;
-            k.IsValueSet = false;
+            verticalAngleData.VerticalAngle = double.NaN;
+            verticalAngleData.IsValueSet = false;
             ClickLocation = Point3D.Undefined;
             ClickWindow = null;
             SnapUsed = SnapMode.None;
@@ -826,8 +826,8 @@ namespace Brimeto.Sdk.UI
 
         public void SetAngle(double angle, InputMethod inputMethod, IProject inputProject, IViewSupportsCursor view = null)
         {
-            k.VerticalAngle = angle;
-            k.ShowAlternativeText = false;
+            verticalAngleData.VerticalAngle = angle;
+            verticalAngleData.ShowAlternativeText = false;
             InputMethod = inputMethod;
             ClickLocation = Point3D.Undefined;
             ClickWindow = view;
@@ -853,12 +853,12 @@ namespace Brimeto.Sdk.UI
             if (displayUnit != VerticalAngleType.Unspecified)
                 outUnit = displayUnit;
             else
-                outUnit = k.DisplayType;
+                outUnit = verticalAngleData.DisplayType;
 
             if (outUnit == VerticalAngleType.Unspecified)
                 outUnit = VerticalAngleType.Degrees;
 
-            return k.Format(InputProject, Format, outUnit);
+            return verticalAngleData.Format(InputProject, Format, outUnit);
         }
 
         public string IconToolTip
@@ -957,7 +957,7 @@ namespace Brimeto.Sdk.UI
         {
             get
             {
-                return k;
+                return verticalAngleData;
             }
         }
 
@@ -965,15 +965,15 @@ namespace Brimeto.Sdk.UI
         [Browsable(false)]
         public IEmbeddableControlEditData Data
         {
-            get { SynchronizeTextBox(); return (IEmbeddableControlEditData)k.Clone(); }
+            get { SynchronizeTextBox(); return (IEmbeddableControlEditData)verticalAngleData.Clone(); }
             set
             {
                 ClickLocation = Point3D.Undefined;
                 ClickWindow = null;
                 SnapUsed = SnapMode.None;
                 InputMethod = InputMethod.Manual;
-                k = (VerticalAngleData)((VerticalAngleData)value).Clone();
-                ReadOnly = k.IsReadOnly;
+                verticalAngleData = (VerticalAngleData)((VerticalAngleData)value).Clone();
+                ReadOnly = verticalAngleData.IsReadOnly;
 
                 UpdateDisplay();
                 OnValueChanged(new ValueChangedEventArgs(InputMethod.Manual));
@@ -1004,7 +1004,7 @@ namespace Brimeto.Sdk.UI
 
         public void UpdateDisplay()
         {
-            if (k.ProcessError(textBox))
+            if (verticalAngleData.ProcessError(textBox))
                 return;
 
             var txt = textBox.Text;
@@ -1020,7 +1020,7 @@ namespace Brimeto.Sdk.UI
 
                     if ((textBox.Text == txt) == false)
                     {
-                        k.StatusMessage = string.Empty;
+                        verticalAngleData.StatusMessage = string.Empty;
                         StatusMessage = string.Empty;
                         textBox.Text = txt;
                     }
@@ -1049,9 +1049,9 @@ namespace Brimeto.Sdk.UI
 
         public void ParseText()
         {
-            if (k.ShowAlternativeText)
+            if (verticalAngleData.ShowAlternativeText)
             {
-                if (textBox.Text == string.Empty || textBox.Text == k.AlternativeText)
+                if (textBox.Text == string.Empty || textBox.Text == verticalAngleData.AlternativeText)
                 {
                     TextNeedsParsing = false;
                     return;
@@ -1067,19 +1067,19 @@ namespace Brimeto.Sdk.UI
                 if (displayUnit != VerticalAngleType.Unspecified)
                 { newState = displayUnit; }
                 else
-                { newState = k.DisplayType; }
+                { newState = verticalAngleData.DisplayType; }
 
                 if (newState == VerticalAngleType.Unspecified)
                     newState = VerticalAngleType.Degrees;
 
-                k.Parse(InputProject, textBox.Text, newState);
+                verticalAngleData.Parse(InputProject, textBox.Text, newState);
 
                 InputMethod = InputMethod.Keyboard;
                 ClickLocation = Point3D.Undefined;
                 ClickWindow = null;
                 SnapUsed = SnapMode.None;
                 SnappedToEntity = 0U;
-                k.StatusMessage = string.Empty;
+                verticalAngleData.StatusMessage = string.Empty;
                 StatusMessage = string.Empty;
                 UpdateDisplay();
             }
@@ -1277,8 +1277,8 @@ namespace Brimeto.Sdk.UI
 
         private void ShowError(string message)
         {
-            k.InvalidText = textBox.Text;
-            k.StatusMessage = message;
+            verticalAngleData.InvalidText = textBox.Text;
+            verticalAngleData.StatusMessage = message;
             StatusMessage = message;
         }
 
