@@ -143,15 +143,15 @@ namespace Brimeto.Sdk.UI {
 
 			if(OptionsManager.GetBool("Brimeto.Ui.SnapIn.UseDefaults", false)) {
 				// use what the user had selected
-				System.Collections.ArrayList list2 = new System.Collections.ArrayList();
+				System.Collections.ArrayList selectedComputations = new System.Collections.ArrayList();
 				foreach(IComputation computation in list) {
 					if(!OptionsManager.GetBool("Brimeto.Ui.SnapIn.UseDefaults." + computation.ItemText, false)) {
 						// The user did not select this computation so don't add it
 						continue;
 					}
-					list2.Add(computation);
+					selectedComputations.Add(computation);
 				}
-				SetSelectedComputations(list2);
+				SetSelectedComputations(selectedComputations);
 				return;
 			}
 

@@ -157,19 +157,19 @@ namespace Brimeto.Sdk.UI
                     if (m_CoordValues.Contains(UnitsCoordinateType.Easting) && m_CoordValues.Contains(UnitsCoordinateType.Northing))
                     {
                         // local or global
-                        double num = 0.0;
+                        double elevation = 0.0;
                         if (m_CoordValues.Contains(UnitsCoordinateType.Elevation))
                         {
-                            num = (double)m_CoordValues[UnitsCoordinateType.Elevation];
+                            elevation = (double)m_CoordValues[UnitsCoordinateType.Elevation];
                         }
-                        double num2 = 0.0;
+                        double ellipsoidalHeight = 0.0;
                         if (m_CoordValues.Contains(UnitsCoordinateType.GeodeticEllipsoidalHeight))
                         {
-                            num2 = (double)m_CoordValues[UnitsCoordinateType.GeodeticEllipsoidalHeight];
+                            ellipsoidalHeight = (double)m_CoordValues[UnitsCoordinateType.GeodeticEllipsoidalHeight];
                         }
                         // Missing heights go in as 0.0, so a grid pair with no elevation converts
                         // as if at zero height. KeyedIn takes northing before easting.
-                        var keyedIn = new KeyedIn(CoordSystem.Grid, (double)m_CoordValues[UnitsCoordinateType.Northing], (double)m_CoordValues[UnitsCoordinateType.Easting], CoordQuality.Maximum, num, CoordQuality.Maximum, num2, CoordQuality.Maximum, EnabledStatus.Disabled, DateTime.Now);
+                        var keyedIn = new KeyedIn(CoordSystem.Grid, (double)m_CoordValues[UnitsCoordinateType.Northing], (double)m_CoordValues[UnitsCoordinateType.Easting], CoordQuality.Maximum, elevation, CoordQuality.Maximum, ellipsoidalHeight, CoordQuality.Maximum, EnabledStatus.Disabled, DateTime.Now);
                         // The geodetic values are produced in the global or local frame, matching
                         // the current coordinate system.
                         CoordType type = (m_CoordinateSystem == CoordSystem.Global) ? CoordType.LLHGlobal : CoordType.LLHLocal;
@@ -177,18 +177,18 @@ namespace Brimeto.Sdk.UI
                     }
                     else if (m_CoordValues.Contains(UnitsCoordinateType.Station) && m_CoordValues.Contains(UnitsCoordinateType.Offset))
                     {
-                        double num3 = 0.0;
+                        double elevation = 0.0;
                         if (m_CoordValues.Contains(UnitsCoordinateType.Elevation))
                         {
-                            num3 = (double)m_CoordValues[UnitsCoordinateType.Elevation];
+                            elevation = (double)m_CoordValues[UnitsCoordinateType.Elevation];
                         }
                         // The order is station, offset, elevation. Elevation defaults to 0.0 when
                         // absent.
-                        double[] array = new double[]
+                        double[] stationOffsetElevation = new double[]
                         {
-                            (double)m_CoordValues[UnitsCoordinateType.Station], (double)m_CoordValues[UnitsCoordinateType.Offset], num3
+                            (double)m_CoordValues[UnitsCoordinateType.Station], (double)m_CoordValues[UnitsCoordinateType.Offset], elevation
                         };
-                        IResultCoordinate resultCoordinate = CoordinateEditController.ResolveResultCoordinate(array, project);
+                        IResultCoordinate resultCoordinate = CoordinateEditController.ResolveResultCoordinate(stationOffsetElevation, project);
                         // When the station/offset cannot be resolved against the project, no grid
                         // or geodetic values are added.
                         if (resultCoordinate != null)
@@ -206,19 +206,19 @@ namespace Brimeto.Sdk.UI
                     }
                     else if (m_CoordValues.Contains(UnitsCoordinateType.GeodeticLatitude) && m_CoordValues.Contains(UnitsCoordinateType.GeodeticLongitude) && m_CoordinateSystem != CoordSystem.Grid)
                     {
-                        double num4 = 0.0;
+                        double elevation = 0.0;
                         if (m_CoordValues.Contains(UnitsCoordinateType.Elevation))
                         {
-                            num4 = (double)m_CoordValues[UnitsCoordinateType.Elevation];
+                            elevation = (double)m_CoordValues[UnitsCoordinateType.Elevation];
                         }
-                        double num5 = 0.0;
+                        double ellipsoidalHeight = 0.0;
                         if (m_CoordValues.Contains(UnitsCoordinateType.GeodeticEllipsoidalHeight))
                         {
-                            num5 = (double)m_CoordValues[UnitsCoordinateType.GeodeticEllipsoidalHeight];
+                            ellipsoidalHeight = (double)m_CoordValues[UnitsCoordinateType.GeodeticEllipsoidalHeight];
                         }
-                        var keyedIn2 = new KeyedIn(this.m_CoordinateSystem, (double)m_CoordValues[UnitsCoordinateType.GeodeticLatitude], (double)m_CoordValues[UnitsCoordinateType.GeodeticLongitude], CoordQuality.Maximum, num4, CoordQuality.Maximum, num5, CoordQuality.Maximum, EnabledStatus.Disabled, DateTime.Now);
-                        this.ConvertCoordinate(keyedIn2, CoordType.GridNEEHlocal, project);
-                        this.SetGridValues(this.ConvertCoordinate(keyedIn2, CoordType.GridNEEHlocal, project));
+                        var keyedIn = new KeyedIn(this.m_CoordinateSystem, (double)m_CoordValues[UnitsCoordinateType.GeodeticLatitude], (double)m_CoordValues[UnitsCoordinateType.GeodeticLongitude], CoordQuality.Maximum, elevation, CoordQuality.Maximum, ellipsoidalHeight, CoordQuality.Maximum, EnabledStatus.Disabled, DateTime.Now);
+                        this.ConvertCoordinate(keyedIn, CoordType.GridNEEHlocal, project);
+                        this.SetGridValues(this.ConvertCoordinate(keyedIn, CoordType.GridNEEHlocal, project));
                     }
                 }
 

@@ -165,9 +165,9 @@ namespace Brimeto.Sdk.UI
         public static Func<ICommandControlsService, IUIElementAdapter> GetEntityTooltipFunc(this IUIEntityWrapper wrapper, TooltipSize size)
         {
             var description = wrapper.TypeDescription;
-            var str2 = wrapper.Description;
-            if (str2 != null && str2.Length > 0)
-                description = description + ": " + str2;
+            var entityDescription = wrapper.Description;
+            if (entityDescription != null && entityDescription.Length > 0)
+                description = description + ": " + entityDescription;
             description = description.Trim();
 
             if (wrapper.Entity is IViewMember && size == TooltipSize.Normal)

@@ -145,17 +145,16 @@ namespace Brimeto.Sdk.UI
 				}
 				Project project = (Project)((IProjectSite)spacialMemberManagement).HostingProject;
 				IConcordanceAccess concordance = project.Concordance;
-				LocalPickMenuItem[] array = new LocalPickMenuItem[serials.Length];
-				int num2 = 0;
-				uint[] array2 = serials;
-				for (int i = 0; i < array2.Length; i++)
+				LocalPickMenuItem[] menuItems = new LocalPickMenuItem[serials.Length];
+				int itemCount = 0;
+				for (int i = 0; i < serials.Length; i++)
 				{
-					uint num3 = array2[i];
-					ISnapIn snapIn = concordance.Lookup(num3);
+					uint serial = serials[i];
+					ISnapIn snapIn = concordance.Lookup(serial);
 					if (snapIn != null)
 					{
-						IUIEntityWrapper iUIEntityWrapper = entityWrapperFactory.Create(snapIn);
-						StringBuilder stringBuilder = new StringBuilder(iUIEntityWrapper.TypeDescription + " " + iUIEntityWrapper.Description);
+						IUIEntityWrapper entityWrapper = entityWrapperFactory.Create(snapIn);
+						StringBuilder stringBuilder = new StringBuilder(entityWrapper.TypeDescription + " " + entityWrapper.Description);
 						if (snapIn is IViewMember)
 						{
 							_ = (IProjectEntity)snapIn;
@@ -170,27 +169,27 @@ namespace Brimeto.Sdk.UI
 							stringBuilder.Remove(40, stringBuilder.Length - 40);
 							stringBuilder.Append("...");
 						}
-						array[num2++] = new LocalPickMenuItem(stringBuilder.ToString(), messagingView, snapIn.GetType(), num3, OnMenuItemSelected.Invoke, this);
+						menuItems[itemCount++] = new LocalPickMenuItem(stringBuilder.ToString(), messagingView, snapIn.GetType(), serial, OnMenuItemSelected.Invoke, this);
 					}
 				}
-				if (num2 == 0)
+				if (itemCount == 0)
 				{
 					return;
 				}
-				Array.Resize(ref array, num2);
-				Array.Sort(array);
-				int hashCode = array[0].EntityTypeHash;
-				List<IMenuItemController> list = new List<IMenuItemController>();
-				for (int j = 0; j < array.Length; j++)
+				Array.Resize(ref menuItems, itemCount);
+				Array.Sort(menuItems);
+				int hashCode = menuItems[0].EntityTypeHash;
+				List<IMenuItemController> menuItemControllers = new List<IMenuItemController>();
+				for (int j = 0; j < menuItems.Length; j++)
 				{
-					if (array[j].EntityTypeHash != hashCode)
+					if (menuItems[j].EntityTypeHash != hashCode)
 					{
-						list.Add(new MenuItemController(null));
-						hashCode = array[j].EntityTypeHash;
+						menuItemControllers.Add(new MenuItemController(null));
+						hashCode = menuItems[j].EntityTypeHash;
 					}
-					list.Add(array[j]);
+					menuItemControllers.Add(menuItems[j]);
 				}
-				messagingView.CursorDisplayControl.ShowContextMenu(list, pickLocation);
+				messagingView.CursorDisplayControl.ShowContextMenu(menuItemControllers, pickLocation);
 			}
 		}
 	}

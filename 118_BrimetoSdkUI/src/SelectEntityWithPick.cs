@@ -35,10 +35,10 @@ namespace Brimeto.Sdk.UI
             IRenderedModel model = view as IRenderedModel;
             if (model == null)
                 return null;
-            uint num1 = this.GetSnapInFromPick(view, e);
+            uint pickedSerial = this.GetSnapInFromPick(view, e);
             // Zero means nothing suitable lies under the cursor, so ids returned from the pick are
             // nonzero.
-            if (num1 > 0)
+            if (pickedSerial > 0)
             {
                 ISpacialMemberManagement memberManagement = model.ViewContainer as ISpacialMemberManagement;
                 if (memberManagement != null)
@@ -50,7 +50,7 @@ namespace Brimeto.Sdk.UI
                         if (concordance != null)
                         {
                             // Looks the id up again to turn it into the item itself.
-                            snapIn = concordance.Lookup(num1);
+                            snapIn = concordance.Lookup(pickedSerial);
                             return snapIn;
                         }
                     }

@@ -76,11 +76,11 @@ namespace Brimeto.Sdk.UI
             return new[] { "", "" };
 
           Point3D v1, v2, v3;
-          int index1;
+          int vertexIndex;
 
-          surface.GetTriangleVertex(index, 0, out index1, out v1);
-          surface.GetTriangleVertex(index, 1, out index1, out v2);
-          surface.GetTriangleVertex(index, 2, out index1, out v3);
+          surface.GetTriangleVertex(index, 0, out vertexIndex, out v1);
+          surface.GetTriangleVertex(index, 1, out vertexIndex, out v2);
+          surface.GetTriangleVertex(index, 2, out vertexIndex, out v3);
 
           var plane = new Plane3D(ref v1, ref v2, ref v3);
           double tan;
