@@ -14,21 +14,21 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
 {
     public class CoordinateFromAngleDistance : ITransparentCommand<ICoordinateEditControl, IPlatformResponse<Point3D, ICoordinateEditControl>>
     {
-        private readonly IKeyword cfo = new Keyword(StringTable.CoordinateFromAngleDistance_m_Keyword_Angle_Distance.First().ToString(),
+        private readonly IKeyword _keyword = new Keyword(StringTable.CoordinateFromAngleDistance_m_Keyword_Angle_Distance.First().ToString(),
             new string(StringTable.CoordinateFromAngleDistance_m_Keyword_Angle_Distance.Skip(1).ToArray()),
             StringTable.CoordinateFromAngleDistance_m_Keyword_Angle_Distance);
 
-        private readonly IKeyword cfp = new Keyword(StringTable.CoordinateFromAngleDistance_m_PointsKeyword_Points.First().ToString(),
+        private readonly IKeyword _pointsKeyword = new Keyword(StringTable.CoordinateFromAngleDistance_m_PointsKeyword_Points.First().ToString(),
             new string(StringTable.CoordinateFromAngleDistance_m_PointsKeyword_Points.Skip(1).ToArray()),
             StringTable.CoordinateFromAngleDistance_m_PointsKeyword_Points);
 
-        private readonly IKeyword cfq = new Keyword(StringTable.CoordinateFromAngleDistance_m_LineKeyword_Line.First().ToString(),
+        private readonly IKeyword _lineKeyword = new Keyword(StringTable.CoordinateFromAngleDistance_m_LineKeyword_Line.First().ToString(),
             new string(StringTable.CoordinateFromAngleDistance_m_LineKeyword_Line.Skip(1).ToArray()),
             StringTable.CoordinateFromAngleDistance_m_LineKeyword_Line);
 
-        private readonly string cfr = StringTable.CoordinateFromAngleDistance_Caption_Angle_Distance;
+        private readonly string _caption = StringTable.CoordinateFromAngleDistance_Caption_Angle_Distance;
 
-        public string Caption => cfr;
+        public string Caption => _caption;
 
         public async Task<IPlatformResponse<Point3D, ICoordinateEditControl>> GetValue(ICommandLineCommandPlatform platform,
             ICommandLineControl<ICoordinateEditControl> configuredControl,
@@ -112,7 +112,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             }
         }
 
-        public IKeyword Keyword => cfo;
+        public IKeyword Keyword => _keyword;
 
         private async Task<(double angle, Action<IAngularEditControl>, IViewSupportsCursor)> PromptForAngle(ICommandLineCommandPlatform platform,
                                                                                                          ICoordinateEditControl controlControl)
@@ -240,7 +240,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
 
             IPlatformResponse<ISnapIn, ISelectEntityControl> reflineResult = await platform.GetEntityOrKeyword(
                 StringTable.CoordinateFromAngleDistance_GetStartingAngleFromTwoPoints_Pick_a_segment_to_set_reference_line,
-                new IKeywordGroup[] { cfp.ToGroup() },
+                new IKeywordGroup[] { _pointsKeyword.ToGroup() },
                 null,
                 selectEntityControl => selectEntityControl.AddTypeFilter(typeof(IPolyseg)), IsToLineOrPointsKeywordOrAcceptableLineEntity);
 
@@ -284,7 +284,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
                 cursor = reflineResult.Control.PickWindow;
             }
 
-            if (reflineResult.Status == ResponseStatus.Keyword && reflineResult.Keyword.IsEqualTo(cfp))
+            if (reflineResult.Status == ResponseStatus.Keyword && reflineResult.Keyword.IsEqualTo(_pointsKeyword))
             {
                 IPlatformResponse<Point3D, ICoordinateEditControl> firstPoint = await platform.GetCoordinate(
                     StringTable.CoordinateFromAngleDistance_GetStartingAngleFromTwoPoints_Pick_start_point,

@@ -13,15 +13,15 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
         CoordinateFromBearingDistance : ITransparentCommand<ICoordinateEditControl,
             IPlatformResponse<Vce.Geometry.Point3D, ICoordinateEditControl>>
     {
-        private readonly IKeyword cik = new Keyword( "", "", StringTable.CoordinateFromBearingDistance_m_Keyword_Bearing_Distance );
+        private readonly IKeyword _keyword = new Keyword( "", "", StringTable.CoordinateFromBearingDistance_m_Keyword_Bearing_Distance );
 
-        private readonly IKeyword cil = new Keyword("", "", StringTable.CoordinateFromBearingDistance_m_Quad1_NE);
-        private readonly IKeyword cim = new Keyword("", "", StringTable.CoordinateFromBearingDistance_m_Quad2_SE);
-        private readonly IKeyword cin = new Keyword( "", "", StringTable.CoordinateFromBearingDistance_m_Quad3_SW );
-        private readonly IKeyword cio = new Keyword("", "", StringTable.CoordinateFromBearingDistance_m_Quad4_NW);
-        private readonly string cip = StringTable.CoordinateFromBearingDistance_Caption_Angle_Distance;
+        private readonly IKeyword _northEastKeyword = new Keyword("", "", StringTable.CoordinateFromBearingDistance_m_Quad1_NE);
+        private readonly IKeyword _southEastKeyword = new Keyword("", "", StringTable.CoordinateFromBearingDistance_m_Quad2_SE);
+        private readonly IKeyword _southWestKeyword = new Keyword( "", "", StringTable.CoordinateFromBearingDistance_m_Quad3_SW );
+        private readonly IKeyword _northWestKeyword = new Keyword("", "", StringTable.CoordinateFromBearingDistance_m_Quad4_NW);
+        private readonly string _caption = StringTable.CoordinateFromBearingDistance_Caption_Angle_Distance;
 
-        public string Caption => cip;
+        public string Caption => _caption;
 
         public async Task<IPlatformResponse<Vce.Geometry.Point3D, ICoordinateEditControl>> GetValue(
             ICommandLineCommandPlatform platform,
@@ -83,7 +83,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
 
             var response = await platform.GetIntegerOrKeyword(
                 StringTable.CoordinateFromBearingDistance_GetQuadrant_,
-                new KeywordGroup(cil, cim, cin, cio).ToArray(),
+                new KeywordGroup(_northEastKeyword, _southEastKeyword, _southWestKeyword, _northWestKeyword).ToArray(),
                 null,
                 control =>
                 {
@@ -136,27 +136,27 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             return false;
         }
 
-        private void SetGetAngleProperties(IAngularEditControl a, DirectionDistanceData data)
+        private void SetGetAngleProperties(IAngularEditControl control, DirectionDistanceData data)
         {
-            a.ProjectionPlaneTransform_Input = true;
-            a.LockedCoordinateSystem = data.AnchorPoint.CoordinateSystem;
-            a.LockedUCS = data.AnchorPoint.SendingView?.UCSToWorld;
-            a.AnchorPoint = data.AnchorPoint;
-            a.FormatProperty.DisplayedAngularStyle = DisplayedAngleStyle.DDMMSSSS;
-            var arcStart = GetArcStart(a, data);
-            a.ArcSegmentStart = arcStart;
-            a.ZeroDirection = new Vce.Geometry.Vector3D(a.AnchorPoint.Position, arcStart);
-            a.MaxAngle = 360;
-            a.MinAngle = 0;
-            a.InvertSurveyPolarity = data.Quadrant == 2 || data.Quadrant == 4;
-            a.ValidateMouseInputFunc = viewSupportingCursor =>
-                Vce.Geometry.Matrix4D.Equals(a.LockedUCS, viewSupportingCursor.UCSToWorld);
+            control.ProjectionPlaneTransform_Input = true;
+            control.LockedCoordinateSystem = data.AnchorPoint.CoordinateSystem;
+            control.LockedUCS = data.AnchorPoint.SendingView?.UCSToWorld;
+            control.AnchorPoint = data.AnchorPoint;
+            control.FormatProperty.DisplayedAngularStyle = DisplayedAngleStyle.DDMMSSSS;
+            var arcStart = GetArcStart(control, data);
+            control.ArcSegmentStart = arcStart;
+            control.ZeroDirection = new Vce.Geometry.Vector3D(control.AnchorPoint.Position, arcStart);
+            control.MaxAngle = 360;
+            control.MinAngle = 0;
+            control.InvertSurveyPolarity = data.Quadrant == 2 || data.Quadrant == 4;
+            control.ValidateMouseInputFunc = viewSupportingCursor =>
+                Vce.Geometry.Matrix4D.Equals(control.LockedUCS, viewSupportingCursor.UCSToWorld);
         }
 
-        private Vce.Geometry.Point3D GetArcStart(IAngularEditControl a, DirectionDistanceData data)
+        private Vce.Geometry.Point3D GetArcStart(IAngularEditControl control, DirectionDistanceData data)
         {
             Vce.Geometry.Point3D startInUCS;
-            var ucs = a.GetUCS();
+            var ucs = control.GetUCS();
             if (data.Quadrant == 4 || data.Quadrant == 1)
             {
                 startInUCS = ucs == null
@@ -175,7 +175,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             return startInUCS;
         }
 
-        public IKeyword Keyword => cik;
+        public IKeyword Keyword => _keyword;
 
         private async Task<bool> GetDistance(
             DirectionDistanceData data,
@@ -200,14 +200,14 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
             return true;
         }
 
-        private void SetGetDistanceProperties(IDistanceEditControl a, DirectionDistanceData data)
+        private void SetGetDistanceProperties(IDistanceEditControl control, DirectionDistanceData data)
         {
-            a.ProjectionPlaneTransform_Input = true;
-            a.LockedCoordinateSystem = data.AnchorPoint.CoordinateSystem;
-            a.LockedUCS = data.AnchorPoint.SendingView?.UCSToWorld;
-            a.AnchorPoint = data.AnchorPoint;
-            a.ValidateMouseInputFunc = viewSupportingCursor =>
-                Vce.Geometry.Matrix4D.Equals(a.LockedUCS, viewSupportingCursor.UCSToWorld);
+            control.ProjectionPlaneTransform_Input = true;
+            control.LockedCoordinateSystem = data.AnchorPoint.CoordinateSystem;
+            control.LockedUCS = data.AnchorPoint.SendingView?.UCSToWorld;
+            control.AnchorPoint = data.AnchorPoint;
+            control.ValidateMouseInputFunc = viewSupportingCursor =>
+                Vce.Geometry.Matrix4D.Equals(control.LockedUCS, viewSupportingCursor.UCSToWorld);
         }
     }
 }

@@ -80,13 +80,13 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
                 }
                 else
                 {
-                    CoordinateData result1;
+                    CoordinateData coordinateData;
 
-                    result1 = new CoordinateData(CoordSystem.PerProject);
-                    result1.Height1 = 0;
-                    result1.Planar2 = longitudeResponse.Control.GetCoordinateValue(CoordinateType.GridNorthing);
-                    result1.Planar1 = response.Control.GetCoordinateValue(CoordinateType.LatitudeLongitude);
-                    result1.Height2 = 0;
+                    coordinateData = new CoordinateData(CoordSystem.PerProject);
+                    coordinateData.Height1 = 0;
+                    coordinateData.Planar2 = longitudeResponse.Control.GetCoordinateValue(CoordinateType.GridNorthing);
+                    coordinateData.Planar1 = response.Control.GetCoordinateValue(CoordinateType.LatitudeLongitude);
+                    coordinateData.Height2 = 0;
 
                     inputCsd = CoordinateSystemDefinition.CSDContainer
                         .ProvideCSDContainer(platform.ClientSupport.InputSettings.AssumedProject)
@@ -94,7 +94,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
 
                     try
                     {                            
-                        result1 = result1.Transform(inputCsd, CoordSystem.Grid);
+                        coordinateData = coordinateData.Transform(inputCsd, CoordSystem.Grid);
                     }
                     catch (Exception ex)
                     {
@@ -108,7 +108,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
                     }
 
                     configuredControl.Control.SetCoordinate(
-                        new Point3D(result1.Planar2, result1.Planar1, result1.Elevation), 
+                        new Point3D(coordinateData.Planar2, coordinateData.Planar1, coordinateData.Elevation), 
                         platform.ClientSupport.InputSettings.AssumedProject, InputMethod.Keyboard,
                         configuredControl.Control.LockedCoordinateSystem,
                         (IViewSupportsCursor)null);
@@ -136,9 +136,9 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine.TransparentCommands
         /// <summary>
         /// This is the specific keyword that can preempt this transparent command in a properly constructed command line session.
         /// </summary>
-        public IKeyword Keyword => _k;
+        public IKeyword Keyword => _keyword;
 
-        private readonly IKeyword _k = new Keyword("Lat/Long", "latlong",
+        private readonly IKeyword _keyword = new Keyword("Lat/Long", "latlong",
             StringTable.CoordinateFromLatitudeLongitude_m_Keyword_Lat_Long);
 
         private readonly string _caption = StringTable.CoordinateFromLatitudeLongitude_Caption_Lat_Long;
