@@ -32,13 +32,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
         public async Task<object> Execute(ICommandLineCommandPlatform platform, IPlatformActionObserver observer)
         {
             Action action = null;
-            var platform2 = platform as ICommandLineCommandPlatform;
-            if (platform2.ClientSupport.InputSettings.AssumedProject == null)
+            if (platform.ClientSupport.InputSettings.AssumedProject == null)
             {
-                platform2.WriteToConsole(StringTable.ScaleObjects_Execute_Project_required_to_scale_objects);
+                platform.WriteToConsole(StringTable.ScaleObjects_Execute_Project_required_to_scale_objects);
                 return null;
             }
-            IProject assumedProject = platform2.ClientSupport.InputSettings.AssumedProject;
+            IProject assumedProject = platform.ClientSupport.InputSettings.AssumedProject;
             List<uint> serials = new List<uint>();
             try
             {
@@ -46,12 +45,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 ICoordinateSystemDefinition targetCoordinateSystem = null;
                 void setCoordinateSystem(ICoordinateSystemDefinition a) => targetCoordinateSystem = a;
 
-                if (!platform2.ClientSupport.GlobalSelection.SelectedMembers.Empty)
+                if (!platform.ClientSupport.GlobalSelection.SelectedMembers.Empty)
                 {
-                    foreach (ISnapIn item in platform2.ClientSupport.GlobalSelection.SelectedMembers)
+                    foreach (ISnapIn item in platform.ClientSupport.GlobalSelection.SelectedMembers)
                     {
-                        IRepresentGraphically obj = item as IRepresentGraphically;
-                        if (obj != null && obj.CanTransform && EditLockingManager.GetAllLocks(assumedProject, item).IsEmpty)
+                        IRepresentGraphically graphicEntity = item as IRepresentGraphically;
+                        if (graphicEntity != null && graphicEntity.CanTransform && EditLockingManager.GetAllLocks(assumedProject, item).IsEmpty)
                         {
                             ICoordinateSystemDefinition coordinateSystemDefinition = item.GetCoordinateSystemDefinition();
                             if (coordinateSystemDefinition != null)
@@ -70,15 +69,15 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
                 if (!entitiesToScale.Any())
                 {
-                    entitiesToScale = await ScaleObjects.SelectObjectsToScale(platform2, setCoordinateSystem);
+                    entitiesToScale = await ScaleObjects.SelectObjectsToScale(platform, setCoordinateSystem);
                 }
                 if (entitiesToScale == null || !entitiesToScale.Any())
                 {
                     return serials;
                 }
-                if (platform2.ClientSupport.ModelEvents.EntityDeletedObservable != null)
+                if (platform.ClientSupport.ModelEvents.EntityDeletedObservable != null)
                 {
-                    action = (Action)Delegate.Combine(action, new Action(platform2.ClientSupport.ModelEvents.EntityDeletedObservable.Subscribe(delegate (EntityEventArgs a)
+                    action = (Action)Delegate.Combine(action, new Action(platform.ClientSupport.ModelEvents.EntityDeletedObservable.Subscribe(delegate (EntityEventArgs a)
                     {
                         ISnapIn n = entitiesToScale.FirstOrDefault((ISnapIn m) => m.SerialNumber == a.EntitySerialNumber);
                         if (n != null)
@@ -87,24 +86,24 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                         }
                         if (!entitiesToScale.Any())
                         {
-                            platform2.CancelCurrentInput();
+                            platform.CancelCurrentInput();
                         }
                     }).Dispose));
                 }
                 Matrix4D resultUcs = null;
                 void setUcs(Matrix4D a) => resultUcs = a;
-                Point3D coordinateFrom = await ScaleObjects.GetCoordinateFrom(platform2, targetCoordinateSystem, setCoordinateSystem, setUcs);
+                Point3D coordinateFrom = await ScaleObjects.GetCoordinateFrom(platform, targetCoordinateSystem, setCoordinateSystem, setUcs);
                 if (coordinateFrom.IsUndefined)
                 {
                     return serials;
                 }
-                double defaultHorizontalScale = platform2.ClientSupport.CommandSettings.GetDouble(b.k("", 61940), double.NaN);
-                double horizontalXScale = await ScaleObjects.GetScale(platform2, StringTable.CommandLine_ScaleObjects_Prompt_InputScaleX, defaultHorizontalScale);
+                double defaultHorizontalScale = platform.ClientSupport.CommandSettings.GetDouble(b.k("", 61940), double.NaN);
+                double horizontalXScale = await ScaleObjects.GetScale(platform, StringTable.CommandLine_ScaleObjects_Prompt_InputScaleX, defaultHorizontalScale);
                 if (double.IsNaN(horizontalXScale))
                 {
                     return serials;
                 }
-                double horizontalYScale = await ScaleObjects.GetScale(platform2, StringTable.CommandLine_ScaleObjects_Prompt_InputScaleY, horizontalXScale);
+                double horizontalYScale = await ScaleObjects.GetScale(platform, StringTable.CommandLine_ScaleObjects_Prompt_InputScaleY, horizontalXScale);
                 if (double.IsNaN(horizontalYScale))
                 {
                     return serials;
@@ -112,7 +111,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 double verticalScale = 1.0;
                 if (!entitiesToScale.Any((ISnapIn x) => CommandHelper.IsSheetViewEntity(x)))
                 {
-                    verticalScale = await ScaleObjects.GetScale(platform2, StringTable.CommandLine_ScaleObjects_Prompt_InputVerticalScale, 1.0);
+                    verticalScale = await ScaleObjects.GetScale(platform, StringTable.CommandLine_ScaleObjects_Prompt_InputVerticalScale, 1.0);
                     if (double.IsNaN(verticalScale))
                     {
                         return serials;
@@ -121,7 +120,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 double baseElevation = 0.0;
                 if (Math.Abs(verticalScale - 1.0) > 0.001)
                 {
-                    baseElevation = await ScaleObjects.GetBaseElevation(platform2, resultUcs);
+                    baseElevation = await ScaleObjects.GetBaseElevation(platform, resultUcs);
                     if (double.IsNaN(baseElevation))
                     {
                         return serials;
@@ -129,12 +128,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
                 observer.OnNext(delegate
                 {
-                    uint[] scaledSerials = ScaleObjects.ChangeObjectsScale(entitiesToScale, targetCoordinateSystem, resultUcs, coordinateFrom, horizontalXScale, horizontalYScale, baseElevation, verticalScale, (string str) => platform2.WriteToConsole(str));
+                    uint[] scaledSerials = ScaleObjects.ChangeObjectsScale(entitiesToScale, targetCoordinateSystem, resultUcs, coordinateFrom, horizontalXScale, horizontalYScale, baseElevation, verticalScale, (string str) => platform.WriteToConsole(str));
                     foreach (uint serial in scaledSerials)
                     {
                         serials.EnsureAdded(serial);
                     }
-                    platform2.ClientSupport.CommandSettings.SetDouble(b.k("", 63054), horizontalXScale);
+                    platform.ClientSupport.CommandSettings.SetDouble(b.k("", 63054), horizontalXScale);
                 });
             }
             catch (Exception)
@@ -142,11 +141,9 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             }
             finally
             {
-                Action action3 = action;
-                bool flag13 = action3 != null;
-                if (flag13)
+                if (action != null)
                 {
-                    action3();
+                    action();
                 }
             }
             return serials.ToArray();
@@ -169,18 +166,15 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 {
                     while (enumerator.MoveNext())
                     {
-                        IRepresentGraphically obj = enumerator.Current as IRepresentGraphically;
-                        bool flag = obj == null;
-                        if (!flag)
+                        IRepresentGraphically graphicEntity = enumerator.Current as IRepresentGraphically;
+                        if (graphicEntity != null)
                         {
-                            bool canTransform = obj.CanTransform;
+                            bool canTransform = graphicEntity.CanTransform;
                             if (canTransform)
                             {
-                                bool flag2 = EditLockingManager.GetAllLocks(project, (ISnapIn)obj).IsEmpty;
-                                if (flag2)
+                                if (EditLockingManager.GetAllLocks(project, (ISnapIn)graphicEntity).IsEmpty)
                                 {
-                                    bool flag3 = a?.LastPickedCoordinateSystemDefinition != null;
-                                    if (flag3)
+                                    if (a?.LastPickedCoordinateSystemDefinition != null)
                                     {
                                         setCoordinateSystem(a.LastPickedCoordinateSystemDefinition);
                                     }
@@ -192,60 +186,54 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
                 finally
                 {
-                    IDisposable exActions = enumerator as IDisposable;
-                    bool flag4 = exActions != null;
-                    if (flag4)
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
                     {
-                        exActions.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 return false;
             }, null, true);
-            IPlatformResponse<ICollectionOfEntities, IMemberSelectionControl> platformResponse2 = platformResponse;
             ICollectionOfEntities value;
-            bool flag5 = platformResponse2.Status == PlatformResponseStatus.Cancelled;
             List<ISnapIn> result;
-            if (flag5)
+            if (platformResponse.Status == PlatformResponseStatus.Cancelled)
             {
                 result = null;
             }
             else
             {
-                bool flag6 = platformResponse2.Status == PlatformResponseStatus.Success;
-                if (!flag6)
+                if (platformResponse.Status != PlatformResponseStatus.Success)
                 {
                     throw new Exception(b.k("", 59989));
                 }
-                value = platformResponse2.Value;
-                List<ISnapIn> list = new List<ISnapIn>();
-                IEnumerator enumerator2 = value.GetEnumerator();
+                value = platformResponse.Value;
+                List<ISnapIn> entitiesToScale = new List<ISnapIn>();
+                IEnumerator selectionEnumerator = value.GetEnumerator();
                 try
                 {
-                    while (enumerator2.MoveNext())
+                    while (selectionEnumerator.MoveNext())
                     {
-                        ISnapIn element = (ISnapIn)enumerator2.Current;
-                        IRepresentGraphically obj2 = element as IRepresentGraphically;
-                        bool flag7 = obj2 != null;
-                        if (flag7)
+                        ISnapIn element = (ISnapIn)selectionEnumerator.Current;
+                        IRepresentGraphically graphicEntity = element as IRepresentGraphically;
+                        if (graphicEntity != null)
                         {
-                            bool canTransform2 = obj2.CanTransform;
-                            if (canTransform2)
+                            bool canTransform = graphicEntity.CanTransform;
+                            if (canTransform)
                             {
-                                list.Add(element);
+                                entitiesToScale.Add(element);
                             }
                         }
                     }
                 }
                 finally
                 {
-                    IDisposable exActions2 = enumerator2 as IDisposable;
-                    bool flag8 = exActions2 != null;
-                    if (flag8)
+                    IDisposable disposable = selectionEnumerator as IDisposable;
+                    if (disposable != null)
                     {
-                        exActions2.Dispose();
+                        disposable.Dispose();
                     }
                 }
-                result = list;
+                result = entitiesToScale;
             }
             return result;
         }
@@ -257,21 +245,18 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 a.LockedCoordinateSystem = targetCoordinateSystem;
             }, delegate (ICoordinateEditControl a)
             {
-                bool flag = a.Coordinate.Dimensions < 2;
                 bool isValid;
-                if (flag)
+                if (a.Coordinate.Dimensions < 2)
                 {
                     isValid = false;
                 }
                 else
                 {
-                    bool flag2 = targetCoordinateSystem == null && a.ResultCoordinateSystem != null;
-                    if (flag2)
+                    if (targetCoordinateSystem == null && a.ResultCoordinateSystem != null)
                     {
                         setCoordinateSystem(a.ResultCoordinateSystem);
                     }
-                    bool flag3 = a.ResultUCS != null;
-                    if (flag3)
+                    if (a.ResultUCS != null)
                     {
                         setUcs(a.ResultUCS);
                     }
@@ -279,21 +264,18 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
                 return isValid;
             }, null);
-            IPlatformResponse<Point3D, ICoordinateEditControl> platformResponse2 = platformResponse;
             Point3D result;
-            bool flag4 = platformResponse2.Status == PlatformResponseStatus.Cancelled;
-            if (flag4)
+            if (platformResponse.Status == PlatformResponseStatus.Cancelled)
             {
                 result = Point3D.Undefined;
             }
             else
             {
-                bool flag5 = platformResponse2.Status == PlatformResponseStatus.Success;
-                if (!flag5)
+                if (platformResponse.Status != PlatformResponseStatus.Success)
                 {
                     throw new Exception(b.k("", 60083));
                 }
-                result = platformResponse2.Value;
+                result = platformResponse.Value;
             }
             return result;
         }
@@ -305,8 +287,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 return double.NaN;
             }
             IPlatformResponse<double, INumericEditControl> platformResponse = null;
-            bool flag = double.IsNaN(defaultValue);
-            if (flag)
+            if (double.IsNaN(defaultValue))
             {
                 platformResponse = await platform.GetDouble(prompt, null, (INumericEditControl control) => !double.IsNaN(control.Value) && control.Value > 0.0);
             }
@@ -314,21 +295,18 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             {
                 platformResponse = await platform.GetDoubleOrDefaultDouble(prompt, defaultValue, null, (INumericEditControl control) => !double.IsNaN(control.Value) && control.Value > 0.0);
             }
-            IPlatformResponse<double, INumericEditControl> platformResponse2 = platformResponse;
             double result;
-            bool flag2 = platformResponse2.Status == PlatformResponseStatus.Cancelled;
-            if (flag2)
+            if (platformResponse.Status == PlatformResponseStatus.Cancelled)
             {
                 result = double.NaN;
             }
             else
             {
-                bool flag3 = platformResponse2.Status == PlatformResponseStatus.Success;
-                if (!flag3)
+                if (platformResponse.Status != PlatformResponseStatus.Success)
                 {
                     throw new Exception(b.k("", 58578));
                 }
-                result = platformResponse2.Value;
+                result = platformResponse.Value;
             }
             return result;
         }
@@ -343,75 +321,63 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             {
                 ((IAllowCoordinateMouseInput)a).LockedUCS = ucsMatrix;
             }, (IElevationEditControl control) => !double.IsNaN(control.Elevation), null);
-            IPlatformResponse<double, IElevationEditControl> platformResponse2 = platformResponse;
             double result;
-            bool flag = platformResponse2.Status == PlatformResponseStatus.Cancelled;
-            if (flag)
+            if (platformResponse.Status == PlatformResponseStatus.Cancelled)
             {
                 result = double.NaN;
             }
             else
             {
-                bool flag2 = platformResponse2.Status == PlatformResponseStatus.Success;
-                if (!flag2)
+                if (platformResponse.Status != PlatformResponseStatus.Success)
                 {
                     throw new Exception(b.k("", 58785));
                 }
-                result = platformResponse2.Value;
+                result = platformResponse.Value;
             }
             return result;
         }
 
         public static uint[] ChangeObjectsScale(List<ISnapIn> entitiesToScale, ICoordinateSystemDefinition csd, Matrix4D resultUcs, Point3D coordinateFrom, double horizontalXScale, double horizontalYScale, double baseElevation, double verticalScale, Action<string> writeError)
         {
-            List<uint> list = new List<uint>();
-            bool flag = csd == null;
-            if (flag)
+            List<uint> scaledSerials = new List<uint>();
+            if (csd == null)
             {
                 csd = entitiesToScale.First().GetCoordinateSystemDefinition();
             }
-            bool flag2 = csd == null;
             uint[] result;
-            if (flag2)
+            if (csd == null)
             {
-                result = list.ToArray();
+                result = scaledSerials.ToArray();
             }
             else
             {
                 entitiesToScale = entitiesToScale.Where((ISnapIn a) => (a.GetCoordinateSystemDefinition()?.ContainerSerial ?? 0) == csd.ContainerSerial).ToList();
-                bool flag3 = !entitiesToScale.Any();
-                if (flag3)
+                if (!entitiesToScale.Any())
                 {
-                    Action<string> action = writeError;
-                    bool flag4 = action != null;
-                    if (flag4)
+                    if (writeError != null)
                     {
-                        action(StringTable.DivideLine_Execute_NoObjectsChanged);
+                        writeError(StringTable.DivideLine_Execute_NoObjectsChanged);
                     }
-                    result = list.ToArray();
+                    result = scaledSerials.ToArray();
                 }
                 else
                 {
-                    bool flag5 = double.IsNaN(horizontalYScale);
-                    if (flag5)
+                    if (double.IsNaN(horizontalYScale))
                     {
                         horizontalYScale = horizontalXScale;
                     }
-                    bool flag6 = csd.CSType == CoordinateSystemtype.EarthCenteredEarthFixed || csd.CSType == CoordinateSystemtype.Local;
-                    bool flag7 = double.IsNaN(verticalScale);
-                    if (flag7)
+                    bool isEarthCenteredOrLocal = csd.CSType == CoordinateSystemtype.EarthCenteredEarthFixed || csd.CSType == CoordinateSystemtype.Local;
+                    if (double.IsNaN(verticalScale))
                     {
                         verticalScale = 1.0;
                     }
-                    bool flag8 = double.IsNaN(baseElevation);
-                    if (flag8)
+                    if (double.IsNaN(baseElevation))
                     {
                         coordinateFrom.Z = 0.0;
                     }
                     else
                     {
-                        bool flag9 = flag6;
-                        if (flag9)
+                        if (isEarthCenteredOrLocal)
                         {
                             coordinateFrom.Z = baseElevation;
                         }
@@ -422,41 +388,38 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                             coordinateFrom.Z = 0.0;
                         }
                     }
-                    Matrix4D matrix4D = Matrix4D.BuildTransformMatrix(coordinateFrom, coordinateFrom, 0.0, horizontalXScale, horizontalYScale, verticalScale);
+                    Matrix4D transformMatrix = Matrix4D.BuildTransformMatrix(coordinateFrom, coordinateFrom, 0.0, horizontalXScale, horizontalYScale, verticalScale);
                     Matrix4D inverseMatrix = null;
-                    bool flag10 = resultUcs != null && !resultUcs.IsIdentity;
-                    if (flag10)
+                    if (resultUcs != null && !resultUcs.IsIdentity)
                     {
                         Point3D coordinateTo = new Point3D(0.0, 0.0, double.IsNaN(baseElevation) ? 0.0 : baseElevation);
-                        matrix4D = Matrix4D.BuildTransformMatrix(coordinateTo, coordinateTo, 0.0, horizontalXScale, horizontalYScale, verticalScale);
-                        Matrix4D matrix4D2 = UCSHelper.MakeNormalColinearMatrix(resultUcs);
-                        matrix4D2.TranslateX = coordinateFrom.X;
-                        matrix4D2.TranslateY = coordinateFrom.Y;
-                        matrix4D2.TranslateZ = coordinateFrom.Z;
-                        inverseMatrix = matrix4D2;
-                        matrix4D = (Matrix4D.Inverse_Full(matrix4D2) * matrix4D) * matrix4D2;
+                        transformMatrix = Matrix4D.BuildTransformMatrix(coordinateTo, coordinateTo, 0.0, horizontalXScale, horizontalYScale, verticalScale);
+                        Matrix4D ucsMatrix = UCSHelper.MakeNormalColinearMatrix(resultUcs);
+                        ucsMatrix.TranslateX = coordinateFrom.X;
+                        ucsMatrix.TranslateY = coordinateFrom.Y;
+                        ucsMatrix.TranslateZ = coordinateFrom.Z;
+                        inverseMatrix = ucsMatrix;
+                        transformMatrix = (Matrix4D.Inverse_Full(ucsMatrix) * transformMatrix) * ucsMatrix;
                     }
-                    TransformData transformData = new TransformData(matrix4D, inverseMatrix);
+                    TransformData transformData = new TransformData(transformMatrix, inverseMatrix);
                     IEnumerable<uint> selectedEntitySerials = from x in entitiesToScale select x.SerialNumber;
                     using (IEnumerator<ISnapIn> enumerator = entitiesToScale.GetEnumerator())
                     {
                         while (enumerator.MoveNext())
                         {
                             ISnapIn element = enumerator.Current;
-                            IRepresentGraphically obj = element as IRepresentGraphically;
-                            bool flag11 = obj != null;
-                            if (flag11)
+                            IRepresentGraphically graphicEntity = element as IRepresentGraphically;
+                            if (graphicEntity != null)
                             {
-                                bool flag12 = MoveObjectsCommandHelper.NeedToTransform(selectedEntitySerials, element);
-                                if (flag12)
+                                if (MoveObjectsCommandHelper.NeedToTransform(selectedEntitySerials, element))
                                 {
-                                    obj.Transform(transformData);
-                                    list.Add(((IUnique)element).SerialNumber);
+                                    graphicEntity.Transform(transformData);
+                                    scaledSerials.Add(((IUnique)element).SerialNumber);
                                 }
                             }
                         }
                     }
-                    result = list.ToArray();
+                    result = scaledSerials.ToArray();
                 }
             }
             return result;
