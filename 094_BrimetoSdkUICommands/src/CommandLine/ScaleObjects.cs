@@ -108,10 +108,10 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 {
                     return serials;
                 }
-                double verticalScale = 1.0;
+                double verticalScale = defaultScale;
                 if (!entitiesToScale.Any((ISnapIn x) => CommandHelper.IsSheetViewEntity(x)))
                 {
-                    verticalScale = await ScaleObjects.GetScale(platform, StringTable.CommandLine_ScaleObjects_Prompt_InputVerticalScale, 1.0);
+                    verticalScale = await ScaleObjects.GetScale(platform, StringTable.CommandLine_ScaleObjects_Prompt_InputVerticalScale, defaultScale);
                     if (double.IsNaN(verticalScale))
                     {
                         return serials;
@@ -369,7 +369,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                     bool isEarthCenteredOrLocal = csd.CSType == CoordinateSystemtype.EarthCenteredEarthFixed || csd.CSType == CoordinateSystemtype.Local;
                     if (double.IsNaN(verticalScale))
                     {
-                        verticalScale = 1.0;
+                        verticalScale = defaultScale;
                     }
                     if (double.IsNaN(baseElevation))
                     {
