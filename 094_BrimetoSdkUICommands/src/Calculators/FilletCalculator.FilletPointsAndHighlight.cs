@@ -222,12 +222,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 						Segment firstSegment = polySeg1.FirstSegment;
 						while (firstSegment != null)
 						{
-							IHighlightBag highlightBag = bag;
-							Segment segment = firstSegment;
-							Int32 num = (filletingData.StartPoint.IsUndefined ? uncalcColor : calcedColor).ToArgb();
-							Int32 mode = highlightMode;
-							Matrix4D transform = matrix4D;
-							FilletChamferCommonCalculator.HighlightSegment(highlightBag, segment, num, mode, transform);
+							FilletChamferCommonCalculator.HighlightSegment(bag, firstSegment, (filletingData.StartPoint.IsUndefined ? uncalcColor : calcedColor).ToArgb(), highlightMode, matrix4D);
 							firstSegment = polySeg1.Next(firstSegment);
 						}
 					}
@@ -236,12 +231,7 @@ namespace Brimeto.Sdk.UI.Commands.Calculators
 						Segment firstSegment = polySeg2.FirstSegment;
 						while (firstSegment != null)
 						{
-							IHighlightBag highlightBag = bag;
-							Segment segment = firstSegment;
-							Int32 num = (filletingData.StartPoint.IsUndefined ? uncalcColor : calcedColor).ToArgb();
-							Int32 mode = highlightMode;
-							Matrix4D transform = matrix4D;
-							FilletChamferCommonCalculator.HighlightSegment(highlightBag, segment, num, mode, transform);
+							FilletChamferCommonCalculator.HighlightSegment(bag, firstSegment, (filletingData.StartPoint.IsUndefined ? uncalcColor : calcedColor).ToArgb(), highlightMode, matrix4D);
 							firstSegment = polySeg2.Next(firstSegment);
 						}
 					}
