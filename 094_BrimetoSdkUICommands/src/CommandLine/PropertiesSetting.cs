@@ -170,21 +170,21 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
         void SaveUnusedAttributes(ICommandSettings settings, string key)
         {
-            foreach ((uint item1, bool item2) in from x in FeatureAttributes
+            foreach ((uint attributeSerial, bool isUsed) in from x in FeatureAttributes
                                                  select (((IUnique)x.Key.Definition).SerialNumber, x.Value))
             {
-                if (item2)
-                    unusedAttributeSerials.Remove(item1);
-                else if (!unusedAttributeSerials.Any(serial => serial == item1))
-                    unusedAttributeSerials.Add(item1);
+                if (isUsed)
+                    unusedAttributeSerials.Remove(attributeSerial);
+                else if (!unusedAttributeSerials.Any(serial => serial == attributeSerial))
+                    unusedAttributeSerials.Add(attributeSerial);
             }
             if (!unusedAttributeSerials.Any())
                 return;
 
-            string str = string.Empty;
-            foreach (uint num in unusedAttributeSerials)
-                str = str + num + ".";
-            settings.SetString(key, str);
+            string serialsText = string.Empty;
+            foreach (uint unusedSerial in unusedAttributeSerials)
+                serialsText = serialsText + unusedSerial + ".";
+            settings.SetString(key, serialsText);
         }
         /// <summary>
         /// Sets the entity, SelectSimilarCmd, MatchPropertiesCmd use.
@@ -197,14 +197,14 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
         /// <param name="selectMode">If true, the SelectSimilarCmd sends this setting.</param>
         public void SetEntity(ISnapIn entity, bool selectMode)
         {
-            foreach ((uint item1, bool item2) in
+            foreach ((uint attributeSerial, bool isUsed) in
                 from x in FeatureAttributes
                 select (((IUnique)x.Key.Definition).SerialNumber, x.Value))
             {
-                if (item2)
-                    unusedAttributeSerials.Remove(item1);
-                else if (!unusedAttributeSerials.Any(a => a == item1))
-                    unusedAttributeSerials.Add(item1);
+                if (isUsed)
+                    unusedAttributeSerials.Remove(attributeSerial);
+                else if (!unusedAttributeSerials.Any(a => a == attributeSerial))
+                    unusedAttributeSerials.Add(attributeSerial);
             }
             FeatureAttributes.Clear();
 
@@ -215,7 +215,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 return;
             }
 
-            bool flag = EntityType != null && PropertiesCanUse == PropertiesToMatch;
+            bool matchedAllProperties = EntityType != null && PropertiesCanUse == PropertiesToMatch;
             EntityType = entity.GetType();
             PropertiesToMatch = AllProperties & ~(PropertiesCanUse & ~PropertiesToMatch);
             PropertiesCanUse = 0;
@@ -226,7 +226,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
             }
             PropertiesToMatch &= PropertiesCanUse;
 
-            if (flag || PropertiesToMatch == 0)
+            if (matchedAllProperties || PropertiesToMatch == 0)
                 PropertiesToMatch = PropertiesCanUse;
 
             if (CanUse(PropertyItem.FeatureAttributes) && PropertiesHelper.GetProperty(InvariantFieldIds.FeatureAttribute, entity, EntityType) is List<IAttributeBase> attrs)
