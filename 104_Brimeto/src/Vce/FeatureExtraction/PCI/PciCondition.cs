@@ -228,10 +228,10 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 		public override void ReadBody(IConcordanceAccess concordance, ITransactionCollector transactionManager, IPersistentComponentSource source)
 		{
 			conditionTypeID = source.GetInt32("ConditionTypeID");
-			int int2 = source.GetInt32("ClassificationType");
-			classificationType = ((!Enum.IsDefined(typeof(PciClassificationType), int2)) ? PciClassificationType.Undefined : ((PciClassificationType)int2));
-			int int3 = source.GetInt32("SeverityLevel");
-			severityLevel = ((!Enum.IsDefined(typeof(PciSeverityLevel), int3)) ? PciSeverityLevel.None : ((PciSeverityLevel)int3));
+			int classificationValue = source.GetInt32("ClassificationType");
+			classificationType = ((!Enum.IsDefined(typeof(PciClassificationType), classificationValue)) ? PciClassificationType.Undefined : ((PciClassificationType)classificationValue));
+			int severityValue = source.GetInt32("SeverityLevel");
+			severityLevel = ((!Enum.IsDefined(typeof(PciSeverityLevel), severityValue)) ? PciSeverityLevel.None : ((PciSeverityLevel)severityValue));
 			area = source.GetDouble("Area");
 			length = source.GetDouble("Length");
 			zDiff = source.GetDouble("ZDiff");
