@@ -212,46 +212,46 @@ namespace Brimeto.Sdk.UI
 
         private void ComputeScanPointFromPixel(Point3D pixel, uint imageSerialNumber, out Point3D scanPoint)
         {
-            Vector3D vector3D = default(Vector3D);
-            Vector3D vector3D2 = default(Vector3D);
-            Point3D point3D = default(Point3D);
-            Point3D point3D2 = default(Point3D);
-            double num = default(double);
+            Vector3D rayDirection = default(Vector3D);
+            Vector3D lensPosition = default(Vector3D);
+            Point3D rayStart = default(Point3D);
+            Point3D rayEnd = default(Point3D);
+            double rayLength = default(double);
             scanPoint = Point3D.Undefined;
             if (this.m_SelectPixelReturnPoint.IsUndefined)
             {
                 return;
             }
-            RDReferencedImage rDReferencedImage = ((IProjectInternals) this.InputProject).Concordance.Lookup(imageSerialNumber) as RDReferencedImage;
-            if (rDReferencedImage == null)
+            RDReferencedImage referencedImage = ((IProjectInternals) this.InputProject).Concordance.Lookup(imageSerialNumber) as RDReferencedImage;
+            if (referencedImage == null)
             {
                 return;
             }
             // The pixel's Y goes into the vector's X and the pixel's X into its Y, so the angle
             // lookup receives (row, column) order.
-            Vector3D vector3D3 = new Vector3D(pixel.Y, pixel.X);
-            vector3D = rDReferencedImage.PixelToAngle(vector3D3);
-            vector3D.Normalize();
-            vector3D2 = rDReferencedImage.LensPosition();
-            point3D = new Point3D(vector3D2.X, vector3D2.Y, vector3D2.Z);
+            Vector3D pixelRowColumn = new Vector3D(pixel.Y, pixel.X);
+            rayDirection = referencedImage.PixelToAngle(pixelRowColumn);
+            rayDirection.Normalize();
+            lensPosition = referencedImage.LensPosition();
+            rayStart = new Point3D(lensPosition.X, lensPosition.Y, lensPosition.Z);
             // Second point on the viewing ray: the lens position plus one unit along the
             // normalized pixel direction, so the two points fix the ray's direction.
-            point3D2 = new Point3D(point3D.X + vector3D.X, point3D.Y + vector3D.Y, point3D.Z + vector3D.Z);
-            Matrix4D instrumentToWorld = rDReferencedImage.Station.InstrumentToWorld;
+            rayEnd = new Point3D(rayStart.X + rayDirection.X, rayStart.Y + rayDirection.Y, rayStart.Z + rayDirection.Z);
+            Matrix4D instrumentToWorld = referencedImage.Station.InstrumentToWorld;
             // The result of Inverse_Full is not assigned, so both points below are transformed by
             // InstrumentToWorld as read from the station.
             Matrix4D.Inverse_Full(instrumentToWorld);
-            Matrix4D.TransformPoint(instrumentToWorld, ref point3D);
-            Matrix4D.TransformPoint(instrumentToWorld, ref point3D2);
-            vector3D = new Vector3D(point3D, point3D2);
-            vector3D.Normalize();
+            Matrix4D.TransformPoint(instrumentToWorld, ref rayStart);
+            Matrix4D.TransformPoint(instrumentToWorld, ref rayEnd);
+            rayDirection = new Vector3D(rayStart, rayEnd);
+            rayDirection.Normalize();
             // The ray is extended to 100 times the lens-to-pixel-key distance, so the segment end
             // lies well beyond the key. For example, a key 12 units from the lens gives a
             // 1200-unit segment.
-            num = Point3D.Distance(ref point3D, ref this.m_SelectPixelReturnPoint) * 100.0;
-            point3D2 = new Point3D(point3D.X + vector3D.X * num, point3D.Y + vector3D.Y * num, point3D.Z + vector3D.Z * num);
+            rayLength = Point3D.Distance(ref rayStart, ref this.m_SelectPixelReturnPoint) * 100.0;
+            rayEnd = new Point3D(rayStart.X + rayDirection.X * rayLength, rayStart.Y + rayDirection.Y * rayLength, rayStart.Z + rayDirection.Z * rayLength);
             // The scan point is the pixel key's perpendicular foot on the lens ray.
-            Line3D.ProjectPointOnLine(ref point3D, ref point3D2, ref this.m_SelectPixelReturnPoint, out scanPoint);
+            Line3D.ProjectPointOnLine(ref rayStart, ref rayEnd, ref this.m_SelectPixelReturnPoint, out scanPoint);
         }
 
         protected bool IsStationView(IViewSupportsCursor sendingView)
