@@ -400,13 +400,13 @@ namespace Brimeto.Sdk.UI
 				}
 				m_PointSerial = 0u;
 				CoordinateType[] comparisonArray = new CoordinateType[3] { csd.X, csd.Y, csd.Z };
-				int num = System.Math.Min(results.Length, comparisonArray.Length);
+				int valueCount = System.Math.Min(results.Length, comparisonArray.Length);
 				m_CoordValues.Clear();
 				int i = 0;
 				ResultUCS = viewUCS;
 				m_TotalStationSerial = 0u;
 				m_ResultCoordinateDefinition = csd;
-				for(; i < num; i++)
+				for(; i < valueCount; i++)
 				{
 					m_CoordValues.Add(comparisonArray[i], results[i]);
 				}

@@ -367,7 +367,7 @@ namespace Brimeto.Sdk.UI
             /// </summary>
             private bool AddPositionValues(Point point, CoordType coordType, IProject project, GeoMatrix4D ucs)
             {
-                bool flag = false;
+                bool valuesAdded = false;
                 if (coordType == CoordType.GridNEE)
                 {
                     ICoordinate position = point.GetPosition(coordType);
@@ -378,18 +378,18 @@ namespace Brimeto.Sdk.UI
                         Point3D n = new Point3D(0.0, 0.0, 0.0);
                         if (position.HasElevation)
                         {
-                            IComponent component = position.GetComponent(CoordComponentType.Vertical);
-                            n.Z = component[0];
-                            flag = true;
+                            IComponent vertical = position.GetComponent(CoordComponentType.Vertical);
+                            n.Z = vertical[0];
+                            valuesAdded = true;
                         }
                         if (position.HasHorizontal)
                         {
-                            IComponent component2 = position.GetComponent(CoordComponentType.Horizontal);
+                            IComponent horizontal = position.GetComponent(CoordComponentType.Horizontal);
                             // Swapped into Point3D order so that X is east and Y is north, as the
                             // UCS transform expects.
-                            n.X = component2[1];
-                            n.Y = component2[0];
-                            flag = true;
+                            n.X = horizontal[1];
+                            n.Y = horizontal[0];
+                            valuesAdded = true;
                         }
                         // Applies the inverse of the UCS matrix, for example to turn stored world
                         // values into UCS-relative values.
@@ -410,41 +410,41 @@ namespace Brimeto.Sdk.UI
                 }
                 else if (coordType == CoordType.LLHLocal || coordType == CoordType.LLHGlobal)
                 {
-                    ICoordinate position2 = point.GetPosition(coordType);
-                    if (position2 != null)
+                    ICoordinate geodeticPosition = point.GetPosition(coordType);
+                    if (geodeticPosition != null)
                     {
                         // Geodetic values are packed the same way: X is longitude, Y is latitude
                         // and Z is ellipsoidal height.
                         Point3D n = new Point3D(0.0, 0.0, 0.0);
-                        if (position2.HasEllipsHeight)
+                        if (geodeticPosition.HasEllipsHeight)
                         {
-                            IComponent component3 = position2.GetComponent(CoordComponentType.Ellipsoidal);
-                            n.Z = component3[0];
-                            flag = true;
+                            IComponent ellipsoidal = geodeticPosition.GetComponent(CoordComponentType.Ellipsoidal);
+                            n.Z = ellipsoidal[0];
+                            valuesAdded = true;
                         }
-                        if (position2.HasHorizontal)
+                        if (geodeticPosition.HasHorizontal)
                         {
-                            IComponent component4 = position2.GetComponent(CoordComponentType.Horizontal);
-                            n.Y = component4[0];
-                            n.X = component4[1];
-                            flag = true;
+                            IComponent geodeticHorizontal = geodeticPosition.GetComponent(CoordComponentType.Horizontal);
+                            n.Y = geodeticHorizontal[0];
+                            n.X = geodeticHorizontal[1];
+                            valuesAdded = true;
                         }
                         if (ucs != null)
                         {
                             n = GeoMatrix4D.Inverse(ucs).TransformPoint(n);
                         }
-                        if (position2.HasEllipsHeight)
+                        if (geodeticPosition.HasEllipsHeight)
                         {
                             m_CoordValues.Add(UnitsCoordinateType.GeodeticEllipsoidalHeight, n.Z);
                         }
-                        if (position2.HasHorizontal)
+                        if (geodeticPosition.HasHorizontal)
                         {
                             m_CoordValues.Add(UnitsCoordinateType.GeodeticLatitude, n.Y);
                             m_CoordValues.Add(UnitsCoordinateType.GeodeticLongitude, n.X);
                         }
                     }
                 }
-                return flag;
+                return valuesAdded;
             }
 
             /// <summary>

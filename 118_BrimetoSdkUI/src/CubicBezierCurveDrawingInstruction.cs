@@ -35,10 +35,10 @@ namespace Brimeto.Sdk.UI
 
         private void DrawControlPoint(IViewNativeDrawingInstructions device, Point3D point)
         {
-            double num = 3.0;
+            double halfSize = 3.0;
             if (device != null)
             {
-                device.DrawArc(point.X - num, point.Y + num, point.X + num, point.Y - num, point.X + num, point.Y, point.X + num, point.Y);
+                device.DrawArc(point.X - halfSize, point.Y + halfSize, point.X + halfSize, point.Y - halfSize, point.X + halfSize, point.Y, point.X + halfSize, point.Y);
             }
         }
 

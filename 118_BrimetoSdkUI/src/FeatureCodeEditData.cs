@@ -63,7 +63,7 @@ namespace Brimeto.Sdk.UI
             {
                 _serialNumbers.Add(fcp.SerialNumber);
                 FeatureCodeObservation featureCodeObservation = null;
-                bool flag = FeatureCodeObservation.ValidateFeatureCode(project, fcp, ref featureCodeObservation);
+                bool isValid = FeatureCodeObservation.ValidateFeatureCode(project, fcp, ref featureCodeObservation);
                 Fco = featureCodeObservation;
                 string rawString = Fco.RawString;
                 if (!ShowAlternativeText && (!string.IsNullOrEmpty(rawString)))
@@ -73,7 +73,7 @@ namespace Brimeto.Sdk.UI
                     {
                         return;
                     }
-                    if (!flag)
+                    if (!isValid)
                     {
                         StatusMessage = b.j("86DA", 62118);
                         StatusMessageType = StatusMessageType.Error;

@@ -70,12 +70,12 @@ namespace Brimeto.Sdk.UI
 			public int CompareTo(object obj)
 			{
 				LocalPickMenuItem localPickMenuItem = (LocalPickMenuItem)obj;
-				int num = entityTypeHash - localPickMenuItem.entityTypeHash;
-				if (num == 0)
+				int comparison = entityTypeHash - localPickMenuItem.entityTypeHash;
+				if (comparison == 0)
 				{
-					num = Text.CompareTo(localPickMenuItem.Text);
+					comparison = Text.CompareTo(localPickMenuItem.Text);
 				}
-				return num;
+				return comparison;
 			}
 
 			public void SetMenuItem(IMenuItemAdapter menuItemAdapter)

@@ -850,20 +850,20 @@ namespace Brimeto.Sdk.UI
 
     public Limits3D ComputePickAperture(IViewSupportsCursor sendingView, Point pickLocation)
     {
-      // num is the half-width of the box, in the same terms as UnFilteredPick. With PickAperture
+      // halfWidth is the half-width of the box, in the same terms as UnFilteredPick. With PickAperture
       // 3, a page click at (100, 50) maps the corners (98, 48) and (102, 52) into project
       // coordinates.
-      int num = this.m_InputSettings.PickAperture - 1;
+      int halfWidth = this.m_InputSettings.PickAperture - 1;
       
       IViewBase viewBase = sendingView as IViewBase;
 
       if (viewBase != null)
       {
-        Point3D point3D = viewBase.ConvertPageToProject(new Point3D((double)(pickLocation.X - num), (double)(pickLocation.Y - num)));
+        Point3D lowerCorner = viewBase.ConvertPageToProject(new Point3D((double)(pickLocation.X - halfWidth), (double)(pickLocation.Y - halfWidth)));
         
-        Point3D point3D2 = viewBase.ConvertPageToProject(new Point3D((double)(pickLocation.X + num), (double)(pickLocation.Y + num)));
+        Point3D upperCorner = viewBase.ConvertPageToProject(new Point3D((double)(pickLocation.X + halfWidth), (double)(pickLocation.Y + halfWidth)));
         
-        return new Limits3D(point3D, point3D2);
+        return new Limits3D(lowerCorner, upperCorner);
       }
       
       // A view that is not an IViewBase gets default Limits3D rather than an exception.
