@@ -111,7 +111,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
             }
         }
 
-        private IUIElementAdapter CreateContent(ICommandControlsService a) => a.CreateStackLayout(CuiOrientation.Vertical, new Func<ICommandControlsService, IUIElementAdapter>[6]
+        private IUIElementAdapter CreateContent(ICommandControlsService controlsService) => controlsService.CreateStackLayout(CuiOrientation.Vertical, new Func<ICommandControlsService, IUIElementAdapter>[6]
         {
       (Func<ICommandControlsService, IUIElementAdapter>) (service => service.CreateLabel(StringTable.AssignMonitoringProjectCmdUi_MonitoringProject, (Action<ILabelAdapter>) null)),
       new Func<ICommandControlsService, IUIElementAdapter>(this.CreateProjectComboBox),
@@ -121,7 +121,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
       new Func<ICommandControlsService, IUIElementAdapter>(this.CreateErrorTextBlock)
         });
 
-        private IUIElementAdapter CreateNewProjectLayout(ICommandControlsService a) => a.CreateStackLayout(CuiOrientation.Vertical, new Action<IStackLayoutAdapter>(this.InitNewProjectLayout), (Func<ICommandControlsService, IUIElementAdapter>)(service => service.CreateLabel(StringTable.AssignMonitoringProjectCmd_NewProjectName_Label, (Action<ILabelAdapter>)null)), new Func<ICommandControlsService, IUIElementAdapter>(this.CreateNewProjectNameTextBox));
+        private IUIElementAdapter CreateNewProjectLayout(ICommandControlsService controlsService) => controlsService.CreateStackLayout(CuiOrientation.Vertical, new Action<IStackLayoutAdapter>(this.InitNewProjectLayout), (Func<ICommandControlsService, IUIElementAdapter>)(service => service.CreateLabel(StringTable.AssignMonitoringProjectCmd_NewProjectName_Label, (Action<ILabelAdapter>)null)), new Func<ICommandControlsService, IUIElementAdapter>(this.CreateNewProjectNameTextBox));
 
         private void OnNewProjectNameChanged() => this.newProjectItem.name = this.newProjectNameTextBox.Text;
 
@@ -223,15 +223,15 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
 
         public bool IsLicenseValid() => this.IsLicenseValidExt();
 
-        private IButtonAdapter[] CreateButtons(ICommandControlsService a) => new IButtonAdapter[2]
+        private IButtonAdapter[] CreateButtons(ICommandControlsService controlsService) => new IButtonAdapter[2]
         {
-      a.CreateDefaultButton(StringTable.AssignMonitoringProjectCmd_Save, (ICommand) ReactiveCommand.Create(new Action(this.Save)), (Action<IButtonAdapter>) null),
-      a.CreateCancelButton(StringTable.AssignMonitoringProjectCmd_Cancel, (ICommand) ReactiveCommand.Create(new Action(this.Cancel)), (Action<IButtonAdapter>) null)
+      controlsService.CreateDefaultButton(StringTable.AssignMonitoringProjectCmd_Save, (ICommand) ReactiveCommand.Create(new Action(this.Save)), (Action<IButtonAdapter>) null),
+      controlsService.CreateCancelButton(StringTable.AssignMonitoringProjectCmd_Cancel, (ICommand) ReactiveCommand.Create(new Action(this.Cancel)), (Action<IButtonAdapter>) null)
         };
 
         private void Cancel() => this.commandView.Close();
 
-        private void OnViewCreated(ICommandView a) => a.OnLoadAction = (Action)Delegate.Combine(a.OnLoadAction, (Action)(() => this.OnViewLoaded()));
+        private void OnViewCreated(ICommandView view) => view.OnLoadAction = (Action)Delegate.Combine(view.OnLoadAction, (Action)(() => this.OnViewLoaded()));
 
         private async void OnViewLoaded()
         {
@@ -244,7 +244,7 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
             await this.controller.SyncPinsAsync(sccmToolMenu, CancellationToken.None);
         }
 
-        private async Task SaveAndSyncAsync(IObserver<string> a, CancellationToken b)
+        private async Task SaveAndSyncAsync(IObserver<string> progress, CancellationToken cancellationToken)
         {
             try
             {
@@ -284,55 +284,55 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
             }
             finally
             {
-                a.OnCompleted();
+                progress.OnCompleted();
             }
         }
 
-        private IUIElementAdapter CreateProjectComboBox(ICommandControlsService a) => a.CreateComboBox((Action<IComboBoxAdapter>)(adapter =>
+        private IUIElementAdapter CreateProjectComboBox(ICommandControlsService controlsService) => controlsService.CreateComboBox((Action<IComboBoxAdapter>)(adapter =>
                                 {
                                     this.projectComboBox = adapter;
                                     this.projectComboBox.OnSelectedIndexChangedAction = (Action)Delegate.Combine(this.projectComboBox.OnSelectedIndexChangedAction, (Action)(() => this.OnSelectedProjectChanged()));
                                 }));
 
-        private IUIElementAdapter CreateEpochPicker(ICommandControlsService a) => a.CreateDateTimePicker(string.Empty, false, false, new DateTime?(), new DateTime?(DateTime.UtcNow.AddHours(1.0)), postCreationAction: (Action<IDateTimePickerAdapter>)(adapter => { this.epochPicker = adapter; adapter.IsEnabled = false; }));
+        private IUIElementAdapter CreateEpochPicker(ICommandControlsService controlsService) => controlsService.CreateDateTimePicker(string.Empty, false, false, new DateTime?(), new DateTime?(DateTime.UtcNow.AddHours(1.0)), postCreationAction: (Action<IDateTimePickerAdapter>)(adapter => { this.epochPicker = adapter; adapter.IsEnabled = false; }));
 
-        private IUIElementAdapter CreateNewProjectContainer(ICommandControlsService a) => a.CreateStackLayout(CuiOrientation.Vertical, new Func<ICommandControlsService, IUIElementAdapter>(this.CreateNewProjectLayout));
+        private IUIElementAdapter CreateNewProjectContainer(ICommandControlsService controlsService) => controlsService.CreateStackLayout(CuiOrientation.Vertical, new Func<ICommandControlsService, IUIElementAdapter>(this.CreateNewProjectLayout));
 
-        private IUIElementAdapter CreateErrorTextBlock(ICommandControlsService a) => a.CreateTextBlock(string.Empty, (Action<ITextBlockAdapter>)(adapter =>
+        private IUIElementAdapter CreateErrorTextBlock(ICommandControlsService controlsService) => controlsService.CreateTextBlock(string.Empty, (Action<ITextBlockAdapter>)(adapter =>
         {
             this.errorTextBlock = adapter;
             this.errorTextBlock.TextWrapping = CuiTextWrapping.Wrap;
         }));
 
-        private void InitNewProjectLayout(IStackLayoutAdapter a)
+        private void InitNewProjectLayout(IStackLayoutAdapter layout)
         {
-            this.newProjectLayout = a;
+            this.newProjectLayout = layout;
             this.newProjectLayout.Visibility = CuiVisibility.Hidden;
         }
 
-        private IUIElementAdapter CreateNewProjectNameTextBox(ICommandControlsService a) => a.CreateTextBox((Action<ITextBoxAdapter>)(adapter =>
+        private IUIElementAdapter CreateNewProjectNameTextBox(ICommandControlsService controlsService) => controlsService.CreateTextBox((Action<ITextBoxAdapter>)(adapter =>
         {
             this.newProjectNameTextBox = adapter;
             this.newProjectNameTextBox.OnTextChangedAction = (Action)Delegate.Combine(this.newProjectNameTextBox.OnTextChangedAction, (Action)(() => this.OnNewProjectNameChanged()));
         }));
 
-        private Task SignInAndLoadProjectsAsync(IObserver<string> a, CancellationToken b)
+        private Task SignInAndLoadProjectsAsync(IObserver<string> progress, CancellationToken cancellationToken)
         {
             ExternalServiceProfileManager.SignIn((System.Windows.Forms.IWin32Window)BrimetoOffice.TheOffice.MainWindow.Form, this.brimetoConnectService, false, false, false, false);
             this.brimetoConnectService.GetProjectsInfo((IProgressBarControl)null).OrderBy(p => p.name).ForEach<ProjectInfo>(new Action<ProjectInfo>(this.AddProject));
-            a.OnCompleted();
+            progress.OnCompleted();
             return Task.CompletedTask;
         }
 
-        private void AddProject(ProjectInfo a)
+        private void AddProject(ProjectInfo projectInfo)
         {
-            this.projectComboBox.Items.Add((object)a);
-            string id = a.id;
+            this.projectComboBox.Items.Add((object)projectInfo);
+            string id = projectInfo.id;
             IMonitoringProject project = this.monitoringProject;
             string str = project != null ? project.BrimetoConnectProjectId : (string)null;
             if (!(id == str))
                 return;
-            this.projectComboBox.SelectedItem = (object)a;
+            this.projectComboBox.SelectedItem = (object)projectInfo;
         }
     }
 }
