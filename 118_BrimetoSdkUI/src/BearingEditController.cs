@@ -618,9 +618,9 @@ namespace Brimeto.Sdk.UI
         /// An event handler for getting notified about anchor point change event from anchor point mouse input interface
         /// component, releasing the locked UCS.
         /// </summary>
-        /// <param name="a">Reference to the sender object.</param>
-        /// <param name="b">Parameters for the event.</param>
-        private void AnchoredAtPoint_AnchorPointChanged(object a, EventArgs b)
+        /// <param name="sender">Reference to the sender object.</param>
+        /// <param name="e">Parameters for the event.</param>
+        private void AnchoredAtPoint_AnchorPointChanged(object sender, EventArgs e)
         {
             SetDefaultTextBoxBlock();
         }
@@ -628,10 +628,10 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// Locks the UCS of the clicked view and watches the anchor point to release the lock when it changes.
         /// </summary>
-        /// <param name="a">The view which was clicked on to create a snap.</param>
-        private void ProcessObjectSnapByMouse(IViewSupportsCursor a)
+        /// <param name="view">The view which was clicked on to create a snap.</param>
+        private void ProcessObjectSnapByMouse(IViewSupportsCursor view)
         {
-            LockedUCS = a.UCSToWorld;
+            LockedUCS = view.UCSToWorld;
             AnchorPointChanged += AnchoredAtPoint_AnchorPointChanged;
             m_AllowValueChangeInvalidation = true;
         }
@@ -736,17 +736,17 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// Determines what to do when the context menu has a selection.
         /// </summary>
-        /// <param name="a">The caller.</param>
-        /// <param name="b">The specifier.</param>
-        private void ContextMenuItemSelected(object a, EventArgs b)
+        /// <param name="sender">The caller.</param>
+        /// <param name="e">The specifier.</param>
+        private void ContextMenuItemSelected(object sender, EventArgs e)
         {
             ValueChangedBySnapFeedbackEventArgs newData = null;
-            BearingSnapDirection p = b as BearingSnapDirection;
-            if ((a is ICmdUIBase) && (p != null))
+            BearingSnapDirection snapDirection = e as BearingSnapDirection;
+            if ((sender is ICmdUIBase) && (snapDirection != null))
             {
-                SetDirection(p.Direction,AzimuthType.Default,
+                SetDirection(snapDirection.Direction,AzimuthType.Default,
                                         InputMethod.Automatic,
-                                        p.Project);
+                                        snapDirection.Project);
                 newData = new ValueChangedBySnapFeedbackEventArgs(_editData);
                 OnValueChangedBySnapFeedback(newData);
                 // Tab to next edit control line when we are inside a grid.

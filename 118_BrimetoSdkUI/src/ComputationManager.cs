@@ -282,9 +282,9 @@ namespace Brimeto.Sdk.UI {
 			}
 			RecomputeSelectedComputations();
 		}
-		private static bool Contains(System.Collections.ICollection a, object b) {
-			foreach(object o in a) {
-				if(o == b) {
+		private static bool Contains(System.Collections.ICollection collection, object item) {
+			foreach(object o in collection) {
+				if(o == item) {
 					return true;
 				}
 			}

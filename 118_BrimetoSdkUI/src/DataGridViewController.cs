@@ -201,8 +201,8 @@ namespace Brimeto.Sdk.UI {
       itemsSource.Remove(item);
     }
 
-    private int GetIndex(T a) {
-      return items.IndexOf(a) * 2;
+    private int GetIndex(T item) {
+      return items.IndexOf(item) * 2;
     }
 
     public Action<T> DoubleClickRowAction { get; set; }

@@ -620,9 +620,9 @@ namespace Brimeto.Sdk.UI
             _entityPickerSupport.PopulateControl();
         }
 
-        private bool EntityPassedFilters(ISnapIn a, bool bCheckInheritance = true)
+        private bool EntityPassedFilters(ISnapIn entity, bool bCheckInheritance = true)
         {
-            if (a == null)
+            if (entity == null)
                 return false;
 
             if (EntityType == null)
@@ -631,30 +631,30 @@ namespace Brimeto.Sdk.UI
             if (!_inheriting)
             {
                 // not inheriting and type does not match, return false
-                if (!EntityType.Contains(a.GetType()))
+                if (!EntityType.Contains(entity.GetType()))
                     return false;
             }
 
             if (_inheriting)
             {
                 // is inheriting and type not derived from any of the passed in types, return false
-                if (!EntityType.Any(z => z.IsInstanceOfType(a)))
+                if (!EntityType.Any(z => z.IsInstanceOfType(entity)))
                     return false;
             }
 
-            if (_serialsToExclude.Contains(a.SerialNumber))
+            if (_serialsToExclude.Contains(entity.SerialNumber))
                 return false;
 
             if (bCheckInheritance != false)
             {
                 if (GetEntities != null)
                 {
-                    return GetEntities(InputProject).Any(z => z.SerialNumber == a.SerialNumber);
+                    return GetEntities(InputProject).Any(z => z.SerialNumber == entity.SerialNumber);
                 }
             }
 
             if (ValidateSnapInCallback != null)
-                return ValidateSnapInCallback(a);
+                return ValidateSnapInCallback(entity);
 
             return true;
         }
@@ -662,40 +662,40 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// Adds the entity with the passed in serial number from the collection.
         /// </summary>
-        private void AddEntity(ISnapIn a)
+        private void AddEntity(ISnapIn entity)
         {
-            if (_entitySerialNumbers.ContainsValue(a.SerialNumber))
+            if (_entitySerialNumbers.ContainsValue(entity.SerialNumber))
                 return;
 
             EntityWrapper wrapped;
 
             if (_assignRelatedSnapInCallback == null)
             {
-                wrapped = new EntityWrapper(a, _clientSupport.EntityWrapperFactory);
+                wrapped = new EntityWrapper(entity, _clientSupport.EntityWrapperFactory);
             }
             else
             {
-                wrapped = new EntityWrapper(a, _assignRelatedSnapInCallback(a), _clientSupport.EntityWrapperFactory);
+                wrapped = new EntityWrapper(entity, _assignRelatedSnapInCallback(entity), _clientSupport.EntityWrapperFactory);
             }
 
-            _entitySerialNumbers.Add(wrapped, a.SerialNumber);
+            _entitySerialNumbers.Add(wrapped, entity.SerialNumber);
         }
 
         /// <summary>
         /// Adds the entity with the passed in serial number from the collection if entity is valid.
         /// </summary>
-        private bool AddSingleEntity(ISnapIn a)
+        private bool AddSingleEntity(ISnapIn entity)
         {
-            if (!EntityPassedFilters(a))
+            if (!EntityPassedFilters(entity))
                 return false;
 
             List<uint> tempList = _entityPickerSupport.SelectedSerials();
 
-            AddEntity(a);
+            AddEntity(entity);
 
             _entityPickerSupport.PopulateControl();
 
-            _entityPickerSupport.SelectAfterAdd(tempList, a.SerialNumber);
+            _entityPickerSupport.SelectAfterAdd(tempList, entity.SerialNumber);
 
             return true;
         }
@@ -703,24 +703,24 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// Replaces the entity with the passed in serial number from the collection if it is valid.
         /// </summary>
-        private void ReplaceEntity(ISnapIn a)
+        private void ReplaceEntity(ISnapIn entity)
         {
-            if (_entitySerialNumbers.ContainsValue(a.SerialNumber))
+            if (_entitySerialNumbers.ContainsValue(entity.SerialNumber))
             {
-                if (EntityPassedFilters(a))
+                if (EntityPassedFilters(entity))
                 {
-                    int index = _entitySerialNumbers.IndexOfValue(a.SerialNumber);
+                    int index = _entitySerialNumbers.IndexOfValue(entity.SerialNumber);
                     EntityWrapper wrapperFound = (EntityWrapper) _entitySerialNumbers.GetKey(index);
 
                     EntityWrapper wrapperNew;
                     if (_assignRelatedSnapInCallback == null)
                     {
-                        wrapperNew = new EntityWrapper(a, _clientSupport.EntityWrapperFactory);
+                        wrapperNew = new EntityWrapper(entity, _clientSupport.EntityWrapperFactory);
                     }
                     else
                     {
                         wrapperNew =
-                            new EntityWrapper(a, _assignRelatedSnapInCallback(a), _clientSupport.EntityWrapperFactory);
+                            new EntityWrapper(entity, _assignRelatedSnapInCallback(entity), _clientSupport.EntityWrapperFactory);
                     }
 
                     if (UpdateIsNeeded(wrapperFound, wrapperNew))
@@ -729,7 +729,7 @@ namespace Brimeto.Sdk.UI
 
                         _lastInputMethod = InputMethod.Automatic;
                         _entitySerialNumbers.RemoveAt(index);
-                        _entitySerialNumbers.Add(wrapperNew, a.SerialNumber);
+                        _entitySerialNumbers.Add(wrapperNew, entity.SerialNumber);
 
                         _entityPickerSupport.PopulateControl();
                         _entityPickerSupport.SelectAfterUpdate(tempList);
@@ -738,11 +738,11 @@ namespace Brimeto.Sdk.UI
                     return;
                 }
 
-                RemoveEntity(a);
+                RemoveEntity(entity);
             }
             else
             {
-                AddSingleEntity(a);
+                AddSingleEntity(entity);
             }
         }
 
@@ -752,27 +752,27 @@ namespace Brimeto.Sdk.UI
                    || string.Compare(newEntity.Description, oldEntity.Description) != 0;
         }
 
-        private void OnEntityEdited(object a, EntityEventArgs b)
+        private void OnEntityEdited(object sender, EntityEventArgs e)
         {
-            ISnapIn entity = ((IProjectInternals) b.Project).Concordance.Lookup(b.EntitySerialNumber);
+            ISnapIn entity = ((IProjectInternals) e.Project).Concordance.Lookup(e.EntitySerialNumber);
             if (entity == null)
                 return;
 
             ReplaceEntity(entity);
         }
 
-        private void OnEntityAdded(object a, EntityEventArgs b)
+        private void OnEntityAdded(object sender, EntityEventArgs e)
         {
-            ISnapIn entity = ((IProjectInternals) b.Project).Concordance.Lookup(b.EntitySerialNumber);
+            ISnapIn entity = ((IProjectInternals) e.Project).Concordance.Lookup(e.EntitySerialNumber);
             if (entity == null)
                 return;
 
             AddSingleEntity(entity);
         }
 
-        private void OnEntityDeleting(object a, EntityEventArgs b)
+        private void OnEntityDeleting(object sender, EntityEventArgs e)
         {
-            ISnapIn entity = ((IProjectInternals) b.Project).Concordance.Lookup(b.EntitySerialNumber);
+            ISnapIn entity = ((IProjectInternals) e.Project).Concordance.Lookup(e.EntitySerialNumber);
             if (entity == null)
                 return;
 

@@ -325,13 +325,13 @@ namespace Brimeto.Sdk.UI
             if (e.Button == eMouseButtons.Right)
                 contextMenuLocation = new Point(e.X, e.Y);
         }
-        private bool IsAllowedByValidationDelegate(ISnapIn a)
+        private bool IsAllowedByValidationDelegate(ISnapIn snapIn)
         {
             //Logical filters override the validation delegate
-            if (a is IFilterCategory filterCategory && !string.IsNullOrEmpty(filterCategory.FilterCategory))
+            if (snapIn is IFilterCategory filterCategory && !string.IsNullOrEmpty(filterCategory.FilterCategory))
                 return true;
 
-            return ValidateNamedSnapInCallback == null || ValidateNamedSnapInCallback(a);
+            return ValidateNamedSnapInCallback == null || ValidateNamedSnapInCallback(snapIn);
         }
 
         private void ShowEntitiesLocalMenu(object sender, EventArgs lp)
@@ -354,10 +354,10 @@ namespace Brimeto.Sdk.UI
             DoAutomaticTab();
         }
 
-        private uint GetLayer(IProject a, uint b)
+        private uint GetLayer(IProject project, uint entitySerial)
         {
             var layerSerial = 0u;
-            ISnapIn candidate = ((IProjectInternals) a).Concordance.Lookup(b);
+            ISnapIn candidate = ((IProjectInternals) project).Concordance.Lookup(entitySerial);
             if (candidate != null)
             {
                 var type = candidate.GetType();
@@ -373,7 +373,7 @@ namespace Brimeto.Sdk.UI
         }
 
         #region Status update handlers
-        private void ValueChanged_ValueChanged(ValueChangedEventArgs a)
+        private void ValueChanged_ValueChanged(ValueChangedEventArgs e)
         {
             UpdateStatus();
         }
@@ -381,15 +381,15 @@ namespace Brimeto.Sdk.UI
         /// <summary>
         /// Updates the layer visibility status after a view filter has been modified.
         /// </summary>
-        private void EntityModifiedInvariantCheck(EntityEventArgs a)
+        private void EntityModifiedInvariantCheck(EntityEventArgs e)
         {
             UpdateStatus();
         }
 
-        private bool EntityModifiedHasInvariantId(EntityEventArgs a)
+        private bool EntityModifiedHasInvariantId(EntityEventArgs e)
         {
             var project = clientSupport.InputSettings.AssumedProject;
-            var candidate = ((IProjectInternals)project)?.Concordance.Lookup(a.EntitySerialNumber);
+            var candidate = ((IProjectInternals)project)?.Concordance.Lookup(e.EntitySerialNumber);
             return candidate is IViewFilter;
         }
         #endregion Status update handlers

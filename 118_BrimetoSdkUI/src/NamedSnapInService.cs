@@ -165,12 +165,12 @@ namespace Brimeto.Sdk.UI
         /// Runs on every project change and every refresh signal. The list is cleared here, but it
         /// is only refilled in UpdateBitmap, once the lazy query below is enumerated there.
         /// </summary>
-        private IEnumerable<INamedSnapIn> UpdateSnapIn(IEnumerable<INamedSnapIn> a, Unit b)
+        private IEnumerable<INamedSnapIn> UpdateSnapIn(IEnumerable<INamedSnapIn> snapIns, Unit refresh)
         {
             filteredList.Clear();
             // Items that are null are removed before sorting, so the Name key selector never sees
             // a null element.
-            return a.Where(x => x != null).Where(ValidateNamedSnapIn).OrderBy(snapin => snapin.Name, Comparer<string>.Create((s, s1) => Brimeto.Vce.Interfaces.Point.Helpers.CompareId(s, s1)));
+            return snapIns.Where(x => x != null).Where(ValidateNamedSnapIn).OrderBy(snapin => snapin.Name, Comparer<string>.Create((s, s1) => Brimeto.Vce.Interfaces.Point.Helpers.CompareId(s, s1)));
         }
 
         private bool ValidateNamedSnapIn(INamedSnapIn snapin)

@@ -265,11 +265,11 @@ namespace Brimeto.Sdk.UI
 
         #region Private Methods
 
-        private IUIElementAdapter CreateCombobox(ICommandControlsService a)
+        private IUIElementAdapter CreateCombobox(ICommandControlsService controlsService)
         {
-            return a.CreateComboBox(b =>
+            return controlsService.CreateComboBox(comboBox =>
             {
-                combo_box = b;
+                combo_box = comboBox;
 
                 combo_box.Height = CuiHeight.Default;
                 combo_box.MarginConfig = CuiMarginConfig.AllSmall;
@@ -284,12 +284,12 @@ namespace Brimeto.Sdk.UI
             });
         }
 
-        private IUIElementAdapter CreateVerticalAngleEditControl(ICommandControlsService a)
+        private IUIElementAdapter CreateVerticalAngleEditControl(ICommandControlsService controlsService)
         {
-            return a.CreateCustomControl<IVerticalAngleEditControl>(b =>
+            return controlsService.CreateCustomControl<IVerticalAngleEditControl>(customControl =>
             {
-                custom_vertical_angle_edit_control = b;
-                vertical_angle_edit_control = b.Control;
+                custom_vertical_angle_edit_control = customControl;
+                vertical_angle_edit_control = customControl.Control;
                 vertical_angle_edit_control.ShowControlIcon(false);
                 
                 vertical_angle_edit_control.DisplayUnit = dictionary[combo_box.SelectedItem.ToString()];
