@@ -886,10 +886,10 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
 
     #endregion protected list methods
 
-    private IEnumerable<double> CalcVerticeLimitElevation(ICompositeGeometryEntityPersistantItem a)
+    private IEnumerable<double> CalcVerticeLimitElevation(ICompositeGeometryEntityPersistantItem item)
     {
       var areaLengthElevationParam =
-          new GeometryCalc(a.SnapIn as IPolyseg, Project)
+          new GeometryCalc(item.SnapIn as IPolyseg, Project)
               .CalcAreaLengthElevation();
 
       return new[] { areaLengthElevationParam.Elevation, areaLengthElevationParam.MinElevation, areaLengthElevationParam.MaxElevation };
