@@ -45,7 +45,7 @@ namespace Brimeto.Sdk.UI
 
                 // Convert the delimited string to a list of CursorStyle
                 string[] cursors = ((string)value).Split(delimiters);
-                CursorStyle ret = (CursorStyle)0;
+                CursorStyle ret = CursorStyle.None;
                 foreach (string t in cursors)
                 {
                     if (Enum.IsDefined(typeof(CursorStyle), t))
@@ -82,7 +82,7 @@ namespace Brimeto.Sdk.UI
                 if (value is CursorStyle)
                 {
                     if ((CursorStyle)value == 0)
-                        return ((CursorStyle)0).ToString();
+                        return CursorStyle.None.ToString();
 
                     CursorStyle cursorStyle = (CursorStyle)value;
                     StringBuilder sValue = new StringBuilder();
