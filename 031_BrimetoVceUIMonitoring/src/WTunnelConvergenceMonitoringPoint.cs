@@ -46,7 +46,7 @@ namespace Brimeto.Vce.UI.Monitoring
     {
       get
       {
-        return (object) this.monitoringPoint;
+        return this.monitoringPoint;
       }
       set
       {
@@ -94,73 +94,73 @@ namespace Brimeto.Vce.UI.Monitoring
       };
       commonPropertyGridCollection.AddClassName(this.TypeDescription, typeof (ITunnelConvergenceMonitoringPoint));
       commonPropertyGridCollection.AddEntitySerialNumber(((IUnique) this.monitoringPoint).SerialNumber);
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(project, (PropertyDescriptorBase.SetData) null, WTunnelConvergenceMonitoringPoint.PropertyGetters.PointIdGetter ?? (WTunnelConvergenceMonitoringPoint.PropertyGetters.PointIdGetter = new GetData(WTunnelConvergenceMonitoringPoint.PropertyGetters.Instance.GetPointId)), PropertyKeys.PointInformation_OriginalPointId, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 3), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Basic, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Properties_PointId_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Properties_PointId_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(project, (PropertyDescriptorBase.SetData) null, WTunnelConvergenceMonitoringPoint.PropertyGetters.PointIdGetter ?? (WTunnelConvergenceMonitoringPoint.PropertyGetters.PointIdGetter = new GetData(WTunnelConvergenceMonitoringPoint.PropertyGetters.Instance.GetPointId)), PropertyKeys.PointInformation_OriginalPointId, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 3), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Basic, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Properties_PointId_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Properties_PointId_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project)
+        new ProjectContainerAttribute((IProject) valueSource.project)
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetReferenceDate), PropertyKeys.Coordinate_ReferenceDate_Displacement, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 18), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Basic, StrongTypedStringTable.WMonitoringPoint_Properties_ReferenceDate_DisplayName, StrongTypedStringTable.WMonitoringPoint_Properties_ReferenceDate_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetReferenceDate), PropertyKeys.Coordinate_ReferenceDate_Displacement, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 18), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Basic, StrongTypedStringTable.WMonitoringPoint_Properties_ReferenceDate_DisplayName, StrongTypedStringTable.WMonitoringPoint_Properties_ReferenceDate_Description, new List<Attribute>()
       {
-        (Attribute) new DefaultValueAttribute((object) new DateTime()),
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new TypeConverterAttribute(typeof (DateTimeConverter))
+        new DefaultValueAttribute((object) new DateTime()),
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new TypeConverterAttribute(typeof (DateTimeConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetDisplacementZ), PropertyKeys.Alignment_Displacement_Station, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 22), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Station_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Station_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetDisplacementZ), PropertyKeys.Alignment_Displacement_Station, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 22), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Station_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Station_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetDisplacementX), PropertyKeys.Alignment_Displacement_Offset, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 23), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Offset_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Offset_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetDisplacementX), PropertyKeys.Alignment_Displacement_Offset, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 23), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Offset_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Offset_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetDisplacementY), PropertyKeys.Alignment_Displacement_Vertical, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 24), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Vertical_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Vertical_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, new GetData(valueSource.GetDisplacementY), PropertyKeys.Alignment_Displacement_Vertical, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 24), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Vertical_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Displacement_Vertical_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetStationWarning), new GetData(valueSource.GetStationWarning), PropertyKeys.Coordinate_Threshold_Warning_Station, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 28), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Station_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Station_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetStationWarning), new GetData(valueSource.GetStationWarning), PropertyKeys.Coordinate_Threshold_Warning_Station, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 28), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Station_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Station_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetOffsetWarning), new GetData(valueSource.GetOffsetWarning), PropertyKeys.Coordinate_Threshold_Warning_Offset, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 29), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Offset_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Offset_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetOffsetWarning), new GetData(valueSource.GetOffsetWarning), PropertyKeys.Coordinate_Threshold_Warning_Offset, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 29), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Offset_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Offset_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetVerticalWarning), new GetData(valueSource.GetVerticalWarning), PropertyKeys.Coordinate_Threshold_Warning_Vertical, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 30), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Vertical_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Vertical_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetVerticalWarning), new GetData(valueSource.GetVerticalWarning), PropertyKeys.Coordinate_Threshold_Warning_Vertical, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 30), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Vertical_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Warning_Vertical_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetStationAlarm), new GetData(valueSource.GetStationAlarm), PropertyKeys.Coordinate_Threshold_Alarm_Station, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 25), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Station_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Station_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetStationAlarm), new GetData(valueSource.GetStationAlarm), PropertyKeys.Coordinate_Threshold_Alarm_Station, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 25), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Station_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Station_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetOffsetAlarm), new GetData(valueSource.GetOffsetAlarm), PropertyKeys.Coordinate_Threshold_Alarm_Offset, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 26), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Offset_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Offset_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetOffsetAlarm), new GetData(valueSource.GetOffsetAlarm), PropertyKeys.Coordinate_Threshold_Alarm_Offset, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 26), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Offset_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Offset_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetVerticalAlarm), new GetData(valueSource.GetVerticalAlarm), PropertyKeys.Coordinate_Threshold_Alarm_Vertical, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 27), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Vertical_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Vertical_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, new PropertyDescriptorBase.SetData(valueSource.SetVerticalAlarm), new GetData(valueSource.GetVerticalAlarm), PropertyKeys.Coordinate_Threshold_Alarm_Vertical, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 27), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Vertical_DisplayName, StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Thresholds_Alarm_Vertical_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project),
-        (Attribute) new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
-        (Attribute) new TypeConverterAttribute(typeof (LinearValueConverter))
+        new ProjectContainerAttribute((IProject) valueSource.project),
+        new NumberRangeAttribute(ResourceData.GetDouble(0), ResourceData.GetDouble(1), ResourceData.GetInt(1) != 0),
+        new TypeConverterAttribute(typeof (LinearValueConverter))
       }));
-      WrapperHelper.AddPropertyDescriptorToCollection((object) this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, WTunnelConvergenceMonitoringPoint.PropertyGetters.SyncStatusGetter ?? (WTunnelConvergenceMonitoringPoint.PropertyGetters.SyncStatusGetter = new GetData(WTunnelConvergenceMonitoringPoint.PropertyGetters.Instance.GetSyncStatus)), PropertyKeys.SynchronizationStatus, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, (object) Guid.NewGuid(), (object) 38), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Basic, StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_DisplayName, StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_Description, new List<Attribute>()
+      WrapperHelper.AddPropertyDescriptorToCollection(this.monitoringPoint, commonPropertyGridCollection, new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(valueSource.project, (PropertyDescriptorBase.SetData) null, WTunnelConvergenceMonitoringPoint.PropertyGetters.SyncStatusGetter ?? (WTunnelConvergenceMonitoringPoint.PropertyGetters.SyncStatusGetter = new GetData(WTunnelConvergenceMonitoringPoint.PropertyGetters.Instance.GetSyncStatus)), PropertyKeys.SynchronizationStatus, typeof (string), string.Format(StrongTypedStringTable.WDataManager_Description_CategoryName_Basic_Defined_Property3, Guid.NewGuid(), 38), StrongTypedStringTable.WTunnelConvergenceMonitoringPoint_Category_Basic, StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_DisplayName, StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_Description, new List<Attribute>()
       {
-        (Attribute) new ProjectContainerAttribute((IProject) valueSource.project)
+        new ProjectContainerAttribute((IProject) valueSource.project)
       }));
       return commonPropertyGridCollection;
     }
@@ -195,14 +195,14 @@ namespace Brimeto.Vce.UI.Monitoring
 
       internal object GetPointId(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
-        return (object) ((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity).ParentPoint.PointID;
+        return ((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity).ParentPoint.PointID;
       }
 
       internal object GetSyncStatus(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         if (((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity).IsSync)
-          return (object) StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_Synced;
-        return (object) StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_PendingChanges;
+          return StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_Synced;
+        return StrongTypedStringTable.WMonitoringPoint_Properties_IsSync_PendingChanges;
       }
     }
 
@@ -215,60 +215,60 @@ namespace Brimeto.Vce.UI.Monitoring
       {
         Vector3D displacements = default (Vector3D);
         if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, out displacements))
-          return (object) displacements.Z;
-        return (object) ResourceData.GetDouble(2);
+          return displacements.Z;
+        return ResourceData.GetDouble(2);
       }
 
       internal object GetDisplacementX(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         Vector3D displacements = default (Vector3D);
         if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, out displacements))
-          return (object) displacements.X;
-        return (object) ResourceData.GetDouble(2);
+          return displacements.X;
+        return ResourceData.GetDouble(2);
       }
 
       internal object GetDisplacementY(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         Vector3D displacements = default (Vector3D);
         if (this.owner.tunnelMonitoringService.GetDisplacements((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity, out displacements))
-          return (object) displacements.Y;
-        return (object) ResourceData.GetDouble(2);
+          return displacements.Y;
+        return ResourceData.GetDouble(2);
       }
 
       internal object GetStationWarning(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         IStationPointThresholds thresholds = this.owner.monitoringService.GetConvergencePointStationThreshold((ITunnelConvergenceMonitoringPointBase) (ITunnelConvergenceMonitoringPoint) entity);
-        return (object) (thresholds?.Station?.Yellow).GetValueOrDefault(ResourceData.GetDouble(2));
+        return (thresholds?.Station?.Yellow).GetValueOrDefault(ResourceData.GetDouble(2));
       }
 
       internal object GetOffsetWarning(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         IStationPointThresholds thresholds = this.owner.monitoringService.GetConvergencePointStationThreshold((ITunnelConvergenceMonitoringPointBase) (ITunnelConvergenceMonitoringPoint) entity);
-        return (object) (thresholds?.Offset?.Yellow).GetValueOrDefault(ResourceData.GetDouble(2));
+        return (thresholds?.Offset?.Yellow).GetValueOrDefault(ResourceData.GetDouble(2));
       }
 
       internal object GetVerticalWarning(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         IStationPointThresholds thresholds = this.owner.monitoringService.GetConvergencePointStationThreshold((ITunnelConvergenceMonitoringPointBase) (ITunnelConvergenceMonitoringPoint) entity);
-        return (object) (thresholds?.Vertical?.Yellow).GetValueOrDefault(ResourceData.GetDouble(2));
+        return (thresholds?.Vertical?.Yellow).GetValueOrDefault(ResourceData.GetDouble(2));
       }
 
       internal object GetStationAlarm(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         IStationPointThresholds thresholds = this.owner.monitoringService.GetConvergencePointStationThreshold((ITunnelConvergenceMonitoringPointBase) (ITunnelConvergenceMonitoringPoint) entity);
-        return (object) (thresholds?.Station?.Red).GetValueOrDefault(ResourceData.GetDouble(2));
+        return (thresholds?.Station?.Red).GetValueOrDefault(ResourceData.GetDouble(2));
       }
 
       internal object GetOffsetAlarm(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         IStationPointThresholds thresholds = this.owner.monitoringService.GetConvergencePointStationThreshold((ITunnelConvergenceMonitoringPointBase) (ITunnelConvergenceMonitoringPoint) entity);
-        return (object) (thresholds?.Offset?.Red).GetValueOrDefault(ResourceData.GetDouble(2));
+        return (thresholds?.Offset?.Red).GetValueOrDefault(ResourceData.GetDouble(2));
       }
 
       internal object GetVerticalAlarm(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
         IStationPointThresholds thresholds = this.owner.monitoringService.GetConvergencePointStationThreshold((ITunnelConvergenceMonitoringPointBase) (ITunnelConvergenceMonitoringPoint) entity);
-        return (object) (thresholds?.Vertical?.Red).GetValueOrDefault(ResourceData.GetDouble(2));
+        return (thresholds?.Vertical?.Red).GetValueOrDefault(ResourceData.GetDouble(2));
       }
     }
   }
