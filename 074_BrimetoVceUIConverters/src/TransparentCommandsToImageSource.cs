@@ -26,16 +26,16 @@ namespace Brimeto.Vce.UI.Converters
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
            
-            var value1 = value as IKeywordGroup;
-            if (value1 != null)
+            var keywordGroup = value as IKeywordGroup;
+            if (keywordGroup != null)
             {
-                IImageService ser =
+                IImageService imageService =
                     ((IManageLifetimeScope)(Server.TheServer)).ServiceProvider.GetService(typeof(IImageService)) as
                     IImageService;
 
-                var ImageKey = "TransparentCommand" + "." + value1.GroupName + "." + "32" + "." + ".png";
+                var ImageKey = "TransparentCommand" + "." + keywordGroup.GroupName + "." + "32" + "." + ".png";
 
-                IRasterBitmap image = ser == null ? null : ser.GetImage(ImageKey, 32);
+                IRasterBitmap image = imageService == null ? null : imageService.GetImage(ImageKey, 32);
                 if (image == null)
                     return value;
                 using (Bitmap bitmap = image.ToBitmap(false))
@@ -45,10 +45,10 @@ namespace Brimeto.Vce.UI.Converters
                         IntPtr.Zero,
                         Int32Rect.Empty,
                         BitmapSizeOptions.FromEmptyOptions());
-                    return (object)source;
+                    return source;
                 }
             }
-            return (object)value;
+            return value;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
