@@ -228,8 +228,8 @@ namespace Brimeto.Sdk.UI
             {
                 // Both arm angles are taken in math convention (Y up) and then shifted into [0,
                 // 2π). The comparison below needs them in one range.
-                double first_angle = (double)Math.Atan2((double)(anchor.Y - p1.Y), (double)(p1.X - anchor.X));
-                double second_angle = (double)Math.Atan2((double)(anchor.Y - p2.Y), (double)(p2.X - anchor.X));
+                double first_angle = Math.Atan2((double)(anchor.Y - p1.Y), (double)(p1.X - anchor.X));
+                double second_angle = Math.Atan2((double)(anchor.Y - p2.Y), (double)(p2.X - anchor.X));
                 if (first_angle < (double)0)
                     first_angle = first_angle + (double)2 * Math.PI;
                 if (second_angle < (double)0)
@@ -266,7 +266,7 @@ namespace Brimeto.Sdk.UI
                 double cos1 = Math.Cos(angle1);
                 // The mouse arm is rotated by the first arm's page angle. That puts angle2 in (-π,
                 // π], measured from the first arm, and the branches below pick the quadrant.
-                double angle2 = (double)Math.Atan2(x2 * sin1 + y2 * cos1, x2 * cos1 - y2 * sin1);
+                double angle2 = Math.Atan2(x2 * sin1 + y2 * cos1, x2 * cos1 - y2 * sin1);
                 // When the arms are within about 0.06° of collinear, the arc would degenerate, so
                 // a straight line is drawn in its place.
                 if (Math.Abs(Math.Sin(angle2)) < 1.0E-3)
@@ -301,7 +301,7 @@ namespace Brimeto.Sdk.UI
                 // This uses the same quadrant logic as FixedLength, but the branch results differ,
                 // so the arc keeps to one rotational sense from the first arm. There is no
                 // collinear check here, so the arc is always drawn.
-                double first_angle = (double)Math.Atan2((double)(p1.Y - anchor.Y), (double)(p1.X - anchor.X));
+                double first_angle = Math.Atan2((double)(p1.Y - anchor.Y), (double)(p1.X - anchor.X));
                 extremity.X = (int)(length * Math.Cos(first_angle + Math.PI) + anchor.X);
                 extremity.Y = (int)(length * Math.Sin(first_angle + Math.PI) + anchor.Y);
                 double x1 = p2.X - anchor.X;
