@@ -213,8 +213,7 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
             // arrays.
             bag.AddPrimitiveProvider(new Node<IPrimitiveProvider>(new PrimitiveProvider(() =>
             {
-                var primitiveShells = new[] { primitiveShell() };
-                return primitiveShells;
+                return new[] { primitiveShell() };
             })));
         }
 
