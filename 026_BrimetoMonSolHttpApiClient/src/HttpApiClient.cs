@@ -517,8 +517,7 @@ namespace Brimeto.MonSol.HttpApiClient
                                 return default(T);
                             }
 
-                            var res = JsonConvert.DeserializeObject<T>(responseContent);
-                            return res;
+                            return JsonConvert.DeserializeObject<T>(responseContent);
                         }
                         finally
                         {
@@ -1304,8 +1303,7 @@ namespace Brimeto.MonSol.HttpApiClient
                                 return default(T);
                             }
 
-                            var res = JsonConvert.DeserializeObject<T>(responseContent);
-                            return res;
+                            return JsonConvert.DeserializeObject<T>(responseContent);
                         }
                         finally
                         {

@@ -38,8 +38,7 @@ namespace Brimeto.MonSol.HttpApiClient.Extensions
             // another type gives null.
             if (request.Properties.TryGetValue(TimeoutPropertyKey, out object value) && value is TimeSpan)
             {
-                var timeout = (TimeSpan)value;
-                return timeout;
+                return (TimeSpan)value;
             }
 
             return null;
