@@ -19,8 +19,7 @@ namespace Brimeto.Sdk.ConfigurationExtensions
             {
                 alc.StreamFunc = () =>
                 {
-                    var stream = typeof(LandXMLToGenioConfiguration).Assembly.GetManifestResourceStream("Brimeto.BrimetoConnectcomputationdataspot" + ".xslt");
-                    return stream;
+                    return typeof(LandXMLToGenioConfiguration).Assembly.GetManifestResourceStream("Brimeto.BrimetoConnectcomputationdataspot" + ".xslt");
                 };
             });
             return configuration.Configure<LandXMLToGenioConfiguration, StreamValidation<LandXMLToGenioConfiguration>>(configAction);
