@@ -122,8 +122,7 @@ namespace Brimeto.MonSol.ClientLib
             var webUrl = string.Format("{0}/api/tenants/{1}/projects/{2}/dataTypes/Coordinates/observations/relative", _MonitoringConfigurationProvider.MonitoringServiceUrl, monitoringCloudProject.TenantId, monitoringCloudProject.Id);
             var url = queryString.BuildUrl(webUrl);
             var options = _HttpApiClient.AcceptAnySuccess();
-            var webApiEpochs = await _HttpApiClient.HttpGetAsync<IEnumerable<ReadDisplacement>>(url, GetBearerWithPrefix(bearerToken), options, cancellationToken);
-            return webApiEpochs;
+            return await _HttpApiClient.HttpGetAsync<IEnumerable<ReadDisplacement>>(url, GetBearerWithPrefix(bearerToken), options, cancellationToken);
         }
 
         /// <summary>
@@ -731,8 +730,7 @@ namespace Brimeto.MonSol.ClientLib
             var url = queryString.BuildUrl(webApiUrl);
             var options = _HttpApiClient.AcceptAnySuccess();
             var webApiSensors = await _HttpApiClient.HttpGetAsync<PaginationResult<ReadSensor>>(url, GetBearerWithPrefix(bearerToken), options, cancellationToken);
-            var pointsResult = webApiSensors.PageContent;
-            return pointsResult;
+            return webApiSensors.PageContent;
         }
 
         private async Task<IEnumerable<ReadObservation>> GetCoordinateObservations(string bearerToken, DateTime? fromUtc, DateTime? toUtc, string monitoringCloudTenantId, string monitoringCloudProjectId, CancellationToken cancellationToken = default)
@@ -793,8 +791,7 @@ namespace Brimeto.MonSol.ClientLib
             var webApiUrl = $"{_MonitoringConfigurationProvider.ProjectAssetsServiceUrl}/api/tenants/{monitoringCloudProject.TenantId}/projects/{monitoringCloudProject.Id}/files";
             var url = queryString.BuildUrl(webApiUrl);
             var options = _HttpApiClient.AcceptAnySuccess();
-            var projectFilesWebApiResult = await _HttpApiClient.HttpGetAsync<PaginationResult<ReadProjectFile>>(url, GetBearerWithPrefix(bearerToken), options, cancellationToken);
-            return projectFilesWebApiResult;
+            return await _HttpApiClient.HttpGetAsync<PaginationResult<ReadProjectFile>>(url, GetBearerWithPrefix(bearerToken), options, cancellationToken);
         }
 
         /// <summary>

@@ -59,8 +59,7 @@ namespace Brimeto.MonSol.ClientLib.Caching
         public T Get<T>(string key) where T : class
         {
             // The cast throws when the stored value is not a T; a missing key returns null.
-            T x = (T)_Cache.Get(key);
-            return x;
+            return (T)_Cache.Get(key);
         }
 
         /// <summary>
