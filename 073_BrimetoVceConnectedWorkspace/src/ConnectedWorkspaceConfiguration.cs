@@ -9,8 +9,7 @@ namespace Brimeto.Vce.ConnectedWorkspace
         {
             get
             {
-                Uri dataCollectionWorkspaceUrl = new Uri(ConfigurationHelper.AppSettings["DataCollectionWorkspaceURL"]);
-                return dataCollectionWorkspaceUrl;
+                return new Uri(ConfigurationHelper.AppSettings["DataCollectionWorkspaceURL"]);
             }
         }
     }

@@ -17,8 +17,7 @@ namespace Brimeto.Vce.ConnectedWorkspace
     {
         public IEnumerable<IExternalObjectSdkIntegration> GetExternalObjectSdkIntegrations()
         {
-            var externalObjectSdkIntegrations = Enumerable.Empty<IExternalObjectSdkIntegration>();
-            return externalObjectSdkIntegrations;
+            return Enumerable.Empty<IExternalObjectSdkIntegration>();
         }
         public void Inject(ContainerBuilder containerBuilder, IProductInfoModel productInfo)
         {
