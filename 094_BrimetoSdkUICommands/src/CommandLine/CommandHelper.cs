@@ -450,8 +450,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
                 return true;
             };
-            var res = await SelectSingleEntity(platform, prompt, entitySetUp, entityValidation);
-            return res;
+            return await SelectSingleEntity(platform, prompt, entitySetUp, entityValidation);
         }
 
         /// <summary>
@@ -499,8 +498,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
                 return true;
             };
-            var res = await SelectSingleEntityWithKeyword(platform, prompt, keywords, defaultKeyword, entitySetUp, entityValidation);
-            return res;
+            return await SelectSingleEntityWithKeyword(platform, prompt, keywords, defaultKeyword, entitySetUp, entityValidation);
         }
 
         /// <summary>

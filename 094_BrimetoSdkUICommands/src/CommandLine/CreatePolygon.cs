@@ -307,8 +307,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
             }
 
-            var returnValue = inputHelper?.Linestring;
-            return returnValue;
+            return inputHelper?.Linestring;
         }
 
         private static bool RestartElementDataInputCollector(ICommandLineCommandPlatform platform, LinestringInformation linestringInfo)

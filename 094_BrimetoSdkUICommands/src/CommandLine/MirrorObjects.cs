@@ -346,8 +346,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                 }
             }
 
-            var result = copies.Select(x => x.SerialNumber).ToList();
-            return result;
+            return copies.Select(x => x.SerialNumber).ToList();
         }
 
         private static List<ISnapIn> GetListOfValidObjectsToMirror(IProject project, ICollectionOfEntities selectedObjects)
