@@ -253,8 +253,7 @@ namespace Brimeto.Vce.FeatureExtraction
         public Stockpile AddStockpile()
         {
             StockpileCollection collection = InitializeFxCollection<StockpileCollection>();
-            var representation = collection.Add<Stockpile>();
-            return representation;
+            return collection.Add<Stockpile>();
         }
 
         public uint AddExtractGeometryResult(PolySeg result, string categoryName, uint layer)
