@@ -441,8 +441,7 @@ namespace Brimeto.Vce.Services.Tunneling.Monitoring
                 return null;
             }
 
-            var monPoint = monitoringPointsCollection.MonitoringPoints.FirstOrDefault(x => string.Equals(pointID, x.PointId, StringComparison.Ordinal)) as ITunnelConvergenceMonitoringPoint;
-            return monPoint;
+            return monitoringPointsCollection.MonitoringPoints.FirstOrDefault(x => string.Equals(pointID, x.PointId, StringComparison.Ordinal)) as ITunnelConvergenceMonitoringPoint;
         }
 
         /// <summary>
