@@ -86,8 +86,7 @@ namespace Brimeto.Sdk.UI
                                             Func<IDistanceEditControl, bool> validateInputFunc,
                                             ShowGdiCursorHandler handler)
     {
-      var response = await this.GetDistanceOrKeyword(prompt, null, null, configureInputAction, validateInputFunc, handler);
-      return response;
+      return await this.GetDistanceOrKeyword(prompt, null, null, configureInputAction, validateInputFunc, handler);
     }
 
     /// <inheritdoc />
@@ -110,8 +109,7 @@ namespace Brimeto.Sdk.UI
                                           Func<IBearingEditControl, bool> validateInputFunc,
                                           ShowGdiCursorHandler handler)
     {
-      var response = await this.GetBearingOrDefaultBearingOrKeyword(prompt, new IKeywordGroup[0], defaultBearing, configureInputAction, validateInputFunc, handler);
-      return response;
+      return await this.GetBearingOrDefaultBearingOrKeyword(prompt, new IKeywordGroup[0], defaultBearing, configureInputAction, validateInputFunc, handler);
     }
 
     /// <inheritdoc cref="ICommandLineCommandPlatform.GetBearingOrDefaultBearingOrKeyword"/>

@@ -395,8 +395,7 @@ namespace Brimeto.Sdk.UI
 			// Views without snap category support get an empty menu, never null.
 			if (!(sendingView is ISnapCategorySupport))
 			{
-				IMenuItemController[] array = new MenuItemController[0];
-				return array;
+				return new MenuItemController[0];
 			}
 			var ivsp = ((IRenderedModel)sendingView).ViewContainer as ISpacialContainer;
 			var arg = new object[2]
