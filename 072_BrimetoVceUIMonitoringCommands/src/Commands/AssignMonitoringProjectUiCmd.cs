@@ -96,10 +96,10 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
 
         private void Save()
         {
-            string str;
-            if (!this.monitoringService.ValidateMonitoringProjectBeforeSynchronization(this.clientSupport.InputSettings.AssumedProject, out str))
+            string validationMessage;
+            if (!this.monitoringService.ValidateMonitoringProjectBeforeSynchronization(this.clientSupport.InputSettings.AssumedProject, out validationMessage))
             {
-                this.errorTextBlock.Text = str;
+                this.errorTextBlock.Text = validationMessage;
             }
             else
             {
@@ -329,8 +329,8 @@ namespace Brimeto.Vce.UI.MonitoringCommands.Commands
             this.projectComboBox.Items.Add((object)projectInfo);
             string id = projectInfo.id;
             IMonitoringProject project = this.monitoringProject;
-            string str = project != null ? project.BrimetoConnectProjectId : (string)null;
-            if (!(id == str))
+            string assignedProjectId = project != null ? project.BrimetoConnectProjectId : (string)null;
+            if (!(id == assignedProjectId))
                 return;
             this.projectComboBox.SelectedItem = (object)projectInfo;
         }
