@@ -128,15 +128,15 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
         void LoadUnusedAttributes(ICommandSettings settings, string key)
         {
-            string str = settings.GetString(key, string.Empty);
-            if (string.IsNullOrEmpty(str))
+            string serialsText = settings.GetString(key, string.Empty);
+            if (string.IsNullOrEmpty(serialsText))
                 return;
 
-            string[] arr = str.Split('.');
-            for (int index = 0; index < arr.Length; ++index)
+            string[] serialTexts = serialsText.Split('.');
+            for (int index = 0; index < serialTexts.Length; ++index)
             {
-                if (uint.TryParse(arr[index], out uint num))
-                    unusedAttributeSerials.Add(num);
+                if (uint.TryParse(serialTexts[index], out uint unusedSerial))
+                    unusedAttributeSerials.Add(unusedSerial);
             }
         }
 
