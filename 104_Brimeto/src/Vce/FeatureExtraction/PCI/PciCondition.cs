@@ -478,12 +478,12 @@ namespace Brimeto.Vce.FeatureExtraction.PCI
 
 		private static double CalculateDeductValueFromEquation(double x, List<double> equation)
 		{
-			double num = 0.0;
+			double deductValue = 0.0;
 			for (int i = 0; i < equation.Count; i++)
 			{
-				num += equation[i] * Math.Pow(x, i);
+				deductValue += equation[i] * Math.Pow(x, i);
 			}
-			return num;
+			return deductValue;
 		}
 
 		public static double CalculateDeductValue(PciAllClassificationType classification, PciSeverityLevel severity, double distressDensity)
