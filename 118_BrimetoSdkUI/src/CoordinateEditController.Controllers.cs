@@ -299,18 +299,18 @@ namespace Brimeto.Sdk.UI
       public class StationBaseParser : LocalParser
       {
         private IProject project;
-        private readonly IStationComputation sc;
+        private readonly IStationComputation stationComputation;
 
         public StationBaseParser(IProject prj, uint stationProvider)
         {
           this.project = prj;
           this.SearchPointID = false;
-          this.sc = ((IProjectInternals) prj).Concordance.Lookup(stationProvider) as IStationComputation;
+          this.stationComputation = ((IProjectInternals) prj).Concordance.Lookup(stationProvider) as IStationComputation;
         }
 
         public override IPoint Parse(string text, Point3D AnchorPoint)
         {
-          return new DummyPoint(((Brimeto.Vce.Units.Station) this.project.Units.Station).Parse(text, this.sc,
+          return new DummyPoint(((Brimeto.Vce.Units.Station) this.project.Units.Station).Parse(text, this.stationComputation,
                                                                                              LinearType.Distance));
         }
       }
