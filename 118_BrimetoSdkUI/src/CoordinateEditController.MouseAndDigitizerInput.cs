@@ -94,7 +94,7 @@ namespace Brimeto.Sdk.UI
                 return;
             }
             IMemberManagement viewContainer = iRenderedModel.ViewContainer;
-            Point3D point3D = Point3D.Undefined;
+            Point3D pickedPoint = Point3D.Undefined;
             // Run views are handled only while the pixel-picker mode is on; the resulting position
             // comes from the computed point, not from the clicked pixel.
             if (this.IsRunView(sendingView) && this.m_InputSettings.CoordinateEditorWithPixelPickerMode)
@@ -138,10 +138,10 @@ namespace Brimeto.Sdk.UI
                 if (!pixel.IsUndefined)
                 {
                     this.m_SelectPixelReturnPoint = pixelKey;
-                    this.ComputeScanPointFromPixel(pixel, this.m_VectorGraphicsLibraryHelper.SerialNumber, out point3D);
-                    if (!point3D.IsUndefined)
+                    this.ComputeScanPointFromPixel(pixel, this.m_VectorGraphicsLibraryHelper.SerialNumber, out pickedPoint);
+                    if (!pickedPoint.IsUndefined)
                     {
-                        this.FormatResultsAndLeaveControl(viewContainer, point3D, InputMethod.Graphical);
+                        this.FormatResultsAndLeaveControl(viewContainer, pickedPoint, InputMethod.Graphical);
                         return;
                     }
                     this.SetStatusMessage(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
@@ -171,26 +171,26 @@ namespace Brimeto.Sdk.UI
                     // value is not restored.
                     bool selectPolygonsByFace = this.m_InputSettings.SelectPolygonsByFace;
                     this.m_InputSettings.SelectPolygonsByFace = true;
-                    point3D = viewBase.PickLocation(point);
+                    pickedPoint = viewBase.PickLocation(point);
                     this.m_InputSettings.SelectPolygonsByFace = selectPolygonsByFace;
                 }
                 // When nothing is hit in a 2D projection view, the raw page position is converted
                 // to project coordinates instead.
-                if (point3D.IsUndefined && sendingView is I2DProjection)
+                if (pickedPoint.IsUndefined && sendingView is I2DProjection)
                 {
-                    point3D = ((I2DProjection) sendingView).ConvertPageToProject(new Point3D(e.X, e.Y));
+                    pickedPoint = ((I2DProjection) sendingView).ConvertPageToProject(new Point3D(e.X, e.Y));
                 }
-                if (!this.IsPositionAcceptable(viewContainer, point3D))
+                if (!this.IsPositionAcceptable(viewContainer, pickedPoint))
                 {
                     return;
                 }
                 // The unsnapped position is kept so that SetSnapData receives both the raw and the snapped
                 // point.
-                Point3D unsnappedPoint = point3D;
+                Point3D unsnappedPoint = pickedPoint;
                 Point3D snappedPoint;
                 SnapMode snapMode;
                 uint snappedEntity;
-                if (!this.SnapData(point3D, sendingView, point, out snappedPoint, out snapMode, out snappedEntity) || snappedPoint.IsUndefined)
+                if (!this.SnapData(pickedPoint, sendingView, point, out snappedPoint, out snapMode, out snappedEntity) || snappedPoint.IsUndefined)
                 {
                     return;
                 }
