@@ -335,8 +335,7 @@ namespace Brimeto.Sdk.UI
             }
             // Digitizer input is passed on unsnapped: the raw and final positions are identical,
             // snap mode is Never and the index is 0.
-            Point3D point3D = locationInView;
-            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, snappedEntity, InputMethod.Graphical);
+            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, locationInView, snapMode, snappedEntity, InputMethod.Graphical);
         }
 
         /// <summary>
