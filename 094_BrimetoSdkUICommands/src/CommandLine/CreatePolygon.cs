@@ -90,7 +90,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                     if (platform.SelectedLayerSerialNumberObservable != null)
                     {
                         Action removeHandlerAction = clearAction;
-                        var obj = platform.SelectedLayerSerialNumberObservable.Where(a => inputHelper?.Linestring != null && inputHelper.Linestring.Layer != a.Item1).Subscribe(
+                        var subscription = platform.SelectedLayerSerialNumberObservable.Where(a => inputHelper?.Linestring != null && inputHelper.Linestring.Layer != a.Item1).Subscribe(
                                   a =>
                                   {
                                       modifyingProperties = true;
@@ -100,13 +100,13 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                                       });
                                       modifyingProperties = false;
                                   });
-                        clearAction = removeHandlerAction + obj.Dispose;
+                        clearAction = removeHandlerAction + subscription.Dispose;
                     }
 
                     if (platform.SelectedColorObservable != null)
                     {
                         Action removeHandlerAction = clearAction;
-                        var obj = platform.SelectedColorObservable.Where(a => inputHelper?.Linestring != null && inputHelper.Linestring.Color != a).Subscribe(
+                        var subscription = platform.SelectedColorObservable.Where(a => inputHelper?.Linestring != null && inputHelper.Linestring.Color != a).Subscribe(
                                    a =>
                                    {
                                        modifyingProperties = true;
@@ -117,13 +117,13 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                                        });
                                        modifyingProperties = false;
                                    });
-                        clearAction = removeHandlerAction + obj.Dispose;
+                        clearAction = removeHandlerAction + subscription.Dispose;
                     }
 
                     if (platform.SelectedLinestyleSerialObservable != null)
                     {
                         Action removeHandlerAction = clearAction;
-                        var obj = platform.SelectedLinestyleSerialObservable.Where(a => inputHelper?.Linestring != null && inputHelper.Linestring.LineStyle != a.Item1).Subscribe(
+                        var subscription = platform.SelectedLinestyleSerialObservable.Where(a => inputHelper?.Linestring != null && inputHelper.Linestring.LineStyle != a.Item1).Subscribe(
                                    a =>
                                    {
                                        modifyingProperties = true;
@@ -133,7 +133,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                                        });
                                        modifyingProperties = false;
                                    });
-                        clearAction = removeHandlerAction + obj.Dispose;
+                        clearAction = removeHandlerAction + subscription.Dispose;
                     }
                 }
 
@@ -144,7 +144,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                     if (platform.ClientSupport.ModelEvents.EntityAddedObservable != null)
                     {
                         Action removeHandlerAction = clearAction;
-                        var obj = platform.ClientSupport.ModelEvents.EntityAddedObservable.Where(a => a.EntitySerialNumber > 0 && a.EntitySerialNumber == (lastLinestringInformation?.SerialNumber))
+                        var subscription = platform.ClientSupport.ModelEvents.EntityAddedObservable.Where(a => a.EntitySerialNumber > 0 && a.EntitySerialNumber == (lastLinestringInformation?.SerialNumber))
                                   .Subscribe(
                                         a =>
                                         {
@@ -164,13 +164,13 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
                                             platform.CancelCurrentInput();
                                         });
-                        clearAction = removeHandlerAction + obj.Dispose;
+                        clearAction = removeHandlerAction + subscription.Dispose;
                     }
 
                     if (platform.ClientSupport.ModelEvents.EntityModifiedObservable != null)
                     {
                         Action removeHandlerAction = clearAction;
-                        var obj = platform.ClientSupport.ModelEvents.EntityModifiedObservable.Where(a => !modifyingProperties && a.EntitySerialNumber > 0 && a.EntitySerialNumber == inputHelper?.SerialNumber)
+                        var subscription = platform.ClientSupport.ModelEvents.EntityModifiedObservable.Where(a => !modifyingProperties && a.EntitySerialNumber > 0 && a.EntitySerialNumber == inputHelper?.SerialNumber)
                                   .Subscribe(
                                         a =>
                                         {
@@ -193,13 +193,13 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                                             platform.CancelCurrentInput();
                                         });
 
-                        clearAction = removeHandlerAction + obj.Dispose;
+                        clearAction = removeHandlerAction + subscription.Dispose;
                     }
 
                     if (platform.ClientSupport.ModelEvents.EntityDeletedObservable != null)
                     {
                         Action removeHandlerAction = clearAction;
-                        var obj = platform.ClientSupport.ModelEvents.EntityDeletedObservable
+                        var subscription = platform.ClientSupport.ModelEvents.EntityDeletedObservable
                           .Where(a => a.EntitySerialNumber > 0 && a.EntitySerialNumber == inputHelper.SerialNumber).Subscribe(
                           a =>
                           {
@@ -209,7 +209,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
                               cancelledByEvent = true;
                               platform.CancelCurrentInput();
                           });
-                        clearAction = removeHandlerAction + obj.Dispose;
+                        clearAction = removeHandlerAction + subscription.Dispose;
                     }
 
                     this.CommandCancelledAction = CommandCancelled;
