@@ -149,12 +149,12 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
                 if (targetContainerSerials.Count == 1)
                 {
-                    ISnapIn obj = ((IProjectInternals)project).Concordance.Lookup(Enumerable.First<uint>(targetContainerSerials));
-                    if (obj is ISpacialContainer sp)
+                    ISnapIn targetContainer = ((IProjectInternals)project).Concordance.Lookup(Enumerable.First<uint>(targetContainerSerials));
+                    if (targetContainer is ISpacialContainer sp)
                     {
                         TargetCoordinateSystem = sp.CoordinateSystemDefinition;
                     }
-                    else if (obj is PlanSetSheetViews sheetView)
+                    else if (targetContainer is PlanSetSheetViews sheetView)
                     {
                         TargetCoordinateSystem = sheetView.CoordinateSystemDefinition;
                     }
