@@ -462,12 +462,12 @@ namespace Brimeto.Sdk.UI
       {
         if (this.m_CoordinateData.PointSerialNumber > 0)
         {
-          ISnapIn obj = ((IProjectInternals) prj).Concordance.Lookup(this.m_CoordinateData.PointSerialNumber);
-          if (null != obj)
+          ISnapIn pointEntity = ((IProjectInternals) prj).Concordance.Lookup(this.m_CoordinateData.PointSerialNumber);
+          if (null != pointEntity)
           {
-            if (obj is IPoint)
+            if (pointEntity is IPoint)
             {
-              string id = ((IPoint) obj).PointID;
+              string id = ((IPoint) pointEntity).PointID;
               if (0 == id.Length)
               {
                 return prj.Units.UndefinedValue;
