@@ -143,15 +143,15 @@ namespace Brimeto.Sdk.UI {
 
 			if(OptionsManager.GetBool("Brimeto.Ui.SnapIn.UseDefaults", false)) {
 				// use what the user had selected
-				System.Collections.ArrayList list2 = new System.Collections.ArrayList();
+				System.Collections.ArrayList selectedComputations = new System.Collections.ArrayList();
 				foreach(IComputation computation in list) {
 					if(!OptionsManager.GetBool("Brimeto.Ui.SnapIn.UseDefaults." + computation.ItemText, false)) {
 						// The user did not select this computation so don't add it
 						continue;
 					}
-					list2.Add(computation);
+					selectedComputations.Add(computation);
 				}
-				SetSelectedComputations(list2);
+				SetSelectedComputations(selectedComputations);
 				return;
 			}
 
@@ -282,9 +282,9 @@ namespace Brimeto.Sdk.UI {
 			}
 			RecomputeSelectedComputations();
 		}
-		private static bool Contains(System.Collections.ICollection a, object b) {
-			foreach(object o in a) {
-				if(o == b) {
+		private static bool Contains(System.Collections.ICollection collection, object item) {
+			foreach(object o in collection) {
+				if(o == item) {
 					return true;
 				}
 			}

@@ -32,30 +32,30 @@ namespace Brimeto.Sdk.UI
     {
         public event MouseInViewEventHandler MouseInViewUp {
             add {
-                MouseInViewEventHandler MouseInViewEventHandler = this.ao;
-                MouseInViewEventHandler MouseInViewEventHandler_;
+                MouseInViewEventHandler current = this.m_MouseInViewUp;
+                MouseInViewEventHandler original;
                 // Lock-free subscribe: the delegate is combined with a snapshot and then swapped
                 // in with CompareExchange. The loop retries if another thread changed the field in
                 // between, so no concurrent add is lost.
                 do
                 {
-                    MouseInViewEventHandler_ = MouseInViewEventHandler;
-                    MouseInViewEventHandler MouseInViewEventHandler2 = (MouseInViewEventHandler) Delegate.Combine((Delegate) MouseInViewEventHandler_, (Delegate) value);
-                    MouseInViewEventHandler = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.ao, MouseInViewEventHandler2, MouseInViewEventHandler_);
+                    original = current;
+                    MouseInViewEventHandler combined = (MouseInViewEventHandler) Delegate.Combine(original, value);
+                    current = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.m_MouseInViewUp, combined, original);
                 }
-                while (MouseInViewEventHandler != MouseInViewEventHandler_);
+                while (current != original);
             }
             remove {
-                MouseInViewEventHandler MouseInViewEventHandler = this.ao;
-                MouseInViewEventHandler MouseInViewEventHandler_;
+                MouseInViewEventHandler current = this.m_MouseInViewUp;
+                MouseInViewEventHandler original;
                 // Lock-free unsubscribe, using the same retry-on-race pattern as add.
                 do
                 {
-                    MouseInViewEventHandler_ = MouseInViewEventHandler;
-                    MouseInViewEventHandler MouseInViewEventHandler2 = (MouseInViewEventHandler) Delegate.Remove((Delegate) MouseInViewEventHandler_, (Delegate) value);
-                    MouseInViewEventHandler = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.ao, MouseInViewEventHandler2, MouseInViewEventHandler_);
+                    original = current;
+                    MouseInViewEventHandler reduced = (MouseInViewEventHandler) Delegate.Remove(original, value);
+                    current = Interlocked.CompareExchange<MouseInViewEventHandler>(ref this.m_MouseInViewUp, reduced, original);
                 }
-                while (MouseInViewEventHandler != MouseInViewEventHandler_);
+                while (current != original);
             }
         }
 
@@ -65,9 +65,9 @@ namespace Brimeto.Sdk.UI
         /// </summary>
         private void RaiseMouseInView(IViewSupportsCursor view, IMouseEventArgsAdapter args)
         {
-            // This reads the handler field an, whereas the MouseInViewUp accessors and
-            // MouseUpInView use ao.
-            MouseInViewEventHandler mouseInViewEventHandler = this.an;
+            // This reads the handler field m_MouseInViewDown, whereas the MouseInViewUp accessors and
+            // MouseUpInView use m_MouseInViewUp.
+            MouseInViewEventHandler mouseInViewEventHandler = this.m_MouseInViewDown;
             if (mouseInViewEventHandler == null)
             {
                 return;
@@ -77,10 +77,10 @@ namespace Brimeto.Sdk.UI
 
         public void MouseUpInView(IViewSupportsCursor sendingView, IMouseEventArgsAdapter e)
         {
-            MouseInViewEventHandler MouseInViewEventHandler = this.ao;
-            if (MouseInViewEventHandler != null)
+            MouseInViewEventHandler mouseInViewEventHandler = this.m_MouseInViewUp;
+            if (mouseInViewEventHandler != null)
             {
-                MouseInViewEventHandler(sendingView, e);
+                mouseInViewEventHandler(sendingView, e);
             }
             // Observers receive every mouse-up first. Input continues only when no button flag is
             // set and Control is not the sole modifier.
@@ -94,7 +94,7 @@ namespace Brimeto.Sdk.UI
                 return;
             }
             IMemberManagement viewContainer = iRenderedModel.ViewContainer;
-            Point3D point3D = Point3D.Undefined;
+            Point3D pickedPoint = Point3D.Undefined;
             // Run views are handled only while the pixel-picker mode is on; the resulting position
             // comes from the computed point, not from the clicked pixel.
             if (this.IsRunView(sendingView) && this.m_InputSettings.CoordinateEditorWithPixelPickerMode)
@@ -114,12 +114,12 @@ namespace Brimeto.Sdk.UI
                 {
                     hoopsViewBase.PixelPicked(this.m_VectorGraphicsLibraryHelper.SerialNumber, pixel);
                 }
-                Brimeto.Vce.Coordinates.Point obj = this.m_SinglePointCalculator.ComputedPoint as Brimeto.Vce.Coordinates.Point;
-                if (obj == null || obj.NumberOfCoordinates <= 0)
+                Brimeto.Vce.Coordinates.Point computedPoint = this.m_SinglePointCalculator.ComputedPoint as Brimeto.Vce.Coordinates.Point;
+                if (computedPoint == null || computedPoint.NumberOfCoordinates <= 0)
                 {
                     return;
                 }
-                Point3D position = obj.Position;
+                Point3D position = computedPoint.Position;
                 FormatResultsAndLeaveControl(viewContainer, position, InputMethod.Graphical);
                 return;
             }
@@ -133,15 +133,15 @@ namespace Brimeto.Sdk.UI
                 // Cleared before every pick so that a miss never lets ComputeScanPointFromPixel
                 // project onto the pixel key from an earlier click.
                 this.m_SelectPixelReturnPoint = Point3D.Undefined;
-                Point3D pixelKey2;
-                Point3D pixel2 = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out pixelKey2);
-                if (!pixel2.IsUndefined)
+                Point3D pixelKey;
+                Point3D pixel = this.m_VectorGraphicsLibraryHelper.GetPixel(sendingView, e, out pixelKey);
+                if (!pixel.IsUndefined)
                 {
-                    this.m_SelectPixelReturnPoint = pixelKey2;
-                    this.ComputeScanPointFromPixel(pixel2, this.m_VectorGraphicsLibraryHelper.SerialNumber, out point3D);
-                    if (!point3D.IsUndefined)
+                    this.m_SelectPixelReturnPoint = pixelKey;
+                    this.ComputeScanPointFromPixel(pixel, this.m_VectorGraphicsLibraryHelper.SerialNumber, out pickedPoint);
+                    if (!pickedPoint.IsUndefined)
                     {
-                        this.FormatResultsAndLeaveControl(viewContainer, point3D, InputMethod.Graphical);
+                        this.FormatResultsAndLeaveControl(viewContainer, pickedPoint, InputMethod.Graphical);
                         return;
                     }
                     this.SetStatusMessage(ControllerStrings.CoordinateEditor_NoScanPointInSearchWindowError);
@@ -171,26 +171,26 @@ namespace Brimeto.Sdk.UI
                     // value is not restored.
                     bool selectPolygonsByFace = this.m_InputSettings.SelectPolygonsByFace;
                     this.m_InputSettings.SelectPolygonsByFace = true;
-                    point3D = viewBase.PickLocation(point);
+                    pickedPoint = viewBase.PickLocation(point);
                     this.m_InputSettings.SelectPolygonsByFace = selectPolygonsByFace;
                 }
                 // When nothing is hit in a 2D projection view, the raw page position is converted
                 // to project coordinates instead.
-                if (point3D.IsUndefined && sendingView is I2DProjection)
+                if (pickedPoint.IsUndefined && sendingView is I2DProjection)
                 {
-                    point3D = ((I2DProjection) sendingView).ConvertPageToProject(new Point3D(e.X, e.Y));
+                    pickedPoint = ((I2DProjection) sendingView).ConvertPageToProject(new Point3D(e.X, e.Y));
                 }
-                if (!this.IsPositionAcceptable(viewContainer, point3D))
+                if (!this.IsPositionAcceptable(viewContainer, pickedPoint))
                 {
                     return;
                 }
-                // The unsnapped position is kept so that w receives both the raw and the snapped
+                // The unsnapped position is kept so that SetSnapData receives both the raw and the snapped
                 // point.
-                Point3D point3D3 = point3D;
-                Point3D point3D4;
-                SnapMode snapMode2;
-                uint num2;
-                if (!this.m_SnapData(point3D, sendingView, point, out point3D4, out snapMode2, out num2) || point3D4.IsUndefined)
+                Point3D unsnappedPoint = pickedPoint;
+                Point3D snappedPoint;
+                SnapMode snapMode;
+                uint snappedEntity;
+                if (!this.SnapData(pickedPoint, sendingView, point, out snappedPoint, out snapMode, out snappedEntity) || snappedPoint.IsUndefined)
                 {
                     return;
                 }
@@ -198,60 +198,60 @@ namespace Brimeto.Sdk.UI
                 // the snapped position.
                 if (this.AdjustByAnchorPoint && this.AnchorPoint != null)
                 {
-                    AdjustedPointMode adjustedPointMode2;
-                    this.m_ClientSupport.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref point3D4, out adjustedPointMode2);
+                    AdjustedPointMode adjustedPointMode;
+                    this.m_ClientSupport.AdjustPositionByAnchorPosition(sendingView, this.PreviousAnchorPoint, this.AnchorPoint.Position, ref point, ref snappedPoint, out adjustedPointMode);
                 }
-                IRenderedModel iRenderedModel3 = sendingView as IRenderedModel;
-                if (iRenderedModel3 != null)
+                IRenderedModel renderedModel = sendingView as IRenderedModel;
+                if (renderedModel != null)
                 {
-                    this.m_ID = iRenderedModel3.UniqueId;
+                    this.m_ID = renderedModel.UniqueId;
                 }
-                this.SetSnapData(viewContainer, point3D3, sendingView, point3D4, snapMode2, num2, InputMethod.Graphical);
+                this.SetSnapData(viewContainer, unsnappedPoint, sendingView, snappedPoint, snapMode, snappedEntity, InputMethod.Graphical);
             }
         }
 
         private void ComputeScanPointFromPixel(Point3D pixel, uint imageSerialNumber, out Point3D scanPoint)
         {
-            Vector3D vector3D = default(Vector3D);
-            Vector3D vector3D2 = default(Vector3D);
-            Point3D point3D = default(Point3D);
-            Point3D point3D2 = default(Point3D);
-            double num = default(double);
+            Vector3D rayDirection = default(Vector3D);
+            Vector3D lensPosition = default(Vector3D);
+            Point3D rayStart = default(Point3D);
+            Point3D rayEnd = default(Point3D);
+            double rayLength = default(double);
             scanPoint = Point3D.Undefined;
             if (this.m_SelectPixelReturnPoint.IsUndefined)
             {
                 return;
             }
-            RDReferencedImage rDReferencedImage = ((IProjectInternals) this.InputProject).Concordance.Lookup(imageSerialNumber) as RDReferencedImage;
-            if (rDReferencedImage == null)
+            RDReferencedImage referencedImage = ((IProjectInternals) this.InputProject).Concordance.Lookup(imageSerialNumber) as RDReferencedImage;
+            if (referencedImage == null)
             {
                 return;
             }
             // The pixel's Y goes into the vector's X and the pixel's X into its Y, so the angle
             // lookup receives (row, column) order.
-            Vector3D vector3D3 = new Vector3D(pixel.Y, pixel.X);
-            vector3D = rDReferencedImage.PixelToAngle(vector3D3);
-            vector3D.Normalize();
-            vector3D2 = rDReferencedImage.LensPosition();
-            point3D = new Point3D(vector3D2.X, vector3D2.Y, vector3D2.Z);
+            Vector3D pixelRowColumn = new Vector3D(pixel.Y, pixel.X);
+            rayDirection = referencedImage.PixelToAngle(pixelRowColumn);
+            rayDirection.Normalize();
+            lensPosition = referencedImage.LensPosition();
+            rayStart = new Point3D(lensPosition.X, lensPosition.Y, lensPosition.Z);
             // Second point on the viewing ray: the lens position plus one unit along the
             // normalized pixel direction, so the two points fix the ray's direction.
-            point3D2 = new Point3D(point3D.X + vector3D.X, point3D.Y + vector3D.Y, point3D.Z + vector3D.Z);
-            Matrix4D instrumentToWorld = rDReferencedImage.Station.InstrumentToWorld;
+            rayEnd = new Point3D(rayStart.X + rayDirection.X, rayStart.Y + rayDirection.Y, rayStart.Z + rayDirection.Z);
+            Matrix4D instrumentToWorld = referencedImage.Station.InstrumentToWorld;
             // The result of Inverse_Full is not assigned, so both points below are transformed by
             // InstrumentToWorld as read from the station.
             Matrix4D.Inverse_Full(instrumentToWorld);
-            Matrix4D.TransformPoint(instrumentToWorld, ref point3D);
-            Matrix4D.TransformPoint(instrumentToWorld, ref point3D2);
-            vector3D = new Vector3D(point3D, point3D2);
-            vector3D.Normalize();
+            Matrix4D.TransformPoint(instrumentToWorld, ref rayStart);
+            Matrix4D.TransformPoint(instrumentToWorld, ref rayEnd);
+            rayDirection = new Vector3D(rayStart, rayEnd);
+            rayDirection.Normalize();
             // The ray is extended to 100 times the lens-to-pixel-key distance, so the segment end
             // lies well beyond the key. For example, a key 12 units from the lens gives a
             // 1200-unit segment.
-            num = Point3D.Distance(ref point3D, ref this.m_SelectPixelReturnPoint) * 100.0;
-            point3D2 = new Point3D(point3D.X + vector3D.X * num, point3D.Y + vector3D.Y * num, point3D.Z + vector3D.Z * num);
+            rayLength = Point3D.Distance(ref rayStart, ref this.m_SelectPixelReturnPoint) * 100.0;
+            rayEnd = new Point3D(rayStart.X + rayDirection.X * rayLength, rayStart.Y + rayDirection.Y * rayLength, rayStart.Z + rayDirection.Z * rayLength);
             // The scan point is the pixel key's perpendicular foot on the lens ray.
-            Line3D.ProjectPointOnLine(ref point3D, ref point3D2, ref this.m_SelectPixelReturnPoint, out scanPoint);
+            Line3D.ProjectPointOnLine(ref rayStart, ref rayEnd, ref this.m_SelectPixelReturnPoint, out scanPoint);
         }
 
         protected bool IsStationView(IViewSupportsCursor sendingView)
@@ -293,7 +293,7 @@ namespace Brimeto.Sdk.UI
         public void DigitizerUp(IViewSupportsCursor digitizerActiveView, DigitizerLocationEventArgs e)
         {
             SnapMode snapMode = SnapMode.Never;
-            uint num = 0;
+            uint snappedEntity = 0;
             // Only releases that include Button1 are treated as point input.
             if ((e.Buttons & DigitizerButtons.Pick) == 0)
             {
@@ -303,13 +303,13 @@ namespace Brimeto.Sdk.UI
             // overridden or configured, is set to AlwaysExecute.
             if (digitizerActiveView == null)
             {
-                bool flag = false;
+                bool alwaysExecuteSnapSet = false;
                 SnapMode[] runningSnapsOverride = this.RunningSnapsOverride;
                 for (int i = 0; i < runningSnapsOverride.Length; i++)
                 {
                     if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)
                     {
-                        flag = true;
+                        alwaysExecuteSnapSet = true;
                         break;
                     }
                 }
@@ -318,11 +318,11 @@ namespace Brimeto.Sdk.UI
                 {
                     if (runningSnapsOverride[i] == SnapMode.AlwaysExecute)
                     {
-                        flag = true;
+                        alwaysExecuteSnapSet = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!alwaysExecuteSnapSet)
                 {
                     return;
                 }
@@ -335,8 +335,7 @@ namespace Brimeto.Sdk.UI
             }
             // Digitizer input is passed on unsnapped: the raw and final positions are identical,
             // snap mode is Never and the index is 0.
-            Point3D point3D = locationInView;
-            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, point3D, snapMode, num, InputMethod.Graphical);
+            this.SetSnapData(viewContainer, locationInView, digitizerActiveView, locationInView, snapMode, snappedEntity, InputMethod.Graphical);
         }
 
         /// <summary>

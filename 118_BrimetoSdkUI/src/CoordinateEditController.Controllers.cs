@@ -299,18 +299,18 @@ namespace Brimeto.Sdk.UI
       public class StationBaseParser : LocalParser
       {
         private IProject project;
-        private readonly IStationComputation sc;
+        private readonly IStationComputation stationComputation;
 
         public StationBaseParser(IProject prj, uint stationProvider)
         {
           this.project = prj;
           this.SearchPointID = false;
-          this.sc = ((IProjectInternals) prj).Concordance.Lookup(stationProvider) as IStationComputation;
+          this.stationComputation = ((IProjectInternals) prj).Concordance.Lookup(stationProvider) as IStationComputation;
         }
 
         public override IPoint Parse(string text, Point3D AnchorPoint)
         {
-          return new DummyPoint(((Brimeto.Vce.Units.Station) this.project.Units.Station).Parse(text, this.sc,
+          return new DummyPoint(((Brimeto.Vce.Units.Station) this.project.Units.Station).Parse(text, this.stationComputation,
                                                                                              LinearType.Distance));
         }
       }
@@ -462,12 +462,12 @@ namespace Brimeto.Sdk.UI
       {
         if (this.m_CoordinateData.PointSerialNumber > 0)
         {
-          ISnapIn obj = ((IProjectInternals) prj).Concordance.Lookup(this.m_CoordinateData.PointSerialNumber);
-          if (null != obj)
+          ISnapIn pointEntity = ((IProjectInternals) prj).Concordance.Lookup(this.m_CoordinateData.PointSerialNumber);
+          if (null != pointEntity)
           {
-            if (obj is IPoint)
+            if (pointEntity is IPoint)
             {
-              string id = ((IPoint) obj).PointID;
+              string id = ((IPoint) pointEntity).PointID;
               if (0 == id.Length)
               {
                 return prj.Units.UndefinedValue;
