@@ -1,5 +1,5 @@
 // 089's own missing tolerances, named by the earthwork summary's callers: values under them in magnitude count as zero.
-// They take the summary's own value tolerance (EarthworkSummaryData.9's 1e-6).
+// They take the summary's own value tolerance (MassEarthworkAreaAndVolume.ValueTolerance, 1e-6).
 namespace Takeoff.Reports
 {
     public static class Constants
