@@ -300,7 +300,7 @@ namespace Takeoff.Reports
             }
         }
 
-        // The design areas sheet's names for the cell writers (ExcelReport.12).
+        // The design areas sheet's names for the cell writers (ExcelReport.DesignAreasTable.cs).
         private void putText(Range range, string key) => d(range, key);
 
         private void drawBorders(Range range) => w(range);
@@ -313,7 +313,7 @@ namespace Takeoff.Reports
 
         private string fmtArea(string display) => au(display);
 
-        // The pay item sheet's names for the cell writers and the sort key (ExcelReport.16).
+        // The pay item sheet's names for the cell writers and the sort key (ExcelReport.PayItemQuantities.cs).
         private void FormatHeaderRange(Range range) => w(range);
 
         private void DrawCell(Range range, string key) => d(range, key);
@@ -334,7 +334,7 @@ namespace Takeoff.Reports
             }
         }
 
-        // The unit-price sheet's names for the fields and cell writers (ExcelReport.15).
+        // The unit-price sheet's names for the fields and cell writers (ExcelReport.UnitPriceSheet.cs).
         private QuantitiesDataSet _Quantities => gt;
 
         private Application m_excelApplication => gu;
@@ -374,7 +374,7 @@ namespace Takeoff.Reports
             internal static string WorksheetHeadingTotals => AssemblyContext.GetResourceString("WorksheetHeadingTotals", true);
         }
 
-        // The design area sheet's names for the fields and cell writers (ExcelReport.13).
+        // The design area sheet's names for the fields and cell writers (ExcelReport.DesignAreaSheet.cs).
         private QuantitiesDataSet Quantities => gt;
 
         private Application ExcelApplication => gu;
@@ -437,7 +437,7 @@ namespace Takeoff.Reports
             internal static string Get(int decimals) => decimals > 0 ? "#,##0." + new string('0', decimals) : "#,##0";
         }
 
-        // The details sheet's names for the fields and cell writers (ExcelReport.2).
+        // The details sheet's names for the fields and cell writers (ExcelReport.DetailsSheet.cs).
         private QuantitiesDataSet _quantities => gt;
 
         private Application _application => gu;
@@ -481,8 +481,8 @@ namespace Takeoff.Reports
         private void Report_AddEstTableTotalsHeaders(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string topSurface, string topOffset, string bottomSurface, string bottomOffset)
             => WriteAoiRow(sheet, aoiName, dataSet, row, topSurface, topOffset, bottomSurface, bottomOffset);
 
-        // The topsoil sheet's names for the fields, colours and writers (ExcelReport.10): its tables are the topsoil
-        // writers of ExcelReport.7 and .8.
+        // The topsoil sheet's names for the fields, colours and writers (ExcelReport.TopsoilSheet.cs): its tables are the topsoil
+        // writers of ExcelReport.MaterialAndTopsoilTables.cs and .TopsoilSummaryRows.cs.
         private QuantitiesDataSet quantities => gt;
 
         private Application excelApp => gu;
@@ -518,7 +518,7 @@ namespace Takeoff.Reports
 
         private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
 
-        // The weather-days sheet's names for the fields, colours and writers (ExcelReport.9): another form of the topsoil
+        // The weather-days sheet's names for the fields, colours and writers (ExcelReport.WeatherDaysSheet.cs): another form of the topsoil
         // sheet over the same table writers.
         private QuantitiesDataSet _reportDataSet => gt;
 
@@ -567,7 +567,7 @@ namespace Takeoff.Reports
 
         private void InsertFootnoteRow(Worksheet sheet, long row, char column) => AddColorLegend(sheet, row, column);
 
-        // The bid items sheet's names for the writers (ExcelReport.21).
+        // The bid items sheet's names for the writers (ExcelReport.BidPriceSummarySheet.cs).
         private string GetReportBookWorksheetsLabel(string name) => bx(name);
 
         private string FormattedValue(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);

@@ -1,6 +1,0 @@
-namespace Takeoff.Reports
-{
-    public partial class ExcelReport
-    {
-    }
-}
