@@ -1,5 +1,7 @@
-// 089's own ReportDataGenerator: the members its report flow (src/ReportDataGenerator.2.cs, GenerateReportData) calls that no
-// file holds, written from that call site and from the tables the row writers of .4/.5/.Methods fill: the earthwork volumes of
+// 089's own ReportDataGenerator: the members its report flow (src/ReportDataGenerator.ReportGeneration.cs,
+// GenerateReportData) calls that no
+// file holds, written from that call site and from the tables the row writers of
+// .VolumeAndTopsoilRows/.MaterialAndStatisticsRows/.Methods fill: the earthwork volumes of
 // the site, of each area of interest and of the remaining area (cut and fill between the existing and design surfaces, the cut
 // split by strata), the topsoil volumes (between each surface and its sub-plus-topsoil surface), the summaries, and the
 // clean-up of the intermediate surfaces. Names the other files give the same members are joined here too.
@@ -118,10 +120,11 @@ namespace Takeoff.Reports
             }
         }
 
-        /// <summary>The area-of-interest row (as .4 names it).</summary>
+        /// <summary>The area-of-interest row (as .VolumeAndTopsoilRows names it).</summary>
         private void AddAoiRow(UserSelection aoi) => AddAOIRow(aoi);
 
-        /// <summary>The properties of a material as the materials tables write them (as .4 names it).</summary>
+        /// <summary>The properties of a material as the materials tables write them (as .VolumeAndTopsoilRows names
+        /// it).</summary>
         private void GetEarthenMaterialProperties(EarthenMaterial material, bool usePercent, out string materialName, out string shrinkText,
             out string swellText, out string haulingText)
             => GetDataFromEarthMaterial(material, usePercent, out materialName, out shrinkText, out swellText, out haulingText);
@@ -396,7 +399,8 @@ namespace Takeoff.Reports
             return data;
         }
 
-        /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as src/ReportDataGenerator.9.cs's
+        /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as
+        /// src/ReportDataGenerator.TopsoilReport.cs's
         /// AddTopsoilReportData writes them, here in the layer categories the built TopsoilQuantity reads: topsoil for the
         /// stripping, topsoil_replace for the replacement; that version names them Subsoil and Topsoil).</summary>
         private void PrepareTopsoilData(List<UserSelection> areasOfInterest, ITakeoffReportCommandViewModel customTakeoffReportViewModel)
@@ -419,7 +423,8 @@ namespace Takeoff.Reports
                 GetMaterialDisplayName(topsoilMaterial), string.Empty, stripped, 0.0, 0.0);
         }
 
-        /// <summary>The site improvement quantities and demolition sections: src/ReportDataGenerator.8.cs's GenerateSiteImprovementData
+        /// <summary>The site improvement quantities and demolition sections:
+        /// src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's GenerateSiteImprovementData
         /// (the demolition section is its incremental report, the site improvement quantities its line-of-sight one, and the
         /// volumes its basic surfaces), on the surface areas of the project computed once for the report.</summary>
         private void PrepareSiteImprovementQuantitiesAndDemolitionData(bool printDemolitionSection, bool printSiteImprovementQuantitiesSection,
@@ -435,7 +440,8 @@ namespace Takeoff.Reports
             GenerateSiteImprovementData(printDemolitionSection, printSiteImprovementQuantitiesSection, areasOfInterest ?? new List<UserSelection>(), printVolumesSection);
         }
 
-        /// <summary>The data set is complete: its warnings are written and kept on the takeoff settings (src/ReportDataGenerator.8.cs's
+        /// <summary>The data set is complete: its warnings are written and kept on the takeoff settings
+        /// (src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's
         /// RenderWarnings).</summary>
         private void FinalizeQuantitiesDataSet(IQuantitiesDataSet dataSet, bool transactChanges) => RenderWarnings(dataSet, transactChanges);
     }

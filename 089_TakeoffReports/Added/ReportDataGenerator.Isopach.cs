@@ -1,5 +1,7 @@
-// 089's own ReportDataGenerator: the scrambled helpers the isopach volume versions of the generator (src/ReportDataGenerator.3.cs,
-// .6.cs, .7.cs) call, joined to the readable members that do the same, and the area-of-interest check of the surface area cache,
+// 089's own ReportDataGenerator: the scrambled helpers the isopach volume versions of the generator
+// (src/ReportDataGenerator.IsopachVolumes.cs,
+// .IsopachVolumeSurfaces.cs, .SurfaceAndRegionVolumes.cs) call, joined to the readable members that do the same, and the
+// area-of-interest check of the surface area cache,
 // written from its call site.
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;
@@ -18,7 +20,7 @@ namespace Takeoff.Reports
         /// <summary>An intermediate volume surface goes when cleaning up (see DisposeLayer).</summary>
         private void h(ref IComputeVolume layer, bool cleanUp) => DisposeLayer(ref layer, !cleanUp);
 
-        /// <summary>The name of a volume surface (as .6 names it).</summary>
+        /// <summary>The name of a volume surface (as .IsopachVolumeSurfaces names it).</summary>
         private static string ab(dt quantityType, Model3D baseSurface, string isopachName, string typeName, string selectionName)
             => BuildVolumeSurfaceName(quantityType, baseSurface, isopachName, typeName, selectionName);
 

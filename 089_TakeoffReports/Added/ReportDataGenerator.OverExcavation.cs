@@ -1,4 +1,5 @@
-// 089's own ReportDataGenerator: the members src/ReportDataGenerator.9.cs calls that no file holds, written from its callers (the
+// 089's own ReportDataGenerator: the members src/ReportDataGenerator.TopsoilReport.cs calls that no file holds, written
+// from its callers (the
 // over-excavation quantities of a site improvement: the volume between two surfaces inside a selection, the quantities found per
 // material, the temporary surfaces' disposal), and its names for members the readable files hold (the over-excavation row, the
 // topsoil section's lines, the disposal of an intermediate surface), joined to them.
@@ -56,11 +57,11 @@ namespace Takeoff.Reports
             DisposeLayer(ref layer, keep);
         }
 
-        /// <summary>The over-excavation row (as .5 names it).</summary>
+        /// <summary>The over-excavation row (as .MaterialAndStatisticsRows names it).</summary>
         private void AddReportInfo(double depth, double volume, double area, string name, string aoi, string material)
             => AddOverxcavationRow(depth, volume, area, name, aoi, material);
 
-        /// <summary>A line of the topsoil section (a topsoil note row, as .4 names it).</summary>
+        /// <summary>A line of the topsoil section (a topsoil note row, as .VolumeAndTopsoilRows names it).</summary>
         private void AddReportData(string line) => AddTopsoilNoteRow(line);
     }
 }

@@ -45,7 +45,8 @@ namespace Takeoff.Reports
         /// </summary>
         TakeoffReportStyle_Landscape, //7
         TakeoffReportStyle_Portrait, //8
-        // The earthwork and topsoil report with its combined summary, as the report flow (ReportDataGenerator.2) names it.
+        // The earthwork and topsoil report with its combined summary, as the report flow
+        // (ReportDataGenerator.ReportGeneration) names it.
         Combined,
         // The names 027's takeoff report panel gives the styles (its version of this list): aliases on the styles above;
         // Summary has no counterpart here.
