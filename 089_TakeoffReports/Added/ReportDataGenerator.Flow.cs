@@ -87,11 +87,11 @@ namespace Takeoff.Reports
         private void Reset()
         {
             var volume = Project?.Units.Volume.DisplayType;
-            sh = volume == Brimeto.Vce.Interfaces.Units.VolumeType.Foot || volume == Brimeto.Vce.Interfaces.Units.VolumeType.USFoot
+            densityFactorsArePercent = volume == Brimeto.Vce.Interfaces.Units.VolumeType.Foot || volume == Brimeto.Vce.Interfaces.Units.VolumeType.USFoot
                 || volume == Brimeto.Vce.Interfaces.Units.VolumeType.Yard;
-            sn = 0;
-            sp = null;
-            sq = null;
+            areaQuantityNumber = 0;
+            surfaceAreaCache = null;
+            siteImprovementRegions = null;
             progress = 0;
         }
 
@@ -139,8 +139,8 @@ namespace Takeoff.Reports
         /// <summary>The statistics table holds the one statistics row of the report: it starts empty.</summary>
         private void CreateQtyStatisticsRow()
         {
-            if (sj != null)
-                sj.Statistics.Rows.Clear();
+            if (quantitiesDataSet != null)
+                quantitiesDataSet.Statistics.Rows.Clear();
         }
 
         /// <summary>The topsoil statistics row of the report.</summary>
@@ -344,9 +344,9 @@ namespace Takeoff.Reports
         /// <summary>The summary of the site regions reported one by one: one volumes-per-area row with their sums.</summary>
         private void GenerateSiteRegionSummary()
         {
-            if (sj == null || sj.VolumesPerAOI.Count == 0)
+            if (quantitiesDataSet == null || quantitiesDataSet.VolumesPerAOI.Count == 0)
                 return;
-            var rows = sj.VolumesPerAOI.ToList();
+            var rows = quantitiesDataSet.VolumesPerAOI.ToList();
             AddVolumesPerAOIRow(AssemblyContext.GetResourceString("LBL_SITE_NAME_FOR_REPORT_AGGREGATES", true), rows.Sum(r => r.BankCut), rows.Sum(r => r.LooseHaulage),
                 rows.Sum(r => r.BankFillContribution), rows.Sum(r => r.BankFillRequired), rows.Sum(r => r.BankExcess), rows.Sum(r => r.LooseWaste),
                 rows.Any(r => r.IsDash), rows.Sum(r => r.Area));
@@ -405,20 +405,20 @@ namespace Takeoff.Reports
         /// stripping, topsoil_replace for the replacement; that version names them Subsoil and Topsoil).</summary>
         private void PrepareTopsoilData(List<UserSelection> areasOfInterest, ITakeoffReportCommandViewModel customTakeoffReportViewModel)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
             TakeoffSettings settings = TakeoffSettings.ProvideObject(Project);
-            TopsoilQuantity.AddTopsoilAreasToReport(sj, areasOfInterest, LayerSurfaceCategory.topsoil, settings, Project, customTakeoffReportViewModel);
-            TopsoilQuantity.AddTopsoilAreasToReport(sj, areasOfInterest, LayerSurfaceCategory.topsoil_replace, settings, Project, customTakeoffReportViewModel);
-            TopsoilQuantity.AddTotalsToReport(sj);
+            TopsoilQuantity.AddTopsoilAreasToReport(quantitiesDataSet, areasOfInterest, LayerSurfaceCategory.topsoil, settings, Project, customTakeoffReportViewModel);
+            TopsoilQuantity.AddTopsoilAreasToReport(quantitiesDataSet, areasOfInterest, LayerSurfaceCategory.topsoil_replace, settings, Project, customTakeoffReportViewModel);
+            TopsoilQuantity.AddTotalsToReport(quantitiesDataSet);
         }
 
         /// <summary>The combined report's summary: the topsoil stripped of the material, beside the earthwork statistics.</summary>
         private void PrepareCombinedSummary(EarthenMaterial topsoilMaterial)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            double stripped = sj.TopsoilVolumeStripping.Sum(r => r.BankAvailable);
+            double stripped = quantitiesDataSet.TopsoilVolumeStripping.Sum(r => r.BankAvailable);
             AddTopsoilVolumeSummaryRow(AssemblyContext.GetResourceString("LBL_SITE_NAME_FOR_REPORT_AGGREGATES", true), false,
                 GetMaterialDisplayName(topsoilMaterial), string.Empty, stripped, 0.0, 0.0);
         }
@@ -430,12 +430,12 @@ namespace Takeoff.Reports
         private void PrepareSiteImprovementQuantitiesAndDemolitionData(bool printDemolitionSection, bool printSiteImprovementQuantitiesSection,
             List<UserSelection> areasOfInterest, bool printVolumesSection)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            if (sp == null)
+            if (surfaceAreaCache == null)
             {
-                sp = new SurfaceAreaCache(Project, sh);
-                sp.Initialize(Project.Units.Area.Decimals);
+                surfaceAreaCache = new SurfaceAreaCache(Project, densityFactorsArePercent);
+                surfaceAreaCache.Initialize(Project.Units.Area.Decimals);
             }
             GenerateSiteImprovementData(printDemolitionSection, printSiteImprovementQuantitiesSection, areasOfInterest ?? new List<UserSelection>(), printVolumesSection);
         }

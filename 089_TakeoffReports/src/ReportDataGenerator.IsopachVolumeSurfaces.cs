@@ -16,7 +16,7 @@ namespace Takeoff.Reports
         {
             Settings settings = default(Settings);
             IModel3DCompSettings compSettings = default(IModel3DCompSettings);
-            Model3D baseSurface = (Model3D)this.sg[baseSurfaceId];
+            Model3D baseSurface = (Model3D)this.worldView[baseSurfaceId];
             bool noMethodSurface = methodSurfaceId == 0;
             if (noMethodSurface)
             {
@@ -24,11 +24,11 @@ namespace Takeoff.Reports
                           "methodSurfaceUID != BentleyUniqueID_extensions.Null",
                           "methodSurfaceUID");
             }
-            Model3D methodSurface = (Model3D)this.sg[methodSurfaceId];
+            Model3D methodSurface = (Model3D)this.worldView[methodSurfaceId];
             settings = new Settings
                 {method = Method.MM_COMPLETE, summary = Summary.MS_VOLUME_ONLY, zIncrement = 0.0, zIndex = 0.0, zDatum = 0.0, boundary = boundary, verticalAdjustment = verticalAdjustment
                 };
-            compSettings = Model3DCompSettings.ProvideSettingsObject(this.sf);
+            compSettings = Model3DCompSettings.ProvideSettingsObject(this.project);
             string isopachName;
             bool hasCompSettings = compSettings != null;
             if (hasCompSettings)
@@ -88,7 +88,7 @@ namespace Takeoff.Reports
                 : selection.Name.Trim());
             string surfaceName = ReportDataGenerator.BuildVolumeSurfaceName(quantityType, baseSurface, isopachName, typeName, selectionName);
             bool needsSurface = volumeSurface == null ||
-                          !this.sg.Contains(((IUnique)volumeSurface).SerialNumber);
+                          !this.worldView.Contains(((IUnique)volumeSurface).SerialNumber);
             if (needsSurface)
             {
                 if (makeUniqueName)
@@ -101,23 +101,23 @@ namespace Takeoff.Reports
                         surfaceName = SurfaceVolumeGrid.GetUniqueName(
                                     surfaceName,
                                     null,
-                                    this.sg);
+                                    this.worldView);
                     }
                     else
                     {
-                        surfaceName = Model3D.GetUniqueName(surfaceName, null, this.sg);
+                        surfaceName = Model3D.GetUniqueName(surfaceName, null, this.worldView);
                     }
                 }
                 bool computeUsingGrids2 = this.ComputeUsingGrids;
                 if (computeUsingGrids2)
                 {
                     volumeSurface = SurfaceVolumeGrid.FindName(
-                            this.sg, surfaceName);
+                            this.worldView, surfaceName);
                     bool notFound = volumeSurface == null;
                     if (notFound)
                     {
                         SurfaceVolumeGrid surfaceVolumeGrid =
-                            (SurfaceVolumeGrid)this.sg.Add(
+                            (SurfaceVolumeGrid)this.worldView.Add(
                                 typeof(SurfaceVolumeGrid)
                                    .GUID);
                         volumeSurface = surfaceVolumeGrid;
@@ -128,12 +128,12 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    volumeSurface = Model3D.FindName(this.sg, surfaceName);
+                    volumeSurface = Model3D.FindName(this.worldView, surfaceName);
                     bool notFound = volumeSurface == null;
                     if (notFound)
                     {
                         Model3D model3D =
-                            (Model3D)this.sg.Add(
+                            (Model3D)this.worldView.Add(
                                 typeof(Model3D)
                                    .GUID);
                         volumeSurface = model3D;
@@ -149,7 +149,7 @@ namespace Takeoff.Reports
                 if (computeUsingGrids3)
                 {
                     bool nameFree = SurfaceVolumeGrid.FindName(
-                                      this.sg, surfaceName) ==
+                                      this.worldView, surfaceName) ==
                                   null;
                     if (nameFree)
                     {
@@ -158,7 +158,7 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    bool nameFree = Model3D.FindName(this.sg, surfaceName) == null;
+                    bool nameFree = Model3D.FindName(this.worldView, surfaceName) == null;
                     if (nameFree)
                     {
                         ((ISettableName)volumeSurface).SetName = surfaceName;
@@ -183,10 +183,10 @@ namespace Takeoff.Reports
             {
                 result = volumeSurface.ComputeVolumes(settings, baseSurface, methodSurface, null);
             }
-            bool alreadyListed = this.so.Contains(((IUnique)volumeSurface).SerialNumber);
+            bool alreadyListed = this.temporaryVolumeSerials.Contains(((IUnique)volumeSurface).SerialNumber);
             if (!alreadyListed)
             {
-                this.so.Add(((IUnique)volumeSurface).SerialNumber);
+                this.temporaryVolumeSerials.Add(((IUnique)volumeSurface).SerialNumber);
             }
             this.b();
             return result;
@@ -235,7 +235,7 @@ namespace Takeoff.Reports
             string typeName = default(string);
             IModel3DCompSettings compSettings = default(IModel3DCompSettings);
             string isopachName = default(string);
-            Model3D baseSurface = (Model3D)this.sg[baseSurfaceId];
+            Model3D baseSurface = (Model3D)this.worldView[baseSurfaceId];
             bool noMethodSurface = methodSurfaceId == 0;
             if (noMethodSurface)
             {
@@ -243,11 +243,11 @@ namespace Takeoff.Reports
                           "methodSurfaceUID != BentleyUniqueID_extensions.Null",
                           "methodSurfaceUID");
             }
-            Model3D methodSurface = (Model3D)this.sg[methodSurfaceId];
+            Model3D methodSurface = (Model3D)this.worldView[methodSurfaceId];
             settings = new Settings
                 {method = Method.MM_COMPLETE, summary = Summary.MS_VOLUME_ONLY, zIncrement = 0.0, zIndex = 0.0, zDatum = 0.0, verticalAdjustment = verticalAdjustment
                 };
-            compSettings = Model3DCompSettings.ProvideSettingsObject(this.sf);
+            compSettings = Model3DCompSettings.ProvideSettingsObject(this.project);
             settings.intersectMethod = compSettings.DefaultIsopachCalculationMethod;
             isopachName = compSettings.IsopachName;
             switch (quantityType)
@@ -309,7 +309,7 @@ namespace Takeoff.Reports
             }
 
             bool needsSurface = volumeSurface == null ||
-                          !this.sg.Contains(((IUnique)volumeSurface).SerialNumber);
+                          !this.worldView.Contains(((IUnique)volumeSurface).SerialNumber);
             if (needsSurface)
             {
                 if (makeUniqueName)
@@ -323,23 +323,23 @@ namespace Takeoff.Reports
                         surfaceName = SurfaceVolumeGrid.GetUniqueName(
                                     surfaceName,
                                     null,
-                                    this.sg);
+                                    this.worldView);
                     }
                     else
                     {
-                        surfaceName = Model3D.GetUniqueName(surfaceName, null, this.sg);
+                        surfaceName = Model3D.GetUniqueName(surfaceName, null, this.worldView);
                     }
                 }
                 bool computeUsingGrids2 = this.ComputeUsingGrids;
                 if (computeUsingGrids2)
                 {
                     volumeSurface = SurfaceVolumeGrid.FindName(
-                            this.sg, surfaceName);
+                            this.worldView, surfaceName);
                     bool notFound = volumeSurface == null;
                     if (notFound)
                     {
                         SurfaceVolumeGrid surfaceVolumeGrid =
-                            (SurfaceVolumeGrid)this.sg.Add(
+                            (SurfaceVolumeGrid)this.worldView.Add(
                                 typeof(SurfaceVolumeGrid)
                                    .GUID);
                         volumeSurface = surfaceVolumeGrid;
@@ -350,12 +350,12 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    volumeSurface = Model3D.FindName(this.sg, surfaceName);
+                    volumeSurface = Model3D.FindName(this.worldView, surfaceName);
                     bool notFound = volumeSurface == null;
                     if (notFound)
                     {
                         Model3D model3D =
-                            (Model3D)this.sg.Add(
+                            (Model3D)this.worldView.Add(
                                 typeof(Model3D)
                                    .GUID);
                         volumeSurface = model3D;
@@ -371,7 +371,7 @@ namespace Takeoff.Reports
                 if (computeUsingGrids3)
                 {
                     bool nameFree = SurfaceVolumeGrid.FindName(
-                                      this.sg, surfaceName) ==
+                                      this.worldView, surfaceName) ==
                                   null;
                     if (nameFree)
                     {
@@ -380,7 +380,7 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    bool nameFree = Model3D.FindName(this.sg, surfaceName) == null;
+                    bool nameFree = Model3D.FindName(this.worldView, surfaceName) == null;
                     if (nameFree)
                     {
                         ((ISettableName)volumeSurface).SetName = surfaceName;
@@ -399,10 +399,10 @@ namespace Takeoff.Reports
                 result = volumeSurface.ComputeVolumes(
                     settings, baseSurface, methodSurface, null);
             }
-            bool alreadyListed = this.so.Contains(((IUnique)volumeSurface).SerialNumber);
+            bool alreadyListed = this.temporaryVolumeSerials.Contains(((IUnique)volumeSurface).SerialNumber);
             if (!alreadyListed)
             {
-                this.so.Add(((IUnique)volumeSurface).SerialNumber);
+                this.temporaryVolumeSerials.Add(((IUnique)volumeSurface).SerialNumber);
             }
             this.b();
             return result;

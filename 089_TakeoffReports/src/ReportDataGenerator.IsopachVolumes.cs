@@ -41,20 +41,20 @@ namespace Takeoff.Reports
 			Model3D.SurfaceStats strataWholeStats = default;
 			double computedAdjustment = default;
 			double strataAdjustment = default;
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
-			ConstructionMaterialCollection materials = TakeoffSettings.ProvideConstructionMaterialCollection(sf);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
+			ConstructionMaterialCollection materials = TakeoffSettings.ProvideConstructionMaterialCollection(project);
 			double adjustment = 0.0;
 			if (useVerticalAdjustment)
 			{
 				adjustment = verticalAdjustment;
 			}
-			Model3D originalModel = (Model3D)((EntityContainerBase)sg)[originalSurfaceId];
+			Model3D originalModel = (Model3D)((EntityContainerBase)worldView)[originalSurfaceId];
 			if (proposedSurfaceId == 0u)
 			{
 				throw new ArgumentException("No Surface for Proposed", "InvalidOperation");
 			}
-			Model3D proposedModel = (Model3D)((EntityContainerBase)sg)[proposedSurfaceId];
-			IModel3DCompSettings compSettings = Model3DCompSettings.ProvideSettingsObject(sf);
+			Model3D proposedModel = (Model3D)((EntityContainerBase)worldView)[proposedSurfaceId];
+			IModel3DCompSettings compSettings = Model3DCompSettings.ProvideSettingsObject(project);
 			Settings volumeSettings = new Settings
 			{
 				method = (Method)3,
@@ -73,14 +73,14 @@ namespace Takeoff.Reports
 				isopachName = AssemblyContext.GetResourceString("DefaultIsopachName", true);
 			}
 			string surfaceName = isopachName + " - " + suffix + "-";
-			if (isopach == null || !((EntityContainerBase)sg).Contains(((IUnique)isopach).SerialNumber))
+			if (isopach == null || !((EntityContainerBase)worldView).Contains(((IUnique)isopach).SerialNumber))
 			{
 				if (ComputeUsingGrids)
 				{
-					isopach = SurfaceVolumeGrid.FindName(sg, surfaceName);
+					isopach = SurfaceVolumeGrid.FindName(worldView, surfaceName);
 					if (isopach == null)
 					{
-						SurfaceVolumeGrid grid = (SurfaceVolumeGrid)((EntityContainerBase)sg).Add(typeof(SurfaceVolumeGrid).GUID);
+						SurfaceVolumeGrid grid = (SurfaceVolumeGrid)((EntityContainerBase)worldView).Add(typeof(SurfaceVolumeGrid).GUID);
 						grid.Name = surfaceName;
 						grid.Classification = SurfaceClassification.Earth;
 						grid.Resolution = GridResolution;
@@ -89,10 +89,10 @@ namespace Takeoff.Reports
 				}
 				else
 				{
-					isopach = Model3D.FindName(sg, surfaceName);
+					isopach = Model3D.FindName(worldView, surfaceName);
 					if (isopach == null)
 					{
-						Model3D model = (Model3D)((EntityContainerBase)sg).Add(typeof(Model3D).GUID);
+						Model3D model = (Model3D)((EntityContainerBase)worldView).Add(typeof(Model3D).GUID);
 						model.Name = surfaceName;
 						model.Classification = SurfaceClassification.Earth;
 						model.Mode |= DisplayMode.ShowModel3DBaseTexture;
@@ -136,7 +136,7 @@ namespace Takeoff.Reports
 					if (index < selectionCount)
 					{
 						UserSelection selection = selections[index];
-						sp.ComputeAOI(selection, volumeModel);
+						surfaceAreaCache.ComputeAOI(selection, volumeModel);
 					}
 				}
 			}
@@ -157,9 +157,9 @@ namespace Takeoff.Reports
 					results[selectionCount] = wholeResults;
 				}
 			}
-			if (!so.Contains(((IUnique)isopach).SerialNumber))
+			if (!temporaryVolumeSerials.Contains(((IUnique)isopach).SerialNumber))
 			{
-				so.Add(((IUnique)isopach).SerialNumber);
+				temporaryVolumeSerials.Add(((IUnique)isopach).SerialNumber);
 			}
 			this.b();
 			List<Results[]> strataVolumes = new List<Results[]>();
@@ -223,7 +223,7 @@ namespace Takeoff.Reports
 					FillArea = results[index].areaFill,
 					OnGradeArea = results[index].areaZero
 				};
-				Units.Volume volume = (Units.Volume)sf.Units.Volume;
+				Units.Volume volume = (Units.Volume)project.Units.Volume;
 				Units.VolumeUnit volumeUnit = (Units.VolumeUnit)volume.Find(volume.DisplayType);
 				double tolerance = Math.Pow(10.0, (double)(-volumeUnit.NumberOfDecimals));
 				if (volumeData[index].CutVolume > 0.0)
@@ -298,7 +298,7 @@ namespace Takeoff.Reports
 			{
 				return null;
 			}
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
 			RegionBuilder builder = new RegionBuilder
 			{
 				LinearErrorTolerance = 0.001,
@@ -322,20 +322,20 @@ namespace Takeoff.Reports
 
 		private List<dx> GetSiteImprovementRegions()
 		{
-			if (sq == null)
+			if (siteImprovementRegions == null)
 			{
 				RegionBuilder builder;
 				List<SiteImprovementLocation> locations = null;
-				builder = LayerSurface.BuildSiteImprovementRegions(sf, LayerSurfaceCategory.Surface_3D, true, ref locations);
+				builder = LayerSurface.BuildSiteImprovementRegions(project, LayerSurfaceCategory.Surface_3D, true, ref locations);
 				if (builder == null || builder.Regions().Count == 0)
 				{
 					return null;
 				}
 				List<dx> regions = new List<dx>();
 				CollectSiteImprovementRegions(regions, builder.Regions());
-				sq = regions;
+				siteImprovementRegions = regions;
 			}
-			return sq;
+			return siteImprovementRegions;
 		}
 
 		private void CollectSiteImprovementRegions(List<dx> target, ReadOnlyCollection<Region> regions)
@@ -346,7 +346,7 @@ namespace Takeoff.Reports
 			}
 			foreach (Region region in regions)
 			{
-				dx siteRegion = new dx(sf);
+				dx siteRegion = new dx(project);
 				if (siteRegion.BuildRegionBuilder(region))
 				{
 					target.Add(siteRegion);
@@ -357,11 +357,11 @@ namespace Takeoff.Reports
 
 		private void ApplyDefaultVolumeTypes(bool useTransaction)
 		{
-			ConstructionMaterialCollection materials = TakeoffSettings.ProvideConstructionMaterialCollection(sf);
-			Units.Volume volume = (Units.Volume)sf.Units.Volume;
+			ConstructionMaterialCollection materials = TakeoffSettings.ProvideConstructionMaterialCollection(project);
+			Units.Volume volume = (Units.Volume)project.Units.Volume;
 			if (useTransaction)
 			{
-				ITransactionControl transactions = sf.TransactionManager;
+				ITransactionControl transactions = project.TransactionManager;
 				transactions.AddBeginMark(default(CommandGranularity), AssemblyContext.GetResourceString("VolumeDataCalculate", true));
 				try
 				{
@@ -396,7 +396,7 @@ namespace Takeoff.Reports
 
 		private void SetDefaultVolumeTypes(ConstructionMaterialCollection materials, Units.Volume volume)
 		{
-			Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings.EarthworkVolumes earthworkSettings = Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings.ProvideObject(sf).CreateEarthworkVolumesSettings;
+			Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings.EarthworkVolumes earthworkSettings = Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings.ProvideObject(project).CreateEarthworkVolumesSettings;
 			if (earthworkSettings.EarthenUnits == default(VolumeType))
 			{
 				earthworkSettings.EarthenUnits = volume.DisplayType;
@@ -430,7 +430,7 @@ namespace Takeoff.Reports
 		{
 			get
 			{
-				return sh;
+				return densityFactorsArePercent;
 			}
 		}
 
@@ -439,24 +439,24 @@ namespace Takeoff.Reports
 		/// </summary>
 		private void AddTopsoilStatistics(string material, double bankExcess, double looseWaste)
 		{
-			if (sj == null)
+			if (quantitiesDataSet == null)
 			{
 				return;
 			}
-			QuantitiesDataSet.TopsoilStatisticsRow row = sj.TopsoilStatistics.NewTopsoilStatisticsRow();
+			QuantitiesDataSet.TopsoilStatisticsRow row = quantitiesDataSet.TopsoilStatistics.NewTopsoilStatisticsRow();
 			row.Material = material;
 			row.BankExcess = bankExcess;
 			row.LooseWaste = looseWaste;
-			sj.TopsoilStatistics.Rows.Add(row);
+			quantitiesDataSet.TopsoilStatistics.Rows.Add(row);
 		}
 
 		protected void AddTopsoilVolumesPerAOI(string AOI, double BankCut, double LooseHaul, double BankFillContrib, double BankFill, double BankExcess, double LooseWaste, bool IsDash)
 		{
-			if (sj == null)
+			if (quantitiesDataSet == null)
 			{
 				return;
 			}
-			QuantitiesDataSet.TopsoilVolumesPerAOIRow row = sj.TopsoilVolumesPerAOI.NewTopsoilVolumesPerAOIRow();
+			QuantitiesDataSet.TopsoilVolumesPerAOIRow row = quantitiesDataSet.TopsoilVolumesPerAOI.NewTopsoilVolumesPerAOIRow();
 			row.AOI = AOI;
 			row.BankCut = BankCut;
 			row.LooseHaulage = LooseHaul;
@@ -465,7 +465,7 @@ namespace Takeoff.Reports
 			row.BankExcess = BankExcess;
 			row.LooseWaste = LooseWaste;
 			row.IsDash = IsDash;
-			sj.TopsoilVolumesPerAOI.Rows.Add(row);
+			quantitiesDataSet.TopsoilVolumesPerAOI.Rows.Add(row);
 		}
 	}
 }

@@ -30,7 +30,7 @@ namespace Takeoff.Reports
         {
             QuantitiesDataSet.EarthenMaterialsRow earthenMaterialsRow = null;
 
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
@@ -41,7 +41,7 @@ namespace Takeoff.Reports
             string strCompaction;
             GetEarthenMaterialProperties(material, usePercent, out strName, out strShrinkage, out strBulkage, out strCompaction);
 
-            earthenMaterialsRow = sj.EarthenMaterials.NewEarthenMaterialsRow();
+            earthenMaterialsRow = quantitiesDataSet.EarthenMaterials.NewEarthenMaterialsRow();
 
             earthenMaterialsRow.Name = strName;
             earthenMaterialsRow.Shrinkage = strShrinkage;
@@ -50,7 +50,7 @@ namespace Takeoff.Reports
             earthenMaterialsRow.Type = type;
 
             // Add the new row to the Earthen Material table
-            sj.EarthenMaterials.Rows.Add(earthenMaterialsRow);
+            quantitiesDataSet.EarthenMaterials.Rows.Add(earthenMaterialsRow);
         }
 
         /// <summary>
@@ -61,14 +61,14 @@ namespace Takeoff.Reports
             QuantitiesDataSet.SurfacesRow surfaceRow = null;
             string strSurfaceDesc;
 
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
 
-            var surface = (Model3D) sg[surfaceSerial];
+            var surface = (Model3D) worldView[surfaceSerial];
 
-            surfaceRow = sj.Surfaces.NewSurfacesRow();
+            surfaceRow = quantitiesDataSet.Surfaces.NewSurfacesRow();
 
             strSurfaceDesc = AssemblyContext.GetResourceString("ReportDataGeneratorSurfaceClassification", true) + ": " +
                              (Model3D.SurfaceClassificationLongDescription(surface.Classification));
@@ -77,7 +77,7 @@ namespace Takeoff.Reports
             surfaceRow.Classification = strSurfaceDesc;
 
             // Add the new row to the Surfaces table.
-            sj.Surfaces.Rows.Add(surfaceRow);
+            quantitiesDataSet.Surfaces.Rows.Add(surfaceRow);
         }
 
         /// <summary>
@@ -85,24 +85,24 @@ namespace Takeoff.Reports
         /// </summary>
         protected void AddSurfacesCondensedRow(uint surfaceSerial1, uint surfaceSerial2)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
 
             Model3D surface1 = null;
-            if (sg.Contains(surfaceSerial1))
+            if (worldView.Contains(surfaceSerial1))
             {
-                surface1 = (Model3D) sg[surfaceSerial1];
+                surface1 = (Model3D) worldView[surfaceSerial1];
             }
 
             Model3D surface2 = null;
-            if (sg.Contains(surfaceSerial2))
+            if (worldView.Contains(surfaceSerial2))
             {
-                surface2 = (Model3D) sg[surfaceSerial2];
+                surface2 = (Model3D) worldView[surfaceSerial2];
             }
 
-            var surfaceRow = sj.Surfaces.NewSurfacesRow();
+            var surfaceRow = quantitiesDataSet.Surfaces.NewSurfacesRow();
 
             var surface1Name = surface1 == null ? "" : surface1.Name;
             var surface2Name = surface2 == null ? "" : surface2.Name;
@@ -111,7 +111,7 @@ namespace Takeoff.Reports
             surfaceRow.Classification = surface2Name;
 
             // Add the new row to the Surfaces table.
-            sj.Surfaces.Rows.Add(surfaceRow);
+            quantitiesDataSet.Surfaces.Rows.Add(surfaceRow);
         }
 
 
@@ -120,7 +120,7 @@ namespace Takeoff.Reports
         /// </summary>
         private void AddEarthworkStatisticsRow( VolumeData result, IComputeVolume surfaceOfReference, string areaOfInterestName, bool usingBulkage, EarthenMaterial earthenMaterial)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
@@ -220,7 +220,7 @@ namespace Takeoff.Reports
                 }
             }
 
-            var earthworkStatisticsRow = sj.EarthworkStatistics.NewEarthworkStatisticsRow();
+            var earthworkStatisticsRow = quantitiesDataSet.EarthworkStatistics.NewEarthworkStatisticsRow();
 
             earthworkStatisticsRow.MaxCutDepthX = maxPointCut.X;
             earthworkStatisticsRow.MaxCutDepthY = maxPointCut.Y;
@@ -262,7 +262,7 @@ namespace Takeoff.Reports
 
 
             // Add the new row to the Earthwork Statistics Table.
-            sj.EarthworkStatistics.Rows.Add(earthworkStatisticsRow);
+            quantitiesDataSet.EarthworkStatistics.Rows.Add(earthworkStatisticsRow);
         }
 
         /// <summary>
@@ -270,12 +270,12 @@ namespace Takeoff.Reports
         /// </summary>
         private void AddEarthworkStatisticsRow(VolumeData result, Model3D.SurfaceStats surfaceStats, string areaOfInterestName, bool usingBulkage, EarthenMaterial earthenMaterial)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
 
-            var earthworkStatisticsRow = sj.EarthworkStatistics.NewEarthworkStatisticsRow();
+            var earthworkStatisticsRow = quantitiesDataSet.EarthworkStatistics.NewEarthworkStatisticsRow();
 
             earthworkStatisticsRow.AvgFillDepth = surfaceStats.AvgFillDepth;
             earthworkStatisticsRow.MaxCutDepthY = surfaceStats.MaxCut.Y;
@@ -303,17 +303,17 @@ namespace Takeoff.Reports
             earthworkStatisticsRow.TotalFillArea = result.FillArea;
 
             // Add the new row to the Earthwork Statistics Table.
-            sj.EarthworkStatistics.Rows.Add(earthworkStatisticsRow);
+            quantitiesDataSet.EarthworkStatistics.Rows.Add(earthworkStatisticsRow);
         }
 
         private void AddOverxcavationRow(double depth, double volume, double area, string pfNumber, string sheetNumber, string boltNumber)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
 
-            var overexcavateRow = sj.Overexcavate.NewOverexcavateRow();
+            var overexcavateRow = quantitiesDataSet.Overexcavate.NewOverexcavateRow();
 
             overexcavateRow.Depth = depth;
             overexcavateRow.Volume = volume;
@@ -321,12 +321,12 @@ namespace Takeoff.Reports
             overexcavateRow.AOI = pfNumber + "  Sheet:" + sheetNumber + "  Sheet:" + boltNumber;
 
             // Add the new row to the Overexcavate Table.
-            sj.Overexcavate.Rows.Add(overexcavateRow);
+            quantitiesDataSet.Overexcavate.Rows.Add(overexcavateRow);
         }
 
         private void AddBorrowCostPerAOIRow()
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
@@ -335,21 +335,21 @@ namespace Takeoff.Reports
             double borrowCost = 0.0;
             var borrowUnitPrice = "";
 
-            foreach (var row in sj.BorrowCostPerAOI)
+            foreach (var row in quantitiesDataSet.BorrowCostPerAOI)
             {
                 borrowUnitPrice = row.BorrowUnitPrice;
                 borrowLooseTons += row.LooseWaste;
                 borrowCost += row.Price;
             }
 
-            if (sj.BorrowCostPerAOI.Count == 1 && borrowCost > 0.0)
+            if (quantitiesDataSet.BorrowCostPerAOI.Count == 1 && borrowCost > 0.0)
             {
-                var borrowCostPerAOI = sj.BorrowCostPerAOI[0];
+                var borrowCostPerAOI = quantitiesDataSet.BorrowCostPerAOI[0];
                 borrowCostPerAOI.LooseWaste = Math.Abs(borrowCostPerAOI.LooseWaste);
                 return;
             }
 
-            sj.BorrowCostPerAOI.Clear();
+            quantitiesDataSet.BorrowCostPerAOI.Clear();
             if (borrowCost < 0.01)
             {
                 return;
@@ -357,19 +357,19 @@ namespace Takeoff.Reports
 
             var boundary = AssemblyContext.GetResourceString("ReportDataGeneratorBoundarySolution", true);
 
-            var borrowCostPerAOIRow = sj.BorrowCostPerAOI.NewBorrowCostPerAOIRow();
+            var borrowCostPerAOIRow = quantitiesDataSet.BorrowCostPerAOI.NewBorrowCostPerAOIRow();
 
             borrowCostPerAOIRow.AOI = boundary;
             borrowCostPerAOIRow.BorrowUnitPrice = borrowUnitPrice;
             borrowCostPerAOIRow.Price = borrowCost;
             borrowCostPerAOIRow.LooseWaste = Math.Abs(borrowLooseTons);
 
-            sj.BorrowCostPerAOI.Rows.Add(borrowCostPerAOIRow);
+            quantitiesDataSet.BorrowCostPerAOI.Rows.Add(borrowCostPerAOIRow);
         }
 
         private void AddBorrowCostPerAOIRow(string name, double value, EarthenMaterial material)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
             {
                 return;
             }
@@ -380,19 +380,19 @@ namespace Takeoff.Reports
             }
             var relCost = material.Cost;
             var materialUnits = material.VolType;
-            var volumeUnits = (Volume) sf.Units.Volume;
+            var volumeUnits = (Volume) project.Units.Volume;
             var cost = volumeUnits.Convert(value, materialUnits);
             var formatted = volumeUnits.Format(materialUnits, cost, (VolumeFormatProperties) volumeUnits.Properties, materialUnits);
             cost = ImprovementQuantity.RoundVolume(formatted, volumeUnits.DisplayType, volumeUnits, cost);
-            var borrowUnitPrice = GetMaterialSuffix(sf, material);
-            var borrowCostPerAOIRow = sj.BorrowCostPerAOI.NewBorrowCostPerAOIRow();
+            var borrowUnitPrice = GetMaterialSuffix(project, material);
+            var borrowCostPerAOIRow = quantitiesDataSet.BorrowCostPerAOI.NewBorrowCostPerAOIRow();
 
             borrowCostPerAOIRow.AOI = name;
             borrowCostPerAOIRow.BorrowUnitPrice = borrowUnitPrice;
             borrowCostPerAOIRow.Price = -(cost*relCost);
             borrowCostPerAOIRow.LooseWaste = value;
 
-            sj.BorrowCostPerAOI.Rows.Add(borrowCostPerAOIRow);
+            quantitiesDataSet.BorrowCostPerAOI.Rows.Add(borrowCostPerAOIRow);
         }
 
         private static string GetMaterialSuffix(Project project, EarthenMaterial earthenMaterial)
@@ -409,7 +409,7 @@ namespace Takeoff.Reports
 
         private double RoundVolume(double volume)
         {
-            var volumeUnits = (Volume) sf.Units.Volume;
+            var volumeUnits = (Volume) project.Units.Volume;
             var volumeString = volumeUnits.Format(volume);
             var roundedResult = volumeUnits.Convert(volume, volumeUnits.DisplayType);
             roundedResult = ImprovementQuantity.RoundVolume(volumeString, volumeUnits.DisplayType, volumeUnits, roundedResult);

@@ -59,14 +59,14 @@ namespace Takeoff.Reports
             var aois = dictTopsoilArea.Keys;
             foreach (uint aoiId in aois)
             {
-                var takeoffSiteImprovement = sf.Concordance.Lookup(aoiId) as TakeoffSiteImprovement;
+                var takeoffSiteImprovement = project.Concordance.Lookup(aoiId) as TakeoffSiteImprovement;
                 if (takeoffSiteImprovement == null)
                     continue;
 
                 if (takeoffSiteImprovement.MaterialProperties == 0)
                     continue;
 
-                var topsoil = sf.Concordance.Lookup(takeoffSiteImprovement.MaterialProperties) as TopsoilLandscape;
+                var topsoil = project.Concordance.Lookup(takeoffSiteImprovement.MaterialProperties) as TopsoilLandscape;
                 if (topsoil == null)
                     continue;
 
@@ -82,7 +82,7 @@ namespace Takeoff.Reports
                     volumesDictValue = volumePerMaterialDict[topsoil.TopsoilMaterial];
                 else
                 {
-                    var earthenMaterial = sf.Concordance.Lookup(topsoil.TopsoilMaterial) as EarthenMaterial;
+                    var earthenMaterial = project.Concordance.Lookup(topsoil.TopsoilMaterial) as EarthenMaterial;
 
                     volumesDictValue = new VolumesDataDictionaryWritebackItem(topsoil.TopsoilMaterial, earthenMaterial);
                     topsoilMaterial = earthenMaterial;
@@ -107,8 +107,8 @@ namespace Takeoff.Reports
         private List<EarthenMaterial> GetTopSoilResults(TopsoilData selectedTopSoilResults, string titleData, UserSelection userSelection, RegionAOI areaAoI)
         {
             List<EarthenMaterial> topsoilMaterials = new List<EarthenMaterial>();
-            TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
-            ConstructionMaterialCollection constructionMaterials = TakeoffSettings.ProvideConstructionMaterialCollection(sf);
+            TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
+            ConstructionMaterialCollection constructionMaterials = TakeoffSettings.ProvideConstructionMaterialCollection(project);
             if (selectedTopSoilResults == null || takeoffSettings == null || constructionMaterials == null)
                 return topsoilMaterials;
 
@@ -128,7 +128,7 @@ namespace Takeoff.Reports
 
             // --Report Data for Topsoil Stripping --
             // It is where topsoil volume value is used for removal 
-            if (IsTopsoilStrippingDefined(sf))
+            if (IsTopsoilStrippingDefined(project))
             {
                 topsoilRemoval = selectedTopSoilResults.TopsoilRemovalVolume;
 
@@ -407,19 +407,19 @@ namespace Takeoff.Reports
         /// <returns>Generalized Hauling Factor</returns>
         private double GetGeneralizedHaulingFactor()
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return 1.02;
 
             double currenEstimatedtVolumes = 1.02;
             double cutVolumes = 0;
             double hauling = 0;
 
-            if (sj.Volumes.Count > 0)
+            if (quantitiesDataSet.Volumes.Count > 0)
             {
                 // use the volumes summary per material when available, otherwise the volumes
-                if (sj.VolumesPerMaterial.Count > 0)
+                if (quantitiesDataSet.VolumesPerMaterial.Count > 0)
                 {
-                    foreach (var dataRow in sj.VolumesPerMaterial)
+                    foreach (var dataRow in quantitiesDataSet.VolumesPerMaterial)
                     {
                         cutVolumes += dataRow.BankFillContribution;
                         hauling += dataRow.LooseHaulage;
@@ -427,7 +427,7 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    foreach (var dataRow in sj.Volumes)
+                    foreach (var dataRow in quantitiesDataSet.Volumes)
                     {
                         cutVolumes += dataRow.BankFillContribution;
                         hauling += dataRow.LooseHaulage;

@@ -23,15 +23,15 @@ namespace Takeoff.Reports
       ref IComputeVolume firstOverlayer, bool fixedStrataTotal,
       double fixedStrataTotalAmount, bool bDoNotUseDefaultVolumeOption)
     {
-      TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(this.sf);
-      ConstructionMaterialCollection materials = TakeoffSettings.ProvideConstructionMaterialCollection((IProject) this.sf);
+      TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(this.project);
+      ConstructionMaterialCollection materials = TakeoffSettings.ProvideConstructionMaterialCollection((IProject) this.project);
 
       double tolerance = 0.0;
       if (fixedStrataTotal)
         tolerance = fixedStrataTotalAmount;
 
       VolumeData accumulateStrata = new VolumeData();
-      if (overlayer == null || !this.sg.Contains(((IUnique) overlayer).SerialNumber))
+      if (overlayer == null || !this.worldView.Contains(((IUnique) overlayer).SerialNumber))
         return accumulateStrata;
       DtmVolumes.Results[] volumeDataFl = this.PerformCutFillVolumeCalculations(pointCache, null, cutSurface, fillSurface, tolerance, ReportDataGenerator.CutFillOptions.None, false, overlayer, ref firstOverlayer);
       accumulateStrata.CutVolume = volumeDataFl[0].volumesCut[0];
@@ -40,7 +40,7 @@ namespace Takeoff.Reports
       accumulateStrata.FillArea = volumeDataFl[0].areaFill;
       accumulateStrata.OnGradeArea = volumeDataFl[0].areaZero;
 
-      Volume volume = (Volume) this.sf.Units.Volume;
+      Volume volume = (Volume) this.project.Units.Volume;
       VolumeUnit volumeUnit = (VolumeUnit) volume.Find(volume.DisplayType);
       double precision = Math.Pow(10, (double) -volumeUnit.NumberOfDecimals);
 
@@ -106,9 +106,9 @@ namespace Takeoff.Reports
     {
       List<ImprovementQuantity> source = new List<ImprovementQuantity>();
 
-      foreach (Layer layer in (LayerCollection) this.sf.GetMemberContainer(MandatoryContainers.LayerContainer))
+      foreach (Layer layer in (LayerCollection) this.project.GetMemberContainer(MandatoryContainers.LayerContainer))
       {
-        TakeoffLayerMaterials layerMaterial = TakeoffLayerMaterials.GetLayerMaterial(this.sf, layer.SerialNumber, false);
+        TakeoffLayerMaterials layerMaterial = TakeoffLayerMaterials.GetLayerMaterial(this.project, layer.SerialNumber, false);
         if (layerMaterial != null)
         {
           ISiteImprovementMaterial siteImprovement = layerMaterial.SiteImprovement;
@@ -117,10 +117,10 @@ namespace Takeoff.Reports
             MaterialBase material = siteImprovement as MaterialBase;
             if (material != null)
             {
-              LayerSurfaceCategory layerSurfaceCategory = MapLayers.GetSurfaceCategory(this.sf, layer);
+              LayerSurfaceCategory layerSurfaceCategory = MapLayers.GetSurfaceCategory(this.project, layer);
               if (layerSurfaceCategory == (LayerSurfaceCategory) 6 || layerSurfaceCategory == (LayerSurfaceCategory) 5)
                 continue;
-              ImprovementQuantity quantity = ImprovementQuantity.CreateQuantity(this.sf, material, layerSurfaceCategory);
+              ImprovementQuantity quantity = ImprovementQuantity.CreateQuantity(this.project, material, layerSurfaceCategory);
               if (quantity == null)
                 continue;
               uint[] members = layer.Members;
@@ -128,7 +128,7 @@ namespace Takeoff.Reports
               {
                 uint num = members[index];
 
-                if (this.sf.Concordance.Lookup(num) is ISnapIn siteEntity)
+                if (this.project.Concordance.Lookup(num) is ISnapIn siteEntity)
                 {
                   if ((int) ISnapInHelpers.GetViewSite(siteEntity, out ISnapIn _) == 4)
                   {
@@ -143,15 +143,15 @@ namespace Takeoff.Reports
         }
       }
 
-      this.ReportImprovementQuantities(this.sj, source, aoiList, useBasicSurfaces, incremental, useLineOfSight, this.sf);
-      AreaQuantity.AddTotalsToReport(this.sj, incremental, useLineOfSight, this.sf);
+      this.ReportImprovementQuantities(this.quantitiesDataSet, source, aoiList, useBasicSurfaces, incremental, useLineOfSight, this.project);
+      AreaQuantity.AddTotalsToReport(this.quantitiesDataSet, incremental, useLineOfSight, this.project);
       if (useLineOfSight)
       {
-        CountQuantity.AddTotalsToReport(this.sj);
-        LinearQuantity.AddTotalsToReport(this.sj, this.sf);
-        LinearWithCrossSectionAreaQuantity.AddTotalsToReport(this.sj, this.sf);
+        CountQuantity.AddTotalsToReport(this.quantitiesDataSet);
+        LinearQuantity.AddTotalsToReport(this.quantitiesDataSet, this.project);
+        LinearWithCrossSectionAreaQuantity.AddTotalsToReport(this.quantitiesDataSet, this.project);
       }
-      ImprovementQuantity.AddMaterialCostSummary(this.sj, this.sf);
+      ImprovementQuantity.AddMaterialCostSummary(this.quantitiesDataSet, this.project);
     }
 
     private void ReportImprovementQuantities(
@@ -203,7 +203,7 @@ namespace Takeoff.Reports
     {
       List<SiteImprovementLocation> retSurfaceImprovements = (List<SiteImprovementLocation>) null;
       RegionBuilder regionBuilder = (RegionBuilder) null;
-      regionBuilder = LayerSurface.BuildSiteImprovementRegions(this.sf, category, false, ref retSurfaceImprovements);
+      regionBuilder = LayerSurface.BuildSiteImprovementRegions(this.project, category, false, ref retSurfaceImprovements);
 
       if (regionBuilder == null)
       {
@@ -217,7 +217,7 @@ namespace Takeoff.Reports
       }
 
       RegionAOI regionAoi = new RegionAOI(project, aoiList, regionBuilder);
-      SurfaceArea surfaceArea = this.sp.GetSurfaceArea(category);
+      SurfaceArea surfaceArea = this.surfaceAreaCache.GetSurfaceArea(category);
       if (aoiList.Count > 0)
       {
         regionAoi.Build();
@@ -236,8 +236,8 @@ namespace Takeoff.Reports
 
               if (improvementArea > 0.0 || areaCut > 0.0)
               {
-                AreaQuantity areaQuantity = new AreaQuantity(improvementArea, this.sn, project, improvement, materialName, category, areaCut);
-                ++this.sn;
+                AreaQuantity areaQuantity = new AreaQuantity(improvementArea, this.areaQuantityNumber, project, improvement, materialName, category, areaCut);
+                ++this.areaQuantityNumber;
                 areaQuantity.AddQuantityToReport(dataSet, incremental, useLineOfSight, aoi.Name);
               }
             }
@@ -260,15 +260,15 @@ namespace Takeoff.Reports
 
             if (improvementArea > 0.0 || areaCut > 0.0)
             {
-              AreaQuantity areaQuantity = new AreaQuantity(improvementArea, this.sn, project, improvement, materialName, category, areaCut);
-              ++this.sn;
+              AreaQuantity areaQuantity = new AreaQuantity(improvementArea, this.areaQuantityNumber, project, improvement, materialName, category, areaCut);
+              ++this.areaQuantityNumber;
               areaQuantity.AddQuantityToReport(dataSet, incremental, useLineOfSight, caption);
             }
           }
         }
       }
       if (this.CheckForErrorsAndWarnings(regionAoi, category, useBasicSurfaces))
-        this.sl.AddRange(regionAoi.WarningFlags);
+        this.computedRegionFlags.AddRange(regionAoi.WarningFlags);
       return regionAoi;
     }
 
@@ -283,11 +283,11 @@ namespace Takeoff.Reports
       {
         case (LayerSurfaceCategory) 0:
         case (LayerSurfaceCategory) 1:
-          this.sm = true;
+          this.hadMissingSurfaceWarning = true;
           return !useBasicSurfaces;
         case (LayerSurfaceCategory) 4:
         case (LayerSurfaceCategory) 5:
-          this.sm = true;
+          this.hadMissingSurfaceWarning = true;
           return true;
         default:
           return false;
@@ -297,22 +297,22 @@ namespace Takeoff.Reports
     private void RenderWarnings(IQuantitiesDataSet dataSet, bool useTransaction)
     {
       QuantitiesDataSet.WarningTableRow warningTableRow = default(QuantitiesDataSet.WarningTableRow);
-      if (this.sm)
+      if (this.hadMissingSurfaceWarning)
       {
-        warningTableRow = this.sj.WarningTable.NewWarningTableRow();
+        warningTableRow = this.quantitiesDataSet.WarningTable.NewWarningTableRow();
         warningTableRow.Message = AssemblyContext.GetResourceString("R_IDS_WARNING_MISSING_BASICSURFACES", true) + "\r\n" + AssemblyContext.GetResourceString("R_IDS_WARNING_MISSING_BASICSURFACES2", true);
-        this.sj.WarningTable.Rows.Add((DataRow) warningTableRow);
+        this.quantitiesDataSet.WarningTable.Rows.Add((DataRow) warningTableRow);
       }
 
-      TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(this.sf);
+      TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(this.project);
       if (takeoffSettings == null)
         return;
 
-      TakeoffSettings.TakeoffFlags[] takeoffFlags = new TakeoffSettings.TakeoffFlags[this.sl.Count];
-      this.sl.CopyTo(takeoffFlags);
+      TakeoffSettings.TakeoffFlags[] takeoffFlags = new TakeoffSettings.TakeoffFlags[this.computedRegionFlags.Count];
+      this.computedRegionFlags.CopyTo(takeoffFlags);
       if (useTransaction)
       {
-        ITransactionControl transactionManager = this.sf.TransactionManager;
+        ITransactionControl transactionManager = this.project.TransactionManager;
         transactionManager.AddBeginMark(0, AssemblyContext.GetResourceString("TM_QUANTITIES_UPDATEVOLUMEPROJECTDATA", true));
         try
         {

@@ -15,12 +15,12 @@ namespace Takeoff.Reports
 	{
 		private DtmVolumes.Results[] ComputeSurfaceVolumes(dx region, PolySeg boundary, uint firstSurface, uint secondSurface, double verticalAdjustment, dt volumeType, bool makeUniqueName, IComputeVolume isopachSurface, ref IComputeVolume volumeSurface)
 		{
-			Model3D firstModel = (Model3D)sg[firstSurface];
+			Model3D firstModel = (Model3D)worldView[firstSurface];
 			if (secondSurface == 0)
 			{
 				throw new ArgumentException("The second surface must be specified.", nameof(secondSurface));
 			}
-			Model3D secondModel = (Model3D)sg[secondSurface];
+			Model3D secondModel = (Model3D)worldView[secondSurface];
 			DtmVolumes.Settings settings = new DtmVolumes.Settings
 			{
 				method = DtmVolumes.Method.ZStep,
@@ -31,7 +31,7 @@ namespace Takeoff.Reports
 				boundary = boundary,
 				verticalAdjustment = verticalAdjustment
 			};
-			IModel3DCompSettings model3DCompSettings = Model3DCompSettings.ProvideSettingsObject(sf);
+			IModel3DCompSettings model3DCompSettings = Model3DCompSettings.ProvideSettingsObject(project);
 			string text;
 			if (model3DCompSettings != null)
 			{
@@ -76,7 +76,7 @@ namespace Takeoff.Reports
 			array[0] = new DtmVolumes.Results();
 			if (region != null)
 			{
-				if (isopachSurface != null && sg.Contains(isopachSurface.SerialNumber))
+				if (isopachSurface != null && worldView.Contains(isopachSurface.SerialNumber))
 				{
 					settings.computeNoCopy = true;
 					RegionBuilder regionBuilder = region.RegionBuilder;
@@ -101,19 +101,19 @@ namespace Takeoff.Reports
 					text4 = text4 + " (" + resourceString + ")";
 					if (ComputeUsingGrids)
 					{
-						text4 = SurfaceVolumeGrid.GetUniqueName(text4, null, sg);
+						text4 = SurfaceVolumeGrid.GetUniqueName(text4, null, worldView);
 					}
 					else
 					{
-						text4 = Model3D.GetUniqueName(text4, null, sg);
+						text4 = Model3D.GetUniqueName(text4, null, worldView);
 					}
 				}
 				if (ComputeUsingGrids)
 				{
-					volumeSurface = SurfaceVolumeGrid.FindName(sg, text4);
+					volumeSurface = SurfaceVolumeGrid.FindName(worldView, text4);
 					if (volumeSurface == null)
 					{
-						var surfaceVolumeGrid = (SurfaceVolumeGrid)sg.Add(
+						var surfaceVolumeGrid = (SurfaceVolumeGrid)worldView.Add(
 							typeof(SurfaceVolumeGrid).GUID);
 						surfaceVolumeGrid.Name = text4;
 						surfaceVolumeGrid.Classification = SurfaceClassification.Working;
@@ -123,10 +123,10 @@ namespace Takeoff.Reports
 				}
 				else
 				{
-					volumeSurface = Model3D.FindName(sg, text4);
+					volumeSurface = Model3D.FindName(worldView, text4);
 					if (volumeSurface == null)
 					{
-						Model3D model3D2 = (Model3D)sg.Add(typeof(Model3D).GUID);
+						Model3D model3D2 = (Model3D)worldView.Add(typeof(Model3D).GUID);
 						model3D2.Name = text4;
 						model3D2.Mode |= DisplayMode.Cut2 | DisplayMode.Fill2;
 						model3D2.Classification = SurfaceClassification.Working;
@@ -136,20 +136,20 @@ namespace Takeoff.Reports
 			}
 			else if (!ComputeUsingGrids)
 			{
-				if (Model3D.FindName(sg, text4) == null)
+				if (Model3D.FindName(worldView, text4) == null)
 					((ISettableName)volumeSurface).SetName = text4;
 			}
 			else
 			{
-				if (SurfaceVolumeGrid.FindName(sg, text4) == null)
+				if (SurfaceVolumeGrid.FindName(worldView, text4) == null)
 					((ISettableName)volumeSurface).SetName = text4;
 			}
 
 			settings.computeNoCopy = false;
 			array[0] = volumeSurface.ComputeVolumes(settings, (IModel3D)firstModel, (IModel3D)secondModel, null);
-			if (!so.Contains(volumeSurface.SerialNumber))
+			if (!temporaryVolumeSerials.Contains(volumeSurface.SerialNumber))
 			{
-				so.Add(volumeSurface.SerialNumber);
+				temporaryVolumeSerials.Add(volumeSurface.SerialNumber);
 			}
 			this.b();
 			return array;
@@ -157,7 +157,7 @@ namespace Takeoff.Reports
 
 		private uint GetDesignSubgradeSurface()
 		{
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
 			uint num = takeoffSettings.DesignSubgradeSurface;
 			if (num == 0)
 			{
@@ -168,7 +168,7 @@ namespace Takeoff.Reports
 
 		private uint GetExistingSubgradeSurface()
 		{
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
 			uint num = takeoffSettings.ExistingSubgradeSurface;
 			if (num == 0)
 			{
@@ -179,11 +179,11 @@ namespace Takeoff.Reports
 
 		private TopsoilData ComputeTopsoilData(UserSelection selection, uint existingSurface, uint designSurface, IComputeVolume removalSurface, IComputeVolume replacementSurface, bool option)
 		{
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
 			TopsoilData topsoilData = new TopsoilData();
 			if (takeoffSettings.ExistingSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results = aa(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, dt.TopsoilRemoval, false, removalSurface, ref su);
+				DtmVolumes.Results results = aa(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, dt.TopsoilRemoval, false, removalSurface, ref topsoilRemovalVolume);
 				topsoilData.TopsoilRemovalVolume = results.volumesCut[0];
 				topsoilData.TopsoilRemovalArea = results.areaCut;
 			}
@@ -194,7 +194,7 @@ namespace Takeoff.Reports
 			}
 			if (takeoffSettings.DesignSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results2 = aa(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, dt.TopsoilReplacement, false, replacementSurface, ref sv);
+				DtmVolumes.Results results2 = aa(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, dt.TopsoilReplacement, false, replacementSurface, ref topsoilReplacementVolume);
 				topsoilData.TopsoilReplacementArea = results2.areaCut;
 				topsoilData.TopsoilReplacementVolume = results2.volumesCut[0];
 			}
@@ -208,8 +208,8 @@ namespace Takeoff.Reports
 
 		private VolumeData ComputeVolumeData(UserSelection selection, uint firstSurface, uint secondSurface, IComputeVolume volumeSurface, List<IComputeVolume> strataVolumeSurfaces, ref IComputeVolume resultSurface, bool applyVerticalAdjustment, double verticalAdjustment, bool cleanUp)
 		{
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
-			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(sf);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
+			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(project);
 			double num = 0.0;
 			if (applyVerticalAdjustment)
 			{
@@ -226,7 +226,7 @@ namespace Takeoff.Reports
 			};
 			if (result.CutVolume > 0.0)
 			{
-				Volume volume = (Volume)sf.Units.Volume;
+				Volume volume = (Volume)project.Units.Volume;
 				double zero = Math.Pow(10.0, -((VolumeUnit)volume.Find(volume.DisplayType)).NumberOfDecimals);
 				EarthenMaterial earthenMaterial = null;
 				if (takeoffSettings.DefaultMaterialCut != 0 && constructionMaterialCollection.Contains(takeoffSettings.DefaultMaterialCut))
@@ -296,15 +296,15 @@ namespace Takeoff.Reports
 
 		private VolumeData ComputeRegionVolumeData(RegionBuilder regionBuilder, uint firstSurface, uint secondSurface, IComputeVolume volumeSurface, List<IComputeVolume> strataVolumeSurfaces, ref IComputeVolume resultSurface, bool applyVerticalAdjustment, double verticalAdjustment, bool cleanUp)
 		{
-			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(sf);
-			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(sf);
+			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
+			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(project);
 			double num = 0.0;
 			if (applyVerticalAdjustment)
 			{
 				num = verticalAdjustment;
 			}
 			DtmVolumes.Results results = ac(regionBuilder, firstSurface, secondSurface, num, dt.Base, false, volumeSurface, ref resultSurface);
-			Model3D model3D = (Model3D)sg[firstSurface];
+			Model3D model3D = (Model3D)worldView[firstSurface];
 			VolumeData result = new VolumeData
 			{
 				CutVolume = results.volumesCut[0],
@@ -315,7 +315,7 @@ namespace Takeoff.Reports
 			};
 			if (result.CutVolume > 0.0)
 			{
-				Volume volume = (Volume)sf.Units.Volume;
+				Volume volume = (Volume)project.Units.Volume;
 				double zero = Math.Pow(10.0, -((VolumeUnit)volume.Find(volume.DisplayType)).NumberOfDecimals);
 				EarthenMaterial earthenMaterial = null;
 				if (takeoffSettings.DefaultMaterialCut != 0 && constructionMaterialCollection.Contains(takeoffSettings.DefaultMaterialCut))

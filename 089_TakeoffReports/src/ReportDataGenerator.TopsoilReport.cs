@@ -67,11 +67,11 @@ namespace Takeoff.Reports
 		private void AddStrippingPlaceQuantitiesToReport(EarthenMaterial material)
 		{
 			bool DetailedTopsoilReport = false;
-			if (sj == null)
+			if (quantitiesDataSet == null)
 			{
 				return;
 			}
-			if (sj.TopsoilVolumeStripping.Count > 0)
+			if (quantitiesDataSet.TopsoilVolumeStripping.Count > 0)
 			{
 				AddReportData(AssemblyContext.GetResourceString("_*Topsoil Volumes:", true));
 				AddReportData(AssemblyContext.GetResourceString("Material,Swell Factor,Net CY*", true));
@@ -85,9 +85,9 @@ namespace Takeoff.Reports
 			double looseWasteBorrow = 0;
 			double bankExcessDeficit = 0;
 			string msg;
-			if (sj.TopsoilVolumeReplacement.Count > 0)
+			if (quantitiesDataSet.TopsoilVolumeReplacement.Count > 0)
 			{
-				foreach (QuantitiesDataSet.TopsoilVolumeReplacementRow dr in sj.TopsoilVolumeReplacement)
+				foreach (QuantitiesDataSet.TopsoilVolumeReplacementRow dr in quantitiesDataSet.TopsoilVolumeReplacement)
 				{
 					if (material != null)
 					{
@@ -104,7 +104,7 @@ namespace Takeoff.Reports
 				}
 				AddReportData(AssemblyContext.GetResourceString("topsoil,1.00,     ,,,", true));
 				msg = "topsoil,1.25*";
-				if (sj.TopsoilVolumeStripping.Count > 0)
+				if (quantitiesDataSet.TopsoilVolumeStripping.Count > 0)
 				{
 					if (DetailedTopsoilReport)
 					{
@@ -117,17 +117,17 @@ namespace Takeoff.Reports
 				}
 				AddReportData(AssemblyContext.GetResourceString(msg, true));
 				msg = "common.topsoil";
-				if (sj.TopsoilVolumeStripping.Count > 0)
+				if (quantitiesDataSet.TopsoilVolumeStripping.Count > 0)
 				{
 					if (DetailedTopsoilReport)
 					{
-						if (sj.TopsoilVolumeExcess.Count > 0)
+						if (quantitiesDataSet.TopsoilVolumeExcess.Count > 0)
 						{
 							if (topsoilVolumeReplacementRowObj != null && Math.Abs(looseWasteBorrow) < 0.01)
 							{
 								if (bankExcessDeficit > 0)
 								{
-									if (sj.TopsoilVolumeReplacement.Count > 1)
+									if (quantitiesDataSet.TopsoilVolumeReplacement.Count > 1)
 									{
 										msg = msg.Replace("1.25", "*1.4*2");
 									}
@@ -145,7 +145,7 @@ namespace Takeoff.Reports
 					}
 					else
 					{
-						if (sj.TopsoilVolumeExcess.Count > 0)
+						if (quantitiesDataSet.TopsoilVolumeExcess.Count > 0)
 						{
 							msg = msg.Replace("1.25", "*1.33#");
 						}
@@ -153,16 +153,16 @@ namespace Takeoff.Reports
 				}
 				AddReportData(AssemblyContext.GetResourceString(msg, true));
 			}
-			if (sj.TopsoilVolumeExcess.Count > 0)
+			if (quantitiesDataSet.TopsoilVolumeExcess.Count > 0)
 			{
 				AddReportData(AssemblyContext.GetResourceString("Excess       ,*", true));
-				double replaceVolExcess = sj.TopsoilVolumeExcess[0].BankExcessDeficit;
+				double replaceVolExcess = quantitiesDataSet.TopsoilVolumeExcess[0].BankExcessDeficit;
 				msg = "Excess        ";
-				if (sj.TopsoilVolumeStripping.Count > 0)
+				if (quantitiesDataSet.TopsoilVolumeStripping.Count > 0)
 				{
 					if (DetailedTopsoilReport)
 					{
-						if (sj.TopsoilVolumeReplacement.Count > 0)
+						if (quantitiesDataSet.TopsoilVolumeReplacement.Count > 0)
 						{
 							if (topsoilVolumeReplacementRowObj == null)
 							{
@@ -185,7 +185,7 @@ namespace Takeoff.Reports
 				}
 				AddReportData(AssemblyContext.GetResourceString(msg, true));
 				msg = "Material Ratio*";
-				if (sj.TopsoilVolumeStripping.Count > 0)
+				if (quantitiesDataSet.TopsoilVolumeStripping.Count > 0)
 				{
 					if (replaceVolExcess > 0)
 					{
@@ -202,14 +202,14 @@ namespace Takeoff.Reports
 
 		private void AddTopsoilReportData(List<UserSelection> userSelections, ITakeoffReportCommandViewModel takeoffReportVM)
 		{
-			if (sj == null)
+			if (quantitiesDataSet == null)
 			{
 				return;
 			}
-			var takeoffSettings = Brimeto.Vce.Gem.TakeoffSettings.ProvideObject(sf);
-			TopsoilQuantity.AddTopsoilAreasToReport(sj, userSelections, Brimeto.Vce.Gem.LayerSurfaceCategory.Subsoil, takeoffSettings, sf, takeoffReportVM);
-			TopsoilQuantity.AddTopsoilAreasToReport(sj, userSelections, Brimeto.Vce.Gem.LayerSurfaceCategory.Topsoil, takeoffSettings, sf, takeoffReportVM);
-			TopsoilQuantity.AddTotalsToReport(sj);
+			var takeoffSettings = Brimeto.Vce.Gem.TakeoffSettings.ProvideObject(project);
+			TopsoilQuantity.AddTopsoilAreasToReport(quantitiesDataSet, userSelections, Brimeto.Vce.Gem.LayerSurfaceCategory.Subsoil, takeoffSettings, project, takeoffReportVM);
+			TopsoilQuantity.AddTopsoilAreasToReport(quantitiesDataSet, userSelections, Brimeto.Vce.Gem.LayerSurfaceCategory.Topsoil, takeoffSettings, project, takeoffReportVM);
+			TopsoilQuantity.AddTotalsToReport(quantitiesDataSet);
 		}
 
 		void ProcessDeliveredMaterialForOverExcavation(uint eltIndex, uint refModelIndex, uint overExcavationSurfaceIndex, string eltName, UserSelection us, Model3D temporaryModel, IComputeVolume vc, bool fComputeExEx, TakeoffSettings.StrataSurfaceInfo[] strataSurfaceList, Model3D[] temporaryModels)
@@ -217,14 +217,14 @@ namespace Takeoff.Reports
 			DtmVolumes.Results resultsEntityVolume;
 			double overExcavationVolumeDenuded;
 
-			Model3D eltModel = (Model3D)((EntityContainerBase)sg)[eltIndex];
-			Model3D refModel = (Model3D)((EntityContainerBase)sg)[refModelIndex];
+			Model3D eltModel = (Model3D)((EntityContainerBase)worldView)[eltIndex];
+			Model3D refModel = (Model3D)((EntityContainerBase)worldView)[refModelIndex];
 			Model3D resultModel = temporaryModel;
 			bool fOverExTopsoil = false;
 			if (resultModel == null)
 			{
-				resultModel = (Model3D)((EntityContainerBase)sg).Add(typeof(Model3D));
-				resultModel.Name = Model3D.GetUniqueName("Temporary Model", null, sg);
+				resultModel = (Model3D)((EntityContainerBase)worldView).Add(typeof(Model3D));
+				resultModel.Name = Model3D.GetUniqueName("Temporary Model", null, worldView);
 				Model3D.MinMaxSurface(true, eltModel, refModel, resultModel, null, true);
 				fOverExTopsoil = true;
 			}
@@ -235,7 +235,7 @@ namespace Takeoff.Reports
 			int temporaryModelsCounter = 0;
 
 			resultsEntityVolume = CalcDtmVolumeAndPolySeg(us, null, resultModel.SerialNumber, overExcavationSurfaceIndex, 0, SurfaceLocalPartLevel.Level1, false, vc, ref computeVolume);
-			Utilities.GetOverExcavationDepths(sf, eltName, out designExcavationDepth, out overExcavationVolumeDenuded, strataSurfaceList.Length > 0);
+			Utilities.GetOverExcavationDepths(project, eltName, out designExcavationDepth, out overExcavationVolumeDenuded, strataSurfaceList.Length > 0);
 			DisposeComputeInterface(ref computeVolume, fComputeExEx);
 
 			reportingOverExcavationInfos = new List<ReportDataGenerator.ReportingOverExcavationInfo>()
@@ -243,7 +243,7 @@ namespace Takeoff.Reports
 								new ReportDataGenerator.ReportingOverExcavationInfo(eltName, eltName, string.Empty, resultsEntityVolume.areaCut, resultsEntityVolume.volumesCut[0], overExcavationVolumeDenuded)
 							};
 
-			OverExcavationSurface overExcavationSurface = ((EntityContainerBase)sg).Lookup(overExcavationSurfaceIndex) as OverExcavationSurface;
+			OverExcavationSurface overExcavationSurface = ((EntityContainerBase)worldView).Lookup(overExcavationSurfaceIndex) as OverExcavationSurface;
 
 			for (int surfaceType = 0; surfaceType < surfaceList.Length; surfaceType++)
 			{
@@ -252,12 +252,12 @@ namespace Takeoff.Reports
 				{
 					break;
 				}
-				Model3D model = ((EntityContainerBase)sg).Lookup(strataSurfaceInfo2.Surface) as Model3D;
+				Model3D model = ((EntityContainerBase)worldView).Lookup(strataSurfaceInfo2.Surface) as Model3D;
 				Model3D tempModel = temporaryModels[temporaryModelsCounter];
 				if (tempModel == null)
 				{
-					tempModel = (Model3D)((EntityContainerBase)sg).Add(typeof(Model3D));
-					tempModel.Name = Model3D.GetUniqueName("Temporary Model", null, sg);
+					tempModel = (Model3D)((EntityContainerBase)worldView).Add(typeof(Model3D));
+					tempModel.Name = Model3D.GetUniqueName("Temporary Model", null, worldView);
 					Model3D.MinMaxSurface(true, resultModel, model, tempModel, null, true);
 					temporaryModels[temporaryModelsCounter] = tempModel;
 				}
@@ -266,7 +266,7 @@ namespace Takeoff.Reports
 				bool fMaterial = resultsEntityVolume.volumesCut[0] <= 0.1;
 				if (!(fMaterial))
 				{
-					IName mb = Helper.GetHostProject(sg).Concordance.Lookup(strataSurfaceInfo2.Material) as IName;
+					IName mb = Helper.GetHostProject(worldView).Concordance.Lookup(strataSurfaceInfo2.Material) as IName;
 					if (string.IsNullOrWhiteSpace(mb.Name))
 					{
 						reportingOverExcavationInfos.Add(new ReportDataGenerator.ReportingOverExcavationInfo(eltName, eltName, string.Empty, resultsEntityVolume.areaCut, resultsEntityVolume.volumesCut[0], 0));
@@ -310,8 +310,8 @@ namespace Takeoff.Reports
 
 		public static String RemainingAreaAoiString
 		{
-			get { return sw; }
-			private set { sw = value; }
+			get { return remainingAreaAoiString; }
+			private set { remainingAreaAoiString = value; }
 		}
 
 

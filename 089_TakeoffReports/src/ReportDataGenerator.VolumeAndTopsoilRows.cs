@@ -20,32 +20,32 @@ namespace Takeoff.Reports
         protected void AddTopsoilMaterialsRow(EarthenMaterial Material, string Type, bool usePercent)
         {
             QuantitiesDataSet.TopsoilMaterialsRow tmr;
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
             GetDataFromEarthMaterial(Material, usePercent, out string MaterialName, out string shrinkFact, out string bulkFact, out string compactValue);
 
-            tmr = sj.TopsoilMaterials.NewTopsoilMaterialsRow();
+            tmr = quantitiesDataSet.TopsoilMaterials.NewTopsoilMaterialsRow();
             tmr.Type = Type;
             tmr.Name = MaterialName;
             tmr.Shrinkage = shrinkFact;
             tmr.Bulkage = bulkFact;
             tmr.Compaction = compactValue;
-            sj.TopsoilMaterials.Rows.Add(tmr);
+            quantitiesDataSet.TopsoilMaterials.Rows.Add(tmr);
         }
 
         protected void AddStatisticsRow(string material, double bankExcess, double LooseWaste, bool showDash, double bankBorrowPit, double haulingCompactionFactor = 1)
         {
             string str;
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.StatisticsRow sr = sj.Statistics.NewStatisticsRow();
+            QuantitiesDataSet.StatisticsRow sr = quantitiesDataSet.Statistics.NewStatisticsRow();
             sr.BankBorrowPit = bankBorrowPit;
             sr.IsDash = showDash;
             sr.BankExcess = bankExcess;
             sr.Material = material;
             sr.LooseWaste = LooseWaste;
             str = AssemblyContext.GetResourceString("Topsoil_Strata_Quantities_Note5");
-            if (DoesStrataExist(sf) == false) 
+            if (DoesStrataExist(project) == false) 
             {
                 if (bankExcess > 0)
                     str = string.Format(AssemblyContext.GetResourceString("Statistics_Note6_Excess"), haulingCompactionFactor.ToString("P0"));
@@ -54,14 +54,14 @@ namespace Takeoff.Reports
             }
 
             sr.Note6 = str;
-            sj.Statistics.Rows.Add(sr);
+            quantitiesDataSet.Statistics.Rows.Add(sr);
         }
 
         protected void AddVolumesPerAOIRow(string aoi, double bankCut, double looseHaul, double bankFillContrib, double BankFill, double bankExcess, double looseWaste, bool isDash, double area = 0)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.VolumesPerAOIRow vpfr = sj.VolumesPerAOI.NewVolumesPerAOIRow();
+            QuantitiesDataSet.VolumesPerAOIRow vpfr = quantitiesDataSet.VolumesPerAOI.NewVolumesPerAOIRow();
             vpfr.AOI = aoi;
             vpfr.BankCut = bankCut;
             vpfr.LooseHaulage = looseHaul;
@@ -71,15 +71,15 @@ namespace Takeoff.Reports
             vpfr.LooseWaste = looseWaste;
             vpfr.Area = area;
             vpfr.BankFillRequired = BankFill;
-            sj.VolumesPerAOI.Rows.Add(vpfr);
+            quantitiesDataSet.VolumesPerAOI.Rows.Add(vpfr);
         }
 
         protected void AddVolumesPerMaterialRow(EarthenMaterial Material, double BankCut)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
 
-            QuantitiesDataSet.VolumesPerMaterialRow vmr = sj.VolumesPerMaterial.NewVolumesPerMaterialRow();
+            QuantitiesDataSet.VolumesPerMaterialRow vmr = quantitiesDataSet.VolumesPerMaterial.NewVolumesPerMaterialRow();
 
             vmr.BankCut = BankCut;
             vmr.Material = GetMaterialInfo(Material);
@@ -93,59 +93,59 @@ namespace Takeoff.Reports
                 vmr.LooseHaulage = BankCut;
                 vmr.BankFillContribution = BankCut;
             }
-            sj.VolumesPerMaterial.Rows.Add(vmr);
+            quantitiesDataSet.VolumesPerMaterial.Rows.Add(vmr);
         }
 
         protected void AddVolumesRow(string AOI, string Material, double BankCut, double LooseHaul, double BankFillContrib)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.VolumesRow vr = sj.Volumes.NewVolumesRow();
+            QuantitiesDataSet.VolumesRow vr = quantitiesDataSet.Volumes.NewVolumesRow();
             vr.Material = Material;
             vr.BankCut = BankCut;
             vr.AOI = AOI;
             vr.LooseHaulage = LooseHaul;
             vr.BankFillContribution = BankFillContrib;
-            sj.Volumes.Rows.Add(vr);
+            quantitiesDataSet.Volumes.Rows.Add(vr);
         }
 
         protected void AddTopsoilVolumeStrippingRow(string name, string material, string richness, double bankAvailable, double loose, double bankContribution)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.TopsoilVolumeStrippingRow tvsr = sj.TopsoilVolumeStripping.NewTopsoilVolumeStrippingRow();
+            QuantitiesDataSet.TopsoilVolumeStrippingRow tvsr = quantitiesDataSet.TopsoilVolumeStripping.NewTopsoilVolumeStrippingRow();
             tvsr.Name = name;
             tvsr.Material = material;
             tvsr.Richness = richness;
             tvsr.BankAvailable = bankAvailable;
             tvsr.Loose = loose;
             tvsr.BankContribution = bankContribution;
-            sj.TopsoilVolumeStripping.Rows.Add(tvsr);
+            quantitiesDataSet.TopsoilVolumeStripping.Rows.Add(tvsr);
         }
 
         protected void AddTopsoilVolumeReplacementRow(string name, string material, string richness, double bankAvailable, double loose, double bankContribution)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.TopsoilVolumeReplacementRow tvrr = sj.TopsoilVolumeReplacement.NewTopsoilVolumeReplacementRow();
+            QuantitiesDataSet.TopsoilVolumeReplacementRow tvrr = quantitiesDataSet.TopsoilVolumeReplacement.NewTopsoilVolumeReplacementRow();
             tvrr.Name = name;
             tvrr.Material = material;
             tvrr.Richness = richness;
             tvrr.BankRequired = bankAvailable;
             tvrr.BankExcessDeficit = loose;
             tvrr.LooseWasteBorrow = bankContribution;
-            sj.TopsoilVolumeReplacement.Rows.Add(tvrr);
+            quantitiesDataSet.TopsoilVolumeReplacement.Rows.Add(tvrr);
         }
 
         protected void AddSiteSubgradeRow(string AOI, string baseName, string siteImprovementName, int strataLine, string material,
             double bankCut, double fillSupplied, double fillRequired, double cutArea, double fillArea, double onGradeArea, double area)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
             if (bankCut < 0.0001 && fillSupplied < 0.0001 && fillRequired < 0.0001)
                 return;
 
-            QuantitiesDataSet.IndividualRegionMassEarthworksRow sur = sj.IndividualRegionMassEarthworks.NewIndividualRegionMassEarthworksRow();
+            QuantitiesDataSet.IndividualRegionMassEarthworksRow sur = quantitiesDataSet.IndividualRegionMassEarthworks.NewIndividualRegionMassEarthworksRow();
 
             sur.Material = material;
             sur.BankCut = bankCut;
@@ -159,28 +159,28 @@ namespace Takeoff.Reports
             sur.AreaCut = cutArea;
             sur.AreaFill = fillArea;
             sur.AreaOnGrade = onGradeArea;
-            sj.IndividualRegionMassEarthworks.Rows.Add(sur);
+            quantitiesDataSet.IndividualRegionMassEarthworks.Rows.Add(sur);
         }
 
         protected void AddTopsoilVolumeExcessRow(string name, string material, string richness, double bankAvailable, double loose, double bankContribution)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.TopsoilVolumeExcessRow tver = sj.TopsoilVolumeExcess.NewTopsoilVolumeExcessRow();
+            QuantitiesDataSet.TopsoilVolumeExcessRow tver = quantitiesDataSet.TopsoilVolumeExcess.NewTopsoilVolumeExcessRow();
             tver.Name = name;
             tver.Material = material;
             tver.Richness = richness;
             tver.BankRequired = bankAvailable;
             tver.BankExcessDeficit = loose;
             tver.LooseWasteBorrow = bankContribution;
-            sj.TopsoilVolumeExcess.Rows.Add(tver);
+            quantitiesDataSet.TopsoilVolumeExcess.Rows.Add(tver);
         }
 
         protected void AddTopsoilVolumeSummaryRow(string name, bool looseDensity, string material, string richness, double stripped, double borrowed, double wasted)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.TopsoilVolumeSummaryRow tsr = sj.TopsoilVolumeSummary.NewTopsoilVolumeSummaryRow();
+            QuantitiesDataSet.TopsoilVolumeSummaryRow tsr = quantitiesDataSet.TopsoilVolumeSummary.NewTopsoilVolumeSummaryRow();
             tsr.Name = name;
             tsr.LooseDensity = looseDensity;
             tsr.Material = material;
@@ -188,46 +188,46 @@ namespace Takeoff.Reports
             tsr.Stripped = stripped;
             tsr.Borrowed = borrowed;
             tsr.Wasted = wasted;
-            sj.TopsoilVolumeSummary.Rows.Add(tsr);
+            quantitiesDataSet.TopsoilVolumeSummary.Rows.Add(tsr);
         }
 
         protected void AddEntireSiteAOIRow(uint designSurfaceSerial)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
             double surfaceArea = 0.0;
-            Brimeto.Vce.Gem.Model3D ds = (Brimeto.Vce.Gem.Model3D)sf.Concordance.Lookup(designSurfaceSerial);
+            Brimeto.Vce.Gem.Model3D ds = (Brimeto.Vce.Gem.Model3D)project.Concordance.Lookup(designSurfaceSerial);
             if (ds != null)
             {
                 SurfaceArea.ComputeArea(ds, out surfaceArea, out double _);
             }
 
-            QuantitiesDataSet.AOIsRow ar = sj.AOIs.NewAOIsRow();
+            QuantitiesDataSet.AOIsRow ar = quantitiesDataSet.AOIs.NewAOIsRow();
             ar.Name = AssemblyContext.GetResourceString("Topsoil_Design_Surface_Extents");
             ar.Area = surfaceArea;
             ar.BoundaryCount = 0;
-            sj.AOIs.Rows.Add(ar);
+            quantitiesDataSet.AOIs.Rows.Add(ar);
         }
 
         private void AddAOIRow(UserSelection aoi)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            double area = RegionAOI.GetAOIArea(sf, aoi);
-            QuantitiesDataSet.AOIsRow ar = sj.AOIs.NewAOIsRow();
+            double area = RegionAOI.GetAOIArea(project, aoi);
+            QuantitiesDataSet.AOIsRow ar = quantitiesDataSet.AOIs.NewAOIsRow();
             ar.Name = ((StaticSelection)aoi).Name;
             ar.BoundaryCount = ((StaticSelection)aoi).Count;
-            sj.AOIs.Rows.Add(ar);
+            quantitiesDataSet.AOIs.Rows.Add(ar);
             ar.Area = area;
         }
 
         private void AddTopsoilNoteRow(string note)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            QuantitiesDataSet.TopsoilNotesRow tnr = sj.TopsoilNotes.NewTopsoilNotesRow();
+            QuantitiesDataSet.TopsoilNotesRow tnr = quantitiesDataSet.TopsoilNotes.NewTopsoilNotesRow();
             tnr.Note = note;
-            sj.TopsoilNotes.Rows.Add(tnr);
+            quantitiesDataSet.TopsoilNotes.Rows.Add(tnr);
         }
 
         private void GetDataFromEarthMaterial(EarthenMaterial material, bool usePercent, out string materialName, out string shrinkText, out string swellText, out string haulingText)
