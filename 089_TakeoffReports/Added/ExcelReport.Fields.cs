@@ -159,7 +159,7 @@ namespace Takeoff.Reports
         }
 
         /// <summary>A topsoil volume as a cell shows it.</summary>
-        private object al(double value, cb volumeKind, out bool isText)
+        private object al(double value, TopsoilVolumeKind volumeKind, out bool isText)
         {
             return FormatVolume(value, volumeKind, out isText);
         }

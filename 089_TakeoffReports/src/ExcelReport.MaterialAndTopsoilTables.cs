@@ -93,7 +93,7 @@ namespace Takeoff.Reports
             return row;
         }
 
-        private object FormatVolume(double value, cb volumeKind, out bool isText)
+        private object FormatVolume(double value, TopsoilVolumeKind volumeKind, out bool isText)
         {
             TakeoffSettings.ProvideObject(this.gq);
             isText = false;
@@ -115,15 +115,15 @@ namespace Takeoff.Reports
                 this.h(range, topsoilVolumeStrippingRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, cb.BankCut, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, TopsoilVolumeKind.BankCut, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, cb.LooseHaulage, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, TopsoilVolumeKind.LooseHaulage, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, cb.BankExcess, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, TopsoilVolumeKind.BankExcess, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -145,15 +145,15 @@ namespace Takeoff.Reports
                 this.h(range, topsoilVolumeReplacementRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, cb.BankCut, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, cb.BankExcessDeficit, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, cb.LooseWaste, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -175,15 +175,15 @@ namespace Takeoff.Reports
                 this.h(range, topsoilVolumeExcessRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, cb.BankCut, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, cb.BankExcessDeficit, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, cb.LooseWaste, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.gm);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }

@@ -1,7 +1,7 @@
-// 089's own missing type (its obfuscated name kept): which topsoil volume an Excel report cell shows.
+// 089's own missing type: which topsoil volume an Excel report cell shows.
 namespace Takeoff.Reports
 {
-    internal enum cb
+    internal enum TopsoilVolumeKind
     {
         BankCut,
         LooseHaulage,
