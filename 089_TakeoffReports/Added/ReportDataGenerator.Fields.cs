@@ -20,7 +20,7 @@ namespace Takeoff.Reports
         private SurfaceAreaCache surfaceAreaCache;
 
         /// <summary>The site improvement regions, built once per report.</summary>
-        private List<dx> siteImprovementRegions;
+        private List<SiteRegion> siteImprovementRegions;
 
         /// <summary>The volume surfaces of the topsoil removal and replacement (the isopach versions of the generator keep them).</summary>
         private IComputeVolume topsoilRemovalVolume;

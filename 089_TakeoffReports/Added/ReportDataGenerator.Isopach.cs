@@ -21,7 +21,7 @@ namespace Takeoff.Reports
         private void h(ref IComputeVolume layer, bool cleanUp) => DisposeLayer(ref layer, !cleanUp);
 
         /// <summary>The name of a volume surface (as .IsopachVolumeSurfaces names it).</summary>
-        private static string ab(dt quantityType, Model3D baseSurface, string isopachName, string typeName, string selectionName)
+        private static string ab(VolumeQuantityType quantityType, Model3D baseSurface, string isopachName, string typeName, string selectionName)
             => BuildVolumeSurfaceName(quantityType, baseSurface, isopachName, typeName, selectionName);
 
         private partial class SurfaceAreaCache

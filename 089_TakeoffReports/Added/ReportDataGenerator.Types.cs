@@ -13,11 +13,11 @@ namespace Takeoff.Reports
     {
         /// <summary>A site region of the report (one region the site improvement layers close, its child regions as holes): its
         /// regions builder and name.</summary>
-        private class dx
+        private class SiteRegion
         {
             private readonly Project project;
 
-            public dx(Project project) => this.project = project;
+            public SiteRegion(Project project) => this.project = project;
 
             public string Name { get; set; }
             public RegionBuilder RegionBuilder { get; private set; }
@@ -39,7 +39,7 @@ namespace Takeoff.Reports
                 return true;
             }
         }
-        private class dw { }
+        private class QuantityFactory { }
         private class PointCache { }
         private class SiteRegionVolume { }
 

@@ -11,7 +11,7 @@ namespace Takeoff.Reports
     public partial class ReportDataGenerator : IReportDataGenerator
     {
         private Results aa(
-            UserSelection selection, Brimeto.Vce.Geometry.PolySeg.PolySeg boundary, uint baseSurfaceId, uint methodSurfaceId, double verticalAdjustment, dt quantityType, bool makeUniqueName, IComputeVolume isopach,
+            UserSelection selection, Brimeto.Vce.Geometry.PolySeg.PolySeg boundary, uint baseSurfaceId, uint methodSurfaceId, double verticalAdjustment, VolumeQuantityType quantityType, bool makeUniqueName, IComputeVolume isopach,
             ref IComputeVolume volumeSurface)
         {
             Settings settings = default(Settings);
@@ -66,19 +66,19 @@ namespace Takeoff.Reports
             string typeName;
             switch (quantityType)
             {
-                case dt.TopsoilRemoval:
+                case VolumeQuantityType.TopsoilRemoval:
                     typeName = AssemblyContext.GetResourceString("a5718e63-3c4e-4145-a410-9eee460a7629", true);
                     break;
-                case dt.TopsoilReplacement:
+                case VolumeQuantityType.TopsoilReplacement:
                     typeName = AssemblyContext.GetResourceString("50df7938-d09d-477a-b29e-2aac28b7e204", true);
                     break;
-                case dt.Strata:
+                case VolumeQuantityType.Strata:
                     typeName = AssemblyContext.GetResourceString("5d827a70-9013-4432-a254-9ff529719c36", true);
                     break;
-                case dt.OverExcavate:
+                case VolumeQuantityType.OverExcavate:
                     typeName = AssemblyContext.GetResourceString("5c6c0b58-87c4-4306-9af8-6351dfbcb316", true);
                     break;
-                case dt.Subgrades:
+                case VolumeQuantityType.Subgrades:
                 default:
                     typeName = AssemblyContext.GetResourceString("29cd0c11-9950-45d8-986a-0e8402b25d48", true);
                     break;
@@ -193,7 +193,7 @@ namespace Takeoff.Reports
         }
 
         private static string BuildVolumeSurfaceName(
-            dt quantityType, Model3D baseSurface, string isopachName,
+            VolumeQuantityType quantityType, Model3D baseSurface, string isopachName,
             string typeName, string selectionName)
         {
             bool noSelectionName = string.IsNullOrWhiteSpace(selectionName);
@@ -217,7 +217,7 @@ namespace Takeoff.Reports
                 array[5] = "_";
                 text = string.Concat(array);
             }
-            bool appendSurfaceName = quantityType == dt.OverExcavate &&
+            bool appendSurfaceName = quantityType == VolumeQuantityType.OverExcavate &&
                          !string.IsNullOrWhiteSpace(baseSurface.Name);
             if (appendSurfaceName)
             {
@@ -228,7 +228,7 @@ namespace Takeoff.Reports
         }
 
         private Results ac(
-            RegionBuilder region, uint baseSurfaceId, uint methodSurfaceId, double verticalAdjustment, dt quantityType, bool makeUniqueName, IComputeVolume isopach,
+            RegionBuilder region, uint baseSurfaceId, uint methodSurfaceId, double verticalAdjustment, VolumeQuantityType quantityType, bool makeUniqueName, IComputeVolume isopach,
             ref IComputeVolume volumeSurface)
         {
             Settings settings = default(Settings);
@@ -252,23 +252,23 @@ namespace Takeoff.Reports
             isopachName = compSettings.IsopachName;
             switch (quantityType)
             {
-                case dt.TopsoilRemoval:
+                case VolumeQuantityType.TopsoilRemoval:
                     typeName = AssemblyContext.GetResourceString(
                                "59e284e9-7dec-4468-bbe9-fd55ed8a26a1", true);
                     break;
-                case dt.TopsoilReplacement:
+                case VolumeQuantityType.TopsoilReplacement:
                     typeName = AssemblyContext.GetResourceString(
                                "afbe5b28-e421-425d-94fe-a2b30deb3e15", true);
                     break;
-                case dt.Strata:
+                case VolumeQuantityType.Strata:
                     typeName = AssemblyContext.GetResourceString(
                                "4e223cbb-003c-414f-d2bd-3def1039743f", true);
                     break;
-                case dt.OverExcavate:
+                case VolumeQuantityType.OverExcavate:
                     typeName = AssemblyContext.GetResourceString(
                                "12cd6e2b-ecf6-4baf-9864-889b365f90db", true);
                     break;
-                case dt.Subgrades:
+                case VolumeQuantityType.Subgrades:
                 default:
                     typeName = AssemblyContext.GetResourceString(
                                "23ba5117-a2c9-4de8-cf44-41ab5fcfd0b2", true);
@@ -302,7 +302,7 @@ namespace Takeoff.Reports
                     typeName,
                     "_");
             }
-            bool isOverExcavate = quantityType == dt.OverExcavate;
+            bool isOverExcavate = quantityType == VolumeQuantityType.OverExcavate;
             if (isOverExcavate)
             {
                 surfaceName = string.Concat(surfaceName, "_grid_", baseSurface.Name);

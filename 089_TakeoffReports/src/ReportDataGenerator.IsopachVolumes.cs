@@ -173,7 +173,7 @@ namespace Takeoff.Reports
 				{
 					TakeoffSettings.StrataSurfaceInfo strataInfo = strataInfos[strataIndex];
 					IComputeVolume strataSurface = null;
-					aa(noSelection, null, strataInfo.Surface, proposedSurfaceId, 0.0, (dt)3, true, null, ref strataSurface);
+					aa(noSelection, null, strataInfo.Surface, proposedSurfaceId, 0.0, (VolumeQuantityType)3, true, null, ref strataSurface);
 					if (CYRAREX_ProgressBar.Cancelled)
 					{
 						this.a();
@@ -320,7 +320,7 @@ namespace Takeoff.Reports
 			return builder;
 		}
 
-		private List<dx> GetSiteImprovementRegions()
+		private List<SiteRegion> GetSiteImprovementRegions()
 		{
 			if (siteImprovementRegions == null)
 			{
@@ -331,14 +331,14 @@ namespace Takeoff.Reports
 				{
 					return null;
 				}
-				List<dx> regions = new List<dx>();
+				List<SiteRegion> regions = new List<SiteRegion>();
 				CollectSiteImprovementRegions(regions, builder.Regions());
 				siteImprovementRegions = regions;
 			}
 			return siteImprovementRegions;
 		}
 
-		private void CollectSiteImprovementRegions(List<dx> target, ReadOnlyCollection<Region> regions)
+		private void CollectSiteImprovementRegions(List<SiteRegion> target, ReadOnlyCollection<Region> regions)
 		{
 			if (target == null || regions == null || regions.Count == 0)
 			{
@@ -346,7 +346,7 @@ namespace Takeoff.Reports
 			}
 			foreach (Region region in regions)
 			{
-				dx siteRegion = new dx(project);
+				SiteRegion siteRegion = new SiteRegion(project);
 				if (siteRegion.BuildRegionBuilder(region))
 				{
 					target.Add(siteRegion);

@@ -13,7 +13,7 @@ namespace Takeoff.Reports
 {
 	public partial class ReportDataGenerator : IReportDataGenerator
 	{
-		private DtmVolumes.Results[] ComputeSurfaceVolumes(dx region, PolySeg boundary, uint firstSurface, uint secondSurface, double verticalAdjustment, dt volumeType, bool makeUniqueName, IComputeVolume isopachSurface, ref IComputeVolume volumeSurface)
+		private DtmVolumes.Results[] ComputeSurfaceVolumes(SiteRegion region, PolySeg boundary, uint firstSurface, uint secondSurface, double verticalAdjustment, VolumeQuantityType volumeType, bool makeUniqueName, IComputeVolume isopachSurface, ref IComputeVolume volumeSurface)
 		{
 			Model3D firstModel = (Model3D)worldView[firstSurface];
 			if (secondSurface == 0)
@@ -46,19 +46,19 @@ namespace Takeoff.Reports
 			string text2;
 			switch (volumeType)
 			{
-			case dt.Subgrades:
+			case VolumeQuantityType.Subgrades:
 				text2 = AssemblyContext.GetResourceString("1378", rum: true);
 				break;
-			case dt.TopsoilRemoval:
+			case VolumeQuantityType.TopsoilRemoval:
 				text2 = AssemblyContext.GetResourceString("2195", rum: true);
 				break;
-			case dt.TopsoilReplacement:
+			case VolumeQuantityType.TopsoilReplacement:
 				text2 = AssemblyContext.GetResourceString("2066", rum: true);
 				break;
-			case dt.Strata:
+			case VolumeQuantityType.Strata:
 				text2 = AssemblyContext.GetResourceString("1018", rum: true);
 				break;
-			case dt.OverExcavate:
+			case VolumeQuantityType.OverExcavate:
 				text2 = AssemblyContext.GetResourceString("1892", rum: true);
 				break;
 			default:
@@ -183,7 +183,7 @@ namespace Takeoff.Reports
 			TopsoilData topsoilData = new TopsoilData();
 			if (takeoffSettings.ExistingSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results = aa(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, dt.TopsoilRemoval, false, removalSurface, ref topsoilRemovalVolume);
+				DtmVolumes.Results results = aa(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, VolumeQuantityType.TopsoilRemoval, false, removalSurface, ref topsoilRemovalVolume);
 				topsoilData.TopsoilRemovalVolume = results.volumesCut[0];
 				topsoilData.TopsoilRemovalArea = results.areaCut;
 			}
@@ -194,7 +194,7 @@ namespace Takeoff.Reports
 			}
 			if (takeoffSettings.DesignSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results2 = aa(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, dt.TopsoilReplacement, false, replacementSurface, ref topsoilReplacementVolume);
+				DtmVolumes.Results results2 = aa(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, VolumeQuantityType.TopsoilReplacement, false, replacementSurface, ref topsoilReplacementVolume);
 				topsoilData.TopsoilReplacementArea = results2.areaCut;
 				topsoilData.TopsoilReplacementVolume = results2.volumesCut[0];
 			}
@@ -215,7 +215,7 @@ namespace Takeoff.Reports
 			{
 				num = verticalAdjustment;
 			}
-			DtmVolumes.Results results = aa(selection, null, firstSurface, secondSurface, num, dt.Base, false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = aa(selection, null, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
 			VolumeData result = new VolumeData
 			{
 				CutVolume = results.volumesCut[0],
@@ -245,7 +245,7 @@ namespace Takeoff.Reports
 					{
 						computeVolume2 = strataVolumeSurfaces[num3];
 					}
-					results = aa(selection, null, strataSurfaceInfo.Surface, secondSurface, num, dt.OverExcavate, false, computeVolume2, ref computeVolume);
+					results = aa(selection, null, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
 					h(ref computeVolume, cleanUp);
 					if (num3 == 0)
 					{
@@ -303,7 +303,7 @@ namespace Takeoff.Reports
 			{
 				num = verticalAdjustment;
 			}
-			DtmVolumes.Results results = ac(regionBuilder, firstSurface, secondSurface, num, dt.Base, false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = ac(regionBuilder, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
 			Model3D model3D = (Model3D)worldView[firstSurface];
 			VolumeData result = new VolumeData
 			{
@@ -334,7 +334,7 @@ namespace Takeoff.Reports
 					{
 						computeVolume2 = strataVolumeSurfaces[num3];
 					}
-					results = ac(regionBuilder, strataSurfaceInfo.Surface, secondSurface, num, dt.OverExcavate, false, computeVolume2, ref computeVolume);
+					results = ac(regionBuilder, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
 					h(ref computeVolume, cleanUp);
 					if (num3 == 0)
 					{

@@ -40,8 +40,8 @@ namespace Takeoff.Reports
         private int volumeCount;
         // NOTE: A list of serial numbers created during execution.
         private readonly List<uint> temporaryVolumeSerials;
-        private dw quantityFactory;
-        private List<dx> reportFlags;
+        private QuantityFactory quantityFactory;
+        private List<SiteRegion> reportFlags;
         private SiteRegionVolume balanceRegionVolume;
         /// <summary>
         /// Uses Grid-Based Takeoff methods to compute the quantities data set.
@@ -68,7 +68,7 @@ namespace Takeoff.Reports
             this.hadAnalysisVolumeData = false;
             this.volumeCount = 0;
             this.temporaryVolumeSerials = new List<uint>();
-            this.reportFlags = new List<dx>();
+            this.reportFlags = new List<SiteRegion>();
             RemainingAreaAoiString = AssemblyContext.GetResourceString("ReportText_Unassigned", false);
             remainingAreaAoiText = RemainingAreaAoiString;
         }

@@ -142,7 +142,7 @@ namespace Takeoff.Tests
             var regions = new RegionBuilder();
             regions.Add(Square(2, 2, 7, 7));
             regions.Build();
-            var siteRegion = Activator.CreateInstance(typeof(ReportDataGenerator).GetNestedType("dx", BindingFlags.NonPublic), project);
+            var siteRegion = Activator.CreateInstance(typeof(ReportDataGenerator).GetNestedType("SiteRegion", BindingFlags.NonPublic), project);
             siteRegion.GetType().GetMethod("BuildRegionBuilder").Invoke(siteRegion, new object[] { regions.Regions()[0] });
             var first = world.OfType<Model3D>().First();
             var second = world.OfType<Model3D>().Skip(1).First();
