@@ -1,8 +1,6 @@
-// 089's own ReportDataGenerator: the scrambled helpers the isopach volume versions of the generator
-// (src/ReportDataGenerator.IsopachVolumes.cs,
-// .IsopachVolumeSurfaces.cs, .SurfaceAndRegionVolumes.cs) call, joined to the readable members that do the same, and the
-// area-of-interest check of the surface area cache,
-// written from its call site.
+// 089's own ReportDataGenerator: the layer clean-up the isopach volume versions of the generator
+// (src/ReportDataGenerator.IsopachVolumes.cs, .IsopachVolumeSurfaces.cs, .SurfaceAndRegionVolumes.cs) call, on the readable
+// DisposeLayer, and the area-of-interest check of the surface area cache, written from its call site.
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry.Region;
@@ -11,18 +9,8 @@ namespace Takeoff.Reports
 {
     public partial class ReportDataGenerator
     {
-        /// <summary>The report is given up (its progress bar was cancelled).</summary>
-        private void a() => CancelGeneration();
-
-        /// <summary>A volume was computed: the progress goes on a step.</summary>
-        private void b() => UpdateProgress();
-
         /// <summary>An intermediate volume surface goes when cleaning up (see DisposeLayer).</summary>
-        private void h(ref IComputeVolume layer, bool cleanUp) => DisposeLayer(ref layer, !cleanUp);
-
-        /// <summary>The name of a volume surface (as .IsopachVolumeSurfaces names it).</summary>
-        private static string ab(VolumeQuantityType quantityType, Model3D baseSurface, string isopachName, string typeName, string selectionName)
-            => BuildVolumeSurfaceName(quantityType, baseSurface, isopachName, typeName, selectionName);
+        private void CleanUpLayer(ref IComputeVolume layer, bool cleanUp) => DisposeLayer(ref layer, !cleanUp);
 
         private partial class SurfaceAreaCache
         {

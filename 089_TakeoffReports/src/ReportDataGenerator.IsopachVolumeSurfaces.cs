@@ -10,7 +10,7 @@ namespace Takeoff.Reports
 {
     public partial class ReportDataGenerator : IReportDataGenerator
     {
-        private Results aa(
+        private Results ComputeSelectionVolumes(
             UserSelection selection, Brimeto.Vce.Geometry.PolySeg.PolySeg boundary, uint baseSurfaceId, uint methodSurfaceId, double verticalAdjustment, VolumeQuantityType quantityType, bool makeUniqueName, IComputeVolume isopach,
             ref IComputeVolume volumeSurface)
         {
@@ -188,7 +188,7 @@ namespace Takeoff.Reports
             {
                 this.temporaryVolumeSerials.Add(((IUnique)volumeSurface).SerialNumber);
             }
-            this.b();
+            this.UpdateProgress();
             return result;
         }
 
@@ -227,7 +227,7 @@ namespace Takeoff.Reports
             return text;
         }
 
-        private Results ac(
+        private Results ComputeRegionVolumes(
             RegionBuilder region, uint baseSurfaceId, uint methodSurfaceId, double verticalAdjustment, VolumeQuantityType quantityType, bool makeUniqueName, IComputeVolume isopach,
             ref IComputeVolume volumeSurface)
         {
@@ -404,7 +404,7 @@ namespace Takeoff.Reports
             {
                 this.temporaryVolumeSerials.Add(((IUnique)volumeSurface).SerialNumber);
             }
-            this.b();
+            this.UpdateProgress();
             return result;
         }
     }

@@ -161,7 +161,7 @@ namespace Takeoff.Reports
 			{
 				temporaryVolumeSerials.Add(((IUnique)isopach).SerialNumber);
 			}
-			this.b();
+			this.UpdateProgress();
 			List<Results[]> strataVolumes = new List<Results[]>();
 			if (takeoffSettings.StrataSurfaces.Length != 0)
 			{
@@ -173,10 +173,10 @@ namespace Takeoff.Reports
 				{
 					TakeoffSettings.StrataSurfaceInfo strataInfo = strataInfos[strataIndex];
 					IComputeVolume strataSurface = null;
-					aa(noSelection, null, strataInfo.Surface, proposedSurfaceId, 0.0, (VolumeQuantityType)3, true, null, ref strataSurface);
+					ComputeSelectionVolumes(noSelection, null, strataInfo.Surface, proposedSurfaceId, 0.0, (VolumeQuantityType)3, true, null, ref strataSurface);
 					if (CYRAREX_ProgressBar.Cancelled)
 					{
-						this.a();
+						this.CancelGeneration();
 						return null;
 					}
 					Model3D profiledModel = strataSurface as Model3D;

@@ -71,7 +71,7 @@ namespace Takeoff.Reports
 				text3 = string.Empty;
 			}
 			string empty = text3;
-			string text4 = ab(volumeType, firstModel, text, text2, empty);
+			string text4 = BuildVolumeSurfaceName(volumeType, firstModel, text, text2, empty);
 			DtmVolumes.Results[] array = new DtmVolumes.Results[4];
 			array[0] = new DtmVolumes.Results();
 			if (region != null)
@@ -90,7 +90,7 @@ namespace Takeoff.Reports
 					double num = 0.0;
 					array[0] = isopachSurface.ComputeVolumesFromIsopachRegion(settings, (IModel3D)firstModel, regionBuilder, 0, array2, ref surfaceStats, ref num);
 				}
-				this.b();
+				this.UpdateProgress();
 				return array;
 			}
 			if (volumeSurface == null)
@@ -151,7 +151,7 @@ namespace Takeoff.Reports
 			{
 				temporaryVolumeSerials.Add(volumeSurface.SerialNumber);
 			}
-			this.b();
+			this.UpdateProgress();
 			return array;
 		}
 
@@ -183,7 +183,7 @@ namespace Takeoff.Reports
 			TopsoilData topsoilData = new TopsoilData();
 			if (takeoffSettings.ExistingSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results = aa(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, VolumeQuantityType.TopsoilRemoval, false, removalSurface, ref topsoilRemovalVolume);
+				DtmVolumes.Results results = ComputeSelectionVolumes(selection, null, existingSurface, takeoffSettings.ExistingSubPlusTopsoilSurface, 0.0, VolumeQuantityType.TopsoilRemoval, false, removalSurface, ref topsoilRemovalVolume);
 				topsoilData.TopsoilRemovalVolume = results.volumesCut[0];
 				topsoilData.TopsoilRemovalArea = results.areaCut;
 			}
@@ -194,7 +194,7 @@ namespace Takeoff.Reports
 			}
 			if (takeoffSettings.DesignSubPlusTopsoilSurface != 0)
 			{
-				DtmVolumes.Results results2 = aa(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, VolumeQuantityType.TopsoilReplacement, false, replacementSurface, ref topsoilReplacementVolume);
+				DtmVolumes.Results results2 = ComputeSelectionVolumes(selection, null, designSurface, takeoffSettings.DesignSubPlusTopsoilSurface, 0.0, VolumeQuantityType.TopsoilReplacement, false, replacementSurface, ref topsoilReplacementVolume);
 				topsoilData.TopsoilReplacementArea = results2.areaCut;
 				topsoilData.TopsoilReplacementVolume = results2.volumesCut[0];
 			}
@@ -215,7 +215,7 @@ namespace Takeoff.Reports
 			{
 				num = verticalAdjustment;
 			}
-			DtmVolumes.Results results = aa(selection, null, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = ComputeSelectionVolumes(selection, null, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
 			VolumeData result = new VolumeData
 			{
 				CutVolume = results.volumesCut[0],
@@ -245,8 +245,8 @@ namespace Takeoff.Reports
 					{
 						computeVolume2 = strataVolumeSurfaces[num3];
 					}
-					results = aa(selection, null, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
-					h(ref computeVolume, cleanUp);
+					results = ComputeSelectionVolumes(selection, null, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
+					CleanUpLayer(ref computeVolume, cleanUp);
 					if (num3 == 0)
 					{
 						double num4 = result.FillVolume - results.volumesFill[0];
@@ -303,7 +303,7 @@ namespace Takeoff.Reports
 			{
 				num = verticalAdjustment;
 			}
-			DtmVolumes.Results results = ac(regionBuilder, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = ComputeRegionVolumes(regionBuilder, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
 			Model3D model3D = (Model3D)worldView[firstSurface];
 			VolumeData result = new VolumeData
 			{
@@ -334,8 +334,8 @@ namespace Takeoff.Reports
 					{
 						computeVolume2 = strataVolumeSurfaces[num3];
 					}
-					results = ac(regionBuilder, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
-					h(ref computeVolume, cleanUp);
+					results = ComputeRegionVolumes(regionBuilder, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
+					CleanUpLayer(ref computeVolume, cleanUp);
 					if (num3 == 0)
 					{
 						double num4 = result.FillVolume - results.volumesFill[0];
