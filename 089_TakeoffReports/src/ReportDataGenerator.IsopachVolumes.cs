@@ -173,7 +173,7 @@ namespace Takeoff.Reports
 				{
 					TakeoffSettings.StrataSurfaceInfo strataInfo = strataInfos[strataIndex];
 					IComputeVolume strataSurface = null;
-					ComputeSelectionVolumes(noSelection, null, strataInfo.Surface, proposedSurfaceId, 0.0, (VolumeQuantityType)3, true, null, ref strataSurface);
+					ComputeSelectionVolumes(noSelection, null, strataInfo.Surface, proposedSurfaceId, 0.0, VolumeQuantityType.Strata, true, null, ref strataSurface);
 					if (CYRAREX_ProgressBar.Cancelled)
 					{
 						this.CancelGeneration();
