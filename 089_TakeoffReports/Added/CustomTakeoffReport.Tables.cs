@@ -10,7 +10,8 @@ namespace Takeoff.Reports
     {
         internal partial class TableHeader
         {
-            private string a, b, c, d, e, f, g, h;
+            private string _title, _summaryTitle, _areaAbbrev, _areaLandAbbrev, _lengthAbbrev, _shortLengthAbbrev, _volumeAbbrev,
+                _tableExistsCharacter;
         }
 
         private partial class TopsoilStrippingAreasAndVolumes
@@ -22,7 +23,7 @@ namespace Takeoff.Reports
         private partial class CustomTakeoffReportSettings
         {
             /// <summary>The serial number of the material collection the report takes.</summary>
-            private uint z;
+            private uint _materialCollectionSerial;
         }
 
         private partial class SummaryOfMaterialVolume

@@ -30,12 +30,6 @@ namespace Takeoff.Reports
                 ? number : double.NaN;
         }
 
-        private partial class CustomTakeoffReportSettings
-        {
-            /// <summary>The material types the report is filtered to.</summary>
-            private List<string> y = new List<string>();
-        }
-
         private partial class TopsoilReplacment
         {
             /// <summary>An empty line (a total to add lines to).</summary>

@@ -277,7 +277,7 @@ namespace Takeoff.Reports
                     MaterialFilterTypes.Add(type.Name);
                 }
 
-                z = aTakeoffReportSettings.CustomTakeoffReportViewModel.MaterialCollectionSerial;
+                _materialCollectionSerial = aTakeoffReportSettings.CustomTakeoffReportViewModel.MaterialCollectionSerial;
 
                 ReportImageData = aTakeoffReportSettings.CustomTakeoffReportViewModel.ReportImageData;
                 ReportOverexcavationSummary = aTakeoffReportSettings.CustomTakeoffReportViewModel.ReportOverexcavationSummary;
@@ -411,21 +411,21 @@ namespace Takeoff.Reports
         {
             private string _noDataMessage;
 
-            public string Title { get { return a; } set { a = value; } }
+            public string Title { get { return _title; } set { _title = value; } }
 
-            public string SummaryTitle { get { return b; } set { b = value; } }
+            public string SummaryTitle { get { return _summaryTitle; } set { _summaryTitle = value; } }
 
-            public string AreaAbbrev { get { return c; } set { c = value; } }
+            public string AreaAbbrev { get { return _areaAbbrev; } set { _areaAbbrev = value; } }
 
-            public string AreaLandAbbrev { get { return d; } set { d = value; } }
+            public string AreaLandAbbrev { get { return _areaLandAbbrev; } set { _areaLandAbbrev = value; } }
 
-            public string LengthAbbrev { get { return e; } set { e = value; } }
+            public string LengthAbbrev { get { return _lengthAbbrev; } set { _lengthAbbrev = value; } }
 
-            public string ShortLengthAbbrev { get { return f; } set { f = value; } }
+            public string ShortLengthAbbrev { get { return _shortLengthAbbrev; } set { _shortLengthAbbrev = value; } }
 
-            public string VolumeAbbrev { get { return g; } set { g = value; } }
+            public string VolumeAbbrev { get { return _volumeAbbrev; } set { _volumeAbbrev = value; } }
 
-            public string TableExistsCharacter { get { return h; } set { h = value; } }
+            public string TableExistsCharacter { get { return _tableExistsCharacter; } set { _tableExistsCharacter = value; } }
 
             /// <summary>
             /// Text shown when a table was requested but has no rows.

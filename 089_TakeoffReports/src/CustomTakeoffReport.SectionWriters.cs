@@ -36,7 +36,7 @@ namespace Takeoff.Reports
       m_SummaryOfAreasAndVolumes = new SummaryOfAreasAndVolumes();
       foreach (QuantitiesDataSet.VolumesPerAOIRow row in m_QDS.VolumesPerAOI)
       {
-        m_SummaryOfAreasAndVolumes.Add(new AoiSummary(m_QDS, row, tp));
+        m_SummaryOfAreasAndVolumes.Add(new AoiSummary(m_QDS, row, UnitsFactory_CurrentLinearType));
       }
 
       foreach (QuantitiesDataSet.AOIsRow row in m_QDS.AOIs)
@@ -44,7 +44,7 @@ namespace Takeoff.Reports
         m_SummaryOfAreasAndVolumes.Update(m_QDS, row);
       }
 
-      m_SummaryOfAreasAndVolumes.FinalizeContents(tp, sz);
+      m_SummaryOfAreasAndVolumes.FinalizeContents(UnitsFactory_CurrentLinearType, m_TakeoffReportSettings);
 
       WriteMethodsProlog(stream, m_SummaryOfAreasAndVolumes, null);
 
@@ -78,9 +78,9 @@ namespace Takeoff.Reports
 
     private void WriteTopsoilHandlingAreas(IReportStream stream)
     {
-      if (sz.CustomTakeoffReportViewModel.IncludeTopsoilHandlingSection)
+      if (m_TakeoffReportSettings.CustomTakeoffReportViewModel.IncludeTopsoilHandlingSection)
       {
-        var topo = TopsoilStrippingAreasAndVolumes.Create(m_Project, m_QDS, sz);
+        var topo = TopsoilStrippingAreasAndVolumes.Create(m_Project, m_QDS, m_TakeoffReportSettings);
         if (topo != null)
         {
           WriteMethodsProlog(stream, topo, null);
@@ -90,7 +90,7 @@ namespace Takeoff.Reports
 
     private void WriteTopsoilReplacementSummary(IReportStream stream)
     {
-      TopsoilReplacementsSummary summary = TopsoilReplacementsSummary.Create(m_QDS, sz);
+      TopsoilReplacementsSummary summary = TopsoilReplacementsSummary.Create(m_QDS, m_TakeoffReportSettings);
       if (summary != null)
       {
         IReportNode rootNode = stream.CreateRootNode(Strings.WriteTopsoilReplacementSummaryMethodName);
@@ -101,7 +101,7 @@ namespace Takeoff.Reports
 
     private void WriteTopsoilReplacements(IReportStream stream)
     {
-      TopsoilReplacements toporeps = TopsoilReplacements.Create(m_QDS, sz);
+      TopsoilReplacements toporeps = TopsoilReplacements.Create(m_QDS, m_TakeoffReportSettings);
       if (toporeps != null)
       {
         IReportNode rootNode = stream.CreateRootNode(Strings.WriteTopsoilReplacementMethodName);
@@ -112,7 +112,7 @@ namespace Takeoff.Reports
 
     private void WriteExistingInGroundImprovementDemolitions(IReportStream stream)
     {
-      WriteMethodsProlog(stream, ExistingInGroundImprovementDemolitions.Create(m_Project, m_QDS, sz), null);
+      WriteMethodsProlog(stream, ExistingInGroundImprovementDemolitions.Create(m_Project, m_QDS, m_TakeoffReportSettings), null);
     }
 
     private void WriteGroundImprovementOverExcavation(IReportStream stream)
@@ -126,7 +126,7 @@ namespace Takeoff.Reports
 
       if (overexcavation.Overexcavations.Count > 0)
       {
-        overexcavation.Complete(sz);
+        overexcavation.Complete(m_TakeoffReportSettings);
       }
       else
       {
@@ -138,12 +138,12 @@ namespace Takeoff.Reports
 
     private void WriteRegionEarthwork(IReportStream stream)
     {
-      if (this.tq == null)
+      if (this.m_AllEarthworkVolumesAndAreas == null)
         return;
 
-      if (this.tq.Sites.Count > 0)
+      if (this.m_AllEarthworkVolumesAndAreas.Sites.Count > 0)
       {
-        WriteMethodsProlog(stream, new CustomTakeoffReport.IndividualSiteRegionEarthworkVolumesAndAreas(tq, tp, sz, m_SummaryOfAreasAndVolumes, m_QDS, ref tb), null);
+        WriteMethodsProlog(stream, new CustomTakeoffReport.IndividualSiteRegionEarthworkVolumesAndAreas(m_AllEarthworkVolumesAndAreas, UnitsFactory_CurrentLinearType, m_TakeoffReportSettings, m_SummaryOfAreasAndVolumes, m_QDS, ref HasAdjustedVolume), null);
       }
     }
 
@@ -158,7 +158,7 @@ namespace Takeoff.Reports
 
       SiteRegionEarthworkSummary summary = null;
 
-      bool disableMaterialTracking = !sz.UseMaterials;
+      bool disableMaterialTracking = !m_TakeoffReportSettings.UseMaterials;
 
       Dictionary<string, SiteRegionEarthworkSummary> breakdown = new Dictionary<string, SiteRegionEarthworkSummary>();
 
@@ -175,9 +175,9 @@ namespace Takeoff.Reports
         }
 
         if (summary != null)
-          summary.Add(row, disableMaterialTracking, tp);
+          summary.Add(row, disableMaterialTracking, UnitsFactory_CurrentLinearType);
 
-        aiSummary.Add(row, disableMaterialTracking, tp);
+        aiSummary.Add(row, disableMaterialTracking, UnitsFactory_CurrentLinearType);
       }
 
       if (breakdown.Count > 0)
@@ -185,7 +185,7 @@ namespace Takeoff.Reports
         List<SiteRegionEarthworkSummary> sortedSummaries = new List<SiteRegionEarthworkSummary>();
         foreach (SiteRegionEarthworkSummary val in breakdown.Values)
         {
-          sortedSummaries.Add(val != null ? val.Complete(tp, sz) : null);
+          sortedSummaries.Add(val != null ? val.Complete(UnitsFactory_CurrentLinearType, m_TakeoffReportSettings) : null);
         }
 
         sortedSummaries.Sort();
@@ -197,7 +197,7 @@ namespace Takeoff.Reports
           byMaterial.Add(val);
         }
 
-        byMaterial.Complete(tp, sz);
+        byMaterial.Complete(UnitsFactory_CurrentLinearType, m_TakeoffReportSettings);
       }
     }
 
@@ -228,8 +228,8 @@ namespace Takeoff.Reports
 
     public static double EntireSiteSurfaceArea(Project project)
     {
-      if (!double.IsNaN(tc))
-        return tc;
+      if (!double.IsNaN(sEntireSiteSurfaceArea))
+        return sEntireSiteSurfaceArea;
 
       TakeoffSettings settings = TakeoffSettings.ProvideObject(project);
       uint surface = settings.DesignSubPlusTopsoilSurface;
@@ -245,11 +245,11 @@ namespace Takeoff.Reports
         Model3D model = (Model3D)project.Concordance.Lookup(surface);
         if (model != null)
         {
-          SurfaceArea.ComputeArea(model, out tc, out td);
+          SurfaceArea.ComputeArea(model, out sEntireSiteSurfaceArea, out sEntireSiteSurfaceVolume);
         }
       }
 
-      return tc;
+      return sEntireSiteSurfaceArea;
     }
 
     private void WriteEarthworkStatistics(IReportStream stream, string reportName)
@@ -278,16 +278,16 @@ namespace Takeoff.Reports
 
     private void WriteMaterials(IReportStream stream)
     {
-      if (tb == null)
-        this.tb = CustomTakeoffReport.VolumesPerMaterialShowingAdjustedVolumes.Create(this.m_QDS, this.sz);
+      if (HasAdjustedVolume == null)
+        this.HasAdjustedVolume = CustomTakeoffReport.VolumesPerMaterialShowingAdjustedVolumes.Create(this.m_QDS, this.m_TakeoffReportSettings);
 
-      if (tb != null)
-        WriteMethodsProlog(stream, tb, null);
+      if (HasAdjustedVolume != null)
+        WriteMethodsProlog(stream, HasAdjustedVolume, null);
     }
 
     private void WriteDemolition(IReportStream stream)
     {
-      WriteMethodsProlog(stream, DemolitionSummary.Create(m_Project, m_QDS, sz), null);
+      WriteMethodsProlog(stream, DemolitionSummary.Create(m_Project, m_QDS, m_TakeoffReportSettings), null);
     }
 
     private void WriteSummaryOfDay(IReportStream stream)
@@ -301,7 +301,7 @@ namespace Takeoff.Reports
 
       if (overexcavation.Overexcavations.Count > 0)
       {
-        overexcavation.Complete(sz);
+        overexcavation.Complete(m_TakeoffReportSettings);
       }
       else
       {
@@ -313,7 +313,7 @@ namespace Takeoff.Reports
 
     private void WriteTopsoilStrippingAreasAndVolumes(IReportStream stream)
     {
-      TopsoilStrippingAreasAndVolumesSummary topoGroundSummary = TopsoilStrippingAreasAndVolumesSummary.Create(m_Project, m_QDS, sz);
+      TopsoilStrippingAreasAndVolumesSummary topoGroundSummary = TopsoilStrippingAreasAndVolumesSummary.Create(m_Project, m_QDS, m_TakeoffReportSettings);
       if (topoGroundSummary != null)
       {
         WriteMethodsProlog(stream, topoGroundSummary, null);
@@ -331,7 +331,7 @@ namespace Takeoff.Reports
           summaryOfVolumesByMaterial.Add(qdsVolumesPerMaterialInfo);
         }
 
-        summaryOfVolumesByMaterial.Complete(sz);
+        summaryOfVolumesByMaterial.Complete(m_TakeoffReportSettings);
 
         WriteMethodsProlog(stream, summaryOfVolumesByMaterial, null);
       }
@@ -339,7 +339,7 @@ namespace Takeoff.Reports
 
     private void WriteSiteImprovementDetails(IReportStream stream)
     {
-      WriteMethodsProlog(stream, new SiteImprovementDetails(m_Project, m_QDS, tp, sz), null);
+      WriteMethodsProlog(stream, new SiteImprovementDetails(m_Project, m_QDS, UnitsFactory_CurrentLinearType, m_TakeoffReportSettings), null);
     }
 
     internal static string Area(double argument)
@@ -347,7 +347,7 @@ namespace Takeoff.Reports
       if (double.IsNaN(argument))
         return "";
 
-      return (argument * tk).ToString(te, CultureInfo.CurrentCulture);
+      return (argument * sColUnitAcreMultiplier).ToString(sColUnitAreaFormat, CultureInfo.CurrentCulture);
     }
 
     internal static string AreaFmt(double argument)
@@ -355,7 +355,7 @@ namespace Takeoff.Reports
       if (double.IsNaN(argument))
         return "";
 
-      return argument.ToString(te, CultureInfo.CurrentCulture);
+      return argument.ToString(sColUnitAreaFormat, CultureInfo.CurrentCulture);
     }
 
     internal static string LandArea(double argument)
@@ -363,11 +363,11 @@ namespace Takeoff.Reports
       if (double.IsNaN(argument))
         return "";
 
-      var converted = argument * tj;
+      var converted = argument * sColUnitDisplayAreaMultiplier;
       if (double.IsNaN(converted))
         return "";
 
-      return (converted * tk).ToString(tf, CultureInfo.CurrentCulture);
+      return (converted * sColUnitAcreMultiplier).ToString(sColUnitLandAreaFormat, CultureInfo.CurrentCulture);
     }
 
     internal static string LandAreaFmt(double argument)
@@ -383,7 +383,7 @@ namespace Takeoff.Reports
       if (double.IsNaN(argument))
         return "";
 
-      return (argument * tn).ToString(tg, CultureInfo.CurrentCulture);
+      return (argument * sColUnitLinearMultiplier).ToString(sColUnitLinearFormat, CultureInfo.CurrentCulture);
     }
 
     internal static string DistanceFmt(double argument)
@@ -391,7 +391,7 @@ namespace Takeoff.Reports
       if (double.IsNaN(argument))
         return "";
 
-      return argument.ToString(tg, CultureInfo.CurrentCulture);
+      return argument.ToString(sColUnitLinearFormat, CultureInfo.CurrentCulture);
     }
 
     internal static string Thickness(double argument)
@@ -399,7 +399,7 @@ namespace Takeoff.Reports
       if (double.IsNaN(argument))
         return "";
 
-      return (argument * to).ToString(tg, CultureInfo.CurrentCulture);
+      return (argument * sColUnitThicknessMultiplier).ToString(sColUnitLinearFormat, CultureInfo.CurrentCulture);
     }
 
     internal static string ThicknessFmt(double argument)
@@ -407,7 +407,7 @@ namespace Takeoff.Reports
       if (double.IsNaN(argument))
         return "";
 
-      return argument.ToString(tg, CultureInfo.CurrentCulture);
+      return argument.ToString(sColUnitLinearFormat, CultureInfo.CurrentCulture);
     }
   }
 }

@@ -79,7 +79,7 @@ namespace Takeoff.Reports
 
             public bool IncludeSiteImprovementQuantitiesSection { get; set; }
 
-            public List<string> MaterialFilterTypes { get { return y; } set { y = value; } }
+            public List<string> MaterialFilterTypes { get { return _materialFilterTypes; } set { _materialFilterTypes = value; } }
 
             public uint MaterialCollectionSerial { get; }
 
@@ -267,8 +267,8 @@ namespace Takeoff.Reports
                 surfaceTwo = ((QuantitiesDataSet.SurfacesRow)m_QDS.Surfaces.Rows[1]).Name.CleanCaption();
             }
 
-            bool ignoreMaterials = sz.UseMaterials == false;
-            this.tq = new AllIndividualSiteRegionEarthworkVolumesAndAreas(surfaceOne, surfaceTwo);
+            bool ignoreMaterials = m_TakeoffReportSettings.UseMaterials == false;
+            this.m_AllEarthworkVolumesAndAreas = new AllIndividualSiteRegionEarthworkVolumesAndAreas(surfaceOne, surfaceTwo);
 
             // Collect site section
             using (var enumPtor = m_QDS.IndividualRegionMassEarthworks.GetEnumerator())
@@ -277,19 +277,19 @@ namespace Takeoff.Reports
                 {
                     var individualRegionMassEarthworks = enumPtor.Current;
 
-                    this.tq.Add(individualRegionMassEarthworks, ignoreMaterials,
-                                this.tp);
+                    this.m_AllEarthworkVolumesAndAreas.Add(individualRegionMassEarthworks, ignoreMaterials,
+                                this.UnitsFactory_CurrentLinearType);
                 }
             }
 
-            if (this.tq.Sites.Count < 1)
+            if (this.m_AllEarthworkVolumesAndAreas.Sites.Count < 1)
             {
-                this.tq = null;
+                this.m_AllEarthworkVolumesAndAreas = null;
                 return;
             }
 
             // Wrap up
-            this.tq.Complete(this.tp,
+            this.m_AllEarthworkVolumesAndAreas.Complete(this.UnitsFactory_CurrentLinearType,
                              argumentSettings);
 
         }

@@ -18,13 +18,13 @@ namespace Takeoff.Reports
             {
                 return "";
             }
-            volume *= tk;
+            volume *= sColUnitAcreMultiplier;
             volume /= 2000f;
             if (Unit != LinearType.Feet)
             {
                 volume /= 10.0;
             }
-            return volume.ToString(th, CultureInfo.CurrentCulture);
+            return volume.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         internal static string Volume(double volume)
@@ -33,7 +33,7 @@ namespace Takeoff.Reports
             {
                 return "";
             }
-            return (volume * tm).ToString(th, CultureInfo.CurrentCulture);
+            return (volume * sColUnitVolumeMultiplier).ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         internal static string VolumeFmt(double volume)
@@ -42,7 +42,7 @@ namespace Takeoff.Reports
             {
                 return "";
             }
-            return volume.ToString(th, CultureInfo.CurrentCulture);
+            return volume.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
         }
 
         internal static string Coordinate(double coord)
@@ -51,16 +51,16 @@ namespace Takeoff.Reports
             {
                 return "";
             }
-            return (coord * tn).ToString(ti, CultureInfo.CurrentCulture);
+            return (coord * sColUnitLinearMultiplier).ToString(sColUnitCoordinateFormat, CultureInfo.CurrentCulture);
         }
 
         private static void SetFormat(Project vcedo, ref LinearType csDisplayType)
         {
-            ti = NumOfDec(vcedo.Units.Coordinate.NumberOfDecimals(vcedo, CoordinateOrder.Easting_Northing));
-            te = NumOfDec(vcedo.Units.Area.NumberOfDecimals(vcedo, AreaType.Acre));
-            tf = NumOfDec(((AreaUnit)(vcedo.Units.Area as Area).Units[vcedo.Units.Area.AlternateDisplayType]).NumberOfDecimals);
-            tg = NumOfDec(vcedo.Units.Linear.NumberOfDecimals(vcedo, LinearType.Meter));
-            th = NumOfDec(vcedo.Units.Volume.NumberOfDecimals(vcedo, VolumeType.Cubic_Yards));
+            sColUnitCoordinateFormat = NumOfDec(vcedo.Units.Coordinate.NumberOfDecimals(vcedo, CoordinateOrder.Easting_Northing));
+            sColUnitAreaFormat = NumOfDec(vcedo.Units.Area.NumberOfDecimals(vcedo, AreaType.Acre));
+            sColUnitLandAreaFormat = NumOfDec(((AreaUnit)(vcedo.Units.Area as Area).Units[vcedo.Units.Area.AlternateDisplayType]).NumberOfDecimals);
+            sColUnitLinearFormat = NumOfDec(vcedo.Units.Linear.NumberOfDecimals(vcedo, LinearType.Meter));
+            sColUnitVolumeFormat = NumOfDec(vcedo.Units.Volume.NumberOfDecimals(vcedo, VolumeType.Cubic_Yards));
             AreaType areaAppropriateDecimals = AreaType.Square_Feet;
             LinearType displayType = vcedo.Units.Linear.DisplayType;
             switch (displayType)
@@ -81,12 +81,12 @@ namespace Takeoff.Reports
             Area area = vcedo.Units.Area as Area;
             IAreaUnit areaUnit = area.Find(areaAppropriateDecimals);
             IAreaUnit areaUnit2 = area.Find(vcedo.Units.Area.DisplayType);
-            tm = vcedo.Units.Volume.Convert(1.0, VolumeType.Cubic_Yards);
-            tk = vcedo.Units.Area.Convert(1.0, AreaType.Acre);
-            tj = areaUnit.FromSquareMeters(1.0) * areaUnit2.ToSquareMeters(1.0);
-            tl = vcedo.Units.Area.Convert(1.0, areaAppropriateDecimals);
-            tn = vcedo.Units.Linear.Convert(1.0, LinearType.Meter);
-            to = vcedo.Units.Linear.Convert(1.0, LinearType.Survey_Feet);
+            sColUnitVolumeMultiplier = vcedo.Units.Volume.Convert(1.0, VolumeType.Cubic_Yards);
+            sColUnitAcreMultiplier = vcedo.Units.Area.Convert(1.0, AreaType.Acre);
+            sColUnitDisplayAreaMultiplier = areaUnit.FromSquareMeters(1.0) * areaUnit2.ToSquareMeters(1.0);
+            sColUnitAreaMultiplier = vcedo.Units.Area.Convert(1.0, areaAppropriateDecimals);
+            sColUnitLinearMultiplier = vcedo.Units.Linear.Convert(1.0, LinearType.Meter);
+            sColUnitThicknessMultiplier = vcedo.Units.Linear.Convert(1.0, LinearType.Survey_Feet);
         }
 
         private static string NumOfDec(int numOfDec)
@@ -146,10 +146,10 @@ namespace Takeoff.Reports
                 case LinearType.U_S_Feet:
                 case LinearType.Survey_Feet:
                 case LinearType.Feet:
-                    tp = LinearType.Feet;
+                    UnitsFactory_CurrentLinearType = LinearType.Feet;
                     break;
             }
-            LinearUnit linearUnit = (prj.Units.Linear as Linear).Find(tp) as LinearUnit;
+            LinearUnit linearUnit = (prj.Units.Linear as Linear).Find(UnitsFactory_CurrentLinearType) as LinearUnit;
             return linearUnit.Abbreviation;
         }
 
