@@ -1,6 +1,6 @@
 // 089's own CustomTakeoffReport: constants, fields and helpers its files name and no file declares, written from their callers;
-// the value readers named in other forms joined to the ones its files hold (ParseArea: ConvertArea, ak and the four-argument
-// Distance: ParseThickness).
+// the value readers named in other forms joined to the ones its files hold (ParseArea: ConvertArea, the four-argument Distance:
+// ParseThickness).
 using System.Collections.Generic;
 using System.Globalization;
 using Brimeto.Vce.Core.Components;
@@ -19,7 +19,6 @@ namespace Takeoff.Reports
         private const double SquareFeetPerSquareYard = 9.0;
 
         private static string ParseArea(Project project, double value, string text, out double area) => ConvertArea(project, value, text, out area);
-        private static string ak(Project project, double value, string text, out double thickness) => ParseThickness(project, value, text, out thickness);
         private static string Distance(Project project, double value, string text, out double distance) => ParseThickness(project, value, text, out distance);
 
         /// <summary>The number the text starts with (its unit left aside); NaN when it starts with none.</summary>

@@ -230,7 +230,7 @@ namespace Takeoff.Reports
                     m_PlanimetricArea = strippingRow.PlanimetricArea;
                     BoundaryName = strippingRow.Name;
 
-                    Thickness = CustomTakeoffReport.ak(project, strippingRow.Thickness, strippingRow.DisplayThickness, out m_Thickness);
+                    Thickness = CustomTakeoffReport.ParseThickness(project, strippingRow.Thickness, strippingRow.DisplayThickness, out m_Thickness);
                     if (double.IsNaN(m_PlanimetricArea))
                         m_PlanimetricArea = strippingRow.Area;
                     m_SurfaceArea = strippingRow.SurfaceArea;
