@@ -13,11 +13,11 @@ namespace Takeoff.Reports
     public partial class EarthworkSummaryData
     {
         /// <summary>The coordinate format (as many decimals as the project's coordinates).</summary>
-        private static string ut;
+        private static string sColUnitCoordinateFormat;
 
         /// <summary>Display area per prototype area unit, and square yards per square metre.</summary>
-        private static double uu;
-        internal static double uv;
+        private static double sColUnitDisplayAreaMultiplier;
+        internal static double sColUnitSquareYardMultiplier;
 
         /// <summary>A new header with the abbreviations of the data set's header.</summary>
         internal static TableHeader NewTableHeader => m_DataSetTableHeader == null ? new TableHeader() :

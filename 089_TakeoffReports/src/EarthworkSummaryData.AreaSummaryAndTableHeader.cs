@@ -22,7 +22,7 @@ namespace Takeoff.Reports
 			sColUnitLandAreaFormat = "";
 			sColUnitLinearFormat = "";
 			sColUnitVolumeFormat = "";
-			ut = "";
+			sColUnitCoordinateFormat = "";
 		}
 
 		/// <summary>

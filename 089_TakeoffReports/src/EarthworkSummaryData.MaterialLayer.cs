@@ -9,21 +9,21 @@ namespace Takeoff.Reports
 {
     public partial class EarthworkSummaryData
     {
-        private partial class ef : IComparable<EarthworkSummaryData.ef>
+        private partial class MaterialLayer : IComparable<EarthworkSummaryData.MaterialLayer>
         {
-            public ef(EarthworkSummaryData.ef source)
+            public MaterialLayer(EarthworkSummaryData.MaterialLayer source)
             {
                 Duplicate(source);
                 Complete(false);
             }
 
-            public ef(Project project, QuantitiesDataSet.ExistingAreaQuantitiesRow row, EarthworkSummaryData.ef previous)
+            public MaterialLayer(Project project, QuantitiesDataSet.ExistingAreaQuantitiesRow row, EarthworkSummaryData.MaterialLayer previous)
             {
                 if (row == null)
                 {
                     return;
                 }
-                m_Area = row.Area / EarthworkSummaryData.uv;
+                m_Area = row.Area / EarthworkSummaryData.sColUnitSquareYardMultiplier;
                 Area = row.DisplayArea;
                 if (string.IsNullOrEmpty(Area))
                 {
@@ -48,7 +48,7 @@ namespace Takeoff.Reports
                 Complete(false);
             }
 
-            public EarthworkSummaryData.ef Add(EarthworkSummaryData.ef other)
+            public EarthworkSummaryData.MaterialLayer Add(EarthworkSummaryData.MaterialLayer other)
             {
                 m_Area = Utilities.Add(m_Area, other.m_Area, default(bool?));
                 m_Volume = Utilities.Add(m_Volume, other.m_Volume, default(bool?));
@@ -57,7 +57,7 @@ namespace Takeoff.Reports
                 return this;
             }
 
-            public void Duplicate(EarthworkSummaryData.ef source)
+            public void Duplicate(EarthworkSummaryData.MaterialLayer source)
             {
                 MaterialName = source.MaterialName;
                 Category = source.Category;
@@ -71,7 +71,7 @@ namespace Takeoff.Reports
                 Complete(false);
             }
 
-            public EarthworkSummaryData.ef Complete(bool isPlanned = false)
+            public EarthworkSummaryData.MaterialLayer Complete(bool isPlanned = false)
             {
                 if (double.IsNaN(m_Area))
                 {

@@ -365,7 +365,7 @@ namespace Takeoff.Reports
                 actualSiteImprovements.Sort();
                 foreach (SiteImprovementDetailsLine actualSiteImprovement in actualSiteImprovements)
                 {
-                    string key = b(actualSiteImprovementsDictionary,
+                    string key = GetDisplayNameKey(actualSiteImprovementsDictionary,
                         displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary,
                         actualSiteImprovement, reportSiteImprovementName);
                     if (displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary.ContainsKey(key))
@@ -439,7 +439,7 @@ namespace Takeoff.Reports
             }
             #endregion
             #region Methods
-            private static bool a(SiteImprovementDetailsLine candidate, SiteImprovementDetailsLine row)
+            private static bool IsSameLine(SiteImprovementDetailsLine candidate, SiteImprovementDetailsLine row)
             {
                 if ((candidate.Depth != row.Depth) || (candidate.MaterialName != row.MaterialName) ||
                     (candidate.Aoi != row.Aoi) || (candidate.DisplayType != row.DisplayType) ||
@@ -451,7 +451,7 @@ namespace Takeoff.Reports
                 }
                 return true;
             }
-            private static string b(Dictionary<string, SiteImprovementDetailsLine> actualSiteImprovementsDictionary,
+            private static string GetDisplayNameKey(Dictionary<string, SiteImprovementDetailsLine> actualSiteImprovementsDictionary,
                 Dictionary<string, Dictionary<string, SiteImprovementDetailsLine>>
                     displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary,
                 SiteImprovementDetailsLine line, bool reportSiteImprovementName)
@@ -466,7 +466,7 @@ namespace Takeoff.Reports
                         if (displayNameToSiteImprovementOrSubgradeNameFriendlySubgradeLinesDictionary.ContainsKey(
                             text))
                         {
-                            if (!SiteImprovementDetails.a(actualSiteImprovementsDictionary[text], line))
+                            if (!SiteImprovementDetails.IsSameLine(actualSiteImprovementsDictionary[text], line))
                             {
                                 text = line.SiteImprovement + ", " + line.SiteImprovementName;
                             }

@@ -26,14 +26,14 @@ namespace Takeoff.Reports
             }
         }
 
-        private class eo : IComparable<eo>
+        private class EarthworkStatistic : IComparable<EarthworkStatistic>
         {
             /// <summary>
             /// Compare to another instance of this class
             /// </summary>
             /// <param name="other">Instance to compare to</param>
             /// <returns>Returns a number representing the comparison</returns>
-            public int CompareTo(eo other)
+            public int CompareTo(EarthworkStatistic other)
             {
                 return Compare.SmartCompare(AOI, other.AOI);
             }
@@ -180,7 +180,7 @@ namespace Takeoff.Reports
                         if (selectedOverlappingAOI != defaultOverlappingAOIStr)
                         {
                             // subtract off the AOI area
-                            retVal -= EarthworkSummaryData.eo.GetTotalArea(project,
+                            retVal -= EarthworkSummaryData.EarthworkStatistic.GetTotalArea(project,
                                 qds, ewstat.AOI, defaultOverlappingAOIStr);
                         }
 
@@ -193,7 +193,7 @@ namespace Takeoff.Reports
 
             }
             /// <summary>
-            /// Creates a EarthworkSummaryData.eo record using the EarthworkStatisticsRow and data contained
+            /// Creates an EarthworkSummaryData.EarthworkStatistic record using the EarthworkStatisticsRow and data contained
             /// in the IQuantitiesDataSet
             /// </summary>
             /// <param name="project">Current Project</param>
@@ -201,7 +201,7 @@ namespace Takeoff.Reports
             /// <param name="qds">IQuantitiesDataSet</param>
             /// <param name="summaryOfAreasAndVolumes"></param>
             /// <param name="defaultOverlappingAOIStr"></param>
-            public static EarthworkSummaryData.eo Create(Project project, QuantitiesDataSet.EarthworkStatisticsRow stat, IQuantitiesDataSet qds, SummaryOfAreasAndVolumes summaryOfAreasAndVolumes, string defaultOverlappingAOIStr)
+            public static EarthworkSummaryData.EarthworkStatistic Create(Project project, QuantitiesDataSet.EarthworkStatisticsRow stat, IQuantitiesDataSet qds, SummaryOfAreasAndVolumes summaryOfAreasAndVolumes, string defaultOverlappingAOIStr)
             {
                 double onGradeArea = 0.0;
                 // first try get the area from the new Area breakdown if it's been pre-computed
@@ -215,7 +215,7 @@ namespace Takeoff.Reports
                     onGradeArea = 0;
                 // The statistics row contains the summary of earthwork statistics for an 
                 // AOI.
-                EarthworkSummaryData.eo eoRecord = new eo()
+                EarthworkSummaryData.EarthworkStatistic statisticRecord = new EarthworkStatistic()
                     {
                         AOI = stat.AOI,
                         AvgCutDepth = EarthworkSummaryData.Distance(stat.AvgCutDepth),
@@ -238,19 +238,19 @@ namespace Takeoff.Reports
                 // For cuts and fills see if we should use blanks, N/A, or actual values
                 if (stat.MaxCutDepthZ < MathConstants.Epsilon)
                 {
-                    eoRecord.MaxCutDepthX = Strings.NotApplicableAbbreviation;
-                    eoRecord.MaxCutDepthY = Strings.NotApplicableAbbreviation;
-                    eoRecord.MaxCutDepthZ = Strings.NotAvailableAbbreviation;
+                    statisticRecord.MaxCutDepthX = Strings.NotApplicableAbbreviation;
+                    statisticRecord.MaxCutDepthY = Strings.NotApplicableAbbreviation;
+                    statisticRecord.MaxCutDepthZ = Strings.NotAvailableAbbreviation;
                 }
 
                 if (stat.MaxFillHeightZ < MathConstants.Epsilon)
                 {
-                    eoRecord.MaxFillHeightX = Strings.NotApplicableAbbreviation;
-                    eoRecord.MaxFillHeightY = Strings.NotApplicableAbbreviation;
-                    eoRecord.MaxFillHeightZ = Strings.NotAvailableAbbreviation;
+                    statisticRecord.MaxFillHeightX = Strings.NotApplicableAbbreviation;
+                    statisticRecord.MaxFillHeightY = Strings.NotApplicableAbbreviation;
+                    statisticRecord.MaxFillHeightZ = Strings.NotAvailableAbbreviation;
                 }
 
-                return eoRecord;
+                return statisticRecord;
             }
         }
 

@@ -302,8 +302,8 @@ namespace Takeoff.Reports
                 private set { this.m_ExistingDemolition = value; }
             }
 
-            private List<ef> m_Totals = new List<ef>();
-            public List<ef> Totals
+            private List<MaterialLayer> m_Totals = new List<MaterialLayer>();
+            public List<MaterialLayer> Totals
             {
                 get { return this.m_Totals; }
                 private set { this.m_Totals = value; }
@@ -372,7 +372,7 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    var totalsLookupTable = new SortedDictionary<string, ef>();
+                    var totalsLookupTable = new SortedDictionary<string, MaterialLayer>();
 
                     foreach (ExistingDemolitionItem existingDemolitionItem in summary.ExistingDemolitions.ExistingDemolitions)
                     {
@@ -385,7 +385,7 @@ namespace Takeoff.Reports
                         }
                         else
                         {
-                            var total = new ef(existingDemolitionItem);
+                            var total = new MaterialLayer(existingDemolitionItem);
                             totalsLookupTable.Add(lookupKey, total);
                         }
                     }
@@ -460,7 +460,7 @@ namespace Takeoff.Reports
         /// This class represents an existing improvement to be placed into
         /// the existing ground improvement takeoff.
         /// </summary>
-        private class ExistingDemolitionItem : ef, IComparable<ExistingDemolitionItem>
+        private class ExistingDemolitionItem : MaterialLayer, IComparable<ExistingDemolitionItem>
         {
 
 
@@ -511,7 +511,7 @@ namespace Takeoff.Reports
         /// This class represents an existing improvement to be placed into
         /// the existing ground improvement takeoff.
         /// </summary>
-        private partial class ef : IComparable<ef>
+        private partial class MaterialLayer : IComparable<MaterialLayer>
         {
             public double m_Area = Utilities.OneMillion;
             public double m_Thickness = Utilities.OneMillion;
@@ -562,11 +562,11 @@ namespace Takeoff.Reports
                 private set { m_VolumeString = value; }
             }
 
-            public ef()
+            public MaterialLayer()
             {
             }
 
-            public ef(AoiDemolitionSummary a)
+            public MaterialLayer(AoiDemolitionSummary a)
             {
                 m_Area = a.m_Area;
                 m_Thickness = a.m_Thickness;
@@ -596,7 +596,7 @@ namespace Takeoff.Reports
                 Aoi = a.AoiName;
             }
 
-            public int CompareTo(ef other)
+            public int CompareTo(MaterialLayer other)
             {
                 int result = Compare.SmartCompare(Aoi, other.Aoi);
                 if (result != 0)

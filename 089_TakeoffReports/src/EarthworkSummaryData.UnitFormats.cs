@@ -21,14 +21,14 @@ namespace Takeoff.Reports
                 return "Earthworks.None";
             }
 
-            volume = volume * uv;
+            volume = volume * sColUnitSquareYardMultiplier;
             if (unit == Brimeto.Vce.Interfaces.Units.LinearType.Meter)
             {
-                volume = volume / uv;
+                volume = volume / sColUnitSquareYardMultiplier;
             }
             else
             {
-                volume = volume / uu;
+                volume = volume / sColUnitDisplayAreaMultiplier;
             }
 
             return volume.ToString(sColUnitVolumeFormat, CultureInfo.CurrentCulture);
@@ -63,7 +63,7 @@ namespace Takeoff.Reports
                 return "Earthworks.None";
             }
 
-            return (coordinate * sColUnitLinearMultiplier).ToString(ut, CultureInfo.CurrentCulture);
+            return (coordinate * sColUnitLinearMultiplier).ToString(sColUnitCoordinateFormat, CultureInfo.CurrentCulture);
         }
 
         internal static void InitializeFormat(Brimeto.Vce.Core.Components.Project project, ref Brimeto.Vce.Interfaces.Units.LinearType lengthDisplayUnit)
@@ -71,7 +71,7 @@ namespace Takeoff.Reports
             Brimeto.Vce.Interfaces.Units.AreaType prototypeAreaUnit = default(Brimeto.Vce.Interfaces.Units.AreaType);
             Brimeto.Vce.Interfaces.Units.LinearType displayType_Length = default(Brimeto.Vce.Interfaces.Units.LinearType);
             Brimeto.Vce.Interfaces.Units.VolumeType displyType_Volume = default(Brimeto.Vce.Interfaces.Units.VolumeType);
-            ut = GetZeroPadded(project.Units.Coordinate.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.CoordinateOrder.NorthEast));
+            sColUnitCoordinateFormat = GetZeroPadded(project.Units.Coordinate.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.CoordinateOrder.NorthEast));
             sColUnitLinearFormat = GetZeroPadded(project.Units.Linear.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.LinearType.Meter));
             sColUnitAreaFormat = GetZeroPadded(project.Units.Area.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.AreaType.SquareMeter));
             sColUnitVolumeFormat = GetZeroPadded(project.Units.Volume.NumberOfDecimals(project, Brimeto.Vce.Interfaces.Units.VolumeType.CubicYard));
@@ -97,8 +97,8 @@ namespace Takeoff.Reports
 
             var prototypeArea = area.Find(prototypeAreaUnit);
             var displayAreaUnit = area.Find(project.Units.Area.DisplayType);
-            uu = prototypeArea.FromSquareMeters(1) * displayAreaUnit.ToSquareMeters(1);
-            uv = project.Units.Area.Convert(1, Brimeto.Vce.Interfaces.Units.AreaType.SquareYard);
+            sColUnitDisplayAreaMultiplier = prototypeArea.FromSquareMeters(1) * displayAreaUnit.ToSquareMeters(1);
+            sColUnitSquareYardMultiplier = project.Units.Area.Convert(1, Brimeto.Vce.Interfaces.Units.AreaType.SquareYard);
             sColUnitAreaMultiplier = project.Units.Area.Convert(1, prototypeAreaUnit);
             displyType_Volume = ((Brimeto.Vce.Interfaces.Units.IUnit<Brimeto.Vce.Interfaces.Units.VolumeType, double>)project.Units.Volume).DisplayType;
             if (displyType_Volume == Brimeto.Vce.Interfaces.Units.VolumeType.LiterPerSquareMeter)
