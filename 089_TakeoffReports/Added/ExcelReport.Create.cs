@@ -14,8 +14,8 @@ namespace Takeoff.Reports
 
         public ExcelReport(Project project)
         {
-            gq = project;
-            gr = new Brimeto.Vce.ReportEngine.Units(project);
+            m_Project = project;
+            m_Units = new Brimeto.Vce.ReportEngine.Units(project);
         }
 
         /// <summary>What went wrong in the last run (empty when nothing did).</summary>
@@ -37,28 +37,28 @@ namespace Takeoff.Reports
         public bool CreateExcelReport(TakeoffReportSettings settings, bool detailed)
         {
             ErrorMessage = string.Empty;
-            gt = settings?.ReportData as QuantitiesDataSet;
-            if (gt == null)
+            m_Quantities = settings?.ReportData as QuantitiesDataSet;
+            if (m_Quantities == null)
             {
                 return false;
             }
-            gv = settings.ReportTitle;
-            gw = settings.AOIApplicability;
-            gx = settings.SurfaceNames;
-            ha = settings.EarthworkStatistics;
-            gu = new Application();
-            Workbook workbook = gu.Workbooks.Add(Type.Missing);
+            m_ReportTitle = settings.ReportTitle;
+            m_AoiApplicability = settings.AOIApplicability;
+            m_SurfaceNames = settings.SurfaceNames;
+            m_EarthworkStatistics = settings.EarthworkStatistics;
+            m_Application = new Application();
+            Workbook workbook = m_Application.Workbooks.Add(Type.Missing);
             try
             {
                 int sheet = 1;
                 if (settings.PrintVolumesSection)
                 {
                     ac(GetWorksheet(workbook, sheet++));
-                    if (settings.EarthworkStatistics && gt.EarthworkStatistics.Count > 0)
+                    if (settings.EarthworkStatistics && m_Quantities.EarthworkStatistics.Count > 0)
                     {
                         CreateEarthworkStatisticsWorksheet(GetWorksheet(workbook, sheet++));
                     }
-                    if (settings.MaterialProperties && gt.EarthenMaterials.Count > 0)
+                    if (settings.MaterialProperties && m_Quantities.EarthenMaterials.Count > 0)
                     {
                         if (detailed)
                         {
@@ -70,7 +70,7 @@ namespace Takeoff.Reports
                         }
                     }
                 }
-                if (settings.PrintTopsoilSection && settings.TopsoilMaterialProperties && gt.TopsoilMaterials.Count > 0)
+                if (settings.PrintTopsoilSection && settings.TopsoilMaterialProperties && m_Quantities.TopsoilMaterials.Count > 0)
                 {
                     SummariseTopsoilByMaterialTypes(GetWorksheet(workbook, sheet++));
                 }
@@ -81,13 +81,13 @@ namespace Takeoff.Reports
                     sheet += bi(workbook, sheet);
                     sheet += GenerateDesignAreaWorksheet(workbook, sheet);
                     sheet += WorksheetQuantitiesWithUnitPrices(workbook, sheet);
-                    if (gt.ExistingAreaQuantities.Count > 0)
+                    if (m_Quantities.ExistingAreaQuantities.Count > 0)
                     {
                         bv(GetWorksheet(workbook, sheet++));
                     }
                 }
                 // The detailed style's volumes by AOI and material (its units line reads the part's resources).
-                if (detailed && settings.PrintVolumesSection && gt.Volumes.Count > 0)
+                if (detailed && settings.PrintVolumesSection && m_Quantities.Volumes.Count > 0)
                 {
                     Report_LayerTables(GetWorksheet(workbook, sheet++));
                 }
@@ -100,7 +100,7 @@ namespace Takeoff.Reports
             try
             {
                 FileName = ReportFileName();
-                gu.DisplayAlerts = false;
+                m_Application.DisplayAlerts = false;
                 workbook.SaveAs(FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                     XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
@@ -110,7 +110,7 @@ namespace Takeoff.Reports
             }
             finally
             {
-                gu.Quit();
+                m_Application.Quit();
             }
             return true;
         }
@@ -118,11 +118,11 @@ namespace Takeoff.Reports
         /// <summary>The project's file with the .xlsx extension, else the project's name in the temporary folder.</summary>
         private string ReportFileName()
         {
-            if (!string.IsNullOrEmpty(gq?.FileName))
+            if (!string.IsNullOrEmpty(m_Project?.FileName))
             {
-                return Path.ChangeExtension(gq.FileName, ".xlsx");
+                return Path.ChangeExtension(m_Project.FileName, ".xlsx");
             }
-            return Path.Combine(Path.GetTempPath(), (gq?.ProjectNiceName ?? "Takeoff") + ".xlsx");
+            return Path.Combine(Path.GetTempPath(), (m_Project?.ProjectNiceName ?? "Takeoff") + ".xlsx");
         }
     }
 }

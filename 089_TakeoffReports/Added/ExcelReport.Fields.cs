@@ -1,5 +1,5 @@
-// 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share (under the names the
-// obfuscated build gave them), written from how the sheet writers use them; below them, the names the other versions'
+// 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share (the writers under the names
+// the obfuscated build gave them), written from how the sheet writers use them; below them, the names the other versions'
 // sheet writers give the same fields and writers, joined to them.
 using System;
 using System.Drawing;
@@ -12,64 +12,64 @@ namespace Takeoff.Reports
     public partial class ExcelReport
     {
         /// <summary>The project the report is made for.</summary>
-        private Project gq;
+        private Project m_Project;
 
         /// <summary>The unit texts of the project.</summary>
-        private Brimeto.Vce.ReportEngine.Units gr;
+        private Brimeto.Vce.ReportEngine.Units m_Units;
 
         /// <summary>The quantities the report writes.</summary>
-        private QuantitiesDataSet gt;
+        private QuantitiesDataSet m_Quantities;
 
         /// <summary>The spreadsheet application the workbook is made in.</summary>
-        private Application gu;
+        private Application m_Application;
 
         /// <summary>Whether the sheets begin with their title (the report title setting).</summary>
-        private bool gv;
+        private bool m_ReportTitle;
 
         /// <summary>Whether an AOI row shows its boundary count and area (the AOI applicability setting).</summary>
-        private bool gw;
+        private bool m_AoiApplicability;
 
         /// <summary>Whether the surfaces and an AOI row's details are written (the surface names setting).</summary>
-        private bool gx;
+        private bool m_SurfaceNames;
 
         /// <summary>Whether an AOI row shows its earthwork statistics (the earthwork statistics setting).</summary>
-        private bool ha;
+        private bool m_EarthworkStatistics;
 
         /// <summary>The fill of an AOI's volume row.</summary>
-        private int gb = ColorTranslator.ToOle(Color.FromArgb(242, 242, 242));
+        private int m_VolumeRowColor = ColorTranslator.ToOle(Color.FromArgb(242, 242, 242));
 
         /// <summary>The fill of headings, units rows and material rows.</summary>
-        private int gc = ColorTranslator.ToOle(Color.FromArgb(217, 217, 217));
+        private int m_HeadingColor = ColorTranslator.ToOle(Color.FromArgb(217, 217, 217));
 
         /// <summary>The fill of price headings.</summary>
-        private int gd = ColorTranslator.ToOle(Color.FromArgb(255, 242, 204));
+        private int m_PriceHeadingColor = ColorTranslator.ToOle(Color.FromArgb(255, 242, 204));
 
         /// <summary>Cut (and borrow) cells.</summary>
-        private int ge = ColorTranslator.ToOle(Color.FromArgb(255, 199, 206));
+        private int m_CutColor = ColorTranslator.ToOle(Color.FromArgb(255, 199, 206));
 
         /// <summary>Haulage and waste cells, loose material.</summary>
-        private int gf = ColorTranslator.ToOle(Color.FromArgb(255, 235, 156));
+        private int m_HaulColor = ColorTranslator.ToOle(Color.FromArgb(255, 235, 156));
 
         /// <summary>Fill (and excess) cells, totals.</summary>
-        private int gg = ColorTranslator.ToOle(Color.FromArgb(198, 239, 206));
+        private int m_FillColor = ColorTranslator.ToOle(Color.FromArgb(198, 239, 206));
 
         /// <summary>The AOI heading.</summary>
-        private int gh = ColorTranslator.ToOle(Color.FromArgb(221, 235, 247));
+        private int m_AoiColor = ColorTranslator.ToOle(Color.FromArgb(221, 235, 247));
 
         /// <summary>The fill heading's text.</summary>
-        private int gi = ColorTranslator.ToOle(Color.FromArgb(0, 97, 0));
+        private int m_FillFontColor = ColorTranslator.ToOle(Color.FromArgb(0, 97, 0));
 
         /// <summary>The cut heading's text.</summary>
-        private int gj = ColorTranslator.ToOle(Color.FromArgb(156, 0, 6));
+        private int m_CutFontColor = ColorTranslator.ToOle(Color.FromArgb(156, 0, 6));
 
         /// <summary>The number format of a ratio.</summary>
-        private object gk = "0.00";
+        private object m_RatioFormat = "0.00";
 
         /// <summary>The number format of a volume.</summary>
-        private object gm = "#,##0.00";
+        private object m_VolumeFormat = "#,##0.00";
 
         /// <summary>The number format of a richness.</summary>
-        private object go = "0.00";
+        private object m_RichnessFormat = "0.00";
 
         /// <summary>Writes a text of the string table, found by its key.</summary>
         private void d(Range range, string key)
@@ -96,19 +96,19 @@ namespace Takeoff.Reports
         /// <summary>Writes a volume in the project's display unit.</summary>
         private void f(Range range, double volume)
         {
-            h(range, ToDisplayVolume(volume), gm);
+            h(range, ToDisplayVolume(volume), m_VolumeFormat);
         }
 
         /// <summary>Writes an area in the project's display unit.</summary>
         private void g(Range range, double area)
         {
-            h(range, ToDisplayArea(area), gm);
+            h(range, ToDisplayArea(area), m_VolumeFormat);
         }
 
         /// <summary>Writes a depth or height in the project's display unit.</summary>
         private void e(Range range, double length)
         {
-            h(range, ToDisplayLinear(length), gm);
+            h(range, ToDisplayLinear(length), m_VolumeFormat);
         }
 
         /// <summary>Writes a displayed quantity: a number when the text reads as one, else the text.</summary>
@@ -116,7 +116,7 @@ namespace Takeoff.Reports
         {
             if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out double value))
             {
-                h(range, value, gm);
+                h(range, value, m_VolumeFormat);
             }
             else
             {
@@ -335,13 +335,13 @@ namespace Takeoff.Reports
         }
 
         // The unit-price sheet's names for the fields and cell writers (ExcelReport.UnitPriceSheet.cs).
-        private QuantitiesDataSet _Quantities => gt;
+        private QuantitiesDataSet _Quantities => m_Quantities;
 
-        private Application m_excelApplication => gu;
+        private Application m_excelApplication => m_Application;
 
-        private int _materialHighlightColor => gc;
+        private int _materialHighlightColor => m_HeadingColor;
 
-        private int _totalsHeadingColor => gg;
+        private int _totalsHeadingColor => m_FillColor;
 
         private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
 
@@ -375,13 +375,13 @@ namespace Takeoff.Reports
         }
 
         // The design area sheet's names for the fields and cell writers (ExcelReport.DesignAreaSheet.cs).
-        private QuantitiesDataSet Quantities => gt;
+        private QuantitiesDataSet Quantities => m_Quantities;
 
-        private Application ExcelApplication => gu;
+        private Application ExcelApplication => m_Application;
 
-        private int ReportHeaderBackgroundColor => gc;
+        private int ReportHeaderBackgroundColor => m_HeadingColor;
 
-        private int AlternateReportHeaderBackgroundColor => gg;
+        private int AlternateReportHeaderBackgroundColor => m_FillColor;
 
         private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
 
@@ -438,31 +438,31 @@ namespace Takeoff.Reports
         }
 
         // The details sheet's names for the fields and cell writers (ExcelReport.DetailsSheet.cs).
-        private QuantitiesDataSet _quantities => gt;
+        private QuantitiesDataSet _quantities => m_Quantities;
 
-        private Application _application => gu;
+        private Application _application => m_Application;
 
-        private Brimeto.Vce.ReportEngine.Units _gridUnits => gr;
+        private Brimeto.Vce.ReportEngine.Units _gridUnits => m_Units;
 
-        private bool SumArea => gw;
+        private bool SumArea => m_AoiApplicability;
 
-        private bool SumMat => ha;
+        private bool SumMat => m_EarthworkStatistics;
 
-        private bool IncludeSurfaces => gx;
+        private bool IncludeSurfaces => m_SurfaceNames;
 
-        private int _sumColor => gc;
+        private int _sumColor => m_HeadingColor;
 
-        private int _aoiColor => gh;
+        private int _aoiColor => m_AoiColor;
 
-        private int _cutColor => ge;
+        private int _cutColor => m_CutColor;
 
-        private int _cutFontColor => gj;
+        private int _cutFontColor => m_CutFontColor;
 
-        private int _haulColor => gf;
+        private int _haulColor => m_HaulColor;
 
-        private int _fillColor => gg;
+        private int _fillColor => m_FillColor;
 
-        private int _fillFontColor => gi;
+        private int _fillFontColor => m_FillFontColor;
 
         private string ValidSheetName(string name) => bx(name);
 
@@ -483,13 +483,13 @@ namespace Takeoff.Reports
 
         // The topsoil sheet's names for the fields, colours and writers (ExcelReport.TopsoilSheet.cs): its tables are the topsoil
         // writers of ExcelReport.MaterialAndTopsoilTables.cs and .TopsoilSummaryRows.cs.
-        private QuantitiesDataSet quantities => gt;
+        private QuantitiesDataSet quantities => m_Quantities;
 
-        private Application excelApp => gu;
+        private Application excelApp => m_Application;
 
-        private Brimeto.Vce.ReportEngine.Units volumeUnits => gr;
+        private Brimeto.Vce.ReportEngine.Units volumeUnits => m_Units;
 
-        private int grayColor => gc;
+        private int grayColor => m_HeadingColor;
 
         private int red = ColorTranslator.ToOle(Color.Red);
 
@@ -520,24 +520,24 @@ namespace Takeoff.Reports
 
         // The weather-days sheet's names for the fields, colours and writers (ExcelReport.WeatherDaysSheet.cs): another form of the topsoil
         // sheet over the same table writers.
-        private QuantitiesDataSet _reportDataSet => gt;
+        private QuantitiesDataSet _reportDataSet => m_Quantities;
 
-        private Brimeto.Vce.ReportEngine.Units _unitsFormatDictionary => gr;
+        private Brimeto.Vce.ReportEngine.Units _unitsFormatDictionary => m_Units;
 
         /// <summary>Whether the report is of points only (no earth moving tables); nothing sets it.</summary>
         private bool IsPoint;
 
-        private int AssumptionsColor => gc;
+        private int AssumptionsColor => m_HeadingColor;
 
-        private int StrippingHeaderColor => ge;
+        private int StrippingHeaderColor => m_CutColor;
 
-        private int StrippingHeaderFontColor => gj;
+        private int StrippingHeaderFontColor => m_CutFontColor;
 
-        private int TopsoilHeaderColor => gg;
+        private int TopsoilHeaderColor => m_FillColor;
 
-        private int TopsoilHeaderFontColor => gi;
+        private int TopsoilHeaderFontColor => m_FillFontColor;
 
-        private int VolumeHeaderColor => gf;
+        private int VolumeHeaderColor => m_HaulColor;
 
         private string GetValidWorksheetName(string name) => bx(name);
 
@@ -573,6 +573,6 @@ namespace Takeoff.Reports
         private string FormattedValue(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
 
         /// <summary>The number format of a quantity cell.</summary>
-        private object DataCell() => gm;
+        private object DataCell() => m_VolumeFormat;
     }
 }

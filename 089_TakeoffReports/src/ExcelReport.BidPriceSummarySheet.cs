@@ -24,7 +24,7 @@ namespace Takeoff.Reports
         {
             int rowOffset = 1;
 
-            if (gt.BidPriceSummary.Rows.Count <= 0)
+            if (m_Quantities.BidPriceSummary.Rows.Count <= 0)
             { return 0; }
 
             Excel.Worksheet xlWorksheet = GetWorksheet(xlWorkbook, sheetNumber);
@@ -33,7 +33,7 @@ namespace Takeoff.Reports
 
             string lineIdx = rowOffset.ToString();
 
-            if (gt.BidPriceSummary.Rows.Count > 0)
+            if (m_Quantities.BidPriceSummary.Rows.Count > 0)
             {
                 Excel.Range cell;
 
@@ -94,7 +94,7 @@ namespace Takeoff.Reports
                 cell = xlWorksheet.Range["A" + lineIdx, "K" + lineIdx];
                 cell.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
 
-                foreach (QuantitiesDataSet.BidPriceSummaryRow row in gt.BidPriceSummary)
+                foreach (QuantitiesDataSet.BidPriceSummaryRow row in m_Quantities.BidPriceSummary)
                 {
                     lineIdx = (++rowOffset).ToString();
 
@@ -157,9 +157,9 @@ namespace Takeoff.Reports
             }
 
             // Freeze the header rows and add a filter
-            gu.ActiveWindow.SplitRow = 2;
-            gu.ActiveWindow.View = Excel.XlWindowView.xlNormalView;
-            try { gu.ActiveWindow.FreezePanes = true; } catch { }
+            m_Application.ActiveWindow.SplitRow = 2;
+            m_Application.ActiveWindow.View = Excel.XlWindowView.xlNormalView;
+            try { m_Application.ActiveWindow.FreezePanes = true; } catch { }
             xlWorksheet.Range["A2", "C" + (rowOffset + 1).ToString()].EntireColumn.IndentLevel = 1;
             Excel.Range xlRange = xlWorksheet.Range["A2", "K2"];
             xlRange.AutoFilter(1, Type.Missing, Excel.XlAutoFilterOperator.xlAnd, Type.Missing, true);

@@ -23,12 +23,12 @@ namespace Takeoff.Reports
       this.d(range, "SHEET_NAME_BULK_Q");
       ++num;
       str = num.ToString();
-      QuantitiesDataSet.StatisticsRow statisticsRow = this.gt.Statistics[0];
+      QuantitiesDataSet.StatisticsRow statisticsRow = this.m_Quantities.Statistics[0];
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("B" + str), Type.Missing);
       this.f(range, Math.Abs(statisticsRow.BankExcess));
-      range.Interior.Color = (object) this.gg;
+      range.Interior.Color = (object) this.m_FillColor;
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("A" + str), Type.Missing);
-      range.Interior.Color = (object) this.gg;
+      range.Interior.Color = (object) this.m_FillColor;
       if (statisticsRow.BankExcess < 0.0)
         this.d(range, "BTN_SUB");
       else
@@ -38,11 +38,11 @@ namespace Takeoff.Reports
         ++num;
         str = num.ToString();
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("A" + str), Type.Missing);
-        range.Interior.Color = (object) this.ge;
+        range.Interior.Color = (object) this.m_CutColor;
         this.d(range, "BORROW_PIT");
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("B" + str), Type.Missing);
         this.f(range, Math.Abs(statisticsRow.BankBorrowPit));
-        range.Interior.Color = (object) this.ge;
+        range.Interior.Color = (object) this.m_CutColor;
       }
       ++num;
       str = num.ToString();
@@ -54,10 +54,10 @@ namespace Takeoff.Reports
       else
       {
         this.f(range, Math.Abs(statisticsRow.LooseWaste));
-        range.Interior.Color = (object) this.gf;
+        range.Interior.Color = (object) this.m_HaulColor;
       }
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("A" + str), Type.Missing);
-      range.Interior.Color = (object) this.gf;
+      range.Interior.Color = (object) this.m_HaulColor;
       if (statisticsRow.LooseWaste < 0.0)
         this.d(range, "FILL");
       else
@@ -81,7 +81,7 @@ namespace Takeoff.Reports
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "B2", Type.Missing);
       range.Font.Size += 1;
       range.Font.Bold = (object) true;
-      range.Interior.Color = (object) this.gc;
+      range.Interior.Color = (object) this.m_HeadingColor;
       range.HorizontalAlignment = (object) Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
       this.d(range, "SHEET_LBL_SUBTITLE");
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "A3", Type.Missing);
@@ -117,11 +117,11 @@ namespace Takeoff.Reports
       }
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "A3", (object) "E3");
       range.AutoFilter((object) 1, Type.Missing, Microsoft.Office.Interop.Excel.XlAutoFilterOperator.xlAnd, Type.Missing, (object) true);
-      this.gu.ActiveWindow.SplitRow = 3;
-      this.gu.ActiveWindow.View = Microsoft.Office.Interop.Excel.XlWindowView.xlNormalView;
+      this.m_Application.ActiveWindow.SplitRow = 3;
+      this.m_Application.ActiveWindow.View = Microsoft.Office.Interop.Excel.XlWindowView.xlNormalView;
       try
       {
-        this.gu.ActiveWindow.FreezePanes = true;
+        this.m_Application.ActiveWindow.FreezePanes = true;
       }
       catch
       {

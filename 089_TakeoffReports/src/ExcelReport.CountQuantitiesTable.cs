@@ -44,7 +44,7 @@ namespace Takeoff.Reports {
     #region Local Methods
     private void CreateCountQuantities(Microsoft.Office.Interop.Excel.Worksheet xlWorksheet, ref int iRow) {
       string sRow = iRow.ToString();
-      if (gt.DesignCountQuantities.Count > 0) {
+      if (m_Quantities.DesignCountQuantities.Count > 0) {
 
         Microsoft.Office.Interop.Excel.Range rangHeader = xlWorksheet.Range[$"A{sRow}", $"J{sRow}"];
         rangHeader.Merge();
@@ -53,7 +53,7 @@ namespace Takeoff.Reports {
         Microsoft.Office.Interop.Excel.Font fontHeader = rangHeader.Font;
         fontHeader.Size = fontHeader.Size - 1;
         rangHeader.Font.Bold = true;
-        rangHeader.Interior.Color = gd;
+        rangHeader.Interior.Color = m_PriceHeadingColor;
         rangHeader.HorizontalAlignment = XlHAlign.xlHAlignCenter;
         SetCell(rangHeader, "Category");
 
@@ -83,7 +83,7 @@ namespace Takeoff.Reports {
         rangHeader = xlWorksheet.Range[$"A{sRow}", $"J{sRow}"];
         SetBorders(rangHeader);
 
-        foreach (QuantitiesDataSet.DesignCountQuantitiesRow dr in gt.DesignCountQuantities) {
+        foreach (QuantitiesDataSet.DesignCountQuantitiesRow dr in m_Quantities.DesignCountQuantities) {
           iRow++;
           sRow = iRow.ToString();
           rangHeader = xlWorksheet.Range[$"A{sRow}", Type.Missing];
@@ -102,7 +102,7 @@ namespace Takeoff.Reports {
           SetCell(rangHeader, (dr.Price).ToString(), null);
         }
 
-        if (TakeoffReport.GetShowTotals(gt.DesignCountQuantities)) {
+        if (TakeoffReport.GetShowTotals(m_Quantities.DesignCountQuantities)) {
           iRow++;
           sRow = iRow.ToString();
           rangHeader = xlWorksheet.Range[$"A{sRow}", $"J{sRow}"];
@@ -112,10 +112,10 @@ namespace Takeoff.Reports {
           Microsoft.Office.Interop.Excel.Font fontHeader2 = rangHeader.Font;
           fontHeader2.Size = fontHeader2.Size - 1;
           rangHeader.Font.Bold = true;
-          rangHeader.Interior.Color = gg;
+          rangHeader.Interior.Color = m_FillColor;
           rangHeader.HorizontalAlignment = XlHAlign.xlHAlignCenter;
           SetCell(rangHeader, "Totals");
-          foreach (QuantitiesDataSet.TotalDesignCountQuantitiesRow dr in gt.TotalDesignCountQuantities) {
+          foreach (QuantitiesDataSet.TotalDesignCountQuantitiesRow dr in m_Quantities.TotalDesignCountQuantities) {
             iRow++;
             sRow = iRow.ToString();
             rangHeader = xlWorksheet.Range[$"A{sRow}", Type.Missing];

@@ -11,7 +11,7 @@ namespace Takeoff.Reports
         {
             string rows = row.ToString();
 
-            if (gt.DesignAreaQuantities.Count > 0)
+            if (m_Quantities.DesignAreaQuantities.Count > 0)
             {
                 // Merge the first 8 columns of the title row.
                 Excel.Range rg = wsh.Range["A" + rows, "H" + rows];
@@ -24,7 +24,7 @@ namespace Takeoff.Reports
                 fnt.Size = fnt.Size + 1;
 
                 rg.Font.Bold = true;
-                rg.Interior.Color = gd;
+                rg.Interior.Color = m_PriceHeadingColor;
                 rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 putText(rg, "Design Areas");
 
@@ -69,33 +69,33 @@ namespace Takeoff.Reports
 
                 rg = wsh.Range["E" + rows, Missing.Value];
                 rg.Font.Bold = true;
-                rg.Interior.Color = gc;
+                rg.Interior.Color = m_HeadingColor;
                 putText(rg, "Description");
 
                 rg = wsh.Range["L" + rows, Missing.Value];
                 rg.Font.Bold = true;
-                rg.Interior.Color = gc;
+                rg.Interior.Color = m_HeadingColor;
                 putText(rg, "Thickness");
 
                 rg = wsh.Range["M" + rows, Missing.Value];
                 rg.Font.Bold = true;
-                rg.Interior.Color = gc;
+                rg.Interior.Color = m_HeadingColor;
                 putText(rg, "Volume");
 
                 rg = wsh.Range["O" + rows, Missing.Value];
                 rg.Font.Bold = true;
-                rg.Interior.Color = gc;
+                rg.Interior.Color = m_HeadingColor;
                 putText(rg, "Unit Price");
 
                 rg = wsh.Range["P" + rows, Missing.Value];
                 rg.Font.Bold = true;
-                rg.Interior.Color = gc;
+                rg.Interior.Color = m_HeadingColor;
                 putText(rg, "Price");
 
                 rg = wsh.Range["A" + (row - 1).ToString(), "H" + rows];
                 drawBorders(rg);
 
-                foreach (QuantitiesDataSet.DesignAreaQuantitiesRow r in this.gt.DesignAreaQuantities)
+                foreach (QuantitiesDataSet.DesignAreaQuantitiesRow r in this.m_Quantities.DesignAreaQuantities)
                 {
                     row++;
                     rows = row.ToString();
@@ -152,11 +152,11 @@ namespace Takeoff.Reports
                     if (r.IsMaterial)
                     {
                         rg = wsh.Range["A" + rows, "H" + rows];
-                        rg.Interior.Color = rg.Interior.Color = gc;
+                        rg.Interior.Color = rg.Interior.Color = m_HeadingColor;
                     }
                 }
 
-                if (TakeoffReport.GetShowTotals(gt.DesignAreaQuantities))
+                if (TakeoffReport.GetShowTotals(m_Quantities.DesignAreaQuantities))
                 {
                     row++;
                     rows = row.ToString();
@@ -171,11 +171,11 @@ namespace Takeoff.Reports
                     fnt.Size = fnt.Size + 1;
 
                     rg.Font.Bold = true;
-                    rg.Interior.Color = gg;
+                    rg.Interior.Color = m_FillColor;
                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                     putText(rg, "Design Area Totals");
 
-                    foreach (QuantitiesDataSet.TotalDesignAreaQuantitiesRow qr in gt.TotalDesignAreaQuantities)
+                    foreach (QuantitiesDataSet.TotalDesignAreaQuantitiesRow qr in m_Quantities.TotalDesignAreaQuantities)
                     {
                         row++;
                         rows = row.ToString();
@@ -216,7 +216,7 @@ namespace Takeoff.Reports
                         {
                             rg = wsh.Range["A" + rows, "H" + rows];
                             Excel.Interior intr = rg.Interior;
-                            rg.Interior.Color = intr.Color = gc;
+                            rg.Interior.Color = intr.Color = m_HeadingColor;
                         }
                     }
                 }

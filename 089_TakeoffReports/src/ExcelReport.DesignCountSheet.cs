@@ -9,7 +9,7 @@ namespace Takeoff.Reports
     {
         private int AddDesignCountSheet(Workbook workbook, int sheetPosition)
         {
-            if (this.gt.DesignCountQuantities.Count <= 0)
+            if (this.m_Quantities.DesignCountQuantities.Count <= 0)
             {
                 return 0;
             }
@@ -18,7 +18,7 @@ namespace Takeoff.Reports
             worksheet1.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 87, 35));
             int num1 = 1;
             string str = num1.ToString();
-            if (this.gt.DesignCountQuantities.Count > 0)
+            if (this.m_Quantities.DesignCountQuantities.Count > 0)
             {
                 Range cell = worksheet1.Range["B" + str, "G" + str];
                 cell.Merge(Type.Missing);
@@ -60,8 +60,8 @@ namespace Takeoff.Reports
                 cell.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
 
                 QuantitiesDataSet.DesignCountQuantitiesDataTable quantitiesDataTable = new QuantitiesDataSet.DesignCountQuantitiesDataTable();
-                this.gt.DesignCountQuantities.DefaultView.Sort = "UserCategory ASC";
-                quantitiesDataTable.Load(this.gt.DesignCountQuantities.DefaultView.ToTable().CreateDataReader());
+                this.m_Quantities.DesignCountQuantities.DefaultView.Sort = "UserCategory ASC";
+                quantitiesDataTable.Load(this.m_Quantities.DesignCountQuantities.DefaultView.ToTable().CreateDataReader());
                 using (IEnumerator<QuantitiesDataSet.DesignCountQuantitiesRow> enumerator = quantitiesDataTable.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
@@ -88,7 +88,7 @@ namespace Takeoff.Reports
                         this.h(cell, num7.ToString("C"), null);
                     }
                 }
-                if (TakeoffReport.GetShowTotals(this.gt.DesignCountQuantities))
+                if (TakeoffReport.GetShowTotals(this.m_Quantities.DesignCountQuantities))
                 {
                     num1 = checked(num1 + 1);
                     str = num1.ToString();
@@ -99,12 +99,12 @@ namespace Takeoff.Reports
                     font = cell.Font;
                     font.Size = font.Size + 1;
                     cell.Font.Bold = true;
-                    cell.Interior.Color = this.gg;
+                    cell.Interior.Color = this.m_FillColor;
                     cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                     this.d(cell, "DesignCount");
                     QuantitiesDataSet.TotalDesignCountQuantitiesDataTable quantitiesDataTable1 = new QuantitiesDataSet.TotalDesignCountQuantitiesDataTable();
-                    this.gt.TotalDesignCountQuantities.DefaultView.Sort = "UserCategory ASC";
-                    quantitiesDataTable1.Load(this.gt.TotalDesignCountQuantities.DefaultView.ToTable().CreateDataReader());
+                    this.m_Quantities.TotalDesignCountQuantities.DefaultView.Sort = "UserCategory ASC";
+                    quantitiesDataTable1.Load(this.m_Quantities.TotalDesignCountQuantities.DefaultView.ToTable().CreateDataReader());
                     using (IEnumerator<QuantitiesDataSet.TotalDesignCountQuantitiesRow> enumerator1 = quantitiesDataTable1.GetEnumerator())
                     {
                         while (enumerator1.MoveNext())
@@ -131,11 +131,11 @@ namespace Takeoff.Reports
                     }
                 }
                 num1 = checked(num1 + 2);
-                this.gu.ActiveWindow.SplitRow = 2;
-                this.gu.ActiveWindow.View = XlWindowView.xlNormalView;
+                this.m_Application.ActiveWindow.SplitRow = 2;
+                this.m_Application.ActiveWindow.View = XlWindowView.xlNormalView;
                 try
                 {
-                    this.gu.ActiveWindow.FreezePanes = true;
+                    this.m_Application.ActiveWindow.FreezePanes = true;
                 }
                 catch
                 {

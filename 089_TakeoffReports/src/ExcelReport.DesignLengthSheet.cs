@@ -17,7 +17,7 @@ namespace Takeoff.Reports
 	{
 		private int bi(Microsoft.Office.Interop.Excel.Workbook workbook, int sheetIndex)
 		{
-			if (gt.DesignLengthQuantities.Count <= 0)
+			if (m_Quantities.DesignLengthQuantities.Count <= 0)
 			{
 				return 0;
 			}
@@ -71,25 +71,25 @@ namespace Takeoff.Reports
 			rowText = row.ToString();
 			range = worksheet.Range["C" + rowText];
 			range.Font.Bold = true;
-			range.Interior.Color = gc;
+			range.Interior.Color = m_HeadingColor;
 			d(range, "ConstructionReportsFlat_ReportLayout_Date");
 			range = worksheet.Range["I" + rowText];
 			range.Font.Bold = true;
-			range.Interior.Color = gc;
+			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			d(range, "ConstructionReportsFlat_ReportLayout_Person");
 			range = worksheet.Range["K" + rowText];
 			range.Font.Bold = true;
-			range.Interior.Color = gc;
+			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			d(range, "ConstructionReportsFlat_ReportLayout_Project");
 			range = worksheet.Range["O" + rowText];
 			range.Font.Bold = true;
-			range.Interior.Color = gc;
+			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			d(range, "ConstructionReportsFlat_ReportLayout_Description");
 			string priceUnitText = null;
-			foreach (QuantitiesDataSet.DesignLengthQuantitiesRow item in bj(gt.DesignLengthQuantities))
+			foreach (QuantitiesDataSet.DesignLengthQuantitiesRow item in bj(m_Quantities.DesignLengthQuantities))
 			{
 				row++;
 				rowText = row.ToString();
@@ -159,11 +159,11 @@ namespace Takeoff.Reports
 					range = worksheet.Range["A" + rowText, "O" + rowText];
 					Interior interior = range.Interior;
 					object right;
-					range.Interior.Color = (right = gc);
+					range.Interior.Color = (right = m_HeadingColor);
 					interior.Color = right;
 				}
 			}
-			if (TakeoffReport.GetShowTotals(gt.DesignLengthQuantities))
+			if (TakeoffReport.GetShowTotals(m_Quantities.DesignLengthQuantities))
 			{
 				row++;
 				rowText = row.ToString();
@@ -174,11 +174,11 @@ namespace Takeoff.Reports
 				Microsoft.Office.Interop.Excel.Font totalsFont = range.Font;
 				totalsFont.Size += 1;
 				range.Font.Bold = true;
-				range.Interior.Color = gg;
+				range.Interior.Color = m_FillColor;
 				range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 				d(range, "ConstructionReportsFlat_ReportLayout_TotalsTitle");
-				bk(gt.TotalDesignLengthQuantities);
-				foreach (QuantitiesDataSet.TotalDesignLengthQuantitiesRow totalDesignLengthQuantity in gt.TotalDesignLengthQuantities)
+				bk(m_Quantities.TotalDesignLengthQuantities);
+				foreach (QuantitiesDataSet.TotalDesignLengthQuantitiesRow totalDesignLengthQuantity in m_Quantities.TotalDesignLengthQuantities)
 				{
 					row++;
 					rowText = row.ToString();
@@ -246,7 +246,7 @@ namespace Takeoff.Reports
 						range = worksheet.Range["A" + rowText, "O" + rowText];
 						Interior interior2 = range.Interior;
 						object right2;
-						range.Interior.Color = (right2 = gc);
+						range.Interior.Color = (right2 = m_HeadingColor);
 						interior2.Color = right2;
 					}
 				}
@@ -264,11 +264,11 @@ namespace Takeoff.Reports
 			range.Merge();
 			range = worksheet.Range["H4", "I4"];
 			range.Merge();
-			gu.ActiveWindow.SplitRow = 3;
-			gu.ActiveWindow.View = XlWindowView.xlNormalView;
+			m_Application.ActiveWindow.SplitRow = 3;
+			m_Application.ActiveWindow.View = XlWindowView.xlNormalView;
 			try
 			{
-				gu.ActiveWindow.FreezePanes = true;
+				m_Application.ActiveWindow.FreezePanes = true;
 			}
 			catch
 			{

@@ -20,7 +20,7 @@ namespace Takeoff.Reports
 			sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 112, 192));
 			int row = 1;
 			int startRow = 1;
-			if (gv)
+			if (m_ReportTitle)
 			{
 				rowText = row.ToString();
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "H" + rowText];
@@ -34,7 +34,7 @@ namespace Takeoff.Reports
 				row++;
 				startRow += 2;
 			}
-			if (gx)
+			if (m_SurfaceNames)
 			{
 				rowText = row.ToString();
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "H" + rowText];
@@ -47,7 +47,7 @@ namespace Takeoff.Reports
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "E" + rowText];
 				range.Merge();
 				w(range);
-				range.Interior.Color = gc;
+				range.Interior.Color = m_HeadingColor;
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText];
 				d(range, "vcedata.excelReport.surfaces");
 				range.Font.Bold = true;
@@ -57,17 +57,17 @@ namespace Takeoff.Reports
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "C" + rowText];
 				range.Merge();
 				w(range);
-				if (gt.Surfaces.Rows.Count >= 1)
+				if (m_Quantities.Surfaces.Rows.Count >= 1)
 				{
-					QuantitiesDataSet.SurfacesRow surfacesRow = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[0];
+					QuantitiesDataSet.SurfacesRow surfacesRow = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[0];
 					h(range, surfacesRow.Name);
 				}
 				range = (Range)((_Worksheet)sheet).Range["D" + rowText, "E" + rowText];
 				range.Merge();
 				w(range);
-				if (gt.Surfaces.Rows.Count >= 1)
+				if (m_Quantities.Surfaces.Rows.Count >= 1)
 				{
-					QuantitiesDataSet.SurfacesRow surfacesRow2 = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[0];
+					QuantitiesDataSet.SurfacesRow surfacesRow2 = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[0];
 					h(range, surfacesRow2.Classification);
 				}
 				row++;
@@ -75,17 +75,17 @@ namespace Takeoff.Reports
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "C" + rowText];
 				range.Merge();
 				w(range);
-				if (gt.Surfaces.Rows.Count >= 2)
+				if (m_Quantities.Surfaces.Rows.Count >= 2)
 				{
-					QuantitiesDataSet.SurfacesRow surfacesRow3 = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[1];
+					QuantitiesDataSet.SurfacesRow surfacesRow3 = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[1];
 					h(range, surfacesRow3.Name);
 				}
 				range = (Range)((_Worksheet)sheet).Range["D" + rowText, "E" + rowText];
 				range.Merge();
 				w(range);
-				if (gt.Surfaces.Rows.Count >= 2)
+				if (m_Quantities.Surfaces.Rows.Count >= 2)
 				{
-					QuantitiesDataSet.SurfacesRow surfacesRow4 = (QuantitiesDataSet.SurfacesRow)gt.Surfaces.Rows[1];
+					QuantitiesDataSet.SurfacesRow surfacesRow4 = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[1];
 					h(range, surfacesRow4.Classification);
 				}
 				row++;
@@ -94,20 +94,20 @@ namespace Takeoff.Reports
 			row = startRow + 4;
 			rowText = row.ToString();
 			range = (Range)((_Worksheet)sheet).Range["C" + rowText, "H" + rowText];
-			range.Interior.Color = gc;
+			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.Merge();
 			range = (Range)((_Worksheet)sheet).Range["C" + rowText];
 			unitsText = AssemblyContext.GetResourceString("strCubic", true);
-			unitsText = $"{unitsText} {gr.VolumeAbbreviation()}";
+			unitsText = $"{unitsText} {m_Units.VolumeAbbreviation()}";
 			h(range, unitsText);
 			row++;
 			rowText = row.ToString();
 			headerRow = row;
 			range = (Range)((_Worksheet)sheet).Range["A" + rowText];
-			range.Interior.Color = gh;
+			range.Interior.Color = m_AoiColor;
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
@@ -122,50 +122,50 @@ namespace Takeoff.Reports
 			range = (Range)((_Worksheet)sheet).Range["C" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
-			range.Font.Color = gj;
-			range.Interior.Color = ge;
+			range.Font.Color = m_CutFontColor;
+			range.Interior.Color = m_CutColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 			w(range);
 			d(range, "def109");
 			range = (Range)((_Worksheet)sheet).Range["D" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
-			range.Interior.Color = gf;
+			range.Interior.Color = m_HaulColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 			w(range);
 			d(range, "def110");
 			range = (Range)((_Worksheet)sheet).Range["E" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
-			range.Interior.Color = gg;
+			range.Interior.Color = m_FillColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 			w(range);
 			d(range, "def111");
 			range = (Range)((_Worksheet)sheet).Range["F" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
-			range.Font.Color = gi;
-			range.Interior.Color = gg;
+			range.Font.Color = m_FillFontColor;
+			range.Interior.Color = m_FillColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 			w(range);
 			d(range, "def112");
 			range = (Range)((_Worksheet)sheet).Range["G" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
-			range.Interior.Color = gg;
+			range.Interior.Color = m_FillColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 			w(range);
 			d(range, "def113");
 			range = (Range)((_Worksheet)sheet).Range["H" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
-			range.Interior.Color = gf;
+			range.Interior.Color = m_HaulColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 			w(range);
 			d(range, "def114");
 			row++;
 			string lastAoi = string.Empty;
-			foreach (QuantitiesDataSet.VolumesRow volumesRow in (IEnumerable<QuantitiesDataSet.VolumesRow>)gt.Volumes)
+			foreach (QuantitiesDataSet.VolumesRow volumesRow in (IEnumerable<QuantitiesDataSet.VolumesRow>)m_Quantities.Volumes)
 			{
 				rowText = row.ToString();
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText];
@@ -198,11 +198,11 @@ namespace Takeoff.Reports
 			rowText = headerRow.ToString();
 			range = (Range)((_Worksheet)sheet).Range["A" + rowText, "H" + rowText];
 			range.AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
-			gu.ActiveWindow.SplitRow = headerRow;
-			gu.ActiveWindow.View = XlWindowView.xlNormalView;
+			m_Application.ActiveWindow.SplitRow = headerRow;
+			m_Application.ActiveWindow.View = XlWindowView.xlNormalView;
 			try
 			{
-				gu.ActiveWindow.FreezePanes = true;
+				m_Application.ActiveWindow.FreezePanes = true;
 			}
 			catch
 			{

@@ -23,7 +23,7 @@ namespace Takeoff.Reports
 			range = sheet.Range[global::d.l("", 63559), Type.Missing];
 			range.Font.Size += 1;
 			range.Font.Bold = true;
-			range.Interior.Color = gc;
+			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			d(range, global::d.l("", 58685));
 
@@ -62,11 +62,11 @@ namespace Takeoff.Reports
 
 			range = sheet.Range[global::d.l("", 58613), global::d.l("", 58071)];
 			range.AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
-			gu.ActiveWindow.SplitRow = 3;
-			gu.ActiveWindow.View = XlWindowView.xlNormalView;
+			m_Application.ActiveWindow.SplitRow = 3;
+			m_Application.ActiveWindow.View = XlWindowView.xlNormalView;
 			try
 			{
-				gu.ActiveWindow.FreezePanes = true;
+				m_Application.ActiveWindow.FreezePanes = true;
 			}
 			catch
 			{
@@ -81,7 +81,7 @@ namespace Takeoff.Reports
 			sheet.Name = bx(AssemblyContext.GetResourceString(global::d.l("", 62969), true));
 			sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(95, 155, 255));
 			string title = AssemblyContext.GetResourceString(global::d.l("", 62969), true);
-			ad(sheet, title, gt.EarthenMaterials);
+			ad(sheet, title, m_Quantities.EarthenMaterials);
 		}
 
 		private void BuildEarthenMaterialsTableSheet(Worksheet sheet)
@@ -89,7 +89,7 @@ namespace Takeoff.Reports
 			sheet.Name = bx(AssemblyContext.GetResourceString(global::d.l("", 57970), true));
 			sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(95, 155, 255));
 			string title = AssemblyContext.GetResourceString(global::d.l("", 57970), true);
-			WriteMaterialTable(sheet, title, gt.EarthenMaterials);
+			WriteMaterialTable(sheet, title, m_Quantities.EarthenMaterials);
 		}
 
 		private void AddColorLegend(Worksheet sheet, long row, char column)
@@ -107,7 +107,7 @@ namespace Takeoff.Reports
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			d(range, global::d.l("", 58138));
 			range = sheet.Range[swatch + rowText, Type.Missing];
-			range.Interior.Color = ge;
+			range.Interior.Color = m_CutColor;
 			w(range);
 			row++;
 
@@ -118,7 +118,7 @@ namespace Takeoff.Reports
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			d(range, global::d.l("", 60026));
 			range = sheet.Range[swatch + rowText, Type.Missing];
-			range.Interior.Color = gf;
+			range.Interior.Color = m_HaulColor;
 			w(range);
 			row++;
 
@@ -129,7 +129,7 @@ namespace Takeoff.Reports
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			d(range, global::d.l("", 58477));
 			range = sheet.Range[swatch + rowText, Type.Missing];
-			range.Interior.Color = gg;
+			range.Interior.Color = m_FillColor;
 			w(range);
 		}
 	}

@@ -33,7 +33,7 @@ namespace Takeoff.Reports
             // Cells
             excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, "G" + strRow);
             excelCells.Merge(Type.Missing);
-            excelCells.Interior.Color = gc;
+            excelCells.Interior.Color = m_HeadingColor;
             excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, Type.Missing);
             excelCells.Font.Size = excelCells.Font.Size + 1;
 
@@ -66,12 +66,12 @@ namespace Takeoff.Reports
             excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
             excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            h(excelCells, AssemblyContext.GetResourceString("SITE_VOLUMES", true) + " (" + gr.AreaAbbreviation() + ")", null);
+            h(excelCells, AssemblyContext.GetResourceString("SITE_VOLUMES", true) + " (" + m_Units.AreaAbbreviation() + ")", null);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
             w(excelCells);
             excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
-            h(excelCells, AssemblyContext.GetResourceString("AVERAGE_CUT_DEPTH", true) + " (" + gr.LinearAbbreviation() + ")", null);
+            h(excelCells, AssemblyContext.GetResourceString("AVERAGE_CUT_DEPTH", true) + " (" + m_Units.LinearAbbreviation() + ")", null);
             excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 
             // Column headers
@@ -120,7 +120,7 @@ namespace Takeoff.Reports
             excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, "G" + strRow);
             excelCells.AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
 
-            foreach (QuantitiesDataSet.EarthworkStatisticsRow earthworkStatisticsRow in gt.EarthworkStatistics)
+            foreach (QuantitiesDataSet.EarthworkStatisticsRow earthworkStatisticsRow in m_Quantities.EarthworkStatistics)
             {
                 row += 1;
                 strRow = row.ToString();
@@ -139,7 +139,7 @@ namespace Takeoff.Reports
                 g(excelCells, earthworkStatisticsRow.TotalFillArea);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
-                h(excelCells, (object)earthworkStatisticsRow.BankCutFillRatio, gk);
+                h(excelCells, (object)earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
                 e(excelCells, earthworkStatisticsRow.AvgCutDepth);
@@ -156,11 +156,11 @@ namespace Takeoff.Reports
                 row += 1;
             }
 
-            gu.ActiveWindow.SplitRow = 5;
-            gu.ActiveWindow.View = XlWindowView.xlNormalView;
+            m_Application.ActiveWindow.SplitRow = 5;
+            m_Application.ActiveWindow.View = XlWindowView.xlNormalView;
             try
             {
-                gu.ActiveWindow.FreezePanes = true;
+                m_Application.ActiveWindow.FreezePanes = true;
             }
             catch { }
             excelWorksheet.Columns.AutoFit();

@@ -23,14 +23,14 @@ namespace Takeoff.Reports
 
             int row = 3;
             string rowText = row.ToString();
-            if (gt.ExistingAreaQuantities.Count > 0)
+            if (m_Quantities.ExistingAreaQuantities.Count > 0)
             {
                 range = sheet.Range["A" + rowText, Missing.Value];
                 range.Font.Bold = true;
                 d(range, "Area");
                 range = sheet.Range["B" + rowText, Missing.Value];
                 range.Font.Bold = true;
-                range.Interior.Color = gc;
+                range.Interior.Color = m_HeadingColor;
                 d(range, "Summary");
                 row += 1;
                 rowText = row.ToString();
@@ -46,17 +46,17 @@ namespace Takeoff.Reports
                 d(range, "Total Quantity");
                 range = sheet.Range["D" + rowText, Missing.Value];
                 range.Font.Bold = true;
-                range.Interior.Color = gc;
+                range.Interior.Color = m_HeadingColor;
                 d(range, "Material");
                 range = sheet.Range["E" + rowText, Missing.Value];
                 range.Font.Bold = true;
-                range.Interior.Color = gc;
+                range.Interior.Color = m_HeadingColor;
                 d(range, "Total Volume");
                 range = sheet.Range["F" + rowText, Missing.Value];
                 range.Font.Bold = true;
-                range.Interior.Color = gc;
-                h(range, String.Format("{0} [{1}]", AssemblyContext.GetResourceString("Area", true), gr.VolumeAbbreviation()), null);
-                foreach (QuantitiesDataSet.ExistingAreaQuantitiesRow quantity in gt.ExistingAreaQuantities)
+                range.Interior.Color = m_HeadingColor;
+                h(range, String.Format("{0} [{1}]", AssemblyContext.GetResourceString("Area", true), m_Units.VolumeAbbreviation()), null);
+                foreach (QuantitiesDataSet.ExistingAreaQuantitiesRow quantity in m_Quantities.ExistingAreaQuantities)
                 {
                     row += 1;
                     rowText = row.ToString();
@@ -79,7 +79,7 @@ namespace Takeoff.Reports
                     if (quantity.IsMaterial)
                     {
                         range = sheet.Range["A" + rowText, "F" + rowText];
-                        range.Interior.Color = range.Interior.Color = gc;
+                        range.Interior.Color = range.Interior.Color = m_HeadingColor;
                     }
                 }
             }

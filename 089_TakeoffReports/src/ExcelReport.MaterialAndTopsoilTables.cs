@@ -38,7 +38,7 @@ namespace Takeoff.Reports
             {
                 this.w(range);
             }
-            range.Interior.Color = this.gc;
+            range.Interior.Color = this.m_HeadingColor;
             this.h(range, title, null);
             row += 1L;
             rowText = row.ToString();
@@ -52,7 +52,7 @@ namespace Takeoff.Reports
             {
                                             Strings.Localization.Thickness.ToUpperInvariant().Substring(0,1),
                                             Strings.Localization.Thickness.ToLowerInvariant().Substring(1),
-                                        }), true), UnitsHelper.GetThicknessSuffix(this.gq));
+                                        }), true), UnitsHelper.GetThicknessSuffix(this.m_Project));
             this.h(range, text, null);
             string columnStart3 = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
             range = sheet.Range[string.Concat(columnStart3, rowText), Type.Missing];
@@ -64,7 +64,7 @@ namespace Takeoff.Reports
             {
                                             Strings.Localization.Distance.ToUpperInvariant().Substring(0,1),
                                             Strings.Localization.Distance.ToLowerInvariant().Substring(1),
-                                        }), true), this.gr.AreaAbbreviation());
+                                        }), true), this.m_Units.AreaAbbreviation());
             this.h(range, text, null);
             row += 1L;
             foreach (DataRow dataRow in dataTable.Rows)
@@ -82,7 +82,7 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    this.h(range, dataRow["Richness"], this.go);
+                    this.h(range, dataRow["Richness"], this.m_RichnessFormat);
                 }
                 range = sheet.Range[string.Concat(columnStart3, rowText), Type.Missing];
                 this.h(range, dataRow["Loose"], null);
@@ -95,14 +95,14 @@ namespace Takeoff.Reports
 
         private object FormatVolume(double value, TopsoilVolumeKind volumeKind, out bool isText)
         {
-            TakeoffSettings.ProvideObject(this.gq);
+            TakeoffSettings.ProvideObject(this.m_Project);
             isText = false;
             return this.q(value);
         }
 
         private long WriteTopsoilStripping(Worksheet sheet, long row, string columnStart, string columnEnd)
         {
-            foreach (QuantitiesDataSet.TopsoilVolumeStrippingRow topsoilVolumeStrippingRow in this.gt.TopsoilVolumeStripping)
+            foreach (QuantitiesDataSet.TopsoilVolumeStrippingRow topsoilVolumeStrippingRow in this.m_Quantities.TopsoilVolumeStripping)
             {
                 string rowText = row.ToString();
                 Range range = sheet.Range[columnStart + rowText, Type.Missing];
@@ -115,15 +115,15 @@ namespace Takeoff.Reports
                 this.h(range, topsoilVolumeStrippingRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, TopsoilVolumeKind.BankCut, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, TopsoilVolumeKind.LooseHaulage, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, TopsoilVolumeKind.LooseHaulage, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, TopsoilVolumeKind.BankExcess, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, TopsoilVolumeKind.BankExcess, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -132,7 +132,7 @@ namespace Takeoff.Reports
 
         private long WriteTopsoilReplacement(Worksheet sheet, long row, string columnStart, string columnEnd)
         {
-            foreach (QuantitiesDataSet.TopsoilVolumeReplacementRow topsoilVolumeReplacementRow in this.gt.TopsoilVolumeReplacement)
+            foreach (QuantitiesDataSet.TopsoilVolumeReplacementRow topsoilVolumeReplacementRow in this.m_Quantities.TopsoilVolumeReplacement)
             {
                 string rowText = row.ToString();
                 Range range = sheet.Range[columnStart + rowText, Type.Missing];
@@ -145,15 +145,15 @@ namespace Takeoff.Reports
                 this.h(range, topsoilVolumeReplacementRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -162,7 +162,7 @@ namespace Takeoff.Reports
 
         private long WriteTopsoilExcess(Worksheet sheet, long row, string columnStart, string columnEnd)
         {
-            foreach (QuantitiesDataSet.TopsoilVolumeExcessRow topsoilVolumeExcessRow in this.gt.TopsoilVolumeExcess)
+            foreach (QuantitiesDataSet.TopsoilVolumeExcessRow topsoilVolumeExcessRow in this.m_Quantities.TopsoilVolumeExcess)
             {
                 string rowText = row.ToString();
                 Range range = sheet.Range[columnStart + rowText, Type.Missing];
@@ -175,15 +175,15 @@ namespace Takeoff.Reports
                 this.h(range, topsoilVolumeExcessRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.gm);
+                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }

@@ -19,7 +19,7 @@ namespace Takeoff.Reports
         {
             string rowText = rowIndex.ToString();
 
-            if (gt.MaterialCostSummary.Rows.Count > 0)
+            if (m_Quantities.MaterialCostSummary.Rows.Count > 0)
             {
                 Range range = sheet.Range["A" + rowText, "C" + rowText];
                 range.Merge();
@@ -49,7 +49,7 @@ namespace Takeoff.Reports
                 d(range, "User Category");
 
                 range = sheet.Range["C" + rowText];
-                range.Interior.Color = gd;
+                range.Interior.Color = m_PriceHeadingColor;
 
                 range.Font.Bold = true;
                 d(range, "Unit Price");
@@ -74,7 +74,7 @@ namespace Takeoff.Reports
                 range.Font.Bold = true;
                 d(range, "Total Price");
 
-                foreach (QuantitiesDataSet.MaterialCostSummaryRow summaryRow in gt.MaterialCostSummary)
+                foreach (QuantitiesDataSet.MaterialCostSummaryRow summaryRow in m_Quantities.MaterialCostSummary)
                 {
                     rowIndex++;
                     rowText = rowIndex.ToString();
@@ -129,7 +129,7 @@ namespace Takeoff.Reports
         private void WriteMaterialCostSummary2(Worksheet sheet, ref int rowIndex)
         {
             string rowText = rowIndex.ToString();
-            if (gt.MaterialCostSummary2.Rows.Count > 0)
+            if (m_Quantities.MaterialCostSummary2.Rows.Count > 0)
             {
                 Range range = sheet.Range["A" + rowText, "B" + rowText];
                 range.Merge();
@@ -155,7 +155,7 @@ namespace Takeoff.Reports
                 d(range, "Material Type");
 
                 range = sheet.Range["B" + rowText];
-                range.Interior.Color = gd;
+                range.Interior.Color = m_PriceHeadingColor;
 
                 range.Font.Bold = true;
                 d(range, "Unit Price");
@@ -181,7 +181,7 @@ namespace Takeoff.Reports
                 d(range, "Total Price");
                 w(range);
 
-                foreach (QuantitiesDataSet.MaterialCostSummary2Row summaryRow in gt.MaterialCostSummary2)
+                foreach (QuantitiesDataSet.MaterialCostSummary2Row summaryRow in m_Quantities.MaterialCostSummary2)
                 {
                     rowIndex++;
                     rowText = rowIndex.ToString();

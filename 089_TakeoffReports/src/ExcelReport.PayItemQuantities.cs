@@ -53,7 +53,7 @@ namespace Takeoff.Reports
         {
             string rowNum = itemNumber.ToString();
 
-            if (gt.DesignLengthQuantities.Count > 0)
+            if (m_Quantities.DesignLengthQuantities.Count > 0)
             {
                 // Header row 1 -------------------------------------------------------
                 Range cell = activeSheet.Range[$"B{rowNum}", $"AA{rowNum}"];
@@ -65,7 +65,7 @@ namespace Takeoff.Reports
                 Font font = cell.Font;
                 font.Size = font.Size - 1;
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)gd;
+                cell.Interior.Color = (object)m_PriceHeadingColor;
                 cell.HorizontalAlignment = (object)XlHAlign.xlHAlignCenter;
                 DrawCell(cell, "Pay Item Quantities");
 
@@ -116,24 +116,24 @@ namespace Takeoff.Reports
                 // Turn bold and change interior color
                 cell = activeSheet.Range[$"E{rowNum}", Type.Missing];
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)gc;
+                cell.Interior.Color = (object)m_HeadingColor;
                 DrawCell(cell, "Material");
 
                 cell = activeSheet.Range[$"W{rowNum}", Type.Missing];
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)gc;
+                cell.Interior.Color = (object)m_HeadingColor;
                 DrawCell(cell, "Unit");
 
                 cell = activeSheet.Range[$"X{rowNum}", Type.Missing];
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)gc;
+                cell.Interior.Color = (object)m_HeadingColor;
                 DrawCell(cell, "Unit");
 
                 cell = activeSheet.Range[$"B{itemNumber - 1}", $"AA{rowNum}"];
                 FormatHeaderRange(cell);
 
                 // Data
-                foreach (QuantitiesDataSet.DesignLengthQuantitiesRow item in gt.DesignLengthQuantities)
+                foreach (QuantitiesDataSet.DesignLengthQuantitiesRow item in m_Quantities.DesignLengthQuantities)
                 {
                     itemNumber = itemNumber + 1;
                     rowNum = itemNumber.ToString();
@@ -181,12 +181,12 @@ namespace Takeoff.Reports
                         var materialRange = activeSheet.Range[$"B{rowNum}", $"AA{rowNum}"];
                         var interior = materialRange.Interior;
 
-                        materialRange.Interior.Color = gc;
-                        interior.Color = gc;
+                        materialRange.Interior.Color = m_HeadingColor;
+                        interior.Color = m_HeadingColor;
                     }
                 }
 
-                if (TakeoffReport.GetShowTotals(gt.DesignLengthQuantities))
+                if (TakeoffReport.GetShowTotals(m_Quantities.DesignLengthQuantities))
                 {
                     // Totals header row -------------------------------------------------------
                     itemNumber += 1;
@@ -200,12 +200,12 @@ namespace Takeoff.Reports
                     Font font2 = cell.Font;
                     font2.Size = font2.Size - 1;
                     cell.Font.Bold = true;
-                    cell.Interior.Color = (object)gg;
+                    cell.Interior.Color = (object)m_FillColor;
                     cell.HorizontalAlignment = (object)XlHAlign.xlHAlignCenter;
                     DrawCell(cell, "Cut/Fill Totals");
 
                     // Cut/Fill Data
-                    foreach (QuantitiesDataSet.TotalDesignLengthQuantitiesRow cutFillQuantityItem in gt
+                    foreach (QuantitiesDataSet.TotalDesignLengthQuantitiesRow cutFillQuantityItem in m_Quantities
                         .TotalDesignLengthQuantities)
                     {
                         itemNumber += 1;
@@ -251,8 +251,8 @@ namespace Takeoff.Reports
                             var materialRange = activeSheet.Range[$"B{rowNum}", $"AA{rowNum}"];
                             var interior = materialRange.Interior;
 
-                            materialRange.Interior.Color = gc;
-                            interior.Color = gc;
+                            materialRange.Interior.Color = m_HeadingColor;
+                            interior.Color = m_HeadingColor;
                         }
                     }
                 }

@@ -36,7 +36,7 @@ namespace Takeoff.Reports
 
             int row = 4; string rowStr = row.ToString();
 
-            if (gt.ExistingAreaQuantities.Count > 0)
+            if (m_Quantities.ExistingAreaQuantities.Count > 0)
             {
                 quantities = xlSheet.Range["A" + rowStr];
 
@@ -65,22 +65,22 @@ namespace Takeoff.Reports
                 quantities = xlSheet.Range["B" + rowStr];
 
                 quantities.Font.Bold = true;
-                quantities.Interior.Color = gc;
+                quantities.Interior.Color = m_HeadingColor;
                 d(quantities, "Improvement");
 
                 quantities = xlSheet.Range["G" + rowStr];
 
                 quantities.Font.Bold = true;
-                quantities.Interior.Color = gc;
+                quantities.Interior.Color = m_HeadingColor;
                 d(quantities, "Material");
 
                 quantities = xlSheet.Range["H" + rowStr];
 
                 quantities.Font.Bold = true;
-                quantities.Interior.Color = gc;
+                quantities.Interior.Color = m_HeadingColor;
                 string strThickness = AssemblyContext.GetResourceString("Thickness (ft)", true), thickness = "";
 
-                foreach(QuantitiesDataSet.ExistingAreaQuantitiesRow row1 in gt.ExistingAreaQuantities)
+                foreach(QuantitiesDataSet.ExistingAreaQuantitiesRow row1 in m_Quantities.ExistingAreaQuantities)
                 {
                     thickness = o(row1.DisplayThickness);
                     if(thickness.Length > 0)
@@ -96,13 +96,13 @@ namespace Takeoff.Reports
 
                 quantities = xlSheet.Range["I" + rowStr];
                 quantities.Font.Bold = true;
-                quantities.Interior.Color = gc;
-                h(quantities, string.Format("{0} ({1})", AssemblyContext.GetResourceString("Surface Area", true), gr.VolumeAbbreviation()), null);
+                quantities.Interior.Color = m_HeadingColor;
+                h(quantities, string.Format("{0} ({1})", AssemblyContext.GetResourceString("Surface Area", true), m_Units.VolumeAbbreviation()), null);
 
                 quantities = xlSheet.Range[("A" + (row-1)), ("I" + rowStr)];
                 quantities.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlMedium;
 
-                foreach (QuantitiesDataSet.ExistingAreaQuantitiesRow row1 in gt.ExistingAreaQuantities)
+                foreach (QuantitiesDataSet.ExistingAreaQuantitiesRow row1 in m_Quantities.ExistingAreaQuantities)
                 {
                     row++;
                     rowStr = row.ToString(); 
@@ -161,7 +161,7 @@ namespace Takeoff.Reports
                     if(row1.IsMaterial)
                     {
                         quantities = xlSheet.Range["A" + rowStr, "I" + rowStr];
-                        quantities.Interior.Color = gc;
+                        quantities.Interior.Color = m_HeadingColor;
                     }
                     
                 }
@@ -169,9 +169,9 @@ namespace Takeoff.Reports
                 
             }
 
-            gu.ActiveWindow.SplitRow = 3;
-            gu.ActiveWindow.View = Microsoft.Office.Interop.Excel.XlWindowView.xlNormalView;
-            gu.ActiveWindow.FreezePanes = true;
+            m_Application.ActiveWindow.SplitRow = 3;
+            m_Application.ActiveWindow.View = Microsoft.Office.Interop.Excel.XlWindowView.xlNormalView;
+            m_Application.ActiveWindow.FreezePanes = true;
             xlSheet.Range["A4", "B" + (row + 1)].EntireColumn.IndentLevel = 1;
             xlSheet.Range["G4", "G" + (row + 1)].EntireColumn.IndentLevel = 1;
 

@@ -68,7 +68,7 @@ namespace Takeoff.Reports
         private void HandleDimension(Microsoft.Office.Interop.Excel.Worksheet ws, ref int curRow)
         {
             string cellItem = curRow.ToString();
-            bool flag = 0 < this.gt.DesignLengthWithCrossSectionalAreaQuantities.Count;
+            bool flag = 0 < this.m_Quantities.DesignLengthWithCrossSectionalAreaQuantities.Count;
             if (flag)
             {
                 Range range = ws.Range["A" + cellItem, "J" + cellItem];
@@ -77,7 +77,7 @@ namespace Takeoff.Reports
                 range = ws.Range["A" + cellItem, Type.Missing];
                 range.Font.Size *= 1.1;
                 this.addToCell(range, TakeoffResourceStrings.DimensionalQuantities);
-                foreach (QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesRow designLengthWithCrossSectionalAreaQuantitiesRow in this.gt.DesignLengthWithCrossSectionalAreaQuantities)
+                foreach (QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesRow designLengthWithCrossSectionalAreaQuantitiesRow in this.m_Quantities.DesignLengthWithCrossSectionalAreaQuantities)
                 {
                     curRow++;
                     cellItem = curRow.ToString();
@@ -126,10 +126,10 @@ namespace Takeoff.Reports
                     if (flag4)
                     {
                         range = ws.Range["A" + cellItem, "J" + cellItem];
-                        range.Interior.Color = this.gc;
+                        range.Interior.Color = this.m_HeadingColor;
                     }
                 }
-                bool showTotals = TakeoffReport.GetShowTotals(this.gt.DesignLengthWithCrossSectionalAreaQuantities);
+                bool showTotals = TakeoffReport.GetShowTotals(this.m_Quantities.DesignLengthWithCrossSectionalAreaQuantities);
                 if (showTotals)
                 {
                     curRow++;
@@ -140,10 +140,10 @@ namespace Takeoff.Reports
                     range = ws.Range["A" + cellItem, Type.Missing];
                     range.Font.Size *= 1.1;
                     range.Font.Bold = true;
-                    range.Interior.Color = this.gg;
+                    range.Interior.Color = this.m_FillColor;
                     range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                     this.addToCell(range, TakeoffResourceStrings.Totals);
-                    foreach (QuantitiesDataSet.TotalDesignLengthWithCrossSectionalAreaQuantitiesRow totalDesignLengthWithCrossSectionalAreaQuantitiesRow in this.gt.TotalDesignLengthWithCrossSectionalAreaQuantities)
+                    foreach (QuantitiesDataSet.TotalDesignLengthWithCrossSectionalAreaQuantitiesRow totalDesignLengthWithCrossSectionalAreaQuantitiesRow in this.m_Quantities.TotalDesignLengthWithCrossSectionalAreaQuantities)
                     {
                         curRow++;
                         cellItem = curRow.ToString();
@@ -182,7 +182,7 @@ namespace Takeoff.Reports
                         if (flag8)
                         {
                             range = ws.Range["A" + cellItem, "J" + cellItem];
-                            range.Interior.Color = this.gc;
+                            range.Interior.Color = this.m_HeadingColor;
                         }
                     }
                 }

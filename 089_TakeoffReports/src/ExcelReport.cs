@@ -12,22 +12,22 @@ public partial class ExcelReport
 {
     private double ToDisplayArea(double value)
     {
-        return ((Area)gq.Units.Area).Convert(value, ((IUnit<AreaType, double>)gq.Units.Area).DisplayType);
+        return ((Area)m_Project.Units.Area).Convert(value, ((IUnit<AreaType, double>)m_Project.Units.Area).DisplayType);
     }
 
     private double ToDisplayVolume(double value)
     {
-        return ((Volume)gq.Units.Volume).Convert(value, ((IUnit<VolumeType, double>)gq.Units.Volume).DisplayType);
+        return ((Volume)m_Project.Units.Volume).Convert(value, ((IUnit<VolumeType, double>)m_Project.Units.Volume).DisplayType);
     }
 
     private double ToDisplayLinear(double value)
     {
-        return ((Linear)gq.Units.Linear).Convert(value, ((IUnit<LinearType, double>)gq.Units.Linear).DisplayType);
+        return ((Linear)m_Project.Units.Linear).Convert(value, ((IUnit<LinearType, double>)m_Project.Units.Linear).DisplayType);
     }
 
     private string FormatCoordinate(double value)
     {
-        Coordinate coordinate = (Coordinate)gq.Units.Coordinate;
+        Coordinate coordinate = (Coordinate)m_Project.Units.Coordinate;
         CoordinateFormatProperties coordinateFormatProperties = ((CoordinateFormatProperties)coordinate.Properties).Copy();
         ((FormatProperties)coordinateFormatProperties).AddPrefix = false;
         ((FormatProperties)coordinateFormatProperties).AddSuffix = false;
@@ -45,7 +45,7 @@ public partial class ExcelReport
     private void WriteVolumeRow(Worksheet sheet, string aoiName, long row)
     {
         var text = $"AOIName = '{aoiName.Replace("'", "''")}'";
-        var volumesPerAOIRow = (QuantitiesDataSet.VolumesPerAOIRow)gt.VolumesPerAOI.Select(text)[0];
+        var volumesPerAOIRow = (QuantitiesDataSet.VolumesPerAOIRow)m_Quantities.VolumesPerAOI.Select(text)[0];
         var id = row.ToString();
         var range = sheet.Range["A" + id, Type.Missing];
         this.h(range, aoiName, null);
@@ -69,7 +69,7 @@ public partial class ExcelReport
         }
 
         range = sheet.Range["A" + id, "D" + id];
-        range.Interior.Color = gb;
+        range.Interior.Color = m_VolumeRowColor;
         range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
     }
 
@@ -77,17 +77,17 @@ public partial class ExcelReport
     {
         WriteVolumeRow(sheet, aoiName, row);
         var text = row.ToString();
-        if (!gw && !ha && !gx)
+        if (!m_AoiApplicability && !m_EarthworkStatistics && !m_SurfaceNames)
         {
             return;
         }
 
         var text2 = GetLastColumn();
         var range = sheet.Range["F" + text, text2 + text];
-        range.Interior.Color = gb;
+        range.Interior.Color = m_VolumeRowColor;
         range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
         var text3 = "F";
-        if (gw)
+        if (m_AoiApplicability)
         {
             if (dataSet.AOIs.Rows.Count > 0)
             {
@@ -108,7 +108,7 @@ public partial class ExcelReport
             text3 = "I";
         }
 
-        if (ha)
+        if (m_EarthworkStatistics)
         {
             var text5 = string.Format("[AOIName] = '{0}'",
                 aoiName.Replace("'", "''"));
@@ -127,7 +127,7 @@ public partial class ExcelReport
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.h(range, earthworkStatisticsRow.BankCutFillRatio, gk);
+                this.h(range, earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
@@ -149,7 +149,7 @@ public partial class ExcelReport
             text3 = OffsetColumn(text3, 7);
         }
 
-        if (gx)
+        if (m_SurfaceNames)
         {
             range = sheet.Range[text3 + text, Type.Missing];
             this.h(range, detail1, null);
@@ -176,17 +176,17 @@ public partial class ExcelReport
     private string GetLastColumn()
     {
         var text = "F";
-        if (gw)
+        if (m_AoiApplicability)
         {
             text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 4);
         }
 
-        if (ha)
+        if (m_EarthworkStatistics)
         {
             text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 7);
         }
 
-        if (gx)
+        if (m_SurfaceNames)
         {
             text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 6);
         }
