@@ -146,42 +146,6 @@ namespace Takeoff.Reports
             range.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThin;
         }
 
-        /// <summary>A volume in the project's display unit.</summary>
-        private object q(double value)
-        {
-            return ToDisplayVolume(value);
-        }
-
-        /// <summary>The sheet to write next (the workbook's first sheet, then new ones).</summary>
-        private Worksheet t(Workbook workbook, int sheetNumber)
-        {
-            return GetWorksheet(workbook, sheetNumber);
-        }
-
-        /// <summary>A topsoil volume as a cell shows it.</summary>
-        private object al(double value, TopsoilVolumeKind volumeKind, out bool isText)
-        {
-            return FormatVolume(value, volumeKind, out isText);
-        }
-
-        /// <summary>The topsoil summary in the order the sheet lists it.</summary>
-        private QuantitiesDataSet.TopsoilVolumeSummaryDataTable bc(QuantitiesDataSet.TopsoilVolumeSummaryDataTable table)
-        {
-            return sortTopsoilVolumeSummaryDataTable(table);
-        }
-
-        /// <summary>An AOI's volume row.</summary>
-        private void u(Worksheet sheet, string aoiName, long row)
-        {
-            WriteVolumeRow(sheet, aoiName, row);
-        }
-
-        /// <summary>The earthworks by material: the material table.</summary>
-        private void ae(Worksheet sheet, string title, System.Data.DataTable table)
-        {
-            WriteMaterialTable(sheet, title, table);
-        }
-
         /// <summary>A name the spreadsheet takes for a sheet: at most 31 characters, none of : \ / ? * [ ].</summary>
         private string bx(string name)
         {
@@ -267,18 +231,6 @@ namespace Takeoff.Reports
             i(range, text, 0.0);
         }
 
-        /// <summary>The design lengths in the order the sheet lists them.</summary>
-        private QuantitiesDataSet.DesignLengthQuantitiesDataTable bj(QuantitiesDataSet.DesignLengthQuantitiesDataTable table)
-        {
-            return SortRows(table);
-        }
-
-        /// <summary>The design length totals in the order the sheet lists them.</summary>
-        private QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable bk(QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable table)
-        {
-            return SortRows(table);
-        }
-
         /// <summary>Draws a thin frame around a range (the count sheet's name for w).</summary>
         private void SetBorders(Range range)
         {
@@ -343,7 +295,7 @@ namespace Takeoff.Reports
 
         private int _totalsHeadingColor => m_FillColor;
 
-        private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+        private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => GetWorksheet(workbook, sheetNumber);
 
         private string ToWorksheetName(string name) => bx(name);
 
@@ -383,7 +335,7 @@ namespace Takeoff.Reports
 
         private int AlternateReportHeaderBackgroundColor => m_FillColor;
 
-        private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+        private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => GetWorksheet(workbook, sheetNumber);
 
         private string GetCorrectedWorksheetName(string name) => bx(name);
 

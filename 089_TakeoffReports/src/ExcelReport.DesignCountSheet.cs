@@ -13,7 +13,7 @@ namespace Takeoff.Reports
             {
                 return 0;
             }
-            Worksheet worksheet1 = this.t(workbook, sheetPosition);
+            Worksheet worksheet1 = this.GetWorksheet(workbook, sheetPosition);
             worksheet1.Name = this.bx(AssemblyContext.GetResourceString("FunctionPointAbbreviation", true));
             worksheet1.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 87, 35));
             int num1 = 1;

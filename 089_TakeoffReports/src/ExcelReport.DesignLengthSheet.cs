@@ -21,7 +21,7 @@ namespace Takeoff.Reports
 			{
 				return 0;
 			}
-			_Worksheet worksheet = t(workbook, sheetIndex);
+			_Worksheet worksheet = GetWorksheet(workbook, sheetIndex);
 			worksheet.Name = bx(AssemblyContext.GetResourceString("ConstructionReportsFlat_ReportLayout_DistancesTitle", true));
 			worksheet.Tab.Color = ColorTranslator.ToOle(System.Drawing.Color.FromArgb(0, 217, 241));
 			int row = 1;
@@ -89,7 +89,7 @@ namespace Takeoff.Reports
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			d(range, "ConstructionReportsFlat_ReportLayout_Description");
 			string priceUnitText = null;
-			foreach (QuantitiesDataSet.DesignLengthQuantitiesRow item in bj(m_Quantities.DesignLengthQuantities))
+			foreach (QuantitiesDataSet.DesignLengthQuantitiesRow item in SortRows(m_Quantities.DesignLengthQuantities))
 			{
 				row++;
 				rowText = row.ToString();
@@ -177,7 +177,7 @@ namespace Takeoff.Reports
 				range.Interior.Color = m_FillColor;
 				range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 				d(range, "ConstructionReportsFlat_ReportLayout_TotalsTitle");
-				bk(m_Quantities.TotalDesignLengthQuantities);
+				SortRows(m_Quantities.TotalDesignLengthQuantities);
 				foreach (QuantitiesDataSet.TotalDesignLengthQuantitiesRow totalDesignLengthQuantity in m_Quantities.TotalDesignLengthQuantities)
 				{
 					row++;

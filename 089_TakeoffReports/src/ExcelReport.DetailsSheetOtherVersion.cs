@@ -174,7 +174,7 @@ namespace Takeoff.Reports
 				{
 					if (lastAoi != string.Empty)
 					{
-						u(sheet, lastAoi, row);
+						WriteVolumeRow(sheet, lastAoi, row);
 						row = row + 1;
 						rowText = row.ToString();
 						range = (Range)((_Worksheet)sheet).Range["A" + rowText];
@@ -192,7 +192,7 @@ namespace Takeoff.Reports
 				lastAoi = aoi;
 				row++;
 			}
-			u(sheet, lastAoi, row);
+			WriteVolumeRow(sheet, lastAoi, row);
 			row++;
 			row = aj(sheet, row);
 			rowText = headerRow.ToString();

@@ -97,7 +97,7 @@ namespace Takeoff.Reports
         {
             TakeoffSettings.ProvideObject(this.m_Project);
             isText = false;
-            return this.q(value);
+            return this.ToDisplayVolume(value);
         }
 
         private long WriteTopsoilStripping(Worksheet sheet, long row, string columnStart, string columnEnd)

@@ -35,7 +35,7 @@ namespace Takeoff.Reports
             string strEarthworksLabel = string.Empty;
 
             // Write the data
-            this.ae(xlWorkSheet, strEarthworksLabel, m_Quantities.TopsoilMaterials);
+            this.WriteMaterialTable(xlWorkSheet, strEarthworksLabel, m_Quantities.TopsoilMaterials);
 
             // Store worksheet tab color in a gray color
             xlWorkSheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(52, 52, 52));

@@ -11,7 +11,7 @@ public partial class ExcelReport
     /// </summary>
     private long ap(Worksheet sheet, long row, string nameColumn, string quantityColumn)
     {
-        foreach (QuantitiesDataSet.TopsoilVolumeSummaryRow item in bc(m_Quantities.TopsoilVolumeSummary))
+        foreach (QuantitiesDataSet.TopsoilVolumeSummaryRow item in sortTopsoilVolumeSummaryDataTable(m_Quantities.TopsoilVolumeSummary))
         {
             int color = item.LooseDensity ? m_HaulColor : m_FillColor;
             string rowText = row.ToString();
@@ -36,19 +36,19 @@ public partial class ExcelReport
             cell = sheet.Range[quantityColumn + rowText];
             // Quantity cells skip the column after +1 and go to +4, so columns +2 and +3 keep no
             // fill.
-            h(cell, al(item.Stripped, TopsoilVolumeKind.Stripped, out _), m_VolumeFormat);
+            h(cell, FormatVolume(item.Stripped, TopsoilVolumeKind.Stripped, out _), m_VolumeFormat);
             cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
             cell.Interior.Color = color;
 
             column = char.ConvertFromUtf32(char.ConvertToUtf32(quantityColumn, 0) + 1);
             cell = sheet.Range[column + rowText];
-            h(cell, al(item.Borrowed, TopsoilVolumeKind.Borrowed, out _), m_VolumeFormat);
+            h(cell, FormatVolume(item.Borrowed, TopsoilVolumeKind.Borrowed, out _), m_VolumeFormat);
             cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
             cell.Interior.Color = color;
 
             column = char.ConvertFromUtf32(char.ConvertToUtf32(quantityColumn, 0) + 4);
             cell = sheet.Range[column + rowText];
-            h(cell, al(item.Wasted, TopsoilVolumeKind.Wasted, out _), m_VolumeFormat);
+            h(cell, FormatVolume(item.Wasted, TopsoilVolumeKind.Wasted, out _), m_VolumeFormat);
             cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
             cell.Interior.Color = color;
 
