@@ -53,7 +53,7 @@ namespace Takeoff.Reports
                 int sheet = 1;
                 if (settings.PrintVolumesSection)
                 {
-                    ac(GetWorksheet(workbook, sheet++));
+                    WriteBulkQuantitiesSheet(GetWorksheet(workbook, sheet++));
                     if (settings.EarthworkStatistics && m_Quantities.EarthworkStatistics.Count > 0)
                     {
                         CreateEarthworkStatisticsWorksheet(GetWorksheet(workbook, sheet++));
@@ -78,12 +78,12 @@ namespace Takeoff.Reports
                 {
                     sheet += ExportBidPriceSummary(workbook, sheet);
                     sheet += AddDesignCountSheet(workbook, sheet);
-                    sheet += bi(workbook, sheet);
+                    sheet += WriteDesignLengthSheet(workbook, sheet);
                     sheet += GenerateDesignAreaWorksheet(workbook, sheet);
                     sheet += WorksheetQuantitiesWithUnitPrices(workbook, sheet);
                     if (m_Quantities.ExistingAreaQuantities.Count > 0)
                     {
-                        bv(GetWorksheet(workbook, sheet++));
+                        WriteExistingAreaSheet(GetWorksheet(workbook, sheet++));
                     }
                 }
                 // The detailed style's volumes by AOI and material (its units line reads the part's resources).

@@ -1,6 +1,6 @@
-// 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share (the writers under the names
-// the obfuscated build gave them), written from how the sheet writers use them; below them, the names the other versions'
-// sheet writers give the same fields and writers, joined to them.
+// 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share, written from how the sheet
+// writers use them; below them, the names the other versions' sheet writers give the same fields and writers, joined to
+// them.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -72,13 +72,13 @@ namespace Takeoff.Reports
         private object m_RichnessFormat = "0.00";
 
         /// <summary>Writes a text of the string table, found by its key.</summary>
-        private void d(Range range, string key)
+        private void WriteResourceText(Range range, string key)
         {
             range.Value = AssemblyContext.GetResourceString(key, true);
         }
 
         /// <summary>Writes a value, with its number format when one is given.</summary>
-        private void h(Range range, object value, object format = null)
+        private void WriteValue(Range range, object value, object format = null)
         {
             range.Value = value;
             if (format != null)
@@ -88,57 +88,57 @@ namespace Takeoff.Reports
         }
 
         /// <summary>Writes a text as it is given.</summary>
-        private void c(Range range, string text)
+        private void WritePlainText(Range range, string text)
         {
             range.Value = text;
         }
 
         /// <summary>Writes a volume in the project's display unit.</summary>
-        private void f(Range range, double volume)
+        private void WriteDisplayVolume(Range range, double volume)
         {
-            h(range, ToDisplayVolume(volume), m_VolumeFormat);
+            WriteValue(range, ToDisplayVolume(volume), m_VolumeFormat);
         }
 
         /// <summary>Writes an area in the project's display unit.</summary>
-        private void g(Range range, double area)
+        private void WriteDisplayArea(Range range, double area)
         {
-            h(range, ToDisplayArea(area), m_VolumeFormat);
+            WriteValue(range, ToDisplayArea(area), m_VolumeFormat);
         }
 
         /// <summary>Writes a depth or height in the project's display unit.</summary>
-        private void e(Range range, double length)
+        private void WriteDisplayLength(Range range, double length)
         {
-            h(range, ToDisplayLinear(length), m_VolumeFormat);
+            WriteValue(range, ToDisplayLinear(length), m_VolumeFormat);
         }
 
         /// <summary>Writes a displayed quantity: a number when the text reads as one, else the text.</summary>
-        private void i(Range range, string text, double width)
+        private void WriteDisplayedQuantity(Range range, string text, double width)
         {
             if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out double value))
             {
-                h(range, value, m_VolumeFormat);
+                WriteValue(range, value, m_VolumeFormat);
             }
             else
             {
-                h(range, text);
+                WriteValue(range, text);
             }
         }
 
         /// <summary>Writes a displayed volume, or the volume in the project's display unit when no text is given.</summary>
-        private void j(Range range, string text, double volume)
+        private void WriteDisplayedVolume(Range range, string text, double volume)
         {
             if (text == null)
             {
-                f(range, volume);
+                WriteDisplayVolume(range, volume);
             }
             else
             {
-                i(range, text, 0.0);
+                WriteDisplayedQuantity(range, text, 0.0);
             }
         }
 
         /// <summary>Draws a thin frame around a range.</summary>
-        private void w(Range range)
+        private void DrawThinFrame(Range range)
         {
             range.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
             range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
@@ -147,7 +147,7 @@ namespace Takeoff.Reports
         }
 
         /// <summary>A name the spreadsheet takes for a sheet: at most 31 characters, none of : \ / ? * [ ].</summary>
-        private string bx(string name)
+        private string SafeSheetName(string name)
         {
             foreach (char ch in new[] { ':', '\\', '/', '?', '*', '[', ']' })
             {
@@ -155,16 +155,16 @@ namespace Takeoff.Reports
             }
             return name.Length > 31 ? name.Substring(0, 31) : name;
         }
-            /// <summary>Writes a value, with its number format when one is given (the sheet writers' other name for h).</summary>
+            /// <summary>Writes a value, with its number format when one is given (the sheet writers' other name for WriteValue).</summary>
         private void addToCell(Range range, object value, object format = null)
         {
-            h(range, value, format);
+            WriteValue(range, value, format);
         }
 
         /// <summary>Writes a value into a column at least the given number of characters wide (the stand-in keeps no widths).</summary>
         private void addToColMetric(Range range, object value, int width)
         {
-            h(range, value);
+            WriteValue(range, value);
         }
 
         /// <summary>Centres the text of merged cells.</summary>
@@ -180,14 +180,14 @@ namespace Takeoff.Reports
         }
 
         /// <summary>A displayed quantity as its text reads (blanks around it dropped; empty for none).</summary>
-        private string au(string display)
+        private string TrimDisplay(string display)
         {
             return display?.Trim() ?? string.Empty;
         }
 
         /// <summary>Splits a displayed quantity at its blanks: gives back its number and puts the words after it in order
         /// into the three others (empty where there are fewer).</summary>
-        private string av(string display, out string first, out string second, out string third)
+        private string SplitDisplayedQuantity(string display, out string first, out string second, out string third)
         {
             string[] parts = (display ?? string.Empty).Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
             first = parts.Length > 1 ? parts[1] : string.Empty;
@@ -197,50 +197,50 @@ namespace Takeoff.Reports
         }
 
         /// <summary>The number of a displayed quantity.</summary>
-        private string n(string display)
+        private string QuantityNumber(string display)
         {
-            return av(display, out _, out _, out _);
+            return SplitDisplayedQuantity(display, out _, out _, out _);
         }
 
         /// <summary>The unit of a displayed quantity.</summary>
-        private string o(string display)
+        private string QuantityUnit(string display)
         {
-            av(display, out string unit, out _, out _);
+            SplitDisplayedQuantity(display, out string unit, out _, out _);
             return unit;
         }
 
         /// <summary>Writes a displayed length: a number when the text reads as one, else the text.</summary>
-        private void m(Range range, string text, double width)
+        private void WriteDisplayedLength(Range range, string text, double width)
         {
-            i(range, text, width);
+            WriteDisplayedQuantity(range, text, width);
         }
 
         /// <summary>Writes a displayed quantity of the given kind of unit: a number when the text reads as one, else the text.</summary>
-        private void m(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        private void WriteDisplayedLength(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
         {
-            i(range, text, 0.0);
+            WriteDisplayedQuantity(range, text, 0.0);
         }
 
-        private void i(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        private void WriteDisplayedQuantity(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
         {
-            i(range, text, 0.0);
+            WriteDisplayedQuantity(range, text, 0.0);
         }
 
-        private void j(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        private void WriteDisplayedVolume(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
         {
-            i(range, text, 0.0);
+            WriteDisplayedQuantity(range, text, 0.0);
         }
 
-        /// <summary>Draws a thin frame around a range (the count sheet's name for w).</summary>
+        /// <summary>Draws a thin frame around a range (the count sheet's name for DrawThinFrame).</summary>
         private void SetBorders(Range range)
         {
-            w(range);
+            DrawThinFrame(range);
         }
 
-        /// <summary>Writes a value, with its number format when one is given (the count sheet's name for h).</summary>
+        /// <summary>Writes a value, with its number format when one is given (the count sheet's name for WriteValue).</summary>
         private void SetCell(Range range, object value, object format = null)
         {
-            h(range, value, format);
+            WriteValue(range, value, format);
         }
 
         /// <summary>A row's sort key (the count sheet's name for the table sorting's key).</summary>
@@ -253,28 +253,28 @@ namespace Takeoff.Reports
         }
 
         // The design areas sheet's names for the cell writers (ExcelReport.DesignAreasTable.cs).
-        private void putText(Range range, string key) => d(range, key);
+        private void putText(Range range, string key) => WriteResourceText(range, key);
 
-        private void drawBorders(Range range) => w(range);
+        private void drawBorders(Range range) => DrawThinFrame(range);
 
-        private void formatCell(Range range, string text) => c(range, text);
+        private void formatCell(Range range, string text) => WritePlainText(range, text);
 
-        private void formatCell2(Range range, string text, int decimals) => i(range, text, decimals);
+        private void formatCell2(Range range, string text, int decimals) => WriteDisplayedQuantity(range, text, decimals);
 
-        private void formatCell3(Range range, string text, int decimals) => i(range, text, decimals);
+        private void formatCell3(Range range, string text, int decimals) => WriteDisplayedQuantity(range, text, decimals);
 
-        private string fmtArea(string display) => au(display);
+        private string fmtArea(string display) => TrimDisplay(display);
 
         // The pay item sheet's names for the cell writers and the sort key (ExcelReport.PayItemQuantities.cs).
-        private void FormatHeaderRange(Range range) => w(range);
+        private void FormatHeaderRange(Range range) => DrawThinFrame(range);
 
-        private void DrawCell(Range range, string key) => d(range, key);
+        private void DrawCell(Range range, string key) => WriteResourceText(range, key);
 
-        private void SetCellValue(Range range, object value, object format = null) => h(range, value, format);
+        private void SetCellValue(Range range, object value, object format = null) => WriteValue(range, value, format);
 
-        private string DisplayLengthWithUnitLabel(string display) => au(display);
+        private string DisplayLengthWithUnitLabel(string display) => TrimDisplay(display);
 
-        private void DrawDisplayLength(Range range, string text, int width) => i(range, text, width);
+        private void DrawDisplayLength(Range range, string text, int width) => WriteDisplayedQuantity(range, text, width);
 
         private int CompareSortEntries(SortEntry first, SortEntry second) => compareLabels(first, second);
 
@@ -297,22 +297,22 @@ namespace Takeoff.Reports
 
         private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => GetWorksheet(workbook, sheetNumber);
 
-        private string ToWorksheetName(string name) => bx(name);
+        private string ToWorksheetName(string name) => SafeSheetName(name);
 
-        private void FormatCell(Range range, string key) => d(range, key);
+        private void FormatCell(Range range, string key) => WriteResourceText(range, key);
 
-        private void FormatTotalsRow(Range range) => w(range);
+        private void FormatTotalsRow(Range range) => DrawThinFrame(range);
 
-        private string GetLengthUnitName(string display) => au(display);
+        private string GetLengthUnitName(string display) => TrimDisplay(display);
 
-        private string GetValueInDifferentUnits(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+        private string GetValueInDifferentUnits(string display, out string first, out string second, out string third) => SplitDisplayedQuantity(display, out first, out second, out third);
 
         /// <summary>Writes a displayed quantity as the given type when its text reads as a number, else the text.</summary>
-        private void SetLengthCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+        private void SetLengthCell(Range range, string text, Type valueType) => WriteDisplayedQuantity(range, text, 0.0);
 
-        private void SetAreaCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+        private void SetAreaCell(Range range, string text, Type valueType) => WriteDisplayedQuantity(range, text, 0.0);
 
-        private void SetVolumeCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+        private void SetVolumeCell(Range range, string text, Type valueType) => WriteDisplayedQuantity(range, text, 0.0);
 
         private QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable GetFilteredDesignLengthWithCrossSectionalAreaQuantities(QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable table)
             => SortDesignLengthWithCrossSectionalArea(table);
@@ -337,15 +337,15 @@ namespace Takeoff.Reports
 
         private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => GetWorksheet(workbook, sheetNumber);
 
-        private string GetCorrectedWorksheetName(string name) => bx(name);
+        private string GetCorrectedWorksheetName(string name) => SafeSheetName(name);
 
-        private string GetThicknessUnit(string display) => o(display);
+        private string GetThicknessUnit(string display) => QuantityUnit(display);
 
-        private string FormatThickness(string display) => n(display);
+        private string FormatThickness(string display) => QuantityNumber(display);
 
-        private string FormatArea(string display) => au(display);
+        private string FormatArea(string display) => TrimDisplay(display);
 
-        private string SplitQuantity(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+        private string SplitQuantity(string display, out string first, out string second, out string third) => SplitDisplayedQuantity(display, out first, out second, out third);
 
         private QuantitiesDataSet.DesignAreaQuantitiesDataTable OrderedDesignAreaQuantities(QuantitiesDataSet.DesignAreaQuantitiesDataTable table)
             => sortDesignAreaQuantitiesDataTable(table);
@@ -353,24 +353,24 @@ namespace Takeoff.Reports
         private QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable OrderedTotalDesignAreaQuantities(QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable table)
             => sortDesignAreaTotalQuantitiesDataTable(table);
 
-        private void Write(Range range, object value, object format) => h(range, value, format);
+        private void Write(Range range, object value, object format) => WriteValue(range, value, format);
 
-        private void WriteResource(Range range, string key) => d(range, key);
+        private void WriteResource(Range range, string key) => WriteResourceText(range, key);
 
-        private void WriteUnit(Range range, string text, object format) => h(range, text, format);
+        private void WriteUnit(Range range, string text, object format) => WriteValue(range, text, format);
 
-        private void WriteThickness(Range range, string text) => c(range, text);
+        private void WriteThickness(Range range, string text) => WritePlainText(range, text);
 
         /// <summary>Writes a displayed area or volume in the given number format: a number when the text reads as one, else the text.</summary>
         private void WriteArea(Range range, string text, object format)
         {
             if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out double value))
             {
-                h(range, value, format);
+                WriteValue(range, value, format);
             }
             else
             {
-                h(range, text);
+                WriteValue(range, text);
             }
         }
 
@@ -416,13 +416,13 @@ namespace Takeoff.Reports
 
         private int _fillFontColor => m_FillFontColor;
 
-        private string ValidSheetName(string name) => bx(name);
+        private string ValidSheetName(string name) => SafeSheetName(name);
 
-        private void WriteHeader(Range range, string key) => d(range, key);
+        private void WriteHeader(Range range, string key) => WriteResourceText(range, key);
 
-        private void WriteText(Range range, object value, object format) => h(range, value, format);
+        private void WriteText(Range range, object value, object format) => WriteValue(range, value, format);
 
-        private void WriteNumber(Range range, double volume) => f(range, volume);
+        private void WriteNumber(Range range, double volume) => WriteDisplayVolume(range, volume);
 
         private string LastHeaderColumn() => GetLastColumn();
 
@@ -453,11 +453,11 @@ namespace Takeoff.Reports
 
         private int peach = ColorTranslator.ToOle(Color.PeachPuff);
 
-        private string ToSheetName(string name) => bx(name);
+        private string ToSheetName(string name) => SafeSheetName(name);
 
-        private void DrawCellBorders(Range range) => w(range);
+        private void DrawCellBorders(Range range) => DrawThinFrame(range);
 
-        private void SetCellText(Range range, object value, object format) => h(range, value, format);
+        private void SetCellText(Range range, object value, object format) => WriteValue(range, value, format);
 
         private long WriteTopsoilTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
             => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
@@ -468,7 +468,7 @@ namespace Takeoff.Reports
 
         private long WriteThirdSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
 
-        private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+        private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => WriteTopsoilSummaryRows(sheet, row, nameColumn, quantityColumn);
 
         // The weather-days sheet's names for the fields, colours and writers (ExcelReport.WeatherDaysSheet.cs): another form of the topsoil
         // sheet over the same table writers.
@@ -491,11 +491,11 @@ namespace Takeoff.Reports
 
         private int VolumeHeaderColor => m_HaulColor;
 
-        private string GetValidWorksheetName(string name) => bx(name);
+        private string GetValidWorksheetName(string name) => SafeSheetName(name);
 
-        private void SetResourceTextToRange(Range range, string key) => d(range, key);
+        private void SetResourceTextToRange(Range range, string key) => WriteResourceText(range, key);
 
-        private void SetCurrentValueTextToRange(Range range, string text) => c(range, text);
+        private void SetCurrentValueTextToRange(Range range, string text) => WritePlainText(range, text);
 
         /// <summary>Draws a thick frame around a range.</summary>
         private void SetToBordersOutlineThick(Range range)
@@ -515,14 +515,14 @@ namespace Takeoff.Reports
 
         private long InsertTopsoilExcessVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
 
-        private long InsertTakeoffDetailedInputTable(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+        private long InsertTakeoffDetailedInputTable(Worksheet sheet, long row, string nameColumn, string quantityColumn) => WriteTopsoilSummaryRows(sheet, row, nameColumn, quantityColumn);
 
         private void InsertFootnoteRow(Worksheet sheet, long row, char column) => AddColorLegend(sheet, row, column);
 
         // The bid items sheet's names for the writers (ExcelReport.BidPriceSummarySheet.cs).
-        private string GetReportBookWorksheetsLabel(string name) => bx(name);
+        private string GetReportBookWorksheetsLabel(string name) => SafeSheetName(name);
 
-        private string FormattedValue(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+        private string FormattedValue(string display, out string first, out string second, out string third) => SplitDisplayedQuantity(display, out first, out second, out third);
 
         /// <summary>The number format of a quantity cell.</summary>
         private object DataCell() => m_VolumeFormat;

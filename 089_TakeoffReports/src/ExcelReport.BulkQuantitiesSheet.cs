@@ -7,9 +7,9 @@ namespace Takeoff.Reports
 {
   public partial class ExcelReport
   {
-    private void ac(Microsoft.Office.Interop.Excel.Worksheet worksheet)
+    private void WriteBulkQuantitiesSheet(Microsoft.Office.Interop.Excel.Worksheet worksheet)
     {
-      worksheet.Name = bx(AssemblyContext.GetResourceString("SHEET_NAME_BULK_Q", true));
+      worksheet.Name = SafeSheetName(AssemblyContext.GetResourceString("SHEET_NAME_BULK_Q", true));
       worksheet.Tab.Color = (object) ColorTranslator.ToOle(Color.FromArgb(0, 0, 192));
       int num = 1;
       string str = num.ToString();
@@ -20,28 +20,28 @@ namespace Takeoff.Reports
       range.HorizontalAlignment = (object) Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
       range.Font.Bold = (object) true;
       range.Font.Size += 2;
-      this.d(range, "SHEET_NAME_BULK_Q");
+      this.WriteResourceText(range, "SHEET_NAME_BULK_Q");
       ++num;
       str = num.ToString();
       QuantitiesDataSet.StatisticsRow statisticsRow = this.m_Quantities.Statistics[0];
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("B" + str), Type.Missing);
-      this.f(range, Math.Abs(statisticsRow.BankExcess));
+      this.WriteDisplayVolume(range, Math.Abs(statisticsRow.BankExcess));
       range.Interior.Color = (object) this.m_FillColor;
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("A" + str), Type.Missing);
       range.Interior.Color = (object) this.m_FillColor;
       if (statisticsRow.BankExcess < 0.0)
-        this.d(range, "BTN_SUB");
+        this.WriteResourceText(range, "BTN_SUB");
       else
-        this.d(range, "BTN_FILL");
+        this.WriteResourceText(range, "BTN_FILL");
       if (statisticsRow.BankBorrowPit < 0.0)
       {
         ++num;
         str = num.ToString();
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("A" + str), Type.Missing);
         range.Interior.Color = (object) this.m_CutColor;
-        this.d(range, "BORROW_PIT");
+        this.WriteResourceText(range, "BORROW_PIT");
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("B" + str), Type.Missing);
-        this.f(range, Math.Abs(statisticsRow.BankBorrowPit));
+        this.WriteDisplayVolume(range, Math.Abs(statisticsRow.BankBorrowPit));
         range.Interior.Color = (object) this.m_CutColor;
       }
       ++num;
@@ -49,24 +49,24 @@ namespace Takeoff.Reports
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("B" + str), Type.Missing);
       if (statisticsRow.IsDash)
       {
-        this.d(range, "NONE");
+        this.WriteResourceText(range, "NONE");
       }
       else
       {
-        this.f(range, Math.Abs(statisticsRow.LooseWaste));
+        this.WriteDisplayVolume(range, Math.Abs(statisticsRow.LooseWaste));
         range.Interior.Color = (object) this.m_HaulColor;
       }
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("A" + str), Type.Missing);
       range.Interior.Color = (object) this.m_HaulColor;
       if (statisticsRow.LooseWaste < 0.0)
-        this.d(range, "FILL");
+        this.WriteResourceText(range, "FILL");
       else
-        this.d(range, "EXCESS");
+        this.WriteResourceText(range, "EXCESS");
       worksheet.Columns.AutoFit();
       worksheet.Columns.WrapText = (object) true;
     }
 
-    private void ad(Microsoft.Office.Interop.Excel.Worksheet worksheet, string title, DataTable table)
+    private void WriteEarthenMaterialsTable(Microsoft.Office.Interop.Excel.Worksheet worksheet, string title, DataTable table)
     {
       Microsoft.Office.Interop.Excel.Range range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "B1", (object) "E1");
       range.Merge(Type.Missing);
@@ -75,7 +75,7 @@ namespace Takeoff.Reports
       range.HorizontalAlignment = (object) Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
       range.Font.Bold = (object) true;
       range.Font.Size += 2;
-      this.h(range, title, (object) null);
+      this.WriteValue(range, title, (object) null);
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "B2", (object) "D2");
       range.Merge(Type.Missing);
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "B2", Type.Missing);
@@ -83,36 +83,36 @@ namespace Takeoff.Reports
       range.Font.Bold = (object) true;
       range.Interior.Color = (object) this.m_HeadingColor;
       range.HorizontalAlignment = (object) Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-      this.d(range, "SHEET_LBL_SUBTITLE");
+      this.WriteResourceText(range, "SHEET_LBL_SUBTITLE");
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "A3", Type.Missing);
       range.Font.Bold = (object) true;
-      this.d(range, "SHEET_LBL_MATERIAL");
+      this.WriteResourceText(range, "SHEET_LBL_MATERIAL");
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "B3", Type.Missing);
       range.Font.Bold = (object) true;
-      this.d(range, "SHEET_LBL_VOLUME");
+      this.WriteResourceText(range, "SHEET_LBL_VOLUME");
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "C3", Type.Missing);
       range.Font.Bold = (object) true;
-      this.d(range, "SHEET_LBL_TONNES");
+      this.WriteResourceText(range, "SHEET_LBL_TONNES");
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "D3", Type.Missing);
       range.Font.Bold = (object) true;
-      this.d(range, "SHEET_LBL_PERIMTR");
+      this.WriteResourceText(range, "SHEET_LBL_PERIMTR");
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "E3", Type.Missing);
       range.Font.Bold = (object) true;
-      this.d(range, "SHEET_LBL_WEIGHT");
+      this.WriteResourceText(range, "SHEET_LBL_WEIGHT");
       int num = 7;
       foreach (DataRow dataRow in table.Rows)
       {
         string str = num.ToString();
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("A" + str), Type.Missing);
-        this.h(range, dataRow[4], (object) null);
+        this.WriteValue(range, dataRow[4], (object) null);
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("B" + str), Type.Missing);
-        this.h(range, dataRow[3], (object) null);
+        this.WriteValue(range, dataRow[3], (object) null);
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("C" + str), Type.Missing);
-        this.h(range, dataRow[5], (object) null);
+        this.WriteValue(range, dataRow[5], (object) null);
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("D" + str), Type.Missing);
-        this.h(range, dataRow[1], (object) null);
+        this.WriteValue(range, dataRow[1], (object) null);
         range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) ("E" + str), Type.Missing);
-        this.h(range, dataRow[2], (object) null);
+        this.WriteValue(range, dataRow[2], (object) null);
         ++num;
       }
       range = (Microsoft.Office.Interop.Excel.Range) worksheet.get_Range((object) "A3", (object) "E3");

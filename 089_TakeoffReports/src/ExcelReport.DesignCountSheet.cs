@@ -14,7 +14,7 @@ namespace Takeoff.Reports
                 return 0;
             }
             Worksheet worksheet1 = this.GetWorksheet(workbook, sheetPosition);
-            worksheet1.Name = this.bx(AssemblyContext.GetResourceString("FunctionPointAbbreviation", true));
+            worksheet1.Name = this.SafeSheetName(AssemblyContext.GetResourceString("FunctionPointAbbreviation", true));
             worksheet1.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 87, 35));
             int num1 = 1;
             string str = num1.ToString();
@@ -28,34 +28,34 @@ namespace Takeoff.Reports
                 font.Size = font.Size + 1;
                 cell.Font.Bold = true;
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-                this.d(cell, "Header");
+                this.WriteResourceText(cell, "Header");
                 num1 = checked(num1 + 1);
 
                 str = num1.ToString();
                 cell = worksheet1.Range["B" + str, Type.Missing];
                 cell.Font.Bold = true;
-                this.d(cell, "OnEntireSite");
+                this.WriteResourceText(cell, "OnEntireSite");
                 cell = worksheet1.Range["A" + str, Type.Missing];
                 cell.Font.Bold = true;
-                this.d(cell, "AOI");
+                this.WriteResourceText(cell, "AOI");
                 cell = worksheet1.Range["C" + str, Type.Missing];
                 cell.Font.Bold = true;
-                this.d(cell, "CountOfFeature");
+                this.WriteResourceText(cell, "CountOfFeature");
                 cell = worksheet1.Range["D" + str, Type.Missing];
                 cell.Font.Bold = true;
-                this.d(cell, "Feature");
+                this.WriteResourceText(cell, "Feature");
                 cell = worksheet1.Range["E" + str, Type.Missing];
                 cell.Font.Bold = true;
                 cell.IndentLevel = 1;
-                this.d(cell, "Count");
+                this.WriteResourceText(cell, "Count");
                 cell = worksheet1.Range["F" + str, Type.Missing];
                 cell.IndentLevel = 1;
                 cell.Font.Bold = true;
-                this.h(cell, AssemblyContext.GetResourceString("TakeoffReportName", true) + " - " + AssemblyContext.GetResourceString("DesignCount", true) + " - ", null);
+                this.WriteValue(cell, AssemblyContext.GetResourceString("TakeoffReportName", true) + " - " + AssemblyContext.GetResourceString("DesignCount", true) + " - ", null);
                 cell = worksheet1.Range["G" + str, Type.Missing];
                 cell.Font.Bold = true;
                 cell.IndentLevel = 1;
-                this.d(cell, "Total");
+                this.WriteResourceText(cell, "Total");
                 cell = worksheet1.Range["B" + str, "G" + str];
                 cell.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
 
@@ -70,22 +70,22 @@ namespace Takeoff.Reports
                         num1 = checked(num1 + 1);
                         str = num1.ToString();
                         cell = worksheet1.Range["B" + str, Type.Missing];
-                        this.h(cell, current.UserCategory, null);
+                        this.WriteValue(cell, current.UserCategory, null);
                         cell = worksheet1.Range["A" + str, Type.Missing];
-                        this.h(cell, current.AOI, null);
+                        this.WriteValue(cell, current.AOI, null);
                         cell = worksheet1.Range["C" + str, Type.Missing];
-                        this.h(cell, current.Improvement, null);
+                        this.WriteValue(cell, current.Improvement, null);
                         cell = worksheet1.Range["D" + str, Type.Missing];
-                        this.h(cell, current.LayerCategory, null);
+                        this.WriteValue(cell, current.LayerCategory, null);
                         cell = worksheet1.Range["E" + str, Type.Missing];
-                        this.h(cell, (object)current.Count, null);
+                        this.WriteValue(cell, (object)current.Count, null);
                         cell = worksheet1.Range["F" + str, Type.Missing];
                         cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                         double num7 = current.UnitPrice;
-                        this.h(cell, num7.ToString("C"), null);
+                        this.WriteValue(cell, num7.ToString("C"), null);
                         cell = worksheet1.Range["G" + str, Type.Missing];
                         num7 = current.Price;
-                        this.h(cell, num7.ToString("C"), null);
+                        this.WriteValue(cell, num7.ToString("C"), null);
                     }
                 }
                 if (TakeoffReport.GetShowTotals(this.m_Quantities.DesignCountQuantities))
@@ -94,14 +94,14 @@ namespace Takeoff.Reports
                     str = num1.ToString();
                     cell = worksheet1.Range["B" + str, "G" + str];
                     cell.Merge(Type.Missing);
-                    this.w(cell);
+                    this.DrawThinFrame(cell);
                     cell = worksheet1.Range["B" + str, Type.Missing];
                     font = cell.Font;
                     font.Size = font.Size + 1;
                     cell.Font.Bold = true;
                     cell.Interior.Color = this.m_FillColor;
                     cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-                    this.d(cell, "DesignCount");
+                    this.WriteResourceText(cell, "DesignCount");
                     QuantitiesDataSet.TotalDesignCountQuantitiesDataTable quantitiesDataTable1 = new QuantitiesDataSet.TotalDesignCountQuantitiesDataTable();
                     this.m_Quantities.TotalDesignCountQuantities.DefaultView.Sort = "UserCategory ASC";
                     quantitiesDataTable1.Load(this.m_Quantities.TotalDesignCountQuantities.DefaultView.ToTable().CreateDataReader());
@@ -113,20 +113,20 @@ namespace Takeoff.Reports
                             num1 = checked(num1 + 1);
                             str = num1.ToString();
                             cell = worksheet1.Range["B" + str, Type.Missing];
-                            this.h(cell, current1.UserCategory, null);
+                            this.WriteValue(cell, current1.UserCategory, null);
                             cell = worksheet1.Range["C" + str, Type.Missing];
-                            this.h(cell, current1.Improvement, null);
+                            this.WriteValue(cell, current1.Improvement, null);
                             cell = worksheet1.Range["D" + str, Type.Missing];
-                            this.h(cell, current1.LayerCategory, null);
+                            this.WriteValue(cell, current1.LayerCategory, null);
                             cell = worksheet1.Range["E" + str, Type.Missing];
-                            this.h(cell, (object)current1.Count, null);
+                            this.WriteValue(cell, (object)current1.Count, null);
                             cell = worksheet1.Range["F" + str, Type.Missing];
                             cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                             double num7 = current1.UnitPrice;
-                            this.h(cell, num7.ToString("C"), null);
+                            this.WriteValue(cell, num7.ToString("C"), null);
                             cell = worksheet1.Range["G" + str, Type.Missing];
                             num7 = current1.Price;
-                            this.h(cell, num7.ToString("C"), null);
+                            this.WriteValue(cell, num7.ToString("C"), null);
                         }
                     }
                 }

@@ -15,14 +15,14 @@ namespace Takeoff.Reports
 {
 	public partial class ExcelReport
 	{
-		private int bi(Microsoft.Office.Interop.Excel.Workbook workbook, int sheetIndex)
+		private int WriteDesignLengthSheet(Microsoft.Office.Interop.Excel.Workbook workbook, int sheetIndex)
 		{
 			if (m_Quantities.DesignLengthQuantities.Count <= 0)
 			{
 				return 0;
 			}
 			_Worksheet worksheet = GetWorksheet(workbook, sheetIndex);
-			worksheet.Name = bx(AssemblyContext.GetResourceString("ConstructionReportsFlat_ReportLayout_DistancesTitle", true));
+			worksheet.Name = SafeSheetName(AssemblyContext.GetResourceString("ConstructionReportsFlat_ReportLayout_DistancesTitle", true));
 			worksheet.Tab.Color = ColorTranslator.ToOle(System.Drawing.Color.FromArgb(0, 217, 241));
 			int row = 1;
 			string rowText = row.ToString();
@@ -34,37 +34,37 @@ namespace Takeoff.Reports
 			font.Size += 1;
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-			d(range, "ConstructionReportsFlat_ReportLayout_Title");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_Title");
 			row++;
 			rowText = row.ToString();
 			range = worksheet.Range["A" + rowText];
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_MaterialCategory");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_MaterialCategory");
 			range = worksheet.Range["B" + rowText];
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_AreaOfInterest");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_AreaOfInterest");
 			range = worksheet.Range["C" + rowText];
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_MaterialOrImprovement");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_MaterialOrImprovement");
 			range = worksheet.Range["D" + rowText];
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_LayerCategory");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_LayerCategory");
 			range = worksheet.Range["E" + rowText];
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_Length");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_Length");
 			range = worksheet.Range["G" + rowText];
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_SlopeLength");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_SlopeLength");
 			range = worksheet.Range["K" + rowText];
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_UnitPrice");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_UnitPrice");
 			range = worksheet.Range["O" + rowText];
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			range.Font.Bold = true;
-			d(range, "ConstructionReportsFlat_ReportLayout_Price");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_Price");
 			range = worksheet.Range["A" + rowText, "O" + rowText];
 			range.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
 			row++;
@@ -72,43 +72,43 @@ namespace Takeoff.Reports
 			range = worksheet.Range["C" + rowText];
 			range.Font.Bold = true;
 			range.Interior.Color = m_HeadingColor;
-			d(range, "ConstructionReportsFlat_ReportLayout_Date");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_Date");
 			range = worksheet.Range["I" + rowText];
 			range.Font.Bold = true;
 			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-			d(range, "ConstructionReportsFlat_ReportLayout_Person");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_Person");
 			range = worksheet.Range["K" + rowText];
 			range.Font.Bold = true;
 			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-			d(range, "ConstructionReportsFlat_ReportLayout_Project");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_Project");
 			range = worksheet.Range["O" + rowText];
 			range.Font.Bold = true;
 			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-			d(range, "ConstructionReportsFlat_ReportLayout_Description");
+			WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_Description");
 			string priceUnitText = null;
 			foreach (QuantitiesDataSet.DesignLengthQuantitiesRow item in SortRows(m_Quantities.DesignLengthQuantities))
 			{
 				row++;
 				rowText = row.ToString();
 				range = worksheet.Range["A" + rowText];
-				h(range, item.UserCategory, null);
+				WriteValue(range, item.UserCategory, null);
 				range = worksheet.Range["B" + rowText];
-				h(range, item.AOI, null);
+				WriteValue(range, item.AOI, null);
 				range = worksheet.Range["C" + rowText];
 				if (item.IsMaterial)
 				{
-					h(range, item.Material, null);
+					WriteValue(range, item.Material, null);
 				}
 				else
 				{
-					h(range, item.Improvement, null);
+					WriteValue(range, item.Improvement, null);
 				}
 				range = worksheet.Range["D" + rowText];
-				h(range, item.LayerCategory, null);
-				string length = au(item.DisplayLength);
+				WriteValue(range, item.LayerCategory, null);
+				string length = TrimDisplay(item.DisplayLength);
 				string slopeLength = "";
 				string lengthUnit = "";
 				string slopeLengthUnit = "";
@@ -116,44 +116,44 @@ namespace Takeoff.Reports
 				string unitOfMeasurement;
 				if (item.SlopeLengthFlag)
 				{
-					slopeLength = av(length, out slopeLengthUnit, out localizedLength, out unitOfMeasurement);
+					slopeLength = SplitDisplayedQuantity(length, out slopeLengthUnit, out localizedLength, out unitOfMeasurement);
 					length = "";
 				}
 				else
 				{
-					length = av(length, out lengthUnit, out localizedLength, out unitOfMeasurement);
+					length = SplitDisplayedQuantity(length, out lengthUnit, out localizedLength, out unitOfMeasurement);
 				}
 				if (!item.IsMaterial)
 				{
 					range = worksheet.Range["E" + rowText];
-					m(range, length, 7.0);
+					WriteDisplayedLength(range, length, 7.0);
 					range = worksheet.Range["F" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-					h(range, lengthUnit, null);
+					WriteValue(range, lengthUnit, null);
 					range = worksheet.Range["G" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-					m(range, slopeLength, 7.0);
+					WriteDisplayedLength(range, slopeLength, 7.0);
 					range = worksheet.Range["H" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-					h(range, slopeLengthUnit, null);
+					WriteValue(range, slopeLengthUnit, null);
 				}
 				range = worksheet.Range["I" + rowText];
-				string unitPrice = av(item.UnitPrice, out priceUnitText, out localizedLength, out unitOfMeasurement);
+				string unitPrice = SplitDisplayedQuantity(item.UnitPrice, out priceUnitText, out localizedLength, out unitOfMeasurement);
 				range.WrapText = false;
-				h(range, unitOfMeasurement, null);
+				WriteValue(range, unitOfMeasurement, null);
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-				h(range, localizedLength, null);
+				WriteValue(range, localizedLength, null);
 				range = worksheet.Range["J" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 				priceUnitText = priceUnitText + "" + localizedLength + "" + unitOfMeasurement;
 				range = worksheet.Range["K" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-				h(range, unitPrice, null);
+				WriteValue(range, unitPrice, null);
 				range = worksheet.Range["L" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-				h(range, priceUnitText, null);
+				WriteValue(range, priceUnitText, null);
 				range = worksheet.Range["O" + rowText];
-				h(range, item.Price.ToString("C"), null);
+				WriteValue(range, item.Price.ToString("C"), null);
 				if (item.IsMaterial)
 				{
 					range = worksheet.Range["A" + rowText, "O" + rowText];
@@ -169,33 +169,33 @@ namespace Takeoff.Reports
 				rowText = row.ToString();
 				range = worksheet.Range["A" + rowText, "O" + rowText];
 				range.Merge();
-				w(range);
+				DrawThinFrame(range);
 				range = worksheet.Range["A" + rowText];
 				Microsoft.Office.Interop.Excel.Font totalsFont = range.Font;
 				totalsFont.Size += 1;
 				range.Font.Bold = true;
 				range.Interior.Color = m_FillColor;
 				range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-				d(range, "ConstructionReportsFlat_ReportLayout_TotalsTitle");
+				WriteResourceText(range, "ConstructionReportsFlat_ReportLayout_TotalsTitle");
 				SortRows(m_Quantities.TotalDesignLengthQuantities);
 				foreach (QuantitiesDataSet.TotalDesignLengthQuantitiesRow totalDesignLengthQuantity in m_Quantities.TotalDesignLengthQuantities)
 				{
 					row++;
 					rowText = row.ToString();
 					range = worksheet.Range["A" + rowText];
-					h(range, totalDesignLengthQuantity.UserCategory, null);
+					WriteValue(range, totalDesignLengthQuantity.UserCategory, null);
 					range = worksheet.Range["C" + rowText];
 					if (totalDesignLengthQuantity.IsMaterial)
 					{
-						h(range, totalDesignLengthQuantity.Material, null);
+						WriteValue(range, totalDesignLengthQuantity.Material, null);
 					}
 					else
 					{
-						h(range, totalDesignLengthQuantity.Improvement, null);
+						WriteValue(range, totalDesignLengthQuantity.Improvement, null);
 					}
 					range = worksheet.Range["D" + rowText];
-					h(range, totalDesignLengthQuantity.LayerCategory, null);
-					string length = au(totalDesignLengthQuantity.DisplayLength);
+					WriteValue(range, totalDesignLengthQuantity.LayerCategory, null);
+					string length = TrimDisplay(totalDesignLengthQuantity.DisplayLength);
 					string slopeLength = "";
 					string lengthUnit = "";
 					string slopeLengthUnit = "";
@@ -203,44 +203,44 @@ namespace Takeoff.Reports
 					string unitOfMeasurement;
 					if (totalDesignLengthQuantity.SlopeLengthFlag)
 					{
-						slopeLength = av(length, out slopeLengthUnit, out localized, out unitOfMeasurement);
+						slopeLength = SplitDisplayedQuantity(length, out slopeLengthUnit, out localized, out unitOfMeasurement);
 						length = "";
 					}
 					else
 					{
-						length = av(length, out lengthUnit, out localized, out unitOfMeasurement);
+						length = SplitDisplayedQuantity(length, out lengthUnit, out localized, out unitOfMeasurement);
 					}
 					if (!totalDesignLengthQuantity.IsMaterial)
 					{
 						range = worksheet.Range["E" + rowText];
-						m(range, length, 7.0);
+						WriteDisplayedLength(range, length, 7.0);
 						range = worksheet.Range["F" + rowText];
 						range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-						h(range, lengthUnit, null);
+						WriteValue(range, lengthUnit, null);
 						range = worksheet.Range["G" + rowText];
 						range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-						m(range, slopeLength, 7.0);
+						WriteDisplayedLength(range, slopeLength, 7.0);
 						range = worksheet.Range["H" + rowText];
 						range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-						h(range, slopeLengthUnit, null);
+						WriteValue(range, slopeLengthUnit, null);
 					}
 					range = worksheet.Range["I" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-					h(range, localized, null);
+					WriteValue(range, localized, null);
 					range = worksheet.Range["J" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 					range.WrapText = false;
-					h(range, unitOfMeasurement, null);
-					string str = av(totalDesignLengthQuantity.UnitPrice, out string totalPriceUnitText, out localized, out unitOfMeasurement);
+					WriteValue(range, unitOfMeasurement, null);
+					string str = SplitDisplayedQuantity(totalDesignLengthQuantity.UnitPrice, out string totalPriceUnitText, out localized, out unitOfMeasurement);
 					totalPriceUnitText = totalPriceUnitText + "" + localized + "" + unitOfMeasurement;
 					range = worksheet.Range["K" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-					h(range, str, null);
+					WriteValue(range, str, null);
 					range = worksheet.Range["L" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-					h(range, totalPriceUnitText, null);
+					WriteValue(range, totalPriceUnitText, null);
 					range = worksheet.Range["O" + rowText];
-					h(range, totalDesignLengthQuantity.Price.ToString("C"), null);
+					WriteValue(range, totalDesignLengthQuantity.Price.ToString("C"), null);
 					if (totalDesignLengthQuantity.IsMaterial)
 					{
 						range = worksheet.Range["A" + rowText, "O" + rowText];

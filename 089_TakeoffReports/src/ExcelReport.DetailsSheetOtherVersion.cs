@@ -16,7 +16,7 @@ namespace Takeoff.Reports
 			string unitsText;
 			int headerRow;
 			string rowText;
-			sheet.Name = bx(AssemblyContext.GetResourceString("vcedata.excelReport.strNameAnalysis", true));
+			sheet.Name = SafeSheetName(AssemblyContext.GetResourceString("vcedata.excelReport.strNameAnalysis", true));
 			sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 112, 192));
 			int row = 1;
 			int startRow = 1;
@@ -30,7 +30,7 @@ namespace Takeoff.Reports
 				range.Font.Size += 2;
 				range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
 				range = (Range)((_Worksheet)sheet).Range[$"A{row + 1}"];
-				d(range, "vcedata.excelReport.strNameAnalysis");
+				WriteResourceText(range, "vcedata.excelReport.strNameAnalysis");
 				row++;
 				startRow += 2;
 			}
@@ -40,53 +40,53 @@ namespace Takeoff.Reports
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "H" + rowText];
 				range.Merge();
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText];
-				d(range, "vcedata.metric.cut");
+				WriteResourceText(range, "vcedata.metric.cut");
 				row++;
 				rowText = row.ToString();
 				startRow = row;
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "E" + rowText];
 				range.Merge();
-				w(range);
+				DrawThinFrame(range);
 				range.Interior.Color = m_HeadingColor;
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText];
-				d(range, "vcedata.excelReport.surfaces");
+				WriteResourceText(range, "vcedata.excelReport.surfaces");
 				range.Font.Bold = true;
 				range.Font.Size += 2;
 				row++;
 				rowText = row.ToString();
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "C" + rowText];
 				range.Merge();
-				w(range);
+				DrawThinFrame(range);
 				if (m_Quantities.Surfaces.Rows.Count >= 1)
 				{
 					QuantitiesDataSet.SurfacesRow surfacesRow = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[0];
-					h(range, surfacesRow.Name);
+					WriteValue(range, surfacesRow.Name);
 				}
 				range = (Range)((_Worksheet)sheet).Range["D" + rowText, "E" + rowText];
 				range.Merge();
-				w(range);
+				DrawThinFrame(range);
 				if (m_Quantities.Surfaces.Rows.Count >= 1)
 				{
 					QuantitiesDataSet.SurfacesRow surfacesRow2 = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[0];
-					h(range, surfacesRow2.Classification);
+					WriteValue(range, surfacesRow2.Classification);
 				}
 				row++;
 				rowText = row.ToString();
 				range = (Range)((_Worksheet)sheet).Range["A" + rowText, "C" + rowText];
 				range.Merge();
-				w(range);
+				DrawThinFrame(range);
 				if (m_Quantities.Surfaces.Rows.Count >= 2)
 				{
 					QuantitiesDataSet.SurfacesRow surfacesRow3 = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[1];
-					h(range, surfacesRow3.Name);
+					WriteValue(range, surfacesRow3.Name);
 				}
 				range = (Range)((_Worksheet)sheet).Range["D" + rowText, "E" + rowText];
 				range.Merge();
-				w(range);
+				DrawThinFrame(range);
 				if (m_Quantities.Surfaces.Rows.Count >= 2)
 				{
 					QuantitiesDataSet.SurfacesRow surfacesRow4 = (QuantitiesDataSet.SurfacesRow)m_Quantities.Surfaces.Rows[1];
-					h(range, surfacesRow4.Classification);
+					WriteValue(range, surfacesRow4.Classification);
 				}
 				row++;
 			}
@@ -102,7 +102,7 @@ namespace Takeoff.Reports
 			range = (Range)((_Worksheet)sheet).Range["C" + rowText];
 			unitsText = AssemblyContext.GetResourceString("strCubic", true);
 			unitsText = $"{unitsText} {m_Units.VolumeAbbreviation()}";
-			h(range, unitsText);
+			WriteValue(range, unitsText);
 			row++;
 			rowText = row.ToString();
 			headerRow = row;
@@ -111,58 +111,58 @@ namespace Takeoff.Reports
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def107");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def107");
 			range = (Range)((_Worksheet)sheet).Range["B" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def108");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def108");
 			range = (Range)((_Worksheet)sheet).Range["C" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.Font.Color = m_CutFontColor;
 			range.Interior.Color = m_CutColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def109");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def109");
 			range = (Range)((_Worksheet)sheet).Range["D" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.Interior.Color = m_HaulColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def110");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def110");
 			range = (Range)((_Worksheet)sheet).Range["E" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.Interior.Color = m_FillColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def111");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def111");
 			range = (Range)((_Worksheet)sheet).Range["F" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.Font.Color = m_FillFontColor;
 			range.Interior.Color = m_FillColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def112");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def112");
 			range = (Range)((_Worksheet)sheet).Range["G" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.Interior.Color = m_FillColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def113");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def113");
 			range = (Range)((_Worksheet)sheet).Range["H" + rowText];
 			range.Font.Bold = true;
 			range.Font.Size += 1;
 			range.Interior.Color = m_HaulColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-			w(range);
-			d(range, "def114");
+			DrawThinFrame(range);
+			WriteResourceText(range, "def114");
 			row++;
 			string lastAoi = string.Empty;
 			foreach (QuantitiesDataSet.VolumesRow volumesRow in (IEnumerable<QuantitiesDataSet.VolumesRow>)m_Quantities.Volumes)
@@ -180,15 +180,15 @@ namespace Takeoff.Reports
 						range = (Range)((_Worksheet)sheet).Range["A" + rowText];
 					}
 				}
-				h(range, aoi);
+				WriteValue(range, aoi);
 				range = (Range)((_Worksheet)sheet).Range["B" + rowText];
-				h(range, volumesRow.Material);
+				WriteValue(range, volumesRow.Material);
 				range = (Range)((_Worksheet)sheet).Range["C" + rowText];
-				f(range, volumesRow.BankCut);
+				WriteDisplayVolume(range, volumesRow.BankCut);
 				range = (Range)((_Worksheet)sheet).Range["D" + rowText];
-				f(range, volumesRow.LooseHaulage);
+				WriteDisplayVolume(range, volumesRow.LooseHaulage);
 				range = (Range)((_Worksheet)sheet).Range["E" + rowText];
-				f(range, volumesRow.BankFillContribution);
+				WriteDisplayVolume(range, volumesRow.BankFillContribution);
 				lastAoi = aoi;
 				row++;
 			}

@@ -16,7 +16,7 @@ namespace Takeoff.Reports
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 			range.Font.Bold = true;
 			range.Font.Size += 2;
-			h(range, title, null);
+			WriteValue(range, title, null);
 
 			range = sheet.Range[global::d.l("", 63559), global::d.l("", 59499)];
 			range.Merge(Type.Missing);
@@ -25,38 +25,38 @@ namespace Takeoff.Reports
 			range.Font.Bold = true;
 			range.Interior.Color = m_HeadingColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-			d(range, global::d.l("", 58685));
+			WriteResourceText(range, global::d.l("", 58685));
 
 			range = sheet.Range[global::d.l("", 58613), Type.Missing];
 			range.Font.Bold = true;
-			d(range, global::d.l("", 58084));
+			WriteResourceText(range, global::d.l("", 58084));
 			range = sheet.Range[global::d.l("", 62935), Type.Missing];
 			range.Font.Bold = true;
-			d(range, global::d.l("", 59493));
+			WriteResourceText(range, global::d.l("", 59493));
 			range = sheet.Range[global::d.l("", 61916), Type.Missing];
 			range.Font.Bold = true;
-			d(range, global::d.l("", 57795));
+			WriteResourceText(range, global::d.l("", 57795));
 			range = sheet.Range[global::d.l("", 62833), Type.Missing];
 			range.Font.Bold = true;
-			d(range, global::d.l("", 60690));
+			WriteResourceText(range, global::d.l("", 60690));
 			range = sheet.Range[global::d.l("", 58071), Type.Missing];
 			range.Font.Bold = true;
-			d(range, global::d.l("", 59965));
+			WriteResourceText(range, global::d.l("", 59965));
 
 			int row = 4;
 			foreach (DataRow dataRow in table.Rows)
 			{
 				string rowText = row.ToString();
 				range = sheet.Range[global::d.l("", 61061) + rowText, Type.Missing];
-				h(range, dataRow[global::d.l("", 59586)], null);
+				WriteValue(range, dataRow[global::d.l("", 59586)], null);
 				range = sheet.Range[global::d.l("", 59602) + rowText, Type.Missing];
-				h(range, dataRow[global::d.l("", 58814)], null);
+				WriteValue(range, dataRow[global::d.l("", 58814)], null);
 				range = sheet.Range[global::d.l("", 57456) + rowText, Type.Missing];
-				h(range, dataRow[global::d.l("", 58511)], null);
+				WriteValue(range, dataRow[global::d.l("", 58511)], null);
 				range = sheet.Range[global::d.l("", 59315) + rowText, Type.Missing];
-				h(range, dataRow[global::d.l("", 58339)], null);
+				WriteValue(range, dataRow[global::d.l("", 58339)], null);
 				range = sheet.Range[global::d.l("", 59973) + rowText, Type.Missing];
-				h(range, dataRow[global::d.l("", 63489)], null);
+				WriteValue(range, dataRow[global::d.l("", 63489)], null);
 				row++;
 			}
 
@@ -78,15 +78,15 @@ namespace Takeoff.Reports
 
 		private void BuildEarthenMaterialsSheet(Worksheet sheet)
 		{
-			sheet.Name = bx(AssemblyContext.GetResourceString(global::d.l("", 62969), true));
+			sheet.Name = SafeSheetName(AssemblyContext.GetResourceString(global::d.l("", 62969), true));
 			sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(95, 155, 255));
 			string title = AssemblyContext.GetResourceString(global::d.l("", 62969), true);
-			ad(sheet, title, m_Quantities.EarthenMaterials);
+			WriteEarthenMaterialsTable(sheet, title, m_Quantities.EarthenMaterials);
 		}
 
 		private void BuildEarthenMaterialsTableSheet(Worksheet sheet)
 		{
-			sheet.Name = bx(AssemblyContext.GetResourceString(global::d.l("", 57970), true));
+			sheet.Name = SafeSheetName(AssemblyContext.GetResourceString(global::d.l("", 57970), true));
 			sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(95, 155, 255));
 			string title = AssemblyContext.GetResourceString(global::d.l("", 57970), true);
 			WriteMaterialTable(sheet, title, m_Quantities.EarthenMaterials);
@@ -105,10 +105,10 @@ namespace Takeoff.Reports
 			range.Merge(Type.Missing);
 			range = sheet.Range[labelStart + rowText, Type.Missing];
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-			d(range, global::d.l("", 58138));
+			WriteResourceText(range, global::d.l("", 58138));
 			range = sheet.Range[swatch + rowText, Type.Missing];
 			range.Interior.Color = m_CutColor;
-			w(range);
+			DrawThinFrame(range);
 			row++;
 
 			rowText = row.ToString();
@@ -116,10 +116,10 @@ namespace Takeoff.Reports
 			range.Merge(Type.Missing);
 			range = sheet.Range[labelStart + rowText, Type.Missing];
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-			d(range, global::d.l("", 60026));
+			WriteResourceText(range, global::d.l("", 60026));
 			range = sheet.Range[swatch + rowText, Type.Missing];
 			range.Interior.Color = m_HaulColor;
-			w(range);
+			DrawThinFrame(range);
 			row++;
 
 			rowText = row.ToString();
@@ -127,10 +127,10 @@ namespace Takeoff.Reports
 			range.Merge(Type.Missing);
 			range = sheet.Range[labelStart + rowText, Type.Missing];
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-			d(range, global::d.l("", 58477));
+			WriteResourceText(range, global::d.l("", 58477));
 			range = sheet.Range[swatch + rowText, Type.Missing];
 			range.Interior.Color = m_FillColor;
-			w(range);
+			DrawThinFrame(range);
 		}
 	}
 }

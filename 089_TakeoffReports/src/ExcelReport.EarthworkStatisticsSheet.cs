@@ -10,7 +10,7 @@ namespace Takeoff.Reports
         private void CreateEarthworkStatisticsWorksheet(Excel.Worksheet excelWorksheet)
         {
             double netVolume = default;
-            excelWorksheet.Name = bx(AssemblyContext.GetResourceString("EARTHWORK_STATISTICS", true));
+            excelWorksheet.Name = SafeSheetName(AssemblyContext.GetResourceString("EARTHWORK_STATISTICS", true));
             excelWorksheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(46, 46, 47));
 
             int row = 1;
@@ -25,7 +25,7 @@ namespace Takeoff.Reports
             excelCells.Font.Bold = true;
             excelCells.Font.Size = excelCells.Font.Size + 2;
 
-            d(excelCells, "EARTHWORK_STATISTICS");
+            WriteResourceText(excelCells, "EARTHWORK_STATISTICS");
 
             row += 1;
             strRow = row.ToString();
@@ -42,19 +42,19 @@ namespace Takeoff.Reports
             excelCells.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlThin;
             excelCells.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThin;
             excelCells.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
-            d(excelCells, "AREA_OF_INTEREST");
+            WriteResourceText(excelCells, "AREA_OF_INTEREST");
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, "G" + strRow);
             excelCells.Font.Bold = true;
             excelCells.Merge(Type.Missing);
             excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "DEPTHS");
+            WriteResourceText(excelCells, "DEPTHS");
             excelCells.Borders[XlBordersIndex.xlEdgeLeft].Weight = XlBorderWeight.xlThin;
             excelCells.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
             excelCells.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
             excelCells.Font.Bold = true;
-            d(excelCells, "ELEVATIONS");
+            WriteResourceText(excelCells, "ELEVATIONS");
 
             // Units
             row += 1;
@@ -62,16 +62,16 @@ namespace Takeoff.Reports
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, "D" + strRow);
             excelCells.Merge(Type.Missing);
-            w(excelCells);
+            DrawThinFrame(excelCells);
             excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
             excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            h(excelCells, AssemblyContext.GetResourceString("SITE_VOLUMES", true) + " (" + m_Units.AreaAbbreviation() + ")", null);
+            WriteValue(excelCells, AssemblyContext.GetResourceString("SITE_VOLUMES", true) + " (" + m_Units.AreaAbbreviation() + ")", null);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
-            w(excelCells);
+            DrawThinFrame(excelCells);
             excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
-            h(excelCells, AssemblyContext.GetResourceString("AVERAGE_CUT_DEPTH", true) + " (" + m_Units.LinearAbbreviation() + ")", null);
+            WriteValue(excelCells, AssemblyContext.GetResourceString("AVERAGE_CUT_DEPTH", true) + " (" + m_Units.LinearAbbreviation() + ")", null);
             excelCells.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 
             // Column headers
@@ -80,42 +80,42 @@ namespace Takeoff.Reports
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "TOTAL_AREA");
+            WriteResourceText(excelCells, "TOTAL_AREA");
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "NET_SITE_VOLUME");
-            w(excelCells);
+            WriteResourceText(excelCells, "NET_SITE_VOLUME");
+            DrawThinFrame(excelCells);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("C" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "TOTAL_CUT_VOLUME");
-            w(excelCells);
+            WriteResourceText(excelCells, "TOTAL_CUT_VOLUME");
+            DrawThinFrame(excelCells);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("D" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "TOTAL_FILL_VOLUME");
-            w(excelCells);
+            WriteResourceText(excelCells, "TOTAL_FILL_VOLUME");
+            DrawThinFrame(excelCells);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "BANK_CUT_FILL_RATIO");
-            w(excelCells);
+            WriteResourceText(excelCells, "BANK_CUT_FILL_RATIO");
+            DrawThinFrame(excelCells);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("H" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "AVERAGE_FILL_DEPTH");
-            w(excelCells);
+            WriteResourceText(excelCells, "AVERAGE_FILL_DEPTH");
+            DrawThinFrame(excelCells);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("I" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "MAX_CUT_DEPTH");
-            w(excelCells);
+            WriteResourceText(excelCells, "MAX_CUT_DEPTH");
+            DrawThinFrame(excelCells);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("G" + strRow, Type.Missing);
             excelCells.Font.Bold = true;
-            d(excelCells, "MAX_FILL_HEIGHT");
-            w(excelCells);
+            WriteResourceText(excelCells, "MAX_FILL_HEIGHT");
+            DrawThinFrame(excelCells);
 
             excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, "G" + strRow);
             excelCells.AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
@@ -126,32 +126,32 @@ namespace Takeoff.Reports
                 strRow = row.ToString();
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("A" + strRow, Type.Missing);
-                h(excelCells, earthworkStatisticsRow.AOI, null);
+                WriteValue(excelCells, earthworkStatisticsRow.AOI, null);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("B" + strRow, Type.Missing);
                 netVolume = earthworkStatisticsRow.TotalCutArea + earthworkStatisticsRow.TotalFillArea;
-                g(excelCells, netVolume);
+                WriteDisplayArea(excelCells, netVolume);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("C" + strRow, Type.Missing);
-                g(excelCells, earthworkStatisticsRow.TotalCutArea);
+                WriteDisplayArea(excelCells, earthworkStatisticsRow.TotalCutArea);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("D" + strRow, Type.Missing);
-                g(excelCells, earthworkStatisticsRow.TotalFillArea);
+                WriteDisplayArea(excelCells, earthworkStatisticsRow.TotalFillArea);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
-                h(excelCells, (object)earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
+                WriteValue(excelCells, (object)earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
-                e(excelCells, earthworkStatisticsRow.AvgCutDepth);
+                WriteDisplayLength(excelCells, earthworkStatisticsRow.AvgCutDepth);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("H" + strRow, Type.Missing);
-                e(excelCells, earthworkStatisticsRow.AvgFillDepth);
+                WriteDisplayLength(excelCells, earthworkStatisticsRow.AvgFillDepth);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("I" + strRow, Type.Missing);
-                e(excelCells, earthworkStatisticsRow.MaxCutDepthZ);
+                WriteDisplayLength(excelCells, earthworkStatisticsRow.MaxCutDepthZ);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("G" + strRow, Type.Missing);
-                e(excelCells, earthworkStatisticsRow.MaxFillHeightZ);
+                WriteDisplayLength(excelCells, earthworkStatisticsRow.MaxFillHeightZ);
 
                 row += 1;
             }

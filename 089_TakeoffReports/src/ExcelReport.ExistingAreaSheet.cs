@@ -5,9 +5,9 @@ namespace Takeoff.Reports
 {
     public partial class ExcelReport
     {
-        private void bv(Microsoft.Office.Interop.Excel.Worksheet sheet)
+        private void WriteExistingAreaSheet(Microsoft.Office.Interop.Excel.Worksheet sheet)
         {
-            sheet.Name = bx(AssemblyContext.GetResourceString("Overview", true));
+            sheet.Name = SafeSheetName(AssemblyContext.GetResourceString("Overview", true));
             Microsoft.Office.Interop.Excel.Range range;
             Microsoft.Office.Interop.Excel.Font font;
             sheet.Tab.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(250, 56, 57));
@@ -19,7 +19,7 @@ namespace Takeoff.Reports
             range.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlEdgeBottom].Weight = Microsoft.Office.Interop.Excel.XlBorderWeight.xlThick;
             font = range.Font;
             font.Size = font.Size + 2;
-            d(range, "Existing Area Quantities");
+            WriteResourceText(range, "Existing Area Quantities");
 
             int row = 3;
             string rowText = row.ToString();
@@ -27,54 +27,54 @@ namespace Takeoff.Reports
             {
                 range = sheet.Range["A" + rowText, Missing.Value];
                 range.Font.Bold = true;
-                d(range, "Area");
+                WriteResourceText(range, "Area");
                 range = sheet.Range["B" + rowText, Missing.Value];
                 range.Font.Bold = true;
                 range.Interior.Color = m_HeadingColor;
-                d(range, "Summary");
+                WriteResourceText(range, "Summary");
                 row += 1;
                 rowText = row.ToString();
                 System.Int32 previousRow = row - 1;
                 range = sheet.Range[("A" + previousRow.ToString()), ("F" + rowText)];
-                w(range);
+                DrawThinFrame(range);
                 range = sheet.Range["B" + rowText, Missing.Value];
                 range.Font.Bold = true;
-                d(range, "Material - Improvement");
+                WriteResourceText(range, "Material - Improvement");
 
                 range = sheet.Range["C" + rowText, Missing.Value];
                 range.Font.Bold = true;
-                d(range, "Total Quantity");
+                WriteResourceText(range, "Total Quantity");
                 range = sheet.Range["D" + rowText, Missing.Value];
                 range.Font.Bold = true;
                 range.Interior.Color = m_HeadingColor;
-                d(range, "Material");
+                WriteResourceText(range, "Material");
                 range = sheet.Range["E" + rowText, Missing.Value];
                 range.Font.Bold = true;
                 range.Interior.Color = m_HeadingColor;
-                d(range, "Total Volume");
+                WriteResourceText(range, "Total Volume");
                 range = sheet.Range["F" + rowText, Missing.Value];
                 range.Font.Bold = true;
                 range.Interior.Color = m_HeadingColor;
-                h(range, String.Format("{0} [{1}]", AssemblyContext.GetResourceString("Area", true), m_Units.VolumeAbbreviation()), null);
+                WriteValue(range, String.Format("{0} [{1}]", AssemblyContext.GetResourceString("Area", true), m_Units.VolumeAbbreviation()), null);
                 foreach (QuantitiesDataSet.ExistingAreaQuantitiesRow quantity in m_Quantities.ExistingAreaQuantities)
                 {
                     row += 1;
                     rowText = row.ToString();
                     range = sheet.Range["A" + rowText, Missing.Value];
-                    h(range, quantity.AOI, null);
+                    WriteValue(range, quantity.AOI, null);
                     range = sheet.Range["B" + rowText, Missing.Value];
-                    if (quantity.IsMaterial) h(range, quantity.MaterialLayer, null);
-                    else h(range, quantity.Improvement, null);
+                    if (quantity.IsMaterial) WriteValue(range, quantity.MaterialLayer, null);
+                    else WriteValue(range, quantity.Improvement, null);
                     range = sheet.Range["C" + rowText, Missing.Value];
-                    i(range, quantity.DisplayArea, 4.0);
+                    WriteDisplayedQuantity(range, quantity.DisplayArea, 4.0);
                     range = sheet.Range["D" + rowText, Missing.Value];
-                    h(range, quantity.Material, null);
+                    WriteValue(range, quantity.Material, null);
                     range = sheet.Range["E" + rowText, Missing.Value];
-                    c(range, quantity.DisplayThickness);
+                    WritePlainText(range, quantity.DisplayThickness);
                     if (quantity.Volume != 0.0D)
                     {
                         range = sheet.Range["F" + rowText, Missing.Value];
-                        j(range, null, quantity.Volume);
+                        WriteDisplayedVolume(range, null, quantity.Volume);
                     }
                     if (quantity.IsMaterial)
                     {

@@ -36,15 +36,15 @@ namespace Takeoff.Reports
             range.Font.Bold = true;
             if (!flag)
             {
-                this.w(range);
+                this.DrawThinFrame(range);
             }
             range.Interior.Color = this.m_HeadingColor;
-            this.h(range, title, null);
+            this.WriteValue(range, title, null);
             row += 1L;
             rowText = row.ToString();
             range = sheet.Range[string.Concat(columnStart, rowText), Type.Missing];
             range.Font.Bold = true;
-            this.d(range, Strings.Localization.LooseRock);
+            this.WriteResourceText(range, Strings.Localization.LooseRock);
             string columnStart2 = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 1);
             range = sheet.Range[string.Concat(columnStart2, rowText), Type.Missing];
             range.Font.Bold = true;
@@ -53,11 +53,11 @@ namespace Takeoff.Reports
                                             Strings.Localization.Thickness.ToUpperInvariant().Substring(0,1),
                                             Strings.Localization.Thickness.ToLowerInvariant().Substring(1),
                                         }), true), UnitsHelper.GetThicknessSuffix(this.m_Project));
-            this.h(range, text, null);
+            this.WriteValue(range, text, null);
             string columnStart3 = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
             range = sheet.Range[string.Concat(columnStart3, rowText), Type.Missing];
             range.Font.Bold = true;
-            this.d(range, Strings.Localization.BankCut);
+            this.WriteResourceText(range, Strings.Localization.BankCut);
             range = sheet.Range[string.Concat(columnEnd, rowText), Type.Missing];
             range.Font.Bold = true;
             text = string.Format(Strings.Localization.TERM_SUMMARY_THICKNESS, AssemblyContext.GetResourceString(string.Concat(new string[]
@@ -65,29 +65,29 @@ namespace Takeoff.Reports
                                             Strings.Localization.Distance.ToUpperInvariant().Substring(0,1),
                                             Strings.Localization.Distance.ToLowerInvariant().Substring(1),
                                         }), true), this.m_Units.AreaAbbreviation());
-            this.h(range, text, null);
+            this.WriteValue(range, text, null);
             row += 1L;
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 rowText = row.ToString();
                 range = sheet.Range[string.Concat(columnStart, rowText), Type.Missing];
-                this.h(range, dataRow["Material"], null);
+                this.WriteValue(range, dataRow["Material"], null);
                 range = sheet.Range[string.Concat(columnStart2, rowText), Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 range.IndentLevel = 1;
                 string richnessText = dataRow["Richness"] as string;
                 if (richnessText != null)
                 {
-                    this.c(range, richnessText);
+                    this.WritePlainText(range, richnessText);
                 }
                 else
                 {
-                    this.h(range, dataRow["Richness"], this.m_RichnessFormat);
+                    this.WriteValue(range, dataRow["Richness"], this.m_RichnessFormat);
                 }
                 range = sheet.Range[string.Concat(columnStart3, rowText), Type.Missing];
-                this.h(range, dataRow["Loose"], null);
+                this.WriteValue(range, dataRow["Loose"], null);
                 range = sheet.Range[string.Concat(columnEnd, rowText), Type.Missing];
-                this.g(range, (double)dataRow["Bank"]);
+                this.WriteDisplayArea(range, (double)dataRow["Bank"]);
                 row += 1L;
             }
             return row;
@@ -106,24 +106,24 @@ namespace Takeoff.Reports
             {
                 string rowText = row.ToString();
                 Range range = sheet.Range[columnStart + rowText, Type.Missing];
-                this.h(range, topsoilVolumeStrippingRow.Name, null);
+                this.WriteValue(range, topsoilVolumeStrippingRow.Name, null);
                 string column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, topsoilVolumeStrippingRow.Material, null);
+                this.WriteValue(range, topsoilVolumeStrippingRow.Material, null);
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, topsoilVolumeStrippingRow.Richness, null);
+                this.WriteValue(range, topsoilVolumeStrippingRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, TopsoilVolumeKind.LooseHaulage, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, TopsoilVolumeKind.LooseHaulage, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, TopsoilVolumeKind.BankExcess, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, TopsoilVolumeKind.BankExcess, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -136,24 +136,24 @@ namespace Takeoff.Reports
             {
                 string rowText = row.ToString();
                 Range range = sheet.Range[columnStart + rowText, Type.Missing];
-                this.h(range, topsoilVolumeReplacementRow.Name, null);
+                this.WriteValue(range, topsoilVolumeReplacementRow.Name, null);
                 string column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, topsoilVolumeReplacementRow.Material, null);
+                this.WriteValue(range, topsoilVolumeReplacementRow.Material, null);
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, topsoilVolumeReplacementRow.Richness, null);
+                this.WriteValue(range, topsoilVolumeReplacementRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -166,24 +166,24 @@ namespace Takeoff.Reports
             {
                 string rowText = row.ToString();
                 Range range = sheet.Range[columnStart + rowText, Type.Missing];
-                this.h(range, topsoilVolumeExcessRow.Name, null);
+                this.WriteValue(range, topsoilVolumeExcessRow.Name, null);
                 string column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, topsoilVolumeExcessRow.Material, null);
+                this.WriteValue(range, topsoilVolumeExcessRow.Material, null);
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, topsoilVolumeExcessRow.Richness, null);
+                this.WriteValue(range, topsoilVolumeExcessRow.Richness, null);
                 bool flag;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.h(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }

@@ -23,7 +23,7 @@ namespace Takeoff.Reports
             {
                 Range range = sheet.Range["A" + rowText, "C" + rowText];
                 range.Merge();
-                w(range);
+                DrawThinFrame(range);
 
                 range = sheet.Range["A" + rowText];
                 Font font = range.Font;
@@ -31,58 +31,58 @@ namespace Takeoff.Reports
 
                 range.Font.Bold = true;
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                d(range, "Cost Summary");
+                WriteResourceText(range, "Cost Summary");
 
                 rowIndex++;
                 rowText = rowIndex.ToString();
 
                 // add header data
                 range = sheet.Range["A" + rowText, "B" + rowText];
-                w(range);
+                DrawThinFrame(range);
 
                 range = sheet.Range["A" + rowText];
                 range.Font.Bold = true;
-                d(range, "Material");
+                WriteResourceText(range, "Material");
 
                 range = sheet.Range["B" + rowText];
                 range.Font.Bold = true;
-                d(range, "User Category");
+                WriteResourceText(range, "User Category");
 
                 range = sheet.Range["C" + rowText];
                 range.Interior.Color = m_PriceHeadingColor;
 
                 range.Font.Bold = true;
-                d(range, "Unit Price");
+                WriteResourceText(range, "Unit Price");
 
                 range = sheet.Range["D" + rowText];
                 range.Font.Bold = true;
-                d(range, "Volume");
+                WriteResourceText(range, "Volume");
 
                 range = sheet.Range["E" + rowText];
                 range.Font.Bold = true;
-                d(range, "Weight");
+                WriteResourceText(range, "Weight");
 
                 range = sheet.Range["F" + rowText];
                 range.Font.Bold = true;
-                d(range, "Unit Price Sup. Cost");
+                WriteResourceText(range, "Unit Price Sup. Cost");
 
                 range = sheet.Range["G" + rowText];
                 range.Font.Bold = true;
-                d(range, "Sup. Cost Factor");
+                WriteResourceText(range, "Sup. Cost Factor");
 
                 range = sheet.Range["H" + rowText];
                 range.Font.Bold = true;
-                d(range, "Total Price");
+                WriteResourceText(range, "Total Price");
 
                 foreach (QuantitiesDataSet.MaterialCostSummaryRow summaryRow in m_Quantities.MaterialCostSummary)
                 {
                     rowIndex++;
                     rowText = rowIndex.ToString();
                     range = sheet.Range["A" + rowText];
-                    h(range, summaryRow.Material, null);
+                    WriteValue(range, summaryRow.Material, null);
 
                     range = sheet.Range["B" + rowText];
-                    h(range, summaryRow.UserCategory, null);
+                    WriteValue(range, summaryRow.UserCategory, null);
 
                     string sqm;
                     string cum;
@@ -91,35 +91,35 @@ namespace Takeoff.Reports
                     int units = summaryRow.Type;
                     string displayValue;
 
-                    displayValue = av(summaryRow.Value, out sqm, out cum, out ton);
+                    displayValue = SplitDisplayedQuantity(summaryRow.Value, out sqm, out cum, out ton);
 
                     if (units == 1)
                     {
                         range = sheet.Range["D" + rowText];
-                        m(range, displayValue, Constants.UnitTypes.Volume);
+                        WriteDisplayedLength(range, displayValue, Constants.UnitTypes.Volume);
                     }
 
                     if (units == 4)
                     {
                         range = sheet.Range["E" + rowText];
-                        i(range, displayValue, Constants.UnitTypes.Volume);
+                        WriteDisplayedQuantity(range, displayValue, Constants.UnitTypes.Volume);
                     }
 
                     if (units == 3)
                     {
                         range = sheet.Range["E" + rowText];
-                        j(range, displayValue, Constants.UnitTypes.Volume);
+                        WriteDisplayedVolume(range, displayValue, Constants.UnitTypes.Volume);
                     }
 
                     range = sheet.Range["G" + rowText];
-                    h(range, summaryRow.SupCFactor, null);
+                    WriteValue(range, summaryRow.SupCFactor, null);
 
                     range = sheet.Range["F" + rowText];
-                    h(range, summaryRow.UnitPrice, null);
+                    WriteValue(range, summaryRow.UnitPrice, null);
 
                     range = sheet.Range["H" + rowText];
                     double total = summaryRow.Price;
-                    h(range, total.ToString("n2"), null);
+                    WriteValue(range, total.ToString("n2"), null);
                 }
 
                 rowIndex = rowIndex + 4;
@@ -133,7 +133,7 @@ namespace Takeoff.Reports
             {
                 Range range = sheet.Range["A" + rowText, "B" + rowText];
                 range.Merge();
-                w(range);
+                DrawThinFrame(range);
 
                 range = sheet.Range["A" + rowText];
                 Font font = range.Font;
@@ -141,52 +141,52 @@ namespace Takeoff.Reports
 
                 range.Font.Bold = true;
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                d(range, "Cost Summary");
+                WriteResourceText(range, "Cost Summary");
 
                 rowIndex++;
                 rowText = rowIndex.ToString();
 
                 // add header data
                 range = sheet.Range["A" + rowText, "B" + rowText];
-                w(range);
+                DrawThinFrame(range);
 
                 range = sheet.Range["A" + rowText];
                 range.Font.Bold = true;
-                d(range, "Material Type");
+                WriteResourceText(range, "Material Type");
 
                 range = sheet.Range["B" + rowText];
                 range.Interior.Color = m_PriceHeadingColor;
 
                 range.Font.Bold = true;
-                d(range, "Unit Price");
+                WriteResourceText(range, "Unit Price");
 
                 range = sheet.Range["C" + rowText];
                 range.Font.Bold = true;
-                d(range, "Volume");
+                WriteResourceText(range, "Volume");
 
                 range = sheet.Range["D" + rowText];
                 range.Font.Bold = true;
-                d(range, "Weight");
+                WriteResourceText(range, "Weight");
 
                 range = sheet.Range["E" + rowText];
                 range.Font.Bold = true;
-                d(range, "Unit Price Sup. Cost");
+                WriteResourceText(range, "Unit Price Sup. Cost");
 
                 range = sheet.Range["F" + rowText];
                 range.Font.Bold = true;
-                d(range, "Sup. Cost Factor");
+                WriteResourceText(range, "Sup. Cost Factor");
 
                 range = sheet.Range["G" + rowText];
                 range.Font.Bold = true;
-                d(range, "Total Price");
-                w(range);
+                WriteResourceText(range, "Total Price");
+                DrawThinFrame(range);
 
                 foreach (QuantitiesDataSet.MaterialCostSummary2Row summaryRow in m_Quantities.MaterialCostSummary2)
                 {
                     rowIndex++;
                     rowText = rowIndex.ToString();
                     range = sheet.Range["A" + rowText];
-                    h(range, summaryRow.Material, null);
+                    WriteValue(range, summaryRow.Material, null);
 
                     string sqm;
                     string cum;
@@ -195,35 +195,35 @@ namespace Takeoff.Reports
                     int units = summaryRow.Type;
                     string displayValue;
 
-                    displayValue = av(summaryRow.Value, out sqm, out cum, out ton);
+                    displayValue = SplitDisplayedQuantity(summaryRow.Value, out sqm, out cum, out ton);
 
                     if (units == 1)
                     {
                         range = sheet.Range["C" + rowText];
-                        m(range, displayValue, Constants.UnitTypes.Volume);
+                        WriteDisplayedLength(range, displayValue, Constants.UnitTypes.Volume);
                     }
 
                     if (units == 4)
                     {
                         range = sheet.Range["D" + rowText];
-                        i(range, displayValue, Constants.UnitTypes.Volume);
+                        WriteDisplayedQuantity(range, displayValue, Constants.UnitTypes.Volume);
                     }
 
                     if (units == 3)
                     {
                         range = sheet.Range["D" + rowText];
-                        j(range, displayValue, Constants.UnitTypes.Volume);
+                        WriteDisplayedVolume(range, displayValue, Constants.UnitTypes.Volume);
                     }
 
                     range = sheet.Range["E" + rowText];
-                    h(range, summaryRow.UnitPrice, null);
+                    WriteValue(range, summaryRow.UnitPrice, null);
 
                     range = sheet.Range["F" + rowText];
-                    h(range, summaryRow.SupCFactor, null);
+                    WriteValue(range, summaryRow.SupCFactor, null);
 
                     range = sheet.Range["G" + rowText];
                     double total = summaryRow.Price;
-                    h(range, total.ToString("n2"), null);
+                    WriteValue(range, total.ToString("n2"), null);
                 }
 
                 rowIndex = rowIndex + 4;

@@ -17,12 +17,12 @@ namespace Takeoff.Reports
     {
         private void SummariseTopsoilByMaterialTypes(Microsoft.Office.Interop.Excel.Worksheet xlWorkSheet)
         {
-            xlWorkSheet.Name = this.bx(Resource1.rptTopsoilSummaryTitle);
+            xlWorkSheet.Name = this.SafeSheetName(Resource1.rptTopsoilSummaryTitle);
 
             string strTopsoilLabel = Resource1.rptTopsoilSummaryTitle;
 
             // Write the data
-            this.ad(xlWorkSheet, strTopsoilLabel, m_Quantities.TopsoilMaterials);
+            this.WriteEarthenMaterialsTable(xlWorkSheet, strTopsoilLabel, m_Quantities.TopsoilMaterials);
 
             // Store worksheet tab color in a gray color
             xlWorkSheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(52, 52, 52));
@@ -30,7 +30,7 @@ namespace Takeoff.Reports
 
         private void SummariseEarthworksByMaterialTypes(Microsoft.Office.Interop.Excel.Worksheet xlWorkSheet)
         {
-            xlWorkSheet.Name = this.bx(Resource1.rptEarthworksSummaryTitle);
+            xlWorkSheet.Name = this.SafeSheetName(Resource1.rptEarthworksSummaryTitle);
 
             string strEarthworksLabel = string.Empty;
 

@@ -32,7 +32,7 @@ namespace Takeoff.Reports
             quantities.Font.Bold = true;
             quantities.Font.Size += 4;
 
-            d(quantities, "Quantities");
+            WriteResourceText(quantities, "Quantities");
 
             int row = 4; string rowStr = row.ToString();
 
@@ -41,24 +41,24 @@ namespace Takeoff.Reports
                 quantities = xlSheet.Range["A" + rowStr];
 
                 quantities.Font.Bold = true;
-                d(quantities, "Area of Interest");
+                WriteResourceText(quantities, "Area of Interest");
 
                 quantities = xlSheet.Range["B" + rowStr];
 
                 quantities.Font.Bold = true;
-                d(quantities, "Layer");
+                WriteResourceText(quantities, "Layer");
 
                 quantities = xlSheet.Range["C" + rowStr];
 
                 quantities.Font.Bold = true;
                 quantities.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-                d(quantities, "Extents");
+                WriteResourceText(quantities, "Extents");
 
                 quantities = xlSheet.Range["E" + rowStr];
 
                 quantities.Font.Bold = true;
                 quantities.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-                d(quantities, "Surface Extents");
+                WriteResourceText(quantities, "Surface Extents");
 
                 row++;
                 rowStr = row.ToString();
@@ -66,13 +66,13 @@ namespace Takeoff.Reports
 
                 quantities.Font.Bold = true;
                 quantities.Interior.Color = m_HeadingColor;
-                d(quantities, "Improvement");
+                WriteResourceText(quantities, "Improvement");
 
                 quantities = xlSheet.Range["G" + rowStr];
 
                 quantities.Font.Bold = true;
                 quantities.Interior.Color = m_HeadingColor;
-                d(quantities, "Material");
+                WriteResourceText(quantities, "Material");
 
                 quantities = xlSheet.Range["H" + rowStr];
 
@@ -82,7 +82,7 @@ namespace Takeoff.Reports
 
                 foreach(QuantitiesDataSet.ExistingAreaQuantitiesRow row1 in m_Quantities.ExistingAreaQuantities)
                 {
-                    thickness = o(row1.DisplayThickness);
+                    thickness = QuantityUnit(row1.DisplayThickness);
                     if(thickness.Length > 0)
                     {
                         break;
@@ -92,12 +92,12 @@ namespace Takeoff.Reports
                 if (thickness.Length > 0)
                     strThickness = string.Concat(strThickness, "(", thickness, "')");
 
-                h(quantities, strThickness, null);
+                WriteValue(quantities, strThickness, null);
 
                 quantities = xlSheet.Range["I" + rowStr];
                 quantities.Font.Bold = true;
                 quantities.Interior.Color = m_HeadingColor;
-                h(quantities, string.Format("{0} ({1})", AssemblyContext.GetResourceString("Surface Area", true), m_Units.VolumeAbbreviation()), null);
+                WriteValue(quantities, string.Format("{0} ({1})", AssemblyContext.GetResourceString("Surface Area", true), m_Units.VolumeAbbreviation()), null);
 
                 quantities = xlSheet.Range[("A" + (row-1)), ("I" + rowStr)];
                 quantities.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlMedium;
@@ -108,54 +108,54 @@ namespace Takeoff.Reports
                     rowStr = row.ToString(); 
 
                     quantities = xlSheet.Range["A" + rowStr];
-                    h(quantities, row1.AOI, null);
+                    WriteValue(quantities, row1.AOI, null);
                     quantities = xlSheet.Range["B" + rowStr];
                     if(row1.IsMaterial)
                     {
-                        h(quantities, row1.MaterialLayer, null);
+                        WriteValue(quantities, row1.MaterialLayer, null);
                     }
                     else
                     {
-                        h(quantities, row1.Improvement, null);
+                        WriteValue(quantities, row1.Improvement, null);
                     }
 
                     string strExtents = "";
                     string nagiveExtents = "";
                     if (row1.SurfaceAreaFlag == true)
                     {
-                        nagiveExtents = au(row1.DisplayArea);
+                        nagiveExtents = TrimDisplay(row1.DisplayArea);
                     }
                     else
                     {
-                        strExtents  = au(row1.DisplayArea);
+                        strExtents  = TrimDisplay(row1.DisplayArea);
                     }
 
-                    strExtents = av(strExtents, out string strN, out string strE, out string strZ);
+                    strExtents = SplitDisplayedQuantity(strExtents, out string strN, out string strE, out string strZ);
                     quantities = xlSheet.Range["C" + rowStr];
                     quantities.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                    i(quantities, strExtents, 7);
+                    WriteDisplayedQuantity(quantities, strExtents, 7);
                     quantities = xlSheet.Range["D" + rowStr];
                     quantities.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-                    i(quantities, strN, 7);
+                    WriteDisplayedQuantity(quantities, strN, 7);
 
-                    nagiveExtents = av(nagiveExtents, out strN, out strE, out strZ);
+                    nagiveExtents = SplitDisplayedQuantity(nagiveExtents, out strN, out strE, out strZ);
                     quantities = xlSheet.Range["E" + rowStr];
                     quantities.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                    i(quantities, nagiveExtents, 7);
+                    WriteDisplayedQuantity(quantities, nagiveExtents, 7);
                     quantities = xlSheet.Range["F" + rowStr];
                     quantities.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-                    i(quantities, strN, 7);
+                    WriteDisplayedQuantity(quantities, strN, 7);
 
                     quantities = xlSheet.Range["G" + rowStr];
-                    h(quantities, row1.Material, null);
+                    WriteValue(quantities, row1.Material, null);
 
                     quantities = xlSheet.Range["H" + rowStr];
-                    c(quantities, n(row1.DisplayThickness));
+                    WritePlainText(quantities, QuantityNumber(row1.DisplayThickness));
 
                     if(row1.Volume != 0)
                     {
                         quantities = xlSheet.Range["I" + rowStr];
-                        j(quantities, null, row1.Volume);
+                        WriteDisplayedVolume(quantities, null, row1.Volume);
                     }
 
                     if(row1.IsMaterial)

@@ -48,23 +48,23 @@ public partial class ExcelReport
         var volumesPerAOIRow = (QuantitiesDataSet.VolumesPerAOIRow)m_Quantities.VolumesPerAOI.Select(text)[0];
         var id = row.ToString();
         var range = sheet.Range["A" + id, Type.Missing];
-        this.h(range, aoiName, null);
+        this.WriteValue(range, aoiName, null);
         range = sheet.Range["B" + id, Type.Missing];
         range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-        this.f(range, volumesPerAOIRow.BankFillRequired);
+        this.WriteDisplayVolume(range, volumesPerAOIRow.BankFillRequired);
 
         range = sheet.Range["C" + id, Type.Missing];
-        this.f(range, volumesPerAOIRow.BankExcess);
+        this.WriteDisplayVolume(range, volumesPerAOIRow.BankExcess);
         range.HorizontalAlignment = XlHAlign.xlHAlignRight;
         range = sheet.Range["D" + id, Type.Missing];
         if (!volumesPerAOIRow.IsDash)
         {
-            this.f(range, volumesPerAOIRow.LooseWaste);
+            this.WriteDisplayVolume(range, volumesPerAOIRow.LooseWaste);
             range.HorizontalAlignment = XlHAlign.xlHAlignRight;
         }
         else
         {
-            this.d(range, "-");
+            this.WriteResourceText(range, "-");
             range.HorizontalAlignment = XlHAlign.xlHAlignRight;
         }
 
@@ -98,10 +98,10 @@ public partial class ExcelReport
                 {
                     var aOIsRow = array[0];
                     range = sheet.Range["F" + text, Type.Missing];
-                    this.h(range, aOIsRow.BoundaryCount.ToString(), null);
+                    this.WriteValue(range, aOIsRow.BoundaryCount.ToString(), null);
                     range = sheet.Range["G" + text, Type.Missing];
                     range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                    this.g(range, aOIsRow.Area);
+                    this.WriteDisplayArea(range, aOIsRow.Area);
                 }
             }
 
@@ -119,31 +119,31 @@ public partial class ExcelReport
                 var earthworkStatisticsRow = array2[0];
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.g(range, earthworkStatisticsRow.TotalCutArea);
+                this.WriteDisplayArea(range, earthworkStatisticsRow.TotalCutArea);
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.g(range, earthworkStatisticsRow.TotalFillArea);
+                this.WriteDisplayArea(range, earthworkStatisticsRow.TotalFillArea);
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.h(range, earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
+                this.WriteValue(range, earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.AvgCutDepth);
+                this.WriteDisplayLength(range, earthworkStatisticsRow.AvgCutDepth);
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.AvgFillDepth);
+                this.WriteDisplayLength(range, earthworkStatisticsRow.AvgFillDepth);
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.MaxCutDepthZ);
+                this.WriteDisplayLength(range, earthworkStatisticsRow.MaxCutDepthZ);
                 text6 = NextColumn(text6);
                 range = sheet.Range[text6 + text, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.MaxFillHeightZ);
+                this.WriteDisplayLength(range, earthworkStatisticsRow.MaxFillHeightZ);
             }
 
             text3 = OffsetColumn(text3, 7);
@@ -152,16 +152,16 @@ public partial class ExcelReport
         if (m_SurfaceNames)
         {
             range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail1, null);
+            this.WriteValue(range, detail1, null);
             text3 = NextColumn(text3);
             range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail2, null);
+            this.WriteValue(range, detail2, null);
             text3 = NextColumn(text3);
             range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail3, null);
+            this.WriteValue(range, detail3, null);
             text3 = NextColumn(text3);
             range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail4, null);
+            this.WriteValue(range, detail4, null);
         }
     }
 
