@@ -76,91 +76,91 @@ public partial class ExcelReport
     private void WriteAoiRow(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string detail1, string detail2, string detail3, string detail4)
     {
         WriteVolumeRow(sheet, aoiName, row);
-        var text = row.ToString();
+        var rowText = row.ToString();
         if (!m_AoiApplicability && !m_EarthworkStatistics && !m_SurfaceNames)
         {
             return;
         }
 
-        var text2 = GetLastColumn();
-        var range = sheet.Range["F" + text, text2 + text];
+        var lastColumn = GetLastColumn();
+        var range = sheet.Range["F" + rowText, lastColumn + rowText];
         range.Interior.Color = m_VolumeRowColor;
         range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
-        var text3 = "F";
+        var column = "F";
         if (m_AoiApplicability)
         {
             if (dataSet.AOIs.Rows.Count > 0)
             {
-                var text4 = string.Format("[AOIName] = '{0}'",
+                var aoiFilter = string.Format("[AOIName] = '{0}'",
                     aoiName.Replace("'", "''"));
-                var array = (QuantitiesDataSet.AOIsRow[])dataSet.AOIs.Select(text4);
-                if (array.Length != 0)
+                var aoiRows = (QuantitiesDataSet.AOIsRow[])dataSet.AOIs.Select(aoiFilter);
+                if (aoiRows.Length != 0)
                 {
-                    var aOIsRow = array[0];
-                    range = sheet.Range["F" + text, Type.Missing];
+                    var aOIsRow = aoiRows[0];
+                    range = sheet.Range["F" + rowText, Type.Missing];
                     this.WriteValue(range, aOIsRow.BoundaryCount.ToString(), null);
-                    range = sheet.Range["G" + text, Type.Missing];
+                    range = sheet.Range["G" + rowText, Type.Missing];
                     range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                     this.WriteDisplayArea(range, aOIsRow.Area);
                 }
             }
 
-            text3 = "I";
+            column = "I";
         }
 
         if (m_EarthworkStatistics)
         {
-            var text5 = string.Format("[AOIName] = '{0}'",
+            var statisticsFilter = string.Format("[AOIName] = '{0}'",
                 aoiName.Replace("'", "''"));
-            var array2 = (QuantitiesDataSet.EarthworkStatisticsRow[])dataSet.EarthworkStatistics.Select(text5);
-            var text6 = text3;
-            if (array2.Length != 0)
+            var statisticsRows = (QuantitiesDataSet.EarthworkStatisticsRow[])dataSet.EarthworkStatistics.Select(statisticsFilter);
+            var statisticsColumn = column;
+            if (statisticsRows.Length != 0)
             {
-                var earthworkStatisticsRow = array2[0];
-                range = sheet.Range[text6 + text, Type.Missing];
+                var earthworkStatisticsRow = statisticsRows[0];
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 this.WriteDisplayArea(range, earthworkStatisticsRow.TotalCutArea);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 this.WriteDisplayArea(range, earthworkStatisticsRow.TotalFillArea);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 this.WriteValue(range, earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 this.WriteDisplayLength(range, earthworkStatisticsRow.AvgCutDepth);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 this.WriteDisplayLength(range, earthworkStatisticsRow.AvgFillDepth);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 this.WriteDisplayLength(range, earthworkStatisticsRow.MaxCutDepthZ);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 this.WriteDisplayLength(range, earthworkStatisticsRow.MaxFillHeightZ);
             }
 
-            text3 = OffsetColumn(text3, 7);
+            column = OffsetColumn(column, 7);
         }
 
         if (m_SurfaceNames)
         {
-            range = sheet.Range[text3 + text, Type.Missing];
+            range = sheet.Range[column + rowText, Type.Missing];
             this.WriteValue(range, detail1, null);
-            text3 = NextColumn(text3);
-            range = sheet.Range[text3 + text, Type.Missing];
+            column = NextColumn(column);
+            range = sheet.Range[column + rowText, Type.Missing];
             this.WriteValue(range, detail2, null);
-            text3 = NextColumn(text3);
-            range = sheet.Range[text3 + text, Type.Missing];
+            column = NextColumn(column);
+            range = sheet.Range[column + rowText, Type.Missing];
             this.WriteValue(range, detail3, null);
-            text3 = NextColumn(text3);
-            range = sheet.Range[text3 + text, Type.Missing];
+            column = NextColumn(column);
+            range = sheet.Range[column + rowText, Type.Missing];
             this.WriteValue(range, detail4, null);
         }
     }
@@ -175,23 +175,23 @@ public partial class ExcelReport
 
     private string GetLastColumn()
     {
-        var text = "F";
+        var column = "F";
         if (m_AoiApplicability)
         {
-            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 4);
+            column = char.ConvertFromUtf32(char.ConvertToUtf32(column, 0) + 4);
         }
 
         if (m_EarthworkStatistics)
         {
-            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 7);
+            column = char.ConvertFromUtf32(char.ConvertToUtf32(column, 0) + 7);
         }
 
         if (m_SurfaceNames)
         {
-            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 6);
+            column = char.ConvertFromUtf32(char.ConvertToUtf32(column, 0) + 6);
         }
 
-        return text;
+        return column;
     }
 
     private string NextColumn(string column)
