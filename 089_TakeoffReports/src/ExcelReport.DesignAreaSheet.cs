@@ -25,66 +25,66 @@ namespace Takeoff.Reports
 			Excel.Worksheet worksheet = this.AddNewWorksheet(workbook, designAreaNo);
 			worksheet.Name = this.GetCorrectedWorksheetName(AssemblyContext.GetResourceString("DesignAreaWorksheetName", true));
 			worksheet.Tab.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(0, 176, 80));
-			int num = 1;
-			string text = num.ToString();
-			Excel.Range range = worksheet.Range["A" + text, "P" + text];
+			int row = 1;
+			string rowText = row.ToString();
+			Excel.Range range = worksheet.Range["A" + rowText, "P" + rowText];
 			range.Merge(Type.Missing);
 			range.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlThin;
-			range = worksheet.Range["A" + text];
+			range = worksheet.Range["A" + rowText];
 			Excel.Font font = range.Font;
 
 			font.Size += 1;
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			this.WriteResource(range, "DesignAreaColumnHeader");
-			num++;
-			text = num.ToString();
-			range = worksheet.Range["A" + text];
+			row++;
+			rowText = row.ToString();
+			range = worksheet.Range["A" + rowText];
 
 			range.Font.Bold = true;
 			this.WriteResource(range, "RegionName");
-			range = worksheet.Range["B" + text];
+			range = worksheet.Range["B" + rowText];
 
 			range.Font.Bold = true;
 			this.WriteResource(range, "ReportHeader1");
-			range = worksheet.Range["C" + text];
+			range = worksheet.Range["C" + rowText];
 
 			range.Font.Bold = true;
 			this.WriteResource(range, "ReportHeader2");
-			range = worksheet.Range["D" + text];
+			range = worksheet.Range["D" + rowText];
 
 			range.Font.Bold = true;
 			this.WriteResource(range, "LayerHeaderColumnName");
-			range = worksheet.Range["E" + text];
+			range = worksheet.Range["E" + rowText];
 
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			this.WriteResource(range, "AreaUnits");
-			range = worksheet.Range["G" + text];
+			range = worksheet.Range["G" + rowText];
 
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			this.WriteResource(range, "ReportHeader3");
-			range = worksheet.Range["N" + text];
+			range = worksheet.Range["N" + rowText];
 
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			this.WriteResource(range, "UnitOfManagement");
-			range = worksheet.Range["P" + text];
+			range = worksheet.Range["P" + rowText];
 
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			this.WriteResource(range, "ProposalPrimeColumnHeader");
-			range = worksheet.Range["A" + text, "P" + text];
+			range = worksheet.Range["A" + rowText, "P" + rowText];
 			range.Borders[Excel.XlBordersIndex.xlEdgeTop].Weight = Excel.XlBorderWeight.xlThin;
-			num++;
-			text = num.ToString();
-			range = worksheet.Range["C" + text];
+			row++;
+			rowText = row.ToString();
+			range = worksheet.Range["C" + rowText];
 
 			range.Font.Bold = true;
 			range.Interior.Color = this.ReportHeaderBackgroundColor;
 			this.WriteResource(range, "StringStatus");
-			range = worksheet.Range["I" + text];
+			range = worksheet.Range["I" + rowText];
 
 			range.Font.Bold = true;
 			range.Interior.Color = this.ReportHeaderBackgroundColor;
@@ -106,48 +106,48 @@ namespace Takeoff.Reports
 				text4 = string.Concat(text4, " (", text6, ")");
 			}
 			this.Write(range, text4, null);
-			range = worksheet.Range["J" + text];
+			range = worksheet.Range["J" + rowText];
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			range.Interior.Color = this.ReportHeaderBackgroundColor;
 			range.WrapText = false;
 			this.WriteResource(range, "MaterialConsumed");
-			range = worksheet.Range["K" + text];
+			range = worksheet.Range["K" + rowText];
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			range.Interior.Color = this.ReportHeaderBackgroundColor;
 			range.WrapText = false;
 			this.WriteResource(range, "ImprovementPlaced");
-			range = worksheet.Range["N" + text];
+			range = worksheet.Range["N" + rowText];
 			range.Font.Bold = true;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			range.Interior.Color = this.ReportHeaderBackgroundColor;
 			this.WriteResource(range, "VolumeUnits");
-			range = worksheet.Range["P" + text];
+			range = worksheet.Range["P" + rowText];
 			range.Font.Bold = true;
 			range.Interior.Color = this.ReportHeaderBackgroundColor;
 			range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 			this.WriteResource(range, "AssignmentMode");
-			range = worksheet.Range["A" + (num - 1).ToString(), "P" + text];
+			range = worksheet.Range["A" + (row - 1).ToString(), "P" + rowText];
 			range.Borders[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlThin;
 			List<string> list = new List<string>();
 
-			string text7;
-			string text8;
-			string text9;
-			string text10;
-			string text11;
-			string text12;
+			string firstWord;
+			string secondWord;
+			string thirdWord;
+			string areaColumn;
+			string unitColumn;
+			string unitPrice;
 			foreach (QuantitiesDataSet.DesignAreaQuantitiesRow designAreaQuantitiesRow in this.OrderedDesignAreaQuantities(this.Quantities.DesignAreaQuantities))
 			{
-				num++;
-				text = num.ToString();
-				range = worksheet.Range["A" + text];
+				row++;
+				rowText = row.ToString();
+				range = worksheet.Range["A" + rowText];
 				this.Write(range, designAreaQuantitiesRow.UserCategory, null);
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-				range = worksheet.Range["B" + text];
+				range = worksheet.Range["B" + rowText];
 				this.Write(range, designAreaQuantitiesRow.AOI, null);
-				range = worksheet.Range["C" + text];
+				range = worksheet.Range["C" + rowText];
 				if (designAreaQuantitiesRow.IsMaterial)
 				{
 					this.Write(range, designAreaQuantitiesRow.Material, null);
@@ -156,7 +156,7 @@ namespace Takeoff.Reports
 				{
 					this.Write(range, designAreaQuantitiesRow.Improvement, null);
 				}
-				range = worksheet.Range["D" + text];
+				range = worksheet.Range["D" + rowText];
 				this.Write(range, designAreaQuantitiesRow.LayerCategory, null);
 				string text5 = "";
 				text6 = "";
@@ -175,51 +175,51 @@ namespace Takeoff.Reports
 				{
 					text5 = this.FormatArea(designAreaQuantitiesRow.DisplayArea);
 				}
-				text5 = this.SplitQuantity(text5, out text7, out text8, out text9);
-				range = worksheet.Range["E" + text];
+				text5 = this.SplitQuantity(text5, out firstWord, out secondWord, out thirdWord);
+				range = worksheet.Range["E" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 				this.WriteArea(range, text5, ReportFormats.Get(7));
-				range = worksheet.Range["F" + text];
+				range = worksheet.Range["F" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-				this.WriteUnit(range, text7, null);
-				text6 = this.SplitQuantity(text6, out text7, out text8, out text9);
-				range = worksheet.Range["G" + text];
+				this.WriteUnit(range, firstWord, null);
+				text6 = this.SplitQuantity(text6, out firstWord, out secondWord, out thirdWord);
+				range = worksheet.Range["G" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 				this.WriteArea(range, text6, ReportFormats.Get(7));
-				range = worksheet.Range["H" + text];
+				range = worksheet.Range["H" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-				this.WriteArea(range, text7, ReportFormats.Get(7));
-				range = worksheet.Range["I" + text];
+				this.WriteArea(range, firstWord, ReportFormats.Get(7));
+				range = worksheet.Range["I" + rowText];
 				this.WriteThickness(range, this.FormatThickness(designAreaQuantitiesRow.DisplayThickness));
 				text4 = designAreaQuantitiesRow.DisplayVolume;
-				text4 = this.SplitQuantity(text4, out text7, out text8, out text9);
-				range = worksheet.Range["J" + text];
+				text4 = this.SplitQuantity(text4, out firstWord, out secondWord, out thirdWord);
+				range = worksheet.Range["J" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 				this.WriteVolume(range, text4, ReportFormats.Get(7));
-				range = worksheet.Range["K" + text];
+				range = worksheet.Range["K" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-				this.Write(range, text7, null);
-				range = worksheet.Range["L" + text];
+				this.Write(range, firstWord, null);
+				range = worksheet.Range["L" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-				this.Write(range, text8, null);
-				range = worksheet.Range["M" + text];
+				this.Write(range, secondWord, null);
+				range = worksheet.Range["M" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
 				range.WrapText = false;
-				this.Write(range, text9, null);
-				text5 = this.SplitQuantity(designAreaQuantitiesRow.UnitPrice, out text7, out text8, out text9);
-				text7 = text7 + "/" + text8 + "/" + text9;
-				range = worksheet.Range["N" + text];
+				this.Write(range, thirdWord, null);
+				text5 = this.SplitQuantity(designAreaQuantitiesRow.UnitPrice, out firstWord, out secondWord, out thirdWord);
+				firstWord = firstWord + "/" + secondWord + "/" + thirdWord;
+				range = worksheet.Range["N" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 				this.Write(range, text5, null);
-				range = worksheet.Range["O" + text];
+				range = worksheet.Range["O" + rowText];
 				range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-				this.Write(range, text7, null);
-				range = worksheet.Range["P" + text];
+				this.Write(range, firstWord, null);
+				range = worksheet.Range["P" + rowText];
 				this.Write(range, designAreaQuantitiesRow.Price.ToString("C"), null);
 
 				if (designAreaQuantitiesRow.IsMaterial)
 				{
-					range = worksheet.Range["A" + text, "P" + text];
+					range = worksheet.Range["A" + rowText, "P" + rowText];
 					Interior interior = range.Interior;
 					Interior interior2 = range.Interior;
 					object obj = this.ReportHeaderBackgroundColor;
@@ -229,12 +229,12 @@ namespace Takeoff.Reports
 			}
 			if (TakeoffReport.GetShowTotals(this.Quantities.DesignAreaQuantities))
 			{
-				num++;
-				text = num.ToString();
-				range = worksheet.Range["A" + text, "P" + text];
+				row++;
+				rowText = row.ToString();
+				range = worksheet.Range["A" + rowText, "P" + rowText];
 				range.Merge(Type.Missing);
 				this.SetBorderBottomHairline(range);
-				range = worksheet.Range["A" + text];
+				range = worksheet.Range["A" + rowText];
 				font = range.Font;
 
 				font.Size += 1;
@@ -245,11 +245,11 @@ namespace Takeoff.Reports
 				this.WriteResource(range, "Totals");
 				foreach (QuantitiesDataSet.TotalDesignAreaQuantitiesRow totalDesignAreaQuantitiesRow in this.OrderedTotalDesignAreaQuantities(this.Quantities.TotalDesignAreaQuantities))
 				{
-					num++;
-					text = num.ToString();
-					range = worksheet.Range["A" + text];
+					row++;
+					rowText = row.ToString();
+					range = worksheet.Range["A" + rowText];
 					this.Write(range, totalDesignAreaQuantitiesRow.UserCategory, null);
-					range = worksheet.Range["C" + text];
+					range = worksheet.Range["C" + rowText];
 					if (totalDesignAreaQuantitiesRow.IsMaterial)
 					{
 						this.Write(range, totalDesignAreaQuantitiesRow.Material, null);
@@ -258,52 +258,52 @@ namespace Takeoff.Reports
 					{
 						this.Write(range, totalDesignAreaQuantitiesRow.Improvement, null);
 					}
-					range = worksheet.Range["D" + text];
+					range = worksheet.Range["D" + rowText];
 					this.Write(range, totalDesignAreaQuantitiesRow.LayerCategory, null);
 					if (!totalDesignAreaQuantitiesRow.IsMaterial)
 					{
-						text6 = this.SplitQuantity(totalDesignAreaQuantitiesRow.DisplayArea, out text7, out text8, out text9);
-						text10 = (list.Contains(totalDesignAreaQuantitiesRow.Improvement) ? "G" : "E");
-						text11 = (list.Contains(totalDesignAreaQuantitiesRow.Improvement) ? "H" : "F");
-						range = worksheet.Range[text10 + text];
+						text6 = this.SplitQuantity(totalDesignAreaQuantitiesRow.DisplayArea, out firstWord, out secondWord, out thirdWord);
+						areaColumn = (list.Contains(totalDesignAreaQuantitiesRow.Improvement) ? "G" : "E");
+						unitColumn = (list.Contains(totalDesignAreaQuantitiesRow.Improvement) ? "H" : "F");
+						range = worksheet.Range[areaColumn + rowText];
 						range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 						this.WriteArea(range, text6, ReportFormats.Get(7));
-						range = worksheet.Range[text11 + text];
+						range = worksheet.Range[unitColumn + rowText];
 						range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-						this.WriteUnit(range, text7, null);
+						this.WriteUnit(range, firstWord, null);
 					}
-					range = worksheet.Range["I" + text];
+					range = worksheet.Range["I" + rowText];
 					this.WriteThickness(range, this.FormatThickness(totalDesignAreaQuantitiesRow.DisplayThickness));
 					text4 = totalDesignAreaQuantitiesRow.DisplayVolume;
-					text4 = this.SplitQuantity(text4, out text7, out text8, out text9);
+					text4 = this.SplitQuantity(text4, out firstWord, out secondWord, out thirdWord);
 					if (totalDesignAreaQuantitiesRow.IsMaterial)
 					{
-						range = worksheet.Range["J" + text];
+						range = worksheet.Range["J" + rowText];
 						range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 						this.WriteVolume(range, text4, ReportFormats.Get(7));
-						range = worksheet.Range["K" + text];
+						range = worksheet.Range["K" + rowText];
 						range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-						this.Write(range, text7, null);
+						this.Write(range, firstWord, null);
 					}
-					range = worksheet.Range["L" + text];
+					range = worksheet.Range["L" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-					this.Write(range, text8, null);
-					range = worksheet.Range["M" + text];
+					this.Write(range, secondWord, null);
+					range = worksheet.Range["M" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-					this.Write(range, text9, null);
-					text12 = this.SplitQuantity(totalDesignAreaQuantitiesRow.UnitPrice, out text7, out text8, out text9);
-					text7 = text7 + "/" + text8 + "/" + text9;
-					range = worksheet.Range["N" + text];
+					this.Write(range, thirdWord, null);
+					unitPrice = this.SplitQuantity(totalDesignAreaQuantitiesRow.UnitPrice, out firstWord, out secondWord, out thirdWord);
+					firstWord = firstWord + "/" + secondWord + "/" + thirdWord;
+					range = worksheet.Range["N" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-					this.Write(range, text12, null);
-					range = worksheet.Range["O" + text];
+					this.Write(range, unitPrice, null);
+					range = worksheet.Range["O" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-					this.Write(range, text7, null);
-					range = worksheet.Range["P" + text];
+					this.Write(range, firstWord, null);
+					range = worksheet.Range["P" + rowText];
 					this.Write(range, totalDesignAreaQuantitiesRow.Price.ToString("C"), null);
 					if (totalDesignAreaQuantitiesRow.IsMaterial)
 					{
-						range = worksheet.Range["A" + text, "P" + text];
+						range = worksheet.Range["A" + rowText, "P" + rowText];
 						Interior interior3 = range.Interior;
 						Interior interior4 = range.Interior;
 						object obj2 = this.ReportHeaderBackgroundColor;
@@ -312,13 +312,13 @@ namespace Takeoff.Reports
 					}
 				}
 			}
-			num += 2;
+			row += 2;
 			Excel.Worksheet worksheet2 = worksheet;
 			string text16 = "E1";
-			worksheet2.Range[text16, "D" + (num + 1).ToString()].EntireColumn.IndentLevel = 1;
+			worksheet2.Range[text16, "D" + (row + 1).ToString()].EntireColumn.IndentLevel = 1;
 			Excel.Worksheet worksheet3 = worksheet;
 			string text17 = "E1";
-			worksheet3.Range[text17, "P" + (num + 1).ToString()].EntireColumn.AutoFit();
+			worksheet3.Range[text17, "P" + (row + 1).ToString()].EntireColumn.AutoFit();
 			range = worksheet.Range["A19", "A20"];
 			range.Merge(Type.Missing);
 			range = worksheet.Range["B26", "B27"];
