@@ -313,12 +313,8 @@ namespace Takeoff.Reports
 				}
 			}
 			row += 2;
-			Excel.Worksheet worksheet2 = worksheet;
-			string text16 = "E1";
-			worksheet2.Range[text16, "D" + (row + 1).ToString()].EntireColumn.IndentLevel = 1;
-			Excel.Worksheet worksheet3 = worksheet;
-			string text17 = "E1";
-			worksheet3.Range[text17, "P" + (row + 1).ToString()].EntireColumn.AutoFit();
+			worksheet.Range["E1", "D" + (row + 1).ToString()].EntireColumn.IndentLevel = 1;
+			worksheet.Range["E1", "P" + (row + 1).ToString()].EntireColumn.AutoFit();
 			range = worksheet.Range["A19", "A20"];
 			range.Merge(Type.Missing);
 			range = worksheet.Range["B26", "B27"];
