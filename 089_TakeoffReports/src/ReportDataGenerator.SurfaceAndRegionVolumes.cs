@@ -32,48 +32,48 @@ namespace Takeoff.Reports
 				verticalAdjustment = verticalAdjustment
 			};
 			IModel3DCompSettings model3DCompSettings = Model3DCompSettings.ProvideSettingsObject(project);
-			string text;
+			string isopachName;
 			if (model3DCompSettings != null)
 			{
 				settings.intersectMethod = model3DCompSettings.DefaultIsopachCalculationMethod;
 				settings.zAreaTol = model3DCompSettings.ZeroAreaTolerance;
-				text = ((!string.IsNullOrWhiteSpace(model3DCompSettings.IsopachName)) ? model3DCompSettings.IsopachName.Trim() : AssemblyContext.GetResourceString("2091", rum: true));
+				isopachName = ((!string.IsNullOrWhiteSpace(model3DCompSettings.IsopachName)) ? model3DCompSettings.IsopachName.Trim() : AssemblyContext.GetResourceString("2091", rum: true));
 			}
 			else
 			{
-				text = AssemblyContext.GetResourceString("2091", rum: true);
+				isopachName = AssemblyContext.GetResourceString("2091", rum: true);
 			}
-			string text2;
+			string typeName;
 			switch (volumeType)
 			{
 			case VolumeQuantityType.Subgrades:
-				text2 = AssemblyContext.GetResourceString("1378", rum: true);
+				typeName = AssemblyContext.GetResourceString("1378", rum: true);
 				break;
 			case VolumeQuantityType.TopsoilRemoval:
-				text2 = AssemblyContext.GetResourceString("2195", rum: true);
+				typeName = AssemblyContext.GetResourceString("2195", rum: true);
 				break;
 			case VolumeQuantityType.TopsoilReplacement:
-				text2 = AssemblyContext.GetResourceString("2066", rum: true);
+				typeName = AssemblyContext.GetResourceString("2066", rum: true);
 				break;
 			case VolumeQuantityType.Strata:
-				text2 = AssemblyContext.GetResourceString("1018", rum: true);
+				typeName = AssemblyContext.GetResourceString("1018", rum: true);
 				break;
 			case VolumeQuantityType.OverExcavate:
-				text2 = AssemblyContext.GetResourceString("1892", rum: true);
+				typeName = AssemblyContext.GetResourceString("1892", rum: true);
 				break;
 			default:
-				text2 = AssemblyContext.GetResourceString("1649", rum: true);
+				typeName = AssemblyContext.GetResourceString("1649", rum: true);
 				break;
 			}
-			string text3 = (region?.Name)?.Trim();
-			if (text3 == null)
+			string selectionName = (region?.Name)?.Trim();
+			if (selectionName == null)
 			{
-				text3 = string.Empty;
+				selectionName = string.Empty;
 			}
-			string empty = text3;
-			string text4 = BuildVolumeSurfaceName(volumeType, firstModel, text, text2, empty);
-			DtmVolumes.Results[] array = new DtmVolumes.Results[4];
-			array[0] = new DtmVolumes.Results();
+			string empty = selectionName;
+			string surfaceName = BuildVolumeSurfaceName(volumeType, firstModel, isopachName, typeName, empty);
+			DtmVolumes.Results[] results = new DtmVolumes.Results[4];
+			results[0] = new DtmVolumes.Results();
 			if (region != null)
 			{
 				if (isopachSurface != null && worldView.Contains(isopachSurface.SerialNumber))
@@ -88,34 +88,34 @@ namespace Takeoff.Reports
 					}
 					Model3D.SurfaceStats surfaceStats = default(Model3D.SurfaceStats);
 					double num = 0.0;
-					array[0] = isopachSurface.ComputeVolumesFromIsopachRegion(settings, (IModel3D)firstModel, regionBuilder, 0, array2, ref surfaceStats, ref num);
+					results[0] = isopachSurface.ComputeVolumesFromIsopachRegion(settings, (IModel3D)firstModel, regionBuilder, 0, array2, ref surfaceStats, ref num);
 				}
 				this.UpdateProgress();
-				return array;
+				return results;
 			}
 			if (volumeSurface == null)
 			{
 				if (makeUniqueName)
 				{
 					string resourceString = AssemblyContext.GetResourceString("1206", rum: true);
-					text4 = text4 + " (" + resourceString + ")";
+					surfaceName = surfaceName + " (" + resourceString + ")";
 					if (ComputeUsingGrids)
 					{
-						text4 = SurfaceVolumeGrid.GetUniqueName(text4, null, worldView);
+						surfaceName = SurfaceVolumeGrid.GetUniqueName(surfaceName, null, worldView);
 					}
 					else
 					{
-						text4 = Model3D.GetUniqueName(text4, null, worldView);
+						surfaceName = Model3D.GetUniqueName(surfaceName, null, worldView);
 					}
 				}
 				if (ComputeUsingGrids)
 				{
-					volumeSurface = SurfaceVolumeGrid.FindName(worldView, text4);
+					volumeSurface = SurfaceVolumeGrid.FindName(worldView, surfaceName);
 					if (volumeSurface == null)
 					{
 						var surfaceVolumeGrid = (SurfaceVolumeGrid)worldView.Add(
 							typeof(SurfaceVolumeGrid).GUID);
-						surfaceVolumeGrid.Name = text4;
+						surfaceVolumeGrid.Name = surfaceName;
 						surfaceVolumeGrid.Classification = SurfaceClassification.Working;
 						surfaceVolumeGrid.Resolution = GridResolution;
 						volumeSurface = surfaceVolumeGrid;
@@ -123,11 +123,11 @@ namespace Takeoff.Reports
 				}
 				else
 				{
-					volumeSurface = Model3D.FindName(worldView, text4);
+					volumeSurface = Model3D.FindName(worldView, surfaceName);
 					if (volumeSurface == null)
 					{
 						Model3D model3D2 = (Model3D)worldView.Add(typeof(Model3D).GUID);
-						model3D2.Name = text4;
+						model3D2.Name = surfaceName;
 						model3D2.Mode |= DisplayMode.Cut2 | DisplayMode.Fill2;
 						model3D2.Classification = SurfaceClassification.Working;
 						volumeSurface = model3D2;
@@ -136,45 +136,45 @@ namespace Takeoff.Reports
 			}
 			else if (!ComputeUsingGrids)
 			{
-				if (Model3D.FindName(worldView, text4) == null)
-					((ISettableName)volumeSurface).SetName = text4;
+				if (Model3D.FindName(worldView, surfaceName) == null)
+					((ISettableName)volumeSurface).SetName = surfaceName;
 			}
 			else
 			{
-				if (SurfaceVolumeGrid.FindName(worldView, text4) == null)
-					((ISettableName)volumeSurface).SetName = text4;
+				if (SurfaceVolumeGrid.FindName(worldView, surfaceName) == null)
+					((ISettableName)volumeSurface).SetName = surfaceName;
 			}
 
 			settings.computeNoCopy = false;
-			array[0] = volumeSurface.ComputeVolumes(settings, (IModel3D)firstModel, (IModel3D)secondModel, null);
+			results[0] = volumeSurface.ComputeVolumes(settings, (IModel3D)firstModel, (IModel3D)secondModel, null);
 			if (!temporaryVolumeSerials.Contains(volumeSurface.SerialNumber))
 			{
 				temporaryVolumeSerials.Add(volumeSurface.SerialNumber);
 			}
 			this.UpdateProgress();
-			return array;
+			return results;
 		}
 
 		private uint GetDesignSubgradeSurface()
 		{
 			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
-			uint num = takeoffSettings.DesignSubgradeSurface;
-			if (num == 0)
+			uint surface = takeoffSettings.DesignSubgradeSurface;
+			if (surface == 0)
 			{
-				num = takeoffSettings.DesignSurface;
+				surface = takeoffSettings.DesignSurface;
 			}
-			return num;
+			return surface;
 		}
 
 		private uint GetExistingSubgradeSurface()
 		{
 			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
-			uint num = takeoffSettings.ExistingSubgradeSurface;
-			if (num == 0)
+			uint surface = takeoffSettings.ExistingSubgradeSurface;
+			if (surface == 0)
 			{
-				num = takeoffSettings.ExistingSurface;
+				surface = takeoffSettings.ExistingSurface;
 			}
-			return num;
+			return surface;
 		}
 
 		private TopsoilData ComputeTopsoilData(UserSelection selection, uint existingSurface, uint designSurface, IComputeVolume removalSurface, IComputeVolume replacementSurface, bool option)
@@ -210,12 +210,12 @@ namespace Takeoff.Reports
 		{
 			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
 			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(project);
-			double num = 0.0;
+			double adjustment = 0.0;
 			if (applyVerticalAdjustment)
 			{
-				num = verticalAdjustment;
+				adjustment = verticalAdjustment;
 			}
-			DtmVolumes.Results results = ComputeSelectionVolumes(selection, null, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = ComputeSelectionVolumes(selection, null, firstSurface, secondSurface, adjustment, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
 			VolumeData result = new VolumeData
 			{
 				CutVolume = results.volumesCut[0],
@@ -234,37 +234,37 @@ namespace Takeoff.Reports
 					earthenMaterial = constructionMaterialCollection[takeoffSettings.DefaultMaterialCut] as EarthenMaterial;
 				}
 				double cutVolume = result.CutVolume;
-				double num2 = 0.0;
-				int num3 = 0;
+				double assignedCut = 0.0;
+				int strataIndex = 0;
 				TakeoffSettings.StrataSurfaceInfo[] strataSurfaces = takeoffSettings.StrataSurfaces;
 				foreach (TakeoffSettings.StrataSurfaceInfo strataSurfaceInfo in strataSurfaces)
 				{
-					IComputeVolume computeVolume = null;
-					IComputeVolume computeVolume2 = volumeSurface;
+					IComputeVolume strataVolumeSurface = null;
+					IComputeVolume strataIsopach = volumeSurface;
 					if (strataVolumeSurfaces != null)
 					{
-						computeVolume2 = strataVolumeSurfaces[num3];
+						strataIsopach = strataVolumeSurfaces[strataIndex];
 					}
-					results = ComputeSelectionVolumes(selection, null, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
-					CleanUpLayer(ref computeVolume, cleanUp);
-					if (num3 == 0)
+					results = ComputeSelectionVolumes(selection, null, strataSurfaceInfo.Surface, secondSurface, adjustment, VolumeQuantityType.OverExcavate, false, strataIsopach, ref strataVolumeSurface);
+					CleanUpLayer(ref strataVolumeSurface, cleanUp);
+					if (strataIndex == 0)
 					{
-						double num4 = result.FillVolume - results.volumesFill[0];
-						if (num4 > zero)
+						double fillDifference = result.FillVolume - results.volumesFill[0];
+						if (fillDifference > zero)
 						{
-							cutVolume -= num4;
+							cutVolume -= fillDifference;
 						}
 					}
-					double num5 = cutVolume - num2 - results.volumesCut[0];
-					if (num5 + num2 > result.CutVolume)
+					double layerCut = cutVolume - assignedCut - results.volumesCut[0];
+					if (layerCut + assignedCut > result.CutVolume)
 					{
-						num5 = result.CutVolume - num2;
-						if (num5 < 0.0)
+						layerCut = result.CutVolume - assignedCut;
+						if (layerCut < 0.0)
 						{
-							num5 = 0.0;
+							layerCut = 0.0;
 						}
 					}
-					Strata item = new Strata(num5, earthenMaterial);
+					Strata layer = new Strata(layerCut, earthenMaterial);
 					if (strataSurfaceInfo.Material != 0)
 					{
 						earthenMaterial = constructionMaterialCollection[strataSurfaceInfo.Material] as EarthenMaterial;
@@ -273,17 +273,17 @@ namespace Takeoff.Reports
 					{
 						earthenMaterial = null;
 					}
-					result.Strata.Add(item);
-					num2 += num5;
-					num3++;
+					result.Strata.Add(layer);
+					assignedCut += layerCut;
+					strataIndex++;
 				}
-				if (takeoffSettings.StrataSurfaces.Length != 0 && num2 < result.CutVolume)
+				if (takeoffSettings.StrataSurfaces.Length != 0 && assignedCut < result.CutVolume)
 				{
-					double num6 = result.CutVolume - num2;
-					if (num6 > zero)
+					double lastCut = result.CutVolume - assignedCut;
+					if (lastCut > zero)
 					{
-						Strata item2 = new Strata(num6, earthenMaterial);
-						result.Strata.Add(item2);
+						Strata lastLayer = new Strata(lastCut, earthenMaterial);
+						result.Strata.Add(lastLayer);
 					}
 				}
 				if (result.Strata.Count > 1 && result.Strata[result.Strata.Count - 1].CutVolume < zero)
@@ -298,12 +298,12 @@ namespace Takeoff.Reports
 		{
 			TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
 			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(project);
-			double num = 0.0;
+			double adjustment = 0.0;
 			if (applyVerticalAdjustment)
 			{
-				num = verticalAdjustment;
+				adjustment = verticalAdjustment;
 			}
-			DtmVolumes.Results results = ComputeRegionVolumes(regionBuilder, firstSurface, secondSurface, num, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
+			DtmVolumes.Results results = ComputeRegionVolumes(regionBuilder, firstSurface, secondSurface, adjustment, VolumeQuantityType.Base, false, volumeSurface, ref resultSurface);
 			Model3D model3D = (Model3D)worldView[firstSurface];
 			VolumeData result = new VolumeData
 			{
@@ -323,37 +323,37 @@ namespace Takeoff.Reports
 					earthenMaterial = constructionMaterialCollection[takeoffSettings.DefaultMaterialCut] as EarthenMaterial;
 				}
 				double cutVolume = result.CutVolume;
-				double num2 = 0.0;
-				int num3 = 0;
+				double assignedCut = 0.0;
+				int strataIndex = 0;
 				TakeoffSettings.StrataSurfaceInfo[] strataSurfaces = takeoffSettings.StrataSurfaces;
 				foreach (TakeoffSettings.StrataSurfaceInfo strataSurfaceInfo in strataSurfaces)
 				{
-					IComputeVolume computeVolume = null;
-					IComputeVolume computeVolume2 = volumeSurface;
+					IComputeVolume strataVolumeSurface = null;
+					IComputeVolume strataIsopach = volumeSurface;
 					if (strataVolumeSurfaces != null)
 					{
-						computeVolume2 = strataVolumeSurfaces[num3];
+						strataIsopach = strataVolumeSurfaces[strataIndex];
 					}
-					results = ComputeRegionVolumes(regionBuilder, strataSurfaceInfo.Surface, secondSurface, num, VolumeQuantityType.OverExcavate, false, computeVolume2, ref computeVolume);
-					CleanUpLayer(ref computeVolume, cleanUp);
-					if (num3 == 0)
+					results = ComputeRegionVolumes(regionBuilder, strataSurfaceInfo.Surface, secondSurface, adjustment, VolumeQuantityType.OverExcavate, false, strataIsopach, ref strataVolumeSurface);
+					CleanUpLayer(ref strataVolumeSurface, cleanUp);
+					if (strataIndex == 0)
 					{
-						double num4 = result.FillVolume - results.volumesFill[0];
-						if (num4 > zero)
+						double fillDifference = result.FillVolume - results.volumesFill[0];
+						if (fillDifference > zero)
 						{
-							cutVolume -= num4;
+							cutVolume -= fillDifference;
 						}
 					}
-					double num5 = cutVolume - num2 - results.volumesCut[0];
-					if (num5 + num2 > result.CutVolume)
+					double layerCut = cutVolume - assignedCut - results.volumesCut[0];
+					if (layerCut + assignedCut > result.CutVolume)
 					{
-						num5 = result.CutVolume - num2;
-						if (num5 < 0.0)
+						layerCut = result.CutVolume - assignedCut;
+						if (layerCut < 0.0)
 						{
-							num5 = 0.0;
+							layerCut = 0.0;
 						}
 					}
-					Strata item = new Strata(num5, earthenMaterial);
+					Strata layer = new Strata(layerCut, earthenMaterial);
 					if (strataSurfaceInfo.Material != 0)
 					{
 						earthenMaterial = constructionMaterialCollection[strataSurfaceInfo.Material] as EarthenMaterial;
@@ -362,17 +362,17 @@ namespace Takeoff.Reports
 					{
 						earthenMaterial = null;
 					}
-					result.Strata.Add(item);
-					num2 += num5;
-					num3++;
+					result.Strata.Add(layer);
+					assignedCut += layerCut;
+					strataIndex++;
 				}
-				if (takeoffSettings.StrataSurfaces.Length != 0 && num2 < result.CutVolume)
+				if (takeoffSettings.StrataSurfaces.Length != 0 && assignedCut < result.CutVolume)
 				{
-					double num6 = result.CutVolume - num2;
-					if (num6 > zero)
+					double lastCut = result.CutVolume - assignedCut;
+					if (lastCut > zero)
 					{
-						Strata item2 = new Strata(num6, earthenMaterial);
-						result.Strata.Add(item2);
+						Strata lastLayer = new Strata(lastCut, earthenMaterial);
+						result.Strata.Add(lastLayer);
 					}
 				}
 				if (result.Strata.Count > 1 && result.Strata[result.Strata.Count - 1].CutVolume < zero)
