@@ -70,8 +70,7 @@ namespace Takeoff.Reports
 			{
 				selectionName = string.Empty;
 			}
-			string empty = selectionName;
-			string surfaceName = BuildVolumeSurfaceName(volumeType, firstModel, isopachName, typeName, empty);
+			string surfaceName = BuildVolumeSurfaceName(volumeType, firstModel, isopachName, typeName, selectionName);
 			DtmVolumes.Results[] results = new DtmVolumes.Results[4];
 			results[0] = new DtmVolumes.Results();
 			if (region != null)
