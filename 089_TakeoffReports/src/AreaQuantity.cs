@@ -48,20 +48,20 @@ namespace Takeoff.Reports
 			m_AreaName = areaName;
 			m_ClipType = QuantityBase.ClippingType.None;
 			m_SubgradeVolumes = new double[m_AreaImprovement.MaterialLayers.Length];
-			double num;
+			double layerArea;
 			if (m_AreaImprovement.OffsetIsVertical)
 			{
-				num = m_Area;
+				layerArea = m_Area;
 			}
 			else
 			{
-				num = m_SurfaceArea;
+				layerArea = m_SurfaceArea;
 			}
-			long num2 = m_AreaImprovement.MaterialLayers.Length;
-			for (int i = 0; i < num2; i = unchecked(i + 1))
+			long layerCount = m_AreaImprovement.MaterialLayers.Length;
+			for (int i = 0; i < layerCount; i = unchecked(i + 1))
 			{
 				MiscAreaMaterialLayer miscAreaMaterialLayer = m_AreaImprovement.MaterialLayers[i];
-				m_SubgradeVolumes[i] = num * miscAreaMaterialLayer.Depth;
+				m_SubgradeVolumes[i] = layerArea * miscAreaMaterialLayer.Depth;
 			}
 		}
 
@@ -76,20 +76,20 @@ namespace Takeoff.Reports
 					existingAreaQuantitiesRow.AOI = aoi;
 					Area area = (Area)m_Project.Units.Area;
 					AreaType areaType = m_AreaImprovement.AreaType;
-					double num = area.Convert(m_Area, areaType);
-					string text = area.Format(areaType, num, (AreaFormatProperties)area.Properties, areaType);
-					num = RoundArea(text, areaType, area, num);
-					double num2 = area.Convert(m_SurfaceArea, areaType);
-					string text2 = area.Format(areaType, num2, (AreaFormatProperties)area.Properties, areaType);
+					double planArea = area.Convert(m_Area, areaType);
+					string planAreaText = area.Format(areaType, planArea, (AreaFormatProperties)area.Properties, areaType);
+					planArea = RoundArea(planAreaText, areaType, area, planArea);
+					double surfaceArea = area.Convert(m_SurfaceArea, areaType);
+					string surfaceAreaText = area.Format(areaType, surfaceArea, (AreaFormatProperties)area.Properties, areaType);
 					if (m_AreaImprovement.ShowAsSlope)
 					{
-						existingAreaQuantitiesRow.Area = num2;
-						existingAreaQuantitiesRow.DisplayArea = text2 + " (" + AssemblyContext.GetResourceString("GEM_UNIT_AREA_ACRONYM", true) + ")";
+						existingAreaQuantitiesRow.Area = surfaceArea;
+						existingAreaQuantitiesRow.DisplayArea = surfaceAreaText + " (" + AssemblyContext.GetResourceString("GEM_UNIT_AREA_ACRONYM", true) + ")";
 					}
 					else
 					{
-						existingAreaQuantitiesRow.Area = num;
-						existingAreaQuantitiesRow.DisplayArea = text + " (" + AssemblyContext.GetResourceString("GEM_UNIT_PLANAREA_ACRONYM", true) + ")";
+						existingAreaQuantitiesRow.Area = planArea;
+						existingAreaQuantitiesRow.DisplayArea = planAreaText + " (" + AssemblyContext.GetResourceString("GEM_UNIT_PLANAREA_ACRONYM", true) + ")";
 					}
 					existingAreaQuantitiesRow.SurfaceAreaFlag = m_AreaImprovement.ShowAsSlope;
 					existingAreaQuantitiesRow.AreaType = (int)areaType;
@@ -125,21 +125,21 @@ namespace Takeoff.Reports
 				}
 				Area area2 = (Area)m_Project.Units.Area;
 				AreaType areaType2 = m_AreaImprovement.AreaType;
-				double num3 = area2.Convert(m_Area, areaType2);
-				string text3 = area2.Format(areaType2, num3, (AreaFormatProperties)area2.Properties, areaType2);
-				num3 = RoundArea(text3, areaType2, area2, num3);
-				double num4 = area2.Convert(m_SurfaceArea, areaType2);
-				string text4 = area2.Format(areaType2, num4, (AreaFormatProperties)area2.Properties, areaType2);
-				num4 = RoundArea(text4, areaType2, area2, num4);
+				double planArea = area2.Convert(m_Area, areaType2);
+				string planAreaText = area2.Format(areaType2, planArea, (AreaFormatProperties)area2.Properties, areaType2);
+				planArea = RoundArea(planAreaText, areaType2, area2, planArea);
+				double surfaceArea = area2.Convert(m_SurfaceArea, areaType2);
+				string surfaceAreaText = area2.Format(areaType2, surfaceArea, (AreaFormatProperties)area2.Properties, areaType2);
+				surfaceArea = RoundArea(surfaceAreaText, areaType2, area2, surfaceArea);
 				if (m_AreaImprovement.ShowAsSlope)
 				{
-					designAreaQuantitiesRow.Area = num4;
-					designAreaQuantitiesRow.DisplayArea = text4 + " (" + AssemblyContext.GetResourceString("GEM_UNIT_AREA_ACRONYM", true) + ")";
+					designAreaQuantitiesRow.Area = surfaceArea;
+					designAreaQuantitiesRow.DisplayArea = surfaceAreaText + " (" + AssemblyContext.GetResourceString("GEM_UNIT_AREA_ACRONYM", true) + ")";
 				}
 				else
 				{
-					designAreaQuantitiesRow.Area = num3;
-					designAreaQuantitiesRow.DisplayArea = text3 + " (" + AssemblyContext.GetResourceString("GEM_UNIT_PLANAREA_ACRONYM", true) + ")";
+					designAreaQuantitiesRow.Area = planArea;
+					designAreaQuantitiesRow.DisplayArea = planAreaText + " (" + AssemblyContext.GetResourceString("GEM_UNIT_PLANAREA_ACRONYM", true) + ")";
 				}
 				designAreaQuantitiesRow.SurfaceArea = m_SurfaceArea;
 				designAreaQuantitiesRow.PlanimetricArea = m_Area;
@@ -168,10 +168,10 @@ namespace Takeoff.Reports
 						designAreaQuantitiesRow.MaterialType = 3;
 					}
 				}
-				double num5 = new SiteImprovementCost(m_Project, m_AreaImprovement.SerialNumber).BidPrice;
-				string unitPrice = num5.ToString("C2") + " " + SuffixForCostOfAreaMisc();
+				double bidPrice = new SiteImprovementCost(m_Project, m_AreaImprovement.SerialNumber).BidPrice;
+				string unitPrice = bidPrice.ToString("C2") + " " + SuffixForCostOfAreaMisc();
 				designAreaQuantitiesRow.UnitPrice = unitPrice;
-				double price = num3 * num5;
+				double price = planArea * bidPrice;
 				designAreaQuantitiesRow.Price = price;
 				designAreaQuantitiesRow.LayerIndex = m_AreaIndex * 2;
 				designAreaQuantitiesRow.SupCFactor = "";
@@ -190,22 +190,22 @@ namespace Takeoff.Reports
 
 		private void AddSubgradeMaterialsToReport(IQuantitiesDataSet dataSet, bool includeExisting, bool includeDesign, string aoi)
 		{
-			int num = 0;
+			int layerIndex = 0;
 			ConstructionMaterialCollection constructionMaterialCollection = TakeoffSettings.ProvideConstructionMaterialCollection(m_Project);
 			MiscAreaMaterialLayer[] materialLayers = m_AreaImprovement.MaterialLayers;
 			for (int i = 0; i < materialLayers.Length; i = unchecked(i + 1))
 			{
 				MiscAreaMaterialLayer miscAreaMaterialLayer = materialLayers[i];
-				double num2 = m_Area;
-				double num3 = m_SubgradeVolumes[num];
+				double area = m_Area;
+				double layerVolume = m_SubgradeVolumes[layerIndex];
 				if (!constructionMaterialCollection.Contains(miscAreaMaterialLayer.Material))
 				{
-					num = unchecked(num + 1);
+					layerIndex = unchecked(layerIndex + 1);
 					continue;
 				}
 				if (!(constructionMaterialCollection[miscAreaMaterialLayer.Material] is MaterialBase materialBase))
 				{
-					num = unchecked(num + 1);
+					layerIndex = unchecked(layerIndex + 1);
 					continue;
 				}
 				if (includeExisting && m_LayerCategory == LayerSurfaceCategory.Existing)
@@ -214,13 +214,13 @@ namespace Takeoff.Reports
 					existingAreaQuantitiesRow.Improvement = m_AreaImprovement.Name;
 					existingAreaQuantitiesRow.Area = 0.0;
 					existingAreaQuantitiesRow.SurfaceAreaFlag = m_AreaImprovement.ShowAsSlope;
-					existingAreaQuantitiesRow.Volume = num3;
+					existingAreaQuantitiesRow.Volume = layerVolume;
 					existingAreaQuantitiesRow.Material = MapLayers.GetMaterialName(materialBase);
 					existingAreaQuantitiesRow.MaterialLayer = miscAreaMaterialLayer.Name;
 					existingAreaQuantitiesRow.DisplayThickness = GetDisplayThickness(miscAreaMaterialLayer.Depth, true);
 					existingAreaQuantitiesRow.AreaType = 3;
 					existingAreaQuantitiesRow.DisplayArea = "";
-					existingAreaQuantitiesRow.LayerIndex = m_AreaIndex * 2 + num + 1;
+					existingAreaQuantitiesRow.LayerIndex = m_AreaIndex * 2 + layerIndex + 1;
 					existingAreaQuantitiesRow.AOI = aoi;
 					existingAreaQuantitiesRow.IsMaterial = true;
 					dataSet.ExistingAreaQuantities.Rows.Add(existingAreaQuantitiesRow);
@@ -241,7 +241,7 @@ namespace Takeoff.Reports
 					}
 					designAreaQuantitiesRow.Material = MapLayers.GetMaterialName(materialBase);
 					designAreaQuantitiesRow.Area = 0.0;
-					designAreaQuantitiesRow.LayerIndex = m_AreaIndex * 2 + num + 1;
+					designAreaQuantitiesRow.LayerIndex = m_AreaIndex * 2 + layerIndex + 1;
 					Volume volume = (Volume)m_Project.Units.Volume;
 					designAreaQuantitiesRow.SurfaceAreaFlag = false;
 					designAreaQuantitiesRow.AreaType = 3;
@@ -253,16 +253,16 @@ namespace Takeoff.Reports
 					designAreaQuantitiesRow.SupplementalUnit = "";
 					if (materialBase is MiscMaterial miscMaterial)
 					{
-						MiscMatInfo miscMatInfo = GetMiscMatInfo(miscMaterial, 0.0, num2, num3);
+						MiscMatInfo miscMatInfo = GetMiscMatInfo(miscMaterial, 0.0, area, layerVolume);
 						MaterialUnit reportUnit = miscMatInfo.ReportUnit;
 						if (reportUnit == MaterialUnit.Area)
 						{
-							double num4 = volume.Convert(num3, volume.DisplayType);
-							string text = volume.Format(num3);
-							num4 = RoundVolume(text, volume.DisplayType, volume, num4);
-							designAreaQuantitiesRow.Volume = num4;
+							double miscVolume = volume.Convert(layerVolume, volume.DisplayType);
+							string miscVolumeText = volume.Format(layerVolume);
+							miscVolume = RoundVolume(miscVolumeText, volume.DisplayType, volume, miscVolume);
+							designAreaQuantitiesRow.Volume = miscVolume;
 							designAreaQuantitiesRow.VolumeType = (int)volume.DisplayType;
-							designAreaQuantitiesRow.DisplayVolume = text;
+							designAreaQuantitiesRow.DisplayVolume = miscVolumeText;
 							designAreaQuantitiesRow.Area = miscMatInfo.Area;
 							designAreaQuantitiesRow.AreaType = (int)miscMatInfo.AreaUnit;
 							designAreaQuantitiesRow.MaterialType = 4;
@@ -276,7 +276,7 @@ namespace Takeoff.Reports
 						}
 						else
 						{
-							num = unchecked(num + 1);
+							layerIndex = unchecked(layerIndex + 1);
 							continue;
 						}
 						designAreaQuantitiesRow.UnitPrice = miscMatInfo.UnitPrice;
@@ -294,27 +294,27 @@ namespace Takeoff.Reports
 						EarthenMaterial earthenMaterial = materialBase as EarthenMaterial;
 						EarthenSelect earthenSelect = materialBase as EarthenSelect;
 						VolumeType volumeType = VolumeType.CubicYard;
-						double num5 = 0.0;
+						double unitCost = 0.0;
 						if (earthenMaterial == null && earthenSelect == null)
 						{
-							num = unchecked(num + 1);
+							layerIndex = unchecked(layerIndex + 1);
 							continue;
 						}
 						if (earthenMaterial != null)
 						{
 							volumeType = earthenMaterial.VolType;
-							num5 = earthenMaterial.Cost;
+							unitCost = earthenMaterial.Cost;
 						}
 						else if (earthenSelect != null)
 						{
 							volumeType = earthenSelect.VolType;
-							num5 = earthenSelect.Cost;
+							unitCost = earthenSelect.Cost;
 						}
-						double num6 = volume.Convert(num3, volumeType);
-						string text2 = volume.Format(volumeType, num6, (VolumeFormatProperties)volume.Properties, volumeType);
-						num6 = RoundVolume(text2, volumeType, volume, num6);
-						designAreaQuantitiesRow.Volume = num6;
-						designAreaQuantitiesRow.DisplayVolume = text2;
+						double materialVolume = volume.Convert(layerVolume, volumeType);
+						string materialVolumeText = volume.Format(volumeType, materialVolume, (VolumeFormatProperties)volume.Properties, volumeType);
+						materialVolume = RoundVolume(materialVolumeText, volumeType, volume, materialVolume);
+						designAreaQuantitiesRow.Volume = materialVolume;
+						designAreaQuantitiesRow.DisplayVolume = materialVolumeText;
 						designAreaQuantitiesRow.VolumeType = (int)volumeType;
 						designAreaQuantitiesRow.MaterialType = 3;
 						string suffix = GetVolumeSuffix(volumeType);
@@ -340,47 +340,47 @@ namespace Takeoff.Reports
 								suffix = GetVolumeSuffix(volumeType);
 							}
 						}
-						string unitPrice2 = num5.ToString("C2") + " " + suffix;
+						string unitPrice2 = unitCost.ToString("C2") + " " + suffix;
 						designAreaQuantitiesRow.UnitPrice = unitPrice2;
-						double num7 = num6 * num5;
+						double materialPrice = materialVolume * unitCost;
 						if (flag)
 						{
-							num7 *= earthenSelect.UnitConversionFactor;
+							materialPrice *= earthenSelect.UnitConversionFactor;
 						}
-						designAreaQuantitiesRow.Price = num7;
+						designAreaQuantitiesRow.Price = materialPrice;
 						designAreaQuantitiesRow.SupCFactor = "";
 						designAreaQuantitiesRow.SupplementalAmount = 0.0;
 						if (earthenSelect != null)
 						{
 							MaterialCost materialCost2 = new MaterialCost(m_Project, use_sf: true, earthenSelect.CostType);
-							double num8 = 0.0;
+							double supplementalAmount = 0.0;
 							if (materialCost2.User || (earthenSelect.UserUnitName != null && earthenSelect.UserUnitName.Length > 0))
 							{
-								num8 = num6 * earthenSelect.UnitConversionFactor;
+								supplementalAmount = materialVolume * earthenSelect.UnitConversionFactor;
 								string userUnitName2 = earthenSelect.UserUnitName;
 								string arg = "1 {0} = {1:0.00} {2}";
 								if (materialCost2.Reciprocal)
 								{
-									double num9 = earthenSelect.UnitConversionFactor;
-									if (Math.Abs(num9) > 1E-07)
+									double conversionFactor = earthenSelect.UnitConversionFactor;
+									if (Math.Abs(conversionFactor) > 1E-07)
 									{
-										num9 = 1.0 / num9;
+										conversionFactor = 1.0 / conversionFactor;
 									}
-									designAreaQuantitiesRow.SupCFactor = string.Format(arg, earthenSelect.UserUnitName, num9, GetVolumeSuffix(volumeType));
+									designAreaQuantitiesRow.SupCFactor = string.Format(arg, earthenSelect.UserUnitName, conversionFactor, GetVolumeSuffix(volumeType));
 								}
 								else
 								{
 									designAreaQuantitiesRow.SupCFactor = string.Format(arg, GetVolumeSuffix(volumeType), earthenSelect.UnitConversionFactor, earthenSelect.UserUnitName);
 								}
-								designAreaQuantitiesRow.SupplementalAmount = num8;
+								designAreaQuantitiesRow.SupplementalAmount = supplementalAmount;
 								designAreaQuantitiesRow.SupplementalUnit = userUnitName2;
-								designAreaQuantitiesRow.DisplayVolume = designAreaQuantitiesRow.DisplayVolume + " (" + FormatSupplementalAmount(num8, userUnitName2) + ")";
+								designAreaQuantitiesRow.DisplayVolume = designAreaQuantitiesRow.DisplayVolume + " (" + FormatSupplementalAmount(supplementalAmount, userUnitName2) + ")";
 							}
 						}
 					}
 					dataSet.DesignAreaQuantities.Rows.Add(designAreaQuantitiesRow);
 				}
-				num = unchecked(num + 1);
+				layerIndex = unchecked(layerIndex + 1);
 			}
 		}
 
@@ -477,14 +477,14 @@ namespace Takeoff.Reports
 					Area area2 = (Area)project.Units.Area;
 					if (total3.Area != 0.0)
 					{
-						string text = area2.Format(total3.AreaType, total3.Area, (AreaFormatProperties)area2.Properties, total3.AreaType);
+						string designDisplayArea = area2.Format(total3.AreaType, total3.Area, (AreaFormatProperties)area2.Properties, total3.AreaType);
 						if (total3.SurfaceAreaFlag)
 						{
-							totalDesignAreaQuantitiesRow.DisplayArea = text + " (" + AssemblyContext.GetResourceString("GEM_UNIT_PLANAREA_ACRONYM", true) + ")";
+							totalDesignAreaQuantitiesRow.DisplayArea = designDisplayArea + " (" + AssemblyContext.GetResourceString("GEM_UNIT_PLANAREA_ACRONYM", true) + ")";
 						}
 						else
 						{
-							totalDesignAreaQuantitiesRow.DisplayArea = text + " (" + AssemblyContext.GetResourceString("GEM_UNIT_AREA_ACRONYM", true) + ")";
+							totalDesignAreaQuantitiesRow.DisplayArea = designDisplayArea + " (" + AssemblyContext.GetResourceString("GEM_UNIT_AREA_ACRONYM", true) + ")";
 						}
 					}
 					totalDesignAreaQuantitiesRow.AreaType = (int)total3.AreaType;
@@ -495,14 +495,14 @@ namespace Takeoff.Reports
 					totalDesignAreaQuantitiesRow.Volume = total3.Volume;
 					totalDesignAreaQuantitiesRow.VolumeType = (int)total3.VolumeType;
 					Volume volume = (Volume)project.Units.Volume;
-					string text2 = volume.Format(total3.VolumeType, total3.Volume, (VolumeFormatProperties)volume.Properties, total3.VolumeType);
+					string designDisplayVolume = volume.Format(total3.VolumeType, total3.Volume, (VolumeFormatProperties)volume.Properties, total3.VolumeType);
 					if (total3.SupplementalAmount > 0.0)
 					{
-						totalDesignAreaQuantitiesRow.DisplayVolume = text2 + " (" + FormatSupplementalAmount(total3.SupplementalAmount, total3.SupplementalUnit) + ")";
+						totalDesignAreaQuantitiesRow.DisplayVolume = designDisplayVolume + " (" + FormatSupplementalAmount(total3.SupplementalAmount, total3.SupplementalUnit) + ")";
 					}
 					else
 					{
-						totalDesignAreaQuantitiesRow.DisplayVolume = text2;
+						totalDesignAreaQuantitiesRow.DisplayVolume = designDisplayVolume;
 					}
 					totalDesignAreaQuantitiesRow.SupplementalAmount = total3.SupplementalAmount;
 					totalDesignAreaQuantitiesRow.SupplementalUnit = total3.SupplementalUnit;
@@ -520,10 +520,10 @@ namespace Takeoff.Reports
 					disposable2.Dispose();
 				}
 			}
-			DataRow[] array = dataSet.TotalDesignAreaQuantities.Select("Material=''");
-			for (int num = 0; num < array.Length; num = unchecked(num + 1))
+			DataRow[] improvementRows = dataSet.TotalDesignAreaQuantities.Select("Material=''");
+			for (int index = 0; index < improvementRows.Length; index = unchecked(index + 1))
 			{
-				if (array[num] is QuantitiesDataSet.TotalDesignAreaQuantitiesRow totalDesignAreaQuantitiesRow2)
+				if (improvementRows[index] is QuantitiesDataSet.TotalDesignAreaQuantitiesRow totalDesignAreaQuantitiesRow2)
 				{
 					AddBidPriceSummaryRow(dataSet, SiteImprovementType.Area, totalDesignAreaQuantitiesRow2.UserCategory.ToString(), totalDesignAreaQuantitiesRow2.Improvement, totalDesignAreaQuantitiesRow2.DisplayArea, totalDesignAreaQuantitiesRow2.UnitPrice, totalDesignAreaQuantitiesRow2.Price, totalDesignAreaQuantitiesRow2.LayerCategory);
 				}
@@ -533,11 +533,11 @@ namespace Takeoff.Reports
 		public override void Reset()
 		{
 			base.Reset();
-			int num = 0;
-			while (num < m_SubgradeVolumes.Length)
+			int index = 0;
+			while (index < m_SubgradeVolumes.Length)
 			{
-				m_SubgradeVolumes[num] = 0.0;
-				num = unchecked(num + 1);
+				m_SubgradeVolumes[index] = 0.0;
+				index = unchecked(index + 1);
 			}
 		}
 
