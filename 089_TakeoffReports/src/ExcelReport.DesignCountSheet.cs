@@ -13,50 +13,50 @@ namespace Takeoff.Reports
             {
                 return 0;
             }
-            Worksheet worksheet1 = this.GetWorksheet(workbook, sheetPosition);
-            worksheet1.Name = this.SafeSheetName(AssemblyContext.GetResourceString("FunctionPointAbbreviation", true));
-            worksheet1.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 87, 35));
-            int num1 = 1;
-            string str = num1.ToString();
+            Worksheet worksheet = this.GetWorksheet(workbook, sheetPosition);
+            worksheet.Name = this.SafeSheetName(AssemblyContext.GetResourceString("FunctionPointAbbreviation", true));
+            worksheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 87, 35));
+            int row = 1;
+            string rowText = row.ToString();
             if (this.m_Quantities.DesignCountQuantities.Count > 0)
             {
-                Range cell = worksheet1.Range["B" + str, "G" + str];
+                Range cell = worksheet.Range["B" + rowText, "G" + rowText];
                 cell.Merge(Type.Missing);
                 cell.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
-                cell = worksheet1.Range["B" + str, Type.Missing];
+                cell = worksheet.Range["B" + rowText, Type.Missing];
                 Microsoft.Office.Interop.Excel.Font font = cell.Font;
                 font.Size = font.Size + 1;
                 cell.Font.Bold = true;
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 this.WriteResourceText(cell, "Header");
-                num1 = checked(num1 + 1);
+                row = checked(row + 1);
 
-                str = num1.ToString();
-                cell = worksheet1.Range["B" + str, Type.Missing];
+                rowText = row.ToString();
+                cell = worksheet.Range["B" + rowText, Type.Missing];
                 cell.Font.Bold = true;
                 this.WriteResourceText(cell, "OnEntireSite");
-                cell = worksheet1.Range["A" + str, Type.Missing];
+                cell = worksheet.Range["A" + rowText, Type.Missing];
                 cell.Font.Bold = true;
                 this.WriteResourceText(cell, "AOI");
-                cell = worksheet1.Range["C" + str, Type.Missing];
+                cell = worksheet.Range["C" + rowText, Type.Missing];
                 cell.Font.Bold = true;
                 this.WriteResourceText(cell, "CountOfFeature");
-                cell = worksheet1.Range["D" + str, Type.Missing];
+                cell = worksheet.Range["D" + rowText, Type.Missing];
                 cell.Font.Bold = true;
                 this.WriteResourceText(cell, "Feature");
-                cell = worksheet1.Range["E" + str, Type.Missing];
+                cell = worksheet.Range["E" + rowText, Type.Missing];
                 cell.Font.Bold = true;
                 cell.IndentLevel = 1;
                 this.WriteResourceText(cell, "Count");
-                cell = worksheet1.Range["F" + str, Type.Missing];
+                cell = worksheet.Range["F" + rowText, Type.Missing];
                 cell.IndentLevel = 1;
                 cell.Font.Bold = true;
                 this.WriteValue(cell, AssemblyContext.GetResourceString("TakeoffReportName", true) + " - " + AssemblyContext.GetResourceString("DesignCount", true) + " - ", null);
-                cell = worksheet1.Range["G" + str, Type.Missing];
+                cell = worksheet.Range["G" + rowText, Type.Missing];
                 cell.Font.Bold = true;
                 cell.IndentLevel = 1;
                 this.WriteResourceText(cell, "Total");
-                cell = worksheet1.Range["B" + str, "G" + str];
+                cell = worksheet.Range["B" + rowText, "G" + rowText];
                 cell.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
 
                 QuantitiesDataSet.DesignCountQuantitiesDataTable quantitiesDataTable = new QuantitiesDataSet.DesignCountQuantitiesDataTable();
@@ -67,70 +67,70 @@ namespace Takeoff.Reports
                     while (enumerator.MoveNext())
                     {
                         QuantitiesDataSet.DesignCountQuantitiesRow current = enumerator.Current;
-                        num1 = checked(num1 + 1);
-                        str = num1.ToString();
-                        cell = worksheet1.Range["B" + str, Type.Missing];
+                        row = checked(row + 1);
+                        rowText = row.ToString();
+                        cell = worksheet.Range["B" + rowText, Type.Missing];
                         this.WriteValue(cell, current.UserCategory, null);
-                        cell = worksheet1.Range["A" + str, Type.Missing];
+                        cell = worksheet.Range["A" + rowText, Type.Missing];
                         this.WriteValue(cell, current.AOI, null);
-                        cell = worksheet1.Range["C" + str, Type.Missing];
+                        cell = worksheet.Range["C" + rowText, Type.Missing];
                         this.WriteValue(cell, current.Improvement, null);
-                        cell = worksheet1.Range["D" + str, Type.Missing];
+                        cell = worksheet.Range["D" + rowText, Type.Missing];
                         this.WriteValue(cell, current.LayerCategory, null);
-                        cell = worksheet1.Range["E" + str, Type.Missing];
+                        cell = worksheet.Range["E" + rowText, Type.Missing];
                         this.WriteValue(cell, (object)current.Count, null);
-                        cell = worksheet1.Range["F" + str, Type.Missing];
+                        cell = worksheet.Range["F" + rowText, Type.Missing];
                         cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                        double num7 = current.UnitPrice;
-                        this.WriteValue(cell, num7.ToString("C"), null);
-                        cell = worksheet1.Range["G" + str, Type.Missing];
-                        num7 = current.Price;
-                        this.WriteValue(cell, num7.ToString("C"), null);
+                        double amount = current.UnitPrice;
+                        this.WriteValue(cell, amount.ToString("C"), null);
+                        cell = worksheet.Range["G" + rowText, Type.Missing];
+                        amount = current.Price;
+                        this.WriteValue(cell, amount.ToString("C"), null);
                     }
                 }
                 if (TakeoffReport.GetShowTotals(this.m_Quantities.DesignCountQuantities))
                 {
-                    num1 = checked(num1 + 1);
-                    str = num1.ToString();
-                    cell = worksheet1.Range["B" + str, "G" + str];
+                    row = checked(row + 1);
+                    rowText = row.ToString();
+                    cell = worksheet.Range["B" + rowText, "G" + rowText];
                     cell.Merge(Type.Missing);
                     this.DrawThinFrame(cell);
-                    cell = worksheet1.Range["B" + str, Type.Missing];
+                    cell = worksheet.Range["B" + rowText, Type.Missing];
                     font = cell.Font;
                     font.Size = font.Size + 1;
                     cell.Font.Bold = true;
                     cell.Interior.Color = this.m_FillColor;
                     cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                     this.WriteResourceText(cell, "DesignCount");
-                    QuantitiesDataSet.TotalDesignCountQuantitiesDataTable quantitiesDataTable1 = new QuantitiesDataSet.TotalDesignCountQuantitiesDataTable();
+                    QuantitiesDataSet.TotalDesignCountQuantitiesDataTable totalQuantitiesDataTable = new QuantitiesDataSet.TotalDesignCountQuantitiesDataTable();
                     this.m_Quantities.TotalDesignCountQuantities.DefaultView.Sort = "UserCategory ASC";
-                    quantitiesDataTable1.Load(this.m_Quantities.TotalDesignCountQuantities.DefaultView.ToTable().CreateDataReader());
-                    using (IEnumerator<QuantitiesDataSet.TotalDesignCountQuantitiesRow> enumerator1 = quantitiesDataTable1.GetEnumerator())
+                    totalQuantitiesDataTable.Load(this.m_Quantities.TotalDesignCountQuantities.DefaultView.ToTable().CreateDataReader());
+                    using (IEnumerator<QuantitiesDataSet.TotalDesignCountQuantitiesRow> totalEnumerator = totalQuantitiesDataTable.GetEnumerator())
                     {
-                        while (enumerator1.MoveNext())
+                        while (totalEnumerator.MoveNext())
                         {
-                            QuantitiesDataSet.TotalDesignCountQuantitiesRow current1 = enumerator1.Current;
-                            num1 = checked(num1 + 1);
-                            str = num1.ToString();
-                            cell = worksheet1.Range["B" + str, Type.Missing];
-                            this.WriteValue(cell, current1.UserCategory, null);
-                            cell = worksheet1.Range["C" + str, Type.Missing];
-                            this.WriteValue(cell, current1.Improvement, null);
-                            cell = worksheet1.Range["D" + str, Type.Missing];
-                            this.WriteValue(cell, current1.LayerCategory, null);
-                            cell = worksheet1.Range["E" + str, Type.Missing];
-                            this.WriteValue(cell, (object)current1.Count, null);
-                            cell = worksheet1.Range["F" + str, Type.Missing];
+                            QuantitiesDataSet.TotalDesignCountQuantitiesRow totalRow = totalEnumerator.Current;
+                            row = checked(row + 1);
+                            rowText = row.ToString();
+                            cell = worksheet.Range["B" + rowText, Type.Missing];
+                            this.WriteValue(cell, totalRow.UserCategory, null);
+                            cell = worksheet.Range["C" + rowText, Type.Missing];
+                            this.WriteValue(cell, totalRow.Improvement, null);
+                            cell = worksheet.Range["D" + rowText, Type.Missing];
+                            this.WriteValue(cell, totalRow.LayerCategory, null);
+                            cell = worksheet.Range["E" + rowText, Type.Missing];
+                            this.WriteValue(cell, (object)totalRow.Count, null);
+                            cell = worksheet.Range["F" + rowText, Type.Missing];
                             cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                            double num7 = current1.UnitPrice;
-                            this.WriteValue(cell, num7.ToString("C"), null);
-                            cell = worksheet1.Range["G" + str, Type.Missing];
-                            num7 = current1.Price;
-                            this.WriteValue(cell, num7.ToString("C"), null);
+                            double amount = totalRow.UnitPrice;
+                            this.WriteValue(cell, amount.ToString("C"), null);
+                            cell = worksheet.Range["G" + rowText, Type.Missing];
+                            amount = totalRow.Price;
+                            this.WriteValue(cell, amount.ToString("C"), null);
                         }
                     }
                 }
-                num1 = checked(num1 + 2);
+                row = checked(row + 2);
                 this.m_Application.ActiveWindow.SplitRow = 2;
                 this.m_Application.ActiveWindow.View = XlWindowView.xlNormalView;
                 try
@@ -140,9 +140,9 @@ namespace Takeoff.Reports
                 catch
                 {
                 }
-                worksheet1.Range["B4", "G500"].AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
-                worksheet1.Range["B4", "D" + checked(num1 + 1).ToString()].EntireColumn.IndentLevel = 1;
-                worksheet1.Range["B4", "G" + checked(num1 + 1).ToString()].EntireColumn.AutoFit();
+                worksheet.Range["B4", "G500"].AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
+                worksheet.Range["B4", "D" + checked(row + 1).ToString()].EntireColumn.IndentLevel = 1;
+                worksheet.Range["B4", "G" + checked(row + 1).ToString()].EntireColumn.AutoFit();
             }
             return 1;
         }
