@@ -14,11 +14,11 @@ namespace Takeoff.Reports
         private QuantitiesDataSet.DesignAreaQuantitiesDataTable sortDesignAreaQuantitiesDataTable(QuantitiesDataSet.DesignAreaQuantitiesDataTable dt)
         {
             List<ExcelReport.DataSorting> list = new List<ExcelReport.DataSorting>();
-            int num = -1;
+            int index = -1;
             foreach (QuantitiesDataSet.DesignAreaQuantitiesRow designAreaQuantitiesRow in dt)
             {
-                num++;
-                list.Add(new ExcelReport.DataSorting(designAreaQuantitiesRow.UserCategory + num.ToString("D5"), num));
+                index++;
+                list.Add(new ExcelReport.DataSorting(designAreaQuantitiesRow.UserCategory + index.ToString("D5"), index));
             }
             list.Sort(new Comparison<ExcelReport.DataSorting>(this.compareLabels));
             QuantitiesDataSet.DesignAreaQuantitiesDataTable designAreaQuantitiesDataTable = new QuantitiesDataSet.DesignAreaQuantitiesDataTable();
@@ -32,11 +32,11 @@ namespace Takeoff.Reports
         private QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable sortDesignAreaTotalQuantitiesDataTable(QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable dt)
         {
             List<ExcelReport.DataSorting> list = new List<ExcelReport.DataSorting>();
-            int num = -1;
+            int index = -1;
             foreach (QuantitiesDataSet.TotalDesignAreaQuantitiesRow totalDesignAreaQuantitiesRow in dt)
             {
-                num++;
-                list.Add(new ExcelReport.DataSorting(totalDesignAreaQuantitiesRow.UserCategory + num.ToString("D5"), num));
+                index++;
+                list.Add(new ExcelReport.DataSorting(totalDesignAreaQuantitiesRow.UserCategory + index.ToString("D5"), index));
             }
             list.Sort(new Comparison<ExcelReport.DataSorting>(this.compareLabels));
             QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable totalDesignAreaQuantitiesDataTable = new QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable();
@@ -50,11 +50,11 @@ namespace Takeoff.Reports
         private QuantitiesDataSet.TopsoilVolumeSummaryDataTable sortTopsoilVolumeSummaryDataTable(QuantitiesDataSet.TopsoilVolumeSummaryDataTable dt)
         {
             List<ExcelReport.DataSorting> list = new List<ExcelReport.DataSorting>();
-            int num = -1;
+            int index = -1;
             foreach (QuantitiesDataSet.TopsoilVolumeSummaryRow topsoilVolumeSummaryRow in dt)
             {
-                num++;
-                list.Add(new ExcelReport.DataSorting((topsoilVolumeSummaryRow.LooseDensity ? "~" : "") + topsoilVolumeSummaryRow.Material, num));
+                index++;
+                list.Add(new ExcelReport.DataSorting((topsoilVolumeSummaryRow.LooseDensity ? "~" : "") + topsoilVolumeSummaryRow.Material, index));
             }
             list.Sort(new Comparison<ExcelReport.DataSorting>(this.compareLabels));
             QuantitiesDataSet.TopsoilVolumeSummaryDataTable topsoilVolumeSummaryDataTable = new QuantitiesDataSet.TopsoilVolumeSummaryDataTable();
@@ -86,34 +86,34 @@ namespace Takeoff.Reports
                     range = ws.Range["C" + cellItem, Type.Missing];
                     this.addToCell(range, designLengthWithCrossSectionalAreaQuantitiesRow.AOI, null);
                     range = ws.Range["D" + cellItem, Type.Missing];
-                    bool flag2;
+                    bool writeImprovement;
                     if (!designLengthWithCrossSectionalAreaQuantitiesRow.IsMaterial)
                     {
-                        flag2 = true;
+                        writeImprovement = true;
                     }
                     else
                     {
                         this.addToCell(range, designLengthWithCrossSectionalAreaQuantitiesRow.Material, null);
-                        flag2 = false;
+                        writeImprovement = false;
                     }
-                    if (flag2)
+                    if (writeImprovement)
                     {
                         this.addToCell(range, designLengthWithCrossSectionalAreaQuantitiesRow.Improvement, null);
                     }
                     range = ws.Range["F" + cellItem, Type.Missing];
                     this.addToCell(range, designLengthWithCrossSectionalAreaQuantitiesRow.LayerCategory, null);
-                    string text = ExcelReport.convert2dom(designLengthWithCrossSectionalAreaQuantitiesRow.DisplayLength);
-                    string text2 = "";
+                    string planLength = ExcelReport.convert2dom(designLengthWithCrossSectionalAreaQuantitiesRow.DisplayLength);
+                    string slopeLength = "";
                     bool flag3 = designLengthWithCrossSectionalAreaQuantitiesRow.SlopeLengthFlag;
                     if (flag3)
                     {
-                        text2 = text;
-                        text = "";
+                        slopeLength = planLength;
+                        planLength = "";
                     }
                     range = ws.Range["E" + cellItem, Type.Missing];
-                    addToColMetric(range, text, TakeoffFont.hdr.Length);
+                    addToColMetric(range, planLength, TakeoffFont.hdr.Length);
                     range = ws.Range["B" + cellItem, Type.Missing];
-                    addToColMetric(range, text2, TakeoffFont.hdr.Length);
+                    addToColMetric(range, slopeLength, TakeoffFont.hdr.Length);
                     range = ws.Range["G" + cellItem, Type.Missing];
                     this.addToColMetric(range, designLengthWithCrossSectionalAreaQuantitiesRow.DisplayArea, TakeoffFont.hdr.Length);
                     range = ws.Range["H" + cellItem, Type.Missing];
@@ -150,17 +150,17 @@ namespace Takeoff.Reports
                         range = ws.Range["A" + cellItem, Type.Missing];
                         this.addToCell(range, totalDesignLengthWithCrossSectionalAreaQuantitiesRow.UserCategory, null);
                         range = ws.Range["D" + cellItem, Type.Missing];
-                        bool flag7;
+                        bool writeImprovement;
                         if (!totalDesignLengthWithCrossSectionalAreaQuantitiesRow.IsMaterial)
                         {
-                            flag7 = true;
+                            writeImprovement = true;
                         }
                         else
                         {
                             this.addToCell(range, totalDesignLengthWithCrossSectionalAreaQuantitiesRow.Material, null);
-                            flag7 = false;
+                            writeImprovement = false;
                         }
-                        if (flag7)
+                        if (writeImprovement)
                         {
                             this.addToCell(range, totalDesignLengthWithCrossSectionalAreaQuantitiesRow.Improvement, null);
                         }
