@@ -68,8 +68,7 @@ namespace Takeoff.Reports
         private void HandleDimension(Microsoft.Office.Interop.Excel.Worksheet ws, ref int curRow)
         {
             string cellItem = curRow.ToString();
-            bool flag = 0 < this.m_Quantities.DesignLengthWithCrossSectionalAreaQuantities.Count;
-            if (flag)
+            if (0 < this.m_Quantities.DesignLengthWithCrossSectionalAreaQuantities.Count)
             {
                 Range range = ws.Range["A" + cellItem, "J" + cellItem];
                 range.Merge(Type.Missing);
@@ -104,8 +103,7 @@ namespace Takeoff.Reports
                     this.addToCell(range, designLengthWithCrossSectionalAreaQuantitiesRow.LayerCategory, null);
                     string planLength = ExcelReport.convert2dom(designLengthWithCrossSectionalAreaQuantitiesRow.DisplayLength);
                     string slopeLength = "";
-                    bool flag3 = designLengthWithCrossSectionalAreaQuantitiesRow.SlopeLengthFlag;
-                    if (flag3)
+                    if (designLengthWithCrossSectionalAreaQuantitiesRow.SlopeLengthFlag)
                     {
                         slopeLength = planLength;
                         planLength = "";
@@ -122,8 +120,7 @@ namespace Takeoff.Reports
                     this.addToCell(range, designLengthWithCrossSectionalAreaQuantitiesRow.UnitPrice, null);
                     range = ws.Range["J" + cellItem, Type.Missing];
                     this.addToCell(range, designLengthWithCrossSectionalAreaQuantitiesRow.Price.ToString("F2"), null);
-                    bool flag4 = designLengthWithCrossSectionalAreaQuantitiesRow.IsMaterial;
-                    if (flag4)
+                    if (designLengthWithCrossSectionalAreaQuantitiesRow.IsMaterial)
                     {
                         range = ws.Range["A" + cellItem, "J" + cellItem];
                         range.Interior.Color = this.m_HeadingColor;
@@ -178,8 +175,7 @@ namespace Takeoff.Reports
                         this.addToCell(range, totalDesignLengthWithCrossSectionalAreaQuantitiesRow.UnitPrice, null);
                         range = ws.Range["J" + cellItem, Type.Missing];
                         this.addToCell(range, totalDesignLengthWithCrossSectionalAreaQuantitiesRow.Price.ToString("F2"), null);
-                        bool flag8 = totalDesignLengthWithCrossSectionalAreaQuantitiesRow.IsMaterial;
-                        if (flag8)
+                        if (totalDesignLengthWithCrossSectionalAreaQuantitiesRow.IsMaterial)
                         {
                             range = ws.Range["A" + cellItem, "J" + cellItem];
                             range.Interior.Color = this.m_HeadingColor;
