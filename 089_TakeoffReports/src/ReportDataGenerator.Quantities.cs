@@ -383,21 +383,21 @@ public partial class ReportDataGenerator : IReportDataGenerator
 
 	private static double AdjustSurfaceArea(SiteImprovementArea info, double actualArea)
 	{
-		double num = actualArea - info.PlanimetricArea;
+		double extraArea = actualArea - info.PlanimetricArea;
 		if (info.SurfaceArea > actualArea)
 		{
 			return info.SurfaceArea;
 		}
-		if (num < 1.0000000102062072E-07 * actualArea)
+		if (extraArea < 1.0000000102062072E-07 * actualArea)
 		{
 			return actualArea;
 		}
-		double num2 = num + info.SurfaceArea;
-		if (num2 < actualArea)
+		double adjustedArea = extraArea + info.SurfaceArea;
+		if (adjustedArea < actualArea)
 		{
 			return actualArea;
 		}
-		return num2;
+		return adjustedArea;
 	}
 
 	private static string GetMaterialName(EarthenMaterial material)

@@ -108,21 +108,21 @@ namespace Takeoff.Reports
                 AddAoiRow(areasOfInterest1);
             }
             
-            bool flag1 = false;
+            bool includeSiteImprovementDetails = false;
             if (customTakeoffReportViewModel != null && customTakeoffReportViewModel.IncludeSiteImprovementDetailsSection)
             {
-                flag1 = true;
+                includeSiteImprovementDetails = true;
             }
             else if (printSiteImprovementQuantitiesSection)
             {
-                flag1 = CheckSlopeArea(Project);
+                includeSiteImprovementDetails = CheckSlopeArea(Project);
             }
 
-            _siteVolumeDataGenerator = new SiteVolumeDataGenerator(Project, flag1);
+            _siteVolumeDataGenerator = new SiteVolumeDataGenerator(Project, includeSiteImprovementDetails);
             UserSelection userSelection = null;
             ReportDataGenerator.VolumesPerMaterialData volumesPerMaterialData =
                 new ReportDataGenerator.VolumesPerMaterialData();
-            if (printVolumesSection || flag1)
+            if (printVolumesSection || includeSiteImprovementDetails)
             {
                 uint designSurfaceSerial = DesignSurfaceSerial;
                 if (designSurfaceSerial == 0U)

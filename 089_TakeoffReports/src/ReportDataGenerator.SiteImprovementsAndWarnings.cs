@@ -64,9 +64,9 @@ namespace Takeoff.Reports
           DtmVolumes.Results[] volumeData = this.PerformCutFillVolumeCalculations(pointCache, null, strataSurfaceInfo.Surface, fillSurface, tolerance, ReportDataGenerator.CutFillOptions.StrataSurface, false, overlayer1, ref firstOverlayer1);
           if (index == 0)
           {
-            double num4 = accumulateStrata.FillVolume - volumeData[0].volumesFill[0];
-            if (num4 > precision)
-              remainingCut -= num4;
+            double fillDifference = accumulateStrata.FillVolume - volumeData[0].volumesFill[0];
+            if (fillDifference > precision)
+              remainingCut -= fillDifference;
           }
           double cutVolume = remainingCut - accumulatedCut - volumeData[0].volumesCut[0];
           if (cutVolume < 0.0)
