@@ -342,12 +342,12 @@ namespace Takeoff.Reports
       // The displaced closest label is passed down as next-closest, so replacing the best never
       // loses the runner-up.
       TextInfo textInfo = this.text;
-      double num2 = this.closestDistance;
-      short num3 = this.closestWeight;
+      double previousDistance = this.closestDistance;
+      short previousWeight = this.closestWeight;
       this.text = candidate;
       this.closestDistance = dDistance;
       this.closestWeight = weight;
-      this.UpdateNextClosestText(textInfo, num2, num3);
+      this.UpdateNextClosestText(textInfo, previousDistance, previousWeight);
     }
 
     public void UpdateNextClosestText(TextInfo text, double dDistance, short weight)
@@ -472,8 +472,8 @@ namespace Takeoff.Reports
       }
       // Here weight is the number of anchors that project onto the linework (0 to 3), and the
       // distance passed on is their mean. Example: hits at 2 and 4 give weight 2, distance 3.
-      short num = 0;
-      double num2 = 0.0;
+      short hitCount = 0;
+      double meanDistance = 0.0;
       Brimeto.Vce.Geometry.Point3D point2 = text.StartPoint;
       Segment segment;
       double s;
@@ -484,26 +484,26 @@ namespace Takeoff.Reports
       Side side;
       if (this.polySeg.FindPointFromPoint(point2, out segment, out s, out point3, out offset, out vector3D, out distance, out side))
       {
-        num += 1;
-        num2 += distance;
+        hitCount += 1;
+        meanDistance += distance;
       }
       point2 = text.CenterBox;
       if (this.polySeg.FindPointFromPoint(point2, out segment, out s, out point3, out offset, out vector3D, out distance, out side))
       {
-        num += 1;
-        num2 += distance;
+        hitCount += 1;
+        meanDistance += distance;
       }
       point2 = text.EndPoint;
       if (this.polySeg.FindPointFromPoint(point2, out segment, out s, out point3, out offset, out vector3D, out distance, out side))
       {
-        num += 1;
-        num2 += distance;
+        hitCount += 1;
+        meanDistance += distance;
       }
       // With no projection hits the label is not considered at all.
-      if (num > 0)
+      if (hitCount > 0)
       {
-        num2 /= (double)num;
-        this.UpdateClosestText(text, num2, num);
+        meanDistance /= (double)hitCount;
+        this.UpdateClosestText(text, meanDistance, hitCount);
       }
     }
 
