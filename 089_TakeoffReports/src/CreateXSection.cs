@@ -369,7 +369,7 @@ namespace Takeoff.Reports
             }
             for (int i = 0; i < 3; i++)
             {
-                bool flag1 = false;
+                bool anyAdded = false;
                 foreach (XGrid xGrid in xGrids)
                 {
                     if (xGrid.Used)
@@ -381,17 +381,17 @@ namespace Takeoff.Reports
                     {
                         continue;
                     }
-                    flag1 = true;
+                    anyAdded = true;
                     xChart1.Add(xGrid);
                 }
-                if (!flag1)
+                if (!anyAdded)
                 {
                     break;
                 }
             }
             for (int j = 0; j < 3; j++)
             {
-                bool flag2 = false;
+                bool anyAdded = false;
                 foreach (XGrid xGrid1 in xGrids1)
                 {
                     if (xGrid1.Used)
@@ -403,10 +403,10 @@ namespace Takeoff.Reports
                     {
                         continue;
                     }
-                    flag2 = true;
+                    anyAdded = true;
                     xChart2.Add(xGrid1);
                 }
-                if (!flag2)
+                if (!anyAdded)
                 {
                     break;
                 }
