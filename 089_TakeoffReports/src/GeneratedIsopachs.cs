@@ -198,13 +198,13 @@ namespace Takeoff.Reports
 				if (AoiRegions.ContainsKey(key))
 				{
 					RegionAOI regionAOI = AoiRegions[key];
-					double num = 0.0;
-					double num2 = 0.0;
-					double num3 = 0.0;
+					double regionArea = 0.0;
+					double regionTotalArea = 0.0;
+					double flattenedArea = 0.0;
 					foreach (Region item in regionAOI.Regions.Regions())
 					{
-						num += item.Area();
-						num2 += item.TotalArea();
+						regionArea += item.Area();
+						regionTotalArea += item.TotalArea();
 						foreach (PolySeg polySeg in RegionFlattener.FlattenedRegions(item))
 						{
 							double area;
@@ -213,7 +213,7 @@ namespace Takeoff.Reports
 							polySeg.Area(out area, out point3D, out side);
 							if (area > 0.0)
 							{
-								num3 += area;
+								flattenedArea += area;
 							}
 						}
 					}
