@@ -25,8 +25,8 @@ namespace Takeoff.Reports
 
             sortedDesignLengthCutFillQuantities.Sort(new Comparison<SortEntry>(CompareSortEntries));
             var sortedTable = new QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable();
-            foreach (SortEntry item2 in sortedDesignLengthCutFillQuantities)
-                sortedTable.Rows.Add(tblDesignLengthCutFillQuantities.Rows[item2.Index].ItemArray);
+            foreach (SortEntry entry in sortedDesignLengthCutFillQuantities)
+                sortedTable.Rows.Add(tblDesignLengthCutFillQuantities.Rows[entry.Index].ItemArray);
             return sortedTable;
         }
 
@@ -44,8 +44,8 @@ namespace Takeoff.Reports
 
             sortedDesignLengthCutFillQuantities.Sort(new Comparison<SortEntry>(CompareSortEntries));
             var sortedTable = new QuantitiesDataSet.TotalDesignLengthWithCrossSectionalAreaQuantitiesDataTable();
-            foreach (SortEntry item2 in sortedDesignLengthCutFillQuantities)
-                sortedTable.Rows.Add(tblDesignLengthCutFillQuantities.Rows[item2.Index].ItemArray);
+            foreach (SortEntry entry in sortedDesignLengthCutFillQuantities)
+                sortedTable.Rows.Add(tblDesignLengthCutFillQuantities.Rows[entry.Index].ItemArray);
             return sortedTable;
         }
 
