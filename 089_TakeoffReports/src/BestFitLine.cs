@@ -362,12 +362,12 @@ namespace Takeoff.Reports
             // Rotate the end points back into the original frame.
             if (switchXY)
             {
-                double val3 = point4.X;
+                double x = point4.X;
                 point4.X = point4.Y;
-                point4.Y = -val3;
-                val3 = point5.X;
+                point4.Y = -x;
+                x = point5.X;
                 point5.X = point5.Y;
-                point5.Y = -val3;
+                point5.Y = -x;
             }
 
             List<Point3D> intersectionList;
