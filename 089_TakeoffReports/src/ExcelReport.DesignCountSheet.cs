@@ -78,7 +78,7 @@ namespace Takeoff.Reports
                         cell = worksheet.Range["D" + rowText, Type.Missing];
                         this.WriteValue(cell, current.LayerCategory, null);
                         cell = worksheet.Range["E" + rowText, Type.Missing];
-                        this.WriteValue(cell, (object)current.Count, null);
+                        this.WriteValue(cell, current.Count, null);
                         cell = worksheet.Range["F" + rowText, Type.Missing];
                         cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                         double amount = current.UnitPrice;
@@ -119,7 +119,7 @@ namespace Takeoff.Reports
                             cell = worksheet.Range["D" + rowText, Type.Missing];
                             this.WriteValue(cell, totalRow.LayerCategory, null);
                             cell = worksheet.Range["E" + rowText, Type.Missing];
-                            this.WriteValue(cell, (object)totalRow.Count, null);
+                            this.WriteValue(cell, totalRow.Count, null);
                             cell = worksheet.Range["F" + rowText, Type.Missing];
                             cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                             double amount = totalRow.UnitPrice;

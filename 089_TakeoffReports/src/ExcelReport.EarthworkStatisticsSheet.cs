@@ -139,7 +139,7 @@ namespace Takeoff.Reports
                 WriteDisplayArea(excelCells, earthworkStatisticsRow.TotalFillArea);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("E" + strRow, Type.Missing);
-                WriteValue(excelCells, (object)earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
+                WriteValue(excelCells, earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
 
                 excelCells = (Excel.Range)excelWorksheet.get_Range("F" + strRow, Type.Missing);
                 WriteDisplayLength(excelCells, earthworkStatisticsRow.AvgCutDepth);

@@ -65,8 +65,8 @@ namespace Takeoff.Reports
                 Font font = cell.Font;
                 font.Size = font.Size - 1;
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)m_PriceHeadingColor;
-                cell.HorizontalAlignment = (object)XlHAlign.xlHAlignCenter;
+                cell.Interior.Color = m_PriceHeadingColor;
+                cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 DrawCell(cell, "Pay Item Quantities");
 
                 // Header row 2 -------------------------------------------------------
@@ -92,12 +92,12 @@ namespace Takeoff.Reports
                 DrawCell(cell, "Layer");
 
                 cell = activeSheet.Range[$"G{rowNum}", Type.Missing];
-                cell.HorizontalAlignment = (object)XlHAlign.xlHAlignCenter;
+                cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 cell.Font.Bold = true;
                 DrawCell(cell, "Quantity");
 
                 cell = activeSheet.Range[$"I{rowNum}", Type.Missing];
-                cell.HorizontalAlignment = (object)XlHAlign.xlHAlignCenter;
+                cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 cell.Font.Bold = true;
                 DrawCell(cell, "Slope (%)");
 
@@ -116,17 +116,17 @@ namespace Takeoff.Reports
                 // Turn bold and change interior color
                 cell = activeSheet.Range[$"E{rowNum}", Type.Missing];
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)m_HeadingColor;
+                cell.Interior.Color = m_HeadingColor;
                 DrawCell(cell, "Material");
 
                 cell = activeSheet.Range[$"W{rowNum}", Type.Missing];
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)m_HeadingColor;
+                cell.Interior.Color = m_HeadingColor;
                 DrawCell(cell, "Unit");
 
                 cell = activeSheet.Range[$"X{rowNum}", Type.Missing];
                 cell.Font.Bold = true;
-                cell.Interior.Color = (object)m_HeadingColor;
+                cell.Interior.Color = m_HeadingColor;
                 DrawCell(cell, "Unit");
 
                 cell = activeSheet.Range[$"B{itemNumber - 1}", $"AA{rowNum}"];
@@ -167,7 +167,7 @@ namespace Takeoff.Reports
                     DrawDisplayLength(cell, displayLength, 7);
 
                     cell = activeSheet.Range[$"I{rowNum}", Type.Missing];
-                    cell.HorizontalAlignment = (object)XlHAlign.xlHAlignRight;
+                    cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                     DrawDisplayLength(cell, slopePercent, 7);
 
                     cell = activeSheet.Range[$"W{rowNum}", Type.Missing];
@@ -200,8 +200,8 @@ namespace Takeoff.Reports
                     Font font2 = cell.Font;
                     font2.Size = font2.Size - 1;
                     cell.Font.Bold = true;
-                    cell.Interior.Color = (object)m_FillColor;
-                    cell.HorizontalAlignment = (object)XlHAlign.xlHAlignCenter;
+                    cell.Interior.Color = m_FillColor;
+                    cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                     DrawCell(cell, "Cut/Fill Totals");
 
                     // Cut/Fill Data
@@ -237,7 +237,7 @@ namespace Takeoff.Reports
                         DrawDisplayLength(cell, lengthLabel, 7);
 
                         cell = activeSheet.Range[$"I{rowNum}", Type.Missing];
-                        cell.HorizontalAlignment = (object)XlHAlign.xlHAlignRight;
+                        cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                         DrawDisplayLength(cell, slopePercent, 7);
 
                         cell = activeSheet.Range[$"W{rowNum}", Type.Missing];
