@@ -79,7 +79,7 @@ namespace Takeoff.Reports
                 }
                 else
                 {
-                    Area = isPlanned ? string.Format(Strings.TakeoffReport_PlannedArea, (object)EarthworkSummaryData.Area(m_Area)) : EarthworkSummaryData.Area(m_Area);
+                    Area = isPlanned ? string.Format(Strings.TakeoffReport_PlannedArea, EarthworkSummaryData.Area(m_Area)) : EarthworkSummaryData.Area(m_Area);
                 }
                 Volume = m_Volume < 0.0 ? "" : EarthworkSummaryData.Volume(m_Volume);
                 Thickness = EarthworkSummaryData.Thickness(m_Thickness);
