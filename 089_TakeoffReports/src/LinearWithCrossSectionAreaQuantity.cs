@@ -192,9 +192,9 @@ namespace Takeoff.Reports
             foreach (QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesRow designLengthRow in (InternalDataCollectionBase)data.DesignLengthWithCrossSectionalAreaQuantities.Rows)
             {
                 string index = designLengthRow.Improvement + "-" + (object)designLengthRow.IsMaterial + "-" + designLengthRow.UserCategory.ToString();
-                if (dictionary.Contains((object)index))
+                if (dictionary.Contains(index))
                 {
-                    LinearWithCrossSectionAreaQuantity.QuantityTotals withAreaQuantityTotals = (LinearWithCrossSectionAreaQuantity.QuantityTotals)dictionary[(object)index];
+                    LinearWithCrossSectionAreaQuantity.QuantityTotals withAreaQuantityTotals = (LinearWithCrossSectionAreaQuantity.QuantityTotals)dictionary[index];
                     withAreaQuantityTotals.Length += designLengthRow.Length;
                     withAreaQuantityTotals.Volume += designLengthRow.Volume;
                     withAreaQuantityTotals.Price += designLengthRow.Price;
@@ -203,7 +203,7 @@ namespace Takeoff.Reports
                 else
                 {
                     LinearWithCrossSectionAreaQuantity.QuantityTotals withAreaQuantityTotals = new LinearWithCrossSectionAreaQuantity.QuantityTotals(designLengthRow.Improvement, designLengthRow.Material, designLengthRow.UserCategory.ToString(), designLengthRow.Length, (Brimeto.Vce.Interfaces.Units.LinearType)designLengthRow.LengthType, designLengthRow.Area, (AreaType)designLengthRow.AreaType, designLengthRow.Volume, (Brimeto.Vce.Interfaces.Units.VolumeType)designLengthRow.VolumeType, designLengthRow.IsMaterial, designLengthRow.UnitPrice, designLengthRow.Price, designLengthRow.SupCFactor, designLengthRow.SupplementalAmount, designLengthRow.SupplementalUnit, designLengthRow.LayerCategory, designLengthRow.SlopeLengthFlag);
-                    dictionary.Add((object)index, (object)withAreaQuantityTotals);
+                    dictionary.Add(index, withAreaQuantityTotals);
                 }
             }
             foreach (DictionaryEntry dictionaryEntry in dictionary)
