@@ -1,4 +1,4 @@
-// 089's own CustomTakeoffReport tables: the backing fields their properties read under scrambled names and no file declares, and
+// 089's own CustomTakeoffReport tables: the backing fields their properties read and no file declares, and
 // the totals its material summary adds under other names than the fields that hold them, written from their callers; the
 // individual site-region table's check and material rows joined to the ones its other file holds under other names.
 using System.Collections.Generic;
@@ -16,8 +16,7 @@ namespace Takeoff.Reports
 
         private partial class TopsoilStrippingAreasAndVolumes
         {
-            private List<TopsoilStrippingAreasAndVolume> b = new List<TopsoilStrippingAreasAndVolume>();
-            private TableHeader d;
+            private TableHeader _tableHeaderData;
         }
 
         private partial class CustomTakeoffReportSettings

@@ -354,16 +354,16 @@ namespace Takeoff.Reports
 
        public List<TopsoilStrippingAreasAndVolume> AreasAndVolumes
        {
-           get { return b; }
-           set { b = value; }
+           get { return m_AreasAndVolumes; }
+           set { m_AreasAndVolumes = value; }
        }
 
        public TopsoilStrippingAreasAndVolume Total { get; set; }
 
        public TableHeader TableHeaderData
        {
-           get { return d; }
-           set { d = value; }
+           get { return _tableHeaderData; }
+           set { _tableHeaderData = value; }
        }
    }
     }
