@@ -13,10 +13,10 @@ namespace Takeoff.Reports
     {
         #region Data Members
 
-        private GridType ga = GridType.Slope;
+        private GridType m_GridType = GridType.Slope;
 
         // Grey Elev on chart
-        private double b = 0.0;
+        private double m_Value = 0.0;
 
         #endregion
 
@@ -41,8 +41,8 @@ namespace Takeoff.Reports
         // The grey Elev value on the profile view
         public double Value
         {
-            get { return b; }
-            set { b = value; }
+            get { return m_Value; }
+            set { m_Value = value; }
         }
 
         public double X
@@ -71,7 +71,7 @@ namespace Takeoff.Reports
 
         public GridType GType
         {
-            get { return ga; }
+            get { return m_GridType; }
         }
 
         #endregion
@@ -96,11 +96,11 @@ namespace Takeoff.Reports
 
             // the X values within the tolerance - it's a slope grid line
             if (Math.Abs(p1.X - p2.X) < gridLength)
-                ga = GridType.Slope;
+                m_GridType = GridType.Slope;
 
             // the Y values within the tolerance - it's an elevation grid line
             else if (Math.Abs(p1.Y - p2.Y) < gridLength)
-                ga = GridType.Elev;
+                m_GridType = GridType.Elev;
         }
 
         // Determine whether this grid crosses/intersects another grid

@@ -11,17 +11,17 @@ namespace Takeoff.Reports
     /// </summary>
     public class XLine : XPolySeg
     {
-        private List<CrossSectionNode> c;
+        private List<CrossSectionNode> m_Nodes;
 
         public XLine(ISnapIn entity) :
             base(entity, GraphItemType.Line)
         {
-            c = new List<CrossSectionNode>();
+            m_Nodes = new List<CrossSectionNode>();
         }
 
         public int Count
         {
-            get { return c.Count; }
+            get { return m_Nodes.Count; }
         }
 
         public void Add(Point3D pt, bool isVisible)
@@ -31,7 +31,7 @@ namespace Takeoff.Reports
             CrossSectionNode csn = new CrossSectionNode();
             csn.Y = pt.Y; csn.X = pt.X;
             csn.Hidden = !isVisible;
-            c.Add(csn);
+            m_Nodes.Add(csn);
         }
 
         public List<Point3D> Nodes
@@ -39,16 +39,16 @@ namespace Takeoff.Reports
             get 
             {
                 List<Point3D> p = new List<Point3D>();
-                for (int i = 0; i < c.Count; i++)
-                    p.Add(new Point3D(c[i].X, c[i].Y));
+                for (int i = 0; i < m_Nodes.Count; i++)
+                    p.Add(new Point3D(m_Nodes[i].X, m_Nodes[i].Y));
                 return p;
             }
         }
 
         public bool AddNodes(StoredCrossSection sxSection)
         {
-            for (int i = 0; i < c.Count; i++)
-                sxSection.AddNode(c[i]);
+            for (int i = 0; i < m_Nodes.Count; i++)
+                sxSection.AddNode(m_Nodes[i]);
             return true;
         }
     }

@@ -13,7 +13,7 @@ namespace Takeoff.Reports
     {
         #region Data Members
 
-        private PolySeg f;
+        private PolySeg m_PolySeg;
 
         #endregion
 
@@ -29,7 +29,7 @@ namespace Takeoff.Reports
         public XPolySeg(ISnapIn entity, GraphItemType type, PolySeg psIn) :
             base(entity, type)
         {
-            f = psIn;
+            m_PolySeg = psIn;
         }
 
         #endregion
@@ -42,32 +42,32 @@ namespace Takeoff.Reports
         {
             get
             {
-                if (f != null && f.FirstNode != null)
-                    return f;
+                if (m_PolySeg != null && m_PolySeg.FirstNode != null)
+                    return m_PolySeg;
 
                 IPolyseg ips = m_Entity as IPolyseg;
                 if (ips == null) return null;
 
                 // Return the PolySeg value in the profile view's/horizontal view's coordinate
                 // space
-                f = ((IHorizontalPolyseg)ips).ComputePolySeg();
+                m_PolySeg = ((IHorizontalPolyseg)ips).ComputePolySeg();
 
                 // Does the PolySeg returned from the interface layer require transformation to
                 // World coordinates?  If so, transform the points and re-initialize a 
                 // PolySeg object accordingly
-                if (f.OCSToWorld != null)
+                if (m_PolySeg.OCSToWorld != null)
                 {
-                    Point3D[] a1 = f.ToPoint3DArray();
+                    Point3D[] a1 = m_PolySeg.ToPoint3DArray();
                     List<Point3D> aNodes = new List<Point3D>(a1);
-                    a1 = f.OCSToWorld.TransformPoints(aNodes).ToArray();
+                    a1 = m_PolySeg.OCSToWorld.TransformPoints(aNodes).ToArray();
                     // Establish a new PolySeg
-                    f = new PolySeg();
+                    m_PolySeg = new PolySeg();
                     // Insert the list of nodes
-                    f.Add(a1);
+                    m_PolySeg.Add(a1);
                 }
-                return f;
+                return m_PolySeg;
             }
-            set { f = value; }
+            set { m_PolySeg = value; }
         }
 
         /// <summary>
@@ -75,10 +75,10 @@ namespace Takeoff.Reports
         /// </summary>
         public void Reverse()
         {
-            if (f == null) return;
-            if (f.ReadOnly)
-                f = (PolySeg)f.Clone();
-            f.Reverse();
+            if (m_PolySeg == null) return;
+            if (m_PolySeg.ReadOnly)
+                m_PolySeg = (PolySeg)m_PolySeg.Clone();
+            m_PolySeg.Reverse();
         }
 
     }

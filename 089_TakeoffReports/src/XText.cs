@@ -18,8 +18,8 @@ namespace Takeoff.Reports
     {
         #region Data Members
 
-        private TextInfo d;
-        private XGrid e;
+        private TextInfo m_TextInfo;
+        private XGrid m_Grid;
         public double m_Distance = 8.0;
 
         #endregion
@@ -31,7 +31,7 @@ namespace Takeoff.Reports
         {
             TextEntity te = entity as TextEntity;
             if (te != null)
-                d = new TextInfo(te);
+                m_TextInfo = new TextInfo(te);
         }
 
         #endregion
@@ -44,8 +44,8 @@ namespace Takeoff.Reports
             get
             {
                 double num = 0.0;
-                if (d != null && d.Text != null)
-                    num = d.Text.AlignmentPoint.X;
+                if (m_TextInfo != null && m_TextInfo.Text != null)
+                    num = m_TextInfo.Text.AlignmentPoint.X;
                 return num;
             }
         }
@@ -55,8 +55,8 @@ namespace Takeoff.Reports
             get
             {
                 double num = 0.0;
-                if (d != null && d.Text != null)
-                    num = d.Text.AlignmentPoint.Y;
+                if (m_TextInfo != null && m_TextInfo.Text != null)
+                    num = m_TextInfo.Text.AlignmentPoint.Y;
                 return num;
             }
         }
@@ -66,8 +66,8 @@ namespace Takeoff.Reports
             get
             {
                 double num = 0.0;
-                if (d != null && d.Text != null)
-                    num = d.Text.RotateAngle;
+                if (m_TextInfo != null && m_TextInfo.Text != null)
+                    num = m_TextInfo.Text.RotateAngle;
                 return num;
             }
         }
@@ -97,7 +97,7 @@ namespace Takeoff.Reports
             if (dist < m_Distance)
             {
                 m_Distance = dist;
-                this.e = grid;
+                this.m_Grid = grid;
             }
         }
 
@@ -105,23 +105,23 @@ namespace Takeoff.Reports
         // based on the value of the Elevation in the TextInfo object
         public void SetGridValue()
         {
-            if (e == null)
+            if (m_Grid == null)
                 return;
-            e.Value = d.Elevation;
+            m_Grid.Value = m_TextInfo.Elevation;
         }
 
         // Read-only access to the internal TextInfo object
         public TextInfo Text
         {
-            get { return d; }
+            get { return m_TextInfo; }
         }
 
         public double Value
         {
             get
             {
-                if (d == null) return 0;
-                return d.Elevation;
+                if (m_TextInfo == null) return 0;
+                return m_TextInfo.Elevation;
             }
         }
 
