@@ -1,18 +1,18 @@
 // 089's own missing part of EarthworkSummaryData.AoiDemolitionSummary: the fields behind its text properties (AOI,
-// improvement, material layer, area, material category, thickness, volume), under the names its property file uses.
+// improvement, material layer, area, material category, thickness, volume).
 namespace Takeoff.Reports
 {
     public partial class EarthworkSummaryData
     {
         public partial class AoiDemolitionSummary
         {
-            private string a;
-            private string b;
-            private string c;
-            private string d;
-            private string e;
-            private string f;
-            private string g;
+            private string m_AoiName;
+            private string m_ImprovementName;
+            private string m_MaterialLayerName;
+            private string m_AreaText;
+            private string m_MaterialCategory;
+            private string m_ThicknessText;
+            private string m_VolumeText;
         }
     }
 }

@@ -39,8 +39,8 @@ namespace Takeoff.Reports
             /// </summary>
             public string AoiName
             {
-                get => this.a;
-                set => this.a = value;
+                get => this.m_AoiName;
+                set => this.m_AoiName = value;
             }
 
             /// <summary>
@@ -48,8 +48,8 @@ namespace Takeoff.Reports
             /// </summary>
             public string ImprovementName
             {
-                get => this.b;
-                set => this.b = value;
+                get => this.m_ImprovementName;
+                set => this.m_ImprovementName = value;
             }
 
             /// <summary>
@@ -57,8 +57,8 @@ namespace Takeoff.Reports
             /// </summary>
             public string MaterialLayerName
             {
-                get => this.c;
-                set => this.c = value;
+                get => this.m_MaterialLayerName;
+                set => this.m_MaterialLayerName = value;
             }
 
             /// <summary>
@@ -66,8 +66,8 @@ namespace Takeoff.Reports
             /// </summary>
             public string Area
             {
-                get => this.d;
-                set => this.d = value;
+                get => this.m_AreaText;
+                set => this.m_AreaText = value;
             }
 
             /// <summary>
@@ -75,8 +75,8 @@ namespace Takeoff.Reports
             /// </summary>
             public string MaterialCategory
             {
-                get => this.e;
-                set => this.e = value;
+                get => this.m_MaterialCategory;
+                set => this.m_MaterialCategory = value;
             }
 
             /// <summary>
@@ -84,8 +84,8 @@ namespace Takeoff.Reports
             /// </summary>
             public string Thickness
             {
-                get => this.f;
-                set => this.f = value;
+                get => this.m_ThicknessText;
+                set => this.m_ThicknessText = value;
             }
 
             /// <summary>
@@ -93,8 +93,8 @@ namespace Takeoff.Reports
             /// </summary>
             public string Volume
             {
-                get => this.g;
-                set => this.g = value;
+                get => this.m_VolumeText;
+                set => this.m_VolumeText = value;
             }
         }
 
