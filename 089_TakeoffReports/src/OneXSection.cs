@@ -11,7 +11,7 @@ namespace Takeoff.Reports
     public class OneXSection
     {
         #region Private fields
-        private Brimeto.Vce.Interfaces.Core.IProjectInternals fs;
+        private Brimeto.Vce.Interfaces.Core.IProjectInternals projectInternals;
         private StoredCrossSection xSection;
         private XSectionGraph xSectionGraph;
         private XChart chart;
@@ -36,7 +36,7 @@ namespace Takeoff.Reports
             // The alignment is expected to be a ProfileView here. The project is reached through
             // its site.
             Brimeto.Vce.Alignment.ProfileView pv = xSectionGraph.Alignment as Brimeto.Vce.Alignment.ProfileView;
-            fs = ((Brimeto.Vce.Interfaces.SnapIn.IProjectSite)pv.GetSite()).HostingProject as Brimeto.Vce.Interfaces.Core.IProjectInternals;
+            projectInternals = ((Brimeto.Vce.Interfaces.SnapIn.IProjectSite)pv.GetSite()).HostingProject as Brimeto.Vce.Interfaces.Core.IProjectInternals;
 
             limits.Initialize();
         }
