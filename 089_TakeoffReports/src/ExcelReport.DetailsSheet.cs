@@ -8,17 +8,17 @@ namespace Takeoff.Reports
 {
     public partial class ExcelReport
     {
-        private void Report_LayerTables(Worksheet a)
+        private void Report_LayerTables(Worksheet sheet)
         {
             //get some high level stuff
             int row = 1;
             string rs = row.ToString();
-            a.Name = ValidSheetName(AssemblyContext.GetResourceString("DetailsReport", true));
-            a.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(191, 191, 191));
+            sheet.Name = ValidSheetName(AssemblyContext.GetResourceString("DetailsReport", true));
+            sheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(191, 191, 191));
             string headerEnd = LastHeaderColumn();
 
             //Title
-            Range cell = a.Range["A" + rs, headerEnd + rs];
+            Range cell = sheet.Range["A" + rs, headerEnd + rs];
             cell.Merge(Type.Missing);
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Font.Bold = true;
@@ -29,7 +29,7 @@ namespace Takeoff.Reports
             //units
             row++;
             rs = row.ToString();
-            cell = a.Range["F" + rs, "M" + rs];
+            cell = sheet.Range["F" + rs, "M" + rs];
             cell.Merge(Type.Missing);
             cell.Font.Bold = true;
             cell.Font.Size += 2;
@@ -43,7 +43,7 @@ namespace Takeoff.Reports
             //Sum Area
             if (SumArea)
             {
-                cell = a.Range[rangeLetter + rs, GetNextRangeLetter(rangeLetter, 1) + rs];
+                cell = sheet.Range[rangeLetter + rs, GetNextRangeLetter(rangeLetter, 1) + rs];
                 cell.Merge(Type.Missing);
                 cell.Font.Bold = true;
                 cell.Font.Size += 2;
@@ -58,7 +58,7 @@ namespace Takeoff.Reports
             //Sum Mat
             if (SumMat)
             {
-                cell = a.Range[rangeLetter + rs, GetNextRangeLetter(rangeLetter, 6) + rs];
+                cell = sheet.Range[rangeLetter + rs, GetNextRangeLetter(rangeLetter, 6) + rs];
                 cell.Merge(Type.Missing);
                 cell.Font.Bold = true;
                 cell.Font.Size += 2;
@@ -75,48 +75,48 @@ namespace Takeoff.Reports
             rs = row.ToString();
 
             //table headers
-            cell = a.Range["A" + rs, headerEnd + rs];
+            cell = sheet.Range["A" + rs, headerEnd + rs];
             cell.Font.Bold = true;
             cell.Font.Size += 1;
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 
-            cell = a.Range["A" + rs];
+            cell = sheet.Range["A" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Interior.Color = _aoiColor;
             WriteHeader(cell, "AOI");
 
-            cell = a.Range["B" + rs];
+            cell = sheet.Range["B" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             WriteHeader(cell, "Material");
 
-            cell = a.Range["F" + rs];
+            cell = sheet.Range["F" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Font.Color = _cutFontColor;
             cell.Interior.Color = _cutColor;
             WriteHeader(cell, "BankCut");
 
-            cell = a.Range["H" + rs];
+            cell = sheet.Range["H" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Interior.Color = _haulColor;
             WriteHeader(cell, "LooseHaulage");
 
-            cell = a.Range["J" + rs];
+            cell = sheet.Range["J" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Interior.Color = _fillColor;
             WriteHeader(cell, "BankFillContribution");
 
-            cell = a.Range["K" + rs];
+            cell = sheet.Range["K" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Interior.Color = _fillColor;
             cell.Font.Color = _fillFontColor;
             WriteHeader(cell, "Header6");
 
-            cell = a.Range["L" + rs];
+            cell = sheet.Range["L" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Interior.Color = _fillColor;
             WriteHeader(cell, "Header7");
 
-            cell = a.Range["M" + rs];
+            cell = sheet.Range["M" + rs];
             cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             cell.Interior.Color = _haulColor;
             WriteHeader(cell, "Header8");
@@ -125,11 +125,11 @@ namespace Takeoff.Reports
             if (SumArea)
             {
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "AreaHeader1");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "AreaHeader2");
             }
@@ -137,30 +137,30 @@ namespace Takeoff.Reports
             if (SumMat)
             {
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "MaterialHeader1");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "MaterialHeader2");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "MaterialHeader3");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 WriteHeader(cell, "MaterialHeader4");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "MaterialHeader5");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "MaterialHeader6");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "MaterialHeader7");
             }
@@ -173,19 +173,19 @@ namespace Takeoff.Reports
             if (IncludeSurfaces)
             {
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "TopStringSurface");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "TopStringOffset");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "BottomStringSurface");
                 rangeLetter = GetNextColumnLetter(rangeLetter);
-                cell = a.Range[rangeLetter + rs];
+                cell = sheet.Range[rangeLetter + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 WriteHeader(cell, "BottomStringOffset");
 
@@ -211,47 +211,47 @@ namespace Takeoff.Reports
             foreach (QuantitiesDataSet.VolumesRow vr in _quantities.Volumes)
             {
                 rs = row.ToString();
-                cell = a.Range["A" + rs];
+                cell = sheet.Range["A" + rs];
                 string toAoi = vr.AOI;
                 if (toAoi != fromAoi)
                 {
                     if (fromAoi != Empty)
                     {
                         //totals
-                        Report_AddEstTableTotalsHeaders(a, fromAoi,
+                        Report_AddEstTableTotalsHeaders(sheet, fromAoi,
                                                             _quantities, row,
                                                             topSurface, topOffset, botSurface, botOffset);
                         row++;
                         rs = row.ToString();
-                        cell = a.Range["A" + rs];
+                        cell = sheet.Range["A" + rs];
                     }
                 }
                 WriteText(cell, toAoi, null);
-                cell = a.Range["B" + rs];
+                cell = sheet.Range["B" + rs];
                 WriteText(cell, vr.Material, null);
-                cell = a.Range["F" + rs];
+                cell = sheet.Range["F" + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 WriteNumber(cell, vr.BankCut);
-                cell = a.Range["H" + rs];
+                cell = sheet.Range["H" + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 WriteNumber(cell, vr.LooseHaulage);
-                cell = a.Range["J" + rs];
+                cell = sheet.Range["J" + rs];
                 cell.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 WriteNumber(cell, vr.BankFillContribution);
 
                 rangeLetter = GetNextRangeLetter(headerEnd, 4);
                 if (IncludeSurfaces)
                 {
-                    cell = a.Range[rangeLetter + rs];
+                    cell = sheet.Range[rangeLetter + rs];
                     WriteText(cell, topSurface, null);
                     rangeLetter = GetNextColumnLetter(rangeLetter);
-                    cell = a.Range[rangeLetter + rs];
+                    cell = sheet.Range[rangeLetter + rs];
                     WriteText(cell, topOffset, null);
                     rangeLetter = GetNextColumnLetter(rangeLetter);
-                    cell = a.Range[rangeLetter + rs];
+                    cell = sheet.Range[rangeLetter + rs];
                     WriteText(cell, botSurface, null);
                     rangeLetter = GetNextColumnLetter(rangeLetter);
-                    cell = a.Range[rangeLetter + rs];
+                    cell = sheet.Range[rangeLetter + rs];
                     WriteText(cell, botOffset, null);
                 }
 
@@ -260,7 +260,7 @@ namespace Takeoff.Reports
             }
 
             //Last Total
-            Report_AddEstTableTotalsHeaders(a, fromAoi, _quantities, row,
+            Report_AddEstTableTotalsHeaders(sheet, fromAoi, _quantities, row,
                 topSurface, topOffset, botSurface, botOffset);
             row++;
             _application.ActiveWindow.SplitRow = 3;
@@ -270,12 +270,12 @@ namespace Takeoff.Reports
                 _application.ActiveWindow.FreezePanes = true;
             }
             catch { }
-            a.Range["A" + 3, headerEnd + 3].IndentLevel = 1;
-            a.Range["A" + 3, "B" + (row + 1)].EntireColumn.IndentLevel = 1;
-            a.Range["B" + 3, headerEnd + (row + 1)].EntireColumn.IndentLevel = 1;
-            cell = a.Range["A" + 3, headerEnd + 3];
+            sheet.Range["A" + 3, headerEnd + 3].IndentLevel = 1;
+            sheet.Range["A" + 3, "B" + (row + 1)].EntireColumn.IndentLevel = 1;
+            sheet.Range["B" + 3, headerEnd + (row + 1)].EntireColumn.IndentLevel = 1;
+            cell = sheet.Range["A" + 3, headerEnd + 3];
             cell.AutoFilter(1, Type.Missing, XlAutoFilterOperator.xlAnd, Type.Missing, true);
-            a.Range["A" + 3, headerEnd + (row + 1)].EntireColumn.AutoFit();
+            sheet.Range["A" + 3, headerEnd + (row + 1)].EntireColumn.AutoFit();
         }
     }
 }
