@@ -490,20 +490,20 @@ namespace Takeoff.Reports
             }
 
 
-            public int CompareTo(ExistingDemolitionItem a)
+            public int CompareTo(ExistingDemolitionItem other)
             {
                 // 
                 // Sort by material name
                 // 
                 int result;
 
-                result = Compare.SmartCompare(AoiName, a.AoiName);
+                result = Compare.SmartCompare(AoiName, other.AoiName);
                 if (result != 0)
                 {
                     return result;
                 }
 
-                return base.CompareTo(a);
+                return base.CompareTo(other);
             }
         }
 
@@ -566,11 +566,11 @@ namespace Takeoff.Reports
             {
             }
 
-            public MaterialLayer(AoiDemolitionSummary a)
+            public MaterialLayer(AoiDemolitionSummary summary)
             {
-                m_Area = a.m_Area;
-                m_Thickness = a.m_Thickness;
-                m_Volume = a.m_Volume;
+                m_Area = summary.m_Area;
+                m_Thickness = summary.m_Thickness;
+                m_Volume = summary.m_Volume;
                 TrueMaterialLayerName = string.Empty;
                 TrueMaterialCategory = string.Empty;
                 TrueImprovement = string.Empty;
@@ -583,17 +583,17 @@ namespace Takeoff.Reports
                 Volume = Strings.NotAvailable;
 
 
-                Volume = a.Volume;
-                Thickness = a.Thickness;
-                m_Thickness = a.m_Thickness;
-                m_Volume = a.m_Volume;
-                TrueImprovement = a.TrueImprovementName;
-                Category = a.MaterialCategory;
-                TrueMaterialLayerName = a.TrueMaterialLayerName;
-                Area = a.Area;
-                TrueMaterialCategory = a.TrueMaterialCategory;
-                MaterialName = a.MaterialLayerName;
-                Aoi = a.AoiName;
+                Volume = summary.Volume;
+                Thickness = summary.Thickness;
+                m_Thickness = summary.m_Thickness;
+                m_Volume = summary.m_Volume;
+                TrueImprovement = summary.TrueImprovementName;
+                Category = summary.MaterialCategory;
+                TrueMaterialLayerName = summary.TrueMaterialLayerName;
+                Area = summary.Area;
+                TrueMaterialCategory = summary.TrueMaterialCategory;
+                MaterialName = summary.MaterialLayerName;
+                Aoi = summary.AoiName;
             }
 
             public int CompareTo(MaterialLayer other)

@@ -405,81 +405,81 @@ namespace Takeoff.Reports
 
         #region Private Methods
 
-        internal static string Area(double a)
+        internal static string Area(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            return (a * sColUnitAreaMultiplier).ToString(sColUnitAreaFormat, System.Globalization.CultureInfo.CurrentCulture);
+            return (argument * sColUnitAreaMultiplier).ToString(sColUnitAreaFormat, System.Globalization.CultureInfo.CurrentCulture);
         }
 
-        internal static string AreaFmt(double a)
+        internal static string AreaFmt(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            return a.ToString(sColUnitAreaFormat, System.Globalization.CultureInfo.CurrentCulture);
+            return argument.ToString(sColUnitAreaFormat, System.Globalization.CultureInfo.CurrentCulture);
         }
 
-        internal static string LandArea(double a)
+        internal static string LandArea(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            var b = a * sColUnitAreaMultiplierForAcres;
+            var b = argument * sColUnitAreaMultiplierForAcres;
             if (Double.IsNaN(b))
                 return "";
 
             return (b * sColUnitAreaMultiplier).ToString(sColUnitLandAreaFormat, System.Globalization.CultureInfo.CurrentCulture);
         }
 
-        internal static string LandAreaFmt(double a)
+        internal static string LandAreaFmt(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            return AreaFmt(a);
+            return AreaFmt(argument);
         }
 
-        internal static double InverseDistance(double a)
+        internal static double InverseDistance(double argument)
         {
-            if (Double.IsNaN(a))
-                return a;
+            if (Double.IsNaN(argument))
+                return argument;
 
-            return a / sColUnitLinearMultiplier;
+            return argument / sColUnitLinearMultiplier;
         }
 
 
-        internal static string Distance(double a)
+        internal static string Distance(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            return (a * sColUnitLinearMultiplier).ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
+            return (argument * sColUnitLinearMultiplier).ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
         }
 
-        internal static string DistanceFmt(double a)
+        internal static string DistanceFmt(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            return a.ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
+            return argument.ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
         }
 
-        internal static string Thickness(double a)
+        internal static string Thickness(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            return (a * sColUnitLayerMultiplier).ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
+            return (argument * sColUnitLayerMultiplier).ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
         }
 
-        internal static string ThicknessFmt(double a)
+        internal static string ThicknessFmt(double argument)
         {
-            if (Double.IsNaN(a))
+            if (Double.IsNaN(argument))
                 return "";
 
-            return a.ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
+            return argument.ToString(sColUnitLinearFormat, System.Globalization.CultureInfo.CurrentCulture);
         }
 
         #endregion Private Methods
