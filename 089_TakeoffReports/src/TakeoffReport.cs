@@ -559,96 +559,96 @@ namespace Takeoff.Reports
                 Remove(m_PGOAutomaticDisplayOptions);
                 Remove(m_PGOReportSelection);
 
-                List<Attribute> sah;
+                List<Attribute> attributes;
                 string EarthDataGroup = AssemblyContext.GetResourceString("EarthDataGroup_Name", true);
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(Brimeto.Properties.BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(Brimeto.Properties.BooleanConverter)) };
                 _pwd_saveDifferenceModel = new PGObjectData(((TakeoffReport)m_Report).SaveDifferenceModel,
                     AssemblyContext.GetResourceString(Strings.SettingsSaveDifferenceModel_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsSaveDifferenceModel_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsSaveDifferenceModel_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_saveDifferenceModel.ValueChangeEvent += OnPropertyDataValueChanged_saveDifferenceModel;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_reportTitle = new PGObjectData(((TakeoffReport)m_Report).ReportTitle,
                     AssemblyContext.GetResourceString(Strings.SettingsReportTitle_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsReportTitle_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsReportTitle_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_reportTitle.ValueChangeEvent += OnPropertyDataValueChanged_reportTitle;
 
                 if (((ILicenseServer)Server.TheServer).LicenseService.CanUseFeature(Feature.Intermediate))
                 {
-                    sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                    attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                     _pwd_includeCost = new PGObjectData(((TakeoffReport)m_Report).IncludeCost,
                         AssemblyContext.GetResourceString(Strings.SettingsIncludeCost_Name, true),
-                        AssemblyContext.GetResourceString(Strings.SettingsIncludeCost_Desc, true), EarthDataGroup, sah, false);
+                        AssemblyContext.GetResourceString(Strings.SettingsIncludeCost_Desc, true), EarthDataGroup, attributes, false);
                     _pwd_includeCost.ValueChangeEvent += OnPropertyDataValueChanged_includeCost;
                 }
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 EarthDataGroup = AssemblyContext.GetResourceString(Strings.ReportOptionsGroup_Name, true);
                 _pwd_areaNotice = new PGObjectData(((TakeoffReport)m_Report).AOIApplicability,
                     AssemblyContext.GetResourceString(Strings.SettingsAOIApplicability_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsAOIApplicability_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsAOIApplicability_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_areaNotice.ValueChangeEvent += OnPropertyDataValueChanged_areaNotice;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 EarthDataGroup = AssemblyContext.GetResourceString(Strings.ReportSectionsGroup_Name, true);
                 _pwd_surfaceNames = new PGObjectData(((TakeoffReport)m_Report).SurfaceNames,
                     AssemblyContext.GetResourceString(Strings.SettingsSurfaceNames_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsSurfaceNames_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsSurfaceNames_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_surfaceNames.ValueChangeEvent += OnPropertyDataValueChanged_surfaceNames;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_materialProperties = new PGObjectData(((TakeoffReport)m_Report).MaterialProperties,
                     AssemblyContext.GetResourceString(Strings.SettingsMaterialProperties_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsMaterialProperties_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsMaterialProperties_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_materialProperties.ValueChangeEvent += OnPropertyDataValueChanged_materialProperties;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_volumeDeterminations = new PGObjectData(((TakeoffReport)m_Report).VolumeDeterminations,
                     AssemblyContext.GetResourceString(Strings.SettingsVolumeDeterminations_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsVolumeDeterminations_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsVolumeDeterminations_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_volumeDeterminations.ValueChangeEvent += OnPropertyDataValueChanged_volumeDeterminations;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_individualSiteRegions = new PGObjectData(((TakeoffReport)m_Report).IndividualSiteRegions,
                     AssemblyContext.GetResourceString(Strings.SettingsIndividualSiteRegions_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsIndividualSiteRegions_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsIndividualSiteRegions_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_individualSiteRegions.ValueChangeEvent += OnPropertyDataValueChanged_individualSiteRegions;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_earthStatistics = new PGObjectData(((TakeoffReport)m_Report).EarthworkStatistics,
                     AssemblyContext.GetResourceString(Strings.SettingsEarthworkStatistics_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsEarthworkStatistics_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsEarthworkStatistics_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_earthStatistics.ValueChangeEvent += OnPropertyDataValueChanged_earthStatistics;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_earthGradationLegend = new PGObjectData(((TakeoffReport)m_Report).EarthworkDensityStateLegend,
                     AssemblyContext.GetResourceString(Strings.SettingsEarthworkDensityStateLegend_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsEarthworkDensityStateLegend_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsEarthworkDensityStateLegend_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_earthGradationLegend.ValueChangeEvent += OnPropertyDataValueChanged_earthGradationLegend;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_topsoilMaterialProperties = new PGObjectData(((TakeoffReport)m_Report).TopsoilMaterialProperties,
                     AssemblyContext.GetResourceString(Strings.SettingsTopsoilMaterialProperties_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsTopsoilMaterialProperties_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsTopsoilMaterialProperties_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_topsoilMaterialProperties.ValueChangeEvent += OnPropertyDataValueChanged_topsoilMaterialProperties;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_contributingAreas = new PGObjectData(((TakeoffReport)m_Report).ContributingAreas,
                     AssemblyContext.GetResourceString(Strings.SettingsContributingAreas_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsContributingAreas_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsContributingAreas_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_contributingAreas.ValueChangeEvent += OnPropertyDataValueChanged_contributingAreas;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_topsoilGradationLegend = new PGObjectData(((TakeoffReport)m_Report).TopsoilDensityStateLegend,
                     AssemblyContext.GetResourceString(Strings.SettingsEarthworkDensityStateLegend_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsEarthworkDensityStateLegend_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsEarthworkDensityStateLegend_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_topsoilGradationLegend.ValueChangeEvent += OnPropertyDataValueChanged_topsoilGradationLegend;
 
-                sah = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
+                attributes = new List<Attribute> { new TypeConverterAttribute(typeof(ShowHide_BooleanConverter)) };
                 _pwd_individualSiteDetail = new PGObjectData(((TakeoffReport)m_Report).IndividualSiteDetail,
                     AssemblyContext.GetResourceString(Strings.SettingsIndividualSiteDetail_Name, true),
-                    AssemblyContext.GetResourceString(Strings.SettingsIndividualSiteDetail_Desc, true), EarthDataGroup, sah, false);
+                    AssemblyContext.GetResourceString(Strings.SettingsIndividualSiteDetail_Desc, true), EarthDataGroup, attributes, false);
                 _pwd_individualSiteDetail.ValueChangeEvent += OnPropertyDataValueChanged_individualSiteDetail;
 
                 List<PGObjectData> pgoList;
