@@ -53,23 +53,23 @@ namespace Takeoff.Reports
             {
                 if (areasOfInterest != null)
                 {
-                    bool flag;
+                    bool nameTaken;
                     do
                     {
-                        flag = false;
-                        foreach (var @interface in areasOfInterest)
+                        nameTaken = false;
+                        foreach (var areaOfInterest in areasOfInterest)
                         {
                             if (RemainingAreaAoiString.ToUpper(CultureInfo.CurrentCulture) !=
-                                ((StaticSelection) @interface).Name.ToUpper(CultureInfo.CurrentCulture))
+                                ((StaticSelection) areaOfInterest).Name.ToUpper(CultureInfo.CurrentCulture))
                             {
                                 continue;
                             }
 
-                            flag = true;
+                            nameTaken = true;
                             RemainingAreaAoiString += "_N0_W_D";
                             break;
                         }
-                    } while (flag);
+                    } while (nameTaken);
                 }
 
                 BuildSiteVolumeList();
@@ -103,9 +103,9 @@ namespace Takeoff.Reports
             _useMaterialDisplayNames =
                 createEarthworkVolumesSettings.MaterialDisplayOption ==
                 ConstructionCommandsSettings.MaterialDisplay.DisplayName;
-            foreach (UserSelection areasOfInterest1 in areasOfInterest)
+            foreach (UserSelection areaOfInterest in areasOfInterest)
             {
-                AddAoiRow(areasOfInterest1);
+                AddAoiRow(areaOfInterest);
             }
             
             bool includeSiteImprovementDetails = false;
