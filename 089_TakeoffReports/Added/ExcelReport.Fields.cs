@@ -459,8 +459,8 @@ namespace Takeoff.Reports
 
         private void SetCellText(Range range, object value, object format) => WriteValue(range, value, format);
 
-        private long WriteTopsoilTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
-            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+        private long WriteTopsoilTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool withoutFrame)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, withoutFrame);
 
         private long WriteStrippingSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
 
@@ -506,8 +506,8 @@ namespace Takeoff.Reports
             range.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThick;
         }
 
-        private long InsertEarthMovingSummaryTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
-            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+        private long InsertEarthMovingSummaryTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool withoutFrame)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, withoutFrame);
 
         private long InsertTopsoilStrippingVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
 

@@ -11,23 +11,23 @@ namespace Takeoff.Reports
     {
       worksheet.Name = SafeSheetName(AssemblyContext.GetResourceString("SHEET_NAME_BULK_Q", true));
       worksheet.Tab.Color = ColorTranslator.ToOle(Color.FromArgb(0, 0, 192));
-      int num = 1;
-      string str = num.ToString();
-      Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range("A" + str, "B" + str);
+      int row = 1;
+      string rowText = row.ToString();
+      Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range("A" + rowText, "B" + rowText);
       range.Merge(Type.Missing);
       range.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlEdgeBottom].Weight = Microsoft.Office.Interop.Excel.XlBorderWeight.xlHairline;
-      range = worksheet.get_Range("A" + str, Type.Missing);
+      range = worksheet.get_Range("A" + rowText, Type.Missing);
       range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
       range.Font.Bold = true;
       range.Font.Size += 2;
       this.WriteResourceText(range, "SHEET_NAME_BULK_Q");
-      ++num;
-      str = num.ToString();
+      ++row;
+      rowText = row.ToString();
       QuantitiesDataSet.StatisticsRow statisticsRow = this.m_Quantities.Statistics[0];
-      range = worksheet.get_Range("B" + str, Type.Missing);
+      range = worksheet.get_Range("B" + rowText, Type.Missing);
       this.WriteDisplayVolume(range, Math.Abs(statisticsRow.BankExcess));
       range.Interior.Color = this.m_FillColor;
-      range = worksheet.get_Range("A" + str, Type.Missing);
+      range = worksheet.get_Range("A" + rowText, Type.Missing);
       range.Interior.Color = this.m_FillColor;
       if (statisticsRow.BankExcess < 0.0)
         this.WriteResourceText(range, "BTN_SUB");
@@ -35,18 +35,18 @@ namespace Takeoff.Reports
         this.WriteResourceText(range, "BTN_FILL");
       if (statisticsRow.BankBorrowPit < 0.0)
       {
-        ++num;
-        str = num.ToString();
-        range = worksheet.get_Range("A" + str, Type.Missing);
+        ++row;
+        rowText = row.ToString();
+        range = worksheet.get_Range("A" + rowText, Type.Missing);
         range.Interior.Color = this.m_CutColor;
         this.WriteResourceText(range, "BORROW_PIT");
-        range = worksheet.get_Range("B" + str, Type.Missing);
+        range = worksheet.get_Range("B" + rowText, Type.Missing);
         this.WriteDisplayVolume(range, Math.Abs(statisticsRow.BankBorrowPit));
         range.Interior.Color = this.m_CutColor;
       }
-      ++num;
-      str = num.ToString();
-      range = worksheet.get_Range("B" + str, Type.Missing);
+      ++row;
+      rowText = row.ToString();
+      range = worksheet.get_Range("B" + rowText, Type.Missing);
       if (statisticsRow.IsDash)
       {
         this.WriteResourceText(range, "NONE");
@@ -56,7 +56,7 @@ namespace Takeoff.Reports
         this.WriteDisplayVolume(range, Math.Abs(statisticsRow.LooseWaste));
         range.Interior.Color = this.m_HaulColor;
       }
-      range = worksheet.get_Range("A" + str, Type.Missing);
+      range = worksheet.get_Range("A" + rowText, Type.Missing);
       range.Interior.Color = this.m_HaulColor;
       if (statisticsRow.LooseWaste < 0.0)
         this.WriteResourceText(range, "FILL");
@@ -99,21 +99,21 @@ namespace Takeoff.Reports
       range = worksheet.get_Range("E3", Type.Missing);
       range.Font.Bold = true;
       this.WriteResourceText(range, "SHEET_LBL_WEIGHT");
-      int num = 7;
+      int row = 7;
       foreach (DataRow dataRow in table.Rows)
       {
-        string str = num.ToString();
-        range = worksheet.get_Range("A" + str, Type.Missing);
+        string rowText = row.ToString();
+        range = worksheet.get_Range("A" + rowText, Type.Missing);
         this.WriteValue(range, dataRow[4], null);
-        range = worksheet.get_Range("B" + str, Type.Missing);
+        range = worksheet.get_Range("B" + rowText, Type.Missing);
         this.WriteValue(range, dataRow[3], null);
-        range = worksheet.get_Range("C" + str, Type.Missing);
+        range = worksheet.get_Range("C" + rowText, Type.Missing);
         this.WriteValue(range, dataRow[5], null);
-        range = worksheet.get_Range("D" + str, Type.Missing);
+        range = worksheet.get_Range("D" + rowText, Type.Missing);
         this.WriteValue(range, dataRow[1], null);
-        range = worksheet.get_Range("E" + str, Type.Missing);
+        range = worksheet.get_Range("E" + rowText, Type.Missing);
         this.WriteValue(range, dataRow[2], null);
-        ++num;
+        ++row;
       }
       range = worksheet.get_Range("A3", "E3");
       range.AutoFilter(1, Type.Missing, Microsoft.Office.Interop.Excel.XlAutoFilterOperator.xlAnd, Type.Missing, true);

@@ -26,7 +26,7 @@ namespace Takeoff.Reports
             return row;
         }
 
-        private long WriteMaterialSummary(Worksheet sheet, string title, long row, string columnStart, DataTable dataTable, bool flag = false)
+        private long WriteMaterialSummary(Worksheet sheet, string title, long row, string columnStart, DataTable dataTable, bool withoutFrame = false)
         {
             string rowText = row.ToString();
             string columnEnd = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 3);
@@ -34,7 +34,7 @@ namespace Takeoff.Reports
             range.Merge(Type.Missing);
             range.HorizontalAlignment = XlHAlign.xlHAlignCenterAcrossSelection;
             range.Font.Bold = true;
-            if (!flag)
+            if (!withoutFrame)
             {
                 this.DrawThinFrame(range);
             }
@@ -113,17 +113,17 @@ namespace Takeoff.Reports
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
                 this.WriteValue(range, topsoilVolumeStrippingRow.Richness, null);
-                bool flag;
+                bool isText;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.BankAvailable, TopsoilVolumeKind.BankCut, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, TopsoilVolumeKind.LooseHaulage, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.Loose, TopsoilVolumeKind.LooseHaulage, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, TopsoilVolumeKind.BankExcess, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeStrippingRow.BankContribution, TopsoilVolumeKind.BankExcess, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -143,17 +143,17 @@ namespace Takeoff.Reports
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
                 this.WriteValue(range, topsoilVolumeReplacementRow.Richness, null);
-                bool flag;
+                bool isText;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.BankRequired, TopsoilVolumeKind.BankCut, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeReplacementRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
@@ -173,17 +173,17 @@ namespace Takeoff.Reports
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnStart, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
                 this.WriteValue(range, topsoilVolumeExcessRow.Richness, null);
-                bool flag;
+                bool isText;
                 range = sheet.Range[columnEnd + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, TopsoilVolumeKind.BankCut, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.BankRequired, TopsoilVolumeKind.BankCut, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 1);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.BankExcessDeficit, TopsoilVolumeKind.BankExcessDeficit, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 column = char.ConvertFromUtf32(char.ConvertToUtf32(columnEnd, 0) + 4);
                 range = sheet.Range[column + rowText, Type.Missing];
-                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out flag), this.m_VolumeFormat);
+                this.WriteValue(range, this.FormatVolume(topsoilVolumeExcessRow.LooseWasteBorrow, TopsoilVolumeKind.LooseWaste, out isText), this.m_VolumeFormat);
                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 row += 1L;
             }
