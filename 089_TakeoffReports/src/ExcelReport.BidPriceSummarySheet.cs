@@ -51,15 +51,15 @@ namespace Takeoff.Reports
                 lineIdx = (++rowOffset).ToString();
                 cell = xlWorksheet.Range["A" + lineIdx];
                 cell.Font.Bold = true;
-                SetCell(cell, MuddyStrings.MaterialCategoryType_Category);
+                SetCell(cell, MaterialCategoryTypeStrings.MaterialCategoryType_Category);
 
                 cell = xlWorksheet.Range["B" + lineIdx];
                 cell.Font.Bold = true;
-                SetCell(cell, MuddyStrings.MaterialCategoryType_Improvement);
+                SetCell(cell, MaterialCategoryTypeStrings.MaterialCategoryType_Improvement);
 
                 cell = xlWorksheet.Range["C" + lineIdx];
                 cell.Font.Bold = true;
-                SetCell(cell, MuddyStrings.MaterialCategoryType_Layer);
+                SetCell(cell, MaterialCategoryTypeStrings.MaterialCategoryType_Layer);
 
                 cell = xlWorksheet.Range["D" + lineIdx];
                 cell.Font.Bold = true;
@@ -110,7 +110,7 @@ namespace Takeoff.Reports
                     // Units
                     int itemTypeToCheck = row.Type;
                     string qtyToDisplay = FormattedValue(row.Value, out string formatAndConvertString, out string units, out string dimensionTypeKey);
-                    if (itemTypeToCheck == (int)MuddyWaters.PolyUnits_Area)
+                    if (itemTypeToCheck == (int)BidPriceRowUnits.PolyUnits_Area)
                     {
                         cell = xlWorksheet.Range["D" + lineIdx];
                         cell.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -119,7 +119,7 @@ namespace Takeoff.Reports
                         cell.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                         SetCell(cell, formatAndConvertString, null);
                     }
-                    if (itemTypeToCheck == (int)MuddyWaters.PolyUnits_Length)
+                    if (itemTypeToCheck == (int)BidPriceRowUnits.PolyUnits_Length)
                     {
                         cell = xlWorksheet.Range["F" + lineIdx];
                         cell.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -128,7 +128,7 @@ namespace Takeoff.Reports
                         cell.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                         SetCell(cell, formatAndConvertString, null);
                     }
-                    if (itemTypeToCheck == (int)MuddyWaters.PolyUnits_Each)
+                    if (itemTypeToCheck == (int)BidPriceRowUnits.PolyUnits_Each)
                     {
                         cell = xlWorksheet.Range["H" + lineIdx];
                         cell.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;

@@ -1,8 +1,8 @@
-// 089's own missing type MuddyWaters (its scrambled name kept): the kinds of a bid price row (its Type) as the bid items
+// 089's own missing type: the kinds of a bid price row (its Type) as the bid items
 // sheet reads them; they are the site improvement kinds the report data writes into the rows.
 namespace Takeoff.Reports
 {
-    internal enum MuddyWaters
+    internal enum BidPriceRowUnits
     {
         PolyUnits_Area = ImprovementQuantity.SiteImprovementType.Area,
         PolyUnits_Length = ImprovementQuantity.SiteImprovementType.Length,

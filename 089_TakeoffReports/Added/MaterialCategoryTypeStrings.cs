@@ -1,8 +1,8 @@
-// 089's own missing string class MuddyStrings (its scrambled name kept): each text is looked up by its name in the part's
+// 089's own missing string class: each text is looked up by its name in the part's
 // string table (no text is written here).
 namespace Takeoff.Reports
 {
-    internal static class MuddyStrings
+    internal static class MaterialCategoryTypeStrings
     {
         internal static string MaterialCategoryType_Category => AssemblyContext.GetResourceString("MaterialCategoryType_Category", true);
 
