@@ -188,12 +188,12 @@ namespace Takeoff.Reports
 
         private static double GetLayerThickness(string layerVolume)
         {
-            string[] array = layerVolume.Split('(', ' ');
-            if (array.Length >= 1)
+            string[] parts = layerVolume.Split('(', ' ');
+            if (parts.Length >= 1)
             {
-                if (!string.IsNullOrEmpty(array[0]))
+                if (!string.IsNullOrEmpty(parts[0]))
                 {
-                    if (double.TryParse(array[0], out var result))
+                    if (double.TryParse(parts[0], out var result))
                     {
                         return result;
                     }
@@ -223,12 +223,12 @@ namespace Takeoff.Reports
             {
                 return Utilities.NA;
             }
-            string[] array = volumeText.Split('(');
-            if (array.Length < 2)
+            string[] parts = volumeText.Split('(');
+            if (parts.Length < 2)
             {
-                return array[0];
+                return parts[0];
             }
-            string text = array[0] + Utilities.NA + array[1];
+            string text = parts[0] + Utilities.NA + parts[1];
             Linear units = project.Units.Linear as Linear;
             if (!ParseUsingCurrentLocaleSuffixes(units, volumeText, out volumeValue) && !ParseUsingCurrentLocaleSuffixes(units, text, out volumeValue) && !ParseUsingPredefinedUnitSuffixes(units, volumeText, out volumeValue) && !ParseUsingPredefinedUnitSuffixes(units, text, out volumeValue))
             {
@@ -257,12 +257,12 @@ namespace Takeoff.Reports
             {
                 return Utilities.NA;
             }
-            string[] array = areaText.Split('(');
-            if (array.Length < 2)
+            string[] parts = areaText.Split('(');
+            if (parts.Length < 2)
             {
-                return array[0];
+                return parts[0];
             }
-            string text = array[0] + Utilities.NA + array[1];
+            string text = parts[0] + Utilities.NA + parts[1];
             Area units = project.Units.Area as Area;
             if (!ParseUsingCurrentLocaleSuffixes(units, areaText, out areaValue) && !ParseUsingCurrentLocaleSuffixes(units, text, out areaValue) && !ParseUsingPredefinedUnitSuffixes(units, areaText, out areaValue) && !ParseUsingPredefinedUnitSuffixes(units, text, out areaValue))
             {
@@ -276,10 +276,10 @@ namespace Takeoff.Reports
         {
             try
             {
-                string[] array = input.Split(',');
-                while (array.Length > 1)
+                string[] parts = input.Split(',');
+                while (parts.Length > 1)
                 {
-                    input = array[0];
+                    input = parts[0];
                     break;
                 }
                 value = linear.Parse(input);
@@ -297,10 +297,10 @@ namespace Takeoff.Reports
             LinearParser linearParser = new LinearParser(linear);
             try
             {
-                string[] array = input.Split(',');
-                if (array.Length > 1)
+                string[] parts = input.Split(',');
+                if (parts.Length > 1)
                 {
-                    input = array[0];
+                    input = parts[0];
                 }
                 value = linearParser.Parse(input, NumericParseProperties.DefaultProperties);
             }
@@ -316,10 +316,10 @@ namespace Takeoff.Reports
         {
             try
             {
-                string[] array = input.Split(',');
-                while (array.Length > 1)
+                string[] parts = input.Split(',');
+                while (parts.Length > 1)
                 {
-                    input = array[0];
+                    input = parts[0];
                     break;
                 }
                 value = area.Parse(input);
@@ -337,10 +337,10 @@ namespace Takeoff.Reports
             AreaParser areaParser = new AreaParser(area);
             try
             {
-                string[] array = input.Split(',');
-                if (array.Length > 1)
+                string[] parts = input.Split(',');
+                if (parts.Length > 1)
                 {
-                    input = array[0];
+                    input = parts[0];
                 }
                 value = areaParser.Parse(input, NumericParseProperties.DefaultProperties);
             }
