@@ -208,14 +208,14 @@ namespace Takeoff.Reports
             }
             else
             {
-                string[] array = new string[7];
-                array[0] = isopachName;
-                array[1] = "\\";
-                array[3] = typeName;
-                array[4] = "_volume_";
-                array[6] = selectionName;
-                array[5] = "_";
-                text = string.Concat(array);
+                string[] nameParts = new string[7];
+                nameParts[0] = isopachName;
+                nameParts[1] = "\\";
+                nameParts[3] = typeName;
+                nameParts[4] = "_volume_";
+                nameParts[6] = selectionName;
+                nameParts[5] = "_";
+                text = string.Concat(nameParts);
             }
             bool appendSurfaceName = quantityType == VolumeQuantityType.OverExcavate &&
                          !string.IsNullOrWhiteSpace(baseSurface.Name);
@@ -284,15 +284,15 @@ namespace Takeoff.Reports
             string surfaceName;
             if (hasRegion)
             {
-                string[] array = new string[7];
-                array[0] = isopachName;
-                array[1] = "_isopach";
-                array[3] = typeName;
-                array[4] = "_";
-                array[6] = region.GetHashCode()
+                string[] nameParts = new string[7];
+                nameParts[0] = isopachName;
+                nameParts[1] = "_isopach";
+                nameParts[3] = typeName;
+                nameParts[4] = "_";
+                nameParts[6] = region.GetHashCode()
                               .ToString();
-                array[5] = "_";
-                surfaceName = string.Concat(array);
+                nameParts[5] = "_";
+                surfaceName = string.Concat(nameParts);
             }
             else
             {

@@ -65,35 +65,35 @@ public partial class ReportDataGenerator : IReportDataGenerator
 	internal static uint GetBestExistingSurface(Project project)
 	{
 		TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
-		uint num = takeoffSettings.ExistingSubPlusTopsoilSurface;
-		if (num != 0)
+		uint surface = takeoffSettings.ExistingSubPlusTopsoilSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.ExistingSubgradeSurface;
-		if (num != 0)
+		surface = takeoffSettings.ExistingSubgradeSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.ExistingSurface;
-		return num;
+		surface = takeoffSettings.ExistingSurface;
+		return surface;
 	}
 
 	internal static uint GetBestDesignSurface(Project project)
 	{
 		TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
-		uint num = takeoffSettings.DesignSubPlusTopsoilSurface;
-		if (num != 0)
+		uint surface = takeoffSettings.DesignSubPlusTopsoilSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.DesignSubgradeSurface;
-		if (num != 0)
+		surface = takeoffSettings.DesignSubgradeSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.DesignSurface;
-		return num;
+		surface = takeoffSettings.DesignSurface;
+		return surface;
 	}
 
 	public static bool DoesStrataExist(Project project)
@@ -162,15 +162,15 @@ public partial class ReportDataGenerator : IReportDataGenerator
 						polySeg2.Area(out var area, out var _, out var side);
 						if (!double.IsNaN(area))
 						{
-							uint num = itemToLayerNumber[viewMember.Layer];
+							uint layerNumber = itemToLayerNumber[viewMember.Layer];
 							if (side == Side.Right)
 							{
 								polySeg2.UserDefinedAttributes.Add(0u);
-								polySeg2.UserDefinedAttributes.Add(num);
+								polySeg2.UserDefinedAttributes.Add(layerNumber);
 							}
 							else
 							{
-								polySeg2.UserDefinedAttributes.Add(num);
+								polySeg2.UserDefinedAttributes.Add(layerNumber);
 								polySeg2.UserDefinedAttributes.Add(0u);
 							}
 							builder.Add(polySeg2);

@@ -75,10 +75,10 @@ namespace Takeoff.Reports
                 BuildSiteVolumeList();
                 if (_svList != null)
                 {
-                    bool flag;
+                    bool nameTaken;
                     do
                     {
-                        flag = false;
+                        nameTaken = false;
                         foreach (ReportDataGenerator.SiteVolume siteVolume in _svList)
                         {
                             if (_newSurfaceName.ToUpper(CultureInfo.CurrentCulture) !=
@@ -87,11 +87,11 @@ namespace Takeoff.Reports
                                 continue;
                             }
 
-                            flag = true;
+                            nameTaken = true;
                             _newSurfaceName = _newSurfaceName + "_N0_W_D";
                             break;
                         }
-                    } while (flag);
+                    } while (nameTaken);
                 }
             }
 
@@ -162,22 +162,22 @@ namespace Takeoff.Reports
                         AddVolumesPerMaterialRow(volumes.Material, volumes.Volume);
                     }
 
-                    double num = 0.0;
-                    string str;
+                    double bankBorrowPit = 0.0;
+                    string materialName;
                     if (volumesPerMaterialData.BankExcessSum < 0.0)
                     {
-                        str = GetMaterialDisplayName(borrowMaterial);
+                        materialName = GetMaterialDisplayName(borrowMaterial);
                         if (borrowMaterial != null && borrowMaterial.Shrinkage > 0.0)
-                            num = volumesPerMaterialData.BankExcessSum / borrowMaterial.Shrinkage;
+                            bankBorrowPit = volumesPerMaterialData.BankExcessSum / borrowMaterial.Shrinkage;
                     }
                     else
-                        str = GetMaterialDisplayName(nativeMaterial);
+                        materialName = GetMaterialDisplayName(nativeMaterial);
 
                     bool isExtraSheatRow = volumesPerMaterialData.LooseWasteSum > 0.0 &&
                                            volumesPerMaterialData.MaxExcavatedMaterialCount > 1;
                     CreateQtyStatisticsRow();
-                    AddStatisticsRow(str, volumesPerMaterialData.BankExcessSum,
-                        volumesPerMaterialData.LooseWasteSum, isExtraSheatRow, num,
+                    AddStatisticsRow(materialName, volumesPerMaterialData.BankExcessSum,
+                        volumesPerMaterialData.LooseWasteSum, isExtraSheatRow, bankBorrowPit,
                         volumesPerMaterialData.GenerializedHaulingFactor);
                     if (useMaterials)
                     {
@@ -327,10 +327,10 @@ namespace Takeoff.Reports
                         AddTopsoilMaterialsRow(material2, materialType2, _useMaterialDisplayNames);
                 }
 
-                string str = "";
+                string materialName = "";
                 if (topsoilVolumeSum >= 0.0)
-                    str = GetMaterialDisplayName(material1);
-                CreateTopsoilStatisticsRow(str, topsoilVolumeSum, topsoilArea);
+                    materialName = GetMaterialDisplayName(material1);
+                CreateTopsoilStatisticsRow(materialName, topsoilVolumeSum, topsoilArea);
                 PrepareTopsoilData(areasOfInterest, customTakeoffReportViewModel);
                 if (style == TakeoffReportStyle.Combined)
                     PrepareCombinedSummary(material1);
@@ -348,8 +348,8 @@ namespace Takeoff.Reports
                 IComputeVolume computeVolume = ComputedContainer[computedResourceValue] as IComputeVolume;
                 if (computeVolume == null)
                     continue;
-                string str = AssemblyContext.GetResourceString("LBL_SERIALS_ON_REPORT_INTERMEDIATE_SURFACE", true);
-                string removeString = "Temp_" + str + ".int";
+                string intermediateLabel = AssemblyContext.GetResourceString("LBL_SERIALS_ON_REPORT_INTERMEDIATE_SURFACE", true);
+                string removeString = "Temp_" + intermediateLabel + ".int";
                 Model3D model3d = computeVolume as Model3D;
                 if (model3d != null && (model3d.NumberOfTriangles == 0 || ((IName) computeVolume).Name.Contains(removeString) || !keepIsopachs))
                 {
