@@ -233,7 +233,7 @@ namespace Takeoff.Reports
 
 			public void Complete()
 			{
-				string text = string.Empty;
+				string previousAoi = string.Empty;
 				for (int i = 0; i < ExistingDemolitions.Count; i++)
 				{
 					LinearizedMaterialLayerLine linearizedMaterialLayerLine = ExistingDemolitions[i];
@@ -241,13 +241,13 @@ namespace Takeoff.Reports
 					{
 						linearizedMaterialLayerLine.AoiName = string.Empty;
 					}
-					else if (linearizedMaterialLayerLine.AoiName.Equals(text))
+					else if (linearizedMaterialLayerLine.AoiName.Equals(previousAoi))
 					{
 						linearizedMaterialLayerLine.AoiName = string.Empty;
 					}
 					else
 					{
-						text = linearizedMaterialLayerLine.AoiName;
+						previousAoi = linearizedMaterialLayerLine.AoiName;
 					}
 				}
 			}
@@ -257,10 +257,10 @@ namespace Takeoff.Reports
 		{
 			public int CompareTo(LinearizedMaterialLayerLine line)
 			{
-				int num = Compare.SmartCompare(AoiName, line.AoiName);
-				if (num != 0)
+				int comparison = Compare.SmartCompare(AoiName, line.AoiName);
+				if (comparison != 0)
 				{
-					return num;
+					return comparison;
 				}
 				return base.CompareTo(line);
 			}
@@ -289,25 +289,25 @@ namespace Takeoff.Reports
 		{
 			public int CompareTo(MaterialLayer line)
 			{
-				int num = Compare.SmartCompare(Aoi, line.Aoi);
-				if (num != 0)
+				int comparison = Compare.SmartCompare(Aoi, line.Aoi);
+				if (comparison != 0)
 				{
-					return num;
+					return comparison;
 				}
-				num = Compare.SmartCompare(TrueImprovement, line.TrueImprovement);
-				if (num != 0)
+				comparison = Compare.SmartCompare(TrueImprovement, line.TrueImprovement);
+				if (comparison != 0)
 				{
-					return num;
+					return comparison;
 				}
-				num = Compare.SmartCompare(TrueMaterialLayerName, line.TrueMaterialLayerName);
-				if (num != 0)
+				comparison = Compare.SmartCompare(TrueMaterialLayerName, line.TrueMaterialLayerName);
+				if (comparison != 0)
 				{
-					return num;
+					return comparison;
 				}
-				num = Compare.SmartCompare(TrueMaterialCategory, line.TrueMaterialCategory);
-				if (num != 0)
+				comparison = Compare.SmartCompare(TrueMaterialCategory, line.TrueMaterialCategory);
+				if (comparison != 0)
 				{
-					return num;
+					return comparison;
 				}
 				if (Math.Abs(m_Thickness - line.m_Thickness) < 1E-07)
 				{
