@@ -131,19 +131,19 @@ namespace Takeoff.Reports
                 m_Volume = volume;
                 string input = aoi;
                 char[] separator = new char[1];
-                string[] array = input.Split(separator);
-                AOI = ((array.Length != 0) ? array[0] : string.Empty);
-                AoiName = ((array.Length > 1) ? array[1] : AOI);
-                MaterialName = ((array.Length > 4) ? array[4] : string.Empty);
+                string[] parts = input.Split(separator);
+                AOI = ((parts.Length != 0) ? parts[0] : string.Empty);
+                AoiName = ((parts.Length > 1) ? parts[1] : AOI);
+                MaterialName = ((parts.Length > 4) ? parts[4] : string.Empty);
                 Depth = EarthworkSummaryData.Distance(depth);
                 Area = EarthworkSummaryData.Area(area);
                 Volume = EarthworkSummaryData.Volume(volume);
-                string text = notes;
+                string noteText = notes;
                 if (notes == null)
                 {
-                    text = string.Empty;
+                    noteText = string.Empty;
                 }
-                Notes = text;
+                Notes = noteText;
             }
 
             public void Update()

@@ -138,9 +138,9 @@ namespace Takeoff.Reports
             try
             {
                 reader.MoveToContent();
-                bool flag = reader.Read();
+                bool reading = reader.Read();
 
-                while (flag)
+                while (reading)
                 {
                     string value;
                     System.Xml.Linq.XElement root;
@@ -172,7 +172,7 @@ namespace Takeoff.Reports
                             break;
                     }
 
-                    flag = reader.Read();
+                    reading = reader.Read();
                 }
             }
             finally
