@@ -126,9 +126,9 @@ namespace Takeoff.Reports
               uint[] members = layer.Members;
               for (int index = 0; index < members.Length; ++index)
               {
-                uint num = members[index];
+                uint memberSerial = members[index];
 
-                if (this.project.Concordance.Lookup(num) is ISnapIn siteEntity)
+                if (this.project.Concordance.Lookup(memberSerial) is ISnapIn siteEntity)
                 {
                   if ((int) ISnapInHelpers.GetViewSite(siteEntity, out ISnapIn _) == 4)
                   {
@@ -250,13 +250,13 @@ namespace Takeoff.Reports
         Dictionary<uint, double> siteArea = regionAoi.GetArea(0U);
         Dictionary<uint, SiteImprovementArea> cutAreas = surfaceArea.GetArea(0U);
         string caption = AssemblyContext.GetResourceString("AOI_Caption_Original", true);
-        foreach (uint num in siteArea.Keys)
+        foreach (uint improvementId in siteArea.Keys)
         {
-          MiscArea improvement = ReportDataGenerator.FindImprovement(project, num, out string materialName);
+          MiscArea improvement = ReportDataGenerator.FindImprovement(project, improvementId, out string materialName);
           if (improvement != null)
           {
-            double improvementArea = siteArea[num];
-            double areaCut = LimitAreaCut(ReportDataGenerator.GetAreaCut(cutAreas, num), improvementArea);
+            double improvementArea = siteArea[improvementId];
+            double areaCut = LimitAreaCut(ReportDataGenerator.GetAreaCut(cutAreas, improvementId), improvementArea);
 
             if (improvementArea > 0.0 || areaCut > 0.0)
             {

@@ -35,7 +35,7 @@ namespace Takeoff.Reports
 
         protected void AddStatisticsRow(string material, double bankExcess, double LooseWaste, bool showDash, double bankBorrowPit, double haulingCompactionFactor = 1)
         {
-            string str;
+            string note6;
             if (quantitiesDataSet == null)
                 return;
             QuantitiesDataSet.StatisticsRow sr = quantitiesDataSet.Statistics.NewStatisticsRow();
@@ -44,16 +44,16 @@ namespace Takeoff.Reports
             sr.BankExcess = bankExcess;
             sr.Material = material;
             sr.LooseWaste = LooseWaste;
-            str = AssemblyContext.GetResourceString("Topsoil_Strata_Quantities_Note5");
+            note6 = AssemblyContext.GetResourceString("Topsoil_Strata_Quantities_Note5");
             if (DoesStrataExist(project) == false) 
             {
                 if (bankExcess > 0)
-                    str = string.Format(AssemblyContext.GetResourceString("Statistics_Note6_Excess"), haulingCompactionFactor.ToString("P0"));
+                    note6 = string.Format(AssemblyContext.GetResourceString("Statistics_Note6_Excess"), haulingCompactionFactor.ToString("P0"));
                 else
-                    str = AssemblyContext.GetResourceString("Statistics_Note6_Default");
+                    note6 = AssemblyContext.GetResourceString("Statistics_Note6_Default");
             }
 
-            sr.Note6 = str;
+            sr.Note6 = note6;
             quantitiesDataSet.Statistics.Rows.Add(sr);
         }
 
