@@ -231,11 +231,11 @@ namespace Takeoff.Reports
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 					range.WrapText = false;
 					WriteValue(range, unitOfMeasurement, null);
-					string str = SplitDisplayedQuantity(totalDesignLengthQuantity.UnitPrice, out string totalPriceUnitText, out localized, out unitOfMeasurement);
+					string unitPrice = SplitDisplayedQuantity(totalDesignLengthQuantity.UnitPrice, out string totalPriceUnitText, out localized, out unitOfMeasurement);
 					totalPriceUnitText = totalPriceUnitText + "" + localized + "" + unitOfMeasurement;
 					range = worksheet.Range["K" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignLeft;
-					WriteValue(range, str, null);
+					WriteValue(range, unitPrice, null);
 					range = worksheet.Range["L" + rowText];
 					range.HorizontalAlignment = XlHAlign.xlHAlignRight;
 					WriteValue(range, totalPriceUnitText, null);
