@@ -300,8 +300,7 @@ namespace Takeoff.Reports
 			if (fOverExTopsoil)
 			{
 				DisposeOfModel(resultModel, fComputeExEx);
-				Model3D[] array = temporaryModels;
-				foreach (Model3D tempModel in array)
+				foreach (Model3D tempModel in temporaryModels)
 				{
 					DisposeOfModel(tempModel, fComputeExEx);
 				}
