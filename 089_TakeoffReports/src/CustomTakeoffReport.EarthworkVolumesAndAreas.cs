@@ -288,8 +288,7 @@ namespace Takeoff.Reports
                 IndividualSiteRegionEarthworkVolumesAndAreasLine right)
             {
                 MassEarthworkAreaAndVolume line = MassEarthworkAreaAndVolume.Add(left, right);
-                IndividualSiteRegionEarthworkVolumesAndAreasLine newLine = new IndividualSiteRegionEarthworkVolumesAndAreasLine(left.Aoi, left.SiteImprovementName, line);
-                return newLine;
+                return new IndividualSiteRegionEarthworkVolumesAndAreasLine(left.Aoi, left.SiteImprovementName, line);
             }
 
             /// <summary>
