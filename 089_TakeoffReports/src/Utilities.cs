@@ -381,8 +381,7 @@ namespace Takeoff.Reports
         public static RegionBuilder GetTakeoffRegionBuilder(Project project, LayerSurfaceCategory layerSurfaceCategory, out List<SiteImprovementLocation> siteImprovementLocations)
         {
             siteImprovementLocations = null;
-            var regionBuilder = LayerSurface.BuildSiteImprovementRegions(project, layerSurfaceCategory, true, ref siteImprovementLocations);
-            return regionBuilder;
+            return LayerSurface.BuildSiteImprovementRegions(project, layerSurfaceCategory, true, ref siteImprovementLocations);
         }
 
         public static Region FindSurroundingRegion(RegionBuilder regionBuilder, SiteImprovementLocation seedCoord)
@@ -408,8 +407,7 @@ namespace Takeoff.Reports
                     }
 
                     Region subRegion = FindSurroundingRegion(matchingRegion.ChildRegions(), seedCoord);
-                    Region returnRegion = subRegion != null ? subRegion : matchingRegion;
-                    return returnRegion;
+                    return subRegion != null ? subRegion : matchingRegion;
                 }
             }
 
