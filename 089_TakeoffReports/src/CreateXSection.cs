@@ -196,7 +196,7 @@ namespace Takeoff.Reports
         {
             XText xText = null;
             XGrid xEntity;
-            double text = 0;
+            double extension = 0;
             for (int i = this.Xobject.Count - 1; i >= 0; i--)
             {
                 XEntity xObject = this.Xobject[i];
@@ -207,7 +207,7 @@ namespace Takeoff.Reports
                 xText = xObject as XText;
                 if (xText != null && xText.Text != null)
                 {
-                    text = (double)xText.Text.Width / 5;
+                    extension = (double)xText.Text.Width / 5;
                     break;
                 }
             }
@@ -228,9 +228,9 @@ namespace Takeoff.Reports
                 Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg = polyseg.Clone() as Brimeto.Vce.Geometry.PolySeg.PolySeg;
                 if (polyseg.NumberOfNodes == 4)
                 {
-                    polySeg.ExtendStart(false, false, text, true);
+                    polySeg.ExtendStart(false, false, extension, true);
                     xEntity.Polyseg = polySeg;
-                    polySeg.ExtendEnd(false, false, text, true);
+                    polySeg.ExtendEnd(false, false, extension, true);
                 }
                 else
                 {
