@@ -207,7 +207,7 @@ namespace Takeoff.Reports
                 xText = xObject as XText;
                 if (xText != null && xText.Text != null)
                 {
-                    extension = (double)xText.Text.Width / 5;
+                    extension = xText.Text.Width / 5;
                     break;
                 }
             }
