@@ -502,7 +502,7 @@ namespace Takeoff.Reports
       // With no projection hits the label is not considered at all.
       if (hitCount > 0)
       {
-        meanDistance /= (double)hitCount;
+        meanDistance /= hitCount;
         this.UpdateClosestText(text, meanDistance, hitCount);
       }
     }
