@@ -49,11 +49,11 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
+                double x = 0.0;
                 if (Polyseg != null &&
                     Polyseg.FirstNode != null)
-                    num = Polyseg.FirstNode.Point.X;
-                return num;
+                    x = Polyseg.FirstNode.Point.X;
+                return x;
             }
         }
 
@@ -61,11 +61,11 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
+                double y = 0.0;
                 if (Polyseg != null &&
                     Polyseg.FirstNode != null)
-                    num = Polyseg.FirstNode.Point.Y;
-                return num;
+                    y = Polyseg.FirstNode.Point.Y;
+                return y;
             }
         }
 

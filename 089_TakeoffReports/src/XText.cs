@@ -43,10 +43,10 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
+                double x = 0.0;
                 if (m_TextInfo != null && m_TextInfo.Text != null)
-                    num = m_TextInfo.Text.AlignmentPoint.X;
-                return num;
+                    x = m_TextInfo.Text.AlignmentPoint.X;
+                return x;
             }
         }
 
@@ -54,10 +54,10 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
+                double y = 0.0;
                 if (m_TextInfo != null && m_TextInfo.Text != null)
-                    num = m_TextInfo.Text.AlignmentPoint.Y;
-                return num;
+                    y = m_TextInfo.Text.AlignmentPoint.Y;
+                return y;
             }
         }
 
@@ -65,10 +65,10 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
+                double rotation = 0.0;
                 if (m_TextInfo != null && m_TextInfo.Text != null)
-                    num = m_TextInfo.Text.RotateAngle;
-                return num;
+                    rotation = m_TextInfo.Text.RotateAngle;
+                return rotation;
             }
         }
 
@@ -127,7 +127,7 @@ namespace Takeoff.Reports
 
         public double Station(ISnapIn alignment)
         {
-            double num = 0.0;
+            double stationValue = 0.0;
             try
             {
                 // retrieve the data as a list of lines 
@@ -146,14 +146,14 @@ namespace Takeoff.Reports
                     if (idx > 0) text = text.Substring(0, idx);
                     text = System.Text.RegularExpressions.Regex.Replace(text,
                      "&nbsp", string.Empty);
-                    num = station.Parse(text, (alignment as IStationComputation), LinearType.HorizontalAlignmentAndStation);
+                    stationValue = station.Parse(text, (alignment as IStationComputation), LinearType.HorizontalAlignmentAndStation);
                 }
             }
             catch 
             {
             }
 
-            return num;
+            return stationValue;
         }
     }
 }
