@@ -138,16 +138,16 @@ namespace Takeoff.Reports
             {
                 // Stays 0.0 when project is null, which means no polyseg extension in the combined
                 // build.
-                double num = 0.0;
+                double gapTolerance = 0.0;
                 if (project != null)
                 {
-                    num = TakeoffSettings.ProvideObject(project).RegionBuilderGapTolerance;
+                    gapTolerance = TakeoffSettings.ProvideObject(project).RegionBuilderGapTolerance;
                 }
 
                 RegionBuilder combinedBuilder = new RegionBuilder(bAllowConvexFacetEdge: true)
                 {
                     LinearErrorTolerance = 0.02,
-                    PolysegExtensionDistance = num,
+                    PolysegExtensionDistance = gapTolerance,
                     SaveFreeEnds = false,
                     MinimumAllowableArea = 1.0
                 };
@@ -232,8 +232,8 @@ namespace Takeoff.Reports
 
             // Regions missing from the map get -1, and regions whose inside point matched no
             // source region get a non-positive value. Neither gets a polygon.
-            int num = (regionIds.ContainsKey(region) ? regionIds[region] : (-1));
-            if (num <= 0)
+            int regionId = (regionIds.ContainsKey(region) ? regionIds[region] : (-1));
+            if (regionId <= 0)
             {
                 return;
             }
@@ -242,8 +242,8 @@ namespace Takeoff.Reports
             PolySeg polySeg = region.FlattenedAreaPolyseg();
             if (polySeg != null)
             {
-                // The cast to uint is safe because num is known to be positive here.
-                CreatePolygon createPolygon = new CreatePolygon(project, (uint)num)
+                // The cast to uint is safe because regionId is known to be positive here.
+                CreatePolygon createPolygon = new CreatePolygon(project, (uint)regionId)
                 {
                     FillTransparency = FillTransparency,
                     Layer = ShadeLayer
@@ -266,8 +266,8 @@ namespace Takeoff.Reports
             foreach (Region item in regions)
             {
                 // The lookup searches only the top-level source regions passed in.
-                int num = RegionAOI.GetIDRegion(item.InsidePoint(), sourceBuilder.Regions());
-                regionIds[item] = num;
+                int regionId = RegionAOI.GetIDRegion(item.InsidePoint(), sourceBuilder.Regions());
+                regionIds[item] = regionId;
                 MapRegionIds(sourceBuilder, item.ChildRegions(), regionIds);
             }
         }
@@ -283,21 +283,21 @@ namespace Takeoff.Reports
                 return 0.0;
             }
 
-            double num = 0.0;
+            double shadedArea = 0.0;
             foreach (Region item in regions)
             {
                 if (IsInsideAoi(item, aoiBuilder))
                 {
-                    num += item.Area();
+                    shadedArea += item.Area();
                     CreateAoiPolygon(item, regionIds);
                 }
 
                 // Children are always visited, even when the parent is outside the AOI, because a
                 // child piece can lie inside it on its own.
-                num += ShadeAoiRegions(item.ChildRegions(), regionIds, aoiBuilder);
+                shadedArea += ShadeAoiRegions(item.ChildRegions(), regionIds, aoiBuilder);
             }
 
-            return num;
+            return shadedArea;
         }
 
         private bool IsInsideAoi(Region region, RegionBuilder aoiBuilder)
