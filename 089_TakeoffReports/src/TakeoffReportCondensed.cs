@@ -185,8 +185,8 @@ public class TakeoffReportCondensed : ReportBase
 		list.Add(new ReportParameter("ShowDensityInPercent", densityFactorsArePercent.ToString()));
 		list.Add(new ReportParameter("CustomAggregateNameCaption", (!this.settings.UseMaterials).ToString()));
 		list.Add(new ReportParameter("AreaOfInterestCount", this.settings.AreasOfInterest.Count.ToString()));
-		bool flag = OverlapDetector.DetectOverlaps(Brimeto.Vce.Gem.TakeoffSettings.ProvideObject((Project)base.Project).RegionBuilderGapTolerance, this.settings.AreasOfInterest);
-		list.Add(new ReportParameter("RegionOverlapDetected", flag.ToString()));
+		bool overlapDetected = OverlapDetector.DetectOverlaps(Brimeto.Vce.Gem.TakeoffSettings.ProvideObject((Project)base.Project).RegionBuilderGapTolerance, this.settings.AreasOfInterest);
+		list.Add(new ReportParameter("RegionOverlapDetected", overlapDetected.ToString()));
 		return list;
 	}
 
