@@ -411,11 +411,11 @@ public class SiteImprovementDetailsLine : IComparable<SiteImprovementDetailsLine
 		}
 		if (SiteImprovementOrSubgrade.EndsWith(Utilities.s(1)))
 		{
-			int num = row.Improvement.Length + Utilities.ya(4);
-			if (num < SiteImprovementOrSubgrade.Length)
+			int nameStart = row.Improvement.Length + Utilities.ya(4);
+			if (nameStart < SiteImprovementOrSubgrade.Length)
 			{
-				SiteImprovementOrSubgradeName = SiteImprovementOrSubgrade.Substring(num, SiteImprovementOrSubgrade.Length - num - 1);
-				SiteImprovementOrSubgrade = SiteImprovementOrSubgrade.Substring(0, num - Utilities.ya(4));
+				SiteImprovementOrSubgradeName = SiteImprovementOrSubgrade.Substring(nameStart, SiteImprovementOrSubgrade.Length - nameStart - 1);
+				SiteImprovementOrSubgrade = SiteImprovementOrSubgrade.Substring(0, nameStart - Utilities.ya(4));
 				SiteImprovement = SiteImprovementOrSubgrade;
 			}
 		}
@@ -491,11 +491,11 @@ public class SiteImprovementDetailsLine : IComparable<SiteImprovementDetailsLine
 		}
 		if (SiteImprovementOrSubgrade.EndsWith(Utilities.s(1)))
 		{
-			int num = row.Improvement.Length + Utilities.ya(4);
-			if (num < SiteImprovementOrSubgrade.Length)
+			int nameStart = row.Improvement.Length + Utilities.ya(4);
+			if (nameStart < SiteImprovementOrSubgrade.Length)
 			{
-				SiteImprovementOrSubgradeName = SiteImprovementOrSubgrade.Substring(num, SiteImprovementOrSubgrade.Length - num - 1);
-				SiteImprovementOrSubgrade = SiteImprovementOrSubgrade.Substring(0, num - Utilities.ya(4));
+				SiteImprovementOrSubgradeName = SiteImprovementOrSubgrade.Substring(nameStart, SiteImprovementOrSubgrade.Length - nameStart - 1);
+				SiteImprovementOrSubgrade = SiteImprovementOrSubgrade.Substring(0, nameStart - Utilities.ya(4));
 				SiteImprovement = SiteImprovementOrSubgrade;
 			}
 		}
@@ -558,11 +558,11 @@ public class SiteImprovementDetailsLine : IComparable<SiteImprovementDetailsLine
 		}
 		if (SiteImprovementOrSubgrade.EndsWith(Utilities.s(1)))
 		{
-			int num = row.Name.Length + Utilities.ya(4);
-			if (num < SiteImprovementOrSubgrade.Length)
+			int nameStart = row.Name.Length + Utilities.ya(4);
+			if (nameStart < SiteImprovementOrSubgrade.Length)
 			{
-				SiteImprovementOrSubgradeName = SiteImprovementOrSubgrade.Substring(num, SiteImprovementOrSubgrade.Length - num - 1);
-				SiteImprovementOrSubgrade = SiteImprovementOrSubgrade.Substring(0, num - Utilities.ya(4));
+				SiteImprovementOrSubgradeName = SiteImprovementOrSubgrade.Substring(nameStart, SiteImprovementOrSubgrade.Length - nameStart - 1);
+				SiteImprovementOrSubgrade = SiteImprovementOrSubgrade.Substring(0, nameStart - Utilities.ya(4));
 				SiteImprovement = SiteImprovementOrSubgrade;
 			}
 		}
@@ -667,27 +667,27 @@ public class SiteImprovementDetailsLine : IComparable<SiteImprovementDetailsLine
 
 	public int CompareTo(SiteImprovementDetailsLine other)
 	{
-		int num = Compare.SmartCompare(Aoi, other.Aoi);
-		if (num == 0)
+		int comparison = Compare.SmartCompare(Aoi, other.Aoi);
+		if (comparison == 0)
 		{
-			num = Compare.SmartCompare(SiteImprovement, other.SiteImprovement);
-			if (num == 0)
+			comparison = Compare.SmartCompare(SiteImprovement, other.SiteImprovement);
+			if (comparison == 0)
 			{
-				num = Compare.SmartCompare(SiteImprovementCategory, other.SiteImprovementCategory);
-				if (num == 0)
+				comparison = Compare.SmartCompare(SiteImprovementCategory, other.SiteImprovementCategory);
+				if (comparison == 0)
 				{
-					num = other.SortingIndex - SortingIndex;
-					if (num == 0)
+					comparison = other.SortingIndex - SortingIndex;
+					if (comparison == 0)
 					{
-						num = Compare.SmartCompare(SiteImprovementName, other.SiteImprovementName);
-						if (num == 0)
+						comparison = Compare.SmartCompare(SiteImprovementName, other.SiteImprovementName);
+						if (comparison == 0)
 						{
-							num = Compare.SmartCompare(MaterialName, other.MaterialName);
-							if (num == 0)
+							comparison = Compare.SmartCompare(MaterialName, other.MaterialName);
+							if (comparison == 0)
 							{
 								if (DisplayType == SiteImprovementOrSubgradeType.Subgrade && other.DisplayType == SiteImprovementOrSubgradeType.Subgrade)
 								{
-									num = Compare.SmartCompare(SiteImprovementOrSubgradeName, other.SiteImprovementOrSubgradeName);
+									comparison = Compare.SmartCompare(SiteImprovementOrSubgradeName, other.SiteImprovementOrSubgradeName);
 								}
 								else if (DisplayType == SiteImprovementOrSubgradeType.Subgrade || other.DisplayType == SiteImprovementOrSubgradeType.Subgrade)
 								{
@@ -697,12 +697,12 @@ public class SiteImprovementDetailsLine : IComparable<SiteImprovementDetailsLine
 									}
 									return -1;
 								}
-								if (num == 0 && DisplayType == SiteImprovementOrSubgradeType.Material && other.DisplayType == SiteImprovementOrSubgradeType.Material)
+								if (comparison == 0 && DisplayType == SiteImprovementOrSubgradeType.Material && other.DisplayType == SiteImprovementOrSubgradeType.Material)
 								{
-									num = Compare.SmartCompare(MaterialCategoryName, other.MaterialCategoryName);
-									if (num == 0)
+									comparison = Compare.SmartCompare(MaterialCategoryName, other.MaterialCategoryName);
+									if (comparison == 0)
 									{
-										num = Math.Sign(other.m_Depth - m_Depth);
+										comparison = Math.Sign(other.m_Depth - m_Depth);
 									}
 								}
 							}
@@ -711,7 +711,7 @@ public class SiteImprovementDetailsLine : IComparable<SiteImprovementDetailsLine
 				}
 			}
 		}
-		return num;
+		return comparison;
 	}
 
 	private static SiteImprovementDetailsLine Sum(SiteImprovementDetailsLine a, SiteImprovementDetailsLine b)
