@@ -1,10 +1,9 @@
-// 089's own ReportDataGenerator: the members its report flow (src/ReportDataGenerator.ReportGeneration.cs,
-// GenerateReportData) calls that no
-// file holds, written from that call site and from the tables the row writers of
-// .VolumeAndTopsoilRows/.MaterialAndStatisticsRows/.Methods fill: the earthwork volumes of
-// the site, of each area of interest and of the remaining area (cut and fill between the existing and design surfaces, the cut
-// split by strata), the topsoil volumes (between each surface and its sub-plus-topsoil surface), the summaries, and the
-// clean-up of the intermediate surfaces. Names the other files give the same members are joined here too.
+// 089's own ReportDataGenerator: the members its report flow (src/ReportDataGenerator.ReportGeneration.cs, GenerateReportData)
+// calls that no file holds, written from that call site and from the tables the row writers of
+// .VolumeAndTopsoilRows/.MaterialAndStatisticsRows/.Methods fill: the earthwork volumes of the site, of each area of interest
+// and of the remaining area (cut and fill between the existing and design surfaces, the cut split by strata), the topsoil
+// volumes (between each surface and its sub-plus-topsoil surface), the summaries, and the clean-up of the intermediate
+// surfaces. Names the other files give the same members are joined here too.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -400,9 +399,9 @@ namespace Takeoff.Reports
         }
 
         /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as
-        /// src/ReportDataGenerator.TopsoilReport.cs's
-        /// AddTopsoilReportData writes them, here in the layer categories the built TopsoilQuantity reads: topsoil for the
-        /// stripping, topsoil_replace for the replacement; that version names them Subsoil and Topsoil).</summary>
+        /// src/ReportDataGenerator.TopsoilReport.cs's AddTopsoilReportData writes them, here in the layer categories the built
+        /// TopsoilQuantity reads: topsoil for the stripping, topsoil_replace for the replacement; that version names them
+        /// Subsoil and Topsoil).</summary>
         private void PrepareTopsoilData(List<UserSelection> areasOfInterest, ITakeoffReportCommandViewModel customTakeoffReportViewModel)
         {
             if (quantitiesDataSet == null)
@@ -424,9 +423,9 @@ namespace Takeoff.Reports
         }
 
         /// <summary>The site improvement quantities and demolition sections:
-        /// src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's GenerateSiteImprovementData
-        /// (the demolition section is its incremental report, the site improvement quantities its line-of-sight one, and the
-        /// volumes its basic surfaces), on the surface areas of the project computed once for the report.</summary>
+        /// src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's GenerateSiteImprovementData (the demolition section is its
+        /// incremental report, the site improvement quantities its line-of-sight one, and the volumes its basic surfaces), on
+        /// the surface areas of the project computed once for the report.</summary>
         private void PrepareSiteImprovementQuantitiesAndDemolitionData(bool printDemolitionSection, bool printSiteImprovementQuantitiesSection,
             List<UserSelection> areasOfInterest, bool printVolumesSection)
         {
@@ -441,8 +440,7 @@ namespace Takeoff.Reports
         }
 
         /// <summary>The data set is complete: its warnings are written and kept on the takeoff settings
-        /// (src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's
-        /// RenderWarnings).</summary>
+        /// (src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's RenderWarnings).</summary>
         private void FinalizeQuantitiesDataSet(IQuantitiesDataSet dataSet, bool transactChanges) => RenderWarnings(dataSet, transactChanges);
     }
 }

@@ -15,9 +15,9 @@ using Xunit;
 namespace Takeoff.Tests
 {
     /// <summary>089's isopach volume versions of the report data generator
-    /// (src/ReportDataGenerator.IsopachVolumeSurfaces/.SurfaceAndRegionVolumes): the cut and fill between
-    /// two surfaces over an area, through the isopach (volume surface) they leave. Nothing in the built report flow calls them, so
-    /// the tests call the generator's own methods by name.</summary>
+    /// (src/ReportDataGenerator.IsopachVolumeSurfaces/.SurfaceAndRegionVolumes): the cut and fill between two surfaces over an
+    /// area, through the isopach (volume surface) they leave. Nothing in the built report flow calls them, so the tests call
+    /// the generator's own methods by name.</summary>
     public class IsopachVolumesTests
     {
         private readonly Project project = new Project("Site");
