@@ -936,8 +936,7 @@ namespace Takeoff.Reports
 
                     if (result != null)
                     {
-                        double sz = result.Text.Elevation;
-                        gridInfo.Value = sz;
+                        gridInfo.Value = result.Text.Elevation;
                     }
                 }
             }
