@@ -1,4 +1,4 @@
-// 089's own CustomTakeoffReport tables: the backing fields their properties read under scrambled names and no file declares, and
+// 089's own CustomTakeoffReport tables: the backing fields their properties read and no file declares, and
 // the totals its material summary adds under other names than the fields that hold them, written from their callers; the
 // individual site-region table's check and material rows joined to the ones its other file holds under other names.
 using System.Collections.Generic;
@@ -10,19 +10,19 @@ namespace Takeoff.Reports
     {
         internal partial class TableHeader
         {
-            private string a, b, c, d, e, f, g, h;
+            private string _title, _summaryTitle, _areaAbbrev, _areaLandAbbrev, _lengthAbbrev, _shortLengthAbbrev, _volumeAbbrev,
+                _tableExistsCharacter;
         }
 
         private partial class TopsoilStrippingAreasAndVolumes
         {
-            private List<TopsoilStrippingAreasAndVolume> b = new List<TopsoilStrippingAreasAndVolume>();
-            private TableHeader d;
+            private TableHeader _tableHeaderData;
         }
 
         private partial class CustomTakeoffReportSettings
         {
             /// <summary>The serial number of the material collection the report takes.</summary>
-            private uint z;
+            private uint _materialCollectionSerial;
         }
 
         private partial class SummaryOfMaterialVolume

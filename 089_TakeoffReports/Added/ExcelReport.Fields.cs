@@ -1,6 +1,6 @@
-// 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share (under the names the
-// obfuscated build gave them), written from how the sheet writers use them; below them, the names the other versions'
-// sheet writers give the same fields and writers, joined to them.
+// 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share, written from how the sheet
+// writers use them; below them, the names the other versions' sheet writers give the same fields and writers, joined to
+// them.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -12,73 +12,73 @@ namespace Takeoff.Reports
     public partial class ExcelReport
     {
         /// <summary>The project the report is made for.</summary>
-        private Project gq;
+        private Project m_Project;
 
         /// <summary>The unit texts of the project.</summary>
-        private Brimeto.Vce.ReportEngine.Units gr;
+        private Brimeto.Vce.ReportEngine.Units m_Units;
 
         /// <summary>The quantities the report writes.</summary>
-        private QuantitiesDataSet gt;
+        private QuantitiesDataSet m_Quantities;
 
         /// <summary>The spreadsheet application the workbook is made in.</summary>
-        private Application gu;
+        private Application m_Application;
 
         /// <summary>Whether the sheets begin with their title (the report title setting).</summary>
-        private bool gv;
+        private bool m_ReportTitle;
 
         /// <summary>Whether an AOI row shows its boundary count and area (the AOI applicability setting).</summary>
-        private bool gw;
+        private bool m_AoiApplicability;
 
         /// <summary>Whether the surfaces and an AOI row's details are written (the surface names setting).</summary>
-        private bool gx;
+        private bool m_SurfaceNames;
 
         /// <summary>Whether an AOI row shows its earthwork statistics (the earthwork statistics setting).</summary>
-        private bool ha;
+        private bool m_EarthworkStatistics;
 
         /// <summary>The fill of an AOI's volume row.</summary>
-        private int gb = ColorTranslator.ToOle(Color.FromArgb(242, 242, 242));
+        private int m_VolumeRowColor = ColorTranslator.ToOle(Color.FromArgb(242, 242, 242));
 
         /// <summary>The fill of headings, units rows and material rows.</summary>
-        private int gc = ColorTranslator.ToOle(Color.FromArgb(217, 217, 217));
+        private int m_HeadingColor = ColorTranslator.ToOle(Color.FromArgb(217, 217, 217));
 
         /// <summary>The fill of price headings.</summary>
-        private int gd = ColorTranslator.ToOle(Color.FromArgb(255, 242, 204));
+        private int m_PriceHeadingColor = ColorTranslator.ToOle(Color.FromArgb(255, 242, 204));
 
         /// <summary>Cut (and borrow) cells.</summary>
-        private int ge = ColorTranslator.ToOle(Color.FromArgb(255, 199, 206));
+        private int m_CutColor = ColorTranslator.ToOle(Color.FromArgb(255, 199, 206));
 
         /// <summary>Haulage and waste cells, loose material.</summary>
-        private int gf = ColorTranslator.ToOle(Color.FromArgb(255, 235, 156));
+        private int m_HaulColor = ColorTranslator.ToOle(Color.FromArgb(255, 235, 156));
 
         /// <summary>Fill (and excess) cells, totals.</summary>
-        private int gg = ColorTranslator.ToOle(Color.FromArgb(198, 239, 206));
+        private int m_FillColor = ColorTranslator.ToOle(Color.FromArgb(198, 239, 206));
 
         /// <summary>The AOI heading.</summary>
-        private int gh = ColorTranslator.ToOle(Color.FromArgb(221, 235, 247));
+        private int m_AoiColor = ColorTranslator.ToOle(Color.FromArgb(221, 235, 247));
 
         /// <summary>The fill heading's text.</summary>
-        private int gi = ColorTranslator.ToOle(Color.FromArgb(0, 97, 0));
+        private int m_FillFontColor = ColorTranslator.ToOle(Color.FromArgb(0, 97, 0));
 
         /// <summary>The cut heading's text.</summary>
-        private int gj = ColorTranslator.ToOle(Color.FromArgb(156, 0, 6));
+        private int m_CutFontColor = ColorTranslator.ToOle(Color.FromArgb(156, 0, 6));
 
         /// <summary>The number format of a ratio.</summary>
-        private object gk = "0.00";
+        private object m_RatioFormat = "0.00";
 
         /// <summary>The number format of a volume.</summary>
-        private object gm = "#,##0.00";
+        private object m_VolumeFormat = "#,##0.00";
 
         /// <summary>The number format of a richness.</summary>
-        private object go = "0.00";
+        private object m_RichnessFormat = "0.00";
 
         /// <summary>Writes a text of the string table, found by its key.</summary>
-        private void d(Range range, string key)
+        private void WriteResourceText(Range range, string key)
         {
             range.Value = AssemblyContext.GetResourceString(key, true);
         }
 
         /// <summary>Writes a value, with its number format when one is given.</summary>
-        private void h(Range range, object value, object format = null)
+        private void WriteValue(Range range, object value, object format = null)
         {
             range.Value = value;
             if (format != null)
@@ -88,57 +88,57 @@ namespace Takeoff.Reports
         }
 
         /// <summary>Writes a text as it is given.</summary>
-        private void c(Range range, string text)
+        private void WritePlainText(Range range, string text)
         {
             range.Value = text;
         }
 
         /// <summary>Writes a volume in the project's display unit.</summary>
-        private void f(Range range, double volume)
+        private void WriteDisplayVolume(Range range, double volume)
         {
-            h(range, ToDisplayVolume(volume), gm);
+            WriteValue(range, ToDisplayVolume(volume), m_VolumeFormat);
         }
 
         /// <summary>Writes an area in the project's display unit.</summary>
-        private void g(Range range, double area)
+        private void WriteDisplayArea(Range range, double area)
         {
-            h(range, ToDisplayArea(area), gm);
+            WriteValue(range, ToDisplayArea(area), m_VolumeFormat);
         }
 
         /// <summary>Writes a depth or height in the project's display unit.</summary>
-        private void e(Range range, double length)
+        private void WriteDisplayLength(Range range, double length)
         {
-            h(range, ToDisplayLinear(length), gm);
+            WriteValue(range, ToDisplayLinear(length), m_VolumeFormat);
         }
 
         /// <summary>Writes a displayed quantity: a number when the text reads as one, else the text.</summary>
-        private void i(Range range, string text, double width)
+        private void WriteDisplayedQuantity(Range range, string text, double width)
         {
             if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out double value))
             {
-                h(range, value, gm);
+                WriteValue(range, value, m_VolumeFormat);
             }
             else
             {
-                h(range, text);
+                WriteValue(range, text);
             }
         }
 
         /// <summary>Writes a displayed volume, or the volume in the project's display unit when no text is given.</summary>
-        private void j(Range range, string text, double volume)
+        private void WriteDisplayedVolume(Range range, string text, double volume)
         {
             if (text == null)
             {
-                f(range, volume);
+                WriteDisplayVolume(range, volume);
             }
             else
             {
-                i(range, text, 0.0);
+                WriteDisplayedQuantity(range, text, 0.0);
             }
         }
 
         /// <summary>Draws a thin frame around a range.</summary>
-        private void w(Range range)
+        private void DrawThinFrame(Range range)
         {
             range.Borders[XlBordersIndex.xlEdgeTop].Weight = XlBorderWeight.xlThin;
             range.Borders[XlBordersIndex.xlEdgeBottom].Weight = XlBorderWeight.xlThin;
@@ -146,44 +146,8 @@ namespace Takeoff.Reports
             range.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThin;
         }
 
-        /// <summary>A volume in the project's display unit.</summary>
-        private object q(double value)
-        {
-            return ToDisplayVolume(value);
-        }
-
-        /// <summary>The sheet to write next (the workbook's first sheet, then new ones).</summary>
-        private Worksheet t(Workbook workbook, int sheetNumber)
-        {
-            return GetWorksheet(workbook, sheetNumber);
-        }
-
-        /// <summary>A topsoil volume as a cell shows it.</summary>
-        private object al(double value, cb volumeKind, out bool isText)
-        {
-            return FormatVolume(value, volumeKind, out isText);
-        }
-
-        /// <summary>The topsoil summary in the order the sheet lists it.</summary>
-        private QuantitiesDataSet.TopsoilVolumeSummaryDataTable bc(QuantitiesDataSet.TopsoilVolumeSummaryDataTable table)
-        {
-            return sortTopsoilVolumeSummaryDataTable(table);
-        }
-
-        /// <summary>An AOI's volume row.</summary>
-        private void u(Worksheet sheet, string aoiName, long row)
-        {
-            WriteVolumeRow(sheet, aoiName, row);
-        }
-
-        /// <summary>The earthworks by material: the material table.</summary>
-        private void ae(Worksheet sheet, string title, System.Data.DataTable table)
-        {
-            WriteMaterialTable(sheet, title, table);
-        }
-
         /// <summary>A name the spreadsheet takes for a sheet: at most 31 characters, none of : \ / ? * [ ].</summary>
-        private string bx(string name)
+        private string SafeSheetName(string name)
         {
             foreach (char ch in new[] { ':', '\\', '/', '?', '*', '[', ']' })
             {
@@ -191,16 +155,16 @@ namespace Takeoff.Reports
             }
             return name.Length > 31 ? name.Substring(0, 31) : name;
         }
-            /// <summary>Writes a value, with its number format when one is given (the sheet writers' other name for h).</summary>
+            /// <summary>Writes a value, with its number format when one is given (the sheet writers' other name for WriteValue).</summary>
         private void addToCell(Range range, object value, object format = null)
         {
-            h(range, value, format);
+            WriteValue(range, value, format);
         }
 
         /// <summary>Writes a value into a column at least the given number of characters wide (the stand-in keeps no widths).</summary>
         private void addToColMetric(Range range, object value, int width)
         {
-            h(range, value);
+            WriteValue(range, value);
         }
 
         /// <summary>Centres the text of merged cells.</summary>
@@ -216,14 +180,14 @@ namespace Takeoff.Reports
         }
 
         /// <summary>A displayed quantity as its text reads (blanks around it dropped; empty for none).</summary>
-        private string au(string display)
+        private string TrimDisplay(string display)
         {
             return display?.Trim() ?? string.Empty;
         }
 
         /// <summary>Splits a displayed quantity at its blanks: gives back its number and puts the words after it in order
         /// into the three others (empty where there are fewer).</summary>
-        private string av(string display, out string first, out string second, out string third)
+        private string SplitDisplayedQuantity(string display, out string first, out string second, out string third)
         {
             string[] parts = (display ?? string.Empty).Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
             first = parts.Length > 1 ? parts[1] : string.Empty;
@@ -233,62 +197,50 @@ namespace Takeoff.Reports
         }
 
         /// <summary>The number of a displayed quantity.</summary>
-        private string n(string display)
+        private string QuantityNumber(string display)
         {
-            return av(display, out _, out _, out _);
+            return SplitDisplayedQuantity(display, out _, out _, out _);
         }
 
         /// <summary>The unit of a displayed quantity.</summary>
-        private string o(string display)
+        private string QuantityUnit(string display)
         {
-            av(display, out string unit, out _, out _);
+            SplitDisplayedQuantity(display, out string unit, out _, out _);
             return unit;
         }
 
         /// <summary>Writes a displayed length: a number when the text reads as one, else the text.</summary>
-        private void m(Range range, string text, double width)
+        private void WriteDisplayedLength(Range range, string text, double width)
         {
-            i(range, text, width);
+            WriteDisplayedQuantity(range, text, width);
         }
 
         /// <summary>Writes a displayed quantity of the given kind of unit: a number when the text reads as one, else the text.</summary>
-        private void m(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        private void WriteDisplayedLength(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
         {
-            i(range, text, 0.0);
+            WriteDisplayedQuantity(range, text, 0.0);
         }
 
-        private void i(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        private void WriteDisplayedQuantity(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
         {
-            i(range, text, 0.0);
+            WriteDisplayedQuantity(range, text, 0.0);
         }
 
-        private void j(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
+        private void WriteDisplayedVolume(Range range, string text, DortevioUS.DortevioConstructionConfig.Utilities.Constants.UnitTypes unitType)
         {
-            i(range, text, 0.0);
+            WriteDisplayedQuantity(range, text, 0.0);
         }
 
-        /// <summary>The design lengths in the order the sheet lists them.</summary>
-        private QuantitiesDataSet.DesignLengthQuantitiesDataTable bj(QuantitiesDataSet.DesignLengthQuantitiesDataTable table)
-        {
-            return SortRows(table);
-        }
-
-        /// <summary>The design length totals in the order the sheet lists them.</summary>
-        private QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable bk(QuantitiesDataSet.TotalDesignLengthQuantitiesDataTable table)
-        {
-            return SortRows(table);
-        }
-
-        /// <summary>Draws a thin frame around a range (the count sheet's name for w).</summary>
+        /// <summary>Draws a thin frame around a range (the count sheet's name for DrawThinFrame).</summary>
         private void SetBorders(Range range)
         {
-            w(range);
+            DrawThinFrame(range);
         }
 
-        /// <summary>Writes a value, with its number format when one is given (the count sheet's name for h).</summary>
+        /// <summary>Writes a value, with its number format when one is given (the count sheet's name for WriteValue).</summary>
         private void SetCell(Range range, object value, object format = null)
         {
-            h(range, value, format);
+            WriteValue(range, value, format);
         }
 
         /// <summary>A row's sort key (the count sheet's name for the table sorting's key).</summary>
@@ -300,29 +252,29 @@ namespace Takeoff.Reports
             }
         }
 
-        // The design areas sheet's names for the cell writers (ExcelReport.12).
-        private void putText(Range range, string key) => d(range, key);
+        // The design areas sheet's names for the cell writers (ExcelReport.DesignAreasTable.cs).
+        private void putText(Range range, string key) => WriteResourceText(range, key);
 
-        private void drawBorders(Range range) => w(range);
+        private void drawBorders(Range range) => DrawThinFrame(range);
 
-        private void formatCell(Range range, string text) => c(range, text);
+        private void formatCell(Range range, string text) => WritePlainText(range, text);
 
-        private void formatCell2(Range range, string text, int decimals) => i(range, text, decimals);
+        private void formatCell2(Range range, string text, int decimals) => WriteDisplayedQuantity(range, text, decimals);
 
-        private void formatCell3(Range range, string text, int decimals) => i(range, text, decimals);
+        private void formatCell3(Range range, string text, int decimals) => WriteDisplayedQuantity(range, text, decimals);
 
-        private string fmtArea(string display) => au(display);
+        private string fmtArea(string display) => TrimDisplay(display);
 
-        // The pay item sheet's names for the cell writers and the sort key (ExcelReport.16).
-        private void FormatHeaderRange(Range range) => w(range);
+        // The pay item sheet's names for the cell writers and the sort key (ExcelReport.PayItemQuantities.cs).
+        private void FormatHeaderRange(Range range) => DrawThinFrame(range);
 
-        private void DrawCell(Range range, string key) => d(range, key);
+        private void DrawCell(Range range, string key) => WriteResourceText(range, key);
 
-        private void SetCellValue(Range range, object value, object format = null) => h(range, value, format);
+        private void SetCellValue(Range range, object value, object format = null) => WriteValue(range, value, format);
 
-        private string DisplayLengthWithUnitLabel(string display) => au(display);
+        private string DisplayLengthWithUnitLabel(string display) => TrimDisplay(display);
 
-        private void DrawDisplayLength(Range range, string text, int width) => i(range, text, width);
+        private void DrawDisplayLength(Range range, string text, int width) => WriteDisplayedQuantity(range, text, width);
 
         private int CompareSortEntries(SortEntry first, SortEntry second) => compareLabels(first, second);
 
@@ -334,33 +286,33 @@ namespace Takeoff.Reports
             }
         }
 
-        // The unit-price sheet's names for the fields and cell writers (ExcelReport.15).
-        private QuantitiesDataSet _Quantities => gt;
+        // The unit-price sheet's names for the fields and cell writers (ExcelReport.UnitPriceSheet.cs).
+        private QuantitiesDataSet _Quantities => m_Quantities;
 
-        private Application m_excelApplication => gu;
+        private Application m_excelApplication => m_Application;
 
-        private int _materialHighlightColor => gc;
+        private int _materialHighlightColor => m_HeadingColor;
 
-        private int _totalsHeadingColor => gg;
+        private int _totalsHeadingColor => m_FillColor;
 
-        private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+        private Worksheet GetNewWorksheet(Workbook workbook, int sheetNumber) => GetWorksheet(workbook, sheetNumber);
 
-        private string ToWorksheetName(string name) => bx(name);
+        private string ToWorksheetName(string name) => SafeSheetName(name);
 
-        private void FormatCell(Range range, string key) => d(range, key);
+        private void FormatCell(Range range, string key) => WriteResourceText(range, key);
 
-        private void FormatTotalsRow(Range range) => w(range);
+        private void FormatTotalsRow(Range range) => DrawThinFrame(range);
 
-        private string GetLengthUnitName(string display) => au(display);
+        private string GetLengthUnitName(string display) => TrimDisplay(display);
 
-        private string GetValueInDifferentUnits(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+        private string GetValueInDifferentUnits(string display, out string first, out string second, out string third) => SplitDisplayedQuantity(display, out first, out second, out third);
 
         /// <summary>Writes a displayed quantity as the given type when its text reads as a number, else the text.</summary>
-        private void SetLengthCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+        private void SetLengthCell(Range range, string text, Type valueType) => WriteDisplayedQuantity(range, text, 0.0);
 
-        private void SetAreaCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+        private void SetAreaCell(Range range, string text, Type valueType) => WriteDisplayedQuantity(range, text, 0.0);
 
-        private void SetVolumeCell(Range range, string text, Type valueType) => i(range, text, 0.0);
+        private void SetVolumeCell(Range range, string text, Type valueType) => WriteDisplayedQuantity(range, text, 0.0);
 
         private QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable GetFilteredDesignLengthWithCrossSectionalAreaQuantities(QuantitiesDataSet.DesignLengthWithCrossSectionalAreaQuantitiesDataTable table)
             => SortDesignLengthWithCrossSectionalArea(table);
@@ -374,26 +326,26 @@ namespace Takeoff.Reports
             internal static string WorksheetHeadingTotals => AssemblyContext.GetResourceString("WorksheetHeadingTotals", true);
         }
 
-        // The design area sheet's names for the fields and cell writers (ExcelReport.13).
-        private QuantitiesDataSet Quantities => gt;
+        // The design area sheet's names for the fields and cell writers (ExcelReport.DesignAreaSheet.cs).
+        private QuantitiesDataSet Quantities => m_Quantities;
 
-        private Application ExcelApplication => gu;
+        private Application ExcelApplication => m_Application;
 
-        private int ReportHeaderBackgroundColor => gc;
+        private int ReportHeaderBackgroundColor => m_HeadingColor;
 
-        private int AlternateReportHeaderBackgroundColor => gg;
+        private int AlternateReportHeaderBackgroundColor => m_FillColor;
 
-        private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => t(workbook, sheetNumber);
+        private Worksheet AddNewWorksheet(Workbook workbook, int sheetNumber) => GetWorksheet(workbook, sheetNumber);
 
-        private string GetCorrectedWorksheetName(string name) => bx(name);
+        private string GetCorrectedWorksheetName(string name) => SafeSheetName(name);
 
-        private string GetThicknessUnit(string display) => o(display);
+        private string GetThicknessUnit(string display) => QuantityUnit(display);
 
-        private string FormatThickness(string display) => n(display);
+        private string FormatThickness(string display) => QuantityNumber(display);
 
-        private string FormatArea(string display) => au(display);
+        private string FormatArea(string display) => TrimDisplay(display);
 
-        private string SplitQuantity(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+        private string SplitQuantity(string display, out string first, out string second, out string third) => SplitDisplayedQuantity(display, out first, out second, out third);
 
         private QuantitiesDataSet.DesignAreaQuantitiesDataTable OrderedDesignAreaQuantities(QuantitiesDataSet.DesignAreaQuantitiesDataTable table)
             => sortDesignAreaQuantitiesDataTable(table);
@@ -401,24 +353,24 @@ namespace Takeoff.Reports
         private QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable OrderedTotalDesignAreaQuantities(QuantitiesDataSet.TotalDesignAreaQuantitiesDataTable table)
             => sortDesignAreaTotalQuantitiesDataTable(table);
 
-        private void Write(Range range, object value, object format) => h(range, value, format);
+        private void Write(Range range, object value, object format) => WriteValue(range, value, format);
 
-        private void WriteResource(Range range, string key) => d(range, key);
+        private void WriteResource(Range range, string key) => WriteResourceText(range, key);
 
-        private void WriteUnit(Range range, string text, object format) => h(range, text, format);
+        private void WriteUnit(Range range, string text, object format) => WriteValue(range, text, format);
 
-        private void WriteThickness(Range range, string text) => c(range, text);
+        private void WriteThickness(Range range, string text) => WritePlainText(range, text);
 
         /// <summary>Writes a displayed area or volume in the given number format: a number when the text reads as one, else the text.</summary>
         private void WriteArea(Range range, string text, object format)
         {
             if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out double value))
             {
-                h(range, value, format);
+                WriteValue(range, value, format);
             }
             else
             {
-                h(range, text);
+                WriteValue(range, text);
             }
         }
 
@@ -437,40 +389,40 @@ namespace Takeoff.Reports
             internal static string Get(int decimals) => decimals > 0 ? "#,##0." + new string('0', decimals) : "#,##0";
         }
 
-        // The details sheet's names for the fields and cell writers (ExcelReport.2).
-        private QuantitiesDataSet _quantities => gt;
+        // The details sheet's names for the fields and cell writers (ExcelReport.DetailsSheet.cs).
+        private QuantitiesDataSet _quantities => m_Quantities;
 
-        private Application _application => gu;
+        private Application _application => m_Application;
 
-        private Brimeto.Vce.ReportEngine.Units _gridUnits => gr;
+        private Brimeto.Vce.ReportEngine.Units _gridUnits => m_Units;
 
-        private bool SumArea => gw;
+        private bool SumArea => m_AoiApplicability;
 
-        private bool SumMat => ha;
+        private bool SumMat => m_EarthworkStatistics;
 
-        private bool IncludeSurfaces => gx;
+        private bool IncludeSurfaces => m_SurfaceNames;
 
-        private int _sumColor => gc;
+        private int _sumColor => m_HeadingColor;
 
-        private int _aoiColor => gh;
+        private int _aoiColor => m_AoiColor;
 
-        private int _cutColor => ge;
+        private int _cutColor => m_CutColor;
 
-        private int _cutFontColor => gj;
+        private int _cutFontColor => m_CutFontColor;
 
-        private int _haulColor => gf;
+        private int _haulColor => m_HaulColor;
 
-        private int _fillColor => gg;
+        private int _fillColor => m_FillColor;
 
-        private int _fillFontColor => gi;
+        private int _fillFontColor => m_FillFontColor;
 
-        private string ValidSheetName(string name) => bx(name);
+        private string ValidSheetName(string name) => SafeSheetName(name);
 
-        private void WriteHeader(Range range, string key) => d(range, key);
+        private void WriteHeader(Range range, string key) => WriteResourceText(range, key);
 
-        private void WriteText(Range range, object value, object format) => h(range, value, format);
+        private void WriteText(Range range, object value, object format) => WriteValue(range, value, format);
 
-        private void WriteNumber(Range range, double volume) => f(range, volume);
+        private void WriteNumber(Range range, double volume) => WriteDisplayVolume(range, volume);
 
         private string LastHeaderColumn() => GetLastColumn();
 
@@ -481,15 +433,15 @@ namespace Takeoff.Reports
         private void Report_AddEstTableTotalsHeaders(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string topSurface, string topOffset, string bottomSurface, string bottomOffset)
             => WriteAoiRow(sheet, aoiName, dataSet, row, topSurface, topOffset, bottomSurface, bottomOffset);
 
-        // The topsoil sheet's names for the fields, colours and writers (ExcelReport.10): its tables are the topsoil
-        // writers of ExcelReport.7 and .8.
-        private QuantitiesDataSet quantities => gt;
+        // The topsoil sheet's names for the fields, colours and writers (ExcelReport.TopsoilSheet.cs): its tables are the topsoil
+        // writers of ExcelReport.MaterialAndTopsoilTables.cs and .TopsoilSummaryRows.cs.
+        private QuantitiesDataSet quantities => m_Quantities;
 
-        private Application excelApp => gu;
+        private Application excelApp => m_Application;
 
-        private Brimeto.Vce.ReportEngine.Units volumeUnits => gr;
+        private Brimeto.Vce.ReportEngine.Units volumeUnits => m_Units;
 
-        private int grayColor => gc;
+        private int grayColor => m_HeadingColor;
 
         private int red = ColorTranslator.ToOle(Color.Red);
 
@@ -501,14 +453,14 @@ namespace Takeoff.Reports
 
         private int peach = ColorTranslator.ToOle(Color.PeachPuff);
 
-        private string ToSheetName(string name) => bx(name);
+        private string ToSheetName(string name) => SafeSheetName(name);
 
-        private void DrawCellBorders(Range range) => w(range);
+        private void DrawCellBorders(Range range) => DrawThinFrame(range);
 
-        private void SetCellText(Range range, object value, object format) => h(range, value, format);
+        private void SetCellText(Range range, object value, object format) => WriteValue(range, value, format);
 
-        private long WriteTopsoilTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
-            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+        private long WriteTopsoilTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool withoutFrame)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, withoutFrame);
 
         private long WriteStrippingSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
 
@@ -516,34 +468,34 @@ namespace Takeoff.Reports
 
         private long WriteThirdSummary(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
 
-        private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+        private long WriteFourthSummary(Worksheet sheet, long row, string nameColumn, string quantityColumn) => WriteTopsoilSummaryRows(sheet, row, nameColumn, quantityColumn);
 
-        // The weather-days sheet's names for the fields, colours and writers (ExcelReport.9): another form of the topsoil
+        // The weather-days sheet's names for the fields, colours and writers (ExcelReport.WeatherDaysSheet.cs): another form of the topsoil
         // sheet over the same table writers.
-        private QuantitiesDataSet _reportDataSet => gt;
+        private QuantitiesDataSet _reportDataSet => m_Quantities;
 
-        private Brimeto.Vce.ReportEngine.Units _unitsFormatDictionary => gr;
+        private Brimeto.Vce.ReportEngine.Units _unitsFormatDictionary => m_Units;
 
         /// <summary>Whether the report is of points only (no earth moving tables); nothing sets it.</summary>
         private bool IsPoint;
 
-        private int AssumptionsColor => gc;
+        private int AssumptionsColor => m_HeadingColor;
 
-        private int StrippingHeaderColor => ge;
+        private int StrippingHeaderColor => m_CutColor;
 
-        private int StrippingHeaderFontColor => gj;
+        private int StrippingHeaderFontColor => m_CutFontColor;
 
-        private int TopsoilHeaderColor => gg;
+        private int TopsoilHeaderColor => m_FillColor;
 
-        private int TopsoilHeaderFontColor => gi;
+        private int TopsoilHeaderFontColor => m_FillFontColor;
 
-        private int VolumeHeaderColor => gf;
+        private int VolumeHeaderColor => m_HaulColor;
 
-        private string GetValidWorksheetName(string name) => bx(name);
+        private string GetValidWorksheetName(string name) => SafeSheetName(name);
 
-        private void SetResourceTextToRange(Range range, string key) => d(range, key);
+        private void SetResourceTextToRange(Range range, string key) => WriteResourceText(range, key);
 
-        private void SetCurrentValueTextToRange(Range range, string text) => c(range, text);
+        private void SetCurrentValueTextToRange(Range range, string text) => WritePlainText(range, text);
 
         /// <summary>Draws a thick frame around a range.</summary>
         private void SetToBordersOutlineThick(Range range)
@@ -554,8 +506,8 @@ namespace Takeoff.Reports
             range.Borders[XlBordersIndex.xlEdgeRight].Weight = XlBorderWeight.xlThick;
         }
 
-        private long InsertEarthMovingSummaryTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool flag)
-            => WriteMaterialSummary(sheet, title, row, columnStart, table, flag);
+        private long InsertEarthMovingSummaryTable(Worksheet sheet, string title, long row, string columnStart, System.Data.DataTable table, bool withoutFrame)
+            => WriteMaterialSummary(sheet, title, row, columnStart, table, withoutFrame);
 
         private long InsertTopsoilStrippingVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilStripping(sheet, row, columnStart, columnEnd);
 
@@ -563,16 +515,16 @@ namespace Takeoff.Reports
 
         private long InsertTopsoilExcessVolumeTable(Worksheet sheet, long row, string columnStart, string columnEnd) => WriteTopsoilExcess(sheet, row, columnStart, columnEnd);
 
-        private long InsertTakeoffDetailedInputTable(Worksheet sheet, long row, string nameColumn, string quantityColumn) => ap(sheet, row, nameColumn, quantityColumn);
+        private long InsertTakeoffDetailedInputTable(Worksheet sheet, long row, string nameColumn, string quantityColumn) => WriteTopsoilSummaryRows(sheet, row, nameColumn, quantityColumn);
 
         private void InsertFootnoteRow(Worksheet sheet, long row, char column) => AddColorLegend(sheet, row, column);
 
-        // The bid items sheet's names for the writers (ExcelReport.21).
-        private string GetReportBookWorksheetsLabel(string name) => bx(name);
+        // The bid items sheet's names for the writers (ExcelReport.BidPriceSummarySheet.cs).
+        private string GetReportBookWorksheetsLabel(string name) => SafeSheetName(name);
 
-        private string FormattedValue(string display, out string first, out string second, out string third) => av(display, out first, out second, out third);
+        private string FormattedValue(string display, out string first, out string second, out string third) => SplitDisplayedQuantity(display, out first, out second, out third);
 
         /// <summary>The number format of a quantity cell.</summary>
-        private object DataCell() => gm;
+        private object DataCell() => m_VolumeFormat;
     }
 }

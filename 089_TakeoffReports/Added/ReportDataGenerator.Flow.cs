@@ -1,8 +1,9 @@
-// 089's own ReportDataGenerator: the members its report flow (src/ReportDataGenerator.2.cs, GenerateReportData) calls that no
-// file holds, written from that call site and from the tables the row writers of .4/.5/.Methods fill: the earthwork volumes of
-// the site, of each area of interest and of the remaining area (cut and fill between the existing and design surfaces, the cut
-// split by strata), the topsoil volumes (between each surface and its sub-plus-topsoil surface), the summaries, and the
-// clean-up of the intermediate surfaces. Names the other files give the same members are joined here too.
+// 089's own ReportDataGenerator: the members its report flow (src/ReportDataGenerator.ReportGeneration.cs, GenerateReportData)
+// calls that no file holds, written from that call site and from the tables the row writers of
+// .VolumeAndTopsoilRows/.MaterialAndStatisticsRows/.Methods fill: the earthwork volumes of the site, of each area of interest
+// and of the remaining area (cut and fill between the existing and design surfaces, the cut split by strata), the topsoil
+// volumes (between each surface and its sub-plus-topsoil surface), the summaries, and the clean-up of the intermediate
+// surfaces. Names the other files give the same members are joined here too.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -85,11 +86,11 @@ namespace Takeoff.Reports
         private void Reset()
         {
             var volume = Project?.Units.Volume.DisplayType;
-            sh = volume == Brimeto.Vce.Interfaces.Units.VolumeType.Foot || volume == Brimeto.Vce.Interfaces.Units.VolumeType.USFoot
+            densityFactorsArePercent = volume == Brimeto.Vce.Interfaces.Units.VolumeType.Foot || volume == Brimeto.Vce.Interfaces.Units.VolumeType.USFoot
                 || volume == Brimeto.Vce.Interfaces.Units.VolumeType.Yard;
-            sn = 0;
-            sp = null;
-            sq = null;
+            areaQuantityNumber = 0;
+            surfaceAreaCache = null;
+            siteImprovementRegions = null;
             progress = 0;
         }
 
@@ -118,10 +119,11 @@ namespace Takeoff.Reports
             }
         }
 
-        /// <summary>The area-of-interest row (as .4 names it).</summary>
+        /// <summary>The area-of-interest row (as .VolumeAndTopsoilRows names it).</summary>
         private void AddAoiRow(UserSelection aoi) => AddAOIRow(aoi);
 
-        /// <summary>The properties of a material as the materials tables write them (as .4 names it).</summary>
+        /// <summary>The properties of a material as the materials tables write them (as .VolumeAndTopsoilRows names
+        /// it).</summary>
         private void GetEarthenMaterialProperties(EarthenMaterial material, bool usePercent, out string materialName, out string shrinkText,
             out string swellText, out string haulingText)
             => GetDataFromEarthMaterial(material, usePercent, out materialName, out shrinkText, out swellText, out haulingText);
@@ -136,8 +138,8 @@ namespace Takeoff.Reports
         /// <summary>The statistics table holds the one statistics row of the report: it starts empty.</summary>
         private void CreateQtyStatisticsRow()
         {
-            if (sj != null)
-                sj.Statistics.Rows.Clear();
+            if (quantitiesDataSet != null)
+                quantitiesDataSet.Statistics.Rows.Clear();
         }
 
         /// <summary>The topsoil statistics row of the report.</summary>
@@ -341,9 +343,9 @@ namespace Takeoff.Reports
         /// <summary>The summary of the site regions reported one by one: one volumes-per-area row with their sums.</summary>
         private void GenerateSiteRegionSummary()
         {
-            if (sj == null || sj.VolumesPerAOI.Count == 0)
+            if (quantitiesDataSet == null || quantitiesDataSet.VolumesPerAOI.Count == 0)
                 return;
-            var rows = sj.VolumesPerAOI.ToList();
+            var rows = quantitiesDataSet.VolumesPerAOI.ToList();
             AddVolumesPerAOIRow(AssemblyContext.GetResourceString("LBL_SITE_NAME_FOR_REPORT_AGGREGATES", true), rows.Sum(r => r.BankCut), rows.Sum(r => r.LooseHaulage),
                 rows.Sum(r => r.BankFillContribution), rows.Sum(r => r.BankFillRequired), rows.Sum(r => r.BankExcess), rows.Sum(r => r.LooseWaste),
                 rows.Any(r => r.IsDash), rows.Sum(r => r.Area));
@@ -396,47 +398,49 @@ namespace Takeoff.Reports
             return data;
         }
 
-        /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as src/ReportDataGenerator.9.cs's
-        /// AddTopsoilReportData writes them, here in the layer categories the built TopsoilQuantity reads: topsoil for the
-        /// stripping, topsoil_replace for the replacement; that version names them Subsoil and Topsoil).</summary>
+        /// <summary>The topsoil areas of the report, stripped and replaced, with their totals (as
+        /// src/ReportDataGenerator.TopsoilReport.cs's AddTopsoilReportData writes them, here in the layer categories the built
+        /// TopsoilQuantity reads: topsoil for the stripping, topsoil_replace for the replacement; that version names them
+        /// Subsoil and Topsoil).</summary>
         private void PrepareTopsoilData(List<UserSelection> areasOfInterest, ITakeoffReportCommandViewModel customTakeoffReportViewModel)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
             TakeoffSettings settings = TakeoffSettings.ProvideObject(Project);
-            TopsoilQuantity.AddTopsoilAreasToReport(sj, areasOfInterest, LayerSurfaceCategory.topsoil, settings, Project, customTakeoffReportViewModel);
-            TopsoilQuantity.AddTopsoilAreasToReport(sj, areasOfInterest, LayerSurfaceCategory.topsoil_replace, settings, Project, customTakeoffReportViewModel);
-            TopsoilQuantity.AddTotalsToReport(sj);
+            TopsoilQuantity.AddTopsoilAreasToReport(quantitiesDataSet, areasOfInterest, LayerSurfaceCategory.topsoil, settings, Project, customTakeoffReportViewModel);
+            TopsoilQuantity.AddTopsoilAreasToReport(quantitiesDataSet, areasOfInterest, LayerSurfaceCategory.topsoil_replace, settings, Project, customTakeoffReportViewModel);
+            TopsoilQuantity.AddTotalsToReport(quantitiesDataSet);
         }
 
         /// <summary>The combined report's summary: the topsoil stripped of the material, beside the earthwork statistics.</summary>
         private void PrepareCombinedSummary(EarthenMaterial topsoilMaterial)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            double stripped = sj.TopsoilVolumeStripping.Sum(r => r.BankAvailable);
+            double stripped = quantitiesDataSet.TopsoilVolumeStripping.Sum(r => r.BankAvailable);
             AddTopsoilVolumeSummaryRow(AssemblyContext.GetResourceString("LBL_SITE_NAME_FOR_REPORT_AGGREGATES", true), false,
                 GetMaterialDisplayName(topsoilMaterial), string.Empty, stripped, 0.0, 0.0);
         }
 
-        /// <summary>The site improvement quantities and demolition sections: src/ReportDataGenerator.8.cs's GenerateSiteImprovementData
-        /// (the demolition section is its incremental report, the site improvement quantities its line-of-sight one, and the
-        /// volumes its basic surfaces), on the surface areas of the project computed once for the report.</summary>
+        /// <summary>The site improvement quantities and demolition sections:
+        /// src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's GenerateSiteImprovementData (the demolition section is its
+        /// incremental report, the site improvement quantities its line-of-sight one, and the volumes its basic surfaces), on
+        /// the surface areas of the project computed once for the report.</summary>
         private void PrepareSiteImprovementQuantitiesAndDemolitionData(bool printDemolitionSection, bool printSiteImprovementQuantitiesSection,
             List<UserSelection> areasOfInterest, bool printVolumesSection)
         {
-            if (sj == null)
+            if (quantitiesDataSet == null)
                 return;
-            if (sp == null)
+            if (surfaceAreaCache == null)
             {
-                sp = new SurfaceAreaCache(Project, sh);
-                sp.Initialize(Project.Units.Area.Decimals);
+                surfaceAreaCache = new SurfaceAreaCache(Project, densityFactorsArePercent);
+                surfaceAreaCache.Initialize(Project.Units.Area.Decimals);
             }
             GenerateSiteImprovementData(printDemolitionSection, printSiteImprovementQuantitiesSection, areasOfInterest ?? new List<UserSelection>(), printVolumesSection);
         }
 
-        /// <summary>The data set is complete: its warnings are written and kept on the takeoff settings (src/ReportDataGenerator.8.cs's
-        /// RenderWarnings).</summary>
+        /// <summary>The data set is complete: its warnings are written and kept on the takeoff settings
+        /// (src/ReportDataGenerator.SiteImprovementsAndWarnings.cs's RenderWarnings).</summary>
         private void FinalizeQuantitiesDataSet(IQuantitiesDataSet dataSet, bool transactChanges) => RenderWarnings(dataSet, transactChanges);
     }
 }

@@ -196,7 +196,7 @@ namespace Takeoff.Reports
         {
             XText xText = null;
             XGrid xEntity;
-            double text = 0;
+            double extension = 0;
             for (int i = this.Xobject.Count - 1; i >= 0; i--)
             {
                 XEntity xObject = this.Xobject[i];
@@ -207,7 +207,7 @@ namespace Takeoff.Reports
                 xText = xObject as XText;
                 if (xText != null && xText.Text != null)
                 {
-                    text = (double)xText.Text.Width / 5;
+                    extension = xText.Text.Width / 5;
                     break;
                 }
             }
@@ -228,9 +228,9 @@ namespace Takeoff.Reports
                 Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg = polyseg.Clone() as Brimeto.Vce.Geometry.PolySeg.PolySeg;
                 if (polyseg.NumberOfNodes == 4)
                 {
-                    polySeg.ExtendStart(false, false, text, true);
+                    polySeg.ExtendStart(false, false, extension, true);
                     xEntity.Polyseg = polySeg;
-                    polySeg.ExtendEnd(false, false, text, true);
+                    polySeg.ExtendEnd(false, false, extension, true);
                 }
                 else
                 {
@@ -369,7 +369,7 @@ namespace Takeoff.Reports
             }
             for (int i = 0; i < 3; i++)
             {
-                bool flag1 = false;
+                bool anyAdded = false;
                 foreach (XGrid xGrid in xGrids)
                 {
                     if (xGrid.Used)
@@ -381,17 +381,17 @@ namespace Takeoff.Reports
                     {
                         continue;
                     }
-                    flag1 = true;
+                    anyAdded = true;
                     xChart1.Add(xGrid);
                 }
-                if (!flag1)
+                if (!anyAdded)
                 {
                     break;
                 }
             }
             for (int j = 0; j < 3; j++)
             {
-                bool flag2 = false;
+                bool anyAdded = false;
                 foreach (XGrid xGrid1 in xGrids1)
                 {
                     if (xGrid1.Used)
@@ -403,10 +403,10 @@ namespace Takeoff.Reports
                     {
                         continue;
                     }
-                    flag2 = true;
+                    anyAdded = true;
                     xChart2.Add(xGrid1);
                 }
-                if (!flag2)
+                if (!anyAdded)
                 {
                     break;
                 }

@@ -12,22 +12,22 @@ public partial class ExcelReport
 {
     private double ToDisplayArea(double value)
     {
-        return ((Area)gq.Units.Area).Convert(value, ((IUnit<AreaType, double>)gq.Units.Area).DisplayType);
+        return ((Area)m_Project.Units.Area).Convert(value, ((IUnit<AreaType, double>)m_Project.Units.Area).DisplayType);
     }
 
     private double ToDisplayVolume(double value)
     {
-        return ((Volume)gq.Units.Volume).Convert(value, ((IUnit<VolumeType, double>)gq.Units.Volume).DisplayType);
+        return ((Volume)m_Project.Units.Volume).Convert(value, ((IUnit<VolumeType, double>)m_Project.Units.Volume).DisplayType);
     }
 
     private double ToDisplayLinear(double value)
     {
-        return ((Linear)gq.Units.Linear).Convert(value, ((IUnit<LinearType, double>)gq.Units.Linear).DisplayType);
+        return ((Linear)m_Project.Units.Linear).Convert(value, ((IUnit<LinearType, double>)m_Project.Units.Linear).DisplayType);
     }
 
     private string FormatCoordinate(double value)
     {
-        Coordinate coordinate = (Coordinate)gq.Units.Coordinate;
+        Coordinate coordinate = (Coordinate)m_Project.Units.Coordinate;
         CoordinateFormatProperties coordinateFormatProperties = ((CoordinateFormatProperties)coordinate.Properties).Copy();
         ((FormatProperties)coordinateFormatProperties).AddPrefix = false;
         ((FormatProperties)coordinateFormatProperties).AddSuffix = false;
@@ -45,123 +45,123 @@ public partial class ExcelReport
     private void WriteVolumeRow(Worksheet sheet, string aoiName, long row)
     {
         var text = $"AOIName = '{aoiName.Replace("'", "''")}'";
-        var volumesPerAOIRow = (QuantitiesDataSet.VolumesPerAOIRow)gt.VolumesPerAOI.Select(text)[0];
+        var volumesPerAOIRow = (QuantitiesDataSet.VolumesPerAOIRow)m_Quantities.VolumesPerAOI.Select(text)[0];
         var id = row.ToString();
         var range = sheet.Range["A" + id, Type.Missing];
-        this.h(range, aoiName, null);
+        this.WriteValue(range, aoiName, null);
         range = sheet.Range["B" + id, Type.Missing];
         range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-        this.f(range, volumesPerAOIRow.BankFillRequired);
+        this.WriteDisplayVolume(range, volumesPerAOIRow.BankFillRequired);
 
         range = sheet.Range["C" + id, Type.Missing];
-        this.f(range, volumesPerAOIRow.BankExcess);
+        this.WriteDisplayVolume(range, volumesPerAOIRow.BankExcess);
         range.HorizontalAlignment = XlHAlign.xlHAlignRight;
         range = sheet.Range["D" + id, Type.Missing];
         if (!volumesPerAOIRow.IsDash)
         {
-            this.f(range, volumesPerAOIRow.LooseWaste);
+            this.WriteDisplayVolume(range, volumesPerAOIRow.LooseWaste);
             range.HorizontalAlignment = XlHAlign.xlHAlignRight;
         }
         else
         {
-            this.d(range, "-");
+            this.WriteResourceText(range, "-");
             range.HorizontalAlignment = XlHAlign.xlHAlignRight;
         }
 
         range = sheet.Range["A" + id, "D" + id];
-        range.Interior.Color = gb;
+        range.Interior.Color = m_VolumeRowColor;
         range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
     }
 
     private void WriteAoiRow(Worksheet sheet, string aoiName, IQuantitiesDataSet dataSet, long row, string detail1, string detail2, string detail3, string detail4)
     {
         WriteVolumeRow(sheet, aoiName, row);
-        var text = row.ToString();
-        if (!gw && !ha && !gx)
+        var rowText = row.ToString();
+        if (!m_AoiApplicability && !m_EarthworkStatistics && !m_SurfaceNames)
         {
             return;
         }
 
-        var text2 = GetLastColumn();
-        var range = sheet.Range["F" + text, text2 + text];
-        range.Interior.Color = gb;
+        var lastColumn = GetLastColumn();
+        var range = sheet.Range["F" + rowText, lastColumn + rowText];
+        range.Interior.Color = m_VolumeRowColor;
         range.Borders[XlBordersIndex.xlEdgeTop].Weight = 2;
-        var text3 = "F";
-        if (gw)
+        var column = "F";
+        if (m_AoiApplicability)
         {
             if (dataSet.AOIs.Rows.Count > 0)
             {
-                var text4 = string.Format("[AOIName] = '{0}'",
+                var aoiFilter = string.Format("[AOIName] = '{0}'",
                     aoiName.Replace("'", "''"));
-                var array = (QuantitiesDataSet.AOIsRow[])dataSet.AOIs.Select(text4);
-                if (array.Length != 0)
+                var aoiRows = (QuantitiesDataSet.AOIsRow[])dataSet.AOIs.Select(aoiFilter);
+                if (aoiRows.Length != 0)
                 {
-                    var aOIsRow = array[0];
-                    range = sheet.Range["F" + text, Type.Missing];
-                    this.h(range, aOIsRow.BoundaryCount.ToString(), null);
-                    range = sheet.Range["G" + text, Type.Missing];
+                    var aOIsRow = aoiRows[0];
+                    range = sheet.Range["F" + rowText, Type.Missing];
+                    this.WriteValue(range, aOIsRow.BoundaryCount.ToString(), null);
+                    range = sheet.Range["G" + rowText, Type.Missing];
                     range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                    this.g(range, aOIsRow.Area);
+                    this.WriteDisplayArea(range, aOIsRow.Area);
                 }
             }
 
-            text3 = "I";
+            column = "I";
         }
 
-        if (ha)
+        if (m_EarthworkStatistics)
         {
-            var text5 = string.Format("[AOIName] = '{0}'",
+            var statisticsFilter = string.Format("[AOIName] = '{0}'",
                 aoiName.Replace("'", "''"));
-            var array2 = (QuantitiesDataSet.EarthworkStatisticsRow[])dataSet.EarthworkStatistics.Select(text5);
-            var text6 = text3;
-            if (array2.Length != 0)
+            var statisticsRows = (QuantitiesDataSet.EarthworkStatisticsRow[])dataSet.EarthworkStatistics.Select(statisticsFilter);
+            var statisticsColumn = column;
+            if (statisticsRows.Length != 0)
             {
-                var earthworkStatisticsRow = array2[0];
-                range = sheet.Range[text6 + text, Type.Missing];
+                var earthworkStatisticsRow = statisticsRows[0];
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.g(range, earthworkStatisticsRow.TotalCutArea);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                this.WriteDisplayArea(range, earthworkStatisticsRow.TotalCutArea);
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.g(range, earthworkStatisticsRow.TotalFillArea);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                this.WriteDisplayArea(range, earthworkStatisticsRow.TotalFillArea);
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.h(range, earthworkStatisticsRow.BankCutFillRatio, gk);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                this.WriteValue(range, earthworkStatisticsRow.BankCutFillRatio, m_RatioFormat);
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.AvgCutDepth);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                this.WriteDisplayLength(range, earthworkStatisticsRow.AvgCutDepth);
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.AvgFillDepth);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                this.WriteDisplayLength(range, earthworkStatisticsRow.AvgFillDepth);
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.MaxCutDepthZ);
-                text6 = NextColumn(text6);
-                range = sheet.Range[text6 + text, Type.Missing];
+                this.WriteDisplayLength(range, earthworkStatisticsRow.MaxCutDepthZ);
+                statisticsColumn = NextColumn(statisticsColumn);
+                range = sheet.Range[statisticsColumn + rowText, Type.Missing];
                 range.HorizontalAlignment = XlHAlign.xlHAlignRight;
-                this.e(range, earthworkStatisticsRow.MaxFillHeightZ);
+                this.WriteDisplayLength(range, earthworkStatisticsRow.MaxFillHeightZ);
             }
 
-            text3 = OffsetColumn(text3, 7);
+            column = OffsetColumn(column, 7);
         }
 
-        if (gx)
+        if (m_SurfaceNames)
         {
-            range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail1, null);
-            text3 = NextColumn(text3);
-            range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail2, null);
-            text3 = NextColumn(text3);
-            range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail3, null);
-            text3 = NextColumn(text3);
-            range = sheet.Range[text3 + text, Type.Missing];
-            this.h(range, detail4, null);
+            range = sheet.Range[column + rowText, Type.Missing];
+            this.WriteValue(range, detail1, null);
+            column = NextColumn(column);
+            range = sheet.Range[column + rowText, Type.Missing];
+            this.WriteValue(range, detail2, null);
+            column = NextColumn(column);
+            range = sheet.Range[column + rowText, Type.Missing];
+            this.WriteValue(range, detail3, null);
+            column = NextColumn(column);
+            range = sheet.Range[column + rowText, Type.Missing];
+            this.WriteValue(range, detail4, null);
         }
     }
 
@@ -175,23 +175,23 @@ public partial class ExcelReport
 
     private string GetLastColumn()
     {
-        var text = "F";
-        if (gw)
+        var column = "F";
+        if (m_AoiApplicability)
         {
-            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 4);
+            column = char.ConvertFromUtf32(char.ConvertToUtf32(column, 0) + 4);
         }
 
-        if (ha)
+        if (m_EarthworkStatistics)
         {
-            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 7);
+            column = char.ConvertFromUtf32(char.ConvertToUtf32(column, 0) + 7);
         }
 
-        if (gx)
+        if (m_SurfaceNames)
         {
-            text = char.ConvertFromUtf32(char.ConvertToUtf32(text, 0) + 6);
+            column = char.ConvertFromUtf32(char.ConvertToUtf32(column, 0) + 6);
         }
 
-        return text;
+        return column;
     }
 
     private string NextColumn(string column)

@@ -65,35 +65,35 @@ public partial class ReportDataGenerator : IReportDataGenerator
 	internal static uint GetBestExistingSurface(Project project)
 	{
 		TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
-		uint num = takeoffSettings.ExistingSubPlusTopsoilSurface;
-		if (num != 0)
+		uint surface = takeoffSettings.ExistingSubPlusTopsoilSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.ExistingSubgradeSurface;
-		if (num != 0)
+		surface = takeoffSettings.ExistingSubgradeSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.ExistingSurface;
-		return num;
+		surface = takeoffSettings.ExistingSurface;
+		return surface;
 	}
 
 	internal static uint GetBestDesignSurface(Project project)
 	{
 		TakeoffSettings takeoffSettings = TakeoffSettings.ProvideObject(project);
-		uint num = takeoffSettings.DesignSubPlusTopsoilSurface;
-		if (num != 0)
+		uint surface = takeoffSettings.DesignSubPlusTopsoilSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.DesignSubgradeSurface;
-		if (num != 0)
+		surface = takeoffSettings.DesignSubgradeSurface;
+		if (surface != 0)
 		{
-			return num;
+			return surface;
 		}
-		num = takeoffSettings.DesignSurface;
-		return num;
+		surface = takeoffSettings.DesignSurface;
+		return surface;
 	}
 
 	public static bool DoesStrataExist(Project project)
@@ -162,15 +162,15 @@ public partial class ReportDataGenerator : IReportDataGenerator
 						polySeg2.Area(out var area, out var _, out var side);
 						if (!double.IsNaN(area))
 						{
-							uint num = itemToLayerNumber[viewMember.Layer];
+							uint layerNumber = itemToLayerNumber[viewMember.Layer];
 							if (side == Side.Right)
 							{
 								polySeg2.UserDefinedAttributes.Add(0u);
-								polySeg2.UserDefinedAttributes.Add(num);
+								polySeg2.UserDefinedAttributes.Add(layerNumber);
 							}
 							else
 							{
-								polySeg2.UserDefinedAttributes.Add(num);
+								polySeg2.UserDefinedAttributes.Add(layerNumber);
 								polySeg2.UserDefinedAttributes.Add(0u);
 							}
 							builder.Add(polySeg2);
@@ -383,21 +383,21 @@ public partial class ReportDataGenerator : IReportDataGenerator
 
 	private static double AdjustSurfaceArea(SiteImprovementArea info, double actualArea)
 	{
-		double num = actualArea - info.PlanimetricArea;
+		double extraArea = actualArea - info.PlanimetricArea;
 		if (info.SurfaceArea > actualArea)
 		{
 			return info.SurfaceArea;
 		}
-		if (num < 1.0000000102062072E-07 * actualArea)
+		if (extraArea < 1.0000000102062072E-07 * actualArea)
 		{
 			return actualArea;
 		}
-		double num2 = num + info.SurfaceArea;
-		if (num2 < actualArea)
+		double adjustedArea = extraArea + info.SurfaceArea;
+		if (adjustedArea < actualArea)
 		{
 			return actualArea;
 		}
-		return num2;
+		return adjustedArea;
 	}
 
 	private static string GetMaterialName(EarthenMaterial material)

@@ -18,8 +18,8 @@ namespace Takeoff.Reports
     {
         #region Data Members
 
-        private TextInfo d;
-        private XGrid e;
+        private TextInfo m_TextInfo;
+        private XGrid m_Grid;
         public double m_Distance = 8.0;
 
         #endregion
@@ -31,7 +31,7 @@ namespace Takeoff.Reports
         {
             TextEntity te = entity as TextEntity;
             if (te != null)
-                d = new TextInfo(te);
+                m_TextInfo = new TextInfo(te);
         }
 
         #endregion
@@ -43,10 +43,10 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
-                if (d != null && d.Text != null)
-                    num = d.Text.AlignmentPoint.X;
-                return num;
+                double x = 0.0;
+                if (m_TextInfo != null && m_TextInfo.Text != null)
+                    x = m_TextInfo.Text.AlignmentPoint.X;
+                return x;
             }
         }
 
@@ -54,10 +54,10 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
-                if (d != null && d.Text != null)
-                    num = d.Text.AlignmentPoint.Y;
-                return num;
+                double y = 0.0;
+                if (m_TextInfo != null && m_TextInfo.Text != null)
+                    y = m_TextInfo.Text.AlignmentPoint.Y;
+                return y;
             }
         }
 
@@ -65,10 +65,10 @@ namespace Takeoff.Reports
         {
             get
             {
-                double num = 0.0;
-                if (d != null && d.Text != null)
-                    num = d.Text.RotateAngle;
-                return num;
+                double rotation = 0.0;
+                if (m_TextInfo != null && m_TextInfo.Text != null)
+                    rotation = m_TextInfo.Text.RotateAngle;
+                return rotation;
             }
         }
 
@@ -97,7 +97,7 @@ namespace Takeoff.Reports
             if (dist < m_Distance)
             {
                 m_Distance = dist;
-                this.e = grid;
+                this.m_Grid = grid;
             }
         }
 
@@ -105,29 +105,29 @@ namespace Takeoff.Reports
         // based on the value of the Elevation in the TextInfo object
         public void SetGridValue()
         {
-            if (e == null)
+            if (m_Grid == null)
                 return;
-            e.Value = d.Elevation;
+            m_Grid.Value = m_TextInfo.Elevation;
         }
 
         // Read-only access to the internal TextInfo object
         public TextInfo Text
         {
-            get { return d; }
+            get { return m_TextInfo; }
         }
 
         public double Value
         {
             get
             {
-                if (d == null) return 0;
-                return d.Elevation;
+                if (m_TextInfo == null) return 0;
+                return m_TextInfo.Elevation;
             }
         }
 
         public double Station(ISnapIn alignment)
         {
-            double num = 0.0;
+            double stationValue = 0.0;
             try
             {
                 // retrieve the data as a list of lines 
@@ -146,14 +146,14 @@ namespace Takeoff.Reports
                     if (idx > 0) text = text.Substring(0, idx);
                     text = System.Text.RegularExpressions.Regex.Replace(text,
                      "&nbsp", string.Empty);
-                    num = station.Parse(text, (alignment as IStationComputation), LinearType.HorizontalAlignmentAndStation);
+                    stationValue = station.Parse(text, (alignment as IStationComputation), LinearType.HorizontalAlignmentAndStation);
                 }
             }
             catch 
             {
             }
 
-            return num;
+            return stationValue;
         }
     }
 }

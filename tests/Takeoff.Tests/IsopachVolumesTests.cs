@@ -14,9 +14,10 @@ using Xunit;
 
 namespace Takeoff.Tests
 {
-    /// <summary>089's isopach volume versions of the report data generator (src/ReportDataGenerator.6/.7): the cut and fill between
-    /// two surfaces over an area, through the isopach (volume surface) they leave. Nothing in the built report flow calls them, so
-    /// the tests call the generator's own methods by name.</summary>
+    /// <summary>089's isopach volume versions of the report data generator
+    /// (src/ReportDataGenerator.IsopachVolumeSurfaces/.SurfaceAndRegionVolumes): the cut and fill between two surfaces over an
+    /// area, through the isopach (volume surface) they leave. Nothing in the built report flow calls them, so the tests call
+    /// the generator's own methods by name.</summary>
     public class IsopachVolumesTests
     {
         private readonly Project project = new Project("Site");
@@ -141,7 +142,7 @@ namespace Takeoff.Tests
             var regions = new RegionBuilder();
             regions.Add(Square(2, 2, 7, 7));
             regions.Build();
-            var siteRegion = Activator.CreateInstance(typeof(ReportDataGenerator).GetNestedType("dx", BindingFlags.NonPublic), project);
+            var siteRegion = Activator.CreateInstance(typeof(ReportDataGenerator).GetNestedType("SiteRegion", BindingFlags.NonPublic), project);
             siteRegion.GetType().GetMethod("BuildRegionBuilder").Invoke(siteRegion, new object[] { regions.Regions()[0] });
             var first = world.OfType<Model3D>().First();
             var second = world.OfType<Model3D>().Skip(1).First();
