@@ -1,5 +1,5 @@
 // The coordinate control of the corridor template panel: CoordinateCtrl.cs names its fields and its designer method under
-// readable names (m_Project, dgv_List, m_InitializeComponent, ...), CoordinateCtrl.Designer.cs and .2 to .7 under scrambled
+// readable names (m_Project, dgv_List, m_InitializeComponent, ...), CoordinateCtrl.Designer.cs and its other pieces under scrambled
 // ones (an, coe, InitializeComponent, ...). Here the scrambled names are joined to the readable members they stand for (told
 // from what each file does with them: the designer's control names, the grid's two columns, the handlers' bodies), and the
 // members no file holds are written from their callers.
