@@ -1,10 +1,10 @@
 // The finished-pavement panel: its files name the same controls and methods under several sets of names. The designer
-// (.2.designer.cs) creates the controls under readable names and gives each the scrambled name the other files use (its
+// (.Layout.Designer.cs) creates the controls under readable names and gives each the scrambled name the other files use (its
 // Name property: inputNumericEdit is "wk", fourthEntityPicker "vw", ...); .cs declares a readable field set of another
 // version, of which the fields of the same kind and use are these controls (the settings keys .cs lists run in the order
 // .Designer.cs saves the scrambled controls). Here the scrambled names and the other files' readable names are joined to
-// those members, the designer's handlers to the readable handlers of .4 and .5 (each works the control it is wired to),
-// and the members no file holds are written from their callers.
+// those members, the designer's handlers to the readable handlers of .RestrictionHandlers and .ButtonHandlers (each works
+// the control it is wired to), and the members no file holds are written from their callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -96,17 +96,17 @@ namespace GARTEBEX.UI.Commands
         private ButtonTool _goButton => buttonTool;
         private CustomComboBoxEntityPicker _offsetCombox => wa;
         private CustomComboBoxEntityPicker _stationCombox => vw;
-        /// <summary>Whether the panel listens to the model's and the options' events (.3's OnHook).</summary>
+        /// <summary>Whether the panel listens to the model's and the options' events (.ValidationAndLoad's OnHook).</summary>
         private bool vt;
-        /// <summary>Whether the preview was accepted: set while .5's preview re-enters the OK button, read there (.4).</summary>
+        /// <summary>Whether the preview was accepted: set while .ButtonHandlers' preview re-enters the OK button, read there (.RestrictionHandlers).</summary>
         private bool _previewOk;
         private bool vq => _previewOk;
-        /// <summary>The text of the tolerance setting chosen before the list was opened (.4).</summary>
+        /// <summary>The text of the tolerance setting chosen before the list was opened (.RestrictionHandlers).</summary>
         private string vs;
-        /// <summary>The stationing length of the chosen profile (.4; none until one is chosen).</summary>
+        /// <summary>The stationing length of the chosen profile (.RestrictionHandlers; none until one is chosen).</summary>
         private double vr = double.NaN;
 
-        /// <summary>Limits of the grid size and height offset edits (.4 clamps to them). Choices: the report rounds both to
+        /// <summary>Limits of the grid size and height offset edits (.RestrictionHandlers clamps to them). Choices: the report rounds both to
         /// 0.1, so 0.1 is the smallest size; at most 100 for the grid and +/-100 for the offset.</summary>
         private const double MinimumGridSize = 0.1;
         private const double NegativeMinimumGridSize = -MinimumGridSize;
@@ -129,11 +129,11 @@ namespace GARTEBEX.UI.Commands
         private void PopulateDefaultSettingsFromCSV() => SaveToleranceSettings();
         private void PopulateTolerancesComboBox() => FillToleranceSettings();
         private void SetToleranceSettingIndex(int index) => SelectToleranceSetting(index);
-        /// <summary>.5's preview step: it shows the preview and, once accepted, presses OK again with the preview accepted.</summary>
+        /// <summary>.ButtonHandlers' preview step: it shows the preview and, once accepted, presses OK again with the preview accepted.</summary>
         private void ShowValidationMessage() => OkHandler();
         private void CloseHandler(object sender, EventArgs e) => Click_OkButton(sender, e);
 
-        // What the panel does on load, in the order .3 calls it: the tolerance settings and the inspection kinds are
+        // What the panel does on load, in the order .ValidationAndLoad calls it: the tolerance settings and the inspection kinds are
         // filled, the last used values restored, the highlights shown and the option controls brought in line with their boxes.
         private void xj() => RefreshToleranceSettings();
         private void xm() => FillInspectionValues();
@@ -180,13 +180,13 @@ namespace GARTEBEX.UI.Commands
             return IsEntityMissing(xb, xb.SelectedEntity() as ISnapIn);
         }
 
-        /// <summary>After a report is made: the report's page, as the panel's go button opens it (.5's ToolClick).</summary>
+        /// <summary>After a report is made: the report's page, as the panel's go button opens it (.ButtonHandlers' ToolClick).</summary>
         private void DisplayReportPage()
         {
             BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Message.Command_ReportCaption, false, typeof(FinishedPavementReport).GUID);
         }
 
-        // The designer's handlers (.2.designer.cs) under the names .4 and .5 give them.
+        // The designer's handlers (.Layout.Designer.cs) under the names .RestrictionHandlers and .ButtonHandlers give them.
         private void OnCancelClick(object sender, EventArgs e) => CancelHandler(sender, e);
         private void OnOkClick(object sender, EventArgs e) => Click_OkButton(sender, e);
         private void OnInputNumericEditValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_StationOffset(sender, e);
