@@ -1,10 +1,12 @@
 // The finished-surface panel: its files name the same controls, state and helper types under three sets of names. .cs
-// declares the readable fields (its settings keys run in the order .2's SaveSettings saves the scrambled controls:
-// earthwork item, name, initial surface, final entity, the expanded group, the tab, thinning out and its size, measured or
-// design, the inspection value, grid output, station range, alignment, start and end station, prefix, the slope edges,
-// preview, grid hiding); .2-.8 and .10 read the scrambled names, joined here to those fields. The nested helper types of
-// .12/.13 stand under other names in .7, .8, .13-.15 (file aliases there); the triangle processor is one class under three
-// names (.13 TriangleProcessor, .14 k, .15 InternalHelper). Members no file holds are written from their callers.
+// declares the readable fields (its settings keys run in the order .SettingsAndGridRows' SaveSettings saves the scrambled
+// controls: earthwork item, name, initial surface, final entity, the expanded group, the tab, thinning out and its size,
+// measured or design, the inspection value, grid output, station range, alignment, start and end station, prefix, the slope
+// edges, preview, grid hiding); its other pieces read the scrambled names, joined here to those fields. The nested helper
+// types of .HelperTypes/.TriangleAreas stand under other names in .ReportUpdate, .SlopeEdgesAndEvents, .TriangleAreas,
+// .TriangleAnalysis and .BoundaryEdgesAndVertexHash (file aliases there); the triangle processor is one class in three
+// pieces (.TriangleAreas, .TriangleAnalysis, .BoundaryEdgesAndVertexHash). Members no file holds are written from their
+// callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -70,15 +72,15 @@ namespace GARTEBEX.UI.Commands
         private DataTable aak => resultTable;
         private CustomComboBoxEntityPicker aah => initialSurfacePicker;
         private CustomComboBoxEntityPicker aai => finalEntityPicker;
-        /// <summary>The triangle processor of the chosen surface (.4 makes it when the boundaries are built).</summary>
+        /// <summary>The triangle processor of the chosen surface (.BoundariesAndValidation makes it when the boundaries are built).</summary>
         private TriangleProcessor aad;
-        /// <summary>The station range the boundaries were built for (.4).</summary>
+        /// <summary>The station range the boundaries were built for (.BoundariesAndValidation).</summary>
         private VertexHashFinishedSurfaceObject aag;
-        /// <summary>Whether the panel listens to the model's and the options' events (.8).</summary>
+        /// <summary>Whether the panel listens to the model's and the options' events (.SlopeEdgesAndEvents).</summary>
         private bool vt;
-        /// <summary>Whether the preview was accepted (.8 reads it before the preview step).</summary>
+        /// <summary>Whether the preview was accepted (.SlopeEdgesAndEvents reads it before the preview step).</summary>
         private bool vq;
-        /// <summary>The check box that excludes slope edges from the areas (.cs's ExcludeSlopeEdge setting; .7 and .8 read it).</summary>
+        /// <summary>The check box that excludes slope edges from the areas (.cs's ExcludeSlopeEdge setting; .ReportUpdate and .SlopeEdgesAndEvents read it).</summary>
         private CheckBox abb;
         private bool aaf => abb.Checked;
 
@@ -110,7 +112,7 @@ namespace GARTEBEX.UI.Commands
         private class StandardControl : UserControl { }
         private class EarthworkItemControl : UserControl { }
 
-        // .5's and .6's names of .12's intersection structures: a station on a boundary with the index of the crossing there
+        // .ChecksAndRegions' and .PolylineSubtraction's names of .HelperTypes' intersection structures: a station on a boundary with the index of the crossing there
         // (-1 for the boundary's ends), and the stretch between two such stations.
         internal struct IntersectionStat
         {
@@ -127,7 +129,7 @@ namespace GARTEBEX.UI.Commands
             public IntersectionInfo(IntersectionStat from, IntersectionStat to) { From = from; To = to; }
         }
     
-        // The triangle processor's scrambled names (.14 and .15) for .13's members.
+        // The triangle processor's scrambled names (.TriangleAnalysis and .BoundaryEdgesAndVertexHash) for .TriangleAreas' members.
         internal partial class TriangleProcessor
         {
             private Project an => project;
@@ -148,7 +150,7 @@ namespace GARTEBEX.UI.Commands
             private void AddIndexToTable(int vertexIndex1, int vertexIndex2, Triangle triangle) => AddEdgeTriangle(vertexIndex1, vertexIndex2, triangle);
         }
     
-        // The grid column keys .7 reads: the tick, the standard setting's name and the area's number.
+        // The grid column keys .ReportUpdate reads: the tick, the standard setting's name and the area's number.
         private static class Resources
         {
             public const string Selection = "DoSelect";
@@ -156,7 +158,7 @@ namespace GARTEBEX.UI.Commands
             public const string Value = "Nr";
         }
 
-        // The match helpers .5 builds for its searches.
+        // The match helpers .ChecksAndRegions builds for its searches.
         private sealed class OutputToleranceMatch
         {
             public string tolerance;
@@ -315,7 +317,7 @@ namespace GARTEBEX.UI.Commands
             container.Height = top;
         }
     
-        // Steps .cs, .4, .8 and .10 call that no file holds, written from their callers.
+        // Steps .cs, .BoundariesAndValidation, .SlopeEdgesAndEvents and .GridClicksAndHighlight call that no file holds, written from their callers.
 
         /// <summary>The command's tool: the report list, opened on the finished-surface report (as the report button does).</summary>
         internal void ToolClick(ToolClickEventArgs e)
@@ -326,7 +328,7 @@ namespace GARTEBEX.UI.Commands
             }
         }
 
-        /// <summary>The grids: the detected areas (.4's result table: tick, number, name, slope, standard setting) and the output boundaries.</summary>
+        /// <summary>The grids: the detected areas (.BoundariesAndValidation's result table: tick, number, name, slope, standard setting) and the output boundaries.</summary>
         private void SetupGrids()
         {
             resultTable = new DataTable();
@@ -396,7 +398,7 @@ namespace GARTEBEX.UI.Commands
             UpdateStationControls();
         }
 
-        /// <summary>The inspection value box follows the thinning-out box (.4 calls it with the other thinning controls).</summary>
+        /// <summary>The inspection value box follows the thinning-out box (.BoundariesAndValidation calls it with the other thinning controls).</summary>
         private void aea() => inspectionValueButton.Enabled = abu.Checked;
 
         /// <summary>The alignment box turns the alignment picker on and off; the station range needs an alignment.</summary>
@@ -452,8 +454,8 @@ namespace GARTEBEX.UI.Commands
                 AfterToolCommandReplace();
         }
 
-        // The checks before a report (.8's OnOk): the surfaces and settings; on the detected-areas tab the detected and the
-        // output areas and whether the detection settings changed since (.5's question); else the measured points' boundary.
+        // The checks before a report (.SlopeEdgesAndEvents' OnOk): the surfaces and settings; on the detected-areas tab the detected and the
+        // output areas and whether the detection settings changed since (.ChecksAndRegions' question); else the measured points' boundary.
         private bool HasInvalidSurface() => ValidateReferenceSurface();
         private bool HasInvalidDesign() => ValidateDesignSurface();
         private bool HasInvalidSettings() => UpdateStationDistanceText() || CheckAlignment();
@@ -462,7 +464,7 @@ namespace GARTEBEX.UI.Commands
         private bool HasInvalidGridTolerance() => CheckReportSettings();
         private bool HasInvalidMeasuredPoints() => ValidateMemberSelectionBoundary();
 
-        /// <summary>The panel's choices handed to the report (.7).</summary>
+        /// <summary>The panel's choices handed to the report (.ReportUpdate).</summary>
         private void InitializeReport(FinishedSurfaceReport report)
         {
             SelectedSurfaceBoundaries();
@@ -513,7 +515,7 @@ namespace GARTEBEX.UI.Commands
         private FinishedSurfaceReport.InspectionValue CleanUpFillString(object item)
             => FinishedSurfaceReport.GridInspectionValueType.Concat(new[] { FinishedSurfaceReport.InspectionValue.Thickness }).FirstOrDefault(v => Equals(GetInspectionValueText(v), item));
 
-        /// <summary>Two crossing outlines joined into one (.6's union of the parts of each outside the other).</summary>
+        /// <summary>Two crossing outlines joined into one (.PolylineSubtraction's union of the parts of each outside the other).</summary>
         private bool PolySegIsConsecutive(PolySeg polyLine1, PolySeg polyLine2, ref PolySeg joined) => SubtractIntersectingPolyLines(polyLine1, polyLine2, ref joined);
 
         /// <summary>Which way a surface's outlines run in plan: clockwise where its first present triangle's corners run
