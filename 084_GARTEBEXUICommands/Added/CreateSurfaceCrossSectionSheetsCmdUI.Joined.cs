@@ -1,9 +1,10 @@
 // The surface cross-section sheets panel: CreateSurfaceCrossSectionSheetsCmdUI.cs declares its fields under readable names and
-// .3, .4, .6, .7 and .8 read them under scrambled ones. Here the scrambled names are joined to the readable fields slot by slot
-// (by kind and by what the settings keys and the figure builder's properties tell; where several fields of one kind tell nothing
-// more, the order of their declaration is followed), the handlers .cs hooks are joined to .4's, and the members no file holds are
-// written from their callers: the constructor, the controls (InitComponent: .Designer.cs lays out another panel), the settings,
-// and the checks before the sheets are made.
+// .SettingsSelection, .EventHandlers, .ValidationAndCreation, .FigureBuilders and .Highlights read them under scrambled ones.
+// Here the scrambled names are joined to the readable fields slot by slot (by kind and by what the settings keys and the figure
+// builder's properties tell; where several fields of one kind tell nothing more, the order of their declaration is followed),
+// the handlers .cs hooks are joined to .EventHandlers', and the members no file holds are written from their callers: the
+// constructor, the controls (InitComponent: .Designer.cs lays out another panel), the settings, and the checks before the
+// sheets are made.
 using System;
 using System.Collections.Generic;
 using System.Linq;
