@@ -1,6 +1,8 @@
 // The surface cross-section figure panel: its files name the same fields and methods under two sets of names (the readable
-// ones of CreateSurfaceCrossSectionFiguresCmdUI.cs and .4 to .6, the scrambled ones of .2 to .6). Here the scrambled names are
-// joined to the readable members they stand for, and the members no file holds are written from their callers.
+// ones of CreateSurfaceCrossSectionFiguresCmdUI.cs, .ValueHandlersAndInputChecks, .ErrorChecksAndFigures and
+// .CrossSectionsAndGraphics, the scrambled ones of .SettingsLoading, .SettingsSavingAndButtons, .ValueHandlersAndInputChecks,
+// .ErrorChecksAndFigures and .CrossSectionsAndGraphics). Here the scrambled names are joined to the readable members they
+// stand for, and the members no file holds are written from their callers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
