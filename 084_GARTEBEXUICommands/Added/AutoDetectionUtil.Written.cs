@@ -1,4 +1,4 @@
-// Written from its callers (TransformCrossSectionSheetTo3DCmdUI.9's sheet cell areas): the share of a negative sheet margin that is added to it.
+// Written from its callers (TransformCrossSectionSheetTo3DCmdUI.LineAndSheetHelpers' sheet cell areas): the share of a negative sheet margin that is added to it.
 namespace GARTEBEX.UI.Commands
 {
     public static partial class AutoDetectionUtil

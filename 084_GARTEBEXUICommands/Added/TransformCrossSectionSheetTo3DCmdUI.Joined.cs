@@ -1,7 +1,9 @@
 // The cross-section transform panel: its files name the same fields and methods under several sets of names (the readable
-// ones of TransformCrossSectionSheetTo3DCmdUI.cs, .5, .6, .10 and .11, the scrambled ones of .2 to .12). Here the scrambled names
-// are joined to the readable members they stand for (the designer in .2 creates the controls .cs declares, in the same order;
-// the callers in .3, .5 and .7 tell which box is which), and the members no file holds are written from their callers.
+// ones of TransformCrossSectionSheetTo3DCmdUI.cs, .EventHandlers, .SheetAndLineHandlers, .TransformedEntities and
+// .TransformAndDetectionResults, the scrambled ones of its other pieces). Here the scrambled names are joined to the readable
+// members they stand for (the designer, .Designer, creates the controls .cs declares, in the same order; the callers in
+// .ControlsAndSettings, .EventHandlers and .HighlightsAndChecks tell which box is which), and the members no file holds are
+// written from their callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,7 +22,7 @@ namespace GARTEBEX.UI.Commands
 {
     public partial class TransformCrossSectionSheetTo3DCmdUI
     {
-        // The controls the designer (.2) creates, under the names .cs declares.
+        // The controls the designer (.Designer) creates, under the names .cs declares.
         private IContainer f { get => components; set => components = value; }
         private StatusProvider g { get => statusProvider; set => statusProvider = value; }
         private UltraExplorerBar vu { get => explorerBar; set => explorerBar = value; }
@@ -107,9 +109,9 @@ namespace GARTEBEX.UI.Commands
         private bool ho { get => suppressEvents; set => suppressEvents = value; }
         private EntityNameCollection axh { get => entityNames; set => entityNames = value; }
         private uint axl { get => layerIndex; set => layerIndex = value; }
-        /// <summary>Whether the panel listens to the model's and the office's events (.4).</summary>
+        /// <summary>Whether the panel listens to the model's and the office's events (.SelectionSettingsAndEvents).</summary>
         private bool ib;
-        /// <summary>Whether the panel listens to the station unit and the sheet view (.5).</summary>
+        /// <summary>Whether the panel listens to the station unit and the sheet view (.EventHandlers).</summary>
         private bool ic;
         private RadioButton useTargetLayer => awe;
         private Brimeto.Vce.UI.Controls.Layer targetLayer => atw;
@@ -132,7 +134,7 @@ namespace GARTEBEX.UI.Commands
         private Vector3D bbh(Brimeto.Vce.Geometry.PolySeg.Segment.Line line, out Point3D start) => GetPlanVector(line, out start);
         private Vector3D GetVecAndPoint(Brimeto.Vce.Geometry.PolySeg.Segment.Line line, out Point3D start) => GetPlanVector(line, out start);
         private bool ComputeStationDistancePoint(double station, out Point3D point, out Vector3D direction) => TryGetPointAtStation(station, out point, out direction);
-        /// <summary>.10 hands over the section direction's plane angle (radians, as the host's vectors give it); .11's transform takes degrees.</summary>
+        /// <summary>.TransformedEntities hands over the section direction's plane angle (radians, as the host's vectors give it); .TransformAndDetectionResults' transform takes degrees.</summary>
         private static Matrix4D ComputeTransformationMatrix(Point3D sheetOrigin, Point3D worldOrigin, double rotation, double horizontalScale, double verticalScale) => ComputeSheetTransform(sheetOrigin, worldOrigin, rotation * 180 / Math.PI, horizontalScale, verticalScale);
         private static Point3D Transform(Matrix4D transform, Point3D point) => TransformPoint(transform, point);
         private ISnapIn CreateTransformedPolyLine(Brimeto.Vce.ForeignCad.LinearEntity source, List<Point3D> points, Matrix4D transform, IMemberManagement members) => CreatePolylineEntity(source, points, transform, members);
@@ -142,7 +144,7 @@ namespace GARTEBEX.UI.Commands
         private void bbm(List<AutoDetectionResultData> results) => ShowDetectionResults(results);
         private void bbn() => ClearDetectionResults();
 
-        // The designer's handlers (.2) under the names .5 and .6 give them.
+        // The designer's handlers (.Designer) under the names .EventHandlers and .SheetAndLineHandlers give them.
         private void axz(object sender, ValueChangedEventArgs e) => profileViewEntityPicker_SelectedValueChanged(sender, e);
         private void aya(object sender, EventArgs e) => profileTextStylePicker_SelectedIndexChanged(sender, e);
         private void ayb(object sender, ValueChangedEventArgs e) => profileTextStylePicker_SelectedValueChanged(sender, e);
@@ -187,7 +189,7 @@ namespace GARTEBEX.UI.Commands
         private void cp(object sender, EventArgs e) => OnFullTransformBTN_RunCmd(sender, e);
         private void cq(object sender, EventArgs e) => OnFullTransformBTN_CloseCmd(sender, e);
 
-        // More members under their other names (the callers in .3 to .12 and the members they stand for).
+        // More members under their other names (the callers in the pieces and the members they stand for).
         private void axp() => SaveSelectionSettings();
         private void axq() => SaveTransformationSettings();
         private void ck() => SaveSettings();
@@ -237,7 +239,7 @@ namespace GARTEBEX.UI.Commands
 
         // Written from their callers.
 
-        /// <summary>A sheet of the sheet list (.5 lists them as a, .6 makes them as CrossSheetData, .8 reads them as rows).</summary>
+        /// <summary>A sheet of the sheet list (.EventHandlers lists them as a, .SheetAndLineHandlers makes them as CrossSheetData, .Processing reads them as rows).</summary>
         private class AssociateSheetDataRow
         {
             public AssociateSheetDataRow(Brimeto.Vce.PlanSet.BasicSheet basicSheet) { BasicSheet = basicSheet; }
@@ -247,7 +249,7 @@ namespace GARTEBEX.UI.Commands
         private class a : AssociateSheetDataRow { public a(Brimeto.Vce.PlanSet.BasicSheet basicSheet) : base(basicSheet) { } }
         private class CrossSheetData : a { public CrossSheetData(Brimeto.Vce.PlanSet.BasicSheet basicSheet) : base(basicSheet) { } }
 
-        /// <summary>Whether a listed sheet is the one with the serial number (.5 asks the sheet list).</summary>
+        /// <summary>Whether a listed sheet is the one with the serial number (.EventHandlers asks the sheet list).</summary>
         private class b
         {
             public uint serial;
