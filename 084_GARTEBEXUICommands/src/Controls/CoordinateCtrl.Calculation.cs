@@ -19,14 +19,14 @@ namespace GARTEBEX.UI.Commands.Controls
 
         public event EventHandler InvalidCenterPoint
         {
-            add { cny += value; }
-            remove { cny -= value; }
+            add { m_InvalidCenterPoint += value; }
+            remove { m_InvalidCenterPoint -= value; }
         }
 
         public event EventHandler CoordinateListChanged
         {
-            add { cnz += value; }
-            remove { cnz -= value; }
+            add { m_CoordinateListChanged += value; }
+            remove { m_CoordinateListChanged -= value; }
         }
 
         #endregion Events
@@ -35,145 +35,145 @@ namespace GARTEBEX.UI.Commands.Controls
 
         public void FocusCoordinate()
         {
-            if (coi.Enabled)
-                coi.Focus();
-            else if (amb.Enabled)
-                amb.Focus();
+            if (m_CoordinateEdit.Enabled)
+                m_CoordinateEdit.Focus();
+            else if (m_SelectEntity.Enabled)
+                m_SelectEntity.Focus();
         }
 
         public void ClearInstructionDataList()
         {
-            coe.Rows.Clear();
-            cnr = Point3D.Undefined;
+            dgv_List.Rows.Clear();
+            m_CenterPoint = Point3D.Undefined;
             // The guard flag is held while the coordinate is reset so that setting it does not
             // trigger a calculation.
-            ho = true;
-            coi.SetCoordinate(Point3D.Zero, an, null);
-            hp = 0;
-            ho = false;
-            cnu.ResetControlValue();
+            m_ProgramCheck = true;
+            m_CoordinateEdit.SetCoordinate(Point3D.Zero, m_Project, null);
+            m_BasePointData = 0;
+            m_ProgramCheck = false;
+            m_InstructionCtrl.ResetControlValue();
             // A side slope type is reset because it is not kept once the list is empty.
-            if (cnu.InstructionType.Type == typeof(SideSlopeInstruction))
-                cnu.ResetInstrucitonType();
-            cnu.InstructionTypeEnabled = false;
-            con.Checked = true;
+            if (m_InstructionCtrl.InstructionType.Type == typeof(SideSlopeInstruction))
+                m_InstructionCtrl.ResetInstrucitonType();
+            m_InstructionCtrl.InstructionTypeEnabled = false;
+            chk_AutoUpdate.Checked = true;
         }
 
         private void Calculate()
         {
             // Nothing can be built without both a center point and its elevation; listeners are
             // told the center is invalid instead.
-            if (cnr.IsUndefined || double.IsNaN(hp))
+            if (m_CenterPoint.IsUndefined || double.IsNaN(m_BasePointData))
             {
-                cny?.Invoke(this, EventArgs.Empty);
+                m_InvalidCenterPoint?.Invoke(this, EventArgs.Empty);
                 return;
             }
 
-            ICode _code = cnu.Code;
+            ICode _code = m_InstructionCtrl.Code;
             if (_code == null)
             {
-                cnu.SetCodeMessage(true);
+                m_InstructionCtrl.SetCodeMessage(true);
                 return;
             }
 
-            Point3D _coordinate = coi.Coordinate;
+            Point3D _coordinate = m_CoordinateEdit.Coordinate;
             if (_coordinate.IsUndefined)
             {
-                coi.StatusMessage = StrongTypedStringTable.CoordinateCtrl_NoCoordinateMessage;
+                m_CoordinateEdit.StatusMessage = StrongTypedStringTable.CoordinateCtrl_NoCoordinateMessage;
                 return;
             }
 
             // The guard flag is raised for the whole calculation so control updates made here do
             // not re-enter Calculate; its earlier value is restored at the end, so nested callers
             // keep their own state.
-            bool _tempOverLock = ho;
-            ho = true;
+            bool _tempOverLock = m_ProgramCheck;
+            m_ProgramCheck = true;
             InstructionData _instructionData = null;
-            InstructionInfo _tempInstructionType = cnu.InstructionType;
+            InstructionInfo _tempInstructionType = m_InstructionCtrl.InstructionType;
             // When an instruction is selected and neither append nor change mode is on, change
             // mode is forced on only for building the data, so the new entry is anchored on the
             // selected instruction's previous point instead of the last row.
-            if (cnp || cno || cnt == null)
+            if (m_SetRuleData || m_ChangeMode || m_SelectedData == null)
                 _instructionData = GetInstructionDataFromParams(_code, GetSelectedPoint(_coordinate));
             else
             {
-                bool _tempChangeMode = cno;
-                cno = true;
+                bool _tempChangeMode = m_ChangeMode;
+                m_ChangeMode = true;
                 _instructionData = GetInstructionDataFromParams(_code, GetSelectedPoint(_coordinate));
-                cno = _tempChangeMode;
+                m_ChangeMode = _tempChangeMode;
             }
             if (_instructionData == null) return;
 
             // An offset-slope entry with a zero offset is switched to offset-elevation, since a
             // slope over no horizontal distance carries no information.
-            if (cnu.InstructionType.Type == typeof(OffsetSlopeInstruction))
+            if (m_InstructionCtrl.InstructionType.Type == typeof(OffsetSlopeInstruction))
                 if (IsSameDouble(0, _instructionData.Offset))
-                    cnu.ChangeInstructionType(typeof(OffsetElevationInstruction));
+                    m_InstructionCtrl.ChangeInstructionType(typeof(OffsetElevationInstruction));
 
-            _instructionData.InstructionType = cnu.InstructionType;
-            _instructionData.IsDelata = cnu.IsDelta;
-            _instructionData.IsPercent = cnu.IsPercent;
+            _instructionData.InstructionType = m_InstructionCtrl.InstructionType;
+            _instructionData.IsDelata = m_InstructionCtrl.IsDelta;
+            _instructionData.IsPercent = m_InstructionCtrl.IsPercent;
             SetCurrentInstruction(_instructionData);
-            _instructionData.DataString = cnu.DataString;
-            coe.SuspendLayout();
+            _instructionData.DataString = m_InstructionCtrl.DataString;
+            dgv_List.SuspendLayout();
             int _rowIndex = -1;
 
-            if (coe.SelectedRows.Count != 0)
-                _rowIndex = coe.SelectedRows[0].Index;
+            if (dgv_List.SelectedRows.Count != 0)
+                _rowIndex = dgv_List.SelectedRows[0].Index;
 
             // Without append mode and with a selected row, the new entry is inserted before that
             // row instead of appended.
-            if (!cnp && _rowIndex >= 0)
+            if (!m_SetRuleData && _rowIndex >= 0)
             {
-                coe.Rows.Insert(_rowIndex, new object[] { _instructionData.DataString, _instructionData });
+                dgv_List.Rows.Insert(_rowIndex, new object[] { _instructionData.DataString, _instructionData });
 
                 if (IsChangeMode)
                 {
                     UpdateInstructionDataGrid();
 
-                    if (cnt == null && coe.RowCount != 0)
-                        coe.Rows[coe.RowCount - 1].Selected = true;
+                    if (m_SelectedData == null && dgv_List.RowCount != 0)
+                        dgv_List.Rows[dgv_List.RowCount - 1].Selected = true;
 
                     // If no row follows the selection, the point is undefined and append mode is
                     // switched back on while the change notification is held back.
-                    cns = GetCurrentPoint();
-                    if (cns.IsUndefined)
+                    m_LastPoint = GetCurrentPoint();
+                    if (m_LastPoint.IsUndefined)
                     {
-                        bool _tempOvelook = ho;
-                        bool _tempSectionDataUpdate = cnq;
-                        ho = false;
-                        cnq = true;
-                        con.Checked = true;
-                        ho = _tempOvelook;
-                        cnq = _tempSectionDataUpdate;
+                        bool _tempOvelook = m_ProgramCheck;
+                        bool _tempSectionDataUpdate = m_IsUpdating;
+                        m_ProgramCheck = false;
+                        m_IsUpdating = true;
+                        chk_AutoUpdate.Checked = true;
+                        m_ProgramCheck = _tempOvelook;
+                        m_IsUpdating = _tempSectionDataUpdate;
                     }
                 }
-                coe.FirstDisplayedScrollingRowIndex = _rowIndex;
+                dgv_List.FirstDisplayedScrollingRowIndex = _rowIndex;
                 // The selected instruction is rechained to start from the new entry's point and
                 // elevation so the sequence stays continuous.
-                if (cnt != null && cnt != _instructionData)
+                if (m_SelectedData != null && m_SelectedData != _instructionData)
                 {
-                    cnt.InsertPreviousPoint(_instructionData.Point, _instructionData.Elevation);
+                    m_SelectedData.InsertPreviousPoint(_instructionData.Point, _instructionData.Elevation);
                     RefreshInstructionInfo();
                 }
             }
             else
             {
-                _rowIndex = coe.Rows.Add(new object[] { _instructionData.DataString, _instructionData });
-                coe.Rows[_rowIndex].Selected = true;
-                coe.FirstDisplayedScrollingRowIndex = _rowIndex;
+                _rowIndex = dgv_List.Rows.Add(new object[] { _instructionData.DataString, _instructionData });
+                dgv_List.Rows[_rowIndex].Selected = true;
+                dgv_List.FirstDisplayedScrollingRowIndex = _rowIndex;
             }
             SetInstructionAnchor();
-            coe.ResumeLayout();
+            dgv_List.ResumeLayout();
 
             // The type picked before the call is restored so a switch made above only affects the
             // entry just added.
-            cnu.InstructionType = _tempInstructionType;
+            m_InstructionCtrl.InstructionType = _tempInstructionType;
             CalculateDirection();
-            ho = _tempOverLock;
+            m_ProgramCheck = _tempOverLock;
             // The type selector stays disabled on an empty list; otherwise it is enabled in append
             // mode, or when an instruction precedes the selection.
-            cnu.InstructionTypeEnabled = coe.RowCount == 0 ? false : cnp ? true : BeforeSelectedInstruction != null;
+            m_InstructionCtrl.InstructionTypeEnabled = dgv_List.RowCount == 0 ? false : m_SetRuleData ? true : BeforeSelectedInstruction != null;
         }
 
         /// <summary>
@@ -182,20 +182,20 @@ namespace GARTEBEX.UI.Commands.Controls
         /// </summary>
         public bool IsChangeMode
         {
-            get { return (cnp || cno || (cnt == null)); }
+            get { return (m_SetRuleData || m_ChangeMode || (m_SelectedData == null)); }
             set
             {
                 if (!value)
                 {
-                    if (!cnp)
-                        con.Checked = false;
-                    if (!cno)
-                        com.Checked = false;
+                    if (!m_SetRuleData)
+                        chk_AutoUpdate.Checked = false;
+                    if (!m_ChangeMode)
+                        chk_InsertLineSegment.Checked = false;
                 }
             }
         }
 
-        public bool IsInsertMode => !cno && (cnt != null);
+        public bool IsInsertMode => !m_ChangeMode && (m_SelectedData != null);
 
         /// <summary>
         /// The anchor follows the mode: the last row in append mode, the point before the selection
@@ -203,28 +203,28 @@ namespace GARTEBEX.UI.Commands.Controls
         /// </summary>
         private void SetInstructionAnchor()
         {
-            if (coe.RowCount == 0)
+            if (dgv_List.RowCount == 0)
                 SetPropertyAnchor(Point3D.Undefined);
-            else if (cnp)
+            else if (m_SetRuleData)
             {
-                InstructionData _tempInstructionData = coe[coq.Index, coe.RowCount - 1].Value as InstructionData;
+                InstructionData _tempInstructionData = dgv_List[col_InstructionData.Index, dgv_List.RowCount - 1].Value as InstructionData;
                 if (_tempInstructionData != null)
                     SetPropertyAnchor(_tempInstructionData.Point);
             }
-            else if (cnt != null)
+            else if (m_SelectedData != null)
             {
                 if (BeforeSelectedInstruction != null)
-                    SetPropertyAnchor(cnt.PreviousPoint);
-                else if (cno)
-                    SetPropertyAnchor(cnt.Point);
+                    SetPropertyAnchor(m_SelectedData.PreviousPoint);
+                else if (m_ChangeMode)
+                    SetPropertyAnchor(m_SelectedData.Point);
                 else
                     SetPropertyAnchor(Point3D.Undefined);
             }
 
             // The list change event is skipped while a section data update is in progress.
-            if (cnz != null)
-                if (!cnq)
-                    cnz(this, EventArgs.Empty);
+            if (m_CoordinateListChanged != null)
+                if (!m_IsUpdating)
+                    m_CoordinateListChanged(this, EventArgs.Empty);
         }
 
         private void SetPropertyAnchor(Point3D anchor)
@@ -232,16 +232,16 @@ namespace GARTEBEX.UI.Commands.Controls
             // Anchors are shown only in a plan view inside a sheet view; in any other view the
             // view reference is cleared and the method returns early.
             if ((BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView is HoopsSheetView))
-                cnm = ((HoopsSheetView)BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView).View as HoopsPlanView;
+                m_Ctrl = ((HoopsSheetView)BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView).View as HoopsPlanView;
             else
-                cnm = null;
+                m_Ctrl = null;
 
-            coi.PreviousAnchorPoint = Point3D.Undefined;
+            m_CoordinateEdit.PreviousAnchorPoint = Point3D.Undefined;
 
-            if (cnm == null || coi.ResultCoordinateSystem == null)
+            if (m_Ctrl == null || m_CoordinateEdit.ResultCoordinateSystem == null)
                 return;
-            le = anchor;
-            cns = GetCurrentPoint();
+            m_AnchorPoint = anchor;
+            m_LastPoint = GetCurrentPoint();
             UpdateAnchorPosition();
         }
 
@@ -251,17 +251,17 @@ namespace GARTEBEX.UI.Commands.Controls
         /// </summary>
         private Point3D GetCurrentPoint()
         {
-            if (cno && cnt != null)
-                return cnt.Point;
+            if (m_ChangeMode && m_SelectedData != null)
+                return m_SelectedData.Point;
 
             if (IsChangeMode)
             {
                 bool _afterSelected = false;
-                foreach (DataGridViewRow _row in coe.Rows)
+                foreach (DataGridViewRow _row in dgv_List.Rows)
                 {
                     if (_afterSelected)
                     {
-                        InstructionData _tempInstructionData = _row.Cells[coq.Index].Value as InstructionData;
+                        InstructionData _tempInstructionData = _row.Cells[col_InstructionData.Index].Value as InstructionData;
                         if (_tempInstructionData != null)
                             return _tempInstructionData.Point;
                     }
@@ -274,22 +274,22 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void UpdateAnchorPosition()
         {
-            ISpacialContainer _view = (cnm == null ? null : ((IRenderedModel)cnm).ViewContainer) as ISpacialContainer;
-            if (_view != null && cnt != null && !le.IsUndefined)
+            ISpacialContainer _view = (m_Ctrl == null ? null : ((IRenderedModel)m_Ctrl).ViewContainer) as ISpacialContainer;
+            if (_view != null && m_SelectedData != null && !m_AnchorPoint.IsUndefined)
             {
                 // The anchor elevation passed on is the selected instruction's elevation less its
                 // distance.
-                coi.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(cnm, SetDisplayPointInToView(cnt.Point), _view.CoordinateSystemDefinition);
-                coi.PreviousAnchorPoint = SetDisplayPointInToView(cnt.PreviousPoint);
-                cnu.SetAnchorPosition(SetDisplayPointInToView(cnt.PreviousPoint), cnt.Elevation - cnt.Distance);
+                m_CoordinateEdit.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(m_Ctrl, SetDisplayPointInToView(m_SelectedData.Point), _view.CoordinateSystemDefinition);
+                m_CoordinateEdit.PreviousAnchorPoint = SetDisplayPointInToView(m_SelectedData.PreviousPoint);
+                m_InstructionCtrl.SetAnchorPosition(SetDisplayPointInToView(m_SelectedData.PreviousPoint), m_SelectedData.Elevation - m_SelectedData.Distance);
                 return;
             }
 
-            coi.AnchorPoint = null;
-            coi.PreviousAnchorPoint = Point3D.Undefined;
+            m_CoordinateEdit.AnchorPoint = null;
+            m_CoordinateEdit.PreviousAnchorPoint = Point3D.Undefined;
             // With no selected instruction the center point is the anchor, with an elevation of
             // zero.
-            cnu.SetAnchorPosition(SetDisplayPointInToView(cnr), 0);
+            m_InstructionCtrl.SetAnchorPosition(SetDisplayPointInToView(m_CenterPoint), 0);
         }
 
         /// <summary>
@@ -298,28 +298,28 @@ namespace GARTEBEX.UI.Commands.Controls
         /// </summary>
         private InstructionData GetInstructionDataFromParams(ICode code, Point3D coordinate)
         {
-            if (cnr.IsUndefined)
+            if (m_CenterPoint.IsUndefined)
                 return null;
 
-            Point3D _anchorPoint = cnr;
-            double _anchorElevation = hp;
-            if (coe.RowCount == 0)
-                return new InstructionData(code, coordinate, _anchorPoint, _anchorElevation, (VerticalAngle)an.Units.VerticalAngle, cnw);
-            if (cno && cnt != null)
+            Point3D _anchorPoint = m_CenterPoint;
+            double _anchorElevation = m_BasePointData;
+            if (dgv_List.RowCount == 0)
+                return new InstructionData(code, coordinate, _anchorPoint, _anchorElevation, (VerticalAngle)m_Project.Units.VerticalAngle, m_Side);
+            if (m_ChangeMode && m_SelectedData != null)
             {
-                _anchorPoint = cnt.PreviousPoint;
-                _anchorElevation = (BeforeSelectedInstruction != null ? BeforeSelectedInstruction.Elevation : hp);
+                _anchorPoint = m_SelectedData.PreviousPoint;
+                _anchorElevation = (BeforeSelectedInstruction != null ? BeforeSelectedInstruction.Elevation : m_BasePointData);
             }
             else
             {
-                InstructionData _tempInstructionData = coe[coq.Index, coe.RowCount - 1].Value as InstructionData;
+                InstructionData _tempInstructionData = dgv_List[col_InstructionData.Index, dgv_List.RowCount - 1].Value as InstructionData;
                 if (_tempInstructionData != null)
                 {
                     _anchorPoint = _tempInstructionData.Point;
                     _anchorElevation = _tempInstructionData.Elevation;
                 }
             }
-            return new InstructionData(code, coordinate, _anchorPoint, _anchorElevation, (VerticalAngle)an.Units.VerticalAngle, cnw);
+            return new InstructionData(code, coordinate, _anchorPoint, _anchorElevation, (VerticalAngle)m_Project.Units.VerticalAngle, m_Side);
         }
 
         /// <summary>
@@ -332,21 +332,21 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void SetCurrentInstruction(InstructionData instruction)
         {
-            bool _tempOverLook = ho;
-            ho = true;
+            bool _tempOverLook = m_ProgramCheck;
+            m_ProgramCheck = true;
             // NaN fields are left unchanged in the editor so that values not entered are not
             // overwritten.
             if (!double.IsNaN(instruction.Offset))
-                cnu.Offset = instruction.Offset;
+                m_InstructionCtrl.Offset = instruction.Offset;
             if (!double.IsNaN(instruction.Elevation))
-                cnu.Elevation = instruction.Elevation;
+                m_InstructionCtrl.Elevation = instruction.Elevation;
             if (!double.IsNaN(instruction.Distance))
-                cnu.Distance = instruction.Distance;
-            cnu.IsDelta = instruction.IsDelata;
+                m_InstructionCtrl.Distance = instruction.Distance;
+            m_InstructionCtrl.IsDelta = instruction.IsDelata;
             if (!double.IsNaN(instruction.Slope))
-                cnu.Slope = instruction.Slope;
-            cnu.IsPercent = instruction.IsPercent;
-            ho = _tempOverLook;
+                m_InstructionCtrl.Slope = instruction.Slope;
+            m_InstructionCtrl.IsPercent = instruction.IsPercent;
+            m_ProgramCheck = _tempOverLook;
         }
 
         private void OnViewEvent(object sender, UIEventArgs e)
@@ -357,9 +357,9 @@ namespace GARTEBEX.UI.Commands.Controls
         #region Localize
         private void ChangeToolTipString()
         {
-            coo.SetToolTip(com, StrongTypedStringTable.CoordinateCtrl_ButtonToolTip_Insert);
-            coo.SetToolTip(aav, StrongTypedStringTable.CoordinateCtrl_ButtonToolTip_Remove);
-            coo.SetToolTip(con, StrongTypedStringTable.CoordinateCtrl_ButtonToolTip_Add);
+            toolTip.SetToolTip(chk_InsertLineSegment, StrongTypedStringTable.CoordinateCtrl_ButtonToolTip_Insert);
+            toolTip.SetToolTip(btn_Delete, StrongTypedStringTable.CoordinateCtrl_ButtonToolTip_Remove);
+            toolTip.SetToolTip(chk_AutoUpdate, StrongTypedStringTable.CoordinateCtrl_ButtonToolTip_Add);
         }
         #endregion
         #endregion Member Functions

@@ -16,24 +16,24 @@ namespace GARTEBEX.UI.Commands.Controls
     {
         private void instructionType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool isCoordinateType = coh.SelectedIndex == 1;
+            bool isCoordinateType = cb_InputMethod.SelectedIndex == 1;
 
-            coi.Enabled = !isCoordinateType;
-            coi.Visible = !isCoordinateType;
-            amb.Enabled = isCoordinateType;
-            amb.Visible = isCoordinateType;
-            coc.Enabled = !isCoordinateType;
-            coc.Visible = !isCoordinateType;
-            coj.Enabled = isCoordinateType;
-            coj.Visible = isCoordinateType;
-            cot.Enabled = isCoordinateType;
-            cot.Visible = isCoordinateType;
+            m_CoordinateEdit.Enabled = !isCoordinateType;
+            m_CoordinateEdit.Visible = !isCoordinateType;
+            m_SelectEntity.Enabled = isCoordinateType;
+            m_SelectEntity.Visible = isCoordinateType;
+            btn_Add.Enabled = !isCoordinateType;
+            btn_Add.Visible = !isCoordinateType;
+            btn_Select.Enabled = isCoordinateType;
+            btn_Select.Visible = isCoordinateType;
+            chk_KeepPicking.Enabled = isCoordinateType;
+            chk_KeepPicking.Visible = isCoordinateType;
 
             FocusCoordinate();
 
-            if (cob != null && ho == false)
+            if (m_InputMethodChanged != null && m_ProgramCheck == false)
             {
-                cob.Invoke(this, EventArgs.Empty);
+                m_InputMethodChanged.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -41,7 +41,7 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CoordinateCtrl));
 
-            foreach (ValueListItem item in coh.Items)
+            foreach (ValueListItem item in cb_InputMethod.Items)
             {
                 resources.ApplyResources(item, item.DataValue.ToString());
             }
@@ -49,7 +49,7 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void instructionType_ResetItems(object sender, EventArgs e)
         {
-            ResetItemDisplayText(coh);
+            ResetItemDisplayText(cb_InputMethod);
         }
 
         private void ResetItemDisplayText(UltraComboEditor comboEditor)
@@ -62,12 +62,12 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void freeCoordinateEdit_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
-            (this.coi as ContainerControlDefault).StatusMessage = string.Empty;
+            (this.m_CoordinateEdit as ContainerControlDefault).StatusMessage = string.Empty;
 
-            if (this.cnm != this.coi.ClickWindow && this.coi.ClickWindow != null)
+            if (this.m_Ctrl != this.m_CoordinateEdit.ClickWindow && this.m_CoordinateEdit.ClickWindow != null)
                 return;
 
-            if (this.coi.Coordinate.IsUndefined == true)
+            if (this.m_CoordinateEdit.Coordinate.IsUndefined == true)
             {
                 return;
             }
@@ -77,43 +77,43 @@ namespace GARTEBEX.UI.Commands.Controls
                 return;
             }
 
-            if (this.ho == true)
+            if (this.m_ProgramCheck == true)
             {
                 return;
             }
 
-            if (ValidateCoordinate(this.coi.Coordinate) == false)
+            if (ValidateCoordinate(this.m_CoordinateEdit.Coordinate) == false)
             {
-                (this.coi as ContainerControlDefault).StatusMessage = StrongTypedStringTable.CoordinateCtrl_SameCoordinateIsSelected;
+                (this.m_CoordinateEdit as ContainerControlDefault).StatusMessage = StrongTypedStringTable.CoordinateCtrl_SameCoordinateIsSelected;
                 return;
             }
             
-            coz();
+            Calculate();
         }
 
         private bool ValidateCoordinate(Point3D coordinate)
         {
-            if (InstructionDataList.Count == 0 || cnt == null)
+            if (InstructionDataList.Count == 0 || m_SelectedData == null)
             {
                 return true;
             }
 
-            if (cnp)
+            if (m_SetRuleData)
             {
-                if (IsSame2DPoint(InstructionPointsList.Last(), cov(coordinate)) == true)
+                if (IsSame2DPoint(InstructionPointsList.Last(), Adjust(coordinate)) == true)
                     return false;
             }
 
             if (BeforeSelectedInstruction != null)
             {
-                if (IsSame2DPoint(cnt.PreviousPoint, cov(coordinate)) == true)
+                if (IsSame2DPoint(m_SelectedData.PreviousPoint, Adjust(coordinate)) == true)
                     return false;
             }
             else
             {
-                if (cno)
+                if (m_ChangeMode)
                 {
-                    if (IsSame2DPoint(cnt.Point, cov(coordinate)) == true)
+                    if (IsSame2DPoint(m_SelectedData.Point, Adjust(coordinate)) == true)
                         return false;
                 }
             }
@@ -122,45 +122,45 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void dataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            cnt = null;
+            m_SelectedData = null;
 
-            foreach (DataGridViewRow row in coe.SelectedRows)
+            foreach (DataGridViewRow row in dgv_List.SelectedRows)
             {
                 if (row.IsNewRow == false)
                 {
-                    InstructionData instructionData = row.Cells[coq.Index].Value as InstructionData;
+                    InstructionData instructionData = row.Cells[col_InstructionData.Index].Value as InstructionData;
                     if (instructionData != null)
                     {
-                        cnt = instructionData;
+                        m_SelectedData = instructionData;
 
-                        if (true != ho)
+                        if (true != m_ProgramCheck)
                         {
-                            bool wasIsRefreshes = cnq;
-                            cnq = true;
-                            con.Checked = false;
-                            com.Checked = false;
-                            cnq = wasIsRefreshes;
+                            bool wasIsRefreshes = m_IsUpdating;
+                            m_IsUpdating = true;
+                            chk_AutoUpdate.Checked = false;
+                            chk_InsertLineSegment.Checked = false;
+                            m_IsUpdating = wasIsRefreshes;
 
-                            cpa();
+                            UpdateDrawing();
                         }
                     }
                 }
             }
 
-            if (cnt != null)
+            if (m_SelectedData != null)
             {
                 BackModelDataToUI();
-                aav.Enabled = true;
+                btn_Delete.Enabled = true;
             }
             else
             {
-                aav.Enabled = false;
+                btn_Delete.Enabled = false;
             }
 
             FocusCoordinate();
 
-            this.cnu.InstructionTypeEnabled = (coe.RowCount != 0) &&
-                                              ((cnp == true) ||
+            this.m_InstructionCtrl.InstructionTypeEnabled = (dgv_List.RowCount != 0) &&
+                                              ((m_SetRuleData == true) ||
                                                (BeforeSelectedInstruction != null));
         }
 
@@ -171,21 +171,21 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void BackModelDataToUI()
         {
-            this.cnu.SuspendLayout();
-            bool wasUpdating = this.ho;
-            this.ho = true;
-            this.coi.SetCoordinate(cow(cnt.Point), this.an, null);
-            this.cnu.Code = cnt.Code;
-            this.cnu.InstructionType = cnt.InstructionType;
-            cpf(cnt);
-            this.ho = wasUpdating;
-            this.cnu.ResumeLayout();
+            this.m_InstructionCtrl.SuspendLayout();
+            bool wasUpdating = this.m_ProgramCheck;
+            this.m_ProgramCheck = true;
+            this.m_CoordinateEdit.SetCoordinate(AdjustInverse(m_SelectedData.Point), this.m_Project, null);
+            this.m_InstructionCtrl.Code = m_SelectedData.Code;
+            this.m_InstructionCtrl.InstructionType = m_SelectedData.InstructionType;
+            SetCurrentInstruction(m_SelectedData);
+            this.m_ProgramCheck = wasUpdating;
+            this.m_InstructionCtrl.ResumeLayout();
         }
 
         private void CoordinateLines()
         {
-            Point3D nextCoordinateTemp = cnr;
-            double anchoredElevationTemp = hp;
+            Point3D nextCoordinateTemp = m_CenterPoint;
+            double anchoredElevationTemp = m_BasePointData;
             List<InstructionData> instructionDataList = InstructionDataList;
             int count = instructionDataList.Count;
 
@@ -200,18 +200,18 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void InstructionDataCtrl_InterruptionButtonClicked(object sender, EventArgs e)
         {
-            if (this.cnu.Code == null)
+            if (this.m_InstructionCtrl.Code == null)
             {
-                this.cnu.SetCodeMessage(true);
+                this.m_InstructionCtrl.SetCodeMessage(true);
                 return;
             }
 
-            if (cnt == null || ho == true || this.cnu.ValidateInstruction == true)
+            if (m_SelectedData == null || m_ProgramCheck == true || this.m_InstructionCtrl.ValidateInstruction == true)
             {
                 return;
             }
 
-            if (coe.SelectedRows[0].Index == 0)
+            if (dgv_List.SelectedRows[0].Index == 0)
             {
                 IncreaseNewRowInstructionData();
             }
@@ -222,89 +222,89 @@ namespace GARTEBEX.UI.Commands.Controls
 
             SetIProjectParemsInDataGridView();
             CoordinateLines();
-            cpa();
+            UpdateDrawing();
 
-            this.ho = true;
-            this.coi.SetCoordinate(cow(cnt.Point), this.an, null);
-            this.ho = false;
+            this.m_ProgramCheck = true;
+            this.m_CoordinateEdit.SetCoordinate(AdjustInverse(m_SelectedData.Point), this.m_Project, null);
+            this.m_ProgramCheck = false;
         }
 
         private void IncreaseNewRowInstructionData()
         {
-            if (this.cnu.Code != null && cnt.Code != this.cnu.Code)
+            if (this.m_InstructionCtrl.Code != null && m_SelectedData.Code != this.m_InstructionCtrl.Code)
             {
-                cnt.Code = this.cnu.Code;
+                m_SelectedData.Code = this.m_InstructionCtrl.Code;
             }
 
-            if (false == Double.IsNaN(this.cnu.Offset) && cnt.Offset != this.cnu.Offset)
+            if (false == Double.IsNaN(this.m_InstructionCtrl.Offset) && m_SelectedData.Offset != this.m_InstructionCtrl.Offset)
             {
-                cnt.Offset = this.cnu.Offset;
+                m_SelectedData.Offset = this.m_InstructionCtrl.Offset;
             }
 
-            if (false == Double.IsNaN(this.cnu.Elevation) && cnt.Elevation != this.cnu.Elevation)
+            if (false == Double.IsNaN(this.m_InstructionCtrl.Elevation) && m_SelectedData.Elevation != this.m_InstructionCtrl.Elevation)
             {
-                cnt.Elevation = this.cnu.Elevation;
+                m_SelectedData.Elevation = this.m_InstructionCtrl.Elevation;
             }
 
-            if (false == Double.IsNaN(this.cnu.Distance) && cnt.Distance != this.cnu.Distance)
+            if (false == Double.IsNaN(this.m_InstructionCtrl.Distance) && m_SelectedData.Distance != this.m_InstructionCtrl.Distance)
             {
-                cnt.Distance = this.cnu.Distance;
+                m_SelectedData.Distance = this.m_InstructionCtrl.Distance;
             }
 
-            cnt.IsDelata = this.cnu.IsDelta;
-            cnt.DataString = this.cnu.DataStringCenter;
+            m_SelectedData.IsDelata = this.m_InstructionCtrl.IsDelta;
+            m_SelectedData.DataString = this.m_InstructionCtrl.DataStringCenter;
         }
 
         private void ModifyInstructionData()
         {
-            if (this.cnu.Code != null && cnt.Code != this.cnu.Code)
+            if (this.m_InstructionCtrl.Code != null && m_SelectedData.Code != this.m_InstructionCtrl.Code)
             {
-                cnt.Code = this.cnu.Code;
+                m_SelectedData.Code = this.m_InstructionCtrl.Code;
             }
 
-            if (false == Double.IsNaN(this.cnu.Offset) && cnt.Offset != this.cnu.Offset)
+            if (false == Double.IsNaN(this.m_InstructionCtrl.Offset) && m_SelectedData.Offset != this.m_InstructionCtrl.Offset)
             {
-                cnt.Offset = this.cnu.Offset;
+                m_SelectedData.Offset = this.m_InstructionCtrl.Offset;
             }
 
-            if (false == Double.IsNaN(this.cnu.Elevation) && cnt.Elevation != this.cnu.Elevation)
+            if (false == Double.IsNaN(this.m_InstructionCtrl.Elevation) && m_SelectedData.Elevation != this.m_InstructionCtrl.Elevation)
             {
-                cnt.Elevation = this.cnu.Elevation;
+                m_SelectedData.Elevation = this.m_InstructionCtrl.Elevation;
             }
 
-            if (false == Double.IsNaN(this.cnu.Distance) && cnt.Distance != this.cnu.Distance)
+            if (false == Double.IsNaN(this.m_InstructionCtrl.Distance) && m_SelectedData.Distance != this.m_InstructionCtrl.Distance)
             {
-                cnt.Distance = this.cnu.Distance;
+                m_SelectedData.Distance = this.m_InstructionCtrl.Distance;
             }
 
-            cnt.IsDelata = this.cnu.IsDelta;
+            m_SelectedData.IsDelata = this.m_InstructionCtrl.IsDelta;
 
-            if (false == Double.IsNaN(this.cnu.Slope) && cnt.Slope != this.cnu.Slope)
+            if (false == Double.IsNaN(this.m_InstructionCtrl.Slope) && m_SelectedData.Slope != this.m_InstructionCtrl.Slope)
             {
-                cnt.Slope = this.cnu.Slope;
+                m_SelectedData.Slope = this.m_InstructionCtrl.Slope;
             }
 
-            cnt.IsPercent = this.cnu.IsPercent;
-            cnt.InstructionType = this.cnu.InstructionType;
-            cnt.DataString = this.cnu.DataString;
+            m_SelectedData.IsPercent = this.m_InstructionCtrl.IsPercent;
+            m_SelectedData.InstructionType = this.m_InstructionCtrl.InstructionType;
+            m_SelectedData.DataString = this.m_InstructionCtrl.DataString;
         }
 
         private void SetIProjectParemsInDataGridView()
         {
             int rowIndex = default(int);
 
-            this.coe.SuspendLayout();
+            this.dgv_List.SuspendLayout();
 
-            rowIndex = this.coe.SelectedRows[0].Index;
-            this.coe[cop.Index, rowIndex].Value = cnt.DataString;
-            this.coe.Refresh();
+            rowIndex = this.dgv_List.SelectedRows[0].Index;
+            this.dgv_List[col_Value.Index, rowIndex].Value = m_SelectedData.DataString;
+            this.dgv_List.Refresh();
 
-            this.coe.ResumeLayout();
+            this.dgv_List.ResumeLayout();
         }
 
         public void coordinateEdit_ShowGdiCursor(object sender, GdiCursorEventArgs e)
         {
-            if (e.MessagingView != this.cnm || this.ho == true)
+            if (e.MessagingView != this.m_Ctrl || this.m_ProgramCheck == true)
                 return;
 
             Point3D prevCoordinate = Point3D.Undefined;
@@ -312,8 +312,8 @@ namespace GARTEBEX.UI.Commands.Controls
             Point3D aheadCoordinate = Point3D.Undefined;
             AdjustedPointMode adjustedMode = default(AdjustedPointMode);
 
-            startCoordinate = cow(le);
-            aheadCoordinate = cow(cns);
+            startCoordinate = AdjustInverse(m_AnchorPoint);
+            aheadCoordinate = AdjustInverse(m_LastPoint);
 
             if (startCoordinate.IsUndefined == true)
             {
@@ -329,9 +329,9 @@ namespace GARTEBEX.UI.Commands.Controls
 
             if (aheadCoordinate.IsUndefined == false)
             {
-                Point3D startCoordinateToScreen = this.cnm.ConvertProjectToPage(startCoordinate);
+                Point3D startCoordinateToScreen = this.m_Ctrl.ConvertProjectToPage(startCoordinate);
                 System.Drawing.Point rubberStartPosition = new System.Drawing.Point((int)startCoordinateToScreen.X, (int)startCoordinateToScreen.Y);
-                Point3D AheadCoordinateToScreen = this.cnm.ConvertProjectToPage(aheadCoordinate);
+                Point3D AheadCoordinateToScreen = this.m_Ctrl.ConvertProjectToPage(aheadCoordinate);
                 System.Drawing.Point rubberEndPosition = new System.Drawing.Point((int)AheadCoordinateToScreen.X, (int)AheadCoordinateToScreen.Y);
                 CoordinateCtrl.a rubberLineCursor = new CoordinateCtrl.a(rubberStartPosition, rubberEndPosition);
                 if (mustSnap)
@@ -360,7 +360,7 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void OtherCtrl_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.ho == true)
+            if (this.m_ProgramCheck == true)
                 return;
 
             FocusCoordinate();
@@ -368,7 +368,7 @@ namespace GARTEBEX.UI.Commands.Controls
         internal static bool IsLevelSameOrConnect(TemplateBase template, InstructionBase instruction, uint level)
         {
             bool isLevelConnect = false;
-            if (cql(instruction, level, ref isLevelConnect))
+            if (IsOnLevel(instruction, level, ref isLevelConnect))
             {
                 return true;
             }
@@ -383,7 +383,7 @@ namespace GARTEBEX.UI.Commands.Controls
                     IVirtualTemplateNode referenceNode = GetReferenceNode(template, instruction);
                     while (referenceNode != null)
                     {
-                        if (cql(referenceNode as InstructionBase, level, ref isLevelConnect))
+                        if (IsOnLevel(referenceNode as InstructionBase, level, ref isLevelConnect))
                         {
                             return true;
                         }
@@ -415,7 +415,7 @@ namespace GARTEBEX.UI.Commands.Controls
         internal static bool IsLevelSame(InstructionBase instruction, uint level)
         {
             bool flags = false;
-            return cql(instruction, level, ref flags);
+            return IsOnLevel(instruction, level, ref flags);
         }
     }
 }

@@ -22,111 +22,111 @@ namespace GARTEBEX.UI.Commands.Controls
             add
             {
                 // The add and remove accessors retry the Combine or Remove until CompareExchange
-                // confirms that no other thread replaced coa in the meantime, so concurrent
+                // confirms that no other thread replaced m_MirroringClicked in the meantime, so concurrent
                 // subscriptions are not lost.
-                EventHandler handler = this.coa;
+                EventHandler handler = this.m_MirroringClicked;
                 EventHandler source;
                 do
                 {
                     source = handler;
                     EventHandler eventHandler = (EventHandler)Delegate.Combine((System.Delegate)source, (System.Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.coa, eventHandler, source);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_MirroringClicked, eventHandler, source);
                 }
                 while (handler != source);
             }
             remove
             {
-                EventHandler handler = this.coa;
+                EventHandler handler = this.m_MirroringClicked;
                 EventHandler source;
                 do
                 {
                     source = handler;
                     EventHandler eventHandler = (EventHandler)Delegate.Remove((System.Delegate)source, (System.Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.coa, eventHandler, source);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_MirroringClicked, eventHandler, source);
                 }
                 while (handler != source);
             }
         }
 
         /// <summary>
-        /// Handlers are not called while ho is set, so changes the control makes to itself do not
+        /// Handlers are not called while m_ProgramCheck is set, so changes the control makes to itself do not
         /// raise MirroringClicked.
         /// </summary>
         private void RaiseMirroringClicked(object sender, EventArgs e)
         {
-            if (this.coa != null)
+            if (this.m_MirroringClicked != null)
             {
-                if (!this.ho)
+                if (!this.m_ProgramCheck)
                 {
-                    this.coa(this, e);
+                    this.m_MirroringClicked(this, e);
                 }
             }
         }
 
         public void InstructionDataMirrored(List<InstructionData> originalinstructions)
         {
-            // ho is forced on while rows are rebuilt and then restored to its earlier value rather
+            // m_ProgramCheck is forced on while rows are rebuilt and then restored to its earlier value rather
             // than cleared, so a caller that already had it set keeps it set.
-            bool saveStop = this.ho;
+            bool saveStop = this.m_ProgramCheck;
 
             InstructionData instruction = null;
             // Every mirrored instruction takes the current vertical angle unit instead of the
             // value stored on the original instruction.
-            VerticalAngle beaseRotation = this.an.Units.VerticalAngle;
+            VerticalAngle beaseRotation = this.m_Project.Units.VerticalAngle;
             int rowIndex = 0;
 
-            this.coe.SuspendLayout();
-            this.ho = true;
+            this.dgv_List.SuspendLayout();
+            this.m_ProgramCheck = true;
             // Clearing removes every earlier row; the grid ends up holding only the mirrored
             // copies, in the same order as originalinstructions.
-            this.coe.Rows.Clear();
+            this.dgv_List.Rows.Clear();
 
             foreach (InstructionData org in originalinstructions)
             {
-                // Mirrors each point about the vertical line x = cnr.X: a point at X = 12 with
-                // cnr.X = 10 becomes X = 8, while Y is kept. Both Point and PreviousPoint are
+                // Mirrors each point about the vertical line x = m_CenterPoint.X: a point at X = 12 with
+                // m_CenterPoint.X = 10 becomes X = 8, while Y is kept. Both Point and PreviousPoint are
                 // mirrored so each segment keeps its direction relative to its predecessor.
-                instruction = new InstructionData(org.Code, new Point3D(this.cnr.X * 2 - org.Point.X, org.Point.Y), new Point3D(this.cnr.X * 2 - org.PreviousPoint.X, org.PreviousPoint.Y), org.BaseElevation, beaseRotation, this.cnw);
+                instruction = new InstructionData(org.Code, new Point3D(this.m_CenterPoint.X * 2 - org.Point.X, org.Point.Y), new Point3D(this.m_CenterPoint.X * 2 - org.PreviousPoint.X, org.PreviousPoint.Y), org.BaseElevation, beaseRotation, this.m_Side);
                 instruction.InstructionType = org.InstructionType;
                 instruction.IsDelata = org.IsDelata;
                 instruction.DataString = org.DataString;
                 instruction.IsPercent = org.IsPercent;
-                rowIndex = this.coe.Rows.Add(instruction.DataString, instruction);
+                rowIndex = this.dgv_List.Rows.Add(instruction.DataString, instruction);
             }
             // When the list has exactly one instruction, rowIndex stays 0, so that single row is
             // not selected or scrolled to. An empty list also leaves rowIndex at 0.
             if (rowIndex > 0)
             {
-                this.coe.Rows[rowIndex].Selected = true;
-                this.coe.FirstDisplayedScrollingRowIndex = rowIndex;
+                this.dgv_List.Rows[rowIndex].Selected = true;
+                this.dgv_List.FirstDisplayedScrollingRowIndex = rowIndex;
             }
 
-            this.coe.ResumeLayout();
-            if (this.cnz != null)
+            this.dgv_List.ResumeLayout();
+            if (this.m_CoordinateListChanged != null)
             {
-                if (!this.cnq)
+                if (!this.m_IsUpdating)
                 {
-                    this.cnz(this, System.EventArgs.Empty);
+                    this.m_CoordinateListChanged(this, System.EventArgs.Empty);
                 }
             }
-            this.cpa();
-            this.ho = saveStop;
+            this.UpdateDrawing();
+            this.m_ProgramCheck = saveStop;
         }
 
         /// <summary>
-        /// Returns true when the view point would head back along the segment that ends at le. This
-        /// is only checked when le equals the target instruction's point. The target is the last
-        /// instruction when cnp is set, otherwise the instruction before the selection.
+        /// Returns true when the view point would head back along the segment that ends at m_AnchorPoint. This
+        /// is only checked when m_AnchorPoint equals the target instruction's point. The target is the last
+        /// instruction when m_SetRuleData is set, otherwise the instruction before the selection.
         /// </summary>
         private bool IsSameAsBeforePoint(Point3D viewPoint)
         {
-            if (this.cnt == null)
+            if (this.m_SelectedData == null)
             {
                 return false;
             }
 
             InstructionData targetInstruction = null;
-            if (this.cnp)
+            if (this.m_SetRuleData)
             {
                 targetInstruction = this.InstructionDataList.LastOrDefault<InstructionData>();
             }
@@ -140,12 +140,12 @@ namespace GARTEBEX.UI.Commands.Controls
                 return false;
             }
 
-            if (IsSame2DPoint(targetInstruction.Point, this.le))
+            if (IsSame2DPoint(targetInstruction.Point, this.m_AnchorPoint))
             {
                 Vector3D previousToLast = targetInstruction.PreviousPoint - targetInstruction.Point;
-                Vector3D lastPoint = cov(viewPoint) - this.le;
+                Vector3D lastPoint = Adjust(viewPoint) - this.m_AnchorPoint;
 
-                return cpo(previousToLast.Angle, lastPoint.Angle);
+                return IsSameDirectionAngle(previousToLast.Angle, lastPoint.Angle);
             }
             return false;
         }
@@ -160,7 +160,7 @@ namespace GARTEBEX.UI.Commands.Controls
             List<Point3D> trackingPoints = this.GetTargetPointList();
             if (trackingPoints.Count == 0)
             {
-                ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.amb).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_NoTrackingObject;
+                ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.m_SelectEntity).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_NoTrackingObject;
                 return;
             }
             if (trackingPoints.Count == 1)
@@ -174,22 +174,22 @@ namespace GARTEBEX.UI.Commands.Controls
                     return IsSame2DPoint(idl.Point, targetPoint);
                 }))
                 {
-                    ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.amb).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_NoTrackingObject;
+                    ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.m_SelectEntity).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_NoTrackingObject;
                     return;
                 }
-                this.coi.SetCoordinate(targetPoint, this.an, this.coi.ResultCoordinateSystem);
+                this.m_CoordinateEdit.SetCoordinate(targetPoint, this.m_Project, this.m_CoordinateEdit.ResultCoordinateSystem);
                 this.TargetElement();
             }
 
             if (trackingPoints.Count > 1)
             {
-                ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.amb).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_SomeTrackingObject;
+                ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.m_SelectEntity).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_SomeTrackingObject;
             }
         }
 
         /// <summary>
         /// Returns the far ends of the segments, in picked plan-view polysegs, that start or end at
-        /// le. Segments pointing back along the last entered direction are left out, and duplicate
+        /// m_AnchorPoint. Segments pointing back along the last entered direction are left out, and duplicate
         /// points are dropped. The list is empty when the active view is not a plan view.
         /// </summary>
         private List<Point3D> GetTargetPointList()
@@ -201,16 +201,16 @@ namespace GARTEBEX.UI.Commands.Controls
                 if (hoopsView is HoopsPlanView)
                 {
                     HoopsPlanView planView = hoopsView as HoopsPlanView;
-                    // ho is set while the coordinate control is updated, so that this programmatic
+                    // m_ProgramCheck is set while the coordinate control is updated, so that this programmatic
                     // update is not handled as user input.
-                    bool keyInSaveFlag = this.ho;
-                    this.ho = true;
-                    this.coi.SetCoordinate(cow(this.le), this.an, this.coi.ResultCoordinateSystem);
-                    this.ho = keyInSaveFlag;
-                    Point3D pointOnTargetView = planView.ConvertProjectToPage(this.coi.Coordinate);
+                    bool keyInSaveFlag = this.m_ProgramCheck;
+                    this.m_ProgramCheck = true;
+                    this.m_CoordinateEdit.SetCoordinate(AdjustInverse(this.m_AnchorPoint), this.m_Project, this.m_CoordinateEdit.ResultCoordinateSystem);
+                    this.m_ProgramCheck = keyInSaveFlag;
+                    Point3D pointOnTargetView = planView.ConvertProjectToPage(this.m_CoordinateEdit.Coordinate);
 
                     double pickAperature = InputSettings.PickAperture;
-                    // The pick box is a square of plus and minus the pick aperture around le,
+                    // The pick box is a square of plus and minus the pick aperture around m_AnchorPoint,
                     // measured in page units after the project-to-page conversion.
                     Point3D pickMinPosition = pointOnTargetView - new Vector3D(pickAperature, pickAperature);
                     Point3D pickMaxPosition = pointOnTargetView + new Vector3D(pickAperature, pickAperature);
@@ -231,7 +231,7 @@ namespace GARTEBEX.UI.Commands.Controls
                         // concordance. Items that are not polysegs are ignored.
                         uint pAsUint = (uint)pIt;
 
-                        IPolyseg hps = (this.an.Concordance.Lookup(pAsUint)) as IPolyseg;
+                        IPolyseg hps = (this.m_Project.Concordance.Lookup(pAsUint)) as IPolyseg;
                         if (hps != null)
                         {
                             Brimeto.Vce.Geometry.PolySeg.PolySeg checkPolySeg = ((IHorizontalPolyseg)hps).ComputePolySeg();
@@ -248,20 +248,20 @@ namespace GARTEBEX.UI.Commands.Controls
                     InstructionData lastInstruction = this.InstructionDataList.LastOrDefault<InstructionData>();
                     if (lastInstruction != null)
                     {
-                        lastAngle = cow(lastInstruction.Point) - cow(lastInstruction.PreviousPoint);
+                        lastAngle = AdjustInverse(lastInstruction.Point) - AdjustInverse(lastInstruction.PreviousPoint);
                     }
 
                     foreach (Brimeto.Vce.Geometry.PolySeg.Segment.Segment segment in targetSegments)
                     {
                         Point3D addPoint;
 
-                        if (IsSame2DPoint(this.le, cov(segment.BeginPoint)))
+                        if (IsSame2DPoint(this.m_AnchorPoint, Adjust(segment.BeginPoint)))
                         {
                             addPoint = (Point3D)segment.EndPoint;
                         }
                         else
                         {
-                            if (!IsSame2DPoint(this.le, cov(segment.EndPoint)))
+                            if (!IsSame2DPoint(this.m_AnchorPoint, Adjust(segment.EndPoint)))
                             {
                                 continue;
                             }
@@ -269,11 +269,11 @@ namespace GARTEBEX.UI.Commands.Controls
                             addPoint = (Point3D)segment.BeginPoint;
                         }
 
-                        Vector3D segAngle = cow(this.le) - addPoint;
+                        Vector3D segAngle = AdjustInverse(this.m_AnchorPoint) - addPoint;
 
                         // A zero direction means no instruction has been entered yet, so every
                         // connected segment is accepted.
-                        if (lastAngle.Equals(Vector3D.Zero) || !cpo(lastAngle.Angle, segAngle.Angle))
+                        if (lastAngle.Equals(Vector3D.Zero) || !IsSameDirectionAngle(lastAngle.Angle, segAngle.Angle))
                         {
                             if (!returnList.Any((pl) => { return (addPoint.Equals(pl)); }))
                             {
@@ -290,36 +290,36 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             DeleteSelectedRow();
 
-            // Selecting the last row is done with ho set, so that the selection change is not
+            // Selecting the last row is done with m_ProgramCheck set, so that the selection change is not
             // handled as user input.
-            bool mirroringSaveFlag = this.ho;
-            this.ho = true;
+            bool mirroringSaveFlag = this.m_ProgramCheck;
+            this.m_ProgramCheck = true;
 
-            if (this.cnt == null)
+            if (this.m_SelectedData == null)
             {
-                if (this.coe.RowCount != 0)
+                if (this.dgv_List.RowCount != 0)
                 {
-                    this.coe.Rows[this.coe.RowCount - 1].Selected = true;
+                    this.dgv_List.Rows[this.dgv_List.RowCount - 1].Selected = true;
                 }
             }
-            this.ho = mirroringSaveFlag;
+            this.m_ProgramCheck = mirroringSaveFlag;
 
-            this.cph();
+            this.UpdateInstructionList();
             this.FocusCoordinate();
-            this.cpa();
+            this.UpdateDrawing();
 
-            // Once the grid is empty, con is checked and the instruction type cannot be changed.
-            if (this.coe.RowCount == 0)
+            // Once the grid is empty, chk_AutoUpdate is checked and the instruction type cannot be changed.
+            if (this.dgv_List.RowCount == 0)
             {
-                this.con.Checked = true;
+                this.chk_AutoUpdate.Checked = true;
             }
 
-            InstructionDataCtrl comb = this.cnu;
-            if (this.coe.RowCount == 0)
+            InstructionDataCtrl comb = this.m_InstructionCtrl;
+            if (this.dgv_List.RowCount == 0)
             {
                 comb.InstructionTypeEnabled = false;
             }
-            else if (this.cnp)
+            else if (this.m_SetRuleData)
             {
                 comb.InstructionTypeEnabled = true;
             }
@@ -336,18 +336,18 @@ namespace GARTEBEX.UI.Commands.Controls
         private int DeleteSelectedRow()
         {
             int rowIndex = -1;
-            foreach (DataGridViewRow row in this.coe.SelectedRows)
+            foreach (DataGridViewRow row in this.dgv_List.SelectedRows)
             {
                 if (!row.IsNewRow)
                 {
-                    InstructionData instruction = row.Cells[this.coq.Index].Value as InstructionData;
+                    InstructionData instruction = row.Cells[this.col_InstructionData.Index].Value as InstructionData;
                     if (instruction != null)
                     {
                         rowIndex = row.Index;
-                        bool mirroringSaveFlag = this.ho;
-                        this.ho = true;
-                        this.coe.Rows.RemoveAt(row.Index);
-                        this.ho = mirroringSaveFlag;
+                        bool mirroringSaveFlag = this.m_ProgramCheck;
+                        this.m_ProgramCheck = true;
+                        this.dgv_List.Rows.RemoveAt(row.Index);
+                        this.m_ProgramCheck = mirroringSaveFlag;
                         break;
                     }
                 }
@@ -358,27 +358,27 @@ namespace GARTEBEX.UI.Commands.Controls
                 return rowIndex;
             }
 
-            // The row that moved up into the removed index is selected, but only when cnt is null.
-            if (rowIndex < this.coe.RowCount)
+            // The row that moved up into the removed index is selected, but only when m_SelectedData is null.
+            if (rowIndex < this.dgv_List.RowCount)
             {
-                if (this.cnt == null)
+                if (this.m_SelectedData == null)
                 {
-                    this.coe.Rows[rowIndex].Selected = true;
+                    this.dgv_List.Rows[rowIndex].Selected = true;
                 }
             }
 
-            // When cnt is set, it is given back the point the removed row followed, with that
-            // point's elevation. The start point cnr and elevation hp are used when the first row
+            // When m_SelectedData is set, it is given back the point the removed row followed, with that
+            // point's elevation. The start point m_CenterPoint and elevation m_BasePointData are used when the first row
             // was removed or only one row is left.
-            if (this.cnt != null)
+            if (this.m_SelectedData != null)
             {
                 Point3D addPoint = Point3D.Undefined;
                 double parentElevation = 0;
 
-                if ((rowIndex == 0) || (this.coe.RowCount == 1))
+                if ((rowIndex == 0) || (this.dgv_List.RowCount == 1))
                 {
-                    addPoint = this.cnr;
-                    parentElevation = this.hp;
+                    addPoint = this.m_CenterPoint;
+                    parentElevation = this.m_BasePointData;
                 }
                 else
                 {
@@ -386,13 +386,13 @@ namespace GARTEBEX.UI.Commands.Controls
                     // rowIndex equal to RowCount means the removed row was the last one. In that
                     // case the row two above is used as the parent instead of the row directly
                     // above.
-                    if (rowIndex != this.coe.RowCount)
+                    if (rowIndex != this.dgv_List.RowCount)
                     {
-                        parentInstruction = (this.coe[coq.Index, rowIndex - 1].Value as InstructionData);
+                        parentInstruction = (this.dgv_List[col_InstructionData.Index, rowIndex - 1].Value as InstructionData);
                     }
                     else
                     {
-                        parentInstruction = (this.coe[coq.Index, rowIndex - 2].Value as InstructionData);
+                        parentInstruction = (this.dgv_List[col_InstructionData.Index, rowIndex - 2].Value as InstructionData);
                     }
 
                     if (parentInstruction != null)
@@ -404,7 +404,7 @@ namespace GARTEBEX.UI.Commands.Controls
 
                 if (!addPoint.IsUndefined)
                 {
-                    this.cnt.InsertPreviousPoint(addPoint, parentElevation);
+                    this.m_SelectedData.InsertPreviousPoint(addPoint, parentElevation);
                 }
             }
 
@@ -413,40 +413,40 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void button_Click(object sender, System.EventArgs e)
         {
-            // A coordinate refused by apk is not added; the status message says the same
+            // A coordinate refused by ValidateCoordinate is not added; the status message says the same
             // coordinate is already selected.
-            if (!this.apk(this.coi.Coordinate))
+            if (!this.ValidateCoordinate(this.m_CoordinateEdit.Coordinate))
             {
-                ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.coi).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_SameCoordinateIsSelected;
+                ((Brimeto.Vce.UI.Controls.ContainerControlDefault)this.m_CoordinateEdit).StatusMessage = Commands.StrongTypedStringTable.CoordinateCtrl_SameCoordinateIsSelected;
                 return;
             }
 
-            this.coz();
+            this.Calculate();
         }
 
         public event System.EventHandler InputMethodChanged
         {
             add
             {
-                EventHandler handler = this.cob;
+                EventHandler handler = this.m_InputMethodChanged;
                 EventHandler source;
                 do
                 {
                     source = handler;
                     EventHandler eventHandler = (EventHandler)Delegate.Combine((System.Delegate)source, (System.Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.cob, eventHandler, source);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_InputMethodChanged, eventHandler, source);
                 }
                 while (handler != source);
             }
             remove
             {
-                EventHandler handler = this.cob;
+                EventHandler handler = this.m_InputMethodChanged;
                 EventHandler source;
                 do
                 {
                     source = handler;
                     EventHandler eventHandler = (EventHandler)Delegate.Remove((System.Delegate)source, (System.Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.cob, eventHandler, source);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_InputMethodChanged, eventHandler, source);
                 }
                 while (handler != source);
             }

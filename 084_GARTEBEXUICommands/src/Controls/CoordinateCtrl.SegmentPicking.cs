@@ -21,23 +21,23 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             int index = -1;
             // An empty table leaves everything untouched, including layout suspension.
-            if (coe.Rows.Count > 0)
+            if (dgv_List.Rows.Count > 0)
             {
                 this.SuspendLayout();
-                coe.SuspendLayout();
+                dgv_List.SuspendLayout();
 
-                if (coe.SelectedRows.Count > 0)
+                if (dgv_List.SelectedRows.Count > 0)
                 {
-                    index = coe.SelectedRows[0].Index;
+                    index = dgv_List.SelectedRows[0].Index;
                 }
 
                 //Current selection cell's location
-                bool selectionChanged = cnp;
-                cnp = true;
+                bool selectionChanged = m_SetRuleData;
+                m_SetRuleData = true;
 
                 // Each non-new row is selected in turn so that its input and insert-button state
                 // is recomputed. The original selection is restored afterwards when one existed.
-                foreach (DataGridViewRow row in coe.Rows)
+                foreach (DataGridViewRow row in dgv_List.Rows)
                 {
                     if (row.IsNewRow == false)
                     {
@@ -47,14 +47,14 @@ namespace GARTEBEX.UI.Commands.Controls
                     }
                 }
 
-                cnp = selectionChanged;
+                m_SetRuleData = selectionChanged;
 
                 if (index >= 0)
                 {
-                    coe.Rows[index].Selected = true;
+                    dgv_List.Rows[index].Selected = true;
                 }
 
-                coe.ResumeLayout();
+                dgv_List.ResumeLayout();
                 this.ResumeLayout();
             }
         }
@@ -65,64 +65,64 @@ namespace GARTEBEX.UI.Commands.Controls
         private void UpdateCoordInfo()
         {
             // Without a current instruction nothing is refreshed.
-            if (cnt == null)
+            if (m_SelectedData == null)
             {
                 return;
             }
 
             this.SuspendLayout();
-            coe.SuspendLayout();
+            dgv_List.SuspendLayout();
 
             UpdateInstructionTable();
             UpdateCoordinateInput();
             UpdateInsertButton();
 
-            coe.ResumeLayout();
+            dgv_List.ResumeLayout();
             this.ResumeLayout();
         }
 
         private void OnCheckPercentChanged(object sender, EventArgs eventArgs)
         {
-            if (ho)
+            if (m_ProgramCheck)
             {
                 return;
             }
 
-            if (com.Checked)
+            if (chk_InsertLineSegment.Checked)
             {
-                coc.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Insert;
+                btn_Add.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Insert;
 
-                cnp = false;
-                cno = true;
+                m_SetRuleData = false;
+                m_ChangeMode = true;
 
-                // The delta handler returns early while ho is true, so unchecking con here does
+                // The delta handler returns early while m_ProgramCheck is true, so unchecking chk_AutoUpdate here does
                 // not run its branch. The two checkboxes therefore behave as exclusive options
                 // without recursion.
-                ho = true;
-                con.Checked = false;
-                ho = false;
+                m_ProgramCheck = true;
+                chk_AutoUpdate.Checked = false;
+                m_ProgramCheck = false;
 
                 FocusCoordinate();
             }
             else
             {
                 //locate mode
-                cno = false;
+                m_ChangeMode = false;
 
                 FocusCoordinate();
 
                 //When the state is not "change", the text value is changed.
-                if (cnp == false)
+                if (m_SetRuleData == false)
                 {
-                    coc.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Change;
+                    btn_Add.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Change;
                 }
             }
 
-            // Instruction type editing is off for an empty table. It is on when cnp is set.
+            // Instruction type editing is off for an empty table. It is on when m_SetRuleData is set.
             // Otherwise it depends on whether there is an instruction before the selection.
-            this.cnu.InstructionTypeEnabled = (coe.RowCount == 0
+            this.m_InstructionCtrl.InstructionTypeEnabled = (dgv_List.RowCount == 0
                                                  ? false
-                                                 : cnp
+                                                 : m_SetRuleData
                                                    ? true
                                                    : BeforeSelectedInstruction != null);
 
@@ -131,43 +131,43 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void OnCheckDeltaChanged(object sender, EventArgs eventArgs)
         {
-            if (ho)
+            if (m_ProgramCheck)
             {
                 return;
             }
 
-            if (con.Checked)
+            if (chk_AutoUpdate.Checked)
             {
-                coc.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Add;
+                btn_Add.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Add;
 
-                cnp = true;
-                cno = false;
+                m_SetRuleData = true;
+                m_ChangeMode = false;
 
-                // The same guard is used in the other direction. Unchecking com must not re-enter
+                // The same guard is used in the other direction. Unchecking chk_InsertLineSegment must not re-enter
                 // the percent handler.
-                ho = true;
-                com.Checked = false;
-                ho = false;
+                m_ProgramCheck = true;
+                chk_InsertLineSegment.Checked = false;
+                m_ProgramCheck = false;
 
                 FocusCoordinate();
             }
             else
             {
                 //locate mode
-                cnp = false;
+                m_SetRuleData = false;
 
                 FocusCoordinate();
 
                 //When the state is not "change", the text value is changed.
-                if (cno == false)
+                if (m_ChangeMode == false)
                 {
-                    coc.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Change;
+                    btn_Add.Text = StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Change;
                 }
             }
 
-            this.cnu.InstructionTypeEnabled = (coe.RowCount == 0
+            this.m_InstructionCtrl.InstructionTypeEnabled = (dgv_List.RowCount == 0
                                                  ? false
-                                                 : cnp
+                                                 : m_SetRuleData
                                                    ? true
                                                    : BeforeSelectedInstruction != null);
 
@@ -177,43 +177,43 @@ namespace GARTEBEX.UI.Commands.Controls
         private void ReferenceElement_EntityPicked(object sender,
                                                    Brimeto.Sdk.UI.ValueChangedEventArgs valueChangedEventArgs)
         {
-            ((ContainerControlDefault)amb).StatusMessage = string.Empty;
-            if (amb.Entity == null)
+            ((ContainerControlDefault)m_SelectEntity).StatusMessage = string.Empty;
+            if (m_SelectEntity.Entity == null)
             {
                 return;
             }
 
-            // Without a defined cnr and a numeric hp, no coordinate can be computed. The cny event
+            // Without a defined m_CenterPoint and a numeric m_BasePointData, no coordinate can be computed. The m_InvalidCenterPoint event
             // is raised instead, and the pick is abandoned.
-            if (cnr.IsUndefined ||
-                double.IsNaN(hp))
+            if (m_CenterPoint.IsUndefined ||
+                double.IsNaN(m_BasePointData))
             {
-                if (cny != null)
+                if (m_InvalidCenterPoint != null)
                 {
-                    cny(this, EventArgs.Empty);
+                    m_InvalidCenterPoint(this, EventArgs.Empty);
                 }
 
                 return;
             }
 
-            IPolyseg polyseg = amb.Entity as IPolyseg;
+            IPolyseg polyseg = m_SelectEntity.Entity as IPolyseg;
             if (polyseg != null)
             {
-                // cnq is forced on only for the selection and then restored to its earlier value.
-                bool keepAddingChanged = cnq;
+                // m_IsUpdating is forced on only for the selection and then restored to its earlier value.
+                bool keepAddingChanged = m_IsUpdating;
 
-                cnq = true;
+                m_IsUpdating = true;
 
                 SelectPolyseg(polyseg);
 
-                cnq = keepAddingChanged;
+                m_IsUpdating = keepAddingChanged;
 
                 UpdateDetailControl();
             }
 
-            // When cot is checked, a new pick starts right after each pick, so segments can be
+            // When chk_KeepPicking is checked, a new pick starts right after each pick, so segments can be
             // taken one after another.
-            if (cot.Checked)
+            if (chk_KeepPicking.Checked)
             {
                 BeginPointPick();
             }
@@ -240,19 +240,19 @@ namespace GARTEBEX.UI.Commands.Controls
 
             // The previous value is saved and restored rather than cleared. This keeps an outer
             // caller that already set it unaffected.
-            bool currentUnitChanging = ho;
-            ho = true;
+            bool currentUnitChanging = m_ProgramCheck;
+            m_ProgramCheck = true;
 
-            Brimeto.Vce.Corridor.TemplateBase.InstructionInfo originalType = cnu.InstructionType;
-            Brimeto.Vce.Corridor.ICode originalCode = cnu.Code;
-            bool originalDelta = cnu.IsDelta;
-            bool originalPercent = cnu.IsPercent;
+            Brimeto.Vce.Corridor.TemplateBase.InstructionInfo originalType = m_InstructionCtrl.InstructionType;
+            Brimeto.Vce.Corridor.ICode originalCode = m_InstructionCtrl.Code;
+            bool originalDelta = m_InstructionCtrl.IsDelta;
+            bool originalPercent = m_InstructionCtrl.IsPercent;
             bool changeMode = IsChangeMode;
 
-            Brimeto.Vce.Corridor.TemplateBase.InstructionInfo instructionType = cnu.InstructionType;
-            Brimeto.Vce.Corridor.ICode code = cnu.Code;
-            bool isDelta = cnu.IsDelta;
-            bool isPercent = cnu.IsPercent;
+            Brimeto.Vce.Corridor.TemplateBase.InstructionInfo instructionType = m_InstructionCtrl.InstructionType;
+            Brimeto.Vce.Corridor.ICode code = m_InstructionCtrl.Code;
+            bool isDelta = m_InstructionCtrl.IsDelta;
+            bool isPercent = m_InstructionCtrl.IsPercent;
             bool retreated = false;
             // This count is taken before any removal. The later test against it therefore still
             // sees the original number of instructions.
@@ -262,35 +262,35 @@ namespace GARTEBEX.UI.Commands.Controls
             //If it pick backwards, set input point backwards
             while (instructionCount > 0 && IsInputtedPoint(segments.FirstOrDefault()))
             {
-                instructionType = cnt.InstructionType;
-                code = cnt.Code;
-                isDelta = cnt.IsDelata;
-                isPercent = cnt.IsPercent;
+                instructionType = m_SelectedData.InstructionType;
+                code = m_SelectedData.Code;
+                isDelta = m_SelectedData.IsDelata;
+                isPercent = m_SelectedData.IsPercent;
 
                 RemoveLastInstruction();
                 retreated = true;
 
                 // After a removal leaves nothing selected, the last remaining row is selected so
                 // that later steps have a current instruction.
-                if (cnt == null && coe.RowCount != 0)
+                if (m_SelectedData == null && dgv_List.RowCount != 0)
                 {
-                    coe.Rows[coe.RowCount - 1].Selected = true;
+                    dgv_List.Rows[dgv_List.RowCount - 1].Selected = true;
                 }
 
                 UpdateDetailControl();
             }
 
-            // The captured settings go back into cnu when a retreat happened or in change mode.
+            // The captured settings go back into m_InstructionCtrl when a retreat happened or in change mode.
             // This way the re-entered point keeps the removed instruction's settings.
             if (retreated || IsChangeMode)
             {
-                cnu.InstructionType = instructionType;
-                cnu.Code = code;
-                cnu.IsDelta = isDelta;
-                cnu.IsPercent = isPercent;
+                m_InstructionCtrl.InstructionType = instructionType;
+                m_InstructionCtrl.Code = code;
+                m_InstructionCtrl.IsDelta = isDelta;
+                m_InstructionCtrl.IsPercent = isPercent;
             }
 
-            ho = currentUnitChanging;
+            m_ProgramCheck = currentUnitChanging;
 
             foreach (Point3D point in segments)
             {
@@ -299,20 +299,20 @@ namespace GARTEBEX.UI.Commands.Controls
                 if (instructionCount <= 1 || IsInputtedPoint(point) == false)
                 {
                     //Set the coordinate from the returned segment.
-                    coi.SetCoordinate(point, (IProject)an, null);
+                    m_CoordinateEdit.SetCoordinate(point, (IProject)m_Project, null);
                 }
             }
 
             //If it is a change mode, don't back.
             if (retreated && changeMode == false)
             {
-                cnt.InstructionType = originalType;
-                cnt.Code = originalCode;
-                cnt.IsDelata = originalDelta;
-                cnt.IsPercent = originalPercent;
-                cnu.InstructionType = originalType;
-                UpdateInstruction(cnt);
-                cnt.DataString = cnu.DataString;
+                m_SelectedData.InstructionType = originalType;
+                m_SelectedData.Code = originalCode;
+                m_SelectedData.IsDelata = originalDelta;
+                m_SelectedData.IsPercent = originalPercent;
+                m_InstructionCtrl.InstructionType = originalType;
+                UpdateInstruction(m_SelectedData);
+                m_SelectedData.DataString = m_InstructionCtrl.DataString;
 
                 UpdateInsertButton();
             }
@@ -331,13 +331,13 @@ namespace GARTEBEX.UI.Commands.Controls
 
             Brimeto.Vce.Geometry.PolySeg.PolySeg nearestPS
                 = ((IHorizontalPolyseg)polyseg).ComputePolySeg();
-            // The polyseg is moved into world coordinates with hz and ia before searching. This
+            // The polyseg is moved into world coordinates with h_Scale and v_Scale before searching. This
             // matches the pick point, whose Z is set by GetPointXYSameZ.
-            nearestPS.OCSToWorld = new Matrix4D(hz, ia, 1.0);
+            nearestPS.OCSToWorld = new Matrix4D(h_Scale, v_Scale, 1.0);
 
             nearestPS = nearestPS.ToWorld();
 
-            Point3D worldPickPoint = GetPointXYSameZ(amb.PickPointWorld);
+            Point3D worldPickPoint = GetPointXYSameZ(m_SelectEntity.PickPointWorld);
 
             Brimeto.Vce.Geometry.PolySeg.Segment.Segment nearestSeg;
             double distance;
@@ -365,11 +365,11 @@ namespace GARTEBEX.UI.Commands.Controls
             Point3D inputBackPoint = Point3D.Undefined;
             if (InstructionDataList.Count > 0)
             {
-                if (cnp)
+                if (m_SetRuleData)
                 {
                     inputBackPoint = InstructionDataList.LastOrDefault().PreviousPoint;
                 }
-                else if (cnt != null)
+                else if (m_SelectedData != null)
                 {
                     if (BeforeSelectedInstruction != null)
                     {
@@ -389,9 +389,9 @@ namespace GARTEBEX.UI.Commands.Controls
             bool projectedOnSegment = false;
 
             //When the point lies inside the polyseg, the projection on the segment is used.
-            if (nearestPS.PointInPolyseg(le) == PointInPolySegReturn.INSIDE_POLYSEG)
+            if (nearestPS.PointInPolyseg(m_AnchorPoint) == PointInPolySegReturn.INSIDE_POLYSEG)
             {
-                nearestSeg.ProjectPoint(le, out projectionParam, out projectionPoint, out sideOfTStart);
+                nearestSeg.ProjectPoint(m_AnchorPoint, out projectionParam, out projectionPoint, out sideOfTStart);
                 if (projectionParam >= 0 && projectionParam <= 1)
                 {
                     projectedOnSegment = true;
@@ -401,11 +401,11 @@ namespace GARTEBEX.UI.Commands.Controls
 
             if (projectedOnSegment == false)
             {
-                double beginAngle = (nearestSeg.BeginPoint - le).Angle;
-                if (IsSameDirectionAngle(beginAngle, (nearestSeg.EndPoint - le).Angle))
+                double beginAngle = (nearestSeg.BeginPoint - m_AnchorPoint).Angle;
+                if (IsSameDirectionAngle(beginAngle, (nearestSeg.EndPoint - m_AnchorPoint).Angle))
                 {
                     //Both ends lie in the same direction: the nearer end comes first
-                    interSectionParam = ((nearestSeg.BeginPoint - le).Length <= (nearestSeg.EndPoint - le).Length)
+                    interSectionParam = ((nearestSeg.BeginPoint - m_AnchorPoint).Length <= (nearestSeg.EndPoint - m_AnchorPoint).Length)
                                             ? 1
                                             : 0;
                 }
@@ -415,17 +415,17 @@ namespace GARTEBEX.UI.Commands.Controls
             if (paramOnSeg <= interSectionParam)
             {
                 //Exclude duplicate point on first and last point of Segment
-                if (IsSame2DPoint(nearestSeg.BeginPoint, le) == false)
+                if (IsSame2DPoint(nearestSeg.BeginPoint, m_AnchorPoint) == false)
                 {
                     segments.Add(SetSameZPoint(nearestSeg.BeginPoint));
                 }
 
-                // The second end is skipped when it equals le or the previous point of the last or
+                // The second end is skipped when it equals m_AnchorPoint or the previous point of the last or
                 // preceding instruction. After a projection hit, it is also skipped unless the
-                // first end equals le, so a hit inside the segment yields only one point.
-                if (IsSame2DPoint(nearestSeg.EndPoint, le) == false &&
+                // first end equals m_AnchorPoint, so a hit inside the segment yields only one point.
+                if (IsSame2DPoint(nearestSeg.EndPoint, m_AnchorPoint) == false &&
                    IsSame2DPoint(nearestSeg.EndPoint, inputBackPoint) == false &&
-                   (projectedOnSegment == false || IsSame2DPoint(nearestSeg.BeginPoint, le)))
+                   (projectedOnSegment == false || IsSame2DPoint(nearestSeg.BeginPoint, m_AnchorPoint)))
                 {
                     //Exclude duplicate point on the last point of previous segment
                     segments.Add(SetSameZPoint(nearestSeg.EndPoint));
@@ -434,14 +434,14 @@ namespace GARTEBEX.UI.Commands.Controls
             else
             {
                 //Exclude duplicate point on first and last point of Segment
-                if (IsSame2DPoint(nearestSeg.EndPoint, le) == false)
+                if (IsSame2DPoint(nearestSeg.EndPoint, m_AnchorPoint) == false)
                 {
                     segments.Add(SetSameZPoint(nearestSeg.EndPoint));
                 }
 
-                if (IsSame2DPoint(nearestSeg.BeginPoint, le) == false &&
+                if (IsSame2DPoint(nearestSeg.BeginPoint, m_AnchorPoint) == false &&
                    IsSame2DPoint(nearestSeg.BeginPoint, inputBackPoint) == false &&
-                   (projectedOnSegment == false || IsSame2DPoint(nearestSeg.EndPoint, le)))
+                   (projectedOnSegment == false || IsSame2DPoint(nearestSeg.EndPoint, m_AnchorPoint)))
                 {
                     //Exclude duplicate point on the last point of previous segment
                     segments.Add(SetSameZPoint(nearestSeg.BeginPoint));
@@ -595,12 +595,12 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void Element_Click(object sender, EventArgs e)
         {
-            if (cnr.IsUndefined ||
-               double.IsNaN(hp))
+            if (m_CenterPoint.IsUndefined ||
+               double.IsNaN(m_BasePointData))
             {
-                if (cny != null)
+                if (m_InvalidCenterPoint != null)
                 {
-                    cny(this, EventArgs.Empty);
+                    m_InvalidCenterPoint(this, EventArgs.Empty);
                 }
 
                 return;
@@ -611,27 +611,27 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void BeginPointPick()
         {
-            // During the pick, cnp and cnq are forced on. They are then restored, and the detail
+            // During the pick, m_SetRuleData and m_IsUpdating are forced on. They are then restored, and the detail
             // control is refreshed both times so that it reflects each state.
-            bool coordinateByPicking = cnp;
-            cnp = true;
+            bool coordinateByPicking = m_SetRuleData;
+            m_SetRuleData = true;
 
-            bool keepAddingChanged = cnq;
-            cnq = true;
+            bool keepAddingChanged = m_IsUpdating;
+            m_IsUpdating = true;
 
             UpdateDetailControl();
 
             // Any previous entity is cleared programmatically first, so the same entity can be
             // picked again.
-            amb.Clear(Brimeto.Sdk.UI.InputMethod.Programmatic);
+            m_SelectEntity.Clear(Brimeto.Sdk.UI.InputMethod.Programmatic);
             StartEntityPick();
 
-            cnq = keepAddingChanged;
-            cnp = coordinateByPicking;
+            m_IsUpdating = keepAddingChanged;
+            m_SetRuleData = coordinateByPicking;
 
             UpdateDetailControl();
 
-            amb.Focus();
+            m_SelectEntity.Focus();
         }
     }
 }

@@ -19,12 +19,17 @@ namespace GARTEBEX.UI.Commands.Controls
 		private HoopsPlanView m_Ctrl;
 		private string m_ControlPosition;
 		private bool m_IsLoaded;
+		/// <summary>Append mode: new points go after the last row, and the input rule sets up the next one.</summary>
 		private bool m_SetRuleData;
+		/// <summary>Held while the control sets its own values (Programatic sets it).</summary>
 		private bool m_ProgramCheck;
+		/// <summary>Held while the rows are rebuilt (the list-changed event waits).</summary>
 		private bool m_IsUpdating;
 		private Point3D m_CenterPoint;
 		private Point3D m_AnchorPoint;
+		/// <summary>The point after the selected one (where the rubber line ends).</summary>
 		private Point3D m_LastPoint;
+		/// <summary>The elevation of the centre point (SetBaseElevation sets it).</summary>
 		private double m_BasePointData;
 		private double h_Scale;
 		private double v_Scale;
@@ -48,6 +53,7 @@ namespace GARTEBEX.UI.Commands.Controls
 		private System.Windows.Forms.Button btn_MoveDown;
 		private System.Windows.Forms.Label lbl_InputMethod;
 		private System.Windows.Forms.CheckBox chk_Option;
+		/// <summary>addLineSegment: append mode (InitializeControl checks it, as clearing the list does).</summary>
 		private System.Windows.Forms.CheckBox chk_AutoUpdate;
 		private System.Windows.Forms.ToolTip toolTip;
 		private System.Windows.Forms.DataGridViewTextBoxColumn col_Value;
