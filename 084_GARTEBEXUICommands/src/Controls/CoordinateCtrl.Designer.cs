@@ -234,34 +234,34 @@ namespace GARTEBEX.UI.Commands.Controls
 
         public partial class InstructionData
         {
-            private Brimeto.Vce.Corridor.ICode cqo;
-            private Brimeto.Vce.Geometry.Point3D cqp;
-            private Brimeto.Vce.Geometry.Point3D cqq;
-            private double cqr;
-            private double hp;
-            private double ks;
-            private double cqs;
-            private double cqt;
-            private Brimeto.Vce.Corridor.TemplateBase.InstructionInfo cqu;
-            private string cqv;
-            private bool cqw;
-            private bool cqx;
-            private bool cqy;
-            private bool cqz;
-            private bool cra;
-            private Brimeto.Vce.Units.VerticalAngle crb;
+            private Brimeto.Vce.Corridor.ICode m_Code;
+            private Brimeto.Vce.Geometry.Point3D m_Point;
+            private Brimeto.Vce.Geometry.Point3D m_PreviousPoint;
+            private double m_Offset;
+            private double m_Elevation;
+            private double m_Distance;
+            private double m_Slope;
+            private double m_BaseElevation;
+            private Brimeto.Vce.Corridor.TemplateBase.InstructionInfo m_InstructionType;
+            private string m_DataString;
+            private bool m_IsRight;
+            private bool m_Creating;
+            private bool m_Reverse;
+            private bool m_IsDelta;
+            private bool m_IsPercent;
+            private Brimeto.Vce.Units.VerticalAngle m_VerticalAngleUnits;
 
             public InstructionData(Brimeto.Vce.Corridor.ICode code, Brimeto.Vce.Geometry.Point3D point, Brimeto.Vce.Geometry.Point3D previousPoint, double elevation, Brimeto.Vce.Units.VerticalAngle vAngleUnits, Brimeto.Vce.Geometry.Side side)
             {
-                cqo = code;
-                cqp = point;
-                cqq = previousPoint;
-                cqt = elevation;
-                cqu = null;
-                cqv = string.Empty;
-                cqw = side == Brimeto.Vce.Geometry.Side.Left_STA;
-                cqz = true;
-                crb = vAngleUnits;
+                m_Code = code;
+                m_Point = point;
+                m_PreviousPoint = previousPoint;
+                m_BaseElevation = elevation;
+                m_InstructionType = null;
+                m_DataString = string.Empty;
+                m_IsRight = side == Brimeto.Vce.Geometry.Side.Left_STA;
+                m_IsDelta = true;
+                m_VerticalAngleUnits = vAngleUnits;
                 CalcOffsetDistanceFromLocations();
             }
 
@@ -269,12 +269,12 @@ namespace GARTEBEX.UI.Commands.Controls
             {
                 get
                 {
-                    return cqo;
+                    return m_Code;
                 }
 
                 set
                 {
-                    cqo = value;
+                    m_Code = value;
                 }
             }
 
@@ -282,7 +282,7 @@ namespace GARTEBEX.UI.Commands.Controls
             {
                 get
                 {
-                    return cqp;
+                    return m_Point;
                 }
             }
 
@@ -290,7 +290,7 @@ namespace GARTEBEX.UI.Commands.Controls
             {
                 get
                 {
-                    return cqq;
+                    return m_PreviousPoint;
                 }
             }
 
@@ -298,30 +298,30 @@ namespace GARTEBEX.UI.Commands.Controls
             {
                 get
                 {
-                    if ((cqw || cqx) && !cqy)
-                        return cqr;
-                    return -cqr;
+                    if ((m_IsRight || m_Creating) && !m_Reverse)
+                        return m_Offset;
+                    return -m_Offset;
                 }
                 set
                 {
                     if (!double.IsNaN(value))
                     {
-                        if (cqw)
+                        if (m_IsRight)
                         {
-                            cqp.X = cqq.X + value;
+                            m_Point.X = m_PreviousPoint.X + value;
                         }
                         else
                         {
-                            cqp.X = cqq.X - value;
+                            m_Point.X = m_PreviousPoint.X - value;
                         }
                     }
-                    if (cqw)
+                    if (m_IsRight)
                     {
-                        cqr = value;
+                        m_Offset = value;
                     }
                     else
                     {
-                        cqr = -value;
+                        m_Offset = -value;
                     }
                 }
             }

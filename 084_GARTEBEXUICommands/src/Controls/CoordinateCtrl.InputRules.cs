@@ -244,11 +244,11 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             get
             {
-                return this.cqz;
+                return this.m_IsDelta;
             }
             set
             {
-                this.cqz = value;
+                this.m_IsDelta = value;
             }
         }
 
@@ -256,11 +256,11 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             get
             {
-                return this.cra;
+                return this.m_IsPercent;
             }
             set
             {
-                this.cra = value;
+                this.m_IsPercent = value;
             }
         }
 
@@ -268,7 +268,7 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             set
             {
-                this.cqx = value;
+                this.m_Creating = value;
             }
         }
 
@@ -276,14 +276,14 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             set
             {
-                this.cqy = value;
+                this.m_Reverse = value;
             }
         }
         public double Elevation
         {
             get
             {
-                return this.hp;
+                return this.m_Elevation;
             }
             set
             {
@@ -295,18 +295,18 @@ namespace GARTEBEX.UI.Commands.Controls
                     // Height difference is the elevation minus BaseElevation. For example, an
                     // elevation of 105.2 on a base of 100.0 gives 5.2, and the point's Y becomes
                     // the previous point's Y plus 5.2.
-                    this.ks = value - this.cqt;
-                    this.cqz = false;
-                    this.cqp.Y = this.cqq.Y + this.ks;
+                    this.m_Distance = value - this.m_BaseElevation;
+                    this.m_IsDelta = false;
+                    this.m_Point.Y = this.m_PreviousPoint.Y + this.m_Distance;
                 }
-                this.hp = value;
+                this.m_Elevation = value;
             }
         }
         public double Distance
         {
             get
             {
-                return this.ks;
+                return this.m_Distance;
             }
             set
             {
@@ -314,11 +314,11 @@ namespace GARTEBEX.UI.Commands.Controls
                 // Elevation clears that mark. Whichever was entered last decides the flag.
                 if (!double.IsNaN(value))
                 {
-                    this.cqz = true;
-                    this.cqp.Y = this.cqq.Y + value;
-                    this.hp = value + this.cqt;
+                    this.m_IsDelta = true;
+                    this.m_Point.Y = this.m_PreviousPoint.Y + value;
+                    this.m_Elevation = value + this.m_BaseElevation;
                 }
-                this.ks = value;
+                this.m_Distance = value;
             }
         }
         public double Slope
@@ -328,32 +328,32 @@ namespace GARTEBEX.UI.Commands.Controls
                 // A missing or zero slope is recomputed from the height difference and the offset.
                 // For example, a height difference of -0.2 over an offset of 10 gives -2 %, which
                 // is then converted to degrees.
-                if (double.IsNaN(this.cqs) || this.cqs == 0)
+                if (double.IsNaN(this.m_Slope) || this.m_Slope == 0)
                 {
-                    if (!double.IsNaN(this.ks) && !double.IsNaN(this.cqr) && this.cqr != 0)
-                        this.cqs = this.crb.Convert(VerticalAngleType.Percent, this.ks / this.cqr * 100.0, VerticalAngleType.Degree);
+                    if (!double.IsNaN(this.m_Distance) && !double.IsNaN(this.m_Offset) && this.m_Offset != 0)
+                        this.m_Slope = this.m_VerticalAngleUnits.Convert(VerticalAngleType.Percent, this.m_Distance / this.m_Offset * 100.0, VerticalAngleType.Degree);
                 }
 
                 // The sign is flipped for a negative offset, so the slope is read outward from the
                 // previous point on either side.
-                if (this.cqr >= 0)
-                    return this.cqs;
+                if (this.m_Offset >= 0)
+                    return this.m_Slope;
                 else
-                    return -this.cqs;
+                    return -this.m_Slope;
             }
             set
             {
-                if (this.cqr >= 0)
-                    cqs = value;
+                if (this.m_Offset >= 0)
+                    m_Slope = value;
                 else
-                    cqs = -value;
+                    m_Slope = -value;
 
                 if (double.IsNaN(value))
                     return;
 
                 // Converts the angle to a rise-per-run ratio. Rounding to 7 places keeps a tiny
                 // trig residue from turning a flat slope into a non-zero one.
-                var temp = crb.Convert(VerticalAngleType.Degree, value, VerticalAngleType.Percent) / 100;
+                var temp = m_VerticalAngleUnits.Convert(VerticalAngleType.Degree, value, VerticalAngleType.Percent) / 100;
                 temp = Math.Round(temp, 7);
                 this.Distance = this.Offset * temp;
                 // With a flat slope the offset cannot be recovered from the height difference, so
@@ -367,48 +367,48 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             get
             {
-                return this.cqt;
+                return this.m_BaseElevation;
             }
             set
             {
-                this.cqt = value;
+                this.m_BaseElevation = value;
                 // Changing the base keeps the height difference and moves the elevation with it.
                 // For example, a height difference of 5.2 on a new base of 101.0 gives 106.2.
-                this.hp = this.ks + this.cqt;
+                this.m_Elevation = this.m_Distance + this.m_BaseElevation;
             }
         }
         public TemplateBase.InstructionInfo InstructionType
         {
             get
             {
-                return this.cqu;
+                return this.m_InstructionType;
             }
             set
             {
-                this.cqu = value;
+                this.m_InstructionType = value;
             }
         }
         public bool IsRight
         {
             get
             {
-                return this.cqw;
+                return this.m_IsRight;
             }
         }
         public string DataString
         {
             get
             {
-                return this.cqv;
+                return this.m_DataString;
             }
             set
             {
-                this.cqv = value;
+                this.m_DataString = value;
             }
         }
         public override string ToString()
         {
-            return this.cqo.Name;
+            return this.m_Code.Name;
         }
         
 
@@ -419,10 +419,10 @@ namespace GARTEBEX.UI.Commands.Controls
         /// </summary>
         public bool InsertPreviousPoint(Point3D previousPoint, double baseElevation)
         {
-            if (IsSame2DPoint(this.cqq, previousPoint) == false)
+            if (IsSame2DPoint(this.m_PreviousPoint, previousPoint) == false)
                 return false;
-            this.cqq = previousPoint;
-            this.cqt = baseElevation;
+            this.m_PreviousPoint = previousPoint;
+            this.m_BaseElevation = baseElevation;
             return this.CalcOffsetDistanceFromLocations();
         }
 
@@ -432,10 +432,10 @@ namespace GARTEBEX.UI.Commands.Controls
         /// </summary>
         public bool MovePreviousPoint(Point3D previousPoint, double baseElevation)
         {
-            if (IsSame2DPoint(this.cqq, previousPoint) == false)
+            if (IsSame2DPoint(this.m_PreviousPoint, previousPoint) == false)
                 return false;
-            this.cqq = previousPoint;
-            this.cqt = baseElevation;
+            this.m_PreviousPoint = previousPoint;
+            this.m_BaseElevation = baseElevation;
             return this.CalcLocationsFromOffsetDistance();
         }
 
@@ -443,14 +443,14 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             if (this.Point.IsUndefined || this.PreviousPoint.IsUndefined)
                 return false;
-            this.cqr = this.cqp.X - this.cqq.X;
-            this.ks = this.cqp.Y - this.cqq.Y;
-            this.hp = this.ks + this.cqt;
+            this.m_Offset = this.m_Point.X - this.m_PreviousPoint.X;
+            this.m_Distance = this.m_Point.Y - this.m_PreviousPoint.Y;
+            this.m_Elevation = this.m_Distance + this.m_BaseElevation;
             // With a zero offset the slope is vertical and cannot be computed, so the previous
             // slope value is kept.
-            if (this.cqr == 0)
+            if (this.m_Offset == 0)
                 return true;
-            this.cqs = this.crb.Convert(VerticalAngleType.Percent, this.ks / this.cqr * 100.0, VerticalAngleType.Degree);
+            this.m_Slope = this.m_VerticalAngleUnits.Convert(VerticalAngleType.Percent, this.m_Distance / this.m_Offset * 100.0, VerticalAngleType.Degree);
             return true;
         }
 
@@ -458,10 +458,10 @@ namespace GARTEBEX.UI.Commands.Controls
         {
             // Needs a defined offset and elevation. Otherwise the point is left unchanged and
             // false is returned.
-            if (double.IsNaN(this.cqr) || double.IsNaN(this.hp))
+            if (double.IsNaN(this.m_Offset) || double.IsNaN(this.m_Elevation))
                 return false;
-            this.cqp.X = this.cqq.X + this.cqr;
-            this.cqp.Y = this.cqq.Y + this.ks;
+            this.m_Point.X = this.m_PreviousPoint.X + this.m_Offset;
+            this.m_Point.Y = this.m_PreviousPoint.Y + this.m_Distance;
             return true;
         }
     }
