@@ -333,7 +333,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 System.Drawing.Point rubberStartPosition = new System.Drawing.Point((int)startCoordinateToScreen.X, (int)startCoordinateToScreen.Y);
                 Point3D AheadCoordinateToScreen = this.m_Ctrl.ConvertProjectToPage(aheadCoordinate);
                 System.Drawing.Point rubberEndPosition = new System.Drawing.Point((int)AheadCoordinateToScreen.X, (int)AheadCoordinateToScreen.Y);
-                CoordinateCtrl.a rubberLineCursor = new CoordinateCtrl.a(rubberStartPosition, rubberEndPosition);
+                CoordinateCtrl.DashedRubberLineCursor rubberLineCursor = new CoordinateCtrl.DashedRubberLineCursor(rubberStartPosition, rubberEndPosition);
                 if (mustSnap)
                 {
                     GestureDispatcher.PushVisibleCursor(rubberLineCursor.Show(null, e.MessagingView, mousePos));

@@ -210,12 +210,12 @@ namespace GARTEBEX.UI.Commands.Controls
             PerformLayout();
         }
 
-        private class a : Brimeto.Sdk.UI.GdiCursorBase
+        private class DashedRubberLineCursor : Brimeto.Sdk.UI.GdiCursorBase
         {
             private Point referencePoint;
             private Point basePoint;
 
-            public a(Point referencePoint, Point basePoint) : base(new Brimeto.Vce.UI.Controls.Adapters.InputSettingsAdapter(), null)
+            public DashedRubberLineCursor(Point referencePoint, Point basePoint) : base(new Brimeto.Vce.UI.Controls.Adapters.InputSettingsAdapter(), null)
             {
                 this.referencePoint = referencePoint;
                 this.basePoint = basePoint;
