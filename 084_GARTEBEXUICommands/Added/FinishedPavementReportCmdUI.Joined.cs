@@ -1,10 +1,9 @@
-// The finished-pavement panel: its files name the same controls and methods under several sets of names. The designer
-// (.Layout.Designer.cs) creates the controls under readable names and gives each the scrambled name the other files use (its
-// Name property: inputNumericEdit is "wk", fourthEntityPicker "vw", ...); .cs declares a readable field set of another
-// version, of which the fields of the same kind and use are these controls (the settings keys .cs lists run in the order
-// .Designer.cs saves the scrambled controls). Here the scrambled names and the other files' readable names are joined to
-// those members, the designer's handlers to the readable handlers of .RestrictionHandlers and .ButtonHandlers (each works
-// the control it is wired to), and the members no file holds are written from their callers.
+// The finished-pavement panel: its files named the same controls and methods under several sets of names. The designer
+// (.Layout.Designer.cs) creates the controls and gives each the scrambled name of an older version as its Name property;
+// .cs declares a readable field set of another version, of which the fields of the same kind and use are these controls
+// (the settings keys .cs lists run in the order .Designer.cs saves the controls). Here are the designer's controls no file
+// declares, the designer's handlers joined to the readable handlers of .RestrictionHandlers and .ButtonHandlers (each works
+// the control it is wired to), and the members no file holds, written from their callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,87 +23,27 @@ namespace GARTEBEX.UI.Commands
 {
     public partial class FinishedPavementReportCmdUI
     {
-        // The designer's controls that are .cs's fields.
-        private UltraExplorerBar explorerBar { get => ultraExplorerBar; set => ultraExplorerBar = value; }
-        private UltraExplorerBarContainerControl inputContainer { get => ultraExplorerBarContainerControl1; set => ultraExplorerBarContainerControl1 = value; }
-        private UltraExplorerBarContainerControl optionsContainer { get => ultraExplorerBarContainerControl2; set => ultraExplorerBarContainerControl2 = value; }
-        private UltraExplorerBarContainerControl stationContainer { get => ultraExplorerBarContainerControl3; set => ultraExplorerBarContainerControl3 = value; }
-        private CustomComboBoxEntityPicker fourthEntityPicker { get => comboInitialSurface; set => comboInitialSurface = value; }
-        private CustomComboBoxEntityPicker secondEntityPicker { get => comboBoxInspectionSurface; set => comboBoxInspectionSurface = value; }
-        private CheckBox inputCheckBox { get => checkBoxUseUnderInspectionData; set => checkBoxUseUnderInspectionData = value; }
-        private NumericEdit inputNumericEdit { get => numericEditOffsetHeight; set => numericEditOffsetHeight = value; }
-        private NumericEdit optionsNumericEdit1 { get => numericEditPartitionSize; set => numericEditPartitionSize = value; }
-        private ComboBox optionsComboBox { get => comboBoxInspectionValue; set => comboBoxInspectionValue = value; }
-        private CheckBox optionsCheckBox1 { get => checkBoxDoNotShowGrid; set => checkBoxDoNotShowGrid = value; }
-        private CheckBox stationCheckBox1 { get => checkBoxSpecifyRemoveArea; set => checkBoxSpecifyRemoveArea = value; }
-        private MemberSelection firstMemberSelection { get => memberSelectionRemoveArea; set => memberSelectionRemoveArea = value; }
-        private MemberSelection secondMemberSelection { get => memberSelectionRange; set => memberSelectionRange = value; }
-        private StationEdit stationEdit1 { get => stationEditEndStation; set => stationEditEndStation = value; }
-        private StationEdit stationEdit2 { get => stationEditStartStation; set => stationEditStartStation = value; }
-        private CheckBox stationCheckBox2 { get => checkBoxUseCenterAlignment; set => checkBoxUseCenterAlignment = value; }
-        private CheckBox stationCheckBox3 { get => checkBoxUseBoundary; set => checkBoxUseBoundary = value; }
-        private TextBox stationTextBox { get => textBoxRouteName; set => textBoxRouteName = value; }
-        private CheckBox stationCheckBox4 { get => checkBoxReview; set => checkBoxReview = value; }
-
         // The designer's controls no file declares.
         private Label inputLabel1, inputLabel2, inputLabel3, inputLabel4, inputLabel5, inputLabel6;
         private Label optionsLabel1, optionsLabel2, optionsLabel3, optionsLabel4;
         private Label stationLabel1, stationLabel2, stationLabel3, stationLabel4;
-        private CustomComboBoxEntityPicker firstEntityPicker, thirdEntityPicker;
-        private ComboBox inputComboBox;
+        private CustomComboBoxEntityPicker comboBoxUnderInspectionSurface, comboUnderInitialSurface;
+        private ComboBox comboBoxToleranceSetting;
         private Button optionsButton;
         private RadioButton optionsRadioButton1, optionsRadioButton2;
-        private NumericEdit optionsNumericEdit2;
+        private NumericEdit numericEditGridSize;
         private CheckBox optionsCheckBox2;
         private SelectEntity stationSelectEntity;
 
-        // The scrambled names (the designer's Name of each control).
-        private IContainer f { get => components; set => components = value; }
-        private StatusProvider g { get => statusProvider; set => statusProvider = value; }
-        private UltraExplorerBar vu => explorerBar;
-        private NumericEdit wk => inputNumericEdit;
-        private CheckBox wn => inputCheckBox;
-        private CustomComboBoxEntityPicker xa => firstEntityPicker;
-        private CustomComboBoxEntityPicker xb => secondEntityPicker;
-        private ComboBox wt => inputComboBox;
-        private CustomComboBoxEntityPicker wa => thirdEntityPicker;
-        private CustomComboBoxEntityPicker vw => fourthEntityPicker;
-        private CheckBox xh => optionsCheckBox1;
-        private Button xg => optionsButton;
-        private ComboBox xd => optionsComboBox;
-        private RadioButton wh => optionsRadioButton1;
-        private RadioButton wg => optionsRadioButton2;
-        private NumericEdit wl => optionsNumericEdit1;
-        private NumericEdit wm => optionsNumericEdit2;
-        private CheckBox wc => optionsCheckBox2;
-        private CheckBox xe => stationCheckBox1;
-        private MemberSelection xf => firstMemberSelection;
-        private StationEdit wz => stationEdit1;
-        private StationEdit wx => stationEdit2;
-        private CheckBox wv => stationCheckBox2;
-        private CheckBox wr => stationCheckBox3;
-        private MemberSelection wb => secondMemberSelection;
-        private TextBox wi => stationTextBox;
-        private CheckBox vy => stationCheckBox4;
-        private SelectEntity wq => stationSelectEntity;
-
-        // The panel's state under its other names.
-        private Project an { get => project; set => project = value; }
-        private Project _project => project;
-        private List<PavementToleranceSetting> vp { get => toleranceSettings; set => toleranceSettings = value; }
-        private ButtonTool aq { get => buttonTool; set => buttonTool = value; }
-        private ButtonTool _goButton => buttonTool;
-        private CustomComboBoxEntityPicker _offsetCombox => wa;
-        private CustomComboBoxEntityPicker _stationCombox => vw;
+        // The panel's state.
         /// <summary>Whether the panel listens to the model's and the options' events (.ValidationAndLoad's OnHook).</summary>
-        private bool vt;
+        private bool isHooked;
         /// <summary>Whether the preview was accepted: set while .ButtonHandlers' preview re-enters the OK button, read there (.RestrictionHandlers).</summary>
         private bool _previewOk;
-        private bool vq => _previewOk;
         /// <summary>The text of the tolerance setting chosen before the list was opened (.RestrictionHandlers).</summary>
-        private string vs;
+        private string lastToleranceSettingName;
         /// <summary>The stationing length of the chosen profile (.RestrictionHandlers; none until one is chosen).</summary>
-        private double vr = double.NaN;
+        private double profileStationingLength = double.NaN;
 
         /// <summary>Limits of the grid size and height offset edits (.RestrictionHandlers clamps to them). Choices: the report rounds both to
         /// 0.1, so 0.1 is the smallest size; at most 100 for the grid and +/-100 for the offset.</summary>
@@ -115,13 +54,7 @@ namespace GARTEBEX.UI.Commands
         private const double MinimumOffset = -100.0;
 
         // Methods under their other names.
-        private bool yt(NumericEdit edit, bool allowAnyValue) => IsInvalidNumericValue(edit, allowAnyValue);
-        private bool yu() => ValidateTransverseGridFollowsPartitionLength();
-        private bool xk(bool askUser) => FilterSurfaceSelection(askUser);
-        private bool xl(bool askUser) => FilterRemoveAreaSelection(askUser);
-        private InspectionValue xp(object item) => GetInspectionValue(item);
         private bool HasInputErrors(bool showErrors) => HasInputErrors();
-        private bool xu(bool showErrors) => HasInputErrors(showErrors);
         private bool HasMemberSelectionErrors() => HasBoundaryErrors();
         private bool HasEdgeSelectionErrors() => HasExcludeBoundaryErrors();
         private void SetReportSettings(FinishedPavementReport report) => ApplySettingsToReport(report);
@@ -135,14 +68,6 @@ namespace GARTEBEX.UI.Commands
 
         // What the panel does on load, in the order .ValidationAndLoad calls it: the tolerance settings and the inspection kinds are
         // filled, the last used values restored, the highlights shown and the option controls brought in line with their boxes.
-        private void xj() => RefreshToleranceSettings();
-        private void xm() => FillInspectionValues();
-        private void xn() => LoadSettings();
-        private void cj() => ShowHighlight();
-        private void yh() => CheckTransverseGridStatus();
-        private void yj() => CheckOffsetRestrictionStatus();
-        private void ym() => UpdateToleranceSettingsStatus();
-        private void yn() => UpdateLimitRestrictionStatus();
 
         /// <summary>Reads the tolerance settings again and refills their list (also when the settings object is edited).</summary>
         private void RefreshToleranceSettings()
@@ -154,30 +79,30 @@ namespace GARTEBEX.UI.Commands
         /// <summary>Puts back the values SaveSettings keeps in the project's settings, under the same keys.</summary>
         private void LoadSettings()
         {
-            ConstructionCommandsSettings s = ConstructionCommandsSettings.ProvideObject(an);
-            SelectToleranceSetting(s.GetInt32(d.daw("2F7F01005F6557695E6B046D5B700978556A0D79B7DEA851D0A833FF0FA251DEA268CC71CD56C41DC2DD4BC3481F37DC5432F5081F4D5D79", 62534), wt.SelectedIndex));
-            wi.Text = s.GetString(d.daw("6FC90100A73061005113853C593E3FD483455A515A135745CE04794A000F5A52", 58553), wi.Text);
-            wn.Checked = s.GetBoolean(d.daw("0C70010062DF81BC77E8250A1AE68863EB243EAFD669B381F43BBF8EEF86856C", 60817), wn.Checked);
-            wm.Value = s.GetDouble(d.daw("E312010073881A9C763BBF4F742399C3F0BE657355E1480948F7D749652F2910", 61285), wm.Value);
-            wg.Checked = s.GetBoolean(d.daw("DE9E010031F17C4FF91E1C1DEB6BA01DC174552F992B52629FCD016B447B79F1", 59381), wg.Checked);
-            wh.Checked = !wg.Checked;
+            ConstructionCommandsSettings s = ConstructionCommandsSettings.ProvideObject(project);
+            SelectToleranceSetting(s.GetInt32(d.daw("2F7F01005F6557695E6B046D5B700978556A0D79B7DEA851D0A833FF0FA251DEA268CC71CD56C41DC2DD4BC3481F37DC5432F5081F4D5D79", 62534), comboBoxToleranceSetting.SelectedIndex));
+            textBoxRouteName.Text = s.GetString(d.daw("6FC90100A73061005113853C593E3FD483455A515A135745CE04794A000F5A52", 58553), textBoxRouteName.Text);
+            checkBoxUseUnderInspectionData.Checked = s.GetBoolean(d.daw("0C70010062DF81BC77E8250A1AE68863EB243EAFD669B381F43BBF8EEF86856C", 60817), checkBoxUseUnderInspectionData.Checked);
+            numericEditGridSize.Value = s.GetDouble(d.daw("E312010073881A9C763BBF4F742399C3F0BE657355E1480948F7D749652F2910", 61285), numericEditGridSize.Value);
+            optionsRadioButton2.Checked = s.GetBoolean(d.daw("DE9E010031F17C4FF91E1C1DEB6BA01DC174552F992B52629FCD016B447B79F1", 59381), optionsRadioButton2.Checked);
+            optionsRadioButton1.Checked = !optionsRadioButton2.Checked;
             SelectInspectionValue(s.GetInt32(d.daw("255E0100BC1094A65933B275B13D7C7182D8F711C323A8B436DCB31E8D0F75B0", 59019), 0));
-            wk.Value = s.GetDouble(d.daw("9BF801004C8D30DE8065C1DE0AC168F078ADCE930B2DF95346DFCB6860A4DC85", 62115), wk.Value);
-            wc.Checked = s.GetBoolean(d.daw("03DF0100BDFF953F6659E4B132E61F52EC2AB8748A055E686DC5CA0B7FC7D410", 60219), wc.Checked);
-            wl.Value = s.GetDouble(d.daw("E71901004E92B45900CFD1DAE89A46620CC973D53399F664AD8C89D6971FD845", 57579), wl.Value);
-            wv.Checked = s.GetBoolean(d.daw("57EC0100B2BBF1DDCC3DD9CA9B1A09A800F8FFE6B3ADC03B3EAFA5A81DBDA8D4", 60998), wv.Checked);
-            wr.Checked = s.GetBoolean(d.daw("7AC8010032AAA0B028378F199056AF7F73E258E62773FD27557D53BFD230C9C9", 60026), wr.Checked);
-            xe.Checked = s.GetBoolean(d.daw("D396010002B0ACD420796833FBA4C8EC91693C4BB28A7563975D1B37677CE4AF", 62830), xe.Checked);
-            vy.Checked = s.GetBoolean(d.daw("88F00100FA52F80C46D48882FA9EC4A6415101E547E30102BD6171DB22879879", 61890), vy.Checked);
-            xh.Checked = s.GetBoolean(d.daw("7779010060DAF374ADE31C8B9DFDAB133D63ACC82BCF38DAECA49E6DBEC91AFC", 60511), xh.Checked);
+            numericEditOffsetHeight.Value = s.GetDouble(d.daw("9BF801004C8D30DE8065C1DE0AC168F078ADCE930B2DF95346DFCB6860A4DC85", 62115), numericEditOffsetHeight.Value);
+            optionsCheckBox2.Checked = s.GetBoolean(d.daw("03DF0100BDFF953F6659E4B132E61F52EC2AB8748A055E686DC5CA0B7FC7D410", 60219), optionsCheckBox2.Checked);
+            numericEditPartitionSize.Value = s.GetDouble(d.daw("E71901004E92B45900CFD1DAE89A46620CC973D53399F664AD8C89D6971FD845", 57579), numericEditPartitionSize.Value);
+            checkBoxUseCenterAlignment.Checked = s.GetBoolean(d.daw("57EC0100B2BBF1DDCC3DD9CA9B1A09A800F8FFE6B3ADC03B3EAFA5A81DBDA8D4", 60998), checkBoxUseCenterAlignment.Checked);
+            checkBoxUseBoundary.Checked = s.GetBoolean(d.daw("7AC8010032AAA0B028378F199056AF7F73E258E62773FD27557D53BFD230C9C9", 60026), checkBoxUseBoundary.Checked);
+            checkBoxSpecifyRemoveArea.Checked = s.GetBoolean(d.daw("D396010002B0ACD420796833FBA4C8EC91693C4BB28A7563975D1B37677CE4AF", 62830), checkBoxSpecifyRemoveArea.Checked);
+            checkBoxReview.Checked = s.GetBoolean(d.daw("88F00100FA52F80C46D48882FA9EC4A6415101E547E30102BD6171DB22879879", 61890), checkBoxReview.Checked);
+            checkBoxDoNotShowGrid.Checked = s.GetBoolean(d.daw("7779010060DAF374ADE31C8B9DFDAB133D63ACC82BCF38DAECA49E6DBEC91AFC", 60511), checkBoxDoNotShowGrid.Checked);
         }
 
         /// <summary>The design and inspection data the report needs: a built initial surface and an inspection source.</summary>
         private bool HasCriteriaErrors()
         {
-            if (!OnValidateSurfaceEntity(vw, GetInitialSurface()))
+            if (!OnValidateSurfaceEntity(comboInitialSurface, GetInitialSurface()))
                 return true;
-            return IsEntityMissing(xb, xb.SelectedEntity() as ISnapIn);
+            return IsEntityMissing(comboBoxInspectionSurface, comboBoxInspectionSurface.SelectedEntity() as ISnapIn);
         }
 
         /// <summary>After a report is made: the report's page, as the panel's go button opens it (.ButtonHandlers' ToolClick).</summary>
@@ -212,7 +137,7 @@ namespace GARTEBEX.UI.Commands
         private void OnEntityPickerValueChanged(object sender, ValueChangedEventArgs e)
         {
             if (sender is Control control)
-                g.SetError(control, string.Empty);
+                statusProvider.SetError(control, string.Empty);
         }
     }
 

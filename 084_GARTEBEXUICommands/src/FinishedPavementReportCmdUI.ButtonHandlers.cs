@@ -22,13 +22,13 @@ namespace GARTEBEX.UI.Commands
     {
         void OkHandler()
         {
-            ITransactionControl tctl = _project.TransactionManager;
+            ITransactionControl tctl = project.TransactionManager;
             DialogResult result = DialogResult.None;
             tctl.AddBeginMark(CommandGranularity.Command, this.Command.Caption);
             using (TransactMethodCall t = new TransactMethodCall(tctl))
             {
 
-                FinishedPavementReport report = ReportManager.CreateReport(typeof(FinishedPavementReport).GUID, _project) as FinishedPavementReport;
+                FinishedPavementReport report = ReportManager.CreateReport(typeof(FinishedPavementReport).GUID, project) as FinishedPavementReport;
                 if (null != report)
                 {
                     ApplyReportSettings(report);
@@ -60,14 +60,14 @@ namespace GARTEBEX.UI.Commands
 
         void CancelHandler(object sender, EventArgs e)
         {
-            ISelectionOfEntities gs = GlobalSelection.Items(_project);
+            ISelectionOfEntities gs = GlobalSelection.Items(project);
             (gs as ISelectionOfEntities).Clear();
             CloseCommand();
         }
 
         internal void ToolClick(ToolClickEventArgs e)
         {
-            if (e.Tool.Key == _goButton.Key)
+            if (e.Tool.Key == buttonTool.Key)
             {
                 BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Message.Command_ReportCaption,
                     false, typeof(FinishedPavementReport).GUID
@@ -77,14 +77,14 @@ namespace GARTEBEX.UI.Commands
 
         void OffsetChangedHandler(object sender, EventArgs e)
         {
-            _offsetCombox.Selecting = true;
-            _stationCombox.Selecting = false;
+            comboUnderInitialSurface.Selecting = true;
+            comboInitialSurface.Selecting = false;
         }
 
         void StationChanged(object sender, EventArgs e)
         {
-            _stationCombox.Selecting = true;
-            _offsetCombox.Selecting = false;
+            comboInitialSurface.Selecting = true;
+            comboUnderInitialSurface.Selecting = false;
         }
 
         void EditColorCatClickHandler(object sender, EventArgs e)

@@ -16,56 +16,56 @@ namespace GARTEBEX.UI.Commands
             UltraExplorerBarGroup inputGroup = new UltraExplorerBarGroup();
             UltraExplorerBarGroup optionsGroup = new UltraExplorerBarGroup();
             UltraExplorerBarGroup stationGroup = new UltraExplorerBarGroup();
-            inputContainer = new UltraExplorerBarContainerControl();
+            ultraExplorerBarContainerControl1 = new UltraExplorerBarContainerControl();
             inputLabel1 = new System.Windows.Forms.Label();
-            inputNumericEdit = new NumericEdit();
+            numericEditOffsetHeight = new NumericEdit();
             statusProvider = new StatusProvider(components);
             inputLabel2 = new System.Windows.Forms.Label();
-            inputCheckBox = new System.Windows.Forms.CheckBox();
-            firstEntityPicker = new CustomComboBoxEntityPicker();
-            secondEntityPicker = new CustomComboBoxEntityPicker();
-            inputComboBox = new System.Windows.Forms.ComboBox();
+            checkBoxUseUnderInspectionData = new System.Windows.Forms.CheckBox();
+            comboBoxUnderInspectionSurface = new CustomComboBoxEntityPicker();
+            comboBoxInspectionSurface = new CustomComboBoxEntityPicker();
+            comboBoxToleranceSetting = new System.Windows.Forms.ComboBox();
             inputLabel3 = new System.Windows.Forms.Label();
             inputLabel4 = new System.Windows.Forms.Label();
-            thirdEntityPicker = new CustomComboBoxEntityPicker();
+            comboUnderInitialSurface = new CustomComboBoxEntityPicker();
             inputLabel5 = new System.Windows.Forms.Label();
             inputLabel6 = new System.Windows.Forms.Label();
-            fourthEntityPicker = new CustomComboBoxEntityPicker();
-            optionsContainer = new UltraExplorerBarContainerControl();
-            optionsCheckBox1 = new System.Windows.Forms.CheckBox();
+            comboInitialSurface = new CustomComboBoxEntityPicker();
+            ultraExplorerBarContainerControl2 = new UltraExplorerBarContainerControl();
+            checkBoxDoNotShowGrid = new System.Windows.Forms.CheckBox();
             optionsButton = new System.Windows.Forms.Button();
-            optionsComboBox = new System.Windows.Forms.ComboBox();
+            comboBoxInspectionValue = new System.Windows.Forms.ComboBox();
             optionsLabel1 = new System.Windows.Forms.Label();
             optionsRadioButton1 = new System.Windows.Forms.RadioButton();
             optionsRadioButton2 = new System.Windows.Forms.RadioButton();
             optionsLabel2 = new System.Windows.Forms.Label();
-            optionsNumericEdit1 = new Brimeto.Vce.UI.Controls.NumericEdit();
-            optionsNumericEdit2 = new Brimeto.Vce.UI.Controls.NumericEdit();
+            numericEditPartitionSize = new Brimeto.Vce.UI.Controls.NumericEdit();
+            numericEditGridSize = new Brimeto.Vce.UI.Controls.NumericEdit();
             optionsCheckBox2 = new System.Windows.Forms.CheckBox();
             optionsLabel3 = new System.Windows.Forms.Label();
             optionsLabel4 = new System.Windows.Forms.Label();
-            stationContainer = new UltraExplorerBarContainerControl();
-            stationCheckBox1 = new System.Windows.Forms.CheckBox();
-            firstMemberSelection = new MemberSelection();
-            stationEdit1 = new StationEdit();
+            ultraExplorerBarContainerControl3 = new UltraExplorerBarContainerControl();
+            checkBoxSpecifyRemoveArea = new System.Windows.Forms.CheckBox();
+            memberSelectionRemoveArea = new MemberSelection();
+            stationEditEndStation = new StationEdit();
             stationLabel1 = new System.Windows.Forms.Label();
-            stationEdit2 = new StationEdit();
+            stationEditStartStation = new StationEdit();
             stationLabel2 = new System.Windows.Forms.Label();
-            stationCheckBox2 = new System.Windows.Forms.CheckBox();
-            stationCheckBox3 = new System.Windows.Forms.CheckBox();
-            secondMemberSelection = new MemberSelection();
-            stationTextBox = new System.Windows.Forms.TextBox();
+            checkBoxUseCenterAlignment = new System.Windows.Forms.CheckBox();
+            checkBoxUseBoundary = new System.Windows.Forms.CheckBox();
+            memberSelectionRange = new MemberSelection();
+            textBoxRouteName = new System.Windows.Forms.TextBox();
             stationLabel3 = new System.Windows.Forms.Label();
-            stationCheckBox4 = new System.Windows.Forms.CheckBox();
+            checkBoxReview = new System.Windows.Forms.CheckBox();
             stationSelectEntity = new SelectEntity();
             stationLabel4 = new System.Windows.Forms.Label();
-            explorerBar = new UltraExplorerBar();
+            ultraExplorerBar = new UltraExplorerBar();
             ButtonPanel.SuspendLayout();
-            stationContainer.SuspendLayout();
-            inputContainer.SuspendLayout();
-            optionsContainer.SuspendLayout();
-            ((ISupportInitialize)explorerBar).BeginInit();
-            explorerBar.SuspendLayout();
+            ultraExplorerBarContainerControl3.SuspendLayout();
+            ultraExplorerBarContainerControl1.SuspendLayout();
+            ultraExplorerBarContainerControl2.SuspendLayout();
+            ((ISupportInitialize)ultraExplorerBar).BeginInit();
+            ultraExplorerBar.SuspendLayout();
             SuspendLayout();
             // 
             // ButtonPanel
@@ -82,23 +82,23 @@ namespace GARTEBEX.UI.Commands
             resources.ApplyResources(Ok, "Ok");
             Ok.Click += new System.EventHandler(OnOkClick);
             // 
-            // inputContainer
+            // ultraExplorerBarContainerControl1
             // 
-            inputContainer.Controls.Add(inputLabel1);
-            inputContainer.Controls.Add(inputNumericEdit);
-            inputContainer.Controls.Add(inputLabel2);
-            inputContainer.Controls.Add(inputCheckBox);
-            inputContainer.Controls.Add(firstEntityPicker);
-            inputContainer.Controls.Add(secondEntityPicker);
-            inputContainer.Controls.Add(inputComboBox);
-            inputContainer.Controls.Add(inputLabel3);
-            inputContainer.Controls.Add(inputLabel4);
-            inputContainer.Controls.Add(thirdEntityPicker);
-            inputContainer.Controls.Add(inputLabel5);
-            inputContainer.Controls.Add(inputLabel6);
-            inputContainer.Controls.Add(fourthEntityPicker);
-            resources.ApplyResources(inputContainer, "bk");
-            inputContainer.Name = "bk";
+            ultraExplorerBarContainerControl1.Controls.Add(inputLabel1);
+            ultraExplorerBarContainerControl1.Controls.Add(numericEditOffsetHeight);
+            ultraExplorerBarContainerControl1.Controls.Add(inputLabel2);
+            ultraExplorerBarContainerControl1.Controls.Add(checkBoxUseUnderInspectionData);
+            ultraExplorerBarContainerControl1.Controls.Add(comboBoxUnderInspectionSurface);
+            ultraExplorerBarContainerControl1.Controls.Add(comboBoxInspectionSurface);
+            ultraExplorerBarContainerControl1.Controls.Add(comboBoxToleranceSetting);
+            ultraExplorerBarContainerControl1.Controls.Add(inputLabel3);
+            ultraExplorerBarContainerControl1.Controls.Add(inputLabel4);
+            ultraExplorerBarContainerControl1.Controls.Add(comboUnderInitialSurface);
+            ultraExplorerBarContainerControl1.Controls.Add(inputLabel5);
+            ultraExplorerBarContainerControl1.Controls.Add(inputLabel6);
+            ultraExplorerBarContainerControl1.Controls.Add(comboInitialSurface);
+            resources.ApplyResources(ultraExplorerBarContainerControl1, "bk");
+            ultraExplorerBarContainerControl1.Name = "bk";
             // 
             // inputLabel1
             // 
@@ -106,24 +106,24 @@ namespace GARTEBEX.UI.Commands
             inputLabel1.BackColor = System.Drawing.Color.Transparent;
             inputLabel1.Name = "wo";
             // 
-            // inputNumericEdit
+            // numericEditOffsetHeight
             // 
-            inputNumericEdit.AllowEmptyString = global::a.daw(1) != 0;
-            inputNumericEdit.AlternateText = "";
-            inputNumericEdit.AlternateValue = global::a.daz(4);
-            resources.ApplyResources(inputNumericEdit, "wk");
-            inputNumericEdit.AppendUnits = global::a.daw(0) != 0;
-            inputNumericEdit.InputMethod = Brimeto.Sdk.UI.InputMethod.Distance;
-            inputNumericEdit.MaxValue = global::a.daz(4);
-            inputNumericEdit.MinValue = global::a.daz(4);
-            inputNumericEdit.Name = "wk";
-            inputNumericEdit.NumberOfDecimals = global::a.daw(4);
-            inputNumericEdit.ShowAlternateText = global::a.daw(0) != 0;
-            inputNumericEdit.ShowTrailingZeros = global::a.daw(0) != 0;
-            inputNumericEdit.StatusProvider = statusProvider;
-            inputNumericEdit.StatusWarningMessage = "";
-            inputNumericEdit.UseEqualToComparision = global::a.daw(1) != 0;
-            inputNumericEdit.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnInputNumericEditValueChanged);
+            numericEditOffsetHeight.AllowEmptyString = global::a.daw(1) != 0;
+            numericEditOffsetHeight.AlternateText = "";
+            numericEditOffsetHeight.AlternateValue = global::a.daz(4);
+            resources.ApplyResources(numericEditOffsetHeight, "wk");
+            numericEditOffsetHeight.AppendUnits = global::a.daw(0) != 0;
+            numericEditOffsetHeight.InputMethod = Brimeto.Sdk.UI.InputMethod.Distance;
+            numericEditOffsetHeight.MaxValue = global::a.daz(4);
+            numericEditOffsetHeight.MinValue = global::a.daz(4);
+            numericEditOffsetHeight.Name = "wk";
+            numericEditOffsetHeight.NumberOfDecimals = global::a.daw(4);
+            numericEditOffsetHeight.ShowAlternateText = global::a.daw(0) != 0;
+            numericEditOffsetHeight.ShowTrailingZeros = global::a.daw(0) != 0;
+            numericEditOffsetHeight.StatusProvider = statusProvider;
+            numericEditOffsetHeight.StatusWarningMessage = "";
+            numericEditOffsetHeight.UseEqualToComparision = global::a.daw(1) != 0;
+            numericEditOffsetHeight.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnInputNumericEditValueChanged);
             // 
             // statusProvider
             // 
@@ -135,48 +135,48 @@ namespace GARTEBEX.UI.Commands
             inputLabel2.BackColor = System.Drawing.Color.Transparent;
             inputLabel2.Name = "wf";
             // 
-            // inputCheckBox
+            // checkBoxUseUnderInspectionData
             // 
-            resources.ApplyResources(inputCheckBox, "wn");
-            inputCheckBox.BackColor = System.Drawing.Color.Transparent;
-            inputCheckBox.Checked = global::a.daw(1) != 0;
-            inputCheckBox.CheckState = CheckState.Checked;
-            inputCheckBox.Name = "wn";
-            inputCheckBox.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            inputCheckBox.CheckedChanged += new System.EventHandler(OnInputCheckBoxCheckedChanged);
+            resources.ApplyResources(checkBoxUseUnderInspectionData, "wn");
+            checkBoxUseUnderInspectionData.BackColor = System.Drawing.Color.Transparent;
+            checkBoxUseUnderInspectionData.Checked = global::a.daw(1) != 0;
+            checkBoxUseUnderInspectionData.CheckState = CheckState.Checked;
+            checkBoxUseUnderInspectionData.Name = "wn";
+            checkBoxUseUnderInspectionData.UseVisualStyleBackColor = global::a.daw(0) != 0;
+            checkBoxUseUnderInspectionData.CheckedChanged += new System.EventHandler(OnInputCheckBoxCheckedChanged);
             // 
-            // firstEntityPicker
+            // comboBoxUnderInspectionSurface
             // 
-            firstEntityPicker.AllowNone = global::a.daw(0) != 0;
-            resources.ApplyResources(firstEntityPicker, "xa");
-            firstEntityPicker.BackColor = System.Drawing.Color.Transparent;
-            firstEntityPicker.GetEntities = null;
-            firstEntityPicker.Name = "xa";
-            firstEntityPicker.SelectOnAdd = global::a.daw(1) != 0;
-            firstEntityPicker.StatusProvider = null;
-            firstEntityPicker.UseSelectionEngine = global::a.daw(1) != 0;
-            firstEntityPicker.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
+            comboBoxUnderInspectionSurface.AllowNone = global::a.daw(0) != 0;
+            resources.ApplyResources(comboBoxUnderInspectionSurface, "xa");
+            comboBoxUnderInspectionSurface.BackColor = System.Drawing.Color.Transparent;
+            comboBoxUnderInspectionSurface.GetEntities = null;
+            comboBoxUnderInspectionSurface.Name = "xa";
+            comboBoxUnderInspectionSurface.SelectOnAdd = global::a.daw(1) != 0;
+            comboBoxUnderInspectionSurface.StatusProvider = null;
+            comboBoxUnderInspectionSurface.UseSelectionEngine = global::a.daw(1) != 0;
+            comboBoxUnderInspectionSurface.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
             // 
-            // secondEntityPicker
+            // comboBoxInspectionSurface
             // 
-            secondEntityPicker.AllowNone = global::a.daw(0) != 0;
-            resources.ApplyResources(secondEntityPicker, "xb");
-            secondEntityPicker.BackColor = System.Drawing.Color.Transparent;
-            secondEntityPicker.GetEntities = null;
-            secondEntityPicker.Name = "xb";
-            secondEntityPicker.SelectOnAdd = global::a.daw(1) != 0;
-            secondEntityPicker.StatusProvider = null;
-            secondEntityPicker.UseSelectionEngine = global::a.daw(1) != 0;
-            secondEntityPicker.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
+            comboBoxInspectionSurface.AllowNone = global::a.daw(0) != 0;
+            resources.ApplyResources(comboBoxInspectionSurface, "xb");
+            comboBoxInspectionSurface.BackColor = System.Drawing.Color.Transparent;
+            comboBoxInspectionSurface.GetEntities = null;
+            comboBoxInspectionSurface.Name = "xb";
+            comboBoxInspectionSurface.SelectOnAdd = global::a.daw(1) != 0;
+            comboBoxInspectionSurface.StatusProvider = null;
+            comboBoxInspectionSurface.UseSelectionEngine = global::a.daw(1) != 0;
+            comboBoxInspectionSurface.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
             // 
-            // inputComboBox
+            // comboBoxToleranceSetting
             // 
-            resources.ApplyResources(inputComboBox, "wt");
-            inputComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            inputComboBox.FormattingEnabled = global::a.daw(1) != 0;
-            inputComboBox.Name = "wt";
-            inputComboBox.DropDown += new System.EventHandler(OnInputComboBoxDropDown);
-            inputComboBox.DropDownClosed += new System.EventHandler(OnInputComboBoxDropDownClosed);
+            resources.ApplyResources(comboBoxToleranceSetting, "wt");
+            comboBoxToleranceSetting.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBoxToleranceSetting.FormattingEnabled = global::a.daw(1) != 0;
+            comboBoxToleranceSetting.Name = "wt";
+            comboBoxToleranceSetting.DropDown += new System.EventHandler(OnInputComboBoxDropDown);
+            comboBoxToleranceSetting.DropDownClosed += new System.EventHandler(OnInputComboBoxDropDownClosed);
             // 
             // inputLabel3
             // 
@@ -190,18 +190,18 @@ namespace GARTEBEX.UI.Commands
             inputLabel4.BackColor = System.Drawing.Color.Transparent;
             inputLabel4.Name = "vz";
             // 
-            // thirdEntityPicker
+            // comboUnderInitialSurface
             // 
-            thirdEntityPicker.AllowNone = global::a.daw(0) != 0;
-            resources.ApplyResources(thirdEntityPicker, "wa");
-            thirdEntityPicker.BackColor = System.Drawing.Color.Transparent;
-            thirdEntityPicker.GetEntities = null;
-            thirdEntityPicker.Name = "wa";
-            thirdEntityPicker.SelectOnAdd = global::a.daw(1) != 0;
-            thirdEntityPicker.StatusProvider = null;
-            thirdEntityPicker.UseSelectionEngine = global::a.daw(1) != 0;
-            thirdEntityPicker.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
-            thirdEntityPicker.Enter += new System.EventHandler(OnThirdEntityPickerEnter);
+            comboUnderInitialSurface.AllowNone = global::a.daw(0) != 0;
+            resources.ApplyResources(comboUnderInitialSurface, "wa");
+            comboUnderInitialSurface.BackColor = System.Drawing.Color.Transparent;
+            comboUnderInitialSurface.GetEntities = null;
+            comboUnderInitialSurface.Name = "wa";
+            comboUnderInitialSurface.SelectOnAdd = global::a.daw(1) != 0;
+            comboUnderInitialSurface.StatusProvider = null;
+            comboUnderInitialSurface.UseSelectionEngine = global::a.daw(1) != 0;
+            comboUnderInitialSurface.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
+            comboUnderInitialSurface.Enter += new System.EventHandler(OnThirdEntityPickerEnter);
             // 
             // inputLabel5
             // 
@@ -215,43 +215,43 @@ namespace GARTEBEX.UI.Commands
             inputLabel6.BackColor = System.Drawing.Color.Transparent;
             inputLabel6.Name = "vx";
             // 
-            // fourthEntityPicker
+            // comboInitialSurface
             // 
-            fourthEntityPicker.AllowNone = global::a.daw(0) != 0;
-            resources.ApplyResources(fourthEntityPicker, "vw");
-            fourthEntityPicker.BackColor = System.Drawing.Color.Transparent;
-            fourthEntityPicker.GetEntities = null;
-            fourthEntityPicker.Name = "vw";
-            fourthEntityPicker.SelectOnAdd = global::a.daw(1) != 0;
-            fourthEntityPicker.StatusProvider = null;
-            fourthEntityPicker.UseSelectionEngine = global::a.daw(1) != 0;
-            fourthEntityPicker.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
-            fourthEntityPicker.Enter += new System.EventHandler(OnFourthEntityPickerEnter);
+            comboInitialSurface.AllowNone = global::a.daw(0) != 0;
+            resources.ApplyResources(comboInitialSurface, "vw");
+            comboInitialSurface.BackColor = System.Drawing.Color.Transparent;
+            comboInitialSurface.GetEntities = null;
+            comboInitialSurface.Name = "vw";
+            comboInitialSurface.SelectOnAdd = global::a.daw(1) != 0;
+            comboInitialSurface.StatusProvider = null;
+            comboInitialSurface.UseSelectionEngine = global::a.daw(1) != 0;
+            comboInitialSurface.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
+            comboInitialSurface.Enter += new System.EventHandler(OnFourthEntityPickerEnter);
             // 
-            // optionsContainer
+            // ultraExplorerBarContainerControl2
             // 
-            optionsContainer.AllowDrop = global::a.daw(1) != 0;
-            optionsContainer.Controls.Add(optionsCheckBox1);
-            optionsContainer.Controls.Add(optionsButton);
-            optionsContainer.Controls.Add(optionsComboBox);
-            optionsContainer.Controls.Add(optionsLabel1);
-            optionsContainer.Controls.Add(optionsRadioButton1);
-            optionsContainer.Controls.Add(optionsRadioButton2);
-            optionsContainer.Controls.Add(optionsLabel2);
-            optionsContainer.Controls.Add(optionsNumericEdit1);
-            optionsContainer.Controls.Add(optionsNumericEdit2);
-            optionsContainer.Controls.Add(optionsCheckBox2);
-            optionsContainer.Controls.Add(optionsLabel3);
-            optionsContainer.Controls.Add(optionsLabel4);
-            resources.ApplyResources(optionsContainer, "bl");
-            optionsContainer.Name = "bl";
+            ultraExplorerBarContainerControl2.AllowDrop = global::a.daw(1) != 0;
+            ultraExplorerBarContainerControl2.Controls.Add(checkBoxDoNotShowGrid);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsButton);
+            ultraExplorerBarContainerControl2.Controls.Add(comboBoxInspectionValue);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsLabel1);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsRadioButton1);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsRadioButton2);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsLabel2);
+            ultraExplorerBarContainerControl2.Controls.Add(numericEditPartitionSize);
+            ultraExplorerBarContainerControl2.Controls.Add(numericEditGridSize);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsCheckBox2);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsLabel3);
+            ultraExplorerBarContainerControl2.Controls.Add(optionsLabel4);
+            resources.ApplyResources(ultraExplorerBarContainerControl2, "bl");
+            ultraExplorerBarContainerControl2.Name = "bl";
             // 
-            // optionsCheckBox1
+            // checkBoxDoNotShowGrid
             // 
-            resources.ApplyResources(optionsCheckBox1, "xh");
-            optionsCheckBox1.BackColor = System.Drawing.Color.Transparent;
-            optionsCheckBox1.Name = "xh";
-            optionsCheckBox1.UseVisualStyleBackColor = global::a.daw(0) != 0;
+            resources.ApplyResources(checkBoxDoNotShowGrid, "xh");
+            checkBoxDoNotShowGrid.BackColor = System.Drawing.Color.Transparent;
+            checkBoxDoNotShowGrid.Name = "xh";
+            checkBoxDoNotShowGrid.UseVisualStyleBackColor = global::a.daw(0) != 0;
             // 
             // optionsButton
             // 
@@ -260,12 +260,12 @@ namespace GARTEBEX.UI.Commands
             optionsButton.UseVisualStyleBackColor = global::a.daw(1) != 0;
             optionsButton.Click += new System.EventHandler(OnOptionsButtonClick);
             // 
-            // optionsComboBox
+            // comboBoxInspectionValue
             // 
-            resources.ApplyResources(optionsComboBox, "xd");
-            optionsComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            optionsComboBox.FormattingEnabled = global::a.daw(1) != 0;
-            optionsComboBox.Name = "xd";
+            resources.ApplyResources(comboBoxInspectionValue, "xd");
+            comboBoxInspectionValue.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBoxInspectionValue.FormattingEnabled = global::a.daw(1) != 0;
+            comboBoxInspectionValue.Name = "xd";
             // 
             // optionsLabel1
             // 
@@ -297,43 +297,43 @@ namespace GARTEBEX.UI.Commands
             optionsLabel2.BackColor = System.Drawing.Color.Transparent;
             optionsLabel2.Name = "ws";
             // 
-            // optionsNumericEdit1
+            // numericEditPartitionSize
             // 
-            optionsNumericEdit1.AllowEmptyString = global::a.daw(1) != 0;
-            optionsNumericEdit1.AlternateText = "";
-            optionsNumericEdit1.AlternateValue = global::a.daz(4);
-            resources.ApplyResources(optionsNumericEdit1, "wl");
-            optionsNumericEdit1.AppendUnits = global::a.daw(0) != 0;
-            optionsNumericEdit1.InputMethod = Brimeto.Sdk.UI.InputMethod.Distance;
-            optionsNumericEdit1.MaxValue = global::a.daz(4);
-            optionsNumericEdit1.MinValue = global::a.daz(4);
-            optionsNumericEdit1.Name = "wl";
-            optionsNumericEdit1.NumberOfDecimals = global::a.daw(4);
-            optionsNumericEdit1.ShowAlternateText = global::a.daw(0) != 0;
-            optionsNumericEdit1.ShowTrailingZeros = global::a.daw(0) != 0;
-            optionsNumericEdit1.StatusProvider = statusProvider;
-            optionsNumericEdit1.StatusWarningMessage = "";
-            optionsNumericEdit1.UseEqualToComparision = global::a.daw(1) != 0;
-            optionsNumericEdit1.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnOptionsNumericEdit1ValueChanged);
+            numericEditPartitionSize.AllowEmptyString = global::a.daw(1) != 0;
+            numericEditPartitionSize.AlternateText = "";
+            numericEditPartitionSize.AlternateValue = global::a.daz(4);
+            resources.ApplyResources(numericEditPartitionSize, "wl");
+            numericEditPartitionSize.AppendUnits = global::a.daw(0) != 0;
+            numericEditPartitionSize.InputMethod = Brimeto.Sdk.UI.InputMethod.Distance;
+            numericEditPartitionSize.MaxValue = global::a.daz(4);
+            numericEditPartitionSize.MinValue = global::a.daz(4);
+            numericEditPartitionSize.Name = "wl";
+            numericEditPartitionSize.NumberOfDecimals = global::a.daw(4);
+            numericEditPartitionSize.ShowAlternateText = global::a.daw(0) != 0;
+            numericEditPartitionSize.ShowTrailingZeros = global::a.daw(0) != 0;
+            numericEditPartitionSize.StatusProvider = statusProvider;
+            numericEditPartitionSize.StatusWarningMessage = "";
+            numericEditPartitionSize.UseEqualToComparision = global::a.daw(1) != 0;
+            numericEditPartitionSize.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnOptionsNumericEdit1ValueChanged);
             // 
-            // optionsNumericEdit2
+            // numericEditGridSize
             // 
-            optionsNumericEdit2.AllowEmptyString = global::a.daw(1) != 0;
-            optionsNumericEdit2.AlternateText = "";
-            optionsNumericEdit2.AlternateValue = global::a.daz(4);
-            resources.ApplyResources(optionsNumericEdit2, "wm");
-            optionsNumericEdit2.AppendUnits = global::a.daw(0) != 0;
-            optionsNumericEdit2.InputMethod = Brimeto.Sdk.UI.InputMethod.Distance;
-            optionsNumericEdit2.MaxValue = global::a.daz(4);
-            optionsNumericEdit2.MinValue = global::a.daz(4);
-            optionsNumericEdit2.Name = "wm";
-            optionsNumericEdit2.NumberOfDecimals = global::a.daw(4);
-            optionsNumericEdit2.ShowAlternateText = global::a.daw(0) != 0;
-            optionsNumericEdit2.ShowTrailingZeros = global::a.daw(0) != 0;
-            optionsNumericEdit2.StatusProvider = statusProvider;
-            optionsNumericEdit2.StatusWarningMessage = "";
-            optionsNumericEdit2.UseEqualToComparision = global::a.daw(1) != 0;
-            optionsNumericEdit2.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnOptionsNumericEdit2ValueChanged);
+            numericEditGridSize.AllowEmptyString = global::a.daw(1) != 0;
+            numericEditGridSize.AlternateText = "";
+            numericEditGridSize.AlternateValue = global::a.daz(4);
+            resources.ApplyResources(numericEditGridSize, "wm");
+            numericEditGridSize.AppendUnits = global::a.daw(0) != 0;
+            numericEditGridSize.InputMethod = Brimeto.Sdk.UI.InputMethod.Distance;
+            numericEditGridSize.MaxValue = global::a.daz(4);
+            numericEditGridSize.MinValue = global::a.daz(4);
+            numericEditGridSize.Name = "wm";
+            numericEditGridSize.NumberOfDecimals = global::a.daw(4);
+            numericEditGridSize.ShowAlternateText = global::a.daw(0) != 0;
+            numericEditGridSize.ShowTrailingZeros = global::a.daw(0) != 0;
+            numericEditGridSize.StatusProvider = statusProvider;
+            numericEditGridSize.StatusWarningMessage = "";
+            numericEditGridSize.UseEqualToComparision = global::a.daw(1) != 0;
+            numericEditGridSize.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnOptionsNumericEdit2ValueChanged);
             // 
             // optionsCheckBox2
             // 
@@ -355,49 +355,49 @@ namespace GARTEBEX.UI.Commands
             optionsLabel4.BackColor = System.Drawing.Color.Transparent;
             optionsLabel4.Name = "we";
             // 
-            // stationContainer
+            // ultraExplorerBarContainerControl3
             // 
-            stationContainer.Controls.Add(stationCheckBox1);
-            stationContainer.Controls.Add(firstMemberSelection);
-            stationContainer.Controls.Add(stationEdit1);
-            stationContainer.Controls.Add(stationLabel1);
-            stationContainer.Controls.Add(stationEdit2);
-            stationContainer.Controls.Add(stationLabel2);
-            stationContainer.Controls.Add(stationCheckBox2);
-            stationContainer.Controls.Add(stationCheckBox3);
-            stationContainer.Controls.Add(secondMemberSelection);
-            stationContainer.Controls.Add(stationTextBox);
-            stationContainer.Controls.Add(stationLabel3);
-            stationContainer.Controls.Add(stationCheckBox4);
-            stationContainer.Controls.Add(stationSelectEntity);
-            stationContainer.Controls.Add(stationLabel4);
-            resources.ApplyResources(stationContainer, "bm");
-            stationContainer.Name = "bm";
+            ultraExplorerBarContainerControl3.Controls.Add(checkBoxSpecifyRemoveArea);
+            ultraExplorerBarContainerControl3.Controls.Add(memberSelectionRemoveArea);
+            ultraExplorerBarContainerControl3.Controls.Add(stationEditEndStation);
+            ultraExplorerBarContainerControl3.Controls.Add(stationLabel1);
+            ultraExplorerBarContainerControl3.Controls.Add(stationEditStartStation);
+            ultraExplorerBarContainerControl3.Controls.Add(stationLabel2);
+            ultraExplorerBarContainerControl3.Controls.Add(checkBoxUseCenterAlignment);
+            ultraExplorerBarContainerControl3.Controls.Add(checkBoxUseBoundary);
+            ultraExplorerBarContainerControl3.Controls.Add(memberSelectionRange);
+            ultraExplorerBarContainerControl3.Controls.Add(textBoxRouteName);
+            ultraExplorerBarContainerControl3.Controls.Add(stationLabel3);
+            ultraExplorerBarContainerControl3.Controls.Add(checkBoxReview);
+            ultraExplorerBarContainerControl3.Controls.Add(stationSelectEntity);
+            ultraExplorerBarContainerControl3.Controls.Add(stationLabel4);
+            resources.ApplyResources(ultraExplorerBarContainerControl3, "bm");
+            ultraExplorerBarContainerControl3.Name = "bm";
             // 
-            // stationCheckBox1
+            // checkBoxSpecifyRemoveArea
             // 
-            resources.ApplyResources(stationCheckBox1, "xe");
-            stationCheckBox1.BackColor = System.Drawing.Color.Transparent;
-            stationCheckBox1.Name = "xe";
-            stationCheckBox1.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            stationCheckBox1.CheckedChanged += new System.EventHandler(OnStationCheckBox1CheckedChanged);
+            resources.ApplyResources(checkBoxSpecifyRemoveArea, "xe");
+            checkBoxSpecifyRemoveArea.BackColor = System.Drawing.Color.Transparent;
+            checkBoxSpecifyRemoveArea.Name = "xe";
+            checkBoxSpecifyRemoveArea.UseVisualStyleBackColor = global::a.daw(0) != 0;
+            checkBoxSpecifyRemoveArea.CheckedChanged += new System.EventHandler(OnStationCheckBox1CheckedChanged);
             // 
-            // firstMemberSelection
+            // memberSelectionRemoveArea
             // 
-            resources.ApplyResources(firstMemberSelection, "xf");
-            firstMemberSelection.BackColor = System.Drawing.Color.Transparent;
-            firstMemberSelection.Name = "xf";
-            firstMemberSelection.StatusProvider = statusProvider;
-            firstMemberSelection.UseLocalSelection = global::a.daw(1) != 0;
+            resources.ApplyResources(memberSelectionRemoveArea, "xf");
+            memberSelectionRemoveArea.BackColor = System.Drawing.Color.Transparent;
+            memberSelectionRemoveArea.Name = "xf";
+            memberSelectionRemoveArea.StatusProvider = statusProvider;
+            memberSelectionRemoveArea.UseLocalSelection = global::a.daw(1) != 0;
             // 
-            // stationEdit1
+            // stationEditEndStation
             // 
-            stationEdit1.AllowEnterAsInputKey = global::a.daw(0) != 0;
-            resources.ApplyResources(stationEdit1, "wz");
-            stationEdit1.BackColor = System.Drawing.Color.Transparent;
-            stationEdit1.Name = "wz";
-            stationEdit1.StatusProvider = null;
-            stationEdit1.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnStationEditValueChanged);
+            stationEditEndStation.AllowEnterAsInputKey = global::a.daw(0) != 0;
+            resources.ApplyResources(stationEditEndStation, "wz");
+            stationEditEndStation.BackColor = System.Drawing.Color.Transparent;
+            stationEditEndStation.Name = "wz";
+            stationEditEndStation.StatusProvider = null;
+            stationEditEndStation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnStationEditValueChanged);
             // 
             // stationLabel1
             // 
@@ -405,14 +405,14 @@ namespace GARTEBEX.UI.Commands
             stationLabel1.BackColor = System.Drawing.Color.Transparent;
             stationLabel1.Name = "wy";
             // 
-            // stationEdit2
+            // stationEditStartStation
             // 
-            stationEdit2.AllowEnterAsInputKey = global::a.daw(0) != 0;
-            resources.ApplyResources(stationEdit2, "wx");
-            stationEdit2.BackColor = System.Drawing.Color.Transparent;
-            stationEdit2.Name = "wx";
-            stationEdit2.StatusProvider = null;
-            stationEdit2.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnStationEditValueChanged);
+            stationEditStartStation.AllowEnterAsInputKey = global::a.daw(0) != 0;
+            resources.ApplyResources(stationEditStartStation, "wx");
+            stationEditStartStation.BackColor = System.Drawing.Color.Transparent;
+            stationEditStartStation.Name = "wx";
+            stationEditStartStation.StatusProvider = null;
+            stationEditStartStation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnStationEditValueChanged);
             // 
             // stationLabel2
             // 
@@ -420,35 +420,35 @@ namespace GARTEBEX.UI.Commands
             stationLabel2.BackColor = System.Drawing.Color.Transparent;
             stationLabel2.Name = "ww";
             // 
-            // stationCheckBox2
+            // checkBoxUseCenterAlignment
             // 
-            resources.ApplyResources(stationCheckBox2, "wv");
-            stationCheckBox2.BackColor = System.Drawing.Color.Transparent;
-            stationCheckBox2.Name = "wv";
-            stationCheckBox2.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            stationCheckBox2.CheckedChanged += new System.EventHandler(OnStationCheckBox2CheckedChanged);
+            resources.ApplyResources(checkBoxUseCenterAlignment, "wv");
+            checkBoxUseCenterAlignment.BackColor = System.Drawing.Color.Transparent;
+            checkBoxUseCenterAlignment.Name = "wv";
+            checkBoxUseCenterAlignment.UseVisualStyleBackColor = global::a.daw(0) != 0;
+            checkBoxUseCenterAlignment.CheckedChanged += new System.EventHandler(OnStationCheckBox2CheckedChanged);
             // 
-            // stationCheckBox3
+            // checkBoxUseBoundary
             // 
-            resources.ApplyResources(stationCheckBox3, "wr");
-            stationCheckBox3.BackColor = System.Drawing.Color.Transparent;
-            stationCheckBox3.Name = "wr";
-            stationCheckBox3.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            stationCheckBox3.CheckedChanged += new System.EventHandler(OnStationCheckBox3CheckedChanged);
+            resources.ApplyResources(checkBoxUseBoundary, "wr");
+            checkBoxUseBoundary.BackColor = System.Drawing.Color.Transparent;
+            checkBoxUseBoundary.Name = "wr";
+            checkBoxUseBoundary.UseVisualStyleBackColor = global::a.daw(0) != 0;
+            checkBoxUseBoundary.CheckedChanged += new System.EventHandler(OnStationCheckBox3CheckedChanged);
             // 
-            // secondMemberSelection
+            // memberSelectionRange
             // 
-            resources.ApplyResources(secondMemberSelection, "wb");
-            secondMemberSelection.BackColor = System.Drawing.Color.Transparent;
-            secondMemberSelection.Name = "wb";
-            secondMemberSelection.StatusProvider = statusProvider;
-            secondMemberSelection.UseLocalSelection = global::a.daw(1) != 0;
+            resources.ApplyResources(memberSelectionRange, "wb");
+            memberSelectionRange.BackColor = System.Drawing.Color.Transparent;
+            memberSelectionRange.Name = "wb";
+            memberSelectionRange.StatusProvider = statusProvider;
+            memberSelectionRange.UseLocalSelection = global::a.daw(1) != 0;
             // 
-            // stationTextBox
+            // textBoxRouteName
             // 
-            stationTextBox.AcceptsReturn = global::a.daw(1) != 0;
-            resources.ApplyResources(stationTextBox, "wi");
-            stationTextBox.Name = "wi";
+            textBoxRouteName.AcceptsReturn = global::a.daw(1) != 0;
+            resources.ApplyResources(textBoxRouteName, "wi");
+            textBoxRouteName.Name = "wi";
             // 
             // stationLabel3
             // 
@@ -456,12 +456,12 @@ namespace GARTEBEX.UI.Commands
             stationLabel3.BackColor = System.Drawing.Color.Transparent;
             stationLabel3.Name = "wj";
             // 
-            // stationCheckBox4
+            // checkBoxReview
             // 
-            resources.ApplyResources(stationCheckBox4, "vy");
-            stationCheckBox4.BackColor = System.Drawing.Color.Transparent;
-            stationCheckBox4.Name = "vy";
-            stationCheckBox4.UseVisualStyleBackColor = global::a.daw(1) != 0;
+            resources.ApplyResources(checkBoxReview, "vy");
+            checkBoxReview.BackColor = System.Drawing.Color.Transparent;
+            checkBoxReview.Name = "vy";
+            checkBoxReview.UseVisualStyleBackColor = global::a.daw(1) != 0;
             // 
             // stationSelectEntity
             // 
@@ -484,19 +484,19 @@ namespace GARTEBEX.UI.Commands
             stationLabel4.BackColor = System.Drawing.Color.Transparent;
             stationLabel4.Name = "wp";
             // 
-            // explorerBar
+            // ultraExplorerBar
             // 
-            explorerBar.AcceptsFocus = DefaultableBoolean.False;
-            explorerBar.AnimationEnabled = false;
-            explorerBar.BorderStyle = UIElementBorderStyle.None;
-            explorerBar.Controls.Add(optionsContainer);
-            explorerBar.Controls.Add(inputContainer);
-            explorerBar.Controls.Add(stationContainer);
-            resources.ApplyResources(explorerBar, "vu");
+            ultraExplorerBar.AcceptsFocus = DefaultableBoolean.False;
+            ultraExplorerBar.AnimationEnabled = false;
+            ultraExplorerBar.BorderStyle = UIElementBorderStyle.None;
+            ultraExplorerBar.Controls.Add(ultraExplorerBarContainerControl2);
+            ultraExplorerBar.Controls.Add(ultraExplorerBarContainerControl1);
+            ultraExplorerBar.Controls.Add(ultraExplorerBarContainerControl3);
+            resources.ApplyResources(ultraExplorerBar, "vu");
             // 
             // inputGroup
             // 
-            inputGroup.Container = inputContainer;
+            inputGroup.Container = ultraExplorerBarContainerControl1;
             inputGroup.Settings.ContainerHeight = global::a.daw(47);
             inputGroup.Settings.HeaderVisible = DefaultableBoolean.True;
             inputGroup.Settings.ItemAreaInnerMargins.Bottom = global::a.daw(9);
@@ -509,7 +509,7 @@ namespace GARTEBEX.UI.Commands
             // 
             // optionsGroup
             // 
-            optionsGroup.Container = optionsContainer;
+            optionsGroup.Container = ultraExplorerBarContainerControl2;
             optionsGroup.Key = "tpf";
             optionsGroup.Settings.ContainerHeight = global::a.daw(48);
             optionsGroup.Settings.HeaderVisible = DefaultableBoolean.True;
@@ -523,7 +523,7 @@ namespace GARTEBEX.UI.Commands
             // 
             // stationGroup
             // 
-            stationGroup.Container = stationContainer;
+            stationGroup.Container = ultraExplorerBarContainerControl3;
             stationGroup.Settings.ContainerHeight = global::a.daw(49);
             stationGroup.Settings.HeaderVisible = DefaultableBoolean.True;
             stationGroup.Settings.ItemAreaInnerMargins.Bottom = global::a.daw(9);
@@ -533,28 +533,28 @@ namespace GARTEBEX.UI.Commands
             stationGroup.Settings.ShowExpansionIndicator = DefaultableBoolean.False;
             stationGroup.Settings.Style = GroupStyle.ControlContainer;
             resources.ApplyResources(stationGroup, "p");
-            explorerBar.Groups.AddRange(new UltraExplorerBarGroup[] {
+            ultraExplorerBar.Groups.AddRange(new UltraExplorerBarGroup[] {
             inputGroup,
             optionsGroup,
             stationGroup});
-            explorerBar.GroupSettings.ItemAreaInnerMargins.Bottom = global::a.daw(9);
-            explorerBar.GroupSettings.ItemAreaInnerMargins.Left = global::a.daw(9);
-            explorerBar.GroupSettings.ItemAreaInnerMargins.Right = global::a.daw(9);
-            explorerBar.GroupSettings.ItemAreaInnerMargins.Top = global::a.daw(9);
-            explorerBar.GroupSettings.ItemAreaOuterMargins.Bottom = global::a.daw(0);
-            explorerBar.GroupSettings.ItemAreaOuterMargins.Left = global::a.daw(0);
-            explorerBar.GroupSettings.ItemAreaOuterMargins.Right = global::a.daw(0);
-            explorerBar.GroupSettings.ItemAreaOuterMargins.Top = global::a.daw(0);
-            explorerBar.GroupSpacing = global::a.daw(10);
-            explorerBar.Margins.Bottom = global::a.daw(10);
-            explorerBar.Margins.Left = global::a.daw(10);
-            explorerBar.Margins.Right = global::a.daw(10);
-            explorerBar.Margins.Top = global::a.daw(10);
-            explorerBar.Name = "vu";
-            explorerBar.SettingsKey = "";
-            explorerBar.ShowDefaultContextMenu = global::a.daw(0) != 0;
-            explorerBar.TabStop = global::a.daw(0) != 0;
-            explorerBar.GroupCollapsing += new GroupCollapsingEventHandler(OnExplorerBarGroupCollapsing);
+            ultraExplorerBar.GroupSettings.ItemAreaInnerMargins.Bottom = global::a.daw(9);
+            ultraExplorerBar.GroupSettings.ItemAreaInnerMargins.Left = global::a.daw(9);
+            ultraExplorerBar.GroupSettings.ItemAreaInnerMargins.Right = global::a.daw(9);
+            ultraExplorerBar.GroupSettings.ItemAreaInnerMargins.Top = global::a.daw(9);
+            ultraExplorerBar.GroupSettings.ItemAreaOuterMargins.Bottom = global::a.daw(0);
+            ultraExplorerBar.GroupSettings.ItemAreaOuterMargins.Left = global::a.daw(0);
+            ultraExplorerBar.GroupSettings.ItemAreaOuterMargins.Right = global::a.daw(0);
+            ultraExplorerBar.GroupSettings.ItemAreaOuterMargins.Top = global::a.daw(0);
+            ultraExplorerBar.GroupSpacing = global::a.daw(10);
+            ultraExplorerBar.Margins.Bottom = global::a.daw(10);
+            ultraExplorerBar.Margins.Left = global::a.daw(10);
+            ultraExplorerBar.Margins.Right = global::a.daw(10);
+            ultraExplorerBar.Margins.Top = global::a.daw(10);
+            ultraExplorerBar.Name = "vu";
+            ultraExplorerBar.SettingsKey = "";
+            ultraExplorerBar.ShowDefaultContextMenu = global::a.daw(0) != 0;
+            ultraExplorerBar.TabStop = global::a.daw(0) != 0;
+            ultraExplorerBar.GroupCollapsing += new GroupCollapsingEventHandler(OnExplorerBarGroupCollapsing);
             // 
             // FinishedPavementReportCmdUI
             // 
@@ -562,19 +562,19 @@ namespace GARTEBEX.UI.Commands
             resources.ApplyResources(this, "$this");
             AutoScaleMode = AutoScaleMode.Font;
             CancelButton = Cancel;
-            Controls.Add(explorerBar);
+            Controls.Add(ultraExplorerBar);
             Name = "FinishedPavementReportCmdUI";
             Controls.SetChildIndex(ButtonPanel, global::a.daw(0));
-            Controls.SetChildIndex(explorerBar, global::a.daw(0));
+            Controls.SetChildIndex(ultraExplorerBar, global::a.daw(0));
             ButtonPanel.ResumeLayout(global::a.daw(0) != 0);
-            ((ISupportInitialize)explorerBar).EndInit();
-            explorerBar.ResumeLayout(global::a.daw(0) != 0);
-            stationContainer.ResumeLayout(global::a.daw(0) != 0);
-            stationContainer.PerformLayout();
-            inputContainer.ResumeLayout(global::a.daw(0) != 0);
-            inputContainer.PerformLayout();
-            optionsContainer.ResumeLayout(global::a.daw(0) != 0);
-            optionsContainer.PerformLayout();
+            ((ISupportInitialize)ultraExplorerBar).EndInit();
+            ultraExplorerBar.ResumeLayout(global::a.daw(0) != 0);
+            ultraExplorerBarContainerControl3.ResumeLayout(global::a.daw(0) != 0);
+            ultraExplorerBarContainerControl3.PerformLayout();
+            ultraExplorerBarContainerControl1.ResumeLayout(global::a.daw(0) != 0);
+            ultraExplorerBarContainerControl1.PerformLayout();
+            ultraExplorerBarContainerControl2.ResumeLayout(global::a.daw(0) != 0);
+            ultraExplorerBarContainerControl2.PerformLayout();
             ResumeLayout(global::a.daw(0) != 0);
         }
 

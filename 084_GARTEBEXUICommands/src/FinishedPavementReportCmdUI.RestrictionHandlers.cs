@@ -14,37 +14,37 @@ namespace GARTEBEX.UI.Commands
 
         private void CheckedChanged_StationRestriction(object sender, EventArgs e)
         {
-            this.xa.Enabled = this.wn.Checked;
-            this.wg.Enabled = this.wn.Checked;
-            // Turning station restriction off clears the station error and checks wh. Checking wh
-            // re-enables wk through CheckedChanged_EndingStationButton.
-            if (!this.wn.Checked)
+            this.comboBoxUnderInspectionSurface.Enabled = this.checkBoxUseUnderInspectionData.Checked;
+            this.optionsRadioButton2.Enabled = this.checkBoxUseUnderInspectionData.Checked;
+            // Turning station restriction off clears the station error and checks optionsRadioButton1. Checking optionsRadioButton1
+            // re-enables numericEditOffsetHeight through CheckedChanged_EndingStationButton.
+            if (!this.checkBoxUseUnderInspectionData.Checked)
             {
-                this.g.SetError(this.xa, string.Empty);
-                this.wh.Checked = true;
+                this.statusProvider.SetError(this.comboBoxUnderInspectionSurface, string.Empty);
+                this.optionsRadioButton1.Checked = true;
             }
             this.HasInputErrors(false);
         }
 
         private void CheckedChanged_BeginningStationButton(object sender, EventArgs e)
         {
-            this.wk.Enabled = (this.wg.Checked == false);
-            this.wk.TabStop = (this.wg.Checked == false);
+            this.numericEditOffsetHeight.Enabled = (this.optionsRadioButton2.Checked == false);
+            this.numericEditOffsetHeight.TabStop = (this.optionsRadioButton2.Checked == false);
 
-            if (this.wg.Checked == true)
+            if (this.optionsRadioButton2.Checked == true)
             {
-                this.wk.StatusMessage = string.Empty;
+                this.numericEditOffsetHeight.StatusMessage = string.Empty;
             }
             this.HasInputErrors(false);
         }
 
         private void CheckedChanged_EndingStationButton(object sender, EventArgs e)
         {
-            this.wk.Enabled = this.wh.Checked;
-            this.wk.TabStop = this.wh.Checked;
-            if (this.wh.Checked == false)
+            this.numericEditOffsetHeight.Enabled = this.optionsRadioButton1.Checked;
+            this.numericEditOffsetHeight.TabStop = this.optionsRadioButton1.Checked;
+            if (this.optionsRadioButton1.Checked == false)
             {
-                this.wk.StatusMessage = string.Empty;
+                this.numericEditOffsetHeight.StatusMessage = string.Empty;
             }
             this.HasInputErrors(false);
         }
@@ -56,12 +56,12 @@ namespace GARTEBEX.UI.Commands
 
         void CheckTransverseGridStatus()
         {
-            bool isChecked = this.wc.Checked;
-            this.wl.Enabled = isChecked;
-            this.wl.TabStop = isChecked;
+            bool isChecked = this.optionsCheckBox2.Checked;
+            this.numericEditPartitionSize.Enabled = isChecked;
+            this.numericEditPartitionSize.TabStop = isChecked;
             if (!isChecked)
             {
-                this.wl.StatusMessage = string.Empty;
+                this.numericEditPartitionSize.StatusMessage = string.Empty;
             }
         }
 
@@ -72,24 +72,24 @@ namespace GARTEBEX.UI.Commands
 
         void CheckOffsetRestrictionStatus()
         {
-            bool isChecked = this.wv.Checked;
-            this.wq.Enabled = isChecked;
-            this.wx.Enabled = isChecked;
-            this.wz.Enabled = isChecked;
-            this.wi.Enabled = isChecked;
+            bool isChecked = this.checkBoxUseCenterAlignment.Checked;
+            this.stationSelectEntity.Enabled = isChecked;
+            this.stationEditStartStation.Enabled = isChecked;
+            this.stationEditEndStation.Enabled = isChecked;
+            this.textBoxRouteName.Enabled = isChecked;
             // Offset restriction and tolerance settings exclude each other. Checking one clears
             // the other, and UpdateToleranceSettingsStatus does the same in reverse.
             if (isChecked == true)
             {
-                this.wq.Focus();
-                wr.Checked = false;
+                this.stationSelectEntity.Focus();
+                checkBoxUseBoundary.Checked = false;
             }
             else
             {
 
-                this.g.SetError(wq, string.Empty);
-                this.g.SetError(wx, string.Empty);
-                this.g.SetError(wz, string.Empty);
+                this.statusProvider.SetError(stationSelectEntity, string.Empty);
+                this.statusProvider.SetError(stationEditStartStation, string.Empty);
+                this.statusProvider.SetError(stationEditEndStation, string.Empty);
             }
         }
 
@@ -100,17 +100,17 @@ namespace GARTEBEX.UI.Commands
 
         private void UpdateToleranceSettingsStatus()
         {
-            this.wb.Enabled = this.wr.Checked;
-            // Unchecking wv here runs CheckOffsetRestrictionStatus, which disables the offset
+            this.memberSelectionRange.Enabled = this.checkBoxUseBoundary.Checked;
+            // Unchecking checkBoxUseCenterAlignment here runs CheckOffsetRestrictionStatus, which disables the offset
             // controls and clears their errors.
-            if (this.wr.Checked)
+            if (this.checkBoxUseBoundary.Checked)
             {
-                this.wv.Checked = false;
+                this.checkBoxUseCenterAlignment.Checked = false;
                 return;
             }
 
-            this.wb.StatusMessage = string.Empty;
-            this.wb.ResetSelection();
+            this.memberSelectionRange.StatusMessage = string.Empty;
+            this.memberSelectionRange.ResetSelection();
         }
 
         private void CheckedChanged_LimitRestriction(object sender, EventArgs e)
@@ -120,49 +120,49 @@ namespace GARTEBEX.UI.Commands
 
         private void UpdateLimitRestrictionStatus()
         {
-            this.xf.Enabled = this.xe.Checked;
-            this.xf.StatusMessage = string.Empty;
-            this.xf.ResetSelection();
+            this.memberSelectionRemoveArea.Enabled = this.checkBoxSpecifyRemoveArea.Checked;
+            this.memberSelectionRemoveArea.StatusMessage = string.Empty;
+            this.memberSelectionRemoveArea.ResetSelection();
         }
 
         #endregion
 
         void SelectedIndexChanged_COMBO_TOLERANCE_SETTING_NAME(Object sender, EventArgs e)
         {
-            // vs keeps the text of the current choice, or null when nothing is selected.
-            vs = wt.SelectedItem == null ? null : wt.SelectedItem.ToString();
+            // lastToleranceSettingName keeps the text of the current choice, or null when nothing is selected.
+            lastToleranceSettingName = comboBoxToleranceSetting.SelectedItem == null ? null : comboBoxToleranceSetting.SelectedItem.ToString();
         }
 
         void SelectedIndexChanged_TOLERANCE_SETTING_NAME(object sender, EventArgs e)
         {
-            this.g.SetError(this.wt, "");
+            this.statusProvider.SetError(this.comboBoxToleranceSetting, "");
 
-            if (this.wt.SelectedItem == null)
+            if (this.comboBoxToleranceSetting.SelectedItem == null)
             {
                 return;
             }
 
             // This entry is an action, not a real standard. Choosing it opens the management
-            // dialog, which is seeded with the last chosen name kept in vs.
-            if (wt.SelectedItem.ToString() == StrongTypedStringTable.FinishedPavementReportCmdUI_EditStandardName)
+            // dialog, which is seeded with the last chosen name kept in lastToleranceSettingName.
+            if (comboBoxToleranceSetting.SelectedItem.ToString() == StrongTypedStringTable.FinishedPavementReportCmdUI_EditStandardName)
             {
 
-                using (SubDialogs.ManageFinishedPavementStandardSettings m_Dialog = new SubDialogs.ManageFinishedPavementStandardSettings(this.vp))
+                using (SubDialogs.ManageFinishedPavementStandardSettings m_Dialog = new SubDialogs.ManageFinishedPavementStandardSettings(this.toleranceSettings))
                 {
-                    if (!string.IsNullOrEmpty(vs))
+                    if (!string.IsNullOrEmpty(lastToleranceSettingName))
                     {
-                        m_Dialog.SelectedName = vs;
+                        m_Dialog.SelectedName = lastToleranceSettingName;
                     }
 
                     if (m_Dialog.ShowDialog() == DialogResult.OK)
                     {
-                        vs = m_Dialog.SelectedName;
+                        lastToleranceSettingName = m_Dialog.SelectedName;
                         if (m_Dialog.Modified)
                         {
                             // The command mark wraps the group mark, and they are closed in
                             // reverse order. The settings reload is committed inside them so it
                             // forms one undoable step.
-                            Brimeto.Vce.Core.ITransactionControl obj = this.an.TransactionManager;
+                            Brimeto.Vce.Core.ITransactionControl obj = this.project.TransactionManager;
                             obj.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CGCommand, base.Command.CleanCaption());
                             obj.AddBeginMark(global::Brimeto.Vce.Core.CommandGranularity.CGGroup, base.Command.CleanCaption());
                             using (Brimeto.Vce.Core.TransactMethodCall transactMethodCall = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)obj))
@@ -182,17 +182,17 @@ namespace GARTEBEX.UI.Commands
                 this.PopulateTolerancesComboBox();
                 this.RefreshToleranceSettings();
                 // Index 0 is the fallback. It stays selected when no rebuilt item's text equals
-                // vs, for example after the remembered standard was deleted in the dialog.
+                // lastToleranceSettingName, for example after the remembered standard was deleted in the dialog.
                 this.SetToleranceSettingIndex(0);
                 // The items are matched by their display text, not by reference, because the items
                 // are new objects after the rebuild. If several items match, the last one wins.
-                foreach (Object m_TolSettingObject in this.wt.Items)
+                foreach (Object m_TolSettingObject in this.comboBoxToleranceSetting.Items)
                 {
-                    if (!string.Equals(m_TolSettingObject.ToString(), vs))
+                    if (!string.Equals(m_TolSettingObject.ToString(), lastToleranceSettingName))
                     {
                         continue;
                     }
-                    this.wt.SelectedItem = m_TolSettingObject;
+                    this.comboBoxToleranceSetting.SelectedItem = m_TolSettingObject;
                 }
             }
         }
@@ -200,25 +200,25 @@ namespace GARTEBEX.UI.Commands
         void ValueChanged_SURFACE_ELEMENT(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             ProfileView profileView = null;
-            this.g.SetError(this.wq, string.Empty);
-            profileView = this.wq.Entity as ProfileView;
-            this.wx.StationProvider = profileView;
-            this.wz.StationProvider = profileView;
+            this.statusProvider.SetError(this.stationSelectEntity, string.Empty);
+            profileView = this.stationSelectEntity.Entity as ProfileView;
+            this.stationEditStartStation.StationProvider = profileView;
+            this.stationEditEndStation.StationProvider = profileView;
             if (profileView != null)
             {
                 VCE.Geometry.PolySeg.PolySeg polySeg = profileView.ComputePolySeg();
                 if (polySeg != null)
                 {
-                    // vr holds the stationing length of the chosen profile.
+                    // profileStationingLength holds the stationing length of the chosen profile.
                     // ValueChanged_PLACEMENT_STATION uses it as the upper bound for station
                     // entries.
-                    this.vr = polySeg.ComputeStationing();
+                    this.profileStationingLength = polySeg.ComputeStationing();
                 }
             }
             else
             {
-                // With no profile view selected, vr is set to NaN so no upper bound applies.
-                this.vr = double.NaN;
+                // With no profile view selected, profileStationingLength is set to NaN so no upper bound applies.
+                this.profileStationingLength = double.NaN;
             }
         }
 
@@ -230,19 +230,19 @@ namespace GARTEBEX.UI.Commands
                 return;
             }
 
-            this.g.SetError(stationEdit, string.Empty);
+            this.statusProvider.SetError(stationEdit, string.Empty);
 
             if (stationEdit.Enabled)
             {
-                // A negative station is raised to 0. A station beyond vr is lowered to vr, but
-                // only when vr is a number.
+                // A negative station is raised to 0. A station beyond profileStationingLength is lowered to profileStationingLength, but
+                // only when profileStationingLength is a number.
                 if (stationEdit.Distance < 0.0)
                 {
-                    stationEdit.SetStation(0.0, an);
+                    stationEdit.SetStation(0.0, project);
                 }
-                else if (!(double.IsNaN(vr)) && stationEdit.Distance > vr)
+                else if (!(double.IsNaN(profileStationingLength)) && stationEdit.Distance > profileStationingLength)
                 {
-                    stationEdit.SetStation(vr, an);
+                    stationEdit.SetStation(profileStationingLength, project);
                 }
 
                 // Focus advances to the next control once the station has been accepted or
@@ -253,20 +253,20 @@ namespace GARTEBEX.UI.Commands
 
         private void ValueChanged_PartitionSize(object sender, EventArgs e)
         {
-            this.IsInvalidNumericValue(this.wm, false);
+            this.IsInvalidNumericValue(this.numericEditGridSize, false);
             // The maximum is applied before the minimum. Values of zero or below are not raised to
             // MinimumGridSize, so IsInvalidNumericValue can flag them instead.
-            if (this.wm.Value > MaximumPartitionSize)
+            if (this.numericEditGridSize.Value > MaximumPartitionSize)
             {
-                this.wm.Value = MaximumPartitionSize;
+                this.numericEditGridSize.Value = MaximumPartitionSize;
             }
-            if (this.wm.Value > 0.0 && this.wm.Value < MinimumGridSize)
+            if (this.numericEditGridSize.Value > 0.0 && this.numericEditGridSize.Value < MinimumGridSize)
             {
-                this.wm.Value = MinimumGridSize;
+                this.numericEditGridSize.Value = MinimumGridSize;
             }
             // The multiple check runs only when both values are numbers, because a NaN remainder
             // would always report the error.
-            if (this.wl.Enabled && !double.IsNaN(this.wm.Value) && !double.IsNaN(this.wl.Value))
+            if (this.numericEditPartitionSize.Enabled && !double.IsNaN(this.numericEditGridSize.Value) && !double.IsNaN(this.numericEditPartitionSize.Value))
             {
                 this.ValidateTransverseGridFollowsPartitionLength();
             }
@@ -274,42 +274,42 @@ namespace GARTEBEX.UI.Commands
 
         private void ValueChanged_StationOffset(object sender, EventArgs e)
         {
-            if (this.wk.Enabled)
+            if (this.numericEditOffsetHeight.Enabled)
             {
                 // Offsets may be negative, so the positive-only rule is skipped. The value is then
                 // clamped to the range MinimumOffset to MaximumOffset.
-                this.IsInvalidNumericValue(this.wk, true);
-                if (this.wk.Value > MaximumOffset)
+                this.IsInvalidNumericValue(this.numericEditOffsetHeight, true);
+                if (this.numericEditOffsetHeight.Value > MaximumOffset)
                 {
-                    this.wk.Value = MaximumOffset;
+                    this.numericEditOffsetHeight.Value = MaximumOffset;
                     return;
                 }
-                if (this.wk.Value < MinimumOffset)
+                if (this.numericEditOffsetHeight.Value < MinimumOffset)
                 {
-                    this.wk.Value = MinimumOffset;
+                    this.numericEditOffsetHeight.Value = MinimumOffset;
                     return;
                 }
-                if (this.wl.Value < MinimumGridSize && this.wl.Value > 0.0)
+                if (this.numericEditPartitionSize.Value < MinimumGridSize && this.numericEditPartitionSize.Value > 0.0)
                 {
-                    this.wk.Value = MinimumGridSize;
+                    this.numericEditOffsetHeight.Value = MinimumGridSize;
                     return;
                 }
-                if (this.wl.Value > NegativeMinimumGridSize && this.wl.Value < 0.0)
+                if (this.numericEditPartitionSize.Value > NegativeMinimumGridSize && this.numericEditPartitionSize.Value < 0.0)
                 {
-                    this.wk.Value = NegativeMinimumGridSize;
+                    this.numericEditOffsetHeight.Value = NegativeMinimumGridSize;
                 }
             }
         }
 
         private void ValueChanged_TransverseGridLength(object sender, EventArgs e)
         {
-            // Clamping and the multiple check happen only for a positive number in wl and a
+            // Clamping and the multiple check happen only for a positive number in numericEditPartitionSize and a
             // numeric partition size.
-            if (this.wl.Enabled && !this.IsInvalidNumericValue(this.wl, false) && !double.IsNaN(this.wm.Value))
+            if (this.numericEditPartitionSize.Enabled && !this.IsInvalidNumericValue(this.numericEditPartitionSize, false) && !double.IsNaN(this.numericEditGridSize.Value))
             {
-                if (this.wl.Value < MinimumGridSize)
+                if (this.numericEditPartitionSize.Value < MinimumGridSize)
                 {
-                    this.wl.Value = MinimumGridSize;
+                    this.numericEditPartitionSize.Value = MinimumGridSize;
                 }
                 this.ValidateTransverseGridFollowsPartitionLength();
             }
@@ -350,14 +350,14 @@ namespace GARTEBEX.UI.Commands
 
         private bool ValidateTransverseGridFollowsPartitionLength()
         {
-            this.wl.StatusMessage = "";
+            this.numericEditPartitionSize.StatusMessage = "";
 
             // Floating-point remainder: a transverse grid of 10 with a partition of 2.5 leaves 0
             // and passes, while 10 with a partition of 3 leaves 1 and sets the message. A NaN on
             // either side also fails the test.
-            if (!(this.wl.Value % this.wm.Value == 0.0))
+            if (!(this.numericEditPartitionSize.Value % this.numericEditGridSize.Value == 0.0))
             {
-                this.wl.StatusMessage = StrongTypedStringTable.FinishedPavementReport_PartitionSizeNotMultiple;
+                this.numericEditPartitionSize.StatusMessage = StrongTypedStringTable.FinishedPavementReport_PartitionSizeNotMultiple;
                 return false;
             }
 
@@ -393,11 +393,11 @@ namespace GARTEBEX.UI.Commands
             {
                 return;
             }
-            else if (wb.Enabled && wb.Count > 0 && this.HasMemberSelectionErrors())
+            else if (memberSelectionRange.Enabled && memberSelectionRange.Count > 0 && this.HasMemberSelectionErrors())
             {
                 return;
             }
-            else if (xf.Enabled && xf.Count > 0 && this.HasEdgeSelectionErrors())
+            else if (memberSelectionRemoveArea.Enabled && memberSelectionRemoveArea.Count > 0 && this.HasEdgeSelectionErrors())
             {
                 return;
             }
@@ -408,9 +408,9 @@ namespace GARTEBEX.UI.Commands
                 this.Ok.Enabled = false;
                 this.Cancel.Enabled = false;
 
-                // At least one of vy or vq must be set. Otherwise a message is shown and nothing
+                // At least one of checkBoxReview or _previewOk must be set. Otherwise a message is shown and nothing
                 // is built.
-                if (vy.Checked == false && vq == false)
+                if (checkBoxReview.Checked == false && _previewOk == false)
                 {
                     this.ShowValidationMessage();
                     this.Ok.Enabled = true;
@@ -421,9 +421,9 @@ namespace GARTEBEX.UI.Commands
                 bool m_successed = false;
                 try
                 {
-                    VCE.Core.ITransactionControl porjTran = this.an.TransactionManager;
+                    VCE.Core.ITransactionControl porjTran = this.project.TransactionManager;
                     porjTran.AddBeginMark(VCE.Core.CommandGranularity.CGCommand, this.Command.Caption);
-                    VCE.Core.ITransactionControl obj = this.an.TransactionManager;
+                    VCE.Core.ITransactionControl obj = this.project.TransactionManager;
                     using (Brimeto.Vce.UI.Controls.PostWaitCursor postWaitCursor = new Brimeto.Vce.UI.Controls.PostWaitCursor())
                     {
                         using (VCE.Core.TransactMethodCall transactMethodCall = new VCE.Core.TransactMethodCall((VCE.Interfaces.Core.ITransactionCollector)obj))
@@ -437,7 +437,7 @@ namespace GARTEBEX.UI.Commands
                                 // in the finally block, even if building the report throws.
                                 HideHighlight();
 
-                                GARTEBEX.UI.Reports.FinishedPavementReport m_Report = VCE.ReportEngine.ReportManager.CreateReport(typeof(GARTEBEX.UI.Reports.FinishedPavementReport).GUID, this.an) as GARTEBEX.UI.Reports.FinishedPavementReport;
+                                GARTEBEX.UI.Reports.FinishedPavementReport m_Report = VCE.ReportEngine.ReportManager.CreateReport(typeof(GARTEBEX.UI.Reports.FinishedPavementReport).GUID, this.project) as GARTEBEX.UI.Reports.FinishedPavementReport;
                                 if (m_Report != null)
                                 {
                                     SetReportSettings(m_Report);
@@ -492,7 +492,7 @@ namespace GARTEBEX.UI.Commands
                     // After a failure the dialog stays open with its inputs for another try.
                     if (m_successed == true)
                     {
-                        Brimeto.Vce.Core.GlobalSelection.Items(this.an).Clear();
+                        Brimeto.Vce.Core.GlobalSelection.Items(this.project).Clear();
                         this.CloseCommand();
                     }
                 }

@@ -27,13 +27,13 @@ namespace GARTEBEX.UI.Commands
 			int number;
 			string str;
 			string newName;
-			this.vp = FinishedPavementReportSettings.DeserializeSettings(null);
+			this.toleranceSettings = FinishedPavementReportSettings.DeserializeSettings(null);
 			ConstructionCommandsSettings constructionCommandsSetting = ConstructionCommandsSettings.ProvideObject(BrimetoOffice.TheOffice.CurrentProject.VceCoreProject);
 			if ((!constructionCommandsSetting.GetBoolean(CommonMessageStrings.StandardSettings_PropertyUseDefaults) ? true : constructionCommandsSetting.GetBoolean(StrongTypedStringTable.FinishedPavementReport_PropertyDefine_UseCustomSettings, false)))
 			{
-				if (!this.vp.Any<PavementToleranceSetting>())
+				if (!this.toleranceSettings.Any<PavementToleranceSetting>())
 				{
-					this.vp.AddRange(FinishedPavementReportSettings.GetDefaultSettings(-1));
+					this.toleranceSettings.AddRange(FinishedPavementReportSettings.GetDefaultSettings(-1));
 				}
 			}
 			else
@@ -41,11 +41,11 @@ namespace GARTEBEX.UI.Commands
 				List<PavementToleranceSetting> pavementToleranceSettings = FinishedPavementReportSettings.GetDefaultSettings(0);
 				foreach (PavementToleranceSetting pavementToleranceSetting in pavementToleranceSettings)
 				{
-					if (this.vp.Any<PavementToleranceSetting>((PavementToleranceSetting o) => o.Name == pavementToleranceSetting.Name))
+					if (this.toleranceSettings.Any<PavementToleranceSetting>((PavementToleranceSetting o) => o.Name == pavementToleranceSetting.Name))
 					{
 						continue;
 					}
-					this.vp.Add(pavementToleranceSetting);
+					this.toleranceSettings.Add(pavementToleranceSetting);
 				}
 				PavementToleranceSetting pavementToleranceSetting1 = new PavementToleranceSetting();
 				bool useDefaults = constructionCommandsSetting.GetBoolean(CommonMessageStrings.StandardSettings_PropertyUseDefaults);
@@ -77,7 +77,7 @@ namespace GARTEBEX.UI.Commands
 							pavementToleranceSetting1.MinRequiredDataCount = constructionCommandsSetting.GetInt32(propertyKey);
 							propertyKey = String.Format(StrongTypedStringTable.FinishedPavementReport_PropertyMaxRejectableDataRatio, i);
 							pavementToleranceSetting1.MaxRejectableDataRatio = constructionCommandsSetting.GetDouble(propertyKey);
-							if (!this.vp.Any<PavementToleranceSetting>((PavementToleranceSetting o) => o.Name == pavementToleranceSetting1.Name))
+							if (!this.toleranceSettings.Any<PavementToleranceSetting>((PavementToleranceSetting o) => o.Name == pavementToleranceSetting1.Name))
 							{
 								number = 0;
 								str = pavementToleranceSetting1.Name;
@@ -90,11 +90,11 @@ namespace GARTEBEX.UI.Commands
 									str = str.Remove(match.Groups["number"].Index);
 									newName = String.Format(StrongTypedStringTable.FinishedPavementReport_PropertyDefine_DuplicateName, str, ++number);
 								}
-								while (this.vp.Any<PavementToleranceSetting>((PavementToleranceSetting o) => o.Name == newName))
+								while (this.toleranceSettings.Any<PavementToleranceSetting>((PavementToleranceSetting o) => o.Name == newName))
 								{
 									newName = String.Format(StrongTypedStringTable.FinishedPavementReport_PropertyDefine_DuplicateName, str, ++number);
 								}
-								this.vp.Add(pavementToleranceSetting1);
+								this.toleranceSettings.Add(pavementToleranceSetting1);
 							}
 						}
 					}
@@ -106,12 +106,12 @@ namespace GARTEBEX.UI.Commands
 		{
 			bool b;
 			IRepresentGraphically representGraphically;
-			if (this.an == null)
+			if (this.project == null)
 			{
 				return true;
 			}
 			List<uint> nums = new List<uint>();
-			ICollectionOfEntities collectionOfEntities = this.wb.SelectedMembers(this.an);
+			ICollectionOfEntities collectionOfEntities = this.memberSelectionRange.SelectedMembers(this.project);
 			int i = 0;
 			foreach (ISnapIn snapIn in collectionOfEntities)
 			{
@@ -146,8 +146,8 @@ namespace GARTEBEX.UI.Commands
 						return false;
 					}
 				}
-				this.wb.ResetSelection();
-				this.wb.SetSelection(this.an, nums.ToArray());
+				this.memberSelectionRange.ResetSelection();
+				this.memberSelectionRange.SetSelection(this.project, nums.ToArray());
 			}
 			return true;
 		}
@@ -156,12 +156,12 @@ namespace GARTEBEX.UI.Commands
 		{
 			bool b;
 			IPolyseg polyseg;
-			if (this.an == null)
+			if (this.project == null)
 			{
 				return true;
 			}
 			List<uint> nums = new List<uint>();
-			ICollectionOfEntities collectionOfEntities = this.xf.SelectedMembers(this.an);
+			ICollectionOfEntities collectionOfEntities = this.memberSelectionRemoveArea.SelectedMembers(this.project);
 			int i = 0;
 			foreach (ISnapIn snapIn in collectionOfEntities)
 			{
@@ -191,29 +191,29 @@ namespace GARTEBEX.UI.Commands
 						return false;
 					}
 				}
-				this.xf.ResetSelection();
-				this.xf.SetSelection(this.an, nums.ToArray());
+				this.memberSelectionRemoveArea.ResetSelection();
+				this.memberSelectionRemoveArea.SetSelection(this.project, nums.ToArray());
 			}
 			return true;
 		}
 
 		private void FillToleranceSettings()
 		{
-			this.wt.Items.Clear();
-			foreach (PavementToleranceSetting pavementToleranceSetting in this.vp)
+			this.comboBoxToleranceSetting.Items.Clear();
+			foreach (PavementToleranceSetting pavementToleranceSetting in this.toleranceSettings)
 			{
-				this.wt.Items.Add(pavementToleranceSetting);
+				this.comboBoxToleranceSetting.Items.Add(pavementToleranceSetting);
 			}
-			this.wt.Items.Add(StrongTypedStringTable.FinishedPavementReportCmdUI_EditStandardName);
+			this.comboBoxToleranceSetting.Items.Add(StrongTypedStringTable.FinishedPavementReportCmdUI_EditStandardName);
 			this.SelectToleranceSetting(0);
 		}
 
 		private void FillInspectionValues()
 		{
-			this.xd.Items.Clear();
-			this.xd.Items.Add(this.GetInspectionValueText(InspectionValue.Average));
-			this.xd.Items.Add(this.GetInspectionValueText(InspectionValue.Mode));
-			this.xd.Items.Add(this.GetInspectionValueText(InspectionValue.StandardDeviation));
+			this.comboBoxInspectionValue.Items.Clear();
+			this.comboBoxInspectionValue.Items.Add(this.GetInspectionValueText(InspectionValue.Average));
+			this.comboBoxInspectionValue.Items.Add(this.GetInspectionValueText(InspectionValue.Mode));
+			this.comboBoxInspectionValue.Items.Add(this.GetInspectionValueText(InspectionValue.StandardDeviation));
 		}
 
 		private string GetInspectionValueText(InspectionValue value)
@@ -245,17 +245,17 @@ namespace GARTEBEX.UI.Commands
 
 		private void SelectToleranceSetting(int index)
 		{
-			if (this.wt.Items.Count > index)
+			if (this.comboBoxToleranceSetting.Items.Count > index)
 			{
-				this.wt.SelectedIndex = index;
+				this.comboBoxToleranceSetting.SelectedIndex = index;
 			}
 		}
 
 		private void SelectInspectionValue(int index)
 		{
-			if (this.xd.Items.Count > index)
+			if (this.comboBoxInspectionValue.Items.Count > index)
 			{
-				this.xd.SelectedIndex = index;
+				this.comboBoxInspectionValue.SelectedIndex = index;
 			}
 		}
 	}

@@ -32,12 +32,12 @@ namespace GARTEBEX.UI.Commands
 	{
 		private Model3D GetInitialSurface()
 		{
-			return vw.SelectedEntity() as Model3D;
+			return comboInitialSurface.SelectedEntity() as Model3D;
 		}
 
 		private Model3D GetUnderInitialSurface()
 		{
-			return wa.SelectedEntity() as Model3D;
+			return comboUnderInitialSurface.SelectedEntity() as Model3D;
 		}
 
 		private bool OnValidateSurfaceEntity(Control control, Model3D surface)
@@ -49,7 +49,7 @@ namespace GARTEBEX.UI.Commands
 			if (!surface.IsConstructed)
 			{
 				control.Focus();
-				g.SetError(control, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_EmptySurfaceDefined);
+				statusProvider.SetError(control, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_EmptySurfaceDefined);
 				return false;
 			}
 			return true;
@@ -60,7 +60,7 @@ namespace GARTEBEX.UI.Commands
 			if (value == null)
 			{
 				control.Focus();
-				g.SetError(control, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoEntitySelected);
+				statusProvider.SetError(control, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoEntitySelected);
 				return true;
 			}
 			return false;
@@ -68,56 +68,56 @@ namespace GARTEBEX.UI.Commands
 
 		private bool HasInputErrors()
 		{
-			if (wt.SelectedItem == null)
+			if (comboBoxToleranceSetting.SelectedItem == null)
 			{
-				g.SetError(wt, StrongTypedStringTable.FinishedPavementReport_NoSettingSelected);
+				statusProvider.SetError(comboBoxToleranceSetting, StrongTypedStringTable.FinishedPavementReport_NoSettingSelected);
 				return true;
 			}
-			if (yt(wm, false))
-			{
-				return true;
-			}
-			if (wk.Enabled && yt(wk, true))
+			if (IsInvalidNumericValue(numericEditGridSize, false))
 			{
 				return true;
 			}
-			if (wl.Enabled && !wq.Enabled)
-			{
-				if (yt(wl, false) || wl.Value % wm.Value != 0.0)
-				{
-					wl.StatusMessage = StrongTypedStringTable.FinishedPavementReport_EnterMaltipleSize;
-					return true;
-				}
-			}
-			if (wl.Enabled && !yu())
+			if (numericEditOffsetHeight.Enabled && IsInvalidNumericValue(numericEditOffsetHeight, true))
 			{
 				return true;
 			}
-			if (wq.Enabled)
+			if (numericEditPartitionSize.Enabled && !stationSelectEntity.Enabled)
 			{
-				if (wq.Entity == null)
+				if (IsInvalidNumericValue(numericEditPartitionSize, false) || numericEditPartitionSize.Value % numericEditGridSize.Value != 0.0)
 				{
-					g.SetError(wq, StrongTypedStringTable.FinishedPavementReport_SelectAlignment);
+					numericEditPartitionSize.StatusMessage = StrongTypedStringTable.FinishedPavementReport_EnterMaltipleSize;
 					return true;
 				}
-				if (wc.Checked && (yt(wl, false) || wl.Value < wm.Value))
+			}
+			if (numericEditPartitionSize.Enabled && !ValidateTransverseGridFollowsPartitionLength())
+			{
+				return true;
+			}
+			if (stationSelectEntity.Enabled)
+			{
+				if (stationSelectEntity.Entity == null)
 				{
-					wl.StatusMessage = StrongTypedStringTable.FinishedPavementReport_EnterBiggerThanGridSize;
+					statusProvider.SetError(stationSelectEntity, StrongTypedStringTable.FinishedPavementReport_SelectAlignment);
 					return true;
 				}
-				if (Double.IsNaN(wx.Distance))
+				if (optionsCheckBox2.Checked && (IsInvalidNumericValue(numericEditPartitionSize, false) || numericEditPartitionSize.Value < numericEditGridSize.Value))
 				{
-					g.SetError(wx, StrongTypedStringTable.FinishedPavementReport_InvalidValue);
+					numericEditPartitionSize.StatusMessage = StrongTypedStringTable.FinishedPavementReport_EnterBiggerThanGridSize;
 					return true;
 				}
-				if (Double.IsNaN(wz.Distance))
+				if (Double.IsNaN(stationEditStartStation.Distance))
 				{
-					g.SetError(wz, StrongTypedStringTable.FinishedPavementReport_InvalidValue);
+					statusProvider.SetError(stationEditStartStation, StrongTypedStringTable.FinishedPavementReport_InvalidValue);
 					return true;
 				}
-				if (wx.Distance > wz.Distance)
+				if (Double.IsNaN(stationEditEndStation.Distance))
 				{
-					g.SetError(wz, StrongTypedStringTable.FinishedPavementReport_InvalidValue);
+					statusProvider.SetError(stationEditEndStation, StrongTypedStringTable.FinishedPavementReport_InvalidValue);
+					return true;
+				}
+				if (stationEditStartStation.Distance > stationEditEndStation.Distance)
+				{
+					statusProvider.SetError(stationEditEndStation, StrongTypedStringTable.FinishedPavementReport_InvalidValue);
 					return true;
 				}
 			}
@@ -126,10 +126,10 @@ namespace GARTEBEX.UI.Commands
 
 		private bool HasBoundaryErrors()
 		{
-			g.SetError(wb, String.Empty);
-			if (wb.Count > 0 && !xk(true))
+			statusProvider.SetError(memberSelectionRange, String.Empty);
+			if (memberSelectionRange.Count > 0 && !FilterSurfaceSelection(true))
 			{
-				g.SetError(wb, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_BoundaryNotSelected);
+				statusProvider.SetError(memberSelectionRange, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_BoundaryNotSelected);
 				return true;
 			}
 			return false;
@@ -137,10 +137,10 @@ namespace GARTEBEX.UI.Commands
 
 		private bool HasExcludeBoundaryErrors()
 		{
-			g.SetError(xf, String.Empty);
-			if (xf.Count > 0 && !xl(true))
+			statusProvider.SetError(memberSelectionRemoveArea, String.Empty);
+			if (memberSelectionRemoveArea.Count > 0 && !FilterRemoveAreaSelection(true))
 			{
-				g.SetError(xf, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_BoundaryNotSelected);
+				statusProvider.SetError(memberSelectionRemoveArea, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_BoundaryNotSelected);
 				return true;
 			}
 			return false;
@@ -148,7 +148,7 @@ namespace GARTEBEX.UI.Commands
 
 		private void ApplySettingsToReport(FinishedPavementReport report)
 		{
-			FinishedPavementReport.PavementToleranceSetting setting = wt.SelectedItem as FinishedPavementReport.PavementToleranceSetting;
+			FinishedPavementReport.PavementToleranceSetting setting = comboBoxToleranceSetting.SelectedItem as FinishedPavementReport.PavementToleranceSetting;
 			if (setting == null)
 			{
 				return;
@@ -160,51 +160,51 @@ namespace GARTEBEX.UI.Commands
 				report.ViewDirection = view.GetCameraViewDirection();
 			}
 			report.SetToleranceSetting(setting);
-			if (wg.Checked)
+			if (optionsRadioButton2.Checked)
 			{
 				report.CalculationMethod = FinishedPavementReport.CalculationMethodType.EditProduct;
 			}
-			else if (wh.Checked)
+			else if (optionsRadioButton1.Checked)
 			{
 				report.CalculationMethod = FinishedPavementReport.CalculationMethodType.PCLExtraction;
 			}
-			report.InspectionValueType = xp(xd.SelectedItem);
-			report.GridSize = Math.Round(wm.Value, 1);
-			if (wk.Enabled)
+			report.InspectionValueType = GetInspectionValue(comboBoxInspectionValue.SelectedItem);
+			report.GridSize = Math.Round(numericEditGridSize.Value, 1);
+			if (numericEditOffsetHeight.Enabled)
 			{
-				report.HeightOffset = Math.Round(wk.Value, 1) * global::a.daz(29);
+				report.HeightOffset = Math.Round(numericEditOffsetHeight.Value, 1) * global::a.daz(29);
 			}
 			else
 			{
 				report.HeightOffset = 0.0;
 			}
-			if (wc.Checked)
+			if (optionsCheckBox2.Checked)
 			{
-				report.PartitionSize = Math.Round(wl.Value, 1);
+				report.PartitionSize = Math.Round(numericEditPartitionSize.Value, 1);
 			}
 			else
 			{
 				report.PartitionSize = 0.0;
 			}
-			if (wv.Checked)
+			if (checkBoxUseCenterAlignment.Checked)
 			{
-				report.SepareteAlignment = wq.Entity as ProfileView;
-				report.SetOutputAlignmentRange(wx.Distance, wz.Distance);
-				report.RangeText = wi.Text;
+				report.SepareteAlignment = stationSelectEntity.Entity as ProfileView;
+				report.SetOutputAlignmentRange(stationEditStartStation.Distance, stationEditEndStation.Distance);
+				report.RangeText = textBoxRouteName.Text;
 			}
 			else
 			{
 				report.SepareteAlignment = null;
 				report.RangeText = String.Empty;
 			}
-			report.InitialSurfaceSerialNumber = vw.SelectedSerialNumber();
-			report.UnderInitialSurfaceSerialNumber = wa.SelectedSerialNumber();
-			report.InspectionEntitySerialNumber = xb.SelectedSerialNumber();
-			report.UnderInspectionEntitySerialNumber = wn.Checked ? xa.SelectedSerialNumber() : 0u;
+			report.InitialSurfaceSerialNumber = comboInitialSurface.SelectedSerialNumber();
+			report.UnderInitialSurfaceSerialNumber = comboUnderInitialSurface.SelectedSerialNumber();
+			report.InspectionEntitySerialNumber = comboBoxInspectionSurface.SelectedSerialNumber();
+			report.UnderInspectionEntitySerialNumber = checkBoxUseUnderInspectionData.Checked ? comboBoxUnderInspectionSurface.SelectedSerialNumber() : 0u;
 			report.RemoveAllBoundaries();
-			if (wb.Enabled)
+			if (memberSelectionRange.Enabled)
 			{
-				ICollectionOfEntities boundaries = wb.SelectedMembers(an);
+				ICollectionOfEntities boundaries = memberSelectionRange.SelectedMembers(project);
 				if (boundaries.Count > 0)
 				{
 					foreach (ISnapIn member in boundaries)
@@ -217,10 +217,10 @@ namespace GARTEBEX.UI.Commands
 					}
 				}
 			}
-			if (xf.Enabled)
+			if (memberSelectionRemoveArea.Enabled)
 			{
 				List<PolySeg> removeAreas = new List<PolySeg>();
-				foreach (ISnapIn member in xf.SelectedMembers(an))
+				foreach (ISnapIn member in memberSelectionRemoveArea.SelectedMembers(project))
 				{
 					IPolyseg polyseg = member as IPolyseg;
 					if (polyseg != null)
@@ -234,43 +234,43 @@ namespace GARTEBEX.UI.Commands
 				}
 				report.RemoveArea = removeAreas;
 			}
-			report.DoNotShowGrid = xh.Checked;
+			report.DoNotShowGrid = checkBoxDoNotShowGrid.Checked;
 		}
 
 		private void OnHook()
 		{
-			if (!vt)
+			if (!isHooked)
 			{
 				ModelEvents.EntityEdited += OnEntityEdited;
 				OptionsManager.OptionValueChanged += OnOptionValueChanged;
-				vt = true;
+				isHooked = true;
 			}
 		}
 
 		private void OnUnHook()
 		{
-			if (vt)
+			if (isHooked)
 			{
 				ModelEvents.EntityEdited -= OnEntityEdited;
 				OptionsManager.OptionValueChanged -= OnOptionValueChanged;
-				vt = false;
+				isHooked = false;
 			}
 		}
 
 		private void OnEntityEdited(object sender, EntityEventArgs e)
 		{
-			ConstructionCommandsSettings settings = ConstructionCommandsSettings.ProvideObject(an);
+			ConstructionCommandsSettings settings = ConstructionCommandsSettings.ProvideObject(project);
 			if (e.EntitySerialNumber == settings.SerialNumber)
 			{
-				xj();
+				RefreshToleranceSettings();
 			}
-			if (xb.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
+			if (comboBoxInspectionSurface.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
 			{
-				PointCloudFeatureHelper.RemoveNonExposedPointCloud(an, xb);
+				PointCloudFeatureHelper.RemoveNonExposedPointCloud(project, comboBoxInspectionSurface);
 			}
-			if (xa.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
+			if (comboBoxUnderInspectionSurface.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
 			{
-				PointCloudFeatureHelper.RemoveNonExposedPointCloud(an, xa);
+				PointCloudFeatureHelper.RemoveNonExposedPointCloud(project, comboBoxUnderInspectionSurface);
 			}
 		}
 
@@ -284,10 +284,10 @@ namespace GARTEBEX.UI.Commands
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && f != null)
+			if (disposing && components != null)
 			{
 				OnUnHook();
-				f.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -299,67 +299,67 @@ namespace GARTEBEX.UI.Commands
 			{
 				return;
 			}
-			aq = new ButtonTool(Command.Key + "");
+			buttonTool = new ButtonTool(Command.Key + "");
 			ICommand command = BrimetoOffice.TheOffice.CommandProcessor.CommandList[""];
 			if (command != null)
 			{
-				aq.SharedProps.Caption = command.CleanCaption();
-				aq.SharedProps.AppearancesSmall.Appearance.Image = command.ImageSmall.ToBitmap(false);
+				buttonTool.SharedProps.Caption = command.CleanCaption();
+				buttonTool.SharedProps.AppearancesSmall.Appearance.Image = command.ImageSmall.ToBitmap(false);
 			}
-			Command.InternalTools = new ToolBase[] { aq };
-			an = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-			vw.SetEntityType(SurfaceTypeLists.All, addNullChoice: false);
-			vw.AutoTab = true;
-			vw.NewCmdCallback = CreateSurfaceCmd.RunThisCmd;
-			vw.SetFirstSerial();
-			vw.Selecting = false;
-			wa.SetEntityType(SurfaceTypeLists.All, addNullChoice: false);
-			wa.AutoTab = true;
-			wa.NewCmdCallback = CreateSurfaceCmd.RunThisCmd;
-			wa.SetFirstSerial();
-			wa.Selecting = false;
+			Command.InternalTools = new ToolBase[] { buttonTool };
+			project = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+			comboInitialSurface.SetEntityType(SurfaceTypeLists.All, addNullChoice: false);
+			comboInitialSurface.AutoTab = true;
+			comboInitialSurface.NewCmdCallback = CreateSurfaceCmd.RunThisCmd;
+			comboInitialSurface.SetFirstSerial();
+			comboInitialSurface.Selecting = false;
+			comboUnderInitialSurface.SetEntityType(SurfaceTypeLists.All, addNullChoice: false);
+			comboUnderInitialSurface.AutoTab = true;
+			comboUnderInitialSurface.NewCmdCallback = CreateSurfaceCmd.RunThisCmd;
+			comboUnderInitialSurface.SetFirstSerial();
+			comboUnderInitialSurface.Selecting = false;
 			List<Type> items = new List<Type>();
 			items.Add(typeof(IExposedPointCloudRegion));
 			foreach (Type type in SurfaceTypeLists.All)
 			{
 				items.Add(type);
 			}
-			xb.SetEntityType(items.ToArray(), addNullChoice: true);
-			PointCloudFeatureHelper.RemoveNonExposedPointCloud(an, xb);
-			xb.AutoTab = true;
-			xb.SetFirstSerial();
-			xb.Selecting = false;
-			xa.SetEntityType(items.ToArray(), addNullChoice: true);
-			PointCloudFeatureHelper.RemoveNonExposedPointCloud(an, xa);
-			xa.AutoTab = true;
-			xa.SetFirstSerial();
-			xa.Selecting = false;
-			wq.AddTypeFilter(typeof(ProfileView));
+			comboBoxInspectionSurface.SetEntityType(items.ToArray(), addNullChoice: true);
+			PointCloudFeatureHelper.RemoveNonExposedPointCloud(project, comboBoxInspectionSurface);
+			comboBoxInspectionSurface.AutoTab = true;
+			comboBoxInspectionSurface.SetFirstSerial();
+			comboBoxInspectionSurface.Selecting = false;
+			comboBoxUnderInspectionSurface.SetEntityType(items.ToArray(), addNullChoice: true);
+			PointCloudFeatureHelper.RemoveNonExposedPointCloud(project, comboBoxUnderInspectionSurface);
+			comboBoxUnderInspectionSurface.AutoTab = true;
+			comboBoxUnderInspectionSurface.SetFirstSerial();
+			comboBoxUnderInspectionSurface.Selecting = false;
+			stationSelectEntity.AddTypeFilter(typeof(ProfileView));
 			Brimeto.Vce.UI.Client.SelectionContextMenuHandler contextMenu = new Brimeto.Vce.UI.Client.SelectionContextMenuHandler();
 			contextMenu.ExcludedCommands = "SelectEntity";
-			wb.ButtonContextMenu = contextMenu;
-			wb.LockedCoordinateSystem = ((WorldView)an.GetMemberContainer(MandatoryContainers.World)).CoordinateSystemDefinition;
-			wb.ProcessGlobalSelectionChanges = false;
-			xf.ButtonContextMenu = contextMenu;
-			xf.LockedCoordinateSystem = ((WorldView)an.GetMemberContainer(MandatoryContainers.World)).CoordinateSystemDefinition;
-			xf.ProcessGlobalSelectionChanges = false;
-			xj();
-			xm();
-			xn();
-			cj();
-			yh();
-			yj();
-			ym();
-			yn();
+			memberSelectionRange.ButtonContextMenu = contextMenu;
+			memberSelectionRange.LockedCoordinateSystem = ((WorldView)project.GetMemberContainer(MandatoryContainers.World)).CoordinateSystemDefinition;
+			memberSelectionRange.ProcessGlobalSelectionChanges = false;
+			memberSelectionRemoveArea.ButtonContextMenu = contextMenu;
+			memberSelectionRemoveArea.LockedCoordinateSystem = ((WorldView)project.GetMemberContainer(MandatoryContainers.World)).CoordinateSystemDefinition;
+			memberSelectionRemoveArea.ProcessGlobalSelectionChanges = false;
+			RefreshToleranceSettings();
+			FillInspectionValues();
+			LoadSettings();
+			ShowHighlight();
+			CheckTransverseGridStatus();
+			CheckOffsetRestrictionStatus();
+			UpdateToleranceSettingsStatus();
+			UpdateLimitRestrictionStatus();
 			OnHook();
-			wt.Focus();
-			xk(false);
-			xl(false);
+			comboBoxToleranceSetting.Focus();
+			FilterSurfaceSelection(false);
+			FilterRemoveAreaSelection(false);
 		}
 
 		private void OnValueChangedAutoGridSpacine(object sender, ValueChangedEventArgs e)
 		{
-			xu(false);
+			HasInputErrors(false);
 		}
 	}
 }

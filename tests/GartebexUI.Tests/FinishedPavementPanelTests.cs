@@ -40,7 +40,7 @@ namespace GartebexUI.Tests
         }
 
         private static T Control<T>(FinishedPavementReportCmdUI panel, string name) where T : Control
-            => (T)typeof(FinishedPavementReportCmdUI).GetProperty(name, Private).GetValue(panel);
+            => (T)typeof(FinishedPavementReportCmdUI).GetField(name, Private).GetValue(panel);
 
         private static FinishedPavementReport Report()
         {
@@ -56,7 +56,7 @@ namespace GartebexUI.Tests
         public void ThePanelHandsItsToleranceSettingAndMethodToTheReport()
         {
             var panel = Panel();
-            Control<NumericEdit>(panel, "wm").Value = 4;         // the grid size
+            Control<NumericEdit>(panel, "numericEditGridSize").Value = 4;         // the grid size
 
             // No tolerance setting chosen: the report is left as it was.
             var untouched = Report();
@@ -67,7 +67,7 @@ namespace GartebexUI.Tests
             // With one: the setting and the method (the made product, the default) are handed over; the inspection kind
             // that follows is told by its texts, which are in the hidden table.
             var setting = new FinishedPavementReport.PavementToleranceSetting { Name = "Surface course", MaximumTolerance = 10, MinimumTolerance = -7 };
-            var tolerances = Control<ComboBox>(panel, "wt");
+            var tolerances = Control<ComboBox>(panel, "comboBoxToleranceSetting");
             tolerances.Items.Add(setting);
             tolerances.SelectedIndex = 0;
             var report = Report();
@@ -81,7 +81,7 @@ namespace GartebexUI.Tests
         public void AGridSizeOutsideTheEditsLimitsIsCaught()
         {
             var panel = Panel();
-            var gridSize = Control<NumericEdit>(panel, "wm");
+            var gridSize = Control<NumericEdit>(panel, "numericEditGridSize");
             gridSize.Value = 4;
             Assert.Equal(string.Empty, gridSize.StatusMessage);
             // A size outside the limits reads as no number: the check goes for its message, which is in the hidden table.
