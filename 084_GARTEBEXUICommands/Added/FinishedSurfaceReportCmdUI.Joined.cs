@@ -38,54 +38,20 @@ namespace GARTEBEX.UI.Commands
 {
     public partial class FinishedSurfaceReportCmdUI
     {
-        // The scrambled names of .cs's fields.
-        private Project an => project;
-        private List<StandardSetting> vp { get => standardSettings; set => standardSettings = value; }
-        private List<EarthworkItem> aac { get => earthworkItems; set => earthworkItems = value; }
-        private string aab => editStandardName;
-        private bool aae => hasFeatureLicense;
-        private ComboBox aan => standardComboBox;
-        private TextBox aao => nameTextBox;
-        private CustomComboBoxEntityPicker aap => initialSurfacePicker;
-        private CustomComboBoxEntityPicker aaq => finalEntityPicker;
-        private UltraExplorerBar vu => explorerBar;
-        private UltraTabControl aax => reportTabControl;
-        private CheckBox abu => thinningOutCheckBox;
-        private NumericEdit abv => thinningSizeEdit;
-        private RadioButton abq => measuredRadioButton;
-        private RadioButton abr => designRadioButton;
-        private ComboBox xd => inspectionValueComboBox;
-        private CheckBox abt => gridOutputCheckBox;
-        private CheckBox abg => stationRangeCheckBox;
-        private ComboBoxEntityPicker abm => alignmentPicker;
-        private StationEdit abe => startStationEdit;
-        private StationEdit abc => endStationEdit;
-        private TextBox abh => prefixTextBox;
-        private CheckBox vy => previewCheckBox;
-        private CheckBox xh => hideGridCheckBox;
-        private MemberSelection wb => memberSelection;
-        private StatusProvider dhx => statusProvider;
-        private IContainer dhw => components;
-        private DisposingUltraGrid abl => grid;
-        private DisposingUltraGrid abo => secondGrid;
-        private Button abj => gridButton;
-        private DataTable aak => resultTable;
-        private CustomComboBoxEntityPicker aah => initialSurfacePicker;
-        private CustomComboBoxEntityPicker aai => finalEntityPicker;
+        // The panel's state no file declares.
         /// <summary>The triangle processor of the chosen surface (.BoundariesAndValidation makes it when the boundaries are built).</summary>
-        private TriangleProcessor aad;
+        private TriangleProcessor triangleProcessor;
         /// <summary>The station range the boundaries were built for (.BoundariesAndValidation).</summary>
-        private VertexHashFinishedSurfaceObject aag;
+        private VertexHashFinishedSurfaceObject boundaryStationRange;
         /// <summary>Whether the panel listens to the model's and the options' events (.SlopeEdgesAndEvents).</summary>
-        private bool vt;
+        private bool isHooked;
         /// <summary>Whether the preview was accepted (.SlopeEdgesAndEvents reads it before the preview step).</summary>
-        private bool vq;
+        private bool previewOk;
         /// <summary>The check box that excludes slope edges from the areas (.cs's ExcludeSlopeEdge setting; .ReportUpdate and .SlopeEdgesAndEvents read it).</summary>
-        private CheckBox abb;
-        private bool aaf => abb.Checked;
+        private CheckBox excludeSlopeEdgeCheckBox;
+        private bool IsSlopeEdgeExcluded => excludeSlopeEdgeCheckBox.Checked;
 
         // Steps under the names other files give them.
-        private bool xk(bool checkAreaBeds) => CheckSelectedSurfaceIdsForClosedPolylines(checkAreaBeds);
         private Model3D GetModel() => SelectedReferenceMesh();
         private Model3D GetbridgeModel() => SelectedReferenceMesh();
         private uint AddPolygon(string name, PolySeg polySeg) => AddClosedLinestring(name, polySeg);
@@ -105,7 +71,7 @@ namespace GARTEBEX.UI.Commands
         private uint GetUIntValue(DisposingUltraGrid grid, string label, uint defaultValue = 0U) => GetUInt32ValueFromGridRow(grid, label, defaultValue);
         private void SetStringValue(DisposingUltraGrid grid, string label, string value) => SetStringValueInGridRow(grid, label, value);
         private void UpdateEarthworkComboBox(IEnumerable<GARTEBEX.ViewModel.Interfaces.IEarthworkItem> items) => FillAvailableEarthworkItems(items);
-        private void LoadEarthworkItems() => FillAvailableEarthworkItems(aac);
+        private void LoadEarthworkItems() => FillAvailableEarthworkItems(earthworkItems);
         private void ApplyFeatureAvailability() => CheckForEnableState();
     
         // .cs declares these two controls; no file creates or uses them.
@@ -132,21 +98,6 @@ namespace GARTEBEX.UI.Commands
         // The triangle processor's scrambled names (.TriangleAnalysis and .BoundaryEdgesAndVertexHash) for .TriangleAreas' members.
         internal partial class TriangleProcessor
         {
-            private Project an => project;
-            private uint afw => surfaceSerial;
-            private double afy => startStation;
-            private double afz => endStation;
-            private TriangleList aga => Hole_Triangle_Data;
-            private TrianglesMap agb => IndexLists;
-            private TriangleAreas agc => Ta;
-            private PolySeg agg() => GetAlignmentPoints();
-            private bool agj(Model3D surface, PolySeg baseLine) => GetTriangleDatas(surface, baseLine);
-            private bool ago() => AnalyzeTriangles();
-            private TriangleData agk(Triangle triangle) => CheckForSlopes(triangle);
-            private TriangleData agl(Triangle triangle) => NewAreaIndex(triangle);
-            private void agm(TriangleData area, Triangle triangle) => SetAreaIndex(area, triangle);
-            private bool agn(TriangleData other, TriangleData result) => MergeAreaIndex(other, result);
-            private void agr(Triangle triangle, TriangleList triangles, List<LineKey> boundaryEdges) => CollectBoundaryEdges(triangle, triangles, boundaryEdges);
             private void AddIndexToTable(int vertexIndex1, int vertexIndex2, Triangle triangle) => AddEdgeTriangle(vertexIndex1, vertexIndex2, triangle);
         }
     
@@ -226,7 +177,7 @@ namespace GARTEBEX.UI.Commands
             gridDataSource = new UltraDataSource();
             secondGrid = new DisposingUltraGrid();
             secondGridDataSource = new UltraDataSource();
-            abb = new CheckBox();
+            excludeSlopeEdgeCheckBox = new CheckBox();
             thinningOutCheckBox = new CheckBox();
             thinningSizeLabel = new Label();
             thinningSizeEdit = new NumericEdit();
@@ -249,7 +200,7 @@ namespace GARTEBEX.UI.Commands
             Control[] settings = { extractionLabel, measuredRadioButton, designRadioButton, inspectionValueLabel, inspectionValueComboBox,
                 inspectionValueButton, thinningOutCheckBox, thinningSizeLabel, thinningSizeEdit, gridOutputCheckBox, hideGridCheckBox };
             Control[] output = { reportTabControl };
-            Control[] options = { abb, stationRangeCheckBox, alignmentCheckBox, alignmentLabel, alignmentPicker, startStationLabel, startStationEdit,
+            Control[] options = { excludeSlopeEdgeCheckBox, stationRangeCheckBox, alignmentCheckBox, alignmentLabel, alignmentPicker, startStationLabel, startStationEdit,
                 endStationLabel, endStationEdit, prefixLabel, prefixTextBox, previewCheckBox, runButton, editButton };
             PlaceControls(inputContainer, input);
             PlaceControls(settingsContainer, settings);
@@ -353,7 +304,7 @@ namespace GARTEBEX.UI.Commands
         {
             primaryValueList.ValueListItems.Clear();
             secondaryValueList.ValueListItems.Clear();
-            foreach (StandardSetting setting in vp ?? new List<StandardSetting>())
+            foreach (StandardSetting setting in standardSettings ?? new List<StandardSetting>())
             {
                 (setting.IsSlope ? secondaryValueList : primaryValueList).ValueListItems.Add(new ValueListItem(setting.Name, setting.Name));
             }
@@ -399,7 +350,7 @@ namespace GARTEBEX.UI.Commands
         }
 
         /// <summary>The inspection value box follows the thinning-out box (.BoundariesAndValidation calls it with the other thinning controls).</summary>
-        private void aea() => inspectionValueButton.Enabled = abu.Checked;
+        private void aea() => inspectionValueButton.Enabled = thinningOutCheckBox.Checked;
 
         /// <summary>The alignment box turns the alignment picker on and off; the station range needs an alignment.</summary>
         private void AlignmentCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -481,7 +432,7 @@ namespace GARTEBEX.UI.Commands
         /// <summary>The preview step: the report is made once and its preview shown; accepting it presses OK again with the preview accepted.</summary>
         private void ProcessTopLayer()
         {
-            FinishedSurfaceReport report = ReportManager.CreateReport(typeof(FinishedSurfaceReport).GUID, (IProject)an) as FinishedSurfaceReport;
+            FinishedSurfaceReport report = ReportManager.CreateReport(typeof(FinishedSurfaceReport).GUID, (IProject)project) as FinishedSurfaceReport;
             if (report == null)
                 return;
             InitializeReport(report);
@@ -492,14 +443,14 @@ namespace GARTEBEX.UI.Commands
                     VceMessageBox.ShowInformation(report.ErrorMessage);
                 return;
             }
-            vq = true;
+            previewOk = true;
             try
             {
                 OnOk(Ok, EventArgs.Empty);
             }
             finally
             {
-                vq = false;
+                previewOk = false;
             }
         }
 

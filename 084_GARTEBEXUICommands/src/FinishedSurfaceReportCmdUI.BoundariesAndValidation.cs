@@ -34,7 +34,7 @@ namespace GARTEBEX.UI.Commands
                     continue;
                 }
 
-                if (!vp.Exists(setting => setting.Name == tolerance))
+                if (!standardSettings.Exists(setting => setting.Name == tolerance))
                 {
                     gridRow.Cells[2].Value = string.Empty;
                 }
@@ -46,7 +46,7 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private void CreateBoundaries()
         {
-            aak.Clear();
+            resultTable.Clear();
 
             var referenceMesh = SelectedReferenceMesh();
             if (referenceMesh == null)
@@ -55,44 +55,44 @@ namespace GARTEBEX.UI.Commands
                 return;
             }
 
-            if (aad == null)
+            if (triangleProcessor == null)
             {
-                aad = new k(an);
+                triangleProcessor = new k(project);
             }
 
             var alignment = SelectedHolder();
 
-            aad.SurfaceSerial = referenceMesh.SerialNumber;
-            aad.AlignmentSerial = (uint) (alignment != null? alignment.SerialNumber : 0);
+            triangleProcessor.SurfaceSerial = referenceMesh.SerialNumber;
+            triangleProcessor.AlignmentSerial = (uint) (alignment != null? alignment.SerialNumber : 0);
 
-            if (abg.Checked)
+            if (stationRangeCheckBox.Checked)
             {
-                aad.StartStation = abe.Distance;
-                aad.EndStation = abc.Distance;
+                triangleProcessor.StartStation = startStationEdit.Distance;
+                triangleProcessor.EndStation = endStationEdit.Distance;
             }
             else
             {
-                aad.StartStation = -1.0;
-                aad.EndStation = -1.0;
+                triangleProcessor.StartStation = -1.0;
+                triangleProcessor.EndStation = -1.0;
             }
 
-            if (!aad.CreateBoundariesFromTin())
+            if (!triangleProcessor.CreateBoundariesFromTin())
             {
                 ShowHighlight();
                 return;
             }
 
-            for (var index = 0; index < aad.MergedAreas.Count; index++)
+            for (var index = 0; index < triangleProcessor.MergedAreas.Count; index++)
             {
-                var isSlope = aad.MergedAreas[index].IsSlope;
-                var boundariesRow = aak.NewRow();
+                var isSlope = triangleProcessor.MergedAreas[index].IsSlope;
+                var boundariesRow = resultTable.NewRow();
                 boundariesRow["DoSelect"] = true;
                 boundariesRow["Nr"] = index;
                 boundariesRow["Name"] = string.Format("Area {0}", index + 1);
                 boundariesRow["IsSlope"] = isSlope;
                 boundariesRow["Estimate"] = CompareSlope(isSlope);
 
-                aak.Rows.Add(boundariesRow);
+                resultTable.Rows.Add(boundariesRow);
             }
 
             ShowHighlight();
@@ -103,14 +103,14 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private void SelectedSurfaceBoundaries()
         {
-            aag = new l();
+            boundaryStationRange = new l();
 
-            aag.ApplyStation = abg.Checked;
-            if (aag.ApplyStation)
+            boundaryStationRange.ApplyStation = stationRangeCheckBox.Checked;
+            if (boundaryStationRange.ApplyStation)
             {
-                aag.StartStation = abe.Distance;
-                aag.EndStation = abc.Distance;
-                aag.AlignmentSerial = abm.SelectedSerialNumber();
+                boundaryStationRange.StartStation = startStationEdit.Distance;
+                boundaryStationRange.EndStation = endStationEdit.Distance;
+                boundaryStationRange.AlignmentSerial = alignmentPicker.SelectedSerialNumber();
             }
         }
 
@@ -124,9 +124,9 @@ namespace GARTEBEX.UI.Commands
         {
             var serialNumbers = new List<uint>();
 
-            GlobalSelection.Items(an);
+            GlobalSelection.Items(project);
 
-            foreach (ISnapIn item in GlobalSelection.SelectedMembers(an))
+            foreach (ISnapIn item in GlobalSelection.SelectedMembers(project))
             {
                 var horizontalLine = item as IRepresentGraphically;
 
@@ -170,7 +170,7 @@ namespace GARTEBEX.UI.Commands
 
             if (viewMember != null)
             {
-                var layer = an.Concordance.Lookup(viewMember.Layer) as Layer;
+                var layer = project.Concordance.Lookup(viewMember.Layer) as Layer;
 
                 if (layer != null)
                 {
@@ -190,8 +190,8 @@ namespace GARTEBEX.UI.Commands
         {
             var selectedHolder = SelectedHolder();
 
-            abc.StationProvider = (IStationComputation) selectedHolder;
-            abe.StationProvider = (IStationComputation) selectedHolder;
+            endStationEdit.StationProvider = (IStationComputation) selectedHolder;
+            startStationEdit.StationProvider = (IStationComputation) selectedHolder;
         }
 
         /// <summary>
@@ -199,20 +199,20 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private void UpdateMinBetweenMaxControls()
         {
-            var isEnabled = abu.Checked;
+            var isEnabled = thinningOutCheckBox.Checked;
 
-            abv.Enabled = isEnabled;
-            abv.TabStop = isEnabled;
-            abq.Enabled = isEnabled;
-            abr.Enabled = isEnabled;
-            abt.Enabled = isEnabled;
-            xd.Enabled = isEnabled;
+            thinningSizeEdit.Enabled = isEnabled;
+            thinningSizeEdit.TabStop = isEnabled;
+            measuredRadioButton.Enabled = isEnabled;
+            designRadioButton.Enabled = isEnabled;
+            gridOutputCheckBox.Enabled = isEnabled;
+            inspectionValueComboBox.Enabled = isEnabled;
 
             aea();
 
             if (!isEnabled)
             {
-                abv.StatusMessage = string.Empty;
+                thinningSizeEdit.StatusMessage = string.Empty;
             }
         }
 
@@ -222,7 +222,7 @@ namespace GARTEBEX.UI.Commands
         /// <returns>The selected reference surface.</returns>
         private Model3D SelectedReferenceMesh()
         {
-            return aap.SelectedEntity() as Model3D;
+            return initialSurfacePicker.SelectedEntity() as Model3D;
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace GARTEBEX.UI.Commands
         /// <returns>The selected holders.</returns>
         private ProfileView SelectedHolder()
         {
-            return abm.SelectedEntity() as ProfileView;
+            return alignmentPicker.SelectedEntity() as ProfileView;
         }
 
         /// <summary>
@@ -239,12 +239,12 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private void CompareSlope()
         {
-            if (aan.SelectedIndex < 0)
+            if (standardComboBox.SelectedIndex < 0)
             {
                 return;
             }
 
-            foreach (UltraGridRow gridRow in abo.Rows)
+            foreach (UltraGridRow gridRow in secondGrid.Rows)
             {
                 var tolerance = gridRow.Cells[4].Value as string;
                 if (tolerance == null)
@@ -254,16 +254,16 @@ namespace GARTEBEX.UI.Commands
 
                 var isSlope = true;
 
-                var num = vp.FindIndex(setting => setting.Name == tolerance);
+                var num = standardSettings.FindIndex(setting => setting.Name == tolerance);
                 if (num >= 0)
                 {
-                    isSlope = vp[num].IsSlope;
+                    isSlope = standardSettings[num].IsSlope;
                 }
 
                 gridRow.Cells[4].Value = CompareSlope(isSlope);
             }
 
-            foreach (UltraGridRow gridRow in abl.Rows)
+            foreach (UltraGridRow gridRow in grid.Rows)
             {
                 var tolerance = gridRow.Cells[4].Value as string;
                 if (tolerance == null)
@@ -274,10 +274,10 @@ namespace GARTEBEX.UI.Commands
                 var isSlope = (bool) gridRow.Cells[3].Value;
 
                 // find the correct boundary for the surface      
-                var num = vp.FindIndex(setting => setting.Name == tolerance);
+                var num = standardSettings.FindIndex(setting => setting.Name == tolerance);
                 if (num >= 0)
                 {
-                    isSlope = vp[num].IsSlope;
+                    isSlope = standardSettings[num].IsSlope;
                 }
 
                 gridRow.Cells[4].Value = CompareSlope(isSlope);
@@ -291,13 +291,13 @@ namespace GARTEBEX.UI.Commands
         /// <returns>The comparison message.</returns>
         private string CompareSlope(bool isSlope)
         {
-            if (aan.SelectedIndex < 0)
+            if (standardComboBox.SelectedIndex < 0)
             {
                 return string.Empty;
             }
 
-            var snapin = (IEarthworkItem) aan.SelectedItem;
-            using (var enumerator = vp.GetEnumerator())
+            var snapin = (IEarthworkItem) standardComboBox.SelectedItem;
+            using (var enumerator = standardSettings.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -329,7 +329,7 @@ namespace GARTEBEX.UI.Commands
         /// <returns>The entity number.</returns>
         private uint AddClosedLinestring(string name, PolySeg polySeg)
         {
-            var polyLine = an.GetMemberContainer(MandatoryContainers.ProjectObjects).Add(typeof(PolyLine).GUID) as PolyLine;
+            var polyLine = project.GetMemberContainer(MandatoryContainers.ProjectObjects).Add(typeof(PolyLine).GUID) as PolyLine;
 
             var point3Ds = polySeg.ToPoint3DArray();
 
@@ -355,19 +355,19 @@ namespace GARTEBEX.UI.Commands
         /// <returns>True or false.</returns>
         private bool ValidateReferenceSurface()
         {
-            dhx.SetError(aap, string.Empty);
+            statusProvider.SetError(initialSurfacePicker, string.Empty);
 
-            var iMode3D = aap.SelectedEntity() as IModel3D;
+            var iMode3D = initialSurfacePicker.SelectedEntity() as IModel3D;
 
             if (iMode3D == null)
             {
-                dhx.SetError(aap, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoSurfaceDefined);
+                statusProvider.SetError(initialSurfacePicker, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoSurfaceDefined);
                 return true;
             }
 
             if (!iMode3D.IsConstructed)
             {
-                dhx.SetError(aap, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_EmptySurfaceDefined);
+                statusProvider.SetError(initialSurfacePicker, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_EmptySurfaceDefined);
                 return true;
             }
 
@@ -380,21 +380,21 @@ namespace GARTEBEX.UI.Commands
         /// <returns>True or false.</returns>
         private bool ValidateDesignSurface()
         {
-            dhx.SetError(aaq, string.Empty);
+            statusProvider.SetError(finalEntityPicker, string.Empty);
 
-            var iMode3D = aaq.SelectedEntity() as IModel3D;
+            var iMode3D = finalEntityPicker.SelectedEntity() as IModel3D;
 
             if (iMode3D == null) return false;
 
-            if (aap.SelectedSerialNumber() == aaq.SelectedSerialNumber())
+            if (initialSurfacePicker.SelectedSerialNumber() == finalEntityPicker.SelectedSerialNumber())
             {
-                dhx.SetError(aaq, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SameSurfaceDefined);
+                statusProvider.SetError(finalEntityPicker, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SameSurfaceDefined);
                 return true;
             }
 
             if (!iMode3D.IsConstructed)
             {
-                dhx.SetError(aaq, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_EmptySurfaceDefined);
+                statusProvider.SetError(finalEntityPicker, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_EmptySurfaceDefined);
                 return true;
             }
 
@@ -407,32 +407,32 @@ namespace GARTEBEX.UI.Commands
         /// <returns>True or false.</returns>
         private bool UpdateStationDistanceText()
         {
-            abv.StatusMessage = string.Empty;
-            if (!abv.Enabled)
+            thinningSizeEdit.StatusMessage = string.Empty;
+            if (!thinningSizeEdit.Enabled)
             {
                 return false;
             }
 
-            if (double.IsNaN(abv.Value))
+            if (double.IsNaN(thinningSizeEdit.Value))
             {
-                abv.StatusMessage = StrongTypedStringTable.FinishedSurfaceReport_InvalidValue;
+                thinningSizeEdit.StatusMessage = StrongTypedStringTable.FinishedSurfaceReport_InvalidValue;
                 return true;
             }
 
-            if (abv.Value <= 0.0)
+            if (thinningSizeEdit.Value <= 0.0)
             {
-                abv.StatusMessage = StrongTypedStringTable.FinishedSurfaceReport_EnterBiggerZero;
+                thinningSizeEdit.StatusMessage = StrongTypedStringTable.FinishedSurfaceReport_EnterBiggerZero;
                 return true;
             }
 
-            if (abv.Value > 1000.0)
+            if (thinningSizeEdit.Value > 1000.0)
             {
-                abv.Value = 1000.0;
+                thinningSizeEdit.Value = 1000.0;
             }
 
-            if (abv.Value < 0.05)
+            if (thinningSizeEdit.Value < 0.05)
             {
-                abv.Value = 0.05;
+                thinningSizeEdit.Value = 0.05;
             }
 
             return false;
@@ -444,11 +444,11 @@ namespace GARTEBEX.UI.Commands
         /// <returns>True or False</returns>
         private bool ValidateMemberSelectionBoundary()
         {
-            dhx.SetError(wb, string.Empty);
+            statusProvider.SetError(memberSelection, string.Empty);
 
-            if (!xk(true))
+            if (!CheckSelectedSurfaceIdsForClosedPolylines(true))
             {
-                dhx.SetError(wb, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_BoundaryNotSelected);
+                statusProvider.SetError(memberSelection, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_BoundaryNotSelected);
                 return true;
             }
 

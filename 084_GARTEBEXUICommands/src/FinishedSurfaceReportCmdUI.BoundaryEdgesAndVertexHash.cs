@@ -63,30 +63,30 @@ namespace GARTEBEX.UI.Commands
 
             internal bool CreateBoundariesFromTin()
             {
-                aga.Clear();
-                agb.Clear();
-                agc.Clear();
+                Hole_Triangle_Data.Clear();
+                IndexLists.Clear();
+                Ta.Clear();
                 Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg = null;
-                if (!double.IsNaN(afy) && !double.IsNaN(afz))
+                if (!double.IsNaN(startStation) && !double.IsNaN(endStation))
                 {
-                    polySeg = agg();
+                    polySeg = GetAlignmentPoints();
                     if (polySeg == null)
                     {
                         return false;
                     }
                 }
-                Model3D surface = an.Concordance.Lookup(afw) as Model3D;
+                Model3D surface = project.Concordance.Lookup(surfaceSerial) as Model3D;
                 if (surface == null)
                 {
                     return false;
                 }
                 Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = StrongTypedStringTable.FinishedSurfaceReport_Caption;
-                if (!agj(surface, polySeg))
+                if (!GetTriangleDatas(surface, polySeg))
                 {
                     Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = string.Empty;
                     return false;
                 }
-                if (!ago())
+                if (!AnalyzeTriangles())
                 {
                     Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = string.Empty;
                     return false;
@@ -96,7 +96,7 @@ namespace GARTEBEX.UI.Commands
                     Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = string.Empty;
                     return false;
                 }
-                if (!SetupBoundaryVertices(surface, agc))
+                if (!SetupBoundaryVertices(surface, Ta))
                 {
                     Brimeto.Vce.Interfaces.ProgressBar.CYRAREX_ProgressBar.Title = string.Empty;
                     return false;
@@ -108,12 +108,12 @@ namespace GARTEBEX.UI.Commands
             private void AddEdgeTriangle(int vertexIndex1, int vertexIndex2, Triangle triangleData)
             {
                 SlopeLine edge = new SlopeLine(vertexIndex1, vertexIndex2);
-                if (agb.ContainsKey(edge))
+                if (IndexLists.ContainsKey(edge))
                 {
-                    agb[edge].Add(triangleData);
+                    IndexLists[edge].Add(triangleData);
                     return;
                 }
-                agb[edge] = new TriangleList { triangleData };
+                IndexLists[edge] = new TriangleList { triangleData };
             }
         }
         internal class VertexHashFinishedSurfaceObject

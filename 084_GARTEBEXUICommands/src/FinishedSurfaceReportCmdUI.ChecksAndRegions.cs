@@ -20,13 +20,13 @@ namespace GARTEBEX.UI.Commands
     private bool CheckOutputBoundary()
     {
       object obj1 = null;
-      this.dhx.SetError(abo, string.Empty);
-      if (abo.Rows.Count == 0)
+      this.statusProvider.SetError(secondGrid, string.Empty);
+      if (secondGrid.Rows.Count == 0)
       {
-        this.dhx.SetError(abo, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoBoundaryEntered);
+        this.statusProvider.SetError(secondGrid, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoBoundaryEntered);
         return true;
       }
-      RowEnumerator enumerator = abo.Rows.GetEnumerator();
+      RowEnumerator enumerator = secondGrid.Rows.GetEnumerator();
       try
       {
         while (enumerator.MoveNext())
@@ -39,7 +39,7 @@ namespace GARTEBEX.UI.Commands
             toleranceMatch.tolerance = obj1 as string;
             if (toleranceMatch.tolerance != null)
             {
-              if (this.vp.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
+              if (this.standardSettings.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
                 return false;
             }
           }
@@ -51,49 +51,49 @@ namespace GARTEBEX.UI.Commands
         if (disposable != null)
           disposable.Dispose();
       }
-      this.dhx.SetError(abo, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SelectOutputBoundary);
+      this.statusProvider.SetError(secondGrid, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SelectOutputBoundary);
       return true;
     }
 
     private bool CheckAlignment()
     {
-      this.dhx.SetError(abm, string.Empty);
-      this.dhx.SetError(abc, string.Empty);
-      this.dhx.SetError(abe, string.Empty);
-      if (this.abg.Checked)
+      this.statusProvider.SetError(alignmentPicker, string.Empty);
+      this.statusProvider.SetError(endStationEdit, string.Empty);
+      this.statusProvider.SetError(startStationEdit, string.Empty);
+      if (this.stationRangeCheckBox.Checked)
       {
-        ProfileView profileView = this.abm.SelectedEntity() as ProfileView;
+        ProfileView profileView = this.alignmentPicker.SelectedEntity() as ProfileView;
         if (profileView == null)
         {
-          this.dhx.SetError(abm, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoAlignmentSelected);
+          this.statusProvider.SetError(alignmentPicker, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoAlignmentSelected);
           return true;
         }
-        if (double.IsNaN(abe.Distance))
+        if (double.IsNaN(startStationEdit.Distance))
         {
-          this.dhx.SetError(abe, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
+          this.statusProvider.SetError(startStationEdit, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
           return true;
         }
-        if (double.IsNaN(abc.Distance))
+        if (double.IsNaN(endStationEdit.Distance))
         {
-          this.dhx.SetError(abc, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
+          this.statusProvider.SetError(endStationEdit, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
           return true;
         }
-        if (abc.Distance < abe.Distance)
+        if (endStationEdit.Distance < startStationEdit.Distance)
         {
-          this.dhx.SetError(abc, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
+          this.statusProvider.SetError(endStationEdit, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
           return true;
         }
         double num = profileView.HorizontalAlignment.ReferenceStation;
         double num2 = profileView.HorizontalAlignment.ComputePolySeg().Length();
         double num4 = num + num2;
-        if (abe.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < abe.Distance)
+        if (startStationEdit.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < startStationEdit.Distance)
         {
-          this.dhx.SetError(abe, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
+          this.statusProvider.SetError(startStationEdit, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
           return true;
         }
-        if (abc.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < abc.Distance)
+        if (endStationEdit.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < endStationEdit.Distance)
         {
-          this.dhx.SetError(abc, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
+          this.statusProvider.SetError(endStationEdit, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
           return true;
         }
       }
@@ -102,15 +102,15 @@ namespace GARTEBEX.UI.Commands
 
     private bool CheckReportSettings()
     {
-      if (this.aag == null)
+      if (this.boundaryStationRange == null)
         return false;
-      if (!this.aag.ApplyStation && !this.abg.Checked)
+      if (!this.boundaryStationRange.ApplyStation && !this.stationRangeCheckBox.Checked)
         return false;
-      if (this.aag.ApplyStation == this.abg.Checked)
+      if (this.boundaryStationRange.ApplyStation == this.stationRangeCheckBox.Checked)
       {
-        if (this.aag.AlignmentSerial == this.abm.SelectedSerialNumber()
-            && this.aag.StartStation == this.abe.Distance
-            && this.aag.EndStation == this.abc.Distance)
+        if (this.boundaryStationRange.AlignmentSerial == this.alignmentPicker.SelectedSerialNumber()
+            && this.boundaryStationRange.StartStation == this.startStationEdit.Distance
+            && this.boundaryStationRange.EndStation == this.endStationEdit.Distance)
           return false;
       }
       return VceMessageBox.ShowWarningYesNo((IWin32Window) null, StrongTypedStringTable.FinishedSurfaceReportCmdUI_DetectSettingIsDiffers, this.Command.Caption, true) == System.Windows.Forms.DialogResult.Yes;
@@ -119,13 +119,13 @@ namespace GARTEBEX.UI.Commands
     private bool CheckDetectionSettings()
     {
       object obj1 = null;
-      this.dhx.SetError(abl, string.Empty);
-      if (abl.Rows.Count == 0)
+      this.statusProvider.SetError(grid, string.Empty);
+      if (grid.Rows.Count == 0)
       {
-        this.dhx.SetError(abl, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoBoundaryDetected);
+        this.statusProvider.SetError(grid, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_NoBoundaryDetected);
         return true;
       }
-      RowEnumerator enumerator = abl.Rows.GetEnumerator();
+      RowEnumerator enumerator = grid.Rows.GetEnumerator();
       try
       {
         while (enumerator.MoveNext())
@@ -138,7 +138,7 @@ namespace GARTEBEX.UI.Commands
             toleranceMatch.tolerance = obj1 as string;
             if (toleranceMatch.tolerance != null)
             {
-              if (this.vp.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
+              if (this.standardSettings.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
                 return false;
             }
           }
@@ -150,7 +150,7 @@ namespace GARTEBEX.UI.Commands
         if (disposable != null)
           disposable.Dispose();
       }
-      this.dhx.SetError(abl, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SelectOutputBoundary);
+      this.statusProvider.SetError(grid, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_SelectOutputBoundary);
       return true;
     }
 

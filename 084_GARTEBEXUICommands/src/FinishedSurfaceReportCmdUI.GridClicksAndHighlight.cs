@@ -72,7 +72,7 @@ namespace GARTEBEX.UI.Commands
         {
             if (e.Cell.Column.Key.Equals("CutFill") && Grid.ActiveRow != null)
             {
-                if (!string.Equals((string)e.Cell.Text, aab))
+                if (!string.Equals((string)e.Cell.Text, editStandardName))
                 {
                     SetStringValue(Grid, "CutFill", e.Cell.Text);
                     ShowHighlight();
@@ -82,7 +82,7 @@ namespace GARTEBEX.UI.Commands
                     string value = GetStringValue(Grid, "CutFill", "");
                     SetStringValue(Grid, "CutFill", value);
                     IEarthworkItem selectedEarthwork;
-                    using (ManageFinishedSurfaceStandardSettings dlg = new ManageFinishedSurfaceStandardSettings(vp, aac)
+                    using (ManageFinishedSurfaceStandardSettings dlg = new ManageFinishedSurfaceStandardSettings(standardSettings, earthworkItems)
                     {
                         SelectedName = value
                     })
@@ -91,13 +91,13 @@ namespace GARTEBEX.UI.Commands
                         {
                             SaveToFile();
                             FinishedSurfaceReportSettings temp = FinishedSurfaceReportSettings.DeserializeSettings(null);
-                            vp = temp.Settings;
-                            aac = temp.EarthworkItems;
-                            UpdateEarthworkComboBox(aac);
+                            standardSettings = temp.Settings;
+                            earthworkItems = temp.EarthworkItems;
+                            UpdateEarthworkComboBox(earthworkItems);
                             UpdateStandardSettingsValueLists();
-                            StandardSetting setting = vp.FirstOrDefault((StandardSetting s) => string.Equals(s.Name, dlg.SelectedName));
+                            StandardSetting setting = standardSettings.FirstOrDefault((StandardSetting s) => string.Equals(s.Name, dlg.SelectedName));
                             EarthworkItem earthwork = setting?.EarthworkItem;
-                            selectedEarthwork = aan.SelectedItem as IEarthworkItem;
+                            selectedEarthwork = standardComboBox.SelectedItem as IEarthworkItem;
                             if (selectedEarthwork != null && selectedEarthwork.Name != null && earthwork != null && earthwork.Name != null && string.Equals(selectedEarthwork.Name, earthwork.Name))
                             {
                                 SetStringValue(Grid, "CutFill", dlg.SelectedName);
@@ -118,12 +118,12 @@ namespace GARTEBEX.UI.Commands
         {
             foreach (ValueListItem item in valueList.ValueListItems)
             {
-                if (string.Equals(item.DisplayText, aab))
+                if (string.Equals(item.DisplayText, editStandardName))
                 {
                     return;
                 }
             }
-            valueList.ValueListItems.Add(new ValueListItem(aab, aab));
+            valueList.ValueListItems.Add(new ValueListItem(editStandardName, editStandardName));
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace GARTEBEX.UI.Commands
             ValueListItem found = null;
             foreach (ValueListItem item in valueList.ValueListItems)
             {
-                if (string.Equals(item.DisplayText, aab))
+                if (string.Equals(item.DisplayText, editStandardName))
                 {
                     found = item;
                 }
@@ -218,26 +218,26 @@ namespace GARTEBEX.UI.Commands
             {
                 return;
             }
-            if (aax.SelectedTab.Index == 1)
+            if (reportTabControl.SelectedTab.Index == 1)
             {
-                if (abl.ActiveRow == null)
+                if (grid.ActiveRow == null)
                 {
                     return;
                 }
-                int row = GetIntValue(abl, "SelectedIndex", -1);
-                AreaModel area = aad.MergedAreas[row];
+                int row = GetIntValue(grid, "SelectedIndex", -1);
+                AreaModel area = triangleProcessor.MergedAreas[row];
                 PolySeg boundaryPoly = area.VertexIndices.CreateBoundaryPolyseg(model);
                 if (boundaryPoly == null)
                 {
                     return;
                 }
                 bool isSlope = area.IsSlope;
-                string tolerance = GetStringValue(abl, "BoundaryPolylineTolerance", "");
-                int index2 = vp.FindIndex((StandardSetting a) => string.Equals(a.Name, tolerance));
+                string tolerance = GetStringValue(grid, "BoundaryPolylineTolerance", "");
+                int index2 = standardSettings.FindIndex((StandardSetting a) => string.Equals(a.Name, tolerance));
                 
                 if (index2 >= 0)
                 {
-                    isSlope = vp[index2].IsSlope;
+                    isSlope = standardSettings[index2].IsSlope;
                 }
                 base.HighlightColor = Color.Orange;
                 if (boundaryPoly.IsClosed)
@@ -279,23 +279,23 @@ namespace GARTEBEX.UI.Commands
             }
             else
             {
-                if (abo.ActiveRow == null)
+                if (secondGrid.ActiveRow == null)
                 {
                     return;
                 }
-                uint boundarysn = GetUIntValue(abo, "BoundarySN", 0u);
-                PolySeg boundarypoly = FindBoundaryPolyseg(an, boundarysn);
+                uint boundarysn = GetUIntValue(secondGrid, "BoundarySN", 0u);
+                PolySeg boundarypoly = FindBoundaryPolyseg(project, boundarysn);
                 if (boundarypoly == null)
                 {
                     return;
                 }
                 bool isSlope2 = true;
-                string tolerance2 = GetStringValue(abo, "BoundaryPolylineTolerance", "");
-                int index = vp.FindIndex((StandardSetting a) => string.Equals(a.Name, tolerance2));
+                string tolerance2 = GetStringValue(secondGrid, "BoundaryPolylineTolerance", "");
+                int index = standardSettings.FindIndex((StandardSetting a) => string.Equals(a.Name, tolerance2));
                 
                 if (index >= 0)
                 {
-                    isSlope2 = vp[index].IsSlope;
+                    isSlope2 = standardSettings[index].IsSlope;
                 }
                 base.HighlightColor = Color.Orange;
                 if (boundarypoly.IsClosed && index >= 0)
@@ -328,13 +328,13 @@ namespace GARTEBEX.UI.Commands
         /// <param name="e"></param>
         private void m_InFillsAreaCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (abt.Checked)
+            if (gridOutputCheckBox.Checked)
             {
-                xh.Enabled = true;
+                hideGridCheckBox.Enabled = true;
                 return;
             }
-            xh.Checked = false;
-            xh.Enabled = false;
+            hideGridCheckBox.Checked = false;
+            hideGridCheckBox.Enabled = false;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace GARTEBEX.UI.Commands
             StandardSetting x2 = x;
             StandardSetting y2 = y;
             // Non-slope settings always sort before slope settings; within the same group the
-            // position in vp decides.
+            // position in standardSettings decides.
             if (!x2.IsSlope && y2.IsSlope)
             {
                 return -1;
@@ -32,10 +32,10 @@ namespace GARTEBEX.UI.Commands
             {
                 return 1;
             }
-            // FindIndex returns -1 for a setting not in vp, so such settings sort before every
+            // FindIndex returns -1 for a setting not in standardSettings, so such settings sort before every
             // listed setting of their group.
-            var index1 = vp.FindIndex(current => x2 == current);
-            var index2 = vp.FindIndex(current => y2 == current);
+            var index1 = standardSettings.FindIndex(current => x2 == current);
+            var index2 = standardSettings.FindIndex(current => y2 == current);
             if (index1 < index2)
             {
                 return -1;
@@ -52,12 +52,12 @@ namespace GARTEBEX.UI.Commands
         {
             StandardSetting x2 = x;
             StandardSetting y2 = y;
-            // Same ordering as SortStandardSettings: the vp position is compared only when both
+            // Same ordering as SortStandardSettings: the standardSettings position is compared only when both
             // settings share the IsSlope value, and otherwise the non-slope one comes first.
             if (x2.IsSlope == y2.IsSlope)
             {
-                var index1 = vp.FindIndex(current => x2 == current);
-                var index2 = vp.FindIndex(current => y2 == current);
+                var index1 = standardSettings.FindIndex(current => x2 == current);
+                var index2 = standardSettings.FindIndex(current => y2 == current);
                 if (index1 < index2)
                 {
                     return -1;

@@ -14,10 +14,10 @@ namespace GARTEBEX.UI.Commands
 	{
 		private void UpdateFinishedSurfaceReport(GARTEBEX.UI.Reports.FinishedSurfaceReport report)
 		{
-			GARTEBEX.ViewModel.Interfaces.IEarthworkItem earthworkItem = (GARTEBEX.ViewModel.Interfaces.IEarthworkItem)this.aan.SelectedItem;
+			GARTEBEX.ViewModel.Interfaces.IEarthworkItem earthworkItem = (GARTEBEX.ViewModel.Interfaces.IEarthworkItem)this.standardComboBox.SelectedItem;
 			report.EarthworkText = earthworkItem.Worktype;
 			report.TypeText = earthworkItem.Type;
-			report.IsThinningOut = this.abu.Checked;
+			report.IsThinningOut = this.thinningOutCheckBox.Checked;
 			report.HeatmapColorsetting = GARTEBEX.UI.Commands.SubDialogs.EditFinishedReportColors.GetHeatmapColorSetting();
 			Brimeto.Vce.UI.Hoops.Hoops2dView hoops2dView = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.Hoops2dView;
 			if (hoops2dView != null)
@@ -27,37 +27,37 @@ namespace GARTEBEX.UI.Commands
 					report.ViewDirection = hoops2dView.GetCameraViewDirection();
 				}
 			}
-			if (this.abu.Checked)
+			if (this.thinningOutCheckBox.Checked)
 			{
-				report.ThinningOutSize = System.Math.Round(this.abv.Value, 1);
-				if (this.abq.Checked && this.xd.SelectedItem != null)
+				report.ThinningOutSize = System.Math.Round(this.thinningSizeEdit.Value, 1);
+				if (this.measuredRadioButton.Checked && this.inspectionValueComboBox.SelectedItem != null)
 				{
-					report.InspectionValueType = this.CleanUpCutString(this.xd.SelectedItem);
+					report.InspectionValueType = this.CleanUpCutString(this.inspectionValueComboBox.SelectedItem);
 				}
-				else if (this.abr.Checked && this.xd.SelectedItem != null)
+				else if (this.designRadioButton.Checked && this.inspectionValueComboBox.SelectedItem != null)
 				{
-					report.InspectionValueType = this.CleanUpFillString(this.xd.SelectedItem);
+					report.InspectionValueType = this.CleanUpFillString(this.inspectionValueComboBox.SelectedItem);
 				}
 				
-				report.IsOutputAsGrid = this.abt.Checked;
-				report.DoNotShowGrid = this.xh.Checked;
+				report.IsOutputAsGrid = this.gridOutputCheckBox.Checked;
+				report.DoNotShowGrid = this.hideGridCheckBox.Checked;
 			}
 			
-			if (this.aax.SelectedTab.Index == 1)
+			if (this.reportTabControl.SelectedTab.Index == 1)
 			{
-				if (this.abg.Checked)
+				if (this.stationRangeCheckBox.Checked)
 				{
-					string text = this.abh.Text;
-					string startStation = ((Brimeto.Vce.Units.Station)this.an.Units.Station).Format(this.abe.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.an.Units.Station).Properties, this.abe.StationProvider);
-					string endStation = ((Brimeto.Vce.Units.Station)this.an.Units.Station).Format(this.abc.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.an.Units.Station).Properties, this.abc.StationProvider);
+					string text = this.prefixTextBox.Text;
+					string startStation = ((Brimeto.Vce.Units.Station)this.project.Units.Station).Format(this.startStationEdit.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.project.Units.Station).Properties, this.startStationEdit.StationProvider);
+					string endStation = ((Brimeto.Vce.Units.Station)this.project.Units.Station).Format(this.endStationEdit.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.project.Units.Station).Properties, this.endStationEdit.StationProvider);
 					report.RangeText = text + startStation + StrongTypedStringTable.FinishedSurfaceReportCmdUI_StationRangeConnector + text + endStation;
 				}
 				else
 				{
 					report.RangeText = string.Empty;
 				}
-				report.InitialSurfaceSerialNumber = this.aap.SelectedSerialNumber();
-				report.FinalEntitySerialNumber = this.aaq.SelectedSerialNumber();
+				report.InitialSurfaceSerialNumber = this.initialSurfacePicker.SelectedSerialNumber();
+				report.FinalEntitySerialNumber = this.finalEntityPicker.SelectedSerialNumber();
 				report.RemoveAllStandardSettings();
 				report.RemoveAllBoundaries();
 				List<GARTEBEX.ViewModel.Helpers.StandardSetting> list = this.InitialStandardSetting(report);
@@ -67,7 +67,7 @@ namespace GARTEBEX.UI.Commands
 					return;
 				}
 				Brimeto.Vce.Gem.Model3D bridge = this.GetbridgeModel();
-				bool createExcludeSlope = this.abb.Checked;
+				bool createExcludeSlope = this.excludeSlopeEdgeCheckBox.Checked;
 				Dictionary<int, PolygonGroup> vertexIndiceGroups = this.GetVertexIndiceGroups(list2, list, bridge, createExcludeSlope);
 				HashSet<BridgeEdge> list3 = (!createExcludeSlope) ? null : this.GetBridge(vertexIndiceGroups, list);
 				using (Dictionary<int, PolygonGroup>.KeyCollection.Enumerator enumerator = vertexIndiceGroups.Keys.GetEnumerator())
@@ -181,13 +181,13 @@ namespace GARTEBEX.UI.Commands
 					return;
 				}
 			}
-			report.RangeText = this.aao.Text;
-			report.InitialSurfaceSerialNumber = this.aap.SelectedSerialNumber();
-			report.FinalEntitySerialNumber = this.aaq.SelectedSerialNumber();
+			report.RangeText = this.nameTextBox.Text;
+			report.InitialSurfaceSerialNumber = this.initialSurfacePicker.SelectedSerialNumber();
+			report.FinalEntitySerialNumber = this.finalEntityPicker.SelectedSerialNumber();
 			report.RemoveAllStandardSettings();
 			report.RemoveAllBoundaries();
 			List<GARTEBEX.ViewModel.Helpers.StandardSetting> list8 = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
-			foreach (UltraGridRow ultraGridRow in this.abo.Rows)
+			foreach (UltraGridRow ultraGridRow in this.secondGrid.Rows)
 			{
 				if ((bool)ultraGridRow.Cells[Resources.Selection].Value)
 				{
@@ -198,12 +198,12 @@ namespace GARTEBEX.UI.Commands
 					}
 					if (!list8.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance))
 					{
-						int num = this.vp.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance);
+						int num = this.standardSettings.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance);
 						if (num < 0)
 						{
 							continue;
 						}
-						list8.Add(this.vp[num]);
+						list8.Add(this.standardSettings[num]);
 					}
 				}
 			}
@@ -212,9 +212,9 @@ namespace GARTEBEX.UI.Commands
 			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting2 in list8)
 			{
 				report.AddStandardSetting(standardSetting2);
-				for (int i = 0; i < this.abo.Rows.Count; i = i + 1)
+				for (int i = 0; i < this.secondGrid.Rows.Count; i = i + 1)
 				{
-					UltraGridRow ultraGridRow2 = this.abo.Rows[i];
+					UltraGridRow ultraGridRow2 = this.secondGrid.Rows[i];
 					if ((bool)ultraGridRow2.Cells[Resources.Selection].Value)
 					{
 						string text = ultraGridRow2.Cells[Resources.ToleranceName].Value as string;
@@ -236,7 +236,7 @@ namespace GARTEBEX.UI.Commands
 		{
 			
 			List<GARTEBEX.ViewModel.Helpers.StandardSetting> list = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
-			foreach (UltraGridRow ultraGridRow in this.abl.Rows)
+			foreach (UltraGridRow ultraGridRow in this.grid.Rows)
 			{
 				if ((bool)ultraGridRow.Cells[Resources.Selection].Value)
 				{
@@ -247,12 +247,12 @@ namespace GARTEBEX.UI.Commands
 					}
 					if (!list.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == text))
 					{
-						int num = this.vp.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == text);
+						int num = this.standardSettings.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == text);
 						if (num < 0)
 						{
 							continue;
 						}
-						list.Add(this.vp[num]);
+						list.Add(this.standardSettings[num]);
 					}
 				}
 			}
@@ -267,9 +267,9 @@ namespace GARTEBEX.UI.Commands
 		private List<SelectedArea> FillExcludeStandardSetting(List<GARTEBEX.ViewModel.Helpers.StandardSetting> standardSettings)
 		{
 			List<SelectedArea> list = new List<SelectedArea>();
-			for (int i = 0; i < this.abl.Rows.Count; i++)
+			for (int i = 0; i < this.grid.Rows.Count; i++)
 			{
-				UltraGridRow ultraGridRow = this.abl.Rows[i];
+				UltraGridRow ultraGridRow = this.grid.Rows[i];
 				if ((bool)ultraGridRow.Cells["Include"].Value)
 				{
 					object obj = ultraGridRow.Cells[Resources.ToleranceName].Value;
@@ -300,7 +300,7 @@ namespace GARTEBEX.UI.Commands
 				PolygonGroup polygonGroup = new PolygonGroup();
 				while (values.Count > 0)
 				{
-					Polygon polygon2 = new Polygon(polygonGroup.AreaIndex, this.aad.MergedAreas[values[0].MergedAreaIndex]);
+					Polygon polygon2 = new Polygon(polygonGroup.AreaIndex, this.triangleProcessor.MergedAreas[values[0].MergedAreaIndex]);
 					polygon2.VertexIndices.Clear();
 					values.RemoveAt(0);
 					if (!excludeSlope || !standardSetting.IsSlope)
@@ -311,7 +311,7 @@ namespace GARTEBEX.UI.Commands
 							merged = false;
 							for (int i = values.Count - 1; i >= 0; i--)
 							{
-								Polygon mergedArea = this.aad.MergedAreas[values[i].MergedAreaIndex];
+								Polygon mergedArea = this.triangleProcessor.MergedAreas[values[i].MergedAreaIndex];
 								if (polygon2.HasSharedLine(mergedArea))
 								{
 									polygon2.AddTriangleData(mergedArea.TriangleDatas);
@@ -323,7 +323,7 @@ namespace GARTEBEX.UI.Commands
 					}
 					polygonGroup.Add(polygon2);
 				}
-				this.aad.SetupBoundaryVertices(bridgeModel, polygonGroup);
+				this.triangleProcessor.SetupBoundaryVertices(bridgeModel, polygonGroup);
 				dictionary[grouping.Key] = polygonGroup;
 			}
 			return dictionary;

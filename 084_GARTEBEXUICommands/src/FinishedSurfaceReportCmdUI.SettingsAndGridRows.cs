@@ -22,42 +22,42 @@ namespace GARTEBEX.UI.Commands
 	{
 		private void SaveSettings()
 		{
-			ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this.an);
-			constructionCommandsSettings.SetString("SelectedEarthworkItemName", ((IEarthworkItem)this.aan.SelectedItem).Name);
-			constructionCommandsSettings.SetString("SelectedReportTemplate", this.aao.Text);
-			constructionCommandsSettings.SetUInt32("SelectedReferenceTinSerialNumber", this.aap.SelectedSerialNumber());
-			constructionCommandsSettings.SetUInt32("SelectedExistingTinSerialNumber", this.aaq.SelectedSerialNumber());
-			constructionCommandsSettings.SetBoolean("ExpandedGroupSelectTins", this.vu.Groups["SelectTins"].Expanded);
-			constructionCommandsSettings.SetInt32("SelectedTabOptions", this.aax.SelectedTab.Index);
-			constructionCommandsSettings.SetBoolean("ChkExclusionBoundariesForTinComparison", this.abu.Checked);
-			constructionCommandsSettings.SetDouble("NumericEditIncrement", this.abv.Value);
-			constructionCommandsSettings.SetBoolean("ChkPartialRowsColumns", this.abq.Checked);
-			constructionCommandsSettings.SetInt32("SelectedXsType", this.xd.SelectedIndex);
-			constructionCommandsSettings.SetBoolean("ChkGetVolsFromTriFile", this.abt.Checked);
-			constructionCommandsSettings.SetBoolean("ChkCreateMatchEarthwork", this.abg.Checked);
-			constructionCommandsSettings.SetUInt32("SelectedTriFileBoundaryFilterNumber", this.abm.SelectedSerialNumber());
-			constructionCommandsSettings.SetDouble("EndStationTextBox", this.abe.Distance);
-			constructionCommandsSettings.SetDouble("StartSTationTextBox", this.abc.Distance);
-			constructionCommandsSettings.SetString("LocationOfExportedXmlReport", this.abh.Text);
-			constructionCommandsSettings.SetBoolean("ExportIndependentDtmComponents", this.abb.Checked);
-			constructionCommandsSettings.SetBoolean("SelectByClassification", this.vy.Checked);
-			constructionCommandsSettings.SetBoolean("ExportTolerancedVectorsToGem", this.xh.Checked);
+			ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this.project);
+			constructionCommandsSettings.SetString("SelectedEarthworkItemName", ((IEarthworkItem)this.standardComboBox.SelectedItem).Name);
+			constructionCommandsSettings.SetString("SelectedReportTemplate", this.nameTextBox.Text);
+			constructionCommandsSettings.SetUInt32("SelectedReferenceTinSerialNumber", this.initialSurfacePicker.SelectedSerialNumber());
+			constructionCommandsSettings.SetUInt32("SelectedExistingTinSerialNumber", this.finalEntityPicker.SelectedSerialNumber());
+			constructionCommandsSettings.SetBoolean("ExpandedGroupSelectTins", this.explorerBar.Groups["SelectTins"].Expanded);
+			constructionCommandsSettings.SetInt32("SelectedTabOptions", this.reportTabControl.SelectedTab.Index);
+			constructionCommandsSettings.SetBoolean("ChkExclusionBoundariesForTinComparison", this.thinningOutCheckBox.Checked);
+			constructionCommandsSettings.SetDouble("NumericEditIncrement", this.thinningSizeEdit.Value);
+			constructionCommandsSettings.SetBoolean("ChkPartialRowsColumns", this.measuredRadioButton.Checked);
+			constructionCommandsSettings.SetInt32("SelectedXsType", this.inspectionValueComboBox.SelectedIndex);
+			constructionCommandsSettings.SetBoolean("ChkGetVolsFromTriFile", this.gridOutputCheckBox.Checked);
+			constructionCommandsSettings.SetBoolean("ChkCreateMatchEarthwork", this.stationRangeCheckBox.Checked);
+			constructionCommandsSettings.SetUInt32("SelectedTriFileBoundaryFilterNumber", this.alignmentPicker.SelectedSerialNumber());
+			constructionCommandsSettings.SetDouble("EndStationTextBox", this.startStationEdit.Distance);
+			constructionCommandsSettings.SetDouble("StartSTationTextBox", this.endStationEdit.Distance);
+			constructionCommandsSettings.SetString("LocationOfExportedXmlReport", this.prefixTextBox.Text);
+			constructionCommandsSettings.SetBoolean("ExportIndependentDtmComponents", this.excludeSlopeEdgeCheckBox.Checked);
+			constructionCommandsSettings.SetBoolean("SelectByClassification", this.previewCheckBox.Checked);
+			constructionCommandsSettings.SetBoolean("ExportTolerancedVectorsToGem", this.hideGridCheckBox.Checked);
 			this.FinishedSurfaceReportSettingsOrCreate();
 		}
 
 		private void FinishedSurfaceReportSettingsOrCreate()
 		{
-			ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this.an);
+			ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this.project);
 			if (constructionCommandsSettings == null)
 			{
 				return;
 			}
-			FinishedSurfaceReportSettings.SerializeSettings(constructionCommandsSettings, this.vp, this.aac);
+			FinishedSurfaceReportSettings.SerializeSettings(constructionCommandsSettings, this.standardSettings, this.earthworkItems);
 		}
 
 		private void AddGemDataSettingsToTransaction()
 		{
-			ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this.an);
+			ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this.project);
 			if (constructionCommandsSettings == null)
 			{
 				return;
@@ -66,22 +66,22 @@ namespace GARTEBEX.UI.Commands
 			{
 				return;
 			}
-			ITransactionControl transactionManager = this.an.TransactionManager;
+			ITransactionControl transactionManager = this.project.TransactionManager;
 			transactionManager.AddBeginMark(CommandGranularity.Command, base.Command.Caption);
 			using (TransactMethodCall transactMethodCall = new TransactMethodCall((ITransactionCollector)transactionManager))
 			{
 				FinishedSurfaceReportSettings.SaveSerializedFlag(constructionCommandsSettings);
 				transactMethodCall.Commit();
 			}
-			this.an.TransactionManager.AddEndMark(CommandGranularity.Command);
+			this.project.TransactionManager.AddEndMark(CommandGranularity.Command);
 		}
 
 		private void LoadStandards()
 		{
-			FinishedSurfaceReportSettings settings = FinishedSurfaceReportSettings.LoadSettings(ConstructionCommandsSettings.ProvideObject(this.an));
-			this.vp = settings.Settings;
-			this.aac = settings.EarthworkItems;
-			this.FillAvailableEarthworkItems(this.aac);
+			FinishedSurfaceReportSettings settings = FinishedSurfaceReportSettings.LoadSettings(ConstructionCommandsSettings.ProvideObject(this.project));
+			this.standardSettings = settings.Settings;
+			this.earthworkItems = settings.EarthworkItems;
+			this.FillAvailableEarthworkItems(this.earthworkItems);
 		}
 
 		private static void SetSurfaceClassificationColumnText(ISnapIn modelSnapIn, Label label)
@@ -97,24 +97,24 @@ namespace GARTEBEX.UI.Commands
 
 		private void CheckForEnableState()
 		{
-			if (!this.aae)
+			if (!this.hasFeatureLicense)
 			{
-				this.abg.Checked = false;
+				this.stationRangeCheckBox.Checked = false;
 			}
-			this.abg.Enabled = this.aae;
-			this.abl.Enabled = this.aae;
-			this.abj.Enabled = this.aae;
-			this.abb.Enabled = this.aae;
+			this.stationRangeCheckBox.Enabled = this.hasFeatureLicense;
+			this.grid.Enabled = this.hasFeatureLicense;
+			this.gridButton.Enabled = this.hasFeatureLicense;
+			this.excludeSlopeEdgeCheckBox.Enabled = this.hasFeatureLicense;
 		}
 
 		private bool CheckSelectedSurfaceIdsForClosedPolylines(bool checkAreaBeds)
 		{
-			if (this.an == null)
+			if (this.project == null)
 			{
 				return true;
 			}
 			List<uint> list = new List<uint>();
-			ICollectionOfEntities selectedMembers = this.wb.SelectedMembers(this.an);
+			ICollectionOfEntities selectedMembers = this.memberSelection.SelectedMembers(this.project);
 			int num = 0;
 			foreach (ISnapIn snapIn in selectedMembers)
 			{
@@ -148,46 +148,46 @@ namespace GARTEBEX.UI.Commands
 						return false;
 					}
 				}
-				this.wb.ResetSelection();
-				GlobalSelection.Items(this.an).Set(list.ToArray(), true);
+				this.memberSelection.ResetSelection();
+				GlobalSelection.Items(this.project).Set(list.ToArray(), true);
 			}
 			return true;
 		}
 
 		private void FillAvailableEarthworkItems(IEnumerable<IEarthworkItem> earthworkItems)
 		{
-			int selectedIndex = this.aan.SelectedIndex;
-			this.aan.Items.Clear();
+			int selectedIndex = this.standardComboBox.SelectedIndex;
+			this.standardComboBox.Items.Clear();
 			using (IEnumerator<IEarthworkItem> enumerator = earthworkItems.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					IEarthworkItem item = enumerator.Current;
-					this.aan.Items.Add(item);
+					this.standardComboBox.Items.Add(item);
 				}
 			}
 			if (selectedIndex >= 0)
 			{
 				if (selectedIndex < earthworkItems.Count<IEarthworkItem>())
 				{
-					this.aan.SelectedIndex = selectedIndex;
+					this.standardComboBox.SelectedIndex = selectedIndex;
 					return;
 				}
 			}
-			if (this.aan.Items.Count > 0)
+			if (this.standardComboBox.Items.Count > 0)
 			{
-				this.aan.SelectedIndex = 0;
+				this.standardComboBox.SelectedIndex = 0;
 			}
 		}
 
 		private void SelectNamedEarthworkItemByName(string name)
 		{
-			foreach (object obj in this.aan.Items)
+			foreach (object obj in this.standardComboBox.Items)
 			{
 				IEarthworkItem earthworkItem = obj as IEarthworkItem;
 				if (earthworkItem != null && string.Equals(earthworkItem.Name, name))
 				{
-					this.aan.SelectedItem = obj;
+					this.standardComboBox.SelectedItem = obj;
 					return;
 				}
 			}

@@ -33,13 +33,13 @@ namespace GARTEBEX.UI.Commands
 	{
         /// <summary>
         /// Returns the sloped edges to highlight. An edge counts only if it is in the set from
-        /// CreateSlopeEdgesHashSet. When aaf is set, every such edge on a slope standard is
+        /// CreateSlopeEdgesHashSet. When IsSlopeEdgeExcluded is set, every such edge on a slope standard is
         /// returned. Otherwise only edges that two slope outlines share, that lie on a slope hole
         /// boundary, or that a non-slope outline also touches are returned.
         /// </summary>
         private HashSet<SlopeEdge> GetSlopeEdgesHashSet(Dictionary<int, VertexHoleMapperList> superelevationPointVerticesAndHoles, List<StandardSetting> standards) {
             HashSet<SlopeEdge> slopedEdgesHashSet = new HashSet<SlopeEdge>();
-            var slopeEdgesHashSet = this.aad.CreateSlopeEdgesHashSet();
+            var slopeEdgesHashSet = this.triangleProcessor.CreateSlopeEdgesHashSet();
             HashSet<SlopeEdge> slopedEdgesWithHighlight = new HashSet<SlopeEdge>();
             foreach (int num in superelevationPointVerticesAndHoles.Keys)
             {
@@ -85,7 +85,7 @@ namespace GARTEBEX.UI.Commands
                 }
             }
             // The second pass below is skipped in this case, so non-slope outlines have no effect.
-            if (this.aaf)
+            if (this.IsSlopeEdgeExcluded)
                 return slopedEdgesHashSet;
             foreach (int key in superelevationPointVerticesAndHoles.Keys)
             {
@@ -187,35 +187,35 @@ namespace GARTEBEX.UI.Commands
         }
 
         /// <summary>
-        /// vt guards against subscribing twice, which would run each handler once per extra
+        /// isHooked guards against subscribing twice, which would run each handler once per extra
         /// subscription. DeinitEvents reads the same flag so it unsubscribes only what was added.
         /// </summary>
         private void AfterToolCommandReplace() {
-            if (this.vt)
+            if (this.isHooked)
                 return;
             ModelEvents.EntityEdited += new EventHandler<EntityEventArgs>(this.ProjectModelEvents_EntityEdited);
             OptionsManager.OptionValueChanged += new OptionsEventHandler(this.OptionsManager_OptionValueChanged);
-            this.vt = true;
+            this.isHooked = true;
         }
 
         private void DeinitEvents() {
-            if (!this.vt)
+            if (!this.isHooked)
                 return;
             OptionsManager.OptionValueChanged -= new OptionsEventHandler(this.OptionsManager_OptionValueChanged);
             ModelEvents.EntityEdited -= new EventHandler<EntityEventArgs>(this.ProjectModelEvents_EntityEdited);
-            this.vt = false;
+            this.isHooked = false;
         }
 
         private void ProjectModelEvents_EntityEdited(object sender, EntityEventArgs e) {
-            ConstructionCommandsSettings settings = ConstructionCommandsSettings.ProvideObject((IProject)this.an);
+            ConstructionCommandsSettings settings = ConstructionCommandsSettings.ProvideObject((IProject)this.project);
             // The settings entity changed, so the settings are reloaded before the explorer bar
             // and the subgrade table are rebuilt from them.
             if (e.EntitySerialNumber == settings.SerialNumber) {
                 this.ReloadSettings();
                 this.EnableExplorerbarAndUpdateSubGradeHashTable();
             }
-            if (this.aaq.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
-                PointCloudFeatureHelper.RemoveNonExposedPointCloud(this.an, this.aaq);
+            if (this.finalEntityPicker.EntitySerialNumbers.ContainsValue(e.EntitySerialNumber))
+                PointCloudFeatureHelper.RemoveNonExposedPointCloud(this.project, this.finalEntityPicker);
         }
 
         private void OptionsManager_OptionValueChanged(OptionValueChangeArgs eventArgs) {
@@ -225,11 +225,11 @@ namespace GARTEBEX.UI.Commands
         }
 
         protected override void Dispose(bool disposing) {
-            // The dhw check decides whether events are unsubscribed. If dhw is null, static
+            // The components check decides whether events are unsubscribed. If components is null, static
             // ModelEvents and OptionsManager keep a reference to this dialog.
-            if (disposing && this.dhw != null) {
+            if (disposing && this.components != null) {
                 this.DeinitEvents();
-                this.dhw.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -240,9 +240,9 @@ namespace GARTEBEX.UI.Commands
             if (this.DesignMode)
                 return;
             this.OnToolCommandReplace(false);
-            this.aah.MaxDropDownItems = 50;
-            this.aai.MaxDropDownItems = 50;
-            this.aan.Focus();
+            this.initialSurfacePicker.MaxDropDownItems = 50;
+            this.finalEntityPicker.MaxDropDownItems = 50;
+            this.standardComboBox.Focus();
          }
 
         private void OnChangedBeforeOrAfterCellActivate(object sender, CancelableGroupEventArgs e) {
@@ -255,7 +255,7 @@ namespace GARTEBEX.UI.Commands
                 return;
             // Tab index 1 is the grid inspection. The grid checks apply only there, and the other
             // tab validates measured points.
-            if (this.aax.SelectedTab.Index == 1)
+            if (this.reportTabControl.SelectedTab.Index == 1)
             {
                 if (this.HasInvalidGridSpacing() || this.HasInvalidGridExtents() || this.HasInvalidGridTolerance())
                     return;
@@ -269,7 +269,7 @@ namespace GARTEBEX.UI.Commands
             Cancel.Enabled = false;
             // This branch processes the top layer alone and returns before any transaction marks
             // are added.
-            if (this.vy.Checked && !this.vq)
+            if (this.previewCheckBox.Checked && !this.previewOk)
             {
                 this.ProcessTopLayer();
                 Ok.Enabled = true;
@@ -280,7 +280,7 @@ namespace GARTEBEX.UI.Commands
             bool isSuccessful = false;
 			try
 			{
-				ITransactionControl transactionManager = an.TransactionManager;
+				ITransactionControl transactionManager = project.TransactionManager;
 				// The begin and end marks bracket the work as one undoable step. The changes are
 				// kept only when Commit runs after a successful report.
 				transactionManager.AddBeginMark(default(CommandGranularity), Command.Caption);
@@ -292,7 +292,7 @@ namespace GARTEBEX.UI.Commands
 					{
 						HideHighlight();
 						Cursor = Cursors.WaitCursor;
-						FinishedSurfaceReport finishedSurfaceReport = ReportManager.CreateReport(typeof(FinishedSurfaceReport).GUID, (IProject)an) as FinishedSurfaceReport;
+						FinishedSurfaceReport finishedSurfaceReport = ReportManager.CreateReport(typeof(FinishedSurfaceReport).GUID, (IProject)project) as FinishedSurfaceReport;
 						if (finishedSurfaceReport != null)
 						{
 							InitializeReport(finishedSurfaceReport);
@@ -333,7 +333,7 @@ namespace GARTEBEX.UI.Commands
 				// failure the dialog stays open with its buttons enabled so the user can retry.
 				if (isSuccessful)
 				{
-					((ISelectionOfEntities)GlobalSelection.Items((IProject)an)).Clear();
+					((ISelectionOfEntities)GlobalSelection.Items((IProject)project)).Clear();
 					CloseCommand();
 				}
 				else
@@ -371,31 +371,31 @@ namespace GARTEBEX.UI.Commands
 
 		private void FillInspectionValues() {
             FinishedSurfaceReport.InspectionValue[] inspectionValues;
-            this.xd.SuspendLayout();
-            this.xd.Items.Clear();
+            this.inspectionValueComboBox.SuspendLayout();
+            this.inspectionValueComboBox.Items.Clear();
             inspectionValues = null;
-            if (this.abq.Enabled && this.abq.Checked)
+            if (this.measuredRadioButton.Enabled && this.measuredRadioButton.Checked)
             {
                 inspectionValues = FinishedSurfaceReport.MeasuredInspectionValueType;
             }
-            else if (this.abr.Enabled && this.abr.Checked)
+            else if (this.designRadioButton.Enabled && this.designRadioButton.Checked)
             {
                 List<FinishedSurfaceReport.InspectionValue> gridValues = FinishedSurfaceReport.GridInspectionValueType.ToList();
                 // Thickness is offered for grid inspection only when the selected entity is a
                 // Model3D.
-                if (this.aaq.SelectedEntity() is Model3D)
+                if (this.finalEntityPicker.SelectedEntity() is Model3D)
                     gridValues.Add(FinishedSurfaceReport.InspectionValue.Thickness);
                 inspectionValues = gridValues.ToArray();
             }
             if (inspectionValues != null)
             {
                 foreach (FinishedSurfaceReport.InspectionValue inspectionValue in inspectionValues)
-                    this.xd.Items.Add(this.GetInspectionValueText(inspectionValue));
+                    this.inspectionValueComboBox.Items.Add(this.GetInspectionValueText(inspectionValue));
                 // This assumes the chosen value list is non-empty. Both branches pick a predefined
                 // array, plus Thickness for the grid.
-                this.xd.SelectedIndex = 0;
+                this.inspectionValueComboBox.SelectedIndex = 0;
             }
-            this.xd.ResumeLayout();
+            this.inspectionValueComboBox.ResumeLayout();
         }
     }
 }

@@ -21,10 +21,10 @@ namespace GARTEBEX.UI.Commands
                 ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_AnalyzingTriangles;
                 int num = 0;
                 int num2 = 0;
-                int num3 = this.agb.Count;
+                int num3 = this.IndexLists.Count;
                 int num4 = num3 / 30;
                 ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
-                foreach (f edge in this.agb.Keys)
+                foreach (f edge in this.IndexLists.Keys)
                 {
                     // Progress is updated about 30 times per pass. For example, 300 edges give
                     // num4 = 10, so an update follows every 11 edges. With fewer than 30 edges,
@@ -37,11 +37,11 @@ namespace GARTEBEX.UI.Commands
                         ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num / num3);
                         num2 = 0;
                     }
-                    e list = this.agb[edge];
-                    i item = this.agk(list[0]);
+                    e list = this.IndexLists[edge];
+                    i item = this.CheckForSlopes(list[0]);
                     if (item == null)
                     {
-                        item = this.agl(list[0]);
+                        item = this.NewAreaIndex(list[0]);
                     }
                     for (int index = 1; index < list.Count; index++)
                     {
@@ -49,19 +49,19 @@ namespace GARTEBEX.UI.Commands
                         // the other kind is only given its own group if it has none yet.
                         if (item.IsSlope == list[index].IsSlope)
                         {
-                            i i2 = this.agk(list[index]);
+                            i i2 = this.CheckForSlopes(list[index]);
                             if (i2 == null)
                             {
-                                this.agm(item, list[index]);
+                                this.SetAreaIndex(item, list[index]);
                             }
                             else if (item != i2)
                             {
-                                this.agn(i2, item);
+                                this.MergeAreaIndex(i2, item);
                             }
                         }
-                        else if (this.agk(list[index]) == null)
+                        else if (this.CheckForSlopes(list[index]) == null)
                         {
-                            this.agl(list[index]);
+                            this.NewAreaIndex(list[index]);
                         }
                     }
                 }
@@ -73,9 +73,9 @@ namespace GARTEBEX.UI.Commands
             public bool ExcludeSmallAreaDatas(Model3D model3D)
             {
                 ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_ExcludeSmallAreaDatas;
-                int index = this.agc.Count - 1;
+                int index = this.Ta.Count - 1;
                 int num = 0;
-                int num2 = this.agc.Count;
+                int num2 = this.Ta.Count;
                 ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
                 // The regions are walked from last to first.
                 for (; index >= 0; index--)
@@ -86,7 +86,7 @@ namespace GARTEBEX.UI.Commands
                     {
                         return false;
                     }
-                    i region = this.agc[index];
+                    i region = this.Ta[index];
                     // Only regions with no holes and a total triangle area under 64.0 are
                     // candidates. Regions with holes are never absorbed here, whatever their size.
                     if (region.Holes.Count <= 0 && region.TriangleDatas.Sum((d x) => x.Area) < 64.0)
@@ -101,19 +101,19 @@ namespace GARTEBEX.UI.Commands
                                 new f(triangle.VertexIndex2, triangle.VertexIndex0)
                             })
                             {
-                                e adjacent = this.agb[edge];
+                                e adjacent = this.IndexLists[edge];
                                 for (int n = 0; n < adjacent.Count; n++)
                                 {
                                     if (!region.TriangleDatas.Any(x => x == adjacent[n]))
                                     {
-                                        for (int j2 = 0; j2 < this.agc.Count; j2++)
+                                        for (int j2 = 0; j2 < this.Ta.Count; j2++)
                                         {
                                             // A neighbour is any other region that holds a
                                             // triangle sharing an edge with this region but not
                                             // inside it. Each neighbour is listed once.
-                                            if (j2 != index && this.agc[j2].TriangleDatas.Any(x => x == adjacent[n]) && !neighbours.Contains(this.agc[j2]))
+                                            if (j2 != index && this.Ta[j2].TriangleDatas.Any(x => x == adjacent[n]) && !neighbours.Contains(this.Ta[j2]))
                                             {
-                                                neighbours.Add(this.agc[j2]);
+                                                neighbours.Add(this.Ta[j2]);
                                             }
                                         }
                                     }
@@ -125,12 +125,12 @@ namespace GARTEBEX.UI.Commands
                             // The first neighbour found is the one the small region and the other
                             // neighbours are passed to.
                             i item = neighbours[0];
-                            this.agn(region, item);
+                            this.MergeAreaIndex(region, item);
                             for (int k2 = 1; k2 < neighbours.Count; k2++)
                             {
                                 // The index is stepped back one extra place each time this call
                                 // returns true, on top of the loop's own decrement.
-                                if (this.agn(neighbours[k2], item))
+                                if (this.MergeAreaIndex(neighbours[k2], item))
                                 {
                                     index--;
                                 }
@@ -158,7 +158,7 @@ namespace GARTEBEX.UI.Commands
                         }
                     }
                 };
-                foreach (d triangle in this.aga)
+                foreach (d triangle in this.Hole_Triangle_Data)
                 {
                     action(triangle.Vertices01CanBeSlopeEdge, triangle.VertexIndex0, triangle.VertexIndex1);
                     action(triangle.Vertices12CanBeSlopeEdge, triangle.VertexIndex1, triangle.VertexIndex2);
@@ -221,7 +221,7 @@ namespace GARTEBEX.UI.Commands
                             ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num2 / num3);
                             num = 0;
                         }
-                        this.agr(triangle, region.TriangleDatas, list);
+                        this.CollectBoundaryEdges(triangle, region.TriangleDatas, list);
                     }
                     list.TrimExcess();
                     int num5 = 0;
