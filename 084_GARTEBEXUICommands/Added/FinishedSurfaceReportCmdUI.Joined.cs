@@ -1,11 +1,11 @@
-// The finished-surface panel: its files name the same controls, state and helper types under three sets of names. .cs
-// declares the readable fields (its settings keys run in the order .SettingsAndGridRows' SaveSettings saves the scrambled
-// controls: earthwork item, name, initial surface, final entity, the expanded group, the tab, thinning out and its size,
-// measured or design, the inspection value, grid output, station range, alignment, start and end station, prefix, the slope
-// edges, preview, grid hiding); its other pieces read the scrambled names, joined here to those fields. The nested helper
-// types of .HelperTypes/.TriangleAreas stand under other names in .ReportUpdate, .SlopeEdgesAndEvents, .TriangleAreas,
-// .TriangleAnalysis and .BoundaryEdgesAndVertexHash (file aliases there); the triangle processor is one class in three
-// pieces (.TriangleAreas, .TriangleAnalysis, .BoundaryEdgesAndVertexHash). Members no file holds are written from their
+// The finished-surface panel: its files named the same controls, state and helper types under three sets of names. .cs
+// declares the readable fields (its settings keys run in the order .SettingsAndGridRows' SaveSettings saves the controls:
+// earthwork item, name, initial surface, final entity, the expanded group, the tab, thinning out and its size, measured or
+// design, the inspection value, grid output, station range, alignment, start and end station, prefix, the slope edges,
+// preview, grid hiding), which its other pieces use. The nested helper types of .HelperTypes/.TriangleAreas stand under
+// other names in .ReportUpdate, .SlopeEdgesAndEvents, .TriangleAreas, .TriangleAnalysis and .BoundaryEdgesAndVertexHash
+// (file aliases there); the triangle processor is one class in three pieces (.TriangleAreas, .TriangleAnalysis,
+// .BoundaryEdgesAndVertexHash). Here are the fields no file declares, and the members no file holds, written from their
 // callers.
 using System;
 using System.Collections.Generic;
