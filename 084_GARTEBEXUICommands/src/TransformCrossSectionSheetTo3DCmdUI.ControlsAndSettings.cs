@@ -26,44 +26,44 @@ namespace GARTEBEX.UI.Commands
     {
         private void UpdateAutoDetectionSettings()
         {
-            axi.StationTextLayer = aue.SelectedSerialNumber();
-            axi.CLLayer = aud.SelectedSerialNumber();
-            axi.DLLayer = auc.SelectedSerialNumber();
-            axi.DLTextLayer = aub.SelectedSerialNumber();
-            axi.StationTextPrefix = aug.Text;
-            axi.DLTextPrefix = auf.Text;
+            AutoDetectionSettings.StationTextLayer = stationTextLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.CLLayer = centerLineLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.DLLayer = datumLineLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.DLTextLayer = datumLineTextLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.StationTextPrefix = stationPrefixTextBox.Text;
+            AutoDetectionSettings.DLTextPrefix = datumLinePrefixTextBox.Text;
         }
 
         private void InitializeControls()
         {
-            ho = true;
+            suppressEvents = true;
             base.DisplayHighlightForEachSheet = true;
 
-            vu.Groups[0].Expanded = !Brimeto.DiskIO.OptionsManager.GetBool("", false);
-            vu.Groups[1].Expanded = !Brimeto.DiskIO.OptionsManager.GetBool("", false);
-            awg.Checked = Brimeto.DiskIO.OptionsManager.GetBool("", true);
-            awc.Checked = Brimeto.DiskIO.OptionsManager.GetBool("", true);
-            awb.Text = string.Empty;
+            explorerBar.Groups[0].Expanded = !Brimeto.DiskIO.OptionsManager.GetBool("", false);
+            explorerBar.Groups[1].Expanded = !Brimeto.DiskIO.OptionsManager.GetBool("", false);
+            deletePreviousFiguresCheckBox.Checked = Brimeto.DiskIO.OptionsManager.GetBool("", true);
+            transformCheckBox.Checked = Brimeto.DiskIO.OptionsManager.GetBool("", true);
+            transformLabel.Text = string.Empty;
 
-            axh = new Brimeto.Vce.UI.ConstructionCommands.Corridor.EntityNameCollection();
-            aua.DisplayMember = "";
-            aua.ValueMember = "";
-            aua.DataSource = axh;
+            entityNames = new Brimeto.Vce.UI.ConstructionCommands.Corridor.EntityNameCollection();
+            specifyLayerComboBox.DisplayMember = "";
+            specifyLayerComboBox.ValueMember = "";
+            specifyLayerComboBox.DataSource = entityNames;
 
-            aty.SetEntityType(typeof(Brimeto.Vce.Alignment.ProfileView), false);
-            aty.RegisteredForModelEventsExceptAdded = true;
-            aty.RegisteredForEntityAdded = true;
-            aty.NewCmdCallback = new Brimeto.Sdk.UI.NewCmdDelegate(Brimeto.Vce.UI.ConstructionCommands.CreateHorizontalAlignmentCmd.RunThisCmd);
+            sheetPicker.SetEntityType(typeof(Brimeto.Vce.Alignment.ProfileView), false);
+            sheetPicker.RegisteredForModelEventsExceptAdded = true;
+            sheetPicker.RegisteredForEntityAdded = true;
+            sheetPicker.NewCmdCallback = new Brimeto.Sdk.UI.NewCmdDelegate(Brimeto.Vce.UI.ConstructionCommands.CreateHorizontalAlignmentCmd.RunThisCmd);
 
             Brimeto.Vce.UI.Client.SelectionContextMenuHandler contextMenuHandler = new Brimeto.Vce.UI.Client.SelectionContextMenuHandler();
             contextMenuHandler.ExcludedCommands = "";
-            ava.ButtonContextMenu = contextMenuHandler;
+            alignmentSelection.ButtonContextMenu = contextMenuHandler;
 
-            axv(string.Empty);
+            SetStatusText(string.Empty);
             LoadSettings();
-            cd();
-            kl();
-            ho = false;
+            AttachEvents();
+            ProjectOpenEvent();
+            suppressEvents = false;
         }
 
         private void LoadSettings()
@@ -74,7 +74,7 @@ namespace GARTEBEX.UI.Commands
 
         private void LoadAlignmentSettings()
         {
-            Brimeto.Vce.Core.Components.Project project = axr();
+            Brimeto.Vce.Core.Components.Project project = GetCurrentProject();
             if (project == null)
             {
                 return;
@@ -82,36 +82,36 @@ namespace GARTEBEX.UI.Commands
 
             Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings settings = Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings.ProvideObject(project);
 
-            aty.SelectBySerialNumber(settings.GetUInt32("", 0u));
-            uint alignmentSerialNumber = aty.SelectedSerialNumber();
+            sheetPicker.SelectBySerialNumber(settings.GetUInt32("", 0u));
+            uint alignmentSerialNumber = sheetPicker.SelectedSerialNumber();
             if (alignmentSerialNumber.Equals(0u))
             {
-                aty.SelectFirstEntity();
+                sheetPicker.SelectFirstEntity();
             }
 
-            Brimeto.Vce.Alignment.ProfileView profileView = aty.SelectedEntity() as Brimeto.Vce.Alignment.ProfileView;
-            axs(profileView);
+            Brimeto.Vce.Alignment.ProfileView profileView = sheetPicker.SelectedEntity() as Brimeto.Vce.Alignment.ProfileView;
+            FillVerticalAlignments(profileView);
 
             uint backgroundSerialNumber = settings.GetUInt32("");
-            foreach (Brimeto.Vce.UI.ConstructionCommands.Corridor.EntityNameDetail detail in aua.Items)
+            foreach (Brimeto.Vce.UI.ConstructionCommands.Corridor.EntityNameDetail detail in specifyLayerComboBox.Items)
             {
                 if (detail.SerialNumber == backgroundSerialNumber)
                 {
-                    aua.SelectedIndex = aua.Items.IndexOf(detail);
+                    specifyLayerComboBox.SelectedIndex = specifyLayerComboBox.Items.IndexOf(detail);
                     break;
                 }
             }
 
             bool useProfileView = settings.GetBoolean("", true);
-            awf.Checked = !useProfileView;
-            awe.Checked = useProfileView;
-            atw.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
-            axt();
+            transformModeRadioButton2.Checked = !useProfileView;
+            transformModeRadioButton1.Checked = useProfileView;
+            layerControl.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
+            LoadExistingMappedCrossSections();
         }
 
         private void LoadAutoDetectionSettings()
         {
-            Brimeto.Vce.Core.Components.Project project = axr();
+            Brimeto.Vce.Core.Components.Project project = GetCurrentProject();
             if (project == null)
             {
                 return;
@@ -119,45 +119,45 @@ namespace GARTEBEX.UI.Commands
 
             Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings settings = Brimeto.Vce.Data.Construction.Settings.ConstructionCommandsSettings.ProvideObject(project);
 
-            aue.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
-            aug.Text = settings.GetString("", StrongTypedStringTable.AutoDetectionSettings_Default_StationPrefix);
-            aud.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
-            auc.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
-            aub.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
-            auf.Text = settings.GetString("", StrongTypedStringTable.AutoDetectionSettings_Default_DatumLineTextPrefix);
+            stationTextLayerControl.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
+            stationPrefixTextBox.Text = settings.GetString("", StrongTypedStringTable.AutoDetectionSettings_Default_StationPrefix);
+            centerLineLayerControl.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
+            datumLineLayerControl.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
+            datumLineTextLayerControl.SelectBySerialNumber(settings.GetUInt32("", 8u), project);
+            datumLinePrefixTextBox.Text = settings.GetString("", StrongTypedStringTable.AutoDetectionSettings_Default_DatumLineTextPrefix);
 
-            aut.Value = settings.GetDouble("", 1.0);
-            aur.Value = settings.GetDouble("", 1.0);
-            aup.Value = settings.GetInt32("", 1);
-            aun.Value = settings.GetInt32("", 1);
+            horizontalScaleEdit.Value = settings.GetDouble("", 1.0);
+            verticalScaleEdit.Value = settings.GetDouble("", 1.0);
+            columnCountEdit.Value = settings.GetInt32("", 1);
+            rowCountEdit.Value = settings.GetInt32("", 1);
 
             bool useHorizontalRange = settings.GetBoolean("", true);
-            avq.Checked = useHorizontalRange;
-            avp.Checked = !useHorizontalRange;
-            avr.SetDistance(settings.GetDouble("", 0.0), project);
-            avv.SetDistance(settings.GetDouble("", 0.0), project);
-            avu.SetDistance(settings.GetDouble("", 0.0), project);
-            avt.SetDistance(settings.GetDouble("", 0.0), project);
-            avs.SetDistance(settings.GetDouble("", 0.0), project);
+            marginIndividualRadioButton.Checked = useHorizontalRange;
+            marginEvenlyRadioButton.Checked = !useHorizontalRange;
+            marginEvenEdit.SetDistance(settings.GetDouble("", 0.0), project);
+            marginBottomEdit.SetDistance(settings.GetDouble("", 0.0), project);
+            marginRightEdit.SetDistance(settings.GetDouble("", 0.0), project);
+            marginTopEdit.SetDistance(settings.GetDouble("", 0.0), project);
+            marginLeftEdit.SetDistance(settings.GetDouble("", 0.0), project);
 
-            axi.StationTextLayer = aue.SelectedSerialNumber();
-            axi.StationTextPrefix = aug.Text;
-            axi.CLLayer = aud.SelectedSerialNumber();
-            axi.DLLayer = auc.SelectedSerialNumber();
-            axi.DLTextPrefix = auf.Text;
-            axi.DLTextLayer = aub.SelectedSerialNumber();
-            axi.HorizontalScale = System.Convert.ToDouble(aut.Value);
-            axi.VerticalScale = System.Convert.ToDouble(aur.Value);
-            axi.NumOfColumn = System.Convert.ToInt32(aup.Value);
-            axi.NumOfRow = System.Convert.ToInt32(aun.Value);
+            AutoDetectionSettings.StationTextLayer = stationTextLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.StationTextPrefix = stationPrefixTextBox.Text;
+            AutoDetectionSettings.CLLayer = centerLineLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.DLLayer = datumLineLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.DLTextPrefix = datumLinePrefixTextBox.Text;
+            AutoDetectionSettings.DLTextLayer = datumLineTextLayerControl.SelectedSerialNumber();
+            AutoDetectionSettings.HorizontalScale = System.Convert.ToDouble(horizontalScaleEdit.Value);
+            AutoDetectionSettings.VerticalScale = System.Convert.ToDouble(verticalScaleEdit.Value);
+            AutoDetectionSettings.NumOfColumn = System.Convert.ToInt32(columnCountEdit.Value);
+            AutoDetectionSettings.NumOfRow = System.Convert.ToInt32(rowCountEdit.Value);
 
-            ayr(avq.Checked);
+            UpdateSheetMargins(marginIndividualRadioButton.Checked);
         }
 
         private void SaveSettings()
         {
-            axp();
-            axq();
+            SaveSelectionSettings();
+            SaveTransformationSettings();
         }
     }
 }

@@ -23,16 +23,16 @@ namespace GARTEBEX.UI.Commands
 	{
 		private void PlanSetSheetEntityDeletedFromProject(object sender, EntityEventArgs e)
 		{
-			if (axr() == null)
+			if (GetCurrentProject() == null)
 			{
 				return;
 			}
 
-			TransformCrossSectionSheetTo3DCmdUI.a wrappedSheet = null;
+			TransformCrossSectionSheetTo3DCmdUI.SheetRow wrappedSheet = null;
 
-			foreach (object item in this.auw.Items)
+			foreach (object item in this.sheetCheckedListBox.Items)
 			{
-				TransformCrossSectionSheetTo3DCmdUI.a candidate = item as TransformCrossSectionSheetTo3DCmdUI.a;
+				TransformCrossSectionSheetTo3DCmdUI.SheetRow candidate = item as TransformCrossSectionSheetTo3DCmdUI.SheetRow;
 				if (candidate != null && candidate.BasicSheet != null && ((SnapInTransact)(object)candidate.BasicSheet).SerialNumber == e.EntitySerialNumber)
 				{
 					wrappedSheet = candidate;
@@ -40,29 +40,29 @@ namespace GARTEBEX.UI.Commands
 			}
 			if (wrappedSheet != null)
 			{
-				this.auw.Items.Remove(wrappedSheet);
+				this.sheetCheckedListBox.Items.Remove(wrappedSheet);
 			}
-			if (this.axh.Contains(e.EntitySerialNumber))
+			if (this.entityNames.Contains(e.EntitySerialNumber))
 			{
-				ProfileView d = this.aty.SelectedEntity() as ProfileView;
-				this.axs(d);
+				ProfileView d = this.sheetPicker.SelectedEntity() as ProfileView;
+				this.FillVerticalAlignments(d);
 			}
 		}
 
 		private void ProfileEntityDeletedFromProject(object sender, EntityEventArgs e)
 		{
 			this.RefreshSheetsReferencing(e.EntitySerialNumber);
-			if (this.axh.Contains(e.EntitySerialNumber))
+			if (this.entityNames.Contains(e.EntitySerialNumber))
 			{
-				this.axs(this.aty.SelectedEntity() as ProfileView);
+				this.FillVerticalAlignments(this.sheetPicker.SelectedEntity() as ProfileView);
 			}
 			else
 			{
-				Project currentProject = axr();
+				Project currentProject = GetCurrentProject();
 				ISnapIn snapIn = (currentProject != null) ? currentProject.Concordance.Lookup(e.EntitySerialNumber) : null;
 				if (snapIn is VerticalAlignment)
 				{
-					this.axs(this.aty.SelectedEntity() as ProfileView);
+					this.FillVerticalAlignments(this.sheetPicker.SelectedEntity() as ProfileView);
 				}
 			}
 		}
@@ -80,15 +80,15 @@ namespace GARTEBEX.UI.Commands
 		{
 			if (EnvironmentGeneral.HighlightColorChanged(valueChange) || EnvironmentGeneral.LineThicknessScaleChanged(valueChange))
 			{
-				this.cv();
+				this.ShowHighlights();
 			}
 		}
 
 		private void ProjectOpenEvent()
 		{
-			if (!this.ic)
+			if (!this.isViewHooked)
 			{
-				Project currentProject = axr();
+				Project currentProject = GetCurrentProject();
 				if (currentProject != null)
 				{
 					if (currentProject.Units != null)
@@ -100,15 +100,15 @@ namespace GARTEBEX.UI.Commands
 					}
 				}
 				HoopsSheetView.VisibleSheetChanged += SheetView_VisibleSheetChanged;
-				ic = true;
+				isViewHooked = true;
 			}
 		}
 
 		private void ProjectClosedEvent()
 		{
-			if (this.ic)
+			if (this.isViewHooked)
 			{
-				Project currentProject = axr();
+				Project currentProject = GetCurrentProject();
 				if (currentProject != null)
 				{
 					if (currentProject.Units != null)
@@ -120,20 +120,20 @@ namespace GARTEBEX.UI.Commands
 					}
 				}
 				HoopsSheetView.VisibleSheetChanged -= SheetView_VisibleSheetChanged;
-				ic = false;
+				isViewHooked = false;
 			}
 		}
 
 		private void OnUnitChange(object parent)
 		{
-			bbq();
-			bbp();
+			UpdateCurrentDetectionResultStationRange();
+			ShowAllDetectionResults();
 		}
 
 		private void TransformCrossSectionSheetTo3DCmdUI_Load(object sender, EventArgs e)
 		{
 			RefreshSheetAndHighlightSetting();
-			cv();
+			ShowHighlights();
 		}
 
 		private void SheetView_VisibleSheetChanged(object sender, VisibleSheetChangedEventArgs e)
@@ -143,12 +143,12 @@ namespace GARTEBEX.UI.Commands
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && this.f != null)
+			if (disposing && this.components != null)
 			{
-				cw();
+				HideHighlights();
 				ProjectClosedEvent();
-				ce();
-				this.f.Dispose();
+				DetachEvents();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -157,7 +157,7 @@ namespace GARTEBEX.UI.Commands
 		{
 			base.OnLoad(e);
 			RefreshSheetAndHighlightSetting();
-			cv();
+			ShowHighlights();
 		}
 
 		private void exploreBar_GroupSettingsExpansionIndicatorChanging(object sender, Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs e)
@@ -170,13 +170,13 @@ namespace GARTEBEX.UI.Commands
 
 		private void exploreBar_GroupExpandedChanged(object sender, Infragistics.Win.UltraWinExplorerBar.GroupEventArgs e)
 		{
-			if (ho)
+			if (suppressEvents)
 			{
-				if (e.Group == vu.Groups[0])
+				if (e.Group == explorerBar.Groups[0])
 				{
 					OptionsManager.SetValue(ConstProp.c_optExpandOptionsSectionCmdUIFromHighlightingCmdUI, e.Group.Expanded == true);
 				}
-				else if (e.Group == vu.Groups[1])
+				else if (e.Group == explorerBar.Groups[1])
 				{
 					OptionsManager.SetValue(ConstProp.c_optExpandSheetSectionCmdUIFromHighlightingCmdUI, e.Group.Expanded == true);
 				}
@@ -185,17 +185,17 @@ namespace GARTEBEX.UI.Commands
 
 		private void profileViewEntityPicker_SelectedValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
 		{
-			ProfileView profileView = this.aty.SelectedEntity() as ProfileView;
+			ProfileView profileView = this.sheetPicker.SelectedEntity() as ProfileView;
 			if (profileView != null)
 			{
-				this.axs(profileView);
+				this.FillVerticalAlignments(profileView);
 			}
-			this.axt();
+			this.LoadExistingMappedCrossSections();
 		}
 
 		private void profileTextStylePicker_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.axt();
+			this.LoadExistingMappedCrossSections();
 		}
 
 		private void profileTextStylePicker_SelectedValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
@@ -204,83 +204,83 @@ namespace GARTEBEX.UI.Commands
 
 		private void StationLayerEntityPicker_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.axi.StationTextLayer = this.aue.SelectedSerialNumber();
+			this.AutoDetectionSettings.StationTextLayer = this.stationTextLayerControl.SelectedSerialNumber();
 		}
 
 		private void stationTextPrefixTextBox_TextChanged(object sender, EventArgs e)
 		{
-			this.axi.StationTextPrefix = this.aug.Text;
+			this.AutoDetectionSettings.StationTextPrefix = this.stationPrefixTextBox.Text;
 		}
 
 		private void deltaLengthTextPrefixTextBox_TextChanged(object sender, EventArgs e)
 		{
-			this.axi.DLTextPrefix = this.auf.Text;
+			this.AutoDetectionSettings.DLTextPrefix = this.datumLinePrefixTextBox.Text;
 		}
 
 		private void CrossSectionLayerEntityPicker_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.axi.CLLayer = this.aud.SelectedSerialNumber();
+			this.AutoDetectionSettings.CLLayer = this.centerLineLayerControl.SelectedSerialNumber();
 		}
 
 		private void DeltaLineLayerEntityPicker_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.axi.DLLayer = this.auc.SelectedSerialNumber();
+			this.AutoDetectionSettings.DLLayer = this.datumLineLayerControl.SelectedSerialNumber();
 		}
 
 		private void deltaTextLayerEntityPicker_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.axi.DLTextLayer = this.aub.SelectedSerialNumber();
+			this.AutoDetectionSettings.DLTextLayer = this.datumLineTextLayerControl.SelectedSerialNumber();
 		}
 
 		private void hStationScaleEditor_TextChanged(object sender, EventArgs e)
 		{
-			if (!bae(false))
+			if (!VerifyHorizontalScaleValid(false))
 			{
-				this.axi.HorizontalScale = Convert.ToDouble(this.aut.Value);
-				this.aur.Value = this.aut.Value;
+				this.AutoDetectionSettings.HorizontalScale = Convert.ToDouble(this.horizontalScaleEdit.Value);
+				this.verticalScaleEdit.Value = this.horizontalScaleEdit.Value;
 			}
 		}
 
 		private void verticalElevScaleEditor_TextChanged(object sender, EventArgs e)
 		{
-			if (!baf(false))
+			if (!VerifyVerticalScaleValid(false))
 			{
-				this.axi.VerticalScale = Convert.ToDouble(this.aur.Value);
+				this.AutoDetectionSettings.VerticalScale = Convert.ToDouble(this.verticalScaleEdit.Value);
 			}
 		}
 
 		private void sheetColumnCountNumericEdit_ValueChanged(object sender, EventArgs e)
 		{
-			if (!bag(false))
+			if (!VerifyNumOfColumnValid(false))
 			{
 				bool flag = false;
-				int columnCount = Convert.ToInt32(this.aup.Value);
-				if (columnCount != this.axi.NumOfColumn && (this.axj == null || this.axj.Count == 0))
+				int columnCount = Convert.ToInt32(this.columnCountEdit.Value);
+				if (columnCount != this.AutoDetectionSettings.NumOfColumn && (this.AutoDetectionResultDatas == null || this.AutoDetectionResultDatas.Count == 0))
 				{
 					flag = true;
 				}
-				this.axi.NumOfColumn = columnCount;
+				this.AutoDetectionSettings.NumOfColumn = columnCount;
 				if (flag)
 				{
-					this.cv();
+					this.ShowHighlights();
 				}
 			}
 		}
 
 		private void sheetRowCountNumericEdit_ValueChanged(object sender, EventArgs e)
 		{
-			if (!bah(false))
+			if (!VerifyNumOfRowValid(false))
 			{
 				bool flag = false;
-				int rowCount = Convert.ToInt32(this.aun.Value);
-				if (rowCount != this.axi.NumOfRow && (this.axj == null || this.axj.Count == 0))
+				int rowCount = Convert.ToInt32(this.rowCountEdit.Value);
+				if (rowCount != this.AutoDetectionSettings.NumOfRow && (this.AutoDetectionResultDatas == null || this.AutoDetectionResultDatas.Count == 0))
 				{
 					flag = true;
 				}
-				this.axi.NumOfRow = rowCount;
+				this.AutoDetectionSettings.NumOfRow = rowCount;
 				if (flag)
 				{
-					this.cv();
+					this.ShowHighlights();
 				}
 			}
 		}
@@ -297,20 +297,20 @@ namespace GARTEBEX.UI.Commands
 
 		private void EnableAutoMarginEdit()
 		{
-			bool v = this.avq.Checked;
-			this.avr.Enabled = v;
-			this.avv.Enabled = !v;
-			this.avu.Enabled = !v;
-			this.avt.Enabled = !v;
-			this.avs.Enabled = !v;
+			bool v = this.marginIndividualRadioButton.Checked;
+			this.marginEvenEdit.Enabled = v;
+			this.marginBottomEdit.Enabled = !v;
+			this.marginRightEdit.Enabled = !v;
+			this.marginTopEdit.Enabled = !v;
+			this.marginLeftEdit.Enabled = !v;
 			if (v)
 			{
-				if (bai(this.avr, false))
+				if (VerifyDistanceEditValid(this.marginEvenEdit, false))
 				{
 					return;
 				}
 			}
-			else if (bai(this.avv, false) || bai(this.avu, false) || bai(this.avt, false) || bai(this.avs, false))
+			else if (VerifyDistanceEditValid(this.marginBottomEdit, false) || VerifyDistanceEditValid(this.marginRightEdit, false) || VerifyDistanceEditValid(this.marginTopEdit, false) || VerifyDistanceEditValid(this.marginLeftEdit, false))
 			{
 				return;
 			}
@@ -320,7 +320,7 @@ namespace GARTEBEX.UI.Commands
 		private void UniformMarginDistanceEdit_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
 		{
 			DistanceEdit distanceEdit = sender as DistanceEdit;
-			if (distanceEdit != null && !bai(distanceEdit, false))
+			if (distanceEdit != null && !VerifyDistanceEditValid(distanceEdit, false))
 			{
 				this.UpdateSheetMargins(true);
 			}
@@ -329,7 +329,7 @@ namespace GARTEBEX.UI.Commands
 		private void MarginDistanceEdit_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
 		{
 			DistanceEdit distanceEdit = sender as DistanceEdit;
-			if (distanceEdit != null && !bai(distanceEdit, false))
+			if (distanceEdit != null && !VerifyDistanceEditValid(distanceEdit, false))
 			{
 				this.UpdateSheetMargins(false);
 			}
@@ -339,48 +339,48 @@ namespace GARTEBEX.UI.Commands
 		{
 			if (useUniformMargin)
 			{
-				this.axi.SheetMarginLeft = this.avr.Distance;
-				this.axi.SheetMarginBottom = this.avr.Distance;
-				this.axi.SheetMarginTop = this.avr.Distance;
-				this.axi.SheetMarginRight = this.avr.Distance;
+				this.AutoDetectionSettings.SheetMarginLeft = this.marginEvenEdit.Distance;
+				this.AutoDetectionSettings.SheetMarginBottom = this.marginEvenEdit.Distance;
+				this.AutoDetectionSettings.SheetMarginTop = this.marginEvenEdit.Distance;
+				this.AutoDetectionSettings.SheetMarginRight = this.marginEvenEdit.Distance;
 				return;
 			}
-			this.axi.SheetMarginLeft = this.avv.Distance;
-			this.axi.SheetMarginRight = this.avt.Distance;
-			this.axi.SheetMarginTop = this.avu.Distance;
-			this.axi.SheetMarginBottom = this.avs.Distance;
+			this.AutoDetectionSettings.SheetMarginLeft = this.marginBottomEdit.Distance;
+			this.AutoDetectionSettings.SheetMarginRight = this.marginTopEdit.Distance;
+			this.AutoDetectionSettings.SheetMarginTop = this.marginRightEdit.Distance;
+			this.AutoDetectionSettings.SheetMarginBottom = this.marginLeftEdit.Distance;
 		}
 
 		private void RefreshSheetAndHighlightSetting()
 		{
 			List<uint> list = new List<uint>();
-			foreach (object checkedItem in this.auw.CheckedItems)
+			foreach (object checkedItem in this.sheetCheckedListBox.CheckedItems)
 			{
-				TransformCrossSectionSheetTo3DCmdUI.a checkedSheet = checkedItem as TransformCrossSectionSheetTo3DCmdUI.a;
+				TransformCrossSectionSheetTo3DCmdUI.SheetRow checkedSheet = checkedItem as TransformCrossSectionSheetTo3DCmdUI.SheetRow;
 				if (checkedSheet == null || checkedSheet.BasicSheet == null)
 				{
 					return;
 				}
 				list.Add(((SnapInTransact)(object)checkedSheet.BasicSheet).SerialNumber);
 			}
-			PlanSetSheetViews planSetSheetViews = PlanSetSheetView.GetPlanSetContainer(axr());
+			PlanSetSheetViews planSetSheetViews = PlanSetSheetView.GetPlanSetContainer(GetCurrentProject());
 
-			List<TransformCrossSectionSheetTo3DCmdUI.a> values2 = GetSheetDataList(planSetSheetViews);
-			ISnapIn snapIn = bav();
-			this.auw.Items.Clear();
+			List<TransformCrossSectionSheetTo3DCmdUI.SheetRow> values2 = GetSheetDataList(planSetSheetViews);
+			ISnapIn snapIn = GetActiveSheetContainer();
+			this.sheetCheckedListBox.Items.Clear();
 			int num3 = 0;
-			foreach (TransformCrossSectionSheetTo3DCmdUI.a item in values2)
+			foreach (TransformCrossSectionSheetTo3DCmdUI.SheetRow item in values2)
 			{
 				if (item.BasicSheet != null)
 				{
-					num3 = this.auw.Items.Add(item);
+					num3 = this.sheetCheckedListBox.Items.Add(item);
 					if (list.Contains(((SnapInTransact)(object)item.BasicSheet).SerialNumber))
 					{
-						this.auw.SetItemChecked(num3, true);
+						this.sheetCheckedListBox.SetItemChecked(num3, true);
 					}
 					else if (snapIn != null && ((SnapInTransact)(object)item.BasicSheet).SerialNumber == ((IUnique)snapIn).SerialNumber)
 					{
-						this.auw.SetItemChecked(num3, true);
+						this.sheetCheckedListBox.SetItemChecked(num3, true);
 					}
 				}
 			}
@@ -388,24 +388,24 @@ namespace GARTEBEX.UI.Commands
 
 		private void RefreshSheetsReferencing(uint entitySerialNumber)
 		{
-			TransformCrossSectionSheetTo3DCmdUI.b match = new TransformCrossSectionSheetTo3DCmdUI.b();
+			TransformCrossSectionSheetTo3DCmdUI.SheetSerialMatch match = new TransformCrossSectionSheetTo3DCmdUI.SheetSerialMatch();
 			match.serial = entitySerialNumber;
-			Project currentProject = axr();
+			Project currentProject = GetCurrentProject();
 			if (currentProject == null)
 			{
 				return;
 			}
 			PlanSetSheetViews planSetSheetViews = PlanSetSheetView.GetPlanSetContainer(currentProject);
-			if (GetSheetDataList(planSetSheetViews).Any(match.dqe))
+			if (GetSheetDataList(planSetSheetViews).Any(match.IsSheetWithSerial))
 			{
 				this.RefreshSheetAndHighlightSetting();
 			}
 		}
 
-		private List<TransformCrossSectionSheetTo3DCmdUI.a> GetSheetDataList(PlanSetSheetViews planSetSheetViews)
+		private List<TransformCrossSectionSheetTo3DCmdUI.SheetRow> GetSheetDataList(PlanSetSheetViews planSetSheetViews)
 		{
-			List<TransformCrossSectionSheetTo3DCmdUI.a> list = new List<TransformCrossSectionSheetTo3DCmdUI.a>();
-			List<TransformCrossSectionSheetTo3DCmdUI.a> sheetList = new List<TransformCrossSectionSheetTo3DCmdUI.a>();
+			List<TransformCrossSectionSheetTo3DCmdUI.SheetRow> list = new List<TransformCrossSectionSheetTo3DCmdUI.SheetRow>();
+			List<TransformCrossSectionSheetTo3DCmdUI.SheetRow> sheetList = new List<TransformCrossSectionSheetTo3DCmdUI.SheetRow>();
 			foreach (object item in (EntityContainerBase)planSetSheetViews)
 			{
 				PlanSetSheetView planSetSheetView = item as PlanSetSheetView;
@@ -413,7 +413,7 @@ namespace GARTEBEX.UI.Commands
 				{
 					continue;
 				}
-				sheetList = this.ayv(planSetSheetView);
+				sheetList = this.GetSheetRows(planSetSheetView);
 				if (sheetList.Count <= 0)
 				{
 					continue;

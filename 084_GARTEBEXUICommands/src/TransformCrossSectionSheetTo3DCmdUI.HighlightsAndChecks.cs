@@ -32,15 +32,15 @@ namespace GARTEBEX.UI.Commands
     public partial class TransformCrossSectionSheetTo3DCmdUI : HighlightingCommandUI
     {
         /// <summary>
-        /// Outlines every rectangle from bax in the view. Drawing happens only when that view
-        /// belongs to the same snap-in as bav(), so other views get no overlay.
+        /// Outlines every rectangle from GetSheetCellAreas in the view. Drawing happens only when that view
+        /// belongs to the same snap-in as GetActiveSheetContainer(), so other views get no overlay.
         /// </summary>
         private void HighlightOverlays(ref OverlayBag dynOverlayBag, ViewWindowBase viewWindow, uint id)
         {
             int detectionResultDataCnt, i;
             List<Point3D> vertices;
 
-            var cr = bav();
+            var cr = GetActiveSheetContainer();
             if (cr == null)
             {
                 return;
@@ -55,7 +55,7 @@ namespace GARTEBEX.UI.Commands
             }
 
             var rects = new List<System.Drawing.RectangleF>();
-            bax(rects);
+            GetSheetCellAreas(rects);
             detectionResultDataCnt = rects.Count;
 
             // HighlightColor is a shared property. Setting it here changes the colour any later
@@ -72,7 +72,7 @@ namespace GARTEBEX.UI.Commands
             }
         }
         /// <summary>
-        /// Draws the overlays for the result at index axk in axj. It draws only in the view whose
+        /// Draws the overlays for the result at index selectedResultIndex in AutoDetectionResultDatas. It draws only in the view whose
         /// container serial matches that result's BasicSheet.
         /// </summary>
         private void HighlightLinesSelectedInReview(ref OverlayBag dynamicOverlays, ViewWindowBase viewWindow, uint id)
@@ -81,13 +81,13 @@ namespace GARTEBEX.UI.Commands
 
             // Guards the index range before ElementAt, which would throw for an index outside the
             // sequence.
-            if (null == axj || axk < 0 || axj.Count <= axk)
+            if (null == AutoDetectionResultDatas || selectedResultIndex < 0 || AutoDetectionResultDatas.Count <= selectedResultIndex)
             {
                 return;
             }
 
             var svw = ViewHelper.GetContainerForView(viewWindow) as Brimeto.Vce.Interfaces.SnapIn.ISnapIn;
-            var autoDetectionResultData = axj.ElementAt(axk);
+            var autoDetectionResultData = AutoDetectionResultDatas.ElementAt(selectedResultIndex);
             var curBasicSheet = autoDetectionResultData == null ? null : autoDetectionResultData.BasicSheet;
             // A missing result or sheet gives a null key. A null key never equals
             // svw.SerialNumber, so the method returns.
@@ -97,9 +97,9 @@ namespace GARTEBEX.UI.Commands
                 return;
             }
 
-            // The CL line is shown only while its control avg has focus. The DL line below
-            // likewise needs ave to have focus.
-            if (autoDetectionResultData.CLObject != null && avg.Focused)
+            // The CL line is shown only while its control surfaceEntity has focus. The DL line below
+            // likewise needs alignmentEntity to have focus.
+            if (autoDetectionResultData.CLObject != null && surfaceEntity.Focused)
             {
                 HighlightColor = System.Drawing.Color.Orange;
                 // Assumes CLObject is a Segment. The cast throws for any other type.
@@ -107,7 +107,7 @@ namespace GARTEBEX.UI.Commands
                 dynamicOverlays.AddPolyline(vertices.ToArray(), HighlightColor.ToArgb(), EnvironmentGeneral.LineThicknessScale);
             }
 
-            if (autoDetectionResultData.DLObject != null && ave.Focused)
+            if (autoDetectionResultData.DLObject != null && alignmentEntity.Focused)
             {
                 HighlightColor = System.Drawing.Color.Orange;
                 linksVertics = new List<Point3D> { ((Segment)autoDetectionResultData.DLObject).BeginPoint, ((Segment)autoDetectionResultData.DLObject).EndPoint };
@@ -129,7 +129,7 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private double CalculateGeneratedStepInterval()
         {
-            var project = axr();
+            var project = GetCurrentProject();
             if (project == null || project.Units == null)
             {
                 return 0;
@@ -177,7 +177,7 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private bool VerifyViewValid(bool suppressErrors = false)
         {
-            if (bav() == null)
+            if (GetActiveSheetContainer() == null)
             {
                 if (!suppressErrors)
                 {
@@ -204,13 +204,13 @@ namespace GARTEBEX.UI.Commands
         {
             // Each check clears its own marker first, so a fixed field loses its old error even
             // when suppressErrors hides the new one.
-            g.SetError(aty, string.Empty);
+            statusProvider.SetError(sheetPicker, string.Empty);
             // A serial number of 0 means nothing is selected.
-            if (aty.SelectedSerialNumber().Equals(0u))
+            if (sheetPicker.SelectedSerialNumber().Equals(0u))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aty, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_InvalidHorizontalAlignment);
+                    statusProvider.SetError(sheetPicker, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_InvalidHorizontalAlignment);
                 }
                 return true;
             }
@@ -218,13 +218,13 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyVerticalAlignmentValid(bool suppressErrors = false)
         {
-            g.SetError(aua, string.Empty);
+            statusProvider.SetError(specifyLayerComboBox, string.Empty);
             // Casting SelectedValue to uint throws if the value is null or not a boxed uint.
-            if ((uint)aua.SelectedValue == 0u)
+            if ((uint)specifyLayerComboBox.SelectedValue == 0u)
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aua, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_InvalidVerticalAlignment);
+                    statusProvider.SetError(specifyLayerComboBox, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_InvalidVerticalAlignment);
                 }
                 return true;
             }
@@ -232,14 +232,14 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyDetectionLayerValid(bool suppressErrors = false)
         {
-            g.SetError(atw, string.Empty);
-            // The layer is required only while awe is checked. Otherwise an empty selection
+            statusProvider.SetError(layerControl, string.Empty);
+            // The layer is required only while transformModeRadioButton1 is checked. Otherwise an empty selection
             // passes.
-            if (awe.Checked && atw.SelectedSerialNumber().Equals(0u))
+            if (transformModeRadioButton1.Checked && layerControl.SelectedSerialNumber().Equals(0u))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(atw, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
+                    statusProvider.SetError(layerControl, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
                 }
                 return true;
             }
@@ -263,19 +263,19 @@ namespace GARTEBEX.UI.Commands
                 return true;
             }
 
-            // When avq is checked, only avr is validated. Otherwise the four margins avv, avu, avt
-            // and avs are each checked, and the first NaN stops the chain.
-            if (avq.Checked)
+            // When marginIndividualRadioButton is checked, only marginEvenEdit is validated. Otherwise the four margins marginBottomEdit, marginRightEdit, marginTopEdit
+            // and marginLeftEdit are each checked, and the first NaN stops the chain.
+            if (marginIndividualRadioButton.Checked)
             {
-                if (VerifyDistanceEditValid(avr, suppressErrors))
+                if (VerifyDistanceEditValid(marginEvenEdit, suppressErrors))
                 {
                     return true;
                 }
             }
             else
             {
-                if (VerifyDistanceEditValid(avv, suppressErrors) || VerifyDistanceEditValid(avu, suppressErrors) ||
-                    VerifyDistanceEditValid(avt, suppressErrors) || VerifyDistanceEditValid(avs, suppressErrors))
+                if (VerifyDistanceEditValid(marginBottomEdit, suppressErrors) || VerifyDistanceEditValid(marginRightEdit, suppressErrors) ||
+                    VerifyDistanceEditValid(marginTopEdit, suppressErrors) || VerifyDistanceEditValid(marginLeftEdit, suppressErrors))
                 {
                     return true;
                 }
@@ -285,12 +285,12 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyRightBottomCurveLayerValid(bool suppressErrors = false)
         {
-            g.SetError(aue, string.Empty);
-            if (aue.SelectedSerialNumber().Equals(0u))
+            statusProvider.SetError(stationTextLayerControl, string.Empty);
+            if (stationTextLayerControl.SelectedSerialNumber().Equals(0u))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aue, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
+                    statusProvider.SetError(stationTextLayerControl, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
                 }
                 return true;
             }
@@ -298,12 +298,12 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyLeftBottomCurveLayerValid(bool suppressErrors = false)
         {
-            g.SetError(aud, string.Empty);
-            if (aud.SelectedSerialNumber().Equals(0u))
+            statusProvider.SetError(centerLineLayerControl, string.Empty);
+            if (centerLineLayerControl.SelectedSerialNumber().Equals(0u))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aud, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
+                    statusProvider.SetError(centerLineLayerControl, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
                 }
                 return true;
             }
@@ -311,12 +311,12 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyRightCurbLayerValid(bool suppressErrors = false)
         {
-            g.SetError(auc, string.Empty);
-            if (auc.SelectedSerialNumber().Equals(0u))
+            statusProvider.SetError(datumLineLayerControl, string.Empty);
+            if (datumLineLayerControl.SelectedSerialNumber().Equals(0u))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(auc, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
+                    statusProvider.SetError(datumLineLayerControl, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
                 }
                 return true;
             }
@@ -324,12 +324,12 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyLeftCurbLayerValid(bool suppressErrors = false)
         {
-            g.SetError(aub, string.Empty);
-            if (aub.SelectedSerialNumber().Equals(0u))
+            statusProvider.SetError(datumLineTextLayerControl, string.Empty);
+            if (datumLineTextLayerControl.SelectedSerialNumber().Equals(0u))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aub, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
+                    statusProvider.SetError(datumLineTextLayerControl, StrongTypedStringTable.AutoDetectionSettings_Error_InvalidLayer);
                 }
                 return true;
             }
@@ -337,13 +337,13 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyHorizontalScaleValid(bool suppressErrors = false)
         {
-            g.SetError(aut, string.Empty);
+            statusProvider.SetError(horizontalScaleEdit, string.Empty);
             // NaN is the only rejected value. Zero and negative values pass this check.
-            if (double.IsNaN(aut.Value))
+            if (double.IsNaN(horizontalScaleEdit.Value))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aut, StrongTypedStringTable.AutoDetection_Error_InvalidHorizontalScale);
+                    statusProvider.SetError(horizontalScaleEdit, StrongTypedStringTable.AutoDetection_Error_InvalidHorizontalScale);
                 }
                 return true;
             }
@@ -351,12 +351,12 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyVerticalScaleValid(bool suppressErrors = false)
         {
-            g.SetError(aur, string.Empty);
-            if (double.IsNaN(aur.Value))
+            statusProvider.SetError(verticalScaleEdit, string.Empty);
+            if (double.IsNaN(verticalScaleEdit.Value))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aur, StrongTypedStringTable.AutoDetection_Error_InvalidVerticalScale);
+                    statusProvider.SetError(verticalScaleEdit, StrongTypedStringTable.AutoDetection_Error_InvalidVerticalScale);
                 }
                 return true;
             }
@@ -364,12 +364,12 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyNumOfColumnValid(bool suppressErrors = false)
         {
-            g.SetError(aup, string.Empty);
-            if (double.IsNaN(aup.Value))
+            statusProvider.SetError(columnCountEdit, string.Empty);
+            if (double.IsNaN(columnCountEdit.Value))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aup, StrongTypedStringTable.AutoDetection_Error_InvalidNumOfColumn);
+                    statusProvider.SetError(columnCountEdit, StrongTypedStringTable.AutoDetection_Error_InvalidNumOfColumn);
                 }
                 return true;
             }
@@ -377,12 +377,12 @@ namespace GARTEBEX.UI.Commands
         }
         private bool VerifyNumOfRowValid(bool suppressErrors = false)
         {
-            g.SetError(aun, string.Empty);
-            if (double.IsNaN(aun.Value))
+            statusProvider.SetError(rowCountEdit, string.Empty);
+            if (double.IsNaN(rowCountEdit.Value))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(aun, StrongTypedStringTable.AutoDetection_Error_InvalidNumOfRow);
+                    statusProvider.SetError(rowCountEdit, StrongTypedStringTable.AutoDetection_Error_InvalidNumOfRow);
                 }
                 return true;
             }
@@ -394,12 +394,12 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private bool VerifyDistanceEditValid(DistanceEdit distEdit, bool suppressErrors = false)
         {
-            g.SetError(distEdit, string.Empty);
+            statusProvider.SetError(distEdit, string.Empty);
             if ((double.IsNaN(distEdit.Distance)))
             {
                 if (!suppressErrors)
                 {
-                    g.SetError(distEdit, StrongTypedStringTable.AutoDetection_Error_InvalidSheetMargin);
+                    statusProvider.SetError(distEdit, StrongTypedStringTable.AutoDetection_Error_InvalidSheetMargin);
                 }
                 return true;
             }

@@ -182,7 +182,7 @@ namespace GARTEBEX.UI.Commands
         private bool TryParseStationText(string text, out int station, out double offset, out string stationText)
         {
             Regex fullPattern = null, shortPattern = null;
-            string prefix = NormalizeText(axi.StationTextPrefix);
+            string prefix = NormalizeText(AutoDetectionSettings.StationTextPrefix);
 
             station = 0;
             offset = 0.0;
@@ -202,7 +202,7 @@ namespace GARTEBEX.UI.Commands
                 {
                     return false;
                 }
-                if (((offset < azs()) == false))
+                if (((offset < CalculateGeneratedStepInterval()) == false))
                 {
                     return false;
                 }
@@ -226,7 +226,7 @@ namespace GARTEBEX.UI.Commands
         private bool TryParseDLText(string text, out double value)
         {
             Regex levelPattern = null;
-            string prefix = NormalizeText(axi.DLTextPrefix);
+            string prefix = NormalizeText(AutoDetectionSettings.DLTextPrefix);
 
             text = NormalizeText(text);
             prefix = Regex.Replace(prefix, "", "");
@@ -292,10 +292,10 @@ namespace GARTEBEX.UI.Commands
                 return;
             }
 
-            float marginLeft = (float)(axi.SheetMarginLeft + System.Math.Min(0.0, axi.SheetMarginLeft * AutoDetectionUtil.MarginFactor));
-            float marginTop = (float)(axi.SheetMarginTop + System.Math.Min(0.0, axi.SheetMarginTop * AutoDetectionUtil.MarginFactor));
-            float marginRight = (float)(axi.SheetMarginRight + System.Math.Min(0.0, axi.SheetMarginRight * AutoDetectionUtil.MarginFactor));
-            float marginBottom = (float)(axi.SheetMarginBottom + System.Math.Min(0.0, axi.SheetMarginBottom * AutoDetectionUtil.MarginFactor));
+            float marginLeft = (float)(AutoDetectionSettings.SheetMarginLeft + System.Math.Min(0.0, AutoDetectionSettings.SheetMarginLeft * AutoDetectionUtil.MarginFactor));
+            float marginTop = (float)(AutoDetectionSettings.SheetMarginTop + System.Math.Min(0.0, AutoDetectionSettings.SheetMarginTop * AutoDetectionUtil.MarginFactor));
+            float marginRight = (float)(AutoDetectionSettings.SheetMarginRight + System.Math.Min(0.0, AutoDetectionSettings.SheetMarginRight * AutoDetectionUtil.MarginFactor));
+            float marginBottom = (float)(AutoDetectionSettings.SheetMarginBottom + System.Math.Min(0.0, AutoDetectionSettings.SheetMarginBottom * AutoDetectionUtil.MarginFactor));
             double innerWidth, innerHeight;
             if ((IsLandscapeCrossSectionSheet(sheetSet) == true))
             {
@@ -307,14 +307,14 @@ namespace GARTEBEX.UI.Commands
                 innerWidth = sheetSet.PrintedWidth;
                 innerHeight = sheetSet.PrintedHeight;
             }
-            float cellWidth = (float)((innerWidth - (marginLeft + marginRight)) / axi.NumOfColumn);
-            float cellHeight = (float)((innerHeight - (marginTop + marginBottom)) / axi.NumOfRow);
+            float cellWidth = (float)((innerWidth - (marginLeft + marginRight)) / AutoDetectionSettings.NumOfColumn);
+            float cellHeight = (float)((innerHeight - (marginTop + marginBottom)) / AutoDetectionSettings.NumOfRow);
             int column;
-            for (column = 0; column < axi.NumOfColumn; column += 1)
+            for (column = 0; column < AutoDetectionSettings.NumOfColumn; column += 1)
             {
                 float cellLeft = column * cellWidth + marginLeft;
                 int row;
-                for (row = axi.NumOfRow; row > 0; row -= 1)
+                for (row = AutoDetectionSettings.NumOfRow; row > 0; row -= 1)
                 {
                     float cellBottom = (row - 1) * cellHeight + marginBottom;
                     areas.Add(new RectangleF(cellLeft, cellBottom, cellWidth, cellHeight));
@@ -324,28 +324,28 @@ namespace GARTEBEX.UI.Commands
 
         private MappedCrossSection CreateMappedCrossSection(AutoDetectionResultData result)
         {
-            Brimeto.Vce.Core.Components.Project project = axr();
+            Brimeto.Vce.Core.Components.Project project = GetCurrentProject();
 
             if (((project == null) == true))
             {
                 return null;
             }
-            Brimeto.Vce.Alignment.ProfileView profileView = aty.SelectedEntity() as Brimeto.Vce.Alignment.ProfileView;
+            Brimeto.Vce.Alignment.ProfileView profileView = sheetPicker.SelectedEntity() as Brimeto.Vce.Alignment.ProfileView;
             if ((profileView == null) == true)
             {
                 return null;
             }
-            if ((aua.SelectedIndex == -1) == true)
+            if ((specifyLayerComboBox.SelectedIndex == -1) == true)
             {
                 return null;
             }
-            Brimeto.Vce.Alignment.VerticalAlignment verticalAlignment = project.Concordance.Lookup((System.UInt32)aua.SelectedValue) as Brimeto.Vce.Alignment.VerticalAlignment;
+            Brimeto.Vce.Alignment.VerticalAlignment verticalAlignment = project.Concordance.Lookup((System.UInt32)specifyLayerComboBox.SelectedValue) as Brimeto.Vce.Alignment.VerticalAlignment;
             if ((verticalAlignment == null) == true)
             {
                 return null;
             }
             double elevation;
-            if (ju(result.StationDistance, out elevation) == false)
+            if (TryGetElevationAtStation(result.StationDistance, out elevation) == false)
             {
                 return null;
             }
@@ -353,8 +353,8 @@ namespace GARTEBEX.UI.Commands
             Point3D centerLinePoint = new Point3D();
             Point3D datumLinePoint = new Point3D();
             Point3D intersection = default(Point3D);
-            Vector3D centerLineDirection = bbh(result.CLObject, out centerLinePoint);
-            Vector3D datumLineDirection = bbh(result.DLObject, out datumLinePoint);
+            Vector3D centerLineDirection = GetPlanVector(result.CLObject, out centerLinePoint);
+            Vector3D datumLineDirection = GetPlanVector(result.DLObject, out datumLinePoint);
             double t, s;
 
             if (Brimeto.Vce.Geometry.Line2D.IntersectInfiniteLine(ref centerLinePoint, ref centerLineDirection, ref datumLinePoint, ref datumLineDirection, out t, out s, out intersection) == false)
@@ -365,7 +365,7 @@ namespace GARTEBEX.UI.Commands
             intersection.Z = 0.0;
 
             Point3D positionOnSheet = intersection;
-            positionOnSheet.Y += (elevation - result.DLElevation) / axi.VerticalScale;
+            positionOnSheet.Y += (elevation - result.DLElevation) / AutoDetectionSettings.VerticalScale;
             WorldView worldView = null;
 
             if ((worldView = (WorldView)(project.GetMemberContainer(MandatoryContainers.WorldView))) == null)
@@ -384,7 +384,7 @@ namespace GARTEBEX.UI.Commands
             }
             else
             {
-                if (awg.Checked == true)
+                if (deletePreviousFiguresCheckBox.Checked == true)
                 {
                     mapped.RemoveAllChildObjects();
                 }
@@ -392,29 +392,29 @@ namespace GARTEBEX.UI.Commands
 
             mapped.HorizontalAlignmentSerial = profileView.SerialNumber;
             mapped.SheetSerial = result.BasicSheet.SerialNumber;
-            mapped.VerticalScale = axi.VerticalScale;
+            mapped.VerticalScale = AutoDetectionSettings.VerticalScale;
             mapped.PositionOnSheet = positionOnSheet;
             mapped.StationText = result.StationText;
             mapped.Station = result.StationDistance;
             mapped.VerticalAlignmentSerial = verticalAlignment.SerialNumber;
-            mapped.HorizontalScale = axi.HorizontalScale;
+            mapped.HorizontalScale = AutoDetectionSettings.HorizontalScale;
             mapped.LimitsOnSheet = new Limits3D(new Point3D(result.Area.Left, result.Area.Top), new Point3D(result.Area.Right, result.Area.Bottom));
             return mapped;
         }
 
         private bool ApplyMappedCrossSections()
         {
-            Brimeto.Vce.Core.Components.Project project = axr();
+            Brimeto.Vce.Core.Components.Project project = GetCurrentProject();
             if ((project != null) == false)
             {
                 return false;
             }
-            bby();
-            if (bbr(false) == true)
+            UpdateAutoDetectionSettings();
+            if (InputParamAreValid(false) == true)
             {
                 return false;
             }
-            if (bbs(false) == true || bbt(false) == true)
+            if (IsDetectionContentInvalid(false) == true || AreCheckboxesInvalid(false) == true)
             {
                 return false;
             }
@@ -424,7 +424,7 @@ namespace GARTEBEX.UI.Commands
             using (Brimeto.Vce.Core.TransactMethodCall tc = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)trans))
             {
                 int i = 0, j = 0;
-                IEnumerable<AutoDetectionResultData> results = from x in axj where x.IsProjection select x;
+                IEnumerable<AutoDetectionResultData> results = from x in AutoDetectionResultDatas where x.IsProjection select x;
 
                 foreach (AutoDetectionResultData item in results)
                 {
@@ -434,25 +434,25 @@ namespace GARTEBEX.UI.Commands
                         return false;
                     }
 
-                    if (awc.Checked == true)
+                    if (transformCheckBox.Checked == true)
                     {
                         int delta;
-                        bba(mcs, item, out delta);
+                        CreateTransformedSheetAutoDetectionObjects(mcs, item, out delta);
                         j += delta;
                     }
                     i += 1;
                 }
 
-                if (awc.Checked == true)
+                if (transformCheckBox.Checked == true)
                 {
-                    axw(i, j);
+                    ShowResultMessage(i, j);
                 }
                 else
                 {
-                    axw(i, -1);
+                    ShowResultMessage(i, -1);
                 }
 
-                ck();
+                SaveSettings();
                 tc.Commit();
             }
             trans.AddEndMark(Brimeto.Vce.Core.CommandGranularity.Simple);

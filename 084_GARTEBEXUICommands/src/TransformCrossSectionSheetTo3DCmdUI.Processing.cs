@@ -42,7 +42,7 @@ namespace GARTEBEX.UI.Commands
         private void Process(List<AutoDetectionResultData> results)
         {
             var sheets = new List<IMemberManagement>();
-            foreach (AssociateSheetDataRow row in sheetGrid.CheckedItems)
+            foreach (AssociateSheetDataRow row in sheetCheckedListBox.CheckedItems)
             {
                 sheets.Add(row.BasicSheet);
             }
@@ -94,7 +94,7 @@ namespace GARTEBEX.UI.Commands
                             // Only the first connected line on the centerline layer becomes the
                             // area's centerline. A serial number of zero means none has been found
                             // yet.
-                            if (result.CLSerialNumber.Equals(0u) && line.Layer.Equals(layerSettings.CLLayer))
+                            if (result.CLSerialNumber.Equals(0u) && line.Layer.Equals(AutoDetectionSettings.CLLayer))
                             {
                                 if (IsConnected(member))
                                 {
@@ -110,7 +110,7 @@ namespace GARTEBEX.UI.Commands
                             // This check only runs when the centerline branch did not break, so a
                             // single line cannot become both the centerline and the design line of
                             // an area.
-                            if (result.DLSerialNumber.Equals(0u) && line.Layer.Equals(layerSettings.DLLayer))
+                            if (result.DLSerialNumber.Equals(0u) && line.Layer.Equals(AutoDetectionSettings.DLLayer))
                             {
                                 if (IsDLConnected(member))
                                 {
@@ -137,7 +137,7 @@ namespace GARTEBEX.UI.Commands
                             sheetResults.ElementAt(i).TargetObjList.Add(polyLine.SerialNumber);
                             var result = sheetResults.ElementAt(i);
 
-                            if (result.CLSerialNumber.Equals(0u) && polyLine.Layer.Equals(layerSettings.CLLayer))
+                            if (result.CLSerialNumber.Equals(0u) && polyLine.Layer.Equals(AutoDetectionSettings.CLLayer))
                             {
                                 if (IsConnected(member))
                                 {
@@ -146,7 +146,7 @@ namespace GARTEBEX.UI.Commands
                                     result.CLSerialNumber = polyLine.SerialNumber; break;
                                 }
                             }
-                            if (result.DLSerialNumber.Equals(0u) && polyLine.Layer.Equals(layerSettings.DLLayer))
+                            if (result.DLSerialNumber.Equals(0u) && polyLine.Layer.Equals(AutoDetectionSettings.DLLayer))
                             {
                                 if (IsDLConnected(member))
                                 {
@@ -171,7 +171,7 @@ namespace GARTEBEX.UI.Commands
                             // NaN marks a station that has not been read yet. The first text on
                             // the station layer that parses sets it, and later station texts in
                             // the area are still collected but ignored.
-                            if (double.IsNaN(result.StationDistance) && text.Layer.Equals(layerSettings.StationTextLayer))
+                            if (double.IsNaN(result.StationDistance) && text.Layer.Equals(AutoDetectionSettings.StationTextLayer))
                             {
                                 int tempInt = 0;
                                 double tempDouble = 0.0;
@@ -188,7 +188,7 @@ namespace GARTEBEX.UI.Commands
                             }
                             // Elevation works the same way as the station: NaN means unset, and
                             // only the first parsed design-line elevation text counts.
-                            if (double.IsNaN(result.DLElevation) && text.Layer.Equals(layerSettings.DLTextLayer))
+                            if (double.IsNaN(result.DLElevation) && text.Layer.Equals(AutoDetectionSettings.DLTextLayer))
                             {
                                 double tempDouble = 0.0;
                                 if (ParseElevationPattern(text.TextString, out tempDouble))
@@ -211,7 +211,7 @@ namespace GARTEBEX.UI.Commands
                             sheetResults.ElementAt(i).TargetObjList.Add(mText.SerialNumber);
                             var result = sheetResults.ElementAt(i);
 
-                            if (double.IsNaN(result.StationDistance) && mText.Layer.Equals(layerSettings.StationTextLayer))
+                            if (double.IsNaN(result.StationDistance) && mText.Layer.Equals(AutoDetectionSettings.StationTextLayer))
                             {
                                 int tempInt = 0;
                                 double tempDouble = 0.0;
@@ -223,7 +223,7 @@ namespace GARTEBEX.UI.Commands
                                     break;
                                 }
                             }
-                            if (double.IsNaN(result.DLElevation) && mText.Layer.Equals(layerSettings.DLTextLayer))
+                            if (double.IsNaN(result.DLElevation) && mText.Layer.Equals(AutoDetectionSettings.DLTextLayer))
                             {
                                 double tempDouble = 0.0;
                                 if (ParseElevationPattern(mText.TextString, out tempDouble))

@@ -27,10 +27,10 @@ namespace GARTEBEX.UI.Commands
 				return;
 			}
 			ConstructionCommandsSettings settings = ConstructionCommandsSettings.ProvideObject(project);
-			settings.SetUInt32(StrongTypedStringTable.SelectedSurfaceStyleSerialNumberSettingName, aty.SelectedSerialNumber());
-			if (aua.SelectedItem is EntityNameDetail)
+			settings.SetUInt32(StrongTypedStringTable.SelectedSurfaceStyleSerialNumberSettingName, sheetPicker.SelectedSerialNumber());
+			if (specifyLayerComboBox.SelectedItem is EntityNameDetail)
 			{
-				selectedAlignment = (EntityNameDetail)aua.SelectedItem;
+				selectedAlignment = (EntityNameDetail)specifyLayerComboBox.SelectedItem;
 			}
 			else
 			{
@@ -40,8 +40,8 @@ namespace GARTEBEX.UI.Commands
 			{
 				settings.SetUInt32(StrongTypedStringTable.SelectedVerticalAlignmentSerialNumberSettingName, selectedAlignment.SerialNumber);
 			}
-			settings.SetUInt32(StrongTypedStringTable.SelectedContourStyleSerialNumberSettingName, atw.SelectedSerialNumber());
-			settings.SetBoolean(StrongTypedStringTable.CreatesDepictionSettingName, awe.Checked);
+			settings.SetUInt32(StrongTypedStringTable.SelectedContourStyleSerialNumberSettingName, layerControl.SelectedSerialNumber());
+			settings.SetBoolean(StrongTypedStringTable.CreatesDepictionSettingName, transformModeRadioButton1.Checked);
 		}
 
 		private void SaveTransformationSettings()
@@ -52,22 +52,22 @@ namespace GARTEBEX.UI.Commands
 				return;
 			}
 			ConstructionCommandsSettings settings = ConstructionCommandsSettings.ProvideObject(project);
-			settings.SetUInt32(StrongTypedStringTable.SelectedMarkupCodeStyleSerialNumberSettingName, aue.SelectedSerialNumber());
-			settings.SetString(StrongTypedStringTable.SelectedMarkupLayerNameSettingName, aug.Text);
-			settings.SetUInt32(StrongTypedStringTable.SelectedRegenerationCrossSectionLayerStyleSerialNumberSettingName, aud.SelectedSerialNumber());
-			settings.SetUInt32(StrongTypedStringTable.SelectedRegenerationSheetLayerStyleSerialNumberSettingName, auc.SelectedSerialNumber());
-			settings.SetUInt32(StrongTypedStringTable.SelectedRegenerationMarkupLayerStyleSerialNumberSettingName, aub.SelectedSerialNumber());
-			settings.SetString(StrongTypedStringTable.SelectedMappingSettingsNameSettingName, auf.Text);
-			settings.SetDouble(StrongTypedStringTable.ThresholdDistanceRatioSettingName, Convert.ToDouble(aut.Value));
-			settings.SetDouble(StrongTypedStringTable.ThresholdZRatioSettingName, Convert.ToDouble(aur.Value));
-			settings.SetInt32(StrongTypedStringTable.SlopeTriangleIndentPtCountSettingName, Convert.ToInt32(aup.Value));
-			settings.SetInt32(StrongTypedStringTable.HorizontalSectionPtCountSettingName, Convert.ToInt32(aun.Value));
-			settings.SetBoolean(StrongTypedStringTable.BlocksTransformationOutsideOfAreaSettingName, avq.Checked);
-			settings.SetDouble(StrongTypedStringTable.SheetMarginLeftSettingName, avr.Distance);
-			settings.SetDouble(StrongTypedStringTable.SheetMarginTopSettingName, avv.Distance);
-			settings.SetDouble(StrongTypedStringTable.SheetMarginRightSettingName, avu.Distance);
-			settings.SetDouble(StrongTypedStringTable.SheetMarginBottomSettingName, avt.Distance);
-			settings.SetDouble(StrongTypedStringTable.BlocksPerSideOutsideOfAreaSettingName, avs.Distance);
+			settings.SetUInt32(StrongTypedStringTable.SelectedMarkupCodeStyleSerialNumberSettingName, stationTextLayerControl.SelectedSerialNumber());
+			settings.SetString(StrongTypedStringTable.SelectedMarkupLayerNameSettingName, stationPrefixTextBox.Text);
+			settings.SetUInt32(StrongTypedStringTable.SelectedRegenerationCrossSectionLayerStyleSerialNumberSettingName, centerLineLayerControl.SelectedSerialNumber());
+			settings.SetUInt32(StrongTypedStringTable.SelectedRegenerationSheetLayerStyleSerialNumberSettingName, datumLineLayerControl.SelectedSerialNumber());
+			settings.SetUInt32(StrongTypedStringTable.SelectedRegenerationMarkupLayerStyleSerialNumberSettingName, datumLineTextLayerControl.SelectedSerialNumber());
+			settings.SetString(StrongTypedStringTable.SelectedMappingSettingsNameSettingName, datumLinePrefixTextBox.Text);
+			settings.SetDouble(StrongTypedStringTable.ThresholdDistanceRatioSettingName, Convert.ToDouble(horizontalScaleEdit.Value));
+			settings.SetDouble(StrongTypedStringTable.ThresholdZRatioSettingName, Convert.ToDouble(verticalScaleEdit.Value));
+			settings.SetInt32(StrongTypedStringTable.SlopeTriangleIndentPtCountSettingName, Convert.ToInt32(columnCountEdit.Value));
+			settings.SetInt32(StrongTypedStringTable.HorizontalSectionPtCountSettingName, Convert.ToInt32(rowCountEdit.Value));
+			settings.SetBoolean(StrongTypedStringTable.BlocksTransformationOutsideOfAreaSettingName, marginIndividualRadioButton.Checked);
+			settings.SetDouble(StrongTypedStringTable.SheetMarginLeftSettingName, marginEvenEdit.Distance);
+			settings.SetDouble(StrongTypedStringTable.SheetMarginTopSettingName, marginBottomEdit.Distance);
+			settings.SetDouble(StrongTypedStringTable.SheetMarginRightSettingName, marginRightEdit.Distance);
+			settings.SetDouble(StrongTypedStringTable.SheetMarginBottomSettingName, marginTopEdit.Distance);
+			settings.SetDouble(StrongTypedStringTable.BlocksPerSideOutsideOfAreaSettingName, marginLeftEdit.Distance);
 		}
 
 		private Project GetCurrentProject()
@@ -88,30 +88,30 @@ namespace GARTEBEX.UI.Commands
 		private void FillVerticalAlignments(ProfileView profileView)
 		{
 			EntityNameDetail noneEntry;
-			axh.Clear();
+			entityNames.Clear();
 			if (profileView != null)
 			{
 				foreach (ISnapIn snapIn in profileView)
 				{
 					if (snapIn is VerticalAlignment alignment)
 					{
-						axh.Add(new EntityNameDetail(((AlignmentBase)alignment).SerialNumber, ((AlignmentBase)alignment).Name));
+						entityNames.Add(new EntityNameDetail(((AlignmentBase)alignment).SerialNumber, ((AlignmentBase)alignment).Name));
 					}
 				}
-				if (axh.Count == 0)
+				if (entityNames.Count == 0)
 				{
 					noneEntry = new EntityNameDetail(0u, StrongTypedStringTable.StringNone);
-					axh.Add(noneEntry);
+					entityNames.Add(noneEntry);
 				}
 				VerticalAlignment currentVertical = profileView.FindVertical();
 				if (currentVertical != null)
 				{
 					int index = 0;
-					foreach (object item in aua.Items)
+					foreach (object item in specifyLayerComboBox.Items)
 					{
 						if (((EntityNameDetail)item).SerialNumber == ((AlignmentBase)currentVertical).SerialNumber)
 						{
-							aua.SelectedIndex = index;
+							specifyLayerComboBox.SelectedIndex = index;
 							return;
 						}
 						index++;
@@ -121,7 +121,7 @@ namespace GARTEBEX.UI.Commands
 			else
 			{
 				noneEntry = new EntityNameDetail(0u, StrongTypedStringTable.StringNone);
-				axh.Add(noneEntry);
+				entityNames.Add(noneEntry);
 			}
 		}
 
@@ -133,40 +133,40 @@ namespace GARTEBEX.UI.Commands
 			{
 				return;
 			}
-			ProfileView profileView = aty.SelectedEntity() as ProfileView;
+			ProfileView profileView = sheetPicker.SelectedEntity() as ProfileView;
 			if (profileView == null)
 			{
-				bbn();
+				ClearDetectionResults();
 				return;
 			}
-			if (aua.SelectedIndex == -1)
+			if (specifyLayerComboBox.SelectedIndex == -1)
 			{
-				bbn();
+				ClearDetectionResults();
 				return;
 			}
-			VerticalAlignment verticalAlignment = project.Concordance.Lookup((uint)aua.SelectedValue) as VerticalAlignment;
+			VerticalAlignment verticalAlignment = project.Concordance.Lookup((uint)specifyLayerComboBox.SelectedValue) as VerticalAlignment;
 			if (verticalAlignment == null)
 			{
-				bbn();
+				ClearDetectionResults();
 				return;
 			}
-			ISnapIn sheet = bav();
+			ISnapIn sheet = GetActiveSheetContainer();
 			if (sheet == null)
 			{
-				bbn();
+				ClearDetectionResults();
 				return;
 			}
 			WorldView worldView = (WorldView)project.GetMemberContainer(MandatoryContainers.WorldView);
 			if (worldView == null)
 			{
-				bbn();
+				ClearDetectionResults();
 				return;
 			}
 			uint sheetSerialNumber = ((IUnique)sheet).SerialNumber;
 			MappedCrossSection[] crossSections = MappedCrossSection.FindMappedCrossSections(worldView, profileView.SerialNumber, ((AlignmentBase)verticalAlignment).SerialNumber, sheetSerialNumber);
 			if (crossSections.Length == 0)
 			{
-				bbn();
+				ClearDetectionResults();
 				return;
 			}
 			SetCurrentSheetSerialNumber(sheetSerialNumber);
@@ -183,24 +183,24 @@ namespace GARTEBEX.UI.Commands
 				results.Add(result);
 			}
 			results.Sort(AutoDetectionUtil.CompareByStation);
-			bbm(results);
+			ShowDetectionResults(results);
 		}
 
 		private void SetCurrentSheetSerialNumber(uint serialNumber)
 		{
-			axl = serialNumber;
+			layerIndex = serialNumber;
 		}
 
 		private void SetStatusText(string text)
 		{
-			awd.Text = text;
+			transformModeLabel.Text = text;
 		}
 
 		private void ShowResultMessage(int transformedCount, int resultCount)
 		{
 			if (transformedCount < 0)
 			{
-				awb.Text = string.Empty;
+				transformLabel.Text = string.Empty;
 				return;
 			}
 			string caption = string.Empty;
@@ -211,39 +211,39 @@ namespace GARTEBEX.UI.Commands
 			}
 			if (transformedCount > 0 && resultCount >= 0)
 			{
-				awb.Text = string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_Transformed, transformedCount, caption, resultCount);
+				transformLabel.Text = string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_Transformed, transformedCount, caption, resultCount);
 			}
 			else
 			{
-				awb.Text = string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_CreatedMappedData, transformedCount, caption);
+				transformLabel.Text = string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_CreatedMappedData, transformedCount, caption);
 			}
 		}
 
 		private void AttachEvents()
 		{
-			if (!ib)
+			if (!isHooked)
 			{
-				ModelEvents.EntityDeleted += new EventHandler<EntityEventArgs>(kk);
-				ModelEvents.EntityAdded += new EventHandler<EntityEventArgs>(kj);
-				ModelEvents.EntityEdited += new EventHandler<EntityEventArgs>(od);
-				ModelEvents.ProjectUnloading += new EventHandler<ProjectEventArgs>(axx);
-				BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate += new EventHandler(cf);
-				OptionsManager.OptionValueChanged += new OptionsEventHandler(ki);
-				ib = true;
+				ModelEvents.EntityDeleted += new EventHandler<EntityEventArgs>(PlanSetSheetEntityDeletedFromProject);
+				ModelEvents.EntityAdded += new EventHandler<EntityEventArgs>(ProfileEntityChangedFromProject);
+				ModelEvents.EntityEdited += new EventHandler<EntityEventArgs>(ProfileEntityChangedFromProject);
+				ModelEvents.ProjectUnloading += new EventHandler<ProjectEventArgs>(daySession_ProjectOpenEvent);
+				BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate += new EventHandler(TransformCrossSectionSheetTo3DCmdUI_Load);
+				OptionsManager.OptionValueChanged += new OptionsEventHandler(This_DisplayOptionsChangedEvent);
+				isHooked = true;
 			}
 		}
 
 		private void DetachEvents()
 		{
-			if (ib)
+			if (isHooked)
 			{
-				ModelEvents.EntityDeleted -= new EventHandler<EntityEventArgs>(kk);
-				ModelEvents.EntityAdded -= new EventHandler<EntityEventArgs>(kj);
-				ModelEvents.EntityEdited -= new EventHandler<EntityEventArgs>(od);
-				ModelEvents.ProjectUnloading -= new EventHandler<ProjectEventArgs>(axx);
-				BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate -= new EventHandler(cf);
-				OptionsManager.OptionValueChanged -= new OptionsEventHandler(ki);
-				ib = false;
+				ModelEvents.EntityDeleted -= new EventHandler<EntityEventArgs>(PlanSetSheetEntityDeletedFromProject);
+				ModelEvents.EntityAdded -= new EventHandler<EntityEventArgs>(ProfileEntityChangedFromProject);
+				ModelEvents.EntityEdited -= new EventHandler<EntityEventArgs>(ProfileEntityChangedFromProject);
+				ModelEvents.ProjectUnloading -= new EventHandler<ProjectEventArgs>(daySession_ProjectOpenEvent);
+				BrimetoOffice.TheOffice.MainWindow.Form.MdiChildActivate -= new EventHandler(TransformCrossSectionSheetTo3DCmdUI_Load);
+				OptionsManager.OptionValueChanged -= new OptionsEventHandler(This_DisplayOptionsChangedEvent);
+				isHooked = false;
 			}
 		}
 	}

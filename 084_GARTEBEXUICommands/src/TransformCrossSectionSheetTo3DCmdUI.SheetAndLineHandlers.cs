@@ -100,13 +100,13 @@ namespace GARTEBEX.UI.Commands
     private void OnSheetListCheckedStateChange(object sender, EventArgs e)
     {
       const int iMinCountOfSelectedItems = 0;
-      if (avj.SelectedItems.Count > iMinCountOfSelectedItems
-        && null != avj.SelectedItems[0])
+      if (resultListView.SelectedItems.Count > iMinCountOfSelectedItems
+        && null != resultListView.SelectedItems[0])
       {
-        bool isFilling = ho;
-        ho = true;
-        FillDetailedParameters(avj.SelectedItems[0].Index);
-        ho = isFilling;
+        bool isFilling = suppressEvents;
+        suppressEvents = true;
+        FillDetailedParameters(resultListView.SelectedItems[0].Index);
+        suppressEvents = isFilling;
       }
       ShowHighlights();
     }
@@ -131,42 +131,42 @@ namespace GARTEBEX.UI.Commands
     private void OnStationEditValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
     {
       #region Rigorous Program
-      if (axk < 0)
+      if (selectedResultIndex < 0)
       {
         return;
       }
 
-      if (false == axj.Count.Equals(avj.Items.Count))
+      if (false == AutoDetectionResultDatas.Count.Equals(resultListView.Items.Count))
       {
         return;
       }
 
-      bool isExisting = IsPickingOneExistingIndicator(avi.Distance, axj[axk].IsExisting);
+      bool isExisting = IsPickingOneExistingIndicator(stationEdit.Distance, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
       if (Brimeto.Sdk.UI.InputMethod.Code != e.Cause)
       {
-        bool isOriginalItemOk = axj[axk].IsOk;
-        double originalStation = axj[axk].StationDistance;
-        axj[axk].StationText = string.Empty;
+        bool isOriginalItemOk = AutoDetectionResultDatas[selectedResultIndex].IsOk;
+        double originalStation = AutoDetectionResultDatas[selectedResultIndex].StationDistance;
+        AutoDetectionResultDatas[selectedResultIndex].StationText = string.Empty;
         if (isExisting)
         {
-          axj[axk].StationDistance = Double.NaN;
+          AutoDetectionResultDatas[selectedResultIndex].StationDistance = Double.NaN;
         }
         else
         {
-          axj[axk].StationDistance = avi.Distance;
+          AutoDetectionResultDatas[selectedResultIndex].StationDistance = stationEdit.Distance;
         }
-        axj[axk].SetExisting(false);
+        AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
 
         if (false == isOriginalItemOk)// original is not OK.
         {
           if (true == Double.IsNaN(originalStation))
           {
-            if (axj[axk].TargetObjList.Count > 0)
+            if (AutoDetectionResultDatas[selectedResultIndex].TargetObjList.Count > 0)
             {
-              if (true == axj[axk].IsOk)
+              if (true == AutoDetectionResultDatas[selectedResultIndex].IsOk)
               {
-                axj[axk].SetIsProjection(true);
-                avj.Items[axk].Checked = true;
+                AutoDetectionResultDatas[selectedResultIndex].SetIsProjection(true);
+                resultListView.Items[selectedResultIndex].Checked = true;
               }
             }
           }
@@ -192,35 +192,35 @@ namespace GARTEBEX.UI.Commands
     private void OnSelectEntityCL_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
     {
       #region Rigorous Program
-      if (axk < 0)
+      if (selectedResultIndex < 0)
       {
         return;
       }
 
-      if (false == axj.Count.Equals(avj.Items.Count))
+      if (false == AutoDetectionResultDatas.Count.Equals(resultListView.Items.Count))
       {
         return;
       }
 
-      if (false == ho)
+      if (false == suppressEvents)
       {
-        bool isOriginalItemOk = axj[axk].IsOk;
-        UInt32 originalSerialNO = axj[axk].CLSerialNumber;
-        Line pickLine = GetLine(avg.Entity, avg.PickPointProjected);
-        SetCLLookAndFeel(pickLine, axj[axk].IsExisting);
-        axj[axk].CLSerialNumber = avg.SerialNumber;
-        axj[axk].CLObject = pickLine;
-        axj[axk].SetExisting(false);
+        bool isOriginalItemOk = AutoDetectionResultDatas[selectedResultIndex].IsOk;
+        UInt32 originalSerialNO = AutoDetectionResultDatas[selectedResultIndex].CLSerialNumber;
+        Line pickLine = GetLine(surfaceEntity.Entity, surfaceEntity.PickPointProjected);
+        SetCLLookAndFeel(pickLine, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
+        AutoDetectionResultDatas[selectedResultIndex].CLSerialNumber = surfaceEntity.SerialNumber;
+        AutoDetectionResultDatas[selectedResultIndex].CLObject = pickLine;
+        AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
 
         if (false == isOriginalItemOk)
         {
           if ((0 == originalSerialNO)
-            && axj[axk].TargetObjList.Count > 0)
+            && AutoDetectionResultDatas[selectedResultIndex].TargetObjList.Count > 0)
           {
-            if (true == axj[axk].IsOk)
+            if (true == AutoDetectionResultDatas[selectedResultIndex].IsOk)
             {
-              axj[axk].SetIsProjection(true);
-              avj.Items[axk].Checked = true;
+              AutoDetectionResultDatas[selectedResultIndex].SetIsProjection(true);
+              resultListView.Items[selectedResultIndex].Checked = true;
               ShowAllHighlight();
             }
           }
@@ -228,7 +228,7 @@ namespace GARTEBEX.UI.Commands
       }
       else
       {
-        SetCLLookAndFeel(axj[axk].CLObject, axj[axk].IsExisting);
+        SetCLLookAndFeel(AutoDetectionResultDatas[selectedResultIndex].CLObject, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
       }
       #endregion
     }
@@ -248,35 +248,35 @@ namespace GARTEBEX.UI.Commands
     private void OnSelectEntityDL1_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
     {
       #region Rigorous Program
-      if (axk < 0)
+      if (selectedResultIndex < 0)
       {
         return;
       }
 
-      if (false == axj.Count.Equals(avj.Items.Count))
+      if (false == AutoDetectionResultDatas.Count.Equals(resultListView.Items.Count))
       {
         return;
       }
 
-      if (false == ho)
+      if (false == suppressEvents)
       {
-        bool isOriginalItemOk = axj[axk].IsOk;
-        UInt32 originalSerialNO = axj[axk].DLSerialNumber;
-        Line pickLine = GetLine(ave.Entity, ave.PickPointProjected);
-        SetDLLookAndFeel1(pickLine, axj[axk].IsExisting);
-        axj[axk].DLSerialNumber = ave.SerialNumber;
-        axj[axk].DLObject = pickLine;
-        axj[axk].SetExisting(false);
+        bool isOriginalItemOk = AutoDetectionResultDatas[selectedResultIndex].IsOk;
+        UInt32 originalSerialNO = AutoDetectionResultDatas[selectedResultIndex].DLSerialNumber;
+        Line pickLine = GetLine(alignmentEntity.Entity, alignmentEntity.PickPointProjected);
+        SetDLLookAndFeel1(pickLine, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
+        AutoDetectionResultDatas[selectedResultIndex].DLSerialNumber = alignmentEntity.SerialNumber;
+        AutoDetectionResultDatas[selectedResultIndex].DLObject = pickLine;
+        AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
 
         if (false == isOriginalItemOk)
         {
           if ((0 == originalSerialNO)
-            && axj[axk].TargetObjList.Count > 0)
+            && AutoDetectionResultDatas[selectedResultIndex].TargetObjList.Count > 0)
           {
-            if (true == axj[axk].IsOk)
+            if (true == AutoDetectionResultDatas[selectedResultIndex].IsOk)
             {
-              axj[axk].SetIsProjection(true);
-              avj.Items[axk].Checked = true;
+              AutoDetectionResultDatas[selectedResultIndex].SetIsProjection(true);
+              resultListView.Items[selectedResultIndex].Checked = true;
               ShowAllHighlight();
             }
           }
@@ -284,7 +284,7 @@ namespace GARTEBEX.UI.Commands
       }
       else
       {
-        SetDLLookAndFeel1(axj[axk].DLObject, axj[axk].IsExisting);
+        SetDLLookAndFeel1(AutoDetectionResultDatas[selectedResultIndex].DLObject, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
       }
       #endregion
     }
@@ -295,37 +295,37 @@ namespace GARTEBEX.UI.Commands
     private void OnElevationEditValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
     {
       #region Rigorous Program
-      if (axk < 0)
+      if (selectedResultIndex < 0)
       {
         return;
       }
 
-      bool isReady = axj.Count.Equals(avj.Items.Count);
+      bool isReady = AutoDetectionResultDatas.Count.Equals(resultListView.Items.Count);
       if (false == isReady)
       {
         return;
       }
 
-      bool isOriginalItemOk = axj[axk].IsOk;
-      double originalElevation = axj[axk].DLElevation;
-      IsPickingOneExistingElevationIndicator(avc.Elevation, axj[axk].IsExisting);
+      bool isOriginalItemOk = AutoDetectionResultDatas[selectedResultIndex].IsOk;
+      double originalElevation = AutoDetectionResultDatas[selectedResultIndex].DLElevation;
+      IsPickingOneExistingElevationIndicator(elevationEdit.Elevation, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
 
       Brimeto.Sdk.UI.InputMethod cause = e.Cause;
       if (Brimeto.Sdk.UI.InputMethod.Code != cause)
       {
-        axj[axk].DLElevation = avc.Elevation;
-        axj[axk].SetExisting(false);
+        AutoDetectionResultDatas[selectedResultIndex].DLElevation = elevationEdit.Elevation;
+        AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
 
         if (false == isOriginalItemOk)
         {
           if (true == Double.IsNaN(originalElevation))
           {
-            if (axj[axk].TargetObjList.Count > 0)
+            if (AutoDetectionResultDatas[selectedResultIndex].TargetObjList.Count > 0)
             {
-              if (axj[axk].IsOk)
+              if (AutoDetectionResultDatas[selectedResultIndex].IsOk)
               {
-                axj[axk].SetIsProjection(true);
-                avj.Items[axk].Checked = true;
+                AutoDetectionResultDatas[selectedResultIndex].SetIsProjection(true);
+                resultListView.Items[selectedResultIndex].Checked = true;
                 ShowAllHighlight();
               }
             }
@@ -365,8 +365,8 @@ namespace GARTEBEX.UI.Commands
         return;
       }
       int added_cnt = 0;
-      ICollectionOfEntities collection = ava.SelectedMembers(project);
-      List<uint> serial_no_list_dl_objects = axj.ElementAt(axk).TargetObjList;
+      ICollectionOfEntities collection = alignmentSelection.SelectedMembers(project);
+      List<uint> serial_no_list_dl_objects = AutoDetectionResultDatas.ElementAt(selectedResultIndex).TargetObjList;
       foreach (ISnapIn entity in collection)
       {
         if (false == AddCandTargetToFeaturelineList(entity))
@@ -380,10 +380,10 @@ namespace GARTEBEX.UI.Commands
         serial_no_list_dl_objects.Add(entity.SerialNumber);
         added_cnt++;
       }
-      axj[axk].SetExisting(false);
+      AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
       ShowFoundedResultCountMessage(string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_AddedNumber, added_cnt));
       GlobalSelection.Items(project).Clear();
-      ava.Focus();
+      alignmentSelection.Focus();
     }
     private void OnClearBTN_DLs_Click(object sender, EventArgs e)
     {
@@ -399,8 +399,8 @@ namespace GARTEBEX.UI.Commands
         return;
       }
       int removed_cnt = 0;
-      ICollectionOfEntities collection = ava.SelectedMembers(project);
-      List<uint> serial_no_list_dl_objects = axj.ElementAt(axk).TargetObjList;
+      ICollectionOfEntities collection = alignmentSelection.SelectedMembers(project);
+      List<uint> serial_no_list_dl_objects = AutoDetectionResultDatas.ElementAt(selectedResultIndex).TargetObjList;
       foreach (ISnapIn entity in collection)
       {
         if (false == serial_no_list_dl_objects.Contains(entity.SerialNumber))
@@ -410,10 +410,10 @@ namespace GARTEBEX.UI.Commands
         serial_no_list_dl_objects.Remove(entity.SerialNumber);
         removed_cnt++;
       }
-      axj[axk].SetExisting(false);
+      AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
       ShowFoundedResultCountMessage(string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_RemovedNumber, removed_cnt));
       GlobalSelection.Items(project).Clear();
-      ava.Focus();
+      alignmentSelection.Focus();
     }
 
     /// <summary>
@@ -421,7 +421,7 @@ namespace GARTEBEX.UI.Commands
     /// </summary>
     private void OnOptionCloseTheFormAndDisplayInAllView_Click(object sender, EventArgs e)
     {
-      Brimeto.DiskIO.OptionsManager.SetValue(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_OptionKey_CloseFormAndDisplayInAllView, awc.Checked);
+      Brimeto.DiskIO.OptionsManager.SetValue(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_OptionKey_CloseFormAndDisplayInAllView, transformCheckBox.Checked);
     }
 
     /// <summary>
@@ -429,7 +429,7 @@ namespace GARTEBEX.UI.Commands
     /// </summary>
     private void OnCheckboxChooseAllView_Click(object sender, EventArgs e)
     {
-      atw.Enabled = awe.Checked;
+      layerControl.Enabled = transformModeRadioButton1.Checked;
     }
 
     /// <summary>
@@ -442,7 +442,7 @@ namespace GARTEBEX.UI.Commands
         return;
       }
 
-      atw.Focus();
+      layerControl.Focus();
     }
 
     /// <summary>
@@ -450,22 +450,22 @@ namespace GARTEBEX.UI.Commands
     /// </summary>
     private void OnCheckboxMergeColinearLines_Click(object sender, EventArgs e)
     {
-      Brimeto.DiskIO.OptionsManager.SetValue(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_OptionKey_MergeColinearLines, awg.Checked);
+      Brimeto.DiskIO.OptionsManager.SetValue(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_OptionKey_MergeColinearLines, deletePreviousFiguresCheckBox.Checked);
     }
 
     private void OnSelectAll_Click(object sender, EventArgs e)
     {
-      for (int i = 0; i < auw.Items.Count; ++i)
+      for (int i = 0; i < sheetCheckedListBox.Items.Count; ++i)
       {
-        auw.SetItemChecked(i, true);
+        sheetCheckedListBox.SetItemChecked(i, true);
       }
     }
 
     private void OnSelectNone_Click(object sender, EventArgs e)
     {
-      for (int i = 0; i < auw.Items.Count; ++i)
+      for (int i = 0; i < sheetCheckedListBox.Items.Count; ++i)
       {
-        auw.SetItemChecked(i, false);
+        sheetCheckedListBox.SetItemChecked(i, false);
       }
     }
 
@@ -493,7 +493,7 @@ namespace GARTEBEX.UI.Commands
     // ---------- Evenet Handler  End -------------
     protected override void LoadHighlightBag(ref OverlayBag bag, ViewWindowBase viewWindowBase, UInt32 viewContainerSerialNumber)
     {
-      if (true == ho)
+      if (true == suppressEvents)
       {
         return;
       }
@@ -501,7 +501,7 @@ namespace GARTEBEX.UI.Commands
 
       bag = base.GetOverlayBag(viewWindowBase);
 
-      if (null == axj || true == axj.Count.Equals(0))
+      if (null == AutoDetectionResultDatas || true == AutoDetectionResultDatas.Count.Equals(0))
       {
         ShowHighlight(ref bag, viewWindowBase, viewContainerSerialNumber);
       }

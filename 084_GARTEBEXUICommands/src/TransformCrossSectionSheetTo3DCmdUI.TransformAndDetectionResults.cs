@@ -28,17 +28,17 @@ namespace GARTEBEX.UI.Commands
 			// The sheet circle is scaled unevenly, horizontal and vertical, so a true circle can't
 			// be kept; the radius is taken along the given angle. Example: radius 2, angle 0,
 			// horizontal scale 1 gives 2; at angle π/2 with vertical scale 10 it gives 20.
-			double horizontal = circle.Radius * Math.Cos(angle) * this.axi.HorizontalScale;
-			double vertical = circle.Radius * Math.Sin(angle) * this.axi.VerticalScale;
+			double horizontal = circle.Radius * Math.Cos(angle) * this.AutoDetectionSettings.HorizontalScale;
+			double vertical = circle.Radius * Math.Sin(angle) * this.AutoDetectionSettings.VerticalScale;
 			double radius = Math.Sqrt(Math.Pow(horizontal, 2) + Math.Pow(vertical, 2));
 
 			Brimeto.Vce.ForeignCad.Circle.CircleData data = new Brimeto.Vce.ForeignCad.Circle.CircleData();
 
 			// When the checkbox is on, every created entity goes to the chosen layer with by-layer
 			// colour, ignoring the source entity's layer and colour.
-			if (this.awe.Checked)
+			if (this.transformModeRadioButton1.Checked)
 			{
-				data.m_Layer = this.atw.SelectedSerialNumber();
+				data.m_Layer = this.layerControl.SelectedSerialNumber();
 				data.m_Color = Brimeto.Vce.Graphics.ByLayer.Color;
 			}
 			else
@@ -72,9 +72,9 @@ namespace GARTEBEX.UI.Commands
 		{
 			Poly3D.ThreeDPolyData data = new Poly3D.ThreeDPolyData();
 
-			if (this.awe.Checked)
+			if (this.transformModeRadioButton1.Checked)
 			{
-				data.m_Layer = this.atw.SelectedSerialNumber();
+				data.m_Layer = this.layerControl.SelectedSerialNumber();
 				data.m_Color = Brimeto.Vce.Graphics.ByLayer.Color;
 			}
 			else
@@ -139,7 +139,7 @@ namespace GARTEBEX.UI.Commands
 
 			// Assumes the selected entity is a ProfileView; any other selection makes the cast
 			// null and this call throws.
-			return (this.aty.SelectedEntity() as
+			return (this.sheetPicker.SelectedEntity() as
 				ProfileView)
 			.ComputePolySeg()
 				.FindPointFromStation(station, out segment, out offset, out point, out direction);
@@ -148,14 +148,14 @@ namespace GARTEBEX.UI.Commands
 		bool TryGetElevationAtStation(double station, out double elevation)
 		{
 			elevation = double.NaN;
-			Project project = this.axr();
+			Project project = this.GetCurrentProject();
 			if (project == null)
 			{
 				return false;
 			}
 
 			Brimeto.Vce.Alignment.VerticalAlignment verticalAlignment =
-				project.Concordance.Lookup((uint)this.aua.SelectedValue)
+				project.Concordance.Lookup((uint)this.specifyLayerComboBox.SelectedValue)
 				as Brimeto.Vce.Alignment.VerticalAlignment;
 			if (verticalAlignment == null)
 			{
@@ -198,7 +198,7 @@ namespace GARTEBEX.UI.Commands
 
 		double SnapToEndStation(double station)
 		{
-			ProfileView view = this.aty.SelectedEntity() as ProfileView;
+			ProfileView view = this.sheetPicker.SelectedEntity() as ProfileView;
 			if (view != null)
 			{
 				Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg = view.ComputePolySeg();
@@ -222,19 +222,19 @@ namespace GARTEBEX.UI.Commands
 			int chains;
 			double remainder;
 			string suffix;
-			if (!this.bas(text, out chains, out remainder, out suffix))
+			if (!this.TryParseStationText(text, out chains, out remainder, out suffix))
 			{
 				return double.NaN;
 			}
 
 			// Example: 3 chains with a remainder of 25 and a chain length of 100 gives station
 			// 325.
-			return chains * this.azs() + remainder;
+			return chains * this.CalculateGeneratedStepInterval() + remainder;
 		}
 
 		string FormatStation(double station)
 		{
-			Project project = this.axr();
+			Project project = this.GetCurrentProject();
 			if (project == null || project.Units == null)
 			{
 				return string.Empty;
@@ -245,7 +245,7 @@ namespace GARTEBEX.UI.Commands
 
 		string FormatStationAlternate(double station)
 		{
-			Project project = this.axr();
+			Project project = this.GetCurrentProject();
 			if (project == null || project.Units == null)
 			{
 				return string.Empty;
@@ -261,33 +261,33 @@ namespace GARTEBEX.UI.Commands
 
 		void ShowDetectionResults(List<AutoDetectionResultData> results)
 		{
-			this.axj = results != null
+			this.AutoDetectionResultDatas = results != null
 				? results.ToList()
 				: new List<AutoDetectionResultData>();
 
 			// The flag is held while the list is rebuilt so selection events raised during the
 			// rebuild are ignored, and the previous value is restored on both exit paths.
-			bool previousUpdating = this.ho;
-			this.ho = true;
-			this.avj.BeginUpdate();
-			this.avj.Items.Clear();
-			this.aty.SelectedEntity();
+			bool previousUpdating = this.suppressEvents;
+			this.suppressEvents = true;
+			this.resultListView.BeginUpdate();
+			this.resultListView.Items.Clear();
+			this.sheetPicker.SelectedEntity();
 
 			// With no results the selected index becomes -1 and the inputs are cleared. Later code
 			// that indexes by it must not run in this state.
 			if (results == null || results.Count <= 0)
 			{
-				this.axk = -1;
-				this.avc.Clear();
-				this.ave.Clear(InputMethod.SetProgrammatically);
-				this.avg.Clear(InputMethod.SetProgrammatically);
-				this.avi.Clear();
-				this.avj.EndUpdate();
-				this.ho = previousUpdating;
+				this.selectedResultIndex = -1;
+				this.elevationEdit.Clear();
+				this.alignmentEntity.Clear(InputMethod.SetProgrammatically);
+				this.surfaceEntity.Clear(InputMethod.SetProgrammatically);
+				this.stationEdit.Clear();
+				this.resultListView.EndUpdate();
+				this.suppressEvents = previousUpdating;
 				return;
 			}
 
-			foreach (var entry in this.axj.Select((value, index) => new { value, index }))
+			foreach (var entry in this.AutoDetectionResultDatas.Select((value, index) => new { value, index }))
 			{
 				int number = entry.index + 1;
 				ListViewItem item = new ListViewItem(number.ToString());
@@ -317,14 +317,14 @@ namespace GARTEBEX.UI.Commands
 				{
 					item.SubItems.Add(StrongTypedStringTable.AutoDetectionResult_NG);
 				}
-				this.avj.Items.Add(item);
+				this.resultListView.Items.Add(item);
 			}
 
 			// There is at least one item here, so the first row can be selected.
-			this.avj.Items[0].Selected = true;
-			this.avj.Select();
-			this.avj.EndUpdate();
-			this.ho = previousUpdating;
+			this.resultListView.Items[0].Selected = true;
+			this.resultListView.Select();
+			this.resultListView.EndUpdate();
+			this.suppressEvents = previousUpdating;
 		}
 
 		void ClearDetectionResults()
@@ -334,19 +334,19 @@ namespace GARTEBEX.UI.Commands
 
 		void ShowDetectionResult(int index)
 		{
-			Project project = this.axr();
+			Project project = this.GetCurrentProject();
 			if (project == null)
 			{
 				return;
 			}
-			if (this.axj == null || index < 0 || this.axj.Count <= index)
+			if (this.AutoDetectionResultDatas == null || index < 0 || this.AutoDetectionResultDatas.Count <= index)
 			{
 				return;
 			}
-			this.axk = index;
+			this.selectedResultIndex = index;
 
-			AutoDetectionResultData result = this.axj.ElementAt(index);
-			ISnapIn currentSheet = this.bav();
+			AutoDetectionResultData result = this.AutoDetectionResultDatas.ElementAt(index);
+			ISnapIn currentSheet = this.GetActiveSheetContainer();
 
 			// Switch the sheet view only when the result belongs to a different sheet than the one
 			// shown.
@@ -369,34 +369,34 @@ namespace GARTEBEX.UI.Commands
 
 			// The input controls are filled with the flag set, so their change handlers don't
 			// treat this as user edits.
-			this.ho = true;
-			this.ave.SetEntity(result.DLSerialNumber, project);
-			this.avg.SetEntity(result.CLSerialNumber, project);
-			this.avi.StationProvider = this.aty.SelectedEntity() as ProfileView;
-			this.avi.SetStation(result.StationDistance, project);
-			this.avc.SetElevation(result.DLElevation, project);
-			this.axv(string.Empty);
-			this.ho = false;
+			this.suppressEvents = true;
+			this.alignmentEntity.SetEntity(result.DLSerialNumber, project);
+			this.surfaceEntity.SetEntity(result.CLSerialNumber, project);
+			this.stationEdit.StationProvider = this.sheetPicker.SelectedEntity() as ProfileView;
+			this.stationEdit.SetStation(result.StationDistance, project);
+			this.elevationEdit.SetElevation(result.DLElevation, project);
+			this.SetStatusText(string.Empty);
+			this.suppressEvents = false;
 		}
 
 		void ApplyProjectionFlags()
 		{
 			// List rows and results must line up by index, so the check states are copied before
 			// sorting.
-			for (int i = 0; i < this.axj.Count; ++i)
+			for (int i = 0; i < this.AutoDetectionResultDatas.Count; ++i)
 			{
-				this.axj[i].SetIsProjection(this.avj.Items[i].Checked);
+				this.AutoDetectionResultDatas[i].SetIsProjection(this.resultListView.Items[i].Checked);
 			}
 			// The current result is kept by reference before the sort so its row can be found and
 			// reselected after reordering.
-			AutoDetectionResultData current = this.axj[this.axk];
+			AutoDetectionResultData current = this.AutoDetectionResultDatas[this.selectedResultIndex];
 			int selectedIndex = -1;
 
-			this.axj.Sort(AutoDetectionUtil.CompareByStation);
-			this.avj.BeginUpdate();
-			this.avj.Items.Clear();
+			this.AutoDetectionResultDatas.Sort(AutoDetectionUtil.CompareByStation);
+			this.resultListView.BeginUpdate();
+			this.resultListView.Items.Clear();
 
-			foreach (var entry in this.axj.Select((value, index) => new { value, index }))
+			foreach (var entry in this.AutoDetectionResultDatas.Select((value, index) => new { value, index }))
 			{
 				int number = entry.index + 1;
 				ListViewItem item = new ListViewItem(number.ToString());
@@ -424,7 +424,7 @@ namespace GARTEBEX.UI.Commands
 				{
 					item.SubItems.Add(StrongTypedStringTable.AutoDetectionResult_NG);
 				}
-				this.avj.Items.Add(item);
+				this.resultListView.Items.Add(item);
 
 				if (entry.value.Equals(current))
 				{
@@ -434,10 +434,10 @@ namespace GARTEBEX.UI.Commands
 
 			if (selectedIndex >= 0)
 			{
-				this.avj.Items[selectedIndex].Selected = true;
-				this.avj.Select();
+				this.resultListView.Items[selectedIndex].Selected = true;
+				this.resultListView.Select();
 			}
-			this.avj.EndUpdate();
+			this.resultListView.EndUpdate();
 		}
 	}
 }

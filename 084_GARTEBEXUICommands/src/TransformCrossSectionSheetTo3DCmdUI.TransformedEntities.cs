@@ -89,7 +89,7 @@ namespace GARTEBEX.UI.Commands
             // centre line lands at the station position at the datum height.
             station_distance_pt.Z = _result_data.DLElevation;
             Matrix4D matrix = ComputeTransformationMatrix(intersection_pt, station_distance_pt, direction.Angle,
-                                                            m_dlgData.HorizontalScale, m_dlgData.VerticalScale);
+                                                            AutoDetectionSettings.HorizontalScale, AutoDetectionSettings.VerticalScale);
             // The normal is the section direction turned right, with Z forced to 0. Text and arcs
             // therefore lie in the vertical plane that runs along the section direction.
             Vector3D normal_direction = direction;
@@ -118,8 +118,8 @@ namespace GARTEBEX.UI.Commands
                     ndata.m_EntityThickness = 0.0;
                     // With the target layer option, the colour follows that layer; otherwise the
                     // source layer and colour are kept. Arcs use the same rule.
-                    if (useTargetLayer.Checked) {
-                        ndata.m_Layer = targetLayer.SelectedSerialNumber();
+                    if (transformModeRadioButton1.Checked) {
+                        ndata.m_Layer = layerControl.SelectedSerialNumber();
                         ndata.m_Color = ByLayer.Color;
                     }
                     else {
@@ -140,7 +140,7 @@ namespace GARTEBEX.UI.Commands
                     ndata.m_Alignment = OrigText.Alignment;
                     // Text height follows the vertical scale only. Example: height 2.5 with
                     // vertical scale 10 gives 25.
-                    ndata.m_Height = OrigText.Height * m_dlgData.VerticalScale;
+                    ndata.m_Height = OrigText.Height * AutoDetectionSettings.VerticalScale;
                     ndata.m_RotateAngle = OrigText.RotateAngle;
                     ndata.m_WidthFactor = OrigText.WidthFactor;
                     ndata.CreateEntity(_transaction);
@@ -151,8 +151,8 @@ namespace GARTEBEX.UI.Commands
                     Brimeto.Vce.ForeignCad.MText.MTextData ndata = new Brimeto.Vce.ForeignCad.MText.MTextData();
                     ndata.m_Normal = PlaneNormal;
                     ndata.m_EntityThickness = 0.0;
-                    if (useTargetLayer.Checked) {
-                        ndata.m_Layer = targetLayer.SelectedSerialNumber();
+                    if (transformModeRadioButton1.Checked) {
+                        ndata.m_Layer = layerControl.SelectedSerialNumber();
                         ndata.m_Color = ByLayer.Color;
                     }
                     else {
@@ -172,7 +172,7 @@ namespace GARTEBEX.UI.Commands
                                         double.IsNaN(OrigText.Point0.Z) ? 0.0 : OrigText.Point0.Z));
                     ndata.m_AttachPoint = OrigText.AttachPoint;
                     // As with single-line text, only the vertical scale applies to MText height.
-                    ndata.m_Height = OrigText.Height * m_dlgData.VerticalScale;
+                    ndata.m_Height = OrigText.Height * AutoDetectionSettings.VerticalScale;
                     ndata.m_Rotation = OrigText.RotateAngle;
                     ndata.m_WidthFactor = OrigText.WidthFactor;
                     ndata.CreateEntity(_transaction);
@@ -353,15 +353,15 @@ namespace GARTEBEX.UI.Commands
                     // since an anisotropic scale has no single radius. Example: radius 2,
                     // horizontal scale 1, vertical scale 10; at angle 0 the result is 2, at 90
                     // degrees it is 20, and at 45 degrees it is about 14.2.
-                    double nival1 = _oArc.Radius * Math.Cos(dAngle) * m_dlgData.HorizontalScale;
-                    double nival2 = _oArc.Radius * Math.Sin(dAngle) * m_dlgData.VerticalScale;
+                    double nival1 = _oArc.Radius * Math.Cos(dAngle) * AutoDetectionSettings.HorizontalScale;
+                    double nival2 = _oArc.Radius * Math.Sin(dAngle) * AutoDetectionSettings.VerticalScale;
                     double nrad = Math.Sqrt(Math.Pow(nival1, 2) + Math.Pow(nival2, 2));
 
                     Brimeto.Vce.ForeignCad.Arc.ArcData data = new Brimeto.Vce.ForeignCad.Arc.ArcData();
                     data.m_EntityThickness = 0.0;
                     data.m_Normal = _ExtrusionVec;
-                    if (useTargetLayer.Checked) {
-                        data.m_Layer = targetLayer.SelectedSerialNumber();
+                    if (transformModeRadioButton1.Checked) {
+                        data.m_Layer = layerControl.SelectedSerialNumber();
                         data.m_Color = ByLayer.Color;
                     }
                     else {

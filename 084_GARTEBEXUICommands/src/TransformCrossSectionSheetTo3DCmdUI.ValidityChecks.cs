@@ -14,11 +14,11 @@ namespace GARTEBEX.UI.Commands
         private void UpdateCurrentDetectionResultStationRange()
         {
             //I.
-            for (int i = 0; i < avj.Items.Count && i < axj.Count; ++i)
+            for (int i = 0; i < resultListView.Items.Count && i < AutoDetectionResultDatas.Count; ++i)
             {
 
                 //II.
-                var CurrentResult = axj[i];
+                var CurrentResult = AutoDetectionResultDatas[i];
 
                 if (!string.IsNullOrEmpty(CurrentResult.StationText))
                 {
@@ -34,36 +34,36 @@ namespace GARTEBEX.UI.Commands
             //To check the validity of detection result.
             //A.Clear current error messages.
             { 
-                this.g.SetError(this.aux, string.Empty);
-                this.g.SetError(this.avj, string.Empty);
+                this.statusProvider.SetError(this.detectButton, string.Empty);
+                this.statusProvider.SetError(this.resultListView, string.Empty);
             }
 
             //B.Check the result.
-            if (this.axj == null || this.axj.Count == 0)
+            if (this.AutoDetectionResultDatas == null || this.AutoDetectionResultDatas.Count == 0)
             {
                 if (bShowErrorMessage)
                 {
-                   this.g.SetError(this.aux, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_DetectionHasNotBeenExecutedYet);
+                   this.statusProvider.SetError(this.detectButton, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_DetectionHasNotBeenExecutedYet);
                 }
 
                 return false;
             }
-            else if(this.axj.Where(x => x.IsProjection)
+            else if(this.AutoDetectionResultDatas.Where(x => x.IsProjection)
                     .Count().Equals(0))
             {
                 if(bShowErrorMessage)
                 {
-                    this.g.SetError(this.avj, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_NoCrossSectionChecked);
+                    this.statusProvider.SetError(this.resultListView, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_NoCrossSectionChecked);
                 }
 
                 return false;
             }
-            else if(this.axj.Where(x => !x.IsExisting)
+            else if(this.AutoDetectionResultDatas.Where(x => !x.IsExisting)
                     .Count().Equals(0))
             {
                 if(bShowErrorMessage)
                 {
-                    this.g.SetError(this.avj, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_DetectionResultHasNotChanged);
+                    this.statusProvider.SetError(this.resultListView, StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Error_DetectionResultHasNotChanged);
                 }
 
                 return false;
@@ -77,7 +77,7 @@ namespace GARTEBEX.UI.Commands
         private bool CheckViewIsValid(bool bShowErrorMessage = false)
         {
             //I.
-            if (this.axl == 0)
+            if (this.layerIndex == 0)
             {
                 return false;
             }
@@ -99,10 +99,10 @@ namespace GARTEBEX.UI.Commands
         private bool CheckCheckboxesAreValid(bool bShowErrorMessage = false)
         {
             //I.
-            this.g.SetError(this.avj, string.Empty);
+            this.statusProvider.SetError(this.resultListView, string.Empty);
 
             //II.
-            foreach(var CurrentResult in this.axj.Select((value, index) => new { value, index }))
+            foreach(var CurrentResult in this.AutoDetectionResultDatas.Select((value, index) => new { value, index }))
             {
                 if(CurrentResult.value.IsProjection)
                 {
@@ -114,8 +114,8 @@ namespace GARTEBEX.UI.Commands
                         continue;
                     }
 
-                    this.avj.Items[CurrentResult.index].Selected = true;
-                    avj.Select();
+                    this.resultListView.Items[CurrentResult.index].Selected = true;
+                    resultListView.Select();
                     return false;
                 }
             }
@@ -143,13 +143,13 @@ namespace GARTEBEX.UI.Commands
         private bool CheckStationIsValid(double station, bool bShowErrorMessage = false)
         {
             //I.
-            this.g.SetError(this.avi, string.Empty);
+            this.statusProvider.SetError(this.stationEdit, string.Empty);
 
             if (double.IsNaN(station))
             {
                 if (bShowErrorMessage)
                 {
-                    this.g.SetError(this.avi, StrongTypedStringTable.AutoDetectionResult_Error_InvalidStation);
+                    this.statusProvider.SetError(this.stationEdit, StrongTypedStringTable.AutoDetectionResult_Error_InvalidStation);
                 }
 
                 return false;
@@ -164,7 +164,7 @@ namespace GARTEBEX.UI.Commands
                 {
                     if(bShowErrorMessage)
                     {
-                        this.g.SetError(this.avi, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
+                        this.statusProvider.SetError(this.stationEdit, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
                     }
 
                     return false;
@@ -178,7 +178,7 @@ namespace GARTEBEX.UI.Commands
         private bool CheckCenterLineIsValid(Brimeto.Vce.Geometry.PolySeg.Segment.Line line, bool bShowErrorMessage = false)
         {
             //I.
-            this.g.SetError(this.avg, string.Empty);
+            this.statusProvider.SetError(this.surfaceEntity, string.Empty);
 
             //II.
             //Line must be vertical.
@@ -186,7 +186,7 @@ namespace GARTEBEX.UI.Commands
             {
                 if(bShowErrorMessage)
                 {
-                    this.g.SetError(this.avg, StrongTypedStringTable.AutoDetectionResult_Error_InvalidCenterLine);
+                    this.statusProvider.SetError(this.surfaceEntity, StrongTypedStringTable.AutoDetectionResult_Error_InvalidCenterLine);
                 }
 
                 return false;
@@ -199,7 +199,7 @@ namespace GARTEBEX.UI.Commands
         private bool CheckDatumLineIsValid(Brimeto.Vce.Geometry.PolySeg.Segment.Line line, bool bShowErrorMessage = false)
         {
             //I.
-            this.g.SetError(this.ave, string.Empty);
+            this.statusProvider.SetError(this.alignmentEntity, string.Empty);
 
             //II.
             //Line must be horizontal.
@@ -207,7 +207,7 @@ namespace GARTEBEX.UI.Commands
             {
                 if (bShowErrorMessage)
                 {
-                    this.g.SetError(this.ave, StrongTypedStringTable.AutoDetectionResult_Error_InvalidDatumLine);
+                    this.statusProvider.SetError(this.alignmentEntity, StrongTypedStringTable.AutoDetectionResult_Error_InvalidDatumLine);
                 }
 
                 return false;
@@ -220,14 +220,14 @@ namespace GARTEBEX.UI.Commands
         private bool CheckElevationIsValid(double elevation, bool bShowErrorMessage = false)
         {
             //I.
-            this.g.SetError(this.avc, string.Empty);
+            this.statusProvider.SetError(this.elevationEdit, string.Empty);
 
             //II.
             if (double.IsNaN(elevation))
             {
                 if (bShowErrorMessage)
                 {
-                    this.g.SetError(this.avc, StrongTypedStringTable.AutoDetectionResult_Error_InvalidElevation);
+                    this.statusProvider.SetError(this.elevationEdit, StrongTypedStringTable.AutoDetectionResult_Error_InvalidElevation);
                 }
 
                 return false;
@@ -240,7 +240,7 @@ namespace GARTEBEX.UI.Commands
         private bool CheckMemberSetIsValid(bool bShowErrorMessage = false)
         {
             //I.
-            this.g.SetError(this.ava, string.Empty);
+            this.statusProvider.SetError(this.alignmentSelection, string.Empty);
 
             var currentProject = GetProject() as Project;
 
@@ -256,18 +256,18 @@ namespace GARTEBEX.UI.Commands
             {
                 if (bShowErrorMessage)
                 {
-                    this.g.SetError(this.ava, StrongTypedStringTable.AutoDetectionResult_Error_EmptyDetectedEntities);
+                    this.statusProvider.SetError(this.alignmentSelection, StrongTypedStringTable.AutoDetectionResult_Error_EmptyDetectedEntities);
                 }
 
                 return false;
             }
 
             //III.
-            if(this.axk < 0)
+            if(this.selectedResultIndex < 0)
             {
                 if (bShowErrorMessage)
                 {
-                    this.g.SetError(this.ava, StrongTypedStringTable.AutoDetectionResult_Error_EmptyCrossSections);
+                    this.statusProvider.SetError(this.alignmentSelection, StrongTypedStringTable.AutoDetectionResult_Error_EmptyCrossSections);
                 }
 
                 return false;
@@ -296,15 +296,15 @@ namespace GARTEBEX.UI.Commands
 
         private void UpdateSelectionForResult()
         {
-            foreach(ListViewItem subItem in this.avj.Items)
+            foreach(ListViewItem subItem in this.resultListView.Items)
             {
                 //I.
-                if (subItem.Index >= this.axj.Count)
+                if (subItem.Index >= this.AutoDetectionResultDatas.Count)
                 {
                     continue;
                 }
                 //II.
-                axj[subItem.Index].SetIsProjection(subItem.Checked);
+                AutoDetectionResultDatas[subItem.Index].SetIsProjection(subItem.Checked);
             }
         }   
 
