@@ -66,20 +66,20 @@ namespace GartebexUI.Tests
             Set(panel, "_sectionIntervalArray", new[] { 1.0, 2.0, 2.5, 5.0 });
             Get<DataGridView>(panel, "dataGridView1").AllowUserToAddRows = false;
             Get<DataGridView>(panel, "dataGridView1").Columns.AddRange(Get<DataGridViewColumn>(panel, "FileName_Value"), Get<DataGridViewColumn>(panel, "Paste_Icon"));
-            foreach (var (name, value) in new[] { ("VerticalRulernumericEdit", 1.0), ("LTIntervalnumericEdit", 1.0), ("HoizontalRulernumericEdit", 10.0), ("_numericEdit3", 1.0), ("_numericEdit1", 1.0), ("numericEdit1", 1.0) })
+            foreach (var (name, value) in new[] { ("VerticalRulernumericEdit", 1.0), ("LTIntervalnumericEdit", 1.0), ("HoizontalRulernumericEdit", 10.0), ("_numericEdit3", 1.0), ("_verticalExaggerationEdit", 1.0), ("_firstSheetNumberEdit", 1.0) })
                 Get<NumericEdit>(panel, name).Value = value;
-            Get<TextBox>(panel, "bal4").Text = "1";
-            Get<RadioButton>(panel, "radioButton7").Checked = true;   // the automatic scale
-            Get<RadioButton>(panel, "radioButton1").Checked = true;     // the figure of each 3D line
+            Get<TextBox>(panel, "_firstSymbolTextBox").Text = "1";
+            Get<RadioButton>(panel, "_autoScaleRadioButton").Checked = true;   // the automatic scale
+            Get<RadioButton>(panel, "_line3DFigureRadioButton").Checked = true;     // the figure of each 3D line
             Get<Brimeto.Vce.UI.Controls.TextStyle>(panel, "mTextStyleTextStyle").SelectBySerialNumber(style.SerialNumber, project);
             var picker = Get<ComboBoxEntityPicker>(panel, "OPEDEntityPicker");
             picker.SetEntityType(typeof(SheetSetBase), true);
             picker.SelectBySerialNumber(sheetSet.SerialNumber);
-            Get<CoordinateEdit>(panel, "coordinateEdit1").SetCoordinate(new Point3D(10, 10, 0), project);
-            Get<CoordinateEdit>(panel, "coordinateEdit2").SetCoordinate(new Point3D(410, 310, 0), project);
-            Get<NumericEdit>(panel, "numericEdit5").Value = 2;   // columns
-            Get<NumericEdit>(panel, "numericEdit2").Value = 3;   // rows
-            Get<TextBox>(panel, "TextBal").Text = "S";
+            Get<CoordinateEdit>(panel, "_areaFirstCornerEdit").SetCoordinate(new Point3D(10, 10, 0), project);
+            Get<CoordinateEdit>(panel, "_areaSecondCornerEdit").SetCoordinate(new Point3D(410, 310, 0), project);
+            Get<NumericEdit>(panel, "_columnCountEdit").Value = 2;   // columns
+            Get<NumericEdit>(panel, "_rowCountEdit").Value = 3;   // rows
+            Get<TextBox>(panel, "_lineNamePrefixTextBox").Text = "S";
             Get<MemberSelection>(panel, "memberSelection1").SetSelection(project, lines.Select(l => l.SerialNumber));
             return (panel, project, lines, sheetSet);
         }
@@ -109,8 +109,8 @@ namespace GartebexUI.Tests
         {
             var (panel, _, _, _) = Panel(7);
             Call(panel, "OnAddClick", null, null);
-            Get<RadioButton>(panel, "radioButton7").Checked = false;
-            Get<RadioButton>(panel, "radioButton8").Checked = true;   // the scale given
+            Get<RadioButton>(panel, "_autoScaleRadioButton").Checked = false;
+            Get<RadioButton>(panel, "_givenScaleRadioButton").Checked = true;   // the scale given
             Get<NumericEdit>(panel, "SectionIntervalnumericEdit").Value = 100;
 
             var builders = Layout(panel);

@@ -4,12 +4,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
     {
         private void OnEntityChanged(object a, Brimeto.Vce.Core.EntityEventArgs b)
         {
-            if (!this.bvb.Contains(b.EntitySerialNumber)) return;
+            if (!this._lineSet.Contains(b.EntitySerialNumber)) return;
             // The name is re-read from the concordance after the change, so the grid shows the
             // current name; an entity without a name leaves its row as it is.
-            string name = ((this.an.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this.an.Concordance.Lookup(b.EntitySerialNumber)).Name;
+            string name = ((this._project.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this._project.Concordance.Lookup(b.EntitySerialNumber)).Name;
             if (name == null) return;
-            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.bwg.Rows))
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.dataGridView1.Rows))
             {
                 object tag = dataGridViewRow.Tag;
                 if ((tag is uint))
@@ -17,12 +17,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     uint num = (uint)tag;
                     // The grid is refreshed once for every row with a serial-number tag before the
                     // match is tested, so a change to the first row still costs one refresh.
-                    this.bwg.Refresh();
+                    this.dataGridView1.Refresh();
                     if (num == b.EntitySerialNumber)
                     {
                         // NaturalSortText is written instead of a plain string, so the name column
                         // sorts with the same comparison used when rows are added.
-                        dataGridViewRow.Cells[this.bwh.Index].Value = new NaturalSortText(name);
+                        dataGridViewRow.Cells[this.FileName_Value.Index].Value = new NaturalSortText(name);
                         break;
                     }
                 }
@@ -30,13 +30,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         }
         private void OnEntityRemoved(object a, Brimeto.Vce.Core.EntityEventArgs b)
         {
-            if (!this.bvb.Contains(b.EntitySerialNumber)) return;
-            string name = ((this.an.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this.an.Concordance.Lookup(b.EntitySerialNumber)).Name;
+            if (!this._lineSet.Contains(b.EntitySerialNumber)) return;
+            string name = ((this._project.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this._project.Concordance.Lookup(b.EntitySerialNumber)).Name;
             // A removal is only handled while the entity still resolves to a named object; if the
             // lookup gives no name, its serial number and row both stay in place.
             if (name == null) return;
             System.Windows.Forms.DataGridViewRow dataGridViewRow = null;
-            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in ((System.Collections.IEnumerable)this.bwg.Rows))
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in ((System.Collections.IEnumerable)this.dataGridView1.Rows))
             {
                 object tag = dataGridViewRow2.Tag;
                 if ((tag is uint))
@@ -49,49 +49,49 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     }
                 }
             }
-            // The serial number is only dropped from bvb when a row for it was found, so bvb and
+            // The serial number is only dropped from _lineSet when a row for it was found, so _lineSet and
             // the grid rows stay paired.
             if (dataGridViewRow != null)
             {
-                this.bvb.Remove(b.EntitySerialNumber);
-                this.bwg.Rows.Remove(dataGridViewRow);
+                this._lineSet.Remove(b.EntitySerialNumber);
+                this.dataGridView1.Rows.Remove(dataGridViewRow);
             }
         }
         private void OnVisibleSheetChanged(object a, Brimeto.Vce.UI.Hoops.VisibleSheetChangedEventArgs b)
         {
-            this.cv();
+            this.RefreshPreview();
         }
         private void OnViewChanged(object a, System.EventArgs b)
         {
-            this.cv();
+            this.RefreshPreview();
         }
         private void OnLayerOptionCheckedChanged(object a, System.EventArgs b)
         {
-            if (this.ho) return;
-            this.bsr.SetEnable(this.bre.Checked);
-            this.bsz.SetEnable(this.bre.Checked);
+            if (this._isLoaded) return;
+            this._surfacesGrid.SetEnable(this._surfaceFigureRadioButton.Checked);
+            this._pointCloudsGrid.SetEnable(this._surfaceFigureRadioButton.Checked);
             this.btk();
         }
         private void OnGridCellClick(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
         {
-            // The click is ignored while ho is set, on header clicks (negative row index), and on
+            // The click is ignored while _isLoaded is set, on header clicks (negative row index), and on
             // any column other than the remove column, so only a click in a data row removes an
             // entry.
-            if (this.ho || b.ColumnIndex != this.bwi.DisplayIndex || b.RowIndex < 0 || b.ColumnIndex >= this.bwg.ColumnCount) return;
-            // ho stays set while the row is removed so that handlers raised by the grid change do
+            if (this._isLoaded || b.ColumnIndex != this.Paste_Icon.DisplayIndex || b.RowIndex < 0 || b.ColumnIndex >= this.dataGridView1.ColumnCount) return;
+            // _isLoaded stays set while the row is removed so that handlers raised by the grid change do
             // not redraw or recalculate halfway through.
-            this.ho = true;
-            System.Windows.Forms.DataGridViewRow row = this.bwg.Rows[b.RowIndex];
-            this.bwg.Rows.Remove(row);
+            this._isLoaded = true;
+            System.Windows.Forms.DataGridViewRow row = this.dataGridView1.Rows[b.RowIndex];
+            this.dataGridView1.Rows.Remove(row);
             // Rows added by OnAddClick always carry a uint serial number as Tag; the unboxing cast
             // depends on that.
-            this.bvb.Remove((uint)row.Tag);
+            this._lineSet.Remove((uint)row.Tag);
             // The preview is only redrawn when the active view is a world view.
             if (((Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) != null))
             {
-                this.cv();
+                this.RefreshPreview();
             }
-            this.ho = false;
+            this._isLoaded = false;
         }
         private void OnGridCellPainting(object a, System.Windows.Forms.DataGridViewCellPaintingEventArgs b)
         {
@@ -110,22 +110,22 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         }
         private void OnSectionOptionChanged(object a, System.EventArgs b)
         {
-            if (this.ho || (Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) == null) return;
-            this.cv();
+            if (this._isLoaded || (Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) == null) return;
+            this.RefreshPreview();
         }
         private void OnAddClick(object a, System.EventArgs b)
         {
             // bye decides whether the add is refused before any state is touched; when it returns
-            // true, ho is never set.
+            // true, _isLoaded is never set.
             if (this.bye()) return;
-            this.ho = true;
+            this._isLoaded = true;
             System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> list = new System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
-            this.bwg.SuspendLayout();
-            foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn in this.bwb.SelectedMembers(this.an))
+            this.dataGridView1.SuspendLayout();
+            foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn in this.memberSelection1.SelectedMembers(this._project))
             {
                 // Serial numbers already listed are skipped, so adding the same selection twice
                 // does not duplicate rows. Only IPolyseg members are accepted.
-                if (!System.Linq.Enumerable.Any<uint>(this.bvb, (uint vbl) => vbl == snapIn.SerialNumber))
+                if (!System.Linq.Enumerable.Any<uint>(this._lineSet, (uint vbl) => vbl == snapIn.SerialNumber))
                 {
                     if (snapIn is Brimeto.Vce.Interfaces.SnapIn.IPolyseg)
                     {
@@ -144,40 +144,40 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 {
                     text = name.Name;
                 }
-                this.bvb.Add(snapIn2.SerialNumber);
-                int index = this.bwg.Rows.Add();
-                System.Windows.Forms.DataGridViewRow dataGridViewRow = this.bwg.Rows[index];
-                dataGridViewRow.Cells[this.bwh.Index].Value = new NaturalSortText(text);
+                this._lineSet.Add(snapIn2.SerialNumber);
+                int index = this.dataGridView1.Rows.Add();
+                System.Windows.Forms.DataGridViewRow dataGridViewRow = this.dataGridView1.Rows[index];
+                dataGridViewRow.Cells[this.FileName_Value.Index].Value = new NaturalSortText(text);
                 dataGridViewRow.Tag = snapIn2.SerialNumber;
             }
             // Setting an empty message clears any error shown earlier on the picker.
-            this.g.SetError(this.bwb, "");
-            this.bwb.ResetSelection();
-            this.bwb.Focus();
+            this.statusProvider1.SetError(this.memberSelection1, "");
+            this.memberSelection1.ResetSelection();
+            this.memberSelection1.Focus();
             if (((Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) != null))
             {
-                this.cv();
+                this.RefreshPreview();
             }
-            this.bwg.ResumeLayout();
-            this.ho = false;
+            this.dataGridView1.ResumeLayout();
+            this._isLoaded = false;
         }
         private void OnRemoveClick(object a, System.EventArgs b)
         {
-            this.ho = true;
+            this._isLoaded = true;
             System.Collections.Generic.List<uint> list = new System.Collections.Generic.List<uint>();
-            this.bwg.SuspendLayout();
+            this.dataGridView1.SuspendLayout();
             // Only members that are actually in the list are removed; other selected members are
             // ignored.
-            foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn in this.bwb.SelectedMembers(this.an))
+            foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn in this.memberSelection1.SelectedMembers(this._project))
             {
-                if (this.bvb.Contains(snapIn.SerialNumber))
+                if (this._lineSet.Contains(snapIn.SerialNumber))
                 {
-                    this.bvb.Remove(snapIn.SerialNumber);
+                    this._lineSet.Remove(snapIn.SerialNumber);
                     list.Add(snapIn.SerialNumber);
                 }
             }
             System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow> list2 = new System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow>();
-            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.bwg.Rows))
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.dataGridView1.Rows))
             {
                 object tag = dataGridViewRow.Tag;
                 if ((tag is uint))
@@ -193,130 +193,130 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // enumerating it would break the enumeration.
             foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in list2)
             {
-                this.bwg.Rows.Remove(dataGridViewRow2);
+                this.dataGridView1.Rows.Remove(dataGridViewRow2);
             }
-            this.bwg.ResumeLayout();
+            this.dataGridView1.ResumeLayout();
             if (((Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) != null))
             {
-                this.cv();
+                this.RefreshPreview();
             }
-            this.ho = false;
+            this._isLoaded = false;
         }
         private void OnToggleOnClick(object a, System.EventArgs b)
         {
-            this.byp(true);
+            this.MoveSelectedRows(true);
         }
         private void OnToggleOffClick(object a, System.EventArgs b)
         {
-            this.byp(false);
+            this.MoveSelectedRows(false);
         }
         private void OnSheetOptionChanged(object a, System.EventArgs b)
         {
-            if (this.ho) return;
-            this.byf();
+            if (this._isLoaded) return;
+            this.RefreshPreview();
         }
         private void OnTemplateOptionChanged(object a, System.EventArgs b)
         {
-            if (this.ho) return;
-            this.byl();
+            if (this._isLoaded) return;
+            this.RefreshPreview();
         }
         private void OnLayerSelectionChanged(object a, System.EventArgs b)
         {
-            if (this.ho) return;
-            this.bti();
+            if (this._isLoaded) return;
+            this.UpdateDimensioningControlsEnabled();
         }
         private void OnSettingValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
-            if (this.ho) return;
-            this.byi();
+            if (this._isLoaded) return;
+            this.RefreshPreview();
         }
         private void OnEndPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
-            if (this.ho) return;
+            if (this._isLoaded) return;
             // When byj reports true, the start point's anchor is cleared instead of being set from
             // the end point.
-            if (!this.byj(this.bwo, false))
+            if (!this.byj(this._areaFirstCornerEdit, false))
             {
-                if (this.bym(this.bwo.ClickWindow))
+                if (this.IsSheetView(this._areaFirstCornerEdit.ClickWindow))
                 {
                     // The projection-plane output flag is switched on only while the coordinate is
                     // read, then switched off again so other readers get untransformed values.
-                    this.bwo.ProjectionPlaneTransform_Output = true;
+                    this._areaFirstCornerEdit.ProjectionPlaneTransform_Output = true;
                     // The end point becomes the start control's anchor point.
-                    this.bwn.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(this.bwo.ClickWindow, this.bwo.Coordinate);
-                    this.bwo.ProjectionPlaneTransform_Output = false;
+                    this._areaSecondCornerEdit.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(this._areaFirstCornerEdit.ClickWindow, this._areaFirstCornerEdit.Coordinate);
+                    this._areaFirstCornerEdit.ProjectionPlaneTransform_Output = false;
                 }
-                this.bwn.Focus();
+                this._areaSecondCornerEdit.Focus();
                 if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
                 {
-                    this.cv();
+                    this.RefreshPreview();
                     return;
                 }
             }
             else
             {
-                this.bwn.AnchorPoint = null;
+                this._areaSecondCornerEdit.AnchorPoint = null;
             }
         }
         private void OnStartPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
-            if (this.ho) return;
-            if (this.byj(this.bwn, true)) return;
+            if (this._isLoaded) return;
+            if (this.byj(this._areaSecondCornerEdit, true)) return;
             // An anchor that already exists is kept, so a start-point change only creates an
             // anchor when none is set.
-            if ((this.bwn.AnchorPoint == null) && this.bym(this.bwn.ClickWindow))
+            if ((this._areaSecondCornerEdit.AnchorPoint == null) && this.IsSheetView(this._areaSecondCornerEdit.ClickWindow))
             {
-                this.bwo.ProjectionPlaneTransform_Output = true;
+                this._areaFirstCornerEdit.ProjectionPlaneTransform_Output = true;
                 // The anchor is built from the start point's click window but the end point's
                 // coordinate.
-                this.bwn.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(this.bwn.ClickWindow, this.bwo.Coordinate);
-                this.bwo.ProjectionPlaneTransform_Output = false;
+                this._areaSecondCornerEdit.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(this._areaSecondCornerEdit.ClickWindow, this._areaFirstCornerEdit.Coordinate);
+                this._areaFirstCornerEdit.ProjectionPlaneTransform_Output = false;
             }
             if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
             {
-                this.cv();
+                this.RefreshPreview();
             }
         }
         private void OnNumericValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
-            if (this.ho) return;
-            // qp returning true stops the redraw; otherwise the preview only redraws in a sheet
+            if (this._isLoaded) return;
+            // ValidateSurfaceSelectionIntervalControl returning true stops the redraw; otherwise the preview only redraws in a sheet
             // view.
-            if (this.qp(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
+            if (this.ValidateSurfaceSelectionIntervalControl(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
             if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
             {
-                this.cv();
+                this.RefreshPreview();
             }
         }
         private void OnIntervalOptionCheckedChanged(object a, System.EventArgs b)
         {
-            if (this.ho) return;
-            this.bxc.Enabled = this.bwk.Checked;
+            if (this._isLoaded) return;
+            this.SectionIntervalnumericEdit.Enabled = this._givenScaleRadioButton.Checked;
             if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
             {
-                this.cv();
+                this.RefreshPreview();
             }
         }
         private void OnOffsetValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
-            if (this.ho) return;
-            if (this.qp(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
+            if (this._isLoaded) return;
+            if (this.ValidateSurfaceSelectionIntervalControl(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
             if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
             {
-                this.cv();
+                this.RefreshPreview();
             }
         }
         private void OnCheckedNumericValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
-            if (this.ho) return;
-            // Unlike the other numeric handlers, qp's result is ignored here and no redraw
+            if (this._isLoaded) return;
+            // Unlike the other numeric handlers, ValidateSurfaceSelectionIntervalControl's result is ignored here and no redraw
             // follows.
-            this.qp(a as Brimeto.Vce.UI.Controls.NumericEdit);
+            this.ValidateSurfaceSelectionIntervalControl(a as Brimeto.Vce.UI.Controls.NumericEdit);
         }
         private void OnDistanceValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
-            if (this.ho) return;
-            this.bua(a as Brimeto.Vce.UI.Controls.NumericEdit);
+            if (this._isLoaded) return;
+            this.ValidateDistanceControl(a as Brimeto.Vce.UI.Controls.NumericEdit);
         }
         private void OnGroupCollapsing(object a, Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs b)
         {
@@ -329,21 +329,21 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         }
         private void OnEntityAndLayerCellValueChanged(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
         {
-            if (this.ho) return;
+            if (this._isLoaded) return;
             // Both layer error marks are cleared around btk, so btk can set them again on the
             // current values.
-            this.g.SetError(this.bsr, string.Empty);
+            this.statusProvider1.SetError(this._surfacesGrid, string.Empty);
             this.btk();
-            this.g.SetError(this.bsz, string.Empty);
+            this.statusProvider1.SetError(this._pointCloudsGrid, string.Empty);
         }
         private void OnEntityListChanged(object a, System.EventArgs b)
         {
-            if (this.ho) return;
+            if (this._isLoaded) return;
             this.btk();
         }
         private void OnLayerListChanged(object a, System.EventArgs b)
         {
-            if (this.ho) return;
+            if (this._isLoaded) return;
             this.btk();
         }
     }

@@ -29,45 +29,45 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             List<SurfaceCrossSectionFigureBuilder> resultList = new List<SurfaceCrossSectionFigureBuilder>();
 
-            SurfaceCrossSectionFigureBuilder baseBuilder = new SurfaceCrossSectionFigureBuilder(an, buz)
+            SurfaceCrossSectionFigureBuilder baseBuilder = new SurfaceCrossSectionFigureBuilder(_project, _queryTextMetrics)
             {
-                UseExistingName                 = brt.Checked,
-                RulerTextStyle                  = bsn.SelectedStyle(),
-                VerticalRulerPitch              = bsg.Value,
-                CreateHatchObject               = bsy.Checked,
-                CreateNameBoth                  = brr.Checked,
+                UseExistingName                 = _existingNameRadioButton.Checked,
+                RulerTextStyle                  = mTextStyleTextStyle.SelectedStyle(),
+                VerticalRulerPitch              = VerticalRulernumericEdit.Value,
+                CreateHatchObject               = _hatchPointsRadioButton.Checked,
+                CreateNameBoth                  = _nameBothEndsRadioButton.Checked,
                 IsSheetView                     = true,
-                VerticalExaggeration            = bwj.Value,
-                CreateOnPlanView                = brz.Checked,
-                Need3DArrow                     = brf.Checked,
-                GetColorsFromPointsTrueColor    = bsx.Checked,
-                CrossSectionTitleTextStyle      = bsm.SelectedStyle(),
-                CrossSectionFigureTextStyle     = bxa.SelectedStyle(),
-                CrossSectionFigureLayer         = bxb.SelectedSerialNumber(),
-                CrossSectionTitleLayer          = bsk.SelectedSerialNumber(),
-                RulerLayer                      = bsi.SelectedSerialNumber(),
-                VerticalRulerInterval           = (int)bse.Value,
-                HorizontalRulerInterval         = (int)bsa.Value,
-                ShortenNoTextRuler              = bsq.Checked,
-                HorizontalRulerPitch            = bsc.Value,
+                VerticalExaggeration            = _verticalExaggerationEdit.Value,
+                CreateOnPlanView                = _planViewTextCheckBox.Checked,
+                Need3DArrow                     = _line3DFigureRadioButton.Checked,
+                GetColorsFromPointsTrueColor    = PointTrueColorCheckBox.Checked,
+                CrossSectionTitleTextStyle      = cSTitleTextStyleTextStyle.SelectedStyle(),
+                CrossSectionFigureTextStyle     = _planViewTextStyle.SelectedStyle(),
+                CrossSectionFigureLayer         = _PlanViewLayer.SelectedSerialNumber(),
+                CrossSectionTitleLayer          = _TitleLayer.SelectedSerialNumber(),
+                RulerLayer                      = _RulerLayer.SelectedSerialNumber(),
+                VerticalRulerInterval           = (int)LTIntervalnumericEdit.Value,
+                HorizontalRulerInterval         = (int)_numericEdit3.Value,
+                ShortenNoTextRuler              = _shortRulersCheckBox.Checked,
+                HorizontalRulerPitch            = HoizontalRulernumericEdit.Value,
                 NeedTraverse                    = false,
                 ViewUCS                         = null,
-                HatchSize                       = bsv.Distance
+                HatchSize                       = _hatchSizeEdit.Distance
             };
 
-            baseBuilder.HatchBoundaryLayer = bsu.Checked ? bst.SelectedSerialNumber() : 0U;
+            baseBuilder.HatchBoundaryLayer = _specifyBoundaryLayerCheckBox.Checked ? _hatchBoundaryLayer.SelectedSerialNumber() : 0U;
 
-            var nameStr = bxd.Text;
+            var nameStr = _lineNamePrefixTextBox.Text;
             var compliment = string.Empty;
             var useNumber = false;
             int num = 0;
 
-            if (int.TryParse(bxe.Text, out num))
+            if (int.TryParse(_firstSymbolTextBox.Text, out num))
             {
                 useNumber = true;
             }
 
-            foreach (DataGridViewRow row in bwg.Rows)
+            foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 if (row.Tag is uint serialNumber)
                 {
@@ -86,7 +86,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                         continue;
                     }
 
-                    if (brt.Checked)
+                    if (_existingNameRadioButton.Checked)
                     {
                         builder.NameText = GetName(serialNumber);
                     }
@@ -115,7 +115,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             var origins = GetViewVector(out var directionX, out var directionY);
 
-            var scale = bwl.Checked ? GetAutoScale(resultList, directionX, directionY) : bxc.Value;
+            var scale = _autoScaleRadioButton.Checked ? GetAutoScale(resultList, directionX, directionY) : SectionIntervalnumericEdit.Value;
 
             if (scale <= 0.0)
             {
@@ -129,7 +129,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 builder.Scale = scale;
                 builder.Origin = new Point3D(origins[index].X + directionX * 0.1, origins[index].Y + directionY * 0.1);
 
-                if (bxj.Checked)
+                if (_drawRulerEndOfRangeCheckBox.Checked)
                 {
                     builder.SetRulerSize(directionX * 0.79, directionY * 0.79);
                 }
@@ -155,10 +155,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             if (requestedYScale < 0.0)
             {
-                if (bva)
+                if (_isPreviewChecking)
                 {
-                    g.SetError(bsn, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_TextToBig);
-                    BlinkError("textBoxStartNumber", bsn);
+                    statusProvider1.SetError(mTextStyleTextStyle, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_TextToBig);
+                    BlinkError("textBoxStartNumber", mTextStyleTextStyle);
                 }
                 return 0.0;
             }
@@ -166,13 +166,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             double result = 1.0;
             double factor = 1.0;
             int index = 0;
-            int count = bve.Count();
+            int count = _sectionIntervalArray.Count();
 
             if (requestedYScale > 1.0)
             {
                 while (requestedYScale > result)
                 {
-                    result = bve[index++] * factor;
+                    result = _sectionIntervalArray[index++] * factor;
                     if (index == count)
                     {
                         index = 0;
@@ -188,7 +188,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             while (requestedYScale < result)
             {
                 before = result;
-                result = bve[count - index++] * factor;
+                result = _sectionIntervalArray[count - index++] * factor;
                 if (index > count)
                 {
                     index = 1;
@@ -202,11 +202,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private Point3D[] GetViewVector(out double directionX, out double directionY)
         {
-            var count                  = (int)bwm.Value;
-            var rowCount               = (int)aun.Value;
+            var count                  = (int)_columnCountEdit.Value;
+            var rowCount               = (int)_rowCountEdit.Value;
 
-            var viewFromCoordinate     = bwo.Coordinate;
-            var viewToCoordinate       = bwn.Coordinate;
+            var viewFromCoordinate     = _areaFirstCornerEdit.Coordinate;
+            var viewToCoordinate       = _areaSecondCornerEdit.Coordinate;
 
             Point3D viewFromVector     = new Point3D(Math.Min(viewFromCoordinate.X, viewToCoordinate.X), Math.Min(viewFromCoordinate.Y, viewToCoordinate.Y));
             Point3D viewToVector       = new Point3D(Math.Max(viewFromCoordinate.X, viewToCoordinate.X), Math.Max(viewFromCoordinate.Y, viewToCoordinate.Y));
@@ -231,7 +231,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private string GetName(uint serialNumber)
         {
-            var item = an.Concordance.Lookup(serialNumber) as IName;
+            var item = _project.Concordance.Lookup(serialNumber) as IName;
             var str  = item?.Name;
 
             return !(str != null) ? string.Empty : str;
@@ -243,9 +243,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             resultPolyseg = GetSelected3DPolyseg(serialNumber);
             resultFigure  = null;
 
-            if (resultPolyseg is not null && brf.Checked)
+            if (resultPolyseg is not null && _line3DFigureRadioButton.Checked)
             {
-                var serialNumberObject = an.Concordance.Lookup(serialNumber);
+                var serialNumberObject = _project.Concordance.Lookup(serialNumber);
                 if (serialNumberObject is null)
                 {
                     resultFigure = null;
@@ -288,11 +288,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     new SurfaceCrossSectionFigureHelper.CrossSectionFigure(gisLine, layer, nameString)
                 };
             }
-            else if (resultPolyseg is not null && bre.Checked)
+            else if (resultPolyseg is not null && _surfaceFigureRadioButton.Checked)
             {
-                var width = nd.Distance;
-                resultFigure = SurfaceCrossSectionFigureHelper.GetCrossSectionWithLayer(an, resultPolyseg, width,
-                    bsr.GetSelectedEntitiesWithLayer().Concat(bsz.GetSelectedEntitiesWithLayer()).ToList());
+                var width = searchWidth.Distance;
+                resultFigure = SurfaceCrossSectionFigureHelper.GetCrossSectionWithLayer(_project, resultPolyseg, width,
+                    _surfacesGrid.GetSelectedEntitiesWithLayer().Concat(_pointCloudsGrid.GetSelectedEntitiesWithLayer()).ToList());
             }
 
             if (resultPolyseg is not null && resultFigure is not null)
@@ -320,12 +320,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             PolySeg polySeg;
             if (isVert is false)
             {
-                var polyseg = an.Concordance.Lookup(serialNumber) as IPolyseg;
+                var polyseg = _project.Concordance.Lookup(serialNumber) as IPolyseg;
                 polySeg     = polyseg?.ComputePolySeg();
             }
             else
             {
-                var polyseg = an.Concordance.Lookup(serialNumber) as IPolyseg;
+                var polyseg = _project.Concordance.Lookup(serialNumber) as IPolyseg;
                 polySeg     = polyseg?.ComputeVerticalPolySeg();
             }
 
@@ -336,7 +336,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             if (polySeg.Nodes().Any(x => x.Type != NodeType.LINE))
             {
-                IModel3DCompSettings model3DCompSettings = Model3DCompSettings.ProvideSettingsObject(an);
+                IModel3DCompSettings model3DCompSettings = Model3DCompSettings.ProvideSettingsObject(_project);
                 polySeg = polySeg.Linearize(true, model3DCompSettings.HorzProximityTolerance, model3DCompSettings.VertProximityTolerance,
                     model3DCompSettings.MaximumSegmentLength, 0, (PolySeg)null, false, 0);
             }

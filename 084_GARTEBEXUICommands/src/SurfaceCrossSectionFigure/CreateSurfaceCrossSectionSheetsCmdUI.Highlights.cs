@@ -25,7 +25,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             if (!((BrimetoOffice.TheOffice.MainWindow).AppViewManager.ActiveView is HoopsSheetView))
             {
-                if (bwg.SelectedRows.Count == 0)
+                if (dataGridView1.SelectedRows.Count == 0)
                 {
                     return;
                 }
@@ -41,7 +41,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 // deselected stop being highlighted.
                 SerialsToHighlight.Clear();
 
-                foreach (DataGridViewRow row in bwg.SelectedRows)
+                foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                 {
                     SerialsToHighlight.Add((uint)row.Tag);
                 }
@@ -58,17 +58,17 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (serialHolderInView == null || !(ViewHelper.GetContainerForView(viewWindowBase) is ISnapIn view) ||
                 serialHolderInView.SerialNumber != view.SerialNumber) return;
 
-            this.bva = false;
+            this._isPreviewChecking = false;
 
             // If any of these checks reports a problem, nothing is drawn beyond what the base
             // class already added.
-            if (byj(bwn, true) || qp(aun) || qp(bwm))
+            if (byj(_areaSecondCornerEdit, true) || ValidateSurfaceSelectionIntervalControl(_rowCountEdit) || ValidateSurfaceSelectionIntervalControl(_columnCountEdit))
             {
-                this.bva = true;
+                this._isPreviewChecking = true;
                 return;
             }
 
-            this.bva = true;
+            this._isPreviewChecking = true;
 
             // Clearing the set first means the base call adds no item highlights on top of the
             // preview.
@@ -84,10 +84,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             double cellSizeX;
             double cellSizeY;
 
-            cellCount = (int)aun.Value;
-            columnCount = (int)bwm.Value;
-            SelectedSheetsStart = (Point3D)bwo.Coordinate;
-            SelectedSheetsEnd = (Point3D)bwn.Coordinate;
+            cellCount = (int)_rowCountEdit.Value;
+            columnCount = (int)_columnCountEdit.Value;
+            SelectedSheetsStart = (Point3D)_areaFirstCornerEdit.Coordinate;
+            SelectedSheetsEnd = (Point3D)_areaSecondCornerEdit.Coordinate;
 
             // Both sizes keep their sign, so the grid still fills the box when the end corner lies
             // left of or below the start. With columns 4 and a width of 100, each cell is 25 wide.
@@ -117,11 +117,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             }
 
-            this.bva = false;
+            this._isPreviewChecking = false;
 
-            if (!cy())
+            if (!ValidateData())
             {
-                foreach (var sheetBuilder in this.bys())
+                foreach (var sheetBuilder in this.CreateCrossSectionSheetBuilderList())
                 {
                     List<Point3D> vertices = new List<Point3D>();
 
@@ -140,7 +140,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 }
             }
 
-            this.bva = true;
+            this._isPreviewChecking = true;
         }
 
         private void ShowHighlightsIfTopCommand()

@@ -13,7 +13,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // the control's current layer untouched.
             if (serialNumber != 0)
             {
-                layer.SelectBySerialNumber(serialNumber, an);
+                layer.SelectBySerialNumber(serialNumber, _project);
             }
         }
 
@@ -24,7 +24,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 // Same rule as for layers: a stored zero means no earlier choice, so the text
                 // style is not reselected.
-                textStyle.SelectBySerialNumber(serialNumber, an);
+                textStyle.SelectBySerialNumber(serialNumber, _project);
             }
         }
     }

@@ -21,19 +21,19 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
     {
         private bool ValidateSurfaceSelectionIntervalControl(NumericEdit control)
         {
-            g.SetError(control, "");
+            statusProvider1.SetError(control, "");
 
             double num = Math.Round(control.Value, 0, MidpointRounding.AwayFromZero);
-            bool flag = ho;
-            ho = true;
+            bool flag = _isLoaded;
+            _isLoaded = true;
             control.Value = num;
-            ho = flag;
+            _isLoaded = flag;
 
             if (!double.IsNaN(num) && !(num < int.MinValue) && !(num > int.MaxValue) && (int)num >= 1)
                 return false;
 
-            if (!bva)
-                g.SetError(control, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidInterval);
+            if (!_isPreviewChecking)
+                statusProvider1.SetError(control, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidInterval);
 
             return true;
         }
@@ -44,98 +44,98 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             if (HasInvalidSheetName())
             {
-                control = bxe;
+                control = _firstSymbolTextBox;
                 return true;
             }
 
-            if (ValidateDistanceControl(bsg))
+            if (ValidateDistanceControl(VerticalRulernumericEdit))
             {
-                control = bsg;
+                control = VerticalRulernumericEdit;
                 return false;
             }
 
-            if (ValidateSurfaceSelectionIntervalControl(bse))
+            if (ValidateSurfaceSelectionIntervalControl(LTIntervalnumericEdit))
             {
-                control = bse;
+                control = LTIntervalnumericEdit;
                 return true;
             }
 
-            if (ValidateDistanceControl(bsc))
+            if (ValidateDistanceControl(HoizontalRulernumericEdit))
             {
-                control = bsc;
+                control = HoizontalRulernumericEdit;
                 return false;
             }
 
-            if (ValidateSurfaceSelectionIntervalControl(bsa))
+            if (ValidateSurfaceSelectionIntervalControl(_numericEdit3))
             {
-                control = bsa;
+                control = _numericEdit3;
                 return true;
             }
 
-            if (bsk.SelectedLayer() == null)
+            if (_TitleLayer.SelectedLayer() == null)
             {
-                if (!bva)
-                    g.SetError(bsk, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidLayer);
+                if (!_isPreviewChecking)
+                    statusProvider1.SetError(_TitleLayer, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidLayer);
 
-                control = bsk;
-
-                return true;
-            }
-
-            if (bsm.SelectedStyle() == null)
-            {
-                if (!bva)
-                    g.SetError(bsm, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidTextStyle);
-
-                control = bsm;
+                control = _TitleLayer;
 
                 return true;
             }
 
-            if (bsi.SelectedLayer() == null)
+            if (cSTitleTextStyleTextStyle.SelectedStyle() == null)
             {
-                if (!bva)
-                    g.SetError(bsi, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidLayer);
+                if (!_isPreviewChecking)
+                    statusProvider1.SetError(cSTitleTextStyleTextStyle, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidTextStyle);
 
-                control = bsi;
+                control = cSTitleTextStyleTextStyle;
 
                 return true;
             }
 
-            if (bsn.SelectedStyle() == null)
+            if (_RulerLayer.SelectedLayer() == null)
             {
-                if (!bva)
-                    g.SetError(bsn, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidTextStyle);
+                if (!_isPreviewChecking)
+                    statusProvider1.SetError(_RulerLayer, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidLayer);
 
-                control = bsn;
+                control = _RulerLayer;
+
+                return true;
+            }
+
+            if (mTextStyleTextStyle.SelectedStyle() == null)
+            {
+                if (!_isPreviewChecking)
+                    statusProvider1.SetError(mTextStyleTextStyle, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidTextStyle);
+
+                control = mTextStyleTextStyle;
 
                 return true;
             }
 
             if (HasInvalidFigureBounds())
             {
-                control = bsn;
+                control = mTextStyleTextStyle;
                 return true;
             }
 
-            if (brz.Checked)
+            if (_planViewTextCheckBox.Checked)
             {
-                if (bxb.SelectedLayer() == null)
+                if (_PlanViewLayer.SelectedLayer() == null)
                 {
-                    if (!bva)
-                        g.SetError(bxb, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidLayer);
+                    if (!_isPreviewChecking)
+                        statusProvider1.SetError(_PlanViewLayer, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidLayer);
 
-                    control = bxb;
+                    control = _PlanViewLayer;
 
                     return true;
                 }
 
-                if (bxa.SelectedStyle() == null)
+                if (_planViewTextStyle.SelectedStyle() == null)
                 {
-                    if (!bva)
-                        g.SetError(bxa, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidTextStyle);
+                    if (!_isPreviewChecking)
+                        statusProvider1.SetError(_planViewTextStyle, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidTextStyle);
 
-                    control = bxa;
+                    control = _planViewTextStyle;
 
                     return true;
                 }
@@ -148,29 +148,29 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             if (HasInvalidLinesList())
             {
-                if (!bva)
-                    FocusControl("", bwg);
+                if (!_isPreviewChecking)
+                    FocusControl("", dataGridView1);
 
                 return true;
             }
 
-            if (bre.Checked)
+            if (_surfaceFigureRadioButton.Checked)
             {
                 if (HasInvalidAxisSettings(out Control control2))
                 {
-                    if (!bva)
+                    if (!_isPreviewChecking)
                         FocusControl("", control2);
 
                     return true;
                 }
             }
 
-            if (bvb.Count == 0)
+            if (_lineSet.Count == 0)
             {
-                if (!bva)
+                if (!_isPreviewChecking)
                 {
-                    g.SetError(bwb, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_NoLineAdded);
-                    FocusControl("", bwb);
+                    statusProvider1.SetError(memberSelection1, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_NoLineAdded);
+                    FocusControl("", memberSelection1);
                 }
 
                 return true;
@@ -178,7 +178,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             if (HasInvalidAlignmentSelection(out Control control3))
             {
-                if (!bva)
+                if (!_isPreviewChecking)
                     FocusControl("", control3);
 
                 return true;
@@ -186,7 +186,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             if (HasInvalidFigurePointsParameters(out Control control4))
             {
-                if (!bva)
+                if (!_isPreviewChecking)
                     FocusControl("", control4);
 
                 return true;
@@ -194,7 +194,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             if (HasInvalidLayoutData(out Control control5))
             {
-                if (!bva)
+                if (!_isPreviewChecking)
                     FocusControl("", control5);
 
                 return true;
@@ -205,23 +205,23 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void UpdateNameControlsEnabled()
         {
-            bool flag = brt.Checked;
+            bool flag = _existingNameRadioButton.Checked;
 
-            bxd.Enabled = !flag;
-            bxe.Enabled = !flag;
+            _lineNamePrefixTextBox.Enabled = !flag;
+            _firstSymbolTextBox.Enabled = !flag;
         }
 
         private void UpdateDimensioningControlsEnabled()
         {
-            bool flag = brz.Checked;
+            bool flag = _planViewTextCheckBox.Checked;
 
-            bxb.Enabled = flag;
-            bxa.Enabled = flag;
+            _PlanViewLayer.Enabled = flag;
+            _planViewTextStyle.Enabled = flag;
         }
 
         private bool HasSelectedEntities()
         {
-            return bsz.GetSelectedEntities().Any();
+            return _pointCloudsGrid.GetSelectedEntities().Any();
         }
 
         private bool IsSheetView(IViewSupportsCursor view)
@@ -236,10 +236,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void FocusControl(string groupKey, Control control)
         {
-            if (!string.IsNullOrEmpty(groupKey) && bj.Groups.Exists(groupKey))
+            if (!string.IsNullOrEmpty(groupKey) && ultraExplorerBar1.Groups.Exists(groupKey))
             {
-                bj.Groups.CollapseAll();
-                bj.Groups[groupKey].Expanded = true;
+                ultraExplorerBar1.Groups.CollapseAll();
+                ultraExplorerBar1.Groups[groupKey].Expanded = true;
             }
 
             control.Focus();
@@ -257,14 +257,14 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 if (builders == null || builders.Count == 0)
                     return false;
 
-                SheetSetBase sheetSet = bwr.SelectedEntity() as SheetSetBase;
+                SheetSetBase sheetSet = OPEDEntityPicker.SelectedEntity() as SheetSetBase;
 
                 BasicSheet sheet = null;
-                string baseName = bwq.Text;
-                int sheetIndex = (int)bwp.Value;
-                int figuresPerSheet = (int)bwm.Value * (int)aun.Value;
+                string baseName = _sheetNamePrefixTextBox.Text;
+                int sheetIndex = (int)_firstSheetNumberEdit.Value;
+                int figuresPerSheet = (int)_columnCountEdit.Value * (int)_rowCountEdit.Value;
 
-                an.TransactionManager.AddBeginMark(CommandGranularity.Command, Command.Caption);
+                _project.TransactionManager.AddBeginMark(CommandGranularity.Command, Command.Caption);
 
                 ITransactionControl transactionManager = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
 
@@ -305,21 +305,21 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     }
                     finally
                     {
-                        FocusControl("", bwb);
+                        FocusControl("", memberSelection1);
                     }
                 }
 
-                int createdSheets = sheetIndex - (int)bwp.Value;
+                int createdSheets = sheetIndex - (int)_firstSheetNumberEdit.Value;
                 string message = string.Format(StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_CreatedSheetResult, createdSheets);
 
-                if (bwl.Checked)
+                if (_autoScaleRadioButton.Checked)
                 {
                     message = string.Concat(message, Environment.NewLine, string.Format(StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_CreatedSheetScale, builders.First().Scale));
                 }
 
                 VceMessageBox.ShowInformation(message);
 
-                an.TransactionManager.AddEndMark(CommandGranularity.Command);
+                _project.TransactionManager.AddEndMark(CommandGranularity.Command);
             }
 
             return true;
@@ -329,7 +329,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             var dataGridViewRows = new List<DataGridViewRow>();
 
-            foreach (DataGridViewRow dataGridViewRow in bwg.SelectedRows)
+            foreach (DataGridViewRow dataGridViewRow in dataGridView1.SelectedRows)
             {
                 if (!dataGridViewRow.IsNewRow)
                     dataGridViewRows.Add(dataGridViewRow);
@@ -353,39 +353,39 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 num2 = dataGridViewRows.Max((DataGridViewRow x) => x.Index) - (dataGridViewRows.Count - 1);
 
-                if (num2 + 1 >= bwg.RowCount)
+                if (num2 + 1 >= dataGridView1.RowCount)
                     return;
 
                 num2++;
             }
 
-            ho = true;
+            _isLoaded = true;
 
-            bwg.SuspendLayout();
+            dataGridView1.SuspendLayout();
 
             foreach (DataGridViewRow item in dataGridViewRows)
             {
-                bwg.Rows.Remove(item);
+                dataGridView1.Rows.Remove(item);
             }
 
             dataGridViewRows.Reverse();
 
-            if (num2 < bwg.RowCount)
+            if (num2 < dataGridView1.RowCount)
             {
-                bwg.Rows.InsertRange(num2, dataGridViewRows.ToArray());
+                dataGridView1.Rows.InsertRange(num2, dataGridViewRows.ToArray());
             }
             else
             {
-                bwg.Rows.AddRange(dataGridViewRows.ToArray());
+                dataGridView1.Rows.AddRange(dataGridViewRows.ToArray());
             }
 
-            bwg.ClearSelection();
+            dataGridView1.ClearSelection();
             dataGridViewRows.ForEach(BuildList);
 
-            bwg.FirstDisplayedScrollingRowIndex = num2;
-            bwg.ResumeLayout();
+            dataGridView1.FirstDisplayedScrollingRowIndex = num2;
+            dataGridView1.ResumeLayout();
 
-            ho = false;
+            _isLoaded = false;
         }
 
         private bool IsSheetNameAvailable(SheetSetBase sheetSet, string baseName)
@@ -408,7 +408,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (string.IsNullOrEmpty(baseName))
             {
                 if (!beingNested)
-                    return bxe.Text;
+                    return _firstSymbolTextBox.Text;
 
                 return ".Figure";
             }

@@ -135,9 +135,9 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
 
 	private StatusProvider statusProvider1;
 
-	private RadioButton radioButton1;
+	private RadioButton _line3DFigureRadioButton;
 
-	private RadioButton radioButton2;
+	private RadioButton _surfaceFigureRadioButton;
 
 	private TextStyle mTextStyleTextStyle;
 
@@ -175,21 +175,21 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
 
 	private NumericEdit _numericEdit3;
 
-	private RadioButton _radioButton4;
+	private RadioButton _nameBothEndsRadioButton;
 
-	private RadioButton _radioButton5;
+	private RadioButton _existingNameRadioButton;
 
-	private NumericEdit numericEdit2;
+	private NumericEdit _rowCountEdit;
 
-	private NumericEdit numericEdit5;
+	private NumericEdit _columnCountEdit;
 
-	private CoordinateEdit coordinateEdit1;
+	private CoordinateEdit _areaFirstCornerEdit;
 
-	private CoordinateEdit coordinateEdit2;
+	private CoordinateEdit _areaSecondCornerEdit;
 
-	private NumericEdit numericEdit1;
+	private NumericEdit _firstSheetNumberEdit;
 
-	private TextBox bal1;
+	private TextBox _sheetNamePrefixTextBox;
 
 	private ComboBoxEntityPicker OPEDEntityPicker;
 
@@ -211,23 +211,23 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
 
 	private Label label21;
 
-	private TextStyle _TextStyle;
+	private TextStyle _planViewTextStyle;
 
 	private Layer _PlanViewLayer;
 
-	private CheckBox checkBox1;
+	private CheckBox _shortRulersCheckBox;
 
-	private NumericEdit _numericEdit1;
+	private NumericEdit _verticalExaggerationEdit;
 
-	private TextBox TextBal;
+	private TextBox _lineNamePrefixTextBox;
 
-	private TextBox bal4;
+	private TextBox _firstSymbolTextBox;
 
 	private RadioButton AllsurfaceradioButton;
 
-	private RadioButton radioButton7;
+	private RadioButton _autoScaleRadioButton;
 
-	private RadioButton radioButton8;
+	private RadioButton _givenScaleRadioButton;
 
 	private Label label24;
 
@@ -253,19 +253,19 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
 
 	private CheckBox drawingsettingOpen;
 
-	private CheckBox checkBox2;
+	private CheckBox _planViewTextCheckBox;
 
-	private GridEntityAndLayer gridEntityAndLayer1;
+	private GridEntityAndLayer _surfacesGrid;
 
 	private UltraExplorerBarContainerControl ultraExplorerBarContainerControl1;
 
-	private DistanceEdit distanceEdit1;
+	private DistanceEdit _hatchSizeEdit;
 
 	private Label label4;
 
-	private RadioButton radioButton3;
+	private RadioButton _hatchPointsRadioButton;
 
-	private Brimeto.Vce.UI.Controls.Layer layer2;
+	private Brimeto.Vce.UI.Controls.Layer _hatchBoundaryLayer;
 
 	private CheckBox PointCloudssettingOpen;
 
@@ -279,7 +279,7 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
 
 	private UltraExplorerBarContainerControl _PointCloudSetting;
 
-	private GridEntityAndLayer _HatchLayer;
+	private GridEntityAndLayer _pointCloudsGrid;
 
     protected override void Dispose(bool disposing)
     {
@@ -319,9 +319,9 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
         OPEDEntityPicker.SearchSubContainer = true;
         OPEDEntityPicker.RegisteredForModelEventsExceptAdded = true;
         OPEDEntityPicker.RegisteredForEntityAdded = true;
-        coordinateEdit1.LockedCoordinateSystem = ((ViewContainerBase)planSetContainer).CoordinateSystemDefinition;
-        coordinateEdit2.LockedCoordinateSystem = ((ViewContainerBase)planSetContainer).CoordinateSystemDefinition;
-        coordinateEdit1.CursorStyle = CursorStyle.Crosshair;
+        _areaFirstCornerEdit.LockedCoordinateSystem = ((ViewContainerBase)planSetContainer).CoordinateSystemDefinition;
+        _areaSecondCornerEdit.LockedCoordinateSystem = ((ViewContainerBase)planSetContainer).CoordinateSystemDefinition;
+        _areaFirstCornerEdit.CursorStyle = CursorStyle.Crosshair;
         RegisterForProjectEvents();
         RegisterForCrossSectionEvents();
     }
