@@ -1,8 +1,8 @@
-// The surface cross-section figure panel: its files name the same fields and methods under two sets of names (the readable
+// The surface cross-section figure panel: its files named the same fields and methods under two sets of names (the readable
 // ones of CreateSurfaceCrossSectionFiguresCmdUI.cs, .ValueHandlersAndInputChecks, .ErrorChecksAndFigures and
 // .CrossSectionsAndGraphics, the scrambled ones of .SettingsLoading, .SettingsSavingAndButtons, .ValueHandlersAndInputChecks,
-// .ErrorChecksAndFigures and .CrossSectionsAndGraphics). Here the scrambled names are joined to the readable members they
-// stand for, and the members no file holds are written from their callers.
+// .ErrorChecksAndFigures and .CrossSectionsAndGraphics, which now use the readable ones). Here are the other names some
+// pieces give readable members, the state no file declares, and the members no file holds, written from their callers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,73 +20,18 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 {
     public partial class CreateSurfaceCrossSectionFiguresCmdUI
     {
-        // The panel's state: the project, the flag that holds events back while values are set, the builder.
-        private Project an { get => _project; set => _project = value; }
-        private bool ho { get => _busy; set => _busy = value; }
-        private SurfaceCrossSectionFigureBuilder bpx { get => _crossSectionFigureBuilder; set => _crossSectionFigureBuilder = value; }
+        // The panel's state .cs does not declare.
         /// <summary>Whether the figure outline follows the cursor of the origin pick.</summary>
-        private bool bpw;
+        private bool followsOriginCursor;
         /// <summary>Whether the panel listens to edited entities.</summary>
-        private bool ap;
-
-        // The controls.
-        private UltraExplorerBar bj => explorerBar;
-        private StatusProvider g => statusProvider;
-        private RadioButton brf => radioButton1;   // a 3D line
-        private RadioButton bre => radioButton2;   // a line across the surfaces
-        private RadioButton brd => radioButton3;   // two points across the surfaces
-        private RadioButton brr => radioButton4;   // a name at both ends
-        private RadioButton brs => radioButton5;   // the line's name
-        private RadioButton brt => radioButton6;   // the existing name
-        private RadioButton bsy => radioButton7;   // points as hatches
-        private RadioButton bss => radioButton8;   // points as points
-        private SelectEntity brj => entityPicker0;
-        private SelectEntity bri => entityPicker2;
-        private CoordinateEdit aou => coordinateEdit1;
-        private CoordinateEdit brg => coordinateEdit2;
-        private CoordinateEdit brk => coordinateEdit3;
-        private NumericEdit brm => numericEdit1;
-        private NumericEdit brl => numericEdit2;
-        private NumericEdit bsg => numericEdit3;
-        private NumericEdit bse => numericEdit4;
-        private NumericEdit bsc => numericEdit5;
-        private NumericEdit bsa => numericEdit6;
-        private TextBox brn => textBox1;
-        private TextBox brq => textBox2;
-        private Brimeto.Vce.UI.Controls.Layer bsk => layer1;
-        private Brimeto.Vce.UI.Controls.Layer bsi => layer2;
-        private Brimeto.Vce.UI.Controls.Layer brp => layer3;
-        private Brimeto.Vce.UI.Controls.Layer bst => layer4;
-        private Brimeto.Vce.UI.Controls.TextStyle bsm => textStyle1;
-        private Brimeto.Vce.UI.Controls.TextStyle bsn => textStyle2;
-        private Brimeto.Vce.UI.Controls.TextStyle bro => textStyle3;
-        private CheckBox bsq => checkBox1;
-        private CheckBox brz => checkBox2;
-        private CheckBox bsx => checkBox3;
-        private CheckBox bsu => checkBox4;
-        private DistanceEdit nd => distanceEdit1;
-        private DistanceEdit bsv => distanceEdit2;
-        private GridEntityAndLayer bsr => gridEntityAndLayer1;
-        private GridEntityAndLayer bsz => gridEntityAndLayer2;
+        private bool isListeningToEdits;
 
         // The checks and computations under their other names.
-        private bool btz(NumericEdit numericEdit) => HasNumericValueError(numericEdit);
-        private bool bua(NumericEdit numericEdit) => HasIntervalError(numericEdit);
-        private bool btx(CoordinateEdit coordinateEdit) => HasCoordinateError(coordinateEdit);
-        private bool bty() => HasBottomCardinalPointError();
-        private bool bub() => HasTopCardinalLineError();
-        private bool buc() => HasSurfaceProfileError();
-        private bool bud() => HasCrossSectionFiguresError();
-        private bool bue() => HasSelectedDataError();
         private bool HasXOffsetError() => HasSelectPointsError();
         private bool HasYOffsetError() => HasHatchSizeError();
-        private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> bur(out PolySeg line) => GetCrossSection(out line);
-        private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> bus(out PolySeg line) => GetCrossSectionFromPoints(out line);
-        private PolySeg but(ISnapIn snapIn, bool is3d) => ExtractPolySeg(snapIn, is3d);
         private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> ComputeCrossSectionFigures(out PolySeg line, out bool isVertical) => GetCrossSectionFigure(out line, out isVertical);
         private SurfaceCrossSectionFigureBuilder BuildSurfaceCrossSectionFigure() => CreateCrossSectionFigureBuilder();
         private PolySeg GetSurfaceProfileLine(ISnapIn entity, out bool isVertical) => GetPolySeg(entity, out isVertical);
-        private string bul(string name) => GetNextName(name);
         private void ICSecondaryEventHandler_MouseEvent(object sender, GdiCursorEventArgs e) => MouseMove(sender, e);
         private void grd_OnCheckedChanged(object sender, DataGridViewCellEventArgs e) => pointCloudGridEntityAndLayer_ValueUpdated(sender, e);
         private void Ok_Click(object sender, EventArgs e) => OnOk(sender, e);
@@ -94,19 +39,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private void OnEditTextBoxSelection() => OnInputModeChanged();
         private void RestoreState() => LoadSettings();
         private void SaveState() => SetSettings();
-        private void ck() => SetSettings();
-        private void gy() => RefreshGraphics();
-        private void bth() => UpdateFromTextBoxFilenames();
-        private void bti() => UpdateFromUseReport();
-        private void btf() => OnPointCloudGridEntityAndLayer();
-        private void buy() => UpdateControlStates();
         private void MarkFormAsModified() => UpdateControlStates();
         private void OnlySurfaceComboboxSelected() => UpdateControlStates();
         private void UpdateFromDistances(NumericEdit numericEdit) => HasNumericValueError(numericEdit);
         private bool UpdateHeightFromRange() => !HasBottomCardinalPointError();
         private bool UpdateFromBeginCenterline() => !HasSurfaceProfileError();
         private bool UpdateFromSampleInterval() => !HasSelectedDataError();
-        private void OnGoToNextEditControl() => brg.Focus();
+        private void OnGoToNextEditControl() => coordinateEdit2.Focus();
         private void OnTopCardinalLineMovementEnableCheckBoxChecked() => ShowGraphics();
 
         /// <summary>The ruler intervals (ticks between labels) the panel accepts.</summary>
@@ -135,31 +74,31 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         /// <summary>The point cloud settings can be changed while a point cloud is checked.</summary>
         private void OnPointCloudGridEntityAndLayer()
         {
-            bool points = bsz.GetSelectedEntities().Any();
-            nd.Enabled = points;
-            bsx.Enabled = points;
-            bsy.Enabled = points;
-            bss.Enabled = points;
+            bool points = gridEntityAndLayer2.GetSelectedEntities().Any();
+            distanceEdit1.Enabled = points;
+            checkBox3.Enabled = points;
+            hatchPointsRadioButton.Enabled = points;
+            pointsAsPointsRadioButton.Enabled = points;
             btk();
         }
 
         /// <summary>The hatch size and boundary layer go with hatched points; the layer with its check box.</summary>
         private void btk()
         {
-            bsv.Enabled = bsy.Enabled && bsy.Checked;
-            bsu.Enabled = bsv.Enabled;
-            bst.Enabled = bsu.Enabled && bsu.Checked;
+            distanceEdit2.Enabled = hatchPointsRadioButton.Enabled && hatchPointsRadioButton.Checked;
+            checkBox4.Enabled = distanceEdit2.Enabled;
+            layer4.Enabled = checkBox4.Enabled && checkBox4.Checked;
         }
 
         /// <summary>Each input mode enables its own picks.</summary>
         private void UpdateControlStates()
         {
-            brj.Enabled = brf.Checked;
-            bri.Enabled = bre.Checked;
-            aou.Enabled = brd.Checked;
-            brg.Enabled = brd.Checked;
-            bsr.SetEnable(!brf.Checked);
-            bsz.SetEnable(!brf.Checked);
+            entityPicker0.Enabled = line3DRadioButton.Checked;
+            entityPicker2.Enabled = lineAcrossSurfacesRadioButton.Checked;
+            coordinateEdit1.Enabled = twoPointsRadioButton.Checked;
+            coordinateEdit2.Enabled = twoPointsRadioButton.Checked;
+            gridEntityAndLayer1.SetEnable(!line3DRadioButton.Checked);
+            gridEntityAndLayer2.SetEnable(!line3DRadioButton.Checked);
             OnPointCloudGridEntityAndLayer();
             UpdateFromTextBoxFilenames();
             UpdateFromUseReport();
@@ -168,8 +107,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         /// <summary>The lines the pickers offer may have changed with the view: the picks are taken again.</summary>
         private void RefreshEntityLists()
         {
-            brj.Clear();
-            bri.Clear();
+            entityPicker0.Clear();
+            entityPicker2.Clear();
         }
 
         private void ReleaseResources()
@@ -185,14 +124,14 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             components = new System.ComponentModel.Container();
             statusProvider = new StatusProvider(components);
             explorerBar = new UltraExplorerBar { Dock = DockStyle.Fill };
-            radioButton1 = new RadioButton { Checked = true };
-            radioButton2 = new RadioButton();
-            radioButton3 = new RadioButton();
-            radioButton4 = new RadioButton();
-            radioButton5 = new RadioButton { Checked = true };
-            radioButton6 = new RadioButton();
-            radioButton7 = new RadioButton { Checked = true };
-            radioButton8 = new RadioButton();
+            line3DRadioButton = new RadioButton { Checked = true };
+            lineAcrossSurfacesRadioButton = new RadioButton();
+            twoPointsRadioButton = new RadioButton();
+            nameBothEndsRadioButton = new RadioButton();
+            lineNameRadioButton = new RadioButton { Checked = true };
+            existingNameRadioButton = new RadioButton();
+            hatchPointsRadioButton = new RadioButton { Checked = true };
+            pointsAsPointsRadioButton = new RadioButton();
             entityPicker0 = new SelectEntity();
             entityPicker2 = new SelectEntity();
             coordinateEdit1 = new CoordinateEdit();
@@ -221,18 +160,18 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             distanceEdit2 = new DistanceEdit();
             gridEntityAndLayer1 = new GridEntityAndLayer();
             gridEntityAndLayer2 = new GridEntityAndLayer();
-            explorerBarContainerControl1 = Container(radioButton1, radioButton2, radioButton3, entityPicker0, entityPicker2, coordinateEdit1, coordinateEdit2);
+            explorerBarContainerControl1 = Container(line3DRadioButton, lineAcrossSurfacesRadioButton, twoPointsRadioButton, entityPicker0, entityPicker2, coordinateEdit1, coordinateEdit2);
             explorerBarContainerControl2 = Container(gridEntityAndLayer1);
-            explorerBarContainerControl3 = Container(gridEntityAndLayer2, distanceEdit1, checkBox3, radioButton7, radioButton8, distanceEdit2, checkBox4, layer4);
+            explorerBarContainerControl3 = Container(gridEntityAndLayer2, distanceEdit1, checkBox3, hatchPointsRadioButton, pointsAsPointsRadioButton, distanceEdit2, checkBox4, layer4);
             explorerBarContainerControl4 = Container(numericEdit1, numericEdit2, numericEdit3, numericEdit4, numericEdit5, numericEdit6, checkBox1, layer1, textStyle1, layer2, textStyle2);
-            explorerBarContainerControl5 = Container(radioButton4, radioButton5, radioButton6, textBox1, textBox2, checkBox2, layer3, textStyle3, coordinateEdit3);
+            explorerBarContainerControl5 = Container(nameBothEndsRadioButton, lineNameRadioButton, existingNameRadioButton, textBox1, textBox2, checkBox2, layer3, textStyle3, coordinateEdit3);
             foreach (var (key, container) in new[] { (GetString(0), explorerBarContainerControl1), (GetString(0), explorerBarContainerControl2), (GetString(60064), explorerBarContainerControl3), (GetString(59263), explorerBarContainerControl4), (GetString(0), explorerBarContainerControl5) })
                 explorerBar.Groups.Add(new UltraExplorerBarGroup { Key = key, Container = container });
-            foreach (var radioButton in new[] { radioButton1, radioButton2, radioButton3 })
+            foreach (var radioButton in new[] { line3DRadioButton, lineAcrossSurfacesRadioButton, twoPointsRadioButton })
                 radioButton.CheckedChanged += RadioButtonEvents;
-            foreach (var radioButton in new[] { radioButton4, radioButton5, radioButton6 })
+            foreach (var radioButton in new[] { nameBothEndsRadioButton, lineNameRadioButton, existingNameRadioButton })
                 radioButton.CheckedChanged += (sender, e) => UpdateFromTextBoxFilenames();
-            foreach (var radioButton in new[] { radioButton7, radioButton8 })
+            foreach (var radioButton in new[] { hatchPointsRadioButton, pointsAsPointsRadioButton })
                 radioButton.CheckedChanged += (sender, e) => btk();
             checkBox4.CheckedChanged += (sender, e) => btk();
             checkBox2.CheckedChanged += OnUseReport;

@@ -25,43 +25,43 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> GetCrossSection(out PolySeg plinieRepräsentation)
         {
             plinieRepräsentation = null;
-            // Returns an empty list with a null path when bue() or bub() holds, so callers must
+            // Returns an empty list with a null path when HasSelectedDataError() or HasTopCardinalLineError() holds, so callers must
             // accept both.
-            if (bue() || bub())
+            if (HasSelectedDataError() || HasTopCardinalLineError())
             {
                 return new List<SurfaceCrossSectionFigureHelper.CrossSectionFigure>();
             }
 
-            plinieRepräsentation = ExtractPolySeg(bri.Entity);
-            double distance = nd.Distance;
+            plinieRepräsentation = ExtractPolySeg(entityPicker2.Entity);
+            double distance = distanceEdit1.Distance;
 
-            return SurfaceCrossSectionFigureHelper.GetCrossSectionWithLayer(an, plinieRepräsentation, distance,
-                (bsr.GetSelectedEntitiesWithLayer().Concat(bsz.GetSelectedEntitiesWithLayer())).ToList());
+            return SurfaceCrossSectionFigureHelper.GetCrossSectionWithLayer(_project, plinieRepräsentation, distance,
+                (gridEntityAndLayer1.GetSelectedEntitiesWithLayer().Concat(gridEntityAndLayer2.GetSelectedEntitiesWithLayer())).ToList());
         }
 
         private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> GetCrossSectionFromPoints(out PolySeg polyline)
         {
             polyline = null;
-            // Both picked points must pass btx before a two-point path is built; otherwise an
+            // Both picked points must pass HasCoordinateError before a two-point path is built; otherwise an
             // empty list and a null path are returned.
-            if (bue() || btx(aou) || btx(brg))
+            if (HasSelectedDataError() || HasCoordinateError(coordinateEdit1) || HasCoordinateError(coordinateEdit2))
             {
                 return new List<SurfaceCrossSectionFigureHelper.CrossSectionFigure>();
             }
 
 
             polyline = new PolySeg();
-            polyline.Add(aou.Coordinate);
-            polyline.Add(brg.Coordinate);
+            polyline.Add(coordinateEdit1.Coordinate);
+            polyline.Add(coordinateEdit2.Coordinate);
 
 
 
-            double distance = nd.Distance;
+            double distance = distanceEdit1.Distance;
 
             // Entities from both selections are joined into one list and cut with the same offset
             // distance.
-            return SurfaceCrossSectionFigureHelper.GetCrossSectionWithLayer(an, polyline, distance, 
-                (bsr.GetSelectedEntitiesWithLayer().Concat(bsz.GetSelectedEntitiesWithLayer())).ToList());
+            return SurfaceCrossSectionFigureHelper.GetCrossSectionWithLayer(_project, polyline, distance, 
+                (gridEntityAndLayer1.GetSelectedEntitiesWithLayer().Concat(gridEntityAndLayer2.GetSelectedEntitiesWithLayer())).ToList());
 
         }
 
@@ -93,7 +93,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // segments before it is flattened.
             if (polySeg.Nodes().Any(x => x.Type != NodeType.Line))
             {
-                IModel3DCompSettings settings = Model3DCompSettings.ProvideSettingsObject(an);
+                IModel3DCompSettings settings = Model3DCompSettings.ProvideSettingsObject(_project);
                 polySeg = polySeg.Linearize(true, settings.HorzProximityTolerance, settings.VertProximityTolerance, settings.MaximumSegmentLength, 0, null);
             }
 
@@ -140,14 +140,14 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             Point3D point = projection.ConvertPageToProject(new Point3D(e.MousePosition.X, e.MousePosition.Y));
 
 
-            // Places the outline's origin at the cursor; the corners span bpx.SizeX by bpx.SizeY
+            // Places the outline's origin at the cursor; the corners span _crossSectionFigureBuilder.SizeX by _crossSectionFigureBuilder.SizeY
             // in the XY plane from there.
             Matrix4D ucsMatrix = new Matrix4D(new Vector3D(point));
 
             Point3D p0 = new Point3D(0, 0, 0);
-            Point3D p1 = new Point3D(bpx.SizeX, 0, 0);
-            Point3D p2 = new Point3D(bpx.SizeX, bpx.SizeY, 0);
-            Point3D p3 = new Point3D(0, bpx.SizeY, 0);
+            Point3D p1 = new Point3D(_crossSectionFigureBuilder.SizeX, 0, 0);
+            Point3D p2 = new Point3D(_crossSectionFigureBuilder.SizeX, _crossSectionFigureBuilder.SizeY, 0);
+            Point3D p3 = new Point3D(0, _crossSectionFigureBuilder.SizeY, 0);
 
             var points = Matrix4D.TransformPoints(ucsMatrix, new[] { p0, p1, p2, p3 }).ToList();
 
@@ -217,33 +217,33 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void RefreshGraphics()
         {
-            if (an == null)
+            if (_project == null)
             {
                 return;
             }
 
             // Removing the callback and then invalidating clears the highlight from the world
             // view.
-            WorldViewTransientGraphics.Instance(an).EnsureRemovedAndInvalidate(new DirectRefresh(OnTGraphic), true);
+            WorldViewTransientGraphics.Instance(_project).EnsureRemovedAndInvalidate(new DirectRefresh(OnTGraphic), true);
         }
 
         private void ShowGraphics()
         {
-            if (an == null)
+            if (_project == null)
             {
                 return;
             }
 
-            WorldViewTransientGraphics.Instance(an).EnsureAddedAndInvalidate(new DirectRefresh(OnTGraphic), true);
+            WorldViewTransientGraphics.Instance(_project).EnsureAddedAndInvalidate(new DirectRefresh(OnTGraphic), true);
 
         }
 
         private void OnTGraphic(IBagControl bag, IRenderingFilter filter, IBlockRenderingContext context)
         {
-            if (brd.Checked)
+            if (twoPointsRadioButton.Checked)
             {
-                Point3D start = aou.Coordinate;
-                Point3D end = brg.Coordinate;
+                Point3D start = coordinateEdit1.Coordinate;
+                Point3D end = coordinateEdit2.Coordinate;
                 // The highlight is drawn only when both picked points hold 2D or 3D coordinates.
                 if ((start.Is2D || start.Is3D) && (end.Is2D || end.Is3D))
                 {

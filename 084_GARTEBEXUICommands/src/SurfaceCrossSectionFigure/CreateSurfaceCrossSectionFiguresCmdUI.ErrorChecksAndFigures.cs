@@ -35,11 +35,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
     {
         private bool HasSelectPointsError()
         {
-            g.SetError(nd, "");
-            double distance = nd.Distance;
+            statusProvider.SetError(distanceEdit1, "");
+            double distance = distanceEdit1.Distance;
             if (double.IsNaN(distance))
             {
-                g.SetError(nd, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
+                statusProvider.SetError(distanceEdit1, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
                 return true;
             }
             if (distance <= 0.0)
@@ -51,11 +51,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasHatchSizeError()
         {
-            g.SetError(bsv, "");
-            double distance = bsv.Distance;
+            statusProvider.SetError(distanceEdit2, "");
+            double distance = distanceEdit2.Distance;
             if (double.IsNaN(distance))
             {
-                g.SetError(bsv, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
+                statusProvider.SetError(distanceEdit2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
                 return true;
             }
             if (distance <= 0.0)
@@ -76,40 +76,40 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasOutputError()
         {
-            if (btz(bsg) || bua(bse) || btz(bsc) || bua(bsa))
+            if (HasNumericValueError(numericEdit3) || HasIntervalError(numericEdit4) || HasNumericValueError(numericEdit5) || HasIntervalError(numericEdit6))
             {
                 return true;
             }
-            if (bsk.SelectedLayer() == null)
+            if (layer1.SelectedLayer() == null)
             {
-                g.SetError(bsk, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
+                statusProvider.SetError(layer1, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
                 return true;
             }
-            if (bsm.SelectedStyle() == null)
+            if (textStyle1.SelectedStyle() == null)
             {
-                g.SetError(bsm, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
+                statusProvider.SetError(textStyle1, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
                 return true;
             }
-            if (bsi.SelectedLayer() == null)
+            if (layer2.SelectedLayer() == null)
             {
-                g.SetError(bsi, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
+                statusProvider.SetError(layer2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
                 return true;
             }
-            if (bsn.SelectedStyle() == null)
+            if (textStyle2.SelectedStyle() == null)
             {
-                g.SetError(bsn, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
+                statusProvider.SetError(textStyle2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
                 return true;
             }
-            if (brz.Checked)
+            if (checkBox2.Checked)
             {
-                if (brp.SelectedLayer() == null)
+                if (layer3.SelectedLayer() == null)
                 {
-                    g.SetError(brp, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
+                    statusProvider.SetError(layer3, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
                     return true;
                 }
-                if (bro.SelectedStyle() == null)
+                if (textStyle3.SelectedStyle() == null)
                 {
-                    g.SetError(bro, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
+                    statusProvider.SetError(textStyle3, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
                     return true;
                 }
             }
@@ -118,23 +118,23 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasError()
         {
-            if (brf.Checked)
+            if (line3DRadioButton.Checked)
             {
-                if (buc())
+                if (HasSurfaceProfileError())
                 {
                     return true;
                 }
             }
-            else if (bre.Checked)
+            else if (lineAcrossSurfacesRadioButton.Checked)
             {
-                if (bue() || bud())
+                if (HasSelectedDataError() || HasCrossSectionFiguresError())
                 {
                     return true;
                 }
             }
-            else if (brd.Checked)
+            else if (twoPointsRadioButton.Checked)
             {
-                if (bue() || bud())
+                if (HasSelectedDataError() || HasCrossSectionFiguresError())
                 {
                     return true;
                 }
@@ -143,7 +143,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return true;
             }
-            if (btz(brm) || btz(brl) || bty() || HasOutputError())
+            if (HasNumericValueError(numericEdit1) || HasNumericValueError(numericEdit2) || HasBottomCardinalPointError() || HasOutputError())
             {
                 return true;
             }
@@ -156,8 +156,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return false;
             }
-            bpx = CreateCrossSectionFigureBuilder();
-            IMemberManagement memberManagement = (brk.ClickWindow != null) ? ViewHelper.GetContainerForView(brk.ClickWindow) : null;
+            _crossSectionFigureBuilder = CreateCrossSectionFigureBuilder();
+            IMemberManagement memberManagement = (coordinateEdit3.ClickWindow != null) ? ViewHelper.GetContainerForView(coordinateEdit3.ClickWindow) : null;
             if (memberManagement == null)
             {
                 memberManagement = ViewHelper.GetContainerForActiveView(true);
@@ -166,7 +166,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return false;
             }
-            an.TransactionManager.AddBeginMark(default(CommandGranularity), base.Command.Caption);
+            _project.TransactionManager.AddBeginMark(default(CommandGranularity), base.Command.Caption);
             ITransactionControl transactionManager = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
             using (TransactMethodCall transactMethodCall = new TransactMethodCall((ITransactionCollector)transactionManager))
             {
@@ -176,10 +176,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     {
                         viewContainerBase2.PauseGraphicsCache(myPauseGraphics: true);
                     }
-                    if (bpx.CreateFigure())
+                    if (_crossSectionFigureBuilder.CreateFigure())
                     {
-                        ck();
-                        UpdateNameTextBox(bpx.NameText);
+                        SetSettings();
+                        UpdateNameTextBox(_crossSectionFigureBuilder.NameText);
                         transactMethodCall.Commit();
                     }
                 }
@@ -191,65 +191,65 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     }
                 }
             }
-            an.TransactionManager.AddEndMark(default(CommandGranularity));
+            _project.TransactionManager.AddEndMark(default(CommandGranularity));
             return true;
         }
 
         private SurfaceCrossSectionFigureBuilder CreateCrossSectionFigureBuilder()
         {
             PolySeg myBaseLine = default(PolySeg);
-            SurfaceCrossSectionFigureBuilder surfaceCrossSectionFigureBuilder = new SurfaceCrossSectionFigureBuilder(an, ((IManageLifetimeScope)Server.TheServer).ResolveService<IQueryTextMetrics>());
+            SurfaceCrossSectionFigureBuilder surfaceCrossSectionFigureBuilder = new SurfaceCrossSectionFigureBuilder(_project, ((IManageLifetimeScope)Server.TheServer).ResolveService<IQueryTextMetrics>());
             bool myIsVerticalPolySeg = default(bool);
             surfaceCrossSectionFigureBuilder.CrossSectionFigures = GetCrossSectionFigure(out myBaseLine, out myIsVerticalPolySeg);
             surfaceCrossSectionFigureBuilder.BaseLine = myBaseLine;
-            surfaceCrossSectionFigureBuilder.Origin = brk.Coordinate;
+            surfaceCrossSectionFigureBuilder.Origin = coordinateEdit3.Coordinate;
             surfaceCrossSectionFigureBuilder.IsVerticalPolySeg = myIsVerticalPolySeg;
-            surfaceCrossSectionFigureBuilder.VerticalRulerPitch = bsg.Value;
-            if (!bua(bse))
+            surfaceCrossSectionFigureBuilder.VerticalRulerPitch = numericEdit3.Value;
+            if (!HasIntervalError(numericEdit4))
             {
-                surfaceCrossSectionFigureBuilder.VerticalRulerInterval = (int)bse.Value;
+                surfaceCrossSectionFigureBuilder.VerticalRulerInterval = (int)numericEdit4.Value;
             }
-            surfaceCrossSectionFigureBuilder.HorizontalRulerPitch = bsc.Value;
-            if (!bua(bsa))
+            surfaceCrossSectionFigureBuilder.HorizontalRulerPitch = numericEdit5.Value;
+            if (!HasIntervalError(numericEdit6))
             {
-                surfaceCrossSectionFigureBuilder.HorizontalRulerInterval = (int)bsa.Value;
+                surfaceCrossSectionFigureBuilder.HorizontalRulerInterval = (int)numericEdit6.Value;
             }
-            surfaceCrossSectionFigureBuilder.CrossSectionTitleLayer = bsk.SelectedSerialNumber();
-            surfaceCrossSectionFigureBuilder.CrossSectionTitleTextStyle = bsm.SelectedStyle();
-            surfaceCrossSectionFigureBuilder.RulerLayer = bsi.SelectedSerialNumber();
-            surfaceCrossSectionFigureBuilder.RulerTextStyle = bsn.SelectedStyle();
-            surfaceCrossSectionFigureBuilder.NeedTraverse = brd.Checked;
-            surfaceCrossSectionFigureBuilder.UseExistingName = brt.Checked;
-            if (brr.Checked)
+            surfaceCrossSectionFigureBuilder.CrossSectionTitleLayer = layer1.SelectedSerialNumber();
+            surfaceCrossSectionFigureBuilder.CrossSectionTitleTextStyle = textStyle1.SelectedStyle();
+            surfaceCrossSectionFigureBuilder.RulerLayer = layer2.SelectedSerialNumber();
+            surfaceCrossSectionFigureBuilder.RulerTextStyle = textStyle2.SelectedStyle();
+            surfaceCrossSectionFigureBuilder.NeedTraverse = twoPointsRadioButton.Checked;
+            surfaceCrossSectionFigureBuilder.UseExistingName = existingNameRadioButton.Checked;
+            if (nameBothEndsRadioButton.Checked)
             {
-                surfaceCrossSectionFigureBuilder.NameText = brq.Text;
+                surfaceCrossSectionFigureBuilder.NameText = textBox2.Text;
             }
-            else if (brs.Checked)
+            else if (lineNameRadioButton.Checked)
             {
-                surfaceCrossSectionFigureBuilder.NameText = brn.Text;
+                surfaceCrossSectionFigureBuilder.NameText = textBox1.Text;
             }
             else
             {
                 surfaceCrossSectionFigureBuilder.NameText = GetNameByCrossSectionFigure();
             }
-            surfaceCrossSectionFigureBuilder.CreateNameBoth = brr.Checked;
-            surfaceCrossSectionFigureBuilder.Need3DArrow = brf.Checked;
-            surfaceCrossSectionFigureBuilder.CrossSectionFigureLayer = brp.SelectedSerialNumber();
-            surfaceCrossSectionFigureBuilder.CrossSectionFigureTextStyle = bro.SelectedStyle();
-            surfaceCrossSectionFigureBuilder.CreateOnPlanView = brz.Checked;
-            surfaceCrossSectionFigureBuilder.MyContainer = ((brk.ClickWindow != null) ? ViewHelper.GetContainerForView(brk.ClickWindow) : null);
+            surfaceCrossSectionFigureBuilder.CreateNameBoth = nameBothEndsRadioButton.Checked;
+            surfaceCrossSectionFigureBuilder.Need3DArrow = line3DRadioButton.Checked;
+            surfaceCrossSectionFigureBuilder.CrossSectionFigureLayer = layer3.SelectedSerialNumber();
+            surfaceCrossSectionFigureBuilder.CrossSectionFigureTextStyle = textStyle3.SelectedStyle();
+            surfaceCrossSectionFigureBuilder.CreateOnPlanView = checkBox2.Checked;
+            surfaceCrossSectionFigureBuilder.MyContainer = ((coordinateEdit3.ClickWindow != null) ? ViewHelper.GetContainerForView(coordinateEdit3.ClickWindow) : null);
             if (surfaceCrossSectionFigureBuilder.MyContainer == null)
             {
                 surfaceCrossSectionFigureBuilder.MyContainer = ViewHelper.GetContainerForActiveView(true);
             }
-            surfaceCrossSectionFigureBuilder.ShortenNoTextRuler = bsq.Checked;
-            surfaceCrossSectionFigureBuilder.HatchSize = bsv.Distance;
-            surfaceCrossSectionFigureBuilder.Scale = brm.Value;
-            surfaceCrossSectionFigureBuilder.VerticalExaggeration = brl.Value;
-            surfaceCrossSectionFigureBuilder.ViewUCS = brk.ResultUCS;
-            surfaceCrossSectionFigureBuilder.HatchBoundaryLayer = (uint)(bsu.Checked ? bst.SelectedSerialNumber() : 0);
-            surfaceCrossSectionFigureBuilder.CreateHatchObject = bsy.Checked;
-            surfaceCrossSectionFigureBuilder.GetColorsFromPointsTrueColor = bsx.Checked;
+            surfaceCrossSectionFigureBuilder.ShortenNoTextRuler = checkBox1.Checked;
+            surfaceCrossSectionFigureBuilder.HatchSize = distanceEdit2.Distance;
+            surfaceCrossSectionFigureBuilder.Scale = numericEdit1.Value;
+            surfaceCrossSectionFigureBuilder.VerticalExaggeration = numericEdit2.Value;
+            surfaceCrossSectionFigureBuilder.ViewUCS = coordinateEdit3.ResultUCS;
+            surfaceCrossSectionFigureBuilder.HatchBoundaryLayer = (uint)(checkBox4.Checked ? layer4.SelectedSerialNumber() : 0);
+            surfaceCrossSectionFigureBuilder.CreateHatchObject = hatchPointsRadioButton.Checked;
+            surfaceCrossSectionFigureBuilder.GetColorsFromPointsTrueColor = checkBox3.Checked;
             return surfaceCrossSectionFigureBuilder;
         }
 
@@ -258,13 +258,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             string value = GetNextName(name);
             if (!string.IsNullOrEmpty(value))
             {
-                if (brr.Checked)
+                if (nameBothEndsRadioButton.Checked)
                 {
-                    brq.Text = value;
+                    textBox2.Text = value;
                 }
-                else if (brs.Checked)
+                else if (lineNameRadioButton.Checked)
                 {
-                    brn.Text = value;
+                    textBox1.Text = value;
                 }
             }
         }
@@ -290,9 +290,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             string text = string.Empty;
             if (string.IsNullOrEmpty(p))
             {
-                if (!skip && !string.IsNullOrEmpty(bpx?.NameText))
+                if (!skip && !string.IsNullOrEmpty(_crossSectionFigureBuilder?.NameText))
                 {
-                    return bpx.NameText;
+                    return _crossSectionFigureBuilder.NameText;
                 }
                 return "A0";
             }
@@ -330,26 +330,26 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void OnInputModeChanged()
         {
-            bool flag = this.ho;
-            this.ho = true;
-            if (brf.Checked)
+            bool flag = this._busy;
+            this._busy = true;
+            if (line3DRadioButton.Checked)
             {
-                brj.Clear();
-                brj.Focus();
+                entityPicker0.Clear();
+                entityPicker0.Focus();
             }
-            else if (bre.Checked)
+            else if (lineAcrossSurfacesRadioButton.Checked)
             {
-                bri.Clear();
-                bri.Focus();
+                entityPicker2.Clear();
+                entityPicker2.Focus();
             }
             else
             {
-                aou.Clear();
-                brg.Clear();
-                ((Control)aou).Focus();
+                coordinateEdit1.Clear();
+                coordinateEdit2.Clear();
+                ((Control)coordinateEdit1).Focus();
             }
-            this.ho = flag;
-            BeginInvoke(new MethodInvoker(buy));
+            this._busy = flag;
+            BeginInvoke(new MethodInvoker(UpdateControlStates));
         }
 
         private PolySeg GetPolySeg(ISnapIn ent, out bool isVertical)
@@ -366,13 +366,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private string GetNameByCrossSectionFigure()
         {
             IName name = null;
-            if (brf.Checked)
+            if (line3DRadioButton.Checked)
             {
-                name = brj.Entity as IName;
+                name = entityPicker0.Entity as IName;
             }
-            else if (bre.Checked)
+            else if (lineAcrossSurfacesRadioButton.Checked)
             {
-                name = bri.Entity as IName;
+                name = entityPicker2.Entity as IName;
             }
             return name?.Name ?? string.Empty;
         }
@@ -380,23 +380,23 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> GetCrossSectionFigure(out PolySeg minBase, out bool isVerticalPolySeg)
         {
             isVerticalPolySeg = false;
-            if (brf.Checked)
+            if (line3DRadioButton.Checked)
             {
-                minBase = but(brj.Entity, false);
-                if (brj.Entity is ProfileView profileView)
+                minBase = ExtractPolySeg(entityPicker0.Entity, false);
+                if (entityPicker0.Entity is ProfileView profileView)
                 {
                     isVerticalPolySeg = true;
                     return new List<SurfaceCrossSectionFigureHelper.CrossSectionFigure>
                     {
-                        new SurfaceCrossSectionFigureHelper.CrossSectionFigure(but(profileView, true), profileView.Layer, profileView.Name)
+                        new SurfaceCrossSectionFigureHelper.CrossSectionFigure(ExtractPolySeg(profileView, true), profileView.Layer, profileView.Name)
                     };
                 }
                 if (minBase == null || minBase.Point3Ds().Any((Point3D x) => double.IsNaN(x.Z)))
                 {
                     return new List<SurfaceCrossSectionFigureHelper.CrossSectionFigure>();
                 }
-                uint myLayer = (brj.Entity as IViewMember)?.Layer ?? 0;
-                IName entityName = brj.Entity as IName;
+                uint myLayer = (entityPicker0.Entity as IViewMember)?.Layer ?? 0;
+                IName entityName = entityPicker0.Entity as IName;
                 string myName = (entityName != null) ? entityName.Name : string.Empty;
                 PolySeg myPolySeg = default(PolySeg);
                 if (PolySegTransformHelper.Transform3DPolysegToVerticalPolyseg(minBase, ref myPolySeg))
@@ -413,11 +413,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     new SurfaceCrossSectionFigureHelper.CrossSectionFigure(minBase, myLayer, myName)
                 };
             }
-            if (bre.Checked)
+            if (lineAcrossSurfacesRadioButton.Checked)
             {
-                return bur(out minBase);
+                return GetCrossSection(out minBase);
             }
-            return bus(out minBase);
+            return GetCrossSectionFromPoints(out minBase);
         }
     }
 }

@@ -54,21 +54,21 @@ public partial class CreateSurfaceCrossSectionFiguresCmdUI : CommandUI
 
 	private void HandleRefreshA()
 	{
-		gy();
+		RefreshGraphics();
 	}
 
 	private void HandleRefreshB()
 	{
-		gy();
+		RefreshGraphics();
 	}
 
 	private void HandleRefreshC()
 	{
-		gy();
+		RefreshGraphics();
 	}
 
 	private void HandleRefreshD()
 	{
-		gy();
+		RefreshGraphics();
 	}
 }

@@ -39,107 +39,107 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
     {
 		private void LoadSettings()
 		{
-			if (an == null)
+			if (_project == null)
 			{
 				return;
 			}
-			ConstructionCommandsSettings ConstructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(an);
+			ConstructionCommandsSettings ConstructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(_project);
 			if (ConstructionCommandsSettings == null)
 			{
 				return;
 			}
-			bool num = ho;
-			ho = true;
-			brf.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59402), global::a.daw(1) != 0);
-			bre.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 57527), global::a.daw(0) != 0);
-			brd.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59601), global::a.daw(0) != 0);
+			bool num = _busy;
+			_busy = true;
+			line3DRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59402), global::a.daw(1) != 0);
+			lineAcrossSurfacesRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 57527), global::a.daw(0) != 0);
+			twoPointsRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59601), global::a.daw(0) != 0);
 			string @string = ConstructionCommandsSettings.GetString(d.daw("", 59368), "");
 			if (!string.IsNullOrEmpty(@string))
 			{
-				bsr.LoadSetting(@string);
+				gridEntityAndLayer1.LoadSetting(@string);
 			}
 			string string2 = ConstructionCommandsSettings.GetString(d.daw("", 58199), "");
 			if (!string.IsNullOrEmpty(string2))
 			{
-				bsz.LoadSetting(string2);
+				gridEntityAndLayer2.LoadSetting(string2);
 			}
-			btf();
-			if (Enumerable.Any(bsz.GetAllEntities()))
+			OnPointCloudGridEntityAndLayer();
+			if (Enumerable.Any(gridEntityAndLayer2.GetAllEntities()))
 			{
-				bj.Groups[d.daw("", 60064)].Expanded = ConstructionCommandsSettings.GetBoolean(d.daw("", 62650), global::a.daw(1) != 0);
+				explorerBar.Groups[d.daw("", 60064)].Expanded = ConstructionCommandsSettings.GetBoolean(d.daw("", 62650), global::a.daw(1) != 0);
 			}
 			else
 			{
-				bj.Groups[d.daw("", 60064)].Expanded = global::a.daw(0) != 0;
+				explorerBar.Groups[d.daw("", 60064)].Expanded = global::a.daw(0) != 0;
 			}
-			nd.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 58120), global::a.daz(63)), an);
-			bsx.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59447), global::a.daw(1) != 0);
+			distanceEdit1.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 58120), global::a.daz(63)), _project);
+			checkBox3.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59447), global::a.daw(1) != 0);
 			bool flag2 = ConstructionCommandsSettings.GetBoolean(d.daw("", 62430), global::a.daw(0) != 0);
-			bsy.Checked = flag2;
-			bss.Checked = ((flag2 ? 1 : 0) == global::a.daw(0));
-			bsv.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 59524), global::a.daz(22)), an);
-			bsu.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 61404), global::a.daw(0) != 0);
-			SelectLayerFromSettings(bst, ConstructionCommandsSettings, d.daw("", 61027));
+			hatchPointsRadioButton.Checked = flag2;
+			pointsAsPointsRadioButton.Checked = ((flag2 ? 1 : 0) == global::a.daw(0));
+			distanceEdit2.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 59524), global::a.daz(22)), _project);
+			checkBox4.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 61404), global::a.daw(0) != 0);
+			SelectLayerFromSettings(layer4, ConstructionCommandsSettings, d.daw("", 61027));
 			btk();
-			brm.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63663), global::a.daz(7));
-			brl.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63708), global::a.daz(7));
-			bj.Groups[d.daw("", 59263)].Expanded = ConstructionCommandsSettings.GetBoolean(d.daw("", 58635), global::a.daw(0) != 0);
+			numericEdit1.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63663), global::a.daz(7));
+			numericEdit2.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63708), global::a.daz(7));
+			explorerBar.Groups[d.daw("", 59263)].Expanded = ConstructionCommandsSettings.GetBoolean(d.daw("", 58635), global::a.daw(0) != 0);
 			bool flag3 = ConstructionCommandsSettings.GetBoolean(d.daw("", 62982), global::a.daw(1) != 0);
-			brr.Checked = flag3;
-			brs.Checked = ((flag3 ? 1 : 0) == global::a.daw(0));
+			nameBothEndsRadioButton.Checked = flag3;
+			lineNameRadioButton.Checked = ((flag3 ? 1 : 0) == global::a.daw(0));
 			bool flag = ConstructionCommandsSettings.GetBoolean(d.daw("", 63179), global::a.daw(0) != 0);
-			brt.Checked = flag;
-			bth();
-			brn.Text = ConstructionCommandsSettings.GetString(d.daw("", 59232), d.daw("", 59646));
-			brq.Text = ConstructionCommandsSettings.GetString(d.daw("", 58638), d.daw("", 60965));
-			bsg.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 60084), global::a.daz(7));
-			bse.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61843), global::a.daz(78));
-			bsc.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 57485), global::a.daz(7));
-			bsa.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61809), global::a.daz(78));
-			SelectLayerFromSettings(bsk, ConstructionCommandsSettings, d.daw("", 63517));
-			SelectTextStyleFromSettings(bsm, ConstructionCommandsSettings, d.daw("", 59006));
-			bsq.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 60012), global::a.daw(1) != 0);
-			SelectLayerFromSettings(bsi, ConstructionCommandsSettings, d.daw("", 62915));
-			SelectTextStyleFromSettings(bsn, ConstructionCommandsSettings, d.daw("", 59501));
-			brz.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 58699), global::a.daw(1) != 0);
-			SelectLayerFromSettings(brp, ConstructionCommandsSettings, d.daw("", 57769));
-			SelectTextStyleFromSettings(bro, ConstructionCommandsSettings, d.daw("", 62648));
-			bti();
-			ho = num;
+			existingNameRadioButton.Checked = flag;
+			UpdateFromTextBoxFilenames();
+			textBox1.Text = ConstructionCommandsSettings.GetString(d.daw("", 59232), d.daw("", 59646));
+			textBox2.Text = ConstructionCommandsSettings.GetString(d.daw("", 58638), d.daw("", 60965));
+			numericEdit3.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 60084), global::a.daz(7));
+			numericEdit4.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61843), global::a.daz(78));
+			numericEdit5.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 57485), global::a.daz(7));
+			numericEdit6.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61809), global::a.daz(78));
+			SelectLayerFromSettings(layer1, ConstructionCommandsSettings, d.daw("", 63517));
+			SelectTextStyleFromSettings(textStyle1, ConstructionCommandsSettings, d.daw("", 59006));
+			checkBox1.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 60012), global::a.daw(1) != 0);
+			SelectLayerFromSettings(layer2, ConstructionCommandsSettings, d.daw("", 62915));
+			SelectTextStyleFromSettings(textStyle2, ConstructionCommandsSettings, d.daw("", 59501));
+			checkBox2.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 58699), global::a.daw(1) != 0);
+			SelectLayerFromSettings(layer3, ConstructionCommandsSettings, d.daw("", 57769));
+			SelectTextStyleFromSettings(textStyle3, ConstructionCommandsSettings, d.daw("", 62648));
+			UpdateFromUseReport();
+			_busy = num;
 		}
 
 		private void SubscribeEntityEdited()
 		{
-			if (!ap)
+			if (!isListeningToEdits)
 			{
 				ModelEvents.EntityEdited += OnEntityEdited;
-				ap = global::a.daw(1) != 0;
+				isListeningToEdits = global::a.daw(1) != 0;
 			}
 		}
 
 		private void UnsubscribeEntityEdited()
 		{
-			if (ap)
+			if (isListeningToEdits)
 			{
 				ModelEvents.EntityEdited -= OnEntityEdited;
-				ap = global::a.daw(0) != 0;
+				isListeningToEdits = global::a.daw(0) != 0;
 			}
 		}
 
 		private void OnEntityEdited(object sender, EntityEventArgs e)
 		{
-			ConstructionCommandsSettings ConstructionCommandsSettings = an.Concordance.Lookup(e.EntitySerialNumber) as ConstructionCommandsSettings;
+			ConstructionCommandsSettings ConstructionCommandsSettings = _project.Concordance.Lookup(e.EntitySerialNumber) as ConstructionCommandsSettings;
 			if (ConstructionCommandsSettings != null)
 			{
 				string @string = ConstructionCommandsSettings.GetString(d.daw("", 62379), d.daw("", 61920));
-				if (string.Equals(brn.Text, bul(@string)))
+				if (string.Equals(textBox1.Text, GetNextName(@string)))
 				{
-					brn.Text = @string;
+					textBox1.Text = @string;
 				}
 				string string2 = ConstructionCommandsSettings.GetString(d.daw("", 59402), d.daw("", 63287));
-				if (string.Equals(brq.Text, bul(string2)))
+				if (string.Equals(textBox2.Text, GetNextName(string2)))
 				{
-					brq.Text = string2;
+					textBox2.Text = string2;
 				}
 			}
 		}
@@ -149,7 +149,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			uint uInt = settings.GetUInt32(key, (uint)global::a.daw(0));
 			if (uInt != 0)
 			{
-				layer.SelectBySerialNumber(uInt, an);
+				layer.SelectBySerialNumber(uInt, _project);
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			uint uInt = settings.GetUInt32(key, (uint)global::a.daw(0));
 			if (uInt != 0)
 			{
-				textStyle.SelectBySerialNumber(uInt, an);
+				textStyle.SelectBySerialNumber(uInt, _project);
 			}
 		}
 	}

@@ -15,51 +15,51 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
     {
         private void SetSettings()
         {
-            bool flag = this.an == null;
+            bool flag = this._project == null;
             if (!flag)
             {
-                ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this.an);
+                ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this._project);
                 bool flag2 = constructionCommandsSettings == null;
                 if (!flag2)
                 {
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61322), this.brf.Checked);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(58648), this.bre.Checked);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59297), this.brd.Checked);
-                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57647), this.bsr.GetSettingString());
-                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60469), this.bsz.GetSettingString());
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60458), this.bj.Groups[CreateSurfaceCrossSectionFiguresCmdUI.GetString(61052)].Expanded);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62175), this.nd.Distance);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63724), this.bsx.Checked);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63593), this.bsy.Checked);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60661), this.bsv.Distance);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(58539), this.bsu.Checked);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61475), this.bst.SelectedSerialNumber());
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60094), this.brm.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61026), this.brl.Value);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59696), this.bj.Groups[CreateSurfaceCrossSectionFiguresCmdUI.GetString(59693)].Expanded);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61651), this.brr.Checked);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63409), this.brt.Checked);
-                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57417), this.brn.Text);
-                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60288), this.brq.Text);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59829), this.bsg.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59144), this.bse.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57819), this.bsc.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62105), this.bsa.Value);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63412), this.bsk.SelectedSerialNumber());
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61150), this.bsm.SelectedSerialNumber());
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57946), this.bsq.Checked);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57583), this.bsi.SelectedSerialNumber());
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60618), this.bsn.SelectedSerialNumber());
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61796), this.brz.Checked);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62876), this.brp.SelectedSerialNumber());
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60788), this.bro.SelectedSerialNumber());
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61322), this.line3DRadioButton.Checked);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(58648), this.lineAcrossSurfacesRadioButton.Checked);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59297), this.twoPointsRadioButton.Checked);
+                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57647), this.gridEntityAndLayer1.GetSettingString());
+                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60469), this.gridEntityAndLayer2.GetSettingString());
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60458), this.explorerBar.Groups[CreateSurfaceCrossSectionFiguresCmdUI.GetString(61052)].Expanded);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62175), this.distanceEdit1.Distance);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63724), this.checkBox3.Checked);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63593), this.hatchPointsRadioButton.Checked);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60661), this.distanceEdit2.Distance);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(58539), this.checkBox4.Checked);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61475), this.layer4.SelectedSerialNumber());
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60094), this.numericEdit1.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61026), this.numericEdit2.Value);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59696), this.explorerBar.Groups[CreateSurfaceCrossSectionFiguresCmdUI.GetString(59693)].Expanded);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61651), this.nameBothEndsRadioButton.Checked);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63409), this.existingNameRadioButton.Checked);
+                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57417), this.textBox1.Text);
+                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60288), this.textBox2.Text);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59829), this.numericEdit3.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59144), this.numericEdit4.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57819), this.numericEdit5.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62105), this.numericEdit6.Value);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63412), this.layer1.SelectedSerialNumber());
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61150), this.textStyle1.SelectedSerialNumber());
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57946), this.checkBox1.Checked);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57583), this.layer2.SelectedSerialNumber());
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60618), this.textStyle2.SelectedSerialNumber());
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61796), this.checkBox2.Checked);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62876), this.layer3.SelectedSerialNumber());
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60788), this.textStyle3.SelectedSerialNumber());
                 }
             }
         }
 
         private void ValueChanged(object sender, ValueChangedEventArgs e)
         {
-            if (this.ho)
+            if (this._busy)
             {
                 return;
             }
@@ -69,8 +69,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void UpdateFromTextBoxFilenames()
         {
-            this.brn.Enabled = this.brs.Checked;
-            this.brq.Enabled = this.brr.Checked;
+            this.textBox1.Enabled = this.lineNameRadioButton.Checked;
+            this.textBox2.Enabled = this.nameBothEndsRadioButton.Checked;
         }
 
         private void OnAppliedQuantityChanged(object sender, CancelableGroupEventArgs e)
@@ -99,7 +99,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void RadioButtonEvents(object sender, EventArgs e)
         {
-            if (this.ho)
+            if (this._busy)
             {
                 return;
             }
@@ -118,7 +118,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void OnUseReport(object sender, EventArgs e)
         {
-            if (this.ho)
+            if (this._busy)
             {
                 return;
             }
@@ -127,39 +127,39 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void UpdateFromUseReport()
         {
-            bool flag = this.brz.Checked;
-            this.brp.Enabled = flag;
-            this.bro.Enabled = flag;
+            bool flag = this.checkBox2.Checked;
+            this.layer3.Enabled = flag;
+            this.textStyle3.Enabled = flag;
         }
 
         private bool AnyEntityProvided()
         {
-            return this.bsz.GetSelectedEntities().Any<ISnapIn>();
+            return this.gridEntityAndLayer2.GetSelectedEntities().Any<ISnapIn>();
         }
 
         private void OnSampleInterval(object sender, ValueChangedEventArgs e)
         {
-            if (this.ho)
+            if (this._busy)
             {
                 return;
             }
             bool flag = !this.UpdateHeightFromRange();
             if (flag)
             {
-                this.brk.Focus();
+                this.coordinateEdit3.Focus();
             }
         }
 
         private void OnBeginCenterline(object sender, ValueChangedEventArgs e)
         {
-            if (this.ho)
+            if (this._busy)
             {
                 return;
             }
             bool flag = !this.UpdateFromBeginCenterline() && !this.UpdateFromSampleInterval();
             if (flag)
             {
-                this.brk.Focus();
+                this.coordinateEdit3.Focus();
             }
         }
     }

@@ -29,13 +29,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
     {
         private void startPointCoordinateEdit_ValueUpdated(object sender, ValueChangedEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
-            if (!HasCoordinateError(aou))
+            if (!HasCoordinateError(coordinateEdit1))
             {
-                IViewSupportsCursor clickWindow = aou.ClickWindow;
+                IViewSupportsCursor clickWindow = coordinateEdit1.ClickWindow;
                 if (clickWindow == null)
                 {
                     Hoops2dView view = BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Hoops2dView;
@@ -46,20 +46,20 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 {
                     // ProjectionPlaneTransform_Output is switched on only while the coordinate is
                     // read for the anchor and is then switched back off.
-                    aou.ProjectionPlaneTransform_Output = true;
-                    brg.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(clickWindow, aou.Coordinate);
-                    aou.ProjectionPlaneTransform_Output = false;
-                    brg.CursorStyle = CursorStyle.RubberBand;
+                    coordinateEdit1.ProjectionPlaneTransform_Output = true;
+                    coordinateEdit2.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(clickWindow, coordinateEdit1.Coordinate);
+                    coordinateEdit1.ProjectionPlaneTransform_Output = false;
+                    coordinateEdit2.CursorStyle = CursorStyle.RubberBand;
                 }
                 else
                 {
                     // Without any plan view to draw a rubber band in, the next pick falls back to
                     // a plain crosshair with no anchor.
-                    brg.AnchorPoint = null;
-                    brg.CursorStyle = CursorStyle.Crosshair;
+                    coordinateEdit2.AnchorPoint = null;
+                    coordinateEdit2.CursorStyle = CursorStyle.Crosshair;
                 }
 
-                brg.Focus();
+                coordinateEdit2.Focus();
             }
 
             // BeginInvoke throws if the form has no window handle yet, so focus is only advanced
@@ -74,15 +74,15 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void topCardinalPointCoordinateEdit_ValueUpdated(object sender, ValueChangedEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
-            // Focus moves on to brk only when both the selected data and the computed figures are
+            // Focus moves on to coordinateEdit3 only when both the selected data and the computed figures are
             // valid. The top cardinal line update is queued in either case.
             if (!HasSelectedDataError() && !HasCrossSectionFiguresError())
             {
-                brk.Focus();
+                coordinateEdit3.Focus();
             }
 
             if (IsHandleCreated)
@@ -93,13 +93,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void bottomCardinalPointCoordinateEdit_ValueUpdated(object sender, ValueChangedEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
             // A bottom point picked with the mouse commits the command straight away. A typed
             // point only clears its error.
-            if (!HasBottomCardinalPointError() && brk.InputMethod == InputMethod.Mouse)
+            if (!HasBottomCardinalPointError() && coordinateEdit3.InputMethod == InputMethod.Mouse)
             {
                 SetFocus(Ok);
                 Ok_Click(sender, null);
@@ -108,13 +108,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void CreateSurfaceCrossSectionFiguresCmdUI_Load(object sender, EventArgs e)
         {
-            if (ho || Disposing)
+            if (_busy || Disposing)
             {
                 return;
             }
             // On a repeated load, a null result from ComputeCrossSectionFigures stops the figure
             // from being rebuilt.
-            if (bpw)
+            if (followsOriginCursor)
             {
                 PolySeg line;
                 bool visibleOnly;
@@ -124,33 +124,33 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 }
             }
 
-            bpx = BuildSurfaceCrossSectionFigure();
-            // The cursor handler is attached only when ComputeSize succeeds. bpw records this so
+            _crossSectionFigureBuilder = BuildSurfaceCrossSectionFigure();
+            // The cursor handler is attached only when ComputeSize succeeds. followsOriginCursor records this so
             // that FormClosed detaches it exactly once.
-            if (bpx.ComputeSize())
+            if (_crossSectionFigureBuilder.ComputeSize())
             {
-                bpw = true;
-                brk.ShowGdiCursor += ICSecondaryEventHandler_MouseEvent;
+                followsOriginCursor = true;
+                coordinateEdit3.ShowGdiCursor += ICSecondaryEventHandler_MouseEvent;
             }
         }
 
         private void CreateSurfaceCrossSectionFiguresCmdUI_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
-            // Clearing bpw before detaching keeps a second close from removing the handler again.
-            if (bpw)
+            // Clearing followsOriginCursor before detaching keeps a second close from removing the handler again.
+            if (followsOriginCursor)
             {
-                bpw = false;
-                brk.ShowGdiCursor -= ICSecondaryEventHandler_MouseEvent;
+                followsOriginCursor = false;
+                coordinateEdit3.ShowGdiCursor -= ICSecondaryEventHandler_MouseEvent;
             }
         }
 
         private void gridView_NumericEdit_ValueUpdated(object sender, ValueChangedEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
@@ -165,7 +165,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void radio_CheckedChanged(object sender, EventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
@@ -180,21 +180,21 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void pointCloudGridEntityAndLayer_ValueUpdated(object sender, DataGridViewCellEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
 
             // Stale selection hints are cleared before the grid is re-evaluated. The selection and
             // check-change handlers do not clear them.
-            g.SetError(bsr, string.Empty);
-            g.SetError(bsz, string.Empty);
+            statusProvider.SetError(gridEntityAndLayer1, string.Empty);
+            statusProvider.SetError(gridEntityAndLayer2, string.Empty);
             OnPointCloudGridEntityAndLayer();
         }
 
         private void pointCloudGridEntityAndLayer_SelectedRowsChanged(object sender, EventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
@@ -203,7 +203,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void pointCloudGridEntityAndLayer_CheckedChanged(object sender, EventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
@@ -212,25 +212,25 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void xOffsetDistanceEdit_ValueUpdated(object sender, ValueChangedEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
             if (!HasXOffsetError())
             {
-                nd.Focus();
+                distanceEdit1.Focus();
             }
         }
 
         private void yOffsetDistanceEdit_ValueUpdated(object sender, ValueChangedEventArgs e)
         {
-            if (ho)
+            if (_busy)
             {
                 return;
             }
             if (!HasYOffsetError())
             {
-                bsv.Focus();
+                distanceEdit2.Focus();
             }
         }
 
@@ -238,22 +238,22 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             // Both point edits are cleared first, so a duplicate-point hint left on the other edit
             // does not linger after this one is fixed.
-            g.SetError(aou, "");
-            g.SetError(brg, "");
+            statusProvider.SetError(coordinateEdit1, "");
+            statusProvider.SetError(coordinateEdit2, "");
             Point3D coordinate = coordinateEdit.Coordinate;
             if (double.IsNaN(coordinate.X) || double.IsNaN(coordinate.Y))
             {
-                g.SetError(coordinateEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidPoint);
+                statusProvider.SetError(coordinateEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidPoint);
                 return true;
             }
 
-            Point3D startPoint = aou.Coordinate;
-            Point3D topPoint = brg.Coordinate;
+            Point3D startPoint = coordinateEdit1.Coordinate;
+            Point3D topPoint = coordinateEdit2.Coordinate;
             // Duplicates are compared in plan only. Points that differ only in elevation are still
             // rejected.
             if (Point3D.IsDuplicate2D(ref startPoint, ref topPoint))
             {
-                g.SetError(coordinateEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidDuplicatePoint);
+                statusProvider.SetError(coordinateEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidDuplicatePoint);
                 return true;
             }
             return false;
@@ -261,11 +261,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasBottomCardinalPointError()
         {
-            g.SetError(brk, "");
-            Point3D coordinate = brk.Coordinate;
+            statusProvider.SetError(coordinateEdit3, "");
+            Point3D coordinate = coordinateEdit3.Coordinate;
             if (double.IsNaN(coordinate.X) || double.IsNaN(coordinate.Y))
             {
-                g.SetError(brk, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidPoint);
+                statusProvider.SetError(coordinateEdit3, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidPoint);
                 return true;
             }
             return false;
@@ -273,12 +273,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasNumericValueError(NumericEdit numericEdit)
         {
-            g.SetError(numericEdit, "");
+            statusProvider.SetError(numericEdit, "");
             double value = numericEdit.Value;
             // Zero is accepted. Only NaN and negative values are flagged.
             if (double.IsNaN(value) || value < 0.0)
             {
-                g.SetError(numericEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
+                statusProvider.SetError(numericEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
                 return true;
             }
             return false;
@@ -286,20 +286,20 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasIntervalError(NumericEdit numericEdit)
         {
-            g.SetError(numericEdit, "");
+            statusProvider.SetError(numericEdit, "");
             double value = numericEdit.Value;
-            // The value is written back with ho set so that the ValueUpdated handlers this
+            // The value is written back with _busy set so that the ValueUpdated handlers this
             // assignment fires return early instead of validating and moving focus again. The
-            // earlier ho value is restored afterwards, so an outer suppression stays in effect.
-            bool previousIgnoreEvents = ho;
-            ho = true;
+            // earlier _busy value is restored afterwards, so an outer suppression stays in effect.
+            bool previousIgnoreEvents = _busy;
+            _busy = true;
             numericEdit.Value = value;
-            ho = previousIgnoreEvents;
+            _busy = previousIgnoreEvents;
             // The (int) check rejects anything below 1 even if MinimumInterval is lower. For
             // example, 0.5 fails because (int)0.5 is 0.
             if (double.IsNaN(value) || value < MinimumInterval || value > MaximumInterval || (int)value < 1)
             {
-                g.SetError(numericEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidInterval);
+                statusProvider.SetError(numericEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidInterval);
                 return true;
             }
             return false;
@@ -307,12 +307,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasTopCardinalLineError()
         {
-            g.SetError(bri, "");
-            IPolyseg polyseg = bri.Entity as IPolyseg;
+            statusProvider.SetError(entityPicker2, "");
+            IPolyseg polyseg = entityPicker2.Entity as IPolyseg;
             PolySeg line = polyseg == null ? null : polyseg.ComputePolySeg();
             if (line == null || line.Length() < 0.0)
             {
-                g.SetError(bri, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLine);
+                statusProvider.SetError(entityPicker2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLine);
                 return true;
             }
             return false;
@@ -320,12 +320,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasSurfaceProfileError()
         {
-            g.SetError(brj, "");
+            statusProvider.SetError(entityPicker0, "");
             bool skipElevationCheck;
-            PolySeg line = GetSurfaceProfileLine(brj.Entity, out skipElevationCheck);
+            PolySeg line = GetSurfaceProfileLine(entityPicker0.Entity, out skipElevationCheck);
             if (line == null || line.Length() < 0.0)
             {
-                g.SetError(brj, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLine);
+                statusProvider.SetError(entityPicker0, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLine);
                 return true;
             }
 
@@ -333,7 +333,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // must carry valid elevations.
             if (!skipElevationCheck && line.Point3Ds().Any(IsInvalid3DPoint))
             {
-                g.SetError(brj, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_Invalid3DLine);
+                statusProvider.SetError(entityPicker0, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_Invalid3DLine);
                 return true;
             }
             return false;
@@ -347,9 +347,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // A result in which every figure is empty is treated the same as no result.
             if (figures == null || figures.Count == 0 || figures.All(IsEmptyCrossSectionFigure))
             {
-                // The hint goes on bri when bre is checked and on brg otherwise.
-                Control control = bre.Checked ? (Control)bri : brg;
-                g.SetError(control, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_NorSurfaceCrossSection);
+                // The hint goes on entityPicker2 when lineAcrossSurfacesRadioButton is checked and on coordinateEdit2 otherwise.
+                Control control = lineAcrossSurfacesRadioButton.Checked ? (Control)entityPicker2 : coordinateEdit2;
+                statusProvider.SetError(control, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_NorSurfaceCrossSection);
                 return true;
             }
             return false;
@@ -357,15 +357,15 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasSelectedDataError()
         {
-            g.SetError(bsr, "");
-            g.SetError(bsz, "");
+            statusProvider.SetError(gridEntityAndLayer1, "");
+            statusProvider.SetError(gridEntityAndLayer2, "");
             // Entities from both pickers are checked together, so valid data in either one is
             // enough.
-            IEnumerable<ISnapIn> entities = bsr.GetSelectedEntities().Concat<ISnapIn>(bsz.GetSelectedEntities());
+            IEnumerable<ISnapIn> entities = gridEntityAndLayer1.GetSelectedEntities().Concat<ISnapIn>(gridEntityAndLayer2.GetSelectedEntities());
             if (!entities.Any())
             {
-                g.SetError(bsr, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
-                g.SetError(bsz, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
+                statusProvider.SetError(gridEntityAndLayer1, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
+                statusProvider.SetError(gridEntityAndLayer2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
                 return true;
             }
 
@@ -375,9 +375,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // pointCloudDatabase stays null and point cloud regions never count as valid data, so
             // only models with triangles can pass.
             if (((IManageLifetimeScope)Brimeto.Vce.Core.Server.TheServer).TryResolveService<IScanningWorkflowsAdapter>(out scanningWorkflowsAdapter)
-                && scanningWorkflowsAdapter.Enabled(an))
+                && scanningWorkflowsAdapter.Enabled(_project))
             {
-                pointCloudDatabase = scanningWorkflowsAdapter.Provide(an);
+                pointCloudDatabase = scanningWorkflowsAdapter.Provide(_project);
             }
 
             // The first usable entity ends the check with success. A model with zero triangles is
@@ -399,7 +399,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     IExposedPointCloudRegion region = entity as IExposedPointCloudRegion;
                     if (region != null
                         && ((IPrimaryIntegratorHost<IPointCloudRegionIntegration>)region).Integration.PointCount > 0
-                        && SurfaceCrossSectionFigureHelper.IsPointCloudRegionVisible(an, region))
+                        && SurfaceCrossSectionFigureHelper.IsPointCloudRegionVisible(_project, region))
                     {
                         return false;
                     }
@@ -407,8 +407,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
 
             // Reached only when no selected entity qualified, so both pickers get the same hint.
-            g.SetError(bsr, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
-            g.SetError(bsz, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
+            statusProvider.SetError(gridEntityAndLayer1, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
+            statusProvider.SetError(gridEntityAndLayer2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_SelectValidData);
             return true;
         }
     }

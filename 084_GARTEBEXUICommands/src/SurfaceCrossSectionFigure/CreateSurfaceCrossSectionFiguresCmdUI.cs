@@ -89,9 +89,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private Label label1;
         private Label label2;
         private Label label3;
-        private RadioButton radioButton1;
-        private RadioButton radioButton2;
-        private RadioButton radioButton3;
+        private RadioButton line3DRadioButton;
+        private RadioButton lineAcrossSurfacesRadioButton;
+        private RadioButton twoPointsRadioButton;
         private CoordinateEdit coordinateEdit1;
         private CoordinateEdit coordinateEdit2;
         private Label label4;
@@ -105,9 +105,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private Brimeto.Vce.UI.Controls.TextStyle textStyle1;
         private Brimeto.Vce.UI.Controls.Layer layer1;
         private TextBox textBox2;
-        private RadioButton radioButton4;
-        private RadioButton radioButton5;
-        private RadioButton radioButton6;
+        private RadioButton nameBothEndsRadioButton;
+        private RadioButton lineNameRadioButton;
+        private RadioButton existingNameRadioButton;
         private Label label6;
         private Label label7;
         private Label label8;
@@ -135,13 +135,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private UltraExplorerBarContainerControl explorerBarContainerControl4;
         private DistanceEdit distanceEdit1;
         private Label label19;
-        private RadioButton radioButton7;
+        private RadioButton hatchPointsRadioButton;
         private Brimeto.Vce.UI.Controls.Layer layer4;
         private CheckBox checkBox3;
         private DistanceEdit distanceEdit2;
         private Label label20;
         private CheckBox checkBox4;
-        private RadioButton radioButton8;
+        private RadioButton pointsAsPointsRadioButton;
         private GridEntityAndLayer gridEntityAndLayer2;
         private UltraExplorerBarContainerControl explorerBarContainerControl5;
 
