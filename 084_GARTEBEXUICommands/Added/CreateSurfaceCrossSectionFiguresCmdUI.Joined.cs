@@ -79,11 +79,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             checkBox3.Enabled = points;
             hatchPointsRadioButton.Enabled = points;
             pointsAsPointsRadioButton.Enabled = points;
-            btk();
+            UpdateHatchControlsEnabled();
         }
 
         /// <summary>The hatch size and boundary layer go with hatched points; the layer with its check box.</summary>
-        private void btk()
+        private void UpdateHatchControlsEnabled()
         {
             distanceEdit2.Enabled = hatchPointsRadioButton.Enabled && hatchPointsRadioButton.Checked;
             checkBox4.Enabled = distanceEdit2.Enabled;
@@ -172,8 +172,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             foreach (var radioButton in new[] { nameBothEndsRadioButton, lineNameRadioButton, existingNameRadioButton })
                 radioButton.CheckedChanged += (sender, e) => UpdateFromTextBoxFilenames();
             foreach (var radioButton in new[] { hatchPointsRadioButton, pointsAsPointsRadioButton })
-                radioButton.CheckedChanged += (sender, e) => btk();
-            checkBox4.CheckedChanged += (sender, e) => btk();
+                radioButton.CheckedChanged += (sender, e) => UpdateHatchControlsEnabled();
+            checkBox4.CheckedChanged += (sender, e) => UpdateHatchControlsEnabled();
             checkBox2.CheckedChanged += OnUseReport;
             coordinateEdit1.ValueChanged += new ValueChangedEventHandler(startPointCoordinateEdit_ValueUpdated);
             coordinateEdit2.ValueChanged += new ValueChangedEventHandler(topCardinalPointCoordinateEdit_ValueUpdated);

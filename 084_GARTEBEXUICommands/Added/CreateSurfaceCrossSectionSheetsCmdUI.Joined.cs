@@ -81,7 +81,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         }
 
         /// <summary>The point cloud settings go with a point cloud checked; the hatch size and boundary layer with hatched points.</summary>
-        private void btk()
+        private void UpdatePointCloudControlsEnabled()
         {
             bool points = _surfaceFigureRadioButton.Checked && HasSelectedEntities();
             searchWidth.Enabled = points;
@@ -93,7 +93,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         }
 
         /// <summary>An add is refused while no line is picked.</summary>
-        private bool bye()
+        private bool HasNoLineToAdd()
         {
             statusProvider1.SetError(memberSelection1, "");
             if (memberSelection1.SelectedMembers(_project).OfType<IPolyseg>().Any())
@@ -104,7 +104,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         }
 
         /// <summary>A corner of the sheets' area must be a point on the sheet set's paper; the second one must lie 10 or more from the first.</summary>
-        private bool byj(CoordinateEdit coordinateEdit, bool checkDuplicate)
+        private bool IsCornerInvalid(CoordinateEdit coordinateEdit, bool checkDuplicate)
         {
             statusProvider1.SetError(coordinateEdit, "");
             Point3D coordinate = coordinateEdit.Coordinate;
@@ -197,12 +197,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     statusProvider1.SetError(OPEDEntityPicker, StrongTypedStringTable.CreateSurfaceCrossSectionSheetsCmd_InvalidSheet);
                 return true;
             }
-            if (byj(_areaFirstCornerEdit, false))
+            if (IsCornerInvalid(_areaFirstCornerEdit, false))
             {
                 control = _areaFirstCornerEdit;
                 return true;
             }
-            if (byj(_areaSecondCornerEdit, true))
+            if (IsCornerInvalid(_areaSecondCornerEdit, true))
             {
                 control = _areaSecondCornerEdit;
                 return true;
@@ -301,7 +301,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             SectionIntervalnumericEdit.Enabled = _givenScaleRadioButton.Checked;
             UpdateNameControlsEnabled();
             UpdateDimensioningControlsEnabled();
-            btk();
+            UpdatePointCloudControlsEnabled();
         }
 
         /// <summary>Keeps the panel's settings in the project's command settings for the next time.</summary>
@@ -423,8 +423,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             ultraExplorerBar1.GroupCollapsing += OnGroupCollapsing;
             _line3DFigureRadioButton.CheckedChanged += OnLayerOptionCheckedChanged;
             _surfaceFigureRadioButton.CheckedChanged += OnLayerOptionCheckedChanged;
-            _hatchPointsRadioButton.CheckedChanged += (sender, e) => btk();
-            _specifyBoundaryLayerCheckBox.CheckedChanged += (sender, e) => btk();
+            _hatchPointsRadioButton.CheckedChanged += (sender, e) => UpdatePointCloudControlsEnabled();
+            _specifyBoundaryLayerCheckBox.CheckedChanged += (sender, e) => UpdatePointCloudControlsEnabled();
             _surfacesGrid.OnCheckedChanged += OnEntityAndLayerCellValueChanged;
             _pointCloudsGrid.OnCheckedChanged += OnEntityAndLayerCellValueChanged;
             searchWidth.ValueChanged += new ValueChangedEventHandler(OnSettingValueChanged);

@@ -350,7 +350,7 @@ namespace GARTEBEX.UI.Commands
         }
 
         /// <summary>The inspection value box follows the thinning-out box (.BoundariesAndValidation calls it with the other thinning controls).</summary>
-        private void aea() => inspectionValueButton.Enabled = thinningOutCheckBox.Checked;
+        private void UpdateInspectionValueButtonEnabled() => inspectionValueButton.Enabled = thinningOutCheckBox.Checked;
 
         /// <summary>The alignment box turns the alignment picker on and off; the station range needs an alignment.</summary>
         private void AlignmentCheckBox_CheckedChanged(object sender, EventArgs e)

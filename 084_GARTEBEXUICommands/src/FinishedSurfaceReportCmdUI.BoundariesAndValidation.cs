@@ -208,7 +208,7 @@ namespace GARTEBEX.UI.Commands
             gridOutputCheckBox.Enabled = isEnabled;
             inspectionValueComboBox.Enabled = isEnabled;
 
-            aea();
+            UpdateInspectionValueButtonEnabled();
 
             if (!isEnabled)
             {

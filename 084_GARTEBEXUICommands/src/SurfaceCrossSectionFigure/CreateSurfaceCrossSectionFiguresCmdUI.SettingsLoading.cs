@@ -80,7 +80,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			distanceEdit2.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 59524), global::a.daz(22)), _project);
 			checkBox4.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 61404), global::a.daw(0) != 0);
 			SelectLayerFromSettings(layer4, ConstructionCommandsSettings, d.daw("", 61027));
-			btk();
+			UpdateHatchControlsEnabled();
 			numericEdit1.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63663), global::a.daz(7));
 			numericEdit2.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63708), global::a.daz(7));
 			explorerBar.Groups[d.daw("", 59263)].Expanded = ConstructionCommandsSettings.GetBoolean(d.daw("", 58635), global::a.daw(0) != 0);

@@ -70,7 +70,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (this._isLoaded) return;
             this._surfacesGrid.SetEnable(this._surfaceFigureRadioButton.Checked);
             this._pointCloudsGrid.SetEnable(this._surfaceFigureRadioButton.Checked);
-            this.btk();
+            this.UpdatePointCloudControlsEnabled();
         }
         private void OnGridCellClick(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
         {
@@ -115,9 +115,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         }
         private void OnAddClick(object a, System.EventArgs b)
         {
-            // bye decides whether the add is refused before any state is touched; when it returns
+            // HasNoLineToAdd decides whether the add is refused before any state is touched; when it returns
             // true, _isLoaded is never set.
-            if (this.bye()) return;
+            if (this.HasNoLineToAdd()) return;
             this._isLoaded = true;
             System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn> list = new System.Collections.Generic.List<Brimeto.Vce.Interfaces.SnapIn.ISnapIn>();
             this.dataGridView1.SuspendLayout();
@@ -233,9 +233,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private void OnEndPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
             if (this._isLoaded) return;
-            // When byj reports true, the start point's anchor is cleared instead of being set from
+            // When IsCornerInvalid reports true, the start point's anchor is cleared instead of being set from
             // the end point.
-            if (!this.byj(this._areaFirstCornerEdit, false))
+            if (!this.IsCornerInvalid(this._areaFirstCornerEdit, false))
             {
                 if (this.IsSheetView(this._areaFirstCornerEdit.ClickWindow))
                 {
@@ -261,7 +261,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private void OnStartPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
         {
             if (this._isLoaded) return;
-            if (this.byj(this._areaSecondCornerEdit, true)) return;
+            if (this.IsCornerInvalid(this._areaSecondCornerEdit, true)) return;
             // An anchor that already exists is kept, so a start-point change only creates an
             // anchor when none is set.
             if ((this._areaSecondCornerEdit.AnchorPoint == null) && this.IsSheetView(this._areaSecondCornerEdit.ClickWindow))
@@ -330,21 +330,21 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private void OnEntityAndLayerCellValueChanged(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
         {
             if (this._isLoaded) return;
-            // Both layer error marks are cleared around btk, so btk can set them again on the
+            // Both layer error marks are cleared around UpdateHatchControlsEnabled, so UpdateHatchControlsEnabled can set them again on the
             // current values.
             this.statusProvider1.SetError(this._surfacesGrid, string.Empty);
-            this.btk();
+            this.UpdatePointCloudControlsEnabled();
             this.statusProvider1.SetError(this._pointCloudsGrid, string.Empty);
         }
         private void OnEntityListChanged(object a, System.EventArgs b)
         {
             if (this._isLoaded) return;
-            this.btk();
+            this.UpdatePointCloudControlsEnabled();
         }
         private void OnLayerListChanged(object a, System.EventArgs b)
         {
             if (this._isLoaded) return;
-            this.btk();
+            this.UpdatePointCloudControlsEnabled();
         }
     }
 }

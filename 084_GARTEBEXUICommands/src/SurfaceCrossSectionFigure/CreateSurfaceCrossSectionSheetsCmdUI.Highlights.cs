@@ -62,7 +62,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             // If any of these checks reports a problem, nothing is drawn beyond what the base
             // class already added.
-            if (byj(_areaSecondCornerEdit, true) || ValidateSurfaceSelectionIntervalControl(_rowCountEdit) || ValidateSurfaceSelectionIntervalControl(_columnCountEdit))
+            if (IsCornerInvalid(_areaSecondCornerEdit, true) || ValidateSurfaceSelectionIntervalControl(_rowCountEdit) || ValidateSurfaceSelectionIntervalControl(_columnCountEdit))
             {
                 this._isPreviewChecking = true;
                 return;
