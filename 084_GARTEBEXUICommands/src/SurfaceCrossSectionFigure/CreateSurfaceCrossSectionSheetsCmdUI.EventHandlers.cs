@@ -330,7 +330,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private void OnEntityAndLayerCellValueChanged(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
         {
             if (this._isLoaded) return;
-            // Both layer error marks are cleared around UpdateHatchControlsEnabled, so UpdateHatchControlsEnabled can set them again on the
+            // Both layer error marks are cleared around UpdatePointCloudControlsEnabled, so UpdatePointCloudControlsEnabled can set them again on the
             // current values.
             this.statusProvider1.SetError(this._surfacesGrid, string.Empty);
             this.UpdatePointCloudControlsEnabled();
