@@ -20,7 +20,7 @@ namespace GARTEBEX.UI.Commands
 	[Guid("E684B91B-2CE8-44EB-BB29-914D014BE853")]
 	public class ExportSheetsToDwgDxfCmd : CommandBaseJapan, ICommandIconExtension, ILicense
 	{
-		private ExportSheetsToDwgDxfCmdUI dx;
+		private ExportSheetsToDwgDxfCmdUI commandUI;
 
 		public ExportSheetsToDwgDxfCmd()
 		{
@@ -54,7 +54,7 @@ namespace GARTEBEX.UI.Commands
 
 		public override ContainerControl CommandUI
 		{
-			get { return  dx; }
+			get { return  commandUI; }
 		}
 
 		public override Brimeto.Sdk.UserInterfaces.IRasterBitmap ImageSmall
@@ -64,7 +64,7 @@ namespace GARTEBEX.UI.Commands
 
 		public override void ToolClick(ToolClickEventArgs e)
 		{
-			dx.ToolClick(e);
+			commandUI.ToolClick(e);
 		}
 
 		public override string HelpTopic
@@ -79,9 +79,9 @@ namespace GARTEBEX.UI.Commands
 
 		public override void Execute(params Object[] Parameters)
 		{
-			if (dx == null)
+			if (commandUI == null)
 			{
-				dx = new ExportSheetsToDwgDxfCmdUI(this);
+				commandUI = new ExportSheetsToDwgDxfCmdUI(this);
 			}
 			ShowCommand();
 		}

@@ -67,14 +67,14 @@ namespace GARTEBEX.UI.Commands
 
         public override void ToolClick(ToolClickEventArgs e)
         {
-            this.dx.ToolClick(e);
+            this.commandUI.ToolClick(e);
         }
             
         public override ContainerControl CommandUI
         {
             get
             {
-                return dx;
+                return commandUI;
             }
         }
         
@@ -105,9 +105,9 @@ namespace GARTEBEX.UI.Commands
         
         public override void Execute(params object[] Parameters)
         {
-            if (null == dx)
+            if (null == commandUI)
             {
-                dx = new FinishedSurfaceReportCmdUI(this);
+                commandUI = new FinishedSurfaceReportCmdUI(this);
             }
             base.ShowCommand();
         }
@@ -129,7 +129,7 @@ namespace GARTEBEX.UI.Commands
 
 
         #region Fields
-        private FinishedSurfaceReportCmdUI dx;
+        private FinishedSurfaceReportCmdUI commandUI;
         #endregion
     }
 }

@@ -18,7 +18,7 @@ namespace GARTEBEX.UI.Commands
     [System.Runtime.InteropServices.GuidAttribute("5106C7AC-AF28-4B77-8224-7443EBAF4001")]
     public class OptimizeSurfaceReportCmd : CommandBaseJapan, ICommandIconExtension, ILicense
     {
-        private OptimizeSurfaceReportCmdUI dx;
+        private OptimizeSurfaceReportCmdUI commandUI;
 
         public OptimizeSurfaceReportCmd()
             : base()
@@ -70,7 +70,7 @@ namespace GARTEBEX.UI.Commands
         {
             get
             {
-                return dx;
+                return commandUI;
             }
         }
 
@@ -84,7 +84,7 @@ namespace GARTEBEX.UI.Commands
 
         public override void ToolClick(ToolClickEventArgs e)
         {
-            dx.ToolClick(e);
+            commandUI.ToolClick(e);
         }
 
         public override string HelpTopic
@@ -109,9 +109,9 @@ namespace GARTEBEX.UI.Commands
 
         public override void Execute(params object[] Parameters)
         {
-            if (dx == null)
+            if (commandUI == null)
             {
-                dx = new OptimizeSurfaceReportCmdUI(this);
+                commandUI = new OptimizeSurfaceReportCmdUI(this);
             }
             ShowCommand();
         }
