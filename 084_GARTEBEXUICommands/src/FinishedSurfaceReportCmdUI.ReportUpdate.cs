@@ -47,10 +47,10 @@ namespace GARTEBEX.UI.Commands
 			{
 				if (this.stationRangeCheckBox.Checked)
 				{
-					string text = this.prefixTextBox.Text;
+					string prefix = this.prefixTextBox.Text;
 					string startStation = ((Brimeto.Vce.Units.Station)this.project.Units.Station).Format(this.startStationEdit.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.project.Units.Station).Properties, this.startStationEdit.StationProvider);
 					string endStation = ((Brimeto.Vce.Units.Station)this.project.Units.Station).Format(this.endStationEdit.Distance, (Brimeto.Vce.Units.StationFormatProperties)((Brimeto.Vce.Interfaces.Units.IUnitBase)this.project.Units.Station).Properties, this.endStationEdit.StationProvider);
-					report.RangeText = text + startStation + StrongTypedStringTable.FinishedSurfaceReportCmdUI_StationRangeConnector + text + endStation;
+					report.RangeText = prefix + startStation + StrongTypedStringTable.FinishedSurfaceReportCmdUI_StationRangeConnector + prefix + endStation;
 				}
 				else
 				{
@@ -60,22 +60,22 @@ namespace GARTEBEX.UI.Commands
 				report.FinalEntitySerialNumber = this.finalEntityPicker.SelectedSerialNumber();
 				report.RemoveAllStandardSettings();
 				report.RemoveAllBoundaries();
-				List<GARTEBEX.ViewModel.Helpers.StandardSetting> list = this.InitialStandardSetting(report);
-				List<SelectedArea> list2 = this.FillExcludeStandardSetting(list);
-				if (list2.Count == 0)
+				List<GARTEBEX.ViewModel.Helpers.StandardSetting> initialSettings = this.InitialStandardSetting(report);
+				List<SelectedArea> selectedAreas = this.FillExcludeStandardSetting(initialSettings);
+				if (selectedAreas.Count == 0)
 				{
 					return;
 				}
 				Brimeto.Vce.Gem.Model3D bridge = this.GetbridgeModel();
 				bool createExcludeSlope = this.excludeSlopeEdgeCheckBox.Checked;
-				Dictionary<int, PolygonGroup> vertexIndiceGroups = this.GetVertexIndiceGroups(list2, list, bridge, createExcludeSlope);
-				HashSet<BridgeEdge> list3 = (!createExcludeSlope) ? null : this.GetBridge(vertexIndiceGroups, list);
+				Dictionary<int, PolygonGroup> vertexIndiceGroups = this.GetVertexIndiceGroups(selectedAreas, initialSettings, bridge, createExcludeSlope);
+				HashSet<BridgeEdge> slopeEdges = (!createExcludeSlope) ? null : this.GetBridge(vertexIndiceGroups, initialSettings);
 				using (Dictionary<int, PolygonGroup>.KeyCollection.Enumerator enumerator = vertexIndiceGroups.Keys.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						int key = enumerator.Current;
-						GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting = list[key];
+						GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting = initialSettings[key];
 						using (List<Polygon>.Enumerator enumerator2 = vertexIndiceGroups[key].GetEnumerator())
 						{
 							while (enumerator2.MoveNext())
@@ -83,63 +83,63 @@ namespace GARTEBEX.UI.Commands
 								Polygon polygon = enumerator2.Current;
 								if (createExcludeSlope)
 								{
-									List<Brimeto.Vce.Geometry.PolySeg.PolySeg> list4 = new List<Brimeto.Vce.Geometry.PolySeg.PolySeg>();
+									List<Brimeto.Vce.Geometry.PolySeg.PolySeg> holeOutlines = new List<Brimeto.Vce.Geometry.PolySeg.PolySeg>();
 									for (int i = 0; i < polygon.Holes.Count; i++)
 									{
-										Brimeto.Vce.Geometry.PolySeg.PolySeg[] array = polygon.Holes[i].CreateExcludeSlopeEdgeBoundaryPolysegs(bridge, false, list3);
-										if (array != null && array.Length != 0)
+										Brimeto.Vce.Geometry.PolySeg.PolySeg[] holePolySegs = polygon.Holes[i].CreateExcludeSlopeEdgeBoundaryPolysegs(bridge, false, slopeEdges);
+										if (holePolySegs != null && holePolySegs.Length != 0)
 										{
-											Brimeto.Vce.Geometry.PolySeg.PolySeg[] array2 = array;
+											Brimeto.Vce.Geometry.PolySeg.PolySeg[] array2 = holePolySegs;
 											for (int j = 0; j < array2.Length; j++)
 											{
 												Brimeto.Vce.Geometry.PolySeg.PolySeg item = array2[j];
-												list4.Add(item);
+												holeOutlines.Add(item);
 											}
 										}
 									}
-									for (int i = 0; i < list4.Count; i++)
+									for (int i = 0; i < holeOutlines.Count; i++)
 									{
-										for (int num2 = list4.Count - 1; num2 > i; num2--)
+										for (int other = holeOutlines.Count - 1; other > i; other--)
 										{
 											Intersections intersections = new Intersections();
-											if (!list4[i].Intersect(list4[num2], true, intersections))
+											if (!holeOutlines[i].Intersect(holeOutlines[other], true, intersections))
 											{
 												continue;
 											}
 											Brimeto.Vce.Geometry.PolySeg.PolySeg joinedPolySeg = null;
-											if (!this.PolySegIsConsecutive(list4[i], list4[num2], ref joinedPolySeg))
+											if (!this.PolySegIsConsecutive(holeOutlines[i], holeOutlines[other], ref joinedPolySeg))
 											{
 												continue;
 											}
-											list4[i] = joinedPolySeg;
-											list4.RemoveAt(num2);
+											holeOutlines[i] = joinedPolySeg;
+											holeOutlines.RemoveAt(other);
 										}
 									}
 
-									Brimeto.Vce.Geometry.PolySeg.PolySeg[] array3 = polygon.VertexIndices.CreateExcludeSlopeEdgeBoundaryPolysegs(bridge, true, list3);
-									List<Brimeto.Vce.Geometry.PolySeg.PolySeg> list5 = (!(array3 != null)) ? null : array3.ToList<Brimeto.Vce.Geometry.PolySeg.PolySeg>();
-									if (list5 == null || list5.Count == 0)
+									Brimeto.Vce.Geometry.PolySeg.PolySeg[] outlinePolySegs = polygon.VertexIndices.CreateExcludeSlopeEdgeBoundaryPolysegs(bridge, true, slopeEdges);
+									List<Brimeto.Vce.Geometry.PolySeg.PolySeg> outlines = (!(outlinePolySegs != null)) ? null : outlinePolySegs.ToList<Brimeto.Vce.Geometry.PolySeg.PolySeg>();
+									if (outlines == null || outlines.Count == 0)
 									{
 										continue;
 									}
-									this.RemoveUnwantedEdges(list5, list4);
-									for (int num2 = 0; num2 < list5.Count; num2++)
+									this.RemoveUnwantedEdges(outlines, holeOutlines);
+									for (int outlineIndex = 0; outlineIndex < outlines.Count; outlineIndex++)
 									{
-										uint num3 = this.AddPolygon(standardSetting.Title, list5[num2]);
-										if (num3 <= 0u)
+										uint outlineSerial = this.AddPolygon(standardSetting.Title, outlines[outlineIndex]);
+										if (outlineSerial <= 0u)
 										{
 											continue;
 										}
-										List<uint> list6 = new List<uint>();
-										for (int j = 0; j < list4.Count; j++)
+										List<uint> holeSerials = new List<uint>();
+										for (int j = 0; j < holeOutlines.Count; j++)
 										{
-											uint num4 = this.AddPolygon(standardSetting.Title, list4[j]);
-											if (num4 > 0u)
+											uint holeSerial = this.AddPolygon(standardSetting.Title, holeOutlines[j]);
+											if (holeSerial > 0u)
 											{
-												list6.Add(num4);
+												holeSerials.Add(holeSerial);
 											}
 										}
-										report.AddBoundary(num3, list6.ToArray(), standardSetting.Name);
+										report.AddBoundary(outlineSerial, holeSerials.ToArray(), standardSetting.Name);
 									}
 								}
 								else
@@ -149,7 +149,7 @@ namespace GARTEBEX.UI.Commands
 									{
 										continue;
 									}
-									List<uint> list7 = new List<uint>();
+									List<uint> holeSerials = new List<uint>();
 									for (int i = 0; i < polygon.Holes.Count; i++)
 									{
 										Brimeto.Vce.Geometry.PolySeg.PolySeg polySeg2 = polygon.Holes[i].CreateBoundaryPolyseg(bridge);
@@ -157,23 +157,23 @@ namespace GARTEBEX.UI.Commands
 										{
 											continue;
 										}
-										uint num3 = this.AddPolygon(standardSetting.Title, polySeg2);
-										if (num3 <= 0u)
+										uint holeSerial = this.AddPolygon(standardSetting.Title, polySeg2);
+										if (holeSerial <= 0u)
 										{
 											continue;
 										}
-										list7.Add(num3);
+										holeSerials.Add(holeSerial);
 									}
-									uint num5 = this.AddPolygon(standardSetting.Title, polySeg);
-									if (num5 > 0u)
+									uint outlineSerial = this.AddPolygon(standardSetting.Title, polySeg);
+									if (outlineSerial > 0u)
 									{
-										report.AddBoundary(num5, list7.ToArray(), standardSetting.Name);
+										report.AddBoundary(outlineSerial, holeSerials.ToArray(), standardSetting.Name);
 									}
 								}
-								double num6 = this.GetHorizontalAreaTimeDepth(bridge, polygon);
-								if (!double.IsNaN(num6))
+								double area = this.GetHorizontalAreaTimeDepth(bridge, polygon);
+								if (!double.IsNaN(area))
 								{
-									report.AddNonExcludedArea(standardSetting.Name, num6);
+									report.AddNonExcludedArea(standardSetting.Name, area);
 								}
 							}
 						}
@@ -186,7 +186,7 @@ namespace GARTEBEX.UI.Commands
 			report.FinalEntitySerialNumber = this.finalEntityPicker.SelectedSerialNumber();
 			report.RemoveAllStandardSettings();
 			report.RemoveAllBoundaries();
-			List<GARTEBEX.ViewModel.Helpers.StandardSetting> list8 = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
+			List<GARTEBEX.ViewModel.Helpers.StandardSetting> boundarySettings = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
 			foreach (UltraGridRow ultraGridRow in this.secondGrid.Rows)
 			{
 				if ((bool)ultraGridRow.Cells[Resources.Selection].Value)
@@ -196,20 +196,20 @@ namespace GARTEBEX.UI.Commands
 					{
 						continue;
 					}
-					if (!list8.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance))
+					if (!boundarySettings.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance))
 					{
-						int num = this.standardSettings.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance);
-						if (num < 0)
+						int settingIndex = this.standardSettings.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == tolerance);
+						if (settingIndex < 0)
 						{
 							continue;
 						}
-						list8.Add(this.standardSettings[num]);
+						boundarySettings.Add(this.standardSettings[settingIndex]);
 					}
 				}
 			}
-			list8.Sort(this.CompareBoundaryStandardSettings);
+			boundarySettings.Sort(this.CompareBoundaryStandardSettings);
 
-			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting2 in list8)
+			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting2 in boundarySettings)
 			{
 				report.AddStandardSetting(standardSetting2);
 				for (int i = 0; i < this.secondGrid.Rows.Count; i = i + 1)
@@ -217,13 +217,13 @@ namespace GARTEBEX.UI.Commands
 					UltraGridRow ultraGridRow2 = this.secondGrid.Rows[i];
 					if ((bool)ultraGridRow2.Cells[Resources.Selection].Value)
 					{
-						string text = ultraGridRow2.Cells[Resources.ToleranceName].Value as string;
-						if (text != null)
+						string toleranceName = ultraGridRow2.Cells[Resources.ToleranceName].Value as string;
+						if (toleranceName != null)
 						{
-							if (standardSetting2.Name.Equals(text))
+							if (standardSetting2.Name.Equals(toleranceName))
 							{
-								uint num7 = (uint)ultraGridRow2.Cells[Resources.Value].Value;
-								report.AddBoundary(num7, new uint[0], standardSetting2.Name);
+								uint boundarySerial = (uint)ultraGridRow2.Cells[Resources.Value].Value;
+								report.AddBoundary(boundarySerial, new uint[0], standardSetting2.Name);
 							}
 						}
 					}
@@ -235,33 +235,33 @@ namespace GARTEBEX.UI.Commands
 		private List<GARTEBEX.ViewModel.Helpers.StandardSetting> InitialStandardSetting(GARTEBEX.UI.Reports.FinishedSurfaceReport report)
 		{
 			
-			List<GARTEBEX.ViewModel.Helpers.StandardSetting> list = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
+			List<GARTEBEX.ViewModel.Helpers.StandardSetting> selectedSettings = new List<GARTEBEX.ViewModel.Helpers.StandardSetting>();
 			foreach (UltraGridRow ultraGridRow in this.grid.Rows)
 			{
 				if ((bool)ultraGridRow.Cells[Resources.Selection].Value)
 				{
-					string text = ultraGridRow.Cells[Resources.ToleranceName].Value as string;
-					if (text == null)
+					string toleranceName = ultraGridRow.Cells[Resources.ToleranceName].Value as string;
+					if (toleranceName == null)
 					{
 						continue;
 					}
-					if (!list.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == text))
+					if (!selectedSettings.Exists((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == toleranceName))
 					{
-						int num = this.standardSettings.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == text);
-						if (num < 0)
+						int settingIndex = this.standardSettings.FindIndex((GARTEBEX.ViewModel.Helpers.StandardSetting x) => x.Name == toleranceName);
+						if (settingIndex < 0)
 						{
 							continue;
 						}
-						list.Add(this.standardSettings[num]);
+						selectedSettings.Add(this.standardSettings[settingIndex]);
 					}
 				}
 			}
-			list.Sort(this.CompareSelectedStandardSettings);
-			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting in list)
+			selectedSettings.Sort(this.CompareSelectedStandardSettings);
+			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting in selectedSettings)
 			{
 				report.AddStandardSetting(standardSetting);
 			}
-			return list;
+			return selectedSettings;
 		}
 		
 		private List<SelectedArea> FillExcludeStandardSetting(List<GARTEBEX.ViewModel.Helpers.StandardSetting> standardSettings)
