@@ -14,7 +14,6 @@ using Brimeto.Vce.Interfaces.SnapIn;
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.UI.Controls;
 
-using k = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleProcessor; using l = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.VertexHashFinishedSurfaceObject;
 using Layer = Brimeto.Vce.Core.Components.Layer; using WrapperManager = Brimeto.Vce.UI.Core.WrapperManager;
 namespace GARTEBEX.UI.Commands
 {
@@ -57,7 +56,7 @@ namespace GARTEBEX.UI.Commands
 
             if (triangleProcessor == null)
             {
-                triangleProcessor = new k(project);
+                triangleProcessor = new TriangleProcessor(project);
             }
 
             var alignment = SelectedHolder();
@@ -103,7 +102,7 @@ namespace GARTEBEX.UI.Commands
         /// </summary>
         private void SelectedSurfaceBoundaries()
         {
-            boundaryStationRange = new l();
+            boundaryStationRange = new VertexHashFinishedSurfaceObject();
 
             boundaryStationRange.ApplyStation = stationRangeCheckBox.Checked;
             if (boundaryStationRange.ApplyStation)

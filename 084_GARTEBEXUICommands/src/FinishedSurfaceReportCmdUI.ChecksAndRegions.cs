@@ -11,7 +11,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
-using l = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.VertexHashFinishedSurfaceObject;
 using Intersections = Brimeto.Vce.Interfaces.Client.Intersections; using RowEnumerator = System.Collections.Generic.List<Infragistics.Win.UltraWinGrid.UltraGridRow>.Enumerator;
 namespace GARTEBEX.UI.Commands
 {

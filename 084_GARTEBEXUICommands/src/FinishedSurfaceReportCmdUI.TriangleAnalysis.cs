@@ -11,7 +11,6 @@ using ProgressBar = Brimeto.Vce.Interfaces.ProgressBar;
 
 namespace GARTEBEX.UI.Commands
 {
-	using d = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.Triangle; using e = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleList; using f = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.LineKey; using h = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleDataList; using i = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleData; using j = GARTEBEX.UI.Commands.FinishedSurfaceReportCmdUI.TriangleAreas;
     public partial class FinishedSurfaceReportCmdUI : HighlightingCommandUI
     {
         internal partial class TriangleProcessor
@@ -24,7 +23,7 @@ namespace GARTEBEX.UI.Commands
                 int num3 = this.IndexLists.Count;
                 int num4 = num3 / 30;
                 ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
-                foreach (f edge in this.IndexLists.Keys)
+                foreach (LineKey edge in this.IndexLists.Keys)
                 {
                     // Progress is updated about 30 times per pass. For example, 300 edges give
                     // num4 = 10, so an update follows every 11 edges. With fewer than 30 edges,
@@ -37,8 +36,8 @@ namespace GARTEBEX.UI.Commands
                         ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num / num3);
                         num2 = 0;
                     }
-                    e list = this.IndexLists[edge];
-                    i item = this.CheckForSlopes(list[0]);
+                    TriangleList list = this.IndexLists[edge];
+                    TriangleData item = this.CheckForSlopes(list[0]);
                     if (item == null)
                     {
                         item = this.NewAreaIndex(list[0]);
@@ -49,7 +48,7 @@ namespace GARTEBEX.UI.Commands
                         // the other kind is only given its own group if it has none yet.
                         if (item.IsSlope == list[index].IsSlope)
                         {
-                            i i2 = this.CheckForSlopes(list[index]);
+                            TriangleData i2 = this.CheckForSlopes(list[index]);
                             if (i2 == null)
                             {
                                 this.SetAreaIndex(item, list[index]);
@@ -86,22 +85,22 @@ namespace GARTEBEX.UI.Commands
                     {
                         return false;
                     }
-                    i region = this.Ta[index];
+                    TriangleData region = this.Ta[index];
                     // Only regions with no holes and a total triangle area under 64.0 are
                     // candidates. Regions with holes are never absorbed here, whatever their size.
-                    if (region.Holes.Count <= 0 && region.TriangleDatas.Sum((d x) => x.Area) < 64.0)
+                    if (region.Holes.Count <= 0 && region.TriangleDatas.Sum((Triangle x) => x.Area) < 64.0)
                     {
-                        j neighbours = new j();
-                        foreach (d triangle in region.TriangleDatas)
+                        TriangleAreas neighbours = new TriangleAreas();
+                        foreach (Triangle triangle in region.TriangleDatas)
                         {
-                            foreach (f edge in new List<f>
+                            foreach (LineKey edge in new List<LineKey>
                             {
-                                new f(triangle.VertexIndex0, triangle.VertexIndex1),
-                                new f(triangle.VertexIndex1, triangle.VertexIndex2),
-                                new f(triangle.VertexIndex2, triangle.VertexIndex0)
+                                new LineKey(triangle.VertexIndex0, triangle.VertexIndex1),
+                                new LineKey(triangle.VertexIndex1, triangle.VertexIndex2),
+                                new LineKey(triangle.VertexIndex2, triangle.VertexIndex0)
                             })
                             {
-                                e adjacent = this.IndexLists[edge];
+                                TriangleList adjacent = this.IndexLists[edge];
                                 for (int n = 0; n < adjacent.Count; n++)
                                 {
                                     if (!region.TriangleDatas.Any(x => x == adjacent[n]))
@@ -124,7 +123,7 @@ namespace GARTEBEX.UI.Commands
                         {
                             // The first neighbour found is the one the small region and the other
                             // neighbours are passed to.
-                            i item = neighbours[0];
+                            TriangleData item = neighbours[0];
                             this.MergeAreaIndex(region, item);
                             for (int k2 = 1; k2 < neighbours.Count; k2++)
                             {
@@ -142,23 +141,23 @@ namespace GARTEBEX.UI.Commands
                 return true;
             }
 
-            public HashSet<f> CreateSlopeEdgesHashSet()
+            public HashSet<LineKey> CreateSlopeEdgesHashSet()
             {
-                HashSet<f> slopeEdgesSet = new HashSet<f>();
+                HashSet<LineKey> slopeEdgesSet = new HashSet<LineKey>();
                 // An edge is recorded only when the triangle marks that side as able to be a slope
                 // edge. The set keeps each edge once.
                 Action<bool, int, int> action = delegate(bool func, int int_0, int int_1)
                 {
                     if (func)
                     {
-                        f item = new f(int_0, int_1);
+                        LineKey item = new LineKey(int_0, int_1);
                         if (!slopeEdgesSet.Contains(item))
                         {
                             slopeEdgesSet.Add(item);
                         }
                     }
                 };
-                foreach (d triangle in this.Hole_Triangle_Data)
+                foreach (Triangle triangle in this.Hole_Triangle_Data)
                 {
                     action(triangle.Vertices01CanBeSlopeEdge, triangle.VertexIndex0, triangle.VertexIndex1);
                     action(triangle.Vertices12CanBeSlopeEdge, triangle.VertexIndex1, triangle.VertexIndex2);
@@ -167,7 +166,7 @@ namespace GARTEBEX.UI.Commands
                 return slopeEdgesSet;
             }
 
-            private double ComputeBoundaryArea(Model3D model3D, h boundary)
+            private double ComputeBoundaryArea(Model3D model3D, TriangleDataList boundary)
             {
                 IEnumerable<Point3D> enumerable = from x in boundary
                                                   select model3D.Vertices[x].GetMathematic();
@@ -180,7 +179,7 @@ namespace GARTEBEX.UI.Commands
                 return result;
             }
 
-            private int FindLargestBoundaryIndex(Model3D model3D, List<h> boundaries)
+            private int FindLargestBoundaryIndex(Model3D model3D, List<TriangleDataList> boundaries)
             {
                 int num = -1;
                 // NaN marks "nothing measured yet", so the first boundary is always taken. The
@@ -198,9 +197,9 @@ namespace GARTEBEX.UI.Commands
                 return num;
             }
 
-            public bool SetupBoundaryVertices(Model3D model3D, j regions)
+            public bool SetupBoundaryVertices(Model3D model3D, TriangleAreas regions)
             {
-                foreach (i region in regions)
+                foreach (TriangleData region in regions)
                 {
                     ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_ComputingBoundaries;
                     ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
@@ -212,8 +211,8 @@ namespace GARTEBEX.UI.Commands
                     int num4 = num3 / 30;
                     // Room is reserved for about one edge per triangle, and the excess is trimmed
                     // once collection is done.
-                    List<f> list = new List<f> { Capacity = region.TriangleDatas.Count + 4 };
-                    foreach (d triangle in region.TriangleDatas)
+                    List<LineKey> list = new List<LineKey> { Capacity = region.TriangleDatas.Count + 4 };
+                    foreach (Triangle triangle in region.TriangleDatas)
                     {
                         if (num++ > num4)
                         {
@@ -228,13 +227,13 @@ namespace GARTEBEX.UI.Commands
                     // One more than the edge count keeps 30 * num5 / num6 below 30 while tracing.
                     // For example, 9 edges give num6 = 10.
                     int num6 = list.Count + 1;
-                    List<h> boundaries = new List<h>();
+                    List<TriangleDataList> boundaries = new List<TriangleDataList>();
                     ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
                     while (list.Count > 0)
                     {
-                        h boundary = new h();
+                        TriangleDataList boundary = new TriangleDataList();
                         boundaries.Add(boundary);
-                        f edge = list[0];
+                        LineKey edge = list[0];
                         list.RemoveAt(0);
                         boundary.Add(edge.VertexIndex0);
                         int findVertexIndex = edge.VertexIndex1;
@@ -281,7 +280,7 @@ namespace GARTEBEX.UI.Commands
                         while (boundaries.Count > 0)
                         {
                             largest = this.FindLargestBoundaryIndex(model3D, boundaries);
-                            h hole = new h();
+                            TriangleDataList hole = new TriangleDataList();
                             hole.AddRange(boundaries[largest]);
                             region.Holes.Add(hole);
                             boundaries.RemoveAt(largest);
