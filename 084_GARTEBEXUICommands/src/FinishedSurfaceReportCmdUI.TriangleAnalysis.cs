@@ -18,49 +18,49 @@ namespace GARTEBEX.UI.Commands
             private bool AnalyzeTriangles()
             {
                 ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_AnalyzingTriangles;
-                int num = 0;
-                int num2 = 0;
-                int num3 = this.IndexLists.Count;
-                int num4 = num3 / 30;
+                int processed = 0;
+                int sinceUpdate = 0;
+                int total = this.IndexLists.Count;
+                int updateInterval = total / 30;
                 ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
                 foreach (LineKey edge in this.IndexLists.Keys)
                 {
                     // Progress is updated about 30 times per pass. For example, 300 edges give
-                    // num4 = 10, so an update follows every 11 edges. With fewer than 30 edges,
-                    // num4 is 0 and an update follows every second edge.
-                    if (num2++ > num4)
+                    // updateInterval = 10, so an update follows every 11 edges. With fewer than 30 edges,
+                    // updateInterval is 0 and an update follows every second edge.
+                    if (sinceUpdate++ > updateInterval)
                     {
-                        num += num2;
-                        // num3 cannot be zero here, because the loop body only runs when there is
+                        processed += sinceUpdate;
+                        // total cannot be zero here, because the loop body only runs when there is
                         // at least one key.
-                        ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num / num3);
-                        num2 = 0;
+                        ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * processed / total);
+                        sinceUpdate = 0;
                     }
-                    TriangleList list = this.IndexLists[edge];
-                    TriangleData item = this.CheckForSlopes(list[0]);
+                    TriangleList triangles = this.IndexLists[edge];
+                    TriangleData item = this.CheckForSlopes(triangles[0]);
                     if (item == null)
                     {
-                        item = this.NewAreaIndex(list[0]);
+                        item = this.NewAreaIndex(triangles[0]);
                     }
-                    for (int index = 1; index < list.Count; index++)
+                    for (int index = 1; index < triangles.Count; index++)
                     {
                         // A triangle of the same slope kind joins the current group. A triangle of
                         // the other kind is only given its own group if it has none yet.
-                        if (item.IsSlope == list[index].IsSlope)
+                        if (item.IsSlope == triangles[index].IsSlope)
                         {
-                            TriangleData i2 = this.CheckForSlopes(list[index]);
-                            if (i2 == null)
+                            TriangleData otherArea = this.CheckForSlopes(triangles[index]);
+                            if (otherArea == null)
                             {
-                                this.SetAreaIndex(item, list[index]);
+                                this.SetAreaIndex(item, triangles[index]);
                             }
-                            else if (item != i2)
+                            else if (item != otherArea)
                             {
-                                this.MergeAreaIndex(i2, item);
+                                this.MergeAreaIndex(otherArea, item);
                             }
                         }
-                        else if (this.CheckForSlopes(list[index]) == null)
+                        else if (this.CheckForSlopes(triangles[index]) == null)
                         {
-                            this.NewAreaIndex(list[index]);
+                            this.NewAreaIndex(triangles[index]);
                         }
                     }
                 }
@@ -73,15 +73,15 @@ namespace GARTEBEX.UI.Commands
             {
                 ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_ExcludeSmallAreaDatas;
                 int index = this.Ta.Count - 1;
-                int num = 0;
-                int num2 = this.Ta.Count;
+                int processed = 0;
+                int total = this.Ta.Count;
                 ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
                 // The regions are walked from last to first.
                 for (; index >= 0; index--)
                 {
                     // A false return from SetProgress is the user's cancel; it stops the pass at
                     // once and returns false.
-                    if (!ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num++ / num2))
+                    if (!ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * processed++ / total))
                     {
                         return false;
                     }
@@ -181,20 +181,20 @@ namespace GARTEBEX.UI.Commands
 
             private int FindLargestBoundaryIndex(Model3D model3D, List<TriangleDataList> boundaries)
             {
-                int num = -1;
+                int largestIndex = -1;
                 // NaN marks "nothing measured yet", so the first boundary is always taken. The
                 // result is -1 only for an empty list, which the callers never pass.
-                double num2 = double.NaN;
+                double largestArea = double.NaN;
                 for (int index = 0; index < boundaries.Count; index++)
                 {
-                    double num3 = this.ComputeBoundaryArea(model3D, boundaries[index]);
-                    if (double.IsNaN(num2) || num2 < num3)
+                    double area = this.ComputeBoundaryArea(model3D, boundaries[index]);
+                    if (double.IsNaN(largestArea) || largestArea < area)
                     {
-                        num = index;
-                        num2 = num3;
+                        largestIndex = index;
+                        largestArea = area;
                     }
                 }
-                return num;
+                return largestIndex;
             }
 
             public bool SetupBoundaryVertices(Model3D model3D, TriangleAreas regions)
@@ -203,58 +203,58 @@ namespace GARTEBEX.UI.Commands
                 {
                     ProgressBar.CYRAREX_ProgressBar.Description = StrongTypedStringTable.FinishedSurfaceReport_ComputingBoundaries;
                     ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
-                    int num = 0;
-                    int num2 = 0;
-                    int num3 = region.TriangleDatas.Count;
+                    int sinceUpdate = 0;
+                    int processed = 0;
+                    int total = region.TriangleDatas.Count;
                     // Progress here is throttled the same way as in AnalyzeTriangles, once per
                     // region.
-                    int num4 = num3 / 30;
+                    int updateInterval = total / 30;
                     // Room is reserved for about one edge per triangle, and the excess is trimmed
                     // once collection is done.
-                    List<LineKey> list = new List<LineKey> { Capacity = region.TriangleDatas.Count + 4 };
+                    List<LineKey> boundaryEdges = new List<LineKey> { Capacity = region.TriangleDatas.Count + 4 };
                     foreach (Triangle triangle in region.TriangleDatas)
                     {
-                        if (num++ > num4)
+                        if (sinceUpdate++ > updateInterval)
                         {
-                            num2 += num;
-                            ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num2 / num3);
-                            num = 0;
+                            processed += sinceUpdate;
+                            ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * processed / total);
+                            sinceUpdate = 0;
                         }
-                        this.CollectBoundaryEdges(triangle, region.TriangleDatas, list);
+                        this.CollectBoundaryEdges(triangle, region.TriangleDatas, boundaryEdges);
                     }
-                    list.TrimExcess();
-                    int num5 = 0;
-                    // One more than the edge count keeps 30 * num5 / num6 below 30 while tracing.
-                    // For example, 9 edges give num6 = 10.
-                    int num6 = list.Count + 1;
+                    boundaryEdges.TrimExcess();
+                    int traced = 0;
+                    // One more than the edge count keeps 30 * traced / traceTotal below 30 while tracing.
+                    // For example, 9 edges give traceTotal = 10.
+                    int traceTotal = boundaryEdges.Count + 1;
                     List<TriangleDataList> boundaries = new List<TriangleDataList>();
                     ProgressBar.CYRAREX_ProgressBar.SetProgress(0);
-                    while (list.Count > 0)
+                    while (boundaryEdges.Count > 0)
                     {
                         TriangleDataList boundary = new TriangleDataList();
                         boundaries.Add(boundary);
-                        LineKey edge = list[0];
-                        list.RemoveAt(0);
+                        LineKey edge = boundaryEdges[0];
+                        boundaryEdges.RemoveAt(0);
                         boundary.Add(edge.VertexIndex0);
                         int findVertexIndex = edge.VertexIndex1;
                         boundary.Add(findVertexIndex);
                         // This condition is always true, so the inner loop ends only when no
                         // remaining edge touches the current end vertex.
-                        while (list.Count >= 0)
+                        while (boundaryEdges.Count >= 0)
                         {
-                            if (!ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * num5++ / num6))
+                            if (!ProgressBar.CYRAREX_ProgressBar.SetProgress(30 * traced++ / traceTotal))
                             {
                                 return false;
                             }
                             // An edge may match at either end, so edges are chained whatever their
                             // stored direction, and GetOppositeSide gives the next vertex.
-                            int index = list.FindIndex(x => x.VertexIndex0 == findVertexIndex || x.VertexIndex1 == findVertexIndex);
+                            int index = boundaryEdges.FindIndex(x => x.VertexIndex0 == findVertexIndex || x.VertexIndex1 == findVertexIndex);
                             if (index < 0)
                             {
                                 break;
                             }
-                            edge = list[index];
-                            list.RemoveAt(index);
+                            edge = boundaryEdges[index];
+                            boundaryEdges.RemoveAt(index);
                             int opposite = edge.GetOppositeSide(findVertexIndex);
                             boundary.Add(opposite);
                             findVertexIndex = opposite;
