@@ -18,7 +18,7 @@ namespace GARTEBEX.UI.Commands
   {
     private bool CheckOutputBoundary()
     {
-      object obj1 = null;
+      object toleranceValue = null;
       this.statusProvider.SetError(secondGrid, string.Empty);
       if (secondGrid.Rows.Count == 0)
       {
@@ -34,8 +34,8 @@ namespace GARTEBEX.UI.Commands
           OutputToleranceMatch toleranceMatch = new OutputToleranceMatch();
           if ((bool)current.Cells["TSAA.CSSE+R+``r+efr+e_``D``JS0+AM+BH_441"].Value)
           {
-            obj1 = current.Cells["TSAA.CSSE+R+``r+efr+e_``D``JS0+AM+BH_461"].Value;
-            toleranceMatch.tolerance = obj1 as string;
+            toleranceValue = current.Cells["TSAA.CSSE+R+``r+efr+e_``D``JS0+AM+BH_461"].Value;
+            toleranceMatch.tolerance = toleranceValue as string;
             if (toleranceMatch.tolerance != null)
             {
               if (this.standardSettings.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
@@ -82,15 +82,15 @@ namespace GARTEBEX.UI.Commands
           this.statusProvider.SetError(endStationEdit, StrongTypedStringTable.FinishedSurfaceReportCmdUI_Error_InvalidStation);
           return true;
         }
-        double num = profileView.HorizontalAlignment.ReferenceStation;
-        double num2 = profileView.HorizontalAlignment.ComputePolySeg().Length();
-        double num4 = num + num2;
-        if (startStationEdit.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < startStationEdit.Distance)
+        double alignmentStart = profileView.HorizontalAlignment.ReferenceStation;
+        double alignmentLength = profileView.HorizontalAlignment.ComputePolySeg().Length();
+        double alignmentEnd = alignmentStart + alignmentLength;
+        if (startStationEdit.Distance < alignmentStart - 1.0 / 1000.0 || alignmentEnd + 1.0 / 1000.0 < startStationEdit.Distance)
         {
           this.statusProvider.SetError(startStationEdit, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
           return true;
         }
-        if (endStationEdit.Distance < num - 1.0 / 1000.0 || num4 + 1.0 / 1000.0 < endStationEdit.Distance)
+        if (endStationEdit.Distance < alignmentStart - 1.0 / 1000.0 || alignmentEnd + 1.0 / 1000.0 < endStationEdit.Distance)
         {
           this.statusProvider.SetError(endStationEdit, StrongTypedStringTable.AutoDetectionResult_Error_StationOutOfRange);
           return true;
@@ -117,7 +117,7 @@ namespace GARTEBEX.UI.Commands
 
     private bool CheckDetectionSettings()
     {
-      object obj1 = null;
+      object toleranceValue = null;
       this.statusProvider.SetError(grid, string.Empty);
       if (grid.Rows.Count == 0)
       {
@@ -133,8 +133,8 @@ namespace GARTEBEX.UI.Commands
           DetectionToleranceMatch toleranceMatch = new DetectionToleranceMatch();
           if ((bool)current.Cells["Color"].Value)
           {
-            obj1 = current.Cells["Tolerance"].Value;
-            toleranceMatch.tolerance = obj1 as string;
+            toleranceValue = current.Cells["Tolerance"].Value;
+            toleranceMatch.tolerance = toleranceValue as string;
             if (toleranceMatch.tolerance != null)
             {
               if (this.standardSettings.Exists(new Predicate<StandardSetting>(toleranceMatch.IsMatch)))
@@ -175,11 +175,11 @@ namespace GARTEBEX.UI.Commands
       bool reversed = toStation < fromStation;
       if (toStation < fromStation)
       {
-        double num2 = toStation;
+        double swap = toStation;
         toStation = fromStation;
-        fromStation = num2;
+        fromStation = swap;
       }
-      double num3 = 0.0;
+      double startStation = 0.0;
       if (Math.Abs(polySeg.Length() - toStation) > 9.9999997473787516E-07)
       {
         Segment leadingSeg;
@@ -189,7 +189,7 @@ namespace GARTEBEX.UI.Commands
       }
       else
         polySeg.LastNode.BreakNode = true;
-      if (Math.Abs(num3 - fromStation) > 9.9999997473787516E-07)
+      if (Math.Abs(startStation - fromStation) > 9.9999997473787516E-07)
       {
         Segment trailingSeg;
         Point3D splitPt;
@@ -245,20 +245,20 @@ namespace GARTEBEX.UI.Commands
       }
       FinishedSurfaceReportCmdUI.SortIntersections(intersectionStatList);
       List<FinishedSurfaceReportCmdUI.IntersectionInfo> intersectionInfoList = new List<FinishedSurfaceReportCmdUI.IntersectionInfo>();
-      for (int num2 = 0; num2 + 1 < intersectionStatList.Count; ++num2)
-        intersectionInfoList.Add(new FinishedSurfaceReportCmdUI.IntersectionInfo(intersectionStatList[num2], intersectionStatList[num2 + 1]));
+      for (int statIndex = 0; statIndex + 1 < intersectionStatList.Count; ++statIndex)
+        intersectionInfoList.Add(new FinishedSurfaceReportCmdUI.IntersectionInfo(intersectionStatList[statIndex], intersectionStatList[statIndex + 1]));
       List<PolySeg> polySegList = new List<PolySeg>();
-      bool flag = true;
-      while (flag)
+      bool changed = true;
+      while (changed)
       {
-        flag = false;
-        int num1 = 0;
-        while (num1 < intersectionInfoList.Count)
+        changed = false;
+        int infoIndex = 0;
+        while (infoIndex < intersectionInfoList.Count)
         {
-          if (intersectionInfoList[num1].From.IntersectionIndex == intersectionInfoList[num1].To.IntersectionIndex)
+          if (intersectionInfoList[infoIndex].From.IntersectionIndex == intersectionInfoList[infoIndex].To.IntersectionIndex)
           {
-            FinishedSurfaceReportCmdUI.IntersectionInfo intersectionInfo = intersectionInfoList[num1];
-            intersectionInfoList.RemoveAt(num1);
+            FinishedSurfaceReportCmdUI.IntersectionInfo intersectionInfo = intersectionInfoList[infoIndex];
+            intersectionInfoList.RemoveAt(infoIndex);
             PolySeg polySeg = new PolySeg();
             List<Point3D> point3DList1 = new List<Point3D>();
             point3DList1.AddRange((IEnumerable<Point3D>) FinishedSurfaceReportCmdUI.GetRegionPoints(boundary, intersectionInfo.From.Station, intersectionInfo.To.Station));
@@ -266,24 +266,24 @@ namespace GARTEBEX.UI.Commands
             polySeg.Add(point3DList1.ToArray());
             if (polySeg.IsClockWise() == clockWise)
               polySegList.Add(polySeg);
-            if (num1 - 1 >= 0 && num1 + 1 < intersectionInfoList.Count)
+            if (infoIndex - 1 >= 0 && infoIndex + 1 < intersectionInfoList.Count)
             {
-              FinishedSurfaceReportCmdUI.IntersectionInfo other = intersectionInfoList[num1 - 1];
+              FinishedSurfaceReportCmdUI.IntersectionInfo other = intersectionInfoList[infoIndex - 1];
               if (other.To.Equals(intersectionInfo.From))
               {
-                other = intersectionInfoList[num1 + 1];
+                other = intersectionInfoList[infoIndex + 1];
                 if (other.From.Equals(intersectionInfo.To))
                 {
-                  other = intersectionInfoList[num1 - 1];
-                  other.To.CopyFrom(intersectionInfoList[num1].To);
-                  intersectionInfoList.RemoveAt(num1);
+                  other = intersectionInfoList[infoIndex - 1];
+                  other.To.CopyFrom(intersectionInfoList[infoIndex].To);
+                  intersectionInfoList.RemoveAt(infoIndex);
                 }
               }
             }
-            flag = true;
+            changed = true;
           }
           else
-            ++num1;
+            ++infoIndex;
         }
       }
       while (intersectionInfoList.Count > 0)
@@ -297,11 +297,11 @@ namespace GARTEBEX.UI.Commands
         point3DList2.AddRange((IEnumerable<Point3D>) FinishedSurfaceReportCmdUI.GetRegionPoints(boundary, intersectionInfo.From.Station, intersectionInfo.To.Station));
         while (index1 != indexMatch.findIndex && intersectionInfoList.Count > 0)
         {
-          int num = intersectionInfoList.FindIndex(new Predicate<FinishedSurfaceReportCmdUI.IntersectionInfo>(indexMatch.IsMatch));
-          if (num < 0)
+          int matchIndex = intersectionInfoList.FindIndex(new Predicate<FinishedSurfaceReportCmdUI.IntersectionInfo>(indexMatch.IsMatch));
+          if (matchIndex < 0)
             break;
-          intersectionInfo = intersectionInfoList[num];
-          intersectionInfoList.RemoveAt(num);
+          intersectionInfo = intersectionInfoList[matchIndex];
+          intersectionInfoList.RemoveAt(matchIndex);
           point3DList2.AddRange((IEnumerable<Point3D>) FinishedSurfaceReportCmdUI.GetRegionPoints(boundary, intersectionInfo.From.Station, intersectionInfo.To.Station));
           indexMatch.findIndex = intersectionInfo.To.IntersectionIndex;
         }
