@@ -40,19 +40,19 @@ namespace GARTEBEX.UI.Commands
                 intersectionStations2.Add(new IntersectionStation(0.0, -1));
                 for (int intersectionIndex = 0; intersectionIndex < intersections.Count; ++intersectionIndex)
                 {
-                    double num1 = intersections[intersectionIndex].Segment1.Station(intersections[intersectionIndex].T1);
-                    double num2 = intersections[intersectionIndex].Segment2.Station(intersections[intersectionIndex].T2);
+                    double station1 = intersections[intersectionIndex].Segment1.Station(intersections[intersectionIndex].T1);
+                    double station2 = intersections[intersectionIndex].Segment2.Station(intersections[intersectionIndex].T2);
                     // A crossing at a station already recorded is skipped, so each station is
                     // split only once; the kept entry carries the first intersection index found
                     // there.
-                    if (!intersectionStations1.Any<IntersectionStation>(item => item.Station == num1))
+                    if (!intersectionStations1.Any<IntersectionStation>(item => item.Station == station1))
                     {
-                        intersectionStations1.Add(new IntersectionStation(num1, intersectionIndex));
+                        intersectionStations1.Add(new IntersectionStation(station1, intersectionIndex));
                     }
 
-                    if (!intersectionStations2.Any<IntersectionStation>(item => item.Station == num2))
+                    if (!intersectionStations2.Any<IntersectionStation>(item => item.Station == station2))
                     {
-                        intersectionStations2.Add(new IntersectionStation(num2, intersectionIndex));
+                        intersectionStations2.Add(new IntersectionStation(station2, intersectionIndex));
                     }
                 }
 
@@ -97,7 +97,7 @@ namespace GARTEBEX.UI.Commands
                 }
 
                 List<Point3D> vertices = new List<Point3D>();
-                bool flag1 = source1.Count > 0;
+                bool fromPolyLine1 = source1.Count > 0;
                 Segment segment;
                 if (source1.Count > 0)
                 {
@@ -118,7 +118,7 @@ namespace GARTEBEX.UI.Commands
 
                 // Pieces alternate between the two outlines: after a piece of polyLine1 the next
                 // must come from polyLine2, and the other way round.
-                flag1 = !flag1;
+                fromPolyLine1 = !fromPolyLine1;
                 int polyLineIndex1 = segment.From.IntersectionIndex;
                 int findIndex = segment.To.IntersectionIndex;
                 // The loop ends when the chain returns to the intersection where the first piece
@@ -126,7 +126,7 @@ namespace GARTEBEX.UI.Commands
                 // index can match, so then only running out of pieces ends the loop.
                 while (polyLineIndex1 != findIndex && (source1.Count > 0 || source2.Count > 0))
                 {
-                    if (!flag1)
+                    if (!fromPolyLine1)
                     {
                         // The next piece must start at the intersection where the last one ended;
                         // if none does, the stretches do not form one closed outline and the whole
@@ -160,7 +160,7 @@ namespace GARTEBEX.UI.Commands
                         }
                     }
 
-                    flag1 = !flag1;
+                    fromPolyLine1 = !fromPolyLine1;
                 }
 
                 polyLine_Out = new PolySeg();
@@ -200,16 +200,16 @@ namespace GARTEBEX.UI.Commands
                 intersectionStations2.Add(new IntersectionStation(0.0, -1));
                 for (int intersectionIndex = 0; intersectionIndex < intersections.Count; ++intersectionIndex)
                 {
-                    double num1 = intersections[intersectionIndex].Segment1.Station(intersections[intersectionIndex].T1);
-                    double num2 = intersections[intersectionIndex].Segment2.Station(intersections[intersectionIndex].T2);
-                    if (!intersectionStations1.Any<IntersectionStation>(item => item.Station == num1))
+                    double station1 = intersections[intersectionIndex].Segment1.Station(intersections[intersectionIndex].T1);
+                    double station2 = intersections[intersectionIndex].Segment2.Station(intersections[intersectionIndex].T2);
+                    if (!intersectionStations1.Any<IntersectionStation>(item => item.Station == station1))
                     {
-                        intersectionStations1.Add(new IntersectionStation(num1, intersectionIndex));
+                        intersectionStations1.Add(new IntersectionStation(station1, intersectionIndex));
                     }
 
-                    if (!intersectionStations2.Any<IntersectionStation>(item => item.Station == num2))
+                    if (!intersectionStations2.Any<IntersectionStation>(item => item.Station == station2))
                     {
-                        intersectionStations2.Add(new IntersectionStation(num2, intersectionIndex));
+                        intersectionStations2.Add(new IntersectionStation(station2, intersectionIndex));
                     }
                 }
 
@@ -255,7 +255,7 @@ namespace GARTEBEX.UI.Commands
                 while (source1.Count > 0 || source2.Count > 0)
                 {
                     List<Point3D> point3DList = new List<Point3D>();
-                    bool flag1 = source1.Count > 0;
+                    bool fromPolyLine1 = source1.Count > 0;
                     Segment segment;
                     if (source1.Count > 0)
                     {
@@ -274,12 +274,12 @@ namespace GARTEBEX.UI.Commands
                         return false;
                     }
 
-                    flag1 = !flag1;
+                    fromPolyLine1 = !fromPolyLine1;
                     int polyLineIndex1 = segment.From.IntersectionIndex;
                     int findIndex = segment.To.IntersectionIndex;
                     while (polyLineIndex1 != findIndex && (source1.Count > 0 || source2.Count > 0))
                     {
-                        if (!flag1)
+                        if (!fromPolyLine1)
                         {
                             int index = source2.FindIndex(item => item.From.IntersectionIndex == findIndex);
                             if (index >= 0)
@@ -312,7 +312,7 @@ namespace GARTEBEX.UI.Commands
                             }
                         }
 
-                        flag1 = !flag1;
+                        fromPolyLine1 = !fromPolyLine1;
                     }
 
                     PolySeg polySeg = new PolySeg();

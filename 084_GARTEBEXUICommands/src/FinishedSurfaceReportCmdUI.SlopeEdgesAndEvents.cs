@@ -41,13 +41,13 @@ namespace GARTEBEX.UI.Commands
             HashSet<SlopeEdge> slopedEdgesHashSet = new HashSet<SlopeEdge>();
             var slopeEdgesHashSet = this.triangleProcessor.CreateSlopeEdgesHashSet();
             HashSet<SlopeEdge> slopedEdgesWithHighlight = new HashSet<SlopeEdge>();
-            foreach (int num in superelevationPointVerticesAndHoles.Keys)
+            foreach (int standardIndex in superelevationPointVerticesAndHoles.Keys)
             {
                 // standards is indexed by the dictionary keys, so every key must be a valid index
                 // into standards.
-                if (standards[num].IsSlope)
+                if (standards[standardIndex].IsSlope)
                 {
-                    foreach (VertexHoleMapper vertexHoleMapper in superelevationPointVerticesAndHoles[num])
+                    foreach (VertexHoleMapper vertexHoleMapper in superelevationPointVerticesAndHoles[standardIndex])
                     {
                         // The index + 1 bound walks consecutive vertex pairs, so an outline with
                         // fewer than two vertices adds no edge. The closing edge from last to
@@ -116,25 +116,25 @@ namespace GARTEBEX.UI.Commands
         /// so each successful merge adds one level of recursion.
         /// </summary>
         private void ClearInterferingPolylines(List<PolySeg> slopedPolyses, List<PolySeg> superelevationPolyses) {
-            bool flag = false;
+            bool merged = false;
             for (int index1 = 0; index1 < slopedPolyses.Count; ++index1) {
                 PolySeg slopedPolyse = slopedPolyses[index1];
                 for (int index2 = 0; index2 < superelevationPolyses.Count; ++index2) {
                     PolySeg superelevationPolyse = superelevationPolyses[index2];
-                    double num;
+                    double area;
                     Point3D centralPoint;
                     Side side;
-                    superelevationPolyse.Area(out num, out centralPoint, out side);
+                    superelevationPolyse.Area(out area, out centralPoint, out side);
                     // Zero or negative area skips the pair. This also drops polylines whose Area
                     // reports a non-positive value for their orientation.
-                    if (num <= 0.0)
+                    if (area <= 0.0)
                         continue;
                     if (slopedPolyse.PointInPolyseg(centralPoint) != PointInPolysegResult.Inside)
                         continue;
                     PolySeg[] organizedEdge = null;
                     if (!this.MergePolysegs(slopedPolyse, superelevationPolyse, ref organizedEdge))
                         continue;
-                    flag = true;
+                    merged = true;
                     // Removing from the sloped list before appending keeps index2 valid for the
                     // superelevation list. The break then abandons both loops, whose indices are
                     // now stale.
@@ -143,10 +143,10 @@ namespace GARTEBEX.UI.Commands
                     slopedPolyses.AddRange(organizedEdge);
                     break;
                 }
-                if (flag)
+                if (merged)
                     break;
             }
-            if (!flag)
+            if (!merged)
                 return;
             this.ClearInterferingPolylines(slopedPolyses, superelevationPolyses);
         }
@@ -168,17 +168,17 @@ namespace GARTEBEX.UI.Commands
             if (double.IsNaN(area) || area == 0.0)
                 return -1.0;
             double holesArea = 0.0;
-            for (int num = 0; num < polyObject.Holes.Count; ++num) {
-                PolySeg polyObject1 = polyObject.Holes[num].CreateBoundaryPolyseg(model);
+            for (int holeIndex = 0; holeIndex < polyObject.Holes.Count; ++holeIndex) {
+                PolySeg polyObject1 = polyObject.Holes[holeIndex].CreateBoundaryPolyseg(model);
                 if (polyObject1 != null) {
-                    double num1;
+                    double holeArea;
                     Point3D centralPoint1;
                     Side side1;
-                    polyObject1.Area(out num1, out centralPoint1, out side1);
+                    polyObject1.Area(out holeArea, out centralPoint1, out side1);
                     // A hole whose polyseg is null, NaN or zero is left out of the subtraction
                     // rather than failing the whole result.
-                    if (!double.IsNaN(num1) && num1 != 0.0)
-                        holesArea += num1;
+                    if (!double.IsNaN(holeArea) && holeArea != 0.0)
+                        holesArea += holeArea;
                 }
             }
             if (area > holesArea)
