@@ -15,12 +15,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
     {
         private void SetSettings()
         {
-            bool flag = this._project == null;
-            if (!flag)
+            if (this._project != null)
             {
                 ConstructionCommandsSettings constructionCommandsSettings = ConstructionCommandsSettings.ProvideObject(this._project);
-                bool flag2 = constructionCommandsSettings == null;
-                if (!flag2)
+                if (constructionCommandsSettings != null)
                 {
                     constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61322), this.line3DRadioButton.Checked);
                     constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(58648), this.lineAcrossSurfacesRadioButton.Checked);
@@ -84,8 +82,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private void OnOk(object sender, EventArgs e)
         {
             this.Ok.Enabled = false;
-            bool flag = this.IsLegalForOk();
-            if (flag)
+            if (this.IsLegalForOk())
             {
                 this.CreateFigures();
             }
@@ -104,13 +101,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 return;
             }
             RadioButton rb = sender as RadioButton;
-            bool flag = rb != null && rb.Checked;
-            if (flag)
+            if (rb != null && rb.Checked)
             {
                 this.OnEditTextBoxSelection();
             }
-            bool flag2 = base.IsHandleCreated;
-            if (flag2)
+            if (base.IsHandleCreated)
             {
                 base.BeginInvoke(new MethodInvoker(this.MarkFormAsModified));
             }
@@ -127,9 +122,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void UpdateFromUseReport()
         {
-            bool flag = this.checkBox2.Checked;
-            this.layer3.Enabled = flag;
-            this.textStyle3.Enabled = flag;
+            bool useReport = this.checkBox2.Checked;
+            this.layer3.Enabled = useReport;
+            this.textStyle3.Enabled = useReport;
         }
 
         private bool AnyEntityProvided()
@@ -143,8 +138,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return;
             }
-            bool flag = !this.UpdateHeightFromRange();
-            if (flag)
+            if (!this.UpdateHeightFromRange())
             {
                 this.coordinateEdit3.Focus();
             }
@@ -156,8 +150,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return;
             }
-            bool flag = !this.UpdateFromBeginCenterline() && !this.UpdateFromSampleInterval();
-            if (flag)
+            if (!this.UpdateFromBeginCenterline() && !this.UpdateFromSampleInterval())
             {
                 this.coordinateEdit3.Focus();
             }
