@@ -48,20 +48,20 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			{
 				return;
 			}
-			bool num = _busy;
+			bool wasBusy = _busy;
 			_busy = true;
 			line3DRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59402), global::a.daw(1) != 0);
 			lineAcrossSurfacesRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 57527), global::a.daw(0) != 0);
 			twoPointsRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59601), global::a.daw(0) != 0);
-			string @string = ConstructionCommandsSettings.GetString(d.daw("", 59368), "");
-			if (!string.IsNullOrEmpty(@string))
+			string surfacesSetting = ConstructionCommandsSettings.GetString(d.daw("", 59368), "");
+			if (!string.IsNullOrEmpty(surfacesSetting))
 			{
-				gridEntityAndLayer1.LoadSetting(@string);
+				gridEntityAndLayer1.LoadSetting(surfacesSetting);
 			}
-			string string2 = ConstructionCommandsSettings.GetString(d.daw("", 58199), "");
-			if (!string.IsNullOrEmpty(string2))
+			string pointCloudsSetting = ConstructionCommandsSettings.GetString(d.daw("", 58199), "");
+			if (!string.IsNullOrEmpty(pointCloudsSetting))
 			{
-				gridEntityAndLayer2.LoadSetting(string2);
+				gridEntityAndLayer2.LoadSetting(pointCloudsSetting);
 			}
 			OnPointCloudGridEntityAndLayer();
 			if (Enumerable.Any(gridEntityAndLayer2.GetAllEntities()))
@@ -74,9 +74,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			}
 			distanceEdit1.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 58120), global::a.daz(63)), _project);
 			checkBox3.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59447), global::a.daw(1) != 0);
-			bool flag2 = ConstructionCommandsSettings.GetBoolean(d.daw("", 62430), global::a.daw(0) != 0);
-			hatchPointsRadioButton.Checked = flag2;
-			pointsAsPointsRadioButton.Checked = ((flag2 ? 1 : 0) == global::a.daw(0));
+			bool hatchPoints = ConstructionCommandsSettings.GetBoolean(d.daw("", 62430), global::a.daw(0) != 0);
+			hatchPointsRadioButton.Checked = hatchPoints;
+			pointsAsPointsRadioButton.Checked = ((hatchPoints ? 1 : 0) == global::a.daw(0));
 			distanceEdit2.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 59524), global::a.daz(22)), _project);
 			checkBox4.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 61404), global::a.daw(0) != 0);
 			SelectLayerFromSettings(layer4, ConstructionCommandsSettings, d.daw("", 61027));
@@ -84,11 +84,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			numericEdit1.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63663), global::a.daz(7));
 			numericEdit2.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63708), global::a.daz(7));
 			explorerBar.Groups[d.daw("", 59263)].Expanded = ConstructionCommandsSettings.GetBoolean(d.daw("", 58635), global::a.daw(0) != 0);
-			bool flag3 = ConstructionCommandsSettings.GetBoolean(d.daw("", 62982), global::a.daw(1) != 0);
-			nameBothEndsRadioButton.Checked = flag3;
-			lineNameRadioButton.Checked = ((flag3 ? 1 : 0) == global::a.daw(0));
-			bool flag = ConstructionCommandsSettings.GetBoolean(d.daw("", 63179), global::a.daw(0) != 0);
-			existingNameRadioButton.Checked = flag;
+			bool nameBothEnds = ConstructionCommandsSettings.GetBoolean(d.daw("", 62982), global::a.daw(1) != 0);
+			nameBothEndsRadioButton.Checked = nameBothEnds;
+			lineNameRadioButton.Checked = ((nameBothEnds ? 1 : 0) == global::a.daw(0));
+			existingNameRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 63179), global::a.daw(0) != 0);
 			UpdateFromTextBoxFilenames();
 			textBox1.Text = ConstructionCommandsSettings.GetString(d.daw("", 59232), d.daw("", 59646));
 			textBox2.Text = ConstructionCommandsSettings.GetString(d.daw("", 58638), d.daw("", 60965));
@@ -105,7 +104,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			SelectLayerFromSettings(layer3, ConstructionCommandsSettings, d.daw("", 57769));
 			SelectTextStyleFromSettings(textStyle3, ConstructionCommandsSettings, d.daw("", 62648));
 			UpdateFromUseReport();
-			_busy = num;
+			_busy = wasBusy;
 		}
 
 		private void SubscribeEntityEdited()
