@@ -23,13 +23,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             statusProvider1.SetError(control, "");
 
-            double num = Math.Round(control.Value, 0, MidpointRounding.AwayFromZero);
-            bool flag = _isLoaded;
+            double roundedValue = Math.Round(control.Value, 0, MidpointRounding.AwayFromZero);
+            bool wasLoaded = _isLoaded;
             _isLoaded = true;
-            control.Value = num;
-            _isLoaded = flag;
+            control.Value = roundedValue;
+            _isLoaded = wasLoaded;
 
-            if (!double.IsNaN(num) && !(num < int.MinValue) && !(num > int.MaxValue) && (int)num >= 1)
+            if (!double.IsNaN(roundedValue) && !(roundedValue < int.MinValue) && !(roundedValue > int.MaxValue) && (int)roundedValue >= 1)
                 return false;
 
             if (!_isPreviewChecking)
@@ -205,18 +205,18 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void UpdateNameControlsEnabled()
         {
-            bool flag = _existingNameRadioButton.Checked;
+            bool useExistingName = _existingNameRadioButton.Checked;
 
-            _lineNamePrefixTextBox.Enabled = !flag;
-            _firstSymbolTextBox.Enabled = !flag;
+            _lineNamePrefixTextBox.Enabled = !useExistingName;
+            _firstSymbolTextBox.Enabled = !useExistingName;
         }
 
         private void UpdateDimensioningControlsEnabled()
         {
-            bool flag = _planViewTextCheckBox.Checked;
+            bool showPlanViewText = _planViewTextCheckBox.Checked;
 
-            _PlanViewLayer.Enabled = flag;
-            _planViewTextStyle.Enabled = flag;
+            _PlanViewLayer.Enabled = showPlanViewText;
+            _planViewTextStyle.Enabled = showPlanViewText;
         }
 
         private bool HasSelectedEntities()
@@ -338,25 +338,25 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (dataGridViewRows.Count == 0)
                 return;
 
-            int num2;
+            int insertIndex;
 
             if (up)
             {
-                num2 = dataGridViewRows.Min((DataGridViewRow x) => x.Index);
+                insertIndex = dataGridViewRows.Min((DataGridViewRow x) => x.Index);
 
-                if (num2 <= 0)
+                if (insertIndex <= 0)
                     return;
 
-                num2--;
+                insertIndex--;
             }
             else
             {
-                num2 = dataGridViewRows.Max((DataGridViewRow x) => x.Index) - (dataGridViewRows.Count - 1);
+                insertIndex = dataGridViewRows.Max((DataGridViewRow x) => x.Index) - (dataGridViewRows.Count - 1);
 
-                if (num2 + 1 >= dataGridView1.RowCount)
+                if (insertIndex + 1 >= dataGridView1.RowCount)
                     return;
 
-                num2++;
+                insertIndex++;
             }
 
             _isLoaded = true;
@@ -370,9 +370,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             dataGridViewRows.Reverse();
 
-            if (num2 < dataGridView1.RowCount)
+            if (insertIndex < dataGridView1.RowCount)
             {
-                dataGridView1.Rows.InsertRange(num2, dataGridViewRows.ToArray());
+                dataGridView1.Rows.InsertRange(insertIndex, dataGridViewRows.ToArray());
             }
             else
             {
@@ -382,7 +382,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             dataGridView1.ClearSelection();
             dataGridViewRows.ForEach(BuildList);
 
-            dataGridView1.FirstDisplayedScrollingRowIndex = num2;
+            dataGridView1.FirstDisplayedScrollingRowIndex = insertIndex;
             dataGridView1.ResumeLayout();
 
             _isLoaded = false;
