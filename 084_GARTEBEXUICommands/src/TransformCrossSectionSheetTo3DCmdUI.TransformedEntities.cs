@@ -206,13 +206,13 @@ namespace GARTEBEX.UI.Commands
                     // Arrow types equal to 0 on the copy are set to 1 before exploding. The
                     // explode output depends on the arrow type, and the original dimension keeps
                     // its values.
-                    if (ndim.Arrow1Type == (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)0)
+                    if (ndim.Arrow1Type == Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.None)
                     {
-                        ndim.Arrow1Type = (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)1;
+                        ndim.Arrow1Type = Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.ClosedFilled;
                     }
-                    if (ndim.Arrow2Type == (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)0)
+                    if (ndim.Arrow2Type == Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.None)
                     {
-                        ndim.Arrow2Type = (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)1;
+                        ndim.Arrow2Type = Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.ClosedFilled;
                     }
                     List<uint> dimSerialNums = new List<uint>();
                     // When explode reports failure, the duplicate is removed and the entity is
@@ -267,13 +267,13 @@ namespace GARTEBEX.UI.Commands
                     theDuplicator.Duplicate((IContainerInternals)_transaction, origAngularDimension);
                     theDuplicator.Execute();
                     Brimeto.Vce.ForeignCad.AngularDimension nadim = (Brimeto.Vce.ForeignCad.AngularDimension)_transaction[theDuplicator[origAngularDimension.SerialNumber]];
-                    if (nadim.Arrow1Type == (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)0)
+                    if (nadim.Arrow1Type == Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.None)
                     {
-                        nadim.Arrow1Type = (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)1;
+                        nadim.Arrow1Type = Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.ClosedFilled;
                     }
-                    if (nadim.Arrow2Type == (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)0)
+                    if (nadim.Arrow2Type == Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.None)
                     {
-                        nadim.Arrow2Type = (Brimeto.Vce.Core.Components.DimensionStyle.ArrowType)1;
+                        nadim.Arrow2Type = Brimeto.Vce.Core.Components.DimensionStyle.ArrowType.ClosedFilled;
                     }
                     List<uint> angDimSerialNums = new List<uint>();
                     if (!nadim.Explode(_transaction, angDimSerialNums))
