@@ -33,7 +33,7 @@ namespace GARTEBEX.UI.Commands
 			foreach (object item in this.sheetCheckedListBox.Items)
 			{
 				TransformCrossSectionSheetTo3DCmdUI.SheetRow candidate = item as TransformCrossSectionSheetTo3DCmdUI.SheetRow;
-				if (candidate != null && candidate.BasicSheet != null && ((SnapInTransact)(object)candidate.BasicSheet).SerialNumber == e.EntitySerialNumber)
+				if (candidate != null && candidate.BasicSheet != null && ((SnapInTransact)candidate.BasicSheet).SerialNumber == e.EntitySerialNumber)
 				{
 					wrappedSheet = candidate;
 				}
@@ -95,7 +95,7 @@ namespace GARTEBEX.UI.Commands
 					{
 						if (currentProject.Units.Station != null)
 						{
-							((Brimeto.Vce.Units.Station)(object)currentProject.Units.Station).UnitChangeEvent += OnUnitChange;
+							((Brimeto.Vce.Units.Station)currentProject.Units.Station).UnitChangeEvent += OnUnitChange;
 						}
 					}
 				}
@@ -115,7 +115,7 @@ namespace GARTEBEX.UI.Commands
 					{
 						if (currentProject.Units.Station != null)
 						{
-							((Brimeto.Vce.Units.Station)(object)currentProject.Units.Station).UnitChangeEvent -= OnUnitChange;
+							((Brimeto.Vce.Units.Station)currentProject.Units.Station).UnitChangeEvent -= OnUnitChange;
 						}
 					}
 				}
@@ -361,7 +361,7 @@ namespace GARTEBEX.UI.Commands
 				{
 					return;
 				}
-				list.Add(((SnapInTransact)(object)checkedSheet.BasicSheet).SerialNumber);
+				list.Add(((SnapInTransact)checkedSheet.BasicSheet).SerialNumber);
 			}
 			PlanSetSheetViews planSetSheetViews = PlanSetSheetView.GetPlanSetContainer(GetCurrentProject());
 
@@ -374,11 +374,11 @@ namespace GARTEBEX.UI.Commands
 				if (item.BasicSheet != null)
 				{
 					num3 = this.sheetCheckedListBox.Items.Add(item);
-					if (list.Contains(((SnapInTransact)(object)item.BasicSheet).SerialNumber))
+					if (list.Contains(((SnapInTransact)item.BasicSheet).SerialNumber))
 					{
 						this.sheetCheckedListBox.SetItemChecked(num3, true);
 					}
-					else if (snapIn != null && ((SnapInTransact)(object)item.BasicSheet).SerialNumber == ((IUnique)snapIn).SerialNumber)
+					else if (snapIn != null && ((SnapInTransact)item.BasicSheet).SerialNumber == ((IUnique)snapIn).SerialNumber)
 					{
 						this.sheetCheckedListBox.SetItemChecked(num3, true);
 					}

@@ -29,7 +29,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 do
                 {
                     source = handler;
-                    EventHandler eventHandler = (EventHandler)Delegate.Combine((System.Delegate)source, (System.Delegate)value);
+                    EventHandler eventHandler = (EventHandler)Delegate.Combine(source, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_MirroringClicked, eventHandler, source);
                 }
                 while (handler != source);
@@ -41,7 +41,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 do
                 {
                     source = handler;
-                    EventHandler eventHandler = (EventHandler)Delegate.Remove((System.Delegate)source, (System.Delegate)value);
+                    EventHandler eventHandler = (EventHandler)Delegate.Remove(source, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_MirroringClicked, eventHandler, source);
                 }
                 while (handler != source);
@@ -433,7 +433,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 do
                 {
                     source = handler;
-                    EventHandler eventHandler = (EventHandler)Delegate.Combine((System.Delegate)source, (System.Delegate)value);
+                    EventHandler eventHandler = (EventHandler)Delegate.Combine(source, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_InputMethodChanged, eventHandler, source);
                 }
                 while (handler != source);
@@ -445,7 +445,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 do
                 {
                     source = handler;
-                    EventHandler eventHandler = (EventHandler)Delegate.Remove((System.Delegate)source, (System.Delegate)value);
+                    EventHandler eventHandler = (EventHandler)Delegate.Remove(source, value);
                     handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.m_InputMethodChanged, eventHandler, source);
                 }
                 while (handler != source);

@@ -307,7 +307,7 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
 		_isLoaded = true;
         ExecLoadSet();
         _isLoaded = false;
-        memberSelection1.LockedCoordinateSystem = ((WorldView)(object)_project.GetMemberContainer(MandatoryContainers.WorldView)).CoordinateSystemDefinition;
+        memberSelection1.LockedCoordinateSystem = ((WorldView)_project.GetMemberContainer(MandatoryContainers.WorldView)).CoordinateSystemDefinition;
         SelectionContextMenuHandler button= new SelectionContextMenuHandler();
         button.ExcludedCommands = "";
         memberSelection1.ButtonContextMenu=button;
