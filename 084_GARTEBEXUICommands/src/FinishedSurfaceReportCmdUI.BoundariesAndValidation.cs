@@ -253,10 +253,10 @@ namespace GARTEBEX.UI.Commands
 
                 var isSlope = true;
 
-                var num = standardSettings.FindIndex(setting => setting.Name == tolerance);
-                if (num >= 0)
+                var settingIndex = standardSettings.FindIndex(setting => setting.Name == tolerance);
+                if (settingIndex >= 0)
                 {
-                    isSlope = standardSettings[num].IsSlope;
+                    isSlope = standardSettings[settingIndex].IsSlope;
                 }
 
                 gridRow.Cells[4].Value = CompareSlope(isSlope);
@@ -273,10 +273,10 @@ namespace GARTEBEX.UI.Commands
                 var isSlope = (bool) gridRow.Cells[3].Value;
 
                 // find the correct boundary for the surface      
-                var num = standardSettings.FindIndex(setting => setting.Name == tolerance);
-                if (num >= 0)
+                var settingIndex = standardSettings.FindIndex(setting => setting.Name == tolerance);
+                if (settingIndex >= 0)
                 {
-                    isSlope = standardSettings[num].IsSlope;
+                    isSlope = standardSettings[settingIndex].IsSlope;
                 }
 
                 gridRow.Cells[4].Value = CompareSlope(isSlope);

@@ -253,14 +253,14 @@ namespace GARTEBEX.UI.Commands
 		{
 			if (!VerifyNumOfColumnValid(false))
 			{
-				bool flag = false;
+				bool columnsChanged = false;
 				int columnCount = Convert.ToInt32(this.columnCountEdit.Value);
 				if (columnCount != this.AutoDetectionSettings.NumOfColumn && (this.AutoDetectionResultDatas == null || this.AutoDetectionResultDatas.Count == 0))
 				{
-					flag = true;
+					columnsChanged = true;
 				}
 				this.AutoDetectionSettings.NumOfColumn = columnCount;
-				if (flag)
+				if (columnsChanged)
 				{
 					this.ShowHighlights();
 				}
@@ -271,14 +271,14 @@ namespace GARTEBEX.UI.Commands
 		{
 			if (!VerifyNumOfRowValid(false))
 			{
-				bool flag = false;
+				bool rowsChanged = false;
 				int rowCount = Convert.ToInt32(this.rowCountEdit.Value);
 				if (rowCount != this.AutoDetectionSettings.NumOfRow && (this.AutoDetectionResultDatas == null || this.AutoDetectionResultDatas.Count == 0))
 				{
-					flag = true;
+					rowsChanged = true;
 				}
 				this.AutoDetectionSettings.NumOfRow = rowCount;
-				if (flag)
+				if (rowsChanged)
 				{
 					this.ShowHighlights();
 				}
@@ -297,13 +297,13 @@ namespace GARTEBEX.UI.Commands
 
 		private void EnableAutoMarginEdit()
 		{
-			bool v = this.marginIndividualRadioButton.Checked;
-			this.marginEvenEdit.Enabled = v;
-			this.marginBottomEdit.Enabled = !v;
-			this.marginRightEdit.Enabled = !v;
-			this.marginTopEdit.Enabled = !v;
-			this.marginLeftEdit.Enabled = !v;
-			if (v)
+			bool individualChecked = this.marginIndividualRadioButton.Checked;
+			this.marginEvenEdit.Enabled = individualChecked;
+			this.marginBottomEdit.Enabled = !individualChecked;
+			this.marginRightEdit.Enabled = !individualChecked;
+			this.marginTopEdit.Enabled = !individualChecked;
+			this.marginLeftEdit.Enabled = !individualChecked;
+			if (individualChecked)
 			{
 				if (VerifyDistanceEditValid(this.marginEvenEdit, false))
 				{
@@ -314,7 +314,7 @@ namespace GARTEBEX.UI.Commands
 			{
 				return;
 			}
-			this.UpdateSheetMargins(v);
+			this.UpdateSheetMargins(individualChecked);
 		}
 
 		private void UniformMarginDistanceEdit_ValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
@@ -353,7 +353,7 @@ namespace GARTEBEX.UI.Commands
 
 		private void RefreshSheetAndHighlightSetting()
 		{
-			List<uint> list = new List<uint>();
+			List<uint> checkedSerials = new List<uint>();
 			foreach (object checkedItem in this.sheetCheckedListBox.CheckedItems)
 			{
 				TransformCrossSectionSheetTo3DCmdUI.SheetRow checkedSheet = checkedItem as TransformCrossSectionSheetTo3DCmdUI.SheetRow;
@@ -361,26 +361,26 @@ namespace GARTEBEX.UI.Commands
 				{
 					return;
 				}
-				list.Add(((SnapInTransact)checkedSheet.BasicSheet).SerialNumber);
+				checkedSerials.Add(((SnapInTransact)checkedSheet.BasicSheet).SerialNumber);
 			}
 			PlanSetSheetViews planSetSheetViews = PlanSetSheetView.GetPlanSetContainer(GetCurrentProject());
 
-			List<TransformCrossSectionSheetTo3DCmdUI.SheetRow> values2 = GetSheetDataList(planSetSheetViews);
+			List<TransformCrossSectionSheetTo3DCmdUI.SheetRow> sheetRows = GetSheetDataList(planSetSheetViews);
 			ISnapIn snapIn = GetActiveSheetContainer();
 			this.sheetCheckedListBox.Items.Clear();
-			int num3 = 0;
-			foreach (TransformCrossSectionSheetTo3DCmdUI.SheetRow item in values2)
+			int itemIndex = 0;
+			foreach (TransformCrossSectionSheetTo3DCmdUI.SheetRow item in sheetRows)
 			{
 				if (item.BasicSheet != null)
 				{
-					num3 = this.sheetCheckedListBox.Items.Add(item);
-					if (list.Contains(((SnapInTransact)item.BasicSheet).SerialNumber))
+					itemIndex = this.sheetCheckedListBox.Items.Add(item);
+					if (checkedSerials.Contains(((SnapInTransact)item.BasicSheet).SerialNumber))
 					{
-						this.sheetCheckedListBox.SetItemChecked(num3, true);
+						this.sheetCheckedListBox.SetItemChecked(itemIndex, true);
 					}
 					else if (snapIn != null && ((SnapInTransact)item.BasicSheet).SerialNumber == ((IUnique)snapIn).SerialNumber)
 					{
-						this.sheetCheckedListBox.SetItemChecked(num3, true);
+						this.sheetCheckedListBox.SetItemChecked(itemIndex, true);
 					}
 				}
 			}

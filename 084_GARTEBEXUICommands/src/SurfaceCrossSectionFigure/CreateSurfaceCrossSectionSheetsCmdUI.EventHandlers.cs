@@ -14,11 +14,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 object tag = dataGridViewRow.Tag;
                 if ((tag is uint))
                 {
-                    uint num = (uint)tag;
+                    uint serial = (uint)tag;
                     // The grid is refreshed once for every row with a serial-number tag before the
                     // match is tested, so a change to the first row still costs one refresh.
                     this.dataGridView1.Refresh();
-                    if (num == b.EntitySerialNumber)
+                    if (serial == b.EntitySerialNumber)
                     {
                         // NaturalSortText is written instead of a plain string, so the name column
                         // sorts with the same comparison used when rows are added.
@@ -41,8 +41,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 object tag = dataGridViewRow2.Tag;
                 if ((tag is uint))
                 {
-                    uint num = (uint)tag;
-                    if (num == b.EntitySerialNumber)
+                    uint serial = (uint)tag;
+                    if (serial == b.EntitySerialNumber)
                     {
                         dataGridViewRow = dataGridViewRow2;
                         break;
@@ -138,16 +138,16 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             foreach (Brimeto.Vce.Interfaces.SnapIn.ISnapIn snapIn2 in list)
             {
                 // An entity without IName gets an empty name cell rather than null.
-                string text = string.Empty;
+                string nameText = string.Empty;
                 Brimeto.Vce.Interfaces.SnapIn.IName name = snapIn2 as Brimeto.Vce.Interfaces.SnapIn.IName;
                 if (name != null)
                 {
-                    text = name.Name;
+                    nameText = name.Name;
                 }
                 this._lineSet.Add(snapIn2.SerialNumber);
                 int index = this.dataGridView1.Rows.Add();
                 System.Windows.Forms.DataGridViewRow dataGridViewRow = this.dataGridView1.Rows[index];
-                dataGridViewRow.Cells[this.FileName_Value.Index].Value = new NaturalSortText(text);
+                dataGridViewRow.Cells[this.FileName_Value.Index].Value = new NaturalSortText(nameText);
                 dataGridViewRow.Tag = snapIn2.SerialNumber;
             }
             // Setting an empty message clears any error shown earlier on the picker.
@@ -164,7 +164,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private void OnRemoveClick(object a, System.EventArgs b)
         {
             this._isLoaded = true;
-            System.Collections.Generic.List<uint> list = new System.Collections.Generic.List<uint>();
+            System.Collections.Generic.List<uint> removedSerials = new System.Collections.Generic.List<uint>();
             this.dataGridView1.SuspendLayout();
             // Only members that are actually in the list are removed; other selected members are
             // ignored.
@@ -173,25 +173,25 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 if (this._lineSet.Contains(snapIn.SerialNumber))
                 {
                     this._lineSet.Remove(snapIn.SerialNumber);
-                    list.Add(snapIn.SerialNumber);
+                    removedSerials.Add(snapIn.SerialNumber);
                 }
             }
-            System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow> list2 = new System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow>();
+            System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow> rowsToRemove = new System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow>();
             foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.dataGridView1.Rows))
             {
                 object tag = dataGridViewRow.Tag;
                 if ((tag is uint))
                 {
                     uint item = (uint)tag;
-                    if (list.Contains(item))
+                    if (removedSerials.Contains(item))
                     {
-                        list2.Add(dataGridViewRow);
+                        rowsToRemove.Add(dataGridViewRow);
                     }
                 }
             }
             // Rows are removed in a second pass because removing rows from the collection while
             // enumerating it would break the enumeration.
-            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in list2)
+            foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in rowsToRemove)
             {
                 this.dataGridView1.Rows.Remove(dataGridViewRow2);
             }
