@@ -32,9 +32,6 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> ComputeCrossSectionFigures(out PolySeg line, out bool isVertical) => GetCrossSectionFigure(out line, out isVertical);
         private SurfaceCrossSectionFigureBuilder BuildSurfaceCrossSectionFigure() => CreateCrossSectionFigureBuilder();
         private PolySeg GetSurfaceProfileLine(ISnapIn entity, out bool isVertical) => GetPolySeg(entity, out isVertical);
-        private void ICSecondaryEventHandler_MouseEvent(object sender, GdiCursorEventArgs e) => MouseMove(sender, e);
-        private void grd_OnCheckedChanged(object sender, DataGridViewCellEventArgs e) => pointCloudGridEntityAndLayer_ValueUpdated(sender, e);
-        private void Ok_Click(object sender, EventArgs e) => OnOk(sender, e);
         private bool IsLegalForOk() => !HasError();
         private void OnEditTextBoxSelection() => OnInputModeChanged();
         private void RestoreState() => LoadSettings();

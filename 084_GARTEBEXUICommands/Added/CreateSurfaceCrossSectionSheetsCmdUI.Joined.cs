@@ -1,9 +1,8 @@
 // The surface cross-section sheets panel: CreateSurfaceCrossSectionSheetsCmdUI.cs declares its fields under readable names,
 // which .SettingsSelection, .EventHandlers, .ValidationAndCreation, .FigureBuilders and .Highlights use (they named them
 // otherwise; the names were matched slot by slot, by kind and by what the settings keys and the figure builder's properties
-// tell; where several fields of one kind tell nothing more, the order of their declaration is followed). Here the handlers
-// .cs hooks are joined to .EventHandlers', and the members no file holds are written from their callers: the constructor,
-// the controls (InitComponent: .Designer.cs lays out another panel), the settings, and the checks before the sheets are made.
+// tell; where several fields of one kind tell nothing more, the order of their declaration is followed); .cs hooks the
+// handlers of .EventHandlers. Here the members no file holds are written from their callers: the constructor, the controls (InitComponent: .Designer.cs lays out another panel), the settings, and the checks before the sheets are made.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,11 +47,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         /// <summary>The rulers run to the ends of the cell (_drawRulerEndOfRangeKey); .cs declares no check box for it.</summary>
         private CheckBox _drawRulerEndOfRangeCheckBox;
 
-        // The handlers .cs hooks, and the checks and steps under their other names.
-        private void Model_TrackedEntityEdited(object sender, EntityEventArgs e) => OnEntityChanged(sender, e);
-        private void Model_EntityRemoving(object sender, EntityEventArgs e) => OnEntityRemoved(sender, e);
-        private void Model_ChageActiveWindow(object sender, EventArgs e) => OnViewChanged(sender, e);
-        private void PlanViewVisibleChageAction(object sender, VisibleSheetChangedEventArgs e) => OnVisibleSheetChanged(sender, e);
+        // The checks and steps under their other names.
         private List<SurfaceCrossSectionFigureBuilder> CreateFigureBuilders() => CreateCrossSectionSheetBuilderList();
         private string IncreaseNumber(string name, bool beingNested) => RetrieveValidSheetName(name, beingNested);
 

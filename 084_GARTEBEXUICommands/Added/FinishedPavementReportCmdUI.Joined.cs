@@ -1,9 +1,9 @@
 // The finished-pavement panel: its files named the same controls and methods under several sets of names. The designer
 // (.Layout.Designer.cs) creates the controls and gives each the scrambled name of an older version as its Name property;
 // .cs declares a readable field set of another version, of which the fields of the same kind and use are these controls
-// (the settings keys .cs lists run in the order .Designer.cs saves the controls). Here are the designer's controls no file
-// declares, the designer's handlers joined to the readable handlers of .RestrictionHandlers and .ButtonHandlers (each works
-// the control it is wired to), and the members no file holds, written from their callers.
+// (the settings keys .cs lists run in the order .Designer.cs saves the controls); the designer wires the readable handlers
+// of .RestrictionHandlers and .ButtonHandlers (each works the control it is wired to). Here are the designer's controls no
+// file declares, and the members no file holds, written from their callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -64,10 +64,6 @@ namespace GARTEBEX.UI.Commands
         private void SetToleranceSettingIndex(int index) => SelectToleranceSetting(index);
         /// <summary>.ButtonHandlers' preview step: it shows the preview and, once accepted, presses OK again with the preview accepted.</summary>
         private void ShowValidationMessage() => OkHandler();
-        private void CloseHandler(object sender, EventArgs e) => Click_OkButton(sender, e);
-
-        // What the panel does on load, in the order .ValidationAndLoad calls it: the tolerance settings and the inspection kinds are
-        // filled, the last used values restored, the highlights shown and the option controls brought in line with their boxes.
 
         /// <summary>Reads the tolerance settings again and refills their list (also when the settings object is edited).</summary>
         private void RefreshToleranceSettings()
@@ -110,28 +106,6 @@ namespace GARTEBEX.UI.Commands
         {
             BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Message.Command_ReportCaption, false, typeof(FinishedPavementReport).GUID);
         }
-
-        // The designer's handlers (.Layout.Designer.cs) under the names .RestrictionHandlers and .ButtonHandlers give them.
-        private void OnCancelClick(object sender, EventArgs e) => CancelHandler(sender, e);
-        private void OnOkClick(object sender, EventArgs e) => Click_OkButton(sender, e);
-        private void OnInputNumericEditValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_StationOffset(sender, e);
-        private void OnInputCheckBoxCheckedChanged(object sender, EventArgs e) => CheckedChanged_StationRestriction(sender, e);
-        private void OnInputComboBoxDropDown(object sender, EventArgs e) => SelectedIndexChanged_COMBO_TOLERANCE_SETTING_NAME(sender, e);
-        private void OnInputComboBoxDropDownClosed(object sender, EventArgs e) => SelectedIndexChanged_TOLERANCE_SETTING_NAME(sender, e);
-        private void OnThirdEntityPickerEnter(object sender, EventArgs e) => OffsetChangedHandler(sender, e);
-        private void OnFourthEntityPickerEnter(object sender, EventArgs e) => StationChanged(sender, e);
-        private void OnOptionsButtonClick(object sender, EventArgs e) => EditColorCatClickHandler(sender, e);
-        private void OnOptionsRadioButton1CheckedChanged(object sender, EventArgs e) => CheckedChanged_EndingStationButton(sender, e);
-        private void OnOptionsRadioButton2CheckedChanged(object sender, EventArgs e) => CheckedChanged_BeginningStationButton(sender, e);
-        private void OnOptionsNumericEdit1ValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_TransverseGridLength(sender, e);
-        private void OnOptionsNumericEdit2ValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_PartitionSize(sender, e);
-        private void OnOptionsCheckBox2CheckedChanged(object sender, EventArgs e) => CheckedChanged_TransverseGrid(sender, e);
-        private void OnStationCheckBox1CheckedChanged(object sender, EventArgs e) => CheckedChanged_LimitRestriction(sender, e);
-        private void OnStationEditValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_PLACEMENT_STATION(sender, e);
-        private void OnStationCheckBox2CheckedChanged(object sender, EventArgs e) => CheckedChanged_OffsetRestriction(sender, e);
-        private void OnStationCheckBox3CheckedChanged(object sender, EventArgs e) => CheckedChanged_ToleranceSettingsCheckbox(sender, e);
-        private void OnStationSelectEntityValueChanged(object sender, ValueChangedEventArgs e) => ValueChanged_SURFACE_ELEMENT(sender, e);
-        private void OnExplorerBarGroupCollapsing(object sender, CancelableGroupEventArgs e) => GroupCollapsing_ExplorerBar(sender, e);
 
         /// <summary>A data picker's choice changed: the error shown on it is cleared.</summary>
         private void OnEntityPickerValueChanged(object sender, ValueChangedEventArgs e)

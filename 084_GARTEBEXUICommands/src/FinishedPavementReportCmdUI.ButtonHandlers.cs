@@ -54,7 +54,7 @@ namespace GARTEBEX.UI.Commands
                 return;
 
             _previewOk = true;
-            CloseHandler(Ok, EventArgs.Empty);
+            Click_OkButton(Ok, EventArgs.Empty);
             _previewOk = false;
         }
 

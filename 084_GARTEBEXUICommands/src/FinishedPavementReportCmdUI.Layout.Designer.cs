@@ -75,12 +75,12 @@ namespace GARTEBEX.UI.Commands
             // Cancel
             // 
             resources.ApplyResources(Cancel, "Cancel");
-            Cancel.Click += new System.EventHandler(OnCancelClick);
+            Cancel.Click += new System.EventHandler(CancelHandler);
             // 
             // Ok
             // 
             resources.ApplyResources(Ok, "Ok");
-            Ok.Click += new System.EventHandler(OnOkClick);
+            Ok.Click += new System.EventHandler(Click_OkButton);
             // 
             // ultraExplorerBarContainerControl1
             // 
@@ -123,7 +123,7 @@ namespace GARTEBEX.UI.Commands
             numericEditOffsetHeight.StatusProvider = statusProvider;
             numericEditOffsetHeight.StatusWarningMessage = "";
             numericEditOffsetHeight.UseEqualToComparision = global::a.daw(1) != 0;
-            numericEditOffsetHeight.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnInputNumericEditValueChanged);
+            numericEditOffsetHeight.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(ValueChanged_StationOffset);
             // 
             // statusProvider
             // 
@@ -143,7 +143,7 @@ namespace GARTEBEX.UI.Commands
             checkBoxUseUnderInspectionData.CheckState = CheckState.Checked;
             checkBoxUseUnderInspectionData.Name = "wn";
             checkBoxUseUnderInspectionData.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            checkBoxUseUnderInspectionData.CheckedChanged += new System.EventHandler(OnInputCheckBoxCheckedChanged);
+            checkBoxUseUnderInspectionData.CheckedChanged += new System.EventHandler(CheckedChanged_StationRestriction);
             // 
             // comboBoxUnderInspectionSurface
             // 
@@ -175,8 +175,8 @@ namespace GARTEBEX.UI.Commands
             comboBoxToleranceSetting.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxToleranceSetting.FormattingEnabled = global::a.daw(1) != 0;
             comboBoxToleranceSetting.Name = "wt";
-            comboBoxToleranceSetting.DropDown += new System.EventHandler(OnInputComboBoxDropDown);
-            comboBoxToleranceSetting.DropDownClosed += new System.EventHandler(OnInputComboBoxDropDownClosed);
+            comboBoxToleranceSetting.DropDown += new System.EventHandler(SelectedIndexChanged_COMBO_TOLERANCE_SETTING_NAME);
+            comboBoxToleranceSetting.DropDownClosed += new System.EventHandler(SelectedIndexChanged_TOLERANCE_SETTING_NAME);
             // 
             // inputLabel3
             // 
@@ -201,7 +201,7 @@ namespace GARTEBEX.UI.Commands
             comboUnderInitialSurface.StatusProvider = null;
             comboUnderInitialSurface.UseSelectionEngine = global::a.daw(1) != 0;
             comboUnderInitialSurface.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
-            comboUnderInitialSurface.Enter += new System.EventHandler(OnThirdEntityPickerEnter);
+            comboUnderInitialSurface.Enter += new System.EventHandler(OffsetChangedHandler);
             // 
             // inputLabel5
             // 
@@ -226,7 +226,7 @@ namespace GARTEBEX.UI.Commands
             comboInitialSurface.StatusProvider = null;
             comboInitialSurface.UseSelectionEngine = global::a.daw(1) != 0;
             comboInitialSurface.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnEntityPickerValueChanged);
-            comboInitialSurface.Enter += new System.EventHandler(OnFourthEntityPickerEnter);
+            comboInitialSurface.Enter += new System.EventHandler(StationChanged);
             // 
             // ultraExplorerBarContainerControl2
             // 
@@ -258,7 +258,7 @@ namespace GARTEBEX.UI.Commands
             resources.ApplyResources(optionsButton, "xg");
             optionsButton.Name = "xg";
             optionsButton.UseVisualStyleBackColor = global::a.daw(1) != 0;
-            optionsButton.Click += new System.EventHandler(OnOptionsButtonClick);
+            optionsButton.Click += new System.EventHandler(EditColorCatClickHandler);
             // 
             // comboBoxInspectionValue
             // 
@@ -279,7 +279,7 @@ namespace GARTEBEX.UI.Commands
             optionsRadioButton1.BackColor = System.Drawing.Color.Transparent;
             optionsRadioButton1.Name = "wh";
             optionsRadioButton1.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            optionsRadioButton1.CheckedChanged += new System.EventHandler(OnOptionsRadioButton1CheckedChanged);
+            optionsRadioButton1.CheckedChanged += new System.EventHandler(CheckedChanged_EndingStationButton);
             // 
             // optionsRadioButton2
             // 
@@ -289,7 +289,7 @@ namespace GARTEBEX.UI.Commands
             optionsRadioButton2.Name = "wg";
             optionsRadioButton2.TabStop = global::a.daw(1) != 0;
             optionsRadioButton2.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            optionsRadioButton2.CheckedChanged += new System.EventHandler(OnOptionsRadioButton2CheckedChanged);
+            optionsRadioButton2.CheckedChanged += new System.EventHandler(CheckedChanged_BeginningStationButton);
             // 
             // optionsLabel2
             // 
@@ -314,7 +314,7 @@ namespace GARTEBEX.UI.Commands
             numericEditPartitionSize.StatusProvider = statusProvider;
             numericEditPartitionSize.StatusWarningMessage = "";
             numericEditPartitionSize.UseEqualToComparision = global::a.daw(1) != 0;
-            numericEditPartitionSize.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnOptionsNumericEdit1ValueChanged);
+            numericEditPartitionSize.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(ValueChanged_TransverseGridLength);
             // 
             // numericEditGridSize
             // 
@@ -333,7 +333,7 @@ namespace GARTEBEX.UI.Commands
             numericEditGridSize.StatusProvider = statusProvider;
             numericEditGridSize.StatusWarningMessage = "";
             numericEditGridSize.UseEqualToComparision = global::a.daw(1) != 0;
-            numericEditGridSize.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnOptionsNumericEdit2ValueChanged);
+            numericEditGridSize.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(ValueChanged_PartitionSize);
             // 
             // optionsCheckBox2
             // 
@@ -341,7 +341,7 @@ namespace GARTEBEX.UI.Commands
             optionsCheckBox2.BackColor = System.Drawing.Color.Transparent;
             optionsCheckBox2.Name = "wc";
             optionsCheckBox2.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            optionsCheckBox2.CheckedChanged += new System.EventHandler(OnOptionsCheckBox2CheckedChanged);
+            optionsCheckBox2.CheckedChanged += new System.EventHandler(CheckedChanged_TransverseGrid);
             // 
             // optionsLabel3
             // 
@@ -380,7 +380,7 @@ namespace GARTEBEX.UI.Commands
             checkBoxSpecifyRemoveArea.BackColor = System.Drawing.Color.Transparent;
             checkBoxSpecifyRemoveArea.Name = "xe";
             checkBoxSpecifyRemoveArea.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            checkBoxSpecifyRemoveArea.CheckedChanged += new System.EventHandler(OnStationCheckBox1CheckedChanged);
+            checkBoxSpecifyRemoveArea.CheckedChanged += new System.EventHandler(CheckedChanged_LimitRestriction);
             // 
             // memberSelectionRemoveArea
             // 
@@ -397,7 +397,7 @@ namespace GARTEBEX.UI.Commands
             stationEditEndStation.BackColor = System.Drawing.Color.Transparent;
             stationEditEndStation.Name = "wz";
             stationEditEndStation.StatusProvider = null;
-            stationEditEndStation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnStationEditValueChanged);
+            stationEditEndStation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(ValueChanged_PLACEMENT_STATION);
             // 
             // stationLabel1
             // 
@@ -412,7 +412,7 @@ namespace GARTEBEX.UI.Commands
             stationEditStartStation.BackColor = System.Drawing.Color.Transparent;
             stationEditStartStation.Name = "wx";
             stationEditStartStation.StatusProvider = null;
-            stationEditStartStation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnStationEditValueChanged);
+            stationEditStartStation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(ValueChanged_PLACEMENT_STATION);
             // 
             // stationLabel2
             // 
@@ -426,7 +426,7 @@ namespace GARTEBEX.UI.Commands
             checkBoxUseCenterAlignment.BackColor = System.Drawing.Color.Transparent;
             checkBoxUseCenterAlignment.Name = "wv";
             checkBoxUseCenterAlignment.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            checkBoxUseCenterAlignment.CheckedChanged += new System.EventHandler(OnStationCheckBox2CheckedChanged);
+            checkBoxUseCenterAlignment.CheckedChanged += new System.EventHandler(CheckedChanged_OffsetRestriction);
             // 
             // checkBoxUseBoundary
             // 
@@ -434,7 +434,7 @@ namespace GARTEBEX.UI.Commands
             checkBoxUseBoundary.BackColor = System.Drawing.Color.Transparent;
             checkBoxUseBoundary.Name = "wr";
             checkBoxUseBoundary.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            checkBoxUseBoundary.CheckedChanged += new System.EventHandler(OnStationCheckBox3CheckedChanged);
+            checkBoxUseBoundary.CheckedChanged += new System.EventHandler(CheckedChanged_ToleranceSettingsCheckbox);
             // 
             // memberSelectionRange
             // 
@@ -476,7 +476,7 @@ namespace GARTEBEX.UI.Commands
             stationSelectEntity.ReadOnly = global::a.daw(1) != 0;
             stationSelectEntity.StatusProvider = null;
             stationSelectEntity.TabsNeeded = global::a.daw(0);
-            stationSelectEntity.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(OnStationSelectEntityValueChanged);
+            stationSelectEntity.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(ValueChanged_SURFACE_ELEMENT);
             // 
             // stationLabel4
             // 
@@ -554,7 +554,7 @@ namespace GARTEBEX.UI.Commands
             ultraExplorerBar.SettingsKey = "";
             ultraExplorerBar.ShowDefaultContextMenu = global::a.daw(0) != 0;
             ultraExplorerBar.TabStop = global::a.daw(0) != 0;
-            ultraExplorerBar.GroupCollapsing += new GroupCollapsingEventHandler(OnExplorerBarGroupCollapsing);
+            ultraExplorerBar.GroupCollapsing += new GroupCollapsingEventHandler(GroupCollapsing_ExplorerBar);
             // 
             // FinishedPavementReportCmdUI
             // 

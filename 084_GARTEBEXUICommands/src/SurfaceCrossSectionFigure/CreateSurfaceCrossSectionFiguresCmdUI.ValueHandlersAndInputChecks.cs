@@ -102,7 +102,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (!HasBottomCardinalPointError() && coordinateEdit3.InputMethod == InputMethod.Mouse)
             {
                 SetFocus(Ok);
-                Ok_Click(sender, null);
+                OnOk(sender, null);
             }
         }
 
@@ -130,7 +130,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (_crossSectionFigureBuilder.ComputeSize())
             {
                 followsOriginCursor = true;
-                coordinateEdit3.ShowGdiCursor += ICSecondaryEventHandler_MouseEvent;
+                coordinateEdit3.ShowGdiCursor += MouseMove;
             }
         }
 
@@ -144,7 +144,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (followsOriginCursor)
             {
                 followsOriginCursor = false;
-                coordinateEdit3.ShowGdiCursor -= ICSecondaryEventHandler_MouseEvent;
+                coordinateEdit3.ShowGdiCursor -= MouseMove;
             }
         }
 

@@ -170,10 +170,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 gridEntityAndLayer1.AddTypeFilter(typeof(global::Brimeto.Vce.Gem.IModel3D));
 
                 //チェック動作
-                gridEntityAndLayer2.OnCheckedChanged += new EventHandler<DataGridViewCellEventArgs>(grd_OnCheckedChanged);
+                gridEntityAndLayer2.OnCheckedChanged += new EventHandler<DataGridViewCellEventArgs>(pointCloudGridEntityAndLayer_ValueUpdated);
                 // Both grids share one handler, so checking an item in either the surface list or
                 // the point cloud list goes through the same logic.
-                gridEntityAndLayer1.OnCheckedChanged += new EventHandler<DataGridViewCellEventArgs>(grd_OnCheckedChanged);
+                gridEntityAndLayer1.OnCheckedChanged += new EventHandler<DataGridViewCellEventArgs>(pointCloudGridEntityAndLayer_ValueUpdated);
 
             }
         }

@@ -330,8 +330,8 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
     {
         if (!_registeredForProjectEvents)
         {
-            ModelEvents.EntityEdited += Model_TrackedEntityEdited;
-            ModelEvents.EntityDeleting += Model_EntityRemoving;
+            ModelEvents.EntityEdited += OnEntityChanged;
+            ModelEvents.EntityDeleting += OnEntityRemoved;
             _registeredForProjectEvents = true;
         }
     }
@@ -340,8 +340,8 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
     {
         if (_registeredForProjectEvents)
         {
-            ModelEvents.EntityEdited -= Model_TrackedEntityEdited;
-            ModelEvents.EntityDeleting -= Model_EntityRemoving;
+            ModelEvents.EntityEdited -= OnEntityChanged;
+            ModelEvents.EntityDeleting -= OnEntityRemoved;
             _registeredForProjectEvents = false;
         }
     }
@@ -350,8 +350,8 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
     {
         if (!_registeredforcrosssectionevents)
         {
-            TheOffice.MainWindow.Form.MdiChildActivate += Model_ChageActiveWindow;
-            HoopsSheetView.VisibleSheetChanged += PlanViewVisibleChageAction;
+            TheOffice.MainWindow.Form.MdiChildActivate += OnViewChanged;
+            HoopsSheetView.VisibleSheetChanged += OnVisibleSheetChanged;
             _registeredforcrosssectionevents = true;
         }
     }
@@ -360,8 +360,8 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
     {
         if (_registeredforcrosssectionevents)
         {
-            TheOffice.MainWindow.Form.MdiChildActivate -= Model_ChageActiveWindow;
-            HoopsSheetView.VisibleSheetChanged -= PlanViewVisibleChageAction;
+            TheOffice.MainWindow.Form.MdiChildActivate -= OnViewChanged;
+            HoopsSheetView.VisibleSheetChanged -= OnVisibleSheetChanged;
             _registeredforcrosssectionevents = false;
         }
     }
