@@ -29,10 +29,10 @@ namespace GARTEBEX.UI.Commands
         private Label stationLabel1, stationLabel2, stationLabel3, stationLabel4;
         private CustomComboBoxEntityPicker comboBoxUnderInspectionSurface, comboUnderInitialSurface;
         private ComboBox comboBoxToleranceSetting;
-        private Button optionsButton;
+        private Button buttonEditColors;
         private RadioButton optionsRadioButton1, optionsRadioButton2;
         private NumericEdit numericEditGridSize;
-        private CheckBox optionsCheckBox2;
+        private CheckBox checkBoxTransverseGrid;
         private SelectEntity stationSelectEntity;
 
         // The panel's state.
@@ -84,7 +84,7 @@ namespace GARTEBEX.UI.Commands
             optionsRadioButton1.Checked = !optionsRadioButton2.Checked;
             SelectInspectionValue(s.GetInt32(d.daw("255E0100BC1094A65933B275B13D7C7182D8F711C323A8B436DCB31E8D0F75B0", 59019), 0));
             numericEditOffsetHeight.Value = s.GetDouble(d.daw("9BF801004C8D30DE8065C1DE0AC168F078ADCE930B2DF95346DFCB6860A4DC85", 62115), numericEditOffsetHeight.Value);
-            optionsCheckBox2.Checked = s.GetBoolean(d.daw("03DF0100BDFF953F6659E4B132E61F52EC2AB8748A055E686DC5CA0B7FC7D410", 60219), optionsCheckBox2.Checked);
+            checkBoxTransverseGrid.Checked = s.GetBoolean(d.daw("03DF0100BDFF953F6659E4B132E61F52EC2AB8748A055E686DC5CA0B7FC7D410", 60219), checkBoxTransverseGrid.Checked);
             numericEditPartitionSize.Value = s.GetDouble(d.daw("E71901004E92B45900CFD1DAE89A46620CC973D53399F664AD8C89D6971FD845", 57579), numericEditPartitionSize.Value);
             checkBoxUseCenterAlignment.Checked = s.GetBoolean(d.daw("57EC0100B2BBF1DDCC3DD9CA9B1A09A800F8FFE6B3ADC03B3EAFA5A81DBDA8D4", 60998), checkBoxUseCenterAlignment.Checked);
             checkBoxUseBoundary.Checked = s.GetBoolean(d.daw("7AC8010032AAA0B028378F199056AF7F73E258E62773FD27557D53BFD230C9C9", 60026), checkBoxUseBoundary.Checked);

@@ -21,7 +21,7 @@ namespace GARTEBEX.UI.Commands
 			constructionCommandsSettings.SetBoolean(d.daw("DE9E010031F17C4FF91E1C1DEB6BA01DC174552F992B52629FCD016B447B79F1", 59381), optionsRadioButton2.Checked);
 			constructionCommandsSettings.SetInt32(d.daw("255E0100BC1094A65933B275B13D7C7182D8F711C323A8B436DCB31E8D0F75B0", 59019), comboBoxInspectionValue.SelectedIndex);
 			constructionCommandsSettings.SetDouble(d.daw("9BF801004C8D30DE8065C1DE0AC168F078ADCE930B2DF95346DFCB6860A4DC85", 62115), numericEditOffsetHeight.Value);
-			constructionCommandsSettings.SetBoolean(d.daw("03DF0100BDFF953F6659E4B132E61F52EC2AB8748A055E686DC5CA0B7FC7D410", 60219), optionsCheckBox2.Checked);
+			constructionCommandsSettings.SetBoolean(d.daw("03DF0100BDFF953F6659E4B132E61F52EC2AB8748A055E686DC5CA0B7FC7D410", 60219), checkBoxTransverseGrid.Checked);
 			constructionCommandsSettings.SetDouble(d.daw("E71901004E92B45900CFD1DAE89A46620CC973D53399F664AD8C89D6971FD845", 57579), numericEditPartitionSize.Value);
 			constructionCommandsSettings.SetBoolean(d.daw("57EC0100B2BBF1DDCC3DD9CA9B1A09A800F8FFE6B3ADC03B3EAFA5A81DBDA8D4", 60998), checkBoxUseCenterAlignment.Checked);
 			constructionCommandsSettings.SetUInt32(d.daw("57240100E4EF8C85670461B81D9E34BDBB0CA42663BC10D0E393B8B87DB017D4", 62742), stationSelectEntity.SerialNumber);

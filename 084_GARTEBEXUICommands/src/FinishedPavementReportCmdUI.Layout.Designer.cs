@@ -33,7 +33,7 @@ namespace GARTEBEX.UI.Commands
             comboInitialSurface = new CustomComboBoxEntityPicker();
             ultraExplorerBarContainerControl2 = new UltraExplorerBarContainerControl();
             checkBoxDoNotShowGrid = new System.Windows.Forms.CheckBox();
-            optionsButton = new System.Windows.Forms.Button();
+            buttonEditColors = new System.Windows.Forms.Button();
             comboBoxInspectionValue = new System.Windows.Forms.ComboBox();
             optionsLabel1 = new System.Windows.Forms.Label();
             optionsRadioButton1 = new System.Windows.Forms.RadioButton();
@@ -41,7 +41,7 @@ namespace GARTEBEX.UI.Commands
             optionsLabel2 = new System.Windows.Forms.Label();
             numericEditPartitionSize = new Brimeto.Vce.UI.Controls.NumericEdit();
             numericEditGridSize = new Brimeto.Vce.UI.Controls.NumericEdit();
-            optionsCheckBox2 = new System.Windows.Forms.CheckBox();
+            checkBoxTransverseGrid = new System.Windows.Forms.CheckBox();
             optionsLabel3 = new System.Windows.Forms.Label();
             optionsLabel4 = new System.Windows.Forms.Label();
             ultraExplorerBarContainerControl3 = new UltraExplorerBarContainerControl();
@@ -232,7 +232,7 @@ namespace GARTEBEX.UI.Commands
             // 
             ultraExplorerBarContainerControl2.AllowDrop = global::a.daw(1) != 0;
             ultraExplorerBarContainerControl2.Controls.Add(checkBoxDoNotShowGrid);
-            ultraExplorerBarContainerControl2.Controls.Add(optionsButton);
+            ultraExplorerBarContainerControl2.Controls.Add(buttonEditColors);
             ultraExplorerBarContainerControl2.Controls.Add(comboBoxInspectionValue);
             ultraExplorerBarContainerControl2.Controls.Add(optionsLabel1);
             ultraExplorerBarContainerControl2.Controls.Add(optionsRadioButton1);
@@ -240,7 +240,7 @@ namespace GARTEBEX.UI.Commands
             ultraExplorerBarContainerControl2.Controls.Add(optionsLabel2);
             ultraExplorerBarContainerControl2.Controls.Add(numericEditPartitionSize);
             ultraExplorerBarContainerControl2.Controls.Add(numericEditGridSize);
-            ultraExplorerBarContainerControl2.Controls.Add(optionsCheckBox2);
+            ultraExplorerBarContainerControl2.Controls.Add(checkBoxTransverseGrid);
             ultraExplorerBarContainerControl2.Controls.Add(optionsLabel3);
             ultraExplorerBarContainerControl2.Controls.Add(optionsLabel4);
             resources.ApplyResources(ultraExplorerBarContainerControl2, "bl");
@@ -253,12 +253,12 @@ namespace GARTEBEX.UI.Commands
             checkBoxDoNotShowGrid.Name = "xh";
             checkBoxDoNotShowGrid.UseVisualStyleBackColor = global::a.daw(0) != 0;
             // 
-            // optionsButton
+            // buttonEditColors
             // 
-            resources.ApplyResources(optionsButton, "xg");
-            optionsButton.Name = "xg";
-            optionsButton.UseVisualStyleBackColor = global::a.daw(1) != 0;
-            optionsButton.Click += new System.EventHandler(EditColorCatClickHandler);
+            resources.ApplyResources(buttonEditColors, "xg");
+            buttonEditColors.Name = "xg";
+            buttonEditColors.UseVisualStyleBackColor = global::a.daw(1) != 0;
+            buttonEditColors.Click += new System.EventHandler(EditColorCatClickHandler);
             // 
             // comboBoxInspectionValue
             // 
@@ -335,13 +335,13 @@ namespace GARTEBEX.UI.Commands
             numericEditGridSize.UseEqualToComparision = global::a.daw(1) != 0;
             numericEditGridSize.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(ValueChanged_PartitionSize);
             // 
-            // optionsCheckBox2
+            // checkBoxTransverseGrid
             // 
-            resources.ApplyResources(optionsCheckBox2, "wc");
-            optionsCheckBox2.BackColor = System.Drawing.Color.Transparent;
-            optionsCheckBox2.Name = "wc";
-            optionsCheckBox2.UseVisualStyleBackColor = global::a.daw(0) != 0;
-            optionsCheckBox2.CheckedChanged += new System.EventHandler(CheckedChanged_TransverseGrid);
+            resources.ApplyResources(checkBoxTransverseGrid, "wc");
+            checkBoxTransverseGrid.BackColor = System.Drawing.Color.Transparent;
+            checkBoxTransverseGrid.Name = "wc";
+            checkBoxTransverseGrid.UseVisualStyleBackColor = global::a.daw(0) != 0;
+            checkBoxTransverseGrid.CheckedChanged += new System.EventHandler(CheckedChanged_TransverseGrid);
             // 
             // optionsLabel3
             // 

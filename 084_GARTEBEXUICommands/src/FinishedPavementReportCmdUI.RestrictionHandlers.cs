@@ -56,7 +56,7 @@ namespace GARTEBEX.UI.Commands
 
         void CheckTransverseGridStatus()
         {
-            bool isChecked = this.optionsCheckBox2.Checked;
+            bool isChecked = this.checkBoxTransverseGrid.Checked;
             this.numericEditPartitionSize.Enabled = isChecked;
             this.numericEditPartitionSize.TabStop = isChecked;
             if (!isChecked)

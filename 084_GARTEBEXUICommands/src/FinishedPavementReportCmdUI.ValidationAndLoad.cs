@@ -100,7 +100,7 @@ namespace GARTEBEX.UI.Commands
 					statusProvider.SetError(stationSelectEntity, StrongTypedStringTable.FinishedPavementReport_SelectAlignment);
 					return true;
 				}
-				if (optionsCheckBox2.Checked && (IsInvalidNumericValue(numericEditPartitionSize, false) || numericEditPartitionSize.Value < numericEditGridSize.Value))
+				if (checkBoxTransverseGrid.Checked && (IsInvalidNumericValue(numericEditPartitionSize, false) || numericEditPartitionSize.Value < numericEditGridSize.Value))
 				{
 					numericEditPartitionSize.StatusMessage = StrongTypedStringTable.FinishedPavementReport_EnterBiggerThanGridSize;
 					return true;
@@ -178,7 +178,7 @@ namespace GARTEBEX.UI.Commands
 			{
 				report.HeightOffset = 0.0;
 			}
-			if (optionsCheckBox2.Checked)
+			if (checkBoxTransverseGrid.Checked)
 			{
 				report.PartitionSize = Math.Round(numericEditPartitionSize.Value, 1);
 			}
