@@ -1,5 +1,5 @@
-// The coordinate control of the corridor template panel: CoordinateCtrl.cs declares its fields and its designer method
-// (m_InitializeComponent) under readable names, CoordinateCtrl.Designer.cs and its other pieces use them. Here are the fields
+// The coordinate control of the corridor template panel: CoordinateCtrl.cs declares its fields under readable names, which
+// CoordinateCtrl.Designer.cs and its other pieces use. Here are the fields
 // no file declares (named by what each file does with them: the designer's control names, the handlers' bodies), and the
 // members no file holds, written from their callers.
 using System;
@@ -34,19 +34,7 @@ namespace GARTEBEX.UI.Commands.Controls
         /// <summary>button1: mirrors the rows to the other side.</summary>
         private Button btn_Mirror;
 
-        private void m_InitializeComponent() => InitializeComponent();
-
         // Written from their callers.
-
-        /// <summary>Rechains the rows from the centre point (after it moved or a row went).</summary>
-        private void UpdateInstructionList() => CoordinateLines();
-
-        /// <summary>Puts the anchor where the mode says and tells the panel the list changed (it redraws).</summary>
-        private void UpdateDrawing() => SetInstructionAnchor();
-
-        private void UpdateDetailControl() => SetInstructionAnchor();
-
-        private void UpdateDisplay() => UpdateAnchorPosition();
 
         private void ProjectSettingsChanged(object sender, EventArgs e) => UpdateInstructionTable();
 
@@ -78,8 +66,6 @@ namespace GARTEBEX.UI.Commands.Controls
             UpdateInstructionTable();
         }
 
-        private void RefreshInstructionInfo() => UpdateInstructionTable();
-
         /// <summary>Writes each row's text from its instruction.</summary>
         private void UpdateInstructionTable()
         {
@@ -109,17 +95,6 @@ namespace GARTEBEX.UI.Commands.Controls
                 : m_ChangeMode ? StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Insert
                 : StrongTypedStringTable.CoordinateCtrl_ButtonCaption_Change;
         }
-
-        private void UpdateInstruction(InstructionData instruction) => SetCurrentInstruction(instruction);
-
-        /// <summary>The coordinate typed or picked, as a point of the cross section.</summary>
-        private Point3D GetSelectedPoint(Point3D coordinate) => Adjust(coordinate);
-
-        private Point3D GetPointXYSameZ(Point3D sheetPoint) => Adjust(sheetPoint);
-
-        private Point3D SetSameZPoint(Point3D point) => AdjustInverse(point);
-
-        private Point3D SetDisplayPointInToView(Point3D point) => AdjustInverse(point);
 
         /// <summary>Whether the sheet point is a point of a row already.</summary>
         private bool IsInputtedPoint(Point3D sheetPoint) => InstructionDataList.Any(i => IsSame2DPoint(i.Point, Adjust(sheetPoint)));

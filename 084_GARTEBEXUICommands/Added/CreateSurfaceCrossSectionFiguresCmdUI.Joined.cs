@@ -27,23 +27,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private bool isListeningToEdits;
 
         // The checks and computations under their other names.
-        private bool HasXOffsetError() => HasSelectPointsError();
-        private bool HasYOffsetError() => HasHatchSizeError();
-        private List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> ComputeCrossSectionFigures(out PolySeg line, out bool isVertical) => GetCrossSectionFigure(out line, out isVertical);
-        private SurfaceCrossSectionFigureBuilder BuildSurfaceCrossSectionFigure() => CreateCrossSectionFigureBuilder();
-        private PolySeg GetSurfaceProfileLine(ISnapIn entity, out bool isVertical) => GetPolySeg(entity, out isVertical);
         private bool IsLegalForOk() => !HasError();
-        private void OnEditTextBoxSelection() => OnInputModeChanged();
-        private void RestoreState() => LoadSettings();
-        private void SaveState() => SetSettings();
-        private void MarkFormAsModified() => UpdateControlStates();
-        private void OnlySurfaceComboboxSelected() => UpdateControlStates();
-        private void UpdateFromDistances(NumericEdit numericEdit) => HasNumericValueError(numericEdit);
         private bool UpdateHeightFromRange() => !HasBottomCardinalPointError();
         private bool UpdateFromBeginCenterline() => !HasSurfaceProfileError();
         private bool UpdateFromSampleInterval() => !HasSelectedDataError();
         private void OnGoToNextEditControl() => coordinateEdit2.Focus();
-        private void OnTopCardinalLineMovementEnableCheckBoxChecked() => ShowGraphics();
 
         /// <summary>The ruler intervals (ticks between labels) the panel accepts.</summary>
         private const double MinimumInterval = 1;

@@ -48,10 +48,6 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         /// <summary>The rulers run to the ends of the cell (_drawRulerEndOfRangeKey); .cs declares no check box for it.</summary>
         private CheckBox _drawRulerEndOfRangeCheckBox;
 
-        // The checks and steps under their other names.
-        private List<SurfaceCrossSectionFigureBuilder> CreateFigureBuilders() => CreateCrossSectionSheetBuilderList();
-        private string IncreaseNumber(string name, bool beingNested) => RetrieveValidSheetName(name, beingNested);
-
         /// <summary>The host's node kinds (the line's nodes are compared against them).</summary>
         private static class NodeType
         {

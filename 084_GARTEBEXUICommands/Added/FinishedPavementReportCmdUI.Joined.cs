@@ -55,15 +55,6 @@ namespace GARTEBEX.UI.Commands
 
         // Methods under their other names.
         private bool HasInputErrors(bool showErrors) => HasInputErrors();
-        private bool HasMemberSelectionErrors() => HasBoundaryErrors();
-        private bool HasEdgeSelectionErrors() => HasExcludeBoundaryErrors();
-        private void SetReportSettings(FinishedPavementReport report) => ApplySettingsToReport(report);
-        private void ApplyReportSettings(FinishedPavementReport report) => ApplySettingsToReport(report);
-        private void PopulateDefaultSettingsFromCSV() => SaveToleranceSettings();
-        private void PopulateTolerancesComboBox() => FillToleranceSettings();
-        private void SetToleranceSettingIndex(int index) => SelectToleranceSetting(index);
-        /// <summary>.ButtonHandlers' preview step: it shows the preview and, once accepted, presses OK again with the preview accepted.</summary>
-        private void ShowValidationMessage() => OkHandler();
 
         /// <summary>Reads the tolerance settings again and refills their list (also when the settings object is edited).</summary>
         private void RefreshToleranceSettings()

@@ -52,27 +52,8 @@ namespace GARTEBEX.UI.Commands
         private bool IsSlopeEdgeExcluded => excludeSlopeEdgeCheckBox.Checked;
 
         // Steps under the names other files give them.
-        private Model3D GetModel() => SelectedReferenceMesh();
-        private Model3D GetbridgeModel() => SelectedReferenceMesh();
-        private uint AddPolygon(string name, PolySeg polySeg) => AddClosedLinestring(name, polySeg);
-        private int CompareSelectedStandardSettings(StandardSetting x, StandardSetting y) => SortStandardSettings(x, y);
-        private int CompareBoundaryStandardSettings(StandardSetting x, StandardSetting y) => SortStandardSettings_LengthSortSlopeTringlesfirst(x, y);
         private HashSet<LineKey> GetBridge(Dictionary<int, TriangleAreas> groups, List<StandardSetting> standards) => GetSlopeEdgesHashSet(groups, standards);
-        private void RemoveUnwantedEdges(List<PolySeg> outlines, List<PolySeg> holes) => ClearInterferingPolylines(outlines, holes);
-        private double GetHorizontalAreaTimeDepth(Model3D model, TriangleData area) => ExpectedUsedCutSuperelevationArea(model, area);
-        private bool MergePolysegs(PolySeg polyLine1, PolySeg polyLine2, ref PolySeg[] polyLines) => SubtractInverseIntersectingPolyLines(polyLine1, polyLine2, ref polyLines);
-        private static Point3D[] AddInSegmentPoints(PolySeg boundary, double fromStation, double toStation) => GetRegionPoints(boundary, fromStation, toStation);
-        private static void AddCenterSegments(List<Point3D> points) => RemoveDuplicateAdjunctPoints(points);
-        private static void OrderIntersectionListByStation(List<IntersectionStat> stats) => SortIntersections(stats);
-        private static void ModifySideEdgeBasedOnSide(Side side, double dist, ref Point3D p1, ref Point3D p2) => Traverse(side, dist, ref p1, ref p2);
-        private static PolySeg[] ModifyPolySegs(bool clockWise, PolySeg boundary) => ExtractPolySegments(clockWise, boundary);
-        private string GetStringValue(DisposingUltraGrid grid, string label, string defaultValue = "") => GetStringValueFromGridRow(grid, label, defaultValue);
-        private int GetIntValue(DisposingUltraGrid grid, string label, int defaultValue = 0) => GetInt32ValueFromGridRow(grid, label, defaultValue);
-        private uint GetUIntValue(DisposingUltraGrid grid, string label, uint defaultValue = 0U) => GetUInt32ValueFromGridRow(grid, label, defaultValue);
-        private void SetStringValue(DisposingUltraGrid grid, string label, string value) => SetStringValueInGridRow(grid, label, value);
-        private void UpdateEarthworkComboBox(IEnumerable<GARTEBEX.ViewModel.Interfaces.IEarthworkItem> items) => FillAvailableEarthworkItems(items);
         private void LoadEarthworkItems() => FillAvailableEarthworkItems(earthworkItems);
-        private void ApplyFeatureAvailability() => CheckForEnableState();
     
         // .cs declares these two controls; no file creates or uses them.
         private class StandardControl : UserControl { }
@@ -94,13 +75,7 @@ namespace GARTEBEX.UI.Commands
             public IntersectionStat To;
             public IntersectionInfo(IntersectionStat from, IntersectionStat to) { From = from; To = to; }
         }
-    
-        // The triangle processor's scrambled names (.TriangleAnalysis and .BoundaryEdgesAndVertexHash) for .TriangleAreas' members.
-        internal partial class TriangleProcessor
-        {
-            private void AddIndexToTable(int vertexIndex1, int vertexIndex2, Triangle triangle) => AddEdgeTriangle(vertexIndex1, vertexIndex2, triangle);
-        }
-    
+
         // The grid column keys .ReportUpdate reads: the tick, the standard setting's name and the area's number.
         private static class Resources
         {
@@ -312,12 +287,6 @@ namespace GARTEBEX.UI.Commands
             AddUnknown(secondaryValueList);
         }
 
-        /// <summary>Selects the earthwork item saved under this name.</summary>
-        private void SelectStandardByName(string name) => SelectNamedEarthworkItemByName(name);
-
-        /// <summary>The inspection values the chosen extraction offers.</summary>
-        private void LoadInspectionValues() => FillInspectionValues();
-
         /// <summary>After another earthwork item is chosen: the standard settings' estimates of the grids follow it.</summary>
         private void ApplyStandard()
         {
@@ -327,14 +296,11 @@ namespace GARTEBEX.UI.Commands
             UpdateControlStates();
         }
 
-        /// <summary>Shows a picked entity's surface classification beside its picker.</summary>
-        private void UpdateEntityLabel(ISnapIn entity, Label label) => SetSurfaceClassificationColumnText(entity, label);
-
         /// <summary>The controls that depend on the picked surfaces: their labels and the inspection values.</summary>
         private void UpdateEntityDependentControls()
         {
-            UpdateEntityLabel(initialSurfacePicker.SelectedEntity(), initialSurfaceInfoLabel);
-            UpdateEntityLabel(finalEntityPicker.SelectedEntity(), finalEntityInfoLabel);
+            SetSurfaceClassificationColumnText(initialSurfacePicker.SelectedEntity(), initialSurfaceInfoLabel);
+            SetSurfaceClassificationColumnText(finalEntityPicker.SelectedEntity(), finalEntityInfoLabel);
             FillInspectionValues();
             UpdateControlStates();
         }
@@ -377,9 +343,6 @@ namespace GARTEBEX.UI.Commands
             HasInvalidSettings();
         }
 
-        /// <summary>Writes the standard settings and earthwork items to the settings file.</summary>
-        private void SaveToFile() => FinishedSurfaceReportSettingsOrCreate();
-
         /// <summary>The panel reads its settings again (the settings entity was edited).</summary>
         private void ReloadSettings()
         {
@@ -407,13 +370,7 @@ namespace GARTEBEX.UI.Commands
 
         // The checks before a report (.SlopeEdgesAndEvents' OnOk): the surfaces and settings; on the detected-areas tab the detected and the
         // output areas and whether the detection settings changed since (.ChecksAndRegions' question); else the measured points' boundary.
-        private bool HasInvalidSurface() => ValidateReferenceSurface();
-        private bool HasInvalidDesign() => ValidateDesignSurface();
         private bool HasInvalidSettings() => UpdateStationDistanceText() || CheckAlignment();
-        private bool HasInvalidGridSpacing() => CheckDetectionSettings();
-        private bool HasInvalidGridExtents() => CheckOutputBoundary();
-        private bool HasInvalidGridTolerance() => CheckReportSettings();
-        private bool HasInvalidMeasuredPoints() => ValidateMemberSelectionBoundary();
 
         /// <summary>The panel's choices handed to the report (.ReportUpdate).</summary>
         private void InitializeReport(FinishedSurfaceReport report)
@@ -465,9 +422,6 @@ namespace GARTEBEX.UI.Commands
         /// <summary>The inspection value of a design (grid) item of the inspection value box.</summary>
         private FinishedSurfaceReport.InspectionValue CleanUpFillString(object item)
             => FinishedSurfaceReport.GridInspectionValueType.Concat(new[] { FinishedSurfaceReport.InspectionValue.Thickness }).FirstOrDefault(v => Equals(GetInspectionValueText(v), item));
-
-        /// <summary>Two crossing outlines joined into one (.PolylineSubtraction's union of the parts of each outside the other).</summary>
-        private bool PolySegIsConsecutive(PolySeg polyLine1, PolySeg polyLine2, ref PolySeg joined) => SubtractIntersectingPolyLines(polyLine1, polyLine2, ref joined);
 
         /// <summary>Which way a surface's outlines run in plan: clockwise where its first present triangle's corners run
         /// clockwise seen from above (the outlines are traced from the triangles' corners). Passed on as the orientation of

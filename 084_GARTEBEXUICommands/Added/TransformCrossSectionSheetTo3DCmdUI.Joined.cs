@@ -28,47 +28,20 @@ namespace GARTEBEX.UI.Commands
         private bool isViewHooked;
 
         // Members under their other names.
-        private Project GetProject() => GetCurrentProject();
-        private void ShowFoundedResultCountMessage(string text) => SetStatusText(text);
-        private Vector3D GetVecAndPoint(Brimeto.Vce.Geometry.PolySeg.Segment.Line line, out Point3D start) => GetPlanVector(line, out start);
-        private bool ComputeStationDistancePoint(double station, out Point3D point, out Vector3D direction) => TryGetPointAtStation(station, out point, out direction);
         /// <summary>.TransformedEntities hands over the section direction's plane angle (radians, as the host's vectors give it); .TransformAndDetectionResults' transform takes degrees.</summary>
         private static Matrix4D ComputeTransformationMatrix(Point3D sheetOrigin, Point3D worldOrigin, double rotation, double horizontalScale, double verticalScale) => ComputeSheetTransform(sheetOrigin, worldOrigin, rotation * 180 / Math.PI, horizontalScale, verticalScale);
-        private static Point3D Transform(Matrix4D transform, Point3D point) => TransformPoint(transform, point);
-        private ISnapIn CreateTransformedPolyLine(Brimeto.Vce.ForeignCad.LinearEntity source, List<Point3D> points, Matrix4D transform, IMemberManagement members) => CreatePolylineEntity(source, points, transform, members);
-        private ISnapIn CreateTransformedCircle(Brimeto.Vce.ForeignCad.Circle circle, Matrix4D transform, Vector3D normal, IMemberManagement members, double angle) => CreateCircleEntity(circle, transform, normal, members, angle);
-        private void ShowResult(List<AutoDetectionResultData> results) => ShowDetectionResults(results);
-        private void FillDetailedParameters(int index) => ShowDetectionResult(index);
-
-        // The designer's handlers (.Designer) under the names .EventHandlers and .SheetAndLineHandlers give them.
 
         // More members under their other names (the callers in the pieces and the members they stand for).
         private void ShowAllHighlight() => ShowHighlights();
         private void ShowAllDetectionResults() => ShowDetectionResults(AutoDetectionResultDatas);
         private List<SheetRow> GetSheetRows(Brimeto.Vce.PlanSet.PlanSetSheetView sheet) => GetCrossSheetDataList(sheet).Cast<SheetRow>().ToList();
-        private void CreateListRectangles(List<System.Drawing.RectangleF> areas) => GetSheetCellAreas(areas);
-        private void ShowHighlight(ref Brimeto.Vce.GraphicsEngine.OverlayBag bag, Brimeto.Vce.UI.ViewWindowBase viewWindow, uint id) => HighlightOverlays(ref bag, viewWindow, id);
         private void ShowAllHighlight(ref Brimeto.Vce.GraphicsEngine.OverlayBag bag, Brimeto.Vce.UI.ViewWindowBase viewWindow, uint id) => HighlightLinesSelectedInReview(ref bag, viewWindow, id);
-        private bool IsTransformBlocked(bool suppressErrors) => InputParamAreValid(suppressErrors);
-        private void RunTransformFunc(List<AutoDetectionResultData> results) => Process(results);
-        private bool ShowChooseViewDlg() => ApplyMappedCrossSections();
         private bool IsDetectionContentInvalid(bool suppressErrors) => !CheckContentOfDetectionUIIsValid(!suppressErrors);
         private bool AreCheckboxesInvalid(bool suppressErrors) => !CheckCheckboxesAreValid(!suppressErrors);
-        private double KMToMM() => CalculateGeneratedStepInterval();
-        private double KMIndexToColumnIndexOfLandXmlData(double station) => SnapToEndStation(station);
-        private bool ParsePlusApproachedPattern(string text, out int station, out double offset, out string stationText) => TryParseStationText(text, out station, out offset, out stationText);
-        private bool ParseElevationPattern(string text, out double value) => TryParseDLText(text, out value);
-        private string GetStationDistanceWithString(string text) => NormalizeText(text);
-        private double ConvertStationStringToDouble(string text) => ParseStation(text);
-        private bool GetPositionAndDirection(double station, out Point3D position, out Vector3D direction) => TryGetPointAtStation(station, out position, out direction);
-        private static Brimeto.Vce.Geometry.PolySeg.Segment.Line FindIntersectObj(ISnapIn entity) => GetFirstLine(entity);
-        private static bool IsConnected(ISnapIn entity) => IsVerticalLine(entity);
-        private static bool IsDLConnected(ISnapIn entity) => IsHorizontalLine(entity);
-        private Brimeto.Vce.Geometry.PolySeg.Segment.Line GetLine(ISnapIn entity, Point3D point) => GetLineNearPoint(entity, point);
 
         // Written from their callers.
 
-        /// <summary>A sheet of the sheet list (.EventHandlers lists them as a, .SheetAndLineHandlers makes them as CrossSheetData, .Processing reads them as rows).</summary>
+        /// <summary>A sheet of the sheet list (.EventHandlers lists them as SheetRow, .SheetAndLineHandlers makes them as CrossSheetData, .Processing reads them as rows).</summary>
         private class AssociateSheetDataRow
         {
             public AssociateSheetDataRow(Brimeto.Vce.PlanSet.BasicSheet basicSheet) { BasicSheet = basicSheet; }

@@ -31,7 +31,7 @@ namespace GARTEBEX.UI.Commands
                 FinishedPavementReport report = ReportManager.CreateReport(typeof(FinishedPavementReport).GUID, project) as FinishedPavementReport;
                 if (null != report)
                 {
-                    ApplyReportSettings(report);
+                    ApplySettingsToReport(report);
                     BrimetoOffice.TheOffice.MainWindow.IProgressBar.RunWithProgressBar(new ProgressBarProcessFunction(report.CreatePreview), true);
                     FinishedPavementReport.PreviewData previewData = null;
                     using (new PostWaitCursor())

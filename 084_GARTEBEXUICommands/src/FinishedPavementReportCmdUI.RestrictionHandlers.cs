@@ -167,7 +167,7 @@ namespace GARTEBEX.UI.Commands
                             obj.AddBeginMark(global::Brimeto.Vce.Core.CommandGranularity.CGGroup, base.Command.CleanCaption());
                             using (Brimeto.Vce.Core.TransactMethodCall transactMethodCall = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)obj))
                             {
-                                this.PopulateDefaultSettingsFromCSV();
+                                this.SaveToleranceSettings();
 
                                 transactMethodCall.Commit();
                             }
@@ -179,11 +179,11 @@ namespace GARTEBEX.UI.Commands
                 // The combo box is rebuilt after the dialog closes, whether it was confirmed or
                 // cancelled. This is because the edit entry itself is now the selected item and
                 // must be replaced.
-                this.PopulateTolerancesComboBox();
+                this.FillToleranceSettings();
                 this.RefreshToleranceSettings();
                 // Index 0 is the fallback. It stays selected when no rebuilt item's text equals
                 // lastToleranceSettingName, for example after the remembered standard was deleted in the dialog.
-                this.SetToleranceSettingIndex(0);
+                this.SelectToleranceSetting(0);
                 // The items are matched by their display text, not by reference, because the items
                 // are new objects after the rebuild. If several items match, the last one wins.
                 foreach (Object m_TolSettingObject in this.comboBoxToleranceSetting.Items)
@@ -393,11 +393,11 @@ namespace GARTEBEX.UI.Commands
             {
                 return;
             }
-            else if (memberSelectionRange.Enabled && memberSelectionRange.Count > 0 && this.HasMemberSelectionErrors())
+            else if (memberSelectionRange.Enabled && memberSelectionRange.Count > 0 && this.HasBoundaryErrors())
             {
                 return;
             }
-            else if (memberSelectionRemoveArea.Enabled && memberSelectionRemoveArea.Count > 0 && this.HasEdgeSelectionErrors())
+            else if (memberSelectionRemoveArea.Enabled && memberSelectionRemoveArea.Count > 0 && this.HasExcludeBoundaryErrors())
             {
                 return;
             }
@@ -412,7 +412,7 @@ namespace GARTEBEX.UI.Commands
                 // is built.
                 if (checkBoxReview.Checked == false && _previewOk == false)
                 {
-                    this.ShowValidationMessage();
+                    this.OkHandler();
                     this.Ok.Enabled = true;
                     this.Cancel.Enabled = true;
                     return;
@@ -440,7 +440,7 @@ namespace GARTEBEX.UI.Commands
                                 GARTEBEX.UI.Reports.FinishedPavementReport m_Report = VCE.ReportEngine.ReportManager.CreateReport(typeof(GARTEBEX.UI.Reports.FinishedPavementReport).GUID, this.project) as GARTEBEX.UI.Reports.FinishedPavementReport;
                                 if (m_Report != null)
                                 {
-                                    SetReportSettings(m_Report);
+                                    ApplySettingsToReport(m_Report);
 
                                     m_Report.DrawForm = m_GraphicsView;
                                     // The report is built through the progress bar, and its result

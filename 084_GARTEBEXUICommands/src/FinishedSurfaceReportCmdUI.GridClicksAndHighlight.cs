@@ -74,13 +74,13 @@ namespace GARTEBEX.UI.Commands
             {
                 if (!string.Equals((string)e.Cell.Text, editStandardName))
                 {
-                    SetStringValue(Grid, "CutFill", e.Cell.Text);
+                    SetStringValueInGridRow(Grid, "CutFill", e.Cell.Text);
                     ShowHighlight();
                 }
                 else
                 {
-                    string value = GetStringValue(Grid, "CutFill", "");
-                    SetStringValue(Grid, "CutFill", value);
+                    string value = GetStringValueFromGridRow(Grid, "CutFill", "");
+                    SetStringValueInGridRow(Grid, "CutFill", value);
                     IEarthworkItem selectedEarthwork;
                     using (ManageFinishedSurfaceStandardSettings dlg = new ManageFinishedSurfaceStandardSettings(standardSettings, earthworkItems)
                     {
@@ -89,18 +89,18 @@ namespace GARTEBEX.UI.Commands
                     {
                         if (dlg.ShowDialog(this) == DialogResult.OK)
                         {
-                            SaveToFile();
+                            FinishedSurfaceReportSettingsOrCreate();
                             FinishedSurfaceReportSettings temp = FinishedSurfaceReportSettings.DeserializeSettings(null);
                             standardSettings = temp.Settings;
                             earthworkItems = temp.EarthworkItems;
-                            UpdateEarthworkComboBox(earthworkItems);
+                            FillAvailableEarthworkItems(earthworkItems);
                             UpdateStandardSettingsValueLists();
                             StandardSetting setting = standardSettings.FirstOrDefault((StandardSetting s) => string.Equals(s.Name, dlg.SelectedName));
                             EarthworkItem earthwork = setting?.EarthworkItem;
                             selectedEarthwork = standardComboBox.SelectedItem as IEarthworkItem;
                             if (selectedEarthwork != null && selectedEarthwork.Name != null && earthwork != null && earthwork.Name != null && string.Equals(selectedEarthwork.Name, earthwork.Name))
                             {
-                                SetStringValue(Grid, "CutFill", dlg.SelectedName);
+                                SetStringValueInGridRow(Grid, "CutFill", dlg.SelectedName);
                             }
                             ShowHighlight();
                         }
@@ -213,7 +213,7 @@ namespace GARTEBEX.UI.Commands
         /// <param name="viewContainerSerialNumber">The param to change.</param>
         protected void HighlightSelectedBoundary(ref OverlayBag bag, ViewWindowBase viewWindowBase, uint viewContainerSerialNumber)
         {
-            Model3D model = GetModel();
+            Model3D model = SelectedReferenceMesh();
             if (model == null)
             {
                 return;
@@ -224,7 +224,7 @@ namespace GARTEBEX.UI.Commands
                 {
                     return;
                 }
-                int row = GetIntValue(grid, "SelectedIndex", -1);
+                int row = GetInt32ValueFromGridRow(grid, "SelectedIndex", -1);
                 AreaModel area = triangleProcessor.MergedAreas[row];
                 PolySeg boundaryPoly = area.VertexIndices.CreateBoundaryPolyseg(model);
                 if (boundaryPoly == null)
@@ -232,7 +232,7 @@ namespace GARTEBEX.UI.Commands
                     return;
                 }
                 bool isSlope = area.IsSlope;
-                string tolerance = GetStringValue(grid, "BoundaryPolylineTolerance", "");
+                string tolerance = GetStringValueFromGridRow(grid, "BoundaryPolylineTolerance", "");
                 int index2 = standardSettings.FindIndex((StandardSetting a) => string.Equals(a.Name, tolerance));
                 
                 if (index2 >= 0)
@@ -283,14 +283,14 @@ namespace GARTEBEX.UI.Commands
                 {
                     return;
                 }
-                uint boundarysn = GetUIntValue(secondGrid, "BoundarySN", 0u);
+                uint boundarysn = GetUInt32ValueFromGridRow(secondGrid, "BoundarySN", 0u);
                 PolySeg boundarypoly = FindBoundaryPolyseg(project, boundarysn);
                 if (boundarypoly == null)
                 {
                     return;
                 }
                 bool isSlope2 = true;
-                string tolerance2 = GetStringValue(secondGrid, "BoundaryPolylineTolerance", "");
+                string tolerance2 = GetStringValueFromGridRow(secondGrid, "BoundaryPolylineTolerance", "");
                 int index = standardSettings.FindIndex((StandardSetting a) => string.Equals(a.Name, tolerance2));
                 
                 if (index >= 0)

@@ -58,8 +58,8 @@ namespace GARTEBEX.UI.Commands
 
                 intersectionStations1.Add(new IntersectionStation(polyLine1.Length(), -1));
                 intersectionStations2.Add(new IntersectionStation(polyLine2.Length(), -1));
-                OrderIntersectionListByStation(intersectionStations1);
-                OrderIntersectionListByStation(intersectionStations2);
+                SortIntersections(intersectionStations1);
+                SortIntersections(intersectionStations2);
                 List<Segment> source1 = new List<Segment>();
                 for (int index = 0; index + 1 < intersectionStations1.Count; ++index)
                 {
@@ -103,13 +103,13 @@ namespace GARTEBEX.UI.Commands
                 {
                     segment = source1[0];
                     source1.RemoveAt(0);
-                    vertices.AddRange(AddInSegmentPoints(polyLine1, segment.From.Station, segment.To.Station));
+                    vertices.AddRange(GetRegionPoints(polyLine1, segment.From.Station, segment.To.Station));
                 }
                 else if (source2.Count > 0)
                 {
                     segment = source2[0];
                     source2.RemoveAt(0);
-                    vertices.AddRange(AddInSegmentPoints(polyLine2, segment.From.Station, segment.To.Station));
+                    vertices.AddRange(GetRegionPoints(polyLine2, segment.From.Station, segment.To.Station));
                 }
                 else
                 {
@@ -136,7 +136,7 @@ namespace GARTEBEX.UI.Commands
                         {
                             Segment segment1 = source2[index];
                             source2.RemoveAt(index);
-                            vertices.AddRange(AddInSegmentPoints(polyLine2, segment1.From.Station, segment1.To.Station));
+                            vertices.AddRange(GetRegionPoints(polyLine2, segment1.From.Station, segment1.To.Station));
                             findIndex = segment1.To.IntersectionIndex;
                         }
                         else
@@ -150,7 +150,7 @@ namespace GARTEBEX.UI.Commands
                         if (index >= 0)
                         {
                             Segment segment1 = source1[index];
-                            vertices.AddRange(AddInSegmentPoints(polyLine1, segment1.From.Station, segment1.To.Station));
+                            vertices.AddRange(GetRegionPoints(polyLine1, segment1.From.Station, segment1.To.Station));
                             findIndex = segment1.To.IntersectionIndex;
                             source1.RemoveAt(index);
                         }
@@ -166,7 +166,7 @@ namespace GARTEBEX.UI.Commands
                 polyLine_Out = new PolySeg();
                 // Vertices are collected as one list per piece, so the junctions between pieces
                 // meet here before the outline is built.
-                AddCenterSegments(vertices);
+                RemoveDuplicateAdjunctPoints(vertices);
                 polyLine_Out.Add(vertices.ToArray());
                 return true;
             }
@@ -215,8 +215,8 @@ namespace GARTEBEX.UI.Commands
 
                 intersectionStations1.Add(new IntersectionStation(polyLine1.Length(), -1));
                 intersectionStations2.Add(new IntersectionStation(polyLine2.Length(), -1));
-                OrderIntersectionListByStation(intersectionStations1);
-                OrderIntersectionListByStation(intersectionStations2);
+                SortIntersections(intersectionStations1);
+                SortIntersections(intersectionStations2);
                 List<Segment> source1 = new List<Segment>();
                 for (int index = 0; index + 1 < intersectionStations1.Count; ++index)
                 {
@@ -261,13 +261,13 @@ namespace GARTEBEX.UI.Commands
                     {
                         segment = source1[0];
                         source1.RemoveAt(0);
-                        point3DList.AddRange(AddInSegmentPoints(polyLine1, segment.From.Station, segment.To.Station));
+                        point3DList.AddRange(GetRegionPoints(polyLine1, segment.From.Station, segment.To.Station));
                     }
                     else if (source2.Count > 0)
                     {
                         segment = source2[0];
                         source2.RemoveAt(0);
-                        point3DList.AddRange(AddInSegmentPoints(polyLine2, segment.From.Station, segment.To.Station));
+                        point3DList.AddRange(GetRegionPoints(polyLine2, segment.From.Station, segment.To.Station));
                     }
                     else
                     {
@@ -285,7 +285,7 @@ namespace GARTEBEX.UI.Commands
                             if (index >= 0)
                             {
                                 Segment segment1 = source2[index];
-                                point3DList.AddRange(AddInSegmentPoints(polyLine2, segment1.From.Station, segment1.To.Station));
+                                point3DList.AddRange(GetRegionPoints(polyLine2, segment1.From.Station, segment1.To.Station));
                                 findIndex = segment1.To.IntersectionIndex;
                                 source2.RemoveAt(index);
                             }
@@ -303,7 +303,7 @@ namespace GARTEBEX.UI.Commands
                             {
                                 Segment segment1 = source1[index];
                                 source1.RemoveAt(index);
-                                point3DList.AddRange(AddInSegmentPoints(polyLine1, segment1.From.Station, segment1.To.Station));
+                                point3DList.AddRange(GetRegionPoints(polyLine1, segment1.From.Station, segment1.To.Station));
                                 findIndex = segment1.To.IntersectionIndex;
                             }
                             else
@@ -316,7 +316,7 @@ namespace GARTEBEX.UI.Commands
                     }
 
                     PolySeg polySeg = new PolySeg();
-                    AddCenterSegments(point3DList);
+                    RemoveDuplicateAdjunctPoints(point3DList);
                     polySeg.Add(point3DList.ToArray());
                     vertices.Add(polySeg);
                 }

@@ -66,7 +66,7 @@ namespace GARTEBEX.UI.Commands
 				{
 					return;
 				}
-				Brimeto.Vce.Gem.Model3D bridge = this.GetbridgeModel();
+				Brimeto.Vce.Gem.Model3D bridge = this.SelectedReferenceMesh();
 				bool createExcludeSlope = this.excludeSlopeEdgeCheckBox.Checked;
 				Dictionary<int, PolygonGroup> vertexIndiceGroups = this.GetVertexIndiceGroups(selectedAreas, initialSettings, bridge, createExcludeSlope);
 				HashSet<BridgeEdge> slopeEdges = (!createExcludeSlope) ? null : this.GetBridge(vertexIndiceGroups, initialSettings);
@@ -107,7 +107,7 @@ namespace GARTEBEX.UI.Commands
 												continue;
 											}
 											Brimeto.Vce.Geometry.PolySeg.PolySeg joinedPolySeg = null;
-											if (!this.PolySegIsConsecutive(holeOutlines[i], holeOutlines[other], ref joinedPolySeg))
+											if (!SubtractIntersectingPolyLines(holeOutlines[i], holeOutlines[other], ref joinedPolySeg))
 											{
 												continue;
 											}
@@ -122,10 +122,10 @@ namespace GARTEBEX.UI.Commands
 									{
 										continue;
 									}
-									this.RemoveUnwantedEdges(outlines, holeOutlines);
+									this.ClearInterferingPolylines(outlines, holeOutlines);
 									for (int outlineIndex = 0; outlineIndex < outlines.Count; outlineIndex++)
 									{
-										uint outlineSerial = this.AddPolygon(standardSetting.Title, outlines[outlineIndex]);
+										uint outlineSerial = this.AddClosedLinestring(standardSetting.Title, outlines[outlineIndex]);
 										if (outlineSerial <= 0u)
 										{
 											continue;
@@ -133,7 +133,7 @@ namespace GARTEBEX.UI.Commands
 										List<uint> holeSerials = new List<uint>();
 										for (int j = 0; j < holeOutlines.Count; j++)
 										{
-											uint holeSerial = this.AddPolygon(standardSetting.Title, holeOutlines[j]);
+											uint holeSerial = this.AddClosedLinestring(standardSetting.Title, holeOutlines[j]);
 											if (holeSerial > 0u)
 											{
 												holeSerials.Add(holeSerial);
@@ -157,20 +157,20 @@ namespace GARTEBEX.UI.Commands
 										{
 											continue;
 										}
-										uint holeSerial = this.AddPolygon(standardSetting.Title, polySeg2);
+										uint holeSerial = this.AddClosedLinestring(standardSetting.Title, polySeg2);
 										if (holeSerial <= 0u)
 										{
 											continue;
 										}
 										holeSerials.Add(holeSerial);
 									}
-									uint outlineSerial = this.AddPolygon(standardSetting.Title, polySeg);
+									uint outlineSerial = this.AddClosedLinestring(standardSetting.Title, polySeg);
 									if (outlineSerial > 0u)
 									{
 										report.AddBoundary(outlineSerial, holeSerials.ToArray(), standardSetting.Name);
 									}
 								}
-								double area = this.GetHorizontalAreaTimeDepth(bridge, polygon);
+								double area = this.ExpectedUsedCutSuperelevationArea(bridge, polygon);
 								if (!double.IsNaN(area))
 								{
 									report.AddNonExcludedArea(standardSetting.Name, area);
@@ -207,7 +207,7 @@ namespace GARTEBEX.UI.Commands
 					}
 				}
 			}
-			boundarySettings.Sort(this.CompareBoundaryStandardSettings);
+			boundarySettings.Sort(this.SortStandardSettings_LengthSortSlopeTringlesfirst);
 
 			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting2 in boundarySettings)
 			{
@@ -256,7 +256,7 @@ namespace GARTEBEX.UI.Commands
 					}
 				}
 			}
-			selectedSettings.Sort(this.CompareSelectedStandardSettings);
+			selectedSettings.Sort(this.SortStandardSettings);
 			foreach (GARTEBEX.ViewModel.Helpers.StandardSetting standardSetting in selectedSettings)
 			{
 				report.AddStandardSetting(standardSetting);

@@ -132,7 +132,7 @@ namespace GARTEBEX.UI.Commands
                     if (slopedPolyse.PointInPolyseg(centralPoint) != PointInPolysegResult.Inside)
                         continue;
                     PolySeg[] organizedEdge = null;
-                    if (!this.MergePolysegs(slopedPolyse, superelevationPolyse, ref organizedEdge))
+                    if (!SubtractInverseIntersectingPolyLines(slopedPolyse, superelevationPolyse, ref organizedEdge))
                         continue;
                     merged = true;
                     // Removing from the sloped list before appending keeps index2 valid for the
@@ -251,16 +251,16 @@ namespace GARTEBEX.UI.Commands
         }
 
         private void OnOk(object sender, EventArgs e) {
-            if (this.HasInvalidSurface() || this.HasInvalidDesign() || this.HasInvalidSettings())
+            if (this.ValidateReferenceSurface() || this.ValidateDesignSurface() || this.HasInvalidSettings())
                 return;
             // Tab index 1 is the grid inspection. The grid checks apply only there, and the other
             // tab validates measured points.
             if (this.reportTabControl.SelectedTab.Index == 1)
             {
-                if (this.HasInvalidGridSpacing() || this.HasInvalidGridExtents() || this.HasInvalidGridTolerance())
+                if (this.CheckDetectionSettings() || this.CheckOutputBoundary() || this.CheckReportSettings())
                     return;
             }
-            else if (this.HasInvalidMeasuredPoints())
+            else if (this.ValidateMemberSelectionBoundary())
                 return;
 
             // The buttons are disabled to block re-entry while the report runs. Every exit path

@@ -101,7 +101,7 @@ namespace GARTEBEX.UI.Commands
 					{
 						// On a closed ring the wrap-around edge is offset first, so the first
 						// corner in the loop below meets the offset version of that edge.
-						FinishedSurfaceReportCmdUI.ModifySideEdgeBasedOnSide(side, 0.01, ref secondLast, ref last);
+						FinishedSurfaceReportCmdUI.Traverse(side, 0.01, ref secondLast, ref last);
 						addedSegment = true;
 					}
 				}
@@ -116,7 +116,7 @@ namespace GARTEBEX.UI.Commands
 					{
 						// Slope edges are moved sideways by 0.01 before corners are rebuilt, so
 						// the traced boundary leaves out the slope edge itself.
-						FinishedSurfaceReportCmdUI.ModifySideEdgeBasedOnSide(side, 0.01, ref p1, ref p2);
+						FinishedSurfaceReportCmdUI.Traverse(side, 0.01, ref p1, ref p2);
 						addedSegment = true;
 					}
 
@@ -215,14 +215,14 @@ namespace GARTEBEX.UI.Commands
 					}
 				}
 
-				// The offset outline can cross itself, so it is handed to ModifyPolySegs, which
+				// The offset outline can cross itself, so it is handed to ExtractPolySegments, which
 				// may return several polysegs. With no slope edges the original ring is returned.
 				if (addedSegment)
 				{
 					bool isPlan = FinishedSurfaceReportCmdUI.IsPlanSurface(surf);
 					PolySeg pg2 = new PolySeg();
 					pg2.Add(excluded.ToArray());
-					return FinishedSurfaceReportCmdUI.ModifyPolySegs(isPlan, pg2);
+					return FinishedSurfaceReportCmdUI.ExtractPolySegments(isPlan, pg2);
 				}
 
 				pg.ComputeStationing();
@@ -519,9 +519,9 @@ namespace GARTEBEX.UI.Commands
 						Hole_Triangle_Data.Add(td);
 						// Each directed edge is recorded so triangles that share an edge can be
 						// found later.
-						AddIndexToTable(iVertex, jVertex, td);
-						AddIndexToTable(jVertex, kVertex, td);
-						AddIndexToTable(kVertex, iVertex, td);
+						AddEdgeTriangle(iVertex, jVertex, td);
+						AddEdgeTriangle(jVertex, kVertex, td);
+						AddEdgeTriangle(kVertex, iVertex, td);
 					}
 				}
 				CYRAREX_ProgressBar.SetProgress(progressValue);

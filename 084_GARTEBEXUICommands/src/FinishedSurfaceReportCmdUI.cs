@@ -249,7 +249,7 @@ namespace GARTEBEX.UI.Commands
 			};
 
 			hasFeatureLicense = ((Brimeto.Vce.License.ILicenseServer)Server.TheServer).CanUseFeature((Brimeto.Vce.License.Feature)global::a.daw(6));
-			ApplyFeatureAvailability();
+			CheckForEnableState();
 
 			initialSurfacePicker.SetEntityType(SurfaceTypeLists.All, false);
 			initialSurfacePicker.AutoTab = true;
@@ -281,8 +281,8 @@ namespace GARTEBEX.UI.Commands
 			LoadEarthworkItems();
 			ApplyStandard();
 			initializing = false;
-			UpdateEntityLabel(initialSurfacePicker.SelectedEntity(), initialSurfaceInfoLabel);
-			UpdateEntityLabel(finalEntityPicker.SelectedEntity(), finalEntityInfoLabel);
+			SetSurfaceClassificationColumnText(initialSurfacePicker.SelectedEntity(), initialSurfaceInfoLabel);
+			SetSurfaceClassificationColumnText(finalEntityPicker.SelectedEntity(), finalEntityInfoLabel);
 			UpdateControlStates();
 			AlignmentCheckBox_CheckedChanged(alignmentCheckBox, EventArgs.Empty);
 			UpdateControlStates();
@@ -293,7 +293,7 @@ namespace GARTEBEX.UI.Commands
 		private void LoadSettings()
 		{
 			ConstructionCommandsSettings settings = ConstructionCommandsSettings.ProvideObject(project);
-			SelectStandardByName(settings.GetString(global::d.daw("菫噉格汳図娸䩛汥祶癄椯死卤換潵牴匬杙慀湧", 60841)));
+			SelectNamedEarthworkItemByName(settings.GetString(global::d.daw("菫噉格汳図娸䩛汥祶癄椯死卤換潵牴匬杙慀湧", 60841)));
 			nameTextBox.Text = settings.GetString(global::d.daw("綫噉䝗汵摜䙬湵挦噓活兤䭏慎", 57721));
 			initialSurfacePicker.SelectBySerialNumber(settings.GetUInt32(global::d.daw("ཫ礭杳䜯桴牥䱸湯杧ऴ䬼牯欨㑩㉝ਜ㑩瑳瑡湩㉧捌㕧㉧灔瑯潓据彳氾杯⤍扂獡弼振⁰彟慄慳瑅瑰坟獓睩桴弻振⁰彟慄慳瑅瑰坟獓睩桴彻", 60505)));
 			finalEntityPicker.SelectBySerialNumber(settings.GetUInt32(global::d.daw("竩瑣湩㩧㕚", 60247)));
@@ -309,7 +309,7 @@ namespace GARTEBEX.UI.Commands
 			}
 
 			thinningOutCheckBox.Checked = settings.GetBoolean(global::d.daw("", 60954), true);
-			LoadInspectionValues();
+			FillInspectionValues();
 			thinningSizeEdit.Value = settings.GetDouble(global::d.daw("", 60535), global::a.daz(7));
 			bool isMeasured = settings.GetBoolean(global::d.daw("", 61363), true);
 			measuredRadioButton.Checked = isMeasured;

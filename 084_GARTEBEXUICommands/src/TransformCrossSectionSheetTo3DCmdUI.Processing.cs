@@ -48,7 +48,7 @@ namespace GARTEBEX.UI.Commands
             }
 
             var rectangles = new List<RectangleF>();
-            CreateListRectangles(rectangles);
+            GetSheetCellAreas(rectangles);
             int rectanglesCount = rectangles.Count;
 
             // Results are added sheet by sheet, in rectangle order, so the results of one sheet
@@ -96,9 +96,9 @@ namespace GARTEBEX.UI.Commands
                             // yet.
                             if (result.CLSerialNumber.Equals(0u) && line.Layer.Equals(AutoDetectionSettings.CLLayer))
                             {
-                                if (IsConnected(member))
+                                if (IsVerticalLine(member))
                                 {
-                                    result.CLObject = FindIntersectObj(line);
+                                    result.CLObject = GetFirstLine(line);
                                     // If no intersecting object is found, the serial number stays
                                     // zero, so a later line in the same area can still be tried.
                                     if (result.CLObject == null) break;
@@ -112,9 +112,9 @@ namespace GARTEBEX.UI.Commands
                             // an area.
                             if (result.DLSerialNumber.Equals(0u) && line.Layer.Equals(AutoDetectionSettings.DLLayer))
                             {
-                                if (IsDLConnected(member))
+                                if (IsHorizontalLine(member))
                                 {
-                                    result.DLObject = FindIntersectObj(line);
+                                    result.DLObject = GetFirstLine(line);
                                     if (result.DLObject == null) break;
                                     result.DLSerialNumber = line.SerialNumber; break;
                                 }
@@ -139,18 +139,18 @@ namespace GARTEBEX.UI.Commands
 
                             if (result.CLSerialNumber.Equals(0u) && polyLine.Layer.Equals(AutoDetectionSettings.CLLayer))
                             {
-                                if (IsConnected(member))
+                                if (IsVerticalLine(member))
                                 {
-                                    result.CLObject = FindIntersectObj(polyLine);
+                                    result.CLObject = GetFirstLine(polyLine);
                                     if (result.CLObject == null) break;
                                     result.CLSerialNumber = polyLine.SerialNumber; break;
                                 }
                             }
                             if (result.DLSerialNumber.Equals(0u) && polyLine.Layer.Equals(AutoDetectionSettings.DLLayer))
                             {
-                                if (IsDLConnected(member))
+                                if (IsHorizontalLine(member))
                                 {
-                                    result.DLObject = FindIntersectObj(polyLine);
+                                    result.DLObject = GetFirstLine(polyLine);
                                     if (result.DLObject == null) break;
                                     result.DLSerialNumber = polyLine.SerialNumber; break;
                                 }
@@ -176,13 +176,13 @@ namespace GARTEBEX.UI.Commands
                                 int tempInt = 0;
                                 double tempDouble = 0.0;
                                 string tempStr = string.Empty;
-                                if (ParsePlusApproachedPattern(text.TextString, out tempInt, out tempDouble, out tempStr))
+                                if (TryParseStationText(text.TextString, out tempInt, out tempDouble, out tempStr))
                                 {
                                     result.StationText = tempStr;
-                                    // The parsed whole part is scaled by KMToMM and added to the
+                                    // The parsed whole part is scaled by CalculateGeneratedStepInterval and added to the
                                     // remainder before being converted to the LandXml column
                                     // index.
-                                    result.StationDistance = KMIndexToColumnIndexOfLandXmlData(tempInt * KMToMM() + tempDouble);
+                                    result.StationDistance = SnapToEndStation(tempInt * CalculateGeneratedStepInterval() + tempDouble);
                                     break;
                                 }
                             }
@@ -191,7 +191,7 @@ namespace GARTEBEX.UI.Commands
                             if (double.IsNaN(result.DLElevation) && text.Layer.Equals(AutoDetectionSettings.DLTextLayer))
                             {
                                 double tempDouble = 0.0;
-                                if (ParseElevationPattern(text.TextString, out tempDouble))
+                                if (TryParseDLText(text.TextString, out tempDouble))
                                 {
                                     result.DLElevation = tempDouble; break;
                                 }
@@ -216,17 +216,17 @@ namespace GARTEBEX.UI.Commands
                                 int tempInt = 0;
                                 double tempDouble = 0.0;
                                 string tempStr = string.Empty;
-                                if (ParsePlusApproachedPattern(mText.TextString, out tempInt, out tempDouble, out tempStr))
+                                if (TryParseStationText(mText.TextString, out tempInt, out tempDouble, out tempStr))
                                 {
                                     result.StationText = tempStr;
-                                    result.StationDistance = KMIndexToColumnIndexOfLandXmlData(tempInt * KMToMM() + tempDouble);
+                                    result.StationDistance = SnapToEndStation(tempInt * CalculateGeneratedStepInterval() + tempDouble);
                                     break;
                                 }
                             }
                             if (double.IsNaN(result.DLElevation) && mText.Layer.Equals(AutoDetectionSettings.DLTextLayer))
                             {
                                 double tempDouble = 0.0;
-                                if (ParseElevationPattern(mText.TextString, out tempDouble))
+                                if (TryParseDLText(mText.TextString, out tempDouble))
                                 {
                                     result.DLElevation = tempDouble; break;
                                 }

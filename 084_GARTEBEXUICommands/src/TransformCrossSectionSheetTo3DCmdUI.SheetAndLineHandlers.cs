@@ -80,16 +80,16 @@ namespace GARTEBEX.UI.Commands
     /// </summary>
     private void OnFullTransformBTN_Click(object sender, EventArgs e)
     {
-      if (IsTransformBlocked(false))
+      if (InputParamAreValid(false))
       {
         return;
       }
 
       List<AutoDetectionResultData> resultDataList = new List<AutoDetectionResultData>();
 
-      RunTransformFunc(resultDataList);
+      Process(resultDataList);
 
-      ShowResult(resultDataList);
+      ShowDetectionResults(resultDataList);
 
       ShowHighlights();
     }
@@ -105,7 +105,7 @@ namespace GARTEBEX.UI.Commands
       {
         bool isFilling = suppressEvents;
         suppressEvents = true;
-        FillDetailedParameters(resultListView.SelectedItems[0].Index);
+        ShowDetectionResult(resultListView.SelectedItems[0].Index);
         suppressEvents = isFilling;
       }
       ShowHighlights();
@@ -116,13 +116,13 @@ namespace GARTEBEX.UI.Commands
     /// </summary>
     private void OnSelectLinesFromViewBTN_Click(object sender, System.EventArgs e)
     {
-      Project project = GetProject();
+      Project project = GetCurrentProject();
       if (null == project)
       {
         return;
       }
       GlobalSelection.Items(project).Clear();
-      ShowFoundedResultCountMessage(string.Empty);
+      SetStatusText(string.Empty);
     }
 
     /// <summary>
@@ -206,7 +206,7 @@ namespace GARTEBEX.UI.Commands
       {
         bool isOriginalItemOk = AutoDetectionResultDatas[selectedResultIndex].IsOk;
         UInt32 originalSerialNO = AutoDetectionResultDatas[selectedResultIndex].CLSerialNumber;
-        Line pickLine = GetLine(surfaceEntity.Entity, surfaceEntity.PickPointProjected);
+        Line pickLine = GetLineNearPoint(surfaceEntity.Entity, surfaceEntity.PickPointProjected);
         SetCLLookAndFeel(pickLine, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
         AutoDetectionResultDatas[selectedResultIndex].CLSerialNumber = surfaceEntity.SerialNumber;
         AutoDetectionResultDatas[selectedResultIndex].CLObject = pickLine;
@@ -262,7 +262,7 @@ namespace GARTEBEX.UI.Commands
       {
         bool isOriginalItemOk = AutoDetectionResultDatas[selectedResultIndex].IsOk;
         UInt32 originalSerialNO = AutoDetectionResultDatas[selectedResultIndex].DLSerialNumber;
-        Line pickLine = GetLine(alignmentEntity.Entity, alignmentEntity.PickPointProjected);
+        Line pickLine = GetLineNearPoint(alignmentEntity.Entity, alignmentEntity.PickPointProjected);
         SetDLLookAndFeel1(pickLine, AutoDetectionResultDatas[selectedResultIndex].IsExisting);
         AutoDetectionResultDatas[selectedResultIndex].DLSerialNumber = alignmentEntity.SerialNumber;
         AutoDetectionResultDatas[selectedResultIndex].DLObject = pickLine;
@@ -353,7 +353,7 @@ namespace GARTEBEX.UI.Commands
     /// </summary>
     private void OnSelectBTN_DLs_Click(object sender, EventArgs e)
     {
-      Project project = GetProject();
+      Project project = GetCurrentProject();
       if (null == project)
       {
         return;
@@ -381,13 +381,13 @@ namespace GARTEBEX.UI.Commands
         added_cnt++;
       }
       AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
-      ShowFoundedResultCountMessage(string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_AddedNumber, added_cnt));
+      SetStatusText(string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_AddedNumber, added_cnt));
       GlobalSelection.Items(project).Clear();
       alignmentSelection.Focus();
     }
     private void OnClearBTN_DLs_Click(object sender, EventArgs e)
     {
-      Project project = GetProject();
+      Project project = GetCurrentProject();
       if (null == project)
       {
         return;
@@ -411,7 +411,7 @@ namespace GARTEBEX.UI.Commands
         removed_cnt++;
       }
       AutoDetectionResultDatas[selectedResultIndex].SetExisting(false);
-      ShowFoundedResultCountMessage(string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_RemovedNumber, removed_cnt));
+      SetStatusText(string.Format(StrongTypedStringTable.TransformCrossSectionSheetTo3DCmdUI_Message_RemovedNumber, removed_cnt));
       GlobalSelection.Items(project).Clear();
       alignmentSelection.Focus();
     }
@@ -437,7 +437,7 @@ namespace GARTEBEX.UI.Commands
     /// </summary>
     private void OnButtonChooseView_Click(object sender, EventArgs e)
     {
-      if (false == ShowChooseViewDlg())
+      if (false == ApplyMappedCrossSections())
       {
         return;
       }
@@ -476,7 +476,7 @@ namespace GARTEBEX.UI.Commands
 
     private void OnFullTransformBTN_RunCmd(object sender, EventArgs e)
     {
-      if (ShowChooseViewDlg())
+      if (ApplyMappedCrossSections())
       {
         this.CloseCommand();
       }
@@ -503,7 +503,7 @@ namespace GARTEBEX.UI.Commands
 
       if (null == AutoDetectionResultDatas || true == AutoDetectionResultDatas.Count.Equals(0))
       {
-        ShowHighlight(ref bag, viewWindowBase, viewContainerSerialNumber);
+        HighlightOverlays(ref bag, viewWindowBase, viewContainerSerialNumber);
       }
       else
       {

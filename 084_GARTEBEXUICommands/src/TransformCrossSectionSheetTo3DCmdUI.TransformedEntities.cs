@@ -49,7 +49,7 @@ namespace GARTEBEX.UI.Commands
             // created. It counts one per source entity handled; entity types not listed below are
             // skipped and not counted.
             _line_count = 0;
-            Project Prj = GetProject();
+            Project Prj = GetCurrentProject();
             if (Prj == null) { return; }
             if ((_transaction == null) || (_result_data == null)) {
                 return;
@@ -60,10 +60,10 @@ namespace GARTEBEX.UI.Commands
             }
 
             Point3D CL_point0;
-            Vector3D CL_vector = GetVecAndPoint(_result_data.CLObject, out CL_point0);
+            Vector3D CL_vector = GetPlanVector(_result_data.CLObject, out CL_point0);
 
             Point3D DL_point0;
-            Vector3D DL_vector = GetVecAndPoint(_result_data.DLObject, out DL_point0);
+            Vector3D DL_vector = GetPlanVector(_result_data.DLObject, out DL_point0);
 
             double alpha, beta;
             Point3D intersection_pt;
@@ -82,7 +82,7 @@ namespace GARTEBEX.UI.Commands
             Vector3D direction;
             // Without a station position and direction there is nothing to place the sheet
             // against, so the method returns with a count of 0.
-            if (!ComputeStationDistancePoint(_result_data.StationDistance, out station_distance_pt, out direction)) {
+            if (!TryGetPointAtStation(_result_data.StationDistance, out station_distance_pt, out direction)) {
                 return;
             }
             // The datum line on the sheet represents this elevation, so its crossing with the
@@ -108,7 +108,7 @@ namespace GARTEBEX.UI.Commands
                 else if (entity is Brimeto.Vce.ForeignCad.PolyLine) {
                     Brimeto.Vce.ForeignCad.PolyLine polyLine = entity as Brimeto.Vce.ForeignCad.PolyLine;
                     var pts = polyLine.ComputePolySeg().Point3Ds().ToList<Point3D>();
-                    CreateTransformedPolyLine(polyLine, pts, matrix, _transaction);
+                    CreatePolylineEntity(polyLine, pts, matrix, _transaction);
                     _line_count++;
                 }
                 else if (entity is Brimeto.Vce.ForeignCad.Text) {
@@ -134,7 +134,7 @@ namespace GARTEBEX.UI.Commands
                     // A NaN Z on the sheet point is replaced by 0 before transforming, so the
                     // matrix never spreads NaN into the placed point. The same applies to MText
                     // and arc centres.
-                    ndata.m_AlignmentPoint = Transform(matrix,
+                    ndata.m_AlignmentPoint = TransformPoint(matrix,
                             new Point3D(OrigText.AlignmentPoint.X, OrigText.AlignmentPoint.Y,
                                         double.IsNaN(OrigText.AlignmentPoint.Z) ? 0.0 : OrigText.AlignmentPoint.Z));
                     ndata.m_Alignment = OrigText.Alignment;
@@ -167,7 +167,7 @@ namespace GARTEBEX.UI.Commands
                     ndata.m_LineSpacingFactor = OrigText.LineSpacingFactor;
                     ndata.m_DrawDirection = OrigText.DrawDirection;
                     ndata.m_TextString = OrigText.TextString;
-                    ndata.m_Point0 = Transform(matrix,
+                    ndata.m_Point0 = TransformPoint(matrix,
                             new Point3D(OrigText.Point0.X, OrigText.Point0.Y,
                                         double.IsNaN(OrigText.Point0.Z) ? 0.0 : OrigText.Point0.Z));
                     ndata.m_AttachPoint = OrigText.AttachPoint;
@@ -185,7 +185,7 @@ namespace GARTEBEX.UI.Commands
                     _line_count++;
                 }
                 else if (entity is Brimeto.Vce.ForeignCad.Circle) {
-                    CreateTransformedCircle(entity as Brimeto.Vce.ForeignCad.Circle, matrix, PlaneNormal,
+                    CreateCircleEntity(entity as Brimeto.Vce.ForeignCad.Circle, matrix, PlaneNormal,
                                             _transaction, direction.Angle);
                     _line_count++;
                 }
@@ -242,7 +242,7 @@ namespace GARTEBEX.UI.Commands
                             {
                                 Brimeto.Vce.ForeignCad.PolyLine polyLine = object1 as Brimeto.Vce.ForeignCad.PolyLine;
                                 var pts = polyLine.ComputePolySeg().Point3Ds().ToList<Point3D>();
-                                CreateTransformedPolyLine(polyLine, pts, matrix, _transaction);
+                                CreatePolylineEntity(polyLine, pts, matrix, _transaction);
                             }
                         }
                     }
@@ -307,7 +307,7 @@ namespace GARTEBEX.UI.Commands
                             {
                                 Brimeto.Vce.ForeignCad.PolyLine polyLine = object1 as Brimeto.Vce.ForeignCad.PolyLine;
                                 var pts = polyLine.ComputePolySeg().Point3Ds().ToList<Point3D>();
-                                CreateTransformedPolyLine(polyLine, pts, matrix, _transaction);
+                                CreatePolylineEntity(polyLine, pts, matrix, _transaction);
                             }
                         }
                     }
@@ -326,7 +326,7 @@ namespace GARTEBEX.UI.Commands
                 } else if (entity is Brimeto.Vce.ForeignCad.Leader) {
                     Brimeto.Vce.ForeignCad.Leader leader = entity as Brimeto.Vce.ForeignCad.Leader;
                     var pts = leader.ComputePolySeg().Point3Ds().ToList<Point3D>();
-                    CreateTransformedPolyLine(leader, pts, matrix, _transaction);
+                    CreatePolylineEntity(leader, pts, matrix, _transaction);
                     _line_count++;
                 }
             }
@@ -341,7 +341,7 @@ namespace GARTEBEX.UI.Commands
             List<Point3D> pts = new List<Point3D>();
             pts.Add(line.V1);
             pts.Add(line.V2);
-            return (CreateTransformedPolyLine(line, pts, matrix, _transaction));
+            return (CreatePolylineEntity(line, pts, matrix, _transaction));
         }
         private ISnapIn CreateTransformedArc(Brimeto.Vce.ForeignCad.Arc _oArc, Matrix4D _matrix, Vector3D _ExtrusionVec,
                                                     IMemberManagement _transaction,
@@ -378,7 +378,7 @@ namespace GARTEBEX.UI.Commands
                     // are copied unchanged. This is because they are measured in the plane set by
                     // the normal.
                     Point3D t_center = new Point3D(center.X, center.Y, (double.IsNaN(center.Z)) ? 0 : center.Z);
-                    data.m_CenterPoint = Transform(_matrix, t_center);
+                    data.m_CenterPoint = TransformPoint(_matrix, t_center);
                     data.m_EndAngle = _oArc.EndAngle;
                     data.m_StartAngle = _oArc.StartAngle;
                     data.m_Radius = nrad;

@@ -22,7 +22,7 @@ namespace GARTEBEX.UI.Commands
 
                 if (!string.IsNullOrEmpty(CurrentResult.StationText))
                 {
-                    CurrentResult.StationDistance = ConvertStationStringToDouble(GetStationDistanceWithString(CurrentResult.StationText));
+                    CurrentResult.StationDistance = ParseStation(NormalizeText(CurrentResult.StationText));
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace GARTEBEX.UI.Commands
                 Point3D position;
                 Vector3D direction;
                 double range;
-                if (!this.GetPositionAndDirection(station, out position, out direction) ||
+                if (!this.TryGetPointAtStation(station, out position, out direction) ||
                     !this.GetRange(station, out range))
                 {
                     if(bShowErrorMessage)
@@ -242,7 +242,7 @@ namespace GARTEBEX.UI.Commands
             //I.
             this.statusProvider.SetError(this.alignmentSelection, string.Empty);
 
-            var currentProject = GetProject() as Project;
+            var currentProject = GetCurrentProject() as Project;
 
             if(currentProject == null)
             {

@@ -94,12 +94,12 @@ namespace GARTEBEX.UI.Commands.Controls
             // mode is forced on only for building the data, so the new entry is anchored on the
             // selected instruction's previous point instead of the last row.
             if (m_SetRuleData || m_ChangeMode || m_SelectedData == null)
-                _instructionData = GetInstructionDataFromParams(_code, GetSelectedPoint(_coordinate));
+                _instructionData = GetInstructionDataFromParams(_code, Adjust(_coordinate));
             else
             {
                 bool _tempChangeMode = m_ChangeMode;
                 m_ChangeMode = true;
-                _instructionData = GetInstructionDataFromParams(_code, GetSelectedPoint(_coordinate));
+                _instructionData = GetInstructionDataFromParams(_code, Adjust(_coordinate));
                 m_ChangeMode = _tempChangeMode;
             }
             if (_instructionData == null) return;
@@ -154,7 +154,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 if (m_SelectedData != null && m_SelectedData != _instructionData)
                 {
                     m_SelectedData.InsertPreviousPoint(_instructionData.Point, _instructionData.Elevation);
-                    RefreshInstructionInfo();
+                    UpdateInstructionTable();
                 }
             }
             else
@@ -279,9 +279,9 @@ namespace GARTEBEX.UI.Commands.Controls
             {
                 // The anchor elevation passed on is the selected instruction's elevation less its
                 // distance.
-                m_CoordinateEdit.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(m_Ctrl, SetDisplayPointInToView(m_SelectedData.Point), _view.CoordinateSystemDefinition);
-                m_CoordinateEdit.PreviousAnchorPoint = SetDisplayPointInToView(m_SelectedData.PreviousPoint);
-                m_InstructionCtrl.SetAnchorPosition(SetDisplayPointInToView(m_SelectedData.PreviousPoint), m_SelectedData.Elevation - m_SelectedData.Distance);
+                m_CoordinateEdit.AnchorPoint = new Brimeto.Sdk.UI.MousePosition(m_Ctrl, AdjustInverse(m_SelectedData.Point), _view.CoordinateSystemDefinition);
+                m_CoordinateEdit.PreviousAnchorPoint = AdjustInverse(m_SelectedData.PreviousPoint);
+                m_InstructionCtrl.SetAnchorPosition(AdjustInverse(m_SelectedData.PreviousPoint), m_SelectedData.Elevation - m_SelectedData.Distance);
                 return;
             }
 
@@ -289,7 +289,7 @@ namespace GARTEBEX.UI.Commands.Controls
             m_CoordinateEdit.PreviousAnchorPoint = Point3D.Undefined;
             // With no selected instruction the center point is the anchor, with an elevation of
             // zero.
-            m_InstructionCtrl.SetAnchorPosition(SetDisplayPointInToView(m_CenterPoint), 0);
+            m_InstructionCtrl.SetAnchorPosition(AdjustInverse(m_CenterPoint), 0);
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace GARTEBEX.UI.Commands.Controls
 
         private void OnViewEvent(object sender, UIEventArgs e)
         {
-            UpdateDisplay();
+            UpdateAnchorPosition();
         }
 
         #region Localize

@@ -141,7 +141,7 @@ namespace GARTEBEX.UI.Commands.Controls
                             chk_InsertLineSegment.Checked = false;
                             m_IsUpdating = wasIsRefreshes;
 
-                            UpdateDrawing();
+                            SetInstructionAnchor();
                         }
                     }
                 }
@@ -222,7 +222,7 @@ namespace GARTEBEX.UI.Commands.Controls
 
             SetIProjectParemsInDataGridView();
             CoordinateLines();
-            UpdateDrawing();
+            SetInstructionAnchor();
 
             this.m_ProgramCheck = true;
             this.m_CoordinateEdit.SetCoordinate(AdjustInverse(m_SelectedData.Point), this.m_Project, null);

@@ -109,7 +109,7 @@ namespace GARTEBEX.UI.Commands.Controls
                     this.m_CoordinateListChanged(this, System.EventArgs.Empty);
                 }
             }
-            this.UpdateDrawing();
+            this.SetInstructionAnchor();
             this.m_ProgramCheck = saveStop;
         }
 
@@ -304,9 +304,9 @@ namespace GARTEBEX.UI.Commands.Controls
             }
             this.m_ProgramCheck = mirroringSaveFlag;
 
-            this.UpdateInstructionList();
+            this.CoordinateLines();
             this.FocusCoordinate();
-            this.UpdateDrawing();
+            this.SetInstructionAnchor();
 
             // Once the grid is empty, chk_AutoUpdate is checked and the instruction type cannot be changed.
             if (this.dgv_List.RowCount == 0)

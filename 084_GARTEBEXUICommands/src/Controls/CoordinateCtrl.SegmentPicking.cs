@@ -126,7 +126,7 @@ namespace GARTEBEX.UI.Commands.Controls
                                                    ? true
                                                    : BeforeSelectedInstruction != null);
 
-            UpdateDetailControl();
+            SetInstructionAnchor();
         }
 
         private void OnCheckDeltaChanged(object sender, EventArgs eventArgs)
@@ -171,7 +171,7 @@ namespace GARTEBEX.UI.Commands.Controls
                                                    ? true
                                                    : BeforeSelectedInstruction != null);
 
-            UpdateDetailControl();
+            SetInstructionAnchor();
         }
 
         private void ReferenceElement_EntityPicked(object sender,
@@ -208,7 +208,7 @@ namespace GARTEBEX.UI.Commands.Controls
 
                 m_IsUpdating = keepAddingChanged;
 
-                UpdateDetailControl();
+                SetInstructionAnchor();
             }
 
             // When chk_KeepPicking is checked, a new pick starts right after each pick, so segments can be
@@ -277,7 +277,7 @@ namespace GARTEBEX.UI.Commands.Controls
                     dgv_List.Rows[dgv_List.RowCount - 1].Selected = true;
                 }
 
-                UpdateDetailControl();
+                SetInstructionAnchor();
             }
 
             // The captured settings go back into m_InstructionCtrl when a retreat happened or in change mode.
@@ -311,7 +311,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 m_SelectedData.IsDelata = originalDelta;
                 m_SelectedData.IsPercent = originalPercent;
                 m_InstructionCtrl.InstructionType = originalType;
-                UpdateInstruction(m_SelectedData);
+                SetCurrentInstruction(m_SelectedData);
                 m_SelectedData.DataString = m_InstructionCtrl.DataString;
 
                 UpdateInsertButton();
@@ -332,12 +332,12 @@ namespace GARTEBEX.UI.Commands.Controls
             Brimeto.Vce.Geometry.PolySeg.PolySeg nearestPS
                 = ((IHorizontalPolyseg)polyseg).ComputePolySeg();
             // The polyseg is moved into world coordinates with h_Scale and v_Scale before searching. This
-            // matches the pick point, whose Z is set by GetPointXYSameZ.
+            // matches the pick point, whose Z is set by Adjust.
             nearestPS.OCSToWorld = new Matrix4D(h_Scale, v_Scale, 1.0);
 
             nearestPS = nearestPS.ToWorld();
 
-            Point3D worldPickPoint = GetPointXYSameZ(m_SelectEntity.PickPointWorld);
+            Point3D worldPickPoint = Adjust(m_SelectEntity.PickPointWorld);
 
             Brimeto.Vce.Geometry.PolySeg.Segment.Segment nearestSeg;
             double distance;
@@ -417,7 +417,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 //Exclude duplicate point on first and last point of Segment
                 if (IsSame2DPoint(nearestSeg.BeginPoint, m_AnchorPoint) == false)
                 {
-                    segments.Add(SetSameZPoint(nearestSeg.BeginPoint));
+                    segments.Add(AdjustInverse(nearestSeg.BeginPoint));
                 }
 
                 // The second end is skipped when it equals m_AnchorPoint or the previous point of the last or
@@ -428,7 +428,7 @@ namespace GARTEBEX.UI.Commands.Controls
                    (projectedOnSegment == false || IsSame2DPoint(nearestSeg.BeginPoint, m_AnchorPoint)))
                 {
                     //Exclude duplicate point on the last point of previous segment
-                    segments.Add(SetSameZPoint(nearestSeg.EndPoint));
+                    segments.Add(AdjustInverse(nearestSeg.EndPoint));
                 }
             }
             else
@@ -436,7 +436,7 @@ namespace GARTEBEX.UI.Commands.Controls
                 //Exclude duplicate point on first and last point of Segment
                 if (IsSame2DPoint(nearestSeg.EndPoint, m_AnchorPoint) == false)
                 {
-                    segments.Add(SetSameZPoint(nearestSeg.EndPoint));
+                    segments.Add(AdjustInverse(nearestSeg.EndPoint));
                 }
 
                 if (IsSame2DPoint(nearestSeg.BeginPoint, m_AnchorPoint) == false &&
@@ -444,7 +444,7 @@ namespace GARTEBEX.UI.Commands.Controls
                    (projectedOnSegment == false || IsSame2DPoint(nearestSeg.EndPoint, m_AnchorPoint)))
                 {
                     //Exclude duplicate point on the last point of previous segment
-                    segments.Add(SetSameZPoint(nearestSeg.BeginPoint));
+                    segments.Add(AdjustInverse(nearestSeg.BeginPoint));
                 }
             }
 
@@ -619,7 +619,7 @@ namespace GARTEBEX.UI.Commands.Controls
             bool keepAddingChanged = m_IsUpdating;
             m_IsUpdating = true;
 
-            UpdateDetailControl();
+            SetInstructionAnchor();
 
             // Any previous entity is cleared programmatically first, so the same entity can be
             // picked again.
@@ -629,7 +629,7 @@ namespace GARTEBEX.UI.Commands.Controls
             m_IsUpdating = keepAddingChanged;
             m_SetRuleData = coordinateByPicking;
 
-            UpdateDetailControl();
+            SetInstructionAnchor();
 
             m_SelectEntity.Focus();
         }

@@ -64,7 +64,7 @@ namespace GARTEBEX.UI.Commands.Controls
 
 		public CoordinateCtrl()
 		{
-			m_InitializeComponent();
+			InitializeComponent();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -187,8 +187,8 @@ namespace GARTEBEX.UI.Commands.Controls
 		{
 			m_ProgramCheck = true;
 			m_CenterPoint = centerPoint;
-			UpdateInstructionList();
-			UpdateDrawing();
+			CoordinateLines();
+			SetInstructionAnchor();
 			m_ProgramCheck = false;
 		}
 

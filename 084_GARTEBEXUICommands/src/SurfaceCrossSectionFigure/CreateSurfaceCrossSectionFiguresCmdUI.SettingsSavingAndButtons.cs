@@ -62,7 +62,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 return;
             }
             NumericEdit nEdit = sender as NumericEdit;
-            this.UpdateFromDistances(nEdit);
+            this.HasNumericValueError(nEdit);
         }
 
         private void UpdateFromTextBoxFilenames()
@@ -103,11 +103,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             RadioButton rb = sender as RadioButton;
             if (rb != null && rb.Checked)
             {
-                this.OnEditTextBoxSelection();
+                this.OnInputModeChanged();
             }
             if (base.IsHandleCreated)
             {
-                base.BeginInvoke(new MethodInvoker(this.MarkFormAsModified));
+                base.BeginInvoke(new MethodInvoker(this.UpdateControlStates));
             }
         }
 

@@ -87,7 +87,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
             if (IsHandleCreated)
             {
-                BeginInvoke(new MethodInvoker(OnTopCardinalLineMovementEnableCheckBoxChecked));
+                BeginInvoke(new MethodInvoker(ShowGraphics));
             }
         }
 
@@ -112,19 +112,19 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return;
             }
-            // On a repeated load, a null result from ComputeCrossSectionFigures stops the figure
+            // On a repeated load, a null result from GetCrossSectionFigure stops the figure
             // from being rebuilt.
             if (followsOriginCursor)
             {
                 PolySeg line;
                 bool visibleOnly;
-                if (ComputeCrossSectionFigures(out line, out visibleOnly) == null)
+                if (GetCrossSectionFigure(out line, out visibleOnly) == null)
                 {
                     return;
                 }
             }
 
-            _crossSectionFigureBuilder = BuildSurfaceCrossSectionFigure();
+            _crossSectionFigureBuilder = CreateCrossSectionFigureBuilder();
             // The cursor handler is attached only when ComputeSize succeeds. followsOriginCursor records this so
             // that FormClosed detaches it exactly once.
             if (_crossSectionFigureBuilder.ComputeSize())
@@ -174,7 +174,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // checked one triggers the update.
             if (radioButton != null && radioButton.Checked)
             {
-                OnlySurfaceComboboxSelected();
+                UpdateControlStates();
             }
         }
 
@@ -216,7 +216,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return;
             }
-            if (!HasXOffsetError())
+            if (!HasSelectPointsError())
             {
                 distanceEdit1.Focus();
             }
@@ -228,7 +228,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return;
             }
-            if (!HasYOffsetError())
+            if (!HasHatchSizeError())
             {
                 distanceEdit2.Focus();
             }
@@ -322,14 +322,14 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             statusProvider.SetError(entityPicker0, "");
             bool skipElevationCheck;
-            PolySeg line = GetSurfaceProfileLine(entityPicker0.Entity, out skipElevationCheck);
+            PolySeg line = GetPolySeg(entityPicker0.Entity, out skipElevationCheck);
             if (line == null || line.Length() < 0.0)
             {
                 statusProvider.SetError(entityPicker0, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLine);
                 return true;
             }
 
-            // GetSurfaceProfileLine decides through skipElevationCheck whether the line's points
+            // GetPolySeg decides through skipElevationCheck whether the line's points
             // must carry valid elevations.
             if (!skipElevationCheck && line.Point3Ds().Any(IsInvalid3DPoint))
             {
@@ -343,7 +343,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             PolySeg line;
             bool visibleOnly;
-            List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> figures = ComputeCrossSectionFigures(out line, out visibleOnly);
+            List<SurfaceCrossSectionFigureHelper.CrossSectionFigure> figures = GetCrossSectionFigure(out line, out visibleOnly);
             // A result in which every figure is empty is treated the same as no result.
             if (figures == null || figures.Count == 0 || figures.All(IsEmptyCrossSectionFigure))
             {

@@ -210,7 +210,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 // RestoreState runs with skip_namecheck set so that writing saved values back into
                 // the controls does not trigger the name check; the flag is cleared again straight
                 // after, so later user edits are checked as normal.
-                RestoreState();
+                LoadSettings();
                 skip_namecheck = false;
 
                 // Control states are refreshed only after every saved value is back in place, so
@@ -228,7 +228,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 if (this.components != null)
                 {
                     //画面の状態を保存
-                    SaveState();
+                    SetSettings();
                     //破棄
                     components.Dispose();
                 }

@@ -98,7 +98,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                         }
                         else
                         {
-                            compliment = IncreaseNumber(compliment, false);
+                            compliment = RetrieveValidSheetName(compliment, false);
                         }
 
                         builder.NameText = nameStr + compliment;

@@ -252,7 +252,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 if (ValidateData())
                     return false;
 
-                List<SurfaceCrossSectionFigureBuilder> builders = CreateFigureBuilders();
+                List<SurfaceCrossSectionFigureBuilder> builders = CreateCrossSectionSheetBuilderList();
 
                 if (builders == null || builders.Count == 0)
                     return false;
