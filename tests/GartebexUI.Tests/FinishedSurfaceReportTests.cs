@@ -38,7 +38,7 @@ namespace GartebexUI.Tests
             return square;
         }
 
-        /// <summary>Two crossing outlines of the areas are joined into one (the panel's PolySegIsConsecutive, .6's chaining).</summary>
+        /// <summary>Two crossing outlines of the areas are joined into one (the panel's SubtractIntersectingPolyLines, .PolylineSubtraction's chaining).</summary>
         private static bool Join(PolySeg first, PolySeg second, out PolySeg joined)
         {
             var args = new object[] { first, second, null };
