@@ -79,7 +79,7 @@ namespace GartebexUI.Tests
             plain[0].Area(out double area, out Point3D centroid, out Side side);
             Assert.Equal(10000.0, area, 6);
 
-            // The edge along y = 0 is a slope edge: the area's outer outline (as .7 asks for it) keeps 0.01 inside it.
+            // The edge along y = 0 is a slope edge: the area's outer outline (as .ReportUpdate asks for it) keeps 0.01 inside it.
             var slopeEdges = new HashSet<FinishedSurfaceReportCmdUI.LineKey> { new FinishedSurfaceReportCmdUI.LineKey(0, 1) };
             PolySeg[] cut = outline.CreateExcludeSlopeEdgeBoundaryPolysegs(surface, true, slopeEdges);
             Assert.Single(cut);
