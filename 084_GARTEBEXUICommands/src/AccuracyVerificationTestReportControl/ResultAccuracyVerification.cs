@@ -168,11 +168,11 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             toleranceComboBox.Items.Clear();
             if (!tolerances.Any())
             {
-                List<AccuracyVerificationTestTolerance> list = new List<AccuracyVerificationTestTolerance>();
-                list.Add(new AccuracyVerificationTestTolerance(guid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_TestWork, 25.0, HorizontalString));
-                list.Add(new AccuracyVerificationTestTolerance(guid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_CheckInStationary, 578.0, HorizontalString));
-                AccuracyVerificationTestTolerances.SerializeSettings(guid, HorizontalString, list);
-                toleranceComboBox.Items.AddRange(list.ToArray());
+                List<AccuracyVerificationTestTolerance> defaultTolerances = new List<AccuracyVerificationTestTolerance>();
+                defaultTolerances.Add(new AccuracyVerificationTestTolerance(guid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_TestWork, 25.0, HorizontalString));
+                defaultTolerances.Add(new AccuracyVerificationTestTolerance(guid, StrongTypedStringTable.AccuracyVerificationTestReport_Tolerance_CheckInStationary, 578.0, HorizontalString));
+                AccuracyVerificationTestTolerances.SerializeSettings(guid, HorizontalString, defaultTolerances);
+                toleranceComboBox.Items.AddRange(defaultTolerances.ToArray());
             }
             else
             {
@@ -201,17 +201,17 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             accuracyVerificationTestReportResult.DeviceSerial = deviceSerial.Text;
             accuracyVerificationTestReportResult.Place = place.Text;
 
-            List<Point> list = new List<Point>();
+            List<Point> points = new List<Point>();
             IEnumerator enumerator = selectSurfaceButton.SelectedMembers(VceProject).GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
                 {
-                    object obj = enumerator.Current;
-                    Point point = obj as Point;
+                    object member = enumerator.Current;
+                    Point point = member as Point;
                     if (point != null)
                     {
-                        list.Add(point);
+                        points.Add(point);
                     }
                 }
             }
@@ -225,7 +225,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             }
             int num;
             double area;
-            double maxElevationDifference = CalculateMaxElevationFromSurface(list, out num, out area);
+            double maxElevationDifference = CalculateMaxElevationFromSurface(points, out num, out area);
             accuracyVerificationTestReportResult.MaxElevationDifference = maxElevationDifference;
 
             if (num < 16)
@@ -259,8 +259,8 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
                 }
                 return false;
             }
-            int num = selectSurfaceButton.SelectedMembers(VceProject).Count;
-            if (num < 16)
+            int selectedCount = selectSurfaceButton.SelectedMembers(VceProject).Count;
+            if (selectedCount < 16)
             {
                 if (showError)
                 {
@@ -318,30 +318,30 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
             try
             {
                 ModelGem modelGem = CreateModelGem((ISnapIn)pointCloudRegion);
-                List<Point> list = new List<Point>();
-                Double num = 0.0;
+                List<Point> pointsOnSurface = new List<Point>();
+                Double largestDeviation = 0.0;
                 Point3D p = default(Point3D);
                 foreach (Point item in points)
                 {
                     Point3D position = item.Position;
                     if (modelGem.PickSurface(position, ref p))
                     {
-                        list.Add(item);
+                        pointsOnSurface.Add(item);
                         pointCount++;
-                        if (Math.Abs(p.Z - position.Z) > Math.Abs(num))
+                        if (Math.Abs(p.Z - position.Z) > Math.Abs(largestDeviation))
                         {
-                            num = position.Z - p.Z;
+                            largestDeviation = position.Z - p.Z;
                         }
                     }
                 }
-                if (list.Count >= 16)
+                if (pointsOnSurface.Count >= 16)
                 {
-                    Point3DArray pointArray = CreateModelGem(from x in list select x.Position).ExtractOutlines();
-                    Point3D[] array = pointArray.ToArray();
-                    area = TunnelAsBuiltCalculator.ComputeFigureArea(array.ToList());
+                    Point3DArray pointArray = CreateModelGem(from x in pointsOnSurface select x.Position).ExtractOutlines();
+                    Point3D[] outline = pointArray.ToArray();
+                    area = TunnelAsBuiltCalculator.ComputeFigureArea(outline.ToList());
                 }
 
-                return num;
+                return largestDeviation;
             }
             catch (Exception)
             {

@@ -434,7 +434,7 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
             // Repeatedly merges the pair of neighbouring segments whose shared point has the
             // smallest error below threshold, one merge per call.
             double min = threshold;
-            int flag = -1;
+            int mergeIndex = -1;
             for (int i = 0; i < list.Count - 1; i++)
             {
                 var p = list[i];
@@ -444,13 +444,13 @@ namespace GARTEBEX.UI.Commands.FeaturePointExtraction
                 if (error < min)
                 {
                     min = error;
-                    flag = i+ 1;
+                    mergeIndex = i+ 1;
                 }
             }
-            if(flag >= 0)
+            if(mergeIndex >= 0)
             {
-                list[flag - 1] = new PointSegment(list[flag - 1].Point1, list[flag].Point2);
-                list.RemoveAt(flag);
+                list[mergeIndex - 1] = new PointSegment(list[mergeIndex - 1].Point1, list[mergeIndex].Point2);
+                list.RemoveAt(mergeIndex);
                 return MergeSegments(list, threshold);
             }
             return list;
