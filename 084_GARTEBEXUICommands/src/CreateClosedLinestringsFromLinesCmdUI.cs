@@ -154,7 +154,7 @@ namespace GARTEBEX.UI.Commands
 
         public StatusProvider StatusProvider => _statusProvider;
 
-        internal void ToolClick(Infragistics.Win.UltraWinToolbars.ToolClickEventArgs a)
+        internal void ToolClick(Infragistics.Win.UltraWinToolbars.ToolClickEventArgs sender)
         {
         }
 
@@ -167,7 +167,7 @@ namespace GARTEBEX.UI.Commands
             UpdatePreview();
         }
 
-        private void UIEventsProjectSettingsChanged(object a, Brimeto.Sdk.UI.UIEventArgs b)
+        private void UIEventsProjectSettingsChanged(object sender, Brimeto.Sdk.UI.UIEventArgs e)
         {
             UpdateAreaDisplayFormat();
         }

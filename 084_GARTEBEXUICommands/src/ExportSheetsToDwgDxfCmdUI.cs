@@ -102,7 +102,7 @@ namespace GARTEBEX.UI.Commands
       /// Command button click event handler.
       /// </summary>
       /// <param name="a"></param>
-      internal void ToolClick( Infragistics.Win.UltraWinToolbars.ToolClickEventArgs a )
+      internal void ToolClick( Infragistics.Win.UltraWinToolbars.ToolClickEventArgs sender )
       {
       }
 
@@ -192,7 +192,7 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void OnEntityAdded_CalledByExportDataSetToDwgDxfCmdUI( object a, EntityEventArgs b )
+      private void OnEntityAdded_CalledByExportDataSetToDwgDxfCmdUI( object sender, EntityEventArgs e )
       {
         TreeNode node;
         _update = true;
@@ -203,13 +203,13 @@ namespace GARTEBEX.UI.Commands
             BuildSheetsTree();
         }
         // only sheets are shown in the tree
-        else if (_project.Concordance.Lookup( b.EntitySerialNumber ) is ISheetSortOrder)
+        else if (_project.Concordance.Lookup( e.EntitySerialNumber ) is ISheetSortOrder)
         {
           // update tree
           BuildSheetsTree();
 
           // locate the new added node
-          node = FindTreeNode( b.EntitySerialNumber ).Parent;
+          node = FindTreeNode( e.EntitySerialNumber ).Parent;
           for (;
             node != null;
             node = node.Parent)
@@ -225,9 +225,9 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void ModelEvents_EntityEdited( object a, EntityEventArgs b )
+      private void ModelEvents_EntityEdited( object sender, EntityEventArgs e )
       {
-        var node = FindTreeNode( b.EntitySerialNumber );
+        var node = FindTreeNode( e.EntitySerialNumber );
       if( node != null )
           BuildSheetsTree();
       }
@@ -237,9 +237,9 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void ModelEvents_EntityDeleting( object a, EntityEventArgs b )
+      private void ModelEvents_EntityDeleting( object sender, EntityEventArgs e )
       {
-        var node = FindTreeNode( b.EntitySerialNumber );
+        var node = FindTreeNode( e.EntitySerialNumber );
       if( node != null )
           node.Remove();
       }
@@ -249,9 +249,9 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void OptionsGroupbox_Fill_Panel_GroupCollapsing( object a, CancelableGroupEventArgs b )
+      private void OptionsGroupbox_Fill_Panel_GroupCollapsing( object sender, CancelableGroupEventArgs e )
       {
-        ((CancelEventArgs)b).Cancel = b.Group.Settings.ShowExpansionIndicator !=
+        ((CancelEventArgs)e).Cancel = e.Group.Settings.ShowExpansionIndicator !=
                                      Infragistics.Win.DefaultableBoolean.True;
       }
 
@@ -260,7 +260,7 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void OkButton_Click( object a, EventArgs b )
+      private void OkButton_Click( object sender, EventArgs e )
       {
         BrimetoOffice.TheOffice.MainWindow.IProgressBar.RunWithProgressBar(
           new ProgressBarProcessFunction( OnExportRequested ), false );
@@ -273,7 +273,7 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void CancelButton_Click( object a, EventArgs b )
+      private void CancelButton_Click( object sender, EventArgs e )
       {
         if (_update)
           return;
@@ -286,7 +286,7 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void SheetsTreeView_BeforeCheck( object a, TreeViewCancelEventArgs b )
+      private void SheetsTreeView_BeforeCheck( object sender, TreeViewCancelEventArgs e )
       {
         statusProvider1.SetError( Ok, "" );
       }
@@ -296,7 +296,7 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void SheetsTreeView_AfterLabelEdit( object a, NodeLabelEditEventArgs b )
+      private void SheetsTreeView_AfterLabelEdit( object sender, NodeLabelEditEventArgs e )
       {
         statusProvider1.SetError( Ok, "" );
       }
@@ -306,23 +306,23 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void SheetsTreeView_AfterCheck( object a, TreeViewEventArgs b )
+      private void SheetsTreeView_AfterCheck( object sender, TreeViewEventArgs e )
       {
         if (_update)
           return;
         _update = true;
 
         // apply the check state to all children
-        if (b.Node.Nodes.Count > 0)
+        if (e.Node.Nodes.Count > 0)
         {
           sheetsTreeView.BeginUpdate();
-          ChangeTreeViewCheckStatus( b.Node.Nodes, b.Node.Checked );
+          ChangeTreeViewCheckStatus( e.Node.Nodes, e.Node.Checked );
           sheetsTreeView.EndUpdate();
         }
 
         // a parent is checked only when all its children are checked
         sheetsTreeView.BeginUpdate();
-        for (var parent = b.Node.Parent; parent != null; parent = parent.Parent)
+        for (var parent = e.Node.Parent; parent != null; parent = parent.Parent)
         {
           parent.Checked = true;
           foreach (TreeNode child in parent.Nodes)
@@ -344,7 +344,7 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void SheetCountField_ValueChanged( object a, EventArgs b )
+      private void SheetCountField_ValueChanged( object sender, EventArgs e )
       {
         if (_update)
           return;
@@ -362,19 +362,19 @@ namespace GARTEBEX.UI.Commands
       /// </summary>
       /// <param name="a"></param>
       /// <param name="b"></param>
-      private void FileNameField_TextChanged( object a, EventArgs b )
+      private void FileNameField_TextChanged( object sender, EventArgs e )
       {
         if (_update)
           return;
         ValidateSheetPrefix();
       }
 
-      private void OutputFolderField_AfterDialogClosedEvent( object a, DialogResultEventArgs b )
+      private void OutputFolderField_AfterDialogClosedEvent( object sender, DialogResultEventArgs e )
       {
         ValidateOutputFolder( OutputFolderField.UltraTextEditor.Text );
       }
 
-      private void OutputFolderField_AfterEdit( object a, EventArgs b )
+      private void OutputFolderField_AfterEdit( object sender, EventArgs e )
       {
         ValidateOutputFolder( OutputFolderField.UltraTextEditor.Text );
       }

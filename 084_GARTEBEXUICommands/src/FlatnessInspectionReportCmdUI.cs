@@ -148,9 +148,9 @@ namespace GARTEBEX.UI.Commands
             base.Dispose(disposing);
         }
 
-        internal void ToolClick(ToolClickEventArgs a)
+        internal void ToolClick(ToolClickEventArgs sender)
         {
-            if (a.Tool.Key == toolRegister.Key)
+            if (sender.Tool.Key == toolRegister.Key)
             {
                 BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(Brimeto.Vce.UI.Utility.UIUtility.LaunchHelpCmd,
                     false,

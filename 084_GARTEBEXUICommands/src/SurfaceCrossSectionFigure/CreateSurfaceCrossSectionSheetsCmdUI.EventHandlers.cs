@@ -2,12 +2,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 {
     public partial class CreateSurfaceCrossSectionSheetsCmdUI : Brimeto.Vce.UI.BaseCommands.HighlightingCommandUI
     {
-        private void OnEntityChanged(object a, Brimeto.Vce.Core.EntityEventArgs b)
+        private void OnEntityChanged(object sender, Brimeto.Vce.Core.EntityEventArgs e)
         {
-            if (!this._lineSet.Contains(b.EntitySerialNumber)) return;
+            if (!this._lineSet.Contains(e.EntitySerialNumber)) return;
             // The name is re-read from the concordance after the change, so the grid shows the
             // current name; an entity without a name leaves its row as it is.
-            string name = ((this._project.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this._project.Concordance.Lookup(b.EntitySerialNumber)).Name;
+            string name = ((this._project.Concordance.Lookup(e.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this._project.Concordance.Lookup(e.EntitySerialNumber)).Name;
             if (name == null) return;
             foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in ((System.Collections.IEnumerable)this.dataGridView1.Rows))
             {
@@ -18,7 +18,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     // The grid is refreshed once for every row with a serial-number tag before the
                     // match is tested, so a change to the first row still costs one refresh.
                     this.dataGridView1.Refresh();
-                    if (serial == b.EntitySerialNumber)
+                    if (serial == e.EntitySerialNumber)
                     {
                         // NaturalSortText is written instead of a plain string, so the name column
                         // sorts with the same comparison used when rows are added.
@@ -28,10 +28,10 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 }
             }
         }
-        private void OnEntityRemoved(object a, Brimeto.Vce.Core.EntityEventArgs b)
+        private void OnEntityRemoved(object sender, Brimeto.Vce.Core.EntityEventArgs e)
         {
-            if (!this._lineSet.Contains(b.EntitySerialNumber)) return;
-            string name = ((this._project.Concordance.Lookup(b.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this._project.Concordance.Lookup(b.EntitySerialNumber)).Name;
+            if (!this._lineSet.Contains(e.EntitySerialNumber)) return;
+            string name = ((this._project.Concordance.Lookup(e.EntitySerialNumber) as Brimeto.Vce.Interfaces.SnapIn.IName) == null) ? null : ((Brimeto.Vce.Interfaces.SnapIn.IName)this._project.Concordance.Lookup(e.EntitySerialNumber)).Name;
             // A removal is only handled while the entity still resolves to a named object; if the
             // lookup gives no name, its serial number and row both stay in place.
             if (name == null) return;
@@ -42,7 +42,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 if ((tag is uint))
                 {
                     uint serial = (uint)tag;
-                    if (serial == b.EntitySerialNumber)
+                    if (serial == e.EntitySerialNumber)
                     {
                         dataGridViewRow = dataGridViewRow2;
                         break;
@@ -53,35 +53,35 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             // the grid rows stay paired.
             if (dataGridViewRow != null)
             {
-                this._lineSet.Remove(b.EntitySerialNumber);
+                this._lineSet.Remove(e.EntitySerialNumber);
                 this.dataGridView1.Rows.Remove(dataGridViewRow);
             }
         }
-        private void OnVisibleSheetChanged(object a, Brimeto.Vce.UI.Hoops.VisibleSheetChangedEventArgs b)
+        private void OnVisibleSheetChanged(object sender, Brimeto.Vce.UI.Hoops.VisibleSheetChangedEventArgs e)
         {
             this.RefreshPreview();
         }
-        private void OnViewChanged(object a, System.EventArgs b)
+        private void OnViewChanged(object sender, System.EventArgs e)
         {
             this.RefreshPreview();
         }
-        private void OnLayerOptionCheckedChanged(object a, System.EventArgs b)
+        private void OnLayerOptionCheckedChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded) return;
             this._surfacesGrid.SetEnable(this._surfaceFigureRadioButton.Checked);
             this._pointCloudsGrid.SetEnable(this._surfaceFigureRadioButton.Checked);
             this.UpdatePointCloudControlsEnabled();
         }
-        private void OnGridCellClick(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
+        private void OnGridCellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             // The click is ignored while _isLoaded is set, on header clicks (negative row index), and on
             // any column other than the remove column, so only a click in a data row removes an
             // entry.
-            if (this._isLoaded || b.ColumnIndex != this.Paste_Icon.DisplayIndex || b.RowIndex < 0 || b.ColumnIndex >= this.dataGridView1.ColumnCount) return;
+            if (this._isLoaded || e.ColumnIndex != this.Paste_Icon.DisplayIndex || e.RowIndex < 0 || e.ColumnIndex >= this.dataGridView1.ColumnCount) return;
             // _isLoaded stays set while the row is removed so that handlers raised by the grid change do
             // not redraw or recalculate halfway through.
             this._isLoaded = true;
-            System.Windows.Forms.DataGridViewRow row = this.dataGridView1.Rows[b.RowIndex];
+            System.Windows.Forms.DataGridViewRow row = this.dataGridView1.Rows[e.RowIndex];
             this.dataGridView1.Rows.Remove(row);
             // Rows added by OnAddClick always carry a uint serial number as Tag; the unboxing cast
             // depends on that.
@@ -93,27 +93,27 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
             this._isLoaded = false;
         }
-        private void OnGridCellPainting(object a, System.Windows.Forms.DataGridViewCellPaintingEventArgs b)
+        private void OnGridCellPainting(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
         {
             // Only row headers of data rows are painted here: a negative column index is the
             // header column, and a row index of zero or more leaves out the column header row.
-            if (b.ColumnIndex < 0 && b.RowIndex >= 0)
+            if (e.ColumnIndex < 0 && e.RowIndex >= 0)
             {
-                b.Paint(b.ClipBounds, System.Windows.Forms.DataGridViewPaintParts.Background);
-                System.Drawing.Rectangle rectangle = b.CellBounds;
+                e.Paint(e.ClipBounds, System.Windows.Forms.DataGridViewPaintParts.Background);
+                System.Drawing.Rectangle rectangle = e.CellBounds;
                 rectangle.Inflate(-5, -5);
                 // Row numbers start at 1, so the first row shows "1" right-aligned, with 5 pixels
                 // of margin on every side.
-                System.Windows.Forms.TextRenderer.DrawText(b.Graphics, (b.RowIndex + 1).ToString(), b.CellStyle.Font, rectangle, b.CellStyle.ForeColor, System.Windows.Forms.TextFormatFlags.Right);
-                b.Handled = true;
+                System.Windows.Forms.TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), e.CellStyle.Font, rectangle, e.CellStyle.ForeColor, System.Windows.Forms.TextFormatFlags.Right);
+                e.Handled = true;
             }
         }
-        private void OnSectionOptionChanged(object a, System.EventArgs b)
+        private void OnSectionOptionChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded || (Brimeto.Vce.UI.BaseCommands.ViewHelper.GetContainerForActiveView(true) as Brimeto.Vce.Core.Components.WorldView) == null) return;
             this.RefreshPreview();
         }
-        private void OnAddClick(object a, System.EventArgs b)
+        private void OnAddClick(object sender, System.EventArgs e)
         {
             // HasNoLineToAdd decides whether the add is refused before any state is touched; when it returns
             // true, _isLoaded is never set.
@@ -161,7 +161,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             this.dataGridView1.ResumeLayout();
             this._isLoaded = false;
         }
-        private void OnRemoveClick(object a, System.EventArgs b)
+        private void OnRemoveClick(object sender, System.EventArgs e)
         {
             this._isLoaded = true;
             System.Collections.Generic.List<uint> removedSerials = new System.Collections.Generic.List<uint>();
@@ -202,35 +202,35 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
             this._isLoaded = false;
         }
-        private void OnToggleOnClick(object a, System.EventArgs b)
+        private void OnToggleOnClick(object sender, System.EventArgs e)
         {
             this.MoveSelectedRows(true);
         }
-        private void OnToggleOffClick(object a, System.EventArgs b)
+        private void OnToggleOffClick(object sender, System.EventArgs e)
         {
             this.MoveSelectedRows(false);
         }
-        private void OnSheetOptionChanged(object a, System.EventArgs b)
+        private void OnSheetOptionChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded) return;
             this.RefreshPreview();
         }
-        private void OnTemplateOptionChanged(object a, System.EventArgs b)
+        private void OnTemplateOptionChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded) return;
             this.RefreshPreview();
         }
-        private void OnLayerSelectionChanged(object a, System.EventArgs b)
+        private void OnLayerSelectionChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded) return;
             this.UpdateDimensioningControlsEnabled();
         }
-        private void OnSettingValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        private void OnSettingValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             if (this._isLoaded) return;
             this.RefreshPreview();
         }
-        private void OnEndPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        private void OnEndPointValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             if (this._isLoaded) return;
             // When IsCornerInvalid reports true, the start point's anchor is cleared instead of being set from
@@ -258,7 +258,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 this._areaSecondCornerEdit.AnchorPoint = null;
             }
         }
-        private void OnStartPointValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        private void OnStartPointValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             if (this._isLoaded) return;
             if (this.IsCornerInvalid(this._areaSecondCornerEdit, true)) return;
@@ -277,18 +277,18 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 this.RefreshPreview();
             }
         }
-        private void OnNumericValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        private void OnNumericValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             if (this._isLoaded) return;
             // ValidateSurfaceSelectionIntervalControl returning true stops the redraw; otherwise the preview only redraws in a sheet
             // view.
-            if (this.ValidateSurfaceSelectionIntervalControl(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
+            if (this.ValidateSurfaceSelectionIntervalControl(sender as Brimeto.Vce.UI.Controls.NumericEdit)) return;
             if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
             {
                 this.RefreshPreview();
             }
         }
-        private void OnIntervalOptionCheckedChanged(object a, System.EventArgs b)
+        private void OnIntervalOptionCheckedChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded) return;
             this.SectionIntervalnumericEdit.Enabled = this._givenScaleRadioButton.Checked;
@@ -297,37 +297,37 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 this.RefreshPreview();
             }
         }
-        private void OnOffsetValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        private void OnOffsetValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             if (this._isLoaded) return;
-            if (this.ValidateSurfaceSelectionIntervalControl(a as Brimeto.Vce.UI.Controls.NumericEdit)) return;
+            if (this.ValidateSurfaceSelectionIntervalControl(sender as Brimeto.Vce.UI.Controls.NumericEdit)) return;
             if ((Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView as Brimeto.Vce.UI.Hoops.HoopsSheetView) != null)
             {
                 this.RefreshPreview();
             }
         }
-        private void OnCheckedNumericValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        private void OnCheckedNumericValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             if (this._isLoaded) return;
             // Unlike the other numeric handlers, ValidateSurfaceSelectionIntervalControl's result is ignored here and no redraw
             // follows.
-            this.ValidateSurfaceSelectionIntervalControl(a as Brimeto.Vce.UI.Controls.NumericEdit);
+            this.ValidateSurfaceSelectionIntervalControl(sender as Brimeto.Vce.UI.Controls.NumericEdit);
         }
-        private void OnDistanceValueChanged(object a, Brimeto.Sdk.UI.ValueChangedEventArgs b)
+        private void OnDistanceValueChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             if (this._isLoaded) return;
-            this.ValidateDistanceControl(a as Brimeto.Vce.UI.Controls.NumericEdit);
+            this.ValidateDistanceControl(sender as Brimeto.Vce.UI.Controls.NumericEdit);
         }
-        private void OnGroupCollapsing(object a, Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs b)
+        private void OnGroupCollapsing(object sender, Infragistics.Win.UltraWinExplorerBar.CancelableGroupEventArgs e)
         {
             // Collapse is cancelled for any group whose expansion indicator is not explicitly
             // True, which includes the Default setting.
-            if (b.Group.Settings.ShowExpansionIndicator != Infragistics.Win.DefaultableBoolean.True)
+            if (e.Group.Settings.ShowExpansionIndicator != Infragistics.Win.DefaultableBoolean.True)
             {
-                b.Cancel = true;
+                e.Cancel = true;
             }
         }
-        private void OnEntityAndLayerCellValueChanged(object a, System.Windows.Forms.DataGridViewCellEventArgs b)
+        private void OnEntityAndLayerCellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             if (this._isLoaded) return;
             // Both layer error marks are cleared around UpdatePointCloudControlsEnabled, so UpdatePointCloudControlsEnabled can set them again on the
@@ -336,12 +336,12 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             this.UpdatePointCloudControlsEnabled();
             this.statusProvider1.SetError(this._pointCloudsGrid, string.Empty);
         }
-        private void OnEntityListChanged(object a, System.EventArgs b)
+        private void OnEntityListChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded) return;
             this.UpdatePointCloudControlsEnabled();
         }
-        private void OnLayerListChanged(object a, System.EventArgs b)
+        private void OnLayerListChanged(object sender, System.EventArgs e)
         {
             if (this._isLoaded) return;
             this.UpdatePointCloudControlsEnabled();
