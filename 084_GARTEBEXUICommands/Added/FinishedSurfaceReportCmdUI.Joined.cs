@@ -51,6 +51,14 @@ namespace GARTEBEX.UI.Commands
         private CheckBox excludeSlopeEdgeCheckBox;
         private bool IsSlopeEdgeExcluded => excludeSlopeEdgeCheckBox.Checked;
 
+        // The feature-licence gate (CheckForEnableState and its call after the licence check) keeps its names.
+        private bool aae => hasFeatureLicense;
+        private CheckBox abg => stationRangeCheckBox;
+        private DisposingUltraGrid abl => grid;
+        private Button abj => gridButton;
+        private CheckBox abb => excludeSlopeEdgeCheckBox;
+        private void ApplyFeatureAvailability() => CheckForEnableState();
+
         // Steps under the names other files give them.
         private HashSet<LineKey> GetBridge(Dictionary<int, TriangleAreas> groups, List<StandardSetting> standards) => GetSlopeEdgesHashSet(groups, standards);
         private void LoadEarthworkItems() => FillAvailableEarthworkItems(earthworkItems);

@@ -97,14 +97,14 @@ namespace GARTEBEX.UI.Commands
 
 		private void CheckForEnableState()
 		{
-			if (!this.hasFeatureLicense)
+			if (!this.aae)
 			{
-				this.stationRangeCheckBox.Checked = false;
+				this.abg.Checked = false;
 			}
-			this.stationRangeCheckBox.Enabled = this.hasFeatureLicense;
-			this.grid.Enabled = this.hasFeatureLicense;
-			this.gridButton.Enabled = this.hasFeatureLicense;
-			this.excludeSlopeEdgeCheckBox.Enabled = this.hasFeatureLicense;
+			this.abg.Enabled = this.aae;
+			this.abl.Enabled = this.aae;
+			this.abj.Enabled = this.aae;
+			this.abb.Enabled = this.aae;
 		}
 
 		private bool CheckSelectedSurfaceIdsForClosedPolylines(bool checkAreaBeds)

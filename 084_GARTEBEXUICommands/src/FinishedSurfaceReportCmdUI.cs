@@ -249,7 +249,7 @@ namespace GARTEBEX.UI.Commands
 			};
 
 			hasFeatureLicense = ((Brimeto.Vce.License.ILicenseServer)Server.TheServer).CanUseFeature((Brimeto.Vce.License.Feature)global::a.daw(6));
-			CheckForEnableState();
+			ApplyFeatureAvailability();
 
 			initialSurfacePicker.SetEntityType(SurfaceTypeLists.All, false);
 			initialSurfacePicker.AutoTab = true;
