@@ -61,7 +61,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         {
             bool points = gridEntityAndLayer2.GetSelectedEntities().Any();
             distanceEdit1.Enabled = points;
-            checkBox3.Enabled = points;
+            trueColorCheckBox.Enabled = points;
             hatchPointsRadioButton.Enabled = points;
             pointsAsPointsRadioButton.Enabled = points;
             UpdateHatchControlsEnabled();
@@ -70,9 +70,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         /// <summary>The hatch size and boundary layer go with hatched points; the layer with its check box.</summary>
         private void UpdateHatchControlsEnabled()
         {
-            distanceEdit2.Enabled = hatchPointsRadioButton.Enabled && hatchPointsRadioButton.Checked;
-            checkBox4.Enabled = distanceEdit2.Enabled;
-            layer4.Enabled = checkBox4.Enabled && checkBox4.Checked;
+            hatchSizeEdit.Enabled = hatchPointsRadioButton.Enabled && hatchPointsRadioButton.Checked;
+            hatchBoundaryLayerCheckBox.Enabled = hatchSizeEdit.Enabled;
+            hatchBoundaryLayer.Enabled = hatchBoundaryLayerCheckBox.Enabled && hatchBoundaryLayerCheckBox.Checked;
         }
 
         /// <summary>Each input mode enables its own picks.</summary>
@@ -121,35 +121,35 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             entityPicker2 = new SelectEntity();
             coordinateEdit1 = new CoordinateEdit();
             coordinateEdit2 = new CoordinateEdit();
-            coordinateEdit3 = new CoordinateEdit();
-            numericEdit1 = new NumericEdit();
-            numericEdit2 = new NumericEdit();
-            numericEdit3 = new NumericEdit();
-            numericEdit4 = new NumericEdit();
-            numericEdit5 = new NumericEdit();
-            numericEdit6 = new NumericEdit();
-            textBox1 = new TextBox();
-            textBox2 = new TextBox();
-            layer1 = new Brimeto.Vce.UI.Controls.Layer();
-            layer2 = new Brimeto.Vce.UI.Controls.Layer();
-            layer3 = new Brimeto.Vce.UI.Controls.Layer();
-            layer4 = new Brimeto.Vce.UI.Controls.Layer();
-            textStyle1 = new Brimeto.Vce.UI.Controls.TextStyle();
-            textStyle2 = new Brimeto.Vce.UI.Controls.TextStyle();
-            textStyle3 = new Brimeto.Vce.UI.Controls.TextStyle();
-            checkBox1 = new CheckBox();
-            checkBox2 = new CheckBox();
-            checkBox3 = new CheckBox();
-            checkBox4 = new CheckBox();
+            originCoordinateEdit = new CoordinateEdit();
+            scaleEdit = new NumericEdit();
+            verticalExaggerationEdit = new NumericEdit();
+            verticalRulerPitchEdit = new NumericEdit();
+            verticalRulerIntervalEdit = new NumericEdit();
+            horizontalRulerPitchEdit = new NumericEdit();
+            horizontalRulerIntervalEdit = new NumericEdit();
+            lineNameTextBox = new TextBox();
+            nameBothEndsTextBox = new TextBox();
+            titleLayer = new Brimeto.Vce.UI.Controls.Layer();
+            rulerLayer = new Brimeto.Vce.UI.Controls.Layer();
+            figureLayer = new Brimeto.Vce.UI.Controls.Layer();
+            hatchBoundaryLayer = new Brimeto.Vce.UI.Controls.Layer();
+            titleTextStyle = new Brimeto.Vce.UI.Controls.TextStyle();
+            rulerTextStyle = new Brimeto.Vce.UI.Controls.TextStyle();
+            figureTextStyle = new Brimeto.Vce.UI.Controls.TextStyle();
+            shortenNoTextRulerCheckBox = new CheckBox();
+            createOnPlanViewCheckBox = new CheckBox();
+            trueColorCheckBox = new CheckBox();
+            hatchBoundaryLayerCheckBox = new CheckBox();
             distanceEdit1 = new DistanceEdit();
-            distanceEdit2 = new DistanceEdit();
+            hatchSizeEdit = new DistanceEdit();
             gridEntityAndLayer1 = new GridEntityAndLayer();
             gridEntityAndLayer2 = new GridEntityAndLayer();
             explorerBarContainerControl1 = Container(line3DRadioButton, lineAcrossSurfacesRadioButton, twoPointsRadioButton, entityPicker0, entityPicker2, coordinateEdit1, coordinateEdit2);
             explorerBarContainerControl2 = Container(gridEntityAndLayer1);
-            explorerBarContainerControl3 = Container(gridEntityAndLayer2, distanceEdit1, checkBox3, hatchPointsRadioButton, pointsAsPointsRadioButton, distanceEdit2, checkBox4, layer4);
-            explorerBarContainerControl4 = Container(numericEdit1, numericEdit2, numericEdit3, numericEdit4, numericEdit5, numericEdit6, checkBox1, layer1, textStyle1, layer2, textStyle2);
-            explorerBarContainerControl5 = Container(nameBothEndsRadioButton, lineNameRadioButton, existingNameRadioButton, textBox1, textBox2, checkBox2, layer3, textStyle3, coordinateEdit3);
+            explorerBarContainerControl3 = Container(gridEntityAndLayer2, distanceEdit1, trueColorCheckBox, hatchPointsRadioButton, pointsAsPointsRadioButton, hatchSizeEdit, hatchBoundaryLayerCheckBox, hatchBoundaryLayer);
+            explorerBarContainerControl4 = Container(scaleEdit, verticalExaggerationEdit, verticalRulerPitchEdit, verticalRulerIntervalEdit, horizontalRulerPitchEdit, horizontalRulerIntervalEdit, shortenNoTextRulerCheckBox, titleLayer, titleTextStyle, rulerLayer, rulerTextStyle);
+            explorerBarContainerControl5 = Container(nameBothEndsRadioButton, lineNameRadioButton, existingNameRadioButton, lineNameTextBox, nameBothEndsTextBox, createOnPlanViewCheckBox, figureLayer, figureTextStyle, originCoordinateEdit);
             foreach (var (key, container) in new[] { (GetString(0), explorerBarContainerControl1), (GetString(0), explorerBarContainerControl2), (GetString(60064), explorerBarContainerControl3), (GetString(59263), explorerBarContainerControl4), (GetString(0), explorerBarContainerControl5) })
                 explorerBar.Groups.Add(new UltraExplorerBarGroup { Key = key, Container = container });
             foreach (var radioButton in new[] { line3DRadioButton, lineAcrossSurfacesRadioButton, twoPointsRadioButton })
@@ -158,11 +158,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 radioButton.CheckedChanged += (sender, e) => UpdateFromTextBoxFilenames();
             foreach (var radioButton in new[] { hatchPointsRadioButton, pointsAsPointsRadioButton })
                 radioButton.CheckedChanged += (sender, e) => UpdateHatchControlsEnabled();
-            checkBox4.CheckedChanged += (sender, e) => UpdateHatchControlsEnabled();
-            checkBox2.CheckedChanged += OnUseReport;
+            hatchBoundaryLayerCheckBox.CheckedChanged += (sender, e) => UpdateHatchControlsEnabled();
+            createOnPlanViewCheckBox.CheckedChanged += OnUseReport;
             coordinateEdit1.ValueChanged += new ValueChangedEventHandler(startPointCoordinateEdit_ValueUpdated);
             coordinateEdit2.ValueChanged += new ValueChangedEventHandler(topCardinalPointCoordinateEdit_ValueUpdated);
-            coordinateEdit3.ValueChanged += new ValueChangedEventHandler(bottomCardinalPointCoordinateEdit_ValueUpdated);
+            originCoordinateEdit.ValueChanged += new ValueChangedEventHandler(bottomCardinalPointCoordinateEdit_ValueUpdated);
             Ok.Click += OnOk;
             Cancel.Click += OnCancel;
             Controls.Add(explorerBar);

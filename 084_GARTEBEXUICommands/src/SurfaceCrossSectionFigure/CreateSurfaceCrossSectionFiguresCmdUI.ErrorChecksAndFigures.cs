@@ -51,11 +51,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasHatchSizeError()
         {
-            statusProvider.SetError(distanceEdit2, "");
-            double distance = distanceEdit2.Distance;
+            statusProvider.SetError(hatchSizeEdit, "");
+            double distance = hatchSizeEdit.Distance;
             if (double.IsNaN(distance))
             {
-                statusProvider.SetError(distanceEdit2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
+                statusProvider.SetError(hatchSizeEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidValue);
                 return true;
             }
             if (distance <= 0.0)
@@ -76,40 +76,40 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasOutputError()
         {
-            if (HasNumericValueError(numericEdit3) || HasIntervalError(numericEdit4) || HasNumericValueError(numericEdit5) || HasIntervalError(numericEdit6))
+            if (HasNumericValueError(verticalRulerPitchEdit) || HasIntervalError(verticalRulerIntervalEdit) || HasNumericValueError(horizontalRulerPitchEdit) || HasIntervalError(horizontalRulerIntervalEdit))
             {
                 return true;
             }
-            if (layer1.SelectedLayer() == null)
+            if (titleLayer.SelectedLayer() == null)
             {
-                statusProvider.SetError(layer1, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
+                statusProvider.SetError(titleLayer, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
                 return true;
             }
-            if (textStyle1.SelectedStyle() == null)
+            if (titleTextStyle.SelectedStyle() == null)
             {
-                statusProvider.SetError(textStyle1, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
+                statusProvider.SetError(titleTextStyle, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
                 return true;
             }
-            if (layer2.SelectedLayer() == null)
+            if (rulerLayer.SelectedLayer() == null)
             {
-                statusProvider.SetError(layer2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
+                statusProvider.SetError(rulerLayer, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
                 return true;
             }
-            if (textStyle2.SelectedStyle() == null)
+            if (rulerTextStyle.SelectedStyle() == null)
             {
-                statusProvider.SetError(textStyle2, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
+                statusProvider.SetError(rulerTextStyle, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
                 return true;
             }
-            if (checkBox2.Checked)
+            if (createOnPlanViewCheckBox.Checked)
             {
-                if (layer3.SelectedLayer() == null)
+                if (figureLayer.SelectedLayer() == null)
                 {
-                    statusProvider.SetError(layer3, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
+                    statusProvider.SetError(figureLayer, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidLayer);
                     return true;
                 }
-                if (textStyle3.SelectedStyle() == null)
+                if (figureTextStyle.SelectedStyle() == null)
                 {
-                    statusProvider.SetError(textStyle3, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
+                    statusProvider.SetError(figureTextStyle, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidTextStyle);
                     return true;
                 }
             }
@@ -143,7 +143,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return true;
             }
-            if (HasNumericValueError(numericEdit1) || HasNumericValueError(numericEdit2) || HasBottomCardinalPointError() || HasOutputError())
+            if (HasNumericValueError(scaleEdit) || HasNumericValueError(verticalExaggerationEdit) || HasBottomCardinalPointError() || HasOutputError())
             {
                 return true;
             }
@@ -157,7 +157,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 return false;
             }
             _crossSectionFigureBuilder = CreateCrossSectionFigureBuilder();
-            IMemberManagement memberManagement = (coordinateEdit3.ClickWindow != null) ? ViewHelper.GetContainerForView(coordinateEdit3.ClickWindow) : null;
+            IMemberManagement memberManagement = (originCoordinateEdit.ClickWindow != null) ? ViewHelper.GetContainerForView(originCoordinateEdit.ClickWindow) : null;
             if (memberManagement == null)
             {
                 memberManagement = ViewHelper.GetContainerForActiveView(true);
@@ -202,31 +202,31 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             bool myIsVerticalPolySeg = default(bool);
             surfaceCrossSectionFigureBuilder.CrossSectionFigures = GetCrossSectionFigure(out myBaseLine, out myIsVerticalPolySeg);
             surfaceCrossSectionFigureBuilder.BaseLine = myBaseLine;
-            surfaceCrossSectionFigureBuilder.Origin = coordinateEdit3.Coordinate;
+            surfaceCrossSectionFigureBuilder.Origin = originCoordinateEdit.Coordinate;
             surfaceCrossSectionFigureBuilder.IsVerticalPolySeg = myIsVerticalPolySeg;
-            surfaceCrossSectionFigureBuilder.VerticalRulerPitch = numericEdit3.Value;
-            if (!HasIntervalError(numericEdit4))
+            surfaceCrossSectionFigureBuilder.VerticalRulerPitch = verticalRulerPitchEdit.Value;
+            if (!HasIntervalError(verticalRulerIntervalEdit))
             {
-                surfaceCrossSectionFigureBuilder.VerticalRulerInterval = (int)numericEdit4.Value;
+                surfaceCrossSectionFigureBuilder.VerticalRulerInterval = (int)verticalRulerIntervalEdit.Value;
             }
-            surfaceCrossSectionFigureBuilder.HorizontalRulerPitch = numericEdit5.Value;
-            if (!HasIntervalError(numericEdit6))
+            surfaceCrossSectionFigureBuilder.HorizontalRulerPitch = horizontalRulerPitchEdit.Value;
+            if (!HasIntervalError(horizontalRulerIntervalEdit))
             {
-                surfaceCrossSectionFigureBuilder.HorizontalRulerInterval = (int)numericEdit6.Value;
+                surfaceCrossSectionFigureBuilder.HorizontalRulerInterval = (int)horizontalRulerIntervalEdit.Value;
             }
-            surfaceCrossSectionFigureBuilder.CrossSectionTitleLayer = layer1.SelectedSerialNumber();
-            surfaceCrossSectionFigureBuilder.CrossSectionTitleTextStyle = textStyle1.SelectedStyle();
-            surfaceCrossSectionFigureBuilder.RulerLayer = layer2.SelectedSerialNumber();
-            surfaceCrossSectionFigureBuilder.RulerTextStyle = textStyle2.SelectedStyle();
+            surfaceCrossSectionFigureBuilder.CrossSectionTitleLayer = titleLayer.SelectedSerialNumber();
+            surfaceCrossSectionFigureBuilder.CrossSectionTitleTextStyle = titleTextStyle.SelectedStyle();
+            surfaceCrossSectionFigureBuilder.RulerLayer = rulerLayer.SelectedSerialNumber();
+            surfaceCrossSectionFigureBuilder.RulerTextStyle = rulerTextStyle.SelectedStyle();
             surfaceCrossSectionFigureBuilder.NeedTraverse = twoPointsRadioButton.Checked;
             surfaceCrossSectionFigureBuilder.UseExistingName = existingNameRadioButton.Checked;
             if (nameBothEndsRadioButton.Checked)
             {
-                surfaceCrossSectionFigureBuilder.NameText = textBox2.Text;
+                surfaceCrossSectionFigureBuilder.NameText = nameBothEndsTextBox.Text;
             }
             else if (lineNameRadioButton.Checked)
             {
-                surfaceCrossSectionFigureBuilder.NameText = textBox1.Text;
+                surfaceCrossSectionFigureBuilder.NameText = lineNameTextBox.Text;
             }
             else
             {
@@ -234,22 +234,22 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
             surfaceCrossSectionFigureBuilder.CreateNameBoth = nameBothEndsRadioButton.Checked;
             surfaceCrossSectionFigureBuilder.Need3DArrow = line3DRadioButton.Checked;
-            surfaceCrossSectionFigureBuilder.CrossSectionFigureLayer = layer3.SelectedSerialNumber();
-            surfaceCrossSectionFigureBuilder.CrossSectionFigureTextStyle = textStyle3.SelectedStyle();
-            surfaceCrossSectionFigureBuilder.CreateOnPlanView = checkBox2.Checked;
-            surfaceCrossSectionFigureBuilder.MyContainer = ((coordinateEdit3.ClickWindow != null) ? ViewHelper.GetContainerForView(coordinateEdit3.ClickWindow) : null);
+            surfaceCrossSectionFigureBuilder.CrossSectionFigureLayer = figureLayer.SelectedSerialNumber();
+            surfaceCrossSectionFigureBuilder.CrossSectionFigureTextStyle = figureTextStyle.SelectedStyle();
+            surfaceCrossSectionFigureBuilder.CreateOnPlanView = createOnPlanViewCheckBox.Checked;
+            surfaceCrossSectionFigureBuilder.MyContainer = ((originCoordinateEdit.ClickWindow != null) ? ViewHelper.GetContainerForView(originCoordinateEdit.ClickWindow) : null);
             if (surfaceCrossSectionFigureBuilder.MyContainer == null)
             {
                 surfaceCrossSectionFigureBuilder.MyContainer = ViewHelper.GetContainerForActiveView(true);
             }
-            surfaceCrossSectionFigureBuilder.ShortenNoTextRuler = checkBox1.Checked;
-            surfaceCrossSectionFigureBuilder.HatchSize = distanceEdit2.Distance;
-            surfaceCrossSectionFigureBuilder.Scale = numericEdit1.Value;
-            surfaceCrossSectionFigureBuilder.VerticalExaggeration = numericEdit2.Value;
-            surfaceCrossSectionFigureBuilder.ViewUCS = coordinateEdit3.ResultUCS;
-            surfaceCrossSectionFigureBuilder.HatchBoundaryLayer = (uint)(checkBox4.Checked ? layer4.SelectedSerialNumber() : 0);
+            surfaceCrossSectionFigureBuilder.ShortenNoTextRuler = shortenNoTextRulerCheckBox.Checked;
+            surfaceCrossSectionFigureBuilder.HatchSize = hatchSizeEdit.Distance;
+            surfaceCrossSectionFigureBuilder.Scale = scaleEdit.Value;
+            surfaceCrossSectionFigureBuilder.VerticalExaggeration = verticalExaggerationEdit.Value;
+            surfaceCrossSectionFigureBuilder.ViewUCS = originCoordinateEdit.ResultUCS;
+            surfaceCrossSectionFigureBuilder.HatchBoundaryLayer = (uint)(hatchBoundaryLayerCheckBox.Checked ? hatchBoundaryLayer.SelectedSerialNumber() : 0);
             surfaceCrossSectionFigureBuilder.CreateHatchObject = hatchPointsRadioButton.Checked;
-            surfaceCrossSectionFigureBuilder.GetColorsFromPointsTrueColor = checkBox3.Checked;
+            surfaceCrossSectionFigureBuilder.GetColorsFromPointsTrueColor = trueColorCheckBox.Checked;
             return surfaceCrossSectionFigureBuilder;
         }
 
@@ -260,11 +260,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 if (nameBothEndsRadioButton.Checked)
                 {
-                    textBox2.Text = value;
+                    nameBothEndsTextBox.Text = value;
                 }
                 else if (lineNameRadioButton.Checked)
                 {
-                    textBox1.Text = value;
+                    lineNameTextBox.Text = value;
                 }
             }
         }

@@ -73,36 +73,36 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 				explorerBar.Groups[d.daw("", 60064)].Expanded = global::a.daw(0) != 0;
 			}
 			distanceEdit1.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 58120), global::a.daz(63)), _project);
-			checkBox3.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59447), global::a.daw(1) != 0);
+			trueColorCheckBox.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 59447), global::a.daw(1) != 0);
 			bool hatchPoints = ConstructionCommandsSettings.GetBoolean(d.daw("", 62430), global::a.daw(0) != 0);
 			hatchPointsRadioButton.Checked = hatchPoints;
 			pointsAsPointsRadioButton.Checked = ((hatchPoints ? 1 : 0) == global::a.daw(0));
-			distanceEdit2.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 59524), global::a.daz(22)), _project);
-			checkBox4.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 61404), global::a.daw(0) != 0);
-			SelectLayerFromSettings(layer4, ConstructionCommandsSettings, d.daw("", 61027));
+			hatchSizeEdit.SetDistance(ConstructionCommandsSettings.GetDouble(d.daw("", 59524), global::a.daz(22)), _project);
+			hatchBoundaryLayerCheckBox.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 61404), global::a.daw(0) != 0);
+			SelectLayerFromSettings(hatchBoundaryLayer, ConstructionCommandsSettings, d.daw("", 61027));
 			UpdateHatchControlsEnabled();
-			numericEdit1.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63663), global::a.daz(7));
-			numericEdit2.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63708), global::a.daz(7));
+			scaleEdit.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63663), global::a.daz(7));
+			verticalExaggerationEdit.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 63708), global::a.daz(7));
 			explorerBar.Groups[d.daw("", 59263)].Expanded = ConstructionCommandsSettings.GetBoolean(d.daw("", 58635), global::a.daw(0) != 0);
 			bool nameBothEnds = ConstructionCommandsSettings.GetBoolean(d.daw("", 62982), global::a.daw(1) != 0);
 			nameBothEndsRadioButton.Checked = nameBothEnds;
 			lineNameRadioButton.Checked = ((nameBothEnds ? 1 : 0) == global::a.daw(0));
 			existingNameRadioButton.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 63179), global::a.daw(0) != 0);
 			UpdateFromTextBoxFilenames();
-			textBox1.Text = ConstructionCommandsSettings.GetString(d.daw("", 59232), d.daw("", 59646));
-			textBox2.Text = ConstructionCommandsSettings.GetString(d.daw("", 58638), d.daw("", 60965));
-			numericEdit3.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 60084), global::a.daz(7));
-			numericEdit4.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61843), global::a.daz(78));
-			numericEdit5.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 57485), global::a.daz(7));
-			numericEdit6.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61809), global::a.daz(78));
-			SelectLayerFromSettings(layer1, ConstructionCommandsSettings, d.daw("", 63517));
-			SelectTextStyleFromSettings(textStyle1, ConstructionCommandsSettings, d.daw("", 59006));
-			checkBox1.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 60012), global::a.daw(1) != 0);
-			SelectLayerFromSettings(layer2, ConstructionCommandsSettings, d.daw("", 62915));
-			SelectTextStyleFromSettings(textStyle2, ConstructionCommandsSettings, d.daw("", 59501));
-			checkBox2.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 58699), global::a.daw(1) != 0);
-			SelectLayerFromSettings(layer3, ConstructionCommandsSettings, d.daw("", 57769));
-			SelectTextStyleFromSettings(textStyle3, ConstructionCommandsSettings, d.daw("", 62648));
+			lineNameTextBox.Text = ConstructionCommandsSettings.GetString(d.daw("", 59232), d.daw("", 59646));
+			nameBothEndsTextBox.Text = ConstructionCommandsSettings.GetString(d.daw("", 58638), d.daw("", 60965));
+			verticalRulerPitchEdit.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 60084), global::a.daz(7));
+			verticalRulerIntervalEdit.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61843), global::a.daz(78));
+			horizontalRulerPitchEdit.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 57485), global::a.daz(7));
+			horizontalRulerIntervalEdit.Value = ConstructionCommandsSettings.GetDouble(d.daw("", 61809), global::a.daz(78));
+			SelectLayerFromSettings(titleLayer, ConstructionCommandsSettings, d.daw("", 63517));
+			SelectTextStyleFromSettings(titleTextStyle, ConstructionCommandsSettings, d.daw("", 59006));
+			shortenNoTextRulerCheckBox.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 60012), global::a.daw(1) != 0);
+			SelectLayerFromSettings(rulerLayer, ConstructionCommandsSettings, d.daw("", 62915));
+			SelectTextStyleFromSettings(rulerTextStyle, ConstructionCommandsSettings, d.daw("", 59501));
+			createOnPlanViewCheckBox.Checked = ConstructionCommandsSettings.GetBoolean(d.daw("", 58699), global::a.daw(1) != 0);
+			SelectLayerFromSettings(figureLayer, ConstructionCommandsSettings, d.daw("", 57769));
+			SelectTextStyleFromSettings(figureTextStyle, ConstructionCommandsSettings, d.daw("", 62648));
 			UpdateFromUseReport();
 			_busy = wasBusy;
 		}
@@ -131,14 +131,14 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 			if (ConstructionCommandsSettings != null)
 			{
 				string @string = ConstructionCommandsSettings.GetString(d.daw("", 62379), d.daw("", 61920));
-				if (string.Equals(textBox1.Text, GetNextName(@string)))
+				if (string.Equals(lineNameTextBox.Text, GetNextName(@string)))
 				{
-					textBox1.Text = @string;
+					lineNameTextBox.Text = @string;
 				}
 				string string2 = ConstructionCommandsSettings.GetString(d.daw("", 59402), d.daw("", 63287));
-				if (string.Equals(textBox2.Text, GetNextName(string2)))
+				if (string.Equals(nameBothEndsTextBox.Text, GetNextName(string2)))
 				{
-					textBox2.Text = string2;
+					nameBothEndsTextBox.Text = string2;
 				}
 			}
 		}

@@ -27,30 +27,30 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                     constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60469), this.gridEntityAndLayer2.GetSettingString());
                     constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60458), this.explorerBar.Groups[CreateSurfaceCrossSectionFiguresCmdUI.GetString(61052)].Expanded);
                     constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62175), this.distanceEdit1.Distance);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63724), this.checkBox3.Checked);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63724), this.trueColorCheckBox.Checked);
                     constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63593), this.hatchPointsRadioButton.Checked);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60661), this.distanceEdit2.Distance);
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(58539), this.checkBox4.Checked);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61475), this.layer4.SelectedSerialNumber());
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60094), this.numericEdit1.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61026), this.numericEdit2.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60661), this.hatchSizeEdit.Distance);
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(58539), this.hatchBoundaryLayerCheckBox.Checked);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61475), this.hatchBoundaryLayer.SelectedSerialNumber());
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60094), this.scaleEdit.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61026), this.verticalExaggerationEdit.Value);
                     constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59696), this.explorerBar.Groups[CreateSurfaceCrossSectionFiguresCmdUI.GetString(59693)].Expanded);
                     constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61651), this.nameBothEndsRadioButton.Checked);
                     constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63409), this.existingNameRadioButton.Checked);
-                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57417), this.textBox1.Text);
-                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60288), this.textBox2.Text);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59829), this.numericEdit3.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59144), this.numericEdit4.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57819), this.numericEdit5.Value);
-                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62105), this.numericEdit6.Value);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63412), this.layer1.SelectedSerialNumber());
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61150), this.textStyle1.SelectedSerialNumber());
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57946), this.checkBox1.Checked);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57583), this.layer2.SelectedSerialNumber());
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60618), this.textStyle2.SelectedSerialNumber());
-                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61796), this.checkBox2.Checked);
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62876), this.layer3.SelectedSerialNumber());
-                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60788), this.textStyle3.SelectedSerialNumber());
+                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57417), this.lineNameTextBox.Text);
+                    constructionCommandsSettings.SetString(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60288), this.nameBothEndsTextBox.Text);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59829), this.verticalRulerPitchEdit.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(59144), this.verticalRulerIntervalEdit.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57819), this.horizontalRulerPitchEdit.Value);
+                    constructionCommandsSettings.SetDouble(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62105), this.horizontalRulerIntervalEdit.Value);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(63412), this.titleLayer.SelectedSerialNumber());
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61150), this.titleTextStyle.SelectedSerialNumber());
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57946), this.shortenNoTextRulerCheckBox.Checked);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(57583), this.rulerLayer.SelectedSerialNumber());
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60618), this.rulerTextStyle.SelectedSerialNumber());
+                    constructionCommandsSettings.SetBoolean(CreateSurfaceCrossSectionFiguresCmdUI.GetString(61796), this.createOnPlanViewCheckBox.Checked);
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(62876), this.figureLayer.SelectedSerialNumber());
+                    constructionCommandsSettings.SetUInt32(CreateSurfaceCrossSectionFiguresCmdUI.GetString(60788), this.figureTextStyle.SelectedSerialNumber());
                 }
             }
         }
@@ -67,8 +67,8 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void UpdateFromTextBoxFilenames()
         {
-            this.textBox1.Enabled = this.lineNameRadioButton.Checked;
-            this.textBox2.Enabled = this.nameBothEndsRadioButton.Checked;
+            this.lineNameTextBox.Enabled = this.lineNameRadioButton.Checked;
+            this.nameBothEndsTextBox.Enabled = this.nameBothEndsRadioButton.Checked;
         }
 
         private void OnAppliedQuantityChanged(object sender, CancelableGroupEventArgs e)
@@ -122,9 +122,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private void UpdateFromUseReport()
         {
-            bool useReport = this.checkBox2.Checked;
-            this.layer3.Enabled = useReport;
-            this.textStyle3.Enabled = useReport;
+            bool useReport = this.createOnPlanViewCheckBox.Checked;
+            this.figureLayer.Enabled = useReport;
+            this.figureTextStyle.Enabled = useReport;
         }
 
         private bool AnyEntityProvided()
@@ -140,7 +140,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
             if (!this.UpdateHeightFromRange())
             {
-                this.coordinateEdit3.Focus();
+                this.originCoordinateEdit.Focus();
             }
         }
 
@@ -152,7 +152,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
             if (!this.UpdateFromBeginCenterline() && !this.UpdateFromSampleInterval())
             {
-                this.coordinateEdit3.Focus();
+                this.originCoordinateEdit.Focus();
             }
         }
     }

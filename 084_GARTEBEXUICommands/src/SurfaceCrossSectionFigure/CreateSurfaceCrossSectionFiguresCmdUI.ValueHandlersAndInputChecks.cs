@@ -78,11 +78,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             {
                 return;
             }
-            // Focus moves on to coordinateEdit3 only when both the selected data and the computed figures are
+            // Focus moves on to originCoordinateEdit only when both the selected data and the computed figures are
             // valid. The top cardinal line update is queued in either case.
             if (!HasSelectedDataError() && !HasCrossSectionFiguresError())
             {
-                coordinateEdit3.Focus();
+                originCoordinateEdit.Focus();
             }
 
             if (IsHandleCreated)
@@ -99,7 +99,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
             // A bottom point picked with the mouse commits the command straight away. A typed
             // point only clears its error.
-            if (!HasBottomCardinalPointError() && coordinateEdit3.InputMethod == InputMethod.Mouse)
+            if (!HasBottomCardinalPointError() && originCoordinateEdit.InputMethod == InputMethod.Mouse)
             {
                 SetFocus(Ok);
                 OnOk(sender, null);
@@ -130,7 +130,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (_crossSectionFigureBuilder.ComputeSize())
             {
                 followsOriginCursor = true;
-                coordinateEdit3.ShowGdiCursor += MouseMove;
+                originCoordinateEdit.ShowGdiCursor += MouseMove;
             }
         }
 
@@ -144,7 +144,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             if (followsOriginCursor)
             {
                 followsOriginCursor = false;
-                coordinateEdit3.ShowGdiCursor -= MouseMove;
+                originCoordinateEdit.ShowGdiCursor -= MouseMove;
             }
         }
 
@@ -230,7 +230,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             }
             if (!HasHatchSizeError())
             {
-                distanceEdit2.Focus();
+                hatchSizeEdit.Focus();
             }
         }
 
@@ -261,11 +261,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
 
         private bool HasBottomCardinalPointError()
         {
-            statusProvider.SetError(coordinateEdit3, "");
-            Point3D coordinate = coordinateEdit3.Coordinate;
+            statusProvider.SetError(originCoordinateEdit, "");
+            Point3D coordinate = originCoordinateEdit.Coordinate;
             if (double.IsNaN(coordinate.X) || double.IsNaN(coordinate.Y))
             {
-                statusProvider.SetError(coordinateEdit3, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidPoint);
+                statusProvider.SetError(originCoordinateEdit, StrongTypedStringTable.CreateSurfaceCrossSectionFiguresCmd_InvalidPoint);
                 return true;
             }
             return false;

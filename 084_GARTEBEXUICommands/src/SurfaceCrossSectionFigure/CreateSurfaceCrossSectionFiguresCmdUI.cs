@@ -98,13 +98,13 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private Label label5;
         private SelectEntity entityPicker0;
         private SelectEntity entityPicker2;
-        private CoordinateEdit coordinateEdit3;
-        private NumericEdit numericEdit1;
-        private NumericEdit numericEdit2;
-        private TextBox textBox1;
-        private Brimeto.Vce.UI.Controls.TextStyle textStyle1;
-        private Brimeto.Vce.UI.Controls.Layer layer1;
-        private TextBox textBox2;
+        private CoordinateEdit originCoordinateEdit;
+        private NumericEdit scaleEdit;
+        private NumericEdit verticalExaggerationEdit;
+        private TextBox lineNameTextBox;
+        private Brimeto.Vce.UI.Controls.TextStyle titleTextStyle;
+        private Brimeto.Vce.UI.Controls.Layer titleLayer;
+        private TextBox nameBothEndsTextBox;
         private RadioButton nameBothEndsRadioButton;
         private RadioButton lineNameRadioButton;
         private RadioButton existingNameRadioButton;
@@ -113,34 +113,34 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
         private Label label8;
         private Label label9;
         private Label label10;
-        private CheckBox checkBox1;
-        private NumericEdit numericEdit3;
+        private CheckBox shortenNoTextRulerCheckBox;
+        private NumericEdit verticalRulerPitchEdit;
         private Label label11;
-        private NumericEdit numericEdit4;
+        private NumericEdit verticalRulerIntervalEdit;
         private Label label12;
-        private NumericEdit numericEdit5;
+        private NumericEdit horizontalRulerPitchEdit;
         private Label label13;
-        private NumericEdit numericEdit6;
+        private NumericEdit horizontalRulerIntervalEdit;
         private Label label14;
-        private Brimeto.Vce.UI.Controls.Layer layer2;
+        private Brimeto.Vce.UI.Controls.Layer rulerLayer;
         private Label label15;
-        private Brimeto.Vce.UI.Controls.Layer layer3;
+        private Brimeto.Vce.UI.Controls.Layer figureLayer;
         private Label label16;
-        private Brimeto.Vce.UI.Controls.TextStyle textStyle2;
-        private Brimeto.Vce.UI.Controls.TextStyle textStyle3;
+        private Brimeto.Vce.UI.Controls.TextStyle rulerTextStyle;
+        private Brimeto.Vce.UI.Controls.TextStyle figureTextStyle;
         private Label label17;
         private Label label18;
-        private CheckBox checkBox2;
+        private CheckBox createOnPlanViewCheckBox;
         private GridEntityAndLayer gridEntityAndLayer1;
         private UltraExplorerBarContainerControl explorerBarContainerControl4;
         private DistanceEdit distanceEdit1;
         private Label label19;
         private RadioButton hatchPointsRadioButton;
-        private Brimeto.Vce.UI.Controls.Layer layer4;
-        private CheckBox checkBox3;
-        private DistanceEdit distanceEdit2;
+        private Brimeto.Vce.UI.Controls.Layer hatchBoundaryLayer;
+        private CheckBox trueColorCheckBox;
+        private DistanceEdit hatchSizeEdit;
         private Label label20;
-        private CheckBox checkBox4;
+        private CheckBox hatchBoundaryLayerCheckBox;
         private RadioButton pointsAsPointsRadioButton;
         private GridEntityAndLayer gridEntityAndLayer2;
         private UltraExplorerBarContainerControl explorerBarContainerControl5;
@@ -199,11 +199,11 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 entityPicker0.AddTypeFilter(typeof(Brimeto.Vce.Interfaces.SnapIn.IPolyseg));
 
                 //レイヤーの新規追加を許可
-                layer1.AllowAddNewLayer = true;
-                // New layers may be created from these three layer pickers only; layer4 is left
+                titleLayer.AllowAddNewLayer = true;
+                // New layers may be created from these three layer pickers only; hatchBoundaryLayer is left
                 // with its default setting.
-                layer2.AllowAddNewLayer = true;
-                layer3.AllowAddNewLayer = true;
+                rulerLayer.AllowAddNewLayer = true;
+                figureLayer.AllowAddNewLayer = true;
 
                 //画面状態復元
                 skip_namecheck = true;
