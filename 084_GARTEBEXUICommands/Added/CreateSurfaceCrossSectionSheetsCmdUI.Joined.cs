@@ -278,7 +278,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             VerticalRulernumericEdit.Value = settings.GetDouble(_verticalRulerPitchKey, 1.0);
             LTIntervalnumericEdit.Value = settings.GetInt32(_verticalRulerIntervalKey, 1);
             HoizontalRulernumericEdit.Value = settings.GetDouble(_horizontalRulerPitchKey, 10.0);
-            _numericEdit3.Value = settings.GetInt32(_horizontalRulerIntervalKey, 1);
+            _horizontalRulerIntervalEdit.Value = settings.GetInt32(_horizontalRulerIntervalKey, 1);
             SelectLayerFromSettings(_TitleLayer, settings, _crossSectionTitleLayerKey);
             SelectTextStyleFromSettings(cSTitleTextStyleTextStyle, settings, _crossSectionTitleTextStyleKey);
             _shortRulersCheckBox.Checked = settings.GetBoolean(_createShortRulerKey, false);
@@ -332,7 +332,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             settings.SetDouble(_verticalRulerPitchKey, VerticalRulernumericEdit.Value);
             settings.SetInt32(_verticalRulerIntervalKey, (int)LTIntervalnumericEdit.Value);
             settings.SetDouble(_horizontalRulerPitchKey, HoizontalRulernumericEdit.Value);
-            settings.SetInt32(_horizontalRulerIntervalKey, (int)_numericEdit3.Value);
+            settings.SetInt32(_horizontalRulerIntervalKey, (int)_horizontalRulerIntervalEdit.Value);
             settings.SetUInt32(_crossSectionTitleLayerKey, _TitleLayer.SelectedSerialNumber());
             settings.SetUInt32(_crossSectionTitleTextStyleKey, cSTitleTextStyleTextStyle.SelectedSerialNumber());
             settings.SetBoolean(_createShortRulerKey, _shortRulersCheckBox.Checked);
@@ -397,7 +397,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             VerticalRulernumericEdit = new NumericEdit { Value = 1 };
             LTIntervalnumericEdit = new NumericEdit { Value = 1 };
             HoizontalRulernumericEdit = new NumericEdit { Value = 10 };
-            _numericEdit3 = new NumericEdit { Value = 1 };
+            _horizontalRulerIntervalEdit = new NumericEdit { Value = 1 };
             SectionIntervalnumericEdit = new NumericEdit { Value = 100 };
             _verticalExaggerationEdit = new NumericEdit { Value = 1 };
             _firstSheetNumberEdit = new NumericEdit { Value = 1 };
@@ -408,7 +408,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             _PointCloudSetting = Container(PointCloudssettingOpen, _pointCloudsGrid, searchWidth, PointTrueColorCheckBox, _hatchPointsRadioButton, button7, _hatchSizeEdit, _specifyBoundaryLayerCheckBox, _hatchBoundaryLayer);
             _Sheceting = Container(OPEDEntityPicker, _sheetNamePrefixTextBox, _firstSheetNumberEdit, _areaFirstCornerEdit, _areaSecondCornerEdit, _rowCountEdit, _columnCountEdit, _autoScaleRadioButton, _givenScaleRadioButton, SectionIntervalnumericEdit, _verticalExaggerationEdit);
             ultraExplorerBarContainerControl1 = Container(drawingsettingOpen, _nameBothEndsRadioButton, AllsurfaceradioButton, _existingNameRadioButton, _lineNamePrefixTextBox, _firstSymbolTextBox,
-                VerticalRulernumericEdit, LTIntervalnumericEdit, HoizontalRulernumericEdit, _numericEdit3, _shortRulersCheckBox, _drawRulerEndOfRangeCheckBox, _TitleLayer, cSTitleTextStyleTextStyle,
+                VerticalRulernumericEdit, LTIntervalnumericEdit, HoizontalRulernumericEdit, _horizontalRulerIntervalEdit, _shortRulersCheckBox, _drawRulerEndOfRangeCheckBox, _TitleLayer, cSTitleTextStyleTextStyle,
                 _RulerLayer, mTextStyleTextStyle, _planViewTextCheckBox, _PlanViewLayer, _planViewTextStyle);
             foreach (var container in new[] { _standardLine, _cSBoundary, _PointCloudSetting, _Sheceting, ultraExplorerBarContainerControl1 })
                 ultraExplorerBar1.Groups.Add(new UltraExplorerBarGroup { Container = container });
@@ -440,7 +440,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
             VerticalRulernumericEdit.ValueChanged += new ValueChangedEventHandler(OnDistanceValueChanged);
             HoizontalRulernumericEdit.ValueChanged += new ValueChangedEventHandler(OnDistanceValueChanged);
             LTIntervalnumericEdit.ValueChanged += new ValueChangedEventHandler(OnCheckedNumericValueChanged);
-            _numericEdit3.ValueChanged += new ValueChangedEventHandler(OnCheckedNumericValueChanged);
+            _horizontalRulerIntervalEdit.ValueChanged += new ValueChangedEventHandler(OnCheckedNumericValueChanged);
             _existingNameRadioButton.CheckedChanged += (sender, e) => UpdateNameControlsEnabled();
             _planViewTextCheckBox.CheckedChanged += OnLayerSelectionChanged;
             Ok.Click += (sender, e) => CreateSheets();

@@ -66,7 +66,7 @@ namespace GartebexUI.Tests
             Set(panel, "_sectionIntervalArray", new[] { 1.0, 2.0, 2.5, 5.0 });
             Get<DataGridView>(panel, "dataGridView1").AllowUserToAddRows = false;
             Get<DataGridView>(panel, "dataGridView1").Columns.AddRange(Get<DataGridViewColumn>(panel, "FileName_Value"), Get<DataGridViewColumn>(panel, "Paste_Icon"));
-            foreach (var (name, value) in new[] { ("VerticalRulernumericEdit", 1.0), ("LTIntervalnumericEdit", 1.0), ("HoizontalRulernumericEdit", 10.0), ("_numericEdit3", 1.0), ("_verticalExaggerationEdit", 1.0), ("_firstSheetNumberEdit", 1.0) })
+            foreach (var (name, value) in new[] { ("VerticalRulernumericEdit", 1.0), ("LTIntervalnumericEdit", 1.0), ("HoizontalRulernumericEdit", 10.0), ("_horizontalRulerIntervalEdit", 1.0), ("_verticalExaggerationEdit", 1.0), ("_firstSheetNumberEdit", 1.0) })
                 Get<NumericEdit>(panel, name).Value = value;
             Get<TextBox>(panel, "_firstSymbolTextBox").Text = "1";
             Get<RadioButton>(panel, "_autoScaleRadioButton").Checked = true;   // the automatic scale

@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 CrossSectionTitleLayer          = _TitleLayer.SelectedSerialNumber(),
                 RulerLayer                      = _RulerLayer.SelectedSerialNumber(),
                 VerticalRulerInterval           = (int)LTIntervalnumericEdit.Value,
-                HorizontalRulerInterval         = (int)_numericEdit3.Value,
+                HorizontalRulerInterval         = (int)_horizontalRulerIntervalEdit.Value,
                 ShortenNoTextRuler              = _shortRulersCheckBox.Checked,
                 HorizontalRulerPitch            = HoizontalRulernumericEdit.Value,
                 NeedTraverse                    = false,

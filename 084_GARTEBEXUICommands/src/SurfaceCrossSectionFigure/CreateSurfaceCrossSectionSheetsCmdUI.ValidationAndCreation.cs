@@ -66,9 +66,9 @@ namespace GARTEBEX.UI.Commands.SurfaceCrossSectionFigure
                 return false;
             }
 
-            if (ValidateSurfaceSelectionIntervalControl(_numericEdit3))
+            if (ValidateSurfaceSelectionIntervalControl(_horizontalRulerIntervalEdit))
             {
-                control = _numericEdit3;
+                control = _horizontalRulerIntervalEdit;
                 return true;
             }
 

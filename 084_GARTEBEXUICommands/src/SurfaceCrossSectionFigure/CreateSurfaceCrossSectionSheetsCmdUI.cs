@@ -173,7 +173,7 @@ public partial class CreateSurfaceCrossSectionSheetsCmdUI : HighlightingCommandU
 
 	private Label label8;
 
-	private NumericEdit _numericEdit3;
+	private NumericEdit _horizontalRulerIntervalEdit;
 
 	private RadioButton _nameBothEndsRadioButton;
 
