@@ -1,10 +1,12 @@
-// The finished-surface panel: its files name the same controls, state and helper types under three sets of names. .cs
-// declares the readable fields (its settings keys run in the order .2's SaveSettings saves the scrambled controls:
+// The finished-surface panel: its files named the same controls, state and helper types under three sets of names. .cs
+// declares the readable fields (its settings keys run in the order .SettingsAndGridRows' SaveSettings saves the controls:
 // earthwork item, name, initial surface, final entity, the expanded group, the tab, thinning out and its size, measured or
 // design, the inspection value, grid output, station range, alignment, start and end station, prefix, the slope edges,
-// preview, grid hiding); .2-.8 and .10 read the scrambled names, joined here to those fields. The nested helper types of
-// .12/.13 stand under other names in .7, .8, .13-.15 (file aliases there); the triangle processor is one class under three
-// names (.13 TriangleProcessor, .14 k, .15 InternalHelper). Members no file holds are written from their callers.
+// preview, grid hiding), which its other pieces use. The nested helper types of .HelperTypes/.TriangleAreas stand under
+// other names in .ReportUpdate, .SlopeEdgesAndEvents, .TriangleAreas, .TriangleAnalysis and .BoundaryEdgesAndVertexHash
+// (file aliases there); the triangle processor is one class in three pieces (.TriangleAreas, .TriangleAnalysis,
+// .BoundaryEdgesAndVertexHash). Here are the fields no file declares, and the members no file holds, written from their
+// callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -36,81 +38,36 @@ namespace GARTEBEX.UI.Commands
 {
     public partial class FinishedSurfaceReportCmdUI
     {
-        // The scrambled names of .cs's fields.
-        private Project an => project;
-        private List<StandardSetting> vp { get => standardSettings; set => standardSettings = value; }
-        private List<EarthworkItem> aac { get => earthworkItems; set => earthworkItems = value; }
-        private string aab => editStandardName;
+        // The panel's state no file declares.
+        /// <summary>The triangle processor of the chosen surface (.BoundariesAndValidation makes it when the boundaries are built).</summary>
+        private TriangleProcessor triangleProcessor;
+        /// <summary>The station range the boundaries were built for (.BoundariesAndValidation).</summary>
+        private VertexHashFinishedSurfaceObject boundaryStationRange;
+        /// <summary>Whether the panel listens to the model's and the options' events (.SlopeEdgesAndEvents).</summary>
+        private bool isHooked;
+        /// <summary>Whether the preview was accepted (.SlopeEdgesAndEvents reads it before the preview step).</summary>
+        private bool previewOk;
+        /// <summary>The check box that excludes slope edges from the areas (.cs's ExcludeSlopeEdge setting; .ReportUpdate and .SlopeEdgesAndEvents read it).</summary>
+        private CheckBox excludeSlopeEdgeCheckBox;
+        private bool IsSlopeEdgeExcluded => excludeSlopeEdgeCheckBox.Checked;
+
+        // The feature-licence gate (CheckForEnableState and its call after the licence check) keeps its names.
         private bool aae => hasFeatureLicense;
-        private ComboBox aan => standardComboBox;
-        private TextBox aao => nameTextBox;
-        private CustomComboBoxEntityPicker aap => initialSurfacePicker;
-        private CustomComboBoxEntityPicker aaq => finalEntityPicker;
-        private UltraExplorerBar vu => explorerBar;
-        private UltraTabControl aax => reportTabControl;
-        private CheckBox abu => thinningOutCheckBox;
-        private NumericEdit abv => thinningSizeEdit;
-        private RadioButton abq => measuredRadioButton;
-        private RadioButton abr => designRadioButton;
-        private ComboBox xd => inspectionValueComboBox;
-        private CheckBox abt => gridOutputCheckBox;
         private CheckBox abg => stationRangeCheckBox;
-        private ComboBoxEntityPicker abm => alignmentPicker;
-        private StationEdit abe => startStationEdit;
-        private StationEdit abc => endStationEdit;
-        private TextBox abh => prefixTextBox;
-        private CheckBox vy => previewCheckBox;
-        private CheckBox xh => hideGridCheckBox;
-        private MemberSelection wb => memberSelection;
-        private StatusProvider dhx => statusProvider;
-        private IContainer dhw => components;
         private DisposingUltraGrid abl => grid;
-        private DisposingUltraGrid abo => secondGrid;
         private Button abj => gridButton;
-        private DataTable aak => resultTable;
-        private CustomComboBoxEntityPicker aah => initialSurfacePicker;
-        private CustomComboBoxEntityPicker aai => finalEntityPicker;
-        /// <summary>The triangle processor of the chosen surface (.4 makes it when the boundaries are built).</summary>
-        private TriangleProcessor aad;
-        /// <summary>The station range the boundaries were built for (.4).</summary>
-        private VertexHashFinishedSurfaceObject aag;
-        /// <summary>Whether the panel listens to the model's and the options' events (.8).</summary>
-        private bool vt;
-        /// <summary>Whether the preview was accepted (.8 reads it before the preview step).</summary>
-        private bool vq;
-        /// <summary>The check box that excludes slope edges from the areas (.cs's ExcludeSlopeEdge setting; .7 and .8 read it).</summary>
-        private CheckBox abb;
-        private bool aaf => abb.Checked;
+        private CheckBox abb => excludeSlopeEdgeCheckBox;
+        private void ApplyFeatureAvailability() => CheckForEnableState();
 
         // Steps under the names other files give them.
-        private bool xk(bool checkAreaBeds) => CheckSelectedSurfaceIdsForClosedPolylines(checkAreaBeds);
-        private Model3D GetModel() => SelectedReferenceMesh();
-        private Model3D GetbridgeModel() => SelectedReferenceMesh();
-        private uint AddPolygon(string name, PolySeg polySeg) => AddClosedLinestring(name, polySeg);
-        private int CompareSelectedStandardSettings(StandardSetting x, StandardSetting y) => SortStandardSettings(x, y);
-        private int CompareBoundaryStandardSettings(StandardSetting x, StandardSetting y) => SortStandardSettings_LengthSortSlopeTringlesfirst(x, y);
         private HashSet<LineKey> GetBridge(Dictionary<int, TriangleAreas> groups, List<StandardSetting> standards) => GetSlopeEdgesHashSet(groups, standards);
-        private void RemoveUnwantedEdges(List<PolySeg> outlines, List<PolySeg> holes) => ClearInterferingPolylines(outlines, holes);
-        private double GetHorizontalAreaTimeDepth(Model3D model, TriangleData area) => ExpectedUsedCutSuperelevationArea(model, area);
-        private bool MergePolysegs(PolySeg polyLine1, PolySeg polyLine2, ref PolySeg[] polyLines) => SubtractInverseIntersectingPolyLines(polyLine1, polyLine2, ref polyLines);
-        private static Point3D[] AddInSegmentPoints(PolySeg boundary, double fromStation, double toStation) => GetRegionPoints(boundary, fromStation, toStation);
-        private static void AddCenterSegments(List<Point3D> points) => RemoveDuplicateAdjunctPoints(points);
-        private static void OrderIntersectionListByStation(List<IntersectionStat> stats) => SortIntersections(stats);
-        private static void ModifySideEdgeBasedOnSide(Side side, double dist, ref Point3D p1, ref Point3D p2) => Traverse(side, dist, ref p1, ref p2);
-        private static PolySeg[] ModifyPolySegs(bool clockWise, PolySeg boundary) => ExtractPolySegments(clockWise, boundary);
-        private string GetStringValue(DisposingUltraGrid grid, string label, string defaultValue = "") => GetStringValueFromGridRow(grid, label, defaultValue);
-        private int GetIntValue(DisposingUltraGrid grid, string label, int defaultValue = 0) => GetInt32ValueFromGridRow(grid, label, defaultValue);
-        private uint GetUIntValue(DisposingUltraGrid grid, string label, uint defaultValue = 0U) => GetUInt32ValueFromGridRow(grid, label, defaultValue);
-        private void SetStringValue(DisposingUltraGrid grid, string label, string value) => SetStringValueInGridRow(grid, label, value);
-        private void UpdateEarthworkComboBox(IEnumerable<GARTEBEX.ViewModel.Interfaces.IEarthworkItem> items) => FillAvailableEarthworkItems(items);
-        private void LoadEarthworkItems() => FillAvailableEarthworkItems(aac);
-        private void ApplyFeatureAvailability() => CheckForEnableState();
+        private void LoadEarthworkItems() => FillAvailableEarthworkItems(earthworkItems);
     
         // .cs declares these two controls; no file creates or uses them.
         private class StandardControl : UserControl { }
         private class EarthworkItemControl : UserControl { }
 
-        // .5's and .6's names of .12's intersection structures: a station on a boundary with the index of the crossing there
+        // .ChecksAndRegions' and .PolylineSubtraction's names of .HelperTypes' intersection structures: a station on a boundary with the index of the crossing there
         // (-1 for the boundary's ends), and the stretch between two such stations.
         internal struct IntersectionStat
         {
@@ -126,29 +83,8 @@ namespace GARTEBEX.UI.Commands
             public IntersectionStat To;
             public IntersectionInfo(IntersectionStat from, IntersectionStat to) { From = from; To = to; }
         }
-    
-        // The triangle processor's scrambled names (.14 and .15) for .13's members.
-        internal partial class TriangleProcessor
-        {
-            private Project an => project;
-            private uint afw => surfaceSerial;
-            private double afy => startStation;
-            private double afz => endStation;
-            private TriangleList aga => Hole_Triangle_Data;
-            private TrianglesMap agb => IndexLists;
-            private TriangleAreas agc => Ta;
-            private PolySeg agg() => GetAlignmentPoints();
-            private bool agj(Model3D surface, PolySeg baseLine) => GetTriangleDatas(surface, baseLine);
-            private bool ago() => AnalyzeTriangles();
-            private TriangleData agk(Triangle triangle) => CheckForSlopes(triangle);
-            private TriangleData agl(Triangle triangle) => NewAreaIndex(triangle);
-            private void agm(TriangleData area, Triangle triangle) => SetAreaIndex(area, triangle);
-            private bool agn(TriangleData other, TriangleData result) => MergeAreaIndex(other, result);
-            private void agr(Triangle triangle, TriangleList triangles, List<LineKey> boundaryEdges) => CollectBoundaryEdges(triangle, triangles, boundaryEdges);
-            private void AddIndexToTable(int vertexIndex1, int vertexIndex2, Triangle triangle) => AddEdgeTriangle(vertexIndex1, vertexIndex2, triangle);
-        }
-    
-        // The grid column keys .7 reads: the tick, the standard setting's name and the area's number.
+
+        // The grid column keys .ReportUpdate reads: the tick, the standard setting's name and the area's number.
         private static class Resources
         {
             public const string Selection = "DoSelect";
@@ -156,7 +92,7 @@ namespace GARTEBEX.UI.Commands
             public const string Value = "Nr";
         }
 
-        // The match helpers .5 builds for its searches.
+        // The match helpers .ChecksAndRegions builds for its searches.
         private sealed class OutputToleranceMatch
         {
             public string tolerance;
@@ -224,7 +160,7 @@ namespace GARTEBEX.UI.Commands
             gridDataSource = new UltraDataSource();
             secondGrid = new DisposingUltraGrid();
             secondGridDataSource = new UltraDataSource();
-            abb = new CheckBox();
+            excludeSlopeEdgeCheckBox = new CheckBox();
             thinningOutCheckBox = new CheckBox();
             thinningSizeLabel = new Label();
             thinningSizeEdit = new NumericEdit();
@@ -247,7 +183,7 @@ namespace GARTEBEX.UI.Commands
             Control[] settings = { extractionLabel, measuredRadioButton, designRadioButton, inspectionValueLabel, inspectionValueComboBox,
                 inspectionValueButton, thinningOutCheckBox, thinningSizeLabel, thinningSizeEdit, gridOutputCheckBox, hideGridCheckBox };
             Control[] output = { reportTabControl };
-            Control[] options = { abb, stationRangeCheckBox, alignmentCheckBox, alignmentLabel, alignmentPicker, startStationLabel, startStationEdit,
+            Control[] options = { excludeSlopeEdgeCheckBox, stationRangeCheckBox, alignmentCheckBox, alignmentLabel, alignmentPicker, startStationLabel, startStationEdit,
                 endStationLabel, endStationEdit, prefixLabel, prefixTextBox, previewCheckBox, runButton, editButton };
             PlaceControls(inputContainer, input);
             PlaceControls(settingsContainer, settings);
@@ -315,7 +251,7 @@ namespace GARTEBEX.UI.Commands
             container.Height = top;
         }
     
-        // Steps .cs, .4, .8 and .10 call that no file holds, written from their callers.
+        // Steps .cs, .BoundariesAndValidation, .SlopeEdgesAndEvents and .GridClicksAndHighlight call that no file holds, written from their callers.
 
         /// <summary>The command's tool: the report list, opened on the finished-surface report (as the report button does).</summary>
         internal void ToolClick(ToolClickEventArgs e)
@@ -326,7 +262,7 @@ namespace GARTEBEX.UI.Commands
             }
         }
 
-        /// <summary>The grids: the detected areas (.4's result table: tick, number, name, slope, standard setting) and the output boundaries.</summary>
+        /// <summary>The grids: the detected areas (.BoundariesAndValidation's result table: tick, number, name, slope, standard setting) and the output boundaries.</summary>
         private void SetupGrids()
         {
             resultTable = new DataTable();
@@ -351,19 +287,13 @@ namespace GARTEBEX.UI.Commands
         {
             primaryValueList.ValueListItems.Clear();
             secondaryValueList.ValueListItems.Clear();
-            foreach (StandardSetting setting in vp ?? new List<StandardSetting>())
+            foreach (StandardSetting setting in standardSettings ?? new List<StandardSetting>())
             {
                 (setting.IsSlope ? secondaryValueList : primaryValueList).ValueListItems.Add(new ValueListItem(setting.Name, setting.Name));
             }
             AddUnknown(primaryValueList);
             AddUnknown(secondaryValueList);
         }
-
-        /// <summary>Selects the earthwork item saved under this name.</summary>
-        private void SelectStandardByName(string name) => SelectNamedEarthworkItemByName(name);
-
-        /// <summary>The inspection values the chosen extraction offers.</summary>
-        private void LoadInspectionValues() => FillInspectionValues();
 
         /// <summary>After another earthwork item is chosen: the standard settings' estimates of the grids follow it.</summary>
         private void ApplyStandard()
@@ -374,14 +304,11 @@ namespace GARTEBEX.UI.Commands
             UpdateControlStates();
         }
 
-        /// <summary>Shows a picked entity's surface classification beside its picker.</summary>
-        private void UpdateEntityLabel(ISnapIn entity, Label label) => SetSurfaceClassificationColumnText(entity, label);
-
         /// <summary>The controls that depend on the picked surfaces: their labels and the inspection values.</summary>
         private void UpdateEntityDependentControls()
         {
-            UpdateEntityLabel(initialSurfacePicker.SelectedEntity(), initialSurfaceInfoLabel);
-            UpdateEntityLabel(finalEntityPicker.SelectedEntity(), finalEntityInfoLabel);
+            SetSurfaceClassificationColumnText(initialSurfacePicker.SelectedEntity(), initialSurfaceInfoLabel);
+            SetSurfaceClassificationColumnText(finalEntityPicker.SelectedEntity(), finalEntityInfoLabel);
             FillInspectionValues();
             UpdateControlStates();
         }
@@ -396,8 +323,8 @@ namespace GARTEBEX.UI.Commands
             UpdateStationControls();
         }
 
-        /// <summary>The inspection value box follows the thinning-out box (.4 calls it with the other thinning controls).</summary>
-        private void aea() => inspectionValueButton.Enabled = abu.Checked;
+        /// <summary>The inspection value box follows the thinning-out box (.BoundariesAndValidation calls it with the other thinning controls).</summary>
+        private void UpdateInspectionValueButtonEnabled() => inspectionValueButton.Enabled = thinningOutCheckBox.Checked;
 
         /// <summary>The alignment box turns the alignment picker on and off; the station range needs an alignment.</summary>
         private void AlignmentCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -424,9 +351,6 @@ namespace GARTEBEX.UI.Commands
             HasInvalidSettings();
         }
 
-        /// <summary>Writes the standard settings and earthwork items to the settings file.</summary>
-        private void SaveToFile() => FinishedSurfaceReportSettingsOrCreate();
-
         /// <summary>The panel reads its settings again (the settings entity was edited).</summary>
         private void ReloadSettings()
         {
@@ -452,17 +376,11 @@ namespace GARTEBEX.UI.Commands
                 AfterToolCommandReplace();
         }
 
-        // The checks before a report (.8's OnOk): the surfaces and settings; on the detected-areas tab the detected and the
-        // output areas and whether the detection settings changed since (.5's question); else the measured points' boundary.
-        private bool HasInvalidSurface() => ValidateReferenceSurface();
-        private bool HasInvalidDesign() => ValidateDesignSurface();
+        // The checks before a report (.SlopeEdgesAndEvents' OnOk): the surfaces and settings; on the detected-areas tab the detected and the
+        // output areas and whether the detection settings changed since (.ChecksAndRegions' question); else the measured points' boundary.
         private bool HasInvalidSettings() => UpdateStationDistanceText() || CheckAlignment();
-        private bool HasInvalidGridSpacing() => CheckDetectionSettings();
-        private bool HasInvalidGridExtents() => CheckOutputBoundary();
-        private bool HasInvalidGridTolerance() => CheckReportSettings();
-        private bool HasInvalidMeasuredPoints() => ValidateMemberSelectionBoundary();
 
-        /// <summary>The panel's choices handed to the report (.7).</summary>
+        /// <summary>The panel's choices handed to the report (.ReportUpdate).</summary>
         private void InitializeReport(FinishedSurfaceReport report)
         {
             SelectedSurfaceBoundaries();
@@ -479,7 +397,7 @@ namespace GARTEBEX.UI.Commands
         /// <summary>The preview step: the report is made once and its preview shown; accepting it presses OK again with the preview accepted.</summary>
         private void ProcessTopLayer()
         {
-            FinishedSurfaceReport report = ReportManager.CreateReport(typeof(FinishedSurfaceReport).GUID, (IProject)an) as FinishedSurfaceReport;
+            FinishedSurfaceReport report = ReportManager.CreateReport(typeof(FinishedSurfaceReport).GUID, (IProject)project) as FinishedSurfaceReport;
             if (report == null)
                 return;
             InitializeReport(report);
@@ -490,14 +408,14 @@ namespace GARTEBEX.UI.Commands
                     VceMessageBox.ShowInformation(report.ErrorMessage);
                 return;
             }
-            vq = true;
+            previewOk = true;
             try
             {
                 OnOk(Ok, EventArgs.Empty);
             }
             finally
             {
-                vq = false;
+                previewOk = false;
             }
         }
 
@@ -512,9 +430,6 @@ namespace GARTEBEX.UI.Commands
         /// <summary>The inspection value of a design (grid) item of the inspection value box.</summary>
         private FinishedSurfaceReport.InspectionValue CleanUpFillString(object item)
             => FinishedSurfaceReport.GridInspectionValueType.Concat(new[] { FinishedSurfaceReport.InspectionValue.Thickness }).FirstOrDefault(v => Equals(GetInspectionValueText(v), item));
-
-        /// <summary>Two crossing outlines joined into one (.6's union of the parts of each outside the other).</summary>
-        private bool PolySegIsConsecutive(PolySeg polyLine1, PolySeg polyLine2, ref PolySeg joined) => SubtractIntersectingPolyLines(polyLine1, polyLine2, ref joined);
 
         /// <summary>Which way a surface's outlines run in plan: clockwise where its first present triangle's corners run
         /// clockwise seen from above (the outlines are traced from the triangles' corners). Passed on as the orientation of

@@ -38,7 +38,7 @@ namespace GartebexUI.Tests
             return square;
         }
 
-        /// <summary>Two crossing outlines of the areas are joined into one (the panel's PolySegIsConsecutive, .6's chaining).</summary>
+        /// <summary>Two crossing outlines of the areas are joined into one (the panel's SubtractIntersectingPolyLines, .PolylineSubtraction's chaining).</summary>
         private static bool Join(PolySeg first, PolySeg second, out PolySeg joined)
         {
             var args = new object[] { first, second, null };
@@ -79,7 +79,7 @@ namespace GartebexUI.Tests
             plain[0].Area(out double area, out Point3D centroid, out Side side);
             Assert.Equal(10000.0, area, 6);
 
-            // The edge along y = 0 is a slope edge: the area's outer outline (as .7 asks for it) keeps 0.01 inside it.
+            // The edge along y = 0 is a slope edge: the area's outer outline (as .ReportUpdate asks for it) keeps 0.01 inside it.
             var slopeEdges = new HashSet<FinishedSurfaceReportCmdUI.LineKey> { new FinishedSurfaceReportCmdUI.LineKey(0, 1) };
             PolySeg[] cut = outline.CreateExcludeSlopeEdgeBoundaryPolysegs(surface, true, slopeEdges);
             Assert.Single(cut);
