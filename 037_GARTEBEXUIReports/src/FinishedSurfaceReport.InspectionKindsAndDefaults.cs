@@ -9,8 +9,8 @@ using GARTEBEX.ViewModel.Helpers;
 namespace GARTEBEX.UI.Reports
 {
     /// <summary>
-    /// What the report's other partial files call and no first-commit file holds, written from the callers. The values that
-    /// are a choice (the highlight colour and weight, the default heat-map bands) say so.
+    /// The report's inspection kinds, boundary highlight, default heat-map bands, frequency bins and the small classes its
+    /// lookups match with. The values that are a choice (the highlight colour and weight, the default heat-map bands) say so.
     /// </summary>
     public partial class FinishedSurfaceReport
     {

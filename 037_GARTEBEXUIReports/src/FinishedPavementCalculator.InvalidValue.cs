@@ -4,7 +4,6 @@ namespace GARTEBEX.UI.Reports
     {
         /// <summary>
         /// The value a result holds until it is computed (the calculator marks what it cannot compute with NaN).
-        /// Written from its callers; no first-commit file holds it.
         /// </summary>
         internal const double TheValueOfInvalid = double.NaN;
     }

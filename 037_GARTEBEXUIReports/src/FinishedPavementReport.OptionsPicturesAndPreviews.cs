@@ -15,9 +15,9 @@ using Brimeto.Vce.ReportEngine;
 namespace GARTEBEX.UI.Reports
 {
     /// <summary>
-    /// What the report's partial files call and no first-commit file holds, written from the callers: the label and sheet
-    /// options its properties page saves, the page's constructor and option rows (their texts are plain choices), the method
-    /// captions and the default height offset.
+    /// The label and sheet options the report's properties page saves, the page's constructor and option rows (their texts
+    /// are plain choices), the settings' other names, the pictures, the condition check, the workbook writing, the
+    /// previews, the method captions and the default height offset.
     /// </summary>
     public partial class FinishedPavementReport
     {

@@ -5,7 +5,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 namespace GARTEBEX.UI.Reports
 {
     /// <summary>
-    /// What the report's capture of the plan view calls and no first-commit file holds, written from its caller.
+    /// The working copy of the view filter the report's capture of the plan view uses.
     /// </summary>
     public partial class TLSLocationReport
     {

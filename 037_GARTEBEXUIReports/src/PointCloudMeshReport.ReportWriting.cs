@@ -8,8 +8,8 @@ using Brimeto.Vce.Interfaces.ProgressBar;
 namespace GARTEBEX.UI.Reports
 {
     /// <summary>
-    /// The report's writer, which its panel runs with the progress bar and no first-commit file holds, written from its
-    /// callers: the point cloud's points counted on a grid over the chosen range (the cloud's extent when none is chosen),
+    /// The report's writer, which its panel runs with the progress bar: the point cloud's points counted on a grid over
+    /// the chosen range (the cloud's extent when none is chosen),
     /// the grid written to a workbook, which is then handed to Dorsatra or opened.
     /// </summary>
     public partial class PointCloudMeshReport

@@ -6,8 +6,8 @@ using DocumentFormat.OpenXml.Spreadsheet;
 namespace GARTEBEX.UI.Reports
 {
   /// <summary>
-  /// What the other partial files of the writer call and no first-commit file holds: the lifted lambdas of the
-  /// decompiled files (their small classes) and a few helpers, written from the callers.
+  /// The small classes the writer's cell, row and chart lookups match with, and a few helpers: column widths in
+  /// pixels, the protection and merge-cell steps, a text field's styled form and a picture put by cell name.
   /// </summary>
   internal partial class ExcelReportWriter
   {

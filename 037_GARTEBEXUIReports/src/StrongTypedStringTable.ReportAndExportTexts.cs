@@ -1,7 +1,7 @@
 namespace GARTEBEX.UI.Reports {
     /// <summary>
-    ///   The string-table members the reports read that no first-commit file of the table holds (its resource file is not
-    ///   in the first commit either); each reads its resource by its own name, as the table's other members do.
+    ///   String-table members of the reports, the calculators and the string export; each reads its resource by its own
+    ///   name, as the table's other members do.
     /// </summary>
     internal partial class StrongTypedStringTable {
 
