@@ -1,6 +1,5 @@
-// Added: texts of the part's string table that the display settings, renaming and image placing panels read and the first commit's table does not
-// declare; read as the table reads its others (under their own names), so they are not found while the table's resource
-// name stays hidden.
+// Texts of the part's string table that the display settings, renaming and image placing panels read; read as the table
+// reads its others (under their own names), so they are not found while the table's resource name stays hidden.
 namespace GARTEBEX.UI.CrackCommands
 {
     internal partial class StrongTypedStringTable

@@ -1,4 +1,4 @@
-// Added: members of the crack view window that its file calls and no file of the first commit holds, written from their callers.
+// The crack view window's lookup of a crack's layer name.
 using System;
 using Brimeto.Vce.Alignment.CrackModel;
 using Brimeto.Vce.Core.Components;
