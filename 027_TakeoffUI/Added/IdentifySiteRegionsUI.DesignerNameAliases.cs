@@ -1,7 +1,7 @@
 // 027's site-regions panel is given in two forms of one class: IdentifySiteRegionsUI.cs and the other pieces declare its
 // fields, constructor, clean-up and methods under descriptive names; the designer builds its controls under a second set of
-// names. This file joins the names: each designer name stands for the one control it names, and the designer's handlers
-// are the methods of the same role. What no file holds is written from its callers below the joins.
+// names. This file holds the designer's names: each stands for the one control it names, and the designer's handlers
+// are the methods of the same role. Below them: the material lists' handlers, the clean-up steps and the mouse-over label.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -78,7 +78,7 @@ namespace Takeoff.UI
         private void ultraExplorerBar1_Source_GroupCollapsing(object sender, CancelableGroupEventArgs e) => ExplorerBar_GroupCollapsing(sender, e);
         private void ultraExplorerBar1_Source_GroupExpanding(object sender, CancelableGroupEventArgs e) => ExplorerBar_GroupExpanding(sender, e);
 
-        // Written from their callers.
+        // The material lists' handlers, the clean-up steps and the mouse-over label.
 
         /// <summary>A new choice in either material list clears the marks a refused choice left (as the other choices do).</summary>
         private void combobox_Site_Region_SelectedIndexChanged(object sender, EventArgs e) => ClearErrors();
