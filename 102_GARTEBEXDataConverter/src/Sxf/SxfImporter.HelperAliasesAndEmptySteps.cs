@@ -1,6 +1,6 @@
-// Joins the SXF importer's pieces (not in the first commit). .LinearDimension, .EntityCreation and .RoadCenterLines call
-// some of the class's helpers by other readable names; each of those names calls the helper it stands for. The fields
-// and steps no file holds are written from their callers.
+// The SXF importer's other names for its helpers, and its steps that read nothing. .LinearDimension, .EntityCreation and
+// .RoadCenterLines call some of the class's helpers by other readable names; each of those names calls the helper it
+// stands for. Below them: the ends of the line being gathered and the steps whose records are in no file.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,7 +52,7 @@ namespace GARTEBEX.Data.Converter.Sxf
         private static SxfObjectNode Verify(SxfObjectNode baseNode, List<SxfObjectNode> nodes, out double minimumValue, bool ascending, bool spiral)
             => GetGMSpiral(baseNode, nodes, out minimumValue, ascending, spiral);
 
-        // Written from their callers: the steps no file holds.
+        // The steps whose records are in no file.
 
         /// <summary>Reads the open drawing's definition tables (colours, line types, widths, text fonts) into the lookups
         /// GetColor, GetColor0, GetLayer, GetLinetype and GetLineStyle read. Which tables an SXF file has and their records
