@@ -1,9 +1,9 @@
 namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
 {
-    // Added: the point extraction panel is in fifteen files of several versions over scrambled members no file declares;
-    // ExtractPointCmdUI.cs (its fields) is built, the others stay out. What that copy and the vertical clearance command
-    // name but it does not hold is written here from those callers: the rule set type of its fields and the road opening
-    // rule sets (for lidar and for terrestrial scans) the vertical clearance command makes anew when it resets.
+    // The point extraction panel is in fifteen files of several versions over scrambled members no file declares;
+    // ExtractPointCmdUI.cs (its fields) is built, the others stay out. This piece holds what that copy and the vertical
+    // clearance command name but it does not hold: the rule set type of its fields and the road opening rule sets (for
+    // lidar and for terrestrial scans) the vertical clearance command makes anew when it resets.
     public partial class ExtractPointCmdUI
     {
         /// <summary>A set of extraction rules the panel runs.</summary>

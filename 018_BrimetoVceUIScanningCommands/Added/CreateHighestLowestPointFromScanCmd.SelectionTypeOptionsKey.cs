@@ -1,5 +1,5 @@
-// Added: the options key under which the highest/lowest point panel keeps the kind of point last chosen (no file of the
-// part holds it; the panel reads and saves it under this name).
+// The options key under which the highest/lowest point panel keeps the kind of point last chosen (the panel reads and
+// saves it under this name).
 namespace Brimeto.Vce.UI.ScanningCommands
 {
     public partial class CreateHighestLowestPointFromScanCmd

@@ -1,5 +1,5 @@
-// Added: the handler the classification panel's designer code hooks to its object class boxes (no file of the part
-// holds it): OK can be pressed while at least one class is checked (with none, Ok_Click has nothing to classify).
+// The handler the classification panel's designer code hooks to its object class boxes: OK can be pressed while at
+// least one class is checked (with none, Ok_Click has nothing to classify).
 using System;
 
 namespace Brimeto.Vce.UI.ScanningCommands

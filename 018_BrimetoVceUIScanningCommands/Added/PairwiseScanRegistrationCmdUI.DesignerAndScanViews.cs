@@ -9,9 +9,9 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {
-  // Added: the pairwise registration panel is built from PairwiseScanRegistrationCmdUI.cs, one of its seven copies; the members
-  // that copy and the command call but it does not hold are written here from their callers (the other copies hold them under
-  // scrambled names over other fields: kw is its cloud rectification switch, which this copy lacks).
+  // The pairwise registration panel is built from PairwiseScanRegistrationCmdUI.cs, one of its seven copies; this piece holds
+  // the members that copy and the command call but it does not hold: its layout, scan lists and scan views (the other copies
+  // hold them under scrambled names over other fields: kw is its cloud rectification switch, which this copy lacks).
   public partial class PairwiseScanRegistrationCmdUI
   {
     /// <summary>The project the panel works in.</summary>

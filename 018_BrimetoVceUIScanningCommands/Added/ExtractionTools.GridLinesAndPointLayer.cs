@@ -1,5 +1,5 @@
-// Added: the two members of IExtractionTools (039) that the part's ExtractionTools does not hold (no file has them;
-// nothing calls them yet), written after its neighbours: the plan view's grid lines, the layer of all points.
+// The two members of IExtractionTools (039) that ExtractionTools.cs does not hold (nothing calls them yet): the plan
+// view's grid lines, the layer of all points.
 using System.Linq;
 using Brimeto.Vce.FeatureExtraction;
 using static Brimeto.Vce.UI.UIManager.BrimetoOffice;

@@ -1,5 +1,5 @@
-// Added: the Delete handler the overhead lines view hooks to its lines picker (no file of the part holds it): Delete
-// clears the lines picked and the box showing them; it is handled.
+// The Delete handler the overhead lines view hooks to its lines picker: Delete clears the lines picked and the box
+// showing them; it is handled.
 namespace Brimeto.Vce.UI.ScanningCommands.Views
 {
     public partial class ExtractOverheadLinesUserControl
