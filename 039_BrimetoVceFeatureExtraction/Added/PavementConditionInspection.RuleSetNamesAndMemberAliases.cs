@@ -1,5 +1,5 @@
-// Added: what the pavement condition inspection's files call and no file holds, written from its callers. Its eight files are one
-// class written in several versions: a later file calls an earlier file's member under another name, joined here to that member.
+// The rule set's names and what the pavement condition inspection's other files call under other names. Its eight files are one
+// class in several versions: a later file calls an earlier file's member under another name, which here forwards to that member.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -37,7 +37,7 @@ namespace Brimeto.Vce.FeatureExtraction
         private const string OrientationDegs = "OrientationDegs";
         private const string SeverityType = "SeverityType";
 
-        // The engine's start, rule set and end (.cs) are the first analysis's (EcognitionAnalysis).
+        // The engine's start, rule set and end are the first analysis's (EcognitionAnalysis).
         private ECognitionApi InitializeEngine() => GetECognitionApi();
 
         private void LoadRulesetAndCollectionFunctions() => LoadRuleSet();
@@ -48,7 +48,7 @@ namespace Brimeto.Vce.FeatureExtraction
         private PciCollection InitializePciCollection()
             => FeatureExtractionContainer.GetUniqueInstance(project).InitializeFxCollection<PciCollection>();
 
-        // Lane pairing (.cs) is LanesAndTemporaryGraphics's: lines grouped side by side, then each group's nearest lines paired into lanes.
+        // Lane pairing is LanesAndTemporaryGraphics's: lines grouped side by side, then each group's nearest lines paired into lanes.
         private static List<List<(LaneLine lineSeg, bool isStart)>> CheckAdjacentLaneLines(List<LaneLine> lines, PolySeg trajectory)
             => FindPair(lines, trajectory);
 
