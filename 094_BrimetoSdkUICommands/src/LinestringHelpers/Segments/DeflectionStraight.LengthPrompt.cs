@@ -1,4 +1,4 @@
-// Written from its caller (no file of the part holds it): the deflection straight's length prompt, in the form of its angle prompt.
+// The deflection straight's length prompt, in the form of its angle prompt.
 using System.Threading.Tasks;
 using Brimeto.Sdk.UI.Commands.CommandLine;
 

@@ -1,6 +1,6 @@
 namespace Brimeto.Sdk.UI.Commands
 {
-    // The string table's keys the commands read that no designer file of the part held (looked up by their names; the part holds no
+    // The string table's keys the commands read that the designer pieces do not hold (looked up by their names; the part holds no
     // texts, so they find none).
     internal partial class StringTable
     {
