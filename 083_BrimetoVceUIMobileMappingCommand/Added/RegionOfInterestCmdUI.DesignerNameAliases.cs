@@ -1,12 +1,12 @@
 // The region-of-interest panel: its files name the same fields and methods under two sets of names (the readable ones of
 // RegionOfInterestCmdUI.cs and its pieces LoadAndViewActivation, UiStateAndEntityEvents, StationsAndKeyboardMovement and
-// ApplyAndDeleteLimits, the scrambled ones of the designer and of every piece but LimitBoxes). Here the scrambled names are
-// joined to the readable members they stand for. The fields are joined slot by slot: the scrambled names follow the order
+// ApplyAndDeleteLimits, the scrambled ones of the designer and of every piece but LimitBoxes). Here the scrambled names
+// forward to the readable members they stand for. The fields are matched slot by slot: the scrambled names follow the order
 // RegionOfInterestCmdUI.cs declares them in, and every type matches (wt the components container, ww the coordinate edit,
 // xc the mouse policy the panel disposes, xh the Point3D location, xp the tolerance, xq/xr the mission and trajectory version,
 // xs the updating flag, xt/xu the view and the original view). Some readable names do not fit what the slot holds (xd to xg keep
 // the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
-// The designer's handlers are joined below; the methods the pieces call that no file holds are in RegionOfInterestCmdUI.Methods.cs.
+// The designer's handlers forward below; the methods the pieces call that no file holds are in RegionOfInterestCmdUI.Methods.cs.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -73,8 +73,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private IHoopsView xt { get => hoopsView; set => hoopsView = value; }
         private IHoopsView xu { get => originalHoopsView; set => originalHoopsView = value; }
 
-        // The designer's handlers (it names the controls as a hit-test region panel did: m_left, m_top, ...), joined by the
-        // control each handles in ValueChangedHandlers and StationsAndKeyboardMovement.
+        // The designer's handlers (it names the controls as a hit-test region panel did: m_left, m_top, ...), forwarding by the
+        // control each handles to ValueChangedHandlers and StationsAndKeyboardMovement.
         private void rotationAngle_ValueChanged(object sender, ValueChangedEventArgs e) => StationsChanged(sender, e);
         private void rotationAngle_KeyUp(object sender, KeyEventArgs e) => OnStationKeyUp(sender, e);
         private void m_radius_ValueChanged(object sender, ValueChangedEventArgs e) => SecondStationChanged(sender, e);

@@ -1,6 +1,6 @@
-// Added: the rest of the control-point grid (src/MxdbCommands/Registration/GeoReferencedControlPoints.cs holds its fields),
-// the members its panels call and no built file holds, written from those callers (the POSPac fix generation, the scan and
-// mission registrations) over the fields the built file declares: the grid lists the control points picked from the
+// The rest of the control-point grid (src/MxdbCommands/Registration/GeoReferencedControlPoints.cs holds its fields): its
+// layout and the members its panels call (the POSPac fix generation, the scan and mission registrations), over the fields
+// the built file declares: the grid lists the control points picked from the
 // project's selection; each gets a pair row (018's GeoreferencingPointPair) whose target is picked in the point cloud; the
 // finished pairs become the registration's point pairs, each target kept as a project point named after the control point.
 using System;
