@@ -1,11 +1,11 @@
 // The region-of-interest panel: its files name the same fields and methods under two sets of names (the readable ones of
 // RegionOfInterestCmdUI.cs and its pieces LoadAndViewActivation, UiStateAndEntityEvents, StationsAndKeyboardMovement and
-// ApplyAndDeleteLimits, the scrambled ones of the designer and of every piece but LimitBoxes). Here the scrambled names
-// forward to the readable members they stand for. The fields are matched slot by slot: the scrambled names follow the order
-// RegionOfInterestCmdUI.cs declares them in, and every type matches (wt the components container, ww the coordinate edit,
-// xc the mouse policy the panel disposes, xh the Point3D location, xp the tolerance, xq/xr the mission and trajectory version,
-// xs the updating flag, xt/xu the view and the original view). Some readable names do not fit what the slot holds (xd to xg keep
-// the box's rotations, xi the station, xj the navigation step; wm is the step edit, wq the length edit): the slot decides.
+// ApplyAndDeleteLimits, the scrambled ones of the designer and of every piece but LimitBoxes). The fields are matched slot by
+// slot: the scrambled names follow the order RegionOfInterestCmdUI.cs declares them in, and every type matches. Where the
+// readable name fits what the slot holds, the files use it; the scrambled names kept here forward to readable members whose
+// names do not fit what the slot holds (xd to xg keep the box's rotations, xi the station, xj the navigation step, xk whether
+// the navigation runs, xn whether the sizes are still to be reset once; wm is the step edit, wq the length edit): the slot
+// decides. The labels (the designer's label1 to label9) show no text here that tells which readable label each one is.
 // The designer's handlers forward below; the methods the pieces call that no file holds are in RegionOfInterestCmdUI.Methods.cs.
 using System;
 using System.ComponentModel;
@@ -27,10 +27,6 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     public partial class RegionOfInterestCmdUI
     {
         // The controls, in the order RegionOfInterestCmdUI.cs declares them.
-        private UltraExplorerBar we { get => ExplorerBarParameters; set => ExplorerBarParameters = value; }
-        private StatusProvider wf { get => StatusProviderParameters; set => StatusProviderParameters = value; }
-        private UltraExplorerBarContainerControl wg { get => ExplorerBarContainerControlParameters; set => ExplorerBarContainerControlParameters = value; }
-        private BrimetoColor wh { get => BrimetoColorParameters; set => BrimetoColorParameters = value; }
         private Label wi { get => LocationLabel; set => LocationLabel = value; }
         private Button wj { get => NavigatingStepBackButton; set => NavigatingStepBackButton = value; }       // starts and stops the navigation
         private Button wk { get => NavigatingStepForwardButton; set => NavigatingStepForwardButton = value; } // applies the box
@@ -42,36 +38,22 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private DistanceEdit wq { get => StepParameters; set => StepParameters = value; }       // the box's length
         private Label wr { get => LenghtLabel; set => LenghtLabel = value; }
         private Label ws { get => WidthLabel; set => WidthLabel = value; }
-        private IContainer wt { get => components; set => components = value; }
         private Label wu { get => RegionNameLabel; set => RegionNameLabel = value; }
-        private TextBox wv { get => NameValue; set => NameValue = value; }
-        private CoordinateEdit ww { get => CoordinateLocation; set => CoordinateLocation = value; }
         private Label wx { get => XLabel; set => XLabel = value; }
         private Label wy { get => YLabel; set => YLabel = value; }
         private Label wz { get => ZLabel; set => ZLabel = value; }
         private NumericEdit xa { get => Ycoordinate; set => Ycoordinate = value; }   // the station from the start
         private NumericEdit xb { get => Xcoordinate; set => Xcoordinate = value; }   // the distance from the end
-        private SelectWithMousePolicy xc { get => selectWithMousePolicy; set => selectWithMousePolicy = value; }
 
         // The state, in the same order.
         private double xd { get => currentHeight; set => currentHeight = value; }               // rotation about X
         private double xe { get => currentWidth; set => currentWidth = value; }                 // rotation about Y
         private double xf { get => currentLength; set => currentLength = value; }               // rotation about Z
         private double xg { get => currentNavigationStep; set => currentNavigationStep = value; } // the plan box's rotation
-        private Point3D xh { get => regionLocation; set => regionLocation = value; }
         private ref double xi => ref rotationAngle;                                             // the station (a variable: StationsAndKeyboardMovement reads it out)
         private double xj { get => rotationStep; set => rotationStep = value; }                 // the navigation step
         private bool xk { get => hotkeysEnabled; set => hotkeysEnabled = value; }               // navigation running
-        private bool xl { get => is2D; set => is2D = value; }
-        private bool xm { get => is3D; set => is3D = value; }
         private bool xn { get => hotkeysInitialized; set => hotkeysInitialized = value; }
-        private int xo => decimalPlaces;
-        private double xp { get => tolerance; set => tolerance = value; }
-        private MobileMappingMission xq { get => currentMission; set => currentMission = value; }
-        private TrajectoryVersion xr { get => currentTrajectoryVersion; set => currentTrajectoryVersion = value; }
-        private bool xs { get => isUpdating; set => isUpdating = value; }
-        private IHoopsView xt { get => hoopsView; set => hoopsView = value; }
-        private IHoopsView xu { get => originalHoopsView; set => originalHoopsView = value; }
 
         // The designer's handlers (it names the controls as a hit-test region panel did: m_left, m_top, ...), forwarding by the
         // control each handles to ValueChangedHandlers and StationsAndKeyboardMovement.
@@ -89,7 +71,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         // The colour and the location have one handler in the designer.
         private void OnUserModifiedValue(object sender, ValueChangedEventArgs e)
         {
-            if (sender == wh)
+            if (sender == BrimetoColorParameters)
                 OnColorChanged(sender, e);
             else
                 OnLocationChanged(sender, e);

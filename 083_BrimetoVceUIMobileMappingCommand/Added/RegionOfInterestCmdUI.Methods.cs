@@ -30,7 +30,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         // The readable names of the other version.
         private bool IsLimitActive() => LimitBoxActive();
 
-        private bool IsOkToEditLimits() => xr != null && AnyActiveStatus();
+        private bool IsOkToEditLimits() => currentTrajectoryVersion != null && AnyActiveStatus();
 
         /// <summary>The active view is none the panel works in: a 3-D view that is no limit slicer's, or a plan view that is no
         /// sheet, surface slicer or limit slicer view (as the command's tool state asks).</summary>
@@ -44,10 +44,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// <summary>The view's box is one the project holds (not the "to be made" mark 1).</summary>
         private bool HasSavedLimitBox()
         {
-            if (xt == null || xt.LimitBoxSerial <= 1 || m_project == null)
+            if (hoopsView == null || hoopsView.LimitBoxSerial <= 1 || m_project == null)
                 return false;
-            var box = m_project.Concordance.Lookup(xt.LimitBoxSerial);
-            return xt.Is3dView() ? box is LimitBox : box is LimitBox2d;
+            var box = m_project.Concordance.Lookup(hoopsView.LimitBoxSerial);
+            return hoopsView.Is3dView() ? box is LimitBox : box is LimitBox2d;
         }
 
         /// <summary>The fields from the view's box (as when the box standing in for it changes).</summary>
@@ -58,8 +58,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// <summary>Shows the grips of the view's box.</summary>
         private void SpecifyGeometry()
         {
-            if (xt != null && xt.LimitBoxSerial > 1)
-                xt.GetGrips(xt.LimitBoxSerial);
+            if (hoopsView != null && hoopsView.LimitBoxSerial > 1)
+                hoopsView.GetGrips(hoopsView.LimitBoxSerial);
         }
 
         private void btnCenter() => CenterRegionOfInterestOnViewTarget();
@@ -81,7 +81,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// <summary>The box's rotations follow the trajectory at the panel's point.</summary>
         private void UpdateRotationUI()
         {
-            if (xr != null && !xh.IsUndefined)
+            if (currentTrajectoryVersion != null && !regionLocation.IsUndefined)
                 ComputeFrame();
         }
 
@@ -90,20 +90,20 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// <summary>Makes the view's box from the panel (a new one when the view has none) and switches it on.</summary>
         private void CreateLimitBox()
         {
-            if (xt == null)
+            if (hoopsView == null)
                 return;
-            if (xt.LimitBoxSerial == 0)
-                xt.LimitBoxSerial = 1;
+            if (hoopsView.LimitBoxSerial == 0)
+                hoopsView.LimitBoxSerial = 1;
             AddOrChangeLimitBox(true, true);
         }
 
         private void AddOrChangeLimitBox(bool createIfMissing, bool activate)
         {
-            if (xt == null)
+            if (hoopsView == null)
                 return;
-            if (activate && !xt.LimitBoxActive())
-                xt.ActivateLimitBox(true);
-            UpdateLimitBox(xt, this, createIfMissing, wh.SelectedColor, xh.IsUndefined ? (Geometry.Point3D?)null : xh,
+            if (activate && !hoopsView.LimitBoxActive())
+                hoopsView.ActivateLimitBox(true);
+            UpdateLimitBox(hoopsView, this, createIfMissing, BrimetoColorParameters.SelectedColor, regionLocation.IsUndefined ? (Geometry.Point3D?)null : regionLocation,
                 NumberOrNull(wq.Distance), NumberOrNull(wo.Distance), Is3D ? NumberOrNull(wn.Distance) : null,
                 Is3D ? xd : (double?)null, Is3D ? xe : (double?)null, Is3D ? xf : xg, null);
         }
@@ -117,10 +117,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         private void Button_DefineRectangle(object sender, EventArgs e)
         {
-            if (xt == null)
+            if (hoopsView == null)
                 return;
             if (IsLimitActive())
-                xt.ActivateLimitBox(false);
+                hoopsView.ActivateLimitBox(false);
             else
                 ApplyLimits();
             UpdateActivationText();

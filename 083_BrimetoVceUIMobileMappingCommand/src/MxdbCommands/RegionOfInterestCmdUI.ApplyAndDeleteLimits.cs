@@ -24,9 +24,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private void ApplyLimits()
         {
             // The box must be active before UpdateLimitBox writes the bounds into it.
-            if (!xt.LimitBoxActive())
+            if (!hoopsView.LimitBoxActive())
             {
-                xt.ActivateLimitBox(true);
+                hoopsView.ActivateLimitBox(true);
             }
 
             double? left = null;
@@ -64,18 +64,18 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
             Color activeBrimetoColor = Color.Yellow;
 
-            UpdateLimitBox(xt, this, true, activeBrimetoColor, xh, left, top, right, bottom, far, near, null);
+            UpdateLimitBox(hoopsView, this, true, activeBrimetoColor, regionLocation, left, top, right, bottom, far, near, null);
 
-            // xs is raised only around SelectColor, so the rest of this class can tell a
+            // isUpdating is raised only around SelectColor, so the rest of this class can tell a
             // programmatic colour change from one made by the user.
-            xs = true;
-            this.wh.SelectColor(activeBrimetoColor);
-            xs = false;
+            isUpdating = true;
+            this.BrimetoColorParameters.SelectColor(activeBrimetoColor);
+            isUpdating = false;
             SpecifyGeometry();
 
             if (IsOkToEditLimits())
             {
-                if (xt.LimitBoxActive())
+                if (hoopsView.LimitBoxActive())
                 {
                     // xk is set only if the box is still active after the update and editing is
                     // allowed.
@@ -92,15 +92,15 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         {
             // Serials 0 and 1 both mean there is no real box to delete: 0 is unset, and 1 is the
             // placeholder that RemoveAllLimitBoxesExceptCurrent writes.
-            if (xt == null || xt.LimitBoxSerial == 0 || xt.LimitBoxSerial == 1)
+            if (hoopsView == null || hoopsView.LimitBoxSerial == 0 || hoopsView.LimitBoxSerial == 1)
             {
                 return;
             }
 
             // Capture the serial before clearing it. Code that runs later in this method sees 0
             // and treats the view as having no box.
-            uint serial = xt.LimitBoxSerial;
-            xt.LimitBoxSerial = 0;
+            uint serial = hoopsView.LimitBoxSerial;
+            hoopsView.LimitBoxSerial = 0;
 
             Project project = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             WorldView wview = (WorldView)project.GetMemberContainer(MandatoryContainers.World);
@@ -125,9 +125,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddEndMark(CommandGranularity.Command);
 
             // Deactivation happens after the end mark, so it is not part of the undoable removal.
-            xt.ActivateLimitBox(false);
+            hoopsView.ActivateLimitBox(false);
 
-            Hoops3dView view3d = xt.View as Hoops3dView;
+            Hoops3dView view3d = hoopsView.View as Hoops3dView;
             if (view3d != null && view3d.ViewCache.UseSpecificSerials)
             {
                 // LimitBoxSerial was already set to 0, so this passes the captured serial of the
@@ -136,7 +136,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             else
             {
-                HoopsPlanView planView = xt.View as HoopsPlanView;
+                HoopsPlanView planView = hoopsView.View as HoopsPlanView;
                 if (planView != null && planView.ViewCache.UseSpecificSerials)
                 {
                     planView.ViewCache.RemoveSpecificSerialForView(serial);
@@ -184,13 +184,13 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
 
 
-            if (xt == null)
+            if (hoopsView == null)
             {
                 return;
             }
             else
             {
-                if (xt.IsLimitSlicerView()) return;
+                if (hoopsView.IsLimitSlicerView()) return;
             }
 
             // make list of qualifying entities to remove from project
@@ -198,11 +198,11 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             List<uint> list = new List<uint>();
             WorldView wview = (WorldView)BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.GetMemberContainer(MandatoryContainers.World);
 
-            if (xt.Is3dView())
+            if (hoopsView.Is3dView())
             {
                 // Stray boxes are collected only when the view has no current box. A nonzero
                 // serial marks a box that is still in use, and then nothing is removed.
-                if (xt.LimitBoxSerial == 0)
+                if (hoopsView.LimitBoxSerial == 0)
                 {
                     foreach (ISnapIn snapIn in wview)
                     {
@@ -225,18 +225,18 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     }
                 }
 
-                if (xt.LimitBoxSerial == 0)
+                if (hoopsView.LimitBoxSerial == 0)
                 {
                     // Serial 1 records that cleanup has already run for this view. Later calls
                     // skip collection, and DeleteLimitBox returns early.
-                    xt.LimitBoxSerial = (uint)1;
+                    hoopsView.LimitBoxSerial = (uint)1;
                 }
             }
             else
             {
-                if (xt.IsPlanView())
+                if (hoopsView.IsPlanView())
                 {
-                    if (xt.LimitBoxSerial == 0)
+                    if (hoopsView.LimitBoxSerial == 0)
                     {
                         foreach (ISnapIn snapIn in wview)
                         {
@@ -257,9 +257,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                         }
                     }
 
-                    if (xt.LimitBoxSerial == 0)
+                    if (hoopsView.LimitBoxSerial == 0)
                     {
-                        xt.LimitBoxSerial = (uint)1;
+                        hoopsView.LimitBoxSerial = (uint)1;
                     }
                 }
             }
@@ -280,7 +280,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                 IHoopsView iView = view as IHoopsView;
                 if (!(iView == null))
                 {
-                    if (iView == xu)
+                    if (iView == originalHoopsView)
                     {
                         return true;
                     }
@@ -304,9 +304,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     wview.PauseGraphicsCache(true);
                 }
             }
-            if (this.xt.CanCenterView())
+            if (this.hoopsView.CanCenterView())
             {
-                this.xt.CenterView(this.xh);
+                this.hoopsView.CenterView(this.regionLocation);
             }
 
             // resume worldview rendering

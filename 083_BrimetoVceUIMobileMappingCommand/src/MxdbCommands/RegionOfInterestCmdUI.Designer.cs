@@ -29,24 +29,24 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
       /// </summary>
       private void InitializeComponent()
       {
-         this.wt = new System.ComponentModel.Container();
+         this.components = new System.ComponentModel.Container();
          System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RegionOfInterestCmdUI));
          Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
          Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup regionGroup = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup();
          Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
-         this.wg = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
-         this.wh = new BrimetoColor();
-         this.wf = new StatusProvider(this.wt);
+         this.ExplorerBarContainerControlParameters = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl();
+         this.BrimetoColorParameters = new BrimetoColor();
+         this.StatusProviderParameters = new StatusProvider(this.components);
          this.wi = new System.Windows.Forms.Label();
          this.wx = new System.Windows.Forms.Label();
          this.xa = new NumericEdit();
          this.wy = new System.Windows.Forms.Label();
          this.xb = new NumericEdit();
          this.wz = new System.Windows.Forms.Label();
-         this.ww = new CoordinateEdit();
+         this.CoordinateLocation = new CoordinateEdit();
          this.wu = new System.Windows.Forms.Label();
          this.ws = new System.Windows.Forms.Label();
-         this.wv = new System.Windows.Forms.TextBox();
+         this.NameValue = new System.Windows.Forms.TextBox();
          this.wo = new DistanceEdit();
          this.wl = new System.Windows.Forms.Label();
          this.wn = new DistanceEdit();
@@ -56,9 +56,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          this.wm = new DistanceEdit();
          this.wk = new System.Windows.Forms.Button();
          this.wj = new System.Windows.Forms.Button();
-         this.we = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
+         this.ExplorerBarParameters = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
          this.ButtonPanel.SuspendLayout();
-         ((System.ComponentModel.ISupportInitialize)(this.we)).BeginInit();
+         ((System.ComponentModel.ISupportInitialize)(this.ExplorerBarParameters)).BeginInit();
          this.SuspendLayout();
          // 
          // ButtonPanel
@@ -77,41 +77,41 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          // 
          // container
          // 
-         this.wg.Controls.Add(this.wh);
-         this.wg.Controls.Add(this.wj);
-         this.wg.Controls.Add(this.wk);
-         this.wg.Controls.Add(this.wi);
-         this.wg.Controls.Add(this.wx);
-         this.wg.Controls.Add(this.xa);
-         this.wg.Controls.Add(this.wy);
-         this.wg.Controls.Add(this.xb);
-         this.wg.Controls.Add(this.wz);
-         this.wg.Controls.Add(this.ww);
-         this.wg.Controls.Add(this.wu);
-         this.wg.Controls.Add(this.ws);
-         this.wg.Controls.Add(this.wv);
-         this.wg.Controls.Add(this.wo);
-         this.wg.Controls.Add(this.wl);
-         this.wg.Controls.Add(this.wn);
-         this.wg.Controls.Add(this.wp);
-         this.wg.Controls.Add(this.wq);
-         this.wg.Controls.Add(this.wr);
-         this.wg.Controls.Add(this.wm);
-         resources.ApplyResources(this.wg, "container");
-         this.wg.Name = "container";
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.BrimetoColorParameters);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wj);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wk);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wi);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wx);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.xa);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wy);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.xb);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wz);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.CoordinateLocation);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wu);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.ws);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.NameValue);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wo);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wl);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wn);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wp);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wq);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wr);
+         this.ExplorerBarContainerControlParameters.Controls.Add(this.wm);
+         resources.ApplyResources(this.ExplorerBarContainerControlParameters, "container");
+         this.ExplorerBarContainerControlParameters.Name = "container";
          // 
          // myFill
          // 
-         resources.ApplyResources(this.wh, "myFill");
-         this.wh.BackColor = System.Drawing.Color.Transparent;
-         this.wh.IncludeNotApplicableColor = false;
-         this.wh.Name = "myFill";
-         this.wh.StatusProvider = this.wf;
-         this.wh.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.OnUserModifiedValue);
+         resources.ApplyResources(this.BrimetoColorParameters, "myFill");
+         this.BrimetoColorParameters.BackColor = System.Drawing.Color.Transparent;
+         this.BrimetoColorParameters.IncludeNotApplicableColor = false;
+         this.BrimetoColorParameters.Name = "myFill";
+         this.BrimetoColorParameters.StatusProvider = this.StatusProviderParameters;
+         this.BrimetoColorParameters.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.OnUserModifiedValue);
          // 
          // statusProvider
          // 
-         this.wf.ContainerControl = this;
+         this.StatusProviderParameters.ContainerControl = this;
          // 
          // label7
          // 
@@ -155,24 +155,24 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          // 
          // m_cord
          // 
-         this.ww.AllowedPickerTypes = null;
-         resources.ApplyResources(this.ww, "m_cord");
-         this.ww.AngleCursorStyle = AngleStyle.NorthAxisClockwise;
-         this.ww.AutoTabInGrid = false;
-         this.ww.BackColor = System.Drawing.Color.White;
-         this.ww.ClientAreaText = "";
-         this.ww.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[2];
-         this.ww.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.Point;
-         this.ww.DisplayPointID = true;
-         this.ww.FormatProperty.SingleRevolutionMode = 0;
-         this.ww.KeyboardOnlyInput = true;
-         this.ww.Name = "m_cord";
-         this.ww.RubberBoxCursorAngle = 0D;
-         this.ww.ShowElevationIf3D = false;
-         this.ww.StatusProvider = this.wf;
-         this.ww.TabsNeeded = 2;
-         this.ww.UseVisualSnaps = false;
-         this.ww.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.OnUserModifiedValue);
+         this.CoordinateLocation.AllowedPickerTypes = null;
+         resources.ApplyResources(this.CoordinateLocation, "m_cord");
+         this.CoordinateLocation.AngleCursorStyle = AngleStyle.NorthAxisClockwise;
+         this.CoordinateLocation.AutoTabInGrid = false;
+         this.CoordinateLocation.BackColor = System.Drawing.Color.White;
+         this.CoordinateLocation.ClientAreaText = "";
+         this.CoordinateLocation.CoordinateType = new Brimeto.Vce.Interfaces.Units.CoordinateType[2];
+         this.CoordinateLocation.DefaultPickerType = Brimeto.Vce.Graphics.PickerType.Point;
+         this.CoordinateLocation.DisplayPointID = true;
+         this.CoordinateLocation.FormatProperty.SingleRevolutionMode = 0;
+         this.CoordinateLocation.KeyboardOnlyInput = true;
+         this.CoordinateLocation.Name = "m_cord";
+         this.CoordinateLocation.RubberBoxCursorAngle = 0D;
+         this.CoordinateLocation.ShowElevationIf3D = false;
+         this.CoordinateLocation.StatusProvider = this.StatusProviderParameters;
+         this.CoordinateLocation.TabsNeeded = 2;
+         this.CoordinateLocation.UseVisualSnaps = false;
+         this.CoordinateLocation.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.OnUserModifiedValue);
          // 
          // label5
          // 
@@ -188,9 +188,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          // 
          // m_pointName
          // 
-         resources.ApplyResources(this.wv, "m_pointName");
-         this.wv.Name = "m_pointName";
-         this.wv.ReadOnly = true;
+         resources.ApplyResources(this.NameValue, "m_pointName");
+         this.NameValue.Name = "m_pointName";
+         this.NameValue.ReadOnly = true;
          // 
          // m_bottom
          // 
@@ -201,7 +201,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          this.wo.CursorStyle = Brimeto.Sdk.UI.CursorStyle.NoCursor;
          this.wo.Name = "m_bottom";
          this.wo.ShowCircleCursor = true;
-         this.wo.StatusProvider = this.wf;
+         this.wo.StatusProvider = this.StatusProviderParameters;
          this.wo.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.m_bottom_ValueChanged);
          // 
          // label3
@@ -219,7 +219,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          this.wn.CursorStyle = Brimeto.Sdk.UI.CursorStyle.NoCursor;
          this.wn.Name = "m_top";
          this.wn.ShowCircleCursor = true;
-         this.wn.StatusProvider = this.wf;
+         this.wn.StatusProvider = this.StatusProviderParameters;
          this.wn.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.m_top_ValueChanged);
          // 
          // label2
@@ -237,7 +237,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          this.wq.CursorStyle = Brimeto.Sdk.UI.CursorStyle.NoCursor;
          this.wq.Name = "m_right";
          this.wq.ShowCircleCursor = true;
-         this.wq.StatusProvider = this.wf;
+         this.wq.StatusProvider = this.StatusProviderParameters;
          this.wq.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.m_right_ValueChanged);
          // 
          // label1
@@ -255,7 +255,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          this.wm.CursorStyle = Brimeto.Sdk.UI.CursorStyle.NoCursor;
          this.wm.Name = "m_left";
          this.wm.ShowCircleCursor = true;
-         this.wm.StatusProvider = this.wf;
+         this.wm.StatusProvider = this.StatusProviderParameters;
          this.wm.ValueChanged += new Brimeto.Sdk.UI.ValueChangedEventHandler(this.m_left_ValueChanged);
          // 
          // m_bttnRectangle
@@ -275,33 +275,33 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          // 
          // ultraExplorerBar
          // 
-         this.we.BorderStyle = Infragistics.Win.UIElementBorderStyle.Rounded3;
-         this.we.Controls.Add(this.wg);
-         resources.ApplyResources(this.we, "ultraExplorerBar");
-         this.we.Margins.Bottom = 4;
-         this.we.Margins.Left = 4;
-         this.we.Margins.Right = 4;
-         this.we.Margins.Top = 4;
-         this.we.Name = "ultraExplorerBar";
-         this.we.SettingsKey = "RegionOfInterestCmdUI";
-         this.we.ShowDefaultContextMenu = true;
-         this.we.TabStop = true;
-         this.we.GroupCollapsing += new Infragistics.Win.UltraWinExplorerBar.GroupCollapsingEventHandler(this.ultraExplorerBar_GroupCollapsing);
+         this.ExplorerBarParameters.BorderStyle = Infragistics.Win.UIElementBorderStyle.Rounded3;
+         this.ExplorerBarParameters.Controls.Add(this.ExplorerBarContainerControlParameters);
+         resources.ApplyResources(this.ExplorerBarParameters, "ultraExplorerBar");
+         this.ExplorerBarParameters.Margins.Bottom = 4;
+         this.ExplorerBarParameters.Margins.Left = 4;
+         this.ExplorerBarParameters.Margins.Right = 4;
+         this.ExplorerBarParameters.Margins.Top = 4;
+         this.ExplorerBarParameters.Name = "ultraExplorerBar";
+         this.ExplorerBarParameters.SettingsKey = "RegionOfInterestCmdUI";
+         this.ExplorerBarParameters.ShowDefaultContextMenu = true;
+         this.ExplorerBarParameters.TabStop = true;
+         this.ExplorerBarParameters.GroupCollapsing += new Infragistics.Win.UltraWinExplorerBar.GroupCollapsingEventHandler(this.ultraExplorerBar_GroupCollapsing);
          appearance7.Cursor = System.Windows.Forms.Cursors.Default;
-         this.we.Appearance = appearance7;
-         this.we.AcceptsFocus = Infragistics.Win.DefaultableBoolean.False;
-         this.we.AnimationEnabled = false;
-         this.we.GroupSettings.ItemAreaInnerMargins.Left = 5;
-         this.we.GroupSettings.ItemAreaInnerMargins.Top = 5;
-         this.we.GroupSettings.ItemAreaInnerMargins.Right = 5;
-         this.we.GroupSettings.ItemAreaInnerMargins.Bottom = 5;
-         this.we.GroupSettings.ItemAreaOuterMargins.Left = 1;
-         this.we.GroupSettings.ItemAreaOuterMargins.Top = 1;
-         this.we.GroupSettings.ItemAreaOuterMargins.Right = 1;
-         this.we.GroupSettings.ItemAreaOuterMargins.Bottom = 1;
-         this.we.GroupSpacing = 4;
+         this.ExplorerBarParameters.Appearance = appearance7;
+         this.ExplorerBarParameters.AcceptsFocus = Infragistics.Win.DefaultableBoolean.False;
+         this.ExplorerBarParameters.AnimationEnabled = false;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaInnerMargins.Left = 5;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaInnerMargins.Top = 5;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaInnerMargins.Right = 5;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaInnerMargins.Bottom = 5;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaOuterMargins.Left = 1;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaOuterMargins.Top = 1;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaOuterMargins.Right = 1;
+         this.ExplorerBarParameters.GroupSettings.ItemAreaOuterMargins.Bottom = 1;
+         this.ExplorerBarParameters.GroupSpacing = 4;
          resources.ApplyResources(regionGroup, "Region");
-         regionGroup.Container = this.wg;
+         regionGroup.Container = this.ExplorerBarContainerControlParameters;
          regionGroup.Key = "HitTestRegion";
          regionGroup.Settings.ContainerHeight = 93;
          regionGroup.Settings.HeaderVisible = Infragistics.Win.DefaultableBoolean.False;
@@ -311,20 +311,20 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
          regionGroup.Settings.ItemAreaInnerMargins.Top = 5;
          regionGroup.Settings.ShowExpansionIndicator = Infragistics.Win.DefaultableBoolean.False;
          regionGroup.Settings.Style = Infragistics.Win.UltraWinExplorerBar.GroupStyle.Office2007;
-         this.we.Groups.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup[] {
+         this.ExplorerBarParameters.Groups.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup[] {
             regionGroup});
          appearance8.Cursor = System.Windows.Forms.Cursors.Arrow;
-         this.we.GroupSettings.AppearancesSmall.ActiveHeaderAppearance = appearance8;
+         this.ExplorerBarParameters.GroupSettings.AppearancesSmall.ActiveHeaderAppearance = appearance8;
          resources.ApplyResources(this, "$this");
          this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
          this.AcceptButton = this.Ok;
          this.CancelButton = this.Cancel;
-         this.Controls.Add(this.we);
+         this.Controls.Add(this.ExplorerBarParameters);
          this.Name = "RegionOfInterestCmdUI";
-         this.Controls.SetChildIndex(this.we, 1);
+         this.Controls.SetChildIndex(this.ExplorerBarParameters, 1);
          this.Controls.SetChildIndex(this.ButtonPanel, 1);
          this.ButtonPanel.ResumeLayout(false);
-         ((System.ComponentModel.ISupportInitialize)(this.we)).EndInit();
+         ((System.ComponentModel.ISupportInitialize)(this.ExplorerBarParameters)).EndInit();
          this.ResumeLayout(false);
 
       }

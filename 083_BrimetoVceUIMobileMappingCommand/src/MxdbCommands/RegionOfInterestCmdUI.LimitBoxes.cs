@@ -104,7 +104,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         private void SetLimitBoxForView()
         {
-            UpdateLimitBox(xt, this, true, null, null, null, null, null, null, null, null, null);
+            UpdateLimitBox(hoopsView, this, true, null, null, null, null, null, null, null, null, null);
         }
 
         public static void SetLimitBox(IHoopsView hoopsView, bool createLimitBox, Color? frameColor, Point3D origin, double sizeX, double sizeY, double sizeZ, double? rotateX, double? rotateY, double? rotateZ, bool? displayFrame, bool? displayVertexGrips, bool? displayPlanarGrips, bool? displayAxisGrips)

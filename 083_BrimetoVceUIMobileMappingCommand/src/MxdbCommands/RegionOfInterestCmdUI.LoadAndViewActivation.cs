@@ -29,7 +29,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     /// <param name="e">Arguments for the event.</param>
     private void limitBoxActivationChanged(object sender, System.EventArgs e)
     {
-      if (!this.xt.LimitBoxActive())
+      if (!this.hoopsView.LimitBoxActive())
       {
         xk = false;
       }
@@ -47,9 +47,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
       if (activeForm is IHoopsView)
       {
         var project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-        this.xt = activeForm as IHoopsView;
+        this.hoopsView = activeForm as IHoopsView;
         var projectCS = ((WorldView)project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WORLDVIEW)).CoordinateSystemDefinition;
-        HoopsPlanView planView = xt.View as HoopsPlanView;
+        HoopsPlanView planView = hoopsView.View as HoopsPlanView;
         if (planView != null)
         {
           bool suppressed = planView.GetSuppressHoopsUpdate();
@@ -66,7 +66,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
           double rotation = upVector.Azimuth;
           if (!target.IsUndefined && length > 0.0 && width > 0.0)
           {
-            ww.SetCoordinate(target, project, projectCS);
+            CoordinateLocation.SetCoordinate(target, project, projectCS);
             wq.SetDistance(length, project);
             wo.SetDistance(width, project);
             xf = -rotation;
@@ -79,7 +79,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         }
         else
         {
-          Hoops3dView view3d = xt.View as Hoops3dView;
+          Hoops3dView view3d = hoopsView.View as Hoops3dView;
           if (view3d != null)
           {
             bool suppressed = view3d.GetSuppressHoopsUpdate();
@@ -121,7 +121,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
             if (!center.IsUndefined && length > 0.0 && width > 0.0 && height > 0.0)
             {
-              ww.SetCoordinate(center, project, projectCS);
+              CoordinateLocation.SetCoordinate(center, project, projectCS);
               wq.SetDistance(length, project);
               wo.SetDistance(width, project);
               wn.SetDistance(height, project);
@@ -145,47 +145,47 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     /// <param name="e">Arguments for the event.</param>
     private void LimitBoxProxy_Changed(object sender, EventArgs e)
     {
-      if (this.xt != null)
+      if (this.hoopsView != null)
       {
-        if (xt.Is3dView())
+        if (hoopsView.Is3dView())
         {
-          if (xt.LimitBoxSerial != 0)
+          if (hoopsView.LimitBoxSerial != 0)
           {
             var project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             var projectCS = ((WorldView)project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WORLDVIEW)).CoordinateSystemDefinition;
 
-            var editedLimit = project.Concordance.Lookup(xt.LimitBoxSerial) as LimitBox;
+            var editedLimit = project.Concordance.Lookup(hoopsView.LimitBoxSerial) as LimitBox;
             if (editedLimit != null)
             {
-              xs = true;
-              ww.SetCoordinate(editedLimit.Origin, project, projectCS);
-              this.wh.SelectColor(editedLimit.Color);
+              isUpdating = true;
+              CoordinateLocation.SetCoordinate(editedLimit.Origin, project, projectCS);
+              this.BrimetoColorParameters.SelectColor(editedLimit.Color);
               this.xd = editedLimit.RotateX;
               this.xe = editedLimit.RotateY;
               this.xf = editedLimit.RotateZ;
               this.wq.SetDistance(editedLimit.Length, project);
               this.wn.SetDistance(editedLimit.Height, project);
               this.wo.SetDistance(editedLimit.Width, project);
-              xs = false;
+              isUpdating = false;
             }
           }
         }
-        else if (xt.IsPlanView())
+        else if (hoopsView.IsPlanView())
         {
-          if (xt.LimitBoxSerial != 0)
+          if (hoopsView.LimitBoxSerial != 0)
           {
             var project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             var projectCS = ((WorldView)project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WORLDVIEW)).CoordinateSystemDefinition;
-            var editedLimit = project.Concordance.Lookup(xt.LimitBoxSerial) as LimitBox2d;
+            var editedLimit = project.Concordance.Lookup(hoopsView.LimitBoxSerial) as LimitBox2d;
             if (editedLimit != null)
             {
-              xs = true;
+              isUpdating = true;
               this.wq.SetDistance(editedLimit.Length, project);
               this.xf = editedLimit.RotationZ;
               this.wo.SetDistance(editedLimit.Width, project);
-              this.ww.SetCoordinate(editedLimit.Origin, project, projectCS);
-              this.wh.SelectColor(editedLimit.Color);
-              xs = false;
+              this.CoordinateLocation.SetCoordinate(editedLimit.Origin, project, projectCS);
+              this.BrimetoColorParameters.SelectColor(editedLimit.Color);
+              isUpdating = false;
             }
           }
         }
@@ -220,19 +220,19 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
       if (activeForm is IHoopsView)
       {
         // Set the current active view
-        this.xt = activeForm as IHoopsView;
+        this.hoopsView = activeForm as IHoopsView;
 
-        if (this.xt.IsPlanView())
+        if (this.hoopsView.IsPlanView())
         {
-          (xt.View as HoopsPlanView).ViewCache.LimitBoxProxyChanged += new EventHandler(this.LimitBoxProxy_Changed);
+          (hoopsView.View as HoopsPlanView).ViewCache.LimitBoxProxyChanged += new EventHandler(this.LimitBoxProxy_Changed);
         }
-        else if (xt.Is3dView())
+        else if (hoopsView.Is3dView())
         {
-          (xt.View as Hoops3dView).ViewCache.LimitBoxProxyChanged += new EventHandler(this.LimitBoxProxy_Changed);
+          (hoopsView.View as Hoops3dView).ViewCache.LimitBoxProxyChanged += new EventHandler(this.LimitBoxProxy_Changed);
         }
 
-        this.xt.LimitBoxActivationChanged += new System.EventHandler(this.limitBoxActivationChanged);
-        (xt as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged += new System.EventHandler(OnLimitBoxSizeChanged);
+        this.hoopsView.LimitBoxActivationChanged += new System.EventHandler(this.limitBoxActivationChanged);
+        (hoopsView as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged += new System.EventHandler(OnLimitBoxSizeChanged);
       }
       else
       {
@@ -270,22 +270,22 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         activationManager.ViewActivated -= new EventHandler(IViewActivationManager_ViewActivated);
         UIManager.UIEvents.ActivateApp -= new Brimeto.Sdk.UI.UIEventHandler(this.OnActiveViewChanged);
 
-        if (this.xt != null)
+        if (this.hoopsView != null)
         {
-          this.xt.EditLimitBox(false);
-          this.xt.LimitBoxActivationChanged -= new System.EventHandler(this.limitBoxActivationChanged);
-          (xt as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged -= new System.EventHandler(OnLimitBoxSizeChanged);
+          this.hoopsView.EditLimitBox(false);
+          this.hoopsView.LimitBoxActivationChanged -= new System.EventHandler(this.limitBoxActivationChanged);
+          (hoopsView as Brimeto.Vce.Graphics.IThreeDView).WindowViewChanged -= new System.EventHandler(OnLimitBoxSizeChanged);
 
 
-          if (this.xt.IsPlanView())
+          if (this.hoopsView.IsPlanView())
           {
-            HoopsPlanView pv = xt.View as HoopsPlanView;
+            HoopsPlanView pv = hoopsView.View as HoopsPlanView;
             if (pv != null && pv.ViewCache != null)
               pv.ViewCache.LimitBoxProxyChanged -= new EventHandler(this.LimitBoxProxy_Changed);
           }
-          else if (xt.Is3dView())
+          else if (hoopsView.Is3dView())
           {
-            Hoops3dView dv = xt.View as Hoops3dView;
+            Hoops3dView dv = hoopsView.View as Hoops3dView;
             if (dv != null && dv.ViewCache != null)
               dv.ViewCache.LimitBoxProxyChanged -= new EventHandler(this.LimitBoxProxy_Changed);
           }
@@ -293,15 +293,15 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         }
         this.DeleteLimitBox(false, false);
 
-        if (this.xc != null)
+        if (this.selectWithMousePolicy != null)
         {
-          xc.Dispose();
-          xc = null;
+          selectWithMousePolicy.Dispose();
+          selectWithMousePolicy = null;
         }
 
-        if (this.wt != null)
+        if (this.components != null)
         {
-          wt.Dispose();
+          components.Dispose();
         }
 
         if (UIManager.BrimetoOffice.TheOffice.CurrentProject != null && UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject != null)
@@ -339,10 +339,10 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
     protected override void OnEnter(EventArgs e)
     {
       // Push our mouse and context handlers onto the target view.
-      Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveShowCursorHandler(new Brimeto.Sdk.UI.ShowCursorHandler(xc.ShowCursorHandler));
+      Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveShowCursorHandler(new Brimeto.Sdk.UI.ShowCursorHandler(selectWithMousePolicy.ShowCursorHandler));
       Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveContextVerbsHandler(new Brimeto.Sdk.UI.GetContextVerbsHandler(ViewContextVerbs));
-      Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseUpHandler(new Brimeto.Sdk.UI.ViewMouseEventHandler(xc.MouseUpInView));
-      Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseDownHandler(new Brimeto.Sdk.UI.ViewMouseEventHandler(xc.MouseDownInView));
+      Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseUpHandler(new Brimeto.Sdk.UI.ViewMouseEventHandler(selectWithMousePolicy.MouseUpInView));
+      Brimeto.Vce.UI.Controls.GestureDispatcher.PushActiveMouseDownHandler(new Brimeto.Sdk.UI.ViewMouseEventHandler(selectWithMousePolicy.MouseDownInView));
       Brimeto.Vce.UI.Controls.GestureDispatcher.RedisplayCursor();
     }
     #endregion Dispose

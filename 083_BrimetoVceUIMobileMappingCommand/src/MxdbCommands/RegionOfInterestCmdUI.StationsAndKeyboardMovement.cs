@@ -23,23 +23,23 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// </summary>
         private void StationsChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
-            // xs is raised by UpdateUI while it writes both fields, so this guard keeps those
+            // isUpdating is raised by UpdateUI while it writes both fields, so this guard keeps those
             // programmatic writes from re-entering here.
-            if (xs || xr == null)
+            if (isUpdating || currentTrajectoryVersion == null)
             {
                 return;
             }
-            if (ww.ResultCoordinateSystem == null)
+            if (CoordinateLocation.ResultCoordinateSystem == null)
             {
-                wf.SetError(ww, ww.StatusMessage);
+                StatusProviderParameters.SetError(CoordinateLocation, CoordinateLocation.StatusMessage);
                 return;
             }
-            PolySeg polySeg = xr.ComputePolySeg();
+            PolySeg polySeg = currentTrajectoryVersion.ComputePolySeg();
             double currTotalStation = xa.Value;
             if (!double.TryParse(xa.Text, out double startGridPos) ||
                 currTotalStation < 0)
             {
-                wf.SetError(xa, StrongTable.RegionOfInterest_IncorrectFormatNumber);
+                StatusProviderParameters.SetError(xa, StrongTable.RegionOfInterest_IncorrectFormatNumber);
                 return;
             }
 
@@ -51,17 +51,17 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             double currStationlDiff = currTotalStation - currStationPolySeg;
             Point3D pointAtStation;
 
-            // An overshoot past the end of the path larger than the tolerance xp is rejected. A
+            // An overshoot past the end of the path larger than the tolerance is rejected. A
             // smaller overshoot is clamped to the end further down.
             if (currStationlDiff > 0 &&
-                    Math.Abs(currStationlDiff) > xp)
+                    Math.Abs(currStationlDiff) > tolerance)
             {
-                wf.SetError(xa, StrongTable.RegionOfInterest_IncompatibleDistance);
+                StatusProviderParameters.SetError(xa, StrongTable.RegionOfInterest_IncompatibleDistance);
                 return;
             }
             if (currStationlDiff > 0 &&
                     Math.Abs(currStationlDiff) <=
-                     xp)
+                     tolerance)
             {
                 currTotalStation = currStationPolySeg;
             }
@@ -69,8 +69,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // are left as they are.
             if (xi == currTotalStation)
             {
-                wf.SetError(xa, "");
-                wf.SetError(xb, "");
+                StatusProviderParameters.SetError(xa, "");
+                StatusProviderParameters.SetError(xb, "");
 
                 return;
             }
@@ -80,13 +80,13 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             if (polySeg.FindPointFromStation(currTotalStation, out pointAtStation))
             {
                 xi = currTotalStation;
-                ww.SetCoordinateValues(new double[]
+                CoordinateLocation.SetCoordinateValues(new double[]
                     {pointAtStation.X, pointAtStation.Y , pointAtStation.Z},
-                    new CoordinateType[] {ww.ResultCoordinateSystem.X,
-                    ww.ResultCoordinateSystem.Y, ww.ResultCoordinateSystem.Z} );
+                    new CoordinateType[] {CoordinateLocation.ResultCoordinateSystem.X,
+                    CoordinateLocation.ResultCoordinateSystem.Y, CoordinateLocation.ResultCoordinateSystem.Z} );
             }
-            wf.SetError(xa, "");
-            wf.SetError(xb, "");
+            StatusProviderParameters.SetError(xa, "");
+            StatusProviderParameters.SetError(xb, "");
 
         }
 
@@ -104,22 +104,22 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// </summary>
         private void SecondStationChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
-            if (xs || xr == null)
+            if (isUpdating || currentTrajectoryVersion == null)
             {
                 return;
             }
-            if (ww.ResultCoordinateSystem == null)
+            if (CoordinateLocation.ResultCoordinateSystem == null)
             {
-                wf.SetError(ww, ww.StatusMessage);
+                StatusProviderParameters.SetError(CoordinateLocation, CoordinateLocation.StatusMessage);
                 return;
             }
-            PolySeg polySeg = xr.ComputePolySeg();
+            PolySeg polySeg = currentTrajectoryVersion.ComputePolySeg();
             double currTotalStation = xb.Value;
 
             if (!double.TryParse(xb.Text, out double endGridPos) ||
                 currTotalStation < 0)
             {
-                wf.SetError(xb, StrongTable.RegionOfInterest_IncorrectFormatNumber);
+                StatusProviderParameters.SetError(xb, StrongTable.RegionOfInterest_IncorrectFormatNumber);
                 return;
             }
 
@@ -131,23 +131,23 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             Point3D pointAtStation;
 
             // A station below the begin station means the entry is longer than the path. Within
-            // the tolerance xp it is clamped to the begin station, otherwise it is rejected.
+            // the tolerance it is clamped to the begin station, otherwise it is rejected.
             if (currTotalStation < polySeg.BeginStation &&
-                    Math.Abs(currTotalStation - polySeg.BeginStation) > xp)
+                    Math.Abs(currTotalStation - polySeg.BeginStation) > tolerance)
             {
-                wf.SetError(xb, StrongTable.RegionOfInterest_IncompatibleDistance);
+                StatusProviderParameters.SetError(xb, StrongTable.RegionOfInterest_IncompatibleDistance);
                 return;
             }
             if (currTotalStation < polySeg.BeginStation &&
                     Math.Abs(currTotalStation - polySeg.BeginStation) <=
-                     xp)
+                     tolerance)
             {
                 currTotalStation = polySeg.BeginStation;
             }
             if (xi == currTotalStation)
             {
-                wf.SetError(xa, "");
-                wf.SetError(xb, "");
+                StatusProviderParameters.SetError(xa, "");
+                StatusProviderParameters.SetError(xb, "");
 
                 return;
             }
@@ -155,13 +155,13 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             if (polySeg.FindPointFromStation(currTotalStation, out pointAtStation))
             {
                 xi = currTotalStation;
-                ww.SetCoordinateValues(new double[]
+                CoordinateLocation.SetCoordinateValues(new double[]
                     {pointAtStation.X, pointAtStation.Y , pointAtStation.Z},
-                    new CoordinateType[] {ww.ResultCoordinateSystem.X,
-                    ww.ResultCoordinateSystem.Y, ww.ResultCoordinateSystem.Z} );
+                    new CoordinateType[] {CoordinateLocation.ResultCoordinateSystem.X,
+                    CoordinateLocation.ResultCoordinateSystem.Y, CoordinateLocation.ResultCoordinateSystem.Z} );
             }
-            wf.SetError(xb, "");
-            wf.SetError(xa, "");
+            StatusProviderParameters.SetError(xb, "");
+            StatusProviderParameters.SetError(xa, "");
         }
 
         /// <summary>
@@ -172,9 +172,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// </summary>
         private bool GetSegmentFromPoint(Point3D point)
         {
-            if (xr != null)
+            if (currentTrajectoryVersion != null)
             {
-                PolySeg polySeg = xr.ComputePolySeg();
+                PolySeg polySeg = currentTrajectoryVersion.ComputePolySeg();
                 if (polySeg.PointInPolyseg(point) == PolySeg.PolySegLocation.InSideThePolyseg)
                 {
                     polySeg.FindPointFromPoint(point, polySeg.FirstNode,
@@ -191,7 +191,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     // 0.1 of it.
                     if (Math.Abs(dist) < 0.1)
                     {
-                        xh = closestPoint;
+                        regionLocation = closestPoint;
                         xi = station;
                         return true;
                     }
@@ -208,9 +208,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                         .Where(t => t.Visible && t.ComputePolySeg().PointInPolyseg(point) == PolySeg.PolySegLocation.InSideThePolyseg);
                     if (trajectories.Any())
                     {
-                        xr = trajectories.FirstOrDefault();
-                        xq = xr.ContainingMission;
-                        PolySeg trajPolySeg = xr.ComputePolySeg();
+                        currentTrajectoryVersion = trajectories.FirstOrDefault();
+                        currentMission = currentTrajectoryVersion.ContainingMission;
+                        PolySeg trajPolySeg = currentTrajectoryVersion.ComputePolySeg();
                         trajPolySeg.FindPointFromPoint(point, trajPolySeg.FirstNode,
                             trajPolySeg.LastNode, out _, out _, out _,
                             out xi, out _);
@@ -251,26 +251,26 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             {
                 return false;
             }
-            xh = closestPointOnPath;
-            xr = closestTrajectory;
-            xq = xr.ContainingMission;
+            regionLocation = closestPointOnPath;
+            currentTrajectoryVersion = closestTrajectory;
+            currentMission = currentTrajectoryVersion.ContainingMission;
             return true;
         }
 
         /// <summary>
-        /// Writes both distance fields from xi, with xs set so that the change handlers ignore
+        /// Writes both distance fields from xi, with isUpdating set so that the change handlers ignore
         /// these writes.
         /// </summary>
         private void UpdateUI()
         {
-            PolySeg polySeg = xr.ComputePolySeg();
-            xs = true;
-            wv.Text = xr.FullName;
+            PolySeg polySeg = currentTrajectoryVersion.ComputePolySeg();
+            isUpdating = true;
+            NameValue.Text = currentTrajectoryVersion.FullName;
             xa.Value = xi - polySeg.BeginStation;
             xb.Value = polySeg.Length() - xi;
-            xs = false;
-            wf.SetError(xa, "");
-            wf.SetError(xb, "");
+            isUpdating = false;
+            StatusProviderParameters.SetError(xa, "");
+            StatusProviderParameters.SetError(xb, "");
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         private void MovePointUsingKeyboard(bool isLeft)
         {
-            PolySeg polySeg = xr.ComputePolySeg();
+            PolySeg polySeg = currentTrajectoryVersion.ComputePolySeg();
             // Movement already at the limit in that direction is ignored. The upper limit is
             // compared against Length, not against begin station plus length.
             if ((xi == polySeg.BeginStation && !isLeft) ||
@@ -326,24 +326,24 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             if (polySeg.FindPointFromStation(newL, out Point3D newPoint))
             {
                 xi = newL;
-                ww.SetCoordinateValues(new double[]
+                CoordinateLocation.SetCoordinateValues(new double[]
                 {newPoint.X, newPoint.Y , newPoint.Z},
-                new CoordinateType[] {ww.ResultCoordinateSystem.X,
-                ww.ResultCoordinateSystem.Y, ww.ResultCoordinateSystem.Z} );
+                new CoordinateType[] {CoordinateLocation.ResultCoordinateSystem.X,
+                CoordinateLocation.ResultCoordinateSystem.Y, CoordinateLocation.ResultCoordinateSystem.Z} );
             }
         }
 
         /// <summary>
-        /// Derives the viewing angles from the path direction at xh. It samples two stations a
-        /// twelfth of wo.Distance on either side of xh. For example, with wo.Distance 24 and
+        /// Derives the viewing angles from the path direction at regionLocation. It samples two stations a
+        /// twelfth of wo.Distance on either side of regionLocation. For example, with wo.Distance 24 and
         /// station 100, the samples fall at 102 and 98.
         /// </summary>
         private bool ComputeFrame()
         {
-            PolySeg polySeg = xr.ComputePolySeg();
+            PolySeg polySeg = currentTrajectoryVersion.ComputePolySeg();
             polySeg.ComputeStationing();
 
-            if (!polySeg.FindPointFromPoint(xh, polySeg.FirstNode, polySeg.LastNode, out Point3D minDistPoint,
+            if (!polySeg.FindPointFromPoint(regionLocation, polySeg.FirstNode, polySeg.LastNode, out Point3D minDistPoint,
                out Segment segment, out double hOffSet, out double station, out double minDist))
             {
                 return false;
@@ -421,7 +421,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         private bool LimitBoxActive()
         {
-            return xt != null ? xt.LimitBoxActive() : false;
+            return hoopsView != null ? hoopsView.LimitBoxActive() : false;
         }
 
         /// <summary>

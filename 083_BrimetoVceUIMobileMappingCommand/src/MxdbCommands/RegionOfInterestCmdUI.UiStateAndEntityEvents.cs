@@ -19,9 +19,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         protected override void OnLeave(EventArgs e)
         {
             GestureDispatcher.RemoveActiveContextVerbsHandler(new GetContextVerbsHandler(ViewContextVerbs));
-            GestureDispatcher.RemoveActiveMouseDownHandler(new ViewMouseEventHandler(xc.MouseDownInView));
-            GestureDispatcher.RemoveActiveMouseUpHandler(new ViewMouseEventHandler(xc.MouseUpInView));
-            GestureDispatcher.RemoveActiveShowCursorHandler(new ShowCursorHandler(xc.ShowCursorHandler));
+            GestureDispatcher.RemoveActiveMouseDownHandler(new ViewMouseEventHandler(selectWithMousePolicy.MouseDownInView));
+            GestureDispatcher.RemoveActiveMouseUpHandler(new ViewMouseEventHandler(selectWithMousePolicy.MouseUpInView));
+            GestureDispatcher.RemoveActiveShowCursorHandler(new ShowCursorHandler(selectWithMousePolicy.ShowCursorHandler));
             GestureDispatcher.RedisplayCursor();
             base.OnLeave(e);
         }
@@ -34,7 +34,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             wy.Enabled = false;
             wl.Enabled = false;
             wz.Enabled = false;
-            ww.Enabled = false;
+            CoordinateLocation.Enabled = false;
             wr.Enabled = false;
             wq.Enabled = false;
             wp.Enabled = false;
@@ -43,8 +43,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             wn.Enabled = false;
             wu.Enabled = false;
             wi.Enabled = false;
-            wh.Enabled = false;
-            wv.Enabled = false;
+            BrimetoColorParameters.Enabled = false;
+            NameValue.Enabled = false;
             wx.Enabled = false;
             wm.Enabled = false;
             wk.Enabled = false;
@@ -61,15 +61,15 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             wy.Enabled = true;
             wl.Enabled = true;
             wz.Enabled = true;
-            ww.Enabled = true;
+            CoordinateLocation.Enabled = true;
             wr.Enabled = true;
             wq.Enabled = true;
             wp.Enabled = true;
             wo.Enabled = true;
             wu.Enabled = true;
             wi.Enabled = true;
-            wh.Enabled = true;
-            wv.Enabled = true;
+            BrimetoColorParameters.Enabled = true;
+            NameValue.Enabled = true;
             wx.Enabled = true;
             wm.Enabled = true;
             wk.Enabled = true;
@@ -78,12 +78,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
             // Plan views hide the two height-related controls; sheet and surface-slicer views fall
             // through to the 3D check and, failing it, disable everything.
-            if (xt != null && xt.IsPlanView() && !xt.IsSheetView() && !xt.IsSurfaceSlicerView())
+            if (hoopsView != null && hoopsView.IsPlanView() && !hoopsView.IsSheetView() && !hoopsView.IsSurfaceSlicerView())
             {
                 ws.Enabled = false;
                 wn.Enabled = false;
             }
-            else if (xt != null && xt.Is3dView() && !xt.IsLimitSlicerView())
+            else if (hoopsView != null && hoopsView.Is3dView() && !hoopsView.IsLimitSlicerView())
             {
                 ws.Enabled = true;
                 wn.Enabled = true;
@@ -110,19 +110,19 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             wl.Enabled = true;
             wo.Enabled = true;
             wx.Enabled = true;
-            ww.Enabled = true;
+            CoordinateLocation.Enabled = true;
             wp.Enabled = true;
             wr.Enabled = true;
             wq.Enabled = true;
             wk.Enabled = true;
             wm.Enabled = true;
 
-            if (xt != null && xt.IsPlanView() && !xt.IsSheetView() && !xt.IsSurfaceSlicerView())
+            if (hoopsView != null && hoopsView.IsPlanView() && !hoopsView.IsSheetView() && !hoopsView.IsSurfaceSlicerView())
             {
                 ws.Enabled = false;
                 wn.Enabled = false;
             }
-            else if (xt != null && xt.Is3dView() && !xt.IsLimitSlicerView())
+            else if (hoopsView != null && hoopsView.Is3dView() && !hoopsView.IsLimitSlicerView())
             {
                 ws.Enabled = true;
                 wn.Enabled = true;
@@ -136,31 +136,31 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
         private void OnLimitBoxSizeChanged(object sender, EventArgs e)
         {
-            if (xt != null)
+            if (hoopsView != null)
             {
                 // An inactive box and a box with serial 0 are handled alike: the view leaves edit
                 // mode and the editor switches to the opened-box layout.
-                if (!xt.LimitBoxActive())
+                if (!hoopsView.LimitBoxActive())
                 {
-                    xt.EditLimitBox(false);
+                    hoopsView.EditLimitBox(false);
                     EnableUiForOpenedLimitBox();
                     // The editor values are reloaded only while the view is not being disposed;
                     // otherwise just the enabled state changes.
-                    if (!xt.IsBeingDisposed)
+                    if (!hoopsView.IsBeingDisposed)
                     {
                         UpdateLimitBoxUI();
                     }
                 }
-                else if (xt.LimitBoxSerial == 0)
+                else if (hoopsView.LimitBoxSerial == 0)
                 {
-                    xt.EditLimitBox(false);
+                    hoopsView.EditLimitBox(false);
                     EnableUiForOpenedLimitBox();
-                    if (!xt.IsBeingDisposed)
+                    if (!hoopsView.IsBeingDisposed)
                     {
                         UpdateLimitBoxUI();
                     }
                 }
-                else if (!xt.IsBeingDisposed)
+                else if (!hoopsView.IsBeingDisposed)
                 {
                     EnableUiForNewLimitBox();
                 }
@@ -174,15 +174,15 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         {
             // Set while values are pushed into the controls and cleared before RefreshViews, so
             // the handlers that check it can skip these programmatic changes.
-            xs = true;
+            isUpdating = true;
 
             // Only the top command may open the box for edit; otherwise the view simply leaves
             // edit mode.
             if (TheOffice.MainWindow.CommandHost.IsTopCommand(this.Command))
             {
-                if (xt != null && xt.LimitBoxSerial == 0)
+                if (hoopsView != null && hoopsView.LimitBoxSerial == 0)
                 {
-                    xt.EditLimitBox(false);
+                    hoopsView.EditLimitBox(false);
                     EnableUiForOpenedLimitBox();
                 }
                 else
@@ -241,13 +241,13 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             }
             else
             {
-                if (xt != null)
+                if (hoopsView != null)
                 {
-                    xt.EditLimitBox(false);
+                    hoopsView.EditLimitBox(false);
                 }
             }
 
-            xs = false;
+            isUpdating = false;
             RefreshViews();
             UpdateButtonStates();
         }
@@ -258,24 +258,24 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // this change.
             if (IsUnsupportedView())
             {
-                xs = true;
+                isUpdating = true;
                 DisableUI();
-                xs = false;
+                isUpdating = false;
                 return;
             }
 
-            // The active view is only picked up when xu is set; otherwise xt keeps the previous
+            // The active view is only picked up when originalHoopsView is set; otherwise hoopsView keeps the previous
             // view.
-            if (xu != null)
+            if (originalHoopsView != null)
             {
                 Form myForm = TheOffice.MainWindow.AppViewManager.ActiveView;
-                xt = myForm as IHoopsView;
+                hoopsView = myForm as IHoopsView;
 
-                if (xt != null)
+                if (hoopsView != null)
                 {
                     // Returns early so an active box keeps the new-box layout instead of being
                     // overwritten below.
-                    if (xt.LimitBoxActive())
+                    if (hoopsView.LimitBoxActive())
                     {
                         EnableUiForNewLimitBox();
                         return;
@@ -290,19 +290,19 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// </summary>
         private void OnEntityRemoved(object sender, EntityEventArgs e)
         {
-            if (e == null || xt == null)
+            if (e == null || hoopsView == null)
             {
                 return;
             }
 
             // Serial 0 marks the view as having no box; it is cleared before the box is
             // deactivated.
-            if (e.EntitySerialNumber == xt.LimitBoxSerial)
+            if (e.EntitySerialNumber == hoopsView.LimitBoxSerial)
             {
-                xt.LimitBoxSerial = 0;
-                if (xt.LimitBoxActive())
+                hoopsView.LimitBoxSerial = 0;
+                if (hoopsView.LimitBoxActive())
                 {
-                    xt.ActivateLimitBox(false);
+                    hoopsView.ActivateLimitBox(false);
                 }
             }
         }
@@ -312,53 +312,53 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         /// </summary>
         private void OnEntityChanged(object sender, EntityEventArgs e)
         {
-            if (xt == null)
+            if (hoopsView == null)
             {
                 return;
             }
 
             // 3D views read a LimitBox with three rotations; plan views read a LimitBox2d with
             // only a Z rotation.
-            if (xt.Is3dView() && e.EntitySerialNumber == xt.LimitBoxSerial)
+            if (hoopsView.Is3dView() && e.EntitySerialNumber == hoopsView.LimitBoxSerial)
             {
                 Project myProj = TheOffice.CurrentProject.VceCoreProject;
                 ICoordinateSystemDefinition coordSysDef = ((WorldView)myProj.GetMemberContainer(MandatoryContainers.World)).CoordinateSystemDefinition;
-                LimitBox myLimitBox = myProj.Concordance.Lookup(xt.LimitBoxSerial) as LimitBox;
+                LimitBox myLimitBox = myProj.Concordance.Lookup(hoopsView.LimitBoxSerial) as LimitBox;
 
                 // Boxes using a proxy are skipped so their values are not copied into the editor.
                 if (myLimitBox != null && myLimitBox.UsingProxy == false)
                 {
                     // The flag keeps the control change handlers from treating these loaded values
                     // as user edits.
-                    xs = true;
-                    wh.SelectColor(myLimitBox.Color);
-                    ww.SetCoordinate(myLimitBox.Origin, myProj, coordSysDef);
+                    isUpdating = true;
+                    BrimetoColorParameters.SelectColor(myLimitBox.Color);
+                    CoordinateLocation.SetCoordinate(myLimitBox.Origin, myProj, coordSysDef);
                     wq.SetDistance(myLimitBox.Length, myProj);
                     wo.SetDistance(myLimitBox.Width, myProj);
                     wn.SetDistance(myLimitBox.Height, myProj);
                     xd = myLimitBox.RotateX;
                     xe = myLimitBox.RotateY;
                     xf = myLimitBox.RotateZ;
-                    xs = false;
+                    isUpdating = false;
                 }
             }
-            else if (xt.IsPlanView() && e.EntitySerialNumber == xt.LimitBoxSerial)
+            else if (hoopsView.IsPlanView() && e.EntitySerialNumber == hoopsView.LimitBoxSerial)
             {
                 Project myProj = TheOffice.CurrentProject.VceCoreProject;
                 ICoordinateSystemDefinition coordSysDef = ((WorldView)myProj.GetMemberContainer(MandatoryContainers.World)).CoordinateSystemDefinition;
-                LimitBox2d planViewLimitbox = myProj.Concordance.Lookup(xt.LimitBoxSerial) as LimitBox2d;
+                LimitBox2d planViewLimitbox = myProj.Concordance.Lookup(hoopsView.LimitBoxSerial) as LimitBox2d;
 
                 if (planViewLimitbox != null && planViewLimitbox.UsingProxy == false)
                 {
-                    xs = true;
-                    wh.SelectColor(planViewLimitbox.Color);
-                    ww.SetCoordinate(planViewLimitbox.Origin, myProj, coordSysDef);
+                    isUpdating = true;
+                    BrimetoColorParameters.SelectColor(planViewLimitbox.Color);
+                    CoordinateLocation.SetCoordinate(planViewLimitbox.Origin, myProj, coordSysDef);
                     wq.SetDistance(planViewLimitbox.Length, myProj);
                     wo.SetDistance(planViewLimitbox.Width, myProj);
                     // Only the Z rotation is copied; xd and xe keep their previous values in a
                     // plan view.
                     xf = planViewLimitbox.RotationZ;
-                    xs = false;
+                    isUpdating = false;
                 }
             }
 
@@ -388,7 +388,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         {
             // An active box is changed in place; otherwise a new box is created from the editor
             // values.
-            if (xt.LimitBoxActive())
+            if (hoopsView.LimitBoxActive())
             {
                 AddOrChangeLimitBox(true, true);
             }

@@ -37,7 +37,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             else
             {
                 this.xk = false;
-                this.wf.SetError(this.wm, this.wm.StatusMessage);
+                this.StatusProviderParameters.SetError(this.wm, this.wm.StatusMessage);
             }
         }
 
@@ -46,33 +46,33 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
             ITransactionControl transactionControl;
-            // xs is set while this panel writes to its own controls. Returning here stops those
+            // isUpdating is set while this panel writes to its own controls. Returning here stops those
             // writes from being handled as user edits and adding undo steps.
-            if (this.xs)
+            if (this.isUpdating)
                 return;
             // A serial of 0 means no region box is attached yet, so there is nothing to edit.
-            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+            if (this.hoopsView == null || this.hoopsView.LimitBoxSerial == 0)
                 return;
             if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-            if (this.xt.Is3dView())
+            if (this.hoopsView.Is3dView())
             {
-                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                limitBox = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox;
                 // A box without a proxy takes the colour directly, with no transaction and no undo
                 // step.
                 if (!limitBox.UsingProxy)
                 {
-                    limitBox.Color = this.wh.SelectedColor;
+                    limitBox.Color = this.BrimetoColorParameters.SelectedColor;
                     return;
                 }
             }
-            else if (this.xt.IsPlanView())
+            else if (this.hoopsView.IsPlanView())
             {
-                limitBox2d = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox2d;
+                limitBox2d = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox2d;
                 if (!limitBox2d.UsingProxy)
                 {
-                    limitBox2d.Color = this.wh.SelectedColor;
+                    limitBox2d.Color = this.BrimetoColorParameters.SelectedColor;
                     return;
                 }
             }
@@ -85,17 +85,17 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             transactionControl = project.TransactionManager;
             using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
-                if (this.xt.Is3dView())
+                if (this.hoopsView.Is3dView())
                 {
                     // The box found above is reused, so the lookup is not repeated inside the
                     // transaction.
                     if ( limitBox != null )
-                        limitBox.Color = this.wh.SelectedColor;
+                        limitBox.Color = this.BrimetoColorParameters.SelectedColor;
                 }
-                else if (this.xt.IsPlanView())
+                else if (this.hoopsView.IsPlanView())
                 {
                     if (limitBox2d != null)
-                        limitBox2d.Color = this.wh.SelectedColor;
+                        limitBox2d.Color = this.BrimetoColorParameters.SelectedColor;
                 }
                 // Commit is called inside the using block, before the transaction is disposed.
                 transaction.Commit();
@@ -110,38 +110,38 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         {
             double x, y, z;
             ITransactionControl transactionControl;
-            if (this.xs)
+            if (this.isUpdating)
                 return;
-            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+            if (this.hoopsView == null || this.hoopsView.LimitBoxSerial == 0)
                 return;
             // With no result coordinate system, the chosen point is cleared and the box is left as
             // it is.
-            if (this.ww.ResultCoordinateSystem == null)
+            if (this.CoordinateLocation.ResultCoordinateSystem == null)
             {
-                this.xh = Point3D.Undefined;
+                this.regionLocation = Point3D.Undefined;
                 return;
             }
-            x = this.ww.GetCoordinateValue(this.ww.ResultCoordinateSystem.X);
-            y = this.ww.GetCoordinateValue(this.ww.ResultCoordinateSystem.Y);
-            z = this.ww.GetCoordinateValue(this.ww.ResultCoordinateSystem.Z);
-            this.xh = new Point3D(x, y, z);
+            x = this.CoordinateLocation.GetCoordinateValue(this.CoordinateLocation.ResultCoordinateSystem.X);
+            y = this.CoordinateLocation.GetCoordinateValue(this.CoordinateLocation.ResultCoordinateSystem.Y);
+            z = this.CoordinateLocation.GetCoordinateValue(this.CoordinateLocation.ResultCoordinateSystem.Z);
+            this.regionLocation = new Point3D(x, y, z);
             // The point must lie on the trajectory. If it does not, it is cleared and the user is
             // warned, and the box is not moved.
-            if (!this.GetSegmentFromPoint(this.xh))
+            if (!this.GetSegmentFromPoint(this.regionLocation))
             {
-                this.xh = Point3D.Undefined;
-                this.wf.SetWarning(this.ww, StrongTable.RegionOfInterest_SelectPointOnTrajectory);
+                this.regionLocation = Point3D.Undefined;
+                this.StatusProviderParameters.SetWarning(this.CoordinateLocation, StrongTable.RegionOfInterest_SelectPointOnTrajectory);
                 return;
             }
 
-            // ComputeFrame() runs before the fields are written back. The box below reads xh and the
+            // ComputeFrame() runs before the fields are written back. The box below reads regionLocation and the
             // rotations xd, xe, xf and xg, not the raw field values.
             ComputeFrame();
-            // xs guards the write-back, so SetCoordinateValues does not call this handler again.
-            this.xs = true;
-            this.ww.SetCoordinateValues(new double[] { this.xh.X, this.xh.Y, this.xh.Z }, new Brimeto.Vce.Interfaces.Units.CoordinateType[] { this.ww.ResultCoordinateSystem.X, this.ww.ResultCoordinateSystem.Y, this.ww.ResultCoordinateSystem.Z });
+            // isUpdating guards the write-back, so SetCoordinateValues does not call this handler again.
+            this.isUpdating = true;
+            this.CoordinateLocation.SetCoordinateValues(new double[] { this.regionLocation.X, this.regionLocation.Y, this.regionLocation.Z }, new Brimeto.Vce.Interfaces.Units.CoordinateType[] { this.CoordinateLocation.ResultCoordinateSystem.X, this.CoordinateLocation.ResultCoordinateSystem.Y, this.CoordinateLocation.ResultCoordinateSystem.Z });
             UpdateUI();
-            this.xs = false;
+            this.isUpdating = false;
 
             // Unlike the size and colour handlers, moving the point does not stop when LimitBoxActive() fails.
             // ApplyLimits() is called and the box is still moved.
@@ -150,14 +150,14 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             Project project = Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
-            if (this.xt.Is3dView())
+            if (this.hoopsView.Is3dView())
             {
-                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                limitBox = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox;
                 if (!limitBox.UsingProxy)
                 {
                     // A 3D box takes all three rotations. A plan-view box further down takes only
                     // the Z rotation, xg.
-                    limitBox.Origin = xh;
+                    limitBox.Origin = regionLocation;
                     limitBox.RotateX = xd;
                     limitBox.RotateY = xe;
                     limitBox.RotateZ = xf;
@@ -166,12 +166,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     return;
                 }
             }
-            else if (this.xt.IsPlanView())
+            else if (this.hoopsView.IsPlanView())
             {
-                limitBox2d = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox2d;
+                limitBox2d = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox2d;
                 if (!limitBox2d.UsingProxy)
                 {
-                    limitBox2d.Origin = xh;
+                    limitBox2d.Origin = regionLocation;
                     limitBox2d.RotationZ = xg;
                     this.CenterRegionOfInterestOnViewTarget(true);
                     return;
@@ -185,21 +185,21 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             worldView.PauseGraphicsCache(true);
             using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
-                if (this.xt.Is3dView())
+                if (this.hoopsView.Is3dView())
                 {
                     if ( limitBox != null )
                     {
-                    limitBox.Origin = xh;
+                    limitBox.Origin = regionLocation;
                     limitBox.RotateX = xd;
                     limitBox.RotateY = xe;
                     limitBox.RotateZ = xf;
                     }
                 }
-                else if (this.xt.IsPlanView())
+                else if (this.hoopsView.IsPlanView())
                 {
                     if (limitBox2d != null)
                     {
-                    limitBox2d.Origin = xh;
+                    limitBox2d.Origin = regionLocation;
                     limitBox2d.RotationZ = xg;
                     }
                 }
@@ -214,9 +214,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
         private void OnHeightChanged(object sender, Brimeto.Sdk.UI.ValueChangedEventArgs e)
         {
             ITransactionControl transactionControl;
-            if (this.xs)
+            if (this.isUpdating)
                 return;
-            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+            if (this.hoopsView == null || this.hoopsView.LimitBoxSerial == 0)
                 return;
             if (!this.LimitBoxActive())
                 return;
@@ -224,9 +224,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             LimitBox limitBox = null;
             // Height applies only to 3D boxes. A plan-view box has no height, so the edit is
             // ignored.
-            if (this.xt.Is3dView())
+            if (this.hoopsView.Is3dView())
             {
-                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                limitBox = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox;
                 if (!limitBox.UsingProxy)
                 {
                     // A box without a proxy takes the height directly and needs no undo step.
@@ -242,7 +242,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             transactionControl = project.TransactionManager;
             using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
-                if (this.xt.Is3dView())
+                if (this.hoopsView.Is3dView())
                 {
                     if ( limitBox != null )
                         limitBox.Height = this.wn.Distance;
@@ -258,16 +258,16 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
             ITransactionControl transactionControl;
-            if (this.xs)
+            if (this.isUpdating)
                 return;
-            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+            if (this.hoopsView == null || this.hoopsView.LimitBoxSerial == 0)
                 return;
             if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-            if (this.xt.Is3dView())
+            if (this.hoopsView.Is3dView())
             {
-                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                limitBox = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox;
                 if (!limitBox.UsingProxy)
                 {
                     // Width works for both view kinds, with the same direct or transactional split
@@ -276,9 +276,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     return;
                 }
             }
-            else if (this.xt.IsPlanView())
+            else if (this.hoopsView.IsPlanView())
             {
-                limitBox2d = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox2d;
+                limitBox2d = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox2d;
                 if (!limitBox2d.UsingProxy)
                 {
                     limitBox2d.Width = this.wo.Distance;
@@ -291,12 +291,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             worldView.PauseGraphicsCache(true);
             using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
-                if (this.xt.Is3dView())
+                if (this.hoopsView.Is3dView())
                 {
                     if ( limitBox != null )
                         limitBox.Width = this.wo.Distance;
                 }
-                else if (this.xt.IsPlanView())
+                else if (this.hoopsView.IsPlanView())
                 {
                     if (limitBox2d != null)
                         limitBox2d.Width = this.wo.Distance;
@@ -312,16 +312,16 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             LimitBox limitBox = null;
             LimitBox2d limitBox2d = null;
             ITransactionControl transactionControl;
-            if (this.xs)
+            if (this.isUpdating)
                 return;
-            if (this.xt == null || this.xt.LimitBoxSerial == 0)
+            if (this.hoopsView == null || this.hoopsView.LimitBoxSerial == 0)
                 return;
             if (!this.LimitBoxActive())
                 return;
             Project project = UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
-            if (this.xt.Is3dView())
+            if (this.hoopsView.Is3dView())
             {
-                limitBox = project.Concordance.Lookup(this.xt.LimitBoxSerial) as LimitBox;
+                limitBox = project.Concordance.Lookup(this.hoopsView.LimitBoxSerial) as LimitBox;
                 if (!limitBox.UsingProxy)
                 {
                     // Length follows the same direct or transactional split as width.
@@ -329,9 +329,9 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
                     return;
                 }
             }
-            else if (this.xt.IsPlanView())
+            else if (this.hoopsView.IsPlanView())
             {
-                limitBox2d = project.Concordance.Lookup(xt.LimitBoxSerial) as LimitBox2d;
+                limitBox2d = project.Concordance.Lookup(hoopsView.LimitBoxSerial) as LimitBox2d;
                 if (!limitBox2d.UsingProxy)
                 {
                     limitBox2d.Length = this.wq.Distance;
@@ -344,12 +344,12 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             project.TransactionManager.AddBeginMark(Brimeto.Vce.Core.CommandGranularity.CommandGranularity_Command_Command, Command.Caption);
             using (Brimeto.Vce.Core.TransactMethodCall transaction = new Brimeto.Vce.Core.TransactMethodCall((Brimeto.Vce.Interfaces.Core.ITransactionCollector)transactionControl))
             {
-                if (this.xt.Is3dView())
+                if (this.hoopsView.Is3dView())
                 {
                     if (limitBox != null)
                         limitBox.Length = this.wq.Distance;
                 }
-                else if (this.xt.IsPlanView())
+                else if (this.hoopsView.IsPlanView())
                 {
                     if (limitBox2d != null)
                         limitBox2d.Length = this.wq.Distance;
@@ -365,7 +365,7 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             // While the panel writes its own values, the distance is only recorded in xj.
             // Navigation is neither restarted nor stopped.
             double distance = this.wm.Distance;
-            if (this.xs)
+            if (this.isUpdating)
             {
                 this.xj = distance;
                 return;

@@ -86,8 +86,8 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 
             if (commandUI != null)
             {
-                commandUI.wh.IncludeByLayerColor = false;
-                commandUI.wh.IncludeByBlockColor = false;
+                commandUI.BrimetoColorParameters.IncludeByLayerColor = false;
+                commandUI.BrimetoColorParameters.IncludeByBlockColor = false;
             }
 
             bool loadFields = false;
@@ -375,16 +375,16 @@ namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
             IView activeView = UIManager.BrimetoOffice.TheOffice.MainWindow.AppViewManager.ActiveView;
             if (activeView is IHoopsView)
             {
-                xt = activeView as IHoopsView;
-                ((IThreeDView)xt).WindowViewChanged -= OnLimitBoxSizeChanged;
-                xt.LimitBoxActivationChanged -= limitBoxActivationChanged;
-                if (xt.IsPlanView())
+                hoopsView = activeView as IHoopsView;
+                ((IThreeDView)hoopsView).WindowViewChanged -= OnLimitBoxSizeChanged;
+                hoopsView.LimitBoxActivationChanged -= limitBoxActivationChanged;
+                if (hoopsView.IsPlanView())
                 {
-                    ((HoopsPlanView)xt.View).ViewCache.LimitBoxProxyChanged -= LimitBoxProxy_Changed;
+                    ((HoopsPlanView)hoopsView.View).ViewCache.LimitBoxProxyChanged -= LimitBoxProxy_Changed;
                 }
-                else if (xt.Is3dView())
+                else if (hoopsView.Is3dView())
                 {
-                    ((Hoops3dView)xt.View).ViewCache.LimitBoxProxyChanged -= LimitBoxProxy_Changed;
+                    ((Hoops3dView)hoopsView.View).ViewCache.LimitBoxProxyChanged -= LimitBoxProxy_Changed;
                 }
             }
 
