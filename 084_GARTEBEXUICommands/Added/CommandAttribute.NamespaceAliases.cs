@@ -1,6 +1,6 @@
 // The part's commands are marked [Brimeto.Vce.UI.Interfaces.Command], [Vce.UI.Interfaces.Command] or a bare [Command] (whose
 // files import both Brimeto.Vce.UI.Interfaces and Brimeto.Vce.UI.UIManager); the host stand-in has the attribute as
-// Brimeto.Vce.UI.UIManager.CommandAttribute. The names are joined to it here, internal to the part, so the host still finds
+// Brimeto.Vce.UI.UIManager.CommandAttribute. These classes give it those names, internal to the part, so the host still finds
 // every command by its attribute.
 namespace GARTEBEX.UI.Commands
 {

@@ -1,4 +1,4 @@
-// Written from its callers (TransformCrossSectionSheetTo3DCmdUI.LineAndSheetHelpers' sheet cell areas): the share of a negative sheet margin that is added to it.
+// The share of a negative sheet margin that is added to it (TransformCrossSectionSheetTo3DCmdUI.LineAndSheetHelpers' sheet cell areas).
 namespace GARTEBEX.UI.Commands
 {
     public static partial class AutoDetectionUtil
