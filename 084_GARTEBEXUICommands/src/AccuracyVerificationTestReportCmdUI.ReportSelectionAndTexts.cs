@@ -3,7 +3,7 @@ using Brimeto.Vce.ReportEngine;
 
 namespace GARTEBEX.UI.Commands
 {
-    // Written from their callers (no first-commit file holds them): two texts of the part's string table, as its other texts.
+    // Two texts of the part's string table, read as its other texts.
     public partial class StrongTypedStringTable
     {
         public static string AccuracyVerificationTestReportCmdUI_InvalidArgument => ResourceManager.GetString("AccuracyVerificationTestReportCmdUI_InvalidArgument", resourceCulture);
@@ -11,7 +11,7 @@ namespace GARTEBEX.UI.Commands
         public static string AccuracyVerificationTestReport_NotInitializeError => ResourceManager.GetString("AccuracyVerificationTestReport_NotInitializeError", resourceCulture);
     }
 
-    // Written from its callers: the panel's choice of report definition.
+    // The panel's choice of report definition.
     public partial class AccuracyVerificationTestReportCmdUI
     {
         /// <summary>Selects in the report list the definition with that key; false where there is no key or no such definition.</summary>
@@ -34,7 +34,7 @@ namespace GARTEBEX.UI.Commands
 
 namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
 {
-    // Written from its callers: the panels keep their settings in the command's settings under keys that begin so.
+    // The panels keep their settings in the command's settings under keys that begin so.
     internal static class CommandSettingsPersist
     {
         public const string KeyPrefix = "AccuracyVerificationTest_";

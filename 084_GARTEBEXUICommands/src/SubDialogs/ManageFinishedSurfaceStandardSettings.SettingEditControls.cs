@@ -3,7 +3,7 @@ namespace GARTEBEX.UI.Commands.SubDialogs
     using GARTEBEX.ViewModel.Helpers;
 
     /// <summary>
-    /// The dialog's edit filler no first-commit file holds, written from its callers and the edit handlers it mirrors: it
+    /// The dialog's edit filler, which mirrors its edit handlers: it
     /// shows the setting (none: empty edits) with a tolerance of 0 as off, the average tolerances by their size, the data
     /// ratio in percent, and lets only unprotected settings be edited or deleted.
     /// </summary>

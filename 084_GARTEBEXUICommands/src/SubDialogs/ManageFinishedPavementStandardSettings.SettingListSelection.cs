@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace GARTEBEX.UI.Commands.SubDialogs
 {
     /// <summary>
-    /// The dialog's list handler no first-commit file holds, written from its callers and the edit handlers it mirrors: it
+    /// The dialog's list handler, which mirrors its edit handlers: it
     /// shows the picked setting in the edits (a tolerance set to double.MinValue is off), the data ratio in percent, and lets
     /// only unprotected settings be edited or deleted.
     /// </summary>

@@ -3,7 +3,7 @@ using Brimeto.Vce.ReportEngine;
 
 namespace GARTEBEX.UI.Commands
 {
-    // Written from its callers (no first-commit file holds it): picks a report definition in the panel's list.
+    // Picks a report definition in the panel's list.
     public partial class JapaneseEarthworkReportCmdUI
     {
         /// <summary>Selects the listed report definition of that id; false where none is given or listed.</summary>

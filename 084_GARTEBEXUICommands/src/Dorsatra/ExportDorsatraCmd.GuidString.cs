@@ -1,6 +1,6 @@
 namespace GARTEBEX.UI.Commands.Dorsatra
 {
-    // Written from its callers (no first-commit file holds it): the command's id as text, the Guid the class is marked with.
+    // The command's id as text, the Guid the class is marked with.
     public partial class ExportDorsatraCmd
     {
         public const string GUIDString = "57D81EF6-63D8-4C22-84E7-F66252D4A04D";

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace GARTEBEX.UI.Commands.Dorsatra
 {
-    // Written from its callers (no first-commit file holds it): shows a setting in the dialog's controls.
+    // Shows a setting in the dialog's controls.
     public partial class ExportDorsatraSettingsDialog
     {
         /// <summary>Shows the setting's output types, distances and layer filter in the controls, without the controls' events

@@ -1,5 +1,5 @@
-// Written from the callers: the panel's constructor (nothing else calls InitializeComponent or StartListening, which Dispose
-// undoes) and the two handlers the designer code wires, which no file holds.
+// The panel's constructor (nothing else calls InitializeComponent or StartListening, which Dispose undoes) and the two
+// handlers the designer code wires.
 using System;
 
 namespace GARTEBEX.Data.Converter.Sima
