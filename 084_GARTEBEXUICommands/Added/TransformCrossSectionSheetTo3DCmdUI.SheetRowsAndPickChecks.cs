@@ -2,7 +2,7 @@
 // ones of TransformCrossSectionSheetTo3DCmdUI.cs, .EventHandlers, .SheetAndLineHandlers, .TransformedEntities and
 // .TransformAndDetectionResults, the scrambled ones of its other pieces, which now use the readable ones; the designer,
 // .Designer, creates the controls .cs declares, in the same order). Here are the other names some pieces give readable
-// members, the fields no file declares, and the members no file holds, written from their callers.
+// members, the fields no other file declares, and the members the pieces call that no other file holds.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -39,7 +39,7 @@ namespace GARTEBEX.UI.Commands
         private bool IsDetectionContentInvalid(bool suppressErrors) => !CheckContentOfDetectionUIIsValid(!suppressErrors);
         private bool AreCheckboxesInvalid(bool suppressErrors) => !CheckCheckboxesAreValid(!suppressErrors);
 
-        // Written from their callers.
+        // The members the pieces call.
 
         /// <summary>A sheet of the sheet list (.EventHandlers lists them as SheetRow, .SheetAndLineHandlers makes them as CrossSheetData, .Processing reads them as rows).</summary>
         private class AssociateSheetDataRow

@@ -2,7 +2,7 @@
 // which .SettingsSelection, .EventHandlers, .ValidationAndCreation, .FigureBuilders and .Highlights use (they named them
 // otherwise; the names were matched slot by slot, by kind and by what the settings keys and the figure builder's properties
 // tell; where several fields of one kind tell nothing more, the order of their declaration is followed); .cs hooks the
-// handlers of .EventHandlers. Here the members no file holds are written from their callers: the constructor, the controls
+// handlers of .EventHandlers. Here are the members the pieces call that no other file holds: the constructor, the controls
 // (InitComponent: .Designer.cs lays out another panel), the settings, and the checks before the sheets are made.
 using System;
 using System.Collections.Generic;

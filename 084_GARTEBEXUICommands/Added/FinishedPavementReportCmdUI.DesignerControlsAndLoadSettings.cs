@@ -3,7 +3,7 @@
 // .cs declares a readable field set of another version, of which the fields of the same kind and use are these controls
 // (the settings keys .cs lists run in the order .Designer.cs saves the controls); the designer wires the readable handlers
 // of .RestrictionHandlers and .ButtonHandlers (each works the control it is wired to). Here are the designer's controls no
-// file declares, and the members no file holds, written from their callers.
+// other file declares, and the members the pieces call that no other file holds.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,7 +1,7 @@
 // The coordinate control of the corridor template panel: CoordinateCtrl.cs declares its fields under readable names, which
 // CoordinateCtrl.Designer.cs and its other pieces use. Here are the fields
-// no file declares (named by what each file does with them: the designer's control names, the handlers' bodies), and the
-// members no file holds, written from their callers.
+// no other file declares (named by what each file does with them: the designer's control names, the handlers' bodies), and
+// the members the other pieces call that no other file holds.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,7 +34,7 @@ namespace GARTEBEX.UI.Commands.Controls
         /// <summary>button1: mirrors the rows to the other side.</summary>
         private Button btn_Mirror;
 
-        // Written from their callers.
+        // The members the other pieces call.
 
         private void ProjectSettingsChanged(object sender, EventArgs e) => UpdateInstructionTable();
 

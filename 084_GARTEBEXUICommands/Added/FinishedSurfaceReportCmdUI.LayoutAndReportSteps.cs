@@ -5,8 +5,8 @@
 // preview, grid hiding), which its other pieces use. The nested helper types of .HelperTypes/.TriangleAreas stand under
 // other names in .ReportUpdate, .SlopeEdgesAndEvents, .TriangleAreas, .TriangleAnalysis and .BoundaryEdgesAndVertexHash
 // (file aliases there); the triangle processor is one class in three pieces (.TriangleAreas, .TriangleAnalysis,
-// .BoundaryEdgesAndVertexHash). Here are the fields no file declares, and the members no file holds, written from their
-// callers.
+// .BoundaryEdgesAndVertexHash). Here are the fields no other file declares, and the members the pieces call that no other
+// file holds.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -251,7 +251,7 @@ namespace GARTEBEX.UI.Commands
             container.Height = top;
         }
     
-        // Steps .cs, .BoundariesAndValidation, .SlopeEdgesAndEvents and .GridClicksAndHighlight call that no file holds, written from their callers.
+        // Steps .cs, .BoundariesAndValidation, .SlopeEdgesAndEvents and .GridClicksAndHighlight call that no other file holds.
 
         /// <summary>The command's tool: the report list, opened on the finished-surface report (as the report button does).</summary>
         internal void ToolClick(ToolClickEventArgs e)

@@ -2,7 +2,7 @@
 // ones of CreateSurfaceCrossSectionFiguresCmdUI.cs, .ValueHandlersAndInputChecks, .ErrorChecksAndFigures and
 // .CrossSectionsAndGraphics, the scrambled ones of .SettingsLoading, .SettingsSavingAndButtons, .ValueHandlersAndInputChecks,
 // .ErrorChecksAndFigures and .CrossSectionsAndGraphics, which now use the readable ones). Here are the other names some
-// pieces give readable members, the state no file declares, and the members no file holds, written from their callers.
+// pieces give readable members, the state no other file declares, and the members the pieces call that no other file holds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
