@@ -1,5 +1,5 @@
 // Stands in for the obfuscator's table of hidden values that the view model reads its date and time separators from.
-// The table is not in the first commit and is not written: no value is decoded or put in its place, so every lookup fails.
+// The table is not written here: no value is decoded or put in its place, so every lookup fails.
 using System;
 
 namespace GARTEBEX.ViewModel

@@ -1,4 +1,4 @@
-// The view model's string table: its resource file is not in the first commit; these are the strings the view model reads.
+// The view model's string table: these are the strings the view model reads.
 namespace GARTEBEX.ViewModel {
     using System.Globalization;
     using System.Resources;

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.ViewModel.Features.Hosting, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.ViewModel.Features.Hosting, which the part's files import.
 namespace GARTEBEX.ViewModel.Features.Hosting
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.ViewModel.PropertyTemplate, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.ViewModel.PropertyTemplate, which the part's files import.
 namespace GARTEBEX.ViewModel.PropertyTemplate
 {
     internal static class NamespaceDoc
