@@ -1,6 +1,6 @@
-// Written from its callers (CDlgPublishToTcc): the publish steps the files call but do not hold. Publishing uploads the
-// project file and the chosen snapshot, 3D snapshot and panorama files to the destination folder of the file space
-// through CTccConnection, creating the folders it needs. The KML export of layers is not written here.
+// The publish steps that the publish dialog (CDlgPublishToTcc) calls. Publishing uploads the project file and the chosen
+// snapshot, 3D snapshot and panorama files to the destination folder of the file space through CTccConnection, creating
+// the folders it needs. The KML export of layers is not written here.
 using System;
 using System.Collections.Generic;
 using System.IO;
