@@ -1,5 +1,4 @@
-// Native glue type (the C++ side's window handle, in no file of the first commit): the files only hand pointers to it
-// on, so it holds nothing.
+// Native glue type (the C++ side's window handle): the files only hand pointers to it on, so it holds nothing.
 public struct HWND__
 {
 }

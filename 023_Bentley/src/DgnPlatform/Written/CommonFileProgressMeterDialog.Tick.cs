@@ -1,6 +1,5 @@
-// Written from its callers (the dialog's other half is in no file of the first commit): the text-field timer's tick
-// shows the overall progress of the native progress state. The task, file and model names are members of that native
-// state which no file holds, so their fields stay empty.
+// The text-field timer's tick: it shows the overall progress of the native progress state. The task, file and model
+// names are members of that native state which no file holds, so their fields stay empty.
 namespace Bentley.DgnPlatform
 {
     internal sealed partial class CommonFileProgressMeterDialog

@@ -1,5 +1,4 @@
-// Written from its callers (in no file of the first commit): a level's node in the model panel; its check box shows
-// and sets whether the panel's view displays the level.
+// A level's node in the model panel; its check box shows and sets whether the panel's view displays the level.
 using System.Windows.Forms;
 
 namespace Bentley.DgnPlatform

@@ -1,5 +1,4 @@
-// Written from its callers (in no file of the first commit): the panels' labels. No translated string table is here,
-// so a label reads as its key.
+// The panels' labels. No translated string table is here, so a label reads as its key.
 namespace Bentley.DgnPlatform
 {
     internal static class Localization

@@ -1,5 +1,4 @@
-// Written from its callers (the form's other half is in no file of the first commit): the form is titled with its
-// model's name. The view explorer's opener hands the model itself, not its address.
+// The form is titled with its model's name. The view explorer's opener hands the model itself, not its address.
 namespace Bentley.DgnPlatform
 {
     public partial class ModelForm

@@ -1,5 +1,4 @@
-// Written from its callers (the panel's other half is in no file of the first commit): the model tree: the root
-// model's node, whose levels are listed when it is first expanded.
+// The model tree: the root model's node, whose levels are listed when it is first expanded.
 using System.Windows.Forms;
 using Bentley.UI.Controls.WinForms;
 

@@ -1,5 +1,4 @@
-// Written from its callers (in no file of the first commit): a model's node in the model panel; its levels are added
-// as child nodes when it is first expanded.
+// A model's node in the model panel; its levels are added as child nodes when it is first expanded.
 using System.Windows.Forms;
 
 namespace Bentley.DgnPlatform

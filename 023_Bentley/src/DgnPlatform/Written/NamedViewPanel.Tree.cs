@@ -1,5 +1,5 @@
-// Written from its callers (the panel's other half is in no file of the first commit): the tree of the named views of
-// the root model's file, headed by a node that brings back the view the panel opened with.
+// The tree of the named views of the root model's file, headed by a node that brings back the view the panel opened
+// with.
 using System.Windows.Forms;
 
 namespace Bentley.DgnPlatform

@@ -1,5 +1,4 @@
-// Written from its callers (the node's other half is in no file of the first commit): a named view's node; selecting
-// it puts the named view into the panel's view.
+// A named view's node; selecting it puts the named view into the panel's view.
 using System.Windows.Forms;
 
 namespace Bentley.DgnPlatform

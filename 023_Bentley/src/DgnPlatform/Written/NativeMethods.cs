@@ -1,6 +1,5 @@
-// P/Invoke glue written from its callers (in no file of the first commit): the design application's native display
-// library, which is not here, so a call fails at run time; the window metrics and foreground window are the system's
-// (user32, Windows only).
+// P/Invoke glue: the design application's native display library, which is not here, so a call fails at run time; the
+// window metrics and foreground window are the system's (user32, Windows only).
 using System.Runtime.InteropServices;
 
 namespace Bentley.DgnPlatform

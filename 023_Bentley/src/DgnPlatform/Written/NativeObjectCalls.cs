@@ -1,6 +1,5 @@
-// Written from its callers (in no file of the first commit): the C++/CLI glue (DgnDisplayUIInterop, the native view
-// monitor) hands on the viewport it was given as the object itself, where the callees take its address; these forms
-// take the object and pass its address on.
+// The C++/CLI glue (DgnDisplayUIInterop, the native view monitor) hands on the viewport it was given as the object
+// itself, where the callees take its address; these forms take the object and pass its address on.
 namespace Bentley.DgnPlatform
 {
     internal static unsafe class NativeObjectCalls

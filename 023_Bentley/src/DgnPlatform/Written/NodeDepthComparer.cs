@@ -1,5 +1,4 @@
-// Written from its callers (in no file of the first commit): orders tree nodes by depth, shallow first when turning
-// display on and deep first when turning it off.
+// Orders tree nodes by depth, shallow first when turning display on and deep first when turning it off.
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Written from its callers (in no file of the first commit): reads and writes a markup data instance's values.
+// Reads and writes a markup data instance's values.
 // A property the instance lacks or leaves unset reads as empty; dates are kept in UTC and DateTime.MinValue clears one.
 using System;
 using System.Globalization;

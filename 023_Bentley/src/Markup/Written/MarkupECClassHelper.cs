@@ -1,4 +1,4 @@
-// Written from its callers (in no file of the first commit): the names of the markup data class's properties.
+// The names of the markup data class's properties.
 namespace Bentley.Markup
 {
     internal static class MarkupECClassHelper
