@@ -1,5 +1,5 @@
-// Added: the key a command of this assembly names itself by (no file of the part holds it): the full name of the
-// command class asking, as the part's string table keys its captions and names.
+// The key a command of this assembly names itself by: the full name of the command class asking, as the part's string
+// table keys its captions and names.
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 

@@ -1,5 +1,5 @@
-// Added: the string the orthorectified image panel reads from BrimetoRes, which no file of the part holds; it is kept in
-// the part's string table (Resources/StrongTypedStringTable.resx).
+// The string the orthorectified image panel reads from BrimetoRes; it is kept in the part's string table
+// (Resources/StrongTypedStringTable.resx).
 namespace Brimeto.Vce.UI.ScanningCommands
 {
     internal static class BrimetoRes

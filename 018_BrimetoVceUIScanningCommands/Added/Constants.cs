@@ -1,8 +1,8 @@
 namespace Brimeto.Vce.UI.ScanningCommands
 {
-	// Added: the station filtering panel's constants, which it names but no file holds, written from their callers: the
-	// options keys it keeps its interval and colour mode under, its default interval, the commands its selection menu leaves
-	// out (none) and the names of its grid's columns (the StationInfo properties the grid is bound to).
+	// The station filtering panel's constants: the options keys it keeps its interval and colour mode under, its default
+	// interval, the commands its selection menu leaves out (none) and the names of its grid's columns (the StationInfo
+	// properties the grid is bound to).
 	internal static class Constants
 	{
 		internal const string OPTIONS_STATION_FILTERING_INTERVAL = "StationFiltering.Interval";

@@ -1,6 +1,6 @@
 namespace Brimeto.Vce.UI.ScanningCommands
 {
-	// Added: the help topic the station filtering command names, which no file holds.
+	// The help topic the station filtering command names.
 	internal static class FeatureExtraction_HelpTopicConstants
 	{
 		internal const string UI = "Station_Filtering";

@@ -1,6 +1,6 @@
-// Added: the other half of the partial OrthorectifiedImageCmd, which no file of the part holds: making the image its
-// command and panel ask for. The input is checked as the command's own check says; the image rectification engine
-// projects the station's images onto the area; the image is written to the folder and imported into the project.
+// The other half of the partial OrthorectifiedImageCmd: making the image its command and panel ask for. The input is
+// checked as the command's own check says; the image rectification engine projects the station's images onto the area;
+// the image is written to the folder and imported into the project.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

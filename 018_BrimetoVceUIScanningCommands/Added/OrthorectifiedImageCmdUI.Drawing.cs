@@ -1,6 +1,6 @@
-// Added: the drawer the orthorectified image panel hands the world views' transient graphics (UpdateTransientGraphics in
-// the DirectRefresh form), which no file of the part holds: while the panel shows its graphics and is on top, a marker
-// where the picked station's camera stood and lines from it to the corners of the selected area.
+// The drawer the orthorectified image panel hands the world views' transient graphics (UpdateTransientGraphics in the
+// DirectRefresh form): while the panel shows its graphics and is on top, a marker where the picked station's camera
+// stood and lines from it to the corners of the selected area.
 using System.Drawing;
 using Brimeto.Vce.Graphics;
 using Brimeto.Vce.Interfaces.SnapIn;

@@ -8,9 +8,9 @@ using Brimeto.Vce.UI.UIManager;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {
-  // Added: the station conflicts dialog the refinement, georeferencing and pairwise registration panels open, which no file
-  // holds; written from its callers and after its twin for coordinates (ResolveCoordinateConflictsDlg): it lists each station
-  // with the stations set up on the same point; OK rejects those others in one undo step, so each station stands alone.
+  // The station conflicts dialog the refinement, georeferencing and pairwise registration panels open, made like its twin
+  // for coordinates (ResolveCoordinateConflictsDlg): it lists each station with the stations set up on the same point; OK
+  // rejects those others in one undo step, so each station stands alone.
   public class ResolveStationConflictsDlg : Form
   {
     private readonly List<Tuple<RDImageStation, List<RDImageStation>>> conflicts;

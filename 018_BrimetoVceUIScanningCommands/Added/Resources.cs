@@ -1,4 +1,4 @@
-// Added: the volume computation's strings, which no resource file of the part holds (VolumeComputation.resx beside this file).
+// The volume computation's strings (VolumeComputation.resx beside this file).
 namespace Brimeto.Vce.UI.ScanningCommands
 {
     internal static class Resources

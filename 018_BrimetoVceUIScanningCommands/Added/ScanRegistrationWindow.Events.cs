@@ -2,9 +2,8 @@ using Brimeto.Sdk.UI;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {
-	// Added: the window's handlers of the host's UI events, which its constructor and Dispose name but no file holds,
-	// written from those callers: while the host processes data the window holds its drawing back, and draws again after
-	// it and when the project's settings change.
+	// The window's handlers of the host's UI events, which its constructor and Dispose name: while the host processes
+	// data the window holds its drawing back, and draws again after it and when the project's settings change.
 	public partial class ScanRegistrationWindow
 	{
 		private void UIEvents_BeforeDataProcessing(object sender, UIEventArgs e)

@@ -1,4 +1,4 @@
-// Added: a scan station as the commands' station lists show it (its serial number in the project, its name, whether it takes
+// A scan station as the commands' station lists show it (its serial number in the project, its name, whether it takes
 // part); the station rows of the registration, georeferencing, refinement and filtering commands derive from it.
 namespace Brimeto.Vce.UI.ScanningCommands
 {

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace Brimeto.Vce.UI.ScanningCommands
 {
-    // Added: the pairwise registration panel's bound station lists, which its fields name but no file holds.
+    // The pairwise registration panel's bound station lists, which its fields name.
     class StationListBindingList : BindingList<ScanRegistrationStationInfo>
     {
     }

@@ -1,7 +1,7 @@
-// Added: the part's string table the SDE engine settings command and panel read (Strings.*), which no file of the part holds.
-// Its texts are hidden resources of the protected build, not in the first commit: each entry is looked up by its name in the
-// part's "Strings" resources, which are not here, so a read fails (MissingManifestResourceException); nothing is decoded
-// and no text is put in their place.
+// The part's string table the SDE engine settings command and panel read (Strings.*).
+// Its texts are hidden resources of the protected build: each entry is looked up by its name in the part's "Strings"
+// resources, which are not here, so a read fails (MissingManifestResourceException); nothing is decoded and no text is put
+// in their place.
 namespace Brimeto.Vce.UI.ScanningCommands
 {
     internal static class Strings

@@ -1,4 +1,4 @@
-// Added: the keys of the part's commands that name theirs through ToolNames (each the command's class name, as the string
+// The keys of the part's commands that name theirs through ToolNames (each the command's class name, as the string
 // table's entries for them are keyed).
 namespace Brimeto.Vce.UI.ScanningCommands
 {

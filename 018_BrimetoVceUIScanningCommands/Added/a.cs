@@ -1,4 +1,4 @@
-// Added: stands in for the constant-hiding helper the protected build carries (named 'a' by it, with its readers 'aox',
+// Stands in for the constant-hiding helper the protected build carries (named 'a' by it, with its readers 'aox',
 // 'aou' and 'aow'), which the pairwise registration panel calls with an index into the hidden numbers. The hidden numbers
 // stay hidden: each reader gives back zero.
 internal static class a
