@@ -1,5 +1,5 @@
-// 027's own missing member of the adjust-topsoil panel: it opens its groups as the user left them (the collapse and expand
-// handlers keep the states in the topsoil stripping settings).
+// The adjust-topsoil panel opens its groups as the user left them (the collapse and expand handlers keep the states in
+// the topsoil stripping settings).
 using Brimeto.Vce.Data.Construction.Settings;
 
 namespace Takeoff.UI

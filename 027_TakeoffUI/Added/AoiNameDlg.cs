@@ -1,4 +1,4 @@
-// 027's own missing type: the dialog the areas-of-interest panel asks a new or renamed area's name with.
+// The dialog the areas-of-interest panel asks a new or renamed area's name with.
 using System.Windows.Forms;
 
 namespace Takeoff.UI

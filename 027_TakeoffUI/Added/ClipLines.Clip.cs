@@ -1,4 +1,4 @@
-// 027's own clipping that the clip-lines panel calls (ClipLines.ClipMethod, ClipLines.Clip) but no file holds. The panel's three
+// 027's own clipping that the clip-lines panel calls (ClipLines.ClipMethod, ClipLines.Clip). The panel's three
 // choices are the UI SDK's line clipper's (094) methods: cut inside removes the lines' parts inside the closed boundaries,
 // cut outside the parts outside them, make common breaks the lines where the (open or closed) clipping lines cross them.
 // Boundaries clip only the lines of their own view. The result line is made from the part's string table.

@@ -1,5 +1,5 @@
-// The area-of-interest panel's region text, in no file: written from its callers (the location label and message show the
-// name of the area a region belongs to).
+// The area-of-interest panel's region text: the name of the area a region belongs to, which the location label and
+// message show.
 namespace Takeoff.UI
 {
     public partial class DefineAreasOfInterest2UI

@@ -1,8 +1,8 @@
-// 027's own project cleaner, which the project-cleanup dialog drives step by step but no file holds: each step removes or
-// mends one kind of faulty or unused data of the project (or of the selection the dialog hands it) and returns how many
-// it removed or changed. Lines are the CAD lines, polylines the CAD polylines; the stand-in's texts and entities name no
-// text or dimension style, so those two steps keep every style. Flattening sets the elevation of points outside the
-// range given to zero (a choice).
+// 027's own project cleaner, which the project-cleanup dialog drives step by step: each step removes or mends one kind
+// of faulty or unused data of the project (or of the selection the dialog hands it) and returns how many it removed or
+// changed. Lines are the CAD lines, polylines the CAD polylines; the stand-in's texts and entities name no text or
+// dimension style, so those two steps keep every style. Flattening sets the elevation of points outside the range given
+// to zero (a choice).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
-// The takeoff commands' image resources (Resource1), in no file: written from their callers, which hand each to
-// CommandBase.GetCommandImage, as the name of the image among the assembly's resources (none is shipped here, so a command
-// shows no image).
+// The takeoff commands' image resources (Resource1); their callers hand each to CommandBase.GetCommandImage, as the
+// name of the image among the assembly's resources (none is shipped here, so a command shows no image).
 namespace Takeoff.UI
 {
     internal static class Resource1

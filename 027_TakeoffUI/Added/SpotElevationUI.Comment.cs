@@ -1,6 +1,6 @@
-// 027's own missing member of the spot elevation panel (AddComment), written from its one caller: after each picked entity the
-// panel notes what the spot made from it came from, the entity, or for a block reference its block definition in the
-// project's blocks. Nothing in the first commit reads the notes.
+// The spot elevation panel's AddComment, which its one caller runs after each picked entity: the panel notes what the
+// spot made from it came from, the entity, or for a block reference its block definition in the project's blocks.
+// Nothing reads the notes.
 using System.Collections.Generic;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.ForeignCad;

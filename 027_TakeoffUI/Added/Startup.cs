@@ -1,5 +1,5 @@
-// 027's own missing type: the commands the part registers, by the names the areas-of-interest panel runs them under
-// (the standard area of interest is digitized by the define-area-of-interest command, which takes the area's name).
+// The commands the part registers, by the names the areas-of-interest panel runs them under (the standard area of
+// interest is digitized by the define-area-of-interest command, which takes the area's name).
 namespace Takeoff.UI
 {
     internal static class Startup

@@ -1,4 +1,4 @@
-// The takeoff commands' help topics (the help file pages their HelpTopic names), in no file: written from their callers.
+// The takeoff commands' help topics (the help file pages their HelpTopic names).
 namespace Takeoff.UI
 {
     internal static class TakeoffInfo

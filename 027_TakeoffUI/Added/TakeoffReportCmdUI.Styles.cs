@@ -1,5 +1,5 @@
-// 027's own missing part of the takeoff report panel: the report styles its style box lists (each item's value is the
-// style the panel reads back), with the style last used (kept in the construction commands settings) selected.
+// The takeoff report panel's report styles that its style box lists (each item's value is the style the panel reads
+// back), with the style last used (kept in the construction commands settings) selected.
 using Infragistics.Win;
 using Takeoff.Reports;
 

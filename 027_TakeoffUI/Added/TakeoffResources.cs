@@ -1,5 +1,5 @@
-// The takeoff family's message texts (Takeoff.Resources.TakeoffResources), in no file: written from their callers (the strata
-// command's two refusals).
+// The takeoff family's message texts (Takeoff.Resources.TakeoffResources) that its callers show (the strata command's two
+// refusals).
 namespace Takeoff.Resources
 {
     internal static class TakeoffResources

@@ -1,6 +1,6 @@
-// 027's own missing member of the use-excess-topsoil panel: nothing set it up when it opened, so its method converter stayed
-// unset and the helpers that fill it (the unit captions, the method list, the cleared site controls, the topsoil preview)
-// had no caller. It opens with the methods listed, constant depth chosen and the topsoil regions built.
+// The use-excess-topsoil panel's load: it sets up its method converter and calls the helpers that fill it (the unit
+// captions, the method list, the cleared site controls, the topsoil preview). It opens with the methods listed, constant
+// depth chosen and the topsoil regions built.
 using System;
 using Brimeto.Vce.Gem;
 

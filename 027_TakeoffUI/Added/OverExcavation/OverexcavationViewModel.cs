@@ -1,5 +1,5 @@
-// 027's own over-excavation view model, in no file: written from the over-excavation command, its one caller. It holds what
-// the panel edits (the output surface's name, the boundaries, the depths beneath existing and finish ground, the stratum
+// 027's own over-excavation view model, which the over-excavation command, its one caller, uses. It holds what the
+// panel edits (the output surface's name, the boundaries, the depths beneath existing and finish ground, the stratum
 // limit, the template and the reference surfaces), checks it on OK, finds or makes the output surface, and keeps the
 // boundaries as the takeoff's over-excavation objects. OK hands over to the command's save; cancel closes the command.
 using System;
