@@ -1,7 +1,7 @@
 namespace GARTEBEX.UI.Reports
 {
     /// <summary>
-    /// The ids of a report's per-column fields in the Excel writer's field layout, one for each sheet column (no first-commit file holds them).
+    /// The ids of a report's per-column fields in the Excel writer's field layout, one for each sheet column.
     /// </summary>
     internal static class Columns
     {

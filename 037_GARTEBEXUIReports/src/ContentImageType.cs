@@ -1,7 +1,7 @@
 namespace GARTEBEX.UI.Reports
 {
     /// <summary>
-    /// The ids of a report's image fields in the Excel writer's image layout (no first-commit file holds them).
+    /// The ids of a report's image fields in the Excel writer's image layout.
     /// </summary>
     internal static class ContentImageType
     {

@@ -45,7 +45,7 @@ namespace GARTEBEX.UI.Reports
 
     private const string s_DefSettingsKeyCompany = "CompanyName";
     private const string s_DefSettingsKeyMeasurer = "Surveyor";
-    // The report's key (its Guid, as the location report keys itself) and the prefix of its stored settings: no first-commit file holds them.
+    // The report's key (its Guid, as the location report keys itself) and the prefix of its stored settings.
     private const string KEY = "{A230C5E5-4986-4DD8-9A3D-E8056EBFCB66}";
     private const string Report_Daily_BaseString = "DailyAsBuiltReport_";
 

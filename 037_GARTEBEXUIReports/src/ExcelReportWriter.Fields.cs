@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 namespace GARTEBEX.UI.Reports
 {
   /// <summary>
-  /// The writer's state that the other partial files use and no first-commit file declares.
+  /// The writer's state that the other partial files use.
   /// </summary>
   internal partial class ExcelReportWriter
   {

@@ -23,7 +23,7 @@ namespace GARTEBEX.UI.Reports
             /// two names share one underlying value.
             /// </summary>
             Altitude = 1,
-            /// <summary>Along the design surface (the calculator and the report name it; written from them).</summary>
+            /// <summary>Along the design surface (the calculator and the report name it).</summary>
             AlongDesign = 2,
             /// <summary>The finished-pavement panel's names: the made product (the offset box is off), and the extraction from
             /// the point cloud (it turns the height offset on, which the calculator applies along the design).</summary>
@@ -47,7 +47,7 @@ namespace GARTEBEX.UI.Reports
             /// default branch.
             /// </summary>
             AverageError = 2,
-            /// <summary>Kinds the calculator and the report name (written from them): the mode's error, the cell average, the
+            /// <summary>Kinds the calculator and the report name: the mode's error, the cell average, the
             /// bottom (lower layer) points, and the difference of the two layers' thickness.</summary>
             ModeError = 3,
             GridAverage = 4,

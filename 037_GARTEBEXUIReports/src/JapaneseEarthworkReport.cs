@@ -318,7 +318,7 @@ namespace GARTEBEX.UI.Reports
             }
         }
 
-            // Written from its caller (the report's panel in 084): the command the panel's print button runs, the host's print command.
+            // The command the print button of the report's panel (in 084) runs, the host's print command.
         public static string PrintCommandKey => Brimeto.Vce.ReportEngine.PrintCmd.PrintCommandKey;
 }
 }

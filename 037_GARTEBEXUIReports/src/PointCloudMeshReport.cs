@@ -27,7 +27,7 @@ namespace GARTEBEX.UI.Reports
         double _gridSize;
         int _minCount;
 
-        // The height the grid corners and centres are drawn at (above any surface); no first-commit file holds it.
+        // The height the grid corners and centres are drawn at (above any surface).
         const double HeightMax = 10000.0;
         const int DefaultGridPixel = 40;
         const string LabelFontName = "Arial";

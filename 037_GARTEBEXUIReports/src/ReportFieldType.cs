@@ -1,7 +1,7 @@
 namespace GARTEBEX.UI.Reports
 {
     /// <summary>
-    /// The ids of a report's header fields in the Excel writer's field layout (the reports use them; no first-commit file holds them).
+    /// The ids of a report's header fields in the Excel writer's field layout (the reports use them).
     /// </summary>
     internal static class ReportFieldType
     {

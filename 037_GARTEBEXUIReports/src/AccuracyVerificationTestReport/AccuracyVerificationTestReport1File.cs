@@ -1,8 +1,8 @@
 namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
 {
 	/// <summary>
-	/// More names the earthwork result report writes its pictures under (the report names them; no first-commit file holds
-	/// them): each is its own name, as the report's layout looks it up.
+	/// More names the earthwork result report writes its pictures under (the report names them): each is its own name, as
+	/// the report's layout looks it up.
 	/// </summary>
 	internal static class AccuracyVerificationTestReport1File
 	{

@@ -1,8 +1,8 @@
 namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
 {
 	/// <summary>
-	/// The names the earthwork result report writes its fields and pictures under in the report's data (the report names them;
-	/// no first-commit file holds them): each is its own name, as the report's layout looks it up.
+	/// The names the earthwork result report writes its fields and pictures under in the report's data (the report names them):
+	/// each is its own name, as the report's layout looks it up.
 	/// </summary>
 	internal static class AccuracyVerificationTestReport2File
 	{

@@ -16,8 +16,8 @@ namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
         private string m_DeviceSerial = string.Empty;
         private double m_DistanceToCoordinatePoint = 0;
         private double m_MaxElevationDifference = 0;
-        // Written from its caller (084's earthwork result panel): the default tolerance of the test work in millimetres, the value
-        // the result panel gives the same item.
+        // The default tolerance of the test work in millimetres, the value its caller (084's earthwork result panel) gives the
+        // same item.
         public const double ToleranceTestWork = 25.0;
 
         //コンストラクタ

@@ -1,4 +1,4 @@
-// The coordinate converter a report file names (under an alias it does not use): no first-commit file holds it, and no member of it is called.
+// The coordinate converter a report file names (under an alias it does not use): no member of it is called.
 namespace DataConverter
 {
     internal class CoordinateConverter

@@ -1,7 +1,7 @@
 namespace GARTEBEX.UI.Reports.EarthworkCalculator
 {
     /// <summary>
-    /// How an earthwork calculator computes its volumes (the calculators name it; no first-commit file holds it).
+    /// How an earthwork calculator computes its volumes (the calculators name it).
     /// </summary>
     public enum ComputationMethodType
     {

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.Report, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.Report, which the part's files import.
 namespace GARTEBEX.Report
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.UI.Reports.StatusReport, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.UI.Reports.StatusReport, which the part's files import.
 namespace GARTEBEX.UI.Reports.StatusReport
 {
     internal static class NamespaceDoc

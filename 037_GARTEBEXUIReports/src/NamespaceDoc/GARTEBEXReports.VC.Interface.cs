@@ -1,4 +1,4 @@
-// The namespace GARTEBEXReports.VC.Interface, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEXReports.VC.Interface, which the part's files import.
 namespace GARTEBEXReports.VC.Interface
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace MainSettings, which the part's files import: no file of it is in the first commit.
+// The namespace MainSettings, which the part's files import.
 namespace MainSettings
 {
     internal static class NamespaceDoc

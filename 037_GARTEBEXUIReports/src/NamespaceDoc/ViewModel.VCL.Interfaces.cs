@@ -1,4 +1,4 @@
-// The namespace ViewModel.VCL.Interfaces, which the part's files import: no file of it is in the first commit.
+// The namespace ViewModel.VCL.Interfaces, which the part's files import.
 namespace ViewModel.VCL.Interfaces
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace ViewModel, which the part's files import: no file of it is in the first commit.
+// The namespace ViewModel, which the part's files import.
 namespace ViewModel
 {
     internal static class NamespaceDoc

@@ -1,8 +1,8 @@
 namespace GARTEBEX.UI.Reports.Properties
 {
     /// <summary>
-    /// The part's resource texts the finished pavement report's legend reads (its other texts are in the string table). No
-    /// first-commit file holds them: written from the callers, the texts are plain choices.
+    /// The part's resource texts the finished pavement report's legend reads (its other texts are in the string table); the
+    /// texts are plain choices.
     /// </summary>
     internal static class Resources
     {
