@@ -1,5 +1,5 @@
-// Added: the help topics and PDF help destinations the part's commands name (HtmlHelpMap.Topics, NamedDestinations.Id) and no
-// file of the first commit holds; written from their callers: each is named after its command.
+// The help topics and PDF help destinations the part's commands name (HtmlHelpMap.Topics, NamedDestinations.Id): each is
+// named after its command.
 namespace GARTEBEX.UI.CrackCommands
 {
     internal static class HtmlHelpMap

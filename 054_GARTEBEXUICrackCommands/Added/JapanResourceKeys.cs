@@ -1,5 +1,4 @@
-// Added: the command keys of the part's commands, which CracksDisplaySettingsCmd imports from GARTEBEX.Common.JapanResources
-// and no file of the first commit holds; written from their callers.
+// The command keys of the part's commands, which CracksDisplaySettingsCmd imports from GARTEBEX.Common.JapanResources.
 namespace GARTEBEX.Common.JapanResources
 {
     public static class JapanResourceKeys

@@ -1,5 +1,4 @@
-// Added: the part's Properties.Resources texts that the crack point control reads (no Properties file is in the first commit),
-// written from their callers: the width formats take a width in millimetres.
+// The part's Properties.Resources texts that the crack point control reads: the width formats take a width in millimetres.
 namespace GARTEBEX.UI.CrackCommands.Properties
 {
     internal static class Resources

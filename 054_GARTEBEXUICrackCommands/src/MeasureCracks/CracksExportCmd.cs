@@ -1,7 +1,6 @@
-// Written from its callers (not in the first commit; its panel, CracksExportCmdUI, names it): the crack export command. It shows
-// the export panel; DoExport writes the selected members with the exporter chosen in the panel's format list (the crack drawing
-// exporter) to the panel's target file, cut along the active view's plane, or (after SetUploadTarget) into the chosen folder of a
-// device application.
+// The crack export command (its panel, CracksExportCmdUI, names it). It shows the export panel; DoExport writes the selected
+// members with the exporter chosen in the panel's format list (the crack drawing exporter) to the panel's target file, cut along
+// the active view's plane, or (after SetUploadTarget) into the chosen folder of a device application.
 using System;
 using System.IO;
 using System.Linq;

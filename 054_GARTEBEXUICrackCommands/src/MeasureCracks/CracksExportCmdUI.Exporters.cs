@@ -1,5 +1,5 @@
-// The other half of the partial CracksExportCmdUI (not in the first commit), written from its callers: the exporters the panel offers
-// (the crack drawing exporter, the only format its list takes) and the sub-controls an exporter's own input is gathered in.
+// The other half of the partial CracksExportCmdUI: the exporters the panel offers (the crack drawing exporter, the only format
+// its list takes) and the sub-controls an exporter's own input is gathered in.
 using System;
 using System.Linq;
 using Brimeto.Vce.Data.Interfaces;
