@@ -1,4 +1,4 @@
-// Written from its callers (CDlgPublishSettings, CWpExtractLineData): the layers of the open project, by name.
+// The layers of the open project, by name (CDlgPublishSettings and CWpExtractLineData use them).
 namespace Brimeto.Vis.UI.PdfCommands {
     using System.Collections.Generic;
     using System.Linq;

@@ -1,5 +1,5 @@
-// Written from its callers (CCrossSectionFrame, CImageViewExtract): a value written on one side of a cross-section frame,
-// knowing which side it is on. Assumed values are shown in italics.
+// A value written on one side of a cross-section frame, knowing which side it is on (CCrossSectionFrame and
+// CImageViewExtract use it). Assumed values are shown in italics.
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	using System.Windows;

@@ -1,6 +1,6 @@
-// Written from its callers (the image views, the extraction page, the thumbnail): the frame drawn around one cross
-// section on a sheet. It holds the cross section's data, lies at the data's canvas rectangle, writes the grid values
-// (elevations left and right, offsets top and bottom) on its sides, marks the zero offset and follows the view's zoom.
+// The frame drawn around one cross section on a sheet (the image views, the extraction page and the thumbnail use it).
+// It holds the cross section's data, lies at the data's canvas rectangle, writes the grid values (elevations left and
+// right, offsets top and bottom) on its sides, marks the zero offset and follows the view's zoom.
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	using System.Windows;

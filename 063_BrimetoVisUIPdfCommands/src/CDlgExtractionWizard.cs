@@ -1,4 +1,4 @@
-// Written from its callers (CSourceSheetGallery): the cross-section extraction wizard of one sheet: drawing the frames
+// The cross-section extraction wizard of one sheet (CSourceSheetGallery uses it): drawing the frames
 // (CWpExtractGrid), then digitizing the lines of the chosen frame (CWpExtractLineData). It works on the sheet's
 // CImageInfo and answers true where it finished.
 namespace Brimeto.Vis.UI.PdfCommands

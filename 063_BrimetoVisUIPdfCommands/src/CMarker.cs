@@ -1,5 +1,5 @@
-// Written from its callers (CLineLayer, CImageViewExtract, CPopupMarkerDrag): the draggable marker of one digitized point,
-// a round thumb with a stroke, a fill and an optional label, knowing the point it stands for.
+// The draggable marker of one digitized point, a round thumb with a stroke, a fill and an optional label, knowing the
+// point it stands for (CLineLayer, CImageViewExtract and CPopupMarkerDrag use it).
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	using System;

@@ -1,5 +1,5 @@
-// Written from its callers (CLineData): the distances (canvas units) within which a new point falls on an existing one
-// and within which a point lies in a point's zone.
+// The distances (canvas units) within which a new point falls on an existing one and within which a point lies in a
+// point's zone (CLineData uses them).
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	public static class CONSTANTS

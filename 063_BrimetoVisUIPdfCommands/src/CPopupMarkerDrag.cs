@@ -1,4 +1,4 @@
-// Written from its callers (CLineLayer): the pop-up shown while a point marker is dragged, giving the point's offset and
+// The pop-up shown while a point marker is dragged (CLineLayer uses it), giving the point's offset and
 // elevation and the slopes to its neighbours.
 namespace Brimeto.Vis.UI.PdfCommands
 {

@@ -1,4 +1,4 @@
-// Written from its callers (CWpExtractLineData): the header of a line's tab, showing the layer name (editable) and
+// The header of a line's tab (CWpExtractLineData uses it), showing the layer name (editable) and
 // keeping the line's data; UpdateChartOnTab redraws the tab's profile chart from the line's points.
 namespace Brimeto.Vis.UI.PdfCommands
 {

@@ -1,4 +1,4 @@
-// Written from its callers (the extraction wizard, CKeyPointsLayer): the wizard's first page, where the cross-section
+// The extraction wizard's first page (the wizard and CKeyPointsLayer use it), where the cross-section
 // frames are drawn on the sheet image. It loads the sheet's image and frames from the wizard data (the sheet's
 // CImageInfo) and saves the frames back to it; a frame double-clicked or newly drawn moves the wizard on.
 namespace Brimeto.Vis.UI.PdfCommands

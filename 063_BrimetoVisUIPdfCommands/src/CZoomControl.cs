@@ -1,4 +1,4 @@
-// Written from its callers (CWpExtractLineData and its XAML): the zoom panel of the extraction page, a zoom slider bound
+// The zoom panel of the extraction page (CWpExtractLineData and its XAML use it), a zoom slider bound
 // to the view's zoom and the buttons that zoom the sheet or the selected frame to fit.
 namespace Brimeto.Vis.UI.PdfCommands
 {

@@ -1,4 +1,4 @@
-// Written from its callers (CDlgManageLabelTypes): the separator of the label types kept in the registry.
+// The separator of the label types kept in the registry (CDlgManageLabelTypes uses it).
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	public static class Constants

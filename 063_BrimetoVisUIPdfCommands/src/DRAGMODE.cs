@@ -1,4 +1,4 @@
-// Written from its callers: how a rubber-band drag behaves (new frame, move, click-click, a click allowed as a point).
+// How a rubber-band drag behaves (new frame, move, click-click, a click allowed as a point).
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	public enum DRAGMODE

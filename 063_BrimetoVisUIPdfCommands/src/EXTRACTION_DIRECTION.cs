@@ -1,4 +1,4 @@
-// Written from its callers: the direction a line is extracted in (left or right of the centerline, or its turning sense).
+// The direction a line is extracted in (left or right of the centerline, or its turning sense).
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	public enum EXTRACTION_DIRECTION

@@ -1,4 +1,4 @@
-// Written from its callers: where a value is written on a cross-section frame (elevations at the sides, offsets at top and bottom).
+// Where a value is written on a cross-section frame (elevations at the sides, offsets at top and bottom).
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	public enum FRAMETEXTPOSITION

@@ -1,4 +1,4 @@
-// Written from its callers: what a masked text box accepts.
+// What a masked text box accepts.
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	public enum MASKTYPE

@@ -1,4 +1,4 @@
-// Written from its callers: the kind of a digitized point.
+// The kind of a digitized point.
 namespace Brimeto.Vis.UI.PdfCommands
 {
 	public enum POINTTYPE
