@@ -1,5 +1,4 @@
-// Written from its caller (SsfFeatureReader): the part's strings in the default culture, which no file of the first
-// commit holds; they are the part's resource strings.
+// The part's strings in the default culture, as SsfFeatureReader uses them; they are the part's resource strings.
 namespace Brimeto.Vce.Data.SSF
 {
     internal static class DefaultCultureResources

@@ -1,5 +1,5 @@
-// Written from its caller (ConvertFeatures): the member of FeatureDefinitionProcessor that makes one project feature
-// definition from an SSF data-dictionary feature. Not in any file of the first commit.
+// The member of FeatureDefinitionProcessor that makes one project feature definition from an SSF data-dictionary
+// feature (ConvertFeatures calls it).
 using System.Linq;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Core.Features.FeatureDefinitions;

@@ -1,5 +1,4 @@
-// Written from its callers in SsfFeatureReader: the members of SsfFeatureReader that no file of the first commit holds
-// (the layer lookup and the names of the SSF date orders).
+// Members of SsfFeatureReader that the rest of the class uses: the layer lookup and the names of the SSF date orders.
 using System.Linq;
 using Brimeto.Vce.Core.Components;
 

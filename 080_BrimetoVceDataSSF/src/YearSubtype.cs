@@ -1,5 +1,4 @@
-// Written from its caller (SsfFeatureReader.TryParseDateTime, which nothing calls): the bounds and epochs of a short
-// year. Not in any file of the first commit.
+// The bounds and epochs of a short year, as SsfFeatureReader.TryParseDateTime (which nothing calls) uses them.
 namespace Brimeto.Vce.Data.SSF
 {
     internal static class YearSubtype

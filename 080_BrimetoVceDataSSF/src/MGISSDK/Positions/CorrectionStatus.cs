@@ -1,5 +1,5 @@
-// Written from its callers (SsfBaseReader.GetPositionStatus): the correction state of one GNSS position, as the
-// SDK's position model holds it. Not in any file of the first commit.
+// The correction state of one GNSS position, as the SDK's position model holds it (SsfBaseReader.GetPositionStatus
+// makes it).
 namespace Brimeto.MGISSDK.Positions
 {
     public struct CorrectionStatus

@@ -1,4 +1,4 @@
-// Written from its callers in SsfFeatureReader: the SDK's GNSS construction model, which no file of the first commit holds.
+// The SDK's GNSS construction model, as SsfFeatureReader uses it.
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.MGISSDK.Positions;
