@@ -1,5 +1,5 @@
-// Added: the rest of CalibrateScannersCmdUI: the clearing of the shown calibration results its callers ask for (when the
-// selected runs change, and before a finished job's results are shown again); it is in no file.
+// Part of CalibrateScannersCmdUI: the clearing of the shown calibration results its callers ask for (when the
+// selected runs change, and before a finished job's results are shown again).
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
     public partial class CalibrateScannersCmdUI

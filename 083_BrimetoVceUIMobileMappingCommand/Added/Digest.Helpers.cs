@@ -1,4 +1,4 @@
-// Added: placeholder for the part's hidden strings (ProcessDataForm.HelperClassesAndResultsForm.cs asks them by index from Digest.Helpers). The hidden
+// Placeholder for the part's hidden strings (ProcessDataForm.HelperClassesAndResultsForm.cs asks them by index from Digest.Helpers). The hidden
 // texts stay hidden: it decodes nothing and gives back the index it is asked for.
 namespace Digest
 {

@@ -1,4 +1,4 @@
-// Added: the generated scan the explorer nodes and the registration helper name: in that host version it is the run's
+// The generated scan the explorer nodes and the registration helper name: in that host version it is the run's
 // member in Brimeto.Vce.Data.MobileMapping.Traceability (files importing both namespaces mean that one).
 global using GeneratedScan = Brimeto.Vce.Data.MobileMapping.Traceability.GeneratedScan;
 // The themed images: that host version's ThemeManager is in Brimeto.Vce.UI.Controls (files importing that namespace and

@@ -1,4 +1,4 @@
-// Added: the host's project explorer as the run node (MobileMappingRun2Node) names it: that host version imports a namespace
+// The host's project explorer as the run node (MobileMappingRun2Node) names it: that host version imports a namespace
 // Brimeto.Vce.UI.ProjectExplorer2.ExplorerData and calls TheExplorer.InvalidateUI(node), where the other nodes and other parts
 // name the explorer as the host stand-in's class Brimeto.Vce.UI.ProjectExplorer2.ExplorerData (ExplorerData.TheExplorer).
 // Declared here, not in a stand-in assembly: a namespace in source hides the imported class of that name only in qualified

@@ -1,4 +1,4 @@
-// Added: the rest of the part's GotoRunPositionCmdUI (src/MxdbCommands/GotoRunPositionCmdUI.cs), written from its callers:
+// Part of the part's GotoRunPositionCmdUI (src/MxdbCommands/GotoRunPositionCmdUI.cs), the members its callers use:
 // a pick in a plan view while the command runs finds the nearest trajectory position of the selected runs or trajectory
 // versions (of every run when none is selected) within MaxToleranceInPixels of the pick, and shows it.
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Added: the rest of the part's side and backward planar view commands (src/MobileMappingSidePlanarView.cs, both classes
-// partial), written from their callers: their keys, help topics and the camera slot each hands the host's camera operator.
+// Part of the part's side and backward planar view commands (src/MobileMappingSidePlanarView.cs, both classes
+// partial), the members their callers use: their keys, help topics and the camera slot each hands the host's camera operator.
 namespace Brimeto.Vce.UI.MobileMappingCommands
 {
 	public partial class MobileMappingSidePlanarView

@@ -1,4 +1,4 @@
-// Added: the keys of the part's mission database commands, which their callers name and no file of the first commit holds.
+// The keys of the part's mission database commands, which their callers name.
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
     internal static class MxdbCommandKeys

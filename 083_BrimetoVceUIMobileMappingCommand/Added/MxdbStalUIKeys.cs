@@ -1,5 +1,4 @@
-// Added: the endings of the string keys of the part's mission database command panels, which their callers name and no file
-// of the first commit holds.
+// The endings of the string keys of the part's mission database command panels, which their callers name.
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
     internal static class MxdbStalUIKeys

@@ -1,4 +1,4 @@
-// Added: the rest of the part's NodeHelper (src/ProjectExplorer/NodeHelper.cs), written from its callers: a parent node's
+// Part of the part's NodeHelper (src/ProjectExplorer/NodeHelper.cs), the members its callers use: a parent node's
 // check box follows its children's, and a mission member's visibility is toggled with its children and parents.
 using System.Collections.Generic;
 using System.Linq;

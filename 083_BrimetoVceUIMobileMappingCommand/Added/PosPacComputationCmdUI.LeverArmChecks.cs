@@ -1,5 +1,5 @@
-// Added: the lever-arm checks the POSPac panel's input check calls and no file holds, written from their caller: a lever
-// arm in use (its box ticked) needs valid distances in all three edits (each wrong one is marked).
+// The lever-arm checks the POSPac panel's input check calls: a lever arm in use (its box ticked) needs valid distances
+// in all three edits (each wrong one is marked).
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {
 	public partial class PosPacComputationCmdUI

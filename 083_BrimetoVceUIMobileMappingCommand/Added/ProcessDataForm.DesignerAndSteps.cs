@@ -1,7 +1,7 @@
-// Added: the rest of scan generation's form in the version of ProcessDataForm.cs: its designer (the controls that file
-// declares and uses) and the steps its constructor and handlers call, which are in no file. Written from those callers:
-// the runs offered are the selected ones of the mission that fit the kind of processing; the wizard goes data page
-// (runs and trajectory), filter page, results page, where the processing starts as a job.
+// Part of scan generation's form in the version of ProcessDataForm.cs: its designer (the controls that file
+// declares and uses) and the steps its constructor and handlers call: the runs offered are the selected ones of the
+// mission that fit the kind of processing; the wizard goes data page (runs and trajectory), filter page, results page,
+// where the processing starts as a job.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

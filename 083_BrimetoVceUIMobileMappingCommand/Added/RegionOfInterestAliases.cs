@@ -1,4 +1,4 @@
-// Added: the region-of-interest panel's colour edit, which its files name plainly while importing both Brimeto.Vce.Graphics
+// The region-of-interest panel's colour edit, which its files name plainly while importing both Brimeto.Vce.Graphics
 // (which has a colour type of that name) and Brimeto.Vce.UI.Controls (the edit control).
 global using BrimetoColor = Brimeto.Vce.UI.Controls.BrimetoColor;
 // Its transaction control (the project's transaction manager), named without the namespace its files do not import.

@@ -6,7 +6,7 @@
 // names do not fit what the slot holds (xd to xg keep the box's rotations, xi the station, xj the navigation step, xk whether
 // the navigation runs, xn whether the sizes are still to be reset once; wm is the step edit, wq the length edit): the slot
 // decides. The labels (the designer's label1 to label9) show no text here that tells which readable label each one is.
-// The designer's handlers forward below; the methods the pieces call that no file holds are in RegionOfInterestCmdUI.Methods.cs.
+// The designer's handlers forward below; the other methods the pieces call are in RegionOfInterestCmdUI.Methods.cs.
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,5 +1,5 @@
-// Added: the region-of-interest panel's methods its files call and no file holds, written from their callers; the readable
-// names UiStateAndEntityEvents and ApplyAndDeleteLimits call (another version of the panel) are written here on the panel's fields.
+// Methods of the region-of-interest panel that its files call; the readable names UiStateAndEntityEvents and
+// ApplyAndDeleteLimits call (another version of the panel) are written here on the panel's fields.
 using System;
 using System.Linq;
 using Brimeto.Vce.Core.Components;

@@ -1,6 +1,5 @@
-// Added: the batch's update handler of the run-to-run batch registration panel, which the OK handler subscribes and no file
-// holds, written from its callees: a registration of the batch changed its state: the jobs grid shows it, and its RMS values
-// join the results' job list.
+// The batch's update handler of the run-to-run batch registration panel, which the OK handler subscribes: a registration
+// of the batch changed its state: the jobs grid shows it, and its RMS values join the results' job list.
 using Brimeto.Vce.MobileMapping.Jobs;
 
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration

@@ -1,6 +1,5 @@
-// Added: the OK button's handler of the run-to-run registration panel, which its designer subscribes and no file holds,
-// written from its callees: the runs chosen go to the command's registration with the description as its name and the
-// ticked options, which are kept for the next time.
+// The OK button's handler of the run-to-run registration panel, which its designer subscribes: the runs chosen go to the
+// command's registration with the description as its name and the ticked options, which are kept for the next time.
 using System;
 using Brimeto.Vce.Data.MobileMapping;
 

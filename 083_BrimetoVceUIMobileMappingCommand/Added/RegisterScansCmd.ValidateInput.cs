@@ -1,6 +1,6 @@
-// Added: the scan registration command's check of its selection, which Execute calls and no file holds, written from its
-// callers (Execute, and the mission registration's check of the same selection): no run or trajectory version selected is
-// not valid; refining a registration some of whose points are no longer whole asks first; else the input is made.
+// The scan registration command's check of its selection, which Execute and the mission registration's check of the same
+// selection call: no run or trajectory version selected is not valid; refining a registration some of whose points are
+// no longer whole asks first; else the input is made.
 using Brimeto.Vce.Data.Interfaces;
 using Brimeto.Vce.Data.MobileMapping;
 using Brimeto.Vce.Data.MobileMapping.Registration;

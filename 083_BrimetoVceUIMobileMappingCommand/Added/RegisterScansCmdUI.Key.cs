@@ -1,5 +1,5 @@
-// Added: the key the scan registration command runs its panel under, which the command names on its panel and no file holds
-// (the command's own key).
+// The key the scan registration command runs its panel under, which the command names on its panel (the command's own
+// key).
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands.Registration
 {
     public partial class RegisterScansCmdUI

@@ -1,4 +1,4 @@
-// Added: host SDK names the registration files write as another host version had them, given here once for the part:
+// Host SDK names the registration files write as another host version had them, given here once for the part:
 // the state of a mobile mapping job.
 global using MobileMappingJobStatus = Brimeto.Vce.MobileMapping.Jobs.JobStatus;
 // The registration helper, which the position-fix panel names in Brimeto.Vce.UI.MobileMappingCommands.Utils (its file

@@ -1,4 +1,4 @@
-// Added: host SDK names the run-view commands write as another host version had them (as Added/HostAliases.cs does for others):
+// Host SDK names the run-view commands write as another host version had them (as Added/HostAliases.cs does for others):
 // the display kinds the generic run view checks (the stand-in's DisplayWindow.ArchitectureType) and the photo station's kinds
 // of instrument (the stand-in's InstrumentType).
 global using DisplayWindowArchitecture = Brimeto.Vce.UI.Controls.DisplayWindow.ArchitectureType;

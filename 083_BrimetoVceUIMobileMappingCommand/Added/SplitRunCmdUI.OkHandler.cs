@@ -1,4 +1,4 @@
-// Added: the rest of the split run panel: SplitRunCmdUI.cs wires its OK button to OnOkClick, which no file holds. OK splits the
+// Part of the split run panel: SplitRunCmdUI.cs wires its OK button to OnOkClick, declared here. OK splits the
 // run at the time picked on its trajectory and closes the panel; while no time is picked the panel stays open.
 namespace Brimeto.Vce.UI.MobileMappingCommands.MxdbCommands
 {

@@ -1,5 +1,5 @@
-// Added: the rest of the part's strongly-typed resource class StringTable (src/StringTable.cs): the resources the scan
-// generation callbacks and the scan recovery command read that the first commit's class does not name (the table's resource name is a hidden string).
+// Part of the part's strongly-typed resource class StringTable (src/StringTable.cs): the resources the scan
+// generation callbacks and the scan recovery command read that src/StringTable.cs does not name (the table's resource name is a hidden string).
 namespace Brimeto.Vce.UI.MobileMappingCommands {
     
     internal partial class StringTable {

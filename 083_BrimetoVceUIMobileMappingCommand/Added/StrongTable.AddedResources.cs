@@ -1,5 +1,5 @@
-// Added: the rest of the part's strongly-typed resource class StrongTable (src/StrongTable.cs), the resources its callers
-// read that the first commit's class does not name; their texts are in StrongTable.resx.
+// Part of the part's strongly-typed resource class StrongTable (src/StrongTable.cs): the resources its callers
+// read that src/StrongTable.cs does not name; their texts are in StrongTable.resx.
 namespace Brimeto.Vce.UI.MobileMappingCommands {
     
     public partial class StrongTable {        
