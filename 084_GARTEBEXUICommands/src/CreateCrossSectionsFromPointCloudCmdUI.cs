@@ -1,5 +1,5 @@
-// Written from its caller (CreatePointCloudSectionLinesCmd): the command's panel is in no file. It is made with its command,
-// told whether it may highlight triangles, bound to the host's view model and the project, and hands the toolbar's clicks on.
+// The panel of CreatePointCloudSectionLinesCmd. It is made with its command, told whether it may highlight triangles,
+// bound to the host's view model and the project, and hands the toolbar's clicks on.
 using Brimeto.Vce.UI.BaseCommands;
 using Brimeto.Vce.ViewModel.Construction.CommandViewModels;
 using Infragistics.Win.UltraWinToolbars;

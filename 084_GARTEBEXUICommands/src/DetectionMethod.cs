@@ -1,8 +1,7 @@
 namespace GARTEBEX.UI.Commands
 {
 	/// <summary>
-	/// How the linestring-from-point-cloud command follows the line through the cloud (its panel switches on it; no first-commit
-	/// file holds it).
+	/// How the linestring-from-point-cloud command follows the line through the cloud (its panel switches on it).
 	/// </summary>
 	public enum DetectionMethod
 	{

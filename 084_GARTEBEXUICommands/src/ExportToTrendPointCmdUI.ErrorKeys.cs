@@ -1,7 +1,6 @@
 namespace GARTEBEX.UI.Commands
 {
-    // Written from its callers (no first-commit file holds them): the keys of the trend point export's errors, from the
-    // part's string table as its other texts.
+    // The keys of the trend point export's errors, from the part's string table as its other texts.
     public partial class StrongTypedStringTable
     {
         public static string ErrorKeyAreaExtractionWarningNoPointLayer => ResourceManager.GetString("ErrorKeyAreaExtractionWarningNoPointLayer", resourceCulture);

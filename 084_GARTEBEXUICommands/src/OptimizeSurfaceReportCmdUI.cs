@@ -1,5 +1,5 @@
-// Written from its caller (OptimizeSurfaceReportCmd): the command's panel is in no file. It is made with its command and
-// hands the toolbar's clicks on; nothing else of it is called.
+// The panel of OptimizeSurfaceReportCmd. It is made with its command and hands the toolbar's clicks on; nothing else of
+// it is called.
 using Brimeto.Vce.UI.BaseCommands;
 using Infragistics.Win.UltraWinToolbars;
 

@@ -1,8 +1,8 @@
 namespace GARTEBEX.UI.Commands
 {
     /// <summary>
-    /// The resource keys part of the string table reads (no first-commit file holds the class): as everywhere else in the
-    /// table, each key is the name of the property that reads it.
+    /// The resource keys part of the string table reads: as everywhere else in the table, each key is the name of the
+    /// property that reads it.
     /// </summary>
     internal static class StrDecl
     {

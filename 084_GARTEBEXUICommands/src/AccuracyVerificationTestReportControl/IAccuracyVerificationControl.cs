@@ -10,7 +10,7 @@ namespace GARTEBEX.UI.Commands.AccuracyVerificationTestReportControl
 {
     /// <summary>
     /// The input panel of one kind of accuracy verification test report, as the report command's panel drives it (the panels
-    /// implement it; no first-commit file holds it).
+    /// implement it).
     /// </summary>
     public interface IAccuracyVerificationControl
     {

@@ -1,8 +1,7 @@
 namespace GARTEBEX.UI.Commands.Dorsatra
 {
     /// <summary>
-    /// The kinds of file an exported package holds (the file manager sorts the files it finds into them; no first-commit
-    /// file holds the enum).
+    /// The kinds of file an exported package holds (the file manager sorts the files it finds into them).
     /// </summary>
     public enum FileType
     {

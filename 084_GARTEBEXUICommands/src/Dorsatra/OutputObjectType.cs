@@ -1,8 +1,8 @@
 namespace GARTEBEX.UI.Commands.Dorsatra
 {
     /// <summary>
-    /// The kinds of object an export setting sends (the settings, dialogs and the export command name them; no
-    /// first-commit file holds the enum). Their numbers make the settings' filter numbers.
+    /// The kinds of object an export setting sends (the settings, dialogs and the export command name them). Their
+    /// numbers make the settings' filter numbers.
     /// </summary>
     public enum OutputObjectType
     {

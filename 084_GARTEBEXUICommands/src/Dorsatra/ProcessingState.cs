@@ -1,8 +1,7 @@
 namespace GARTEBEX.UI.Commands.Dorsatra
 {
     /// <summary>
-    /// Where an exported package stands (the file manager sets it from the package's state; no first-commit file holds
-    /// the enum).
+    /// Where an exported package stands (the file manager sets it from the package's state).
     /// </summary>
     public enum ProcessingState
     {

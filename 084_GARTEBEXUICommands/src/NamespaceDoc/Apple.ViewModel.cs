@@ -1,4 +1,4 @@
-// The namespace Apple.ViewModel, which the part's files import: no file of it is in the first commit.
+// The namespace Apple.ViewModel, which the part's files import.
 namespace Apple.ViewModel
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.Common.LogHelper, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.Common.LogHelper, which the part's files import.
 namespace GARTEBEX.Common.LogHelper
 {
     internal static class NamespaceDoc

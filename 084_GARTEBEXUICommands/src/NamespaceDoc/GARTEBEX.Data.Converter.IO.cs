@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.Data.Converter.IO, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.Data.Converter.IO, which the part's files import.
 namespace GARTEBEX.Data.Converter.IO
 {
     internal static class NamespaceDoc

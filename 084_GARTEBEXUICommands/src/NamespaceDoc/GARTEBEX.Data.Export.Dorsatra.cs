@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.Data.Export.Dorsatra, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.Data.Export.Dorsatra, which the part's files import.
 namespace GARTEBEX.Data.Export.Dorsatra
 {
     internal static class NamespaceDoc

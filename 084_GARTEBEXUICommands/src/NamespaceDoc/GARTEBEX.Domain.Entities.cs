@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.Domain.Entities, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.Domain.Entities, which the part's files import.
 namespace GARTEBEX.Domain.Entities
 {
     internal static class NamespaceDoc

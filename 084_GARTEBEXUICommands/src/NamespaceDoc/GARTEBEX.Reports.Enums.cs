@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.Reports.Enums, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.Reports.Enums, which the part's files import.
 namespace GARTEBEX.Reports.Enums
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.Support, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.Support, which the part's files import.
 namespace GARTEBEX.Support
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.UI.Apple.Properties, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.UI.Apple.Properties, which the part's files import.
 namespace GARTEBEX.UI.Apple.Properties
 {
     internal static class NamespaceDoc

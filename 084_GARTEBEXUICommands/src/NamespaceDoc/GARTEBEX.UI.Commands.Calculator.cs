@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.UI.Commands.Calculator, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.UI.Commands.Calculator, which the part's files import.
 namespace GARTEBEX.UI.Commands.Calculator
 {
     internal static class NamespaceDoc

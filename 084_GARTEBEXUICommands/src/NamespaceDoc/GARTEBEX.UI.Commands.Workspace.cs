@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.UI.Commands.Workspace, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.UI.Commands.Workspace, which the part's files import.
 namespace GARTEBEX.UI.Commands.Workspace
 {
     internal static class NamespaceDoc

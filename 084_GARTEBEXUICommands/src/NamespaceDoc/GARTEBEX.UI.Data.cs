@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.UI.Data, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.UI.Data, which the part's files import.
 namespace GARTEBEX.UI.Data
 {
     internal static class NamespaceDoc

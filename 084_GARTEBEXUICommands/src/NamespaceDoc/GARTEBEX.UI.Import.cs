@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.UI.Import, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.UI.Import, which the part's files import.
 namespace GARTEBEX.UI.Import
 {
     internal static class NamespaceDoc

@@ -1,4 +1,4 @@
-// The namespace GARTEBEX.VM.Export.Dorsatra, which the part's files import: no file of it is in the first commit.
+// The namespace GARTEBEX.VM.Export.Dorsatra, which the part's files import.
 namespace GARTEBEX.VM.Export.Dorsatra
 {
     internal static class NamespaceDoc

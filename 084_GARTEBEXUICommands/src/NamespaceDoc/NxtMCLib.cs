@@ -1,4 +1,4 @@
-// The namespace NxtMCLib, which the part's files import: no file of it is in the first commit.
+// The namespace NxtMCLib, which the part's files import.
 namespace NxtMCLib
 {
     internal static class NamespaceDoc

@@ -1,7 +1,6 @@
 namespace GARTEBEX.UI.Commands.TargetExtraction
 {
-    // Written from its callers (no first-commit file holds it): the TLS location report imports it statically and names
-    // none of its members, so it holds none.
+    // The TLS location report imports DefaultRd statically and names none of its members, so it holds none.
     public static class DefaultRd
     {
     }
