@@ -1,8 +1,8 @@
 namespace Brimeto.Vce.Monitoring
 {
     /// <summary>
-    /// Names the monitoring module's registrations and transactions use (no first-commit file holds them): the lifetime
-    /// scope its controllers live in, and the undo text of point creation.
+    /// Names the monitoring module's registrations and transactions use: the lifetime scope its controllers live in, and
+    /// the undo text of point creation.
     /// </summary>
     internal static class Strings
     {
