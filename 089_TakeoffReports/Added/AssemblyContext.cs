@@ -1,4 +1,4 @@
-// 089's own resource-string lookup, which its files call but do not hold. The protected build loads its resource manager
+// The part's resource-string lookup, which its files call. The protected build loads its resource manager
 // from a hidden embedded assembly; that stays out (nothing is decoded). This looks the key up in the part's own string
 // table and, when the key is not there, gives back a not-found message (or null when none is asked for).
 using System.Resources;

@@ -1,4 +1,4 @@
-// 089's own missing type: the kinds of a bid price row (its Type) as the bid items
+// The kinds of a bid price row (its Type) as the bid items
 // sheet reads them; they are the site improvement kinds the report data writes into the rows.
 namespace Takeoff.Reports
 {

@@ -1,4 +1,4 @@
-// 089's own missing string class BrimetoExcelUI: the bid items sheet's title, looked up by its name in the part's string
+// The string class BrimetoExcelUI: the bid items sheet's title, looked up by its name in the part's string
 // table (no text is written here).
 namespace Takeoff.Reports
 {

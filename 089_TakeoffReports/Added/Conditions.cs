@@ -1,4 +1,4 @@
-// 089's own missing helper: the compilation symbols its debug-only methods are conditional on.
+// The compilation symbols the part's debug-only methods are conditional on.
 namespace Takeoff.Reports
 {
     internal static class Conditions

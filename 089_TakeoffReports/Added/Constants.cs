@@ -1,4 +1,4 @@
-// 089's own missing tolerances, named by the earthwork summary's callers: values under them in magnitude count as zero.
+// Tolerances named by the earthwork summary's callers: values under them in magnitude count as zero.
 // They take the summary's own value tolerance (MassEarthworkAreaAndVolume.ValueTolerance, 1e-6).
 namespace Takeoff.Reports
 {

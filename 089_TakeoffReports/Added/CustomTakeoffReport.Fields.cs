@@ -1,4 +1,4 @@
-// 089's own CustomTakeoffReport: the format fields and helpers no file declares, written from their callers.
+// CustomTakeoffReport: format fields and helpers its files use.
 using Brimeto.Vce.Interfaces.Report;
 using Brimeto.Vce.Interfaces.Units;
 

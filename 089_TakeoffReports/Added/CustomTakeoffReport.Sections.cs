@@ -1,5 +1,5 @@
-// 089's own CustomTakeoffReport: the section writers its Write method names (Report...), joined to the writers its other files hold
-// under their other names (Write...), and the helpers no file declares, written from their callers.
+// CustomTakeoffReport: the section writers its Write method names (Report...), handing on to the writers its other files hold
+// under their other names (Write...), and the helpers its files call.
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Interfaces.Report;
 using Brimeto.Vce.Interfaces.Units;

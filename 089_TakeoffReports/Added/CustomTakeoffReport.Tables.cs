@@ -1,6 +1,6 @@
-// 089's own CustomTakeoffReport tables: the backing fields their properties read and no file declares, and
-// the totals its material summary adds under other names than the fields that hold them, written from their callers; the
-// individual site-region table's check and material rows joined to the ones its other file holds under other names.
+// CustomTakeoffReport tables: the backing fields their properties read, and
+// the totals its material summary adds under other names than the fields that hold them; the
+// individual site-region table's check and material rows, handing on to the ones its other file holds under other names.
 using System.Collections.Generic;
 using Brimeto.Vce.Interfaces.Units;
 

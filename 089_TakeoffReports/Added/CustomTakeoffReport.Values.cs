@@ -1,5 +1,5 @@
-// 089's own CustomTakeoffReport: constants, fields and helpers its files name and no file declares, written from their callers;
-// the value readers named in other forms joined to the ones its files hold (ParseArea: ConvertArea, the four-argument Distance:
+// CustomTakeoffReport: constants, fields and helpers its files name;
+// the value readers named in other forms, handing on to the ones its files hold (ParseArea: ConvertArea, the four-argument Distance:
 // ParseThickness).
 using System.Collections.Generic;
 using System.Globalization;

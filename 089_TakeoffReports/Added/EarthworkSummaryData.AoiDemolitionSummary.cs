@@ -1,4 +1,4 @@
-// 089's own missing part of EarthworkSummaryData.AoiDemolitionSummary: the fields behind its text properties (AOI,
+// Part of EarthworkSummaryData.AoiDemolitionSummary: the fields behind its text properties (AOI,
 // improvement, material layer, area, material category, thickness, volume).
 namespace Takeoff.Reports
 {

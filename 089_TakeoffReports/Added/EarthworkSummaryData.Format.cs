@@ -1,4 +1,4 @@
-// 089's own missing members of EarthworkSummaryData, written from their callers (no file holds them): the coordinate format and
+// Members of EarthworkSummaryData: the coordinate format and
 // the area factors InitializeFormat sets, the table header made from the project's units, the writer of a summary table into a
 // report node, the topsoil replacement table read from the data set.
 using System;

@@ -1,4 +1,4 @@
-// 089's own missing members of EarthworkSummaryData's tables, written from their callers (no file holds them): the key a category
+// Members of EarthworkSummaryData's tables: the key a category
 // line of the site improvement details is gathered under, and the value total of an area of interest's summary.
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
-// 089's own missing part of ExcelReport: how the takeoff command makes the Excel report (the project, the report
-// definition, the run that writes the sheets and the error it reports), written from 027's TakeoffReportCmdUI.
+// Part of ExcelReport: how the takeoff command makes the Excel report (the project, the report
+// definition, the run that writes the sheets and the error it reports), as 027's TakeoffReportCmdUI uses it.
 using System;
 using System.IO;
 using Microsoft.Office.Interop.Excel;

@@ -1,4 +1,4 @@
-// 089's own missing part of ExcelReport: the sort key of a table row (its label and its index in the unsorted table),
+// Part of ExcelReport: the sort key of a table row (its label and its index in the unsorted table),
 // as the Excel report's table sorting builds and reads it.
 namespace Takeoff.Reports
 {

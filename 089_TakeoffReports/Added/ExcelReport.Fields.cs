@@ -1,6 +1,5 @@
-// 089's own missing part of ExcelReport: the fields and cell writers its sheet writers share, written from how the sheet
-// writers use them; below them, the names the other versions' sheet writers give the same fields and writers, joined to
-// them.
+// Part of ExcelReport: the fields and cell writers its sheet writers share; below them, the same fields and writers
+// under the names the other versions' sheet writers give them.
 using System;
 using System.Drawing;
 using System.Globalization;

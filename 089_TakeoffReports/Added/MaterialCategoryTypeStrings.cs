@@ -1,4 +1,4 @@
-// 089's own missing string class: each text is looked up by its name in the part's
+// The string class MaterialCategoryTypeStrings: each text is looked up by its name in the part's
 // string table (no text is written here).
 namespace Takeoff.Reports
 {

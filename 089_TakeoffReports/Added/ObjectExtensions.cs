@@ -1,4 +1,4 @@
-// 089's own missing AlsoDo, written from its callers (no file holds it): runs an action on a value just made and gives the value back.
+// AlsoDo: runs an action on a value just made and gives the value back.
 using System;
 
 namespace Takeoff.Reports

@@ -1,4 +1,4 @@
-// 089's own resources class (Properties.Resources), which its files read but the part does not hold: each entry is looked
+// The part's resources class (Properties.Resources), which its files read: each entry is looked
 // up by its name in the part's resources like the string table's (no text is written here).
 namespace Takeoff.Reports.Properties {
     internal class Resources {

@@ -1,4 +1,4 @@
-// 089's own missing name of the AOIs table's name column, written from its caller (no file holds it): the column an area of
+// The name of the AOIs table's name column: the column an area of
 // interest is looked up by.
 namespace Takeoff.Reports
 {

@@ -1,5 +1,5 @@
-// 089's own typed quantities data set: the tables, rows and events its designer files do not hold (written from the
-// files that fill and read them; each table's columns are the ones the code names).
+// The typed quantities data set: the tables, rows and events its designer files do not hold (as the
+// files that fill and read them use them; each table's columns are the ones the code names).
 namespace Takeoff.Reports {
     using System;
     using System.Data;

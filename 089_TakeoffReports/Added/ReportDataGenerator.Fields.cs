@@ -1,4 +1,4 @@
-// 089's own ReportDataGenerator: the fields no file declares, written from their callers.
+// ReportDataGenerator: fields its files use.
 using System.Collections.Generic;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;

@@ -1,9 +1,9 @@
-// 089's own ReportDataGenerator: the members its report flow (src/ReportDataGenerator.ReportGeneration.cs, GenerateReportData)
-// calls that no file holds, written from that call site and from the tables the row writers of
+// ReportDataGenerator: members its report flow (src/ReportDataGenerator.ReportGeneration.cs, GenerateReportData)
+// calls, matching that call site and the tables the row writers of
 // .VolumeAndTopsoilRows/.MaterialAndStatisticsRows/.Methods fill: the earthwork volumes of the site, of each area of interest
 // and of the remaining area (cut and fill between the existing and design surfaces, the cut split by strata), the topsoil
 // volumes (between each surface and its sub-plus-topsoil surface), the summaries, and the clean-up of the intermediate
-// surfaces. Names the other files give the same members are joined here too.
+// surfaces. The same members under the names the other files give them are here too.
 using System;
 using System.Collections.Generic;
 using System.Linq;

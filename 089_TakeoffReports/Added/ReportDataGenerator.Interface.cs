@@ -1,5 +1,5 @@
-// 089's own missing members of ReportDataGenerator that its interface names (no file holds them), written from the interface's
-// description: the errors met on the areas of interest, and the outside boundary of the loaded surfaces.
+// Members of ReportDataGenerator that its interface names, as the interface describes
+// them: the errors met on the areas of interest, and the outside boundary of the loaded surfaces.
 using System.Collections.Generic;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry.PolySeg;

@@ -1,6 +1,6 @@
-// 089's own ReportDataGenerator: the layer clean-up the isopach volume versions of the generator
-// (src/ReportDataGenerator.IsopachVolumes.cs, .IsopachVolumeSurfaces.cs, .SurfaceAndRegionVolumes.cs) call, on the readable
-// DisposeLayer, and the area-of-interest check of the surface area cache, written from its call site.
+// ReportDataGenerator: the layer clean-up the isopach volume versions of the generator
+// (src/ReportDataGenerator.IsopachVolumes.cs, .IsopachVolumeSurfaces.cs, .SurfaceAndRegionVolumes.cs) call, on
+// DisposeLayer, and the area-of-interest check of the surface area cache, as its call site uses it.
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry.Region;

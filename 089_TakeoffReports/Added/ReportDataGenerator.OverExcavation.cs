@@ -1,7 +1,7 @@
-// 089's own ReportDataGenerator: the members src/ReportDataGenerator.TopsoilReport.cs calls that no file holds, written from
-// its callers (the over-excavation quantities of a site improvement: the volume between two surfaces inside a selection, the
-// quantities found per material, the temporary surfaces' disposal), and its names for members the readable files hold (the
-// over-excavation row, the topsoil section's lines, the disposal of an intermediate surface), joined to them.
+// ReportDataGenerator: the members src/ReportDataGenerator.TopsoilReport.cs calls (the over-excavation quantities of a
+// site improvement: the volume between two surfaces inside a selection, the
+// quantities found per material, the temporary surfaces' disposal), and its names for members the other files hold (the
+// over-excavation row, the topsoil section's lines, the disposal of an intermediate surface), handing on to them.
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;
 using Brimeto.Vce.Geometry.PolySeg;

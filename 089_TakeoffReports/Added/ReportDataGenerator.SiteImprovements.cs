@@ -1,6 +1,6 @@
-// 089's own ReportDataGenerator: the names src/ReportDataGenerator.SiteImprovementsAndWarnings.cs gives members the readable
-// files hold (the site improvement of a region, the surface area cut for it and its limit), joined to them; and the cut/fill
-// computation its strata accumulation calls, in no file, written from that caller.
+// ReportDataGenerator: the names src/ReportDataGenerator.SiteImprovementsAndWarnings.cs gives members the other
+// files hold (the site improvement of a region, the surface area cut for it and its limit), handing on to them; and the cut/fill
+// computation its strata accumulation calls.
 using System.Collections.Generic;
 using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Gem;

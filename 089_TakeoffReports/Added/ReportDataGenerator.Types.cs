@@ -1,4 +1,4 @@
-// 089's own missing types of ReportDataGenerator, written from their callers (no file holds them): the volumes gathered per
+// Types of ReportDataGenerator: the volumes gathered per
 // material (under both names its files give them), the topsoil volume per material, and the helpers its files name in other forms
 // than the ones they hold.
 using System.Collections;

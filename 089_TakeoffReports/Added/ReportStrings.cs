@@ -1,4 +1,4 @@
-// 089's own missing names of its report string-table keys, written from their callers (no file holds them).
+// The names of the part's report string-table keys.
 namespace Takeoff.Reports
 {
     internal static class ReportStrings

@@ -1,4 +1,4 @@
-// 089's resource keys under the names some of its files give them (Res.Texts.X names the string-table key X); no file holds them.
+// 089's resource keys under the names some of its files give them (Res.Texts.X names the string-table key X).
 namespace Takeoff.Reports
 {
     internal static class Res

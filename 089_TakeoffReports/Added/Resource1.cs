@@ -1,4 +1,4 @@
-// 089's own missing string class Resource1 (its designer and table are in no file): each text is looked up by its name
+// The string class Resource1: each text is looked up by its name
 // in the part's string table, as the other entries are (no text is written here).
 namespace Takeoff.Reports
 {

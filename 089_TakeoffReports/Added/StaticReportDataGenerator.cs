@@ -1,5 +1,5 @@
-// 089's own ReportDataGenerator: c_emptyStr, which its report data files call (EarthworkSummaryData, CustomTakeoffReport,
-// MaterialAndSiteImprovementReport), is in no file and is written from its callers (an empty name column).
+// ReportDataGenerator's c_emptyStr, which its report data files call (EarthworkSummaryData, CustomTakeoffReport,
+// MaterialAndSiteImprovementReport): an empty name column.
 namespace Takeoff.Reports
 {
     public partial class ReportDataGenerator

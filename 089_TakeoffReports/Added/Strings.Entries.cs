@@ -1,4 +1,4 @@
-// 089's own string-table entries its files read but its designer file does not hold: looked up by their names in the
+// The string-table entries the part's files read but its designer file does not hold: looked up by their names in the
 // part's resources like the others (no text is written here).
 namespace Takeoff.Reports {
     internal partial class Strings {

@@ -1,4 +1,4 @@
-// 089's own string-table entries the Excel report reads as Strings.Localization: looked up by their names in the part's
+// The string-table entries the Excel report reads as Strings.Localization: looked up by their names in the part's
 // resources like the others (no text is written here).
 namespace Takeoff.Reports {
     internal partial class Strings {

@@ -1,4 +1,4 @@
-// 089's own missing class TakeoffFont: the font of the Excel report's headings, whose name length the dimension sheet
+// The class TakeoffFont: the font of the Excel report's headings, whose name length the dimension sheet
 // takes as a column's least width.
 namespace Takeoff.Reports
 {

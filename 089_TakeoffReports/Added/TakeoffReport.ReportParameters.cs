@@ -1,5 +1,5 @@
-// The takeoff report's layout parameters, which ShowReport hands to the local report and no file of the part holds:
-// written from the report's own settings.
+// The takeoff report's layout parameters, which ShowReport hands to the local report:
+// made from the report's own settings.
 using System.Collections.Generic;
 using System.Data;
 using Microsoft.Reporting.WinForms;

@@ -1,4 +1,4 @@
-// 089's own missing TakeoffReportConstants, written from its caller (no file holds it): the token the report layouts mark the
+// TakeoffReportConstants: the token the report layouts mark the
 // automatic screening of a table with.
 namespace Takeoff.Reports
 {

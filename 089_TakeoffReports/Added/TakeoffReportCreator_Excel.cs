@@ -1,5 +1,5 @@
-// 089's own missing generic Excel report creator (027's takeoff report panel's GenericExcel style), written from its
-// caller: every table of the report data that holds rows goes to a sheet of its own, its column names over its rows.
+// The generic Excel report creator 027's takeoff report panel calls for its GenericExcel style:
+// every table of the report data that holds rows goes to a sheet of its own, its column names over its rows.
 using System;
 using System.Data;
 using System.IO;

@@ -1,4 +1,4 @@
-// 089's own missing TakeoffSummaryLine, written from its callers (no file holds it): the text the summary lines of the original
+// TakeoffSummaryLine: the text the summary lines of the original
 // design start with (none: the subtotal and total lines read as their own texts).
 namespace Takeoff.Reports
 {

@@ -1,4 +1,4 @@
-// 089's own missing type: which topsoil volume an Excel report cell shows.
+// Which topsoil volume an Excel report cell shows.
 namespace Takeoff.Reports
 {
     internal enum TopsoilVolumeKind

@@ -1,4 +1,4 @@
-// 089's own missing constants of Utilities, named by its callers: the sentinel its summaries start their raw numbers at
+// Constants of Utilities, named by its callers: the sentinel its summaries start their raw numbers at
 // before a value is known, the tolerance two reported areas and volumes are taken as equal within, and the text for no value.
 namespace Takeoff.Reports
 {

@@ -1,4 +1,4 @@
-// 089's own missing helpers of Utilities, written from their callers: the split of a supplemental quantity's text ("12.5 ft") into
+// Helpers of Utilities: the split of a supplemental quantity's text ("12.5 ft") into
 // its number and unit, the XML writer WriteClassToXml hands an object to, the sum of a value and an optional one, and a quantity kept in the unit it was written in.
 using System;
 using System.Collections;

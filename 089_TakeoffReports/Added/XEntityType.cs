@@ -1,6 +1,6 @@
-// 089's own XEntityType, the kind of cross-section object CreateXSection sorts by, is in no file. Its kinds are the
-// graph item kinds the files' XEntity.Type holds, told from the names and from the command that fills CreateXSection
-// (027's CreateXSectionCadDrawingsUI): lines (XLine, made as GraphItemType.Line, first named XLine), grid lines (XGrid),
+// XEntityType, the kind of cross-section object CreateXSection sorts by. Its kinds are the
+// graph item kinds the files' XEntity.Type holds, as the names and the command that fills CreateXSection
+// (027's CreateXSectionCadDrawingsUI) show: lines (XLine, made as GraphItemType.Line, first named XLine), grid lines (XGrid),
 // the sheet texts that name a section's station (XText), and the grid texts, the values a chart's legend reads (XLegend).
 namespace Takeoff.Reports
 {
