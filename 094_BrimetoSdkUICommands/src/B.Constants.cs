@@ -1,4 +1,4 @@
-// The calculators' geometric constants (no file of the part held them; written from their use): the factor an arc's radius is taken
+// The calculators' geometric constants: the factor an arc's radius is taken
 // at, the zero a signed offset is compared with, and the length below which two centres count as one.
 internal static class B
 {

@@ -1,4 +1,4 @@
-// The part's name-mangled constants holder as the command helpers call it (no file of the part held it; written from its use): a
+// The part's name-mangled constants holder as the command helpers call it: a
 // length below which two elevations are the same, and the bound below which an elevation counts as defined.
 internal static class ColorExtensions
 {

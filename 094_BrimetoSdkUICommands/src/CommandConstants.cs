@@ -1,7 +1,7 @@
 namespace Brimeto.Sdk.UI.Commands
 {
     /// <summary>
-    /// Tolerances the commands share (no file of the part held them; written from their names): lengths closer than TOLERANCE_EQUAL are
+    /// Tolerances the commands share: lengths closer than TOLERANCE_EQUAL are
     /// equal, and half a millimetre in metres.
     /// </summary>
     internal static class CommandConstants

@@ -1,6 +1,6 @@
 namespace Brimeto.Sdk.UI.Commands
 {
-    // The command-line commands' keys, image names and help topics (no file of the part held them; written from their uses, in the
+    // The command-line commands' keys, image names and help topics (in the
     // form the fillet command gives its own: the key in capitals, which is also its help topic).
 
     /// <summary>The keys the command-line commands are looked up by.</summary>

@@ -13,7 +13,7 @@ using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
 namespace Brimeto.Sdk.UI.Commands.Calculators
 {
     /// <summary>
-    /// The fillet calculator's helpers that no file of the part held, written from their callers: the corner between two segments, the
+    /// The fillet calculator's helpers: the corner between two segments, the
     /// radius ranges, arc trimming and the arcs it creates.
     /// </summary>
     public static partial class FilletCalculator

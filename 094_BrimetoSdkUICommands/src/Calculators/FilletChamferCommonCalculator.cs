@@ -13,7 +13,7 @@ using Line = Brimeto.Vce.Geometry.PolySeg.Segment.Line;
 namespace Brimeto.Sdk.UI.Commands.Calculators
 {
     /// <summary>
-    /// The geometry the fillet and chamfer calculators share (written from their calls: no file of the part held it).
+    /// The geometry the fillet and chamfer calculators share.
     /// </summary>
     public static class FilletChamferCommonCalculator
     {

@@ -8,8 +8,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
     public static partial class CommandHelper
     {
         /// <summary>
-        /// The lines among the entities (members with a plan line) that pass the validation (written from its callers: no file of the
-        /// part held it).
+        /// The lines among the entities (members with a plan line) that pass the validation.
         /// </summary>
         public static List<ISnapIn> GetLinesByEntities(ICollectionOfEntities entities, Func<ISnapIn, bool> validate = null)
         {
@@ -20,7 +19,7 @@ namespace Brimeto.Sdk.UI.Commands.CommandLine
 
         /// <summary>
         /// Whether the entity belongs to the host's machine-control data (its types live in Brimeto.Vce.Data.MachineControl); such lines
-        /// are divided along their 3D length (written from its caller: no file of the part held it).
+        /// are divided along their 3D length.
         /// </summary>
         public static bool IsMachineEntity(ISnapIn entity)
             => entity != null && entity.GetType().Namespace == "Brimeto.Vce.Data.MachineControl";

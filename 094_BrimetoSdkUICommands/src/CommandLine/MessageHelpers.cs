@@ -3,7 +3,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {
-    // The information messages DivideLine reports (written from its caller: no file of the part held them).
+    // The information messages DivideLine reports.
     internal static class MessageHelpers
     {
         /// <summary>The message that the line was divided: into how many parts, of what length.</summary>

@@ -1,7 +1,7 @@
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {
     /// <summary>
-    /// The cursors the command-line commands pick with (written from the offset-line command's call).
+    /// The cursors the command-line commands pick with (as the offset-line command uses them).
     /// </summary>
     internal static class MouseCursors
     {

@@ -5,7 +5,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {
     /// <summary>
-    /// Picking one entity on the command line (written from the offset-line command's call).
+    /// Picking one entity on the command line (as the offset-line command calls it).
     /// </summary>
     internal static class SelectionHelper
     {

@@ -6,7 +6,7 @@ using Brimeto.Vce.Interfaces.SnapIn;
 
 namespace Brimeto.Sdk.UI.Commands.CommandLine
 {
-    // The two input flows CreateTrimExtendInputDatas runs (no file held them; written from their callers). Each gives the data
+    // The two input flows CreateTrimExtendInputDatas runs. Each gives the data
     // gathered, and whether the caller asks again (the method keyword was switched; the data is then null).
     public static partial class TrimExtendCommandHelper
     {

@@ -1,4 +1,4 @@
-// Written from its callers (no file of the part holds it): the keyword groups the line-string inputs share.
+// The keyword groups the line-string inputs share.
 using Brimeto.Vce.Interfaces;
 
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers

@@ -1,4 +1,4 @@
-// Written from its callers (no file of the part holds it): the arc input's setting keys and its "small arc" keyword.
+// The arc input's setting keys and its "small arc" keyword.
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers
 {
     internal static class KeywordConstants

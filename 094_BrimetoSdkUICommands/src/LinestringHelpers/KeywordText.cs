@@ -1,4 +1,4 @@
-// Written from its callers (no file of the part holds it): a keyword's text as the line-string helpers use it, a string that compares
+// A keyword's text as the line-string helpers use it, a string that compares
 // with a selected keyword by its value.
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers
 {

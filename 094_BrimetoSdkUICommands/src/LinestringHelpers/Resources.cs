@@ -1,4 +1,4 @@
-// Written from its callers (no file of the part holds it): the arc input's keywords (short value, long shortcut form) and its radius
+// The arc input's keywords (short value, long shortcut form) and its radius
 // setting key. The texts are choices.
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers
 {

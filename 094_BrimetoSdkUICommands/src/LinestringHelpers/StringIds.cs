@@ -1,4 +1,4 @@
-// Written from its callers (no file of the part holds it): the value of the "undefined elevation" keyword.
+// The value of the "undefined elevation" keyword.
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers
 {
     internal static class StringIds

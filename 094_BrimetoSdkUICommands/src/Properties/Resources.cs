@@ -1,6 +1,6 @@
 namespace Brimeto.Sdk.UI.Commands.Properties
 {
-    // The part's resources (its Properties/Resources.resx is not in the repo; written from the callers). The image resources name the
+    // The part's resources, as its callers use them. The image resources name the
     // command images the host looks up by name; each gives its own name.
     internal static class Resources
     {

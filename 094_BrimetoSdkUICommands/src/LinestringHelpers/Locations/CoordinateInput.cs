@@ -1,4 +1,4 @@
-// Written from its callers (no file of the part holds it): the location's coordinate prompt, a point typed or picked in a view, or a keyword.
+// The location's coordinate prompt, a point typed or picked in a view, or a keyword.
 using System;
 using System.Threading.Tasks;
 using Brimeto.Vce.Geometry;

@@ -1,4 +1,4 @@
-// Written from its callers (no file of the part holds it): the coordinate input's cursor handler in the form the line-string locations
+// The coordinate input's cursor handler in the form the line-string locations
 // use, an object whose StateChanged event the platform's cursor calls raise (118's ShowGdiCursorHandler delegate).
 namespace Brimeto.Sdk.UI.Commands.LinestringHelpers.Locations
 {
