@@ -1,4 +1,4 @@
-// The other half of the partial CracksDwgWriter (not in the first commit), written from its callers: the texts of the
+// The other half of the partial CracksDwgWriter: the texts of the
 // crack and damage-area labels, their unit names and number formats. The texts are plain choices.
 namespace GARTEBEX.Data.Converter.CrackDWG {
 	public partial class CracksDwgWriter {

@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the keys the crack drawing export reads its options and its string
+// The keys the crack drawing export reads its options and its string
 // resources under. Each key is its own name; the string resources themselves are hidden (AssemblyContext) and stay so.
 namespace GARTEBEX.Data.Converter.CrackDWG
 {

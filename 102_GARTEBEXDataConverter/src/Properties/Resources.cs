@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit; its resource file is in no file): the progress texts the Ver4
+// The progress texts the Ver4
 // cross-section reader shows while it reads a cross section's forms (plain choices: "form n of count").
 namespace GARTEBEX.Data.Converter.Properties
 {

@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit; its settings file is in no file): the part's user setting the SXF
+// The part's user setting the SXF
 // importer reads, the custom name of the sheet set it imports onto (empty: the drawing's sheet name).
 namespace GARTEBEX.Data.Converter.Properties
 {

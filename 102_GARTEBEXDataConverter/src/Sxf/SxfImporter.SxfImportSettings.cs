@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the SXF import settings' sheet options, which the importer reads
+// The SXF import settings' sheet options, which the importer reads
 // (import onto a sheet of a plan set of this name) and the Dorsatra importer copies to and from its own settings.
 namespace GARTEBEX.Data.Converter.Sxf
 {

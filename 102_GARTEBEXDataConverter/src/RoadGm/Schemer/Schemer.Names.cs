@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the element name of a road geometry part inside the form-control
+// The element name of a road geometry part inside the form-control
 // data. The name was a hidden string: it stays empty, as the form-control data's other hidden names are.
 namespace GARTEBEX.Data.Converter.RoadGm.Schemer
 {

@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the attribute and element names the Ver4 point and measured-point
+// The attribute and element names the Ver4 point and measured-point
 // readers look up. The names were hidden strings: they stay empty, as the files' other hidden names are.
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer
 {

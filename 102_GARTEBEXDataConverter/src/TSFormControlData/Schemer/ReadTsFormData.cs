@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the attribute names the Ver4 measured-point reader looks up.
+// The attribute names the Ver4 measured-point reader looks up.
 // The names were hidden strings: they stay empty, as the files' other hidden names are.
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer
 {

@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the element names of the form-control data's top-level parts
+// The element names of the form-control data's top-level parts
 // (XSchInf) and the attribute names of its file information and standard structure (Value). The names were hidden
 // strings: they stay empty, as the files' other hidden names are.
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer

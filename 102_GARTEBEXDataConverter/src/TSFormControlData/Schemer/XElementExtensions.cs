@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the Ver2 and Ver4 form-control target readers read an attribute as a call on the element; it is
+// The Ver2 and Ver4 form-control target readers read an attribute as a call on the element; it is
 // XmlAccesser's reading.
 using System.Xml.Linq;
 

@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the version the Ver4 form-control target gives.
+// The version the Ver4 form-control target gives.
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {
     internal static class Definitions

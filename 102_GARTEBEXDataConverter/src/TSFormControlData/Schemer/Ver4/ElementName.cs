@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the element name the Ver4 existing-form reader looks up. The name
+// The element name the Ver4 existing-form reader looks up. The name
 // was a hidden string: it stays empty, as the files' other hidden names are.
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {

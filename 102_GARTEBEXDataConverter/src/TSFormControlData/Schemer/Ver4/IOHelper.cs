@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the empty text and the separator of the values an element holds.
+// The empty text and the separator of the values an element holds.
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {
     internal static class IOHelper

@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the attribute names the Ver4 form readers look up. The names were
+// The attribute names the Ver4 form readers look up. The names were
 // hidden strings: they stay empty, as the files' other hidden names are.
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {

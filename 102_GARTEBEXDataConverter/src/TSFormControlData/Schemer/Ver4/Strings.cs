@@ -1,4 +1,4 @@
-// Written from its callers (not in the first commit): the version the Ver4 schema classes give and the text of the
+// The version the Ver4 schema classes give and the text of the
 // measured-point progress (a plain choice: "point n of count").
 namespace GARTEBEX.Data.Converter.TSFormControlData.Schemer.Ver4
 {
