@@ -1,5 +1,5 @@
-// The wrappers' own managed types that the first commit names but does not hold: the element base
-// classes of the IFC entity tree and the rest of the managed predefined-type enums, written from their uses.
+// The wrappers' own managed types that they name: the element base
+// classes of the IFC entity tree and the rest of the managed predefined-type enums.
 // The enums carry the members whose numbers _interop.cs fixes for every enum (USERDEFINED 1664, NOTDEFINED 1000);
 // the wrappers cast them by value to the native enums of the same name.
 

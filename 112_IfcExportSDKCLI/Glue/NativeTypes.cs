@@ -1,5 +1,5 @@
-// Native type layouts and enums of the IFC export SDK that the wrappers pass by pointer or convert to and from,
-// written from their uses. The native SDK is not on this machine.
+// Native type layouts and enums of the IFC export SDK that the wrappers pass by pointer or convert to and from.
+// The native SDK is not on this machine.
 #pragma warning disable CS0169, CS0649
 
 namespace IfcAlignmentHorizontalSegment
