@@ -1,4 +1,4 @@
-// Added: the iModel schema names the importer reads and its name for the basic alignment setting (not in the part's files).
+// The iModel schema names the importer reads and its name for the basic alignment setting.
 namespace Brimeto.Vce.Data.IModel
 {
     internal static class IModelHelper

@@ -1,5 +1,4 @@
-// Added: the members of IModelImporter that its partial files call and no file of the first commit holds, written
-// from their callers.
+// Members of IModelImporter that its partial files call.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Added: names of the iModel instance properties the part reads (not in the part's files).
+// Names of the iModel instance properties the part reads.
 namespace Brimeto.Vce.Data.IModel
 {
     internal static class PropertyNames

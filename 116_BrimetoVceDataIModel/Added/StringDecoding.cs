@@ -1,4 +1,4 @@
-// Added: the part's AssemblyContext calls StringDecoding, which is not in the part. Its strings are hidden (empty
+// The part's AssemblyContext calls StringDecoding. Its strings are hidden (empty
 // placeholders in the repo); nothing here decodes them: each comes back as it is, so the string provider it names
 // can't be loaded and reading a resource string fails at run time.
 namespace Brimeto.Oblerex.Data.IModel

@@ -1,4 +1,4 @@
-// Added: names the importer reads iModel element properties and resource strings by (not in the part's files); each holds its own name.
+// Names the importer reads iModel element properties and resource strings by; each holds its own name.
 namespace Brimeto.Vce.Data.IModel
 {
     internal static class SurfaceSchema

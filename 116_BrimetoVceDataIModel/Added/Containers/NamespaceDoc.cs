@@ -1,4 +1,4 @@
-// Added: the namespace Brimeto.Vce.Data.IModel.Containers, which the importer imports; no file of the first commit holds a type of it.
+// The namespace Brimeto.Vce.Data.IModel.Containers, which the importer imports; this class is its only type.
 namespace Brimeto.Vce.Data.IModel.Containers
 {
     internal static class NamespaceDoc
