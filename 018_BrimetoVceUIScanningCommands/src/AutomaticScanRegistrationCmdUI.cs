@@ -686,9 +686,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
             if (this.ObjectSelector.InputMethod == Brimeto.Sdk.UI.InputMethod.MapMouseInput)
             {
-                this.searchInput = false;
-                this.statusProvider.SetError(this.ObjectSelector, StrongTypedStringTable.ScanSearch_NotValid);
                 this.searchInput = true;
+                this.statusProvider.SetError(this.ObjectSelector, StrongTypedStringTable.ScanSearch_NotValid);
+                this.searchInput = false;
                 foreach (DataGridViewRow row in this.RegistrationBindingGridView.Rows)
                 {
                     row.Selected = false;
@@ -751,9 +751,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
                                         }
                                     }
 
-                                    this.searchInput = false;
-                                    statusProvider.SetError(ObjectSelector, string.Empty);
                                     this.searchInput = true;
+                                    statusProvider.SetError(ObjectSelector, string.Empty);
+                                    this.searchInput = false;
                                     return;
                                 }
                             }
@@ -762,9 +762,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 }
             }
 
-            this.searchInput = false;
-            this.statusProvider.SetError(this.ObjectSelector, StrongTypedStringTable.ScanSearch_NotFound);
             this.searchInput = true;
+            this.statusProvider.SetError(this.ObjectSelector, StrongTypedStringTable.ScanSearch_NotFound);
+            this.searchInput = false;
             foreach (DataGridViewRow row in this.RegistrationBindingGridView.Rows)
             {
                 row.Selected = false;

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Brimeto.Host.Runner;
+using Brimeto.Sdk.UI;
 using Brimeto.Vce.Data.RawData;
 using Brimeto.Vce.Data.Scanning;
 using Brimeto.Vce.Interfaces.PointCloud;
@@ -56,6 +58,26 @@ namespace Scanning.Tests
                 Assert.Contains("No Reference", VceMessageBox.LastMessage);
                 Assert.False(command.Register(ref reference, ref noMoving, true));
                 Assert.Contains("No Moving", VceMessageBox.LastMessage);
+            }
+        }
+
+        // The scan search looks up each pick: a pick in the map is refused, and the next pick is searched for.
+        [Fact]
+        public void EachPickInTheScanSearchIsLookedUp()
+        {
+            var project = runner.Project.VceCoreProject;
+            var region = ExposedPointCloudRegionContainer.GetInstance(project).Add();
+            var command = new AutomaticScanRegistrationCmd();
+            using (var ui = (AutomaticScanRegistrationCmdUI)command.CommandUI)
+            {
+                T Field<T>(string name) => (T)typeof(AutomaticScanRegistrationCmdUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui);
+                var selector = Field<SelectEntity>("ObjectSelector");
+                selector.InputMethod = InputMethod.MapMouseInput;
+                selector.SetEntity(region.SerialNumber, project);
+                Assert.Equal("Scan Search Not Valid", Field<StatusProvider>("statusProvider").GetError(selector));
+                selector.InputMethod = InputMethod.Pick;
+                selector.SetEntity(region.SerialNumber, project);
+                Assert.Equal("Scan Search Not Found", Field<StatusProvider>("statusProvider").GetError(selector));
             }
         }
     }
