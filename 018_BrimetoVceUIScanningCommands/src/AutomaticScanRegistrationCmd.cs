@@ -128,6 +128,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 Brimeto.Vce.UI.Controls.VceMessageBox.Show(StrongTypedStringTable.AutomaticScanRegistration_No_Moving, StrongTypedStringTable.AutomaticScanRegistration_Failed, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
+            bool retVal = false;
             Brimeto.Vce.Interfaces.Scanning.IScanRegistrationStrategy forceZENTEVELStrategy = new Brimeto.Vce.Scanning.CloudRegistration.ZENTEVELRegistration(aReferenceEntitySetToWorkOn, aMovingSetToWorkOn);
             {
                 Brimeto.Vce.Core.Components.Project coreProject = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
@@ -135,8 +136,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 coreProject.TransactionManager.AddBeginMark(Vce.Core.CommandGranularity.Low, StrongTypedStringTable.AutomaticScanRegistration_Registration);
                 using (Vce.Core.TransactMethodCall t = new Vce.Core.TransactMethodCall(coreProject.TransactionCollector))
                 {
-                    bool promptUser = false;
-                    bool retVal = false;
+                    bool promptUser = true;
                     using(Brimeto.Vce.UI.Controls.PostWaitCursor appStarting = new Vce.UI.Controls.PostWaitCursor())
                     {
                         retVal = forceZENTEVELStrategy.Do(aKeepLevelling);
@@ -168,7 +168,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 coreProject.TransactionManager.AddEndMark(Vce.Core.CommandGranularity.Low);
             }
             DefineListOfStationsToAnalyze(true);
-            return true;
+            return retVal;
         }
         public void Unlink(ref List<uint> aStationToUnlink)
         {
