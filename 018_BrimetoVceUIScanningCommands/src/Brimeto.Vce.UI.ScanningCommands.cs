@@ -445,7 +445,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 				return;
 			}
 			
-			if (CrtlDataGridViewRefinementStationList.Columns[StrongTypedStringTable.Levelling_Heading].Index == e.ColumnIndex ||
+			if (CrtlDataGridViewRefinementStationList.Columns[StrongTypedStringTable.OverallRefinementCmd_Fixed_Text].Index == e.ColumnIndex ||
 			    CrtlDataGridViewRefinementStationList.Columns[StrongTypedStringTable.OverallRefinementCmd_Selection_Text].Index == e.ColumnIndex)
 			{
 				RefinementStationInfo stationInfo = _stationList[e.RowIndex];
