@@ -132,7 +132,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                     {
                         if (((ScanRegistrationStationInfo)row.DataBoundItem).GetSerialNumber() == point.SerialNumber)
                         {
-                            row.Selected = false;
+                            row.Selected = true;
                             break;
                         }
                     }
@@ -149,7 +149,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                     {
                         if (((ScanRegistrationStationInfo)row.DataBoundItem).GetSerialNumber() == point.SerialNumber)
                         {
-                            row.Selected = false;
+                            row.Selected = true;
                             break;
                         }
                     }
