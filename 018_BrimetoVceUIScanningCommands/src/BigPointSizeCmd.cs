@@ -68,7 +68,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 		public override void Execute(params object[] Parameters)
 		{
             //VCE-35824 -  ExecuteCommand is async and the change of the point size is reflected in the client consistently.
-            TheOffice.CommandProcessor.ExecuteCommand("CLOUD.INCREASE_SIZE", false, 5);
+            TheOffice.CommandProcessor.ExecuteCommand("CLOUD.DECREASE_SIZE", false, 5);
         }
 		
 		#endregion
