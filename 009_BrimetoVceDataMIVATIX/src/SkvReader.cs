@@ -81,7 +81,7 @@ using System;using System.Collections.Generic;using System.Drawing;using System.
 				if(line.IsIsCenterLine){horAlignment=profileView.HorizontalAlignment;}
 				else{horAlignment=profileView.HorizontalAlignment;}
 				if(line.IsIsCenterLine)
-					((AlignmentBase) horAlignment).Layer=MIVATIXUtilities.DetermineLayer("",((AlignmentBase) horAlignment).Name+"_CL",(Project)forewin);
+					((AlignmentBase) horAlignment).Layer=MIVATIXUtilities.DetermineLayer("",filename+"_CL",(Project)forewin);
 				else
 					((AlignmentBase) horAlignment).Layer=MIVATIXUtilities.DetermineLayer("",filename+"_SL",(Project)forewin);
 				if(Math.Abs(sbghali.RadiusFrom) < 0.00001 && Math.Abs(sbghali.RadiusTo) < 0.00001)
