@@ -51,7 +51,7 @@ namespace Brimeto.Vce.Data.MIVATIX
         {
             if (Math.Abs(resultSurface.DDistance) < .01) //Check for Epsolon value for centerline distance
                 rightSideSurfaces.Add(resultSurface);
-            if (resultSurface.DDistance > 0)
+            else if (resultSurface.DDistance > 0)
                 rightSideSurfaces.Add(resultSurface);
             else if (resultSurface.DDistance < 0)
                 leftSideSurfaces.Insert(0, resultSurface);
