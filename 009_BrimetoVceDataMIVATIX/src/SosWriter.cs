@@ -64,7 +64,7 @@ namespace Brimeto.Vce.Data.MIVATIX
                     fs.WriteLine(".MIN-NØ ");
                     fs.WriteLine(".MAKS-NØ ");
                 }
-                fs.WriteLine(".ENHET 1");
+                fs.WriteLine(".ENHET 0.01");
                 fs.WriteLine(".KOORDSYS 22");
 
                 //---------------------------//
