@@ -137,7 +137,7 @@ namespace Brimeto.Vce.Data.MIVATIX {
                                     mivatixInputLine.Add(mivatixHorizontalAlignment);
                                     moreData = false;
                                 }
-                                line = sr.ReadLine().Trim();
+                                line = sr.ReadLine()?.Trim();
                                 m_CurrentLine += 1;
                                 if (line == null || line == "") {
                                     break;
@@ -148,7 +148,7 @@ namespace Brimeto.Vce.Data.MIVATIX {
                             while (!sr.EndOfStream) {
                                 line = sr.ReadLine();
                                 m_CurrentLine += 1;
-                                if (line.Substring(0, 2) == "|G") {
+                                if (line.StartsWith("|G")) {
                                     strs = line.Split(chr, StringSplitOptions.RemoveEmptyEntries);
                                     if (strs.Length != 0) {
                                         s1 = strs[0].Trim();
