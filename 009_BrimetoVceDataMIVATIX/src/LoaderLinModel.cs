@@ -245,7 +245,7 @@ namespace Brimeto.Vce.Data.MIVATIX
 
 		private static string ChangeExtension(string str, string text)
 		{
-			return str.Replace(new FileInfo(str).Extension, text);
+			return Path.ChangeExtension(str, text);
 		}
 
 		private string modelName = "";

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Brimeto.Host.Runner;
 using Brimeto.Vce.Alignment;
@@ -54,6 +55,22 @@ namespace Import2.Tests
                 Assert.Contains("road.hzm", run.Output.ToString());
                 Assert.Contains("Error:", run.Output.ToString());
                 Assert.Empty(run.Runner.Project.GetMemberContainer(MandatoryContainers.ProfileViews).OfType<ProfileView>());
+            }
+        }
+
+        [Fact]
+        public void TheElementTableIsFoundInAFolderWhoseNameHoldsTheExtension()
+        {
+            using (var run = new PartRun(typeof(LinImporter)))
+            {
+                Directory.CreateDirectory(Path.Combine(run.Folder, "e6.linjer"));
+                var file = run.Write("e6.linjer/road.lin", "road\n");
+                run.Write("e6.linjer/road.hzm", "003\n" + Row(1, 0, 0, 0, 0) + "\n" + Row(2, 0, 100, 100, 0) + "\n");
+
+                Assert.Equal(HostRunner.Ok, run.Runner.Import(file));
+
+                var alignment = run.Runner.Project.GetMemberContainer(MandatoryContainers.ProfileViews).OfType<ProfileView>().Single().HorizontalAlignment;
+                Assert.Equal(100.0, alignment.PolySeg.ToPoint3DArray().Last().X, 6);
             }
         }
     }
