@@ -38,9 +38,9 @@ namespace Brimeto.Vce.Data.MIVATIX
             try
             {
                 System.IO.FileInfo fi = new System.IO.FileInfo(llcFile);
+                _prefix = fi.Name.Replace(fi.Extension, "");
                 ReadLlcFile(llcFile);
                 ReadSosFile(llcFile);
-                _prefix = fi.Name.Replace(fi.Extension, "");
                 return;
             }
             catch (Exception ex)

@@ -1,6 +1,7 @@
 using System.Linq;
 using Brimeto.Host.Runner;
 using Brimeto.Vce.Alignment.Linestring;
+using Brimeto.Vce.Core.Components;
 using Brimeto.Vce.Data.MIVATIX;
 using Brimeto.Vce.Interfaces.Client;
 using Xunit;
@@ -28,6 +29,21 @@ namespace Import2.Tests
                 var line = run.Runner.Project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>().Single();
                 var vertices = line.ComputePolySeg().ToPoint3DArray().Select(p => (p.X, p.Y, p.Z)).ToArray();
                 Assert.Equal(new[] { (0.0, 0.0, 0.0), (0.0, 10.0, 1.0) }, vertices);
+            }
+        }
+
+        [Fact]
+        public void TheLineGoesOnTheLayerNamedByTheFile()
+        {
+            using (var run = new PartRun(typeof(LlcImporter)))
+            {
+                var file = run.Write("road.spglasros", "ADDNEWLAYER:end\n[POINTS]\nPOINTSETBLOCK:\"L1\"\nPOINTSET:\"a\",0.0,0.0,0.0\nPOINTSET:\"b\",10.0,0.0,1.0\n");
+
+                Assert.Equal(HostRunner.Ok, run.Runner.Import(file));
+
+                var line = run.Runner.Project.GetMemberContainer(MandatoryContainers.WorldView).OfType<Linestring>().Single();
+                var layer = run.Runner.Project.GetMemberContainer(MandatoryContainers.Layers).OfType<Layer>().Single(l => l.SerialNumber == line.Layer);
+                Assert.Equal("road", layer.Name);
             }
         }
 
