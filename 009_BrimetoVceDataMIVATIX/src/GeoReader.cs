@@ -221,6 +221,7 @@ namespace Brimeto.Vce.Data.MIVATIX
 
                         sLine = sr.ReadLine();
                         iIndexPoint += 1;
+                        if (sLine != null) sHeight = sLine.Split(',')[0].Trim();
                     }
                     catch (System.Exception)
                     {
@@ -229,6 +230,7 @@ namespace Brimeto.Vce.Data.MIVATIX
 
                         sLine = sr.ReadLine();
                         iIndexPoint += 1;
+                        if (sLine != null) sHeight = sLine.Split(',')[0].Trim();
                     }
                 }
 

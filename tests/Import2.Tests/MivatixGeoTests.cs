@@ -25,5 +25,20 @@ namespace Import2.Tests
                 Assert.Contains("File pts.geo: point P2 was not handled correctly", run.Output.ToString());
             }
         }
+
+        [Fact]
+        public void AfterALineThatFailsTheNextLineIsReadByItsOwnTag()
+        {
+            using (var run = new PartRun(typeof(GeoImporter)))
+            {
+                // In the "?ß" block the point comes before any "?*" group: that line fails; the "!" after it still closes the block.
+                var file = run.Write("pts.geo", "GEO\n?ß\n?\n$,X,*1.0*2.0*3.0\n!\n?*\n?\n$,P1,*100.0*200.0*10.0\n!\n");
+
+                run.Runner.Import(file);
+
+                Assert.Equal("P1", PointCollection.ProvidePointCollection(run.Runner.Project).OfType<Point>().Single().Name);
+                Assert.Contains("File pts.geo was not handled correctly", run.Output.ToString());
+            }
+        }
     }
 }
