@@ -45,7 +45,7 @@ namespace Brimeto.Vce.Data.MIVATIX
         public void Fill(string fileName, SecReader reader)
         {
             FileInfo fileInfo = new FileInfo(fileName);
-            modelName = fileInfo.Name.Replace(fileInfo.Extension, "");
+            modelName = Path.GetFileNameWithoutExtension(fileInfo.Name);
             openOk = 0;
             ReadAlignment(fileName, reader);
             ReadTerrain(fileName, reader);
@@ -242,7 +242,7 @@ namespace Brimeto.Vce.Data.MIVATIX
         private static string FindFile(string fileName, string extension)
         {
             FileInfo fileInfo = new FileInfo(fileName);
-            string candidate = fileInfo.FullName.Replace(fileInfo.Extension, extension);
+            string candidate = Path.ChangeExtension(fileInfo.FullName, null) + extension;
             if (File.Exists(candidate))
             {
                 return candidate;
@@ -264,7 +264,7 @@ namespace Brimeto.Vce.Data.MIVATIX
 
             if (text == "")
             {
-                text = fileName.Replace(fileInfo.Extension, "");
+                text = Path.ChangeExtension(fileName, null);
             }
 
             return text + extension;

@@ -47,7 +47,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             {
                 FileInfo fileInfo = new FileInfo(serFile);
                 var ir = new LoaderSecModel();
-                this.baseName = fileInfo.Name.Replace(fileInfo.Extension, "");
+                this.baseName = Path.GetFileNameWithoutExtension(fileInfo.Name);
                 this.errorMessages = ir.errormessages;
                 this.warningMessages = ir.warningmessages;
                 ir.Fill(serFile, this);
