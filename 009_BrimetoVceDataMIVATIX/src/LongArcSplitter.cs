@@ -34,7 +34,7 @@ namespace Brimeto.Vce.Data.MIVATIX
             SplitElementLengt = 0.0;
             if (Math.Sqrt(Math.Pow(startPoint.Y - endPoint.Y, 2.0) + Math.Pow(startPoint.X - endPoint.X, 2.0)) < 16.0)
             {
-                SplitElementLengt = (stationEnd - stationStart) / 6.0;
+                SplitElementLengt = (stationEnd - stationStart) / 3.0;
                 Point3D firstPoint = AlignmentCalculator.CalculateCurvePoint(startPoint, center, Radius, SplitElementLengt);
                 points.Add(firstPoint);
                 Point3D midPoint = AlignmentCalculator.CalculateCurvePoint(startPoint, center, Radius, 2.0 * SplitElementLengt);
