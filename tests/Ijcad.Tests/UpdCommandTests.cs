@@ -67,6 +67,21 @@ namespace Ijcad.Tests
         }
 
         [Fact]
+        public void CurrentLastDimensionIsTheNewestUsableOne()
+        {
+            var doc = Drawing.New();
+            Util.LastDimIds.Clear();
+            var dim1 = new AlignedDimension(new Point3d(0, 0, 0), new Point3d(10, 0, 0), new Point3d(5, 5, 0), "", ObjectId.Null);
+            var dim2 = new AlignedDimension(new Point3d(0, 0, 0), new Point3d(10, 0, 0), new Point3d(5, 9, 0), "", ObjectId.Null);
+            Drawing.Add(doc, dim1);
+            Drawing.Add(doc, dim2);
+            Util.SetLastDimId(doc.Database, dim1);
+            Util.SetLastDimId(doc.Database, dim2);
+
+            Assert.Equal(dim2.ObjectId, Util.GetCurrentLastDim().objectId);
+        }
+
+        [Fact]
         public void ClosestPointStaysOnTheSegmentUnlessExtended()
         {
             var seg = new LineSegment3d(new Point3d(0, 0, 0), new Point3d(10, 0, 0));

@@ -171,11 +171,9 @@ internal class Util
         var ids = CollectionEx.GetValue(LastDimIds, db);
         if (ids is not null)
         {
-            // Stack enumeration yields the top (newest) first, so after Reverse the loop starts
-            // from the oldest entry.
+            // Stack enumeration yields the top (newest) first, so the loop starts from the newest
+            // entry.
             var currentLastDim = ids.ToList();
-            //最後の図脈に戻りたいので、逆にＶ
-            currentLastDim.Reverse();
             using var tr = StartTransaction();
             foreach (var currentLastDimId in currentLastDim)
             {
