@@ -43,7 +43,7 @@ namespace Brimeto.Vce.ParallelComputer.SharpDX {
         }
 
         public static d3d.TextureAddressMode ToTextureAddressMode(this PcSamplerAddressMode my) {
-            if (my == PcSamplerAddressMode.Wrap) return d3d.TextureAddressMode.Clamp;
+            if (my == PcSamplerAddressMode.Wrap) return d3d.TextureAddressMode.Wrap;
 
             throw new ArgumentOutOfRangeException(nameof(my), my, null);
         }

@@ -66,7 +66,7 @@ namespace Brimeto.Vce.ParallelComputer.SharpDX
 
 		private static void CopySrcIntoDest(Texture2D src, Texture2D dest, nint source)
 		{
-			var dataBox = dest.Device.ImmediateContext.MapSubresource(dest, 0, MapMode.Read, MapFlags.None, out var dataStream);
+			var dataBox = dest.Device.ImmediateContext.MapSubresource(dest, 0, MapMode.Write, MapFlags.None, out var dataStream);
 			var width = dest.Description.Width;
 			var bytesPerPixel = dest.Description.Format.ToPixelFormat().GetBytesPerPixel();
 			var bytesPerRectangleRow = width * bytesPerPixel;
@@ -95,13 +95,12 @@ namespace Brimeto.Vce.ParallelComputer.SharpDX
 
 		private static void CopyDestIntoSrc(Texture2D src, Texture2D dest, nint destination)
 		{
+			src.Device.ImmediateContext.CopyResource(src, dest);
 			var dataBox = dest.Device.ImmediateContext.MapSubresource(dest, 0, MapMode.Read, MapFlags.None, out var dataStream);
 			var width = dest.Description.Width;
 			var bytesPerPixel = dest.Description.Format.ToPixelFormat().GetBytesPerPixel();
 			var bytesPerRectangleRow = width * bytesPerPixel;
 			var height = dest.Description.Height;
-
-			src.Device.ImmediateContext.CopyResource(src, dest);
 
 
 			using (dataStream)
@@ -125,7 +124,7 @@ namespace Brimeto.Vce.ParallelComputer.SharpDX
 
 		public override void Write(nint source, int length)
 		{
-			if (resourceTexture.Description.Width * resourceTexture.Description.Height * resourceTexture.Description.Format.ToPixelFormat().GetBytesPerPixel() < length)
+			if (resourceTexture.Description.Width * resourceTexture.Description.Height * resourceTexture.Description.Format.ToPixelFormat().GetBytesPerPixel() != length)
 				throw new System.ArgumentException(nameof(length));
 
 			CopySrcIntoDest(resourceTexture, stagingTexture, source);
@@ -133,7 +132,7 @@ namespace Brimeto.Vce.ParallelComputer.SharpDX
 
 		public override void Read(nint destination, int length)
 		{
-			if (resourceTexture.Description.Width * resourceTexture.Description.Height * resourceTexture.Description.Format.ToPixelFormat().GetBytesPerPixel() < length)
+			if (resourceTexture.Description.Width * resourceTexture.Description.Height * resourceTexture.Description.Format.ToPixelFormat().GetBytesPerPixel() != length)
 				throw new System.ArgumentException(nameof(length));
 
 			CopyDestIntoSrc(resourceTexture, stagingTexture, destination);

@@ -1,6 +1,7 @@
 using Autofac;
 using Brimeto.Vce.ParallelComputer.Api;
 using Brimeto.Vce.ParallelComputer.SharpDX;
+using SharpDX.Direct3D11;
 using Xunit;
 
 namespace Import2.Tests
@@ -22,6 +23,14 @@ namespace Import2.Tests
                 Assert.False(container.IsRegisteredWithKey<IParallelComputer>(Backend.DirectComputingShaderDx11));
                 Assert.Empty(new DependencyInjector().GetExternalObjectSdkIntegrations());
             }
+        }
+
+        [Fact]
+        public void TheWrapAddressModeRepeatsTheTexture()
+        {
+            var toMode = typeof(DependencyInjector).Assembly.GetType("Brimeto.Vce.ParallelComputer.SharpDX.Extensions", true).GetMethod("ToTextureAddressMode");
+
+            Assert.Equal(TextureAddressMode.Wrap, (TextureAddressMode)toMode.Invoke(null, new object[] { PcSamplerAddressMode.Wrap }));
         }
     }
 }
