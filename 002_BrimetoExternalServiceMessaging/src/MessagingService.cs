@@ -113,6 +113,10 @@ namespace Brimeto.ExternalService.Messaging
                         {
                             entry.OriginalValues.SetValues(databaseValues);
                         }
+                        else
+                        {
+                            throw;
+                        }
                     }
                 }
             }

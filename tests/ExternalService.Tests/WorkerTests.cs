@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -11,6 +12,8 @@ using Brimeto.ExternalService.Messaging;
 using Brimeto.ExternalService.Messaging.Models;
 using Brimeto.ExternalService.Worker;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
+using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging.Abstractions;
 using Xunit;
@@ -107,6 +110,34 @@ namespace ExternalService.Tests
             await Post(new TestFinishedActivity().Id, new Dictionary<string, object>(), postId);
 
             Assert.Single(await _messaging.GetExecutionsAsync());
+        }
+
+        [Fact]
+        public async Task CancellingAnExecutionDeletedBeforeTheSaveFailsInsteadOfRetryingForever()
+        {
+            var execution = await Post(new TestFinishedActivity().Id, new Dictionary<string, object>());
+            var messaging = new MessagingService(options => options.UseSqlite(_connectionString).AddInterceptors(new DeleteBeforeSave()));
+
+            var cancel = Task.Run(() => messaging.CancelExecutionAsync(execution));
+
+            Assert.Same(cancel, await Task.WhenAny(cancel, Task.Delay(TimeSpan.FromSeconds(10))));
+            await Assert.ThrowsAsync<DbUpdateConcurrencyException>(() => cancel);
+        }
+
+        // another writer deletes the execution between the cancel's read and its save
+        private class DeleteBeforeSave : DbTransactionInterceptor
+        {
+            public override Task<InterceptionResult<DbTransaction>> TransactionStartingAsync(DbConnection connection, TransactionStartingEventData eventData, InterceptionResult<DbTransaction> result, CancellationToken cancellationToken = default)
+            {
+                using (var other = new SqliteConnection(connection.ConnectionString))
+                using (var delete = other.CreateCommand())
+                {
+                    other.Open();
+                    delete.CommandText = "DELETE FROM \"Executions\"";
+                    delete.ExecuteNonQuery();
+                }
+                return base.TransactionStartingAsync(connection, eventData, result, cancellationToken);
+            }
         }
 
         private Task<Execution> Post(Guid activityId, Dictionary<string, object> input, Guid? postId = null)
