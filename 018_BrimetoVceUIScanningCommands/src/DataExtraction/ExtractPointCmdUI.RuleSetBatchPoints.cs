@@ -519,8 +519,7 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
             {
                 if (index >= 0 && index < BatchExtractionLength)
                 {
-                    double radius = Math.Max(_batchElevations[index],
-                         Double.IsNaN(_batchRadii[index]) ? 0.0 : _batchRadii[index]);
+                    double radius = Double.IsNaN(_batchRadii[index]) ? 0.0 : _batchRadii[index];
                     return new Vector3D(radius, radius, _batchHeights[index]);
                 }
                 return Vector3D.Invalid;
