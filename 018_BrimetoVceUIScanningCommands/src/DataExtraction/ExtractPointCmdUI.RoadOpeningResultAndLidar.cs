@@ -130,7 +130,7 @@ public partial class ExtractPointCmdUI : CommandUI
         public override void DoExtraction(ECognitionApi eCognitionApi, Point3D pickedPoint)
         {
             Point3D axisStart = default; double height = default; double azimuth = default; double width = default; double slantAngle = default;
-            HasValidValues = true;
+            HasValidValues = false;
             eCognitionApi.SetRuleSetVariable("click_x", pickedPoint.X);
             eCognitionApi.SetRuleSetVariable("click_y", pickedPoint.Y);
             eCognitionApi.SetRuleSetVariable("click_z", pickedPoint.Z);
@@ -177,7 +177,7 @@ public partial class ExtractPointCmdUI : CommandUI
                 }
                 else
                 {
-                    HasValidValues = false;
+                    HasValidValues = true;
                     if (width < 0.001)
                     {
                         width = 0.001;
