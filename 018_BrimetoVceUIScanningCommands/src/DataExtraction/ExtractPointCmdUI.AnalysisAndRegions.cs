@@ -243,7 +243,7 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
 
     private IEnumerable<ValueTuple<IPointCloudRegion, CloudId>> FilterRegions(IEnumerable<ValueTuple<IPointCloudRegion, CloudId>> regions)
     {
-      regions = regions.Where(x => x.Item1.Classification == 6).AsEnumerable();
+      regions = regions.Where(x => x.Item1.Classification != 6).AsEnumerable();
       if (SelectedRuleSet is PoleRuleSet || SelectedRuleSet is SignRuleSet)
         regions = regions.Where(x => x.Item1.Classification == 8).AsEnumerable();
       return regions;
