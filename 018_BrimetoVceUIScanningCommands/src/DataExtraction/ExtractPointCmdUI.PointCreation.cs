@@ -137,9 +137,9 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
                     }
                     else
                     {
-                        aeg.Checked = true;
-                        aei.Checked = true;
-                        aeh.Checked = false;
+                        aeg.Checked = false;
+                        aei.Checked = false;
+                        aeh.Checked = true;
                     }
 
                     afl = false;
