@@ -419,7 +419,7 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
                 {
                     try
                     {
-                        if (eCognitionApi != null)
+                        if (String.IsNullOrEmpty(processID))
                         {
                             eCognitionApi.Analyze();
                         }
