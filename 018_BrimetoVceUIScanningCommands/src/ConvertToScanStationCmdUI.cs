@@ -255,8 +255,6 @@ namespace Brimeto.Vce.UI.ScanningCommands
             if (HasErrors())
                 return;
 
-            m_Project.TransactionManager.AddBeginMark(CommandGranularity.Atomic, StrongTypedStringTable.ConvertToScanStation_CommandName);
-
             bool addRawDataToBlock = true;
             if (m_KeyedInBlock.Stations.Count == 0)
                 addRawDataToBlock = false;
@@ -268,6 +266,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                     return;
             }
 
+            m_Project.TransactionManager.AddBeginMark(CommandGranularity.Atomic, StrongTypedStringTable.ConvertToScanStation_CommandName);
             ITransactionControl owlTrans = TheOffice.CurrentProject.VceCoreProject.TransactionManager;
             using (TransactMethodCall atomic = new TransactMethodCall((ITransactionCollector)owlTrans))
             {

@@ -162,6 +162,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         private void OkButton_Click(object sender, EventArgs e)
         {
             Project project = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
+            bool marked = false;
 
             try
             {
@@ -173,6 +174,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
                         return;
                     }
                     project.TransactionManager.AddBeginMark(CommandGranularity.Global, command.Caption);
+                    marked = true;
                     ITransactionControl transactionControl = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject.TransactionManager;
                     using (TransactMethodCall openTransaction = new TransactMethodCall((ITransactionCollector)transactionControl))
                     {
@@ -207,7 +209,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
             }
             finally
             {
-                project.TransactionManager.AddEndMark(CommandGranularity.Global);
+                if (marked)
+                    project.TransactionManager.AddEndMark(CommandGranularity.Global);
             }
         }
 

@@ -146,7 +146,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             this.Clear.Name = "Clear";
             this.Clear.Enabled = false;
             this.Clear.UseVisualStyleBackColor = true;
-            this.Clear.Click += new System.EventHandler(this.Accept_Clicked);
+            this.Clear.Click += new System.EventHandler(this.DirComboBoxChanged);
             // 
             // CreateVerticalClearanceCmdUI
             // 

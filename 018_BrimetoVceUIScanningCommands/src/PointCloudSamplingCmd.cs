@@ -230,6 +230,11 @@ namespace Brimeto.Vce.UI.ScanningCommands
                 }
                 catch (Exception ex)
                 {
+                    // close the marks still open: the atomic one is open while no region was sampled
+                    if (resultExposedPointCloudRegion == null)
+                        proj.TransactionManager.AddEndMark(CommandGranularity.AtomicTransaction);
+                    proj.TransactionManager.AddEndMark(CommandGranularity.UserAction);
+
                     var caption = StrongTypedStringTable.PointCloudSamplingCmdUI_Error_EmptyCloud;
                     if (ex.Message.Length > 0) caption = ex.Message;
                     var button = StrongTypedStringTable.PointCloudSamplingCmdUI_Failed;

@@ -163,5 +163,19 @@ namespace Scanning.Tests
             Assert.Empty(PhotoStations());
             Assert.Single(scanned.Scans);
         }
+
+        // A move of the scans left unconfirmed (No) leaves no undo mark of the conversion open.
+        [Fact]
+        public void AnUnconfirmedMoveLeavesNoUndoMarkOpen()
+        {
+            Field<RadioButton>("checkBoxMoveScans").Checked = true;
+            Field<RadioButton>("replcePointIdTextRadioButton").Checked = true;
+            Field<TextBox>("totalStationNameTextBox").Text = "SC7";
+
+            Call("ConvertSelectedStations");
+
+            Assert.Empty(PhotoStations());
+            Assert.Equal(0, ((TransactionCollector)project.TransactionManager).OpenMarks);
+        }
     }
 }

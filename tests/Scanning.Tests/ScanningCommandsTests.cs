@@ -163,5 +163,36 @@ namespace Scanning.Tests
             Assert.Equal((2.0, 12.25), (command.HighestPt.X, command.HighestPt.Z));
             Assert.Equal((3.0, 9.75), (command.LowestPt.X, command.LowestPt.Z));
         }
+
+        // OK before any point is computed saves nothing and ends no undo mark it did not begin (here one left open around it).
+        [Fact]
+        public void HighestAndLowestOkWithNoPointComputedEndsNoMarkItDidNotBegin()
+        {
+            var marks = (TransactionCollector)runner.Project.VceCoreProject.TransactionManager;
+            var ui = new CreateHighestLowestPointFromScanUI(new CreateHighestLowestPointFromScanCmd());
+            marks.AddBeginMark(CommandGranularity.Command, "open");
+
+            typeof(CreateHighestLowestPointFromScanUI).GetMethod("OkButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(1, marks.OpenMarks);
+            marks.AddEndMark(CommandGranularity.Command);
+        }
+
+        // The sampling command's caption is a hidden string of the part's: this one names its undo step plainly.
+        private class Sampling : PointCloudSamplingCmd
+        {
+            public override string Caption => "Sampling";
+        }
+
+        // A sampling that fails (the engine refuses a resolution of nought) leaves no undo mark open.
+        [Fact]
+        public void AFailedSamplingLeavesNoUndoMarkOpen()
+        {
+            var kerb = Region("Kerb", 1, 2, 3);
+
+            Assert.Null(new Sampling().CreateSpatiallySampledRegion(new[] { kerb }, "Kerb", 10, 0));
+
+            Assert.Equal(0, ((TransactionCollector)runner.Project.VceCoreProject.TransactionManager).OpenMarks);
+        }
     }
 }

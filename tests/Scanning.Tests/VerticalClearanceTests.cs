@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Brimeto.Host.Runner;
 using Brimeto.Sde;
 using Brimeto.Vce.Core;
@@ -55,6 +58,30 @@ namespace Scanning.Tests
             command.ComputeVerticalClearance(ref selected, eVerticalClearanceType.eCentral);
             Assert.Contains("Computation Impossible", VceMessageBox.LastMessage);
             Assert.Equal(5, command.ToClearancePt.Coordinate.Z, 9);
+        }
+
+        // With a clearance shown, Clear drops it and saves nothing: the panel waits for a new pick.
+        [Fact]
+        public void ClearDropsTheShownClearanceWithoutSavingIt()
+        {
+            var project = runner.Project.VceCoreProject;
+            var database = ((IExternalObjectProvider)ScanningWorkflows.Provide(project).Integration).Provide<Database>();
+            var region = ExposedPointCloudRegionContainer.GetInstance(project).Add();
+            region.ExternalObjectId = database.AddCloudId(new Cloud(new[] { new SdeXYZ { X = 0, Y = 0, Z = 5 } })).Id;
+            ICollectionOfEntities selected = new SelectedEntities(project) { region };
+            var command = new CreateVerticalClearanceCmd();
+            var ui = new CreateVerticalClearanceCmdUI(command);
+            var clear = (Button)typeof(CreateVerticalClearanceCmdUI).GetField("Clear", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui);
+            command.FromPickedPt = new ResultPoint { Coordinate = new Point3D(0, 0, 0) };
+            command.ComputeVerticalClearance(ref selected, eVerticalClearanceType.eCentral);
+            clear.Enabled = true;
+            Assert.True(command.IsToClearancePtDefined);
+
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(clear, new object[] { EventArgs.Empty });
+
+            Assert.False(command.IsToClearancePtDefined);
+            Assert.False(clear.Enabled);
+            Assert.Empty(Brimeto.Vce.Data.Measure.MeasureCollection.ProvideMeasureCollection(project).OfType<object>());
         }
     }
 }
