@@ -235,7 +235,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         public static string GetImageFormatFileExtension(ImageFormat imageFormat, bool star = false, bool dot = true, bool upperCase = false)
         {
             var codec = ImageCodecInfo.GetImageEncoders().FirstOrDefault(x => x.FormatID == imageFormat.Guid);
-            string name = codec?.FilenameExtension ?? string.Empty;
+            string name = codec?.FilenameExtension.Split(';')[0] ?? string.Empty;
 
             if (!star)
             {

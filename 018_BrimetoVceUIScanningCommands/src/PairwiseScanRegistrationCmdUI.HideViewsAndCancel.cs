@@ -64,7 +64,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 				}
 				kg = true;
 			}
-			lv = true;
+			lv = false;
 		}
 
 		private void PairwiseScanRegistrationCmdUI_Cancel(object sender2, UIEventArgs e2)

@@ -74,7 +74,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
          if (Double.IsNaN(nedPointsNumber.Value))
             return 0;
 
-         return (long)Math.Floor(nedPointsNumber.Value * 1000000.0 + 0.5);
+         return (long)Math.Floor(nedPointsNumber.Value + 0.5);
       }
 
       protected override void OnEnter(EventArgs e)

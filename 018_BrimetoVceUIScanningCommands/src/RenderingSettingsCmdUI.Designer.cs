@@ -317,7 +317,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 			this.ultraExplorerBarControl.Controls.Add(this.colorByElevationContainer);
 			resources.ApplyResources(this.ultraExplorerBarControl, "ultraExplorerBarControl");
 			ultraExplorerBarGroup1.Container = this.renderingContainer;
-			ultraExplorerBarGroup1.Settings.ContainerHeight = 63;
+			ultraExplorerBarGroup1.Settings.ContainerHeight = 251;
 			ultraExplorerBarGroup1.Settings.ShowExpansionIndicator = Infragistics.Win.DefaultableBoolean.False;
 			resources.ApplyResources(ultraExplorerBarGroup1, "bellrozhbohorro");
 			ultraExplorerBarGroup2.Container = this.colorByElevationContainer;

@@ -118,7 +118,7 @@ namespace Brimeto.Vce.UI.ScanningCommands {
             }
           }
 
-          if (bestCoordQuality <= VCEConstant.CoordQualityWorst) {
+          if (bestCoordQuality >= VCEConstant.CoordQualityWorst) {
             coordEntityBase.Status = EnabledStatus.Disabled;
           } else {
             coordEntityBase.Status = EnabledStatus.Enabled;
@@ -140,9 +140,9 @@ namespace Brimeto.Vce.UI.ScanningCommands {
 
     private void okButton_Click(object sender, EventArgs e) {
       if (this.highlightRadioButton.Checked) {
-        this.discardAll();
-      } else if (this.discardRadioButton.Checked) {
         this.highlightWithCorrections();
+      } else if (this.discardRadioButton.Checked) {
+        this.discardAll();
       }
       this.Close();
     }

@@ -52,5 +52,15 @@ namespace Scanning.Tests
             Assert.Equal(4 - half, area.LowerLeft.Y, 6);
             Assert.True(OrthorectifiedImageCmdUI.GetPlaneDefaultRectangle(floor, Point3D.Undefined, 78.5).IsUndefined);
         }
+
+        // The encoders of JPEG, TIFF and BMP list several extensions: a file takes the first.
+        [Fact]
+        public void AnImageFormatGivesOneFileExtension()
+        {
+            Assert.Equal(".jpg", OrthorectifiedImageCmd.GetImageFormatFileExtension(ImageFormat.Jpeg));
+            Assert.Equal(".tif", OrthorectifiedImageCmd.GetImageFormatFileExtension(ImageFormat.Tiff));
+            Assert.Equal("BMP", OrthorectifiedImageCmd.GetImageFormatFileExtension(ImageFormat.Bmp, dot: false, upperCase: true));
+            Assert.Equal("*.png", OrthorectifiedImageCmd.GetImageFormatFileExtension(ImageFormat.Png, star: true));
+        }
     }
 }

@@ -163,5 +163,63 @@ namespace Scanning.Tests
             Assert.Equal((2.0, 12.25), (command.HighestPt.X, command.HighestPt.Z));
             Assert.Equal((3.0, 9.75), (command.LowestPt.X, command.LowestPt.Z));
         }
+
+        // The number of points of a random sampling is a count of points: the default (the host's maximum) passes the check.
+        [Fact]
+        public void RandomSamplingTakesTheNumberOfPointsAsACount()
+        {
+            var ui = new PointCloudSamplingCmdUI(new PointCloudSamplingCmd());
+            T Field<T>(string name) => (T)typeof(PointCloudSamplingCmdUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui);
+            var number = Field<Brimeto.Vce.UI.Controls.NumericEdit>("nedPointsNumber");
+
+            typeof(PointCloudSamplingCmdUI).GetMethod("tbox_filter_Value_Number_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(Brimeto.Vce.UI.Controls.InputSettings.SdeMaxPointsRandomSampling, number.Value);
+            Assert.Empty(Field<Brimeto.Vce.UI.Controls.StatusProvider>("errorProvider").GetError(number));
+        }
+
+        // The rendering group shows its whole table, down to the reset button.
+        [Fact]
+        public void TheRenderingSettingsPanelShowsItsResetButton()
+        {
+            var ui = new RenderingSettingsCmdUI(new RenderingSettingsCmd());
+            T Field<T>(string name) => (T)typeof(RenderingSettingsCmdUI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui);
+            var table = Field<System.Windows.Forms.TableLayoutPanel>("renderingTableLayoutPanel");
+            var container = Field<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarContainerControl>("renderingContainer");
+
+            Assert.True(container.Height >= table.PreferredSize.Height);
+        }
+
+        private sealed class CoordinateRecord : Brimeto.Vce.Data.RawData.CoordEntityBase
+        {
+            public CoordinateRecord(uint serialNumber) : base(serialNumber) { }
+        }
+
+        // The conflicts dialog's highlight option keeps the coordinates of a known quality and disables the others; its
+        // discard option (the default) disables them all.
+        [Fact]
+        public void CoordinateConflictsAreHighlightedOrDiscardedAsChosen()
+        {
+            Brimeto.Vce.Coordinates.EnabledStatus[] Resolve(string option)
+            {
+                var station = new Brimeto.Vce.Data.RawData.RDImageStation(1);
+                var records = new[] { Brimeto.Vce.Coordinates.CoordQuality.Survey, Brimeto.Vce.Coordinates.CoordQuality.Unknown }
+                    .Select((quality, i) => new CoordinateRecord((uint)(2 + i))
+                    {
+                        Coordinate = new Brimeto.Vce.Coordinates.KeyedIn(Brimeto.Vce.Coordinates.CoordSystem.Grid, 1, 2, quality, 3, quality, double.NaN,
+                            Brimeto.Vce.Coordinates.CoordQuality.Unknown, Brimeto.Vce.Coordinates.EnabledStatus.Enabled, DateTime.Now),
+                    }).ToArray();
+                using (var dialog = new ResolveCoordinateConflictsDlg(records.Select(r => Tuple.Create(station, (Brimeto.Vce.Data.RawData.CoordEntityBase)r)).ToList()))
+                {
+                    if (option != null)
+                        ((System.Windows.Forms.RadioButton)typeof(ResolveCoordinateConflictsDlg).GetField(option, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Checked = true;
+                    typeof(ResolveCoordinateConflictsDlg).GetMethod("okButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+                return records.Select(r => r.Status).ToArray();
+            }
+
+            Assert.Equal(new[] { Brimeto.Vce.Coordinates.EnabledStatus.Enabled, Brimeto.Vce.Coordinates.EnabledStatus.Disabled }, Resolve("highlightRadioButton"));
+            Assert.Equal(new[] { Brimeto.Vce.Coordinates.EnabledStatus.Disabled, Brimeto.Vce.Coordinates.EnabledStatus.Disabled }, Resolve(null));
+        }
     }
 }
