@@ -18,7 +18,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// <param name="markerThickness">The marker thickness.</param>
         /// <param name="label">The label for the marker.</param>
         public DrawAbleLabeledPointMarker(Point3D point, double markerSize, Color color, int markerThickness, string label)
-            : base(point, markerSize, color, markerThickness, null)
+            : base(point, markerSize, color, markerThickness, label)
         {
             _label = label;
         }

@@ -80,7 +80,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
             this.statusProvider.SetError(this.memberSelection, "");
             Project p = BrimetoOffice.TheOffice.CurrentProject.VceCoreProject;
             var selectedRegions = this.memberSelection.SelectedMembers(p).OfType<IPointCloudRegion>();
-            if (selectedRegions.Count() <= 1)
+            if (selectedRegions.Count() != 1)
             {
                 this.statusProvider.SetError(this.memberSelection, StrongTypedStringTable.GenericClassifierCmdUI_Error_InvalidSelection);
                 this.memberSelection.Focus();

@@ -80,7 +80,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
     {
       if (((Infragistics.Win.UltraWinToolbars.ToolEventArgs)e).Tool.Key == this.Key + "VCE")
       {
-        BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand("VceCmdRoadHorizontalAlignmentEditor");
+        BrimetoOffice.TheOffice.CommandProcessor.ExecuteCommand(CmdImporter.KEY);
       }
     }
 

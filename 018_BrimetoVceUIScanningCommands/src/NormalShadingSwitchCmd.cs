@@ -150,8 +150,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 
 			ShadingMode newMode = InputSettings.SdeShading;
 			if (Parameters != null && Parameters.Length == 1 && 
-				   (Parameters[0] is int) && // The parameter must be a valid value.
-				   (int)newMode != (int)Parameters[0]) // The new mode and existing mode are not same.
+				   (Parameters[0] is int)) // The parameter must be a valid value.
 			{
 				newMode = (ShadingMode)Parameters[0];
 			}

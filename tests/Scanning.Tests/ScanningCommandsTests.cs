@@ -163,5 +163,81 @@ namespace Scanning.Tests
             Assert.Equal((2.0, 12.25), (command.HighestPt.X, command.HighestPt.Z));
             Assert.Equal((3.0, 9.75), (command.LowestPt.X, command.LowestPt.Z));
         }
+
+        // The pole settings keep the measurement the operator picked, and show it again when they reopen.
+        [Fact]
+        public void PoleSettingsKeepTheClickElevationMeasurementPicked()
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            var settings = new Brimeto.Vce.UI.ScanningCommands.DataExtraction.ExtractPoleSettings();
+            System.Windows.Forms.RadioButton Button(object form, string name) => (System.Windows.Forms.RadioButton)form.GetType().GetField(name, hidden).GetValue(form);
+            Button(settings, "measureMaximumDiameterButton").Checked = false;
+            Button(settings, "measureAtBottomButton").Checked = false;
+            Button(settings, "measureAtClickElevationButton").Checked = true;
+            settings.DialogResult = System.Windows.Forms.DialogResult.OK;
+            settings.GetType().GetMethod("OnClosed", hidden).Invoke(settings, new object[] { EventArgs.Empty });
+
+            Assert.True(Brimeto.Vce.UI.ScanningCommands.DataExtraction.ExtractPoleSettings.MeasureAtClickElevation);
+            Assert.False(Brimeto.Vce.UI.ScanningCommands.DataExtraction.ExtractPoleSettings.MeasureMaximumDiameter);
+            var reopened = new Brimeto.Vce.UI.ScanningCommands.DataExtraction.ExtractPoleSettings();
+            reopened.GetType().GetMethod("OnLoad", hidden).Invoke(reopened, new object[] { EventArgs.Empty });
+            Assert.True(Button(reopened, "measureAtClickElevationButton").Checked);
+            Assert.False(Button(reopened, "measureMaximumDiameterButton").Checked);
+        }
+
+        [Fact]
+        public void ALabeledPointMarkerShowsItsLabelOutsideTheSlicerViews()
+        {
+            var bag = new Brimeto.Vce.Graphics.RecordingBag();
+            new DrawAbleLabeledPointMarker(new Brimeto.Vce.Geometry.Point3D(1, 2, 3), 0.5, System.Drawing.Color.Red, 2, "P1").AddToBag(bag);
+            Assert.Equal("P1\u3000", bag.Markers.Single().Label);   // the base marker pads its label with a wide space
+        }
+
+        // One selected region is what the classification panel asks for: OK hands it to the classification, which stops at
+        // the host's engine (a native library, not here).
+        [Fact]
+        public void TheClassificationPanelClassifiesOneSelectedRegion()
+        {
+            var reporter = new ConsoleAnalyticsReporter(new StringWriter());
+            var kerb = Region("Kerb", 1, 2, 3);
+            GlobalSelection.SelectedMembers(runner.Project).Add(kerb);
+            var ui = new GenericClassifierCmdUI(new IndoorOutdoorClassifierCmd(reporter), Brimeto.Vce.Scanning.Classification.eAlgoClassificationType.CoreAlgo, reporter);
+            ((System.Windows.Forms.CheckBox)typeof(GenericClassifierCmdUI).GetField("groundCheckBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui)).Checked = true;
+
+            var run = Assert.Throws<TargetInvocationException>(() => typeof(GenericClassifierCmdUI).GetMethod("Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty }));
+            Assert.IsType<NotSupportedException>(run.InnerException);
+            Assert.Contains("PointCloudClassificationCAJob", run.InnerException.Message);
+        }
+
+        private class ImporterCommand : Brimeto.Vce.UI.BaseCommands.CommandBase
+        {
+            public int Runs;
+            public override string Key => Brimeto.Vce.UI.UIManager.CmdImporter.KEY;
+            public override void Execute(params object[] parameters) => Runs++;
+        }
+
+        // The georeferencing panel's own button shows the importer's caption and icon: clicking it runs the importer.
+        [Fact]
+        public void TheGeoreferencingImporterButtonRunsTheImporter()
+        {
+            var importer = new ImporterCommand();
+            Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor.Register(importer.Key, () => importer);
+            var georeferencing = new GeoreferencingCmd();
+
+            georeferencing.ToolClick(new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool(georeferencing.Key + "VCE")));
+            Assert.Equal(1, importer.Runs);
+        }
+
+        // A shading command for the mode already shown keeps that mode (the switch steps to the next mode only when no mode
+        // is named). The switch then stops at updating its tool's icon.
+        [Fact]
+        public void TheShadingSwitchKeepsTheModeNamedWhenItIsTheActiveOne()
+        {
+            var mode = Brimeto.Vce.Scanning.DataContract.ShadingMode.FrontLightNormalShading;
+            Brimeto.Vce.UI.Controls.InputSettings.SdeShading = mode;
+            var stop = Record.Exception(() => new NormalShadingSwitchCmd { Tool = new Infragistics.Win.UltraWinToolbars.ButtonTool("Key_ModelDisplayNormalShadingSwitch") }.Execute((int)mode));
+            Assert.Equal(mode, Brimeto.Vce.UI.Controls.InputSettings.SdeShading);
+            Assert.IsType<NullReferenceException>(stop);   // the tool's icon, which the runner's commands lack
+        }
     }
 }

@@ -50,12 +50,12 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
             base.OnLoad(e);
             switch (extractPoleMode)
             {
-                case ExtractPoleMode.MaximumDiameter:
+                case ExtractPoleMode.ClickElevation:
                     this.measureMaximumDiameterButton.Checked = false;
                     this.measureAtClickElevationButton.Checked = true;
                     this.measureAtBottomButton.Checked = false;
                     break;
-                case ExtractPoleMode.ClickElevation:
+                case ExtractPoleMode.MaximumDiameter:
                     this.measureAtClickElevationButton.Checked = false;
                     this.measureMaximumDiameterButton.Checked = true;
                     this.measureAtBottomButton.Checked = false;
@@ -110,9 +110,9 @@ namespace Brimeto.Vce.UI.ScanningCommands.DataExtraction
             if (this.DialogResult == DialogResult.OK)
             {
                 if (this.measureAtClickElevationButton.Checked)
-                    OptionsManager.SetValue(ExtractPoleMode_ID, (int)ExtractPoleMode.MaximumDiameter);
-                else if (this.measureMaximumDiameterButton.Checked)
                     OptionsManager.SetValue(ExtractPoleMode_ID, (int)ExtractPoleMode.ClickElevation);
+                else if (this.measureMaximumDiameterButton.Checked)
+                    OptionsManager.SetValue(ExtractPoleMode_ID, (int)ExtractPoleMode.MaximumDiameter);
                 else if (this.measureAtBottomButton.Checked)
                     OptionsManager.SetValue(ExtractPoleMode_ID, (int)ExtractPoleMode.BottomDiameter);
             }
