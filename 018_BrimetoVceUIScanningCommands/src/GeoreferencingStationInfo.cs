@@ -12,5 +12,9 @@ namespace Brimeto.Vce.UI.ScanningCommands
     {
     }
 
+    /// <summary>
+    /// The station's serial number, the grid's hidden column.
+    /// </summary>
+    public uint SerialNumber { get { return GetSerialNumber(); } }
   }
 }

@@ -991,7 +991,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         /// This method creates a new empty GeoreferencingPointPair.
         /// </summary>
         /// <param name="a">
-        /// True if the new pair is added to the control and gets focus.
+        /// True if the new pair follows its from text and gets focus.
         /// </param>
         /// <param name="b">
         /// True if an automatic point pair is created, false for a manual one.
@@ -1017,9 +1017,10 @@ namespace Brimeto.Vce.UI.ScanningCommands
             {
                 // new one
                 pairy.FromTextChanged += new System.EventHandler(this.OnFromTextChanged);
-                this.pointPairLayout.Controls.Add(pairy);
-                this.pointPairLayout.ComputeNewChildWidths(true);
             }
+
+            this.pointPairLayout.Controls.Add(pairy);
+            this.pointPairLayout.ComputeNewChildWidths(true);
 
             pairy.PairLeave += new System.EventHandler(this.OnPairLeave);
             pairy.DeleteButtonClicked += new System.EventHandler(this.OnDeleteButtonClicked);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Brimeto.Host.Runner;
 using Brimeto.Vce.Data.RawData;
@@ -49,6 +51,30 @@ namespace Scanning.Tests
                 control.Add(new Point3D(100, 201, 10));
                 Assert.Null(command.ComputeGeoreferencing(ref control, ref scan, false));
                 Assert.Contains("Tranformation Failed", VceMessageBox.LastMessage);
+            }
+        }
+
+        // The panel opens on the project's stations with one empty point pair row to key the first control point into.
+        [Fact]
+        public void ThePanelOpensWithAPointPairRowToFillIn()
+        {
+            var block = RawDataContainer.ProvideRawDataContainer(runner.Project.VceCoreProject).AddRawDataBlock();
+            var station = block.Add<PointCloudStation>();
+            station.Name = "S1";
+            station.ScanRegistrationSet = Guid.NewGuid();
+            station.AddScan(block.Add<PointCloudScan>());
+            ((PointCloudDatabase)ScanningWorkflows.Provide(runner.Project.VceCoreProject)).Stations.Add(station);
+            var command = new ScanGeoreferencingCmd();
+            command.Execute();
+            using (var form = new Form())
+            {
+                form.Controls.Add(command.CommandUI);
+                form.Show();
+                Application.DoEvents();
+
+                var pairs = (Control)typeof(ScanGeoreferencingCmdUI).GetField("pointPairLayout", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(command.CommandUI);
+                Assert.IsType<GeoreferencingPointPairManual>(Assert.Single(pairs.Controls.Cast<Control>()));
             }
         }
     }
