@@ -182,7 +182,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
 					if(!m_ToCoordinateUndefined.IsUndefined)
 						m_ToCoordinate.SetCoordinate(m_ToCoordinateUndefined, 
 														TheOffice.CurrentProject.VceCoreProject, 
-														m_FromCoordinate.ResultCoordinateSystem);
+														m_ToCoordinate.ResultCoordinateSystem);
 					else
 						m_ToCoordinate.Clear();
 				}
