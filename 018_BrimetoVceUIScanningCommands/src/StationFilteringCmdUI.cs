@@ -87,6 +87,8 @@ namespace Brimeto.Vce.UI.ScanningCommands
 			this.dataGridView.Columns[Constants.COL_TEXT_FIELD_INTERVAL].HeaderText = StrongTypedStringTable.StationFilteringCmdUI_StationName_Text;
 			this.dataGridView.Columns[Constants.COL_CHECK_BOX].HeaderText = StrongTypedStringTable.StationFilteringCmdUI_IsSelected_Text;
 			this.dataGridView.Columns[Constants.COL_TEXT_FIELD_INTERVAL].ReadOnly = true;
+			// The cell click handler toggles the check box; the grid must not toggle it as well.
+			this.dataGridView.Columns[Constants.COL_CHECK_BOX].ReadOnly = true;
 			this.dataGridView.Columns[Constants.COL_TEXT_FIELD_INTERVAL].SortMode = DataGridViewColumnSortMode.Automatic;
 			this.dataGridView.Columns[Constants.COL_CHECK_BOX].SortMode = DataGridViewColumnSortMode.Automatic;
 			this.dataGridView.AutoResizeColumnHeadersHeight();

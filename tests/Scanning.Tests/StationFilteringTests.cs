@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Brimeto.Host.Runner;
 using Brimeto.Sde;
 using Brimeto.Vce.Core;
@@ -69,6 +71,45 @@ namespace Scanning.Tests
             Assert.True(command.ComputeStationFilteringByDistance(ref selected, ref stations, 2.0), Brimeto.Vce.UI.Controls.VceMessageBox.LastMessage);
             Assert.Equal(regionsBefore + 1, ExposedPointCloudRegionContainer.GetInstance(project).OfType<IExposedPointCloudRegion>().Count());
             Assert.Empty(command.GetListOfStationsFromPointCloudRegion(ref nothing, out _));
+        }
+
+        // A click on a station's check box takes the station out of the filtering once: it stays out when the grid's edit ends.
+        [Fact]
+        public void AClickOnAStationsCheckBoxTakesItOut()
+        {
+            var project = runner.Project.VceCoreProject;
+            var block = RawDataContainer.ProvideRawDataContainer(project).AddRawDataBlock();
+            var database = (PointCloudDatabase)ScanningWorkflows.Provide(project);
+            var station = block.Add<PointCloudStation>();
+            station.Name = "A";
+            station.ScanRegistrationSet = Guid.NewGuid();
+            station.AddScan(block.Add<PointCloudScan>());
+            database.Stations.Add(station);
+            var region = ExposedPointCloudRegionContainer.GetInstance(project).Add();
+            region.ExternalObjectId = ((IExternalObjectProvider)database.Integration).Provide<Database>()
+                .AddCloudId(new Cloud(new[] { new SdeXYZ { X = 1 }, new SdeXYZ { X = 2 } })).Id;
+            GlobalSelection.SelectedMembers(project).Add(region);
+            using (var form = new Form { Width = 600, Height = 800 })
+            {
+                form.Controls.Add(new StationFilteringCmdUI(new StationFilteringCmd()) { Dock = DockStyle.Fill });
+                form.Show();
+                Application.DoEvents();
+                var grid = (DataGridView)typeof(StationFilteringCmdUI).GetField("dataGridView", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(form.Controls[0]);
+                var row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.True(((StationInfo)row.DataBoundItem).IsEnable);
+
+                // The left button pressed and let go on the middle of the check box.
+                var box = grid.GetCellDisplayRectangle(grid.Columns["IsEnable"].Index, row.Index, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })
+                    typeof(DataGridView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
+                        .Invoke(grid, new object[] { click });
+                grid.EndEdit();
+
+                Assert.False(((StationInfo)row.DataBoundItem).IsEnable);
+                Assert.Equal(false, row.Cells["IsEnable"].EditedFormattedValue);
+            }
         }
     }
 }
