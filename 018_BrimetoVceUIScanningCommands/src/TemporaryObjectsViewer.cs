@@ -55,6 +55,7 @@ namespace Brimeto.Vce.UI.ScanningCommands
         }
 
         public TemporaryObjectsViewer(string[] keys)
+            : this(((IManageLifetimeScope)Server.TheServer).ResolveService<IUIProjectReadRepository>())
         {
             foreach (var key in keys)
             {

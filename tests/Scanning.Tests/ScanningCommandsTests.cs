@@ -163,5 +163,21 @@ namespace Scanning.Tests
             Assert.Equal((2.0, 12.25), (command.HighestPt.X, command.HighestPt.Z));
             Assert.Equal((3.0, 9.75), (command.LowestPt.X, command.LowestPt.Z));
         }
+
+        // A viewer made with its nested viewers' keys draws through the host's project too: the nested one's graphics go to
+        // the world view and are taken off again when the viewer is disposed.
+        [Fact]
+        public void AViewerMadeWithKeysAddsAndRemovesItsNestedGraphics()
+        {
+            var viewer = new TemporaryObjectsViewer(new[] { "lines" });
+            var graphics = Brimeto.Vce.Interfaces.GE.PrimitiveProviders.WorldViewTransientGraphics.Instance(runner.Project);
+            int before = graphics.Drawers.Count;
+
+            viewer["lines"].AddTransientGraphics();
+            Assert.Equal(before + 1, graphics.Drawers.Count);
+
+            viewer.Dispose();
+            Assert.Equal(before, graphics.Drawers.Count);
+        }
     }
 }
