@@ -63,6 +63,21 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void ChangingAPolygonsEntitiesLeavesTheAddedPolygonsFillAsAddingSetIt()
+        {
+            var worldView = runner.Project.GetMemberContainer(MandatoryContainers.WorldView);
+            var kept = worldView.Add<Polygon>();
+            var added = worldView.Add<Polygon>();
+            var container = CompositeGeometryContainer.GetUniqueInstance(runner.Project);
+            var composite = container.CreateCompositeGeometryType<CompositePolygon>(new ICompositeGeometryEntity[] { new CompositeGeometryEntity(kept, true) });
+
+            composite.ChangeEntities(new ICompositeGeometryEntity[] { new CompositeGeometryEntity(kept, true), new CompositeGeometryEntity(added, true) });
+
+            Assert.Equal(50, kept.FillTransparency);
+            Assert.Equal(0, added.FillTransparency);
+        }
+
+        [Fact]
         public void NothingIsCreatedFromNoEntities()
         {
             var container = CompositeGeometryContainer.GetUniqueInstance(runner.Project);

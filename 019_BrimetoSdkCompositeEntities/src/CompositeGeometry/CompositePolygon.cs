@@ -216,7 +216,7 @@ namespace Brimeto.Sdk.CompositeEntities.CompositeGeometry
         public override void ChangeEntities(ICompositeGeometryEntity[] entities)
         {
             //First we will find out which ones are new entities.
-            var newEntities = this.Where(a => IsPersistantItemInEntities(a, entities));
+            var newEntities = this.Where(a => IsPersistantItemInEntities(a, entities)).ToList();
             base.ChangeEntities(entities);
             ResetFillTransparency(newEntities);
         }
