@@ -537,29 +537,12 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
             GetAttributeDictionary("VCE_CONVERSION");
 
             X = default(double);
+            Y = default(double);
             Z = default(double);
 
-            Y = origin[SEModelOriginAttribute.YOrigin];
-
-            if (Y != default(double))
-            {
-                X = origin[SEModelOriginAttribute.XOrigin];
-            }
-            else
-            {
-                return false;
-            }
-
-            if (X != default(double))
-            {
-                Z = origin[SEModelOriginAttribute.ZOrigin];
-            }
-            else
-            {
-                return false;
-            }
-
-            return Z == default(double) ? false : true;
+            return origin.GetValue(SEModelOriginAttribute.YOrigin, ref Y)
+                && origin.GetValue(SEModelOriginAttribute.XOrigin, ref X)
+                && origin.GetValue(SEModelOriginAttribute.ZOrigin, ref Z);
         }
         /// <summary>
         /// A method used to set the model's attribute dictionary.
