@@ -1,6 +1,6 @@
 /* Stand-in for the native SketchUp model library (SketchUpAPI.dll) that 022_Brimeto's SkpLib wrappers call through
-   P/Invoke. It keeps a model in memory (layers, component definitions and instances, edges, guide points, attribute
-   dictionaries of doubles) and saves and loads it as a plain text file of its own ("SKPSTANDIN 1", one record a line);
+   P/Invoke. It keeps a model in memory (layers, component definitions and instances, edges, guide points, groups read
+   from its file, attribute dictionaries of doubles) and saves and loads it as a plain text file of its own ("SKPSTANDIN 1", one record a line);
    it reads and writes no real .skp file. Only the entry points the part calls are here. Results follow the part's
    SkpResult numbering (0 success). */
 #include <stdio.h>
@@ -10,7 +10,7 @@
 
 enum { OK = 0, NULL_IN = 1, INVALID_IN = 2, NULL_OUT = 3, GENERIC = 6, SERIALIZATION = 7, NO_DATA = 10, MODEL_INVALID = 13 };
 enum { LOAD_SUCCESS = 0, LOAD_ERROR = 2 };
-enum { K_LAYER = 1, K_EDGE, K_GUIDE, K_INST, K_DEF, K_ENTITIES, K_DICT, K_VALUE, K_MODEL, K_STRING, K_VERTEX };
+enum { K_LAYER = 1, K_EDGE, K_GUIDE, K_INST, K_DEF, K_ENTITIES, K_DICT, K_VALUE, K_MODEL, K_STRING, K_VERTEX, K_GROUP };
 
 typedef struct { void **v; unsigned n, cap; } vec;
 static void push(vec *a, void *p)
@@ -28,9 +28,10 @@ typedef struct { int kind; double p[3]; } vertex;
 typedef struct { int kind; layer *layer; int hidden; vertex start, end; unsigned char rgba[4]; } edge;
 typedef struct { int kind; layer *layer; int hidden; double p[3]; } guide;
 struct model;
-typedef struct { int kind; struct model *model; vec edges, guides, instances; } entities;
+typedef struct { int kind; struct model *model; vec edges, guides, instances, groups; } entities;
 typedef struct { int kind; char *name; entities ents; } definition;
 typedef struct { int kind; layer *layer; int hidden; definition *def; char *name; double m[16]; } instance;
+typedef struct { int kind; layer *layer; int hidden; char *name; double m[16]; entities ents; } group;
 typedef struct { int kind; int type; double d; } value;
 typedef struct { int kind; char *name; vec keys, values; } dictionary;
 typedef struct model { int kind; entities root; vec layers, defs, dicts; } model;
@@ -136,10 +137,11 @@ int SULayerSetName(layer *l, const char *name) { if (!l || !name) return NULL_IN
 int SULayerGetName(layer *l, sustring **name) { if (!l) return NULL_IN; return getname(l->name, name); }
 
 /* --- drawing elements ------------------------------------------------------------------------------------------- */
-static int drawable(void *p) { int k = p ? *(int *)p : 0; return k == K_EDGE || k == K_GUIDE || k == K_INST; }
+static int drawable(void *p) { int k = p ? *(int *)p : 0; return k == K_EDGE || k == K_GUIDE || k == K_INST || k == K_GROUP; }
 void *SUEdgeToDrawingElement(void *e) { return e; }
 void *SUComponentInstanceToDrawingElement(void *i) { return i; }
 void *SUGuidePointToDrawingElement(void *g) { return g; }
+void *SUGroupToDrawingElement(void *g) { return g; }
 int SUDrawingElementSetLayer(element *e, layer *l) { if (!drawable(e) || !l) return NULL_IN; e->layer = l; return OK; }
 int SUDrawingElementGetLayer(element *e, layer **out)
 {
@@ -200,6 +202,11 @@ int SUComponentInstanceSetTransform(instance *i, const double *m) { if (!i || i-
 int SUComponentInstanceGetTransform(instance *i, double *m) { if (!i || i->kind != K_INST) return NULL_IN; if (!m) return NULL_OUT; memcpy(m, i->m, sizeof i->m); return OK; }
 int SUComponentInstanceGetDefinition(instance *i, definition **d) { if (!i || i->kind != K_INST) return NULL_IN; if (!d) return NULL_OUT; *d = i->def; return OK; }
 
+/* --- groups ----------------------------------------------------------------------------------------------------- */
+int SUGroupGetName(group *g, sustring **name) { if (!g || g->kind != K_GROUP) return NULL_IN; return getname(g->name, name); }
+int SUGroupGetTransform(group *g, double *m) { if (!g || g->kind != K_GROUP) return NULL_IN; if (!m) return NULL_OUT; memcpy(m, g->m, sizeof g->m); return OK; }
+int SUGroupGetEntities(group *g, entities **out) { if (!g || g->kind != K_GROUP) return NULL_IN; if (!out) return NULL_OUT; *out = &g->ents; return OK; }
+
 /* --- entities --------------------------------------------------------------------------------------------------- */
 static int isentities(entities *e) { return e && e->kind == K_ENTITIES; }
 int SUEntitiesAddEdges(entities *e, unsigned n, edge **edges)
@@ -241,13 +248,13 @@ int SUEntitiesGetNumGuidePoints(entities *e, unsigned *n) { if (!isentities(e)) 
 int SUEntitiesGetGuidePoints(entities *e, unsigned size, void **out, unsigned *n) { if (!isentities(e)) return NULL_IN; return getarray(&e->guides, size, out, n); }
 int SUEntitiesGetNumInstances(entities *e, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = e->instances.n; return OK; }
 int SUEntitiesGetInstances(entities *e, unsigned size, void **out, unsigned *n) { if (!isentities(e)) return NULL_IN; return getarray(&e->instances, size, out, n); }
-/* The stand-in keeps no faces, curves or groups: a model holds none of them. */
+int SUEntitiesGetNumGroups(entities *e, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = e->groups.n; return OK; }
+int SUEntitiesGetGroups(entities *e, unsigned size, void **out, unsigned *n) { if (!isentities(e)) return NULL_IN; return getarray(&e->groups, size, out, n); }
+/* The stand-in keeps no faces or curves: a model holds none of them. */
 int SUEntitiesGetNumFaces(entities *e, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = 0; return OK; }
 int SUEntitiesGetFaces(entities *e, unsigned size, void **out, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = 0; return OK; }
 int SUEntitiesGetNumCurves(entities *e, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = 0; return OK; }
 int SUEntitiesGetCurves(entities *e, unsigned size, void **out, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = 0; return OK; }
-int SUEntitiesGetNumGroups(entities *e, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = 0; return OK; }
-int SUEntitiesGetGroups(entities *e, unsigned size, void **out, unsigned *n) { if (!isentities(e)) return NULL_IN; if (!n) return NULL_OUT; *n = 0; return OK; }
 
 /* --- typed values and attribute dictionaries -------------------------------------------------------------------- */
 enum { TV_EMPTY = 0, TV_DOUBLE = 5 };
@@ -332,7 +339,8 @@ static void freeentities(entities *e)
     for (unsigned k = 0; k < e->edges.n; k++) free(e->edges.v[k]);
     for (unsigned k = 0; k < e->guides.n; k++) free(e->guides.v[k]);
     for (unsigned k = 0; k < e->instances.n; k++) { free(((instance *)e->instances.v[k])->name); free(e->instances.v[k]); }
-    free(e->edges.v); free(e->guides.v); free(e->instances.v);
+    for (unsigned k = 0; k < e->groups.n; k++) { group *g = e->groups.v[k]; freeentities(&g->ents); free(g->name); free(g); }
+    free(e->edges.v); free(e->guides.v); free(e->instances.v); free(e->groups.v);
 }
 int SUModelRelease(model **pm)
 {
@@ -362,6 +370,7 @@ int SUModelRelease(model **pm)
    edge <container> <layer> <hidden> <r> <g> <b> <a> <x1> <y1> <z1> <x2> <y2> <z2>
    guidepoint <container> <layer> <hidden> <x> <y> <z>
    instance <container> <definition> <layer> <hidden> <m00> ... <m33> <name>
+   group <container> <layer> <hidden> <m00> ... <m33> <name>   (read only; a group's own entities stay empty)
    The container is 0 for the model's entities, else the number of the definition holding the entity. Names run to
    the end of the line. */
 static void writeentities(FILE *f, model *m, entities *e, int container)
@@ -475,6 +484,21 @@ static int load(model *m, FILE *f)
             instance *x; SUComponentDefinitionCreateInstance(m->defs.v[d - 1], &x);
             memcpy(x->m, p, sizeof x->m); x->layer = layerat(m, l); x->hidden = h; setname(&x->name, s);
             push(&e->instances, x);
+        }
+        else if (strncmp(line, "group ", 6) == 0)
+        {
+            char *s = line + 6, *end;
+            c = (int)strtol(s, &end, 10); s = end;
+            l = (int)strtol(s, &end, 10); s = end;
+            h = (int)strtol(s, &end, 10); s = end;
+            for (int j = 0; j < 16; j++) { p[j] = strtod(s, &end); if (end == s) return 0; s = end; }
+            if (*s == ' ') s++;
+            entities *e = containerat(m, c);
+            if (!e) return 0;
+            group *x = calloc(1, sizeof(group));
+            x->kind = K_GROUP; x->layer = layerat(m, l); x->hidden = h; x->name = dup(s); memcpy(x->m, p, sizeof x->m);
+            x->ents.kind = K_ENTITIES; x->ents.model = m;
+            push(&e->groups, x);
         }
         else if (line[0] != 0) return 0;
     }

@@ -392,7 +392,6 @@ namespace Brimeto.Vce.Data.Skp
         long num = (long) (instance.GetCurves().Length + instance.GetEdges().Length + instance.GetFaces().Length + instance.GetGroups().Length + instance.GetInstances().Length);
         long v = 0;
         this.AddBlock(instance.GetInstances(), (IMemberManagement) blockView, layerCollection, new Brimeto.Vce.Geometry.Point3D(0.0, 0.0, 0.0));
-        this.AddSurface(instance.GetGroups(), (IMemberManagement) blockView, layerCollection, new Brimeto.Vce.Geometry.Point3D(0.0, 0.0, 0.0));
         Curve[] curves = instance.GetCurves();
         for (int index = 0; index < curves.Length; ++index)
         {
