@@ -17,7 +17,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 			System.Diagnostics.Debug.Assert(value != null);
 			m_value = value;
 			m_utf8Bytes = Encoding.UTF8.GetBytes(value);
-			if(SkpStringAPI.CreateUTF8(m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
+			if(SkpStringAPI.CreateUTF8(out m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				m_Handle = System.IntPtr.Zero;
 
@@ -31,7 +31,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 			System.Diagnostics.Debug.Assert(value != null);
 			m_utf8Bytes = value;
 			m_value = Encoding.UTF8.GetString(m_utf8Bytes);
-			if (SkpStringAPI.CreateUTF8(m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
+			if (SkpStringAPI.CreateUTF8(out m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				m_Handle = System.IntPtr.Zero;
 			}
@@ -39,7 +39,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 
 		public SkpString()
 		{
-			if (SkpStringAPI.Create(m_Handle) != SkpLib.ResultCodes.SKP_SUCCESS)
+			if (SkpStringAPI.Create(out m_Handle) != SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				m_Handle = System.IntPtr.Zero;
 			}

@@ -4,22 +4,22 @@ using System.Runtime.InteropServices;
 namespace Brimeto.Vce.Data.Skp.SkpLib
 {
     /// <summary>
-    /// These take the string handle by value, so it must already exist; create it through
-    /// UtilAPI.CreateString.
+    /// Apart from the two that create one, these take the string handle by value, so it must
+    /// already exist; create it through UtilAPI.CreateString.
     /// </summary>
     internal static class SkpStringAPI
     {
         /// <summary>
-        /// The handle is passed by value, so no new handle can come back through this call.
+        /// The new handle comes back through sstring.
         /// </summary>
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUStringCreate", CallingConvention = CallingConvention.Cdecl)]
-        public static extern SkpResult Create(IntPtr sstring);
+        public static extern SkpResult Create(out IntPtr sstring);
 
         /// <summary>
         /// The text must be null-terminated UTF-8 bytes.
         /// </summary>
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUStringCreateFromUTF8", CallingConvention = CallingConvention.Cdecl)]
-        public static extern SkpResult CreateUTF8(IntPtr sstring, byte[] sstr);
+        public static extern SkpResult CreateUTF8(out IntPtr sstring, byte[] sstr);
 
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUStringSetUTF8", CallingConvention = CallingConvention.Cdecl)]
         public static extern SkpResult Set(IntPtr sstring, byte[] sstr);
