@@ -78,11 +78,11 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 		{
 			if (this.UpdateLength())
 			{
-				byte[] data = new byte[m_length];
-				if (SkpStringAPI.Get(m_Handle, m_length, data, out m_retrievedLength) == SkpLib.ResultCodes.SKP_SUCCESS)
+				byte[] data = new byte[m_length + 1];
+				if (SkpStringAPI.Get(m_Handle, m_length + 1, data, out m_retrievedLength) == SkpLib.ResultCodes.SKP_SUCCESS)
 				{
 					m_utf8Bytes = data;
-					m_value = Encoding.UTF8.GetString(data);
+					m_value = Encoding.UTF8.GetString(data, 0, (int)m_length);
 					return true;
 				}
 			}

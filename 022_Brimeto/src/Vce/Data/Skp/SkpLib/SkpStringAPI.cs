@@ -31,7 +31,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUStringGetUTF8", CallingConvention = CallingConvention.Cdecl)]
         public static extern SkpResult Get(IntPtr sstring, uint length, byte[] sstr, out uint strLength);
 
-        [DllImport("SketchUpAPI.dll", EntryPoint = "SUStringGetUTFLength", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("SketchUpAPI.dll", EntryPoint = "SUStringGetUTF8Length", CallingConvention = CallingConvention.Cdecl)]
         public static extern SkpResult GetLength(IntPtr sstring, out uint length);
     }
 }

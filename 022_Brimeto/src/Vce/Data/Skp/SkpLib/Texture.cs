@@ -98,7 +98,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 		public bool GetTextureFileName()
 		{
 			System.IntPtr pString = new SkpString().Handle;
-			if (SkpLib.TextureAPI.GetTextureFileName(this.m_Handle, pString) == SkpLib.ResultCodes.SKP_SUCCESS)
+			if (SkpLib.TextureAPI.GetTextureFileName(this.m_Handle, ref pString) == SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				fileName = new SkpLib.SkpString(pString).Value;
 				return true;

@@ -36,6 +36,6 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
             out uint width, out uint height, out double s_scale, out double t_scale);
         // Get Texture Filename
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUTextureGetFileName", CallingConvention = CallingConvention.Cdecl)]
-        public static extern SkpResult GetTextureFileName(IntPtr tmp, IntPtr name);
+        public static extern SkpResult GetTextureFileName(IntPtr tmp, ref IntPtr name);
     }
 }
