@@ -16,7 +16,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 		{
 			System.Diagnostics.Debug.Assert(value != null);
 			m_value = value;
-			m_utf8Bytes = Encoding.UTF8.GetBytes(value);
+			m_utf8Bytes = Encoding.UTF8.GetBytes(value + "\0");
 			if(SkpStringAPI.CreateUTF8(out m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				m_Handle = System.IntPtr.Zero;
@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 			}
 			set
 			{
-				if (this.UpdateString(Encoding.UTF8.GetBytes(value)))
+				if (this.UpdateString(Encoding.UTF8.GetBytes(value + "\0")))
 				{
 					m_value = value;
 					m_utf8Bytes = Encoding.UTF8.GetBytes(value);
