@@ -42,7 +42,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 			{
 				if (!string.IsNullOrEmpty(value))
 				{
-					SkpLib.MaterialAPI.SetName(m_Handle, value);
+					SkpLib.SceneAPI.SetName(m_Handle, value);
 				}
 			}
 		}
