@@ -35,10 +35,10 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
         public static extern SkpResult AddFaces(IntPtr entitiesPtr, uint arraySize, System.IntPtr[] faces);
 
         /// <summary>
-        /// Instance handle passed by ref and may be updated by the native call.
+        /// Takes the instance itself and, by ref, a string handle for its name.
         /// </summary>
         [DllImport("SketchUpAPI.dll", EntryPoint = "SUEntitiesAddInstance", CallingConvention = CallingConvention.Cdecl)]
-        public static extern SkpResult AddInstance(IntPtr entitiesPtr, IntPtr definitionPtr, ref IntPtr instancePtr);
+        public static extern SkpResult AddInstance(IntPtr entitiesPtr, IntPtr instancePtr, ref IntPtr namePtr);
 
 
         /// <summary>
