@@ -16,8 +16,8 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 		{
 			System.Diagnostics.Debug.Assert(value != null);
 			m_value = value;
-			m_utf8Bytes = Encoding.UTF8.GetBytes(value);
-			if(SkpStringAPI.CreateUTF8(m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
+			m_utf8Bytes = Encoding.UTF8.GetBytes(value + "\0");
+			if(SkpStringAPI.CreateUTF8(out m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				m_Handle = System.IntPtr.Zero;
 
@@ -31,7 +31,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 			System.Diagnostics.Debug.Assert(value != null);
 			m_utf8Bytes = value;
 			m_value = Encoding.UTF8.GetString(m_utf8Bytes);
-			if (SkpStringAPI.CreateUTF8(m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
+			if (SkpStringAPI.CreateUTF8(out m_Handle, m_utf8Bytes) != SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				m_Handle = System.IntPtr.Zero;
 			}
@@ -39,7 +39,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 
 		public SkpString()
 		{
-			if (SkpStringAPI.Create(m_Handle) != SkpLib.ResultCodes.SKP_SUCCESS)
+			if (SkpStringAPI.Create(out m_Handle) != SkpLib.ResultCodes.SKP_SUCCESS)
 			{
 				m_Handle = System.IntPtr.Zero;
 			}
@@ -58,7 +58,7 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 			}
 			set
 			{
-				if (this.UpdateString(Encoding.UTF8.GetBytes(value)))
+				if (this.UpdateString(Encoding.UTF8.GetBytes(value + "\0")))
 				{
 					m_value = value;
 					m_utf8Bytes = Encoding.UTF8.GetBytes(value);
@@ -78,11 +78,11 @@ namespace Brimeto.Vce.Data.Skp.SkpLib
 		{
 			if (this.UpdateLength())
 			{
-				byte[] data = new byte[m_length];
-				if (SkpStringAPI.Get(m_Handle, m_length, data, out m_retrievedLength) == SkpLib.ResultCodes.SKP_SUCCESS)
+				byte[] data = new byte[m_length + 1];
+				if (SkpStringAPI.Get(m_Handle, m_length + 1, data, out m_retrievedLength) == SkpLib.ResultCodes.SKP_SUCCESS)
 				{
 					m_utf8Bytes = data;
-					m_value = Encoding.UTF8.GetString(data);
+					m_value = Encoding.UTF8.GetString(data, 0, (int)m_length);
 					return true;
 				}
 			}
