@@ -82,9 +82,9 @@ namespace EVNETO.ProjectObject
         protected BaseNode(BaseNode node)
         {
             Id = new NodeId(node.Id);
-            // Info is not copied: the new node shares the source's AttributeInfo, so attribute
-            // edits show in both. Order is not copied either and stays -1.
-            Info = node.Info;
+            // Info is copied like the styles, so attribute edits stay in one node. Order is not
+            // copied and stays -1.
+            Info = new EVNETO.Common.Attribute.AttributeInfo { InfoID = node.Info.InfoID, BaseID = node.Info.BaseID, InfoName = node.Info.InfoName, InfoList = new List<string>(node.Info.InfoList) };
             Description = node.Description;
             Standard = node.Standard;
             JogaiFlg = node.JogaiFlg;
