@@ -596,10 +596,10 @@ namespace EVNETO.GUI {
             if (isPageNameStyle)
             {
                 NodeId node = WorkDbTool.GetNodeId(work, pageNodeId);
-                strPageNo = node.Name;
 
                 if (node != null)
                 {
+                    strPageNo = node.Name;
                     if (address.Contains("-"))
                     {
                         // address の PageName を node.Name に置換する
