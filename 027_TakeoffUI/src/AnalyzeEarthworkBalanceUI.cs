@@ -379,7 +379,7 @@ public class AnalyzeEarthworkBalanceUI : Brimeto.Vce.UI.BaseCommands.CommandUI
 			return;
 		}
 		UserSelection uSData_AOI_CollectionsInSet = project.Concordance.Lookup(e.EntitySerialNumber) as UserSelection;
-		if (uSData_AOI_CollectionsInSet != null && lstAOIs.Items.Contains(new ListViewItem(((StaticSelection)uSData_AOI_CollectionsInSet).Name)))
+		if (uSData_AOI_CollectionsInSet != null && takeoffSettings.AOI_Collections.Contains(uSData_AOI_CollectionsInSet.SerialNumber))
 		{
 			LoadAOIs(preserve: true);
 			return;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeto.Host.Runner;
@@ -61,6 +62,28 @@ namespace Takeoff.Tests
                 Assert.Equal(-100.0, (double)Member(results, "BankDifference"), 6);
                 Assert.Equal(100.0, (double)Member(results, "TotalArea"), 6);
                 Assert.Equal(-1.0, (double)Member(results, "ElevationAdjustment"), 6);
+            }
+        }
+
+        // An area-of-interest collection renamed while the panel is open is listed under its new name.
+        [Fact]
+        public void ARenamedAreaOfInterestCollectionIsListedUnderItsNewName()
+        {
+            var project = runner.Project.VceCoreProject;
+            var selections = project.GetMemberContainer(MandatoryContainers.SelectionSetContainer);
+            var collections = (StaticSelection)selections.Add(typeof(StaticSelection).GUID);
+            TakeoffSettings.ProvideObject(project).AOI_Collections = collections;
+            var pad = (StaticSelection)selections.Add(typeof(StaticSelection).GUID);
+            pad.Name = "Pad";
+            collections.Add(pad.SerialNumber);
+
+            using (var panel = new AnalyzeEarthworkBalanceUI(null))
+            {
+                panel.LoadAOIs(preserve: false);
+                pad.Name = "Parking";
+                Brimeto.Vce.Core.ModelEvents.RaiseEntityEdited(project, pad.SerialNumber);
+
+                Assert.Equal(new[] { "Parking" }, ((ListView)Member(panel, "lstAOIs")).Items.Cast<ListViewItem>().Select(item => item.Text));
             }
         }
 
