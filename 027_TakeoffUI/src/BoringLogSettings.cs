@@ -160,25 +160,22 @@ namespace Takeoff.UI
                 if (i == 0)
                 {
                     IModel3D referenceModel = this.surfaceContainer.Lookup(depthSurface.ReferenceSurfaceSerialNumber) as IModel3D;
-                    if (referenceModel != null)
-                    {
-                        DataRow referenceRow = this.boringLogTable.NewRow();
-                        referenceRow["Location"] = referenceModel.Name;
-                        referenceRow["Removable"] = string.Empty;
-                        referenceRow["ElevationRecords"] = this.BoringLogDlgNewElevationData();
-                        referenceRow["Colony"] = this.BoringLogDlgNewDistanceData();
-                        referenceRow["PONumber"] = this.BoringLogDlgNewDistanceData();
-                        ((ElevationEditData)referenceRow["ElevationRecords"]).Elevation = topElevation;
-                        this.boringLogTable.Rows.Add(referenceRow);
-                        DataRow defaultMaterialRow = this.boringLogTable.NewRow();
-                        defaultMaterialRow["Location"] = string.Empty;
-                        defaultMaterialRow["Removable"] = this.BoringLogDlgGetMaterialName(takeoffSettings.DefaultMaterialCut);
-                        defaultMaterialRow["ElevationRecords"] = this.BoringLogDlgNewElevationData();
-                        defaultMaterialRow["Colony"] = this.BoringLogDlgNewDistanceData();
-                        defaultMaterialRow["PONumber"] = this.BoringLogDlgNewDistanceData();
-                        this.boringLogTable.Rows.Add(defaultMaterialRow);
-                        materialRow = defaultMaterialRow;
-                    }
+                    DataRow referenceRow = this.boringLogTable.NewRow();
+                    referenceRow["Location"] = referenceModel != null ? referenceModel.Name : string.Empty;
+                    referenceRow["Removable"] = string.Empty;
+                    referenceRow["ElevationRecords"] = this.BoringLogDlgNewElevationData();
+                    referenceRow["Colony"] = this.BoringLogDlgNewDistanceData();
+                    referenceRow["PONumber"] = this.BoringLogDlgNewDistanceData();
+                    ((ElevationEditData)referenceRow["ElevationRecords"]).Elevation = topElevation;
+                    this.boringLogTable.Rows.Add(referenceRow);
+                    DataRow defaultMaterialRow = this.boringLogTable.NewRow();
+                    defaultMaterialRow["Location"] = string.Empty;
+                    defaultMaterialRow["Removable"] = this.BoringLogDlgGetMaterialName(takeoffSettings.DefaultMaterialCut);
+                    defaultMaterialRow["ElevationRecords"] = this.BoringLogDlgNewElevationData();
+                    defaultMaterialRow["Colony"] = this.BoringLogDlgNewDistanceData();
+                    defaultMaterialRow["PONumber"] = this.BoringLogDlgNewDistanceData();
+                    this.boringLogTable.Rows.Add(defaultMaterialRow);
+                    materialRow = defaultMaterialRow;
                 }
                 DataRow surfaceRow = this.boringLogTable.NewRow();
                 surfaceRow["Location"] = ((Model3D)depthSurface).Name;
