@@ -959,6 +959,7 @@ namespace Takeoff.UI
             NonspecificSubgrade subgrade = GetMaterial(selectedSiteImprovement, out color) as NonspecificSubgrade;
             if (subgrade == null)
             {
+                selectedSiteImprovement = null;
                 statusProvider.SetError(locationEdit, AssemblyContext.GetResourceString("UI_Takeoff_SiteImpovements_ConfigureSubgradeAdjustments_NoNSSRegionText", true));
                 return false;
             }

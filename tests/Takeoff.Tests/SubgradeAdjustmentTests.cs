@@ -106,5 +106,20 @@ namespace Takeoff.Tests
             }
             Assert.Equal(0.0, subgrade.DepthAdjustment);
         }
+
+        [Fact]
+        public void ARegionWhoseImprovementIsNoNonspecificSubgradeTakesNoDepth()
+        {
+            subgrade.MaterialProperties = TakeoffSettings.ProvideSiteImprovementMaterialCollection(project).Add(typeof(MiscArea)).SerialNumber;
+            using (var panel = Panel())
+            {
+                Field<CoordinateEdit>(panel, "locationEdit").SetCoordinate(new Point3D(5, 5, 0), project, GridCoordinateSystem.Instance);
+                Assert.False((bool)Call(panel, "SelectSiteImprovement"));
+                Field<DistanceEdit>(panel, "thicknessEdit").Text = "0.3";
+                Call(panel, "ApplyDepthAdjustment");
+            }
+
+            Assert.Equal(0.0, subgrade.DepthAdjustment);
+        }
     }
 }
