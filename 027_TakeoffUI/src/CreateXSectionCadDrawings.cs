@@ -12,7 +12,7 @@ namespace Takeoff.UI
 	public class CreateXSectionCadDrawings : CommandBase, ILicense, Brimeto.Sdk.UI.ICommandIconExtension
 	{
 		
-		private static string ComName;
+		private static string ComName = "CreateXSectionCadDrawings";
 
 		
 		public override string Key

@@ -31,11 +31,18 @@ namespace Takeoff.Tests
         private static T Field<T>(Control panel, string name)
             => (T)panel.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
 
-        // The command names no key of its own: the runner registers it under its class name.
+        // The command's key is its class name.
         [Fact]
         public void TheRunnerStopsCrossSectionDrawingsAtItsLicence()
         {
             Assert.Equal(HostRunner.NotLicensed, runner.RunCommand("CreateXSectionCadDrawings", new object[0]));
+        }
+
+        // Run by its static entry, the command is looked up by its key and stops at its licence.
+        [Fact]
+        public void TheStaticEntryFindsTheCommandByItsKey()
+        {
+            Assert.Null(Record.Exception(() => CreateXSectionCadDrawings.RunThisCmd()));
         }
 
         // Behind the licence: with layers the layer pickers take the members, with a selection the member selections, with
