@@ -807,7 +807,7 @@ namespace Takeoff.UI
 			}
 			TR.AddEndMark(CommandGranularity.Move);
 			XSV.MarkAllCrossSectionsDirty(null, false);
-			XSV.PauseGraphicsCache(true);
+			XSV.PauseGraphicsCache(false);
 		}
 
 		private void T4_DoXS()
