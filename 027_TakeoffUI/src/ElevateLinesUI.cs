@@ -614,7 +614,7 @@ namespace Takeoff.UI
                 return null;
             }
 
-            if (element.Normal.Z == 7.0710678118654755E-09)
+            if (element.Normal.Z == -1.0)
             {
                 element.ConvertToWCSfromNegativeZocs();
             }

@@ -57,6 +57,26 @@ namespace Takeoff.Tests
             }
         }
 
+        // Behind the licence: a CAD polyline drawn in a plane seen from below becomes a line string in the world's plane.
+        [Fact]
+        public void APolylineSeenFromBelowBecomesAWorldLinestring()
+        {
+            var project = runner.Project.VceCoreProject;
+            var polyline = project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WorldView).Add<PolyLine>();
+            polyline.Normal = new Vector3D(0, 0, -1);
+            polyline.AddNode(new PolyLine.PolyLineNode { X = 2 });
+            polyline.AddNode(new PolyLine.PolyLineNode { X = 8 });
+            Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor.Register("CmdMapInfo", () => new MapInfoCommand());
+            using (var panel = new ElevateLinesUI(new ElevateLines()))
+            {
+                var line = (Linestring)panel.GetType().GetMethod("addLinestringFromPolyseg", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { polyline.SerialNumber, project });
+
+                Assert.Equal(1, line.Normal.Z);
+                Assert.Equal(new[] { -2.0, -8.0 }, line.ComputePolySeg().ToPoint3DArray().Select(p => p.X));
+            }
+        }
+
         // Behind the licence: a plan line string gets one vertical element, so each of its points takes the elevation.
         [Fact]
         public void APlanLinestringIsElevatedToTheValue()

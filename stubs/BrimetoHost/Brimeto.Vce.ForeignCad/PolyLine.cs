@@ -57,8 +57,12 @@ namespace Brimeto.Vce.ForeignCad
             return new Brimeto.Vce.Geometry.PolySeg.PolySeg(plan.Nodes().Select(n => new Brimeto.Vce.Geometry.Point3D(n.Station, n.Point.Z)));
         }
 
-        /// <summary>Writes the polyline's nodes into the line string (closed where the polyline is).</summary>
-        public void ModifyLinestring(Brimeto.Vce.Alignment.Linestring.ILinestringTarget target) => target.Append(ComputePolySeg());
+        /// <summary>Writes the polyline's nodes into the line string (closed where the polyline is), in the polyline's plane.</summary>
+        public void ModifyLinestring(Brimeto.Vce.Alignment.Linestring.ILinestringTarget target)
+        {
+            target.Append(ComputePolySeg());
+            if (target is Brimeto.Vce.Alignment.Linestring.Linestring linestring) linestring.Normal = Normal;
+        }
 
         /// <summary>Allowed where the polyline lies in the world's plane (seen from above or below), else its plane is tilted.</summary>
         public Brimeto.Vce.Alignment.Linestring.LinestringModifyStatus CanModifyLinestring()
