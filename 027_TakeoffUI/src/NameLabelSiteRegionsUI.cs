@@ -1054,7 +1054,7 @@ namespace Takeoff.UI
       if (edit.PointID.Length == 0 && edit.ResultCoordinateSystem == null)
       {
         coordinate = edit.Coordinate;
-        if (coordinate.Dimensions > 0)
+        if (coordinate.Dimensions == 0)
           return false;
       }
       if (edit.PointSerialNumber == 0)

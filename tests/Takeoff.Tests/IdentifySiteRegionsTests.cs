@@ -101,6 +101,21 @@ namespace Takeoff.Tests
             }
         }
 
+        // A location typed in as plain coordinates, without a coordinate system, is taken as well.
+        [Fact]
+        public void ATypedLocationIsIdentifiedToo()
+        {
+            using (var panel = new IdentifySiteRegionsUI(new IdentifySiteRegions()))
+            {
+                Field<RadioButton>(panel, "other").Checked = true;
+                Field<RadioButton>(panel, "showCreated").Checked = true;
+                Field<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(panel, "explorerBar").Groups[3].Expanded = false;
+                Field<CoordinateEdit>(panel, "ptOriginal").SetCoordinate(new Point3D(5, 5, 0), project);
+                PressOk(panel);
+            }
+            Assert.Equal(new Point3D(5, 5, 0), Assert.Single(SiteImprovements()).Location);
+        }
+
         // A location outside every region, and a region identified already, are refused on the location box.
         [Fact]
         public void ALocationOutsideEveryRegionOrInAnIdentifiedOneIsRefused()

@@ -59,5 +59,17 @@ namespace Takeoff.Tests
                 Assert.False(Field<bool>(panel, "isDragging"));
             }
         }
+
+        // A location typed in as plain coordinates (no point ID, no coordinate system) counts as given.
+        [Fact]
+        public void ATypedLocationCountsAsGiven()
+        {
+            using (var panel = new NameLabelSiteRegionsUI(new NameLabelSiteRegions()))
+            {
+                var location = Field<CoordinateEdit>(panel, "locationEdit");
+                location.SetCoordinate(new Brimeto.Vce.Geometry.Point3D(5, 5, 0), runner.Project.VceCoreProject);
+                Assert.True((bool)panel.GetType().GetMethod("HasCoordinate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { location, null }));
+            }
+        }
     }
 }
