@@ -428,7 +428,7 @@ namespace Takeoff.UI
       string caption; 
       int maxIndicators; 
 
-      if(!addInd)
+      if(addInd)
       {
         caption = "SpotElevation_IndicatorPart_";
         maxIndicators = (int)SpotIndicatorPart.LeftTick+ 1; 

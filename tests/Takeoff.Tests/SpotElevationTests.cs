@@ -101,6 +101,20 @@ namespace Takeoff.Tests
             Assert.Equal(13.0, point.Position.Z);
         }
 
+        // The indicator list offers the parts of the label while the indicator is part of it (the box checked), and the kinds
+        // of indicator otherwise, as the points are placed by it.
+        [Fact]
+        public void TheIndicatorListFollowsTheAddIndicatorBox()
+        {
+            using (var panel = Panel())
+            {
+                var indicators = Field<ComboBox>(panel, "IndicatorCombo");
+                Assert.EndsWith("SpotElevation_IndicatorPart_0", (string)indicators.Items[0]);
+                Field<CheckBox>(panel, "AddIndicatorCheckBox").Checked = false;
+                Assert.EndsWith("SpotElevation_IndicatorType_0", (string)indicators.Items[0]);
+            }
+        }
+
         // With nothing picked the panel marks the selection and makes no point.
         [Fact]
         public void NothingPickedIsRefused()
