@@ -123,7 +123,7 @@ namespace Takeoff.UI
 			{
 				return;
 			}
-			string value = (string)this.prefixTable.Rows[activeRow.Index]["名前"];
+			string value = (string)activeRow.Cells["名前"].Value;
 			foreach (PPPrefix item in this.prefixList)
 			{
 				if (item.ToString() == value)

@@ -115,6 +115,32 @@ namespace Takeoff.Tests
             }
         }
 
+        // The pad text dialog's grid sorted by name (a header click): deleting its first row gives that row's prefix back to the
+        // list, not the one the table holds first.
+        [Fact]
+        public void DeletingARowOfTheSortedPrefixGridGivesItsOwnPrefixBack()
+        {
+            var prefixes = new System.Collections.Generic.List<Takeoff.Reports.PPPrefix> { new Takeoff.Reports.PPPrefix("A", ""), new Takeoff.Reports.PPPrefix("B", "") };
+            using (var dialog = new PadTextDlg(prefixes, new SpotElevation()))
+            {
+                // The stand-in grid has no band until it is bound: an empty table of the dialog's columns gives the band the
+                // dialog's designer set up.
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "presetGrid");
+                grid.DataSource = Call(dialog, "CreateDataTable");
+                Call(dialog, "PadTextDlg_Load", dialog, EventArgs.Empty);
+                var list = Field<ListBox>(dialog, "presetListBox");
+                for (int i = 0; i < 2; i++)
+                {
+                    list.SelectedIndex = 0;
+                    Call(dialog, "OnAdd", dialog, EventArgs.Empty);
+                }
+                grid.DataSource = new System.Data.DataView(Field<System.Data.DataTable>(dialog, "prefixTable")) { Sort = "名前 DESC" };
+                grid.ActiveRow = grid.Rows[0];
+                Call(dialog, "OnDel", dialog, EventArgs.Empty);
+                Assert.Same(prefixes[1], Assert.Single(list.Items.Cast<object>()));
+            }
+        }
+
         // With nothing picked the panel marks the selection and makes no point.
         [Fact]
         public void NothingPickedIsRefused()
