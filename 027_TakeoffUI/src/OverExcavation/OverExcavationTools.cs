@@ -53,8 +53,10 @@ internal static class OverExcavationTools
     /// </summary>
     internal static void ToolClick(ButtonTool button, ToolClickEventArgs e)
     {
-        if (string.IsNullOrWhiteSpace(e.Tool.Key) == false)
-            TheOffice.CommandProcessor.ExecuteCommand(e.Tool.Key);
+        string key = e.Tool.Key ?? string.Empty;
+        string subKey = key.EndsWith(".INFO") ? "ToggleInformationLabels" : key.EndsWith(".TAG") ? "ToggleUserDataTag" : key.EndsWith(".GOTO") ? "ZoomToSelected" : null;
+        if (string.IsNullOrWhiteSpace(subKey) == false)
+            TheOffice.CommandProcessor.ExecuteCommand(subKey);
     }
 
 
