@@ -154,7 +154,7 @@ namespace Takeoff.UI
             get
             {
                 CreateParams createParams = base.CreateParams;
-                createParams.Style |= 0x0100 | 0x0200 | 0x0020;
+                createParams.Style |= WS_HSCROLL;
                 return createParams;
             }
         }

@@ -122,5 +122,18 @@ namespace Takeoff.Tests
             }
             Assert.DoesNotContain(((LayerCollection)project.GetMemberContainer(MandatoryContainers.Layer)).Cast<Layer>(), l => l.Name == "Curb");
         }
+
+        // The layer name box is made with a horizontal scroll bar for its long names, and without the sorting and owner-draw
+        // styles.
+        [Fact]
+        public void TheLayerNameBoxScrollsSideways()
+        {
+            using (var box = new MapLayerComboBox())
+            {
+                int style = ((CreateParams)typeof(Control).GetProperty("CreateParams", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)).Style;
+                Assert.Equal(0x00100000, style & 0x00100000);
+                Assert.Equal(0, style & (0x0100 | 0x0020));
+            }
+        }
     }
 }
