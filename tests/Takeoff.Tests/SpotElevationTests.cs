@@ -101,6 +101,46 @@ namespace Takeoff.Tests
             Assert.Equal(13.0, point.Position.Z);
         }
 
+        // The indicator list offers the parts of the label while the indicator is part of it (the box checked), and the kinds
+        // of indicator otherwise, as the points are placed by it.
+        [Fact]
+        public void TheIndicatorListFollowsTheAddIndicatorBox()
+        {
+            using (var panel = Panel())
+            {
+                var indicators = Field<ComboBox>(panel, "IndicatorCombo");
+                Assert.EndsWith("SpotElevation_IndicatorPart_0", (string)indicators.Items[0]);
+                Field<CheckBox>(panel, "AddIndicatorCheckBox").Checked = false;
+                Assert.EndsWith("SpotElevation_IndicatorType_0", (string)indicators.Items[0]);
+            }
+        }
+
+        // The pad text dialog's grid sorted by name (a header click): deleting its first row gives that row's prefix back to the
+        // list, not the one the table holds first.
+        [Fact]
+        public void DeletingARowOfTheSortedPrefixGridGivesItsOwnPrefixBack()
+        {
+            var prefixes = new System.Collections.Generic.List<Takeoff.Reports.PPPrefix> { new Takeoff.Reports.PPPrefix("A", ""), new Takeoff.Reports.PPPrefix("B", "") };
+            using (var dialog = new PadTextDlg(prefixes, new SpotElevation()))
+            {
+                // The stand-in grid has no band until it is bound: an empty table of the dialog's columns gives the band the
+                // dialog's designer set up.
+                var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(dialog, "presetGrid");
+                grid.DataSource = Call(dialog, "CreateDataTable");
+                Call(dialog, "PadTextDlg_Load", dialog, EventArgs.Empty);
+                var list = Field<ListBox>(dialog, "presetListBox");
+                for (int i = 0; i < 2; i++)
+                {
+                    list.SelectedIndex = 0;
+                    Call(dialog, "OnAdd", dialog, EventArgs.Empty);
+                }
+                grid.DataSource = new System.Data.DataView(Field<System.Data.DataTable>(dialog, "prefixTable")) { Sort = "名前 DESC" };
+                grid.ActiveRow = grid.Rows[0];
+                Call(dialog, "OnDel", dialog, EventArgs.Empty);
+                Assert.Same(prefixes[1], Assert.Single(list.Items.Cast<object>()));
+            }
+        }
+
         // With nothing picked the panel marks the selection and makes no point.
         [Fact]
         public void NothingPickedIsRefused()
