@@ -282,6 +282,8 @@ namespace Takeoff.UI
 					}
 				}
 			}
+            if (ug_Settings.Rows.Count == 0)
+                return;
             ug_Settings.Rows[0].Cells["Surface"].Activation = 
                 Infragistics.Win.UltraWinGrid.Activation.Disabled;
             ug_Settings.Rows[0].Cells["Method"].Hidden = true;
