@@ -1636,7 +1636,7 @@ public partial class TakeoffLayersUI : CommandUI {
 				selectedItem.Refresh();
 				method.Commit();
 			}
-			aTransaction.AddEndMark(CommandGranularity.Document);
+			aTransaction.AddEndMark(CommandGranularity.Window);
 		}
 	}
 
@@ -1667,7 +1667,7 @@ public partial class TakeoffLayersUI : CommandUI {
 				selectedItem.Refresh();
 				method.Commit();
 			}
-			aTransaction.AddEndMark(CommandGranularity.Document);
+			aTransaction.AddEndMark(CommandGranularity.Window);
 		}
 	}
 }
