@@ -419,7 +419,7 @@ namespace Takeoff.UI
         else
           message = AssemblyContext.GetResourceString("strCalculationError", true);
         if (VceMessageBox.Show(message + "\n\n" + AssemblyContext.GetResourceString("strProceedWithoutData", true), this.Command.CleanCaption(), MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) != DialogResult.OK)
-          return true;
+          return false;
       }
       if (reportData == null)
       {

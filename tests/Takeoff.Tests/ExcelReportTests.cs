@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using Brimeto.Host.Runner;
 using Brimeto.Vce.Core.Components;
+using Brimeto.Vce.Gem;
+using Brimeto.Vce.Geometry;
 using Microsoft.Office.Interop.Excel;
 using Takeoff.Reports;
 using Xunit;
@@ -45,6 +47,46 @@ namespace Takeoff.Tests
             {
                 form.Close();
             }
+        }
+
+        // An area of interest whose boundary is not closed is a calculation error; asked whether to go on without its data,
+        // the unattended user cancels, and the report data is not made.
+        [Fact]
+        public void CancellingAtTheAreaOfInterestErrorStopsTheReport()
+        {
+            var runner = new HostRunner(new StringWriter());
+            runner.Start(typeof(Takeoff.UI.TakeoffReportCmd).Assembly.Location);
+            var project = runner.Project.VceCoreProject;
+            var world = (WorldView)project.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WorldView);
+            var settings = Brimeto.Vce.Gem.TakeoffSettings.ProvideObject(project);
+            settings.ExistingSurface = Surface(world, 0).SerialNumber;
+            settings.DesignSurface = Surface(world, 1).SerialNumber;
+            var open = world.Add<Brimeto.Vce.Alignment.Linestring.Linestring>();
+            open.Append(new Brimeto.Vce.Geometry.PolySeg.PolySeg(new[] { new Point3D(1, 1, 0), new Point3D(4, 1, 0), new Point3D(4, 4, 0) }));
+            var aoi = world.Add<StaticSelection>();
+            aoi.Name = "Open";
+            aoi.Add(open.SerialNumber);
+            var reportSettings = new TakeoffReportSettings { PrintVolumesSection = true, IndividualSiteRegions = true, AreasOfInterest = new System.Collections.Generic.List<UserSelection> { aoi } };
+
+            using (var panel = new Takeoff.UI.TakeoffReportCmdUI(new Takeoff.UI.TakeoffReportCmd()))
+            {
+                var generate = panel.GetType().GetMethod("GenerateReportData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.False((bool)generate.Invoke(panel, new object[] { reportSettings }));
+            }
+            Assert.Null(reportSettings.ReportData);
+        }
+
+        /// <summary>A surface over the square (0,0)-(10,10) whose height is slope * (x - 5).</summary>
+        private static Model3D Surface(WorldView world, double slope)
+        {
+            var surface = world.Add<Model3D>();
+            surface.Vertices.Add(new Point3D(0, 0, -5 * slope));
+            surface.Vertices.Add(new Point3D(10, 0, 5 * slope));
+            surface.Vertices.Add(new Point3D(10, 10, 5 * slope));
+            surface.Vertices.Add(new Point3D(0, 10, -5 * slope));
+            surface.Triangles.Add(new[] { 0, 1, 2 });
+            surface.Triangles.Add(new[] { 0, 2, 3 });
+            return surface;
         }
 
         [Fact]
