@@ -755,7 +755,7 @@ namespace Takeoff.UI
             if (edit.PointID.Length == 0 && edit.ResultCoordinateSystem == null)
             {
                 Point3D coordinate = edit.Coordinate;
-                if (coordinate.Dimensions > 0)
+                if (coordinate.Dimensions == 0)
                 {
                     return false;
                 }

@@ -1070,7 +1070,7 @@ namespace Takeoff.UI
             if (edit.PointID.Length == 0 && edit.ResultCoordinateSystem == null)
             {
                 coordinate = edit.Coordinate;
-                if (coordinate.Dimensions > 0)
+                if (coordinate.Dimensions == 0)
                 {
                     return false;
                 }

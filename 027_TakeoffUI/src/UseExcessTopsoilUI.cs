@@ -1129,7 +1129,7 @@ namespace Takeoff.UI
 			if (coordinateEdit.PointID.Length == 0 && coordinateEdit.ResultCoordinateSystem == null)
 			{
 				coordinate = coordinateEdit.Coordinate;
-				if (coordinate.Dimensions > 0)
+				if (coordinate.Dimensions == 0)
 				{
 					return false;
 				}

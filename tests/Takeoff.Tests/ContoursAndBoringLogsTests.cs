@@ -162,6 +162,20 @@ namespace Takeoff.Tests
             }
         }
 
+        // Behind the licence: a boring log location typed in (no point name, no coordinate system) is not called invalid.
+        [Fact]
+        public void ATypedBoringLogLocationIsNotCalledInvalid()
+        {
+            Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CommandProcessor.Register("Takeoff.CreateBoringLogUI", () => new MenuCommand("Takeoff.CreateBoringLogUI"));
+            using (var panel = new CreateBoringLogUI(new CreateBoringLog()))
+            {
+                var location = Field<CoordinateEdit>(panel, "coordinateEdit");
+                location.SetCoordinate(new Point3D(5, 5), project);
+                panel.GetType().GetMethod("CoordinateEdit_ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { location, null });
+                Assert.Equal(string.Empty, Field<StatusProvider>(panel, "statusProvider").GetError(location));
+            }
+        }
+
         // Behind the licence: the edit panel renames the boring log picked and puts it among the strata surface's influences.
         [Fact]
         public void EditingABoringLogRenamesItAndTiesItToTheStrata()

@@ -48,5 +48,17 @@ namespace Takeoff.Tests
                 Assert.NotEqual(string.Empty, status.GetError(location));
             }
         }
+
+        // Behind the licence: a location typed in (no point name, no coordinate system) counts as a valid location.
+        [Fact]
+        public void ATypedLocationIsValid()
+        {
+            using (var panel = new DefineAreasOfInterest2UI(new DefineAreaOfInterest2()))
+            {
+                var location = (CoordinateEdit)panel.GetType().GetField("locationEdit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+                location.SetCoordinate(new Brimeto.Vce.Geometry.Point3D(5, 5, 0), Brimeto.Vce.UI.UIManager.BrimetoOffice.TheOffice.CurrentProject.VceCoreProject);
+                Assert.True((bool)panel.GetType().GetMethod("IsCoordinateValid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { location, null }));
+            }
+        }
     }
 }

@@ -107,6 +107,19 @@ namespace Takeoff.Tests
             Assert.Equal(0.0, subgrade.DepthAdjustment);
         }
 
+        // A location typed in (no point name, no coordinate system) is a location: it is not called invalid.
+        [Fact]
+        public void ATypedLocationIsNotCalledInvalid()
+        {
+            using (var panel = Panel())
+            {
+                var location = Field<CoordinateEdit>(panel, "locationEdit");
+                location.SetCoordinate(new Point3D(5, 5, 0), project, Brimeto.Sdk.UI.InputMethod.Keyboard, null, null);
+                Call(panel, "LocationEdit_ValueChanged", location, new Brimeto.Sdk.UI.ValueChangedEventArgs(Brimeto.Sdk.UI.InputMethod.Keyboard));
+                Assert.Equal(string.Empty, Field<StatusProvider>(panel, "statusProvider").GetError(location));
+            }
+        }
+
         [Fact]
         public void ARegionWhoseImprovementIsNoNonspecificSubgradeTakesNoDepth()
         {

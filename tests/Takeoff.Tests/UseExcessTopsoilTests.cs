@@ -120,5 +120,18 @@ namespace Takeoff.Tests
             }
             Assert.Equal(TopsoilLandscapeDepthAdjustmentMethod.ConstantDepth, landscape.DepthAdjustmentMethod);
         }
+
+        // A location typed in (no point name, no coordinate system) is a location: it is not called invalid.
+        [Fact]
+        public void ATypedLocationIsNotCalledInvalid()
+        {
+            using (var panel = Panel())
+            {
+                var edit = Field<CoordinateEdit>(panel, "m_coordinate");
+                edit.SetCoordinate(new Point3D(5, 5, 0), project);
+                Call(panel, "OnCoordinateChanged", edit, new Brimeto.Sdk.UI.ValueChangedEventArgs(Brimeto.Sdk.UI.InputMethod.Keyboard));
+                Assert.Equal(string.Empty, Field<StatusProvider>(panel, "m_statusProvider").GetError(edit));
+            }
+        }
     }
 }
