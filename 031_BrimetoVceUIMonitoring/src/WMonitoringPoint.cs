@@ -117,7 +117,7 @@ namespace Brimeto.Vce.UI.Monitoring
             wrappedPoint = (IMonitoringPoint)myObject;
             commonPropertyGridCollection.AddClassName(TypeDescription, typeof(IMonitoringPoint));
             PropertyDescriptorCreator pointIdCreator = new DefaultGenericGridPropertyDescriptorCreator<TypeConverterTextBoxEdit, TypeConverterTextBoxEdit.TypeConverterTextBoxEditData>(project, null,
-                new GetData((object e, Project p) => ((IMonitoringPoint)e).ParentPoint.PointID),
+                new GetData((object e, Project p) => ((IMonitoringPoint)e).ParentPoint?.PointID ?? string.Empty),
                 PropertyKeys.PointInformation_OriginalPointId,
                 typeof(string),
                 $"{Guid.NewGuid()}|{nameof(TypeConverterTextBoxEdit)}",

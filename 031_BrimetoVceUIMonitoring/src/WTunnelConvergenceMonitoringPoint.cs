@@ -195,7 +195,7 @@ namespace Brimeto.Vce.UI.Monitoring
 
       internal object GetPointId(object entity, Brimeto.Vce.Core.Components.Project currentProject)
       {
-        return ((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity).ParentPoint.PointID;
+        return ((IMonitoringPoint) (ITunnelConvergenceMonitoringPoint) entity).ParentPoint?.PointID ?? string.Empty;
       }
 
       internal object GetSyncStatus(object entity, Brimeto.Vce.Core.Components.Project currentProject)

@@ -163,7 +163,7 @@ namespace Brimeto.Vce.InSphere.Reports
                 //  get the SETTINGS epoch count for this serial number
                 var num = vector.RawDataBlock.SerialNumber;
                 var epoc = serialNumberToEpochMasteredTowerSN[num];
-                var list = epoc.Where(x => x.Equals(Int32.Parse(listSettingsXMLStrings[1]))).ToArray();
+                var list = epoc.Where(x => x.Equals(Convert.ToInt32(listSettingsXMLStrings[0], 16))).ToArray();
 
                 var epochCount = list.Count();
 

@@ -163,7 +163,7 @@ namespace Brimeto.Vce.InSphere.Reports
                 }
             }
 
-            if (double.IsNaN(myMaxDistanceHorizontal) || myMaxDistanceHorizontal < 0)
+            if (double.IsNaN(myMaxDistanceHorizontal) || myMaxDistanceHorizontal <= 0)
             {
                 node.Add("ACCURACY_RESULT", string.Empty).AddAttribute("HOR_PD", string.Empty);
             }

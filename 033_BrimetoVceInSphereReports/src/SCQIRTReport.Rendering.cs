@@ -114,7 +114,7 @@ namespace Brimeto.Vce.InSphere.Reports
                     }
                 }
                 foreach (Point point1 in new List<Point>(((IEnumerable<Point>)points.ToArray<Point>()).Where<Point>((Point p) => {
-                    return p.FeatureCode.ToLower().Trim().StartsWith("D0");
+                    return p.FeatureCode.ToLower().Trim().StartsWith("d0");
                 })))
                 {
                     Point point2 = points.FirstOrDefault<Point>((Point x) => {

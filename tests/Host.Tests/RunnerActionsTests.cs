@@ -130,6 +130,23 @@ namespace Host.Tests
             Assert.Contains("      Monitoring point MP2", text);
         }
 
+        // A monitoring point whose project point is gone shows an empty point ID in the property grid, as in its description.
+        [Fact]
+        public void APointIdWithoutParentPointIsEmpty()
+        {
+            var runner = new HostRunner(output);
+            runner.Start(typeof(WMonitoringPoint).Assembly.Location);
+            var world = runner.Project.VceCoreProject.GetMemberContainer(Brimeto.Vce.Interfaces.Client.MandatoryContainers.WorldView);
+            var point = world.Add<Brimeto.Vce.Data.Monitoring.MonitoringPoint>();
+            var convergencePoint = world.Add<Brimeto.Vce.Data.Monitoring.TunnelConvergenceMonitoringPoint>();
+
+            var pointProperties = new WMonitoringPoint(point).MyPropertyCollection(point, new Brimeto.Vce.UI.Controls.CommonPropertyGridCollection());
+            var convergenceProperties = new WTunnelConvergenceMonitoringPoint(convergencePoint).MyPropertyCollection(convergencePoint, new Brimeto.Vce.UI.Controls.CommonPropertyGridCollection());
+
+            Assert.Equal("", pointProperties.Properties.Single(p => p.DisplayName == "Point Id").GetValue(point));
+            Assert.Equal("", convergenceProperties.Properties.Single(p => p.DisplayName == "Point Id").GetValue(convergencePoint));
+        }
+
         // The profile editor's part: 041's settings panel filled as a person types makes the profile 041 signs in with.
         [Fact]
         public void AProfileAddedThroughTheSettingsPanelSignsIn()
