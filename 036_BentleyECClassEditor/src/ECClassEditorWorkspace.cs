@@ -56,8 +56,7 @@ namespace Bentley.EC.ClassEditor
 
         /// <summary>
         /// The event data always carries a non-null schema and connection. A workspace built
-        /// without a connection therefore throws from this constructor as soon as an add or remove
-        /// event has a subscriber.
+        /// without a connection therefore raises no add or remove event.
         /// </summary>
         public class WorkSpaceEventArgs: EventArgs
         {
@@ -1482,19 +1481,19 @@ namespace Bentley.EC.ClassEditor
 
         void RaiseSchemaAdded(IECSchema schema)
         {
-            if (SchemaAdded != null && !_updating)
+            if (SchemaAdded != null && !_updating && m_connection != null)
                 this.SchemaAdded(this, new WorkSpaceEventArgs(schema, m_connection));
         }
 
         void RaiseNormalSchemaRemoved(IECSchema schema)
         {
-            if (NormalSchemaRemoved != null && !_updating)
+            if (NormalSchemaRemoved != null && !_updating && m_connection != null)
                 this.NormalSchemaRemoved(this, new WorkSpaceEventArgs(schema, m_connection));
         }
 
         void RaiseSupplementedSchemaRemoved(IECSchema schema)
         {
-            if (SupplementedSchemaRemoved != null && !_updating)
+            if (SupplementedSchemaRemoved != null && !_updating && m_connection != null)
                 this.SupplementedSchemaRemoved(this, new WorkSpaceEventArgs(schema, m_connection));
         }
 

@@ -49,6 +49,25 @@ namespace Bentley.Tests
         }
 
         [Fact]
+        public void Workspace_without_a_connection_adds_and_removes_a_schema_while_handlers_listen()
+        {
+            using (ClassEditorFixture f = new ClassEditorFixture())
+            {
+                int events = 0;
+                f.Workspace.SchemaAdded += (sender, args) => events++;
+                f.Workspace.NormalSchemaRemoved += (sender, args) => events++;
+
+                IECSchema schema;
+                string error;
+                Assert.True(f.Workspace.TryCreateAndAddNewSchema("Plant", 1, 0, "pl", null, null, out schema, out error), error);
+
+                f.Workspace.RemoveNormalSchema("Plant.01.00");
+                Assert.Empty(f.Workspace.Schemas);
+                Assert.Equal(0, events);
+            }
+        }
+
+        [Fact]
         public void Saved_schema_with_several_classes_loads_back_through_a_new_locater()
         {
             using (ClassEditorFixture f = new ClassEditorFixture())
