@@ -1,9 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using Brimeto.Host.Runner;
+using Brimeto.Vce.Geometry;
+using Brimeto.Vce.ReportEngine;
 using Brimeto.Vce.UI.UIManager;
 using GARTEBEX.UI.Commands;
+using GARTEBEX.UI.Reports.AccuracyVerificationTestReport;
 using Xunit;
 
 namespace GartebexUI.Tests
@@ -67,6 +71,22 @@ namespace GartebexUI.Tests
             {
                 if (before == null) File.Delete(path); else File.WriteAllBytes(path, before);
             }
+        }
+
+        [Fact]
+        public void AnEarthworkVerificationByTotalStationPointsWithNoTapeDistanceIsRendered()
+        {
+            // the report's constructor reads the hidden string table, so it is made without it; the verification panel
+            // sets the points A and B and leaves the tape distance unset
+            var report = (AccuracyVerificationTestReportEarthWork)FormatterServices.GetUninitializedObject(typeof(AccuracyVerificationTestReportEarthWork));
+            report.TSPoint1 = new Point3D(100, 200, 10);
+            report.TSPoint2 = new Point3D(110, 200, 10);
+            report.MeasuredDistance = double.NaN;
+            var args = new ReportRenderingBeginArgs();
+
+            report.ReportRenderingBegin(args);
+
+            Assert.False(args.Cancel);
         }
 
         [Fact]

@@ -216,7 +216,7 @@ namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
 
         protected void AddCoordinateValueToNode(IReportNode node, Point3D point)
         {
-            if (IsNorthingXAxis())
+            if (!IsNorthingXAxis())
             {
                 node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_X, m_UnitConverter.ToCoordinateValue(point.X, CoordinateType.Easting, 0));
                 node.Add(StrongTypedStringTable.AccuracyVerificationTestReport_Key_Y, m_UnitConverter.ToCoordinateValue(point.Y, CoordinateType.Northing, 0));

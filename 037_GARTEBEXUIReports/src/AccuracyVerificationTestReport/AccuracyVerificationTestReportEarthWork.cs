@@ -151,7 +151,7 @@ namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
         {
             get
             {
-                return !TSPoint1.IsUndefined && !double.IsNaN(MeasuredDistance);
+                return (!TSPoint1.IsUndefined && !TSPoint2.IsUndefined) || !double.IsNaN(MeasuredDistance);
             }
         }
 

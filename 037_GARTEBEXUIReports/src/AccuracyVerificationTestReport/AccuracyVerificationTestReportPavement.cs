@@ -20,7 +20,7 @@ namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
         double _MeasurementVertical;
         Brimeto.Vce.Geometry.Point3D _TSPoint1 = Brimeto.Vce.Geometry.Point3D.Undefined;
         Brimeto.Vce.Geometry.Point3D _TSPoint2 = Brimeto.Vce.Geometry.Point3D.Undefined;
-        double _MeasuredDistance = 1;
+        double _MeasuredDistance = double.NaN;
         double _TLSVertical;
         double _VerticalTolerance;
         public AccuracyVerificationTestReportPavement(Project project) : base(project)
@@ -163,7 +163,7 @@ namespace GARTEBEX.UI.Reports.AccuracyVerificationTestReport
             reportNode.Add("LeftSideCheckDimension", double.IsNaN(distance) == true ? "" : m_UnitConverter.ToLinearValue(distance, Brimeto.Vce.Interfaces.Units.LinearType.Generic, 0));
 
             // 水平誤差
-            AddValueAsMillMeter(reportNode, "AbsoluteError", Math.Abs(H_TS_TLSError), 0);
+            AddValueAsMillMeter(reportNode, "HorizontalAbsoluteError", Math.Abs(H_TS_TLSError), 0);
             reportNode.Add("HorizontalDiff", m_UnitConverter.ToLinearValue(H_TS_TLSError, Brimeto.Vce.Interfaces.Units.LinearType.Generic, 0));
 
             // 測地座標
