@@ -399,7 +399,7 @@ namespace GARTEBEX.UI.Reports
 				number += 0.005;
 			else if (number < 0)
 				number -= 0.005;
-			return number.ToString("0.##");
+			return (Math.Truncate(number * 100) / 100).ToString("0.##");
 		}
 
 		private class DailyAsBuiltPoint

@@ -208,7 +208,8 @@ namespace GARTEBEX.UI.Reports
 		}
 		private void xlsMx(int c1, int c2, out double resx, out double resw)
 		{
-			double defaultColumnWidth = 0.0;
+			// without a default column width a column is the base width (8 digits) and its padding of 5 pixels
+			double defaultColumnWidth = (this.mCurReportWsp.Worksheet.SheetFormatProperties.BaseColumnWidth?.Value ?? 8U) + 5.0 / this.mMaxDigitWidth;
 			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null)
 			{
 				defaultColumnWidth = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;
@@ -220,7 +221,7 @@ namespace GARTEBEX.UI.Reports
 			while (cidx <= c2)
 			{
 				double columnWidth = defaultColumnWidth;
-				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c) => c.Min.Value == cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
+				DocumentFormat.OpenXml.Spreadsheet.Column column = firstChild.Elements<DocumentFormat.OpenXml.Spreadsheet.Column>().Where((DocumentFormat.OpenXml.Spreadsheet.Column c) => c.Min.Value <= cidx && c.Max.Value >= cidx).FirstOrDefault<DocumentFormat.OpenXml.Spreadsheet.Column>();
 				if (column != null)
 				{
 					columnWidth = column.Width.Value;
@@ -269,7 +270,8 @@ namespace GARTEBEX.UI.Reports
 		{
 			c = 1;
 			rx = 0.0;
-			double defaultColumnWidth = 0.0;
+			// without a default column width a column is the base width (8 digits) and its padding of 5 pixels
+			double defaultColumnWidth = (this.mCurReportWsp.Worksheet.SheetFormatProperties.BaseColumnWidth?.Value ?? 8U) + 5.0 / this.mMaxDigitWidth;
 			if (this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth != null)
 			{
 				defaultColumnWidth = this.mCurReportWsp.Worksheet.SheetFormatProperties.DefaultColumnWidth.Value;

@@ -31,7 +31,7 @@ namespace GARTEBEX.UI.Reports
                     partType = ImagePartType.Jpeg;
                     break;
                 case ".jpeg":
-                    partType = ImagePartType.Bmp;
+                    partType = ImagePartType.Jpeg;
                     break;
                 case ".png":
                     partType = ImagePartType.Png;

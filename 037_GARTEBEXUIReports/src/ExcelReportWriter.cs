@@ -153,7 +153,7 @@ namespace GARTEBEX.UI.Reports
     {
       int columnNumber = 0;
       string str = cref.ToUpper();
-      for (int index = Enumerable.Count<char>(str) - 1; index >= 0; --index)
+      for (int index = 0; index < Enumerable.Count<char>(str); ++index)
       {
         int letterValue = str[index] - 64;
         columnNumber = columnNumber * 26 + letterValue;
