@@ -16,7 +16,7 @@ namespace GARTEBEX.UI.Reports
             if (!success)
                 return false;
 
-            if (!asPdf)
+            if (asPdf)
                 Process.Start(path);
 
             return true;

@@ -83,7 +83,7 @@ namespace GARTEBEX.UI.Reports.EarthworkCalculator
 			}
 			m_FinalSurfaceCutFillMap.Classification = SurfaceClassification.Dynamic;
 			m_FinalSurfaceCutFillMap.IgnoreOneCalculateMessage = true;
-			m_FinalSurfaceCutFillMap.ExistingSurfaceSerialNumber = m_InitialSurface.SerialNumber;
+			m_FinalSurfaceCutFillMap.ExistingSurfaceSerialNumber = m_FinalSurface.SerialNumber;
 			m_FinalSurfaceCutFillMap.SurfaceIntersectMethod = settings.intersectMethod;
 			Results initialResults = default(Results);
 			Results finalResults = default(Results);
